@@ -1,0 +1,25 @@
+using BLL;
+using BLL.FormM;
+using System.Windows.Forms;
+using SystemClass;
+using GeneralClass;
+using BL.Main;
+namespace BL.Account
+{
+    class blStkTransferVoucher : blVouchers
+    {
+
+
+        public blStkTransferVoucher()
+        {
+            // These properties set the voucher's behaviour in the base class. They are set before
+            // blSetProperties, which reads them.
+            dsInvoice.ExtendedProperties["TranAlias"] = "LTRN";
+            dsInvoice.ExtendedProperties["Tag"] = 721;
+            dsInvoice.ExtendedProperties["TranType"] = 'A';
+            dsInvoice.ExtendedProperties["StockFlag"] = 'N';
+            dsInvoice.ExtendedProperties["PostInAc"] = false;
+            blSetProperties();
+        }
+    }
+}

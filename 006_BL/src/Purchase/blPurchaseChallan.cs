@@ -1,0 +1,32 @@
+using VelveMex.TableInfo;
+using VelveMex.DataSets;
+using VelveMex;
+using SystemClass;
+using ErrorClass;
+using GeneralClass;
+using DataConnectionLayer;
+using EstimateErrorHandling;
+using System.Data.SqlClient;
+
+
+namespace BL.Purchase
+{
+    /// <summary>
+    /// Purchase challan: same as the purchase invoice except alias PPSL, tag 311, and no posting to
+    /// accounts.
+    /// </summary>
+    class blPurchaseChallan : blPurchase
+    {
+        public blPurchaseChallan()
+        {
+            // Default Settings
+            this.dsInvoice.ExtendedProperties["TranAlias"] = "PPSL";
+            this.dsInvoice.ExtendedProperties["Tag"] = 311;
+            this.dsInvoice.ExtendedProperties["TranType"] = 'P';
+            this.dsInvoice.ExtendedProperties["StockFlag"] = 'I';
+            this.dsInvoice.ExtendedProperties["PostInAc"] = false;
+            this.blSetProperties();
+        }
+
+    }
+}

@@ -1,0 +1,19 @@
+using VelveMex.DataSets;
+
+namespace BL.Purchase
+{
+    internal class blPurchaseCreditNote : blPurchaseCrDrNote
+    {
+        public blPurchaseCreditNote()
+        {
+            dsInvoice.ExtendedProperties["TranAlias"] = "PCRN";
+            dsInvoice.ExtendedProperties["Tag"] = 314;
+            dsInvoice.ExtendedProperties["TranType"] = 'P';
+            dsInvoice.ExtendedProperties["StockFlag"] = 'N';
+            dsInvoice.ExtendedProperties["PostInAc"] = true;
+            // Called only after the extended properties are set, so the base setup sees this
+            // credit note's alias, tag and type.
+            blSetProperties();
+        }
+   }
+}

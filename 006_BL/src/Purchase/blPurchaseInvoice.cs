@@ -1,0 +1,30 @@
+using VelveMex.TableInfo;
+using VelveMex.DataSets;
+using VelveMex;
+using SystemClass;
+using ErrorClass;
+using GeneralClass;
+using DataConnectionLayer;
+using EstimateErrorHandling;
+using System.Data.SqlClient;
+using EDILogic;
+
+namespace BL.Purchase
+{
+    /// <summary>
+    /// Purchase invoice: alias PINV, tag 304, type 'P', stock flag 'I', and it posts to accounts.
+    /// </summary>
+    class blPurchaseInvoice : blPurchase
+    {
+        public blPurchaseInvoice()
+        {
+            // Default Settings
+            this.dsInvoice.ExtendedProperties["TranAlias"] = "PINV";
+            this.dsInvoice.ExtendedProperties["Tag"] = 304;
+            this.dsInvoice.ExtendedProperties["TranType"] = 'P';
+            this.dsInvoice.ExtendedProperties["StockFlag"] = 'I';
+            this.dsInvoice.ExtendedProperties["PostInAc"] = true;
+            this.blSetProperties();
+        }
+    }
+}

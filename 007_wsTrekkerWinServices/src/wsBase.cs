@@ -1,0 +1,35 @@
+using System.IO.Ports;
+namespace wsTrekkerWinServices
+{
+    class wsBase
+    {
+        public BL.blBase objblBase;
+        public VelveMex.SwilDataSet dsMain;
+        public wsBase() { }
+
+        /// <summary>
+        /// objblBase is not assigned in this class. Until a subclass constructor or GetSerialPort
+        /// sets it, calling this throws NullReferenceException.
+        /// </summary>
+        public void wsSetErrorMessage(VelveMex.DataSets.dsMessage dsMessages, string errMess, string MessageCenter)
+        {
+            objblBase.blSetErrorMessage(dsMessages, errMess, MessageCenter);
+        }
+
+        public SerialPort GetSerialPort()
+        {
+            // This replaces any business object a subclass stored in objblBase, so later
+            // wsSetErrorMessage calls go to this new blBase.
+            objblBase = new BL.blBase();
+
+            return objblBase.GetSerialPort();
+        }
+
+        /// <summary>
+        /// These hooks do nothing by default. Subclasses override only the ones they need.
+        /// </summary>
+        public virtual void wsDetailColumnChanging(VelveMex.DataSets.drDetail drInvoice, string ColumnName, object ColumnValue, bool IsReturn, ref bool RemainSameCol) { }
+        public virtual void wsDetailColumnChanged(VelveMex.DataSets.drDetail drInvoice, string ColumnName, object ColumnValue, bool IsReturn) { }
+        public virtual void wsTranColumnChanged(string ColumnName, object ColumnValue) { }
+    }
+}

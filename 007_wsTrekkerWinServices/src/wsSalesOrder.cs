@@ -1,0 +1,36 @@
+using System;
+using VelveMex;
+using VelveMex.DataSets;
+using BL.Sale;
+using BL.Utilities;
+
+namespace wsTrekkerWinServices
+{
+    class wsSalesOrder:wsTran
+    {
+        public dsInvoiceList dsPurOrder = null;
+        /// <summary>
+        /// The field initialiser runs before the constructor body, so objblSales exists when
+        /// dsPurOrder is read.
+        /// </summary>
+        private blSalesOrder objblSales = new blSalesOrder();
+      
+
+        public wsSalesOrder()
+        {
+            dsPurOrder = objblSales.dsPurOrder;
+            objblBase = objblSales;
+            objblTran = objblSales;
+            // This is called last, after objblBase and objblTran are assigned. Moving it earlier
+            // would run it before they are set.
+            wsSetBaseProperties();
+        }
+
+
+        public void wsSetOrdFromIndent(Int32 FKFormID, string IndentNo, long FKOrdSeriesID, long FKLocationID)
+        {
+            objblSales.blSetOrdFromIndent(FKFormID, IndentNo, FKOrdSeriesID, FKLocationID);
+        }
+
+    }
+}

@@ -1,0 +1,16 @@
+using System.Windows.Forms;
+
+namespace Dravevo.CommonUI
+{
+    public partial class UniqueIDList : Dravevo.Custom_Controls.SwilForm
+    {
+        /// <summary>
+        /// Layout, grid and buttons come entirely from the designer file; no handlers attached
+        /// here.
+        /// </summary>
+        public UniqueIDList()
+        {
+            InitializeComponent();
+        }
+    }
+}

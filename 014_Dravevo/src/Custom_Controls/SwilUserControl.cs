@@ -1,0 +1,16 @@
+using System.Windows.Forms;
+using ZenroLor.Classes;
+
+namespace Dravevo.Custom_Controls
+{
+    /// <summary>
+    /// The override is empty, so derived controls add nothing unless they override CreateControls
+    /// themselves.
+    /// </summary>
+    public class SwilUserControl : ZenroLor.SwilUserControl
+    {
+        public override void CreateControls()
+        {
+        }
+    }
+}

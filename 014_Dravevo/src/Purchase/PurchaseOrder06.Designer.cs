@@ -1,0 +1,51 @@
+namespace Dravevo.Purchase
+{
+    partial class PurchaseOrder
+    {
+        /// <summary> 
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary> 
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            ((System.ComponentModel.ISupportInitialize)(this.rbnBase)).BeginInit();
+            this.gbBase.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // PurchaseOrder
+            // 
+            this.Name = "PurchaseOrder";
+            this.ClientSize = new System.Drawing.Size(1010, 650);
+            this.Text = "Purchase Order";
+            this.Controls.SetChildIndex(this.rbnBase, 0);
+            this.Controls.SetChildIndex(this.gbBase, 0);
+            ((System.ComponentModel.ISupportInitialize)(this.rbnBase)).EndInit();
+            this.gbBase.ResumeLayout(false);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,14 @@
+using System.Windows.Forms;
+using wsTrekkerWinServices;
+using BL;
+using SystemClass;
+using VelveMex;
+using ZenroLor;
+using Dravevo.Custom_Controls;
+
+namespace Dravevo.Purchase
+{
+    public partial class frmOrderBook :BrironexForm
+    {
+    }
+}

@@ -1,0 +1,72 @@
+namespace Dravevo.Reports
+{
+    partial class FrmProdQryInOutDtl
+    {
+        #region Required Variables
+
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #endregion Required Variables
+
+        #region Windows Designed Controls Form
+
+        private ZenroLor.SwilLabel lblOpQtyVal;
+        private ZenroLor.SwilLinkLabel lblOpQty;
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmProdQryInOutDtl));
+            this.lblOpQtyVal = new ZenroLor.SwilLabel(this.components);
+            this.lblOpQty = new ZenroLor.SwilLinkLabel(this.components);
+            this.SuspendLayout();
+            // 
+            // lblOpQtyVal
+            // 
+            this.lblOpQtyVal.AutoSize = true;
+            this.lblOpQtyVal.Location = new System.Drawing.Point(135, 9);
+            this.lblOpQtyVal.Name = "lblOpQtyVal";
+            this.lblOpQtyVal.Size = new System.Drawing.Size(66, 13);
+            this.lblOpQtyVal.TabIndex = 2;
+            this.lblOpQtyVal.Text = "LblOpQtyVal";
+            this.lblOpQtyVal.Visible = false;
+            // 
+            // lblOpQty
+            // 
+            this.lblOpQty.AutoSize = true;
+            this.lblOpQty.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblOpQty.Location = new System.Drawing.Point(23, 9);
+            this.lblOpQty.Name = "lblOpQty";
+            this.lblOpQty.Size = new System.Drawing.Size(100, 13);
+            this.lblOpQty.TabIndex = 1;
+            this.lblOpQty.TabStop = true;
+            this.lblOpQty.Text = "Opening Qty    =";
+            this.lblOpQty.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lblOpQty_LinkClicked);
+            // 
+            // FrmProdQryInOutDtl
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+            this.ClientSize = new System.Drawing.Size(768, 398);
+            this.Controls.Add(this.lblOpQty);
+            this.Controls.Add(this.lblOpQtyVal);
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.Name = "FrmProdQryInOutDtl";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Text = "In-Out Detail";
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        #endregion Windows Designed Controls Form
+    }
+}

@@ -1,0 +1,30 @@
+namespace Dravevo.Reports {
+    partial class frmExcessStockRpt {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing) {
+            if (disposing && (components != null)) {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent() {
+            this.SuspendLayout();
+            // 
+            // frmExcessStockRpt
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+            this.ClientSize = new System.Drawing.Size(1010, 650);
+            this.Name = "frmExcessStockRpt";
+            this.Tag = "414";
+            this.Text = "Excess Stock";
+            this.ResumeLayout(false);
+        }
+
+        #endregion
+    }
+}

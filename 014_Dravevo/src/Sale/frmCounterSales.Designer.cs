@@ -1,0 +1,144 @@
+namespace Dravevo.Sale
+{
+    public partial class frmCounterSales : FrmBase
+    {
+        #region Member fields
+
+        private System.ComponentModel.IContainer components = null;
+        private Dravevo.Custom_Controls.cboSeries cboInvNo;
+        private ZenroLor.SwilLabel lblInvDate;
+        private ZenroLor.SwilLabel lblInvoiveNo;
+        private ZenroLor.SwilLabel lblCustomerName;
+        private ZenroLor.SwilDateTimePicker dtpDate;
+        private ZenroLor.SwilTextBox txtCustName;
+        private ZenroLor.SwilDropDown ddUniqueID;
+        private Dravevo.Custom_Controls.ddProductCatg ddProductCatg;
+        private Dravevo.Custom_Controls.ddBatchColorMRP ddBatch;
+        private Dravevo.Custom_Controls.cboUnit cmbUnit;
+        private Dravevo.Custom_Controls.ddProduct ddProduct;
+        private ZenroLor.SwilTrueDbGrid dgInvDetail;
+        private System.Windows.Forms.ToolStrip tsOthers;
+        private System.Windows.Forms.ToolStripSplitButton tsbHistory;
+        private System.Windows.Forms.ToolStripMenuItem tsbPurchaseProdHistory;
+        private System.Windows.Forms.ToolStripMenuItem tsbProductHistory;
+        private System.Windows.Forms.ToolStripButton tsbGetPromotions;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
+        private System.Windows.Forms.ToolStripButton tsbApplyPromotion;
+        private System.Windows.Forms.ToolStripSeparator tssStandingOrder;
+        private System.Windows.Forms.ToolStripButton tsbTax;
+        private System.Windows.Forms.ToolStripSeparator tssGetPromotions;
+        private System.Windows.Forms.ToolStripButton tsbAccountAdj;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator6;
+        private System.Windows.Forms.ToolStripDropDownButton tsbProdSearch;
+        private System.Windows.Forms.ToolStripMenuItem tsbSerchProd;
+        private System.Windows.Forms.ToolStripMenuItem tsbProdInformation;
+        private System.Windows.Forms.ToolStripMenuItem tsbGenericSearch;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator7;
+        private System.Windows.Forms.ToolStripMenuItem tsbCatgLotDisc;
+        private System.Windows.Forms.ToolStripMenuItem tsbCatgTradeDisc;
+        private System.Windows.Forms.ToolStripMenuItem tsbCatgRateHike;
+        private Dravevo.Custom_Controls.ddBillingHead ddAccountAdj;
+        private Dravevo.Custom_Controls.dgBillingHead dgBillingHead;
+        private Dravevo.Custom_Controls.dgTaxDetail dgTaxDetail;
+        private Dravevo.Custom_Controls.dgPromotion dgPromotion;
+        private System.Windows.Forms.ToolStripSeparator toolCustHist;
+        private ZenroLor.SwilToolTip swilToolTip1;
+        private System.Windows.Forms.ToolStripButton tsbCreateInvoice;
+        private ZenroLor.SwilTextBox txtTotalAmt1;
+        private ZenroLor.SwilLabel lblTotalAmt1;
+        private System.Windows.Forms.ToolStrip toolStrip1;
+        private System.Windows.Forms.ToolStripButton tsbSLast;
+        private System.Windows.Forms.ToolStripButton tsbSFirst;
+        private System.Windows.Forms.ToolStripButton tsbMLast;
+        private System.Windows.Forms.ToolStripButton tsbMFirst;
+        private System.Windows.Forms.ToolStripButton tsbDLast;
+        private System.Windows.Forms.ToolStripButton tsbDFirst;
+        private System.Windows.Forms.ToolStripButton tsbNext;
+        private System.Windows.Forms.ToolStripButton tsbPrevious;
+        private ZenroLor.SwilTextBox txtCashDiscAmt;
+        private ZenroLor.SwilTextBox txtCashDisc;
+        private ZenroLor.SwilComboBox cboCashDiscType;
+        private ZenroLor.SwilLabel lblCashDisc;
+        private ZenroLor.SwilLabel lblTotal;
+        private System.Windows.Forms.ToolStripButton tsbShowAll;
+        private ZenroLor.SwilGroupBox grpPaymentMode;
+        private ZenroLor.SwilDateTimePicker dtpCrCardDt;
+        private ZenroLor.SwilDateTimePicker dtpChequeDt;
+        private ZenroLor.SwilTextBox txtCreditCardAmt;
+        private ZenroLor.SwilTextBox txtChequeAmt;
+        private ZenroLor.SwilLabel lblReceiveAmt;
+        private Dravevo.Custom_Controls.cboCrCardBank cboCrCardBank;
+        private ZenroLor.SwilLabel lblCreditCardBank;
+        private ZenroLor.SwilLabel lblCreditCardDate;
+        private ZenroLor.SwilTextBox txtCrCardNo;
+        private ZenroLor.SwilLabel lblCreditCardNo;
+        private ZenroLor.SwilCheckBox chkCrCard;
+        private Dravevo.Custom_Controls.cboBank cboChequeBank;
+        private ZenroLor.SwilLabel lblChequeBank;
+        private ZenroLor.SwilLabel lblChequeDate;
+        private ZenroLor.SwilTextBox txtChequeNo;
+        private ZenroLor.SwilLabel lblChequeNo;
+        private ZenroLor.SwilCheckBox chkCheque;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
+        private Dravevo.Custom_Controls.cboEntryNo cboEntryNo;
+        private ZenroLor.SwilTextBox txtRoundOff1;
+        private ZenroLor.SwilLabel lblRoundOff;
+
+        private System.Data.DataSet dsPromotions; // to store Promotions
+
+        private System.Data.DataSet dsUniqueId; // to UniqueId
+        private System.Data.DataSet dsCategoryTax;
+        private System.Data.DataSet dsPrint;
+        private long intSerLocID = 0;
+        private long custAccId = 0;
+        private long ProductID = 0;
+        private long SearchProductID = 0;
+
+        private long tmpUserID = 0;
+        private long CrNoteID = 0;
+        private long CrNoteSeriesID = 0;
+        private long WalkInID = 0;
+        private long WalkInPostAccID = 0;
+        public long DescProdID = 0;
+        private string txtCustAdd = "";
+        private string txtRegNo = "";
+        private string txtPostingAcc = "";
+        private string txtLRNo = "";
+        private string txtGRNo = "";
+        private string cboFreightType = "";
+        private string txtPermitNo = "";
+        private bool chkCredit = false;
+        private System.DateTime dtpCreditDate = System.DateTime.Now;
+        private System.DateTime dtpLRDate = System.DateTime.Now;
+        private System.DateTime dtpGRDate = System.DateTime.Now;
+        private char CashDiscCalcOn = '0';
+        private string BillingRate = "MRP";
+
+        //For Customer Point
+        private decimal CustPoints = 0;
+        private decimal prevTradeDisc = 0;
+
+        private string getPreviousValue = string.Empty;
+        private int PointsGain = 0;
+        private int CurrNoOfDays;
+        private decimal RoundOf = 0;
+        private bool MoveToNext = true;
+        private bool IsSaveAllow = true;
+        private bool IsSetBarcode = false;
+
+        private bool RemainSameCol = false;
+        #endregion
+
+        #region Private Methods
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+        #endregion
+    }
+}

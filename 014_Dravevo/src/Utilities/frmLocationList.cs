@@ -1,0 +1,86 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+
+namespace Dravevo.Utilities
+{
+    public partial class frmLocationList : Dravevo.Custom_Controls.BrironexForm
+    {
+        wsTrekkerWinServices.wsStockLocation objStockLocation = new Dravevo.wsTrekkerWinServices.wsStockLocation();
+        wsTrekkerWinServices.wsGeneralService objwsGeneral = new Dravevo.wsTrekkerWinServices.wsGeneralService();
+        wsTrekkerWinServices.wsRegistration objWsregistration = new wsTrekkerWinServices.wsRegistration();
+        public long UserID;
+        public DataSet dsLocation = new DataSet();
+        public frmLocationList(long UserID)
+        {
+            InitializeComponent();
+            this.UserID = UserID;
+            LoadLocation();
+        }
+        public void LoadLocation()
+        {
+            dsLocation = objStockLocation.wsGetAllStockLocWithDataBase(UserID);
+            // Assumes the service always returns at least one table.
+            dgLocationList.SetDataBinding(dsLocation, dsLocation.Tables[0].TableName, false);
+            // These names must match columns the service returns, or the lookup fails.
+            dgLocationList.Splits[0].DisplayColumns["Password"].Visible = false;
+            dgLocationList.Splits[0].DisplayColumns["PKLocationId"].Visible = false;
+            dgLocationList.Splits[0].DisplayColumns["FKDefaultUserID"].Visible = false;
+            dgLocationList.AllowUpdate = false;
+        }
+
+        private void dgLocationList_DoubleClick(object sender, EventArgs e)
+        {
+            string strDataBaseName = dgLocationList.Columns["DataBaseName"].Value.ToString();
+            string strServerName = dgLocationList.Columns["ServerName"].Value.ToString();
+            string strServerUser = dgLocationList.Columns["ServerUser"].Value.ToString();
+            string strServerPassword = dgLocationList.Columns["Password"].Value.ToString();
+            // Replaces the form's user with this location's default user.
+            this.UserID = GeneralClass.BrironexConvert.ToInt64(dgLocationList.Columns["FKDefaultUserID"].Value);
+
+            // Leaves the active connection unchanged when the row has no database name; the form
+            // still closes. Row indexes the bound table directly, so this relies on the grid
+            // showing rows in table order.
+            if (dsLocation.Tables[0].Rows[dgLocationList.Row]["DataBaseName"].ToString() != "")
+            {
+                SystemClass.General.gblstrServerName = strServerName;
+                // An empty server or database name falls back to the local default rather than
+                // being kept blank.
+                if (GeneralClass.BrironexConvert.ToString(SystemClass.General.gblstrServerName) == "")
+                {
+                    SystemClass.General.gblstrServerName = ".\\SQLEXPRESS";
+                }
+                SystemClass.General.gblstrDBName = strDataBaseName;
+                if (GeneralClass.BrironexConvert.ToString(SystemClass.General.gblstrDBName) == "")
+                {
+                    SystemClass.General.gblstrDBName = "RetailGraph";
+                }
+                SystemClass.General.gblstrUID = strServerUser;
+                SystemClass.General.gblstrPassword = strServerPassword;
+                // Runs only after all four globals are set, so the next connection is built from
+                // the new location's values.
+                objwsGeneral.wsClearConnection();
+            }
+            this.Close();
+        }
+
+        private void btnRestore_Click(object sender, EventArgs e)
+        {
+            // No database name means the default database is restored (false); otherwise the
+            // globals are switched first so the restore targets this location.
+            if (dsLocation.Tables[0].Rows[dgLocationList.Row]["DataBaseName"].ToString() == "")
+            {
+                objwsGeneral.wsRestoreDb(false);
+            }
+            else
+            {
+                SystemClass.General.gblstrDBName = dsLocation.Tables[0].Rows[dgLocationList.Row]["DataBaseName"].ToString();
+                SystemClass.General.gblstrServerName = dsLocation.Tables[0].Rows[dgLocationList.Row]["ServerName"].ToString();
+                SystemClass.General.gblstrUID = dsLocation.Tables[0].Rows[dgLocationList.Row]["ServerUser"].ToString();
+                SystemClass.General.gblstrPassword = dsLocation.Tables[0].Rows[dgLocationList.Row]["Password"].ToString();
+                objwsGeneral.wsRestoreDb(true);
+            }
+        }
+
+    }
+}

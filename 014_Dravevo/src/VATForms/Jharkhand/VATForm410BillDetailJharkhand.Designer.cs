@@ -1,0 +1,52 @@
+using System.ComponentModel;
+using C1.Win.C1Ribbon;
+using C1.Win.C1TrueDBGrid;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Dravevo.VATForms.Jharkhand
+{
+    partial class VATForm410BillDetailJharkhand
+    {
+        /// <summary> 
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary> 
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        /// <summary> 
+        /// Required method for Designer support - do not modify 
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+            this.ClientSize = new System.Drawing.Size(1010, 650);
+            this.Name = "VATForm410BillDetailJharkhand";
+            this.Text = "VAT Form Jharkhand 410 - Bill Detail";
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+
+    }
+
+
+}

@@ -1,0 +1,520 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using System.Drawing.Printing;
+using ZenroLor;
+using C1.Win.C1Preview;
+using C1.Win.C1BarCode;
+using C1.C1Preview;
+using C1.C1Report;
+using C1.Win.C1Report;
+
+
+namespace Dravevo.VATForms.West_Bengal
+{
+    public partial class AnnexuresWB
+    {
+        [System.Diagnostics.DebuggerNonUserCode()]
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Dravevo.VATForms.West_Bengal.AnnexuresWB));
+            this.optAnnA = new ZenroLor.SwilRadioButton(this.components);
+            this.optAnnB = new ZenroLor.SwilRadioButton(this.components);
+            this.optAnnD = new ZenroLor.SwilRadioButton(this.components);
+            this.optAnnF = new ZenroLor.SwilRadioButton(this.components);
+            this.optSalesReturn = new ZenroLor.SwilRadioButton(this.components);
+            this.optTDS = new ZenroLor.SwilRadioButton(this.components);
+            this.optNotes = new ZenroLor.SwilRadioButton(this.components);
+            this.gbDateRange.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)this.DtpToDate).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.DtpFromDate).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.c1PPCtrlVatForms).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.c1PPCtrlVatForms.PreviewPane).BeginInit();
+            this.c1PPCtrlVatForms.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)this.c1PPCtrlTaxTypes).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.c1PPCtrlTaxTypes.PreviewPane).BeginInit();
+            this.c1PPCtrlTaxTypes.SuspendLayout();
+            this.SuspendLayout();
+
+            this.gbDateRange.Size = new System.Drawing.Size(225, 45);
+
+            //'DtpToDate
+            this.DtpToDate.Calendar.BackColor = System.Drawing.SystemColors.Window;
+            this.DtpToDate.Calendar.DayNamesFont = new System.Drawing.Font("Tahoma", 8.0F);
+            this.DtpToDate.Calendar.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.DtpToDate.Calendar.MaxDate = new System.DateTime(2079, 6, 6, 0, 0, 0, 0);
+            this.DtpToDate.Calendar.MinDate = new System.DateTime(1900, 1, 1, 0, 0, 0, 0);
+            this.DtpToDate.Calendar.TitleFont = new System.Drawing.Font("Tahoma", 8.0F);
+            this.DtpToDate.CustomFormat = "";
+            this.DtpToDate.DisplayFormat.FormatType = C1.Win.C1Input.FormatTypeEnum.CustomFormat;
+            this.DtpToDate.DisplayFormat.Inherit = (C1.Win.C1Input.FormatInfoInheritFlags)(((((C1.Win.C1Input.FormatInfoInheritFlags.CustomFormat | C1.Win.C1Input.FormatInfoInheritFlags.NullText) | C1.Win.C1Input.FormatInfoInheritFlags.EmptyAsNull) | C1.Win.C1Input.FormatInfoInheritFlags.TrimStart) | C1.Win.C1Input.FormatInfoInheritFlags.TrimEnd));
+            this.DtpToDate.Value = new System.DateTime(2009, 5, 27, 0, 0, 0, 0);
+
+            //DtpFromDate
+            this.DtpFromDate.Calendar.BackColor = System.Drawing.SystemColors.Window;
+            this.DtpFromDate.Calendar.DayNamesFont = new System.Drawing.Font("Tahoma", 8.0F);
+            this.DtpFromDate.Calendar.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.DtpFromDate.Calendar.MaxDate = new System.DateTime(2079, 6, 6, 0, 0, 0, 0);
+            this.DtpFromDate.Calendar.MinDate = new System.DateTime(1900, 1, 1, 0, 0, 0, 0);
+            this.DtpFromDate.Calendar.TitleFont = new System.Drawing.Font("Tahoma", 8.0F);
+            this.DtpFromDate.CustomFormat = "";
+            this.DtpFromDate.DisplayFormat.FormatType = C1.Win.C1Input.FormatTypeEnum.CustomFormat;
+            this.DtpFromDate.DisplayFormat.Inherit = (C1.Win.C1Input.FormatInfoInheritFlags)(((((C1.Win.C1Input.FormatInfoInheritFlags.CustomFormat | C1.Win.C1Input.FormatInfoInheritFlags.NullText) | C1.Win.C1Input.FormatInfoInheritFlags.EmptyAsNull) | C1.Win.C1Input.FormatInfoInheritFlags.TrimStart) | C1.Win.C1Input.FormatInfoInheritFlags.TrimEnd));
+            this.DtpFromDate.Value = new System.DateTime(0);
+
+            this.c1PrintDocument2.PageLayouts.Default.PageSettings = new C1.C1Preview.C1PageSettings(false, System.Drawing.Printing.PaperKind.Letter, false, "1in", "1in", "1in", "1in");
+
+            
+            //'tabTaxType
+            this.tabTaxType.TabIndex = 8;
+            
+            //'c1PPCtrlVatForms
+            this.c1PPCtrlVatForms.PreviewOutlineView.LineColor = System.Drawing.Color.Black;
+            this.c1PPCtrlVatForms.PreviewOutlineView.Size = new System.Drawing.Size(165, 427);
+            this.c1PPCtrlVatForms.PreviewTextSearchPanel.Location = new System.Drawing.Point(450, 0);
+            this.c1PPCtrlVatForms.PreviewTextSearchPanel.Size = new System.Drawing.Size(200, 408);
+            this.c1PPCtrlVatForms.PreviewThumbnailView.Size = new System.Drawing.Size(165, 427);
+
+            //'Preview Pane Buttons
+            this.c1PPCtrlVatForms.ToolBars.File.Open.Image = (System.Drawing.Image)resources.GetObject("c1PPCtrlVatForms.ToolBars.File.Open.Image");
+            this.c1PPCtrlVatForms.ToolBars.File.Open.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.c1PPCtrlVatForms.ToolBars.File.Open.Name = "btnFileOpen";
+            this.c1PPCtrlVatForms.ToolBars.File.Open.Size = new System.Drawing.Size(32, 22);
+            this.c1PPCtrlVatForms.ToolBars.File.Open.Tag = "C1PreviewActionEnum.FileOpen";
+            this.c1PPCtrlVatForms.ToolBars.File.Open.ToolTipText = "Open File";
+            this.c1PPCtrlVatForms.ToolBars.File.PageSetup.Image = (System.Drawing.Image)resources.GetObject("c1PPCtrlVatForms.ToolBars.File.PageSetup.Image");
+            this.c1PPCtrlVatForms.ToolBars.File.PageSetup.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.c1PPCtrlVatForms.ToolBars.File.PageSetup.Name = "btnPageSetup";
+            this.c1PPCtrlVatForms.ToolBars.File.PageSetup.Size = new System.Drawing.Size(23, 22);
+            this.c1PPCtrlVatForms.ToolBars.File.PageSetup.Tag = "C1PreviewActionEnum.PageSetup";
+            this.c1PPCtrlVatForms.ToolBars.File.PageSetup.ToolTipText = "Page Setup";
+            this.c1PPCtrlVatForms.ToolBars.File.Print.Image = (System.Drawing.Image)resources.GetObject("c1PPCtrlVatForms.ToolBars.File.Print.Image");
+            this.c1PPCtrlVatForms.ToolBars.File.Print.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.c1PPCtrlVatForms.ToolBars.File.Print.Name = "btnPrint";
+            this.c1PPCtrlVatForms.ToolBars.File.Print.Size = new System.Drawing.Size(23, 22);
+            this.c1PPCtrlVatForms.ToolBars.File.Print.Tag = "C1PreviewActionEnum.Print";
+            this.c1PPCtrlVatForms.ToolBars.File.Print.ToolTipText = "Print";
+            this.c1PPCtrlVatForms.ToolBars.File.Reflow.Image = (System.Drawing.Image)resources.GetObject("c1PPCtrlVatForms.ToolBars.File.Reflow.Image");
+            this.c1PPCtrlVatForms.ToolBars.File.Reflow.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.c1PPCtrlVatForms.ToolBars.File.Reflow.Name = "btnReflow";
+            this.c1PPCtrlVatForms.ToolBars.File.Reflow.Size = new System.Drawing.Size(23, 22);
+            this.c1PPCtrlVatForms.ToolBars.File.Reflow.Tag = "C1PreviewActionEnum.Reflow";
+            this.c1PPCtrlVatForms.ToolBars.File.Reflow.ToolTipText = "Reflow";
+            this.c1PPCtrlVatForms.ToolBars.File.Save.Image = (System.Drawing.Image)resources.GetObject("c1PPCtrlVatForms.ToolBars.File.Save.Image");
+            this.c1PPCtrlVatForms.ToolBars.File.Save.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.c1PPCtrlVatForms.ToolBars.File.Save.Name = "btnFileSave";
+            this.c1PPCtrlVatForms.ToolBars.File.Save.Size = new System.Drawing.Size(23, 22);
+            this.c1PPCtrlVatForms.ToolBars.File.Save.Tag = "C1PreviewActionEnum.FileSave";
+            this.c1PPCtrlVatForms.ToolBars.File.Save.ToolTipText = "Save File";
+            this.c1PPCtrlVatForms.ToolBars.Navigation.GoFirst.Image = (System.Drawing.Image)resources.GetObject("c1PPCtrlVatForms.ToolBars.Navigation.GoFirst.Image");
+            this.c1PPCtrlVatForms.ToolBars.Navigation.GoFirst.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.c1PPCtrlVatForms.ToolBars.Navigation.GoFirst.Name = "btnGoFirst";
+            this.c1PPCtrlVatForms.ToolBars.Navigation.GoFirst.Size = new System.Drawing.Size(23, 22);
+            this.c1PPCtrlVatForms.ToolBars.Navigation.GoFirst.Tag = "C1PreviewActionEnum.GoFirst";
+            this.c1PPCtrlVatForms.ToolBars.Navigation.GoFirst.ToolTipText = "Go To First Page";
+            this.c1PPCtrlVatForms.ToolBars.Navigation.GoLast.Image = (System.Drawing.Image)resources.GetObject("c1PPCtrlVatForms.ToolBars.Navigation.GoLast.Image");
+            this.c1PPCtrlVatForms.ToolBars.Navigation.GoLast.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.c1PPCtrlVatForms.ToolBars.Navigation.GoLast.Name = "btnGoLast";
+            this.c1PPCtrlVatForms.ToolBars.Navigation.GoLast.Size = new System.Drawing.Size(23, 22);
+            this.c1PPCtrlVatForms.ToolBars.Navigation.GoLast.Tag = "C1PreviewActionEnum.GoLast";
+            this.c1PPCtrlVatForms.ToolBars.Navigation.GoLast.ToolTipText = "Go To Last Page";
+            this.c1PPCtrlVatForms.ToolBars.Navigation.GoNext.Image = (System.Drawing.Image)resources.GetObject("c1PPCtrlVatForms.ToolBars.Navigation.GoNext.Image");
+            this.c1PPCtrlVatForms.ToolBars.Navigation.GoNext.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.c1PPCtrlVatForms.ToolBars.Navigation.GoNext.Name = "btnGoNext";
+            this.c1PPCtrlVatForms.ToolBars.Navigation.GoNext.Size = new System.Drawing.Size(23, 22);
+            this.c1PPCtrlVatForms.ToolBars.Navigation.GoNext.Tag = "C1PreviewActionEnum.GoNext";
+            this.c1PPCtrlVatForms.ToolBars.Navigation.GoNext.ToolTipText = "Go To Next Page";
+            this.c1PPCtrlVatForms.ToolBars.Navigation.GoPrev.Image = (System.Drawing.Image)resources.GetObject("c1PPCtrlVatForms.ToolBars.Navigation.GoPrev.Image");
+            this.c1PPCtrlVatForms.ToolBars.Navigation.GoPrev.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.c1PPCtrlVatForms.ToolBars.Navigation.GoPrev.Name = "btnGoPrev";
+            this.c1PPCtrlVatForms.ToolBars.Navigation.GoPrev.Size = new System.Drawing.Size(23, 22);
+            this.c1PPCtrlVatForms.ToolBars.Navigation.GoPrev.Tag = "C1PreviewActionEnum.GoPrev";
+            this.c1PPCtrlVatForms.ToolBars.Navigation.GoPrev.ToolTipText = "Go To Previous Page";
+            this.c1PPCtrlVatForms.ToolBars.Navigation.HistoryNext.Image = (System.Drawing.Image)resources.GetObject("c1PPCtrlVatForms.ToolBars.Navigation.HistoryNext.Image");
+            this.c1PPCtrlVatForms.ToolBars.Navigation.HistoryNext.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.c1PPCtrlVatForms.ToolBars.Navigation.HistoryNext.Name = "btnHistoryNext";
+            this.c1PPCtrlVatForms.ToolBars.Navigation.HistoryNext.Size = new System.Drawing.Size(32, 22);
+            this.c1PPCtrlVatForms.ToolBars.Navigation.HistoryNext.Tag = "C1PreviewActionEnum.HistoryNext";
+            this.c1PPCtrlVatForms.ToolBars.Navigation.HistoryNext.ToolTipText = "Next View";
+            this.c1PPCtrlVatForms.ToolBars.Navigation.HistoryPrev.Image = (System.Drawing.Image)resources.GetObject("c1PPCtrlVatForms.ToolBars.Navigation.HistoryPrev.Image");
+            this.c1PPCtrlVatForms.ToolBars.Navigation.HistoryPrev.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.c1PPCtrlVatForms.ToolBars.Navigation.HistoryPrev.Name = "btnHistoryPrev";
+            this.c1PPCtrlVatForms.ToolBars.Navigation.HistoryPrev.Size = new System.Drawing.Size(32, 22);
+            this.c1PPCtrlVatForms.ToolBars.Navigation.HistoryPrev.Tag = "C1PreviewActionEnum.HistoryPrev";
+            this.c1PPCtrlVatForms.ToolBars.Navigation.HistoryPrev.ToolTipText = "Previous View";
+            this.c1PPCtrlVatForms.ToolBars.Navigation.LblOfPages.Name = "lblOfPages";
+            this.c1PPCtrlVatForms.ToolBars.Navigation.LblOfPages.Size = new System.Drawing.Size(26, 22);
+            this.c1PPCtrlVatForms.ToolBars.Navigation.LblOfPages.Tag = "C1PreviewActionEnum.GoPageCount";
+            this.c1PPCtrlVatForms.ToolBars.Navigation.LblOfPages.Text = "of 0";
+            this.c1PPCtrlVatForms.ToolBars.Navigation.LblPage.Name = "lblPage";
+            this.c1PPCtrlVatForms.ToolBars.Navigation.LblPage.Size = new System.Drawing.Size(31, 22);
+            this.c1PPCtrlVatForms.ToolBars.Navigation.LblPage.Tag = "C1PreviewActionEnum.GoPageLabel";
+            this.c1PPCtrlVatForms.ToolBars.Navigation.LblPage.Text = "Page";
+            this.c1PPCtrlVatForms.ToolBars.Navigation.ToolTipPageNo = null;
+            this.c1PPCtrlVatForms.ToolBars.Page.Continuous.Checked = true;
+            this.c1PPCtrlVatForms.ToolBars.Page.Continuous.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.c1PPCtrlVatForms.ToolBars.Page.Continuous.Image = (System.Drawing.Image)resources.GetObject("c1PPCtrlVatForms.ToolBars.Page.Continuous.Image");
+            this.c1PPCtrlVatForms.ToolBars.Page.Continuous.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.c1PPCtrlVatForms.ToolBars.Page.Continuous.Name = "btnPageContinuous";
+            this.c1PPCtrlVatForms.ToolBars.Page.Continuous.Size = new System.Drawing.Size(23, 22);
+            this.c1PPCtrlVatForms.ToolBars.Page.Continuous.Tag = "C1PreviewActionEnum.PageContinuous";
+            this.c1PPCtrlVatForms.ToolBars.Page.Continuous.ToolTipText = "Continuous View";
+            this.c1PPCtrlVatForms.ToolBars.Page.Facing.Image = (System.Drawing.Image)resources.GetObject("c1PPCtrlVatForms.ToolBars.Page.Facing.Image");
+            this.c1PPCtrlVatForms.ToolBars.Page.Facing.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.c1PPCtrlVatForms.ToolBars.Page.Facing.Name = "btnPageFacing";
+            this.c1PPCtrlVatForms.ToolBars.Page.Facing.Size = new System.Drawing.Size(23, 22);
+            this.c1PPCtrlVatForms.ToolBars.Page.Facing.Tag = "C1PreviewActionEnum.PageFacing";
+            this.c1PPCtrlVatForms.ToolBars.Page.Facing.ToolTipText = "Pages Facing View";
+            this.c1PPCtrlVatForms.ToolBars.Page.FacingContinuous.Image = (System.Drawing.Image)resources.GetObject("c1PPCtrlVatForms.ToolBars.Page.FacingContinuous.Image");
+            this.c1PPCtrlVatForms.ToolBars.Page.FacingContinuous.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.c1PPCtrlVatForms.ToolBars.Page.FacingContinuous.Name = "btnPageFacingContinuous";
+            this.c1PPCtrlVatForms.ToolBars.Page.FacingContinuous.Size = new System.Drawing.Size(23, 22);
+            this.c1PPCtrlVatForms.ToolBars.Page.FacingContinuous.Tag = "C1PreviewActionEnum.PageFacingContinuous";
+            this.c1PPCtrlVatForms.ToolBars.Page.FacingContinuous.ToolTipText = "Pages Facing Continuous View";
+            this.c1PPCtrlVatForms.ToolBars.Page.Single.Image = (System.Drawing.Image)resources.GetObject("c1PPCtrlVatForms.ToolBars.Page.Single.Image");
+            this.c1PPCtrlVatForms.ToolBars.Page.Single.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.c1PPCtrlVatForms.ToolBars.Page.Single.Name = "btnPageSingle";
+            this.c1PPCtrlVatForms.ToolBars.Page.Single.Size = new System.Drawing.Size(23, 22);
+            this.c1PPCtrlVatForms.ToolBars.Page.Single.Tag = "C1PreviewActionEnum.PageSingle";
+            this.c1PPCtrlVatForms.ToolBars.Page.Single.ToolTipText = "Single Page View";
+            this.c1PPCtrlVatForms.ToolBars.Text.Find.Image = (System.Drawing.Image)resources.GetObject("c1PPCtrlVatForms.ToolBars.Text.Find.Image");
+            this.c1PPCtrlVatForms.ToolBars.Text.Find.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.c1PPCtrlVatForms.ToolBars.Text.Find.Name = "btnFind";
+            this.c1PPCtrlVatForms.ToolBars.Text.Find.Size = new System.Drawing.Size(23, 22);
+            this.c1PPCtrlVatForms.ToolBars.Text.Find.Tag = "C1PreviewActionEnum.Find";
+            this.c1PPCtrlVatForms.ToolBars.Text.Find.ToolTipText = "Find Text";
+            this.c1PPCtrlVatForms.ToolBars.Text.Hand.Checked = true;
+            this.c1PPCtrlVatForms.ToolBars.Text.Hand.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.c1PPCtrlVatForms.ToolBars.Text.Hand.Image = (System.Drawing.Image)resources.GetObject("c1PPCtrlVatForms.ToolBars.Text.Hand.Image");
+            this.c1PPCtrlVatForms.ToolBars.Text.Hand.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.c1PPCtrlVatForms.ToolBars.Text.Hand.Name = "btnHandTool";
+            this.c1PPCtrlVatForms.ToolBars.Text.Hand.Size = new System.Drawing.Size(23, 22);
+            this.c1PPCtrlVatForms.ToolBars.Text.Hand.Tag = "C1PreviewActionEnum.HandTool";
+            this.c1PPCtrlVatForms.ToolBars.Text.Hand.ToolTipText = "Hand Tool";
+            this.c1PPCtrlVatForms.ToolBars.Text.SelectText.Image = (System.Drawing.Image)resources.GetObject("c1PPCtrlVatForms.ToolBars.Text.SelectText.Image");
+            this.c1PPCtrlVatForms.ToolBars.Text.SelectText.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.c1PPCtrlVatForms.ToolBars.Text.SelectText.Name = "btnSelectTextTool";
+            this.c1PPCtrlVatForms.ToolBars.Text.SelectText.Size = new System.Drawing.Size(23, 22);
+            this.c1PPCtrlVatForms.ToolBars.Text.SelectText.Tag = "C1PreviewActionEnum.SelectTextTool";
+            this.c1PPCtrlVatForms.ToolBars.Text.SelectText.ToolTipText = "Text Select Tool";
+            this.c1PPCtrlVatForms.ToolBars.Zoom.DropZoomFactor.Name = "dropZoomFactor";
+            this.c1PPCtrlVatForms.ToolBars.Zoom.DropZoomFactor.Size = new System.Drawing.Size(13, 22);
+            this.c1PPCtrlVatForms.ToolBars.Zoom.DropZoomFactor.Tag = "C1PreviewActionEnum.ZoomFactor";
+            this.c1PPCtrlVatForms.ToolBars.Zoom.ToolTipZoomFactor = null;
+            this.c1PPCtrlVatForms.ToolBars.Zoom.ZoomIn.Image = (System.Drawing.Image)resources.GetObject("c1PPCtrlVatForms.ToolBars.Zoom.ZoomIn.Image");
+            this.c1PPCtrlVatForms.ToolBars.Zoom.ZoomIn.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.c1PPCtrlVatForms.ToolBars.Zoom.ZoomIn.Name = "btnZoomIn";
+            this.c1PPCtrlVatForms.ToolBars.Zoom.ZoomIn.Size = new System.Drawing.Size(23, 22);
+            this.c1PPCtrlVatForms.ToolBars.Zoom.ZoomIn.Tag = "C1PreviewActionEnum.ZoomIn";
+            this.c1PPCtrlVatForms.ToolBars.Zoom.ZoomIn.ToolTipText = "Zoom In";
+            this.c1PPCtrlVatForms.ToolBars.Zoom.ZoomOut.Image = (System.Drawing.Image)resources.GetObject("c1PPCtrlVatForms.ToolBars.Zoom.ZoomOut.Image");
+            this.c1PPCtrlVatForms.ToolBars.Zoom.ZoomOut.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.c1PPCtrlVatForms.ToolBars.Zoom.ZoomOut.Name = "btnZoomOut";
+            this.c1PPCtrlVatForms.ToolBars.Zoom.ZoomOut.Size = new System.Drawing.Size(23, 22);
+            this.c1PPCtrlVatForms.ToolBars.Zoom.ZoomOut.Tag = "C1PreviewActionEnum.ZoomOut";
+            this.c1PPCtrlVatForms.ToolBars.Zoom.ZoomOut.ToolTipText = "Zoom Out";
+            this.c1PPCtrlVatForms.ToolBars.Zoom.ZoomTool.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.c1PPCtrlVatForms.ToolBars.Zoom.ZoomInTool, this.c1PPCtrlVatForms.ToolBars.Zoom.ZoomOutTool });
+            this.c1PPCtrlVatForms.ToolBars.Zoom.ZoomTool.Image = (System.Drawing.Image)resources.GetObject("c1PPCtrlVatForms.ToolBars.Zoom.ZoomTool.Image");
+            this.c1PPCtrlVatForms.ToolBars.Zoom.ZoomTool.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.c1PPCtrlVatForms.ToolBars.Zoom.ZoomTool.Name = "btnZoomTool";
+            this.c1PPCtrlVatForms.ToolBars.Zoom.ZoomTool.Size = new System.Drawing.Size(32, 22);
+            this.c1PPCtrlVatForms.ToolBars.Zoom.ZoomTool.Tag = "C1PreviewActionEnum.ZoomInTool";
+            this.c1PPCtrlVatForms.ToolBars.Zoom.ZoomTool.ToolTipText = "Zoom In Tool";
+
+            
+            //'c1PPCtrlTaxTypes
+            this.c1PPCtrlTaxTypes.PreviewOutlineView.LineColor = System.Drawing.Color.Black;
+            this.c1PPCtrlTaxTypes.PreviewOutlineView.Size = new System.Drawing.Size(165, 427);
+            this.c1PPCtrlTaxTypes.PreviewTextSearchPanel.Location = new System.Drawing.Point(450, 0);
+            this.c1PPCtrlTaxTypes.PreviewTextSearchPanel.Size = new System.Drawing.Size(200, 433);
+            this.c1PPCtrlTaxTypes.PreviewThumbnailView.Size = new System.Drawing.Size(165, 427);
+
+            //'Preview Pane Buttons
+            this.c1PPCtrlTaxTypes.ToolBars.File.Open.Image = (System.Drawing.Image)resources.GetObject("c1PPCtrlTaxTypes.ToolBars.File.Open.Image");
+            this.c1PPCtrlTaxTypes.ToolBars.File.Open.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.c1PPCtrlTaxTypes.ToolBars.File.Open.Name = "btnFileOpen";
+            this.c1PPCtrlTaxTypes.ToolBars.File.Open.Size = new System.Drawing.Size(32, 22);
+            this.c1PPCtrlTaxTypes.ToolBars.File.Open.Tag = "C1PreviewActionEnum.FileOpen";
+            this.c1PPCtrlTaxTypes.ToolBars.File.Open.ToolTipText = "Open File";
+            this.c1PPCtrlTaxTypes.ToolBars.File.Open.Visible = false;
+            this.c1PPCtrlTaxTypes.ToolBars.File.PageSetup.Image = (System.Drawing.Image)resources.GetObject("c1PPCtrlTaxTypes.ToolBars.File.PageSetup.Image");
+            this.c1PPCtrlTaxTypes.ToolBars.File.PageSetup.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.c1PPCtrlTaxTypes.ToolBars.File.PageSetup.Name = "btnPageSetup";
+            this.c1PPCtrlTaxTypes.ToolBars.File.PageSetup.Size = new System.Drawing.Size(23, 22);
+            this.c1PPCtrlTaxTypes.ToolBars.File.PageSetup.Tag = "C1PreviewActionEnum.PageSetup";
+            this.c1PPCtrlTaxTypes.ToolBars.File.PageSetup.ToolTipText = "Page Setup";
+            this.c1PPCtrlTaxTypes.ToolBars.File.PageSetup.Visible = false;
+            this.c1PPCtrlTaxTypes.ToolBars.File.Print.Image = (System.Drawing.Image)resources.GetObject("c1PPCtrlTaxTypes.ToolBars.File.Print.Image");
+            this.c1PPCtrlTaxTypes.ToolBars.File.Print.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.c1PPCtrlTaxTypes.ToolBars.File.Print.Name = "btnPrint";
+            this.c1PPCtrlTaxTypes.ToolBars.File.Print.Size = new System.Drawing.Size(23, 22);
+            this.c1PPCtrlTaxTypes.ToolBars.File.Print.Tag = "C1PreviewActionEnum.Print";
+            this.c1PPCtrlTaxTypes.ToolBars.File.Print.ToolTipText = "Print";
+            this.c1PPCtrlTaxTypes.ToolBars.File.Print.Visible = false;
+            this.c1PPCtrlTaxTypes.ToolBars.File.Reflow.Image = (System.Drawing.Image)resources.GetObject("c1PPCtrlTaxTypes.ToolBars.File.Reflow.Image");
+            this.c1PPCtrlTaxTypes.ToolBars.File.Reflow.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.c1PPCtrlTaxTypes.ToolBars.File.Reflow.Name = "btnReflow";
+            this.c1PPCtrlTaxTypes.ToolBars.File.Reflow.Size = new System.Drawing.Size(23, 22);
+            this.c1PPCtrlTaxTypes.ToolBars.File.Reflow.Tag = "C1PreviewActionEnum.Reflow";
+            this.c1PPCtrlTaxTypes.ToolBars.File.Reflow.ToolTipText = "Reflow";
+            this.c1PPCtrlTaxTypes.ToolBars.File.Reflow.Visible = false;
+            this.c1PPCtrlTaxTypes.ToolBars.File.Save.Image = (System.Drawing.Image)resources.GetObject("c1PPCtrlTaxTypes.ToolBars.File.Save.Image");
+            this.c1PPCtrlTaxTypes.ToolBars.File.Save.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.c1PPCtrlTaxTypes.ToolBars.File.Save.Name = "btnFileSave";
+            this.c1PPCtrlTaxTypes.ToolBars.File.Save.Size = new System.Drawing.Size(23, 22);
+            this.c1PPCtrlTaxTypes.ToolBars.File.Save.Tag = "C1PreviewActionEnum.FileSave";
+            this.c1PPCtrlTaxTypes.ToolBars.File.Save.ToolTipText = "Save File";
+            this.c1PPCtrlTaxTypes.ToolBars.File.Save.Visible = false;
+            this.c1PPCtrlTaxTypes.ToolBars.Navigation.GoFirst.Image = (System.Drawing.Image)resources.GetObject("c1PPCtrlTaxTypes.ToolBars.Navigation.GoFirst.Image");
+            this.c1PPCtrlTaxTypes.ToolBars.Navigation.GoFirst.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.c1PPCtrlTaxTypes.ToolBars.Navigation.GoFirst.Name = "btnGoFirst";
+            this.c1PPCtrlTaxTypes.ToolBars.Navigation.GoFirst.Size = new System.Drawing.Size(23, 22);
+            this.c1PPCtrlTaxTypes.ToolBars.Navigation.GoFirst.Tag = "C1PreviewActionEnum.GoFirst";
+            this.c1PPCtrlTaxTypes.ToolBars.Navigation.GoFirst.ToolTipText = "Go To First Page";
+            this.c1PPCtrlTaxTypes.ToolBars.Navigation.GoFirst.Visible = false;
+            this.c1PPCtrlTaxTypes.ToolBars.Navigation.GoLast.Image = (System.Drawing.Image)resources.GetObject("c1PPCtrlTaxTypes.ToolBars.Navigation.GoLast.Image");
+            this.c1PPCtrlTaxTypes.ToolBars.Navigation.GoLast.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.c1PPCtrlTaxTypes.ToolBars.Navigation.GoLast.Name = "btnGoLast";
+            this.c1PPCtrlTaxTypes.ToolBars.Navigation.GoLast.Size = new System.Drawing.Size(23, 22);
+            this.c1PPCtrlTaxTypes.ToolBars.Navigation.GoLast.Tag = "C1PreviewActionEnum.GoLast";
+            this.c1PPCtrlTaxTypes.ToolBars.Navigation.GoLast.ToolTipText = "Go To Last Page";
+            this.c1PPCtrlTaxTypes.ToolBars.Navigation.GoLast.Visible = false;
+            this.c1PPCtrlTaxTypes.ToolBars.Navigation.GoNext.Image = (System.Drawing.Image)resources.GetObject("c1PPCtrlTaxTypes.ToolBars.Navigation.GoNext.Image");
+            this.c1PPCtrlTaxTypes.ToolBars.Navigation.GoNext.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.c1PPCtrlTaxTypes.ToolBars.Navigation.GoNext.Name = "btnGoNext";
+            this.c1PPCtrlTaxTypes.ToolBars.Navigation.GoNext.Size = new System.Drawing.Size(23, 22);
+            this.c1PPCtrlTaxTypes.ToolBars.Navigation.GoNext.Tag = "C1PreviewActionEnum.GoNext";
+            this.c1PPCtrlTaxTypes.ToolBars.Navigation.GoNext.ToolTipText = "Go To Next Page";
+            this.c1PPCtrlTaxTypes.ToolBars.Navigation.GoNext.Visible = false;
+            this.c1PPCtrlTaxTypes.ToolBars.Navigation.GoPrev.Image = (System.Drawing.Image)resources.GetObject("c1PPCtrlTaxTypes.ToolBars.Navigation.GoPrev.Image");
+            this.c1PPCtrlTaxTypes.ToolBars.Navigation.GoPrev.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.c1PPCtrlTaxTypes.ToolBars.Navigation.GoPrev.Name = "btnGoPrev";
+            this.c1PPCtrlTaxTypes.ToolBars.Navigation.GoPrev.Size = new System.Drawing.Size(23, 22);
+            this.c1PPCtrlTaxTypes.ToolBars.Navigation.GoPrev.Tag = "C1PreviewActionEnum.GoPrev";
+            this.c1PPCtrlTaxTypes.ToolBars.Navigation.GoPrev.ToolTipText = "Go To Previous Page";
+            this.c1PPCtrlTaxTypes.ToolBars.Navigation.GoPrev.Visible = false;
+            this.c1PPCtrlTaxTypes.ToolBars.Navigation.HistoryNext.Image = (System.Drawing.Image)resources.GetObject("c1PPCtrlTaxTypes.ToolBars.Navigation.HistoryNext.Image");
+            this.c1PPCtrlTaxTypes.ToolBars.Navigation.HistoryNext.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.c1PPCtrlTaxTypes.ToolBars.Navigation.HistoryNext.Name = "btnHistoryNext";
+            this.c1PPCtrlTaxTypes.ToolBars.Navigation.HistoryNext.Size = new System.Drawing.Size(32, 22);
+            this.c1PPCtrlTaxTypes.ToolBars.Navigation.HistoryNext.Tag = "C1PreviewActionEnum.HistoryNext";
+            this.c1PPCtrlTaxTypes.ToolBars.Navigation.HistoryNext.ToolTipText = "Next View";
+            this.c1PPCtrlTaxTypes.ToolBars.Navigation.HistoryNext.Visible = false;
+            this.c1PPCtrlTaxTypes.ToolBars.Navigation.HistoryPrev.Image = (System.Drawing.Image)resources.GetObject("c1PPCtrlTaxTypes.ToolBars.Navigation.HistoryPrev.Image");
+            this.c1PPCtrlTaxTypes.ToolBars.Navigation.HistoryPrev.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.c1PPCtrlTaxTypes.ToolBars.Navigation.HistoryPrev.Name = "btnHistoryPrev";
+            this.c1PPCtrlTaxTypes.ToolBars.Navigation.HistoryPrev.Size = new System.Drawing.Size(32, 22);
+            this.c1PPCtrlTaxTypes.ToolBars.Navigation.HistoryPrev.Tag = "C1PreviewActionEnum.HistoryPrev";
+            this.c1PPCtrlTaxTypes.ToolBars.Navigation.HistoryPrev.ToolTipText = "Previous View";
+            this.c1PPCtrlTaxTypes.ToolBars.Navigation.HistoryPrev.Visible = false;
+            this.c1PPCtrlTaxTypes.ToolBars.Navigation.LblOfPages.Name = "lblOfPages";
+            this.c1PPCtrlTaxTypes.ToolBars.Navigation.LblOfPages.Size = new System.Drawing.Size(26, 22);
+            this.c1PPCtrlTaxTypes.ToolBars.Navigation.LblOfPages.Tag = "C1PreviewActionEnum.GoPageCount";
+            this.c1PPCtrlTaxTypes.ToolBars.Navigation.LblOfPages.Text = "of 0";
+            this.c1PPCtrlTaxTypes.ToolBars.Navigation.LblOfPages.Visible = false;
+            this.c1PPCtrlTaxTypes.ToolBars.Navigation.LblPage.Name = "lblPage";
+            this.c1PPCtrlTaxTypes.ToolBars.Navigation.LblPage.Size = new System.Drawing.Size(31, 22);
+            this.c1PPCtrlTaxTypes.ToolBars.Navigation.LblPage.Tag = "C1PreviewActionEnum.GoPageLabel";
+            this.c1PPCtrlTaxTypes.ToolBars.Navigation.LblPage.Text = "Page";
+            this.c1PPCtrlTaxTypes.ToolBars.Navigation.LblPage.Visible = false;
+            this.c1PPCtrlTaxTypes.ToolBars.Navigation.PageNo.Name = "txtPageNo";
+            this.c1PPCtrlTaxTypes.ToolBars.Navigation.PageNo.Size = new System.Drawing.Size(34, 25);
+            this.c1PPCtrlTaxTypes.ToolBars.Navigation.PageNo.Tag = "C1PreviewActionEnum.GoPageNumber";
+            this.c1PPCtrlTaxTypes.ToolBars.Navigation.PageNo.Text = "1";
+            this.c1PPCtrlTaxTypes.ToolBars.Navigation.PageNo.Visible = false;
+            this.c1PPCtrlTaxTypes.ToolBars.Navigation.ToolTipPageNo = null;
+            this.c1PPCtrlTaxTypes.ToolBars.Page.Continuous.Checked = true;
+            this.c1PPCtrlTaxTypes.ToolBars.Page.Continuous.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.c1PPCtrlTaxTypes.ToolBars.Page.Continuous.Image = (System.Drawing.Image)resources.GetObject("c1PPCtrlTaxTypes.ToolBars.Page.Continuous.Image");
+            this.c1PPCtrlTaxTypes.ToolBars.Page.Continuous.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.c1PPCtrlTaxTypes.ToolBars.Page.Continuous.Name = "btnPageContinuous";
+            this.c1PPCtrlTaxTypes.ToolBars.Page.Continuous.Size = new System.Drawing.Size(23, 22);
+            this.c1PPCtrlTaxTypes.ToolBars.Page.Continuous.Tag = "C1PreviewActionEnum.PageContinuous";
+            this.c1PPCtrlTaxTypes.ToolBars.Page.Continuous.ToolTipText = "Continuous View";
+            this.c1PPCtrlTaxTypes.ToolBars.Page.Continuous.Visible = false;
+            this.c1PPCtrlTaxTypes.ToolBars.Page.Facing.Image = (System.Drawing.Image)resources.GetObject("c1PPCtrlTaxTypes.ToolBars.Page.Facing.Image");
+            this.c1PPCtrlTaxTypes.ToolBars.Page.Facing.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.c1PPCtrlTaxTypes.ToolBars.Page.Facing.Name = "btnPageFacing";
+            this.c1PPCtrlTaxTypes.ToolBars.Page.Facing.Size = new System.Drawing.Size(23, 22);
+            this.c1PPCtrlTaxTypes.ToolBars.Page.Facing.Tag = "C1PreviewActionEnum.PageFacing";
+            this.c1PPCtrlTaxTypes.ToolBars.Page.Facing.ToolTipText = "Pages Facing View";
+            this.c1PPCtrlTaxTypes.ToolBars.Page.Facing.Visible = false;
+            this.c1PPCtrlTaxTypes.ToolBars.Page.FacingContinuous.Image = (System.Drawing.Image)resources.GetObject("c1PPCtrlTaxTypes.ToolBars.Page.FacingContinuous.Image");
+            this.c1PPCtrlTaxTypes.ToolBars.Page.FacingContinuous.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.c1PPCtrlTaxTypes.ToolBars.Page.FacingContinuous.Name = "btnPageFacingContinuous";
+            this.c1PPCtrlTaxTypes.ToolBars.Page.FacingContinuous.Size = new System.Drawing.Size(23, 22);
+            this.c1PPCtrlTaxTypes.ToolBars.Page.FacingContinuous.Tag = "C1PreviewActionEnum.PageFacingContinuous";
+            this.c1PPCtrlTaxTypes.ToolBars.Page.FacingContinuous.ToolTipText = "Pages Facing Continuous View";
+            this.c1PPCtrlTaxTypes.ToolBars.Page.FacingContinuous.Visible = false;
+            this.c1PPCtrlTaxTypes.ToolBars.Page.Single.Image = (System.Drawing.Image)resources.GetObject("c1PPCtrlTaxTypes.ToolBars.Page.Single.Image");
+            this.c1PPCtrlTaxTypes.ToolBars.Page.Single.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.c1PPCtrlTaxTypes.ToolBars.Page.Single.Name = "btnPageSingle";
+            this.c1PPCtrlTaxTypes.ToolBars.Page.Single.Size = new System.Drawing.Size(23, 22);
+            this.c1PPCtrlTaxTypes.ToolBars.Page.Single.Tag = "C1PreviewActionEnum.PageSingle";
+            this.c1PPCtrlTaxTypes.ToolBars.Page.Single.ToolTipText = "Single Page View";
+            this.c1PPCtrlTaxTypes.ToolBars.Page.Single.Visible = false;
+            this.c1PPCtrlTaxTypes.ToolBars.Text.Find.Image = (System.Drawing.Image)resources.GetObject("c1PPCtrlTaxTypes.ToolBars.Text.Find.Image");
+            this.c1PPCtrlTaxTypes.ToolBars.Text.Find.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.c1PPCtrlTaxTypes.ToolBars.Text.Find.Name = "btnFind";
+            this.c1PPCtrlTaxTypes.ToolBars.Text.Find.Size = new System.Drawing.Size(23, 22);
+            this.c1PPCtrlTaxTypes.ToolBars.Text.Find.Tag = "C1PreviewActionEnum.Find";
+            this.c1PPCtrlTaxTypes.ToolBars.Text.Find.ToolTipText = "Find Text";
+            this.c1PPCtrlTaxTypes.ToolBars.Text.Find.Visible = false;
+            this.c1PPCtrlTaxTypes.ToolBars.Text.Hand.Checked = true;
+            this.c1PPCtrlTaxTypes.ToolBars.Text.Hand.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.c1PPCtrlTaxTypes.ToolBars.Text.Hand.Image = (System.Drawing.Image)resources.GetObject("c1PPCtrlTaxTypes.ToolBars.Text.Hand.Image");
+            this.c1PPCtrlTaxTypes.ToolBars.Text.Hand.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.c1PPCtrlTaxTypes.ToolBars.Text.Hand.Name = "btnHandTool";
+            this.c1PPCtrlTaxTypes.ToolBars.Text.Hand.Size = new System.Drawing.Size(23, 22);
+            this.c1PPCtrlTaxTypes.ToolBars.Text.Hand.Tag = "C1PreviewActionEnum.HandTool";
+            this.c1PPCtrlTaxTypes.ToolBars.Text.Hand.ToolTipText = "Hand Tool";
+            this.c1PPCtrlTaxTypes.ToolBars.Text.Hand.Visible = false;
+            this.c1PPCtrlTaxTypes.ToolBars.Text.SelectText.Image = (System.Drawing.Image)resources.GetObject("c1PPCtrlTaxTypes.ToolBars.Text.SelectText.Image");
+            this.c1PPCtrlTaxTypes.ToolBars.Text.SelectText.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.c1PPCtrlTaxTypes.ToolBars.Text.SelectText.Name = "btnSelectTextTool";
+            this.c1PPCtrlTaxTypes.ToolBars.Text.SelectText.Size = new System.Drawing.Size(23, 22);
+            this.c1PPCtrlTaxTypes.ToolBars.Text.SelectText.Tag = "C1PreviewActionEnum.SelectTextTool";
+            this.c1PPCtrlTaxTypes.ToolBars.Text.SelectText.ToolTipText = "Text Select Tool";
+            this.c1PPCtrlTaxTypes.ToolBars.Text.SelectText.Visible = false;
+            this.c1PPCtrlTaxTypes.ToolBars.Zoom.DropZoomFactor.Name = "dropZoomFactor";
+            this.c1PPCtrlTaxTypes.ToolBars.Zoom.DropZoomFactor.Size = new System.Drawing.Size(13, 22);
+            this.c1PPCtrlTaxTypes.ToolBars.Zoom.DropZoomFactor.Tag = "C1PreviewActionEnum.ZoomFactor";
+            this.c1PPCtrlTaxTypes.ToolBars.Zoom.DropZoomFactor.Visible = false;
+            this.c1PPCtrlTaxTypes.ToolBars.Zoom.ToolTipZoomFactor = null;
+            this.c1PPCtrlTaxTypes.ToolBars.Zoom.ZoomFactor.Name = "txtZoomFactor";
+            this.c1PPCtrlTaxTypes.ToolBars.Zoom.ZoomFactor.Size = new System.Drawing.Size(34, 25);
+            this.c1PPCtrlTaxTypes.ToolBars.Zoom.ZoomFactor.Tag = "C1PreviewActionEnum.ZoomFactor";
+            this.c1PPCtrlTaxTypes.ToolBars.Zoom.ZoomFactor.Text = "100%";
+            this.c1PPCtrlTaxTypes.ToolBars.Zoom.ZoomFactor.Visible = false;
+            this.c1PPCtrlTaxTypes.ToolBars.Zoom.ZoomIn.Image = (System.Drawing.Image)resources.GetObject("c1PPCtrlTaxTypes.ToolBars.Zoom.ZoomIn.Image");
+            this.c1PPCtrlTaxTypes.ToolBars.Zoom.ZoomIn.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.c1PPCtrlTaxTypes.ToolBars.Zoom.ZoomIn.Name = "btnZoomIn";
+            this.c1PPCtrlTaxTypes.ToolBars.Zoom.ZoomIn.Size = new System.Drawing.Size(23, 22);
+            this.c1PPCtrlTaxTypes.ToolBars.Zoom.ZoomIn.Tag = "C1PreviewActionEnum.ZoomIn";
+            this.c1PPCtrlTaxTypes.ToolBars.Zoom.ZoomIn.ToolTipText = "Zoom In";
+            this.c1PPCtrlTaxTypes.ToolBars.Zoom.ZoomIn.Visible = false;
+            this.c1PPCtrlTaxTypes.ToolBars.Zoom.ZoomOut.Image = (System.Drawing.Image)resources.GetObject("c1PPCtrlTaxTypes.ToolBars.Zoom.ZoomOut.Image");
+            this.c1PPCtrlTaxTypes.ToolBars.Zoom.ZoomOut.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.c1PPCtrlTaxTypes.ToolBars.Zoom.ZoomOut.Name = "btnZoomOut";
+            this.c1PPCtrlTaxTypes.ToolBars.Zoom.ZoomOut.Size = new System.Drawing.Size(23, 22);
+            this.c1PPCtrlTaxTypes.ToolBars.Zoom.ZoomOut.Tag = "C1PreviewActionEnum.ZoomOut";
+            this.c1PPCtrlTaxTypes.ToolBars.Zoom.ZoomOut.ToolTipText = "Zoom Out";
+            this.c1PPCtrlTaxTypes.ToolBars.Zoom.ZoomOut.Visible = false;
+            this.c1PPCtrlTaxTypes.ToolBars.Zoom.ZoomTool.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.c1PPCtrlTaxTypes.ToolBars.Zoom.ZoomInTool, this.c1PPCtrlTaxTypes.ToolBars.Zoom.ZoomOutTool });
+            this.c1PPCtrlTaxTypes.ToolBars.Zoom.ZoomTool.Image = (System.Drawing.Image)resources.GetObject("c1PPCtrlTaxTypes.ToolBars.Zoom.ZoomTool.Image");
+            this.c1PPCtrlTaxTypes.ToolBars.Zoom.ZoomTool.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.c1PPCtrlTaxTypes.ToolBars.Zoom.ZoomTool.Name = "btnZoomTool";
+            this.c1PPCtrlTaxTypes.ToolBars.Zoom.ZoomTool.Size = new System.Drawing.Size(32, 22);
+            this.c1PPCtrlTaxTypes.ToolBars.Zoom.ZoomTool.Tag = "C1PreviewActionEnum.ZoomInTool";
+            this.c1PPCtrlTaxTypes.ToolBars.Zoom.ZoomTool.ToolTipText = "Zoom In Tool";
+            this.c1PPCtrlTaxTypes.ToolBars.Zoom.ZoomTool.Visible = false;
+
+            //'c1PrintDocument1
+            this.c1PrintDocument1.PageLayouts.Default.PageSettings = new C1.C1Preview.C1PageSettings(false, System.Drawing.Printing.PaperKind.A4, false, "1in", "1in", "1in", "1in");
+
+            //'optAnnA
+            this.optAnnA.Checked = true;
+            this.optAnnA.Location = new System.Drawing.Point(243, 32);
+            this.optAnnA.Name = "optAnnA";
+            this.optAnnA.Size = new System.Drawing.Size(86, 15);
+            this.optAnnA.TabIndex = 1;
+            this.optAnnA.TabStop = true;
+            this.optAnnA.Text = "Annexure - A";
+            this.optAnnA.UseVisualStyleBackColor = true;
+
+            //'optAnnB
+            this.optAnnB.Location = new System.Drawing.Point(243, 52);
+            this.optAnnB.Name = "optAnnB";
+            this.optAnnB.Size = new System.Drawing.Size(86, 15);
+            this.optAnnB.TabIndex = 2;
+            this.optAnnB.Text = "Annexure - B";
+            this.optAnnB.UseVisualStyleBackColor = true;
+
+            //'optAnnD
+            this.optAnnD.Location = new System.Drawing.Point(349, 52);
+            this.optAnnD.Name = "optAnnD";
+            this.optAnnD.Size = new System.Drawing.Size(94, 15);
+            this.optAnnD.TabIndex = 4;
+            this.optAnnD.TabStop = true;
+            this.optAnnD.Text = "Annexure - D";
+            this.optAnnD.UseVisualStyleBackColor = true;
+
+            //'optAnnF
+            this.optAnnF.Location = new System.Drawing.Point(511, 32);
+            this.optAnnF.Name = "optAnnF";
+            this.optAnnF.Size = new System.Drawing.Size(86, 15);
+            this.optAnnF.TabIndex = 5;
+            this.optAnnF.TabStop = true;
+            this.optAnnF.Text = "Annexure - F";
+            this.optAnnF.UseVisualStyleBackColor = true;
+
+            //'optSalesReturn
+            this.optSalesReturn.Location = new System.Drawing.Point(349, 32);
+            this.optSalesReturn.Name = "optSalesReturn";
+            this.optSalesReturn.Size = new System.Drawing.Size(156, 17);
+            this.optSalesReturn.TabIndex = 3;
+            this.optSalesReturn.Text = "Sales Return Within State";
+            this.optSalesReturn.UseVisualStyleBackColor = true;
+
+            //'optTDS
+            this.optTDS.Location = new System.Drawing.Point(511, 51);
+            this.optTDS.Name = "optTDS";
+            this.optTDS.Size = new System.Drawing.Size(86, 15);
+            this.optTDS.TabIndex = 6;
+            this.optTDS.TabStop = true;
+            this.optTDS.Text = "TDS";
+            this.optTDS.UseVisualStyleBackColor = true;
+
+            //'optNotes
+            this.optNotes.Location = new System.Drawing.Point(613, 32);
+            this.optNotes.Name = "optNotes";
+            this.optNotes.Size = new System.Drawing.Size(58, 15);
+            this.optNotes.TabIndex = 7;
+            this.optNotes.TabStop = true;
+            this.optNotes.Text = "Notes";
+            this.optNotes.UseVisualStyleBackColor = true;
+            //'
+            //'AnnexuresWB
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+            this.ClientSize = new System.Drawing.Size(785, 484);
+            this.Controls.Add(this.optNotes);
+            this.Controls.Add(this.optTDS);
+            this.Controls.Add(this.optSalesReturn);
+            this.Controls.Add(this.optAnnF);
+            this.Controls.Add(this.optAnnD);
+            this.Controls.Add(this.optAnnA);
+            this.Controls.Add(this.optAnnB);
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.Name = "AnnexuresWB";
+            this.Text = "Annexures";
+            this.Load += new System.EventHandler(this.AnnexuresWB_Load);
+            
+            this.Controls.SetChildIndex(this.optAnnB, 0);
+            this.Controls.SetChildIndex(this.optAnnA, 0);
+            this.Controls.SetChildIndex(this.optAnnD, 0);
+            this.Controls.SetChildIndex(this.optAnnF, 0);
+            this.Controls.SetChildIndex(this.tabTaxType, 0);
+            this.Controls.SetChildIndex(this.gbDateRange, 0);
+            this.Controls.SetChildIndex(this.optSalesReturn, 0);
+            this.Controls.SetChildIndex(this.optTDS, 0);
+            this.Controls.SetChildIndex(this.optNotes, 0);
+
+            this.gbDateRange.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)this.DtpToDate).EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.DtpFromDate).EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.c1PPCtrlVatForms.PreviewPane).EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.c1PPCtrlVatForms).EndInit();
+            this.c1PPCtrlVatForms.ResumeLayout(false);
+            this.c1PPCtrlVatForms.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)this.c1PPCtrlTaxTypes.PreviewPane).EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.c1PPCtrlTaxTypes).EndInit();
+            this.c1PPCtrlTaxTypes.ResumeLayout(false);
+            this.c1PPCtrlTaxTypes.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+    }
+}

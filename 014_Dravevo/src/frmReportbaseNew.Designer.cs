@@ -1,0 +1,938 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace Dravevo
+{
+    public partial class frmReportbaseNew : Dravevo.Base.frmBaseC1Form
+    {
+        #region Designer code to generate all Controls. No Events Here...
+
+        public virtual void CreateControls()
+        {
+            this.components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmReportbaseNew));
+            this.dlgPrint = new System.Windows.Forms.PrintDialog();
+            this.dlgSave = new System.Windows.Forms.SaveFileDialog();
+            this.CTMSRptBase = new ZenroLor.SwilContextMenuStrip("CTMSRptBase", 151, 158);
+            this.CTMSItemPreview = new ZenroLor.SwilToolStripMenuItem("CTMSItemPreview", "Preview", 155, 22);
+            this.CTMSItemPrint = new ZenroLor.SwilToolStripMenuItem("CTMSItemPrint", "Print", 155, 22);
+            this.CTMSItemPrintTemplate = new ZenroLor.SwilToolStripMenuItem("CTMSItemPrintTemplate", "PrintTemplate", 155, 22);
+            this.CTMSItemSetColumn = new ZenroLor.SwilToolStripMenuItem("CTMSItemSetColumn", "Set Grid layout", 155, 22);
+            this.CTMSItemEmail = new ZenroLor.SwilToolStripMenuItem("CTMSItemEmail", "Email", 155, 22);
+            this.CTMSItemExport = new ZenroLor.SwilToolStripMenuItem("CTMSItemExport", "Export", 155, 22);
+            this.CTMSItemExcel = new ZenroLor.SwilToolStripMenuItem("CTMSItemExcel", "Excel", 160, 22);
+            this.CTMSItemPdf = new ZenroLor.SwilToolStripMenuItem("CTMSItemPdf", "PDF", 160, 22);
+            this.CTMSItemHTML = new ZenroLor.SwilToolStripMenuItem("CTMSItemHTML", "HTML", 160, 22);
+            this.CTMSItemXML = new ZenroLor.SwilToolStripMenuItem("CTMSItemXML", "XML", 160, 22);
+            this.CTMSItemRTF = new ZenroLor.SwilToolStripMenuItem("CTMSItemRTF", "RTF", 160, 22);
+            this.CTMSItemAdvanceOption = new ZenroLor.SwilToolStripMenuItem("CTMSItemAdvanceOption", "Advance Option", 160, 22);
+            this.CTMSItemGraph = new ZenroLor.SwilToolStripMenuItem("CTMSItemGraph", "Graph", 155, 22);
+            this.CTMSItemLayout = new ZenroLor.SwilToolStripMenuItem("CTMSItemLayout", "Save Layout", 155, 22);
+            this.CTMSItemExit = new ZenroLor.SwilToolStripMenuItem("CTMSItemExit", "Exit", 155, 22);
+            this.CTMSItemFind = new ZenroLor.SwilToolStripMenuItem("CTMSItemFind", "Find", 155, 22);
+            this.CTMSItemRemove = new ZenroLor.SwilToolStripMenuItem("CTMSItemRemove", "Remove Row", 155, 22);
+            this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
+            this.lblFooter = new ZenroLor.SwilLabel(this.components, 221, 400, 56, 13, "swilLabel1", "lblFooter");
+            this.sbRptBase = new ZenroLor.SwilStatusBar("sbRptBase");
+            this.rbnpbRptBase = new C1.Win.C1Ribbon.RibbonProgressBar();
+            this.rgbDateRange = new ZenroLor.SwilRibbonGroup("rgbDateRange", "Date Range", false);
+            this.dtpFromDate = new C1.Win.C1Ribbon.RibbonDatePicker();
+            this.dtpToDate = new C1.Win.C1Ribbon.RibbonDatePicker();
+            this.rgb5 = new ZenroLor.SwilRibbonGroup("rgb5", "", false);
+            this.rgb6 = new ZenroLor.SwilRibbonGroup("rgb6", "", false);
+            this.rgbQuery = new ZenroLor.SwilRibbonGroup("rgbQuery", "", false);
+            this.ribbonLabel1 = new ZenroLor.SwilRibbonLabel("ribbonLabel4", "");
+            this.chkShowVirtual = new ZenroLor.SwilCheckBoxHost("chkShowVirtual", "Virtual Product", false);
+            this.ribbonLabel2 = new ZenroLor.SwilRibbonLabel("ribbonLabel2", "");
+            this.cboLocation = new Dravevo.Custom_Controls.cboLocationHost("cboLocation", "Location", 70, 150, false, false);
+            this.cboReportType = new ZenroLor.SwilComboBoxHost("cboReportType", "Report Type", 71, 150, false);
+            this.rgb1 = new ZenroLor.SwilRibbonGroup("rgb1", "", false);
+            this.rgb2 = new ZenroLor.SwilRibbonGroup("rgb2", "", false);
+            this.rgb3 = new ZenroLor.SwilRibbonGroup("rgb3", "", false);
+            this.rgb4 = new ZenroLor.SwilRibbonGroup("rgb4", "", false);
+            this.rgbButtons = new ZenroLor.SwilRibbonGroup("rgbButtons", "", false);
+            this.btnProduct = new ZenroLor.SwilButtonHost("btnProduct", "Product", false);
+            this.btnProduct.Width = 70;
+            this.btnCustomer = new ZenroLor.SwilButtonHost("btnCustomer", "Customer", false);
+            this.btnCustomer.Width = 70;
+            this.btnManufacturer = new ZenroLor.SwilButtonHost("btnManufacturer", "Manufacturer", false);
+            this.btnManufacturer.Width = 90;
+            this.btnAccounts = new ZenroLor.SwilButtonHost("btnAccounts", "Accounts", false);
+            this.btnAccounts.Width = 70;
+            this.btnReferBy = new ZenroLor.SwilButtonHost("btnReferBy", "Refer By", false);
+            this.btnReferBy.Width = 70;
+            this.btnSeries = new Dravevo.Custom_Controls.btnSeriesFilterNew("btnSeries", "Series", false);
+            this.btnSeries.Width = 70;
+            this.btnSalesPerson = new Dravevo.Custom_Controls.btnSalesPersonFilterNew("btnSalesPerson", "Sales Person", false);
+            this.btnSalesPerson.Width = 78;
+            this.btnVendor = new ZenroLor.SwilButtonHost("btnVendor", "Vendor", false);
+            this.btnVendor.Width = 70;
+            this.rgbView = new ZenroLor.SwilRibbonGroup("rgbView", "", true);
+            this.btnView = new ZenroLor.SwilRibbonButton("btnView", "View", "Alt+W", "View(<i><u>Alt+W</u></i>)", C1.Win.C1Ribbon.TextImageRelation.ImageBeforeText, global::Dravevo.Properties.Resources.FormView, global::Dravevo.Properties.Resources.FormView);
+            this.btnFind = new ZenroLor.SwilRibbonButton("btnFind", "Find", "Alt+F", "Find(<i><u>Alt+F</u></i>)", global::Dravevo.Properties.Resources.Find, global::Dravevo.Properties.Resources.Find);
+            this.btnInfo = new ZenroLor.SwilRibbonButton("btnInfo", "", "Alt+I", "Information(<i><u>Alt+I</u></i>))", (System.Drawing.Image)(resources.GetObject("btnInfo.SmallImage")), (System.Drawing.Image)(resources.GetObject("btnInfo.SmallImage")));
+            this.btnExit = new ZenroLor.SwilRibbonButton("btnExit", "", "", "Exit", global::Dravevo.Properties.Resources.imagesCAROQB8MNew, global::Dravevo.Properties.Resources.imagesCAROQB8MNew);
+            this.tsbPrint = new ZenroLor.SwilRibbonButton("tsbPrint", "Print", "Alt+P", "Print the Report(<i><u>Alt+P</u></i>)", global::Dravevo.Properties.Resources.Print1, global::Dravevo.Properties.Resources.Print1);
+            this.tsbPrintTemplate = new ZenroLor.SwilRibbonButton("tsbPrintTemplate", "Print Template", "Alt+N", "Print Template(<i><u>Alt+N</u></i>)", global::Dravevo.Properties.Resources.New21, global::Dravevo.Properties.Resources.New21);
+            this.tsbPreview = new ZenroLor.SwilRibbonButton("tsbPreview", "Preview", "Alt+V", "Preview The Report(<i><u>Alt+V</u></i>)", global::Dravevo.Properties.Resources.Preview, global::Dravevo.Properties.Resources.Preview);
+            this.tsbSaveColumn = new ZenroLor.SwilRibbonButton("tsbSaveColumn", "Save Layout", "Alt+L", "Save Layout(<i><u>Alt+L</u></i>)", global::Dravevo.Properties.Resources.SaveLayout, global::Dravevo.Properties.Resources.SaveLayout);
+            this.tsbSetGridLayout = new ZenroLor.SwilRibbonButton("tsbSetGridLayout", "Set Grid Layout", "Alt+G", "Set Grid Layout(<i><u>Alt+G</u></i>)", global::Dravevo.Properties.Resources.SetGridLayout, global::Dravevo.Properties.Resources.SetGridLayout);
+            this.tsbPrintOption = new ZenroLor.SwilRibbonButton("tsbPrintOption", "Print Option", "Alt+O", "Print Option(<i><u>Alt+O</u></i>)", global::Dravevo.Properties.Resources.PrintOptions, global::Dravevo.Properties.Resources.PrintOptions);
+            this.tsbEmail = new ZenroLor.SwilRibbonButton("tsbEmail", "Email", "Alt+A", "Email(<i><u>Alt+A</u></i>)", global::Dravevo.Properties.Resources.CancelChanges, global::Dravevo.Properties.Resources.CancelChanges);
+            this.tsbExport = new C1.Win.C1Ribbon.RibbonSplitButton();
+            this.tsbExportExcel = new ZenroLor.SwilRibbonButton("tsbExportExcel", "Excel", "", "");
+            this.tsbExportPDF = new ZenroLor.SwilRibbonButton("tsbExportPDF", "PDF", "", "");
+            this.tsbExportHTML = new ZenroLor.SwilRibbonButton("tsbExportHTML", "HTML", "", "");
+            this.tsbExportXML = new ZenroLor.SwilRibbonButton("tsbExportXML", "XML", "", "");
+            this.tsbExportRTF = new ZenroLor.SwilRibbonButton("tsbExportRTF", "RTF", "", "");
+            this.tsbExportAdvanceOptions = new ZenroLor.SwilRibbonButton("tsbExportAdvanceOptions", "Advance Options", "", "");
+            this.rtabView = new ZenroLor.SwilRibbonTab("rtabView", "&2.View");
+            this.tsRptBase = new ZenroLor.SwilRibbonGroup("tsRptBase", "", true);
+            this.rbtnFind = new ZenroLor.SwilRibbonButton("rbtnFind", "Find", "Alt+F", "Find (<i><u>Alt+F</u></i>)", global::Dravevo.Properties.Resources.Find, global::Dravevo.Properties.Resources.Find);
+            this.pbRpt = new ZenroLor.SwilProgressBar(this.components);
+            this.dtpDateModified1 = new C1.Win.C1Ribbon.RibbonDatePicker();
+            this.txtSeries2 = new ZenroLor.SwilRibbonTextBox("txtSeries2", "", -1, 80, false);
+            this.txtEntry2 = new ZenroLor.SwilRibbonTextBox("txtEntry2", "", -1, 80, false);
+            
+            // 
+            // btnProduct
+            // 
+            this.btnProduct.ToolTip = "Product Filter";
+            
+            // 
+            // btnCustomer
+            // 
+            this.btnCustomer.ToolTip = "Customer Filter";
+            // 
+            // btnSeries
+            // 
+            this.btnSeries.ToolTip = "Series Filter";
+            // 
+            // btnVendor
+            // 
+            this.btnVendor.ToolTip = "Vendor Filter";
+            
+            
+         this.rsbUpload = new C1.Win.C1Ribbon.RibbonSplitButton();
+            this.rbtnUploadExcel = new ZenroLor.SwilRibbonButton("rbtnUploadExcel", "Excel", "", "");
+            this.rbtnUploadXML = new ZenroLor.SwilRibbonButton("rbtnUploadXML", "XML", "", "");
+            this.rbtnUploadRTF = new ZenroLor.SwilRibbonButton("rbtnUploadRTF", "RTF", "", "");
+            this.rbtnUploadPDF = new ZenroLor.SwilRibbonButton("rbtnUploadPDF", "PDF", "", "");
+            this.rbtnUploadHTML = new ZenroLor.SwilRibbonButton("rbtnUploadHTML", "HTML", "", "");
+         
+         this.rsbUpload.Name = "rbtnUpload";
+         this.rsbUpload.Text = "Upload";
+         this.rsbUpload.ToolTip = "Upload(<i><u>Alt+U</u></i>)";
+         this.rsbUpload.LargeImage = global::Dravevo.Properties.Resources.OpenVoucher;
+         this.rsbUpload.SmallImage = global::Dravevo.Properties.Resources.OpenVoucher;
+           
+            this.cboFormat = new Dravevo.Custom_Controls.cboPrintFormatHost("cboFormat", "Format File", 60, 150, true);
+            this.rbtnPrintFormat = new ZenroLor.SwilRibbonButton("rbtnPrintFormat", "Print Format", "Ctrl+F", "Print Format(<i><u>Ctrl+F</u></i>)", C1.Win.C1Ribbon.TextImageRelation.ImageBeforeText, global::Dravevo.Properties.Resources.ChangeTaxType, global::Dravevo.Properties.Resources.ChangeTaxType);
+            this.rbtnPrintFormat.Click += new System.EventHandler(this.rbtnPrintFormat_Click);
+            this.rgbFormat = new ZenroLor.SwilRibbonGroup("rgbFormat", "");
+            this.tsmNormal = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmNormal.Text = "Close Graph";
+            this.tsmNormal.Click += new System.EventHandler(tsmNormal_Click);
+
+            this.cmsChart = new System.Windows.Forms.ContextMenuStrip();
+            this.cmsChart.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.tsmNormal });
+
+            this.tsbChart = new C1.Win.C1Ribbon.RibbonSplitButton("Chart", global::Dravevo.Properties.Resources.Draft3);
+            this.tsbChart.Click += new System.EventHandler(this.tsbChart_Click);
+
+            this.tsbChartType = new C1.Win.C1Ribbon.RibbonSplitButton("Chart Type");
+
+            this.tsbPalette = new C1.Win.C1Ribbon.RibbonSplitButton("Palette");
+
+
+            this.btnShowTitle = new ZenroLor.SwilRibbonToggleButton();
+            this.btnShowTitle.Text = "Show Title";
+            this.btnShowTitle.Click += new System.EventHandler(btnShowTitle_Click);
+
+            this.btnShowGridLines = new ZenroLor.SwilRibbonToggleButton();
+            this.btnShowGridLines.Text = "Show Gridlines";
+            this.btnShowGridLines.Click += new System.EventHandler(btnShowGridLines_Click);
+
+            this.btnStacked = new ZenroLor.SwilRibbonToggleButton();
+            this.btnStacked.Text = "Stacked";
+            this.btnStacked.Click += new System.EventHandler(btnStacked_Click);
+
+            this.btnTotalOnly = new ZenroLor.SwilRibbonToggleButton();
+            this.btnTotalOnly.Text = "Totals Only";
+            this.btnTotalOnly.Click += new System.EventHandler(btnTotalOnly_Click);
+
+
+            this.btnChartBar = new ZenroLor.SwilRibbonToggleButton();
+            this.btnChartBar.Text = "Bar";
+            this.btnChartBar.Click += new System.EventHandler(btnChartBar_Click);
+
+            this.btnChartColumn = new ZenroLor.SwilRibbonToggleButton();
+            this.btnChartColumn.Text = "Column";
+            this.btnChartColumn.Click += new System.EventHandler(btnChartColumn_Click);
+
+            this.btnChartArea = new ZenroLor.SwilRibbonToggleButton();
+            this.btnChartArea.Text = "Area";
+            this.btnChartArea.Click += new System.EventHandler(btnChartArea_Click);
+
+            this.btnChartLine = new ZenroLor.SwilRibbonToggleButton();
+            this.btnChartLine.Text = "Line";
+            this.btnChartLine.Click += new System.EventHandler(btnChartLine_Click);
+
+            this.btnChartScatter = new ZenroLor.SwilRibbonToggleButton();
+            this.btnChartScatter.Text = "Scatter";
+            this.btnChartScatter.Click += new System.EventHandler(btnChartScatter_Click);
+
+            this.btnChartPie = new ZenroLor.SwilRibbonToggleButton();
+            this.btnChartPie.Text = "Pie";
+            this.btnChartPie.Click += new System.EventHandler(btnChartPie_Click);
+
+            this.btnStanderd = new ZenroLor.SwilRibbonToggleButton();
+            this.btnStanderd.Text = "Standard";
+            this.btnStanderd.Click += new System.EventHandler(btnStanderd_Click);
+
+            this.btnOffice = new ZenroLor.SwilRibbonToggleButton();
+            this.btnOffice.Text = "Office";
+            this.btnOffice.Click += new System.EventHandler(btnOffice_Click);
+
+            this.btnGrayScale = new ZenroLor.SwilRibbonToggleButton();
+            this.btnGrayScale.Text = "GrayScale";
+            this.btnGrayScale.Click += new System.EventHandler(btnGrayScale_Click);
+
+            this.btnApex = new ZenroLor.SwilRibbonToggleButton();
+            this.btnApex.Text = "Apex";
+            this.btnApex.Click += new System.EventHandler(btnApex_Click);
+
+            this.btnAspect = new ZenroLor.SwilRibbonToggleButton();
+            this.btnAspect.Text = "Aspect";
+            this.btnAspect.Click += new System.EventHandler(btnAspect_Click);
+
+            this.btnCivic = new ZenroLor.SwilRibbonToggleButton();
+            this.btnCivic.Text = "Civic";
+            this.btnCivic.Click += new System.EventHandler(btnCivic_Click);
+
+            this.btnConcourse = new ZenroLor.SwilRibbonToggleButton();
+            this.btnConcourse.Text = "Concourse";
+            this.btnConcourse.Click += new System.EventHandler(btnConcourse_Click);
+
+            this.btnEquity = new ZenroLor.SwilRibbonToggleButton();
+            this.btnEquity.Text = "Equity";
+            this.btnEquity.Click += new System.EventHandler(btnEquity_Click);
+
+            this.btnFlow = new ZenroLor.SwilRibbonToggleButton();
+            this.btnFlow.Text = "Flow";
+            this.btnFlow.Click += new System.EventHandler(btnFlow_Click);
+
+            this.btnFoundry = new ZenroLor.SwilRibbonToggleButton();
+            this.btnFoundry.Text = "Foundry";
+            this.btnFoundry.Click += new System.EventHandler(btnFoundry_Click);
+
+            this.btnMedian = new ZenroLor.SwilRibbonToggleButton();
+            this.btnMedian.Text = "Median";
+            this.btnMedian.Click += new System.EventHandler(btnMedian_Click);
+
+            this.btnMetro = new ZenroLor.SwilRibbonToggleButton();
+            this.btnMetro.Text = "Metro";
+            this.btnMetro.Click += new System.EventHandler(btnMetro_Click);
+
+            this.btnModule = new ZenroLor.SwilRibbonToggleButton();
+            this.btnModule.Text = "Module";
+            this.btnModule.Click += new System.EventHandler(btnModule_Click);
+
+            this.btnOpulent = new ZenroLor.SwilRibbonToggleButton();
+            this.btnOpulent.Text = "Opulent";
+            this.btnOpulent.Click += new System.EventHandler(btnOpulent_Click);
+
+            this.btnOriel = new ZenroLor.SwilRibbonToggleButton();
+            this.btnOriel.Text = "Oriel";
+            this.btnOriel.Click += new System.EventHandler(btnOriel_Click);
+
+            this.btnOrigin = new ZenroLor.SwilRibbonToggleButton();
+            this.btnOrigin.Text = "Origin";
+            this.btnOrigin.Click += new System.EventHandler(btnOrigin_Click);
+
+            this.btnPaper = new ZenroLor.SwilRibbonToggleButton();
+            this.btnPaper.Text = "Paper";
+            this.btnPaper.Click += new System.EventHandler(btnPaper_Click);
+
+            this.btnSolstice = new ZenroLor.SwilRibbonToggleButton();
+            this.btnSolstice.Text = "Solstice";
+            this.btnSolstice.Click += new System.EventHandler(btnSolstice_Click);
+
+            this.btnTechnic = new ZenroLor.SwilRibbonToggleButton();
+            this.btnTechnic.Text = "Technic";
+            this.btnTechnic.Click += new System.EventHandler(btnTechnic_Click);
+
+            this.btnTrek = new ZenroLor.SwilRibbonToggleButton();
+            this.btnTrek.Text = "Trek";
+            this.btnTrek.Click += new System.EventHandler(btnTrek_Click);
+
+            this.btnUrban = new ZenroLor.SwilRibbonToggleButton();
+            this.btnUrban.Text = "Urban";
+            this.btnUrban.Click += new System.EventHandler(btnUrban_Click);
+
+            this.btnVerve = new ZenroLor.SwilRibbonToggleButton();
+            this.btnVerve.Text = "Verve";
+            this.btnVerve.Click += new System.EventHandler(btnVerve_Click);
+
+            this.tsbChart.Items.Add(tsbChartType);
+            this.tsbChart.Items.Add(tsbPalette);
+            this.tsbChart.Items.Add(btnShowTitle);
+            this.tsbChart.Items.Add(btnShowGridLines);
+            this.tsbChart.Items.Add(btnStacked);
+            this.tsbChart.Items.Add(btnTotalOnly);
+
+            this.tsbChartType.Items.Add(btnChartBar);
+            this.tsbChartType.Items.Add(btnChartColumn);
+            this.tsbChartType.Items.Add(btnChartArea);
+            this.tsbChartType.Items.Add(btnChartLine);
+            this.tsbChartType.Items.Add(btnChartScatter);
+            this.tsbChartType.Items.Add(btnChartPie);
+
+            this.tsbPalette.Items.Add(btnStanderd);
+            this.tsbPalette.Items.Add(btnOffice);
+            this.tsbPalette.Items.Add(btnGrayScale);
+            this.tsbPalette.Items.Add(btnApex);
+            this.tsbPalette.Items.Add(btnAspect);
+            this.tsbPalette.Items.Add(btnCivic);
+            this.tsbPalette.Items.Add(btnConcourse);
+            this.tsbPalette.Items.Add(btnEquity);
+            this.tsbPalette.Items.Add(btnFlow);
+            this.tsbPalette.Items.Add(btnFoundry);
+            this.tsbPalette.Items.Add(btnMedian);
+            this.tsbPalette.Items.Add(btnMetro);
+            this.tsbPalette.Items.Add(btnModule);
+            this.tsbPalette.Items.Add(btnOpulent);
+            this.tsbPalette.Items.Add(btnOriel);
+            this.tsbPalette.Items.Add(btnOrigin);
+            this.tsbPalette.Items.Add(btnPaper);
+            this.tsbPalette.Items.Add(btnSolstice);
+            this.tsbPalette.Items.Add(btnTechnic);
+            this.tsbPalette.Items.Add(btnTrek);
+            this.tsbPalette.Items.Add(btnUrban);
+            this.tsbPalette.Items.Add(btnVerve);
+
+            this.SuspendLayout();
+            this.rbnBase.Tabs.Add(this.rtabView);
+            
+            // 
+            // rbnqatBase
+            // 
+            this.rbnqatBase.ItemLinks.Add(this.tsbPrint);
+            this.rbnqatBase.ItemLinks.Add(this.tsbPrintTemplate);
+            this.rbnqatBase.ItemLinks.Add(this.tsbPreview);
+            this.rbnqatBase.ItemLinks.Add(this.tsbSaveColumn);
+            this.rbnqatBase.ItemLinks.Add(this.tsbSetGridLayout);
+            this.rbnqatBase.ItemLinks.Add(this.tsbPrintOption);
+            this.rbnqatBase.ItemLinks.Add(this.tsbChart);
+            this.rbnqatBase.ItemLinks.Add(this.tsbEmail);
+            this.rbnqatBase.ItemLinks.Add(this.tsbExport);
+            this.rbnqatBase.ItemLinks.Add(this.rsbUpload);
+            
+            // 
+            // rtabHome
+            // 
+            this.rtabHome.Groups.Add(this.rgbDateRange);
+            this.rtabHome.Groups.Add(this.rgb5);
+            this.rtabHome.Groups.Add(this.rgb6);
+            this.rtabHome.Groups.Add(this.rgbQuery);
+            this.rtabHome.Groups.Add(this.rgb1);
+            this.rtabHome.Groups.Add(this.rgb2);
+            this.rtabHome.Groups.Add(this.rgb3);
+            this.rtabHome.Groups.Add(this.rgbButtons);
+            this.rtabHome.Groups.Add(this.rgb4);
+            this.rtabHome.Groups.Add(this.rgbView);
+            
+            this.gbBase.Controls.Add(this.pbRpt);
+            this.gbBase.Controls.Add(this.chtBase);
+                        
+            this.gbBase.Location = new System.Drawing.Point(0, 156);
+            this.gbBase.Size = new System.Drawing.Size(1010, 494);
+            this.rgbFormat.Items.Add(this.cboFormat);
+            this.rgbFormat.Items.Add(this.rbtnPrintFormat);
+            this.rgbView.Items.Add(this.btnView);
+            this.rgbView.Items.Add(this.tsbChart);
+            // 
+            // rtabView
+            // 
+            this.rtabView.Groups.Add(this.tsRptBase);
+            this.rtabView.Groups.Add(this.rgbFormat);
+            // 
+            // sbRptBase
+            // 
+            this.sbRptBase.RightPaneItems.Add(this.rbnpbRptBase);
+            // 
+            // rgbDateRange
+            // 
+            this.rgbDateRange.FontPadding = C1.Win.C1Ribbon.FontPadding.Small;
+            this.rgbDateRange.Items.Add(this.dtpFromDate);
+            this.rgbDateRange.Items.Add(this.dtpToDate);
+            // 
+            // rgbQuery
+            // 
+            this.rgbQuery.Items.Add(this.chkShowVirtual);
+            this.rgbQuery.Items.Add(this.cboLocation);
+            this.rgbQuery.Items.Add(this.cboReportType);
+            // 
+            // rgbButtons
+            // 
+            
+            this.rgbButtons.Items.Add(this.btnProduct);
+            this.rgbButtons.Items.Add(this.btnCustomer);
+            this.rgbButtons.Items.Add(this.btnManufacturer);
+            this.rgbButtons.Items.Add(this.btnAccounts);
+            this.rgbButtons.Items.Add(this.btnReferBy);
+            this.rgbButtons.Items.Add(this.btnSeries);
+            this.rgbButtons.Items.Add(this.btnSalesPerson);
+            this.rgbButtons.Items.Add(this.btnVendor);
+            // 
+            // tsbExport
+            // 
+            this.tsbExport.Items.Add(this.tsbExportExcel);
+            this.tsbExport.Items.Add(this.tsbExportPDF);
+            this.tsbExport.Items.Add(this.tsbExportXML);
+            this.tsbExport.Items.Add(this.tsbExportHTML);
+            this.tsbExport.Items.Add(this.tsbExportRTF);
+            this.tsbExport.Items.Add(this.tsbExportAdvanceOptions);
+            // 
+            // tsRptBase
+            // 
+            this.tsRptBase.Items.Add(this.tsbPrint);
+            this.tsRptBase.Items.Add(this.tsbPrintTemplate);
+            this.tsRptBase.Items.Add(this.tsbPreview);
+            this.tsRptBase.Items.Add(this.tsbSaveColumn);
+            this.tsRptBase.Items.Add(this.tsbSetGridLayout);
+            this.tsRptBase.Items.Add(this.tsbPrintOption);
+            this.tsRptBase.Items.Add(this.tsbEmail);
+            this.tsRptBase.Items.Add(this.rbtnFind);
+            this.tsRptBase.Items.Add(this.tsbExport);
+            this.tsRptBase.Items.Add(this.rsbUpload);
+            // 
+            // rsbUpload
+            // 
+            this.rsbUpload.Items.Add(this.rbtnUploadExcel);
+            this.rsbUpload.Items.Add(this.rbtnUploadXML);
+            this.rsbUpload.Items.Add(this.rbtnUploadPDF);
+            this.rsbUpload.Items.Add(this.rbtnUploadRTF);
+            this.rsbUpload.Items.Add(this.rbtnUploadHTML);
+            
+            // 
+            // dlgSave
+            // 
+            this.dlgSave.FileOk += new System.ComponentModel.CancelEventHandler(this.dlgSave_FileOk);
+            // 
+            // CTMSItemPreview
+            // 
+            this.CTMSItemPreview.Click += new System.EventHandler(this.CTMSItemPreview_Click);
+            // 
+            // CTMSItemPrint
+            // 
+            this.CTMSItemPrint.Click += new System.EventHandler(this.CTMSItemPrint_Click);
+            // 
+            // CTMSItemPrintTemplate
+            // 
+            this.CTMSItemPrintTemplate.Click += new System.EventHandler(this.CTMSItemPrintTemplate_Click);
+            // 
+            // CTMSItemSetColumn
+            // 
+            this.CTMSItemSetColumn.Click += new System.EventHandler(this.CTMSItemSetColumn_Click);
+            //
+            // CTMSItemLayout
+            //
+            this.CTMSItemLayout.Click += new System.EventHandler(this.CTMSItemLayout_Click);
+            // 
+            // CTMSItemEmail
+            // 
+            this.CTMSItemEmail.Click += new System.EventHandler(this.CTMSItemEmail_Click);
+            // 
+            // CTMSItemExcel
+            // 
+            this.CTMSItemExcel.Click += new System.EventHandler(this.CTMSItemExcel_Click);
+            // 
+            // CTMSItemPdf
+            // 
+            this.CTMSItemPdf.Click += new System.EventHandler(this.CTMSItemPdf_Click);
+            // 
+            // CTMSItemHTML
+            // 
+            this.CTMSItemHTML.Click += new System.EventHandler(this.CTMSItemHTML_Click);
+            // 
+            // CTMSItemXML
+            // 
+            this.CTMSItemXML.Click += new System.EventHandler(this.CTMSItemXML_Click);
+            // 
+            // CTMSItemRTF
+            // 
+            this.CTMSItemRTF.Click += new System.EventHandler(this.CTMSItemRTF_Click);
+            // 
+            // CTMSItemAdvanceOption
+            // 
+            this.CTMSItemAdvanceOption.Click += new System.EventHandler(this.CTMSItemAdvanceOption_Click);
+            // 
+            // CTMSItemGraph
+            // 
+            this.CTMSItemGraph.Click += new System.EventHandler(this.CTMSItemGraph_Click);
+            // 
+            // CTMSItemExit
+            // 
+            this.CTMSItemExit.Click += new System.EventHandler(this.CTMSItemExit_Click);
+            // 
+            // CTMSItemFind
+            // 
+            this.CTMSItemFind.Click += new System.EventHandler(this.CTMSItemFind_Click);
+            // 
+            // btnProduct
+            // 
+            this.btnProduct.Click += new System.EventHandler(this.btnProduct_Click);
+            // 
+            // btnCustomer
+            // 
+            this.btnCustomer.Click += new System.EventHandler(this.btnCustomer_Click);
+            // 
+            // btnManufacturer
+            // 
+            this.btnManufacturer.Click += new System.EventHandler(this.btnManufacturer_Click);
+            // 
+            // btnAccounts
+            // 
+            this.btnAccounts.Click += new System.EventHandler(this.btnAccounts_Click);
+            // 
+            // btnReferBy
+            // 
+            this.btnReferBy.Click += new System.EventHandler(this.btnReferBy_Click);
+            // 
+            // btnVendor
+            // 
+            this.btnVendor.Click += new System.EventHandler(this.btnVendor_Click);
+            // 
+            // btnView
+            // 
+            this.btnView.Click += new System.EventHandler(this.btnView_Click);
+            // 
+            // btnFind
+            // 
+            this.btnFind.Click += new System.EventHandler(this.FindData);
+            // 
+            // btnExit
+            // 
+            this.btnExit.Click += new System.EventHandler(this.btnExit_Click);
+            // 
+            // tsbPrint
+            // 
+            this.tsbPrint.Click += new System.EventHandler(this.tsbPrint_Click);
+            // 
+            // tsbPrintTemplate
+            // 
+            this.tsbPrintTemplate.Click += new System.EventHandler(this.tsbPrintTemplate_Click);
+            // 
+            // tsbPreview
+            // 
+            this.tsbPreview.Click += new System.EventHandler(this.tsbPreview_Click);
+            // 
+            // tsbSaveColumn
+            // 
+            this.tsbSaveColumn.Click += new System.EventHandler(this.tsbSaveColumn_Click);
+            // 
+            // tsbSetGridLayout
+            // 
+            this.tsbSetGridLayout.Click += new System.EventHandler(this.tsbSetGridLayout_Click);
+            // 
+            // tsbPrintOption
+            // 
+            this.tsbPrintOption.Click += new System.EventHandler(this.tsbPrintOption_Click);
+            // 
+            // tsbEmail
+            // 
+            this.tsbEmail.Click += new System.EventHandler(this.tsbEmail_Click);
+            // 
+            // tsbExportExcel
+            // 
+            this.tsbExportExcel.Click += new System.EventHandler(this.tsbExportExcel_Click);
+            // 
+            // tsbExportPDF
+            // 
+            this.tsbExportPDF.Click += new System.EventHandler(this.tsbExportPDF_Click);
+            // 
+            // tsbExportHTML
+            // 
+            this.tsbExportHTML.Click += new System.EventHandler(this.tsbExportHTML_Click);
+            // 
+            // tsbExportXML
+            // 
+            this.tsbExportXML.Click += new System.EventHandler(this.tsbExportXML_Click);
+            // 
+            // tsbExportRTF
+            // 
+            this.tsbExportRTF.Click += new System.EventHandler(this.tsbExportRTF_Click);
+            // 
+            // tsbExportAdvanceOptions
+            // 
+            this.tsbExportAdvanceOptions.Click += new System.EventHandler(this.tsbExportAdvanceOptions_Click);
+            // 
+            // rbtnFind
+            // 
+            this.rbtnFind.Click += new System.EventHandler(this.rbtnFind_Click);
+            // 
+            // chkShowVirtual
+            // 
+            ((ZenroLor.SwilCheckBox)this.chkShowVirtual.Control).CheckedChanged += new System.EventHandler(this.chkShowVirtual_CheckedChanged);
+            // 
+            // rbtnUploadExcel
+            // 
+            this.rbtnUploadExcel.Click += new System.EventHandler(this.rbtnUploadExcel_Click);
+            // 
+            // rbtnUploadRTF
+            // 
+            this.rbtnUploadRTF.Click += new System.EventHandler(this.rbtnUploadRTF_Click);
+            // 
+            // rbtnUploadXML
+            // 
+            this.rbtnUploadXML.Click += new System.EventHandler(this.rbtnUploadXML_Click);
+            // 
+            // rbtnUploadPDF
+            // 
+            this.rbtnUploadPDF.Click += new System.EventHandler(this.rbtnUploadPDF_Click);
+            // 
+            // rbtnUploadHTML
+            // 
+            this.rbtnUploadHTML.Click += new System.EventHandler(this.rbtnUploadHTML_Click);
+            // 
+            // CTMSItemRemove
+            // 
+            this.CTMSItemRemove.Click += new System.EventHandler(this.CTMSItemRemove_Click);
+            // 
+            // rgbHome
+            // 
+            this.rgbHome.Visible = false;
+            // 
+            // dlgPrint
+            // 
+            this.dlgPrint.UseEXDialog = true;
+            // 
+            // CTMSRptBase
+            // 
+            this.CTMSRptBase.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.CTMSItemPrint,
+            this.CTMSItemPrintTemplate,
+            this.CTMSItemPreview,
+            this.CTMSItemExport,
+            this.CTMSItemEmail,
+            this.CTMSItemGraph,
+            this.CTMSItemFind,
+            this.toolStripSeparator1,
+            this.CTMSItemSetColumn,
+            this.CTMSItemLayout,
+            this.CTMSItemRemove,
+            this.toolStripSeparator2,
+            this.CTMSItemExit});
+            // 
+            // CTMSItemExport
+            // 
+            this.CTMSItemExport.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.CTMSItemExcel,
+            this.CTMSItemPdf,
+            this.CTMSItemHTML,
+            this.CTMSItemXML,
+            this.CTMSItemRTF,
+            this.CTMSItemAdvanceOption});
+            // 
+            // lblFooter
+            // 
+            this.lblFooter.AutoSize = true;
+            this.lblFooter.Visible = false;
+            // 
+            // rbnpbRptBase
+            // 
+            this.rbnpbRptBase.Name = "rbnpbRptBase";
+            // 
+            // dtpFromDate
+            // 
+            this.dtpFromDate.Label = ">=";
+            this.dtpFromDate.LabelWidth = 20;
+            this.dtpFromDate.Name = "dtpFromDate";
+            this.dtpFromDate.SupportedGroupSizing = C1.Win.C1Ribbon.SupportedGroupSizing.TextOnly;
+            this.dtpFromDate.TextAreaWidth = 75;
+            // 
+            // dtpToDate
+            // 
+            this.dtpToDate.Label = "<=";
+            this.dtpToDate.LabelWidth = 20;
+            this.dtpToDate.Name = "dtpToDate";
+            this.dtpToDate.SupportedGroupSizing = C1.Win.C1Ribbon.SupportedGroupSizing.TextOnly;
+            this.dtpToDate.TextAreaWidth = 75;
+            // 
+            // btnView
+            // 
+            this.btnView.SupportedGroupSizing = C1.Win.C1Ribbon.SupportedGroupSizing.TextOnly;
+            // 
+            // btnInfo
+            // 
+            this.btnInfo.ShortcutKeyDisplayString = "Alt+I";
+            // 
+            // tsbExport
+            // 
+            this.tsbExport.LargeImage = global::Dravevo.Properties.Resources.Export;
+            this.tsbExport.Name = "tsbExport";
+            this.tsbExport.SmallImage = global::Dravevo.Properties.Resources.Export;
+            this.tsbExport.Text = "Export";
+            this.tsbExport.ToolTip = "Export(<i><u>Alt+T</u></i>)";
+            // 
+            // pbRpt
+            // 
+            this.pbRpt.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.098377F, System.Drawing.FontStyle.Bold);
+            this.pbRpt.Location = new System.Drawing.Point(1009, 415);
+            this.pbRpt.Margin = new System.Windows.Forms.Padding(4);
+            this.pbRpt.Name = "pbRpt";
+            this.pbRpt.Size = new System.Drawing.Size(148, 15);
+            this.pbRpt.TabIndex = 4;
+            
+            // 
+            // dtpDateModified1
+            // 
+            this.dtpDateModified1.Name = "dtpDateModified1";
+            this.dtpDateModified1.SupportedGroupSizing = C1.Win.C1Ribbon.SupportedGroupSizing.TextOnly;
+            this.dtpDateModified1.TextAreaWidth = 80;
+            
+                       
+           
+            if(!IsAnalysis)
+                CreateReportControls();
+            else
+                CreateAnalysisControls();
+
+            this.rbnBase.Font = new System.Drawing.Font("Microsoft Sans Serif", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+
+            this.ResumeLayout(); this.PerformLayout();
+        }
+
+        private void tsmNormal_Click(object sender, EventArgs e)
+        {
+            CloseGraph();
+        }
+
+
+        #endregion
+
+        #region ZenroLor
+        #region Normal ZenroLor
+        #region ToolStripMenuItem
+        private ZenroLor.SwilToolStripMenuItem CTMSItemPreview;
+        private ZenroLor.SwilToolStripMenuItem CTMSItemPrint;
+        private ZenroLor.SwilToolStripMenuItem CTMSItemPrintTemplate;
+        private ZenroLor.SwilToolStripMenuItem CTMSItemSetColumn;
+        private ZenroLor.SwilToolStripMenuItem CTMSItemEmail;
+        private ZenroLor.SwilToolStripMenuItem CTMSItemExport;
+        private ZenroLor.SwilToolStripMenuItem CTMSItemExcel;
+        private ZenroLor.SwilToolStripMenuItem CTMSItemPdf;
+        private ZenroLor.SwilToolStripMenuItem CTMSItemHTML;
+        private ZenroLor.SwilToolStripMenuItem CTMSItemXML;
+        private ZenroLor.SwilToolStripMenuItem CTMSItemRTF;
+        private ZenroLor.SwilToolStripMenuItem CTMSItemAdvanceOption;
+        private ZenroLor.SwilToolStripMenuItem CTMSItemGraph;
+        private ZenroLor.SwilToolStripMenuItem CTMSItemLayout;
+        private ZenroLor.SwilToolStripMenuItem CTMSItemExit;
+        private ZenroLor.SwilToolStripMenuItem CTMSItemFind;
+        private ZenroLor.SwilToolStripMenuItem CTMSItemRemove;
+        #endregion
+
+        #region SeparartorControl
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
+        #endregion
+
+        #region CheckBoxControl
+        protected ZenroLor.SwilCheckBox chkToDate;
+        protected ZenroLor.SwilCheckBox chkReset;
+        private ZenroLor.SwilCheckBoxHost chkShowVirtual;
+        #endregion
+
+        #region BaseControl
+
+        private ZenroLor.SwilLabel lblFooter;
+        private ZenroLor.SwilStatusBar sbRptBase;
+        #endregion
+
+        #region ratingControl
+        #endregion
+
+        #region C1Ribbonprogressbar
+        private C1.Win.C1Ribbon.RibbonProgressBar rbnpbRptBase;
+        #endregion
+
+        #region RibbonGroup
+        private ZenroLor.SwilRibbonGroup rgbDateRange;
+        private ZenroLor.SwilRibbonGroup rgb5;
+        private ZenroLor.SwilRibbonGroup rgb6;
+        private ZenroLor.SwilRibbonGroup rgbQuery;
+        private ZenroLor.SwilRibbonGroup rgb1;
+        private ZenroLor.SwilRibbonGroup rgb2;
+        private ZenroLor.SwilRibbonGroup rgb3;
+        private ZenroLor.SwilRibbonGroup rgb4;
+        private ZenroLor.SwilRibbonGroup rgbButtons;
+        
+        private ZenroLor.SwilRibbonGroup rgbView;
+
+        #endregion rgb1;
+
+        #region C1RibbonDatePicker
+        private C1.Win.C1Ribbon.RibbonDatePicker dtpFromDate;
+        private C1.Win.C1Ribbon.RibbonDatePicker dtpToDate;
+        #endregion
+
+        #region RibbonLabel
+        private ZenroLor.SwilRibbonLabel ribbonLabel1;
+        private ZenroLor.SwilRibbonLabel ribbonLabel2;
+        #endregion
+
+        #region ButtonControl
+        #region SwilButton Host
+        private Dravevo.Custom_Controls.btnSeriesFilterNew btnSeries;
+        private Dravevo.Custom_Controls.btnSalesPersonFilterNew btnSalesPerson;
+        protected ZenroLor.SwilButtonHost btnProduct;
+        protected ZenroLor.SwilButtonHost btnManufacturer;
+        protected ZenroLor.SwilButtonHost btnReferBy;
+
+        protected ZenroLor.SwilButtonHost btnCustomer;
+        protected ZenroLor.SwilButtonHost btnAccounts;
+        protected ZenroLor.SwilButtonHost btnVendor;
+
+        protected ZenroLor.SwilRibbonButton btnInfo;
+        protected ZenroLor.SwilRibbonButton btnExit;
+
+        private ZenroLor.SwilRibbonButton tsbPrint;
+        private ZenroLor.SwilRibbonButton tsbPrintTemplate;
+        private ZenroLor.SwilRibbonButton tsbPreview;
+        private ZenroLor.SwilRibbonButton tsbSaveColumn;
+        private ZenroLor.SwilRibbonButton tsbSetGridLayout;
+        private ZenroLor.SwilRibbonButton tsbPrintOption;
+        private ZenroLor.SwilRibbonButton tsbEmail;
+
+        private C1.Win.C1Ribbon.RibbonSplitButton tsbExport;
+        private ZenroLor.SwilRibbonButton tsbExportExcel;
+        private ZenroLor.SwilRibbonButton tsbExportPDF;
+        private ZenroLor.SwilRibbonButton tsbExportHTML;
+        private ZenroLor.SwilRibbonButton tsbExportXML;
+        private ZenroLor.SwilRibbonButton tsbExportRTF;
+        private ZenroLor.SwilRibbonButton tsbExportAdvanceOptions;
+
+
+        private ZenroLor.SwilRibbonButton rbtnFind;
+
+
+
+        private C1.Win.C1Ribbon.RibbonSplitButton rsbUpload;
+        private ZenroLor.SwilRibbonButton rbtnUploadExcel;
+        private ZenroLor.SwilRibbonButton rbtnUploadXML;
+        private ZenroLor.SwilRibbonButton rbtnUploadRTF;
+        private ZenroLor.SwilRibbonButton rbtnUploadPDF;
+        private ZenroLor.SwilRibbonButton rbtnUploadHTML;
+        #region CheckBoxHost
+        #endregion
+        #endregion
+        #endregion
+
+        #region RibbonTab
+        private ZenroLor.SwilRibbonTab rtabView;
+        private ZenroLor.SwilRibbonGroup rgbFormat;
+        private ZenroLor.SwilRibbonGroup tsRptBase;
+        #endregion
+
+        #region RibbonPosting CopyToDate
+        #endregion
+
+        private System.Windows.Forms.ContextMenuStrip cmsChart;
+        private System.Windows.Forms.ToolStripMenuItem tsmNormal;
+
+        #endregion
+
+        #region ClassType
+        #region Report Type
+        public new Rpt rpt = new Rpt();
+        public new RptCustom rptCustom = new RptCustom();
+        public new RptCustomNew rptCustomDataNew = new RptCustomNew();
+        List<CustomControl> LstRptCustomControl = new List<CustomControl>();
+
+        public new CustomControl[] RptCustomControl = new CustomControl[10];
+
+        public new StoreReportColumn StrReportColumn = new StoreReportColumn();
+        public new DefinedReportLayout DefReportLayout = new DefinedReportLayout();
+        public new ReportNewDefinitionLayout DefNewReportLayout = new ReportNewDefinitionLayout();
+        #endregion
+
+        #region Form Type
+        public new frmRptViewer rptBase;
+
+        
+        public new frmReportbaseExport ReportExport;
+
+        public new frmRptColumnChooser RptColumn = new frmRptColumnChooser();
+        #endregion
+
+        public new PrintDialog dlgPrint;
+        public new SaveFileDialog dlgSave;
+
+        #endregion
+
+        #region SWIL ClassType
+
+        #endregion
+        #region Ribbon Picture Box Support
+        C1.Win.C1Ribbon.RibbonButton btnShowTitle;
+        C1.Win.C1Ribbon.RibbonButton btnShowGridLines;
+        C1.Win.C1Ribbon.RibbonButton btnStacked;
+        C1.Win.C1Ribbon.RibbonButton btnTotalOnly;
+
+        C1.Win.C1Ribbon.RibbonSplitButton tsbChart;
+        C1.Win.C1Ribbon.RibbonSplitButton tsbChartType;
+
+        C1.Win.C1Ribbon.RibbonButton btnChartBar;
+        C1.Win.C1Ribbon.RibbonButton btnChartColumn;
+        C1.Win.C1Ribbon.RibbonButton btnChartArea;
+        C1.Win.C1Ribbon.RibbonButton btnChartLine;
+        C1.Win.C1Ribbon.RibbonButton btnChartScatter;
+        C1.Win.C1Ribbon.RibbonButton btnChartPie;
+
+        C1.Win.C1Ribbon.RibbonSplitButton tsbPalette;
+
+        C1.Win.C1Ribbon.RibbonButton btnStanderd;
+        C1.Win.C1Ribbon.RibbonButton btnOffice;
+        C1.Win.C1Ribbon.RibbonButton btnGrayScale;
+        C1.Win.C1Ribbon.RibbonButton btnApex;
+        C1.Win.C1Ribbon.RibbonButton btnAspect;
+        C1.Win.C1Ribbon.RibbonButton btnCivic;
+        C1.Win.C1Ribbon.RibbonButton btnConcourse;
+        C1.Win.C1Ribbon.RibbonButton btnEquity;
+        C1.Win.C1Ribbon.RibbonButton btnFlow;
+        C1.Win.C1Ribbon.RibbonButton btnFoundry;
+        C1.Win.C1Ribbon.RibbonButton btnMedian;
+        C1.Win.C1Ribbon.RibbonButton btnMetro;
+        C1.Win.C1Ribbon.RibbonButton btnModule;
+        C1.Win.C1Ribbon.RibbonButton btnOpulent;
+        C1.Win.C1Ribbon.RibbonButton btnOriel;
+        C1.Win.C1Ribbon.RibbonButton btnOrigin;
+        C1.Win.C1Ribbon.RibbonButton btnPaper;
+        C1.Win.C1Ribbon.RibbonButton btnSolstice;
+        C1.Win.C1Ribbon.RibbonButton btnTechnic;
+        C1.Win.C1Ribbon.RibbonButton btnTrek;
+        C1.Win.C1Ribbon.RibbonButton btnUrban;
+        C1.Win.C1Ribbon.RibbonButton btnVerve;
+     
+
+       #endregion
+        #endregion
+
+        private Custom_Controls.cboLocationHost cboLocation;
+        private ZenroLor.SwilComboBoxHost cboReportType;
+
+        public ZenroLor.SwilRibbonButton btnView;
+        public ZenroLor.SwilRibbonButton btnFind;
+        private Custom_Controls.cboPrintFormatHost cboFormat;
+        private ZenroLor.SwilRibbonButton rbtnPrintFormat;
+        protected ZenroLor.SwilContextMenuStrip CTMSRptBase;
+        public ZenroLor.SwilProgressBar pbRpt;
+        private ZenroLor.SwilRibbonTextBox txtSeries2;
+        private ZenroLor.SwilRibbonTextBox txtEntry2;
+        private C1.Win.C1Ribbon.RibbonDatePicker dtpDateModified1;
+    }
+}

@@ -1,0 +1,8 @@
+using System.Xml.Serialization;
+
+namespace VelveMex.DataSets
+{
+    internal class dsDBLink
+    {
+    }
+}
