@@ -602,7 +602,7 @@ namespace DeployDatabase
             DataSet ODST = GlobalConnection.ExecuteQuery("Select ServerProperty('EngineEdition')");
             if (ODST.Tables.Count > 0 && ODST.Tables[0].Rows.Count > 0)
             {
-                i = GeneralClass.BrironexConvert.ToInt16(ODST.Tables[0].Rows[0][0]);
+                i = GeneralClass.SwilConvert.ToInt16(ODST.Tables[0].Rows[0][0]);
             }
             return i;
         }

@@ -14,15 +14,15 @@ namespace ZallaTro
         public ZallaTro(object Tag)
         {
             objUPC = new UPCMapping();
-            if (GeneralClass.BrironexConvert.ToInt16(Tag.ToString()) == 626)
+            if (GeneralClass.SwilConvert.ToInt16(Tag.ToString()) == 626)
             {
                 UploadProductsForUPCMapping();
             }
-            else if (GeneralClass.BrironexConvert.ToInt16(Tag.ToString()) == 627)
+            else if (GeneralClass.SwilConvert.ToInt16(Tag.ToString()) == 627)
             {
                 DownloadProductsWithUPCAndConfirm();
             }
-            else if (GeneralClass.BrironexConvert.ToInt16(Tag.ToString()) == 630)
+            else if (GeneralClass.SwilConvert.ToInt16(Tag.ToString()) == 630)
             {
                 GetMyPartners();
             }
@@ -78,19 +78,19 @@ namespace ZallaTro
                         row["MasterType"] = "Product";
                         row["PKPartyID"] = 0;
                         row["PartyType"] = "M";
-                        string strName = GeneralClass.BrironexConvert.ToString(row["PartyMasterName"]).Replace("'", "''");
-                        row["FKLinkedID"] = GeneralClass.BrironexConvert.ToInt64(SystemClass.GlobalConnection.ExecuteQuery("IF EXISTS(Select ISNULL(PKProdId,0) AS PKProdID From tblProd_Mas where RTrim(LTrim(Upper(NameToDisplay))) = RTrim(LTrim(upper('" + strName + "')))) BEGIN Select ISNULL(PKProdId,0) AS PKProdID From tblProd_Mas where RTrim(LTrim(Upper(NameToDisplay))) = RTrim(LTrim(upper('" + strName + "'))) END ELSE BEGIN SELECT 0 END").Tables[0].Rows[0][0]);
+                        string strName = GeneralClass.SwilConvert.ToString(row["PartyMasterName"]).Replace("'", "''");
+                        row["FKLinkedID"] = GeneralClass.SwilConvert.ToInt64(SystemClass.GlobalConnection.ExecuteQuery("IF EXISTS(Select ISNULL(PKProdId,0) AS PKProdID From tblProd_Mas where RTrim(LTrim(Upper(NameToDisplay))) = RTrim(LTrim(upper('" + strName + "')))) BEGIN Select ISNULL(PKProdId,0) AS PKProdID From tblProd_Mas where RTrim(LTrim(Upper(NameToDisplay))) = RTrim(LTrim(upper('" + strName + "'))) END ELSE BEGIN SELECT 0 END").Tables[0].Rows[0][0]);
                     }
 
                     if ((Guid)dtProds.Rows[0]["BatchID"] != Guid.Empty)
                     {
                         //Confirm Download
-                        string @strBatchID = GeneralClass.BrironexConvert.ToString(dtProds.Rows[0]["BatchID"]);
+                        string @strBatchID = GeneralClass.SwilConvert.ToString(dtProds.Rows[0]["BatchID"]);
                         objUPC.ConfirmDownload(@strBatchID);
                         DataTable dtToSave = dtProds.Clone();
                         foreach (DataRow dr in dtProds.Rows)
                         {
-                            if (GeneralClass.BrironexConvert.ToInt64(dr["FKLinkedID"]) != 0)
+                            if (GeneralClass.SwilConvert.ToInt64(dr["FKLinkedID"]) != 0)
                             {
                                 string strLinkedID = null;
                                 string[] strFields = { "FKLinkedID", "MasterType" };
@@ -142,14 +142,14 @@ namespace ZallaTro
                     foreach (DataRow row in dtPartners.Rows)
                     {
                         row["PKPartyID"] = 0;
-                        string strName = GeneralClass.BrironexConvert.ToString(row["PartyMasterName"]).Replace("'", "''");
-                        row["FKLinkedID"] = GeneralClass.BrironexConvert.ToInt64(SystemClass.GlobalConnection.ExecuteQuery(" If Exists(Select ISNULL(PKVendorID,0) AS PKVendorID From tblVendor_Mas Where RTrim(LTrim(Vendor)) = RTrim(LTrim('" + strName + "'))) Begin Select ISNULL(PKVendorID,0) AS PKVendorID From tblVendor_Mas Where RTrim(LTrim(Vendor)) = RTrim(LTrim('" + strName + "') )END ELSE Begin SELECT 0 END").Tables[0].Rows[0][0]);
+                        string strName = GeneralClass.SwilConvert.ToString(row["PartyMasterName"]).Replace("'", "''");
+                        row["FKLinkedID"] = GeneralClass.SwilConvert.ToInt64(SystemClass.GlobalConnection.ExecuteQuery(" If Exists(Select ISNULL(PKVendorID,0) AS PKVendorID From tblVendor_Mas Where RTrim(LTrim(Vendor)) = RTrim(LTrim('" + strName + "'))) Begin Select ISNULL(PKVendorID,0) AS PKVendorID From tblVendor_Mas Where RTrim(LTrim(Vendor)) = RTrim(LTrim('" + strName + "') )END ELSE Begin SELECT 0 END").Tables[0].Rows[0][0]);
                     }
 
                     DataTable dtToSave = dtPartners.Clone();
                     foreach (DataRow dr in dtPartners.Rows)
                     {
-                        if (GeneralClass.BrironexConvert.ToInt64(dr["FKLinkedID"]) != 0)
+                        if (GeneralClass.SwilConvert.ToInt64(dr["FKLinkedID"]) != 0)
                         {
                             string strLinkedID = null;
                             string[] strFields = { "FKLinkedID", "MasterType" };

@@ -3,7 +3,7 @@ using System.Data;
 using System.Linq;
 using VelveMex;
 using BrironexDataSets = VelveMex.DataSets;
-using BrironexConvert = GeneralClass.BrironexConvert;
+using SwilConvert = GeneralClass.SwilConvert;
 using DialogResult = System.Windows.Forms.DialogResult;
 using SerialPort = System.IO.Ports.SerialPort;
 using Handshake = System.IO.Ports.Handshake;
@@ -306,9 +306,9 @@ namespace BL
             gblstrStockTrnValuationRate = SystemClass.General.gblstrStockTrnValuationRate;
             gblboolConfirmUpdateRates = SystemClass.General.gblboolConfirmUpdateRates;
             gblintNoOfDaysNearExp = SystemClass.General.gblintNoOfDaysNearExp;
-            // The global minimum margin is converted to decimal through BrironexConvert.ToDecimal
+            // The global minimum margin is converted to decimal through SwilConvert.ToDecimal
             // before it is stored.
-            gblstrMinMargin = BrironexConvert.ToDecimal(SystemClass.General.gblstrMinMargin);
+            gblstrMinMargin = SwilConvert.ToDecimal(SystemClass.General.gblstrMinMargin);
             gblstrUnit4 = SystemClass.General.gblstrUnit4;
             gblstrUnit5 = SystemClass.General.gblstrUnit5;
             gblstrUnit6 = SystemClass.General.gblstrUnit6;

@@ -4,7 +4,7 @@ namespace wsTrekkerWinServices
     class wsBase
     {
         public BL.blBase objblBase;
-        public VelveMex.SwilDataSet dsMain;
+        public VelveMex.BrironexDataSet dsMain;
         public wsBase() { }
 
         /// <summary>

@@ -77,9 +77,9 @@ namespace wsTrekkerWinServices
 		/// <summary>
 		/// blGetProductExcel
 		/// </summary>
-		public SwilDataSet wsGetProductExcel(string strColumns,string ProductFilter)
+		public BrironexDataSet wsGetProductExcel(string strColumns,string ProductFilter)
 		{
-			// Returns a SwilDataSet rather than a plain DataSet.
+			// Returns a BrironexDataSet rather than a plain DataSet.
 			return objProduct.blGetProductExcel(strColumns, ProductFilter);
 		}
 

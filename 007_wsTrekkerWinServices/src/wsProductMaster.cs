@@ -50,7 +50,7 @@ namespace wsTrekkerWinServices
             return objProductMas.blIsProdLotDeletable(lotId);
         }
 
-        public SwilDataSet wsGetAllProdProperties()
+        public BrironexDataSet wsGetAllProdProperties()
         {
             return objProductMas.blGetAllProdProperties();
         }

@@ -39,7 +39,7 @@ namespace wsTrekkerWinServices
             return objProduct.blSetProductDetails(dsProduct,drInv,TranType,FKTaxID,TaxCode,TradeDisc,SchemeDiscType);
         }
 
-        public SwilDataSet wsGetLinkActualProduct( long ProdId)
+        public BrironexDataSet wsGetLinkActualProduct( long ProdId)
         {
             return objProduct.blGetLinkActualProduct(ProdId);
         }

@@ -429,7 +429,7 @@ namespace SystemClass
             // AddDefaultData. For an unknown key Find returns null, and the indexer on the next
             // line then throws instead of returning empty text.
             dr = gbldsMsgDtl.Tables[0].Rows.Find(MessageKey);
-            Message = BrironexConvert.ToString(dr["Message"]);
+            Message = SwilConvert.ToString(dr["Message"]);
             return Message;
         }
         public static string GetMessage(string MessageKey,string strMsg)

@@ -66,7 +66,7 @@ namespace SystemClass
 
                 // The output value is read after commit. An output parameter is available as soon
                 // as ExecuteNonQuery returns.
-                OutParam = BrironexConvert.ToDecimal(objParam1.Value);
+                OutParam = SwilConvert.ToDecimal(objParam1.Value);
             }
             catch (Exception ex)
             {
@@ -186,7 +186,7 @@ namespace SystemClass
                 objCmd.Connection.Open();
                 objCmd.ExecuteNonQuery();
                
-                OutParam = BrironexConvert.ToString(objParam1.Value);
+                OutParam = SwilConvert.ToString(objParam1.Value);
             }
             catch (Exception ex)
             {
@@ -332,7 +332,7 @@ namespace SystemClass
                 objCmd.Connection.Open();
                 objCmd.ExecuteNonQuery();
 
-                OutParam = BrironexConvert.ToInt64(objParam1.Value);
+                OutParam = SwilConvert.ToInt64(objParam1.Value);
             }
             catch (Exception ex)
             {
@@ -381,7 +381,7 @@ namespace SystemClass
                 objCmd.Connection.Open();
                 objCmd.ExecuteNonQuery();
 
-                OutParam = BrironexConvert.ToInt64(objParam1.Value);
+                OutParam = SwilConvert.ToInt64(objParam1.Value);
             }
             catch (Exception ex)
             {
@@ -575,9 +575,9 @@ namespace SystemClass
             }
 
             // Unlike the later overloads, this logs even when the id is 0.
-            SetAddDataXMLWeb(uspName, strXMLValue, BrironexConvert.ToInt64(Outparam));
+            SetAddDataXMLWeb(uspName, strXMLValue, SwilConvert.ToInt64(Outparam));
 
-            return BrironexConvert.ToInt64(Outparam);
+            return SwilConvert.ToInt64(Outparam);
 
         }
 
@@ -682,7 +682,7 @@ namespace SystemClass
                 {
                     da.SelectCommand.Connection.Open();
                     da.SelectCommand.ExecuteNonQuery();
-                    Outparam = BrironexConvert.ToInt64(da.SelectCommand.Parameters["OutParam"].Value);
+                    Outparam = SwilConvert.ToInt64(da.SelectCommand.Parameters["OutParam"].Value);
                 }
                 catch (Exception ex)
                 {
@@ -787,13 +787,13 @@ namespace SystemClass
                     object[] ValueArray = { TableName };
                     // If the lookup returns a blank primary key name, the multi-user check is
                     // skipped and the save goes ahead.
-                    string PriColName = BrironexConvert.ToString(GetScallerValue("uspGetPrimaryKeyColumn", ParamArray, ValueArray));
+                    string PriColName = SwilConvert.ToString(GetScallerValue("uspGetPrimaryKeyColumn", ParamArray, ValueArray));
                     if (PriColName.Trim().Length != 0)
                     {
                         // DATE_MODIFIED is read from the stored row by primary key, with ID
                         // converted to bigint.
                         string SelQry = "SELECT DATE_MODIFIED FROM " + TableName + "  Where " + PriColName + " = Convert(Bigint, " + ID + ")";
-                        DateTime dtDate_Modified = BrironexConvert.ToDateTime(GetScallerValue(SelQry, true));
+                        DateTime dtDate_Modified = SwilConvert.ToDateTime(GetScallerValue(SelQry, true));
                         DateTime dtCurDate_Modified = dtDate_Modified;
 
                         //For Checking By Multiuser
@@ -806,7 +806,7 @@ namespace SystemClass
                             // table with no rows throws here, and the outer catch then returns 0.
                             if (dt.Columns.Contains(PriColName) && dt.Columns.Contains("DATE_MODIFIED") && dt.Rows[0]["DATE_MODIFIED"] != System.DBNull.Value)
                             {
-                                dtCurDate_Modified = BrironexConvert.ToDateTime(dt.Rows[0]["DATE_MODIFIED"]);
+                                dtCurDate_Modified = SwilConvert.ToDateTime(dt.Rows[0]["DATE_MODIFIED"]);
                                 break;
                             }
                         }
@@ -851,9 +851,9 @@ namespace SystemClass
                     {
                         if (FKFormID > 0)
                         {
-                            if (BrironexConvert.ToInt64(Outparam) > 0)
+                            if (SwilConvert.ToInt64(Outparam) > 0)
                             {
-                                SetDataToOtherDB(FKFormID, Connection, SPName, ds, ModeForm, BrironexConvert.ToInt64(Outparam), da);
+                                SetDataToOtherDB(FKFormID, Connection, SPName, ds, ModeForm, SwilConvert.ToInt64(Outparam), da);
                             }
                         }
                         // The commit comes after the linked-form write. If SetDataToOtherDB
@@ -892,8 +892,8 @@ namespace SystemClass
 
                 // The web log is written only for a positive id. Every failure path sets Outparam
                 // to 0 and clears strXMLValue, so failed saves are never logged.
-                if (BrironexConvert.ToInt64(Outparam) > 0)
-                    SetAddDataXMLWeb(uspName, strXMLValue, BrironexConvert.ToInt64(Outparam), ModeForm);
+                if (SwilConvert.ToInt64(Outparam) > 0)
+                    SetAddDataXMLWeb(uspName, strXMLValue, SwilConvert.ToInt64(Outparam), ModeForm);
 
                 objTrans.Dispose();
                 da.Dispose();
@@ -904,7 +904,7 @@ namespace SystemClass
                 strXMLValue = "";
                 Outparam = 0;
             }
-            return BrironexConvert.ToInt64(Outparam);
+            return SwilConvert.ToInt64(Outparam);
         }
 
         public static long SetAddDataXML(string uspName, DataSet ds, long ID, string TableName)
@@ -933,11 +933,11 @@ namespace SystemClass
                 {
                     string[] ParamArray = { "TableName" };
                     object[] ValueArray = { TableName };
-                    string PriColName = BrironexConvert.ToString(GetScallerValue("uspGetPrimaryKeyColumn", ParamArray, ValueArray));
+                    string PriColName = SwilConvert.ToString(GetScallerValue("uspGetPrimaryKeyColumn", ParamArray, ValueArray));
                     if (PriColName.Trim().Length != 0)
                     {
                         string SelQry = "SELECT DATE_MODIFIED FROM " + TableName + "  Where " + PriColName + " = Convert(Bigint, " + ID + ")";
-                        DateTime dtDate_Modified = BrironexConvert.ToDateTime(GetScallerValue(SelQry, true));
+                        DateTime dtDate_Modified = SwilConvert.ToDateTime(GetScallerValue(SelQry, true));
                         DateTime dtCurDate_Modified = dtDate_Modified;
 
                         //For Checking By Multiuser
@@ -945,7 +945,7 @@ namespace SystemClass
                         {
                             if (dt.Columns.Contains(PriColName) && dt.Columns.Contains("DATE_MODIFIED") && dt.Rows[0]["DATE_MODIFIED"] != System.DBNull.Value)
                             {
-                                dtCurDate_Modified = BrironexConvert.ToDateTime(dt.Rows[0]["DATE_MODIFIED"]);
+                                dtCurDate_Modified = SwilConvert.ToDateTime(dt.Rows[0]["DATE_MODIFIED"]);
                                 break;
                             }
                         }
@@ -986,7 +986,7 @@ namespace SystemClass
                     // AddData is InputOutput, so the procedure can send back a changed XML. That
                     // returned XML is what gets reloaded into ds, sent to the linked form and
                     // logged for the web.
-                    strXMLValue = BrironexConvert.ToString(da.SelectCommand.Parameters["AddData"].Value);
+                    strXMLValue = SwilConvert.ToString(da.SelectCommand.Parameters["AddData"].Value);
                     // ErrMsg is an output of up to 500 characters. If the procedure leaves it
                     // NULL, DBNull.ToString gives an empty string.
                     ErrMsg = da.SelectCommand.Parameters["ErrMsg"].Value.ToString();
@@ -996,7 +996,7 @@ namespace SystemClass
                     {
                         if (FKFormID > 0)
                         {
-                            if (BrironexConvert.ToInt64(Outparam) > 0)
+                            if (SwilConvert.ToInt64(Outparam) > 0)
                             {
                                 MemoryStream memoryStream = new MemoryStream(Encoding.Unicode.GetBytes(strXMLValue));
                                 // The DataSet is cleared and refilled from the returned XML, so
@@ -1004,7 +1004,7 @@ namespace SystemClass
                                 // the form's.
                                 ds.Clear();
                                 ds.ReadXml(memoryStream);
-                                SetDataToOtherDB(FKFormID, Connection, SPName, ds, ModeForm, BrironexConvert.ToInt64(Outparam), da);
+                                SetDataToOtherDB(FKFormID, Connection, SPName, ds, ModeForm, SwilConvert.ToInt64(Outparam), da);
                             }
                         }
                         objTrans.Commit();
@@ -1043,8 +1043,8 @@ namespace SystemClass
                 }
 
                 // Logs the XML returned by the procedure, not the XML that was sent.
-                if (BrironexConvert.ToInt64(Outparam) > 0)
-                    SetAddDataXMLWeb(uspName, strXMLValue, BrironexConvert.ToInt64(Outparam), ModeForm);
+                if (SwilConvert.ToInt64(Outparam) > 0)
+                    SetAddDataXMLWeb(uspName, strXMLValue, SwilConvert.ToInt64(Outparam), ModeForm);
 
                 objTrans.Dispose();
                 da.Dispose();
@@ -1056,7 +1056,7 @@ namespace SystemClass
                 Outparam = 0;
                 ConstraintErrMsg = ex.Message;
             }
-            return BrironexConvert.ToInt64(Outparam);
+            return SwilConvert.ToInt64(Outparam);
             
         }
         #endregion

@@ -35,12 +35,12 @@ namespace SystemClass
                     object[] valueList1 = { TableName };
                     // The key column is looked up by table name. If it comes back blank, the check
                     // is skipped and the save goes ahead.
-                    string PrimaryColumn = BrironexConvert.ToString(GlobalConnection.GetScallerValue("uspGetPrimaryKeyColumn", paramList1, valueList1));
+                    string PrimaryColumn = SwilConvert.ToString(GlobalConnection.GetScallerValue("uspGetPrimaryKeyColumn", paramList1, valueList1));
                     if (PrimaryColumn.Trim().Length != 0)
                     {
                         string qry = "SELECT DATE_MODIFIED FROM " + TableName + "  Where " + PrimaryColumn + " = Convert(Bigint, " + ID.ToString() + ")";
                         // This is the DATE_MODIFIED value the database holds now for this record.
-                        DateTime dbLastUpdate = BrironexConvert.ToDateTime(GlobalConnection.GetScallerValue(qry, true));
+                        DateTime dbLastUpdate = SwilConvert.ToDateTime(GlobalConnection.GetScallerValue(qry, true));
                         // This starts equal to the database value. If no table in the dataset
                         // carries a usable stamp, the comparison below passes.
                         DateTime DSLastUpdate = dbLastUpdate;
@@ -53,7 +53,7 @@ namespace SystemClass
                             {
                                 if (dt.Rows[0]["DATE_MODIFIED"] != DBNull.Value)
                                 {
-                                    DSLastUpdate = BrironexConvert.ToDateTime(dt.Rows[0]["DATE_MODIFIED"]);
+                                    DSLastUpdate = SwilConvert.ToDateTime(dt.Rows[0]["DATE_MODIFIED"]);
                                     break;
                                 }
                             }
@@ -99,15 +99,15 @@ namespace SystemClass
                     da.SelectCommand.ExecuteNonQuery();
                     // A key above 0 means the save worked. Everything below keys off this value.
                     objReturn = da.SelectCommand.Parameters[paramList[2]].Value;
-                    pvtStrData = BrironexConvert.ToString(da.SelectCommand.Parameters[paramList[0]].Value);
+                    pvtStrData = SwilConvert.ToString(da.SelectCommand.Parameters[paramList[0]].Value);
                     try
                     {
                         // The copy runs only when a form ID is given and the save produced a key.
                         // It is given the same adapter, so it works inside the open transaction.
                         // If it throws, the main save is rolled back too and 0 is returned.
-                        if (FKFormID > 0 && BrironexConvert.ToInt64(objReturn) > 0)
+                        if (FKFormID > 0 && SwilConvert.ToInt64(objReturn) > 0)
                         {
-                            SetDataToOtherDB(FKFormID, Connection, SPName, ds, ModeForm, BrironexConvert.ToInt64(objReturn), da);
+                            SetDataToOtherDB(FKFormID, Connection, SPName, ds, ModeForm, SwilConvert.ToInt64(objReturn), da);
                         }
                         trans.Commit();
                     }
@@ -159,9 +159,9 @@ namespace SystemClass
 
                 // The web log is written only for a successful save. It uses the XML as returned
                 // by the procedure.
-                if (BrironexConvert.ToInt64(objReturn) > 0)
+                if (SwilConvert.ToInt64(objReturn) > 0)
                 {
-                    GlobalConnection.SetAddDataXMLWeb(uspName, pvtStrData, BrironexConvert.ToInt64(objReturn), ModeForm);
+                    GlobalConnection.SetAddDataXMLWeb(uspName, pvtStrData, SwilConvert.ToInt64(objReturn), ModeForm);
                 }
                 trans.Dispose();
                 da.Dispose();
@@ -176,7 +176,7 @@ namespace SystemClass
             }
 
             //Return the Final Value
-            return BrironexConvert.ToInt64(objReturn);
+            return SwilConvert.ToInt64(objReturn);
         }
 
         /// <summary>
@@ -225,7 +225,7 @@ namespace SystemClass
 
                     // Reading the key before Commit keeps the value the procedure set inside the
                     // transaction.
-                    OutParam = BrironexConvert.ToInt64(da.SelectCommand.Parameters["OutParam"].Value);
+                    OutParam = SwilConvert.ToInt64(da.SelectCommand.Parameters["OutParam"].Value);
                     tras.Commit();
                 }
                 catch (Exception errException)
@@ -248,9 +248,9 @@ namespace SystemClass
                 }
                 // The web log is written only when a key came back. It uses the mapped XML that
                 // was sent.
-                if (BrironexConvert.ToInt64(OutParam) > 0)
+                if (SwilConvert.ToInt64(OutParam) > 0)
                 {
-                    GlobalConnection.SetAddDataXMLWeb(uspName, XMLstr, BrironexConvert.ToInt64(OutParam), ModeForm);
+                    GlobalConnection.SetAddDataXMLWeb(uspName, XMLstr, SwilConvert.ToInt64(OutParam), ModeForm);
                 }
                 tras.Dispose();
                 da.Dispose();
@@ -262,7 +262,7 @@ namespace SystemClass
                 OutParam = 0;
             }
 
-            return BrironexConvert.ToInt64(OutParam);
+            return SwilConvert.ToInt64(OutParam);
             //-------------------------------------------------------------Main End
         }
 
@@ -750,7 +750,7 @@ namespace SystemClass
             {
                 cmd.Connection.Open();
                 cmd.ExecuteNonQuery();
-                OutParam = BrironexConvert.ToInt64(cmd.Parameters["@OutParam"].Value);
+                OutParam = SwilConvert.ToInt64(cmd.Parameters["@OutParam"].Value);
             }
             catch (Exception errException)
             {

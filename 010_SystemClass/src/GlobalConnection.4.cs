@@ -843,7 +843,7 @@ namespace SystemClass
         }
         private static void AddDataWithCheck(DataRow drDetailLine, DataRow dr, string ColumnName)
         {
-            if (dr.Table.Columns.Contains(ColumnName)) { drDetailLine["DetailLine"] = BrironexConvert.ToString(drDetailLine["DetailLine"]) + BrironexConvert.ToString(dr[ColumnName]) + ColSeperator; } else { drDetailLine["DetailLine"] = BrironexConvert.ToString(drDetailLine["DetailLine"]) + ColSeperator; }
+            if (dr.Table.Columns.Contains(ColumnName)) { drDetailLine["DetailLine"] = SwilConvert.ToString(drDetailLine["DetailLine"]) + SwilConvert.ToString(dr[ColumnName]) + ColSeperator; } else { drDetailLine["DetailLine"] = SwilConvert.ToString(drDetailLine["DetailLine"]) + ColSeperator; }
         }
 
 

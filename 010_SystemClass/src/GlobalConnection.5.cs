@@ -221,7 +221,7 @@ namespace SystemClass
 
         public static string GenerateBackupPassword(string mRegNo, string mRegKey)
         {
-            if ((GeneralClass.BrironexConvert.ToString(mRegNo) != string.Empty) && (GeneralClass.BrironexConvert.ToString(mRegKey) != string.Empty))
+            if ((GeneralClass.SwilConvert.ToString(mRegNo) != string.Empty) && (GeneralClass.SwilConvert.ToString(mRegKey) != string.Empty))
             {
                 return GeneratePassword(mRegNo, "Example Company Pvt. Ltd.", "Main Road", "Sampletown", mRegKey, "A", "2.2", "FFFTFFF", DBNull.Value, "A", DBNull.Value);
             }
@@ -302,7 +302,7 @@ namespace SystemClass
                 for (y = 1; y <= str.Length; y++)
                 {
                     str2 = str.Substring(y - 1, 1);
-                    double num3 = GeneralClass.BrironexConvert.ToChar(str2);
+                    double num3 = GeneralClass.SwilConvert.ToChar(str2);
                     double num4 = Math.Round((double)Math.Round((double)Math.Sqrt((double)Convert.ToChar(str2)), 3), 3);
                     num = Math.Round((double)(num + ((int)((((num3 * num4) * y) * 1534.0)))), 0);
                 }
@@ -312,12 +312,12 @@ namespace SystemClass
                 for (y = 0; y < str.Length; y++)
                 {
                     str2 = str.Substring(y, 1);
-                    double num5 = GeneralClass.BrironexConvert.ToChar(str2);
+                    double num5 = GeneralClass.SwilConvert.ToChar(str2);
                     double num6 = Math.Round((double)Math.Round((double)Math.Sqrt((double)Convert.ToChar(str2)), 3), 3);
                     num = Math.Round((double)(num + ((int)((((num5 * num6) * y) * 1534.0)))), 0);
                 }
             }
-            num *= GeneralClass.BrironexConvert.ToChar(str5.Substring(0, 1));
+            num *= GeneralClass.SwilConvert.ToChar(str5.Substring(0, 1));
             str3 = num.ToString().Trim().PadRight(8).Trim();
             if (((cNoOfLocations == "") && (str3.Length > 8)) && (str3.Length > 8))
             {
@@ -352,7 +352,7 @@ namespace SystemClass
             while ((str4.Length < 8) && (y < str3.Length))
             {
                 str2 = str3.Substring(y, 2);
-                int num8 = GeneralClass.BrironexConvert.ToInt16(str2);
+                int num8 = GeneralClass.SwilConvert.ToInt16(str2);
                 if (num8 == 0)
                 {
                     num8 = y + ((cNoOfLocations == "") ? 1 : 0);
@@ -417,7 +417,7 @@ namespace SystemClass
             int length = cStr.Length;
             for (int i = 0; i < length; i++)
             {
-                ch = GeneralClass.BrironexConvert.ToChar(cStr.Substring(i, 1));
+                ch = GeneralClass.SwilConvert.ToChar(cStr.Substring(i, 1));
                 if (((ch > '@') && (ch < '\\')) || ((ch > '`') && (ch < '{')))
                 {
                     str = str + ch;
@@ -433,7 +433,7 @@ namespace SystemClass
             int length = cStr.Length;
             for (int i = 0; i < length; i++)
             {
-                ch = GeneralClass.BrironexConvert.ToChar(cStr.Substring(i, 1));
+                ch = GeneralClass.SwilConvert.ToChar(cStr.Substring(i, 1));
                 if (((((ch > '@') && (ch < '\\')) || ((ch > '`') && (ch < '{'))) || ((ch > '/') && (ch < ':'))))
                 {
                     str = str + ch;
@@ -477,14 +477,14 @@ namespace SystemClass
             num3 = 0;
             for (num2 = 0; num2 < 50; num2++)
             {
-                str2 = str2 + GeneralClass.BrironexConvert.ToString((char)num2);
+                str2 = str2 + GeneralClass.SwilConvert.ToString((char)num2);
             }
             for (num2 = 0; num2 < y; num2++)
             {
                 try
                 {
-                    num = GeneralClass.BrironexConvert.ToChar(str.Substring(num2, 1));
-                    str2 = str2 + GeneralClass.BrironexConvert.ToString(num).PadLeft(3, '0');
+                    num = GeneralClass.SwilConvert.ToChar(str.Substring(num2, 1));
+                    str2 = str2 + GeneralClass.SwilConvert.ToString(num).PadLeft(3, '0');
                     num3 += num * num2;
                 }
                 catch (Exception exception)
@@ -492,7 +492,7 @@ namespace SystemClass
                     GlobalError.ErrorHandling("NtValid", exception, true, exception.Message, "frmBriroNexRetailSys_SaveForm()");
                 }
             }
-            return (str2 + GeneralClass.BrironexConvert.ToString(num3).PadLeft(9, '0'));
+            return (str2 + GeneralClass.SwilConvert.ToString(num3).PadLeft(9, '0'));
         }
 
         public static string SetClientInfo(int NameLen, string cVerTag, string cExtraFlag, string Temp)
@@ -520,17 +520,17 @@ namespace SystemClass
                 {
                     num4 -= 10;
                 }
-                Temp = Temp.Replace(GeneralClass.BrironexConvert.ToString('\r') + GeneralClass.BrironexConvert.ToString('\n'), "");
+                Temp = Temp.Replace(GeneralClass.SwilConvert.ToString('\r') + GeneralClass.SwilConvert.ToString('\n'), "");
                 str = "";
                 num5 = 0;
                 for (num = 0; num < num4; num++)
                 {
                     num2 = num * 3;
-                    num3 = GeneralClass.BrironexConvert.ToInt16(Temp.Substring(num2, 3));
+                    num3 = GeneralClass.SwilConvert.ToInt16(Temp.Substring(num2, 3));
                     str = str + ((char)num3);
                     num5 += num3 * num;
                 }
-                num3 = GeneralClass.BrironexConvert.ToInt32(Temp.Substring(num4 * 3, 9));
+                num3 = GeneralClass.SwilConvert.ToInt32(Temp.Substring(num4 * 3, 9));
                 if (num3 != num5)
                 {
                     str = "";

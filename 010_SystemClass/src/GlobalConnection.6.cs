@@ -26,7 +26,7 @@ namespace SystemClass
         /// </summary>
         private static string ToCsvDate(object value)
         {
-            DateTime dtValue = BrironexConvert.ToDateTime(value);
+            DateTime dtValue = SwilConvert.ToDateTime(value);
             return dtValue.Day.ToString().PadLeft(2, '0') + dtValue.Month.ToString().PadLeft(2, '0') + dtValue.Year.ToString().PadLeft(4, '0');
         }
 
@@ -43,7 +43,7 @@ namespace SystemClass
             DataTable dtCSV = null;
             // TranAlias selects the return-type marker on detail lines. Only the return and note
             // aliases below produce "T-x" rows.
-            string strTranAlias = BrironexConvert.ToString(dsCSV.ExtendedProperties["TranAlias"]);
+            string strTranAlias = SwilConvert.ToString(dsCSV.ExtendedProperties["TranAlias"]);
             if (dsCSV != null)
             {
                 if (dsCSV.Tables.Contains("Transaction"))
@@ -51,29 +51,29 @@ namespace SystemClass
                     dtCSV = dsCSV.Tables["Transaction"];
                     foreach (DataRow drCSV in dtCSV.Rows)
                     {
-                        lngHeaderID = BrironexConvert.ToInt64(drCSV["ID"]);
+                        lngHeaderID = SwilConvert.ToInt64(drCSV["ID"]);
                         sbCSV = sbCSV.Append("H,");//0
                         sbCSV = sbCSV.Append("BRIRONEX1,");//1
                         sbCSV = sbCSV.Append(drCSV["DocumentNo"].ToString() + ",");//2
                         sbCSV = sbCSV.Append(ToCsvDate(drCSV["EntryDate"]) + ",");//3
                         sbCSV = sbCSV.Append(",");//4
                         sbCSV = sbCSV.Append(",");//5
-                        sbCSV = sbCSV.Append((BrironexConvert.ToBoolean(drCSV["IsThroughBank"]) == true ? "Bank" : "Direct") + ",");//6
+                        sbCSV = sbCSV.Append((SwilConvert.ToBoolean(drCSV["IsThroughBank"]) == true ? "Bank" : "Direct") + ",");//6
                         // Field 7 is "0" when something was received and "1" when nothing was. The
                         // importer stores IsCash as true only for "1".
-                        sbCSV = sbCSV.Append((BrironexConvert.ToDecimal(drCSV["RecvAmt"]) > 0 ? "0" : "1") + ",");//7
+                        sbCSV = sbCSV.Append((SwilConvert.ToDecimal(drCSV["RecvAmt"]) > 0 ? "0" : "1") + ",");//7
                         sbCSV = sbCSV.Append(drCSV["ChequeNo"].ToString().Replace(',', ' ').Replace("\nr", " ") + ",");//8
-                        if (BrironexConvert.ToString(drCSV["CreditDate"]).Trim().Length != 0)
+                        if (SwilConvert.ToString(drCSV["CreditDate"]).Trim().Length != 0)
                             sbCSV = sbCSV.Append(ToCsvDate(drCSV["CreditDate"]) + ",");//9
                         else
                             sbCSV = sbCSV.Append(",");//9
                         sbCSV = sbCSV.Append(drCSV["Carrier"].ToString().Replace(',', ' ').Replace("\nr", " ") + ",");//10
                         sbCSV = sbCSV.Append(drCSV["LRNo"].ToString().Replace(',', ' ').Replace("\nr", " ") + ",");//11
-                        if (BrironexConvert.ToString(drCSV["LRDate"]).Trim().Length != 0)
+                        if (SwilConvert.ToString(drCSV["LRDate"]).Trim().Length != 0)
                             sbCSV = sbCSV.Append(ToCsvDate(drCSV["LRDate"]) + ",");//12
                         else
                             sbCSV = sbCSV.Append(",");//12
-                        sbCSV = sbCSV.Append(BrironexConvert.ToString(drCSV["PartyAlias"]).Replace(',', ' ').Replace("\nr", " ") + ",");//13
+                        sbCSV = sbCSV.Append(SwilConvert.ToString(drCSV["PartyAlias"]).Replace(',', ' ').Replace("\nr", " ") + ",");//13
                         sbCSV = sbCSV.Append(",");//14
                         sbCSV = sbCSV.Append("0,");//15
                         sbCSV = sbCSV.Append("\r\n");
@@ -85,10 +85,10 @@ namespace SystemClass
                             dtCSV = dsCSV.Tables["Detail"];
                             DataRow[] drDetails;
                             // Detail rows are matched to their header by the header's ID column.
-                            string strFilter = "ID=" + BrironexConvert.ToInt64(lngHeaderID);
-                            if (dtCSV.Columns.Contains("NameToDisplay") && BrironexConvert.ToChar(General.gblCharSortPurchGridDetail) == 'N')
+                            string strFilter = "ID=" + SwilConvert.ToInt64(lngHeaderID);
+                            if (dtCSV.Columns.Contains("NameToDisplay") && SwilConvert.ToChar(General.gblCharSortPurchGridDetail) == 'N')
                                 drDetails = dtCSV.Select(strFilter, "NameToDisplay");
-                            else if (dtCSV.Columns.Contains("NameToDisplay") && dtCSV.Columns.Contains("GroupName") && BrironexConvert.ToChar(General.gblCharSortPurchGridDetail) == 'G')
+                            else if (dtCSV.Columns.Contains("NameToDisplay") && dtCSV.Columns.Contains("GroupName") && SwilConvert.ToChar(General.gblCharSortPurchGridDetail) == 'G')
                                 drDetails = dtCSV.Select(strFilter, "GroupName,NameToDisplay");
                             else
                                 drDetails = dtCSV.Select(strFilter);
@@ -96,7 +96,7 @@ namespace SystemClass
                             {
                                 if (strTranAlias == "SRTN" || strTranAlias == "SCRN" || strTranAlias == "SDRN" || strTranAlias == "PRTN" || strTranAlias == "PCRN" || strTranAlias == "PDRN")
                                 {
-                                    long lngReturnTypeID = BrironexConvert.ToInt64(row["ReturnTypeID"]);
+                                    long lngReturnTypeID = SwilConvert.ToInt64(row["ReturnTypeID"]);
                                     char chReturnType = ' ';
                                     if (lngReturnTypeID > 0)
                                     {
@@ -122,55 +122,55 @@ namespace SystemClass
                                 {
                                     sbCSV = sbCSV.Append("T,");//0
                                 }
-                                sbCSV = sbCSV.Append(BrironexConvert.ToString(General.gblstrBranchAlias).Replace(',', ' ').Replace("\nr", " ") + ",");//1
-                                sbCSV = sbCSV.Append(BrironexConvert.ToString(row["GroupName"]).Replace(',', ' ').Replace("\nr", " ") + ",");//2
+                                sbCSV = sbCSV.Append(SwilConvert.ToString(General.gblstrBranchAlias).Replace(',', ' ').Replace("\nr", " ") + ",");//1
+                                sbCSV = sbCSV.Append(SwilConvert.ToString(row["GroupName"]).Replace(',', ' ').Replace("\nr", " ") + ",");//2
                                 // An empty Alias falls back to the product ID, and the product ID
                                 // is written without comma replacement.
-                                sbCSV = sbCSV.Append((BrironexConvert.ToString(row["Alias"]) == "" ? BrironexConvert.ToString(row["FKProdID"]) : BrironexConvert.ToString(row["Alias"]).Replace(',', ' ').Replace("\nr", " ")) + ",");//3
+                                sbCSV = sbCSV.Append((SwilConvert.ToString(row["Alias"]) == "" ? SwilConvert.ToString(row["FKProdID"]) : SwilConvert.ToString(row["Alias"]).Replace(',', ' ').Replace("\nr", " ")) + ",");//3
                                 sbCSV = sbCSV.Append(",");//4
-                                sbCSV = sbCSV.Append(BrironexConvert.ToString(row["NameToDisplay"]).Replace(',', ' ').Replace("\nr", " ") + ",");//5
-                                sbCSV = sbCSV.Append(BrironexConvert.ToString(row["ProdConv1"]).Replace(',', ' ').Replace("\nr", " ") + " " + BrironexConvert.ToString(row["Unit2"]) + ",");//6
-                                sbCSV = sbCSV.Append(BrironexConvert.ToString(row["MfgGroupName"]).Replace(',', ' ').Replace("\nr", " ") + ",");//7
-                                sbCSV = sbCSV.Append(BrironexConvert.ToString(row["Batch"]).Replace(',', ' ').Replace("\nr", " ") + ",");//8
-                                if (BrironexConvert.ToString(row["ExpiryDate"]).Trim().Length != 0)
+                                sbCSV = sbCSV.Append(SwilConvert.ToString(row["NameToDisplay"]).Replace(',', ' ').Replace("\nr", " ") + ",");//5
+                                sbCSV = sbCSV.Append(SwilConvert.ToString(row["ProdConv1"]).Replace(',', ' ').Replace("\nr", " ") + " " + SwilConvert.ToString(row["Unit2"]) + ",");//6
+                                sbCSV = sbCSV.Append(SwilConvert.ToString(row["MfgGroupName"]).Replace(',', ' ').Replace("\nr", " ") + ",");//7
+                                sbCSV = sbCSV.Append(SwilConvert.ToString(row["Batch"]).Replace(',', ' ').Replace("\nr", " ") + ",");//8
+                                if (SwilConvert.ToString(row["ExpiryDate"]).Trim().Length != 0)
                                     sbCSV = sbCSV.Append(ToCsvDate(row["ExpiryDate"]) + ",");//9
                                 else
                                     sbCSV = sbCSV.Append(",");//9
                                 sbCSV = sbCSV.Append("1,");//10
                                 sbCSV = sbCSV.Append("1,");//11
-                                sbCSV = sbCSV.Append(BrironexConvert.ToString(row["TaxRate"]).Replace(',', ' ').Replace("\nr", " ") + ",");//12
-                                sbCSV = sbCSV.Append(BrironexConvert.ToString(row["TradeRate"]).Replace(',', ' ').Replace("\nr", " ") + ",");//13
+                                sbCSV = sbCSV.Append(SwilConvert.ToString(row["TaxRate"]).Replace(',', ' ').Replace("\nr", " ") + ",");//12
+                                sbCSV = sbCSV.Append(SwilConvert.ToString(row["TradeRate"]).Replace(',', ' ').Replace("\nr", " ") + ",");//13
                                 // Rate is written per base unit. When RateUnit is not '1', Rate is
                                 // multiplied by ProdConv1. Example: a Rate of 2.5 with a ProdConv1
                                 // of 10 is written as 25.
-                                sbCSV = sbCSV.Append(BrironexConvert.ToString(BrironexConvert.ToChar(row["RateUnit"]) == '1' ? row["Rate"] : (BrironexConvert.ToDecimal(row["Rate"]) * BrironexConvert.ToDecimal(row["ProdConv1"]))) + ",");//14
+                                sbCSV = sbCSV.Append(SwilConvert.ToString(SwilConvert.ToChar(row["RateUnit"]) == '1' ? row["Rate"] : (SwilConvert.ToDecimal(row["Rate"]) * SwilConvert.ToDecimal(row["ProdConv1"]))) + ",");//14
                                 sbCSV = sbCSV.Append(",");//15
-                                sbCSV = sbCSV.Append(BrironexConvert.ToString(row["MRP"]) + ",");//16
-                                sbCSV = sbCSV.Append((BrironexConvert.ToBoolean(row["AddLT"]) == true ? "1" : "0") + ",");//17
-                                sbCSV = sbCSV.Append(BrironexConvert.ToString(row["ExciseRate"]) + ",");//18
+                                sbCSV = sbCSV.Append(SwilConvert.ToString(row["MRP"]) + ",");//16
+                                sbCSV = sbCSV.Append((SwilConvert.ToBoolean(row["AddLT"]) == true ? "1" : "0") + ",");//17
+                                sbCSV = sbCSV.Append(SwilConvert.ToString(row["ExciseRate"]) + ",");//18
                                 sbCSV = sbCSV.Append(",");//19
                                 // Qty is also written in base units: when QtyUnit is not '1', it
                                 // is multiplied by ProdConv1. For example, 3 packs with a
                                 // ProdConv1 of 10 are written as 30. FreeQty on the next line
                                 // follows the same rule.
-                                sbCSV = sbCSV.Append((BrironexConvert.ToChar(row["QtyUnit"]) == '1' ? BrironexConvert.ToString(row["Qty"]) : BrironexConvert.ToString(BrironexConvert.ToDecimal(row["Qty"]) * BrironexConvert.ToDecimal(row["ProdConv1"]))) + ",");//20
-                                sbCSV = sbCSV.Append((BrironexConvert.ToChar(row["FreeQtyUnit"]) == '1' ? BrironexConvert.ToString(row["FreeQty"]) : BrironexConvert.ToString(BrironexConvert.ToDecimal(row["FreeQty"]) * BrironexConvert.ToDecimal(row["ProdConv1"]))) + ",");//21
-                                sbCSV = sbCSV.Append(Math.Round(BrironexConvert.ToDecimal(row["TradeDisc"]), 2) + ",");//22
+                                sbCSV = sbCSV.Append((SwilConvert.ToChar(row["QtyUnit"]) == '1' ? SwilConvert.ToString(row["Qty"]) : SwilConvert.ToString(SwilConvert.ToDecimal(row["Qty"]) * SwilConvert.ToDecimal(row["ProdConv1"]))) + ",");//20
+                                sbCSV = sbCSV.Append((SwilConvert.ToChar(row["FreeQtyUnit"]) == '1' ? SwilConvert.ToString(row["FreeQty"]) : SwilConvert.ToString(SwilConvert.ToDecimal(row["FreeQty"]) * SwilConvert.ToDecimal(row["ProdConv1"]))) + ",");//21
+                                sbCSV = sbCSV.Append(Math.Round(SwilConvert.ToDecimal(row["TradeDisc"]), 2) + ",");//22
                                 sbCSV = sbCSV.Append("0,");//23
-                                sbCSV = sbCSV.Append(Math.Round(BrironexConvert.ToDecimal(row["SchemeDisc"]), 2) + ",");//24
+                                sbCSV = sbCSV.Append(Math.Round(SwilConvert.ToDecimal(row["SchemeDisc"]), 2) + ",");//24
                                 sbCSV = sbCSV.Append("0,");//25
                                 // A non-numeric BarCode is passed through ToInt64, so leading
                                 // zeros are lost in the file.
-                                sbCSV = sbCSV.Append(BrironexConvert.ToInt64(row["BarCode"]) + ",");//26
-                                sbCSV = sbCSV.Append(BrironexConvert.ToString(row["Color"]).Replace(',', ' ').Replace("\nr", " ") + ",");//27
+                                sbCSV = sbCSV.Append(SwilConvert.ToInt64(row["BarCode"]) + ",");//26
+                                sbCSV = sbCSV.Append(SwilConvert.ToString(row["Color"]).Replace(',', ' ').Replace("\nr", " ") + ",");//27
                                 sbCSV = sbCSV.Append("\r\n");
                             }
                         }
                         sbCSV = sbCSV.Append("F,");//0
-                        sbCSV = sbCSV.Append(BrironexConvert.ToDecimal(drCSV["GrossAmt"]) + ",");//1
-                        sbCSV = sbCSV.Append(BrironexConvert.ToDecimal(drCSV["TradeDiscAmt"]) + ",");//2
-                        sbCSV = sbCSV.Append(BrironexConvert.ToDecimal(drCSV["SchemeDiscAmt"]) + ",");//3
-                        sbCSV = sbCSV.Append(BrironexConvert.ToDecimal(drCSV["ExciseAmt"]) + ",");//4
+                        sbCSV = sbCSV.Append(SwilConvert.ToDecimal(drCSV["GrossAmt"]) + ",");//1
+                        sbCSV = sbCSV.Append(SwilConvert.ToDecimal(drCSV["TradeDiscAmt"]) + ",");//2
+                        sbCSV = sbCSV.Append(SwilConvert.ToDecimal(drCSV["SchemeDiscAmt"]) + ",");//3
+                        sbCSV = sbCSV.Append(SwilConvert.ToDecimal(drCSV["ExciseAmt"]) + ",");//4
                         sbCSV = sbCSV.Append("0,");//5
                         sbCSV = sbCSV.Append("0,");//6
                         sbCSV = sbCSV.Append("0,");//7
@@ -185,11 +185,11 @@ namespace SystemClass
                         sbCSV = sbCSV.Append("0,");//16
                         sbCSV = sbCSV.Append("0,");//17
                         sbCSV = sbCSV.Append("0,");//18
-                        sbCSV = sbCSV.Append(BrironexConvert.ToDecimal(drCSV["OtherAdjAmt"]) + ",");//19
-                        sbCSV = sbCSV.Append(BrironexConvert.ToDecimal(drCSV["CashDisc"]) + ",");//20
-                        sbCSV = sbCSV.Append(BrironexConvert.ToDecimal(drCSV["CashDiscAmt"]) + ",");//21
-                        sbCSV = sbCSV.Append(BrironexConvert.ToDecimal(drCSV["RoundOfDiff"]) + ",");//22
-                        sbCSV = sbCSV.Append(BrironexConvert.ToDecimal(drCSV["NetAmt"]) + ",");//23
+                        sbCSV = sbCSV.Append(SwilConvert.ToDecimal(drCSV["OtherAdjAmt"]) + ",");//19
+                        sbCSV = sbCSV.Append(SwilConvert.ToDecimal(drCSV["CashDisc"]) + ",");//20
+                        sbCSV = sbCSV.Append(SwilConvert.ToDecimal(drCSV["CashDiscAmt"]) + ",");//21
+                        sbCSV = sbCSV.Append(SwilConvert.ToDecimal(drCSV["RoundOfDiff"]) + ",");//22
+                        sbCSV = sbCSV.Append(SwilConvert.ToDecimal(drCSV["NetAmt"]) + ",");//23
                         sbCSV = sbCSV.Append("\r\n");
                     }
                 }
@@ -245,7 +245,7 @@ namespace SystemClass
                             if (strNewRow[2].Trim().Length == 0)
                                 strNewRow[2] = "0";
                             if (strNewRow[3].Trim().Length == 0)
-                                strNewRow[3] = BrironexConvert.ToDateTime(DateTime.Today).Day + "\\" + BrironexConvert.ToDateTime(DateTime.Today).Month + "\\" + BrironexConvert.ToDateTime(DateTime.Today).Year;
+                                strNewRow[3] = SwilConvert.ToDateTime(DateTime.Today).Day + "\\" + SwilConvert.ToDateTime(DateTime.Today).Month + "\\" + SwilConvert.ToDateTime(DateTime.Today).Year;
                             if (strNewRow[6].Trim().Length == 0)
                                 strNewRow[6] = "false";
                             if (strNewRow[7].Trim().Length == 0)
@@ -464,7 +464,7 @@ namespace SystemClass
                                 // The header ID is the number taken from DocumentNo with spaces
                                 // removed. Detail rows that follow get this same ID, which is how
                                 // they are tied back to their header.
-                                lngHeaderID = General.GetNumber(BrironexConvert.ToString(drCSV["DocumentNo"]).Replace(" ", ""));
+                                lngHeaderID = General.GetNumber(SwilConvert.ToString(drCSV["DocumentNo"]).Replace(" ", ""));
                                 drCSV["ID"] = lngHeaderID;
                             }
                             else if (strLongName == "Transaction" && strRowType == "F")
@@ -515,7 +515,7 @@ namespace SystemClass
                                 drCSV["MRP"] = strNewRow[16];
                                 if (drCSV.Table.Columns.Contains("MRPToPrint"))
                                     drCSV["MRPToPrint"] = strNewRow[16];
-                                drCSV["AddLT"] = BrironexConvert.ToBoolean(strNewRow[17]);
+                                drCSV["AddLT"] = SwilConvert.ToBoolean(strNewRow[17]);
                                 drCSV["ExciseRate"] = strNewRow[18];
                                 drCSV["Qty"] = strNewRow[20];
                                 drCSV["FreeQty"] = strNewRow[21];
@@ -623,22 +623,22 @@ namespace SystemClass
                         // 2000 + YY. For example, "02/24" becomes 29 February 2024. A month
                         // outside 1 to 12 makes DaysInMonth throw.
                         string strExpiryDate = strRow.Substring(110, 5);
-                        int iMonth = BrironexConvert.ToInt16(strExpiryDate.Substring(0, 2));
-                        int iYear = 2000 + BrironexConvert.ToInt16(strExpiryDate.Substring(3));
+                        int iMonth = SwilConvert.ToInt16(strExpiryDate.Substring(0, 2));
+                        int iYear = 2000 + SwilConvert.ToInt16(strExpiryDate.Substring(3));
                         int iDays = DateTime.DaysInMonth(iYear, iMonth);
                         DateTime ExpiryDate = new DateTime(iYear, iMonth, iDays);
-                        drCSVDetail["ExpiryDate"] = BrironexConvert.ToDateTime(ExpiryDate);
+                        drCSVDetail["ExpiryDate"] = SwilConvert.ToDateTime(ExpiryDate);
                     }
-                    drCSVDetail["Rate"] = BrironexConvert.ToDecimal(strRow.Substring(115, 9));
-                    drCSVDetail["MRP"] = BrironexConvert.ToDecimal(strRow.Substring(124, 9));
-                    drCSVDetail["Qty"] = BrironexConvert.ToDecimal(strRow.Substring(143, 5));
+                    drCSVDetail["Rate"] = SwilConvert.ToDecimal(strRow.Substring(115, 9));
+                    drCSVDetail["MRP"] = SwilConvert.ToDecimal(strRow.Substring(124, 9));
+                    drCSVDetail["Qty"] = SwilConvert.ToDecimal(strRow.Substring(143, 5));
                     drCSVDetail["Scheme"] = strRow.Substring(148, 14);
-                    drCSVDetail["TradeDisc"] = BrironexConvert.ToDecimal(strRow.Substring(162, 5));
-                    drCSVDetail["DiscountAmt"] = BrironexConvert.ToDecimal(strRow.Substring(167, 9));
-                    drCSVDetail["TaxRate"] = BrironexConvert.ToDecimal(strRow.Substring(176, 5));
-                    drCSVDetail["TaxAmt"] = BrironexConvert.ToDecimal(strRow.Substring(181, 9));
-                    drCSVDetail["SchemeDisc"] = BrironexConvert.ToDecimal(strRow.Substring(190, 16));
-                    drCSVDetail["LotDisc"] = BrironexConvert.ToDecimal(strRow.Substring(206, 10));
+                    drCSVDetail["TradeDisc"] = SwilConvert.ToDecimal(strRow.Substring(162, 5));
+                    drCSVDetail["DiscountAmt"] = SwilConvert.ToDecimal(strRow.Substring(167, 9));
+                    drCSVDetail["TaxRate"] = SwilConvert.ToDecimal(strRow.Substring(176, 5));
+                    drCSVDetail["TaxAmt"] = SwilConvert.ToDecimal(strRow.Substring(181, 9));
+                    drCSVDetail["SchemeDisc"] = SwilConvert.ToDecimal(strRow.Substring(190, 16));
+                    drCSVDetail["LotDisc"] = SwilConvert.ToDecimal(strRow.Substring(206, 10));
                     drCSVDetail["Remarks"] = strRow.Substring(226, 21);
                     drCSVDetail["RateUnit"] = 1;
                     drCSVDetail["QtyUnit"] = 1;

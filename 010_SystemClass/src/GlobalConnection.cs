@@ -65,7 +65,7 @@ namespace SystemClass
             // SQL authentication is used only when both user and password are non-empty. Otherwise
             // Windows authentication is used. Example: server "srv", database "Shop", empty user
             // gives "Data Source=srv;Initial Catalog=Shop;Integrated Security=True;".
-            if (BrironexConvert.ToString(General.gblstrUID) != "" && BrironexConvert.ToString(General.gblstrPassword) != "")
+            if (SwilConvert.ToString(General.gblstrUID) != "" && SwilConvert.ToString(General.gblstrPassword) != "")
             {
                 GlobalConnectionString = GlobalConnectionString + ";User ID=" + General.gblstrUID + "; Password =" + General.gblstrPassword;
             }
@@ -254,11 +254,11 @@ namespace SystemClass
                 protocol.Get();
                 // Only the TCP and named-pipe protocols that belong to this instance are enabled.
                 // Protocols of other instances are left as they are.
-                if (BrironexConvert.ToString(protocol.GetPropertyValue("InstanceName")) == instanceName && BrironexConvert.ToString(protocol.GetPropertyValue("ProtocolName")) == "Tcp")
+                if (SwilConvert.ToString(protocol.GetPropertyValue("InstanceName")) == instanceName && SwilConvert.ToString(protocol.GetPropertyValue("ProtocolName")) == "Tcp")
                 {
                     protocol.InvokeMethod("SetEnable", null);
                 }
-                else if (BrironexConvert.ToString(protocol.GetPropertyValue("InstanceName")) == instanceName && BrironexConvert.ToString(protocol.GetPropertyValue("ProtocolName")) == "Np")
+                else if (SwilConvert.ToString(protocol.GetPropertyValue("InstanceName")) == instanceName && SwilConvert.ToString(protocol.GetPropertyValue("ProtocolName")) == "Np")
                 {
                     protocol.InvokeMethod("SetEnable", null);
                 }
@@ -269,7 +269,7 @@ namespace SystemClass
             {
                 // The browser service's start mode is changed only when it equals 4, and the
                 // service is started only when its State equals 1.
-                if (BrironexConvert.ToString(service.GetPropertyValue("ServiceName")) == "SQLBrowser")
+                if (SwilConvert.ToString(service.GetPropertyValue("ServiceName")) == "SQLBrowser")
                 {
                     if ((uint)service.GetPropertyValue("StartMode") == 4)
                     {
@@ -282,7 +282,7 @@ namespace SystemClass
                         service.InvokeMethod("StartService", null);
                     }
                 }
-                else if (BrironexConvert.ToString(service.GetPropertyValue("ServiceName")) == serviceName && (uint)service.GetPropertyValue("SqlServiceType") == 1)
+                else if (SwilConvert.ToString(service.GetPropertyValue("ServiceName")) == serviceName && (uint)service.GetPropertyValue("SqlServiceType") == 1)
                 {
                     service.Get();
                     if ((uint)service.GetPropertyValue("StartMode") == 4)
@@ -297,7 +297,7 @@ namespace SystemClass
                     }
                     service.InvokeMethod("StartService", null);
                 }
-                else if (BrironexConvert.ToString(service.GetPropertyValue("ServiceName")) == "MSSQL$" + serviceName && (uint)service.GetPropertyValue("SqlServiceType") == 1)
+                else if (SwilConvert.ToString(service.GetPropertyValue("ServiceName")) == "MSSQL$" + serviceName && (uint)service.GetPropertyValue("SqlServiceType") == 1)
                 {
                     service.Get();
                     if ((uint)service.GetPropertyValue("StartMode") == 4)

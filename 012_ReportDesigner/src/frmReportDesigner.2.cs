@@ -706,13 +706,13 @@ namespace ReportDesigner
                 {
                     for (int rpt = 0; rpt < dsRpt.Tables[0].Rows.Count; rpt++)
                     {
-                        switch (GeneralClass.BrironexConvert.ToString(dsRpt.Tables[0].Rows[rpt]["ParameterName"]))
+                        switch (GeneralClass.SwilConvert.ToString(dsRpt.Tables[0].Rows[rpt]["ParameterName"]))
                         {
                             case "UseDotMatrix":
-                                isDOSchecked = GeneralClass.BrironexConvert.ToBoolean(dsRpt.Tables[0].Rows[rpt]["ParameterValue"]);
+                                isDOSchecked = GeneralClass.SwilConvert.ToBoolean(dsRpt.Tables[0].Rows[rpt]["ParameterValue"]);
                                 break;
                             case "FormatFileName":
-                                TranName = GeneralClass.BrironexConvert.ToString(dsRpt.Tables[0].Rows[rpt]["ParameterValue"]);
+                                TranName = GeneralClass.SwilConvert.ToString(dsRpt.Tables[0].Rows[rpt]["ParameterValue"]);
                                 // Single quotes are doubled so that a format name containing an
                                 // apostrophe stays a valid DataTable.Select filter, and a null
                                 // name becomes an empty string.
@@ -723,8 +723,8 @@ namespace ReportDesigner
                                 if (drFormat.Length > 0)
                                 {
                                     this.cboFormat.Text = TranName;
-                                    FormatID = GeneralClass.BrironexConvert.ToInt64(drFormat[0]["PKFormatID"]);
-                                    cboFormatValueChange(GeneralClass.BrironexConvert.ToInt64(drFormat[0]["PKFormatID"]));
+                                    FormatID = GeneralClass.SwilConvert.ToInt64(drFormat[0]["PKFormatID"]);
+                                    cboFormatValueChange(GeneralClass.SwilConvert.ToInt64(drFormat[0]["PKFormatID"]));
                                 }
                                 break;
                         }

@@ -30,7 +30,7 @@ namespace ReportDesigner
         private void cboFormat_ValueChange(object sender, EventArgs e)
         {
             // The barcode zoom is applied after loading, so that the load does not override it.
-            this.cboFormatValueChange(GeneralClass.BrironexConvert.ToInt64(this.cboFormat.SelectedValue));
+            this.cboFormatValueChange(GeneralClass.SwilConvert.ToInt64(this.cboFormat.SelectedValue));
             if (this.IsBarcode)
             {
                 this.rbnWINchecked();
@@ -87,7 +87,7 @@ namespace ReportDesigner
                 else
                 {
                     string reportFormat = this.cboFormat.Text;
-                    DataSet set3 = this.objGenralService.wsGetFormatFileByTranAlias(GeneralClass.BrironexConvert.ToString(this.cboFormat.Columns["Alias"].Value), reportFormat);
+                    DataSet set3 = this.objGenralService.wsGetFormatFileByTranAlias(GeneralClass.SwilConvert.ToString(this.cboFormat.Columns["Alias"].Value), reportFormat);
                     str = set3.Tables[0].Rows[0]["Format"].ToString();
                 }
                 // TranName and FormatID are stored only after a successful fetch; the else branch
@@ -134,8 +134,8 @@ namespace ReportDesigner
                 {
                     // For barcodes, the label width comes from the layout and the height from the
                     // Detail section.
-                    this.rtxtWidth.Text = GeneralClass.BrironexConvert.ToString(((ReportHolder)this.lstReports.SelectedItem).Report.Layout.Width);
-                    this.rtxtHeight.Text = GeneralClass.BrironexConvert.ToString(((ReportHolder)this.lstReports.SelectedItem).Report.Sections[SectionTypeEnum.Detail].Height);
+                    this.rtxtWidth.Text = GeneralClass.SwilConvert.ToString(((ReportHolder)this.lstReports.SelectedItem).Report.Layout.Width);
+                    this.rtxtHeight.Text = GeneralClass.SwilConvert.ToString(((ReportHolder)this.lstReports.SelectedItem).Report.Sections[SectionTypeEnum.Detail].Height);
                 }
                 int index = 0;
                 subreportName.Items.Clear();
@@ -454,7 +454,7 @@ namespace ReportDesigner
                 {
                     foreach (Field field in selectedFields)
                     {
-                        field.Font.Size = (float)GeneralClass.BrironexConvert.ToDouble(this.rbncboSize.Text);
+                        field.Font.Size = (float)GeneralClass.SwilConvert.ToDouble(this.rbncboSize.Text);
                         this.ReportDesigner.Refresh();
                         this.propertyGrid.Refresh();
                     }
@@ -467,7 +467,7 @@ namespace ReportDesigner
                 {
                     foreach (Field field2 in fieldArray2)
                     {
-                        field2.Font.Size = (float)GeneralClass.BrironexConvert.ToDouble(this.rbncboSize.Text);
+                        field2.Font.Size = (float)GeneralClass.SwilConvert.ToDouble(this.rbncboSize.Text);
                         this.ReportDesigner.Refresh();
                         this.propertyGrid.Refresh();
                     }
@@ -796,7 +796,7 @@ namespace ReportDesigner
             ((RibbonSplitButton)sender).Items.Clear();
             for (int i = 0; i < set.Tables[0].Rows.Count; i++)
             {
-                this.CreateButton((RibbonSplitButton)sender, GeneralClass.BrironexConvert.ToString(set.Tables[0].Rows[i]["Format"]), GeneralClass.BrironexConvert.ToString(set.Tables[0].Rows[i]["FormatName"]), set.Tables[0].Rows[i]["PKFormatID"]);
+                this.CreateButton((RibbonSplitButton)sender, GeneralClass.SwilConvert.ToString(set.Tables[0].Rows[i]["Format"]), GeneralClass.SwilConvert.ToString(set.Tables[0].Rows[i]["FormatName"]), set.Tables[0].Rows[i]["PKFormatID"]);
             }
         }
 

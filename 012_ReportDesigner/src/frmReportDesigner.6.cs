@@ -99,7 +99,7 @@ namespace ReportDesigner
                 this.SuspendLayout();
                 DockingTab.Visible = false;
                 this.ReportDesigner.Visible = false;
-                this.dgDOS = new SwilTrueDbGridNew();
+                this.dgDOS = new BrironexTrueDbGridNew();
                 this.dgDOS.SuspendLayout();
                 this.dgDOS.AllowAddNew = true;
                 this.dgDOS.AllowDelete = true;
@@ -111,7 +111,7 @@ namespace ReportDesigner
                 this.dgDOS.ColumnFooters = true;
                 this.dgDOS.ColumnHeaders = true;
                 this.dgDOS.Dock = System.Windows.Forms.DockStyle.Fill;
-                this.dgDOS.EnterKeyAction = ZenroLor.SwilTrueDbGridNew.EnterKeyEnum.GoToNextCell;
+                this.dgDOS.EnterKeyAction = ZenroLor.BrironexTrueDbGridNew.EnterKeyEnum.GoToNextCell;
                 this.dgDOS.ExtendRightColumn = true;
                 this.dgDOS.FetchRowStyles = true;
                 this.dgDOS.FilterBar = true;
@@ -131,9 +131,9 @@ namespace ReportDesigner
                 this.dgDOS.CTMSGrid.ItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(CTMSGrid_ItemClicked);
                 this.dgDOS.BeforeDelete += new C1.Win.C1TrueDBGrid.CancelEventHandler(this.dgDOS_BeforeDelete);
                 this.dgDOS.BeforeColEdit += new C1.Win.C1TrueDBGrid.BeforeColEditEventHandler(this.dgDOS_BeforeColEdit);
-                this.dgDOS.BeforeColumnEdit += new SwilTrueDbGridNew.MyEventHandlerOnBeforeColEdit(dgDOS_BeforeColumnEdit);
+                this.dgDOS.BeforeColumnEdit += new BrironexTrueDbGridNew.MyEventHandlerOnBeforeColEdit(dgDOS_BeforeColumnEdit);
                 this.dgDOS.RowColChange += new C1.Win.C1TrueDBGrid.RowColChangeEventHandler(this.dgDOS_RowColChange);
-                this.dgDOS.OnAddNewRow += new SwilTrueDbGridNew.MyEventHandlerOnAddNew(dgDOS_OnAddNewRow);
+                this.dgDOS.OnAddNewRow += new BrironexTrueDbGridNew.MyEventHandlerOnAddNew(dgDOS_OnAddNewRow);
                 this.swilDropDown1 = new SwilDropDown();
                 this.swilDropDown1.AllowColMove = true;
                 this.swilDropDown1.AllowColSelect = true;

@@ -170,7 +170,7 @@ namespace ZenroLor
                 {
                     // Only the calendar day is compared, so a change to the time of day alone
                     // never raises ValueChange.
-                    if (BrironexConvert.ToDateTime(OldValue).Date != BrironexConvert.ToDateTime(this.Value).Date)
+                    if (SwilConvert.ToDateTime(OldValue).Date != SwilConvert.ToDateTime(this.Value).Date)
                     {
                         // OldValue is updated before the handler runs, so a Value set inside the
                         // handler is compared against the new day. It is updated again afterwards,

@@ -42,18 +42,18 @@ namespace ZenroLor
         {
             // Setting Text inside TextChanged fires this handler again; it stops once the rounded
             // text no longer differs.
-            this.Text = Math.Round(GeneralClass.BrironexConvert.ToDecimal(this.Text), DecimalPlace, MidpointRounding.AwayFromZero).ToString();
+            this.Text = Math.Round(GeneralClass.SwilConvert.ToDecimal(this.Text), DecimalPlace, MidpointRounding.AwayFromZero).ToString();
             // With 4 decimals, trailing zeros are trimmed: 12.5000 shows as 12.50 and 12.3400 as
             // 12.34, 12.3450 as 12.345.
             if (DecimalPlace == 4 && this.Text != "0.00")
             {
                 if (this.Text.EndsWith("00"))
                 {
-                    this.Text = Math.Round(GeneralClass.BrironexConvert.ToDecimal(this.Text), 2, MidpointRounding.AwayFromZero).ToString();
+                    this.Text = Math.Round(GeneralClass.SwilConvert.ToDecimal(this.Text), 2, MidpointRounding.AwayFromZero).ToString();
                 }
                 else if (this.Text.EndsWith("0"))
                 {
-                    this.Text = Math.Round(GeneralClass.BrironexConvert.ToDecimal(this.Text), 3, MidpointRounding.AwayFromZero).ToString();
+                    this.Text = Math.Round(GeneralClass.SwilConvert.ToDecimal(this.Text), 3, MidpointRounding.AwayFromZero).ToString();
                 }
             }
         }

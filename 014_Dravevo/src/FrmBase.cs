@@ -671,8 +671,8 @@ namespace Dravevo
                         {
                             BrironexTrueDbGrid dgActive = (BrironexTrueDbGrid)this.ActiveControl;
                             DataSet dsGrid = (DataSet)dgActive.DataSource;
-                            long ProdID = BrironexConvert.ToInt64(dsReport.Tables[0].Rows[GridRowNo]["FKProdID"]);
-                            decimal Rate = BrironexConvert.ToDecimal(dsReport.Tables[0].Rows[GridRowNo]["Rate"]);
+                            long ProdID = SwilConvert.ToInt64(dsReport.Tables[0].Rows[GridRowNo]["FKProdID"]);
+                            decimal Rate = SwilConvert.ToDecimal(dsReport.Tables[0].Rows[GridRowNo]["Rate"]);
                             if (dsGrid != null && dsGrid.Tables.Contains("Detail") && dsGrid.Tables["Detail"].Rows.Count > 0 && dsGrid.Tables["Detail"].Columns.Contains("FKProdID") && dsGrid.Tables["Detail"].Columns.Contains(GroupBy) && dsGrid.Tables["Detail"].Columns.Contains("Rate"))
                             {
                                 DataRow[] drFound = new DataRow[0];
@@ -1287,7 +1287,7 @@ namespace Dravevo
         /// </summary>
         private void cmbEntryNo_DropDownClosed(object sender, EventArgs e)
         {
-            if (BrironexConvert.ToString(cmbEntryNo.SelectedValue) != "")
+            if (SwilConvert.ToString(cmbEntryNo.SelectedValue) != "")
             {
                 cmbSeries.SetDropDown(TranName, 2, TranAlias);
                 cmbSeries.Text = cmbEntryNo.SelectedValue.ToString();
@@ -1345,10 +1345,10 @@ namespace Dravevo
                 {
                     if (dtpEntryDt != null && DevMode == SystemClass.General.FormMode.Add)
                     {
-                        LastEntryDate = BrironexConvert.ToDateTime(dtpEntryDt.Value);
+                        LastEntryDate = SwilConvert.ToDateTime(dtpEntryDt.Value);
                     }
-                    objRemarks.wsInserRemark(FKSeriesID == 0 ? BrironexConvert.ToInt64(this.Tag) : FKSeriesID, nUID, BrironexConvert.ToInt64(this.Tag), Remarks);
-                    if (dsBase != null && dsBase.Tables.Count > 0 && dsBase.Tables[0].Columns.Contains("FKSeriesID") && dsBase.Tables[0].Columns.Contains("EntryNo") && BrironexConvert.ToInt64(dsBase.Tables[0].Rows[0]["EntryNo"]) > 0)
+                    objRemarks.wsInserRemark(FKSeriesID == 0 ? SwilConvert.ToInt64(this.Tag) : FKSeriesID, nUID, SwilConvert.ToInt64(this.Tag), Remarks);
+                    if (dsBase != null && dsBase.Tables.Count > 0 && dsBase.Tables[0].Columns.Contains("FKSeriesID") && dsBase.Tables[0].Columns.Contains("EntryNo") && SwilConvert.ToInt64(dsBase.Tables[0].Rows[0]["EntryNo"]) > 0)
                     {
                         Status = 'A';
                         SaveDataInActLog();
@@ -1385,20 +1385,20 @@ namespace Dravevo
                     if (dt.Rows.Count > 0 && dsBase != null && dsBase.Tables.Count > 0 && dsBase.Tables[0].Rows.Count > 0 && dsBase.Tables[0].Columns.Contains("PRINT_COUNT"))
                     {
                         DataRow drHeader = dsBase.Tables[0].Rows[0];
-                        long FormTag = BrironexConvert.ToInt64(this.Tag);
+                        long FormTag = SwilConvert.ToInt64(this.Tag);
                         // For these form tags only the last entry of a series may be deleted. On a
                         // locked date the user also needs both delete rights.
                         if (FormTag == 322 || FormTag == 324 || FormTag == 326 || FormTag == 382 || FormTag == 383 || FormTag == 385 || FormTag == 386 || FormTag == 387 || FormTag == 388 || FormTag == 389 || FormTag == 328)
                         {
-                            if (dsBase.Tables[0].Columns.Contains("FKSeriesID") && BrironexConvert.ToInt64(drHeader["EntryNo"]) != 0)
+                            if (dsBase.Tables[0].Columns.Contains("FKSeriesID") && SwilConvert.ToInt64(drHeader["EntryNo"]) != 0)
                             {
-                                DataTable dtDeleteRight = objwsGeneral.wsGetDeleteRight(BrironexConvert.ToInt64(drHeader["FKSeriesID"]), BrironexConvert.ToDateTime(drHeader["EntryDate"]));
+                                DataTable dtDeleteRight = objwsGeneral.wsGetDeleteRight(SwilConvert.ToInt64(drHeader["FKSeriesID"]), SwilConvert.ToDateTime(drHeader["EntryDate"]));
                                 if (dtDeleteRight.Rows.Count > 0)
                                 {
-                                    PKSeriesLnkID = BrironexConvert.ToInt64(dtDeleteRight.Rows[0]["PKSeriesLnkID"]);
-                                    if (BrironexConvert.ToInt64(drHeader["EntryNo"]) == BrironexConvert.ToInt64(dtDeleteRight.Rows[0]["SeriesNo"]) && PKSeriesLnkID > 0)
+                                    PKSeriesLnkID = SwilConvert.ToInt64(dtDeleteRight.Rows[0]["PKSeriesLnkID"]);
+                                    if (SwilConvert.ToInt64(drHeader["EntryNo"]) == SwilConvert.ToInt64(dtDeleteRight.Rows[0]["SeriesNo"]) && PKSeriesLnkID > 0)
                                     {
-                                        if (BrironexConvert.ToBoolean(dtDeleteRight.Rows[0]["IsLocked"]) && (!BrironexConvert.ToBoolean(dt.Rows[0]["RightDelete"]) || !BrironexConvert.ToBoolean(dt.Rows[0]["RightLockDelete"])))
+                                        if (SwilConvert.ToBoolean(dtDeleteRight.Rows[0]["IsLocked"]) && (!SwilConvert.ToBoolean(dt.Rows[0]["RightDelete"]) || !SwilConvert.ToBoolean(dt.Rows[0]["RightLockDelete"])))
                                         {
                                             BrironexMsgBox.show("Only Last Record Deletable", "Not Permit to Delete", BrironexMessageBox.BrironexMessageBoxButtons.OK);
                                             return;
@@ -1422,10 +1422,10 @@ namespace Dravevo
                             // pass false.
                             objwsLog.wsSetTranLog(dsTranLog, true);
                         }
-                        long RemarkID = objRemarks.wsIsRemarkExist(FKSeriesID == 0 ? BrironexConvert.ToInt64(this.Tag) : FKSeriesID, nUID, BrironexConvert.ToInt64(this.Tag));
+                        long RemarkID = objRemarks.wsIsRemarkExist(FKSeriesID == 0 ? SwilConvert.ToInt64(this.Tag) : FKSeriesID, nUID, SwilConvert.ToInt64(this.Tag));
                         if (RemarkID > 0)
                         {
-                            objRemarks.wsDeleteRemark(FKSeriesID == 0 ? BrironexConvert.ToInt64(this.Tag) : FKSeriesID, nUID, BrironexConvert.ToInt64(this.Tag));
+                            objRemarks.wsDeleteRemark(FKSeriesID == 0 ? SwilConvert.ToInt64(this.Tag) : FKSeriesID, nUID, SwilConvert.ToInt64(this.Tag));
                         }
                         // Master forms named here are not written to the activity log or to recent
                         // documents.
@@ -1436,7 +1436,7 @@ namespace Dravevo
                             {
                                 // EntryNo is read from the header before SetForm clears dsBase, so
                                 // the log and the recent list still name the deleted entry.
-                                EntryNo = BrironexConvert.ToInt64(dsBase.Tables[0].Rows[0]["EntryNo"]);
+                                EntryNo = SwilConvert.ToInt64(dsBase.Tables[0].Rows[0]["EntryNo"]);
                             }
                             SaveDataInActLog();
                             SaveRecentDocument();
@@ -1522,13 +1522,13 @@ namespace Dravevo
                     {
                         if (dtpEntryDt != null && DevMode == SystemClass.General.FormMode.Add)
                         {
-                            LastEntryDate = BrironexConvert.ToDateTime(dtpEntryDt.Value);
+                            LastEntryDate = SwilConvert.ToDateTime(dtpEntryDt.Value);
                         }
                         if (IsTranLog)
                         {
                             objwsLog.wsSetTranLog(dsTranLog, false);
                         }
-                        objRemarks.wsInserRemark(FKSeriesID == 0 ? BrironexConvert.ToInt64(this.Tag) : FKSeriesID, nUID, BrironexConvert.ToInt64(this.Tag), Remarks);
+                        objRemarks.wsInserRemark(FKSeriesID == 0 ? SwilConvert.ToInt64(this.Tag) : FKSeriesID, nUID, SwilConvert.ToInt64(this.Tag), Remarks);
                         Status = 'A';
                         if (dsBase != null && dsBase.Tables.Count > 0 && dsBase.Tables[0].Columns.Contains("FKSeriesID"))
                         {
@@ -1538,10 +1538,10 @@ namespace Dravevo
                         }
                         if (Remarks == "")
                         {
-                            long RemarkID = objRemarks.wsIsRemarkExist(FKSeriesID == 0 ? BrironexConvert.ToInt64(this.Tag) : FKSeriesID, nUID, BrironexConvert.ToInt64(this.Tag));
+                            long RemarkID = objRemarks.wsIsRemarkExist(FKSeriesID == 0 ? SwilConvert.ToInt64(this.Tag) : FKSeriesID, nUID, SwilConvert.ToInt64(this.Tag));
                             if (RemarkID > 0)
                             {
-                                objRemarks.wsDeleteRemark(FKSeriesID == 0 ? BrironexConvert.ToInt64(this.Tag) : FKSeriesID, nUID, BrironexConvert.ToInt64(this.Tag));
+                                objRemarks.wsDeleteRemark(FKSeriesID == 0 ? SwilConvert.ToInt64(this.Tag) : FKSeriesID, nUID, SwilConvert.ToInt64(this.Tag));
                             }
                         }
                     }
@@ -1572,7 +1572,7 @@ namespace Dravevo
 
         private void BaseRemark(object sender, EventArgs e)
         {
-            frmRemarks objRemark = new frmRemarks(nUID, BrironexConvert.ToInt64(this.Tag), Remarks);
+            frmRemarks objRemark = new frmRemarks(nUID, SwilConvert.ToInt64(this.Tag), Remarks);
             objRemark.ShowDialog();
             Remarks = objRemark.Remarks;
         }
@@ -1611,18 +1611,18 @@ namespace Dravevo
             DataTable dtGrid = ((DataSet)BrironexGrid.DataSource).Tables[BrironexGrid.DataMember];
             if (dtGrid.Columns.Contains("FKProdID"))
             {
-                if (BrironexConvert.ToInt64(BrironexGrid.Columns["FKProdID"].CellValue(BrironexGrid.Row)) > 0)
+                if (SwilConvert.ToInt64(BrironexGrid.Columns["FKProdID"].CellValue(BrironexGrid.Row)) > 0)
                 {
                     long Barcode = 0;
                     frmUpdateBarcode objUpdateBarcode = new frmUpdateBarcode(true);
-                    objUpdateBarcode.ProdID = BrironexConvert.ToInt64(BrironexGrid.Columns["FKProdID"].CellValue(BrironexGrid.Row));
+                    objUpdateBarcode.ProdID = SwilConvert.ToInt64(BrironexGrid.Columns["FKProdID"].CellValue(BrironexGrid.Row));
                     objUpdateBarcode.ShowDialog();
                     if (objUpdateBarcode.ReturnVal)
                     {
-                        Barcode = BrironexConvert.ToInt64(objUpdateBarcode.txtBarcode.Text);
+                        Barcode = SwilConvert.ToInt64(objUpdateBarcode.txtBarcode.Text);
                         if (Barcode > 0 && dtGrid.Columns.Contains("Barcode"))
                         {
-                            DataRow[] drProd = dtGrid.Select("FKProdID=" + BrironexConvert.ToInt64(BrironexGrid.Columns["FKProdID"].CellValue(BrironexGrid.Row)));
+                            DataRow[] drProd = dtGrid.Select("FKProdID=" + SwilConvert.ToInt64(BrironexGrid.Columns["FKProdID"].CellValue(BrironexGrid.Row)));
                             if (drProd.Length > 0)
                             {
                                 foreach (DataRow dr in drProd)
@@ -1637,7 +1637,7 @@ namespace Dravevo
             else if (dtGrid.Columns.Contains("PKProdID"))
             {
                 frmUpdateBarcode objUpdateBarcode = new frmUpdateBarcode(true);
-                objUpdateBarcode.ProdID = BrironexConvert.ToInt64(BrironexGrid.Columns["PKProdID"].CellValue(BrironexGrid.Row));
+                objUpdateBarcode.ProdID = SwilConvert.ToInt64(BrironexGrid.Columns["PKProdID"].CellValue(BrironexGrid.Row));
                 objUpdateBarcode.ShowDialog();
             }
         }
@@ -1688,7 +1688,7 @@ namespace Dravevo
                         BaseDeductTaxFromRateSubMethod(drCurrent);
                     }
                     dt.AcceptChanges();
-                    long FormTag = BrironexConvert.ToInt64(this.Tag);
+                    long FormTag = SwilConvert.ToInt64(this.Tag);
                     if (FormTag == 302 || FormTag == 304 || FormTag == 306 || FormTag == 308 || FormTag == 311)
                     {
                         UIGeneral.CalculateExpression(dsGrid, BrironexGrid.DataMember, 'P');
@@ -1710,7 +1710,7 @@ namespace Dravevo
         /// </summary>
         private void BaseDeductTaxFromRateSubMethod(DataRow dr)
         {
-            if (BrironexConvert.ToInt64(dr["FKProdID"]) > 0 && BrironexConvert.ToString(dr["ModeForm"]) != "2")
+            if (SwilConvert.ToInt64(dr["FKProdID"]) > 0 && SwilConvert.ToString(dr["ModeForm"]) != "2")
             {
                 decimal decValue1 = 0m;
                 decimal decValue2 = 0m;
@@ -1727,26 +1727,26 @@ namespace Dravevo
                 bool boolValue2 = false;
                 string strValue = "";
                 char RateUnit = ' ';
-                long FormTag = BrironexConvert.ToInt64(this.Tag);
+                long FormTag = SwilConvert.ToInt64(this.Tag);
                 // Purchase forms take the rate unit from MRPUnit; the others take it from
                 // RateUnit.
                 if (FormTag == 302 || FormTag == 304 || FormTag == 306 || FormTag == 308 || FormTag == 311)
                 {
-                    RateUnit = BrironexConvert.ToChar(dr["MRPUnit"]);
+                    RateUnit = SwilConvert.ToChar(dr["MRPUnit"]);
                 }
                 else
                 {
-                    RateUnit = BrironexConvert.ToChar(dr["RateUnit"]);
+                    RateUnit = SwilConvert.ToChar(dr["RateUnit"]);
                 }
-                objwsTax.wsGetUniqueData(BrironexConvert.ToInt64(dr["FKTaxID"]));
+                objwsTax.wsGetUniqueData(SwilConvert.ToInt64(dr["FKTaxID"]));
                 DataSet dsTax = objwsTax.dsTax;
-                decTaxRate = BrironexConvert.ToDecimal(dsTax.Tables[0].Rows[0]["TaxRate"]);
+                decTaxRate = SwilConvert.ToDecimal(dsTax.Tables[0].Rows[0]["TaxRate"]);
                 // The tax-exclusive base comes from the rate and the tax percentage. Example: rate
                 // 118 at 18% gives 100 / 118 * 118 = 100. The tax computed on that base is then
                 // subtracted from the stored rate.
-                decimal RateExclTax = 100m / (100m + decTaxRate) * BrironexConvert.ToDecimal(dr["Rate"]);
-                decimal TaxAmt = objwsTax.wsCalculateTaxAmt(BrironexConvert.ToInt64(dr["FKTaxID"]), BrironexConvert.ToInt64(dr["FKProdID"]), BrironexConvert.ToBoolean(dr["AddLT"]), BrironexConvert.ToDecimal(dr["MRP"]), RateUnit, RateExclTax, BrironexConvert.ToChar(dr["RateUnit"]), 1m, BrironexConvert.ToChar(dr["RateUnit"]), 0m, BrironexConvert.ToChar(dr["RateUnit"]), BrironexConvert.ToDecimal(dr["ProdConv1"]), RateExclTax, RateExclTax, ref decValue1, ref decValue2, ref decValue3, ref decTaxRate, ref decValue5, ref decValue6, ref decValue7, ref boolValue1, ref boolValue2, ref strValue, ' ', ref decValue8, ref decValue9, ref decValue10, ref decValue11);
-                dr["Rate"] = BrironexConvert.ToDecimal(dr["Rate"]) - TaxAmt;
+                decimal RateExclTax = 100m / (100m + decTaxRate) * SwilConvert.ToDecimal(dr["Rate"]);
+                decimal TaxAmt = objwsTax.wsCalculateTaxAmt(SwilConvert.ToInt64(dr["FKTaxID"]), SwilConvert.ToInt64(dr["FKProdID"]), SwilConvert.ToBoolean(dr["AddLT"]), SwilConvert.ToDecimal(dr["MRP"]), RateUnit, RateExclTax, SwilConvert.ToChar(dr["RateUnit"]), 1m, SwilConvert.ToChar(dr["RateUnit"]), 0m, SwilConvert.ToChar(dr["RateUnit"]), SwilConvert.ToDecimal(dr["ProdConv1"]), RateExclTax, RateExclTax, ref decValue1, ref decValue2, ref decValue3, ref decTaxRate, ref decValue5, ref decValue6, ref decValue7, ref boolValue1, ref boolValue2, ref strValue, ' ', ref decValue8, ref decValue9, ref decValue10, ref decValue11);
+                dr["Rate"] = SwilConvert.ToDecimal(dr["Rate"]) - TaxAmt;
             }
         }
 
@@ -1793,7 +1793,7 @@ namespace Dravevo
         {
             // The help topic is named after the form tag, for example "RG324.htm". It opens only
             // when Information.chm is next to the executable.
-            object TopicName = "RG" + BrironexConvert.ToInt64(this.Tag) + ".htm";
+            object TopicName = "RG" + SwilConvert.ToInt64(this.Tag) + ".htm";
             if (File.Exists(Application.StartupPath + "\\Information.chm"))
             {
                 dispHelp.ShowExternalHelp(C1.Win.C1DynamicHelp.HelpTab.Topic, TopicName);
@@ -1865,8 +1865,8 @@ namespace Dravevo
                             {
                                 if (dgGrid.ContainsColumn(dr["FieldName"].ToString()))
                                 {
-                                    dgGrid.Splits[0].DisplayColumns[dr["FieldName"].ToString()].Visible = BrironexConvert.ToBoolean(dr["Visible"]);
-                                    dgGrid.Splits[0].DisplayColumns[dr["FieldName"].ToString()].AllowFocus = BrironexConvert.ToBoolean(dr["AllowFocus"]);
+                                    dgGrid.Splits[0].DisplayColumns[dr["FieldName"].ToString()].Visible = SwilConvert.ToBoolean(dr["Visible"]);
+                                    dgGrid.Splits[0].DisplayColumns[dr["FieldName"].ToString()].AllowFocus = SwilConvert.ToBoolean(dr["AllowFocus"]);
                                 }
                             }
                             BrironexMsgBox.show("New Columns Will be visible when you reload the form.\r\nGrid Columns Properties has been saved", this.Text.Substring(0, Math.Min(this.Text.Length, 30)), BrironexMessageBox.BrironexMessageBoxButtons.OK);
@@ -2066,7 +2066,7 @@ namespace Dravevo
                 {
                     // For a new entry, Save is enabled only when the form's rights row grants
                     // RightAdd.
-                    IsSaveButton = tsbSave.Enabled = CTMSSave.Enabled = BrironexConvert.ToBoolean(dt.Rows[0]["RightAdd"]);
+                    IsSaveButton = tsbSave.Enabled = CTMSSave.Enabled = SwilConvert.ToBoolean(dt.Rows[0]["RightAdd"]);
                 }
                 IsDeleteButton = tsbDelete.Enabled = CTMSDelete.Enabled = false;
                 IsConvertToDraftButton = false;
@@ -2087,11 +2087,11 @@ namespace Dravevo
                 }
                 if (dt.Rows.Count > 0)
                 {
-                    IsSaveButton = tsbSave.Enabled = CTMSSave.Enabled = BrironexConvert.ToBoolean(dt.Rows[0]["RightEdit"]);
-                    IsDeleteButton = tsbDelete.Enabled = CTMSDelete.Enabled = BrironexConvert.ToBoolean(dt.Rows[0]["RightDelete"]);
-                    IsConvertToDraftButton = BrironexConvert.ToBoolean(dt.Rows[0]["RightDelete"]);
-                    IsRecallButton = BrironexConvert.ToBoolean(dt.Rows[0]["RightEdit"]);
-                    IsCancelButton = BrironexConvert.ToBoolean(dt.Rows[0]["RightAdd"]);
+                    IsSaveButton = tsbSave.Enabled = CTMSSave.Enabled = SwilConvert.ToBoolean(dt.Rows[0]["RightEdit"]);
+                    IsDeleteButton = tsbDelete.Enabled = CTMSDelete.Enabled = SwilConvert.ToBoolean(dt.Rows[0]["RightDelete"]);
+                    IsConvertToDraftButton = SwilConvert.ToBoolean(dt.Rows[0]["RightDelete"]);
+                    IsRecallButton = SwilConvert.ToBoolean(dt.Rows[0]["RightEdit"]);
+                    IsCancelButton = SwilConvert.ToBoolean(dt.Rows[0]["RightAdd"]);
                     CTMSPrint.Enabled = tsbPrint.Enabled;
                 }
                 IsOpenVoucher = true;
@@ -2170,9 +2170,9 @@ namespace Dravevo
             // Entries without a number are never recorded.
             if (EntryNo != 0)
             {
-                object[] RecentKey = new object[] { BrironexConvert.ToInt64(this.Tag), FKSeriesID, EntryNo };
+                object[] RecentKey = new object[] { SwilConvert.ToInt64(this.Tag), FKSeriesID, EntryNo };
                 DataRow drRecent = SystemClass.General.gbldsRecentDocument.Tables["Recents"].Rows.Find(RecentKey);
-                DataRow[] drFormRecents = SystemClass.General.gbldsRecentDocument.Tables["Recents"].Select("IsNull(FKFormID,0)=" + BrironexConvert.ToInt64(this.Tag), "EntryDateTime Asc");
+                DataRow[] drFormRecents = SystemClass.General.gbldsRecentDocument.Tables["Recents"].Select("IsNull(FKFormID,0)=" + SwilConvert.ToInt64(this.Tag), "EntryDateTime Asc");
                 if (drFormRecents.Length >= SystemClass.General.gblintNoOfRecentDoc && drRecent == null)
                 {
                     drFormRecents[0].Delete();
@@ -2187,7 +2187,7 @@ namespace Dravevo
                     drNew["Status"] = Status;
                     drNew["EntryDateTime"] = DateTime.Now;
                     drNew["ID"] = nUID;
-                    drNew["FKFormID"] = BrironexConvert.ToInt64(this.Tag);
+                    drNew["FKFormID"] = SwilConvert.ToInt64(this.Tag);
                     drNew["TransactionName"] = TranName;
                     SystemClass.General.gbldsRecentDocument.Tables[0].Rows.Add(drNew);
                     return;
@@ -2205,7 +2205,7 @@ namespace Dravevo
         {
             if (DevMode == SystemClass.General.FormMode.Add)
             {
-                object[] SeriesKey = new object[] { BrironexConvert.ToString(this.Tag) };
+                object[] SeriesKey = new object[] { SwilConvert.ToString(this.Tag) };
                 DataRow drSeries = SystemClass.General.gbldsRecentDocument.Tables["LastSeries"].Rows.Find(SeriesKey);
                 if (drSeries == null)
                 {
@@ -2228,7 +2228,7 @@ namespace Dravevo
         /// </summary>
         public bool BarcodeScan(long Barcode, BrironexTrueDbGrid dgGrid)
         {
-            if (Barcode == BrironexConvert.ToInt64(SystemClass.General.gblstrBarcodePrint))
+            if (Barcode == SwilConvert.ToInt64(SystemClass.General.gblstrBarcodePrint))
             {
                 object objSender = new object();
                 EventArgs eArgs = new EventArgs();
@@ -2239,9 +2239,9 @@ namespace Dravevo
                     {
                         if (dtpEntryDt != null && DevMode == SystemClass.General.FormMode.Add)
                         {
-                            LastEntryDate = BrironexConvert.ToDateTime(dtpEntryDt.Value);
+                            LastEntryDate = SwilConvert.ToDateTime(dtpEntryDt.Value);
                         }
-                        objRemarks.wsInserRemark(FKSeriesID == 0 ? BrironexConvert.ToInt64(this.Tag) : FKSeriesID, nUID, BrironexConvert.ToInt64(this.Tag), Remarks);
+                        objRemarks.wsInserRemark(FKSeriesID == 0 ? SwilConvert.ToInt64(this.Tag) : FKSeriesID, nUID, SwilConvert.ToInt64(this.Tag), Remarks);
                         Status = 'A';
                         if (dsBase != null && dsBase.Tables.Count > 0 && dsBase.Tables[0].Columns.Contains("FKSeriesID"))
                         {
@@ -2251,10 +2251,10 @@ namespace Dravevo
                         }
                         if (Remarks == "")
                         {
-                            long RemarkID = objRemarks.wsIsRemarkExist(FKSeriesID == 0 ? BrironexConvert.ToInt64(this.Tag) : FKSeriesID, nUID, BrironexConvert.ToInt64(this.Tag));
+                            long RemarkID = objRemarks.wsIsRemarkExist(FKSeriesID == 0 ? SwilConvert.ToInt64(this.Tag) : FKSeriesID, nUID, SwilConvert.ToInt64(this.Tag));
                             if (RemarkID > 0)
                             {
-                                objRemarks.wsDeleteRemark(FKSeriesID == 0 ? BrironexConvert.ToInt64(this.Tag) : FKSeriesID, nUID, BrironexConvert.ToInt64(this.Tag));
+                                objRemarks.wsDeleteRemark(FKSeriesID == 0 ? SwilConvert.ToInt64(this.Tag) : FKSeriesID, nUID, SwilConvert.ToInt64(this.Tag));
                             }
                         }
                         MethodPrint(objSender, eArgs);
@@ -2269,7 +2269,7 @@ namespace Dravevo
                 // the command code as a product.
                 return true;
             }
-            if (Barcode == BrironexConvert.ToInt64(SystemClass.General.gblstrBarcodeSave))
+            if (Barcode == SwilConvert.ToInt64(SystemClass.General.gblstrBarcodeSave))
             {
                 object objSender = new object();
                 EventArgs eArgs = new EventArgs();
@@ -2281,9 +2281,9 @@ namespace Dravevo
                     {
                         if (dtpEntryDt != null && DevMode == SystemClass.General.FormMode.Add)
                         {
-                            LastEntryDate = BrironexConvert.ToDateTime(dtpEntryDt.Value);
+                            LastEntryDate = SwilConvert.ToDateTime(dtpEntryDt.Value);
                         }
-                        objRemarks.wsInserRemark(FKSeriesID == 0 ? BrironexConvert.ToInt64(this.Tag) : FKSeriesID, nUID, BrironexConvert.ToInt64(this.Tag), Remarks);
+                        objRemarks.wsInserRemark(FKSeriesID == 0 ? SwilConvert.ToInt64(this.Tag) : FKSeriesID, nUID, SwilConvert.ToInt64(this.Tag), Remarks);
                         Status = 'A';
                         if (dsBase != null && dsBase.Tables.Count > 0 && dsBase.Tables[0].Columns.Contains("FKSeriesID"))
                         {
@@ -2293,10 +2293,10 @@ namespace Dravevo
                         }
                         if (Remarks == "")
                         {
-                            long RemarkID = objRemarks.wsIsRemarkExist(FKSeriesID == 0 ? BrironexConvert.ToInt64(this.Tag) : FKSeriesID, nUID, BrironexConvert.ToInt64(this.Tag));
+                            long RemarkID = objRemarks.wsIsRemarkExist(FKSeriesID == 0 ? SwilConvert.ToInt64(this.Tag) : FKSeriesID, nUID, SwilConvert.ToInt64(this.Tag));
                             if (RemarkID > 0)
                             {
-                                objRemarks.wsDeleteRemark(FKSeriesID == 0 ? BrironexConvert.ToInt64(this.Tag) : FKSeriesID, nUID, BrironexConvert.ToInt64(this.Tag));
+                                objRemarks.wsDeleteRemark(FKSeriesID == 0 ? SwilConvert.ToInt64(this.Tag) : FKSeriesID, nUID, SwilConvert.ToInt64(this.Tag));
                             }
                         }
                         NewData(objSender, eArgs);
@@ -2309,7 +2309,7 @@ namespace Dravevo
                 }
                 return true;
             }
-            if (Barcode == BrironexConvert.ToInt64(SystemClass.General.gblstrBarcodeCancel))
+            if (Barcode == SwilConvert.ToInt64(SystemClass.General.gblstrBarcodeCancel))
             {
                 ((DataSet)dgGrid.DataSource).Tables[dgGrid.DataMember].Rows[dgGrid.Row]["ModeForm"] = 2;
                 object objSender = new object();
@@ -2328,7 +2328,7 @@ namespace Dravevo
         /// </summary>
         public void ReadRemarks()
         {
-            Remarks = objRemarks.wsGetRemark(FKSeriesID == 0 ? BrironexConvert.ToInt64(this.Tag) : FKSeriesID, nUID, BrironexConvert.ToInt64(this.Tag));
+            Remarks = objRemarks.wsGetRemark(FKSeriesID == 0 ? SwilConvert.ToInt64(this.Tag) : FKSeriesID, nUID, SwilConvert.ToInt64(this.Tag));
         }
 
         /// <summary>
@@ -2387,7 +2387,7 @@ namespace Dravevo
                         DataTable dtDeleteRight = objwsGeneral.wsGetDeleteRight(FKSeriesID, EntryDate);
                         // A locked series date blocks only new entries here. Edits of locked
                         // records are governed by the rights checks in SetUserEditRights.
-                        if (dtDeleteRight.Rows.Count > 0 && BrironexConvert.ToBoolean(dtDeleteRight.Rows[0]["IsLocked"]) && DevMode == SystemClass.General.FormMode.Add)
+                        if (dtDeleteRight.Rows.Count > 0 && SwilConvert.ToBoolean(dtDeleteRight.Rows[0]["IsLocked"]) && DevMode == SystemClass.General.FormMode.Add)
                         {
                             BrironexMsgBox.show(" Entry Date Locked ", "Invalid Date", BrironexMessageBox.BrironexMessageBoxButtons.OK);
                             return false;
@@ -2408,7 +2408,7 @@ namespace Dravevo
                             return false;
                         }
                         bool IsDateCorrect = true;
-                        long FormTag = BrironexConvert.ToInt64(this.Tag);
+                        long FormTag = SwilConvert.ToInt64(this.Tag);
                         // For these form tags the server checks the entry date against
                         // neighbouring entries in that transaction table. A false result aborts
                         // without a message from this method.
@@ -2451,7 +2451,7 @@ namespace Dravevo
                             // new entry. Edits leave it unchanged.
                             if (dtpEntryDt != null && DevMode == SystemClass.General.FormMode.Add)
                             {
-                                LastEntryDate = BrironexConvert.ToDateTime(dtpEntryDt.Value);
+                                LastEntryDate = SwilConvert.ToDateTime(dtpEntryDt.Value);
                             }
                             if (IsTranLog)
                             {
@@ -2460,7 +2460,7 @@ namespace Dravevo
                             // Remarks are stored after SaveData so that nUID holds the new
                             // record's id. When FKSeriesID is 0, the form tag stands in as the
                             // series key, and every remark call uses this same key rule.
-                            objRemarks.wsInserRemark(FKSeriesID == 0 ? BrironexConvert.ToInt64(this.Tag) : FKSeriesID, nUID, BrironexConvert.ToInt64(this.Tag), Remarks);
+                            objRemarks.wsInserRemark(FKSeriesID == 0 ? SwilConvert.ToInt64(this.Tag) : FKSeriesID, nUID, SwilConvert.ToInt64(this.Tag), Remarks);
                             Status = 'A';
                             if (dsBase != null && dsBase.Tables.Count > 0 && dsBase.Tables[0].Columns.Contains("FKSeriesID"))
                             {
@@ -2472,10 +2472,10 @@ namespace Dravevo
                             // the dialog deletes it on the next save.
                             if (Remarks == "")
                             {
-                                long RemarkID = objRemarks.wsIsRemarkExist(FKSeriesID == 0 ? BrironexConvert.ToInt64(this.Tag) : FKSeriesID, nUID, BrironexConvert.ToInt64(this.Tag));
+                                long RemarkID = objRemarks.wsIsRemarkExist(FKSeriesID == 0 ? SwilConvert.ToInt64(this.Tag) : FKSeriesID, nUID, SwilConvert.ToInt64(this.Tag));
                                 if (RemarkID > 0)
                                 {
-                                    objRemarks.wsDeleteRemark(FKSeriesID == 0 ? BrironexConvert.ToInt64(this.Tag) : FKSeriesID, nUID, BrironexConvert.ToInt64(this.Tag));
+                                    objRemarks.wsDeleteRemark(FKSeriesID == 0 ? SwilConvert.ToInt64(this.Tag) : FKSeriesID, nUID, SwilConvert.ToInt64(this.Tag));
                                 }
                             }
                             // A successful save makes the auto-backup redundant. Deleting it stops
@@ -2496,8 +2496,8 @@ namespace Dravevo
                                 // clears dsBase and the controls.
                                 if (DevMode == SystemClass.General.FormMode.Add && dsBase != null && dsBase.Tables.Count > 0 && dsBase.Tables[0].Columns.Contains("FKSeriesID") && dsBase.Tables[0].Rows.Count > 0)
                                 {
-                                    LastSeries = BrironexConvert.ToString(dsBase.Tables[0].Rows[0]["Series"]);
-                                    LastEntryNo = BrironexConvert.ToString(dsBase.Tables[0].Rows[0]["EntryNo"]);
+                                    LastSeries = SwilConvert.ToString(dsBase.Tables[0].Rows[0]["Series"]);
+                                    LastEntryNo = SwilConvert.ToString(dsBase.Tables[0].Rows[0]["EntryNo"]);
                                     if (cboParty != null)
                                     {
                                         LastParty = cboParty.Text;
@@ -2511,7 +2511,7 @@ namespace Dravevo
                                     bool IsGenerateNo = true;
                                     if (dsSeries != null && dsSeries.Tables.Count > 0 && dsSeries.Tables[0].Rows.Count > 0)
                                     {
-                                        IsGenerateNo = BrironexConvert.ToBoolean(dsSeries.Tables[0].Rows[0]["GenerateNo"]);
+                                        IsGenerateNo = SwilConvert.ToBoolean(dsSeries.Tables[0].Rows[0]["GenerateNo"]);
                                     }
                                     // The last-number note is shown only when the series generates
                                     // numbers itself, or when its settings cannot be read.
@@ -2572,16 +2572,16 @@ namespace Dravevo
                 long SeriesID = 0;
                 if (dsBase.Tables[0].Columns.Contains("FKSeriesID") && dsBase.Tables[0].Rows.Count > 0)
                 {
-                    SeriesID = BrironexConvert.ToInt64(dsBase.Tables[0].Rows[0]["FKSeriesID"]);
+                    SeriesID = SwilConvert.ToInt64(dsBase.Tables[0].Rows[0]["FKSeriesID"]);
                 }
                 DataSet dsSeries = objwsGeneral.wsGetSeriesDtl(SeriesID);
                 if (dsSeries != null && dsSeries.Tables.Count > 0 && dsSeries.Tables[0].Rows.Count > 0)
                 {
-                    long LocationID = BrironexConvert.ToInt64(dsSeries.Tables[0].Rows[0]["FKLocationID"]);
+                    long LocationID = SwilConvert.ToInt64(dsSeries.Tables[0].Rows[0]["FKLocationID"]);
                     // gblstrUserLocationID is matched as text. Each allowed location id is padded
                     // to 12 characters, so id 5 must appear as "5" followed by 11 spaces. The
                     // padding stops id 5 from matching inside id 15.
-                    if (SystemClass.General.gblstrUserLocationID != null && !SystemClass.General.gblstrUserLocationID.Contains(BrironexConvert.ToString(LocationID).PadRight(12, ' ')))
+                    if (SystemClass.General.gblstrUserLocationID != null && !SystemClass.General.gblstrUserLocationID.Contains(SwilConvert.ToString(LocationID).PadRight(12, ' ')))
                     {
                         // A record from a location the user may not use is view-only: no save,
                         // delete or save-before-print.
@@ -2656,7 +2656,7 @@ namespace Dravevo
                 SaveRecentDocument();
                 SaveSeries();
             }
-            if (dsPurInv.Tables[0].Rows.Count > 0 && BrironexConvert.ToString(dsPurInv.Tables[0].Rows[0]["TrnStatus"]).Trim() != "C")
+            if (dsPurInv.Tables[0].Rows.Count > 0 && SwilConvert.ToString(dsPurInv.Tables[0].Rows[0]["TrnStatus"]).Trim() != "C")
             {
                 SetForm(nUID, FKSeriesID);
                 FrmPrintBarcode objPrintBarcode = new FrmPrintBarcode(dsPurInv.Tables[TableName], dsPurInv.Tables[TableUnique], false);
@@ -2677,7 +2677,7 @@ namespace Dravevo
             if (dgInvDtl.Focused)
             {
                 dgInvDtl.UpdateData();
-                if (BrironexConvert.ToInt64(dgInvDtl.Columns["Qty"].CellValue(dgInvDtl.Row)) > 0)
+                if (SwilConvert.ToInt64(dgInvDtl.Columns["Qty"].CellValue(dgInvDtl.Row)) > 0)
                 {
                     DataSet dsPrint = dsPurInv.Clone();
                     DataRow[] drRow = dsPurInv.Tables[TableName].Select("SrNo = '" + ((DataSet)dgInvDtl.DataSource).Tables[dgInvDtl.DataMember].Rows[dgInvDtl.Row]["SrNo"] + "'");
@@ -2708,30 +2708,30 @@ namespace Dravevo
         {
             try
             {
-                varFormId = BrironexConvert.ToInt64(this.Tag);
+                varFormId = SwilConvert.ToInt64(this.Tag);
                 DataRow drRight = SystemClass.General.gbldsRights.Tables[0].Rows.Find(varFormId);
                 dt = SystemClass.General.gbldsRights.Tables[0].Clone();
                 dt.Rows.Add(drRight.ItemArray);
                 if (dt.Rows.Count > 0)
                 {
-                    IsNewButton = tsbNew.Enabled = CTMSNew.Enabled = BrironexConvert.ToBoolean(dt.Rows[0]["RightAdd"]);
-                    IsDeleteButton = tsbDelete.Enabled = CTMSDelete.Enabled = BrironexConvert.ToBoolean(dt.Rows[0]["RightDelete"]);
+                    IsNewButton = tsbNew.Enabled = CTMSNew.Enabled = SwilConvert.ToBoolean(dt.Rows[0]["RightAdd"]);
+                    IsDeleteButton = tsbDelete.Enabled = CTMSDelete.Enabled = SwilConvert.ToBoolean(dt.Rows[0]["RightDelete"]);
                     // Save is enabled by RightAdd for a new entry and by RightEdit for a loaded
                     // one. nUID is still the caller's value here, because SetForm has not run yet.
-                    IsSaveButton = tsbSave.Enabled = CTMSSave.Enabled = (BrironexConvert.ToBoolean(dt.Rows[0]["RightAdd"]) && nUID == 0) || (BrironexConvert.ToBoolean(dt.Rows[0]["RightEdit"]) && nUID > 0);
-                    tsbPrint.Enabled = CTMSPrint.Enabled = BrironexConvert.ToBoolean(dt.Rows[0]["RightPrint"]);
+                    IsSaveButton = tsbSave.Enabled = CTMSSave.Enabled = (SwilConvert.ToBoolean(dt.Rows[0]["RightAdd"]) && nUID == 0) || (SwilConvert.ToBoolean(dt.Rows[0]["RightEdit"]) && nUID > 0);
+                    tsbPrint.Enabled = CTMSPrint.Enabled = SwilConvert.ToBoolean(dt.Rows[0]["RightPrint"]);
                     // Convert-to-draft needs both the delete right and the locked-delete right.
                     // Recall needs both the edit right and the locked-edit right.
-                    IsConvertToDraftButton = IsConvertToDraftButton && BrironexConvert.ToBoolean(dt.Rows[0]["RightDelete"]) && BrironexConvert.ToBoolean(dt.Rows[0]["RightLockDelete"]);
-                    IsRecallButton = IsRecallButton && BrironexConvert.ToBoolean(dt.Rows[0]["RightEdit"]) && BrironexConvert.ToBoolean(dt.Rows[0]["RightLockEdit"]);
-                    IsCancelButton = IsCancelButton && BrironexConvert.ToBoolean(dt.Rows[0]["RightAdd"]);
+                    IsConvertToDraftButton = IsConvertToDraftButton && SwilConvert.ToBoolean(dt.Rows[0]["RightDelete"]) && SwilConvert.ToBoolean(dt.Rows[0]["RightLockDelete"]);
+                    IsRecallButton = IsRecallButton && SwilConvert.ToBoolean(dt.Rows[0]["RightEdit"]) && SwilConvert.ToBoolean(dt.Rows[0]["RightLockEdit"]);
+                    IsCancelButton = IsCancelButton && SwilConvert.ToBoolean(dt.Rows[0]["RightAdd"]);
                     // Browse is also removed on modal forms.
-                    IsBrowseButton = IsBrowseButton && !this.Modal && BrironexConvert.ToBoolean(dt.Rows[0]["RightBrowse"]);
+                    IsBrowseButton = IsBrowseButton && !this.Modal && SwilConvert.ToBoolean(dt.Rows[0]["RightBrowse"]);
                     // dt is built from a single row, so this branch does not run as the code
                     // stands.
                     if (dt.Rows.Count > 1)
                     {
-                        tsbSetColumns.Enabled = !BrironexConvert.ToBoolean(dt.Rows[1]["RightNoAccess"]);
+                        tsbSetColumns.Enabled = !SwilConvert.ToBoolean(dt.Rows[1]["RightNoAccess"]);
                     }
                 }
                 else
@@ -2775,11 +2775,11 @@ namespace Dravevo
                         {
                             // Recall stays on only for a cancelled record, whether marked by
                             // Status or TrnStatus "C". Every other record loses it.
-                            if (dsBase.Tables[0].Columns.Contains("Status") && BrironexConvert.ToString(drHeader["Status"]).Trim() == "C")
+                            if (dsBase.Tables[0].Columns.Contains("Status") && SwilConvert.ToString(drHeader["Status"]).Trim() == "C")
                             {
                                 IsRecallButton = IsRecallButton;
                             }
-                            else if (dsBase.Tables[0].Columns.Contains("TrnStatus") && BrironexConvert.ToString(drHeader["TrnStatus"]).Trim() == "C")
+                            else if (dsBase.Tables[0].Columns.Contains("TrnStatus") && SwilConvert.ToString(drHeader["TrnStatus"]).Trim() == "C")
                             {
                                 IsRecallButton = IsRecallButton;
                                 IsOpenVoucher = false;
@@ -2789,26 +2789,26 @@ namespace Dravevo
                                 IsRecallButton = false;
                             }
                         }
-                        long FormTag = BrironexConvert.ToInt64(this.Tag);
+                        long FormTag = SwilConvert.ToInt64(this.Tag);
                         if (FormTag == 322 || FormTag == 324 || FormTag == 326 || FormTag == 382 || FormTag == 383 || FormTag == 385 || FormTag == 386 || FormTag == 387 || FormTag == 388 || FormTag == 389 || FormTag == 328)
                         {
                             if (dsBase.Tables[0].Columns.Contains("FKSeriesID"))
                             {
-                                DataTable dtDeleteRight = objwsGeneral.wsGetDeleteRight(BrironexConvert.ToInt64(drHeader["FKSeriesID"]), BrironexConvert.ToDateTime(drHeader["EntryDate"]));
+                                DataTable dtDeleteRight = objwsGeneral.wsGetDeleteRight(SwilConvert.ToInt64(drHeader["FKSeriesID"]), SwilConvert.ToDateTime(drHeader["EntryDate"]));
                                 if (dtDeleteRight.Rows.Count > 0)
                                 {
-                                    PKSeriesLnkID = BrironexConvert.ToInt64(dtDeleteRight.Rows[0]["PKSeriesLnkID"]);
+                                    PKSeriesLnkID = SwilConvert.ToInt64(dtDeleteRight.Rows[0]["PKSeriesLnkID"]);
                                     // Only the last number of the series (SeriesNo, as returned by
                                     // the server) may be deleted or converted. Any other number
                                     // loses both actions whether locked or not.
-                                    if (BrironexConvert.ToInt64(drHeader["EntryNo"]) == BrironexConvert.ToInt64(dtDeleteRight.Rows[0]["SeriesNo"]) && PKSeriesLnkID > 0)
+                                    if (SwilConvert.ToInt64(drHeader["EntryNo"]) == SwilConvert.ToInt64(dtDeleteRight.Rows[0]["SeriesNo"]) && PKSeriesLnkID > 0)
                                     {
                                         // On a locked date the last entry stays deletable only
                                         // with both RightDelete and RightLockDelete. The change is
                                         // then recorded in the transaction log.
-                                        if (BrironexConvert.ToBoolean(dtDeleteRight.Rows[0]["IsLocked"]))
+                                        if (SwilConvert.ToBoolean(dtDeleteRight.Rows[0]["IsLocked"]))
                                         {
-                                            if (BrironexConvert.ToBoolean(dt.Rows[0]["RightDelete"]) && BrironexConvert.ToBoolean(dt.Rows[0]["RightLockDelete"]))
+                                            if (SwilConvert.ToBoolean(dt.Rows[0]["RightDelete"]) && SwilConvert.ToBoolean(dt.Rows[0]["RightLockDelete"]))
                                             {
                                                 IsTranLog = true;
                                                 IsConvertToDraftButton = IsConvertToDraftButton;
@@ -2833,9 +2833,9 @@ namespace Dravevo
                                     }
                                     // Editing on a locked date needs both RightEdit and
                                     // RightLockEdit, and is logged.
-                                    if (BrironexConvert.ToBoolean(dtDeleteRight.Rows[0]["IsLocked"]))
+                                    if (SwilConvert.ToBoolean(dtDeleteRight.Rows[0]["IsLocked"]))
                                     {
-                                        if (BrironexConvert.ToBoolean(dt.Rows[0]["RightEdit"]) && BrironexConvert.ToBoolean(dt.Rows[0]["RightLockEdit"]))
+                                        if (SwilConvert.ToBoolean(dt.Rows[0]["RightEdit"]) && SwilConvert.ToBoolean(dt.Rows[0]["RightLockEdit"]))
                                         {
                                             IsTranLog = true;
                                             IsSaveButton = tsbSave.Enabled = IsSaveButton;
@@ -2851,10 +2851,10 @@ namespace Dravevo
                         // A printed record (PRINT_COUNT above 0) needs the lock rights to be
                         // edited, deleted or printed again. Any edit or delete allowed here is
                         // logged.
-                        int PrintCount = BrironexConvert.ToInt32(drHeader["PRINT_COUNT"]);
+                        int PrintCount = SwilConvert.ToInt32(drHeader["PRINT_COUNT"]);
                         if (PrintCount > 0)
                         {
-                            if (BrironexConvert.ToBoolean(dt.Rows[0]["RightEdit"]) && BrironexConvert.ToBoolean(dt.Rows[0]["RightLockEdit"]) && nUID > 0)
+                            if (SwilConvert.ToBoolean(dt.Rows[0]["RightEdit"]) && SwilConvert.ToBoolean(dt.Rows[0]["RightLockEdit"]) && nUID > 0)
                             {
                                 IsTranLog = true;
                                 IsSaveButton = tsbSave.Enabled = IsSaveButton;
@@ -2866,7 +2866,7 @@ namespace Dravevo
                                 IsSaveButton = tsbSave.Enabled = false;
                                 IsCancelButton = IsRecallButton = false;
                             }
-                            if (BrironexConvert.ToBoolean(dt.Rows[0]["RightDelete"]) && BrironexConvert.ToBoolean(dt.Rows[0]["RightLockDelete"]))
+                            if (SwilConvert.ToBoolean(dt.Rows[0]["RightDelete"]) && SwilConvert.ToBoolean(dt.Rows[0]["RightLockDelete"]))
                             {
                                 IsTranLog = true;
                                 IsDeleteButton = tsbDelete.Enabled = IsDeleteButton;
@@ -2877,7 +2877,7 @@ namespace Dravevo
                                 IsDeleteButton = tsbDelete.Enabled = false;
                                 IsConvertToDraftButton = false;
                             }
-                            if (BrironexConvert.ToBoolean(dt.Rows[0]["RightPrint"]) && BrironexConvert.ToBoolean(dt.Rows[0]["RightLockPrint"]))
+                            if (SwilConvert.ToBoolean(dt.Rows[0]["RightPrint"]) && SwilConvert.ToBoolean(dt.Rows[0]["RightLockPrint"]))
                             {
                                 tsbPrint.Enabled = IsPrint;
                             }
@@ -2897,7 +2897,7 @@ namespace Dravevo
                         bool IsCancelled = false;
                         if (dsBase.Tables[0].Columns.Contains("TrnStatus"))
                         {
-                            if (BrironexConvert.ToString(drHeader["TrnStatus"]).Trim() == "C")
+                            if (SwilConvert.ToString(drHeader["TrnStatus"]).Trim() == "C")
                             {
                                 IsCancelled = true;
                                 // The suffix is added only once, even though SetForm runs for
@@ -2907,7 +2907,7 @@ namespace Dravevo
                                     this.Text = this.Text + " (Cancelled)";
                                 }
                             }
-                            else if (BrironexConvert.ToString(drHeader["TrnStatus"]).Trim() == "L")
+                            else if (SwilConvert.ToString(drHeader["TrnStatus"]).Trim() == "L")
                             {
                                 // A TrnStatus of "L" shows the lock icon with the server's
                                 // StatusMessage as tooltip and makes the record read-only.
@@ -2916,7 +2916,7 @@ namespace Dravevo
                                 tsbLocked.ToolTipText = drHeader["StatusMessage"].ToString();
                             }
                         }
-                        else if (dsBase.Tables[0].Columns.Contains("Status") && BrironexConvert.ToString(drHeader["Status"]).Trim() == "C")
+                        else if (dsBase.Tables[0].Columns.Contains("Status") && SwilConvert.ToString(drHeader["Status"]).Trim() == "C")
                         {
                             IsCancelled = true;
                             // On this Status path the suffix is not checked first, so reloading
@@ -2932,7 +2932,7 @@ namespace Dravevo
                         }
                         else
                         {
-                            bool IsDraft = BrironexConvert.ToBoolean(drHeader["DraftMode"]);
+                            bool IsDraft = SwilConvert.ToBoolean(drHeader["DraftMode"]);
                             // Save-as-draft remains only for records still in draft mode, and only
                             // if the button was visible before.
                             IsSaveAsDraftButton = tssSaveAsDraft.Visible = tsbSaveAsDraft.Visible = CTMSSaveAsDraft.Visible = tsbSaveAsDraft.Visible && IsDraft;
@@ -3056,7 +3056,7 @@ namespace Dravevo
             string EntryNumber = "";
             string Party = "";
             Series = cmbSeries.Text;
-            EntryNumber = BrironexConvert.ToString(dsBase.Tables[0].Rows[0]["EntryNo"]);
+            EntryNumber = SwilConvert.ToString(dsBase.Tables[0].Rows[0]["EntryNo"]);
             if (cboParty != null)
             {
                 Party = cboParty.Text;
@@ -3124,10 +3124,10 @@ namespace Dravevo
         {
             if (!IsDisposing)
             {
-                long SeriesID = BrironexConvert.ToInt64(cmbSeries.SelectedValue);
-                if (SeriesID > 0 && UIGeneral.IsDigit(BrironexConvert.ToString(cmbEntryNo.Text)) && BrironexConvert.ToInt64(cmbEntryNo.Text) > 0)
+                long SeriesID = SwilConvert.ToInt64(cmbSeries.SelectedValue);
+                if (SeriesID > 0 && UIGeneral.IsDigit(SwilConvert.ToString(cmbEntryNo.Text)) && SwilConvert.ToInt64(cmbEntryNo.Text) > 0)
                 {
-                    nUID = UIGeneral.GetnUID(TranAlias, BrironexConvert.ToString(SeriesID), cmbEntryNo.Text.Trim(), BrironexConvert.ToDateTime(dtpEntryDt.Value));
+                    nUID = UIGeneral.GetnUID(TranAlias, SwilConvert.ToString(SeriesID), cmbEntryNo.Text.Trim(), SwilConvert.ToDateTime(dtpEntryDt.Value));
                     if (nUID != 0)
                     {
                         SetForm(nUID, SeriesID);

@@ -799,8 +799,8 @@ namespace Dravevo
             this.IsDelete = Delete;
             this.TranAlias = Transaction;
             this.nUID = nuId;
-            this.valArr[1] = BrironexConvert.ToDateTime(EntryDate).Date;
-            this.valArr[2] = BrironexConvert.ToDateTime(EntryDate).Date;
+            this.valArr[1] = SwilConvert.ToDateTime(EntryDate).Date;
+            this.valArr[2] = SwilConvert.ToDateTime(EntryDate).Date;
             this.FKSeriesID = FkSeriesID;
 
             // These transaction types have no month, day, customer or year summary, so those
@@ -847,8 +847,8 @@ namespace Dravevo
             {
                 IsNext = true;
             }
-            this.valArr[1] = BrironexConvert.ToDateTime(EntryDate).Date;
-            this.valArr[2] = BrironexConvert.ToDateTime(EntryDate).Date;
+            this.valArr[1] = SwilConvert.ToDateTime(EntryDate).Date;
+            this.valArr[2] = SwilConvert.ToDateTime(EntryDate).Date;
 
             this.FKSeriesID = FkSeriesID;
 
@@ -892,8 +892,8 @@ namespace Dravevo
             this.FilterColName = filterColName;
             this.FilterCond = filterCond;
             this.nUID = nuId;
-            this.valArr[1] = BrironexConvert.ToDateTime(EntryDate).Date;
-            this.valArr[2] = BrironexConvert.ToDateTime(EntryDate).Date;
+            this.valArr[1] = SwilConvert.ToDateTime(EntryDate).Date;
+            this.valArr[2] = SwilConvert.ToDateTime(EntryDate).Date;
 
             this.FKSeriesID = FkSeriesID;
             this.dgBaseList.IsFilter = false;
@@ -908,8 +908,8 @@ namespace Dravevo
             this.TranFlag = TranFlag;
             this.TranAlias = Transaction;
             this.nUID = nuId;
-            this.valArr[1] = BrironexConvert.ToDateTime(EntryDate).Date;
-            this.valArr[2] = BrironexConvert.ToDateTime(EntryDate).Date;
+            this.valArr[1] = SwilConvert.ToDateTime(EntryDate).Date;
+            this.valArr[2] = SwilConvert.ToDateTime(EntryDate).Date;
 
             this.FKSeriesID = FkSeriesID;
             if (Transaction == "ROPS" || Transaction == "ADJS" || Transaction == "LTRN" || Transaction == "LTRI" ||
@@ -939,8 +939,8 @@ namespace Dravevo
             this.TranAlias = Transaction;
             this.Normal = true;
             this.nUID = nuId;
-            this.valArr[1] = BrironexConvert.ToDateTime(EntryDate).Date;
-            this.valArr[2] = BrironexConvert.ToDateTime(EntryDate).Date;
+            this.valArr[1] = SwilConvert.ToDateTime(EntryDate).Date;
+            this.valArr[2] = SwilConvert.ToDateTime(EntryDate).Date;
 
             this.FKSeriesID = FkSeriesID;
             this.dgBaseList.IsFilter = false;
@@ -959,8 +959,8 @@ namespace Dravevo
             this.TranAlias = Transaction;
             this.Normal = true;
             this.nUID = nuId;
-            this.valArr[1] = BrironexConvert.ToDateTime(EntryDate).Date;
-            this.valArr[2] = BrironexConvert.ToDateTime(EntryDate).Date;
+            this.valArr[1] = SwilConvert.ToDateTime(EntryDate).Date;
+            this.valArr[2] = SwilConvert.ToDateTime(EntryDate).Date;
 
             this.FKSeriesID = FkSeriesID;
             this.dgBaseList.IsFilter = false;
@@ -1055,39 +1055,39 @@ namespace Dravevo
                 // Only the target forms whose Tag is in this set can show Print Transaction, and
                 // then only when right 625 allows it. If the right row is missing, the buttons
                 // keep their designer state.
-                if (BrironexConvert.ToInt64(((Form)formtoOpen).Tag) == 302 ||
-                    BrironexConvert.ToInt64(((Form)formtoOpen).Tag) == 304 ||
-                    BrironexConvert.ToInt64(((Form)formtoOpen).Tag) == 306 ||
-                    BrironexConvert.ToInt64(((Form)formtoOpen).Tag) == 308 ||
-                    BrironexConvert.ToInt64(((Form)formtoOpen).Tag) == 309 ||
-                    BrironexConvert.ToInt64(((Form)formtoOpen).Tag) == 310 ||
-                    BrironexConvert.ToInt64(((Form)formtoOpen).Tag) == 311 ||
-                    BrironexConvert.ToInt64(((Form)formtoOpen).Tag) == 314 ||
-                    BrironexConvert.ToInt64(((Form)formtoOpen).Tag) == 322 ||
-                    BrironexConvert.ToInt64(((Form)formtoOpen).Tag) == 324 ||
-                    BrironexConvert.ToInt64(((Form)formtoOpen).Tag) == 326 ||
-                    BrironexConvert.ToInt64(((Form)formtoOpen).Tag) == 328 ||
-                    BrironexConvert.ToInt64(((Form)formtoOpen).Tag) == 342 ||
-                    BrironexConvert.ToInt64(((Form)formtoOpen).Tag) == 343 ||
-                    BrironexConvert.ToInt64(((Form)formtoOpen).Tag) == 344 ||
-                    BrironexConvert.ToInt64(((Form)formtoOpen).Tag) == 346 ||
-                    BrironexConvert.ToInt64(((Form)formtoOpen).Tag) == 347 ||
-                    BrironexConvert.ToInt64(((Form)formtoOpen).Tag) == 350 ||
-                    BrironexConvert.ToInt64(((Form)formtoOpen).Tag) == 352 ||
-                    BrironexConvert.ToInt64(((Form)formtoOpen).Tag) == 372 ||
-                    BrironexConvert.ToInt64(((Form)formtoOpen).Tag) == 382 ||
-                    BrironexConvert.ToInt64(((Form)formtoOpen).Tag) == 383 ||
-                    BrironexConvert.ToInt64(((Form)formtoOpen).Tag) == 385 ||
-                    BrironexConvert.ToInt64(((Form)formtoOpen).Tag) == 386 ||
-                    BrironexConvert.ToInt64(((Form)formtoOpen).Tag) == 387 ||
-                    BrironexConvert.ToInt64(((Form)formtoOpen).Tag) == 388 ||
-                    BrironexConvert.ToInt64(((Form)formtoOpen).Tag) == 389 ||
-                    BrironexConvert.ToInt64(((Form)formtoOpen).Tag) == 328)
+                if (SwilConvert.ToInt64(((Form)formtoOpen).Tag) == 302 ||
+                    SwilConvert.ToInt64(((Form)formtoOpen).Tag) == 304 ||
+                    SwilConvert.ToInt64(((Form)formtoOpen).Tag) == 306 ||
+                    SwilConvert.ToInt64(((Form)formtoOpen).Tag) == 308 ||
+                    SwilConvert.ToInt64(((Form)formtoOpen).Tag) == 309 ||
+                    SwilConvert.ToInt64(((Form)formtoOpen).Tag) == 310 ||
+                    SwilConvert.ToInt64(((Form)formtoOpen).Tag) == 311 ||
+                    SwilConvert.ToInt64(((Form)formtoOpen).Tag) == 314 ||
+                    SwilConvert.ToInt64(((Form)formtoOpen).Tag) == 322 ||
+                    SwilConvert.ToInt64(((Form)formtoOpen).Tag) == 324 ||
+                    SwilConvert.ToInt64(((Form)formtoOpen).Tag) == 326 ||
+                    SwilConvert.ToInt64(((Form)formtoOpen).Tag) == 328 ||
+                    SwilConvert.ToInt64(((Form)formtoOpen).Tag) == 342 ||
+                    SwilConvert.ToInt64(((Form)formtoOpen).Tag) == 343 ||
+                    SwilConvert.ToInt64(((Form)formtoOpen).Tag) == 344 ||
+                    SwilConvert.ToInt64(((Form)formtoOpen).Tag) == 346 ||
+                    SwilConvert.ToInt64(((Form)formtoOpen).Tag) == 347 ||
+                    SwilConvert.ToInt64(((Form)formtoOpen).Tag) == 350 ||
+                    SwilConvert.ToInt64(((Form)formtoOpen).Tag) == 352 ||
+                    SwilConvert.ToInt64(((Form)formtoOpen).Tag) == 372 ||
+                    SwilConvert.ToInt64(((Form)formtoOpen).Tag) == 382 ||
+                    SwilConvert.ToInt64(((Form)formtoOpen).Tag) == 383 ||
+                    SwilConvert.ToInt64(((Form)formtoOpen).Tag) == 385 ||
+                    SwilConvert.ToInt64(((Form)formtoOpen).Tag) == 386 ||
+                    SwilConvert.ToInt64(((Form)formtoOpen).Tag) == 387 ||
+                    SwilConvert.ToInt64(((Form)formtoOpen).Tag) == 388 ||
+                    SwilConvert.ToInt64(((Form)formtoOpen).Tag) == 389 ||
+                    SwilConvert.ToInt64(((Form)formtoOpen).Tag) == 328)
                 {
                     DataRow dr = SystemClass.General.gbldsRights.Tables[0].Rows.Find(625);
                     if (dr != null)
                     {
-                        if (!BrironexConvert.ToBoolean(dr["RightNoAccess"]))
+                        if (!SwilConvert.ToBoolean(dr["RightNoAccess"]))
                         {
                             tsbPrintTransaction.Visible = true;
                             CTMSPrintTransaction.Visible = true;
@@ -1120,7 +1120,7 @@ namespace Dravevo
                     {
                         if (dsRptpara.Tables[0].Rows[i]["ParameterName"].ToString() == "ReportType")
                         {
-                            RepType = BrironexConvert.ToString(dsRptpara.Tables[0].Rows[i]["ParameterValue"]);
+                            RepType = SwilConvert.ToString(dsRptpara.Tables[0].Rows[i]["ParameterValue"]);
                         }
                     }
                 }
@@ -1479,15 +1479,15 @@ namespace Dravevo
                 {
                     if (EntryWise == true || LastMonthEntry == true || Normal == true)
                     {
-                        DataSet ds = UIGeneral.GetVoucherID(BrironexConvert.ToInt64(dgBaseList.Columns["FKSeriesID"].
-                                CellValue(dgBaseList.Row)), BrironexConvert.ToInt64(dgBaseList.Columns[0].CellValue(dgBaseList.Row)));
+                        DataSet ds = UIGeneral.GetVoucherID(SwilConvert.ToInt64(dgBaseList.Columns["FKSeriesID"].
+                                CellValue(dgBaseList.Row)), SwilConvert.ToInt64(dgBaseList.Columns[0].CellValue(dgBaseList.Row)));
 
                         Int64 PKVoucherID = 0; Int64 FKSeriesID = 0;
 
                         if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                         {
-                            PKVoucherID = BrironexConvert.ToInt64(ds.Tables[0].Rows[0]["PKVoucherID"]);
-                            FKSeriesID = BrironexConvert.ToInt64(ds.Tables[0].Rows[0]["FKSeriesID"]);
+                            PKVoucherID = SwilConvert.ToInt64(ds.Tables[0].Rows[0]["PKVoucherID"]);
+                            FKSeriesID = SwilConvert.ToInt64(ds.Tables[0].Rows[0]["FKSeriesID"]);
                             UIGeneral.OpenVoucherForm(TranAlias, PKVoucherID, FKSeriesID);
                             this.TopMost = false;
                         }
@@ -1548,7 +1548,7 @@ namespace Dravevo
                     strFilterSeries = "";
                     for (int i = 0; i < Dravevo.VATForms.frmMultiSelectionBase.dsList.Tables[0].Rows.Count; i++)
                     {
-                        if (BrironexConvert.ToBoolean(Dravevo.VATForms.frmMultiSelectionBase.dsList.Tables[0].Rows[i]["CheckIt"]))
+                        if (SwilConvert.ToBoolean(Dravevo.VATForms.frmMultiSelectionBase.dsList.Tables[0].Rows[i]["CheckIt"]))
                         {
                             // Ticked series IDs are joined the same padded way as in ViewData, so
                             // the service gets one format either way.
@@ -1803,9 +1803,9 @@ namespace Dravevo
                     DataTable dt = ((DataView)dgBaseList.DataSource).ToTable();
                     if (dt.Rows.Count > e.Row)
                     {
-                        if (BrironexConvert.ToInt32(dt.Rows[e.Row]["ProdCatgColor"]) != 0)
+                        if (SwilConvert.ToInt32(dt.Rows[e.Row]["ProdCatgColor"]) != 0)
                         {
-                            e.CellStyle.BackColor = Color.FromArgb(BrironexConvert.ToInt32(dt.Rows[e.Row]["ProdCatgColor"]));
+                            e.CellStyle.BackColor = Color.FromArgb(SwilConvert.ToInt32(dt.Rows[e.Row]["ProdCatgColor"]));
                         }
                     }
                 }
@@ -1816,13 +1816,13 @@ namespace Dravevo
                 // the Info colour. Every other row is reset to Window so reused styles do not keep
                 // an old colour.
                 if ((dsgrid != null && dsgrid.Tables.Count > 0 &&
-                    dsgrid.Tables[0].Columns.Contains("TrnStatus") && BrironexConvert.ToBoolean(dgBaseList.Columns["TrnStatus"].CellText(e.Row)))
-                    || (dsgrid.Tables[0].Columns.Contains("Status") && BrironexConvert.ToBoolean(dgBaseList.Columns["Status"].CellText(e.Row))))
+                    dsgrid.Tables[0].Columns.Contains("TrnStatus") && SwilConvert.ToBoolean(dgBaseList.Columns["TrnStatus"].CellText(e.Row)))
+                    || (dsgrid.Tables[0].Columns.Contains("Status") && SwilConvert.ToBoolean(dgBaseList.Columns["Status"].CellText(e.Row))))
                 {
                     e.CellStyle.BackColor = Color.MistyRose;
                 }
                 else if (dsgrid != null && dsgrid.Tables.Count > 0 && dsgrid.Tables[0].Columns.Contains("DraftMode")
-                        && BrironexConvert.ToBoolean(dgBaseList.Columns["DraftMode"].CellText(e.Row)))
+                        && SwilConvert.ToBoolean(dgBaseList.Columns["DraftMode"].CellText(e.Row)))
                 {
                     e.CellStyle.BackColor = SystemColors.Info;
                 }
@@ -1931,7 +1931,7 @@ namespace Dravevo
                             string ColName = str.Substring(0, str.IndexOf(":"));
                             // Example: "Series:2,…" gives ColName "Series" and ColPos 2. The
                             // number is read between the first ':' and the first ','.
-                            int ColPos = BrironexConvert.ToInt16(str.Substring(str.IndexOf(":") + 1, str.IndexOf(",") - (str.IndexOf(":") + 1)));
+                            int ColPos = SwilConvert.ToInt16(str.Substring(str.IndexOf(":") + 1, str.IndexOf(",") - (str.IndexOf(":") + 1)));
                             str = str.Remove(0, str.IndexOf(",") + 1);
                             C1.Win.C1TrueDBGrid.C1DisplayColumn SelthedCol = dgBaseList.Splits[0].DisplayColumns[ColName];
                             if (dgBaseList.Splits[0].DisplayColumns.IndexOf(SelthedCol) != ColPos)
@@ -1972,7 +1972,7 @@ namespace Dravevo
                 // The stored procedure upserts by file name and user. Its return value is
                 // converted and then discarded. Any failure is swallowed, and the wait cursor
                 // stays set when that happens.
-                BrironexConvert.ToInt64(SystemClass.GlobalConnection.ExecuteSPReturn("uspXMLDocAddUpd", ArrPara, ArrVal, 0));
+                SwilConvert.ToInt64(SystemClass.GlobalConnection.ExecuteSPReturn("uspXMLDocAddUpd", ArrPara, ArrVal, 0));
 
                 this.Cursor = Cursors.Default;
             }
@@ -2443,24 +2443,24 @@ namespace Dravevo
             // range lies inside the financial year. Otherwise the previous binding stays in place,
             // and the date window is stepped on by one day in the direction given by IsNext.
             if (EntryWise && dsgrid.Tables[0].Rows.Count > 0 || (LastMonthEntry &&
-                BrironexConvert.ToDateTime(valArr[1]).Date >= SystemClass.General.gbldtCurrFRDate.Date &&
-                BrironexConvert.ToDateTime(valArr[2]).Date <= SystemClass.General.gbldtCurrTODate.Date))
+                SwilConvert.ToDateTime(valArr[1]).Date >= SystemClass.General.gbldtCurrFRDate.Date &&
+                SwilConvert.ToDateTime(valArr[2]).Date <= SystemClass.General.gbldtCurrTODate.Date))
             {
                 // The title is shown as day/month/year, for example "… List  Date :5/03/2024". The
                 // first day is not padded, the month is zero-padded, and in last-month mode the
                 // end date is fully padded after " - ".
-                this.Text = this.Transaction + " List  Date :" + BrironexConvert.ToDateTime(valArr[1]).Day.ToString() + "/" +
-                    (BrironexConvert.ToDateTime(valArr[1]).Month <= 9 ? "0" +
-                    BrironexConvert.ToDateTime(valArr[1]).Month.ToString() : BrironexConvert.ToDateTime(valArr[1]).Month.ToString()) +
-                    "/" + BrironexConvert.ToDateTime(valArr[1]).Year.ToString() + (LastMonthEntry == false ? "" :
-                    " - " + BrironexConvert.ToDateTime(valArr[2]).Day.ToString().PadLeft(2, '0')
-                    + "/" + BrironexConvert.ToDateTime(valArr[2]).Month.ToString().PadLeft(2, '0') + "/" + BrironexConvert.ToDateTime(valArr[2]).Year.ToString());
+                this.Text = this.Transaction + " List  Date :" + SwilConvert.ToDateTime(valArr[1]).Day.ToString() + "/" +
+                    (SwilConvert.ToDateTime(valArr[1]).Month <= 9 ? "0" +
+                    SwilConvert.ToDateTime(valArr[1]).Month.ToString() : SwilConvert.ToDateTime(valArr[1]).Month.ToString()) +
+                    "/" + SwilConvert.ToDateTime(valArr[1]).Year.ToString() + (LastMonthEntry == false ? "" :
+                    " - " + SwilConvert.ToDateTime(valArr[2]).Day.ToString().PadLeft(2, '0')
+                    + "/" + SwilConvert.ToDateTime(valArr[2]).Month.ToString().PadLeft(2, '0') + "/" + SwilConvert.ToDateTime(valArr[2]).Year.ToString());
                 dgBaseList.SetDataBinding(dsgrid, dsgrid.Tables[0].TableName, false);
 
                 // The row is set after SetDataBinding, so the cursor lands on the entry found
                 // above. Setting it before the bind would be reset by the rebind.
                 dgBaseList.Row = i;
-                int n = BrironexConvert.ToInt32(ArrColBaseList.GetLength(0));
+                int n = SwilConvert.ToInt32(ArrColBaseList.GetLength(0));
 
                 // Every column is hidden first, and then only those named in ArrColBaseList are
                 // shown. Names the service did not return are skipped, so a missing column does
@@ -2544,13 +2544,13 @@ namespace Dravevo
                     // rows. The else branch does the same for backward moves.
                     if (IsNext)
                     {
-                        valArr[1] = BrironexConvert.ToDateTime(valArr[1]).AddDays(-1);
-                        valArr[2] = BrironexConvert.ToDateTime(valArr[2]).AddDays(-1);
+                        valArr[1] = SwilConvert.ToDateTime(valArr[1]).AddDays(-1);
+                        valArr[2] = SwilConvert.ToDateTime(valArr[2]).AddDays(-1);
                     }
                     else
                     {
-                        valArr[1] = BrironexConvert.ToDateTime(valArr[1]).AddDays(1);
-                        valArr[2] = BrironexConvert.ToDateTime(valArr[2]).AddDays(1);
+                        valArr[1] = SwilConvert.ToDateTime(valArr[1]).AddDays(1);
+                        valArr[2] = SwilConvert.ToDateTime(valArr[2]).AddDays(1);
                     }
                 }
             }
@@ -2609,7 +2609,7 @@ namespace Dravevo
             {
 
                 int noCol;
-                noCol = BrironexConvert.ToInt32(ArrColBaseList.GetLength(0));
+                noCol = SwilConvert.ToInt32(ArrColBaseList.GetLength(0));
                 foreach (C1.Win.C1TrueDBGrid.C1DisplayColumn Col in dgBaseList.Splits[0].DisplayColumns)
                 {
                     Col.Visible = false;
@@ -2792,7 +2792,7 @@ namespace Dravevo
         public DataSet SetSeriesForFilter()
         {
             strFilterSeries = "";
-            string Location = BrironexConvert.ToString(SystemClass.General.gblstrUserLocationID);
+            string Location = SwilConvert.ToString(SystemClass.General.gblstrUserLocationID);
             DataSet dsPrint = objRpt.wsGetAllSeries(Location.Trim().Length == 0 ? "0" : Location, TranAlias);
 
             // Users for whom CheckUserByID is false do not see series flagged IsVisible = 0.
@@ -2813,20 +2813,20 @@ namespace Dravevo
             {
                 if (dsgrid != null && dsgrid.Tables.Count > 0 && dsgrid.Tables[0].Rows.Count > 0 && dgBaseList.Focused)
                 {
-                    if (!dsgrid.Tables[0].Columns.Contains("DraftMode") || BrironexConvert.ToBoolean(dsgrid.Tables[0].Rows[dgBaseList.Row]["DraftMode"]) == false)
+                    if (!dsgrid.Tables[0].Columns.Contains("DraftMode") || SwilConvert.ToBoolean(dsgrid.Tables[0].Rows[dgBaseList.Row]["DraftMode"]) == false)
                     {
                         IsListBase = true;
-                        SeriesID = BrironexConvert.ToInt64(dsgrid.Tables[0].Rows[dgBaseList.Row]["FKSeriesID"]);
+                        SeriesID = SwilConvert.ToInt64(dsgrid.Tables[0].Rows[dgBaseList.Row]["FKSeriesID"]);
                         // Credit and debit notes are identified by CreditNoteNo and other
                         // transactions by EntryNo. The alias with its 'V_' prefix is compared, so
                         // voucher lists never take the credit-note branch.
                         if (TranAliasGetParameter == "SCRN" || TranAliasGetParameter == "SDRN" || TranAliasGetParameter == "PCRN" || TranAliasGetParameter == "PDRN")
                         {
-                            frmNo = BrironexConvert.ToInt32(dsgrid.Tables[0].Rows[dgBaseList.Row]["CreditNoteNo"].ToString());
+                            frmNo = SwilConvert.ToInt32(dsgrid.Tables[0].Rows[dgBaseList.Row]["CreditNoteNo"].ToString());
                         }
                         else
                         {
-                            frmNo = BrironexConvert.ToInt32(dsgrid.Tables[0].Rows[dgBaseList.Row]["EntryNo"].ToString());
+                            frmNo = SwilConvert.ToInt32(dsgrid.Tables[0].Rows[dgBaseList.Row]["EntryNo"].ToString());
                         }
                         Dravevo.Utilities.FrmPrintInput objFrmIP = new Dravevo.Utilities.FrmPrintInput(Transaction, SeriesID, frmNo, IsListBase);
                         objFrmIP.Show();
@@ -2890,8 +2890,8 @@ namespace Dravevo
                     this.valArr[0] = "";
                     // The daily row's date becomes a one-day entry window. valArr[3], the party
                     // name, is cleared so an earlier customer filter does not carry over.
-                    this.valArr[1] = BrironexConvert.ToDateTime(dgBaseList.Columns["Date"].Value).Date;
-                    this.valArr[2] = BrironexConvert.ToDateTime(dgBaseList.Columns["Date"].Value).Date;
+                    this.valArr[1] = SwilConvert.ToDateTime(dgBaseList.Columns["Date"].Value).Date;
+                    this.valArr[2] = SwilConvert.ToDateTime(dgBaseList.Columns["Date"].Value).Date;
                     this.valArr[3] = "";
                     ViewDataEntryWise();
                 }
@@ -2902,10 +2902,10 @@ namespace Dravevo
                         this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
                         // Column 0 is taken as the entry's primary key. Every ArrColBaseList and
                         // every service result is expected to put the key first.
-                        formtoOpen.nUID = BrironexConvert.ToInt64(dgBaseList.Columns[0].CellText(dgBaseList.Row));
+                        formtoOpen.nUID = SwilConvert.ToInt64(dgBaseList.Columns[0].CellText(dgBaseList.Row));
                         DataSet Ds = (DataSet)dgBaseList.DataSource;
-                        formtoOpen.FKSeriesID = BrironexConvert.ToInt64(dgBaseList.Columns["FKSeriesID"].CellText(dgBaseList.Row));
-                        DescProdID = BrironexConvert.ToInt64(dgBaseList.Columns[0].CellText(dgBaseList.Row));
+                        formtoOpen.FKSeriesID = SwilConvert.ToInt64(dgBaseList.Columns["FKSeriesID"].CellText(dgBaseList.Row));
+                        DescProdID = SwilConvert.ToInt64(dgBaseList.Columns[0].CellText(dgBaseList.Row));
                         formtoOpen.IsFromViewButton = IsFromView;
                         formtoOpen.Show();
                         this.Cursor = System.Windows.Forms.Cursors.Default;
@@ -2922,8 +2922,8 @@ namespace Dravevo
                     {
                         try
                         {
-                            Dravevo.Payroll.frmAttendence AttendenceObj = new Dravevo.Payroll.frmAttendence(BrironexConvert.ToInt64(dgBaseList.Columns["FKMonthID"].CellText(dgBaseList.Row)), BrironexConvert.ToInt64(dgBaseList.Columns["SalYear"].CellText(dgBaseList.Row)), BrironexConvert.ToDecimal(dgBaseList.Columns["PrevBalLeave"].CellText(dgBaseList.Row)));
-                            AttendenceObj.nUID = BrironexConvert.ToInt64(dgBaseList.Columns[0].CellText(dgBaseList.Row));
+                            Dravevo.Payroll.frmAttendence AttendenceObj = new Dravevo.Payroll.frmAttendence(SwilConvert.ToInt64(dgBaseList.Columns["FKMonthID"].CellText(dgBaseList.Row)), SwilConvert.ToInt64(dgBaseList.Columns["SalYear"].CellText(dgBaseList.Row)), SwilConvert.ToDecimal(dgBaseList.Columns["PrevBalLeave"].CellText(dgBaseList.Row)));
+                            AttendenceObj.nUID = SwilConvert.ToInt64(dgBaseList.Columns[0].CellText(dgBaseList.Row));
                             AttendenceObj.IsFromViewButton = IsFromView;
                             AttendenceObj.Show();
                         }
@@ -2933,10 +2933,10 @@ namespace Dravevo
                     }
                     else
                     {
-                        formtoOpen.nUID = BrironexConvert.ToInt64(dgBaseList.Columns[0].CellText(dgBaseList.Row));
+                        formtoOpen.nUID = SwilConvert.ToInt64(dgBaseList.Columns[0].CellText(dgBaseList.Row));
                         if (dsgrid.Tables[0].Columns.Contains("FKSeriesID"))
                         {
-                            formtoOpen.FKSeriesID = BrironexConvert.ToInt64( dgBaseList.Columns["FKSeriesID"].CellText(dgBaseList.Row));
+                            formtoOpen.FKSeriesID = SwilConvert.ToInt64( dgBaseList.Columns["FKSeriesID"].CellText(dgBaseList.Row));
                             
                         }
                         else
@@ -2944,7 +2944,7 @@ namespace Dravevo
                             formtoOpen.FKSeriesID = 0;
                         }
                         
-                        DescProdID = BrironexConvert.ToInt64(dgBaseList.Columns[0].CellText(dgBaseList.Row));
+                        DescProdID = SwilConvert.ToInt64(dgBaseList.Columns[0].CellText(dgBaseList.Row));
                         formtoOpen.IsFromViewButton = IsFromView;
                         if (IsFrmProd)
                         {
@@ -2994,11 +2994,11 @@ namespace Dravevo
             {
                 // The target form's Tag is its rights ID. If the rights row is missing or the
                 // lookup fails, column setup is disabled.
-                varFormId = BrironexConvert.ToInt64(((Form)formtoOpen).Tag);
+                varFormId = SwilConvert.ToInt64(((Form)formtoOpen).Tag);
                 DataRow dr = SystemClass.General.gbldsRights.Tables[0].Rows.Find(varFormId);
                 if (dr != null)
                 {
-                    tsbSetcolumn.Enabled = !BrironexConvert.ToBoolean(dr["RightNoAccess"]);
+                    tsbSetcolumn.Enabled = !SwilConvert.ToBoolean(dr["RightNoAccess"]);
                 }
                 else
                 {
@@ -3028,8 +3028,8 @@ namespace Dravevo
         /// </summary>
         private void GetPrevious()
         {
-            valArr[1] = BrironexConvert.ToDateTime(valArr[1]).AddDays(-1);
-            valArr[2] = BrironexConvert.ToDateTime(valArr[2]).AddDays(-1);
+            valArr[1] = SwilConvert.ToDateTime(valArr[1]).AddDays(-1);
+            valArr[2] = SwilConvert.ToDateTime(valArr[2]).AddDays(-1);
             IsNext = false;
             ViewDataEntryWise();
         }
@@ -3039,8 +3039,8 @@ namespace Dravevo
         /// </summary>
         private void GetNext()
         {
-            valArr[1] = BrironexConvert.ToDateTime(valArr[1]).AddDays(1);
-            valArr[2] = BrironexConvert.ToDateTime(valArr[2]).AddDays(1);
+            valArr[1] = SwilConvert.ToDateTime(valArr[1]).AddDays(1);
+            valArr[2] = SwilConvert.ToDateTime(valArr[2]).AddDays(1);
             IsNext = true;
             ViewDataEntryWise();
         }

@@ -32,9 +32,9 @@ namespace Dravevo
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Report));
             this.c1PrintPreviewControl1 = new C1.Win.C1Preview.C1PrintPreviewControl();
             this.c1Report1 = new C1.C1Report.C1Report();
-            this.btnEmail = new ZenroLor.SwilButton(this.components);
+            this.btnEmail = new ZenroLor.BrironexButton(this.components);
             this.tsRptBase = new System.Windows.Forms.ToolStrip();
-            this.tsbEMail = new ZenroLor.SwilToolStripButton(this.components);
+            this.tsbEMail = new ZenroLor.BrironexToolStripButton(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.c1PrintPreviewControl1)).BeginInit();
             this.c1PrintPreviewControl1.PreviewPane.BeginInit();
             this.c1PrintPreviewControl1.SuspendLayout();
@@ -346,7 +346,7 @@ namespace Dravevo
             // 
             // txtDosPreview
             // 
-            this.txtDosPreview = new ZenroLor.SwilRichTextBox();
+            this.txtDosPreview = new ZenroLor.BrironexRichTextBox();
             this.txtDosPreview.Font = new System.Drawing.Font("Courier New", 11.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtDosPreview.WordWrap = false;
             this.txtDosPreview.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -386,8 +386,8 @@ namespace Dravevo
         public C1.C1Report.C1Report c1Report1;
         public C1.Win.C1Preview.C1PrintPreviewControl c1PrintPreviewControl1;
         public System.Windows.Forms.ToolStrip tsRptBase;
-        private ZenroLor.SwilButton btnEmail;
-        private ZenroLor.SwilToolStripButton tsbEMail;
-        public ZenroLor.SwilRichTextBox txtDosPreview;
+        private ZenroLor.BrironexButton btnEmail;
+        private ZenroLor.BrironexToolStripButton tsbEMail;
+        public ZenroLor.BrironexRichTextBox txtDosPreview;
     }
 }

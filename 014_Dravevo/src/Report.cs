@@ -17,7 +17,7 @@ using Dravevo.Reports;
 
 namespace Dravevo
 {
-    public partial class Report : SwilForm
+    public partial class Report : BrironexForm
     {
         // Dot Matrix Print Settings
         private string ESC;

@@ -15,7 +15,7 @@ namespace Dravevo
     /// pressed. Each Show or show overload fills in the text and button captions, then opens the
     /// form modally. Layout and button visibility are applied later, in SwilMessageBox_Shown.
     /// </summary>
-    public class SwilMessageBox : SwilForm
+    public class SwilMessageBox : BrironexForm
     {
         /// <summary>
         /// Values are cast-compatible with the start of System.Windows.Forms.MessageBoxButtons (OK,
@@ -186,7 +186,7 @@ namespace Dravevo
       /// only after Discard and false after Continue. It keeps whatever value was last stored for
       /// any other button, false on a new instance.
       /// </summary>
-      public bool Show(SwilTrueDbGridNew dg, int i, string text, string caption, SwilMessageBoxButtons buttons)
+      public bool Show(BrironexTrueDbGridNew dg, int i, string text, string caption, SwilMessageBoxButtons buttons)
         {
             // The selection is cleared first so that only the row in question is highlighted.
             dg.SelectedRows.Clear();
@@ -316,7 +316,7 @@ namespace Dravevo
         /// here only affects a grid stored by an earlier call on this instance. The icon argument
         /// is not used.
         /// </summary>
-        public bool Show(SwilTrueDbGridNew dg, int RowNo, string text, string caption, SwilMessageBoxButtons buttons, SwilMessageBox.SwilMessageBoxIcon Icon)
+        public bool Show(BrironexTrueDbGridNew dg, int RowNo, string text, string caption, SwilMessageBoxButtons buttons, SwilMessageBox.SwilMessageBoxIcon Icon)
         {
             dg.SelectedRows.Clear();
             dg.SelectedRows.Add(RowNo);
@@ -433,7 +433,7 @@ namespace Dravevo
         /// grid's row order must match the table's row order, or a different row is highlighted. ds
         /// supplies the DraftMode flag consulted on Discard.
         /// </summary>
-        public SwilDialogResult show(SwilTrueDbGridNew dg, ref  DataRow dr, string text, string caption, SwilMessageBoxButtons buttons, DataSet ds)
+        public SwilDialogResult show(BrironexTrueDbGridNew dg, ref  DataRow dr, string text, string caption, SwilMessageBoxButtons buttons, DataSet ds)
         {
             int RowNo = dr.Table.Rows.IndexOf(dr);
 
@@ -773,7 +773,7 @@ namespace Dravevo
         /// OK-only message that also highlights row RowNo in the grid. The grid is not stored, so
         /// it is not changed on close.
         /// </summary>
-        public SwilDialogResult Show(string text, string caption, SwilTrueDbGridNew dg, int RowNo)
+        public SwilDialogResult Show(string text, string caption, BrironexTrueDbGridNew dg, int RowNo)
         {
 
             if (text.Length == 0)
@@ -1004,7 +1004,7 @@ namespace Dravevo
         /// Applies the same Discard handling as the Discard button without showing the dialog. It
         /// stores the grid, row and data set on this instance.
         /// </summary>
-        public void DiscardButtonClick(SwilTrueDbGridNew dg, ref  DataRow dr, DataSet dsInvoice)
+        public void DiscardButtonClick(BrironexTrueDbGridNew dg, ref  DataRow dr, DataSet dsInvoice)
         {
             try
             {
@@ -1285,11 +1285,11 @@ namespace Dravevo
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SwilMessageBox));
-            this.btnButton2 = new ZenroLor.SwilButton(this.components);
-            this.btnButton1 = new ZenroLor.SwilButton(this.components);
-            this.btnButton3 = new ZenroLor.SwilButton(this.components);
+            this.btnButton2 = new ZenroLor.BrironexButton(this.components);
+            this.btnButton1 = new ZenroLor.BrironexButton(this.components);
+            this.btnButton3 = new ZenroLor.BrironexButton(this.components);
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
-            this.txtMsgBoxText = new ZenroLor.SwilRichTextBox();
+            this.txtMsgBoxText = new ZenroLor.BrironexRichTextBox();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
             this.SuspendLayout();
             // 
@@ -1375,13 +1375,13 @@ namespace Dravevo
         /// Button order matters: captions are matched by text in ButtonClick, and the buttons are
         /// placed left to right as 1, 2, 3 in Shown.
         /// </summary>
-        private SwilButton btnButton1;
-        private SwilButton btnButton2;
-        private SwilButton btnButton3;
+        private BrironexButton btnButton1;
+        private BrironexButton btnButton2;
+        private BrironexButton btnButton3;
         private PictureBox pictureBox1;
-        private SwilRichTextBox txtMsgBoxText;
+        private BrironexRichTextBox txtMsgBoxText;
         private System.Windows.Forms.Timer Timer;
-        private SwilTrueDbGridNew dataGrid;
+        private BrironexTrueDbGridNew dataGrid;
         /// <summary>
         /// Result of the bool Show overloads. Only Continue and Discard change it.
         /// </summary>

@@ -177,7 +177,7 @@ namespace Dravevo
             }
         }
 
-        public static void SetPopUpColor(ZenroLor.SwilTrueDbGridNew dgGrid, System.Windows.Forms.Form frm)
+        public static void SetPopUpColor(ZenroLor.BrironexTrueDbGridNew dgGrid, System.Windows.Forms.Form frm)
         {
             char StockFlag = '\0';
             if (frm.Owner != null && frm.Owner.GetType().BaseType.Name == "frmBaseTransaction")

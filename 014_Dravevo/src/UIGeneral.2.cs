@@ -376,7 +376,7 @@ namespace Dravevo
         /// Colours a pop-up by the stock direction of the transaction form that owns it, or of that
         /// form's owner. Only the direct base type name of the owner is checked.
         /// </summary>
-        public static void SetPopUpColor(SwilTrueDbGridNew dgGrid, Form frm)
+        public static void SetPopUpColor(BrironexTrueDbGridNew dgGrid, Form frm)
         {
             char StockFlag = '\0';
             if (frm.Owner != null && frm.Owner.GetType().BaseType.Name == "frmBaseTransaction")
@@ -494,7 +494,7 @@ namespace Dravevo
         /// stream. All others save the colon and comma property string under the form, parent and
         /// grid key that SetColumnSequence reads. Errors are ignored.
         /// </summary>
-        public static void SaveGridLayout(SwilTrueDbGridNew dgDtl, string FormName, bool SetAsDefault)
+        public static void SaveGridLayout(BrironexTrueDbGridNew dgDtl, string FormName, bool SetAsDefault)
         {
             try
             {
@@ -542,7 +542,7 @@ namespace Dravevo
             catch { }
         }
 
-        public static void SaveGridLayout(SwilTrueDbGridNew dgDtl)
+        public static void SaveGridLayout(BrironexTrueDbGridNew dgDtl)
         {
             string GridName = dgDtl.Name;
             string FormName = dgDtl.FindForm().Name;
@@ -572,7 +572,7 @@ namespace Dravevo
         /// Writes the current widths and order back into the server layout rows. When no rows
         /// exist, it saves the property string instead. Errors are ignored.
         /// </summary>
-        public static void SaveGridColProperties(SwilTrueDbGridNew dgDtl)
+        public static void SaveGridColProperties(BrironexTrueDbGridNew dgDtl)
         {
             try
             {

@@ -27,19 +27,19 @@ namespace Dravevo
                 // Free quantity counts toward stock, and the bound is inclusive. For example,
                 // CurrQty 90 plus Qty 8 plus FreeQty 2 gives 100, which warns when MaxStock is
                 // 100.
-                if ((BrironexConvert.ToDecimal(dr["MaxStock"]) != 0) && (BrironexConvert.ToInt64(dr["ModeForm"]) == 0)
-                    && ((BrironexConvert.ToDecimal(dr["CurrQty"]) + BrironexConvert.ToDecimal(dr["Qty"]) + BrironexConvert.ToDecimal(dr["FreeQty"])) >= BrironexConvert.ToDecimal(dr["MaxStock"])))
+                if ((SwilConvert.ToDecimal(dr["MaxStock"]) != 0) && (SwilConvert.ToInt64(dr["ModeForm"]) == 0)
+                    && ((SwilConvert.ToDecimal(dr["CurrQty"]) + SwilConvert.ToDecimal(dr["Qty"]) + SwilConvert.ToDecimal(dr["FreeQty"])) >= SwilConvert.ToDecimal(dr["MaxStock"])))
                 {
                     // Names longer than 62 characters are cut to 62 and followed by "..." to keep
                     // the message short. The message shows the stock before this line, not the
                     // projected figure.
-                    if (BrironexConvert.ToString(dr["NameToDisplay"]).Length > 62)
+                    if (SwilConvert.ToString(dr["NameToDisplay"]).Length > 62)
                     {
-                        retStr = (BrironexConvert.ToString(dr["NameToDisplay"]).Substring(0, 62)) + "... Stock is Getting More Than Maximum Stock(Maximum Stock= " + BrironexConvert.ToDouble(dr["MaxStock"]) + " and Current Stock= " + BrironexConvert.ToDouble(dr["CurrQty"]) + ")";
+                        retStr = (SwilConvert.ToString(dr["NameToDisplay"]).Substring(0, 62)) + "... Stock is Getting More Than Maximum Stock(Maximum Stock= " + SwilConvert.ToDouble(dr["MaxStock"]) + " and Current Stock= " + SwilConvert.ToDouble(dr["CurrQty"]) + ")";
                     }
                     else
                     {
-                        retStr = dr["NameToDisplay"] + " Stock is Getting More Than Maximum Stock(Maximum Stock= " + BrironexConvert.ToDouble(dr["MaxStock"]) + " and Current Stock= " + BrironexConvert.ToDouble(dr["CurrQty"]) + ")";
+                        retStr = dr["NameToDisplay"] + " Stock is Getting More Than Maximum Stock(Maximum Stock= " + SwilConvert.ToDouble(dr["MaxStock"]) + " and Current Stock= " + SwilConvert.ToDouble(dr["CurrQty"]) + ")";
                     }
                 }
             }
@@ -47,16 +47,16 @@ namespace Dravevo
             {
                 // Outward stock subtracts both Qty and FreeQty. For example, 12 minus 5 minus 2
                 // gives 5, which warns when MinStock is 5.
-                if ((BrironexConvert.ToDecimal(dr["MinStock"]) != 0) && (BrironexConvert.ToInt64(dr["ModeForm"]) == 0)
-                    && ((BrironexConvert.ToDecimal(dr["CurrQty"]) - BrironexConvert.ToDecimal(dr["Qty"]) - BrironexConvert.ToDecimal(dr["FreeQty"])) <= BrironexConvert.ToDecimal(dr["MinStock"])))
+                if ((SwilConvert.ToDecimal(dr["MinStock"]) != 0) && (SwilConvert.ToInt64(dr["ModeForm"]) == 0)
+                    && ((SwilConvert.ToDecimal(dr["CurrQty"]) - SwilConvert.ToDecimal(dr["Qty"]) - SwilConvert.ToDecimal(dr["FreeQty"])) <= SwilConvert.ToDecimal(dr["MinStock"])))
                 {
-                    if (BrironexConvert.ToString(dr["NameToDisplay"]).Length > 62)
+                    if (SwilConvert.ToString(dr["NameToDisplay"]).Length > 62)
                     {
-                        retStr = (BrironexConvert.ToString(dr["NameToDisplay"]).Substring(0, 62)) + "... Stock is Getting Less Than Minimum Stock(Minimum Stock= " + BrironexConvert.ToDouble(dr["MinStock"]) + " and Current Stock= " + BrironexConvert.ToDouble(dr["CurrQty"]) + ")";
+                        retStr = (SwilConvert.ToString(dr["NameToDisplay"]).Substring(0, 62)) + "... Stock is Getting Less Than Minimum Stock(Minimum Stock= " + SwilConvert.ToDouble(dr["MinStock"]) + " and Current Stock= " + SwilConvert.ToDouble(dr["CurrQty"]) + ")";
                     }
                     else
                     {
-                        retStr = dr["NameToDisplay"] + " Stock is Getting Less Than Minimum Stock(Minimum Stock= " + BrironexConvert.ToDouble(dr["MinStock"]) + " and Current Stock= " + BrironexConvert.ToDouble(dr["CurrQty"]) + ")";
+                        retStr = dr["NameToDisplay"] + " Stock is Getting Less Than Minimum Stock(Minimum Stock= " + SwilConvert.ToDouble(dr["MinStock"]) + " and Current Stock= " + SwilConvert.ToDouble(dr["CurrQty"]) + ")";
                     }
                 }
             }
@@ -107,7 +107,7 @@ namespace Dravevo
                     // first letter is passed on as the transaction kind. An exception here is
                     // caught below and stops the header loop, so any header rows added before it
                     // stay in dsCommon.
-                    SetTranDetail(drNew, dr, IdentityFieldName, FKPostingID, BranchNo, BrironexConvert.ToChar(TranAlias.Substring(0, 1)));
+                    SetTranDetail(drNew, dr, IdentityFieldName, FKPostingID, BranchNo, SwilConvert.ToChar(TranAlias.Substring(0, 1)));
                     dsCommon.Tables[0].Rows.Add(drNew);
 
                     // calc points
@@ -157,7 +157,7 @@ namespace Dravevo
                 // same rule applies to every section below except returns.
                 foreach (DataRow dr in dsMain.Tables[1].Rows)
                 {
-                    if (BrironexConvert.ToInt32(dr["ModeForm"]) != ((int)SysFenaceModes.Deleted))
+                    if (SwilConvert.ToInt32(dr["ModeForm"]) != ((int)SysFenaceModes.Deleted))
                     {
                         DataRow drNew;
                         drNew = dsCommon.Tables[1].NewRow();
@@ -175,7 +175,7 @@ namespace Dravevo
             {
                 foreach (DataRow dr in dsMain.Tables["BillingHead_Dtl"].Rows)
                 {
-                    if (BrironexConvert.ToInt16(dr["ModeForm"]) != (int)SysFenaceModes.Deleted)
+                    if (SwilConvert.ToInt16(dr["ModeForm"]) != (int)SysFenaceModes.Deleted)
                     {
                         DataRow drNew = dsCommon.Tables["BillingHead_Dtl"].NewRow();
 
@@ -223,7 +223,7 @@ namespace Dravevo
             {
                 foreach (DataRow dr in dsMain.Tables["ProdUniqueMas"].Rows)
                 {
-                    if (BrironexConvert.ToInt16(dr["ModeForm"]) != (int)SysFenaceModes.Deleted)
+                    if (SwilConvert.ToInt16(dr["ModeForm"]) != (int)SysFenaceModes.Deleted)
                     {
                         // The source table name has no underscore but the target name does. The
                         // copy's ModeForm is reset to 0 whatever the source mode was.
@@ -278,7 +278,7 @@ namespace Dravevo
                 }
                 foreach (DataRow dr in dsMain.Tables["SalesInvAdj_Dtl"].Rows)
                 {
-                    if (BrironexConvert.ToInt32(dr["ModeForm"]) != ((int)SysFenaceModes.Deleted))
+                    if (SwilConvert.ToInt32(dr["ModeForm"]) != ((int)SysFenaceModes.Deleted))
                     {
                         // Sales and purchase adjustments both land in InvAdj_Dtl. The source rows
                         // must have FKCreditSlipID, FKCreditSlipSrID, FKAccountID, CreditAmt,
@@ -297,7 +297,7 @@ namespace Dravevo
                         {
                             drNew["EntryNo"] = dr["EntryNo"];
                         }
-                        drNew["FKAccountID"] = BrironexConvert.ToInt64(dr["FKAccountID"]);
+                        drNew["FKAccountID"] = SwilConvert.ToInt64(dr["FKAccountID"]);
                         drNew["CreditAmt"] = dr["CreditAmt"];
                         drNew["AdjAmt"] = dr["AdjAmt"];
                         drNew["EntryRemark"] = dr["Remark"];
@@ -313,7 +313,7 @@ namespace Dravevo
                             // Pulls the product lines of each linked return or credit note. The
                             // series ID goes first and the entry ID second, and every entry costs
                             // one service call.
-                            dsCommon.Tables["InvAdjProdDtl"].Merge(wsGeneral.wsGetTrnData(AdjTran, BrironexConvert.ToInt64(dr[SRFields]), BrironexConvert.ToInt64(dr[Fields])).Tables["Detail"].Copy());
+                            dsCommon.Tables["InvAdjProdDtl"].Merge(wsGeneral.wsGetTrnData(AdjTran, SwilConvert.ToInt64(dr[SRFields]), SwilConvert.ToInt64(dr[Fields])).Tables["Detail"].Copy());
                         }
                         dsCommon.Tables["InvAdj_Dtl"].Rows.Add(drNew);
                     }
@@ -332,7 +332,7 @@ namespace Dravevo
                 }
                 foreach (DataRow dr in dsMain.Tables["PurchaseInvAdj_Dtl"].Rows)
                 {
-                    if (BrironexConvert.ToInt16(dr["ModeForm"]) != (int)SysFenaceModes.Deleted)
+                    if (SwilConvert.ToInt16(dr["ModeForm"]) != (int)SysFenaceModes.Deleted)
                     {
 
                         // Unlike the sales branch, the table is created inside the loop, so it
@@ -355,7 +355,7 @@ namespace Dravevo
                         {
                             drNew["EntryNo"] = dr["EntryNo"];
                         }
-                        drNew["FKAccountID"] = BrironexConvert.ToInt64(dr["FKAccountID"]);
+                        drNew["FKAccountID"] = SwilConvert.ToInt64(dr["FKAccountID"]);
                         drNew["CreditAmt"] = dr["CreditAmt"];
                         drNew["AdjAmt"] = dr["AdjAmt"];
                         drNew["EntryRemark"] = dr["Remark"];
@@ -363,7 +363,7 @@ namespace Dravevo
 
                         if ((AdjTran != "") && ((dr.Table.Columns.Contains(Fields))))
                         {
-                            dsCommon.Tables["InvAdjProdDtl"].Merge(wsGeneral.wsGetTrnData(AdjTran, BrironexConvert.ToInt64(dr[SRFields]), BrironexConvert.ToInt64(dr[Fields])).Tables["Detail"].Copy());
+                            dsCommon.Tables["InvAdjProdDtl"].Merge(wsGeneral.wsGetTrnData(AdjTran, SwilConvert.ToInt64(dr[SRFields]), SwilConvert.ToInt64(dr[Fields])).Tables["Detail"].Copy());
                         }
                         dsCommon.Tables["InvAdj_Dtl"].Rows.Add(drNew);
                     }
@@ -375,7 +375,7 @@ namespace Dravevo
             {
                 foreach (DataRow dr in dsMain.Tables["ServSalesInv_Dtl"].Rows)
                 {
-                    if (BrironexConvert.ToInt32(dr["ModeForm"]) != ((int)SysFenaceModes.Deleted))
+                    if (SwilConvert.ToInt32(dr["ModeForm"]) != ((int)SysFenaceModes.Deleted))
                     {
                         DataRow drNew = dsCommon.Tables["ServInv_Dtl"].NewRow();
                         drNew["FKServInvID"] = dr["FKServSalesInvID"];
@@ -415,7 +415,7 @@ namespace Dravevo
             {
                 foreach (DataRow dr in dsMain.Tables["ServPurchaseInv_Dtl"].Rows)
                 {
-                    if (BrironexConvert.ToInt32(dr["ModeForm"]) != ((int)SysFenaceModes.Deleted))
+                    if (SwilConvert.ToInt32(dr["ModeForm"]) != ((int)SysFenaceModes.Deleted))
                     {
                         // Purchase service lines share ServInv_Dtl with sales ones. ServType is
                         // optional here but required on the sales side.

@@ -35,9 +35,9 @@ namespace Dravevo
 
                 Int64 PKID;
                 if (dsPrint.Tables[0].Columns.Contains("ID"))
-                    PKID = BrironexConvert.ToInt64(dsPrint.Tables[0].Rows[0]["ID"]);
+                    PKID = SwilConvert.ToInt64(dsPrint.Tables[0].Rows[0]["ID"]);
                 else
-                    PKID = BrironexConvert.ToInt64(dsPrint.Tables[0].Rows[0][0]);
+                    PKID = SwilConvert.ToInt64(dsPrint.Tables[0].Rows[0][0]);
 
                 // The header data is fetched once from the web service and shared by __Hdr,
                 // __DtlHdr, __FtrPage and __Ftr.
@@ -174,24 +174,24 @@ namespace Dravevo
                     // When the first table has both NetAmt and VoucherAmt, VoucherAmt wins because
                     // it is written second. Only the first row is read.
                     if (dsPrint.Tables[0].Columns.Contains("NetAmt"))
-                        objReport.c1Report1.Sections.Detail.Fields["Amtw"].Value = SystemClass.General.ConvertAmountinWords(BrironexConvert.ToDecimal(dsPrint.Tables[0].Rows[0]["NetAmt"]));
+                        objReport.c1Report1.Sections.Detail.Fields["Amtw"].Value = SystemClass.General.ConvertAmountinWords(SwilConvert.ToDecimal(dsPrint.Tables[0].Rows[0]["NetAmt"]));
                     if (dsPrint.Tables[0].Columns.Contains("VoucherAmt"))
-                        objReport.c1Report1.Sections.Detail.Fields["Amtw"].Value = SystemClass.General.ConvertAmountinWords(BrironexConvert.ToDecimal(dsPrint.Tables[0].Rows[0]["VoucherAmt"]));
+                        objReport.c1Report1.Sections.Detail.Fields["Amtw"].Value = SystemClass.General.ConvertAmountinWords(SwilConvert.ToDecimal(dsPrint.Tables[0].Rows[0]["VoucherAmt"]));
                 }
                 if (objReport.c1Report1.Sections.PageFooter.Fields.Contains("Amtw"))
                 {
                     if (dsPrint.Tables[0].Columns.Contains("NetAmt"))
-                        objReport.c1Report1.Sections.PageFooter.Fields["Amtw"].Value = SystemClass.General.ConvertAmountinWords(BrironexConvert.ToDecimal(dsPrint.Tables[0].Rows[0]["NetAmt"]));
+                        objReport.c1Report1.Sections.PageFooter.Fields["Amtw"].Value = SystemClass.General.ConvertAmountinWords(SwilConvert.ToDecimal(dsPrint.Tables[0].Rows[0]["NetAmt"]));
                     if (dsPrint.Tables[0].Columns.Contains("VoucherAmt"))
-                        objReport.c1Report1.Sections.PageFooter.Fields["Amtw"].Value = SystemClass.General.ConvertAmountinWords(BrironexConvert.ToDecimal(dsPrint.Tables[0].Rows[0]["VoucherAmt"]));
+                        objReport.c1Report1.Sections.PageFooter.Fields["Amtw"].Value = SystemClass.General.ConvertAmountinWords(SwilConvert.ToDecimal(dsPrint.Tables[0].Rows[0]["VoucherAmt"]));
                 }
 
                 if (objReport.c1Report1.Sections.Footer.Fields.Contains("Amtw"))
                 {
                     if (dsPrint.Tables[0].Columns.Contains("NetAmt"))
-                        objReport.c1Report1.Sections.Footer.Fields["Amtw"].Value = SystemClass.General.ConvertAmountinWords(BrironexConvert.ToDecimal(dsPrint.Tables[0].Rows[0]["NetAmt"]));
+                        objReport.c1Report1.Sections.Footer.Fields["Amtw"].Value = SystemClass.General.ConvertAmountinWords(SwilConvert.ToDecimal(dsPrint.Tables[0].Rows[0]["NetAmt"]));
                     if (dsPrint.Tables[0].Columns.Contains("VoucherAmt"))
-                        objReport.c1Report1.Sections.Footer.Fields["Amtw"].Value = SystemClass.General.ConvertAmountinWords(BrironexConvert.ToDecimal(dsPrint.Tables[0].Rows[0]["VoucherAmt"]));
+                        objReport.c1Report1.Sections.Footer.Fields["Amtw"].Value = SystemClass.General.ConvertAmountinWords(SwilConvert.ToDecimal(dsPrint.Tables[0].Rows[0]["VoucherAmt"]));
                 }
 
                 if (objReport.c1Report1.Sections.Detail.Fields.Contains("__DtlHdr"))

@@ -53,7 +53,7 @@ namespace Dravevo
             {
                 // A month number above 12 wraps back to 1, and this can repeat for spans over a
                 // year. For example, Nov 2023 to Feb 2024 gives Diff 3 and the list "11,12,1,2".
-                if (GeneralClass.BrironexConvert.ToDecimal(FromMonth + i) / 12 > 1)
+                if (GeneralClass.SwilConvert.ToDecimal(FromMonth + i) / 12 > 1)
                 {
                     FromMonth = 0;
                     i = 1;
@@ -82,38 +82,38 @@ namespace Dravevo
                 // The end month is the day before the start date plus 3, 6 or 9 months. For
                 // example, a start of 1 Apr gives a first quarter of Apr to Jun, because 31 Mar
                 // plus 3 months falls in June.
-                if (GeneralClass.BrironexConvert.ToDateTime(SystemClass.General.gbldtCurrFRDate).Month <= FromDate.Month && SystemClass.General.gbldtCurrFRDate.AddDays(-1).AddMonths(3).Month >= FromDate.Month)
+                if (GeneralClass.SwilConvert.ToDateTime(SystemClass.General.gbldtCurrFRDate).Month <= FromDate.Month && SystemClass.General.gbldtCurrFRDate.AddDays(-1).AddMonths(3).Month >= FromDate.Month)
                 {
                     Quarter = 1;
                 }
-                else if (GeneralClass.BrironexConvert.ToDateTime(SystemClass.General.gbldtCurrFRDate.AddMonths(3)).Month <= FromDate.Month && SystemClass.General.gbldtCurrFRDate.AddDays(-1).AddMonths(6).Month >= FromDate.Month)
+                else if (GeneralClass.SwilConvert.ToDateTime(SystemClass.General.gbldtCurrFRDate.AddMonths(3)).Month <= FromDate.Month && SystemClass.General.gbldtCurrFRDate.AddDays(-1).AddMonths(6).Month >= FromDate.Month)
                 {
                     Quarter = 2;
                 }
-                else if (GeneralClass.BrironexConvert.ToDateTime(SystemClass.General.gbldtCurrFRDate.AddMonths(6)).Month <= FromDate.Month && SystemClass.General.gbldtCurrFRDate.AddDays(-1).AddMonths(9).Month >= FromDate.Month)
+                else if (GeneralClass.SwilConvert.ToDateTime(SystemClass.General.gbldtCurrFRDate.AddMonths(6)).Month <= FromDate.Month && SystemClass.General.gbldtCurrFRDate.AddDays(-1).AddMonths(9).Month >= FromDate.Month)
                 {
                     Quarter = 3;
                 }
-                else if (GeneralClass.BrironexConvert.ToDateTime(SystemClass.General.gbldtCurrFRDate.AddMonths(9)).Month <= FromDate.Month && SystemClass.General.gbldtCurrTODate.Month >= FromDate.Month)
+                else if (GeneralClass.SwilConvert.ToDateTime(SystemClass.General.gbldtCurrFRDate.AddMonths(9)).Month <= FromDate.Month && SystemClass.General.gbldtCurrTODate.Month >= FromDate.Month)
                 {
                     Quarter = 4;
                 }
             }
             else
             {
-                if (GeneralClass.BrironexConvert.ToDateTime(SystemClass.General.gbldtCurrFRDate).Month <= FromDate.Month && GeneralClass.BrironexConvert.ToDateTime(SystemClass.General.gbldtCurrFRDate.AddDays(-1).AddMonths(3)).Month <= FromDate.Month)
+                if (GeneralClass.SwilConvert.ToDateTime(SystemClass.General.gbldtCurrFRDate).Month <= FromDate.Month && GeneralClass.SwilConvert.ToDateTime(SystemClass.General.gbldtCurrFRDate.AddDays(-1).AddMonths(3)).Month <= FromDate.Month)
                 {
                     Quarter = 1;
                 }
-                else if (GeneralClass.BrironexConvert.ToDateTime(SystemClass.General.gbldtCurrFRDate.AddMonths(3)).Month <= FromDate.Month && GeneralClass.BrironexConvert.ToDateTime(SystemClass.General.gbldtCurrFRDate.AddDays(-1).AddMonths(6)).Month <= FromDate.Month)
+                else if (GeneralClass.SwilConvert.ToDateTime(SystemClass.General.gbldtCurrFRDate.AddMonths(3)).Month <= FromDate.Month && GeneralClass.SwilConvert.ToDateTime(SystemClass.General.gbldtCurrFRDate.AddDays(-1).AddMonths(6)).Month <= FromDate.Month)
                 {
                     Quarter = 2;
                 }
-                else if (GeneralClass.BrironexConvert.ToDateTime(SystemClass.General.gbldtCurrFRDate.AddMonths(6)).Month <= FromDate.Month && GeneralClass.BrironexConvert.ToDateTime(SystemClass.General.gbldtCurrFRDate.AddDays(-1).AddMonths(9)).Month <= FromDate.Month)
+                else if (GeneralClass.SwilConvert.ToDateTime(SystemClass.General.gbldtCurrFRDate.AddMonths(6)).Month <= FromDate.Month && GeneralClass.SwilConvert.ToDateTime(SystemClass.General.gbldtCurrFRDate.AddDays(-1).AddMonths(9)).Month <= FromDate.Month)
                 {
                     Quarter = 3;
                 }
-                else if (GeneralClass.BrironexConvert.ToDateTime(SystemClass.General.gbldtCurrFRDate.AddMonths(9)).Month <= FromDate.Month && FromDate.Month <= SystemClass.General.gbldtCurrTODate.Month)
+                else if (GeneralClass.SwilConvert.ToDateTime(SystemClass.General.gbldtCurrFRDate.AddMonths(9)).Month <= FromDate.Month && FromDate.Month <= SystemClass.General.gbldtCurrTODate.Month)
                 {
                     Quarter = 4;
                 }

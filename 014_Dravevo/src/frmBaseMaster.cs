@@ -198,7 +198,7 @@ namespace Dravevo
         {
             try
             {
-                this.varFormId = GeneralClass.BrironexConvert.ToInt64(this.Tag);
+                this.varFormId = GeneralClass.SwilConvert.ToInt64(this.Tag);
                 DataRow drExisted = SystemClass.General.gbldsRights.Tables[0].Rows.Find(this.varFormId);
                 // Clone copies only the schema. The copied row is then kept in dt so that SetForm
                 // can re-check add/edit/delete rights on every mode change.
@@ -206,15 +206,15 @@ namespace Dravevo
                 this.dt.Rows.Add(drExisted.ItemArray);
                 if (dt.Rows.Count > 0)
                 {
-                    this.IsNewButton = GeneralClass.BrironexConvert.ToBoolean(dt.Rows[0]["RightAdd"]);
-                    this.tsbNew.Enabled = GeneralClass.BrironexConvert.ToBoolean(dt.Rows[0]["RightAdd"]);
-                    this.IsDeleteButton = GeneralClass.BrironexConvert.ToBoolean(dt.Rows[0]["RightDelete"]);
-                    this.tsbDelete.Enabled = GeneralClass.BrironexConvert.ToBoolean(dt.Rows[0]["RightDelete"]);
-                    this.tsbPrint.Enabled = GeneralClass.BrironexConvert.ToBoolean(dt.Rows[0]["RightPrint"]);
+                    this.IsNewButton = GeneralClass.SwilConvert.ToBoolean(dt.Rows[0]["RightAdd"]);
+                    this.tsbNew.Enabled = GeneralClass.SwilConvert.ToBoolean(dt.Rows[0]["RightAdd"]);
+                    this.IsDeleteButton = GeneralClass.SwilConvert.ToBoolean(dt.Rows[0]["RightDelete"]);
+                    this.tsbDelete.Enabled = GeneralClass.SwilConvert.ToBoolean(dt.Rows[0]["RightDelete"]);
+                    this.tsbPrint.Enabled = GeneralClass.SwilConvert.ToBoolean(dt.Rows[0]["RightPrint"]);
                     // Save is offered when the user may either add or edit. SetForm later narrows
                     // this to RightAdd for new records and to RightEdit for existing ones.
-                    this.IsSaveButton = GeneralClass.BrironexConvert.ToBoolean(dt.Rows[0]["RightAdd"]) || GeneralClass.BrironexConvert.ToBoolean(dt.Rows[0]["RightEdit"]);
-                    this.tsbSave.Enabled = GeneralClass.BrironexConvert.ToBoolean(dt.Rows[0]["RightAdd"]) || GeneralClass.BrironexConvert.ToBoolean(dt.Rows[0]["RightEdit"]);
+                    this.IsSaveButton = GeneralClass.SwilConvert.ToBoolean(dt.Rows[0]["RightAdd"]) || GeneralClass.SwilConvert.ToBoolean(dt.Rows[0]["RightEdit"]);
+                    this.tsbSave.Enabled = GeneralClass.SwilConvert.ToBoolean(dt.Rows[0]["RightAdd"]) || GeneralClass.SwilConvert.ToBoolean(dt.Rows[0]["RightEdit"]);
                 }
                 else
                 {
@@ -229,7 +229,7 @@ namespace Dravevo
                 DataRow drrights = SystemClass.General.gbldsRights.Tables[0].Rows.Find(1);
                 if (drrights != null)
                 {
-                    this.tsbSetcolumn.Enabled = !GeneralClass.BrironexConvert.ToBoolean(drrights["RightNoAccess"]);
+                    this.tsbSetcolumn.Enabled = !GeneralClass.SwilConvert.ToBoolean(drrights["RightNoAccess"]);
                 }
                 // The context menu items mirror the toolbar's enabled state, so this must run
                 // after every toolbar assignment above.
@@ -495,8 +495,8 @@ namespace Dravevo
             {
                 if (this.dt.Rows.Count > 0)
                 {
-                    this.IsSaveButton = GeneralClass.BrironexConvert.ToBoolean(dt.Rows[0]["RightAdd"]);
-                    this.tsbSave.Enabled = GeneralClass.BrironexConvert.ToBoolean(dt.Rows[0]["RightAdd"]);
+                    this.IsSaveButton = GeneralClass.SwilConvert.ToBoolean(dt.Rows[0]["RightAdd"]);
+                    this.tsbSave.Enabled = GeneralClass.SwilConvert.ToBoolean(dt.Rows[0]["RightAdd"]);
                     // A new record can never be deleted, so Delete is hidden whatever the rights
                     // allow.
                     this.IsDeleteButton = false;
@@ -508,10 +508,10 @@ namespace Dravevo
             {
                 if (this.dt.Rows.Count > 0)
                 {
-                    this.IsSaveButton = GeneralClass.BrironexConvert.ToBoolean(dt.Rows[0]["RightEdit"]);
-                    this.tsbSave.Enabled = GeneralClass.BrironexConvert.ToBoolean(dt.Rows[0]["RightEdit"]);
+                    this.IsSaveButton = GeneralClass.SwilConvert.ToBoolean(dt.Rows[0]["RightEdit"]);
+                    this.tsbSave.Enabled = GeneralClass.SwilConvert.ToBoolean(dt.Rows[0]["RightEdit"]);
                     this.IsDeleteButton = true;
-                    this.tsbDelete.Enabled = GeneralClass.BrironexConvert.ToBoolean(dt.Rows[0]["RightDelete"]);
+                    this.tsbDelete.Enabled = GeneralClass.SwilConvert.ToBoolean(dt.Rows[0]["RightDelete"]);
                 }
                 DevMode = SystemClass.General.FormMode.Edit;
             }
@@ -545,7 +545,7 @@ namespace Dravevo
                                 if (dsBase.Tables[0].Columns.Contains("StatusMessage"))
                                 {
                                     DataRow drStatusMessage = dsBase.Tables[0].Rows[0];
-                                    if (GeneralClass.BrironexConvert.ToString(drStatusMessage["StatusMessage"]).Trim().Length > 0)
+                                    if (GeneralClass.SwilConvert.ToString(drStatusMessage["StatusMessage"]).Trim().Length > 0)
                                     {
                                         tsbLocked.Visible = true;
                                         IsDeleteButton = false;
@@ -1089,7 +1089,7 @@ namespace Dravevo
         /// </summary>
         private void BaseInformation(object sender, EventArgs e)
         {
-            object chmFile = "RG" + GeneralClass.BrironexConvert.ToInt64(Tag) + ".htm";
+            object chmFile = "RG" + GeneralClass.SwilConvert.ToInt64(Tag) + ".htm";
             if(System.IO.File.Exists(Application.StartupPath + "\\Information.chm") == true)
             {
                 dispHelp.ShowExternalHelp(C1.Win.C1DynamicHelp.HelpTab.Topic, chmFile);

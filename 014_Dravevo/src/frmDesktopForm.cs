@@ -22,19 +22,19 @@ using wsTrekkerWinServices;
 
 namespace Dravevo
 {
-    public class frmDesktopForm : SwilForm
+    public class frmDesktopForm : BrironexForm
     {
         frmChangeIcon objChangeIcon;
         wsGeneralService objwsGeneral = new wsGeneralService();
-        SwilContextMenuStrip ctmsList, ctmsButton;
+        BrironexContextMenuStrip ctmsList, ctmsButton;
         double number;
-        SwilButton btnNext,btnPrevious;
-        SwilLabel lblRecog;
-        SwilContextMenuStrip ctmsRename;
+        BrironexButton btnNext,btnPrevious;
+        BrironexLabel lblRecog;
+        BrironexContextMenuStrip ctmsRename;
         System.Windows.Forms.OpenFileDialog opnFileDialog;
         frmCalendar frmCalendar;
-        public SwilDesktop SwilDesktop;
-        public SwilElementHost elementHost;
+        public BrironexDesktop BrironexDesktop;
+        public BrironexElementHost elementHost;
         private System.ComponentModel.IContainer components;
 
         public frmDesktopForm()
@@ -51,7 +51,7 @@ namespace Dravevo
             components = new System.ComponentModel.Container();
 
             //btnNext button
-            btnNext = new SwilButton(components, this.Width - 10, 296, 10, 10, 0, false, "", "btnNext");
+            btnNext = new BrironexButton(components, this.Width - 10, 296, 10, 10, 0, false, "", "btnNext");
             btnNext.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right));
             btnNext.BackColor = Color.Transparent;
             btnNext.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -62,7 +62,7 @@ namespace Dravevo
             btnNext.MouseLeave += new System.EventHandler(btnNext_MouseLeave);
             
             //previous button
-            btnPrevious = new SwilButton(components, 0, 296, 10, 10, 0, false, "", "btnPrevious");
+            btnPrevious = new BrironexButton(components, 0, 296, 10, 10, 0, false, "", "btnPrevious");
             btnPrevious.BackColor = Color.Transparent;
             btnPrevious.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             btnPrevious.UseVisualStyleBackColor = false;
@@ -80,11 +80,11 @@ namespace Dravevo
             opnFileDialog.Title = "Select Image";
 
             //Values Need to Added In Rename ContxtMenu
-            ctmsRename = new SwilContextMenuStrip("ctmsRename", 153, 48);
+            ctmsRename = new BrironexContextMenuStrip("ctmsRename", 153, 48);
             ctmsRename.Items.Add("Rename");
             ctmsRename.ItemClicked += new ToolStripItemClickedEventHandler(ctmsRename_ItemClicked);
             
-            lblRecog = new SwilLabel(components, this.Width - 250, 0, 250, 30, "", "lblRecog");
+            lblRecog = new BrironexLabel(components, this.Width - 250, 0, 250, 30, "", "lblRecog");
             lblRecog.MinimumSize = new System.Drawing.Size(150, 30);
             lblRecog.AutoSize = true;
             lblRecog.BackColor = System.Drawing.Color.Transparent;
@@ -99,20 +99,20 @@ namespace Dravevo
 
             this.Controls.Add(lblRecog);
 
-            //WPF Control - SwilDesktop
-            elementHost = new SwilElementHost(DockStyle.Fill, true, "DesktopButton",0,0,false);
-            SwilDesktop = new SwilDesktop();
-            elementHost.Child = SwilDesktop;
+            //WPF Control - BrironexDesktop
+            elementHost = new BrironexElementHost(DockStyle.Fill, true, "DesktopButton",0,0,false);
+            BrironexDesktop = new BrironexDesktop();
+            elementHost.Child = BrironexDesktop;
             this.BackgroundImage = Properties.Resources.RGShadeBkGround;
             this.BackgroundImageLayout = ImageLayout.Stretch;
             this.Controls.Add(elementHost);
             // Mouse events from the WPF grid do not reach the WinForms form, so the grid's own
             // MouseDown is handled.
-            SwilDesktop.grid.MouseDown +=
+            BrironexDesktop.grid.MouseDown +=
                 new System.Windows.Input.MouseButtonEventHandler(grid_MouseDown);
 
             //Values need to added here in ctmsList
-            ctmsList = new SwilContextMenuStrip();
+            ctmsList = new BrironexContextMenuStrip();
             ctmsList.Items.Add("Create Shortcut");
             ctmsList.Items.Add("Change Background");
             ctmsList.Items.Add("Restore Default Desktop");
@@ -121,7 +121,7 @@ namespace Dravevo
             ctmsList.Opening += new System.ComponentModel.CancelEventHandler(ctmsList_Opening);
             this.ContextMenuStrip = ctmsList;
             
-            ctmsButton = new SwilContextMenuStrip();
+            ctmsButton = new BrironexContextMenuStrip();
             ctmsButton.Opening += new System.ComponentModel.CancelEventHandler(ctmsButton_Opening);
             ctmsButton.ItemClicked += new ToolStripItemClickedEventHandler(ctmsButton_ItemClicked);
             objChangeIcon = new frmChangeIcon();
@@ -132,7 +132,7 @@ namespace Dravevo
         //to desktop form along with background and desktop button.
         public void GetDesktopButtonLayout()
         {
-           ((Dravevo.User_Controls.SwilDesktop)elementHost.Child).grid.Children.Clear();
+           ((Dravevo.User_Controls.BrironexDesktop)elementHost.Child).grid.Children.Clear();
            DataSet dsData = new DataSet();
            // The layout is stored per form name and per page, and the page name is held in
            // elementHost.Tag. An empty string means nothing is saved for this page, so the grid
@@ -261,10 +261,10 @@ namespace Dravevo
         {
             if (e.ClickedItem.Text == "Rename")
             {
-                ZenroLor.SwilTextBox txt = new SwilTextBox();
+                ZenroLor.BrironexTextBox txt = new BrironexTextBox();
                 txt.TabIndex = 0;
                 txt.Size = new System.Drawing.Size(80, 15);
-                txt.Location = new System.Drawing.Point(((SwilContextMenuStrip)sender).Left, ((SwilContextMenuStrip)sender).Top);
+                txt.Location = new System.Drawing.Point(((BrironexContextMenuStrip)sender).Left, ((BrironexContextMenuStrip)sender).Top);
                 
                 this.Controls.Add(txt);
                 txt.Select();
@@ -299,14 +299,14 @@ namespace Dravevo
         /// </summary>
         private void ctmsButton_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
-            ((SwilDesktop)elementHost.Child).WPFButton = (Control)((frmMainPage)(General.gblMainForm)).Folder;
+            ((BrironexDesktop)elementHost.Child).WPFButton = (Control)((frmMainPage)(General.gblMainForm)).Folder;
             if (e.ClickedItem.Text == "Choose Icon")
             {
                 objChangeIcon.ShowDialog();
             }
             else if (e.ClickedItem.Text == "Delete")
             {
-                ((SwilDesktop)elementHost.Child).grid.Children.Remove(((SwilDesktop)elementHost.Child).WPFButton);
+                ((BrironexDesktop)elementHost.Child).grid.Children.Remove(((BrironexDesktop)elementHost.Child).WPFButton);
                 
             }
 
@@ -450,14 +450,14 @@ namespace Dravevo
             {
                 // Enter with an empty box changes nothing and leaves the text box open. Escape
                 // discards the box without saving.
-                if (((SwilTextBox)sender).Text == "")
+                if (((BrironexTextBox)sender).Text == "")
                     return;
 
-                lblRecog.Text = ((SwilTextBox)(sender)).Text;
+                lblRecog.Text = ((BrironexTextBox)(sender)).Text;
                 lblRecog.Location = new System.Drawing.Point(this.Width - (lblRecog.Width),
                                      lblRecog.Location.Y);
 
-                ((SwilTextBox)(sender)).Dispose();
+                ((BrironexTextBox)(sender)).Dispose();
 
                 // A rename is saved straight away, and the new caption goes into every row of the
                 // page layout.
@@ -465,7 +465,7 @@ namespace Dravevo
             }
             else if (e.KeyCode == System.Windows.Forms.Keys.Escape)
             {
-                ((SwilTextBox)(sender)).Dispose();
+                ((BrironexTextBox)(sender)).Dispose();
             }
         }
 
@@ -508,26 +508,26 @@ namespace Dravevo
         /// <summary>
         /// Tag holds either a numeric form id or a file path, and StartProcess and the rights check
         /// depend on that. Name can carry a "___" icon index suffix. The new button stays in
-        /// SwilDesktop.WPFButton until the next one is created.
+        /// BrironexDesktop.WPFButton until the next one is created.
         /// </summary>
         public void CreateWPFDeskButton
         (string Tag, string Text, string name,
           int GridRow, int GridCol)
         {
             System.Drawing.Bitmap bmp = AddWPFButtonImage(Tag, name);
-            ((SwilDesktop)elementHost.Child).WPFButton = ((SwilDesktop)elementHost.Child).CreateButton(Text, bmp, GridRow, GridCol);
-            ((SwilDesktop)elementHost.Child).WPFButton.Name = name;
-            ((SwilDesktop)elementHost.Child).WPFButton.Tag = Tag;
+            ((BrironexDesktop)elementHost.Child).WPFButton = ((BrironexDesktop)elementHost.Child).CreateButton(Text, bmp, GridRow, GridCol);
+            ((BrironexDesktop)elementHost.Child).WPFButton.Name = name;
+            ((BrironexDesktop)elementHost.Child).WPFButton.Tag = Tag;
 
-            ((SwilDesktop)elementHost.Child).WPFButton.PreviewMouseRightButtonDown +=
+            ((BrironexDesktop)elementHost.Child).WPFButton.PreviewMouseRightButtonDown +=
             new System.Windows.Input.MouseButtonEventHandler(
                  WPFButton_PreviewMouseRightButtonDown);
 
-            ((SwilDesktop)elementHost.Child).WPFButton.MouseDoubleClick +=
+            ((BrironexDesktop)elementHost.Child).WPFButton.MouseDoubleClick +=
            new System.Windows.Input.MouseButtonEventHandler(
                 WPFButton_MouseDoubleClick);
 
-            ((SwilDesktop)elementHost.Child).WPFButton.PreviewKeyUp +=
+            ((BrironexDesktop)elementHost.Child).WPFButton.PreviewKeyUp +=
            new System.Windows.Input.KeyEventHandler(
                 WPFButton_PreviewKeyUp);
         }
@@ -682,7 +682,7 @@ namespace Dravevo
             dtGrid.TableName = "DesktopButtonLayout";
             dsDesktopButtonLayout.Tables.Add(dtGrid);
 
-            foreach (Control wpfCharts in ((SwilDesktop)elementHost.Child).grid.Children)
+            foreach (Control wpfCharts in ((BrironexDesktop)elementHost.Child).grid.Children)
             {
                 DataRow dr = dtGrid.NewRow();
                 dr["FullName"] = wpfCharts.Tag;
@@ -697,7 +697,7 @@ namespace Dravevo
             }
             // An empty page still writes one row so that the caption is kept.
             // GetDesktopButtonLayout recognises this row as the single-column case.
-            if (((SwilDesktop)elementHost.Child).grid.Children.Count == 0)
+            if (((BrironexDesktop)elementHost.Child).grid.Children.Count == 0)
             {
                 DataRow dr = dtGrid.NewRow();
                 dr["LableText"] = lblRecog.Text;

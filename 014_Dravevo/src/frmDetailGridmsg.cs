@@ -626,7 +626,7 @@ namespace Dravevo
                 {
                     // The new value is the opposite of the first row's value. Rows false, true,
                     // false all become true; rows true, false all become false.
-                    bool ischecked = !(BrironexConvert.ToBoolean(dtMessage.Rows[0]["Select"]));
+                    bool ischecked = !(SwilConvert.ToBoolean(dtMessage.Rows[0]["Select"]));
                     foreach (DataRow dr in dtMessage.Rows)
                     {
                         dr["Select"] = ischecked;
@@ -647,30 +647,30 @@ namespace Dravevo
                 string strCode = "";
                 // TranName is matched with Contains in this order, and the first match wins. Any
                 // other TranName is passed on unchanged as the form code.
-                if (BrironexConvert.ToString(fdgMessege.Rows[fdgMessege.Row]["TranName"]).Contains("Sales Return"))
+                if (SwilConvert.ToString(fdgMessege.Rows[fdgMessege.Row]["TranName"]).Contains("Sales Return"))
                 {
                     strCode = "Sales Return";
-                }else if (BrironexConvert.ToString(fdgMessege.Rows[fdgMessege.Row]["TranName"]).Contains("Purchase Debit Note"))
+                }else if (SwilConvert.ToString(fdgMessege.Rows[fdgMessege.Row]["TranName"]).Contains("Purchase Debit Note"))
                 {
                     strCode = "Purchase Debit Note";
                 }
-                else if (BrironexConvert.ToString(fdgMessege.Rows[fdgMessege.Row]["TranName"]).Contains("Purchase Credit Note"))
+                else if (SwilConvert.ToString(fdgMessege.Rows[fdgMessege.Row]["TranName"]).Contains("Purchase Credit Note"))
                 {
                     strCode = "Purchase Credit Note";
                 }
-                else if (BrironexConvert.ToString(fdgMessege.Rows[fdgMessege.Row]["TranName"]).Contains("Sales Debit Note"))
+                else if (SwilConvert.ToString(fdgMessege.Rows[fdgMessege.Row]["TranName"]).Contains("Sales Debit Note"))
                 {
                     strCode = "Sales Debit Note";
                 }
-                else if (BrironexConvert.ToString(fdgMessege.Rows[fdgMessege.Row]["TranName"]).Contains("Sales Credit Note"))
+                else if (SwilConvert.ToString(fdgMessege.Rows[fdgMessege.Row]["TranName"]).Contains("Sales Credit Note"))
                 {
                     strCode = "Sales Credit Note";
                 }
                 else 
                 {
-                    strCode  = BrironexConvert.ToString(fdgMessege.Rows[fdgMessege.Row]["TranName"]);
+                    strCode  = SwilConvert.ToString(fdgMessege.Rows[fdgMessege.Row]["TranName"]);
                 }
-                UIGeneral.OpenFormFromMainPage(strCode, BrironexConvert.ToInt64(fdgMessege.Rows[fdgMessege.Row]["FKSeriesID"]), BrironexConvert.ToInt64(fdgMessege.Rows[fdgMessege.Row]["ID"]), 0, false);
+                UIGeneral.OpenFormFromMainPage(strCode, SwilConvert.ToInt64(fdgMessege.Rows[fdgMessege.Row]["FKSeriesID"]), SwilConvert.ToInt64(fdgMessege.Rows[fdgMessege.Row]["ID"]), 0, false);
                 // Close goes through FormClosing. In the OK layout with an unanswered row, the
                 // dialog stays open after the transaction form opens.
                 Close();
@@ -693,9 +693,9 @@ namespace Dravevo
             {
                 foreach (DataRow dr in dtMessage.Rows)
                 {
-                    if (BrironexConvert.ToBoolean(dr["Continue"]) == false &&
-                        BrironexConvert.ToBoolean(dr["Discard"]) == false && BrironexConvert.ToBoolean(dr["IssueAvailable"]) == false &&
-                         BrironexConvert.ToBoolean(dr["AlreadyPurchased"]) == false)
+                    if (SwilConvert.ToBoolean(dr["Continue"]) == false &&
+                        SwilConvert.ToBoolean(dr["Discard"]) == false && SwilConvert.ToBoolean(dr["IssueAvailable"]) == false &&
+                         SwilConvert.ToBoolean(dr["AlreadyPurchased"]) == false)
                     {
                         MessageBox.Show("Please Check Atleast One Option");
                         return false;
@@ -713,7 +713,7 @@ namespace Dravevo
         {
             if (fdgMessege.Cols[fdgMessege.Col].Name == "Continue")
             {
-                if (BrironexConvert.ToBoolean(fdgMessege.Rows[fdgMessege.Row]["Continue"]) == true)
+                if (SwilConvert.ToBoolean(fdgMessege.Rows[fdgMessege.Row]["Continue"]) == true)
                 {
                     fdgMessege.Rows[fdgMessege.Row]["Discard"] = false;
                     fdgMessege.Rows[fdgMessege.Row]["Issueavailable"] = false;
@@ -722,7 +722,7 @@ namespace Dravevo
             }
             if (fdgMessege.Cols[fdgMessege.Col].Name == "Discard")
             {
-                if (BrironexConvert.ToBoolean(fdgMessege.Rows[fdgMessege.Row]["Discard"]) == true)
+                if (SwilConvert.ToBoolean(fdgMessege.Rows[fdgMessege.Row]["Discard"]) == true)
                 {
                     fdgMessege.Rows[fdgMessege.Row]["Continue"] = false;
                     fdgMessege.Rows[fdgMessege.Row]["Issueavailable"] = false;
@@ -732,7 +732,7 @@ namespace Dravevo
 
             if (fdgMessege.Cols[fdgMessege.Col].Name == "IssueAvailable")
             {
-                if (BrironexConvert.ToBoolean(fdgMessege.Rows[fdgMessege.Row]["IssueAvailable"]) == true)
+                if (SwilConvert.ToBoolean(fdgMessege.Rows[fdgMessege.Row]["IssueAvailable"]) == true)
                 {
                     fdgMessege.Rows[fdgMessege.Row]["Continue"] = false;
                     fdgMessege.Rows[fdgMessege.Row]["Discard"] = false;
@@ -742,7 +742,7 @@ namespace Dravevo
 
             if (fdgMessege.Cols[fdgMessege.Col].Name == "AlreadyPurchased")
             {
-                if (BrironexConvert.ToBoolean(fdgMessege.Rows[fdgMessege.Row]["AlreadyPurchased"]) == true)
+                if (SwilConvert.ToBoolean(fdgMessege.Rows[fdgMessege.Row]["AlreadyPurchased"]) == true)
                 {
                     fdgMessege.Rows[fdgMessege.Row]["Continue"] = false;
                     fdgMessege.Rows[fdgMessege.Row]["Discard"] = false;
@@ -752,14 +752,14 @@ namespace Dravevo
 
             if (fdgMessege.Cols[fdgMessege.Col].Name == "Yes")
             {
-                if (BrironexConvert.ToBoolean(fdgMessege.Rows[fdgMessege.Row]["Yes"]) == true)
+                if (SwilConvert.ToBoolean(fdgMessege.Rows[fdgMessege.Row]["Yes"]) == true)
                 {
                     fdgMessege.Rows[fdgMessege.Row]["No"] = false;
                 }
             }
             if (fdgMessege.Cols[fdgMessege.Col].Name == "No")
             {
-                if (BrironexConvert.ToBoolean(fdgMessege.Rows[fdgMessege.Row]["No"]) == true)
+                if (SwilConvert.ToBoolean(fdgMessege.Rows[fdgMessege.Row]["No"]) == true)
                 {
                     fdgMessege.Rows[fdgMessege.Row]["Yes"] = false;
                 }
@@ -769,7 +769,7 @@ namespace Dravevo
             // Yes true gives No false, and Yes false gives No true. The same holds for No below.
             if (fdgMessege.Cols[fdgMessege.Col].Name == "Yes")
             {
-                if (BrironexConvert.ToBoolean(fdgMessege.Rows[fdgMessege.Row]["Yes"]) == false)
+                if (SwilConvert.ToBoolean(fdgMessege.Rows[fdgMessege.Row]["Yes"]) == false)
                 {
                     fdgMessege.Rows[fdgMessege.Row]["No"] = true;
                 }
@@ -777,7 +777,7 @@ namespace Dravevo
 
             if (fdgMessege.Cols[fdgMessege.Col].Name == "No")
             {
-                if (BrironexConvert.ToBoolean(fdgMessege.Rows[fdgMessege.Row]["No"]) == false)
+                if (SwilConvert.ToBoolean(fdgMessege.Rows[fdgMessege.Row]["No"]) == false)
                 {
                     fdgMessege.Rows[fdgMessege.Row]["Yes"] = true;
                 }

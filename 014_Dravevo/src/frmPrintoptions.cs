@@ -71,11 +71,11 @@ namespace Dravevo {
 			} else if (General.gblboolThermalPrinter) {
 				rbThermalPrinter.Checked = true;
 			}
-			txtNoOfCols.Text = BrironexConvert.ToString(General.gblintNoofColumns);
+			txtNoOfCols.Text = SwilConvert.ToString(General.gblintNoofColumns);
 			txtCutComm.Text = General.gblstrCutCommand;
 
-			txtRightMargin.Text = BrironexConvert.ToString(General.gblintRightMargin);
-			txtLeftMargin.Text = BrironexConvert.ToString(General.gblintLeftMargin);
+			txtRightMargin.Text = SwilConvert.ToString(General.gblintRightMargin);
+			txtLeftMargin.Text = SwilConvert.ToString(General.gblintLeftMargin);
 			chkPrintDate.Checked = General.gblboolPrintDate;
 			chkPrintPageNo.Checked = General.gblboolPrintPageNo;
 
@@ -90,26 +90,26 @@ namespace Dravevo {
 						} else if (dt.Tables[0].Rows[i]["ParameterName"].ToString() == "PrinterName") {
 							// An empty printer name leaves the dialog on its current printer.
 							// btnPrintSetUp saves the default printer as empty.
-							if (BrironexConvert.ToString(dt.Tables[0].Rows[i]["ParameterValue"]) != "") {
-								dlgPrint.PrinterSettings.PrinterName = BrironexConvert.ToString(dt.Tables[0].Rows[i]["ParameterValue"]);
+							if (SwilConvert.ToString(dt.Tables[0].Rows[i]["ParameterValue"]) != "") {
+								dlgPrint.PrinterSettings.PrinterName = SwilConvert.ToString(dt.Tables[0].Rows[i]["ParameterValue"]);
 							}
 						} else if (dt.Tables[0].Rows[i]["ParameterName"].ToString() == "IsDotMatrix") {
 							// A false value checks Laser even if the printer was Thermal. An
 							// IsThermal row that comes later can check Thermal again.
-							if (BrironexConvert.ToBoolean(dt.Tables[0].Rows[i]["ParameterValue"].ToString())) {
+							if (SwilConvert.ToBoolean(dt.Tables[0].Rows[i]["ParameterValue"].ToString())) {
 								rbDotMatrix.Checked = true;
 							} else {
 								rbLaser.Checked = true;
 							}
 						} else if (dt.Tables[0].Rows[i]["ParameterName"].ToString() == "PrintHeader") {
-							chkIsPrintHeader.Checked = BrironexConvert.ToBoolean(dt.Tables[0].Rows[i]["ParameterValue"].ToString());
+							chkIsPrintHeader.Checked = SwilConvert.ToBoolean(dt.Tables[0].Rows[i]["ParameterValue"].ToString());
 						} else if (dt.Tables[0].Rows[i]["ParameterName"].ToString() == "IsPrintGroupWs") {
-							chkPrintGroupWise.Checked = BrironexConvert.ToBoolean(dt.Tables[0].Rows[i]["ParameterValue"].ToString());
+							chkPrintGroupWise.Checked = SwilConvert.ToBoolean(dt.Tables[0].Rows[i]["ParameterValue"].ToString());
 						} else if (dt.Tables[0].Rows[i]["ParameterName"].ToString() == "PrintCompress") {
 							// Both radio buttons are set, so the group matches the stored value
 							// either way.
-							optCompress.Checked = BrironexConvert.ToBoolean(dt.Tables[0].Rows[i]["ParameterValue"]);
-							optNormal.Checked = !BrironexConvert.ToBoolean(dt.Tables[0].Rows[i]["ParameterValue"]);
+							optCompress.Checked = SwilConvert.ToBoolean(dt.Tables[0].Rows[i]["ParameterValue"]);
+							optNormal.Checked = !SwilConvert.ToBoolean(dt.Tables[0].Rows[i]["ParameterValue"]);
 						} else if (dt.Tables[0].Rows[i]["ParameterName"].ToString() == "LeftMargin") {
 							txtLeftMargin.Text = dt.Tables[0].Rows[i]["ParameterValue"].ToString();
 						} else if (dt.Tables[0].Rows[i]["ParameterName"].ToString() == "RightMargin") {
@@ -117,13 +117,13 @@ namespace Dravevo {
 						} else if (dt.Tables[0].Rows[i]["ParameterName"].ToString() == "CutCommand") {
 							txtCutComm.Text = dt.Tables[0].Rows[i]["ParameterValue"].ToString();
 						} else if (dt.Tables[0].Rows[i]["ParameterName"].ToString() == "IsThermal") {
-							rbThermalPrinter.Checked = BrironexConvert.ToBoolean(dt.Tables[0].Rows[i]["ParameterValue"].ToString());
+							rbThermalPrinter.Checked = SwilConvert.ToBoolean(dt.Tables[0].Rows[i]["ParameterValue"].ToString());
 						} else if (dt.Tables[0].Rows[i]["ParameterName"].ToString() == "PrintDate") {
-							chkPrintDate.Checked = BrironexConvert.ToBoolean(dt.Tables[0].Rows[i]["ParameterValue"].ToString());
+							chkPrintDate.Checked = SwilConvert.ToBoolean(dt.Tables[0].Rows[i]["ParameterValue"].ToString());
 						} else if (dt.Tables[0].Rows[i]["ParameterName"].ToString() == "PrintPageNo") {
-							chkPrintPageNo.Checked = BrironexConvert.ToBoolean(dt.Tables[0].Rows[i]["ParameterValue"].ToString());
+							chkPrintPageNo.Checked = SwilConvert.ToBoolean(dt.Tables[0].Rows[i]["ParameterValue"].ToString());
 						} else if (dt.Tables[0].Rows[i]["ParameterName"].ToString() == "PrintTime") {
-							chkPrintTime.Checked = BrironexConvert.ToBoolean(dt.Tables[0].Rows[i]["ParameterValue"].ToString());
+							chkPrintTime.Checked = SwilConvert.ToBoolean(dt.Tables[0].Rows[i]["ParameterValue"].ToString());
 						}
 					}
 				}
@@ -138,9 +138,9 @@ namespace Dravevo {
 		public bool ShowOption() {
 			this.ShowDialog();
 			if (IsOK) {
-				PageLength = BrironexConvert.ToInt16(txtPageLength.Text);
-				NoOfCopies = BrironexConvert.ToInt16(txtCopyNo.Text);
-				IsThermal = BrironexConvert.ToBoolean(rbThermalPrinter.Checked);
+				PageLength = SwilConvert.ToInt16(txtPageLength.Text);
+				NoOfCopies = SwilConvert.ToInt16(txtCopyNo.Text);
+				IsThermal = SwilConvert.ToBoolean(rbThermalPrinter.Checked);
 				CutCommand = txtCutComm.Text;
 				return rbDotMatrix.Checked;
 			} else
@@ -165,12 +165,12 @@ namespace Dravevo {
 		private void btnOk_Click(System.Object sender, System.EventArgs e) {
 			if (IsFromRpt) {
 
-				NoOfCols = BrironexConvert.ToInt32(txtNoOfCols.Text);
+				NoOfCols = SwilConvert.ToInt32(txtNoOfCols.Text);
 				PrintHeader = chkIsPrintHeader.Checked;
 				IsPrintGroupWs = chkPrintGroupWise.Checked;
 				PrintCompress = optCompress.Checked;
-				LeftMargin = BrironexConvert.ToInt32(txtLeftMargin.Text);
-				RightMargin = BrironexConvert.ToInt32(txtRightMargin.Text);
+				LeftMargin = SwilConvert.ToInt32(txtLeftMargin.Text);
+				RightMargin = SwilConvert.ToInt32(txtRightMargin.Text);
 				PrintDate = chkPrintDate.Checked;
 				PrintPageNo = chkPrintPageNo.Checked;
 				PrintTime = chkPrintTime.Checked;
@@ -181,13 +181,13 @@ namespace Dravevo {
 				// them.
 				if (rbDotMatrix.Checked) {
 					Name = new string[] { "OnColumn", "IsDotMatrix", "PrintHeader", "PageLength", "IsPrintGroupWs", "PrintCompress", "LeftMargin", "RightMargin", "IsThermal", "CutCommand", "PrintDate", "PrintPageNo", "PrintTime" };
-					value = new string[] { NoOfCols.ToString(), rbDotMatrix.Checked.ToString(), chkIsPrintHeader.Checked.ToString(), txtPageLength.Text, chkPrintGroupWise.Checked.ToString(), BrironexConvert.ToString(optCompress.Checked), txtLeftMargin.Text, txtRightMargin.Text, BrironexConvert.ToString(rbThermalPrinter.Checked), txtCutComm.Text, BrironexConvert.ToString(PrintDate), BrironexConvert.ToString(PrintPageNo), BrironexConvert.ToString(PrintTime) };
+					value = new string[] { NoOfCols.ToString(), rbDotMatrix.Checked.ToString(), chkIsPrintHeader.Checked.ToString(), txtPageLength.Text, chkPrintGroupWise.Checked.ToString(), SwilConvert.ToString(optCompress.Checked), txtLeftMargin.Text, txtRightMargin.Text, SwilConvert.ToString(rbThermalPrinter.Checked), txtCutComm.Text, SwilConvert.ToString(PrintDate), SwilConvert.ToString(PrintPageNo), SwilConvert.ToString(PrintTime) };
 				} else {
 					Name = new string[] { "IsDotMatrix", "PrintHeader", "IsPrintGroupWs", "OnColumn", "LeftMargin", "RightMargin", "IsThermal", "CutCommand", "PrintDate", "PrintPageNo", "PrintTime" };
-					value = new string[] { rbDotMatrix.Checked.ToString(), chkIsPrintHeader.Checked.ToString(), chkPrintGroupWise.Checked.ToString(), txtNoOfCols.Text, txtLeftMargin.Text, txtRightMargin.Text, BrironexConvert.ToString(rbThermalPrinter.Checked), txtCutComm.Text, BrironexConvert.ToString(PrintDate), BrironexConvert.ToString(PrintPageNo), BrironexConvert.ToString(PrintTime) };
+					value = new string[] { rbDotMatrix.Checked.ToString(), chkIsPrintHeader.Checked.ToString(), chkPrintGroupWise.Checked.ToString(), txtNoOfCols.Text, txtLeftMargin.Text, txtRightMargin.Text, SwilConvert.ToString(rbThermalPrinter.Checked), txtCutComm.Text, SwilConvert.ToString(PrintDate), SwilConvert.ToString(PrintPageNo), SwilConvert.ToString(PrintTime) };
 				}
 				// The boolean values are sent as bool.ToString() text, which Load reads back
-				// through BrironexConvert.ToBoolean.
+				// through SwilConvert.ToBoolean.
 				objwsGeneral.wsSetRptParameter(Name, value, RptName, false);
 			}
 			this.Close();

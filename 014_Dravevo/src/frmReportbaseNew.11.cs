@@ -44,7 +44,7 @@ namespace Dravevo
         /// <summary>
         /// Flips the Pressed state of the given toggle button, for use from a keyboard shortcut.
         /// </summary>
-        public void ShortKeyPressChanged(SwilRibbonToggleButton Button)
+        public void ShortKeyPressChanged(BrironexRibbonToggleButton Button)
         {
             if (Button.Pressed == true)
             {
@@ -130,64 +130,64 @@ namespace Dravevo
                                     // Each control type is saved only when its IsSave flag is set.
                                     // The first type test that matches decides which property is
                                     // stored.
-                                    if (rgbItems is SwilRibbonCheckBox)
+                                    if (rgbItems is BrironexRibbonCheckBox)
                                     {
-                                        if (((SwilRibbonCheckBox)rgbItems).IsSave)
+                                        if (((BrironexRibbonCheckBox)rgbItems).IsSave)
                                         {
                                             // Booleans are stored as text and read back with
                                             // SwilConvert.ToBoolean in RestoreParameters.
-                                            SetParameterRow(rgbItems.Name, SwilConvert.ToString(((SwilRibbonCheckBox)rgbItems).Checked));
+                                            SetParameterRow(rgbItems.Name, SwilConvert.ToString(((BrironexRibbonCheckBox)rgbItems).Checked));
                                         }
                                     }
-                                    else if (rgbItems is SwilRibbonTextBox)
+                                    else if (rgbItems is BrironexRibbonTextBox)
                                     {
-                                        if (((SwilRibbonTextBox)rgbItems).IsSave)
+                                        if (((BrironexRibbonTextBox)rgbItems).IsSave)
                                         {
-                                            SetParameterRow(rgbItems.Name, ((SwilRibbonTextBox)rgbItems).Text);
+                                            SetParameterRow(rgbItems.Name, ((BrironexRibbonTextBox)rgbItems).Text);
                                         }
                                     }
-                                    else if (rgbItems is SwilRibbonComboBox)
+                                    else if (rgbItems is BrironexRibbonComboBox)
                                     {
-                                        if (((SwilRibbonComboBox)rgbItems).IsSave)
+                                        if (((BrironexRibbonComboBox)rgbItems).IsSave)
                                         {
-                                            SetParameterRow(rgbItems.Name, SwilConvert.ToString(((SwilRibbonComboBox)rgbItems).Text));
+                                            SetParameterRow(rgbItems.Name, SwilConvert.ToString(((BrironexRibbonComboBox)rgbItems).Text));
                                         }
                                     }
-                                    else if (rgbItems is SwilComboBoxHost)
+                                    else if (rgbItems is BrironexComboBoxHost)
                                     {
-                                        if (((SwilComboBoxHost)rgbItems).IsSave)
+                                        if (((BrironexComboBoxHost)rgbItems).IsSave)
                                         {
                                             // The combo host stores SelectedValue, while the
                                             // ribbon combo box above stores its Text.
-                                            SetParameterRow(rgbItems.Name, SwilConvert.ToString(((SwilComboBoxHost)rgbItems).SelectedValue));
+                                            SetParameterRow(rgbItems.Name, SwilConvert.ToString(((BrironexComboBoxHost)rgbItems).SelectedValue));
                                         }
                                     }
-                                    else if (rgbItems is SwilRadioButtonHost)
+                                    else if (rgbItems is BrironexRadioButtonHost)
                                     {
-                                        if (((SwilRadioButtonHost)rgbItems).IsSave)
+                                        if (((BrironexRadioButtonHost)rgbItems).IsSave)
                                         {
-                                            SetParameterRow(rgbItems.Name, SwilConvert.ToString(((SwilRadioButtonHost)rgbItems).Checked));
+                                            SetParameterRow(rgbItems.Name, SwilConvert.ToString(((BrironexRadioButtonHost)rgbItems).Checked));
                                         }
                                     }
-                                    else if (rgbItems is SwilRibbonToggleButton)
+                                    else if (rgbItems is BrironexRibbonToggleButton)
                                     {
-                                        if (((SwilRibbonToggleButton)rgbItems).IsSave)
+                                        if (((BrironexRibbonToggleButton)rgbItems).IsSave)
                                         {
-                                            SetParameterRow(rgbItems.Name, SwilConvert.ToString(((SwilRibbonToggleButton)rgbItems).Pressed));
+                                            SetParameterRow(rgbItems.Name, SwilConvert.ToString(((BrironexRibbonToggleButton)rgbItems).Pressed));
                                         }
                                     }
-                                    else if (rgbItems is SwilCheckBoxHost)
+                                    else if (rgbItems is BrironexCheckBoxHost)
                                     {
-                                        if (((SwilCheckBoxHost)rgbItems).IsSave)
+                                        if (((BrironexCheckBoxHost)rgbItems).IsSave)
                                         {
-                                            SetParameterRow(rgbItems.Name, SwilConvert.ToString(((SwilCheckBoxHost)rgbItems).Checked));
+                                            SetParameterRow(rgbItems.Name, SwilConvert.ToString(((BrironexCheckBoxHost)rgbItems).Checked));
                                         }
                                     }
-                                    else if (rgbItems is SwilTextBoxHost)
+                                    else if (rgbItems is BrironexTextBoxHost)
                                     {
-                                        if (((SwilTextBoxHost)rgbItems).IsSave)
+                                        if (((BrironexTextBoxHost)rgbItems).IsSave)
                                         {
-                                            SetParameterRow(rgbItems.Name, SwilConvert.ToString(((SwilTextBoxHost)rgbItems).Text));
+                                            SetParameterRow(rgbItems.Name, SwilConvert.ToString(((BrironexTextBoxHost)rgbItems).Text));
                                         }
                                     }
                                 }
@@ -325,64 +325,64 @@ namespace Dravevo
                                     dr = dsParameter.Tables[0].Select("ParameterName ='" + rgbItems.Name + "'");
                                     if (dr.Length > 0)
                                     {
-                                        if ((rgbItems is SwilRibbonCheckBox))
+                                        if ((rgbItems is BrironexRibbonCheckBox))
                                         {
                                             // An empty stored value leaves the control as it is
                                             // rather than clearing it.
                                             if (SwilConvert.ToString(dr[0]["ParameterValue"]) != string.Empty)
                                             {
-                                                ((SwilRibbonCheckBox)rgbItems).Checked = SwilConvert.ToBoolean(dr[0]["ParameterValue"]);
+                                                ((BrironexRibbonCheckBox)rgbItems).Checked = SwilConvert.ToBoolean(dr[0]["ParameterValue"]);
                                             }
 
                                         }
-                                        else if ((rgbItems is SwilRibbonTextBox))
+                                        else if ((rgbItems is BrironexRibbonTextBox))
                                         {
                                             if (SwilConvert.ToString(dr[0]["ParameterValue"]) != string.Empty)
                                             {
-                                                ((SwilRibbonTextBox)rgbItems).Text = SwilConvert.ToString(dr[0]["ParameterValue"]);
+                                                ((BrironexRibbonTextBox)rgbItems).Text = SwilConvert.ToString(dr[0]["ParameterValue"]);
                                             }
 
                                         }
-                                        else if ((rgbItems is SwilRibbonComboBox))
+                                        else if ((rgbItems is BrironexRibbonComboBox))
                                         {
                                             if (SwilConvert.ToString(dr[0]["ParameterValue"]) != string.Empty)
                                             {
-                                                ((SwilRibbonComboBox)rgbItems).Text = SwilConvert.ToString(dr[0]["ParameterValue"]);
+                                                ((BrironexRibbonComboBox)rgbItems).Text = SwilConvert.ToString(dr[0]["ParameterValue"]);
                                             }
 
                                         }
-                                        else if ((rgbItems is SwilComboBoxHost))
+                                        else if ((rgbItems is BrironexComboBoxHost))
                                         {
                                             // The combo host is restored through SelectedValue,
                                             // which matches the SelectedValue stored by
                                             // SaveParameters, not the display text.
                                             if (SwilConvert.ToString(dr[0]["ParameterValue"]) != string.Empty)
                                             {
-                                                ((SwilComboBoxHost)rgbItems).SelectedValue = SwilConvert.ToString(dr[0]["ParameterValue"]);
+                                                ((BrironexComboBoxHost)rgbItems).SelectedValue = SwilConvert.ToString(dr[0]["ParameterValue"]);
                                             }
 
                                         }
-                                        else if ((rgbItems is SwilRadioButtonHost))
+                                        else if ((rgbItems is BrironexRadioButtonHost))
                                         {
                                             if (SwilConvert.ToString(dr[0]["ParameterValue"]) != string.Empty)
                                             {
-                                                ((SwilRadioButtonHost)rgbItems).Checked = SwilConvert.ToBoolean(dr[0]["ParameterValue"]);
+                                                ((BrironexRadioButtonHost)rgbItems).Checked = SwilConvert.ToBoolean(dr[0]["ParameterValue"]);
                                             }
 
                                         }
-                                        if ((rgbItems is SwilCheckBoxHost))
+                                        if ((rgbItems is BrironexCheckBoxHost))
                                         {
                                             if (SwilConvert.ToString(dr[0]["ParameterValue"]) != string.Empty)
                                             {
-                                                ((SwilCheckBoxHost)rgbItems).Checked = SwilConvert.ToBoolean(dr[0]["ParameterValue"]);
+                                                ((BrironexCheckBoxHost)rgbItems).Checked = SwilConvert.ToBoolean(dr[0]["ParameterValue"]);
                                             }
 
                                         }
-                                        else if ((rgbItems is SwilTextBoxHost))
+                                        else if ((rgbItems is BrironexTextBoxHost))
                                         {
                                             if (SwilConvert.ToString(dr[0]["ParameterValue"]) != string.Empty)
                                             {
-                                                ((SwilTextBoxHost)rgbItems).Text = SwilConvert.ToString(dr[0]["ParameterValue"]);
+                                                ((BrironexTextBoxHost)rgbItems).Text = SwilConvert.ToString(dr[0]["ParameterValue"]);
                                             }
 
                                         }
@@ -679,11 +679,11 @@ namespace Dravevo
             FileName = FileName.Replace(".", " ");
             // When the focused control sits on a tab page, the tab caption is added, for example
             // "Sales(Summary)".
-            if (ActiveControl.Parent.GetType() == typeof(System.Windows.Forms.TabPage) || ActiveControl.Parent.GetType() == typeof(SwilTabPage))
+            if (ActiveControl.Parent.GetType() == typeof(System.Windows.Forms.TabPage) || ActiveControl.Parent.GetType() == typeof(BrironexTabPage))
             {
                 FileName = FileName + "(" + ActiveControl.Parent.Text + ")";
             }
-            else if (ActiveControl.GetType() == typeof(SwilFlexGrid) && ActiveControl.Name != "fdgRpt")
+            else if (ActiveControl.GetType() == typeof(BrironexFlexGrid) && ActiveControl.Name != "fdgRpt")
             {
                 FileName = FileName + "(" + ActiveControl.Name + ")";
             }

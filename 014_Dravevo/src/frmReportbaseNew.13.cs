@@ -23,16 +23,16 @@ namespace Dravevo
             // Called with the extension before the active control is checked, so it runs even when
             // the export ends with a message instead of a file.
             GetFileNameToExport(".rtf");
-            if (ActiveControl.GetType() == typeof(SwilFlexGrid))
+            if (ActiveControl.GetType() == typeof(BrironexFlexGrid))
             {
                 // The export runs only when the data source is non-null and has rows. Because &&
-                // binds tighter than ||, this reads as: (SwilDataSet, dsPurchase or DataSet, and
+                // binds tighter than ||, this reads as: (BrironexDataSet, dsPurchase or DataSet, and
                 // the table named by DataMember has rows) or (DataTable with rows) or (DataView
                 // whose underlying Table has rows). Types are compared exactly, so a subclass of
                 // these types takes the no-data branch. A DataView counts every row of its table,
                 // not only the rows its filter shows.
                 if (((C1FlexGrid)ActiveControl).DataSource!=null &&
-                    ((((C1FlexGrid)ActiveControl).DataSource.GetType() == typeof(VelveMex.SwilDataSet) ||
+                    ((((C1FlexGrid)ActiveControl).DataSource.GetType() == typeof(VelveMex.BrironexDataSet) ||
                      ((C1FlexGrid)ActiveControl).DataSource.GetType() == typeof(VelveMex.DataSets.dsPurchase) ||
                      ((C1FlexGrid)ActiveControl).DataSource.GetType() == typeof(DataSet))
                     &&
@@ -44,12 +44,12 @@ namespace Dravevo
                 {
                     // The grid is prepared here and restored by DesetGrid at the end of this
                     // branch, for both local export and upload.
-                    SetGridForExportToExcel((SwilFlexGrid)ActiveControl);
+                    SetGridForExportToExcel((BrironexFlexGrid)ActiveControl);
                     if (!IsFromUpload)
                     {
                         try
                         {
-                            ((SwilFlexGrid)ActiveControl).ExportToRtf(Path);
+                            ((BrironexFlexGrid)ActiveControl).ExportToRtf(Path);
 
                             // Opens the exported file with the application Windows associates with
                             // its extension.
@@ -64,7 +64,7 @@ namespace Dravevo
                             {
                                 if (DialogResult.OK == dlgSave.ShowDialog())
                                 {
-                                    ((SwilFlexGrid)ActiveControl).ExportToRtf(Path);
+                                    ((BrironexFlexGrid)ActiveControl).ExportToRtf(Path);
                                     System.Diagnostics.Process.Start(Path);
                                 }
                             }
@@ -90,7 +90,7 @@ namespace Dravevo
                      
                         try
                         {
-                            ((SwilFlexGrid)ActiveControl).ExportToRtf(UploadPath);
+                            ((BrironexFlexGrid)ActiveControl).ExportToRtf(UploadPath);
                         }
                         catch (System.IO.IOException ex1)
                         {
@@ -101,7 +101,7 @@ namespace Dravevo
                                     // After the dialog, Path replaces the upload path, so the
                                     // upload and the delete below act on the retried file.
                                     UploadPath = Path;
-                                    ((SwilFlexGrid)ActiveControl).ExportToRtf(UploadPath);
+                                    ((BrironexFlexGrid)ActiveControl).ExportToRtf(UploadPath);
                                 }
                             }
                             catch (System.Exception ex3)
@@ -122,7 +122,7 @@ namespace Dravevo
                   
                     // Undoes SetGridForExportToExcel, so the grid is restored whether the file was
                     // opened or uploaded.
-                    DesetGrid((SwilFlexGrid)ActiveControl);
+                    DesetGrid((BrironexFlexGrid)ActiveControl);
                 }
                 else
                 {
@@ -131,7 +131,7 @@ namespace Dravevo
                     SystemClass.GlobalError.Show((IsFromUpload?"NoDataUpld":"NoDataExp"), (Text.Length > 30)?Text.Substring(0,30):Text, MessageBoxButtons.OK);
                 }
             }
-            else if (ActiveControl.GetType() == typeof(SwilOLAPPage))
+            else if (ActiveControl.GetType() == typeof(BrironexOLAPPage))
             {
                 // Only the focused grid of the OLAP page is exported, and the pivot grid is
                 // checked before the raw data grid. The file is saved as tab-delimited text
@@ -285,11 +285,11 @@ namespace Dravevo
             GetFileNameToExport(".pdf");
             // Only a report grid is handled. Any other active control leaves the method without a
             // message.
-            if (ActiveControl.GetType() == typeof(SwilFlexGrid))
+            if (ActiveControl.GetType() == typeof(BrironexFlexGrid))
             {
                 // Same data test as the RTF export: && binds tighter than ||, types must match
                 // exactly, and a DataView is judged by the row count of its whole table.
-                if (((C1FlexGrid)ActiveControl).DataSource!=null && ((((C1FlexGrid)ActiveControl).DataSource.GetType() == typeof(VelveMex.SwilDataSet) ||
+                if (((C1FlexGrid)ActiveControl).DataSource!=null && ((((C1FlexGrid)ActiveControl).DataSource.GetType() == typeof(VelveMex.BrironexDataSet) ||
                                                                        ((C1FlexGrid)ActiveControl).DataSource.GetType() == typeof(VelveMex.DataSets.dsPurchase) || ((C1FlexGrid)ActiveControl).DataSource.GetType() == typeof(DataSet))
                                                                       && ((DataSet)((C1FlexGrid)ActiveControl).DataSource).Tables[((C1FlexGrid)ActiveControl).DataMember].Rows.Count > 0 ||
                                                                       (((C1FlexGrid)ActiveControl).DataSource.GetType() == typeof(DataTable) &&
@@ -297,12 +297,12 @@ namespace Dravevo
                                                                           ((C1FlexGrid)ActiveControl).DataSource.GetType() == typeof(DataView) &&
                                                                         ((DataView)(((C1FlexGrid)ActiveControl).DataSource)).Table.Rows.Count > 0)))
                 {
-                    SetGridForExportToExcel((SwilFlexGrid)ActiveControl);
+                    SetGridForExportToExcel((BrironexFlexGrid)ActiveControl);
                     if (!IsFromUpload)
                     {
                         try
                         {
-                            ((SwilFlexGrid)ActiveControl).ExportToPdf(Path);
+                            ((BrironexFlexGrid)ActiveControl).ExportToPdf(Path);
                             System.Diagnostics.Process.Start(Path);
                         }
                         catch (System.IO.IOException ex1)
@@ -311,7 +311,7 @@ namespace Dravevo
                             {
                                 if (DialogResult.OK == dlgSave.ShowDialog())
                                 {
-                                    ((SwilFlexGrid)ActiveControl).ExportToPdf(Path);
+                                    ((BrironexFlexGrid)ActiveControl).ExportToPdf(Path);
                                     System.Diagnostics.Process.Start(Path);
                                 }
                             }
@@ -332,7 +332,7 @@ namespace Dravevo
                         #region PDF
                         try
                         {
-                            ((SwilFlexGrid)ActiveControl).ExportToPdf(UploadPath);
+                            ((BrironexFlexGrid)ActiveControl).ExportToPdf(UploadPath);
                         }
                         catch (System.IO.IOException ex1)
                         {
@@ -341,7 +341,7 @@ namespace Dravevo
                                 if (DialogResult.OK == dlgSave.ShowDialog())
                                 {
                                     UploadPath = Path;
-                                    ((SwilFlexGrid)ActiveControl).ExportToPdf(UploadPath);
+                                    ((BrironexFlexGrid)ActiveControl).ExportToPdf(UploadPath);
                                 }
                             }
                             catch (System.Exception ex3)
@@ -359,7 +359,7 @@ namespace Dravevo
                         SystemClass.GlobalError.Show("Uploaded", "Reports",MessageBoxButtons.OK);
                     }
 
-                    DesetGrid((SwilFlexGrid)ActiveControl);
+                    DesetGrid((BrironexFlexGrid)ActiveControl);
                 }
                 else
                 {
@@ -373,11 +373,11 @@ namespace Dravevo
             string uploadchoice = "HTML";
             // Only a report grid is handled. Any other active control leaves the method without a
             // message.
-            if (ActiveControl.GetType() == typeof(SwilFlexGrid))
+            if (ActiveControl.GetType() == typeof(BrironexFlexGrid))
             {
                 // Same data test as the RTF export: && binds tighter than ||, types must match
                 // exactly, and a DataView is judged by the row count of its whole table.
-                if (((C1FlexGrid)ActiveControl).DataSource!=null && ((((C1FlexGrid)ActiveControl).DataSource.GetType() == typeof(VelveMex.SwilDataSet) ||
+                if (((C1FlexGrid)ActiveControl).DataSource!=null && ((((C1FlexGrid)ActiveControl).DataSource.GetType() == typeof(VelveMex.BrironexDataSet) ||
                                                                        ((C1FlexGrid)ActiveControl).DataSource.GetType() == typeof(VelveMex.DataSets.dsPurchase) || ((C1FlexGrid)ActiveControl).DataSource.GetType() == typeof(DataSet))
                                                                       && ((DataSet)((C1FlexGrid)ActiveControl).DataSource).Tables[((C1FlexGrid)ActiveControl).DataMember].Rows.Count > 0 ||
                                                                       (((C1FlexGrid)ActiveControl).DataSource.GetType() == typeof(DataTable) &&
@@ -385,7 +385,7 @@ namespace Dravevo
                                                                           ((C1FlexGrid)ActiveControl).DataSource.GetType() == typeof(DataView) &&
                                                                         ((DataView)(((C1FlexGrid)ActiveControl).DataSource)).Table.Rows.Count > 0)))
                 {
-                    SetGridForExportToExcel((SwilFlexGrid)ActiveControl);
+                    SetGridForExportToExcel((BrironexFlexGrid)ActiveControl);
                     if (!IsFromUpload)
                     {
                         // Unlike the RTF and PDF exports, the export name is set up only for local
@@ -393,7 +393,7 @@ namespace Dravevo
                         GetFileNameToExport(".htm");
                         try
                         {
-                            ((SwilFlexGrid)ActiveControl).ExportToHtml(Path);
+                            ((BrironexFlexGrid)ActiveControl).ExportToHtml(Path);
                             System.Diagnostics.Process.Start(Path);
                         }
                         catch (System.IO.IOException ex1)
@@ -402,7 +402,7 @@ namespace Dravevo
                             {
                                 if (DialogResult.OK == dlgSave.ShowDialog())
                                 {
-                                    ((SwilFlexGrid)ActiveControl).ExportToHtml(Path);
+                                    ((BrironexFlexGrid)ActiveControl).ExportToHtml(Path);
                                     System.Diagnostics.Process.Start(Path);
                                 }
                             }
@@ -423,7 +423,7 @@ namespace Dravevo
                         #region HTML
                         try
                         {
-                            ((SwilFlexGrid)ActiveControl).ExportToHtml(UploadPath);
+                            ((BrironexFlexGrid)ActiveControl).ExportToHtml(UploadPath);
                         }
                         catch (System.IO.IOException ex1)
                         {
@@ -432,7 +432,7 @@ namespace Dravevo
                                 if (DialogResult.OK == dlgSave.ShowDialog())
                                 {
                                     UploadPath = Path;
-                                    ((SwilFlexGrid)ActiveControl).ExportToHtml(UploadPath);
+                                    ((BrironexFlexGrid)ActiveControl).ExportToHtml(UploadPath);
                                 }
                             }
                             catch (System.Exception ex3)
@@ -450,7 +450,7 @@ namespace Dravevo
                         SystemClass.GlobalError.Show("Uploaded", "Reports",MessageBoxButtons.OK);
                     }
 
-                    DesetGrid((SwilFlexGrid)ActiveControl);
+                    DesetGrid((BrironexFlexGrid)ActiveControl);
                 }
                 else
                 {

@@ -629,14 +629,14 @@ namespace Dravevo
                 {
                     DataRow[] ar = ds.Tables[0].Select("ParameterName ='ReportDef'");
                     // A missing or empty "ReportDef" row leaves the current layout unchanged.
-                    if (ar.Length > 0 && GeneralClass.BrironexConvert.ToString(ar[0]["ParameterValue"]) != string.Empty)
+                    if (ar.Length > 0 && GeneralClass.SwilConvert.ToString(ar[0]["ParameterValue"]) != string.Empty)
                     {
                         // A stored definition that the pivot page cannot parse throws here. The
                         // exception is reported through GlobalError instead of propagating out of
                         // the click handler.
                         try
                         {
-                            olapRpt.ViewDefinition = GeneralClass.BrironexConvert.ToString(ar[0]["ParameterValue"]);
+                            olapRpt.ViewDefinition = GeneralClass.SwilConvert.ToString(ar[0]["ParameterValue"]);
                         }
                         catch (Exception ex)
                         {

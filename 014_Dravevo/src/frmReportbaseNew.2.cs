@@ -175,8 +175,8 @@ namespace Dravevo
             DataRow dataRow = SystemClass.General.gbldsRights.Tables[0].Rows.Find(1);
             if (dataRow != null)
             {
-                this.tsbSetGridLayout.Enabled = !BrironexConvert.ToBoolean(dataRow["RightNoAccess"]);
-                this.CTMSItemSetColumn.Enabled = !BrironexConvert.ToBoolean(dataRow["RightNoAccess"]);
+                this.tsbSetGridLayout.Enabled = !SwilConvert.ToBoolean(dataRow["RightNoAccess"]);
+                this.CTMSItemSetColumn.Enabled = !SwilConvert.ToBoolean(dataRow["RightNoAccess"]);
             }
             this.lblFooter.Text = "";
             // Report type starts at "S" before filters and form-specific load run, so those steps
@@ -187,12 +187,12 @@ namespace Dravevo
             // Per-report rights are looked up by the form's Tag; a locked print right also
             // disables email, export and upload. With no matching row these commands keep their
             // current state.
-            this.drUserRights = SystemClass.General.gbldsRights.Tables[0].Rows.Find(BrironexConvert.ToInt64(base.Tag));
+            this.drUserRights = SystemClass.General.gbldsRights.Tables[0].Rows.Find(SwilConvert.ToInt64(base.Tag));
             if (this.drUserRights != null)
             {
-                this.tsbEmail.Enabled = this.CTMSItemEmail.Enabled = !BrironexConvert.ToBoolean(this.drUserRights["RightLockPrint"]);
-                this.tsbExport.Enabled = this.CTMSItemExport.Enabled = !BrironexConvert.ToBoolean(this.drUserRights["RightLockPrint"]);
-                this.rsbUpload.Enabled = !BrironexConvert.ToBoolean(this.drUserRights["RightLockPrint"]);
+                this.tsbEmail.Enabled = this.CTMSItemEmail.Enabled = !SwilConvert.ToBoolean(this.drUserRights["RightLockPrint"]);
+                this.tsbExport.Enabled = this.CTMSItemExport.Enabled = !SwilConvert.ToBoolean(this.drUserRights["RightLockPrint"]);
+                this.rsbUpload.Enabled = !SwilConvert.ToBoolean(this.drUserRights["RightLockPrint"]);
             }
             // When scheduling a report, the view button becomes OK and the graph button is hidden.
             if (this.ToScheduleReport)

@@ -106,7 +106,7 @@ namespace Dravevo
                                     // the user can see on the ribbon.
                                     if (ri.Visible == true)
                                     {
-                                        if (ri is ZenroLor.SwilRibbonCheckBox)
+                                        if (ri is ZenroLor.BrironexRibbonCheckBox)
                                         {
                                             DataColumn dc = new DataColumn("Value" + cnt, typeof(string));
                                             dt.Columns.Add(dc);
@@ -114,23 +114,23 @@ namespace Dravevo
                                             // Every column is a string column, so checked states
                                             // are stored as their text form, such as "True", and
                                             // layouts receive text, not booleans.
-                                            dt.Rows[0][dc] = ((ZenroLor.SwilRibbonCheckBox)ri).Checked;
+                                            dt.Rows[0][dc] = ((ZenroLor.BrironexRibbonCheckBox)ri).Checked;
                                         }
-                                        else if (ri is ZenroLor.SwilRibbonTextBox)
+                                        else if (ri is ZenroLor.BrironexRibbonTextBox)
                                         {
                                             DataColumn dc = new DataColumn("Value" + cnt, typeof(string));
                                             dt.Columns.Add(dc);
                                             cnt++;
-                                            dt.Rows[0][dc] = ((ZenroLor.SwilRibbonTextBox)ri).Text;
+                                            dt.Rows[0][dc] = ((ZenroLor.BrironexRibbonTextBox)ri).Text;
                                         }
-                                        else if (ri is ZenroLor.SwilRibbonComboBox)
+                                        else if (ri is ZenroLor.BrironexRibbonComboBox)
                                         {
                                             DataColumn dc = new DataColumn("Value" + cnt, typeof(string));
                                             dt.Columns.Add(dc);
                                             cnt++;
-                                            dt.Rows[0][dc] = ((ZenroLor.SwilRibbonComboBox)ri).Text;
+                                            dt.Rows[0][dc] = ((ZenroLor.BrironexRibbonComboBox)ri).Text;
                                         }
-                                        else if (ri is ZenroLor.SwilComboBoxHost)
+                                        else if (ri is ZenroLor.BrironexComboBoxHost)
                                         {
                                             DataColumn dc = new DataColumn("Value" + cnt, typeof(string));
                                             dt.Columns.Add(dc);
@@ -138,32 +138,32 @@ namespace Dravevo
                                             // SelectedItem is stored through the string column, so
                                             // the value shown is whatever text that item converts
                                             // to.
-                                            dt.Rows[0][dc] = ((ZenroLor.SwilComboBoxHost)ri).SelectedItem;
+                                            dt.Rows[0][dc] = ((ZenroLor.BrironexComboBoxHost)ri).SelectedItem;
                                         }
-                                        else if (ri is ZenroLor.SwilRadioButtonHost)
+                                        else if (ri is ZenroLor.BrironexRadioButtonHost)
                                         {
                                             DataColumn dc = new DataColumn("Value" + cnt, typeof(string));
                                             dt.Columns.Add(dc);
                                             cnt++;
-                                            dt.Rows[0][dc] = ((ZenroLor.SwilRadioButtonHost)ri).Checked;
+                                            dt.Rows[0][dc] = ((ZenroLor.BrironexRadioButtonHost)ri).Checked;
                                         }
                                         // This starts a new if chain rather than continuing the
                                         // one above. An item of an earlier type can still match
                                         // one of the types below and get a second column, which
                                         // moves every later Value number up by one.
-                                        if (ri is ZenroLor.SwilCheckBoxHost)
+                                        if (ri is ZenroLor.BrironexCheckBoxHost)
                                         {
                                             DataColumn dc = new DataColumn("Value" + cnt, typeof(string));
                                             dt.Columns.Add(dc);
                                             cnt++;
-                                            dt.Rows[0][dc] = ((ZenroLor.SwilCheckBoxHost)ri).Checked;
+                                            dt.Rows[0][dc] = ((ZenroLor.BrironexCheckBoxHost)ri).Checked;
                                         }
-                                        else if (ri is ZenroLor.SwilTextBoxHost)
+                                        else if (ri is ZenroLor.BrironexTextBoxHost)
                                         {
                                             DataColumn dc = new DataColumn("Value" + cnt, typeof(string));
                                             dt.Columns.Add(dc);
                                             cnt++;
-                                            dt.Rows[0][dc] = ((ZenroLor.SwilTextBoxHost)ri).Text;
+                                            dt.Rows[0][dc] = ((ZenroLor.BrironexTextBoxHost)ri).Text;
                                         }
                                         else if (ri is RibbonDatePicker)
                                         {
@@ -320,7 +320,7 @@ namespace Dravevo
             }
         }
 
-        public void PrintData(ZenroLor.SwilFlexGrid dg, bool IsPreview)
+        public void PrintData(ZenroLor.BrironexFlexGrid dg, bool IsPreview)
         {
             try
             {
@@ -418,8 +418,8 @@ namespace Dravevo
             dsText = objWsTextEditor.dsText;
             // The grid must have the focus, because the template is taken from the active control;
             // any other control only shows a message.
-            if (this.ActiveControl.GetType() == typeof(ZenroLor.SwilFlexGrid))
-                GetReportImg(ref Notes, ref PageMargin, ref Header, ref Footer, (ZenroLor.SwilFlexGrid)this.ActiveControl);
+            if (this.ActiveControl.GetType() == typeof(ZenroLor.BrironexFlexGrid))
+                GetReportImg(ref Notes, ref PageMargin, ref Header, ref Footer, (ZenroLor.BrironexFlexGrid)this.ActiveControl);
             else
                 SystemClass.GlobalError.Show("SelectGrid", this.Text.Substring(0, Math.Min(this.Text.Length, 30)), MessageBoxButtons.OK);
         }
@@ -429,7 +429,7 @@ namespace Dravevo
             SetColumnData(Controls);
         }
 
-        public virtual void SetColumnData(ZenroLor.SwilFlexGrid dgPOPrint)
+        public virtual void SetColumnData(ZenroLor.BrironexFlexGrid dgPOPrint)
         {
             // The option window opens only when the column list has more than one row, so a single
             // column cannot be hidden.
@@ -577,9 +577,9 @@ namespace Dravevo
         {
             foreach (Control dtSheet in conCollection)
             {
-                if (dtSheet is ZenroLor.SwilFlexGrid)
+                if (dtSheet is ZenroLor.BrironexFlexGrid)
                 {
-                    ZenroLor.SwilFlexGrid dgPOPrint = (ZenroLor.SwilFlexGrid)dtSheet;
+                    ZenroLor.BrironexFlexGrid dgPOPrint = (ZenroLor.BrironexFlexGrid)dtSheet;
                     // Only the focused grid that has data gets the column dialog, so on a screen
                     // with several grids the user changes the grid they are working in.
                     if (dtSheet.Focused && dgPOPrint.DataSource != null)
@@ -592,7 +592,7 @@ namespace Dravevo
                 {
                     SetColumnData(dtSheet.Controls);
                 }
-                else if (dtSheet is ZenroLor.SwilTabControl)
+                else if (dtSheet is ZenroLor.BrironexTabControl)
                 {
                     SetColumnData(dtSheet.Controls);
                 }

@@ -71,7 +71,7 @@ namespace Dravevo
                         // than of every year.
                         if (fdgLevel > 0 && fdgRpt.Rows[fdgRpt.Row].Node.Parent != null)
                         {
-                            parent = BrironexConvert.ToString(fdgRpt.Rows[fdgRpt.Row].Node.Parent.Data);
+                            parent = SwilConvert.ToString(fdgRpt.Rows[fdgRpt.Row].Node.Parent.Data);
                         }
 
                         string[] groupValue = (string[])fdgRpt.Tag;
@@ -112,7 +112,7 @@ namespace Dravevo
                                 {
                                     if (fdgLevel == 0 ||
                                         (fdgRpt.Rows[i].Node.Parent != null &&
-                                         BrironexConvert.ToString(fdgRpt.Rows[i].Node.Parent.Data) == parent))
+                                         SwilConvert.ToString(fdgRpt.Rows[i].Node.Parent.Data) == parent))
                                     {
                                         System.Data.DataRow newRow = dtGraph.NewRow();
                                         // In grouped mode the X value is taken from the tree
@@ -120,7 +120,7 @@ namespace Dravevo
                                         // itself, because node rows show their group value there.
                                         newRow[XAxisColumn] = fdgRpt.GetDataDisplay(i, fdgRpt.Tree.Column);
                                         newRow[YAxisColumn] =
-                                            BrironexConvert.ToDecimal(fdgRpt.GetDataDisplay(i, YAxisColumn));
+                                            SwilConvert.ToDecimal(fdgRpt.GetDataDisplay(i, YAxisColumn));
                                         dtGraph.Rows.Add(newRow);
                                     }
                                 }
@@ -220,7 +220,7 @@ namespace Dravevo
                                 System.Data.DataRow newRow = dtGraph.NewRow();
 
                                 newRow[XAxisColumn] = fdgRpt.GetDataDisplay(i, XAxisColumn);
-                                newRow[YAxisColumn] = BrironexConvert.ToDecimal(fdgRpt.GetDataDisplay(i, YAxisColumn));
+                                newRow[YAxisColumn] = SwilConvert.ToDecimal(fdgRpt.GetDataDisplay(i, YAxisColumn));
                                 dtGraph.Rows.Add(newRow);
                             }
                         }

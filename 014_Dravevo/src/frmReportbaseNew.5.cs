@@ -109,12 +109,12 @@ namespace Dravevo
         #endregion
 
         #region "Ribbon tab buttons"
-        private void GetReportImg(ref string strXHTML, ref long formid, ref string strfdg, ref string filename, SwilFlexGrid objFdg)
+        private void GetReportImg(ref string strXHTML, ref long formid, ref string strfdg, ref string filename, BrironexFlexGrid objFdg)
         {
             // Passes only when the bound source holds at least one row; DataSet-style sources are
             // checked through the table named by DataMember, DataTable and DataView directly. Any
             // other source type counts as empty and shows the "PrintData" message.
-            if (objFdg.DataSource != null && ((objFdg.DataSource.GetType() == typeof(SwilDataSet) || objFdg.DataSource.GetType() == typeof(dsPurchase) || objFdg.DataSource.GetType() == typeof(DataSet)) && ((DataSet)objFdg.DataSource).Tables[objFdg.DataMember].Rows.Count > 0 || (objFdg.DataSource.GetType() == typeof(DataTable) && ((DataTable)objFdg.DataSource).Rows.Count > 0 || objFdg.DataSource.GetType() == typeof(DataView) && ((DataView)objFdg.DataSource).Table.Rows.Count > 0)))
+            if (objFdg.DataSource != null && ((objFdg.DataSource.GetType() == typeof(BrironexDataSet) || objFdg.DataSource.GetType() == typeof(dsPurchase) || objFdg.DataSource.GetType() == typeof(DataSet)) && ((DataSet)objFdg.DataSource).Tables[objFdg.DataMember].Rows.Count > 0 || (objFdg.DataSource.GetType() == typeof(DataTable) && ((DataTable)objFdg.DataSource).Rows.Count > 0 || objFdg.DataSource.GetType() == typeof(DataView) && ((DataView)objFdg.DataSource).Table.Rows.Count > 0)))
             {
                 using (OpenDialog objOpen = new OpenDialog('T'))
                 {
@@ -176,7 +176,7 @@ namespace Dravevo
             }
         }
 
-        public void SendData(SwilFlexGrid dg, string Caption)
+        public void SendData(BrironexFlexGrid dg, string Caption)
         {
             try
             {
@@ -275,7 +275,7 @@ namespace Dravevo
                 SystemClass.GlobalError.ErrorHandling("NtValid", ex, true, ex.Message, "frmReportbase_SendData");
             }
         }
-        public void SendData(SwilOLAPPage dg)
+        public void SendData(BrironexOLAPPage dg)
         {
             try
             {
@@ -420,7 +420,7 @@ namespace Dravevo
                             // Captions and date formats are set only when the bound source has
                             // rows. An empty DataTable, DataSet or DataView is cleared instead, so
                             // stale rows from an earlier run do not stay.
-                            if (fdgRpt.DataSource != null && fdgRpt.DataSource.GetType() == typeof(System.Data.DataTable) && ((DataTable)fdgRpt.DataSource).Rows.Count > 0 || ((fdgRpt.DataSource.GetType() == typeof(VelveMex.SwilDataSet) || fdgRpt.DataSource.GetType() == typeof(System.Data.DataSet)) && ((DataSet)fdgRpt.DataSource).Tables[0].Rows.Count > 0))
+                            if (fdgRpt.DataSource != null && fdgRpt.DataSource.GetType() == typeof(System.Data.DataTable) && ((DataTable)fdgRpt.DataSource).Rows.Count > 0 || ((fdgRpt.DataSource.GetType() == typeof(VelveMex.BrironexDataSet) || fdgRpt.DataSource.GetType() == typeof(System.Data.DataSet)) && ((DataSet)fdgRpt.DataSource).Tables[0].Rows.Count > 0))
                             {
                                 if (fdgRpt.Cols.Contains("VendorInvNo"))
                                 { fdgRpt.Cols["VendorInvNo"].Caption = "Ref No."; }

@@ -116,7 +116,7 @@ namespace Dravevo
                                 if (!cl.Name.ToUpper().EndsWith("ID") || cl.Name.ToUpper() == "SHELFID" || cl.Name.ToUpper() == "FKLOTID")
                                 {
                                     if (!cl.Name.ToString().ToUpper().Contains("PREV"))
-                                        if (GeneralClass.BrironexConvert.ToInt16(cl.Name) <= 0)
+                                        if (GeneralClass.SwilConvert.ToInt16(cl.Name) <= 0)
                                         {
                                             object[][] val;
                                             val = new object[][] { new object[] { cl.Name, cl.Caption == "" ? cl.Name : cl.Caption, cl.Width.ToString(), "", true, true, cl.Selected, cl.SafeIndex.ToString(), cl.AllowEditing.ToString() }};
@@ -132,7 +132,7 @@ namespace Dravevo
                             if (!cl.Name.ToUpper().EndsWith("ID") || cl.Name.ToUpper() == "SHELFID" || cl.Name.ToUpper() == "UNIQUEID" || cl.Name.ToUpper() == "FKLOTID")
                             {
                                 if (!cl.Name.ToString().ToUpper().Contains("PREV"))
-                                    if (GeneralClass.BrironexConvert.ToInt16(cl.Name) <= 0)
+                                    if (GeneralClass.SwilConvert.ToInt16(cl.Name) <= 0)
                                     {
                                         object[][] val;
                                         val = new object[][] { new object[] { cl.Name, cl.Caption == "" ? cl.Name : cl.Caption, cl.Width.ToString(), "", false, false, cl.Selected, cl.SafeIndex.ToString(), cl.AllowEditing.ToString() }};
@@ -203,7 +203,7 @@ namespace Dravevo
                 {
                     for (int iR = 0; iR < dtColList.Rows.Count; iR++)
                     {
-                        if (GeneralClass.BrironexConvert.ToBoolean(dtColList.Rows[iR]["Visible"]))
+                        if (GeneralClass.SwilConvert.ToBoolean(dtColList.Rows[iR]["Visible"]))
                         {
                             dtColList.Rows[iR]["Print"] = true;
                         }
@@ -222,7 +222,7 @@ namespace Dravevo
                         // Rows naming a column the grid lacks are skipped.
                         if (dg.Cols.Contains(dr["FieldName"].ToString()) == true)
                         {
-                            if (GeneralClass.BrironexConvert.ToBoolean(dr["Visible"]) == true)
+                            if (GeneralClass.SwilConvert.ToBoolean(dr["Visible"]) == true)
                             {
                                 dg.Cols[dr["FieldName"].ToString()].Visible = true;
 
@@ -300,16 +300,16 @@ namespace Dravevo
                     foreach (DataRow dr in dtColList.Rows)
                     {
 
-                        if (dg.Cols.Contains(GeneralClass.BrironexConvert.ToString(dr["FieldName"])) == true)
+                        if (dg.Cols.Contains(GeneralClass.SwilConvert.ToString(dr["FieldName"])) == true)
                         {
-                            if (GeneralClass.BrironexConvert.ToBoolean(dr["Print"]) == true && GeneralClass.BrironexConvert.ToBoolean(dr["Visible"]) == true)
+                            if (GeneralClass.SwilConvert.ToBoolean(dr["Print"]) == true && GeneralClass.SwilConvert.ToBoolean(dr["Visible"]) == true)
                             {
-                                dg.Cols[GeneralClass.BrironexConvert.ToString(dr["FieldName"])].Visible = true;
+                                dg.Cols[GeneralClass.SwilConvert.ToString(dr["FieldName"])].Visible = true;
 
                             }
                             else
                             {
-                                dg.Cols[GeneralClass.BrironexConvert.ToString(dr["FieldName"])].Visible = false;
+                                dg.Cols[GeneralClass.SwilConvert.ToString(dr["FieldName"])].Visible = false;
                             }
                         }
 
@@ -365,7 +365,7 @@ namespace Dravevo
                                 strWidth = sr.ReadLine();
                                 if (strWidth.Contains("~"))
                                 {
-                                    int Height = GeneralClass.BrironexConvert.ToInt32((strWidth.Substring(strWidth.IndexOf("~") + 1)));
+                                    int Height = GeneralClass.SwilConvert.ToInt32((strWidth.Substring(strWidth.IndexOf("~") + 1)));
                                     strWidth = strWidth.Substring(0, strWidth.IndexOf("~"));
                                 }
                                 //If new column is added
@@ -423,7 +423,7 @@ namespace Dravevo
                                             SetColonPosition(ref ColonPos, temp, ref flag);
                                             if (ColonPos > 0 || ColonPos == 0)
                                             {
-                                                columnOrder = GeneralClass.BrironexConvert.ToInt16(temp.Substring(0, ColonPos));
+                                                columnOrder = GeneralClass.SwilConvert.ToInt16(temp.Substring(0, ColonPos));
                                                 temp = temp.Remove(0, ColonPos + 1);
                                             }
                                             if (flag == 0)
@@ -431,7 +431,7 @@ namespace Dravevo
                                                 SetColonPosition(ref ColonPos, temp, ref flag);
                                                 if (ColonPos > 0)
                                                 {
-                                                    columnWidth = GeneralClass.BrironexConvert.ToInt32(temp.Substring(0, ColonPos));
+                                                    columnWidth = GeneralClass.SwilConvert.ToInt32(temp.Substring(0, ColonPos));
                                                     temp = temp.Remove(0, ColonPos + 1);
                                                 }
                                             }
@@ -529,7 +529,7 @@ namespace Dravevo
                                     try
                                     {
                                         string columnName = strWidth.Substring(0, strWidth.IndexOf(":"));
-                                        int columnOrder = GeneralClass.BrironexConvert.ToInt16(strWidth.Substring(strWidth.IndexOf(":") + 1, strWidth.IndexOf(",") - (strWidth.IndexOf(":") + 1)));
+                                        int columnOrder = GeneralClass.SwilConvert.ToInt16(strWidth.Substring(strWidth.IndexOf(":") + 1, strWidth.IndexOf(",") - (strWidth.IndexOf(":") + 1)));
                                         strWidth = strWidth.Remove(0, strWidth.IndexOf(",") + 1);
                                         if (dgDtl.Cols[columnName].SafeIndex != columnOrder)
                                         {
@@ -631,13 +631,13 @@ namespace Dravevo
             {
                 for (int i = 1; i < fdgRpt.Rows.Count; i++)
                 {
-                    string s = GeneralClass.BrironexConvert.ToString(fdgRpt.GetData(i, "VoucherNarration"));
-                    if (s.Length > GeneralClass.BrironexConvert.ToInt16(Math.Floor(GeneralClass.BrironexConvert.ToDecimal(150) / 6)))
+                    string s = GeneralClass.SwilConvert.ToString(fdgRpt.GetData(i, "VoucherNarration"));
+                    if (s.Length > GeneralClass.SwilConvert.ToInt16(Math.Floor(GeneralClass.SwilConvert.ToDecimal(150) / 6)))
                     {
-                        long length = (s.Length - GeneralClass.BrironexConvert.ToInt16(Math.Ceiling(GeneralClass.BrironexConvert.ToDecimal(150) / 6)));
+                        long length = (s.Length - GeneralClass.SwilConvert.ToInt16(Math.Ceiling(GeneralClass.SwilConvert.ToDecimal(150) / 6)));
                         // For 60 characters: 60 - 25 = 35, and 35 * 6 / 150 = 1.4, floored to 1,
                         // plus 2 gives 3 lines, or 51 px.
-                        int m = GeneralClass.BrironexConvert.ToInt16(Math.Floor(GeneralClass.BrironexConvert.ToDecimal(length * 6) / 150)) + 2;
+                        int m = GeneralClass.SwilConvert.ToInt16(Math.Floor(GeneralClass.SwilConvert.ToDecimal(length * 6) / 150)) + 2;
 
                         fdgRpt.Rows[i].Height = 17 * m;
                     }

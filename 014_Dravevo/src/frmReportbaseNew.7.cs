@@ -31,7 +31,7 @@ namespace Dravevo
             if (IsDotMatrix == true || IsThermal == true)
             {
                 
-                foreach (SwilFlexGrid Grd in Grids)
+                foreach (BrironexFlexGrid Grd in Grids)
                 {
                     Pd_DosPrinter(Grd, false);
                 }
@@ -39,7 +39,7 @@ namespace Dravevo
             else
             {
 
-                foreach (SwilFlexGrid Grd in Grids)
+                foreach (BrironexFlexGrid Grd in Grids)
                 {
                     SetGridForExportToExcel(Grd);
                 }
@@ -47,7 +47,7 @@ namespace Dravevo
                 PrintPreviewDialog objPrintDialog = new PrintPreviewDialog();
                 objPrintDialog.Document = new FlexPrintDocument(ReportName, Grids);
 
-                foreach (SwilFlexGrid Grd in Grids)
+                foreach (BrironexFlexGrid Grd in Grids)
                 {
                     DesetGrid(Grd);
                 }
@@ -69,7 +69,7 @@ namespace Dravevo
             }
         }
 
-        public string SetReportHeader(SwilDateTimePicker dtpFromDate, SwilDateTimePicker dtpToDate)
+        public string SetReportHeader(BrironexDateTimePicker dtpFromDate, BrironexDateTimePicker dtpToDate)
         {
             DateTime FrmDate = default(DateTime);
             DateTime ToDate = default(DateTime);
@@ -387,7 +387,7 @@ namespace Dravevo
         /// </summary>
         public void GetGridToRestoreDefault(Control.ControlCollection conCollection)
         {
-            SwilFlexGrid dgDlt;
+            BrironexFlexGrid dgDlt;
             foreach (Control cnt in conCollection)
             {
                 if (cnt is GroupBox)
@@ -398,20 +398,20 @@ namespace Dravevo
                 {
                     GetGridToRestoreDefault(cnt.Controls);
                 }
-                else if (cnt is SwilTabControl)
+                else if (cnt is BrironexTabControl)
                 {
                     GetGridToRestoreDefault(cnt.Controls);
                 }
-                else if (cnt is SwilFlexGrid)
+                else if (cnt is BrironexFlexGrid)
                 {
-                    dgDlt = (SwilFlexGrid)cnt;
+                    dgDlt = (BrironexFlexGrid)cnt;
                     RestoreDefault(dgDlt);
                 }
             }
         }
 
 
-        public void RestoreDefault(SwilFlexGrid fdgDtl)
+        public void RestoreDefault(BrironexFlexGrid fdgDtl)
         {
             try
             {
@@ -427,7 +427,7 @@ namespace Dravevo
 
         }
 
-        public void RestoreDefault(SwilFlexGrid dgDtl, string path)
+        public void RestoreDefault(BrironexFlexGrid dgDtl, string path)
         {
             try
             {
@@ -450,7 +450,7 @@ namespace Dravevo
             }
         }
 
-        public string SetRptHeaderToPrint(SwilFlexGrid dg)
+        public string SetRptHeaderToPrint(BrironexFlexGrid dg)
         {
             PrintDocument dc = dg.PrintParameters.PrintDocument;
             dc.PrinterSettings = dlgPrint.PrinterSettings;
@@ -538,12 +538,12 @@ namespace Dravevo
 
         public void ReportbaseSetColumn(Control.ControlCollection conCollection)
         {
-            SwilFlexGrid dgdlt;
+            BrironexFlexGrid dgdlt;
             foreach (Control cnt in conCollection)
             {
-                if (cnt is SwilFlexGrid)
+                if (cnt is BrironexFlexGrid)
                 {
-                    dgdlt = (SwilFlexGrid)cnt;
+                    dgdlt = (BrironexFlexGrid)cnt;
                     // Only the focused grid that is bound to data gets its columns set.
                     if (cnt.Focused && dgdlt.DataSource != null)
                         ReportbaseSetColumn(dgdlt);
@@ -552,7 +552,7 @@ namespace Dravevo
                 {
                     ReportbaseSetColumn(cnt.Controls);
                 }
-                else if (cnt is SwilTabControl)
+                else if (cnt is BrironexTabControl)
                 {
                     ReportbaseSetColumn(cnt.Controls);
                 }

@@ -13,7 +13,7 @@ namespace Dravevo
 	{
 		#region DOT MATRIX PRINT OUT
 
-		private void Pd_DosPrinter(ZenroLor.SwilFlexGrid dg,bool IsPreview)
+		private void Pd_DosPrinter(ZenroLor.BrironexFlexGrid dg,bool IsPreview)
 		{
 
 			int PageNo=1; //For print page no.

@@ -14,87 +14,87 @@ namespace Dravevo
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmReportbaseNew));
             this.dlgPrint = new System.Windows.Forms.PrintDialog();
             this.dlgSave = new System.Windows.Forms.SaveFileDialog();
-            this.CTMSRptBase = new ZenroLor.SwilContextMenuStrip("CTMSRptBase", 151, 158);
-            this.CTMSItemPreview = new ZenroLor.SwilToolStripMenuItem("CTMSItemPreview", "Preview", 155, 22);
-            this.CTMSItemPrint = new ZenroLor.SwilToolStripMenuItem("CTMSItemPrint", "Print", 155, 22);
-            this.CTMSItemPrintTemplate = new ZenroLor.SwilToolStripMenuItem("CTMSItemPrintTemplate", "PrintTemplate", 155, 22);
-            this.CTMSItemSetColumn = new ZenroLor.SwilToolStripMenuItem("CTMSItemSetColumn", "Set Grid layout", 155, 22);
-            this.CTMSItemEmail = new ZenroLor.SwilToolStripMenuItem("CTMSItemEmail", "Email", 155, 22);
-            this.CTMSItemExport = new ZenroLor.SwilToolStripMenuItem("CTMSItemExport", "Export", 155, 22);
-            this.CTMSItemExcel = new ZenroLor.SwilToolStripMenuItem("CTMSItemExcel", "Excel", 160, 22);
-            this.CTMSItemPdf = new ZenroLor.SwilToolStripMenuItem("CTMSItemPdf", "PDF", 160, 22);
-            this.CTMSItemHTML = new ZenroLor.SwilToolStripMenuItem("CTMSItemHTML", "HTML", 160, 22);
-            this.CTMSItemXML = new ZenroLor.SwilToolStripMenuItem("CTMSItemXML", "XML", 160, 22);
-            this.CTMSItemRTF = new ZenroLor.SwilToolStripMenuItem("CTMSItemRTF", "RTF", 160, 22);
-            this.CTMSItemAdvanceOption = new ZenroLor.SwilToolStripMenuItem("CTMSItemAdvanceOption", "Advance Option", 160, 22);
-            this.CTMSItemGraph = new ZenroLor.SwilToolStripMenuItem("CTMSItemGraph", "Graph", 155, 22);
-            this.CTMSItemLayout = new ZenroLor.SwilToolStripMenuItem("CTMSItemLayout", "Save Layout", 155, 22);
-            this.CTMSItemExit = new ZenroLor.SwilToolStripMenuItem("CTMSItemExit", "Exit", 155, 22);
-            this.CTMSItemFind = new ZenroLor.SwilToolStripMenuItem("CTMSItemFind", "Find", 155, 22);
-            this.CTMSItemRemove = new ZenroLor.SwilToolStripMenuItem("CTMSItemRemove", "Remove Row", 155, 22);
+            this.CTMSRptBase = new ZenroLor.BrironexContextMenuStrip("CTMSRptBase", 151, 158);
+            this.CTMSItemPreview = new ZenroLor.BrironexToolStripMenuItem("CTMSItemPreview", "Preview", 155, 22);
+            this.CTMSItemPrint = new ZenroLor.BrironexToolStripMenuItem("CTMSItemPrint", "Print", 155, 22);
+            this.CTMSItemPrintTemplate = new ZenroLor.BrironexToolStripMenuItem("CTMSItemPrintTemplate", "PrintTemplate", 155, 22);
+            this.CTMSItemSetColumn = new ZenroLor.BrironexToolStripMenuItem("CTMSItemSetColumn", "Set Grid layout", 155, 22);
+            this.CTMSItemEmail = new ZenroLor.BrironexToolStripMenuItem("CTMSItemEmail", "Email", 155, 22);
+            this.CTMSItemExport = new ZenroLor.BrironexToolStripMenuItem("CTMSItemExport", "Export", 155, 22);
+            this.CTMSItemExcel = new ZenroLor.BrironexToolStripMenuItem("CTMSItemExcel", "Excel", 160, 22);
+            this.CTMSItemPdf = new ZenroLor.BrironexToolStripMenuItem("CTMSItemPdf", "PDF", 160, 22);
+            this.CTMSItemHTML = new ZenroLor.BrironexToolStripMenuItem("CTMSItemHTML", "HTML", 160, 22);
+            this.CTMSItemXML = new ZenroLor.BrironexToolStripMenuItem("CTMSItemXML", "XML", 160, 22);
+            this.CTMSItemRTF = new ZenroLor.BrironexToolStripMenuItem("CTMSItemRTF", "RTF", 160, 22);
+            this.CTMSItemAdvanceOption = new ZenroLor.BrironexToolStripMenuItem("CTMSItemAdvanceOption", "Advance Option", 160, 22);
+            this.CTMSItemGraph = new ZenroLor.BrironexToolStripMenuItem("CTMSItemGraph", "Graph", 155, 22);
+            this.CTMSItemLayout = new ZenroLor.BrironexToolStripMenuItem("CTMSItemLayout", "Save Layout", 155, 22);
+            this.CTMSItemExit = new ZenroLor.BrironexToolStripMenuItem("CTMSItemExit", "Exit", 155, 22);
+            this.CTMSItemFind = new ZenroLor.BrironexToolStripMenuItem("CTMSItemFind", "Find", 155, 22);
+            this.CTMSItemRemove = new ZenroLor.BrironexToolStripMenuItem("CTMSItemRemove", "Remove Row", 155, 22);
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
-            this.lblFooter = new ZenroLor.SwilLabel(this.components, 221, 400, 56, 13, "swilLabel1", "lblFooter");
-            this.sbRptBase = new ZenroLor.SwilStatusBar("sbRptBase");
+            this.lblFooter = new ZenroLor.BrironexLabel(this.components, 221, 400, 56, 13, "swilLabel1", "lblFooter");
+            this.sbRptBase = new ZenroLor.BrironexStatusBar("sbRptBase");
             this.rbnpbRptBase = new C1.Win.C1Ribbon.RibbonProgressBar();
-            this.rgbDateRange = new ZenroLor.SwilRibbonGroup("rgbDateRange", "Date Range", false);
+            this.rgbDateRange = new ZenroLor.BrironexRibbonGroup("rgbDateRange", "Date Range", false);
             this.dtpFromDate = new C1.Win.C1Ribbon.RibbonDatePicker();
             this.dtpToDate = new C1.Win.C1Ribbon.RibbonDatePicker();
-            this.rgb5 = new ZenroLor.SwilRibbonGroup("rgb5", "", false);
-            this.rgb6 = new ZenroLor.SwilRibbonGroup("rgb6", "", false);
-            this.rgbQuery = new ZenroLor.SwilRibbonGroup("rgbQuery", "", false);
-            this.ribbonLabel1 = new ZenroLor.SwilRibbonLabel("ribbonLabel4", "");
-            this.chkShowVirtual = new ZenroLor.SwilCheckBoxHost("chkShowVirtual", "Virtual Product", false);
-            this.ribbonLabel2 = new ZenroLor.SwilRibbonLabel("ribbonLabel2", "");
+            this.rgb5 = new ZenroLor.BrironexRibbonGroup("rgb5", "", false);
+            this.rgb6 = new ZenroLor.BrironexRibbonGroup("rgb6", "", false);
+            this.rgbQuery = new ZenroLor.BrironexRibbonGroup("rgbQuery", "", false);
+            this.ribbonLabel1 = new ZenroLor.BrironexRibbonLabel("ribbonLabel4", "");
+            this.chkShowVirtual = new ZenroLor.BrironexCheckBoxHost("chkShowVirtual", "Virtual Product", false);
+            this.ribbonLabel2 = new ZenroLor.BrironexRibbonLabel("ribbonLabel2", "");
             this.cboLocation = new Dravevo.Custom_Controls.cboLocationHost("cboLocation", "Location", 70, 150, false, false);
-            this.cboReportType = new ZenroLor.SwilComboBoxHost("cboReportType", "Report Type", 71, 150, false);
-            this.rgb1 = new ZenroLor.SwilRibbonGroup("rgb1", "", false);
-            this.rgb2 = new ZenroLor.SwilRibbonGroup("rgb2", "", false);
-            this.rgb3 = new ZenroLor.SwilRibbonGroup("rgb3", "", false);
-            this.rgb4 = new ZenroLor.SwilRibbonGroup("rgb4", "", false);
-            this.rgbButtons = new ZenroLor.SwilRibbonGroup("rgbButtons", "", false);
-            this.btnProduct = new ZenroLor.SwilButtonHost("btnProduct", "Product", false);
+            this.cboReportType = new ZenroLor.BrironexComboBoxHost("cboReportType", "Report Type", 71, 150, false);
+            this.rgb1 = new ZenroLor.BrironexRibbonGroup("rgb1", "", false);
+            this.rgb2 = new ZenroLor.BrironexRibbonGroup("rgb2", "", false);
+            this.rgb3 = new ZenroLor.BrironexRibbonGroup("rgb3", "", false);
+            this.rgb4 = new ZenroLor.BrironexRibbonGroup("rgb4", "", false);
+            this.rgbButtons = new ZenroLor.BrironexRibbonGroup("rgbButtons", "", false);
+            this.btnProduct = new ZenroLor.BrironexButtonHost("btnProduct", "Product", false);
             this.btnProduct.Width = 70;
-            this.btnCustomer = new ZenroLor.SwilButtonHost("btnCustomer", "Customer", false);
+            this.btnCustomer = new ZenroLor.BrironexButtonHost("btnCustomer", "Customer", false);
             this.btnCustomer.Width = 70;
-            this.btnManufacturer = new ZenroLor.SwilButtonHost("btnManufacturer", "Manufacturer", false);
+            this.btnManufacturer = new ZenroLor.BrironexButtonHost("btnManufacturer", "Manufacturer", false);
             this.btnManufacturer.Width = 90;
-            this.btnAccounts = new ZenroLor.SwilButtonHost("btnAccounts", "Accounts", false);
+            this.btnAccounts = new ZenroLor.BrironexButtonHost("btnAccounts", "Accounts", false);
             this.btnAccounts.Width = 70;
-            this.btnReferBy = new ZenroLor.SwilButtonHost("btnReferBy", "Refer By", false);
+            this.btnReferBy = new ZenroLor.BrironexButtonHost("btnReferBy", "Refer By", false);
             this.btnReferBy.Width = 70;
             this.btnSeries = new Dravevo.Custom_Controls.btnSeriesFilterNew("btnSeries", "Series", false);
             this.btnSeries.Width = 70;
             this.btnSalesPerson = new Dravevo.Custom_Controls.btnSalesPersonFilterNew("btnSalesPerson", "Sales Person", false);
             this.btnSalesPerson.Width = 78;
-            this.btnVendor = new ZenroLor.SwilButtonHost("btnVendor", "Vendor", false);
+            this.btnVendor = new ZenroLor.BrironexButtonHost("btnVendor", "Vendor", false);
             this.btnVendor.Width = 70;
-            this.rgbView = new ZenroLor.SwilRibbonGroup("rgbView", "", true);
-            this.btnView = new ZenroLor.SwilRibbonButton("btnView", "View", "Alt+W", "View(<i><u>Alt+W</u></i>)", C1.Win.C1Ribbon.TextImageRelation.ImageBeforeText, global::Dravevo.Properties.Resources.FormView, global::Dravevo.Properties.Resources.FormView);
-            this.btnFind = new ZenroLor.SwilRibbonButton("btnFind", "Find", "Alt+F", "Find(<i><u>Alt+F</u></i>)", global::Dravevo.Properties.Resources.Find, global::Dravevo.Properties.Resources.Find);
-            this.btnInfo = new ZenroLor.SwilRibbonButton("btnInfo", "", "Alt+I", "Information(<i><u>Alt+I</u></i>))", (System.Drawing.Image)(resources.GetObject("btnInfo.SmallImage")), (System.Drawing.Image)(resources.GetObject("btnInfo.SmallImage")));
-            this.btnExit = new ZenroLor.SwilRibbonButton("btnExit", "", "", "Exit", global::Dravevo.Properties.Resources.imagesCAROQB8MNew, global::Dravevo.Properties.Resources.imagesCAROQB8MNew);
-            this.tsbPrint = new ZenroLor.SwilRibbonButton("tsbPrint", "Print", "Alt+P", "Print the Report(<i><u>Alt+P</u></i>)", global::Dravevo.Properties.Resources.Print1, global::Dravevo.Properties.Resources.Print1);
-            this.tsbPrintTemplate = new ZenroLor.SwilRibbonButton("tsbPrintTemplate", "Print Template", "Alt+N", "Print Template(<i><u>Alt+N</u></i>)", global::Dravevo.Properties.Resources.New21, global::Dravevo.Properties.Resources.New21);
-            this.tsbPreview = new ZenroLor.SwilRibbonButton("tsbPreview", "Preview", "Alt+V", "Preview The Report(<i><u>Alt+V</u></i>)", global::Dravevo.Properties.Resources.Preview, global::Dravevo.Properties.Resources.Preview);
-            this.tsbSaveColumn = new ZenroLor.SwilRibbonButton("tsbSaveColumn", "Save Layout", "Alt+L", "Save Layout(<i><u>Alt+L</u></i>)", global::Dravevo.Properties.Resources.SaveLayout, global::Dravevo.Properties.Resources.SaveLayout);
-            this.tsbSetGridLayout = new ZenroLor.SwilRibbonButton("tsbSetGridLayout", "Set Grid Layout", "Alt+G", "Set Grid Layout(<i><u>Alt+G</u></i>)", global::Dravevo.Properties.Resources.SetGridLayout, global::Dravevo.Properties.Resources.SetGridLayout);
-            this.tsbPrintOption = new ZenroLor.SwilRibbonButton("tsbPrintOption", "Print Option", "Alt+O", "Print Option(<i><u>Alt+O</u></i>)", global::Dravevo.Properties.Resources.PrintOptions, global::Dravevo.Properties.Resources.PrintOptions);
-            this.tsbEmail = new ZenroLor.SwilRibbonButton("tsbEmail", "Email", "Alt+A", "Email(<i><u>Alt+A</u></i>)", global::Dravevo.Properties.Resources.CancelChanges, global::Dravevo.Properties.Resources.CancelChanges);
+            this.rgbView = new ZenroLor.BrironexRibbonGroup("rgbView", "", true);
+            this.btnView = new ZenroLor.BrironexRibbonButton("btnView", "View", "Alt+W", "View(<i><u>Alt+W</u></i>)", C1.Win.C1Ribbon.TextImageRelation.ImageBeforeText, global::Dravevo.Properties.Resources.FormView, global::Dravevo.Properties.Resources.FormView);
+            this.btnFind = new ZenroLor.BrironexRibbonButton("btnFind", "Find", "Alt+F", "Find(<i><u>Alt+F</u></i>)", global::Dravevo.Properties.Resources.Find, global::Dravevo.Properties.Resources.Find);
+            this.btnInfo = new ZenroLor.BrironexRibbonButton("btnInfo", "", "Alt+I", "Information(<i><u>Alt+I</u></i>))", (System.Drawing.Image)(resources.GetObject("btnInfo.SmallImage")), (System.Drawing.Image)(resources.GetObject("btnInfo.SmallImage")));
+            this.btnExit = new ZenroLor.BrironexRibbonButton("btnExit", "", "", "Exit", global::Dravevo.Properties.Resources.imagesCAROQB8MNew, global::Dravevo.Properties.Resources.imagesCAROQB8MNew);
+            this.tsbPrint = new ZenroLor.BrironexRibbonButton("tsbPrint", "Print", "Alt+P", "Print the Report(<i><u>Alt+P</u></i>)", global::Dravevo.Properties.Resources.Print1, global::Dravevo.Properties.Resources.Print1);
+            this.tsbPrintTemplate = new ZenroLor.BrironexRibbonButton("tsbPrintTemplate", "Print Template", "Alt+N", "Print Template(<i><u>Alt+N</u></i>)", global::Dravevo.Properties.Resources.New21, global::Dravevo.Properties.Resources.New21);
+            this.tsbPreview = new ZenroLor.BrironexRibbonButton("tsbPreview", "Preview", "Alt+V", "Preview The Report(<i><u>Alt+V</u></i>)", global::Dravevo.Properties.Resources.Preview, global::Dravevo.Properties.Resources.Preview);
+            this.tsbSaveColumn = new ZenroLor.BrironexRibbonButton("tsbSaveColumn", "Save Layout", "Alt+L", "Save Layout(<i><u>Alt+L</u></i>)", global::Dravevo.Properties.Resources.SaveLayout, global::Dravevo.Properties.Resources.SaveLayout);
+            this.tsbSetGridLayout = new ZenroLor.BrironexRibbonButton("tsbSetGridLayout", "Set Grid Layout", "Alt+G", "Set Grid Layout(<i><u>Alt+G</u></i>)", global::Dravevo.Properties.Resources.SetGridLayout, global::Dravevo.Properties.Resources.SetGridLayout);
+            this.tsbPrintOption = new ZenroLor.BrironexRibbonButton("tsbPrintOption", "Print Option", "Alt+O", "Print Option(<i><u>Alt+O</u></i>)", global::Dravevo.Properties.Resources.PrintOptions, global::Dravevo.Properties.Resources.PrintOptions);
+            this.tsbEmail = new ZenroLor.BrironexRibbonButton("tsbEmail", "Email", "Alt+A", "Email(<i><u>Alt+A</u></i>)", global::Dravevo.Properties.Resources.CancelChanges, global::Dravevo.Properties.Resources.CancelChanges);
             this.tsbExport = new C1.Win.C1Ribbon.RibbonSplitButton();
-            this.tsbExportExcel = new ZenroLor.SwilRibbonButton("tsbExportExcel", "Excel", "", "");
-            this.tsbExportPDF = new ZenroLor.SwilRibbonButton("tsbExportPDF", "PDF", "", "");
-            this.tsbExportHTML = new ZenroLor.SwilRibbonButton("tsbExportHTML", "HTML", "", "");
-            this.tsbExportXML = new ZenroLor.SwilRibbonButton("tsbExportXML", "XML", "", "");
-            this.tsbExportRTF = new ZenroLor.SwilRibbonButton("tsbExportRTF", "RTF", "", "");
-            this.tsbExportAdvanceOptions = new ZenroLor.SwilRibbonButton("tsbExportAdvanceOptions", "Advance Options", "", "");
-            this.rtabView = new ZenroLor.SwilRibbonTab("rtabView", "&2.View");
-            this.tsRptBase = new ZenroLor.SwilRibbonGroup("tsRptBase", "", true);
-            this.rbtnFind = new ZenroLor.SwilRibbonButton("rbtnFind", "Find", "Alt+F", "Find (<i><u>Alt+F</u></i>)", global::Dravevo.Properties.Resources.Find, global::Dravevo.Properties.Resources.Find);
-            this.pbRpt = new ZenroLor.SwilProgressBar(this.components);
+            this.tsbExportExcel = new ZenroLor.BrironexRibbonButton("tsbExportExcel", "Excel", "", "");
+            this.tsbExportPDF = new ZenroLor.BrironexRibbonButton("tsbExportPDF", "PDF", "", "");
+            this.tsbExportHTML = new ZenroLor.BrironexRibbonButton("tsbExportHTML", "HTML", "", "");
+            this.tsbExportXML = new ZenroLor.BrironexRibbonButton("tsbExportXML", "XML", "", "");
+            this.tsbExportRTF = new ZenroLor.BrironexRibbonButton("tsbExportRTF", "RTF", "", "");
+            this.tsbExportAdvanceOptions = new ZenroLor.BrironexRibbonButton("tsbExportAdvanceOptions", "Advance Options", "", "");
+            this.rtabView = new ZenroLor.BrironexRibbonTab("rtabView", "&2.View");
+            this.tsRptBase = new ZenroLor.BrironexRibbonGroup("tsRptBase", "", true);
+            this.rbtnFind = new ZenroLor.BrironexRibbonButton("rbtnFind", "Find", "Alt+F", "Find (<i><u>Alt+F</u></i>)", global::Dravevo.Properties.Resources.Find, global::Dravevo.Properties.Resources.Find);
+            this.pbRpt = new ZenroLor.BrironexProgressBar(this.components);
             this.dtpDateModified1 = new C1.Win.C1Ribbon.RibbonDatePicker();
-            this.txtSeries2 = new ZenroLor.SwilRibbonTextBox("txtSeries2", "", -1, 80, false);
-            this.txtEntry2 = new ZenroLor.SwilRibbonTextBox("txtEntry2", "", -1, 80, false);
+            this.txtSeries2 = new ZenroLor.BrironexRibbonTextBox("txtSeries2", "", -1, 80, false);
+            this.txtEntry2 = new ZenroLor.BrironexRibbonTextBox("txtEntry2", "", -1, 80, false);
             
             // 
             // btnProduct
@@ -116,11 +116,11 @@ namespace Dravevo
             
             
          this.rsbUpload = new C1.Win.C1Ribbon.RibbonSplitButton();
-            this.rbtnUploadExcel = new ZenroLor.SwilRibbonButton("rbtnUploadExcel", "Excel", "", "");
-            this.rbtnUploadXML = new ZenroLor.SwilRibbonButton("rbtnUploadXML", "XML", "", "");
-            this.rbtnUploadRTF = new ZenroLor.SwilRibbonButton("rbtnUploadRTF", "RTF", "", "");
-            this.rbtnUploadPDF = new ZenroLor.SwilRibbonButton("rbtnUploadPDF", "PDF", "", "");
-            this.rbtnUploadHTML = new ZenroLor.SwilRibbonButton("rbtnUploadHTML", "HTML", "", "");
+            this.rbtnUploadExcel = new ZenroLor.BrironexRibbonButton("rbtnUploadExcel", "Excel", "", "");
+            this.rbtnUploadXML = new ZenroLor.BrironexRibbonButton("rbtnUploadXML", "XML", "", "");
+            this.rbtnUploadRTF = new ZenroLor.BrironexRibbonButton("rbtnUploadRTF", "RTF", "", "");
+            this.rbtnUploadPDF = new ZenroLor.BrironexRibbonButton("rbtnUploadPDF", "PDF", "", "");
+            this.rbtnUploadHTML = new ZenroLor.BrironexRibbonButton("rbtnUploadHTML", "HTML", "", "");
          
          this.rsbUpload.Name = "rbtnUpload";
          this.rsbUpload.Text = "Upload";
@@ -129,9 +129,9 @@ namespace Dravevo
          this.rsbUpload.SmallImage = global::Dravevo.Properties.Resources.OpenVoucher;
            
             this.cboFormat = new Dravevo.Custom_Controls.cboPrintFormatHost("cboFormat", "Format File", 60, 150, true);
-            this.rbtnPrintFormat = new ZenroLor.SwilRibbonButton("rbtnPrintFormat", "Print Format", "Ctrl+F", "Print Format(<i><u>Ctrl+F</u></i>)", C1.Win.C1Ribbon.TextImageRelation.ImageBeforeText, global::Dravevo.Properties.Resources.ChangeTaxType, global::Dravevo.Properties.Resources.ChangeTaxType);
+            this.rbtnPrintFormat = new ZenroLor.BrironexRibbonButton("rbtnPrintFormat", "Print Format", "Ctrl+F", "Print Format(<i><u>Ctrl+F</u></i>)", C1.Win.C1Ribbon.TextImageRelation.ImageBeforeText, global::Dravevo.Properties.Resources.ChangeTaxType, global::Dravevo.Properties.Resources.ChangeTaxType);
             this.rbtnPrintFormat.Click += new System.EventHandler(this.rbtnPrintFormat_Click);
-            this.rgbFormat = new ZenroLor.SwilRibbonGroup("rgbFormat", "");
+            this.rgbFormat = new ZenroLor.BrironexRibbonGroup("rgbFormat", "");
             this.tsmNormal = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmNormal.Text = "Close Graph";
             this.tsmNormal.Click += new System.EventHandler(tsmNormal_Click);
@@ -147,132 +147,132 @@ namespace Dravevo
             this.tsbPalette = new C1.Win.C1Ribbon.RibbonSplitButton("Palette");
 
 
-            this.btnShowTitle = new ZenroLor.SwilRibbonToggleButton();
+            this.btnShowTitle = new ZenroLor.BrironexRibbonToggleButton();
             this.btnShowTitle.Text = "Show Title";
             this.btnShowTitle.Click += new System.EventHandler(btnShowTitle_Click);
 
-            this.btnShowGridLines = new ZenroLor.SwilRibbonToggleButton();
+            this.btnShowGridLines = new ZenroLor.BrironexRibbonToggleButton();
             this.btnShowGridLines.Text = "Show Gridlines";
             this.btnShowGridLines.Click += new System.EventHandler(btnShowGridLines_Click);
 
-            this.btnStacked = new ZenroLor.SwilRibbonToggleButton();
+            this.btnStacked = new ZenroLor.BrironexRibbonToggleButton();
             this.btnStacked.Text = "Stacked";
             this.btnStacked.Click += new System.EventHandler(btnStacked_Click);
 
-            this.btnTotalOnly = new ZenroLor.SwilRibbonToggleButton();
+            this.btnTotalOnly = new ZenroLor.BrironexRibbonToggleButton();
             this.btnTotalOnly.Text = "Totals Only";
             this.btnTotalOnly.Click += new System.EventHandler(btnTotalOnly_Click);
 
 
-            this.btnChartBar = new ZenroLor.SwilRibbonToggleButton();
+            this.btnChartBar = new ZenroLor.BrironexRibbonToggleButton();
             this.btnChartBar.Text = "Bar";
             this.btnChartBar.Click += new System.EventHandler(btnChartBar_Click);
 
-            this.btnChartColumn = new ZenroLor.SwilRibbonToggleButton();
+            this.btnChartColumn = new ZenroLor.BrironexRibbonToggleButton();
             this.btnChartColumn.Text = "Column";
             this.btnChartColumn.Click += new System.EventHandler(btnChartColumn_Click);
 
-            this.btnChartArea = new ZenroLor.SwilRibbonToggleButton();
+            this.btnChartArea = new ZenroLor.BrironexRibbonToggleButton();
             this.btnChartArea.Text = "Area";
             this.btnChartArea.Click += new System.EventHandler(btnChartArea_Click);
 
-            this.btnChartLine = new ZenroLor.SwilRibbonToggleButton();
+            this.btnChartLine = new ZenroLor.BrironexRibbonToggleButton();
             this.btnChartLine.Text = "Line";
             this.btnChartLine.Click += new System.EventHandler(btnChartLine_Click);
 
-            this.btnChartScatter = new ZenroLor.SwilRibbonToggleButton();
+            this.btnChartScatter = new ZenroLor.BrironexRibbonToggleButton();
             this.btnChartScatter.Text = "Scatter";
             this.btnChartScatter.Click += new System.EventHandler(btnChartScatter_Click);
 
-            this.btnChartPie = new ZenroLor.SwilRibbonToggleButton();
+            this.btnChartPie = new ZenroLor.BrironexRibbonToggleButton();
             this.btnChartPie.Text = "Pie";
             this.btnChartPie.Click += new System.EventHandler(btnChartPie_Click);
 
-            this.btnStanderd = new ZenroLor.SwilRibbonToggleButton();
+            this.btnStanderd = new ZenroLor.BrironexRibbonToggleButton();
             this.btnStanderd.Text = "Standard";
             this.btnStanderd.Click += new System.EventHandler(btnStanderd_Click);
 
-            this.btnOffice = new ZenroLor.SwilRibbonToggleButton();
+            this.btnOffice = new ZenroLor.BrironexRibbonToggleButton();
             this.btnOffice.Text = "Office";
             this.btnOffice.Click += new System.EventHandler(btnOffice_Click);
 
-            this.btnGrayScale = new ZenroLor.SwilRibbonToggleButton();
+            this.btnGrayScale = new ZenroLor.BrironexRibbonToggleButton();
             this.btnGrayScale.Text = "GrayScale";
             this.btnGrayScale.Click += new System.EventHandler(btnGrayScale_Click);
 
-            this.btnApex = new ZenroLor.SwilRibbonToggleButton();
+            this.btnApex = new ZenroLor.BrironexRibbonToggleButton();
             this.btnApex.Text = "Apex";
             this.btnApex.Click += new System.EventHandler(btnApex_Click);
 
-            this.btnAspect = new ZenroLor.SwilRibbonToggleButton();
+            this.btnAspect = new ZenroLor.BrironexRibbonToggleButton();
             this.btnAspect.Text = "Aspect";
             this.btnAspect.Click += new System.EventHandler(btnAspect_Click);
 
-            this.btnCivic = new ZenroLor.SwilRibbonToggleButton();
+            this.btnCivic = new ZenroLor.BrironexRibbonToggleButton();
             this.btnCivic.Text = "Civic";
             this.btnCivic.Click += new System.EventHandler(btnCivic_Click);
 
-            this.btnConcourse = new ZenroLor.SwilRibbonToggleButton();
+            this.btnConcourse = new ZenroLor.BrironexRibbonToggleButton();
             this.btnConcourse.Text = "Concourse";
             this.btnConcourse.Click += new System.EventHandler(btnConcourse_Click);
 
-            this.btnEquity = new ZenroLor.SwilRibbonToggleButton();
+            this.btnEquity = new ZenroLor.BrironexRibbonToggleButton();
             this.btnEquity.Text = "Equity";
             this.btnEquity.Click += new System.EventHandler(btnEquity_Click);
 
-            this.btnFlow = new ZenroLor.SwilRibbonToggleButton();
+            this.btnFlow = new ZenroLor.BrironexRibbonToggleButton();
             this.btnFlow.Text = "Flow";
             this.btnFlow.Click += new System.EventHandler(btnFlow_Click);
 
-            this.btnFoundry = new ZenroLor.SwilRibbonToggleButton();
+            this.btnFoundry = new ZenroLor.BrironexRibbonToggleButton();
             this.btnFoundry.Text = "Foundry";
             this.btnFoundry.Click += new System.EventHandler(btnFoundry_Click);
 
-            this.btnMedian = new ZenroLor.SwilRibbonToggleButton();
+            this.btnMedian = new ZenroLor.BrironexRibbonToggleButton();
             this.btnMedian.Text = "Median";
             this.btnMedian.Click += new System.EventHandler(btnMedian_Click);
 
-            this.btnMetro = new ZenroLor.SwilRibbonToggleButton();
+            this.btnMetro = new ZenroLor.BrironexRibbonToggleButton();
             this.btnMetro.Text = "Metro";
             this.btnMetro.Click += new System.EventHandler(btnMetro_Click);
 
-            this.btnModule = new ZenroLor.SwilRibbonToggleButton();
+            this.btnModule = new ZenroLor.BrironexRibbonToggleButton();
             this.btnModule.Text = "Module";
             this.btnModule.Click += new System.EventHandler(btnModule_Click);
 
-            this.btnOpulent = new ZenroLor.SwilRibbonToggleButton();
+            this.btnOpulent = new ZenroLor.BrironexRibbonToggleButton();
             this.btnOpulent.Text = "Opulent";
             this.btnOpulent.Click += new System.EventHandler(btnOpulent_Click);
 
-            this.btnOriel = new ZenroLor.SwilRibbonToggleButton();
+            this.btnOriel = new ZenroLor.BrironexRibbonToggleButton();
             this.btnOriel.Text = "Oriel";
             this.btnOriel.Click += new System.EventHandler(btnOriel_Click);
 
-            this.btnOrigin = new ZenroLor.SwilRibbonToggleButton();
+            this.btnOrigin = new ZenroLor.BrironexRibbonToggleButton();
             this.btnOrigin.Text = "Origin";
             this.btnOrigin.Click += new System.EventHandler(btnOrigin_Click);
 
-            this.btnPaper = new ZenroLor.SwilRibbonToggleButton();
+            this.btnPaper = new ZenroLor.BrironexRibbonToggleButton();
             this.btnPaper.Text = "Paper";
             this.btnPaper.Click += new System.EventHandler(btnPaper_Click);
 
-            this.btnSolstice = new ZenroLor.SwilRibbonToggleButton();
+            this.btnSolstice = new ZenroLor.BrironexRibbonToggleButton();
             this.btnSolstice.Text = "Solstice";
             this.btnSolstice.Click += new System.EventHandler(btnSolstice_Click);
 
-            this.btnTechnic = new ZenroLor.SwilRibbonToggleButton();
+            this.btnTechnic = new ZenroLor.BrironexRibbonToggleButton();
             this.btnTechnic.Text = "Technic";
             this.btnTechnic.Click += new System.EventHandler(btnTechnic_Click);
 
-            this.btnTrek = new ZenroLor.SwilRibbonToggleButton();
+            this.btnTrek = new ZenroLor.BrironexRibbonToggleButton();
             this.btnTrek.Text = "Trek";
             this.btnTrek.Click += new System.EventHandler(btnTrek_Click);
 
-            this.btnUrban = new ZenroLor.SwilRibbonToggleButton();
+            this.btnUrban = new ZenroLor.BrironexRibbonToggleButton();
             this.btnUrban.Text = "Urban";
             this.btnUrban.Click += new System.EventHandler(btnUrban_Click);
 
-            this.btnVerve = new ZenroLor.SwilRibbonToggleButton();
+            this.btnVerve = new ZenroLor.BrironexRibbonToggleButton();
             this.btnVerve.Text = "Verve";
             this.btnVerve.Click += new System.EventHandler(btnVerve_Click);
 
@@ -576,7 +576,7 @@ namespace Dravevo
             // 
             // chkShowVirtual
             // 
-            ((ZenroLor.SwilCheckBox)this.chkShowVirtual.Control).CheckedChanged += new System.EventHandler(this.chkShowVirtual_CheckedChanged);
+            ((ZenroLor.BrironexCheckBox)this.chkShowVirtual.Control).CheckedChanged += new System.EventHandler(this.chkShowVirtual_CheckedChanged);
             // 
             // rbtnUploadExcel
             // 
@@ -717,23 +717,23 @@ namespace Dravevo
         #region ZenroLor
         #region Normal ZenroLor
         #region ToolStripMenuItem
-        private ZenroLor.SwilToolStripMenuItem CTMSItemPreview;
-        private ZenroLor.SwilToolStripMenuItem CTMSItemPrint;
-        private ZenroLor.SwilToolStripMenuItem CTMSItemPrintTemplate;
-        private ZenroLor.SwilToolStripMenuItem CTMSItemSetColumn;
-        private ZenroLor.SwilToolStripMenuItem CTMSItemEmail;
-        private ZenroLor.SwilToolStripMenuItem CTMSItemExport;
-        private ZenroLor.SwilToolStripMenuItem CTMSItemExcel;
-        private ZenroLor.SwilToolStripMenuItem CTMSItemPdf;
-        private ZenroLor.SwilToolStripMenuItem CTMSItemHTML;
-        private ZenroLor.SwilToolStripMenuItem CTMSItemXML;
-        private ZenroLor.SwilToolStripMenuItem CTMSItemRTF;
-        private ZenroLor.SwilToolStripMenuItem CTMSItemAdvanceOption;
-        private ZenroLor.SwilToolStripMenuItem CTMSItemGraph;
-        private ZenroLor.SwilToolStripMenuItem CTMSItemLayout;
-        private ZenroLor.SwilToolStripMenuItem CTMSItemExit;
-        private ZenroLor.SwilToolStripMenuItem CTMSItemFind;
-        private ZenroLor.SwilToolStripMenuItem CTMSItemRemove;
+        private ZenroLor.BrironexToolStripMenuItem CTMSItemPreview;
+        private ZenroLor.BrironexToolStripMenuItem CTMSItemPrint;
+        private ZenroLor.BrironexToolStripMenuItem CTMSItemPrintTemplate;
+        private ZenroLor.BrironexToolStripMenuItem CTMSItemSetColumn;
+        private ZenroLor.BrironexToolStripMenuItem CTMSItemEmail;
+        private ZenroLor.BrironexToolStripMenuItem CTMSItemExport;
+        private ZenroLor.BrironexToolStripMenuItem CTMSItemExcel;
+        private ZenroLor.BrironexToolStripMenuItem CTMSItemPdf;
+        private ZenroLor.BrironexToolStripMenuItem CTMSItemHTML;
+        private ZenroLor.BrironexToolStripMenuItem CTMSItemXML;
+        private ZenroLor.BrironexToolStripMenuItem CTMSItemRTF;
+        private ZenroLor.BrironexToolStripMenuItem CTMSItemAdvanceOption;
+        private ZenroLor.BrironexToolStripMenuItem CTMSItemGraph;
+        private ZenroLor.BrironexToolStripMenuItem CTMSItemLayout;
+        private ZenroLor.BrironexToolStripMenuItem CTMSItemExit;
+        private ZenroLor.BrironexToolStripMenuItem CTMSItemFind;
+        private ZenroLor.BrironexToolStripMenuItem CTMSItemRemove;
         #endregion
 
         #region SeparartorControl
@@ -742,15 +742,15 @@ namespace Dravevo
         #endregion
 
         #region CheckBoxControl
-        protected ZenroLor.SwilCheckBox chkToDate;
-        protected ZenroLor.SwilCheckBox chkReset;
-        private ZenroLor.SwilCheckBoxHost chkShowVirtual;
+        protected ZenroLor.BrironexCheckBox chkToDate;
+        protected ZenroLor.BrironexCheckBox chkReset;
+        private ZenroLor.BrironexCheckBoxHost chkShowVirtual;
         #endregion
 
         #region BaseControl
 
-        private ZenroLor.SwilLabel lblFooter;
-        private ZenroLor.SwilStatusBar sbRptBase;
+        private ZenroLor.BrironexLabel lblFooter;
+        private ZenroLor.BrironexStatusBar sbRptBase;
         #endregion
 
         #region ratingControl
@@ -761,17 +761,17 @@ namespace Dravevo
         #endregion
 
         #region RibbonGroup
-        private ZenroLor.SwilRibbonGroup rgbDateRange;
-        private ZenroLor.SwilRibbonGroup rgb5;
-        private ZenroLor.SwilRibbonGroup rgb6;
-        private ZenroLor.SwilRibbonGroup rgbQuery;
-        private ZenroLor.SwilRibbonGroup rgb1;
-        private ZenroLor.SwilRibbonGroup rgb2;
-        private ZenroLor.SwilRibbonGroup rgb3;
-        private ZenroLor.SwilRibbonGroup rgb4;
-        private ZenroLor.SwilRibbonGroup rgbButtons;
+        private ZenroLor.BrironexRibbonGroup rgbDateRange;
+        private ZenroLor.BrironexRibbonGroup rgb5;
+        private ZenroLor.BrironexRibbonGroup rgb6;
+        private ZenroLor.BrironexRibbonGroup rgbQuery;
+        private ZenroLor.BrironexRibbonGroup rgb1;
+        private ZenroLor.BrironexRibbonGroup rgb2;
+        private ZenroLor.BrironexRibbonGroup rgb3;
+        private ZenroLor.BrironexRibbonGroup rgb4;
+        private ZenroLor.BrironexRibbonGroup rgbButtons;
         
-        private ZenroLor.SwilRibbonGroup rgbView;
+        private ZenroLor.BrironexRibbonGroup rgbView;
 
         #endregion rgb1;
 
@@ -781,61 +781,61 @@ namespace Dravevo
         #endregion
 
         #region RibbonLabel
-        private ZenroLor.SwilRibbonLabel ribbonLabel1;
-        private ZenroLor.SwilRibbonLabel ribbonLabel2;
+        private ZenroLor.BrironexRibbonLabel ribbonLabel1;
+        private ZenroLor.BrironexRibbonLabel ribbonLabel2;
         #endregion
 
         #region ButtonControl
-        #region SwilButton Host
+        #region BrironexButton Host
         private Dravevo.Custom_Controls.btnSeriesFilterNew btnSeries;
         private Dravevo.Custom_Controls.btnSalesPersonFilterNew btnSalesPerson;
-        protected ZenroLor.SwilButtonHost btnProduct;
-        protected ZenroLor.SwilButtonHost btnManufacturer;
-        protected ZenroLor.SwilButtonHost btnReferBy;
+        protected ZenroLor.BrironexButtonHost btnProduct;
+        protected ZenroLor.BrironexButtonHost btnManufacturer;
+        protected ZenroLor.BrironexButtonHost btnReferBy;
 
-        protected ZenroLor.SwilButtonHost btnCustomer;
-        protected ZenroLor.SwilButtonHost btnAccounts;
-        protected ZenroLor.SwilButtonHost btnVendor;
+        protected ZenroLor.BrironexButtonHost btnCustomer;
+        protected ZenroLor.BrironexButtonHost btnAccounts;
+        protected ZenroLor.BrironexButtonHost btnVendor;
 
-        protected ZenroLor.SwilRibbonButton btnInfo;
-        protected ZenroLor.SwilRibbonButton btnExit;
+        protected ZenroLor.BrironexRibbonButton btnInfo;
+        protected ZenroLor.BrironexRibbonButton btnExit;
 
-        private ZenroLor.SwilRibbonButton tsbPrint;
-        private ZenroLor.SwilRibbonButton tsbPrintTemplate;
-        private ZenroLor.SwilRibbonButton tsbPreview;
-        private ZenroLor.SwilRibbonButton tsbSaveColumn;
-        private ZenroLor.SwilRibbonButton tsbSetGridLayout;
-        private ZenroLor.SwilRibbonButton tsbPrintOption;
-        private ZenroLor.SwilRibbonButton tsbEmail;
+        private ZenroLor.BrironexRibbonButton tsbPrint;
+        private ZenroLor.BrironexRibbonButton tsbPrintTemplate;
+        private ZenroLor.BrironexRibbonButton tsbPreview;
+        private ZenroLor.BrironexRibbonButton tsbSaveColumn;
+        private ZenroLor.BrironexRibbonButton tsbSetGridLayout;
+        private ZenroLor.BrironexRibbonButton tsbPrintOption;
+        private ZenroLor.BrironexRibbonButton tsbEmail;
 
         private C1.Win.C1Ribbon.RibbonSplitButton tsbExport;
-        private ZenroLor.SwilRibbonButton tsbExportExcel;
-        private ZenroLor.SwilRibbonButton tsbExportPDF;
-        private ZenroLor.SwilRibbonButton tsbExportHTML;
-        private ZenroLor.SwilRibbonButton tsbExportXML;
-        private ZenroLor.SwilRibbonButton tsbExportRTF;
-        private ZenroLor.SwilRibbonButton tsbExportAdvanceOptions;
+        private ZenroLor.BrironexRibbonButton tsbExportExcel;
+        private ZenroLor.BrironexRibbonButton tsbExportPDF;
+        private ZenroLor.BrironexRibbonButton tsbExportHTML;
+        private ZenroLor.BrironexRibbonButton tsbExportXML;
+        private ZenroLor.BrironexRibbonButton tsbExportRTF;
+        private ZenroLor.BrironexRibbonButton tsbExportAdvanceOptions;
 
 
-        private ZenroLor.SwilRibbonButton rbtnFind;
+        private ZenroLor.BrironexRibbonButton rbtnFind;
 
 
 
         private C1.Win.C1Ribbon.RibbonSplitButton rsbUpload;
-        private ZenroLor.SwilRibbonButton rbtnUploadExcel;
-        private ZenroLor.SwilRibbonButton rbtnUploadXML;
-        private ZenroLor.SwilRibbonButton rbtnUploadRTF;
-        private ZenroLor.SwilRibbonButton rbtnUploadPDF;
-        private ZenroLor.SwilRibbonButton rbtnUploadHTML;
+        private ZenroLor.BrironexRibbonButton rbtnUploadExcel;
+        private ZenroLor.BrironexRibbonButton rbtnUploadXML;
+        private ZenroLor.BrironexRibbonButton rbtnUploadRTF;
+        private ZenroLor.BrironexRibbonButton rbtnUploadPDF;
+        private ZenroLor.BrironexRibbonButton rbtnUploadHTML;
         #region CheckBoxHost
         #endregion
         #endregion
         #endregion
 
         #region RibbonTab
-        private ZenroLor.SwilRibbonTab rtabView;
-        private ZenroLor.SwilRibbonGroup rgbFormat;
-        private ZenroLor.SwilRibbonGroup tsRptBase;
+        private ZenroLor.BrironexRibbonTab rtabView;
+        private ZenroLor.BrironexRibbonGroup rgbFormat;
+        private ZenroLor.BrironexRibbonGroup tsRptBase;
         #endregion
 
         #region RibbonPosting CopyToDate
@@ -923,16 +923,16 @@ namespace Dravevo
         #endregion
 
         private Custom_Controls.cboLocationHost cboLocation;
-        private ZenroLor.SwilComboBoxHost cboReportType;
+        private ZenroLor.BrironexComboBoxHost cboReportType;
 
-        public ZenroLor.SwilRibbonButton btnView;
-        public ZenroLor.SwilRibbonButton btnFind;
+        public ZenroLor.BrironexRibbonButton btnView;
+        public ZenroLor.BrironexRibbonButton btnFind;
         private Custom_Controls.cboPrintFormatHost cboFormat;
-        private ZenroLor.SwilRibbonButton rbtnPrintFormat;
-        protected ZenroLor.SwilContextMenuStrip CTMSRptBase;
-        public ZenroLor.SwilProgressBar pbRpt;
-        private ZenroLor.SwilRibbonTextBox txtSeries2;
-        private ZenroLor.SwilRibbonTextBox txtEntry2;
+        private ZenroLor.BrironexRibbonButton rbtnPrintFormat;
+        protected ZenroLor.BrironexContextMenuStrip CTMSRptBase;
+        public ZenroLor.BrironexProgressBar pbRpt;
+        private ZenroLor.BrironexRibbonTextBox txtSeries2;
+        private ZenroLor.BrironexRibbonTextBox txtEntry2;
         private C1.Win.C1Ribbon.RibbonDatePicker dtpDateModified1;
     }
 }

@@ -95,8 +95,8 @@ namespace MasterBase
             // row, and in that case nothing is pinned.
             if (dgName.RowCount > dgName.Row)
             {
-                long PKID = BrironexConvert.ToInt64(((DataRowView)dgName[dgName.Row]).Row["PKID"]);
-                string QueryStepName = BrironexConvert.ToString(((DataRowView)dgName[dgName.Row]).Row["QueryStepName"]);
+                long PKID = SwilConvert.ToInt64(((DataRowView)dgName[dgName.Row]).Row["PKID"]);
+                string QueryStepName = SwilConvert.ToString(((DataRowView)dgName[dgName.Row]).Row["QueryStepName"]);
                 // A false result from the service is reported as a duplicate form name, so the
                 // message always assumes that cause.
                 if (objwsBase.wsQueryPinToMenu(PKID, QueryStepName))

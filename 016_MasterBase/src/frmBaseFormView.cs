@@ -57,7 +57,7 @@ namespace MasterBase
 
                 // The user-defined ribbon group is only added when a user-defined form ID is set,
                 // so later code must check rbtnUserDefined for null before using it.
-                if (BrironexConvert.ToString(UserDefinedFormID) != "")
+                if (SwilConvert.ToString(UserDefinedFormID) != "")
                 {
                     rbtnUserDefined = new BrironexRibbonButton("rbtnUserDefined", "User Defined", "Ctrl+Alt+U", "User Defined(<i><u>Ctrl+Alt+U</u></i>)", C1.Win.C1Ribbon.TextImageRelation.TextBeforeImage);
                     rbtnUserDefined.TextImageRelation = C1.Win.C1Ribbon.TextImageRelation.ImageAboveText;
@@ -72,7 +72,7 @@ namespace MasterBase
                 }
                 
                 // The form Tag carries the form ID used for rights lookup, remarks and images.
-                FormID = BrironexConvert.ToInt64(this.Tag);
+                FormID = SwilConvert.ToInt64(this.Tag);
                 SetRibbonButtons();
                 slBase.SetAutoResize(this, true);
                 // Rights are read before SetForm, which relies on dt holding this form's rights
@@ -191,7 +191,7 @@ namespace MasterBase
             try
             {
 
-                varFormId = BrironexConvert.ToInt64(this.Tag);
+                varFormId = SwilConvert.ToInt64(this.Tag);
                 // Rows.Find needs a primary key on the rights table; a form with no rights row
                 // yields null here, the ItemArray access throws, and the catch disables save and
                 // delete instead of the dt.Rows.Count check below.
@@ -203,14 +203,14 @@ namespace MasterBase
                 dt.Rows.Add(drRights.ItemArray);
                 if (dt.Rows.Count > 0)
                 {
-                    IsNewButton = BrironexConvert.ToBoolean(dt.Rows[0]["RightAdd"]);
-                    rbtnNew.Enabled =  BrironexConvert.ToBoolean(dt.Rows[0]["RightAdd"]);
-                    IsDeleteButton = BrironexConvert.ToBoolean(dt.Rows[0]["RightDelete"]);
-                    rbtnDelete.Enabled =  BrironexConvert.ToBoolean(dt.Rows[0]["RightDelete"]);
+                    IsNewButton = SwilConvert.ToBoolean(dt.Rows[0]["RightAdd"]);
+                    rbtnNew.Enabled =  SwilConvert.ToBoolean(dt.Rows[0]["RightAdd"]);
+                    IsDeleteButton = SwilConvert.ToBoolean(dt.Rows[0]["RightDelete"]);
+                    rbtnDelete.Enabled =  SwilConvert.ToBoolean(dt.Rows[0]["RightDelete"]);
                     // Save is allowed when the user may either add or edit; SetForm narrows this
                     // later to RightAdd for a new record and RightEdit for an existing one.
-                    IsSaveButton = (BrironexConvert.ToBoolean(dt.Rows[0]["RightAdd"]) || BrironexConvert.ToBoolean(dt.Rows[0]["RightEdit"]));
-                    rbtnSave.Enabled = (BrironexConvert.ToBoolean(dt.Rows[0]["RightAdd"]) || BrironexConvert.ToBoolean(dt.Rows[0]["RightEdit"]));
+                    IsSaveButton = (SwilConvert.ToBoolean(dt.Rows[0]["RightAdd"]) || SwilConvert.ToBoolean(dt.Rows[0]["RightEdit"]));
+                    rbtnSave.Enabled = (SwilConvert.ToBoolean(dt.Rows[0]["RightAdd"]) || SwilConvert.ToBoolean(dt.Rows[0]["RightEdit"]));
                 }
                 else
                 {
@@ -261,8 +261,8 @@ namespace MasterBase
                 {
                     if (dt.Rows.Count > 0)
                     {
-                        IsSaveButton = BrironexConvert.ToBoolean(dt.Rows[0]["RightAdd"]);
-                        rbtnSave.Enabled = BrironexConvert.ToBoolean(dt.Rows[0]["RightAdd"]);
+                        IsSaveButton = SwilConvert.ToBoolean(dt.Rows[0]["RightAdd"]);
+                        rbtnSave.Enabled = SwilConvert.ToBoolean(dt.Rows[0]["RightAdd"]);
                         
 
 
@@ -274,12 +274,12 @@ namespace MasterBase
                 {
                     if (dt.Rows.Count > 0)
                     {
-                        IsSaveButton = BrironexConvert.ToBoolean(dt.Rows[0]["RightEdit"]);
-                        rbtnSave.Enabled  = BrironexConvert.ToBoolean(dt.Rows[0]["RightEdit"]);
+                        IsSaveButton = SwilConvert.ToBoolean(dt.Rows[0]["RightEdit"]);
+                        rbtnSave.Enabled  = SwilConvert.ToBoolean(dt.Rows[0]["RightEdit"]);
                         // For an existing record the delete button is marked as shown, while its
                         // enabled state still follows RightDelete.
                         IsDeleteButton = true;
-                        rbtnDelete.Enabled = BrironexConvert.ToBoolean(dt.Rows[0]["RightDelete"]);
+                        rbtnDelete.Enabled = SwilConvert.ToBoolean(dt.Rows[0]["RightDelete"]);
                         
                     }
                     DevMode = SystemClass.General.FormMode.Edit;

@@ -85,7 +85,7 @@ namespace EMail
                     SmtpClient smtp = new SmtpClient(serverIP);
                     if (portNo != "")
                     {
-                        smtp.Port =GeneralClass. BrironexConvert.ToInt16(portNo);
+                        smtp.Port =GeneralClass. SwilConvert.ToInt16(portNo);
                     }
                     objMail.To.Clear();
                     objMail.CC.Clear();

@@ -4,7 +4,7 @@ using C1.C1Report;
 
 namespace SetPrintFormat
 {
-    public partial class frmPrintPreview : SwilForm
+    public partial class frmPrintPreview : BrironexForm
     {
         public frmPrintPreview(C1Report c1r)
         {

@@ -70,7 +70,7 @@ namespace SetPrintFormat
             this.fdgReport = fdgReport;
             // An empty saved format means there is no layout to load, so the form builds a new
             // report and Save adds rather than updates.
-            IsNew = (BrironexConvert.ToString(Format).Length == 0);
+            IsNew = (SwilConvert.ToString(Format).Length == 0);
             this.dtPrintOption = dtPrintOption;
             this.dsReport = dsReport;
             this.FormatID = FormatID;
@@ -94,19 +94,19 @@ namespace SetPrintFormat
                 int Width = 0;
                 foreach (DataRow dr in dtPrintOption.Rows)
                 {
-                    Column col = fdgReport.Cols[BrironexConvert.ToString(dr["FieldName"])];
+                    Column col = fdgReport.Cols[SwilConvert.ToString(dr["FieldName"])];
                     if (col != null)
                     {
                         DataRow dtr = dtList.NewRow();
                         dtr["Caption"] = col.Caption;
-                        dtr["Datafield"] = BrironexConvert.ToString(dr["FieldName"]);
+                        dtr["Datafield"] = SwilConvert.ToString(dr["FieldName"]);
                         dtr["Datatype"] = col.DataType.FullName;
                         // Width keeps its previous value for types SetWidthOfField does not
                         // handle, so such a column inherits the width of the last handled column,
                         // or 0 if none came before.
                         SetWidthOfField(col.DataType.FullName, ref Width);
                         dtr["Width"] = Width;
-                        if (BrironexConvert.ToBoolean(dr["Print"]))
+                        if (SwilConvert.ToBoolean(dr["Print"]))
                         {
                             dtSelectedList.Rows.Add(dtr.ItemArray);
                         }
@@ -129,9 +129,9 @@ namespace SetPrintFormat
 
                 foreach (Field fld in fields)
                 {
-                    if (BrironexConvert.ToString(fld.Text) != "" && fdgReport.Cols.Contains(BrironexConvert.ToString(fld.Text)))
+                    if (SwilConvert.ToString(fld.Text) != "" && fdgReport.Cols.Contains(SwilConvert.ToString(fld.Text)))
                     {
-                        Column col = fdgReport.Cols[BrironexConvert.ToString(fld.Text)];
+                        Column col = fdgReport.Cols[SwilConvert.ToString(fld.Text)];
                         DataRow dr = dtList.NewRow();
                         dr["Caption"] = col.Caption;
                         dr["Datafield"] = col.Name;
@@ -516,9 +516,9 @@ namespace SetPrintFormat
             }
             foreach (DataRow dr in dtSelectedList.Rows)
             {
-                string Caption = BrironexConvert.ToString(dr["Caption"]);
-                string FieldName = BrironexConvert.ToString(dr["DataField"]);
-                string dataType = BrironexConvert.ToString(dr["DataType"]);
+                string Caption = SwilConvert.ToString(dr["Caption"]);
+                string FieldName = SwilConvert.ToString(dr["DataField"]);
+                string dataType = SwilConvert.ToString(dr["DataType"]);
                 // Converts the character count to twips, e.g. 20 characters * 95 = 1900 twips.
                 int Width = (Convert.ToInt32(dr["Width"]) * CharFactor);
                 // Field names come from caption and data field, so two selected rows with the same
@@ -614,7 +614,7 @@ namespace SetPrintFormat
         /// </summary>
         private void AddHorizontalLine(Section s, int i, double Top)
         {
-            Field fld = s.Fields.Add("Hline" + BrironexConvert.ToString(i), "", 0, Top, s.ParentReport.Layout.Width, 10);
+            Field fld = s.Fields.Add("Hline" + SwilConvert.ToString(i), "", 0, Top, s.ParentReport.Layout.Width, 10);
             fld.Anchor = AnchorEnum.Top;
             fld.LineSlant = LineSlantEnum.Right;
             fld.BorderStyle = BorderStyleEnum.Solid;
@@ -625,7 +625,7 @@ namespace SetPrintFormat
         /// </summary>
         private void AddVerticalLine(Section s, int i, double left)
         {
-            Field fld = s.Fields.Add("Vline" + BrironexConvert.ToString(i), "", left, 0, 10, 300);
+            Field fld = s.Fields.Add("Vline" + SwilConvert.ToString(i), "", left, 0, 10, 300);
             fld.Anchor = AnchorEnum.Left;
             fld.LineSlant = LineSlantEnum.Right;
             fld.BorderStyle = BorderStyleEnum.Solid;

@@ -198,31 +198,31 @@ namespace BralaDor
                     {
                         // A value written as "~42" carries an id; it is replaced by 42 before
                         // comparing.
-                        if (BrironexConvert.ToString(SelectedValue) != "" && BrironexConvert.ToString(SelectedValue).Substring(0, 1) == "~")
+                        if (SwilConvert.ToString(SelectedValue) != "" && SwilConvert.ToString(SelectedValue).Substring(0, 1) == "~")
                         {
-                            long id = BrironexConvert.ToInt64(BrironexConvert.ToString(SelectedValue).Substring(1));
+                            long id = SwilConvert.ToInt64(SwilConvert.ToString(SelectedValue).Substring(1));
                             SelectedValue = id;
                         }
                         if (SelectedValueIsInt)
                         {
-                            if (OldValue != BrironexConvert.ToInt64(SelectedValue))
+                            if (OldValue != SwilConvert.ToInt64(SelectedValue))
                             {
                                 // Stored before the handler runs and read again after it, so a
                                 // handler that changes SelectedValue leaves its own value as the
                                 // baseline.
-                                OldValue = BrironexConvert.ToInt64(SelectedValue);
+                                OldValue = SwilConvert.ToInt64(SelectedValue);
                                 ValueChange(sender, e);
-                                OldValue = BrironexConvert.ToInt64(SelectedValue);
-                                pValue = BrironexConvert.ToInt64(SelectedValue);
+                                OldValue = SwilConvert.ToInt64(SelectedValue);
+                                pValue = SwilConvert.ToInt64(SelectedValue);
                             }
                         }
                         else
                         {
-                            if (strOldValue != BrironexConvert.ToString(SelectedValue))
+                            if (strOldValue != SwilConvert.ToString(SelectedValue))
                             {
-                                strOldValue = BrironexConvert.ToString(SelectedValue);
+                                strOldValue = SwilConvert.ToString(SelectedValue);
                                 ValueChange(sender, e);
-                                strOldValue = BrironexConvert.ToString(SelectedValue);
+                                strOldValue = SwilConvert.ToString(SelectedValue);
                             }
                         }
                     }
@@ -244,7 +244,7 @@ namespace BralaDor
                 }
                 else
                 {
-                    strOldValue = SelectedValue == null ? "" : BrironexConvert.ToString(SelectedValue);
+                    strOldValue = SelectedValue == null ? "" : SwilConvert.ToString(SelectedValue);
                 }
             }
             catch (Exception ex)
@@ -275,34 +275,34 @@ namespace BralaDor
 
                     if (SelectedValue != null)
                     {
-                        if (BrironexConvert.ToString(SelectedValue) != "" && BrironexConvert.ToString(SelectedValue).Substring(0, 1) == "~")
+                        if (SwilConvert.ToString(SelectedValue) != "" && SwilConvert.ToString(SelectedValue).Substring(0, 1) == "~")
                         {
-                            long id = BrironexConvert.ToInt64(BrironexConvert.ToString(SelectedValue).Substring(1));
+                            long id = SwilConvert.ToInt64(SwilConvert.ToString(SelectedValue).Substring(1));
                             SelectedValue = id;
                         }
 
                     }
                     if (SelectedValueIsInt)
                     {
-                        if (OldValue != BrironexConvert.ToInt64(SelectedValue))
+                        if (OldValue != SwilConvert.ToInt64(SelectedValue))
                         {
-                            OldValue = BrironexConvert.ToInt64(SelectedValue);
+                            OldValue = SwilConvert.ToInt64(SelectedValue);
                             ValueChange(sender, e);
                             // Cleared after the handler, so AfterLeave below fires for this leave
                             // even if the handler set the flag.
                             IsCalled = false;
-                            OldValue = BrironexConvert.ToInt64(SelectedValue);
-                            pValue = BrironexConvert.ToInt64(SelectedValue);
+                            OldValue = SwilConvert.ToInt64(SelectedValue);
+                            pValue = SwilConvert.ToInt64(SelectedValue);
                         }
                     }
                     else
                     {
-                        if (strOldValue != BrironexConvert.ToString(SelectedValue))
+                        if (strOldValue != SwilConvert.ToString(SelectedValue))
                         {
-                            strOldValue = BrironexConvert.ToString(SelectedValue);
+                            strOldValue = SwilConvert.ToString(SelectedValue);
                             ValueChange(sender, e);
                             IsCalled = false;
-                            strOldValue = BrironexConvert.ToString(SelectedValue);
+                            strOldValue = SwilConvert.ToString(SelectedValue);
                         }
                     }
                 }
@@ -413,19 +413,19 @@ namespace BralaDor
                 }
                 else
                 {
-                    if (strOldValue != BrironexConvert.ToString(SelectedValue))
+                    if (strOldValue != SwilConvert.ToString(SelectedValue))
                     {
-                        strOldValue = BrironexConvert.ToString(SelectedValue);
+                        strOldValue = SwilConvert.ToString(SelectedValue);
                         ValueChange(this, e);
                         IsCalled = false;
-                        strOldValue = BrironexConvert.ToString(SelectedValue);
+                        strOldValue = SwilConvert.ToString(SelectedValue);
                     }
                 }
             }
 
             // When the value matched no item, the row is looked up in the bound table and selected
             // by hand.
-            if (BrironexConvert.ToString(this.SelectedItem) == "" && this.ItemsSource != null && BrironexConvert.ToString(this.SelectedValuePath) != "" && BrironexConvert.ToString(this.DisplayMemberPath) != "")
+            if (SwilConvert.ToString(this.SelectedItem) == "" && this.ItemsSource != null && SwilConvert.ToString(this.SelectedValuePath) != "" && SwilConvert.ToString(this.DisplayMemberPath) != "")
             {
                 string strValusePath = this.SelectedValuePath;
                 string strDisplayMemberPath = this.DisplayMemberPath;
@@ -444,11 +444,11 @@ namespace BralaDor
                     }
                 }
                 else
-                    dr = dtTmp.Select(strValusePath + "='" + BrironexConvert.ToString(this.SelectedValue).Replace("'", "''") + "'");
+                    dr = dtTmp.Select(strValusePath + "='" + SwilConvert.ToString(this.SelectedValue).Replace("'", "''") + "'");
                 if (dr != null && dr.Length > 0)
                 {
                     // Only the first matching row is used.
-                    this.SelectedItem = BrironexConvert.ToString(dr[0][strDisplayMemberPath]);
+                    this.SelectedItem = SwilConvert.ToString(dr[0][strDisplayMemberPath]);
                     this.SelectedValue = dr[0][strValusePath];
                 }
             }
@@ -466,7 +466,7 @@ namespace BralaDor
                 e = new EventArgs();
                 if (SelectedValueIsInt)
                 {
-                    if (OldValue != BrironexConvert.ToInt64(SelectedValue))
+                    if (OldValue != SwilConvert.ToInt64(SelectedValue))
                     {
                         OldValue = Convert.ToInt64(SelectedValue);
                         ValueChange(this, e);
@@ -476,17 +476,17 @@ namespace BralaDor
                 }
                 else
                 {
-                    if (strOldValue != BrironexConvert.ToString(SelectedValue))
+                    if (strOldValue != SwilConvert.ToString(SelectedValue))
                     {
-                        strOldValue = BrironexConvert.ToString(SelectedValue);
+                        strOldValue = SwilConvert.ToString(SelectedValue);
                         ValueChange(this, e);
                         IsCalled = false;
-                        strOldValue = BrironexConvert.ToString(SelectedValue);
+                        strOldValue = SwilConvert.ToString(SelectedValue);
                     }
                 }
             }
 
-            if (BrironexConvert.ToString(this.SelectedItem) == "" && this.ItemsSource != null && BrironexConvert.ToString(this.SelectedValuePath) != "" && BrironexConvert.ToString(this.DisplayMemberPath) != "")
+            if (SwilConvert.ToString(this.SelectedItem) == "" && this.ItemsSource != null && SwilConvert.ToString(this.SelectedValuePath) != "" && SwilConvert.ToString(this.DisplayMemberPath) != "")
             {
                 string strValusePath = this.SelectedValuePath;
                 string strDisplayMemberPath = this.DisplayMemberPath;
@@ -500,10 +500,10 @@ namespace BralaDor
                     }
                 }
                 else
-                    dr = dtTmp.Select(strValusePath + "='" + BrironexConvert.ToString(this.SelectedValue).Replace("'", "''") + "'");
+                    dr = dtTmp.Select(strValusePath + "='" + SwilConvert.ToString(this.SelectedValue).Replace("'", "''") + "'");
                 if (dr != null && dr.Length > 0)
                 {
-                    this.SelectedItem = BrironexConvert.ToString(dr[0][strDisplayMemberPath]);
+                    this.SelectedItem = SwilConvert.ToString(dr[0][strDisplayMemberPath]);
                     this.SelectedValue = dr[0][strValusePath];
                 }
             }

@@ -128,7 +128,7 @@ namespace Dravevo.TextEditor
             if (Nuid > 0)
             {
                dsLetterContent = objWsTextEditor.wsGetLetter(Nuid);
-               strXhtml = GeneralClass.BrironexConvert.ToString(dsLetterContent.Tables[0].Rows[0]["Remarks"]);
+               strXhtml = GeneralClass.SwilConvert.ToString(dsLetterContent.Tables[0].Rows[0]["Remarks"]);
                // An empty file name keeps the loaded letter from being tied to a file.
                LoadHtml(strXhtml, "");
             }
@@ -169,7 +169,7 @@ namespace Dravevo.TextEditor
             if (dsParameter.Tables.Count > 0 && dsParameter.Tables[0].Rows.Count > 0)
             {
                 
-                string strParameter = GeneralClass.BrironexConvert.ToString(dsParameter.Tables[0].Rows[0]["ParameterValue"]);
+                string strParameter = GeneralClass.SwilConvert.ToString(dsParameter.Tables[0].Rows[0]["ParameterValue"]);
                 string[] mystrs = strParameter.Split(',');
 
                 // The stored list always ends with a comma, so Split leaves an empty last element

@@ -1011,13 +1011,13 @@ namespace SystemClass
                 // Database
                 tmpReader = new System.IO.StreamReader(gblstrExecutableDir + "\\db.sys");
                 gblstrServerName = General.Encrypt(tmpReader.ReadLine());
-                if (BrironexConvert.ToString(gblstrServerName) == "")
+                if (SwilConvert.ToString(gblstrServerName) == "")
                 {
                     gblstrServerName = ".\\SQLEXPRESS";
                 }
 
                 gblstrDBName = General.Encrypt(tmpReader.ReadLine());
-                if (BrironexConvert.ToString(gblstrDBName) == "")
+                if (SwilConvert.ToString(gblstrDBName) == "")
                 {
                     gblstrDBName = "RetailGraph";
                 }
@@ -1037,11 +1037,11 @@ namespace SystemClass
                 gblstrWebFTPUserPwd = General.Encrypt(tmpReader.ReadLine());
                 try
                 {
-                    gblflagIsWebLogMaintain = BrironexConvert.ToBoolean(General.Encrypt(tmpReader.ReadLine()));
-                    gblflagIsTranLogMaintain = BrironexConvert.ToBoolean(General.Encrypt(tmpReader.ReadLine()));
+                    gblflagIsWebLogMaintain = SwilConvert.ToBoolean(General.Encrypt(tmpReader.ReadLine()));
+                    gblflagIsTranLogMaintain = SwilConvert.ToBoolean(General.Encrypt(tmpReader.ReadLine()));
                     tmpReader.ReadLine();
                     tmpReader.ReadLine();
-                    gblintWebTimeInterval = BrironexConvert.ToInt64(General.Encrypt(tmpReader.ReadLine()));
+                    gblintWebTimeInterval = SwilConvert.ToInt64(General.Encrypt(tmpReader.ReadLine()));
                 }
                 catch { }
                 tmpReader.Close();
@@ -1049,29 +1049,29 @@ namespace SystemClass
                 if (System.IO.File.Exists(gblstrExecutableDir + "\\dbConsolidation.sys") == true)
                 {
                     tmpReader = new System.IO.StreamReader(gblstrExecutableDir + "\\dbConsolidation.sys");
-                    gblboolUploadOnline = BrironexConvert.ToBoolean(General.Encrypt(tmpReader.ReadLine()).ToString());
-                    gblstrUploadOnlineConn = BrironexConvert.ToString(General.Encrypt(tmpReader.ReadLine()));
+                    gblboolUploadOnline = SwilConvert.ToBoolean(General.Encrypt(tmpReader.ReadLine()).ToString());
+                    gblstrUploadOnlineConn = SwilConvert.ToString(General.Encrypt(tmpReader.ReadLine()));
 
-                    gblboolUploadOffline = BrironexConvert.ToBoolean(General.Encrypt((tmpReader.ReadLine())).ToString());
-                    gblstrUploadOfflineConn = BrironexConvert.ToString(General.Encrypt(tmpReader.ReadLine()));
+                    gblboolUploadOffline = SwilConvert.ToBoolean(General.Encrypt((tmpReader.ReadLine())).ToString());
+                    gblstrUploadOfflineConn = SwilConvert.ToString(General.Encrypt(tmpReader.ReadLine()));
 
-                    gblboolUploadAllVouchers = BrironexConvert.ToBoolean(General.Encrypt((tmpReader.ReadLine())).ToString());
-                    gblstrUploadAllVouchersConn = BrironexConvert.ToString(General.Encrypt(tmpReader.ReadLine()));
+                    gblboolUploadAllVouchers = SwilConvert.ToBoolean(General.Encrypt((tmpReader.ReadLine())).ToString());
+                    gblstrUploadAllVouchersConn = SwilConvert.ToString(General.Encrypt(tmpReader.ReadLine()));
 
-                    gblboolUploadMvouchers = BrironexConvert.ToBoolean(General.Encrypt((tmpReader.ReadLine())).ToString());
-                    gblstrUploadMvouchersConn = BrironexConvert.ToString(General.Encrypt(tmpReader.ReadLine()));
+                    gblboolUploadMvouchers = SwilConvert.ToBoolean(General.Encrypt((tmpReader.ReadLine())).ToString());
+                    gblstrUploadMvouchersConn = SwilConvert.ToString(General.Encrypt(tmpReader.ReadLine()));
 
-                    gblboolDownloadMasters = BrironexConvert.ToBoolean(General.Encrypt((tmpReader.ReadLine())).ToString());
-                    gblstrDownloadMastersConn = BrironexConvert.ToString(General.Encrypt(tmpReader.ReadLine()));
+                    gblboolDownloadMasters = SwilConvert.ToBoolean(General.Encrypt((tmpReader.ReadLine())).ToString());
+                    gblstrDownloadMastersConn = SwilConvert.ToString(General.Encrypt(tmpReader.ReadLine()));
 
-                    gblboolDownloadOffline = BrironexConvert.ToBoolean(General.Encrypt((tmpReader.ReadLine())).ToString());
-                    gblstrDownloadOfflineConn = BrironexConvert.ToString(General.Encrypt(tmpReader.ReadLine()));
+                    gblboolDownloadOffline = SwilConvert.ToBoolean(General.Encrypt((tmpReader.ReadLine())).ToString());
+                    gblstrDownloadOfflineConn = SwilConvert.ToString(General.Encrypt(tmpReader.ReadLine()));
 
-                    gblboolDownloadAllVouchers = BrironexConvert.ToBoolean(General.Encrypt((tmpReader.ReadLine())).ToString());
-                    gblstrDownloadAllVouchersConn = BrironexConvert.ToString(General.Encrypt(tmpReader.ReadLine()));
+                    gblboolDownloadAllVouchers = SwilConvert.ToBoolean(General.Encrypt((tmpReader.ReadLine())).ToString());
+                    gblstrDownloadAllVouchersConn = SwilConvert.ToString(General.Encrypt(tmpReader.ReadLine()));
 
-                    gblboolDownloadMVouchers = BrironexConvert.ToBoolean(General.Encrypt((tmpReader.ReadLine())).ToString());
-                    gblstrDownloadMVouchersConn = BrironexConvert.ToString(General.Encrypt(tmpReader.ReadLine()));
+                    gblboolDownloadMVouchers = SwilConvert.ToBoolean(General.Encrypt((tmpReader.ReadLine())).ToString());
+                    gblstrDownloadMVouchersConn = SwilConvert.ToString(General.Encrypt(tmpReader.ReadLine()));
 
                     tmpReader.Close();
                 }
@@ -1083,7 +1083,7 @@ namespace SystemClass
         {
             string tmp = "";
             tmp = GetSysDefValue("RGProd", SysDef);
-            gblstrRGProd = (tmp == "") ? "RG" : BrironexConvert.ToString(tmp);
+            gblstrRGProd = (tmp == "") ? "RG" : SwilConvert.ToString(tmp);
             if (gblstrRGProd == "RG")
             {
                 gblstrRGProductName = "Retail Graph";
@@ -1150,7 +1150,7 @@ namespace SystemClass
 
 
             tmp = GetSysDefValue("Lang", SysDef);
-            gblstrLang = (tmp == "") ? 0 : BrironexConvert.ToInt64(tmp);
+            gblstrLang = (tmp == "") ? 0 : SwilConvert.ToInt64(tmp);
 
             gblstrLBLFont = GetSysDefValue("LBLFont", SysDef);
             if (gblstrLBLFont == "")
@@ -1178,369 +1178,369 @@ namespace SystemClass
             gblstrBarcodeCancel = GetSysDefValue("BarcodeCancel", SysDef);
             gblstrInitialProdBarcode = GetSysDefValue("InitialProdBarcode", SysDef);
             tmp = GetSysDefValue("DefBarcodeLen", SysDef);
-            gblintDefBarcodeLen = (tmp == "") ? 5 : BrironexConvert.ToInt32(tmp);
+            gblintDefBarcodeLen = (tmp == "") ? 5 : SwilConvert.ToInt32(tmp);
 
             //Account Default
             tmp = GetSysDefValue("CashBankGroup", SysDef);
-            gblintCashGroup = (tmp == "") ? 0 : BrironexConvert.ToInt64(tmp);
+            gblintCashGroup = (tmp == "") ? 0 : SwilConvert.ToInt64(tmp);
             tmp = GetSysDefValue("BankGroup", SysDef);
-            gblintBankGroup = (tmp == "") ? gblintCashGroup : BrironexConvert.ToInt64(tmp);
+            gblintBankGroup = (tmp == "") ? gblintCashGroup : SwilConvert.ToInt64(tmp);
             tmp = GetSysDefValue("AccFreightInward", SysDef);
-            gblstrAccFreightInward = (tmp == "") ? 0 : BrironexConvert.ToInt64(tmp);
+            gblstrAccFreightInward = (tmp == "") ? 0 : SwilConvert.ToInt64(tmp);
             tmp = GetSysDefValue("AccFreightOutward", SysDef);
-            gblstrAccFreightOutward = (tmp == "") ? 0 : BrironexConvert.ToInt64(tmp);
+            gblstrAccFreightOutward = (tmp == "") ? 0 : SwilConvert.ToInt64(tmp);
             tmp = GetSysDefValue("AccCashDisc", SysDef);
-            gblstrAccCashDisc = (tmp == "") ? 0 : BrironexConvert.ToInt64(tmp);
+            gblstrAccCashDisc = (tmp == "") ? 0 : SwilConvert.ToInt64(tmp);
             tmp = GetSysDefValue("AccDiscount", SysDef);
-            gblstrAccDiscount = (tmp == "") ? 0 : BrironexConvert.ToInt64(tmp);
+            gblstrAccDiscount = (tmp == "") ? 0 : SwilConvert.ToInt64(tmp);
             tmp = GetSysDefValue("AccCashInHand", SysDef);
-            gblstrAccCashInHand = (tmp == "") ? 0 : BrironexConvert.ToInt64(tmp);
+            gblstrAccCashInHand = (tmp == "") ? 0 : SwilConvert.ToInt64(tmp);
             tmp = GetSysDefValue("AccOtherAdjPurch", SysDef);
-            gblstrAccOtherAdjPurch = (tmp == "") ? 0 : BrironexConvert.ToInt64(tmp);
+            gblstrAccOtherAdjPurch = (tmp == "") ? 0 : SwilConvert.ToInt64(tmp);
             tmp = GetSysDefValue("AccOtherAdjSale", SysDef);
-            gblstrAccOtherAdjSale = (tmp == "") ? 0 : BrironexConvert.ToInt64(tmp);
+            gblstrAccOtherAdjSale = (tmp == "") ? 0 : SwilConvert.ToInt64(tmp);
             tmp = GetSysDefValue("AccCustomer", SysDef);
-            gblstrAccCustomer = (tmp == "") ? 0 : BrironexConvert.ToInt64(tmp);
+            gblstrAccCustomer = (tmp == "") ? 0 : SwilConvert.ToInt64(tmp);
             tmp = GetSysDefValue("AccOpBalDiff", SysDef);
-            gblstrAccOpBalDiff = (tmp == "") ? 0 : BrironexConvert.ToInt64(tmp);
+            gblstrAccOpBalDiff = (tmp == "") ? 0 : SwilConvert.ToInt64(tmp);
             tmp = GetSysDefValue("BankOverdraft", SysDef);
-            gblintBankOverdraft = (tmp == "") ? 0 : BrironexConvert.ToInt64(tmp);
+            gblintBankOverdraft = (tmp == "") ? 0 : SwilConvert.ToInt64(tmp);
 
             tmp = GetSysDefValue("OpeningStock", SysDef);
-            gblintOpeningStock = (tmp == "") ? 0 : BrironexConvert.ToInt64(tmp);
+            gblintOpeningStock = (tmp == "") ? 0 : SwilConvert.ToInt64(tmp);
             tmp = GetSysDefValue("SundryCreditors", SysDef);
-            gblintSundryCreditors = (tmp == "") ? 0 : BrironexConvert.ToInt64(tmp);
+            gblintSundryCreditors = (tmp == "") ? 0 : SwilConvert.ToInt64(tmp);
             tmp = GetSysDefValue("SundryDebtors", SysDef);
-            gblintSundryDebtors = (tmp == "") ? 0 : BrironexConvert.ToInt64(tmp);
+            gblintSundryDebtors = (tmp == "") ? 0 : SwilConvert.ToInt64(tmp);
             tmp = GetSysDefValue("SalesAccount", SysDef);
-            gblintSalesAccount = (tmp == "") ? 0 : BrironexConvert.ToInt64(tmp);
+            gblintSalesAccount = (tmp == "") ? 0 : SwilConvert.ToInt64(tmp);
             tmp = GetSysDefValue("PurchaseAccount", SysDef);
-            gblintPurchaseAccount = (tmp == "") ? 0 : BrironexConvert.ToInt64(tmp);
+            gblintPurchaseAccount = (tmp == "") ? 0 : SwilConvert.ToInt64(tmp);
 
             tmp = GetSysDefValue("AccPayRebate", SysDef);
-            gblstrAccPayRebate = (tmp == "") ? 0 : BrironexConvert.ToInt64(tmp);
+            gblstrAccPayRebate = (tmp == "") ? 0 : SwilConvert.ToInt64(tmp);
             tmp = GetSysDefValue("AccPayInterest", SysDef);
-            gblstrAccPayInterest = (tmp == "") ? 0 : BrironexConvert.ToInt64(tmp);
+            gblstrAccPayInterest = (tmp == "") ? 0 : SwilConvert.ToInt64(tmp);
             tmp = GetSysDefValue("AccRcptRebate", SysDef);
-            gblstrAccRcptRebate = (tmp == "") ? 0 : BrironexConvert.ToInt64(tmp);
+            gblstrAccRcptRebate = (tmp == "") ? 0 : SwilConvert.ToInt64(tmp);
             tmp = GetSysDefValue("AccRcptInterest", SysDef);
-            gblstrAccRcptInterest = (tmp == "") ? 0 : BrironexConvert.ToInt64(tmp);
+            gblstrAccRcptInterest = (tmp == "") ? 0 : SwilConvert.ToInt64(tmp);
             tmp = GetSysDefValue("BranchNo", SysDef);
-            gblstrAccBranchNo = (tmp == "") ? 0 : BrironexConvert.ToInt64(tmp);
+            gblstrAccBranchNo = (tmp == "") ? 0 : SwilConvert.ToInt64(tmp);
             tmp = GetSysDefValue("NonSalableStockLoc", SysDef);
-            gblstrNonSalableStockLoc = (tmp == "") ? 0 : BrironexConvert.ToInt64(tmp);
+            gblstrNonSalableStockLoc = (tmp == "") ? 0 : SwilConvert.ToInt64(tmp);
             tmp = GetSysDefValue("HoldStockLoc", SysDef);
-            gblstrHoldStockLoc = (tmp == "") ? 0 : BrironexConvert.ToInt64(tmp);
+            gblstrHoldStockLoc = (tmp == "") ? 0 : SwilConvert.ToInt64(tmp);
             tmp = GetSysDefValue("InTransitStockLoc", SysDef);
-            gblstrInTransitStockLoc = (tmp == "") ? 0 : BrironexConvert.ToInt64(tmp);
+            gblstrInTransitStockLoc = (tmp == "") ? 0 : SwilConvert.ToInt64(tmp);
 
             tmp = GetSysDefValue("AliasInProdList", SysDef);
-            gblboolIsAliasInProdList = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolIsAliasInProdList = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
 
 
             tmp = GetSysDefValue("WalkInCustomer", SysDef);
-            gblstrWalkInCustomer = (tmp == "") ? 0 : BrironexConvert.ToInt64(tmp);
+            gblstrWalkInCustomer = (tmp == "") ? 0 : SwilConvert.ToInt64(tmp);
             tmp = GetSysDefValue("ExpenseAccount", SysDef);
-            gblintExpenseAccount = (tmp == "") ? 0 : BrironexConvert.ToInt64(tmp);
+            gblintExpenseAccount = (tmp == "") ? 0 : SwilConvert.ToInt64(tmp);
 
             tmp = GetSysDefValue("Dimension", SysDef);
-            gblboolDimension = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolDimension = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
 
             tmp = GetSysDefValue("VirtualItem", SysDef);
-            gblboolVirtualItem = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolVirtualItem = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("UnitInProdName", SysDef);
-            gblboolUnitInProdName = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolUnitInProdName = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("UseLotWiseRate", SysDef);
-            gblboolUseLotWiseRate = (tmp == "") ? true : BrironexConvert.ToBoolean(tmp);
+            gblboolUseLotWiseRate = (tmp == "") ? true : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("SellLoose", SysDef);
-            gblboolSellLoose = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolSellLoose = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
 
             tmp = GetSysDefValue("IsVirtualProdRpt", SysDef);
-            gblboolIsVirtualProdRpt = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolIsVirtualProdRpt = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
 
             tmp = GetSysDefValue("Barcode", SysDef);
-            gblboolProdBarcode = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolProdBarcode = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("ProdBatch", SysDef);
-            gblboolProdBatch = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolProdBatch = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("ProdExpiryDt", SysDef);
-            gblboolProdExpiryDt = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolProdExpiryDt = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("ProdMfgDt", SysDef);
-            gblboolProdMfgDt = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolProdMfgDt = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("ProdColor", SysDef);
-            gblboolProdColor = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolProdColor = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("ProdUniqueID", SysDef);
-            gblboolProdUniqueID = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolProdUniqueID = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("TradeDisc", SysDef);
-            gblboolTradeDisc = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolTradeDisc = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("SchemeDisc", SysDef);
-            gblboolSchemeDisc = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolSchemeDisc = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("SchemeDiscType", SysDef);
-            gblcharSchemeDiscType = (tmp == "") ? 'R' : BrironexConvert.ToChar(tmp);
+            gblcharSchemeDiscType = (tmp == "") ? 'R' : SwilConvert.ToChar(tmp);
             tmp = GetSysDefValue("ProdVendorWise", SysDef);
-            gblboolProdVendorWise = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolProdVendorWise = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("LotDisc", SysDef);
-            gblboolLotDisc = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolLotDisc = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("ConfirmUpdateRates", SysDef);
-            gblboolConfirmUpdateRates = (tmp == "") ? true : BrironexConvert.ToBoolean(tmp);
+            gblboolConfirmUpdateRates = (tmp == "") ? true : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("ImportPRAsSR", SysDef);
-            gblboolConfirmImportPRAsSR = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolConfirmImportPRAsSR = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("RoundOffSInv", SysDef);
             gblboolRoundOfInv = (tmp == "True" ? true : false);
             tmp = GetSysDefValue("RoundoffPostAcc", SysDef);
-            gblstrRoundOfAccId = BrironexConvert.ToInt64(tmp);
+            gblstrRoundOfAccId = SwilConvert.ToInt64(tmp);
             tmp = GetSysDefValue("ProdNameStyle", SysDef);
             gblstrProdNameStyle = (tmp == "") ? "Brand + Product + Strength + Unit" : tmp;
             tmp = GetSysDefValue("ChangeProdName", SysDef);
             gblstrChangeProdName = tmp;
             tmp = GetSysDefValue("HomeCurrency", SysDef);
-            gblstrHomeCurrency = BrironexConvert.ToInt64(tmp);
+            gblstrHomeCurrency = SwilConvert.ToInt64(tmp);
             tmp = GetSysDefValue("ProductCodeString", SysDef);
             gblstrProductCodeString = tmp;
             tmp = GetSysDefValue("AllowDecimalQty", SysDef);
-            gblboolAllowDecimalQty = BrironexConvert.ToBoolean(tmp);
+            gblboolAllowDecimalQty = SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("UniqueAlias", SysDef);
-            gblboolUniqueAlias = BrironexConvert.ToBoolean(tmp);
+            gblboolUniqueAlias = SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("CashDiscCalcOn", SysDef);
-            gblcharCashDiscCalcOn = (tmp == "") ? 'I' : BrironexConvert.ToChar(tmp);
+            gblcharCashDiscCalcOn = (tmp == "") ? 'I' : SwilConvert.ToChar(tmp);
 
             tmp = GetSysDefValue("gblcharProdListOptOn", SysDef);
-            gblcharProdListOptOn = (tmp == "") ? 'B' : BrironexConvert.ToChar(tmp);
+            gblcharProdListOptOn = (tmp == "") ? 'B' : SwilConvert.ToChar(tmp);
 
             tmp = GetSysDefValue("AddTradeDiscInPurRate", SysDef);
-            gblboolAddTradeDiscInPurRate = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolAddTradeDiscInPurRate = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("AddSchemeDiscInPurRate", SysDef);
-            gblboolAddSchemeDiscInPurRate = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolAddSchemeDiscInPurRate = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("AddLotDiscInPurRate", SysDef);
-            gblboolAddLotDiscInPurRate = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolAddLotDiscInPurRate = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("AddTaxInPurRate", SysDef);
-            gblboolAddTaxInPurRate = (tmp == "") ? true : BrironexConvert.ToBoolean(tmp);
+            gblboolAddTaxInPurRate = (tmp == "") ? true : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("AddFreeQtyInPurRate", SysDef);
-            gblboolAddFreeQtyInPurRate = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolAddFreeQtyInPurRate = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("AddCashDiscInPurRate", SysDef);
-            gblboolAddCashDiscInPurRate = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolAddCashDiscInPurRate = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("AddFreightInPurRate", SysDef);
-            gblboolAddFreightInPurRate = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolAddFreightInPurRate = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("AddFreeProdInPurRate", SysDef);
-            gblboolAddFreeProdInPurRate = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolAddFreeProdInPurRate = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("AddFutureSchemeInPurRate", SysDef);
-            gblboolAddFutureSchemePurRate = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolAddFutureSchemePurRate = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("TradeRate", SysDef);
-            gblboolTradeRate = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolTradeRate = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("DistributionRate", SysDef);
-            gblboolDistributionRate = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolDistributionRate = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
 
             tmp = GetSysDefValue("DotMatrixPrinter", SysDef);
-            gblboolDotMatrixPrinter = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolDotMatrixPrinter = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("ThermalPrinter", SysDef);
-            gblboolThermalPrinter = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolThermalPrinter = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("LaserPrinter", SysDef);
-            gblboolLaserPrinter = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolLaserPrinter = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("CutCommand", SysDef);
             gblstrCutCommand = (tmp == "") ? "" : tmp;
             tmp = GetSysDefValue("NoofColumns", SysDef);
-            gblintNoofColumns = (tmp == "" || tmp == "0") ? 80 : BrironexConvert.ToInt32(tmp);
+            gblintNoofColumns = (tmp == "" || tmp == "0") ? 80 : SwilConvert.ToInt32(tmp);
             tmp = GetSysDefValue("LeftMargin", SysDef);
-            gblintLeftMargin = (tmp == "") ? 0 : BrironexConvert.ToInt32(tmp);
+            gblintLeftMargin = (tmp == "") ? 0 : SwilConvert.ToInt32(tmp);
             tmp = GetSysDefValue("RightMargin", SysDef);
-            gblintRightMargin = (tmp == "") ? 0 : BrironexConvert.ToInt32(tmp);
+            gblintRightMargin = (tmp == "") ? 0 : SwilConvert.ToInt32(tmp);
             tmp = GetSysDefValue("PrintDate", SysDef);
-            gblboolPrintDate = (tmp == "") ? true : BrironexConvert.ToBoolean(tmp);
+            gblboolPrintDate = (tmp == "") ? true : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("PrintPageNo", SysDef);
-            gblboolPrintPageNo = (tmp == "") ? true : BrironexConvert.ToBoolean(tmp);
+            gblboolPrintPageNo = (tmp == "") ? true : SwilConvert.ToBoolean(tmp);
 
             tmp = GetSysDefValue("AutoApplyPromotion", SysDef);
-            gblboolAutoApplyPromotion = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolAutoApplyPromotion = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("ApplyPackingMasOnPur", SysDef);
-            gblboolApplyPackingMasOnPur = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolApplyPackingMasOnPur = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("ApplyPackingMasOnSales", SysDef);
-            gblboolApplyPackingMasOnSales = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolApplyPackingMasOnSales = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("DiscOnSalesRate", SysDef);
-            gblboolDiscOnSalesRate = (tmp == "") ? true : BrironexConvert.ToBoolean(tmp);
+            gblboolDiscOnSalesRate = (tmp == "") ? true : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("DiscOnSalesDisc", SysDef);
-            gblboolDiscOnSalesDisc = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolDiscOnSalesDisc = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("MarginOnNetPurRate", SysDef);
-            gblboolMarginOnNetPurRate = (tmp == "") ? true : BrironexConvert.ToBoolean(tmp);
+            gblboolMarginOnNetPurRate = (tmp == "") ? true : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("MarginOnSellingRate", SysDef);
-            gblboolMarginOnSellingRate = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolMarginOnSellingRate = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("MarginOnMRP", SysDef);
-            gblboolMarginOnMRP = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolMarginOnMRP = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("AllowExpiredBatch", SysDef);
-            gblboolAllowExpired = (tmp == "") ? true : BrironexConvert.ToBoolean(tmp);
+            gblboolAllowExpired = (tmp == "") ? true : SwilConvert.ToBoolean(tmp);
 
             tmp = GetSysDefValue("ExciseType", SysDef);
-            gblPExciseType = (tmp == "") ? "N" : BrironexConvert.ToString(tmp);
+            gblPExciseType = (tmp == "") ? "N" : SwilConvert.ToString(tmp);
 
             tmp = GetSysDefValue("DumpDays", SysDef);
-            gblDumpDays = (tmp == "") ? 0 : BrironexConvert.ToInt32(tmp);
+            gblDumpDays = (tmp == "") ? 0 : SwilConvert.ToInt32(tmp);
 
             tmp = GetSysDefValue("Unit1", SysDef);
-            gblstrUnit1 = (tmp == "") ? "Pack" : BrironexConvert.ToString(tmp);
+            gblstrUnit1 = (tmp == "") ? "Pack" : SwilConvert.ToString(tmp);
             tmp = GetSysDefValue("Unit2", SysDef);
-            gblstrUnit2 = (tmp == "") ? "PCS" : BrironexConvert.ToString(tmp);
+            gblstrUnit2 = (tmp == "") ? "PCS" : SwilConvert.ToString(tmp);
             tmp = GetSysDefValue("Unit3", SysDef);
-            gblstrUnit3 = (tmp == "") ? "" : BrironexConvert.ToString(tmp);
+            gblstrUnit3 = (tmp == "") ? "" : SwilConvert.ToString(tmp);
             tmp = GetSysDefValue("Unit4", SysDef);
-            gblstrUnit4 = (tmp == "") ? "" : BrironexConvert.ToString(tmp);
+            gblstrUnit4 = (tmp == "") ? "" : SwilConvert.ToString(tmp);
             tmp = GetSysDefValue("Unit5", SysDef);
-            gblstrUnit5 = (tmp == "") ? "" : BrironexConvert.ToString(tmp);
+            gblstrUnit5 = (tmp == "") ? "" : SwilConvert.ToString(tmp);
             tmp = GetSysDefValue("Unit6", SysDef);
-            gblstrUnit6 = (tmp == "") ? "" : BrironexConvert.ToString(tmp);
+            gblstrUnit6 = (tmp == "") ? "" : SwilConvert.ToString(tmp);
             tmp = GetSysDefValue("Unit7", SysDef);
-            gblstrUnit7 = (tmp == "") ? "" : BrironexConvert.ToString(tmp);
+            gblstrUnit7 = (tmp == "") ? "" : SwilConvert.ToString(tmp);
             tmp = GetSysDefValue("Unit8", SysDef);
-            gblstrUnit8 = (tmp == "") ? "" : BrironexConvert.ToString(tmp);
+            gblstrUnit8 = (tmp == "") ? "" : SwilConvert.ToString(tmp);
             tmp = GetSysDefValue("Unit9", SysDef);
-            gblstrUnit9 = (tmp == "") ? "" : BrironexConvert.ToString(tmp);
+            gblstrUnit9 = (tmp == "") ? "" : SwilConvert.ToString(tmp);
             tmp = GetSysDefValue("UnitCaseLot", SysDef);
-            gblstrUnitCaseLot = (tmp == "") ? "" : BrironexConvert.ToString(tmp);
+            gblstrUnitCaseLot = (tmp == "") ? "" : SwilConvert.ToString(tmp);
             tmp = GetSysDefValue("ProdConv1", SysDef);
-            gblstrProdConv1 = (tmp == "") ? "1" : BrironexConvert.ToString(tmp);
+            gblstrProdConv1 = (tmp == "") ? "1" : SwilConvert.ToString(tmp);
             tmp = GetSysDefValue("ProdConv2", SysDef);
-            gblstrProdConv2 = (tmp == "") ? "" : BrironexConvert.ToString(tmp);
+            gblstrProdConv2 = (tmp == "") ? "" : SwilConvert.ToString(tmp);
 
             tmp = GetSysDefValue("Unit4RateFactor", SysDef);
-            gblintUnit4RateFactor = (tmp == "") ? 10 : BrironexConvert.ToInt32(tmp);
+            gblintUnit4RateFactor = (tmp == "") ? 10 : SwilConvert.ToInt32(tmp);
             tmp = GetSysDefValue("Unit5RateFactor", SysDef);
-            gblintUnit5RateFactor = (tmp == "") ? 10 : BrironexConvert.ToInt32(tmp);
+            gblintUnit5RateFactor = (tmp == "") ? 10 : SwilConvert.ToInt32(tmp);
             tmp = GetSysDefValue("Unit6RateFactor", SysDef);
-            gblintUnit6RateFactor = (tmp == "") ? 100 : BrironexConvert.ToInt32(tmp);
+            gblintUnit6RateFactor = (tmp == "") ? 100 : SwilConvert.ToInt32(tmp);
             tmp = GetSysDefValue("Unit7RateFactor", SysDef);
-            gblintUnit7RateFactor = (tmp == "") ? 100 : BrironexConvert.ToInt32(tmp);
+            gblintUnit7RateFactor = (tmp == "") ? 100 : SwilConvert.ToInt32(tmp);
             tmp = GetSysDefValue("Unit8RateFactor", SysDef);
-            gblintUnit8RateFactor = (tmp == "") ? 1000 : BrironexConvert.ToInt32(tmp);
+            gblintUnit8RateFactor = (tmp == "") ? 1000 : SwilConvert.ToInt32(tmp);
             tmp = GetSysDefValue("Unit9RateFactor", SysDef);
-            gblintUnit9RateFactor = (tmp == "") ? 1000 : BrironexConvert.ToInt32(tmp);
+            gblintUnit9RateFactor = (tmp == "") ? 1000 : SwilConvert.ToInt32(tmp);
             tmp = GetSysDefValue("SellLooseYN", SysDef);
-            gblboolDefSellLoose = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolDefSellLoose = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("BatchYN", SysDef);
-            gblboolDefBatch = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolDefBatch = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("ColorYN", SysDef);
-            gblboolDefColor = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolDefColor = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("MfgDateYN", SysDef);
-            gblboolDefMfgDate = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolDefMfgDate = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("ExpDateYN", SysDef);
-            gblboolDefExpDate = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolDefExpDate = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("UniqueIDYN", SysDef);
-            gblboolDefUniqueID = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolDefUniqueID = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
 
             tmp = GetSysDefValue("AliasToPrint", SysDef);
-            gblboolAliasToPrint = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolAliasToPrint = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("AddressToPrint", SysDef);
-            gblboolAddressToPrint = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolAddressToPrint = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("StationToPrint", SysDef);
-            gblboolStationToPrint = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolStationToPrint = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("PincodeToPrint", SysDef);
-            gblboolPincodeToPrint = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolPincodeToPrint = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("Phone1ToPrint", SysDef);
-            gblboolPhone1ToPrint = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolPhone1ToPrint = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("Phone2ToPrint", SysDef);
-            gblboolPhone2ToPrint = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolPhone2ToPrint = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
 
             tmp = GetSysDefValue("RateFlagRateUnit4", SysDef);
-            gblstrRateFlagRateUnit4 = (tmp == "") ? "" : BrironexConvert.ToString(tmp);
+            gblstrRateFlagRateUnit4 = (tmp == "") ? "" : SwilConvert.ToString(tmp);
             tmp = GetSysDefValue("RateFlagRateUnit5", SysDef);
-            gblstrRateFlagRateUnit5 = (tmp == "") ? "" : BrironexConvert.ToString(tmp);
+            gblstrRateFlagRateUnit5 = (tmp == "") ? "" : SwilConvert.ToString(tmp);
             tmp = GetSysDefValue("RateFlagRateUnit6", SysDef);
-            gblstrRateFlagRateUnit6 = (tmp == "") ? "" : BrironexConvert.ToString(tmp);
+            gblstrRateFlagRateUnit6 = (tmp == "") ? "" : SwilConvert.ToString(tmp);
             tmp = GetSysDefValue("RateFlagRateUnit7", SysDef);
-            gblstrRateFlagRateUnit7 = (tmp == "") ? "" : BrironexConvert.ToString(tmp);
+            gblstrRateFlagRateUnit7 = (tmp == "") ? "" : SwilConvert.ToString(tmp);
             tmp = GetSysDefValue("RateFlagRateUnit8", SysDef);
-            gblstrRateFlagRateUnit8 = (tmp == "") ? "" : BrironexConvert.ToString(tmp);
+            gblstrRateFlagRateUnit8 = (tmp == "") ? "" : SwilConvert.ToString(tmp);
             tmp = GetSysDefValue("RateFlagRateUnit9", SysDef);
-            gblstrRateFlagRateUnit9 = (tmp == "") ? "" : BrironexConvert.ToString(tmp);
+            gblstrRateFlagRateUnit9 = (tmp == "") ? "" : SwilConvert.ToString(tmp);
             tmp = GetSysDefValue("RateFlagRateUnitCaseLot", SysDef);
-            gblstrRateFlagRateUnitCaseLot = (tmp == "") ? "" : BrironexConvert.ToString(tmp);
+            gblstrRateFlagRateUnitCaseLot = (tmp == "") ? "" : SwilConvert.ToString(tmp);
             tmp = GetSysDefValue("UseCaptionMaster", SysDef);
-            gblboolUseCaptionMaster = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolUseCaptionMaster = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("MultiColumnQtyEditor", SysDef);
-            gblboolMultiColumnQtyEditor = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolMultiColumnQtyEditor = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("AddWeightWithBarcode", SysDef);
-            gblboolAddWeightWithBarcode = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolAddWeightWithBarcode = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("UseDecimalQty", SysDef);
-            gblboolUseDecimalQty = (tmp == "") ? true : BrironexConvert.ToBoolean(tmp);
+            gblboolUseDecimalQty = (tmp == "") ? true : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("RateInclusiveTax", SysDef);
-            gblboolRateInclusiveTax = (tmp == "") ? true : BrironexConvert.ToBoolean(tmp);
+            gblboolRateInclusiveTax = (tmp == "") ? true : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("RateOnColourBasis", SysDef);
-            gblboolRateOnColourBasis = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolRateOnColourBasis = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("UseColourForProdCatg", SysDef);
-            gblboolUseColForProdCatg = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolUseColForProdCatg = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("ProductCatgWiseProductList", SysDef);
-            gblboolProdCatgWiseProdList = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolProdCatgWiseProdList = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("BrandWiseProductList", SysDef);
-            gblboolBrandWiseProdList = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolBrandWiseProdList = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("ShowMsgForAlreadyPurchased", SysDef);
-            gblboolShowMsgForAlreadyPurchased = (tmp == "") ? true : BrironexConvert.ToBoolean(tmp);
+            gblboolShowMsgForAlreadyPurchased = (tmp == "") ? true : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("AutoIssueAvaliableStk", SysDef);
-            gblboolAutoIssueAvaliableStk = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolAutoIssueAvaliableStk = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("AutoFeedInPendingOrder", SysDef);
-            gblstrAutoFeedInPendingOrder = (tmp == "") ? "" : BrironexConvert.ToString(tmp);
+            gblstrAutoFeedInPendingOrder = (tmp == "") ? "" : SwilConvert.ToString(tmp);
             tmp = GetSysDefValue("AutoAlreadyPurchase", SysDef);
-            gblboolAutoAlreadyPurchase = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolAutoAlreadyPurchase = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("UseCaseLotForExtRate", SysDef);
-            gblboolUseCaseLotForExtRate = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolUseCaseLotForExtRate = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
 
             tmp = GetSysDefValue("AutoVerifyVoucher", SysDef);
-            gblboolAutoVerifyVoucher = (tmp == "") ? true : BrironexConvert.ToBoolean(tmp);            
+            gblboolAutoVerifyVoucher = (tmp == "") ? true : SwilConvert.ToBoolean(tmp);            
             tmp = GetSysDefValue("UseUnitDefination", SysDef);
-            gblboolUseUnitDefination = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolUseUnitDefination = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
 
             tmp = GetSysDefValue("CouponFormatFile", SysDef);
-            gblstrCouponFormatFile = (tmp == "") ? "" : BrironexConvert.ToString(tmp);
+            gblstrCouponFormatFile = (tmp == "") ? "" : SwilConvert.ToString(tmp);
 
             tmp = GetSysDefValue("StockValCalcOn", SysDef);
-            gblstrStockValCalcOn = (tmp == "") ? "C" : BrironexConvert.ToString(tmp);
+            gblstrStockValCalcOn = (tmp == "") ? "C" : SwilConvert.ToString(tmp);
 
             tmp = GetSysDefValue("BillByBillReceipt", SysDef);
-            gblboolBillyBillRcpt = (tmp == "") ? true : BrironexConvert.ToBoolean(tmp);
+            gblboolBillyBillRcpt = (tmp == "") ? true : SwilConvert.ToBoolean(tmp);
 
             tmp = GetSysDefValue("MessageBoxSound", SysDef);
-            gblboolMessageBoxSound = (tmp == "") ? true : BrironexConvert.ToBoolean(tmp);
+            gblboolMessageBoxSound = (tmp == "") ? true : SwilConvert.ToBoolean(tmp);
 
             tmp = GetSysDefValue("CustomerSelectionInReceipt", SysDef);
-            gblCustSelectInRcpt = (tmp == "") ? "R" : BrironexConvert.ToString(tmp);
+            gblCustSelectInRcpt = (tmp == "") ? "R" : SwilConvert.ToString(tmp);
 
             tmp = GetSysDefValue("SalesValuationRate", SysDef);
-            gblstrSalesValuationRate = BrironexConvert.ToString(tmp);
+            gblstrSalesValuationRate = SwilConvert.ToString(tmp);
             tmp = GetSysDefValue("PurchaseValuationRate", SysDef);
-            gblstrPurchaseValuationRate = BrironexConvert.ToString(tmp);
+            gblstrPurchaseValuationRate = SwilConvert.ToString(tmp);
             tmp = GetSysDefValue("StockTransferValuationRate", SysDef);
-            gblstrStockTrnValuationRate = (tmp == "") ? "C" : BrironexConvert.ToString(tmp);
+            gblstrStockTrnValuationRate = (tmp == "") ? "C" : SwilConvert.ToString(tmp);
             tmp = GetSysDefValue("ProfitValuationRate", SysDef);
-            gblstrProfitValuationRate = BrironexConvert.ToString(tmp);
+            gblstrProfitValuationRate = SwilConvert.ToString(tmp);
 
             tmp = GetSysDefValue("ReferBySingleSelection", SysDef);
-            gblboolReferBySingle = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolReferBySingle = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("TaxRateFor1", SysDef);
-            gbldecimalTaxRateFor1 = (tmp == "") ? 1.00M : BrironexConvert.ToDecimal(tmp);
+            gbldecimalTaxRateFor1 = (tmp == "") ? 1.00M : SwilConvert.ToDecimal(tmp);
             tmp = GetSysDefValue("TaxRateFor4", SysDef);
-            gbldecimalTaxRateFor4 = (tmp == "") ? 4.00M : BrironexConvert.ToDecimal(tmp);
+            gbldecimalTaxRateFor4 = (tmp == "") ? 4.00M : SwilConvert.ToDecimal(tmp);
             tmp = GetSysDefValue("TaxRateFor12", SysDef);
-            gbldecimalTaxRateFor12 = (tmp == "") ? 12.50M : BrironexConvert.ToDecimal(tmp);
+            gbldecimalTaxRateFor12 = (tmp == "") ? 12.50M : SwilConvert.ToDecimal(tmp);
 
 
             tmp = GetSysDefValue("DefaultRemark", SysDef);
-            gblstrDefaultRemark = (tmp == "") ? "" : BrironexConvert.ToString(tmp);
+            gblstrDefaultRemark = (tmp == "") ? "" : SwilConvert.ToString(tmp);
             tmp = GetSysDefValue("AgeingPeriod", SysDef);
-            gblstrAgeingPeriod = (tmp == "") ? "" : BrironexConvert.ToString(tmp);
+            gblstrAgeingPeriod = (tmp == "") ? "" : SwilConvert.ToString(tmp);
             tmp = GetSysDefValue("BillingHeadRedemption", SysDef);
-            gblstrBillingHeadRedemption = (tmp == "") ? 0 : BrironexConvert.ToInt64(tmp);
+            gblstrBillingHeadRedemption = (tmp == "") ? 0 : SwilConvert.ToInt64(tmp);
             tmp = GetSysDefValue("DefaultWalkinRefBy", SysDef);
-            gblstrDefaultWalkinRefBy = (tmp == "") ? 0 : BrironexConvert.ToInt64(tmp);
+            gblstrDefaultWalkinRefBy = (tmp == "") ? 0 : SwilConvert.ToInt64(tmp);
             tmp = GetSysDefValue("NoOfRecentDoc", SysDef);
-            gblintNoOfRecentDoc = (tmp.Trim() == "") ? 10 : BrironexConvert.ToInt32(tmp);
+            gblintNoOfRecentDoc = (tmp.Trim() == "") ? 10 : SwilConvert.ToInt32(tmp);
             tmp = GetSysDefValue("NoOfDaysNearExpiry", SysDef);
-            gblintNoOfDaysNearExp = (tmp.Trim() == "") ? 30 : BrironexConvert.ToInt32(tmp);
+            gblintNoOfDaysNearExp = (tmp.Trim() == "") ? 30 : SwilConvert.ToInt32(tmp);
             
             tmp = GetSysDefValue("UnIdentifyVendorID", SysDef);
-            gblUnIdentifyVendorID = (tmp == "") ? 0 : BrironexConvert.ToInt64(tmp);
+            gblUnIdentifyVendorID = (tmp == "") ? 0 : SwilConvert.ToInt64(tmp);
             tmp = GetSysDefValue("SalesCalcRoundofactor", SysDef);
-            gbldecimalRoundOffFactorForSales = (tmp == "") ? 0M : BrironexConvert.ToDecimal(tmp);
+            gbldecimalRoundOffFactorForSales = (tmp == "") ? 0M : SwilConvert.ToDecimal(tmp);
             tmp = GetSysDefValue("CalcPerBasicSalary", SysDef);
-            gbldecimalCalcPerBasicSalary = (tmp == "") ? 100M : BrironexConvert.ToDecimal(tmp);
+            gbldecimalCalcPerBasicSalary = (tmp == "") ? 100M : SwilConvert.ToDecimal(tmp);
             tmp = GetSysDefValue("RoundNetSalary", SysDef);
-            gblboolRoundNetSalary = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolRoundNetSalary = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("RoundBasicSalary", SysDef);
-            gblboolRoundBasicSalary = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolRoundBasicSalary = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
 
             tmp = GetSysDefValue("CurrFRDate", SysDef, UserID);
             gbldtCurrFRDate = (tmp == "") ? gbldtFRDate : Convert.ToDateTime(tmp, objGl);
@@ -1564,142 +1564,142 @@ namespace SystemClass
             tmp = GetSysDefValue("EditCashDisc", SysDef, UserID);
             gblboolEditCashDisc = (tmp == "True" ? true : false);
             tmp = GetSysDefValue("EditableBatch", SysDef, UserID);
-            gblboolEditableBatch = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolEditableBatch = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("EditableColor", SysDef, UserID);
-            gblboolEditableColour = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolEditableColour = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("AllowProdSelection", SysDef, UserID);
             gblboolAllowProdSelection = (tmp == "True" ? true : false);
 
              tmp = GetSysDefValue("EditPurRateForPur", SysDef, UserID);
-                gblboolEditPurRateForPur = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+                gblboolEditPurRateForPur = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
                 tmp = GetSysDefValue("EditPurDateForPur", SysDef, UserID);
-                gblboolEditPurDateForPur = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+                gblboolEditPurDateForPur = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
                 tmp = GetSysDefValue("EditDiscForPur", SysDef, UserID);
-                gblboolEditDiscForPur = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+                gblboolEditDiscForPur = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
                 tmp = GetSysDefValue("CalcDueDateFromLRDate", SysDef);
-                gblboolLRDate = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+                gblboolLRDate = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
                 tmp = GetSysDefValue("CalcDueDateFromInvoiceDate", SysDef);
-                gblboolInvoiceDate = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+                gblboolInvoiceDate = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
                 tmp = GetSysDefValue("EditSalesPayMode", SysDef, UserID);
-                gblboolEditSalesPayMode = (tmp == "") ? true : BrironexConvert.ToBoolean(tmp);
+                gblboolEditSalesPayMode = (tmp == "") ? true : SwilConvert.ToBoolean(tmp);
                 tmp = GetSysDefValue("EditPurchasePayMode", SysDef, UserID);
-                gblboolEditPurchasePayMode = (tmp == "") ? true : BrironexConvert.ToBoolean(tmp);
+                gblboolEditPurchasePayMode = (tmp == "") ? true : SwilConvert.ToBoolean(tmp);
             if (gblboolRateOnColourBasis)
             {
                 gblboolProdColor = false;
             }
 
             tmp = GetSysDefValue("DotMatrixPort", SysDef);
-            gblstrDotMatrixPort = (tmp == "") ? "" : BrironexConvert.ToString(tmp);
+            gblstrDotMatrixPort = (tmp == "") ? "" : SwilConvert.ToString(tmp);
             tmp = GetSysDefValue("LaserPort", SysDef);
-            gblstrLaserPort = (tmp == "") ? "" : BrironexConvert.ToString(tmp);
+            gblstrLaserPort = (tmp == "") ? "" : SwilConvert.ToString(tmp);
             tmp = GetSysDefValue("BarcodePort", SysDef);
-            gblstrBarcodePort = (tmp == "") ? "" : BrironexConvert.ToString(tmp);
+            gblstrBarcodePort = (tmp == "") ? "" : SwilConvert.ToString(tmp);
             tmp = GetSysDefValue("MinMargin", SysDef);
-            gblstrMinMargin = (tmp == "") ? "0.00" : BrironexConvert.ToString(tmp);
+            gblstrMinMargin = (tmp == "") ? "0.00" : SwilConvert.ToString(tmp);
             tmp = GetSysDefValue("UpdatePromotion", SysDef);
-            gblboolUpdatePromotion = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolUpdatePromotion = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("PromotionQtyRatio", SysDef);
-            gblintPromotionQtyRatio = (tmp == "") ? 100 : BrironexConvert.ToInt32(tmp);
+            gblintPromotionQtyRatio = (tmp == "") ? 100 : SwilConvert.ToInt32(tmp);
             tmp = GetSysDefValue("AllowWalkingCustomer", SysDef);
-            gblboolAllowWalkingCustomer = (tmp == "") ? true : BrironexConvert.ToBoolean(tmp);
+            gblboolAllowWalkingCustomer = (tmp == "") ? true : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("UseLic5OfCustomerAsCardDtl", SysDef);
-            gblboolUseLic5OfCustAsCardDtl = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolUseLic5OfCustAsCardDtl = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("StandingOrder", SysDef);
-            gblboolStandingOrder = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolStandingOrder = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("UseZeroTearFacility", SysDef);
-            gblboolUseZeroTearFacility = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolUseZeroTearFacility = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("GridStyle", SysDef);
-            gblstrGridStyle = (tmp == "") ? 'E' : BrironexConvert.ToChar(tmp);
+            gblstrGridStyle = (tmp == "") ? 'E' : SwilConvert.ToChar(tmp);
             tmp = GetSysDefValue("NoOfLinesToMoveForward", SysDef);
-            gblstrNoOfLinesToMoveForward = (tmp == "") ? "0" : BrironexConvert.ToString(tmp);
+            gblstrNoOfLinesToMoveForward = (tmp == "") ? "0" : SwilConvert.ToString(tmp);
             tmp = GetSysDefValue("FixedLengthFormat", SysDef);
-            gblboolFixedLengthFormat = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolFixedLengthFormat = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("SerialPort", SysDef);
-            gblstrSerialPort = (tmp == "") ? "" : BrironexConvert.ToString(tmp);
+            gblstrSerialPort = (tmp == "") ? "" : SwilConvert.ToString(tmp);
             tmp = GetSysDefValue("DataLength", SysDef);
-            gblintDataLength = (tmp == "") ? 9 : BrironexConvert.ToInt32(tmp);
+            gblintDataLength = (tmp == "") ? 9 : SwilConvert.ToInt32(tmp);
 
             tmp = GetSysDefValue("ProductCodeLength", SysDef);
-            gblIntProductCodeLength = (tmp.Trim() == "") ? 0 : BrironexConvert.ToInt32(tmp);
+            gblIntProductCodeLength = (tmp.Trim() == "") ? 0 : SwilConvert.ToInt32(tmp);
             tmp = GetSysDefValue("ProductCodeCategory", SysDef);
-            gblIntProductCodeCategory = (tmp.Trim() == "") ? 0 : BrironexConvert.ToInt32(tmp);
+            gblIntProductCodeCategory = (tmp.Trim() == "") ? 0 : SwilConvert.ToInt32(tmp);
             tmp = GetSysDefValue("ProductCodeMarketing", SysDef);
-            gblIntProductCodeMarketing = (tmp.Trim() == "") ? 0 : BrironexConvert.ToInt32(tmp);
+            gblIntProductCodeMarketing = (tmp.Trim() == "") ? 0 : SwilConvert.ToInt32(tmp);
             tmp = GetSysDefValue("ProductCodeProduct", SysDef);
-            gblIntProductCodeProduct = (tmp.Trim() == "") ? 0 : BrironexConvert.ToInt32(tmp);
+            gblIntProductCodeProduct = (tmp.Trim() == "") ? 0 : SwilConvert.ToInt32(tmp);
             tmp = GetSysDefValue("ProductCodeManufacturing", SysDef);
-            gblIntProductCodeManufacturing = (tmp.Trim() == "") ? 0 : BrironexConvert.ToInt32(tmp);
+            gblIntProductCodeManufacturing = (tmp.Trim() == "") ? 0 : SwilConvert.ToInt32(tmp);
             tmp = GetSysDefValue("ProductCodeBrand", SysDef);
-            gblIntProductCodeBrand = (tmp.Trim() == "") ? 0 : BrironexConvert.ToInt32(tmp);
+            gblIntProductCodeBrand = (tmp.Trim() == "") ? 0 : SwilConvert.ToInt32(tmp);
 
-            tmp = BrironexConvert.ToString(GetSysDefValue("SortGridDetail", SysDef));
-            gblCharSortGridDetail = (tmp == "") ? 'A' : BrironexConvert.ToChar(tmp);
-            tmp = BrironexConvert.ToString(GetSysDefValue("SortPurchGridDetail", SysDef));
-            gblCharSortPurchGridDetail = (tmp == "") ? 'A' : BrironexConvert.ToChar(tmp);
+            tmp = SwilConvert.ToString(GetSysDefValue("SortGridDetail", SysDef));
+            gblCharSortGridDetail = (tmp == "") ? 'A' : SwilConvert.ToChar(tmp);
+            tmp = SwilConvert.ToString(GetSysDefValue("SortPurchGridDetail", SysDef));
+            gblCharSortPurchGridDetail = (tmp == "") ? 'A' : SwilConvert.ToChar(tmp);
             tmp = GetSysDefValue("ShowAlertMsg", SysDef);
-            gblboolShowAlertMsg = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolShowAlertMsg = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("OrderStatusOn", SysDef);
-            gblCharOrderStatusOn = (tmp.Trim() == "") ? 'D' : BrironexConvert.ToChar(tmp);
+            gblCharOrderStatusOn = (tmp.Trim() == "") ? 'D' : SwilConvert.ToChar(tmp);
             tmp = GetSysDefValue("CashAtPaymentCounter", SysDef);
-            gblboolCashAtPaymentCounter = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolCashAtPaymentCounter = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("CashAtSalesCounter", SysDef);
-            gblboolCashAtSalesCounter = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolCashAtSalesCounter = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("NoCounterManagement", SysDef);
-            gblboolNoCounterManagement = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolNoCounterManagement = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("MessageForPendingTran", SysDef);
-            gblboolMessageForPendingTran = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolMessageForPendingTran = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("LicenseAgreement", SysDef);
-            gblboolLicAgrFirstTime = (tmp == "") ? true : BrironexConvert.ToBoolean(tmp);
+            gblboolLicAgrFirstTime = (tmp == "") ? true : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("ApplyPostInAc", SysDef);
-            gblboolApplyPostInAc = (tmp == "") ? true : BrironexConvert.ToBoolean(tmp);
+            gblboolApplyPostInAc = (tmp == "") ? true : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("MinimizedRibbon", SysDef);
-            gblboolMinRibbon = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolMinRibbon = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("LastDesktop", SysDef);
-            gblstrLastDesktop = (tmp == "") ? "DesktopButton" : BrironexConvert.ToString(tmp);
+            gblstrLastDesktop = (tmp == "") ? "DesktopButton" : SwilConvert.ToString(tmp);
             tmp = GetSysDefValue("ShelfWisePrinting", SysDef);
-            gblboolShelfWisePrinting = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolShelfWisePrinting = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("WarningOfCostRate", SysDef);
-            gblboolWarningOfCostRate = (tmp == "") ? true : BrironexConvert.ToBoolean(tmp);
+            gblboolWarningOfCostRate = (tmp == "") ? true : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("ShowSchemeOnQty", SysDef);
-            gblboolShowSchemeOnQty = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolShowSchemeOnQty = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("AllowNewSKU", SysDef);
-            gblboolAllowNewSKU = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolAllowNewSKU = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("MinOverDueAmt", SysDef);
-            gblMinOverDueAmt = BrironexConvert.ToDecimal(tmp);
+            gblMinOverDueAmt = SwilConvert.ToDecimal(tmp);
             tmp = GetSysDefValue("MaxOverDueDays", SysDef);
-            gblMaxOverDueDays = BrironexConvert.ToInt32(tmp);
+            gblMaxOverDueDays = SwilConvert.ToInt32(tmp);
             tmp = GetSysDefValue("OverDueFlag", SysDef);
-            gblOverDueFlag = BrironexConvert.ToInt32(tmp);
+            gblOverDueFlag = SwilConvert.ToInt32(tmp);
             tmp = GetSysDefValue("IsPDC", SysDef);
-            gblboolIsPDC = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolIsPDC = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("AmountOnFourDec", SysDef);
-            gblboolAmountOnFourDec = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolAmountOnFourDec = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("QtyNumberFormat", SysDef);
-            gblstrNumberFormat = (tmp == "") ? "0.00" : BrironexConvert.ToString(tmp);
+            gblstrNumberFormat = (tmp == "") ? "0.00" : SwilConvert.ToString(tmp);
             tmp = GetSysDefValue("AmountRoundOfFactor", SysDef);
-            gblintAmountRoundOfFactor = (tmp == "") ? 2 : BrironexConvert.ToInt32(tmp);
+            gblintAmountRoundOfFactor = (tmp == "") ? 2 : SwilConvert.ToInt32(tmp);
 
             tmp = GetSysDefValue("AutoFeedInPendingSalesOrder", SysDef);
-            gblstrAutoFeedInPendingSalesOrder = (tmp == "") ? "N" : BrironexConvert.ToString(tmp);
+            gblstrAutoFeedInPendingSalesOrder = (tmp == "") ? "N" : SwilConvert.ToString(tmp);
             tmp = GetSysDefValue("OrderGenBatchWise", SysDef);
-            gblboolOrderGenBatchWise = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolOrderGenBatchWise = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("SKUDefinition", SysDef);
-            gblstrSKUDefinition = (tmp == "") ? "/Batch/Color" : BrironexConvert.ToString(tmp);
+            gblstrSKUDefinition = (tmp == "") ? "/Batch/Color" : SwilConvert.ToString(tmp);
             tmp = GetSysDefValue("ExpiryDay", SysDef);
-            gblstrExpiryDay = (tmp == "") ? "Last" : BrironexConvert.ToString(tmp);
+            gblstrExpiryDay = (tmp == "") ? "Last" : SwilConvert.ToString(tmp);
 
             tmp = GetSysDefValue("AutoAddReferBy", SysDef);
-            gblboolAutoAddReferBy = (tmp == "") ? false : BrironexConvert.ToBoolean(tmp);
+            gblboolAutoAddReferBy = (tmp == "") ? false : SwilConvert.ToBoolean(tmp);
 
             tmp = GetSysDefValue("ShowLastPurDtl", SysDef);
-            gblboolShowLastPurDtl = (tmp == "") ? true : BrironexConvert.ToBoolean(tmp);
+            gblboolShowLastPurDtl = (tmp == "") ? true : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("ShowLastSalesDtl", SysDef);
-            gblboolShowLastSalesDtl = (tmp == "") ? true : BrironexConvert.ToBoolean(tmp);
+            gblboolShowLastSalesDtl = (tmp == "") ? true : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("UsePriceList", SysDef);
-            gblboolUsePriceList = (tmp == "") ? true : BrironexConvert.ToBoolean(tmp);
+            gblboolUsePriceList = (tmp == "") ? true : SwilConvert.ToBoolean(tmp);
             tmp = GetSysDefValue("ScheduleBackup", SysDef);
-            gbldecimalScheduleBackup = BrironexConvert.ToDecimal(tmp);
+            gbldecimalScheduleBackup = SwilConvert.ToDecimal(tmp);
             tmp = GetSysDefValue("BackupPath", SysDef);
             gblstrBackupPath = tmp;
 
@@ -1712,7 +1712,7 @@ namespace SystemClass
             //if no rows match return empty string else return the value of the key
             if (FilRow.Length.Equals(0))
                 return "";
-            return BrironexConvert.ToString(FilRow[0][2]).Trim();
+            return SwilConvert.ToString(FilRow[0][2]).Trim();
         }
 
         public static string GetSysDefValue(string SysDefKey, DataSet SysDef, long UserID)
@@ -1727,7 +1727,7 @@ namespace SystemClass
             //if no rows match return empty string else return the value of the key
             if (FilRow.Length.Equals(0))
                 return "";
-            return BrironexConvert.ToString(FilRow[0][2]).Trim();
+            return SwilConvert.ToString(FilRow[0][2]).Trim();
         }
 
         public static char gblcharSeprator = 'Ê';
@@ -1743,25 +1743,25 @@ namespace SystemClass
 			}
             for (i = 0; i < strCryptString.Length; i++)
             {
-                CodedPos = BrironexConvert.ToChar(strCryptString.Substring(i, 1));
+                CodedPos = SwilConvert.ToChar(strCryptString.Substring(i, 1));
                 if (CodedPos > 128)
                 {
                     if ((CodedPos >= 193 && CodedPos <= 218) || (CodedPos >= 225 && CodedPos <= 250))
                     {
-                        RtnString = RtnString + BrironexConvert.ToChar(CodedPos - 128);
+                        RtnString = RtnString + SwilConvert.ToChar(CodedPos - 128);
                     }
                     else
                     {
-                        RtnString = RtnString + BrironexConvert.ToChar(CodedPos);
+                        RtnString = RtnString + SwilConvert.ToChar(CodedPos);
                     }
                 }
                 else if ((CodedPos >= 65 && CodedPos <= 90) || (CodedPos >= 97 && CodedPos <= 122))
                 {
-                    RtnString = RtnString + BrironexConvert.ToChar(CodedPos + 128);
+                    RtnString = RtnString + SwilConvert.ToChar(CodedPos + 128);
                 }
                 else
                 {
-                    RtnString = RtnString + BrironexConvert.ToChar(CodedPos);
+                    RtnString = RtnString + SwilConvert.ToChar(CodedPos);
                 }
             }
             return RtnString;
@@ -1777,25 +1777,25 @@ namespace SystemClass
             }
             for (i = 0; i < strCryptString.Length; i++)
             {
-                CodedPos = BrironexConvert.ToChar(strCryptString.ToString(i, 1));
+                CodedPos = SwilConvert.ToChar(strCryptString.ToString(i, 1));
                 if (CodedPos > 128)
                 {
                     if ((CodedPos >= 193 && CodedPos <= 218) || (CodedPos >= 225 && CodedPos <= 250))
                     {
-                        RtnString.Append(BrironexConvert.ToChar(CodedPos - 128));
+                        RtnString.Append(SwilConvert.ToChar(CodedPos - 128));
                     }
                     else
                     {
-                        RtnString.Append(BrironexConvert.ToChar(CodedPos));
+                        RtnString.Append(SwilConvert.ToChar(CodedPos));
                     }
                 }
                 else if ((CodedPos >= 65 && CodedPos <= 90) || (CodedPos >= 97 && CodedPos <= 122))
                 {
-                    RtnString.Append(BrironexConvert.ToChar(CodedPos + 128));
+                    RtnString.Append(SwilConvert.ToChar(CodedPos + 128));
                 }
                 else
                 {
-                    RtnString.Append(BrironexConvert.ToChar(CodedPos));
+                    RtnString.Append(SwilConvert.ToChar(CodedPos));
                 }
             }
         }
@@ -1827,7 +1827,7 @@ namespace SystemClass
                 str = str.Substring(1);
             }
 
-            return BrironexConvert.ToInt64(strTemp);
+            return SwilConvert.ToInt64(strTemp);
         }
 
         public static string ConvertAmountinWords(decimal amtn)
@@ -1840,7 +1840,7 @@ namespace SystemClass
             string tmpAmount = "";
             boolsIsNeg = amtn < 0.0M;
 
-            tmpAmount = BrironexConvert.ToString(Math.Round(Math.Abs(amtn), 2));
+            tmpAmount = SwilConvert.ToString(Math.Round(Math.Abs(amtn), 2));
 
             if (tmpAmount.Contains("."))
             {
@@ -1858,19 +1858,19 @@ namespace SystemClass
             // Crore Part
 
             intMaxLen = intMaxLen - intDivider;
-            tmpWords = ntow(BrironexConvert.ToInt16(tmpAmount.Substring(0, intDivider)));
+            tmpWords = ntow(SwilConvert.ToInt16(tmpAmount.Substring(0, intDivider)));
             sAmountinWords = sAmountinWords + ((tmpWords == "") ? "" : tmpWords + " Crore");
             tmpAmount = tmpAmount.Substring(intDivider);
 
             // Lacs Part
             intMaxLen = intMaxLen - intDivider;
-            tmpWords = ntow(BrironexConvert.ToInt16(tmpAmount.Substring(0, intDivider)));
+            tmpWords = ntow(SwilConvert.ToInt16(tmpAmount.Substring(0, intDivider)));
             sAmountinWords = sAmountinWords + ((tmpWords == "") ? "" : tmpWords + " Lakh");
             tmpAmount = tmpAmount.Substring(intDivider);
 
             // Thousand Part
             intMaxLen = intMaxLen - intDivider;
-            tmpWords = ntow(BrironexConvert.ToInt16(tmpAmount.Substring(0, intDivider)));
+            tmpWords = ntow(SwilConvert.ToInt16(tmpAmount.Substring(0, intDivider)));
             sAmountinWords = sAmountinWords + ((tmpWords == "") ? "" : tmpWords + " Thousand");
             tmpAmount = tmpAmount.Substring(intDivider);
 
@@ -1878,13 +1878,13 @@ namespace SystemClass
             intDivider = 1;
             intMaxLen = intMaxLen - intDivider;
 
-            tmpWords = ntow(BrironexConvert.ToInt16(tmpAmount.Substring(0, intDivider)));
+            tmpWords = ntow(SwilConvert.ToInt16(tmpAmount.Substring(0, intDivider)));
             sAmountinWords = sAmountinWords + ((tmpWords == "") ? "" : tmpWords + " Hundred");
             tmpAmount = tmpAmount.Substring(intDivider);
 
             intDivider = 2;
             intMaxLen = 2;
-            tmpWords = ntow(BrironexConvert.ToInt16(tmpAmount.Substring(0, intDivider)));
+            tmpWords = ntow(SwilConvert.ToInt16(tmpAmount.Substring(0, intDivider)));
             sAmountinWords = sAmountinWords + ((tmpWords == "") ? "" : tmpWords);
             sAmountinWords = (boolsIsNeg ? "(-)" : "") + sAmountinWords + ((sAmountinWords == "") ? "" : " Rupees");
 
@@ -1892,7 +1892,7 @@ namespace SystemClass
             if (tmpAmount.Contains((".")))
             {
                 tmpAmount = tmpAmount.Substring(intDivider + 1);
-                tmpWords = ntow(BrironexConvert.ToInt16(tmpAmount));
+                tmpWords = ntow(SwilConvert.ToInt16(tmpAmount));
                 sAmountinWords = sAmountinWords + ((tmpWords == "") ? "" : " and Paise" + tmpWords);
             }
             sAmountinWords = sAmountinWords + " Only";
@@ -2067,7 +2067,7 @@ namespace SystemClass
                 strInt = "";
                 if (drData.Table.Columns.Contains(strField))
                 {
-                    strInt = BrironexConvert.ToString(drData[strField]);
+                    strInt = SwilConvert.ToString(drData[strField]);
                 }
                 else
                 {

@@ -171,23 +171,23 @@ namespace BL.Account
                         // The balance restarts at 0 whenever the account id changes. This relies
                         // on the sort above; with unsorted rows one account would restart more
                         // than once.
-                        if (intAccountID != BrironexConvert.ToInt64(drow["PKAccountID"]))
+                        if (intAccountID != SwilConvert.ToInt64(drow["PKAccountID"]))
                         {
                             decBalance = 0;
-                            intAccountID = BrironexConvert.ToInt64(drow["PKAccountID"]);
+                            intAccountID = SwilConvert.ToInt64(drow["PKAccountID"]);
                         }
                         // Balance direction is credit minus debit, so a credit surplus stays
                         // positive and is labelled Cr.
-                        if (BrironexConvert.ToString(drow["Seq"]) != "2") { decBalance = decBalance + BrironexConvert.ToDecimal(drow["Credit"]) - BrironexConvert.ToDecimal(drow["Debit"]); }
+                        if (SwilConvert.ToString(drow["Seq"]) != "2") { decBalance = decBalance + SwilConvert.ToDecimal(drow["Credit"]) - SwilConvert.ToDecimal(drow["Debit"]); }
                         if (decBalance < 0)
                         {
                             drow["Balancetype"] = "Dr";
-                            drow["Bal"] = BrironexConvert.ToDecimal(-1 * decBalance);
+                            drow["Bal"] = SwilConvert.ToDecimal(-1 * decBalance);
                         }
                         else
                         {
                             drow["Balancetype"] = "Cr";
-                            drow["Bal"] = BrironexConvert.ToDecimal(decBalance);
+                            drow["Bal"] = SwilConvert.ToDecimal(decBalance);
                         }
                     }
                 }
@@ -200,16 +200,16 @@ namespace BL.Account
                 {
                     if (drow.RowState != DataRowState.Deleted)
                     {
-                        if (BrironexConvert.ToString(drow["Seq"]) != "2") { decBalance = decBalance + BrironexConvert.ToDecimal(drow["Credit"]) - BrironexConvert.ToDecimal(drow["Debit"]); }
+                        if (SwilConvert.ToString(drow["Seq"]) != "2") { decBalance = decBalance + SwilConvert.ToDecimal(drow["Credit"]) - SwilConvert.ToDecimal(drow["Debit"]); }
                         if (decBalance < 0)
                         {
                             drow["Balancetype"] = "Dr";
-                            drow["Bal"] = BrironexConvert.ToDecimal(-1 * decBalance);
+                            drow["Bal"] = SwilConvert.ToDecimal(-1 * decBalance);
                         }
                         else
                         {
                             drow["Balancetype"] = "Cr";
-                            drow["Bal"] = BrironexConvert.ToDecimal(decBalance);
+                            drow["Bal"] = SwilConvert.ToDecimal(decBalance);
                         }
                     }
                 }
@@ -257,9 +257,9 @@ namespace BL.Account
                 for (int i = 0; i < dtAccGroups.Rows.Count; i++)
                 {
                     long intMasterGrp = 0;
-                    Int64 intpkAccGrp = BrironexConvert.ToInt64(dtAccGroups.Rows[i]["PKAccGrpID"]);
+                    Int64 intpkAccGrp = SwilConvert.ToInt64(dtAccGroups.Rows[i]["PKAccGrpID"]);
                     string AccountGroup = dtAccGroups.Rows[i]["AccountGroup"].ToString();
-                    decimal decAccGrpBalance = BrironexConvert.ToDecimal(dtAccGroups.Rows[i]["Balance"]);
+                    decimal decAccGrpBalance = SwilConvert.ToDecimal(dtAccGroups.Rows[i]["Balance"]);
 
                     // Every root starts at level 0 with master 0. CreateGroupChild inserts at
                     // intGlobalRowPos and recurses, so the table ends up in depth-first order.
@@ -285,14 +285,14 @@ namespace BL.Account
                 {
                     foreach (DataRow dr in dtOtherLocBal.Rows)
                     {
-                        if (BrironexConvert.ToDecimal(dr["Balance"]) != 0)
+                        if (SwilConvert.ToDecimal(dr["Balance"]) != 0)
                         {
                             DataRow newdr = dtAccGroupInfo.NewRow();
                             newdr["GroupLevel"] = 0;
                             newdr["MasterGrpID"] = 0;
                             newdr["PKAccGrpID"] = dr["PKAccGrpID"];
                             newdr["AccountGroup"] = dr["AccountGroup"];
-                            newdr["AccGrpBalance"] = BrironexConvert.ToDecimal(dr["Balance"]);
+                            newdr["AccGrpBalance"] = SwilConvert.ToDecimal(dr["Balance"]);
                             dtAccGroupInfo.Rows.Add(newdr);
                         }
                     }
@@ -331,14 +331,14 @@ namespace BL.Account
                 {
                     int intChildRowPos = 1;
 
-                    decGrpBalance1 = BrironexConvert.ToDecimal(dtTemp.Rows[i]["AccGrpBalance"]);
+                    decGrpBalance1 = SwilConvert.ToDecimal(dtTemp.Rows[i]["AccGrpBalance"]);
                     strGrpID1 = dtTemp.Rows[i]["PKAccGrpID"].ToString();
                    
                     DataRow[] drRowAccList = dtAccList.Select(" PKAccGrpID = " + strGrpID1);
                     if (drRowAccList.Length > 0)
                     {
-                        decimal decDr = BrironexConvert.ToDecimal(dtAccList.Compute("Sum(Debit)", "PKAccGrpID = " + strGrpID1));
-                        decimal decCr = BrironexConvert.ToDecimal(dtAccList.Compute("Sum(Credit)", "PKAccGrpID = " + strGrpID1));
+                        decimal decDr = SwilConvert.ToDecimal(dtAccList.Compute("Sum(Debit)", "PKAccGrpID = " + strGrpID1));
+                        decimal decCr = SwilConvert.ToDecimal(dtAccList.Compute("Sum(Credit)", "PKAccGrpID = " + strGrpID1));
                         // Group id "-1" gets no account rows.
                         if (strGrpID1 != "-1")
                         {
@@ -388,7 +388,7 @@ namespace BL.Account
                                     dr.ItemArray = drRowAccList[k].ItemArray;
                                     // Accounts whose debit plus credit is 0 are left out. Their
                                     // position counter does not advance either.
-                                    if (BrironexConvert.ToDecimal(dr["Debit"]) + BrironexConvert.ToDecimal(dr["Credit"]) != BrironexConvert.ToDecimal(0))
+                                    if (SwilConvert.ToDecimal(dr["Debit"]) + SwilConvert.ToDecimal(dr["Credit"]) != SwilConvert.ToDecimal(0))
                                     {
                                         DataRow dr1 = dtAccGroupInfo.NewRow();
                                         dr1["GroupLevel"] = -1;
@@ -435,7 +435,7 @@ namespace BL.Account
                 // case keeps the amount at 0.
                 if (dtCLStock.Compute("Sum(OpStockVal)", "FKAccGrpID=" + gblintOpeningStock).ToString() != "")
                 {
-                    decOpStockAmt = BrironexConvert.Round(BrironexConvert.ToDecimal(dtCLStock.Compute("Sum(OpStockVal)", "FKAccGrpID=" + gblintOpeningStock)));
+                    decOpStockAmt = SwilConvert.Round(SwilConvert.ToDecimal(dtCLStock.Compute("Sum(OpStockVal)", "FKAccGrpID=" + gblintOpeningStock)));
                 }
 
                 // An opening stock row is added or updated only for a nonzero amount. A new row
@@ -497,9 +497,9 @@ namespace BL.Account
             // Moves the financial year start back one whole year at a time until it is not after
             // toDate. Example: a start of 1 April with toDate 10 March gives the previous year's 1
             // April. If the start is already on or before toDate, it is left unchanged.
-            while (FYSDate > BrironexConvert.ToDateTime(toDate))
+            while (FYSDate > SwilConvert.ToDateTime(toDate))
             {
-                FYSDate = BrironexConvert.ToDateTime(FYSDate).AddYears(-1);
+                FYSDate = SwilConvert.ToDateTime(FYSDate).AddYears(-1);
             }
 
             try
@@ -524,12 +524,12 @@ namespace BL.Account
                 for (int i = 0; i < dtAccGroups.Rows.Count; i++)
                 {
                     long intMasterGrp = 0;
-                    Int64 intpkAccGrp = BrironexConvert.ToInt64(dtAccGroups.Rows[i]["PKAccGrpID"]);
+                    Int64 intpkAccGrp = SwilConvert.ToInt64(dtAccGroups.Rows[i]["PKAccGrpID"]);
                     string AccountGroup = dtAccGroups.Rows[i]["AccountGroup"].ToString();
-                    decimal decOpeningBal = BrironexConvert.ToDecimal(dtAccGroups.Rows[i]["OpeningBal"]);
-                    decimal decDebit = BrironexConvert.ToDecimal(dtAccGroups.Rows[i]["Debit"]);
-                    decimal decCredit = BrironexConvert.ToDecimal(dtAccGroups.Rows[i]["Credit"]);
-                    decimal decClosingBal = BrironexConvert.ToDecimal(dtAccGroups.Rows[i]["ClosingBal"]);
+                    decimal decOpeningBal = SwilConvert.ToDecimal(dtAccGroups.Rows[i]["OpeningBal"]);
+                    decimal decDebit = SwilConvert.ToDecimal(dtAccGroups.Rows[i]["Debit"]);
+                    decimal decCredit = SwilConvert.ToDecimal(dtAccGroups.Rows[i]["Credit"]);
+                    decimal decClosingBal = SwilConvert.ToDecimal(dtAccGroups.Rows[i]["ClosingBal"]);
                     CreateGroupChild(dtAccGroupInfo, intMasterGrp, intpkAccGrp, AccountGroup, decOpeningBal, decDebit, decCredit, decClosingBal,
                                      ' ', 0, fromDate, toDate, 0, FKLocationID);
                 }
@@ -540,12 +540,12 @@ namespace BL.Account
 
                 for (int i = 0; i < dtAccGroupInfo.Rows.Count; i++)
                 {
-                    decimal decdebit = BrironexConvert.ToDecimal(dtAccGroupInfo.Rows[i]["Debit"]);
-                    decimal decCredit = BrironexConvert.ToDecimal(dtAccGroupInfo.Rows[i]["Credit"]);
-                    decimal decOpBal = BrironexConvert.ToDecimal(dtAccGroupInfo.Rows[i]["OpeningBal"]);
+                    decimal decdebit = SwilConvert.ToDecimal(dtAccGroupInfo.Rows[i]["Debit"]);
+                    decimal decCredit = SwilConvert.ToDecimal(dtAccGroupInfo.Rows[i]["Credit"]);
+                    decimal decOpBal = SwilConvert.ToDecimal(dtAccGroupInfo.Rows[i]["OpeningBal"]);
 
-                    if (decdebit == BrironexConvert.ToDecimal(0) && decCredit == BrironexConvert.ToDecimal(0)
-                        && decOpBal == BrironexConvert.ToDecimal(0))
+                    if (decdebit == SwilConvert.ToDecimal(0) && decCredit == SwilConvert.ToDecimal(0)
+                        && decOpBal == SwilConvert.ToDecimal(0))
                     {
                         // AcceptChanges removes the row for real, so the next row moves into index
                         // i. The i-- makes the loop check that row too.
@@ -563,17 +563,17 @@ namespace BL.Account
                 {
                     foreach (DataRow dr in dtOtherLocBal.Rows)
                     {
-                        if (BrironexConvert.ToDecimal(dr["OpeningBal"])+BrironexConvert.ToDecimal(dr["Debit"])+BrironexConvert.ToDecimal(dr["Credit"]) != 0)
+                        if (SwilConvert.ToDecimal(dr["OpeningBal"])+SwilConvert.ToDecimal(dr["Debit"])+SwilConvert.ToDecimal(dr["Credit"]) != 0)
                         {
                             DataRow newdr = dtAccGroupInfo.NewRow();
                             newdr["GroupLevel"] = 0;
                             newdr["MasterGrpID"] = 0;
                             newdr["PKAccGrpID"] = dr["PKAccGrpID"];
                             newdr["AccountGroup"] = dr["AccountGroup"];
-                            newdr["OpeningBal"] = BrironexConvert.ToDecimal(dr["OpeningBal"]);
-                            newdr["Debit"] = BrironexConvert.ToDecimal(dr["Debit"]);
-                            newdr["Credit"] = BrironexConvert.ToDecimal(dr["Credit"]);
-                            newdr["ClosingBal"] = BrironexConvert.ToDecimal(dr["ClosingBal"]);
+                            newdr["OpeningBal"] = SwilConvert.ToDecimal(dr["OpeningBal"]);
+                            newdr["Debit"] = SwilConvert.ToDecimal(dr["Debit"]);
+                            newdr["Credit"] = SwilConvert.ToDecimal(dr["Credit"]);
+                            newdr["ClosingBal"] = SwilConvert.ToDecimal(dr["ClosingBal"]);
                             dtAccGroupInfo.Rows.Add(newdr);
                         }
                     }
@@ -617,8 +617,8 @@ namespace BL.Account
 
                         // An account with zero debit, credit and opening balance gets no row. Its
                         // closing balance is not looked at.
-                        if (!(BrironexConvert.ToDecimal(dr["Debit"]) == BrironexConvert.ToDecimal(0) && BrironexConvert.ToDecimal(dr["Credit"]) == BrironexConvert.ToDecimal(0)
-                            && BrironexConvert.ToDecimal(dr["OpeningBal"]) == BrironexConvert.ToDecimal(0)))
+                        if (!(SwilConvert.ToDecimal(dr["Debit"]) == SwilConvert.ToDecimal(0) && SwilConvert.ToDecimal(dr["Credit"]) == SwilConvert.ToDecimal(0)
+                            && SwilConvert.ToDecimal(dr["OpeningBal"]) == SwilConvert.ToDecimal(0)))
                         {
                             dr1["GroupLevel"] = -1;
 
@@ -646,7 +646,7 @@ namespace BL.Account
                 decimal decOpStockAmt = new decimal(0.0);
                 if (dtCLStock.Compute("Sum(OpStockVal)", "FKAccGrpID=" + gblintOpeningStock).ToString() != "")
                 {
-                    decOpStockAmt = BrironexConvert.Round(BrironexConvert.ToDecimal(dtCLStock.Compute("Sum(OpStockVal)", "FKAccGrpID=" + gblintOpeningStock)));
+                    decOpStockAmt = SwilConvert.Round(SwilConvert.ToDecimal(dtCLStock.Compute("Sum(OpStockVal)", "FKAccGrpID=" + gblintOpeningStock)));
                 }
 
                 // The opening stock group shows the same amount as opening and closing balance. It
@@ -683,19 +683,19 @@ namespace BL.Account
                 // leaves the label empty.
                 for (int i = 0; i < dtAccGroupInfo.Rows.Count; i++)
                 {
-                    if (BrironexConvert.ToDecimal(dtAccGroupInfo.Rows[i]["OpeningBal"]) > 0)
+                    if (SwilConvert.ToDecimal(dtAccGroupInfo.Rows[i]["OpeningBal"]) > 0)
                     {
                         dtAccGroupInfo.Rows[i]["OpeningBalCrDr"] = "Cr";
                     }
-                    else if (BrironexConvert.ToDecimal(dtAccGroupInfo.Rows[i]["OpeningBal"]) < 0)
+                    else if (SwilConvert.ToDecimal(dtAccGroupInfo.Rows[i]["OpeningBal"]) < 0)
                     {
                         dtAccGroupInfo.Rows[i]["OpeningBalCrDr"] = "Dr";
                     }
-                    if (BrironexConvert.ToDecimal(dtAccGroupInfo.Rows[i]["ClosingBal"]) > 0)
+                    if (SwilConvert.ToDecimal(dtAccGroupInfo.Rows[i]["ClosingBal"]) > 0)
                     {
                         dtAccGroupInfo.Rows[i]["ClosingBalCrDr"] = "Cr";
                     }
-                    else if (BrironexConvert.ToDecimal(dtAccGroupInfo.Rows[i]["ClosingBal"]) < 0)
+                    else if (SwilConvert.ToDecimal(dtAccGroupInfo.Rows[i]["ClosingBal"]) < 0)
                     {
                         dtAccGroupInfo.Rows[i]["ClosingBalCrDr"] = "Dr";
                     }
@@ -712,8 +712,8 @@ namespace BL.Account
                         //Find the Max Level
                         DataRow[] drMaxLevel = dtAccGroupInfo.Select("GroupLevel = max(GroupLevel)");
                         int intLevel = 0;
-                        intLevel = BrironexConvert.ToInt32(drMaxLevel[0]["GroupLevel"]);
-                        int intCurrLevel = BrironexConvert.ToInt32(dtAccGroupInfo.Rows[i]["GroupLevel"]);
+                        intLevel = SwilConvert.ToInt32(drMaxLevel[0]["GroupLevel"]);
+                        int intCurrLevel = SwilConvert.ToInt32(dtAccGroupInfo.Rows[i]["GroupLevel"]);
                         // Level -1 marks an account row; any other level is a group and gets the
                         // flag "Grp" plus its level.
                         if (intCurrLevel == -1)
@@ -779,13 +779,13 @@ namespace BL.Account
                 foreach (DataRow dr in dtCLStock.Rows)
                 {
                     // One stock row per account and location. Zero values are skipped.
-                    decOpStockAmt = BrironexConvert.ToDecimal(dr["OpStockVal"].ToString());
+                    decOpStockAmt = SwilConvert.ToDecimal(dr["OpStockVal"].ToString());
                     if (decOpStockAmt != 0)
                     {
                         // The Alias column holds the location id as text in these rows, so the
                         // match is by account id and location together.
-                        DataRow[] drAcc = dsTrialBal.Tables[0].Select("PKAccountID = " + BrironexConvert.ToInt64
-                        (dr["PKAccountID"]) + " And Alias = '" + BrironexConvert.ToInt64(dr["FKLocationID"]) + "'");
+                        DataRow[] drAcc = dsTrialBal.Tables[0].Select("PKAccountID = " + SwilConvert.ToInt64
+                        (dr["PKAccountID"]) + " And Alias = '" + SwilConvert.ToInt64(dr["FKLocationID"]) + "'");
                         DataRow newdr = null;
 
                         if (drAcc.Length == 0)
@@ -794,7 +794,7 @@ namespace BL.Account
 
                             newdr["PKAccGrpID"] = gblintOpeningStock;
                             newdr["AccountGroup"] = "Opening Stock Value";
-                            newdr["PKAccountID"] = BrironexConvert.ToInt64(dr["PKAccountID"]);
+                            newdr["PKAccountID"] = SwilConvert.ToInt64(dr["PKAccountID"]);
                             // The location name is added to the account name so the same stock
                             // account at different locations can be told apart.
                             newdr["Account"] = dr["Account"].ToString() + " ( " + dr["StockLocation"].ToString() + " ) ";
@@ -846,9 +846,9 @@ namespace BL.Account
 
             // Same rule as the trial balance: the financial year start moves back in whole years
             // until it is not after toDate.
-            while (FYSDate > BrironexConvert.ToDateTime(toDate))
+            while (FYSDate > SwilConvert.ToDateTime(toDate))
             {
-                FYSDate = BrironexConvert.ToDateTime(FYSDate).AddYears(-1);
+                FYSDate = SwilConvert.ToDateTime(FYSDate).AddYears(-1);
             }
 
             try
@@ -863,8 +863,8 @@ namespace BL.Account
                 for (int i = 0; i < dtCLStock.Rows.Count; i++)
                 {
                     int intRowPos = 0;
-                    Int64 intpkAccId = BrironexConvert.ToInt64(dtCLStock.Rows[i]["PKAccountID"].ToString());
-                    decimal decAmt = BrironexConvert.ToDecimal(dtCLStock.Rows[i]["OpStockVal"].ToString());
+                    Int64 intpkAccId = SwilConvert.ToInt64(dtCLStock.Rows[i]["PKAccountID"].ToString());
+                    decimal decAmt = SwilConvert.ToDecimal(dtCLStock.Rows[i]["OpStockVal"].ToString());
                     // Only the first row for a stock account takes the stock value; any other rows
                     // for that account keep their opening balance.
                     DataRow[] drAcc = dtAccGroupInfo.Select("PKAccountID = " + intpkAccId);
@@ -886,20 +886,20 @@ namespace BL.Account
                 {
                     dtAccGroupInfo.Rows[i]["GrpAccFlag"] = "Acc";
 
-                    if (BrironexConvert.ToDecimal(dtAccGroupInfo.Rows[i]["OpeningBal"]) > 0)
+                    if (SwilConvert.ToDecimal(dtAccGroupInfo.Rows[i]["OpeningBal"]) > 0)
                     {
                         dtAccGroupInfo.Rows[i]["OpeningBalCrDr"] = "Cr";
                     }
-                    else if (BrironexConvert.ToDecimal(dtAccGroupInfo.Rows[i]["OpeningBal"]) < 0)
+                    else if (SwilConvert.ToDecimal(dtAccGroupInfo.Rows[i]["OpeningBal"]) < 0)
                     {
                         dtAccGroupInfo.Rows[i]["OpeningBalCrDr"] = "Dr";
                     }
 
-                    if (BrironexConvert.ToDecimal(dtAccGroupInfo.Rows[i]["ClosingBal"]) > 0)
+                    if (SwilConvert.ToDecimal(dtAccGroupInfo.Rows[i]["ClosingBal"]) > 0)
                     {
                         dtAccGroupInfo.Rows[i]["ClosingBalCrDr"] = "Cr";
                     }
-                    else if (BrironexConvert.ToDecimal(dtAccGroupInfo.Rows[i]["ClosingBal"]) < 0)
+                    else if (SwilConvert.ToDecimal(dtAccGroupInfo.Rows[i]["ClosingBal"]) < 0)
                     {
                         dtAccGroupInfo.Rows[i]["ClosingBalCrDr"] = "Dr";
                     }
@@ -908,8 +908,8 @@ namespace BL.Account
                     dtAccGroupInfo.AcceptChanges();
                     // Accounts with zero debit, credit and opening balance are removed after their
                     // labels are set. Their closing balance is not looked at.
-                    if (BrironexConvert.ToDecimal(dtAccGroupInfo.Rows[i]["Debit"]) == BrironexConvert.ToDecimal(0) && BrironexConvert.ToDecimal(dtAccGroupInfo.Rows[i]["Credit"]) == BrironexConvert.ToDecimal(0)
-                        && BrironexConvert.ToDecimal(dtAccGroupInfo.Rows[i]["OpeningBal"]) == BrironexConvert.ToDecimal(0))
+                    if (SwilConvert.ToDecimal(dtAccGroupInfo.Rows[i]["Debit"]) == SwilConvert.ToDecimal(0) && SwilConvert.ToDecimal(dtAccGroupInfo.Rows[i]["Credit"]) == SwilConvert.ToDecimal(0)
+                        && SwilConvert.ToDecimal(dtAccGroupInfo.Rows[i]["OpeningBal"]) == SwilConvert.ToDecimal(0))
                     {
                         dtAccGroupInfo.Rows[i].Delete();
                         i--;
@@ -987,8 +987,8 @@ namespace BL.Account
                 DataTable dtAccGroups = SystemClass.GlobalConnection.GetDataTable("uspGetAccGrpIdWithBal", strPara, objValues);
                 for (int i = 0; i < dtAccGroups.Rows.Count; i++)
                 {
-                    CreateGroupChild(dtAccGroupInfo, MasterGrpID, BrironexConvert.ToInt64(dtAccGroups.Rows[i]["PKAccGrpID"]), dtAccGroups.Rows[i]["AccountGroup"].ToString(),
-                                    BrironexConvert.ToDecimal(dtAccGroups.Rows[i]["Balance"]), 0,
+                    CreateGroupChild(dtAccGroupInfo, MasterGrpID, SwilConvert.ToInt64(dtAccGroups.Rows[i]["PKAccGrpID"]), dtAccGroups.Rows[i]["AccountGroup"].ToString(),
+                                    SwilConvert.ToDecimal(dtAccGroups.Rows[i]["Balance"]), 0,
                                      Type, FromDate, AsOnDate, GrpLevel, FYSDate, FKLocationID);
                 }
             }
@@ -1044,9 +1044,9 @@ namespace BL.Account
                 DataTable dtAccGroups = SystemClass.GlobalConnection.GetDataTable("uspGetAccGrpTranSummary", strPara3, objValues3);
                 for (int i = 0; i < dtAccGroups.Rows.Count; i++)
                 {
-                    CreateGroupChild(dtAccGroupInfo, MasterGrpID, BrironexConvert.ToInt64(dtAccGroups.Rows[i]["PKAccGrpID"]), dtAccGroups.Rows[i]["AccountGroup"].ToString(),
-                                     BrironexConvert.ToDecimal(dtAccGroups.Rows[i]["OpeningBal"]), BrironexConvert.ToDecimal(dtAccGroups.Rows[i]["Debit"]),
-                                     BrironexConvert.ToDecimal(dtAccGroups.Rows[i]["Credit"]), BrironexConvert.ToDecimal(dtAccGroups.Rows[i]["ClosingBal"]),
+                    CreateGroupChild(dtAccGroupInfo, MasterGrpID, SwilConvert.ToInt64(dtAccGroups.Rows[i]["PKAccGrpID"]), dtAccGroups.Rows[i]["AccountGroup"].ToString(),
+                                     SwilConvert.ToDecimal(dtAccGroups.Rows[i]["OpeningBal"]), SwilConvert.ToDecimal(dtAccGroups.Rows[i]["Debit"]),
+                                     SwilConvert.ToDecimal(dtAccGroups.Rows[i]["Credit"]), SwilConvert.ToDecimal(dtAccGroups.Rows[i]["ClosingBal"]),
                                      Type, 0, FromDate, AsOnDate, GrpLevel, FKLocationID);
                 }
             }
@@ -1068,7 +1068,7 @@ namespace BL.Account
                 int intLevel = 0;
                 if (dr.Length > 0)
                 {
-                    intLevel = BrironexConvert.ToInt32(dr[0]["GroupLevel"]);
+                    intLevel = SwilConvert.ToInt32(dr[0]["GroupLevel"]);
                 }
 
                 decimal decAccGrpBalance = 0;
@@ -1086,7 +1086,7 @@ namespace BL.Account
                     for (int i = 0; i < drMaxLvlGrp.Length; i++)
                     {
                         int intRowsCtr = 0;
-                        int intMasterGrpID = BrironexConvert.ToInt32(drMaxLvlGrp[i]["MasterGrpID"]);
+                        int intMasterGrpID = SwilConvert.ToInt32(drMaxLvlGrp[i]["MasterGrpID"]);
 
                         // Counts every row under this master, at any level, for the skip at the
                         // end of the loop.
@@ -1100,27 +1100,27 @@ namespace BL.Account
                             // row plus its direct children. The missing space before OR and And is
                             // accepted by the expression parser because a digit ends the number
                             // token.
-                            decAccGrpBalance = BrironexConvert.ToDecimal(dtAccGroupInfo.Compute("Sum(AccGrpBalance)", "MasterGrpID = "
+                            decAccGrpBalance = SwilConvert.ToDecimal(dtAccGroupInfo.Compute("Sum(AccGrpBalance)", "MasterGrpID = "
                                 + intMasterGrpID + "OR PKAccGrpID = " + intMasterGrpID + "And AccGrpBalance Is Not null "));
 
                             // The not-null test here checks AccGrpBalance, not LastAccGrpBalance;
                             // null last-year values are skipped by Sum anyway.
-                            decLastAccGrpBalance = BrironexConvert.ToDecimal(dtAccGroupInfo.Compute("Sum(LastAccGrpBalance)", "MasterGrpID = "
+                            decLastAccGrpBalance = SwilConvert.ToDecimal(dtAccGroupInfo.Compute("Sum(LastAccGrpBalance)", "MasterGrpID = "
                                + intMasterGrpID + "OR PKAccGrpID = " + intMasterGrpID + "And AccGrpBalance Is Not null "));
 
                         }
                         else
                         {
-                            decOpeningBal = BrironexConvert.ToDecimal(dtAccGroupInfo.Compute("Sum(OpeningBal)", "MasterGrpID = " +
+                            decOpeningBal = SwilConvert.ToDecimal(dtAccGroupInfo.Compute("Sum(OpeningBal)", "MasterGrpID = " +
                                                     intMasterGrpID + "OR PKAccGrpID = " + intMasterGrpID + "And OpeningBal Is Not null "));
 
-                            decDebit = BrironexConvert.ToDecimal(dtAccGroupInfo.Compute("Sum(Debit)", "MasterGrpID = " + intMasterGrpID + "OR PKAccGrpID = "
+                            decDebit = SwilConvert.ToDecimal(dtAccGroupInfo.Compute("Sum(Debit)", "MasterGrpID = " + intMasterGrpID + "OR PKAccGrpID = "
                                                     + intMasterGrpID + "And Debit Is Not null "));
 
-                            decCredit = BrironexConvert.ToDecimal(dtAccGroupInfo.Compute("Sum(Credit)", "MasterGrpID = " + intMasterGrpID + "OR PKAccGrpID = "
+                            decCredit = SwilConvert.ToDecimal(dtAccGroupInfo.Compute("Sum(Credit)", "MasterGrpID = " + intMasterGrpID + "OR PKAccGrpID = "
                                                     + intMasterGrpID + "And Credit Is Not null "));
 
-                            decClosingBal = BrironexConvert.ToDecimal(dtAccGroupInfo.Compute("Sum(ClosingBal)", "MasterGrpID = " + intMasterGrpID + "OR PKAccGrpID = "
+                            decClosingBal = SwilConvert.ToDecimal(dtAccGroupInfo.Compute("Sum(ClosingBal)", "MasterGrpID = " + intMasterGrpID + "OR PKAccGrpID = "
                                                     + intMasterGrpID + "And ClosingBal Is Not null "));
                         }
 
@@ -1179,13 +1179,13 @@ namespace BL.Account
 
                 for (int i = 0; i < dtBalance.Rows.Count; i++)
                 {
-                    int intCurrLevel = BrironexConvert.ToInt32(dtBalance.Rows[i]["GroupLevel"]);
+                    int intCurrLevel = SwilConvert.ToInt32(dtBalance.Rows[i]["GroupLevel"]);
                     if (intCurrLevel == 0)
                     {
                         dtBalance.Rows[i]["GrpAccName"] = SpaceAdd(0) + dtBalance.Rows[i]["AccountGroup"];
                         dtBalance.Rows[i]["GrpAccID"] = dtBalance.Rows[i]["PKAccGrpID"];
                         dtBalance.Rows[i]["GrpAccFlag"] = "Grp" + intCurrLevel.ToString();
-                        decimal decAmt = BrironexConvert.ToDecimal(dtBalance.Rows[i]["AccGrpBalance"]);
+                        decimal decAmt = SwilConvert.ToDecimal(dtBalance.Rows[i]["AccGrpBalance"]);
                         // Negative means a debit balance, so a top group shows under debit; zero
                         // and positive go under credit.
                         if (decAmt < 0)
@@ -1204,15 +1204,15 @@ namespace BL.Account
                         DataRow[] drMaxLevel = dtBalance.Select("GroupLevel = max(GroupLevel)");
 
                         int intLevel = 0;
-                        intLevel = BrironexConvert.ToInt32(drMaxLevel[0]["GroupLevel"]);
+                        intLevel = SwilConvert.ToInt32(drMaxLevel[0]["GroupLevel"]);
 
                         dtBalance.Rows[i]["GrpAccName"] = SpaceAdd((intLevel + 1) * 3) + dtBalance.Rows[i]["Account"];
                         dtBalance.Rows[i]["GrpAccID"] = dtBalance.Rows[i]["AccountID"];
                         dtBalance.Rows[i]["GrpAccFlag"] = "Acc";
                         // An account's own balance is credit minus debit. Example: debit 400 and
                         // credit 150 give -250, shown as 250 Dr.
-                        decimal decAmt = BrironexConvert.ToDecimal(dtBalance.Rows[i]["Credit"]) - BrironexConvert.ToDecimal(dtBalance.Rows[i]["Debit"]);
-                        if (decAmt < BrironexConvert.ToDecimal(0))
+                        decimal decAmt = SwilConvert.ToDecimal(dtBalance.Rows[i]["Credit"]) - SwilConvert.ToDecimal(dtBalance.Rows[i]["Debit"]);
+                        if (decAmt < SwilConvert.ToDecimal(0))
                         {
                             dtBalance.Rows[i]["GrpAccDtlBal"] = Math.Abs(decAmt);
                             dtBalance.Rows[i]["GrpAccBalType"] = "Dr";
@@ -1228,8 +1228,8 @@ namespace BL.Account
                         dtBalance.Rows[i]["GrpAccName"] = SpaceAdd(intCurrLevel * 3) + dtBalance.Rows[i]["AccountGroup"];
                         dtBalance.Rows[i]["GrpAccID"] = dtBalance.Rows[i]["PKAccGrpID"];
                         dtBalance.Rows[i]["GrpAccFlag"] = "Grp" + intCurrLevel.ToString();
-                        decimal decAmt = BrironexConvert.ToDecimal(dtBalance.Rows[i]["AccGrpBalance"]);
-                        if (decAmt < BrironexConvert.ToDecimal(0))
+                        decimal decAmt = SwilConvert.ToDecimal(dtBalance.Rows[i]["AccGrpBalance"]);
+                        if (decAmt < SwilConvert.ToDecimal(0))
                         {
                             dtBalance.Rows[i]["GrpAccDtlBal"] = Math.Abs(decAmt);
                             dtBalance.Rows[i]["GrpAccBalType"] = "Dr";
@@ -1266,15 +1266,15 @@ namespace BL.Account
                 DataRow[] drLeveldelete = aa.Select(" GroupLevel = max(GroupLevel)");
                 if (drLeveldelete.Length > 0)
                 {
-                    int i = BrironexConvert.ToInt32(drLeveldelete[0]["GroupLevel"]);
+                    int i = SwilConvert.ToInt32(drLeveldelete[0]["GroupLevel"]);
                     do
                     {
                         DataRow[] drMaxLvlGrp = aa.Select(" GroupLevel = " + i);
                         for (int j = 0; j < drMaxLvlGrp.Length; j++)
                         {
-                            dec1 = BrironexConvert.ToDecimal(drMaxLvlGrp[j]["AccGrpBalance"]);
-                            dec2 = BrironexConvert.ToDecimal(drMaxLvlGrp[j]["LastAccGrpBalance"]);
-                            intMasterGroupID = BrironexConvert.ToInt64(drMaxLvlGrp[j]["PKAccGrpID"]);
+                            dec1 = SwilConvert.ToDecimal(drMaxLvlGrp[j]["AccGrpBalance"]);
+                            dec2 = SwilConvert.ToDecimal(drMaxLvlGrp[j]["LastAccGrpBalance"]);
+                            intMasterGroupID = SwilConvert.ToInt64(drMaxLvlGrp[j]["PKAccGrpID"]);
                             if (intMasterGroupID != 0)
                             {
                                 DataRow[] drCurMasterGrp;
@@ -1284,7 +1284,7 @@ namespace BL.Account
                                 // the level always counts as having no account below.
                                 if (j + 1 != drMaxLvlGrp.Length)
                                 {
-                                    drCurMasterGrp = aa.Select("PKAccGrpID = " + intMasterGroupID + " And MasterGrpID = " + BrironexConvert.ToInt64(drMaxLvlGrp[j]["MasterGrpID"]));
+                                    drCurMasterGrp = aa.Select("PKAccGrpID = " + intMasterGroupID + " And MasterGrpID = " + SwilConvert.ToInt64(drMaxLvlGrp[j]["MasterGrpID"]));
 
                                     if (drCurMasterGrp.Length > 0)
                                     {
@@ -1354,7 +1354,7 @@ namespace BL.Account
                 if (drLeveldelete.Length > 0)
                 {
 
-                    int i = BrironexConvert.ToInt32(drLeveldelete[0]["GroupLevel"]);
+                    int i = SwilConvert.ToInt32(drLeveldelete[0]["GroupLevel"]);
                     //for parent group
                     do
                     {
@@ -1364,7 +1364,7 @@ namespace BL.Account
                         {
 
                             int intRowsCtr = 0;
-                            int intMasterGrpID = BrironexConvert.ToInt32(drMaxLvlGrp[j]["MasterGrpID"]);
+                            int intMasterGrpID = SwilConvert.ToInt32(drMaxLvlGrp[j]["MasterGrpID"]);
 
                             DataRow[] drTemp = dtAccGroupInfo.Select(" MasterGrpID = " + intMasterGrpID);
                             intRowsCtr = drTemp.Length;
@@ -1374,13 +1374,13 @@ namespace BL.Account
 
                             // Only the direct children are summed here; deeper descendants are
                             // already inside them from the earlier, deeper passes.
-                            decimal decdebit1 = BrironexConvert.ToDecimal(dtAccGroupInfo.Compute("Sum(Debit)", "MasterGrpID = " + intMasterGrpID + "And Debit Is Not null "));
-                            decimal deccredit1 = BrironexConvert.ToDecimal(dtAccGroupInfo.Compute("Sum(Credit)", "MasterGrpID = " + intMasterGrpID + "And Credit Is Not null "));
+                            decimal decdebit1 = SwilConvert.ToDecimal(dtAccGroupInfo.Compute("Sum(Debit)", "MasterGrpID = " + intMasterGrpID + "And Debit Is Not null "));
+                            decimal deccredit1 = SwilConvert.ToDecimal(dtAccGroupInfo.Compute("Sum(Credit)", "MasterGrpID = " + intMasterGrpID + "And Credit Is Not null "));
                             DataRow[] drGrp = dtAccGroupInfo.Select(" PKAccGrpID = " + intMasterGrpID);
                             if (drGrp.Length > 0)
                             {
-                                decDebit = decdebit1 + BrironexConvert.ToDecimal(drGrp[0]["Debit"]);
-                                decCredit = deccredit1 + BrironexConvert.ToDecimal(drGrp[0]["Credit"]);
+                                decDebit = decdebit1 + SwilConvert.ToDecimal(drGrp[0]["Debit"]);
+                                decCredit = deccredit1 + SwilConvert.ToDecimal(drGrp[0]["Credit"]);
                             }
 
                             if (drGrp.Length > 0)
@@ -1421,10 +1421,10 @@ namespace BL.Account
             {
                 for (int i = 0; i < drTemp.Length; i++)
                 {
-                    Int64 refMasterGroupID = BrironexConvert.ToInt64(drTemp[i]["MasterGrpID"]);
-                    Int64 refPKAccGroupID = BrironexConvert.ToInt64(drTemp[i]["PKAccGrpID"]);
-                    decimal decAccGrpBalance = BrironexConvert.ToDecimal(drTemp[i]["AccGrpBalance"]);
-                    decimal decLastAccGrpBalance = BrironexConvert.ToDecimal(drTemp[i]["LastAccGrpBalance"]);
+                    Int64 refMasterGroupID = SwilConvert.ToInt64(drTemp[i]["MasterGrpID"]);
+                    Int64 refPKAccGroupID = SwilConvert.ToInt64(drTemp[i]["PKAccGrpID"]);
+                    decimal decAccGrpBalance = SwilConvert.ToDecimal(drTemp[i]["AccGrpBalance"]);
+                    decimal decLastAccGrpBalance = SwilConvert.ToDecimal(drTemp[i]["LastAccGrpBalance"]);
 
                     SetChildGroupColumn(dtAccGroupInfo, dtGroupCol, refMasterGroupID, refPKAccGroupID, decAccGrpBalance, decLastAccGrpBalance);
                 }
@@ -1468,10 +1468,10 @@ namespace BL.Account
                     // "Less : " is added only when the child's sign differs from the parent's for
                     // both the current and the last-year balance. If either year matches, the
                     // label is left off. Zero counts as positive.
-                    if ((AccGrpBalance >= 0 && BrironexConvert.ToDecimal(drRowMaster[0]["AccGrpBalance"]) >= 0) ||
-                        (AccGrpBalance < 0 && BrironexConvert.ToDecimal(drRowMaster[0]["AccGrpBalance"]) < 0) ||
-                        (LastAccGrpBalance >= 0 && BrironexConvert.ToDecimal(drRowMaster[0]["LastAccGrpBalance"]) >= 0) ||
-                        (LastAccGrpBalance < 0 && BrironexConvert.ToDecimal(drRowMaster[0]["LastAccGrpBalance"]) < 0))
+                    if ((AccGrpBalance >= 0 && SwilConvert.ToDecimal(drRowMaster[0]["AccGrpBalance"]) >= 0) ||
+                        (AccGrpBalance < 0 && SwilConvert.ToDecimal(drRowMaster[0]["AccGrpBalance"]) < 0) ||
+                        (LastAccGrpBalance >= 0 && SwilConvert.ToDecimal(drRowMaster[0]["LastAccGrpBalance"]) >= 0) ||
+                        (LastAccGrpBalance < 0 && SwilConvert.ToDecimal(drRowMaster[0]["LastAccGrpBalance"]) < 0))
                     {
                         strSign = "";
                     }
@@ -1518,8 +1518,8 @@ namespace BL.Account
                     }
                     for (int j = 0; j < drChild.Length; j++)
                     {
-                        SetChildGroupColumn(dtAccGroupInfo, dtGroupCol, MasterGrpID, BrironexConvert.ToInt64(drChild[j]["PKAccGrpID"]),
-                                          BrironexConvert.ToDecimal(drChild[j]["AccGrpBalance"]), BrironexConvert.ToDecimal(drChild[j]["LastAccGrpBalance"]));
+                        SetChildGroupColumn(dtAccGroupInfo, dtGroupCol, MasterGrpID, SwilConvert.ToInt64(drChild[j]["PKAccGrpID"]),
+                                          SwilConvert.ToDecimal(drChild[j]["AccGrpBalance"]), SwilConvert.ToDecimal(drChild[j]["LastAccGrpBalance"]));
                     }
                 }
             }
@@ -1553,16 +1553,16 @@ namespace BL.Account
 
             if (dtStock.Compute("Sum(OpStockVal)", "FKAccGrpID=" + gblintOpeningStock).ToString() != "")
             {
-                opcl = BrironexConvert.Round(BrironexConvert.ToDecimal(dtStock.Compute("Sum(OpStockVal)", "FKAccGrpID=" + gblintOpeningStock)));
+                opcl = SwilConvert.Round(SwilConvert.ToDecimal(dtStock.Compute("Sum(OpStockVal)", "FKAccGrpID=" + gblintOpeningStock)));
             }
             // The header row appears when the stock total over all groups is nonzero, but it shows
             // only the total for the opening stock group.
-            decimal decOpStockAmt = BrironexConvert.ToDecimal(dtStock.Compute("Sum(OpStockVal)", "").ToString());
+            decimal decOpStockAmt = SwilConvert.ToDecimal(dtStock.Compute("Sum(OpStockVal)", "").ToString());
             if (dtStock.Compute("Sum(LastOpStockVal)", "FKAccGrpID=" + gblintOpeningStock).ToString() != "")
             {
-                dclcl1 = BrironexConvert.Round(BrironexConvert.ToDecimal(dtStock.Compute("Sum(LastOpStockVal)", "FKAccGrpID=" + gblintOpeningStock)));
+                dclcl1 = SwilConvert.Round(SwilConvert.ToDecimal(dtStock.Compute("Sum(LastOpStockVal)", "FKAccGrpID=" + gblintOpeningStock)));
             }
-            decimal decclStockAmt = BrironexConvert.ToDecimal(dtStock.Compute("Sum(LastOpStockVal)", "").ToString());
+            decimal decclStockAmt = SwilConvert.ToDecimal(dtStock.Compute("Sum(LastOpStockVal)", "").ToString());
 
             int intTableCtr = 0;
             // The opening stock header goes in at index 0 of the debit side, above everything from
@@ -1583,14 +1583,14 @@ namespace BL.Account
 
             for (int i = 0; i < dtStock.Rows.Count; i++)
             {
-                decimal dec = BrironexConvert.ToDecimal(dtStock.Rows[i]["OpStockVal"].ToString());
-                decimal dec1 = BrironexConvert.ToDecimal(dtStock.Rows[i]["LastOpStockVal"].ToString());
+                decimal dec = SwilConvert.ToDecimal(dtStock.Rows[i]["OpStockVal"].ToString());
+                decimal dec1 = SwilConvert.ToDecimal(dtStock.Rows[i]["LastOpStockVal"].ToString());
                 if (dec != 0 || dec1 != 0)
                 {
                     DataRow dr = dsTradingDt.Tables[intTableCtr].NewRow();
                     dr["GroupLevel"] = -1;
                     dr["PKAccGrpID"] = gblintOpeningStock;
-                    dr["AccountID"] = BrironexConvert.ToInt64(dtStock.Rows[i]["PKAccountID"]);
+                    dr["AccountID"] = SwilConvert.ToInt64(dtStock.Rows[i]["PKAccountID"]);
                     dr["Account"] = dtStock.Rows[i]["Account"].ToString() + " ( " + dtStock.Rows[i]["StockLocation"].ToString() + " ) ";
                     dr["Balance"] = dec;
                     dr["LastBalance"] = dec1;
@@ -1606,13 +1606,13 @@ namespace BL.Account
                 // as the other credit balances. It stays at its previous value when no matching
                 // rows exist.
                 GlobalStockValue = new decimal(0.00);
-                cl1 = BrironexConvert.Round(BrironexConvert.ToDecimal(dtStock.Compute("Sum(CLStockVal)", "FKAccGrpID=" + gblintOpeningStock)));
+                cl1 = SwilConvert.Round(SwilConvert.ToDecimal(dtStock.Compute("Sum(CLStockVal)", "FKAccGrpID=" + gblintOpeningStock)));
                 GlobalStockValue = new decimal(-1.0) * cl1;
             }
             if (dtStock.Compute("Sum(LastCLStockVal)", "FKAccGrpID=" + gblintOpeningStock).ToString() != "")
             {
                 LastGlobalStockValue = new decimal(0.00);
-                dclcl1 = BrironexConvert.Round(BrironexConvert.ToDecimal(dtStock.Compute("Sum(LastCLStockVal)", "FKAccGrpID=" + gblintOpeningStock)));
+                dclcl1 = SwilConvert.Round(SwilConvert.ToDecimal(dtStock.Compute("Sum(LastCLStockVal)", "FKAccGrpID=" + gblintOpeningStock)));
                 LastGlobalStockValue = new decimal(-1.0) * dclcl1;
             }
 
@@ -1639,15 +1639,15 @@ namespace BL.Account
                 // before the numeric test.
                 if (dtStock.Rows[i]["ClStockVal"].ToString() != "" || dtStock.Rows[i]["LastClStockVal"].ToString() != "")
                 {
-                    if (BrironexConvert.ToDecimal(dtStock.Rows[i]["ClStockVal"]) != BrironexConvert.ToDecimal(0) || BrironexConvert.ToDecimal(dtStock.Rows[i]["LastClStockVal"]) != BrironexConvert.ToDecimal(0))
+                    if (SwilConvert.ToDecimal(dtStock.Rows[i]["ClStockVal"]) != SwilConvert.ToDecimal(0) || SwilConvert.ToDecimal(dtStock.Rows[i]["LastClStockVal"]) != SwilConvert.ToDecimal(0))
                     {
                         DataRow dr = dsTradingDt.Tables[1].NewRow();
                         dr["GroupLevel"] = -1;
                         dr["PKAccGrpID"] = 15;
-                        dr["AccountID"] = BrironexConvert.ToInt64(dtStock.Rows[i]["PKAccountID"]);
+                        dr["AccountID"] = SwilConvert.ToInt64(dtStock.Rows[i]["PKAccountID"]);
                         dr["Account"] = dtStock.Rows[i]["Account"].ToString() + " ( " + dtStock.Rows[i]["StockLocation"].ToString() + " ) ";
-                        dr["Balance"] = -1 * BrironexConvert.ToDecimal(dtStock.Rows[i]["ClStockVal"]);
-                        dr["LastBalance"] = -1 * BrironexConvert.ToDecimal(dtStock.Rows[i]["LastClStockVal"]);
+                        dr["Balance"] = -1 * SwilConvert.ToDecimal(dtStock.Rows[i]["ClStockVal"]);
+                        dr["LastBalance"] = -1 * SwilConvert.ToDecimal(dtStock.Rows[i]["LastClStockVal"]);
                         dsTradingDt.Tables[1].Rows.Add(dr);
                     }
                 }
@@ -1657,12 +1657,12 @@ namespace BL.Account
             // Example: debit side 800 and credit side 1,000 give a gross profit of 200; the
             // reverse gives -200, a gross loss. The opening and closing stock headers count
             // because they are level 0 rows.
-            decimal dectraidx = Math.Abs(BrironexConvert.ToDecimal(dsTradingDt.Tables[0].Compute("Sum(AccGrpBalance)", "GroupLevel = 0")));
-            decimal dectraidy = Math.Abs(BrironexConvert.ToDecimal(dsTradingDt.Tables[1].Compute("Sum(AccGrpBalance)", "GroupLevel = 0")));
+            decimal dectraidx = Math.Abs(SwilConvert.ToDecimal(dsTradingDt.Tables[0].Compute("Sum(AccGrpBalance)", "GroupLevel = 0")));
+            decimal dectraidy = Math.Abs(SwilConvert.ToDecimal(dsTradingDt.Tables[1].Compute("Sum(AccGrpBalance)", "GroupLevel = 0")));
             decimal dectraidz = dectraidy - dectraidx;
 
-            decimal declastdtraidx = Math.Abs(BrironexConvert.ToDecimal(dsTradingDt.Tables[0].Compute("Sum(LastAccGrpBalance)", "GroupLevel = 0")));
-            decimal declastdtraidy = Math.Abs(BrironexConvert.ToDecimal(dsTradingDt.Tables[1].Compute("Sum(LastAccGrpBalance)", "GroupLevel = 0")));
+            decimal declastdtraidx = Math.Abs(SwilConvert.ToDecimal(dsTradingDt.Tables[0].Compute("Sum(LastAccGrpBalance)", "GroupLevel = 0")));
+            decimal declastdtraidy = Math.Abs(SwilConvert.ToDecimal(dsTradingDt.Tables[1].Compute("Sum(LastAccGrpBalance)", "GroupLevel = 0")));
             decimal decdtraidz = declastdtraidy - declastdtraidx;
 
             GlobalGrossAmt = dectraidz;
@@ -1678,8 +1678,8 @@ namespace BL.Account
                 drGross["GroupLevel"] = 0;
                 drGross["PKAccGrpID"] = 28;
                 drGross["AccountGroup"] = "Gross Loss:";
-                drGross["AccGrpBalance"] = GlobalGrossAmt < 0 ? BrironexConvert.Round(BrironexConvert.ToDecimal(-1 * GlobalGrossAmt)) : 0;
-                drGross["LastAccGrpBalance"] = LastGlobalGrossAmt < 0 ? BrironexConvert.Round(BrironexConvert.ToDecimal(-1 * LastGlobalGrossAmt)) : 0;
+                drGross["AccGrpBalance"] = GlobalGrossAmt < 0 ? SwilConvert.Round(SwilConvert.ToDecimal(-1 * GlobalGrossAmt)) : 0;
+                drGross["LastAccGrpBalance"] = LastGlobalGrossAmt < 0 ? SwilConvert.Round(SwilConvert.ToDecimal(-1 * LastGlobalGrossAmt)) : 0;
                 dsTradingDt.Tables[1].Rows.Add(drGross);
             }
 
@@ -1691,8 +1691,8 @@ namespace BL.Account
                 drGross["GroupLevel"] = 0;
                 drGross["PKAccGrpID"] = 28;
                 drGross["AccountGroup"] = "Gross Profit:";
-                drGross["AccGrpBalance"] = GlobalGrossAmt >= 0 ? BrironexConvert.Round(BrironexConvert.ToDecimal(GlobalGrossAmt)) : 0;
-                drGross["LastAccGrpBalance"] = LastGlobalGrossAmt >= 0 ? BrironexConvert.Round(BrironexConvert.ToDecimal(LastGlobalGrossAmt)) : 0;
+                drGross["AccGrpBalance"] = GlobalGrossAmt >= 0 ? SwilConvert.Round(SwilConvert.ToDecimal(GlobalGrossAmt)) : 0;
+                drGross["LastAccGrpBalance"] = LastGlobalGrossAmt >= 0 ? SwilConvert.Round(SwilConvert.ToDecimal(LastGlobalGrossAmt)) : 0;
                 dsTradingDt.Tables[0].Rows.Add(drGross);
             }
 
@@ -1726,8 +1726,8 @@ namespace BL.Account
                 drGross["GroupLevel"] = 0;
                 drGross["PKAccGrpID"] = 28;
                 drGross["AccountGroup"] = "Gross Loss:";
-                drGross["AccGrpBalance"] = GlobalGrossAmt < 0 ? BrironexConvert.Round(BrironexConvert.ToDecimal(GlobalGrossAmt)) : 0;
-                drGross["LastAccGrpBalance"] = LastGlobalGrossAmt < 0 ? BrironexConvert.Round(BrironexConvert.ToDecimal(LastGlobalGrossAmt)) : 0;
+                drGross["AccGrpBalance"] = GlobalGrossAmt < 0 ? SwilConvert.Round(SwilConvert.ToDecimal(GlobalGrossAmt)) : 0;
+                drGross["LastAccGrpBalance"] = LastGlobalGrossAmt < 0 ? SwilConvert.Round(SwilConvert.ToDecimal(LastGlobalGrossAmt)) : 0;
                 dsProfitAndLossDt.Tables[0].Rows.InsertAt(drGross, 0);
             }
 
@@ -1737,20 +1737,20 @@ namespace BL.Account
                 drGross["GroupLevel"] = 0;
                 drGross["PKAccGrpID"] = 28;
                 drGross["AccountGroup"] = "Gross Profit:";
-                drGross["AccGrpBalance"] = GlobalGrossAmt >= 0 ? BrironexConvert.Round(BrironexConvert.ToDecimal(GlobalGrossAmt)) : 0;
-                drGross["LastAccGrpBalance"] = LastGlobalGrossAmt >= 0 ? BrironexConvert.Round(BrironexConvert.ToDecimal(LastGlobalGrossAmt)) : 0;
+                drGross["AccGrpBalance"] = GlobalGrossAmt >= 0 ? SwilConvert.Round(SwilConvert.ToDecimal(GlobalGrossAmt)) : 0;
+                drGross["LastAccGrpBalance"] = LastGlobalGrossAmt >= 0 ? SwilConvert.Round(SwilConvert.ToDecimal(LastGlobalGrossAmt)) : 0;
                 dsProfitAndLossDt.Tables[1].Rows.InsertAt(drGross, 0);
             }
 
             // Net result = |credit-side top total| - |debit-side top total|, including the gross
             // rows just inserted. Example: credit 1,200 and debit 900 give a net profit of 300.
-            decimal pl1 = Math.Abs(BrironexConvert.ToDecimal(dsProfitAndLossDt.Tables[0].Compute("Sum(AccGrpBalance)", "GroupLevel=0")));
-            decimal pl2 = Math.Abs(BrironexConvert.ToDecimal(dsProfitAndLossDt.Tables[1].Compute("Sum(AccGrpBalance)", "GroupLevel=0")));
+            decimal pl1 = Math.Abs(SwilConvert.ToDecimal(dsProfitAndLossDt.Tables[0].Compute("Sum(AccGrpBalance)", "GroupLevel=0")));
+            decimal pl2 = Math.Abs(SwilConvert.ToDecimal(dsProfitAndLossDt.Tables[1].Compute("Sum(AccGrpBalance)", "GroupLevel=0")));
             decimal pl3 = pl2 - pl1;
             GlobalPLAmt = pl3;
 
-            decimal decplidx = Math.Abs(BrironexConvert.ToDecimal(dsProfitAndLossDt.Tables[0].Compute("Sum(LastAccGrpBalance)", "GroupLevel=0")));
-            decimal decplidy = Math.Abs(BrironexConvert.ToDecimal(dsProfitAndLossDt.Tables[1].Compute("Sum(LastAccGrpBalance)", "GroupLevel=0")));
+            decimal decplidx = Math.Abs(SwilConvert.ToDecimal(dsProfitAndLossDt.Tables[0].Compute("Sum(LastAccGrpBalance)", "GroupLevel=0")));
+            decimal decplidy = Math.Abs(SwilConvert.ToDecimal(dsProfitAndLossDt.Tables[1].Compute("Sum(LastAccGrpBalance)", "GroupLevel=0")));
             decimal decplidz = decplidy - decplidx;
             LastGlobalPLAmt = decplidz;
 
@@ -1762,8 +1762,8 @@ namespace BL.Account
                 drGross["GroupLevel"] = 0;
                 drGross["PKAccGrpID"] = 28;
                 drGross["AccountGroup"] = "Net Loss:";
-                drGross["AccGrpBalance"] = GlobalPLAmt < 0 ? BrironexConvert.Round(BrironexConvert.ToDecimal(-1 * GlobalPLAmt)) : 0;
-                drGross["LastAccGrpBalance"] = LastGlobalPLAmt < 0 ? BrironexConvert.Round(BrironexConvert.ToDecimal(-1 * LastGlobalPLAmt)) : 0;
+                drGross["AccGrpBalance"] = GlobalPLAmt < 0 ? SwilConvert.Round(SwilConvert.ToDecimal(-1 * GlobalPLAmt)) : 0;
+                drGross["LastAccGrpBalance"] = LastGlobalPLAmt < 0 ? SwilConvert.Round(SwilConvert.ToDecimal(-1 * LastGlobalPLAmt)) : 0;
                 dsProfitAndLossDt.Tables[1].Rows.Add(drGross);
             }
 
@@ -1774,8 +1774,8 @@ namespace BL.Account
                 drGross["PKAccGrpID"] = 28;
                 drGross["AccountGroup"] = "Net Profit:";
                 // The net profit is stored negated on the debit side.
-                drGross["AccGrpBalance"] = GlobalPLAmt >= 0 ? BrironexConvert.Round(BrironexConvert.ToDecimal(-1 * GlobalPLAmt)) : 0;
-                drGross["LastAccGrpBalance"] = LastGlobalPLAmt >= 0 ? BrironexConvert.Round(BrironexConvert.ToDecimal(-1 * LastGlobalPLAmt)) : 0;
+                drGross["AccGrpBalance"] = GlobalPLAmt >= 0 ? SwilConvert.Round(SwilConvert.ToDecimal(-1 * GlobalPLAmt)) : 0;
+                drGross["LastAccGrpBalance"] = LastGlobalPLAmt >= 0 ? SwilConvert.Round(SwilConvert.ToDecimal(-1 * LastGlobalPLAmt)) : 0;
                 dsProfitAndLossDt.Tables[0].Rows.Add(drGross);
             }
             dsProfitAndLossDt = SetGrpAccColumn(dsProfitAndLossDt);
@@ -1805,7 +1805,7 @@ namespace BL.Account
             if (dtOpStock.Compute("Sum(CLStockVal)", "FKAccGrpID=" + gblintOpeningStock).ToString() != "")
             {
                 GlobalStockValue = new decimal(0.00);
-                decopst1 = BrironexConvert.Round(BrironexConvert.ToDecimal(dtOpStock.Compute("Sum(CLStockVal)", "FKAccGrpID=" + gblintOpeningStock)));
+                decopst1 = SwilConvert.Round(SwilConvert.ToDecimal(dtOpStock.Compute("Sum(CLStockVal)", "FKAccGrpID=" + gblintOpeningStock)));
                 // Unlike trading, the balance sheet keeps the closing stock with its stored sign.
                 GlobalStockValue = decopst1;
             }
@@ -1815,7 +1815,7 @@ namespace BL.Account
             if (LastYearComp && dtOpStock.Compute("Sum(LastCLStockVal)", "FKAccGrpID=" + gblintOpeningStock).ToString() != "")
             {
                 LastGlobalStockValue = new decimal(0.00);
-                decclstk1 = BrironexConvert.Round(BrironexConvert.ToDecimal(dtOpStock.Compute("Sum(LastCLStockVal)", "FKAccGrpID=" + gblintOpeningStock)));
+                decclstk1 = SwilConvert.Round(SwilConvert.ToDecimal(dtOpStock.Compute("Sum(LastCLStockVal)", "FKAccGrpID=" + gblintOpeningStock)));
                 LastGlobalStockValue = decclstk1;
             }
 
@@ -1837,15 +1837,15 @@ namespace BL.Account
             {
                 if (dtOpStock.Rows[i]["ClStockVal"].ToString() != "" || dtOpStock.Rows[i]["LastClStockVal"].ToString() != "")
                 {
-                    if (BrironexConvert.ToDecimal(dtOpStock.Rows[i]["ClStockVal"]) != BrironexConvert.ToDecimal(0) || BrironexConvert.ToDecimal(dtOpStock.Rows[i]["LastClStockVal"]) != BrironexConvert.ToDecimal(0))
+                    if (SwilConvert.ToDecimal(dtOpStock.Rows[i]["ClStockVal"]) != SwilConvert.ToDecimal(0) || SwilConvert.ToDecimal(dtOpStock.Rows[i]["LastClStockVal"]) != SwilConvert.ToDecimal(0))
                     {
                         DataRow dr = dsBalanceSheetDt.Tables[1].NewRow();
                         dr["PKAccGrpID"] = 15;
                         dr["GroupLevel"] = -1;
-                        dr["AccountID"] = BrironexConvert.ToInt64(dtOpStock.Rows[i]["PKAccountID"]);
+                        dr["AccountID"] = SwilConvert.ToInt64(dtOpStock.Rows[i]["PKAccountID"]);
                         dr["Account"] = dtOpStock.Rows[i]["Account"].ToString() + " ( " + dtOpStock.Rows[i]["StockLocation"].ToString() + " ) ";
-                        dr["Balance"] = BrironexConvert.ToDecimal(dtOpStock.Rows[i]["ClStockVal"]);
-                        dr["LastBalance"] = BrironexConvert.ToDecimal(dtOpStock.Rows[i]["LastClStockVal"]);
+                        dr["Balance"] = SwilConvert.ToDecimal(dtOpStock.Rows[i]["ClStockVal"]);
+                        dr["LastBalance"] = SwilConvert.ToDecimal(dtOpStock.Rows[i]["LastClStockVal"]);
                         dsBalanceSheetDt.Tables[1].Rows.Add(dr);
                     }
                 }
@@ -1860,11 +1860,11 @@ namespace BL.Account
             {
                 if (dtOpStock.Compute("Sum(OpStockVal)", "FKAccGrpID=" + gblintOpeningStock).ToString() != "")
                 {
-                    decOpStockAmt = BrironexConvert.Round(BrironexConvert.ToDecimal(dtOpStock.Compute("Sum(OpStockVal)", "FKAccGrpID=" + gblintOpeningStock)));
+                    decOpStockAmt = SwilConvert.Round(SwilConvert.ToDecimal(dtOpStock.Compute("Sum(OpStockVal)", "FKAccGrpID=" + gblintOpeningStock)));
                 }
                 if (LastYearComp && dtOpStock.Compute("Sum(LastOpStockVal)", "FKAccGrpID=" + gblintOpeningStock).ToString() != "")
                 {
-                    decclstk1 = BrironexConvert.Round(BrironexConvert.ToDecimal(dtOpStock.Compute("Sum(LastOpStockVal)", "FKAccGrpID=" + gblintOpeningStock)));
+                    decclstk1 = SwilConvert.Round(SwilConvert.ToDecimal(dtOpStock.Compute("Sum(LastOpStockVal)", "FKAccGrpID=" + gblintOpeningStock)));
                 }
 
                 if (dtOpStock.Rows.Count > 0)
@@ -1883,16 +1883,16 @@ namespace BL.Account
 
                 for (int i = 0; i < dtOpStock.Rows.Count; i++)
                 {
-                    if ((BrironexConvert.ToDecimal(dtOpStock.Rows[i]["OpStockVal"])) != (BrironexConvert.ToDecimal(0))
-                        || (BrironexConvert.ToDecimal(dtOpStock.Rows[i]["LastOpStockVal"])) != (BrironexConvert.ToDecimal(0)))
+                    if ((SwilConvert.ToDecimal(dtOpStock.Rows[i]["OpStockVal"])) != (SwilConvert.ToDecimal(0))
+                        || (SwilConvert.ToDecimal(dtOpStock.Rows[i]["LastOpStockVal"])) != (SwilConvert.ToDecimal(0)))
                     {
                         DataRow dr = dsBalanceSheetDt.Tables[0].NewRow();
                         dr["PKAccGrpID"] = gblintOpeningStock;
                         dr["GroupLevel"] = -1;
-                        dr["AccountID"] = BrironexConvert.ToInt64(dtOpStock.Rows[i]["PKAccountID"]);
+                        dr["AccountID"] = SwilConvert.ToInt64(dtOpStock.Rows[i]["PKAccountID"]);
                         dr["Account"] = dtOpStock.Rows[i]["Account"].ToString() + " ( " + dtOpStock.Rows[i]["StockLocation"].ToString() + " ) ";
-                        dr["Balance"] = BrironexConvert.ToDecimal(dtOpStock.Rows[i]["OpStockVal"]);
-                        dr["LastBalance"] = BrironexConvert.ToDecimal(dtOpStock.Rows[i]["LastOpStockVal"]);
+                        dr["Balance"] = SwilConvert.ToDecimal(dtOpStock.Rows[i]["OpStockVal"]);
+                        dr["LastBalance"] = SwilConvert.ToDecimal(dtOpStock.Rows[i]["LastOpStockVal"]);
                         dsBalanceSheetDt.Tables[0].Rows.InsertAt(dr, i + 1);
                     }
                 }
@@ -1911,8 +1911,8 @@ namespace BL.Account
                 drGross["AccountGroup"] = "P&L Loss:";
                 // The loss keeps its negative sign here, while the profit row below shows an
                 // absolute value.
-                drGross["AccGrpBalance"] = GlobalPLAmt < 0 ? BrironexConvert.Round(BrironexConvert.ToDecimal(GlobalPLAmt)) : 0;
-                drGross["LastAccGrpBalance"] = LastGlobalPLAmt < 0 ? BrironexConvert.Round(BrironexConvert.ToDecimal(LastGlobalPLAmt)) : 0;
+                drGross["AccGrpBalance"] = GlobalPLAmt < 0 ? SwilConvert.Round(SwilConvert.ToDecimal(GlobalPLAmt)) : 0;
+                drGross["LastAccGrpBalance"] = LastGlobalPLAmt < 0 ? SwilConvert.Round(SwilConvert.ToDecimal(LastGlobalPLAmt)) : 0;
                 dsBalanceSheetDt.Tables[1].Rows.Add(drGross);
             }
 
@@ -1922,8 +1922,8 @@ namespace BL.Account
                 drGross["GroupLevel"] = 0;
                 drGross["PKAccGrpID"] = 28;
                 drGross["AccountGroup"] = "P&L Profit:";
-                drGross["AccGrpBalance"] = GlobalPLAmt >= 0 ? BrironexConvert.Round(Math.Abs(BrironexConvert.ToDecimal(GlobalPLAmt))) : 0;
-                drGross["LastAccGrpBalance"] = LastGlobalPLAmt >= 0 ? BrironexConvert.Round(Math.Abs(BrironexConvert.ToDecimal(LastGlobalPLAmt))) : 0;
+                drGross["AccGrpBalance"] = GlobalPLAmt >= 0 ? SwilConvert.Round(Math.Abs(SwilConvert.ToDecimal(GlobalPLAmt))) : 0;
+                drGross["LastAccGrpBalance"] = LastGlobalPLAmt >= 0 ? SwilConvert.Round(Math.Abs(SwilConvert.ToDecimal(LastGlobalPLAmt))) : 0;
                 dsBalanceSheetDt.Tables[0].Rows.Add(drGross);
             }
 
@@ -1989,14 +1989,14 @@ namespace BL.Account
                 for (int i = 0; i < dtAccGroups.Rows.Count; i++)
                 {
                     Int64 intMasterGrp = 0;
-                    Int64 intpkAccGrp = BrironexConvert.ToInt64(dtAccGroups.Rows[i]["PKAccGrpID"]);
-                    string AccountGroup = BrironexConvert.ToString(dtAccGroups.Rows[i]["AccountGroup"]);
-                    decimal decAccGrpBalance = BrironexConvert.ToDecimal(dtAccGroups.Rows[i]["Balance"]);
-                    decimal decLastAccGrpBalance = BrironexConvert.ToDecimal(dtAccGroups.Rows[i]["LastBalance"]);
-                    Int64 SchNo = BrironexConvert.ToInt64(dtAccGroups.Rows[i]["SchNo"]);
+                    Int64 intpkAccGrp = SwilConvert.ToInt64(dtAccGroups.Rows[i]["PKAccGrpID"]);
+                    string AccountGroup = SwilConvert.ToString(dtAccGroups.Rows[i]["AccountGroup"]);
+                    decimal decAccGrpBalance = SwilConvert.ToDecimal(dtAccGroups.Rows[i]["Balance"]);
+                    decimal decLastAccGrpBalance = SwilConvert.ToDecimal(dtAccGroups.Rows[i]["LastBalance"]);
+                    Int64 SchNo = SwilConvert.ToInt64(dtAccGroups.Rows[i]["SchNo"]);
                     // PrintDtl from the database is honoured only when CheckPrintDtl is set;
                     // otherwise every group is shown.
-                    Boolean ChildPrintDtl = CheckPrintDtl ? BrironexConvert.ToBoolean(dtAccGroups.Rows[i]["PrintDtl"]) : true;
+                    Boolean ChildPrintDtl = CheckPrintDtl ? SwilConvert.ToBoolean(dtAccGroups.Rows[i]["PrintDtl"]) : true;
                     createchildBalanceSheet(dtAccGroupInfo, intMasterGrp, intpkAccGrp, AccountGroup, decAccGrpBalance, decLastAccGrpBalance, 0, Type,
                                                     FromDate, AsOnDate, 0, BetweenDate, FYSDate, FKLocationID, SchNo, ChildPrintDtl, LastYearComp, CheckPrintDtl);
                 }
@@ -2035,15 +2035,15 @@ namespace BL.Account
                             {
                                 foreach (DataRow dr in dtOtherLocBal.Rows)
                                 {
-                                    if (BrironexConvert.ToDecimal(dr["Balance"]) != 0)
+                                    if (SwilConvert.ToDecimal(dr["Balance"]) != 0)
                                     {
                                         DataRow newdr = dtAccGroupInfo.NewRow();
                                         newdr["GroupLevel"] = 0;
                                         newdr["MasterGrpID"] = 0;
                                         newdr["PKAccGrpID"] = dr["PKAccGrpID"];
                                         newdr["AccountGroup"] = dr["AccountGroup"];
-                                        newdr["AccGrpBalance"] = BrironexConvert.ToDecimal(dr["Balance"]);
-                                        newdr["LastAccGrpBalance"] = BrironexConvert.ToDecimal(dr["LYBalance"]);
+                                        newdr["AccGrpBalance"] = SwilConvert.ToDecimal(dr["Balance"]);
+                                        newdr["LastAccGrpBalance"] = SwilConvert.ToDecimal(dr["LYBalance"]);
                                         dtAccGroupInfo.Rows.Add(newdr);
                                     }
                                 }
@@ -2062,11 +2062,11 @@ namespace BL.Account
 
                             if (dtAccGroupInfo.Rows[i]["GroupLevel"].ToString() == "0")
                             {
-                                Int64 intPrimayGroupPKAccGroupID = BrironexConvert.ToInt64(dtAccGroupInfo.Rows[i]["PKAccGrpID"]);
+                                Int64 intPrimayGroupPKAccGroupID = SwilConvert.ToInt64(dtAccGroupInfo.Rows[i]["PKAccGrpID"]);
 
                                 if (dtAccGroupInfo.Rows[i]["AccGrpBalance"].ToString() != "")
                                 {
-                                    if (BrironexConvert.ToDecimal(dtAccGroupInfo.Rows[i]["AccGrpBalance"]) >= 0)
+                                    if (SwilConvert.ToDecimal(dtAccGroupInfo.Rows[i]["AccGrpBalance"]) >= 0)
                                     {
                                         // Copies the top group and every row after it until the
                                         // next row with master 0. This relies on the depth-first
@@ -2078,9 +2078,9 @@ namespace BL.Account
                                             dtCredit.AcceptChanges();
                                             i++;
                                             if (i == dtAccGroupInfo.Rows.Count) break;
-                                        } while (BrironexConvert.ToInt64(dtAccGroupInfo.Rows[i]["MasterGrpID"]) != 0);
+                                        } while (SwilConvert.ToInt64(dtAccGroupInfo.Rows[i]["MasterGrpID"]) != 0);
                                     }
-                                    else if (LastYearComp && BrironexConvert.ToDecimal(dtAccGroupInfo.Rows[i]["LastAccGrpBalance"]) >= 0)
+                                    else if (LastYearComp && SwilConvert.ToDecimal(dtAccGroupInfo.Rows[i]["LastAccGrpBalance"]) >= 0)
                                     {
                                         do
                                         {
@@ -2088,7 +2088,7 @@ namespace BL.Account
                                             dtCredit.AcceptChanges();
                                             i++;
                                             if (i == dtAccGroupInfo.Rows.Count) break;
-                                        } while (BrironexConvert.ToInt64(dtAccGroupInfo.Rows[i]["MasterGrpID"]) != 0);
+                                        } while (SwilConvert.ToInt64(dtAccGroupInfo.Rows[i]["MasterGrpID"]) != 0);
                                     }
                                     else
                                     {
@@ -2102,7 +2102,7 @@ namespace BL.Account
                                     // If neither side takes the block, i moves forward by one
                                     // only. The child rows are then stepped over one at a time by
                                     // the outer else branch.
-                                    if (BrironexConvert.ToDecimal(dtAccGroupInfo.Rows[i]["AccGrpBalance"]) < 0)
+                                    if (SwilConvert.ToDecimal(dtAccGroupInfo.Rows[i]["AccGrpBalance"]) < 0)
                                     {
                                         do
                                         {
@@ -2110,9 +2110,9 @@ namespace BL.Account
                                             dtDebit.AcceptChanges();
                                             i++;
                                             if (i == dtAccGroupInfo.Rows.Count) break;
-                                        } while (BrironexConvert.ToInt64(dtAccGroupInfo.Rows[i]["MasterGrpID"]) != 0);
+                                        } while (SwilConvert.ToInt64(dtAccGroupInfo.Rows[i]["MasterGrpID"]) != 0);
                                     }
-                                    else if (LastYearComp && BrironexConvert.ToDecimal(dtAccGroupInfo.Rows[i]["LastAccGrpBalance"]) < 0)
+                                    else if (LastYearComp && SwilConvert.ToDecimal(dtAccGroupInfo.Rows[i]["LastAccGrpBalance"]) < 0)
                                     {
                                         do
                                         {
@@ -2120,7 +2120,7 @@ namespace BL.Account
                                             dtDebit.AcceptChanges();
                                             i++;
                                             if (i == dtAccGroupInfo.Rows.Count) break;
-                                        } while (BrironexConvert.ToInt64(dtAccGroupInfo.Rows[i]["MasterGrpID"]) != 0);
+                                        } while (SwilConvert.ToInt64(dtAccGroupInfo.Rows[i]["MasterGrpID"]) != 0);
                                     }
                                     else
                                     {
@@ -2144,7 +2144,7 @@ namespace BL.Account
                         drarry = dtCredit.Select("LastAccGrpBalance<0 or AccGrpBalance<0");
                         foreach (DataRow dr in drarry)
                         {
-                            if (BrironexConvert.ToDecimal(dr["LastAccGrpBalance"]) < 0)
+                            if (SwilConvert.ToDecimal(dr["LastAccGrpBalance"]) < 0)
                             {
                                 dr["LastAccGrpBalance"] = 0;
                             }
@@ -2159,7 +2159,7 @@ namespace BL.Account
                         drarry = dtDebit.Select("LastAccGrpBalance>0 or AccGrpBalance>0");
                         foreach (DataRow dr in drarry)
                         {
-                            if (BrironexConvert.ToDecimal(dr["LastAccGrpBalance"]) > 0)
+                            if (SwilConvert.ToDecimal(dr["LastAccGrpBalance"]) > 0)
                             {
                                 dr["LastAccGrpBalance"] = 0;
                             }
@@ -2251,8 +2251,8 @@ namespace BL.Account
                     {
                         int intChildRowPos = 1;
 
-                        decGrpBalance = BrironexConvert.ToDecimal(dtTemp1.Rows[i]["AccGrpBalance"]);
-                        decGrpLastGrpBalance = BrironexConvert.ToDecimal(dtTemp1.Rows[i]["LastAccGrpBalance"]);
+                        decGrpBalance = SwilConvert.ToDecimal(dtTemp1.Rows[i]["AccGrpBalance"]);
+                        decGrpLastGrpBalance = SwilConvert.ToDecimal(dtTemp1.Rows[i]["LastAccGrpBalance"]);
                         strGrpID = dtTemp1.Rows[i]["PKAccGrpID"].ToString();
                         if (strGrpID != "-1")
                         {
@@ -2337,24 +2337,24 @@ namespace BL.Account
                                     DataRow newdr = dtTemp.NewRow();
                                     newdr["GroupLevel"] = -1;
                                     newdr["AccountID"] = dr["PKAccountID"];
-                                    newdr["Account"] = BrironexConvert.ToString(strSign + dr["Account"]);
+                                    newdr["Account"] = SwilConvert.ToString(strSign + dr["Account"]);
                                     newdr["Balance"] = 0.00;
                                     newdr["LastBalance"] = 0.00;
-                                    newdr["FKAccGrpID"] = BrironexConvert.ToInt64(strGrpID);
+                                    newdr["FKAccGrpID"] = SwilConvert.ToInt64(strGrpID);
 
                                     intChildPos = GetGroupPos(dtTemp, 2, strGrpID);
 
                                     // An account's balance (credit minus debit) is filled in only
                                     // when both amounts are present and its group's total is
                                     // nonzero. The same rule applies to last year below.
-                                    if (dr["Debit"].ToString() != "" && dr["Credit"].ToString() != "" && (BrironexConvert.ToDecimal(dtTemp.Rows[intChildPos]["AccGrpBalance"]) != 0))
+                                    if (dr["Debit"].ToString() != "" && dr["Credit"].ToString() != "" && (SwilConvert.ToDecimal(dtTemp.Rows[intChildPos]["AccGrpBalance"]) != 0))
                                     {
-                                        decAccBalance = BrironexConvert.ToDecimal(dr["Credit"]) - BrironexConvert.ToDecimal(dr["Debit"]);
+                                        decAccBalance = SwilConvert.ToDecimal(dr["Credit"]) - SwilConvert.ToDecimal(dr["Debit"]);
                                         newdr["Balance"] = decAccBalance;
                                     }
-                                    if (LastYearComp && dr["LYDebit"].ToString() != "" && dr["LYCredit"].ToString() != "" && (BrironexConvert.ToDecimal(dtTemp.Rows[intChildPos]["LastAccGrpBalance"]) != 0))
+                                    if (LastYearComp && dr["LYDebit"].ToString() != "" && dr["LYCredit"].ToString() != "" && (SwilConvert.ToDecimal(dtTemp.Rows[intChildPos]["LastAccGrpBalance"]) != 0))
                                     {
-                                        decLastAccBalance = BrironexConvert.ToDecimal(dr["LYCredit"]) - BrironexConvert.ToDecimal(dr["LYDebit"]);
+                                        decLastAccBalance = SwilConvert.ToDecimal(dr["LYCredit"]) - SwilConvert.ToDecimal(dr["LYDebit"]);
                                         newdr["LastBalance"] = decLastAccBalance;
                                     }
                                 
@@ -2436,13 +2436,13 @@ namespace BL.Account
                     dtGrpAccs.AcceptChanges();
                     for (int i = 0; i < dtGrpAccs.Rows.Count; i++)
                     {
-                        int intCurrLevel = BrironexConvert.ToInt32(dtGrpAccs.Rows[i]["GroupLevel"]);
+                        int intCurrLevel = SwilConvert.ToInt32(dtGrpAccs.Rows[i]["GroupLevel"]);
                         if (intCurrLevel == 0)
                         {
                             dtGrpAccs.Rows[i]["GrpAccName"] = SpaceAdd(0) + dtGrpAccs.Rows[i]["AccountGroup"];
                             dtGrpAccs.Rows[i]["GrpAccID"] = dtGrpAccs.Rows[i]["PKAccGrpID"];
                             dtGrpAccs.Rows[i]["GrpAccFlag"] = "Grp" + intCurrLevel.ToString();
-                            decimal decAmt = BrironexConvert.ToDecimal(dtGrpAccs.Rows[i]["AccGrpBalance"]);
+                            decimal decAmt = SwilConvert.ToDecimal(dtGrpAccs.Rows[i]["AccGrpBalance"]);
                             if (decAmt < 0)
                             {
                                 dtGrpAccs.Rows[i]["GrpAccBalance"] = Math.Abs(decAmt);
@@ -2454,7 +2454,7 @@ namespace BL.Account
                                 dtGrpAccs.Rows[i]["GrpAccBalType"] = "Cr";
                             }
 
-                            decimal decAmt1 = BrironexConvert.ToDecimal(dtGrpAccs.Rows[i]["LastAccGrpBalance"]);
+                            decimal decAmt1 = SwilConvert.ToDecimal(dtGrpAccs.Rows[i]["LastAccGrpBalance"]);
                             if (decAmt1 < 0)
                             {
                                 dtGrpAccs.Rows[i]["LastGrpAccBalance"] = Math.Abs(decAmt1);
@@ -2473,15 +2473,15 @@ namespace BL.Account
                             DataRow[] drMaxLevel = dtGrpAccs.Select("GroupLevel = max(GroupLevel)");
 
                             int intLevel = 0;
-                            intLevel = BrironexConvert.ToInt32(drMaxLevel[0]["GroupLevel"]);
+                            intLevel = SwilConvert.ToInt32(drMaxLevel[0]["GroupLevel"]);
 
                             dtGrpAccs.Rows[i]["GrpAccName"] = SpaceAdd((intLevel + 1) * 3) + dtGrpAccs.Rows[i]["Account"];
                             dtGrpAccs.Rows[i]["GrpAccID"] = dtGrpAccs.Rows[i]["AccountID"];
                             dtGrpAccs.Rows[i]["GrpAccFlag"] = "Acc";
                             // Account rows carry their own Balance and LastBalance, not the group
                             // columns.
-                            decimal decAmt = BrironexConvert.ToDecimal(dtGrpAccs.Rows[i]["Balance"]);
-                            if (decAmt < BrironexConvert.ToDecimal(0))
+                            decimal decAmt = SwilConvert.ToDecimal(dtGrpAccs.Rows[i]["Balance"]);
+                            if (decAmt < SwilConvert.ToDecimal(0))
                             {
                                 dtGrpAccs.Rows[i]["GrpAccDtlBal"] = Math.Abs(decAmt);
                                 dtGrpAccs.Rows[i]["GrpAccBalType"] = "Dr";
@@ -2492,8 +2492,8 @@ namespace BL.Account
                                 dtGrpAccs.Rows[i]["GrpAccBalType"] = "Cr";
                             }
 
-                            decimal decAmt1 = BrironexConvert.ToDecimal(dtGrpAccs.Rows[i]["LastBalance"]);
-                            if (decAmt1 < BrironexConvert.ToDecimal(0))
+                            decimal decAmt1 = SwilConvert.ToDecimal(dtGrpAccs.Rows[i]["LastBalance"]);
+                            if (decAmt1 < SwilConvert.ToDecimal(0))
                             {
                                 dtGrpAccs.Rows[i]["LastGrpAccDtlBal"] = Math.Abs(decAmt1);
                                 dtGrpAccs.Rows[i]["LastGrpAccBalType"] = "Dr";
@@ -2509,8 +2509,8 @@ namespace BL.Account
                             dtGrpAccs.Rows[i]["GrpAccName"] = SpaceAdd(intCurrLevel * 3) + dtGrpAccs.Rows[i]["AccountGroup"];
                             dtGrpAccs.Rows[i]["GrpAccID"] = dtGrpAccs.Rows[i]["PKAccGrpID"];
                             dtGrpAccs.Rows[i]["GrpAccFlag"] = "Grp" + intCurrLevel.ToString();
-                            decimal decAmt = BrironexConvert.ToDecimal(dtGrpAccs.Rows[i]["AccGrpBalance"]);
-                            if (decAmt < BrironexConvert.ToDecimal(0))
+                            decimal decAmt = SwilConvert.ToDecimal(dtGrpAccs.Rows[i]["AccGrpBalance"]);
+                            if (decAmt < SwilConvert.ToDecimal(0))
                             {
                                 dtGrpAccs.Rows[i]["GrpAccDtlBal"] = Math.Abs(decAmt);
                                 dtGrpAccs.Rows[i]["GrpAccBalType"] = "Dr";
@@ -2520,8 +2520,8 @@ namespace BL.Account
                                 dtGrpAccs.Rows[i]["GrpAccDtlBal"] = Math.Abs(decAmt);
                                 dtGrpAccs.Rows[i]["GrpAccBalType"] = "Cr";
                             }
-                            decimal decAmt1 = BrironexConvert.ToDecimal(dtGrpAccs.Rows[i]["LastAccGrpBalance"]);
-                            if (decAmt1 < BrironexConvert.ToDecimal(0))
+                            decimal decAmt1 = SwilConvert.ToDecimal(dtGrpAccs.Rows[i]["LastAccGrpBalance"]);
+                            if (decAmt1 < SwilConvert.ToDecimal(0))
                             {
                                 dtGrpAccs.Rows[i]["LastGrpAccDtlBal"] = Math.Abs(decAmt1);
                                 dtGrpAccs.Rows[i]["LastGrpAccBalType"] = "Dr";
@@ -2622,10 +2622,10 @@ namespace BL.Account
                 
                 foreach (DataRow dr in dtAccGroups.Rows)
                 {
-                    createchildBalanceSheet(dtAccGroupInfo, MasterGrpID, BrironexConvert.ToInt64(dr["PKAccGrpID"]),dr["AccountGroup"].ToString(),
-                                    BrironexConvert.ToDecimal(dr["Balance"]), BrironexConvert.ToDecimal(dr["LastBalance"]), 0, Type,
-                                     FromDate, AsOnDate, GrpLevel, BetweenDate, FYSDate, FKLocationID, BrironexConvert.ToInt64(dr["SchNo"]),
-                                     CheckPrintDtl ? BrironexConvert.ToBoolean(dr["PrintDtl"]) : true, LastYearComp, CheckPrintDtl);
+                    createchildBalanceSheet(dtAccGroupInfo, MasterGrpID, SwilConvert.ToInt64(dr["PKAccGrpID"]),dr["AccountGroup"].ToString(),
+                                    SwilConvert.ToDecimal(dr["Balance"]), SwilConvert.ToDecimal(dr["LastBalance"]), 0, Type,
+                                     FromDate, AsOnDate, GrpLevel, BetweenDate, FYSDate, FKLocationID, SwilConvert.ToInt64(dr["SchNo"]),
+                                     CheckPrintDtl ? SwilConvert.ToBoolean(dr["PrintDtl"]) : true, LastYearComp, CheckPrintDtl);
                 }
             }
             catch (Exception ex)

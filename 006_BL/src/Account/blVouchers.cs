@@ -217,7 +217,7 @@ namespace BL.Account
             bool ChkSameParty = true;
 
 
-            foreach (VelveMex.SwilDataRow dr in this.dsInvoice.VoucherDtl)
+            foreach (VelveMex.BrironexDataRow dr in this.dsInvoice.VoucherDtl)
             {
                 DataSets.drVoucherDtl drVoucherDtl = (DataSets.drVoucherDtl)dr;
                 if (drVoucherDtl.FKAccountID <= 0)

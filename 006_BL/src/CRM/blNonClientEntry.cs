@@ -54,7 +54,7 @@ namespace BL.CRM
             long ID = 0;
             try
             {
-                ID = BrironexConvert.ToInt64(dsNonClientEntry.Tables["Client_Transaction"].Rows[0]["PKNonClientEntryID"]);
+                ID = SwilConvert.ToInt64(dsNonClientEntry.Tables["Client_Transaction"].Rows[0]["PKNonClientEntryID"]);
 
                 ID = SystemClass.GlobalConnection.SetAddDataXML("uspNonClientEntryAddUpd", dsNonClientEntry, ID, "");
             }

@@ -84,7 +84,7 @@ namespace BL.CRM
             {
                 // A missing table or an empty table throws here and ends up in the catch, so 0 is
                 // returned.
-                PKProblemEntryID = BrironexConvert.ToInt64(dsProblemEntry.Tables["ProblemEntry"].Rows[0]["PKProblemEntryID"]);
+                PKProblemEntryID = SwilConvert.ToInt64(dsProblemEntry.Tables["ProblemEntry"].Rows[0]["PKProblemEntryID"]);
 
                 PKProblemEntryID = SystemClass.GlobalConnection.SetAddDataXML("uspProblemEntryAddUpd", dsProblemEntry, PKProblemEntryID, "");
             }

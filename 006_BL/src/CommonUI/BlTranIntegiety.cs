@@ -77,8 +77,8 @@ namespace BL.CommonUI
                         dsChallan = objChallan.blGetIDList(arrPar, arrObj);
                         foreach (DataRow drQuote in dsChallan.Tables[0].Rows)
                         {
-                            PKChallanID = BrironexConvert.ToInt64(drQuote["ID"]);
-                            FKSeriesID = BrironexConvert.ToInt64(drQuote["FKSeriesID"]);
+                            PKChallanID = SwilConvert.ToInt64(drQuote["ID"]);
+                            FKSeriesID = SwilConvert.ToInt64(drQuote["FKSeriesID"]);
                             objChallan.blGetData(FKSeriesID, PKChallanID);
                             dsInvoice = objChallan.dsInvoice;
                             // A challan with no transaction rows is skipped. Tables["Transaction"]
@@ -131,8 +131,8 @@ namespace BL.CommonUI
                     dsInterChange = objOrder.blGetIDList(strPar1, objVal1);
                     foreach (DataRow drOrder in dsInterChange.Tables[0].Rows)
                     {
-                        PKOrderID = BrironexConvert.ToInt64(drOrder["ID"]);
-                        Int64 FKSeriesID = BrironexConvert.ToInt64(drOrder["FKSeriesID"]);
+                        PKOrderID = SwilConvert.ToInt64(drOrder["ID"]);
+                        Int64 FKSeriesID = SwilConvert.ToInt64(drOrder["FKSeriesID"]);
                         // dsData is taken before blGetData runs. Nothing is recalculated or saved
                         // here, so this loop only reloads each order.
                         dsData = objOrder.dsInvoice;
@@ -178,8 +178,8 @@ namespace BL.CommonUI
                     dsInterChange = objPRTN.blGetIDList(strPar1, objVal1);
                     foreach (DataRow drQuote in dsInterChange.Tables[0].Rows)
                     {
-                        PKChallanID = BrironexConvert.ToInt64(drQuote["ID"]);
-                        Int64 FKSeriesID = BrironexConvert.ToInt64(drQuote["FKSeriesID"]);
+                        PKChallanID = SwilConvert.ToInt64(drQuote["ID"]);
+                        Int64 FKSeriesID = SwilConvert.ToInt64(drQuote["FKSeriesID"]);
                         objPRTN.blGetData(FKSeriesID, PKChallanID);
                         dsData = objPRTN.dsInvoice;
                         if (dsData.Tables.Count > 0 && dsData.Tables["Transaction"].Rows.Count > 0)
@@ -226,8 +226,8 @@ namespace BL.CommonUI
                         dsChallan = objChallan.blGetIDList(arrPar, arrObj);
                         foreach (DataRow drQuote in dsChallan.Tables[0].Rows)
                         {
-                            PKChallanID = BrironexConvert.ToInt64(drQuote["ID"]);
-                            Int64 FKSeriesID = BrironexConvert.ToInt64(drQuote["FKSeriesID"]);
+                            PKChallanID = SwilConvert.ToInt64(drQuote["ID"]);
+                            Int64 FKSeriesID = SwilConvert.ToInt64(drQuote["FKSeriesID"]);
                             objChallan.blGetData(FKSeriesID, PKChallanID);
                             dsInvoice = objChallan.dsInvoice;
                             this.objGenreal.blCalculateExpression(dsInvoice, 'S');
@@ -277,8 +277,8 @@ namespace BL.CommonUI
                     {
                         // Order rows carry their key in PKSalesOrdID, not the ID column used by
                         // the other lists.
-                        PKOrderID = BrironexConvert.ToInt64(drOrder["PKSalesOrdID"]);
-                        Int64 FKSeriesID = BrironexConvert.ToInt64(drOrder["FKSeriesID"]);
+                        PKOrderID = SwilConvert.ToInt64(drOrder["PKSalesOrdID"]);
+                        Int64 FKSeriesID = SwilConvert.ToInt64(drOrder["FKSeriesID"]);
                         objorder.blGetData(FKSeriesID, PKOrderID);
                         if (dsInvoice.Transaction.Count > 0)
                         {
@@ -323,8 +323,8 @@ namespace BL.CommonUI
                         dsInterChange = objOrder.blGetIDList(strPar1, objVal1);
                         foreach (DataRow drOrder in dsInterChange.Tables[0].Rows)
                         {
-                            PKOrderID = BrironexConvert.ToInt64(drOrder["ID"]);
-                            Int64 FKSeriesID = BrironexConvert.ToInt64(drOrder["FKSeriesID"]);
+                            PKOrderID = SwilConvert.ToInt64(drOrder["ID"]);
+                            Int64 FKSeriesID = SwilConvert.ToInt64(drOrder["FKSeriesID"]);
                             objOrder.blGetData(FKSeriesID, PKOrderID);
                             if (dsInvoice.Transaction.Count > 0)
                             {

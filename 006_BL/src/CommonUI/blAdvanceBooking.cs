@@ -109,7 +109,7 @@ namespace BL.CommonUI
 
             string[] arrPar = { "AccomID", "FromDate", "ToDate", "PKID" };
             // An open-ended ToDate is sent as null. PKID is passed along with it.
-            object[] arrVal = { dr.FKAccomID, dr.FromDate, GeneralClass.BrironexConvert.ToDateTime(dr.ToDate) <= DateTime.MinValue ? null : toDate, dr.PKID };
+            object[] arrVal = { dr.FKAccomID, dr.FromDate, GeneralClass.SwilConvert.ToDateTime(dr.ToDate) <= DateTime.MinValue ? null : toDate, dr.PKID };
             dsExist = SystemClass.GlobalConnection.GetDataSet("uspIsAdvanceBookingEntryExist", arrPar, arrVal);
             // Any returned row counts as a conflict.
             if (dsExist.Tables[0].Rows.Count > 0) return true;

@@ -67,7 +67,7 @@ namespace BL.CommonUI
                 // Empty dates and times are replaced before the query: MinValue or MaxValue
                 // becomes the current time and a blank time becomes "00:00". Passing PKDiscID lets
                 // the procedure leave the edited record itself out of the count.
-                int RetVal = BrironexConvert.ToInt32(GlobalConnection.GetScallerValue(TempSPNames.uspDiscountMasDupCheck,
+                int RetVal = SwilConvert.ToInt32(GlobalConnection.GetScallerValue(TempSPNames.uspDiscountMasDupCheck,
                     new string[] { "FKPartyID", "FKProdID", "FKProdCatgID", "FKMktGroupID", "FromDate", "FromTime", "ToDate", "ToTime", "PKDiscID", "During" },
                     new object[] { dr.FKPartyID, dr.FKProdID, dr.FKProdCatgID, dr.FKMktGroupID, 
                         dr.FromDate==DateTime.MinValue? DateTime.Now:dr.FromDate, 

@@ -18,7 +18,7 @@ namespace BL.CommonUI
         {
             // The location is looked up per user under the key "<UserName>LocationId" and padded
             // to 12 characters. A missing entry becomes an all-space value of that length.
-            gblstrUserLocationID = BrironexConvert.ToString(HttpContext.Current.Application[HttpContext.Current.Session["UserName"] + "LocationId"]).PadRight(12,' ');
+            gblstrUserLocationID = SwilConvert.ToString(HttpContext.Current.Application[HttpContext.Current.Session["UserName"] + "LocationId"]).PadRight(12,' ');
         }       
         #endregion
 
@@ -28,14 +28,14 @@ namespace BL.CommonUI
             string[] arrPar = { "TranDate", "UserLocation" };
             // A date that converts to DateTime.MinValue or earlier is sent as null. The original
             // object is passed otherwise.
-            object[] objVal = { BrironexConvert.ToDateTime(TranDate) <= DateTime.MinValue ? null: TranDate, gblstrUserLocationID };
+            object[] objVal = { SwilConvert.ToDateTime(TranDate) <= DateTime.MinValue ? null: TranDate, gblstrUserLocationID };
             return SystemClass.GlobalConnection.GetDataSet("uspGetCustomerListWS", arrPar, objVal);
         }
 
         public DataSet blGetProductList(string FKProdCatgID, object TranDate, long FKMktGroupID, long FKSeriesID)
         {
             string[] arrPar = { "FKProdCatgID", "TrnDate", "UserLocation", "FKMktGroupID", "FKSeriesID" };
-            object[] objVal = { FKProdCatgID, BrironexConvert.ToDateTime(TranDate) <= DateTime.MinValue ? null : TranDate, gblstrUserLocationID, FKMktGroupID, FKSeriesID };
+            object[] objVal = { FKProdCatgID, SwilConvert.ToDateTime(TranDate) <= DateTime.MinValue ? null : TranDate, gblstrUserLocationID, FKMktGroupID, FKSeriesID };
             return SystemClass.GlobalConnection.GetDataSet("uspGetProductListWS", arrPar, objVal);
         }
 

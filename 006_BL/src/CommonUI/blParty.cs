@@ -36,7 +36,7 @@ namespace BL.CommonUI
                 drPriceList = dsParty.PriceList.GetNewRow();
                 // Only rows without batch, colour and date range count as duplicates here, because
                 // new rows from this path always have empty Batch and Color and no dates.
-                drData = dsParty.PriceList.Select("ModeForm<>2 And IsNull(Batch,'')='' And IsNull(Color,'')='' And FromDate is Null And ToDate Is Null And FKProdID  = " + BrironexConvert.ToInt64(drProd["PKID"]) + " And MRP=" + BrironexConvert.ToDecimal(drProd["MRP"]));
+                drData = dsParty.PriceList.Select("ModeForm<>2 And IsNull(Batch,'')='' And IsNull(Color,'')='' And FromDate is Null And ToDate Is Null And FKProdID  = " + SwilConvert.ToInt64(drProd["PKID"]) + " And MRP=" + SwilConvert.ToDecimal(drProd["MRP"]));
                 blSetProductDetails(drPriceList, drProd, PartyFlag);
                 if (drData.Length == 0)
                 {
@@ -115,7 +115,7 @@ namespace BL.CommonUI
                     if (dsFilter.Tables.Count > 0 && dsFilter.Tables[0].Rows.Count > 0 && dsFilter.Tables[0].Select("Selected=1").Length > 0)
                     {
                         FilterRow = null;
-                        FilterRow = dsFilter.Tables[0].Select("Selected=1 and PKProdID=" + BrironexConvert.ToInt64(drPriceList["FKProdID"]));
+                        FilterRow = dsFilter.Tables[0].Select("Selected=1 and PKProdID=" + SwilConvert.ToInt64(drPriceList["FKProdID"]));
                         blnRateFlag = true;
                     }
                     // The row is copied when it matches a selected product, when dsFilter has no
@@ -237,13 +237,13 @@ namespace BL.CommonUI
             switch (allowchar)
             {
                 case '1':
-                    drPriceList.RateUnit = BrironexConvert.ToString(drProd["Unit1"]);
+                    drPriceList.RateUnit = SwilConvert.ToString(drProd["Unit1"]);
                     break;
                 case '2':
-                    drPriceList.RateUnit = BrironexConvert.ToString(drProd["Unit2"]);
+                    drPriceList.RateUnit = SwilConvert.ToString(drProd["Unit2"]);
                     break;
                 default:
-                    drPriceList.RateUnit = BrironexConvert.ToString(drProd["Unit1"]);
+                    drPriceList.RateUnit = SwilConvert.ToString(drProd["Unit1"]);
                     break;
             }
         }

@@ -58,8 +58,8 @@ namespace BL.CommonUI
             {
                 dsMessages = new dsMessage();
                 //Validating Data Function
-                DataFlag = BrironexConvert.ToString(dsRefferBy.ExtendedProperties["TranType"]);
-                RateFlag = BrironexConvert.ToString(dsRefferBy.ExtendedProperties["StockFlag"]);
+                DataFlag = SwilConvert.ToString(dsRefferBy.ExtendedProperties["TranType"]);
+                RateFlag = SwilConvert.ToString(dsRefferBy.ExtendedProperties["StockFlag"]);
 
                 int Valid = 1;
 
@@ -94,7 +94,7 @@ namespace BL.CommonUI
                     {
                         for (int i = 0; i < dsRefferBy.Tables[2].Rows.Count; i++)
                         {
-                            if (BrironexConvert.ToString(dsRefferBy.Tables[2].Rows[i]["Description"]) == "")
+                            if (SwilConvert.ToString(dsRefferBy.Tables[2].Rows[i]["Description"]) == "")
                             {
                                 dsRefferBy.Tables[2].Rows[i]["ModeForm"] = 2;
                             }
@@ -147,9 +147,9 @@ namespace BL.CommonUI
                         // A period is a duplicate when another live row has the same basis, ID and
                         // date range. The row itself always matches, so more than one match means
                         // a duplicate.
-                        if (dsRefferBy.Target_Dtl.GetSelectedRows("ModeForm <> 2 And Basis = '" + drTarget.Basis + "' And ID = '" + Item + "' And TargetFromDate  = '" + BrironexConvert.ToDateTime(drTarget.TargetFromDate) + "' And TargetToDate = '" + BrironexConvert.ToDateTime(drTarget.TargetToDate) + "'").Length > 1)
+                        if (dsRefferBy.Target_Dtl.GetSelectedRows("ModeForm <> 2 And Basis = '" + drTarget.Basis + "' And ID = '" + Item + "' And TargetFromDate  = '" + SwilConvert.ToDateTime(drTarget.TargetFromDate) + "' And TargetToDate = '" + SwilConvert.ToDateTime(drTarget.TargetToDate) + "'").Length > 1)
                         {
-                            blSetErrorMessage(dsMessages, GlobalError.GetMessage("AlreadyExist", BrironexConvert.ToString(drTarget.TargetFromDate + " " + drTarget.TargetToDate + " " + drTarget.NameToDisplay + " " + drTarget.Description)), "Target Detail");
+                            blSetErrorMessage(dsMessages, GlobalError.GetMessage("AlreadyExist", SwilConvert.ToString(drTarget.TargetFromDate + " " + drTarget.TargetToDate + " " + drTarget.NameToDisplay + " " + drTarget.Description)), "Target Detail");
                             Valid = 0;
                             break;
                         }
@@ -157,7 +157,7 @@ namespace BL.CommonUI
                     }
 
                     //target Achieved
-                    if (Valid == 1 && dsRefferBy.Transaction[0].PKID > 0 && BrironexConvert.ToBoolean(dsRefferBy.ExtendedProperties["PostInAc"]))
+                    if (Valid == 1 && dsRefferBy.Transaction[0].PKID > 0 && SwilConvert.ToBoolean(dsRefferBy.ExtendedProperties["PostInAc"]))
                     {
                         blTargetSheet();
                     }
@@ -370,7 +370,7 @@ namespace BL.CommonUI
                 string[] ParamNames = { "ReferByID" };
                 object[] ParamValues = { ReferByID };
                 object ret = GlobalConnection.ExecuteSPReturnString("uspReferByDeleteChk", ParamNames, ParamValues, "OutParam");
-                str = BrironexConvert.ToString(ret);
+                str = SwilConvert.ToString(ret);
             }
             catch
             {
@@ -481,8 +481,8 @@ namespace BL.CommonUI
                 drTargetDtl drTargetDtl = dtTargetDtl[i];
                 Int64 FKReferByID = dsRefferBy.Transaction[0].PKID;
                 char BasisFlag = drTargetDtl.Basis;
-                DateTime FromDate = BrironexConvert.ToDateTime(drTargetDtl.TargetFromDate);
-                DateTime ToDate = BrironexConvert.ToDateTime(drTargetDtl.TargetToDate);
+                DateTime FromDate = SwilConvert.ToDateTime(drTargetDtl.TargetFromDate);
+                DateTime ToDate = SwilConvert.ToDateTime(drTargetDtl.TargetToDate);
                 Int64 FKProdID = 0, FKMktGroupID = 0, FKProdCatgID = 0; string Brand = "", Product = "";
 
                 // Only the key that matches the basis is filled, and the others are sent as 0 or
@@ -550,44 +550,44 @@ namespace BL.CommonUI
                     {
                         case "B":
 
-                            drTargetDtl.ActualValue = BrironexConvert.ToDecimal(objDataTable.Compute("Sum(BillingAmt)", ""));
+                            drTargetDtl.ActualValue = SwilConvert.ToDecimal(objDataTable.Compute("Sum(BillingAmt)", ""));
                             break;
                         case "S":
 
-                            drTargetDtl.ActualValue = BrironexConvert.ToDecimal(objDataTable.Compute("Sum(SalesAmt)", ""));
+                            drTargetDtl.ActualValue = SwilConvert.ToDecimal(objDataTable.Compute("Sum(SalesAmt)", ""));
                             break;
                         case "T":
 
-                            drTargetDtl.ActualValue = BrironexConvert.ToDecimal(objDataTable.Compute("Sum(TradeAmt)", ""));
+                            drTargetDtl.ActualValue = SwilConvert.ToDecimal(objDataTable.Compute("Sum(TradeAmt)", ""));
                             break;
                         case "D":
 
-                            drTargetDtl.ActualValue = BrironexConvert.ToDecimal(objDataTable.Compute("Sum(DistributionAmt)", ""));
+                            drTargetDtl.ActualValue = SwilConvert.ToDecimal(objDataTable.Compute("Sum(DistributionAmt)", ""));
                             break;
                         case "P":
 
-                            drTargetDtl.ActualValue = BrironexConvert.ToDecimal(objDataTable.Compute("Sum(PurchaseAmt)", ""));
+                            drTargetDtl.ActualValue = SwilConvert.ToDecimal(objDataTable.Compute("Sum(PurchaseAmt)", ""));
                             break;
                         case "M":
 
-                            drTargetDtl.ActualValue = BrironexConvert.ToDecimal(objDataTable.Compute("Sum(MRPAmt)", ""));
+                            drTargetDtl.ActualValue = SwilConvert.ToDecimal(objDataTable.Compute("Sum(MRPAmt)", ""));
                             break;
                         case "C":
 
-                            drTargetDtl.ActualValue = BrironexConvert.ToDecimal(objDataTable.Compute("Sum(CostAmt)", ""));
+                            drTargetDtl.ActualValue = SwilConvert.ToDecimal(objDataTable.Compute("Sum(CostAmt)", ""));
                             break;
                         default:
                             drTargetDtl.ActualValue = 0.00m;
                             break;
                     }
-                    drTargetDtl.ActualQty = BrironexConvert.ToDecimal(objDataTable.Compute("Sum(Qty)", ""));
+                    drTargetDtl.ActualQty = SwilConvert.ToDecimal(objDataTable.Compute("Sum(Qty)", ""));
 
                     // Only a product basis reports the product's own unit. Every other basis is
                     // summed in unit '1'.
                     if (BasisFlag == 'N')
                     {
-                        drTargetDtl.ActualQtyUnit = BrironexConvert.ToChar(objDataTable.Rows[0]["QtyUnit"]);
-                        drTargetDtl.ActualQtyUnitDesc = BrironexConvert.ToString(objDataTable.Rows[0]["QtyUnitDesc"]);
+                        drTargetDtl.ActualQtyUnit = SwilConvert.ToChar(objDataTable.Rows[0]["QtyUnit"]);
+                        drTargetDtl.ActualQtyUnitDesc = SwilConvert.ToString(objDataTable.Rows[0]["QtyUnitDesc"]);
                     }
                     else
                     {
@@ -603,7 +603,7 @@ namespace BL.CommonUI
                         // ProdConv1 comes from the first sales row only, so every quantity that
                         // uses unit '2' is converted with that one factor. A ProdConv1 of zero
                         // makes those divisions throw.
-                        decimal ProdConv1 = BrironexConvert.ToDecimal(objDataTable.Rows[0]["ProdConv1"]), TargetQty = drTargetDtl.TargetQty,
+                        decimal ProdConv1 = SwilConvert.ToDecimal(objDataTable.Rows[0]["ProdConv1"]), TargetQty = drTargetDtl.TargetQty,
                             TargetQtyUnit = drTargetDtl.TargetQtyUnit, TargetValue = drTargetDtl.TargetValue, QualQty = drTargetDtl.QualQty,
                             QualQtyUnit = drTargetDtl.QualQtyUnit, QualValue = drTargetDtl.QualValue, IncentiveQty = drTargetDtl.IncentiveQty,
                             IncentiveQtyUnit = drTargetDtl.IncentiveQtyUnit, IncentiveValue = drTargetDtl.IncentiveValue, ATQty = drTargetDtl.ATQty,
@@ -833,8 +833,8 @@ namespace BL.CommonUI
             // it.
             if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
             {
-                Discount = BrironexConvert.ToDecimal(ds.Tables[0].Rows[0]["Discount"]);
-                SchemeDisc = BrironexConvert.ToDecimal(ds.Tables[0].Rows[0]["SchemeDisc"]);
+                Discount = SwilConvert.ToDecimal(ds.Tables[0].Rows[0]["Discount"]);
+                SchemeDisc = SwilConvert.ToDecimal(ds.Tables[0].Rows[0]["SchemeDisc"]);
             }
             return Discount;
         }

@@ -369,7 +369,7 @@ namespace BL.CommonUI
             // load is found by Find.
             blGetAllTaxForList();
             // Find works only because blGetAllTaxForList sets PKTaxID as the table's primary key.
-            drCached = ((SwilDataSet)SystemClass.General.gbldsTax).Tables[0].Rows.Find(TaxID);
+            drCached = ((BrironexDataSet)SystemClass.General.gbldsTax).Tables[0].Rows.Find(TaxID);
             TaxableAmt = 0.0M;
             TaxAmt = 0;
             SCAmt = 0;

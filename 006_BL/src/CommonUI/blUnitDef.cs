@@ -132,7 +132,7 @@ namespace BL.CommonUI
             {
                 string[] ParameterName ={ "Unit" };
                 object[] ParameterValue ={ Unit };
-                ID = BrironexConvert.ToInt64(SystemClass.GlobalConnection.GetScallerValue("uspUnitDefGetID", ParameterName, ParameterValue));
+                ID = SwilConvert.ToInt64(SystemClass.GlobalConnection.GetScallerValue("uspUnitDefGetID", ParameterName, ParameterValue));
             }
             catch (Exception ex)
             {

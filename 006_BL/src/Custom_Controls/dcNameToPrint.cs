@@ -6,7 +6,7 @@ namespace BL.Custom_Controls
     /// Computed column whose Expression joins the party name with optional address parts. Each part
     /// is added only when its global print flag is on.
     /// </summary>
-    public class dcNameToPrint : VelveMex.SwilDataColumn
+    public class dcNameToPrint : VelveMex.BrironexDataColumn
     {
         protected override void Dispose(bool disposing)
         {

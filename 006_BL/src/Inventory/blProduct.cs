@@ -147,14 +147,14 @@ namespace BL.Inventory
         #endregion
 
         #region ProductExcel
-        public VelveMex.SwilDataSet blGetProductExcel(string strColumns, string FilterProductString)
+        public VelveMex.BrironexDataSet blGetProductExcel(string strColumns, string FilterProductString)
         {            
             String[] strKeyField = { "mystr","FilterProductString" };            
             // An empty filter is sent as null so the procedure can tell no filter apart from a
             // filter value.
             Object[] objvalue = { strColumns, FilterProductString == "" ? null : FilterProductString };
-            VelveMex.SwilDataSet dsSwilProduct = new VelveMex.SwilDataSet();
-            VelveMex.SwilDataTable dtProd = new VelveMex.SwilDataTable();
+            VelveMex.BrironexDataSet dsSwilProduct = new VelveMex.BrironexDataSet();
+            VelveMex.BrironexDataTable dtProd = new VelveMex.BrironexDataTable();
 
             dsSwilProduct.Tables.Add(SystemClass.GlobalConnection.GetDataTable(dtProd, "uspProductGetAllForExport", strKeyField, objvalue, true));            
 

@@ -49,7 +49,7 @@ namespace BL.Inventory
             dsProduct = GlobalConnection.GetDataSet(EnumSPNames.uspGetProductList,
                 new string[] { "Prefix", "FKProdCatgID", "FKLocationID", "TrnDate", "ExcludeVirtual", "FKVendorID", "ProductCount" },
                 new object[] { Prefix, gblboolProdCatgWiseProdList ? FKProdCatgID : 0, FKLocationID, 
-                    TrnDate==DBNull.Value ? (object)DBNull.Value : BrironexConvert.ToDateTime(TrnDate).Date,
+                    TrnDate==DBNull.Value ? (object)DBNull.Value : SwilConvert.ToDateTime(TrnDate).Date,
                     ExcludeVirtualProd, gblboolProdVendorWise ? FKVendorID : 0, ProductCount });
 
             return dsProduct;
@@ -63,7 +63,7 @@ namespace BL.Inventory
             // The order here must match Indices one to one; Brand is replaced by an empty string
             // when brand wise lists are off.
             object[] Values = new object[] { Prefix, gblboolProdCatgWiseProdList ? FKProdCatgID : 0, FKLocationID, 
-                    TrnDate==DBNull.Value ? (object)DBNull.Value : BrironexConvert.ToDateTime(TrnDate).Date,
+                    TrnDate==DBNull.Value ? (object)DBNull.Value : SwilConvert.ToDateTime(TrnDate).Date,
                     ExcludeVirtualProd, gblboolProdVendorWise ? FKVendorID : 0, ProductCount, gblboolIsAliasInProdList,gblboolBrandWiseProdList==true?Brand:"",OnlyUniqueIDProducts,ProdCatgFilter,gblstrUserLocationID };
 
             GlobalConnection.GetDataSet(dsListProduct, EnumSPNames.uspGetProductList, Indices, Values, true);
@@ -139,7 +139,7 @@ namespace BL.Inventory
         /// </summary>
         public long blGetProductPrevAlias(string ProdName, string ProdBrand, long CategoryID, long MarketingID, long ManufacturingID)
         {
-            return GeneralClass.BrironexConvert.ToInt64(GlobalConnection.GetScallerValue(SystemClass.EnumSPNames.uspGetPrevHighestAlias,
+            return GeneralClass.SwilConvert.ToInt64(GlobalConnection.GetScallerValue(SystemClass.EnumSPNames.uspGetPrevHighestAlias,
                 new string[] { "ProdName", "ProdBrand", "CategoryID", "MarketingID", "ManufacturingID" },
                 new object[] { ProdName, ProdBrand, CategoryID, MarketingID, ManufacturingID }));
         }

@@ -626,14 +626,14 @@ namespace BL.Inventory
             return RetValue;
         }
 
-        public SwilDataSet blGetAllProdProperties()
+        public BrironexDataSet blGetAllProdProperties()
         {
-            SwilDataSet dsProductProperties = new SwilDataSet();
-            SwilDataTable dtBrand = new SwilDataTable();
-            SwilDataTable dtUnit = new SwilDataTable();
-            SwilDataTable dtProduct = new SwilDataTable();
-            SwilDataTable dtStrength = new SwilDataTable();
-            SwilDataTable dtShelfId = new SwilDataTable();
+            BrironexDataSet dsProductProperties = new BrironexDataSet();
+            BrironexDataTable dtBrand = new BrironexDataTable();
+            BrironexDataTable dtUnit = new BrironexDataTable();
+            BrironexDataTable dtProduct = new BrironexDataTable();
+            BrironexDataTable dtStrength = new BrironexDataTable();
+            BrironexDataTable dtShelfId = new BrironexDataTable();
         
             dtBrand.TableName = "Brand";
             dtUnit.TableName = "Unit";

@@ -717,7 +717,7 @@ namespace BL.Inventory
         /// The returned DataSet is owned by the caller, who disposes it as blSetProductByBarcode
         /// does.
         /// </summary>
-        public SwilDataSet blGetLinkActualProduct(long ProdId)
+        public BrironexDataSet blGetLinkActualProduct(long ProdId)
         {
             string[] Param = { "ProdID" };
             object[] ParamValue = { ProdId };

@@ -185,7 +185,7 @@ namespace BL.Inventory
                 {
                     // The ID comes from the first sheet row only; every row in the table is then
                     // saved through that one call.
-                    nUID = BrironexConvert.ToInt64(dsExportVendor.Tables[0].Rows[0]["Vendor ID"]);
+                    nUID = SwilConvert.ToInt64(dsExportVendor.Tables[0].Rows[0]["Vendor ID"]);
                     dsExportVendor.Tables[0].TableName = "Transaction";
                     // The first table is renamed "Transaction" before saving, since the save call
                     // looks for the data by that name.
@@ -300,7 +300,7 @@ namespace BL.Inventory
                 string[] param1 = { "PKVendorID" };
                 object[] paramvalues = { nUID };
                 OutPutReturn = SystemClass.GlobalConnection.ExecuteSPReturnString("uspVendorDeleteChk", param1, paramvalues, "OutParam");
-                return BrironexConvert.ToString(OutPutReturn);
+                return SwilConvert.ToString(OutPutReturn);
             }
             catch
             {
@@ -325,11 +325,11 @@ namespace BL.Inventory
             object[] paramvalues1 = { "tblVendor_Mas", "LastUpdate" };
             // The server keeps a LastUpdate stamp for tblVendor_Mas; comparing it with the cached
             // stamp decides whether the shared vendor list must be reloaded.
-            nLastUpdate = BrironexConvert.ToInt64(GlobalConnection.GetScallerValue("uspGetExtendedProperty", param11, paramvalues1));
+            nLastUpdate = SwilConvert.ToInt64(GlobalConnection.GetScallerValue("uspGetExtendedProperty", param11, paramvalues1));
 
             // The cached stamp is stored as a string; on the first call it is "-1", so it differs
             // from any stamp the server returns and the list is always loaded.
-            long nLastUpdatedDataset = BrironexConvert.ToInt64(General.gbldsVendor.ExtendedProperties["LastUpdate"]);
+            long nLastUpdatedDataset = SwilConvert.ToInt64(General.gbldsVendor.ExtendedProperties["LastUpdate"]);
             if (nLastUpdate != nLastUpdatedDataset)
             {
                 blnDataSetRequired = true;
@@ -354,7 +354,7 @@ namespace BL.Inventory
             string[] param1 = { "Prefix", "TranDate", "RecordCount" };
             // A transaction date at or before DateTime.MinValue, or one that does not convert, is
             // sent as null.
-            object[] paramvalues = { Prefix, BrironexConvert.ToDateTime(TranDate) <= DateTime.MinValue ? null : TranDate, RecordCount };
+            object[] paramvalues = { Prefix, SwilConvert.ToDateTime(TranDate) <= DateTime.MinValue ? null : TranDate, RecordCount };
             SystemClass.GlobalConnection.GetDataSet(dsVendorList, "uspGetVendorList", param1, paramvalues, true);
         }
 
@@ -369,7 +369,7 @@ namespace BL.Inventory
         {
             string[] param1 = { "VendorID" };
             object[] paramvalues = { VendorID };
-            return BrironexConvert.ToDecimal(GlobalConnection.GetScallerValue("uspGetVendorCurrBal", param1, paramvalues));
+            return SwilConvert.ToDecimal(GlobalConnection.GetScallerValue("uspGetVendorCurrBal", param1, paramvalues));
         }
         public DataSet blGetVendorApprovedMktCo(long VendorID)
         {
@@ -386,14 +386,14 @@ namespace BL.Inventory
         {
             string[] param1 = { "FKSeriesID","FKVendorID" };
             object[] paramvalues = { FKSeriesID,VendorID };
-            return BrironexConvert.ToInt64(GlobalConnection.GetScallerValue("uspExpImpVendorIDGetBySeries", param1, paramvalues));
+            return SwilConvert.ToInt64(GlobalConnection.GetScallerValue("uspExpImpVendorIDGetBySeries", param1, paramvalues));
         }
 
         public long blExpImpVendorLnkAddUpd(DataSet dsVendor)
         {
             // The series ID of the first Detail row is passed as the key for saving the link; this
             // throws if Detail is missing or empty.
-            long nUID = BrironexConvert.ToInt64(dsVendor.Tables["Detail"].Rows[0]["FKSeriesID"]);
+            long nUID = SwilConvert.ToInt64(dsVendor.Tables["Detail"].Rows[0]["FKSeriesID"]);
             nUID = GlobalConnection.SetAddDataXML("uspExpImpVendorLnkAddUpd", dsVendor, nUID, "tblExpImpVendor_Lnk");
             return nUID;
         }

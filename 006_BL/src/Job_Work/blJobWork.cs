@@ -168,7 +168,7 @@ namespace BL.Job_Work
                 // the unit factor, when present, starts at offset 32.
                 if (drReturn.Color.Length > 11 && drReturn.Color.Substring(0, 11) == "RateFactor:")
                 {
-                    mFactor = BrironexConvert.ToInt32(BrironexConvert.ToDecimal(drReturn.Color.Substring(11, Math.Min(drReturn.Color.Length - 11, 9))));
+                    mFactor = SwilConvert.ToInt32(SwilConvert.ToDecimal(drReturn.Color.Substring(11, Math.Min(drReturn.Color.Length - 11, 9))));
                 }
 
                 // Issued cost uses ReturnQty, not Qty.
@@ -180,10 +180,10 @@ namespace BL.Job_Work
             {
                 if (dr.Color.Length > 11 && dr.Color.Substring(0, 11) == "RateFactor:")
                 {
-                    mFactor = BrironexConvert.ToInt32(BrironexConvert.ToDecimal(dr.Color.Substring(11, Math.Min(dr.Color.Length - 11, 9))));
+                    mFactor = SwilConvert.ToInt32(SwilConvert.ToDecimal(dr.Color.Substring(11, Math.Min(dr.Color.Length - 11, 9))));
                     if (dr.Color.Length > 31)
                     {
-                        mFactorUnit = BrironexConvert.ToInt32(BrironexConvert.ToDecimal(dr.Color.Substring(32)));
+                        mFactorUnit = SwilConvert.ToInt32(SwilConvert.ToDecimal(dr.Color.Substring(32)));
                     }
                 }
                 // Sale and MRP values are taken in MRP units using the unit factor, which is why
@@ -204,10 +204,10 @@ namespace BL.Job_Work
                     MRPrate = Costrate / SaleCost * drTran.SaleRate;
                     if (drTran.Color.Length > 11 && drTran.Color.Substring(0, 11) == "RateFactor:")
                     {
-                        mFactor = BrironexConvert.ToInt32(BrironexConvert.ToDecimal(drTran.Color.Substring(11, Math.Min(drTran.Color.Length - 11, 9))));
+                        mFactor = SwilConvert.ToInt32(SwilConvert.ToDecimal(drTran.Color.Substring(11, Math.Min(drTran.Color.Length - 11, 9))));
                         if (drTran.Color.Length > 31)
                         {
-                            mFactorUnit = BrironexConvert.ToInt32(BrironexConvert.ToDecimal(drTran.Color.Substring(32)));
+                            mFactorUnit = SwilConvert.ToInt32(SwilConvert.ToDecimal(drTran.Color.Substring(32)));
                         }
                     }
                     objblGeneral.ConvertRate(drTran.MRPUnit, drTran.RateUnit, drTran.ProdConv1, mFactorUnit, mFactor, ref Rate);

@@ -181,7 +181,7 @@ namespace BL.Main
             DataRow[] drLics = dsMaster.Tables["LicDetail"].Select(" No <>'' ");
             foreach (DataRow val in drLics)
             {
-                if (BrironexConvert.ToDateTime(val["ValidTill"]) < BrironexConvert.ToDateTime(val["IssueDate"]))
+                if (SwilConvert.ToDateTime(val["ValidTill"]) < SwilConvert.ToDateTime(val["IssueDate"]))
                 {
                     licno = licno + val["No"] + ", ";
                 }
@@ -236,7 +236,7 @@ namespace BL.Main
         /// </summary>
         public void CreatePostingAcc(Int64 FKAccGrpID)
         {
-            string party = BrironexConvert.ToString(dsMaster.Tables[0].Rows[0]["Party"]);
+            string party = SwilConvert.ToString(dsMaster.Tables[0].Rows[0]["Party"]);
             //CreatePostingAcc:Creating posting account,Party is given name
             blLedgerAccount objAccount = new blLedgerAccount();
             // Passing 0 clears the account DataSet, so only the new account is saved.
@@ -247,26 +247,26 @@ namespace BL.Main
             drPostingAcc.PKID = 0;
             drPostingAcc.Account = party;
             drPostingAcc.FKAccGrpID = FKAccGrpID;
-            drPostingAcc.Alias = BrironexConvert.ToString(dsMaster.Tables[0].Rows[0]["Alias"]);
+            drPostingAcc.Alias = SwilConvert.ToString(dsMaster.Tables[0].Rows[0]["Alias"]);
             drPostingAcc.OpBal = 0.0M;
             drPostingAcc.CurrBalCrDr = "Cr";
-            drPostingAcc.Address = BrironexConvert.ToString(dsMaster.Tables[0].Rows[0]["Address"]);
-            drPostingAcc.FKStationID = BrironexConvert.ToInt64(dsMaster.Tables[0].Rows[0]["FKStationID"]);
-            drPostingAcc.FKLocalityID = BrironexConvert.ToInt64(dsMaster.Tables[0].Rows[0]["FKLocalityID"]);
-            drPostingAcc.Pincode = BrironexConvert.ToString(dsMaster.Tables[0].Rows[0]["Pincode"]);
-            drPostingAcc.FKUserID = BrironexConvert.ToInt64(SystemClass.General.gblstrUserID);
-            drPostingAcc.Phone1 = BrironexConvert.ToString(dsMaster.Tables[0].Rows[0]["Phone1"]);
-            drPostingAcc.Phone2 = BrironexConvert.ToString(dsMaster.Tables[0].Rows[0]["Phone2"]);
-            drPostingAcc.Email = BrironexConvert.ToString(dsMaster.Tables[0].Rows[0]["Email"]);
+            drPostingAcc.Address = SwilConvert.ToString(dsMaster.Tables[0].Rows[0]["Address"]);
+            drPostingAcc.FKStationID = SwilConvert.ToInt64(dsMaster.Tables[0].Rows[0]["FKStationID"]);
+            drPostingAcc.FKLocalityID = SwilConvert.ToInt64(dsMaster.Tables[0].Rows[0]["FKLocalityID"]);
+            drPostingAcc.Pincode = SwilConvert.ToString(dsMaster.Tables[0].Rows[0]["Pincode"]);
+            drPostingAcc.FKUserID = SwilConvert.ToInt64(SystemClass.General.gblstrUserID);
+            drPostingAcc.Phone1 = SwilConvert.ToString(dsMaster.Tables[0].Rows[0]["Phone1"]);
+            drPostingAcc.Phone2 = SwilConvert.ToString(dsMaster.Tables[0].Rows[0]["Phone2"]);
+            drPostingAcc.Email = SwilConvert.ToString(dsMaster.Tables[0].Rows[0]["Email"]);
             // The licence rows are copied by position, so dsLead.LicDetail must already have at
             // least as many rows as dsMaster.Tables[1].
             foreach (DataRow dtrRow in dsMaster.Tables[1].Rows)
             {
                 dsLead.LicDetail[((DataRowCollection)dtrRow.Table.Rows).IndexOf(dtrRow)].FKAccountID = 0;
-                dsLead.LicDetail[((DataRowCollection)dtrRow.Table.Rows).IndexOf(dtrRow)].Description = BrironexConvert.ToString(dtrRow["Description"]);
-                dsLead.LicDetail[((DataRowCollection)dtrRow.Table.Rows).IndexOf(dtrRow)].No = BrironexConvert.ToString(dtrRow["No"]);
-                dsLead.LicDetail[((DataRowCollection)dtrRow.Table.Rows).IndexOf(dtrRow)].IssueDate = BrironexConvert.ToDateTime(dtrRow["IssueDate"]);
-                dsLead.LicDetail[((DataRowCollection)dtrRow.Table.Rows).IndexOf(dtrRow)].ValidTill = BrironexConvert.ToDateTime(dtrRow["ValidTill"]);
+                dsLead.LicDetail[((DataRowCollection)dtrRow.Table.Rows).IndexOf(dtrRow)].Description = SwilConvert.ToString(dtrRow["Description"]);
+                dsLead.LicDetail[((DataRowCollection)dtrRow.Table.Rows).IndexOf(dtrRow)].No = SwilConvert.ToString(dtrRow["No"]);
+                dsLead.LicDetail[((DataRowCollection)dtrRow.Table.Rows).IndexOf(dtrRow)].IssueDate = SwilConvert.ToDateTime(dtrRow["IssueDate"]);
+                dsLead.LicDetail[((DataRowCollection)dtrRow.Table.Rows).IndexOf(dtrRow)].ValidTill = SwilConvert.ToDateTime(dtrRow["ValidTill"]);
             }
             // Licences with an empty number are marked ModeForm 2 and are not saved.
             DataRow[] drLicDtl = dsLead.LicDetail.Select(" No = '' ");
@@ -296,13 +296,13 @@ namespace BL.Main
             if (UniqueColumn1 == string.Empty)
             {
                 colNames = new string[] { TranTableName, (UniqueColInTable == "" ? UniqueColumn : UniqueColInTable), 
-                    BrironexConvert.ToString(dsMaster.Tables[0].Rows[0][UniqueColumn]), PKIDColumn, BrironexConvert.ToString(dsMaster.Tables[0].Rows[0]["PKID"])};
+                    SwilConvert.ToString(dsMaster.Tables[0].Rows[0][UniqueColumn]), PKIDColumn, SwilConvert.ToString(dsMaster.Tables[0].Rows[0]["PKID"])};
             }
             else
             {
                 colNames = new string[] {TranTableName, (UniqueColInTable==""?UniqueColumn:UniqueColInTable), 
-                BrironexConvert.ToString(dsMaster.Tables[0].Rows[0][UniqueColumn]),UniqueColumn1, 
-                    BrironexConvert.ToString(dsMaster.Tables[0].Rows[0][UniqueColumn1]),PKIDColumn, BrironexConvert.ToString(dsMaster.Tables[0].Rows[0]["PKID"])  };
+                SwilConvert.ToString(dsMaster.Tables[0].Rows[0][UniqueColumn]),UniqueColumn1, 
+                    SwilConvert.ToString(dsMaster.Tables[0].Rows[0][UniqueColumn1]),PKIDColumn, SwilConvert.ToString(dsMaster.Tables[0].Rows[0]["PKID"])  };
             }
             return objblGeneral.blCheckDuplicate(colNames);
         }
@@ -312,14 +312,14 @@ namespace BL.Main
         /// </summary>
         public void CheckDuplicateAlias(dsMessage dsMessage, ref int Flag)
         {
-            if (BrironexConvert.ToString(dsMaster.Tables[0].Rows[0]["Alias"]) != string.Empty)
+            if (SwilConvert.ToString(dsMaster.Tables[0].Rows[0]["Alias"]) != string.Empty)
             {
                 string[] colNames = { TranTableName,"Alias", 
-                    BrironexConvert.ToString(dsMaster.Tables[0].Rows[0]["Alias"]),PKIDColumn, BrironexConvert.ToString(dsMaster.Tables[0].Rows[0]["PKID"])  };
+                    SwilConvert.ToString(dsMaster.Tables[0].Rows[0]["Alias"]),PKIDColumn, SwilConvert.ToString(dsMaster.Tables[0].Rows[0]["PKID"])  };
                 if (objblGeneral.blCheckDuplicate(colNames).Length > 0)
                 {
                     blSetErrorMessage(dsMessages, SystemClass.GlobalError.GetMessage("Unique", "Alias"),
-                                            BrironexConvert.ToString(dsMaster.Tables[0].Rows[0]["Alias"]));
+                                            SwilConvert.ToString(dsMaster.Tables[0].Rows[0]["Alias"]));
                     Flag = 0;
                 }
             }
@@ -329,8 +329,8 @@ namespace BL.Main
         {
             // Passing PKAccountId "0" excludes no row, so any account with the same name and alias
             // counts as a duplicate.
-            string[] colNames = { "tblAccount_Mas", "Account", BrironexConvert.ToString(dsMaster.Tables[0].Rows[0]["Party"]),"Alias", 
-                    BrironexConvert.ToString(dsMaster.Tables[0].Rows[0]["Alias"]),"PKAccountId", "0"  };
+            string[] colNames = { "tblAccount_Mas", "Account", SwilConvert.ToString(dsMaster.Tables[0].Rows[0]["Party"]),"Alias", 
+                    SwilConvert.ToString(dsMaster.Tables[0].Rows[0]["Alias"]),"PKAccountId", "0"  };
             return objblGeneral.blCheckDuplicate(colNames).Length > 0;
         }
         /// <summary>
@@ -342,7 +342,7 @@ namespace BL.Main
             Int64 outparam;
             try
             {
-                outparam = SystemClass.GlobalConnection.SetAddDataXML(this.SaveDataSP, dsMaster, BrironexConvert.ToInt64(dsMaster.Tables[0].Rows[0]["PKID"]), this.TranTableName);
+                outparam = SystemClass.GlobalConnection.SetAddDataXML(this.SaveDataSP, dsMaster, SwilConvert.ToInt64(dsMaster.Tables[0].Rows[0]["PKID"]), this.TranTableName);
             }
             catch (Exception ex)
             {
@@ -350,7 +350,7 @@ namespace BL.Main
                                    ex, true, ex.Message, "blMaster_blSaveData");
                 outparam = 0;
             }
-            if (BrironexConvert.ToInt64(dsMaster.Tables[0].Rows[0]["PKID"]) > 0 && outparam > 0)
+            if (SwilConvert.ToInt64(dsMaster.Tables[0].Rows[0]["PKID"]) > 0 && outparam > 0)
             {
                 // Call method 
                 MasterLog(outparam, false);
@@ -362,10 +362,10 @@ namespace BL.Main
             // The whole DataSet is logged as XML, together with the user and modified date from
             // the first row.
             string Xmlmst = dsMaster.GetXml(); ;
-            Int64 UserId = BrironexConvert.ToInt64(dsMaster.Tables[0].Rows[0]["FKUserID"]);
-            DateTime date = BrironexConvert.ToDateTime(dsMaster.Tables[0].Rows[0]["DATE_MODIFIED"]);
+            Int64 UserId = SwilConvert.ToInt64(dsMaster.Tables[0].Rows[0]["FKUserID"]);
+            DateTime date = SwilConvert.ToDateTime(dsMaster.Tables[0].Rows[0]["DATE_MODIFIED"]);
             blLog objLog = new blLog();
-            objLog.blSetMaterLog(Xmlmst, IsMasterDelete, BrironexConvert.ToInt64(dsMaster.ExtendedProperties["Tag"]), Outparam, System.DateTime.Now, UserId, date);
+            objLog.blSetMaterLog(Xmlmst, IsMasterDelete, SwilConvert.ToInt64(dsMaster.ExtendedProperties["Tag"]), Outparam, System.DateTime.Now, UserId, date);
         }
         /// <summary>
         /// Returns whatever text the reference check procedure gives back; an empty result means
@@ -386,12 +386,12 @@ namespace BL.Main
                     if (RefColumn == string.Empty)
                     {
                         ColNames = new string[] { PKIDColumn};
-                        ColValues = new object[] { BrironexConvert.ToString(dsMaster.Tables[0].Rows[0]["PKID"]) };
+                        ColValues = new object[] { SwilConvert.ToString(dsMaster.Tables[0].Rows[0]["PKID"]) };
                     }
                     else
                     {
                         ColNames = new string[] { RefColumn };
-                        ColValues = new object[] { BrironexConvert.ToString(dsMaster.Tables[0].Rows[0][RefColumn]) };
+                        ColValues = new object[] { SwilConvert.ToString(dsMaster.Tables[0].Rows[0][RefColumn]) };
                     }
                     if (CheckRefrencesSP != string.Empty)
                     {
@@ -414,7 +414,7 @@ namespace BL.Main
         public virtual bool blDeleteData()
         {
             bool ret = true;
-            Int64 outparam = BrironexConvert.ToInt64(this.dsMaster.Tables[0].Rows[0]["PKID"]);
+            Int64 outparam = SwilConvert.ToInt64(this.dsMaster.Tables[0].Rows[0]["PKID"]);
             try
             {
                 string[] ColNames = { PKIDColumn };
@@ -476,7 +476,7 @@ namespace BL.Main
                     // When no code exists yet (0 or empty), numbering starts at 100000000001.
                     if (string.IsNullOrEmpty(RetVal) || RetVal == "0")
                         RetVal = "100000000000";
-                    RetVal = BrironexConvert.ToString(BrironexConvert.ToInt64(RetVal) + 1);
+                    RetVal = SwilConvert.ToString(SwilConvert.ToInt64(RetVal) + 1);
                 }
                 else
                 {

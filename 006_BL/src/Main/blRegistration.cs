@@ -605,7 +605,7 @@ namespace BL.Main
                                                                                    new object[] { RegNo, UserID });
         }
 
-        public long blSetRegInfo(VelveMex.SwilDataSet dsInfo)
+        public long blSetRegInfo(VelveMex.BrironexDataSet dsInfo)
         {
             // Saves the dataset as XML into tblCustomerReg_Mas, using mode 'A' and key 0.
             return SystemClass.GlobalConnection.SetAddDataXML("uspRegInfoAddUpd", dsInfo, 0, System.Convert.ToChar("A"), "tblCustomerReg_Mas");

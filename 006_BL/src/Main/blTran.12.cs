@@ -425,7 +425,7 @@ namespace BL.Main
                         drinv.Qty =  drInvr[0].Qty+ dr.OrderBookQty; // Total quantity with order bock
                         drinv.EntryDate = dsInvoice.Transaction[0].EntryDate;
                         drinv.Select = true;
-                        ((VelveMex.SwilDataTable)dsOrderBook.Detail).AddNewRowByItemArray(drinv);
+                        ((VelveMex.BrironexDataTable)dsOrderBook.Detail).AddNewRowByItemArray(drinv);
                         dsOrderBook.AcceptChanges();
                     }
                     else
@@ -584,7 +584,7 @@ namespace BL.Main
                 drDetail[] drdtl = dsInvoice.Detail.GetSelectedRows("FKProdID=" + +dr.FKProdID);
                 if (drdtl.Length == 0)
                 {
-                    ((VelveMex.SwilDataTable)dsInvoice.Detail).AddNewRowByItemArray(dr);
+                    ((VelveMex.BrironexDataTable)dsInvoice.Detail).AddNewRowByItemArray(dr);
                     drDetail drNew = dsInvoice.Detail[((DataTable)dsInvoice.Detail).Rows.Count - 1];
                     drNew.FKSeriesID = SeriesID;
                     drNew.StockFlag = 'N';

@@ -24,10 +24,10 @@ namespace BL.Main
                     SetAfterChangeRtnType(drInvoice, IsReturn);
                     break;
                 case "InvoiceNo":
-                    blSetInvoiceDetails(false, BrironexConvert.ToString(ColumnValue), drInvoice, IsReturn);
+                    blSetInvoiceDetails(false, SwilConvert.ToString(ColumnValue), drInvoice, IsReturn);
                     break;
                 case "ReturnNo":
-                    blSetReturnDetails(false, BrironexConvert.ToString(ColumnValue), drInvoice);
+                    blSetReturnDetails(false, SwilConvert.ToString(ColumnValue), drInvoice);
                     break;
                 case "MRPToPrint":
                     // The sale rate is rescaled from the stored MRP and sale rate only when both
@@ -37,7 +37,7 @@ namespace BL.Main
                     { 
                         if (pMRP > 0.1m)
                         {
-                            drInvoice.Rate = GetCaculatedSaleRate(pMRP, pSaleRate, BrironexConvert.ToDecimal(ColumnValue));
+                            drInvoice.Rate = GetCaculatedSaleRate(pMRP, pSaleRate, SwilConvert.ToDecimal(ColumnValue));
                             pMRP = 0;
                             pSaleRate = 0;
                         }
@@ -81,7 +81,7 @@ namespace BL.Main
                                     if (TranAlias == "PINV" || TranAlias == "PPSL" || TranAlias == "PGRN")
                                     {
                                         if (CalculateRateOnMRP)
-                                            drInvoice.Rate = GetCaculatedSaleRate(OldMRPValue, pRate, BrironexConvert.ToDecimal(ColumnValue));
+                                            drInvoice.Rate = GetCaculatedSaleRate(OldMRPValue, pRate, SwilConvert.ToDecimal(ColumnValue));
                                     }
                                 }
                             }
@@ -169,7 +169,7 @@ namespace BL.Main
                             // value; a changed trade discount appends "TDM" so the line is flagged
                             // as manually overridden. A DiscDtl shorter than the marker plus nine
                             // characters makes Substring throw.
-                            decimal prevDiscount = BrironexConvert.ToDecimal(drInvoice.DiscDtl.Substring(drInvoice.DiscDtl.IndexOf("TD") + 2, 9));
+                            decimal prevDiscount = SwilConvert.ToDecimal(drInvoice.DiscDtl.Substring(drInvoice.DiscDtl.IndexOf("TD") + 2, 9));
                             if (drInvoice.TradeDisc != prevDiscount) drInvoice.DiscDtl += "TDM";
                         }
                         break;
@@ -181,7 +181,7 @@ namespace BL.Main
                                 // The "SDR" marker is three characters long, so the value starts
                                 // three characters after it; the nine-character read has the same
                                 // length rule as the trade discount.
-                                decimal prevDiscount = BrironexConvert.ToDecimal(drInvoice.DiscDtl.Substring(drInvoice.DiscDtl.IndexOf("SDR") + 3, 9));
+                                decimal prevDiscount = SwilConvert.ToDecimal(drInvoice.DiscDtl.Substring(drInvoice.DiscDtl.IndexOf("SDR") + 3, 9));
                                 if (drInvoice.TradeDisc != prevDiscount) drInvoice.DiscDtl += "SRDM";
                             }
                         }
@@ -191,7 +191,7 @@ namespace BL.Main
                             {
                                 // This checks for "SD" after the "SDR" case is handled in the
                                 // other branch, because "SD" is also a substring of "SDR".
-                                decimal prevDiscount = BrironexConvert.ToDecimal(drInvoice.DiscDtl.Substring(drInvoice.DiscDtl.IndexOf("SD") + 2, 9));
+                                decimal prevDiscount = SwilConvert.ToDecimal(drInvoice.DiscDtl.Substring(drInvoice.DiscDtl.IndexOf("SD") + 2, 9));
                                 if (drInvoice.TradeDisc != prevDiscount) drInvoice.DiscDtl += "SDM";
                             }
                         }
@@ -202,17 +202,17 @@ namespace BL.Main
                         {
                             // This reads the nine characters after the "LD" marker the same way; a
                             // mismatch appends "LDM".
-                            decimal prevDiscount = BrironexConvert.ToDecimal(drInvoice.DiscDtl.Substring(drInvoice.DiscDtl.IndexOf("LD") + 2, 9));
+                            decimal prevDiscount = SwilConvert.ToDecimal(drInvoice.DiscDtl.Substring(drInvoice.DiscDtl.IndexOf("LD") + 2, 9));
                             if (drInvoice.TradeDisc != prevDiscount) drInvoice.DiscDtl += "LDM";
                         }
                         break;
                     case "SchemeDiscType":
                         // These values are only stored here and are read later when the line
                         // expression is recalculated.
-                        pSchemeDiscType = BrironexConvert.ToChar(ColumnValue);
+                        pSchemeDiscType = SwilConvert.ToChar(ColumnValue);
                         break;
                     case "ExciseRate":
-                        pExciseRate = BrironexConvert.ToDecimal(ColumnValue);
+                        pExciseRate = SwilConvert.ToDecimal(ColumnValue);
                         break;
                     case "ActualStock":
                         SetActualStock(drInvoice);
@@ -258,18 +258,18 @@ namespace BL.Main
                         }
                         break;
                     case "Scheme":
-                        if (BrironexConvert.ToString(ColumnValue).Contains("+"))
+                        if (SwilConvert.ToString(ColumnValue).Contains("+"))
                         {
                             // A scheme written as "charged+free", such as "10+2", splits into
                             // Charged 10 and Free 2 and clears FreeQty. Any other value is taken
                             // as a plain free quantity and clears both scheme parts.
-                            drInvoice.Charged = BrironexConvert.ToDecimal(BrironexConvert.ToString(ColumnValue).Substring(0, BrironexConvert.ToString(ColumnValue).IndexOf("+")));
-                            drInvoice.Free = BrironexConvert.ToDecimal(BrironexConvert.ToString(ColumnValue).Substring(BrironexConvert.ToString(ColumnValue).IndexOf("+") + 1));
+                            drInvoice.Charged = SwilConvert.ToDecimal(SwilConvert.ToString(ColumnValue).Substring(0, SwilConvert.ToString(ColumnValue).IndexOf("+")));
+                            drInvoice.Free = SwilConvert.ToDecimal(SwilConvert.ToString(ColumnValue).Substring(SwilConvert.ToString(ColumnValue).IndexOf("+") + 1));
                             drInvoice.FreeQty = 0;
                         }
                         else
                         {
-                            drInvoice.FreeQty = BrironexConvert.ToDecimal(ColumnValue);
+                            drInvoice.FreeQty = SwilConvert.ToDecimal(ColumnValue);
                             drInvoice.Charged = 0;
                             drInvoice.Free = 0;
                         }
@@ -409,16 +409,16 @@ namespace BL.Main
                     // March with "Last" becomes 31 March.
                     if (drInvoice.BestBefore == 0 || drInvoice.MfgDate == DBNull.Value)
                     {
-                        if (BrironexConvert.ToDateTime(drInvoice.ExpiryDate).Day != 1)
+                        if (SwilConvert.ToDateTime(drInvoice.ExpiryDate).Day != 1)
                         {
-                            int p = 1 - BrironexConvert.ToDateTime(drInvoice.ExpiryDate).Day;
-                            drInvoice.ExpiryDate = BrironexConvert.ToDateTime(drInvoice.ExpiryDate).AddDays(p);
+                            int p = 1 - SwilConvert.ToDateTime(drInvoice.ExpiryDate).Day;
+                            drInvoice.ExpiryDate = SwilConvert.ToDateTime(drInvoice.ExpiryDate).AddDays(p);
                         }
 
                         if (General.gblstrExpiryDay == "15th")
-                            drInvoice.ExpiryDate = BrironexConvert.ToDateTime(drInvoice.ExpiryDate).AddDays(14);
+                            drInvoice.ExpiryDate = SwilConvert.ToDateTime(drInvoice.ExpiryDate).AddDays(14);
                         else if (General.gblstrExpiryDay == "Last")
-                            drInvoice.ExpiryDate = BrironexConvert.ToDateTime(drInvoice.ExpiryDate).AddMonths(1).AddDays(-1);
+                            drInvoice.ExpiryDate = SwilConvert.ToDateTime(drInvoice.ExpiryDate).AddMonths(1).AddDays(-1);
                     }
                 }
 
@@ -426,7 +426,7 @@ namespace BL.Main
                 {
                     // Years and months are approximated as 365 and 30 days with integer division.
                     // For example, 400 days gives 1 year or 13 months.
-                    int pNoOfDays = (BrironexConvert.ToDateTime(drInvoice.ExpiryDate) - BrironexConvert.ToDateTime(drInvoice.MfgDate)).Days;
+                    int pNoOfDays = (SwilConvert.ToDateTime(drInvoice.ExpiryDate) - SwilConvert.ToDateTime(drInvoice.MfgDate)).Days;
                     if (drInvoice.BestBeforeUnit == "Year")
                         drInvoice.BestBefore = pNoOfDays / 365;
                     else if (drInvoice.BestBeforeUnit == "Month")
@@ -449,21 +449,21 @@ namespace BL.Main
                 {
                     // In "MM/yy" format MfgDate snaps back to day 1 of its month before the shelf
                     // life is added.
-                    if (BrironexConvert.ToDateTime(drInvoice.MfgDate).Day != 1)
+                    if (SwilConvert.ToDateTime(drInvoice.MfgDate).Day != 1)
                     {
-                        int p = 1 - BrironexConvert.ToDateTime(drInvoice.MfgDate).Day;
-                        drInvoice.MfgDate = BrironexConvert.ToDateTime(drInvoice.MfgDate).AddDays(p);
+                        int p = 1 - SwilConvert.ToDateTime(drInvoice.MfgDate).Day;
+                        drInvoice.MfgDate = SwilConvert.ToDateTime(drInvoice.MfgDate).AddDays(p);
                     }
                 }
 
                 if (drInvoice.BestBefore != 0)
                 {
                     if (drInvoice.BestBeforeUnit == "Year")
-                        drInvoice.ExpiryDate = BrironexConvert.ToDateTime(drInvoice.MfgDate).AddYears(drInvoice.BestBefore);
+                        drInvoice.ExpiryDate = SwilConvert.ToDateTime(drInvoice.MfgDate).AddYears(drInvoice.BestBefore);
                     else if (drInvoice.BestBeforeUnit == "Month")
-                        drInvoice.ExpiryDate = BrironexConvert.ToDateTime(drInvoice.MfgDate).AddMonths(drInvoice.BestBefore);
+                        drInvoice.ExpiryDate = SwilConvert.ToDateTime(drInvoice.MfgDate).AddMonths(drInvoice.BestBefore);
                     else if (drInvoice.BestBeforeUnit == "Day")
-                        drInvoice.ExpiryDate =BrironexConvert.ToDateTime(drInvoice.MfgDate).AddDays(drInvoice.BestBefore); 
+                        drInvoice.ExpiryDate =SwilConvert.ToDateTime(drInvoice.MfgDate).AddDays(drInvoice.BestBefore); 
                 }
             }
         }
@@ -655,7 +655,7 @@ namespace BL.Main
                 if (gblboolVirtualItem)
                 {
                     long pProdID = drInvoice.FKProdID;
-                    DataRow[] drDetails = detailTable.GetSelectedRows("Isnull(ReturnTypeID,0)=" + BrironexConvert.ToInt64(drInvoice.FKReturnTypeID) + " And ModeForm <>2  And Isnull(IsVirtual,0)=1 And FKProdID = " + pProdID);
+                    DataRow[] drDetails = detailTable.GetSelectedRows("Isnull(ReturnTypeID,0)=" + SwilConvert.ToInt64(drInvoice.FKReturnTypeID) + " And ModeForm <>2  And Isnull(IsVirtual,0)=1 And FKProdID = " + pProdID);
                     if (drDetails.Length >= 1)
                     {
                         objblGeneral.blCalculateExpression((drDetail)drDetails[0], TranType);

@@ -124,36 +124,36 @@ namespace BL.Main
         /// </summary>
         public void blSetSeriesInfo(DataRow drSeries)
         {
-            dsInvoice.Transaction[0].Series = GeneralClass.BrironexConvert.ToString(drSeries["Series"]);
-            dsInvoice.Transaction[0].FKTaxID = GeneralClass.BrironexConvert.ToInt64(drSeries["FKTaxID"]);
-            dsInvoice.Transaction[0].TaxCode = GeneralClass.BrironexConvert.ToString(drSeries["TaxCode"]);
-            dsInvoice.Transaction[0].BillingRate = GeneralClass.BrironexConvert.ToString(drSeries["BillingRate"]);
-            dsInvoice.Transaction[0].AutoVerify = GeneralClass.BrironexConvert.ToBoolean(drSeries["AutoVerify"]);
-            dsInvoice.Transaction[0].AllowWalkIn = GeneralClass.BrironexConvert.ToBoolean(drSeries["AllowWalkIn"]);
-            dsInvoice.Transaction[0].SellLooseUnit = GeneralClass.BrironexConvert.ToBoolean(drSeries["SellLooseUnit"]);
-            dsInvoice.Transaction[0].SingleUniqueID = GeneralClass.BrironexConvert.ToBoolean(drSeries["SingleUniqueID"]);
-            dsInvoice.Transaction[0].AllowChallan = GeneralClass.BrironexConvert.ToBoolean(drSeries["AllowChallan"]);
-            dsInvoice.Transaction[0].AllowAdj = GeneralClass.BrironexConvert.ToBoolean(drSeries["AllowAdj"]);
-            dsInvoice.Transaction[0].AllowOrder = GeneralClass.BrironexConvert.ToBoolean(drSeries["AllowOrder"]);
-            dsInvoice.Transaction[0].AutoOpenPay = GeneralClass.BrironexConvert.ToBoolean(drSeries["AutoOpenPay"]);
-            dsInvoice.Transaction[0].CursorOnDetail = GeneralClass.BrironexConvert.ToBoolean(drSeries["CursorOnDetail"]);
-            dsInvoice.Transaction[0].AutoApplyPromo = GeneralClass.BrironexConvert.ToBoolean(drSeries["AutoApplyPromo"]);
-            dsInvoice.Transaction[0].RoundOff = GeneralClass.BrironexConvert.ToBoolean(drSeries["RoundOff"]);
-            dsInvoice.Transaction[0].SeriesPayMode = GeneralClass.BrironexConvert.ToChar(drSeries["PaymentMode"]);
-            dsInvoice.Transaction[0].PostInAc = GeneralClass.BrironexConvert.ToBoolean(drSeries["PostInAc"]);
-            dsInvoice.Transaction[0].FKLocationID = GeneralClass.BrironexConvert.ToInt64(drSeries["FKLocationID"]);
-            dsInvoice.Transaction[0].MultiQtyEditor = GeneralClass.BrironexConvert.ToBoolean(drSeries["MultiQtyEditor"]);
-            dsInvoice.Transaction[0].ZeroValue = GeneralClass.BrironexConvert.ToBoolean(drSeries["ZeroValue"]);
-            dsInvoice.Transaction[0].SeriesDesc = GeneralClass.BrironexConvert.ToString(drSeries["Description"]);
-            dsInvoice.Transaction[0].AutoOpenShipping = GeneralClass.BrironexConvert.ToBoolean(drSeries["AutoOpenShipping"]);
-            dsInvoice.Transaction[0].CFTradeDisc = GeneralClass.BrironexConvert.ToBoolean(drSeries["CFTradeDisc"]);
-            dsInvoice.Transaction[0].DefQty = GeneralClass.BrironexConvert.ToBoolean(drSeries["DefaultQty"]);
-            dsInvoice.Transaction[0].ReferByMandatory = GeneralClass.BrironexConvert.ToBoolean(drSeries["ReferByMandatory"]);
-            dsInvoice.Transaction[0].AutoOpenBatchList = GeneralClass.BrironexConvert.ToBoolean(drSeries["AutoOpenBatchList"]);
-            dsInvoice.Transaction[0].FKStateIDLoc = GeneralClass.BrironexConvert.ToInt64(drSeries["FKStateID"]);
-            dsInvoice.Transaction[0].AllowZeroRate = GeneralClass.BrironexConvert.ToBoolean(drSeries["AllowZeroRate"]);
-            dsInvoice.Transaction[0].AllowPartScheme = GeneralClass.BrironexConvert.ToBoolean(drSeries["AllowPartScheme"]);
-            dsInvoice.Transaction[0].FKNonSaleableID = GeneralClass.BrironexConvert.ToInt64(drSeries["FKNonSaleableID"]);
+            dsInvoice.Transaction[0].Series = GeneralClass.SwilConvert.ToString(drSeries["Series"]);
+            dsInvoice.Transaction[0].FKTaxID = GeneralClass.SwilConvert.ToInt64(drSeries["FKTaxID"]);
+            dsInvoice.Transaction[0].TaxCode = GeneralClass.SwilConvert.ToString(drSeries["TaxCode"]);
+            dsInvoice.Transaction[0].BillingRate = GeneralClass.SwilConvert.ToString(drSeries["BillingRate"]);
+            dsInvoice.Transaction[0].AutoVerify = GeneralClass.SwilConvert.ToBoolean(drSeries["AutoVerify"]);
+            dsInvoice.Transaction[0].AllowWalkIn = GeneralClass.SwilConvert.ToBoolean(drSeries["AllowWalkIn"]);
+            dsInvoice.Transaction[0].SellLooseUnit = GeneralClass.SwilConvert.ToBoolean(drSeries["SellLooseUnit"]);
+            dsInvoice.Transaction[0].SingleUniqueID = GeneralClass.SwilConvert.ToBoolean(drSeries["SingleUniqueID"]);
+            dsInvoice.Transaction[0].AllowChallan = GeneralClass.SwilConvert.ToBoolean(drSeries["AllowChallan"]);
+            dsInvoice.Transaction[0].AllowAdj = GeneralClass.SwilConvert.ToBoolean(drSeries["AllowAdj"]);
+            dsInvoice.Transaction[0].AllowOrder = GeneralClass.SwilConvert.ToBoolean(drSeries["AllowOrder"]);
+            dsInvoice.Transaction[0].AutoOpenPay = GeneralClass.SwilConvert.ToBoolean(drSeries["AutoOpenPay"]);
+            dsInvoice.Transaction[0].CursorOnDetail = GeneralClass.SwilConvert.ToBoolean(drSeries["CursorOnDetail"]);
+            dsInvoice.Transaction[0].AutoApplyPromo = GeneralClass.SwilConvert.ToBoolean(drSeries["AutoApplyPromo"]);
+            dsInvoice.Transaction[0].RoundOff = GeneralClass.SwilConvert.ToBoolean(drSeries["RoundOff"]);
+            dsInvoice.Transaction[0].SeriesPayMode = GeneralClass.SwilConvert.ToChar(drSeries["PaymentMode"]);
+            dsInvoice.Transaction[0].PostInAc = GeneralClass.SwilConvert.ToBoolean(drSeries["PostInAc"]);
+            dsInvoice.Transaction[0].FKLocationID = GeneralClass.SwilConvert.ToInt64(drSeries["FKLocationID"]);
+            dsInvoice.Transaction[0].MultiQtyEditor = GeneralClass.SwilConvert.ToBoolean(drSeries["MultiQtyEditor"]);
+            dsInvoice.Transaction[0].ZeroValue = GeneralClass.SwilConvert.ToBoolean(drSeries["ZeroValue"]);
+            dsInvoice.Transaction[0].SeriesDesc = GeneralClass.SwilConvert.ToString(drSeries["Description"]);
+            dsInvoice.Transaction[0].AutoOpenShipping = GeneralClass.SwilConvert.ToBoolean(drSeries["AutoOpenShipping"]);
+            dsInvoice.Transaction[0].CFTradeDisc = GeneralClass.SwilConvert.ToBoolean(drSeries["CFTradeDisc"]);
+            dsInvoice.Transaction[0].DefQty = GeneralClass.SwilConvert.ToBoolean(drSeries["DefaultQty"]);
+            dsInvoice.Transaction[0].ReferByMandatory = GeneralClass.SwilConvert.ToBoolean(drSeries["ReferByMandatory"]);
+            dsInvoice.Transaction[0].AutoOpenBatchList = GeneralClass.SwilConvert.ToBoolean(drSeries["AutoOpenBatchList"]);
+            dsInvoice.Transaction[0].FKStateIDLoc = GeneralClass.SwilConvert.ToInt64(drSeries["FKStateID"]);
+            dsInvoice.Transaction[0].AllowZeroRate = GeneralClass.SwilConvert.ToBoolean(drSeries["AllowZeroRate"]);
+            dsInvoice.Transaction[0].AllowPartScheme = GeneralClass.SwilConvert.ToBoolean(drSeries["AllowPartScheme"]);
+            dsInvoice.Transaction[0].FKNonSaleableID = GeneralClass.SwilConvert.ToInt64(drSeries["FKNonSaleableID"]);
             // Refer-by, rate hike, category filter and excise type are loaded only while the
             // invoice is unsaved (PKInvID 0), so reopening a saved invoice keeps its stored
             // values.
@@ -165,16 +165,16 @@ namespace BL.Main
                 if (dsInvoice.Transaction[0].FKReferByID1 == 0 ||
                         (dsInvoice.Transaction[0].FKReferByID1 > 0 && dsInvoice.Transaction[0].FKReferByID1 == dsInvoice.Transaction[0].FKSeriesReferByID))
                 {
-                    dsInvoice.Transaction[0].FKReferByID1 = GeneralClass.BrironexConvert.ToInt64(drSeries["FKReferByID"]);
+                    dsInvoice.Transaction[0].FKReferByID1 = GeneralClass.SwilConvert.ToInt64(drSeries["FKReferByID"]);
                 }
-                dsInvoice.Transaction[0].ReferBy1 = GeneralClass.BrironexConvert.ToString(drSeries["ReferBy"]);
-                dsInvoice.Transaction[0].RateHikeBy = GeneralClass.BrironexConvert.ToDecimal(drSeries["RateHikeBy"]);
-                dsInvoice.Transaction[0].ProdCatgFilter = GeneralClass.BrironexConvert.ToString(drSeries["ProdCatgFilter"]);
-                dsInvoice.Transaction[0].ExciseType = GeneralClass.BrironexConvert.ToChar(drSeries["ExciseType"]);
+                dsInvoice.Transaction[0].ReferBy1 = GeneralClass.SwilConvert.ToString(drSeries["ReferBy"]);
+                dsInvoice.Transaction[0].RateHikeBy = GeneralClass.SwilConvert.ToDecimal(drSeries["RateHikeBy"]);
+                dsInvoice.Transaction[0].ProdCatgFilter = GeneralClass.SwilConvert.ToString(drSeries["ProdCatgFilter"]);
+                dsInvoice.Transaction[0].ExciseType = GeneralClass.SwilConvert.ToChar(drSeries["ExciseType"]);
             }
             // This is stored after the check above so that the next series change can tell the
             // series default apart from a user choice.
-            dsInvoice.Transaction[0].FKSeriesReferByID = GeneralClass.BrironexConvert.ToInt64(drSeries["FKReferByID"]);
+            dsInvoice.Transaction[0].FKSeriesReferByID = GeneralClass.SwilConvert.ToInt64(drSeries["FKReferByID"]);
         }
 
         /// <summary>
@@ -485,7 +485,7 @@ namespace BL.Main
                             else
                             {
                                 drSelProdUniqueID = dtProdUnique.GetSelectedRows("PKProdUniqueID = " +
-                                    GeneralClass.BrironexConvert.ToInt64(dr["PKProdUniqueID"]));
+                                    GeneralClass.SwilConvert.ToInt64(dr["PKProdUniqueID"]));
                                 if (drSelProdUniqueID.Length > 0)
                                 {
                                     drSelProdUniqueID[0].Sold = dr.Sold;
@@ -495,7 +495,7 @@ namespace BL.Main
                         else
                         {
                             drSelProdUniqueID = dtProdUnique.GetSelectedRows("PKProdUniqueID = " +
-                                   GeneralClass.BrironexConvert.ToInt64(dr["PKProdUniqueID"]));
+                                   GeneralClass.SwilConvert.ToInt64(dr["PKProdUniqueID"]));
                             if (drSelProdUniqueID.Length > 0)
                             {
                                 drSelProdUniqueID[0].Sold = dr.Sold;
@@ -565,7 +565,7 @@ namespace BL.Main
                         else
                         {
                             drSelProdUniqueID = dtProdUnique.GetSelectedRows("PKProdUniqueID = " +
-                                GeneralClass.BrironexConvert.ToInt64(dr["PKProdUniqueID"]));
+                                GeneralClass.SwilConvert.ToInt64(dr["PKProdUniqueID"]));
                             if (drSelProdUniqueID.Length > 0)
                             {
                                 drSelProdUniqueID[0]["Remarks"] = dr["Remarks"];
@@ -613,8 +613,8 @@ namespace BL.Main
                     // When several taxes match, the first row returned is used.
                     if (drArray.Length > 0)
                     {
-                        drInvoice.FKSaleTaxID = GeneralClass.BrironexConvert.ToInt64(drArray[0]["PKTaxID"]);
-                        drInvoice.STaxCode = GeneralClass.BrironexConvert.ToString(drArray[0]["TaxCode"]);
+                        drInvoice.FKSaleTaxID = GeneralClass.SwilConvert.ToInt64(drArray[0]["PKTaxID"]);
+                        drInvoice.STaxCode = GeneralClass.SwilConvert.ToString(drArray[0]["TaxCode"]);
                     }
                 }
             }
@@ -653,7 +653,7 @@ namespace BL.Main
                 String[] strParameterName = new String[] { "AccountID", "FKSeriesID", "VoucherID", "PostInAc", "FKPartyID", "PartyFlag", "TranAlias", "FKLocationID" };
                 // Party flag 'B' is sent as an empty string to the procedure; any other flag is
                 // sent as its single character.
-                object[] oValue = new object[] { AccountID, FKSeriesID, nUID, PostInAc, PartyID, Partyflag == 'B' ? "" : GeneralClass.BrironexConvert.ToString(Partyflag), TranAlias, FKLocationID };
+                object[] oValue = new object[] { AccountID, FKSeriesID, nUID, PostInAc, PartyID, Partyflag == 'B' ? "" : GeneralClass.SwilConvert.ToString(Partyflag), TranAlias, FKLocationID };
                 DS = SystemClass.GlobalConnection.GetDataSet("uspGetAdjList", strParameterName, oValue);
             }
             return DS;

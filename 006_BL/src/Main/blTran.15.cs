@@ -200,7 +200,7 @@ namespace BL.Main
                         // Delete() on an Added row detaches it at once, so the rows are collected
                         // first and then deleted; AcceptChanges then clears the remaining Deleted
                         // rows.
-                        drDelRows = dt.Select("ModeForm=" + (int)SwilDataRow.RowMode.DeleteForm);
+                        drDelRows = dt.Select("ModeForm=" + (int)BrironexDataRow.RowMode.DeleteForm);
                         foreach (DataRow dr in drDelRows)
                         {
                             dt.Rows[dt.Rows.IndexOf(dr)].Delete();

@@ -305,11 +305,11 @@ namespace BL.Main
                         }
                         // Unique-item ids are written onto the lines only when unique-item rows
                         // exist.
-                        if (((SwilDataTable)dsInvoice.ProdUniqueMas).Count > 0)
+                        if (((BrironexDataTable)dsInvoice.ProdUniqueMas).Count > 0)
                         {
                             SetUniqueIDs(dsInvoice.Detail, dsInvoice.ProdUniqueMas, false);
                         }
-                        if (((SwilDataTable)dsInvoice.ProdUniqueMasReturn).Count > 0)
+                        if (((BrironexDataTable)dsInvoice.ProdUniqueMasReturn).Count > 0)
                         {
                             SetUniqueIDs(dsInvoice.Return, dsInvoice.ProdUniqueMasReturn, true);
                         }
@@ -335,7 +335,7 @@ namespace BL.Main
                         // that is, when EntryID > 0.
                         if (objPurchaseOrder != null)
                         {
-                            if (((SwilDataTable)objPurchaseOrder.dsInvoice.Detail).Count > 0)
+                            if (((BrironexDataTable)objPurchaseOrder.dsInvoice.Detail).Count > 0)
                             {
                                 objPurchaseOrder.blSaveData(GenerateNewLotNo);
                             }
@@ -564,7 +564,7 @@ namespace BL.Main
                             Narration = Narration + " Cheque No " + dsInvoice.Transaction[0].ChequeNo;
                         }
 
-                        foreach (SwilDataRow dr in dsInvoice.AdjustmentsHdr)
+                        foreach (BrironexDataRow dr in dsInvoice.AdjustmentsHdr)
                         {
                             drAdjustments drA = (drAdjustments)(DataRow)dr;
 
@@ -574,7 +574,7 @@ namespace BL.Main
                         }
                         SystemClass.General.RemoveLastComma(ref Narration1);
 
-                        foreach (SwilDataRow dr in dsInvoice.AdvanceAdj)
+                        foreach (BrironexDataRow dr in dsInvoice.AdvanceAdj)
                         {
                             drAdvanceAdj drA = (drAdvanceAdj)(DataRow)dr;
 
@@ -592,7 +592,7 @@ namespace BL.Main
                         {
                             BL.CommonUI.blCrCardTypeMaster objCrCard = new BL.CommonUI.blCrCardTypeMaster();
                             objCrCard.blGetUniqueData(dsInvoice.Transaction[0].FKBankCreditCardID);
-                            if (((SwilDataTable)objCrCard.dsCreditCardType.CreditCardType_Mas).Count > 0)
+                            if (((BrironexDataTable)objCrCard.dsCreditCardType.CreditCardType_Mas).Count > 0)
                             {
                                 dsInvoice.Transaction[0].FKCreditCardPostID = objCrCard.dsCreditCardType.CreditCardType_Mas[0].FKPostingID;
                             }
@@ -601,7 +601,7 @@ namespace BL.Main
 
                         objBlVoucher.blPostingAccount(dsInvoice, Narration, TranAlias, TranType);
                     }
-                    else if (((SwilDataTable)dsInvoice.VoucherTrn).Count > 0 && dsInvoice.Transaction[0].PKInvID > 0)
+                    else if (((BrironexDataTable)dsInvoice.VoucherTrn).Count > 0 && dsInvoice.Transaction[0].PKInvID > 0)
                     {
                         objBlVoucher.blVoucherMasDelete(dsInvoice.Transaction[0].FKSeriesID, dsInvoice.Transaction[0].PKInvID);
                         ((DataTable)dsInvoice.VoucherTrn).Clear();

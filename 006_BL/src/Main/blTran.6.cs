@@ -58,7 +58,7 @@ namespace BL.Main
             // billed and the free quantity is dropped.
             if ((PerQty == drOrder.DueQty)
                 ||
-                (RefIDColumn == "FKOrderID" && (BrironexConvert.ToChar(drOrder["DocType"]) == 'S')))
+                (RefIDColumn == "FKOrderID" && (SwilConvert.ToChar(drOrder["DocType"]) == 'S')))
             {
                 drInv.Qty = drOrder.Qty;
                 drInv.FreeQty = drOrder.FreeQty;
@@ -216,9 +216,9 @@ namespace BL.Main
                 string[] ProcParam = { "FKCustID", "FKSeriesID", "PKInvID" };
                 object[] ProcParamValues = { dsInvoice.Transaction[0].FKPartyID, dsInvoice.Transaction[0].FKSeriesID, dsInvoice.Transaction[0].PKInvID };
 
-                TotalDues = BrironexConvert.ToDecimal(SystemClass.GlobalConnection.GetScallerValue("uspGetDueCustWise", ProcParam, ProcParamValues));
-                TotalAdv = BrironexConvert.ToDecimal(dsInvoice.AdvanceAdj.Compute("Sum(Amount)+ Sum(Interest)", " ModeForm <> 2"));
-                TotalAdjAmt = BrironexConvert.ToDecimal(dsInvoice.AdjustmentsHdr.Compute("Sum(AmountCrDr)", "ModeForm <> 2"));
+                TotalDues = SwilConvert.ToDecimal(SystemClass.GlobalConnection.GetScallerValue("uspGetDueCustWise", ProcParam, ProcParamValues));
+                TotalAdv = SwilConvert.ToDecimal(dsInvoice.AdvanceAdj.Compute("Sum(Amount)+ Sum(Interest)", " ModeForm <> 2"));
+                TotalAdjAmt = SwilConvert.ToDecimal(dsInvoice.AdjustmentsHdr.Compute("Sum(AmountCrDr)", "ModeForm <> 2"));
 
                 result = (dsInvoice.Transaction[0].CreditLimit < (dsInvoice.Transaction[0].CreditAmt - (TotalAdv + TotalAdjAmt)) + TotalDues);
             }
@@ -242,7 +242,7 @@ namespace BL.Main
             DataSet dsUser = SystemClass.GlobalConnection.GetDataSet("uspGetUserDtl", "FKUserID", FKUserID);
             if (dsUser.Tables[0].Rows.Count > 0)
             {
-                if (BrironexConvert.ToBoolean(dsUser.Tables[0].Rows[0]["AllowSalCrLimit"]))
+                if (SwilConvert.ToBoolean(dsUser.Tables[0].Rows[0]["AllowSalCrLimit"]))
                 {
                     SystemClass.GlobalError.ErrorHandling("SaveSaleOverLmt", null, false, "Saving Sales As Overlimit With Authenticate User  " + dsUser.Tables[0].Rows[0]["UserName"].ToString(), "SalesInvoice_OverLimit",true);
                     return true;
@@ -256,7 +256,7 @@ namespace BL.Main
             string[] ProcParam = { "FKSeriesID", "EntryNo", "IsNext", "TableName", "ColumnName", "FKUserID" };
             object[] ProcParamValues = { FKSeriesID, EntryNo, IsNext, TranTableName, UniqueColumn, gblstrUserID };
 
-            return BrironexConvert.ToInt64(SystemClass.GlobalConnection.GetScallerValue("uspGetIDForNavigation", ProcParam, ProcParamValues));
+            return SwilConvert.ToInt64(SystemClass.GlobalConnection.GetScallerValue("uspGetIDForNavigation", ProcParam, ProcParamValues));
         }
 
 
@@ -272,7 +272,7 @@ namespace BL.Main
             string[] ProcParam = { "FkSeriesID", "CurrFrDate", "CurrToDate" };
             object[] ProcParamValues = { FKSeriesID, blBase.gbldtCurrFRDate, blBase.gbldtCurrTODate };
 
-            return BrironexConvert.ToInt64(SystemClass.GlobalConnection.GetScallerValue("uspGetLastEntryNoofSeries", ProcParam, ProcParamValues));
+            return SwilConvert.ToInt64(SystemClass.GlobalConnection.GetScallerValue("uspGetLastEntryNoofSeries", ProcParam, ProcParamValues));
         }
 
         /// <summary>
@@ -293,14 +293,14 @@ namespace BL.Main
                     "FKOrderID = " + drOrder.ID + " And FKOrderSrID = " + drOrder.FKSeriesID + " And OrderSrNo = " + drOrder.SrNo + " And ModeForm <> 2");
                 if (drRows.Length > 0)
                 {
-                    if (!BrironexConvert.ToBoolean(drOrder["Status"]))
+                    if (!SwilConvert.ToBoolean(drOrder["Status"]))
                     {
                         drRows[0].ModeForm = 2;
                     }
                 }
                 else
                 {
-                    if (BrironexConvert.ToBoolean(drOrder["Status"]))
+                    if (SwilConvert.ToBoolean(drOrder["Status"]))
                     {
                         blSetData(dsInvoice.Detail, drOrder, "FKOrderID", "FKOrderSrID", "OrderSrNo", ref vSrNo, 0, "", false);
 
@@ -308,8 +308,8 @@ namespace BL.Main
                         // they are read.
                         if (drOrder.Table.Columns.Contains("FKRcptID"))
                         {
-                            AdvPKID = BrironexConvert.ToInt64(drOrder["FKRcptID"]);
-                            AdvSeriesID = BrironexConvert.ToInt64(drOrder["FKRcptSrID"]);
+                            AdvPKID = SwilConvert.ToInt64(drOrder["FKRcptID"]);
+                            AdvSeriesID = SwilConvert.ToInt64(drOrder["FKRcptSrID"]);
 
                             if (AdvPKID > 0 && AdvSeriesID > 0)
                             {
@@ -394,7 +394,7 @@ namespace BL.Main
         {
             decimal AddLessAmt = 0;
 
-            AddLessAmt = BrironexConvert.ToDecimal(dsInvoice.BillingHeadDtl.ComputeSum("FinalAmt", "ModeForm <> 2"));
+            AddLessAmt = SwilConvert.ToDecimal(dsInvoice.BillingHeadDtl.ComputeSum("FinalAmt", "ModeForm <> 2"));
             dsInvoice.Transaction[0].AddLessAmt = Convert.ToDecimal(AddLessAmt);
 
             // TotalAmt is the cash, cheque, card, rebate and add/less amounts added together,

@@ -38,10 +38,10 @@ namespace BL.Main
                                                     - dsInvoice.Return.ComputeSum("LotDisc", " ModeForm <> 2 And  Isnull(CauseOfVirtual,0) =0 And ReturnTypeID = " + gblstrReplID);
 
             dsInvoice.Transaction[0].BHGrossAmt = dsInvoice.BillingHeadDtl.ComputeSum("GrossAmt", " ModeForm <> 2");
-            dsInvoice.Transaction[0].GrossAmt = BrironexConvert.Round(dsInvoice.Transaction[0].InvGrossAmt + dsInvoice.Transaction[0].BHGrossAmt - dsInvoice.Transaction[0].AdjGrossAmt);
-            dsInvoice.Transaction[0].TradeDisc = BrironexConvert.Round(dsInvoice.Transaction[0].InvTradeDisc - dsInvoice.Transaction[0].AdjTradeDisc);
-            dsInvoice.Transaction[0].SchemeDisc = BrironexConvert.Round(dsInvoice.Transaction[0].InvSchemeDisc - dsInvoice.Transaction[0].AdjSchemeDisc);
-            dsInvoice.Transaction[0].LotDisc = BrironexConvert.Round(dsInvoice.Transaction[0].InvLotDisc - dsInvoice.Transaction[0].AdjLotDisc);
+            dsInvoice.Transaction[0].GrossAmt = SwilConvert.Round(dsInvoice.Transaction[0].InvGrossAmt + dsInvoice.Transaction[0].BHGrossAmt - dsInvoice.Transaction[0].AdjGrossAmt);
+            dsInvoice.Transaction[0].TradeDisc = SwilConvert.Round(dsInvoice.Transaction[0].InvTradeDisc - dsInvoice.Transaction[0].AdjTradeDisc);
+            dsInvoice.Transaction[0].SchemeDisc = SwilConvert.Round(dsInvoice.Transaction[0].InvSchemeDisc - dsInvoice.Transaction[0].AdjSchemeDisc);
+            dsInvoice.Transaction[0].LotDisc = SwilConvert.Round(dsInvoice.Transaction[0].InvLotDisc - dsInvoice.Transaction[0].AdjLotDisc);
             dsInvoice.Transaction[0].TotalDisc = dsInvoice.Transaction[0].TradeDisc + dsInvoice.Transaction[0].SchemeDisc + dsInvoice.Transaction[0].LotDisc;
 
             decimal decTotal;
@@ -103,7 +103,7 @@ namespace BL.Main
             dsInvoice.Transaction[0].SCAmt = decReplACAmt;
 
             dsInvoice.Transaction[0].AdSCAmt = decReplAdACAmt;
-            BrironexConvert.Round(dsInvoice.BillingHeadDtl.ComputeSum("FinalAmt", "ModeForm<>2 And IsNUll(FKTaxID,0)=0"));
+            SwilConvert.Round(dsInvoice.BillingHeadDtl.ComputeSum("FinalAmt", "ModeForm<>2 And IsNUll(FKTaxID,0)=0"));
             dsInvoice.Transaction[0].InvTotalAmt = dsInvoice.Detail.ComputeSum("FinalAmt", " ModeForm <> 2 And  Isnull(CauseOfVirtual,0) =0");
             dsInvoice.Transaction[0].TotalAmt = decTotal + decReplTaxAmt;
             // For these two transaction aliases, TotalAmt and ReturnAmt are rebuilt from
@@ -111,9 +111,9 @@ namespace BL.Main
             // here has an empty filter, so it also counts rows that the other sums exclude.
             if (TranAlias == "SGRN" || TranAlias == "PGRN")
             {
-                dsInvoice.Transaction[0].ReturnAmt = BrironexConvert.Round(dsInvoice.Return.ComputeSum("TotalAftDisc", " ModeForm <> 2 And  Isnull(CauseOfVirtual,0) =0 And ReturnTypeID in("
+                dsInvoice.Transaction[0].ReturnAmt = SwilConvert.Round(dsInvoice.Return.ComputeSum("TotalAftDisc", " ModeForm <> 2 And  Isnull(CauseOfVirtual,0) =0 And ReturnTypeID in("
                                                         + gblstrExpiryID + "," + gblstrShelfExpiryID + "," + gblstrDamagedID + "," + gblstrSaleableID + "," + gblstrRecdShortID + "," + gblstrPriceDiffID + ")"));
-                dsInvoice.Transaction[0].TotalAmt = BrironexConvert.Round(dsInvoice.Detail.ComputeSum("TotalAftDisc", ""));
+                dsInvoice.Transaction[0].TotalAmt = SwilConvert.Round(dsInvoice.Detail.ComputeSum("TotalAftDisc", ""));
             }
             else
             {
@@ -128,7 +128,7 @@ namespace BL.Main
             dsInvoice.Transaction[0].AdjAmt = dsInvoice.Transaction[0].ReturnAmt - dsInvoice.Transaction[0].ReplAmt;
             // Cash discount is taken off after OtherAdjAmt is added and before freight and
             // round-off. blSetCashDiscount also stores CashDiscAmt on the transaction as it runs.
-            dsInvoice.Transaction[0].NetAmt = BrironexConvert.Round(dsInvoice.Transaction[0].TotalAmt + dsInvoice.Transaction[0].OtherAdjAmt - blSetCashDiscount());
+            dsInvoice.Transaction[0].NetAmt = SwilConvert.Round(dsInvoice.Transaction[0].TotalAmt + dsInvoice.Transaction[0].OtherAdjAmt - blSetCashDiscount());
             // Freight changes NetAmt only when it is positive and FreightType matches one of these
             // two exact strings. Any other type leaves NetAmt unchanged.
             if (dsInvoice.Transaction[0].FreightAmt > 0)
@@ -147,7 +147,7 @@ namespace BL.Main
                 // RoundOfDiff is taken before NetAmt is overwritten, because it needs the
                 // unrounded value. Example: NetAmt 1234.50 rounds away from zero to 1235, giving a
                 // difference of 0.50. NetAmt -10.50 gives -11 and a difference of -0.50.
-                dsInvoice.Transaction[0].RoundOfDiff = BrironexConvert.Round(BrironexConvert.ToDecimal(Math.Round(dsInvoice.Transaction[0].NetAmt, 0, MidpointRounding.AwayFromZero)) - dsInvoice.Transaction[0].NetAmt);
+                dsInvoice.Transaction[0].RoundOfDiff = SwilConvert.Round(SwilConvert.ToDecimal(Math.Round(dsInvoice.Transaction[0].NetAmt, 0, MidpointRounding.AwayFromZero)) - dsInvoice.Transaction[0].NetAmt);
                 dsInvoice.Transaction[0].NetAmt = Math.Round(dsInvoice.Transaction[0].NetAmt, 0, MidpointRounding.AwayFromZero);
             }
             dsInvoice.Transaction[0].ICAmt = dsInvoice.Detail.ComputeSum("ICAmt", " ModeForm <> 2 And  Isnull(CauseOfVirtual,0) =0") + dsInvoice.BillingHeadDtl.ComputeSum("ICAmt", " ModeForm <> 2 ");
@@ -174,19 +174,19 @@ namespace BL.Main
                 // Both fields are cut or padded to a fixed width, so the display always receives
                 // exactly DisplayLengthArr[0] plus DisplayLengthArr[1] characters. If no line
                 // exists, the name part is all spaces.
-                if (strptr.Length > BrironexConvert.ToInt32(DisplayLengthArr[0]))
+                if (strptr.Length > SwilConvert.ToInt32(DisplayLengthArr[0]))
                 {
-                    strptr = strptr.Substring(0, BrironexConvert.ToInt32(DisplayLengthArr[0]));
+                    strptr = strptr.Substring(0, SwilConvert.ToInt32(DisplayLengthArr[0]));
                 }
-                strptr = strptr.PadRight(BrironexConvert.ToInt32(DisplayLengthArr[0]), ' ');
+                strptr = strptr.PadRight(SwilConvert.ToInt32(DisplayLengthArr[0]), ' ');
                 // The amount text comes from evaluating DisplayExpression against the transaction
                 // row, so the value shown depends on that expression.
                 string amt = SystemClass.General.EvaluateExpression(DisplayExpression, dsInvoice.Transaction[0]);
-                if (amt.Length > BrironexConvert.ToInt32(DisplayLengthArr[1]))
+                if (amt.Length > SwilConvert.ToInt32(DisplayLengthArr[1]))
                 {
-                    amt = amt.Substring(0, BrironexConvert.ToInt32(DisplayLengthArr[1]));
+                    amt = amt.Substring(0, SwilConvert.ToInt32(DisplayLengthArr[1]));
                 }
-                amt = amt.PadRight(BrironexConvert.ToInt32(DisplayLengthArr[1]), ' ');
+                amt = amt.PadRight(SwilConvert.ToInt32(DisplayLengthArr[1]), ' ');
                 strptr = strptr + amt;
                 SerialPort COMPort = GetSerialPort();
                 // A failure writing the log or opening the port is swallowed, so the totals above
@@ -270,7 +270,7 @@ namespace BL.Main
                         ChequeDisc = (ReplDisc * ChequeDisc) / 100;
                     }
                 }
-                dsInvoice.Transaction[0].CashDiscAmt = BrironexConvert.Round(ChequeDisc);
+                dsInvoice.Transaction[0].CashDiscAmt = SwilConvert.Round(ChequeDisc);
                 return dsInvoice.Transaction[0].CashDiscAmt;
             }
             catch (Exception ex)

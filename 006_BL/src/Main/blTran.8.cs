@@ -189,7 +189,7 @@ namespace BL.Main
                 }
             }
 
-            dsInvoice.Transaction[0][ColumnName] = ColumnValue ? BrironexConvert.ToDecimal(dsInvoice.Transaction[0][ColumnName]) + dsInvoice.Transaction[0].BalAmt : 0;
+            dsInvoice.Transaction[0][ColumnName] = ColumnValue ? SwilConvert.ToDecimal(dsInvoice.Transaction[0][ColumnName]) + dsInvoice.Transaction[0].BalAmt : 0;
             blCalculateBalAmt();
 
             // When the pay mode can be edited, amounts on unticked modes are cleared so no stale
@@ -281,9 +281,9 @@ namespace BL.Main
                             decimal TotalItemAmount=0;
                             if (TranType != 'R')
                             {
-                                TotalItemAmount = BrironexConvert.ToDecimal(dsInvoice.Detail.ComputeSum("TotalAftDisc", "ModeForm <> 2"));
+                                TotalItemAmount = SwilConvert.ToDecimal(dsInvoice.Detail.ComputeSum("TotalAftDisc", "ModeForm <> 2"));
                                 // Price-difference returns are added to the item total as well.
-                                TotalItemAmount += BrironexConvert.ToDecimal(dsInvoice.Return.ComputeSum("TotalAftDisc", "ReturnTypeID = " + General.gblstrPriceDiffID + " And ModeForm <> 2"));
+                                TotalItemAmount += SwilConvert.ToDecimal(dsInvoice.Return.ComputeSum("TotalAftDisc", "ReturnTypeID = " + General.gblstrPriceDiffID + " And ModeForm <> 2"));
                             }
                             else
                             {
@@ -357,16 +357,16 @@ namespace BL.Main
             decimal AdSCOnAmt = 0;
             string ErrMsg = "";
 
-            char CalcMethod = BrironexConvert.ToChar(dr["TaxCalcMethod"]);
+            char CalcMethod = SwilConvert.ToChar(dr["TaxCalcMethod"]);
 
             
             if (CalcMethod != 'N')
             {
-                FKTaxID = BrironexConvert.ToInt64(dr["FKTaxID"]);
+                FKTaxID = SwilConvert.ToInt64(dr["FKTaxID"]);
 
-                if (FKTaxID > 0 && BrironexConvert.ToInt64(dr["FKAccountID"]) > 0)
+                if (FKTaxID > 0 && SwilConvert.ToInt64(dr["FKAccountID"]) > 0)
                 {
-                    GrossAmt = BrironexConvert.ToDecimal(dr["GrossAmt"]);
+                    GrossAmt = SwilConvert.ToDecimal(dr["GrossAmt"]);
 
                     TaxAmt = objblTax.blCalculateTaxAmt(FKTaxID, ref ICAmt, ref TaxAmt, ref ErrMsg, ref TaxRate, GrossAmt, ref ICRate, ref SCRate, ref AdSCRate, ref SCAmt, ref AdSCAmt, ref SCOnAmt, ref AdSCOnAmt);
 
@@ -484,19 +484,19 @@ namespace BL.Main
                 //set net amount & round off all
                 foreach (drTaxDetail dr in dsInvoice.TaxDetail.Rows)
                 {
-                    dr.PostingAmt = BrironexConvert.Round(dr.PostingAmt);
-                    dr.TaxableAmt = BrironexConvert.Round(dr.TaxableAmt);
-                    dr.TaxAmt = BrironexConvert.Round(dr.TaxAmt);
-                    dr.SCAmt = BrironexConvert.Round(dr.SCAmt);
-                    dr.AdSCAmt = BrironexConvert.Round(dr.AdSCAmt);
-                    dr.SCOnAmt = BrironexConvert.Round(dr.SCOnAmt);
-                    dr.AdSCOnAmt = BrironexConvert.Round(dr.AdSCOnAmt);
-                    dr.InvPostingAmt = BrironexConvert.Round(dr.InvPostingAmt);
-                    dr.InvTaxableAmt = BrironexConvert.Round(dr.InvTaxableAmt);
-                    dr.InvMRPAmt = BrironexConvert.Round(dr.InvMRPAmt);
-                    dr.AdjPostingAmt = BrironexConvert.Round(dr.AdjPostingAmt);
-                    dr.AdjTaxableAmt = BrironexConvert.Round(dr.AdjTaxableAmt);
-                    dr.AdjMRPAmt = BrironexConvert.Round(dr.AdjMRPAmt);
+                    dr.PostingAmt = SwilConvert.Round(dr.PostingAmt);
+                    dr.TaxableAmt = SwilConvert.Round(dr.TaxableAmt);
+                    dr.TaxAmt = SwilConvert.Round(dr.TaxAmt);
+                    dr.SCAmt = SwilConvert.Round(dr.SCAmt);
+                    dr.AdSCAmt = SwilConvert.Round(dr.AdSCAmt);
+                    dr.SCOnAmt = SwilConvert.Round(dr.SCOnAmt);
+                    dr.AdSCOnAmt = SwilConvert.Round(dr.AdSCOnAmt);
+                    dr.InvPostingAmt = SwilConvert.Round(dr.InvPostingAmt);
+                    dr.InvTaxableAmt = SwilConvert.Round(dr.InvTaxableAmt);
+                    dr.InvMRPAmt = SwilConvert.Round(dr.InvMRPAmt);
+                    dr.AdjPostingAmt = SwilConvert.Round(dr.AdjPostingAmt);
+                    dr.AdjTaxableAmt = SwilConvert.Round(dr.AdjTaxableAmt);
+                    dr.AdjMRPAmt = SwilConvert.Round(dr.AdjMRPAmt);
 
                     // The total uses the already rounded posting and tax amounts, so it always
                     // equals the sum of the two figures shown.
@@ -512,16 +512,16 @@ namespace BL.Main
         /// </summary>
         private void SetTaxDetails(dsPurchase dsInvoice, BrironexDataRow dr, int AddLess, bool IsReturn, bool IsBillingHead)
         {
-            if (BrironexConvert.ToInt64(dr["FKTaxID"]) > 0)
+            if (SwilConvert.ToInt64(dr["FKTaxID"]) > 0)
             {
                 objblTax.blGetAllTaxForList();
 
                 long PostingAc, TaxPostAccID, SCPostAccID, AdSCPostAccID;
-                drTaxMaster drTaxMaster = (drTaxMaster)General.gbldsTax.Tables[0].Rows.Find(BrironexConvert.ToInt64(dr["FKTaxID"]));
+                drTaxMaster drTaxMaster = (drTaxMaster)General.gbldsTax.Tables[0].Rows.Find(SwilConvert.ToInt64(dr["FKTaxID"]));
 
                 if (IsBillingHead)
                 {
-                    PostingAc = BrironexConvert.ToInt64(dr["FKAccountID"]);
+                    PostingAc = SwilConvert.ToInt64(dr["FKAccountID"]);
                 }
                 else
                 {
@@ -535,7 +535,7 @@ namespace BL.Main
                 AdSCPostAccID = (drTaxMaster.FKAdSCPostAccID == 0 ? TaxPostAccID : drTaxMaster.FKAdSCPostAccID);
                 // For methods 'R' and 'N' the tax is not split out to separate tax accounts. Tax,
                 // SC and AdSC are all posted to the same account as the sale or purchase amount.
-                if (BrironexConvert.ToChar(dr["TaxCalcMethod"]) == 'R' || BrironexConvert.ToChar(dr["TaxCalcMethod"]) == 'N')
+                if (SwilConvert.ToChar(dr["TaxCalcMethod"]) == 'R' || SwilConvert.ToChar(dr["TaxCalcMethod"]) == 'N')
                 {
                     // Only return rows carry ReturnTypeID. Saleable or received-short returns go
                     // to the tax's R account, and expiry, shelf-expiry or damaged returns go to
@@ -543,8 +543,8 @@ namespace BL.Main
                     // zero. Any other return type keeps the defaults worked out above.
                     if (dr.Table.Columns.Contains("ReturnTypeID") )
                     {
-                        if (BrironexConvert.ToInt64(dr["ReturnTypeID"]) == gblstrSaleableID ||
-                            BrironexConvert.ToInt64(dr["ReturnTypeID"]) == gblstrRecdShortID)
+                        if (SwilConvert.ToInt64(dr["ReturnTypeID"]) == gblstrSaleableID ||
+                            SwilConvert.ToInt64(dr["ReturnTypeID"]) == gblstrRecdShortID)
                         {
                             if (drTaxMaster.FKRPostAccID != 0)
                                 PostingAc = drTaxMaster.FKRPostAccID;
@@ -553,9 +553,9 @@ namespace BL.Main
                             SCPostAccID = PostingAc;
                             AdSCPostAccID = PostingAc;
                         }
-                        else if (BrironexConvert.ToInt64(dr["ReturnTypeID"]) == gblstrExpiryID ||
-                            BrironexConvert.ToInt64(dr["ReturnTypeID"]) == gblstrShelfExpiryID ||
-                            BrironexConvert.ToInt64(dr["ReturnTypeID"]) == gblstrDamagedID)
+                        else if (SwilConvert.ToInt64(dr["ReturnTypeID"]) == gblstrExpiryID ||
+                            SwilConvert.ToInt64(dr["ReturnTypeID"]) == gblstrShelfExpiryID ||
+                            SwilConvert.ToInt64(dr["ReturnTypeID"]) == gblstrDamagedID)
                         {
                             if (drTaxMaster.FKCPostAccID != 0)
                                 PostingAc = drTaxMaster.FKCPostAccID;
@@ -576,7 +576,7 @@ namespace BL.Main
                 // The order of these six values must match the TaxDetail primary key columns used
                 // by Find. If they get out of step, the lookup misses and duplicate summary rows
                 // are created.
-                object[] SearchCriteria = new object[6] { BrironexConvert.ToInt64(dr["FKTaxID"]), BrironexConvert.ToChar(dr["TaxCalcMethod"]),
+                object[] SearchCriteria = new object[6] { SwilConvert.ToInt64(dr["FKTaxID"]), SwilConvert.ToChar(dr["TaxCalcMethod"]),
                                     PostingAc,TaxPostAccID,SCPostAccID,AdSCPostAccID};
 
                 drTaxDetail drRow = dsInvoice.TaxDetail.Find(SearchCriteria);
@@ -584,57 +584,57 @@ namespace BL.Main
                 if (drRow == null)
                 {
                     drRow = dsInvoice.TaxDetail.GetNewRow();
-                    drRow.FKTaxID = BrironexConvert.ToInt64(dr["FKTaxID"]);
-                    drRow.TaxCode = BrironexConvert.ToString(dr["TaxCode"]);
-                    drRow.TaxRate = BrironexConvert.ToDecimal(dr["TaxRate"]);
-                    drRow.SCRate = BrironexConvert.ToDecimal(dr["SCRate"]);
-                    drRow.AdSCRate = BrironexConvert.ToDecimal(dr["AdSCRate"]); 
+                    drRow.FKTaxID = SwilConvert.ToInt64(dr["FKTaxID"]);
+                    drRow.TaxCode = SwilConvert.ToString(dr["TaxCode"]);
+                    drRow.TaxRate = SwilConvert.ToDecimal(dr["TaxRate"]);
+                    drRow.SCRate = SwilConvert.ToDecimal(dr["SCRate"]);
+                    drRow.AdSCRate = SwilConvert.ToDecimal(dr["AdSCRate"]); 
                     // AddLess gives the sign. It is 1 for sales lines and billing heads, and for
                     // returns it is whatever blGetTaxDetail picked (1 or -1).
-                    drRow.PostingAmt = AddLess * BrironexConvert.ToDecimal(dr["TotalAftDisc"]);
+                    drRow.PostingAmt = AddLess * SwilConvert.ToDecimal(dr["TotalAftDisc"]);
                     
                     if (IsReturn)
                     {
-                        drRow.AdjPostingAmt = AddLess * BrironexConvert.ToDecimal(dr["TotalAftDisc"]);
-                        drRow.AdjMRPAmt = AddLess * BrironexConvert.ToDecimal(dr["MRPAmount"]);
+                        drRow.AdjPostingAmt = AddLess * SwilConvert.ToDecimal(dr["TotalAftDisc"]);
+                        drRow.AdjMRPAmt = AddLess * SwilConvert.ToDecimal(dr["MRPAmount"]);
                     }
                     else
                     {
-                        drRow.InvPostingAmt = AddLess * BrironexConvert.ToDecimal(dr["TotalAftDisc"]);
+                        drRow.InvPostingAmt = AddLess * SwilConvert.ToDecimal(dr["TotalAftDisc"]);
                         // Billing heads have no MRP, so MRPAmount is only read from item rows.
                         if(!IsBillingHead)
-                            drRow.InvMRPAmt = AddLess * BrironexConvert.ToDecimal(dr["MRPAmount"]);
+                            drRow.InvMRPAmt = AddLess * SwilConvert.ToDecimal(dr["MRPAmount"]);
                     }
-                    if (BrironexConvert.ToChar(dr["TaxCalcMethod"]) == 'T')
+                    if (SwilConvert.ToChar(dr["TaxCalcMethod"]) == 'T')
                     {
-                        drRow.TaxableAmt = AddLess * BrironexConvert.ToDecimal(dr["TaxableAmt"]);
-                        drRow.TaxAmt = AddLess * BrironexConvert.ToDecimal(dr["TaxAmt"]);
-                        drRow.SCAmt = AddLess * BrironexConvert.ToDecimal(dr["SCAmt"]);
-                        drRow.AdSCAmt = AddLess * BrironexConvert.ToDecimal(dr["AdSCAmt"]);
-                        drRow.SCOnAmt = AddLess * BrironexConvert.ToDecimal(dr["SCOnAmt"]);
-                        drRow.AdSCOnAmt = AddLess * BrironexConvert.ToDecimal(dr["AdSCOnAmt"]);
+                        drRow.TaxableAmt = AddLess * SwilConvert.ToDecimal(dr["TaxableAmt"]);
+                        drRow.TaxAmt = AddLess * SwilConvert.ToDecimal(dr["TaxAmt"]);
+                        drRow.SCAmt = AddLess * SwilConvert.ToDecimal(dr["SCAmt"]);
+                        drRow.AdSCAmt = AddLess * SwilConvert.ToDecimal(dr["AdSCAmt"]);
+                        drRow.SCOnAmt = AddLess * SwilConvert.ToDecimal(dr["SCOnAmt"]);
+                        drRow.AdSCOnAmt = AddLess * SwilConvert.ToDecimal(dr["AdSCOnAmt"]);
 
                         if (IsReturn)
-                            drRow.AdjTaxableAmt = AddLess * BrironexConvert.ToDecimal(dr["TaxableAmt"]);
+                            drRow.AdjTaxableAmt = AddLess * SwilConvert.ToDecimal(dr["TaxableAmt"]);
                         else
-                            drRow.InvTaxableAmt = AddLess * BrironexConvert.ToDecimal(dr["TaxableAmt"]);
+                            drRow.InvTaxableAmt = AddLess * SwilConvert.ToDecimal(dr["TaxableAmt"]);
                     }
-                    else if (BrironexConvert.ToChar(dr["TaxCalcMethod"]) == 'R')
+                    else if (SwilConvert.ToChar(dr["TaxCalcMethod"]) == 'R')
                     {
                         // With method 'R' the tax is folded into the posting amount rather than
                         // kept in TaxAmt. For example, TotalAftDisc 100 and TaxAmt 5 with AddLess
                         // -1 give PostingAmt -105 and TaxAmt 0.
-                        drRow.PostingAmt += AddLess * BrironexConvert.ToDecimal(dr["TaxAmt"]);
+                        drRow.PostingAmt += AddLess * SwilConvert.ToDecimal(dr["TaxAmt"]);
 
                         if (IsReturn)
-                            drRow.AdjPostingAmt += AddLess * BrironexConvert.ToDecimal(dr["TaxAmt"]);
+                            drRow.AdjPostingAmt += AddLess * SwilConvert.ToDecimal(dr["TaxAmt"]);
                         else
-                            drRow.InvPostingAmt += AddLess * BrironexConvert.ToDecimal(dr["TaxAmt"]);
+                            drRow.InvPostingAmt += AddLess * SwilConvert.ToDecimal(dr["TaxAmt"]);
                     }
-                    drRow.TaxCalcMethod = BrironexConvert.ToChar(dr["TaxCalcMethod"]);
-                    drRow.TaxCalcMethodDesc = BrironexConvert.ToString(dr["TaxCalcMethodDesc"]);
-                    drRow.NewFKTaxID = BrironexConvert.ToInt64(dr["FKTaxID"]);
-                    drRow.NewTaxCode = BrironexConvert.ToString(dr["TaxCode"]);
+                    drRow.TaxCalcMethod = SwilConvert.ToChar(dr["TaxCalcMethod"]);
+                    drRow.TaxCalcMethodDesc = SwilConvert.ToString(dr["TaxCalcMethodDesc"]);
+                    drRow.NewFKTaxID = SwilConvert.ToInt64(dr["FKTaxID"]);
+                    drRow.NewTaxCode = SwilConvert.ToString(dr["TaxCode"]);
 
                     drRow.FKSPPostAccID = PostingAc;
                     drRow.FKTPostAccID = TaxPostAccID;
@@ -645,40 +645,40 @@ namespace BL.Main
                 }
                 else
                 {
-                    drRow.PostingAmt += AddLess * BrironexConvert.ToDecimal(dr["TotalAftDisc"]);
+                    drRow.PostingAmt += AddLess * SwilConvert.ToDecimal(dr["TotalAftDisc"]);
 
                     if (IsReturn)
                     {
-                        drRow.AdjPostingAmt += AddLess * BrironexConvert.ToDecimal(dr["TotalAftDisc"]);
-                        drRow.AdjMRPAmt += AddLess * BrironexConvert.ToDecimal(dr["MRPAmount"]);
+                        drRow.AdjPostingAmt += AddLess * SwilConvert.ToDecimal(dr["TotalAftDisc"]);
+                        drRow.AdjMRPAmt += AddLess * SwilConvert.ToDecimal(dr["MRPAmount"]);
                     }
                     else
                     {
-                        drRow.InvPostingAmt += AddLess * BrironexConvert.ToDecimal(dr["TotalAftDisc"]);
+                        drRow.InvPostingAmt += AddLess * SwilConvert.ToDecimal(dr["TotalAftDisc"]);
                         if (!IsBillingHead)
-                            drRow.InvMRPAmt += AddLess * BrironexConvert.ToDecimal(dr["MRPAmount"]);
+                            drRow.InvMRPAmt += AddLess * SwilConvert.ToDecimal(dr["MRPAmount"]);
                     }
-                    if (BrironexConvert.ToChar(dr["TaxCalcMethod"]) == 'T')
+                    if (SwilConvert.ToChar(dr["TaxCalcMethod"]) == 'T')
                     {
-                        drRow.TaxableAmt += AddLess * BrironexConvert.ToDecimal(dr["TaxableAmt"]);
-                        drRow.TaxAmt += AddLess * BrironexConvert.ToDecimal(dr["TaxAmt"]);
-                        drRow.SCAmt += AddLess * BrironexConvert.ToDecimal(dr["SCAmt"]);
-                        drRow.AdSCAmt += AddLess * BrironexConvert.ToDecimal(dr["AdSCAmt"]);
-                        drRow.SCOnAmt += AddLess * BrironexConvert.ToDecimal(dr["SCOnAmt"]);
-                        drRow.AdSCOnAmt += AddLess * BrironexConvert.ToDecimal(dr["AdSCOnAmt"]);
+                        drRow.TaxableAmt += AddLess * SwilConvert.ToDecimal(dr["TaxableAmt"]);
+                        drRow.TaxAmt += AddLess * SwilConvert.ToDecimal(dr["TaxAmt"]);
+                        drRow.SCAmt += AddLess * SwilConvert.ToDecimal(dr["SCAmt"]);
+                        drRow.AdSCAmt += AddLess * SwilConvert.ToDecimal(dr["AdSCAmt"]);
+                        drRow.SCOnAmt += AddLess * SwilConvert.ToDecimal(dr["SCOnAmt"]);
+                        drRow.AdSCOnAmt += AddLess * SwilConvert.ToDecimal(dr["AdSCOnAmt"]);
                         if (IsReturn)
-                            drRow.AdjTaxableAmt += AddLess * BrironexConvert.ToDecimal(dr["TaxableAmt"]);
+                            drRow.AdjTaxableAmt += AddLess * SwilConvert.ToDecimal(dr["TaxableAmt"]);
                         else
-                            drRow.InvTaxableAmt += AddLess * BrironexConvert.ToDecimal(dr["TaxableAmt"]);
+                            drRow.InvTaxableAmt += AddLess * SwilConvert.ToDecimal(dr["TaxableAmt"]);
                     }
-                    else if (BrironexConvert.ToChar(dr["TaxCalcMethod"]) == 'R')
+                    else if (SwilConvert.ToChar(dr["TaxCalcMethod"]) == 'R')
                     {
-                        drRow.PostingAmt += AddLess * BrironexConvert.ToDecimal(dr["TaxAmt"]);
+                        drRow.PostingAmt += AddLess * SwilConvert.ToDecimal(dr["TaxAmt"]);
 
                         if (IsReturn)
-                            drRow.AdjPostingAmt += AddLess * BrironexConvert.ToDecimal(dr["TaxAmt"]);
+                            drRow.AdjPostingAmt += AddLess * SwilConvert.ToDecimal(dr["TaxAmt"]);
                         else
-                            drRow.InvPostingAmt += AddLess * BrironexConvert.ToDecimal(dr["TaxAmt"]);
+                            drRow.InvPostingAmt += AddLess * SwilConvert.ToDecimal(dr["TaxAmt"]);
                     }
                 }
             }

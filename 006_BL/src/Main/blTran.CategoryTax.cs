@@ -63,15 +63,15 @@ namespace BL.Main
                     }
                     else
                     {
-                        // Stored cells are read back through BrironexConvert.ToDecimal before
+                        // Stored cells are read back through SwilConvert.ToDecimal before
                         // adding, since a DataRow cell is typed as object.
-                        drs[0]["InvoiceAmt"] = BrironexConvert.ToDecimal(drs[0]["InvoiceAmt"]) +
+                        drs[0]["InvoiceAmt"] = SwilConvert.ToDecimal(drs[0]["InvoiceAmt"]) +
                                                Math.Round(detail.TotalAftDisc, 4, MidpointRounding.AwayFromZero);
-                        drs[0]["TaxableAmt"] = BrironexConvert.ToDecimal(drs[0]["TaxableAmt"]) + Math.Round(detail.TaxableAmt, 4, MidpointRounding.AwayFromZero);
-                        drs[0]["TaxAmt"] = BrironexConvert.ToDecimal(drs[0]["TaxAmt"]) + Math.Round(detail.TaxAmt, 4, MidpointRounding.AwayFromZero);
-                        drs[0]["ICAmt"] = BrironexConvert.ToDecimal(drs[0]["ICAmt"]) + Math.Round(detail.ICAmt, 4, MidpointRounding.AwayFromZero);
-                        drs[0]["SCAmt"] = BrironexConvert.ToDecimal(drs[0]["SCAmt"]) + Math.Round(detail.SCAmt, 4, MidpointRounding.AwayFromZero);
-                        drs[0]["AdSCAmt"] = BrironexConvert.ToDecimal(drs[0]["AdSCAmt"]) + Math.Round(detail.AdSCAmt, 4, MidpointRounding.AwayFromZero);
+                        drs[0]["TaxableAmt"] = SwilConvert.ToDecimal(drs[0]["TaxableAmt"]) + Math.Round(detail.TaxableAmt, 4, MidpointRounding.AwayFromZero);
+                        drs[0]["TaxAmt"] = SwilConvert.ToDecimal(drs[0]["TaxAmt"]) + Math.Round(detail.TaxAmt, 4, MidpointRounding.AwayFromZero);
+                        drs[0]["ICAmt"] = SwilConvert.ToDecimal(drs[0]["ICAmt"]) + Math.Round(detail.ICAmt, 4, MidpointRounding.AwayFromZero);
+                        drs[0]["SCAmt"] = SwilConvert.ToDecimal(drs[0]["SCAmt"]) + Math.Round(detail.SCAmt, 4, MidpointRounding.AwayFromZero);
+                        drs[0]["AdSCAmt"] = SwilConvert.ToDecimal(drs[0]["AdSCAmt"]) + Math.Round(detail.AdSCAmt, 4, MidpointRounding.AwayFromZero);
                     }
                 }
             }
@@ -130,17 +130,17 @@ namespace BL.Main
                     }
                     else
                     {
-                        drs[0]["InvoiceAmt"] = BrironexConvert.ToDecimal(drs[0]["InvoiceAmt"]) +
+                        drs[0]["InvoiceAmt"] = SwilConvert.ToDecimal(drs[0]["InvoiceAmt"]) +
                                                (intMul) * Math.Round(detail.TotalAftDisc, 4, MidpointRounding.AwayFromZero);
-                        drs[0]["TaxableAmt"] = BrironexConvert.ToDecimal(drs[0]["TaxableAmt"]) +
+                        drs[0]["TaxableAmt"] = SwilConvert.ToDecimal(drs[0]["TaxableAmt"]) +
                                                (intMul) * Math.Round(detail.TaxableAmt, 4, MidpointRounding.AwayFromZero);
-                        drs[0]["TaxAmt"] = BrironexConvert.ToDecimal(drs[0]["TaxAmt"]) +
+                        drs[0]["TaxAmt"] = SwilConvert.ToDecimal(drs[0]["TaxAmt"]) +
                                            (intMul) * Math.Round(detail.TaxAmt, 4, MidpointRounding.AwayFromZero);
-                        drs[0]["ICAmt"] = BrironexConvert.ToDecimal(drs[0]["ICAmt"]) +
+                        drs[0]["ICAmt"] = SwilConvert.ToDecimal(drs[0]["ICAmt"]) +
                                           (intMul) * Math.Round(detail.ICAmt, 4, MidpointRounding.AwayFromZero);
-                        drs[0]["SCAmt"] = BrironexConvert.ToDecimal(drs[0]["SCAmt"]) +
+                        drs[0]["SCAmt"] = SwilConvert.ToDecimal(drs[0]["SCAmt"]) +
                                           (intMul) * Math.Round(detail.SCAmt, 4, MidpointRounding.AwayFromZero);
-                        drs[0]["AdSCAmt"] = BrironexConvert.ToDecimal(drs[0]["AdSCAmt"]) +
+                        drs[0]["AdSCAmt"] = SwilConvert.ToDecimal(drs[0]["AdSCAmt"]) +
                                             (intMul) * Math.Round(detail.AdSCAmt, 4, MidpointRounding.AwayFromZero);
                     }
                 }

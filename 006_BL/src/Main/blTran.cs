@@ -159,11 +159,11 @@ namespace BL.Main
                 }
                 // The form's Tag value is the FKFormID lookup key. When no rights row matches,
                 // SPName and Connection stay as they were.
-                DataRow dr = gbldsRights.Tables[0].Rows.Find(BrironexConvert.ToInt64(dsInvoice.ExtendedProperties["Tag"]));
+                DataRow dr = gbldsRights.Tables[0].Rows.Find(SwilConvert.ToInt64(dsInvoice.ExtendedProperties["Tag"]));
                 if (dr != null)
                 {
                     dsInvoice.ExtendedProperties["SPName"] = dr["SPName"];
-                    dsInvoice.ExtendedProperties["Connection"] = SystemClass.General.Encrypt(BrironexConvert.ToString(dr["Connection"]));
+                    dsInvoice.ExtendedProperties["Connection"] = SystemClass.General.Encrypt(SwilConvert.ToString(dr["Connection"]));
                 }
             }
             catch { }
@@ -179,10 +179,10 @@ namespace BL.Main
 
         public void blSetProperties()
         {
-            this.TranAlias = BrironexConvert.ToString(dsInvoice.ExtendedProperties["TranAlias"]);
-            this.TranType = BrironexConvert.ToChar(dsInvoice.ExtendedProperties["TranType"]);
-            this.StockFlag = BrironexConvert.ToChar(dsInvoice.ExtendedProperties["StockFlag"]);
-            this.PostInAc = BrironexConvert.ToBoolean(dsInvoice.ExtendedProperties["PostInAc"]);
+            this.TranAlias = SwilConvert.ToString(dsInvoice.ExtendedProperties["TranAlias"]);
+            this.TranType = SwilConvert.ToChar(dsInvoice.ExtendedProperties["TranType"]);
+            this.StockFlag = SwilConvert.ToChar(dsInvoice.ExtendedProperties["StockFlag"]);
+            this.PostInAc = SwilConvert.ToBoolean(dsInvoice.ExtendedProperties["PostInAc"]);
             objblProduct.ApplyPriceList = this.ApplyPriceList;
             SetSPConnectionProperties();
             blPostSetProperties();
@@ -225,7 +225,7 @@ namespace BL.Main
                     dsInvoice.Detail.IDColumn.DefaultValue = nUID;
                     if (dsInvoice.Transaction.Count > 0)
                     {
-                        dsInvoice.Transaction[0].Remarks = objblRemarks.blGetRemark(FKSeriesID, nUID, BrironexConvert.ToInt32(dsInvoice.ExtendedProperties["Tag"]));
+                        dsInvoice.Transaction[0].Remarks = objblRemarks.blGetRemark(FKSeriesID, nUID, SwilConvert.ToInt32(dsInvoice.ExtendedProperties["Tag"]));
                         // Units, discount details and expressions are filled in before the totals
                         // and adjustments are calculated, because those calculations use them.
                         blSetDetails(dsInvoice, "Detail", TranType, false);
@@ -316,7 +316,7 @@ namespace BL.Main
         /// </summary>
         public void blGetUniqueIDValue(dtDetail dtDetail, dtProdUnique dtUnique, long InvoiceID)
         {
-            if (InvoiceID > 0 && dsInvoice.Tables.Contains("Transaction") && dsInvoice.Tables["Transaction"].Rows.Count > 0 && dsInvoice.Tables["Transaction"].Columns.Contains("DraftMode") && BrironexConvert.ToBoolean(dsInvoice.Tables["Transaction"].Rows[0]["DraftMode"]))
+            if (InvoiceID > 0 && dsInvoice.Tables.Contains("Transaction") && dsInvoice.Tables["Transaction"].Rows.Count > 0 && dsInvoice.Tables["Transaction"].Columns.Contains("DraftMode") && SwilConvert.ToBoolean(dsInvoice.Tables["Transaction"].Rows[0]["DraftMode"]))
             {
                 foreach (drDetail drDetail in dtDetail.Rows)
                 {
@@ -444,11 +444,11 @@ namespace BL.Main
             UnitList[0] = drinv.Unit1;
             UnitList[1] = drinv.Unit2;
             UnitList[2] = drinv.CaseLot;
-            drinv["MRPUnitDesc"] = UnitList.GetValue(BrironexConvert.ToInt32(drinv.MRPUnit.ToString()) - 1).ToString();
-            drinv["RateUnitDesc"] = UnitList.GetValue(BrironexConvert.ToInt32(drinv.RateUnit.ToString()) - 1).ToString();
-            drinv["QtyUnitDesc"] = UnitList.GetValue(BrironexConvert.ToInt32(drinv.QtyUnit.ToString()) - 1).ToString();
-            drinv["FreeQtyUnitDesc"] = UnitList.GetValue(BrironexConvert.ToInt32(drinv.FreeQtyUnit.ToString()) - 1).ToString();
-            drinv["PurchaseRateUnitDesc"] = UnitList.GetValue(BrironexConvert.ToInt32(drinv.PurchaseRateUnit.ToString()) - 1).ToString();
+            drinv["MRPUnitDesc"] = UnitList.GetValue(SwilConvert.ToInt32(drinv.MRPUnit.ToString()) - 1).ToString();
+            drinv["RateUnitDesc"] = UnitList.GetValue(SwilConvert.ToInt32(drinv.RateUnit.ToString()) - 1).ToString();
+            drinv["QtyUnitDesc"] = UnitList.GetValue(SwilConvert.ToInt32(drinv.QtyUnit.ToString()) - 1).ToString();
+            drinv["FreeQtyUnitDesc"] = UnitList.GetValue(SwilConvert.ToInt32(drinv.FreeQtyUnit.ToString()) - 1).ToString();
+            drinv["PurchaseRateUnitDesc"] = UnitList.GetValue(SwilConvert.ToInt32(drinv.PurchaseRateUnit.ToString()) - 1).ToString();
         }
 
         /// <summary>
@@ -461,17 +461,17 @@ namespace BL.Main
             if (RateUnit == '3')
                 Factor = CaseLot;
             else if (RateUnit == '4')
-                Factor = BrironexConvert.ToString(SystemClass.General.gblintUnit4RateFactor);
+                Factor = SwilConvert.ToString(SystemClass.General.gblintUnit4RateFactor);
             else if (RateUnit == '5')
-                Factor = BrironexConvert.ToString(SystemClass.General.gblintUnit5RateFactor);
+                Factor = SwilConvert.ToString(SystemClass.General.gblintUnit5RateFactor);
             else if (RateUnit == '6')
-                Factor = BrironexConvert.ToString(SystemClass.General.gblintUnit6RateFactor);
+                Factor = SwilConvert.ToString(SystemClass.General.gblintUnit6RateFactor);
             else if (RateUnit == '7')
-                Factor = BrironexConvert.ToString(SystemClass.General.gblintUnit7RateFactor);
+                Factor = SwilConvert.ToString(SystemClass.General.gblintUnit7RateFactor);
             else if (RateUnit == '8')
-                Factor = BrironexConvert.ToString(SystemClass.General.gblintUnit8RateFactor);
+                Factor = SwilConvert.ToString(SystemClass.General.gblintUnit8RateFactor);
             else if (RateUnit == '9')
-                Factor = BrironexConvert.ToString(SystemClass.General.gblintUnit9RateFactor);
+                Factor = SwilConvert.ToString(SystemClass.General.gblintUnit9RateFactor);
             return Factor;
         }
 
@@ -483,7 +483,7 @@ namespace BL.Main
             string[] ParaName = { "FKSeriesID", "EntryDate", "TableName" };
             object[] ParaValue = { FKSeriesID, EntryDate, TranTableName };
             object PReturn = 0;
-            return BrironexConvert.ToInt64(SystemClass.GlobalConnection.ExecuteSPReturnId("uspGetLastEntryNo", ParaName, ParaValue, PReturn));
+            return SwilConvert.ToInt64(SystemClass.GlobalConnection.ExecuteSPReturnId("uspGetLastEntryNo", ParaName, ParaValue, PReturn));
         }
 
         /// <summary>
@@ -508,7 +508,7 @@ namespace BL.Main
                 {
                     drMessage dr = dsMessages.Messages.GetNewRow();
                     dr.MessageCenter = "Services Discontinued";
-                    dr.Message = @"Your License is Valid Till Date : " + BrironexConvert.ToString(SystemClass.General.gbldtValidTill.GetDateTimeFormats(SystemClass.General.objGl)[103]).Substring(0, 16) + "\r\n" + @"To Continue Further Upgrades And Services Please Contact to BRIRONEX";
+                    dr.Message = @"Your License is Valid Till Date : " + SwilConvert.ToString(SystemClass.General.gbldtValidTill.GetDateTimeFormats(SystemClass.General.objGl)[103]).Substring(0, 16) + "\r\n" + @"To Continue Further Upgrades And Services Please Contact to BRIRONEX";
                     dsMessages.Messages.AddRow(dr);
                     return dsMessages;
                 }
@@ -544,7 +544,7 @@ namespace BL.Main
                     Flag = 0;
                 }
 
-                if (BrironexConvert.ToString(dsInvoice.Tables[dsInvoice.Transaction.TableName].Rows[0]["EntryDate"]) == "")
+                if (SwilConvert.ToString(dsInvoice.Tables[dsInvoice.Transaction.TableName].Rows[0]["EntryDate"]) == "")
                 {
                     errMessage += "," + SystemClass.GlobalError.GetMessage("EntryDt");
                     Flag = 0;

@@ -234,7 +234,7 @@ namespace BL.Main
             // This is the sum of the gross of the active virtual children of this product.
             // ModeForm 2 rows are excluded, and they are the ones marked by blGetProductDetails
             // when the parent is reselected.
-            decimal ActRate = GeneralClass.BrironexConvert.ToDecimal(dtActual.Compute("Sum(GrossAmt)", "Isnull(CauseOfVirtual,0)=1 And ModeForm<>2 And FKLinkedProdID = " + ProdID + strReturnDesc));
+            decimal ActRate = GeneralClass.SwilConvert.ToDecimal(dtActual.Compute("Sum(GrossAmt)", "Isnull(CauseOfVirtual,0)=1 And ModeForm<>2 And FKLinkedProdID = " + ProdID + strReturnDesc));
             long LinkedProdID = drInvoice.FKLinkedProdID;
 
             DataSet dsProducts = objblProduct.blGetLinkActualProduct(ProdID);
@@ -256,7 +256,7 @@ namespace BL.Main
                     foreach (DataRow dr in dsProducts.Tables[0].Rows)
                     {
                         drDetail drOutputRow = null;
-                        long AProdID = GeneralClass.BrironexConvert.ToInt64(dr["AFKProdID"]);
+                        long AProdID = GeneralClass.SwilConvert.ToInt64(dr["AFKProdID"]);
                         drDetail[] drs = dtActual.GetSelectedRows(" FKProdID = " + AProdID + "And FKLinkedProdID = " + ProdID + strReturnDesc);
                         // Only a name change creates missing child rows. Qty, FreeQty and Rate
                         // edits update only children that already exist.
@@ -268,8 +268,8 @@ namespace BL.Main
                                 drOutputRow = dtActual.GetNewRow();
                                 drOutputRow.FKProdID = AProdID;
                                 blGetSetProductDetails(drOutputRow, IsReturn);
-                                drOutputRow.QtyUnit = GeneralClass.BrironexConvert.ToChar(dr["QtyUnit"]);
-                                drOutputRow.FreeQtyUnit = GeneralClass.BrironexConvert.ToChar(dr["QtyUnit"]);
+                                drOutputRow.QtyUnit = GeneralClass.SwilConvert.ToChar(dr["QtyUnit"]);
+                                drOutputRow.FreeQtyUnit = GeneralClass.SwilConvert.ToChar(dr["QtyUnit"]);
                                 drOutputRow.QtyUnitDesc = drOutputRow.QtyUnit == '1' ? drOutputRow.Unit1 : drOutputRow.Unit2;
                                 drOutputRow.FreeQtyUnitDesc = drOutputRow.FreeQtyUnit == '1' ? drOutputRow.Unit1 : drOutputRow.Unit2;
                                 drOutputRow.FKLinkedProdID = ProdID;
@@ -308,7 +308,7 @@ namespace BL.Main
                                 if (ColumnName != "Rate")
                                 {
 
-                                    char blnQtyUnit = GeneralClass.BrironexConvert.ToChar(dr["QtyUnit"]);
+                                    char blnQtyUnit = GeneralClass.SwilConvert.ToChar(dr["QtyUnit"]);
                                     // When the item in Virtual Product Master records are entered,quantities Qty or Free Qty respectively
                                     // can be entered by user either in Base Units or Secondary Units.
                                     // Quantities Qty or FreeQty of output item in actual items which are to be replaced by their related 
@@ -337,7 +337,7 @@ namespace BL.Main
 
                                     // The product of total output items specified by user for the actual item and
                                     // corresponding values of outputs of Virtual Products Master are the total qtys for each virutal item
-                                    drOutputRow[blnColumnToManage] = ToTQty * GeneralClass.BrironexConvert.ToDecimal(dr["Qty"]);
+                                    drOutputRow[blnColumnToManage] = ToTQty * GeneralClass.SwilConvert.ToDecimal(dr["Qty"]);
 
                                     //Gross amt for each virtual product is calculated here
                                     objblGeneral.blCalculateExpression(drOutputRow, TranType);
@@ -345,7 +345,7 @@ namespace BL.Main
                                 // The rate for actual item entered by the user has to be divided into various child items
                                 // The part of the code below sets this
                                 Decimal Qty = drOutputRow.TotQty;
-                                if (GeneralClass.BrironexConvert.ToDecimal(dr["ValueRatio"]) > 0 && Qty > 0)
+                                if (GeneralClass.SwilConvert.ToDecimal(dr["ValueRatio"]) > 0 && Qty > 0)
                                 {
                                     // Each child's share of the parent's gross is its ValueRatio
                                     // percent, spread over its own quantity. For example, GrossAmt
@@ -353,7 +353,7 @@ namespace BL.Main
                                     // = 50. This is skipped when the ratio or the quantity is
                                     // zero, so there is no division by zero and the row keeps its
                                     // rate.
-                                    drOutputRow.Rate = GrossAmt * ((GeneralClass.BrironexConvert.ToDecimal(dr["ValueRatio"]) / 100)) / Qty;
+                                    drOutputRow.Rate = GrossAmt * ((GeneralClass.SwilConvert.ToDecimal(dr["ValueRatio"]) / 100)) / Qty;
                                 }
                                 drOutputRow.RateUnit = '1';
                                 drOutputRow.RateUnitDesc = drOutputRow.Unit1;
@@ -375,16 +375,16 @@ namespace BL.Main
                     {
                         // Recomputed here because the loop above has just changed the children's
                         // gross amounts. The earlier sum would give stale proportions.
-                        ActRate = GeneralClass.BrironexConvert.ToDecimal(dtActual.Compute("Sum(GrossAmt)", "Isnull(CauseOfVirtual,0)=1 And ModeForm<>2 And FKLinkedProdID = " + ProdID + strReturnDesc));
+                        ActRate = GeneralClass.SwilConvert.ToDecimal(dtActual.Compute("Sum(GrossAmt)", "Isnull(CauseOfVirtual,0)=1 And ModeForm<>2 And FKLinkedProdID = " + ProdID + strReturnDesc));
                         // If ActRate is zero there is nothing to scale against, and the division
                         // below is never reached.
                         if (ActRate > 0)
                         {
                             foreach (DataRow dr in dsProducts.Tables[0].Rows)
                             {
-                                long AProdID = GeneralClass.BrironexConvert.ToInt64(dr["AFKProdID"]);
+                                long AProdID = GeneralClass.SwilConvert.ToInt64(dr["AFKProdID"]);
                                 drDetail[] drs = dtActual.GetSelectedRows("FKProdID = " + AProdID + " And FKLinkedProdID = " + ProdID + strReturnDesc);
-                                if ((drs.Length > 0) && (GeneralClass.BrironexConvert.ToDecimal(dr["ValueRatio"]) == 0) && (drs[0].TotalQty > 0))
+                                if ((drs.Length > 0) && (GeneralClass.SwilConvert.ToDecimal(dr["ValueRatio"]) == 0) && (drs[0].TotalQty > 0))
                                 {
                                     drDetail drOutputRow = drs[0];
                                     // Children with a ValueRatio of 0 share the parent's gross in
@@ -415,7 +415,7 @@ namespace BL.Main
                 // per Unit1.
                 if (drInvoice.Rate == 0 && drInvoice.TotQty > 0)
                 {
-                    ActRate = GeneralClass.BrironexConvert.ToDecimal(dtActual.Compute("Sum(GrossAmt)", "Isnull(CauseOfVirtual,0)=1 And ModeForm<>2 And FKLinkedProdID = " + ProdID + strReturnDesc));
+                    ActRate = GeneralClass.SwilConvert.ToDecimal(dtActual.Compute("Sum(GrossAmt)", "Isnull(CauseOfVirtual,0)=1 And ModeForm<>2 And FKLinkedProdID = " + ProdID + strReturnDesc));
                     // The rate is per Unit1, because it divides by TotQty. RateUnit is forced to
                     // '1' below to match.
                     drInvoice.Rate = ActRate / drInvoice.TotQty;
@@ -428,7 +428,7 @@ namespace BL.Main
             {
                 //This section of the code is executed when the virtual item is selected by the user
 
-                ActRate = GeneralClass.BrironexConvert.ToDecimal(dtActual.Compute("Sum(GrossAmt)", "FKLinkedProdID = " + LinkedProdID + strReturnDesc));
+                ActRate = GeneralClass.SwilConvert.ToDecimal(dtActual.Compute("Sum(GrossAmt)", "FKLinkedProdID = " + LinkedProdID + strReturnDesc));
                 // Only an active parent row (FKLinkedProdID -1) with the same return, order and
                 // challan keys as the edited child is repriced.
                 drDetail[] actRows = dtActual.GetSelectedRows("FKLinkedProdID = -1 And ModeForm<>2 And FKProdID=" + LinkedProdID + strReturnDesc);

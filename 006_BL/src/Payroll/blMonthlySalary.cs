@@ -251,14 +251,14 @@ namespace BL.Payroll
         private long blGetMaxMonth(long EmpID,long SalYear)
         {
             Int64 nMonth = 0;
-            return BrironexConvert.ToInt64(GlobalConnection.ExecuteSPReturnId("uspPRAttendenceGetMaxMonth", new string[] {"EmpID", "SalYear"}, 
+            return SwilConvert.ToInt64(GlobalConnection.ExecuteSPReturnId("uspPRAttendenceGetMaxMonth", new string[] {"EmpID", "SalYear"}, 
                 new Object[] { EmpID,SalYear }, nMonth));
         }
 
         private decimal blGetGrossSalByEmp(long EmpID, long MonthID, long SalYear,decimal Leaveded)
         {
             decimal nAmt = 0;
-            return BrironexConvert.ToDecimal(GlobalConnection.ExecuteSPReturn("uspPRGetGrossSalByEmp", 
+            return SwilConvert.ToDecimal(GlobalConnection.ExecuteSPReturn("uspPRGetGrossSalByEmp", 
                 new string[] { "EmpID", "MonthID", "Salyear","Leaveded" }, 
                 new Object[] { EmpID, MonthID, SalYear,Leaveded }, nAmt));
         }
@@ -296,83 +296,83 @@ namespace BL.Payroll
                                     // accessor throws StrongTypingException on a null value.
                                     if (dsSalHead.Tables[0].Rows[i]["CriteriaType"] != DBNull.Value)
                                     {
-                                        if (BrironexConvert.ToInt16(dsSalHead.SalaryHead[i].CriteriaType) == 2 ||
-                                            BrironexConvert.ToInt16(dsSalHead.SalaryHead[i].CriteriaType) == 0)
+                                        if (SwilConvert.ToInt16(dsSalHead.SalaryHead[i].CriteriaType) == 2 ||
+                                            SwilConvert.ToInt16(dsSalHead.SalaryHead[i].CriteriaType) == 0)
                                         {
-                                            if (BrironexConvert.ToInt16(dsSalHead.SalaryHead[i].Criteria) == 0)
+                                            if (SwilConvert.ToInt16(dsSalHead.SalaryHead[i].Criteria) == 0)
                                             {
                                                 if (!(((drSalaryHeadTrn)(dsInvoice.Transaction[0])).GrossSalary <
-                                                    BrironexConvert.ToDecimal(dsSalHead.SalaryHead[i].CriteriaValue)))
+                                                    SwilConvert.ToDecimal(dsSalHead.SalaryHead[i].CriteriaValue)))
                                                 {
                                                     // ModeForm 2 makes blCalcSalary count this head as
                                                     // zero, and later validation skips it.
                                                     dsInvoice.SalHeadAttn[k].ModeForm = 2;
                                                     blSetErrorMessage(dsMessages, SystemClass.GlobalError.GetMessage("InValCriGross", 
-                                                        BrironexConvert.ToString(dsSalHead.SalaryHead[i].CriteriaValue)),
+                                                        SwilConvert.ToString(dsSalHead.SalaryHead[i].CriteriaValue)),
                                                         " Criteria Gross Salary");
                                                     return false;
                                                 }
                                             }
 
-                                            if (BrironexConvert.ToInt16(dsSalHead.SalaryHead[i].Criteria) == 1)
+                                            if (SwilConvert.ToInt16(dsSalHead.SalaryHead[i].Criteria) == 1)
                                             {
                                                 if (!(((drSalaryHeadTrn)(dsInvoice.Transaction[0])).GrossSalary > 
-                                                    BrironexConvert.ToDecimal(dsSalHead.SalaryHead[i].CriteriaValue)))
+                                                    SwilConvert.ToDecimal(dsSalHead.SalaryHead[i].CriteriaValue)))
                                                 {
                                                     dsInvoice.SalHeadAttn[k].ModeForm = 2;
                                                     blSetErrorMessage(dsMessages, SystemClass.GlobalError.GetMessage("InValCriGross", 
-                                                        BrironexConvert.ToString(dsSalHead.SalaryHead[i].CriteriaValue)),
+                                                        SwilConvert.ToString(dsSalHead.SalaryHead[i].CriteriaValue)),
                                                         "Criteria Gross Salary");
                                                     return false;
                                                 }
                                             }
 
-                                            if (BrironexConvert.ToInt16(dsSalHead.SalaryHead[i].Criteria) == 2)
+                                            if (SwilConvert.ToInt16(dsSalHead.SalaryHead[i].Criteria) == 2)
                                             {
                                                 if (!(((drSalaryHeadTrn)(dsInvoice.Transaction[0])).GrossSalary <=
-                                                    BrironexConvert.ToDecimal(dsSalHead.SalaryHead[i].CriteriaValue)))
+                                                    SwilConvert.ToDecimal(dsSalHead.SalaryHead[i].CriteriaValue)))
                                                 {
                                                     dsInvoice.SalHeadAttn[k].ModeForm = 2;
                                                     blSetErrorMessage(dsMessages, SystemClass.GlobalError.GetMessage("HeadAccoCriSal", 
                                                         dsInvoice.SalHeadAttn[k].SalHeadName, 
-                                                        BrironexConvert.ToString(dsSalHead.SalaryHead[i].CriteriaValue)), "CriteriaValue");
+                                                        SwilConvert.ToString(dsSalHead.SalaryHead[i].CriteriaValue)), "CriteriaValue");
                                                     return false;
                                                 }
                                             }
-                                            if (BrironexConvert.ToInt16(dsSalHead.SalaryHead[i].Criteria) == 3)
+                                            if (SwilConvert.ToInt16(dsSalHead.SalaryHead[i].Criteria) == 3)
                                             {
                                                     decimal NewGrossSalary = ((drSalaryHeadTrn)(dsInvoice.Transaction[0])).GrossSalary;
                                                     if (!(((drSalaryHeadTrn)(dsInvoice.Transaction[0])).GrossSalary >=
-                                                        BrironexConvert.ToDecimal(dsSalHead.SalaryHead[i].CriteriaValue)))
+                                                        SwilConvert.ToDecimal(dsSalHead.SalaryHead[i].CriteriaValue)))
                                                     {
                                                         dsInvoice.SalHeadAttn[k].ModeForm = 2;
                                                         blSetErrorMessage(dsMessages, SystemClass.GlobalError.GetMessage("HeadAccoCriSal", 
                                                             dsInvoice.SalHeadAttn[k].SalHeadName, 
-                                                            BrironexConvert.ToString(dsSalHead.SalaryHead[i].CriteriaValue)),
+                                                            SwilConvert.ToString(dsSalHead.SalaryHead[i].CriteriaValue)),
                                                             "CriteriaValue");
                                                         return false;
                                                     }
                                             }
-                                            if (BrironexConvert.ToInt16(dsSalHead.SalaryHead[i].Criteria) == 4)
+                                            if (SwilConvert.ToInt16(dsSalHead.SalaryHead[i].Criteria) == 4)
                                             {
                                                 if (!(((drSalaryHeadTrn)(dsInvoice.Transaction[0])).GrossSalary ==
-                                                    BrironexConvert.ToDecimal(dsSalHead.SalaryHead[i].CriteriaValue)))
+                                                    SwilConvert.ToDecimal(dsSalHead.SalaryHead[i].CriteriaValue)))
                                                 {
                                                     dsInvoice.SalHeadAttn[k].ModeForm = 2;
                                                     blSetErrorMessage(dsMessages, SystemClass.GlobalError.GetMessage("InValCriGross", 
-                                                        BrironexConvert.ToString(dsSalHead.SalaryHead[i].CriteriaValue)),
+                                                        SwilConvert.ToString(dsSalHead.SalaryHead[i].CriteriaValue)),
                                                         "CriteriaValue");
                                                     return false;
                                                 }
                                             }
-                                            if (BrironexConvert.ToInt16(dsSalHead.SalaryHead[i].Criteria) == 5)
+                                            if (SwilConvert.ToInt16(dsSalHead.SalaryHead[i].Criteria) == 5)
                                             {
                                                 if (!(((drSalaryHeadTrn)(dsInvoice.Transaction[0])).GrossSalary !=
-                                                    BrironexConvert.ToDecimal(dsSalHead.SalaryHead[i].CriteriaValue)))
+                                                    SwilConvert.ToDecimal(dsSalHead.SalaryHead[i].CriteriaValue)))
                                                 {
                                                     dsInvoice.SalHeadAttn[k].ModeForm = 2;
                                                     blSetErrorMessage(dsMessages, SystemClass.GlobalError.GetMessage("InValCriGross", 
-                                                        BrironexConvert.ToString(dsSalHead.SalaryHead[i].CriteriaValue)),
+                                                        SwilConvert.ToString(dsSalHead.SalaryHead[i].CriteriaValue)),
                                                         "CriteriaValue");
                                                     return false;
                                                 }
@@ -414,7 +414,7 @@ namespace BL.Payroll
         public decimal blGetBalLeave(long EmpID)
         {
             decimal nAmt = 0;
-            return BrironexConvert.ToDecimal(GlobalConnection.ExecuteSPReturn("uspPRAttendenceLeaveBalDtl", 
+            return SwilConvert.ToDecimal(GlobalConnection.ExecuteSPReturn("uspPRAttendenceLeaveBalDtl", 
                 new string[] { "EmpID" }, 
                 new Object[] { EmpID }, nAmt));
         }

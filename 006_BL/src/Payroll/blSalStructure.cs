@@ -125,19 +125,19 @@ namespace BL.Payroll
                             // Quotes in the head name are doubled so the row filter expression
                             // stays valid. Two or more non-ModeForm-2 rows with the same name mark
                             // it as a duplicate.
-                            DataRow[] drPurDtlApp = dsSalStructure.Salehead.GetSelectedRows("SalHeadName = '" + GeneralClass.BrironexConvert.ToString(drSal.SalHeadName).Replace("'", "''") + "'And ModeForm <> 2");
+                            DataRow[] drPurDtlApp = dsSalStructure.Salehead.GetSelectedRows("SalHeadName = '" + GeneralClass.SwilConvert.ToString(drSal.SalHeadName).Replace("'", "''") + "'And ModeForm <> 2");
 
                             if (drPurDtlApp.Length > 1)
                             {
                                 // Each duplicate name is listed once. The list becomes the
                                 // MessageCenter of the message row.
-                                if (!msg2.Replace(",", "").Contains(GeneralClass.BrironexConvert.ToString(drSal.SalHeadName)))
+                                if (!msg2.Replace(",", "").Contains(GeneralClass.SwilConvert.ToString(drSal.SalHeadName)))
                                     msg2 += drSal.SalHeadName + ", ";
                             }
                         }
                         foreach (drSalStructureDtl drPurDtl in dsSalStructure.Salehead.Rows)
                         {
-                            if (GeneralClass.BrironexConvert.ToString(drPurDtl.SalHeadName) == "" && GeneralClass.BrironexConvert.ToInt32(drPurDtl.ModeForm) != 2)
+                            if (GeneralClass.SwilConvert.ToString(drPurDtl.SalHeadName) == "" && GeneralClass.SwilConvert.ToInt32(drPurDtl.ModeForm) != 2)
                             {
                                 Valid = false;
                                 Empty += "  Not A Valid Salary Head.";
@@ -190,7 +190,7 @@ namespace BL.Payroll
         {
             for (int i = 0; i < dsSalStructure.Salehead.Rows.Count; i++)
             {
-                if (dsSalStructure.Salehead[i].ModeForm != 2 && GeneralClass.BrironexConvert.ToString(dsSalStructure.Salehead[i].SalHeadFormulaDef).Contains("% of") && GeneralClass.BrironexConvert.ToDecimal(dsSalStructure.Salehead[i].SalHeadValue) > 100)
+                if (dsSalStructure.Salehead[i].ModeForm != 2 && GeneralClass.SwilConvert.ToString(dsSalStructure.Salehead[i].SalHeadFormulaDef).Contains("% of") && GeneralClass.SwilConvert.ToDecimal(dsSalStructure.Salehead[i].SalHeadValue) > 100)
                 {
                     blSetErrorMessage(dsMessages, "Value Is Not Greater Than 100, Your Value Is " + dsSalStructure.Salehead[i].SalHeadValue +
                         ",  At  " + dsSalStructure.Salehead[i].SalHeadName, "Salary Head");
@@ -221,26 +221,26 @@ namespace BL.Payroll
             {
                 if (dr.SalHeadFormula == 0 & dr.SalHeadType == 1 && dr.ModeForm != 2)
                 {
-                    Value = GeneralClass.BrironexConvert.ToDecimal(dr.SalHeadValue);
-                    Total = Total + (Value * GeneralClass.BrironexConvert.ToDecimal(dsSalStructure.Transaction[0].SalBasic)) / 100;
+                    Value = GeneralClass.SwilConvert.ToDecimal(dr.SalHeadValue);
+                    Total = Total + (Value * GeneralClass.SwilConvert.ToDecimal(dsSalStructure.Transaction[0].SalBasic)) / 100;
                     Value = 0;
                 }
                 else if (dr.SalHeadFormula == 1 && dr.SalHeadType == 1 && dr.ModeForm != 2)
                 {
-                    Value = GeneralClass.BrironexConvert.ToDecimal(dr.SalHeadValue);
+                    Value = GeneralClass.SwilConvert.ToDecimal(dr.SalHeadValue);
                     Total = Total + Value;
                     Value = 0;
 
                 }
             }
-            decimal Final = GeneralClass.BrironexConvert.ToDecimal(dsSalStructure.Transaction[0].SalBasic) + Total;
+            decimal Final = GeneralClass.SwilConvert.ToDecimal(dsSalStructure.Transaction[0].SalBasic) + Total;
             try
             {
                 for (int i = 0; i < objds.SalaryHead.Rows.Count; i++)
                 {
                     for (int j = 0; j < dsSalStructure.Salehead.Rows.Count; j++)
                     {
-                        if (GeneralClass.BrironexConvert.ToInt32(dsSalStructure.Salehead[j].ModeForm) != 2)
+                        if (GeneralClass.SwilConvert.ToInt32(dsSalStructure.Salehead[j].ModeForm) != 2)
                         {
                             // Heads are matched by name. Criteria apply only when CriteriaType is
                             // not null and is 0 or 2.
@@ -248,10 +248,10 @@ namespace BL.Payroll
                             {
 
 
-                                if (GeneralClass.BrironexConvert.ToInt16(objds.SalaryHead[i].CriteriaType) == 2 || GeneralClass.BrironexConvert.ToInt16(objds.SalaryHead[i].CriteriaType) == 0)
+                                if (GeneralClass.SwilConvert.ToInt16(objds.SalaryHead[i].CriteriaType) == 2 || GeneralClass.SwilConvert.ToInt16(objds.SalaryHead[i].CriteriaType) == 0)
                                 {
 
-                                    if (GeneralClass.BrironexConvert.ToInt16(objds.SalaryHead[i].Criteria) == 0)
+                                    if (GeneralClass.SwilConvert.ToInt16(objds.SalaryHead[i].Criteria) == 0)
                                     {
                                         // Criterion codes: 0 means less than, 1 greater than, 2 at
                                         // most, 3 at least, 4 equal, 5 not equal. When the
@@ -264,7 +264,7 @@ namespace BL.Payroll
                                             Valid = false;
                                         }
                                     }
-                                    if (GeneralClass.BrironexConvert.ToInt16(objds.SalaryHead[i].Criteria) == 1)
+                                    if (GeneralClass.SwilConvert.ToInt16(objds.SalaryHead[i].Criteria) == 1)
                                     {
                                         if (!(Final > objds.SalaryHead[i].CriteriaValue))
                                         {
@@ -273,7 +273,7 @@ namespace BL.Payroll
                                             Valid = false;
                                         }
                                     }
-                                    if (GeneralClass.BrironexConvert.ToInt16(objds.SalaryHead[i].Criteria) == 2)
+                                    if (GeneralClass.SwilConvert.ToInt16(objds.SalaryHead[i].Criteria) == 2)
                                     {
                                         if (!(Final <= objds.SalaryHead[i].CriteriaValue))
                                         {
@@ -282,7 +282,7 @@ namespace BL.Payroll
                                             Valid = false;
                                         }
                                     }
-                                    if (GeneralClass.BrironexConvert.ToInt16(objds.SalaryHead[i].Criteria) == 3)
+                                    if (GeneralClass.SwilConvert.ToInt16(objds.SalaryHead[i].Criteria) == 3)
                                     {
                                         if (!(Final >= objds.SalaryHead[i].CriteriaValue))
                                         {
@@ -291,7 +291,7 @@ namespace BL.Payroll
                                             Valid = false;
                                         }
                                     }
-                                    if (GeneralClass.BrironexConvert.ToInt16(objds.SalaryHead[i].Criteria) == 4)
+                                    if (GeneralClass.SwilConvert.ToInt16(objds.SalaryHead[i].Criteria) == 4)
                                     {
                                         if (Final != objds.SalaryHead[i].CriteriaValue)
                                         {
@@ -302,7 +302,7 @@ namespace BL.Payroll
                                     }
 
 
-                                    if (GeneralClass.BrironexConvert.ToInt16(objds.SalaryHead[i].Criteria) == 5)
+                                    if (GeneralClass.SwilConvert.ToInt16(objds.SalaryHead[i].Criteria) == 5)
                                     {
                                         if (Final == objds.SalaryHead[i].CriteriaValue)
                                         {

@@ -75,7 +75,7 @@ namespace BL.Purchase
 
             try
             {
-                if (((SwilDataSet)dsInvoice).Tables.Count > 1
+                if (((BrironexDataSet)dsInvoice).Tables.Count > 1
                     && ((DataTable)dsInvoice.Detail).Rows.Count > 0)
                 {
                     // Virtual products and lots are set before lines are copied into orders.
@@ -222,7 +222,7 @@ namespace BL.Purchase
                 lngFKSeriesID = SwilConvert.ToInt64(dsLocationRate.Tables[0].Rows[0]["PKSeriesID"]);
 
                 long lngSrNo = TranAlias == "POBK" ? SwilConvert.ToInt64(blGetOrderBookMaxSrNo(0,lngReOrderID)) + 1 :
-                SwilConvert.ToInt64(((SwilDataTable)dsInvoice.Detail).ComputeMax("SrNo")) + 1;
+                SwilConvert.ToInt64(((BrironexDataTable)dsInvoice.Detail).ComputeMax("SrNo")) + 1;
 
                 dsPurchase dsOB = dsPurchaseOrder;
                 // From here dsInvoice is the caller's dataset, so the lines built below land in

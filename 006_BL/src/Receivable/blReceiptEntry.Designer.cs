@@ -119,11 +119,11 @@ namespace  BL.Receivable
             try
             {
 
-                nTmp = BrironexConvert.ToInt64(dsRcptHdr.Tables["Rcpt_Hdr"].Rows[0]["PKRcptHdrID"]);
+                nTmp = SwilConvert.ToInt64(dsRcptHdr.Tables["Rcpt_Hdr"].Rows[0]["PKRcptHdrID"]);
 
 
-                long FKSeriesID = BrironexConvert.ToInt64(dsRcptHdr.Tables["Rcpt_Hdr"].Rows[0]["FKSeriesID"]);
-                bool blnIsDraft = BrironexConvert.ToBoolean(dsRcptHdr.Tables["Rcpt_Hdr"].Rows[0]["DraftMode"]);
+                long FKSeriesID = SwilConvert.ToInt64(dsRcptHdr.Tables["Rcpt_Hdr"].Rows[0]["FKSeriesID"]);
+                bool blnIsDraft = SwilConvert.ToBoolean(dsRcptHdr.Tables["Rcpt_Hdr"].Rows[0]["DraftMode"]);
 
                 int nDevMode = nTmp == 0 ? 1 : 2;
 
@@ -137,9 +137,9 @@ namespace  BL.Receivable
                     nTmp = GlobalConnection.SetAddDataXML("uspRcptHdrAddUpd", dsRcptHdr, nTmp, "tblRcptHdr_Trn");
                 }
                 
-                if ((nDevMode == BrironexConvert.ToInt16(General.FormMode.View)) && BrironexConvert.ToInt64(dsRcptHdr.Tables[0].Rows[0]["EntryNo"]) > 0)
+                if ((nDevMode == SwilConvert.ToInt16(General.FormMode.View)) && SwilConvert.ToInt64(dsRcptHdr.Tables[0].Rows[0]["EntryNo"]) > 0)
                 {
-                    EntryNo = BrironexConvert.ToInt64(dsRcptHdr.Tables[0].Rows[0]["EntryNo"]);
+                    EntryNo = SwilConvert.ToInt64(dsRcptHdr.Tables[0].Rows[0]["EntryNo"]);
                 }
                 else
                 {
@@ -209,7 +209,7 @@ namespace  BL.Receivable
                 string strReceiptNo = "0";
                 if (IsPost) 
                 {
-                    strReceiptNo = BrironexConvert.ToString(dtRcpthdr.Rows[0]["RcptHdrNo"]);
+                    strReceiptNo = SwilConvert.ToString(dtRcpthdr.Rows[0]["RcptHdrNo"]);
                     int nPos = strReceiptNo.LastIndexOf(' ');
                     if (nPos > 0)
                     {
@@ -257,9 +257,9 @@ namespace  BL.Receivable
 
                 System.Data.DataSet dsSeriesDtl = objblGeneral.blGetSeriesDtl(FKSeriesID);
 
-                long FKLocationID = BrironexConvert.ToInt64(dsSeriesDtl.Tables[0].Rows[0]["FKLocationID"]);
+                long FKLocationID = SwilConvert.ToInt64(dsSeriesDtl.Tables[0].Rows[0]["FKLocationID"]);
 
-                Boolean blnAutoVerify = BrironexConvert.ToBoolean(dsSeriesDtl.Tables[0].Rows[0]["AutoVerify"]);
+                Boolean blnAutoVerify = SwilConvert.ToBoolean(dsSeriesDtl.Tables[0].Rows[0]["AutoVerify"]);
 
                 dsRcpt.Tables["Voucher_Dtl"].Columns["FKLocationID"].DefaultValue = FKLocationID;
             
@@ -275,7 +275,7 @@ namespace  BL.Receivable
                 drVoucher["EntryNo"] = strReceiptNo;
                 drVoucher["GRNo"] = strReceiptNo;
                 drVoucher["GRDate"] = System.Convert.ToDateTime(dsRcpt.Tables["Rcpt_Hdr"].Rows[0]["EntryDate"]);
-                drVoucher["FKUserID"] = BrironexConvert.ToInt64(dsRcpt.Tables["Rcpt_Hdr"].Rows[0]["FKUserID"]);
+                drVoucher["FKUserID"] = SwilConvert.ToInt64(dsRcpt.Tables["Rcpt_Hdr"].Rows[0]["FKUserID"]);
 
                 if (nDevMode == 1)
                 {
@@ -312,28 +312,28 @@ namespace  BL.Receivable
                 {
                     if (drTrn["ModeForm"].ToString() != "2")
                     {
-                        long PostBankID = BrironexConvert.ToInt64(drTrn["FKBankPostID"]);
+                        long PostBankID = SwilConvert.ToInt64(drTrn["FKBankPostID"]);
 
-                        nCashAmt = BrironexConvert.ToDecimal(drTrn["CashAmt"]);
-                        nChequePostAmt = BrironexConvert.ToDecimal(drTrn["ChequeAmt"]);
-                        nCreditCardAmt = BrironexConvert.ToDecimal(drTrn["CreditCardAmt"]);
+                        nCashAmt = SwilConvert.ToDecimal(drTrn["CashAmt"]);
+                        nChequePostAmt = SwilConvert.ToDecimal(drTrn["ChequeAmt"]);
+                        nCreditCardAmt = SwilConvert.ToDecimal(drTrn["CreditCardAmt"]);
 
-                        nRebateAmt = BrironexConvert.ToDecimal(drTrn["Rebate"]);
+                        nRebateAmt = SwilConvert.ToDecimal(drTrn["Rebate"]);
 
                         nAmt = nCashAmt + nChequePostAmt + nCreditCardAmt + nRebateAmt;
 
-                        long FKLocID = BrironexConvert.ToInt64(drTrn["FKLocationID"]);
+                        long FKLocID = SwilConvert.ToInt64(drTrn["FKLocationID"]);
 
                         //========Posting to Customer or Customer =========================
 
-                        long FKPartyID = BrironexConvert.ToInt64(drTrn["FKPostAccID"]);
+                        long FKPartyID = SwilConvert.ToInt64(drTrn["FKPostAccID"]);
                         objblVoucher.VoucherEntry(ref dsRcpt, FKPartyID, nAmt, strNarr, FKLocID);
 
                         if (nCreditCardAmt > 0)
                         {
                             //==================================posting to CreditCard==============
                             BL.CommonUI.blCrCardTypeMaster objbl = new BL.CommonUI.blCrCardTypeMaster();
-                            objbl.blGetUniqueData(BrironexConvert.ToInt64(drTrn["FKBankCreditCardID"]));
+                            objbl.blGetUniqueData(SwilConvert.ToInt64(drTrn["FKBankCreditCardID"]));
                             long CreditCardID = objbl.dsCreditCardType.CreditCardType_Mas[0].FKPostingID;
                             objblVoucher.VoucherEntry(ref dsRcpt, CreditCardID, nCreditCardAmt * -1, strNarr, FKLocationID);
                         }
@@ -345,7 +345,7 @@ namespace  BL.Receivable
                     }
                 }
 
-                nRebateAmt = BrironexConvert.ToDecimal(dsRcpt.Tables["Transaction"].Compute("Sum(Rebate)", "ModeForm <> 2"));
+                nRebateAmt = SwilConvert.ToDecimal(dsRcpt.Tables["Transaction"].Compute("Sum(Rebate)", "ModeForm <> 2"));
 
                 if (nRebateAmt > 0)
                 {
@@ -355,7 +355,7 @@ namespace  BL.Receivable
 
 
                 //For Remove Minus Sign
-                dsRcpt.Tables["Voucher_Trn"].Rows[0]["NetAmt"] = BrironexConvert.ToDecimal(dsRcpt.Tables["Voucher_Dtl"].Compute("Sum(VoucherAmt)", " ModeForm <> 2 And VoucherAmt>0"));
+                dsRcpt.Tables["Voucher_Trn"].Rows[0]["NetAmt"] = SwilConvert.ToDecimal(dsRcpt.Tables["Voucher_Dtl"].Compute("Sum(VoucherAmt)", " ModeForm <> 2 And VoucherAmt>0"));
 
 
                 if (IsPost)
@@ -427,8 +427,8 @@ namespace  BL.Receivable
                     dsList = blRcptHdrGetIDList(ParamName, ParamValues);
                     foreach (System.Data.DataRow dr in dsList.Tables[0].Rows)
                     {
-                        ID = BrironexConvert.ToInt64(dr["ID"]);
-                        long FKSeriesID = BrironexConvert.ToInt64(dr["FKSeriesID"]);
+                        ID = SwilConvert.ToInt64(dr["ID"]);
+                        long FKSeriesID = SwilConvert.ToInt64(dr["FKSeriesID"]);
 
                         dsDet = new System.Data.DataSet();
                         dsDet = blGetRcptHdr(dsDet, FKSeriesID, ID);
@@ -441,7 +441,7 @@ namespace  BL.Receivable
                             }
                             else
                             {
-                                if (!BrironexConvert.ToBoolean(dsDet.Tables["Transaction"].Rows[0]["DraftMode"]) && BrironexConvert.ToBoolean(dsDet.Tables["Transaction"].Rows[0]["PostInAc"]))
+                                if (!SwilConvert.ToBoolean(dsDet.Tables["Transaction"].Rows[0]["DraftMode"]) && SwilConvert.ToBoolean(dsDet.Tables["Transaction"].Rows[0]["PostInAc"]))
                                 {
                                     blPostingAccount(dsDet, 2, FKSeriesID, ID, true);
                                 }
@@ -539,7 +539,7 @@ namespace  BL.Receivable
 
                             if (dr1.CashAmt + dr1.Rebate <= 0)
                             {
-                                blSetErrorMessage(dsMessages, GlobalError.GetMessage("AmtNtValRow", BrironexConvert.ToString(nRowPos)), "Detail");
+                                blSetErrorMessage(dsMessages, GlobalError.GetMessage("AmtNtValRow", SwilConvert.ToString(nRowPos)), "Detail");
                             }
 
                         }
@@ -609,9 +609,9 @@ namespace  BL.Receivable
                             }
                         }
 
-                        if (BrironexConvert.ToDecimal(dr1.NetAmt  +dr1.Rebate )< dr1.Interest)
+                        if (SwilConvert.ToDecimal(dr1.NetAmt  +dr1.Rebate )< dr1.Interest)
                         {
-                            blSetErrorMessage(dsMessages, GlobalError.GetMessage("AmtNtValRow", BrironexConvert.ToString(nRowPos)), "Detail");
+                            blSetErrorMessage(dsMessages, GlobalError.GetMessage("AmtNtValRow", SwilConvert.ToString(nRowPos)), "Detail");
                         }
                     }
                 }

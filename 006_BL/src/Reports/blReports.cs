@@ -73,12 +73,12 @@ namespace BL.Reports
             dsReport.Tables.Add(SystemClass.GlobalConnection.GetDataTable("uspRLStkRptRateDtlGet", paramArray1, valueArray1));
             // Rows[0] is read from the product, its category and the tax master, so each of these
             // lookups must return a row.
-            blProdCategory.blGetUniqueData(BrironexConvert.ToInt64(dsReport.Tables[0].Rows[0]["FKProdCatgID"]));
+            blProdCategory.blGetUniqueData(SwilConvert.ToInt64(dsReport.Tables[0].Rows[0]["FKProdCatgID"]));
             DataSet dtProdCat = blProdCategory.dsProdCategory;
-            Int64 TaxID = BrironexConvert.ToInt64(dtProdCat.Tables[0].Rows[0]["FKSaleTaxID"]);
+            Int64 TaxID = SwilConvert.ToInt64(dtProdCat.Tables[0].Rows[0]["FKSaleTaxID"]);
             blTax.blGetUniqueData(TaxID);
             DataSet dtTax = blTax.dsMaster;
-            BrironexConvert.ToDecimal(dtTax.Tables[0].Rows[0]["TaxRate"]);
+            SwilConvert.ToDecimal(dtTax.Tables[0].Rows[0]["TaxRate"]);
             decimal TradeStkInPakTgtQty = 0, TradeStkOutPakTgtQty = 0, TradeStkInTgtQty = 0, TradeStkOutTgtQty = 0, TradeStkInTgtAmt = 0, TradeStkOutTgtAmt = 0, TradeTaxAmt = 0, TradeExpenseAmt = 0, TradeCessOnTaxAmt = 0, TradeDiscountAmt = 0, TradeCashDiscountAmt = 0;
             Boolean TradeAddLtApplicable = false, IsVatAdjTax = false;
             String TradeMsg = "";
@@ -88,7 +88,7 @@ namespace BL.Reports
                 // computed tax amount is added to it.
                 if (SystemClass.General.gblboolRateInclusiveTax)
                 {
-                    dr["NetSaleRate"] = BrironexConvert.ToDecimal(dr["SaleRate"]);
+                    dr["NetSaleRate"] = SwilConvert.ToDecimal(dr["SaleRate"]);
                 }
                 else
                 {
@@ -97,18 +97,18 @@ namespace BL.Reports
                     // of the loop.
                     decimal TaxAmount = blTax.blCalculateTaxAmt(TaxID
                                                        , ProdId
-                                                       , BrironexConvert.ToBoolean(dr["AddLT"])
-                                                       , BrironexConvert.ToDecimal(dr["MRP"])
-                                                       , BrironexConvert.ToChar(dsReport.Tables[0].Rows[0]["MRPSaleRateUnit"])
-                                                       , BrironexConvert.ToDecimal(dr["SaleRate"])
-                                                       , BrironexConvert.ToChar(dsReport.Tables[0].Rows[0]["MRPSaleRateUnit"])
+                                                       , SwilConvert.ToBoolean(dr["AddLT"])
+                                                       , SwilConvert.ToDecimal(dr["MRP"])
+                                                       , SwilConvert.ToChar(dsReport.Tables[0].Rows[0]["MRPSaleRateUnit"])
+                                                       , SwilConvert.ToDecimal(dr["SaleRate"])
+                                                       , SwilConvert.ToChar(dsReport.Tables[0].Rows[0]["MRPSaleRateUnit"])
                                                        , 1
-                                                       , BrironexConvert.ToChar(dsReport.Tables[0].Rows[0]["MRPSaleRateUnit"])//Sale Rate Unit
+                                                       , SwilConvert.ToChar(dsReport.Tables[0].Rows[0]["MRPSaleRateUnit"])//Sale Rate Unit
                                                        , 0
-                                                       , BrironexConvert.ToChar(dsReport.Tables[0].Rows[0]["MRPSaleRateUnit"])//Disc 1 Unit
-                                                       , BrironexConvert.ToDecimal(dsReport.Tables[0].Rows[0]["ProdConv1"])
-                                                       , BrironexConvert.ToDecimal(dr["SaleRate"])
-                                                       , BrironexConvert.ToDecimal(dr["SaleRate"])
+                                                       , SwilConvert.ToChar(dsReport.Tables[0].Rows[0]["MRPSaleRateUnit"])//Disc 1 Unit
+                                                       , SwilConvert.ToDecimal(dsReport.Tables[0].Rows[0]["ProdConv1"])
+                                                       , SwilConvert.ToDecimal(dr["SaleRate"])
+                                                       , SwilConvert.ToDecimal(dr["SaleRate"])
                                                        , ref TradeStkInPakTgtQty
                                                        , ref TradeStkOutPakTgtQty
                                                        , ref TradeStkInTgtQty
@@ -123,7 +123,7 @@ namespace BL.Reports
                                                        , ref TradeExpenseAmt
                                                        , ref TradeCessOnTaxAmt
                                                        , ref TradeDiscountAmt, ref TradeCashDiscountAmt);
-                    dr["NetSaleRate"] = BrironexConvert.ToDecimal(dr["SaleRate"])+TaxAmount;
+                    dr["NetSaleRate"] = SwilConvert.ToDecimal(dr["SaleRate"])+TaxAmount;
                 }
             }
             return dsReport;
@@ -250,7 +250,7 @@ namespace BL.Reports
             {
                 // The slot counter restarts for every report row.
                 int ctr = 0;
-                DataSet dsVendor = blPORD.blGetBestVendors(BrironexConvert.ToInt64(dr["FKProdID"]));
+                DataSet dsVendor = blPORD.blGetBestVendors(SwilConvert.ToInt64(dr["FKProdID"]));
                 foreach (DataRow drVnd in dsVendor.Tables[0].Rows)
                 {
                     dr["FKVendorID" + ctr.ToString()] = drVnd["FKVendorID"];
@@ -497,7 +497,7 @@ namespace BL.Reports
                                         ParameterName, Parametervalue, ref OutAdvanceAmt);
             }
             // The advance amount comes back through the procedure's output value.
-            AdvanceAmt = BrironexConvert.ToDecimal(OutAdvanceAmt);
+            AdvanceAmt = SwilConvert.ToDecimal(OutAdvanceAmt);
             return dt;
         }
 
@@ -598,7 +598,7 @@ namespace BL.Reports
                 dt = SystemClass.GlobalConnection.GetDataSet("uspOutstandingReport",
                                         ParameterName, Parametervalue, ref OutAdvanceAmt);
             }
-            AdvanceAmt = BrironexConvert.ToDecimal(OutAdvanceAmt);
+            AdvanceAmt = SwilConvert.ToDecimal(OutAdvanceAmt);
             return dt;
         }
         
@@ -642,7 +642,7 @@ namespace BL.Reports
                         if (dtReferBy.Rows.Count > 0)
                         {
                             dr = dtReferBy.Rows[dtReferBy.Rows.Count - 1];
-                            dr["Bill Nos"] = BrironexConvert.ToString(dr["Bill Nos"]) + "-" + EntryNo.ToString();
+                            dr["Bill Nos"] = SwilConvert.ToString(dr["Bill Nos"]) + "-" + EntryNo.ToString();
                         }
                         dr = dtReferBy.NewRow();
                         dr["Refer By"] = row["ReferBy"];
@@ -652,37 +652,37 @@ namespace BL.Reports
                         dr["Amount"] = row["Amount"];
                         dtReferBy.Rows.Add(dr);
                         RefBy = row["ReferBy"].ToString();
-                        EntryNo = BrironexConvert.ToInt64(row["EntryNo"]);
-                        RefSeries = BrironexConvert.ToString(row["Series"]);
-                        TranAlias = BrironexConvert.ToString(row["TranAlias"]);
+                        EntryNo = SwilConvert.ToInt64(row["EntryNo"]);
+                        RefSeries = SwilConvert.ToString(row["Series"]);
+                        TranAlias = SwilConvert.ToString(row["TranAlias"]);
                     }
                     else
                     {
                         dr = dtReferBy.Rows[dtReferBy.Rows.Count - 1];
-                        dr["Amount"] = BrironexConvert.ToDecimal(dr["Amount"]) + BrironexConvert.ToDecimal(row["Amount"]);
-                        dr["Bills"] = BrironexConvert.ToInt16(dr["Bills"]) + 1;
+                        dr["Amount"] = SwilConvert.ToDecimal(dr["Amount"]) + SwilConvert.ToDecimal(row["Amount"]);
+                        dr["Bills"] = SwilConvert.ToInt16(dr["Bills"]) + 1;
                         // Locality is appended only when its text is not already contained in the
                         // accumulated list. Because this is a substring test, a name that is part
                         // of an earlier one is not added.
                         if (!dr["Locality"].ToString().Contains(row["Locality"].ToString()))
                         {
-                            dr["Locality"] = BrironexConvert.ToString(dr["Locality"]) + ", " + BrironexConvert.ToString(row["Locality"]);
+                            dr["Locality"] = SwilConvert.ToString(dr["Locality"]) + ", " + SwilConvert.ToString(row["Locality"]);
                         }
                         EntryNo = EntryNo + 1;
                         // A gap in entry numbers, or a change of series or alias, closes the
                         // current range at the previous number and opens a new one. Example:
                         // entries 101, 102, 103, 107 give "SINV-101-103,SINV-107...". The range is
                         // opened with InvoiceNo but closed with EntryNo.
-                        if ((BrironexConvert.ToInt64(row["EntryNo"]) != EntryNo) || (BrironexConvert.ToString(row["Series"]) != RefSeries) || (BrironexConvert.ToString(row["TranAlias"]) != TranAlias))
+                        if ((SwilConvert.ToInt64(row["EntryNo"]) != EntryNo) || (SwilConvert.ToString(row["Series"]) != RefSeries) || (SwilConvert.ToString(row["TranAlias"]) != TranAlias))
                         {
-                            dr["Bill Nos"] = BrironexConvert.ToString(dr["Bill Nos"]) + "-" + (EntryNo - 1).ToString() + "," + row["TranAlias"].ToString() + "-" + row["InvoiceNo"];
-                            EntryNo = BrironexConvert.ToInt64(row["EntryNo"]);
-                            RefSeries = BrironexConvert.ToString(row["Series"]);
-                            TranAlias = BrironexConvert.ToString(row["TranAlias"]);
+                            dr["Bill Nos"] = SwilConvert.ToString(dr["Bill Nos"]) + "-" + (EntryNo - 1).ToString() + "," + row["TranAlias"].ToString() + "-" + row["InvoiceNo"];
+                            EntryNo = SwilConvert.ToInt64(row["EntryNo"]);
+                            RefSeries = SwilConvert.ToString(row["Series"]);
+                            TranAlias = SwilConvert.ToString(row["TranAlias"]);
                         }
                         else if (Rows.Length == ctr)
                         {
-                            dr["Bill Nos"] = BrironexConvert.ToString(dr["Bill Nos"]) + "-" + EntryNo.ToString();
+                            dr["Bill Nos"] = SwilConvert.ToString(dr["Bill Nos"]) + "-" + EntryNo.ToString();
                         }
                     }
                     ctr++;
@@ -808,20 +808,20 @@ namespace BL.Reports
             string OldProduct = "";
             for (int i = 0; i < dsReport.Tables[0].Rows.Count; i++)  
             {
-                OldProduct = BrironexConvert.ToString(dsReport.Tables[0].Rows[i]["Product"]);
+                OldProduct = SwilConvert.ToString(dsReport.Tables[0].Rows[i]["Product"]);
                 // Rows of one product must be contiguous. The inner loop walks one run of rows
                 // with the same Product and writes running balances into it. It leaves i one past
                 // the run; the i - 1 below and the outer i++ then land on the first row of the
                 // next product. Example: products A, A, B. Rows 0 and 1 are summed, i stops at 2,
                 // goes back to 1, and the outer loop moves it to 2.
-                while (BrironexConvert.ToString(dsReport.Tables[0].Rows[i]["Product"]) == BrironexConvert.ToString(OldProduct))
+                while (SwilConvert.ToString(dsReport.Tables[0].Rows[i]["Product"]) == SwilConvert.ToString(OldProduct))
                 {
-                    OutstandingAmt = OutstandingAmt + BrironexConvert.ToDecimal(dsReport.Tables[0].Rows[i]["InQty"]) - BrironexConvert.ToDecimal(dsReport.Tables[0].Rows[i]["OutQty"]);
-                    OutstandingAmt1 = OutstandingAmt1 + BrironexConvert.ToDecimal(dsReport.Tables[0].Rows[i]["InQty(Unit1)"]) - BrironexConvert.ToDecimal(dsReport.Tables[0].Rows[i]["OutQty(Unit1)"]);
-                    OutstandingAmt2 = OutstandingAmt2 + BrironexConvert.ToDecimal(dsReport.Tables[0].Rows[i]["InQty(Unit2)"]) - BrironexConvert.ToDecimal(dsReport.Tables[0].Rows[i]["OutQty(Unit2)"]);
-                    dsReport.Tables[0].Rows[i]["Balance"] = BrironexConvert.ToDecimal(OutstandingAmt);
-                    dsReport.Tables[0].Rows[i]["Balance(Unit1)"] = BrironexConvert.ToDecimal(OutstandingAmt1);
-                    dsReport.Tables[0].Rows[i]["Balance(Unit2)"] = BrironexConvert.ToDecimal(OutstandingAmt2);
+                    OutstandingAmt = OutstandingAmt + SwilConvert.ToDecimal(dsReport.Tables[0].Rows[i]["InQty"]) - SwilConvert.ToDecimal(dsReport.Tables[0].Rows[i]["OutQty"]);
+                    OutstandingAmt1 = OutstandingAmt1 + SwilConvert.ToDecimal(dsReport.Tables[0].Rows[i]["InQty(Unit1)"]) - SwilConvert.ToDecimal(dsReport.Tables[0].Rows[i]["OutQty(Unit1)"]);
+                    OutstandingAmt2 = OutstandingAmt2 + SwilConvert.ToDecimal(dsReport.Tables[0].Rows[i]["InQty(Unit2)"]) - SwilConvert.ToDecimal(dsReport.Tables[0].Rows[i]["OutQty(Unit2)"]);
+                    dsReport.Tables[0].Rows[i]["Balance"] = SwilConvert.ToDecimal(OutstandingAmt);
+                    dsReport.Tables[0].Rows[i]["Balance(Unit1)"] = SwilConvert.ToDecimal(OutstandingAmt1);
+                    dsReport.Tables[0].Rows[i]["Balance(Unit2)"] = SwilConvert.ToDecimal(OutstandingAmt2);
 
                     // On the last row, i still steps past the end before the break. The i - 1
                     // below then restores it, and the outer condition ends the loop.
@@ -1013,7 +1013,7 @@ namespace BL.Reports
                  // DtAttr always includes row i, so i always advances.
                  for (int i = 0; i < dtProdAttri.Rows.Count; )
                  {
-                     ProdID = BrironexConvert.ToInt64(dtProdAttri.Rows[i]["FKProdID"]);
+                     ProdID = SwilConvert.ToInt64(dtProdAttri.Rows[i]["FKProdID"]);
                      DataRow[] DtAttr = dtProdAttri.Select("FKProdID = " + ProdID);
                      DataRow[] DtStr = dt.Tables[0].Select("[FKProdID] = " + ProdID);
 
@@ -1284,7 +1284,7 @@ namespace BL.Reports
                  dt.Tables.Add(dsReport.Tables[0].Clone());
                  foreach (DataRow dr in dsReport.Tables[0].Rows)
                  {
-                     string strFilterExp = "PKProdID= " + BrironexConvert.ToInt64(dr["PKProdID"]);
+                     string strFilterExp = "PKProdID= " + SwilConvert.ToInt64(dr["PKProdID"]);
                      DataRow[] DsPrevRow = dt.Tables[0].Select(strFilterExp);
                      if (DsPrevRow.Length == 0)
                      {
@@ -1294,10 +1294,10 @@ namespace BL.Reports
                      }
                      else
                      {
-                         DsPrevRow[0]["Stock(Unit1)"] = BrironexConvert.ToDecimal(DsPrevRow[0]["Stock(Unit1)"]) + BrironexConvert.ToDecimal(dr["Stock(Unit1)"]);
-                         DsPrevRow[0]["Stock"] = BrironexConvert.ToDecimal(DsPrevRow[0]["Stock"]) + BrironexConvert.ToDecimal(dr["Stock"]);
-                         DsPrevRow[0]["Stock(Unit2)"] = BrironexConvert.ToDecimal(DsPrevRow[0]["Stock(Unit2)"]) + BrironexConvert.ToDecimal(dr["Stock(Unit2)"]);
-                         DsPrevRow[0]["Stock Value"] = BrironexConvert.ToDecimal(DsPrevRow[0]["Stock Value"]) + BrironexConvert.ToDecimal(dr["Stock Value"]);
+                         DsPrevRow[0]["Stock(Unit1)"] = SwilConvert.ToDecimal(DsPrevRow[0]["Stock(Unit1)"]) + SwilConvert.ToDecimal(dr["Stock(Unit1)"]);
+                         DsPrevRow[0]["Stock"] = SwilConvert.ToDecimal(DsPrevRow[0]["Stock"]) + SwilConvert.ToDecimal(dr["Stock"]);
+                         DsPrevRow[0]["Stock(Unit2)"] = SwilConvert.ToDecimal(DsPrevRow[0]["Stock(Unit2)"]) + SwilConvert.ToDecimal(dr["Stock(Unit2)"]);
+                         DsPrevRow[0]["Stock Value"] = SwilConvert.ToDecimal(DsPrevRow[0]["Stock Value"]) + SwilConvert.ToDecimal(dr["Stock Value"]);
                      }
                  }
                  if (NillExcessStk)
@@ -1308,9 +1308,9 @@ namespace BL.Reports
                          // When NillExcessStk is set, excess is clamped at zero. Example: stock
                          // 120 with MaxStock 100 gives 20, and stock 80 gives 0. Without the flag,
                          // stock 80 gives -20.
-                         if (BrironexConvert.ToDecimal(dr["Stock(Unit1)"]) > BrironexConvert.ToDecimal(dr["MaxStock"]))
+                         if (SwilConvert.ToDecimal(dr["Stock(Unit1)"]) > SwilConvert.ToDecimal(dr["MaxStock"]))
                          {
-                             dr["Excess Stock"] = BrironexConvert.ToDecimal(dr["Stock(Unit1)"]) - BrironexConvert.ToDecimal(dr["MaxStock"]);
+                             dr["Excess Stock"] = SwilConvert.ToDecimal(dr["Stock(Unit1)"]) - SwilConvert.ToDecimal(dr["MaxStock"]);
                          }
                          else
                          {
@@ -1323,7 +1323,7 @@ namespace BL.Reports
                      foreach (DataRow dr in dt.Tables[0].Rows)
                      {
 
-                         dr["Excess Stock"] = BrironexConvert.ToDecimal(dr["Stock(Unit1)"]) - BrironexConvert.ToDecimal(dr["MaxStock"]);
+                         dr["Excess Stock"] = SwilConvert.ToDecimal(dr["Stock(Unit1)"]) - SwilConvert.ToDecimal(dr["MaxStock"]);
                      }
                  }
                  // The merged summary table replaces the detail table, so the Dump column below is
@@ -1620,13 +1620,13 @@ namespace BL.Reports
                  // This finds all rows that share the same entry, party, amounts, ids, status and
                  // transaction name. Single quotes are stripped from the party name because the
                  // filter encloses values in single quotes.
-                 DataRow[] DsArr = dsPending.Tables[0].Select(" " + EntryStr + "='" + BrironexConvert.ToString(dr[EntryStr])
-                                                            + "' And " + AccountName + " ='" + BrironexConvert.ToString(dr[AccountName]).Replace("'", "")
-                                                            + "' And TaxAmt  = " + BrironexConvert.ToDecimal(dr["TaxAmt"])
-                                                            + "  And NetAmt  = " + BrironexConvert.ToDecimal(dr["NetAmt"])
-                                                            + "  And " + TranEntyId + " =" + BrironexConvert.ToInt64(dr[TranEntyId])
-                                                            + "  And " + TranSr + " = " + BrironexConvert.ToInt64(dr[TranSr])
-                                                            + "  And Status ='" + BrironexConvert.ToString(dr["Status"]) + "' And " + SrStr + "='" + BrironexConvert.ToString(dr[SrStr])
+                 DataRow[] DsArr = dsPending.Tables[0].Select(" " + EntryStr + "='" + SwilConvert.ToString(dr[EntryStr])
+                                                            + "' And " + AccountName + " ='" + SwilConvert.ToString(dr[AccountName]).Replace("'", "")
+                                                            + "' And TaxAmt  = " + SwilConvert.ToDecimal(dr["TaxAmt"])
+                                                            + "  And NetAmt  = " + SwilConvert.ToDecimal(dr["NetAmt"])
+                                                            + "  And " + TranEntyId + " =" + SwilConvert.ToInt64(dr[TranEntyId])
+                                                            + "  And " + TranSr + " = " + SwilConvert.ToInt64(dr[TranSr])
+                                                            + "  And Status ='" + SwilConvert.ToString(dr["Status"]) + "' And " + SrStr + "='" + SwilConvert.ToString(dr[SrStr])
                                                             + "'");
                  // Only the first row of each matching set keeps its header values, and the others
                  // are blanked. Once blanked, those rows no longer match when their own turn comes
@@ -1697,10 +1697,10 @@ namespace BL.Reports
              {
                  // For rows with these SeqID values, EntryDate is cleared so no date prints on
                  // them.
-                 if (BrironexConvert.ToInt64(dr["SeqID"]) == 1 || BrironexConvert.ToInt64(dr["SeqID"]) == 2 ||
-                     BrironexConvert.ToInt64(dr["SeqID"]) == 3 || BrironexConvert.ToInt64(dr["SeqID"]) == 5 ||
-                     BrironexConvert.ToInt64(dr["SeqID"]) == 6 || BrironexConvert.ToInt64(dr["SeqID"]) == 7 ||
-                     BrironexConvert.ToInt64(dr["SeqID"]) == 8 || BrironexConvert.ToInt64(dr["SeqID"]) == 9)
+                 if (SwilConvert.ToInt64(dr["SeqID"]) == 1 || SwilConvert.ToInt64(dr["SeqID"]) == 2 ||
+                     SwilConvert.ToInt64(dr["SeqID"]) == 3 || SwilConvert.ToInt64(dr["SeqID"]) == 5 ||
+                     SwilConvert.ToInt64(dr["SeqID"]) == 6 || SwilConvert.ToInt64(dr["SeqID"]) == 7 ||
+                     SwilConvert.ToInt64(dr["SeqID"]) == 8 || SwilConvert.ToInt64(dr["SeqID"]) == 9)
                  {
                      dr["EntryDate"] = DBNull.Value;
                  }
@@ -1744,8 +1744,8 @@ namespace BL.Reports
              foreach (DataRow dr in dt.Tables[0].Rows)
              {
                  // For rows with SeqID 1 to 3, EntryDate is cleared.
-                 if (BrironexConvert.ToInt64(dr["SeqID"]) == 1 || BrironexConvert.ToInt64(dr["SeqID"]) == 2 ||
-                     BrironexConvert.ToInt64(dr["SeqID"]) == 3)
+                 if (SwilConvert.ToInt64(dr["SeqID"]) == 1 || SwilConvert.ToInt64(dr["SeqID"]) == 2 ||
+                     SwilConvert.ToInt64(dr["SeqID"]) == 3)
                  {
                      dr["EntryDate"] = DBNull.Value;
                  }
@@ -1801,15 +1801,15 @@ namespace BL.Reports
                      {
                          if (ctr == 1)
                          {
-                             invoiceid = BrironexConvert.ToInt64(dr["FKPurchaseInvID"]);
-                             invoicesrid = BrironexConvert.ToInt64(dr["FKPurchaseInvSrID"]);
+                             invoiceid = SwilConvert.ToInt64(dr["FKPurchaseInvID"]);
+                             invoicesrid = SwilConvert.ToInt64(dr["FKPurchaseInvSrID"]);
                          }
                          else
                          {
                              // Only rows after the first that repeat the previous invoice are
                              // blanked, so each invoice's header values show once. An invoice id
                              // of 0 is never treated as a repeat.
-                             if (invoiceid > 0 && invoiceid == BrironexConvert.ToInt64(dr["FKPurchaseInvID"]) && invoicesrid == BrironexConvert.ToInt64(dr["FKPurchaseInvSrID"]))
+                             if (invoiceid > 0 && invoiceid == SwilConvert.ToInt64(dr["FKPurchaseInvID"]) && invoicesrid == SwilConvert.ToInt64(dr["FKPurchaseInvSrID"]))
                              {
                                  dr["PurchaseInvNo"] = DBNull.Value;
                                  dr["VendorInvNo"] = DBNull.Value;
@@ -1821,13 +1821,13 @@ namespace BL.Reports
                              }
                              else
                              {
-                                 invoiceid = BrironexConvert.ToInt64(dr["FKPurchaseInvID"]);
-                                 invoicesrid = BrironexConvert.ToInt64(dr["FKPurchaseInvSrID"]);
+                                 invoiceid = SwilConvert.ToInt64(dr["FKPurchaseInvID"]);
+                                 invoicesrid = SwilConvert.ToInt64(dr["FKPurchaseInvSrID"]);
                              }
                          }
                          // These amounts are compared after conversion to Int64. When all four are
                          // zero, the payment columns are nulled so they print blank.
-                         if (BrironexConvert.ToInt64(dr["PayAmt"]) == 0 && BrironexConvert.ToInt64(dr["Interest"]) == 0 && BrironexConvert.ToInt64(dr["Rebate"]) == 0 && BrironexConvert.ToInt64(dr["PDCAmt"]) == 0)
+                         if (SwilConvert.ToInt64(dr["PayAmt"]) == 0 && SwilConvert.ToInt64(dr["Interest"]) == 0 && SwilConvert.ToInt64(dr["Rebate"]) == 0 && SwilConvert.ToInt64(dr["PDCAmt"]) == 0)
                          {
                              dr["PayAmt"] = DBNull.Value;
                              dr["Interest"] = DBNull.Value;
@@ -1844,18 +1844,18 @@ namespace BL.Reports
              {
                  for (int i = 0; i < dsReport.Tables[0].Rows.Count; i++)
                  {
-                     invoiceid = BrironexConvert.ToInt64(dsReport.Tables[0].Rows[i]["FKPurchaseInvID"]);
-                     invoicesrid = BrironexConvert.ToInt64(dsReport.Tables[0].Rows[i]["FKPurchaseInvSrID"]);
+                     invoiceid = SwilConvert.ToInt64(dsReport.Tables[0].Rows[i]["FKPurchaseInvID"]);
+                     invoicesrid = SwilConvert.ToInt64(dsReport.Tables[0].Rows[i]["FKPurchaseInvSrID"]);
                      // The same run-walking pattern groups rows by both FKPurchaseInvID and
                      // FKPurchaseInvSrID. Balance restarts for each invoice and is DueAmt minus
                      // PayAmt summed within it. The ordering from the procedure has to keep an
                      // invoice's rows together.
-                     while (BrironexConvert.ToInt64(dsReport.Tables[0].Rows[i]["FKPurchaseInvID"]) == BrironexConvert.ToInt64(invoiceid) &&
-                          BrironexConvert.ToInt64(dsReport.Tables[0].Rows[i]["FKPurchaseInvSrID"]) == BrironexConvert.ToInt64(invoicesrid))
+                     while (SwilConvert.ToInt64(dsReport.Tables[0].Rows[i]["FKPurchaseInvID"]) == SwilConvert.ToInt64(invoiceid) &&
+                          SwilConvert.ToInt64(dsReport.Tables[0].Rows[i]["FKPurchaseInvSrID"]) == SwilConvert.ToInt64(invoicesrid))
                      {
 
-                         OutstandingAmt = OutstandingAmt + BrironexConvert.ToDecimal(dsReport.Tables[0].Rows[i]["DueAmt"]) - BrironexConvert.ToDecimal(dsReport.Tables[0].Rows[i]["PayAmt"]);
-                         dsReport.Tables[0].Rows[i]["Balance"] = BrironexConvert.ToDecimal(OutstandingAmt);
+                         OutstandingAmt = OutstandingAmt + SwilConvert.ToDecimal(dsReport.Tables[0].Rows[i]["DueAmt"]) - SwilConvert.ToDecimal(dsReport.Tables[0].Rows[i]["PayAmt"]);
+                         dsReport.Tables[0].Rows[i]["Balance"] = SwilConvert.ToDecimal(OutstandingAmt);
 
                          if ((i + 1) != dsReport.Tables[0].Rows.Count)
                          {
@@ -1888,11 +1888,11 @@ namespace BL.Reports
                  {
                      OutstandingAmt = 0;
                      Int64 VendorID;
-                     for (VendorID = BrironexConvert.ToInt64(dsReport.Tables[0].Rows[i]["FKVendorID"]);
-                          i < dsReport.Tables[0].Rows.Count && BrironexConvert.ToInt64(dsReport.Tables[0].Rows[i]["FKVendorID"]) == BrironexConvert.ToInt64(VendorID);
+                     for (VendorID = SwilConvert.ToInt64(dsReport.Tables[0].Rows[i]["FKVendorID"]);
+                          i < dsReport.Tables[0].Rows.Count && SwilConvert.ToInt64(dsReport.Tables[0].Rows[i]["FKVendorID"]) == SwilConvert.ToInt64(VendorID);
                          i++)
                      {
-                         OutstandingAmt = OutstandingAmt + BrironexConvert.ToDecimal(dsReport.Tables[0].Rows[i]["DueAmt"]) - BrironexConvert.ToDecimal(dsReport.Tables[0].Rows[i]["PayAmt"]);
+                         OutstandingAmt = OutstandingAmt + SwilConvert.ToDecimal(dsReport.Tables[0].Rows[i]["DueAmt"]) - SwilConvert.ToDecimal(dsReport.Tables[0].Rows[i]["PayAmt"]);
                          dsReport.Tables[0].Rows[i]["DueBalance"] = OutstandingAmt;
                      }
 
@@ -1920,14 +1920,14 @@ namespace BL.Reports
                      {
                          if (ctr == 1)
                          {
-                             invoiceid = BrironexConvert.ToInt64(dr["FKSalesInvID"]);
-                             invoicesrid = BrironexConvert.ToInt64(dr["FKSalesInvSrID"]);
+                             invoiceid = SwilConvert.ToInt64(dr["FKSalesInvID"]);
+                             invoicesrid = SwilConvert.ToInt64(dr["FKSalesInvSrID"]);
                          }
                          else
                          {
                              // Repeated lines of one sales invoice keep only the first row's
                              // header values. An invoice id of 0 is never blanked.
-                             if (invoiceid > 0 && invoiceid == BrironexConvert.ToInt64(dr["FKSalesInvID"]) && invoicesrid == BrironexConvert.ToInt64(dr["FKSalesInvSrID"]))
+                             if (invoiceid > 0 && invoiceid == SwilConvert.ToInt64(dr["FKSalesInvID"]) && invoicesrid == SwilConvert.ToInt64(dr["FKSalesInvSrID"]))
                              {
                                  dr["SalesInvNo"] = DBNull.Value;
                                  dr["NetAmt"] = DBNull.Value;
@@ -1938,11 +1938,11 @@ namespace BL.Reports
                              }
                              else
                              {
-                                 invoiceid = BrironexConvert.ToInt64(dr["FKSalesInvID"]);
-                                 invoicesrid = BrironexConvert.ToInt64(dr["FKSalesInvSrID"]);
+                                 invoiceid = SwilConvert.ToInt64(dr["FKSalesInvID"]);
+                                 invoicesrid = SwilConvert.ToInt64(dr["FKSalesInvSrID"]);
                              }
                          }
-                         if (BrironexConvert.ToInt64(dr["RcptAmt"]) == 0 && BrironexConvert.ToInt64(dr["Interest"]) == 0 && BrironexConvert.ToInt64(dr["Rebate"]) == 0 && BrironexConvert.ToInt64(dr["PDCAmt"]) == 0)
+                         if (SwilConvert.ToInt64(dr["RcptAmt"]) == 0 && SwilConvert.ToInt64(dr["Interest"]) == 0 && SwilConvert.ToInt64(dr["Rebate"]) == 0 && SwilConvert.ToInt64(dr["PDCAmt"]) == 0)
                          {
                              dr["RcptAmt"] = DBNull.Value;
                              dr["Interest"] = DBNull.Value;
@@ -1959,16 +1959,16 @@ namespace BL.Reports
              {
                  for (int i = 0; i < dsReport.Tables[0].Rows.Count; i++)
                  {
-                     invoiceid = BrironexConvert.ToInt64(dsReport.Tables[0].Rows[i]["FKSalesInvID"]);
-                     invoicesrid = BrironexConvert.ToInt64(dsReport.Tables[0].Rows[i]["FKSalesInvSrID"]);
+                     invoiceid = SwilConvert.ToInt64(dsReport.Tables[0].Rows[i]["FKSalesInvID"]);
+                     invoicesrid = SwilConvert.ToInt64(dsReport.Tables[0].Rows[i]["FKSalesInvSrID"]);
                      // Same run-walking as the vendor ledger, grouped by FKSalesInvID and
                      // FKSalesInvSrID, with RcptAmt in place of PayAmt.
-                     while (BrironexConvert.ToInt64(dsReport.Tables[0].Rows[i]["FKSalesInvID"]) == BrironexConvert.ToInt64(invoiceid) &&
-                          BrironexConvert.ToInt64(dsReport.Tables[0].Rows[i]["FKSalesInvSrID"]) == BrironexConvert.ToInt64(invoicesrid))
+                     while (SwilConvert.ToInt64(dsReport.Tables[0].Rows[i]["FKSalesInvID"]) == SwilConvert.ToInt64(invoiceid) &&
+                          SwilConvert.ToInt64(dsReport.Tables[0].Rows[i]["FKSalesInvSrID"]) == SwilConvert.ToInt64(invoicesrid))
                      {
 
-                         OutstandingAmt = OutstandingAmt + BrironexConvert.ToDecimal(dsReport.Tables[0].Rows[i]["DueAmt"]) - BrironexConvert.ToDecimal(dsReport.Tables[0].Rows[i]["RcptAmt"]);
-                         dsReport.Tables[0].Rows[i]["Balance"] = BrironexConvert.ToDecimal(OutstandingAmt);
+                         OutstandingAmt = OutstandingAmt + SwilConvert.ToDecimal(dsReport.Tables[0].Rows[i]["DueAmt"]) - SwilConvert.ToDecimal(dsReport.Tables[0].Rows[i]["RcptAmt"]);
+                         dsReport.Tables[0].Rows[i]["Balance"] = SwilConvert.ToDecimal(OutstandingAmt);
 
                          if ((i + 1) != dsReport.Tables[0].Rows.Count)
                          {
@@ -1998,11 +1998,11 @@ namespace BL.Reports
                  {
                      OutstandingAmt = 0;
                      Int64 CustomerID;
-                     for (CustomerID = BrironexConvert.ToInt64(dsReport.Tables[0].Rows[i]["FKCustomerID"]);
-                          i < dsReport.Tables[0].Rows.Count && BrironexConvert.ToInt64(dsReport.Tables[0].Rows[i]["FKCustomerID"]) == BrironexConvert.ToInt64(CustomerID);
+                     for (CustomerID = SwilConvert.ToInt64(dsReport.Tables[0].Rows[i]["FKCustomerID"]);
+                          i < dsReport.Tables[0].Rows.Count && SwilConvert.ToInt64(dsReport.Tables[0].Rows[i]["FKCustomerID"]) == SwilConvert.ToInt64(CustomerID);
                          i++)
                      {
-                         OutstandingAmt = OutstandingAmt + BrironexConvert.ToDecimal(dsReport.Tables[0].Rows[i]["DueAmt"]) - BrironexConvert.ToDecimal(dsReport.Tables[0].Rows[i]["RcptAmt"]);
+                         OutstandingAmt = OutstandingAmt + SwilConvert.ToDecimal(dsReport.Tables[0].Rows[i]["DueAmt"]) - SwilConvert.ToDecimal(dsReport.Tables[0].Rows[i]["RcptAmt"]);
                          dsReport.Tables[0].Rows[i]["DueBalance"] = OutstandingAmt;
                      }
 
@@ -2259,7 +2259,7 @@ namespace BL.Reports
                  string[] ParameterName = { "FromDate", "ToDate", "ID", "FilterProduct", "FilterCustomer", "FilterVendor", "FilterAccount",
                                                              "Filter1", "Filter2", "AddData" , "RetailGraphUserID","FKLocationID"};
                  object[] Parametervalue = { DateFrom, DateUpto, ID, ProductFilter, CustomerFilter, VendorFilter, AccountFilter,
-                                                           Filter1, Filter2, BrironexConvert.ToString(AddData) , gblstrUserID ,SystemClass.General.gblIntUserDefLocationID};
+                                                           Filter1, Filter2, SwilConvert.ToString(AddData) , gblstrUserID ,SystemClass.General.gblIntUserDefLocationID};
                  // For another connection, the values are written into the query as Declare and
                  // Set statements, and the parameter arrays are set to null so none are passed
                  // separately.
@@ -2319,7 +2319,7 @@ namespace BL.Reports
                  valueArray = null;
              }
              else
-                 valueArray[i] = BrironexConvert.ToString(AddData);
+                 valueArray[i] = SwilConvert.ToString(AddData);
 
              for (int ai = 0; paramArray != null && ai < paramArray.Length; ai++)
              {
@@ -2335,7 +2335,7 @@ namespace BL.Reports
              if (dt != null && dt.Tables.Count > 0)
              {
                  dt.Tables[0].Columns.Add("Step", typeof(int));
-                 dt.Tables[0].Columns["Step"].Expression = BrironexConvert.ToString(StepID);
+                 dt.Tables[0].Columns["Step"].Expression = SwilConvert.ToString(StepID);
              }
              return dt;
          }
@@ -2369,8 +2369,8 @@ namespace BL.Reports
                      if (valueArray[i] != null)
                      {
                          if (valueArray[i].GetType() == typeof(System.DateTime))
-                             SqlStr += "Set @" + paramArray[i] + "='" + BrironexConvert.ToDateTime(valueArray[i]).Year
-                                 + "/" + BrironexConvert.ToDateTime(valueArray[i]).Month + "/" + BrironexConvert.ToDateTime(valueArray[i]).Day + "'\r\n";
+                             SqlStr += "Set @" + paramArray[i] + "='" + SwilConvert.ToDateTime(valueArray[i]).Year
+                                 + "/" + SwilConvert.ToDateTime(valueArray[i]).Month + "/" + SwilConvert.ToDateTime(valueArray[i]).Day + "'\r\n";
 
                          else if (valueArray[i].GetType() == typeof(int) || valueArray[i].GetType() == typeof(Int64) || valueArray[i].GetType() == typeof(decimal))
                              SqlStr += "Set @" + paramArray[i] + "=" + valueArray[i] + "\r\n";
@@ -2393,8 +2393,8 @@ namespace BL.Reports
              {
                  // The Connection value is passed through SystemClass.General.Encrypt before use.
                  // When no row is returned, an empty string comes back.
-                 connstr = SystemClass.General.Encrypt(BrironexConvert.ToString(dt.Rows[0]["Connection"]));
-                 strQuery = BrironexConvert.ToString(dt.Rows[0]["QueryString"]);
+                 connstr = SystemClass.General.Encrypt(SwilConvert.ToString(dt.Rows[0]["Connection"]));
+                 strQuery = SwilConvert.ToString(dt.Rows[0]["QueryString"]);
              }
              return connstr;
          }

@@ -134,15 +134,15 @@ namespace BL.Sale
                 drRow = dsTransactions.Detail.GetSelectedRows("FKLocationID <> " + lngLocationID + "And ModeForm <> 2 ");
 
                 //Get PayRcpt Amt other than location id
-                dcOldDRAmt = GeneralClass.BrironexConvert.ToDecimal(dsTransactions.Detail.Compute(" Sum(PayRcptAmt) ", "FKLocationID <> "
+                dcOldDRAmt = GeneralClass.SwilConvert.ToDecimal(dsTransactions.Detail.Compute(" Sum(PayRcptAmt) ", "FKLocationID <> "
                                                                                                 + lngLocationID + "And ModeForm <> 2 "));
 
                 //Get Interest amt other than location id
-                decOldInterest = GeneralClass.BrironexConvert.ToDecimal(dsTransactions.Detail.Compute("Sum(Interest)", "FKLocationID <> "
+                decOldInterest = GeneralClass.SwilConvert.ToDecimal(dsTransactions.Detail.Compute("Sum(Interest)", "FKLocationID <> "
                                                                                                 + lngLocationID + "And ModeForm <> 2 "));
 
                 //Get Rebate amt other than location id
-                decOldRebate = GeneralClass.BrironexConvert.ToDecimal(dsTransactions.Detail.Compute("Sum(Rebate)", "FKLocationID <> "
+                decOldRebate = GeneralClass.SwilConvert.ToDecimal(dsTransactions.Detail.Compute("Sum(Rebate)", "FKLocationID <> "
                                                                                                        + lngLocationID + "And ModeForm <> 2 "));
                 //Calculate amt for location id
                 decCurDR -= dcOldDRAmt;
@@ -184,13 +184,13 @@ namespace BL.Sale
                         lngRowLocationID = dr.FKLocationID;
                         if (lngRowLocationID != lngLocationID)
                         {
-                            dcOldDRAmt = GeneralClass.BrironexConvert.ToDecimal(dsTransactions.Detail.Compute(" Sum(PayRcptAmt)",
+                            dcOldDRAmt = GeneralClass.SwilConvert.ToDecimal(dsTransactions.Detail.Compute(" Sum(PayRcptAmt)",
                                                 "SeriesNo = '" + dr["SeriesNo"].ToString() + "' And ModeForm <> 2 "));
 
-                            decOldInterest = GeneralClass.BrironexConvert.ToDecimal(dsTransactions.Detail.Compute(" Sum(Interest)",
+                            decOldInterest = GeneralClass.SwilConvert.ToDecimal(dsTransactions.Detail.Compute(" Sum(Interest)",
                                               "SeriesNo = '" + dr["SeriesNo"].ToString() + "' And ModeForm <> 2 "));
 
-                            decOldRebate = GeneralClass.BrironexConvert.ToDecimal(dsTransactions.Detail.Compute(" Sum(Rebate)",
+                            decOldRebate = GeneralClass.SwilConvert.ToDecimal(dsTransactions.Detail.Compute(" Sum(Rebate)",
                                                 "SeriesNo = '" + dr["SeriesNo"].ToString() + "' And ModeForm <> 2 "));
 
                             objBlVoucher.VoucherEntry(dsInvoice, dsInvoice.Detail[0].FKAccountID, (-1) * dcOldDRAmt,

@@ -60,7 +60,7 @@ namespace BL.Utilities
                object[] oParams = { Format,FormatID};
                // The update counts as saved only when the procedure returns a number greater than
                // zero.
-               bSave = BrironexConvert.ToInt64(SystemClass.GlobalConnection.ExecuteSPReturn("uspFormatUpdate", sParams, oParams, 0m)) > 0;
+               bSave = SwilConvert.ToInt64(SystemClass.GlobalConnection.ExecuteSPReturn("uspFormatUpdate", sParams, oParams, 0m)) > 0;
            }
            catch (Exception exp)
            {
@@ -79,7 +79,7 @@ namespace BL.Utilities
            {
                string[] sParams = { "TranName","Format","FormatID","IsDefault" };
                object[] oParams = { TranName,Format,FormatID,IsDefault };
-               bSave = BrironexConvert.ToInt64(SystemClass.GlobalConnection.ExecuteSPReturn("uspFormatUpdate", sParams, oParams, 0m)) > 0;
+               bSave = SwilConvert.ToInt64(SystemClass.GlobalConnection.ExecuteSPReturn("uspFormatUpdate", sParams, oParams, 0m)) > 0;
            }
            catch (Exception exp)
            {
@@ -95,7 +95,7 @@ namespace BL.Utilities
                // The current user's ID is always sent with a new format.
                string[] sParams = { "Format", "FormatName", "UserID", "TranName","Alias","IsDefault" };
                object[] oParams = { Format, FormatName, SystemClass.General.gblstrUserID, TranName,Alias,IsDefault };
-               bSave = BrironexConvert.ToInt64(SystemClass.GlobalConnection.ExecuteSPReturn("uspFormatAdd", sParams, oParams, 0m)) > 0;
+               bSave = SwilConvert.ToInt64(SystemClass.GlobalConnection.ExecuteSPReturn("uspFormatAdd", sParams, oParams, 0m)) > 0;
            }
            catch (Exception exp)
            {
@@ -110,7 +110,7 @@ namespace BL.Utilities
            {
                string[] sParams = { "Format", "FormatName", "UserID","Alias" };
                object[] oParams = { Format, FormatName, SystemClass.General.gblstrUserID,Alias };
-               bSave = BrironexConvert.ToInt64(SystemClass.GlobalConnection.ExecuteSPReturn("uspFormatAdd", sParams, oParams, 0m)) > 0;
+               bSave = SwilConvert.ToInt64(SystemClass.GlobalConnection.ExecuteSPReturn("uspFormatAdd", sParams, oParams, 0m)) > 0;
            }
            catch (Exception exp)
            {

@@ -50,7 +50,7 @@ namespace BL.Utilities
                 {
                     this.blSetErrorMessage(dsMessages, SystemClass.GlobalError.GetMessage("Empstatus"), "Status");
                 }
-                if ((this.dsIssueForm.Declare_Mas[0].FromDate != System.DBNull.Value) && (this.dsIssueForm.Declare_Mas[0].ToDate != System.DBNull.Value) && (GeneralClass.BrironexConvert.ToDateTime(this.dsIssueForm.Declare_Mas[0].FromDate) > GeneralClass.BrironexConvert.ToDateTime(this.dsIssueForm.Declare_Mas[0].ToDate)))
+                if ((this.dsIssueForm.Declare_Mas[0].FromDate != System.DBNull.Value) && (this.dsIssueForm.Declare_Mas[0].ToDate != System.DBNull.Value) && (GeneralClass.SwilConvert.ToDateTime(this.dsIssueForm.Declare_Mas[0].FromDate) > GeneralClass.SwilConvert.ToDateTime(this.dsIssueForm.Declare_Mas[0].ToDate)))
                 {
                     this.blSetErrorMessage(dsMessages, SystemClass.GlobalError.GetMessage("NtLessThan", "Bils Upto Date", "Bills From Date"), "Date Range");
                 }

@@ -80,7 +80,7 @@ namespace BL.VAT_Forms
                 }
                 // Rejects a range whose start is later than its end, such as a start on the 10th
                 // and an end on the 5th; equal dates pass.
-                if (BrironexConvert.ToDateTime(dsInputVAT.VATSum[0].DateFrom) > BrironexConvert.ToDateTime(dsInputVAT.VATSum[0].DateUpto))
+                if (SwilConvert.ToDateTime(dsInputVAT.VATSum[0].DateFrom) > SwilConvert.ToDateTime(dsInputVAT.VATSum[0].DateUpto))
                 {
                     blSetErrorMessage(dsMessages, SystemClass.GlobalError.GetMessage(SystemClass.EnumMessages.DtFrmGrTo), "Date Range");
                 }

@@ -21,28 +21,28 @@ namespace Dravevo.Account
     {
         #region Variables
         private System.ComponentModel.IContainer components;
-        SwilRibbonButton rbtnRefresh, rbtnReImport, rbtnLinkWithAccount, rbtnReconciliationReport;
-        SwilGroupBox gbFooter, gbDetail, gbHeader;
-        SwilLabel lblTo, lblFrom;
+        BrironexRibbonButton rbtnRefresh, rbtnReImport, rbtnLinkWithAccount, rbtnReconciliationReport;
+        BrironexGroupBox gbFooter, gbDetail, gbHeader;
+        BrironexLabel lblTo, lblFrom;
         Dravevo.Custom_Controls.cboAccount cboBank;
-        SwilLabel lblBankAccount, lblDate;
-        SwilDateTimePicker dtpFromDate, dtpToDate;
-        SwilTextBox txtBalance;
-        SwilLabel lblBalance;
-        SwilButton btnView;
-        SwilTextBox txtBalStmt;
-        SwilLabel lblBalStmt;
-        SwilTextBox txtDifference;
-        SwilLabel lblDifference;
-        SwilTrueDbGridNew dgReconciliation;
-        SwilDateTimePicker dtpEditor;
+        BrironexLabel lblBankAccount, lblDate;
+        BrironexDateTimePicker dtpFromDate, dtpToDate;
+        BrironexTextBox txtBalance;
+        BrironexLabel lblBalance;
+        BrironexButton btnView;
+        BrironexTextBox txtBalStmt;
+        BrironexLabel lblBalStmt;
+        BrironexTextBox txtDifference;
+        BrironexLabel lblDifference;
+        BrironexTrueDbGridNew dgReconciliation;
+        BrironexDateTimePicker dtpEditor;
         SwilDropDown ddTransactionType;
-        SwilLabel lblVoucher;
-        SwilComboBox cboVoucher;
-        SwilLabel lblBalanceCrDr, lblStmtBalCrDr, lblDiffrenceCrDr;
-        SwilLabel lblBankOpBal;
-        SwilTextBox txtBankOpBal;
-        SwilLabel lblBankOpBalCrDr;
+        BrironexLabel lblVoucher;
+        BrironexComboBox cboVoucher;
+        BrironexLabel lblBalanceCrDr, lblStmtBalCrDr, lblDiffrenceCrDr;
+        BrironexLabel lblBankOpBal;
+        BrironexTextBox txtBankOpBal;
+        BrironexLabel lblBankOpBalCrDr;
         wsTrekkerWinServices.wsBankReconciliation objwsBankReconciliation = new wsTrekkerWinServices.wsBankReconciliation();
         wsTrekkerWinServices.wsRemarks objRemarks = new wsTrekkerWinServices.wsRemarks();
         System.Data.DataSet dsBankstmt = new System.Data.DataSet();
@@ -242,22 +242,22 @@ namespace Dravevo.Account
             this.SuspendLayout();
 
             //Refresh button
-            this.rbtnRefresh = new ZenroLor.SwilRibbonButton("btnRefresh", "Refresh", "Ctrl+F", "Refresh(<i><u>(Ctrl+F)</i></u>)");
+            this.rbtnRefresh = new ZenroLor.BrironexRibbonButton("btnRefresh", "Refresh", "Ctrl+F", "Refresh(<i><u>(Ctrl+F)</i></u>)");
             this.rbtnRefresh.SmallImage = Dravevo.Properties.Resources.Find;
             this.rbtnRefresh.LargeImage = Dravevo.Properties.Resources.Find;
             this.rbtnRefresh.Click += new System.EventHandler(this.btnRefresh_Click);
             //ReImport
-            this.rbtnReImport = new ZenroLor.SwilRibbonButton("btnReImport", "ReImport", "Alt+T", "ReImport(<i><u>(Alt+T)</i></u>)");
+            this.rbtnReImport = new ZenroLor.BrironexRibbonButton("btnReImport", "ReImport", "Alt+T", "ReImport(<i><u>(Alt+T)</i></u>)");
             this.rbtnReImport.SmallImage = Dravevo.Properties.Resources.DateWiseList;
             this.rbtnReImport.LargeImage = Dravevo.Properties.Resources.DateWiseList;
             this.rbtnReImport.Click += new System.EventHandler(this.btnReImport_Click);
             //LinkWithAccount
-            this.rbtnLinkWithAccount = new ZenroLor.SwilRibbonButton("btnLinkWithAccount", "Link With Account", "Alt+A", "Link With Account(<i><u>(Alt+A)</i></u>)");
+            this.rbtnLinkWithAccount = new ZenroLor.BrironexRibbonButton("btnLinkWithAccount", "Link With Account", "Alt+A", "Link With Account(<i><u>(Alt+A)</i></u>)");
             this.rbtnLinkWithAccount.SmallImage = Dravevo.Properties.Resources.CancelChanges;
             this.rbtnLinkWithAccount.LargeImage = Dravevo.Properties.Resources.CancelChanges;
             this.rbtnLinkWithAccount.Click += new System.EventHandler(this.btnLinkWithAccount_Click);
             //ReconciliationReport
-            this.rbtnReconciliationReport = new ZenroLor.SwilRibbonButton("btnReconciliationReport", "Reconciliation Report", "Alt+R", "Reconciliation Report(<i><u>(Alt+R)</i></u>)");
+            this.rbtnReconciliationReport = new ZenroLor.BrironexRibbonButton("btnReconciliationReport", "Reconciliation Report", "Alt+R", "Reconciliation Report(<i><u>(Alt+R)</i></u>)");
             this.rbtnReconciliationReport.SmallImage = Dravevo.Properties.Resources.Draft3;
             this.rbtnReconciliationReport.LargeImage = Dravevo.Properties.Resources.Draft3;
             this.rbtnReconciliationReport.Click += new System.EventHandler(this.btnReconciliationReport_Click);
@@ -268,87 +268,87 @@ namespace Dravevo.Account
             rgbHome.Items.Add(rbtnReconciliationReport);
 
             //lblDate
-            lblDate = new SwilLabel(this.components, 110, 13, 50, 20, "Date", "lblDate");
+            lblDate = new BrironexLabel(this.components, 110, 13, 50, 20, "Date", "lblDate");
             //lblFrom
-            this.lblFrom = new SwilLabel(this.components, 6, 33, 50, 20, "From", "lblFrom");
+            this.lblFrom = new BrironexLabel(this.components, 6, 33, 50, 20, "From", "lblFrom");
             //dtpFromDate
-            this.dtpFromDate = new SwilDateTimePicker(64, 33, 120, 20, "dtpFromDate", 1, true);
+            this.dtpFromDate = new BrironexDateTimePicker(64, 33, 120, 20, "dtpFromDate", 1, true);
             //lblTo
-            this.lblTo = new SwilLabel(this.components, 6, 62, 50, 20, "To", "lblTo");
+            this.lblTo = new BrironexLabel(this.components, 6, 62, 50, 20, "To", "lblTo");
             //dtpToDate
-            this.dtpToDate = new SwilDateTimePicker(64, 62, 120, 20, "dtpToDate", 2, true);
+            this.dtpToDate = new BrironexDateTimePicker(64, 62, 120, 20, "dtpToDate", 2, true);
             //lblBankAccount
-            this.lblBankAccount = new SwilLabel(this.components, 200, 35, 102, 16, "Bank Account", "lblBankAccount");
+            this.lblBankAccount = new BrironexLabel(this.components, 200, 35, 102, 16, "Bank Account", "lblBankAccount");
             //cboBank
             this.cboBank = new Dravevo.Custom_Controls.cboAccount(315, 31, 209, 23, "cboBank", 3, true);
-            this.cboBank.ValueChange += new SwilComboBox.MyEventHandlerOnValueChange(cboBank_ValueChange);
+            this.cboBank.ValueChange += new BrironexComboBox.MyEventHandlerOnValueChange(cboBank_ValueChange);
 
             //lblBankOpBal
-            lblBankOpBal = new SwilLabel(this.components, 200, 62, 102, 20, "Bank Op.Bal.", "lblBankOpBal");
-            this.txtBankOpBal = new SwilTextBox(315, 62, 110, 20, "txtBankOpBal", 4, false, true, SystemClass.General.gblintAmountRoundOfFactor, false);
+            lblBankOpBal = new BrironexLabel(this.components, 200, 62, 102, 20, "Bank Op.Bal.", "lblBankOpBal");
+            this.txtBankOpBal = new BrironexTextBox(315, 62, 110, 20, "txtBankOpBal", 4, false, true, SystemClass.General.gblintAmountRoundOfFactor, false);
 
             //lblBankOpBalCrDr
-            lblBankOpBalCrDr = new SwilLabel(this.components, 430, 62, 30, 20, "Cr", "lblBankOpBalCrDr");
+            lblBankOpBalCrDr = new BrironexLabel(this.components, 430, 62, 30, 20, "Cr", "lblBankOpBalCrDr");
 
             //btnView
-            this.btnView = new SwilButton(components, 900, 62 - 30, 75, 32, 5, true, "Vie&w", "btnView");
+            this.btnView = new BrironexButton(components, 900, 62 - 30, 75, 32, 5, true, "Vie&w", "btnView");
             this.btnView.Click += new EventHandler(this.btnView_Click);
             //dgReconciliation
-            this.dgReconciliation = new SwilTrueDbGridNew(6, 15, 987, 325, "dgReconciliation", "", 6, true);
+            this.dgReconciliation = new BrironexTrueDbGridNew(6, 15, 987, 325, "dgReconciliation", "", 6, true);
             this.dgReconciliation.AllowSort = false;
             this.dgReconciliation.FetchRowStyles = true;
             this.dgReconciliation.BeforeDelete += new C1.Win.C1TrueDBGrid.CancelEventHandler(dgReconciliation_BeforeDelete);
-            this.dgReconciliation.BeforeColumnEdit += new SwilTrueDbGridNew.MyEventHandlerOnBeforeColEdit(dgReconciliation_BeforeColumnEdit);
-            this.dgReconciliation.AfterColumnUpdate += new SwilTrueDbGridNew.MyEventHandlerOnAfterColUpdate(dgReconciliation_AfterColumnUpdate);
-            this.dgReconciliation.OnAddNewRow += new SwilTrueDbGridNew.MyEventHandlerOnAddNew(dgReconciliation_OnAddNewRow);
+            this.dgReconciliation.BeforeColumnEdit += new BrironexTrueDbGridNew.MyEventHandlerOnBeforeColEdit(dgReconciliation_BeforeColumnEdit);
+            this.dgReconciliation.AfterColumnUpdate += new BrironexTrueDbGridNew.MyEventHandlerOnAfterColUpdate(dgReconciliation_AfterColumnUpdate);
+            this.dgReconciliation.OnAddNewRow += new BrironexTrueDbGridNew.MyEventHandlerOnAddNew(dgReconciliation_OnAddNewRow);
             this.dgReconciliation.ButtonClick += new C1.Win.C1TrueDBGrid.ColEventHandler(dgReconciliation_ButtonClick);
             this.dgReconciliation.IsExtraFeature = true;
             this.dgReconciliation.IsUpdateBarcode = false;
 
             //lblBalance
-            lblBalance = new SwilLabel(this.components, 2, 20, 200, 20, "Balance As Per Bank Statement", "lblBalance");
+            lblBalance = new BrironexLabel(this.components, 2, 20, 200, 20, "Balance As Per Bank Statement", "lblBalance");
             //txtBalance
-            txtBalance = new SwilTextBox(205, 17, 110, 20, "txtBalance", 7, true, true, SystemClass.General.gblintAmountRoundOfFactor, false);
+            txtBalance = new BrironexTextBox(205, 17, 110, 20, "txtBalance", 7, true, true, SystemClass.General.gblintAmountRoundOfFactor, false);
             this.txtBalance.ReadOnly = true;
 
             //lblBalanceCrDr
-            lblBalanceCrDr = new SwilLabel(this.components, 315, 19, 40, 20, "", "lblBalanceCrDr");
+            lblBalanceCrDr = new BrironexLabel(this.components, 315, 19, 40, 20, "", "lblBalanceCrDr");
             //lblBalStmt
-            lblBalStmt = new SwilLabel(this.components, 400, 20, 200, 16, "Balance As Per Account Books", "lblBalStmt");
+            lblBalStmt = new BrironexLabel(this.components, 400, 20, 200, 16, "Balance As Per Account Books", "lblBalStmt");
             //txtBalStmt
-            txtBalStmt = new SwilTextBox(600, 17, 110, 20, "txtBalStmt", 8, true, true, SystemClass.General.gblintAmountRoundOfFactor, false);
+            txtBalStmt = new BrironexTextBox(600, 17, 110, 20, "txtBalStmt", 8, true, true, SystemClass.General.gblintAmountRoundOfFactor, false);
             this.txtBalStmt.ReadOnly = true;
 
             //lblStmtBalCrDr
-            lblStmtBalCrDr = new SwilLabel(this.components, 710, 19, 40, 20, "", "lblStmtBalCrDr");
+            lblStmtBalCrDr = new BrironexLabel(this.components, 710, 19, 40, 20, "", "lblStmtBalCrDr");
 
             //lblDifference
-            lblDifference = new SwilLabel(this.components, 775, 20, 80, 20, "Difference", "lblDifference");
+            lblDifference = new BrironexLabel(this.components, 775, 20, 80, 20, "Difference", "lblDifference");
             //txtDifference
-            txtDifference = new SwilTextBox(850, 17, 110, 20, "txtDifference", 9, true, true, SystemClass.General.gblintAmountRoundOfFactor, false);
+            txtDifference = new BrironexTextBox(850, 17, 110, 20, "txtDifference", 9, true, true, SystemClass.General.gblintAmountRoundOfFactor, false);
             this.txtDifference.ReadOnly = true;
 
             //lblDiffrenceCrDr
-            lblDiffrenceCrDr = new SwilLabel(this.components, 960, 19, 40, 20, "", "lblDiffrenceCrDr");
+            lblDiffrenceCrDr = new BrironexLabel(this.components, 960, 19, 40, 20, "", "lblDiffrenceCrDr");
 
             //ddTransactionType
             this.ddTransactionType = new SwilDropDown(305, 100, "ddTransactionType", true);
             this.Controls.Add(this.ddTransactionType);
 
             //dtpEditor
-            this.dtpEditor = new SwilDateTimePicker();
+            this.dtpEditor = new BrironexDateTimePicker();
             this.dtpEditor.Name = "dtpEditor";
 
             //lblVoucher
-            this.lblVoucher = new SwilLabel(this.components, 540, 35, 115, 16, "Select Voucher", "lblVoucher");
+            this.lblVoucher = new BrironexLabel(this.components, 540, 35, 115, 16, "Select Voucher", "lblVoucher");
             this.lblVoucher.Visible = false;
             //cboVoucher
-            this.cboVoucher = new SwilComboBox(660, 35, 209, 23, "cboVoucher", 4, true);
+            this.cboVoucher = new BrironexComboBox(660, 35, 209, 23, "cboVoucher", 4, true);
             this.cboVoucher.Visible = false;
-            this.cboVoucher.ValueChange += new SwilComboBox.MyEventHandlerOnValueChange(cboVoucher_ValueChange);
+            this.cboVoucher.ValueChange += new BrironexComboBox.MyEventHandlerOnValueChange(cboVoucher_ValueChange);
 
             //gbHeader
-            this.gbHeader = new SwilGroupBox(this.components, 6, 153, 998, 93, "", "gbHeader", 7, true);
+            this.gbHeader = new BrironexGroupBox(this.components, 6, 153, 998, 93, "", "gbHeader", 7, true);
             this.gbHeader.Controls.Add(this.btnView);
             this.gbHeader.Controls.Add(this.dtpToDate);
             this.gbHeader.Controls.Add(this.dtpFromDate);
@@ -364,11 +364,11 @@ namespace Dravevo.Account
             this.gbHeader.Controls.Add(lblBankOpBalCrDr);
 
             //gbDetail
-            this.gbDetail = new SwilGroupBox(this.components, 6, 246, 999, 348, "", "gbDetail", 8, true);
+            this.gbDetail = new BrironexGroupBox(this.components, 6, 246, 999, 348, "", "gbDetail", 8, true);
             this.gbDetail.Controls.Add(this.dgReconciliation);
 
             //gbFooter
-            this.gbFooter = new SwilGroupBox(this.components, 6, 594, 1010, 50, "", "gbFooter", 9, true);
+            this.gbFooter = new BrironexGroupBox(this.components, 6, 594, 1010, 50, "", "gbFooter", 9, true);
             this.gbFooter.Controls.Add(this.txtDifference);
             this.gbFooter.Controls.Add(lblDifference);
             this.gbFooter.Controls.Add(this.txtBalStmt);
@@ -400,8 +400,8 @@ namespace Dravevo.Account
         }
         public void SetDropDown()
         {
-            VelveMex.SwilDataSet dataSet = new VelveMex.SwilDataSet();
-            VelveMex.SwilDataTable dt1 = new VelveMex.SwilDataTable();
+            VelveMex.BrironexDataSet dataSet = new VelveMex.BrironexDataSet();
+            VelveMex.BrironexDataTable dt1 = new VelveMex.BrironexDataTable();
             dt1.TableName = "TranType";
             dt1.Columns.Add("TranName");
             System.Data.DataRow dr = dt1.NewRow();
@@ -1040,7 +1040,7 @@ namespace Dravevo.Account
             {
                 // The stored value is the name from the dropdown's selected row, not the text
                 // typed into the cell.
-                dsBankstmt.Tables[0].Rows[dgReconciliation.Row]["TrnType"] = SwilConvert.ToString(((VelveMex.SwilDataTable)ddTransactionType.DataSource).Rows[ddTransactionType.Row]["TranName"]);
+                dsBankstmt.Tables[0].Rows[dgReconciliation.Row]["TrnType"] = SwilConvert.ToString(((VelveMex.BrironexDataTable)ddTransactionType.DataSource).Rows[ddTransactionType.Row]["TranName"]);
             }
             SetBalanceInControl();
         }
@@ -1064,7 +1064,7 @@ namespace Dravevo.Account
 
         #region Base Functions
 
-        public override void SetGridLayout(ZenroLor.SwilTrueDbGridNew dg)
+        public override void SetGridLayout(ZenroLor.BrironexTrueDbGridNew dg)
         {
             base.SetGridLayout(dg);
             SetGridLayout();

@@ -108,15 +108,15 @@ namespace Dravevo.Account
                 // An empty cell clears the link to 0; otherwise the id is taken from the
                 // dropdown's selected row, so this relies on ddStation.Row still pointing at the
                 // picked entry.
-                if (GeneralClass.BrironexConvert.ToString(dgName.Columns["Station"].Value) != "")
-                    dr.FKStationID = BrironexConvert.ToInt64(((DataSet)ddStation.DataSource).Tables[0].Rows[ddStation.Row]["PKID"]);
+                if (GeneralClass.SwilConvert.ToString(dgName.Columns["Station"].Value) != "")
+                    dr.FKStationID = SwilConvert.ToInt64(((DataSet)ddStation.DataSource).Tables[0].Rows[ddStation.Row]["PKID"]);
                 else
                     dr.FKStationID = 0;
             }
             else if (e.Column.DataColumn.DataField == "Locality")
             {
-                if (GeneralClass.BrironexConvert.ToString(dgName.Columns["Locality"].Value) != "")
-                    dr.FKLocalityID = BrironexConvert.ToInt64(((DataSet)ddLocality.DataSource).Tables[0].Rows[ddLocality.Row]["PKID"]);
+                if (GeneralClass.SwilConvert.ToString(dgName.Columns["Locality"].Value) != "")
+                    dr.FKLocalityID = SwilConvert.ToInt64(((DataSet)ddLocality.DataSource).Tables[0].Rows[ddLocality.Row]["PKID"]);
                 else
                     dr.FKLocalityID = 0;
             }
@@ -124,8 +124,8 @@ namespace Dravevo.Account
             {
                 // The account group dropdown is bound to a DataTable, unlike station and locality
                 // which are bound to a DataSet, so its source is cast differently.
-                dr.FKAccGrpID = BrironexConvert.ToInt64(((DataTable)ddAccGroup.DataSource).Rows[ddAccGroup.Row]["PKAccGrpID"]);
-                dr.AccountGroup = BrironexConvert.ToString(((DataTable)ddAccGroup.DataSource).Rows[ddAccGroup.Row]["AccountGroup"]);
+                dr.FKAccGrpID = SwilConvert.ToInt64(((DataTable)ddAccGroup.DataSource).Rows[ddAccGroup.Row]["PKAccGrpID"]);
+                dr.AccountGroup = SwilConvert.ToString(((DataTable)ddAccGroup.DataSource).Rows[ddAccGroup.Row]["AccountGroup"]);
             }
         }
 

@@ -152,7 +152,7 @@ namespace Dravevo.Account
             // For a saved group (PKID above zero), a parent whose Type differs from the stored
             // Type is refused. The combo goes back to pValue, the parent recorded when the record
             // was read.
-            if (dsAccountGrp.AccGrp_Mas[0].PKID > 0 && dsAccountGrp.AccGrp_Mas[0].Type != BrironexConvert.ToChar(cboMasterGrp.Columns["Type"].Value))
+            if (dsAccountGrp.AccGrp_Mas[0].PKID > 0 && dsAccountGrp.AccGrp_Mas[0].Type != SwilConvert.ToChar(cboMasterGrp.Columns["Type"].Value))
             {
                 cboMasterGrp.SetDropDownByID(cboMasterGrp.pValue);
                 cboMasterGrp.SelectedValue = cboMasterGrp.pValue;
@@ -165,7 +165,7 @@ namespace Dravevo.Account
             }
             // Group type can be edited only when no parent is chosen, meaning the selection
             // converts to 0. Otherwise the type follows the parent.
-            cboAccGrpType.Enabled = (BrironexConvert.ToInt64(cboMasterGrp.SelectedValue) == 0);
+            cboAccGrpType.Enabled = (SwilConvert.ToInt64(cboMasterGrp.SelectedValue) == 0);
         }
 
         private void btnGrpAlias_Click(object sender, System.EventArgs e)

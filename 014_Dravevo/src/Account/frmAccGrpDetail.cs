@@ -27,14 +27,14 @@ namespace Dravevo.Account
 
         cboAccGroupHost cboGroupLedger;
 
-        public ZenroLor.SwilCheckBoxHost chkLastYearComp;
+        public ZenroLor.BrironexCheckBoxHost chkLastYearComp;
         public bool LastYearComparision;
         private bool IsConsolidated;
-        public ZenroLor.SwilCheckBoxHost chkCrDrDtl;
-        public ZenroLor.SwilRibbonGroup rgb1;
-        public ZenroLor.SwilRibbonGroup rgbQuery;
+        public ZenroLor.BrironexCheckBoxHost chkCrDrDtl;
+        public ZenroLor.BrironexRibbonGroup rgb1;
+        public ZenroLor.BrironexRibbonGroup rgbQuery;
         public cboLocationHost cboLocation;
-        public ZenroLor.SwilRibbonButton tsbSaveColumn;
+        public ZenroLor.BrironexRibbonButton tsbSaveColumn;
         public DateTime ToDate;
 
         public frmAccGrpDetail()
@@ -155,12 +155,12 @@ namespace Dravevo.Account
 
             dtpToDate.Value = ToDate;
 
-            rgbQuery = new SwilRibbonGroup("rgbQuery", "", true);
-            rgb1 = new SwilRibbonGroup("rgb1", "", true);
+            rgbQuery = new BrironexRibbonGroup("rgbQuery", "", true);
+            rgb1 = new BrironexRibbonGroup("rgb1", "", true);
             rtabHome.Groups.Add(rgbQuery);
             rtabHome.Groups.Add(rgb1);
 
-            tsbSaveColumn = new ZenroLor.SwilRibbonButton("tsbSaveColumn", "Save Layout", "Alt+L", "Save Layout(<i><u>Alt+L</u></i>)", ReportBase.Resources.SaveLayout, ReportBase.Resources.SaveLayout);
+            tsbSaveColumn = new ZenroLor.BrironexRibbonButton("tsbSaveColumn", "Save Layout", "Alt+L", "Save Layout(<i><u>Alt+L</u></i>)", ReportBase.Resources.SaveLayout, ReportBase.Resources.SaveLayout);
 
             cboLocation = new cboLocationHost("cboLocation", "Location", 70, 150, false, false);
             rgbQuery.Items.Add(cboLocation);
@@ -257,11 +257,11 @@ namespace Dravevo.Account
             {
                 this.Text += "(Consolidated)";
             }
-            chkLastYearComp = new ZenroLor.SwilCheckBoxHost("chkLastYearComp", "Last Year Comparison", 2);
+            chkLastYearComp = new ZenroLor.BrironexCheckBoxHost("chkLastYearComp", "Last Year Comparison", 2);
             chkLastYearComp.Width = 200;
             rgbQuery.Items.Add(chkLastYearComp);
 
-            chkCrDrDtl = new ZenroLor.SwilCheckBoxHost("chkCrDrDtl", "Credit/Debit Detail ", 3);
+            chkCrDrDtl = new ZenroLor.BrironexCheckBoxHost("chkCrDrDtl", "Credit/Debit Detail ", 3);
             chkCrDrDtl.Width = 200;
             rgbQuery.Items.Add(chkCrDrDtl);
 

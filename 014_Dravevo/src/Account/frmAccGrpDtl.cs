@@ -98,31 +98,31 @@ namespace Dravevo.Account
             if (fdgRpt.DataSource != null)
             {
 
-                if (GeneralClass.BrironexConvert.ToString(fdgRpt[e.Row, "GrpAccFlag"]).StartsWith("Grp0"))
+                if (GeneralClass.SwilConvert.ToString(fdgRpt[e.Row, "GrpAccFlag"]).StartsWith("Grp0"))
                 {
                     e.Style.ForeColor = Color.DarkBlue;
                 }
-                if (GeneralClass.BrironexConvert.ToString(fdgRpt[e.Row, "GrpAccFlag"]).StartsWith("Grp1"))
+                if (GeneralClass.SwilConvert.ToString(fdgRpt[e.Row, "GrpAccFlag"]).StartsWith("Grp1"))
                 {
                     e.Style.ForeColor = Color.Blue;
                 }
-                if (GeneralClass.BrironexConvert.ToString(fdgRpt[e.Row, "GrpAccFlag"]).StartsWith("Grp2"))
+                if (GeneralClass.SwilConvert.ToString(fdgRpt[e.Row, "GrpAccFlag"]).StartsWith("Grp2"))
                 {
                     e.Style.ForeColor = Color.SlateBlue;
                 }
-                if (GeneralClass.BrironexConvert.ToString(fdgRpt[e.Row, "GrpAccFlag"]).StartsWith("Grp3"))
+                if (GeneralClass.SwilConvert.ToString(fdgRpt[e.Row, "GrpAccFlag"]).StartsWith("Grp3"))
                 {
                     e.Style.ForeColor = Color.BlueViolet;
                 }
-                if (GeneralClass.BrironexConvert.ToString(fdgRpt[e.Row, "GrpAccFlag"]).StartsWith("Grp4"))
+                if (GeneralClass.SwilConvert.ToString(fdgRpt[e.Row, "GrpAccFlag"]).StartsWith("Grp4"))
                 {
                     e.Style.ForeColor = Color.SkyBlue;
                 }
-                if (GeneralClass.BrironexConvert.ToString(fdgRpt[e.Row, "GrpAccFlag"]).StartsWith("Grp5"))
+                if (GeneralClass.SwilConvert.ToString(fdgRpt[e.Row, "GrpAccFlag"]).StartsWith("Grp5"))
                 {
                     e.Style.ForeColor = Color.LightBlue;
                 }
-                if (GeneralClass.BrironexConvert.ToString(fdgRpt[e.Row, "GrpAccFlag"]).StartsWith("Acc"))
+                if (GeneralClass.SwilConvert.ToString(fdgRpt[e.Row, "GrpAccFlag"]).StartsWith("Acc"))
                 {
                     e.Style.ForeColor = Color.Green;
 
@@ -160,16 +160,16 @@ namespace Dravevo.Account
             // financial-year start.
             if ((dr["GrpAccID"] != DBNull.Value) && (dr["GrpAccFlag"].ToString() == "Acc"))
             {
-                frmLedgerDisplay fa = new frmLedgerDisplay(GeneralClass.BrironexConvert.ToInt64(dr["GrpAccID"]), dr["GrpAccName"].ToString(), (dtpFromDate.Value == DateTime.MinValue ? GeneralClass.BrironexConvert.ToDateTime(FYSDate).Date : GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date), GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Date, true, true, GeneralClass.BrironexConvert.ToInt64(cboLocation.SelectedValue), "");
+                frmLedgerDisplay fa = new frmLedgerDisplay(GeneralClass.SwilConvert.ToInt64(dr["GrpAccID"]), dr["GrpAccName"].ToString(), (dtpFromDate.Value == DateTime.MinValue ? GeneralClass.SwilConvert.ToDateTime(FYSDate).Date : GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date), GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Date, true, true, GeneralClass.SwilConvert.ToInt64(cboLocation.SelectedValue), "");
                 fa.MdiParent = General.gblMainForm;
                 fa.Show();
             }
-            else if (dr["GrpAccID"] != DBNull.Value && dr["GrpAccFlag"].ToString().StartsWith("Grp") && GeneralClass.BrironexConvert.ToInt64(dr["GrpAccID"]) != GeneralClass.BrironexConvert.ToInt64(cboGroupLedger.SelectedValue))
+            else if (dr["GrpAccID"] != DBNull.Value && dr["GrpAccFlag"].ToString().StartsWith("Grp") && GeneralClass.SwilConvert.ToInt64(dr["GrpAccID"]) != GeneralClass.SwilConvert.ToInt64(cboGroupLedger.SelectedValue))
             {
                 // A group id of -1 opens the ledger display instead of another group view.
-                if (GeneralClass.BrironexConvert.ToInt64(dr["GrpAccID"]) == -1)
+                if (GeneralClass.SwilConvert.ToInt64(dr["GrpAccID"]) == -1)
                 {
-                    frmLedgerDisplay fa = new frmLedgerDisplay(GeneralClass.BrironexConvert.ToInt64(dr["GrpAccID"]), dr["GrpAccName"].ToString(), (dtpFromDate.Value == DateTime.MinValue ? GeneralClass.BrironexConvert.ToDateTime(FYSDate).Date : GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date), GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Date, true, true, GeneralClass.BrironexConvert.ToInt64(cboLocation.SelectedValue), "");
+                    frmLedgerDisplay fa = new frmLedgerDisplay(GeneralClass.SwilConvert.ToInt64(dr["GrpAccID"]), dr["GrpAccName"].ToString(), (dtpFromDate.Value == DateTime.MinValue ? GeneralClass.SwilConvert.ToDateTime(FYSDate).Date : GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date), GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Date, true, true, GeneralClass.SwilConvert.ToInt64(cboLocation.SelectedValue), "");
                     fa.MdiParent = General.gblMainForm;
                     fa.Show();
                 }
@@ -177,7 +177,7 @@ namespace Dravevo.Account
                 {
                     // The new form carries over the current dates, location and financial-year
                     // start. It is created before this form is closed.
-                    frmAccGrpDtl fa = new frmAccGrpDtl(GeneralClass.BrironexConvert.ToInt64(dr["GrpAccID"]), dtpFromDate.Value, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Date, CallFrom, FYSDate, GeneralClass.BrironexConvert.ToInt64(cboLocation.SelectedValue));
+                    frmAccGrpDtl fa = new frmAccGrpDtl(GeneralClass.SwilConvert.ToInt64(dr["GrpAccID"]), dtpFromDate.Value, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Date, CallFrom, FYSDate, GeneralClass.SwilConvert.ToInt64(cboLocation.SelectedValue));
                     this.Close();
                     fa.MdiParent = General.gblMainForm;
                     // Set before Show so SetFormLoad keeps the passed to-date instead of resetting
@@ -203,7 +203,7 @@ namespace Dravevo.Account
             // service.
             if (frmDt != DBNull.Value && !DateTime.MinValue.Equals(frmDt))
             {
-                dtpFromDate.Value = GeneralClass.BrironexConvert.ToDateTime(frmDt);
+                dtpFromDate.Value = GeneralClass.SwilConvert.ToDateTime(frmDt);
             }
             else
             {
@@ -248,7 +248,7 @@ namespace Dravevo.Account
             // Index 0 is not taken as a group choice, so PKAccGrpID keeps the value it was given.
             if (cboGroupLedger.SelectedIndex > 0)
             {
-                PKAccGrpID = GeneralClass.BrironexConvert.ToInt64(cboGroupLedger.SelectedValue);
+                PKAccGrpID = GeneralClass.SwilConvert.ToInt64(cboGroupLedger.SelectedValue);
 
 
             }
@@ -260,7 +260,7 @@ namespace Dravevo.Account
             base.PreViewData();
             if (cboGroupLedger.SelectedIndex > 0)
             {
-                PKAccGrpID = GeneralClass.BrironexConvert.ToInt64(cboGroupLedger.SelectedValue);
+                PKAccGrpID = GeneralClass.SwilConvert.ToInt64(cboGroupLedger.SelectedValue);
             }
             // Clear the grid before the new fetch so stale rows are not drawn while loading.
             fdgRpt.DataSource = null;
@@ -367,11 +367,11 @@ namespace Dravevo.Account
             // A blank from-date is sent as DBNull rather than MinValue.
             if (dtpFromDate.Value == DateTime.MinValue)
             {
-                dsTrialBalLoad = objReport.wsAccGroupInfoDtl(PKAccGrpID, DBNull.Value, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Date, CallFrom, FYSDate, GeneralClass.BrironexConvert.ToInt64(cboLocation.SelectedValue), chkLastYearComp.Checked);
+                dsTrialBalLoad = objReport.wsAccGroupInfoDtl(PKAccGrpID, DBNull.Value, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Date, CallFrom, FYSDate, GeneralClass.SwilConvert.ToInt64(cboLocation.SelectedValue), chkLastYearComp.Checked);
             }
             else
             {
-                dsTrialBalLoad = objReport.wsAccGroupInfoDtl(PKAccGrpID,dtpFromDate.Value , GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Date, CallFrom, FYSDate, GeneralClass.BrironexConvert.ToInt64(cboLocation.SelectedValue), chkLastYearComp.Checked);
+                dsTrialBalLoad = objReport.wsAccGroupInfoDtl(PKAccGrpID,dtpFromDate.Value , GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Date, CallFrom, FYSDate, GeneralClass.SwilConvert.ToInt64(cboLocation.SelectedValue), chkLastYearComp.Checked);
             }
         }
     }

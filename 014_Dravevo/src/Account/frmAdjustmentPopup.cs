@@ -105,7 +105,7 @@ namespace Dravevo.Account
                 {
                     if (dr.ModeForm != (System.Byte)GeneralFunctions.DataRowMode.Delete)
                     {
-                        decInvAmt = GeneralClass.BrironexConvert.ToDecimal(dr.CreditAmt);
+                        decInvAmt = GeneralClass.SwilConvert.ToDecimal(dr.CreditAmt);
                         // This row's adjustment is paid plus rebate; if the earlier state's
                         // pDraftMode is false, what was already stored (pPayRcptAmt + pRebate) is
                         // taken off, so only the new part is checked. Example: CreditAmt 500, paid
@@ -171,32 +171,32 @@ namespace Dravevo.Account
                 ucReceiptdtl.dgInvDtl.Splits[0].DisplayColumns["DueAmt"].FooterStyle.HorizontalAlignment = C1.Win.C1TrueDBGrid.AlignHorzEnum.Center;
                 // AwayFromZero rounds half values up in size. With a factor of 2, 12.345 becomes
                 // 12.35.
-                ucReceiptdtl.dgInvDtl.Columns["DueAmt"].FooterText = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal((dspurchase.Detail as DataTable).Compute("Sum(DueAmt)", _strRowFilter)), SystemClass.General.gblintAmountRoundOfFactor, MidpointRounding.AwayFromZero));
+                ucReceiptdtl.dgInvDtl.Columns["DueAmt"].FooterText = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal((dspurchase.Detail as DataTable).Compute("Sum(DueAmt)", _strRowFilter)), SystemClass.General.gblintAmountRoundOfFactor, MidpointRounding.AwayFromZero));
             }
 
             if (ucReceiptdtl.dgInvDtl.ContainsColumn("NetAmt"))
             {
                 ucReceiptdtl.dgInvDtl.Splits[0].DisplayColumns["NetAmt"].FooterStyle.HorizontalAlignment = C1.Win.C1TrueDBGrid.AlignHorzEnum.Center;
-                ucReceiptdtl.dgInvDtl.Columns["NetAmt"].FooterText = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal((dspurchase.Detail as DataTable).Compute("Sum(NetAmt)", _strRowFilter)), SystemClass.General.gblintAmountRoundOfFactor, MidpointRounding.AwayFromZero));
+                ucReceiptdtl.dgInvDtl.Columns["NetAmt"].FooterText = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal((dspurchase.Detail as DataTable).Compute("Sum(NetAmt)", _strRowFilter)), SystemClass.General.gblintAmountRoundOfFactor, MidpointRounding.AwayFromZero));
             }
 
             if (ucReceiptdtl.dgInvDtl.ContainsColumn("Rebate"))
             {
                 ucReceiptdtl.dgInvDtl.Splits[0].DisplayColumns["Rebate"].FooterStyle.HorizontalAlignment = C1.Win.C1TrueDBGrid.AlignHorzEnum.Center;
-                ucReceiptdtl.dgInvDtl.Columns["Rebate"].FooterText = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal((dspurchase.Detail as DataTable).Compute("Sum(Rebate)", _strRowFilter)), SystemClass.General.gblintAmountRoundOfFactor, MidpointRounding.AwayFromZero));
+                ucReceiptdtl.dgInvDtl.Columns["Rebate"].FooterText = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal((dspurchase.Detail as DataTable).Compute("Sum(Rebate)", _strRowFilter)), SystemClass.General.gblintAmountRoundOfFactor, MidpointRounding.AwayFromZero));
             }
 
             if (ucReceiptdtl.dgInvDtl.ContainsColumn("Interest"))
             {
                 ucReceiptdtl.dgInvDtl.Splits[0].DisplayColumns["Interest"].FooterStyle.HorizontalAlignment = C1.Win.C1TrueDBGrid.AlignHorzEnum.Center;
-                ucReceiptdtl.dgInvDtl.Columns["Interest"].FooterText = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal((dspurchase.Detail as DataTable).Compute("Sum(Interest)", _strRowFilter)), SystemClass.General.gblintAmountRoundOfFactor, MidpointRounding.AwayFromZero));
+                ucReceiptdtl.dgInvDtl.Columns["Interest"].FooterText = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal((dspurchase.Detail as DataTable).Compute("Sum(Interest)", _strRowFilter)), SystemClass.General.gblintAmountRoundOfFactor, MidpointRounding.AwayFromZero));
             }
 
             if (ucReceiptdtl.dgInvDtl.ContainsColumn("PayRcptAmt"))
             {
                 ucReceiptdtl.dgInvDtl.Splits[0].DisplayColumns["PayRcptAmt"].FooterStyle.HorizontalAlignment = C1.Win.C1TrueDBGrid.AlignHorzEnum.Center;
                 // The paid footer sums AmountCrDr, not the PayRcptAmt column.
-                ucReceiptdtl.dgInvDtl.Columns["PayRcptAmt"].FooterText = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal((dspurchase.Detail as DataTable).Compute("Sum(AmountCrDr)", _strRowFilter)), SystemClass.General.gblintAmountRoundOfFactor, MidpointRounding.AwayFromZero));
+                ucReceiptdtl.dgInvDtl.Columns["PayRcptAmt"].FooterText = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal((dspurchase.Detail as DataTable).Compute("Sum(AmountCrDr)", _strRowFilter)), SystemClass.General.gblintAmountRoundOfFactor, MidpointRounding.AwayFromZero));
 
             }
 

@@ -26,21 +26,21 @@ namespace Dravevo.Account
         private short Flag;
         private DateTime FYSDate;
 
-        private SwilButtonHost btnCloseingStock;
-        private SwilFlexGrid dgAssets;
-        private SwilFlexGrid dgLiabilities;
-        private SwilLabel lblSourceFunds;
-        private SwilLabel lblApplicationFunds;
-        private SwilFlexGrid dgBSMegre;
-        private SwilCheckBoxHost chkLastYearComp;
+        private BrironexButtonHost btnCloseingStock;
+        private BrironexFlexGrid dgAssets;
+        private BrironexFlexGrid dgLiabilities;
+        private BrironexLabel lblSourceFunds;
+        private BrironexLabel lblApplicationFunds;
+        private BrironexFlexGrid dgBSMegre;
+        private BrironexCheckBoxHost chkLastYearComp;
 
         private bool LastYearComp;
         private bool IsConsolidated;
 
-        public SwilRibbonGroup rgb1;
-        public SwilRibbonGroup rgbQuery;
+        public BrironexRibbonGroup rgb1;
+        public BrironexRibbonGroup rgbQuery;
         public cboLocationHost cboLocation;
-        public SwilRibbonButton tsbSaveColumn;
+        public BrironexRibbonButton tsbSaveColumn;
         public DateTime ToDate;
         public DateTime FromDate;
 
@@ -694,11 +694,11 @@ namespace Dravevo.Account
             base.CreateControls();
            
             rtabHome.Groups.Remove(rgbView);
-            rgbQuery = new SwilRibbonGroup("rgbQuery", "", true);
-            rgb1 = new SwilRibbonGroup("rgb1", "", true);
+            rgbQuery = new BrironexRibbonGroup("rgbQuery", "", true);
+            rgb1 = new BrironexRibbonGroup("rgb1", "", true);
             rtabHome.Groups.Add(rgbQuery);
             rtabHome.Groups.Add(rgb1);
-            this.tsbSaveColumn = new ZenroLor.SwilRibbonButton("tsbSaveColumn", "Save Layout", "Alt+L", "Save Layout(<i><u>Alt+L</u></i>)", ReportBase.Resources.SaveLayout, ReportBase.Resources.SaveLayout);
+            this.tsbSaveColumn = new ZenroLor.BrironexRibbonButton("tsbSaveColumn", "Save Layout", "Alt+L", "Save Layout(<i><u>Alt+L</u></i>)", ReportBase.Resources.SaveLayout, ReportBase.Resources.SaveLayout);
 
            
 
@@ -712,27 +712,27 @@ namespace Dravevo.Account
 
             // Liabilities are docked to the top and assets to the bottom. The labels are placed by
             // fixed coordinates above each grid.
-            dgLiabilities = new SwilFlexGrid(4, 29, 1000, 220, "dgLiabilities",5);
+            dgLiabilities = new BrironexFlexGrid(4, 29, 1000, 220, "dgLiabilities",5);
             dgLiabilities.MinimumSize = new Size(1000, 220);
             dgLiabilities.Dock = System.Windows.Forms.DockStyle.Top;
-            dgLiabilities.CallDoubleClick += new SwilFlexGrid.MyEventHandlerOnDoubliCkick(dgLiabilities_CallDoubleClick);
+            dgLiabilities.CallDoubleClick += new BrironexFlexGrid.MyEventHandlerOnDoubliCkick(dgLiabilities_CallDoubleClick);
             dgLiabilities.MouseUp += new System.Windows.Forms.MouseEventHandler(dgLiabilities_MouseUp);
             dgLiabilities.MouseDown += new System.Windows.Forms.MouseEventHandler(dgLiabilities_MouseDown);
 
-            dgAssets = new SwilFlexGrid(4, 269, 1000, 220, "dgAssets",6);
+            dgAssets = new BrironexFlexGrid(4, 269, 1000, 220, "dgAssets",6);
             dgAssets.MinimumSize = new Size(1000, 220);
             dgAssets.Dock = System.Windows.Forms.DockStyle.Bottom;
-            dgAssets.CallDoubleClick += new SwilFlexGrid.MyEventHandlerOnDoubliCkick(dgAssets_CallDoubleClick);
+            dgAssets.CallDoubleClick += new BrironexFlexGrid.MyEventHandlerOnDoubliCkick(dgAssets_CallDoubleClick);
             dgAssets.MouseUp += new System.Windows.Forms.MouseEventHandler(dgAssets_MouseUp);
             dgAssets.MouseDown += new System.Windows.Forms.MouseEventHandler(dgAssets_MouseDown);
             #endregion
 
             #region labels
-            lblSourceFunds = new SwilLabel(components, 383, 8, 0, 0, "Source Of Funds", "lblSourceFunds");
+            lblSourceFunds = new BrironexLabel(components, 383, 8, 0, 0, "Source Of Funds", "lblSourceFunds");
             lblSourceFunds.Font = new Font("Times New Roman", 14, FontStyle.Bold);
             lblSourceFunds.AutoSize = true;
 
-            lblApplicationFunds = new SwilLabel(components, 383, 249, 0, 0, "Application Of Funds", "lblApplicationFunds");
+            lblApplicationFunds = new BrironexLabel(components, 383, 249, 0, 0, "Application Of Funds", "lblApplicationFunds");
             lblApplicationFunds.Font = new Font("Times New Roman", 14, FontStyle.Bold);
             lblApplicationFunds.AutoSize = true;
             #endregion
@@ -740,7 +740,7 @@ namespace Dravevo.Account
             #region Layout Grid
 
             // The merge grid is hidden and sits outside gbBase, so FindData never searches it.
-            dgBSMegre = new SwilFlexGrid();
+            dgBSMegre = new BrironexFlexGrid();
             dgBSMegre.Location = new Point(608, 337);
             dgBSMegre.Name = "dgBSMegre";
             dgBSMegre.Size = new Size(94, 96);
@@ -752,7 +752,7 @@ namespace Dravevo.Account
             #endregion
 
             #region Check Box
-            chkLastYearComp = new SwilCheckBoxHost("chkLastYearComp", "Last Year Comparison",2);
+            chkLastYearComp = new BrironexCheckBoxHost("chkLastYearComp", "Last Year Comparison",2);
             chkLastYearComp.Width = 200;
             rgbQuery.Items.Add(chkLastYearComp);
             #endregion
@@ -766,7 +766,7 @@ namespace Dravevo.Account
             #endregion
 
             #region rgb1
-            btnCloseingStock = new SwilButtonHost();
+            btnCloseingStock = new BrironexButtonHost();
             btnCloseingStock.BackColor = System.Drawing.Color.Transparent;
             btnCloseingStock.Width = 120;
             btnCloseingStock.Click += new System.EventHandler(btnCloseingStock_Click);
@@ -925,22 +925,22 @@ namespace Dravevo.Account
         }
 
         /// <summary>
-        /// Searches only a SwilFlexGrid that sits inside a SwilGroupBox and has focus. If neither
+        /// Searches only a BrironexFlexGrid that sits inside a BrironexGroupBox and has focus. If neither
         /// grid has focus, nothing is searched.
         /// </summary>
         public override void FindData(object sender, EventArgs e)
         {
             System.Windows.Forms.Control.ControlCollection ctrlCollection1 = this.Controls;
-            SwilFlexGrid fdgData;
+            BrironexFlexGrid fdgData;
             foreach (System.Windows.Forms.Control ctrl in ctrlCollection1)
             {
-                if (ctrl is SwilGroupBox)
+                if (ctrl is BrironexGroupBox)
                 {
                     foreach (System.Windows.Forms.Control co in ctrl.Controls)
                     {
-                        if (co is SwilFlexGrid)
+                        if (co is BrironexFlexGrid)
                         {
-                            fdgData = (SwilFlexGrid)co;
+                            fdgData = (BrironexFlexGrid)co;
                             if (fdgData.Focused)
                             {
                                 FindData(fdgData);
@@ -983,7 +983,7 @@ namespace Dravevo.Account
         /// Removes the current row from the view and subtracts its amount from every ancestor
         /// group, so the displayed totals still add up.
         /// </summary>
-        private void RemoveGridRow(SwilFlexGrid dg, DataTable dt)
+        private void RemoveGridRow(BrironexFlexGrid dg, DataTable dt)
         {
             Int32 intGrpLevel = SwilConvert.ToInt32(dg.Rows[dg.Row]["GroupLevel"]);
             Int32 i = dg.Row;

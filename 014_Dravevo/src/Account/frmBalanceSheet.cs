@@ -25,13 +25,13 @@ namespace Dravevo.Account
         private bool BetweenDate;
         private short Flag;
         private DateTime FYSDate;
-        private SwilButtonHost btnCloseingStock;
-        private SwilFlexGrid dgAssets;
-        private SwilFlexGrid dgLiabilities;
-        private SwilLabel lblSourceFunds;
-        private SwilLabel lblApplicationFunds;
-        private SwilFlexGrid dgBSMegre;
-        private SwilCheckBoxHost chkLastYearComp;
+        private BrironexButtonHost btnCloseingStock;
+        private BrironexFlexGrid dgAssets;
+        private BrironexFlexGrid dgLiabilities;
+        private BrironexLabel lblSourceFunds;
+        private BrironexLabel lblApplicationFunds;
+        private BrironexFlexGrid dgBSMegre;
+        private BrironexCheckBoxHost chkLastYearComp;
         private bool LastYearComp;
 
         public frmBalanceSheet()
@@ -751,33 +751,33 @@ namespace Dravevo.Account
         public override void CreateControls()
         {
             base.CreateControls();
-            dgLiabilities = new ZenroLor.SwilFlexGrid(4, 29, 1000, 220, "dgLiabilities", 5);
+            dgLiabilities = new ZenroLor.BrironexFlexGrid(4, 29, 1000, 220, "dgLiabilities", 5);
             dgLiabilities.MinimumSize = new System.Drawing.Size(1000, 220);
             dgLiabilities.Dock = DockStyle.Top;
             dgLiabilities.CallDoubleClick += dgLiabilities_CallDoubleClick;
             dgLiabilities.MouseUp += new MouseEventHandler(dgLiabilities_MouseUp);
             dgLiabilities.MouseDown += new MouseEventHandler(dgLiabilities_MouseDown);
 
-            dgAssets = new ZenroLor.SwilFlexGrid(4, 269, 1000, 220, "dgAssets", 6);
+            dgAssets = new ZenroLor.BrironexFlexGrid(4, 269, 1000, 220, "dgAssets", 6);
             dgAssets.MinimumSize = new System.Drawing.Size(1000, 220);
             dgAssets.Dock = DockStyle.Bottom;
             dgAssets.CallDoubleClick += dgAssets_CallDoubleClick;
             dgAssets.MouseUp += new MouseEventHandler(dgAssets_MouseUp);
             dgAssets.MouseDown += new MouseEventHandler(dgAssets_MouseDown);
 
-            this.lblSourceFunds = new ZenroLor.SwilLabel(this.components, 383, 8, 0, 0,
+            this.lblSourceFunds = new ZenroLor.BrironexLabel(this.components, 383, 8, 0, 0,
                                                              "Source Of Funds", "lblSourceFunds");
             this.lblSourceFunds.Font = new System.Drawing.Font("Times New Roman", 14F,
                                                                System.Drawing.FontStyle.Bold);
 
             this.lblSourceFunds.AutoSize = true;
-            this.lblApplicationFunds = new ZenroLor.SwilLabel(this.components, 383, 249, 0, 0,
+            this.lblApplicationFunds = new ZenroLor.BrironexLabel(this.components, 383, 249, 0, 0,
                                                                   "Application Of Funds", "lblApplicationFunds");
             this.lblApplicationFunds.Font = new System.Drawing.Font("Times New Roman", 14F,
                                                                     System.Drawing.FontStyle.Bold);
 
             this.lblApplicationFunds.AutoSize = true;
-            this.dgBSMegre = new SwilFlexGrid();
+            this.dgBSMegre = new BrironexFlexGrid();
             this.dgBSMegre.Location = new System.Drawing.Point(608, 337);
             this.dgBSMegre.Name = "dgBSMegre";
             this.dgBSMegre.Size = new System.Drawing.Size(94, 96);
@@ -785,7 +785,7 @@ namespace Dravevo.Account
             // The merged grid is never shown. It only feeds the export and send actions.
             this.dgBSMegre.Visible = false; 
             
-            chkLastYearComp = new SwilCheckBoxHost("chkLastYearComp", "Last Year Comparison", 2);
+            chkLastYearComp = new BrironexCheckBoxHost("chkLastYearComp", "Last Year Comparison", 2);
             chkLastYearComp.Width = 200;
             rgbQuery.Items.Add(chkLastYearComp);
 
@@ -795,7 +795,7 @@ namespace Dravevo.Account
             this.gbBase.Controls.Add(this.dgLiabilities);
             this.Controls.Add(this.dgBSMegre);
 
-            btnCloseingStock = new SwilButtonHost();
+            btnCloseingStock = new BrironexButtonHost();
             btnCloseingStock.BackColor = System.Drawing.Color.Transparent;
             btnCloseingStock.Width = 120;
             btnCloseingStock.Click += new System.EventHandler(btnCloseingStock_Click);
@@ -949,7 +949,7 @@ namespace Dravevo.Account
         /// </summary>
         public override void ExportExcelData(object sender, EventArgs e)
         {
-            if (sender.GetType().Name == "SwilToolStripMenuItem")
+            if (sender.GetType().Name == "BrironexToolStripMenuItem")
             {
                 ExportUpLoadExcelData();
             }
@@ -1008,13 +1008,13 @@ namespace Dravevo.Account
         {
             foreach (var ctrl in Controls)
             {
-                if (ctrl is SwilGroupBox)
+                if (ctrl is BrironexGroupBox)
                 {
                     foreach (Control ctrl1 in ((Control)ctrl).Controls)
                     {
-                        if (ctrl1 is SwilFlexGrid)
+                        if (ctrl1 is BrironexFlexGrid)
                         {
-                            var dg = (SwilFlexGrid)ctrl1;
+                            var dg = (BrironexFlexGrid)ctrl1;
                             if (dg.Focused)
                             {
                                 FindData(dg);
@@ -1058,7 +1058,7 @@ namespace Dravevo.Account
         /// Example: removing a ledger of 50 under a subgroup of 300 in a main group of 1000 leaves
         /// 250 and 950.
         /// </summary>
-        private void RemoveGridRow(SwilFlexGrid dg, DataTable dt)
+        private void RemoveGridRow(BrironexFlexGrid dg, DataTable dt)
         {
             DataRow[] dr;
             decimal Bal = 0;

@@ -14,7 +14,7 @@ namespace Dravevo.Account
     {
         #region "Variables"
         public bool IsSaved = true;
-        private SwilTrueDbGridNew dgCostCenterDtl;
+        private BrironexTrueDbGridNew dgCostCenterDtl;
         private ddCostCenter ddCostCenter;
         private dsPurchase dsVoucher;
         private drVoucherDtl drVoucher;
@@ -88,7 +88,7 @@ namespace Dravevo.Account
             btnReturnBack.Click += btnReturnBack_Click;
             btnSave.Click += btnSave_Click;
 
-            dgCostCenterDtl = new SwilTrueDbGridNew();
+            dgCostCenterDtl = new BrironexTrueDbGridNew();
             dgCostCenterDtl.Name = "dgCostCenterDtl";
 
             ddCostCenter = new ddCostCenter();

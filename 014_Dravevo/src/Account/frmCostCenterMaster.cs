@@ -125,7 +125,7 @@ namespace Dravevo.Account
             this.dgName.PreviewInfo.ZoomFactor = 75D;
             this.dgName.Size = new System.Drawing.Size(501, 216);
             this.dgName.TabIndex = 3;
-            this.dgName.AfterColumnUpdate += new ZenroLor.SwilTrueDbGridNew.MyEventHandlerOnAfterColUpdate(this.dgName_AfterColumnUpdate);
+            this.dgName.AfterColumnUpdate += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerOnAfterColUpdate(this.dgName_AfterColumnUpdate);
             this.dgName.BeforeColEdit += new C1.Win.C1TrueDBGrid.BeforeColEditEventHandler(this.dgName_BeforeColEdit);
             // 
             // gbBase

@@ -29,23 +29,23 @@ namespace Dravevo.Account
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.txtActCash = new ZenroLor.SwilTextBox();
-            this.lblCash = new ZenroLor.SwilLabel(this.components);
-            this.txtActCheque = new ZenroLor.SwilTextBox();
-            this.lblCheque = new ZenroLor.SwilLabel(this.components);
-            this.txtActCreditCard = new ZenroLor.SwilTextBox();
-            this.lblCreditCard = new ZenroLor.SwilLabel(this.components);
-            this.txtSubCreditCard = new ZenroLor.SwilTextBox();
-            this.txtClCreditCard = new ZenroLor.SwilTextBox();
-            this.txtSubCash = new ZenroLor.SwilTextBox();
-            this.txtSubCheque = new ZenroLor.SwilTextBox();
-            this.txtClCash = new ZenroLor.SwilTextBox();
-            this.txtClCheque = new ZenroLor.SwilTextBox();
-            this.lblActual = new ZenroLor.SwilLabel(this.components);
-            this.tblSubmit = new ZenroLor.SwilLabel(this.components);
-            this.lblClosingBal = new ZenroLor.SwilLabel(this.components);
-            this.btnOK = new ZenroLor.SwilButton(this.components);
-            this.btnCancel = new ZenroLor.SwilButton(this.components);
+            this.txtActCash = new ZenroLor.BrironexTextBox();
+            this.lblCash = new ZenroLor.BrironexLabel(this.components);
+            this.txtActCheque = new ZenroLor.BrironexTextBox();
+            this.lblCheque = new ZenroLor.BrironexLabel(this.components);
+            this.txtActCreditCard = new ZenroLor.BrironexTextBox();
+            this.lblCreditCard = new ZenroLor.BrironexLabel(this.components);
+            this.txtSubCreditCard = new ZenroLor.BrironexTextBox();
+            this.txtClCreditCard = new ZenroLor.BrironexTextBox();
+            this.txtSubCash = new ZenroLor.BrironexTextBox();
+            this.txtSubCheque = new ZenroLor.BrironexTextBox();
+            this.txtClCash = new ZenroLor.BrironexTextBox();
+            this.txtClCheque = new ZenroLor.BrironexTextBox();
+            this.lblActual = new ZenroLor.BrironexLabel(this.components);
+            this.tblSubmit = new ZenroLor.BrironexLabel(this.components);
+            this.lblClosingBal = new ZenroLor.BrironexLabel(this.components);
+            this.btnOK = new ZenroLor.BrironexButton(this.components);
+            this.btnCancel = new ZenroLor.BrironexButton(this.components);
             this.SuspendLayout();
             // 
             // txtActCash
@@ -305,22 +305,22 @@ namespace Dravevo.Account
 
         #endregion
 
-        private ZenroLor.SwilTextBox txtActCash;
-        private ZenroLor.SwilLabel lblCash;
-        private ZenroLor.SwilTextBox txtActCheque;
-        private ZenroLor.SwilLabel lblCheque;
-        private ZenroLor.SwilTextBox txtActCreditCard;
-        private ZenroLor.SwilLabel lblCreditCard;
-        private ZenroLor.SwilTextBox txtSubCreditCard;
-        private ZenroLor.SwilTextBox txtClCreditCard;
-        private ZenroLor.SwilTextBox txtSubCash;
-        private ZenroLor.SwilTextBox txtSubCheque;
-        private ZenroLor.SwilTextBox txtClCash;
-        private ZenroLor.SwilTextBox txtClCheque;
-        private ZenroLor.SwilLabel lblActual;
-        private ZenroLor.SwilLabel tblSubmit;
-        private ZenroLor.SwilLabel lblClosingBal;
-        private ZenroLor.SwilButton btnOK;
-        private ZenroLor.SwilButton btnCancel;
+        private ZenroLor.BrironexTextBox txtActCash;
+        private ZenroLor.BrironexLabel lblCash;
+        private ZenroLor.BrironexTextBox txtActCheque;
+        private ZenroLor.BrironexLabel lblCheque;
+        private ZenroLor.BrironexTextBox txtActCreditCard;
+        private ZenroLor.BrironexLabel lblCreditCard;
+        private ZenroLor.BrironexTextBox txtSubCreditCard;
+        private ZenroLor.BrironexTextBox txtClCreditCard;
+        private ZenroLor.BrironexTextBox txtSubCash;
+        private ZenroLor.BrironexTextBox txtSubCheque;
+        private ZenroLor.BrironexTextBox txtClCash;
+        private ZenroLor.BrironexTextBox txtClCheque;
+        private ZenroLor.BrironexLabel lblActual;
+        private ZenroLor.BrironexLabel tblSubmit;
+        private ZenroLor.BrironexLabel lblClosingBal;
+        private ZenroLor.BrironexButton btnOK;
+        private ZenroLor.BrironexButton btnCancel;
     }
 }

@@ -8,7 +8,7 @@ using wsTrekkerWinServices;
 
 namespace Dravevo.Account
 {
-    public partial class frmCounterClBal : SwilForm
+    public partial class frmCounterClBal : BrironexForm
     {
         /// <summary>
         /// Set to true by OK and to false by Cancel, so the caller can tell whether the closing

@@ -18,15 +18,15 @@ namespace Dravevo.Account
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.lblMsg = new ZenroLor.SwilLabel(this.components);
-            this.txtOpBal = new ZenroLor.SwilTextBox();
-            this.btnCancel = new ZenroLor.SwilButton(this.components);
-            this.btnOK = new ZenroLor.SwilButton(this.components);
-            this.txtSubmitAmt = new ZenroLor.SwilTextBox();
-            this.lblSubmitAmt = new ZenroLor.SwilLabel(this.components);
-            this.lblClosingBal = new ZenroLor.SwilLabel(this.components);
-            this.txtClosingBal = new ZenroLor.SwilTextBox();
-            this.lblAbNormal = new ZenroLor.SwilLabel(this.components);
+            this.lblMsg = new ZenroLor.BrironexLabel(this.components);
+            this.txtOpBal = new ZenroLor.BrironexTextBox();
+            this.btnCancel = new ZenroLor.BrironexButton(this.components);
+            this.btnOK = new ZenroLor.BrironexButton(this.components);
+            this.txtSubmitAmt = new ZenroLor.BrironexTextBox();
+            this.lblSubmitAmt = new ZenroLor.BrironexLabel(this.components);
+            this.lblClosingBal = new ZenroLor.BrironexLabel(this.components);
+            this.txtClosingBal = new ZenroLor.BrironexTextBox();
+            this.lblAbNormal = new ZenroLor.BrironexLabel(this.components);
             this.SuspendLayout();
             // 
             // lblMsg
@@ -160,14 +160,14 @@ namespace Dravevo.Account
 
         #endregion
 
-        private ZenroLor.SwilLabel lblMsg;
-        private ZenroLor.SwilTextBox txtOpBal;
-        private ZenroLor.SwilButton btnCancel;
-        private ZenroLor.SwilButton btnOK;
-        private ZenroLor.SwilTextBox txtSubmitAmt;
-        private ZenroLor.SwilLabel lblSubmitAmt;
-        private ZenroLor.SwilLabel lblClosingBal;
-        private ZenroLor.SwilTextBox txtClosingBal;
-        private ZenroLor.SwilLabel lblAbNormal;
+        private ZenroLor.BrironexLabel lblMsg;
+        private ZenroLor.BrironexTextBox txtOpBal;
+        private ZenroLor.BrironexButton btnCancel;
+        private ZenroLor.BrironexButton btnOK;
+        private ZenroLor.BrironexTextBox txtSubmitAmt;
+        private ZenroLor.BrironexLabel lblSubmitAmt;
+        private ZenroLor.BrironexLabel lblClosingBal;
+        private ZenroLor.BrironexTextBox txtClosingBal;
+        private ZenroLor.BrironexLabel lblAbNormal;
     }
 }

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace Dravevo.Account
 {
-    public partial class frmCounterOpBal : Dravevo.Custom_Controls.SwilForm
+    public partial class frmCounterOpBal : Dravevo.Custom_Controls.BrironexForm
     {
         wsTrekkerWinServices.wsLogin objwsLogin = new wsTrekkerWinServices.wsLogin();
         public bool IsOK = true;

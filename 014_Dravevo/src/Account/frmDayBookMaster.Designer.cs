@@ -8,26 +8,26 @@ namespace Dravevo.Account
         private VelveMex.DataSets.dsDayBookMas dsDayBookMas;
 
         private System.ComponentModel.IContainer components = null;
-        private ZenroLor.SwilLabel swilLabel1;
-        private ZenroLor.SwilLabel lbDayBookName;
-        private ZenroLor.SwilTextBox txtDayBookName;
-        private ZenroLor.SwilGroupBox gbType;
-        private ZenroLor.SwilRadioButton rbDayBookType;
-        private ZenroLor.SwilRadioButton rbRegisterType;
-        private ZenroLor.SwilLabel lblMandatory2;
+        private ZenroLor.BrironexLabel swilLabel1;
+        private ZenroLor.BrironexLabel lbDayBookName;
+        private ZenroLor.BrironexTextBox txtDayBookName;
+        private ZenroLor.BrironexGroupBox gbType;
+        private ZenroLor.BrironexRadioButton rbDayBookType;
+        private ZenroLor.BrironexRadioButton rbRegisterType;
+        private ZenroLor.BrironexLabel lblMandatory2;
         private Custom_Controls.btnSeriesFilter btnSeries;
         private wsTrekkerWinServices.wsMessageService objMessage = new wsTrekkerWinServices.wsMessageService();
         private wsTrekkerWinServices.wsDayBookMaster objDayBookMas = new wsTrekkerWinServices.wsDayBookMaster();
-        private ZenroLor.SwilGroupBox gbColumnHeader;
-        private ZenroLor.SwilLabel lbDrAmtName;
-        private ZenroLor.SwilLabel lbCrAmtName;
-        private ZenroLor.SwilTextBox txtDrAmtName;
-        private ZenroLor.SwilTextBox txtCrAmtName;
+        private ZenroLor.BrironexGroupBox gbColumnHeader;
+        private ZenroLor.BrironexLabel lbDrAmtName;
+        private ZenroLor.BrironexLabel lbCrAmtName;
+        private ZenroLor.BrironexTextBox txtDrAmtName;
+        private ZenroLor.BrironexTextBox txtCrAmtName;
         private ZenroLor.SwilDropDown ddColumnType;
         private ZenroLor.SwilDropDown ddDrCrAmtFlag;
         private Custom_Controls.ddAccounts ddAccounts;
         private Custom_Controls.ddAccountGroups ddAccountGroups;
-        private ZenroLor.SwilTrueDbGridNew dgDayBookDetail;
+        private ZenroLor.BrironexTrueDbGridNew dgDayBookDetail;
 
         #region Windows Form Component Factory
 
@@ -91,29 +91,29 @@ namespace Dravevo.Account
         public override void CreateControls()
         {
             Controls.SetChildIndex(this.rbnBase, 1);
-            swilLabel1 = new ZenroLor.SwilLabel(components, 6, 15, "swilLabel1", true);
+            swilLabel1 = new ZenroLor.BrironexLabel(components, 6, 15, "swilLabel1", true);
 
-            lbDayBookName = new ZenroLor.SwilLabel(components, swilLabel1.Location.X + swilLabel1.Width + 2, swilLabel1.Location.Y, 130, 16, "Day Book Name", "lbDayBookName");
-            txtDayBookName = new ZenroLor.SwilTextBox(lbDayBookName.Location.X + lbDayBookName.Width + 2, lbDayBookName.Location.Y, 440, lbDayBookName.Height, "txtDayBookName", 1, false);
+            lbDayBookName = new ZenroLor.BrironexLabel(components, swilLabel1.Location.X + swilLabel1.Width + 2, swilLabel1.Location.Y, 130, 16, "Day Book Name", "lbDayBookName");
+            txtDayBookName = new ZenroLor.BrironexTextBox(lbDayBookName.Location.X + lbDayBookName.Width + 2, lbDayBookName.Location.Y, 440, lbDayBookName.Height, "txtDayBookName", 1, false);
             txtDayBookName.MaxLength = 50;
 
-            gbType = new ZenroLor.SwilGroupBox(components, swilLabel1.Location.X, lbDayBookName.Location.Y + lbDayBookName.Height + 10, 330, 50, "Type", "gbType", 2, false);
-            rbRegisterType = new ZenroLor.SwilRadioButton(components, 6, 15, 130, 28, "Register Type", "rbRegisterType", 1, true, false);
-            rbDayBookType = new ZenroLor.SwilRadioButton(components, rbRegisterType.Location.X + rbRegisterType.Width + 10, rbRegisterType.Location.Y, rbRegisterType.Width + 5, rbRegisterType.Height + 5, "Day Book Type", "rbDayBookType", 2, true, true);
+            gbType = new ZenroLor.BrironexGroupBox(components, swilLabel1.Location.X, lbDayBookName.Location.Y + lbDayBookName.Height + 10, 330, 50, "Type", "gbType", 2, false);
+            rbRegisterType = new ZenroLor.BrironexRadioButton(components, 6, 15, 130, 28, "Register Type", "rbRegisterType", 1, true, false);
+            rbDayBookType = new ZenroLor.BrironexRadioButton(components, rbRegisterType.Location.X + rbRegisterType.Width + 10, rbRegisterType.Location.Y, rbRegisterType.Width + 5, rbRegisterType.Height + 5, "Day Book Type", "rbDayBookType", 2, true, true);
 
-            lblMandatory2 = new ZenroLor.SwilLabel(components, gbType.Location.X + gbType.Width + 10, gbType.Location.Y + 10, "lblMandatory2", true);
+            lblMandatory2 = new ZenroLor.BrironexLabel(components, gbType.Location.X + gbType.Width + 10, gbType.Location.Y + 10, "lblMandatory2", true);
 
             btnSeries = new Custom_Controls.btnSeriesFilter(components, lblMandatory2.Location.X + lblMandatory2.Width + 2, lblMandatory2.Location.Y, 233, 32, 3, true, "Series", "btnSeries");
 
-            gbColumnHeader = new ZenroLor.SwilGroupBox(components, txtDayBookName.Location.X + txtDayBookName.Width + 5, 15, 297, 75, "Column Headings", "gbColumnHeader", 4, false);
+            gbColumnHeader = new ZenroLor.BrironexGroupBox(components, txtDayBookName.Location.X + txtDayBookName.Width + 5, 15, 297, 75, "Column Headings", "gbColumnHeader", 4, false);
 
-            lbDrAmtName = new ZenroLor.SwilLabel(components, 6, 25, 100, 16, "DrAmt Name", "lbDrAmtName");
-            txtDrAmtName = new ZenroLor.SwilTextBox(lbDrAmtName.Location.X + lbDrAmtName.Width + 2, 22, 180, lbDrAmtName.Height, "txtDrAmtName", 1, false);
+            lbDrAmtName = new ZenroLor.BrironexLabel(components, 6, 25, 100, 16, "DrAmt Name", "lbDrAmtName");
+            txtDrAmtName = new ZenroLor.BrironexTextBox(lbDrAmtName.Location.X + lbDrAmtName.Width + 2, 22, 180, lbDrAmtName.Height, "txtDrAmtName", 1, false);
 
-            lbCrAmtName = new ZenroLor.SwilLabel(components, 6, lbDrAmtName.Location.Y + lbDrAmtName.Height + 5, lbDrAmtName.Width, txtDrAmtName.Height, "CrAmt Name", "lbDrAmtName");
-            txtCrAmtName = new ZenroLor.SwilTextBox(lbCrAmtName.Location.X + lbCrAmtName.Width + 2, txtDrAmtName.Location.Y + txtDrAmtName.Height + 5, txtDrAmtName.Width, lbCrAmtName.Height, "txtCrAmtName", 2, false);
+            lbCrAmtName = new ZenroLor.BrironexLabel(components, 6, lbDrAmtName.Location.Y + lbDrAmtName.Height + 5, lbDrAmtName.Width, txtDrAmtName.Height, "CrAmt Name", "lbDrAmtName");
+            txtCrAmtName = new ZenroLor.BrironexTextBox(lbCrAmtName.Location.X + lbCrAmtName.Width + 2, txtDrAmtName.Location.Y + txtDrAmtName.Height + 5, txtDrAmtName.Width, lbCrAmtName.Height, "txtCrAmtName", 2, false);
 
-            dgDayBookDetail = new ZenroLor.SwilTrueDbGridNew(6, gbColumnHeader.Location.Y + gbColumnHeader.Height + 10, 887, 407, "dgDayBookDetail", "", 5, true);
+            dgDayBookDetail = new ZenroLor.BrironexTrueDbGridNew(6, gbColumnHeader.Location.Y + gbColumnHeader.Height + 10, 887, 407, "dgDayBookDetail", "", 5, true);
             ddColumnType = new ZenroLor.SwilDropDown(90, 20, "ddColumnType", false);
             ddDrCrAmtFlag = new ZenroLor.SwilDropDown(85, 20, "ddDrCrAmtFlag", false);
             ddAccounts = new Custom_Controls.ddAccounts(170, 20, "ddAccounts", false);
@@ -122,8 +122,8 @@ namespace Dravevo.Account
             this.Controls.Add(ddAccountGroups);
 
             rbDayBookType.CheckedChanged += new System.EventHandler(this.rbDayBookType_CheckedChanged);
-            dgDayBookDetail.AfterColumnUpdate += new ZenroLor.SwilTrueDbGridNew.MyEventHandlerOnAfterColUpdate(this.dgDayBookDetail_AfterColumnUpdate);
-            dgDayBookDetail.BeforeColumnEdit += new ZenroLor.SwilTrueDbGridNew.MyEventHandlerOnBeforeColEdit(this.dgDayBookDetail_BeforeColumnEdit);
+            dgDayBookDetail.AfterColumnUpdate += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerOnAfterColUpdate(this.dgDayBookDetail_AfterColumnUpdate);
+            dgDayBookDetail.BeforeColumnEdit += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerOnBeforeColEdit(this.dgDayBookDetail_BeforeColumnEdit);
             dgDayBookDetail.BeforeDelete += new C1.Win.C1TrueDBGrid.CancelEventHandler(this.dgDayBookDetail_BeforeDelete);
 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -154,7 +154,7 @@ namespace Dravevo.Account
             this.objwsBase = this.objDayBookMas;
             this.dsBase = this.dsDayBookMas = this.objDayBookMas.dsDayBookMas;
             this.UniqueColumn = this.objDayBookMas.UniqueColumn;
-            bsBase = new ZenroLor.SwilBindingSource();
+            bsBase = new ZenroLor.BrironexBindingSource();
             bsBase.DataSource = dsDayBookMas.DayBook_Trn;
         }
 
@@ -215,7 +215,7 @@ namespace Dravevo.Account
             }
         }
 
-        public override void SetGridLayout(ZenroLor.SwilTrueDbGridNew dg)
+        public override void SetGridLayout(ZenroLor.BrironexTrueDbGridNew dg)
         {
             base.SetGridLayout(dgDayBookDetail);
         }
@@ -378,8 +378,8 @@ namespace Dravevo.Account
 
         private void SetDrCrAmtFlag()
         {
-            VelveMex.SwilDataSet dsDummy = new VelveMex.SwilDataSet();
-            VelveMex.SwilDataTable dtTemp = new VelveMex.SwilDataTable();
+            VelveMex.BrironexDataSet dsDummy = new VelveMex.BrironexDataSet();
+            VelveMex.BrironexDataTable dtTemp = new VelveMex.BrironexDataTable();
             dtTemp.TableName = "DrCrAmtFlag";
             dtTemp.Columns.Add("DrCrAmtFlag");
             System.Data.DataRow drData = dtTemp.NewRow();
@@ -401,8 +401,8 @@ namespace Dravevo.Account
 
         private void SetColumnType()
         {
-            VelveMex.SwilDataSet dsDummy = new VelveMex.SwilDataSet();
-            VelveMex.SwilDataTable dtTemp = new VelveMex.SwilDataTable();
+            VelveMex.BrironexDataSet dsDummy = new VelveMex.BrironexDataSet();
+            VelveMex.BrironexDataTable dtTemp = new VelveMex.BrironexDataTable();
             dtTemp.TableName = "ColumnType";
             dtTemp.Columns.Add("ColumnType");
             System.Data.DataRow drData = dtTemp.NewRow();

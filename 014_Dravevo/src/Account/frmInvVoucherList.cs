@@ -23,9 +23,9 @@ namespace Dravevo.Account
         private dsVoucherList dslist;
         private DataSet dsVoucherList = new DataSet();
         btnTransactionFilterNew btnFilterTransaction;
-        ZenroLor.SwilRibbonButton btnOpenTransaction;
-        ZenroLor.SwilRibbonButton btnEdit;
-        ZenroLor.SwilRibbonButton btnPost;
+        ZenroLor.BrironexRibbonButton btnOpenTransaction;
+        ZenroLor.BrironexRibbonButton btnEdit;
+        ZenroLor.BrironexRibbonButton btnPost;
 
         public frmInvVoucherList(object Tag)
         {
@@ -91,13 +91,13 @@ namespace Dravevo.Account
             btnFilterTransaction.ToolTip = "Transaction(<i><u>Ctrl+Alt+S</u></i>)";
 
             // Edit Button
-            btnEdit = new ZenroLor.SwilRibbonButton("btnEdit", "Edit", "Alt+E", "Edit (<i><u>Alt+E</u></i>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
+            btnEdit = new ZenroLor.BrironexRibbonButton("btnEdit", "Edit", "Alt+E", "Edit (<i><u>Alt+E</u></i>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
             btnEdit.LargeImage = Dravevo.Properties.Resources.EntryWiselist;
             btnEdit.SmallImage = Dravevo.Properties.Resources.EntryWiselist;
             btnEdit.Click += new System.EventHandler(btnEdit_Click);
             
             //Post Button
-            btnPost = new ZenroLor.SwilRibbonButton("btnPost", "Post", "Alt+S", "Post (<i><u>Alt+S</u></i>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
+            btnPost = new ZenroLor.BrironexRibbonButton("btnPost", "Post", "Alt+S", "Post (<i><u>Alt+S</u></i>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
             btnPost.AllowSelection = true;
             btnPost.FontPadding = C1.Win.C1Ribbon.FontPadding.Office12;
             btnPost.LargeImage = Dravevo.Properties.Resources.Save1;
@@ -105,7 +105,7 @@ namespace Dravevo.Account
             btnPost.Click += new EventHandler(btnPost_Click);
 
             //OpenTransaction Button
-            btnOpenTransaction = new ZenroLor.SwilRibbonButton("btnOpenTransaction", "Open Transaction", "Alt+N", "Open Transaction (<i><u>Alt+N</u></i>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
+            btnOpenTransaction = new ZenroLor.BrironexRibbonButton("btnOpenTransaction", "Open Transaction", "Alt+N", "Open Transaction (<i><u>Alt+N</u></i>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
             btnOpenTransaction.LargeImage = Dravevo.Properties.Resources.New21;
             btnOpenTransaction.SmallImage = Dravevo.Properties.Resources.New21;
             btnOpenTransaction.Click += new EventHandler(btnOpenTransaction_Click);

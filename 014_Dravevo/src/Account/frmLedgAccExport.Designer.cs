@@ -10,11 +10,11 @@ namespace Dravevo.Account
         /// Required designer variable.
         /// </summary>
         private System.ComponentModel.IContainer components = null;
-        private ZenroLor.SwilCheckedListBox lstLedgerAccounts;
-        private ZenroLor.SwilLabel lblLedgerAccount;
-        private ZenroLor.SwilButton btnLedgerExport;
-        private ZenroLor.SwilCheckBox chkLedgerSelectAll;
-        private ZenroLor.SwilButton btnLedgerImport;
+        private ZenroLor.BrironexCheckedListBox lstLedgerAccounts;
+        private ZenroLor.BrironexLabel lblLedgerAccount;
+        private ZenroLor.BrironexButton btnLedgerExport;
+        private ZenroLor.BrironexCheckBox chkLedgerSelectAll;
+        private ZenroLor.BrironexButton btnLedgerImport;
         /// <summary>
         /// Clean up any resources being used.
         /// </summary>
@@ -37,12 +37,12 @@ namespace Dravevo.Account
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.btnLedgerExport = new ZenroLor.SwilButton(this.components);
-            this.lblLedgerAccount = new ZenroLor.SwilLabel(this.components);
-            this.lstLedgerAccounts = new ZenroLor.SwilCheckedListBox(this.components);
-            this.chkLedgerSelectAll = new ZenroLor.SwilCheckBox(this.components);
-            this.btnLedgerImport = new ZenroLor.SwilButton(this.components);
-            this.btnAccountFilter = new ZenroLor.SwilButton(this.components);
+            this.btnLedgerExport = new ZenroLor.BrironexButton(this.components);
+            this.lblLedgerAccount = new ZenroLor.BrironexLabel(this.components);
+            this.lstLedgerAccounts = new ZenroLor.BrironexCheckedListBox(this.components);
+            this.chkLedgerSelectAll = new ZenroLor.BrironexCheckBox(this.components);
+            this.btnLedgerImport = new ZenroLor.BrironexButton(this.components);
+            this.btnAccountFilter = new ZenroLor.BrironexButton(this.components);
             this.SuspendLayout();
             // 
             // btnLedgerExport
@@ -133,7 +133,7 @@ namespace Dravevo.Account
         private wsTrekkerWinServices.wsGeneralService objGeneral = new wsTrekkerWinServices.wsGeneralService();
         private System.Data.DataSet dsLedger = new System.Data.DataSet();
         private SwilMessageBox SwilMsgBox = new SwilMessageBox();
-        public ZenroLor.SwilButton btnAccountFilter;
+        public ZenroLor.BrironexButton btnAccountFilter;
         private string strFilterAccount;
 
         public frmLedgAccExport()
@@ -215,8 +215,8 @@ namespace Dravevo.Account
               bool isLicense5 = false;
 
                     dsLedger = objLedger.wsGetAllLedgerExl(strFilterAccount);
-                    VelveMex.SwilDataSet dsSwilLedgerExp = new VelveMex.SwilDataSet();
-                    VelveMex.SwilDataTable temporaryTable = new VelveMex.SwilDataTable();
+                    VelveMex.BrironexDataSet dsSwilLedgerExp = new VelveMex.BrironexDataSet();
+                    VelveMex.BrironexDataTable temporaryTable = new VelveMex.BrironexDataTable();
                     foreach (int iCol in this.lstLedgerAccounts.CheckedIndices)
                     {
                         if(this.lstLedgerAccounts.Items[iCol].ToString()=="License1")

@@ -27,33 +27,33 @@ namespace Dravevo.Account
             C1.Win.C1TrueDBGrid.Style style6 = new C1.Win.C1TrueDBGrid.Style();
             C1.Win.C1TrueDBGrid.Style style7 = new C1.Win.C1TrueDBGrid.Style();
             C1.Win.C1TrueDBGrid.Style style8 = new C1.Win.C1TrueDBGrid.Style();
-            this.btnAutoGenerate = new ZenroLor.SwilButton(this.components);
-            this.swilLabel2 = new ZenroLor.SwilLabel(this.components);
-            this.lblSymbol2 = new ZenroLor.SwilLabel(this.components);
+            this.btnAutoGenerate = new ZenroLor.BrironexButton(this.components);
+            this.swilLabel2 = new ZenroLor.BrironexLabel(this.components);
+            this.lblSymbol2 = new ZenroLor.BrironexLabel(this.components);
             this.cboAccGroup = new Dravevo.Custom_Controls.cboAccGroup();
-            this.txtAlias = new ZenroLor.SwilTextBox();
-            this.txtAccName = new ZenroLor.SwilTextBox();
-            this.lblAlias = new ZenroLor.SwilLabel(this.components);
-            this.lblAccGroup = new ZenroLor.SwilLabel(this.components);
-            this.lblAccName = new ZenroLor.SwilLabel(this.components);
+            this.txtAlias = new ZenroLor.BrironexTextBox();
+            this.txtAccName = new ZenroLor.BrironexTextBox();
+            this.lblAlias = new ZenroLor.BrironexLabel(this.components);
+            this.lblAccGroup = new ZenroLor.BrironexLabel(this.components);
+            this.lblAccName = new ZenroLor.BrironexLabel(this.components);
             this.cboLocality = new Dravevo.Custom_Controls.cboLocality();
             this.cboStation = new Dravevo.Custom_Controls.cboStation();
-            this.btnOpeningBillEntry = new ZenroLor.SwilButton(this.components);
+            this.btnOpeningBillEntry = new ZenroLor.BrironexButton(this.components);
             this.ddLocation = new Dravevo.Custom_Controls.ddStockLoc();
-            this.dgBalance = new ZenroLor.SwilTrueDbGridNew();
-            this.lblLocality = new ZenroLor.SwilLabel(this.components);
-            this.txtPhone1 = new ZenroLor.SwilTextBox();
-            this.lblCustomerPhone1 = new ZenroLor.SwilLabel(this.components);
-            this.txtPhone2 = new ZenroLor.SwilTextBox();
-            this.lblCustomerMobile = new ZenroLor.SwilLabel(this.components);
-            this.chkApplyCostCenter = new ZenroLor.SwilCheckBox(this.components);
-            this.txtPincode = new ZenroLor.SwilTextBox();
-            this.txtAddress = new ZenroLor.SwilTextBox();
-            this.lblPincode = new ZenroLor.SwilLabel(this.components);
-            this.lblAccStation = new ZenroLor.SwilLabel(this.components);
-            this.lblAddress = new ZenroLor.SwilLabel(this.components);
-            this.txtEmail = new ZenroLor.SwilTextBox();
-            this.lblCustomerEmail = new ZenroLor.SwilLabel(this.components);
+            this.dgBalance = new ZenroLor.BrironexTrueDbGridNew();
+            this.lblLocality = new ZenroLor.BrironexLabel(this.components);
+            this.txtPhone1 = new ZenroLor.BrironexTextBox();
+            this.lblCustomerPhone1 = new ZenroLor.BrironexLabel(this.components);
+            this.txtPhone2 = new ZenroLor.BrironexTextBox();
+            this.lblCustomerMobile = new ZenroLor.BrironexLabel(this.components);
+            this.chkApplyCostCenter = new ZenroLor.BrironexCheckBox(this.components);
+            this.txtPincode = new ZenroLor.BrironexTextBox();
+            this.txtAddress = new ZenroLor.BrironexTextBox();
+            this.lblPincode = new ZenroLor.BrironexLabel(this.components);
+            this.lblAccStation = new ZenroLor.BrironexLabel(this.components);
+            this.lblAddress = new ZenroLor.BrironexLabel(this.components);
+            this.txtEmail = new ZenroLor.BrironexTextBox();
+            this.lblCustomerEmail = new ZenroLor.BrironexLabel(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.bsBase)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.errRemark)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.rbnBase)).BeginInit();
@@ -185,7 +185,7 @@ namespace Dravevo.Account
             this.cboAccGroup.Size = new System.Drawing.Size(187, 21);
             this.cboAccGroup.SuperBack = true;
             this.cboAccGroup.TabIndex = 0;
-            this.cboAccGroup.ValueChange += new ZenroLor.SwilComboBox.MyEventHandlerOnValueChange(this.cboAccGroup_ValueChange);
+            this.cboAccGroup.ValueChange += new ZenroLor.BrironexComboBox.MyEventHandlerOnValueChange(this.cboAccGroup_ValueChange);
             this.cboAccGroup.PropBag = resources.GetString("cboAccGroup.PropBag");
             // 
             // txtAlias
@@ -327,7 +327,7 @@ namespace Dravevo.Account
             this.cboStation.Size = new System.Drawing.Size(210, 23);
             this.cboStation.SuperBack = true;
             this.cboStation.TabIndex = 5;
-            this.cboStation.ValueChange += new ZenroLor.SwilComboBox.MyEventHandlerOnValueChange(this.cboStation_ValueChange);
+            this.cboStation.ValueChange += new ZenroLor.BrironexComboBox.MyEventHandlerOnValueChange(this.cboStation_ValueChange);
             this.cboStation.PropBag = resources.GetString("cboStation.PropBag");
             // 
             // btnOpeningBillEntry
@@ -408,11 +408,11 @@ namespace Dravevo.Account
             this.dgBalance.TabIndex = 13;
             this.dgBalance.Text = "swilTrueDbGrid1";
             this.dgBalance.WrapCellPointer = true;
-            this.dgBalance.AfterColumnUpdate += new ZenroLor.SwilTrueDbGridNew.MyEventHandlerOnAfterColUpdate(this.dgBalance_AfterColumnUpdate);
-            this.dgBalance.OnAddNewRow += new ZenroLor.SwilTrueDbGridNew.MyEventHandlerOnAddNew(this.dgBalance_OnAddNewRow);
-            this.dgBalance.BeforeColumnEdit += new ZenroLor.SwilTrueDbGridNew.MyEventHandlerOnBeforeColEdit(this.dgBalance_BeforeColumnEdit);
-            this.dgBalance.CheckRefrence += new ZenroLor.SwilTrueDbGridNew.MyEventHandlerOnCheckRefrence(this.dgBalance_CheckRefrence);
-            this.dgBalance.DeleteCheck += new ZenroLor.SwilTrueDbGridNew.MyEventHandlerOnDeleteCheck(this.dgBalance_DeleteCheck);
+            this.dgBalance.AfterColumnUpdate += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerOnAfterColUpdate(this.dgBalance_AfterColumnUpdate);
+            this.dgBalance.OnAddNewRow += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerOnAddNew(this.dgBalance_OnAddNewRow);
+            this.dgBalance.BeforeColumnEdit += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerOnBeforeColEdit(this.dgBalance_BeforeColumnEdit);
+            this.dgBalance.CheckRefrence += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerOnCheckRefrence(this.dgBalance_CheckRefrence);
+            this.dgBalance.DeleteCheck += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerOnDeleteCheck(this.dgBalance_DeleteCheck);
             this.dgBalance.ButtonClick += new C1.Win.C1TrueDBGrid.ColEventHandler(this.dgBalance_ButtonClick);
             this.dgBalance.PropBag = resources.GetString("dgBalance.PropBag");
             // 
@@ -615,31 +615,31 @@ namespace Dravevo.Account
         #endregion
 
         private Dravevo.Custom_Controls.cboAccGroup cboAccGroup;
-        private ZenroLor.SwilTextBox txtAlias;
-        private ZenroLor.SwilTextBox txtAccName;
-        private ZenroLor.SwilLabel lblAlias;
-        private ZenroLor.SwilLabel lblAccGroup;
-        private ZenroLor.SwilLabel lblAccName;
-        private ZenroLor.SwilLabel swilLabel2;
-        private ZenroLor.SwilLabel lblSymbol2;
-        private ZenroLor.SwilButton btnAutoGenerate;
+        private ZenroLor.BrironexTextBox txtAlias;
+        private ZenroLor.BrironexTextBox txtAccName;
+        private ZenroLor.BrironexLabel lblAlias;
+        private ZenroLor.BrironexLabel lblAccGroup;
+        private ZenroLor.BrironexLabel lblAccName;
+        private ZenroLor.BrironexLabel swilLabel2;
+        private ZenroLor.BrironexLabel lblSymbol2;
+        private ZenroLor.BrironexButton btnAutoGenerate;
         private Dravevo.Custom_Controls.cboLocality cboLocality;
         private Dravevo.Custom_Controls.cboStation cboStation;
-        private ZenroLor.SwilButton btnOpeningBillEntry;
+        private ZenroLor.BrironexButton btnOpeningBillEntry;
         private Dravevo.Custom_Controls.ddStockLoc ddLocation;
-        private ZenroLor.SwilTrueDbGridNew dgBalance;
-        private ZenroLor.SwilLabel lblLocality;
-        private ZenroLor.SwilTextBox txtPhone1;
-        private ZenroLor.SwilLabel lblCustomerPhone1;
-        private ZenroLor.SwilTextBox txtPhone2;
-        private ZenroLor.SwilLabel lblCustomerMobile;
-        private ZenroLor.SwilTextBox txtPincode;
-        private ZenroLor.SwilTextBox txtAddress;
-        private ZenroLor.SwilLabel lblPincode;
-        private ZenroLor.SwilLabel lblAccStation;
-        private ZenroLor.SwilLabel lblAddress;
-        private ZenroLor.SwilCheckBox chkApplyCostCenter;
-        private ZenroLor.SwilTextBox txtEmail;
-        private ZenroLor.SwilLabel lblCustomerEmail;
+        private ZenroLor.BrironexTrueDbGridNew dgBalance;
+        private ZenroLor.BrironexLabel lblLocality;
+        private ZenroLor.BrironexTextBox txtPhone1;
+        private ZenroLor.BrironexLabel lblCustomerPhone1;
+        private ZenroLor.BrironexTextBox txtPhone2;
+        private ZenroLor.BrironexLabel lblCustomerMobile;
+        private ZenroLor.BrironexTextBox txtPincode;
+        private ZenroLor.BrironexTextBox txtAddress;
+        private ZenroLor.BrironexLabel lblPincode;
+        private ZenroLor.BrironexLabel lblAccStation;
+        private ZenroLor.BrironexLabel lblAddress;
+        private ZenroLor.BrironexCheckBox chkApplyCostCenter;
+        private ZenroLor.BrironexTextBox txtEmail;
+        private ZenroLor.BrironexLabel lblCustomerEmail;
     }
 }

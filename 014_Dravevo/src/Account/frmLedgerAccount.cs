@@ -67,7 +67,7 @@ namespace Dravevo.Account
             // so changes made through either name reach the save.
             dsBase = dsLedgerAccount = ((wsTrekkerWinServices.wsLedgerAccount)objwsBase).dsLedgerAccount;
             UniqueColumn = ((wsTrekkerWinServices.wsMaster)(wsTrekkerWinServices.wsLedgerAccount)objwsBase).UniqueColumn;
-            bsBase = new ZenroLor.SwilBindingSource();
+            bsBase = new ZenroLor.BrironexBindingSource();
             bsBase.DataSource = dsLedgerAccount.AccountMas;
 
 
@@ -401,8 +401,8 @@ namespace Dravevo.Account
         {
             // Builds a fresh two-row list, "Cr" and "Dr", each time the cell button is pressed;
             // the shown value and the stored value are the same text.
-            VelveMex.SwilDataSet ds = new VelveMex.SwilDataSet();
-            VelveMex.SwilDataTable dt = new VelveMex.SwilDataTable();
+            VelveMex.BrironexDataSet ds = new VelveMex.BrironexDataSet();
+            VelveMex.BrironexDataTable dt = new VelveMex.BrironexDataTable();
             dt.TableName = "CrDr";
             dt.Columns.Add("Value");
             DataRow r = dt.NewRow();

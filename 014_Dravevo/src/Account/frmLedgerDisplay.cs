@@ -111,7 +111,7 @@ namespace Dravevo.Account
         #region Control Events
 
         #region Account Select
-        SwilButtonHost btnAccount;
+        BrironexButtonHost btnAccount;
         private void btnAccount_Click(object sender, System.EventArgs e)
         {
             Dravevo.Reports.frmFilterAccount objAccountSelection = new Dravevo.Reports.frmFilterAccount();
@@ -126,13 +126,13 @@ namespace Dravevo.Account
 
         #region Textbox Controls
 
-        SwilCheckBoxHost chkZeroBalance;
+        BrironexCheckBoxHost chkZeroBalance;
         
         #endregion Textbox Controls
 
         #region Combobox Controls
 
-        SwilRibbonComboBox cboDetail;
+        BrironexRibbonComboBox cboDetail;
         Dravevo.Custom_Controls.cboAccountHost cboAccount;
 
         #endregion Combobox Controls
@@ -155,9 +155,9 @@ namespace Dravevo.Account
             this.rgbQuery.Visible = true;
             this.cboLocation.Visible = true;
 
-            chkZeroBalance = new SwilCheckBoxHost("chkZeroBalance", "Show 0 Balance Account", 4);
-            cboDetail = new SwilRibbonComboBox("cboDetail", "Detail", 68, 130);
-            btnAccount = new SwilButtonHost("btnAccount", "Select Account");
+            chkZeroBalance = new BrironexCheckBoxHost("chkZeroBalance", "Show 0 Balance Account", 4);
+            cboDetail = new BrironexRibbonComboBox("cboDetail", "Detail", 68, 130);
+            btnAccount = new BrironexButtonHost("btnAccount", "Select Account");
             btnAccount.BackColor = Color.Transparent;
             btnAccount.Click += new System.EventHandler(this.btnAccount_Click);
             btnAccount.Width = 120;
@@ -608,7 +608,7 @@ namespace Dravevo.Account
             }
         }
 
-        SwilToolTip ttLedgerDisplay;
+        BrironexToolTip ttLedgerDisplay;
 
         private void AccountDetail()
         {
@@ -749,7 +749,7 @@ namespace Dravevo.Account
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmLedgerDisplay));
-            this.ttLedgerDisplay = new SwilToolTip(this.components);
+            this.ttLedgerDisplay = new BrironexToolTip(this.components);
             this.SuspendLayout();
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;

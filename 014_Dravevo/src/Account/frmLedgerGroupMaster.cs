@@ -27,8 +27,8 @@ namespace Dravevo.Account
         private ddAccountGroups ddAccountGroups;
         private ddNatureOfGroup ddNatureOfGroup;
         private ddAccGrpType ddAccGrpType;
-        private SwilRibbonGroup rgTreeView;
-        private SwilRibbonButton rbtnTreeView;
+        private BrironexRibbonGroup rgTreeView;
+        private BrironexRibbonButton rbtnTreeView;
 
         protected override void Dispose(bool disposing)
         {
@@ -65,15 +65,15 @@ namespace Dravevo.Account
             this.ddAccountGroups = new ddAccountGroups();
             this.ddNatureOfGroup = new ddNatureOfGroup();
             this.ddAccGrpType = new ddAccGrpType();
-            this.rgTreeView = new SwilRibbonGroup("rgTreeView", "", true);
-            this.rbtnTreeView = new SwilRibbonButton("rbtnTreeView", "Tree View", "Alt+T", "Tree View (<i><u>Alt+T</u></i>)", C1.Win.C1Ribbon.TextImageRelation.ImageBeforeText);
+            this.rgTreeView = new BrironexRibbonGroup("rgTreeView", "", true);
+            this.rbtnTreeView = new BrironexRibbonButton("rbtnTreeView", "Tree View", "Alt+T", "Tree View (<i><u>Alt+T</u></i>)", C1.Win.C1Ribbon.TextImageRelation.ImageBeforeText);
             this.rbtnTreeView.LargeImage = Resources.Export;
             this.rbtnTreeView.SmallImage = Resources.Export;
             this.rbtnTreeView.Click += new EventHandler(this.rbtnTreeView_Click);
-            base.dgName.AfterColumnUpdate += new SwilTrueDbGridNew.MyEventHandlerOnAfterColUpdate(this.dgName_AfterColumnUpdate);
-            base.dgName.BeforeColumnUpdate += new SwilTrueDbGridNew.MyEventHandlerOnBeforeColUpdate(this.dgName_BeforeColumnUpdate);
+            base.dgName.AfterColumnUpdate += new BrironexTrueDbGridNew.MyEventHandlerOnAfterColUpdate(this.dgName_AfterColumnUpdate);
+            base.dgName.BeforeColumnUpdate += new BrironexTrueDbGridNew.MyEventHandlerOnBeforeColUpdate(this.dgName_BeforeColumnUpdate);
             this.dgName.ButtonClick += new ColEventHandler(this.dgName_ButtonClick);
-            base.dgName.BeforeColumnEdit += new SwilTrueDbGridNew.MyEventHandlerOnBeforeColEdit(this.dgName_BeforeColumnEdit);
+            base.dgName.BeforeColumnEdit += new BrironexTrueDbGridNew.MyEventHandlerOnBeforeColEdit(this.dgName_BeforeColumnEdit);
             this.KeyDown += new KeyEventHandler(this.frmLedgerGroupMaster_KeyDown);
             base.gbBase.Controls.Add(this.ddAccountGroups);
             base.gbBase.Controls.Add(this.ddNatureOfGroup);

@@ -23,16 +23,16 @@ namespace Dravevo.Account
         private System.Windows.Forms.Label label2;
         private Label lblNatureOfGroup;
         private TreeView tvLedgerGroup;
-        private ZenroLor.SwilLabel lblSymbol2;
-        private ZenroLor.SwilLabel swilLabel2;
+        private ZenroLor.BrironexLabel lblSymbol2;
+        private ZenroLor.BrironexLabel swilLabel2;
         private Custom_Controls.cboAccGroup cboMasterGroup;
-        private ZenroLor.SwilComboBox cboNatureOfGroup;
-        private ZenroLor.SwilCheckBox chkShowdetail;
-        private ZenroLor.SwilCheckBox chkNetCrDrBalanceForRpt;
-        private ZenroLor.SwilButton btnAutoGenerate;
-        private ZenroLor.SwilComboBox cboMasterAccountGroupType;
-        private ZenroLor.SwilLabel lblMasterGroupType;
-        private ZenroLor.SwilTextBox txtSearch;
+        private ZenroLor.BrironexComboBox cboNatureOfGroup;
+        private ZenroLor.BrironexCheckBox chkShowdetail;
+        private ZenroLor.BrironexCheckBox chkNetCrDrBalanceForRpt;
+        private ZenroLor.BrironexButton btnAutoGenerate;
+        private ZenroLor.BrironexComboBox cboMasterAccountGroupType;
+        private ZenroLor.BrironexLabel lblMasterGroupType;
+        private ZenroLor.BrironexTextBox txtSearch;
 
         wsTrekkerWinServices.wsAccGroupService objwsAccount = new wsTrekkerWinServices.wsAccGroupService();
 
@@ -67,17 +67,17 @@ namespace Dravevo.Account
             this.txtAccGrpNo = new System.Windows.Forms.TextBox();
             this.label2 = new System.Windows.Forms.Label();
             this.lblNatureOfGroup = new System.Windows.Forms.Label();
-            this.txtSearch = new ZenroLor.SwilTextBox();
+            this.txtSearch = new ZenroLor.BrironexTextBox();
             this.tvLedgerGroup = new System.Windows.Forms.TreeView();
-            this.lblSymbol2 = new ZenroLor.SwilLabel(this.components);
-            this.swilLabel2 = new ZenroLor.SwilLabel(this.components);
+            this.lblSymbol2 = new ZenroLor.BrironexLabel(this.components);
+            this.swilLabel2 = new ZenroLor.BrironexLabel(this.components);
             this.cboMasterGroup = new Dravevo.Custom_Controls.cboAccGroup();
-            this.cboNatureOfGroup = new ZenroLor.SwilComboBox(this.components);
-            this.chkShowdetail = new ZenroLor.SwilCheckBox(this.components);
-            this.chkNetCrDrBalanceForRpt = new ZenroLor.SwilCheckBox(this.components);
-            this.btnAutoGenerate = new ZenroLor.SwilButton(this.components);
-            this.lblMasterGroupType = new ZenroLor.SwilLabel(this.components);
-            this.cboMasterAccountGroupType = new ZenroLor.SwilComboBox(this.components);
+            this.cboNatureOfGroup = new ZenroLor.BrironexComboBox(this.components);
+            this.chkShowdetail = new ZenroLor.BrironexCheckBox(this.components);
+            this.chkNetCrDrBalanceForRpt = new ZenroLor.BrironexCheckBox(this.components);
+            this.btnAutoGenerate = new ZenroLor.BrironexButton(this.components);
+            this.lblMasterGroupType = new ZenroLor.BrironexLabel(this.components);
+            this.cboMasterAccountGroupType = new ZenroLor.BrironexComboBox(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.slBase)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.rbnBase)).BeginInit();
             this.gbBase.SuspendLayout();
@@ -236,7 +236,7 @@ namespace Dravevo.Account
             this.cboMasterGroup.Size = new System.Drawing.Size(281, 21);
             this.cboMasterGroup.SuperBack = true;
             this.cboMasterGroup.TabIndex = 2;
-            this.cboMasterGroup.DropDownClosed += new ZenroLor.SwilComboBox.MyEventHandleDropDownClosed(this.cboMasterGroup_DropDownClosed);
+            this.cboMasterGroup.DropDownClosed += new ZenroLor.BrironexComboBox.MyEventHandleDropDownClosed(this.cboMasterGroup_DropDownClosed);
             this.cboMasterGroup.PropBag = resources.GetString("cboMasterGroup.PropBag");
             // 
             // lblNatureOfGroup

@@ -44,7 +44,7 @@ namespace Dravevo.Account
             objwsBase = new wsAccGroupService();
             dsBase = dsAccountGrp = ((wsAccGroupService)objwsBase).dsAccountGrp;
             UniqueColumn = ((wsAccGroupService)objwsBase).UniqueColumn;
-            bsBase = new ZenroLor.SwilBindingSource();
+            bsBase = new ZenroLor.BrironexBindingSource();
             bsBase.DataSource = dsAccountGrp.AccGrp_Mas;
 
             this.txtSearch.KeyDown += new KeyEventHandler(txtSearch_KeyDown);

@@ -14,10 +14,10 @@ namespace Dravevo.Account
 {
     public partial class frmTreeTrading : frmReportbaseNew
     {
-        SwilLabel lblExpenses;
-        SwilLabel lblIncome;
-        SwilFlexGrid dgExpenses;
-        SwilFlexGrid dgIncome;
+        BrironexLabel lblExpenses;
+        BrironexLabel lblIncome;
+        BrironexFlexGrid dgExpenses;
+        BrironexFlexGrid dgIncome;
 
         private IContainer components = null; 
         wsTrekkerWinServices.wsMessageService objMessage=new wsTrekkerWinServices.wsMessageService();
@@ -26,12 +26,12 @@ namespace Dravevo.Account
         DateTime FYSDate;
         int ExportFlag = 1; //Flag=1 Expenses,Flag=2 Income
         int Flag;
-        SwilCheckBoxHost chkLastYearComp;
+        BrironexCheckBoxHost chkLastYearComp;
         public bool LastYearComparision;
         long FKLocationID = 0;
         bool IsDefaultFormOpen = false;
 
-        SwilButtonHost btnCloseingStock;
+        BrironexButtonHost btnCloseingStock;
 
         protected override void Dispose(bool disposing)
         {
@@ -89,23 +89,23 @@ namespace Dravevo.Account
         public override void CreateControls()
         {
             base.CreateControls();
-            this.lblExpenses = new SwilLabel(components, 383, 8, 0, 0, "Expenses", "lblExpenses");
+            this.lblExpenses = new BrironexLabel(components, 383, 8, 0, 0, "Expenses", "lblExpenses");
             this.lblExpenses.Font = new System.Drawing.Font("Times New Roman", 14F, System.Drawing.FontStyle.Bold);
             this.lblExpenses.AutoSize = true;
-            this.lblIncome = new SwilLabel(components, 383, 248, 0, 0, "Income", "lblIncome");
+            this.lblIncome = new BrironexLabel(components, 383, 248, 0, 0, "Income", "lblIncome");
             this.lblIncome.Font = new System.Drawing.Font("Times New Roman", 14F, System.Drawing.FontStyle.Bold);
             this.lblIncome.AutoSize = true;
-            this.dgExpenses = new SwilFlexGrid(4, 29, 1000, 220, "dgExpenses", 6);
+            this.dgExpenses = new BrironexFlexGrid(4, 29, 1000, 220, "dgExpenses", 6);
             this.dgExpenses.Click += new System.EventHandler(this.dgExpenses_Click);
-            this.dgExpenses.CallDoubleClick += new SwilFlexGrid.MyEventHandlerOnDoubliCkick(this.dgExpenses_CallDoubleClick);
+            this.dgExpenses.CallDoubleClick += new BrironexFlexGrid.MyEventHandlerOnDoubliCkick(this.dgExpenses_CallDoubleClick);
             this.dgExpenses.MouseUp += new System.Windows.Forms.MouseEventHandler(this.dgExpenses_MouseUp);
             this.dgExpenses.MouseDown += new System.Windows.Forms.MouseEventHandler(this.dgExpenses_MouseDown);
-            this.dgIncome = new SwilFlexGrid(4, 269, 1000, 220, "dgIncome", 7);
+            this.dgIncome = new BrironexFlexGrid(4, 269, 1000, 220, "dgIncome", 7);
             this.dgIncome.Click += new System.EventHandler(this.dgIncome_Click);
-            this.dgIncome.CallDoubleClick += new SwilFlexGrid.MyEventHandlerOnDoubliCkick(this.dgIncome_CallDoubleClick);
+            this.dgIncome.CallDoubleClick += new BrironexFlexGrid.MyEventHandlerOnDoubliCkick(this.dgIncome_CallDoubleClick);
             this.dgIncome.MouseUp += new MouseEventHandler(this.dgIncome_MouseUp);
             this.dgIncome.MouseDown += new MouseEventHandler(this.dgIncome_MouseDown);
-            this.chkLastYearComp = new SwilCheckBoxHost("chkLastYearComp", "Last Year Comparison", 2);
+            this.chkLastYearComp = new BrironexCheckBoxHost("chkLastYearComp", "Last Year Comparison", 2);
             this.chkLastYearComp.Width = 200;
             this.rgbQuery.Items.Add(this.chkLastYearComp);
             this.gbBase.Controls.Add(this.lblExpenses);
@@ -114,7 +114,7 @@ namespace Dravevo.Account
             this.gbBase.Controls.Add(this.dgIncome);
 
             //--- ----CLOSING STOCK
-            this.btnCloseingStock = new SwilButtonHost();
+            this.btnCloseingStock = new BrironexButtonHost();
             this.btnCloseingStock.BackColor = System.Drawing.Color.Transparent;
             this.btnCloseingStock.Width = 120;
             this.btnCloseingStock.Click += new System.EventHandler(this.btnCloseingStock_Click);
@@ -397,7 +397,7 @@ namespace Dravevo.Account
         /// with its whole subtree when it is a group. Only the grid and the bound table in memory
         /// change; the next view reloads from the service.
         /// </summary>
-        private void RemoveGridRow(SwilFlexGrid dg, System.Data.DataTable dt)
+        private void RemoveGridRow(BrironexFlexGrid dg, System.Data.DataTable dt)
         {
             // GroupLevel -1 marks a ledger row. Zero or more marks a group row, whose parent is in
             // MasterGrpID and whose own amount is in GrpAccDtlBal.
@@ -473,7 +473,7 @@ namespace Dravevo.Account
         {
             // The menu item sends the upload-style export. Any other sender exports both grids
             // into one workbook as Sheet1 and Sheet2.
-            if(sender.GetType().Name=="SwilToolStripMenuItem")
+            if(sender.GetType().Name=="BrironexToolStripMenuItem")
             {
                 ExportUpLoadExcelData();
             }

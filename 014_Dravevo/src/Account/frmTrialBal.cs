@@ -28,7 +28,7 @@ namespace Dravevo.Account
         private wsTrekkerWinServices.Reports.wsTrialBal objwsTrialBal;
         wsTrekkerWinServices.wsGeneralService objGeneral = new wsTrekkerWinServices.wsGeneralService();
 
-        public ZenroLor.SwilCheckBoxHost chkCrDrDtl;
+        public ZenroLor.BrironexCheckBoxHost chkCrDrDtl;
         private C1.Win.C1Ribbon.RibbonDatePicker dtpAsOnDt;
         private cboAccGroupHost cbGroupName;
         decimal TotOpAmt = 0.00m, TotClosBal = 0.00m, TotDebit = 0.00m, TotCredit = 0.00m;
@@ -38,17 +38,17 @@ namespace Dravevo.Account
         private bool IsConsolidated = false;
         public bool IsAnalysis = false;
 
-        public ZenroLor.SwilRibbonGroup rgb1;
-        public ZenroLor.SwilComboBoxHost cboReportType;
+        public ZenroLor.BrironexRibbonGroup rgb1;
+        public ZenroLor.BrironexComboBoxHost cboReportType;
         public cboLocationHost cboLocation;
         public bool SummaryReport = false;
         public bool DetailReport = false;
 
-        public ZenroLor.SwilRibbonGroup rgbQuery;
-        public ZenroLor.SwilRibbonButton tsbSaveColumn;
+        public ZenroLor.BrironexRibbonGroup rgbQuery;
+        public ZenroLor.BrironexRibbonButton tsbSaveColumn;
         public char ReportType;
         public DataTable dtColList = new DataTable();
-        public ZenroLor.SwilCheckBoxHost chkShowNil;
+        public ZenroLor.BrironexCheckBoxHost chkShowNil;
         public bool MontwiseReport = false;
         public bool DatewiseReport = false;
         public bool MonthlyReport = false;
@@ -859,9 +859,9 @@ namespace Dravevo.Account
 
             if (frmType == 1)
             {
-                dtpAsOnDt = (ZenroLor.SwilRibbonDatePicker)rbnBase.SelectedTab.Groups["rgb2"].Items["AsOnDate"];
+                dtpAsOnDt = (ZenroLor.BrironexRibbonDatePicker)rbnBase.SelectedTab.Groups["rgb2"].Items["AsOnDate"];
                 cbGroupName = (cboAccGroupHost)rbnBase.SelectedTab.Groups["rgb2"].Items["GroupName"];
-                chkCrDrDtl = (ZenroLor.SwilCheckBoxHost)rbnBase.SelectedTab.Groups["rgb2"].Items["chkCreditDebit"];
+                chkCrDrDtl = (ZenroLor.BrironexCheckBoxHost)rbnBase.SelectedTab.Groups["rgb2"].Items["chkCreditDebit"];
 
                 FYSDate = Convert.ToDateTime(SystemClass.General.gbldtFRDate, SystemClass.General.objGl);
 
@@ -887,7 +887,7 @@ namespace Dravevo.Account
             ReportName = "Trial Balance";
             cboReportType.SelectedValue = "S";
             if (frmType == 1)
-                ((ZenroLor.ComboBoxRibbon)cboReportType.Control).Controls[1].SelectionChangeCommit += new ZenroLor.SwilComboBox.MyEventHandlerSelectedValueChanged(cboReportType_SelectedValueChange);
+                ((ZenroLor.ComboBoxRibbon)cboReportType.Control).Controls[1].SelectionChangeCommit += new ZenroLor.BrironexComboBox.MyEventHandlerSelectedValueChanged(cboReportType_SelectedValueChange);
 
             try
             {
@@ -1236,7 +1236,7 @@ namespace Dravevo.Account
             }
         }
 
-        public void DrawGridLines(DataTable dt, string DataMember, ZenroLor.SwilFlexGrid fdgGrid)
+        public void DrawGridLines(DataTable dt, string DataMember, ZenroLor.BrironexFlexGrid fdgGrid)
         {
             fdgGrid.BeginUpdate();
             int j = 0;

@@ -231,11 +231,11 @@ namespace Dravevo.Account
                 // the edit right.
                 if (this.dsPurchase.Transaction[0].AutoVerify == true)
                 {
-                    this.IsCancelButton = this.IsCancelButton && GeneralClass.BrironexConvert.ToBoolean(this.drRights["RightAdd"]);
+                    this.IsCancelButton = this.IsCancelButton && GeneralClass.SwilConvert.ToBoolean(this.drRights["RightAdd"]);
                 }
                 else
                 {
-                    this.IsCancelButton = this.IsCancelButton && GeneralClass.BrironexConvert.ToBoolean(this.drRights["RightEdit"]);
+                    this.IsCancelButton = this.IsCancelButton && GeneralClass.SwilConvert.ToBoolean(this.drRights["RightEdit"]);
                 }
                 // For a draft, save and delete are set from the voucher kind alone, which
                 // overrides the rights-based values above: enabled for journal, payment and
@@ -299,7 +299,7 @@ namespace Dravevo.Account
         {
             // Copying needs a saved voucher. A key of zero or less means the voucher has not been
             // saved yet, so an error is shown and no popup opens.
-            if (BrironexConvert.ToInt64(this.dsPurchase.Tables["Transaction"].Rows[0]["PKInvID"]) <= 0L)
+            if (SwilConvert.ToInt64(this.dsPurchase.Tables["Transaction"].Rows[0]["PKInvID"]) <= 0L)
             {
                 SystemClass.GlobalError.Show("Voucher");
                 return;

@@ -40,7 +40,7 @@ namespace Dravevo.Base
             // The parent's service object must be a wsTransactionSeries, or this cast throws.
             this.objwsTranSeries = (wsTrekkerWinServices.wsTransactionSeries)ParentTran.objwsBase;
             this.PKID = dsTranSeriesList.Series_Mas[RowNo].PKID;
-            this.TransactionType = BrironexConvert.ToString(dsTranSeriesList.Series_Mas[RowNo].TranType);
+            this.TransactionType = SwilConvert.ToString(dsTranSeriesList.Series_Mas[RowNo].TranType);
             CreateControls();
         }
         void CreateControls()
@@ -114,12 +114,12 @@ namespace Dravevo.Base
             // chosen head.
             foreach (System.Data.DataRow dr in dsTranSeriesList.SeriesBH_Lnk.Rows)
             {
-                if (BrironexConvert.ToInt64(dr["FKBillingHeadID"]) == 0)
+                if (SwilConvert.ToInt64(dr["FKBillingHeadID"]) == 0)
                 {
                     dr["ModeForm"] = (int)SystemClass.General.FormMode.Delete;
                 }
 
-                if (BrironexConvert.ToInt32(dr["ModeForm"]) != (int)SystemClass.General.FormMode.Delete && BrironexConvert.ToInt32(dr["ModeForm"]) != (int)SystemClass.General.FormMode.None)
+                if (SwilConvert.ToInt32(dr["ModeForm"]) != (int)SystemClass.General.FormMode.Delete && SwilConvert.ToInt32(dr["ModeForm"]) != (int)SystemClass.General.FormMode.None)
                 {
                     dr["ModeForm"] = (int)SystemClass.General.FormMode.Noaction;
                     dr["PrevModeForm"] = (int)SystemClass.General.FormMode.Noaction;
@@ -147,7 +147,7 @@ namespace Dravevo.Base
             {
                 // A head already used by any row not marked Delete cancels the edit. The row being
                 // edited is searched too, so picking its current head again is refused.
-                System.Data.DataRow[] dr = dsTranSeriesList.SeriesBH_Lnk.Select("FKBillingHeadID = '" + BrironexConvert.ToString(dgBilling.Columns["BillingHead"].Value) + "' And ModeForm <> " + (int)SystemClass.General.FormMode.Delete + "");
+                System.Data.DataRow[] dr = dsTranSeriesList.SeriesBH_Lnk.Select("FKBillingHeadID = '" + SwilConvert.ToString(dgBilling.Columns["BillingHead"].Value) + "' And ModeForm <> " + (int)SystemClass.General.FormMode.Delete + "");
                 if (dr.Length > 0)
                 {
                     e.Cancel = true;
@@ -158,8 +158,8 @@ namespace Dravevo.Base
                 {
                     // Copies key and name from the drop-down's selected row into the grid's
                     // current row.
-                    dsTranSeriesList.SeriesBH_Lnk[dgBilling.Row].FKBillingHeadID = BrironexConvert.ToInt64(((System.Data.DataSet)ddBilling.DataSource).Tables[0].Rows[ddBilling.Row]["PKID"]);
-                    dsTranSeriesList.SeriesBH_Lnk[dgBilling.Row].BillingHead = BrironexConvert.ToString(((System.Data.DataSet)ddBilling.DataSource).Tables[0].Rows[ddBilling.Row]["BillingHead"]);
+                    dsTranSeriesList.SeriesBH_Lnk[dgBilling.Row].FKBillingHeadID = SwilConvert.ToInt64(((System.Data.DataSet)ddBilling.DataSource).Tables[0].Rows[ddBilling.Row]["PKID"]);
+                    dsTranSeriesList.SeriesBH_Lnk[dgBilling.Row].BillingHead = SwilConvert.ToString(((System.Data.DataSet)ddBilling.DataSource).Tables[0].Rows[ddBilling.Row]["BillingHead"]);
                 }
             }
         }

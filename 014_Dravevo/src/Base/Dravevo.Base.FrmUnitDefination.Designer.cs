@@ -8,7 +8,7 @@ namespace Dravevo.Base
         /// Required designer variable.
         /// </summary>
         private System.ComponentModel.IContainer components = null;
-        public ZenroLor.SwilTrueDbGridNew dgUnit;
+        public ZenroLor.BrironexTrueDbGridNew dgUnit;
 
         /// <summary>
         /// Clean up any resources being used.
@@ -32,7 +32,7 @@ namespace Dravevo.Base
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmUnitDefination));
-            this.dgUnit = new ZenroLor.SwilTrueDbGridNew();
+            this.dgUnit = new ZenroLor.BrironexTrueDbGridNew();
             ((System.ComponentModel.ISupportInitialize)(this.dgUnit)).BeginInit();
             this.SuspendLayout();
             // 

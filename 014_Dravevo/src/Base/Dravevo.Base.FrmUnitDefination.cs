@@ -5,7 +5,7 @@ using GeneralClass;
 
 namespace Dravevo.Base
 {
-    public partial class frmUnitDefination : Dravevo.Custom_Controls.SwilForm
+    public partial class frmUnitDefination : Dravevo.Custom_Controls.BrironexForm
     {
         #region "Variables"
         wsTrekkerWinServices.wsUnitDef objwsUnitdef = new wsTrekkerWinServices.wsUnitDef();

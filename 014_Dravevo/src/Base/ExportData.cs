@@ -833,7 +833,7 @@ namespace Dravevo.Base
                         ((Excel.Range)worksheet.Cells[1, i + 1]).Font.Bold = true;
                         // The number format is set only on the header cell in row 1, so the data
                         // cells below keep Excel's default format.
-                        string Format = GetFormatOfDataType(GeneralClass.BrironexConvert.ToString(dtExport.Columns[i].DataType.Name));
+                        string Format = GetFormatOfDataType(GeneralClass.SwilConvert.ToString(dtExport.Columns[i].DataType.Name));
                         ((Excel.Range)worksheet.Cells[1, i + 1]).NumberFormat = Format;
                     }
 
@@ -844,8 +844,8 @@ namespace Dravevo.Base
                         {
                             // Each value is written as a string, so Excel gets text and not
                             // numbers or dates. DBNull and null become whatever
-                            // BrironexConvert.ToString returns for them.
-                            worksheet.Cells[i + 2, j + 1] = GeneralClass.BrironexConvert.ToString(dtExport.Rows[i][j]);
+                            // SwilConvert.ToString returns for them.
+                            worksheet.Cells[i + 2, j + 1] = GeneralClass.SwilConvert.ToString(dtExport.Rows[i][j]);
                         }
                     }
                     worksheet.Columns.AutoFit();

@@ -290,10 +290,10 @@ namespace Dravevo.Base
                 {
                     // Cancelled is checked before plain Draft because a cancelled document also
                     // has DraftMode set. Checking Draft first would label it Draft.
-                    if (BrironexConvert.ToBoolean(dsPrintData.Tables[0].Rows[0]["DraftMode"]) == true && BrironexConvert.ToString(dsPrintData.Tables[0].Rows[0]["TrnStatus"]).Trim() == "C")
+                    if (SwilConvert.ToBoolean(dsPrintData.Tables[0].Rows[0]["DraftMode"]) == true && SwilConvert.ToString(dsPrintData.Tables[0].Rows[0]["TrnStatus"]).Trim() == "C")
                     {
-                        dsPrintData.Tables[0].Rows[0]["DocumentNo"] = "Cancelled" + BrironexConvert.ToString(dsPrintData.Tables[0].Rows[0]["DocumentNo"]);
-                        dsPrintData.Tables[0].Rows[0]["Series"] = "Cancelled" + BrironexConvert.ToString(dsPrintData.Tables[0].Rows[0]["Series"]);
+                        dsPrintData.Tables[0].Rows[0]["DocumentNo"] = "Cancelled" + SwilConvert.ToString(dsPrintData.Tables[0].Rows[0]["DocumentNo"]);
+                        dsPrintData.Tables[0].Rows[0]["Series"] = "Cancelled" + SwilConvert.ToString(dsPrintData.Tables[0].Rows[0]["Series"]);
                         
                         // Graphic printers get a watermark picture. Dot-matrix and thermal formats
                         // cannot show it and use the text Prefix instead.
@@ -307,10 +307,10 @@ namespace Dravevo.Base
                             Prefix = "Cancelled";
                         }
                     }
-                    else if (BrironexConvert.ToBoolean(dsPrintData.Tables[0].Rows[0]["DraftMode"]) == true)
+                    else if (SwilConvert.ToBoolean(dsPrintData.Tables[0].Rows[0]["DraftMode"]) == true)
                     {
-                        dsPrintData.Tables[0].Rows[0]["DocumentNo"] = "Draft" + BrironexConvert.ToString(dsPrintData.Tables[0].Rows[0]["DocumentNo"]);
-                        dsPrintData.Tables[0].Rows[0]["Series"] = "Draft" + BrironexConvert.ToString(dsPrintData.Tables[0].Rows[0]["Series"]);
+                        dsPrintData.Tables[0].Rows[0]["DocumentNo"] = "Draft" + SwilConvert.ToString(dsPrintData.Tables[0].Rows[0]["DocumentNo"]);
+                        dsPrintData.Tables[0].Rows[0]["Series"] = "Draft" + SwilConvert.ToString(dsPrintData.Tables[0].Rows[0]["Series"]);
                         
                         if (!objReport.IsDotMatrix && !objReport.IsThermal)
                         {
@@ -324,8 +324,8 @@ namespace Dravevo.Base
                     }
                     else
                     {
-                        dsPrintData.Tables[0].Rows[0]["DocumentNo"] = "Unsaved" + BrironexConvert.ToString(dsPrintData.Tables[0].Rows[0]["DocumentNo"]);
-                        dsPrintData.Tables[0].Rows[0]["Series"] = "Unsaved" + BrironexConvert.ToString(dsPrintData.Tables[0].Rows[0]["Series"]);
+                        dsPrintData.Tables[0].Rows[0]["DocumentNo"] = "Unsaved" + SwilConvert.ToString(dsPrintData.Tables[0].Rows[0]["DocumentNo"]);
+                        dsPrintData.Tables[0].Rows[0]["Series"] = "Unsaved" + SwilConvert.ToString(dsPrintData.Tables[0].Rows[0]["Series"]);
                         
                         if (!objReport.IsDotMatrix && !objReport.IsThermal)
                         {
@@ -469,7 +469,7 @@ namespace Dravevo.Base
             //if pole display is there..in this case text from pole
             if (objReport.c1Report1.Sections.Header.Fields.Contains("__COM"))
             {
-                string outputstrScreenString = BrironexConvert.ToString(objReport.c1Report1.Sections.Header.Fields["__COM"].Value);
+                string outputstrScreenString = SwilConvert.ToString(objReport.c1Report1.Sections.Header.Fields["__COM"].Value);
                 // The value must contain at least two underscores. Otherwise Substring gets -1 and
                 // throws.
                 string PortNameString = outputstrScreenString.Substring(0, outputstrScreenString.IndexOf("_"));
@@ -489,7 +489,7 @@ namespace Dravevo.Base
                 System.Data.DataRow[] selectedRows = General.gbldsCaptions.Tables[0].Select("ControlName = 'DisplayString'");
                 if (selectedRows.Length > 0)
                 {
-                    TString2 = BrironexConvert.ToString(selectedRows[0]["EnglishName"]);
+                    TString2 = SwilConvert.ToString(selectedRows[0]["EnglishName"]);
                     if (TString2.Contains("_"))
                     {
                         TString1 = TString2.Substring(TString2.IndexOf("_") + 1);
@@ -498,8 +498,8 @@ namespace Dravevo.Base
                 }
                 // PadRight only pads and never trims, so text longer than its width makes the line
                 // longer than the display.
-                TString2 = TString2.PadRight((int)BrironexConvert.ToInt32(FSplit[0]), ' ');
-                TString1 = (SystemClass.General.EvaluateExpression(TString1, dsPrintData.Tables[ReportTableName].Rows[0])).PadRight((int)BrironexConvert.ToInt32(FSplit[1]), ' ');
+                TString2 = TString2.PadRight((int)SwilConvert.ToInt32(FSplit[0]), ' ');
+                TString1 = (SystemClass.General.EvaluateExpression(TString1, dsPrintData.Tables[ReportTableName].Rows[0])).PadRight((int)SwilConvert.ToInt32(FSplit[1]), ' ');
 
                 TString2 = TString2 + TString1;
 
@@ -531,7 +531,7 @@ namespace Dravevo.Base
             TableName = "";
             IdentityFieldName = "";
 
-            char tFirstLeter = BrironexConvert.ToChar(TranAlias.Substring(0, 1));
+            char tFirstLeter = SwilConvert.ToChar(TranAlias.Substring(0, 1));
             wsGeneralService objGen = new wsGeneralService();
 
             // The service fills in the table name and identity column for this alias. They are
@@ -539,8 +539,8 @@ namespace Dravevo.Base
             objGen.wsGetTableNColByTranAlias(TranAlias, ref TableName, ref IdentityFieldName);
 
             // The series and invoice id always come from the first Transaction row.
-            FKSeriesID = BrironexConvert.ToInt64(dsPrintData.Tables["Transaction"].Rows[0]["FKSeriesID"]);
-            nUID = BrironexConvert.ToInt64(dsPrintData.Tables["Transaction"].Rows[0]["PKInvID"]);
+            FKSeriesID = SwilConvert.ToInt64(dsPrintData.Tables["Transaction"].Rows[0]["FKSeriesID"]);
+            nUID = SwilConvert.ToInt64(dsPrintData.Tables["Transaction"].Rows[0]["PKInvID"]);
         }
 
         private static void AddMultiQtyColToPrint(Report objReport, string TranAlias, DataSet dsPrintData)
@@ -548,7 +548,7 @@ namespace Dravevo.Base
             // Multi-quantity data is only built when the document uses the multi-quantity editor.
             // The data is merged into a typed purchase dataset so the service can add and fill the
             // quantity columns, and its second table feeds the subreport.
-            if (BrironexConvert.ToBoolean(dsPrintData.Tables["Transaction"].Rows[0]["MultiQtyEditor"]) == true)
+            if (SwilConvert.ToBoolean(dsPrintData.Tables["Transaction"].Rows[0]["MultiQtyEditor"]) == true)
             {
                 wsGeneralService objGen = new wsGeneralService();
 
@@ -586,7 +586,7 @@ namespace Dravevo.Base
             try
             {
                 long FKSeriesID = 0;
-                FKSeriesID = BrironexConvert.ToInt64(dsPrint.Tables["Transaction"].Rows[0]["PKInvID"]);
+                FKSeriesID = SwilConvert.ToInt64(dsPrint.Tables["Transaction"].Rows[0]["PKInvID"]);
 
                 objReport.c1Report1.DataSource.Recordset = dsPrint.Tables["Transaction"];
                 
@@ -760,12 +760,12 @@ namespace Dravevo.Base
                         str = fldName.Replace("AMTW", "").Replace("amtw", "").Replace("Amtw", "");
                         if (str.Trim().Length == 0)
                         {
-                            sec.Fields[fldName].Value = General.ConvertAmountinWords(BrironexConvert.ToDecimal(dsPrint.Tables[0].Rows[0]["NetAmt"]));
+                            sec.Fields[fldName].Value = General.ConvertAmountinWords(SwilConvert.ToDecimal(dsPrint.Tables[0].Rows[0]["NetAmt"]));
                         }
                         else
                         {
 
-                            sec.Fields[fldName].Value = General.ConvertAmountinWords(BrironexConvert.ToDecimal(dsPrint.Tables[0].Rows[0][str]));
+                            sec.Fields[fldName].Value = General.ConvertAmountinWords(SwilConvert.ToDecimal(dsPrint.Tables[0].Rows[0][str]));
                         }
                     }
 

@@ -11,8 +11,8 @@ namespace Dravevo.Base
     public class ProductPopUp : frmPopupBase
     {
         private IContainer components = null;
-        private ZenroLor.SwilCheckBox chkAllProduct;
-        public ZenroLor.SwilButton btnProduct;
+        private ZenroLor.BrironexCheckBox chkAllProduct;
+        public ZenroLor.BrironexButton btnProduct;
         public VelveMex.DataSets.dsStockLocation dsStockLocationList;
 
         private int RowNo;
@@ -42,8 +42,8 @@ namespace Dravevo.Base
             C1.Win.C1TrueDBGrid.Style style6 = new C1.Win.C1TrueDBGrid.Style();
             C1.Win.C1TrueDBGrid.Style style7 = new C1.Win.C1TrueDBGrid.Style();
             C1.Win.C1TrueDBGrid.Style style8 = new C1.Win.C1TrueDBGrid.Style();
-            this.chkAllProduct = new ZenroLor.SwilCheckBox(this.components);
-            this.btnProduct = new ZenroLor.SwilButton(this.components);
+            this.chkAllProduct = new ZenroLor.BrironexCheckBox(this.components);
+            this.btnProduct = new ZenroLor.BrironexButton(this.components);
             this.gbBase.SuspendLayout();
             this.SuspendLayout();
             // 

@@ -91,18 +91,18 @@ namespace Dravevo.Base
                 {
                     // Single quotes are doubled so the name can sit inside a DataTable.Select
                     // filter.
-                    mydr = ((DataSet)ucSaleHead.ddSalHeadName.DataSource).Tables[0].Select("SalHeadName ='" + BrironexConvert.ToString(aSalHd.SalHeadName).Replace("'", "''") + "'");
+                    mydr = ((DataSet)ucSaleHead.ddSalHeadName.DataSource).Tables[0].Select("SalHeadName ='" + SwilConvert.ToString(aSalHd.SalHeadName).Replace("'", "''") + "'");
                    
                     // Rows with ModeForm 1 or 2 are kept as they are. Any other row is saved as a
                     // new detail row of this structure, with its FK set to the salary head's key.
-                    if (BrironexConvert.ToInt32(aSalHd.ModeForm) != 1 && BrironexConvert.ToInt32(aSalHd.ModeForm) != 2)
+                    if (SwilConvert.ToInt32(aSalHd.ModeForm) != 1 && SwilConvert.ToInt32(aSalHd.ModeForm) != 2)
                     {
                         aSalHd.ModeForm = 0;
                         aSalHd.PrevModeForm = 0;
                         aSalHd.FKID = PKID;
                         // This needs the name to exist in the dropdown source. A name that is not
                         // there leaves mydr empty, and indexing it throws.
-                        aSalHd.FKSalHeadID = BrironexConvert.ToInt64(mydr[0]["PKID"]);
+                        aSalHd.FKSalHeadID = SwilConvert.ToInt64(mydr[0]["PKID"]);
                     }
                 }
                 // Accepting here means a later Cancel's RejectChanges cannot undo what was saved
@@ -143,11 +143,11 @@ namespace Dravevo.Base
                         VelveMex.DataSets.drSalStructureDtl[] selectedRows = dsSalStructureList.Salehead.GetSelectedRows("ModeForm=0");
                         foreach (VelveMex.DataSets.drSalStructureDtl aSalHd in selectedRows)
                         {
-                            DataRow[] dr = dsSalStructureList.Salehead.GetSelectedRows("SalHeadName = '" + BrironexConvert.ToString(aSalHd.SalHeadName).Replace("'", "''") + "'And ModeForm <> 2");
+                            DataRow[] dr = dsSalStructureList.Salehead.GetSelectedRows("SalHeadName = '" + SwilConvert.ToString(aSalHd.SalHeadName).Replace("'", "''") + "'And ModeForm <> 2");
                             // A name is listed once, even when it appears on several new rows. A
                             // duplicate counts only when another row that is not ModeForm 2 has
                             // the same name.
-                            if ((dr.Length > 1) && (!TableName.Replace(",", "").Contains(BrironexConvert.ToString(aSalHd.SalHeadName))))
+                            if ((dr.Length > 1) && (!TableName.Replace(",", "").Contains(SwilConvert.ToString(aSalHd.SalHeadName))))
                             {
                                 TableName = TableName + aSalHd.SalHeadName + ", ";
                             }
@@ -156,7 +156,7 @@ namespace Dravevo.Base
                         {
                             // A blank name adds the same text once per blank row. Only the grid
                             // message line is built from it.
-                            if ((BrironexConvert.ToString(aSalHd.SalHeadName) == "") && (BrironexConvert.ToInt32(aSalHd.ModeForm) != 2))
+                            if ((SwilConvert.ToString(aSalHd.SalHeadName) == "") && (SwilConvert.ToInt32(aSalHd.ModeForm) != 2))
                             {
                                 Valid = false;
                                 Name1 = Name1 + "  Not A Valid Salary Head.";
@@ -207,18 +207,18 @@ namespace Dravevo.Base
             {
                 if (dsSalStructureList.Salehead[i].ModeForm != 2)
                 {
-                    if ((BrironexConvert.ToString(dsSalStructureList.Salehead[i].SalHeadFormulaDef) == "% of Basic")
-                        && (BrironexConvert.ToDecimal(dsSalStructureList.Salehead[i].SalHeadValue) > 100))
+                    if ((SwilConvert.ToString(dsSalStructureList.Salehead[i].SalHeadFormulaDef) == "% of Basic")
+                        && (SwilConvert.ToDecimal(dsSalStructureList.Salehead[i].SalHeadValue) > 100))
                     {
                         // Every offending row shows its own message, and the loop continues so all
                         // of them are reported.
-                        SystemClass.GlobalError.Show("Gr100Per", BrironexConvert.ToString(dsSalStructureList.Salehead[i].SalHeadValue), dsSalStructureList.Salehead[i].SalHeadName, "");
+                        SystemClass.GlobalError.Show("Gr100Per", SwilConvert.ToString(dsSalStructureList.Salehead[i].SalHeadValue), dsSalStructureList.Salehead[i].SalHeadName, "");
                         Valid = false;
                     }
-                    if ((BrironexConvert.ToString(dsSalStructureList.Salehead[i].SalHeadFormulaDef) == "% of Gross")
-                        && (BrironexConvert.ToDecimal(dsSalStructureList.Salehead[i].SalHeadValue) > 100))
+                    if ((SwilConvert.ToString(dsSalStructureList.Salehead[i].SalHeadFormulaDef) == "% of Gross")
+                        && (SwilConvert.ToDecimal(dsSalStructureList.Salehead[i].SalHeadValue) > 100))
                     {
-                        SystemClass.GlobalError.Show("Gr100Per", BrironexConvert.ToString(dsSalStructureList.Salehead[i].SalHeadValue), dsSalStructureList.Salehead[i].SalHeadName, "");
+                        SystemClass.GlobalError.Show("Gr100Per", SwilConvert.ToString(dsSalStructureList.Salehead[i].SalHeadValue), dsSalStructureList.Salehead[i].SalHeadName, "");
                         Valid = false;
                     }
                 }
@@ -236,22 +236,22 @@ namespace Dravevo.Base
                 // Rows with ModeForm 2 are left out of the total, as in every other check.
                 if ((aSalHd.SalHeadFormula == 0) && (aSalHd.SalHeadType == 1) && (aSalHd.ModeForm != 2))
                 {
-                    Amt = BrironexConvert.ToDecimal(aSalHd.SalHeadValue);
+                    Amt = SwilConvert.ToDecimal(aSalHd.SalHeadValue);
                     // Formula 0 is a percentage of the transaction's basic pay. For example, a
                     // value of 12.5 on basic 20000 adds 2500.
-                    Amt1 = Amt1 + ((Amt * BrironexConvert.ToDecimal(dsSalStructureList.Transaction[RowNo].SalBasic)) / 100);
+                    Amt1 = Amt1 + ((Amt * SwilConvert.ToDecimal(dsSalStructureList.Transaction[RowNo].SalBasic)) / 100);
                     Amt = 0;
                 }
                 else if ((aSalHd.SalHeadFormula == 1) && (aSalHd.SalHeadType == 1) && (aSalHd.ModeForm != 2))
                 {
-                    Amt = BrironexConvert.ToDecimal(aSalHd.SalHeadValue);
+                    Amt = SwilConvert.ToDecimal(aSalHd.SalHeadValue);
                     Amt1 = Amt1 + Amt;
                     Amt = 0;
                 }
             }
             // Total compared against each criterion is basic plus every type-1 head. For example,
             // basic 20000, a 10 "% of basic" head (2000) and a fixed 1500 give 23500.
-            decimal TotAmt = BrironexConvert.ToDecimal(dsSalStructureList.Transaction[RowNo].SalBasic) + Amt1;
+            decimal TotAmt = SwilConvert.ToDecimal(dsSalStructureList.Transaction[RowNo].SalBasic) + Amt1;
             try
             {
                 for (int j = 0; j < dsSalHead.SalaryHead.Rows.Count; j++)
@@ -259,60 +259,60 @@ namespace Dravevo.Base
                     for (int i = 0; i < dsSalStructureList.Salehead.Rows.Count; i++)
                     {
                         // Structure rows are matched to master heads by name only.
-                        if ((BrironexConvert.ToInt32(dsSalStructureList.Salehead[i].ModeForm) != 2) && (dsSalStructureList.Salehead[i].SalHeadName.ToString() == dsSalHead.SalaryHead[j].SalHeadName.ToString()))
+                        if ((SwilConvert.ToInt32(dsSalStructureList.Salehead[i].ModeForm) != 2) && (dsSalStructureList.Salehead[i].SalHeadName.ToString() == dsSalHead.SalaryHead[j].SalHeadName.ToString()))
                         {
                             if (dsSalHead.Tables[0].Rows[j]["CriteriaType"] != DBNull.Value)
                             {
                                 // Only criteria types 0 and 2 are tested. Other types, and rows
                                 // whose criteria type is null, pass without a check.
-                                if ((BrironexConvert.ToInt16(dsSalHead.SalaryHead[j].CriteriaType) == 2) || (BrironexConvert.ToInt16(dsSalHead.SalaryHead[j].CriteriaType) == 0))
+                                if ((SwilConvert.ToInt16(dsSalHead.SalaryHead[j].CriteriaType) == 2) || (SwilConvert.ToInt16(dsSalHead.SalaryHead[j].CriteriaType) == 0))
                                 {
                                     // Criterion codes block the head when the total is >= (0), <=
                                     // (1), > (2), < (3), not equal to (4) or equal to (5) the
                                     // criterion value. Each failure is reported separately, and
                                     // more than one can hit the same row.
-                                    if (BrironexConvert.ToInt16(dsSalHead.SalaryHead[j].Criteria) == 0 && TotAmt >= dsSalHead.SalaryHead[j].CriteriaValue)
+                                    if (SwilConvert.ToInt16(dsSalHead.SalaryHead[j].Criteria) == 0 && TotAmt >= dsSalHead.SalaryHead[j].CriteriaValue)
                                     {
                                         // A head that fails its criterion is set to ModeForm 2, so
                                         // the percentage, blank-name and duplicate checks skip it
                                         // from then on.
                                         dsSalStructureList.Salehead[i].ModeForm = 2;
-                                        SystemClass.GlobalError.Show("CriteriaGross", BrironexConvert.ToString(dsSalHead.SalaryHead[j].CriteriaTypeDesc), BrironexConvert.ToString(dsSalHead.SalaryHead[j].CriteriaValue)
+                                        SystemClass.GlobalError.Show("CriteriaGross", SwilConvert.ToString(dsSalHead.SalaryHead[j].CriteriaTypeDesc), SwilConvert.ToString(dsSalHead.SalaryHead[j].CriteriaValue)
                                             , dsSalHead.SalaryHead[j].SalHeadName, "Salary Head");
                                         Valid = false;
                                     }
-                                    if (BrironexConvert.ToInt16(dsSalHead.SalaryHead[j].Criteria) == 1 && TotAmt <= dsSalHead.SalaryHead[j].CriteriaValue)
+                                    if (SwilConvert.ToInt16(dsSalHead.SalaryHead[j].Criteria) == 1 && TotAmt <= dsSalHead.SalaryHead[j].CriteriaValue)
                                     {
                                         dsSalStructureList.Salehead[i].ModeForm = 2;
-                                        SystemClass.GlobalError.Show("CriCTCGr", BrironexConvert.ToString(dsSalHead.SalaryHead[j].CriteriaTypeDesc), BrironexConvert.ToString(dsSalHead.SalaryHead[j].CriteriaValue)
+                                        SystemClass.GlobalError.Show("CriCTCGr", SwilConvert.ToString(dsSalHead.SalaryHead[j].CriteriaTypeDesc), SwilConvert.ToString(dsSalHead.SalaryHead[j].CriteriaValue)
                                             , dsSalHead.SalaryHead[j].SalHeadName, "Salary Head");
                                         Valid = false;
                                     }
-                                    if (BrironexConvert.ToInt16(dsSalHead.SalaryHead[j].Criteria) == 2 && TotAmt > dsSalHead.SalaryHead[j].CriteriaValue)
+                                    if (SwilConvert.ToInt16(dsSalHead.SalaryHead[j].Criteria) == 2 && TotAmt > dsSalHead.SalaryHead[j].CriteriaValue)
                                     {
                                         dsSalStructureList.Salehead[i].ModeForm = 2;
-                                        SystemClass.GlobalError.Show("CriCTCLessEq", BrironexConvert.ToString(dsSalHead.SalaryHead[j].CriteriaTypeDesc), BrironexConvert.ToString(dsSalHead.SalaryHead[j].CriteriaValue)
+                                        SystemClass.GlobalError.Show("CriCTCLessEq", SwilConvert.ToString(dsSalHead.SalaryHead[j].CriteriaTypeDesc), SwilConvert.ToString(dsSalHead.SalaryHead[j].CriteriaValue)
                                             , dsSalHead.SalaryHead[j].SalHeadName, "Salary Head");
                                         Valid = false;
                                     }
-                                    if (BrironexConvert.ToInt16(dsSalHead.SalaryHead[j].Criteria) == 3 && TotAmt < dsSalHead.SalaryHead[j].CriteriaValue)
+                                    if (SwilConvert.ToInt16(dsSalHead.SalaryHead[j].Criteria) == 3 && TotAmt < dsSalHead.SalaryHead[j].CriteriaValue)
                                     {
                                         dsSalStructureList.Salehead[i].ModeForm = 2;
-                                        SystemClass.GlobalError.Show("CriCTCGrEq", BrironexConvert.ToString(dsSalHead.SalaryHead[j].CriteriaTypeDesc), BrironexConvert.ToString(dsSalHead.SalaryHead[j].CriteriaValue)
+                                        SystemClass.GlobalError.Show("CriCTCGrEq", SwilConvert.ToString(dsSalHead.SalaryHead[j].CriteriaTypeDesc), SwilConvert.ToString(dsSalHead.SalaryHead[j].CriteriaValue)
                                             , dsSalHead.SalaryHead[j].SalHeadName, "Salary Head");
                                         Valid = false;
                                     }
-                                    if (BrironexConvert.ToInt16(dsSalHead.SalaryHead[j].Criteria) == 4 && TotAmt != dsSalHead.SalaryHead[j].CriteriaValue)
+                                    if (SwilConvert.ToInt16(dsSalHead.SalaryHead[j].Criteria) == 4 && TotAmt != dsSalHead.SalaryHead[j].CriteriaValue)
                                     {
                                         dsSalStructureList.Salehead[i].ModeForm = 2;
-                                        SystemClass.GlobalError.Show("CriCTCEq", BrironexConvert.ToString(dsSalHead.SalaryHead[j].CriteriaTypeDesc), BrironexConvert.ToString(dsSalHead.SalaryHead[j].CriteriaValue)
+                                        SystemClass.GlobalError.Show("CriCTCEq", SwilConvert.ToString(dsSalHead.SalaryHead[j].CriteriaTypeDesc), SwilConvert.ToString(dsSalHead.SalaryHead[j].CriteriaValue)
                                             , dsSalHead.SalaryHead[j].SalHeadName, "Salary Head");
                                         Valid = false;
                                     }
-                                    if (BrironexConvert.ToInt16(dsSalHead.SalaryHead[j].Criteria) == 5 && TotAmt == dsSalHead.SalaryHead[j].CriteriaValue)
+                                    if (SwilConvert.ToInt16(dsSalHead.SalaryHead[j].Criteria) == 5 && TotAmt == dsSalHead.SalaryHead[j].CriteriaValue)
                                     {
                                         dsSalStructureList.Salehead[i].ModeForm = 2;
-                                        SystemClass.GlobalError.Show("CriCTCNtEq", BrironexConvert.ToString(dsSalHead.SalaryHead[j].CriteriaTypeDesc), BrironexConvert.ToString(dsSalHead.SalaryHead[j].CriteriaValue)
+                                        SystemClass.GlobalError.Show("CriCTCNtEq", SwilConvert.ToString(dsSalHead.SalaryHead[j].CriteriaTypeDesc), SwilConvert.ToString(dsSalHead.SalaryHead[j].CriteriaValue)
                                             , dsSalHead.SalaryHead[j].SalHeadName, "Salary Head");
                                         Valid = false;
                                     }

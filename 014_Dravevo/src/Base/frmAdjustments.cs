@@ -370,7 +370,7 @@ namespace Dravevo.Base
             ucDetail.dgInvDtl.UpdateData();
             // Barcodes are printed only when the current line has a quantity above zero; a zero,
             // empty or negative Qty does nothing.
-            if (GeneralClass.BrironexConvert.ToInt64(ucDetail.dgInvDtl.Columns["Qty"].CellValue(ucDetail.dgInvDtl.Row)) > 0)
+            if (GeneralClass.SwilConvert.ToInt64(ucDetail.dgInvDtl.Columns["Qty"].CellValue(ucDetail.dgInvDtl.Row)) > 0)
             {
                 // Clone copies only the schema, so the barcode window receives a table holding
                 // just the one selected line.
@@ -401,16 +401,16 @@ namespace Dravevo.Base
             {
                 if (dt.Columns.Contains("FKProdID"))
                 {
-                    if (GeneralClass.BrironexConvert.ToInt64(dt.Rows[BrironexGrid.Row]["FKProdID"]) > 0)
+                    if (GeneralClass.SwilConvert.ToInt64(dt.Rows[BrironexGrid.Row]["FKProdID"]) > 0)
                     {
                         long NewBarcode = 0;
                         Utilities.frmUpdateBarcode objfrmUpdateBarcode = new Utilities.frmUpdateBarcode(true);
-                        objfrmUpdateBarcode.ProdID = GeneralClass.BrironexConvert.ToInt64(dt.Rows[BrironexGrid.Row]["FKProdID"]);
-                        objfrmUpdateBarcode.NameToDisplay = GeneralClass.BrironexConvert.ToString(dt.Rows[BrironexGrid.Row]["NameToDisplay"]);
+                        objfrmUpdateBarcode.ProdID = GeneralClass.SwilConvert.ToInt64(dt.Rows[BrironexGrid.Row]["FKProdID"]);
+                        objfrmUpdateBarcode.NameToDisplay = GeneralClass.SwilConvert.ToString(dt.Rows[BrironexGrid.Row]["NameToDisplay"]);
                         objfrmUpdateBarcode.ShowDialog();
                         if (objfrmUpdateBarcode.ReturnVal)
                         {
-                            NewBarcode = GeneralClass.BrironexConvert.ToInt64(objfrmUpdateBarcode.txtBarcode.Text);
+                            NewBarcode = GeneralClass.SwilConvert.ToInt64(objfrmUpdateBarcode.txtBarcode.Text);
                             // A barcode that is not a positive number is ignored, and the rows
                             // keep their old value.
                             if (NewBarcode > 0)
@@ -419,7 +419,7 @@ namespace Dravevo.Base
                                 {
                                     // Every line with the same product gets the new barcode, not
                                     // only the selected one, so repeated products stay consistent.
-                                    System.Data.DataRow[] dr = dt.Select("FKProdID=" + GeneralClass.BrironexConvert.ToInt64(dt.Rows[BrironexGrid.Row]["FKProdID"]));
+                                    System.Data.DataRow[] dr = dt.Select("FKProdID=" + GeneralClass.SwilConvert.ToInt64(dt.Rows[BrironexGrid.Row]["FKProdID"]));
                                     if (dr.Length > 0)
                                     {
                                         foreach (System.Data.DataRow tDr in dr)
@@ -435,7 +435,7 @@ namespace Dravevo.Base
                 else if (dt.Columns.Contains("PKProdID"))
                 {
                     Utilities.frmUpdateBarcode objfrmUpdateBarcode = new Utilities.frmUpdateBarcode(true);
-                    objfrmUpdateBarcode.ProdID = GeneralClass.BrironexConvert.ToInt64(dt.Rows[BrironexGrid.Row]["PKProdID"]);
+                    objfrmUpdateBarcode.ProdID = GeneralClass.SwilConvert.ToInt64(dt.Rows[BrironexGrid.Row]["PKProdID"]);
                     objfrmUpdateBarcode.ShowDialog();
                 }
             }

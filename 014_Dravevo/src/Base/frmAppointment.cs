@@ -16,7 +16,7 @@ using Dravevo.Utilities;
 
 namespace Dravevo.Base
 {
-    public partial class frmAppointment : Dravevo.Custom_Controls.SwilForm
+    public partial class frmAppointment : Dravevo.Custom_Controls.BrironexForm
     {
         #region private data members
             private wsSchedular objwsSchedular = new wsSchedular();
@@ -33,7 +33,7 @@ namespace Dravevo.Base
             SplitContainer spContainerSch;
 
             SwilCalander AppointmentCalender;
-            SwilButton btnMailRALBETOSchedule;
+            BrironexButton btnMailRALBETOSchedule;
         #region Constructors
             public frmAppointment()
             {
@@ -68,7 +68,7 @@ namespace Dravevo.Base
         {
             // The button sits 20 px below the calendar, inset 30 px on each side. A calendar at
             // (12,12) sized 304x214 gives x 42, y 246, width 244.
-            this.btnMailRALBETOSchedule = new SwilButton(this.components, this.AppointmentCalender.Location.X+30, this.AppointmentCalender.Height+this.AppointmentCalender.Location.Y+20, this.AppointmentCalender.Width - 60, 40, 0, false, "Mail/RALBETO Scheduler", "gbMailRalbetoScheduler");
+            this.btnMailRALBETOSchedule = new BrironexButton(this.components, this.AppointmentCalender.Location.X+30, this.AppointmentCalender.Height+this.AppointmentCalender.Location.Y+20, this.AppointmentCalender.Width - 60, 40, 0, false, "Mail/RALBETO Scheduler", "gbMailRalbetoScheduler");
             this.btnMailRALBETOSchedule.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnMailRALBETOSchedule.Click+=new EventHandler(btnMailRALBETOSchedule_Click);
             this.spContainerSch.Panel1.Controls.Add(this.btnMailRALBETOSchedule);

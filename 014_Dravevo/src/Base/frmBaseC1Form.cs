@@ -14,7 +14,7 @@ using GeneralClass;
 
 namespace Dravevo.Base
 {
-    public partial class frmBaseC1Form : ZenroLor.SwilC1Form
+    public partial class frmBaseC1Form : ZenroLor.BrironexC1Form
     {
         public string Remarks = "";
         private wsGeneralService objwsGeneral = new wsGeneralService();
@@ -31,7 +31,7 @@ namespace Dravevo.Base
             {
                 // If the help component cannot be created, the error is swallowed and hlpBase
                 // stays null. BaseInformation then relies on it being set.
-                hlpBase = new ZenroLor.SwilDynamicHelp();
+                hlpBase = new ZenroLor.BrironexDynamicHelp();
             }
             catch
             {
@@ -106,7 +106,7 @@ namespace Dravevo.Base
             Remarks = frmRemarks.Remarks;
             frmRemarks.Dispose();
         }
-        public void BaseUpdateBarcode(ZenroLor.SwilTrueDbGridNew SwilGrid)
+        public void BaseUpdateBarcode(ZenroLor.BrironexTrueDbGridNew SwilGrid)
         {
             
 
@@ -168,7 +168,7 @@ namespace Dravevo.Base
                 }
             }
         }
-        public void BaseExportToExcel(ZenroLor.SwilTrueDbGridNew dgDtl)
+        public void BaseExportToExcel(ZenroLor.BrironexTrueDbGridNew dgDtl)
         {
             Boolean bytStatus = false;
             if (dgDtl.RowCount > 0)
@@ -188,7 +188,7 @@ namespace Dravevo.Base
                 GlobalError.Show("NoDataExp", this.Text.Substring(0, Math.Min(this.Text.Length, 30)), MessageBoxButtons.OK);
             }
         }
-        public void BaseExportToExcel(ZenroLor.SwilTrueDbGridNew dgDtl, String strHeader)
+        public void BaseExportToExcel(ZenroLor.BrironexTrueDbGridNew dgDtl, String strHeader)
         {
             Boolean bytStatus = false;
             if (dgDtl.RowCount > 0)
@@ -205,7 +205,7 @@ namespace Dravevo.Base
                 GlobalError.Show("NoDataExp", this.Text.Substring(0, Math.Min(this.Text.Length, 30)), MessageBoxButtons.OK);
             }
         }
-        public void BaseImportFromExcel(ZenroLor.SwilTrueDbGridNew dgDtl)
+        public void BaseImportFromExcel(ZenroLor.BrironexTrueDbGridNew dgDtl)
         {
             Boolean bytStatus = false;
             // Import has no row-count check, so an empty grid can still receive data.
@@ -216,7 +216,7 @@ namespace Dravevo.Base
                 return;
             }
         }
-        public void BaseExportToClipboard(ZenroLor.SwilTrueDbGridNew dgDtl)
+        public void BaseExportToClipboard(ZenroLor.BrironexTrueDbGridNew dgDtl)
         {
             Boolean bytStatus = false;
             if (dgDtl.RowCount > 0)
@@ -234,7 +234,7 @@ namespace Dravevo.Base
             }
         }
 
-        public void BaseImportFromClipboard(ZenroLor.SwilTrueDbGridNew dgDtl)
+        public void BaseImportFromClipboard(ZenroLor.BrironexTrueDbGridNew dgDtl)
         {
             Boolean bytStatus = false;
             bytStatus = ExportData.ImportFromClipboard(dgDtl);
@@ -538,8 +538,8 @@ namespace Dravevo.Base
 
             if (drAuthorize.Length > 0)
             {
-                ZenroLor.SwilRibbonButton SwilRibbonButton1 = null;
-                SwilRibbonButton1 = new ZenroLor.SwilRibbonButton();
+                ZenroLor.BrironexRibbonButton SwilRibbonButton1 = null;
+                SwilRibbonButton1 = new ZenroLor.BrironexRibbonButton();
                 
                 SwilRibbonButton1.Name = "rbtn";
                 SwilRibbonButton1.Click += new EventHandler(rbtn_Click);
@@ -580,7 +580,7 @@ namespace Dravevo.Base
         /// This maps an image name to a resource. Names not listed here leave the button without an
         /// image. For example, Options9 or Reports9 and above show text only.
         /// </summary>
-        private void AssignImage(ZenroLor.SwilRibbonButton btn, String ImageName)
+        private void AssignImage(ZenroLor.BrironexRibbonButton btn, String ImageName)
         {
             String TagName = ImageName;
             switch (TagName)
@@ -687,7 +687,7 @@ namespace Dravevo.Base
 
         private void rbtn_Click(object sender, EventArgs e)
         {
-            ZenroLor.SwilRibbonButton btn = (ZenroLor.SwilRibbonButton)sender;
+            ZenroLor.BrironexRibbonButton btn = (ZenroLor.BrironexRibbonButton)sender;
             // The button Tag holds the form id that the main page opens. A button without a Tag
             // would fail here.
             this.BaseOptionsClick(btn.Tag.ToString());
@@ -705,41 +705,41 @@ namespace Dravevo.Base
         {
 
             // Lock gets only a small image and no click handler here.
-            rbtnLock = new ZenroLor.SwilRibbonButton();
+            rbtnLock = new ZenroLor.BrironexRibbonButton();
             rbtnLock.Name = "rbtnLock";
             rbtnLock.SmallImage = Dravevo.Properties.Resources.Lock6;
 
             // The constructor arguments are name, text, shortcut display and tooltip. The tooltip
             // accepts simple HTML markup.
-            rbtnNew = new ZenroLor.SwilRibbonButton("rbtnNew", "New", "Alt+N", "Create New Entry (<i><u>Alt+N</u></i>)");
+            rbtnNew = new ZenroLor.BrironexRibbonButton("rbtnNew", "New", "Alt+N", "Create New Entry (<i><u>Alt+N</u></i>)");
             rbtnNew.LargeImage = Dravevo.Properties.Resources.New21;
             rbtnNew.SmallImage = Dravevo.Properties.Resources.New21;
             this.rbtnNew.Click += new EventHandler(this.rbtnNew_Click);
 
-            rbtnSave = new ZenroLor.SwilRibbonButton("rbtnSave", "Save", "Alt+S", "Save (<i><u>Alt+S</u></i>)");
+            rbtnSave = new ZenroLor.BrironexRibbonButton("rbtnSave", "Save", "Alt+S", "Save (<i><u>Alt+S</u></i>)");
             rbtnSave.LargeImage = Dravevo.Properties.Resources.Save1;
             rbtnSave.SmallImage = Dravevo.Properties.Resources.Save1;
             this.rbtnSave.Click += new EventHandler(this.rbtnSave_Click);
 
-            rbtnPrint = new ZenroLor.SwilRibbonButton("rbtnPrint", "Print", "Alt+P", "Save & Print (<i><u>Alt+P</u></i>)");
+            rbtnPrint = new ZenroLor.BrironexRibbonButton("rbtnPrint", "Print", "Alt+P", "Save & Print (<i><u>Alt+P</u></i>)");
             rbtnPrint.LargeImage = Dravevo.Properties.Resources.Print1;
             rbtnPrint.SmallImage = Dravevo.Properties.Resources.Print1;
             this.rbtnPrint.Click += new EventHandler(this.rbtnPrint_Click);
 
-            rbtnDelete = new ZenroLor.SwilRibbonButton("rbtnDelete", "Delete", "Alt+D", "Delete Entry (Alt+D)");
+            rbtnDelete = new ZenroLor.BrironexRibbonButton("rbtnDelete", "Delete", "Alt+D", "Delete Entry (Alt+D)");
             rbtnDelete.SmallImage = Dravevo.Properties.Resources.Delete2;
             this.rbtnDelete.Click += new EventHandler(this.rbtnDelete_Click);
 
-            rbtnCancel = new ZenroLor.SwilRibbonButton("rbtnCancel", "Cancel", "Alt+C", "Cancel  Entry (Alt+C)");
+            rbtnCancel = new ZenroLor.BrironexRibbonButton("rbtnCancel", "Cancel", "Alt+C", "Cancel  Entry (Alt+C)");
             rbtnCancel.SmallImage = Dravevo.Properties.Resources.CancelEntry;
             this.rbtnCancel.Click += new EventHandler(this.rbtnCancel_Click);
 
-            rbtnCancelChanges = new ZenroLor.SwilRibbonButton("rbtnCancelChanges", "Cancel Changes", "Alt+A", "Undo All Changes (<i><u>Alt+A</u></i>)");
+            rbtnCancelChanges = new ZenroLor.BrironexRibbonButton("rbtnCancelChanges", "Cancel Changes", "Alt+A", "Undo All Changes (<i><u>Alt+A</u></i>)");
             rbtnCancelChanges.LargeImage = Dravevo.Properties.Resources.CancelChanges;
             rbtnCancelChanges.SmallImage = Dravevo.Properties.Resources.CancelChanges;
             this.rbtnCancelChanges.Click += new EventHandler(this.rbtnCancelChanges_Click);
 
-            rbtnDraft = new ZenroLor.SwilRibbonButton("rbtnDraft", "Draft", "Alt+R", "Save As Draft (<i><u>Alt+R</u></i>)");
+            rbtnDraft = new ZenroLor.BrironexRibbonButton("rbtnDraft", "Draft", "Alt+R", "Save As Draft (<i><u>Alt+R</u></i>)");
             rbtnDraft.LargeImage = Dravevo.Properties.Resources.Draft3;
             rbtnDraft.SmallImage = Dravevo.Properties.Resources.Draft3;
             this.rbtnDraft.Click += new EventHandler(this.rbtnDraft_Click);
@@ -761,33 +761,33 @@ namespace Dravevo.Base
         #region --------------------Under View Tab-----------------------
         public virtual void CreateViewButtons()
         {
-            rtabView = new ZenroLor.SwilRibbonTab();
+            rtabView = new ZenroLor.BrironexRibbonTab();
             rtabView.Name = "rtabView";
             // The ampersand makes the digit the tab's mnemonic, matching the Alt+digit handling in
             // OnKeyDown. The View tab is always number 2.
             rtabView.Text = "&2.View";
             this.rbnBase.Tabs.Add(this.rtabView);
 
-            rgbPrint = new ZenroLor.SwilRibbonGroup();
+            rgbPrint = new ZenroLor.BrironexRibbonGroup();
             rgbPrint.Name = "rgbPrint";
             rgbPrint.Text = "Print";
 
-            rgbLayout = new ZenroLor.SwilRibbonGroup();
+            rgbLayout = new ZenroLor.BrironexRibbonGroup();
             rgbLayout.Name = "rgbLayout";
             rgbLayout.Text = "Set Layout";
 
-            rbtnPreview = new ZenroLor.SwilRibbonButton("rbtnPreview", "Preview", "Alt+V", "Preview (<i><u>Alt+V</u></i>)", C1.Win.C1Ribbon.TextImageRelation.ImageBeforeText);
+            rbtnPreview = new ZenroLor.BrironexRibbonButton("rbtnPreview", "Preview", "Alt+V", "Preview (<i><u>Alt+V</u></i>)", C1.Win.C1Ribbon.TextImageRelation.ImageBeforeText);
             rbtnPreview.LargeImage = Dravevo.Properties.Resources.Preview;
             rbtnPreview.SmallImage = Dravevo.Properties.Resources.Preview;
             rbtnPreview.Click += new EventHandler(rbtnPreview_Click);
 
-            rbtnPrintBarcode = new ZenroLor.SwilRibbonButton("rbtnPrintBarcode", "Print Barcode", "Ctrl+B", "Print Barcode <i><u>(Ctrl+B)</u></i>", C1.Win.C1Ribbon.TextImageRelation.ImageBeforeText);
+            rbtnPrintBarcode = new ZenroLor.BrironexRibbonButton("rbtnPrintBarcode", "Print Barcode", "Ctrl+B", "Print Barcode <i><u>(Ctrl+B)</u></i>", C1.Win.C1Ribbon.TextImageRelation.ImageBeforeText);
             rbtnPrintBarcode.LargeImage = Dravevo.Properties.Resources.Barcode;
             rbtnPrintBarcode.SmallImage = Dravevo.Properties.Resources.Barcode;
             rbtnPrintBarcode.Click += new EventHandler(rbtnPrintBarcode_Click);
 
 
-            rbtnPrintOptions = new ZenroLor.SwilRibbonButton("rbtnPrintOptions", "Print Options", "Alt+O", "Print Options (<i><u>Alt+O</u></i>)", C1.Win.C1Ribbon.TextImageRelation.ImageBeforeText);
+            rbtnPrintOptions = new ZenroLor.BrironexRibbonButton("rbtnPrintOptions", "Print Options", "Alt+O", "Print Options (<i><u>Alt+O</u></i>)", C1.Win.C1Ribbon.TextImageRelation.ImageBeforeText);
             rbtnPrintOptions.LargeImage = Dravevo.Properties.Resources.PrintOptions;
             rbtnPrintOptions.SmallImage = Dravevo.Properties.Resources.PrintOptions;
             rbtnPrintOptions.Click += new EventHandler(rbtnPrintOptions_Click);
@@ -797,17 +797,17 @@ namespace Dravevo.Base
             rgbPrint.Items.Add(rbtnPrintBarcode);
             rgbPrint.Items.Add(rbtnPrintOptions);
 
-            rbtnSetGridLayout = new ZenroLor.SwilRibbonButton("rbtnSetGridLayout", "Grid Layout", "Alt+G", "Set Grid Layout (<i><u>Alt+G</u></i>)", C1.Win.C1Ribbon.TextImageRelation.ImageBeforeText);
+            rbtnSetGridLayout = new ZenroLor.BrironexRibbonButton("rbtnSetGridLayout", "Grid Layout", "Alt+G", "Set Grid Layout (<i><u>Alt+G</u></i>)", C1.Win.C1Ribbon.TextImageRelation.ImageBeforeText);
             rbtnSetGridLayout.LargeImage = Dravevo.Properties.Resources.SetGridLayout;
             rbtnSetGridLayout.SmallImage = Dravevo.Properties.Resources.SetGridLayout;
             this.rbtnSetGridLayout.Click += new EventHandler(this.rbtnSetGridLayout_Click);
 
-            rbtnSaveLayout = new ZenroLor.SwilRibbonButton("rbtnSaveLayout", "Save Layout", "Alt+L", "Save Layout (<i><u>Alt+L</u></i>)", C1.Win.C1Ribbon.TextImageRelation.ImageBeforeText);
+            rbtnSaveLayout = new ZenroLor.BrironexRibbonButton("rbtnSaveLayout", "Save Layout", "Alt+L", "Save Layout (<i><u>Alt+L</u></i>)", C1.Win.C1Ribbon.TextImageRelation.ImageBeforeText);
             rbtnSaveLayout.LargeImage = Dravevo.Properties.Resources.SaveLayout;
             rbtnSaveLayout.SmallImage = Dravevo.Properties.Resources.SaveLayout;
             this.rbtnSaveLayout.Click += new EventHandler(this.rbtnSaveLayout_Click);
 
-            rbtnSetRibbonLayout = new ZenroLor.SwilRibbonButton("rbtnSetRibbonLayout", "Ribbon Layout", "Ctrl+Alt+L", "Set Ribbon Layout(<i><u>Ctrl+Alt+L</u></i>)", C1.Win.C1Ribbon.TextImageRelation.ImageBeforeText);
+            rbtnSetRibbonLayout = new ZenroLor.BrironexRibbonButton("rbtnSetRibbonLayout", "Ribbon Layout", "Ctrl+Alt+L", "Set Ribbon Layout(<i><u>Ctrl+Alt+L</u></i>)", C1.Win.C1Ribbon.TextImageRelation.ImageBeforeText);
             rbtnSetRibbonLayout.SmallImage = Dravevo.Properties.Resources.CtrlAltL;
             rbtnSetRibbonLayout.LargeImage = Dravevo.Properties.Resources.CtrlAltL;
             this.rbtnSetRibbonLayout.Click += new EventHandler(this.rbtnSetRibbonLayout_Click);
@@ -825,7 +825,7 @@ namespace Dravevo.Base
         #region--------------------Under History Tab------------------------
         public virtual void CreateHistoryButtons()
         {
-            rtabHistory = new ZenroLor.SwilRibbonTab();
+            rtabHistory = new ZenroLor.BrironexRibbonTab();
             rtabHistory.Name = "rtabHistory";
             rtabHistory.Text = "&3.History";
             this.rbnBase.Tabs.Add(this.rtabHistory);
@@ -834,7 +834,7 @@ namespace Dravevo.Base
         #region--------------------Under Review Tab------------------------
         public virtual void CreateReviewButtons()
         {
-            this.rtabReview = new ZenroLor.SwilRibbonTab();
+            this.rtabReview = new ZenroLor.BrironexRibbonTab();
             this.rtabReview.Name = "rtabReview";
             this.rtabReview.Text = "&4.Review";
             this.rbnBase.Tabs.Add(this.rtabReview);
@@ -843,7 +843,7 @@ namespace Dravevo.Base
         #region-----------------Under Reference Tab-------------------
         public virtual void CreateReferenceButtons()
         {
-            rtabRefrences = new ZenroLor.SwilRibbonTab();
+            rtabRefrences = new ZenroLor.BrironexRibbonTab();
             rtabRefrences.Name = "rtabRefrences";
             rtabRefrences.Text = "&5.References";
             this.rbnBase.Tabs.Add(this.rtabRefrences);
@@ -857,42 +857,42 @@ namespace Dravevo.Base
         /// </summary>
         public virtual void CreateDefaultOptionButtons()
         {
-            rtabOptions = new ZenroLor.SwilRibbonTab();
+            rtabOptions = new ZenroLor.BrironexRibbonTab();
             rtabOptions.Name = "rtabOptions";
             rtabOptions.Text = "&6.Options";
             this.rbnBase.Tabs.Add(this.rtabOptions);
-            rgbOptionsDef = new ZenroLor.SwilRibbonGroup();
+            rgbOptionsDef = new ZenroLor.BrironexRibbonGroup();
             rgbOptionsDef.Name = "rgbOptionsDef";
             this.rtabOptions.Groups.Add(this.rgbOptionsDef);
 
             // Option1 has no Tag. It goes to BaseOptions1Click instead of the main page.
-            rbtnOption1 = new ZenroLor.SwilRibbonButton("rbtnOption1", "Export To Excel", "Ctrl+0", "Export Data To Excel (Ctrl+0)", C1.Win.C1Ribbon.TextImageRelation.ImageBeforeText);
+            rbtnOption1 = new ZenroLor.BrironexRibbonButton("rbtnOption1", "Export To Excel", "Ctrl+0", "Export Data To Excel (Ctrl+0)", C1.Win.C1Ribbon.TextImageRelation.ImageBeforeText);
             rbtnOption1.LargeImage = Dravevo.Properties.Resources.Export2Excel;
             rbtnOption1.SmallImage = Dravevo.Properties.Resources.Export2Excel;
             this.rbtnOption1.Click += new EventHandler(this.rbtnOption1_Click);
 
-            rbtnOption2 = new ZenroLor.SwilRibbonButton("rbtnOption2", "System Maintenance", "Ctrl+1", "System Maintenance (Ctrl+1)", C1.Win.C1Ribbon.TextImageRelation.ImageBeforeText);
+            rbtnOption2 = new ZenroLor.BrironexRibbonButton("rbtnOption2", "System Maintenance", "Ctrl+1", "System Maintenance (Ctrl+1)", C1.Win.C1Ribbon.TextImageRelation.ImageBeforeText);
             rbtnOption2.LargeImage = Dravevo.Properties.Resources.ExportImportFormats;
             rbtnOption2.SmallImage = Dravevo.Properties.Resources.ExportImportFormats;
             this.rbtnOption2.Click += new EventHandler(this.rbtnOption2_Click);
             //System Maintenance
             this.rbtnOption2.Tag = 6802;
 
-            rbtnOption3 = new ZenroLor.SwilRibbonButton("rbtnOption3", "Log Reports", "Ctrl+2", "Log Reports (Ctrl+2)", C1.Win.C1Ribbon.TextImageRelation.ImageBeforeText);
+            rbtnOption3 = new ZenroLor.BrironexRibbonButton("rbtnOption3", "Log Reports", "Ctrl+2", "Log Reports (Ctrl+2)", C1.Win.C1Ribbon.TextImageRelation.ImageBeforeText);
             rbtnOption3.LargeImage = Dravevo.Properties.Resources.ExportImportVouchers;
             rbtnOption3.SmallImage = Dravevo.Properties.Resources.ExportImportVouchers;
             this.rbtnOption3.Click += new EventHandler(this.rbtnOption3_Click);
             //Log Reports
             this.rbtnOption3.Tag = 726;
 
-            rbtnOption4 = new ZenroLor.SwilRibbonButton("rbtnOption4", "Send RALBETO", "Ctrl+3", "Send RALBETO (Ctrl+3)", C1.Win.C1Ribbon.TextImageRelation.ImageBeforeText);
+            rbtnOption4 = new ZenroLor.BrironexRibbonButton("rbtnOption4", "Send RALBETO", "Ctrl+3", "Send RALBETO (Ctrl+3)", C1.Win.C1Ribbon.TextImageRelation.ImageBeforeText);
             rbtnOption4.LargeImage = Dravevo.Properties.Resources.TransactionLogs;
             rbtnOption4.SmallImage = Dravevo.Properties.Resources.TransactionLogs;
             this.rbtnOption4.Click += new EventHandler(this.rbtnOption4_Click);
             //Send RALBETO
             this.rbtnOption4.Tag = 803;
 
-            rbtnOption5 = new ZenroLor.SwilRibbonButton("rbtnOption5", "Export/Import Data", "Ctrl+4", "Export/Import Data (Ctrl+4)", C1.Win.C1Ribbon.TextImageRelation.ImageBeforeText);
+            rbtnOption5 = new ZenroLor.BrironexRibbonButton("rbtnOption5", "Export/Import Data", "Ctrl+4", "Export/Import Data (Ctrl+4)", C1.Win.C1Ribbon.TextImageRelation.ImageBeforeText);
             rbtnOption5.LargeImage = Dravevo.Properties.Resources.SendRALBETO;
             rbtnOption5.SmallImage = Dravevo.Properties.Resources.SendRALBETO;
             this.rbtnOption5.Click += new EventHandler(this.rbtnOption5_Click);
@@ -900,7 +900,7 @@ namespace Dravevo.Base
             this.rbtnOption5.Tag = 601;
 
             // Option6 has no Tag. It opens the search on MainGrid.
-            rbtnOption6 = new ZenroLor.SwilRibbonButton("rbtnOption6", "Detail Search", "Ctrl+D", "Detail Search (Ctrl+D)", C1.Win.C1Ribbon.TextImageRelation.ImageBeforeText);
+            rbtnOption6 = new ZenroLor.BrironexRibbonButton("rbtnOption6", "Detail Search", "Ctrl+D", "Detail Search (Ctrl+D)", C1.Win.C1Ribbon.TextImageRelation.ImageBeforeText);
             rbtnOption6.LargeImage = Dravevo.Properties.Resources.Ctrl_D;
             rbtnOption6.SmallImage = Dravevo.Properties.Resources.Ctrl_D;
             this.rbtnOption6.Click += new EventHandler(this.rbtnOption6_Click);
@@ -918,7 +918,7 @@ namespace Dravevo.Base
         /// </summary>
         public virtual void CreateOptionButtons()
         {
-            rgbOptions = new ZenroLor.SwilRibbonGroup();
+            rgbOptions = new ZenroLor.BrironexRibbonGroup();
             rgbOptions.Name = "rgbOptions";
             this.rtabOptions.Groups.Add(this.rgbOptions);
         }
@@ -926,57 +926,57 @@ namespace Dravevo.Base
         #region--------------------Under Report Tab-----------------------
         public virtual void CreateReports1Buttons()
         {
-            rtabReports = new ZenroLor.SwilRibbonTab();
+            rtabReports = new ZenroLor.BrironexRibbonTab();
             rtabReports.Name = "rtabReports";
             rtabReports.Text = "&7.Reports";
             this.rbnBase.Tabs.Add(this.rtabReports);
 
-            rgbReportsDef = new ZenroLor.SwilRibbonGroup();
+            rgbReportsDef = new ZenroLor.BrironexRibbonGroup();
             // The default reports group uses small font padding. The layout-driven group
             // rgbReports keeps the default padding.
             rgbReportsDef.FontPadding = FontPadding.Small;
             rgbReportsDef.Name = "rgbReportsDef";
             // rgbReports is created here, empty, for CreateButton to fill.
-            rgbReports = new ZenroLor.SwilRibbonGroup();
+            rgbReports = new ZenroLor.BrironexRibbonGroup();
             rgbReports.Name = "rgbReports";
             this.rtabReports.Groups.Add(this.rgbReportsDef);
             this.rtabReports.Groups.Add(this.rgbReports);
 
-            rbtnProdCustomerSales = new ZenroLor.SwilRibbonButton("rbtnProdCustomerSales", "Product wise Sales", "Ctrl+Shift+0", "Ctrl+Shift+0", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
+            rbtnProdCustomerSales = new ZenroLor.BrironexRibbonButton("rbtnProdCustomerSales", "Product wise Sales", "Ctrl+Shift+0", "Ctrl+Shift+0", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
             rbtnProdCustomerSales.LargeImage = Dravevo.Properties.Resources.ProdCustWiseSales;
             rbtnProdCustomerSales.SmallImage = Dravevo.Properties.Resources.ProdCustWiseSales;
             this.rbtnProdCustomerSales.Click += new EventHandler(this.rbtnProdCustomerSales_Click);
             //Product Customer wise Sales
             this.rbtnProdCustomerSales.Tag = 437;
 
-            rbtnCustomerProdSales = new ZenroLor.SwilRibbonButton("rbtnCustomerProdSales", "Sales Transactions", "Ctrl+Shift+1", "Ctrl+Shift+1", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
+            rbtnCustomerProdSales = new ZenroLor.BrironexRibbonButton("rbtnCustomerProdSales", "Sales Transactions", "Ctrl+Shift+1", "Ctrl+Shift+1", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
             rbtnCustomerProdSales.LargeImage = Dravevo.Properties.Resources.CustomerProdWiseSales;
             rbtnCustomerProdSales.SmallImage = Dravevo.Properties.Resources.CustomerProdWiseSales;
             this.rbtnCustomerProdSales.Click += new EventHandler(this.rbtnCustomerProdSales_Click);
             //Customer Product Sales
             this.rbtnCustomerProdSales.Tag = 6711;
 
-            rbtnCheckList = new ZenroLor.SwilRibbonButton("rbtnCheckList", "Check List", "Ctrl+Shift+2", "Ctrl+Shift+2", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
+            rbtnCheckList = new ZenroLor.BrironexRibbonButton("rbtnCheckList", "Check List", "Ctrl+Shift+2", "Ctrl+Shift+2", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
             rbtnCheckList.LargeImage = Dravevo.Properties.Resources.CheckList;
             rbtnCheckList.SmallImage = Dravevo.Properties.Resources.CheckList;
             this.rbtnCheckList.Click += new EventHandler(this.rbtnCheckList_Click);
             //CheckList
             this.rbtnCheckList.Tag = 6180;
 
-            rbtnVendorProdPur = new ZenroLor.SwilRibbonButton("rbtnVendorProdPur", "Product wise Purchase", "Ctrl+Shift+3", "Ctrl+Shift+3", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
+            rbtnVendorProdPur = new ZenroLor.BrironexRibbonButton("rbtnVendorProdPur", "Product wise Purchase", "Ctrl+Shift+3", "Ctrl+Shift+3", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
             rbtnVendorProdPur.LargeImage = Dravevo.Properties.Resources.VendorProductWisePurchase;
             rbtnVendorProdPur.SmallImage = Dravevo.Properties.Resources.VendorProductWisePurchase;
             this.rbtnVendorProdPur.Click += new EventHandler(this.rbtnVendorProdPur_Click);
             this.rbtnVendorProdPur.Tag = 438;
 
-            rbtnProdVendorPur = new ZenroLor.SwilRibbonButton("rbtnProdVendorPur", "Purchase Transactions", "Ctrl+Shift+4", "Ctrl+Shift+4", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
+            rbtnProdVendorPur = new ZenroLor.BrironexRibbonButton("rbtnProdVendorPur", "Purchase Transactions", "Ctrl+Shift+4", "Ctrl+Shift+4", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
             rbtnProdVendorPur.LargeImage = Dravevo.Properties.Resources.ProductVendorWisePurchase;
             rbtnProdVendorPur.SmallImage = Dravevo.Properties.Resources.ProductVendorWisePurchase;
             this.rbtnProdVendorPur.Click += new EventHandler(this.rbtnProdVendorPur_Click);
             //Vendor Product Purchase
             this.rbtnProdVendorPur.Tag = 6746;
 
-            rbtnUserCheckList = new ZenroLor.SwilRibbonButton("rbtnUserCheckList", "User Check List", "Ctrl+Shift+5", "Ctrl+Shift+5", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
+            rbtnUserCheckList = new ZenroLor.BrironexRibbonButton("rbtnUserCheckList", "User Check List", "Ctrl+Shift+5", "Ctrl+Shift+5", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
             rbtnUserCheckList.LargeImage = Dravevo.Properties.Resources.UserCheckList;
             rbtnUserCheckList.SmallImage = Dravevo.Properties.Resources.UserCheckList;
             this.rbtnUserCheckList.Click += new EventHandler(this.rbtnUserCheckList_Click);
@@ -998,12 +998,12 @@ namespace Dravevo.Base
         /// </summary>
         public virtual void CreateMasters1Buttons()
         {
-            rtabMasterData = new ZenroLor.SwilRibbonTab();
+            rtabMasterData = new ZenroLor.BrironexRibbonTab();
             rtabMasterData.Name = "rtabMasterData";
             rtabMasterData.Text = "&8.Master Data";
             this.rbnBase.Tabs.Add(this.rtabMasterData);
 
-            rgbMaster = new ZenroLor.SwilRibbonGroup();
+            rgbMaster = new ZenroLor.BrironexRibbonGroup();
             rgbMaster.Name = "rgbMaster";
             this.rtabMasterData.Groups.Add(this.rgbMaster);
 
@@ -1263,15 +1263,15 @@ namespace Dravevo.Base
         }
         public virtual void FindData(Object sender, EventArgs e)
         {
-            // MainGrid must be a SwilTrueDbGridNew when set. When it is null, Detail Search does
+            // MainGrid must be a BrironexTrueDbGridNew when set. When it is null, Detail Search does
             // nothing.
             if (this.MainGrid != null)
             {
-                ZenroLor.SwilTrueDbGridNew dgMain = (ZenroLor.SwilTrueDbGridNew)this.MainGrid;
+                ZenroLor.BrironexTrueDbGridNew dgMain = (ZenroLor.BrironexTrueDbGridNew)this.MainGrid;
                 this.FindData(dgMain);
             }
          }
-        public override void FindData(ZenroLor.SwilTrueDbGridNew dg)
+        public override void FindData(ZenroLor.BrironexTrueDbGridNew dg)
         {
             Dravevo.Utilities.frmFind frmFind = new Dravevo.Utilities.frmFind(dg);
             // The search window is modeless and owned by this window, so it stays on top and

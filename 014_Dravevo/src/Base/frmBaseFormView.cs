@@ -23,7 +23,7 @@ namespace Dravevo.Base
 
          public void CreateBaseControls()
         {
-            errRemark = new SwilErrorProvider(components);
+            errRemark = new BrironexErrorProvider(components);
             errRemark.BlinkRate = 1000;
             errRemark.BlinkStyle = System.Windows.Forms.ErrorBlinkStyle.NeverBlink;
             errRemark.ContainerControl = this;
@@ -43,11 +43,11 @@ namespace Dravevo.Base
         internal wsMaster objwsBase;
         public string Headername = "";
         public string UniqueColumn = "";
-        public SwilBindingSource bsBase = new SwilBindingSource();
+        public BrironexBindingSource bsBase = new BrironexBindingSource();
         public VelveMex.DataSets.dsMessage dsMessages;
         private wsRemarks objRemarks = new wsRemarks();
         frmDetailGridmsg frmMsg;
-        public SwilErrorProvider errRemark;
+        public BrironexErrorProvider errRemark;
         long varFormId;
         public Control FirstControlToFocused;
         DataSet dsUserRightAccess = new DataSet();
@@ -109,13 +109,13 @@ namespace Dravevo.Base
                 // form id. rbtnUserDefined otherwise stays null, which BaseDelete checks for.
                 if (SwilConvert.ToString(UserDefinedFormID) != "")
                 {
-                    rbtnUserDefined = new ZenroLor.SwilRibbonButton("rbtnUserDefined", "User Defined", "Ctrl+Alt+U", "User Defined(<i><u>Ctrl+Alt+U</u></i>)", C1.Win.C1Ribbon.TextImageRelation.TextBeforeImage);
+                    rbtnUserDefined = new ZenroLor.BrironexRibbonButton("rbtnUserDefined", "User Defined", "Ctrl+Alt+U", "User Defined(<i><u>Ctrl+Alt+U</u></i>)", C1.Win.C1Ribbon.TextImageRelation.TextBeforeImage);
                     rbtnUserDefined.TextImageRelation = C1.Win.C1Ribbon.TextImageRelation.ImageAboveText;
                     rbtnUserDefined.LargeImage = global::Dravevo.Properties.Resources.Ctrl_Alt_U;
                     rbtnUserDefined.SmallImage = global::Dravevo.Properties.Resources.Ctrl_Alt_U;
                     rbtnUserDefined.Click += new System.EventHandler(this.rbtnUserDefined_Click);
 
-                    rgbUserDefined = new ZenroLor.SwilRibbonGroup();
+                    rgbUserDefined = new ZenroLor.BrironexRibbonGroup();
                     rgbUserDefined.Name = "rgbUserDefined";
                     this.rtabHome.Groups.Add(this.rgbUserDefined);
                     this.rgbUserDefined.Items.Add(this.rbtnUserDefined);
@@ -516,13 +516,13 @@ namespace Dravevo.Base
             {
                 // The date picker is tested before TextBox so that it is set to now rather than
                 // given empty text.
-                if (concol is SwilDateTimePicker)
+                if (concol is BrironexDateTimePicker)
                 {
                     concol.BackColor = System.Drawing.SystemColors.Window;
-                    SwilDateTimePicker tempdtp = (SwilDateTimePicker)concol;
+                    BrironexDateTimePicker tempdtp = (BrironexDateTimePicker)concol;
                     tempdtp.Value = System.DateTime.Now;
                 }
-                else if (concol is TextBox && !(concol is SwilDateTimePicker))
+                else if (concol is TextBox && !(concol is BrironexDateTimePicker))
                 {
                     concol.Text = "";
                     concol.BackColor = System.Drawing.SystemColors.Window;
@@ -560,34 +560,34 @@ namespace Dravevo.Base
                 {
                     EmptyAllControls(concol.Controls);
                 }
-                else if (concol is SwilTextBox)
+                else if (concol is BrironexTextBox)
                 {
                     EmptyAllControls(concol.Controls);
                 }
 
-                else if (concol is SwilComboBox)
+                else if (concol is BrironexComboBox)
                 {
-                    SwilComboBox tempcombo = (SwilComboBox)concol;
+                    BrironexComboBox tempcombo = (BrironexComboBox)concol;
                     
                         tempcombo.SelectedIndex = -1;
                    
                     tempcombo.Text = "";
                     tempcombo.BackColor = System.Drawing.SystemColors.Window;
                 }
-                else if (concol is SwilDateTextBox)
+                else if (concol is BrironexDateTextBox)
                 {
                     concol.Text = "";
                 }
-                else if (concol is SwilCheckBox)
+                else if (concol is BrironexCheckBox)
                 {
                     CheckBox tempchk = (CheckBox)concol;
                     tempchk.Checked = false;
                 }
-                else if (concol is SwilPanel)
+                else if (concol is BrironexPanel)
                 {
                     EmptyAllControls(concol.Controls);
                 }
-                else if (concol is SwilTabControl)
+                else if (concol is BrironexTabControl)
                 {
                     EmptyAllControls(concol.Controls);
                 }
@@ -612,9 +612,9 @@ namespace Dravevo.Base
 
             foreach (Control concol in conCollection)
             {
-                if (concol is SwilTrueDbGridNew)
+                if (concol is BrironexTrueDbGridNew)
                 {
-                    SwilTrueDbGridNew dgTemp = (SwilTrueDbGridNew)concol;
+                    BrironexTrueDbGridNew dgTemp = (BrironexTrueDbGridNew)concol;
                     UIGeneral.SaveGridLayout(dgTemp);
                 }
 
@@ -624,7 +624,7 @@ namespace Dravevo.Base
                     UIGeneral.SaveGridColProperties(dgTemp);
                 }
 
-                else if (concol is SwilGroupBox)
+                else if (concol is BrironexGroupBox)
                 {
                     SaveGridColProperties(concol.Controls);
                 }
@@ -633,7 +633,7 @@ namespace Dravevo.Base
                 {
                     SaveGridColProperties(concol.Controls);
                 }
-                else if (concol is SwilTabControl)
+                else if (concol is BrironexTabControl)
                 {
                     SaveGridColProperties(concol.Controls);
                 }
@@ -733,7 +733,7 @@ namespace Dravevo.Base
 
         #region Overiden Functions
 
-        public override void SetGridLayout(SwilTrueDbGridNew dg)
+        public override void SetGridLayout(BrironexTrueDbGridNew dg)
         {
             base.SetGridLayout(dg);
             UIGeneral.SetGridLayout(dg, this, this.Name);

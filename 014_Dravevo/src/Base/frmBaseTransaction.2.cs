@@ -363,7 +363,7 @@ namespace Dravevo.Base
             FillDataTable();
 
             //auto open shipping add
-            if (dsBase.Tables[0].Columns.Contains("AutoOpenShipping") && BrironexConvert.ToBoolean(dsBase.Tables[0].Rows[0]["AutoOpenShipping"]))
+            if (dsBase.Tables[0].Columns.Contains("AutoOpenShipping") && SwilConvert.ToBoolean(dsBase.Tables[0].Rows[0]["AutoOpenShipping"]))
             {
                 // The shipping popup opens before binding is suspended; cancelling it aborts the
                 // save with nothing changed.
@@ -386,7 +386,7 @@ namespace Dravevo.Base
                 //Assign SeriesID and EntryDate in each form Level
                 //IMP:::-> Do not change the order of FkSeriesID and EntryNo..... 
                 //         beacuse of batch should be generated according to series Order
-                FKSeriesID = BrironexConvert.ToInt64(r["FKSeriesID"]);
+                FKSeriesID = SwilConvert.ToInt64(r["FKSeriesID"]);
 
                 //Validation for entryno and duplicated entry no
                 //----------------------------------------------
@@ -395,7 +395,7 @@ namespace Dravevo.Base
                 {
                     // The duplicate check only runs for a new document with a positive EntryNo; an
                     // EntryNo of zero skips it.
-                    if (BrironexConvert.ToInt64(r["EntryNo"]) > 0)
+                    if (SwilConvert.ToInt64(r["EntryNo"]) > 0)
                     {
                         // A positive result means the entry number is already in use.
                         long EntryTable = objwsBase.wsCheckEntryNo();
@@ -418,7 +418,7 @@ namespace Dravevo.Base
                 {
                     // Rows with ModeForm 2 are left out of the sum; Compute returns DBNull on an
                     // empty table, which is turned into a decimal before comparing with zero.
-                    decimal AdvAmt = BrironexConvert.ToDecimal(dsBase.Tables["AdvanceAdj"].Compute("Sum(Amount)", "ModeForm<>2"));
+                    decimal AdvAmt = SwilConvert.ToDecimal(dsBase.Tables["AdvanceAdj"].Compute("Sum(Amount)", "ModeForm<>2"));
                     if (AdvAmt > 0)
                     {
                         // A draft cannot keep advance adjustments, so the user must agree to drop
@@ -453,7 +453,7 @@ namespace Dravevo.Base
                     {
                         // Entry dates on or before the lock date are refused; drafts skip this
                         // check.
-                        if (BrironexConvert.ToDateTime(r["EntryDate"]).Date <= SystemClass.General.gbldtLockDate.Date)
+                        if (SwilConvert.ToDateTime(r["EntryDate"]).Date <= SystemClass.General.gbldtLockDate.Date)
                         {
                             SystemClass.GlobalError.Show("SecChkFail", "Invalid Date", System.Windows.Forms.MessageBoxButtons.OK);
                             YesSave = false;
@@ -462,7 +462,7 @@ namespace Dravevo.Base
                         {
                             // With user lock days set, dates on or after gbldtLockDateMax are
                             // refused, for example a max of 10/3 blocks 10/3 and later.
-                            if (BrironexConvert.ToDateTime(r["EntryDate"]).Date >= SystemClass.General.gbldtLockDateMax.Date)
+                            if (SwilConvert.ToDateTime(r["EntryDate"]).Date >= SystemClass.General.gbldtLockDateMax.Date)
                             {
                                 BrironexMessageBox objMessageBox = new BrironexMessageBox();
                                 BrironexMessageBox.BrironexDialogResult toDoType = BrironexMessageBox.BrironexDialogResult.None;
@@ -548,7 +548,7 @@ namespace Dravevo.Base
                         {
                             // EntryNo is read back after the save because the server may have
                             // assigned it.
-                            EntryNo = BrironexConvert.ToInt64(dsBase.Tables[0].Rows[0]["EntryNo"]);
+                            EntryNo = SwilConvert.ToInt64(dsBase.Tables[0].Rows[0]["EntryNo"]);
                         }
 
                         //Refill header date globally is using key in header, required in printing document   
@@ -557,7 +557,7 @@ namespace Dravevo.Base
                         {
                             // Only a new document updates LastEntryDate, which is later used for
                             // printing and the tran log.
-                            LastEntryDate = BrironexConvert.ToDateTime(dsBase.Tables[0].Rows[0]["EntryDate"]);
+                            LastEntryDate = SwilConvert.ToDateTime(dsBase.Tables[0].Rows[0]["EntryDate"]);
                         }
 
 
@@ -772,12 +772,12 @@ namespace Dravevo.Base
             {
                 DataRow r = dsBase.Tables[0].Rows[0];
                 // A document still referenced by others is not deleted; no message is shown here.
-                if (objwsBase.wsCheckReferences(BrironexConvert.ToInt64(r["FKSeriesID"]), nUID) == false)
+                if (objwsBase.wsCheckReferences(SwilConvert.ToInt64(r["FKSeriesID"]), nUID) == false)
                 {
                     bool fResult = false;
                     //--------------------Begin-----------------------
                     DevMode = SystemClass.General.FormMode.Delete;
-                    fResult = objwsBase.wsDeleteData(BrironexConvert.ToInt64(r["FKSeriesID"]), nUID, TranAlias);
+                    fResult = objwsBase.wsDeleteData(SwilConvert.ToInt64(r["FKSeriesID"]), nUID, TranAlias);
                     if (fResult == true)
                     {
                         if (rbtnUserDefined != null && rbtnUserDefined.Visible)
@@ -789,25 +789,25 @@ namespace Dravevo.Base
                             objDynamic.control.DeleteData();
                         }
                         //delete for detail userdefined controls
-                        if (MainGrid != null && MainGrid.ContainsColumn("UserDefined") && BrironexConvert.ToString(UserDefinedDetailFormID) != "" && nUID > 0 && dsBase.Tables.Contains("Detail"))
+                        if (MainGrid != null && MainGrid.ContainsColumn("UserDefined") && SwilConvert.ToString(UserDefinedDetailFormID) != "" && nUID > 0 && dsBase.Tables.Contains("Detail"))
                         {
                             foreach (DataRow rD in dsBase.Tables["Detail"].Rows)
                             {
                                 // Rows with ModeForm 2 are skipped.
-                                if (BrironexConvert.ToInt64(rD["ModeForm"]) != 2)
+                                if (SwilConvert.ToInt64(rD["ModeForm"]) != 2)
                                 {
-                                    objDynamicDetail = new Utilities.frmDynamicpopUp(UserDefinedDetailFormID, nUID > 0 ? FKSeriesID.ToString().PadRight(12) + nUID.ToString().PadRight(12) + rD["SrNo"].ToString().PadRight(12) : "0", objwsBase, rD["SrNo"].ToString(), BrironexConvert.ToString(rD["UserDefinedXML"]));
+                                    objDynamicDetail = new Utilities.frmDynamicpopUp(UserDefinedDetailFormID, nUID > 0 ? FKSeriesID.ToString().PadRight(12) + nUID.ToString().PadRight(12) + rD["SrNo"].ToString().PadRight(12) : "0", objwsBase, rD["SrNo"].ToString(), SwilConvert.ToString(rD["UserDefinedXML"]));
                                     objDynamicDetail.control.SetControlValues(UserDefinedDetailFormID, objDynamicDetail.control.getIDValue, objDynamicDetail.control.getIDText);
                                     objDynamicDetail.control.DeleteData();
                                 }
                             }
                         }
 
-                        if (BrironexConvert.ToInt64(r["FKSeriesID"]) > 0)
+                        if (SwilConvert.ToInt64(r["FKSeriesID"]) > 0)
                         {
                             // EntryNo is refreshed from the row before logging so the log shows
                             // the deleted document's number.
-                            EntryNo = BrironexConvert.ToInt64(dsBase.Tables[0].Rows[0]["EntryNo"]);
+                            EntryNo = SwilConvert.ToInt64(dsBase.Tables[0].Rows[0]["EntryNo"]);
                             SaveDataInActLog('D');
                             SaveRecentDocument('I');
                         }
@@ -815,7 +815,7 @@ namespace Dravevo.Base
                         //Save Data in TranLog Table
                         if (IsTranLog && ucHeader != null && !yDraft)
                         {
-                            objwsLog.wsSetTranLog(TranLogXML, true, BrironexConvert.ToInt64(r["FKSeriesID"]), nUID, EntryNo, BrironexConvert.ToDateTime(ucHeader.dtpEntryDate.Value), pFKUserID, pDATE_MODIFIED);
+                            objwsLog.wsSetTranLog(TranLogXML, true, SwilConvert.ToInt64(r["FKSeriesID"]), nUID, EntryNo, SwilConvert.ToDateTime(ucHeader.dtpEntryDate.Value), pFKUserID, pDATE_MODIFIED);
                         }
                         SetForm();
                     }
@@ -893,7 +893,7 @@ namespace Dravevo.Base
             return new frmBrowse(this
                         , false
                         , TranAlias
-                        , BrironexConvert.ToInt64(dsBase.Tables[0].Rows[0]["FKSeriesID"])
+                        , SwilConvert.ToInt64(dsBase.Tables[0].Rows[0]["FKSeriesID"])
                         , nUID
                         , ucHeader == null ? null : (object)ucHeader.dtpEntryDate.Value
                         , TranType)
@@ -910,7 +910,7 @@ namespace Dravevo.Base
         {
             // The current document is reloaded from storage, so unsaved edits are lost.
             UndoData();
-            SetForm(nUID, BrironexConvert.ToInt64(dsBase.Tables[0].Rows[0]["FKSeriesID"]));
+            SetForm(nUID, SwilConvert.ToInt64(dsBase.Tables[0].Rows[0]["FKSeriesID"]));
             tslStatus.Text = StatusbarDefaultMsg;
         }
 
@@ -936,15 +936,15 @@ namespace Dravevo.Base
                 DataRow r = dsBase.Tables[0].Rows[0];
                 // Both convert to draft and cancel are skipped without a message when the document
                 // is still referenced.
-                if (!objwsBase.wsCheckReferences(BrironexConvert.ToInt64(r["FKSeriesID"]), nUID))
+                if (!objwsBase.wsCheckReferences(SwilConvert.ToInt64(r["FKSeriesID"]), nUID))
                 {
-                    if (objwsBase.wsConvertToDraft(BrironexConvert.ToInt64(r["FKSeriesID"]), nUID))
+                    if (objwsBase.wsConvertToDraft(SwilConvert.ToInt64(r["FKSeriesID"]), nUID))
                     {
                         // This flag is set only after the service has converted the document,
                         // before the form reloads it.
                         IsSaveAsDraftButton = true;
                         SaveDataInActLog('V');
-                        SetForm(nUID, BrironexConvert.ToInt64(r["FKSeriesID"]));
+                        SetForm(nUID, SwilConvert.ToInt64(r["FKSeriesID"]));
                     }
                 }
             }
@@ -957,9 +957,9 @@ namespace Dravevo.Base
             {
                 DataRow r = dsBase.Tables[0].Rows[0];
                 {
-                    if (!objwsBase.wsCheckReferences(BrironexConvert.ToInt64(r["FKSeriesID"]), nUID))
+                    if (!objwsBase.wsCheckReferences(SwilConvert.ToInt64(r["FKSeriesID"]), nUID))
                     {
-                        if (objwsBase.wsCancelData(BrironexConvert.ToInt64(r["FKSeriesID"]), nUID))
+                        if (objwsBase.wsCancelData(SwilConvert.ToInt64(r["FKSeriesID"]), nUID))
                         {
                             SaveDataInActLog('C');
                             SetForm();
@@ -976,11 +976,11 @@ namespace Dravevo.Base
                 // The voucher form loads its own data for this document and opens only if a
                 // voucher row exists; it is disposed in both cases.
                 Dravevo.Account.frmVouchers FrmRead = new Dravevo.Account.frmVouchers(this.Tag, TranAlias, DocumentType);
-                FrmRead.objwsBase.wsGetData(BrironexConvert.ToInt64(dsBase.Tables[0].Rows[0]["FKSeriesID"]), nUID);
+                FrmRead.objwsBase.wsGetData(SwilConvert.ToInt64(dsBase.Tables[0].Rows[0]["FKSeriesID"]), nUID);
                 if (FrmRead.dsBase.Tables[0].Rows.Count > 0)
                 {
                     FrmRead.nUID = nUID;
-                    FrmRead.FKSeriesID = BrironexConvert.ToInt64(dsBase.Tables[0].Rows[0]["FKSeriesID"]);
+                    FrmRead.FKSeriesID = SwilConvert.ToInt64(dsBase.Tables[0].Rows[0]["FKSeriesID"]);
                     FrmRead.ShowDialog();
                 }
                 else
@@ -1011,7 +1011,7 @@ namespace Dravevo.Base
             NoOfCopies = frmPrintoptions.NoOfCopies;
             IsThermal = frmPrintoptions.IsThermal;
             string[] Value = new string[] { "UseDotMatrix", "PageLength", "NoOfCopies", "IsThermal" };
-            object[] Data = { IsDotMatrix.ToString(), PageLength.ToString(), NoOfCopies.ToString(), BrironexConvert.ToString(IsThermal) };
+            object[] Data = { IsDotMatrix.ToString(), PageLength.ToString(), NoOfCopies.ToString(), SwilConvert.ToString(IsThermal) };
             // Print settings are saved as strings under fixed names for this transaction alias.
             objwsGeneral.wsSetRptParameter(Value, Data, TranAlias, false);
             //if you not exit this form report designer show bug of date value range in print option

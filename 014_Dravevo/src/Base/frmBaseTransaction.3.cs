@@ -54,7 +54,7 @@ namespace Dravevo.Base
                         }
                         else if (TranAlias == "SORD")
                         {
-                            oParam = new Object[] { Tag, GeneralClass.BrironexConvert.ToString(DocumentType) };
+                            oParam = new Object[] { Tag, GeneralClass.SwilConvert.ToString(DocumentType) };
                         }
                         else
                         {
@@ -371,8 +371,8 @@ namespace Dravevo.Base
             rbnBase.Focus();
             // This local nUID hides the field of the same name; the field is not changed here.
             Int64 nUID = 0;
-            Int64 EntryNo = BrironexConvert.ToInt64(dsBase.Tables[0].Rows[0]["EntryNo"]);
-            Int64 FKSeriesID = BrironexConvert.ToInt64(dsBase.Tables[0].Rows[0]["FKSeriesID"]);
+            Int64 EntryNo = SwilConvert.ToInt64(dsBase.Tables[0].Rows[0]["EntryNo"]);
+            Int64 FKSeriesID = SwilConvert.ToInt64(dsBase.Tables[0].Rows[0]["FKSeriesID"]);
             // Navigation needs a series. A header with no series id (0) does not move, and an id
             // of 0 or less from the service means there is no next or previous entry.
             if (FKSeriesID > 0)
@@ -560,7 +560,7 @@ namespace Dravevo.Base
         {
             // A new adjustments form is built on every call, so earlier instances are not reused.
             // Purchases ('P') open purchase returns; every other type opens sales returns.
-            objAdjustments = new frmAdjustments(TranType, TranType == 'P' ? "PRTN" : "SRTN", BrironexConvert.ToInt64(Tag), (dsPurchase)dsBase, objwsBase, ((dsPurchase)dsBase).Return);
+            objAdjustments = new frmAdjustments(TranType, TranType == 'P' ? "PRTN" : "SRTN", SwilConvert.ToInt64(Tag), (dsPurchase)dsBase, objwsBase, ((dsPurchase)dsBase).Return);
             SetChildFormDetail(objAdjustments, true);
             if (!objAdjustments.Visible)
             {
@@ -615,12 +615,12 @@ namespace Dravevo.Base
         {
 
             // Both a missing party and SelectedValue 0 end here with the "Vend" message.
-            if (BrironexConvert.ToInt64(ucHeader.cboParty.SelectedValue) == 0)
+            if (SwilConvert.ToInt64(ucHeader.cboParty.SelectedValue) == 0)
             {
                 GlobalError.Show("Vend");
                 return;
             }
-            Dravevo.ListReports.FrmListReports objList = new Dravevo.ListReports.FrmListReports(true, GeneralClass.BrironexConvert.ToInt64(ucHeader.cboParty.SelectedValue), 0, TranAlias, "Vendor History (" + ucHeader.cboParty.Text + ")", "VH");
+            Dravevo.ListReports.FrmListReports objList = new Dravevo.ListReports.FrmListReports(true, GeneralClass.SwilConvert.ToInt64(ucHeader.cboParty.SelectedValue), 0, TranAlias, "Vendor History (" + ucHeader.cboParty.Text + ")", "VH");
             objList.Show();
         }
         #endregion
@@ -628,7 +628,7 @@ namespace Dravevo.Base
         #region Vendor Product History
         private void BaseVendorProductHistory()
         {
-            if (BrironexConvert.ToInt64(ucHeader.cboParty.SelectedValue) == 0)
+            if (SwilConvert.ToInt64(ucHeader.cboParty.SelectedValue) == 0)
             {
                 GlobalError.Show("Vend");
                 return;
@@ -639,14 +639,14 @@ namespace Dravevo.Base
             if (ActiveControl.GetType() == typeof(ucDetail))
             {
                 BrironexTrueDbGridNew dg = ((ucDetail)ActiveControl).dgInvDtl;
-                if (BrironexConvert.ToString(dg.Columns["NameToDisplay"].CellValue(dg.Row)) == "")
+                if (SwilConvert.ToString(dg.Columns["NameToDisplay"].CellValue(dg.Row)) == "")
                 {
                     GlobalError.Show("NoProdHist");
                     return;
                 }
                 // The row index of the grid is used directly on the table named by its DataMember.
                 // This assumes the grid order matches the table row order.
-                Dravevo.ListReports.FrmListReports objList = new Dravevo.ListReports.FrmListReports(true, BrironexConvert.ToInt64(ucHeader.cboParty.SelectedValue), BrironexConvert.ToInt64(dsBase.Tables[dg.DataMember].Rows[dg.Row]["FKProdID"]), TranAlias, "Vendor/Product History (" + ucHeader.cboParty.Text.Trim() + "/" + dg.Columns["NameToDisplay"].Text + ")", "VPH");
+                Dravevo.ListReports.FrmListReports objList = new Dravevo.ListReports.FrmListReports(true, SwilConvert.ToInt64(ucHeader.cboParty.SelectedValue), SwilConvert.ToInt64(dsBase.Tables[dg.DataMember].Rows[dg.Row]["FKProdID"]), TranAlias, "Vendor/Product History (" + ucHeader.cboParty.Text.Trim() + "/" + dg.Columns["NameToDisplay"].Text + ")", "VPH");
                 objList.Show();
 
             }
@@ -659,13 +659,13 @@ namespace Dravevo.Base
             {
 
                 BrironexTrueDbGridNew dg = ((ucDetail)ActiveControl).dgInvDtl;
-                if (BrironexConvert.ToString(dg.Columns["NameToDisplay"].CellValue(dg.Row)) == "")
+                if (SwilConvert.ToString(dg.Columns["NameToDisplay"].CellValue(dg.Row)) == "")
                 {
                     GlobalError.Show("NoProdHist");
                     return;
                 }
 
-                Dravevo.ListReports.FrmListReports objList = new Dravevo.ListReports.FrmListReports(true, 0, BrironexConvert.ToInt64(dsBase.Tables[dg.DataMember].Rows[dg.Row]["FKProdID"]), "PINV", "Purchase/Product History (" + dg.Columns["NameToDisplay"].Text + ")", "PH");
+                Dravevo.ListReports.FrmListReports objList = new Dravevo.ListReports.FrmListReports(true, 0, SwilConvert.ToInt64(dsBase.Tables[dg.DataMember].Rows[dg.Row]["FKProdID"]), "PINV", "Purchase/Product History (" + dg.Columns["NameToDisplay"].Text + ")", "PH");
                 objList.Show();
 
             }
@@ -677,13 +677,13 @@ namespace Dravevo.Base
             if (this.ActiveControl.GetType() == typeof(ucDetail))
             {
                 BrironexTrueDbGridNew dg = ((ucDetail)this.ActiveControl).dgInvDtl;
-                if (GeneralClass.BrironexConvert.ToString(dg.Columns["NameToDisplay"].CellValue(dg.Row)) == "")
+                if (GeneralClass.SwilConvert.ToString(dg.Columns["NameToDisplay"].CellValue(dg.Row)) == "")
                 {
                     GlobalError.Show("NoProdHist");
                     return;
                 }
 
-                Dravevo.ListReports.FrmListReports objList = new Dravevo.ListReports.FrmListReports(true, 0, GeneralClass.BrironexConvert.ToInt64(dsBase.Tables[dg.DataMember].Rows[dg.Row]["FKProdID"]), "SINV", "Sales/Product History (" + dg.Columns["NameToDisplay"].Text + ")", "PH");
+                Dravevo.ListReports.FrmListReports objList = new Dravevo.ListReports.FrmListReports(true, 0, GeneralClass.SwilConvert.ToInt64(dsBase.Tables[dg.DataMember].Rows[dg.Row]["FKProdID"]), "SINV", "Sales/Product History (" + dg.Columns["NameToDisplay"].Text + ")", "PH");
                 objList.Show();
 
             }
@@ -696,13 +696,13 @@ namespace Dravevo.Base
             {
                 // A walk-in entry with no party picked is allowed; it is reported under the
                 // configured walk-in customer.
-                if (BrironexConvert.ToInt64(ucHeader.cboParty.SelectedValue) == 0 && !((dsPurchase)dsBase).Transaction[0].AllowWalkIn)
+                if (SwilConvert.ToInt64(ucHeader.cboParty.SelectedValue) == 0 && !((dsPurchase)dsBase).Transaction[0].AllowWalkIn)
                 {
                     GlobalError.Show("Cust");
                     return;
                 }
 
-                Int64 nPartyID = BrironexConvert.ToInt64(ucHeader.cboParty.SelectedValue);
+                Int64 nPartyID = SwilConvert.ToInt64(ucHeader.cboParty.SelectedValue);
                 if (nPartyID == 0 && ((dsPurchase)dsBase).Transaction[0].AllowWalkIn)
                 {
                     nPartyID = General.gblstrWalkInCustomer;
@@ -721,7 +721,7 @@ namespace Dravevo.Base
         {
             if (ucHeader.cboParty != null)
             {
-                if (BrironexConvert.ToInt64(ucHeader.cboParty.SelectedValue) == 0 && !((dsPurchase)dsBase).Transaction[0].AllowWalkIn)
+                if (SwilConvert.ToInt64(ucHeader.cboParty.SelectedValue) == 0 && !((dsPurchase)dsBase).Transaction[0].AllowWalkIn)
                 {
                     GlobalError.Show("Cust");
                     return;
@@ -730,17 +730,17 @@ namespace Dravevo.Base
                 if (ActiveControl.GetType() == typeof(ucDetail))
                 {
                     BrironexTrueDbGridNew dg = ((ucDetail)ActiveControl).dgInvDtl;
-                    if (BrironexConvert.ToString(dg.Columns["NameToDisplay"].CellValue(dg.Row)) == "")
+                    if (SwilConvert.ToString(dg.Columns["NameToDisplay"].CellValue(dg.Row)) == "")
                     {
                         BrironexMessageBox.Show(123, "");
                         return;
                     }
-                    Int64 nPartyID = BrironexConvert.ToInt64(ucHeader.cboParty.SelectedValue);
+                    Int64 nPartyID = SwilConvert.ToInt64(ucHeader.cboParty.SelectedValue);
                     if (nPartyID == 0 && ((dsPurchase)dsBase).Transaction[0].AllowWalkIn)
                     {
                         nPartyID = General.gblstrWalkInCustomer;
                     }
-                    Dravevo.ListReports.FrmListReports objList = new Dravevo.ListReports.FrmListReports(true, nPartyID, BrironexConvert.ToInt64(dsBase.Tables[dg.DataMember].Rows[dg.Row]["FKProdID"]), TranAlias, "Customer/Product History (" + ucHeader.cboParty.Text.Trim() + "/" + dg.Columns["NameToDisplay"].Text + ")", "CPH");
+                    Dravevo.ListReports.FrmListReports objList = new Dravevo.ListReports.FrmListReports(true, nPartyID, SwilConvert.ToInt64(dsBase.Tables[dg.DataMember].Rows[dg.Row]["FKProdID"]), TranAlias, "Customer/Product History (" + ucHeader.cboParty.Text.Trim() + "/" + dg.Columns["NameToDisplay"].Text + ")", "CPH");
                     objList.Show();
                 }
             }
@@ -784,13 +784,13 @@ namespace Dravevo.Base
                 // in the grid does nothing.
                 if (dsBase.Tables["Detail"].Rows.Count > dg.Row)
                 {
-                    if (GeneralClass.BrironexConvert.ToInt64(dsBase.Tables["Detail"].Rows[dg.Row]["FKProdID"]) == 0)
+                    if (GeneralClass.SwilConvert.ToInt64(dsBase.Tables["Detail"].Rows[dg.Row]["FKProdID"]) == 0)
                     {
                         GlobalError.Show("NoProdHist");
                         return;
                     }
 
-                    Reports.frmRateAndLotStockRpt objList = new Reports.frmRateAndLotStockRpt(General.Reports.IMReports, BrironexConvert.ToInt64(dsBase.Tables["Detail"].Rows[dg.Row]["FKProdID"]));
+                    Reports.frmRateAndLotStockRpt objList = new Reports.frmRateAndLotStockRpt(General.Reports.IMReports, SwilConvert.ToInt64(dsBase.Tables["Detail"].Rows[dg.Row]["FKProdID"]));
                     objList.ShowDialog();
                 }
             }

@@ -47,7 +47,7 @@ namespace Dravevo.Base
 
                 if (dsRpt != null && dsRpt.Tables.Count > 0 && dsRpt.Tables[0].Rows.Count > 0)
                 {
-                    SwilTrueDbGridNew dgGrid = ucDetail.dgInvDtl;
+                    BrironexTrueDbGridNew dgGrid = ucDetail.dgInvDtl;
                     string sTableName = dgGrid.DataMember;
                     // frmRow indexes the dialog's report rows and is used unchecked, so the dialog
                     // must return a row inside that table.

@@ -425,9 +425,9 @@ namespace Dravevo.Base
                             {
                                 foreach (RibbonItem item in rgbOptions.Items)
                                 {
-                                    if (item.GetType() == typeof(SwilRibbonButton) && item.ToolTip == "Ctrl+5")
+                                    if (item.GetType() == typeof(BrironexRibbonButton) && item.ToolTip == "Ctrl+5")
                                     {
-                                        BaseOptionsClick(((SwilRibbonButton)item).Tag.ToString());
+                                        BaseOptionsClick(((BrironexRibbonButton)item).Tag.ToString());
                                     }
                                 }
                             }
@@ -438,9 +438,9 @@ namespace Dravevo.Base
                             {
                                 foreach (RibbonItem item in rgbOptions.Items)
                                 {
-                                    if (item.GetType() == typeof(SwilRibbonButton) && item.ToolTip == "Ctrl+6")
+                                    if (item.GetType() == typeof(BrironexRibbonButton) && item.ToolTip == "Ctrl+6")
                                     {
-                                        BaseOptionsClick(((SwilRibbonButton)item).Tag.ToString());
+                                        BaseOptionsClick(((BrironexRibbonButton)item).Tag.ToString());
                                     }
                                 }
                             }
@@ -451,9 +451,9 @@ namespace Dravevo.Base
                             {
                                 foreach (RibbonItem item in rgbOptions.Items)
                                 {
-                                    if (item.GetType() == typeof(SwilRibbonButton) && item.ToolTip == "Ctrl+7")
+                                    if (item.GetType() == typeof(BrironexRibbonButton) && item.ToolTip == "Ctrl+7")
                                     {
-                                        BaseOptionsClick(((SwilRibbonButton)item).Tag.ToString());
+                                        BaseOptionsClick(((BrironexRibbonButton)item).Tag.ToString());
                                     }
                                 }
                             }
@@ -464,9 +464,9 @@ namespace Dravevo.Base
                             {
                                 foreach (RibbonItem item in rgbOptions.Items)
                                 {
-                                    if (item.GetType() == typeof(SwilRibbonButton) && item.ToolTip == "Ctrl+8")
+                                    if (item.GetType() == typeof(BrironexRibbonButton) && item.ToolTip == "Ctrl+8")
                                     {
-                                        BaseOptionsClick(((SwilRibbonButton)item).Tag.ToString());
+                                        BaseOptionsClick(((BrironexRibbonButton)item).Tag.ToString());
                                     }
                                 }
                             }

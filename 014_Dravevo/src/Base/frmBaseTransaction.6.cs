@@ -400,16 +400,16 @@ namespace Dravevo.Base
                 {
                     // Ctrl+5 to Ctrl+8 have no dedicated button fields. The matching option
                     // buttons are found by their tooltip text, so the tooltip must be exactly
-                    // "Ctrl+5" and so on. Every matching SwilRibbonButton fires, so two buttons
+                    // "Ctrl+5" and so on. Every matching BrironexRibbonButton fires, so two buttons
                     // with the same tooltip run two options. The exact-type test skips subclasses
-                    // of SwilRibbonButton. Visibility and Enabled are not checked here.
+                    // of BrironexRibbonButton. Visibility and Enabled are not checked here.
                     if (rgbOptions != null && rtabOptions.Visible)
                     {
                         foreach (C1.Win.C1Ribbon.RibbonItem item in rgbOptions.Items)
                         {
                             // The tooltip text doubles as the key binding, so renaming the tooltip
                             // breaks the shortcut.
-                            if (item.GetType() == typeof(SwilRibbonButton) && item.ToolTip == "Ctrl+5")
+                            if (item.GetType() == typeof(BrironexRibbonButton) && item.ToolTip == "Ctrl+5")
                             {
                                 BaseOptionsClick(item.Tag.ToString());
                             }
@@ -423,7 +423,7 @@ namespace Dravevo.Base
                     {
                         foreach (C1.Win.C1Ribbon.RibbonItem item in rgbOptions.Items)
                         {
-                            if (item.GetType() == typeof(SwilRibbonButton) && item.ToolTip == "Ctrl+6")
+                            if (item.GetType() == typeof(BrironexRibbonButton) && item.ToolTip == "Ctrl+6")
                             {
                                 BaseOptionsClick(item.Tag.ToString());
                             }
@@ -437,7 +437,7 @@ namespace Dravevo.Base
                     {
                         foreach (C1.Win.C1Ribbon.RibbonItem item in rgbOptions.Items)
                         {
-                            if (item.GetType() == typeof(SwilRibbonButton) && item.ToolTip == "Ctrl+7")
+                            if (item.GetType() == typeof(BrironexRibbonButton) && item.ToolTip == "Ctrl+7")
                             {
                                 BaseOptionsClick(item.Tag.ToString());
                             }
@@ -451,7 +451,7 @@ namespace Dravevo.Base
                     {
                         foreach (C1.Win.C1Ribbon.RibbonItem item in rgbOptions.Items)
                         {
-                            if (item.GetType() == typeof(SwilRibbonButton) && item.ToolTip == "Ctrl+8")
+                            if (item.GetType() == typeof(BrironexRibbonButton) && item.ToolTip == "Ctrl+8")
                             {
                                 BaseOptionsClick(item.Tag.ToString());
                             }

@@ -34,7 +34,7 @@ namespace Dravevo.Base
             bool isFound = false;
             foreach (RibbonItem rbt in Items)
             {
-                if (rbt.GetType() == typeof(SwilRibbonButton))
+                if (rbt.GetType() == typeof(BrironexRibbonButton))
                 {
                     if (SwilConvert.ToInt32(rbt.Tag) == CtlTag)
                     {
@@ -242,7 +242,7 @@ namespace Dravevo.Base
             // Before an existing entry is saved again, the user-defined values are removed for
             // detail rows marked ModeForm 2. The later save then does not keep values for those
             // rows.
-            if (SwilConvert.ToString(UserDefinedDetailFormID) != "" && nUID > 0 && MainGrid != null && ((SwilTrueDbGridNew)MainGrid).ContainsColumn("UserDefined")) 
+            if (SwilConvert.ToString(UserDefinedDetailFormID) != "" && nUID > 0 && MainGrid != null && ((BrironexTrueDbGridNew)MainGrid).ContainsColumn("UserDefined")) 
             {
                 DataRow[] drDetail = dsBase.Tables["Detail"].Select("isnull(ModeForm,0)=2");
                 foreach (DataRow dr in drDetail)
@@ -312,7 +312,7 @@ namespace Dravevo.Base
         {
             if (MainGrid != null)
             {
-                SwilTrueDbGridNew dgInv = (SwilTrueDbGridNew)MainGrid;
+                BrironexTrueDbGridNew dgInv = (BrironexTrueDbGridNew)MainGrid;
                 // The filter bar works as a toggle. Turning it off also clears any filter first,
                 // so no rows stay hidden once the bar is gone.
                 if (dgInv.FilterBar == false)
@@ -642,7 +642,7 @@ namespace Dravevo.Base
             }
         }
         #endregion
-        public bool BarcodeScan(long Barcode, SwilTrueDbGridNew dgGrid)
+        public bool BarcodeScan(long Barcode, BrironexTrueDbGridNew dgGrid)
         {
             // Scanning a configured command barcode marks the current grid row as ModeForm 2
             // before printing, saving or undoing. That is the same mark the close and save checks
@@ -774,11 +774,11 @@ namespace Dravevo.Base
                 {
                     SetHeaderLayoutTable(dsLayout, ctl.Controls);
                 }
-                else if (ctl.GetType() == typeof(SwilGroupBox))
+                else if (ctl.GetType() == typeof(BrironexGroupBox))
                 {
                     SetHeaderLayoutTable(dsLayout, ctl.Controls);
                 }
-                else if (ctl.Enabled == true && ctl.Visible == true && ctl.GetType() != typeof(SwilLabel))
+                else if (ctl.Enabled == true && ctl.Visible == true && ctl.GetType() != typeof(BrironexLabel))
                 {
                     DataRow drHeaderDetail = dsLayout.Tables[0].NewRow();
                     drHeaderDetail["FieldName"] = ctl.Name;
@@ -795,7 +795,7 @@ namespace Dravevo.Base
             {
                 foreach (RibbonItem rbt in rgbReports.Items)
                 {
-                    if (rbt.GetType() == typeof(SwilRibbonButton))
+                    if (rbt.GetType() == typeof(BrironexRibbonButton))
                     {
                         if (rbt.ToolTip == ReportKey)
                             BaseOptionsClick(SwilConvert.ToString(rbt.Tag));

@@ -29,7 +29,7 @@ namespace Dravevo.Base
         public long FKSeriesID;
         public long EntryNo;
 
-        public SwilDataSet dsBase;
+        public BrironexDataSet dsBase;
        
         public frmChangeRate objChangeRate;
         
@@ -296,7 +296,7 @@ namespace Dravevo.Base
             }
         }
 
-        public void BaseDeductTaxFromRate(SwilTrueDbGridNew SwilGrid, bool DeductTaxFromRateAllItem)
+        public void BaseDeductTaxFromRate(BrironexTrueDbGridNew SwilGrid, bool DeductTaxFromRateAllItem)
         {
             try
             {
@@ -413,7 +413,7 @@ namespace Dravevo.Base
         /// Set Header for a Grid
         /// </summary>
         /// <param name="dg">Grid for DropDown</param>
-        public override void SetGridLayout(SwilTrueDbGridNew dg)
+        public override void SetGridLayout(BrironexTrueDbGridNew dg)
         {
             base.SetGridLayout(dg);
             SetGridLayout();

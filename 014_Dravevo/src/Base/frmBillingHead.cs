@@ -218,8 +218,8 @@ namespace Dravevo.Base
                             }
                             else
                             {
-                                tmpNetAmt = GeneralClass.BrironexConvert.ToDecimal(dsInvoice.Detail.ComputeSum("TotalAftDisc", "ModeForm <> 2"));
-                                tmpNetAmt += GeneralClass.BrironexConvert.ToDecimal(dsInvoice.Return.ComputeSum("TotalAftDisc", "ReturnTypeID = " + SystemClass.General.gblstrPriceDiffID + " And ModeForm <> 2"));
+                                tmpNetAmt = GeneralClass.SwilConvert.ToDecimal(dsInvoice.Detail.ComputeSum("TotalAftDisc", "ModeForm <> 2"));
+                                tmpNetAmt += GeneralClass.SwilConvert.ToDecimal(dsInvoice.Return.ComputeSum("TotalAftDisc", "ReturnTypeID = " + SystemClass.General.gblstrPriceDiffID + " And ModeForm <> 2"));
                             }
                             dr.Amount = Math.Round(tmpNetAmt * dr.PerRate / 100, roundTo, MidpointRounding.AwayFromZero);
                         }
@@ -247,7 +247,7 @@ namespace Dravevo.Base
                 dr.TotalAftDisc = dr.FinalAmt = dr.GrossAmt = dr.AddLess == "L" ? dr.Amount * -1 : dr.Amount;
                 if (dr.FKBillingHeadID == SystemClass.General.gblstrBillingHeadRedemption)
                 {
-                    dsInvoice.Transaction[0].RedumpPoints = -1 * (int)GeneralClass.BrironexConvert.ToDecimal(e.Column.DataColumn.Value);
+                    dsInvoice.Transaction[0].RedumpPoints = -1 * (int)GeneralClass.SwilConvert.ToDecimal(e.Column.DataColumn.Value);
                 }
             }
             if (TranType != 'R') objwsTran.wsCalculateExpressionAdj(dr);

@@ -10,7 +10,7 @@ using GeneralClass;
 
 namespace Dravevo.Base
 {
-    public class frmClearChallan : Custom_Controls.SwilForm
+    public class frmClearChallan : Custom_Controls.BrironexForm
     {
         internal wsTrekkerWinServices.wsTran objwsBase;
         private wsTrekkerWinServices.wsProduct objWsProduct = new wsTrekkerWinServices.wsProduct();
@@ -20,7 +20,7 @@ namespace Dravevo.Base
         private long SeriesID;
         private long SerLocID;
         public dsInvoiceList dsList;
-        private ZenroLor.SwilTrueDbGridNew dgChallanDtl;
+        private ZenroLor.BrironexTrueDbGridNew dgChallanDtl;
         private dsPurchase dsInvoice;
         private dtDetail dtDetail;
         private string TranAlias = "";
@@ -32,11 +32,11 @@ namespace Dravevo.Base
         private bool OnlyAlreadyPurchase;
 
         #region Controls
-        private ZenroLor.SwilGroupBox gbMain;
-        private ZenroLor.SwilButton btnOk;
-        private ZenroLor.SwilButton btnSelectAll;
-        private ZenroLor.SwilButton btnSelectRelated;
-        private ZenroLor.SwilButton btnCancel;
+        private ZenroLor.BrironexGroupBox gbMain;
+        private ZenroLor.BrironexButton btnOk;
+        private ZenroLor.BrironexButton btnSelectAll;
+        private ZenroLor.BrironexButton btnSelectRelated;
+        private ZenroLor.BrironexButton btnCancel;
         private System.ComponentModel.IContainer components;
         #endregion
 
@@ -111,14 +111,14 @@ namespace Dravevo.Base
 
         public void CreateControls()
         {
-            dgChallanDtl = new ZenroLor.SwilTrueDbGridNew();
+            dgChallanDtl = new ZenroLor.BrironexTrueDbGridNew();
             (this.gbMain).Controls.Add(dgChallanDtl);
             dgChallanDtl.Location = new System.Drawing.Point(3, 16);
             dgChallanDtl.Size = new System.Drawing.Size(597, 290);
             dgChallanDtl.Name = "dgChallanDtl";
             dgChallanDtl.TabIndex = 1;
-            dgChallanDtl.AfterColumnUpdate += new ZenroLor.SwilTrueDbGridNew.MyEventHandlerOnAfterColUpdate(dgChallanDtl_AfterColumnUpdate);
-            dgChallanDtl.BeforeColumnEdit += new ZenroLor.SwilTrueDbGridNew.MyEventHandlerOnBeforeColEdit(dgChallanDtl_BeforeColumnEdit);
+            dgChallanDtl.AfterColumnUpdate += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerOnAfterColUpdate(dgChallanDtl_AfterColumnUpdate);
+            dgChallanDtl.BeforeColumnEdit += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerOnBeforeColEdit(dgChallanDtl_BeforeColumnEdit);
             dgChallanDtl.ButtonClick += new C1.Win.C1TrueDBGrid.ColEventHandler(dgChallanDtl_ButtonClick);
             dgChallanDtl.Dock = DockStyle.Fill;
             dgChallanDtl.AllowAddNew = false;
@@ -548,7 +548,7 @@ namespace Dravevo.Base
                 // All rows are then sent to wsSetOrderData.
                 if (dsList.InvList.Columns.Contains("DocType"))
                 {
-                    foreach (VelveMex.SwilDataRow drRow in dsList.InvList)
+                    foreach (VelveMex.BrironexDataRow drRow in dsList.InvList)
                     {
                         drDetail drOrder = (drDetail)drRow;
                         if (drOrder["DocType"].ToString() == "S" && SwilConvert.ToBoolean(drOrder["Status"]))
@@ -628,11 +628,11 @@ namespace Dravevo.Base
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmClearChallan));
-            this.gbMain = new ZenroLor.SwilGroupBox(this.components);
-            this.btnOk = new ZenroLor.SwilButton(this.components);
-            this.btnSelectAll = new ZenroLor.SwilButton(this.components);
-            this.btnSelectRelated = new ZenroLor.SwilButton(this.components);
-            this.btnCancel = new ZenroLor.SwilButton(this.components);
+            this.gbMain = new ZenroLor.BrironexGroupBox(this.components);
+            this.btnOk = new ZenroLor.BrironexButton(this.components);
+            this.btnSelectAll = new ZenroLor.BrironexButton(this.components);
+            this.btnSelectRelated = new ZenroLor.BrironexButton(this.components);
+            this.btnCancel = new ZenroLor.BrironexButton(this.components);
             this.gbMain.SuspendLayout();
             this.SuspendLayout();
             // 

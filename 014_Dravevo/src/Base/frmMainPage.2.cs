@@ -78,7 +78,7 @@ namespace Dravevo.Base
                                 // placed in the copy, so just that one setting is sent to
                                 // wsSetOnlySystemDefault.
                                 DataSet TemdsSysDefault = (DataSet)General.dsSysDefault.Clone();
-                                DataRow[] TmpRow = ((SwilDataSet)General.dsSysDefault).Tables[0].Select("SysDefKey = 'LicenseAgreement'");
+                                DataRow[] TmpRow = ((BrironexDataSet)General.dsSysDefault).Tables[0].Select("SysDefKey = 'LicenseAgreement'");
                                 if (TmpRow.Length > 0)
                                 {
                                     TmpRow[0][2] = General.gblboolLicAgrFirstTime;
@@ -391,7 +391,7 @@ namespace Dravevo.Base
             {
                 if (tsMainBar.Items.ContainsKey(ID))
                 {
-                    tsbTemporary = (SwilToolStripButton)tsMainBar.Items[tsMainBar.Items.IndexOfKey(ID)];
+                    tsbTemporary = (BrironexToolStripButton)tsMainBar.Items[tsMainBar.Items.IndexOfKey(ID)];
 
                     TempForm = GetForm(fhandle);
                     // A quarter-scale snapshot of the form is stored under the handle text as the
@@ -436,7 +436,7 @@ namespace Dravevo.Base
         }
         private void InitializetsbButton(string ImgName)
         {
-            tsbButton=new SwilToolStripButton(components,35,40,ImgName,"","");
+            tsbButton=new BrironexToolStripButton(components,35,40,ImgName,"","");
             tsbButton.MouseUp+=new MouseEventHandler(tsbButton_MouseUp);
             tsbButton.MouseHover+=new EventHandler(tsbButton_MouseHover);
             tsbButton.MouseLeave+=new EventHandler(tsbButton_MouseLeave);
@@ -544,7 +544,7 @@ namespace Dravevo.Base
             CTMSRemove.Items.Clear();
             CTMSRemove.Items.Add("New");
 
-            tsbTemporary = (SwilToolStripButton)sender;
+            tsbTemporary = (BrironexToolStripButton)sender;
 
             // A Tag with no '@' is a pinned button with no open window. For such a button a left
             // click opens the form and a right click offers to unpin it.
@@ -558,7 +558,7 @@ namespace Dravevo.Base
                 }
                 else if (e.Button == MouseButtons.Right)
                 {
-                    item = (SwilToolStripButton)sender;
+                    item = (BrironexToolStripButton)sender;
                     if (item.Text != "Start")
                     {
                         CTMSRemove.Show(System.Windows.Forms.Control.MousePosition);
@@ -606,7 +606,7 @@ namespace Dravevo.Base
                 }
                 else if (e.Button == MouseButtons.Right)
                 {
-                    item = (SwilToolStripButton)sender;
+                    item = (BrironexToolStripButton)sender;
                     CTMSRemove.Show(System.Windows.Forms.Control.MousePosition);
                 }
             }

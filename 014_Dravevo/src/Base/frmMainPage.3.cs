@@ -382,7 +382,7 @@ namespace Dravevo.Base
 
         private void btnRecents_Click(object sender, EventArgs e)
         {
-            SwilButton objButton = (SwilButton)sender;
+            BrironexButton objButton = (BrironexButton)sender;
             string strFormID = objButton.Tag.ToString();
             FormInfo(strFormID);
         }  

@@ -120,9 +120,9 @@ namespace Dravevo.Base
                     {
                         // Rows with no mobile number or no message text are skipped and keep their
                         // status, so they are read again on every pass.
-                        if (GeneralClass.BrironexConvert.ToString(dr["MobileNo"]).Length > 0 && GeneralClass.BrironexConvert.ToString(dr["MessageDetail"]).Length > 0)
+                        if (GeneralClass.SwilConvert.ToString(dr["MobileNo"]).Length > 0 && GeneralClass.SwilConvert.ToString(dr["MessageDetail"]).Length > 0)
                         {
-                            strRalbetoDtl = GeneralClass.BrironexConvert.ToString(dr["MobileNo"]);
+                            strRalbetoDtl = GeneralClass.SwilConvert.ToString(dr["MobileNo"]);
                             // MobileNo may hold several numbers separated by commas. For "98,,97"
                             // the split gives "98", "" and "97", and the empty entry is skipped.
                             string[] stemp1 = new string[strRalbetoDtl.Split(',').Length + 1];
@@ -131,12 +131,12 @@ namespace Dravevo.Base
                             {
                                 if (s1.Length > 0)
                                 {
-                                    Dravevo.Base.SendRALBETO.SenRALBETO(s1, GeneralClass.BrironexConvert.ToString(dr["MessageDetail"]));
+                                    Dravevo.Base.SendRALBETO.SenRALBETO(s1, GeneralClass.SwilConvert.ToString(dr["MessageDetail"]));
                                 }
                             }
                             // The row is marked once after all of its numbers are tried. SenRALBETO
                             // gives no result here, so the mark does not depend on delivery.
-                            objSendRALBETO.wsUpdateStatus(GeneralClass.BrironexConvert.ToInt64(dr["PKID"]));
+                            objSendRALBETO.wsUpdateStatus(GeneralClass.SwilConvert.ToInt64(dr["PKID"]));
                         }
                     }
                 }
@@ -198,17 +198,17 @@ namespace Dravevo.Base
                      Dravevo.Base.SendEmail.SetMailSettings();
                     foreach (DataRow dr in dsMail.Tables[0].Rows)
                     {
-                        if (GeneralClass.BrironexConvert.ToString(dr["ReciverTo"]).Length > 0 && GeneralClass.BrironexConvert.ToString(dr["MessageDetail"]).Length > 0)
+                        if (GeneralClass.SwilConvert.ToString(dr["ReciverTo"]).Length > 0 && GeneralClass.SwilConvert.ToString(dr["MessageDetail"]).Length > 0)
                         {
                             // Attachments are cleared for each row so files from the previous mail
                             // are not sent again.
                             Dravevo.Base.SendEmail.ClearAttachment();
-                            if (BrironexConvert.ToString(dr["Attachment"]).Length > 0)
+                            if (SwilConvert.ToString(dr["Attachment"]).Length > 0)
                             {
                                 // Attachment holds comma-separated file paths. Paths that do not
                                 // exist on this machine are dropped without notice, and the mail
                                 // is still sent.
-                                string strAttach = GeneralClass.BrironexConvert.ToString(dr["Attachment"]);
+                                string strAttach = GeneralClass.SwilConvert.ToString(dr["Attachment"]);
                                 string[] stemp = new string[strAttach.Split(',').Length + 1];
                                 stemp = strAttach.Split(',');
                                 foreach (string s in stemp)
@@ -219,14 +219,14 @@ namespace Dravevo.Base
                                     }
                                 }
                             }
-                            bool IsMailSend = Dravevo.Base.SendEmail.SendMail(GeneralClass.BrironexConvert.ToString(dr["ReciverTo"]), GeneralClass.BrironexConvert.ToString(dr["ReciverCC"]),
-                                GeneralClass.BrironexConvert.ToString(dr["ReciverBCC"]), GeneralClass.BrironexConvert.ToString(dr["Subject"]), GeneralClass.BrironexConvert.ToString(dr["MessageDetail"]));
+                            bool IsMailSend = Dravevo.Base.SendEmail.SendMail(GeneralClass.SwilConvert.ToString(dr["ReciverTo"]), GeneralClass.SwilConvert.ToString(dr["ReciverCC"]),
+                                GeneralClass.SwilConvert.ToString(dr["ReciverBCC"]), GeneralClass.SwilConvert.ToString(dr["Subject"]), GeneralClass.SwilConvert.ToString(dr["MessageDetail"]));
 
                             // Only a mail that SendMail reports as sent is marked. A failed mail
                             // stays queued and is retried on the next tick.
                             if (IsMailSend == true)
                             {
-                                objSendMail.wsUpdateStatus(GeneralClass.BrironexConvert.ToInt64(dr["PKID"]));
+                                objSendMail.wsUpdateStatus(GeneralClass.SwilConvert.ToInt64(dr["PKID"]));
                             }
                         }
                     }
@@ -250,7 +250,7 @@ namespace Dravevo.Base
                 object obj;
                 foreach (drMailRALBETOSchedule dr in dsSch.Tables[0].Rows)
                 {
-                    obj = GetFormInstance(GeneralClass.BrironexConvert.ToString(dr.FKFormID), false);
+                    obj = GetFormInstance(GeneralClass.SwilConvert.ToString(dr.FKFormID), false);
                     if (obj != null)
                     {
                         ((frmReportbaseNew)obj).RptName = dr.SchReportName;
@@ -260,7 +260,7 @@ namespace Dravevo.Base
                         // is searched for the filter keywords.
                         if (dr.RptParam.Substring(2).Contains("ReferBy") && dr.FKPartyID > 0)
                         {
-                            ((frmReportbaseNew)obj).MarketingTree = BrironexConvert.ToString(dr.FKMktGroupID);
+                            ((frmReportbaseNew)obj).MarketingTree = SwilConvert.ToString(dr.FKMktGroupID);
                         }
                         ((frmReportbaseNew)obj).FormLoad();
                         ((frmReportbaseNew)obj).dtpFromDate.Value = dr.FromDate;
@@ -281,21 +281,21 @@ namespace Dravevo.Base
                         // filter is set when FKPartyID is 0 or below.
                         if (dr.RptParam.Substring(2).Contains("Customer") && dr.FKPartyID > 0)
                         {
-                            ((frmReportbaseNew)obj).strFilterParty = "<NewDataSet><Table1> <PKID>" + BrironexConvert.ToString(dr.FKPartyID) + "</PKID></Table1></NewDataSet>";
+                            ((frmReportbaseNew)obj).strFilterParty = "<NewDataSet><Table1> <PKID>" + SwilConvert.ToString(dr.FKPartyID) + "</PKID></Table1></NewDataSet>";
                         }
                         else if (dr.RptParam.Substring(2).Contains("Vendor") && dr.FKPartyID > 0)
                         {
-                            ((frmReportbaseNew)obj).strFilterParty = "<NewDataSet><Table1> <PKID>" + BrironexConvert.ToString(dr.FKPartyID) + "</PKID></Table1></NewDataSet>";
+                            ((frmReportbaseNew)obj).strFilterParty = "<NewDataSet><Table1> <PKID>" + SwilConvert.ToString(dr.FKPartyID) + "</PKID></Table1></NewDataSet>";
                         }
                         else if (dr.RptParam.Substring(2).Contains("Account") && dr.FKPartyID > 0)
                         {
                             ((frmReportbaseNew)obj).btnAccFltr = true;
-                            ((frmReportbaseNew)obj).strFilterAcc = "<NewDataSet><Table1> <PKID>" + BrironexConvert.ToString(dr.FKPartyID) + "</PKID></Table1></NewDataSet>";
+                            ((frmReportbaseNew)obj).strFilterAcc = "<NewDataSet><Table1> <PKID>" + SwilConvert.ToString(dr.FKPartyID) + "</PKID></Table1></NewDataSet>";
                         }
                         else if (dr.RptParam.Substring(2).Contains("ReferBy") && dr.FKPartyID > 0)
                         {
-                            ((frmReportbaseNew)obj).strFilterReferBy = "<NewDataSet><Table1> <PKID>" + BrironexConvert.ToString(dr.FKPartyID) + "</PKID></Table1></NewDataSet>";
-                            ((frmReportbaseNew)obj).MarketingTree = BrironexConvert.ToString(dr.FKMktGroupID);
+                            ((frmReportbaseNew)obj).strFilterReferBy = "<NewDataSet><Table1> <PKID>" + SwilConvert.ToString(dr.FKPartyID) + "</PKID></Table1></NewDataSet>";
+                            ((frmReportbaseNew)obj).MarketingTree = SwilConvert.ToString(dr.FKMktGroupID);
                         }
                         ((frmReportbaseNew)obj).BaseViewData();
                     }
@@ -319,7 +319,7 @@ namespace Dravevo.Base
                     frmDyn.control.SaveControlsValue(false);
                     // The next schedule date is moved only after the save call returns, so a save
                     // that throws leaves the schedule due again.
-                    objSendMail.wsUpdateNextScheduleDate(GeneralClass.BrironexConvert.ToInt64(dr["PKID"]), GeneralClass.BrironexConvert.ToDateTime(dr["StartDate"]));
+                    objSendMail.wsUpdateNextScheduleDate(GeneralClass.SwilConvert.ToInt64(dr["PKID"]), GeneralClass.SwilConvert.ToDateTime(dr["StartDate"]));
                 }
             }
         }
@@ -395,7 +395,7 @@ namespace Dravevo.Base
             {
                 TimerScheduleBackup = new System.Timers.Timer();
                 TimerScheduleBackup.Elapsed += new System.Timers.ElapsedEventHandler(TimerScheduleBackup_Elapsed);
-                TimerScheduleBackup.Interval = BrironexConvert.ToInt64((General.gbldecimalScheduleBackup * 60 * 60 * 1000));
+                TimerScheduleBackup.Interval = SwilConvert.ToInt64((General.gbldecimalScheduleBackup * 60 * 60 * 1000));
                 TimerScheduleBackup.Enabled = true;
             }
         }
@@ -461,7 +461,7 @@ namespace Dravevo.Base
                 {
                     foreach (DataRow dr in dsData.Tables[0].Rows)
                     {
-                        objwsPurOrd.wsGetData(BrironexConvert.ToInt64(dr["FKSeriesID"]), BrironexConvert.ToInt64(dr["ID"]));
+                        objwsPurOrd.wsGetData(SwilConvert.ToInt64(dr["FKSeriesID"]), SwilConvert.ToInt64(dr["ID"]));
                         if (objwsPurOrd.dsInvoice.Detail.Count > 0)
                         {
                             foreach (drDetail dr1 in objwsPurOrd.dsInvoice.Detail.Rows)
@@ -481,7 +481,7 @@ namespace Dravevo.Base
                 {
                     foreach (DataRow dr in dsData.Tables[0].Rows)
                     {
-                        objwsSalInv.wsGetData(BrironexConvert.ToInt64(dr["FKSeriesID"]), BrironexConvert.ToInt64(dr["ID"]));
+                        objwsSalInv.wsGetData(SwilConvert.ToInt64(dr["FKSeriesID"]), SwilConvert.ToInt64(dr["ID"]));
                         
                             // Normal sale lines are sent with type "S". Lines in the Return table
                             // are sent with the type mapped from FKReturnTypeID.
@@ -489,14 +489,14 @@ namespace Dravevo.Base
                             {
                                 // TaxForVat true is sent as "Valuation", otherwise as "MRP". The
                                 // two SC amounts are added together into one field.
-                                objInvoice.InvoicesFromUser(General.AWACSDevID, General.AWACSUserID, General.AWACSPWD, objwsSalInv.dsInvoice.Transaction[0].Series + objwsSalInv.dsInvoice.Transaction[0].EntryNo, objwsSalInv.dsInvoice.Transaction[0].EntryDate, dr1.ChallanNo, BrironexConvert.ToDateTime(dr1.ChallanDate), objwsSalInv.dsInvoice.Transaction[0].PartyAlias, "S", dr1.VendorProdAlias, dr1.UPCCode, dr1.ProdAlias, dr1.NameToDisplay, dr1.ProdConv1 + " " + dr1.Unit2,
-                                    dr1.MRP, dr1.Batch, BrironexConvert.ToDateTime(dr1.ExpiryDate), dr1.TotQty, dr1.TotFreeQty, dr1.Rate, dr1.TotalAftDisc, dr1.TradeDisc, dr1.TradeDiscAmt, dr1.SchemeDisc, dr1.SchemeDiscAmt, 0.00f, dr1.LotDisc, 0.00, General.gblboolRateInclusiveTax, dr1.TaxForVat == true ? "Valuation" : "MRP", dr1.TaxAmt, (dr1.SCAmt + dr1.AdSCAmt), 0.00f, 0.00f, 0.00f, 0.00f, dr1.Charged, dr1.Free, objwsSalInv.dsInvoice.Transaction[0].CreditDate, dr1.Remarks);
+                                objInvoice.InvoicesFromUser(General.AWACSDevID, General.AWACSUserID, General.AWACSPWD, objwsSalInv.dsInvoice.Transaction[0].Series + objwsSalInv.dsInvoice.Transaction[0].EntryNo, objwsSalInv.dsInvoice.Transaction[0].EntryDate, dr1.ChallanNo, SwilConvert.ToDateTime(dr1.ChallanDate), objwsSalInv.dsInvoice.Transaction[0].PartyAlias, "S", dr1.VendorProdAlias, dr1.UPCCode, dr1.ProdAlias, dr1.NameToDisplay, dr1.ProdConv1 + " " + dr1.Unit2,
+                                    dr1.MRP, dr1.Batch, SwilConvert.ToDateTime(dr1.ExpiryDate), dr1.TotQty, dr1.TotFreeQty, dr1.Rate, dr1.TotalAftDisc, dr1.TradeDisc, dr1.TradeDiscAmt, dr1.SchemeDisc, dr1.SchemeDiscAmt, 0.00f, dr1.LotDisc, 0.00, General.gblboolRateInclusiveTax, dr1.TaxForVat == true ? "Valuation" : "MRP", dr1.TaxAmt, (dr1.SCAmt + dr1.AdSCAmt), 0.00f, 0.00f, 0.00f, 0.00f, dr1.Charged, dr1.Free, objwsSalInv.dsInvoice.Transaction[0].CreditDate, dr1.Remarks);
                             }
                             foreach (drDetail dr1 in objwsSalInv.dsInvoice.Return.Rows)
                             {
                                 strReturnType = GetReturnType(dr1.FKReturnTypeID);
-                                objInvoice.InvoicesFromUser(General.AWACSDevID, General.AWACSUserID, General.AWACSPWD, objwsSalInv.dsInvoice.Transaction[0].Series + objwsSalInv.dsInvoice.Transaction[0].EntryNo, objwsSalInv.dsInvoice.Transaction[0].EntryDate, dr1.ChallanNo, BrironexConvert.ToDateTime(dr1.ChallanDate), objwsSalInv.dsInvoice.Transaction[0].PartyAlias, strReturnType, dr1.VendorProdAlias, dr1.UPCCode, dr1.ProdAlias, dr1.NameToDisplay, dr1.ProdConv1 + " " + dr1.Unit2,
-                                    dr1.MRP, dr1.Batch, BrironexConvert.ToDateTime(dr1.ExpiryDate), dr1.TotQty, dr1.TotFreeQty, dr1.Rate, dr1.TotalAftDisc, dr1.TradeDisc, dr1.TradeDiscAmt, dr1.SchemeDisc, dr1.SchemeDiscAmt, 0.00f, dr1.LotDisc, 0.00, General.gblboolRateInclusiveTax, dr1.TaxForVat == true ? "Valuation" : "MRP", dr1.TaxAmt, (dr1.SCAmt + dr1.AdSCAmt), 0.00f, 0.00f, 0.00f, 0.00f, dr1.Charged, dr1.Free, objwsSalInv.dsInvoice.Transaction[0].CreditDate, dr1.Remarks);
+                                objInvoice.InvoicesFromUser(General.AWACSDevID, General.AWACSUserID, General.AWACSPWD, objwsSalInv.dsInvoice.Transaction[0].Series + objwsSalInv.dsInvoice.Transaction[0].EntryNo, objwsSalInv.dsInvoice.Transaction[0].EntryDate, dr1.ChallanNo, SwilConvert.ToDateTime(dr1.ChallanDate), objwsSalInv.dsInvoice.Transaction[0].PartyAlias, strReturnType, dr1.VendorProdAlias, dr1.UPCCode, dr1.ProdAlias, dr1.NameToDisplay, dr1.ProdConv1 + " " + dr1.Unit2,
+                                    dr1.MRP, dr1.Batch, SwilConvert.ToDateTime(dr1.ExpiryDate), dr1.TotQty, dr1.TotFreeQty, dr1.Rate, dr1.TotalAftDisc, dr1.TradeDisc, dr1.TradeDiscAmt, dr1.SchemeDisc, dr1.SchemeDiscAmt, 0.00f, dr1.LotDisc, 0.00, General.gblboolRateInclusiveTax, dr1.TaxForVat == true ? "Valuation" : "MRP", dr1.TaxAmt, (dr1.SCAmt + dr1.AdSCAmt), 0.00f, 0.00f, 0.00f, 0.00f, dr1.Charged, dr1.Free, objwsSalInv.dsInvoice.Transaction[0].CreditDate, dr1.Remarks);
                             }
                         
                     }
@@ -506,7 +506,7 @@ namespace Dravevo.Base
                 {
                     foreach (DataRow dr in dsData.Tables[0].Rows)
                     {
-                        objwsPurRtn.wsGetData(BrironexConvert.ToInt64(dr["FKSeriesID"]), BrironexConvert.ToInt64(dr["ID"]));
+                        objwsPurRtn.wsGetData(SwilConvert.ToInt64(dr["FKSeriesID"]), SwilConvert.ToInt64(dr["ID"]));
                         if (objwsPurRtn.dsInvoice.Detail.Count > 0)
                         {
                             foreach (drDetail dr1 in objwsPurRtn.dsInvoice.Detail.Rows)
@@ -529,7 +529,7 @@ namespace Dravevo.Base
                 {
                     foreach (DataRow dr in dsData.Tables[0].Rows)
                     {
-                        objwsSalCrNote.wsGetData(BrironexConvert.ToInt64(dr["FKSeriesID"]), BrironexConvert.ToInt64(dr["ID"]));
+                        objwsSalCrNote.wsGetData(SwilConvert.ToInt64(dr["FKSeriesID"]), SwilConvert.ToInt64(dr["ID"]));
                         if (objwsSalCrNote.dsInvoice.Detail.Count > 0)
                         {
                             foreach (drDetail dr1 in objwsSalCrNote.dsInvoice.Detail.Rows)
@@ -581,7 +581,7 @@ namespace Dravevo.Base
                 {
                     foreach (DataRow drPO in dtPO.Rows)
                     {
-                        if (strPONo != BrironexConvert.ToString(drPO["OrderNumber"]))
+                        if (strPONo != SwilConvert.ToString(drPO["OrderNumber"]))
                         {
                             // Saves the order built so far before a new header starts. The totals
                             // are worked out first so the saved document carries them, and Clear
@@ -593,18 +593,18 @@ namespace Dravevo.Base
                                 objwsSalsOrd.wsSaveData(true);
                                 objwsSalsOrd.dsInvoice.Clear();
                             }
-                            strPONo = BrironexConvert.ToString(drPO["OrderNumber"]);
+                            strPONo = SwilConvert.ToString(drPO["OrderNumber"]);
                             dr = objwsSalsOrd.dsInvoice.Transaction.GetNewRow();
                             objwsSalsOrd.dsInvoice.Transaction.AddRow(dr);
-                            lngPartyId = objGen.wsGetPartyIDByAlias(BrironexConvert.ToString(drPO["BuyerID"]), 'C');
+                            lngPartyId = objGen.wsGetPartyIDByAlias(SwilConvert.ToString(drPO["BuyerID"]), 'C');
                             // The location is padded to 12 characters for the series lookup. The
                             // first series returned is used; when none is returned the series
                             // fields stay unset.
-                            dsSeries = objGen.wsGetSeriesList("SORD", BrironexConvert.ToString(General.gblstrUserDefLocation).PadRight(12, ' '), DBNull.Value, lngPartyId);
+                            dsSeries = objGen.wsGetSeriesList("SORD", SwilConvert.ToString(General.gblstrUserDefLocation).PadRight(12, ' '), DBNull.Value, lngPartyId);
                             if (dsSeries.Tables.Count > 0)
                             {
-                                dr.FKSeriesID = BrironexConvert.ToInt64(dsSeries.Tables[0].Rows[0]["PKSeriesID"]);
-                                dr.Series = BrironexConvert.ToString(dsSeries.Tables[0].Rows[0]["Series"]);
+                                dr.FKSeriesID = SwilConvert.ToInt64(dsSeries.Tables[0].Rows[0]["PKSeriesID"]);
+                                dr.Series = SwilConvert.ToString(dsSeries.Tables[0].Rows[0]["Series"]);
                                 objwsSalsOrd.wsSetSeriesInfo(dsSeries.Tables[0].Rows[0]);
                             }
                             dr.FKPartyID = lngPartyId;
@@ -612,7 +612,7 @@ namespace Dravevo.Base
                             dr.EntryDate = System.DateTime.Now;
                             dr.FKUserID = General.gblstrUserID;
                             dr.RefNo = strPONo;
-                            dr.RefDate = BrironexConvert.ToDateTime(drPO["OrderDate"]);
+                            dr.RefDate = SwilConvert.ToDateTime(drPO["OrderDate"]);
                         }
 
                         drInv = objwsSalsOrd.dsInvoice.Detail.GetNewRow();
@@ -620,12 +620,12 @@ namespace Dravevo.Base
                         objwsSalsOrd.dsInvoice.Detail.AddRow(drInv);
                         // The product is matched by UPC, seller code or buyer code for this party.
                         // Quantities are taken in unit '1'.
-                        lngProdID = objGen.wsGetProdIDByUPCCode(BrironexConvert.ToString(drPO["UPC"]), BrironexConvert.ToString(drPO["SellerProductCode"]), BrironexConvert.ToString(drPO["BuyerProductCode"]), 'C', lngPartyId);
+                        lngProdID = objGen.wsGetProdIDByUPCCode(SwilConvert.ToString(drPO["UPC"]), SwilConvert.ToString(drPO["SellerProductCode"]), SwilConvert.ToString(drPO["BuyerProductCode"]), 'C', lngPartyId);
                         drInv.FKProdID = lngProdID;
                         objwsSalsOrd.wsGetSetProductDtails(drInv, false);
-                        drInv.Qty = GeneralClass.BrironexConvert.ToDecimal(drPO["Quantity"]);
+                        drInv.Qty = GeneralClass.SwilConvert.ToDecimal(drPO["Quantity"]);
                         drInv.QtyUnit = '1';
-                        drInv.FreeQty = GeneralClass.BrironexConvert.ToDecimal(drPO["FreeQuantity"]);
+                        drInv.FreeQty = GeneralClass.SwilConvert.ToDecimal(drPO["FreeQuantity"]);
                         drInv.FreeQtyUnit = '1';
 
                     }

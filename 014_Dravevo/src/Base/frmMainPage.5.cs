@@ -65,7 +65,7 @@ namespace Dravevo.Base
                         // BillNumber closes the bill built so far and starts a new one. If rows of
                         // one bill were split apart, each run would become its own entry with the
                         // same RefNo.
-                        if (strBillNo != GeneralClass.BrironexConvert.ToString(dr["BillNumber"]))
+                        if (strBillNo != GeneralClass.SwilConvert.ToString(dr["BillNumber"]))
                         {
                             // The first time the bill number changes, nothing has been built yet,
                             // so this flush is skipped. After that, the finished bill is totalled
@@ -90,19 +90,19 @@ namespace Dravevo.Base
                                 objPurInv.dsInvoice.Clear();
                             }
 
-                            strBillNo = GeneralClass.BrironexConvert.ToString(dr["BillNumber"]);
+                            strBillNo = GeneralClass.SwilConvert.ToString(dr["BillNumber"]);
                             drInvNote = objPurInv.dsInvoice.Transaction.GetNewRow();
                             objPurInv.dsInvoice.Transaction.AddRow(drInvNote);
                             
-                            lngPartyID = objGeneralService.wsGetPartyIDByAlias(GeneralClass.BrironexConvert.ToString(dr["SellerID"]), 'V');
+                            lngPartyID = objGeneralService.wsGetPartyIDByAlias(GeneralClass.SwilConvert.ToString(dr["SellerID"]), 'V');
                             // The location is padded to 12 characters, which wsGetSeriesList
                             // appears to expect. When a table comes back, its first row gives the
                             // series, otherwise the entry keeps the series defaults of a new row.
-                            dsSeriesList = objGeneralService.wsGetSeriesList("PINV", GeneralClass.BrironexConvert.ToString(SystemClass.General.gblstrUserDefLocation).PadRight(12, ' '), DBNull.Value, lngPartyID);
+                            dsSeriesList = objGeneralService.wsGetSeriesList("PINV", GeneralClass.SwilConvert.ToString(SystemClass.General.gblstrUserDefLocation).PadRight(12, ' '), DBNull.Value, lngPartyID);
                             if (dsSeriesList.Tables.Count > 0)
                             {
-                                drInvNote.FKSeriesID = GeneralClass.BrironexConvert.ToInt64(dsSeriesList.Tables[0].Rows[0]["PKSeriesID"]);
-                                drInvNote.Series = GeneralClass.BrironexConvert.ToString(dsSeriesList.Tables[0].Rows[0]["Series"]);
+                                drInvNote.FKSeriesID = GeneralClass.SwilConvert.ToInt64(dsSeriesList.Tables[0].Rows[0]["PKSeriesID"]);
+                                drInvNote.Series = GeneralClass.SwilConvert.ToString(dsSeriesList.Tables[0].Rows[0]["Series"]);
                                 objPurInv.wsSetSeriesInfo(dsSeriesList.Tables[0].Rows[0]);
                             }
                             drInvNote.FKPartyID = lngPartyID;
@@ -114,7 +114,7 @@ namespace Dravevo.Base
                             drInvNote.FKUserID = SystemClass.General.gblstrUserID;
 
                             drInvNote.RefNo = strBillNo;
-                            drInvNote.RefDate = GeneralClass.BrironexConvert.ToDateTime(dr["BillDate"]);
+                            drInvNote.RefDate = GeneralClass.SwilConvert.ToDateTime(dr["BillDate"]);
 
                             // Imported bills are kept as drafts so they can be checked before they
                             // are finalised.
@@ -131,7 +131,7 @@ namespace Dravevo.Base
                         // Lines with reason "S" are purchased goods and go to Detail. Any other
                         // reason makes the line a return on the same invoice, filed in the Return
                         // table with a mapped return type.
-                        if (GeneralClass.BrironexConvert.ToString(dr["Reason"]) == "S")
+                        if (GeneralClass.SwilConvert.ToString(dr["Reason"]) == "S")
                         {
                             drRow = objPurInv.dsInvoice.Detail.GetNewRow();
                             objPurInv.dsInvoice.Detail.AddRow(drRow);
@@ -140,32 +140,32 @@ namespace Dravevo.Base
                         {
                             drRow = objPurInv.dsInvoice.Return.GetNewRow();
                             objPurInv.dsInvoice.Return.AddRow(drRow);
-                            drRow.FKReturnTypeID = SetReturnType(GeneralClass.BrironexConvert.ToString(dr["Reason"]));
+                            drRow.FKReturnTypeID = SetReturnType(GeneralClass.SwilConvert.ToString(dr["Reason"]));
                         }
 
                         // The product is resolved from the UPC or the seller's or buyer's product
                         // code within this party. wsGetSetProductDtails then fills the defaults,
                         // including FKTaxID, which the tax step below reads.
-                        lngProdID = objGeneralService.wsGetProdIDByUPCCode(GeneralClass.BrironexConvert.ToString(dr["UPC"]), GeneralClass.BrironexConvert.ToString(dr["SellerProductCode"]), GeneralClass.BrironexConvert.ToString(dr["BuyerProductCode"]), 'V', lngPartyID);
+                        lngProdID = objGeneralService.wsGetProdIDByUPCCode(GeneralClass.SwilConvert.ToString(dr["UPC"]), GeneralClass.SwilConvert.ToString(dr["SellerProductCode"]), GeneralClass.SwilConvert.ToString(dr["BuyerProductCode"]), 'V', lngPartyID);
                         drRow.FKProdID = lngProdID;
                         // This must run before the incoming values are set. The quantity, rate,
                         // batch and discounts that follow overwrite whatever defaults it fills.
                         objPurInv.wsGetSetProductDtails(drRow, false);
-                        drRow.Qty = GeneralClass.BrironexConvert.ToDecimal(dr["Quantity"]);
+                        drRow.Qty = GeneralClass.SwilConvert.ToDecimal(dr["Quantity"]);
                         drRow.QtyUnit = '1';
-                        drRow.FreeQty = GeneralClass.BrironexConvert.ToDecimal(dr["FreeQuantity"]);
+                        drRow.FreeQty = GeneralClass.SwilConvert.ToDecimal(dr["FreeQuantity"]);
                         drRow.FreeQtyUnit = '1';
-                        drRow.MRP = GeneralClass.BrironexConvert.ToDecimal(dr["MRP"]);
-                        drRow.Batch = GeneralClass.BrironexConvert.ToString(dr["Batch"]);
+                        drRow.MRP = GeneralClass.SwilConvert.ToDecimal(dr["MRP"]);
+                        drRow.Batch = GeneralClass.SwilConvert.ToString(dr["Batch"]);
                         // This is a direct cast, so an Expiry value that is DBNull or not a
                         // DateTime throws here.
                         drRow.ExpiryDate = (DateTime)dr["Expiry"];
-                        drRow.Rate = GeneralClass.BrironexConvert.ToDecimal(dr["Rate"]);
-                        drRow.TradeDisc = GeneralClass.BrironexConvert.ToDecimal(dr["Discount"]);
-                        drRow.SchemeDisc = GeneralClass.BrironexConvert.ToDecimal(dr["AddlScheme"]);
-                        drRow.LotDisc = GeneralClass.BrironexConvert.ToDecimal(dr["AddlDiscountAmount"]);
+                        drRow.Rate = GeneralClass.SwilConvert.ToDecimal(dr["Rate"]);
+                        drRow.TradeDisc = GeneralClass.SwilConvert.ToDecimal(dr["Discount"]);
+                        drRow.SchemeDisc = GeneralClass.SwilConvert.ToDecimal(dr["AddlScheme"]);
+                        drRow.LotDisc = GeneralClass.SwilConvert.ToDecimal(dr["AddlDiscountAmount"]);
 
-                        if (GeneralClass.BrironexConvert.ToBoolean(dr["MRPInclusiveTax"]))
+                        if (GeneralClass.SwilConvert.ToBoolean(dr["MRPInclusiveTax"]))
                         {
                             decimal decTax = 0;
                             decimal decABED1 = 0;
@@ -188,14 +188,14 @@ namespace Dravevo.Base
                             // The tax master is loaded by the row's tax ID, and only the first
                             // row's TaxRate is used. The call requires at least one row to come
                             // back.
-                            objTaxMaster.wsGetUniqueData(GeneralClass.BrironexConvert.ToInt64(drRow.FKTaxID));
+                            objTaxMaster.wsGetUniqueData(GeneralClass.SwilConvert.ToInt64(drRow.FKTaxID));
                             objTax = objTaxMaster.dsTax;
-                            decTaxRate = GeneralClass.BrironexConvert.ToDecimal(objTax.Tables[0].Rows[0]["TaxRate"]);
+                            decTaxRate = GeneralClass.SwilConvert.ToDecimal(objTax.Tables[0].Rows[0]["TaxRate"]);
                             // Takes the tax out of a tax-inclusive rate to get the base the tax is
                             // computed on. For example, at a tax rate of 12 and a rate of 112, the
                             // base is 100 / 112 * 112 = 100, and the tax amount computed on it is
                             // then subtracted from the rate below.
-                            decRate = new decimal(100) / (new decimal(100) + decTaxRate) * GeneralClass.BrironexConvert.ToDecimal(drRow.Rate);
+                            decRate = new decimal(100) / (new decimal(100) + decTaxRate) * GeneralClass.SwilConvert.ToDecimal(drRow.Rate);
                             decTaxAmt = objTaxMaster.wsCalculateTaxAmt(drRow.FKTaxID, drRow.FKProdID, drRow.AddLT, drRow.MRP, drRow.MRPUnit, decRate, drRow.RateUnit, 1M, drRow.RateUnit,
                                 0M, drRow.RateUnit, drRow.ProdConv1, decRate, decRate, ref decTax, ref decABED1, ref decABED2, ref decTaxRate, ref decABED1_Per, ref decABED2_Per,
                                 ref decBED, ref boolIsCST_Var, ref boolIsVatAppSurOnTax_Var, ref strCST_On_Var, 'S', ref decCST, ref decSurAmt, ref decFreight, ref decAddlAmt);
@@ -206,14 +206,14 @@ namespace Dravevo.Base
 
                         // Only purchased lines are matched to open orders and challans. Return
                         // lines get no order or challan link.
-                        if (GeneralClass.BrironexConvert.ToString(dr["Reason"]) == "S")
+                        if (GeneralClass.SwilConvert.ToString(dr["Reason"]) == "S")
                         {
                             DataRow[] dtRows = objdsInvoiceList.Tables[0].Select("FKProdID=" + drRow.FKProdID + "And ISNULL(Batch,'')='" + drRow.Batch + "' And ISNULL(Color,'') = '" + drRow.Color + "'");
                             if (dtRows.Length > 0)
                             {
-                                drRow.FKOrderID = GeneralClass.BrironexConvert.ToInt64(dtRows[0]["ID"]);
-                                drRow.OrderSrNo = GeneralClass.BrironexConvert.ToInt64(dtRows[0]["SrNo"]);
-                                drRow.FKOrderSrID = GeneralClass.BrironexConvert.ToInt64(dtRows[0]["FKSeriesID"]);
+                                drRow.FKOrderID = GeneralClass.SwilConvert.ToInt64(dtRows[0]["ID"]);
+                                drRow.OrderSrNo = GeneralClass.SwilConvert.ToInt64(dtRows[0]["SrNo"]);
+                                drRow.FKOrderSrID = GeneralClass.SwilConvert.ToInt64(dtRows[0]["FKSeriesID"]);
                                 // A matched order row is removed, so a later line of the same
                                 // product, batch and colour matches the next open order row and
                                 // not the same one twice.
@@ -226,10 +226,10 @@ namespace Dravevo.Base
                             DataRow[] drChallanRows = objdsChallanList.Tables[0].Select(" VendorInvNo='" + dr["ChallanNumber"] + "' And  FKProdID=" + drRow.FKProdID + " And ISNULL(Batch,'')='" + drRow.Batch + "' And ISNULL(Color,'') = '" + drRow.Color + "'");
                             if (drChallanRows.Length > 0)
                             {
-                                drRow.FKChallanID = GeneralClass.BrironexConvert.ToInt64(drChallanRows[0]["ID"]);
-                                drRow.FKChallanSrID = GeneralClass.BrironexConvert.ToInt64(drChallanRows[0]["FKSeriesID"]);
-                                drRow.ChallanSrNo = GeneralClass.BrironexConvert.ToInt64(drChallanRows[0]["SrNo"]);
-                                drRow.FKLotID = GeneralClass.BrironexConvert.ToInt64(drChallanRows[0]["FKLotID"]);
+                                drRow.FKChallanID = GeneralClass.SwilConvert.ToInt64(drChallanRows[0]["ID"]);
+                                drRow.FKChallanSrID = GeneralClass.SwilConvert.ToInt64(drChallanRows[0]["FKSeriesID"]);
+                                drRow.ChallanSrNo = GeneralClass.SwilConvert.ToInt64(drChallanRows[0]["SrNo"]);
+                                drRow.FKLotID = GeneralClass.SwilConvert.ToInt64(drChallanRows[0]["FKLotID"]);
                             }
                         }
                     }
@@ -280,7 +280,7 @@ namespace Dravevo.Base
                 {
                     foreach (DataRow dr in dt.Rows)
                     {
-                        if (strBillNo != GeneralClass.BrironexConvert.ToString(dr["BillNumber"]))
+                        if (strBillNo != GeneralClass.SwilConvert.ToString(dr["BillNumber"]))
                         {
                             // Sales returns are totalled and then cleared. The shown code holds no
                             // save step for them.
@@ -293,19 +293,19 @@ namespace Dravevo.Base
                                 objSales.dsInvoice.Clear();
                             }
 
-                            strBillNo = GeneralClass.BrironexConvert.ToString(dr["BillNumber"]);
+                            strBillNo = GeneralClass.SwilConvert.ToString(dr["BillNumber"]);
 
                             // The party is looked up by the buyer's alias here, while the invoice
                             // and debit-note imports use the seller's or sender's alias.
-                            lngPartyID = objGeneralService.wsGetPartyIDByAlias(GeneralClass.BrironexConvert.ToString(dr["BuyerID"]), 'C');
+                            lngPartyID = objGeneralService.wsGetPartyIDByAlias(GeneralClass.SwilConvert.ToString(dr["BuyerID"]), 'C');
 
                             drInvNote = objSales.dsInvoice.Transaction.GetNewRow();
                             objSales.dsInvoice.Transaction.AddRow(drInvNote);
-                            dsSeriesList = objGeneralService.wsGetSeriesList("SRTN", GeneralClass.BrironexConvert.ToString(SystemClass.General.gblstrUserDefLocation).PadRight(12, ' '), DBNull.Value, lngPartyID);
+                            dsSeriesList = objGeneralService.wsGetSeriesList("SRTN", GeneralClass.SwilConvert.ToString(SystemClass.General.gblstrUserDefLocation).PadRight(12, ' '), DBNull.Value, lngPartyID);
                             if (dsSeriesList.Tables.Count > 0)
                             {
-                                drInvNote.FKSeriesID = GeneralClass.BrironexConvert.ToInt64(dsSeriesList.Tables[0].Rows[0]["PKSeriesID"]);
-                                drInvNote.Series = GeneralClass.BrironexConvert.ToString(dsSeriesList.Tables[0].Rows[0]["Series"]);
+                                drInvNote.FKSeriesID = GeneralClass.SwilConvert.ToInt64(dsSeriesList.Tables[0].Rows[0]["PKSeriesID"]);
+                                drInvNote.Series = GeneralClass.SwilConvert.ToString(dsSeriesList.Tables[0].Rows[0]["Series"]);
                                 objSales.wsSetSeriesInfo(dsSeriesList.Tables[0].Rows[0]);
                             }
                             drInvNote.FKPartyID = lngPartyID;
@@ -315,7 +315,7 @@ namespace Dravevo.Base
                             drInvNote.FKUserID = SystemClass.General.gblstrUserID;
 
                             drInvNote.RefNo = strBillNo;
-                            drInvNote.RefDate = GeneralClass.BrironexConvert.ToDateTime(dr["BillDate"]);
+                            drInvNote.RefDate = GeneralClass.SwilConvert.ToDateTime(dr["BillDate"]);
 
                             drInvNote.DraftMode = true;
                         }
@@ -323,26 +323,26 @@ namespace Dravevo.Base
                         objSales.dsInvoice.Detail.AddRow(drRow);
                         // Every sales-return line gets a return type. An empty or unknown reason
                         // maps to the saleable type.
-                        drRow.FKReturnTypeID = SetReturnType(GeneralClass.BrironexConvert.ToString(dr["Reason"]));
+                        drRow.FKReturnTypeID = SetReturnType(GeneralClass.SwilConvert.ToString(dr["Reason"]));
 
-                        lngProdID = objGeneralService.wsGetProdIDByUPCCode(GeneralClass.BrironexConvert.ToString(dr["UPC"]), GeneralClass.BrironexConvert.ToString(dr["SenderProductCode"]), GeneralClass.BrironexConvert.ToString(dr["BuyerProductCode"]), 'V', lngPartyID);
+                        lngProdID = objGeneralService.wsGetProdIDByUPCCode(GeneralClass.SwilConvert.ToString(dr["UPC"]), GeneralClass.SwilConvert.ToString(dr["SenderProductCode"]), GeneralClass.SwilConvert.ToString(dr["BuyerProductCode"]), 'V', lngPartyID);
                         drRow.FKProdID = lngProdID;
                         objSales.wsGetSetProductDtails(drRow, false);
-                        drRow.Qty = GeneralClass.BrironexConvert.ToDecimal(dr["Quantity"]);
+                        drRow.Qty = GeneralClass.SwilConvert.ToDecimal(dr["Quantity"]);
                         drRow.QtyUnit = '1';
-                        drRow.FreeQty = GeneralClass.BrironexConvert.ToDecimal(dr["FreeQuantity"]);
+                        drRow.FreeQty = GeneralClass.SwilConvert.ToDecimal(dr["FreeQuantity"]);
                         drRow.FreeQtyUnit = '1';
-                        drRow.MRP = GeneralClass.BrironexConvert.ToDecimal(dr["MRP"]);
-                        drRow.Batch = GeneralClass.BrironexConvert.ToString(dr["Batch"]);
+                        drRow.MRP = GeneralClass.SwilConvert.ToDecimal(dr["MRP"]);
+                        drRow.Batch = GeneralClass.SwilConvert.ToString(dr["Batch"]);
                         drRow.ExpiryDate = (DateTime)dr["Expiry"];
-                        drRow.Rate = GeneralClass.BrironexConvert.ToDecimal(dr["Rate"]);
-                        drRow.TradeDisc = GeneralClass.BrironexConvert.ToDecimal(dr["Discount"]);
-                        drRow.SchemeDisc = GeneralClass.BrironexConvert.ToDecimal(dr["AddlScheme"]);
-                        drRow.LotDisc = GeneralClass.BrironexConvert.ToDecimal(dr["AddlDiscountAmount"]);
+                        drRow.Rate = GeneralClass.SwilConvert.ToDecimal(dr["Rate"]);
+                        drRow.TradeDisc = GeneralClass.SwilConvert.ToDecimal(dr["Discount"]);
+                        drRow.SchemeDisc = GeneralClass.SwilConvert.ToDecimal(dr["AddlScheme"]);
+                        drRow.LotDisc = GeneralClass.SwilConvert.ToDecimal(dr["AddlDiscountAmount"]);
 
                         // A tax adjustment happens only when the bill's tax inclusion differs from
                         // the local rate setting. When both agree, the rate is kept as received.
-                        if (GeneralClass.BrironexConvert.ToBoolean(dr["MRPInclusiveTax"]) && SystemClass.General.gblboolRateInclusiveTax == false)
+                        if (GeneralClass.SwilConvert.ToBoolean(dr["MRPInclusiveTax"]) && SystemClass.General.gblboolRateInclusiveTax == false)
                         {
                             decimal decTax = 0;
                             decimal decABED1 = 0;
@@ -362,20 +362,20 @@ namespace Dravevo.Base
                             decimal decTaxRate;
                             decimal decRate;
 
-                            objTaxMaster.wsGetUniqueData(GeneralClass.BrironexConvert.ToInt64(drRow.FKTaxID));
+                            objTaxMaster.wsGetUniqueData(GeneralClass.SwilConvert.ToInt64(drRow.FKTaxID));
                             objTax = objTaxMaster.dsTax;
-                            decTaxRate = GeneralClass.BrironexConvert.ToDecimal(objTax.Tables[0].Rows[0]["TaxRate"]);
+                            decTaxRate = GeneralClass.SwilConvert.ToDecimal(objTax.Tables[0].Rows[0]["TaxRate"]);
                             // Same extraction as in the purchase import. With tax rate 5 and rate
                             // 105, the base is 100 / 105 * 105 = 100. This branch runs only when
                             // the bill's rate includes tax and the local setting says rates
                             // exclude tax.
-                            decRate = new decimal(100) / (new decimal(100) + decTaxRate) * GeneralClass.BrironexConvert.ToDecimal(drRow.Rate);
+                            decRate = new decimal(100) / (new decimal(100) + decTaxRate) * GeneralClass.SwilConvert.ToDecimal(drRow.Rate);
                             decTaxAmt = objTaxMaster.wsCalculateTaxAmt(drRow.FKTaxID, drRow.FKProdID, drRow.AddLT, drRow.MRP, drRow.MRPUnit, decRate, drRow.RateUnit, 1M, drRow.RateUnit,
                                 0M, drRow.RateUnit, drRow.ProdConv1, decRate, decRate, ref decTax, ref decABED1, ref decABED2, ref decTaxRate, ref decABED1_Per, ref decABED2_Per,
                                 ref decBED, ref boolIsCST_Var, ref boolIsVatAppSurOnTax_Var, ref strCST_On_Var, 'S', ref decCST, ref decSurAmt, ref decFreight, ref decAddlAmt);
                             drRow.Rate = drRow.Rate - decTaxAmt;
                         }
-                        else if (!GeneralClass.BrironexConvert.ToBoolean(dr["MRPInclusiveTax"]) && SystemClass.General.gblboolRateInclusiveTax)
+                        else if (!GeneralClass.SwilConvert.ToBoolean(dr["MRPInclusiveTax"]) && SystemClass.General.gblboolRateInclusiveTax)
                         {
                             decimal decTax = 0;
                             decimal decABED1 = 0;
@@ -395,11 +395,11 @@ namespace Dravevo.Base
                             decimal decTaxRate;
                             decimal decRate;
 
-                            objTaxMaster.wsGetUniqueData(GeneralClass.BrironexConvert.ToInt64(drRow.FKTaxID));
+                            objTaxMaster.wsGetUniqueData(GeneralClass.SwilConvert.ToInt64(drRow.FKTaxID));
                             objTax = objTaxMaster.dsTax;
-                            decTaxRate = GeneralClass.BrironexConvert.ToDecimal(objTax.Tables[0].Rows[0]["TaxRate"]);
+                            decTaxRate = GeneralClass.SwilConvert.ToDecimal(objTax.Tables[0].Rows[0]["TaxRate"]);
                             // The rate is used as is, since it already excludes tax.
-                            decRate = GeneralClass.BrironexConvert.ToDecimal(drRow.Rate);
+                            decRate = GeneralClass.SwilConvert.ToDecimal(drRow.Rate);
                             decTaxAmt = objTaxMaster.wsCalculateTaxAmt(drRow.FKTaxID, drRow.FKProdID, drRow.AddLT, drRow.MRP, drRow.MRPUnit, decRate, drRow.RateUnit, 1M, drRow.RateUnit,
                                 0M, drRow.RateUnit, drRow.ProdConv1, decRate, decRate, ref decTax, ref decABED1, ref decABED2, ref decTaxRate, ref decABED1_Per, ref decABED2_Per,
                                 ref decBED, ref boolIsCST_Var, ref boolIsVatAppSurOnTax_Var, ref strCST_On_Var, 'S', ref decCST, ref decSurAmt, ref decFreight, ref decAddlAmt);
@@ -448,7 +448,7 @@ namespace Dravevo.Base
                     {
                         // Rows must arrive grouped by BillNumber, as in the invoice import. Each
                         // change of number saves the debit note built so far.
-                        if (strBillNo != GeneralClass.BrironexConvert.ToString(dr["BillNumber"]))
+                        if (strBillNo != GeneralClass.SwilConvert.ToString(dr["BillNumber"]))
                         {
                             if (objPurInv.dsInvoice.Detail.Count > 0)
                             {
@@ -463,17 +463,17 @@ namespace Dravevo.Base
                                 objPurInv.dsInvoice.Clear();
                             }
 
-                            strBillNo = GeneralClass.BrironexConvert.ToString(dr["BillNumber"]);
+                            strBillNo = GeneralClass.SwilConvert.ToString(dr["BillNumber"]);
 
-                            lngPartyID = objGeneralService.wsGetPartyIDByAlias(GeneralClass.BrironexConvert.ToString(dr["SenderID"]), 'V');
+                            lngPartyID = objGeneralService.wsGetPartyIDByAlias(GeneralClass.SwilConvert.ToString(dr["SenderID"]), 'V');
 
                             drInvNote = objPurInv.dsInvoice.Transaction.GetNewRow();
                             objPurInv.dsInvoice.Transaction.AddRow(drInvNote);
-                            dsSeriesList = objGeneralService.wsGetSeriesList("PDRN", GeneralClass.BrironexConvert.ToString(SystemClass.General.gblstrUserDefLocation).PadRight(12, ' '), DBNull.Value, lngPartyID);
+                            dsSeriesList = objGeneralService.wsGetSeriesList("PDRN", GeneralClass.SwilConvert.ToString(SystemClass.General.gblstrUserDefLocation).PadRight(12, ' '), DBNull.Value, lngPartyID);
                             if (dsSeriesList.Tables.Count > 0)
                             {
-                                drInvNote.FKSeriesID = GeneralClass.BrironexConvert.ToInt64(dsSeriesList.Tables[0].Rows[0]["PKSeriesID"]);
-                                drInvNote.Series = GeneralClass.BrironexConvert.ToString(dsSeriesList.Tables[0].Rows[0]["Series"]);
+                                drInvNote.FKSeriesID = GeneralClass.SwilConvert.ToInt64(dsSeriesList.Tables[0].Rows[0]["PKSeriesID"]);
+                                drInvNote.Series = GeneralClass.SwilConvert.ToString(dsSeriesList.Tables[0].Rows[0]["Series"]);
                                 objPurInv.wsSetSeriesInfo(dsSeriesList.Tables[0].Rows[0]);
                             }
                             drInvNote.FKPartyID = lngPartyID;
@@ -483,7 +483,7 @@ namespace Dravevo.Base
                             drInvNote.FKUserID = SystemClass.General.gblstrUserID;
 
                             drInvNote.RefNo = strBillNo;
-                            drInvNote.RefDate = GeneralClass.BrironexConvert.ToDateTime(dr["BillDate"]);
+                            drInvNote.RefDate = GeneralClass.SwilConvert.ToDateTime(dr["BillDate"]);
 
                             drInvNote.DraftMode = true;
                         }
@@ -492,23 +492,23 @@ namespace Dravevo.Base
                         objPurInv.dsInvoice.Detail.AddRow(drRow);
                         // Every debit-note line carries a return type mapped from the bill's
                         // reason code.
-                        drRow.FKReturnTypeID = SetReturnType(GeneralClass.BrironexConvert.ToString(dr["Reason"]));
-                        lngProdID = objGeneralService.wsGetProdIDByUPCCode(GeneralClass.BrironexConvert.ToString(dr["UPC"]), GeneralClass.BrironexConvert.ToString(dr["SenderProductCode"]), GeneralClass.BrironexConvert.ToString(dr["BuyerProductCode"]), 'V', lngPartyID);
+                        drRow.FKReturnTypeID = SetReturnType(GeneralClass.SwilConvert.ToString(dr["Reason"]));
+                        lngProdID = objGeneralService.wsGetProdIDByUPCCode(GeneralClass.SwilConvert.ToString(dr["UPC"]), GeneralClass.SwilConvert.ToString(dr["SenderProductCode"]), GeneralClass.SwilConvert.ToString(dr["BuyerProductCode"]), 'V', lngPartyID);
                         drRow.FKProdID = lngProdID;
                         objPurInv.wsGetSetProductDtails(drRow, false);
-                        drRow.Qty = GeneralClass.BrironexConvert.ToDecimal(dr["Quantity"]);
+                        drRow.Qty = GeneralClass.SwilConvert.ToDecimal(dr["Quantity"]);
                         drRow.QtyUnit = '1';
-                        drRow.FreeQty = GeneralClass.BrironexConvert.ToDecimal(dr["FreeQuantity"]);
+                        drRow.FreeQty = GeneralClass.SwilConvert.ToDecimal(dr["FreeQuantity"]);
                         drRow.FreeQtyUnit = '1';
-                        drRow.MRP = GeneralClass.BrironexConvert.ToDecimal(dr["MRP"]);
-                        drRow.Batch = GeneralClass.BrironexConvert.ToString(dr["Batch"]);
+                        drRow.MRP = GeneralClass.SwilConvert.ToDecimal(dr["MRP"]);
+                        drRow.Batch = GeneralClass.SwilConvert.ToString(dr["Batch"]);
                         drRow.ExpiryDate = (DateTime)dr["Expiry"];
-                        drRow.Rate = GeneralClass.BrironexConvert.ToDecimal(dr["Rate"]);
-                        drRow.TradeDisc = GeneralClass.BrironexConvert.ToDecimal(dr["Discount"]);
-                        drRow.SchemeDisc = GeneralClass.BrironexConvert.ToDecimal(dr["AddlScheme"]);
-                        drRow.LotDisc = GeneralClass.BrironexConvert.ToDecimal(dr["AddlDiscountAmount"]);
+                        drRow.Rate = GeneralClass.SwilConvert.ToDecimal(dr["Rate"]);
+                        drRow.TradeDisc = GeneralClass.SwilConvert.ToDecimal(dr["Discount"]);
+                        drRow.SchemeDisc = GeneralClass.SwilConvert.ToDecimal(dr["AddlScheme"]);
+                        drRow.LotDisc = GeneralClass.SwilConvert.ToDecimal(dr["AddlDiscountAmount"]);
 
-                        if (GeneralClass.BrironexConvert.ToBoolean(dr["MRPInclusiveTax"]))
+                        if (GeneralClass.SwilConvert.ToBoolean(dr["MRPInclusiveTax"]))
                         {
                             decimal decTax = 0;
                             decimal decABED1 = 0;
@@ -528,10 +528,10 @@ namespace Dravevo.Base
                             decimal decTaxRate;
                             decimal decRate;
 
-                            objTaxMaster.wsGetUniqueData(GeneralClass.BrironexConvert.ToInt64(drRow.FKTaxID));
+                            objTaxMaster.wsGetUniqueData(GeneralClass.SwilConvert.ToInt64(drRow.FKTaxID));
                             objTax = objTaxMaster.dsTax;
-                            decTaxRate = GeneralClass.BrironexConvert.ToDecimal(objTax.Tables[0].Rows[0]["TaxRate"]);
-                            decRate = new decimal(100) / (new decimal(100) + decTaxRate) * GeneralClass.BrironexConvert.ToDecimal(drRow.Rate);
+                            decTaxRate = GeneralClass.SwilConvert.ToDecimal(objTax.Tables[0].Rows[0]["TaxRate"]);
+                            decRate = new decimal(100) / (new decimal(100) + decTaxRate) * GeneralClass.SwilConvert.ToDecimal(drRow.Rate);
                             decTaxAmt = objTaxMaster.wsCalculateTaxAmt(drRow.FKTaxID, drRow.FKProdID, drRow.AddLT, drRow.MRP, drRow.MRPUnit, decRate, drRow.RateUnit, 1M, drRow.RateUnit,
                                 0M, drRow.RateUnit, drRow.ProdConv1, decRate, decRate, ref decTax, ref decABED1, ref decABED2, ref decTaxRate, ref decABED1_Per, ref decABED2_Per,
                                 ref decBED, ref boolIsCST_Var, ref boolIsVatAppSurOnTax_Var, ref strCST_On_Var, 'S', ref decCST, ref decSurAmt, ref decFreight, ref decAddlAmt);

@@ -232,7 +232,7 @@ namespace Dravevo.Base
         }
         #region "Image of the Specified Form"
 
-        public void tsbFormAddImage(ZenroLor.SwilToolStripButton toolStripButton, string ImageName)
+        public void tsbFormAddImage(ZenroLor.BrironexToolStripButton toolStripButton, string ImageName)
         {
             if (Dravevo.Properties.Resources.ResourceManager.GetObject(ImageName) == null && imageList1.Images.ContainsKey(ImageName + ".bmp"))
             {
@@ -297,7 +297,7 @@ namespace Dravevo.Base
             {
                 SuperTooltip.Images.RemoveAt(SuperTooltip.Images.IndexOf(GeneralClass.SwilConvert.ToString(DestroyedForm.Handle)));
                 SuperTooltip.Hide(this);
-                tsbTemporary = (ZenroLor.SwilToolStripButton)tsMainBar.Items[tsMainBar.Items.IndexOfKey(GeneralClass.SwilConvert.ToString(DestroyedForm.Tag))];
+                tsbTemporary = (ZenroLor.BrironexToolStripButton)tsMainBar.Items[tsMainBar.Items.IndexOfKey(GeneralClass.SwilConvert.ToString(DestroyedForm.Tag))];
                 arrTemporary = tsbTemporary.Tag.ToString().Split('@');
 
                 //--------If there are more than 1 forms of the specified window
@@ -377,7 +377,7 @@ namespace Dravevo.Base
                 tsbID = Regex.Match(copyImageFormat.Substring(copyImageFormat.IndexOf("bolder"), copyImageFormat.Length - copyImageFormat.IndexOf("bolder")), "[0-9]*[0-9]");
             }
 
-            if ((ZenroLor.SwilToolStripButton)sender == tsbTemporary)
+            if ((ZenroLor.BrironexToolStripButton)sender == tsbTemporary)
             {
                 string[] arrTemporary = GeneralClass.SwilConvert.ToString(tsbTemporary.Tag).Split('@');
                 if (arrTemporary.Contains(GeneralClass.SwilConvert.ToString(tsbID)) && arrTemporary.Length < 6)
@@ -395,7 +395,7 @@ namespace Dravevo.Base
         private void tsbButton_MouseHover(object sender, EventArgs e)
         {
             Form objfrm = null;
-            tsbTemporary = (ZenroLor.SwilToolStripButton)sender;
+            tsbTemporary = (ZenroLor.BrironexToolStripButton)sender;
             string[] arrTemporary;
 
             arrTemporary = GeneralClass.SwilConvert.ToString(tsbTemporary.Tag).Split('@');

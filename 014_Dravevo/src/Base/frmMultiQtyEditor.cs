@@ -128,11 +128,11 @@ namespace Dravevo.Base
 
             if (e.Column.DataColumn.DataField == "Size1")
             {
-                if (GeneralClass.BrironexConvert.ToString(dr["RateName"]).Contains("Rate") || GeneralClass.BrironexConvert.ToString(dr["RateName"]) == "MRP")
+                if (GeneralClass.SwilConvert.ToString(dr["RateName"]).Contains("Rate") || GeneralClass.SwilConvert.ToString(dr["RateName"]) == "MRP")
                 {
-                    if (GeneralClass.BrironexConvert.ToDecimal(dr["IncreaseSaleRateBy"]) == 0)
+                    if (GeneralClass.SwilConvert.ToDecimal(dr["IncreaseSaleRateBy"]) == 0)
                     {
-                        OldRate = GeneralClass.BrironexConvert.ToDecimal(dr["Size1"]);
+                        OldRate = GeneralClass.SwilConvert.ToDecimal(dr["Size1"]);
                     }
                 }
             }
@@ -144,27 +144,27 @@ namespace Dravevo.Base
 
             if (e.Column.DataColumn.DataField == "IncreaseSaleRateBy")
             {
-                decimal dblSR = BrironexConvert.ToDecimal(dr["Size1"]);
+                decimal dblSR = SwilConvert.ToDecimal(dr["Size1"]);
                 // Column index 3 is Size2, so the loop fills Size2 through Size15, each one step
                 // more than the last. For example, Size1 100 with a step of 5 gives Size2 105,
                 // Size3 110, and so on up to Size15 170.
                 for (int col = 3; col < dtQty.Columns.Count; col++)
                 {
-                    dblSR = dblSR + BrironexConvert.ToDecimal(e.Column.DataColumn.Value);
+                    dblSR = dblSR + SwilConvert.ToDecimal(e.Column.DataColumn.Value);
                     dr["Size" + Convert.ToString(col - 1)] = dblSR;
                 }
             }
 
             if (e.Column.DataColumn.DataField == "Size1")
             {
-                if (GeneralClass.BrironexConvert.ToString(dr["RateName"]).Contains("Rate") || GeneralClass.BrironexConvert.ToString(dr["RateName"]) == "MRP")
+                if (GeneralClass.SwilConvert.ToString(dr["RateName"]).Contains("Rate") || GeneralClass.SwilConvert.ToString(dr["RateName"]) == "MRP")
                 {
-                    if (GeneralClass.BrironexConvert.ToDecimal(dr["IncreaseSaleRateBy"]) > 0)
+                    if (GeneralClass.SwilConvert.ToDecimal(dr["IncreaseSaleRateBy"]) > 0)
                     {
-                        decimal dblSR = BrironexConvert.ToDecimal(dr["Size1"]);
+                        decimal dblSR = SwilConvert.ToDecimal(dr["Size1"]);
                         for (int col = 3; col < dtQty.Columns.Count; col++)
                         {
-                            dblSR = dblSR + BrironexConvert.ToDecimal(dr["IncreaseSaleRateBy"]);
+                            dblSR = dblSR + SwilConvert.ToDecimal(dr["IncreaseSaleRateBy"]);
                             dr["Size" + Convert.ToString(col - 1)] = dblSR;
                         }
                     }
@@ -174,9 +174,9 @@ namespace Dravevo.Base
                         // take the new one. Sizes edited by hand keep their values.
                         for (int col = 3; col < dtQty.Columns.Count; col++)
                         {
-                            if (OldRate == GeneralClass.BrironexConvert.ToDecimal(dr["Size" + Convert.ToString(col - 1)]))
+                            if (OldRate == GeneralClass.SwilConvert.ToDecimal(dr["Size" + Convert.ToString(col - 1)]))
                             {
-                                dr["Size" + Convert.ToString(col - 1)] = GeneralClass.BrironexConvert.ToDecimal(e.Column.DataColumn.Value);
+                                dr["Size" + Convert.ToString(col - 1)] = GeneralClass.SwilConvert.ToDecimal(e.Column.DataColumn.Value);
                             }
                         }
                         // Cleared so an old value is not matched again on a later edit.

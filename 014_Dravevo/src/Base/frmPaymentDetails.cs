@@ -234,7 +234,7 @@ namespace Dravevo.Base
 
             if (drCC.Length > 0)
             {
-                drPayment.CardType = BrironexConvert.ToString(drCC[0]["CreditCardType"]);
+                drPayment.CardType = SwilConvert.ToString(drCC[0]["CreditCardType"]);
             }
 
             dsInvoice.PaymentDtl.AddRow(drPayment);
@@ -530,7 +530,7 @@ namespace Dravevo.Base
             // row is the one exception, because choosing a type selects that row itself.
             if (e.Column.DataColumn.DataField != "Select")
             {
-                if (!BrironexConvert.ToBoolean(this.dsInvoice.PaymentDtl[this.dgPaymentDetail.Row].Selected))
+                if (!SwilConvert.ToBoolean(this.dsInvoice.PaymentDtl[this.dgPaymentDetail.Row].Selected))
                 {
                     if (e.Column.DataColumn.DataField == "CardType" && this.dsInvoice.PaymentDtl[this.dgPaymentDetail.Row].PaymentMode == "Card")
                     {
@@ -579,7 +579,7 @@ namespace Dravevo.Base
             {
                 if (TranAlias == "PINV" || TranAlias == "PCRN")
                 {
-                    if (BrironexConvert.ToString(this.ddChequeNo.Columns["ChequeNo"].Value) == this.dsInvoice.PaymentDtl[this.dgPaymentDetail.Row].DocNo)
+                    if (SwilConvert.ToString(this.ddChequeNo.Columns["ChequeNo"].Value) == this.dsInvoice.PaymentDtl[this.dgPaymentDetail.Row].DocNo)
                     {
                         e.Cancel = true;
                         return;
@@ -602,7 +602,7 @@ namespace Dravevo.Base
             }
             else if (e.Column.DataColumn.DataField == "Select")
             {
-                if (!BrironexConvert.ToBoolean(e.Column.DataColumn.Value))
+                if (!SwilConvert.ToBoolean(e.Column.DataColumn.Value))
                 {
                     VelveMex.DataSets.drPaymentDtl drPayment = this.dsInvoice.PaymentDtl[this.dgPaymentDetail.Row];
                     ClearCreditCardFields(drPayment);
@@ -617,7 +617,7 @@ namespace Dravevo.Base
                     if (dsInvoice.PaymentDtl[this.dgPaymentDetail.Row].PaymentMode == "Card" && this.ddCreditCard.dtList.Rows.Count == 2 && this.dsInvoice.PaymentDtl[this.dgPaymentDetail.Row].FKCreditCardID == 0)
                     {
                         this.ddCreditCard.Row = 1;
-                        this.dsInvoice.PaymentDtl[this.dgPaymentDetail.Row].CardType = BrironexConvert.ToString(this.ddCreditCard.Columns["CreditCardType"].Value);
+                        this.dsInvoice.PaymentDtl[this.dgPaymentDetail.Row].CardType = SwilConvert.ToString(this.ddCreditCard.Columns["CreditCardType"].Value);
 
                         SetDataOnCardTypeUpdate();
                     }
@@ -636,22 +636,22 @@ namespace Dravevo.Base
                 {
                     // The Row of the account or bank dropdown decides FKBankID, so it has to be on
                     // the chosen entry when this runs.
-                    this.dsInvoice.PaymentDtl[this.dgPaymentDetail.Row].FKBankID = BrironexConvert.ToInt64(((System.Data.DataSet)((C1.Win.C1TrueDBGrid.BaseGrid.Frame)this.ddAccount).DataSource).Tables[0].Rows[this.ddAccount.Row]["PKID"]);
-                    this.ddChequeNo.PKBankAccountID = BrironexConvert.ToInt64(((System.Data.DataSet)((C1.Win.C1TrueDBGrid.BaseGrid.Frame)this.ddAccount).DataSource).Tables[0].Rows[this.ddAccount.Row]["PKID"]);
+                    this.dsInvoice.PaymentDtl[this.dgPaymentDetail.Row].FKBankID = SwilConvert.ToInt64(((System.Data.DataSet)((C1.Win.C1TrueDBGrid.BaseGrid.Frame)this.ddAccount).DataSource).Tables[0].Rows[this.ddAccount.Row]["PKID"]);
+                    this.ddChequeNo.PKBankAccountID = SwilConvert.ToInt64(((System.Data.DataSet)((C1.Win.C1TrueDBGrid.BaseGrid.Frame)this.ddAccount).DataSource).Tables[0].Rows[this.ddAccount.Row]["PKID"]);
                 }
                 else
                 {
-                    this.dsInvoice.PaymentDtl[this.dgPaymentDetail.Row].FKBankID = BrironexConvert.ToInt64(((System.Data.DataSet)((C1.Win.C1TrueDBGrid.BaseGrid.Frame)this.ddBank).DataSource).Tables[0].Rows[this.ddBank.Row]["PKID"]);
+                    this.dsInvoice.PaymentDtl[this.dgPaymentDetail.Row].FKBankID = SwilConvert.ToInt64(((System.Data.DataSet)((C1.Win.C1TrueDBGrid.BaseGrid.Frame)this.ddBank).DataSource).Tables[0].Rows[this.ddBank.Row]["PKID"]);
                 }
             }
             else if (e.Column.DataColumn.DataField == "DocNo")
             {
                 if (TranAlias == "PINV" || TranAlias == "PCRN")
                 {
-                    if (BrironexConvert.ToString(this.ddChequeNo.Columns["ChequeNo"].Value) == this.dsInvoice.PaymentDtl[this.dgPaymentDetail.Row].DocNo)
+                    if (SwilConvert.ToString(this.ddChequeNo.Columns["ChequeNo"].Value) == this.dsInvoice.PaymentDtl[this.dgPaymentDetail.Row].DocNo)
                     {
-                        this.dsInvoice.PaymentDtl[this.dgPaymentDetail.Row].FKBankID = BrironexConvert.ToInt64(this.ddChequeNo.Columns["FKBankID"].Value);
-                        this.dsInvoice.PaymentDtl[this.dgPaymentDetail.Row].Bank = BrironexConvert.ToString(this.ddChequeNo.Columns["BankAccount"].Value);
+                        this.dsInvoice.PaymentDtl[this.dgPaymentDetail.Row].FKBankID = SwilConvert.ToInt64(this.ddChequeNo.Columns["FKBankID"].Value);
+                        this.dsInvoice.PaymentDtl[this.dgPaymentDetail.Row].Bank = SwilConvert.ToString(this.ddChequeNo.Columns["BankAccount"].Value);
                     }
                 }
             }
@@ -659,8 +659,8 @@ namespace Dravevo.Base
 
         private void SetDataOnCardTypeUpdate()
         {
-            this.dsInvoice.PaymentDtl[this.dgPaymentDetail.Row].FKCreditCardID = BrironexConvert.ToInt64(this.ddCreditCard.Columns["PKID"].Value);
-            this.dsInvoice.PaymentDtl[this.dgPaymentDetail.Row].FKBankPostID = BrironexConvert.ToInt64(this.ddCreditCard.Columns["FKPostingID"].Value);
+            this.dsInvoice.PaymentDtl[this.dgPaymentDetail.Row].FKCreditCardID = SwilConvert.ToInt64(this.ddCreditCard.Columns["PKID"].Value);
+            this.dsInvoice.PaymentDtl[this.dgPaymentDetail.Row].FKBankPostID = SwilConvert.ToInt64(this.ddCreditCard.Columns["FKPostingID"].Value);
 
             // Choosing a card type on an unselected row selects it and charges it the balance. The
             // recalculation then refreshes BalAmt before the balance check below.
@@ -674,7 +674,7 @@ namespace Dravevo.Base
 
             // The card component is called only when a balance is still due and an Assembly is
             // configured, and only for SINV, SDRN and PDRN.
-            if (this.dsInvoice.Transaction[0].BalAmt > 0 && BrironexConvert.ToString(this.ddCreditCard.Columns["Assembly"].Value) != "")
+            if (this.dsInvoice.Transaction[0].BalAmt > 0 && SwilConvert.ToString(this.ddCreditCard.Columns["Assembly"].Value) != "")
             {
                 if (TranAlias == "SINV" || TranAlias == "SDRN" || TranAlias == "PDRN")
                 {
@@ -690,8 +690,8 @@ namespace Dravevo.Base
 
             // If the component reports failure, the row is unselected and its card fields are
             // cleared.
-            if (!objwsTran.wsGetCreditCard(drPayment, TranAlias, BrironexConvert.ToString(this.ddCreditCard.Columns["Assembly"].Value), BrironexConvert.ToString(this.ddCreditCard.Columns["Class"].Value),
-                BrironexConvert.ToString(this.ddCreditCard.Columns["Method"].Value), BrironexConvert.ToString(this.ddCreditCard.Columns["Parameter"].Value)))
+            if (!objwsTran.wsGetCreditCard(drPayment, TranAlias, SwilConvert.ToString(this.ddCreditCard.Columns["Assembly"].Value), SwilConvert.ToString(this.ddCreditCard.Columns["Class"].Value),
+                SwilConvert.ToString(this.ddCreditCard.Columns["Method"].Value), SwilConvert.ToString(this.ddCreditCard.Columns["Parameter"].Value)))
             {
                 drPayment.Selected = false;
                 ClearCreditCardFields(drPayment);
@@ -781,7 +781,7 @@ namespace Dravevo.Base
             {
                 // Choosing an entry copies its ID, series, date and adjustable amount into the
                 // grid row. Interest and Rebate are reset to 0.
-                if (BrironexConvert.ToString(e.Column.DataColumn.Value) != string.Empty)
+                if (SwilConvert.ToString(e.Column.DataColumn.Value) != string.Empty)
                 {
                     System.Data.DataRow dr = this.dgAdvanceAdj.dtGrid.Rows[this.dgAdvanceAdj.Row];
                     dr["FKID"] = this.ddAdvanceAdj.Columns["PKID"].Value;

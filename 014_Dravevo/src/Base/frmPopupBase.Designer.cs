@@ -7,10 +7,10 @@ namespace Dravevo.Base
         /// </summary>
         private System.ComponentModel.IContainer components = null;
 
-        public ZenroLor.SwilGroupBox gbBase;
-        public ZenroLor.SwilButton btnCancel;
-        public ZenroLor.SwilButton btnSave;
-        public ZenroLor.SwilButton btnReturnBack;
+        public ZenroLor.BrironexGroupBox gbBase;
+        public ZenroLor.BrironexButton btnCancel;
+        public ZenroLor.BrironexButton btnSave;
+        public ZenroLor.BrironexButton btnReturnBack;
 
         /// <summary> 
         /// Clean up any resources being used.
@@ -35,10 +35,10 @@ namespace Dravevo.Base
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmPopupBase));
-            this.gbBase = new ZenroLor.SwilGroupBox(this.components);
-            this.btnCancel = new ZenroLor.SwilButton(this.components);
-            this.btnSave = new ZenroLor.SwilButton(this.components);
-            this.btnReturnBack = new ZenroLor.SwilButton(this.components);
+            this.gbBase = new ZenroLor.BrironexGroupBox(this.components);
+            this.btnCancel = new ZenroLor.BrironexButton(this.components);
+            this.btnSave = new ZenroLor.BrironexButton(this.components);
+            this.btnReturnBack = new ZenroLor.BrironexButton(this.components);
             this.SuspendLayout();
             // 
             // gbBase

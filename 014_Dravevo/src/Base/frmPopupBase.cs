@@ -2,7 +2,7 @@ using System.Windows.Forms;
 
 namespace Dravevo.Base
 {
-    public partial class frmPopupBase : Custom_Controls.SwilForm
+    public partial class frmPopupBase : Custom_Controls.BrironexForm
     {
 
         public frmPopupBase()

@@ -215,7 +215,7 @@ namespace Dravevo.Base
 
         private void cboPaymentMode_TextChanged(object sender, EventArgs e)
         {
-            if (GeneralClass.BrironexConvert.ToString(cboPaymentMode.SelectedValue) == "R")
+            if (GeneralClass.SwilConvert.ToString(cboPaymentMode.SelectedValue) == "R")
             {
                 txtPaymentDays.Enabled = true;
             }
@@ -230,7 +230,7 @@ namespace Dravevo.Base
 
         private void cboCarrier_ValueChange(object sender, EventArgs  e)
         {
-            dsInvoice.Transaction[0].Carrier = GeneralClass.BrironexConvert.ToString(cboCarrier.Columns["Carrier"].Value);
+            dsInvoice.Transaction[0].Carrier = GeneralClass.SwilConvert.ToString(cboCarrier.Columns["Carrier"].Value);
         }
 
 

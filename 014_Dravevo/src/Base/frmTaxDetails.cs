@@ -13,12 +13,12 @@ namespace Dravevo.Base
         char TranType;
         bool ToModify;
         private Dravevo.Custom_Controls.ddTaxCode ddTaxCode;
-        private ZenroLor.SwilTrueDbGridNew dgTaxDetail;
-        private ZenroLor.SwilToggleButton btnCategoryWise;
+        private ZenroLor.BrironexTrueDbGridNew dgTaxDetail;
+        private ZenroLor.BrironexToggleButton btnCategoryWise;
         wsTrekkerWinServices.wsTran objwsBase = null;
         private Dravevo.Custom_Controls.btnSalesPersonFilter btnSalesPersonFilter1;
 
-        internal frmTaxDetails(VelveMex.SwilDataSet dsInvoice, char TranType, bool ToModify, wsTrekkerWinServices.wsTran objwsBase)
+        internal frmTaxDetails(VelveMex.BrironexDataSet dsInvoice, char TranType, bool ToModify, wsTrekkerWinServices.wsTran objwsBase)
         {
             InitializeComponent();
             // The cast throws InvalidCastException unless the caller passes a dsPurchase, because
@@ -39,7 +39,7 @@ namespace Dravevo.Base
             btnSave.Location = new System.Drawing.Point(850, 327);
             btnReturnBack.Location = new System.Drawing.Point(850, 332);
 
-            dgTaxDetail = new ZenroLor.SwilTrueDbGridNew();
+            dgTaxDetail = new ZenroLor.BrironexTrueDbGridNew();
             SuspendLayout();
             // 
             // dgTaxDetail
@@ -48,11 +48,11 @@ namespace Dravevo.Base
             dgTaxDetail.Location = new System.Drawing.Point(3, 16);
             dgTaxDetail.Name = "dgTaxDetail";
             dgTaxDetail.TabIndex = 0;
-            dgTaxDetail.AfterColumnUpdate += new ZenroLor.SwilTrueDbGridNew.MyEventHandlerOnAfterColUpdate(dgTaxDetail_AfterColumnUpdate);
-            dgTaxDetail.BeforeColumnEdit += new ZenroLor.SwilTrueDbGridNew.MyEventHandlerOnBeforeColEdit(dgTaxDetail_BeforeColumnEdit);
+            dgTaxDetail.AfterColumnUpdate += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerOnAfterColUpdate(dgTaxDetail_AfterColumnUpdate);
+            dgTaxDetail.BeforeColumnEdit += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerOnBeforeColEdit(dgTaxDetail_BeforeColumnEdit);
             gbBase.Controls.Add(dgTaxDetail);
 
-            btnCategoryWise = new ZenroLor.SwilToggleButton();
+            btnCategoryWise = new ZenroLor.BrironexToggleButton();
             btnCategoryWise.Location = new System.Drawing.Point(10, 327);
             btnCategoryWise.Size = new System.Drawing.Size(150, 30);
             btnCategoryWise.Name = "btnCategoryWise";
@@ -374,7 +374,7 @@ namespace Dravevo.Base
             }
         }
 
-        public override void SetGridLayout(ZenroLor.SwilTrueDbGridNew dg)
+        public override void SetGridLayout(ZenroLor.BrironexTrueDbGridNew dg)
         {
             if (btnCategoryWise.Pressed == false)
             {

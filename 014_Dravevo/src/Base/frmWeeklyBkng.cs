@@ -45,13 +45,13 @@ namespace Dravevo.Base
         private void dgBaseList_DoubleClick(object sender, EventArgs e)
         {
             // Skips blank cells so an empty grid row never triggers a service call.
-            if (GeneralClass.BrironexConvert.ToString(this.dgBaseList.Columns[0].CellText(this.dgBaseList.Row)) != "")
+            if (GeneralClass.SwilConvert.ToString(this.dgBaseList.Columns[0].CellText(this.dgBaseList.Row)) != "")
             {
                 this.valArr[0] = this.dgBaseList.Columns[0].CellText(this.dgBaseList.Row).ToString().Split(new char[] { '-' })[0];
                 this.valArr[1] = this.dgBaseList.Columns[0].CellText(this.dgBaseList.Row).ToString().Split(new char[] { '-' })[1];
                 // Fetches bookings for the selected week's start and end dates and keeps the
                 // result in dsgrid, replacing the week list's DataSet reference.
-                this.dsgrid = this.objwsAdvbooking.wsDataGet(GeneralClass.BrironexConvert.ToDateTime(this.valArr[0]), GeneralClass.BrironexConvert.ToDateTime(this.valArr[1]));
+                this.dsgrid = this.objwsAdvbooking.wsDataGet(GeneralClass.SwilConvert.ToDateTime(this.valArr[0]), GeneralClass.SwilConvert.ToDateTime(this.valArr[1]));
                 new frmBrowse("Advance Bookings", this.dsgrid) { 
                     Normal = true,
                     Owner = this,
@@ -109,7 +109,7 @@ namespace Dravevo.Base
             dsAdvBookingList.Tables[0].DefaultView.Sort = "ToDate Desc";
             // Sorting ToDate descending makes row 0 the latest booking end date; an empty booking
             // table throws here and is caught by the Load handler.
-            DateTime date = GeneralClass.BrironexConvert.ToDateTime(dsAdvBookingList.Tables[0].DefaultView.ToTable().Rows[0]["ToDate"]).Date;
+            DateTime date = GeneralClass.SwilConvert.ToDateTime(dsAdvBookingList.Tables[0].DefaultView.ToTable().Rows[0]["ToDate"]).Date;
             // Starts at yesterday so the first block begins today; if the latest ToDate is before
             // today, no rows are produced.
             DateTime time = DateTime.Today.AddDays(-1.0);

@@ -69,7 +69,7 @@ namespace Dravevo.CommonUI
             dsBase = dsAccomType = ((wsTrekkerWinServices.wsAccomType)objwsBase).dsAccomType;
             UniqueColumn = ((wsTrekkerWinServices.wsAccomType)objwsBase).UniqueColumn;
 
-            dgName.AfterColumnUpdate += new SwilTrueDbGridNew.MyEventHandlerOnAfterColUpdate(dgName_AfterColumnUpdate);
+            dgName.AfterColumnUpdate += new BrironexTrueDbGridNew.MyEventHandlerOnAfterColUpdate(dgName_AfterColumnUpdate);
         }
         #endregion
         public override void SetFormLoad()

@@ -89,7 +89,7 @@ namespace Dravevo.CommonUI
             gbBase.Controls.Add(this.ddAccomType);
             gbBase.Controls.Add(ddStatus);
 
-            dgName.AfterColumnUpdate += new ZenroLor.SwilTrueDbGridNew.MyEventHandlerOnAfterColUpdate(dgName_AfterColumnUpdate);
+            dgName.AfterColumnUpdate += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerOnAfterColUpdate(dgName_AfterColumnUpdate);
         }
 
         public override void SetFormLoad()
@@ -122,7 +122,7 @@ namespace Dravevo.CommonUI
                 {
                     // The row picked in ddStatus supplies the stored letter code. A cleared
                     // description falls back to 'V' (Vacant).
-                    dr.Status = GeneralClass.SwilConvert.ToChar(((VelveMex.SwilDataTable)ddStatus.DataSource).Rows[ddStatus.Row]["Status"]);
+                    dr.Status = GeneralClass.SwilConvert.ToChar(((VelveMex.BrironexDataTable)ddStatus.DataSource).Rows[ddStatus.Row]["Status"]);
                 }
                 else
                 {
@@ -159,8 +159,8 @@ namespace Dravevo.CommonUI
 
         private void StatusSetDropDown()
         {
-            VelveMex.SwilDataSet dsOth = new VelveMex.SwilDataSet();
-            VelveMex.SwilDataTable dtOth = new VelveMex.SwilDataTable();
+            VelveMex.BrironexDataSet dsOth = new VelveMex.BrironexDataSet();
+            VelveMex.BrironexDataTable dtOth = new VelveMex.BrironexDataTable();
             dtOth.TableName = "Status";
             dtOth.Columns.Add("StatusDesc");
             dtOth.Columns.Add("Status");

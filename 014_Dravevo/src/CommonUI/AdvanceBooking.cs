@@ -23,8 +23,8 @@ namespace Dravevo.CommonUI
         private ddAccomType ddAccomType;
         private ddAccommodation ddAccom;
         private ddEmployee ddEmployee;
-        private SwilTimePicker tpFrom;
-        private SwilTimePicker tpTo;
+        private BrironexTimePicker tpFrom;
+        private BrironexTimePicker tpTo;
 
         /// <summary>
         /// This constructor does not call CreateControls, so no service, datasets or grid handlers
@@ -58,13 +58,13 @@ namespace Dravevo.CommonUI
             this.ddEmployee = new ddEmployee();
             // The time pickers are not added to gbBase; they serve only as in-cell editors for the
             // two time columns.
-            this.tpFrom = new SwilTimePicker();
-            this.tpTo = new SwilTimePicker();
+            this.tpFrom = new BrironexTimePicker();
+            this.tpTo = new BrironexTimePicker();
             base.gbBase.Controls.Add(this.ddAccomType);
             base.gbBase.Controls.Add(this.ddAccom);
             base.gbBase.Controls.Add(this.ddEmployee);
-            base.dgName.AfterColumnUpdate += new SwilTrueDbGridNew.MyEventHandlerOnAfterColUpdate(this.dgName_AfterColumnUpdate);
-            base.dgName.BeforeColumnEdit += new SwilTrueDbGridNew.MyEventHandlerOnBeforeColEdit(this.dgName_BeforeColumnEdit);
+            base.dgName.AfterColumnUpdate += new BrironexTrueDbGridNew.MyEventHandlerOnAfterColUpdate(this.dgName_AfterColumnUpdate);
+            base.dgName.BeforeColumnEdit += new BrironexTrueDbGridNew.MyEventHandlerOnBeforeColEdit(this.dgName_BeforeColumnEdit);
         }
 
         public override void SetFormLoad()

@@ -16,25 +16,25 @@ namespace Dravevo.CommonUI
     {
         private System.ComponentModel.IContainer components;
         private VelveMex.DataSets.dsAreaAllocation dsAreaAllocation;
-        private ZenroLor.SwilLabel lblReferbyMan;
-        private ZenroLor.SwilLabel lblReferby;
+        private ZenroLor.BrironexLabel lblReferbyMan;
+        private ZenroLor.BrironexLabel lblReferby;
         private Dravevo.Custom_Controls.cboReferBy cboReferby;
-        private ZenroLor.SwilLabel lblZone;
+        private ZenroLor.BrironexLabel lblZone;
         private Dravevo.Custom_Controls.cboZone cboZone;
-        private ZenroLor.SwilLabel lblRegion;
+        private ZenroLor.BrironexLabel lblRegion;
         private Dravevo.Custom_Controls.cboRegion cboRegion;
-        private ZenroLor.SwilLabel lblArea;
+        private ZenroLor.BrironexLabel lblArea;
         private Dravevo.Custom_Controls.cboArea cboArea;
-        private ZenroLor.SwilLabel lblLocality;
+        private ZenroLor.BrironexLabel lblLocality;
         private Dravevo.Custom_Controls.cboLocality cboLocality;
-        private ZenroLor.SwilLabel lblMktGroup;
+        private ZenroLor.BrironexLabel lblMktGroup;
         private Dravevo.Custom_Controls.cboMarketing cboMktGroup;
-        private ZenroLor.SwilLabel lblMktCompany;
+        private ZenroLor.BrironexLabel lblMktCompany;
         private Dravevo.Custom_Controls.cboMktCompany cboMktCompany;
-        private ZenroLor.SwilLabel lblDateFrom;
-        private ZenroLor.SwilDateTimePicker dtpDateFrom;
-        private ZenroLor.SwilLabel lblDateUpto;
-        private ZenroLor.SwilDateTimePicker dtpDateUpto;
+        private ZenroLor.BrironexLabel lblDateFrom;
+        private ZenroLor.BrironexDateTimePicker dtpDateFrom;
+        private ZenroLor.BrironexLabel lblDateUpto;
+        private ZenroLor.BrironexDateTimePicker dtpDateUpto;
         private wsTrekkerWinServices.wsArea objwsArea = new wsTrekkerWinServices.wsArea();
 
         public AreaAllocationMaster(object Tag, Int64 nUID)
@@ -59,28 +59,28 @@ namespace Dravevo.CommonUI
             components = new System.ComponentModel.Container();
             // Child index 0 puts the group box at the front of the form's z-order.
             this.Controls.SetChildIndex(this.gbBase, 0);
-            this.lblReferbyMan = new ZenroLor.SwilLabel(components, 25, 27, "lblReferbyMan", true);
-            this.lblReferby = new ZenroLor.SwilLabel(components, 35, 30, 85, 25, "Refer By", "lblReferby");
+            this.lblReferbyMan = new ZenroLor.BrironexLabel(components, 25, 27, "lblReferbyMan", true);
+            this.lblReferby = new ZenroLor.BrironexLabel(components, 35, 30, 85, 25, "Refer By", "lblReferby");
             this.cboReferby = new Dravevo.Custom_Controls.cboReferBy(185, 30, 200, 22, "cboReferby", 1, true);
-            this.lblZone = new ZenroLor.SwilLabel(components, 35, 65, 85, 25, "Zone", "lblZone");
+            this.lblZone = new ZenroLor.BrironexLabel(components, 35, 65, 85, 25, "Zone", "lblZone");
             this.cboZone = new Dravevo.Custom_Controls.cboZone(185, 65, 200, 22, "cboZone", 2, true);
-            this.lblRegion = new ZenroLor.SwilLabel(components, 35, 100, 85, 25, "Region", "lblRegion");
+            this.lblRegion = new ZenroLor.BrironexLabel(components, 35, 100, 85, 25, "Region", "lblRegion");
             this.cboRegion = new Dravevo.Custom_Controls.cboRegion(185, 100, 200, 22, "cboRegion", 3, true);
-            this.cboRegion.ValueChange += new ZenroLor.SwilComboBox.MyEventHandlerOnValueChange(cboRegion_ValueChange);
-            this.lblArea = new ZenroLor.SwilLabel(components, 35, 135, 85, 25, "Area", "lblArea");
+            this.cboRegion.ValueChange += new ZenroLor.BrironexComboBox.MyEventHandlerOnValueChange(cboRegion_ValueChange);
+            this.lblArea = new ZenroLor.BrironexLabel(components, 35, 135, 85, 25, "Area", "lblArea");
             this.cboArea = new Dravevo.Custom_Controls.cboArea(185, 135, 200, 22, "cboArea", 4, true);
-            this.cboArea.ValueChange += new ZenroLor.SwilComboBox.MyEventHandlerOnValueChange(cboArea_ValueChange);
-            this.lblLocality = new ZenroLor.SwilLabel(components, 35, 170, 85, 25, "Locality", "lblLocality");
+            this.cboArea.ValueChange += new ZenroLor.BrironexComboBox.MyEventHandlerOnValueChange(cboArea_ValueChange);
+            this.lblLocality = new ZenroLor.BrironexLabel(components, 35, 170, 85, 25, "Locality", "lblLocality");
             this.cboLocality = new Dravevo.Custom_Controls.cboLocality(185, 170, 200, 22, "cboLocality", 5, true);
-            this.cboLocality.ValueChange += new ZenroLor.SwilComboBox.MyEventHandlerOnValueChange(cboLocality_ValueChange);
-            this.lblMktCompany = new ZenroLor.SwilLabel(components, 35, 205, 145, 25, "Marketing Company", "lblMktCompany");
+            this.cboLocality.ValueChange += new ZenroLor.BrironexComboBox.MyEventHandlerOnValueChange(cboLocality_ValueChange);
+            this.lblMktCompany = new ZenroLor.BrironexLabel(components, 35, 205, 145, 25, "Marketing Company", "lblMktCompany");
             this.cboMktCompany = new Dravevo.Custom_Controls.cboMktCompany(185, 205, 200, 22, "cboMktCompany", 6, true);
-            this.lblMktGroup = new ZenroLor.SwilLabel(components, 35, 240, 140, 25, "Marketing Group", "lblMktGroup");
+            this.lblMktGroup = new ZenroLor.BrironexLabel(components, 35, 240, 140, 25, "Marketing Group", "lblMktGroup");
             this.cboMktGroup = new Dravevo.Custom_Controls.cboMarketing(185, 240, 200, 22, "cboMktGroup", 7, true);
-            this.lblDateFrom = new ZenroLor.SwilLabel(components, 35, 275, 140, 25, "Date From", "lblDateFrom");
-            this.dtpDateFrom = new ZenroLor.SwilDateTimePicker(185, 275, 100, 22, "dtpDateFrom", 8, true);
-            this.lblDateUpto = new ZenroLor.SwilLabel(components, 35, 310, 140, 25, "Date Up To", "lblDateUpto");
-            this.dtpDateUpto = new ZenroLor.SwilDateTimePicker(185, 310, 100, 22, "dtpDateUpto", 9, true);
+            this.lblDateFrom = new ZenroLor.BrironexLabel(components, 35, 275, 140, 25, "Date From", "lblDateFrom");
+            this.dtpDateFrom = new ZenroLor.BrironexDateTimePicker(185, 275, 100, 22, "dtpDateFrom", 8, true);
+            this.lblDateUpto = new ZenroLor.BrironexLabel(components, 35, 310, 140, 25, "Date Up To", "lblDateUpto");
+            this.dtpDateUpto = new ZenroLor.BrironexDateTimePicker(185, 310, 100, 22, "dtpDateUpto", 9, true);
 
             //Add Array of Controls
             this.gbBase.Controls.Add(this.lblReferbyMan);
@@ -106,10 +106,10 @@ namespace Dravevo.CommonUI
             // These handlers are wired after the controls are added to gbBase, while the
             // ValueChange handlers above are wired at construction.
             this.cboRegion.Leave += new EventHandler(cboRegion_Leave);
-            this.cboZone.ValueChange += new ZenroLor.SwilComboBox.MyEventHandlerOnValueChange(cboZone_ValueChange);
-            this.cboRegion.BeforeDropDown += new ZenroLor.SwilComboBox.MyEventHandlerBeforeDropDown(cboRegion_BeforeDropDown);
-            this.cboArea.BeforeDropDown += new ZenroLor.SwilComboBox.MyEventHandlerBeforeDropDown(cboArea_BeforeDropDown);
-            this.cboLocality.BeforeDropDown += new ZenroLor.SwilComboBox.MyEventHandlerBeforeDropDown(cboLocality_BeforeDropDown);
+            this.cboZone.ValueChange += new ZenroLor.BrironexComboBox.MyEventHandlerOnValueChange(cboZone_ValueChange);
+            this.cboRegion.BeforeDropDown += new ZenroLor.BrironexComboBox.MyEventHandlerBeforeDropDown(cboRegion_BeforeDropDown);
+            this.cboArea.BeforeDropDown += new ZenroLor.BrironexComboBox.MyEventHandlerBeforeDropDown(cboArea_BeforeDropDown);
+            this.cboLocality.BeforeDropDown += new ZenroLor.BrironexComboBox.MyEventHandlerBeforeDropDown(cboLocality_BeforeDropDown);
         }
 
         /// <summary>

@@ -14,28 +14,28 @@ namespace Dravevo.CommonUI
         VelveMex.DataSets.dsBank dsBank;
         private System.ComponentModel.IContainer components;
         //Declare Controls
-        private SwilLabel lblNameMan;
+        private BrironexLabel lblNameMan;
 
-        private SwilLabel lblName;
-        private SwilTextBox txtName;
-        private SwilLabel lblAddress;
-        private SwilRichTextBox txtAddress;
-        private SwilLabel lblStation;
+        private BrironexLabel lblName;
+        private BrironexTextBox txtName;
+        private BrironexLabel lblAddress;
+        private BrironexRichTextBox txtAddress;
+        private BrironexLabel lblStation;
         private Custom_Controls.cboStation cboStation;
-        private SwilLabel lblLocality;
+        private BrironexLabel lblLocality;
         private Custom_Controls.cboLocality cboLocality;
-        private SwilLabel lblPincode;
-        private SwilTextBox txtPincode;
-        private SwilLabel lblFax;
-        private SwilTextBox txtFax;
-        private SwilLabel lblPhone;
-        private SwilTextBox txtPhone;
-        private SwilLabel lblMobile;
-        private SwilTextBox txtMobile;
-        private SwilLabel lblMail;
-        private SwilTextBox txtMail;
-        private SwilLabel lblWeb;
-        private SwilTextBox txtWeb;
+        private BrironexLabel lblPincode;
+        private BrironexTextBox txtPincode;
+        private BrironexLabel lblFax;
+        private BrironexTextBox txtFax;
+        private BrironexLabel lblPhone;
+        private BrironexTextBox txtPhone;
+        private BrironexLabel lblMobile;
+        private BrironexTextBox txtMobile;
+        private BrironexLabel lblMail;
+        private BrironexTextBox txtMail;
+        private BrironexLabel lblWeb;
+        private BrironexTextBox txtWeb;
 
         #endregion
         //...................DESIGN CODE STARTS HERE........................
@@ -71,60 +71,60 @@ namespace Dravevo.CommonUI
 
             // This label is created before lblName and sits at the left of the Bank row, marking
             // the name as a required field.
-            lblNameMan = new ZenroLor.SwilLabel(components, 5, 37, "lblNameMan", true);
+            lblNameMan = new ZenroLor.BrironexLabel(components, 5, 37, "lblNameMan", true);
 
-            lblName = new ZenroLor.SwilLabel(components, 15, 40, 80, 25, "Bank", "lblName");
+            lblName = new ZenroLor.BrironexLabel(components, 15, 40, 80, 25, "Bank", "lblName");
 
             // The number after the control name is its tab order, running 0 to 9 down the form
             // from Name to WebSite; keep the sequence when adding a field.
-            txtName = new ZenroLor.SwilTextBox(110, 40, 320, 22, "txtName", 0, true);
+            txtName = new ZenroLor.BrironexTextBox(110, 40, 320, 22, "txtName", 0, true);
             // MaxLength caps typing only, so each limit here should match the width of its column
             // in Bank_Mas.
             this.txtName.MaxLength = 50;
 
-            lblAddress = new ZenroLor.SwilLabel(components, 15, 67, 80, 25, "Address", "lblAddress");
+            lblAddress = new ZenroLor.BrironexLabel(components, 15, 67, 80, 25, "Address", "lblAddress");
 
-            txtAddress = new ZenroLor.SwilRichTextBox(110, 67, 320, 59, "txtAddress", 1, true, true);
+            txtAddress = new ZenroLor.BrironexRichTextBox(110, 67, 320, 59, "txtAddress", 1, true, true);
             this.txtAddress.MaxLength = 200;
 
-            lblStation = new ZenroLor.SwilLabel(components, 15, 128, 80, 25, "Station", "lblStation");
+            lblStation = new ZenroLor.BrironexLabel(components, 15, 128, 80, 25, "Station", "lblStation");
 
             // Station and Locality share one row, each 116 wide, so the row lines up with the
             // 320-wide fields above and below it.
             cboStation = new Dravevo.Custom_Controls.cboStation(110, 128, 116, 22, "cboStation", 2, true);
 
-            lblLocality = new ZenroLor.SwilLabel(components, 235, 128, 70, 25, "Locality", "lblLocality");
+            lblLocality = new ZenroLor.BrironexLabel(components, 235, 128, 70, 25, "Locality", "lblLocality");
 
             cboLocality = new Dravevo.Custom_Controls.cboLocality(315, 128, 116, 22, "cboLoc", 3, true);
 
-            lblPincode = new ZenroLor.SwilLabel(components, 15, 155, 80, 25, "Pincode", "lblPincode");
+            lblPincode = new ZenroLor.BrironexLabel(components, 15, 155, 80, 25, "Pincode", "lblPincode");
 
-            txtPincode = new ZenroLor.SwilTextBox(110, 155, 116, 22, "txtPincode", 4, true);
+            txtPincode = new ZenroLor.BrironexTextBox(110, 155, 116, 22, "txtPincode", 4, true);
             this.txtPincode.MaxLength = 20;
 
-            lblFax = new ZenroLor.SwilLabel(components, 235, 155, 60, 25, "Fax", "lblFax");
+            lblFax = new ZenroLor.BrironexLabel(components, 235, 155, 60, 25, "Fax", "lblFax");
 
-            txtFax = new ZenroLor.SwilTextBox(315, 155, 116, 22, "txtFax", 5, true);
+            txtFax = new ZenroLor.BrironexTextBox(315, 155, 116, 22, "txtFax", 5, true);
             this.txtFax.MaxLength = 20;
 
-            lblPhone = new ZenroLor.SwilLabel(components, 15, 182, 80, 25, "Phone", "lblPhone");
+            lblPhone = new ZenroLor.BrironexLabel(components, 15, 182, 80, 25, "Phone", "lblPhone");
 
-            txtPhone = new ZenroLor.SwilTextBox(110, 182, 116, 22, "txtPhone", 6, true);
+            txtPhone = new ZenroLor.BrironexTextBox(110, 182, 116, 22, "txtPhone", 6, true);
             this.txtPhone.MaxLength = 20;
 
-            lblMobile = new ZenroLor.SwilLabel(components, 235, 182, 60, 25, "Mobile", "lblMobile");
+            lblMobile = new ZenroLor.BrironexLabel(components, 235, 182, 60, 25, "Mobile", "lblMobile");
 
-            txtMobile = new ZenroLor.SwilTextBox(315, 182, 116, 22, "txtMobile", 7, true);
+            txtMobile = new ZenroLor.BrironexTextBox(315, 182, 116, 22, "txtMobile", 7, true);
             this.txtMobile.MaxLength = 20;
 
-            lblMail = new ZenroLor.SwilLabel(components, 15, 209, 80, 25, "EMail", "lblMail");
+            lblMail = new ZenroLor.BrironexLabel(components, 15, 209, 80, 25, "EMail", "lblMail");
 
-            txtMail = new ZenroLor.SwilTextBox(110, 209, 320, 22, "txtMail", 8, true);
+            txtMail = new ZenroLor.BrironexTextBox(110, 209, 320, 22, "txtMail", 8, true);
             this.txtMail.MaxLength = 50;
 
-            lblWeb = new ZenroLor.SwilLabel(components, 15, 236, 80, 25, "WebSite", "lblWeb");
+            lblWeb = new ZenroLor.BrironexLabel(components, 15, 236, 80, 25, "WebSite", "lblWeb");
 
-            txtWeb = new ZenroLor.SwilTextBox(110, 236, 320, 22, "txtWeb", 9, true);
+            txtWeb = new ZenroLor.BrironexTextBox(110, 236, 320, 22, "txtWeb", 9, true);
             this.txtWeb.MaxLength = 50;
 
             // The order of the Add calls affects only z-order among siblings, not tab order, which

@@ -12,11 +12,11 @@ namespace Dravevo.CommonUI
     public class CountryMaster : Dravevo.Base.frmBaseFormView
     {
         private VelveMex.DataSets.dsCountry dsCountry;
-        private ZenroLor.SwilLabel lblCountryMan;
-        private ZenroLor.SwilLabel lblCountry;
-        private ZenroLor.SwilTextBox txtCountry;
-        private ZenroLor.SwilLabel lblCapital;
-        private ZenroLor.SwilTextBox txtCapital;
+        private ZenroLor.BrironexLabel lblCountryMan;
+        private ZenroLor.BrironexLabel lblCountry;
+        private ZenroLor.BrironexTextBox txtCountry;
+        private ZenroLor.BrironexLabel lblCapital;
+        private ZenroLor.BrironexTextBox txtCapital;
         private System.ComponentModel.IContainer components;
 
         public CountryMaster(object Tag, Int64 nUID)
@@ -43,12 +43,12 @@ namespace Dravevo.CommonUI
             components = new System.ComponentModel.Container();
             // Child index 0 puts the group box at the front of the form's z-order.
             this.Controls.SetChildIndex(this.gbBase, 0);
-            this.lblCountryMan = new ZenroLor.SwilLabel(components, 65, 77, "lblCountryMan", true);
-            this.lblCountry = new ZenroLor.SwilLabel(components, 75, 80, 85, 25, "Country", "lblCountry");
-            this.txtCountry = new ZenroLor.SwilTextBox(165, 80, 200, 22, "txtCountry", 1, false);
+            this.lblCountryMan = new ZenroLor.BrironexLabel(components, 65, 77, "lblCountryMan", true);
+            this.lblCountry = new ZenroLor.BrironexLabel(components, 75, 80, 85, 25, "Country", "lblCountry");
+            this.txtCountry = new ZenroLor.BrironexTextBox(165, 80, 200, 22, "txtCountry", 1, false);
             this.txtCountry.MaxLength = 50;
-            this.lblCapital = new ZenroLor.SwilLabel(components, 75, 115, 85, 25, "Capital", "lblCapital");
-            this.txtCapital = new ZenroLor.SwilTextBox(165, 115, 200, 22, "txtCapital", 2, false);
+            this.lblCapital = new ZenroLor.BrironexLabel(components, 75, 115, 85, 25, "Capital", "lblCapital");
+            this.txtCapital = new ZenroLor.BrironexTextBox(165, 115, 200, 22, "txtCapital", 2, false);
             this.txtCapital.MaxLength = 50;
 
             //Add Array of Controls

@@ -16,23 +16,23 @@ namespace Dravevo.CommonUI
     {
         #region Declarations
         dsCreditCardType dsCreditCardType;
-        SwilLabel lblCardMan;
-        SwilLabel lblCard;
-        SwilLabel lblAssembly;
-        SwilLabel lblClass;
-        SwilLabel lblMethod;
-        SwilLabel lblParameter;
-        SwilTextBox txtAssembly;
-        SwilTextBox txtClass;
-        SwilTextBox txtMethod;
-        SwilTextBox txtParameter;
-        SwilTextBox txtCreditCard;
-        SwilLabel lblAccountMan;
-        SwilLabel lblAccount;
+        BrironexLabel lblCardMan;
+        BrironexLabel lblCard;
+        BrironexLabel lblAssembly;
+        BrironexLabel lblClass;
+        BrironexLabel lblMethod;
+        BrironexLabel lblParameter;
+        BrironexTextBox txtAssembly;
+        BrironexTextBox txtClass;
+        BrironexTextBox txtMethod;
+        BrironexTextBox txtParameter;
+        BrironexTextBox txtCreditCard;
+        BrironexLabel lblAccountMan;
+        BrironexLabel lblAccount;
         private cboAccount cboAccount;
         #endregion
 
-        SwilCheckBox chkShowInRpt;
+        BrironexCheckBox chkShowInRpt;
         /// <summary>
         /// Tag and nUID must be set before CreateControls, which runs the base form's setup that
         /// may read them.
@@ -55,7 +55,7 @@ namespace Dravevo.CommonUI
 
             UniqueColumn = ((wsTrekkerWinServices.wsMaster)(wsTrekkerWinServices.wsCrCardTypeMaster)objwsBase).UniqueColumn;
 
-            bsBase = new SwilBindingSource();
+            bsBase = new BrironexBindingSource();
             // The binding source is bound to the master table CreditCardType_Mas; every control
             // below binds through it.
             bsBase.DataSource = dsCreditCardType.CreditCardType_Mas;
@@ -69,31 +69,31 @@ namespace Dravevo.CommonUI
             // the ribbon and other base controls.
             this.Controls.SetChildIndex(this.gbBase, 0);
 
-            this.lblCardMan = new ZenroLor.SwilLabel(components, 65, 10, "lblCardMan", true);
-            this.lblCard = new ZenroLor.SwilLabel(components, 75, 13, 128, 25, "Credit Card Type", "lblCard");
+            this.lblCardMan = new ZenroLor.BrironexLabel(components, 65, 10, "lblCardMan", true);
+            this.lblCard = new ZenroLor.BrironexLabel(components, 75, 13, 128, 25, "Credit Card Type", "lblCard");
             // The tab indexes run 0 to 6 across the fields, which sets the keyboard order from
             // card type down to the report checkbox.
-            this.txtCreditCard = new ZenroLor.SwilTextBox(210, 13, 200, 22, "txtCreditCard", 0, true, false, 0, true);
+            this.txtCreditCard = new ZenroLor.BrironexTextBox(210, 13, 200, 22, "txtCreditCard", 0, true, false, 0, true);
 
             // 50 characters; the assembly, class and method fields below allow 200. The parameter
             // box has no limit set here.
             this.txtCreditCard.MaxLength = 50;
-            this.lblAccountMan = new ZenroLor.SwilLabel(components, 64, 45, "lblAccountMan", true);
-            this.lblAccount = new ZenroLor.SwilLabel(components, 75, 48, 80, 25, "Account", "lblAccount");
+            this.lblAccountMan = new ZenroLor.BrironexLabel(components, 64, 45, "lblAccountMan", true);
+            this.lblAccount = new ZenroLor.BrironexLabel(components, 75, 48, 80, 25, "Account", "lblAccount");
             this.cboAccount = new Dravevo.Custom_Controls.cboAccount(210, 48, 200, 22, "cboAccount", 1, true);
             
-            this.lblAssembly = new ZenroLor.SwilLabel(components, 75, 80, 80, 25, "Assembly", "lblAssembly");
-            this.txtAssembly = new ZenroLor.SwilTextBox(210, 80, 200, 22, "txtAssembly", 2, true, false, 0, true);
+            this.lblAssembly = new ZenroLor.BrironexLabel(components, 75, 80, 80, 25, "Assembly", "lblAssembly");
+            this.txtAssembly = new ZenroLor.BrironexTextBox(210, 80, 200, 22, "txtAssembly", 2, true, false, 0, true);
             this.txtAssembly.MaxLength = 200;
-            this.lblClass = new ZenroLor.SwilLabel(components, 75, 118, 80, 25, "Class", "lblClass");
-            this.txtClass = new ZenroLor.SwilTextBox(210, 118, 200, 22, "txtClass", 3, true, false, 0, true);
+            this.lblClass = new ZenroLor.BrironexLabel(components, 75, 118, 80, 25, "Class", "lblClass");
+            this.txtClass = new ZenroLor.BrironexTextBox(210, 118, 200, 22, "txtClass", 3, true, false, 0, true);
             this.txtClass.MaxLength = 200;
-            this.lblMethod = new ZenroLor.SwilLabel(components, 75, 153, 80, 25, "Method", "lblMethod");
-            this.txtMethod = new ZenroLor.SwilTextBox(210, 153, 200, 22, "txtMethod", 4, true, false, 0, true);
+            this.lblMethod = new ZenroLor.BrironexLabel(components, 75, 153, 80, 25, "Method", "lblMethod");
+            this.txtMethod = new ZenroLor.BrironexTextBox(210, 153, 200, 22, "txtMethod", 4, true, false, 0, true);
             this.txtMethod.MaxLength = 200;
-            this.lblParameter = new ZenroLor.SwilLabel(components, 75, 190, 80, 25, "Parameter", "lblParameter");
-            this.txtParameter = new ZenroLor.SwilTextBox(210, 190, 200, 22, "txtParameter", 5, true, false, 0, true);
-            this.chkShowInRpt = new ZenroLor.SwilCheckBox(75, 222, 87, 25, "chkShowInRpt", "Show Detail In Report", 6, true);
+            this.lblParameter = new ZenroLor.BrironexLabel(components, 75, 190, 80, 25, "Parameter", "lblParameter");
+            this.txtParameter = new ZenroLor.BrironexTextBox(210, 190, 200, 22, "txtParameter", 5, true, false, 0, true);
+            this.chkShowInRpt = new ZenroLor.BrironexCheckBox(75, 222, 87, 25, "chkShowInRpt", "Show Detail In Report", 6, true);
             this.gbBase.Controls.Add(this.lblCardMan);
             this.gbBase.Controls.Add(this.lblCard);
             this.gbBase.Controls.Add(this.txtCreditCard);

@@ -132,11 +132,11 @@ namespace Dravevo.CommonUI
             dsProduct.Clear();
             //----------------------------ProductName---------------------------------------------------------------
             if (e.Column.DataColumn.DataField.ToString() == "NameToDisplay"
-                && BrironexConvert.ToString(e.Column.DataColumn.Value) != "")
+                && SwilConvert.ToString(e.Column.DataColumn.Value) != "")
             {
                 // Resolves the typed text as a barcode into dsProduct before the cell is
                 // committed; the AfterColumnUpdate handler then reads the first result row.
-                objProduct.wsSetProductByBarcode(dsProduct, BrironexConvert.ToString(e.Column.DataColumn.Value), 0, true, 0, 0, DBNull.Value);
+                objProduct.wsSetProductByBarcode(dsProduct, SwilConvert.ToString(e.Column.DataColumn.Value), 0, true, 0, 0, DBNull.Value);
             }
         }
 
@@ -146,13 +146,13 @@ namespace Dravevo.CommonUI
 
             if (e.Column.DataColumn.DataField == "FromTime")
             {
-                if (BrironexConvert.ToString(dgName.Columns["FromTime"].Value) != "")
+                if (SwilConvert.ToString(dgName.Columns["FromTime"].Value) != "")
                 {
                     if (!tpFromTime.ValueIsDbNull)
                     {
                         // Builds the time as a zero-padded "HH:mm" string, e.g. 9 hours 5 minutes
                         // gives "09:05", so TimeSpan.Parse on the next line reads it back.
-                        DrCurrent.FromTime = BrironexConvert.ToDateTime(tpFromTime.Value).TimeOfDay.Hours.ToString().PadLeft(2, '0') + ":" + BrironexConvert.ToDateTime(tpFromTime.Value).TimeOfDay.Minutes.ToString().PadLeft(2, '0');                       
+                        DrCurrent.FromTime = SwilConvert.ToDateTime(tpFromTime.Value).TimeOfDay.Hours.ToString().PadLeft(2, '0') + ":" + SwilConvert.ToDateTime(tpFromTime.Value).TimeOfDay.Minutes.ToString().PadLeft(2, '0');                       
                         // Keeps the date part of FromDate and replaces its time of day with
                         // FromTime, e.g. a FromDate of the 3rd with FromTime "14:30" becomes the
                         // 3rd at 14:30.
@@ -164,13 +164,13 @@ namespace Dravevo.CommonUI
             }
             else if (e.Column.DataColumn.DataField == "ToTime")
             {
-                if (BrironexConvert.ToString(dgName.Columns["ToTime"].Value) != "")
+                if (SwilConvert.ToString(dgName.Columns["ToTime"].Value) != "")
                 {
                     if (!tpToTime.ValueIsDbNull)
                     {
                         // Same "HH:mm" form as FromTime, so both ends of the window compare and
                         // parse alike.
-                        DrCurrent.ToTime = BrironexConvert.ToDateTime(tpToTime.Value).TimeOfDay.Hours.ToString().PadLeft(2, '0') + ":" + BrironexConvert.ToDateTime(tpToTime.Value).TimeOfDay.Minutes.ToString().PadLeft(2, '0');
+                        DrCurrent.ToTime = SwilConvert.ToDateTime(tpToTime.Value).TimeOfDay.Hours.ToString().PadLeft(2, '0') + ":" + SwilConvert.ToDateTime(tpToTime.Value).TimeOfDay.Minutes.ToString().PadLeft(2, '0');
 
                         // An unset ToDate holds DateTime.MinValue, so the time is only merged into
                         // a real date; unlike FromDate, an empty ToDate stays empty.
@@ -183,39 +183,39 @@ namespace Dravevo.CommonUI
             }
             else if (e.Column.DataColumn.DataField == "Party")
             {
-                if (BrironexConvert.ToString(dgName.Columns["Party"].Value) != "")
+                if (SwilConvert.ToString(dgName.Columns["Party"].Value) != "")
                 {
                     if (During == 'S')
-                        DrCurrent.FKPartyID = BrironexConvert.ToInt64(((DataSet)ddCustomer.DataSource).Tables[0].Rows[ddCustomer.Row]["PKID"]);
+                        DrCurrent.FKPartyID = SwilConvert.ToInt64(((DataSet)ddCustomer.DataSource).Tables[0].Rows[ddCustomer.Row]["PKID"]);
                     else
-                        DrCurrent.FKPartyID = BrironexConvert.ToInt64(((DataSet)ddVendor.DataSource).Tables[0].Rows[ddVendor.Row]["PKID"]);
+                        DrCurrent.FKPartyID = SwilConvert.ToInt64(((DataSet)ddVendor.DataSource).Tables[0].Rows[ddVendor.Row]["PKID"]);
                 }
                 else
                     DrCurrent.FKPartyID = 0;
             }
             else if (e.Column.DataColumn.DataField == "ReferBy")
             {
-                if (BrironexConvert.ToString(dgName.Columns["ReferBy"].Value) != "")
+                if (SwilConvert.ToString(dgName.Columns["ReferBy"].Value) != "")
                 {
-                    DrCurrent.FKReferByID = BrironexConvert.ToInt64(((DataSet)ddReferBy.DataSource).Tables[0].Rows[ddReferBy.Row]["PKID"]);
+                    DrCurrent.FKReferByID = SwilConvert.ToInt64(((DataSet)ddReferBy.DataSource).Tables[0].Rows[ddReferBy.Row]["PKID"]);
                 }
                 else
                     DrCurrent.FKReferByID = 0;
             }
             else if (e.Column.DataColumn.DataField == "GroupName")
             {
-                if (BrironexConvert.ToString(dgName.Columns["GroupName"].Value) != "")
+                if (SwilConvert.ToString(dgName.Columns["GroupName"].Value) != "")
                 {
-                    DrCurrent.FKMktGroupID = BrironexConvert.ToInt64(((DataSet)ddMktMfgGroup.DataSource).Tables[0].Rows[ddMktMfgGroup.Row]["PKID"]);
+                    DrCurrent.FKMktGroupID = SwilConvert.ToInt64(((DataSet)ddMktMfgGroup.DataSource).Tables[0].Rows[ddMktMfgGroup.Row]["PKID"]);
                 }
                 else
                     DrCurrent.FKMktGroupID = 0;
             }
             else if (e.Column.DataColumn.DataField == "ProductCategory")
             {
-                if (BrironexConvert.ToString(dgName.Columns["ProductCategory"].Value) != "")
+                if (SwilConvert.ToString(dgName.Columns["ProductCategory"].Value) != "")
                 {
-                    DrCurrent.FKProdCatgID = BrironexConvert.ToInt64(((DataSet)ddProductCategory.DataSource).Tables[0].Rows[ddProductCategory.Row]["PKID"]);
+                    DrCurrent.FKProdCatgID = SwilConvert.ToInt64(((DataSet)ddProductCategory.DataSource).Tables[0].Rows[ddProductCategory.Row]["PKID"]);
                 }
                 else
                     DrCurrent.FKProdCatgID = 0;
@@ -224,7 +224,7 @@ namespace Dravevo.CommonUI
             {
                 // If the lookup found no product, FKProdID falls back to 0 even though the cell
                 // text stays filled in.
-                if (BrironexConvert.ToString(dgName.Columns["NameToDisplay"].Value) != "" && dsProduct.Product.Rows.Count > 0)
+                if (SwilConvert.ToString(dgName.Columns["NameToDisplay"].Value) != "" && dsProduct.Product.Rows.Count > 0)
                 {
                     // Only the first match is taken when a barcode resolves to several products.
                     DrCurrent.FKProdID = dsProduct.Product[0].PKID;

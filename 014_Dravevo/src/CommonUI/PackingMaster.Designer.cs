@@ -4,12 +4,12 @@ namespace Dravevo.CommonUI
     {
         private VelveMex.DataSets.dsPacking dsPacking;
 
-        private global::ZenroLor.SwilLabel lblProductMan;
-        private global::ZenroLor.SwilLabel lblProduct;
+        private global::ZenroLor.BrironexLabel lblProductMan;
+        private global::ZenroLor.BrironexLabel lblProduct;
         private global::Dravevo.Custom_Controls.cboProductName cboProduct;
-        private global::ZenroLor.SwilCheckBox chkWarnForLoos;
-        private global::ZenroLor.SwilLabel lblPackingProductMan;
-        private global::ZenroLor.SwilLabel lblPackingProduct;
+        private global::ZenroLor.BrironexCheckBox chkWarnForLoos;
+        private global::ZenroLor.BrironexLabel lblPackingProductMan;
+        private global::ZenroLor.BrironexLabel lblPackingProduct;
         private global::Dravevo.Custom_Controls.cboProduct cboPackProduct;
 		/// <summary>
         /// Required designer variable.
@@ -33,17 +33,17 @@ namespace Dravevo.CommonUI
             dsBase = dsPacking = ((wsTrekkerWinServices.wsPackingMaster)objwsBase).dsPacking;
 
             UniqueColumn = ((wsTrekkerWinServices.wsMaster)objwsBase).UniqueColumn;
-            bsBase = new global::ZenroLor.SwilBindingSource();
+            bsBase = new global::ZenroLor.BrironexBindingSource();
             ((System.Windows.Forms.BindingSource)(bsBase)).DataSource = dsPacking.Packing_Mas;
 
             components = new System.ComponentModel.Container();
             this.Controls.SetChildIndex(this.gbBase, 0);
 
-            this.lblProductMan = new global::ZenroLor.SwilLabel(this.components, 65, 57, "lblProductMan", true);
+            this.lblProductMan = new global::ZenroLor.BrironexLabel(this.components, 65, 57, "lblProductMan", true);
             //
             // lblProduct
             // 
-            this.lblProduct = new ZenroLor.SwilLabel(this.components,
+            this.lblProduct = new ZenroLor.BrironexLabel(this.components,
                                                                                     75, 60, 80, 25,
                                                                                     "Product", "lblProduct");
 			// 
@@ -51,12 +51,12 @@ namespace Dravevo.CommonUI
 			//
 			this.cboProduct = new Dravevo.Custom_Controls.cboProductName(205, 60, 200, 22, "cboProd", 0, true);
             
-            this.lblPackingProductMan = new global::ZenroLor.SwilLabel(this.components, 65, 92, 
+            this.lblPackingProductMan = new global::ZenroLor.BrironexLabel(this.components, 65, 92, 
                                                                             "lblPackingProductMan", true);
             //
             // lblPackingProduct
             // 
-            this.lblPackingProduct = new ZenroLor.SwilLabel(this.components,
+            this.lblPackingProduct = new ZenroLor.BrironexLabel(this.components,
                                                                 75, 95, 125, 25,
                                                                 "Packing Product", "lblPackingProduct");
 			// 
@@ -66,7 +66,7 @@ namespace Dravevo.CommonUI
 			//
 			// chkWarnForLoos
 			//
-			this.chkWarnForLoos = new ZenroLor.SwilCheckBox(this.components,
+			this.chkWarnForLoos = new ZenroLor.BrironexCheckBox(this.components,
 															 78, 130,
 															 200, 25,
 															  "chkWarnForLoos", "Warn For Loose", 2, true);

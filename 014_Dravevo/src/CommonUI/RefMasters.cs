@@ -59,12 +59,12 @@ namespace Dravevo.CommonUI
             drRegion dr = dsRegionList.Region_Mas[dgName.Row];
             // Only a non-empty Zone edit sets the key; clearing the cell leaves the previous
             // FKZoneID in the row.
-            if (e.Column.DataColumn.DataField == "Zone" && BrironexConvert.ToString(dgName.Columns["Zone"].Value) != "")
+            if (e.Column.DataColumn.DataField == "Zone" && SwilConvert.ToString(dgName.Columns["Zone"].Value) != "")
             {
                 // Maps the picked dropdown row back to its key: ddZone.Row indexes the first table
                 // of the dropdown's DataSet, so the grid shows the zone text while the region row
                 // stores the PKID.
-                dr.FKZoneID = BrironexConvert.ToInt64(((System.Data.DataSet)ddZone.DataSource).Tables[0].Rows[ddZone.Row]["PKID"]);
+                dr.FKZoneID = SwilConvert.ToInt64(((System.Data.DataSet)ddZone.DataSource).Tables[0].Rows[ddZone.Row]["PKID"]);
             }
         }
 

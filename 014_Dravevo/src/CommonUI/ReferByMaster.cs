@@ -127,12 +127,12 @@ namespace Dravevo.CommonUI
 
             if (e.Column.DataColumn.DataField == "Station")
             {
-                if ((GeneralClass.BrironexConvert.ToString(this.dgName.Columns["Station"].Value)) != "")
+                if ((GeneralClass.SwilConvert.ToString(this.dgName.Columns["Station"].Value)) != "")
                 {
                     // The station id comes from the drop-down's current row in the first table of
                     // its DataSet, so it depends on that row matching the name just chosen in the
                     // grid.
-                    objRefer.FKStationID = GeneralClass.BrironexConvert.ToInt64(((System.Data.DataSet)this.ddStation.DataSource).Tables[0].Rows[this.ddStation.Row]["PKID"]);
+                    objRefer.FKStationID = GeneralClass.SwilConvert.ToInt64(((System.Data.DataSet)this.ddStation.DataSource).Tables[0].Rows[this.ddStation.Row]["PKID"]);
                 }
                 else
                 {
@@ -143,12 +143,12 @@ namespace Dravevo.CommonUI
             }
             else if (e.Column.DataColumn.DataField == "Locality")
             {
-                if ((GeneralClass.BrironexConvert.ToString(this.dgName.Columns["Locality"].Value)) != "")
+                if ((GeneralClass.SwilConvert.ToString(this.dgName.Columns["Locality"].Value)) != "")
                 {
                     // The locality id is read from the drop-down's current row, not looked up by
                     // name, so it relies on that row still being the one just picked; the first
                     // table of the bound DataSet must carry a PKID column.
-                    objRefer.FKLocalityID = GeneralClass.BrironexConvert.ToInt64(((System.Data.DataSet)this.ddLocality.DataSource).Tables[0].Rows[this.ddLocality.Row]["PKID"]);
+                    objRefer.FKLocalityID = GeneralClass.SwilConvert.ToInt64(((System.Data.DataSet)this.ddLocality.DataSource).Tables[0].Rows[this.ddLocality.Row]["PKID"]);
                 }
                 else
                 {

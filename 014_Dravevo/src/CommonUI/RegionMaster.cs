@@ -17,13 +17,13 @@ namespace Dravevo.CommonUI
     public class RegionMaster : Dravevo.Base.frmBaseFormView
     {
         dsRegion dsRegion;
-        private SwilLabel lblRegionMan;
-        private SwilLabel lblRegion;
-        private SwilTextBox txtRegion;
-        private SwilLabel lblRegionDesc;
-        private SwilRichTextBox txtRegionDesc;
-        private SwilLabel lblZoneMan;
-        private SwilLabel lblZone;
+        private BrironexLabel lblRegionMan;
+        private BrironexLabel lblRegion;
+        private BrironexTextBox txtRegion;
+        private BrironexLabel lblRegionDesc;
+        private BrironexRichTextBox txtRegionDesc;
+        private BrironexLabel lblZoneMan;
+        private BrironexLabel lblZone;
         private Dravevo.Custom_Controls.cboZone cboZone;
         private IContainer components;
 
@@ -58,26 +58,26 @@ namespace Dravevo.CommonUI
             //
             // lblRegionMan
             //
-            this.lblRegionMan = new SwilLabel(components,65, 57, "lblRegionMan", true);
+            this.lblRegionMan = new BrironexLabel(components,65, 57, "lblRegionMan", true);
             //
             // lblRegion
             //
-            this.lblRegion = new SwilLabel(components,75, 60, 87, 25, "Region", "lblRegion");
+            this.lblRegion = new BrironexLabel(components,75, 60, 87, 25, "Region", "lblRegion");
             //
             // txtRegion
             // 
-            this.txtRegion = new SwilTextBox(172, 60, 200, 22, "txtRegion", 1, false);
+            this.txtRegion = new BrironexTextBox(172, 60, 200, 22, "txtRegion", 1, false);
             // The cap applies to typing in the box; text loaded through the binding is not cut to
             // fit.
             this.txtRegion.MaxLength = 25;
              //
              // lblZoneMan
              //
-            this.lblZoneMan = new SwilLabel(components,65, 92, "lblZoneMan", true);
+            this.lblZoneMan = new BrironexLabel(components,65, 92, "lblZoneMan", true);
             //
             // lblZone
             //
-            this.lblZone = new SwilLabel(components,75, 95, 87, 25, "Zone", "lblZone");
+            this.lblZone = new BrironexLabel(components,75, 95, 87, 25, "Zone", "lblZone");
             //
             // cboZone
             //
@@ -85,11 +85,11 @@ namespace Dravevo.CommonUI
             //
             // lblRegionDesc
             //
-            this.lblRegionDesc = new SwilLabel(components,75, 130, 87, 25, "Description", "lblRegionDesc");
+            this.lblRegionDesc = new BrironexLabel(components,75, 130, 87, 25, "Description", "lblRegionDesc");
             //
             // txtRegionDesc
             // 
-            this.txtRegionDesc = new SwilRichTextBox(172, 130, 200, 70, "txtRegionDesc", 3,true,true);
+            this.txtRegionDesc = new BrironexRichTextBox(172, 130, 200, 70, "txtRegionDesc", 3,true,true);
             this.txtRegionDesc.MaxLength = 250;
 
             // Add Controls to gbBase

@@ -18,7 +18,7 @@ namespace Dravevo.CommonUI
 {
     #region Application Class
     #region Reposting
-    public partial class Reposting : SwilC1Form
+    public partial class Reposting : BrironexC1Form
     {
         #region "Base Event"
         /// <summary>
@@ -39,31 +39,31 @@ namespace Dravevo.CommonUI
         /// </summary>
         private void ToggleButtonPressedChanged()
         {
-            foreach (SwilRibbonToggleButton ToggleButton in rgbChangeValues.Items)
+            foreach (BrironexRibbonToggleButton ToggleButton in rgbChangeValues.Items)
             {
                 ToggleButton.Pressed = false;
             }
-            foreach (SwilRibbonToggleButton ToggleButton in rgbFacilities.Items)
+            foreach (BrironexRibbonToggleButton ToggleButton in rgbFacilities.Items)
             {
                 ToggleButton.Pressed = false;
             }
-            foreach (SwilRibbonToggleButton ToggleButton in rgbMergeProducts.Items)
+            foreach (BrironexRibbonToggleButton ToggleButton in rgbMergeProducts.Items)
             {
                 ToggleButton.Pressed = false;
             }
-            foreach (SwilRibbonToggleButton ToggleButton in rgbReposting.Items)
+            foreach (BrironexRibbonToggleButton ToggleButton in rgbReposting.Items)
             {
                 ToggleButton.Pressed = false;
             }
-            foreach (SwilRibbonToggleButton ToggleButton in rgbIntegrity.Items)
+            foreach (BrironexRibbonToggleButton ToggleButton in rgbIntegrity.Items)
             {
                 ToggleButton.Pressed = false;
             }
-            foreach (SwilRibbonToggleButton ToggleButton in rgbRecalculateCurBalance.Items)
+            foreach (BrironexRibbonToggleButton ToggleButton in rgbRecalculateCurBalance.Items)
             {
                 ToggleButton.Pressed = false;
             }
-            foreach (SwilRibbonToggleButton ToggleButton in rgbRecalculateDueQtyBal.Items)
+            foreach (BrironexRibbonToggleButton ToggleButton in rgbRecalculateDueQtyBal.Items)
             {
                 ToggleButton.Pressed = false;
             }
@@ -227,7 +227,7 @@ namespace Dravevo.CommonUI
             this.gbGroupBox.Visible = true;
             this.gbGroupBox.Controls.Add(this.gbDateRange);
             this.gbGroupBox.Size = new Size(265,175);
-            this.btnRunReposting = new SwilButton(components, 45, 135, 150, 25, 3, true, "Run Reposting", "btnRunReposting");
+            this.btnRunReposting = new BrironexButton(components, 45, 135, 150, 25, 3, true, "Run Reposting", "btnRunReposting");
             this.gbGroupBox.Controls.Add(this.btnRunReposting);
             this.btnRunReposting.Click += new System.EventHandler(this.btnRunReposting_Click);
             this.dtpFromDate.Focus();
@@ -687,7 +687,7 @@ namespace Dravevo.CommonUI
             this.gbGroupBox.Controls.Clear();
             this.gbGroupBox.Visible = true;
             this.gbGroupBox.Controls.Add(this.gbDateRange);
-            this.btnRecalculate = new SwilButton(components, 35, 135, 150, 25, 3, true, "Recalculate", "btnRecalculate");
+            this.btnRecalculate = new BrironexButton(components, 35, 135, 150, 25, 3, true, "Recalculate", "btnRecalculate");
             this.gbGroupBox.Controls.Add(this.btnRecalculate);
             this.gbGroupBox.Size = new Size(265, 175);
             this.btnRecalculate.Click += new System.EventHandler(this.btnRecalculate_Click);
@@ -760,7 +760,7 @@ namespace Dravevo.CommonUI
         {
             this.gbGroupBox.Controls.Clear();
             this.gbGroupBox.Visible = true;
-            dg1 = new SwilTrueDbGridNew();
+            dg1 = new BrironexTrueDbGridNew();
             this.gbGroupBox.Controls.Add(this.dg1);
             dg1.AllowAddNew = false;
             dg1.AllowUpdate = false;

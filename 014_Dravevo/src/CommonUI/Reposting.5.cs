@@ -10,7 +10,7 @@ using System.Runtime.InteropServices;
 
 namespace Dravevo.CommonUI
 {
-    public partial class Reposting : SwilC1Form
+    public partial class Reposting : BrironexC1Form
     {
         /// <summary>
         /// Field order and 32-bit widths are fixed because the struct is laid out sequentially for
@@ -106,7 +106,7 @@ namespace Dravevo.CommonUI
         /// Fills a lot combo for the product and location currently selected in cboProduct and
         /// cbo1; both must already hold a value.
         /// </summary>
-        private void SetLot(SwilComboBox objCombo)
+        private void SetLot(BrironexComboBox objCombo)
         {
             System.Data.DataSet dsLot = new System.Data.DataSet();
             // The product and location IDs are converted with SwilConvert, so an empty selection
@@ -470,7 +470,7 @@ namespace Dravevo.CommonUI
 
         public override void BaseInformation()
         {
-            ZenroLor.SwilDynamicHelp objHelp = new ZenroLor.SwilDynamicHelp();
+            ZenroLor.BrironexDynamicHelp objHelp = new ZenroLor.BrironexDynamicHelp();
             // The help file name is the form title with its spaces removed, plus .htm.
             objHelp.HelpSource = General.gblstrExecutableDir + @"\NetHelp\Documents\" + Text.Replace(" ", "") + ".htm";
 

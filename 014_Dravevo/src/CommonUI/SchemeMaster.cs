@@ -213,10 +213,10 @@ namespace Dravevo.CommonUI
             // The lookup runs for a non-empty product name, by text with id 0, or for a quantity
             // edit on a row that already has a product, by that product's id. The result feeds the
             // whole-number check in the after-update handler.
-            if ((e.Column.DataColumn.DataField == "NameToDisplay" && GeneralClass.BrironexConvert.ToString(e.Column.DataColumn.Value) != "")
+            if ((e.Column.DataColumn.DataField == "NameToDisplay" && GeneralClass.SwilConvert.ToString(e.Column.DataColumn.Value) != "")
                 || (e.Column.DataColumn.DataField == "ApplyQty" && dr.FKProdID > 0))
             {
-                objProduct.wsSetProductByBarcode(dsProduct, GeneralClass.BrironexConvert.ToString(e.Column.DataColumn.Value),
+                objProduct.wsSetProductByBarcode(dsProduct, GeneralClass.SwilConvert.ToString(e.Column.DataColumn.Value),
                     e.Column.DataColumn.DataField == "NameToDisplay" ? 0 : dr.FKProdID, true, 0, 0, DBNull.Value);
             }
         }
@@ -230,13 +230,13 @@ namespace Dravevo.CommonUI
 
             if (e.Column.DataColumn.DataField == "FromTime")
             {
-                if (GeneralClass.BrironexConvert.ToString(dgName.Columns["FromTime"].Value) != "")
+                if (GeneralClass.SwilConvert.ToString(dgName.Columns["FromTime"].Value) != "")
                 {
                     if (!tpFromTime.ValueIsDbNull)
                     {
                         // The picked time is stored as zero-padded "HH:mm", for example 9:05
                         // becomes "09:05", and then merged into FromDate's date part.
-                        dr.FromTime = GeneralClass.BrironexConvert.ToDateTime(tpFromTime.Value).TimeOfDay.Hours.ToString().PadLeft(2, '0') + ":" + GeneralClass.BrironexConvert.ToDateTime(tpFromTime.Value).TimeOfDay.Minutes.ToString().PadLeft(2, '0');
+                        dr.FromTime = GeneralClass.SwilConvert.ToDateTime(tpFromTime.Value).TimeOfDay.Hours.ToString().PadLeft(2, '0') + ":" + GeneralClass.SwilConvert.ToDateTime(tpFromTime.Value).TimeOfDay.Minutes.ToString().PadLeft(2, '0');
                         dr.FromDate = dr.FromDate.Date.Add(TimeSpan.Parse(dr.FromTime));
                     }
                     else
@@ -247,11 +247,11 @@ namespace Dravevo.CommonUI
             }
             else if (e.Column.DataColumn.DataField == "ToTime")
             {
-                if (GeneralClass.BrironexConvert.ToString(dgName.Columns["ToTime"].Value) != "")
+                if (GeneralClass.SwilConvert.ToString(dgName.Columns["ToTime"].Value) != "")
                 {
                     if (!tpToTime.ValueIsDbNull)
                     {
-                        dr.ToTime = GeneralClass.BrironexConvert.ToDateTime(tpToTime.Value).TimeOfDay.Hours.ToString().PadLeft(2, '0') + ":" + GeneralClass.BrironexConvert.ToDateTime(tpToTime.Value).TimeOfDay.Minutes.ToString().PadLeft(2, '0');
+                        dr.ToTime = GeneralClass.SwilConvert.ToDateTime(tpToTime.Value).TimeOfDay.Hours.ToString().PadLeft(2, '0') + ":" + GeneralClass.SwilConvert.ToDateTime(tpToTime.Value).TimeOfDay.Minutes.ToString().PadLeft(2, '0');
                         // The time is merged into ToDate only when a date is already set, so an
                         // empty end date does not turn into MinValue plus a time.
                         if (dr.ToDate != DateTime.MinValue)
@@ -267,17 +267,17 @@ namespace Dravevo.CommonUI
             }
             else if (e.Column.DataColumn.DataField == "Party")
             {
-                if (GeneralClass.BrironexConvert.ToString(dgName.Columns["Party"].Value) != "")
+                if (GeneralClass.SwilConvert.ToString(dgName.Columns["Party"].Value) != "")
                 {
                     if (During == 'S')
                     {
                         // The party id is read from the drop-down's current row in its first
                         // table, so it depends on the selection that was just committed.
-                        dr.FKPartyID = GeneralClass.BrironexConvert.ToInt64(((DataSet)ddCustomer.DataSource).Tables[0].Rows[ddCustomer.Row]["PKID"]);
+                        dr.FKPartyID = GeneralClass.SwilConvert.ToInt64(((DataSet)ddCustomer.DataSource).Tables[0].Rows[ddCustomer.Row]["PKID"]);
                     }
                     else
                     {
-                        dr.FKPartyID = GeneralClass.BrironexConvert.ToInt64(((DataSet)ddVendor.DataSource).Tables[0].Rows[ddVendor.Row]["PKID"]);
+                        dr.FKPartyID = GeneralClass.SwilConvert.ToInt64(((DataSet)ddVendor.DataSource).Tables[0].Rows[ddVendor.Row]["PKID"]);
                     }
                 }
                 else
@@ -287,9 +287,9 @@ namespace Dravevo.CommonUI
             }
             else if (e.Column.DataColumn.DataField == "ReferBy")
             {
-                if (GeneralClass.BrironexConvert.ToString(dgName.Columns["ReferBy"].Value) != "")
+                if (GeneralClass.SwilConvert.ToString(dgName.Columns["ReferBy"].Value) != "")
                 {
-                    dr.FKReferByID = GeneralClass.BrironexConvert.ToInt64(((DataSet)ddReferBy.DataSource).Tables[0].Rows[ddReferBy.Row]["PKID"]);
+                    dr.FKReferByID = GeneralClass.SwilConvert.ToInt64(((DataSet)ddReferBy.DataSource).Tables[0].Rows[ddReferBy.Row]["PKID"]);
                 }
                 else
                 {
@@ -298,9 +298,9 @@ namespace Dravevo.CommonUI
             }
             else if (e.Column.DataColumn.DataField == "GroupName")
             {
-                if (GeneralClass.BrironexConvert.ToString(dgName.Columns["GroupName"].Value) != "")
+                if (GeneralClass.SwilConvert.ToString(dgName.Columns["GroupName"].Value) != "")
                 {
-                    dr.FKMktGroupID = GeneralClass.BrironexConvert.ToInt64(((DataSet)ddMktMfgGroup.DataSource).Tables[0].Rows[ddMktMfgGroup.Row]["PKID"]);
+                    dr.FKMktGroupID = GeneralClass.SwilConvert.ToInt64(((DataSet)ddMktMfgGroup.DataSource).Tables[0].Rows[ddMktMfgGroup.Row]["PKID"]);
                 }
                 else
                 {
@@ -309,9 +309,9 @@ namespace Dravevo.CommonUI
             }
             else if (e.Column.DataColumn.DataField == "ProductCategory")
             {
-                if (GeneralClass.BrironexConvert.ToString(dgName.Columns["ProductCategory"].Value) != "")
+                if (GeneralClass.SwilConvert.ToString(dgName.Columns["ProductCategory"].Value) != "")
                 {
-                    dr.FKProdCatgID = GeneralClass.BrironexConvert.ToInt64(((DataSet)ddProductCategory.DataSource).Tables[0].Rows[ddProductCategory.Row]["PKID"]);
+                    dr.FKProdCatgID = GeneralClass.SwilConvert.ToInt64(((DataSet)ddProductCategory.DataSource).Tables[0].Rows[ddProductCategory.Row]["PKID"]);
                 }
                 else
                 {
@@ -323,7 +323,7 @@ namespace Dravevo.CommonUI
                 // A product is linked only when the lookup in the before-update handler found a
                 // row. Otherwise the id is reset to 0, which also keeps the lot drop-down
                 // disabled.
-                if (GeneralClass.BrironexConvert.ToString(dgName.Columns["NameToDisplay"].Value) != "" && dsProduct.Product.Rows.Count > 0)
+                if (GeneralClass.SwilConvert.ToString(dgName.Columns["NameToDisplay"].Value) != "" && dsProduct.Product.Rows.Count > 0)
                 {
                     dr.FKProdID = dsProduct.Product[0].PKID;
                     ddLot.FKProdID = dr.FKProdID;
@@ -340,11 +340,11 @@ namespace Dravevo.CommonUI
             }
             else if (e.Column.DataColumn.DataField == "ApplyQtyUnit")
             {
-                if (GeneralClass.BrironexConvert.ToString(dgName.Columns["ApplyQtyUnit"].Value) != "")
+                if (GeneralClass.SwilConvert.ToString(dgName.Columns["ApplyQtyUnit"].Value) != "")
                 {
                     // ApplyQtyUnit stores the code '1' or '2' from FillUnitdd, not the unit name
                     // that is shown.
-                    dr.ApplyQtyUnit = GeneralClass.BrironexConvert.ToChar(((DataTable)ddUnit.DataSource).Rows[ddUnit.Row]["Unit"]);
+                    dr.ApplyQtyUnit = GeneralClass.SwilConvert.ToChar(((DataTable)ddUnit.DataSource).Rows[ddUnit.Row]["Unit"]);
                 }
             }
             else if (e.Column.DataColumn.DataField == "ApplyQty")
@@ -353,11 +353,11 @@ namespace Dravevo.CommonUI
             }
             else if (e.Column.DataColumn.DataField == "FreeProduct")
             {
-                if (GeneralClass.BrironexConvert.ToString(dgName.Columns["FreeProduct"].Value) != "")
+                if (GeneralClass.SwilConvert.ToString(dgName.Columns["FreeProduct"].Value) != "")
                 {
                     // Free products are keyed by the PKProdID column, while the other drop-downs
                     // use PKID.
-                    dr.FKFreeProdID = GeneralClass.BrironexConvert.ToInt64(((DataSet)ddFreeProduct.DataSource).Tables[0].Rows[ddFreeProduct.Row]["PKProdID"]);
+                    dr.FKFreeProdID = GeneralClass.SwilConvert.ToInt64(((DataSet)ddFreeProduct.DataSource).Tables[0].Rows[ddFreeProduct.Row]["PKProdID"]);
                 }
                 else
                 {
@@ -370,9 +370,9 @@ namespace Dravevo.CommonUI
             }
             else if (e.Column.DataColumn.DataField == "StockLocation")
             {
-                if (GeneralClass.BrironexConvert.ToString(dgName.Columns["StockLocation"].Value) != "")
+                if (GeneralClass.SwilConvert.ToString(dgName.Columns["StockLocation"].Value) != "")
                 {
-                    dr.FKLocationID = GeneralClass.BrironexConvert.ToInt64(((DataSet)ddLocation.DataSource).Tables[0].Rows[ddLocation.Row]["PKID"]);
+                    dr.FKLocationID = GeneralClass.SwilConvert.ToInt64(((DataSet)ddLocation.DataSource).Tables[0].Rows[ddLocation.Row]["PKID"]);
                 }
                 else
                 {
@@ -394,8 +394,8 @@ namespace Dravevo.CommonUI
             string unit1 = "", unit2 = "";
             if (dsSchemeMas.Discount_Mas.Rows.Count > 0 && dsSchemeMas.Discount_Mas[0].FKProdID > 0 && dsProduct.Tables.Count > 0 && dsProduct.Tables[0].Rows.Count > 0)
             {
-                unit1 = GeneralClass.BrironexConvert.ToString(dsProduct.Tables[0].Rows[0]["Unit1"]);
-                unit2 = GeneralClass.BrironexConvert.ToString(dsProduct.Tables[0].Rows[0]["Unit2"]);
+                unit1 = GeneralClass.SwilConvert.ToString(dsProduct.Tables[0].Rows[0]["Unit1"]);
+                unit2 = GeneralClass.SwilConvert.ToString(dsProduct.Tables[0].Rows[0]["Unit2"]);
             }
             if (unit1 == "")
             {

@@ -30,11 +30,11 @@ namespace Dravevo.CommonUI
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(UniqueIDList));
-            this.btnDone = new ZenroLor.SwilButton(this.components);
-            this.btnExit = new ZenroLor.SwilButton(this.components);
-            this.dgUniqueID = new ZenroLor.SwilTrueDbGrid();
-            this.txtUniqueID = new ZenroLor.SwilTextBox();
-            this.lblUniqueId = new ZenroLor.SwilLabel(this.components);
+            this.btnDone = new ZenroLor.BrironexButton(this.components);
+            this.btnExit = new ZenroLor.BrironexButton(this.components);
+            this.dgUniqueID = new ZenroLor.BrironexTrueDbGrid();
+            this.txtUniqueID = new ZenroLor.BrironexTextBox();
+            this.lblUniqueId = new ZenroLor.BrironexLabel(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.dgUniqueID)).BeginInit();
             this.SuspendLayout();
             // 
@@ -128,10 +128,10 @@ namespace Dravevo.CommonUI
 
         #endregion
 
-        private ZenroLor.SwilButton btnDone;
-        private ZenroLor.SwilButton btnExit;
-        private ZenroLor.SwilTrueDbGrid dgUniqueID;
-        private ZenroLor.SwilTextBox txtUniqueID;
-        private ZenroLor.SwilLabel lblUniqueId;
+        private ZenroLor.BrironexButton btnDone;
+        private ZenroLor.BrironexButton btnExit;
+        private ZenroLor.BrironexTrueDbGrid dgUniqueID;
+        private ZenroLor.BrironexTextBox txtUniqueID;
+        private ZenroLor.BrironexLabel lblUniqueId;
     }
 }

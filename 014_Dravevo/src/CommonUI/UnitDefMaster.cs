@@ -13,21 +13,21 @@ namespace Dravevo.CommonUI
     {
         dsUnitDef dsUnitDef;
 
-        SwilLabel lblUnitMan;
-        SwilLabel lblUnit;
-        SwilTextBox txtUnit;
-        SwilTextBox txtUnit1;
-        SwilTextBox txtUnit2;
-        SwilTextBox txtUnit3;
-        SwilLabel lblConstant;
-        SwilTextBox txtConstant;
-        SwilTextBox txtConstant2;
+        BrironexLabel lblUnitMan;
+        BrironexLabel lblUnit;
+        BrironexTextBox txtUnit;
+        BrironexTextBox txtUnit1;
+        BrironexTextBox txtUnit2;
+        BrironexTextBox txtUnit3;
+        BrironexLabel lblConstant;
+        BrironexTextBox txtConstant;
+        BrironexTextBox txtConstant2;
 
-        SwilLabel lblequal;
-        SwilLabel lblMultiply;
-        SwilLabel lblMultiply1;
-        SwilLabel lblMultiply2;
-        SwilLabel lblDivide;
+        BrironexLabel lblequal;
+        BrironexLabel lblMultiply;
+        BrironexLabel lblMultiply1;
+        BrironexLabel lblMultiply2;
+        BrironexLabel lblDivide;
 
 
         /// <summary>
@@ -59,27 +59,27 @@ namespace Dravevo.CommonUI
             // controls added earlier.
             this.Controls.SetChildIndex(this.gbBase, 0);
 
-            this.lblUnitMan = new SwilLabel(this.components, 3, 95, "lblUnitMan", true);
+            this.lblUnitMan = new BrironexLabel(this.components, 3, 95, "lblUnitMan", true);
 
-            this.lblUnit = new SwilLabel(this.components, 13, 100, 60, 22, "Unit", "lblUnit");
-            this.txtUnit = new SwilTextBox(10, 125, 70, 22, "txtUnit", 0, true, false, 0, true);
+            this.lblUnit = new BrironexLabel(this.components, 13, 100, 60, 22, "Unit", "lblUnit");
+            this.txtUnit = new BrironexTextBox(10, 125, 70, 22, "txtUnit", 0, true, false, 0, true);
             // Each unit name is limited to 20 characters.
             this.txtUnit.MaxLength = 20;
-            this.txtUnit1 = new SwilTextBox(105, 125, 70, 22, "txtUnit1", 1, true, false, 0, true);
+            this.txtUnit1 = new BrironexTextBox(105, 125, 70, 22, "txtUnit1", 1, true, false, 0, true);
             this.txtUnit1.MaxLength = 20;
-            this.txtUnit2 = new SwilTextBox(200, 125, 70, 22, "txtUnit2", 2, true, false, 0, true);
+            this.txtUnit2 = new BrironexTextBox(200, 125, 70, 22, "txtUnit2", 2, true, false, 0, true);
             this.txtUnit2.MaxLength = 20;
-            this.txtUnit3 = new SwilTextBox(295, 125, 70, 22, "txtUnit3", 3, true, false, 0, true);
+            this.txtUnit3 = new BrironexTextBox(295, 125, 70, 22, "txtUnit3", 3, true, false, 0, true);
             this.txtUnit3.MaxLength = 20;
-            this.lblConstant = new SwilLabel(this.components, 295, 100, 80, 22, "Defination", "lblConstant");
-            this.txtConstant = new SwilTextBox(390, 125, 70, 22, "txtConstant", 4, true, true, SystemClass.General.gblintAmountRoundOfFactor, true);
-            this.txtConstant2 = new SwilTextBox(485, 125, 70, 22, "txtConstant2", 5, true, true, SystemClass.General.gblintAmountRoundOfFactor, true);
+            this.lblConstant = new BrironexLabel(this.components, 295, 100, 80, 22, "Defination", "lblConstant");
+            this.txtConstant = new BrironexTextBox(390, 125, 70, 22, "txtConstant", 4, true, true, SystemClass.General.gblintAmountRoundOfFactor, true);
+            this.txtConstant2 = new BrironexTextBox(485, 125, 70, 22, "txtConstant2", 5, true, true, SystemClass.General.gblintAmountRoundOfFactor, true);
 
-            this.lblequal = new SwilLabel(this.components, 85, 125, 15, 30, "=", "lblequal");
-            this.lblMultiply = new SwilLabel(this.components, 180, 125, 15, 30, "X", "lblMultiply");
-            this.lblMultiply1 = new SwilLabel(this.components, 275, 125, 15, 30, "X", "lblMultiply1");
-            this.lblMultiply2 = new SwilLabel(this.components, 370, 125, 15, 30, "X", "lblMultiply2");
-            this.lblDivide = new SwilLabel(this.components, 465, 125, 15, 30, "/", "lblDivide");
+            this.lblequal = new BrironexLabel(this.components, 85, 125, 15, 30, "=", "lblequal");
+            this.lblMultiply = new BrironexLabel(this.components, 180, 125, 15, 30, "X", "lblMultiply");
+            this.lblMultiply1 = new BrironexLabel(this.components, 275, 125, 15, 30, "X", "lblMultiply1");
+            this.lblMultiply2 = new BrironexLabel(this.components, 370, 125, 15, 30, "X", "lblMultiply2");
+            this.lblDivide = new BrironexLabel(this.components, 465, 125, 15, 30, "/", "lblDivide");
 
             this.gbBase.Controls.Add(this.lblUnitMan);
             this.gbBase.Controls.Add(this.lblUnit);

@@ -166,8 +166,8 @@ namespace Dravevo.CommonUI
 
             if (e.Column.DataColumn.DataField == "Employee")
             {
-                string empName = BrironexConvert.ToString(e.Column.DataColumn.Value);
-                if (BrironexConvert.ToString(e.Column.DataColumn.Value) != string.Empty)
+                string empName = SwilConvert.ToString(e.Column.DataColumn.Value);
+                if (SwilConvert.ToString(e.Column.DataColumn.Value) != string.Empty)
                 {
                     // Typed text may be either the employee name or the code. Quotes are doubled
                     // so the DataTable.Select filter stays valid, e.g. a'b becomes a''b. The first
@@ -175,10 +175,10 @@ namespace Dravevo.CommonUI
                     drTemp = ((DataSet)ddEmployee.DataSource).Tables[0].Select("EmpName ='" + empName.Replace("'", "''") + "' OR Code  ='" + empName.Replace("'", "''") + "'");
                     if (drTemp.Length > 0)
                     {
-                        drUser.FKEmpID = BrironexConvert.ToInt64(drTemp[0]["PKID"]);
+                        drUser.FKEmpID = SwilConvert.ToInt64(drTemp[0]["PKID"]);
                         // The cell is rewritten with the stored name, so entering a code ends up
                         // showing the name.
-                        drUser.Employee = BrironexConvert.ToString(drTemp[0]["EmpName"]);
+                        drUser.Employee = SwilConvert.ToString(drTemp[0]["EmpName"]);
                     }
                     else
                     {
@@ -200,11 +200,11 @@ namespace Dravevo.CommonUI
             }
             else if (e.Column.DataColumn.DataField == "GuestUser")
             {
-                if (BrironexConvert.ToString(dgName.Columns["GuestUser"].Value) != "")
+                if (SwilConvert.ToString(dgName.Columns["GuestUser"].Value) != "")
                 {
                     // The id comes from the dropdown's current row, so it depends on
                     // ddGuestUser.Row still pointing at the chosen entry.
-                    drUser.FKEmpID = BrironexConvert.ToInt64(((DataSet)ddGuestUser.DataSource).Tables[0].Rows[ddGuestUser.Row]["PKID"]);
+                    drUser.FKEmpID = SwilConvert.ToInt64(((DataSet)ddGuestUser.DataSource).Tables[0].Rows[ddGuestUser.Row]["PKID"]);
                 }
                 else
                 {
@@ -213,9 +213,9 @@ namespace Dravevo.CommonUI
             }
             else if (e.Column.DataColumn.DataField == "RoleName")
             {
-                if (BrironexConvert.ToString(dgName.Columns["RoleName"].Value) != "")
+                if (SwilConvert.ToString(dgName.Columns["RoleName"].Value) != "")
                 {
-                    drUser.FKRoleID = BrironexConvert.ToInt64(((DataSet)ddRole.DataSource).Tables[0].Rows[ddRole.Row]["PKID"]);
+                    drUser.FKRoleID = SwilConvert.ToInt64(((DataSet)ddRole.DataSource).Tables[0].Rows[ddRole.Row]["PKID"]);
                 }
                 else
                 {
@@ -225,30 +225,30 @@ namespace Dravevo.CommonUI
 
             else if (e.Column.DataColumn.DataField == "StatusDesc")
             {
-                if (BrironexConvert.ToString(dgName.Columns["StatusDesc"].Value) != "")
+                if (SwilConvert.ToString(dgName.Columns["StatusDesc"].Value) != "")
                 {
-                    drUser.Status = BrironexConvert.ToChar(((DataTable)ddUserStatus.DataSource).Rows[ddUserStatus.Row]["UserStatus"]);
-                    drUser.StatusDesc = BrironexConvert.ToString(((DataTable)ddUserStatus.DataSource).Rows[ddUserStatus.Row]["UserStatusDef"]);
+                    drUser.Status = SwilConvert.ToChar(((DataTable)ddUserStatus.DataSource).Rows[ddUserStatus.Row]["UserStatus"]);
+                    drUser.StatusDesc = SwilConvert.ToString(((DataTable)ddUserStatus.DataSource).Rows[ddUserStatus.Row]["UserStatusDef"]);
                 }
 
             }
 
             else if (e.Column.DataColumn.DataField == "TypeDesc")
             {
-                if (BrironexConvert.ToString(dgName.Columns["TypeDesc"].Value) != "")
+                if (SwilConvert.ToString(dgName.Columns["TypeDesc"].Value) != "")
                 {
 
                     
                     // This compares against the old Type, so it must run before Type is
                     // overwritten below. A changed type drops the link because FKEmpID serves both
                     // employees and guests.
-                    if (drUser.Type != BrironexConvert.ToChar(dgName.Columns["TypeDesc"].Value))
+                    if (drUser.Type != SwilConvert.ToChar(dgName.Columns["TypeDesc"].Value))
                     {
                         drUser.FKEmpID = 0;
                         drUser.Employee = "";
                     }
-                    drUser.Type = BrironexConvert.ToChar(((DataTable)ddUserType.DataSource).Rows[ddUserType.Row]["Type"]);
-                    drUser.TypeDesc = BrironexConvert.ToString(((DataTable)ddUserType.DataSource).Rows[ddUserType.Row]["TypeDef"]);
+                    drUser.Type = SwilConvert.ToChar(((DataTable)ddUserType.DataSource).Rows[ddUserType.Row]["Type"]);
+                    drUser.TypeDesc = SwilConvert.ToString(((DataTable)ddUserType.DataSource).Rows[ddUserType.Row]["TypeDef"]);
 
 
                 }
@@ -257,7 +257,7 @@ namespace Dravevo.CommonUI
             
             else if (e.Column.DataColumn.DataField == "Pwd")
             {
-                if (BrironexConvert.ToString(dgName.Columns["Pwd"].Value) != "")
+                if (SwilConvert.ToString(dgName.Columns["Pwd"].Value) != "")
                 {
                     // The row holds only the encrypted form. Empty input is left as entered.
                     drUser.Pwd = General.Encrypt(drUser.Pwd);
@@ -266,9 +266,9 @@ namespace Dravevo.CommonUI
 
             if (e.Column.DataColumn.DataField == "Branch")
             {
-                if (BrironexConvert.ToString(dgName.Columns["Branch"].Value) != "")
+                if (SwilConvert.ToString(dgName.Columns["Branch"].Value) != "")
                 {
-                    drUser.FKBranchID = BrironexConvert.ToInt64(((DataSet)ddBranch.DataSource).Tables[0].Rows[ddBranch.Row]["PKID"]);
+                    drUser.FKBranchID = SwilConvert.ToInt64(((DataSet)ddBranch.DataSource).Tables[0].Rows[ddBranch.Row]["PKID"]);
                 }
                 else
                 {

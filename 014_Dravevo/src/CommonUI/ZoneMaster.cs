@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using ZenroLor;
 
 using wsTrekkerWinServices;
-using SDataGridView = ZenroLor.SwilTrueDbGridNew;
+using SDataGridView = ZenroLor.BrironexTrueDbGridNew;
 using System.Drawing;
 
 namespace Dravevo.CommonUI

@@ -173,9 +173,9 @@ namespace Dravevo.CommonUI
         {
             drAccomChargeDtl drAC = this.dsAccomType.AccomCharge_Dtl[dgAccommodation.Row];
             this.dsProduct.Clear();
-            if (e.Column.DataColumn.DataField == "Product" && GeneralClass.BrironexConvert.ToString(e.Column.DataColumn.Value) != "")
+            if (e.Column.DataColumn.DataField == "Product" && GeneralClass.SwilConvert.ToString(e.Column.DataColumn.Value) != "")
             {
-                this.objProduct.wsSetProductByBarcode(this.dsProduct, GeneralClass.BrironexConvert.ToString(e.Column.DataColumn.Value), 0, true, 0, 0, DBNull.Value);
+                this.objProduct.wsSetProductByBarcode(this.dsProduct, GeneralClass.SwilConvert.ToString(e.Column.DataColumn.Value), 0, true, 0, 0, DBNull.Value);
             }
         }
 
@@ -194,22 +194,22 @@ namespace Dravevo.CommonUI
                     drAC.FKProdID = this.dsProduct.Product[0].PKID;
                     // Only the descriptions are copied here. The ChargeType and ChargeBasis codes
                     // are set when those columns themselves are edited.
-                    drAC.ChargeTypeDesc = GeneralClass.BrironexConvert.ToString(((DataTable)this.ddChargeType.DataSource).Rows[this.ddChargeType.Row]["ChargeTypeDesc"]);
-                    drAC.ChargeBasisDesc = GeneralClass.BrironexConvert.ToString(((DataTable)this.ddChargeBasis.DataSource).Rows[this.ddChargeBasis.Row]["ChargeBasisDesc"]);
+                    drAC.ChargeTypeDesc = GeneralClass.SwilConvert.ToString(((DataTable)this.ddChargeType.DataSource).Rows[this.ddChargeType.Row]["ChargeTypeDesc"]);
+                    drAC.ChargeBasisDesc = GeneralClass.SwilConvert.ToString(((DataTable)this.ddChargeBasis.DataSource).Rows[this.ddChargeBasis.Row]["ChargeBasisDesc"]);
                 }
             }
             else if (e.Column.DataColumn.DataField == "ChargeTypeDesc")
             {
                 // The code and its description are read from the same drop-down row, so they stay
                 // in step.
-                drAC.ChargeType = GeneralClass.BrironexConvert.ToChar(((DataTable)this.ddChargeType.DataSource).Rows[this.ddChargeType.Row]["ChargeType"]);
-                drAC.ChargeTypeDesc = GeneralClass.BrironexConvert.ToString(((DataTable)this.ddChargeType.DataSource).Rows[this.ddChargeType.Row]["ChargeTypeDesc"]);
+                drAC.ChargeType = GeneralClass.SwilConvert.ToChar(((DataTable)this.ddChargeType.DataSource).Rows[this.ddChargeType.Row]["ChargeType"]);
+                drAC.ChargeTypeDesc = GeneralClass.SwilConvert.ToString(((DataTable)this.ddChargeType.DataSource).Rows[this.ddChargeType.Row]["ChargeTypeDesc"]);
             }
             else
             {
                 // The charge basis code and its description come from the same drop-down row.
-                drAC.ChargeBasis = GeneralClass.BrironexConvert.ToChar(((DataTable)this.ddChargeBasis.DataSource).Rows[this.ddChargeBasis.Row]["ChargeBasis"]);
-                drAC.ChargeBasisDesc = GeneralClass.BrironexConvert.ToString(((DataTable)this.ddChargeBasis.DataSource).Rows[this.ddChargeBasis.Row]["ChargeBasisDesc"]);
+                drAC.ChargeBasis = GeneralClass.SwilConvert.ToChar(((DataTable)this.ddChargeBasis.DataSource).Rows[this.ddChargeBasis.Row]["ChargeBasis"]);
+                drAC.ChargeBasisDesc = GeneralClass.SwilConvert.ToString(((DataTable)this.ddChargeBasis.DataSource).Rows[this.ddChargeBasis.Row]["ChargeBasisDesc"]);
             }
         }
 

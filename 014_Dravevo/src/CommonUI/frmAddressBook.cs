@@ -95,16 +95,16 @@ namespace Dravevo.CommonUI
             {
                 // An emptied cell clears the key to 0 rather than leaving the previous station's
                 // ID behind.
-                if (BrironexConvert.ToString(dgName.Columns["Station"].Value) != "")
-                    dr.FKStationID = BrironexConvert.ToInt64(((DataSet)ddStation.DataSource).Tables[0].Rows[ddStation.Row]["PKID"]);
+                if (SwilConvert.ToString(dgName.Columns["Station"].Value) != "")
+                    dr.FKStationID = SwilConvert.ToInt64(((DataSet)ddStation.DataSource).Tables[0].Rows[ddStation.Row]["PKID"]);
                 else
                     dr.FKStationID = 0;
             }
             else if (e.Column.DataColumn.DataField == "Locality")
             {
                 // Same rule as Station: a blank locality writes 0 to FKLocalityID.
-                if (BrironexConvert.ToString(dgName.Columns["Locality"].Value) != "")
-                    dr.FKLocalityID = BrironexConvert.ToInt64(((DataSet)ddLocality.DataSource).Tables[0].Rows[ddLocality.Row]["PKID"]);
+                if (SwilConvert.ToString(dgName.Columns["Locality"].Value) != "")
+                    dr.FKLocalityID = SwilConvert.ToInt64(((DataSet)ddLocality.DataSource).Tables[0].Rows[ddLocality.Row]["PKID"]);
                 else
                     dr.FKLocalityID = 0;
             }

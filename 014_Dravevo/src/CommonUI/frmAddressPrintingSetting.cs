@@ -65,7 +65,7 @@ namespace Dravevo.CommonUI
         {
             // Anything that does not convert to a positive number, including an empty box, takes
             // the error branch below.
-            NoOfLable = BrironexConvert.ToInt32(txtNoOfLable.Text);
+            NoOfLable = SwilConvert.ToInt32(txtNoOfLable.Text);
             if (NoOfLable > 0)
             {
                 SetFormat();
@@ -99,7 +99,7 @@ namespace Dravevo.CommonUI
         }
         private void btnPrint_Click(object sender, System.EventArgs e)
         {
-            NoOfLable = BrironexConvert.ToInt32(txtNoOfLable.Text);
+            NoOfLable = SwilConvert.ToInt32(txtNoOfLable.Text);
             if (NoOfLable > 0)
             {
                 if (IsDotMatrix)

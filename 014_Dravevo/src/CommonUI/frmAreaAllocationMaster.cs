@@ -26,7 +26,7 @@ namespace Dravevo.CommonUI
 		private ddRegion ddRegion;
 		private ddReferBy ddReferBy;
 		private ddLocality ddLocality;
-		public ZenroLor.SwilDateTimePicker dtpEditor;
+		public ZenroLor.BrironexDateTimePicker dtpEditor;
 		public frmAreaAllocationMaster()
 		{
             InitializeComponent();
@@ -57,9 +57,9 @@ namespace Dravevo.CommonUI
             ddRegion.Width = 150;
             ddArea.Width = 150;
             ddZone = new ddZone();
-            this.dgName.BeforeColumnEdit += new SwilTrueDbGridNew.MyEventHandlerOnBeforeColEdit(dgName_BeforeColumnEdit);
+            this.dgName.BeforeColumnEdit += new BrironexTrueDbGridNew.MyEventHandlerOnBeforeColEdit(dgName_BeforeColumnEdit);
             // One date picker is shared as the editor for both DateFrom and DateUpto.
-            dtpEditor = new SwilDateTimePicker();
+            dtpEditor = new BrironexDateTimePicker();
             Controls.Add(dtpEditor);
         }
         /// <summary>
@@ -392,7 +392,7 @@ namespace Dravevo.CommonUI
             this.dgName.PrintInfo.PageSettings = ((System.Drawing.Printing.PageSettings)(resources.GetObject("dgName.PrintInfo.PageSettings")));
             this.dgName.Size = new System.Drawing.Size(703, 450);
             this.dgName.TabIndex = 5;
-            this.dgName.AfterColumnUpdate += new ZenroLor.SwilTrueDbGridNew.MyEventHandlerOnAfterColUpdate(this.dgName_AfterColumnUpdate);
+            this.dgName.AfterColumnUpdate += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerOnAfterColUpdate(this.dgName_AfterColumnUpdate);
             this.dgName.PropBag = resources.GetString("dgName.PropBag");
             // 
             // gbBase

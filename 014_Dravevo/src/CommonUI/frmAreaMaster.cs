@@ -80,8 +80,8 @@ namespace Dravevo.CommonUI
             {
                 // Reads from the first table of the drop-down's data source at the drop-down's
                 // current row, so that row must still be the one the user chose.
-                Currentrow.Region = BrironexConvert.ToString(((DataSet)this.ddRegion.DataSource).Tables[0].Rows[this.ddRegion.Row]["Region"]);
-                Currentrow.FKRegionID = BrironexConvert.ToInt64(((DataSet)this.ddRegion.DataSource).Tables[0].Rows[this.ddRegion.Row]["PKID"]);
+                Currentrow.Region = SwilConvert.ToString(((DataSet)this.ddRegion.DataSource).Tables[0].Rows[this.ddRegion.Row]["Region"]);
+                Currentrow.FKRegionID = SwilConvert.ToInt64(((DataSet)this.ddRegion.DataSource).Tables[0].Rows[this.ddRegion.Row]["PKID"]);
             }            
 
         }

@@ -103,12 +103,12 @@ namespace Dravevo.CommonUI
             VelveMex.DataSets.drBank drCurrent = (VelveMex.DataSets.drBank)((DataRowView)dgName[dgName.Row]).Row;
             if (e.Column.DataColumn.DataField == "Station")
             {
-                if (GeneralClass.BrironexConvert.ToString(dgName.Columns["Station"].Value) != "")
+                if (GeneralClass.SwilConvert.ToString(dgName.Columns["Station"].Value) != "")
                 {
                     // The id comes from whichever row the drop-down is positioned on, so this
                     // relies on that row still being the one just picked when the column update
                     // fires.
-                    drCurrent.FKStationID = GeneralClass.BrironexConvert.ToInt64(((DataSet)ddStation.DataSource).Tables[0].Rows[ddStation.Row]["PKID"]);
+                    drCurrent.FKStationID = GeneralClass.SwilConvert.ToInt64(((DataSet)ddStation.DataSource).Tables[0].Rows[ddStation.Row]["PKID"]);
                 }
                 else
                 {
@@ -118,9 +118,9 @@ namespace Dravevo.CommonUI
             }
             else if (e.Column.DataColumn.DataField == "Locality")
             {
-                if (GeneralClass.BrironexConvert.ToString(dgName.Columns["Locality"].Value) != "")
+                if (GeneralClass.SwilConvert.ToString(dgName.Columns["Locality"].Value) != "")
                 {
-                    drCurrent.FKLocalityID = GeneralClass.BrironexConvert.ToInt64(((DataSet)ddLocality.DataSource).Tables[0].Rows[ddLocality.Row]["PKID"]);
+                    drCurrent.FKLocalityID = GeneralClass.SwilConvert.ToInt64(((DataSet)ddLocality.DataSource).Tables[0].Rows[ddLocality.Row]["PKID"]);
                 }
                 else
                 {

@@ -89,8 +89,8 @@ namespace Dravevo.CommonUI
 
             dgName.SetDropDown(ddAddLess, "AddLess");
 
-            SwilDataSet ds = new SwilDataSet();
-            SwilDataTable dt = new SwilDataTable();
+            BrironexDataSet ds = new BrironexDataSet();
+            BrironexDataTable dt = new BrironexDataTable();
 
             dt.TableName = "Add_Less";
 
@@ -128,8 +128,8 @@ namespace Dravevo.CommonUI
 
             dgName.SetDropDown(ddRateAppliedOn, "PerRateOnDesc");
 
-            SwilDataSet ds = new SwilDataSet();
-            SwilDataTable dt = new SwilDataTable();
+            BrironexDataSet ds = new BrironexDataSet();
+            BrironexDataTable dt = new BrironexDataTable();
 
             dt.TableName = "PerRateOnDesc";
 

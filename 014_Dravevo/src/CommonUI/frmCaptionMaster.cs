@@ -20,10 +20,10 @@ namespace Dravevo.CommonUI
     public class frmCaptionMaster : frmBaseMaster
     {
         private System.ComponentModel.IContainer components;
-        private ZenroLor.SwilTextBox txtEnglish;
-        private ZenroLor.SwilTextBox txtAlternate;
-        private ZenroLor.SwilLabel lblAlternative;
-        private ZenroLor.SwilLabel lblEnglish;
+        private ZenroLor.BrironexTextBox txtEnglish;
+        private ZenroLor.BrironexTextBox txtAlternate;
+        private ZenroLor.BrironexLabel lblAlternative;
+        private ZenroLor.BrironexLabel lblEnglish;
 
         #region Defining and Initialising Variable
         wsMessageService objMessage = new wsMessageService();
@@ -224,10 +224,10 @@ namespace Dravevo.CommonUI
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmCaptionMaster));
-            this.txtEnglish = new ZenroLor.SwilTextBox();
-            this.txtAlternate = new ZenroLor.SwilTextBox();
-            this.lblAlternative = new ZenroLor.SwilLabel(this.components);
-            this.lblEnglish = new ZenroLor.SwilLabel(this.components);
+            this.txtEnglish = new ZenroLor.BrironexTextBox();
+            this.txtAlternate = new ZenroLor.BrironexTextBox();
+            this.lblAlternative = new ZenroLor.BrironexLabel(this.components);
+            this.lblEnglish = new ZenroLor.BrironexLabel(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.dsBase)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgName)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.errRemark)).BeginInit();

@@ -105,16 +105,16 @@ namespace Dravevo.CommonUI
             {
                 // An emptied Station cell stores 0 instead of reading the dropdown's current row,
                 // which could belong to an earlier pick.
-                if (GeneralClass.BrironexConvert.ToString(dgName.Columns["Station"].Value) != "")
-                    od["FKStationID"] = GeneralClass.BrironexConvert.ToInt64(((DataSet)ddStation.DataSource).Tables[0].Rows[ddStation.Row]["PKID"]);
+                if (GeneralClass.SwilConvert.ToString(dgName.Columns["Station"].Value) != "")
+                    od["FKStationID"] = GeneralClass.SwilConvert.ToInt64(((DataSet)ddStation.DataSource).Tables[0].Rows[ddStation.Row]["PKID"]);
                 else
                     od["FKStationID"] = 0;
             }
             else if ((e.Column.DataColumn.DataField == "Locality"))
             {
                 // Same rule as Station: a blank Locality sets FKLocalityID to 0.
-                if (GeneralClass.BrironexConvert.ToString(dgName.Columns["Locality"].Value) != "")
-                    od["FKLocalityID"] = GeneralClass.BrironexConvert.ToInt64(((DataSet)ddLocality.DataSource).Tables[0].Rows[ddLocality.Row]["PKID"]);
+                if (GeneralClass.SwilConvert.ToString(dgName.Columns["Locality"].Value) != "")
+                    od["FKLocalityID"] = GeneralClass.SwilConvert.ToInt64(((DataSet)ddLocality.DataSource).Tables[0].Rows[ddLocality.Row]["PKID"]);
                 else
                     od["FKLocalityID"] = 0;
             }

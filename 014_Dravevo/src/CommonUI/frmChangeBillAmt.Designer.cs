@@ -4,7 +4,7 @@ using ZenroLor;
 
 namespace Dravevo.CommonUI
 {
-    partial class frmChangeBillAmt : Custom_Controls.SwilForm
+    partial class frmChangeBillAmt : Custom_Controls.BrironexForm
     {
         /// <summary>
         /// Required designer variable.
@@ -12,28 +12,28 @@ namespace Dravevo.CommonUI
         private System.ComponentModel.IContainer components = null;
         #region Controls
 
-        private SwilLabel lblBillAmt;
-        private SwilTextBox txtCurBillAmt;
-        private SwilTextBox txtCurTradeDiscAmt;
-        private SwilLabel lblTradeDiscAmt;
-        private SwilGroupBox gbTradeDisc;
-        private SwilTextBox txtNewTradeDiscAmt;
+        private BrironexLabel lblBillAmt;
+        private BrironexTextBox txtCurBillAmt;
+        private BrironexTextBox txtCurTradeDiscAmt;
+        private BrironexLabel lblTradeDiscAmt;
+        private BrironexGroupBox gbTradeDisc;
+        private BrironexTextBox txtNewTradeDiscAmt;
 
-        private SwilLabel lblEqualsTo;
-        private SwilLabel lblGrossAmt;
-        private SwilLabel lblPerOf;
-        private SwilTextBox txtNewTradeDisc;
-        private SwilGroupBox gbBillAmt;
-        private SwilTextBox txtToBillAmt;
-        private SwilLabel lblTo;
-        private SwilTextBox txtFromBillAmt;
-        private SwilLabel lblFrom;
-        private SwilButton btnOK;
-        private SwilButton btnCancel;
-        private SwilGroupBox swilGroupBox3;
+        private BrironexLabel lblEqualsTo;
+        private BrironexLabel lblGrossAmt;
+        private BrironexLabel lblPerOf;
+        private BrironexTextBox txtNewTradeDisc;
+        private BrironexGroupBox gbBillAmt;
+        private BrironexTextBox txtToBillAmt;
+        private BrironexLabel lblTo;
+        private BrironexTextBox txtFromBillAmt;
+        private BrironexLabel lblFrom;
+        private BrironexButton btnOK;
+        private BrironexButton btnCancel;
+        private BrironexGroupBox swilGroupBox3;
 
-        public SwilCheckBox chkBillAmt;
-        public SwilCheckBox chkTradeDisc;
+        public BrironexCheckBox chkBillAmt;
+        public BrironexCheckBox chkTradeDisc;
         #endregion
 
 

@@ -5,7 +5,7 @@ using System.Data;
 
 namespace Dravevo.CommonUI
 {
-    public partial class frmChangeBillAmt : Custom_Controls.SwilForm
+    public partial class frmChangeBillAmt : Custom_Controls.BrironexForm
     {
         #region Variables
         SwilMessageBox SwilMsgBox = new SwilMessageBox();
@@ -54,52 +54,52 @@ namespace Dravevo.CommonUI
             #region Controls Creation
 
 
-            lblBillAmt = new SwilLabel(this.components, 6, 20, 59, 13, "Bill Amount", "lblBillAmt");
+            lblBillAmt = new BrironexLabel(this.components, 6, 20, 59, 13, "Bill Amount", "lblBillAmt");
 
-            txtCurBillAmt = new SwilTextBox(182, 19, 90, 20, "txtCurBillAmt", 0, false, true, SystemClass.General.gblintAmountRoundOfFactor, false);
+            txtCurBillAmt = new BrironexTextBox(182, 19, 90, 20, "txtCurBillAmt", 0, false, true, SystemClass.General.gblintAmountRoundOfFactor, false);
 
-            lblTradeDiscAmt = new SwilLabel(this.components, 6, 43, 101, 13, "Trade Disc. Amount", "lblTradeDiscAmt");
+            lblTradeDiscAmt = new BrironexLabel(this.components, 6, 43, 101, 13, "Trade Disc. Amount", "lblTradeDiscAmt");
 
-            txtCurTradeDiscAmt = new SwilTextBox(182, 45, 90, 20, "txtCurTradeDiscAmt", 1, false, true, SystemClass.General.gblintAmountRoundOfFactor, false);
+            txtCurTradeDiscAmt = new BrironexTextBox(182, 45, 90, 20, "txtCurTradeDiscAmt", 1, false, true, SystemClass.General.gblintAmountRoundOfFactor, false);
 
-            gbTradeDisc = new SwilGroupBox(this.components);
+            gbTradeDisc = new BrironexGroupBox(this.components);
 
-            txtNewTradeDiscAmt = new SwilTextBox(208, 25, 60, 20, "txtNewTradeDiscAmt", 0, false, true, SystemClass.General.gblintAmountRoundOfFactor, false);
+            txtNewTradeDiscAmt = new BrironexTextBox(208, 25, 60, 20, "txtNewTradeDiscAmt", 0, false, true, SystemClass.General.gblintAmountRoundOfFactor, false);
 
-            lblEqualsTo = new SwilLabel(this.components, 180, 22, 18, 20, "=", "lblEqualsTo");
+            lblEqualsTo = new BrironexLabel(this.components, 180, 22, 18, 20, "=", "lblEqualsTo");
             lblEqualsTo.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            lblGrossAmt = new SwilLabel(this.components, 92, 25, 52, 13, "Gross Amt", "lblGrossAmt");
+            lblGrossAmt = new BrironexLabel(this.components, 92, 25, 52, 13, "Gross Amt", "lblGrossAmt");
 
-            lblPerOf = new SwilLabel(this.components, 62, 25, 33, 13, "%  of ", "lblPerOf");
+            lblPerOf = new BrironexLabel(this.components, 62, 25, 33, 13, "%  of ", "lblPerOf");
 
-            txtNewTradeDisc = new SwilTextBox(14, 22, 39, 20, "txtNewTradeDisc", 0, true, false, SystemClass.General.gblintAmountRoundOfFactor, true);
+            txtNewTradeDisc = new BrironexTextBox(14, 22, 39, 20, "txtNewTradeDisc", 0, true, false, SystemClass.General.gblintAmountRoundOfFactor, true);
             txtNewTradeDisc.IsPercentage = true;
             txtNewTradeDisc.MaxLength = 6;
             txtNewTradeDisc.Leave += new EventHandler(txtNewTradeDisc_Leave);
 
-            gbBillAmt = new SwilGroupBox(this.components);
+            gbBillAmt = new BrironexGroupBox(this.components);
 
-            txtToBillAmt = new SwilTextBox(180, 19, 90, 20, "txtToBillAmt", 1, true, true, SystemClass.General.gblintAmountRoundOfFactor, true);
+            txtToBillAmt = new BrironexTextBox(180, 19, 90, 20, "txtToBillAmt", 1, true, true, SystemClass.General.gblintAmountRoundOfFactor, true);
 
-            lblTo = new SwilLabel(this.components, 148, 23, 20, 13, "To", "lblTo");
+            lblTo = new BrironexLabel(this.components, 148, 23, 20, 13, "To", "lblTo");
 
-            txtFromBillAmt = new SwilTextBox(45, 20, 90, 20, "txtFromBillAmt", 0, true, true, SystemClass.General.gblintAmountRoundOfFactor, true);
+            txtFromBillAmt = new BrironexTextBox(45, 20, 90, 20, "txtFromBillAmt", 0, true, true, SystemClass.General.gblintAmountRoundOfFactor, true);
 
-            lblFrom = new SwilLabel(this.components, 9, 23, 30, 13, "From", "lblFrom");
+            lblFrom = new BrironexLabel(this.components, 9, 23, 30, 13, "From", "lblFrom");
 
-            btnOK = new SwilButton(this.components, 131, 239, 78, 23, 5, true, "O&K", "btnOK");
+            btnOK = new BrironexButton(this.components, 131, 239, 78, 23, 5, true, "O&K", "btnOK");
             btnOK.Click += new EventHandler(btnOK_Click);
-            btnCancel = new SwilButton(this.components, 214, 239, 78, 23, 6, true, "&Cancel", "btnCancel");
+            btnCancel = new BrironexButton(this.components, 214, 239, 78, 23, 6, true, "&Cancel", "btnCancel");
             btnCancel.Click += new EventHandler(btnCancel_Click);
 
-            swilGroupBox3 = new SwilGroupBox(this.components);
+            swilGroupBox3 = new BrironexGroupBox(this.components);
 
-            chkBillAmt = new SwilCheckBox(this.components, 12, 162, 78, 17, "chkBillAmt", "Bill Amount", 3, true);
+            chkBillAmt = new BrironexCheckBox(this.components, 12, 162, 78, 17, "chkBillAmt", "Bill Amount", 3, true);
             // Each checkbox handler sets the other box to the opposite state. The chain stops
             // because CheckedChanged is raised only when Checked actually changes, so exactly one
             // mode stays selected.
             chkBillAmt.CheckedChanged += new EventHandler(chkBillAmt_CheckedChanged);
-            chkTradeDisc = new SwilCheckBox(this.components, 12, 84, 99, 17, "chkTradeDisc", "Trade Discount", 1, true);
+            chkTradeDisc = new BrironexCheckBox(this.components, 12, 84, 99, 17, "chkTradeDisc", "Trade Discount", 1, true);
             chkTradeDisc.CheckedChanged +=new EventHandler(chkTradeDisc_CheckedChanged);
 
             gbTradeDisc.Controls.Add(txtNewTradeDiscAmt);

@@ -35,7 +35,7 @@ namespace Dravevo.CommonUI
         private void cboPrevCatg_ValueChange(object sender, EventArgs e)
         {
             // An empty selection converts to 0 and that value is still passed to the service.
-            dsProduct = objCatgChange.wsGetProdbyCatg(GeneralClass.BrironexConvert.ToInt64(cboPrevCatg.SelectedValue));
+            dsProduct = objCatgChange.wsGetProdbyCatg(GeneralClass.SwilConvert.ToInt64(cboPrevCatg.SelectedValue));
 
             this.dgProduct.SetDataBinding(dsProduct, dsProduct.Tables[0].TableName, false);
 
@@ -54,20 +54,20 @@ namespace Dravevo.CommonUI
         {
             StrProduct = "";
 
-            if (GeneralClass.BrironexConvert.ToInt64(cboPrevCatg.SelectedValue) == 0)
+            if (GeneralClass.SwilConvert.ToInt64(cboPrevCatg.SelectedValue) == 0)
             {
                 GlobalError.Show("PresentCatg", this.Text.Substring(0, Math.Min(this.Text.Length, 30)), System.Windows.Forms.MessageBoxButtons.OK);
                 return;
             }
             
-            if (GeneralClass.BrironexConvert.ToInt64(cboNewValue.SelectedValue) == 0)
+            if (GeneralClass.SwilConvert.ToInt64(cboNewValue.SelectedValue) == 0)
             {
                 GlobalError.Show("NewCatg", this.Text.Substring(0, Math.Min(this.Text.Length, 30)), System.Windows.Forms.MessageBoxButtons.OK);
                 return;
             }
 
             // Moving products to the same category they are already in is refused.
-            if (GeneralClass.BrironexConvert.ToInt64(cboPrevCatg.SelectedValue) == GeneralClass.BrironexConvert.ToInt64(cboNewValue.SelectedValue))
+            if (GeneralClass.SwilConvert.ToInt64(cboPrevCatg.SelectedValue) == GeneralClass.SwilConvert.ToInt64(cboNewValue.SelectedValue))
             {
                 GlobalError.Show("CatgValSame", this.Text.Substring(0, Math.Min(this.Text.Length, 30)), System.Windows.Forms.MessageBoxButtons.OK);
                 return;
@@ -75,7 +75,7 @@ namespace Dravevo.CommonUI
 
             for (int i = 0; i < this.dgProduct.RowCount; i++)
             {
-                if (GeneralClass.BrironexConvert.ToBoolean(this.dgProduct.Columns["Select"].CellValue(i)))
+                if (GeneralClass.SwilConvert.ToBoolean(this.dgProduct.Columns["Select"].CellValue(i)))
                     StrProduct += "," + (this.dgProduct.Columns["PKProdID"].CellValue(i)).ToString().PadRight(12, ' ');
             }
             // Drops the comma written before the first key; with nothing ticked the list stays
@@ -87,15 +87,15 @@ namespace Dravevo.CommonUI
             {
                 // When chkUpdInTran is ticked, past transactions are updated along with the
                 // products.
-                objCatgChange.wsUpdateCatgInTran(GeneralClass.BrironexConvert.ToInt64(cboNewValue.SelectedValue), StrProduct, this.chkUpdInTran.Checked);
+                objCatgChange.wsUpdateCatgInTran(GeneralClass.SwilConvert.ToInt64(cboNewValue.SelectedValue), StrProduct, this.chkUpdInTran.Checked);
                 string strDesc = "";
                 if (this.chkUpdInTran.Checked)
                 {
                     // Compares both sales and purchase tax codes, and only when transactions are
                     // updated, because the message tells the user that transaction taxes stay
                     // unchanged.
-                    if (GeneralClass.BrironexConvert.ToString(cboPrevCatg.Columns["STaxCode"].Value) != GeneralClass.BrironexConvert.ToString(cboNewValue.Columns["STaxCode"].Value)
-                        || GeneralClass.BrironexConvert.ToString(cboPrevCatg.Columns["PTaxCode"].Value) != GeneralClass.BrironexConvert.ToString(cboNewValue.Columns["PTaxCode"].Value))
+                    if (GeneralClass.SwilConvert.ToString(cboPrevCatg.Columns["STaxCode"].Value) != GeneralClass.SwilConvert.ToString(cboNewValue.Columns["STaxCode"].Value)
+                        || GeneralClass.SwilConvert.ToString(cboPrevCatg.Columns["PTaxCode"].Value) != GeneralClass.SwilConvert.ToString(cboNewValue.Columns["PTaxCode"].Value))
                     {
                         strDesc = "\r\n Tax is Different in Previous & New Category. \r\n The Tax will not be Changed in Transactions and Accounts \r\n Please Contact to BRIRONEX";
                     }

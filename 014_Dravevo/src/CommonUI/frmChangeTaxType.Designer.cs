@@ -38,10 +38,10 @@ namespace Dravevo.CommonUI
             C1.Win.C1TrueDBGrid.Style style6 = new C1.Win.C1TrueDBGrid.Style();
             C1.Win.C1TrueDBGrid.Style style7 = new C1.Win.C1TrueDBGrid.Style();
             C1.Win.C1TrueDBGrid.Style style8 = new C1.Win.C1TrueDBGrid.Style();
-            this.dgTaxDetail = new ZenroLor.SwilTrueDbGridNew();
+            this.dgTaxDetail = new ZenroLor.BrironexTrueDbGridNew();
             this.ddTax = new Dravevo.Custom_Controls.ddTaxCode();
-            this.btnUpdate = new ZenroLor.SwilButton(this.components);
-            this.btlCancel = new ZenroLor.SwilButton(this.components);
+            this.btnUpdate = new ZenroLor.BrironexButton(this.components);
+            this.btlCancel = new ZenroLor.BrironexButton(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.dgTaxDetail)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ddTax)).BeginInit();
             this.SuspendLayout();
@@ -62,7 +62,7 @@ namespace Dravevo.CommonUI
             this.dgTaxDetail.TabAction = C1.Win.C1TrueDBGrid.TabActionEnum.GridNavigation;
             this.dgTaxDetail.TabIndex = 0;
             this.dgTaxDetail.WrapCellPointer = true;
-            this.dgTaxDetail.AfterColumnUpdate += new ZenroLor.SwilTrueDbGridNew.MyEventHandlerOnAfterColUpdate(this.dgTaxDetail_AfterColumnUpdate);
+            this.dgTaxDetail.AfterColumnUpdate += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerOnAfterColUpdate(this.dgTaxDetail_AfterColumnUpdate);
             this.dgTaxDetail.PropBag = resources.GetString("dgTaxDetail.PropBag");
             // 
             // ddTax
@@ -138,8 +138,8 @@ namespace Dravevo.CommonUI
         #endregion
 
         private Dravevo.Custom_Controls.ddTaxCode ddTax;
-        public ZenroLor.SwilTrueDbGridNew dgTaxDetail;
-        private ZenroLor.SwilButton btnUpdate;
-        private ZenroLor.SwilButton btlCancel;
+        public ZenroLor.BrironexTrueDbGridNew dgTaxDetail;
+        private ZenroLor.BrironexButton btnUpdate;
+        private ZenroLor.BrironexButton btlCancel;
     }
 }

@@ -6,7 +6,7 @@ using Dravevo.Custom_Controls;
 
 namespace Dravevo.CommonUI
 {
-    public partial class frmChangeTaxType : SwilForm
+    public partial class frmChangeTaxType : BrironexForm
     {
         /// <summary>
         /// Invoice whose "Detail" rows get rewritten in place when the user clicks Update; the

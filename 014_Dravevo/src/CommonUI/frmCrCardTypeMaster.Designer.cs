@@ -104,8 +104,8 @@ namespace Dravevo.CommonUI
 
             if (e.Column.DataColumn.DataField == "Account")
             {
-                dr.Account = GeneralClass.BrironexConvert.ToString(((DataSet)ddPostingAccount.DataSource).Tables[0].Rows[ddPostingAccount.Row]["Account"]);
-                dr.FKPostingID = GeneralClass.BrironexConvert.ToInt64(((DataSet)ddPostingAccount.DataSource).Tables[0].Rows[ddPostingAccount.Row]["PKAccountID"]);
+                dr.Account = GeneralClass.SwilConvert.ToString(((DataSet)ddPostingAccount.DataSource).Tables[0].Rows[ddPostingAccount.Row]["Account"]);
+                dr.FKPostingID = GeneralClass.SwilConvert.ToInt64(((DataSet)ddPostingAccount.DataSource).Tables[0].Rows[ddPostingAccount.Row]["PKAccountID"]);
             }
         }
 

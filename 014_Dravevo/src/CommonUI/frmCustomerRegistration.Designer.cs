@@ -30,29 +30,29 @@ namespace Dravevo.CommonUI
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmCustomerRegistration));
-            this.swilLabel1 = new ZenroLor.SwilLabel(this.components);
+            this.swilLabel1 = new ZenroLor.BrironexLabel(this.components);
             this.comboProduct = new Dravevo.Custom_Controls.cboProduct();
-            this.swilLabel2 = new ZenroLor.SwilLabel(this.components);
-            this.swilLabel3 = new ZenroLor.SwilLabel(this.components);
+            this.swilLabel2 = new ZenroLor.BrironexLabel(this.components);
+            this.swilLabel3 = new ZenroLor.BrironexLabel(this.components);
             this.cboCustomer = new Dravevo.Custom_Controls.cboCustomer();
-            this.swilLabel4 = new ZenroLor.SwilLabel(this.components);
-            this.swilLabel5 = new ZenroLor.SwilLabel(this.components);
-            this.swilLabel6 = new ZenroLor.SwilLabel(this.components);
-            this.txtDealerInvNo = new ZenroLor.SwilTextBox();
-            this.swilGroupBox1 = new ZenroLor.SwilGroupBox(this.components);
-            this.swilLabel13 = new ZenroLor.SwilLabel(this.components);
-            this.swilLabel9 = new ZenroLor.SwilLabel(this.components);
-            this.txtCustomerRemark = new ZenroLor.SwilTextBox();
-            this.swilLabel8 = new ZenroLor.SwilLabel(this.components);
-            this.dtpCustomerInvDate = new ZenroLor.SwilDateTimePicker();
-            this.txtCustomerInvNo = new ZenroLor.SwilTextBox();
-            this.swilLabel7 = new ZenroLor.SwilLabel(this.components);
+            this.swilLabel4 = new ZenroLor.BrironexLabel(this.components);
+            this.swilLabel5 = new ZenroLor.BrironexLabel(this.components);
+            this.swilLabel6 = new ZenroLor.BrironexLabel(this.components);
+            this.txtDealerInvNo = new ZenroLor.BrironexTextBox();
+            this.swilGroupBox1 = new ZenroLor.BrironexGroupBox(this.components);
+            this.swilLabel13 = new ZenroLor.BrironexLabel(this.components);
+            this.swilLabel9 = new ZenroLor.BrironexLabel(this.components);
+            this.txtCustomerRemark = new ZenroLor.BrironexTextBox();
+            this.swilLabel8 = new ZenroLor.BrironexLabel(this.components);
+            this.dtpCustomerInvDate = new ZenroLor.BrironexDateTimePicker();
+            this.txtCustomerInvNo = new ZenroLor.BrironexTextBox();
+            this.swilLabel7 = new ZenroLor.BrironexLabel(this.components);
             this.ComboUniqueID = new C1.Win.C1List.C1Combo();
-            this.ttCustomerRegistration = new ZenroLor.SwilToolTip(this.components);
-            this.swilLabel11 = new ZenroLor.SwilLabel(this.components);
-            this.swilLabel10 = new ZenroLor.SwilLabel(this.components);
-            this.swilLabel12 = new ZenroLor.SwilLabel(this.components);
-            this.dtpDealerInvDate = new ZenroLor.SwilDateTimePicker();
+            this.ttCustomerRegistration = new ZenroLor.BrironexToolTip(this.components);
+            this.swilLabel11 = new ZenroLor.BrironexLabel(this.components);
+            this.swilLabel10 = new ZenroLor.BrironexLabel(this.components);
+            this.swilLabel12 = new ZenroLor.BrironexLabel(this.components);
+            this.dtpDealerInvDate = new ZenroLor.BrironexDateTimePicker();
             this.cboDealer = new Dravevo.Custom_Controls.cboCustomer();
             ((System.ComponentModel.ISupportInitialize)(this.dgName)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.comboProduct)).BeginInit();
@@ -124,7 +124,7 @@ namespace Dravevo.CommonUI
             this.comboProduct.Size = new System.Drawing.Size(291, 21);
             this.comboProduct.SuperBack = true;
             this.comboProduct.TabIndex = 0;
-            this.comboProduct.ValueChange += new ZenroLor.SwilComboBox.MyEventHandlerOnValueChange(this.comboProduct_ValueChange);
+            this.comboProduct.ValueChange += new ZenroLor.BrironexComboBox.MyEventHandlerOnValueChange(this.comboProduct_ValueChange);
             this.comboProduct.PropBag = resources.GetString("comboProduct.PropBag");
             // 
             // swilLabel2
@@ -182,7 +182,7 @@ namespace Dravevo.CommonUI
             this.cboCustomer.Size = new System.Drawing.Size(291, 21);
             this.cboCustomer.SuperBack = true;
             this.cboCustomer.TabIndex = 5;
-            this.cboCustomer.ValueChange += new ZenroLor.SwilComboBox.MyEventHandlerOnValueChange(this.cboCustomerAct_ValueChange);
+            this.cboCustomer.ValueChange += new ZenroLor.BrironexComboBox.MyEventHandlerOnValueChange(this.cboCustomerAct_ValueChange);
             this.cboCustomer.PropBag = resources.GetString("cboCustomer.PropBag");
             // 
             // swilLabel4
@@ -521,28 +521,28 @@ namespace Dravevo.CommonUI
         #endregion
 
         Dravevo.Custom_Controls.cboProduct comboProduct;
-        ZenroLor.SwilLabel swilLabel1;
-        ZenroLor.SwilLabel swilLabel2;
-        ZenroLor.SwilLabel swilLabel3;
+        ZenroLor.BrironexLabel swilLabel1;
+        ZenroLor.BrironexLabel swilLabel2;
+        ZenroLor.BrironexLabel swilLabel3;
         Dravevo.Custom_Controls.cboCustomer cboCustomer;
-        ZenroLor.SwilLabel swilLabel4;
-        ZenroLor.SwilLabel swilLabel5;
-        ZenroLor.SwilLabel swilLabel6;
-        ZenroLor.SwilTextBox txtDealerInvNo;
-        ZenroLor.SwilGroupBox swilGroupBox1;
-        ZenroLor.SwilTextBox txtCustomerInvNo;
-        ZenroLor.SwilLabel swilLabel7;
-        ZenroLor.SwilTextBox txtCustomerRemark;
-        ZenroLor.SwilLabel swilLabel8;
-        ZenroLor.SwilDateTimePicker dtpCustomerInvDate;
-        ZenroLor.SwilLabel swilLabel9;
+        ZenroLor.BrironexLabel swilLabel4;
+        ZenroLor.BrironexLabel swilLabel5;
+        ZenroLor.BrironexLabel swilLabel6;
+        ZenroLor.BrironexTextBox txtDealerInvNo;
+        ZenroLor.BrironexGroupBox swilGroupBox1;
+        ZenroLor.BrironexTextBox txtCustomerInvNo;
+        ZenroLor.BrironexLabel swilLabel7;
+        ZenroLor.BrironexTextBox txtCustomerRemark;
+        ZenroLor.BrironexLabel swilLabel8;
+        ZenroLor.BrironexDateTimePicker dtpCustomerInvDate;
+        ZenroLor.BrironexLabel swilLabel9;
         C1.Win.C1List.C1Combo ComboUniqueID;
-        ZenroLor.SwilToolTip ttCustomerRegistration;
-        ZenroLor.SwilLabel swilLabel11;
-        ZenroLor.SwilLabel swilLabel10;
-        ZenroLor.SwilLabel swilLabel13;
-        ZenroLor.SwilLabel swilLabel12;
-        ZenroLor.SwilDateTimePicker dtpDealerInvDate;
+        ZenroLor.BrironexToolTip ttCustomerRegistration;
+        ZenroLor.BrironexLabel swilLabel11;
+        ZenroLor.BrironexLabel swilLabel10;
+        ZenroLor.BrironexLabel swilLabel13;
+        ZenroLor.BrironexLabel swilLabel12;
+        ZenroLor.BrironexDateTimePicker dtpDealerInvDate;
         Dravevo.Custom_Controls.cboCustomer cboDealer;
     }
 }

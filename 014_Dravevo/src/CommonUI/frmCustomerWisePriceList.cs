@@ -26,7 +26,7 @@ namespace Dravevo.CommonUI
     public class frmCustomerWisePriceList : frmPartyWisePriceList
     {
         long pPriceListRow = 0;
-        SwilLabel lblReferBy;
+        BrironexLabel lblReferBy;
         private System.ComponentModel.IContainer components;
         private wsCustomerService objwsCustomer = new wsCustomerService();
         public frmCustomerWisePriceList(object Tag)
@@ -43,24 +43,24 @@ namespace Dravevo.CommonUI
 
             this.UniqueColumn = this.objwsCustomer.UniqueColumn;
 
-            this.bsBase = new ZenroLor.SwilBindingSource();
+            this.bsBase = new ZenroLor.BrironexBindingSource();
             this.bsBase.DataSource = this.dsParty.Transaction;
             this.components = new System.ComponentModel.Container();
             this.Controls.SetChildIndex(this.gbBase, 0);
 
             this.PartyFlag = 'C';
 
-            this.lblParty = new ZenroLor.SwilLabel(this.components, 5, 25, 100, 25, "Customer", "lblCustomer");
+            this.lblParty = new ZenroLor.BrironexLabel(this.components, 5, 25, 100, 25, "Customer", "lblCustomer");
             this.cboParty = new Dravevo.Custom_Controls.cboCustomer(110, 25, 250, 25, "cboCustomer", 1, true);
             this.cboParty.IsNewRequired = false;
-            this.cboParty.ValueChange += new ZenroLor.SwilComboBox.MyEventHandlerOnValueChange(cboCustomer_ValueChange);
+            this.cboParty.ValueChange += new ZenroLor.BrironexComboBox.MyEventHandlerOnValueChange(cboCustomer_ValueChange);
 
-            this.lblReferBy = new ZenroLor.SwilLabel(this.components, 380, 25, 100, 25, "Refer By", "lblReferBy");
+            this.lblReferBy = new ZenroLor.BrironexLabel(this.components, 380, 25, 100, 25, "Refer By", "lblReferBy");
             this.cboReferBy = new Dravevo.Custom_Controls.cboReferBy(490, 25, 250, 25, "cboReferBy", 2, true);
             this.cboReferBy.ReferByFor = "C";
             this.cboReferBy.ExcludeHide = false;
             this.cboReferBy.IsNewRequired = false;
-            this.cboReferBy.ValueChange += new ZenroLor.SwilComboBox.MyEventHandlerOnValueChange(cboReferBy_ValueChange);
+            this.cboReferBy.ValueChange += new ZenroLor.BrironexComboBox.MyEventHandlerOnValueChange(cboReferBy_ValueChange);
 
             this.ucPriceList = new Dravevo.User_Controls.ucPriceList(2, 45, this.objwsCustomer, 'C');
             this.ucPriceList.Size = new System.Drawing.Size(1000, 425);

@@ -28,13 +28,13 @@ namespace Dravevo.CommonUI
 
         #region bool Discount
 
-        private SwilGroupBox gbDiscounts;
-        private SwilTextBox txtTradeDisc;
-        private SwilLabel lblTradeDisc;
-        private SwilTextBox txtSchemeDiscPer;
-        private SwilLabel lblSchemeDiscPer;
-        private SwilTextBox txtSchemeDiscRs;
-        private SwilLabel lblSchemeDiscRs;
+        private BrironexGroupBox gbDiscounts;
+        private BrironexTextBox txtTradeDisc;
+        private BrironexLabel lblTradeDisc;
+        private BrironexTextBox txtSchemeDiscPer;
+        private BrironexLabel lblSchemeDiscPer;
+        private BrironexTextBox txtSchemeDiscRs;
+        private BrironexLabel lblSchemeDiscRs;
         private System.ComponentModel.IContainer components;
         #endregion
 
@@ -93,16 +93,16 @@ namespace Dravevo.CommonUI
 
             // The discount fields are placed below the master controls, which occupy 195 pixels of
             // height.
-            gbDiscounts = new SwilGroupBox(components, 8, 240, 440, 107, "Discounts", "gbDiscounts", 7, true);
+            gbDiscounts = new BrironexGroupBox(components, 8, 240, 440, 107, "Discounts", "gbDiscounts", 7, true);
 
             // The integer arguments 4, 2 and 1 are passed in the same slot as the name; with the
             // shown names they set the order of the three fields.
-            this.txtSchemeDiscRs = new SwilTextBox(355, 47, 77, 22, "txtSchemeDiscRs", 4, true, true, General.gblintAmountRoundOfFactor, true);
-            this.lblSchemeDiscRs = new SwilLabel(components, 239, 47, 116, 16, "Scheme Disc(Rs.)", "lblSchemeDiscRs");
-            this.txtSchemeDiscPer = new SwilTextBox(355, 21, 77, 22, "txtSchemeDiscPer", 2, true, true, General.gblintAmountRoundOfFactor, true);
-            this.lblSchemeDiscPer = new SwilLabel(components, 239, 21, 108, 16, "Scheme Disc(%)", "lblSchemeDiscPer");
-            this.txtTradeDisc = new SwilTextBox(102, 21, 130,22, "txtTradeDisc", 1, true, true, General.gblintAmountRoundOfFactor, true);
-            this.lblTradeDisc = new SwilLabel(components, 10, 21, 75, 16, "Trade Disc", "lblTradeDisc");
+            this.txtSchemeDiscRs = new BrironexTextBox(355, 47, 77, 22, "txtSchemeDiscRs", 4, true, true, General.gblintAmountRoundOfFactor, true);
+            this.lblSchemeDiscRs = new BrironexLabel(components, 239, 47, 116, 16, "Scheme Disc(Rs.)", "lblSchemeDiscRs");
+            this.txtSchemeDiscPer = new BrironexTextBox(355, 21, 77, 22, "txtSchemeDiscPer", 2, true, true, General.gblintAmountRoundOfFactor, true);
+            this.lblSchemeDiscPer = new BrironexLabel(components, 239, 21, 108, 16, "Scheme Disc(%)", "lblSchemeDiscPer");
+            this.txtTradeDisc = new BrironexTextBox(102, 21, 130,22, "txtTradeDisc", 1, true, true, General.gblintAmountRoundOfFactor, true);
+            this.lblTradeDisc = new BrironexLabel(components, 10, 21, 75, 16, "Trade Disc", "lblTradeDisc");
            
             gbBase.Controls.Add(gbDiscounts);
             gbDiscounts.Controls.Add(this.txtSchemeDiscRs);

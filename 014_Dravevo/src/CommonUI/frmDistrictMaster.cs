@@ -73,8 +73,8 @@ namespace Dravevo.CommonUI
             {
                 // ddState.Row indexes the first table of the dropdown's data source; both the
                 // State name and FKStateID come from that one row so they stay in step.
-                od["State"] = GeneralClass.BrironexConvert.ToString(((DataSet)ddState.DataSource).Tables[0].Rows[ddState.Row]["State"]);
-                od["FKStateID"] = GeneralClass.BrironexConvert.ToInt64(((DataSet)ddState.DataSource).Tables[0].Rows[ddState.Row]["PKID"]);
+                od["State"] = GeneralClass.SwilConvert.ToString(((DataSet)ddState.DataSource).Tables[0].Rows[ddState.Row]["State"]);
+                od["FKStateID"] = GeneralClass.SwilConvert.ToInt64(((DataSet)ddState.DataSource).Tables[0].Rows[ddState.Row]["PKID"]);
             }
         }
     }

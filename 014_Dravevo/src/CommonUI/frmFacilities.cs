@@ -16,7 +16,7 @@ using Dravevo.Reports;
 using C1.Win.C1List;
 namespace Dravevo.CommonUI
 {
-	public class frmFacilities : SwilForm
+	public class frmFacilities : BrironexForm
 	{
 		private wsTrekkerWinServices.wsSetProdMerge objSetProdMerge = new wsTrekkerWinServices.wsSetProdMerge();
 		private wsTrekkerWinServices.wsStkTransfer objStockTran = new wsTrekkerWinServices.wsStkTransfer();
@@ -117,19 +117,19 @@ namespace Dravevo.CommonUI
 
 		private System.Windows.Forms.TextBox txtDate;
 		private System.ComponentModel.IContainer components;
-		private ZenroLor.SwilTextBox txtNewValue;
-		private ZenroLor.SwilTextBox txtOldValue;
-		private ZenroLor.SwilLabel lblProduct;
-		private SwilComboBox cboProduct;
+		private ZenroLor.BrironexTextBox txtNewValue;
+		private ZenroLor.BrironexTextBox txtOldValue;
+		private ZenroLor.BrironexLabel lblProduct;
+		private BrironexComboBox cboProduct;
 		
-		private SwilComboBox cboOldValue;
-		private SwilComboBox cboNewValue;
-		private SwilLabel lblOldValue;
-		private SwilLabel lblNewValue;
-		private SwilButton BtnChange;
-		private SwilButton btnFilter;
+		private BrironexComboBox cboOldValue;
+		private BrironexComboBox cboNewValue;
+		private BrironexLabel lblOldValue;
+		private BrironexLabel lblNewValue;
+		private BrironexButton BtnChange;
+		private BrironexButton btnFilter;
 
-		private SwilButton btnCatgFilter;
+		private BrironexButton btnCatgFilter;
 
 		#endregion
 
@@ -139,21 +139,21 @@ namespace Dravevo.CommonUI
 		{
 			this.components = new System.ComponentModel.Container();
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmFacilities));
-			this.cboOldValue = new SwilComboBox(this.components);
-			this.cboNewValue = new SwilComboBox(this.components);
-			this.lblOldValue = new SwilLabel(this.components);
-			this.lblNewValue = new SwilLabel(this.components);
-			this.BtnChange = new SwilButton(this.components);
-			this.btnFilter = new SwilButton(this.components);
-			this.btnCatgFilter = new SwilButton(this.components);
+			this.cboOldValue = new BrironexComboBox(this.components);
+			this.cboNewValue = new BrironexComboBox(this.components);
+			this.lblOldValue = new BrironexLabel(this.components);
+			this.lblNewValue = new BrironexLabel(this.components);
+			this.BtnChange = new BrironexButton(this.components);
+			this.btnFilter = new BrironexButton(this.components);
+			this.btnCatgFilter = new BrironexButton(this.components);
 			this.lblEntryNo = new System.Windows.Forms.Label();
 			this.lbldate = new System.Windows.Forms.Label();
 			this.txtEntryNo = new System.Windows.Forms.TextBox();
 			this.txtDate = new System.Windows.Forms.TextBox();
-			this.txtNewValue = new ZenroLor.SwilTextBox();
-			this.txtOldValue = new ZenroLor.SwilTextBox();
-			this.lblProduct = new ZenroLor.SwilLabel(this.components);
-			this.cboProduct = new SwilComboBox(this.components);
+			this.txtNewValue = new ZenroLor.BrironexTextBox();
+			this.txtOldValue = new ZenroLor.BrironexTextBox();
+			this.lblProduct = new ZenroLor.BrironexLabel(this.components);
+			this.cboProduct = new BrironexComboBox(this.components);
 			((System.ComponentModel.ISupportInitialize)this.cboOldValue).BeginInit();
 			((System.ComponentModel.ISupportInitialize)this.cboNewValue).BeginInit();
 			((System.ComponentModel.ISupportInitialize)this.cboProduct).BeginInit();
@@ -191,7 +191,7 @@ namespace Dravevo.CommonUI
 			this.cboOldValue.Size = new System.Drawing.Size(221, 21);
 			this.cboOldValue.SuperBack = true;
 			this.cboOldValue.TabIndex = 4;
-			this.cboOldValue.ValueChange += new ZenroLor.SwilComboBox.MyEventHandlerOnValueChange(this.cboOldValue_ValueChange);
+			this.cboOldValue.ValueChange += new ZenroLor.BrironexComboBox.MyEventHandlerOnValueChange(this.cboOldValue_ValueChange);
 			this.cboOldValue.PropBag = resources.GetString("cboOldValue.PropBag");
 			this.cboNewValue.AddItemSeparator = ';';
 			this.cboNewValue.AllowColMove = false;
@@ -229,8 +229,8 @@ namespace Dravevo.CommonUI
 			this.cboNewValue.Size = new System.Drawing.Size(221, 21);
 			this.cboNewValue.SuperBack = true;
 			this.cboNewValue.TabIndex = 7;
-			this.cboNewValue.ValueChange += new ZenroLor.SwilComboBox.MyEventHandlerOnValueChange(this.cboNewValue_ValueChange);
-			this.cboNewValue.BeforeDropDown += new ZenroLor.SwilComboBox.MyEventHandlerBeforeDropDown(this.cboNewValue_BeforeDropDown);
+			this.cboNewValue.ValueChange += new ZenroLor.BrironexComboBox.MyEventHandlerOnValueChange(this.cboNewValue_ValueChange);
+			this.cboNewValue.BeforeDropDown += new ZenroLor.BrironexComboBox.MyEventHandlerBeforeDropDown(this.cboNewValue_BeforeDropDown);
 			this.cboNewValue.PropBag = resources.GetString("cboNewValue.PropBag");
 			this.lblOldValue.AutoSize = true;
 			this.lblOldValue.Location = new System.Drawing.Point(3, 9);
@@ -347,7 +347,7 @@ namespace Dravevo.CommonUI
 			this.cboProduct.Size = new System.Drawing.Size(121, 21);
 			this.cboProduct.SuperBack = true;
 			this.cboProduct.TabIndex = 1;
-			this.cboProduct.ValueChange += new ZenroLor.SwilComboBox.MyEventHandlerOnValueChange(this.cboProduct_ValueChange);
+			this.cboProduct.ValueChange += new ZenroLor.BrironexComboBox.MyEventHandlerOnValueChange(this.cboProduct_ValueChange);
 			this.cboProduct.PropBag = resources.GetString("cboProduct.PropBag");
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;

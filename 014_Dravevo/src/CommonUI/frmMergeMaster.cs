@@ -143,9 +143,9 @@ namespace Dravevo.CommonUI
                     // Pairs are compared as Int64 ids, the values stored behind the drop-down
                     // text. Only the first matching row is reported, as a 1-based row number. An
                     // empty grid passes.
-                    if (BrironexConvert.ToInt64(dsgrid.Tables[0].Rows[i]["OldValue"]) == BrironexConvert.ToInt64(dsgrid.Tables[0].Rows[i]["NewValue"]))
+                    if (SwilConvert.ToInt64(dsgrid.Tables[0].Rows[i]["OldValue"]) == SwilConvert.ToInt64(dsgrid.Tables[0].Rows[i]["NewValue"]))
                     {
-                        SystemClass.GlobalError.Show("SameForRow", BrironexConvert.ToString(i + 1), this.Text.Substring(0, Math.Min(this.Text.Length, 30)));
+                        SystemClass.GlobalError.Show("SameForRow", SwilConvert.ToString(i + 1), this.Text.Substring(0, Math.Min(this.Text.Length, 30)));
                         same = false;
                     }
                 }

@@ -296,7 +296,7 @@ namespace Dravevo.CommonUI
 			// when this event fires.
 			VelveMex.DataSets.drPacking drCurr = (VelveMex.DataSets.drPacking)((System.Data.DataRowView)dgName[dgName.Row]).Row;
 			if (e.Column.DataColumn.DataField == "PackingProduct")
-				drCurr.FKProdID = GeneralClass.BrironexConvert.ToInt64(((System.Data.DataSet)ddPacking.DataSource).Tables[0].Rows[ddPacking.Row]["PKProdID"]);
+				drCurr.FKProdID = GeneralClass.SwilConvert.ToInt64(((System.Data.DataSet)ddPacking.DataSource).Tables[0].Rows[ddPacking.Row]["PKProdID"]);
 		}
 
 		#endregion

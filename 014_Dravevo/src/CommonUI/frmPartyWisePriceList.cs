@@ -127,7 +127,7 @@ namespace Dravevo.CommonUI
             IsThermal = ofrmRptSetting.IsThermal;
             //To save printing option
             string[] strParameters = { "UseDotMatrix", "PageLength", "NoOfCopies", "IsThermal" };
-            string[] strValues = { IsDotMatrix.ToString(), PageLength.ToString(), NoOfCopies.ToString(), GeneralClass.BrironexConvert.ToString(IsThermal) };
+            string[] strValues = { IsDotMatrix.ToString(), PageLength.ToString(), NoOfCopies.ToString(), GeneralClass.SwilConvert.ToString(IsThermal) };
             objwsGeneral.wsSetRptParameter(strParameters, strValues, "", false);
         }
 
@@ -238,19 +238,19 @@ namespace Dravevo.CommonUI
             else if (e.Shift == false && e.Control == true && e.Alt == false && e.KeyCode == Keys.D1)
             {
                 // The option to run is identified by the button's Tag, converted to a string.
-                BaseOptionsClick(GeneralClass.BrironexConvert.ToString(rbtnOption2.Tag));
+                BaseOptionsClick(GeneralClass.SwilConvert.ToString(rbtnOption2.Tag));
             }
             else if (e.Shift == false && e.Control == true && e.Alt == false && e.KeyCode == Keys.D2)
             {
-                BaseOptionsClick(GeneralClass.BrironexConvert.ToString(rbtnOption3.Tag));
+                BaseOptionsClick(GeneralClass.SwilConvert.ToString(rbtnOption3.Tag));
             }
             else if (e.Shift == false && e.Control == true && e.Alt == false && e.KeyCode == Keys.D3)
             {
-                BaseOptionsClick(GeneralClass.BrironexConvert.ToString(rbtnOption4.Tag));
+                BaseOptionsClick(GeneralClass.SwilConvert.ToString(rbtnOption4.Tag));
             }
             else if (e.Shift == false && e.Control == true && e.Alt == false && e.KeyCode == Keys.D4)
             {
-                BaseOptionsClick(GeneralClass.BrironexConvert.ToString(rbtnOption5.Tag));
+                BaseOptionsClick(GeneralClass.SwilConvert.ToString(rbtnOption5.Tag));
             }
         }
 
@@ -265,17 +265,17 @@ namespace Dravevo.CommonUI
         private void dgPriceList_OnAddNewRow(object sender, EventArgs e)
         {
             //Set Refer By in bands                             
-            if (GeneralClass.BrironexConvert.ToInt64(cboParty.SelectedValue) > 0)
+            if (GeneralClass.SwilConvert.ToInt64(cboParty.SelectedValue) > 0)
             {
-                dsParty.PriceList[ucPriceList.dgPriceList.Row].FKPartyID = GeneralClass.BrironexConvert.ToInt64(cboParty.SelectedValue);
+                dsParty.PriceList[ucPriceList.dgPriceList.Row].FKPartyID = GeneralClass.SwilConvert.ToInt64(cboParty.SelectedValue);
                 dsParty.PriceList[ucPriceList.dgPriceList.Row].FKUserID = SystemClass.General.gblstrUserID;
             }
 
             // cboReferBy is never created in this class, so it can be null here. When both combos
             // have a value, FKUserID is written twice with the same value.
-            if (cboReferBy != null && GeneralClass.BrironexConvert.ToInt64(cboReferBy.SelectedValue) > 0)
+            if (cboReferBy != null && GeneralClass.SwilConvert.ToInt64(cboReferBy.SelectedValue) > 0)
             {
-                dsParty.PriceList[ucPriceList.dgPriceList.Row].FKReferByID = GeneralClass.BrironexConvert.ToInt64(cboReferBy.SelectedValue);
+                dsParty.PriceList[ucPriceList.dgPriceList.Row].FKReferByID = GeneralClass.SwilConvert.ToInt64(cboReferBy.SelectedValue);
                 dsParty.PriceList[ucPriceList.dgPriceList.Row].FKUserID = SystemClass.General.gblstrUserID;
             }
         }

@@ -181,7 +181,7 @@ namespace Dravevo.CommonUI
                 GridCol = fdgRpt.Cols[fdgRpt.Col].Name;
                 // Column 1 is the hidden value column, so GroupBY gets the field name, not the
                 // caption.
-                GroupBY = BrironexConvert.ToString(cboFieldNew.Columns[1].Value);
+                GroupBY = SwilConvert.ToString(cboFieldNew.Columns[1].Value);
                 this.Close();
             }
         }
@@ -236,9 +236,9 @@ namespace Dravevo.CommonUI
 
             if (IdentityFieldName != "")
             {
-                if (GeneralClass.BrironexConvert.ToString(cboFieldNew.SelectedValue) != "")
+                if (GeneralClass.SwilConvert.ToString(cboFieldNew.SelectedValue) != "")
                 {
-                    if (GeneralClass.BrironexConvert.ToString(cboFieldNew.SelectedValue) == "FKLotID")
+                    if (GeneralClass.SwilConvert.ToString(cboFieldNew.SelectedValue) == "FKLotID")
                     {
                         if (FrmID == 382 ||
                             FrmID == 302 ||
@@ -253,7 +253,7 @@ namespace Dravevo.CommonUI
                             return;
                         }
                     }
-                    dsReport = objWsRemarks.wsGetProdKeyDtl(TableName, BrironexConvert.ToString(cboFieldNew.SelectedValue), IdentityFieldName, TranID, FKSeriesID);
+                    dsReport = objWsRemarks.wsGetProdKeyDtl(TableName, SwilConvert.ToString(cboFieldNew.SelectedValue), IdentityFieldName, TranID, FKSeriesID);
                 }
                 else
                 {

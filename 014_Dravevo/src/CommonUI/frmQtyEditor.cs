@@ -9,10 +9,10 @@ namespace Dravevo.CommonUI
     /// Borderless editor with a single "Qty" row of quantities for Size1 to Size15; Escape commits
     /// and closes.
     /// </summary>
-    public class frmQtyEditor : Dravevo.Custom_Controls.SwilForm
+    public class frmQtyEditor : Dravevo.Custom_Controls.BrironexForm
     {
         private System.ComponentModel.IContainer components;
-        public ZenroLor.SwilTrueDbGrid dgQty;
+        public ZenroLor.BrironexTrueDbGrid dgQty;
 
         public frmQtyEditor()
         {
@@ -122,7 +122,7 @@ namespace Dravevo.CommonUI
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmQtyEditor));
-            this.dgQty = new ZenroLor.SwilTrueDbGrid();
+            this.dgQty = new ZenroLor.BrironexTrueDbGrid();
             ((System.ComponentModel.ISupportInitialize)(this.dgQty)).BeginInit();
             this.SuspendLayout();
             // 

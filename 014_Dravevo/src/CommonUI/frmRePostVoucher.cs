@@ -178,7 +178,7 @@ namespace Dravevo.CommonUI
             {
                 // .Date drops the time part, so both ends of the range are passed as midnight of
                 // the picked day.
-                retVal = objwsRepostVoucher.wsReposting(BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).Date, TranAlias);
+                retVal = objwsRepostVoucher.wsReposting(SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).Date, TranAlias);
             }
 
             // CHDP matches none of these branches, so no service is called and retVal keeps its
@@ -186,12 +186,12 @@ namespace Dravevo.CommonUI
             if (TranAlias == "RCPT")
             {
                 // The checkbox state is passed only to the receipt and stock transfer reposts.
-                retVal = objwsRcptHdr.wsRepostRcptHdr(BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).Date, chkUpdateTran.Checked);
+                retVal = objwsRcptHdr.wsRepostRcptHdr(SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).Date, chkUpdateTran.Checked);
 
             }
             else if (TranAlias == "LTRN")
             {
-                retVal = objwsStockTransfer.wsRepostStockTransfer(BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).Date, chkUpdateTran.Checked);
+                retVal = objwsStockTransfer.wsRepostStockTransfer(SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).Date, chkUpdateTran.Checked);
             }
 
             if (retVal)

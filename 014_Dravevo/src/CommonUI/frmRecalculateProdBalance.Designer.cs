@@ -17,10 +17,10 @@ namespace Dravevo.CommonUI
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmRecalculateProdBalance));
-            this.btnKeepStkAsItIS = new ZenroLor.SwilButton(this.components);
-            this.btnUpdateStock = new ZenroLor.SwilButton(this.components);
-            this.btnIsCreateShortageAndSurplus = new ZenroLor.SwilButton(this.components);
-            this.dgProdDtl = new ZenroLor.SwilTrueDbGridNew();
+            this.btnKeepStkAsItIS = new ZenroLor.BrironexButton(this.components);
+            this.btnUpdateStock = new ZenroLor.BrironexButton(this.components);
+            this.btnIsCreateShortageAndSurplus = new ZenroLor.BrironexButton(this.components);
+            this.dgProdDtl = new ZenroLor.BrironexTrueDbGridNew();
             ((System.ComponentModel.ISupportInitialize)(this.dgProdDtl)).BeginInit();
             this.SuspendLayout();
             // 
@@ -99,9 +99,9 @@ namespace Dravevo.CommonUI
             this.ResumeLayout(false);
         }
 
-        private ZenroLor.SwilButton btnKeepStkAsItIS;
-        private ZenroLor.SwilButton btnUpdateStock;
-        private ZenroLor.SwilButton btnIsCreateShortageAndSurplus;
-        private ZenroLor.SwilTrueDbGridNew dgProdDtl;
+        private ZenroLor.BrironexButton btnKeepStkAsItIS;
+        private ZenroLor.BrironexButton btnUpdateStock;
+        private ZenroLor.BrironexButton btnIsCreateShortageAndSurplus;
+        private ZenroLor.BrironexTrueDbGridNew dgProdDtl;
     }
 }

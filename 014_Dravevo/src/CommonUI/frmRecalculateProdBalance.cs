@@ -16,7 +16,7 @@ using Dravevo;
 
 namespace Dravevo.CommonUI
 {
-    public partial class frmRecalculateProdBalance : SwilForm
+    public partial class frmRecalculateProdBalance : BrironexForm
     {
         private System.Data.DataSet dsProdVal;
         wsTrekkerWinServices.wsGeneralService objwsGeneral = new wsTrekkerWinServices.wsGeneralService();
@@ -188,17 +188,17 @@ namespace Dravevo.CommonUI
             chtBase.Visible = false;
         }
 
-        public ZenroLor.SwilRibbonGroup rgbGroupOn;
+        public ZenroLor.BrironexRibbonGroup rgbGroupOn;
 
         /// <summary>
         /// ---- 1. Create Ribbon Controls...
         /// </summary>
-        public ZenroLor.SwilComboBoxHost cboFieldNew;
+        public ZenroLor.BrironexComboBoxHost cboFieldNew;
         public override void CreateControls()
         {
             base.CreateControls();
-            this.rgbGroupOn = new ZenroLor.SwilRibbonGroup("rgbGroupOn", "");
-            this.cboFieldNew = new ZenroLor.SwilComboBoxHost("cboFieldNew", "Group On", 56, 150, true);
+            this.rgbGroupOn = new ZenroLor.BrironexRibbonGroup("rgbGroupOn", "");
+            this.cboFieldNew = new ZenroLor.BrironexComboBoxHost("cboFieldNew", "Group On", 56, 150, true);
             this.rgbGroupOn.Items.Add(cboFieldNew);
             this.rtabHome.Groups.Insert(0, rgbGroupOn);
 
@@ -208,7 +208,7 @@ namespace Dravevo.CommonUI
             //---1. These property To show only Single drop down in the combo.
             //---Tell The Default Data Mode of Combo Box To AddItem
             ((ZenroLor.ComboBoxRibbon)this.cboFieldNew.Control).ComboBox.DataMode = C1.Win.C1List.DataModeEnum.AddItem;
-            fdgRpt.CallDoubleClick += new ZenroLor.SwilFlexGrid.MyEventHandlerOnDoubliCkick(fdgRpt_CallDoubleClick);
+            fdgRpt.CallDoubleClick += new ZenroLor.BrironexFlexGrid.MyEventHandlerOnDoubliCkick(fdgRpt_CallDoubleClick);
         }
 
         public override void PostView()

@@ -92,12 +92,12 @@ namespace Dravevo.CommonUI
                                     }
                                     else
                                     {
-                                        dsRefferBy.Tables["Target_Dtl"].Rows[dgTarget.Row]["ModeForm"] = (long)GeneralClass.BrironexConvert.ToInt64(dsRefferBy.Tables["Target_Dtl"].Rows[dgTarget.Row]["PrevModeForm"]);
+                                        dsRefferBy.Tables["Target_Dtl"].Rows[dgTarget.Row]["ModeForm"] = (long)GeneralClass.SwilConvert.ToInt64(dsRefferBy.Tables["Target_Dtl"].Rows[dgTarget.Row]["PrevModeForm"]);
                                     }
                                 }
                                 else
                                 {
-                                    dsRefferBy.Tables["Target_Dtl"].Rows[dgTarget.Row]["ModeForm"] = (long)GeneralClass.BrironexConvert.ToInt64(dsRefferBy.Tables["Target_Dtl"].Rows[dgTarget.Row]["PrevModeForm"]);
+                                    dsRefferBy.Tables["Target_Dtl"].Rows[dgTarget.Row]["ModeForm"] = (long)GeneralClass.SwilConvert.ToInt64(dsRefferBy.Tables["Target_Dtl"].Rows[dgTarget.Row]["PrevModeForm"]);
                                 }
                             }
                         }
@@ -117,7 +117,7 @@ namespace Dravevo.CommonUI
             if (e.Column.DataColumn.DataField != "Description" && e.Column.DataColumn.DataField != "Basis")
             {
                 if (dgTarget.Columns["Basis"].Value.ToString().Trim().Length == 0
-                   || GeneralClass.BrironexConvert.ToString(dgTarget.Columns["Description"].Value).Trim().Length == 0)
+                   || GeneralClass.SwilConvert.ToString(dgTarget.Columns["Description"].Value).Trim().Length == 0)
                 {
                     e.Cancel = true;
                     return;
@@ -126,7 +126,7 @@ namespace Dravevo.CommonUI
 
             if (e.Column.DataColumn.DataField == "Description")
             {
-                SetTargetDropDown(GeneralClass.BrironexConvert.ToChar(dgTarget.Columns["Basis"].Value));
+                SetTargetDropDown(GeneralClass.SwilConvert.ToChar(dgTarget.Columns["Basis"].Value));
             }
         }
 
@@ -138,8 +138,8 @@ namespace Dravevo.CommonUI
 
                 if (e.Column.DataColumn.DataField == "Basis")
                 {
-                    SetTargetDropDown(GeneralClass.BrironexConvert.ToChar(dgTarget.Columns["Basis"].Value));
-                    obj.NameToDisplay = GeneralClass.BrironexConvert.ToString(ddBasis.Columns["BasisDesc"].Value);
+                    SetTargetDropDown(GeneralClass.SwilConvert.ToChar(dgTarget.Columns["Basis"].Value));
+                    obj.NameToDisplay = GeneralClass.SwilConvert.ToString(ddBasis.Columns["BasisDesc"].Value);
                     for (int i = 0; i < dgTarget.Columns.Count; i++)
                     {
                         if (dgTarget.Columns[i].DataField != "FKReferID" && dgTarget.Columns[i].DataField != "SrNo"
@@ -154,80 +154,80 @@ namespace Dravevo.CommonUI
 
                 if (e.Column.DataColumn.DataField == "Description")
                 {
-                    dgTarget.Columns["ID"].Value = GeneralClass.BrironexConvert.ToString(dgTarget.Columns["Description"].Value);
+                    dgTarget.Columns["ID"].Value = GeneralClass.SwilConvert.ToString(dgTarget.Columns["Description"].Value);
                     if (dgTarget.Columns["Basis"].Value.ToString() == "N")
                     {
                         dgTarget.Columns["FkProdID"].Value = dgTarget.Columns["Description"].Value;
-                        obj.Description = GeneralClass.BrironexConvert.ToString(ddTarget.Columns["NameToDisplay"].Value);
+                        obj.Description = GeneralClass.SwilConvert.ToString(ddTarget.Columns["NameToDisplay"].Value);
                     }
                     else if (dgTarget.Columns["Basis"].Value.ToString() == "M")
                     {
                         dgTarget.Columns["FKMktGroupID"].Value = dgTarget.Columns["Description"].Value;
-                        obj.Description = GeneralClass.BrironexConvert.ToString(ddTarget.Columns["GroupName"].Value);
+                        obj.Description = GeneralClass.SwilConvert.ToString(ddTarget.Columns["GroupName"].Value);
                     }
                     else if (dgTarget.Columns["Basis"].Value.ToString() == "C")
                     {
                         dgTarget.Columns["FKProdCatgID"].Value = dgTarget.Columns["Description"].Value;
-                        obj.Description = GeneralClass.BrironexConvert.ToString(ddTarget.Columns["Category"].Value);
+                        obj.Description = GeneralClass.SwilConvert.ToString(ddTarget.Columns["Category"].Value);
                     }
                     else if (dgTarget.Columns["Basis"].Value.ToString() == "B")
                     {
                         dgTarget.Columns["Brand"].Value = dgTarget.Columns["Description"].Value;
-                        obj.Description = GeneralClass.BrironexConvert.ToString(ddTarget.Columns["Brand"].Value);
+                        obj.Description = GeneralClass.SwilConvert.ToString(ddTarget.Columns["Brand"].Value);
                     }
                     else if (dgTarget.Columns["Basis"].Value.ToString() == "P")
                     {
                         dgTarget.Columns["Product"].Value = dgTarget.Columns["Description"].Value;
-                        obj.Description = GeneralClass.BrironexConvert.ToString(ddTarget.Columns["Product"].Value);
+                        obj.Description = GeneralClass.SwilConvert.ToString(ddTarget.Columns["Product"].Value);
                     }
 
                     if (dgTarget.Columns["Basis"].Value.ToString() == "N")
                     {
-                        cboUnit.SetDropDown(GeneralClass.BrironexConvert.ToInt64(dgTarget.Columns["FKProdID"].Value), false);
-                        dgTarget.Columns["TargetQtyUnitDesc"].Value = GeneralClass.BrironexConvert.ToString(cboUnit.Columns["UnitDesc"].Value);
-                        dgTarget.Columns["TargetQtyUnit"].Value = GeneralClass.BrironexConvert.ToChar(cboUnit.Columns["Unit"].Value);
-                        dgTarget.Columns["QualQtyUnitDesc"].Value = GeneralClass.BrironexConvert.ToString(cboUnit.Columns["UnitDesc"].Value);
-                        dgTarget.Columns["QualQtyUnit"].Value = GeneralClass.BrironexConvert.ToChar(cboUnit.Columns["Unit"].Value);
-                        dgTarget.Columns["IncentiveQtyUnitDesc"].Value = GeneralClass.BrironexConvert.ToString(cboUnit.Columns["UnitDesc"].Value);
-                        dgTarget.Columns["IncentiveQtyUnit"].Value = GeneralClass.BrironexConvert.ToChar(cboUnit.Columns["Unit"].Value);
-                        dgTarget.Columns["ATQtyUnitDesc"].Value = GeneralClass.BrironexConvert.ToString(cboUnit.Columns["UnitDesc"].Value);
-                        dgTarget.Columns["ATQtyUnit"].Value = GeneralClass.BrironexConvert.ToChar(cboUnit.Columns["Unit"].Value);
+                        cboUnit.SetDropDown(GeneralClass.SwilConvert.ToInt64(dgTarget.Columns["FKProdID"].Value), false);
+                        dgTarget.Columns["TargetQtyUnitDesc"].Value = GeneralClass.SwilConvert.ToString(cboUnit.Columns["UnitDesc"].Value);
+                        dgTarget.Columns["TargetQtyUnit"].Value = GeneralClass.SwilConvert.ToChar(cboUnit.Columns["Unit"].Value);
+                        dgTarget.Columns["QualQtyUnitDesc"].Value = GeneralClass.SwilConvert.ToString(cboUnit.Columns["UnitDesc"].Value);
+                        dgTarget.Columns["QualQtyUnit"].Value = GeneralClass.SwilConvert.ToChar(cboUnit.Columns["Unit"].Value);
+                        dgTarget.Columns["IncentiveQtyUnitDesc"].Value = GeneralClass.SwilConvert.ToString(cboUnit.Columns["UnitDesc"].Value);
+                        dgTarget.Columns["IncentiveQtyUnit"].Value = GeneralClass.SwilConvert.ToChar(cboUnit.Columns["Unit"].Value);
+                        dgTarget.Columns["ATQtyUnitDesc"].Value = GeneralClass.SwilConvert.ToString(cboUnit.Columns["UnitDesc"].Value);
+                        dgTarget.Columns["ATQtyUnit"].Value = GeneralClass.SwilConvert.ToChar(cboUnit.Columns["Unit"].Value);
                     }
                     else
                     {
                         cboUnit.SetDropDown();
-                        dgTarget.Columns["TargetQtyUnitDesc"].Value = GeneralClass.BrironexConvert.ToString(cboUnit.Columns["UnitDesc"].Value);
-                        dgTarget.Columns["TargetQtyUnit"].Value = GeneralClass.BrironexConvert.ToChar(cboUnit.Columns["Unit"].Value);
-                        dgTarget.Columns["QualQtyUnitDesc"].Value = GeneralClass.BrironexConvert.ToString(cboUnit.Columns["UnitDesc"].Value);
-                        dgTarget.Columns["QualQtyUnit"].Value = GeneralClass.BrironexConvert.ToChar(cboUnit.Columns["Unit"].Value);
-                        dgTarget.Columns["IncentiveQtyUnitDesc"].Value = GeneralClass.BrironexConvert.ToString(cboUnit.Columns["UnitDesc"].Value);
-                        dgTarget.Columns["IncentiveQtyUnit"].Value = GeneralClass.BrironexConvert.ToChar(cboUnit.Columns["Unit"].Value);
-                        dgTarget.Columns["ATQtyUnitDesc"].Value = GeneralClass.BrironexConvert.ToString(cboUnit.Columns["UnitDesc"].Value);
-                        dgTarget.Columns["ATQtyUnit"].Value = GeneralClass.BrironexConvert.ToChar(cboUnit.Columns["Unit"].Value);
+                        dgTarget.Columns["TargetQtyUnitDesc"].Value = GeneralClass.SwilConvert.ToString(cboUnit.Columns["UnitDesc"].Value);
+                        dgTarget.Columns["TargetQtyUnit"].Value = GeneralClass.SwilConvert.ToChar(cboUnit.Columns["Unit"].Value);
+                        dgTarget.Columns["QualQtyUnitDesc"].Value = GeneralClass.SwilConvert.ToString(cboUnit.Columns["UnitDesc"].Value);
+                        dgTarget.Columns["QualQtyUnit"].Value = GeneralClass.SwilConvert.ToChar(cboUnit.Columns["Unit"].Value);
+                        dgTarget.Columns["IncentiveQtyUnitDesc"].Value = GeneralClass.SwilConvert.ToString(cboUnit.Columns["UnitDesc"].Value);
+                        dgTarget.Columns["IncentiveQtyUnit"].Value = GeneralClass.SwilConvert.ToChar(cboUnit.Columns["Unit"].Value);
+                        dgTarget.Columns["ATQtyUnitDesc"].Value = GeneralClass.SwilConvert.ToString(cboUnit.Columns["UnitDesc"].Value);
+                        dgTarget.Columns["ATQtyUnit"].Value = GeneralClass.SwilConvert.ToChar(cboUnit.Columns["Unit"].Value);
                     }
                 }
                 if (e.Column.DataColumn.DataField == "TargetQtyUnitDesc")
                 {
-                    dgTarget.Columns["TargetQtyUnit"].Value = GeneralClass.BrironexConvert.ToChar(cboUnit.Columns[0].Value);
+                    dgTarget.Columns["TargetQtyUnit"].Value = GeneralClass.SwilConvert.ToChar(cboUnit.Columns[0].Value);
                 }
                 if (e.Column.DataColumn.DataField == "QualQtyUnitDesc")
                 {
-                    dgTarget.Columns["QualQtyUnit"].Value = GeneralClass.BrironexConvert.ToChar(cboUnit.Columns[0].Value);
+                    dgTarget.Columns["QualQtyUnit"].Value = GeneralClass.SwilConvert.ToChar(cboUnit.Columns[0].Value);
                 }
                 if (e.Column.DataColumn.DataField == "IncentiveQtyUnitDesc")
                 {
-                    dgTarget.Columns["IncentiveQtyUnit"].Value = GeneralClass.BrironexConvert.ToChar(cboUnit.Columns[0].Value);
+                    dgTarget.Columns["IncentiveQtyUnit"].Value = GeneralClass.SwilConvert.ToChar(cboUnit.Columns[0].Value);
                 }
                 if (e.Column.DataColumn.DataField == "ATQtyUnitDesc")
                 {
-                    dgTarget.Columns["ATQtyUnit"].Value = GeneralClass.BrironexConvert.ToChar(cboUnit.Columns[0].Value);
+                    dgTarget.Columns["ATQtyUnit"].Value = GeneralClass.SwilConvert.ToChar(cboUnit.Columns[0].Value);
                 }
 
                 if (e.Column.DataColumn.DataField == "TargetFromDate")
                 {
                     if (dtpFromDate.Value != System.DBNull.Value)
                     {
-                        dgTarget.Columns["TargetFromDate"].Value = GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).ToShortDateString();
+                        dgTarget.Columns["TargetFromDate"].Value = GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).ToShortDateString();
                     }
                     else
                     {
@@ -239,7 +239,7 @@ namespace Dravevo.CommonUI
                 {
                     if (dtpToDate.Value != System.DBNull.Value)
                     {
-                        dgTarget.Columns["TargetToDate"].Value = GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).ToShortDateString();
+                        dgTarget.Columns["TargetToDate"].Value = GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).ToShortDateString();
                     }
                     else
                     {
@@ -261,7 +261,7 @@ namespace Dravevo.CommonUI
             {
                 if (dgTarget.Columns["Basis"].Value.ToString() == "N")
                 {
-                    cboUnit.SetDropDown(GeneralClass.BrironexConvert.ToInt64(dgTarget.Columns["FKProdID"].Value), false);
+                    cboUnit.SetDropDown(GeneralClass.SwilConvert.ToInt64(dgTarget.Columns["FKProdID"].Value), false);
                 }
                 else
                 {

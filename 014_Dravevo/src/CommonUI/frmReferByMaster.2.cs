@@ -199,7 +199,7 @@ namespace Dravevo.CommonUI
                 ddProduct.SetDropDown();
 
                 DataSet dsParameter = new DataSet();
-                dsParameter = this.objwsGeneral.GetRptParameter(this.Text + BrironexConvert.ToString(this.nUID));
+                dsParameter = this.objwsGeneral.GetRptParameter(this.Text + SwilConvert.ToString(this.nUID));
 
                 // Saved report parameters are stored under the form title plus the user ID.
                 // ReferByType and TargetValueType restore the radio choice and the rate basis. An
@@ -210,7 +210,7 @@ namespace Dravevo.CommonUI
                     {
                         if ((dsParameter.Tables[0].Rows[nLoop]["ParameterName"]).ToString() == "ReferByType")
                         {
-                            string strReferBy = BrironexConvert.ToString(dsParameter.Tables[0].Rows[nLoop]["ParameterValue"]);
+                            string strReferBy = SwilConvert.ToString(dsParameter.Tables[0].Rows[nLoop]["ParameterValue"]);
                             if (strReferBy == "A")
                                 this.optAreaAllocation.Checked = true;
                             else if (strReferBy == "C")
@@ -221,7 +221,7 @@ namespace Dravevo.CommonUI
 
                         if ((dsParameter.Tables[0].Rows[nLoop]["ParameterName"]).ToString() == "TargetValueType")
                         {
-                            string strTargetValueType = BrironexConvert.ToString(dsParameter.Tables[0].Rows[nLoop]["ParameterValue"]);
+                            string strTargetValueType = SwilConvert.ToString(dsParameter.Tables[0].Rows[nLoop]["ParameterValue"]);
                             if (strTargetValueType == "M")
                                 this.cboTargetValueBasis.SelectedItem = "MRP";
                             else if (strTargetValueType == "S")
@@ -325,7 +325,7 @@ namespace Dravevo.CommonUI
             {
                 if (dgReferBy.Columns["NameToDisplay"].Value.ToString() != "")
                 {
-                    this.dsRefferBy.Detail[dgReferBy.Row].FKProdID = BrironexConvert.ToInt64(this.ddProduct.Columns["PKProdID"].Value);
+                    this.dsRefferBy.Detail[dgReferBy.Row].FKProdID = SwilConvert.ToInt64(this.ddProduct.Columns["PKProdID"].Value);
                     this.dsRefferBy.Detail[dgReferBy.Row].FKMktGroupID = 0;
                     this.dsRefferBy.Detail[dgReferBy.Row].FKProdCatgID = 0;
                     this.dsRefferBy.Detail[dgReferBy.Row].Category = "";
@@ -364,7 +364,7 @@ namespace Dravevo.CommonUI
             {
                 if (this.dgProdCatg.Columns["Description"].Value.ToString() != "")
                 {
-                    DataRow[] drCatg = this.dsRefferBy.ProdCatgFilter.Select("PKID=" + BrironexConvert.ToInt64(this.ddRestrictedProdCatg.Columns["PKID"].Value));
+                    DataRow[] drCatg = this.dsRefferBy.ProdCatgFilter.Select("PKID=" + SwilConvert.ToInt64(this.ddRestrictedProdCatg.Columns["PKID"].Value));
                     if (drCatg.Length > 0)
                     {
                         SystemClass.GlobalError.Show("AlreadyExist", "Category ", "Category");
@@ -383,8 +383,8 @@ namespace Dravevo.CommonUI
             {
                 if (this.dgProdCatg.Columns["Description"].Value.ToString() != "")
                 {
-                    if (BrironexConvert.ToInt64(this.ddRestrictedProdCatg.Columns["PKID"].Value) > 0)
-                        this.dsRefferBy.ProdCatgFilter[dgProdCatg.Row].PKID = BrironexConvert.ToInt64(this.ddRestrictedProdCatg.Columns["PKID"].Value);
+                    if (SwilConvert.ToInt64(this.ddRestrictedProdCatg.Columns["PKID"].Value) > 0)
+                        this.dsRefferBy.ProdCatgFilter[dgProdCatg.Row].PKID = SwilConvert.ToInt64(this.ddRestrictedProdCatg.Columns["PKID"].Value);
                 }
             }
         }

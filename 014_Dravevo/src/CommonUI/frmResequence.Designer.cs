@@ -30,10 +30,10 @@ namespace Dravevo.CommonUI
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmResequence));
-            this.cboTransaction = new ZenroLor.SwilComboBox(this.components);
-            this.lblTransaction = new ZenroLor.SwilLabel(this.components);
-            this.btnResequence = new ZenroLor.SwilButton(this.components);
-            this.chkDelCancelEntry = new ZenroLor.SwilCheckBox(this.components);
+            this.cboTransaction = new ZenroLor.BrironexComboBox(this.components);
+            this.lblTransaction = new ZenroLor.BrironexLabel(this.components);
+            this.btnResequence = new ZenroLor.BrironexButton(this.components);
+            this.chkDelCancelEntry = new ZenroLor.BrironexCheckBox(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.cboTransaction)).BeginInit();
             this.SuspendLayout();
             // 
@@ -74,8 +74,8 @@ namespace Dravevo.CommonUI
             this.cboTransaction.Size = new System.Drawing.Size(202, 21);
             this.cboTransaction.SuperBack = true;
             this.cboTransaction.TabIndex = 0;
-            this.cboTransaction.SelectionChangeCommit += new ZenroLor.SwilComboBox.MyEventHandlerSelectedValueChanged(cboTransaction_SelectionChangeCommitted);
-            this.cboTransaction.ValueChange += new ZenroLor.SwilComboBox.MyEventHandlerOnValueChange(cboTransaction_ValueChange);
+            this.cboTransaction.SelectionChangeCommit += new ZenroLor.BrironexComboBox.MyEventHandlerSelectedValueChanged(cboTransaction_SelectionChangeCommitted);
+            this.cboTransaction.ValueChange += new ZenroLor.BrironexComboBox.MyEventHandlerOnValueChange(cboTransaction_ValueChange);
             this.cboTransaction.PropBag = resources.GetString("cboTransaction.PropBag");
             // 
             // lblTransaction
@@ -129,10 +129,10 @@ namespace Dravevo.CommonUI
 
         #endregion
 
-        private ZenroLor.SwilComboBox cboTransaction;
-        private ZenroLor.SwilLabel lblTransaction;
-        private ZenroLor.SwilButton btnResequence;
-        private ZenroLor.SwilCheckBox chkDelCancelEntry;
+        private ZenroLor.BrironexComboBox cboTransaction;
+        private ZenroLor.BrironexLabel lblTransaction;
+        private ZenroLor.BrironexButton btnResequence;
+        private ZenroLor.BrironexCheckBox chkDelCancelEntry;
         private wsTrekkerWinServices.wsReports objReports = new wsTrekkerWinServices.wsReports();
         private string TranName = "";
         private string TableName = "";

@@ -5,7 +5,7 @@ using Dravevo.Custom_Controls;
 
 namespace Dravevo.CommonUI
 {
-    public partial class frmResequence : SwilForm
+    public partial class frmResequence : BrironexForm
     {
         public frmResequence()
         {

@@ -201,7 +201,7 @@ namespace Dravevo.CommonUI
         {
             // The phone and port text go to the service unchecked; the message box caps input at
             // 150 characters.
-            SendRALBETO = objSMSCOMMS.wsSendRALBETO(this.txtPhoneNo.Text, BrironexConvert.ToString(txtMessage.Text), BrironexConvert.ToString(this.txtCOMMPORT.Text));
+            SendRALBETO = objSMSCOMMS.wsSendRALBETO(this.txtPhoneNo.Text, SwilConvert.ToString(txtMessage.Text), SwilConvert.ToString(this.txtCOMMPORT.Text));
 
             if (SendRALBETO)
             {

@@ -42,12 +42,12 @@ namespace Dravevo.CommonUI
                 // Every exported row must have a matching alias row; an empty result makes the [0]
                 // index throw. FKLinkedID "-1" means the row has no local counterpart yet; any
                 // other value means it is already linked.
-                DataRow[] RowsLinkedID = dsLinkedID.Tables["Attribute"].Select("PartyMasterID=" + BrironexConvert.ToInt64(dr["PKID"]));
-                if (BrironexConvert.ToString(RowsLinkedID[0]["FKLinkedID"]) == "-1")
+                DataRow[] RowsLinkedID = dsLinkedID.Tables["Attribute"].Select("PartyMasterID=" + SwilConvert.ToInt64(dr["PKID"]));
+                if (SwilConvert.ToString(RowsLinkedID[0]["FKLinkedID"]) == "-1")
                 {
                     // Looks up a local attribute with the same PKID. The result decides whether
                     // the exported PKID can be kept.
-                    objwsProdAttr.wsGetUniqueData(BrironexConvert.ToInt64(dr["PKID"]));
+                    objwsProdAttr.wsGetUniqueData(SwilConvert.ToInt64(dr["PKID"]));
                     dsProdAttr = objwsProdAttr.dsProdAttribute;
                     dr["FKUserID"] = SystemClass.General.gblstrUserID;
                     // The exported PKID is kept only when it is free locally and aliasing is off.
@@ -58,7 +58,7 @@ namespace Dravevo.CommonUI
                         objwsProdAttr.wsSetImportRowProdAttrNew(dsProdAttr);
                         // Stores the link as the kept exported ID. Later sections pass the same
                         // table name to SetID.
-                        RowsLinkedID[0]["FKLinkedID"] = BrironexConvert.ToInt64(dr["PKID"]);
+                        RowsLinkedID[0]["FKLinkedID"] = SwilConvert.ToInt64(dr["PKID"]);
                     }
                     else
                     {
@@ -80,7 +80,7 @@ namespace Dravevo.CommonUI
                     // untouched.
                     if (TranAlias == "PROD" && IsUseAlias == false)
                     {
-                        objwsProdAttr.wsGetUniqueData(BrironexConvert.ToInt64(dr["PKID"]));
+                        objwsProdAttr.wsGetUniqueData(SwilConvert.ToInt64(dr["PKID"]));
                         dsProdAttr = objwsProdAttr.dsProdAttribute;
                         dr["FKUserID"] = SystemClass.General.gblstrUserID;
                         if (dsProdAttr.Tables[0].Rows.Count > 0)
@@ -95,14 +95,14 @@ namespace Dravevo.CommonUI
 
             foreach (DataRow dr in dsExport.Tables["AccGrp_Mas"].Rows)
             {
-                DataRow[] RowsLinkedID = dsLinkedID.Tables["AccountGroup"].Select("PartyMasterID=" + BrironexConvert.ToInt64(dr["PKID"]));
-                if (BrironexConvert.ToString(RowsLinkedID[0]["FKLinkedID"]) == "-1")
+                DataRow[] RowsLinkedID = dsLinkedID.Tables["AccountGroup"].Select("PartyMasterID=" + SwilConvert.ToInt64(dr["PKID"]));
+                if (SwilConvert.ToString(RowsLinkedID[0]["FKLinkedID"]) == "-1")
                 {
                     dsAccgrp = objwsAccount.dsAccountGrp;
-                    objwsAccount.wsGetUniqueData(BrironexConvert.ToInt64(dr["PKID"]));
+                    objwsAccount.wsGetUniqueData(SwilConvert.ToInt64(dr["PKID"]));
                     // Remaps the parent group through groups already linked. Parents that appear
                     // later in the export are only found if an earlier pass linked them.
-                    long accgroupid = this.SetID("AccountGroup", BrironexConvert.ToInt64(dr["AccountGroupMaster"]));
+                    long accgroupid = this.SetID("AccountGroup", SwilConvert.ToInt64(dr["AccountGroupMaster"]));
                     dr["AccountGroupMaster"] = accgroupid;
                     if (dr.Table.Columns.Contains("FKUserID"))
                         dr["FKUserID"] = SystemClass.General.gblstrUserID;
@@ -111,7 +111,7 @@ namespace Dravevo.CommonUI
                     {
                         dsAccgrp.AccGrp_Mas.AddNewRowByItemArray(dr);
                         objwsAccount.wsSetImportRowAccGrpNew(dsAccgrp);
-                        RowsLinkedID[0]["FKLinkedID"] = BrironexConvert.ToInt64(dr["PKID"]);
+                        RowsLinkedID[0]["FKLinkedID"] = SwilConvert.ToInt64(dr["PKID"]);
                     }
                     else
                     {
@@ -127,8 +127,8 @@ namespace Dravevo.CommonUI
                     if (TranAlias == "PROD" && IsUseAlias == false)
                     {
                         dsAccgrp = objwsAccount.dsAccountGrp;
-                        objwsAccount.wsGetUniqueData(BrironexConvert.ToInt64(dr["PKID"]));
-                        long accgroupid = this.SetID("AccountGroup", BrironexConvert.ToInt64(dr["AccountGroupMaster"]));
+                        objwsAccount.wsGetUniqueData(SwilConvert.ToInt64(dr["PKID"]));
+                        long accgroupid = this.SetID("AccountGroup", SwilConvert.ToInt64(dr["AccountGroupMaster"]));
                         dr["AccountGroupMaster"] = accgroupid;
                         if (dr.Table.Columns.Contains("FKUserID"))
                             dr["FKUserID"] = SystemClass.General.gblstrUserID;
@@ -145,17 +145,17 @@ namespace Dravevo.CommonUI
 
             foreach (DataRow dr in dsExport.Tables["Account"].Rows)
             {
-                DataRow[] RowsLinkedID = dsLinkedID.Tables["Account"].Select("PartyMasterID=" + BrironexConvert.ToInt64(dr["PKID"]));
-                if (BrironexConvert.ToString(RowsLinkedID[0]["FKLinkedID"]) == "-1")
+                DataRow[] RowsLinkedID = dsLinkedID.Tables["Account"].Select("PartyMasterID=" + SwilConvert.ToInt64(dr["PKID"]));
+                if (SwilConvert.ToString(RowsLinkedID[0]["FKLinkedID"]) == "-1")
                 {
-                    objwsLedger.wsGetUniqueData(BrironexConvert.ToInt64(dr["PKID"]));
+                    objwsLedger.wsGetUniqueData(SwilConvert.ToInt64(dr["PKID"]));
                     dsAcc = objwsLedger.dsLedgerAccount;
                     if (dr.Table.Columns.Contains("FKUserID"))
                         dr["FKUserID"] = SystemClass.General.gblstrUserID;
                     // Accounts are imported without a station; the exported station ID is not
                     // carried over.
                     dr["FKStationID"] = 0;
-                    long lngFKAccGrpID = this.SetID("AccountGroup", BrironexConvert.ToInt64(dr["FKAccGrpID"]));
+                    long lngFKAccGrpID = this.SetID("AccountGroup", SwilConvert.ToInt64(dr["FKAccGrpID"]));
                     // An account cannot be saved without its group, so the import stops here. msg
                     // is shown and the account group tab is selected for the user.
                     if (lngFKAccGrpID == 0)
@@ -169,7 +169,7 @@ namespace Dravevo.CommonUI
                     {
                         dsAcc.AccountMas.AddNewRowByItemArray(dr);
                         objwsLedger.wsSetImportRowAccNew(dsAcc);
-                        RowsLinkedID[0]["FKLinkedID"] = BrironexConvert.ToInt64(dr["PKID"]);
+                        RowsLinkedID[0]["FKLinkedID"] = SwilConvert.ToInt64(dr["PKID"]);
                     }
                     else
                     {
@@ -184,12 +184,12 @@ namespace Dravevo.CommonUI
                 {
                     if (TranAlias == "PROD" && IsUseAlias == false)
                     {
-                        objwsLedger.wsGetUniqueData(BrironexConvert.ToInt64(dr["PKID"]));
+                        objwsLedger.wsGetUniqueData(SwilConvert.ToInt64(dr["PKID"]));
                         dsAcc = objwsLedger.dsLedgerAccount;
                         if (dr.Table.Columns.Contains("FKUserID"))
                             dr["FKUserID"] = SystemClass.General.gblstrUserID;
                         dr["FKStationID"] = 0;
-                        long lngFKAccGrpID = this.SetID("AccountGroup", BrironexConvert.ToInt64(dr["FKAccGrpID"]));
+                        long lngFKAccGrpID = this.SetID("AccountGroup", SwilConvert.ToInt64(dr["FKAccGrpID"]));
                         if (lngFKAccGrpID == 0)
                         {
                             SystemClass.GlobalError.Show(msg, this.Text);
@@ -209,17 +209,17 @@ namespace Dravevo.CommonUI
 
             foreach (DataRow dr in dsExport.Tables["Tax_Mas"].Rows)
             {
-                DataRow[] RowsLinkedID = dsLinkedID.Tables["Tax"].Select("PartyMasterID=" + BrironexConvert.ToInt64(dr["PKID"]));
-                if (BrironexConvert.ToString(RowsLinkedID[0]["FKLinkedID"]) == "-1")
+                DataRow[] RowsLinkedID = dsLinkedID.Tables["Tax"].Select("PartyMasterID=" + SwilConvert.ToInt64(dr["PKID"]));
+                if (SwilConvert.ToString(RowsLinkedID[0]["FKLinkedID"]) == "-1")
                 {
                     if (dr.Table.Columns.Contains("FKUserID"))
                         dr["FKUserID"] = SystemClass.General.gblstrUserID;
-                    objwsTax.wsGetUniqueData(BrironexConvert.ToInt64(dr["PKID"]));
+                    objwsTax.wsGetUniqueData(SwilConvert.ToInt64(dr["PKID"]));
                     dsTax = objwsTax.dsTax;
                     // Sale, return and collection posting accounts are required; a 0 mapping stops
                     // the import. The T and IC posting accounts below are optional and are stored
                     // as DBNull when they do not map.
-                    long FKAccID = this.SetID("Account", BrironexConvert.ToInt64(dr["FKSPPostAccID"]));
+                    long FKAccID = this.SetID("Account", SwilConvert.ToInt64(dr["FKSPPostAccID"]));
                     if (FKAccID == 0)
                     {
                         SystemClass.GlobalError.Show(msg, this.Text);
@@ -227,7 +227,7 @@ namespace Dravevo.CommonUI
                         return false;
                     }
                     dr["FKSPPostAccID"] = FKAccID;
-                    FKAccID = this.SetID("Account", BrironexConvert.ToInt64(dr["FKRPostAccID"]));
+                    FKAccID = this.SetID("Account", SwilConvert.ToInt64(dr["FKRPostAccID"]));
                     if (FKAccID == 0)
                     {
                         SystemClass.GlobalError.Show(msg, this.Text);
@@ -235,7 +235,7 @@ namespace Dravevo.CommonUI
                         return false;
                     }
                     dr["FKRPostAccID"] = FKAccID;
-                    FKAccID = this.SetID("Account", BrironexConvert.ToInt64(dr["FKCPostAccID"]));
+                    FKAccID = this.SetID("Account", SwilConvert.ToInt64(dr["FKCPostAccID"]));
                     if (FKAccID == 0)
                     {
                         SystemClass.GlobalError.Show(msg, this.Text);
@@ -243,12 +243,12 @@ namespace Dravevo.CommonUI
                         return false;
                     }
                     dr["FKCPostAccID"] = FKAccID;
-                    FKAccID = this.SetID("Account", BrironexConvert.ToInt64(dr["FKTPostAccID"]));
+                    FKAccID = this.SetID("Account", SwilConvert.ToInt64(dr["FKTPostAccID"]));
                     if (FKAccID == 0)
                         dr["FKTPostAccID"] = DBNull.Value;
                     else
                         dr["FKTPostAccID"] = FKAccID;
-                    FKAccID = this.SetID("Account", BrironexConvert.ToInt64(dr["FKICPostAccID"]));
+                    FKAccID = this.SetID("Account", SwilConvert.ToInt64(dr["FKICPostAccID"]));
                     if (FKAccID == 0)
                         dr["FKICPostAccID"] = DBNull.Value;
                     else
@@ -260,7 +260,7 @@ namespace Dravevo.CommonUI
                     {
                         dsTax.Tax_Mas.AddNewRowByItemArray(dr);
                         objwsTax.wsSetTaxImportRow(dsTax);
-                        RowsLinkedID[0]["FKLinkedID"] = BrironexConvert.ToInt64(dr["PKID"]);
+                        RowsLinkedID[0]["FKLinkedID"] = SwilConvert.ToInt64(dr["PKID"]);
                     }
                     else
                     {
@@ -277,11 +277,11 @@ namespace Dravevo.CommonUI
                     // never points at exported account IDs.
                     if (TranAlias == "PROD" && IsUseAlias == false)
                     {
-                        objwsTax.wsGetUniqueData(BrironexConvert.ToInt64(dr["PKID"]));
+                        objwsTax.wsGetUniqueData(SwilConvert.ToInt64(dr["PKID"]));
                         dsTax = objwsTax.dsTax;
                         if (dr.Table.Columns.Contains("FKUserID"))
                             dr["FKUserID"] = SystemClass.General.gblstrUserID;
-                        long FKAccID = this.SetID("Account", BrironexConvert.ToInt64(dr["FKSPPostAccID"]));
+                        long FKAccID = this.SetID("Account", SwilConvert.ToInt64(dr["FKSPPostAccID"]));
                         if (FKAccID == 0)
                         {
                             SystemClass.GlobalError.Show(msg, this.Text);
@@ -289,7 +289,7 @@ namespace Dravevo.CommonUI
                             return false;
                         }
                         dr["FKSPPostAccID"] = FKAccID;
-                        FKAccID = this.SetID("Account", BrironexConvert.ToInt64(dr["FKRPostAccID"]));
+                        FKAccID = this.SetID("Account", SwilConvert.ToInt64(dr["FKRPostAccID"]));
                         if (FKAccID == 0)
                         {
                             SystemClass.GlobalError.Show(msg, this.Text);
@@ -297,7 +297,7 @@ namespace Dravevo.CommonUI
                             return false;
                         }
                         dr["FKRPostAccID"] = FKAccID;
-                        FKAccID = this.SetID("Account", BrironexConvert.ToInt64(dr["FKCPostAccID"]));
+                        FKAccID = this.SetID("Account", SwilConvert.ToInt64(dr["FKCPostAccID"]));
                         if (FKAccID == 0)
                         {
                             SystemClass.GlobalError.Show(msg, this.Text);
@@ -305,12 +305,12 @@ namespace Dravevo.CommonUI
                             return false;
                         }
                         dr["FKCPostAccID"] = FKAccID;
-                        FKAccID = this.SetID("Account", BrironexConvert.ToInt64(dr["FKTPostAccID"]));
+                        FKAccID = this.SetID("Account", SwilConvert.ToInt64(dr["FKTPostAccID"]));
                         if (FKAccID == 0)
                             dr["FKTPostAccID"] = DBNull.Value;
                         else
                             dr["FKTPostAccID"] = FKAccID;
-                        FKAccID = this.SetID("Account", BrironexConvert.ToInt64(dr["FKICPostAccID"]));
+                        FKAccID = this.SetID("Account", SwilConvert.ToInt64(dr["FKICPostAccID"]));
                         if (FKAccID == 0)
                             dr["FKICPostAccID"] = DBNull.Value;
                         else
@@ -328,19 +328,19 @@ namespace Dravevo.CommonUI
 
             foreach (DataRow dr in dsExport.Tables["CatgGroup_Mas"].Rows)
             {
-                DataRow[] RowsLinkedID = dsLinkedID.Tables["CategoryGroup"].Select("PartyMasterID=" + BrironexConvert.ToInt64(dr["PKID"]));
-                if (BrironexConvert.ToString(RowsLinkedID[0]["FKLinkedID"]) == "-1")
+                DataRow[] RowsLinkedID = dsLinkedID.Tables["CategoryGroup"].Select("PartyMasterID=" + SwilConvert.ToInt64(dr["PKID"]));
+                if (SwilConvert.ToString(RowsLinkedID[0]["FKLinkedID"]) == "-1")
                 {
                     if (dr.Table.Columns.Contains("FKUserID"))
                         dr["FKUserID"] = SystemClass.General.gblstrUserID;
-                    objWsCatgGroup.wsGetUniqueData(BrironexConvert.ToInt64(dr["PKID"]));
+                    objWsCatgGroup.wsGetUniqueData(SwilConvert.ToInt64(dr["PKID"]));
                     dsCatgGrp = objWsCatgGroup.dsCategoryGroupLevel;
                     if (dsCatgGrp.Tables[0].Rows.Count == 0 && IsUseAlias == false)
                     {
 
                         dsCatgGrp.CatgGroup_Mas.AddNewRowByItemArray(dr);
                         objWsCatgGroup.wsCatgGroupImport(dsCatgGrp);
-                        RowsLinkedID[0]["FKLinkedID"] = BrironexConvert.ToInt64(dr["PKID"]);
+                        RowsLinkedID[0]["FKLinkedID"] = SwilConvert.ToInt64(dr["PKID"]);
                     }
                     else
                     {
@@ -355,7 +355,7 @@ namespace Dravevo.CommonUI
                 {
                     if (TranAlias == "PROD" && IsUseAlias == false)
                     {
-                        objWsCatgGroup.wsGetUniqueData(BrironexConvert.ToInt64(dr["PKID"]));
+                        objWsCatgGroup.wsGetUniqueData(SwilConvert.ToInt64(dr["PKID"]));
                         dsCatgGrp = objWsCatgGroup.dsCategoryGroupLevel;
                         if (dr.Table.Columns.Contains("FKUserID"))
                             dr["FKUserID"] = SystemClass.General.gblstrUserID;
@@ -371,16 +371,16 @@ namespace Dravevo.CommonUI
 
             foreach (DataRow dr in dsExport.Tables["ProdCatg_Mas"].Rows)
             {
-                DataRow[] RowsLinkedID = dsLinkedID.Tables["Category"].Select("PartyMasterID=" + BrironexConvert.ToInt64(dr["PKID"]));
-                if (BrironexConvert.ToString(RowsLinkedID[0]["FKLinkedID"]) == "-1")
+                DataRow[] RowsLinkedID = dsLinkedID.Tables["Category"].Select("PartyMasterID=" + SwilConvert.ToInt64(dr["PKID"]));
+                if (SwilConvert.ToString(RowsLinkedID[0]["FKLinkedID"]) == "-1")
                 {
                     if (dr.Table.Columns.Contains("FKUserID"))
                         dr["FKUserID"] = SystemClass.General.gblstrUserID;
-                    objWsProdCatg.wsGetUniqueData(BrironexConvert.ToInt64(dr["PKID"]));
+                    objWsProdCatg.wsGetUniqueData(SwilConvert.ToInt64(dr["PKID"]));
                     dsProdCatg = objWsProdCatg.dsProdCategory;
                     // Sale and purchase taxes are both required. Their failure selects the account
                     // tab, not a tax tab.
-                    long FKAccID = this.SetID("Tax", BrironexConvert.ToInt64(dr["FKSaleTaxID"]));
+                    long FKAccID = this.SetID("Tax", SwilConvert.ToInt64(dr["FKSaleTaxID"]));
                     if (FKAccID == 0)
                     {
                         SystemClass.GlobalError.Show(msg, this.Text);
@@ -388,7 +388,7 @@ namespace Dravevo.CommonUI
                         return false;
                     }
                     dr["FKSaleTaxID"] = FKAccID;
-                    FKAccID = this.SetID("Tax", BrironexConvert.ToInt64(dr["FKPurchaseTaxID"]));
+                    FKAccID = this.SetID("Tax", SwilConvert.ToInt64(dr["FKPurchaseTaxID"]));
                     if (FKAccID == 0)
                     {
                         SystemClass.GlobalError.Show(msg, this.Text);
@@ -399,13 +399,13 @@ namespace Dravevo.CommonUI
                     // The category group is written back as SetID returns it, without a zero
                     // check.
                     dr["FKCatgGroupID"] = this.SetID("CategoryGroup",
-                            BrironexConvert.ToInt64(dr["FKCatgGroupID"]));
+                            SwilConvert.ToInt64(dr["FKCatgGroupID"]));
 
                     if (dsProdCatg.Tables[0].Rows.Count == 0 && IsUseAlias == false)
                     {
                         dsProdCatg.ProdCatg_Mas.AddNewRowByItemArray(dr);
                         objWsProdCatg.wsSetImportRowProdCatg(dsProdCatg);
-                        RowsLinkedID[0]["FKLinkedID"] = BrironexConvert.ToInt64(dr["PKID"]);
+                        RowsLinkedID[0]["FKLinkedID"] = SwilConvert.ToInt64(dr["PKID"]);
                     }
                     else
                     {
@@ -420,11 +420,11 @@ namespace Dravevo.CommonUI
                 {
                     if (TranAlias == "PROD" && IsUseAlias == false)
                     {
-                        objWsProdCatg.wsGetUniqueData(BrironexConvert.ToInt64(dr["PKID"]));
+                        objWsProdCatg.wsGetUniqueData(SwilConvert.ToInt64(dr["PKID"]));
                         dsProdCatg = objWsProdCatg.dsProdCategory;
                         if (dr.Table.Columns.Contains("FKUserID"))
                             dr["FKUserID"] = SystemClass.General.gblstrUserID;
-                        long FKAccID = this.SetID("Tax", BrironexConvert.ToInt64(dr["FKSaleTaxID"]));
+                        long FKAccID = this.SetID("Tax", SwilConvert.ToInt64(dr["FKSaleTaxID"]));
                         if (FKAccID == 0)
                         {
                             SystemClass.GlobalError.Show(msg, this.Text);
@@ -432,7 +432,7 @@ namespace Dravevo.CommonUI
                             return false;
                         }
                         dr["FKSaleTaxID"] = FKAccID;
-                        FKAccID = this.SetID("Tax", BrironexConvert.ToInt64(dr["FKPurchaseTaxID"]));
+                        FKAccID = this.SetID("Tax", SwilConvert.ToInt64(dr["FKPurchaseTaxID"]));
                         if (FKAccID == 0)
                         {
                             SystemClass.GlobalError.Show(msg, this.Text);
@@ -441,7 +441,7 @@ namespace Dravevo.CommonUI
                         }
                         dr["FKPurchaseTaxID"] = FKAccID;
                         dr["FKCatgGroupID"] = this.SetID("CategoryGroup",
-                                BrironexConvert.ToInt64(dr["FKCatgGroupID"]));
+                                SwilConvert.ToInt64(dr["FKCatgGroupID"]));
 
                         if (dsProdCatg.Tables[0].Rows.Count > 0)
                         {
@@ -455,21 +455,21 @@ namespace Dravevo.CommonUI
 
             foreach (DataRow dr in dsExport.Tables["MktGroup_Mas"].Rows)
             {
-                DataRow[] RowsLinkedID = dsLinkedID.Tables["MktGroup"].Select("PartyMasterID=" + BrironexConvert.ToInt64(dr["PKID"]));
-                if (BrironexConvert.ToString(RowsLinkedID[0]["FKLinkedID"]) == "-1")
+                DataRow[] RowsLinkedID = dsLinkedID.Tables["MktGroup"].Select("PartyMasterID=" + SwilConvert.ToInt64(dr["PKID"]));
+                if (SwilConvert.ToString(RowsLinkedID[0]["FKLinkedID"]) == "-1")
                 {
-                    objWsMfgMkt.wsGetUniqueData(BrironexConvert.ToInt64(dr["PKID"]));
+                    objWsMfgMkt.wsGetUniqueData(SwilConvert.ToInt64(dr["PKID"]));
                     DsMSM = objWsMfgMkt.dsMkgMktMaster;
                     if (dr.Table.Columns.Contains("FKUserID"))
                         dr["FKUserID"] = SystemClass.General.gblstrUserID;
                     // Both station and locality are mapped through the "Station" alias table.
-                    dr["FKStationID"] = this.SetID("Station", BrironexConvert.ToInt64(dr["FKStationID"]));
-                    dr["FKLocalityID"] = this.SetID("Station", BrironexConvert.ToInt64(dr["FKLocalityID"]));
+                    dr["FKStationID"] = this.SetID("Station", SwilConvert.ToInt64(dr["FKStationID"]));
+                    dr["FKLocalityID"] = this.SetID("Station", SwilConvert.ToInt64(dr["FKLocalityID"]));
                     if (DsMSM.Tables[0].Rows.Count == 0 && IsUseAlias == false)
                     {
                         DsMSM.MktGroup_Mas.AddNewRowByItemArray(dr);
                         objWsMfgMkt.wsSetMfgMktImportRow(DsMSM);
-                        RowsLinkedID[0]["FKLinkedID"] = BrironexConvert.ToInt64(dr["PKID"]);
+                        RowsLinkedID[0]["FKLinkedID"] = SwilConvert.ToInt64(dr["PKID"]);
                     }
                     else
                     {
@@ -484,12 +484,12 @@ namespace Dravevo.CommonUI
                 {
                     if (TranAlias == "PROD" && IsUseAlias == false)
                     {
-                        objWsMfgMkt.wsGetUniqueData(BrironexConvert.ToInt64(dr["PKID"]));
+                        objWsMfgMkt.wsGetUniqueData(SwilConvert.ToInt64(dr["PKID"]));
                         DsMSM = objWsMfgMkt.dsMkgMktMaster;
                         if (dr.Table.Columns.Contains("FKUserID"))
                             dr["FKUserID"] = SystemClass.General.gblstrUserID;
-                        dr["FKStationID"] = this.SetID("Station", BrironexConvert.ToInt64(dr["FKStationID"]));
-                        dr["FKLocalityID"] = this.SetID("Station", BrironexConvert.ToInt64(dr["FKLocalityID"]));
+                        dr["FKStationID"] = this.SetID("Station", SwilConvert.ToInt64(dr["FKStationID"]));
+                        dr["FKLocalityID"] = this.SetID("Station", SwilConvert.ToInt64(dr["FKLocalityID"]));
                         if (DsMSM.Tables[0].Rows.Count > 0)
                         {
                             DsMSM.Tables[0].Clear();
@@ -502,10 +502,10 @@ namespace Dravevo.CommonUI
 
             foreach (DataRow dr in dsExport.Tables["Product"].Rows)
             {
-                DataRow[] RowsLinkedID = dsLinkedID.Tables["Product"].Select("PartyMasterID=" + BrironexConvert.ToInt64(dr["PKID"]));
-                if (BrironexConvert.ToString(RowsLinkedID[0]["FKLinkedID"]) == "-1")
+                DataRow[] RowsLinkedID = dsLinkedID.Tables["Product"].Select("PartyMasterID=" + SwilConvert.ToInt64(dr["PKID"]));
+                if (SwilConvert.ToString(RowsLinkedID[0]["FKLinkedID"]) == "-1")
                 {
-                    objWsProduct.wsGetUniqueData(BrironexConvert.ToInt64(dr["PKID"]));
+                    objWsProduct.wsGetUniqueData(SwilConvert.ToInt64(dr["PKID"]));
                     dsProduct = objWsProduct.dsProduct;
                     if (dr.Table.Columns.Contains("FKUserID"))
                         dr["FKUserID"] = SystemClass.General.gblstrUserID;
@@ -515,7 +515,7 @@ namespace Dravevo.CommonUI
                         dr["FKMfgGroupID"] = DBNull.Value;
                     // A product needs both its market group and its category; a missing mapping
                     // stops the import.
-                    long lngFKPID = this.SetID("MktGroup", BrironexConvert.ToInt64(dr["FKMktGroupID"]));
+                    long lngFKPID = this.SetID("MktGroup", SwilConvert.ToInt64(dr["FKMktGroupID"]));
                     if (lngFKPID == 0)
                     {
                         SystemClass.GlobalError.Show(msg, this.Text);
@@ -523,7 +523,7 @@ namespace Dravevo.CommonUI
                         return false;
                     }
                     dr["FKMktGroupID"] = lngFKPID;
-                    lngFKPID = this.SetID("Category", BrironexConvert.ToInt64(dr["FKProdCatgId"]));
+                    lngFKPID = this.SetID("Category", SwilConvert.ToInt64(dr["FKProdCatgId"]));
                     if (lngFKPID == 0)
                     {
                         SystemClass.GlobalError.Show(msg, this.Text);
@@ -534,7 +534,7 @@ namespace Dravevo.CommonUI
 
                     // This must run before PKID is reset to 0 below, because the detail rows are
                     // found by the exported product ID.
-                    DataRow[] rowsProdAttr = dsExport.Tables["ProdAttr_Dtl"].Select("FKProdID = " + BrironexConvert.ToInt64(dr["PKID"]));
+                    DataRow[] rowsProdAttr = dsExport.Tables["ProdAttr_Dtl"].Select("FKProdID = " + SwilConvert.ToInt64(dr["PKID"]));
                     if (rowsProdAttr.Length > 0)
                     {
                         foreach (DataRow drProdAttr in rowsProdAttr)
@@ -542,7 +542,7 @@ namespace Dravevo.CommonUI
                             // The detail row's PKID holds the attribute ID. It is replaced with
                             // the local attribute ID before the row is copied into the product
                             // dataset, and the export row itself is changed.
-                            drProdAttr["PKID"] = SetID("Attribute", BrironexConvert.ToInt64(drProdAttr["PKID"]));
+                            drProdAttr["PKID"] = SetID("Attribute", SwilConvert.ToInt64(drProdAttr["PKID"]));
                             dsProduct.ProductAttribute.AddNewRowByItemArray(drProdAttr);
                         }
                     }
@@ -550,7 +550,7 @@ namespace Dravevo.CommonUI
                     {
                         dsProduct.Product.AddNewRowByItemArray(dr);
                         objWsProduct.wsImportProductRow(dsProduct);
-                        RowsLinkedID[0]["FKLinkedID"] = BrironexConvert.ToInt64(dr["PKID"]);
+                        RowsLinkedID[0]["FKLinkedID"] = SwilConvert.ToInt64(dr["PKID"]);
                     }
                     else
                     {
@@ -567,11 +567,11 @@ namespace Dravevo.CommonUI
                 {
                     if (TranAlias == "PROD" && IsUseAlias == false)
                     {
-                        objWsProduct.wsGetUniqueData(BrironexConvert.ToInt64(dr["PKID"]));
+                        objWsProduct.wsGetUniqueData(SwilConvert.ToInt64(dr["PKID"]));
                         dsProduct = objWsProduct.dsProduct;
                         if (dr.Table.Columns.Contains("FKUserID"))
                             dr["FKUserID"] = SystemClass.General.gblstrUserID;
-                        long lngFKPID = this.SetID("MktGroup", BrironexConvert.ToInt64(dr["FKMktGroupID"]));
+                        long lngFKPID = this.SetID("MktGroup", SwilConvert.ToInt64(dr["FKMktGroupID"]));
                         if (lngFKPID == 0)
                         {
                             SystemClass.GlobalError.Show(msg, this.Text);
@@ -579,7 +579,7 @@ namespace Dravevo.CommonUI
                             return false;
                         }
                         dr["FKMktGroupID"] = lngFKPID;
-                        lngFKPID = this.SetID("Category", BrironexConvert.ToInt64(dr["FKProdCatgId"]));
+                        lngFKPID = this.SetID("Category", SwilConvert.ToInt64(dr["FKProdCatgId"]));
                         if (lngFKPID == 0)
                         {
                             SystemClass.GlobalError.Show(msg, this.Text);
@@ -591,12 +591,12 @@ namespace Dravevo.CommonUI
                         // rows appended next are treated as changes.
                         foreach (DataSets.drProdAttribute dprod in dsProduct.ProductAttribute.Rows)
                             dprod.ModeForm = (int)GeneralClass.ModeForm.View;
-                        DataRow[] rowsProdAttr = dsExport.Tables["ProdAttr_Dtl"].Select("FKProdID = " + BrironexConvert.ToInt64(dr["PKID"]));
+                        DataRow[] rowsProdAttr = dsExport.Tables["ProdAttr_Dtl"].Select("FKProdID = " + SwilConvert.ToInt64(dr["PKID"]));
                         if (rowsProdAttr.Length > 0)
                         {
                             foreach (DataRow drProdAttr in rowsProdAttr)
                             {
-                                drProdAttr["PKID"] = SetID("Attribute", BrironexConvert.ToInt64(drProdAttr["PKID"]));
+                                drProdAttr["PKID"] = SetID("Attribute", SwilConvert.ToInt64(drProdAttr["PKID"]));
                                 dsProduct.ProductAttribute.AddNewRowByItemArray(drProdAttr);
                             }
                         }
@@ -625,16 +625,16 @@ namespace Dravevo.CommonUI
                 dsCarr = objwsCarrier.dsCarrier;
                 foreach (DataRow carrier in carriers)
                 {
-                    objwsCarrier.wsGetUniqueData(BrironexConvert.ToInt64(carrier["PartyMasterID"]));
+                    objwsCarrier.wsGetUniqueData(SwilConvert.ToInt64(carrier["PartyMasterID"]));
                     dsCarr = objwsCarrier.dsCarrier;
                     // A new row is built with only Carrier, FKUserID and PKID set before it is
                     // copied into the service dataset.
                     drNew = dsCarr.Tables[0].NewRow();
-                    drNew["Carrier"] = BrironexConvert.ToString(carrier["PartyMasterName"]);
+                    drNew["Carrier"] = SwilConvert.ToString(carrier["PartyMasterName"]);
                     drNew["FKUserID"] = SystemClass.General.gblstrUserID;
                     if (dsCarr.Tables[0].Rows.Count == 0 && IsUseAlias == false)
                     {
-                        drNew["PKID"] = BrironexConvert.ToInt64(carrier["PartyMasterID"]);
+                        drNew["PKID"] = SwilConvert.ToInt64(carrier["PartyMasterID"]);
                         dsCarr.Carrier_Mas.AddNewRowByItemArray(drNew);
                         objwsCarrier.wsSetImportRowCarrierNew(dsCarr);
                         carrier["FKLinkedID"] = drNew["PKID"];
@@ -660,7 +660,7 @@ namespace Dravevo.CommonUI
                     // new record, and its returned ID becomes the link.
                     drColor = dsClr.Color_Mas.GetNewRow();
                     dsClr.Color_Mas.AddRow(drColor);
-                    drColor.Color = BrironexConvert.ToString(color["PartyMasterName"]);
+                    drColor.Color = SwilConvert.ToString(color["PartyMasterName"]);
                     drColor.FKUserID = SystemClass.General.gblstrUserID;
                     drColor.PKID = 0;
                     lngPKID = objWsColor.wsSaveData();

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace Dravevo.CommonUI
 {
-	public partial class frmSetProdIDByAlias : Custom_Controls.SwilForm
+	public partial class frmSetProdIDByAlias : Custom_Controls.BrironexForm
 	{
 	
 #region "Entry Point"

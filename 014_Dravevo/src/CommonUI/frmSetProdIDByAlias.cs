@@ -327,7 +327,7 @@ namespace Dravevo.CommonUI
                 dr["FKLinkedID"] = ddProduct.Columns["PKProdID"].Value;
                 // When masters may not be added, a -1 from the drop-down is resolved by matching
                 // the typed text against NameToDisplay instead.
-                if (IsAddMaster == false && GeneralClass.BrironexConvert.ToInt64(dr["FKLinkedID"]) == -1)
+                if (IsAddMaster == false && GeneralClass.SwilConvert.ToInt64(dr["FKLinkedID"]) == -1)
                 {
 
                     DataSet ds = (DataSet)ddProduct.DataSource;

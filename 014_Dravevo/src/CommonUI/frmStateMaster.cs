@@ -314,13 +314,13 @@ namespace Dravevo.CommonUI
             {
                 // The selected country row gives both the name and its PKID, so Country and
                 // FKCountryID are set together and stay in step.
-                currentRow.Country = BrironexConvert.ToString(((DataSet)ddCountry.DataSource).Tables[0].Rows[ddCountry.Row]["Country"]);
-                currentRow.FKCountryID = BrironexConvert.ToInt64(((DataSet)ddCountry.DataSource).Tables[0].Rows[ddCountry.Row]["PKID"]);
+                currentRow.Country = SwilConvert.ToString(((DataSet)ddCountry.DataSource).Tables[0].Rows[ddCountry.Row]["Country"]);
+                currentRow.FKCountryID = SwilConvert.ToInt64(((DataSet)ddCountry.DataSource).Tables[0].Rows[ddCountry.Row]["PKID"]);
             }
             else if (e.Column.DataColumn.DataField == "Type")
             {
                 // Writes the code ("S" or "U") into Type, not the shown text.
-                currentRow.Type = BrironexConvert.ToString(((DataTable)ddType.DataSource).Rows[ddType.Row]["StateType"]);
+                currentRow.Type = SwilConvert.ToString(((DataTable)ddType.DataSource).Rows[ddType.Row]["StateType"]);
             }
 
         }

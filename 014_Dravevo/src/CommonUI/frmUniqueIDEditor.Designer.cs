@@ -12,15 +12,15 @@ namespace Dravevo.CommonUI
         /// </summary>
         private IContainer components;
 
-        private ZenroLor.SwilGroupBox gbUniqueID;
+        private ZenroLor.BrironexGroupBox gbUniqueID;
 
-        private ZenroLor.SwilTextBox txtPromt3;
-        private ZenroLor.SwilTextBox txtPromt2;
-        private ZenroLor.SwilTextBox txtPromt1;
+        private ZenroLor.BrironexTextBox txtPromt3;
+        private ZenroLor.BrironexTextBox txtPromt2;
+        private ZenroLor.BrironexTextBox txtPromt1;
 
-        private ZenroLor.SwilLabel lblPromt3;
-        private ZenroLor.SwilLabel lblPromt2;
-        private ZenroLor.SwilLabel lblPromt1;
+        private ZenroLor.BrironexLabel lblPromt3;
+        private ZenroLor.BrironexLabel lblPromt2;
+        private ZenroLor.BrironexLabel lblPromt1;
 
         /// <summary>
         /// Clean up any resources being used.
@@ -45,18 +45,18 @@ namespace Dravevo.CommonUI
         {
             this.components = new System.ComponentModel.Container();
 
-            this.gbUniqueID = new ZenroLor.SwilGroupBox(this.components);
-            this.txtPromt3 = new ZenroLor.SwilTextBox();
-            this.txtPromt2 = new ZenroLor.SwilTextBox();
-            this.txtPromt1 = new ZenroLor.SwilTextBox();
-            this.lblPromt3 = new ZenroLor.SwilLabel(this.components);
-            this.lblPromt2 = new ZenroLor.SwilLabel(this.components);
-            this.lblPromt1 = new ZenroLor.SwilLabel(this.components);
+            this.gbUniqueID = new ZenroLor.BrironexGroupBox(this.components);
+            this.txtPromt3 = new ZenroLor.BrironexTextBox();
+            this.txtPromt2 = new ZenroLor.BrironexTextBox();
+            this.txtPromt1 = new ZenroLor.BrironexTextBox();
+            this.lblPromt3 = new ZenroLor.BrironexLabel(this.components);
+            this.lblPromt2 = new ZenroLor.BrironexLabel(this.components);
+            this.lblPromt1 = new ZenroLor.BrironexLabel(this.components);
 
             this.gbUniqueID.SuspendLayout();
             this.SuspendLayout();
 
-            //SwilGroupBox gbUniqueID
+            //BrironexGroupBox gbUniqueID
             this.gbUniqueID.Controls.Add(this.txtPromt3);
             this.gbUniqueID.Controls.Add(this.txtPromt2);
             this.gbUniqueID.Controls.Add(this.txtPromt1);
@@ -69,7 +69,7 @@ namespace Dravevo.CommonUI
             this.gbUniqueID.TabIndex = 100001;
             this.gbUniqueID.TabStop = false;
             
-            //SwilTextBox txtPromt3
+            //BrironexTextBox txtPromt3
             this.txtPromt3.DecimalPlace = ((byte)2);
             this.txtPromt3.IsInteger = false;
             this.txtPromt3.IsMandatory = false;
@@ -81,7 +81,7 @@ namespace Dravevo.CommonUI
             this.txtPromt3.Size = new System.Drawing.Size(96, 20);
             this.txtPromt3.TabIndex = 5;
             
-            //SwilTextBox txtPromt2
+            //BrironexTextBox txtPromt2
             this.txtPromt2.DecimalPlace = ((byte)2);
             this.txtPromt2.IsInteger = false;
             this.txtPromt2.IsMandatory = false;
@@ -93,7 +93,7 @@ namespace Dravevo.CommonUI
             this.txtPromt2.Size = new System.Drawing.Size(96, 20);
             this.txtPromt2.TabIndex = 4;
             
-            //SwilTextBox txtPromt1
+            //BrironexTextBox txtPromt1
             this.txtPromt1.DecimalPlace = ((byte)2);
             this.txtPromt1.IsInteger = false;
             this.txtPromt1.IsMandatory = false;
@@ -105,7 +105,7 @@ namespace Dravevo.CommonUI
             this.txtPromt1.Size = new System.Drawing.Size(96, 20);
             this.txtPromt1.TabIndex = 3;
 
-            //SwilLabel lblPromt3
+            //BrironexLabel lblPromt3
             this.lblPromt3.AutoSize = true;
             this.lblPromt3.Location = new System.Drawing.Point(289, 16);
             this.lblPromt3.Name = "lblPromt3";
@@ -113,7 +113,7 @@ namespace Dravevo.CommonUI
             this.lblPromt3.TabIndex = 2;
             this.lblPromt3.Text = "Promt3";
 
-            //SwilLabel lblPromt2
+            //BrironexLabel lblPromt2
             this.lblPromt2.AutoSize = true;
             this.lblPromt2.Location = new System.Drawing.Point(181, 16);
             this.lblPromt2.Name = "lblPromt2";
@@ -121,7 +121,7 @@ namespace Dravevo.CommonUI
             this.lblPromt2.TabIndex = 1;
             this.lblPromt2.Text = "Promt2";
 
-            //SwilLabel lblPromt1
+            //BrironexLabel lblPromt1
             this.lblPromt1.AutoSize = true;
             this.lblPromt1.Location = new System.Drawing.Point(43, 16);
             this.lblPromt1.Name = "lblPromt1";

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace Dravevo.CommonUI
 {
-    public partial class frmUniqueIDEditor : Custom_Controls.SwilForm
+    public partial class frmUniqueIDEditor : Custom_Controls.BrironexForm
     {
         /// <summary>
         /// Number of active prompts read from the category row. Only 1, 2 or 3 drive the layout and

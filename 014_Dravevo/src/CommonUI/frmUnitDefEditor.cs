@@ -14,10 +14,10 @@ namespace Dravevo.CommonUI
     /// <summary>
     /// A single-row grid editor. The caller reads TotalQty and Remarks after the form closes.
     /// </summary>
-    public class frmUnitDefEditor : Dravevo.Custom_Controls.SwilForm
+    public class frmUnitDefEditor : Dravevo.Custom_Controls.BrironexForm
     {
         private IContainer components = null;
-        public SwilTrueDbGrid dgUnit;
+        public BrironexTrueDbGrid dgUnit;
         private wsUnitDef objwsUnitdef = new wsUnitDef();
         public string Remarks = "";
         public decimal TotalQty;
@@ -35,7 +35,7 @@ namespace Dravevo.CommonUI
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmUnitDefEditor));
-            this.dgUnit = new ZenroLor.SwilTrueDbGrid();
+            this.dgUnit = new ZenroLor.BrironexTrueDbGrid();
             ((System.ComponentModel.ISupportInitialize)(this.dgUnit)).BeginInit();
             this.SuspendLayout();
             // 

@@ -46,17 +46,17 @@ namespace Dravevo.CommonUI
 
             this.UniqueColumn = this.objwsVendor.UniqueColumn;
 
-            this.bsBase = new ZenroLor.SwilBindingSource();
+            this.bsBase = new ZenroLor.BrironexBindingSource();
             this.bsBase.DataSource = this.dsParty.Transaction;
             this.components = new System.ComponentModel.Container();
             this.Controls.SetChildIndex(this.gbBase, 0);
 
             this.PartyFlag = 'V';
 
-            this.lblParty = new ZenroLor.SwilLabel(this.components, 10, 25, 105, 30, "Vendor", "lblParty");
+            this.lblParty = new ZenroLor.BrironexLabel(this.components, 10, 25, 105, 30, "Vendor", "lblParty");
             this.cboParty = new Dravevo.Custom_Controls.cboVendor(120, 25, 300, 30, "cboVendor", 1, true);
             this.cboParty.IsNewRequired = false;
-            this.cboParty.ValueChange += new ZenroLor.SwilComboBox.MyEventHandlerOnValueChange(cboVendor_ValueChange);
+            this.cboParty.ValueChange += new ZenroLor.BrironexComboBox.MyEventHandlerOnValueChange(cboVendor_ValueChange);
 
             this.ucPriceList = new Dravevo.User_Controls.ucPriceList(2, 45, this.objwsVendor, 'V');
             this.ucPriceList.Size = new System.Drawing.Size(1000, 425);

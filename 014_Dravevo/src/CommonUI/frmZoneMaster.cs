@@ -10,9 +10,9 @@ namespace Dravevo.CommonUI
     {
         private dsZone dsZone;
 
-        private SwilLabel lblZoneMan, lblZone, lblZoneDesc;
-        private SwilTextBox txtZone;
-        private SwilRichTextBox txtZoneDesc;
+        private BrironexLabel lblZoneMan, lblZone, lblZoneDesc;
+        private BrironexTextBox txtZone;
+        private BrironexRichTextBox txtZoneDesc;
 
         #region Constructor
         public frmZoneMaster(object Tag, long nUID)
@@ -43,15 +43,15 @@ namespace Dravevo.CommonUI
             // Moving the group box to index 0 brings it to the front of the z-order.
             Controls.SetChildIndex(gbBase, 0);
 
-            lblZoneMan = new SwilLabel(components, 65, 77, "lblZoneMan", true);
+            lblZoneMan = new BrironexLabel(components, 65, 77, "lblZoneMan", true);
 
-            lblZone  = new SwilLabel(components,75, 80, 87, 25,"Zone","lblZone");
-            txtZone = new SwilTextBox(172, 80, 200, 22, "txtZone", 1, false);
+            lblZone  = new BrironexLabel(components,75, 80, 87, 25,"Zone","lblZone");
+            txtZone = new BrironexTextBox(172, 80, 200, 22, "txtZone", 1, false);
             // Input is limited to 25 characters for the zone and 250 for the description.
             txtZone.MaxLength = 25;
                 
-            lblZoneDesc  = new SwilLabel(components,75, 115, 87, 25,"Description","lblZoneDesc");
-            txtZoneDesc = new SwilRichTextBox(172, 115, 200, 70, "txtZoneDesc", 2, true, true);
+            lblZoneDesc  = new BrironexLabel(components,75, 115, 87, 25,"Description","lblZoneDesc");
+            txtZoneDesc = new BrironexRichTextBox(172, 115, 200, 70, "txtZoneDesc", 2, true, true);
             txtZoneDesc.MaxLength = 250;
 
             gbBase.Controls.Add(lblZoneMan);

@@ -71,7 +71,7 @@ namespace Dravevo.Custom_Controls
         /// <param name="e">Event Arguments</param>
         void BrironexComboBox_ValueChange(object sender, EventArgs e)
         {
-            if (GeneralClass.BrironexConvert.ToInt64(base.SelectedValue) == -1)
+            if (GeneralClass.SwilConvert.ToInt64(base.SelectedValue) == -1)
             {
                 OpenMasterForm();
             }
@@ -87,15 +87,15 @@ namespace Dravevo.Custom_Controls
             base.OpenMasterForm();
             if (FormInfo != "")
             {
-                string strValue = GeneralClass.BrironexConvert.ToString(base.SelectedValue);
+                string strValue = GeneralClass.SwilConvert.ToString(base.SelectedValue);
                 long PKID = 0;
 
                 if (strValue.Length > 0 && strValue.Substring(0, 1) == "~")
                 {
-                    PKID = GeneralClass.BrironexConvert.ToInt64(strValue.Substring(1));
+                    PKID = GeneralClass.SwilConvert.ToInt64(strValue.Substring(1));
                 }
                 else {
-                    PKID = GeneralClass.BrironexConvert.ToInt64(strValue);
+                    PKID = GeneralClass.SwilConvert.ToInt64(strValue);
                 }
                 if (PKID < 0) PKID = 0;
                 object[] param = new object[] { this.FormTag, PKID };
@@ -108,8 +108,8 @@ namespace Dravevo.Custom_Controls
                 {
                     try
                     {
-                        this.Text = GeneralClass.BrironexConvert.ToString(frmView.dsBase.Tables[0].Rows[0][base.DisplayMember]);
-                        if (this.Text == "") this.Text = GeneralClass.BrironexConvert.ToString(frmView.dsBase.Tables[0].Rows[0][frmView.UniqueColumn]);
+                        this.Text = GeneralClass.SwilConvert.ToString(frmView.dsBase.Tables[0].Rows[0][base.DisplayMember]);
+                        if (this.Text == "") this.Text = GeneralClass.SwilConvert.ToString(frmView.dsBase.Tables[0].Rows[0][frmView.UniqueColumn]);
                         SetDropDown(this.Text);
                         base.SetSelectedValue(frmView.nUID);
                     }
@@ -117,7 +117,7 @@ namespace Dravevo.Custom_Controls
                     {
                         try
                         {
-                            this.Text = GeneralClass.BrironexConvert.ToString(frmView.dsBase.Tables[0].Rows[0][frmView.UniqueColumn]);
+                            this.Text = GeneralClass.SwilConvert.ToString(frmView.dsBase.Tables[0].Rows[0][frmView.UniqueColumn]);
                             SetDropDown(this.Text);
                             base.SetSelectedValue(frmView.nUID);
                         }

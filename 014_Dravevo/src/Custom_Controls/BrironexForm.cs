@@ -32,16 +32,16 @@ namespace Dravevo.Custom_Controls
         {
             // A Tag of zero or one that converts to zero means the form has no stored position, so
             // nothing is fetched.
-            if (GeneralClass.BrironexConvert.ToInt64(Tag) > 0)
+            if (GeneralClass.SwilConvert.ToInt64(Tag) > 0)
             {
-                dsFormPostion = objwsGeneral.wsFormPositionGet(GeneralClass.BrironexConvert.ToInt64(Tag));
+                dsFormPostion = objwsGeneral.wsFormPositionGet(GeneralClass.SwilConvert.ToInt64(Tag));
                 // Modal dialogs keep their own placement; only modeless windows take the saved
                 // location and size.
                 if (dsFormPostion != null && dsFormPostion.Tables.Count > 0 && dsFormPostion.Tables[0].Rows.Count > 0 && !Modal)
                 {
                     DataRow dr = dsFormPostion.Tables[0].Rows[0];
-                    Location = new Point(GeneralClass.BrironexConvert.ToInt32(dr["LocationX"]), GeneralClass.BrironexConvert.ToInt32(dr["LocationY"]));
-                    Size = new Size(GeneralClass.BrironexConvert.ToInt32(dr["Width"]), GeneralClass.BrironexConvert.ToInt32(dr["Height"]));
+                    Location = new Point(GeneralClass.SwilConvert.ToInt32(dr["LocationX"]), GeneralClass.SwilConvert.ToInt32(dr["LocationY"]));
+                    Size = new Size(GeneralClass.SwilConvert.ToInt32(dr["Width"]), GeneralClass.SwilConvert.ToInt32(dr["Height"]));
                 }
             }
         }
@@ -50,7 +50,7 @@ namespace Dravevo.Custom_Controls
         {
             // Saving needs the table schema returned at load; if Load never fetched it, nothing is
             // saved.
-            if (GeneralClass.BrironexConvert.ToInt64(Tag) > 0 && dsFormPostion != null && dsFormPostion.Tables.Count > 0)
+            if (GeneralClass.SwilConvert.ToInt64(Tag) > 0 && dsFormPostion != null && dsFormPostion.Tables.Count > 0)
             {
                 DataRow dr;
                 if (dsFormPostion.Tables[0].Rows.Count > 0)

@@ -19,7 +19,7 @@ namespace Dravevo.Custom_Controls
     /// <summary>
     /// Flat desktop shortcut button, with the image shown above the caption.
     /// </summary>
-    public class SwilDesktopButton : ZenroLor.SwilButton
+    public class SwilDesktopButton : ZenroLor.BrironexButton
     {
         /// <summary> 
         /// Required designer variable.

@@ -10,7 +10,7 @@ namespace Dravevo.Custom_Controls
     /// Button that lets the user filter cheque numbers for PKBankAccountID. The result is left in
     /// strFilterCheque as dataset XML.
     /// </summary>
-    public class btnCheque : SwilButton
+    public class btnCheque : BrironexButton
     {
         private wsTrekkerWinServices.wsChequeBook objwsChqBook = new wsTrekkerWinServices.wsChequeBook();
         public string strFilterCheque=null;

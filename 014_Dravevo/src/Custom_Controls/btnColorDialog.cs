@@ -9,7 +9,7 @@ namespace Dravevo.Custom_Controls
     /// Button that lets the user pick a colour; the choice is kept as text in strColor and also
     /// shown as the button's back colour.
     /// </summary>
-    public class btnColorDialog : SwilButton
+    public class btnColorDialog : BrironexButton
     {
         public string strColor = string.Empty;
         ColorDialog dlgColorDialog = new ColorDialog();

@@ -8,7 +8,7 @@ namespace Dravevo.Custom_Controls
     /// <summary>
     /// Button that lets the user choose a font and keeps it as a FontConverter string in SetFont.
     /// </summary>
-    public class btnFontDialog : ZenroLor.SwilButton
+    public class btnFontDialog : ZenroLor.BrironexButton
     {
         private IContainer components;
         public string SetFont = "";

@@ -7,7 +7,7 @@ namespace Dravevo.Custom_Controls
     /// Ribbon button that lets the user tick issued form numbers for FromDate..ToDate and FormType,
     /// and keeps the ticked ones as XML in strFilterFormNo.
     /// </summary>
-    public class btnFormNoHost : ZenroLor.SwilButtonHost
+    public class btnFormNoHost : ZenroLor.BrironexButtonHost
     {
         private System.ComponentModel.IContainer components;
         wsTrekkerWinServices.wsIssueForm objwsIssue = new wsTrekkerWinServices.wsIssueForm();

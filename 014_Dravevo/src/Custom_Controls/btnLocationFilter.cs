@@ -107,7 +107,7 @@ namespace Dravevo.Custom_Controls
                 strFilterLocation = "";
                 for (int i = 0; i < dsLocation.Tables[0].Rows.Count; i++)
                 {
-                    if (GeneralClass.BrironexConvert.ToBoolean(dsLocation.Tables[0].Rows[i]["CheckIt"]) || IsAll)
+                    if (GeneralClass.SwilConvert.ToBoolean(dsLocation.Tables[0].Rows[i]["CheckIt"]) || IsAll)
                         strFilterLocation += "," + Convert.ToString(dsLocation.Tables[0].Rows[i]["PKID"]).PadRight(12, ' ');
                 }
             }

@@ -11,7 +11,7 @@ namespace Dravevo.Custom_Controls
     /// Button that lets the user choose a picture file and keeps its contents as Base64 text in
     /// PictureDefination.
     /// </summary>
-    public class btnPictureDialog : ZenroLor.SwilButton
+    public class btnPictureDialog : ZenroLor.BrironexButton
     {
         private IContainer components;
         public string PictureDefination = "";

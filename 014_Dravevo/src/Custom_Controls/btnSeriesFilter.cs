@@ -15,7 +15,7 @@ namespace Dravevo.Custom_Controls
     /// <summary>
     /// btnSeriesFilter Class - Button for FilterSeries - displays the frmMultiSelectionBase
     /// </summary>
-    public class btnSeriesFilter : SwilButton
+    public class btnSeriesFilter : BrironexButton
     {
         /// <summary>
         /// strFilterSeries - set this property while copying filter from one form to another

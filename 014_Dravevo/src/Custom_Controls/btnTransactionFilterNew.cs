@@ -8,7 +8,7 @@ namespace Dravevo.Custom_Controls
     /// the shared SystemClass.General.gbldsFilterTransaction, so every instance of this button sees
     /// the same selection.
     /// </summary>
-    public class btnTransactionFilterNew :ZenroLor.SwilButtonHost
+    public class btnTransactionFilterNew :ZenroLor.BrironexButtonHost
     {
         private System.ComponentModel.IContainer components;
 

@@ -5,7 +5,7 @@ using wsTrekkerWinServices;
 
 namespace Dravevo.Custom_Controls
 {
-    public class cboAccomType : SwilComboBox
+    public class cboAccomType : BrironexComboBox
     {
         private System.ComponentModel.IContainer components;
         private wsAccomType objwsAccomType;

@@ -12,7 +12,7 @@ namespace Dravevo.Custom_Controls
     /// Room dropdown for advance booking. The list is limited by the typed prefix and by
     /// FKAccomTypeID.
     /// </summary>
-    public class cboAccommodation : SwilComboBox
+    public class cboAccommodation : BrironexComboBox
     {
 
         private wsAccommodation objwsAccom;

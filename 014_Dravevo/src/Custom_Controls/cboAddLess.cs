@@ -3,7 +3,7 @@ using System.ComponentModel;
 
 namespace Dravevo.Custom_Controls
 {
-    public class cboAddLess : SwilComboBox
+    public class cboAddLess : BrironexComboBox
     {
         private IContainer components;
 

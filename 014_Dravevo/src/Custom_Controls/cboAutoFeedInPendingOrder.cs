@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace Dravevo.Custom_Controls
 {
-	public class cboAutoFeedInPendingOrder : ZenroLor.SwilComboBox
+	public class cboAutoFeedInPendingOrder : ZenroLor.BrironexComboBox
 	{
 		private System.ComponentModel.IContainer components;
 

@@ -8,7 +8,7 @@ using wsTrekkerWinServices;
 
 namespace Dravevo.Custom_Controls
 {
-    public class cboBankHost : ZenroLor.SwilComboBoxHost
+    public class cboBankHost : ZenroLor.BrironexComboBoxHost
     {
         private wsGeneralService objwsGeneral = new wsGeneralService();
         private System.Data.DataSet dsBank = new DataSet();
@@ -16,7 +16,7 @@ namespace Dravevo.Custom_Controls
         public cboBankHost()
         {
             this.Control.ComboBox.BeforeOpen += new CancelEventHandler(cboBankHost_BeforeOpen);
-            this.Control.ComboBox.ValueChange +=new ZenroLor.SwilComboBox.MyEventHandlerOnValueChange(cboBankHost_ValueChange);
+            this.Control.ComboBox.ValueChange +=new ZenroLor.BrironexComboBox.MyEventHandlerOnValueChange(cboBankHost_ValueChange);
         }
 
         private IContainer components;

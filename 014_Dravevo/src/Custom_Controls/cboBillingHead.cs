@@ -11,7 +11,7 @@ namespace Dravevo.Custom_Controls
     /// <summary>
     /// Billing head combo; TransactionType narrows the list each time it is fetched.
     /// </summary>
-    public class cboBillingHead : SwilComboBox
+    public class cboBillingHead : BrironexComboBox
     {
         public string TransactionType = "";
         private System.ComponentModel.IContainer components;

@@ -2,7 +2,7 @@ using System.ComponentModel;
 using wsTrekkerWinServices;
 namespace Dravevo.Custom_Controls
 {
-    public class cboCarrier : SwilComboBox
+    public class cboCarrier : BrironexComboBox
     {
         /// <summary>
         /// Stays null because InitializeComponent never creates it, so Dispose skips it.

@@ -12,7 +12,7 @@ namespace Dravevo.Custom_Controls
 	/// Shows the global cash discount basis. It is disabled, so it only displays
 	/// General.gblcharCashDiscCalcOn.
 	/// </summary>
-	public class cboCashDiscCalcOn : SwilComboBox
+	public class cboCashDiscCalcOn : BrironexComboBox
 	{
 		private System.ComponentModel.IContainer components;
 

@@ -11,7 +11,7 @@ namespace Dravevo.Custom_Controls
     /// <summary>
     /// Colour list from the colour master service, with PKID as the value.
     /// </summary>
-    public class cboColor : SwilComboBox
+    public class cboColor : BrironexComboBox
     {
       private System.ComponentModel.IContainer components;
       wsColorMaster objwsColor;

@@ -12,7 +12,7 @@ namespace Dravevo.Custom_Controls
     /// Lists the columns of TableName; the stored value is the column name itself, which is why
     /// SelectedValueIsInt is false.
     /// </summary>
-    public class cboColumns : ZenroLor.SwilComboBox
+    public class cboColumns : ZenroLor.BrironexComboBox
     {
         #region Variable declaration
         DataSet ds = new DataSet();

@@ -10,7 +10,7 @@ namespace Dravevo.Custom_Controls
 	/// <summary>
 	/// Summary description for cboCrCardBank.
 	/// </summary>
-	public class cboCrCardBank : SwilComboBox
+	public class cboCrCardBank : BrironexComboBox
 	{
 		private System.ComponentModel.IContainer components = null;
 		private wsCrCardTypeMaster objwsCreditCard;

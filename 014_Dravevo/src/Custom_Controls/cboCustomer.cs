@@ -33,7 +33,7 @@ namespace Dravevo.Custom_Controls
 
 
         private System.ComponentModel.IContainer components;
-        private ZenroLor.SwilToolTip ttCustomer;
+        private ZenroLor.BrironexToolTip ttCustomer;
         private wsCustomerService objWsCustomer;
 
         protected override void Dispose(bool disposing)
@@ -49,7 +49,7 @@ namespace Dravevo.Custom_Controls
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(cboCustomer));
-            this.ttCustomer = new ZenroLor.SwilToolTip(this.components);
+            this.ttCustomer = new ZenroLor.BrironexToolTip(this.components);
             ((System.ComponentModel.ISupportInitialize)(this._dropDownList)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
             // 

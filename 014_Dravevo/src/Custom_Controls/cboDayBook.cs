@@ -2,7 +2,7 @@ using System.ComponentModel;
 
 namespace Dravevo.Custom_Controls
 {
-    public class cboDayBook : SwilComboBox
+    public class cboDayBook : BrironexComboBox
     {
         #region New Constructor
         public cboDayBook()

@@ -6,7 +6,7 @@ namespace Dravevo.Custom_Controls
     /// <summary>
     /// ComboBox host for DayBook Date.
     /// </summary>
-    public class cboDayBookHost : ZenroLor.SwilComboBoxHost
+    public class cboDayBookHost : ZenroLor.BrironexComboBoxHost
     {
         private System.ComponentModel.IContainer components;
 
@@ -39,7 +39,7 @@ namespace Dravevo.Custom_Controls
         {
             // The host's control is cast to ComboBoxRibbon, so the base class must create one
             // before this runs.
-            ZenroLor.SwilComboBoxHost objHost = this;
+            ZenroLor.BrironexComboBoxHost objHost = this;
             // The day-book combo is added as a child of the ribbon control, which then shows it
             // inside the ribbon.
             cboDayBook cboDayBookVar = new cboDayBook();

@@ -9,7 +9,7 @@ namespace Dravevo.Custom_Controls
     /// <summary>
     /// Fixed list of dealer types; no service call.
     /// </summary>
-    public class cboDealerType : SwilComboBox
+    public class cboDealerType : BrironexComboBox
     {
         #region Initialization
 

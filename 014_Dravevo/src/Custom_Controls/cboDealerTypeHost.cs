@@ -5,7 +5,7 @@ namespace Dravevo.Custom_Controls
     /// <summary>
     /// Summary description for cboDealerType.
     /// </summary>
-    public class cboDealerTypeHost : ZenroLor.SwilComboBoxHost
+    public class cboDealerTypeHost : ZenroLor.BrironexComboBoxHost
     {
         /// <summary> 
         /// Required designer variable.

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace Dravevo.Custom_Controls
 {
-	public class cboDecFormType : ZenroLor.SwilComboBox
+	public class cboDecFormType : ZenroLor.BrironexComboBox
 	{
 		private System.ComponentModel.IContainer components;
 

@@ -8,7 +8,7 @@ using  ZenroLor;
 
 namespace Dravevo.Custom_Controls
 {
-    public class cboDefaultForm: SwilComboBox
+    public class cboDefaultForm: BrironexComboBox
     {
         private System.ComponentModel.IContainer components;
 

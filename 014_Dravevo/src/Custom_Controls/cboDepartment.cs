@@ -2,7 +2,7 @@ using System.ComponentModel;
 
 namespace Dravevo.Custom_Controls
 {
-    public class cboDepartment : SwilComboBox
+    public class cboDepartment : BrironexComboBox
     {
         #region New Constructor
         public cboDepartment(int x, int y, int width, int height, string Name, int TabIndex, bool TabStop)

@@ -8,7 +8,7 @@ namespace Dravevo.Custom_Controls
     /// <summary>
     /// cboDistrict - control
     /// </summary>
-    public class cboDistrict : ZenroLor.SwilComboBox
+    public class cboDistrict : ZenroLor.BrironexComboBox
     {
         #region user defined constructor declaration
         public cboDistrict(int x, int y, int width, int height, string Name,

@@ -3,7 +3,7 @@ using System.ComponentModel;
 
 namespace Dravevo.Custom_Controls
 {
-    public class cboDocumentType:SwilComboBox
+    public class cboDocumentType:BrironexComboBox
     {
         private IContainer components;
 

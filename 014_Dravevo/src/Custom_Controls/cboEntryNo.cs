@@ -15,10 +15,10 @@ namespace Dravevo.Custom_Controls
     /// Lists recently opened entries for one form, newest first; rows with Status "I" are drawn red
     /// with strike-through.
     /// </summary>
-    public class cboEntryNo : ZenroLor.SwilComboBox
+    public class cboEntryNo : ZenroLor.BrironexComboBox
     {
         private System.ComponentModel.IContainer components = null;
-        private SwilToolTip ttEntryNo;
+        private BrironexToolTip ttEntryNo;
         DataSet dsEntryNo = new DataSet();
         public string FormName = "";
         /// <summary>
@@ -135,7 +135,7 @@ namespace Dravevo.Custom_Controls
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(cboEntryNo));
-            this.ttEntryNo = new ZenroLor.SwilToolTip(this.components);
+            this.ttEntryNo = new ZenroLor.BrironexToolTip(this.components);
             ((System.ComponentModel.ISupportInitialize)(this._dropDownList)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
             // 
@@ -157,7 +157,7 @@ namespace Dravevo.Custom_Controls
             this.Images.Add(((System.Drawing.Image)(resources.GetObject("$this.Images"))));
             this.LimitToList = false;
             this.FetchRowStyle += new C1.Win.C1List.FetchRowStyleEventHandler(this.cboEntryNo_FetchRowStyle);
-            this.BeforeDropDown += new ZenroLor.SwilComboBox.MyEventHandlerBeforeDropDown(this.cboEntryNo_BeforeDropDown);
+            this.BeforeDropDown += new ZenroLor.BrironexComboBox.MyEventHandlerBeforeDropDown(this.cboEntryNo_BeforeDropDown);
             this.PropBag = resources.GetString("$this.PropBag");
             ((System.ComponentModel.ISupportInitialize)(this._dropDownList)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this)).EndInit();

@@ -12,7 +12,7 @@ namespace Dravevo.Custom_Controls
 	/// <summary>
 	/// Summary description for cboFreightType.
 	/// </summary>
-	public class cboFreightType : SwilComboBox
+	public class cboFreightType : BrironexComboBox
 	{
 		/// <summary> 
 		/// Required designer variable.

@@ -57,7 +57,7 @@ namespace Dravevo.Custom_Controls
         {
             base.SetDropDown();
             // Keeps the current selection before the list is replaced.
-            OldValue = BrironexConvert.ToInt64(SelectedValue);
+            OldValue = SwilConvert.ToInt64(SelectedValue);
 
             dtList = this.objJobWork.wsGetJobWorkData(FKPartyID, JobStatus, FKID, FKSeriesID);
 

@@ -8,7 +8,7 @@ namespace Dravevo.Custom_Controls
     /// <summary>
     /// Locality picker that can be limited to one area through FKAreaID.
     /// </summary>
-    public class cboLocality : SwilComboBox
+    public class cboLocality : BrironexComboBox
     {
         private wsLocality objwsLocality;
         /// <summary>

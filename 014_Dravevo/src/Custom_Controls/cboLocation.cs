@@ -10,7 +10,7 @@ namespace Dravevo.Custom_Controls
 	/// <summary>
 	/// Summary description for cboLocation.
 	/// </summary>
-	public class cboLocation : SwilComboBox
+	public class cboLocation : BrironexComboBox
 	{
 		private System.ComponentModel.IContainer components = null;
 		public bool IncNonSaleable = false;

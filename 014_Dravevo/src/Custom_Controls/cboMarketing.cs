@@ -15,7 +15,7 @@ namespace Dravevo.Custom_Controls
     /// <summary>
     /// Marketing group combo. FormTag 122 ties it to the marketing master form.
     /// </summary>
-    public class cboMarketing : SwilComboBox
+    public class cboMarketing : BrironexComboBox
     {
         #region Fields
 

@@ -15,7 +15,7 @@ namespace Dravevo.Custom_Controls
     /// <summary>
     /// Drop-down of master names from the merge-master service.
     /// </summary>
-    public class cboMastersName : SwilComboBox
+    public class cboMastersName : BrironexComboBox
     {
         #region Initialization
 

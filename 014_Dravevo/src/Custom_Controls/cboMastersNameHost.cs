@@ -7,7 +7,7 @@ namespace Dravevo.Custom_Controls
     /// Ribbon host for cboMastersName. The cast to ComboBoxRibbon throws if the base supplies any
     /// other control type.
     /// </summary>
-    public class cboMastersNameHost:SwilComboBoxHost
+    public class cboMastersNameHost:BrironexComboBoxHost
     {
         private IContainer components;
 

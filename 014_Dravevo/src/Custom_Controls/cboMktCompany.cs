@@ -9,7 +9,7 @@ using SystemClass;
 
 namespace Dravevo.Custom_Controls
 {
-    public class cboMktCompany : SwilComboBox
+    public class cboMktCompany : BrironexComboBox
     {
         #region Fields
 

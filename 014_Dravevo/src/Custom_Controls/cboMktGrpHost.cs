@@ -3,7 +3,7 @@ using System.ComponentModel;
 
 namespace Dravevo.Custom_Controls
 {
-    public class cboMktGrpHost : ZenroLor.SwilComboBoxHost
+    public class cboMktGrpHost : ZenroLor.BrironexComboBoxHost
     {
         private IContainer components;
         public cboMktGrpHost(string Name, string Label, int LabelWidth, int ComboBoxWidth, bool Visible)

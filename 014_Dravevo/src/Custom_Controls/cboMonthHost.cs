@@ -4,7 +4,7 @@ using C1.Win.C1List;
 
 namespace Dravevo.Custom_Controls
 {
-    public class cboMonthHost : ZenroLor.SwilComboBoxHost
+    public class cboMonthHost : ZenroLor.BrironexComboBoxHost
     {
         private IContainer components;
 

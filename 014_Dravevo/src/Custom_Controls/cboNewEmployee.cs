@@ -7,7 +7,7 @@ using C1.Win.C1List;
 using wsTrekkerWinServices;
 namespace Dravevo.Custom_Controls
 {
-    public class cboNewEmployee : SwilComboBox
+    public class cboNewEmployee : BrironexComboBox
     {
         #region Declaration
         private wsEmployee objwsEmployee;

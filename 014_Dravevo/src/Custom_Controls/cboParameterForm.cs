@@ -9,7 +9,7 @@ using SystemClass;
 
 namespace Dravevo.Custom_Controls
 {
-    public class cboParameterForm : SwilComboBox
+    public class cboParameterForm : BrironexComboBox
     {
         #region Standard
 

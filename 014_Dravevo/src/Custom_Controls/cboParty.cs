@@ -10,7 +10,7 @@ using wsTrekkerWinServices;
 
 namespace Dravevo.Custom_Controls
 {
-	public class cboParty : ZenroLor.SwilComboBox
+	public class cboParty : ZenroLor.BrironexComboBox
 	{
 		public delegate void MyEventHandlerOnPartyChange();
 		public event MyEventHandlerOnPartyChange PartyChange;
@@ -121,7 +121,7 @@ namespace Dravevo.Custom_Controls
 		{
 			((System.ComponentModel.ISupportInitialize)(this._dropDownList)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
-			this.ValueChange += new ZenroLor.SwilComboBox.MyEventHandlerOnValueChange(this.cboParty_ValueChange);
+			this.ValueChange += new ZenroLor.BrironexComboBox.MyEventHandlerOnValueChange(this.cboParty_ValueChange);
 			((System.ComponentModel.ISupportInitialize)(this._dropDownList)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this)).EndInit();
 		}

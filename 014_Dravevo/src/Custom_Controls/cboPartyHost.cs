@@ -14,7 +14,7 @@ namespace Dravevo.Custom_Controls
     /// Base for party pickers hosted in a ribbon combo box. The base members do nothing or return
     /// "0" or an empty string; subclasses supply the list, balance and address.
     /// </summary>
-    public class cboPartyHost : SwilComboBoxHost
+    public class cboPartyHost : BrironexComboBoxHost
 	{
 		private System.ComponentModel.IContainer components;
         public DateTime TrnDate;
@@ -85,7 +85,7 @@ namespace Dravevo.Custom_Controls
     /// Combo of the stock locations the current user may work in, taken from
     /// General.gbldsUserLocation.
     /// </summary>
-    public class cboUserLocation : ZenroLor.SwilComboBox
+    public class cboUserLocation : ZenroLor.BrironexComboBox
     {
         private System.ComponentModel.IContainer components;
 
@@ -178,8 +178,8 @@ namespace Dravevo.Custom_Controls
             // 
             this.ExtendRightColumn = true;
             this.Images.Add(((System.Drawing.Image)(resources.GetObject("$this.Images"))));
-            this.BeforeDropDown += new ZenroLor.SwilComboBox.MyEventHandlerBeforeDropDown(this.cboUserLocation_BeforeDropDown);
-            this.ValueChange += new ZenroLor.SwilComboBox.MyEventHandlerOnValueChange(this.cboUserLocation_ValueChange);
+            this.BeforeDropDown += new ZenroLor.BrironexComboBox.MyEventHandlerBeforeDropDown(this.cboUserLocation_BeforeDropDown);
+            this.ValueChange += new ZenroLor.BrironexComboBox.MyEventHandlerOnValueChange(this.cboUserLocation_ValueChange);
             // 
             // PropBag
             // 

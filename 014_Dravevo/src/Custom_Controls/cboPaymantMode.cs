@@ -5,7 +5,7 @@ namespace Dravevo.Custom_Controls
     /// <summary>
     /// Fixed payment-mode list with no web service behind it.
     /// </summary>
-    public class cboPaymantMode : SwilComboBox
+    public class cboPaymantMode : BrironexComboBox
     {
         public cboPaymantMode(int x, int y, int width, int height, string Name, int TabIndex, bool TabStop)
         {

@@ -94,7 +94,7 @@ namespace Dravevo.Custom_Controls
                 // The first format row is the default, so an empty list gives an empty name.
                 if (dsTransactionFormat.Tables[0].Rows.Count > 0)
                 {
-                    TransactionPrintFileName = BrironexConvert.ToString(dsTransactionFormat.Tables[0].Rows[0]["FormatName"]);
+                    TransactionPrintFileName = SwilConvert.ToString(dsTransactionFormat.Tables[0].Rows[0]["FormatName"]);
                 }
                 else
                 {

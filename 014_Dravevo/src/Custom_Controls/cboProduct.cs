@@ -171,7 +171,7 @@ namespace Dravevo.Custom_Controls
                 long BarcodeProdID = 0;
                 // Returns the matched product ID and gives a barcode match through the out value.
                 // When both are zero, nothing matched.
-                long SelectedProdID = UIGeneral.ValidateProduct(BrironexConvert.ToInt64(SelectedValue).ToString(), this.Text, out BarcodeProdID);
+                long SelectedProdID = UIGeneral.ValidateProduct(SwilConvert.ToInt64(SelectedValue).ToString(), this.Text, out BarcodeProdID);
 
                 if (SelectedProdID == 0 && BarcodeProdID == 0)
                 {
@@ -186,19 +186,19 @@ namespace Dravevo.Custom_Controls
                         dsProduct ds = new dsProduct();
                         // On a barcode match, the list is reloaded with only that product, so
                         // setting SelectedValue finds its row.
-                        objwsProductService.wsGetProductByBarcode(ds, BrironexConvert.ToString(BarcodeProdID), 0, 0, 0, true, DateTime.Today);
+                        objwsProductService.wsGetProductByBarcode(ds, SwilConvert.ToString(BarcodeProdID), 0, 0, 0, true, DateTime.Today);
                         if (ds.Product.Count > 0)
                         {
-                            this.Text = BrironexConvert.ToString(ds.Product[0].NameToDisplay);
+                            this.Text = SwilConvert.ToString(ds.Product[0].NameToDisplay);
                             SetDropDownByID(ds.Product[0].PKID);
-                            SelectedValue = BrironexConvert.ToInt64(ds.Product[0].PKID);
+                            SelectedValue = SwilConvert.ToInt64(ds.Product[0].PKID);
                         }
                     }
                     else
                     {
                         this.SelectedValue = SelectedProdID;
                         // The typed text is replaced by the NameToDisplay of the selected row.
-                        this.Text = BrironexConvert.ToString(Columns["NameToDisplay"].Value);
+                        this.Text = SwilConvert.ToString(Columns["NameToDisplay"].Value);
                     }
                 }
             }

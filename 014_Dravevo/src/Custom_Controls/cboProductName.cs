@@ -9,7 +9,7 @@ using SystemClass;
 
 namespace Dravevo.Custom_Controls
 {
-    public class cboProductName : SwilComboBox
+    public class cboProductName : BrironexComboBox
     {
         #region Fields
 

@@ -2,7 +2,7 @@ using System.ComponentModel;
 
 namespace Dravevo.Custom_Controls
 { 
-    public class cboQualification : SwilComboBox
+    public class cboQualification : BrironexComboBox
     {
              private wsTrekkerWinServices.wsQualificationMaster objwsQualification;
 

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace Dravevo.Custom_Controls
 {
-	public class cboRate : ZenroLor.SwilComboBox
+	public class cboRate : ZenroLor.BrironexComboBox
 	{
 		/// <summary>
 		/// When set, the list offers the product category choices, including the user-defined rate,

@@ -6,7 +6,7 @@ using GeneralClass;
 
 namespace Dravevo.Custom_Controls
 {
-    public class cboRateOn : SwilComboBox
+    public class cboRateOn : BrironexComboBox
     {
         private System.ComponentModel.IContainer components;
     

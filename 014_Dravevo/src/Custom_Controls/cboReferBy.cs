@@ -6,7 +6,7 @@ using wsTrekkerWinServices;
 
 namespace Dravevo.Custom_Controls
 {
-    public class cboReferBy : SwilComboBox
+    public class cboReferBy : BrironexComboBox
     {
         wsReferBy objwsReferby;
         public DataSet dsParent;
@@ -93,7 +93,7 @@ namespace Dravevo.Custom_Controls
             this.ColumnWidth = 100;
             this.ExtendRightColumn = true;
             this.Images.Add(((System.Drawing.Image)(resources.GetObject("$this.Images"))));
-            this.ValueChange += new ZenroLor.SwilComboBox.MyEventHandlerOnValueChange(this.cboReferBy_ValueChange);
+            this.ValueChange += new ZenroLor.BrironexComboBox.MyEventHandlerOnValueChange(this.cboReferBy_ValueChange);
             this.PropBag = resources.GetString("$this.PropBag");
             ((System.ComponentModel.ISupportInitialize)(this._dropDownList)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this)).EndInit();

@@ -5,7 +5,7 @@ namespace Dravevo.Custom_Controls
     /// <summary>
     /// Summary description for cboSalHead.
     /// </summary>
-    public class cboSalHeadHost :ZenroLor.SwilComboBoxHost
+    public class cboSalHeadHost :ZenroLor.BrironexComboBoxHost
     {
         /// <summary> 
         /// Required designer variable.

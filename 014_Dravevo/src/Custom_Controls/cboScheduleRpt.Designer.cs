@@ -7,7 +7,7 @@ using wsTrekkerWinServices;
 
 namespace Dravevo.Custom_Controls
 {
-    public class cboScheduleRpt : SwilComboBox
+    public class cboScheduleRpt : BrironexComboBox
     {
         private System.ComponentModel.IContainer components;
 

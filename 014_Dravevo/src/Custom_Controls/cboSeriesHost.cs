@@ -11,7 +11,7 @@ namespace Dravevo.Custom_Controls
 	/// <summary>
 	/// Host pairing a label with a cboSeries combo.
 	/// </summary>
-	public class cboSeriesHost : ZenroLor.SwilComboBoxHost
+	public class cboSeriesHost : ZenroLor.BrironexComboBoxHost
 	{
 		private System.ComponentModel.IContainer components;
 

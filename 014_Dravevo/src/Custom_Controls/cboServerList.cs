@@ -5,7 +5,7 @@ using wsTrekkerWinServices;
 
 namespace Dravevo.Custom_Controls
 {
-	public class cboServerList : ZenroLor.SwilComboBox
+	public class cboServerList : ZenroLor.BrironexComboBox
 	{
 		private System.ComponentModel.IContainer components;
 

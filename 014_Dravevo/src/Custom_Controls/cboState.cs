@@ -8,7 +8,7 @@ namespace Dravevo.Custom_Controls
     /// State picker. It has only the positional constructor, so it is always placed with explicit
     /// bounds and tab settings.
     /// </summary>
-    public class cboState:SwilComboBox
+    public class cboState:BrironexComboBox
     {
         private wsState objwsState;
         private System.ComponentModel.IContainer components;

@@ -9,7 +9,7 @@ using SystemClass;
 
 namespace Dravevo.Custom_Controls
 {
-    public class cboStateType : SwilComboBox
+    public class cboStateType : BrironexComboBox
     {
         #region Construtors
 

@@ -13,7 +13,7 @@ namespace Dravevo.Custom_Controls
     /// <summary>
     /// Fixed bill status list with no service or master form behind it.
     /// </summary>
-    public class cboStatus : SwilComboBox
+    public class cboStatus : BrironexComboBox
     {
         #region Fields
         

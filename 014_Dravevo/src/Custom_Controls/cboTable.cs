@@ -5,7 +5,7 @@ using wsTrekkerWinServices;
 
 namespace Dravevo.Custom_Controls
 {
-	public class cboTable : ZenroLor.SwilComboBox
+	public class cboTable : ZenroLor.BrironexComboBox
 	{
 		private System.ComponentModel.IContainer components;
 		private wsQueryDesigner objwsQuery;

@@ -6,7 +6,7 @@ using  ZenroLor;
 
 namespace Dravevo.Custom_Controls
 {
-    public class cboTaxCode : SwilComboBox
+    public class cboTaxCode : BrironexComboBox
     {
         private System.ComponentModel.IContainer components;
         wsTrekkerWinServices.wsTaxMaster objwsTaxMaster;

@@ -5,7 +5,7 @@ namespace Dravevo.Custom_Controls
     /// <summary>
     /// Summary description for cboTaxCodeHost.
     /// </summary>
-    public class cboTaxCodeHost :ZenroLor.SwilComboBoxHost
+    public class cboTaxCodeHost :ZenroLor.BrironexComboBoxHost
     {
         /// <summary> 
         /// Required designer variable.

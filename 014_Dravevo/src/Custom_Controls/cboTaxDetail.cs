@@ -117,7 +117,7 @@ namespace Dravevo.Custom_Controls
         /// </summary>
         public override void SetDropDown(string Prefix, int RecordCount)
         {
-            objwsTax.wsGetAllTaxForList(BrironexConvert.ToChar(TransactionType));
+            objwsTax.wsGetAllTaxForList(SwilConvert.ToChar(TransactionType));
             System.Data.DataSet ds = new System.Data.DataSet();
             if (TransactionType == "S")
                 ds = SystemClass.General.gbldsSalesTax.Copy();                

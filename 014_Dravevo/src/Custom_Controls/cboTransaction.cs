@@ -11,7 +11,7 @@ namespace Dravevo.Custom_Controls
 	/// <summary>
 	/// Summary description for cboTransaction.
 	/// </summary>
-	public class cboTransaction : SwilComboBox
+	public class cboTransaction : BrironexComboBox
 	{
 		private System.ComponentModel.IContainer components = null;
         /// <summary>

@@ -9,7 +9,7 @@ namespace Dravevo.Custom_Controls
     /// Combo of cost transaction types: InDirectCost 0, Add 1, Less 2.
     /// </summary>
     [ToolboxBitmap(typeof(cboBranch), "combo.ico")]
-    public class cboType : SwilComboBox
+    public class cboType : BrironexComboBox
     {
         private System.ComponentModel.IContainer components = null;
 

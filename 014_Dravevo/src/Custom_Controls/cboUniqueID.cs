@@ -53,10 +53,10 @@ namespace Dravevo.Custom_Controls
                 VelveMex.DataSets.drDetail dr = dsTran.Detail[RowNo];
                 if (dsTran.Transaction[0].SingleUniqueID && dr.StockFlag=='O')
                 {
-                    dr.PKProdUniqueID = BrironexConvert.ToInt64(Columns["PKProdUniqueID"].Value);
-                    dr.UniqueIDRemarks = BrironexConvert.ToString(Columns["Remarks"].Value);
-                    dr.FKLotID = BrironexConvert.ToInt64(Columns["FKLotID"].Value);
-                    dr.UniqueID = BrironexConvert.ToString(Columns["UniqueID"].Value);
+                    dr.PKProdUniqueID = SwilConvert.ToInt64(Columns["PKProdUniqueID"].Value);
+                    dr.UniqueIDRemarks = SwilConvert.ToString(Columns["Remarks"].Value);
+                    dr.FKLotID = SwilConvert.ToInt64(Columns["FKLotID"].Value);
+                    dr.UniqueID = SwilConvert.ToString(Columns["UniqueID"].Value);
                 }
             }
         }

@@ -8,7 +8,7 @@ namespace Dravevo.Custom_Controls
     /// Ribbon host that places a cboUser inside its control. The cast to ComboBoxRibbon throws if
     /// the base supplies any other control type.
     /// </summary>
-    public class cboUserHost:SwilComboBoxHost
+    public class cboUserHost:BrironexComboBoxHost
     {
         private IContainer components;
 

@@ -12,7 +12,7 @@ namespace Dravevo.Custom_Controls
 	/// <summary>
 	/// Fixed two-item status combo. The value is the letter code and the display is the word.
 	/// </summary>
-	public class cboUserStatus : SwilComboBox
+	public class cboUserStatus : BrironexComboBox
 	{
 		/// <summary> 
 		/// Required designer variable.

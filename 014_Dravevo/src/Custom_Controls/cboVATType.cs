@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace Dravevo.Custom_Controls
 {
-	public class cboVATType : ZenroLor.SwilComboBox
+	public class cboVATType : ZenroLor.BrironexComboBox
 	{
 		private System.ComponentModel.IContainer components;
 

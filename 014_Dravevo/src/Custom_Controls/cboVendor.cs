@@ -25,7 +25,7 @@ namespace Dravevo.Custom_Controls
         #region Fields
 
         private System.ComponentModel.IContainer components;
-        private SwilToolTip ttVendor;
+        private BrironexToolTip ttVendor;
         private wsVendorServices objVendorServices;
 
         #endregion
@@ -46,7 +46,7 @@ namespace Dravevo.Custom_Controls
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(cboVendor));
-            this.ttVendor = new ZenroLor.SwilToolTip(this.components);
+            this.ttVendor = new ZenroLor.BrironexToolTip(this.components);
             ((System.ComponentModel.ISupportInitialize)(this._dropDownList)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
             this._dropDownList.Images.Add(((System.Drawing.Image)(resources.GetObject("_dropDownList.Images"))));

@@ -6,10 +6,10 @@ namespace Dravevo.Custom_Controls
     /// <summary>
     /// Ribbon host whose ComboBoxRibbon holds a cboVendor.
     /// </summary>
-    public class cboVendorHost : SwilComboBoxHost
+    public class cboVendorHost : BrironexComboBoxHost
     {
         private IContainer components;
-        private SwilToolTip ttVendor;
+        private BrironexToolTip ttVendor;
 
         public cboVendorHost(string Name, string Label, int LabelWidth, int ComboBoxWidth, bool Visible)
         {
@@ -33,7 +33,7 @@ namespace Dravevo.Custom_Controls
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(cboVendorHost));
-            this.ttVendor = new ZenroLor.SwilToolTip(this.components);
+            this.ttVendor = new ZenroLor.BrironexToolTip(this.components);
             ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
             // 
             // cboVendorHost

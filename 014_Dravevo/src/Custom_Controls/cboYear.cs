@@ -16,7 +16,7 @@ namespace Dravevo.Custom_Controls
         #region "Set Drop Down"
         public override void SetDropDown()
         {
-            int year = GeneralClass.BrironexConvert.ToInt16(DateTime.Today.Year);
+            int year = GeneralClass.SwilConvert.ToInt16(DateTime.Today.Year);
             base.ClearItems();
             base.DataMode = C1.Win.C1List.DataModeEnum.AddItem;
             // Lists years from 2000 up to next year. In 2025, years_from is 25, so this loop adds
@@ -24,12 +24,12 @@ namespace Dravevo.Custom_Controls
             int years_from = year - 2000;
             for (int j = years_from; j > 0; j--)
             {
-                base.AddItem(GeneralClass.BrironexConvert.ToString(year - j));
+                base.AddItem(GeneralClass.SwilConvert.ToString(year - j));
             }
             for (int i = 0; i < 2; i++)
             {
                 int n = year + i;
-                base.AddItem(GeneralClass.BrironexConvert.ToString(n));
+                base.AddItem(GeneralClass.SwilConvert.ToString(n));
             }
 
             // Value and display both use the single column that holds the year text. The items are

@@ -12,7 +12,7 @@ namespace Dravevo.Custom_Controls
     {
         private IContainer components;
 
-        private SwilDataSet dsAccGrpType;
+        private BrironexDataSet dsAccGrpType;
 
         public ddAccGrpType()
         {
@@ -49,8 +49,8 @@ namespace Dravevo.Custom_Controls
         {
             // A new dataset is built on every call, so repeated SetDropDown calls replace the list
             // rather than add to it.
-            dsAccGrpType = new SwilDataSet();
-            SwilDataTable dt = new SwilDataTable();
+            dsAccGrpType = new BrironexDataSet();
+            BrironexDataTable dt = new BrironexDataTable();
 
             dt.TableName = "AccGrpType";
             dt.Columns.Add("GroupTypeDef");

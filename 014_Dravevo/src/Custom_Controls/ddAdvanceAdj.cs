@@ -20,7 +20,7 @@ namespace Dravevo.Custom_Controls
     {
         private System.ComponentModel.IContainer components;
 
-        SwilDataSet dsType;
+        BrironexDataSet dsType;
 
         /// <summary> 
         /// Clean up any resources being used.
@@ -48,9 +48,9 @@ namespace Dravevo.Custom_Controls
 
         private void AddItems()
         {
-            dsType = new SwilDataSet();
+            dsType = new BrironexDataSet();
 
-            SwilDataTable dtType = new SwilDataTable();
+            BrironexDataTable dtType = new BrironexDataTable();
 
             dtType.TableName = "Type";
 
@@ -457,7 +457,7 @@ namespace Dravevo.Custom_Controls
     public class ddPromoApplyOn : SwilDropDown
     {
 
-        SwilDataSet dsPromoApplyOn;
+        BrironexDataSet dsPromoApplyOn;
 
 
 
@@ -476,9 +476,9 @@ namespace Dravevo.Custom_Controls
 
         private void AddItems()
         {
-            dsPromoApplyOn = new SwilDataSet();
+            dsPromoApplyOn = new BrironexDataSet();
 
-            SwilDataTable dtStyle = new SwilDataTable();
+            BrironexDataTable dtStyle = new BrironexDataTable();
 
             dtStyle.TableName = "PromoApplyOn";
 
@@ -627,7 +627,7 @@ namespace Dravevo.Custom_Controls
         public override void SetDropDown()
         {
 
-            SwilDataTable dtCheckBox = new SwilDataTable();
+            BrironexDataTable dtCheckBox = new BrironexDataTable();
 
             dtCheckBox.TableName = "dtCheckBox";
 
@@ -752,7 +752,7 @@ namespace Dravevo.Custom_Controls
     }
 
 
-    public class cboEmployeeHost : ZenroLor.SwilComboBoxHost
+    public class cboEmployeeHost : ZenroLor.BrironexComboBoxHost
     {
         /// <summary> 
         /// Required designer variable.

@@ -37,7 +37,7 @@ namespace Dravevo.Custom_Controls
 		/// </summary>
 		public override void SetDropDown()
 		{
-			VelveMex.SwilDataTable dtColumnFormat = new VelveMex.SwilDataTable();
+			VelveMex.BrironexDataTable dtColumnFormat = new VelveMex.BrironexDataTable();
 			dtColumnFormat.TableName = "dtColumnFormat";
 			dtColumnFormat.Columns.Add("DisplayMember", typeof(string));
 

@@ -14,7 +14,7 @@ namespace Dravevo.Custom_Controls
         #region Fields
 
         private System.ComponentModel.IContainer components;
-        private SwilDataSet dsCriteria;
+        private BrironexDataSet dsCriteria;
 
         #endregion
 
@@ -57,9 +57,9 @@ namespace Dravevo.Custom_Controls
         /// </summary>
         private void AddItems()
         {
-            dsCriteria = new SwilDataSet();
+            dsCriteria = new BrironexDataSet();
 
-            SwilDataTable dtCriteria = new SwilDataTable();
+            BrironexDataTable dtCriteria = new BrironexDataTable();
             dtCriteria.TableName = "Criteria";
             dtCriteria.Columns.Add("CriteriaDef");
             // Columns added by name are typed string, so the codes 0, 1 and 2 are stored as the

@@ -15,7 +15,7 @@ namespace Dravevo.Custom_Controls
     public class ddFormula : SwilDropDown
     {
         private System.ComponentModel.IContainer components = null;
-        SwilDataSet dsFormula = new SwilDataSet();
+        BrironexDataSet dsFormula = new BrironexDataSet();
         public ddFormula()
             : base()
         {
@@ -42,7 +42,7 @@ namespace Dravevo.Custom_Controls
             // call.
             if (dsFormula.Tables.Count == 0)
             {
-                SwilDataTable dt = new SwilDataTable();
+                BrironexDataTable dt = new BrironexDataTable();
                 dt.TableName = "Formula";
                 // The columns have no type, so Formula holds the codes 0–3 as strings.
                 dt.Columns.Add("FormulaDef");

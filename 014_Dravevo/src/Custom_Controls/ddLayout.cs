@@ -27,7 +27,7 @@ namespace Dravevo.Custom_Controls
 		/// </summary>
 		public override void SetDropDown()
 		{
-			VelveMex.SwilDataTable dtLayout = new VelveMex.SwilDataTable();
+			VelveMex.BrironexDataTable dtLayout = new VelveMex.BrironexDataTable();
 			dtLayout.TableName = "dtLayout";
 			dtLayout.Columns.Add("ValueMember", typeof(int));
 			dtLayout.Columns.Add("DisplayMember", typeof(string));

@@ -41,7 +41,7 @@ namespace Dravevo.Custom_Controls
         }
         public override void SetDropDown()
         {
-            SwilDataTable dt = new SwilDataTable();
+            BrironexDataTable dt = new BrironexDataTable();
             dt.TableName = "dtOrientation";
             dt.Columns.Add("ValueMember", typeof(int));
             dt.Columns.Add("DisplayMember", typeof(string));

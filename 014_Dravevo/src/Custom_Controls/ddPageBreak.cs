@@ -29,7 +29,7 @@ namespace Dravevo.Custom_Controls
         }
         public override void SetDropDown()
         {
-            SwilDataTable dt = new SwilDataTable();
+            BrironexDataTable dt = new BrironexDataTable();
             dt.TableName = "dtPageBreak";
             dt.Columns.Add("ValueMember", typeof(int));
             dt.Columns.Add("DisplayMember", typeof(string));

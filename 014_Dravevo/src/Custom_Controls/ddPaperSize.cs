@@ -51,7 +51,7 @@ namespace Dravevo.Custom_Controls
         /// </summary>
         public override void SetDropDown()
         {
-            SwilDataTable dt = new SwilDataTable();
+            BrironexDataTable dt = new BrironexDataTable();
             dt.TableName = "dtPaperSize";
             // ValueMember is typed int, so every code below must be an integer.
             dt.Columns.Add("ValueMember", typeof(int));

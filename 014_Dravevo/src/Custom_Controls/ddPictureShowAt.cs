@@ -47,7 +47,7 @@ namespace Dravevo.Custom_Controls
 
 		public override void SetDropDown()
 		{
-			SwilDataTable dtPictureShowAt = new SwilDataTable();
+			BrironexDataTable dtPictureShowAt = new BrironexDataTable();
 			dtPictureShowAt.TableName = "dtPictureShowAt";
 			dtPictureShowAt.Columns.Add("ValueMember",typeof(int));
 			dtPictureShowAt.Columns.Add("DisplayMember",typeof(string));

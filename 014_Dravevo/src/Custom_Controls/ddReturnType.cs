@@ -43,7 +43,7 @@ namespace Dravevo.Custom_Controls
 
         public override void SetDropDown()
         {
-            this.dtList = objwsGeneral.wsFillReturnType(GeneralClass.BrironexConvert.ToBoolean(SystemClass.General.gblboolProdExpiryDt), this.IncludeMRPToMRP);
+            this.dtList = objwsGeneral.wsFillReturnType(GeneralClass.SwilConvert.ToBoolean(SystemClass.General.gblboolProdExpiryDt), this.IncludeMRPToMRP);
 
             this.DataSource = (DataTable)this.dtList;
             // Columns are taken by position: column 0 holds the value, column 1 the text, and the

@@ -27,7 +27,7 @@ namespace Dravevo.Custom_Controls
         public override void SetDropDown()
         {
 
-            SwilDataTable dtTran = new SwilDataTable();
+            BrironexDataTable dtTran = new BrironexDataTable();
             dtTran.TableName = "Transaction";
             dtTran.Columns.Add("TranName");
             dtTran.Columns.Add("TranValue");

@@ -9,7 +9,7 @@ using System.Data;
 
 namespace Dravevo.Custom_Controls
 {
-    public class dgAdjInv : SwilTrueDbGrid 
+    public class dgAdjInv : BrironexTrueDbGrid 
     {
         private wsMessageService objMessage = new wsMessageService();
         private SwilMessageBox objMsgbox = new SwilMessageBox();
@@ -248,10 +248,10 @@ namespace Dravevo.Custom_Controls
             this.FetchRowStyles = false;
             this.FilterBar = false;
             this.Images.Add(((System.Drawing.Image)(resources.GetObject("$this.Images"))));
-            this.BeforeColumnEdit += new ZenroLor.SwilTrueDbGrid.MyEventHandlerOnBeforeColEdit(this.dgAdjInv_BeforeColumnEdit);
-            this.BeforeColumnUpdate += new ZenroLor.SwilTrueDbGrid.MyEventHandlerOnBeforeColUpdate(this.dgAdjInv_BeforeColumnUpdate);
+            this.BeforeColumnEdit += new ZenroLor.BrironexTrueDbGrid.MyEventHandlerOnBeforeColEdit(this.dgAdjInv_BeforeColumnEdit);
+            this.BeforeColumnUpdate += new ZenroLor.BrironexTrueDbGrid.MyEventHandlerOnBeforeColUpdate(this.dgAdjInv_BeforeColumnUpdate);
             this.BeforeDelete += new C1.Win.C1TrueDBGrid.CancelEventHandler(this.dgAdjInv_BeforeDelete);
-            this.AfterColumnUpdate += new ZenroLor.SwilTrueDbGrid.MyEventHandlerOnAfterColUpdate(this.dgAdjInv_AfterColumnUpdate);
+            this.AfterColumnUpdate += new ZenroLor.BrironexTrueDbGrid.MyEventHandlerOnAfterColUpdate(this.dgAdjInv_AfterColumnUpdate);
             this.Error += new C1.Win.C1TrueDBGrid.ErrorEventHandler(this.dgAdjInv_Error);
             this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.dgAdjInv_KeyUp);
             this.PrintInfo.PageSettings = ((System.Drawing.Printing.PageSettings)(resources.GetObject("dgAdjInv.PrintInfo.PageSettings")));

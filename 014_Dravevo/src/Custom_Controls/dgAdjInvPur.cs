@@ -17,7 +17,7 @@ namespace Dravevo.Custom_Controls
     /// Typed-dataset version of the adjustments grid; SetDefaultSettings must be called before
     /// editing, because the handlers read ddInvNoPur.
     /// </summary>
-    public class dgAdjInvPur : SwilTrueDbGridNew
+    public class dgAdjInvPur : BrironexTrueDbGridNew
     {
         private System.ComponentModel.IContainer components;
 
@@ -182,9 +182,9 @@ namespace Dravevo.Custom_Controls
             this.PreviewInfo.Size = new System.Drawing.Size(0, 0);
             this.PreviewInfo.ZoomFactor = 75D;
             this.PrintInfo.PageSettings = ((System.Drawing.Printing.PageSettings)(resources.GetObject("dgAdjInvPur.PrintInfo.PageSettings")));
-            this.AfterColumnUpdate += new ZenroLor.SwilTrueDbGridNew.MyEventHandlerOnAfterColUpdate(this.dgAdjInvPur_AfterColumnUpdate);
-            this.BeforeColumnEdit += new ZenroLor.SwilTrueDbGridNew.MyEventHandlerOnBeforeColEdit(this.dgAdjInvPur_BeforeColumnEdit);
-            this.CheckRefrence += new ZenroLor.SwilTrueDbGridNew.MyEventHandlerOnCheckRefrence(this.dgAdjInvPur_CheckRefrence);
+            this.AfterColumnUpdate += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerOnAfterColUpdate(this.dgAdjInvPur_AfterColumnUpdate);
+            this.BeforeColumnEdit += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerOnBeforeColEdit(this.dgAdjInvPur_BeforeColumnEdit);
+            this.CheckRefrence += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerOnCheckRefrence(this.dgAdjInvPur_CheckRefrence);
             this.PropBag = resources.GetString("$this.PropBag");
             ((System.ComponentModel.ISupportInitialize)(this)).EndInit();
             this.ResumeLayout(false);

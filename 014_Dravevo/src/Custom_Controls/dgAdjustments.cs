@@ -11,7 +11,7 @@ namespace Dravevo.Custom_Controls
     /// Grid for applying credit entries picked from the EntryNo dropdown, working on untyped rows
     /// of dtGrid.
     /// </summary>
-    public class dgAdjustments : SwilTrueDbGridNew
+    public class dgAdjustments : BrironexTrueDbGridNew
     {
         private System.ComponentModel.IContainer components;
 

@@ -4,7 +4,7 @@ using System.ComponentModel;
 
 namespace Dravevo.Custom_Controls
 {
-    public class dgAdvanceAdj : SwilTrueDbGridNew
+    public class dgAdvanceAdj : BrironexTrueDbGridNew
     {
         private System.ComponentModel.IContainer components;
         ddAdvanceAdj ddAdvanceAdj;

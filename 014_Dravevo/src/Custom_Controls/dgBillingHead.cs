@@ -83,7 +83,7 @@ namespace Dravevo.Custom_Controls
                 DataRow dr = ((DataSet)this.DataSource).Tables[DataMember].Rows[this.Row];
                 // "L" marks a less (discount) line, so its amount is stored negative; an Amount of
                 // 50 gives a GrossAmt of -50. Any other AddLess value keeps the amount as entered.
-                dr["GrossAmt"] = (dr["AddLess"].ToString() == "L" ? (BrironexConvert.ToDecimal(dr["Amount"]) * -1) : dr["Amount"]);
+                dr["GrossAmt"] = (dr["AddLess"].ToString() == "L" ? (SwilConvert.ToDecimal(dr["Amount"]) * -1) : dr["Amount"]);
                 // No discount or tax is worked out on these lines, so TotalAftDisc and FinalAmt
                 // are set equal to GrossAmt.
                 dr["TotalAftDisc"] = dr["GrossAmt"];
@@ -139,7 +139,7 @@ namespace Dravevo.Custom_Controls
 
                 // Rows marked deleted (ModeForm 2) and default rows are read-only. The checks
                 // below still run after this and can only add a cancel.
-                if (dr["ModeForm"].ToString() == "2" || BrironexConvert.ToBoolean(dr["IsDefault"]))
+                if (dr["ModeForm"].ToString() == "2" || SwilConvert.ToBoolean(dr["IsDefault"]))
                 {
                     e.Cancel = true;
                 }
@@ -179,7 +179,7 @@ namespace Dravevo.Custom_Controls
                 {
                     if (IsInvExist() == false)
                     {
-                        ds.Tables[DataMember].Rows[this.Row]["ModeForm"] = BrironexConvert.ToInt64(ds.Tables[DataMember].Rows[this.Row]["PrevModeForm"]);
+                        ds.Tables[DataMember].Rows[this.Row]["ModeForm"] = SwilConvert.ToInt64(ds.Tables[DataMember].Rows[this.Row]["PrevModeForm"]);
                     }
                 }
             }
@@ -197,7 +197,7 @@ namespace Dravevo.Custom_Controls
         {
 
             DataSet ds = (DataSet)this.DataSource;
-            DataRow[] dr = ds.Tables[DataMember].Select("ModeForm <> 2 And  FKBillingHeadID = " + (BrironexConvert.ToInt64(ddBillingHead.Columns["PKBillingHeadID"].Value)));
+            DataRow[] dr = ds.Tables[DataMember].Select("ModeForm <> 2 And  FKBillingHeadID = " + (SwilConvert.ToInt64(ddBillingHead.Columns["PKBillingHeadID"].Value)));
 
             if (dr.Length > 0)
             {
@@ -218,7 +218,7 @@ namespace Dravevo.Custom_Controls
         /// </summary>
         public void GetCustPoints(Int64 FKCustID)
         {
-            if (BrironexConvert.ToInt64(((DataSet)this.DataSource).Tables[DataMember].Rows[this.Row]["FKAccountID"]) == BrironexConvert.ToInt64(SystemClass.General.gblstrBillingHeadRedemption))
+            if (SwilConvert.ToInt64(((DataSet)this.DataSource).Tables[DataMember].Rows[this.Row]["FKAccountID"]) == SwilConvert.ToInt64(SystemClass.General.gblstrBillingHeadRedemption))
             {
                 wsSalesInvoice objSInvs = new wsSalesInvoice();
                 decimal decCustomerPoints = objSInvs.wsGetCustPoints(FKCustID);
@@ -246,8 +246,8 @@ namespace Dravevo.Custom_Controls
                 if (((DataSet)this.DataSource).Tables[DataMember].Rows[e.LastRow]["FKAccountID"].ToString() != "" && ((DataSet)this.DataSource).Tables[DataMember].Rows[e.LastRow]["FKAccountID"].ToString().Trim() != ""
                         && ((DataSet)this.DataSource).Tables[DataMember].Rows[e.LastRow]["ModeForm"].ToString() != "2")
                 {
-                    if (BrironexConvert.ToDecimal(((DataSet)this.DataSource).Tables[DataMember].Rows[e.LastRow]["Amount"]) <= 0.0M
-                        && BrironexConvert.ToBoolean(((DataSet)this.DataSource).Tables[DataMember].Rows[e.LastRow]["IsDefault"]) == false)
+                    if (SwilConvert.ToDecimal(((DataSet)this.DataSource).Tables[DataMember].Rows[e.LastRow]["Amount"]) <= 0.0M
+                        && SwilConvert.ToBoolean(((DataSet)this.DataSource).Tables[DataMember].Rows[e.LastRow]["IsDefault"]) == false)
                     {
 
                         BrironexMsgBox.show("Amount Is Not Valid", "Warnings");

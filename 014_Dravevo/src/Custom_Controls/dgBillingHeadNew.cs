@@ -46,7 +46,7 @@ namespace Dravevo.Custom_Controls
                 // Warns when the row being left downwards has an account but no positive amount,
                 // unless it is a mode-2 or default row, and moves back to it. Moving upwards is
                 // never checked.
-                if (((DataSet)DataSource).Tables[DataMember].Rows[e.LastRow]["FKAccountID"].ToString() != "" && BrironexConvert.ToInt64(dtGrid.Rows[e.LastRow]["FKAccountID"]) != 0 && dtGrid.Rows[e.LastRow]["ModeForm"].ToString() != "2" && BrironexConvert.ToDecimal(dtGrid.Rows[e.LastRow]["Amount"]) <= 0 && !BrironexConvert.ToBoolean(dtGrid.Rows[e.LastRow]["IsDefault"]))
+                if (((DataSet)DataSource).Tables[DataMember].Rows[e.LastRow]["FKAccountID"].ToString() != "" && SwilConvert.ToInt64(dtGrid.Rows[e.LastRow]["FKAccountID"]) != 0 && dtGrid.Rows[e.LastRow]["ModeForm"].ToString() != "2" && SwilConvert.ToDecimal(dtGrid.Rows[e.LastRow]["Amount"]) <= 0 && !SwilConvert.ToBoolean(dtGrid.Rows[e.LastRow]["IsDefault"]))
                 {
                     ZenroLor.BrironexMessageBox.Show(117);
                     Row = e.LastRow;
@@ -60,13 +60,13 @@ namespace Dravevo.Custom_Controls
             {
                 DataRow dr = ((DataSet)DataSource).Tables[DataMember].Rows[Row];
                 // Mode-2 and default rows are read-only in every column.
-                if (dr["ModeForm"].ToString() == "2" || BrironexConvert.ToBoolean(dr["IsDefault"]))
+                if (dr["ModeForm"].ToString() == "2" || SwilConvert.ToBoolean(dr["IsDefault"]))
                 {
                     e.Cancel = true;
 
                 }
                 // Until a charge is chosen, the amount and remarks cannot be typed.
-                if (BrironexConvert.ToInt64(dr["FKAccountID"]) == 0)
+                if (SwilConvert.ToInt64(dr["FKAccountID"]) == 0)
                 {
                     if (e.Column.DataColumn.DataField == "Amount" || e.Column.DataColumn.DataField == "Remarks")
                         e.Cancel = true;
@@ -89,7 +89,7 @@ namespace Dravevo.Custom_Controls
             {
                 // A zero key means nothing usable was picked in the dropdown, so the row keeps its
                 // previous details.
-                if (BrironexConvert.ToInt64(((C1TrueDBDropdown)ddBillingHead).Columns["PKBillingHeadID"].Value) != 0)
+                if (SwilConvert.ToInt64(((C1TrueDBDropdown)ddBillingHead).Columns["PKBillingHeadID"].Value) != 0)
                 {
                     DataRow dr = dtGrid.Rows[Row];
                     dr["FKBillingHeadID"] = ((C1TrueDBDropdown)ddBillingHead).Columns["PKBillingHeadID"].Value;
@@ -105,15 +105,15 @@ namespace Dravevo.Custom_Controls
                     dr["PerRate"] = ((C1TrueDBDropdown)ddBillingHead).Columns["PerRate"].Value;
                     // Only a positive rate derives the amount; with a zero rate the details are
                     // filled in and the amount is left for the user.
-                    if (BrironexConvert.ToDecimal(dtGrid.Rows[Row]["PerRate"]) > 0)
+                    if (SwilConvert.ToDecimal(dtGrid.Rows[Row]["PerRate"]) > 0)
                     {
                         ((frmBaseTransaction)FindForm()).SetTotalForGrid();
                         dr["RoundOff"] = ((C1TrueDBDropdown)ddBillingHead).Columns["RoundOff"].Value;
                         decimal PassQty = 1;
                         // RoundOff rounds to whole units; otherwise two decimals, with midpoints
                         // rounded away from zero.
-                        int RoundOffValue = BrironexConvert.ToBoolean(dr["RoundOff"]) ? 0 : 2;
-                        decimal PrevPerRate = BrironexConvert.ToDecimal(dr["PerRate"]);
+                        int RoundOffValue = SwilConvert.ToBoolean(dr["RoundOff"]) ? 0 : 2;
+                        decimal PrevPerRate = SwilConvert.ToDecimal(dr["PerRate"]);
                         // With a quantity of 1 the amount is the rate over 100: a rate of 12.5
                         // gives 0.125, stored as 0.13, or 0 when RoundOff is set.
                         decimal amt = PassQty * PrevPerRate / 100;
@@ -121,7 +121,7 @@ namespace Dravevo.Custom_Controls
                         // Subtracted charges ("L") are stored as negative in the gross,
                         // after-discount and final amounts; the same negated value goes to all
                         // three. Amount itself stays positive.
-                        dr["TotalAftDisc"] = dr["FinalAmt"] = dr["GrossAmt"] = dr["AddLess"].ToString() == "L" ? BrironexConvert.ToDecimal(dr["Amount"]) * -1 : dr["Amount"];
+                        dr["TotalAftDisc"] = dr["FinalAmt"] = dr["GrossAmt"] = dr["AddLess"].ToString() == "L" ? SwilConvert.ToDecimal(dr["Amount"]) * -1 : dr["Amount"];
                         // Accepting changes here commits every pending edit in the grid's table,
                         // not just this row.
                         dtGrid.AcceptChanges();
@@ -137,7 +137,7 @@ namespace Dravevo.Custom_Controls
                 DataRow dr = dtGrid.Rows[Row];
                 // Keeps the three derived totals equal to the signed amount whenever the amount is
                 // edited by hand.
-                dr["GrossAmt"] = dr["AddLess"].ToString() == "L" ? BrironexConvert.ToDecimal(dr["Amount"]) * -1 : dr["Amount"];
+                dr["GrossAmt"] = dr["AddLess"].ToString() == "L" ? SwilConvert.ToDecimal(dr["Amount"]) * -1 : dr["Amount"];
                 dr["TotalAftDisc"] = dr["GrossAmt"];
                 dr["FinalAmt"] = dr["GrossAmt"];
             }

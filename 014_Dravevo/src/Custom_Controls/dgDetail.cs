@@ -12,7 +12,7 @@ using Dravevo.Custom_Controls;
 using wsTrekkerWinServices;
 namespace Dravevo.Custom_Controls
 {
-    public class dgDetail : SwilTrueDbGrid
+    public class dgDetail : BrironexTrueDbGrid
     {
         wsProduct objWsProduct = new wsProduct();
         DataSet dsDetail = new DataSet();
@@ -442,13 +442,13 @@ namespace Dravevo.Custom_Controls
             this.PreviewInfo.Size = new System.Drawing.Size(0, 0);
             this.PreviewInfo.ZoomFactor = 75;
             this.PrintInfo.PageSettings = ((System.Drawing.Printing.PageSettings)(resources.GetObject("dgDetail.PrintInfo.PageSettings")));
-            this.BeforeColumnEdit += new ZenroLor.SwilTrueDbGrid.MyEventHandlerOnBeforeColEdit(this.dgDetail_BeforeColumnEdit);
+            this.BeforeColumnEdit += new ZenroLor.BrironexTrueDbGrid.MyEventHandlerOnBeforeColEdit(this.dgDetail_BeforeColumnEdit);
             this.Error += new C1.Win.C1TrueDBGrid.ErrorEventHandler(this.dgDetail_Error);
-            this.RowColumnChange += new ZenroLor.SwilTrueDbGrid.MyEventHandlerOnRowColChange(this.dgDetail_RowColumnChange);
+            this.RowColumnChange += new ZenroLor.BrironexTrueDbGrid.MyEventHandlerOnRowColChange(this.dgDetail_RowColumnChange);
             this.BeforeDelete += new C1.Win.C1TrueDBGrid.CancelEventHandler(this.dgDetail_BeforeDelete);
-            this.OnAddNewRow += new ZenroLor.SwilTrueDbGrid.MyEventHandlerOnAddNew(this.dgDetail_OnAddNewRow);
+            this.OnAddNewRow += new ZenroLor.BrironexTrueDbGrid.MyEventHandlerOnAddNew(this.dgDetail_OnAddNewRow);
             this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.dgDetail_KeyUp);
-            this.AfterColumnUpdate += new ZenroLor.SwilTrueDbGrid.MyEventHandlerOnAfterColUpdate(this.dgDetail_AfterColumnUpdate);
+            this.AfterColumnUpdate += new ZenroLor.BrironexTrueDbGrid.MyEventHandlerOnAfterColUpdate(this.dgDetail_AfterColumnUpdate);
             this.PropBag = resources.GetString("$this.PropBag");
             ((System.ComponentModel.ISupportInitialize)(this)).EndInit();
             this.ResumeLayout(false);

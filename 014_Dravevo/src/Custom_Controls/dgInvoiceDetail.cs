@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace Dravevo.Custom_Controls
 {
-	public class dgInvoiceDetail : ZenroLor.SwilTrueDbGridNew
+	public class dgInvoiceDetail : ZenroLor.BrironexTrueDbGridNew
 	{
 		private System.ComponentModel.IContainer components;
 

@@ -30,11 +30,11 @@ namespace Dravevo.Custom_Controls
             this.PreviewInfo.Size = new System.Drawing.Size(0, 0);
             this.PreviewInfo.ZoomFactor = ((double)(75));
             this.PrintInfo.PageSettings = ((System.Drawing.Printing.PageSettings)(resources.GetObject("dgPriceDifference.PrintInfo.PageSettings")));
-            this.BeforeColumnEdit += new ZenroLor.SwilTrueDbGrid.MyEventHandlerOnBeforeColEdit(this.dgPriceDifference_BeforeColumnEdit);
-            this.BeforeColumnUpdate += new ZenroLor.SwilTrueDbGrid.MyEventHandlerOnBeforeColUpdate(this.dgPriceDifference_BeforeColumnUpdate);
+            this.BeforeColumnEdit += new ZenroLor.BrironexTrueDbGrid.MyEventHandlerOnBeforeColEdit(this.dgPriceDifference_BeforeColumnEdit);
+            this.BeforeColumnUpdate += new ZenroLor.BrironexTrueDbGrid.MyEventHandlerOnBeforeColUpdate(this.dgPriceDifference_BeforeColumnUpdate);
             this.BeforeDelete += new C1.Win.C1TrueDBGrid.CancelEventHandler(this.dgPriceDifference_BeforeDelete);
             this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.dgPriceDifference_KeyUp);
-            this.AfterColumnUpdate += new ZenroLor.SwilTrueDbGrid.MyEventHandlerOnAfterColUpdate(this.dgPriceDifference_AfterColumnUpdate);
+            this.AfterColumnUpdate += new ZenroLor.BrironexTrueDbGrid.MyEventHandlerOnAfterColUpdate(this.dgPriceDifference_AfterColumnUpdate);
             this.PropBag = resources.GetString("$this.PropBag");
             ((System.ComponentModel.ISupportInitialize)(this)).EndInit();
             this.ResumeLayout(false);

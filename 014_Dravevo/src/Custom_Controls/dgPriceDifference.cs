@@ -11,7 +11,7 @@ namespace Dravevo.Custom_Controls
     using SystemClass;
     using Dravevo;
 
-    public partial class dgPriceDifference : SwilTrueDbGrid
+    public partial class dgPriceDifference : BrironexTrueDbGrid
     {
         public ddInvoice ddInvoice;
         public ddReturn ddReturn;
@@ -285,7 +285,7 @@ namespace Dravevo.Custom_Controls
                 else
                 {
                     string TranType = this.TranType == 'S' ? "Customer" : "Vendor";
-                    SwilToolTip ToolTip = new SwilToolTip();
+                    BrironexToolTip ToolTip = new BrironexToolTip();
                     ToolTip.Show("Detail Exist for Other " + TranType + "\n,Hence Can Not be Recovered ", this, 15, 15, 0x5dc);
                 }
             }

@@ -7,7 +7,7 @@ using ZenroLor;
 
 namespace Dravevo.Custom_Controls
 {
-    public partial class dgPromotion : SwilTrueDbGrid
+    public partial class dgPromotion : BrironexTrueDbGrid
     {
         wsTrekkerWinServices.wsSalesPromotion objWsPromotion = new wsTrekkerWinServices.wsSalesPromotion();
 

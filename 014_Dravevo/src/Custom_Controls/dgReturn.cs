@@ -119,16 +119,16 @@ namespace Dravevo.Custom_Controls
                     {
                         if (e.Column.DataColumn.DataField == "ExciseRate")
                         {
-                            if (BrironexConvert.ToString(drRtn["ExciseType"]) == "N")
+                            if (SwilConvert.ToString(drRtn["ExciseType"]) == "N")
                                 e.Cancel = true;
                         }
-                        else if (e.Column.Name == "Unique ID" && !BrironexConvert.ToBoolean(drRtn["IsUniqueIDApplied"]))
+                        else if (e.Column.Name == "Unique ID" && !SwilConvert.ToBoolean(drRtn["IsUniqueIDApplied"]))
                             e.Cancel = true;
                         else if (e.Column.DataColumn.DataField == "Deduction")
                         {
                             // Saleable and received-short returns carry no deduction, so the
                             // Deduction cell stays locked for them.
-                            if (BrironexConvert.ToInt64(Columns["ReturnTypeID"].Value) == General.gblstrSaleableID || BrironexConvert.ToInt64(Columns["ReturnTypeID"].Value) == General.gblstrRecdShortID)
+                            if (SwilConvert.ToInt64(Columns["ReturnTypeID"].Value) == General.gblstrSaleableID || SwilConvert.ToInt64(Columns["ReturnTypeID"].Value) == General.gblstrRecdShortID)
                                 e.Cancel = true;
                         }
                         else if (e.Column.DataColumn.DataField == "ReturnTypeID" && drRtn["ModeForm"].ToString() != "0")
@@ -137,13 +137,13 @@ namespace Dravevo.Custom_Controls
                         if (this.Columns["FKProdID"].Value.ToString().Trim() != "")
                         {
 
-                            if (e.Column.DataColumn.DataField.ToUpper() == "FKPRODID" && BrironexConvert.ToInt32(drRtn["ModeForm"]) != 0)
+                            if (e.Column.DataColumn.DataField.ToUpper() == "FKPRODID" && SwilConvert.ToInt32(drRtn["ModeForm"]) != 0)
                                 e.Cancel = true;
-                            else if (e.Column.DataColumn.DataField.ToUpper() == "BATCH" && !BrironexConvert.ToBoolean(drRtn["IsBatchApplied"]))
+                            else if (e.Column.DataColumn.DataField.ToUpper() == "BATCH" && !SwilConvert.ToBoolean(drRtn["IsBatchApplied"]))
                                 e.Cancel = true;
-                            else if (e.Column.DataColumn.DataField.ToUpper() == "COLOR" && !BrironexConvert.ToBoolean(drRtn["IsColorApplied"]))
+                            else if (e.Column.DataColumn.DataField.ToUpper() == "COLOR" && !SwilConvert.ToBoolean(drRtn["IsColorApplied"]))
                                 e.Cancel = true;
-                            else if (e.Column.DataColumn.DataField.ToUpper() == "INVOICENO" && BrironexConvert.ToInt32(drRtn["ModeForm"]) != 0)
+                            else if (e.Column.DataColumn.DataField.ToUpper() == "INVOICENO" && SwilConvert.ToInt32(drRtn["ModeForm"]) != 0)
                                 e.Cancel = true;
                         }
                         else
@@ -165,20 +165,20 @@ namespace Dravevo.Custom_Controls
         {
             // Lots for expiry and damaged returns are listed from the non-saleable stock location,
             // and other lots from the series location.
-            if (BrironexConvert.ToInt64(Columns["ReturnTypeID"].Value)==General.gblstrExpiryID || BrironexConvert.ToInt64(Columns["ReturnTypeID"].Value) == General.gblstrDamagedID)
-                this.ddLot.SetDropDown(BrironexConvert.ToInt64(Columns["FKProdID"].Value), InfoSr, General.gblstrNonSalableStockLoc, BrironexConvert.ToInt64(Columns["FKLotID"].Value), false, false, false);
+            if (SwilConvert.ToInt64(Columns["ReturnTypeID"].Value)==General.gblstrExpiryID || SwilConvert.ToInt64(Columns["ReturnTypeID"].Value) == General.gblstrDamagedID)
+                this.ddLot.SetDropDown(SwilConvert.ToInt64(Columns["FKProdID"].Value), InfoSr, General.gblstrNonSalableStockLoc, SwilConvert.ToInt64(Columns["FKLotID"].Value), false, false, false);
             else
-                this.ddLot.SetDropDown(BrironexConvert.ToInt64(Columns["FKProdID"].Value), InfoSr, this.intSerLocID, BrironexConvert.ToInt64(Columns["FKLotID"].Value), false, false, false);
+                this.ddLot.SetDropDown(SwilConvert.ToInt64(Columns["FKProdID"].Value), InfoSr, this.intSerLocID, SwilConvert.ToInt64(Columns["FKLotID"].Value), false, false, false);
             // Column visibility is adjusted only when the dropdown has rows. The dropdown's Rate
             // column is captioned as the sales rate.
             if (this.ddLot.RowCount > 0) 
             {
                 DataRow drRtn = dsReturn.Tables[DataMember].Rows[Row];
                 this.ddLot.Columns["Rate"].Caption = "Sales Rate";
-                this.ddLot.DisplayColumns["Color"].Visible = BrironexConvert.ToBoolean(drRtn["IsColorApplied"]);
-                this.ddLot.DisplayColumns["Batch"].Visible = BrironexConvert.ToBoolean(drRtn["IsBatchApplied"]);
-                this.ddLot.DisplayColumns["ExpiryDate"].Visible = BrironexConvert.ToBoolean(drRtn["IsExpiryApplied"]);
-                this.ddLot.DisplayColumns["MfgDate"].Visible = BrironexConvert.ToBoolean(drRtn["IsMfgDateApplied"]);
+                this.ddLot.DisplayColumns["Color"].Visible = SwilConvert.ToBoolean(drRtn["IsColorApplied"]);
+                this.ddLot.DisplayColumns["Batch"].Visible = SwilConvert.ToBoolean(drRtn["IsBatchApplied"]);
+                this.ddLot.DisplayColumns["ExpiryDate"].Visible = SwilConvert.ToBoolean(drRtn["IsExpiryApplied"]);
+                this.ddLot.DisplayColumns["MfgDate"].Visible = SwilConvert.ToBoolean(drRtn["IsMfgDateApplied"]);
             }
         }
         private void dgReturn_ButtonClick(object sender, C1.Win.C1TrueDBGrid.ColEventArgs e)
@@ -186,12 +186,12 @@ namespace Dravevo.Custom_Controls
             try
             {
                 Bookmark = Row;
-                if (BrironexConvert.ToInt64(this.Columns["FKProdID"].CellValue(Row)) > 0)
+                if (SwilConvert.ToInt64(this.Columns["FKProdID"].CellValue(Row)) > 0)
                 {
                     DataRow drRtn = dsReturn.Tables[DataMember].Rows[Row];
                     if (e.Column.DataColumn.DataField.ToUpper() == "BATCH")
                     {
-                        if (BrironexConvert.ToBoolean(drRtn["IsBatchApplied"]))
+                        if (SwilConvert.ToBoolean(drRtn["IsBatchApplied"]))
                         {
                             this.SetBatchInfo(1);
                             Columns["Batch"].DropDown = ddLot;
@@ -205,7 +205,7 @@ namespace Dravevo.Custom_Controls
                     }
                     else if (e.Column.DataColumn.DataField.ToUpper() == "COLOR")
                     {
-                        if (BrironexConvert.ToBoolean(drRtn["IsColorApplied"]))
+                        if (SwilConvert.ToBoolean(drRtn["IsColorApplied"]))
                         {
                             this.SetBatchInfo(2);
                             Columns["Color"].DropDown = ddLot;
@@ -222,7 +222,7 @@ namespace Dravevo.Custom_Controls
                         this.SetBatchInfo(3);
                         Columns["MRP"].DropDown = ddLot;
                     }
-                    else if (e.Column.Name.ToUpper() == "UNIQUE ID" && BrironexConvert.ToBoolean(drRtn["IsUniqueIDApplied"]))
+                    else if (e.Column.Name.ToUpper() == "UNIQUE ID" && SwilConvert.ToBoolean(drRtn["IsUniqueIDApplied"]))
                     {
                         // UpdateData commits pending cell edits so that the row values read below
                         // are current.
@@ -230,14 +230,14 @@ namespace Dravevo.Custom_Controls
                         long FKProdID, LotID, LocID, RtnID, RtnDetailID;
                         int SrNo;
                         decimal Qty;
-                        FKProdID = BrironexConvert.ToInt64(Columns["FKProdID"].Value);
-                        LotID = BrironexConvert.ToInt64(Columns["FKLotID"].Value);
-                        RtnID = BrironexConvert.ToInt64(Columns["ReturnTypeID"].Value);
-                        LocID = ((RtnID == BrironexConvert.ToInt64(General.gblstrDamagedID)) || (RtnID == BrironexConvert.ToInt64(General.gblstrExpiryID))) ?
-                            BrironexConvert.ToInt64(General.gblstrNonSalableStockLoc) : intSerLocID;
-                        RtnDetailID = BrironexConvert.ToInt64(drRtn["ID"]);
-                        Qty = BrironexConvert.ToDecimal(drRtn["TotalQty"]);
-                        SrNo = BrironexConvert.ToInt32(drRtn["SrNo"]);
+                        FKProdID = SwilConvert.ToInt64(Columns["FKProdID"].Value);
+                        LotID = SwilConvert.ToInt64(Columns["FKLotID"].Value);
+                        RtnID = SwilConvert.ToInt64(Columns["ReturnTypeID"].Value);
+                        LocID = ((RtnID == SwilConvert.ToInt64(General.gblstrDamagedID)) || (RtnID == SwilConvert.ToInt64(General.gblstrExpiryID))) ?
+                            SwilConvert.ToInt64(General.gblstrNonSalableStockLoc) : intSerLocID;
+                        RtnDetailID = SwilConvert.ToInt64(drRtn["ID"]);
+                        Qty = SwilConvert.ToDecimal(drRtn["TotalQty"]);
+                        SrNo = SwilConvert.ToInt32(drRtn["SrNo"]);
 
                         DataSet dsUniques = new DataSet();
                         dsUniques = objWsProduct.wsGetUniqueID(SeriesID, FKProdID, LotID, LocID, RtnDetailID, SrNo);
@@ -253,9 +253,9 @@ namespace Dravevo.Custom_Controls
                                 // line, so they are added to ProdUnique_Mas and linked to this
                                 // line's ID and SrNo. Entries already linked, and unsold ones,
                                 // only have their Sold flag updated in place.
-                                if (BrironexConvert.ToBoolean(drPUnique["Sold"]))
+                                if (SwilConvert.ToBoolean(drPUnique["Sold"]))
                                 {
-                                    if (BrironexConvert.ToInt32(drPUnique["OutTrnSrNo"]) == 0)
+                                    if (SwilConvert.ToInt32(drPUnique["OutTrnSrNo"]) == 0)
                                     {
                                         DataRow dr = dsReturn.Tables["ProdUnique_Mas"].NewRow();
                                         dr["PKProdUniqueID"] = drPUnique["PKProdUniqueID"];
@@ -270,14 +270,14 @@ namespace Dravevo.Custom_Controls
                                     }
                                     else
                                     {
-                                        DataRow[] drUnique = dsReturn.Tables["ProdUnique_Mas"].Select("PKProdUniqueID = " + BrironexConvert.ToInt64(drPUnique["PKProdUniqueID"]));
+                                        DataRow[] drUnique = dsReturn.Tables["ProdUnique_Mas"].Select("PKProdUniqueID = " + SwilConvert.ToInt64(drPUnique["PKProdUniqueID"]));
                                         if (drUnique.Length > 0)
                                             drUnique[0]["Sold"] = drPUnique["Sold"];
                                     }
                                 }
                                 else
                                 {
-                                    DataRow[] drUnique = dsReturn.Tables["ProdUnique_Mas"].Select("PKProdUniqueID = " + BrironexConvert.ToInt64(drPUnique["PKProdUniqueID"]));
+                                    DataRow[] drUnique = dsReturn.Tables["ProdUnique_Mas"].Select("PKProdUniqueID = " + SwilConvert.ToInt64(drPUnique["PKProdUniqueID"]));
                                     if (drUnique.Length > 0)
                                         drUnique[0]["Sold"] = drPUnique["Sold"];
                                 }
@@ -311,7 +311,7 @@ namespace Dravevo.Custom_Controls
             // product defaults filled in.
             this.SetProductDetails(drReturn);
             drReturn["Barcode"] = drInvoice["Barcode"];
-            drReturn["FKProdCatgID"] = BrironexConvert.ToInt64(drInvoice["FKProdCatgID"]);
+            drReturn["FKProdCatgID"] = SwilConvert.ToInt64(drInvoice["FKProdCatgID"]);
             drReturn["FKMktGroupID"] = drInvoice["FKMktGroupID"];
             drReturn["Batch"] = drInvoice["Batch"];
             drReturn["Color"] = drInvoice["Color"];
@@ -319,13 +319,13 @@ namespace Dravevo.Custom_Controls
             drReturn["MfgDate"] = drInvoice["MfgDate"];
             drReturn["FKLotID"] = drInvoice["FKLotID"];
             drReturn["FKLocationID"] = drInvoice["FKLocationID"];
-            drReturn["MRP"] = BrironexConvert.ToDecimal(drInvoice["MRP"]);
+            drReturn["MRP"] = SwilConvert.ToDecimal(drInvoice["MRP"]);
             drReturn["Rate"] = drInvoice["Rate"];
             drReturn["RateUnit"] = drInvoice["RateUnit"];
             drReturn["RateUnitDesc"] = drInvoice["RateUnitDesc"];
 
-            decimal Qty = BrironexConvert.ToDecimal(drInvoice["Qty"]);
-            decimal FreeQty = BrironexConvert.ToDecimal(drInvoice["FreeQty"]);
+            decimal Qty = SwilConvert.ToDecimal(drInvoice["Qty"]);
+            decimal FreeQty = SwilConvert.ToDecimal(drInvoice["FreeQty"]);
             // The invoice quantity is converted to base units before comparing with CurrQty: with
             // QtyUnit '1' it is used as is, otherwise it is divided by ProdConv1. For example, 24
             // at ProdConv1 12 becomes 2.
@@ -336,9 +336,9 @@ namespace Dravevo.Custom_Controls
             // division cannot push an exact match over the limit. If paid plus free quantity fits
             // the current stock, the invoice quantities and units are copied unchanged.
             if (Math.Round(InvQty + InvFreeQty, 4, MidpointRounding.AwayFromZero) 
-                <= Math.Round(BrironexConvert.ToDecimal(drInvoice["CurrQty"]), 4, MidpointRounding.AwayFromZero))
+                <= Math.Round(SwilConvert.ToDecimal(drInvoice["CurrQty"]), 4, MidpointRounding.AwayFromZero))
             {
-                drReturn["Qty"] = BrironexConvert.ToDecimal(drInvoice["Qty"]);
+                drReturn["Qty"] = SwilConvert.ToDecimal(drInvoice["Qty"]);
                 drReturn["QtyUnit"] = drInvoice["QtyUnit"];
                 drReturn["QtyUnitDesc"] = drInvoice["QtyUnitDesc"];
                 drReturn["FreeQty"] = drInvoice["FreeQty"];
@@ -350,7 +350,7 @@ namespace Dravevo.Custom_Controls
                 // Otherwise the line is capped at the whole current stock in unit '1', and free
                 // quantity is dropped to 0. For example, invoice 2 + 1 against CurrQty 2.5 gives
                 // Qty 2.5, FreeQty 0.
-                drReturn["Qty"] = BrironexConvert.ToDecimal(drInvoice["CurrQty"]);
+                drReturn["Qty"] = SwilConvert.ToDecimal(drInvoice["CurrQty"]);
                 drReturn["QtyUnit"] = '1';
                 drReturn["QtyUnitDesc"] = drReturn["Unit1"];
                 drReturn["FreeQty"] = 0;
@@ -385,20 +385,20 @@ namespace Dravevo.Custom_Controls
                 DataSet dsInvoice = (DataSet)this.ddInvoice.DataSource;
                 // Single quotes are doubled so an invoice number containing an apostrophe cannot
                 // break the Select filter.
-                DataRow[] drInv = dsInvoice.Tables[0].Select("InvoiceNo = '" + BrironexConvert.ToString(Columns["InvoiceNo"].Value).Replace("'", "''") + "'");
+                DataRow[] drInv = dsInvoice.Tables[0].Select("InvoiceNo = '" + SwilConvert.ToString(Columns["InvoiceNo"].Value).Replace("'", "''") + "'");
                 if (drInv.Length > 0)
                 {
                     DataRow[] drInvoice;
                     // Alt+F9 passes true and brings in every line of the invoice. A plain invoice
                     // selection brings in only the chosen line, matched by SrNo.
                     if (IsSetAllInvoice)
-                        drInvoice = dsInvoice.Tables[0].Select("ID = " + BrironexConvert.ToInt64(drInv[0]["ID"]) + "And FKSeriesID = " + BrironexConvert.ToInt64(drInv[0]["FKSeriesID"]));
+                        drInvoice = dsInvoice.Tables[0].Select("ID = " + SwilConvert.ToInt64(drInv[0]["ID"]) + "And FKSeriesID = " + SwilConvert.ToInt64(drInv[0]["FKSeriesID"]));
                     else
-                        drInvoice = dsInvoice.Tables[0].Select("ID = " + BrironexConvert.ToInt64(drInv[0]["ID"]) + "And FKSeriesID = " + BrironexConvert.ToInt64(drInv[0]["FKSeriesID"]) + "And SrNo = " + BrironexConvert.ToInt64(drInv[0]["SrNo"]));
+                        drInvoice = dsInvoice.Tables[0].Select("ID = " + SwilConvert.ToInt64(drInv[0]["ID"]) + "And FKSeriesID = " + SwilConvert.ToInt64(drInv[0]["FKSeriesID"]) + "And SrNo = " + SwilConvert.ToInt64(drInv[0]["SrNo"]));
                     for (int i = 0; i < drInvoice.Length; i++)
                     {
                         DataRow[] drReturn = dsReturn.Tables["Detail"].Select
-                            ("ModeForm <> 2 And " + " FKInvoiceID = " + BrironexConvert.ToInt64(drInvoice[i]["ID"]) + "And InvoiceSrNo = " + BrironexConvert.ToInt64(drInvoice[i]["SrNo"]) + "And FKInvoiceSrID = " + BrironexConvert.ToInt64(drInvoice[i]["FKSeriesID"]));
+                            ("ModeForm <> 2 And " + " FKInvoiceID = " + SwilConvert.ToInt64(drInvoice[i]["ID"]) + "And InvoiceSrNo = " + SwilConvert.ToInt64(drInvoice[i]["SrNo"]) + "And FKInvoiceSrID = " + SwilConvert.ToInt64(drInvoice[i]["FKSeriesID"]));
                         // Invoice lines already present in a non-deleted return line are skipped,
                         // so repeating the selection adds no duplicates.
                         if (drReturn.Length == 0)
@@ -424,7 +424,7 @@ namespace Dravevo.Custom_Controls
                             {
                                 dr = dsReturn.Tables["Detail"].NewRow();
                                 dr["InvoiceNo"] = drInvoice[i]["InvoiceNo"];
-                                dr["SrNo"] = BrironexConvert.ToInt64(dsReturn.Tables["Detail"].Compute("Max(SrNo)", "")) + 1;
+                                dr["SrNo"] = SwilConvert.ToInt64(dsReturn.Tables["Detail"].Compute("Max(SrNo)", "")) + 1;
                                 dsReturn.Tables["Detail"].Rows.Add(dr);
                             }
 
@@ -434,18 +434,18 @@ namespace Dravevo.Custom_Controls
                             // A FKLinkedProdID of -1 marks a parent product. Its linked lines from
                             // the invoice's second table are added as extra rows flagged with
                             // CauseOfVirtual 1.
-                            if (BrironexConvert.ToInt64(dr["FKLinkedProdID"]) == -1)
+                            if (SwilConvert.ToInt64(dr["FKLinkedProdID"]) == -1)
                             {
                                 // Pending detail changes are accepted before the linked rows are
                                 // added.
                                 dsReturn.Tables["Detail"].AcceptChanges();
                                 DataRow[] drInv2;
-                                drInv2 = dsInvoice.Tables[1].Select("ID = " + BrironexConvert.ToInt64(dr["FKInvoiceID"]) + "And FKSeriesID = " + BrironexConvert.ToInt64(dr["FKInvoiceSrID"]) + " And FKLinkedProdID = " + BrironexConvert.ToInt64(dr["FKProdID"]));
+                                drInv2 = dsInvoice.Tables[1].Select("ID = " + SwilConvert.ToInt64(dr["FKInvoiceID"]) + "And FKSeriesID = " + SwilConvert.ToInt64(dr["FKInvoiceSrID"]) + " And FKLinkedProdID = " + SwilConvert.ToInt64(dr["FKProdID"]));
                                 foreach (DataRow drInv1 in drInv2)
                                 {
                                     DataRow drRtn = dsReturn.Tables["Detail"].NewRow();
                                     drRtn["InvoiceNo"] = drInv1["InvoiceNo"];
-                                    drRtn["SrNo"] = BrironexConvert.ToInt64(dsReturn.Tables["Detail"].Compute("Max(SrNo)", "")) + 1;
+                                    drRtn["SrNo"] = SwilConvert.ToInt64(dsReturn.Tables["Detail"].Compute("Max(SrNo)", "")) + 1;
                                     dsReturn.Tables["Detail"].Rows.Add(drRtn);
 
                                     this.AssignInvoiceDetails(drRtn, drInv1);
@@ -475,21 +475,21 @@ namespace Dravevo.Custom_Controls
             // that row has a nonzero or non-blank value. The first row (Index 0) keeps the
             // defaults 0 and 'R'.
             int Index = drInv.Table.Rows.IndexOf(drInv);
-            if (Index > 0 && BrironexConvert.ToDecimal(drInv.Table.Rows[Index - 1]["TradeDisc"]) != 0)
-                TradeDisc = BrironexConvert.ToDecimal(drInv.Table.Rows[Index - 1]["TradeDisc"]);
+            if (Index > 0 && SwilConvert.ToDecimal(drInv.Table.Rows[Index - 1]["TradeDisc"]) != 0)
+                TradeDisc = SwilConvert.ToDecimal(drInv.Table.Rows[Index - 1]["TradeDisc"]);
             if (Index > 0 && drInv.Table.Rows[Index - 1]["SchemeDiscType"].ToString().Trim() != "")
-                SchemeDiscType = BrironexConvert.ToChar(drInv.Table.Rows[Index - 1]["SchemeDiscType"]);
+                SchemeDiscType = SwilConvert.ToChar(drInv.Table.Rows[Index - 1]["SchemeDiscType"]);
 
             // Expiry and damaged returns are booked to the non-saleable stock location. All other
             // types go to the series location intSerLocID. The same rule is repeated in
             // ButtonClick, SetBatchInfo and AfterColumnUpdate and must stay consistent.
-            drInv["FKLocationID"] = (BrironexConvert.ToInt64(drInv["ReturnTypeID"]) == General.gblstrExpiryID || BrironexConvert.ToInt64(drInv["ReturnTypeID"]) == General.gblstrDamagedID) ? General.gblstrNonSalableStockLoc : intSerLocID;
+            drInv["FKLocationID"] = (SwilConvert.ToInt64(drInv["ReturnTypeID"]) == General.gblstrExpiryID || SwilConvert.ToInt64(drInv["ReturnTypeID"]) == General.gblstrDamagedID) ? General.gblstrNonSalableStockLoc : intSerLocID;
 
             if (UIGeneral.SetProductDetails(drInv, 'P', 0, "", TradeDisc, 0, this.IsSetBarcode, SchemeDiscType))
             {
                 // When the product changes, unique IDs already tied to this line's SrNo are
                 // released (Sold false) and marked deleted (ModeForm 2).
-                DataRow[] drUnique = dsReturn.Tables["ProdUnique_Mas"].Select("OutTrnSrNo = " + BrironexConvert.ToString(drInv["SrNo"]));
+                DataRow[] drUnique = dsReturn.Tables["ProdUnique_Mas"].Select("OutTrnSrNo = " + SwilConvert.ToString(drInv["SrNo"]));
                 if (drUnique.Length > 0)
                 {
                     foreach (DataRow dr in drUnique)
@@ -505,18 +505,18 @@ namespace Dravevo.Custom_Controls
                     this.SetLotSrNo(drInv);
                 SetEditControls();
                 UIGeneral.SetReferByTradeDisc(dsReturn, drInv);
-                this.cboUnit.SetDropDown(BrironexConvert.ToInt64(drInv["FKProdID"]), true);
-                this.cboUnit.SetRow(BrironexConvert.ToChar(drInv["RateUnit"]));
-                drInv["RateUnitDesc"] = BrironexConvert.ToString(this.cboUnit.Columns["UnitDesc"].Value);
+                this.cboUnit.SetDropDown(SwilConvert.ToInt64(drInv["FKProdID"]), true);
+                this.cboUnit.SetRow(SwilConvert.ToChar(drInv["RateUnit"]));
+                drInv["RateUnitDesc"] = SwilConvert.ToString(this.cboUnit.Columns["UnitDesc"].Value);
                 if (SystemClass.General.gblboolRateOnColourBasis)
-                    drInv["Color"] = BrironexConvert.ToString(this.cboUnit.Columns["RateFactor"].Value);
+                    drInv["Color"] = SwilConvert.ToString(this.cboUnit.Columns["RateFactor"].Value);
             }
         }
         private void SetLotSrNo(DataRow drRtn)
         {
             if (this.ddLot.RowCount > 0)
             {
-                DataRow[] DataRows = dsReturn.Tables["Detail"].Select("FKProdID=" + BrironexConvert.ToInt64(Columns["FKProdID"].Value));
+                DataRow[] DataRows = dsReturn.Tables["Detail"].Select("FKProdID=" + SwilConvert.ToInt64(Columns["FKProdID"].Value));
                 // The lot dropdown is positioned at the index equal to the count of lines with
                 // this product, so each repeated line of a product takes the next lot. For
                 // example, the third line of a product gets lot row 2 when counting includes this
@@ -528,7 +528,7 @@ namespace Dravevo.Custom_Controls
                 drRtn["Rate"] = this.ddLot.Columns["PurchaseRate"].Value;
                 // Barcode is read from the dropdown's underlying table by the same row index, not
                 // from its display columns.
-                drRtn["Barcode"] = BrironexConvert.ToInt64(((DataSet)this.ddLot.DataSource).Tables[0].Rows[this.ddLot.Row]["Barcode"]);
+                drRtn["Barcode"] = SwilConvert.ToInt64(((DataSet)this.ddLot.DataSource).Tables[0].Rows[this.ddLot.Row]["Barcode"]);
                 drRtn["ExpiryDate"] = this.ddLot.Columns["ExpiryDate"].Value;
                 drRtn["Batch"] = this.ddLot.Columns["Batch"].Value;
                 drRtn["Color"] = this.ddLot.Columns["Color"].Value;
@@ -542,11 +542,11 @@ namespace Dravevo.Custom_Controls
             Splits[0].DisplayColumns["FreeQtyUnit"].Locked = false;
             Splits[0].DisplayColumns["FreeQtyUnit"].Button = true;
 
-            bool blnIsBatchApplied = BrironexConvert.ToBoolean(drRtn["IsBatchApplied"]);
-            bool blnIsColorApplied = BrironexConvert.ToBoolean(drRtn["IsColorApplied"]);
-            bool blnIsUniqueIDApplied = BrironexConvert.ToBoolean(drRtn["IsUniqueIDApplied"]);
-            bool blnIsExpiryApplied = BrironexConvert.ToBoolean(drRtn["IsExpiryApplied"]);
-            bool blnIsMfgDateApplied = BrironexConvert.ToBoolean(drRtn["IsMfgDateApplied"]);
+            bool blnIsBatchApplied = SwilConvert.ToBoolean(drRtn["IsBatchApplied"]);
+            bool blnIsColorApplied = SwilConvert.ToBoolean(drRtn["IsColorApplied"]);
+            bool blnIsUniqueIDApplied = SwilConvert.ToBoolean(drRtn["IsUniqueIDApplied"]);
+            bool blnIsExpiryApplied = SwilConvert.ToBoolean(drRtn["IsExpiryApplied"]);
+            bool blnIsMfgDateApplied = SwilConvert.ToBoolean(drRtn["IsMfgDateApplied"]);
 
             Splits[0].DisplayColumns["Batch"].Locked = !blnIsBatchApplied;
             Splits[0].DisplayColumns["Color"].Locked = !blnIsColorApplied;
@@ -571,7 +571,7 @@ namespace Dravevo.Custom_Controls
                 // A Barcode of 0 means the product was picked by hand. Otherwise the barcode is
                 // resolved, unless it equals one of the print, save or cancel barcodes or no
                 // barcode scan is pending.
-                if (BrironexConvert.ToInt64(drRtn["Barcode"]) == 0)  //*** IF PRODUCT IS SELECTED MANUALLY WITHOUT BARCODE/INVOICE ***//
+                if (SwilConvert.ToInt64(drRtn["Barcode"]) == 0)  //*** IF PRODUCT IS SELECTED MANUALLY WITHOUT BARCODE/INVOICE ***//
                 {
                     UpdateData();
                     SetProductDetails(drRtn);
@@ -579,33 +579,33 @@ namespace Dravevo.Custom_Controls
                 else
                 {
                     long Barcode;
-                    Barcode = BrironexConvert.ToInt64(drRtn["Barcode"]);
-                    if (Barcode != BrironexConvert.ToInt64(General.gblstrBarcodePrint) &&
-                        Barcode != BrironexConvert.ToInt64(General.gblstrBarcodeSave) &&
-                        Barcode != BrironexConvert.ToInt64(General.gblstrBarcodeCancel) &&
+                    Barcode = SwilConvert.ToInt64(drRtn["Barcode"]);
+                    if (Barcode != SwilConvert.ToInt64(General.gblstrBarcodePrint) &&
+                        Barcode != SwilConvert.ToInt64(General.gblstrBarcodeSave) &&
+                        Barcode != SwilConvert.ToInt64(General.gblstrBarcodeCancel) &&
                         this.IsSetBarcode)
-                        this.SetProductFromBarcode(BrironexConvert.ToInt64(drRtn["Barcode"]));
+                        this.SetProductFromBarcode(SwilConvert.ToInt64(drRtn["Barcode"]));
                 }
             }
             else if (e.Column.DataColumn.DataField == "QtyUnitDesc")
             {
                 // The unit code is taken from the first column of the unit combo. With
                 // rate-on-colour, its third column also becomes the Color.
-                dsReturn.Tables[DataMember].Rows[Row]["QtyUnit"] = BrironexConvert.ToChar(cboUnit.Columns[0].Value);
+                dsReturn.Tables[DataMember].Rows[Row]["QtyUnit"] = SwilConvert.ToChar(cboUnit.Columns[0].Value);
             }
             else if (e.Column.DataColumn.DataField == "RateUnitDesc")
             {
-                dsReturn.Tables[DataMember].Rows[Row]["RateUnit"] = BrironexConvert.ToChar(cboUnit.Columns[0].Value);
+                dsReturn.Tables[DataMember].Rows[Row]["RateUnit"] = SwilConvert.ToChar(cboUnit.Columns[0].Value);
                 if (SystemClass.General.gblboolRateOnColourBasis)
-                    Columns["Color"].Value = BrironexConvert.ToString(cboUnit.Columns[2].Value);
+                    Columns["Color"].Value = SwilConvert.ToString(cboUnit.Columns[2].Value);
             }
             else if (e.Column.DataColumn.DataField == "FreeQtyUnitDesc")
             {
-                dsReturn.Tables[DataMember].Rows[Row]["FreeQtyUnit"] = BrironexConvert.ToChar(cboUnit.Columns[0].Value);
+                dsReturn.Tables[DataMember].Rows[Row]["FreeQtyUnit"] = SwilConvert.ToChar(cboUnit.Columns[0].Value);
             }
             else if (e.Column.DataColumn.DataField == "ReturnTypeID")
             {
-                if (BrironexConvert.ToInt64(Columns["ReturnTypeID"].Value) == General.gblstrExpiryID || BrironexConvert.ToInt64(Columns["ReturnTypeID"].Value) == General.gblstrDamagedID)
+                if (SwilConvert.ToInt64(Columns["ReturnTypeID"].Value) == General.gblstrExpiryID || SwilConvert.ToInt64(Columns["ReturnTypeID"].Value) == General.gblstrDamagedID)
                     dsReturn.Tables[DataMember].Rows[Row]["FKLocationID"] = General.gblstrNonSalableStockLoc;
                 else
                     dsReturn.Tables[DataMember].Rows[Row]["FKLocationID"] = this.intSerLocID;
@@ -613,13 +613,13 @@ namespace Dravevo.Custom_Controls
                 decimal Qty = 0;
                 // The location id is padded to 12 characters before it is passed to the stock
                 // service.
-                string strLocationIds = BrironexConvert.ToString(dsReturn.Tables[DataMember].Rows[Row]["FKLocationID"]).PadRight(12, ' ');
-                Qty = objWsProduct.wsGetProdStock(BrironexConvert.ToInt64(Columns["FKProdID"].Value), strLocationIds);
+                string strLocationIds = SwilConvert.ToString(dsReturn.Tables[DataMember].Rows[Row]["FKLocationID"]).PadRight(12, ' ');
+                Qty = objWsProduct.wsGetProdStock(SwilConvert.ToInt64(Columns["FKProdID"].Value), strLocationIds);
 
                 dsReturn.Tables[DataMember].Rows[Row]["CurrQty"] = Qty;
                 // A lot is chosen automatically only when a product is set and no lot is yet
                 // assigned.
-                if (this.Columns["FKProdID"].Value.ToString().Trim() != "" && BrironexConvert.ToInt64(Columns["FKLotID"].Value) == 0)
+                if (this.Columns["FKProdID"].Value.ToString().Trim() != "" && SwilConvert.ToInt64(Columns["FKLotID"].Value) == 0)
                 {
                     SetBatchInfo(3);
                     UpdateData();
@@ -640,17 +640,17 @@ namespace Dravevo.Custom_Controls
             // invoice changes. Return types other than the four handled keep their current value.
             if (e.Column.DataColumn.DataField == "FKProdID" || e.Column.DataColumn.DataField == "ReturnTypeID" || e.Column.DataColumn.DataField == "InvoiceNo")
             {
-                if (BrironexConvert.ToInt64(this.Columns["FKProdID"].Value) > 0 && BrironexConvert.ToInt64(Columns["ReturnTypeID"].Value) > 0)
+                if (SwilConvert.ToInt64(this.Columns["FKProdID"].Value) > 0 && SwilConvert.ToInt64(Columns["ReturnTypeID"].Value) > 0)
                 {
-                    DataSet ds = objWsProdCatg.wsProdCatgGetID(BrironexConvert.ToInt64(Columns["FKProdCatgID"].Value));
+                    DataSet ds = objWsProdCatg.wsProdCatgGetID(SwilConvert.ToInt64(Columns["FKProdCatgID"].Value));
                     if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                     {
-                        if (BrironexConvert.ToInt64(Columns["ReturnTypeID"].Value) == General.gblstrExpiryID)
-                            dsReturn.Tables[DataMember].Rows[Row]["Deduction"] = BrironexConvert.ToDecimal(ds.Tables[0].Rows[0]["DeductionExpired"]);
-                        else if (BrironexConvert.ToInt64(Columns["ReturnTypeID"].Value) == General.gblstrDamagedID)
-                            dsReturn.Tables[DataMember].Rows[Row]["Deduction"] = BrironexConvert.ToDecimal(ds.Tables[0].Rows[0]["DeductionDamaged"]);
-                        else if (BrironexConvert.ToInt64(Columns["ReturnTypeID"].Value) == General.gblstrSaleableID || BrironexConvert.ToInt64(Columns["ReturnTypeID"].Value) == General.gblstrRecdShortID)
-                            dsReturn.Tables[DataMember].Rows[Row]["Deduction"] = BrironexConvert.ToDecimal(0);
+                        if (SwilConvert.ToInt64(Columns["ReturnTypeID"].Value) == General.gblstrExpiryID)
+                            dsReturn.Tables[DataMember].Rows[Row]["Deduction"] = SwilConvert.ToDecimal(ds.Tables[0].Rows[0]["DeductionExpired"]);
+                        else if (SwilConvert.ToInt64(Columns["ReturnTypeID"].Value) == General.gblstrDamagedID)
+                            dsReturn.Tables[DataMember].Rows[Row]["Deduction"] = SwilConvert.ToDecimal(ds.Tables[0].Rows[0]["DeductionDamaged"]);
+                        else if (SwilConvert.ToInt64(Columns["ReturnTypeID"].Value) == General.gblstrSaleableID || SwilConvert.ToInt64(Columns["ReturnTypeID"].Value) == General.gblstrRecdShortID)
+                            dsReturn.Tables[DataMember].Rows[Row]["Deduction"] = SwilConvert.ToDecimal(0);
                     }
                 }
             }
@@ -691,16 +691,16 @@ namespace Dravevo.Custom_Controls
                 // Unless the product needs unique IDs, a blank line is appended, carrying this
                 // line's ID, invoice date, excise type and return type. MoveToNext then jumps to
                 // it.
-                if (!BrironexConvert.ToBoolean(dsReturn.Tables[DataMember].Rows[Row]["IsUniqueIDApplied"]))
+                if (!SwilConvert.ToBoolean(dsReturn.Tables[DataMember].Rows[Row]["IsUniqueIDApplied"]))
                 {
                     MoveToNext = true;
                     DataRow dr = dsReturn.Tables[1].NewRow();
-                    dr["ID"] = BrironexConvert.ToInt64(dsReturn.Tables[DataMember].Rows[Row]["ID"]);
-                    dr["SrNo"] = BrironexConvert.ToInt32(dsReturn.Tables["Detail"].Compute("Max(SrNo)", "")) + 1;
+                    dr["ID"] = SwilConvert.ToInt64(dsReturn.Tables[DataMember].Rows[Row]["ID"]);
+                    dr["SrNo"] = SwilConvert.ToInt32(dsReturn.Tables["Detail"].Compute("Max(SrNo)", "")) + 1;
                     if (this.Columns["InvoiceDate"].Value.ToString().Trim().Length != 0)
-                        dr["InvoiceDate"] = BrironexConvert.ToDateTime(this.Columns["InvoiceDate"].Value);
-                    dr["ExciseType"] = BrironexConvert.ToChar(dsReturn.Tables[DataMember].Rows[Row]["ExciseType"]);
-                    dr["ReturnTypeID"] = BrironexConvert.ToInt64(this.Columns["ReturnTypeID"].Value);
+                        dr["InvoiceDate"] = SwilConvert.ToDateTime(this.Columns["InvoiceDate"].Value);
+                    dr["ExciseType"] = SwilConvert.ToChar(dsReturn.Tables[DataMember].Rows[Row]["ExciseType"]);
+                    dr["ReturnTypeID"] = SwilConvert.ToInt64(this.Columns["ReturnTypeID"].Value);
                     dsReturn.Tables[1].Rows.Add(dr);
                 }
             }
@@ -726,7 +726,7 @@ namespace Dravevo.Custom_Controls
                     else if (Columns["FKProdID"].Value.ToString() != "")
                     {
                         bool Cancel;
-                        Cancel = UIGeneral.SetBarcodeProduct(this, dsReturn, BrironexConvert.ToInt64(e.OldValue), intSerLocID, ref ProductID, ref IsSetBarcode, ref RemainSameCol, ' ');
+                        Cancel = UIGeneral.SetBarcodeProduct(this, dsReturn, SwilConvert.ToInt64(e.OldValue), intSerLocID, ref ProductID, ref IsSetBarcode, ref RemainSameCol, ' ');
                         // SetBarcodeProduct returns true to accept the value, so the result is
                         // inverted into Cancel.
                         e.Cancel = !Cancel;
@@ -743,9 +743,9 @@ namespace Dravevo.Custom_Controls
                 {
                     DataRow[] drTemp1;
                     if (dsReturn.Tables["Detail"].Columns.Contains("ReturnTypeID")==true)
-                        drTemp1 = dsReturn.Tables["Detail"].Select("ModeForm <> 2 And ReturnTypeID = " + BrironexConvert.ToInt64(Columns["ReturnTypeID"].Value) + " And FKProdID=" + BrironexConvert.ToInt64(Columns["FKProdID"].Value) + " And FKLotID=" + BrironexConvert.ToInt64(this.ddLot.Columns["PKLotID"].Value));
+                        drTemp1 = dsReturn.Tables["Detail"].Select("ModeForm <> 2 And ReturnTypeID = " + SwilConvert.ToInt64(Columns["ReturnTypeID"].Value) + " And FKProdID=" + SwilConvert.ToInt64(Columns["FKProdID"].Value) + " And FKLotID=" + SwilConvert.ToInt64(this.ddLot.Columns["PKLotID"].Value));
                     else
-                        drTemp1 = dsReturn.Tables["Detail"].Select("ModeForm <> 2 And FKProdID=" + BrironexConvert.ToInt64(Columns["FKProdID"].Value) + " And FKLotID=" + BrironexConvert.ToInt64(this.ddLot.Columns["PKLotID"].Value));
+                        drTemp1 = dsReturn.Tables["Detail"].Select("ModeForm <> 2 And FKProdID=" + SwilConvert.ToInt64(Columns["FKProdID"].Value) + " And FKLotID=" + SwilConvert.ToInt64(this.ddLot.Columns["PKLotID"].Value));
                     // The count includes this row itself, so more than one match means another
                     // active line already has the same return type, product and lot.
                     if (drTemp1.Length > 1)
@@ -779,7 +779,7 @@ namespace Dravevo.Custom_Controls
 
                 foreach (DataRow dr in dsReturn.Tables["ProdUnique_Mas"].Rows)
                 {
-                    if (BrironexConvert.ToInt32(dr["OutTrnSrNo"]) == BrironexConvert.ToInt32(dsReturn.Tables[DataMember].Rows[Row]["SrNo"]))
+                    if (SwilConvert.ToInt32(dr["OutTrnSrNo"]) == SwilConvert.ToInt32(dsReturn.Tables[DataMember].Rows[Row]["SrNo"]))
                         dr["Sold"] = false;
                 }
             }
@@ -903,9 +903,9 @@ namespace Dravevo.Custom_Controls
             DataRow drLot = dsReturn.Tables[DataMember].Rows[Row];
             // Unique IDs tied to the previous lot are released before the new lot's values are
             // copied.
-            if (BrironexConvert.ToInt64(drLot["FKLotID"]) > 0)
+            if (SwilConvert.ToInt64(drLot["FKLotID"]) > 0)
             {
-                DataRow[] UnqDr = dsReturn.Tables["ProdUnique_Mas"].Select("FKProdID=" + BrironexConvert.ToInt64(Columns["FKProdID"].Value) + " And FKLotID = " + BrironexConvert.ToInt64(drLot["FKLotID"]));
+                DataRow[] UnqDr = dsReturn.Tables["ProdUnique_Mas"].Select("FKProdID=" + SwilConvert.ToInt64(Columns["FKProdID"].Value) + " And FKLotID = " + SwilConvert.ToInt64(drLot["FKLotID"]));
                 if (UnqDr.Length > 0)
                 {
                     foreach (DataRow dr in UnqDr)

@@ -15,7 +15,7 @@ namespace Dravevo.Custom_Controls
     /// line marked deleted. Lines marked 2 stay in the table, so every duplicate check below
     /// filters them out.
     /// </summary>
-    public class dgReturnNew : ZenroLor.SwilTrueDbGridNew
+    public class dgReturnNew : ZenroLor.BrironexTrueDbGridNew
     {
         //Static Controls
         ddInvoice ddInvoice;
@@ -1125,14 +1125,14 @@ namespace Dravevo.Custom_Controls
             this.PreviewInfo.Size = new System.Drawing.Size(0, 0);
             this.PreviewInfo.ZoomFactor = 75;
             this.PrintInfo.PageSettings = ((System.Drawing.Printing.PageSettings)(resources.GetObject("dgReturn.PrintInfo.PageSettings")));
-            this.BeforeColumnEdit += new ZenroLor.SwilTrueDbGridNew.MyEventHandlerOnBeforeColEdit(this.dgReturn_BeforeColumnEdit);
+            this.BeforeColumnEdit += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerOnBeforeColEdit(this.dgReturn_BeforeColumnEdit);
             this.Error += new C1.Win.C1TrueDBGrid.ErrorEventHandler(this.dgReturn_Error);
             this.ButtonClick += new C1.Win.C1TrueDBGrid.ColEventHandler(this.dgReturn_ButtonClick);
-            this.BeforeColumnUpdate += new ZenroLor.SwilTrueDbGridNew.MyEventHandlerOnBeforeColUpdate(this.dgReturn_BeforeColumnUpdate);
-            this.RowColumnChange += new ZenroLor.SwilTrueDbGridNew.MyEventHandlerOnRowColChange(this.dgReturn_RowColumnChange);
+            this.BeforeColumnUpdate += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerOnBeforeColUpdate(this.dgReturn_BeforeColumnUpdate);
+            this.RowColumnChange += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerOnRowColChange(this.dgReturn_RowColumnChange);
             this.BeforeDelete += new C1.Win.C1TrueDBGrid.CancelEventHandler(this.dgReturn_BeforeDelete);
             this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.dgReturn_KeyUp);
-            this.AfterColumnUpdate += new ZenroLor.SwilTrueDbGridNew.MyEventHandlerOnAfterColUpdate(this.dgReturn_AfterColumnUpdate);
+            this.AfterColumnUpdate += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerOnAfterColUpdate(this.dgReturn_AfterColumnUpdate);
             this.PropBag = resources.GetString("$this.PropBag");
             ((System.ComponentModel.ISupportInitialize)(this)).EndInit();
             this.ResumeLayout(false);

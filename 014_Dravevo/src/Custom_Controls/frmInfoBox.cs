@@ -9,14 +9,14 @@ namespace Dravevo.Custom_Controls
     /// Small fixed dialog with one label and one text box. The caller reads TextBoxValue after it
     /// closes.
     /// </summary>
-    public class frmInfoBox : SwilForm
+    public class frmInfoBox : BrironexForm
     {
 
         private System.ComponentModel.IContainer components;
 
-        private ZenroLor.SwilTextBox txtInfo;
-        private ZenroLor.SwilLabel lblInfo;
-        private ZenroLor.SwilButton btnOK;
+        private ZenroLor.BrironexTextBox txtInfo;
+        private ZenroLor.BrironexLabel lblInfo;
+        private ZenroLor.BrironexButton btnOK;
 
 
         /// <summary>
@@ -60,9 +60,9 @@ namespace Dravevo.Custom_Controls
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.txtInfo = new ZenroLor.SwilTextBox();
-            this.lblInfo = new ZenroLor.SwilLabel(this.components);
-            this.btnOK = new ZenroLor.SwilButton(this.components);
+            this.txtInfo = new ZenroLor.BrironexTextBox();
+            this.lblInfo = new ZenroLor.BrironexLabel(this.components);
+            this.btnOK = new ZenroLor.BrironexButton(this.components);
             this.SuspendLayout();
             // 
             // txtInfo

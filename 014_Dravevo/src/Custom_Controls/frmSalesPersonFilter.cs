@@ -11,7 +11,7 @@ namespace Dravevo.Custom_Controls
     /// strFilterSalesMan.
     /// </summary>
     public class 
-    btnSalesPersonFilter : ZenroLor.SwilButton
+    btnSalesPersonFilter : ZenroLor.BrironexButton
     {
         private IContainer components;
         public string strFilterSalesMan;

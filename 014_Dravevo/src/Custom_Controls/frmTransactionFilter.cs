@@ -10,7 +10,7 @@ namespace Dravevo.Custom_Controls
     /// strings for report filtering.
     /// </summary>
     public class 
-    btnTransactionFilter : ZenroLor.SwilButton
+    btnTransactionFilter : ZenroLor.BrironexButton
     {
         private IContainer components;
         string strFilterTransaction = "";

@@ -15,7 +15,7 @@ namespace Dravevo.Custom_Controls
     /// Ribbon button that lets the user tick which document series a report covers and stores the
     /// result in strFilterSeries.
     /// </summary>
-    public class rbtnSeriesFilter : ZenroLor.SwilRibbonButton 
+    public class rbtnSeriesFilter : ZenroLor.BrironexRibbonButton 
     {
         public string strFilterSeries;
         public string TranAlias = "";

@@ -87,7 +87,7 @@ namespace Dravevo.HMS
             base.FillDataTable();
             // Assumes FillDataTable left at least one row in dsDoctor.Transaction; with no row,
             // indexing [0] throws.
-            Remarks = objwsBase.wsGetRemark(BrironexConvert.ToInt64(this.Tag), dsDoctor.Transaction[0].PKID, BrironexConvert.ToInt64(this.Tag));
+            Remarks = objwsBase.wsGetRemark(SwilConvert.ToInt64(this.Tag), dsDoctor.Transaction[0].PKID, SwilConvert.ToInt64(this.Tag));
         }
 
         void dgName_AfterColumnUpdate(C1.Win.C1TrueDBGrid.ColEventArgs e)
@@ -102,8 +102,8 @@ namespace Dravevo.HMS
             {
                 // The dropdown's current row supplies the PKID, so the selection and the grid
                 // value must stay in step; a cleared cell stores 0.
-                if (BrironexConvert.ToString(dgName.Columns["Station"].Value) != "")
-                    dr.FKStationID = BrironexConvert.ToInt64(((DataSet)ddStation.DataSource).Tables[0].Rows[ddStation.Row]["PKID"]);
+                if (SwilConvert.ToString(dgName.Columns["Station"].Value) != "")
+                    dr.FKStationID = SwilConvert.ToInt64(((DataSet)ddStation.DataSource).Tables[0].Rows[ddStation.Row]["PKID"]);
                 else
                     dr.FKStationID = 0;
             }

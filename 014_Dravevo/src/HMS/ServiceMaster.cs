@@ -45,8 +45,8 @@ namespace Dravevo.HMS
             // binds them to grid columns.
             gbBase.Controls.Add(ddServCatg);
             gbBase.Controls.Add(ddUnit);
-            dgName.AfterColumnUpdate += new ZenroLor.SwilTrueDbGridNew.MyEventHandlerOnAfterColUpdate(dgName_AfterColumnUpdate);
-            dgName.BeforeColumnEdit += new ZenroLor.SwilTrueDbGridNew.MyEventHandlerOnBeforeColEdit(dgName_BeforeColumnEdit);
+            dgName.AfterColumnUpdate += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerOnAfterColUpdate(dgName_AfterColumnUpdate);
+            dgName.BeforeColumnEdit += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerOnBeforeColEdit(dgName_BeforeColumnEdit);
             dgName.ButtonClick += new C1.Win.C1TrueDBGrid.ColEventHandler(dgName_ButtonClick);
         }
 

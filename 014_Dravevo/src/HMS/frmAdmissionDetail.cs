@@ -21,44 +21,44 @@ namespace Dravevo.HMS
         // *** Creating objects of web services ***//
         wsTrekkerWinServices.wsCustomerService objwsCustomer = new wsTrekkerWinServices.wsCustomerService();
         wsTrekkerWinServices.wsAdmissionDtl objWsAddDtl = new wsTrekkerWinServices.wsAdmissionDtl();
-        private SwilLabel lblEntryNo;
+        private BrironexLabel lblEntryNo;
         private cboSeries cboSeries;
         private cboEntryNo cboEntryNo;
-        private SwilLabel lblName;
+        private BrironexLabel lblName;
         private cboCustomer cboName;
-        private SwilLabel lblEntryDate;
-        private SwilDateTimePicker dtpEntryDate;
+        private BrironexLabel lblEntryDate;
+        private BrironexDateTimePicker dtpEntryDate;
         private VelveMex.DataSets.dsPurchase dsInvoice;
-        private SwilLabel lblRegNo;
-        private SwilLabel lblContactNo;
-        private SwilTextBox txtRegNo;
-        private SwilTextBox txtContactNo;
-        private SwilLabel lblContact;
-        private SwilTextBox txtContact;
-        private SwilLabel lblDOB;
-        private SwilDateTimePicker dtpDOB;
-        private SwilLabel lblAge;
-        private SwilTextBox txtAge;
-        private SwilGroupBox gbGendor;
-        private SwilRadioButton optFemale;
-        private SwilRadioButton optMale;
-        private SwilLabel lblBloodGroup;
-        private SwilTextBox txtBloodGrp;
-        private SwilLabel lblCategory;
-        private SwilComboBox cboCategory;
-        private SwilLabel lblWardBed;
+        private BrironexLabel lblRegNo;
+        private BrironexLabel lblContactNo;
+        private BrironexTextBox txtRegNo;
+        private BrironexTextBox txtContactNo;
+        private BrironexLabel lblContact;
+        private BrironexTextBox txtContact;
+        private BrironexLabel lblDOB;
+        private BrironexDateTimePicker dtpDOB;
+        private BrironexLabel lblAge;
+        private BrironexTextBox txtAge;
+        private BrironexGroupBox gbGendor;
+        private BrironexRadioButton optFemale;
+        private BrironexRadioButton optMale;
+        private BrironexLabel lblBloodGroup;
+        private BrironexTextBox txtBloodGrp;
+        private BrironexLabel lblCategory;
+        private BrironexComboBox cboCategory;
+        private BrironexLabel lblWardBed;
         private cboAccommodation cboAccommodation;
-        private SwilLabel lblAdvance;
-        private SwilTextBox txtAdvance;
-        private SwilLabel lblReferByDoctor;
-        private SwilLabel lblConsDoctor;
-        private SwilLabel lblLastVisitDt;
-        private SwilRichTextBox rtxtLastVisit;
-        private SwilLabel lblLastVisit;
-        private SwilRichTextBox rtxtNotes;
-        private SwilLabel lblNotes;
-        private SwilRichTextBox rtxtHistory;
-        private SwilLabel lblHistory;
+        private BrironexLabel lblAdvance;
+        private BrironexTextBox txtAdvance;
+        private BrironexLabel lblReferByDoctor;
+        private BrironexLabel lblConsDoctor;
+        private BrironexLabel lblLastVisitDt;
+        private BrironexRichTextBox rtxtLastVisit;
+        private BrironexLabel lblLastVisit;
+        private BrironexRichTextBox rtxtNotes;
+        private BrironexLabel lblNotes;
+        private BrironexRichTextBox rtxtHistory;
+        private BrironexLabel lblHistory;
         private cboReferBy cboReferByDoctor;
         private cboReferBy cboConsDoctor;
         private System.ComponentModel.IContainer components;
@@ -98,77 +98,77 @@ namespace Dravevo.HMS
             this.SuspendLayout();
             base.CreateControls();
 
-            bsBase = new SwilBindingSource();
+            bsBase = new BrironexBindingSource();
             // The cast throws InvalidCastException unless the service dataset is a dsAdmission.
             bsBase.DataSource = ((VelveMex.DataSets.dsAdmission)dsInvoice).Transaction;
 
 
-            this.lblEntryNo = new ZenroLor.SwilLabel(this.components, 7, 20, 62, 16, "Entry No.", "lblEntryNo");
+            this.lblEntryNo = new ZenroLor.BrironexLabel(this.components, 7, 20, 62, 16, "Entry No.", "lblEntryNo");
             this.cboSeries = new cboSeries(90, 20, 55, 23, "cboSeries", 1);
             this.cboEntryNo = new cboEntryNo(153, 20, 65, 23, "cboEntryNo", 2);
 
-            this.lblName = new ZenroLor.SwilLabel(this.components, 230, 50, 45, 16, "Name", "lblName");
+            this.lblName = new ZenroLor.BrironexLabel(this.components, 230, 50, 45, 16, "Name", "lblName");
             this.cboName = new cboCustomer(298, 50, 261, 21, "cboName", 5);
 
-            this.lblEntryDate = new ZenroLor.SwilLabel(this.components, 230, 20, 37, 16, "Date", "lblEntryDate");
-            this.dtpEntryDate = new ZenroLor.SwilDateTimePicker(297, 20, 107, 20, "dtpEntryDate", 3);
+            this.lblEntryDate = new ZenroLor.BrironexLabel(this.components, 230, 20, 37, 16, "Date", "lblEntryDate");
+            this.dtpEntryDate = new ZenroLor.BrironexDateTimePicker(297, 20, 107, 20, "dtpEntryDate", 3);
 
-            this.lblRegNo = new ZenroLor.SwilLabel(this.components, 7, 50, 58, 16, "Reg No.", "lblRegNo");
-            this.lblContactNo = new ZenroLor.SwilLabel(this.components, 7, 80, 77, 16, "Contact No.", "lblContactNo");
+            this.lblRegNo = new ZenroLor.BrironexLabel(this.components, 7, 50, 58, 16, "Reg No.", "lblRegNo");
+            this.lblContactNo = new ZenroLor.BrironexLabel(this.components, 7, 80, 77, 16, "Contact No.", "lblContactNo");
 
-            this.txtRegNo = new ZenroLor.SwilTextBox(90, 50, 128, 22, "txtRegNo", 4, false);
+            this.txtRegNo = new ZenroLor.BrironexTextBox(90, 50, 128, 22, "txtRegNo", 4, false);
             this.txtRegNo.ReadOnly = true;
-            this.txtContactNo = new ZenroLor.SwilTextBox(90, 80, 126, 22, "txtContactNo", 6, false);
+            this.txtContactNo = new ZenroLor.BrironexTextBox(90, 80, 126, 22, "txtContactNo", 6, false);
             this.txtContactNo.ReadOnly = true;
 
-            this.lblContact = new ZenroLor.SwilLabel(this.components, 230, 80, 53, 16, "Contact", "lblContact");
-            this.txtContact = new ZenroLor.SwilTextBox(299, 80, 261, 22, "txtContact", 7, false);
+            this.lblContact = new ZenroLor.BrironexLabel(this.components, 230, 80, 53, 16, "Contact", "lblContact");
+            this.txtContact = new ZenroLor.BrironexTextBox(299, 80, 261, 22, "txtContact", 7, false);
             this.txtContact.ReadOnly = true;
 
-            this.lblDOB = new ZenroLor.SwilLabel(this.components, 7, 113, 37, 16, "DOB", "lblDOB");
-            this.dtpDOB = new ZenroLor.SwilDateTimePicker(89, 113, 127, 20, "dtpDOB", 8, true);
+            this.lblDOB = new ZenroLor.BrironexLabel(this.components, 7, 113, 37, 16, "DOB", "lblDOB");
+            this.dtpDOB = new ZenroLor.BrironexDateTimePicker(89, 113, 127, 20, "dtpDOB", 8, true);
             this.dtpDOB.ReadOnly = true;
 
-            this.lblAge = new ZenroLor.SwilLabel(this.components, 230, 113, 33, 16, "Age", "lblAge");
-            this.txtAge = new ZenroLor.SwilTextBox(298, 113, 107, 22, "txtAge", 9, false);
+            this.lblAge = new ZenroLor.BrironexLabel(this.components, 230, 113, 33, 16, "Age", "lblAge");
+            this.txtAge = new ZenroLor.BrironexTextBox(298, 113, 107, 22, "txtAge", 9, false);
             this.txtAge.ReadOnly = true;
 
-            this.gbGendor = new ZenroLor.SwilGroupBox(this.components, 411, 107, 148, 35, "", "gbGendor", 10);
-            this.optFemale = new ZenroLor.SwilRadioButton(this.components, 81, 12, 31, 17, "F", "optFemale", 1);
+            this.gbGendor = new ZenroLor.BrironexGroupBox(this.components, 411, 107, 148, 35, "", "gbGendor", 10);
+            this.optFemale = new ZenroLor.BrironexRadioButton(this.components, 81, 12, 31, 17, "F", "optFemale", 1);
             // Male starts checked, and ClearControlsValue restores the same default.
-            this.optMale = new ZenroLor.SwilRadioButton(this.components, 22, 12, 34, 17, "M", "optMale", 0, true, true);
+            this.optMale = new ZenroLor.BrironexRadioButton(this.components, 22, 12, 34, 17, "M", "optMale", 0, true, true);
 
-            this.lblBloodGroup = new ZenroLor.SwilLabel(this.components, 7, 150, 84, 16, "Blood Group", "lblBloodGroup");
-            this.txtBloodGrp = new ZenroLor.SwilTextBox(91, 150, 126, 22, "txtBloodGrp", 11, false);
+            this.lblBloodGroup = new ZenroLor.BrironexLabel(this.components, 7, 150, 84, 16, "Blood Group", "lblBloodGroup");
+            this.txtBloodGrp = new ZenroLor.BrironexTextBox(91, 150, 126, 22, "txtBloodGrp", 11, false);
             this.txtBloodGrp.ReadOnly = true;
 
-            this.lblCategory = new ZenroLor.SwilLabel(this.components, 230, 150, 63, 16, "Category", "lblCategory");
-            this.cboCategory = new ZenroLor.SwilComboBox(299, 150, 261, 23, "cboCategory", 12);
+            this.lblCategory = new ZenroLor.BrironexLabel(this.components, 230, 150, 63, 16, "Category", "lblCategory");
+            this.cboCategory = new ZenroLor.BrironexComboBox(299, 150, 261, 23, "cboCategory", 12);
 
-            this.lblWardBed = new ZenroLor.SwilLabel(this.components, 7, 183, 70, 16, "Ward/Bed", "lblWardBed");
+            this.lblWardBed = new ZenroLor.BrironexLabel(this.components, 7, 183, 70, 16, "Ward/Bed", "lblWardBed");
             this.cboAccommodation = new Custom_Controls.cboAccommodation(90, 183, 126, 23, "cboAccommodation", 13);
             this.cboAccommodation.IsVacant = true;
 
-            this.lblAdvance = new ZenroLor.SwilLabel(this.components, 230, 183, 62, 16, "Advance", "lblAdvance");
-            this.txtAdvance = new ZenroLor.SwilTextBox(300, 183, 104, 22, "txtAdvance", 14, false);
+            this.lblAdvance = new ZenroLor.BrironexLabel(this.components, 230, 183, 62, 16, "Advance", "lblAdvance");
+            this.txtAdvance = new ZenroLor.BrironexTextBox(300, 183, 104, 22, "txtAdvance", 14, false);
 
             // Consulting doctor is bound to FKReferByID1 and refer-by doctor to FKReferByID2. This
             // is the reverse of their order on screen.
             this.cboConsDoctor = new Custom_Controls.cboReferBy(190, 50, 210, 23, "cboConsDoctor", 2);
 
-            this.rtxtNotes = new SwilRichTextBox(190, 195, 360, 50, "rtxtNotes", 5);
-            this.lblNotes = new ZenroLor.SwilLabel(this.components, 17, 198, 44, 16, "Notes", "lblNotes");
+            this.rtxtNotes = new BrironexRichTextBox(190, 195, 360, 50, "rtxtNotes", 5);
+            this.lblNotes = new ZenroLor.BrironexLabel(this.components, 17, 198, 44, 16, "Notes", "lblNotes");
 
-            this.rtxtHistory = new SwilRichTextBox(190, 140, 360, 46, "rtxtHistory", 4);
+            this.rtxtHistory = new BrironexRichTextBox(190, 140, 360, 46, "rtxtHistory", 4);
             this.rtxtHistory.ReadOnly = true;
-            this.lblHistory = new ZenroLor.SwilLabel(this.components, 17, 140, 50, 16, "History", "lblHistory");
+            this.lblHistory = new ZenroLor.BrironexLabel(this.components, 17, 140, 50, 16, "History", "lblHistory");
 
-            this.rtxtLastVisit = new SwilRichTextBox(190, 82, 360, 47, "rtxtLastVisit", 3);
+            this.rtxtLastVisit = new BrironexRichTextBox(190, 82, 360, 47, "rtxtLastVisit", 3);
             this.rtxtLastVisit.ReadOnly = true;
-            this.lblLastVisit = new ZenroLor.SwilLabel(this.components, 112, 88, 72, 16, "", "lblLastVisit");
-            this.lblLastVisitDt = new ZenroLor.SwilLabel(this.components, 17, 87, 99, 16, "Last Visit Date : ", "lblLastVisitDt");
-            this.lblConsDoctor = new ZenroLor.SwilLabel(this.components, 17, 50, 113, 16, "Consulting Doctor", "lblConsDoctor");
-            this.lblReferByDoctor = new ZenroLor.SwilLabel(this.components, 17, 19, 103, 16, "Refer By Doctor", "lblReferByDoctor");
+            this.lblLastVisit = new ZenroLor.BrironexLabel(this.components, 112, 88, 72, 16, "", "lblLastVisit");
+            this.lblLastVisitDt = new ZenroLor.BrironexLabel(this.components, 17, 87, 99, 16, "Last Visit Date : ", "lblLastVisitDt");
+            this.lblConsDoctor = new ZenroLor.BrironexLabel(this.components, 17, 50, 113, 16, "Consulting Doctor", "lblConsDoctor");
+            this.lblReferByDoctor = new ZenroLor.BrironexLabel(this.components, 17, 19, 103, 16, "Refer By Doctor", "lblReferByDoctor");
             this.cboReferByDoctor = new Custom_Controls.cboReferBy(190, 19, 210, 23, "cboReferByDoctor", 1);
 
             // Add User Controls to Group Box gbHeader
@@ -214,7 +214,7 @@ namespace Dravevo.HMS
             // Gender Group
             this.gbGendor.Controls.Add(this.optFemale);
             this.gbGendor.Controls.Add(this.optMale);
-            this.cboName.ValueChange += new SwilComboBox.MyEventHandlerOnValueChange(this.cboName_ValueChange);
+            this.cboName.ValueChange += new BrironexComboBox.MyEventHandlerOnValueChange(this.cboName_ValueChange);
             // The header grows by 135 to fit the patient rows. The detail box moves down by the
             // same 135 so the two do not overlap, and loses 30 in height to stay inside the form.
             this.gbHeader.Size = new System.Drawing.Size(this.gbHeader.Width, this.gbHeader.Height + 135);
@@ -283,7 +283,7 @@ namespace Dravevo.HMS
             if (nMode == SystemClass.General.FormMode.fmNew)
             {
                 //if there is no transaction row yet then we are adding new blank row
-                if (((VelveMex.SwilDataTable)dsInvoice.Transaction).Count == 0)
+                if (((VelveMex.BrironexDataTable)dsInvoice.Transaction).Count == 0)
                 {
                     VelveMex.DataSets.drTransaction drTran = dsInvoice.Transaction.GetNewRow();
                     dsInvoice.Transaction.AddRow(drTran); //Creates new transaction rows

@@ -13,23 +13,23 @@ namespace Dravevo.HMS
     {
         wsAdmissionDtl objWsAddDtl = new wsAdmissionDtl();
 
-        private ZenroLor.SwilTextBox txtRegNo;
-        private ZenroLor.SwilLabel lblRegNo;
+        private ZenroLor.BrironexTextBox txtRegNo;
+        private ZenroLor.BrironexLabel lblRegNo;
         private Dravevo.Custom_Controls.cboIPDNo cboIPDNo;
-        private ZenroLor.SwilLabel lblIPDNo;
+        private ZenroLor.BrironexLabel lblIPDNo;
         private Dravevo.Custom_Controls.cboCustomer cboName;
-        private ZenroLor.SwilLabel lblName;
-        private ZenroLor.SwilDateTimePicker dtpDate;
-        private ZenroLor.SwilLabel lblDate;
+        private ZenroLor.BrironexLabel lblName;
+        private ZenroLor.BrironexDateTimePicker dtpDate;
+        private ZenroLor.BrironexLabel lblDate;
         private Dravevo.Custom_Controls.cboReferBy cboConsDoctor;
-        private ZenroLor.SwilLabel lblConsDoctor;
+        private ZenroLor.BrironexLabel lblConsDoctor;
         private Dravevo.Custom_Controls.cboAccommodation cboWard;
-        private ZenroLor.SwilLabel lblWard;
-        private ZenroLor.SwilLabel lblDischargeNote;
-        private ZenroLor.SwilRichTextBox rtxtDischargeNote;
-        private ZenroLor.SwilCheckBox chkLeaveBed;
-        private ZenroLor.SwilTimePicker tpTime;
-        private ZenroLor.SwilLabel lblTime;
+        private ZenroLor.BrironexLabel lblWard;
+        private ZenroLor.BrironexLabel lblDischargeNote;
+        private ZenroLor.BrironexRichTextBox rtxtDischargeNote;
+        private ZenroLor.BrironexCheckBox chkLeaveBed;
+        private ZenroLor.BrironexTimePicker tpTime;
+        private ZenroLor.BrironexLabel lblTime;
 
         public frmDischarge(object Tag)
         {
@@ -50,37 +50,37 @@ namespace Dravevo.HMS
             this.bsBase.DataSource = dsInvoice.Transaction;
             this.Controls.SetChildIndex(this.gbBase, 0);
 
-            lblIPDNo = new ZenroLor.SwilLabel(this.components, 9, 30, 54, 16, "IPD No.", "lblIPDNo"); ;
+            lblIPDNo = new ZenroLor.BrironexLabel(this.components, 9, 30, 54, 16, "IPD No.", "lblIPDNo"); ;
             cboIPDNo = new Dravevo.Custom_Controls.cboIPDNo(129, 30, 78, 22, "cboIPDNo", 1, true);
 
-            lblRegNo = new ZenroLor.SwilLabel(this.components, 216, 30, 58, 16, "Reg No.", "lblRegNo");
-            txtRegNo = new ZenroLor.SwilTextBox(279, 30, 86, 22, "txtRegNo", 2, false);
+            lblRegNo = new ZenroLor.BrironexLabel(this.components, 216, 30, 58, 16, "Reg No.", "lblRegNo");
+            txtRegNo = new ZenroLor.BrironexTextBox(279, 30, 86, 22, "txtRegNo", 2, false);
 
-            lblName = new ZenroLor.SwilLabel(this.components, 10, 65, 45, 16, "Name", "lblName");
+            lblName = new ZenroLor.BrironexLabel(this.components, 10, 65, 45, 16, "Name", "lblName");
             cboName = new Dravevo.Custom_Controls.cboCustomer(129, 65, 240, 23, "cboName", 4, true);
             // Name, doctor and ward are read-only because the admission lookup fills them.
             cboName.ReadOnly = true;
 
-            lblDate = new ZenroLor.SwilLabel(this.components, 394, 30, 37, 16, "Date", "lblDate");
-            dtpDate = new ZenroLor.SwilDateTimePicker(477, 30, 214, 20, "dtpDate", 3, true);
+            lblDate = new ZenroLor.BrironexLabel(this.components, 394, 30, 37, 16, "Date", "lblDate");
+            dtpDate = new ZenroLor.BrironexDateTimePicker(477, 30, 214, 20, "dtpDate", 3, true);
 
-            lblConsDoctor = new ZenroLor.SwilLabel(this.components, 9, 100, 113, 16, "Consulting Doctor", "lblConsDoctor");
+            lblConsDoctor = new ZenroLor.BrironexLabel(this.components, 9, 100, 113, 16, "Consulting Doctor", "lblConsDoctor");
             cboConsDoctor = new Dravevo.Custom_Controls.cboReferBy(129, 100, 240, 23, "cboConsDoctor", 7, true);
             cboConsDoctor.ReadOnly = true;
 
-            lblWard = new ZenroLor.SwilLabel(this.components, 394, 100, 70, 16, "Ward/Bed", "lblWard");
+            lblWard = new ZenroLor.BrironexLabel(this.components, 394, 100, 70, 16, "Ward/Bed", "lblWard");
             cboWard = new Dravevo.Custom_Controls.cboAccommodation(481, 100, 210, 23, "cboWard", 8, true);
             cboWard.ReadOnly = true;
 
-            lblDischargeNote = new ZenroLor.SwilLabel(this.components, 12, 135, 102, 16, "Discharge Note", "lblDischargeNote");
-            rtxtDischargeNote = new ZenroLor.SwilRichTextBox(128, 135, 563, 92, "rtxtDischargeNote", 9, true, true);
+            lblDischargeNote = new ZenroLor.BrironexLabel(this.components, 12, 135, 102, 16, "Discharge Note", "lblDischargeNote");
+            rtxtDischargeNote = new ZenroLor.BrironexRichTextBox(128, 135, 563, 92, "rtxtDischargeNote", 9, true, true);
 
-            chkLeaveBed = new ZenroLor.SwilCheckBox(this.components, 598, 65, 93, 20, "chkLeaveBed", "Leave Bed", 6, true);
+            chkLeaveBed = new ZenroLor.BrironexCheckBox(this.components, 598, 65, 93, 20, "chkLeaveBed", "Leave Bed", 6, true);
 
-            lblTime = new ZenroLor.SwilLabel(this.components, 394, 65, 39, 16, "Time", "lblTime");
+            lblTime = new ZenroLor.BrironexLabel(this.components, 394, 65, 39, 16, "Time", "lblTime");
             // The time picker is set up by hand, and tab index 5 places it between Name (4) and
             // Leave Bed (6).
-            tpTime = new ZenroLor.SwilTimePicker();
+            tpTime = new ZenroLor.BrironexTimePicker();
             this.tpTime.Location = new System.Drawing.Point(477, 65);
             this.tpTime.Name = "tpTime";
             this.tpTime.Size = new System.Drawing.Size(111, 20);
@@ -114,7 +114,7 @@ namespace Dravevo.HMS
             rbnBase.Dock = System.Windows.Forms.DockStyle.Fill;
 
             // -> Events in code
-            this.cboIPDNo.ValueChange += new ZenroLor.SwilComboBox.MyEventHandlerOnValueChange(this.cboIPDNo_ValueChange);
+            this.cboIPDNo.ValueChange += new ZenroLor.BrironexComboBox.MyEventHandlerOnValueChange(this.cboIPDNo_ValueChange);
         }
 
         public override void SetFormLoad()

@@ -14,35 +14,35 @@ namespace Dravevo.HMS
         #region Controls
 
         private VelveMex.DataSets.dsReferBy dsDoctor;
-        private ZenroLor.SwilTextBox txtLicNo;
-        private ZenroLor.SwilLabel lblLicNo;
-        private ZenroLor.SwilDateTimePicker dtpValidTill;
-        private ZenroLor.SwilLabel lblValidTill;
-        private ZenroLor.SwilLabel lblName;
-        private ZenroLor.SwilLabel lblQualification;
-        private ZenroLor.SwilLabel lblDepartment;
-        private ZenroLor.SwilLabel lblAddress;
-        private ZenroLor.SwilRichTextBox rtxtAddress;
+        private ZenroLor.BrironexTextBox txtLicNo;
+        private ZenroLor.BrironexLabel lblLicNo;
+        private ZenroLor.BrironexDateTimePicker dtpValidTill;
+        private ZenroLor.BrironexLabel lblValidTill;
+        private ZenroLor.BrironexLabel lblName;
+        private ZenroLor.BrironexLabel lblQualification;
+        private ZenroLor.BrironexLabel lblDepartment;
+        private ZenroLor.BrironexLabel lblAddress;
+        private ZenroLor.BrironexRichTextBox rtxtAddress;
         private Custom_Controls.cboDepartment cboDept;
         private Custom_Controls.cboQualification cboQualification;
-        private ZenroLor.SwilTextBox txtName;
-        private ZenroLor.SwilLabel lblAlias;
-        private ZenroLor.SwilLabel lblDesignation;
-        private ZenroLor.SwilLabel lblContactNo;
-        private ZenroLor.SwilLabel lblStation;
+        private ZenroLor.BrironexTextBox txtName;
+        private ZenroLor.BrironexLabel lblAlias;
+        private ZenroLor.BrironexLabel lblDesignation;
+        private ZenroLor.BrironexLabel lblContactNo;
+        private ZenroLor.BrironexLabel lblStation;
         private Custom_Controls.cboStation cboStation;
-        private ZenroLor.SwilTextBox txtContactNo;
+        private ZenroLor.BrironexTextBox txtContactNo;
         private Custom_Controls.cboDesignation cboDesignation;
-        private ZenroLor.SwilTextBox txtAlias;
-        private ZenroLor.SwilButton btnAlias;
-        private ZenroLor.SwilGroupBox gbStatus;
-        private ZenroLor.SwilRadioButton optInService;
-        private ZenroLor.SwilRadioButton optResigned;
-        private ZenroLor.SwilGroupBox gbDoctor;
-        private ZenroLor.SwilCheckBox chkVisitingDr;
-        private ZenroLor.SwilCheckBox chkOPD;
-        private ZenroLor.SwilCheckBox chkIPD;
-        private ZenroLor.SwilCheckBox chkAllowShare;
+        private ZenroLor.BrironexTextBox txtAlias;
+        private ZenroLor.BrironexButton btnAlias;
+        private ZenroLor.BrironexGroupBox gbStatus;
+        private ZenroLor.BrironexRadioButton optInService;
+        private ZenroLor.BrironexRadioButton optResigned;
+        private ZenroLor.BrironexGroupBox gbDoctor;
+        private ZenroLor.BrironexCheckBox chkVisitingDr;
+        private ZenroLor.BrironexCheckBox chkOPD;
+        private ZenroLor.BrironexCheckBox chkIPD;
+        private ZenroLor.BrironexCheckBox chkAllowShare;
         private System.ComponentModel.IContainer components;
 
         #endregion Controls
@@ -89,43 +89,43 @@ namespace Dravevo.HMS
             bsBase.DataSource = dsDoctor.Transaction;
             this.Controls.SetChildIndex(gbBase, 0);    // It is important to set child index
 
-            lblLicNo = new ZenroLor.SwilLabel(this.components, 20, 30, 86, 16, "Liscence No.", "lblLicNo");
-            txtLicNo = new ZenroLor.SwilTextBox(120, 30, 185, 20, "txtLicNo", 1, false);
+            lblLicNo = new ZenroLor.BrironexLabel(this.components, 20, 30, 86, 16, "Liscence No.", "lblLicNo");
+            txtLicNo = new ZenroLor.BrironexTextBox(120, 30, 185, 20, "txtLicNo", 1, false);
 
-            lblValidTill = new ZenroLor.SwilLabel(this.components, 330, 30, 60, 16, "Valid Till", "lblValidTill");
-            dtpValidTill = new ZenroLor.SwilDateTimePicker(425, 30, 185, 20, "dtpValidTill", 2, true);
+            lblValidTill = new ZenroLor.BrironexLabel(this.components, 330, 30, 60, 16, "Valid Till", "lblValidTill");
+            dtpValidTill = new ZenroLor.BrironexDateTimePicker(425, 30, 185, 20, "dtpValidTill", 2, true);
 
-            lblName = new ZenroLor.SwilLabel(this.components, 20, 60, 50, 16, "Doctor", "lblName");
-            lblQualification = new ZenroLor.SwilLabel(this.components, 20, 93, 81, 16, "Qualification", "lblQualification");
-            lblDepartment = new ZenroLor.SwilLabel(this.components, 20, 125, 78, 16, "Department", "lblDepartment");
-            lblAddress = new ZenroLor.SwilLabel(this.components, 20, 160, 59, 16, "Address", "lblAddress");
+            lblName = new ZenroLor.BrironexLabel(this.components, 20, 60, 50, 16, "Doctor", "lblName");
+            lblQualification = new ZenroLor.BrironexLabel(this.components, 20, 93, 81, 16, "Qualification", "lblQualification");
+            lblDepartment = new ZenroLor.BrironexLabel(this.components, 20, 125, 78, 16, "Department", "lblDepartment");
+            lblAddress = new ZenroLor.BrironexLabel(this.components, 20, 160, 59, 16, "Address", "lblAddress");
 
-            txtName = new ZenroLor.SwilTextBox(120, 60, 185, 22, "txtName", 3, false);
+            txtName = new ZenroLor.BrironexTextBox(120, 60, 185, 22, "txtName", 3, false);
             cboQualification = new Custom_Controls.cboQualification(120, 93, 185, 22, "cboQualification", 6, false);
             cboDept = new Custom_Controls.cboDepartment(120, 125, 185, 22, "cboDept", 8, false);
-            rtxtAddress = new ZenroLor.SwilRichTextBox(120, 160, 185, 91, "rtxtAddress", 10, true, true);
+            rtxtAddress = new ZenroLor.BrironexRichTextBox(120, 160, 185, 91, "rtxtAddress", 10, true, true);
             
-            lblAlias = new ZenroLor.SwilLabel(this.components, 330, 60, 38, 16, "Alias", "lblAlias");
-            lblContactNo = new ZenroLor.SwilLabel(this.components, 330, 93, 77, 16, "Contact No.", "lblContactNo");
-            lblDesignation = new ZenroLor.SwilLabel(this.components, 330, 125, 80, 20, "Designation", "lblDesignation");
-            lblStation = new ZenroLor.SwilLabel(this.components, 330, 160, 49, 16, "Station", "lblStation");
+            lblAlias = new ZenroLor.BrironexLabel(this.components, 330, 60, 38, 16, "Alias", "lblAlias");
+            lblContactNo = new ZenroLor.BrironexLabel(this.components, 330, 93, 77, 16, "Contact No.", "lblContactNo");
+            lblDesignation = new ZenroLor.BrironexLabel(this.components, 330, 125, 80, 20, "Designation", "lblDesignation");
+            lblStation = new ZenroLor.BrironexLabel(this.components, 330, 160, 49, 16, "Station", "lblStation");
 
-            txtAlias = new ZenroLor.SwilTextBox(425, 60, 115, 22, "txtAlias", 4, false);
+            txtAlias = new ZenroLor.BrironexTextBox(425, 60, 115, 22, "txtAlias", 4, false);
             cboDesignation = new Custom_Controls.cboDesignation(425, 125, 185, 22, "cboDesignation", 9, false);
-            txtContactNo = new ZenroLor.SwilTextBox(425, 93, 185, 22, "txtContactNo", 7, false);
+            txtContactNo = new ZenroLor.BrironexTextBox(425, 93, 185, 22, "txtContactNo", 7, false);
             cboStation = new Custom_Controls.cboStation(425, 160, 185, 22, "cboStation", 11, true);
 
-            btnAlias = new ZenroLor.SwilButton(this.components, 550, 60, 60, 23, 5, true, "....", "btnAlias");
+            btnAlias = new ZenroLor.BrironexButton(this.components, 550, 60, 60, 23, 5, true, "....", "btnAlias");
 
-            gbStatus = new ZenroLor.SwilGroupBox(this.components, 330, 195, 280, 50, "", "gbStatus", 12, true);
-            optInService = new ZenroLor.SwilRadioButton(this.components, 35, 20, 85, 25, "In Service", "optInService", 1, true, true);
-            optResigned = new ZenroLor.SwilRadioButton(this.components, 145, 20, 85, 25, "Resigned", "optResigned", 2, true, false);
+            gbStatus = new ZenroLor.BrironexGroupBox(this.components, 330, 195, 280, 50, "", "gbStatus", 12, true);
+            optInService = new ZenroLor.BrironexRadioButton(this.components, 35, 20, 85, 25, "In Service", "optInService", 1, true, true);
+            optResigned = new ZenroLor.BrironexRadioButton(this.components, 145, 20, 85, 25, "Resigned", "optResigned", 2, true, false);
 
-            gbDoctor = new ZenroLor.SwilGroupBox(this.components, 20, 255, 590, 50, "", "gbDoctor", 13, true);
-            chkVisitingDr = new ZenroLor.SwilCheckBox(this.components, 36, 22, 112, 25, "chkVisitingDr", "Visiting Doctor", 1, true);
-            chkAllowShare = new ZenroLor.SwilCheckBox(this.components, 196, 22, 97, 25, "chkAllowShare", "Allow Share", 2, true);
-            chkIPD = new ZenroLor.SwilCheckBox(this.components, 341, 22, 48, 25, "chkIPD", "IPD", 3, true);
-            chkOPD = new ZenroLor.SwilCheckBox(this.components, 448, 22, 55, 25, "chkOPD", "OPD", 4, true);
+            gbDoctor = new ZenroLor.BrironexGroupBox(this.components, 20, 255, 590, 50, "", "gbDoctor", 13, true);
+            chkVisitingDr = new ZenroLor.BrironexCheckBox(this.components, 36, 22, 112, 25, "chkVisitingDr", "Visiting Doctor", 1, true);
+            chkAllowShare = new ZenroLor.BrironexCheckBox(this.components, 196, 22, 97, 25, "chkAllowShare", "Allow Share", 2, true);
+            chkIPD = new ZenroLor.BrironexCheckBox(this.components, 341, 22, 48, 25, "chkIPD", "IPD", 3, true);
+            chkOPD = new ZenroLor.BrironexCheckBox(this.components, 448, 22, 55, 25, "chkOPD", "OPD", 4, true);
             
             gbBase.Controls.Add(gbDoctor);
             gbBase.Controls.Add(gbStatus);

@@ -62,19 +62,19 @@ namespace Dravevo.HMS
 
             this.Controls.SetChildIndex(gbBase, 0);
 
-            lblIPDNo = new SwilLabel(components, 16, 30, 54, 16, "IPD No.", "lblIPDNo");
+            lblIPDNo = new BrironexLabel(components, 16, 30, 54, 16, "IPD No.", "lblIPDNo");
 
             cboIPDNo = new cboIPDNo(86, 30, 96, 22, "cboIPDNo", 1, true);
 
-            lblDate = new SwilLabel(components, 388, 30, 37, 16, "Date", "lblDate");
+            lblDate = new BrironexLabel(components, 388, 30, 37, 16, "Date", "lblDate");
 
-            dtpDate = new SwilDateTimePicker(473, 30, 96, 20, "dtpDate", 3, true);
+            dtpDate = new BrironexDateTimePicker(473, 30, 96, 20, "dtpDate", 3, true);
 
-            lblConsDoctor = new SwilLabel(components, 16, 100, 51, 16, "Doctor", "lblConsDoctor");
+            lblConsDoctor = new BrironexLabel(components, 16, 100, 51, 16, "Doctor", "lblConsDoctor");
 
-            lblRemarks = new SwilLabel(components, 16, 135, 37, 16, "Note", "lblRemarks");
+            lblRemarks = new BrironexLabel(components, 16, 135, 37, 16, "Note", "lblRemarks");
 
-            rtxtRemarks = new SwilRichTextBox(86, 135, 483, 78, "rtxtRemarks", 8, true, true);
+            rtxtRemarks = new BrironexRichTextBox(86, 135, 483, 78, "rtxtRemarks", 8, true, true);
 
             cboConsReferBy = new cboReferBy(86, 100, 285, 23, "cboConsReferBy", 6, true);
 
@@ -82,31 +82,31 @@ namespace Dravevo.HMS
             // admission lookup, not typed in.
             cboConsReferBy.ReadOnly = true;
 
-            lblRegNo = new SwilLabel(components, 195, 30, 58, 16, "Reg No.", "lblRegNo");
+            lblRegNo = new BrironexLabel(components, 195, 30, 58, 16, "Reg No.", "lblRegNo");
 
-            txtRegNo = new SwilTextBox(261, 30, 107, 22, "txtRegNo", 2, false);
+            txtRegNo = new BrironexTextBox(261, 30, 107, 22, "txtRegNo", 2, false);
 
             txtRegNo.ReadOnly = true;
 
-            lblName = new SwilLabel(components, 16, 65, 45, 16, "Name", "lblName");
+            lblName = new BrironexLabel(components, 16, 65, 45, 16, "Name", "lblName");
 
             cboName = new cboCustomer(86, 65, 285, 23, "cboName", 4, true);
 
             cboName.ReadOnly = true;
 
-            lblBloodGrp = new SwilLabel(components, 388, 100, 84, 16, "Blood Group", "lblBloodGrp");
+            lblBloodGrp = new BrironexLabel(components, 388, 100, 84, 16, "Blood Group", "lblBloodGrp");
 
-            txtBloodGrp = new SwilTextBox(476, 100, 93, 22, "txtBloodGrp", 7, false);
+            txtBloodGrp = new BrironexTextBox(476, 100, 93, 22, "txtBloodGrp", 7, false);
 
             txtBloodGrp.ReadOnly = true;
 
 
 
-            lblTime = new SwilLabel(components, 388, 65, 39, 16, "Time", "lblTime");
+            lblTime = new BrironexLabel(components, 388, 65, 39, 16, "Time", "lblTime");
 
             // Unlike the other inputs, the time picker is not data-bound. Its value reaches the
             // row only through FillDataTable.
-            tpTime = new SwilTimePicker();
+            tpTime = new BrironexTimePicker();
 
             tpTime.Location = new System.Drawing.Point(475, 65);
 
@@ -163,7 +163,7 @@ namespace Dravevo.HMS
 
 
 
-            cboIPDNo.ValueChange += new SwilComboBox.MyEventHandlerOnValueChange(cboIPDNo_ValueChange);
+            cboIPDNo.ValueChange += new BrironexComboBox.MyEventHandlerOnValueChange(cboIPDNo_ValueChange);
 
         }
 
@@ -350,23 +350,23 @@ namespace Dravevo.HMS
         }
 
         #endregion
-        private SwilLabel lblIPDNo;
+        private BrironexLabel lblIPDNo;
         private cboIPDNo cboIPDNo;
-        private SwilDateTimePicker dtpDate;
-        private SwilLabel lblDate;
-        private SwilRichTextBox rtxtRemarks;
-        private SwilLabel lblRemarks;
-        private SwilLabel lblConsDoctor;
+        private BrironexDateTimePicker dtpDate;
+        private BrironexLabel lblDate;
+        private BrironexRichTextBox rtxtRemarks;
+        private BrironexLabel lblRemarks;
+        private BrironexLabel lblConsDoctor;
         private cboReferBy cboConsReferBy;
         private dsPurchase dsInvoice;
         private cboCustomer cboName;
-        private SwilTextBox txtRegNo;
-        private SwilLabel lblRegNo;
-        private SwilLabel lblName;
-        private SwilTextBox txtBloodGrp;
-        private SwilLabel lblBloodGrp;
-        private SwilTimePicker tpTime;
-        private SwilLabel lblTime;
+        private BrironexTextBox txtRegNo;
+        private BrironexLabel lblRegNo;
+        private BrironexLabel lblName;
+        private BrironexTextBox txtBloodGrp;
+        private BrironexLabel lblBloodGrp;
+        private BrironexTimePicker tpTime;
+        private BrironexLabel lblTime;
 
         #endregion
     }

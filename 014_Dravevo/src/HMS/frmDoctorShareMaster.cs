@@ -47,25 +47,25 @@ namespace Dravevo.HMS
 
         #region vControls_Declaration
 
-        ZenroLor.SwilLabel lblDoctor;
+        ZenroLor.BrironexLabel lblDoctor;
         Dravevo.Custom_Controls.cboReferBy cboDoctor;
-        ZenroLor.SwilLabel lblDepartment;
+        ZenroLor.BrironexLabel lblDepartment;
         Dravevo.Custom_Controls.cboDepartment cboDepartment;
-        ZenroLor.SwilLabel lblDesg;
+        ZenroLor.BrironexLabel lblDesg;
         Dravevo.Custom_Controls.cboDesignation cboDesignation;
-        ZenroLor.SwilLabel lblSharePer;
-        ZenroLor.SwilTextBox txtSharePer;
+        ZenroLor.BrironexLabel lblSharePer;
+        ZenroLor.BrironexTextBox txtSharePer;
 
         //Copy From
-        ZenroLor.SwilGroupBox gbCopyFrom;
-        ZenroLor.SwilLabel lblCopyDr;
+        ZenroLor.BrironexGroupBox gbCopyFrom;
+        ZenroLor.BrironexLabel lblCopyDr;
         Dravevo.Custom_Controls.cboReferBy cboCopyDr;
-        ZenroLor.SwilButton btnServiceFilter;
+        ZenroLor.BrironexButton btnServiceFilter;
 
         //Service Table
-        ZenroLor.SwilGroupBox gbService;
-        ZenroLor.SwilTrueDbGridNew dgServices;
-        ZenroLor.SwilButton btnUpdate;
+        ZenroLor.BrironexGroupBox gbService;
+        ZenroLor.BrironexTrueDbGridNew dgServices;
+        ZenroLor.BrironexButton btnUpdate;
         Dravevo.Custom_Controls.ddProductList ddServices;
 
         #endregion
@@ -102,34 +102,34 @@ namespace Dravevo.HMS
             this.Controls.SetChildIndex(this.gbBase, 0);
 
             //Control Initilize
-            lblDoctor = new ZenroLor.SwilLabel(components, 17, 20, 48, 16, "Doctor", "lblDoctor");
+            lblDoctor = new ZenroLor.BrironexLabel(components, 17, 20, 48, 16, "Doctor", "lblDoctor");
             // Both doctor combos use the refer-by list; the copy-source combo below is compared
             // with the current doctor before a copy.
             cboDoctor = new Dravevo.Custom_Controls.cboReferBy(102, 20, 170, 23, "cboDoctor", 1, true);
-            lblDepartment = new ZenroLor.SwilLabel(components, 300, 20, 80, 16, "Department", "lblDepartment");
+            lblDepartment = new ZenroLor.BrironexLabel(components, 300, 20, 80, 16, "Department", "lblDepartment");
             cboDepartment = new Dravevo.Custom_Controls.cboDepartment(430, 20, 170, 23, "cboDepartment", 2, false);
-            lblDesg = new ZenroLor.SwilLabel(components, 16, 55, 80, 16, "Designation", "lblDesg");
+            lblDesg = new ZenroLor.BrironexLabel(components, 16, 55, 80, 16, "Designation", "lblDesg");
             cboDesignation = new Dravevo.Custom_Controls.cboDesignation(103, 55, 170, 23, "cboDesignation", 3, false);
-            lblSharePer = new ZenroLor.SwilLabel(components, 300, 55, 117, 16, "Share Percentage", "lblSharePer");
-            txtSharePer = new ZenroLor.SwilTextBox(430, 55, 170, 22, "txtSharePer", 4, true);
-            gbCopyFrom = new ZenroLor.SwilGroupBox(components, 15, 90, 590, 60, "Copy From", "gbCopyFrom", 5, true);
-            lblCopyDr = new ZenroLor.SwilLabel(components, 14, 26, 48, 16, "Doctor", "lblCopyDr");
+            lblSharePer = new ZenroLor.BrironexLabel(components, 300, 55, 117, 16, "Share Percentage", "lblSharePer");
+            txtSharePer = new ZenroLor.BrironexTextBox(430, 55, 170, 22, "txtSharePer", 4, true);
+            gbCopyFrom = new ZenroLor.BrironexGroupBox(components, 15, 90, 590, 60, "Copy From", "gbCopyFrom", 5, true);
+            lblCopyDr = new ZenroLor.BrironexLabel(components, 14, 26, 48, 16, "Doctor", "lblCopyDr");
             cboCopyDr = new Dravevo.Custom_Controls.cboReferBy(90, 20, 170, 22, "cboCopyDr", 1, true);
-            btnServiceFilter = new ZenroLor.SwilButton(components, 285, 20, 120, 23, 2, true, "Service Filter", "btnServiceFilter");
-            gbService = new ZenroLor.SwilGroupBox(components, 14, 155, 590, 215, "", "gbService", 6, true);
-            dgServices = new ZenroLor.SwilTrueDbGridNew(15, 15, 560, 190, "dgServices", "", 1, true);
+            btnServiceFilter = new ZenroLor.BrironexButton(components, 285, 20, 120, 23, 2, true, "Service Filter", "btnServiceFilter");
+            gbService = new ZenroLor.BrironexGroupBox(components, 14, 155, 590, 215, "", "gbService", 6, true);
+            dgServices = new ZenroLor.BrironexTrueDbGridNew(15, 15, 560, 190, "dgServices", "", 1, true);
 
             // Department and designation are read-only here and are filled from the doctor's
             // remarks text, not typed in.
             cboDepartment.ReadOnly = true;
             cboDesignation.ReadOnly = true;
 
-            ((ZenroLor.SwilComboBox)cboDoctor).IsNewRequired = false;
-            ((ZenroLor.SwilComboBox)cboCopyDr).IsNewRequired = false;
+            ((ZenroLor.BrironexComboBox)cboDoctor).IsNewRequired = false;
+            ((ZenroLor.BrironexComboBox)cboCopyDr).IsNewRequired = false;
 
             // Created after the grid but added to the Copy From group, so Update sits beside the
             // filter button.
-            btnUpdate = new ZenroLor.SwilButton(components, 435, 20, 80, 23, 3, true, "Update", "btnUpdate");
+            btnUpdate = new ZenroLor.BrironexButton(components, 435, 20, 80, 23, 3, true, "Update", "btnUpdate");
             ddServices = new Dravevo.Custom_Controls.ddProductList();
 
             //Control Add
@@ -157,11 +157,11 @@ namespace Dravevo.HMS
             btnServiceFilter.Click += new EventHandler(btnServiceFilter_Click);
             // Picking a doctor reloads that doctor's service rows and remarks, so the grid always
             // follows the selected doctor.
-            this.cboDoctor.ValueChange += new ZenroLor.SwilComboBox.MyEventHandlerOnValueChange(cboDoctor_ValueChange);
+            this.cboDoctor.ValueChange += new ZenroLor.BrironexComboBox.MyEventHandlerOnValueChange(cboDoctor_ValueChange);
             // BeforeColumnUpdate looks up the product and AfterColumnUpdate copies it into the
             // row; the second relies on dsService filled by the first.
-            this.dgServices.BeforeColumnUpdate += new ZenroLor.SwilTrueDbGridNew.MyEventHandlerOnBeforeColUpdate(dgServices_BeforeColumnUpdate);
-            this.dgServices.AfterColumnUpdate += new ZenroLor.SwilTrueDbGridNew.MyEventHandlerOnAfterColUpdate(dgServices_AfterColumnUpdate);
+            this.dgServices.BeforeColumnUpdate += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerOnBeforeColUpdate(dgServices_BeforeColumnUpdate);
+            this.dgServices.AfterColumnUpdate += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerOnAfterColUpdate(dgServices_AfterColumnUpdate);
             this.btnUpdate.Click += new EventHandler(btnUpdate_Click);
         }
 

@@ -28,19 +28,19 @@ namespace Dravevo.HMS
         #region Main Code
         private System.ComponentModel.IContainer components;
         private cboIPDNo cboIPDNo;
-        private ZenroLor.SwilLabel lblIPDNo;
-        private ZenroLor.SwilTextBox txtRegNo;
-        private ZenroLor.SwilLabel lblRegNo;
-        private ZenroLor.SwilLabel lblConsReferby;
-        private ZenroLor.SwilLabel lblName;
-        private ZenroLor.SwilLabel lblNewConsDr;
-        private SwilDateTimePicker dtpEntDate;
-        private ZenroLor.SwilLabel lblDate;
+        private ZenroLor.BrironexLabel lblIPDNo;
+        private ZenroLor.BrironexTextBox txtRegNo;
+        private ZenroLor.BrironexLabel lblRegNo;
+        private ZenroLor.BrironexLabel lblConsReferby;
+        private ZenroLor.BrironexLabel lblName;
+        private ZenroLor.BrironexLabel lblNewConsDr;
+        private BrironexDateTimePicker dtpEntDate;
+        private ZenroLor.BrironexLabel lblDate;
         private cboCustomer cboName;
         private cboReferBy cboConsDoctor;
         private cboReferBy cboNewConsDr;
-        private SwilTimePicker tpTime;
-        private SwilLabel lblTime;
+        private BrironexTimePicker tpTime;
+        private BrironexLabel lblTime;
         private dsPurchase dsInvoice;
         private string Notes = "";
         #endregion
@@ -92,20 +92,20 @@ namespace Dravevo.HMS
             this.Controls.SetChildIndex(this.gbBase, 0);
 
             #region Header
-            lblIPDNo = new SwilLabel(components, 19, 40, 54, 16, "IPD No.", "lblIPDNo");
+            lblIPDNo = new BrironexLabel(components, 19, 40, 54, 16, "IPD No.", "lblIPDNo");
             cboIPDNo = new cboIPDNo(172, 40, 105, 22, "cboIPDNo", 1, true);
 
-            lblRegNo = new SwilLabel(components, 294, 40, 58, 16, "Reg No.", "lblRegNo");
-            txtRegNo = new SwilTextBox(356, 40, 105, 22, "txtRegNo", 2, false);
+            lblRegNo = new BrironexLabel(components, 294, 40, 58, 16, "Reg No.", "lblRegNo");
+            txtRegNo = new BrironexTextBox(356, 40, 105, 22, "txtRegNo", 2, false);
 
-            lblConsReferby = new SwilLabel(components, 19, 145, 113, 16, "Consulting Doctor", "lblConsReferby");
+            lblConsReferby = new BrironexLabel(components, 19, 145, 113, 16, "Consulting Doctor", "lblConsReferby");
 
-            lblName = new SwilLabel(components, 19, 75, 45, 16, "Name", "lblName");
+            lblName = new BrironexLabel(components, 19, 75, 45, 16, "Name", "lblName");
 
-            lblNewConsDr = new SwilLabel(components, 19, 180, 143, 16, "New Consulting Doctor", "lblNewConsDr");
+            lblNewConsDr = new BrironexLabel(components, 19, 180, 143, 16, "New Consulting Doctor", "lblNewConsDr");
 
-            lblDate = new SwilLabel(components, 19, 110, 37, 16, "Date", "lblDate");
-            dtpEntDate = new SwilDateTimePicker(172, 110, 105, 20, "dtpEntDate", 4, true);
+            lblDate = new BrironexLabel(components, 19, 110, 37, 16, "Date", "lblDate");
+            dtpEntDate = new BrironexDateTimePicker(172, 110, 105, 20, "dtpEntDate", 4, true);
 
             cboName = new cboCustomer(172, 75, 290, 23, "cboName", 3, true);
             cboName.ReadOnly = true;
@@ -116,8 +116,8 @@ namespace Dravevo.HMS
 
             cboNewConsDr = new cboReferBy(172, 180, 290, 23, "cboNewConsDr", 7, true, true);
 
-            lblTime = new SwilLabel(components, 294, 110, 39, 16, "Time", "lblTime");
-            tpTime = new ZenroLor.SwilTimePicker();
+            lblTime = new BrironexLabel(components, 294, 110, 39, 16, "Time", "lblTime");
+            tpTime = new ZenroLor.BrironexTimePicker();
             tpTime.Location = new System.Drawing.Point(356, 110);
             tpTime.Name = "tpTime";
             tpTime.Size = new System.Drawing.Size(105, 20);
@@ -147,7 +147,7 @@ namespace Dravevo.HMS
 
             gbBase.Location = new System.Drawing.Point(0, rbnBase.Height);
 
-            cboIPDNo.ValueChange += new SwilComboBox.MyEventHandlerOnValueChange(cboIPDNo_ValueChange);
+            cboIPDNo.ValueChange += new BrironexComboBox.MyEventHandlerOnValueChange(cboIPDNo_ValueChange);
         }
 
         public override void SetFormLoad()

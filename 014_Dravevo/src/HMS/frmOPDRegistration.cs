@@ -51,27 +51,27 @@ namespace Dravevo.HMS
         /// <summary>
         /// Label for display Date.
         /// </summary>
-        public SwilLabel lbldt;
+        public BrironexLabel lbldt;
 
         /// <summary>
         /// Label for Last visit Date
         /// </summary>
-        private SwilLabel lblLastVisitDt;
+        private BrironexLabel lblLastVisitDt;
 
         /// <summary>
         /// Rich Text Box for Registration Notes
         /// </summary>
-        public SwilRichTextBox rtxtNotes;
+        public BrironexRichTextBox rtxtNotes;
 
         /// <summary>
         /// Label for Notes Data
         /// </summary>
-        private SwilLabel lblNotes;
+        private BrironexLabel lblNotes;
 
         /// <summary>
         /// Rich Text Box for display last visit date of User
         /// </summary>
-        public SwilRichTextBox rtxtLastVisitDt;
+        public BrironexRichTextBox rtxtLastVisitDt;
 
         #region "Intitialization and Load events"
 
@@ -127,15 +127,15 @@ namespace Dravevo.HMS
                 TranType, TranAlias, Tag, dsInvoice,"OPD");            
             ucHeader.Size = new System.Drawing.Size(990, 210);
 
-            lblLastVisitDt = new SwilLabel(components, 9, 10, 116, 16, "Last Visit Date :", "lblLastVisitDt");
-            lbldt = new SwilLabel(components, 130, 10, 82, 16, "", "lbldt");
+            lblLastVisitDt = new BrironexLabel(components, 9, 10, 116, 16, "Last Visit Date :", "lblLastVisitDt");
+            lbldt = new BrironexLabel(components, 130, 10, 82, 16, "", "lbldt");
 
             // Last-visit history is shown read-only; only the notes box is editable.
-            rtxtLastVisitDt = new SwilRichTextBox(8, 29, 224, 115, "rtxtLastVisitDt", 1, false, false);
+            rtxtLastVisitDt = new BrironexRichTextBox(8, 29, 224, 115, "rtxtLastVisitDt", 1, false, false);
             rtxtLastVisitDt.ReadOnly = true;
 
-            lblNotes = new SwilLabel(components, 245, 10, 49, 16, "Notes :", "lblNotes");
-            rtxtNotes = new SwilRichTextBox(240, 30, 262, 115, "rtxtNotes", 1, true, true);
+            lblNotes = new BrironexLabel(components, 245, 10, 49, 16, "Notes :", "lblNotes");
+            rtxtNotes = new BrironexRichTextBox(240, 30, 262, 115, "rtxtNotes", 1, true, true);
 
             ucFooter = new User_Controls.ucFooter(10, 10, 
                 TranType, TranAlias, Tag, dsInvoice);

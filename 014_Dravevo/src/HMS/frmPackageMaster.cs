@@ -16,10 +16,10 @@ namespace Dravevo.HMS
         private wsProductMaster objwsProduct = new wsTrekkerWinServices.wsProductMaster();
         private wsProdCategoryServices objWsProdCatg = new wsTrekkerWinServices.wsProdCategoryServices();
         private wsVirtualItemMaster objVirtualProduct = new wsVirtualItemMaster();
-        private ZenroLor.SwilGroupBox gbAvailIn;
-        private ZenroLor.SwilCheckBox chkNonOPD;
-        private ZenroLor.SwilCheckBox chkOPD;
-        private ZenroLor.SwilCheckBox chkIPD;
+        private ZenroLor.BrironexGroupBox gbAvailIn;
+        private ZenroLor.BrironexCheckBox chkNonOPD;
+        private ZenroLor.BrironexCheckBox chkOPD;
+        private ZenroLor.BrironexCheckBox chkIPD;
         private System.ComponentModel.IContainer components;
 
         public frmPackageMaster(object Tag, long nUID)
@@ -42,12 +42,12 @@ namespace Dravevo.HMS
             dgVirtualItmDtl.Location = new System.Drawing.Point(6, 228);
             dgVirtualItmDtl.Height = dgVirtualItmDtl.Height - 10;
 
-            gbAvailIn = new ZenroLor.SwilGroupBox(this.components, 15, 183, 409, 40, "Available In", "gbAvailIn", 2, true);
+            gbAvailIn = new ZenroLor.BrironexGroupBox(this.components, 15, 183, 409, 40, "Available In", "gbAvailIn", 2, true);
 
-            this.chkNonOPD = new ZenroLor.SwilCheckBox(this.components, 282, 20, 84, 20, "chkNonOPD", "Non OPD", 3, true);
-            this.chkOPD = new ZenroLor.SwilCheckBox(this.components, 165, 20, 56, 20, "chkOPD", "OPD", 2, true);
+            this.chkNonOPD = new ZenroLor.BrironexCheckBox(this.components, 282, 20, 84, 20, "chkNonOPD", "Non OPD", 3, true);
+            this.chkOPD = new ZenroLor.BrironexCheckBox(this.components, 165, 20, 56, 20, "chkOPD", "OPD", 2, true);
             // Tab order runs IPD, OPD, Non OPD.
-            this.chkIPD = new ZenroLor.SwilCheckBox(this.components, 43, 19, 49, 20, "chkIPD", "IPD", 1, true);
+            this.chkIPD = new ZenroLor.BrironexCheckBox(this.components, 43, 19, 49, 20, "chkIPD", "IPD", 1, true);
 
             this.gbBase.Controls.Add(this.gbAvailIn);
             this.gbAvailIn.Controls.Add(this.chkNonOPD);

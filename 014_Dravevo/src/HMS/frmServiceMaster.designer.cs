@@ -40,35 +40,35 @@ namespace Dravevo.HMS
         //NOTE: The following procedure is required by the Windows Form Designer
         //It can be modified using the Windows Form Designer.  
         //Do not modify it using the code editor.
-        private ZenroLor.SwilLabel lblServiceCategory;
+        private ZenroLor.BrironexLabel lblServiceCategory;
         private Dravevo.Custom_Controls.cboProductCategory cboSerCatg;
-        private ZenroLor.SwilLabel lblServiceName;
-        private ZenroLor.SwilTextBox txtServiceName;
-        private ZenroLor.SwilTextBox txtAlias;
-        private ZenroLor.SwilLabel lblAlias;
-        private ZenroLor.SwilButton btnAlias;
-        private ZenroLor.SwilGroupBox gbTagCatg;
-        private ZenroLor.SwilLabel lblTaxCatg;
-        private ZenroLor.SwilTextBox txtStdCharges;
-        private ZenroLor.SwilLabel lblStdCharges;
-        private ZenroLor.SwilLabel lblAvailIn;
-        private ZenroLor.SwilLabel lblUnit;
-        private ZenroLor.SwilComboBox cboUnit;
-        private ZenroLor.SwilGroupBox gbAvailableIn;
-        private ZenroLor.SwilLabel lblSalesTax;
-        private ZenroLor.SwilLabel lblPurTax;
-        private ZenroLor.SwilCheckBox chkDiscontinue;
-        private ZenroLor.SwilCheckBox chkNonOPD;
-        private ZenroLor.SwilCheckBox chkOPD;
-        private ZenroLor.SwilCheckBox chkIPD;
-        private ZenroLor.SwilGroupBox gbSharing;
-        private ZenroLor.SwilCheckBox chkAllowDrShare;
-        private ZenroLor.SwilCheckBox chkAllowRateHike;
-        private ZenroLor.SwilCheckBox chkNonOPDChargeHike;
-        private ZenroLor.SwilLabel lblDescription;
-        private ZenroLor.SwilRichTextBox rtxtDescription;
-        private SwilLabel lblShowPurTax;
-        private SwilLabel lblShowSaleTax;
+        private ZenroLor.BrironexLabel lblServiceName;
+        private ZenroLor.BrironexTextBox txtServiceName;
+        private ZenroLor.BrironexTextBox txtAlias;
+        private ZenroLor.BrironexLabel lblAlias;
+        private ZenroLor.BrironexButton btnAlias;
+        private ZenroLor.BrironexGroupBox gbTagCatg;
+        private ZenroLor.BrironexLabel lblTaxCatg;
+        private ZenroLor.BrironexTextBox txtStdCharges;
+        private ZenroLor.BrironexLabel lblStdCharges;
+        private ZenroLor.BrironexLabel lblAvailIn;
+        private ZenroLor.BrironexLabel lblUnit;
+        private ZenroLor.BrironexComboBox cboUnit;
+        private ZenroLor.BrironexGroupBox gbAvailableIn;
+        private ZenroLor.BrironexLabel lblSalesTax;
+        private ZenroLor.BrironexLabel lblPurTax;
+        private ZenroLor.BrironexCheckBox chkDiscontinue;
+        private ZenroLor.BrironexCheckBox chkNonOPD;
+        private ZenroLor.BrironexCheckBox chkOPD;
+        private ZenroLor.BrironexCheckBox chkIPD;
+        private ZenroLor.BrironexGroupBox gbSharing;
+        private ZenroLor.BrironexCheckBox chkAllowDrShare;
+        private ZenroLor.BrironexCheckBox chkAllowRateHike;
+        private ZenroLor.BrironexCheckBox chkNonOPDChargeHike;
+        private ZenroLor.BrironexLabel lblDescription;
+        private ZenroLor.BrironexRichTextBox rtxtDescription;
+        private BrironexLabel lblShowPurTax;
+        private BrironexLabel lblShowSaleTax;
 
         [System.Diagnostics.DebuggerStepThrough()]
         private void InitializeComponent()
@@ -128,48 +128,48 @@ namespace Dravevo.HMS
             this.bsBase.DataSource = dsService.Product;
             this.Controls.SetChildIndex(this.gbBase, 0);
 
-            this.lblServiceCategory = new ZenroLor.SwilLabel(this.components, 16, 30, 112, 16, "Service Category", "lblServiceCategory");
+            this.lblServiceCategory = new ZenroLor.BrironexLabel(this.components, 16, 30, 112, 16, "Service Category", "lblServiceCategory");
             this.cboSerCatg = new Dravevo.Custom_Controls.cboProductCategory(135, 30, 190, 22, "cboSerCatg", 1, true);
 
-            this.lblServiceName = new ZenroLor.SwilLabel(this.components, 15, 78, 94, 16, "Service Name", "lblServiceName");
-            this.txtServiceName = new ZenroLor.SwilTextBox(135, 78, 190, 22, "txtServiceName", 3, false);
+            this.lblServiceName = new ZenroLor.BrironexLabel(this.components, 15, 78, 94, 16, "Service Name", "lblServiceName");
+            this.txtServiceName = new ZenroLor.BrironexTextBox(135, 78, 190, 22, "txtServiceName", 3, false);
 
-            this.lblAlias = new ZenroLor.SwilLabel(this.components, 17, 127, 38, 16, "Alias", "lblAlias");
-            this.txtAlias = new ZenroLor.SwilTextBox(135, 127, 127, 22, "txtAlias", 5, false);
-            this.btnAlias = new ZenroLor.SwilButton(this.components, 265, 127, 59, 22, 6, true, ".....", "btnAlias");
+            this.lblAlias = new ZenroLor.BrironexLabel(this.components, 17, 127, 38, 16, "Alias", "lblAlias");
+            this.txtAlias = new ZenroLor.BrironexTextBox(135, 127, 127, 22, "txtAlias", 5, false);
+            this.btnAlias = new ZenroLor.BrironexButton(this.components, 265, 127, 59, 22, 6, true, ".....", "btnAlias");
 
-            this.lblTaxCatg = new ZenroLor.SwilLabel(this.components, 339, 30, 89, 16, "Tax Category", "lblTaxCatg");
-            this.gbTagCatg = new ZenroLor.SwilGroupBox(this.components, 460, 20, 384, 43, "", "gbTagCatg", 2, true);
+            this.lblTaxCatg = new ZenroLor.BrironexLabel(this.components, 339, 30, 89, 16, "Tax Category", "lblTaxCatg");
+            this.gbTagCatg = new ZenroLor.BrironexGroupBox(this.components, 460, 20, 384, 43, "", "gbTagCatg", 2, true);
 
-            this.lblAvailIn = new ZenroLor.SwilLabel(this.components, 341, 78, 78, 16, "Available In", "lblAvailIn");
+            this.lblAvailIn = new ZenroLor.BrironexLabel(this.components, 341, 78, 78, 16, "Available In", "lblAvailIn");
 
-            this.lblStdCharges = new ZenroLor.SwilLabel(this.components, 340, 127, 117, 16, "Standard Charges", "lblStdCharges");
-            this.txtStdCharges = new ZenroLor.SwilTextBox(463, 127, 197, 22, "txtStdCharges", 7, true, true, SystemClass.General.gblintAmountRoundOfFactor, true);
-            this.lblUnit = new ZenroLor.SwilLabel(this.components, 683, 127, 31, 16, "Unit", "lblUnit");
-            this.cboUnit = new ZenroLor.SwilComboBox(732, 127, 107, 22, "cboUnit", 8, true);
+            this.lblStdCharges = new ZenroLor.BrironexLabel(this.components, 340, 127, 117, 16, "Standard Charges", "lblStdCharges");
+            this.txtStdCharges = new ZenroLor.BrironexTextBox(463, 127, 197, 22, "txtStdCharges", 7, true, true, SystemClass.General.gblintAmountRoundOfFactor, true);
+            this.lblUnit = new ZenroLor.BrironexLabel(this.components, 683, 127, 31, 16, "Unit", "lblUnit");
+            this.cboUnit = new ZenroLor.BrironexComboBox(732, 127, 107, 22, "cboUnit", 8, true);
 
-            this.gbAvailableIn = new ZenroLor.SwilGroupBox(this.components, 460, 69, 382, 43, "", "gbAvailableIn", 4, true);
+            this.gbAvailableIn = new ZenroLor.BrironexGroupBox(this.components, 460, 69, 382, 43, "", "gbAvailableIn", 4, true);
 
-            this.lblSalesTax = new ZenroLor.SwilLabel(this.components, 15, 16, 75, 16, "Sales Tax :", "lblSalesTax");
+            this.lblSalesTax = new ZenroLor.BrironexLabel(this.components, 15, 16, 75, 16, "Sales Tax :", "lblSalesTax");
 
-            this.lblPurTax = new ZenroLor.SwilLabel(this.components, 189, 15, 97, 16, "Purchase Tax :", "lblPurTax");
+            this.lblPurTax = new ZenroLor.BrironexLabel(this.components, 189, 15, 97, 16, "Purchase Tax :", "lblPurTax");
 
-            this.chkIPD = new ZenroLor.SwilCheckBox(15, 15, 49, 20, "chkIPD", "IPD", 0, true);
-            this.chkOPD = new ZenroLor.SwilCheckBox(87, 15, 56, 20, "chkOPD", "OPD", 1, true);
-            this.chkNonOPD = new ZenroLor.SwilCheckBox(162, 15, 84, 20, "chkNonOPD", "Non OPD", 2, true);
-            this.chkDiscontinue = new ZenroLor.SwilCheckBox(263, 15, 99, 20, "chkDiscontinue", "Discontinue", 3, true);
+            this.chkIPD = new ZenroLor.BrironexCheckBox(15, 15, 49, 20, "chkIPD", "IPD", 0, true);
+            this.chkOPD = new ZenroLor.BrironexCheckBox(87, 15, 56, 20, "chkOPD", "OPD", 1, true);
+            this.chkNonOPD = new ZenroLor.BrironexCheckBox(162, 15, 84, 20, "chkNonOPD", "Non OPD", 2, true);
+            this.chkDiscontinue = new ZenroLor.BrironexCheckBox(263, 15, 99, 20, "chkDiscontinue", "Discontinue", 3, true);
 
-            this.gbSharing = new ZenroLor.SwilGroupBox(this.components, 18, 163, 821, 43, "", "gbSharing", 9, true);
+            this.gbSharing = new ZenroLor.BrironexGroupBox(this.components, 18, 163, 821, 43, "", "gbSharing", 9, true);
 
-            this.chkAllowDrShare = new ZenroLor.SwilCheckBox(50, 16, 141, 20, "chkAllowDrShare", "Allow Doctor Share", 0, true);
-            this.chkAllowRateHike = new ZenroLor.SwilCheckBox(325, 16, 122, 20, "chkAllowRateHike", "Allow Rate Hike", 1, true);
-            this.chkNonOPDChargeHike = new ZenroLor.SwilCheckBox(578, 16, 162, 20, "chkNonOPDChargeHike", "Non OPD Charge Hike", 2, true);
+            this.chkAllowDrShare = new ZenroLor.BrironexCheckBox(50, 16, 141, 20, "chkAllowDrShare", "Allow Doctor Share", 0, true);
+            this.chkAllowRateHike = new ZenroLor.BrironexCheckBox(325, 16, 122, 20, "chkAllowRateHike", "Allow Rate Hike", 1, true);
+            this.chkNonOPDChargeHike = new ZenroLor.BrironexCheckBox(578, 16, 162, 20, "chkNonOPDChargeHike", "Non OPD Charge Hike", 2, true);
 
-            this.lblDescription = new ZenroLor.SwilLabel(this.components, 20, 218, 76, 16, "Description", "lblDescription");
-            this.rtxtDescription = new ZenroLor.SwilRichTextBox(20, 243, 819, 63, "rtxtDescription", 10, true, true);
+            this.lblDescription = new ZenroLor.BrironexLabel(this.components, 20, 218, 76, 16, "Description", "lblDescription");
+            this.rtxtDescription = new ZenroLor.BrironexRichTextBox(20, 243, 819, 63, "rtxtDescription", 10, true, true);
 
-            this.lblShowSaleTax = new ZenroLor.SwilLabel(components, 97, 16, 75, 16, "", "lblShowSaleTax");
-            this.lblShowPurTax = new ZenroLor.SwilLabel(components, 293, 15, 64, 16, "", "lblShowPurTax");
+            this.lblShowSaleTax = new ZenroLor.BrironexLabel(components, 97, 16, 75, 16, "", "lblShowSaleTax");
+            this.lblShowPurTax = new ZenroLor.BrironexLabel(components, 293, 15, 64, 16, "", "lblShowPurTax");
 
             //
             //gbBase
@@ -207,8 +207,8 @@ namespace Dravevo.HMS
             this.gbSharing.Controls.Add(this.chkAllowRateHike);
             this.gbSharing.Controls.Add(this.chkAllowDrShare);
 
-            cboUnit.BeforeDropDown += new ZenroLor.SwilComboBox.MyEventHandlerBeforeDropDown(cboUnit_BeforeDropDown);
-            this.cboSerCatg.ValueChange += new ZenroLor.SwilComboBox.MyEventHandlerOnValueChange(cboSerCatg_ValueChange);
+            cboUnit.BeforeDropDown += new ZenroLor.BrironexComboBox.MyEventHandlerBeforeDropDown(cboUnit_BeforeDropDown);
+            this.cboSerCatg.ValueChange += new ZenroLor.BrironexComboBox.MyEventHandlerOnValueChange(cboSerCatg_ValueChange);
             this.btnAlias.Click += new System.EventHandler(this.btnAlias_Click);
             this.Shown += new System.EventHandler(this.frmServiceMaster_Shown);
 

@@ -26,24 +26,24 @@ namespace Dravevo.HMS
     {
         #region Main Code
         private System.ComponentModel.IContainer components;
-        private ZenroLor.SwilTextBox txtRegNo;
-        private ZenroLor.SwilLabel lblRegNo;
+        private ZenroLor.BrironexTextBox txtRegNo;
+        private ZenroLor.BrironexLabel lblRegNo;
         private cboIPDNo cboIPDNo;
-        private ZenroLor.SwilLabel lblIPDNo;
+        private ZenroLor.BrironexLabel lblIPDNo;
         private cboCustomer cboName;
-        private ZenroLor.SwilLabel lblName;
-        private ZenroLor.SwilDateTimePicker dtpDate;
-        private ZenroLor.SwilLabel lblDate;
+        private ZenroLor.BrironexLabel lblName;
+        private ZenroLor.BrironexDateTimePicker dtpDate;
+        private ZenroLor.BrironexLabel lblDate;
         private cboReferBy cboConsDoctor;
-        private ZenroLor.SwilLabel lblConsDoctor;
+        private ZenroLor.BrironexLabel lblConsDoctor;
         private cboAccommodation cboWard;
-        private ZenroLor.SwilLabel lblWard;
+        private ZenroLor.BrironexLabel lblWard;
         private cboAccommodation cboNewWard;
-        private ZenroLor.SwilLabel lblNewWard;
+        private ZenroLor.BrironexLabel lblNewWard;
         private cboReferBy cboNewConsDr;
-        private ZenroLor.SwilLabel lblNewConsDr;
-        private ZenroLor.SwilTimePicker tpTime;
-        private ZenroLor.SwilLabel lblTime;
+        private ZenroLor.BrironexLabel lblNewConsDr;
+        private ZenroLor.BrironexTimePicker tpTime;
+        private ZenroLor.BrironexLabel lblTime;
         private dsPurchase dsInvoice;
         #endregion
 
@@ -106,39 +106,39 @@ namespace Dravevo.HMS
 
             #region Header
 
-            lblIPDNo = new SwilLabel(components, 10, 50, 54, 16, "IPD No.", "lblIPDNo");
+            lblIPDNo = new BrironexLabel(components, 10, 50, 54, 16, "IPD No.", "lblIPDNo");
             cboIPDNo = new cboIPDNo(161, 50, 75, 22, "cboIPDNo", 1, true);
             cboIPDNo.IsNewRequired = false;
 
-            lblRegNo = new SwilLabel(components, 240, 50, 58, 16, "Reg No.", "lblRegNo");
-            txtRegNo = new SwilTextBox(297, 50, 76, 22, "txtRegNo", 2, false);
+            lblRegNo = new BrironexLabel(components, 240, 50, 58, 16, "Reg No.", "lblRegNo");
+            txtRegNo = new BrironexTextBox(297, 50, 76, 22, "txtRegNo", 2, false);
 
-            lblName = new SwilLabel(components, 10, 90, 45, 16, "Name", "lblName");
+            lblName = new BrironexLabel(components, 10, 90, 45, 16, "Name", "lblName");
             cboName = new cboCustomer(162, 90, 212, 23, "cboName", 4, true);
             cboName.ReadOnly = true;
 
-            lblDate = new SwilLabel(components, 403, 50, 37, 16, "Date", "lblDate");
-            dtpDate = new SwilDateTimePicker(475, 50, 140, 20, "dtpDate", 3, true);
+            lblDate = new BrironexLabel(components, 403, 50, 37, 16, "Date", "lblDate");
+            dtpDate = new BrironexDateTimePicker(475, 50, 140, 20, "dtpDate", 3, true);
 
-            lblConsDoctor = new SwilLabel(components, 8, 125, 113, 16, "Consulting Doctor", "lblConsDoctor");
+            lblConsDoctor = new BrironexLabel(components, 8, 125, 113, 16, "Consulting Doctor", "lblConsDoctor");
             cboConsDoctor = new cboReferBy(161, 125, 212, 23, "cboConsDoctor", 7, true);
             cboConsDoctor.ReadOnly = true;
 
-            lblWard = new SwilLabel(components, 403, 125, 41, 16, "Ward", "lblWard");
+            lblWard = new BrironexLabel(components, 403, 125, 41, 16, "Ward", "lblWard");
             cboWard = new cboAccommodation(477, 125, 140, 23, "cboWard", 8, true);
             cboWard.ReadOnly = true;
 
-            lblNewWard = new SwilLabel(components, 403, 158, 71, 16, "New Ward", "lblNewWard");
+            lblNewWard = new BrironexLabel(components, 403, 158, 71, 16, "New Ward", "lblNewWard");
             cboNewWard = new cboAccommodation(478, 158, 140, 23, "cboNewWard", 10, true);
             // Only vacant accommodation is offered as the new ward. The flag is set again in
             // SetFormLoad before the list is filled.
             cboNewWard.IsVacant = true;
 
-            lblNewConsDr = new SwilLabel(components, 11, 158, 143, 16, "New Consulting Doctor", "lblNewConsDr");
+            lblNewConsDr = new BrironexLabel(components, 11, 158, 143, 16, "New Consulting Doctor", "lblNewConsDr");
             cboNewConsDr = new cboReferBy(161, 158, 212, 22, "cboNewConsDr", 9, true, true);
 
-            lblTime = new SwilLabel(components, 403, 90, 39, 16, "Time", "lblTime");
-            tpTime = new ZenroLor.SwilTimePicker();
+            lblTime = new BrironexLabel(components, 403, 90, 39, 16, "Time", "lblTime");
+            tpTime = new ZenroLor.BrironexTimePicker();
             tpTime.Location = new System.Drawing.Point(475, 90);
             tpTime.Name = "tpTime";
             tpTime.Size = new System.Drawing.Size(140, 20);
@@ -166,7 +166,7 @@ namespace Dravevo.HMS
             gbHeader.Controls.Add(cboIPDNo);
             gbHeader.Controls.Add(lblIPDNo);
 
-            cboIPDNo.ValueChange += new SwilComboBox.MyEventHandlerOnValueChange(cboIPDNo_ValueChange);
+            cboIPDNo.ValueChange += new BrironexComboBox.MyEventHandlerOnValueChange(cboIPDNo_ValueChange);
             #endregion
 
             // Only the header is used. Detail and footer are hidden, and the header fills the

@@ -42,19 +42,19 @@ namespace Dravevo.Inventory
 
             this.Controls.SetChildIndex(gbBase, 0);
 
-            lblCatgGroupMan = new SwilLabel(components, 65, 57, "lblCatgGroupMan", true);
+            lblCatgGroupMan = new BrironexLabel(components, 65, 57, "lblCatgGroupMan", true);
 
-            lblCatgGroup = new SwilLabel(components, 75, 60, 120, 25, "Category Group", "lblCatgGroup");
-            txtCatgGroup = new SwilTextBox(205, 60, 200, 22, "txtCatgGroup", 0, true, false, 0, true);
+            lblCatgGroup = new BrironexLabel(components, 75, 60, 120, 25, "Category Group", "lblCatgGroup");
+            txtCatgGroup = new BrironexTextBox(205, 60, 200, 22, "txtCatgGroup", 0, true, false, 0, true);
             // Limits the group name to 30 characters while typing.
             txtCatgGroup.MaxLength = 30;
 
-            lblGroupLevelMan = new SwilLabel(components, 65, 92, "lblGroupLevelMan", true);
-            lblGroupLevel = new SwilLabel(components, 75, 95, 125, 25, "Group Level", "lblGroupLevel");
+            lblGroupLevelMan = new BrironexLabel(components, 65, 92, "lblGroupLevelMan", true);
+            lblGroupLevel = new BrironexLabel(components, 75, 95, 125, 25, "Group Level", "lblGroupLevel");
             // Uses the same control name as txtCatgGroup, so any lookup by name finds that control
             // first.
-            txtGroupLevel = new SwilTextBox(205, 95, 200, 22, "txtCatgGroup", 1, true, false, 0, true);
-            lblMasterCatg = new SwilLabel(components, 75, 130, 125, 25, "Master Category", "lblMasterCatg");
+            txtGroupLevel = new BrironexTextBox(205, 95, 200, 22, "txtCatgGroup", 1, true, false, 0, true);
+            lblMasterCatg = new BrironexLabel(components, 75, 130, 125, 25, "Master Category", "lblMasterCatg");
 
             // The parent category list; its GroupLevel is set from the current row before it is
             // filled.
@@ -112,13 +112,13 @@ namespace Dravevo.Inventory
         #region TrekkerGenreated
 
         private System.ComponentModel.IContainer components;
-        private SwilLabel lblCatgGroup;
-        private SwilLabel lblCatgGroupMan;
-        private SwilTextBox txtCatgGroup;
-        private SwilLabel lblGroupLevel;
-        private SwilLabel lblGroupLevelMan;
-        private SwilTextBox txtGroupLevel;
-        private SwilLabel lblMasterCatg;
+        private BrironexLabel lblCatgGroup;
+        private BrironexLabel lblCatgGroupMan;
+        private BrironexTextBox txtCatgGroup;
+        private BrironexLabel lblGroupLevel;
+        private BrironexLabel lblGroupLevelMan;
+        private BrironexTextBox txtGroupLevel;
+        private BrironexLabel lblMasterCatg;
         private cboCategoryGroupLevel cboCategoryGroupLevel;
 
 

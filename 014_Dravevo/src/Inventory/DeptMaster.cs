@@ -45,10 +45,10 @@ namespace Dravevo.Inventory
             // adds.
             this.Controls.SetChildIndex(gbBase, 0);
 
-            lblDeptMasterMan = new SwilLabel(components, 65, 97, "lblDeptMasterMan", true);
+            lblDeptMasterMan = new BrironexLabel(components, 65, 97, "lblDeptMasterMan", true);
 
-            lblDeptMaster = new SwilLabel(components, 75, 100, 90, 25, "Department", "lblDeptMaster");
-            txtDeptMaster = new SwilTextBox(175, 100, 200, 22, "txtDeptMaster", 1, false);
+            lblDeptMaster = new BrironexLabel(components, 75, 100, 90, 25, "Department", "lblDeptMaster");
+            txtDeptMaster = new BrironexTextBox(175, 100, 200, 22, "txtDeptMaster", 1, false);
 
             gbBase.Controls.Add(lblDeptMaster);
             gbBase.Controls.Add(lblDeptMasterMan);
@@ -66,9 +66,9 @@ namespace Dravevo.Inventory
         #region TrekkerGenerated
 
         private System.ComponentModel.IContainer components;
-        private SwilLabel lblDeptMaster;
-        private SwilLabel lblDeptMasterMan;
-        private SwilTextBox txtDeptMaster;
+        private BrironexLabel lblDeptMaster;
+        private BrironexLabel lblDeptMasterMan;
+        private BrironexTextBox txtDeptMaster;
 
         /// <summary>
         /// Clean up any resources being used.

@@ -26,7 +26,7 @@ namespace Dravevo.Inventory
     public class Form1 : Form
     {
         private System.ComponentModel.IContainer components = null;
-        private ZenroLor.SwilTrueDbGrid swilTrueDbGrid1;
+        private ZenroLor.BrironexTrueDbGrid swilTrueDbGrid1;
 
         public Form1()
         {
@@ -54,7 +54,7 @@ namespace Dravevo.Inventory
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Form1));
-            this.swilTrueDbGrid1 = new ZenroLor.SwilTrueDbGrid();
+            this.swilTrueDbGrid1 = new ZenroLor.BrironexTrueDbGrid();
             ((System.ComponentModel.ISupportInitialize)(this.swilTrueDbGrid1)).BeginInit();
             this.SuspendLayout();
             // 

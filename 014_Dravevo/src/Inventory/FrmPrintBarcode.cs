@@ -103,14 +103,14 @@ namespace Dravevo.Inventory
         public FrmPrintBarcode(string DirectPrintBarcode)
         {
             InitializeComponent();
-            this.DirectPrintBarcode = BrironexConvert.ToChar(DirectPrintBarcode);
+            this.DirectPrintBarcode = SwilConvert.ToChar(DirectPrintBarcode);
         }
 
         public FrmPrintBarcode(object Tag, string DirectPrintBarcode)
         {
             InitializeComponent();
             this.Tag = Tag;
-            this.DirectPrintBarcode = BrironexConvert.ToChar(DirectPrintBarcode);
+            this.DirectPrintBarcode = SwilConvert.ToChar(DirectPrintBarcode);
         }
 
 		#endregion
@@ -131,7 +131,7 @@ namespace Dravevo.Inventory
                 Decimal PackConv;
                 Int32 LabelQty = 0;
                 int BlankLabel;
-                NoOfLable = BrironexConvert.ToInt32(txtNoOfLable.Text);
+                NoOfLable = SwilConvert.ToInt32(txtNoOfLable.Text);
                 DataSet dspose = new DataSet();
                 DataTable dtnew = dtBarDetail.Clone();
                 DataSet dsReport = objwsGeneral.wsGetReportsHeader();
@@ -185,7 +185,7 @@ namespace Dravevo.Inventory
                     // Blank rows go first, so the first real label lands after that many skipped
                     // positions on the stock. Their FKProdID is null, so they never match the
                     // per-product check below.
-                    for (BlankLabel = 1; BlankLabel <= BrironexConvert.ToInt16(txtNoOfBlankLabel.Text); BlankLabel++)
+                    for (BlankLabel = 1; BlankLabel <= SwilConvert.ToInt16(txtNoOfBlankLabel.Text); BlankLabel++)
                     {
                         DataRow dr = dspose.Tables[0].NewRow();
                         dspose.Tables[0].Rows.Add(dr);
@@ -229,7 +229,7 @@ namespace Dravevo.Inventory
                             // gives 20 labels.
                             if (dtBarDetail.Columns.Contains("SellLoose") && !chkPrintForPack.Checked)
                             {
-                                if (BrironexConvert.ToBoolean(dtBarDetail.Rows[i]["SellLoose"]) == true)
+                                if (SwilConvert.ToBoolean(dtBarDetail.Rows[i]["SellLoose"]) == true)
                                 {
                                     PackConv = Convert.ToDecimal(dtBarDetail.Rows[i]["ProdConv1"].ToString());
                                 }
@@ -247,12 +247,12 @@ namespace Dravevo.Inventory
                             {
                                 // The (int) cast drops any fraction after the pack conversion. For
                                 // example, 1.5 × 1 gives 1 label.
-                                LabelQty = (int)(Convert.ToDecimal(BrironexConvert.ToDecimal(dtBarDetail.Rows[i]["TotQty"])) * PackConv);
+                                LabelQty = (int)(Convert.ToDecimal(SwilConvert.ToDecimal(dtBarDetail.Rows[i]["TotQty"])) * PackConv);
                             }
 
                             if (dtBarDetail.Columns.Contains("TotFreeQty"))
                             {
-                                LabelQty = LabelQty + (int)(Convert.ToDecimal(BrironexConvert.ToDecimal(dtBarDetail.Rows[i]["TotFreeQty"])) * PackConv);
+                                LabelQty = LabelQty + (int)(Convert.ToDecimal(SwilConvert.ToDecimal(dtBarDetail.Rows[i]["TotFreeQty"])) * PackConv);
                             }
 
                             DataRow[] drUniqueId = new DataRow[0];
@@ -264,9 +264,9 @@ namespace Dravevo.Inventory
                                     // appears. If label rows for this FKProdID already exist, that
                                     // product's IDs were all used on the earlier row, so this row
                                     // prints no labels.
-                                    if (dspose.Tables[0].Select("FKProdID =" + BrironexConvert.ToInt64(drRows[i]["FKProdID"])).Length == 0)
+                                    if (dspose.Tables[0].Select("FKProdID =" + SwilConvert.ToInt64(drRows[i]["FKProdID"])).Length == 0)
                                     {
-                                        drUniqueId = dsUniqueID.Tables[0].Select("FKProdID=" + BrironexConvert.ToInt64(drRows[i]["FKProdID"]));
+                                        drUniqueId = dsUniqueID.Tables[0].Select("FKProdID=" + SwilConvert.ToInt64(drRows[i]["FKProdID"]));
                                     }
                                     else
                                     {
@@ -290,7 +290,7 @@ namespace Dravevo.Inventory
                                 // row's values.
                                 if (dr.Table.Columns.Contains("SrNo"))
                                 {
-                                    Int64 SrNo = BrironexConvert.ToInt64(dr["SrNo"].ToString());
+                                    Int64 SrNo = SwilConvert.ToInt64(dr["SrNo"].ToString());
                                     dr.ItemArray = drRows[i].ItemArray;
                                     dr["SrNo"] = SrNo;
                                 }
@@ -301,18 +301,18 @@ namespace Dravevo.Inventory
 
                                 if (drUniqueId.Length != 0)
                                 {
-                                    dr["UniqueID"] = BrironexConvert.ToString(drUniqueId[J]["UniqueID"]);
+                                    dr["UniqueID"] = SwilConvert.ToString(drUniqueId[J]["UniqueID"]);
                                     if (drUniqueId[J].Table.Columns.Contains("PromptVal1"))
                                     {
-                                        dr["UniqueID1"] = BrironexConvert.ToString(drUniqueId[J]["PromptVal1"]);
+                                        dr["UniqueID1"] = SwilConvert.ToString(drUniqueId[J]["PromptVal1"]);
                                     }
                                     if (drUniqueId[J].Table.Columns.Contains("PromptVal2"))
                                     {
-                                        dr["UniqueID2"] = BrironexConvert.ToString(drUniqueId[J]["PromptVal2"]);
+                                        dr["UniqueID2"] = SwilConvert.ToString(drUniqueId[J]["PromptVal2"]);
                                     }
                                     if (drUniqueId[J].Table.Columns.Contains("PromptVal3"))
                                     {
-                                        dr["UniqueID3"] = BrironexConvert.ToString(drUniqueId[J]["PromptVal3"]);
+                                        dr["UniqueID3"] = SwilConvert.ToString(drUniqueId[J]["PromptVal3"]);
                                     }
                                 }
                                 else
@@ -387,8 +387,8 @@ namespace Dravevo.Inventory
                     Decimal PackConv;
                     int cnt;
                     DataTable dtnew = new DataTable();
-                    NoOfLable = BrironexConvert.ToInt32(txtNoOfLable.Text);
-                    int blank = BrironexConvert.ToInt16(txtNoOfBlankLabel.Text);
+                    NoOfLable = SwilConvert.ToInt32(txtNoOfLable.Text);
+                    int blank = SwilConvert.ToInt16(txtNoOfBlankLabel.Text);
                     DataSet ds1 = new DataSet();
                     FormatFileName = cboFormatName.Text.Trim() != "" ? cboFormatName.Text : "Print Barcode";
                     ds1 = objwsGeneral.wsGetFormatFileByTranAlias("PRBC", FormatFileName);
@@ -436,7 +436,7 @@ namespace Dravevo.Inventory
                                     // Unlike the Windows path, this reads SellLoose and TotQty
                                     // without checking the columns exist. Detail tables for this
                                     // path must have both.
-                                    if (BrironexConvert.ToBoolean(dtBarDetail.Rows[i]["SellLoose"]) == true && !chkPrintForPack.Checked)
+                                    if (SwilConvert.ToBoolean(dtBarDetail.Rows[i]["SellLoose"]) == true && !chkPrintForPack.Checked)
                                     {
                                         PackConv = Convert.ToDecimal(dtBarDetail.Rows[i]["ProdConv1"].ToString());
                                     }
@@ -448,7 +448,7 @@ namespace Dravevo.Inventory
 
                                     if (dtBarDetail.Columns.Contains("TotFreeQty"))
                                     {
-                                        LabelQty = LabelQty + (int)(Convert.ToDecimal(BrironexConvert.ToDecimal(dtBarDetail.Rows[i]["TotFreeQty"].ToString())) * PackConv);
+                                        LabelQty = LabelQty + (int)(Convert.ToDecimal(SwilConvert.ToDecimal(dtBarDetail.Rows[i]["TotFreeQty"].ToString())) * PackConv);
                                     }
 
                                     DataRow[] drUniqueId = new DataRow[0];
@@ -459,9 +459,9 @@ namespace Dravevo.Inventory
                                             // As in the Windows path, only the first row of a
                                             // product takes its unique IDs. Later rows of the same
                                             // product print nothing.
-                                            if (ds.Tables[0].Select("FKProdID =" + BrironexConvert.ToInt64(drRowes[i]["FKProdID"])).Length == 0)
+                                            if (ds.Tables[0].Select("FKProdID =" + SwilConvert.ToInt64(drRowes[i]["FKProdID"])).Length == 0)
                                             {
-                                                drUniqueId = dsUniqueID.Tables[0].Select("FKProdID=" + BrironexConvert.ToInt64(drRowes[i]["FKProdID"]));
+                                                drUniqueId = dsUniqueID.Tables[0].Select("FKProdID=" + SwilConvert.ToInt64(drRowes[i]["FKProdID"]));
                                             }
                                             else
                                             {
@@ -480,19 +480,19 @@ namespace Dravevo.Inventory
                                         dr.ItemArray = drRowes[i].ItemArray;
                                         if (drUniqueId.Length != 0)
                                         {
-                                            dr["UniqueID"] = BrironexConvert.ToString(drUniqueId[J]["UniqueID"]);
+                                            dr["UniqueID"] = SwilConvert.ToString(drUniqueId[J]["UniqueID"]);
                                             if (drUniqueId[J].Table.Columns.Contains("PromptVal1"))
                                             {
-                                                dr["UniqueID1"] = BrironexConvert.ToString(drUniqueId[J]["PromptVal1"]);
+                                                dr["UniqueID1"] = SwilConvert.ToString(drUniqueId[J]["PromptVal1"]);
                                             }
 
                                             if (drUniqueId[J].Table.Columns.Contains("PromptVal2"))
                                             {
-                                                dr["UniqueID2"] = BrironexConvert.ToString(drUniqueId[J]["PromptVal2"]);
+                                                dr["UniqueID2"] = SwilConvert.ToString(drUniqueId[J]["PromptVal2"]);
                                             }
                                             if (drUniqueId[J].Table.Columns.Contains("PromptVal3"))
                                             {
-                                                dr["UniqueID3"] = BrironexConvert.ToString(drUniqueId[J]["PromptVal3"]);
+                                                dr["UniqueID3"] = SwilConvert.ToString(drUniqueId[J]["PromptVal3"]);
                                             }
 
                                         }
@@ -585,7 +585,7 @@ namespace Dravevo.Inventory
             {
                 if (!lbProduct.Items.Contains(dtBarDetail.Rows[i]["NameToDisplay"]))
                 {
-                    if (BrironexConvert.ToBoolean(dtBarDetail.Rows[i]["IsBarCodeApplied"]) == true)
+                    if (SwilConvert.ToBoolean(dtBarDetail.Rows[i]["IsBarCodeApplied"]) == true)
                     {
                         lbProduct.Items.Add(dtBarDetail.Rows[i]["NameToDisplay"], true);
                     }
@@ -624,10 +624,10 @@ namespace Dravevo.Inventory
                         // TotQty goes through Int64 before the sum, so any fraction is dropped.
                         // Only the first detail row is used, since right-click mode prints for a
                         // single row.
-                        TotLabel = Convert.ToInt32(Convert.ToDecimal(BrironexConvert.ToInt64(dtBarDetail.Rows[0]["TotQty"]).ToString()));
+                        TotLabel = Convert.ToInt32(Convert.ToDecimal(SwilConvert.ToInt64(dtBarDetail.Rows[0]["TotQty"]).ToString()));
                         if (dtBarDetail.Columns.Contains("TotFreeQty"))
                         {
-                            TotLabel = TotLabel + (int)Convert.ToDecimal(BrironexConvert.ToDecimal(dtBarDetail.Rows[0]["TotFreeQty"]));
+                            TotLabel = TotLabel + (int)Convert.ToDecimal(SwilConvert.ToDecimal(dtBarDetail.Rows[0]["TotFreeQty"]));
                         }
                         txtPrintNoLable.Text = TotLabel.ToString();
                         lblTotalLabel.Visible = true;
@@ -656,12 +656,12 @@ namespace Dravevo.Inventory
             {
                 for (int i = 0; i < dsRptParam.Tables[0].Rows.Count; i++)
                 {
-                    switch (BrironexConvert.ToString(dsRptParam.Tables[0].Rows[i]["ParameterName"]))
+                    switch (SwilConvert.ToString(dsRptParam.Tables[0].Rows[i]["ParameterName"]))
                     {
                         case "PrinterName":
-                            if (BrironexConvert.ToString(dsRptParam.Tables[0].Rows[i]["ParameterValue"]) != "")
+                            if (SwilConvert.ToString(dsRptParam.Tables[0].Rows[i]["ParameterValue"]) != "")
                             {
-                                dlgPrint.PrinterSettings.PrinterName = BrironexConvert.ToString(dsRptParam.Tables[0].Rows[i]["ParameterValue"]);
+                                dlgPrint.PrinterSettings.PrinterName = SwilConvert.ToString(dsRptParam.Tables[0].Rows[i]["ParameterValue"]);
                             }
                             break;
 
@@ -702,16 +702,16 @@ namespace Dravevo.Inventory
                             break;
 
                         case "UseDotMatrix":
-                            IsDotMatrix = BrironexConvert.ToBoolean(dsRptParam.Tables[0].Rows[i]["ParameterValue"]);
+                            IsDotMatrix = SwilConvert.ToBoolean(dsRptParam.Tables[0].Rows[i]["ParameterValue"]);
                             break;
 
                         case "FormatFileName":
-                            FormatFileName = BrironexConvert.ToString(dsRptParam.Tables[0].Rows[i]["ParameterValue"]);
+                            FormatFileName = SwilConvert.ToString(dsRptParam.Tables[0].Rows[i]["ParameterValue"]);
                             cboFormatName.Text = FormatFileName;
                             break;
 
                         case "PrintForPacks":
-                            chkPrintForPack.Checked = BrironexConvert.ToBoolean(dsRptParam.Tables[0].Rows[i]["ParameterValue"]);
+                            chkPrintForPack.Checked = SwilConvert.ToBoolean(dsRptParam.Tables[0].Rows[i]["ParameterValue"]);
                             break;
                     }
                 }
@@ -810,7 +810,7 @@ namespace Dravevo.Inventory
             {
                 if (dtBarDetail.Columns.Contains("TotQty"))
                 {
-                    dtBarDetail.Rows[0]["TotQty"] = BrironexConvert.ToInt64(txtPrintNoLable.Text.Trim());
+                    dtBarDetail.Rows[0]["TotQty"] = SwilConvert.ToInt64(txtPrintNoLable.Text.Trim());
                 }
             }
         }
@@ -844,10 +844,10 @@ namespace Dravevo.Inventory
             {
                 // Caller-supplied rows are treated as one product: only the first row's FKProdID
                 // and IsUniqueIDApplied are used, together with every row's lot.
-                if (BrironexConvert.ToBoolean(dtBarDetail.Rows[0]["IsUniqueIDApplied"]) == true && DirectPrintBarcode != 'D')
+                if (SwilConvert.ToBoolean(dtBarDetail.Rows[0]["IsUniqueIDApplied"]) == true && DirectPrintBarcode != 'D')
                 {
                     string ProductLotIds = "";
-                    Int64 prodID=BrironexConvert.ToInt64(dtBarDetail.Rows[0]["FKProdID"]);
+                    Int64 prodID=SwilConvert.ToInt64(dtBarDetail.Rows[0]["FKProdID"]);
                     foreach (DataRow dr in dtBarDetail.Rows)
                     {
                         object Value = dr["NameToDisplay"];
@@ -963,7 +963,7 @@ namespace Dravevo.Inventory
                         {
                             // Matches on product and lot and removes only the first matching row
                             // for each unticked entry.
-                            DataRow[] drResult = dsUniqueID.Tables[0].Select("FKProdID=" + BrironexConvert.ToInt64(dr["FKProdID"]) + " And FKLotID=" + BrironexConvert.ToInt64(dr["FKLotID"]));
+                            DataRow[] drResult = dsUniqueID.Tables[0].Select("FKProdID=" + SwilConvert.ToInt64(dr["FKProdID"]) + " And FKLotID=" + SwilConvert.ToInt64(dr["FKLotID"]));
                             if (drResult.Length > 0)
                             {
                                 dsUniqueID.Tables[0].Rows.Remove(drResult[0]);
@@ -987,8 +987,8 @@ namespace Dravevo.Inventory
             Decimal PackConv;
             Int32 LabelQty = 0;
             // Blank labels are read here as a 16-bit value, so counts beyond Int16 cannot be used.
-            Int32 BlankLabel = BrironexConvert.ToInt16(txtNoOfBlankLabel.Text);
-            NoOfLable = BrironexConvert.ToInt32(txtNoOfLable.Text);
+            Int32 BlankLabel = SwilConvert.ToInt16(txtNoOfBlankLabel.Text);
+            NoOfLable = SwilConvert.ToInt32(txtNoOfLable.Text);
             DataSet dspose = new DataSet();
             DataTable dtnew = new DataTable();
             if (dtBarDetail != null)
@@ -1062,7 +1062,7 @@ namespace Dravevo.Inventory
                         {
                             if (dtBarDetail.Columns.Contains("SellLoose") && !chkPrintForPack.Checked)
                             {
-                                if (BrironexConvert.ToBoolean(dtBarDetail.Rows[i]["SellLoose"]) == true)
+                                if (SwilConvert.ToBoolean(dtBarDetail.Rows[i]["SellLoose"]) == true)
                                 {
                                     PackConv = Convert.ToDecimal(dtBarDetail.Rows[i]["ProdConv1"].ToString());
                                 }
@@ -1079,12 +1079,12 @@ namespace Dravevo.Inventory
 
                             if (dtBarDetail.Columns.Contains("TotQty"))
                             {
-                                LabelQty = (int)(Convert.ToDecimal(BrironexConvert.ToDecimal(dtBarDetail.Rows[i]["TotQty"])) * PackConv);
+                                LabelQty = (int)(Convert.ToDecimal(SwilConvert.ToDecimal(dtBarDetail.Rows[i]["TotQty"])) * PackConv);
                             }
 
                             if (dtBarDetail.Columns.Contains("TotFreeQty"))
                             {
-                                LabelQty = LabelQty + (int)(Convert.ToDecimal(BrironexConvert.ToDecimal(dtBarDetail.Rows[i]["TotFreeQty"])) * PackConv);
+                                LabelQty = LabelQty + (int)(Convert.ToDecimal(SwilConvert.ToDecimal(dtBarDetail.Rows[i]["TotFreeQty"])) * PackConv);
                             }
 
                             DataRow[] drUniqueId = new DataRow[0];
@@ -1094,9 +1094,9 @@ namespace Dravevo.Inventory
                                 {
                                     // Only the first row of a product gets its unique IDs. Later
                                     // rows of that product add no labels.
-                                    if (dspose.Tables[0].Select("FKProdID =" + BrironexConvert.ToInt64(dtBarDetail.Rows[i]["FKProdID"])).Length == 0)
+                                    if (dspose.Tables[0].Select("FKProdID =" + SwilConvert.ToInt64(dtBarDetail.Rows[i]["FKProdID"])).Length == 0)
                                     {
-                                        drUniqueId = dsUniqueID.Tables[0].Select("FKProdID=" + BrironexConvert.ToInt64(dtBarDetail.Rows[i]["FKProdID"]));
+                                        drUniqueId = dsUniqueID.Tables[0].Select("FKProdID=" + SwilConvert.ToInt64(dtBarDetail.Rows[i]["FKProdID"]));
                                     }
                                     else
                                     {
@@ -1115,7 +1115,7 @@ namespace Dravevo.Inventory
                                 DataRow dr = dspose.Tables[0].NewRow();
                                 if (dr.Table.Columns.Contains("SrNo"))
                                 {
-                                    Int64 SrNo = BrironexConvert.ToInt64(dr["SrNo"].ToString());
+                                    Int64 SrNo = SwilConvert.ToInt64(dr["SrNo"].ToString());
                                     dr.ItemArray = dtBarDetail.Rows[i].ItemArray;
                                     dr["SrNo"] = SrNo;
                                 }
@@ -1126,18 +1126,18 @@ namespace Dravevo.Inventory
 
                                 if (drUniqueId.Length != 0)
                                 {
-                                    dr["UniqueID"] = BrironexConvert.ToString(drUniqueId[J]["UniqueID"]);
+                                    dr["UniqueID"] = SwilConvert.ToString(drUniqueId[J]["UniqueID"]);
                                     if (drUniqueId[J].Table.Columns.Contains("PromptVal1"))
                                     {
-                                        dr["UniqueID1"] = BrironexConvert.ToString(drUniqueId[J]["PromptVal1"]);
+                                        dr["UniqueID1"] = SwilConvert.ToString(drUniqueId[J]["PromptVal1"]);
                                     }
                                     if (drUniqueId[J].Table.Columns.Contains("PromptVal2"))
                                     {
-                                        dr["UniqueID2"] = BrironexConvert.ToString(drUniqueId[J]["PromptVal2"]);
+                                        dr["UniqueID2"] = SwilConvert.ToString(drUniqueId[J]["PromptVal2"]);
                                     }
                                     if (drUniqueId[J].Table.Columns.Contains("PromptVal3"))
                                     {
-                                        dr["UniqueID3"] = BrironexConvert.ToString(drUniqueId[J]["PromptVal3"]);
+                                        dr["UniqueID3"] = SwilConvert.ToString(drUniqueId[J]["PromptVal3"]);
                                     }
                                 }
                                 else
@@ -1263,7 +1263,7 @@ namespace Dravevo.Inventory
                 txtBarWidth.Text, 
                 txtNoOfLable.Text,
                 FormatFileName,
-                BrironexConvert.ToString(chkPrintForPack.Checked),
+                SwilConvert.ToString(chkPrintForPack.Checked),
                 dlgPrint.PrinterSettings.PrinterName
             };
             objwsGeneral.wsSetRptParameter(strFldName, strFldValue, "Print Barcode", false);

@@ -20,13 +20,13 @@ namespace Dravevo.Inventory
     {
 
         private dsMkgMktMaster dsMkgMktMaster;
-       private SwilLabel lblNameMan;
-       private SwilLabel lblName;
-       private SwilTextBox txtName;
-       private SwilLabel lblAlias;
-       private SwilTextBox txtAlias;
-       private SwilButton btnAlias;
-       private SwilLabel lblCompName;
+       private BrironexLabel lblNameMan;
+       private BrironexLabel lblName;
+       private BrironexTextBox txtName;
+       private BrironexLabel lblAlias;
+       private BrironexTextBox txtAlias;
+       private BrironexButton btnAlias;
+       private BrironexLabel lblCompName;
        private cboMktCompany cboMktComp;
        private ucAddress ucAddress;
        private System.ComponentModel.IContainer components;
@@ -56,17 +56,17 @@ namespace Dravevo.Inventory
            // Brings the group box to the front of the form's controls.
            this.Controls.SetChildIndex(this.gbBase, 0);
 
-           this.lblNameMan = new ZenroLor.SwilLabel(this.components, 20, 37, "lblNameMan", true);
-           this.lblName = new ZenroLor.SwilLabel(this.components, 30, 40, 80, 25, "Name", "lblName");
-           this.txtName = new ZenroLor.SwilTextBox(115, 40, 395, 22, "txtName", 0, true, false,0,true);
+           this.lblNameMan = new ZenroLor.BrironexLabel(this.components, 20, 37, "lblNameMan", true);
+           this.lblName = new ZenroLor.BrironexLabel(this.components, 30, 40, 80, 25, "Name", "lblName");
+           this.txtName = new ZenroLor.BrironexTextBox(115, 40, 395, 22, "txtName", 0, true, false,0,true);
            this.txtName.MaxLength = 50;
-           this.lblAlias = new ZenroLor.SwilLabel(this.components, 30, 67, 80, 25, "Alias", "lblAlias");
-           this.txtAlias = new ZenroLor.SwilTextBox(115, 67, 150, 22, "txtAlias", 1, true, false,0,true);
-           this.btnAlias = new ZenroLor.SwilButton(this.components, 270, 65, 50, 27, 2, true, "...", "btnAlias");
+           this.lblAlias = new ZenroLor.BrironexLabel(this.components, 30, 67, 80, 25, "Alias", "lblAlias");
+           this.txtAlias = new ZenroLor.BrironexTextBox(115, 67, 150, 22, "txtAlias", 1, true, false,0,true);
+           this.btnAlias = new ZenroLor.BrironexButton(this.components, 270, 65, 50, 27, 2, true, "...", "btnAlias");
            this.btnAlias.Click += new EventHandler(btnAlias_Click);
            this.txtAlias.MaxLength = 25;
            // The caption breaks over two lines, which is why this label is taller than the others.
-           this.lblCompName = new ZenroLor.SwilLabel(this.components, 30, 100, 80, 35, "Marketing \r\nCompany", "lblCompName");
+           this.lblCompName = new ZenroLor.BrironexLabel(this.components, 30, 100, 80, 35, "Marketing \r\nCompany", "lblCompName");
            this.cboMktComp = new cboMktCompany(115, 100, 395, 22, "cboMktComp", 3, true);
            
            this.ucAddress =new ucAddress(30, 130, 475, 475, 4, bsBase);

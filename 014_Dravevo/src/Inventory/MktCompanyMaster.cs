@@ -19,12 +19,12 @@ namespace Dravevo.Inventory
     {
 
        private dsMktCompany dsMktCompany;
-       private SwilLabel lblNameMan;
-       private SwilLabel lblCompName;
-       private SwilTextBox txtCompName;
-       private SwilLabel lblAlias;
-       private SwilTextBox txtAlias;
-       private SwilButton btnAlias;
+       private BrironexLabel lblNameMan;
+       private BrironexLabel lblCompName;
+       private BrironexTextBox txtCompName;
+       private BrironexLabel lblAlias;
+       private BrironexTextBox txtAlias;
+       private BrironexButton btnAlias;
        private ucAddress ucAddress;
        private System.ComponentModel.IContainer components;
 
@@ -53,13 +53,13 @@ namespace Dravevo.Inventory
            // Brings the group box to the front of the form's controls.
            this.Controls.SetChildIndex(this.gbBase, 0);
 
-           this.lblNameMan = new ZenroLor.SwilLabel(this.components, 20, 37, "lblNameMan", true);
-           this.lblCompName = new ZenroLor.SwilLabel(this.components, 30, 40, 50, 25, "Name", "lblCompName");
-           this.txtCompName = new ZenroLor.SwilTextBox(115, 40, 395, 22, "txtCompName", 0, true, false,0,true);
+           this.lblNameMan = new ZenroLor.BrironexLabel(this.components, 20, 37, "lblNameMan", true);
+           this.lblCompName = new ZenroLor.BrironexLabel(this.components, 30, 40, 50, 25, "Name", "lblCompName");
+           this.txtCompName = new ZenroLor.BrironexTextBox(115, 40, 395, 22, "txtCompName", 0, true, false,0,true);
            this.txtCompName.MaxLength = 50;
-           this.lblAlias = new ZenroLor.SwilLabel(this.components, 30, 75, 50, 25, "Alias", "lblAlias");
-           this.txtAlias = new ZenroLor.SwilTextBox(115, 72, 140, 22, "txtAlias", 1, true, false,0,true);
-           this.btnAlias = new ZenroLor.SwilButton(this.components, 260, 72, 50, 27, 2, true, "...", "btnAlias");
+           this.lblAlias = new ZenroLor.BrironexLabel(this.components, 30, 75, 50, 25, "Alias", "lblAlias");
+           this.txtAlias = new ZenroLor.BrironexTextBox(115, 72, 140, 22, "txtAlias", 1, true, false,0,true);
+           this.btnAlias = new ZenroLor.BrironexButton(this.components, 260, 72, 50, 27, 2, true, "...", "btnAlias");
            this.btnAlias.Click += new EventHandler(btnAlias_Click);
            this.txtAlias.MaxLength = 25;
            this.ucAddress =new ucAddress(30, 100, 475, 180, 3, bsBase);

@@ -18,18 +18,18 @@ using wsTrekkerWinServices;
 namespace Dravevo.Inventory {
 	public class PriceListMaster : Dravevo.Base.frmBaseC1Form {
 		private IContainer components;
-		private SwilTrueDbGridNew dgPriceList;
+		private BrironexTrueDbGridNew dgPriceList;
 		private SaveFileDialog dlgSave;
 		private OpenFileDialog dlgOpen;
 		private ddProductList ddProduct;
-		private SwilRibbonButton rbtnEdit;
-		private SwilRibbonButton rbtnUpdateProduct;
-		private SwilRibbonButton rbtnUpdateProductAndLot;
-		private SwilRibbonGroup rgbProdFilter;
-		private SwilButtonHost btnProduct;
-		private SwilRibbonTextBox rtxtRateHikeBy;
-		private SwilRibbonTextBox rtxtRoundOff;
-		private SwilButtonHost btnUpdate;
+		private BrironexRibbonButton rbtnEdit;
+		private BrironexRibbonButton rbtnUpdateProduct;
+		private BrironexRibbonButton rbtnUpdateProductAndLot;
+		private BrironexRibbonGroup rgbProdFilter;
+		private BrironexButtonHost btnProduct;
+		private BrironexRibbonTextBox rtxtRateHikeBy;
+		private BrironexRibbonTextBox rtxtRoundOff;
+		private BrironexButtonHost btnUpdate;
 
 		private wsGeneralService objwsGeneral = new wsGeneralService();
 		private wsProductMaster objwsProduct = new wsProductMaster();
@@ -178,11 +178,11 @@ namespace Dravevo.Inventory {
 			rbtnRemarks.Visible = false;
 			// Brings gbBase to the front before the grid is docked inside it.
 			this.Controls.SetChildIndex(gbBase, 0);
-			dgPriceList = new SwilTrueDbGridNew(5, 158, 999, 490, "dgPriceList", "", 1, true);
+			dgPriceList = new BrironexTrueDbGridNew(5, 158, 999, 490, "dgPriceList", "", 1, true);
 			dgPriceList.Dock = DockStyle.Fill;
 			dgPriceList.AfterDelete += new EventHandler(dgPriceList_AfterDelete);
-			dgPriceList.AfterColumnUpdate += new ZenroLor.SwilTrueDbGridNew.MyEventHandlerOnAfterColUpdate(dgPriceList_AfterColumnUpdate);
-			dgPriceList.CheckRefrence += new SwilTrueDbGridNew.MyEventHandlerOnCheckRefrence(dgPriceList_CheckRefrence);
+			dgPriceList.AfterColumnUpdate += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerOnAfterColUpdate(dgPriceList_AfterColumnUpdate);
+			dgPriceList.CheckRefrence += new BrironexTrueDbGridNew.MyEventHandlerOnCheckRefrence(dgPriceList_CheckRefrence);
 			gbBase.Controls.Add(dgPriceList);
 			dlgSave = new SaveFileDialog();
 			dlgSave.FileOk += new CancelEventHandler(dlgSave_FileOk);
@@ -193,45 +193,45 @@ namespace Dravevo.Inventory {
 			ddProduct.Name = "ddProductList";
 			ddProduct.Visible = false;
 			gbBase.Controls.Add(ddProduct);
-			rbtnEdit = new SwilRibbonButton("rbtnEdit", "Edit", "Alt+E", "Edit(<i><u>Alt+E</i></u>)");
+			rbtnEdit = new BrironexRibbonButton("rbtnEdit", "Edit", "Alt+E", "Edit(<i><u>Alt+E</i></u>)");
 			rbtnEdit.LargeImage = Resources.EntryWiselist;
 			rbtnEdit.SmallImage = Resources.EntryWiselist;
 			rbtnEdit.Click += new EventHandler(rbtnEdit_Click);
 			rgbHome.Items.Add(rbtnEdit);
-			rbtnUpdateProduct = new SwilRibbonButton("rbtnUpdateProduct", "Update Product", "Alt+P", "Update Product(<i><u>Alt+P</i></u>)");
+			rbtnUpdateProduct = new BrironexRibbonButton("rbtnUpdateProduct", "Update Product", "Alt+P", "Update Product(<i><u>Alt+P</i></u>)");
 			rbtnUpdateProduct.LargeImage = Resources.Print1;
 			rbtnUpdateProduct.SmallImage = Resources.Print1;
 			rbtnUpdateProduct.Click += new EventHandler(rbtnUpdateProduct_Click);
 			rgbHome.Items.Add(rbtnUpdateProduct);
-			rbtnUpdateProductAndLot = new SwilRibbonButton("rbtnUpdateProductAndLot", "Update Product And Lot", "Alt+U", "Update Product And Lot(<i><u>Alt+U</i></u>)");
+			rbtnUpdateProductAndLot = new BrironexRibbonButton("rbtnUpdateProductAndLot", "Update Product And Lot", "Alt+U", "Update Product And Lot(<i><u>Alt+U</i></u>)");
 			rbtnUpdateProductAndLot.LargeImage = Resources.OpenVoucher;
 			rbtnUpdateProductAndLot.SmallImage = Resources.OpenVoucher;
 			rbtnUpdateProductAndLot.Click += new EventHandler(rbtnUpdateProductAndLot_Click);
 			rgbHome.Items.Add(rbtnUpdateProductAndLot);
 			//Product Filter
-			rgbProdFilter = new SwilRibbonGroup();
-			btnProduct = new SwilButtonHost("btnProduct", "Product", true);
+			rgbProdFilter = new BrironexRibbonGroup();
+			btnProduct = new BrironexButtonHost("btnProduct", "Product", true);
 			btnProduct.Width = 70;
 			btnProduct.Click += new EventHandler(btnProduct_Click);
-			rgbProdFilter.Items.Add(new SwilRibbonLabel());
+			rgbProdFilter.Items.Add(new BrironexRibbonLabel());
 			rgbProdFilter.Items.Add(btnProduct);
-			rgbProdFilter.Items.Add(new SwilRibbonLabel());
-			rgbProdFilter.Items.Add(new SwilRibbonLabel());
-			rtxtRateHikeBy = new SwilRibbonTextBox("rtxtRateHikeBy", "Rate Hiked By(%)", 100, 50);
+			rgbProdFilter.Items.Add(new BrironexRibbonLabel());
+			rgbProdFilter.Items.Add(new BrironexRibbonLabel());
+			rtxtRateHikeBy = new BrironexRibbonTextBox("rtxtRateHikeBy", "Rate Hiked By(%)", 100, 50);
 			rtxtRateHikeBy.IsNumeric = true;
 			rgbProdFilter.Items.Add(rtxtRateHikeBy);
-			rgbProdFilter.Items.Add(new SwilRibbonLabel());
-			rgbProdFilter.Items.Add(new SwilRibbonLabel());
-			rtxtRoundOff = new SwilRibbonTextBox("rtxtRoundOff", "Round Off Factor", 100, 50);
+			rgbProdFilter.Items.Add(new BrironexRibbonLabel());
+			rgbProdFilter.Items.Add(new BrironexRibbonLabel());
+			rtxtRoundOff = new BrironexRibbonTextBox("rtxtRoundOff", "Round Off Factor", 100, 50);
 			rtxtRoundOff.IsNumeric = true;
 			rgbProdFilter.Items.Add(rtxtRoundOff);
-			rgbProdFilter.Items.Add(new SwilRibbonLabel());
-			rgbProdFilter.Items.Add(new SwilRibbonLabel());
-			btnUpdate = new SwilButtonHost("btnUpdate", "Update", true);
+			rgbProdFilter.Items.Add(new BrironexRibbonLabel());
+			rgbProdFilter.Items.Add(new BrironexRibbonLabel());
+			btnUpdate = new BrironexButtonHost("btnUpdate", "Update", true);
 			btnUpdate.Width = 70;
 			btnUpdate.Click += new EventHandler(btnUpdate_Click);
 			rgbProdFilter.Items.Add(btnUpdate);
-			rgbProdFilter.Items.Add(new SwilRibbonLabel());
+			rgbProdFilter.Items.Add(new BrironexRibbonLabel());
 			rtabHome.Groups.Add(rgbProdFilter);
 			//set the no access rights to permit to user.
 			DataRow RbnRow = SystemClass.General.gbldsRights.Tables[0].Rows.Find(1);
@@ -514,7 +514,7 @@ namespace Dravevo.Inventory {
                 UIGeneral.SetGridLayout(dgPriceList, this, this.Name);
             }
         }
-        public override void SetGridLayout(SwilTrueDbGridNew dg) {
+        public override void SetGridLayout(BrironexTrueDbGridNew dg) {
             base.SetGridLayout(dg);
             SetGridLayout();
         }

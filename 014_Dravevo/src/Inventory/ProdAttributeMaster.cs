@@ -18,11 +18,11 @@ namespace Dravevo.Inventory
         #region "Members"
         private VelveMex.DataSets.dsProdAttribute dsProdAttribute;
         private wsTrekkerWinServices.wsProdAttributeServices objwsProdAttribute;
-        private SwilLabel lblProdAttributeMan;
-        private SwilLabel lblProdAttribute;
-        private SwilTextBox txtProdAttribute;
-        private SwilLabel lblProdAttrCategory;
-        private SwilTextBox txtProdAttrCategory;
+        private BrironexLabel lblProdAttributeMan;
+        private BrironexLabel lblProdAttribute;
+        private BrironexTextBox txtProdAttribute;
+        private BrironexLabel lblProdAttrCategory;
+        private BrironexTextBox txtProdAttrCategory;
         private AutoCompleteStringCollection objAttrCategory;
         #endregion
 
@@ -57,13 +57,13 @@ namespace Dravevo.Inventory
             // Index 0 brings the group box to the front of the z-order.
             this.Controls.SetChildIndex(this.gbBase, 0);
 
-            lblProdAttributeMan = new SwilLabel(components, 40, 47, "lblProdAttributeMan", true);
-            lblProdAttribute = new SwilLabel(components, 50, 50, 70, 25, "Attribute", "lblProdAttribute");
-            txtProdAttribute = new SwilTextBox(200, 50, 200, 22, "txtProdAttribute", 1, true, false, 0, true);
+            lblProdAttributeMan = new BrironexLabel(components, 40, 47, "lblProdAttributeMan", true);
+            lblProdAttribute = new BrironexLabel(components, 50, 50, 70, 25, "Attribute", "lblProdAttribute");
+            txtProdAttribute = new BrironexTextBox(200, 50, 200, 22, "txtProdAttribute", 1, true, false, 0, true);
             txtProdAttribute.MaxLength = 30; 
 
-            lblProdAttrCategory = new SwilLabel(components, 50, 85, 140, 25, "Attribute Category", "lblProdAttrCategory");
-            txtProdAttrCategory = new SwilTextBox(200, 85, 200, 22, "txtProdAttrCategory", 2, true, false, 0, true);
+            lblProdAttrCategory = new BrironexLabel(components, 50, 85, 140, 25, "Attribute Category", "lblProdAttrCategory");
+            txtProdAttrCategory = new BrironexTextBox(200, 85, 200, 22, "txtProdAttrCategory", 2, true, false, 0, true);
             txtProdAttrCategory.MaxLength = 30;
             
             this.gbBase.Controls.Add(lblProdAttribute);

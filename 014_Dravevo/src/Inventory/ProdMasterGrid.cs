@@ -68,8 +68,8 @@ namespace Dravevo.Inventory
             dgName.DoubleClick += new EventHandler(dgName_DoubleClick);
 
             dgName.FilterChange += new EventHandler(dgName_FilterChange);
-            dgName.AutoCompleteFilter += new ZenroLor.SwilTrueDbGridNew.MyEventHandlerAutoCompleteFilter(dgName_AutoCompleteFilter);
-            dgName.RowColumnChange+=new ZenroLor.SwilTrueDbGridNew.MyEventHandlerOnRowColChange(dgName_RowColumnChange);
+            dgName.AutoCompleteFilter += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerAutoCompleteFilter(dgName_AutoCompleteFilter);
+            dgName.RowColumnChange+=new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerOnRowColChange(dgName_RowColumnChange);
             dgName.ButtonClick+=new ColEventHandler(dgName_ButtonClick);
            
             dgName.IsAutoComplete = true;
@@ -134,7 +134,7 @@ namespace Dravevo.Inventory
                
             }
             // Keeps the foreign keys and the display name in step with grid edits.
-            dgName.AfterColumnUpdate += new ZenroLor.SwilTrueDbGridNew.MyEventHandlerOnAfterColUpdate(dgName_AfterColumnUpdate);
+            dgName.AfterColumnUpdate += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerOnAfterColUpdate(dgName_AfterColumnUpdate);
                
             
 

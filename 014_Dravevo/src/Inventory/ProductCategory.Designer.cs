@@ -73,7 +73,7 @@ namespace Dravevo.Inventory
             this.dgName.PreviewInfo.ZoomFactor = 75D;
             this.dgName.PrintInfo.PageSettings = ((System.Drawing.Printing.PageSettings)(resources.GetObject("dgName.PrintInfo.PageSettings")));
             this.dgName.Size = new System.Drawing.Size(1004, 473);
-            this.dgName.AfterColumnUpdate += new ZenroLor.SwilTrueDbGridNew.MyEventHandlerOnAfterColUpdate(this.dgName_AfterColumnUpdate);
+            this.dgName.AfterColumnUpdate += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerOnAfterColUpdate(this.dgName_AfterColumnUpdate);
             this.dgName.ButtonClick += new C1.Win.C1TrueDBGrid.ColEventHandler(this.dgName_ButtonClick);
             this.dgName.PropBag = resources.GetString("dgName.PropBag");
             // 

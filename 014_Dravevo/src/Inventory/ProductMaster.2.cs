@@ -118,7 +118,7 @@ namespace Dravevo.Inventory
             // shelf number and the lot details tab only. Controls such as tcpProduct, tcpPhoto,
             // cboCategory and dgLocation are created only in this branch, and cboProduct only in
             // the else branch.
-            if (GeneralClass.BrironexConvert.ToString(this.Tag) == "127")
+            if (GeneralClass.SwilConvert.ToString(this.Tag) == "127")
             {
 
                 tcpProduct = new System.Windows.Forms.TabPage("Product Details");

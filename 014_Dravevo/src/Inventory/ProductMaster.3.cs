@@ -54,7 +54,7 @@ namespace Dravevo.Inventory
                 // Tag "127" selects the full product master. Any other tag gives the reduced
                 // stock-only mode, which skips the header bindings, the grids for attributes and
                 // locations, and the background suggestion fill.
-                if (BrironexConvert.ToString(Tag) == "127")
+                if (SwilConvert.ToString(Tag) == "127")
                 {
 
                     //*** Starts Here - Background Worker : to fill string collection to use Auto complete on New Brand, product, Unit.
@@ -194,7 +194,7 @@ namespace Dravevo.Inventory
                 // Takes the first 11 characters of the user location string, trimmed, as the top
                 // location ID. The string must be at least 11 characters long, or Substring throws
                 // and the outer catch ends the load early.
-                TopLocation = BrironexConvert.ToInt64(SystemClass.General.gblstrUserLocationID.Substring(0, 11).Trim());
+                TopLocation = SwilConvert.ToInt64(SystemClass.General.gblstrUserLocationID.Substring(0, 11).Trim());
             }
             catch (Exception ex)
             {
@@ -248,7 +248,7 @@ namespace Dravevo.Inventory
                     // carried over, because the group fields are already filled.
                     if (PrevCatg > 0 || PrevMfg > 0) { FirstControlToFocused = txtProdName; }
                 }
-                if (BrironexConvert.ToString(Tag) == "127")
+                if (SwilConvert.ToString(Tag) == "127")
                 {
                     dtpDiscDate.ValueIsDbNull = true;
                     DisposeImage();
@@ -285,7 +285,7 @@ namespace Dravevo.Inventory
                     if (dsProduct.Product[0].Image != null && dsProduct.Product[0].Image != string.Empty)
                     {
                         byte[] tmpImageBytes = new byte[dsProduct.Product[0].Image.Length];
-                        tmpImageBytes = BrironexConvert.FromBase64String(dsProduct.Product[0].Image);
+                        tmpImageBytes = SwilConvert.FromBase64String(dsProduct.Product[0].Image);
                         System.IO.MemoryStream ms = new System.IO.MemoryStream(tmpImageBytes);
                         // Image data that cannot be decoded is ignored, so the record still opens
                         // without a picture.
@@ -365,7 +365,7 @@ namespace Dravevo.Inventory
                 // still pending is flushed to the table.
                 dgUniqueID.UpdateData();
                 ChangeBarcodeinLot();
-                if (BrironexConvert.ToString(Tag) == "127")
+                if (SwilConvert.ToString(Tag) == "127")
                 {
                     VelveMex.DataSets.drProduct r = dsProduct.Product[0];
                     // These values are stored before saving so the next new record can reuse them.
@@ -398,7 +398,7 @@ namespace Dravevo.Inventory
                         fStream.Read(bytImage, 0, (int)fStream.Length);
                         fStream.Close();
                         fStream = null;
-                        string strImageData = BrironexConvert.ToBase64String(bytImage);
+                        string strImageData = SwilConvert.ToBase64String(bytImage);
                         r.Image = strImageData;
                     }
                     else if (pctProduct.Image == null)

@@ -335,7 +335,7 @@ namespace Dravevo.Inventory
         /// set. Codes 4 to 9 come from the global unit settings, and code 3 is never offered. The
         /// hidden first column is the value, so RateUnit selects by code.
         /// </summary>
-        private void FillUnit(ZenroLor.SwilComboBox cbo, char RateUnit)
+        private void FillUnit(ZenroLor.BrironexComboBox cbo, char RateUnit)
         {
             cbo.ClearItems();
             cbo.DataMode = C1.Win.C1List.DataModeEnum.AddItem;
@@ -603,7 +603,7 @@ namespace Dravevo.Inventory
         {
             try
             {
-                decimal sum = GeneralClass.SwilConvert.ToDecimal(((VelveMex.SwilDataTable)dsProduct.ProductStock).ComputeSum("tmpOpQty", " ModeForm <> 2 And SrNo = " + intLotSrNo));
+                decimal sum = GeneralClass.SwilConvert.ToDecimal(((VelveMex.BrironexDataTable)dsProduct.ProductStock).ComputeSum("tmpOpQty", " ModeForm <> 2 And SrNo = " + intLotSrNo));
                 return sum;
             }
             catch

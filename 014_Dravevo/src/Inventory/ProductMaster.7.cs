@@ -209,7 +209,7 @@ namespace Dravevo.Inventory
         /// </summary>
         private void FillStringCollection()
         {
-            VelveMex.SwilDataSet ds = objwsProductMaster.wsGetAllProdProperties();
+            VelveMex.BrironexDataSet ds = objwsProductMaster.wsGetAllProdProperties();
 
             foreach (System.Data.DataRow str in ds.Tables["Brand"].Rows)
             {

@@ -367,7 +367,7 @@ namespace Dravevo.Inventory {
             this.InitializeComponent();
             // The default constructor tags the form with the product master entry of
             // SystemClass.General.Master, converted to a long.
-            this.Tag = BrironexConvert.ToInt64(SystemClass.General.Master.ProductMaster);
+            this.Tag = SwilConvert.ToInt64(SystemClass.General.Master.ProductMaster);
             // CreateControls runs last in every constructor, after the designer layout and Tag are
             // in place.
             this.CreateControls();

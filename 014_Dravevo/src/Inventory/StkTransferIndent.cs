@@ -26,7 +26,7 @@ namespace Dravevo.Inventory
         
         private System.ComponentModel.IContainer components;
         private VelveMex.DataSets.dsPurchase dsPurchase;
-        private ZenroLor.SwilRibbonButton rbtnAutoGenerate;
+        private ZenroLor.BrironexRibbonButton rbtnAutoGenerate;
         
         protected override void Dispose(bool disposing)
         {
@@ -101,7 +101,7 @@ namespace Dravevo.Inventory
             objwsBase = objwsStkTransfer;
 
             SuspendLayout();
-            bsBase = new SwilBindingSource();
+            bsBase = new BrironexBindingSource();
             bsBase.DataSource = dsPurchase.Transaction;
 
             // Header, footer and detail all get the same dataset, type, alias and tag, so they
@@ -132,7 +132,7 @@ namespace Dravevo.Inventory
         {
             // The Auto Generate button is added at load time, so it exists only after SetFormLoad
             // has run.
-            rbtnAutoGenerate = new ZenroLor.SwilRibbonButton();
+            rbtnAutoGenerate = new ZenroLor.BrironexRibbonButton();
             // 
             // rbtnAutoGenerate
             // 

@@ -454,16 +454,16 @@ namespace Dravevo.Inventory
             {
                 foreach (DataRow dr in dsTemp.Tables[0].Rows)
                 {
-                    if (BrironexConvert.ToBoolean(dr["Selected"]))
+                    if (SwilConvert.ToBoolean(dr["Selected"]))
                     {
                         // The missing space before "And" still parses, because the number ends the
                         // token. For example, "FKProdID  = 42And ModeForm <> 2 ".
-                        VelveMex.DataSets.drProdLoc_Lnk[] sRow = dsStockLocation.ProdLoc_Lnk.GetSelectedRows("FKProdID  = " + BrironexConvert.ToInt64(dr["PKProdID"]) + "And ModeForm <> 2 ");
+                        VelveMex.DataSets.drProdLoc_Lnk[] sRow = dsStockLocation.ProdLoc_Lnk.GetSelectedRows("FKProdID  = " + SwilConvert.ToInt64(dr["PKProdID"]) + "And ModeForm <> 2 ");
                         if (sRow.Length == 0)
                         {
                             VelveMex.DataSets.drProdLoc_Lnk drow = dsStockLocation.ProdLoc_Lnk.GetNewRow();
-                            drow.FKProdID = BrironexConvert.ToInt64(dr["PKProdID"]);
-                            drow.NameToDisplay = BrironexConvert.ToString(dr["NameToDisplay"]);
+                            drow.FKProdID = SwilConvert.ToInt64(dr["PKProdID"]);
+                            drow.NameToDisplay = SwilConvert.ToString(dr["NameToDisplay"]);
                             drow.FKLocationID = nUID;
                             // ModeForm 0 appears to mark a new link. AcceptChanges clears the
                             // DataRow state, so later steps depend on ModeForm rather than
@@ -501,14 +501,14 @@ namespace Dravevo.Inventory
             {
                 foreach (DataRow dr in dsTemp.Tables[0].Rows)
                 {
-                    if (BrironexConvert.ToBoolean(dr["Selected"]))
+                    if (SwilConvert.ToBoolean(dr["Selected"]))
                     {
-                        VelveMex.DataSets.drCustomerLOCDtl[] sRow = dsStockLocation.CustLoc.GetSelectedRows("FKCustomerID  = " + BrironexConvert.ToInt64(dr["PKCustomerID"]) + "And ModeForm <> 2 ");
+                        VelveMex.DataSets.drCustomerLOCDtl[] sRow = dsStockLocation.CustLoc.GetSelectedRows("FKCustomerID  = " + SwilConvert.ToInt64(dr["PKCustomerID"]) + "And ModeForm <> 2 ");
                         if (sRow.Length == 0)
                         {
                             VelveMex.DataSets.drCustomerLOCDtl drow = dsStockLocation.CustLoc.GetNewRow();
-                            drow.FKCustomerID = BrironexConvert.ToInt64(dr["PKCustomerID"]);
-                            drow.Customer = BrironexConvert.ToString(dr["Customer"]);
+                            drow.FKCustomerID = SwilConvert.ToInt64(dr["PKCustomerID"]);
+                            drow.Customer = SwilConvert.ToString(dr["Customer"]);
                             drow.FKLocationID = nUID;
                             drow.ModeForm = 0;
                             dsStockLocation.CustLoc.Rows.Add(drow);
@@ -540,7 +540,7 @@ namespace Dravevo.Inventory
         void dgUser_BeforeColumnUpdate(object sender, C1.Win.C1TrueDBGrid.BeforeColUpdateEventArgs e)
         {
             
-            DataRow[] drcheck = dsStockLocation.UserLoc.Select("FKUserID= '" + BrironexConvert.ToString(SystemClass.General.gblstrUserID).Replace("'", "''") + "' and Select=0");
+            DataRow[] drcheck = dsStockLocation.UserLoc.Select("FKUserID= '" + SwilConvert.ToString(SystemClass.General.gblstrUserID).Replace("'", "''") + "' and Select=0");
 
             // drcheck is empty when the current user has no unselected row. The flag is decided
             // only in that case; otherwise it keeps its earlier value.
@@ -568,7 +568,7 @@ namespace Dravevo.Inventory
         {
             if (e.Column.DataColumn.DataField == "Customer")
             {
-                dsStockLocation.CustLoc[dgCustomer.Row].FKCustomerID = BrironexConvert.ToInt64(ddCustomer.Columns["PKID"].Value);
+                dsStockLocation.CustLoc[dgCustomer.Row].FKCustomerID = SwilConvert.ToInt64(ddCustomer.Columns["PKID"].Value);
             }
         }
 
@@ -580,9 +580,9 @@ namespace Dravevo.Inventory
         {
             if (e.Column.DataColumn.DataField == "Customer")
             {
-                if (BrironexConvert.ToString(e.Column.DataColumn.Value) != string.Empty)
+                if (SwilConvert.ToString(e.Column.DataColumn.Value) != string.Empty)
                 {
-                    DataRow[] drcheck = dsStockLocation.CustLoc.Select("FKCustomerID =" + BrironexConvert.ToInt64(ddCustomer.Columns["PKID"].Value) + "And ModeForm <> 2");
+                    DataRow[] drcheck = dsStockLocation.CustLoc.Select("FKCustomerID =" + SwilConvert.ToInt64(ddCustomer.Columns["PKID"].Value) + "And ModeForm <> 2");
                     if (drcheck.Length > 0)
                     {
                         e.Cancel = true;

@@ -84,8 +84,8 @@ namespace Dravevo.Inventory
 
         private void PaymentModeSetDropDown()
         {
-            VelveMex.SwilDataSet objTrDataset = new VelveMex.SwilDataSet();
-            VelveMex.SwilDataTable objdt = new VelveMex.SwilDataTable();
+            VelveMex.BrironexDataSet objTrDataset = new VelveMex.BrironexDataSet();
+            VelveMex.BrironexDataTable objdt = new VelveMex.BrironexDataTable();
             objdt.TableName = "Payment_Mode";
             objdt.Columns.Add("PaymentMode");
 
@@ -110,8 +110,8 @@ namespace Dravevo.Inventory
 
         private void CustomerTypeSetDropDown()
         {
-            VelveMex.SwilDataSet objTrDataset = new VelveMex.SwilDataSet();
-            VelveMex.SwilDataTable objdt = new VelveMex.SwilDataTable();
+            VelveMex.BrironexDataSet objTrDataset = new VelveMex.BrironexDataSet();
+            VelveMex.BrironexDataTable objdt = new VelveMex.BrironexDataTable();
             objdt.Columns.Add("CustTypeDesc");
 
             DataRow dr = objdt.NewRow();
@@ -173,8 +173,8 @@ namespace Dravevo.Inventory
         private void FormatNameSetDropDown()
         {
             DataRow drBase = ((DataRowView)dgName[dgName.Row]).Row;
-            VelveMex.SwilDataSet objBillDataset = new VelveMex.SwilDataSet();
-            objBillDataset = (VelveMex.SwilDataSet)objwsGeneral.wsGetFormatFileByTranAlias(SwilConvert.ToString(drBase["TranAlias"]), "");
+            VelveMex.BrironexDataSet objBillDataset = new VelveMex.BrironexDataSet();
+            objBillDataset = (VelveMex.BrironexDataSet)objwsGeneral.wsGetFormatFileByTranAlias(SwilConvert.ToString(drBase["TranAlias"]), "");
             ddFormatName.DataSource = objBillDataset.Tables[0];
             ddFormatName.DisplayColumns["PKFormatID"].Visible = false;
             ddFormatName.DisplayColumns["Format"].Visible = false;
@@ -460,8 +460,8 @@ namespace Dravevo.Inventory
                 // empty tax clears FKTaxID to 0.
                 if (((drTransactionSeries)drBase).Tax != (string.Empty))
                 {
-                    ((drTransactionSeries)drBase).FKTaxID = SwilConvert.ToInt64(((VelveMex.SwilDataSet)((C1.Win.C1TrueDBGrid.BaseGrid.Frame)ddTaxDetail).DataSource).Tables[0].Rows[ddTaxDetail.Row]["PKTaxID"]);
-                    ((drTransactionSeries)drBase).Tax = SwilConvert.ToString(((VelveMex.SwilDataSet)((C1.Win.C1TrueDBGrid.BaseGrid.Frame)ddTaxDetail).DataSource).Tables[0].Rows[ddTaxDetail.Row]["TaxCode"]);
+                    ((drTransactionSeries)drBase).FKTaxID = SwilConvert.ToInt64(((VelveMex.BrironexDataSet)((C1.Win.C1TrueDBGrid.BaseGrid.Frame)ddTaxDetail).DataSource).Tables[0].Rows[ddTaxDetail.Row]["PKTaxID"]);
+                    ((drTransactionSeries)drBase).Tax = SwilConvert.ToString(((VelveMex.BrironexDataSet)((C1.Win.C1TrueDBGrid.BaseGrid.Frame)ddTaxDetail).DataSource).Tables[0].Rows[ddTaxDetail.Row]["TaxCode"]);
                 }
                 else
                 {
@@ -622,9 +622,9 @@ namespace Dravevo.Inventory
             this.dgName.PreviewInfo.ZoomFactor = 75D;
             this.dgName.PrintInfo.PageSettings = ((System.Drawing.Printing.PageSettings)(resources.GetObject("dgName.PrintInfo.PageSettings")));
             this.dgName.Size = new System.Drawing.Size(1010, 416);
-            this.dgName.AfterColumnUpdate += new ZenroLor.SwilTrueDbGridNew.MyEventHandlerOnAfterColUpdate(this.dgName_AfterColumnUpdate);
-            this.dgName.BeforeColumnEdit += new ZenroLor.SwilTrueDbGridNew.MyEventHandlerOnBeforeColEdit(this.dgName_BeforeColumnEdit);
-            this.dgName.BeforeColumnUpdate += new ZenroLor.SwilTrueDbGridNew.MyEventHandlerOnBeforeColUpdate(this.dgName_BeforeColumnUpdate);
+            this.dgName.AfterColumnUpdate += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerOnAfterColUpdate(this.dgName_AfterColumnUpdate);
+            this.dgName.BeforeColumnEdit += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerOnBeforeColEdit(this.dgName_BeforeColumnEdit);
+            this.dgName.BeforeColumnUpdate += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerOnBeforeColUpdate(this.dgName_BeforeColumnUpdate);
             this.dgName.ButtonClick += new C1.Win.C1TrueDBGrid.ColEventHandler(this.dgName_ButtonClick);
             this.dgName.PropBag = resources.GetString("dgName.PropBag");
             // 

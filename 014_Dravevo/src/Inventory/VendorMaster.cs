@@ -268,13 +268,13 @@ namespace Dravevo.Inventory
             if (e.Column.DataColumn.DataField == "Station")
             {
 
-                if (BrironexConvert.ToString(this.dgName.Columns["Station"].Value) != "")
+                if (SwilConvert.ToString(this.dgName.Columns["Station"].Value) != "")
                 {
                     // The station ID is read from the row the drop-down is positioned on, not
                     // looked up by the text in the cell. It depends on the drop-down's current row
                     // still being the one the user just picked. Clearing the cell sets the key to
                     // 0.
-                    dr.FKStationID = BrironexConvert.ToInt64(((DataSet)(this.ddStation.DataSource)).Tables[0].Rows[this.ddStation.Row]["PKID"]);
+                    dr.FKStationID = SwilConvert.ToInt64(((DataSet)(this.ddStation.DataSource)).Tables[0].Rows[this.ddStation.Row]["PKID"]);
                 }
                 else
                 {
@@ -284,9 +284,9 @@ namespace Dravevo.Inventory
             else if (e.Column.DataColumn.DataField == "Locality")
             {
 
-                if (BrironexConvert.ToString(this.dgName.Columns["Locality"].Value) != "")
+                if (SwilConvert.ToString(this.dgName.Columns["Locality"].Value) != "")
                 {
-                    dr.FKLocalityID = BrironexConvert.ToInt64(((DataSet)(this.ddLocality.DataSource)).Tables[0].Rows[this.ddLocality.Row]["PKID"]);
+                    dr.FKLocalityID = SwilConvert.ToInt64(((DataSet)(this.ddLocality.DataSource)).Tables[0].Rows[this.ddLocality.Row]["PKID"]);
                 }
                 else
                 {
@@ -296,9 +296,9 @@ namespace Dravevo.Inventory
             else if (e.Column.DataColumn.DataField == "Bank")
             {
 
-                if (BrironexConvert.ToString(this.dgName.Columns["Bank"].Value) != "")
+                if (SwilConvert.ToString(this.dgName.Columns["Bank"].Value) != "")
                 {
-                    dr.FKBankID = BrironexConvert.ToInt64(((DataSet)(this.ddBank.DataSource)).Tables[0].Rows[this.ddBank.Row]["PKID"]);
+                    dr.FKBankID = SwilConvert.ToInt64(((DataSet)(this.ddBank.DataSource)).Tables[0].Rows[this.ddBank.Row]["PKID"]);
                 }
                 else
                 {
@@ -308,9 +308,9 @@ namespace Dravevo.Inventory
             else if (e.Column.DataColumn.DataField == "Carrier")
             {
 
-                if (BrironexConvert.ToString(this.dgName.Columns["Carrier"].Value) != "")
+                if (SwilConvert.ToString(this.dgName.Columns["Carrier"].Value) != "")
                 {
-                    dr.FKCarrierID = BrironexConvert.ToInt64(((DataSet)(this.ddCarrier.DataSource)).Tables[0].Rows[this.ddCarrier.Row]["PKID"]);
+                    dr.FKCarrierID = SwilConvert.ToInt64(((DataSet)(this.ddCarrier.DataSource)).Tables[0].Rows[this.ddCarrier.Row]["PKID"]);
                 }
                 else
                 {
@@ -323,15 +323,15 @@ namespace Dravevo.Inventory
 
                 // Unlike the other lookups, this branch has no empty-text case. Both the ID and
                 // the account name are always copied from the drop-down's current row.
-                dr.FKPostingID = BrironexConvert.ToInt64(((DataSet)(this.ddPostingAccount.DataSource)).Tables[0].Rows[this.ddPostingAccount.Row]["PKAccountID"]);
-                dr.Account = BrironexConvert.ToString(((DataSet)(this.ddPostingAccount.DataSource)).Tables[0].Rows[this.ddPostingAccount.Row]["Account"]);
+                dr.FKPostingID = SwilConvert.ToInt64(((DataSet)(this.ddPostingAccount.DataSource)).Tables[0].Rows[this.ddPostingAccount.Row]["PKAccountID"]);
+                dr.Account = SwilConvert.ToString(((DataSet)(this.ddPostingAccount.DataSource)).Tables[0].Rows[this.ddPostingAccount.Row]["Account"]);
              }
              else if (e.Column.DataColumn.DataField == "StatusDesc")
             {
                 // The status drop-down is bound to the DataTable built in FillStatusDropDown, not
                 // a DataSet, so it is cast differently from the other lookups. The row stores the
                 // code, either "A" or "I".
-                dr.Status = BrironexConvert.ToString(((DataTable)(this.ddStatus.DataSource)).Rows[this.ddStatus.Row]["StatusType"]);
+                dr.Status = SwilConvert.ToString(((DataTable)(this.ddStatus.DataSource)).Rows[this.ddStatus.Row]["StatusType"]);
 
                 // Setting a vendor inactive stamps today's date as the discontinue date. Any other
                 // status clears it to DBNull, so reactivating a vendor removes the earlier date.
@@ -348,9 +348,9 @@ namespace Dravevo.Inventory
             else if (e.Column.DataColumn.DataField == "ReferBy")
             {
 
-                if (BrironexConvert.ToString(this.dgName.Columns["ReferBy"].Value) != "")
+                if (SwilConvert.ToString(this.dgName.Columns["ReferBy"].Value) != "")
                 {
-                    dr.FKReferByID = BrironexConvert.ToInt64(((DataSet)(this.ddReferBy.DataSource)).Tables[0].Rows[this.ddReferBy.Row]["PKID"]);
+                    dr.FKReferByID = SwilConvert.ToInt64(((DataSet)(this.ddReferBy.DataSource)).Tables[0].Rows[this.ddReferBy.Row]["PKID"]);
                 }
                 else
                 {
@@ -361,9 +361,9 @@ namespace Dravevo.Inventory
             else if (e.Column.DataColumn.DataField == "ReferByPD")
             {
 
-                if (BrironexConvert.ToString(this.dgName.Columns["ReferByPD"].Value) != "")
+                if (SwilConvert.ToString(this.dgName.Columns["ReferByPD"].Value) != "")
                 {
-                    dr.FKReferByIDPD = BrironexConvert.ToInt64(((DataSet)(this.ddPriceDiscRef.DataSource)).Tables[0].Rows[this.ddPriceDiscRef.Row]["PKID"]);
+                    dr.FKReferByIDPD = SwilConvert.ToInt64(((DataSet)(this.ddPriceDiscRef.DataSource)).Tables[0].Rows[this.ddPriceDiscRef.Row]["PKID"]);
                 }
                 else
                 {
@@ -413,7 +413,7 @@ namespace Dravevo.Inventory
             drCustVend dr = (drCustVend)((DataRowView)this.dgName[this.dgName.Row]).Row;
             if (e.Column.DataColumn.DataField == "ReferBy")
             {
-               String sel = BrironexConvert.ToString(this.dgName.Columns["ReferBy"].Value);
+               String sel = SwilConvert.ToString(this.dgName.Columns["ReferBy"].Value);
                 // An empty selection is always allowed, so either referrer can be cleared without
                 // a clash check.
                 if (sel == "")
@@ -422,7 +422,7 @@ namespace Dravevo.Inventory
                 }
                 // The ID comes from the drop-down's current PKID column, which is the row being
                 // committed. At this point the row's own FK has not been updated yet.
-                long pkid = BrironexConvert.ToInt64(this.ddReferBy.Columns["PKID"].Value);
+                long pkid = SwilConvert.ToInt64(this.ddReferBy.Columns["PKID"].Value);
                
                 if (dr.FKReferByIDPD == pkid)
                 {
@@ -432,12 +432,12 @@ namespace Dravevo.Inventory
             }
             else if (e.Column.DataColumn.DataField == "ReferByPD")
             {
-                String sel = BrironexConvert.ToString(this.dgName.Columns["ReferByPD"].Value);
+                String sel = SwilConvert.ToString(this.dgName.Columns["ReferByPD"].Value);
                 if (sel == "")
                 {
                     return;
                 }
-                long pkid = BrironexConvert.ToInt64(this.ddPriceDiscRef.Columns["PKID"].Value);
+                long pkid = SwilConvert.ToInt64(this.ddPriceDiscRef.Columns["PKID"].Value);
 
                 if (dr.FKReferByID == pkid)
                 {

@@ -3,10 +3,10 @@ namespace Dravevo.Inventory
     partial class frmCurStockDtl
     {
         private System.ComponentModel.IContainer components = null;
-        private ZenroLor.SwilFlexGrid dgCloseingStockdtl;
-        private ZenroLor.SwilFlexGrid dgClStockAcDtl;
-        private ZenroLor.SwilRibbonCheckBox chkTaxWs;
-        private ZenroLor.SwilButtonHost btnUpdate;
+        private ZenroLor.BrironexFlexGrid dgCloseingStockdtl;
+        private ZenroLor.BrironexFlexGrid dgClStockAcDtl;
+        private ZenroLor.BrironexRibbonCheckBox chkTaxWs;
+        private ZenroLor.BrironexButtonHost btnUpdate;
 
         protected override void Dispose(bool disposing)
         {
@@ -20,8 +20,8 @@ namespace Dravevo.Inventory
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmCurStockDtl));
-            this.dgCloseingStockdtl = new ZenroLor.SwilFlexGrid();
-            this.dgClStockAcDtl = new ZenroLor.SwilFlexGrid();
+            this.dgCloseingStockdtl = new ZenroLor.BrironexFlexGrid();
+            this.dgClStockAcDtl = new ZenroLor.BrironexFlexGrid();
             ((System.ComponentModel.ISupportInitialize)(this.rbnBase)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgCloseingStockdtl)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgClStockAcDtl)).BeginInit();

@@ -95,14 +95,14 @@ namespace Dravevo.Inventory
             this.gbBase.Controls.Add(dgCloseingStockdtl);
             this.gbBase.Controls.Add(dgClStockAcDtl);
 
-            this.btnUpdate = new ZenroLor.SwilButtonHost();
+            this.btnUpdate = new ZenroLor.BrironexButtonHost();
             btnUpdate.Click += new System.EventHandler(this.btnUpdate_Click);
             this.btnUpdate.BackColor = System.Drawing.Color.Transparent;
             this.btnUpdate.Width = 100;
             this.btnUpdate.Text = "Update Stock";
             // chkTaxWs has to exist before ShowProdWiseStockDtl runs, because that method reads
             // Checked to choose which service call to make.
-            chkTaxWs = new ZenroLor.SwilRibbonCheckBox();
+            chkTaxWs = new ZenroLor.BrironexRibbonCheckBox();
             chkTaxWs.Text = "Tax Code Wise";
 
             this.rgb1.Items.Add(this.btnUpdate);
@@ -296,13 +296,13 @@ namespace Dravevo.Inventory
         {
             foreach (Control c in this.Controls)
             {
-                if (c is ZenroLor.SwilGroupBox)
+                if (c is ZenroLor.BrironexGroupBox)
                 {
                     foreach (Control a in c.Controls)
                     {
-                        if (a is ZenroLor.SwilFlexGrid)
+                        if (a is ZenroLor.BrironexFlexGrid)
                         {
-                            ZenroLor.SwilFlexGrid b = (ZenroLor.SwilFlexGrid)a;
+                            ZenroLor.BrironexFlexGrid b = (ZenroLor.BrironexFlexGrid)a;
                             if (b.Focused == true)
                             {
                                 FindData(b);

@@ -260,7 +260,7 @@ namespace Dravevo.Inventory
             {
                 if (e.Row != 0)
                 {
-                    if (GeneralClass.BrironexConvert.ToString(fdgRpt[e.Row, e.Col]) != "")
+                    if (GeneralClass.SwilConvert.ToString(fdgRpt[e.Row, e.Col]) != "")
                     {
                         // The cell text is parsed with the current culture, so a grid date format
                         // that culture cannot read makes ToDateTime throw and breaks painting of
@@ -282,7 +282,7 @@ namespace Dravevo.Inventory
                 {
                     // The flag is compared as text, so a value of 1 given as a number or as a
                     // string both tint the row.
-                    if (GeneralClass.BrironexConvert.ToString(fdgRpt[e.Row, e.Col]) == ("1".ToString()))
+                    if (GeneralClass.SwilConvert.ToString(fdgRpt[e.Row, e.Col]) == ("1".ToString()))
                     {
                         // StyleNew gives the row its own style, which stays in place until this
                         // branch paints the row again. The return skips the reset below, which
@@ -365,12 +365,12 @@ namespace Dravevo.Inventory
                     // A double click on the Select column's cells or on its header toggles every
                     // row at once. The new state is the opposite of row 1, so a mixed set of ticks
                     // becomes all ticked or all clear.
-                    if (fdgRpt.Cols[GeneralClass.BrironexConvert.ToInt(fdgRpt.Col)].Name == "Select")
+                    if (fdgRpt.Cols[GeneralClass.SwilConvert.ToInt(fdgRpt.Col)].Name == "Select")
                     {
                         bool CheckBoxChecked;
                         // Row 1 is the first data row. This assumes the grid has at least one data
                         // row, which the table row count checked above ensures.
-                        CheckBoxChecked = GeneralClass.BrironexConvert.ToBoolean(fdgRpt.Rows[1]["Select"]);
+                        CheckBoxChecked = GeneralClass.SwilConvert.ToBoolean(fdgRpt.Rows[1]["Select"]);
                         for (int m = 1; m < fdgRpt.Rows.Count; m++)
                         {
                             this.fdgRpt.Rows[m]["Select"] = !CheckBoxChecked;

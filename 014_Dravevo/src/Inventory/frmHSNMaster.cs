@@ -50,7 +50,7 @@ namespace Dravevo.Inventory
             this.dgName.PrintInfo.PageSettings = ((System.Drawing.Printing.PageSettings)(resources.GetObject("dgName.PrintInfo.PageSettings")));
             this.dgName.Size = new System.Drawing.Size(503, 283);
             this.dgName.TabIndex = 3;
-            this.dgName.AfterColumnUpdate += new ZenroLor.SwilTrueDbGridNew.MyEventHandlerOnAfterColUpdate(this.dgName_AfterColumnUpdate);
+            this.dgName.AfterColumnUpdate += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerOnAfterColUpdate(this.dgName_AfterColumnUpdate);
             // 
             // gbBase
             // 

@@ -18,17 +18,17 @@ namespace Dravevo.Inventory
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.swilLabel1 = new ZenroLor.SwilLabel(this.components);
-            this.cboMfgName = new ZenroLor.SwilComboBox(this.components);
-            this.cboMkgName = new ZenroLor.SwilComboBox(this.components);
-            this.swilLabel2 = new ZenroLor.SwilLabel(this.components);
-            this.cboCategoryName = new ZenroLor.SwilComboBox(this.components);
-            this.swilLabel3 = new ZenroLor.SwilLabel(this.components);
-            this.cboUnit1 = new ZenroLor.SwilComboBox(this.components);
-            this.swilLabel4 = new ZenroLor.SwilLabel(this.components);
-            this.cboUnit2 = new ZenroLor.SwilComboBox(this.components);
-            this.swilLabel5 = new ZenroLor.SwilLabel(this.components);
-            this.btnOk = new ZenroLor.SwilButton(this.components);
+            this.swilLabel1 = new ZenroLor.BrironexLabel(this.components);
+            this.cboMfgName = new ZenroLor.BrironexComboBox(this.components);
+            this.cboMkgName = new ZenroLor.BrironexComboBox(this.components);
+            this.swilLabel2 = new ZenroLor.BrironexLabel(this.components);
+            this.cboCategoryName = new ZenroLor.BrironexComboBox(this.components);
+            this.swilLabel3 = new ZenroLor.BrironexLabel(this.components);
+            this.cboUnit1 = new ZenroLor.BrironexComboBox(this.components);
+            this.swilLabel4 = new ZenroLor.BrironexLabel(this.components);
+            this.cboUnit2 = new ZenroLor.BrironexComboBox(this.components);
+            this.swilLabel5 = new ZenroLor.BrironexLabel(this.components);
+            this.btnOk = new ZenroLor.BrironexButton(this.components);
             this.SuspendLayout();
             // 
             // swilLabel1
@@ -154,16 +154,16 @@ namespace Dravevo.Inventory
 
         #endregion
 
-        private ZenroLor.SwilLabel swilLabel1;
-        private ZenroLor.SwilComboBox cboMfgName;
-        private ZenroLor.SwilComboBox cboMkgName;
-        private ZenroLor.SwilLabel swilLabel2;
-        private ZenroLor.SwilComboBox cboCategoryName;
-        private ZenroLor.SwilLabel swilLabel3;
-        private ZenroLor.SwilComboBox cboUnit1;
-        private ZenroLor.SwilLabel swilLabel4;
-        private ZenroLor.SwilComboBox cboUnit2;
-        private ZenroLor.SwilLabel swilLabel5;
-        private ZenroLor.SwilButton btnOk;
+        private ZenroLor.BrironexLabel swilLabel1;
+        private ZenroLor.BrironexComboBox cboMfgName;
+        private ZenroLor.BrironexComboBox cboMkgName;
+        private ZenroLor.BrironexLabel swilLabel2;
+        private ZenroLor.BrironexComboBox cboCategoryName;
+        private ZenroLor.BrironexLabel swilLabel3;
+        private ZenroLor.BrironexComboBox cboUnit1;
+        private ZenroLor.BrironexLabel swilLabel4;
+        private ZenroLor.BrironexComboBox cboUnit2;
+        private ZenroLor.BrironexLabel swilLabel5;
+        private ZenroLor.BrironexButton btnOk;
     }
 }

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace Dravevo.Inventory
 {
-    public partial class frmImportDataExcel : Dravevo.Custom_Controls.SwilForm
+    public partial class frmImportDataExcel : Dravevo.Custom_Controls.BrironexForm
     {
         /// <summary>
         /// Default-value dialog for a spreadsheet import; the caller reads strDefaultValue after

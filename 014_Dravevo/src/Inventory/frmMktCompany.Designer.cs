@@ -30,27 +30,27 @@ namespace Dravevo.Inventory
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmMkgMktMaster));
-            this.lblGroupName = new ZenroLor.SwilLabel(this.components);
-            this.lblAlias = new ZenroLor.SwilLabel(this.components);
-            this.cboStation = new ZenroLor.SwilComboBox(this.components);
-            this.lblStation = new ZenroLor.SwilLabel(this.components);
-            this.lblPhone2 = new ZenroLor.SwilLabel(this.components);
-            this.lblPhone1 = new ZenroLor.SwilLabel(this.components);
-            this.lblAddress = new ZenroLor.SwilLabel(this.components);
-            this.txtGroupName = new ZenroLor.SwilTextBox();
-            this.txtAlias = new ZenroLor.SwilTextBox();
-            this.txtPhone2 = new ZenroLor.SwilTextBox();
-            this.txtPhone1 = new ZenroLor.SwilTextBox();
-            this.lblMandatory1 = new ZenroLor.SwilLabel(this.components);
-            this.txtPincode = new ZenroLor.SwilTextBox();
-            this.lblPincode = new ZenroLor.SwilLabel(this.components);
-            this.btnAutoGenerate = new ZenroLor.SwilButton(this.components);
-            this.cboLocality = new ZenroLor.SwilComboBox(this.components);
-            this.lblLocality = new ZenroLor.SwilLabel(this.components);
-            this.txtFax = new ZenroLor.SwilTextBox();
-            this.lblFax = new ZenroLor.SwilLabel(this.components);
-            this.txtAddress = new ZenroLor.SwilRichTextBox();
-            this.ttMfgMkt = new ZenroLor.SwilToolTip(this.components);
+            this.lblGroupName = new ZenroLor.BrironexLabel(this.components);
+            this.lblAlias = new ZenroLor.BrironexLabel(this.components);
+            this.cboStation = new ZenroLor.BrironexComboBox(this.components);
+            this.lblStation = new ZenroLor.BrironexLabel(this.components);
+            this.lblPhone2 = new ZenroLor.BrironexLabel(this.components);
+            this.lblPhone1 = new ZenroLor.BrironexLabel(this.components);
+            this.lblAddress = new ZenroLor.BrironexLabel(this.components);
+            this.txtGroupName = new ZenroLor.BrironexTextBox();
+            this.txtAlias = new ZenroLor.BrironexTextBox();
+            this.txtPhone2 = new ZenroLor.BrironexTextBox();
+            this.txtPhone1 = new ZenroLor.BrironexTextBox();
+            this.lblMandatory1 = new ZenroLor.BrironexLabel(this.components);
+            this.txtPincode = new ZenroLor.BrironexTextBox();
+            this.lblPincode = new ZenroLor.BrironexLabel(this.components);
+            this.btnAutoGenerate = new ZenroLor.BrironexButton(this.components);
+            this.cboLocality = new ZenroLor.BrironexComboBox(this.components);
+            this.lblLocality = new ZenroLor.BrironexLabel(this.components);
+            this.txtFax = new ZenroLor.BrironexTextBox();
+            this.lblFax = new ZenroLor.BrironexLabel(this.components);
+            this.txtAddress = new ZenroLor.BrironexRichTextBox();
+            this.ttMfgMkt = new ZenroLor.BrironexToolTip(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.dgName)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.cboStation)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.cboLocality)).BeginInit();
@@ -126,8 +126,8 @@ namespace Dravevo.Inventory
             this.cboStation.Size = new System.Drawing.Size(120, 21);
             this.cboStation.SuperBack = true;
             this.cboStation.TabIndex = 4;
-            this.cboStation.ValueChange += new ZenroLor.SwilComboBox.MyEventHandlerOnValueChange(this.cboStation_ValueChange);
-            this.cboStation.BeforeDropDown += new ZenroLor.SwilComboBox.MyEventHandlerBeforeDropDown(this.cboStation_BeforeDropDown);
+            this.cboStation.ValueChange += new ZenroLor.BrironexComboBox.MyEventHandlerOnValueChange(this.cboStation_ValueChange);
+            this.cboStation.BeforeDropDown += new ZenroLor.BrironexComboBox.MyEventHandlerBeforeDropDown(this.cboStation_BeforeDropDown);
             this.cboStation.PropBag = resources.GetString("cboStation.PropBag");
             // 
             // lblStation
@@ -304,8 +304,8 @@ namespace Dravevo.Inventory
             this.cboLocality.Size = new System.Drawing.Size(120, 21);
             this.cboLocality.SuperBack = true;
             this.cboLocality.TabIndex = 5;
-            this.cboLocality.ValueChange += new ZenroLor.SwilComboBox.MyEventHandlerOnValueChange(this.cboLocality_ValueChange);
-            this.cboLocality.BeforeDropDown += new ZenroLor.SwilComboBox.MyEventHandlerBeforeDropDown(this.cboLocality_BeforeDropDown);
+            this.cboLocality.ValueChange += new ZenroLor.BrironexComboBox.MyEventHandlerOnValueChange(this.cboLocality_ValueChange);
+            this.cboLocality.BeforeDropDown += new ZenroLor.BrironexComboBox.MyEventHandlerBeforeDropDown(this.cboLocality_BeforeDropDown);
             this.cboLocality.PropBag = resources.GetString("cboLocality.PropBag");
             // 
             // lblLocality
@@ -410,30 +410,30 @@ namespace Dravevo.Inventory
 
         #endregion
 
-        private ZenroLor.SwilLabel lblGroupName;
+        private ZenroLor.BrironexLabel lblGroupName;
         private wsTrekkerWinServices.wsGeneralService objWsGeneral = new wsTrekkerWinServices.wsGeneralService();
-        private ZenroLor.SwilTextBox txtGroupName;
-        private ZenroLor.SwilComboBox cboStation;
-        private ZenroLor.SwilTextBox txtAlias;
-        private ZenroLor.SwilLabel lblAlias;
-        private ZenroLor.SwilLabel lblAddress;
-        private ZenroLor.SwilLabel lblStation;
-        private ZenroLor.SwilTextBox txtPhone1;
-        private ZenroLor.SwilLabel lblPhone1;
-        private ZenroLor.SwilTextBox txtPhone2;
-        private ZenroLor.SwilLabel lblPhone2;
-        private ZenroLor.SwilLabel lblMandatory1;
+        private ZenroLor.BrironexTextBox txtGroupName;
+        private ZenroLor.BrironexComboBox cboStation;
+        private ZenroLor.BrironexTextBox txtAlias;
+        private ZenroLor.BrironexLabel lblAlias;
+        private ZenroLor.BrironexLabel lblAddress;
+        private ZenroLor.BrironexLabel lblStation;
+        private ZenroLor.BrironexTextBox txtPhone1;
+        private ZenroLor.BrironexLabel lblPhone1;
+        private ZenroLor.BrironexTextBox txtPhone2;
+        private ZenroLor.BrironexLabel lblPhone2;
+        private ZenroLor.BrironexLabel lblMandatory1;
         private System.Data.DataSet dsMfgMkt;
         private System.Data.DataSet dsMfgMktList;
         private wsTrekkerWinServices.wsMktGroup objWsMfgMkt = new wsTrekkerWinServices.wsMktGroup();
-        private ZenroLor.SwilTextBox txtPincode;
-        private ZenroLor.SwilLabel lblPincode;
-        private ZenroLor.SwilButton btnAutoGenerate;
-        private ZenroLor.SwilComboBox cboLocality;
-        private ZenroLor.SwilLabel lblLocality;
-        private ZenroLor.SwilTextBox txtFax;
-        private ZenroLor.SwilLabel lblFax;
-        private ZenroLor.SwilRichTextBox txtAddress;
-        private ZenroLor.SwilToolTip ttMfgMkt;
+        private ZenroLor.BrironexTextBox txtPincode;
+        private ZenroLor.BrironexLabel lblPincode;
+        private ZenroLor.BrironexButton btnAutoGenerate;
+        private ZenroLor.BrironexComboBox cboLocality;
+        private ZenroLor.BrironexLabel lblLocality;
+        private ZenroLor.BrironexTextBox txtFax;
+        private ZenroLor.BrironexLabel lblFax;
+        private ZenroLor.BrironexRichTextBox txtAddress;
+        private ZenroLor.BrironexToolTip ttMfgMkt;
     }
 }

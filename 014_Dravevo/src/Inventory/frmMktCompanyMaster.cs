@@ -77,7 +77,7 @@ namespace Dravevo.Inventory
             ddStation = new Custom_Controls.ddStation();
 
 
-            dgName.AfterColumnUpdate += new SwilTrueDbGridNew.MyEventHandlerOnAfterColUpdate(dgName_AfterColumnUpdate);
+            dgName.AfterColumnUpdate += new BrironexTrueDbGridNew.MyEventHandlerOnAfterColUpdate(dgName_AfterColumnUpdate);
             this.dgName.ButtonClick += new C1.Win.C1TrueDBGrid.ColEventHandler(this.dgName_ButtonClick);
 
             // The lookups are added to gbBase so that they belong to the form's control tree.

@@ -1558,7 +1558,7 @@ namespace Dravevo.Inventory
                 // This runs in both add and edit mode. In add mode it replaces the Window colour
                 // set above with the colour stored in the new row. Color.FromArgb expects the
                 // signed Int32 that ToArgb produced when the colour was picked.
-                this.btnProdCatgColor.BackColor = Color.FromArgb(BrironexConvert.ToInt32(this.dsProdCatg.Tables[0].Rows[0]["ProdCatgColor"]));
+                this.btnProdCatgColor.BackColor = Color.FromArgb(SwilConvert.ToInt32(this.dsProdCatg.Tables[0].Rows[0]["ProdCatgColor"]));
                 // The static field is reloaded from the row here because FillDataTable copies it
                 // back into the row on save. Without this, saving an edited record would write an
                 // empty colour or another record's colour.
@@ -1720,11 +1720,11 @@ namespace Dravevo.Inventory
             DataRow[] rowArray7 = SystemClass.General.dsSysDefault.Tables[0].Select("SysDefKey = 'widthPromt3'");
             if (rowArray.Length > 0)
             {
-                this.dsProdCatg.ProdCatg_Mas[0].NoOfPrompt = BrironexConvert.ToInt64(rowArray[0]["SysDefValue"]);
+                this.dsProdCatg.ProdCatg_Mas[0].NoOfPrompt = SwilConvert.ToInt64(rowArray[0]["SysDefValue"]);
             }
             // Prompt names and widths are copied only when the default prompt count is above zero.
             // With a count of zero or no count entry, they keep the new row's values.
-            if ((rowArray.Length > 0) && (BrironexConvert.ToInt64(rowArray[0]["SysDefValue"]) > 0L))
+            if ((rowArray.Length > 0) && (SwilConvert.ToInt64(rowArray[0]["SysDefValue"]) > 0L))
             {
                 if (rowArray2.Length > 0)
                 {
@@ -1740,15 +1740,15 @@ namespace Dravevo.Inventory
                 }
                 if (rowArray5.Length > 0)
                 {
-                    this.dsProdCatg.ProdCatg_Mas[0].WidthPrompt1 = BrironexConvert.ToInt32(rowArray5[0]["SysDefValue"]);
+                    this.dsProdCatg.ProdCatg_Mas[0].WidthPrompt1 = SwilConvert.ToInt32(rowArray5[0]["SysDefValue"]);
                 }
                 if (rowArray6.Length > 0)
                 {
-                    this.dsProdCatg.ProdCatg_Mas[0].WidthPrompt2 = BrironexConvert.ToInt32(rowArray6[0]["SysDefValue"]);
+                    this.dsProdCatg.ProdCatg_Mas[0].WidthPrompt2 = SwilConvert.ToInt32(rowArray6[0]["SysDefValue"]);
                 }
                 if (rowArray7.Length > 0)
                 {
-                    this.dsProdCatg.ProdCatg_Mas[0].WidthPrompt3 = BrironexConvert.ToInt32(rowArray7[0]["SysDefValue"]);
+                    this.dsProdCatg.ProdCatg_Mas[0].WidthPrompt3 = SwilConvert.ToInt32(rowArray7[0]["SysDefValue"]);
                 }
             }
         }
@@ -1758,7 +1758,7 @@ namespace Dravevo.Inventory
             // Valid counts are 0 to 3, matching the items SetNoOfPrompt adds. For a count of N,
             // the first N prompt and width boxes are enabled. The remaining boxes are disabled and
             // their text cleared, and the bindings push that cleared text into the row.
-            long num = BrironexConvert.ToInt64(this.cboNoOfPrompt.Text);
+            long num = SwilConvert.ToInt64(this.cboNoOfPrompt.Text);
             if ((num <= 3L) && (num >= 0L))
             {
                 switch (((int) num))

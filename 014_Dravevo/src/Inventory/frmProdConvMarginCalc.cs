@@ -14,23 +14,23 @@ namespace Dravevo.Inventory
 	/// <summary>
 	/// Summary description for frmProdConvMarginCalc.
 	/// </summary>
-	public class frmProdConvMarginCalc : Dravevo.Custom_Controls.SwilForm
+	public class frmProdConvMarginCalc : Dravevo.Custom_Controls.BrironexForm
 	{
 		#region Class Member Declaration
         
 		private System.ComponentModel.IContainer components = null;
 
-        private ZenroLor.SwilLabel lblPurchCost;
-        private ZenroLor.SwilButton btnOk;
-        private ZenroLor.SwilLabel lblValPurchCost;
-        private ZenroLor.SwilLabel lblMRPCost;
-        private ZenroLor.SwilLabel lblValMRPCost;
-        private ZenroLor.SwilLabel lblSaleCost;
-        private ZenroLor.SwilLabel lblValSaleCost;
-        private ZenroLor.SwilLabel lblVendMargin;
-        private ZenroLor.SwilLabel lblValVendMargin;
-        private ZenroLor.SwilLabel lblCustMargin;
-        private ZenroLor.SwilLabel lblValCustMargin;
+        private ZenroLor.BrironexLabel lblPurchCost;
+        private ZenroLor.BrironexButton btnOk;
+        private ZenroLor.BrironexLabel lblValPurchCost;
+        private ZenroLor.BrironexLabel lblMRPCost;
+        private ZenroLor.BrironexLabel lblValMRPCost;
+        private ZenroLor.BrironexLabel lblSaleCost;
+        private ZenroLor.BrironexLabel lblValSaleCost;
+        private ZenroLor.BrironexLabel lblVendMargin;
+        private ZenroLor.BrironexLabel lblValVendMargin;
+        private ZenroLor.BrironexLabel lblCustMargin;
+        private ZenroLor.BrironexLabel lblValCustMargin;
 
 		#endregion
 
@@ -115,17 +115,17 @@ namespace Dravevo.Inventory
 		{
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmProdConvMarginCalc));
-            this.lblPurchCost = new ZenroLor.SwilLabel(this.components);
-            this.btnOk = new ZenroLor.SwilButton(this.components);
-            this.lblValPurchCost = new ZenroLor.SwilLabel(this.components);
-            this.lblMRPCost = new ZenroLor.SwilLabel(this.components);
-            this.lblValMRPCost = new ZenroLor.SwilLabel(this.components);
-            this.lblSaleCost = new ZenroLor.SwilLabel(this.components);
-            this.lblValSaleCost = new ZenroLor.SwilLabel(this.components);
-            this.lblVendMargin = new ZenroLor.SwilLabel(this.components);
-            this.lblValVendMargin = new ZenroLor.SwilLabel(this.components);
-            this.lblCustMargin = new ZenroLor.SwilLabel(this.components);
-            this.lblValCustMargin = new ZenroLor.SwilLabel(this.components);
+            this.lblPurchCost = new ZenroLor.BrironexLabel(this.components);
+            this.btnOk = new ZenroLor.BrironexButton(this.components);
+            this.lblValPurchCost = new ZenroLor.BrironexLabel(this.components);
+            this.lblMRPCost = new ZenroLor.BrironexLabel(this.components);
+            this.lblValMRPCost = new ZenroLor.BrironexLabel(this.components);
+            this.lblSaleCost = new ZenroLor.BrironexLabel(this.components);
+            this.lblValSaleCost = new ZenroLor.BrironexLabel(this.components);
+            this.lblVendMargin = new ZenroLor.BrironexLabel(this.components);
+            this.lblValVendMargin = new ZenroLor.BrironexLabel(this.components);
+            this.lblCustMargin = new ZenroLor.BrironexLabel(this.components);
+            this.lblValCustMargin = new ZenroLor.BrironexLabel(this.components);
             this.SuspendLayout();
             // 
             // lblPurchCost

@@ -196,7 +196,7 @@ namespace Dravevo.Inventory
 											strHeading = "Product Stock Detail: " + this.dgProduct.Cols["NameToDisplay"].Caption + "   ";
 										}
 									}
-									strHeading = strHeading + "Group On " + BrironexConvert.ToString(this.cboGroupOn.SelectedItem);
+									strHeading = strHeading + "Group On " + SwilConvert.ToString(this.cboGroupOn.SelectedItem);
 									this.PrintData(objActiveGrid, IsPreview);
 								}
 							}
@@ -406,9 +406,9 @@ namespace Dravevo.Inventory
 			// Adds CurrStock over the lot rows that belong to the product, into TotQty.
 			for (int i = 0; i < this.dsProd.Tables[1].Rows.Count; i++)
 			{
-				if (BrironexConvert.ToInt64(dsProd.Tables[1].Rows[i]["FKPRODID"]) == BrironexConvert.ToInt64(this.dgProduct.Cols["PKID"]))
+				if (SwilConvert.ToInt64(dsProd.Tables[1].Rows[i]["FKPRODID"]) == SwilConvert.ToInt64(this.dgProduct.Cols["PKID"]))
 				{
-					TotQty = TotQty + BrironexConvert.ToDecimal(dsProd.Tables[1].Rows[i]["CurrStock"]);
+					TotQty = TotQty + SwilConvert.ToDecimal(dsProd.Tables[1].Rows[i]["CurrStock"]);
 				}
 			}
 			if (dsProd.Tables[1].Columns.Contains("Date_Modified"))

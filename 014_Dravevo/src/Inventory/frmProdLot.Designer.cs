@@ -52,10 +52,10 @@ namespace Dravevo.Inventory
             C1.Win.C1TrueDBGrid.Style style31 = new C1.Win.C1TrueDBGrid.Style();
             C1.Win.C1TrueDBGrid.Style style32 = new C1.Win.C1TrueDBGrid.Style();
             this.ddLot = new Dravevo.Custom_Controls.ddBatchColorMRP();
-            this.dgInvDtl = new ZenroLor.SwilTrueDbGridNew();
+            this.dgInvDtl = new ZenroLor.BrironexTrueDbGridNew();
             this.cmbUnit = new Dravevo.Custom_Controls.cboUnit();
-            this.btnOK = new ZenroLor.SwilButton(this.components);
-            this.btnCancel = new ZenroLor.SwilButton(this.components);
+            this.btnOK = new ZenroLor.BrironexButton(this.components);
+            this.btnCancel = new ZenroLor.BrironexButton(this.components);
             this.ddManufacturer = new Dravevo.Custom_Controls.ddVendor();
             this.ddColor = new Dravevo.Custom_Controls.ddColor();
             ((System.ComponentModel.ISupportInitialize)(this.ddLot)).BeginInit();
@@ -120,9 +120,9 @@ namespace Dravevo.Inventory
             this.dgInvDtl.TabAction = C1.Win.C1TrueDBGrid.TabActionEnum.GridNavigation;
             this.dgInvDtl.TabIndex = 84;
             this.dgInvDtl.WrapCellPointer = true;
-            this.dgInvDtl.BeforeColumnEdit += new ZenroLor.SwilTrueDbGridNew.MyEventHandlerOnBeforeColEdit(this.dgInvDtl_BeforeColumnEdit);
+            this.dgInvDtl.BeforeColumnEdit += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerOnBeforeColEdit(this.dgInvDtl_BeforeColumnEdit);
             this.dgInvDtl.Error += new C1.Win.C1TrueDBGrid.ErrorEventHandler(this.dgInvDtl_Error);
-            this.dgInvDtl.AfterColumnUpdate += new ZenroLor.SwilTrueDbGridNew.MyEventHandlerOnAfterColUpdate(this.dgInvDtl_AfterColumnUpdate);
+            this.dgInvDtl.AfterColumnUpdate += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerOnAfterColUpdate(this.dgInvDtl_AfterColumnUpdate);
             this.dgInvDtl.FetchRowStyle += new C1.Win.C1TrueDBGrid.FetchRowStyleEventHandler(this.dgInvDtl_FetchRowStyle);
             this.dgInvDtl.PropBag = resources.GetString("dgInvDtl.PropBag");
             // 
@@ -277,10 +277,10 @@ namespace Dravevo.Inventory
         #endregion
 
         private Dravevo.Custom_Controls.ddBatchColorMRP ddLot;
-        private ZenroLor.SwilTrueDbGridNew dgInvDtl;
+        private ZenroLor.BrironexTrueDbGridNew dgInvDtl;
         private Dravevo.Custom_Controls.cboUnit cmbUnit;
-        private ZenroLor.SwilButton btnOK;
-        private ZenroLor.SwilButton btnCancel;
+        private ZenroLor.BrironexButton btnOK;
+        private ZenroLor.BrironexButton btnCancel;
         private Dravevo.Custom_Controls.ddVendor ddManufacturer;
         private Dravevo.Custom_Controls.ddColor ddColor;
     }

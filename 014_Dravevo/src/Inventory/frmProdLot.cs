@@ -9,7 +9,7 @@ using Dravevo.Custom_Controls;
 
 namespace Dravevo.Inventory
 {
-    public partial class frmProdLot : SwilForm
+    public partial class frmProdLot : BrironexForm
     {
         private wsTrekkerWinServices.wsMessageService objMessage = new wsTrekkerWinServices.wsMessageService();
         private wsTrekkerWinServices.wsPurchaseInvoice objwsPurchaseInvoice = new wsTrekkerWinServices.wsPurchaseInvoice();
@@ -19,7 +19,7 @@ namespace Dravevo.Inventory
         private wsTrekkerWinServices.wsProdStock objProdStock = new wsTrekkerWinServices.wsProdStock();
         private wsTrekkerWinServices.wsProductMaster objWsProduct = new wsTrekkerWinServices.wsProductMaster();
         public VelveMex.DataSets.dsPurchase dsPurInv = new VelveMex.DataSets.dsPurchase();
-        private ZenroLor.SwilDateTimePicker dtpMfg = new ZenroLor.SwilDateTimePicker();
+        private ZenroLor.BrironexDateTimePicker dtpMfg = new ZenroLor.BrironexDateTimePicker();
         private SwilMessageBox objMsgbox = new SwilMessageBox();
         private Int64 FKProdID, intSerLocID;
         public Int64 FKLotID;

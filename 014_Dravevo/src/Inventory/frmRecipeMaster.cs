@@ -15,12 +15,12 @@ namespace Dravevo.Inventory
     {
         private System.ComponentModel.IContainer components;
         private VelveMex.DataSets.dsRecipe dsRecipe;
-        private SwilLabel lblRecipe;
-        private SwilLabel lblRecipeMan;
-        private SwilTextBox txtRecipe;
+        private BrironexLabel lblRecipe;
+        private BrironexLabel lblRecipeMan;
+        private BrironexTextBox txtRecipe;
         private Dravevo.User_Controls.ucRecipe ucRecipeInput;
         private Dravevo.User_Controls.ucRecipe ucRecipeOutput;
-        private SwilRibbonButton rbtnCopyToNew;
+        private BrironexRibbonButton rbtnCopyToNew;
 
         protected override void Dispose(bool disposing)
         {
@@ -96,15 +96,15 @@ namespace Dravevo.Inventory
             dsBase = dsRecipe = objRecipe.dsRecipe;
             UniqueColumn = objRecipe.UniqueColumn;
 
-            bsBase = new SwilBindingSource();
+            bsBase = new BrironexBindingSource();
             bsBase.DataSource = dsRecipe.Recipe_Mas;
 
             components = new System.ComponentModel.Container();
             this.Controls.SetChildIndex(this.gbBase, 0);
 
-            lblRecipeMan = new SwilLabel(this.components, 10, 20, "lblRecipeMan", true);
-            lblRecipe = new SwilLabel(this.components, 20, 20, 100, 25, "Recipe", "lblRecipe");
-            txtRecipe = new SwilTextBox(120, 20, 200, 25, "txtRecipe", 1, false);
+            lblRecipeMan = new BrironexLabel(this.components, 10, 20, "lblRecipeMan", true);
+            lblRecipe = new BrironexLabel(this.components, 20, 20, 100, 25, "Recipe", "lblRecipe");
+            txtRecipe = new BrironexTextBox(120, 20, 200, 25, "txtRecipe", 1, false);
             txtRecipe.MaxLength = 100;
 
             //Inputs
@@ -118,7 +118,7 @@ namespace Dravevo.Inventory
             ucRecipeInput.dgRecipe.Caption = "Input Product";
             ucRecipeOutput.dgRecipe.Caption = "Output Product";
 
-            rbtnCopyToNew = new ZenroLor.SwilRibbonButton("rbtnCopyToNew", "Copy To New", "Alt+Y", "Copy To New (<i><u>Alt+Y</u></i>)");
+            rbtnCopyToNew = new ZenroLor.BrironexRibbonButton("rbtnCopyToNew", "Copy To New", "Alt+Y", "Copy To New (<i><u>Alt+Y</u></i>)");
             rbtnCopyToNew.LargeImage = Dravevo.Properties.Resources.CopyToNew;
             rbtnCopyToNew.SmallImage = Dravevo.Properties.Resources.CopyToNew;
             rbtnCopyToNew.Click += new EventHandler(rbtnCopyToNew_Click);

@@ -49,12 +49,12 @@ namespace Dravevo.Inventory
         public override void CreateControls()
         {
             base.CreateControls();
-            lblStockHeader = new SwilRibbonLabel("lblStockHeader", "Consider Products Having");
-            txtValue1 = new SwilTextBoxHost("txtValue1","Value Between",80,60,true,3);
-            txtRate1 = new SwilTextBoxHost("txtRate1","Rate Between",80,60,true,5);
-            txtValue2 = new SwilTextBoxHost("txtValue2","And",-1,60,true,4);
-            txtRate2 = new SwilTextBoxHost("txtRate2","And",-1,60,true,6);
-            chkShowNil = new SwilCheckBoxHost("chkShowNil", "Show Nil Stock Lots",1);
+            lblStockHeader = new BrironexRibbonLabel("lblStockHeader", "Consider Products Having");
+            txtValue1 = new BrironexTextBoxHost("txtValue1","Value Between",80,60,true,3);
+            txtRate1 = new BrironexTextBoxHost("txtRate1","Rate Between",80,60,true,5);
+            txtValue2 = new BrironexTextBoxHost("txtValue2","And",-1,60,true,4);
+            txtRate2 = new BrironexTextBoxHost("txtRate2","And",-1,60,true,6);
+            chkShowNil = new BrironexCheckBoxHost("chkShowNil", "Show Nil Stock Lots",1);
             rgbQuery.Items.Insert(1,chkShowNil);
             rgb1.Items.Add(lblStockHeader);
             rgb1.Items.Add(txtValue1);
@@ -259,11 +259,11 @@ namespace Dravevo.Inventory
             }
         }
 
-        public SwilRibbonLabel lblStockHeader;
-        public SwilTextBoxHost txtValue1;
-        public SwilTextBoxHost txtRate1;
-        public SwilTextBoxHost txtValue2;
-        public SwilTextBoxHost txtRate2;
+        public BrironexRibbonLabel lblStockHeader;
+        public BrironexTextBoxHost txtValue1;
+        public BrironexTextBoxHost txtRate1;
+        public BrironexTextBoxHost txtValue2;
+        public BrironexTextBoxHost txtRate2;
 
         void frmRetailDisplay_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {

@@ -71,7 +71,7 @@ namespace Dravevo.Inventory
 						// Toggles every row to the opposite of the first data row's value, so one
 						// double-click checks or clears them all. For example, if row 1 is
 						// checked, all rows become unchecked.
-						bool ChkAll = BrironexConvert.ToBoolean(fdgRpt.Rows [1] ["Select"]);
+						bool ChkAll = SwilConvert.ToBoolean(fdgRpt.Rows [1] ["Select"]);
 						for (int j = 1; j < fdgRpt.Rows.Count; ++j)
 						{ 
 							fdgRpt.Rows [j] ["Select"] =! ChkAll;

@@ -54,7 +54,7 @@ namespace Dravevo.Inventory
             objwsBase = objwsStkTransfer;
             base.SuspendLayout();
 
-            this.bsBase = new ZenroLor.SwilBindingSource();
+            this.bsBase = new ZenroLor.BrironexBindingSource();
             this.bsBase.DataSource = (dsBase as dsPurchase).Transaction;
             ucHeader = new User_Controls.ucHeader(3, 10, this.TranType, this.TranAlias, this.Tag, dsPurchase, 'I');
             ucFooter = new User_Controls.ucFooter(3, 10, this.TranType, this.TranAlias, this.Tag, dsPurchase, true);
@@ -73,25 +73,25 @@ namespace Dravevo.Inventory
             base.ResumeLayout(false);
             base.PerformLayout();
         }
-        ZenroLor.SwilRibbonButton rbtnCollExpData;
-        ZenroLor.SwilRibbonButton rbtnPurchaseList;
-        ZenroLor.SwilRibbonButton rbtnTransferAll;
+        ZenroLor.BrironexRibbonButton rbtnCollExpData;
+        ZenroLor.BrironexRibbonButton rbtnPurchaseList;
+        ZenroLor.BrironexRibbonButton rbtnTransferAll;
         public override void SetFormLoad()
         {
             //1. Adding custom button for CollExpDatea
-            rbtnCollExpData = new ZenroLor.SwilRibbonButton("rbtnbtnCollExpData", "Collect Expired Data", "Ctrl+D", "Collect Expired Data (<i><u>Ctrl+D</u></i>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
+            rbtnCollExpData = new ZenroLor.BrironexRibbonButton("rbtnbtnCollExpData", "Collect Expired Data", "Ctrl+D", "Collect Expired Data (<i><u>Ctrl+D</u></i>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
             rbtnCollExpData.SmallImage = Dravevo.Properties.Resources.CollectExpiredData;
             rbtnCollExpData.Click += new EventHandler(rbtnCollExpData_Click);
             rgbDetails.Items.Add(rbtnCollExpData);
 
             //2. Adding custom button for Purchase List
-            rbtnPurchaseList = new ZenroLor.SwilRibbonButton("rbtnPurchaseList", "Get Purchase List", "Ctrl+Q", "Get Purchase List (<i><u>Ctrl+Q</u></i>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
+            rbtnPurchaseList = new ZenroLor.BrironexRibbonButton("rbtnPurchaseList", "Get Purchase List", "Ctrl+Q", "Get Purchase List (<i><u>Ctrl+Q</u></i>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
             rbtnPurchaseList.SmallImage = Dravevo.Properties.Resources.GetPurchaseList;
             rbtnPurchaseList.Click += new EventHandler(rbtnPurchaseList_Click);
             rgbDetails.Items.Add(rbtnPurchaseList);
 
             //3. Adding custom button for Transfer All
-            rbtnTransferAll = new ZenroLor.SwilRibbonButton("rbtnAutoGenerate", "Transfer All", "Ctrl+J", "Transfer All (<i><u>Ctrl+J</u></i>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
+            rbtnTransferAll = new ZenroLor.BrironexRibbonButton("rbtnAutoGenerate", "Transfer All", "Ctrl+J", "Transfer All (<i><u>Ctrl+J</u></i>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
             rbtnTransferAll.SmallImage = Dravevo.Properties.Resources.TransferAll;
             rbtnTransferAll.Click += new EventHandler(rbtnTransferAll_Click);
             rgbDetails.Items.Add(rbtnTransferAll);

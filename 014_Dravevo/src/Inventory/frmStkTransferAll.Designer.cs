@@ -28,10 +28,10 @@ namespace Dravevo.Inventory
         /// </summary>
         private void InitializeComponent()
         {
-            this.btnProductFilter = new ZenroLor.SwilButton();
-            this.lblOption = new ZenroLor.SwilLabel();
-            this.btnOk = new ZenroLor.SwilButton();
-            this.btnCancel = new ZenroLor.SwilButton();
+            this.btnProductFilter = new ZenroLor.BrironexButton();
+            this.lblOption = new ZenroLor.BrironexLabel();
+            this.btnOk = new ZenroLor.BrironexButton();
+            this.btnCancel = new ZenroLor.BrironexButton();
             this.SuspendLayout();
             // 
             // btnProductFilter
@@ -95,10 +95,10 @@ namespace Dravevo.Inventory
 
         #endregion
 
-        private ZenroLor.SwilButton btnProductFilter;
-        private ZenroLor.SwilLabel lblOption;
-        private ZenroLor.SwilButton btnOk;
-        private ZenroLor.SwilButton btnCancel;
+        private ZenroLor.BrironexButton btnProductFilter;
+        private ZenroLor.BrironexLabel lblOption;
+        private ZenroLor.BrironexButton btnOk;
+        private ZenroLor.BrironexButton btnCancel;
 
     }
 }

@@ -4,7 +4,7 @@ using ZenroLor;
 
 namespace Dravevo.Inventory
 {
-    public partial class frmStkTransferAll : SwilForm
+    public partial class frmStkTransferAll : BrironexForm
     {
 
         /// <summary>

@@ -43,23 +43,23 @@ namespace Dravevo.Inventory
             C1.Win.C1TrueDBGrid.Style style22 = new C1.Win.C1TrueDBGrid.Style();
             C1.Win.C1TrueDBGrid.Style style23 = new C1.Win.C1TrueDBGrid.Style();
             C1.Win.C1TrueDBGrid.Style style24 = new C1.Win.C1TrueDBGrid.Style();
-            this.lblProductNameEnter = new ZenroLor.SwilLabel(this.components);
-            this.btnAutoGenerateUniqueID = new ZenroLor.SwilButton(this.components);
-            this.txtProdShelfNo = new ZenroLor.SwilTextBox();
-            this.lblShelfNo = new ZenroLor.SwilLabel(this.components);
-            this.txtProdMaxStock = new ZenroLor.SwilTextBox();
-            this.txtProdMinStock = new ZenroLor.SwilTextBox();
-            this.lblProdMaxStock = new ZenroLor.SwilLabel(this.components);
-            this.lblProdMinStock = new ZenroLor.SwilLabel(this.components);
-            this.cboProduct = new ZenroLor.SwilComboBox(this.components);
-            this.dgUniqueID = new ZenroLor.SwilTrueDbGrid();
+            this.lblProductNameEnter = new ZenroLor.BrironexLabel(this.components);
+            this.btnAutoGenerateUniqueID = new ZenroLor.BrironexButton(this.components);
+            this.txtProdShelfNo = new ZenroLor.BrironexTextBox();
+            this.lblShelfNo = new ZenroLor.BrironexLabel(this.components);
+            this.txtProdMaxStock = new ZenroLor.BrironexTextBox();
+            this.txtProdMinStock = new ZenroLor.BrironexTextBox();
+            this.lblProdMaxStock = new ZenroLor.BrironexLabel(this.components);
+            this.lblProdMinStock = new ZenroLor.BrironexLabel(this.components);
+            this.cboProduct = new ZenroLor.BrironexComboBox(this.components);
+            this.dgUniqueID = new ZenroLor.BrironexTrueDbGrid();
             this.ddLocation = new ZenroLor.SwilDropDown();
-            this.dgLoc = new ZenroLor.SwilTrueDbGrid();
+            this.dgLoc = new ZenroLor.BrironexTrueDbGrid();
             this.ddManufacture = new Dravevo.Custom_Controls.ddVendor();
-            this.dgLot = new ZenroLor.SwilTrueDbGrid();
+            this.dgLot = new ZenroLor.BrironexTrueDbGrid();
             this.cldColor = new System.Windows.Forms.ColorDialog();
-            this.btnPrintBarcode = new ZenroLor.SwilButton(this.components);
-            this.swilLabel1 = new ZenroLor.SwilLabel(this.components);
+            this.btnPrintBarcode = new ZenroLor.BrironexButton(this.components);
+            this.swilLabel1 = new ZenroLor.BrironexLabel(this.components);
             this.ddColors = new Dravevo.Custom_Controls.ddColor();
             ((System.ComponentModel.ISupportInitialize)(this.dsBase)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dsCopy)).BeginInit();
@@ -202,7 +202,7 @@ namespace Dravevo.Inventory
             this.cboProduct.Size = new System.Drawing.Size(202, 21);
             this.cboProduct.SuperBack = true;
             this.cboProduct.TabIndex = 0;
-            this.cboProduct.ValueChange += new ZenroLor.SwilComboBox.MyEventHandlerOnValueChange(this.cboProduct_ValueChange);
+            this.cboProduct.ValueChange += new ZenroLor.BrironexComboBox.MyEventHandlerOnValueChange(this.cboProduct_ValueChange);
             this.cboProduct.BeforeOpen += new System.ComponentModel.CancelEventHandler(this.cboProduct_BeforeOpen);
             this.cboProduct.PropBag = resources.GetString("cboProduct.PropBag");
             // 
@@ -233,11 +233,11 @@ namespace Dravevo.Inventory
             this.dgUniqueID.TabIndex = 6;
             this.dgUniqueID.WrapCellPointer = true;
             this.dgUniqueID.BeforeInsert += new C1.Win.C1TrueDBGrid.CancelEventHandler(this.dgUniqueID_BeforeInsert);
-            this.dgUniqueID.BeforeColumnEdit += new ZenroLor.SwilTrueDbGrid.MyEventHandlerOnBeforeColEdit(this.dgUniqueID_BeforeColumnEdit);
+            this.dgUniqueID.BeforeColumnEdit += new ZenroLor.BrironexTrueDbGrid.MyEventHandlerOnBeforeColEdit(this.dgUniqueID_BeforeColumnEdit);
             this.dgUniqueID.BeforeDelete += new C1.Win.C1TrueDBGrid.CancelEventHandler(this.dgUniqueID_BeforeDelete);
-            this.dgUniqueID.OnAddNewRow += new ZenroLor.SwilTrueDbGrid.MyEventHandlerOnAddNew(this.dgUniqueID_OnAddNewRow);
+            this.dgUniqueID.OnAddNewRow += new ZenroLor.BrironexTrueDbGrid.MyEventHandlerOnAddNew(this.dgUniqueID_OnAddNewRow);
             this.dgUniqueID.KeyUp += new System.Windows.Forms.KeyEventHandler(this.dgUniqueID_KeyUp);
-            this.dgUniqueID.AfterColumnUpdate += new ZenroLor.SwilTrueDbGrid.MyEventHandlerOnAfterColUpdate(this.dgUniqueID_AfterColumnUpdate);
+            this.dgUniqueID.AfterColumnUpdate += new ZenroLor.BrironexTrueDbGrid.MyEventHandlerOnAfterColUpdate(this.dgUniqueID_AfterColumnUpdate);
             this.dgUniqueID.PropBag = resources.GetString("dgUniqueID.PropBag");
             // 
             // ddLocation
@@ -303,12 +303,12 @@ namespace Dravevo.Inventory
             this.dgLoc.WrapCellPointer = true;
             this.dgLoc.Error += new C1.Win.C1TrueDBGrid.ErrorEventHandler(this.dgLoc_Error);
             this.dgLoc.BeforeInsert += new C1.Win.C1TrueDBGrid.CancelEventHandler(this.dgLoc_BeforeInsert);
-            this.dgLoc.BeforeColumnEdit += new ZenroLor.SwilTrueDbGrid.MyEventHandlerOnBeforeColEdit(this.dgLoc_BeforeColumnEdit);
-            this.dgLoc.RowColumnChange += new ZenroLor.SwilTrueDbGrid.MyEventHandlerOnRowColChange(this.dgLoc_RowColumnChange);
+            this.dgLoc.BeforeColumnEdit += new ZenroLor.BrironexTrueDbGrid.MyEventHandlerOnBeforeColEdit(this.dgLoc_BeforeColumnEdit);
+            this.dgLoc.RowColumnChange += new ZenroLor.BrironexTrueDbGrid.MyEventHandlerOnRowColChange(this.dgLoc_RowColumnChange);
             this.dgLoc.BeforeDelete += new C1.Win.C1TrueDBGrid.CancelEventHandler(this.dgLoc_BeforeDelete);
-            this.dgLoc.OnAddNewRow += new ZenroLor.SwilTrueDbGrid.MyEventHandlerOnAddNew(this.dgLoc_OnAddNewRow);
+            this.dgLoc.OnAddNewRow += new ZenroLor.BrironexTrueDbGrid.MyEventHandlerOnAddNew(this.dgLoc_OnAddNewRow);
             this.dgLoc.KeyUp += new System.Windows.Forms.KeyEventHandler(this.dgLoc_KeyUp);
-            this.dgLoc.AfterColumnUpdate += new ZenroLor.SwilTrueDbGrid.MyEventHandlerOnAfterColUpdate(this.dgLoc_AfterColumnUpdate);
+            this.dgLoc.AfterColumnUpdate += new ZenroLor.BrironexTrueDbGrid.MyEventHandlerOnAfterColUpdate(this.dgLoc_AfterColumnUpdate);
             this.dgLoc.PropBag = resources.GetString("dgLoc.PropBag");
             // 
             // ddManufacture
@@ -374,13 +374,13 @@ namespace Dravevo.Inventory
             this.dgLot.TabIndex = 4;
             this.dgLot.WrapCellPointer = true;
             this.dgLot.Error += new C1.Win.C1TrueDBGrid.ErrorEventHandler(this.dgLot_Error);
-            this.dgLot.BeforeColumnEdit += new ZenroLor.SwilTrueDbGrid.MyEventHandlerOnBeforeColEdit(this.dgLot_BeforeColumnEdit);
-            this.dgLot.RowColumnChange += new ZenroLor.SwilTrueDbGrid.MyEventHandlerOnRowColChange(this.dgLot_RowColumnChange);
+            this.dgLot.BeforeColumnEdit += new ZenroLor.BrironexTrueDbGrid.MyEventHandlerOnBeforeColEdit(this.dgLot_BeforeColumnEdit);
+            this.dgLot.RowColumnChange += new ZenroLor.BrironexTrueDbGrid.MyEventHandlerOnRowColChange(this.dgLot_RowColumnChange);
             this.dgLot.BeforeDelete += new C1.Win.C1TrueDBGrid.CancelEventHandler(this.dgLot_BeforeDelete);
-            this.dgLot.OnAddNewRow += new ZenroLor.SwilTrueDbGrid.MyEventHandlerOnAddNew(this.dgLot_OnAddNewRow);
+            this.dgLot.OnAddNewRow += new ZenroLor.BrironexTrueDbGrid.MyEventHandlerOnAddNew(this.dgLot_OnAddNewRow);
             this.dgLot.KeyUp += new System.Windows.Forms.KeyEventHandler(this.dgLot_KeyUp);
             this.dgLot.MouseUp += new System.Windows.Forms.MouseEventHandler(this.dgLot_MouseUp);
-            this.dgLot.AfterColumnUpdate += new ZenroLor.SwilTrueDbGrid.MyEventHandlerOnAfterColUpdate(this.dgLot_AfterColumnUpdate);
+            this.dgLot.AfterColumnUpdate += new ZenroLor.BrironexTrueDbGrid.MyEventHandlerOnAfterColUpdate(this.dgLot_AfterColumnUpdate);
             this.dgLot.PropBag = resources.GetString("dgLot.PropBag");
             // 
             // btnPrintBarcode
@@ -506,23 +506,23 @@ namespace Dravevo.Inventory
 
         #endregion
 
-        private ZenroLor.SwilLabel lblProductNameEnter;
-        private ZenroLor.SwilTextBox txtProdShelfNo;
-        private ZenroLor.SwilLabel lblShelfNo;
-        private ZenroLor.SwilTextBox txtProdMaxStock;
-        private ZenroLor.SwilTextBox txtProdMinStock;
-        private ZenroLor.SwilLabel lblProdMaxStock;
-        private ZenroLor.SwilLabel lblProdMinStock;
-        private ZenroLor.SwilComboBox cboProduct;
-        private ZenroLor.SwilTrueDbGrid dgUniqueID;
+        private ZenroLor.BrironexLabel lblProductNameEnter;
+        private ZenroLor.BrironexTextBox txtProdShelfNo;
+        private ZenroLor.BrironexLabel lblShelfNo;
+        private ZenroLor.BrironexTextBox txtProdMaxStock;
+        private ZenroLor.BrironexTextBox txtProdMinStock;
+        private ZenroLor.BrironexLabel lblProdMaxStock;
+        private ZenroLor.BrironexLabel lblProdMinStock;
+        private ZenroLor.BrironexComboBox cboProduct;
+        private ZenroLor.BrironexTrueDbGrid dgUniqueID;
         private ZenroLor.SwilDropDown ddLocation;
-        private ZenroLor.SwilTrueDbGrid dgLoc;
+        private ZenroLor.BrironexTrueDbGrid dgLoc;
         private Dravevo.Custom_Controls.ddVendor ddManufacture;
-        private ZenroLor.SwilTrueDbGrid dgLot;
+        private ZenroLor.BrironexTrueDbGrid dgLot;
         private System.Windows.Forms.ColorDialog cldColor;
-        private ZenroLor.SwilButton btnAutoGenerateUniqueID;
-        private ZenroLor.SwilButton btnPrintBarcode;
-        private ZenroLor.SwilLabel swilLabel1;
+        private ZenroLor.BrironexButton btnAutoGenerateUniqueID;
+        private ZenroLor.BrironexButton btnPrintBarcode;
+        private ZenroLor.BrironexLabel swilLabel1;
         private Dravevo.Custom_Controls.ddColor ddColors;
     }
 }

@@ -8,7 +8,7 @@ using Excel = Microsoft.Office.Interop.Excel;
 
 namespace Dravevo.Inventory
 {
-    public partial class frmUniqueMaster : Custom_Controls.SwilForm
+    public partial class frmUniqueMaster : Custom_Controls.BrironexForm
     {
         #region Global Variable
 

@@ -25,22 +25,22 @@ namespace Dravevo.Inventory
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmUniqueMaster));
-            this.lblProdName = new ZenroLor.SwilLabel(this.components);
-            this.lblLot = new ZenroLor.SwilLabel(this.components);
-            this.lblLoc = new ZenroLor.SwilLabel(this.components);
-            this.lblQty = new ZenroLor.SwilLabel(this.components);
-            this.txtProduct = new ZenroLor.SwilTextBox();
-            this.txtLot = new ZenroLor.SwilTextBox();
-            this.txtLocation = new ZenroLor.SwilTextBox();
-            this.txtQty = new ZenroLor.SwilTextBox();
-            this.dgUniqueID = new ZenroLor.SwilTrueDbGridNew();
-            this.btnExit = new ZenroLor.SwilButton(this.components);
-            this.btnDone = new ZenroLor.SwilButton(this.components);
-            this.btnAutoGenerate = new ZenroLor.SwilButton(this.components);
-            this.chkSelectAll = new ZenroLor.SwilCheckBox(this.components);
-            this.btnImport = new ZenroLor.SwilButton(this.components);
-            this.txtSelect = new ZenroLor.SwilTextBox();
-            this.lblFind = new ZenroLor.SwilLabel(this.components);
+            this.lblProdName = new ZenroLor.BrironexLabel(this.components);
+            this.lblLot = new ZenroLor.BrironexLabel(this.components);
+            this.lblLoc = new ZenroLor.BrironexLabel(this.components);
+            this.lblQty = new ZenroLor.BrironexLabel(this.components);
+            this.txtProduct = new ZenroLor.BrironexTextBox();
+            this.txtLot = new ZenroLor.BrironexTextBox();
+            this.txtLocation = new ZenroLor.BrironexTextBox();
+            this.txtQty = new ZenroLor.BrironexTextBox();
+            this.dgUniqueID = new ZenroLor.BrironexTrueDbGridNew();
+            this.btnExit = new ZenroLor.BrironexButton(this.components);
+            this.btnDone = new ZenroLor.BrironexButton(this.components);
+            this.btnAutoGenerate = new ZenroLor.BrironexButton(this.components);
+            this.chkSelectAll = new ZenroLor.BrironexCheckBox(this.components);
+            this.btnImport = new ZenroLor.BrironexButton(this.components);
+            this.txtSelect = new ZenroLor.BrironexTextBox();
+            this.lblFind = new ZenroLor.BrironexLabel(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.dgUniqueID)).BeginInit();
             this.SuspendLayout();
             // 
@@ -170,11 +170,11 @@ namespace Dravevo.Inventory
             this.dgUniqueID.WrapCellPointer = true;
             this.dgUniqueID.AfterColEdit += new C1.Win.C1TrueDBGrid.ColEventHandler(this.dgUniqueID_AfterColEdit);
             this.dgUniqueID.BeforeDelete += new C1.Win.C1TrueDBGrid.CancelEventHandler(this.dgUniqueID_BeforeDelete);
-            this.dgUniqueID.AfterColumnUpdate += new ZenroLor.SwilTrueDbGridNew.MyEventHandlerOnAfterColUpdate(this.dgUniqueID_AfterColumnUpdate);
+            this.dgUniqueID.AfterColumnUpdate += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerOnAfterColUpdate(this.dgUniqueID_AfterColumnUpdate);
             this.dgUniqueID.DoubleClick += new System.EventHandler(this.dgUniqueID_DoubleClick);
-            this.dgUniqueID.OnAddNewRow += new ZenroLor.SwilTrueDbGridNew.MyEventHandlerOnAddNew(this.dgUniqueID_OnAddNewRow);
+            this.dgUniqueID.OnAddNewRow += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerOnAddNew(this.dgUniqueID_OnAddNewRow);
             this.dgUniqueID.AfterDelete += new System.EventHandler(this.dgUniqueID_AfterDelete);
-            this.dgUniqueID.BeforeColumnEdit += new ZenroLor.SwilTrueDbGridNew.MyEventHandlerOnBeforeColEdit(this.dgUniqueID_BeforeColumnEdit);
+            this.dgUniqueID.BeforeColumnEdit += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerOnBeforeColEdit(this.dgUniqueID_BeforeColumnEdit);
             this.dgUniqueID.KeyUp += new KeyEventHandler(dgUniqueID_KeyUp);
             this.dgUniqueID.PropBag = resources.GetString("dgUniqueID.PropBag");
             // 
@@ -285,22 +285,22 @@ namespace Dravevo.Inventory
             this.ResumeLayout(false);
             this.PerformLayout();
         }
-        private ZenroLor.SwilLabel lblProdName;
-        private ZenroLor.SwilLabel lblLot;
-        private ZenroLor.SwilLabel lblLoc;
-        private ZenroLor.SwilLabel lblQty;
-        private ZenroLor.SwilTextBox txtProduct;
-        private ZenroLor.SwilTextBox txtLot;
-        private ZenroLor.SwilTextBox txtLocation;
-        private ZenroLor.SwilTextBox txtQty;
-        private ZenroLor.SwilTrueDbGridNew dgUniqueID;
-        private ZenroLor.SwilButton btnExit;
-        private ZenroLor.SwilButton btnDone;
-        private ZenroLor.SwilButton btnAutoGenerate;
-        private ZenroLor.SwilCheckBox chkSelectAll;
-        private ZenroLor.SwilButton btnImport;
-        private ZenroLor.SwilTextBox txtSelect;
-        private ZenroLor.SwilLabel lblFind;
+        private ZenroLor.BrironexLabel lblProdName;
+        private ZenroLor.BrironexLabel lblLot;
+        private ZenroLor.BrironexLabel lblLoc;
+        private ZenroLor.BrironexLabel lblQty;
+        private ZenroLor.BrironexTextBox txtProduct;
+        private ZenroLor.BrironexTextBox txtLot;
+        private ZenroLor.BrironexTextBox txtLocation;
+        private ZenroLor.BrironexTextBox txtQty;
+        private ZenroLor.BrironexTrueDbGridNew dgUniqueID;
+        private ZenroLor.BrironexButton btnExit;
+        private ZenroLor.BrironexButton btnDone;
+        private ZenroLor.BrironexButton btnAutoGenerate;
+        private ZenroLor.BrironexCheckBox chkSelectAll;
+        private ZenroLor.BrironexButton btnImport;
+        private ZenroLor.BrironexTextBox txtSelect;
+        private ZenroLor.BrironexLabel lblFind;
 
 
 

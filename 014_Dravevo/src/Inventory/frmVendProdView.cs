@@ -12,18 +12,18 @@ namespace Dravevo.Inventory
 	/// <summary>
 	/// Summary description for frmVendProdView.
 	/// </summary>
-	public class frmVendProdView : Dravevo.Custom_Controls.SwilForm
+	public class frmVendProdView : Dravevo.Custom_Controls.BrironexForm
 	{
         private System.ComponentModel.IContainer components;
-        private ZenroLor.SwilTrueDbGrid c1TrueDBGrid1;
+        private ZenroLor.BrironexTrueDbGrid c1TrueDBGrid1;
         /// <summary>
         /// The service proxy and dataset are created once for each form instance, when the form is
         /// constructed.
         /// </summary>
         private wsTrekkerWinServices.wsVendorProd objVendorProd = new wsTrekkerWinServices.wsVendorProd();
         private System.Data.DataSet dsVendor = new System.Data.DataSet();
-        private ZenroLor.SwilTrueDbGrid dgVendorProd;
-        private ZenroLor.SwilContextMenuStrip cmcVendProdView;
+        private ZenroLor.BrironexTrueDbGrid dgVendorProd;
+        private ZenroLor.BrironexContextMenuStrip cmcVendProdView;
         private System.Windows.Forms.ToolStripMenuItem cmsmnuPrint;
 
 		#region Windows Form Designer generated code
@@ -51,9 +51,9 @@ namespace Dravevo.Inventory
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmVendProdView));
-            this.c1TrueDBGrid1 = new ZenroLor.SwilTrueDbGrid();
-            this.dgVendorProd = new ZenroLor.SwilTrueDbGrid();
-            this.cmcVendProdView = new ZenroLor.SwilContextMenuStrip(this.components);
+            this.c1TrueDBGrid1 = new ZenroLor.BrironexTrueDbGrid();
+            this.dgVendorProd = new ZenroLor.BrironexTrueDbGrid();
+            this.cmcVendProdView = new ZenroLor.BrironexContextMenuStrip(this.components);
             this.cmsmnuPrint = new System.Windows.Forms.ToolStripMenuItem();
             ((System.ComponentModel.ISupportInitialize)(this.c1TrueDBGrid1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgVendorProd)).BeginInit();

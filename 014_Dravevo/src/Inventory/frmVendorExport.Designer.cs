@@ -28,12 +28,12 @@ namespace Dravevo.Inventory
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.btnVendorExport = new ZenroLor.SwilButton(this.components);
-            this.lblVendorName = new ZenroLor.SwilLabel(this.components);
-            this.lstVendorColumns = new ZenroLor.SwilCheckedListBox(this.components);
-            this.chkVendorSelectAll = new ZenroLor.SwilCheckBox(this.components);
-            this.btnVendorImport = new ZenroLor.SwilButton(this.components);
-            this.btnVendorFilter = new ZenroLor.SwilButton(this.components);
+            this.btnVendorExport = new ZenroLor.BrironexButton(this.components);
+            this.lblVendorName = new ZenroLor.BrironexLabel(this.components);
+            this.lstVendorColumns = new ZenroLor.BrironexCheckedListBox(this.components);
+            this.chkVendorSelectAll = new ZenroLor.BrironexCheckBox(this.components);
+            this.btnVendorImport = new ZenroLor.BrironexButton(this.components);
+            this.btnVendorFilter = new ZenroLor.BrironexButton(this.components);
             this.SuspendLayout();
             // 
             // btnVendorExport
@@ -116,10 +116,10 @@ namespace Dravevo.Inventory
 
         #endregion
 
-        private ZenroLor.SwilCheckedListBox lstVendorColumns;
-        private ZenroLor.SwilLabel lblVendorName;
-        private ZenroLor.SwilButton btnVendorExport;
-        private ZenroLor.SwilCheckBox chkVendorSelectAll;
-        private ZenroLor.SwilButton btnVendorImport;
+        private ZenroLor.BrironexCheckedListBox lstVendorColumns;
+        private ZenroLor.BrironexLabel lblVendorName;
+        private ZenroLor.BrironexButton btnVendorExport;
+        private ZenroLor.BrironexCheckBox chkVendorSelectAll;
+        private ZenroLor.BrironexButton btnVendorImport;
     }
 }

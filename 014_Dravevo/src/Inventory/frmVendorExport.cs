@@ -106,8 +106,8 @@ namespace Dravevo.Inventory
             bool blnLic4 = false;
             bool blnLic5 = false;
 
-            SwilDataSet dsExport = new SwilDataSet();
-            SwilDataTable dtExport = new SwilDataTable();
+            BrironexDataSet dsExport = new BrironexDataSet();
+            BrironexDataTable dtExport = new BrironexDataTable();
 
             // Only records which licence numbers are ticked; the matching date columns are ticked
             // after this loop so CheckedIndices is not changed while it is being enumerated.
@@ -557,7 +557,7 @@ namespace Dravevo.Inventory
             return drResult;
         }
 
-        public ZenroLor.SwilButton btnVendorFilter;
+        public ZenroLor.BrironexButton btnVendorFilter;
         private string strFilterVendor;
         /// <summary>
         /// The filter is stored for the next export. Closing the dialog without choosing keeps

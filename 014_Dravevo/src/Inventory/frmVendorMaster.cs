@@ -57,7 +57,7 @@ namespace Dravevo.Inventory
             dsBase = dsVendor = ((wsTrekkerWinServices.wsVendorServices)objwsBase).dsParty;
             UniqueColumn = ((wsTrekkerWinServices.wsVendorServices)objwsBase).UniqueColumn;
 
-            bsBase = new ZenroLor.SwilBindingSource();
+            bsBase = new ZenroLor.BrironexBindingSource();
             this.bsBase.DataSource = dsVendor.Transaction;
 
             // The Price List tab and its control are built only when the user's rights table has a
@@ -82,8 +82,8 @@ namespace Dravevo.Inventory
 
             // These ValueChange handlers are hooked up in code. The designer wires up only
             // cboStation.
-            cboReferBy.ValueChange += new ZenroLor.SwilComboBox.MyEventHandlerOnValueChange(cboReferBy_ValueChange);
-            cboPriceDiscRef.ValueChange += new ZenroLor.SwilComboBox.MyEventHandlerOnValueChange(cboPriceDiscRef_ValueChange);
+            cboReferBy.ValueChange += new ZenroLor.BrironexComboBox.MyEventHandlerOnValueChange(cboReferBy_ValueChange);
+            cboPriceDiscRef.ValueChange += new ZenroLor.BrironexComboBox.MyEventHandlerOnValueChange(cboPriceDiscRef_ValueChange);
         }
         #endregion
 
@@ -251,7 +251,7 @@ namespace Dravevo.Inventory
         #endregion
 
         #region "Export To Excel"
-        private void ExportToExcel(ZenroLor.SwilTrueDbGridNew dgDtl)
+        private void ExportToExcel(ZenroLor.BrironexTrueDbGridNew dgDtl)
         {
             bool IsExport = false;
             // The check uses the grid's row count, but the exported data comes from
@@ -649,7 +649,7 @@ namespace Dravevo.Inventory
             DataRow[] draFocus = dsMessages.Warnings.Select("MessageCenter='New Posting Account'");
             if (draFocus.Length > 0)
             {
-                ZenroLor.SwilSuperToolTip SST = new ZenroLor.SwilSuperToolTip();
+                ZenroLor.BrironexSuperToolTip SST = new ZenroLor.BrironexSuperToolTip();
                 SST.Show(dsMessages.Warnings[0].Message.ToString(), (frmMainPage)SystemClass.General.gblMainForm, 600, 130, 3000);
                 dsMessages.Warnings.Rows.Remove(draFocus[0]);
             }
@@ -684,67 +684,67 @@ namespace Dravevo.Inventory
             C1.Win.C1TrueDBGrid.Style style6 = new C1.Win.C1TrueDBGrid.Style();
             C1.Win.C1TrueDBGrid.Style style7 = new C1.Win.C1TrueDBGrid.Style();
             C1.Win.C1TrueDBGrid.Style style8 = new C1.Win.C1TrueDBGrid.Style();
-            this.dtpVendDOB = new ZenroLor.SwilDateTimePicker();
-            this.lblEmpDOB = new ZenroLor.SwilLabel(this.components);
-            this.tabVendor = new ZenroLor.SwilTabControl(this.components);
+            this.dtpVendDOB = new ZenroLor.BrironexDateTimePicker();
+            this.lblEmpDOB = new ZenroLor.BrironexLabel(this.components);
+            this.tabVendor = new ZenroLor.BrironexTabControl(this.components);
             this.tcpOfficial = new System.Windows.Forms.TabPage();
-            this.lblReferBy = new ZenroLor.SwilLabel(this.components);
-            this.lblPriceDiscRef = new ZenroLor.SwilLabel(this.components);
+            this.lblReferBy = new ZenroLor.BrironexLabel(this.components);
+            this.lblPriceDiscRef = new ZenroLor.BrironexLabel(this.components);
             this.cboReferBy = new Dravevo.Custom_Controls.cboReferBy();
             this.cboPriceDiscRef = new Dravevo.Custom_Controls.cboReferBy();
-            this.btnOpBal = new ZenroLor.SwilButton(this.components);
+            this.btnOpBal = new ZenroLor.BrironexButton(this.components);
             this.ucLicenceDetail1 = new Dravevo.User_Controls.UCLicenceDetail();
             this.cboTransport = new Dravevo.Custom_Controls.cboCarrier();
             this.cboBank = new Dravevo.Custom_Controls.cboBank();
             this.cboLocality = new Dravevo.Custom_Controls.cboLocality();
             this.cboStation = new Dravevo.Custom_Controls.cboStation();
-            this.txtVendorAdd = new ZenroLor.SwilRichTextBox();
-            this.lblLocality = new ZenroLor.SwilLabel(this.components);
-            this.dtpVendWeddingDate = new ZenroLor.SwilDateTimePicker();
-            this.lblEmpWeddingDate = new ZenroLor.SwilLabel(this.components);
-            this.lblTransport = new ZenroLor.SwilLabel(this.components);
-            this.lblBank = new ZenroLor.SwilLabel(this.components);
-            this.txtVendorWebsite = new ZenroLor.SwilTextBox();
-            this.lblWebsite = new ZenroLor.SwilLabel(this.components);
-            this.txtVendorCreditDays = new ZenroLor.SwilTextBox();
-            this.lblCreditDays = new ZenroLor.SwilLabel(this.components);
-            this.lblFax = new ZenroLor.SwilLabel(this.components);
-            this.txtVendorPhone1 = new ZenroLor.SwilTextBox();
-            this.lblPincode = new ZenroLor.SwilLabel(this.components);
-            this.lstWordList = new ZenroLor.SwilListBox(this.components);
-            this.txtVendorFax = new ZenroLor.SwilTextBox();
-            this.lblMobile = new ZenroLor.SwilLabel(this.components);
-            this.lblPhone1 = new ZenroLor.SwilLabel(this.components);
+            this.txtVendorAdd = new ZenroLor.BrironexRichTextBox();
+            this.lblLocality = new ZenroLor.BrironexLabel(this.components);
+            this.dtpVendWeddingDate = new ZenroLor.BrironexDateTimePicker();
+            this.lblEmpWeddingDate = new ZenroLor.BrironexLabel(this.components);
+            this.lblTransport = new ZenroLor.BrironexLabel(this.components);
+            this.lblBank = new ZenroLor.BrironexLabel(this.components);
+            this.txtVendorWebsite = new ZenroLor.BrironexTextBox();
+            this.lblWebsite = new ZenroLor.BrironexLabel(this.components);
+            this.txtVendorCreditDays = new ZenroLor.BrironexTextBox();
+            this.lblCreditDays = new ZenroLor.BrironexLabel(this.components);
+            this.lblFax = new ZenroLor.BrironexLabel(this.components);
+            this.txtVendorPhone1 = new ZenroLor.BrironexTextBox();
+            this.lblPincode = new ZenroLor.BrironexLabel(this.components);
+            this.lstWordList = new ZenroLor.BrironexListBox(this.components);
+            this.txtVendorFax = new ZenroLor.BrironexTextBox();
+            this.lblMobile = new ZenroLor.BrironexLabel(this.components);
+            this.lblPhone1 = new ZenroLor.BrironexLabel(this.components);
             this.cboVendorPostingAc = new Dravevo.Custom_Controls.cboAccount();
-            this.lblPostingAc = new ZenroLor.SwilLabel(this.components);
-            this.txtVendorContact = new ZenroLor.SwilTextBox();
-            this.txtVendorPincode = new ZenroLor.SwilTextBox();
-            this.txtVendorEmail = new ZenroLor.SwilRichTextBox();
-            this.txtVendorPhone2 = new ZenroLor.SwilTextBox();
-            this.lblContact = new ZenroLor.SwilLabel(this.components);
-            this.lblStation = new ZenroLor.SwilLabel(this.components);
-            this.lblEmail = new ZenroLor.SwilLabel(this.components);
-            this.lblAdd1 = new ZenroLor.SwilLabel(this.components);
+            this.lblPostingAc = new ZenroLor.BrironexLabel(this.components);
+            this.txtVendorContact = new ZenroLor.BrironexTextBox();
+            this.txtVendorPincode = new ZenroLor.BrironexTextBox();
+            this.txtVendorEmail = new ZenroLor.BrironexRichTextBox();
+            this.txtVendorPhone2 = new ZenroLor.BrironexTextBox();
+            this.lblContact = new ZenroLor.BrironexLabel(this.components);
+            this.lblStation = new ZenroLor.BrironexLabel(this.components);
+            this.lblEmail = new ZenroLor.BrironexLabel(this.components);
+            this.lblAdd1 = new ZenroLor.BrironexLabel(this.components);
             this.tcpProduct = new System.Windows.Forms.TabPage();
-            this.gbDeleteApprovedProd = new ZenroLor.SwilGroupBox(this.components);
-            this.btnFilterToDelete = new ZenroLor.SwilButton(this.components);
-            this.btnDelete = new ZenroLor.SwilButton(this.components);
-            this.gbUpdate = new ZenroLor.SwilGroupBox(this.components);
-            this.btnFilterProduct = new ZenroLor.SwilButton(this.components);
-            this.txtDiscount = new ZenroLor.SwilTextBox();
-            this.lblDiscount = new ZenroLor.SwilLabel(this.components);
-            this.btnAdd = new ZenroLor.SwilButton(this.components);
+            this.gbDeleteApprovedProd = new ZenroLor.BrironexGroupBox(this.components);
+            this.btnFilterToDelete = new ZenroLor.BrironexButton(this.components);
+            this.btnDelete = new ZenroLor.BrironexButton(this.components);
+            this.gbUpdate = new ZenroLor.BrironexGroupBox(this.components);
+            this.btnFilterProduct = new ZenroLor.BrironexButton(this.components);
+            this.txtDiscount = new ZenroLor.BrironexTextBox();
+            this.lblDiscount = new ZenroLor.BrironexLabel(this.components);
+            this.btnAdd = new ZenroLor.BrironexButton(this.components);
             this.ddProdDtl = new Dravevo.Custom_Controls.ddProductList();
-            this.dgProdDtl = new ZenroLor.SwilTrueDbGridNew();
-            this.txtVendorAlias = new ZenroLor.SwilTextBox();
-            this.lblAlias = new ZenroLor.SwilLabel(this.components);
-            this.gbStatus = new ZenroLor.SwilGroupBox(this.components);
+            this.dgProdDtl = new ZenroLor.BrironexTrueDbGridNew();
+            this.txtVendorAlias = new ZenroLor.BrironexTextBox();
+            this.lblAlias = new ZenroLor.BrironexLabel(this.components);
+            this.gbStatus = new ZenroLor.BrironexGroupBox(this.components);
             this.cboVendorStatus = new Dravevo.Custom_Controls.cboUserStatus();
-            this.dtpDiscDate = new ZenroLor.SwilDateTimePicker();
-            this.lbNameValid = new ZenroLor.SwilLabel(this.components);
-            this.txtVendorName = new ZenroLor.SwilTextBox();
-            this.lblName = new ZenroLor.SwilLabel(this.components);
-            this.btnAutoGenerate = new ZenroLor.SwilButton(this.components);
+            this.dtpDiscDate = new ZenroLor.BrironexDateTimePicker();
+            this.lbNameValid = new ZenroLor.BrironexLabel(this.components);
+            this.txtVendorName = new ZenroLor.BrironexTextBox();
+            this.lblName = new ZenroLor.BrironexLabel(this.components);
+            this.btnAutoGenerate = new ZenroLor.BrironexButton(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.bsBase)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.errRemark)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.rbnBase)).BeginInit();
@@ -1132,7 +1132,7 @@ namespace Dravevo.Inventory
             this.cboStation.SuperBack = true;
             this.cboStation.TabIndex = 1;
             this.cboStation.Tag = 107;
-            this.cboStation.ValueChange += new ZenroLor.SwilComboBox.MyEventHandlerOnValueChange(this.cboStation_ValueChange);
+            this.cboStation.ValueChange += new ZenroLor.BrironexComboBox.MyEventHandlerOnValueChange(this.cboStation_ValueChange);
             this.cboStation.PropBag = resources.GetString("cboStation.PropBag");
             // 
             // txtVendorAdd
@@ -1680,7 +1680,7 @@ namespace Dravevo.Inventory
             this.dgProdDtl.CellTips = C1.Win.C1TrueDBGrid.CellTipEnum.Floating;
             this.dgProdDtl.CellTipsDelay = 200;
             this.dgProdDtl.ColumnFooters = true;
-            this.dgProdDtl.EnterKeyAction = ZenroLor.SwilTrueDbGridNew.EnterKeyEnum.FieldExit;
+            this.dgProdDtl.EnterKeyAction = ZenroLor.BrironexTrueDbGridNew.EnterKeyEnum.FieldExit;
             this.hlpBase.SetHelpTopic(this.dgProdDtl, null);
             this.dgProdDtl.Images.Add(((System.Drawing.Image)(resources.GetObject("dgProdDtl.Images"))));
             this.dgProdDtl.Location = new System.Drawing.Point(4, 0);
@@ -1697,9 +1697,9 @@ namespace Dravevo.Inventory
             this.dgProdDtl.TabAction = C1.Win.C1TrueDBGrid.TabActionEnum.GridNavigation;
             this.dgProdDtl.TabIndex = 0;
             this.dgProdDtl.WrapCellPointer = true;
-            this.dgProdDtl.AfterColumnUpdate += new ZenroLor.SwilTrueDbGridNew.MyEventHandlerOnAfterColUpdate(this.dgProdDtl_AfterColumnUpdate);
-            this.dgProdDtl.BeforeColumnUpdate += new ZenroLor.SwilTrueDbGridNew.MyEventHandlerOnBeforeColUpdate(this.dgProdDtl_BeforeColumnUpdate);
-            this.dgProdDtl.CheckRefrence += new ZenroLor.SwilTrueDbGridNew.MyEventHandlerOnCheckRefrence(this.dgProdDtl_CheckRefrence);
+            this.dgProdDtl.AfterColumnUpdate += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerOnAfterColUpdate(this.dgProdDtl_AfterColumnUpdate);
+            this.dgProdDtl.BeforeColumnUpdate += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerOnBeforeColUpdate(this.dgProdDtl_BeforeColumnUpdate);
+            this.dgProdDtl.CheckRefrence += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerOnCheckRefrence(this.dgProdDtl_CheckRefrence);
             this.dgProdDtl.PropBag = resources.GetString("dgProdDtl.PropBag");
             // 
             // txtVendorAlias
@@ -1903,64 +1903,64 @@ namespace Dravevo.Inventory
         #region "Controls"
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.TabPage tcpOfficial;
-        private ZenroLor.SwilLabel lbNameValid;
+        private ZenroLor.BrironexLabel lbNameValid;
         private Dravevo.Custom_Controls.cboAccount cboVendorPostingAc;
-        private ZenroLor.SwilLabel lblPostingAc;
-        private ZenroLor.SwilTextBox txtVendorPhone2;
-        private ZenroLor.SwilTextBox txtVendorFax;
-        private ZenroLor.SwilTextBox txtVendorPincode;
-        private ZenroLor.SwilTextBox txtVendorCreditDays;
-        private ZenroLor.SwilTextBox txtVendorContact;
-        private ZenroLor.SwilRichTextBox txtVendorEmail;
-        private ZenroLor.SwilTextBox txtVendorName;
-        private ZenroLor.SwilLabel lblCreditDays;
-        private ZenroLor.SwilLabel lblContact;
-        private ZenroLor.SwilLabel lblFax;
-        private ZenroLor.SwilLabel lblPincode;
-        private ZenroLor.SwilLabel lblMobile;
-        private ZenroLor.SwilLabel lblStation;
-        private ZenroLor.SwilLabel lblEmail;
-        private ZenroLor.SwilLabel lblAdd1;
-        private ZenroLor.SwilLabel lblName;
-        private ZenroLor.SwilTextBox txtVendorPhone1;
-        private ZenroLor.SwilLabel lblPhone1;
-        private ZenroLor.SwilTextBox txtVendorWebsite;
-        private ZenroLor.SwilLabel lblWebsite;
-        private ZenroLor.SwilGroupBox gbStatus;
-        private ZenroLor.SwilTextBox txtVendorAlias;
-        private ZenroLor.SwilLabel lblAlias;
-        private ZenroLor.SwilLabel lblBank;
-        private ZenroLor.SwilLabel lblTransport;
+        private ZenroLor.BrironexLabel lblPostingAc;
+        private ZenroLor.BrironexTextBox txtVendorPhone2;
+        private ZenroLor.BrironexTextBox txtVendorFax;
+        private ZenroLor.BrironexTextBox txtVendorPincode;
+        private ZenroLor.BrironexTextBox txtVendorCreditDays;
+        private ZenroLor.BrironexTextBox txtVendorContact;
+        private ZenroLor.BrironexRichTextBox txtVendorEmail;
+        private ZenroLor.BrironexTextBox txtVendorName;
+        private ZenroLor.BrironexLabel lblCreditDays;
+        private ZenroLor.BrironexLabel lblContact;
+        private ZenroLor.BrironexLabel lblFax;
+        private ZenroLor.BrironexLabel lblPincode;
+        private ZenroLor.BrironexLabel lblMobile;
+        private ZenroLor.BrironexLabel lblStation;
+        private ZenroLor.BrironexLabel lblEmail;
+        private ZenroLor.BrironexLabel lblAdd1;
+        private ZenroLor.BrironexLabel lblName;
+        private ZenroLor.BrironexTextBox txtVendorPhone1;
+        private ZenroLor.BrironexLabel lblPhone1;
+        private ZenroLor.BrironexTextBox txtVendorWebsite;
+        private ZenroLor.BrironexLabel lblWebsite;
+        private ZenroLor.BrironexGroupBox gbStatus;
+        private ZenroLor.BrironexTextBox txtVendorAlias;
+        private ZenroLor.BrironexLabel lblAlias;
+        private ZenroLor.BrironexLabel lblBank;
+        private ZenroLor.BrironexLabel lblTransport;
         private System.Windows.Forms.TabPage tcpProduct;
-        private ZenroLor.SwilTrueDbGridNew dgProdDtl;
+        private ZenroLor.BrironexTrueDbGridNew dgProdDtl;
         private Dravevo.Custom_Controls.ddProductList ddProdDtl;
-        private ZenroLor.SwilDateTimePicker dtpVendWeddingDate;
-        private ZenroLor.SwilLabel lblEmpWeddingDate;
-        private ZenroLor.SwilDateTimePicker dtpVendDOB;
-        private ZenroLor.SwilLabel lblEmpDOB;
-        private ZenroLor.SwilButton btnAutoGenerate;
-        private ZenroLor.SwilLabel lblLocality;
-        private ZenroLor.SwilLabel lblDiscount;
-        private ZenroLor.SwilTextBox txtDiscount;
-        private ZenroLor.SwilButton btnFilterProduct;
-        private ZenroLor.SwilGroupBox gbUpdate;
-        private ZenroLor.SwilButton btnAdd;
-        public ZenroLor.SwilTabControl tabVendor;
-        private ZenroLor.SwilRichTextBox txtVendorAdd;
-        private ZenroLor.SwilDateTimePicker dtpDiscDate;
-        private ZenroLor.SwilButton btnDelete;
-        private ZenroLor.SwilGroupBox gbDeleteApprovedProd;
-        private ZenroLor.SwilButton btnFilterToDelete;
+        private ZenroLor.BrironexDateTimePicker dtpVendWeddingDate;
+        private ZenroLor.BrironexLabel lblEmpWeddingDate;
+        private ZenroLor.BrironexDateTimePicker dtpVendDOB;
+        private ZenroLor.BrironexLabel lblEmpDOB;
+        private ZenroLor.BrironexButton btnAutoGenerate;
+        private ZenroLor.BrironexLabel lblLocality;
+        private ZenroLor.BrironexLabel lblDiscount;
+        private ZenroLor.BrironexTextBox txtDiscount;
+        private ZenroLor.BrironexButton btnFilterProduct;
+        private ZenroLor.BrironexGroupBox gbUpdate;
+        private ZenroLor.BrironexButton btnAdd;
+        public ZenroLor.BrironexTabControl tabVendor;
+        private ZenroLor.BrironexRichTextBox txtVendorAdd;
+        private ZenroLor.BrironexDateTimePicker dtpDiscDate;
+        private ZenroLor.BrironexButton btnDelete;
+        private ZenroLor.BrironexGroupBox gbDeleteApprovedProd;
+        private ZenroLor.BrironexButton btnFilterToDelete;
         private Dravevo.Custom_Controls.cboStation cboStation;
         private Dravevo.Custom_Controls.cboLocality cboLocality;
         private Dravevo.Custom_Controls.cboBank cboBank;
         private Dravevo.Custom_Controls.cboCarrier cboTransport;
         private Dravevo.Custom_Controls.cboUserStatus cboVendorStatus;
         private Dravevo.User_Controls.UCLicenceDetail ucLicenceDetail1;
-        private ZenroLor.SwilButton btnOpBal;
-        private ZenroLor.SwilListBox lstWordList;
-        private ZenroLor.SwilLabel lblReferBy;
-        private ZenroLor.SwilLabel lblPriceDiscRef;
+        private ZenroLor.BrironexButton btnOpBal;
+        private ZenroLor.BrironexListBox lstWordList;
+        private ZenroLor.BrironexLabel lblReferBy;
+        private ZenroLor.BrironexLabel lblPriceDiscRef;
         private Dravevo.Custom_Controls.cboReferBy cboPriceDiscRef;
         private Dravevo.Custom_Controls.cboReferBy cboReferBy;
         #endregion

@@ -38,11 +38,11 @@ namespace Dravevo.Inventory
         	C1.Win.C1TrueDBGrid.Style style6 = new C1.Win.C1TrueDBGrid.Style();
         	C1.Win.C1TrueDBGrid.Style style7 = new C1.Win.C1TrueDBGrid.Style();
         	C1.Win.C1TrueDBGrid.Style style8 = new C1.Win.C1TrueDBGrid.Style();
-        	this.dgVirtualItmDtl = new ZenroLor.SwilTrueDbGridNew();
+        	this.dgVirtualItmDtl = new ZenroLor.BrironexTrueDbGridNew();
         	this.ddProduct = new Dravevo.Custom_Controls.ddProductList();
-        	this.cboVirtualItem = new ZenroLor.SwilComboBox(this.components);
-        	this.lblSymbol = new ZenroLor.SwilLabel(this.components);
-        	this.lblVirtualItem = new ZenroLor.SwilLabel(this.components);
+        	this.cboVirtualItem = new ZenroLor.BrironexComboBox(this.components);
+        	this.lblSymbol = new ZenroLor.BrironexLabel(this.components);
+        	this.lblVirtualItem = new ZenroLor.BrironexLabel(this.components);
         	((System.ComponentModel.ISupportInitialize)(this.errRemark)).BeginInit();
         	((System.ComponentModel.ISupportInitialize)(this.slBase)).BeginInit();
         	((System.ComponentModel.ISupportInitialize)(this.rbnBase)).BeginInit();
@@ -82,9 +82,9 @@ namespace Dravevo.Inventory
         	this.dgVirtualItmDtl.TabIndex = 1;
         	this.dgVirtualItmDtl.Text = "c1TrueDBGrid1";
         	this.dgVirtualItmDtl.WrapCellPointer = true;
-        	this.dgVirtualItmDtl.AfterColumnUpdate += new ZenroLor.SwilTrueDbGridNew.MyEventHandlerOnAfterColUpdate(this.dgVirtualItmDtl_AfterColumnUpdate);
-        	this.dgVirtualItmDtl.BeforeColumnEdit += new ZenroLor.SwilTrueDbGridNew.MyEventHandlerOnBeforeColEdit(this.dgVirtualItmDtl_BeforeColumnEdit);
-        	this.dgVirtualItmDtl.BeforeColumnUpdate += new ZenroLor.SwilTrueDbGridNew.MyEventHandlerOnBeforeColUpdate(this.dgVirtualItmDtl_BeforeColumnUpdate);
+        	this.dgVirtualItmDtl.AfterColumnUpdate += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerOnAfterColUpdate(this.dgVirtualItmDtl_AfterColumnUpdate);
+        	this.dgVirtualItmDtl.BeforeColumnEdit += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerOnBeforeColEdit(this.dgVirtualItmDtl_BeforeColumnEdit);
+        	this.dgVirtualItmDtl.BeforeColumnUpdate += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerOnBeforeColUpdate(this.dgVirtualItmDtl_BeforeColumnUpdate);
         	this.dgVirtualItmDtl.PropBag = resources.GetString("dgVirtualItmDtl.PropBag");
         	// 
         	// ddProduct
@@ -164,7 +164,7 @@ namespace Dravevo.Inventory
         	this.cboVirtualItem.Size = new System.Drawing.Size(438, 21);
         	this.cboVirtualItem.SuperBack = true;
         	this.cboVirtualItem.TabIndex = 199;
-        	this.cboVirtualItem.ValueChange += new ZenroLor.SwilComboBox.MyEventHandlerOnValueChange(this.cboVirtualItem_ValueChange);
+        	this.cboVirtualItem.ValueChange += new ZenroLor.BrironexComboBox.MyEventHandlerOnValueChange(this.cboVirtualItem_ValueChange);
         	this.cboVirtualItem.PropBag = resources.GetString("cboVirtualItem.PropBag");
         	// 
         	// lblSymbol
@@ -221,10 +221,10 @@ namespace Dravevo.Inventory
         }
         #endregion
 
-        private ZenroLor.SwilTrueDbGridNew dgVirtualItmDtl;
+        private ZenroLor.BrironexTrueDbGridNew dgVirtualItmDtl;
         private Dravevo.Custom_Controls.ddProductList ddProduct;
-        private ZenroLor.SwilComboBox cboVirtualItem;
-        private ZenroLor.SwilLabel lblSymbol;
-        private ZenroLor.SwilLabel lblVirtualItem;
+        private ZenroLor.BrironexComboBox cboVirtualItem;
+        private ZenroLor.BrironexLabel lblSymbol;
+        private ZenroLor.BrironexLabel lblVirtualItem;
     }
 }

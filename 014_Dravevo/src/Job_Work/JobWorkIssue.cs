@@ -24,10 +24,10 @@ namespace Dravevo.Job_Work
         
         private VelveMex.DataSets.dsPurchase dsJobWork;
         private User_Controls.ucDetail ucJobwork;
-        private ZenroLor.SwilTrueDbGridNew dgJobOrderIssue;
-        private ZenroLor.SwilTrueDbGridNew dgJobOrderReceive;
-        private ZenroLor.SwilRibbonButton rbtnCalculate;
-        private ZenroLor.SwilRibbonButton rbtnMarginCalculation;
+        private ZenroLor.BrironexTrueDbGridNew dgJobOrderIssue;
+        private ZenroLor.BrironexTrueDbGridNew dgJobOrderReceive;
+        private ZenroLor.BrironexRibbonButton rbtnCalculate;
+        private ZenroLor.BrironexRibbonButton rbtnMarginCalculation;
 
         #endregion
 
@@ -87,8 +87,8 @@ namespace Dravevo.Job_Work
             gbFooter.Location = new System.Drawing.Point(gbDetail.Location.X + 505, gbDetail.Location.Y);
             // The reference grids sit 200 pixels below the top of their panel, under the detail
             // controls once these are resized. They keep 10 pixels of margin at the bottom.
-            dgJobOrderIssue = new ZenroLor.SwilTrueDbGridNew(ucJobwork.Location.X, ucJobwork.Location.Y + 200, 500, gbFooter.Height - 210, "dgJobOrderIssue", "", 1, false);
-            dgJobOrderReceive = new ZenroLor.SwilTrueDbGridNew(ucDetail.Location.X, ucDetail.Location.Y+200, 500, gbDetail.Height-210, "dgJobOrderReceive", "", 1, false);
+            dgJobOrderIssue = new ZenroLor.BrironexTrueDbGridNew(ucJobwork.Location.X, ucJobwork.Location.Y + 200, 500, gbFooter.Height - 210, "dgJobOrderIssue", "", 1, false);
+            dgJobOrderReceive = new ZenroLor.BrironexTrueDbGridNew(ucDetail.Location.X, ucDetail.Location.Y+200, 500, gbDetail.Height-210, "dgJobOrderReceive", "", 1, false);
             gbDetail.Controls.Add(dgJobOrderIssue);
             gbFooter.Controls.Add(dgJobOrderReceive);
             //Load Last Grid Layout
@@ -111,20 +111,20 @@ namespace Dravevo.Job_Work
         {
             
             // Override the function to add controls 
-            rbtnMarginCalculation = new ZenroLor.SwilRibbonButton("rbtnMarginCalculation", "Margin Calculation", "Ctrl+N", "Margin Calculation(<i><u>Ctrl+N</u></i>)", C1.Win.C1Ribbon.TextImageRelation.Automatic);
+            rbtnMarginCalculation = new ZenroLor.BrironexRibbonButton("rbtnMarginCalculation", "Margin Calculation", "Ctrl+N", "Margin Calculation(<i><u>Ctrl+N</u></i>)", C1.Win.C1Ribbon.TextImageRelation.Automatic);
             rbtnMarginCalculation.SmallImage = Dravevo.Properties.Resources.ApplyPromotion;
             rbtnMarginCalculation.Click += new System.EventHandler(this.rbtnMarginCalculation_Click);
             rgbDetails.Items.Add(rbtnMarginCalculation);
-            rbtnCalculate = new ZenroLor.SwilRibbonButton("rbtnCalculate", "Re-Calculate", "Ctrl+L", "Re-Calculate(<i><u>Ctrl+L</u></i>)", C1.Win.C1Ribbon.TextImageRelation.Automatic);
+            rbtnCalculate = new ZenroLor.BrironexRibbonButton("rbtnCalculate", "Re-Calculate", "Ctrl+L", "Re-Calculate(<i><u>Ctrl+L</u></i>)", C1.Win.C1Ribbon.TextImageRelation.Automatic);
             rbtnCalculate.SmallImage = Dravevo.Properties.Resources.addless;
             rbtnCalculate.Click += new System.EventHandler(this.rbtnCalculate_Click);
             rgbDetails.Items.Add(rbtnCalculate);
 
-            ucHeader.cboJobDesc.ValueChange += new ZenroLor.SwilComboBox.MyEventHandlerOnValueChange(cboRecipe_ValueChange);
-            ucHeader.cboJobWork.ValueChange += new ZenroLor.SwilComboBox.MyEventHandlerOnValueChange(cboJobWork_ValueChange);
+            ucHeader.cboJobDesc.ValueChange += new ZenroLor.BrironexComboBox.MyEventHandlerOnValueChange(cboRecipe_ValueChange);
+            ucHeader.cboJobWork.ValueChange += new ZenroLor.BrironexComboBox.MyEventHandlerOnValueChange(cboJobWork_ValueChange);
             //set Job Work Challan Detail grid 
-            ucJobwork.dgInvDtl.AfterColumnUpdate += new ZenroLor.SwilTrueDbGridNew.MyEventHandlerOnAfterColUpdate(dgInvDtl_AfterColumnUpdate);
-            ucDetail.dgInvDtl.AfterColumnUpdate += new ZenroLor.SwilTrueDbGridNew.MyEventHandlerOnAfterColUpdate(dgReceivedDtl_AfterColumnUpdate);
+            ucJobwork.dgInvDtl.AfterColumnUpdate += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerOnAfterColUpdate(dgInvDtl_AfterColumnUpdate);
+            ucDetail.dgInvDtl.AfterColumnUpdate += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerOnAfterColUpdate(dgReceivedDtl_AfterColumnUpdate);
             // The issued grid is the main grid of this form, not the received grid held in
             // ucDetail.
             MainGrid = ucJobwork.dgInvDtl;

@@ -23,17 +23,17 @@ namespace Dravevo.ListReports
         private long PartyID; private long CustVendId;
         private long ProductID; private long ProdID;
         private string HistoryFlag;
-        private SwilLabel lblRcvdIssued;
-        private SwilLabel lblReturned;
-        private SwilTextBox txtRcvdIssued;
-        private SwilTextBox txtReturned;
+        private BrironexLabel lblRcvdIssued;
+        private BrironexLabel lblReturned;
+        private BrironexTextBox txtRcvdIssued;
+        private BrironexTextBox txtReturned;
         public string[] ColumnsName = new string[2];
 
-        private SwilCheckBoxHost chkInvoice;
-        private SwilCheckBoxHost chkAllProd;
-        private SwilCheckBoxHost chkOrder;
-        private SwilCheckBoxHost chkReturns;
-        private SwilCheckBoxHost chkAllCust;
+        private BrironexCheckBoxHost chkInvoice;
+        private BrironexCheckBoxHost chkAllProd;
+        private BrironexCheckBoxHost chkOrder;
+        private BrironexCheckBoxHost chkReturns;
+        private BrironexCheckBoxHost chkAllCust;
 
         public char SalePurchaseFlag;
 
@@ -51,10 +51,10 @@ namespace Dravevo.ListReports
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmListReports));
             this.dlgPrint = new System.Windows.Forms.PrintDialog();
-            this.lblRcvdIssued = new ZenroLor.SwilLabel(this.components);
-            this.lblReturned = new ZenroLor.SwilLabel(this.components);
-            this.txtRcvdIssued = new ZenroLor.SwilTextBox();
-            this.txtReturned = new ZenroLor.SwilTextBox();
+            this.lblRcvdIssued = new ZenroLor.BrironexLabel(this.components);
+            this.lblReturned = new ZenroLor.BrironexLabel(this.components);
+            this.txtRcvdIssued = new ZenroLor.BrironexTextBox();
+            this.txtReturned = new ZenroLor.BrironexTextBox();
             this.SuspendLayout();
             // 
             // dlgPrint
@@ -141,20 +141,20 @@ namespace Dravevo.ListReports
             InitializeComponent();
             // The check boxes are created here rather than in InitializeComponent, so they must
             // exist before the code below sets their Checked or Text.
-            chkInvoice = new ZenroLor.SwilCheckBoxHost();
-            chkAllProd = new ZenroLor.SwilCheckBoxHost();
-            chkOrder = new ZenroLor.SwilCheckBoxHost();
-            chkReturns = new ZenroLor.SwilCheckBoxHost();
-            chkAllCust = new ZenroLor.SwilCheckBoxHost();
+            chkInvoice = new ZenroLor.BrironexCheckBoxHost();
+            chkAllProd = new ZenroLor.BrironexCheckBoxHost();
+            chkOrder = new ZenroLor.BrironexCheckBoxHost();
+            chkReturns = new ZenroLor.BrironexCheckBoxHost();
+            chkAllCust = new ZenroLor.BrironexCheckBoxHost();
         }
         public FrmListReports(bool ShowTotals, string HistoryType, long CustVend, long ProductID, string Transaction)
         {
             InitializeComponent();
-            chkInvoice = new ZenroLor.SwilCheckBoxHost();
-            chkAllProd = new ZenroLor.SwilCheckBoxHost();
-            chkOrder = new ZenroLor.SwilCheckBoxHost();
-            chkReturns = new ZenroLor.SwilCheckBoxHost();
-            chkAllCust = new ZenroLor.SwilCheckBoxHost();
+            chkInvoice = new ZenroLor.BrironexCheckBoxHost();
+            chkAllProd = new ZenroLor.BrironexCheckBoxHost();
+            chkOrder = new ZenroLor.BrironexCheckBoxHost();
+            chkReturns = new ZenroLor.BrironexCheckBoxHost();
+            chkAllCust = new ZenroLor.BrironexCheckBoxHost();
             txtRcvdIssued.Visible = ShowTotals;
             txtReturned.Visible = ShowTotals;
             lblRcvdIssued.Visible = ShowTotals;
@@ -183,11 +183,11 @@ namespace Dravevo.ListReports
         public FrmListReports(bool ShowTotals, long FKPartyID, long ProductID, string TranAlias, string ReportText, string HistoryFlag)
         {
             InitializeComponent();
-            chkInvoice = new ZenroLor.SwilCheckBoxHost();
-            chkAllProd = new ZenroLor.SwilCheckBoxHost();
-            chkOrder = new ZenroLor.SwilCheckBoxHost();
-            chkReturns = new ZenroLor.SwilCheckBoxHost();
-            chkAllCust = new ZenroLor.SwilCheckBoxHost();
+            chkInvoice = new ZenroLor.BrironexCheckBoxHost();
+            chkAllProd = new ZenroLor.BrironexCheckBoxHost();
+            chkOrder = new ZenroLor.BrironexCheckBoxHost();
+            chkReturns = new ZenroLor.BrironexCheckBoxHost();
+            chkAllCust = new ZenroLor.BrironexCheckBoxHost();
             txtRcvdIssued.Visible = ShowTotals;
             txtReturned.Visible = ShowTotals;
             lblRcvdIssued.Visible = ShowTotals;

@@ -8,7 +8,7 @@ namespace Dravevo.Payroll {
         private VelveMex.DataSets.dsAdvEntry dsAdvEntryList;
         private VelveMex.DataSets.dsAdvEntry dsAdvEntry;
         private Custom_Controls.ddEmployee ddEmployee;
-        private ZenroLor.SwilDateTimePicker dtpDate;
+        private ZenroLor.BrironexDateTimePicker dtpDate;
         /// <summary>
         /// Clean up any resources being used.
         /// </summary>

@@ -34,7 +34,7 @@ namespace Dravevo.Payroll {
             UniqueColumn = ((wsMaster)(wsAdvanceEntry)objwsBase).UniqueColumn;
 
             // Date Picker column
-            dtpDate = new SwilDateTimePicker();
+            dtpDate = new BrironexDateTimePicker();
 
             //emp dropdown
 
@@ -57,7 +57,7 @@ namespace Dravevo.Payroll {
 
             //Emp Drop down column 
             dgName.SetDropDown(ddEmployee, "Employee");
-            dgName.AfterColumnUpdate += new SwilTrueDbGridNew.MyEventHandlerOnAfterColUpdate(dgName_AfterColumnUpdate);
+            dgName.AfterColumnUpdate += new BrironexTrueDbGridNew.MyEventHandlerOnAfterColUpdate(dgName_AfterColumnUpdate);
 
             //Popullate the Emp dropdown
 

@@ -14,71 +14,71 @@ namespace Dravevo.Payroll
 
         private System.ComponentModel.IContainer components;
         private VelveMex.DataSets.dsEmployeeMas dsEmp;
-        private SwilLabel lblLocality;
+        private BrironexLabel lblLocality;
         private cboLocality cboLocality;
-        private SwilLabel lblStation;
+        private BrironexLabel lblStation;
         private cboStation cboStation;
-        private SwilRichTextBox txtAddress;
-        private SwilLabel lblAddress;
-        private SwilTextBox txtEmployee;
-        private SwilLabel lblEmployee;
-        private SwilLabel lblEmployeeMan;
-        private SwilLabel lblPrifixMan;
-        private SwilLabel lblPrifix;
-        private SwilTextBox txtFax;
-        private SwilTextBox txtEmail;
-        private SwilLabel lblEmail;
-        private SwilLabel lblFax;
-        private SwilTextBox txtPhone1;
-        private SwilTextBox txtPhone2;
-        private SwilLabel lblPhone2;
-        private SwilLabel lblPhone1;
-        private SwilLabel lblDOJMan;
-        private SwilLabel lblDOJ;
-        private SwilLabel lblQualification;
+        private BrironexRichTextBox txtAddress;
+        private BrironexLabel lblAddress;
+        private BrironexTextBox txtEmployee;
+        private BrironexLabel lblEmployee;
+        private BrironexLabel lblEmployeeMan;
+        private BrironexLabel lblPrifixMan;
+        private BrironexLabel lblPrifix;
+        private BrironexTextBox txtFax;
+        private BrironexTextBox txtEmail;
+        private BrironexLabel lblEmail;
+        private BrironexLabel lblFax;
+        private BrironexTextBox txtPhone1;
+        private BrironexTextBox txtPhone2;
+        private BrironexLabel lblPhone2;
+        private BrironexLabel lblPhone1;
+        private BrironexLabel lblDOJMan;
+        private BrironexLabel lblDOJ;
+        private BrironexLabel lblQualification;
         private cboQualification cboQualification;
-        private SwilLabel lblDesignation;
+        private BrironexLabel lblDesignation;
         private cboDesignation cboDesg;
-        private SwilLabel lblDept;
+        private BrironexLabel lblDept;
         private cboDepartment cboDept;
-        private SwilDateTimePicker dtpDOW;
-        private SwilDateTimePicker dtpDOB;
-        private SwilLabel lblDOW;
-        private SwilLabel lblDOB;
-        private SwilTextBox txtPinCode;
-        private SwilTextBox txtReference;
-        private SwilLabel lblRef;
-        private SwilLabel lblPinCode;
+        private BrironexDateTimePicker dtpDOW;
+        private BrironexDateTimePicker dtpDOB;
+        private BrironexLabel lblDOW;
+        private BrironexLabel lblDOB;
+        private BrironexTextBox txtPinCode;
+        private BrironexTextBox txtReference;
+        private BrironexLabel lblRef;
+        private BrironexLabel lblPinCode;
         private cboBank cboBank;
-        private SwilLabel lblBank;
-        private SwilGroupBox gbGender;
-        private SwilRadioButton rbFemale;
-        private SwilRadioButton rbMale;
-        private SwilGroupBox gbStatus;
-        private SwilRadioButton rbResigned;
-        private SwilRadioButton rbServiced;
-        private SwilGroupBox gbMStatus;
-        private SwilRadioButton rbSingle;
-        private SwilRadioButton rbMarried;
-        private SwilTextBox txtAccountNo;
-        private SwilLabel lblAccountNo;
+        private BrironexLabel lblBank;
+        private BrironexGroupBox gbGender;
+        private BrironexRadioButton rbFemale;
+        private BrironexRadioButton rbMale;
+        private BrironexGroupBox gbStatus;
+        private BrironexRadioButton rbResigned;
+        private BrironexRadioButton rbServiced;
+        private BrironexGroupBox gbMStatus;
+        private BrironexRadioButton rbSingle;
+        private BrironexRadioButton rbMarried;
+        private BrironexTextBox txtAccountNo;
+        private BrironexLabel lblAccountNo;
         private cboPrefix cboPrifix;
-        private SwilDateTimePicker dtpDOJ;
-        private SwilTextBox txtBloodGroup;
-        private SwilLabel lblBloodGroup;
-        private SwilTextBox txtCode;
-        private SwilLabel lblCode;
-        private SwilLabel lblCodeMan;
+        private BrironexDateTimePicker dtpDOJ;
+        private BrironexTextBox txtBloodGroup;
+        private BrironexLabel lblBloodGroup;
+        private BrironexTextBox txtCode;
+        private BrironexLabel lblCode;
+        private BrironexLabel lblCodeMan;
         private cboPaymantMode cboPMode;
-        private SwilLabel lblPmode;
-        private SwilTextBox txtPFAccNo;
-        private SwilLabel lblPFAccNo;
-        private SwilTextBox txtESIAccNo;
-        private SwilLabel lblEsiAccNo;
-        private SwilTextBox txtSecurityID;
-        private SwilLabel lblSecurityID;
-        private SwilTextBox txtPAN;
-        private SwilLabel lblPAN;
+        private BrironexLabel lblPmode;
+        private BrironexTextBox txtPFAccNo;
+        private BrironexLabel lblPFAccNo;
+        private BrironexTextBox txtESIAccNo;
+        private BrironexLabel lblEsiAccNo;
+        private BrironexTextBox txtSecurityID;
+        private BrironexLabel lblSecurityID;
+        private BrironexTextBox txtPAN;
+        private BrironexLabel lblPAN;
 
         protected override void Dispose(bool disposing)
         {
@@ -165,117 +165,117 @@ namespace Dravevo.Payroll
             components = new System.ComponentModel.Container();
             this.Controls.SetChildIndex(this.gbBase, 0);
 
-            lblPrifixMan = new ZenroLor.SwilLabel(components, 2, 20, "lblPrifixMan", true);
+            lblPrifixMan = new ZenroLor.BrironexLabel(components, 2, 20, "lblPrifixMan", true);
 
-            lblPrifix = new SwilLabel(components, 12, 25, 50, 23, "Prefix", "lblPrifix");
+            lblPrifix = new BrironexLabel(components, 12, 25, 50, 23, "Prefix", "lblPrifix");
             cboPrifix = new cboPrefix(110, 25, 65, 25, "cboPrifix", 0, true);
 
-            lblEmployeeMan = new SwilLabel(components, 174, 20, "lblEmployeeMan", true);
+            lblEmployeeMan = new BrironexLabel(components, 174, 20, "lblEmployeeMan", true);
 
-            lblEmployee = new SwilLabel(components, 183, 25, 78, 23, "Employee", "lblEmployee");
-            txtEmployee = new SwilTextBox(261, 25, 133, 22, "txtEmployee", 1, false);
+            lblEmployee = new BrironexLabel(components, 183, 25, 78, 23, "Employee", "lblEmployee");
+            txtEmployee = new BrironexTextBox(261, 25, 133, 22, "txtEmployee", 1, false);
             txtEmployee.MaxLength = 60;
 
-            lblCodeMan = new SwilLabel(components, 398, 22, "lblCode", true);
+            lblCodeMan = new BrironexLabel(components, 398, 22, "lblCode", true);
 
-            lblCode = new SwilLabel(components, 405, 25, 45, 23, "Code", "lblCode");
-            txtCode = new SwilTextBox(452, 25, 86, 22, "txtCode", 2, false);
+            lblCode = new BrironexLabel(components, 405, 25, 45, 23, "Code", "lblCode");
+            txtCode = new BrironexTextBox(452, 25, 86, 22, "txtCode", 2, false);
             txtCode.MaxLength = 20;
 
-            lblAddress = new ZenroLor.SwilLabel(components, 5, 50, 66, 23, "Address", "lblAddress");
-            txtAddress = new ZenroLor.SwilRichTextBox(110, 50, 428, 40, "txtAddress", 3, true, true);
+            lblAddress = new ZenroLor.BrironexLabel(components, 5, 50, 66, 23, "Address", "lblAddress");
+            txtAddress = new ZenroLor.BrironexRichTextBox(110, 50, 428, 40, "txtAddress", 3, true, true);
             txtAddress.MaxLength = 200;
 
-            lblStation = new ZenroLor.SwilLabel(components, 5, 92, 56, 23, "Station", "lblStation");
+            lblStation = new ZenroLor.BrironexLabel(components, 5, 92, 56, 23, "Station", "lblStation");
             cboStation = new cboStation(110, 92, 160, 23, "cboStation", 4, true);
 
-            lblLocality = new ZenroLor.SwilLabel(components, 282, 92, 62, 23, "Locality", "lblLocality");
+            lblLocality = new ZenroLor.BrironexLabel(components, 282, 92, 62, 23, "Locality", "lblLocality");
             cboLocality = new cboLocality(374, 92, 163, 23, "cboLocality", 5, true);
 
-            lblPhone1 = new ZenroLor.SwilLabel(components, 5, 117, 60, 23, "Phone", "lblPhone1");
-            txtPhone1 = new SwilTextBox(110, 117, 160, 22, "txtPhone1", 6, false);
+            lblPhone1 = new ZenroLor.BrironexLabel(components, 5, 117, 60, 23, "Phone", "lblPhone1");
+            txtPhone1 = new BrironexTextBox(110, 117, 160, 22, "txtPhone1", 6, false);
 
-            lblPhone2 = new ZenroLor.SwilLabel(components, 282, 117, 60, 23, "Mobile", "lblPhone2");
-            txtPhone2 = new SwilTextBox(374, 117, 163, 22, "txtPhone2", 7, false);
+            lblPhone2 = new ZenroLor.BrironexLabel(components, 282, 117, 60, 23, "Mobile", "lblPhone2");
+            txtPhone2 = new BrironexTextBox(374, 117, 163, 22, "txtPhone2", 7, false);
 
-            lblFax = new ZenroLor.SwilLabel(components, 5, 142, 33, 23, "Fax", "lblFax");
-            txtFax = new SwilTextBox(110, 142, 160, 22, "txtFax", 8, false);
+            lblFax = new ZenroLor.BrironexLabel(components, 5, 142, 33, 23, "Fax", "lblFax");
+            txtFax = new BrironexTextBox(110, 142, 160, 22, "txtFax", 8, false);
 
-            lblEmail = new ZenroLor.SwilLabel(components, 282, 142, 47, 23, "Email", "lblEmail");
-            txtEmail = new SwilTextBox(374, 142, 163, 22, "txtEmail", 9, false);
+            lblEmail = new ZenroLor.BrironexLabel(components, 282, 142, 47, 23, "Email", "lblEmail");
+            txtEmail = new BrironexTextBox(374, 142, 163, 22, "txtEmail", 9, false);
             txtEmail.MaxLength = 50;
 
-            txtPinCode = new SwilTextBox(110, 167, 160, 22, "txtPinCode", 10, false);
+            txtPinCode = new BrironexTextBox(110, 167, 160, 22, "txtPinCode", 10, false);
 
-            lblPinCode = new ZenroLor.SwilLabel(components, 5, 167, 67, 23, "PinCode", "lblPinCode");
-            lblRef = new ZenroLor.SwilLabel(components, 282, 167, 80, 23, "Reference", "lblRef");
-            txtReference = new SwilTextBox(374, 167, 163, 22, "txtReference", 11, false);
+            lblPinCode = new ZenroLor.BrironexLabel(components, 5, 167, 67, 23, "PinCode", "lblPinCode");
+            lblRef = new ZenroLor.BrironexLabel(components, 282, 167, 80, 23, "Reference", "lblRef");
+            txtReference = new BrironexTextBox(374, 167, 163, 22, "txtReference", 11, false);
             txtReference.MaxLength = 50;
 
-            lblDOB = new ZenroLor.SwilLabel(components, 5, 192, 40, 23, "DOB", "lblDOB");
-            dtpDOB = new SwilDateTimePicker(110, 192, 160, 20, "dtpDOB", 12, true);
+            lblDOB = new ZenroLor.BrironexLabel(components, 5, 192, 40, 23, "DOB", "lblDOB");
+            dtpDOB = new BrironexDateTimePicker(110, 192, 160, 20, "dtpDOB", 12, true);
 
-            lblDOW = new ZenroLor.SwilLabel(components, 282, 192, 44, 23, "DOW", "lblDOW");
-            dtpDOW = new SwilDateTimePicker(374, 192, 163, 20, "dtpDOW", 13, true);
+            lblDOW = new ZenroLor.BrironexLabel(components, 282, 192, 44, 23, "DOW", "lblDOW");
+            dtpDOW = new BrironexDateTimePicker(374, 192, 163, 20, "dtpDOW", 13, true);
 
-            lblDOJMan = new ZenroLor.SwilLabel(components, 2, 214, "lblDOJMan", true);
+            lblDOJMan = new ZenroLor.BrironexLabel(components, 2, 214, "lblDOJMan", true);
 
-            lblDOJ = new SwilLabel(components, 12, 217, 45, 23, "DOJ", "lblDOJ");
-            dtpDOJ = new SwilDateTimePicker(110, 217, 160, 22, "dtpDOJ", 14, true);
+            lblDOJ = new BrironexLabel(components, 12, 217, 45, 23, "DOJ", "lblDOJ");
+            dtpDOJ = new BrironexDateTimePicker(110, 217, 160, 22, "dtpDOJ", 14, true);
 
-            lblBloodGroup = new ZenroLor.SwilLabel(components, 282, 217, 91, 23, "BloodGroup", "lblBloodGroup");
-            txtBloodGroup = new SwilTextBox(374, 217, 163, 22, "txtBloodGroup", 15, false);
+            lblBloodGroup = new ZenroLor.BrironexLabel(components, 282, 217, 91, 23, "BloodGroup", "lblBloodGroup");
+            txtBloodGroup = new BrironexTextBox(374, 217, 163, 22, "txtBloodGroup", 15, false);
             txtBloodGroup.MaxLength = 10;
 
-            lblDept = new ZenroLor.SwilLabel(components, 5, 242, 94, 23, "Department", "lblDept");
+            lblDept = new ZenroLor.BrironexLabel(components, 5, 242, 94, 23, "Department", "lblDept");
             cboDept = new cboDepartment(110, 242, 160, 23, "cboDept", 16, true);
-            lblDesignation = new ZenroLor.SwilLabel(components, 282, 242, 91, 23, "Designation", "lblDesignation");
+            lblDesignation = new ZenroLor.BrironexLabel(components, 282, 242, 91, 23, "Designation", "lblDesignation");
             cboDesg = new cboDesignation(374, 242, 163, 23, "cboDesg", 17, true);
 
-            lblQualification = new ZenroLor.SwilLabel(components, 5, 267, 94, 23, "Qualification", "lblQualification");
+            lblQualification = new ZenroLor.BrironexLabel(components, 5, 267, 94, 23, "Qualification", "lblQualification");
             cboQualification = new cboQualification(110, 267, 160, 23, "cboQualification", 18, true);
 
-            lblBranch = new SwilLabel(components, 282, 267, 91, 23, "Branch", "lblBranch");
+            lblBranch = new BrironexLabel(components, 282, 267, 91, 23, "Branch", "lblBranch");
             cboBranch = new cboBranch(374, 267, 163, 23, "cboBranch", 19, true);
 
-            lblBank = new ZenroLor.SwilLabel(components, 5, 292, 43, 23, "Bank", "lblBank");
+            lblBank = new ZenroLor.BrironexLabel(components, 5, 292, 43, 23, "Bank", "lblBank");
             cboBank = new cboBank(110, 292, 160, 23, "cboBank", 20, true);
 
-            lblPmode = new SwilLabel(components, 5, 317, 110, 23, "PaymentMode", "lblPmode");
+            lblPmode = new BrironexLabel(components, 5, 317, 110, 23, "PaymentMode", "lblPmode");
             cboPMode = new cboPaymantMode(110, 317, 160, 23, "cboPMode", 21, true);
 
-            lblAccountNo = new ZenroLor.SwilLabel(components, 5, 342, 83, 23, "AccountNo", "lblAccountNo");
-            txtAccountNo = new SwilTextBox(110, 342, 160, 22, "txtAccountNo", 22, false);
+            lblAccountNo = new ZenroLor.BrironexLabel(components, 5, 342, 83, 23, "AccountNo", "lblAccountNo");
+            txtAccountNo = new BrironexTextBox(110, 342, 160, 22, "txtAccountNo", 22, false);
             this.txtAccountNo.MaxLength = 20;
 
-            lblPFAccNo = new SwilLabel(components, 5, 367, 73, 23, "PFAccNo", "lblPFAccNo");
-            txtPFAccNo = new SwilTextBox(110, 367, 160, 22, "txtPFAccNo", 23, false);
+            lblPFAccNo = new BrironexLabel(components, 5, 367, 73, 23, "PFAccNo", "lblPFAccNo");
+            txtPFAccNo = new BrironexTextBox(110, 367, 160, 22, "txtPFAccNo", 23, false);
             txtPFAccNo.MaxLength = 20;
 
-            lblEsiAccNo = new SwilLabel(components, 5, 392, 78, 23, "ESIAccNo", "lblEsiAccNo");
-            txtESIAccNo = new SwilTextBox(110, 392, 160, 22, "txtESIAccNo", 24, false);
+            lblEsiAccNo = new BrironexLabel(components, 5, 392, 78, 23, "ESIAccNo", "lblEsiAccNo");
+            txtESIAccNo = new BrironexTextBox(110, 392, 160, 22, "txtESIAccNo", 24, false);
             txtESIAccNo.MaxLength = 20;
 
-            lblSecurityID = new SwilLabel(components, 5, 417, 94, 23, "SecurityID", "lblSecurityID");
-            txtSecurityID = new SwilTextBox(110, 417, 160, 22, "txtSecurityID", 25, false);
+            lblSecurityID = new BrironexLabel(components, 5, 417, 94, 23, "SecurityID", "lblSecurityID");
+            txtSecurityID = new BrironexTextBox(110, 417, 160, 22, "txtSecurityID", 25, false);
             this.txtSecurityID.MaxLength = 30;
 
-            lblPAN = new SwilLabel(components, 5, 442, 91, 23, "PAN", "lblPAN");
-            txtPAN = new SwilTextBox(110, 442, 160, 22, "txtPAN", 26, false);
+            lblPAN = new BrironexLabel(components, 5, 442, 91, 23, "PAN", "lblPAN");
+            txtPAN = new BrironexTextBox(110, 442, 160, 22, "txtPAN", 26, false);
             this.txtPAN.MaxLength = 20;
 
-            rbServiced = new SwilRadioButton(components, 35, 20, 88, 25, "Serviced", "rbServiced", 30, false, false);
-            rbResigned = new SwilRadioButton(components, 128, 20, 93, 25, "Resigned", "rbResigned", 30, false, false);
+            rbServiced = new BrironexRadioButton(components, 35, 20, 88, 25, "Serviced", "rbServiced", 30, false, false);
+            rbResigned = new BrironexRadioButton(components, 128, 20, 93, 25, "Resigned", "rbResigned", 30, false, false);
 
-            rbFemale = new SwilRadioButton(components, 128, 20, 78, 25, "Female", "rbFemale", 27, false, false);
-            rbMale = new SwilRadioButton(components, 35, 20, 60, 25, "Male", "rbMale", 26, false, false);
+            rbFemale = new BrironexRadioButton(components, 128, 20, 78, 25, "Female", "rbFemale", 27, false, false);
+            rbMale = new BrironexRadioButton(components, 35, 20, 60, 25, "Male", "rbMale", 26, false, false);
 
-            rbMarried = new SwilRadioButton(components, 128, 20, 79, 25, "Married", "rbMarried", 28, false, false);
-            rbSingle = new SwilRadioButton(components, 35, 20, 70, 25, "Single", "rbSingle", 29, false, false);
+            rbMarried = new BrironexRadioButton(components, 128, 20, 79, 25, "Married", "rbMarried", 28, false, false);
+            rbSingle = new BrironexRadioButton(components, 35, 20, 70, 25, "Single", "rbSingle", 29, false, false);
 
-            gbGender = new SwilGroupBox(components, 285, 295, 247, 50, "Gender", "gbGender", 27, false);
-            gbMStatus = new SwilGroupBox(components, 285, 350, 247, 50, "Marital Status", "gbMStatus", 29, false);
-            gbStatus = new SwilGroupBox(components, 285, 405, 247, 50, "Status", "gbStatus", 30, false);
+            gbGender = new BrironexGroupBox(components, 285, 295, 247, 50, "Gender", "gbGender", 27, false);
+            gbMStatus = new BrironexGroupBox(components, 285, 350, 247, 50, "Marital Status", "gbMStatus", 29, false);
+            gbStatus = new BrironexGroupBox(components, 285, 405, 247, 50, "Status", "gbStatus", 30, false);
 
             this.txtPinCode.MaxLength = 20;
             this.txtPhone1.MaxLength = 20;
@@ -470,7 +470,7 @@ namespace Dravevo.Payroll
         }
 
         private Dravevo.Custom_Controls.cboBranch cboBranch;
-        private SwilLabel lblBranch;
+        private BrironexLabel lblBranch;
 
     }
 }

@@ -377,11 +377,11 @@ namespace Dravevo.Payroll
                 // An empty cell stores 0 rather than a key. Otherwise the PKID comes from the
                 // station dropdown's current row, so this relies on that row still being the one
                 // just picked. The same pattern is repeated for every lookup column below.
-                if (BrironexConvert.ToString(dgName.Columns["Station"].Value) != "")
+                if (SwilConvert.ToString(dgName.Columns["Station"].Value) != "")
                 {
                     // Reads the first table of the bound DataSet. The dropdown must therefore be
                     // bound to a DataSet whose first table holds the PKID column.
-                    drEmployee.FKStationID = BrironexConvert.ToInt64(((DataSet)ddStation.DataSource).Tables[0].Rows[ddStation.Row]["PKID"]);
+                    drEmployee.FKStationID = SwilConvert.ToInt64(((DataSet)ddStation.DataSource).Tables[0].Rows[ddStation.Row]["PKID"]);
                 }
                 else
                 {
@@ -390,9 +390,9 @@ namespace Dravevo.Payroll
             }
             else if (e.Column.DataColumn.DataField == "Locality")
             {
-                if (BrironexConvert.ToString(dgName.Columns["Locality"].Value) != "")
+                if (SwilConvert.ToString(dgName.Columns["Locality"].Value) != "")
                 {
-                    drEmployee.FKLocalityID = BrironexConvert.ToInt64(((DataSet)ddLocality.DataSource).Tables[0].Rows[ddLocality.Row]["PKID"]);
+                    drEmployee.FKLocalityID = SwilConvert.ToInt64(((DataSet)ddLocality.DataSource).Tables[0].Rows[ddLocality.Row]["PKID"]);
                 }
                 else
                 {
@@ -401,9 +401,9 @@ namespace Dravevo.Payroll
             }
             else if (e.Column.DataColumn.DataField == "Bank")
             {
-                if (BrironexConvert.ToString(dgName.Columns["Bank"].Value) != "")
+                if (SwilConvert.ToString(dgName.Columns["Bank"].Value) != "")
                 {
-                    drEmployee.FKBankID = BrironexConvert.ToInt64(((DataSet)ddBank.DataSource).Tables[0].Rows[ddBank.Row]["PKID"]);
+                    drEmployee.FKBankID = SwilConvert.ToInt64(((DataSet)ddBank.DataSource).Tables[0].Rows[ddBank.Row]["PKID"]);
                 }
                 else
                 {
@@ -425,9 +425,9 @@ namespace Dravevo.Payroll
             }
             else if (e.Column.DataColumn.DataField == "Designation")
             {
-                if (BrironexConvert.ToString(dgName.Columns["Designation"].Value) != "")
+                if (SwilConvert.ToString(dgName.Columns["Designation"].Value) != "")
                 {
-                    drEmployee.FKDesgID = BrironexConvert.ToInt64(((DataSet)ddDesignation.DataSource).Tables[0].Rows[ddDesignation.Row]["PKID"]);
+                    drEmployee.FKDesgID = SwilConvert.ToInt64(((DataSet)ddDesignation.DataSource).Tables[0].Rows[ddDesignation.Row]["PKID"]);
                 }
                 else
                 {
@@ -436,9 +436,9 @@ namespace Dravevo.Payroll
              }
             else if (e.Column.DataColumn.DataField == "Department")
             {
-                if (BrironexConvert.ToString(dgName.Columns["Department"].Value) != "")
+                if (SwilConvert.ToString(dgName.Columns["Department"].Value) != "")
                 {
-                    drEmployee.FKDeptID = BrironexConvert.ToInt64(((DataSet)ddDepartment.DataSource).Tables[0].Rows[ddDepartment.Row]["PKID"]);
+                    drEmployee.FKDeptID = SwilConvert.ToInt64(((DataSet)ddDepartment.DataSource).Tables[0].Rows[ddDepartment.Row]["PKID"]);
                 }
                 else
                 {
@@ -447,9 +447,9 @@ namespace Dravevo.Payroll
             }
             else if (e.Column.DataColumn.DataField == "Qualification")
             {
-                if (BrironexConvert.ToString(dgName.Columns["Qualification"].Value) != "")
+                if (SwilConvert.ToString(dgName.Columns["Qualification"].Value) != "")
                 {
-                    drEmployee.FKQualificationID = BrironexConvert.ToInt64(((DataSet)ddQualification.DataSource).Tables[0].Rows[ddQualification.Row]["PKID"]);
+                    drEmployee.FKQualificationID = SwilConvert.ToInt64(((DataSet)ddQualification.DataSource).Tables[0].Rows[ddQualification.Row]["PKID"]);
                 }
                 else
                 {
@@ -460,9 +460,9 @@ namespace Dravevo.Payroll
             {
                 // This branch only runs when the grid has a Branch column, since the dropdown is
                 // bound only in that case.
-                if (BrironexConvert.ToString(dgName.Columns["Branch"].Value) != "")
+                if (SwilConvert.ToString(dgName.Columns["Branch"].Value) != "")
                 {
-                    drEmployee.FKBranchID = BrironexConvert.ToInt64(((DataSet)ddBranch.DataSource).Tables[0].Rows[ddBranch.Row]["PKID"]);
+                    drEmployee.FKBranchID = SwilConvert.ToInt64(((DataSet)ddBranch.DataSource).Tables[0].Rows[ddBranch.Row]["PKID"]);
                 }
                 else
                 {

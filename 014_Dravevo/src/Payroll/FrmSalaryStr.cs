@@ -120,8 +120,8 @@ namespace Dravevo.Payroll
             base.dsBaseList = this.dsSalStructureList = ((wsSalStur) this.objwsBase).dsSalStructureList;
             base.dsBase = this.dsSalStructure = ((wsSalStur) this.objwsBase).dsSalStructure;
             base.UniqueColumn = ((wsSalStur) this.objwsBase).UniqueColumn;
-            this.dgName.AfterColumnUpdate += new SwilTrueDbGridNew.MyEventHandlerOnAfterColUpdate(this.dgName_AfterColumnUpdate);
-            this.dgName.BeforeColumnEdit += new SwilTrueDbGridNew.MyEventHandlerOnBeforeColEdit(this.dgName_BeforeColumnEdit);
+            this.dgName.AfterColumnUpdate += new BrironexTrueDbGridNew.MyEventHandlerOnAfterColUpdate(this.dgName_AfterColumnUpdate);
+            this.dgName.BeforeColumnEdit += new BrironexTrueDbGridNew.MyEventHandlerOnBeforeColEdit(this.dgName_BeforeColumnEdit);
             this.dgName.ButtonClick += new ColEventHandler(this.dgName_ButtonClick);
             this.ddEmp = new ddEmployee();
             this.ddEmp.IsServiced = true;

@@ -39,54 +39,54 @@ namespace Dravevo.Payroll
             // Bringing gbBase to the front keeps the field group above the ribbon and other base
             // controls.
             this.Controls.SetChildIndex(this.gbBase, 0);
-            this.lblPrefixMan = new ZenroLor.SwilLabel(this.components, 1, 14, "lblPrefixMan", true);
-            this.lblPrefix = new ZenroLor.SwilLabel(this.components, 5, 25, 47, 25, "Prefix", "lblPrefix");
+            this.lblPrefixMan = new ZenroLor.BrironexLabel(this.components, 1, 14, "lblPrefixMan", true);
+            this.lblPrefix = new ZenroLor.BrironexLabel(this.components, 5, 25, 47, 25, "Prefix", "lblPrefix");
             // The trailing number on each control sets its place in tab order, running from the
             // prefix at 1 through Discontinue at 17.
             this.cboPrefix = new Dravevo.Custom_Controls.cboPrefix(105, 25, 160, 0x17, "cboPrefix", 1, true);
-            this.lblFNameMan = new ZenroLor.SwilLabel(this.components, 0x108, 14, "lblFNameMan", true);
-            this.lblFName = new ZenroLor.SwilLabel(this.components, 0x111, 25, 0x53, 25, "First Name", "lblFName");
-            this.txtFName = new ZenroLor.SwilTextBox(0x165, 0x19, 160, 0x16, "txtFName", 2, false);
+            this.lblFNameMan = new ZenroLor.BrironexLabel(this.components, 0x108, 14, "lblFNameMan", true);
+            this.lblFName = new ZenroLor.BrironexLabel(this.components, 0x111, 25, 0x53, 25, "First Name", "lblFName");
+            this.txtFName = new ZenroLor.BrironexTextBox(0x165, 0x19, 160, 0x16, "txtFName", 2, false);
             this.txtFName.MaxLength = 20;
-            this.lblMName = new ZenroLor.SwilLabel(this.components, 5, 0x34, 100, 25, "Middle Name", "lblMName");
-            this.txtMName = new ZenroLor.SwilTextBox(0x69, 0x34, 160, 0x16, "txtMName", 3, false);
+            this.lblMName = new ZenroLor.BrironexLabel(this.components, 5, 0x34, 100, 25, "Middle Name", "lblMName");
+            this.txtMName = new ZenroLor.BrironexTextBox(0x69, 0x34, 160, 0x16, "txtMName", 3, false);
             this.txtMName.MaxLength = 20;
-            this.lblLName = new ZenroLor.SwilLabel(this.components, 0x111, 0x34, 0x52, 25, "Last Name", "lblLName");
-            this.txtLName = new ZenroLor.SwilTextBox(0x165, 0x34, 160, 0x16, "txtLName", 4, false);
+            this.lblLName = new ZenroLor.BrironexLabel(this.components, 0x111, 0x34, 0x52, 25, "Last Name", "lblLName");
+            this.txtLName = new ZenroLor.BrironexTextBox(0x165, 0x34, 160, 0x16, "txtLName", 4, false);
             this.txtLName.MaxLength = 20;
-            this.lblName = new ZenroLor.SwilLabel(this.components, 5, 0x4f, 0x31, 0x19, "Name", "lblName");
+            this.lblName = new ZenroLor.BrironexLabel(this.components, 5, 0x4f, 0x31, 0x19, "Name", "lblName");
             // txtName gets no MaxLength, unlike the name parts, since its text is rebuilt from
             // them by SetName.
-            this.txtName = new ZenroLor.SwilTextBox(0x69, 0x4f, 0x19c, 0x16, "txtName", 5, false);
-            this.lblAddress = new ZenroLor.SwilLabel(this.components, 5, 0x6a, 0x42, 0x19, "Address", "lblAddress");
-            this.txtAddress = new ZenroLor.SwilRichTextBox(0x69, 0x6a, 0x19c, 0x3b, "txtAddress", 6, true, true);
+            this.txtName = new ZenroLor.BrironexTextBox(0x69, 0x4f, 0x19c, 0x16, "txtName", 5, false);
+            this.lblAddress = new ZenroLor.BrironexLabel(this.components, 5, 0x6a, 0x42, 0x19, "Address", "lblAddress");
+            this.txtAddress = new ZenroLor.BrironexRichTextBox(0x69, 0x6a, 0x19c, 0x3b, "txtAddress", 6, true, true);
             this.txtAddress.MaxLength = 200;
-            this.lblStation = new ZenroLor.SwilLabel(this.components, 5, 0xa7, 0x38, 0x19, "Station", "lblStation");
+            this.lblStation = new ZenroLor.BrironexLabel(this.components, 5, 0xa7, 0x38, 0x19, "Station", "lblStation");
             this.cboStation = new Dravevo.Custom_Controls.cboStation(0x69, 0xa7, 160, 0x17, "cboStation", 7, true);
-            this.lblLocality = new ZenroLor.SwilLabel(this.components, 0x111, 0xa7, 0x3e, 0x19, "Locality", "lblLocality");
+            this.lblLocality = new ZenroLor.BrironexLabel(this.components, 0x111, 0xa7, 0x3e, 0x19, "Locality", "lblLocality");
             this.cboLocality = new Dravevo.Custom_Controls.cboLocality(0x165, 0xa7, 160, 0x17, "cboLocality", 8, true);
-            this.lblPhone = new ZenroLor.SwilLabel(this.components, 5, 0xc2, 0x34, 0x19, "Phone", "lblPhone");
-            this.txtPhone = new ZenroLor.SwilTextBox(0x69, 0xc2, 160, 0x16, "txtPhone", 9, false);
-            this.lblMobile = new ZenroLor.SwilLabel(this.components, 0x112, 0xc2, 0x37, 0x19, "Mobile", "lblMobile");
-            this.txtMobile = new ZenroLor.SwilTextBox(0x166, 0xc2, 160, 0x16, "txtMobile", 10, false);
-            this.lblPincode = new ZenroLor.SwilLabel(this.components, 5, 0xdd, 0x41, 0x19, "Pincode", "lblPincode");
-            this.txtPincode = new ZenroLor.SwilTextBox(0x69, 0xdd, 160, 0x16, "txtPincode", 11, false);
-            this.lblFax = new ZenroLor.SwilLabel(this.components, 0x111, 0xdd, 0x21, 0x19, "Fax", "lblFax");
-            this.txtFax = new ZenroLor.SwilTextBox(0x165, 0xdd, 160, 0x16, "txtFax", 12, false);
-            this.lblEmail = new ZenroLor.SwilLabel(this.components, 5, 0xf8, 0x2f, 0x19, "Email", "lblEmail");
-            this.txtEmail = new ZenroLor.SwilTextBox(0x69, 0xf8, 160, 0x16, "txtEmail", 13, false);
+            this.lblPhone = new ZenroLor.BrironexLabel(this.components, 5, 0xc2, 0x34, 0x19, "Phone", "lblPhone");
+            this.txtPhone = new ZenroLor.BrironexTextBox(0x69, 0xc2, 160, 0x16, "txtPhone", 9, false);
+            this.lblMobile = new ZenroLor.BrironexLabel(this.components, 0x112, 0xc2, 0x37, 0x19, "Mobile", "lblMobile");
+            this.txtMobile = new ZenroLor.BrironexTextBox(0x166, 0xc2, 160, 0x16, "txtMobile", 10, false);
+            this.lblPincode = new ZenroLor.BrironexLabel(this.components, 5, 0xdd, 0x41, 0x19, "Pincode", "lblPincode");
+            this.txtPincode = new ZenroLor.BrironexTextBox(0x69, 0xdd, 160, 0x16, "txtPincode", 11, false);
+            this.lblFax = new ZenroLor.BrironexLabel(this.components, 0x111, 0xdd, 0x21, 0x19, "Fax", "lblFax");
+            this.txtFax = new ZenroLor.BrironexTextBox(0x165, 0xdd, 160, 0x16, "txtFax", 12, false);
+            this.lblEmail = new ZenroLor.BrironexLabel(this.components, 5, 0xf8, 0x2f, 0x19, "Email", "lblEmail");
+            this.txtEmail = new ZenroLor.BrironexTextBox(0x69, 0xf8, 160, 0x16, "txtEmail", 13, false);
             this.txtEmail.MaxLength = 50;
-            this.lblCompanyMan = new ZenroLor.SwilLabel(this.components, 2, 0x10c, "lblCompanyMan", true);
-            this.lblCompany = new ZenroLor.SwilLabel(this.components, 5, 0x113, 0x49, 0x19, "Mkt. Group", "lblCompany");
+            this.lblCompanyMan = new ZenroLor.BrironexLabel(this.components, 2, 0x10c, "lblCompanyMan", true);
+            this.lblCompany = new ZenroLor.BrironexLabel(this.components, 5, 0x113, 0x49, 0x19, "Mkt. Group", "lblCompany");
             this.cboCompany = new Dravevo.Custom_Controls.cboMarketing(0x69, 0x113, 160, 0x16, "cboCompany", 14, true);
-            this.lblDOJMan = new ZenroLor.SwilLabel(this.components, 2, 0x12b, "lblDOJMan", true);
-            this.lblDOJ = new ZenroLor.SwilLabel(this.components, 12, 0x130, 0x26, 0x19, "DOJ", "lblDOJ");
-            this.dtpDOJ = new ZenroLor.SwilDateTimePicker(0x69, 0x12e, 160, 0x16, "dtpDOJ", 15, true);
+            this.lblDOJMan = new ZenroLor.BrironexLabel(this.components, 2, 0x12b, "lblDOJMan", true);
+            this.lblDOJ = new ZenroLor.BrironexLabel(this.components, 12, 0x130, 0x26, 0x19, "DOJ", "lblDOJ");
+            this.dtpDOJ = new ZenroLor.BrironexDateTimePicker(0x69, 0x12e, 160, 0x16, "dtpDOJ", 15, true);
             // The status group uses tab order 16, the same number as the continue button inside
             // it.
-            this.gbStatus = new ZenroLor.SwilGroupBox(this.components, 0x10f, 0xf8, 0xf4, 60, "Status", "gbStatus", 0x10, false);
-            this.rbcontinue = new ZenroLor.SwilRadioButton(this.components, 0x19, 20, 0x56, 0x19, "continue", "rbcontinue", 0x10, true, false);
-            this.rbDiscontinue = new ZenroLor.SwilRadioButton(this.components, 0x7b, 20, 0x6b, 0x19, "Discontinue", "rbDiscontinue", 0x11, true, false);
+            this.gbStatus = new ZenroLor.BrironexGroupBox(this.components, 0x10f, 0xf8, 0xf4, 60, "Status", "gbStatus", 0x10, false);
+            this.rbcontinue = new ZenroLor.BrironexRadioButton(this.components, 0x19, 20, 0x56, 0x19, "continue", "rbcontinue", 0x10, true, false);
+            this.rbDiscontinue = new ZenroLor.BrironexRadioButton(this.components, 0x7b, 20, 0x6b, 0x19, "Discontinue", "rbDiscontinue", 0x11, true, false);
             // The contact fields share a limit of 20 characters, and their MaxLength is set only
             // after all the controls exist.
             this.txtPincode.MaxLength = 20;

@@ -22,29 +22,29 @@ namespace Dravevo.Payroll
 
         // DataSet of Salary head
         private dsSalaryHead dsSalaryHead;
-        private ZenroLor.SwilLabel lblNameMan;
-        private ZenroLor.SwilLabel lblName;
-        private ZenroLor.SwilTextBox txtName;
-        private ZenroLor.SwilButton btnAutogenerate;
-        private ZenroLor.SwilTextBox txtAlias;
-        private ZenroLor.SwilLabel lblAlias;
-        private ZenroLor.SwilCheckBox chkEditable;
+        private ZenroLor.BrironexLabel lblNameMan;
+        private ZenroLor.BrironexLabel lblName;
+        private ZenroLor.BrironexTextBox txtName;
+        private ZenroLor.BrironexButton btnAutogenerate;
+        private ZenroLor.BrironexTextBox txtAlias;
+        private ZenroLor.BrironexLabel lblAlias;
+        private ZenroLor.BrironexCheckBox chkEditable;
         private Dravevo.Custom_Controls.cboFormula cboFormula;
-        private ZenroLor.SwilLabel lblFormula;
-        private ZenroLor.SwilTextBox txtValue;
-        private ZenroLor.SwilLabel lblSalHeadvalue;
-        private ZenroLor.SwilLabel lblType;
+        private ZenroLor.BrironexLabel lblFormula;
+        private ZenroLor.BrironexTextBox txtValue;
+        private ZenroLor.BrironexLabel lblSalHeadvalue;
+        private ZenroLor.BrironexLabel lblType;
         private Dravevo.Custom_Controls.cboType cboType;
-        private ZenroLor.SwilLabel lblValue;
+        private ZenroLor.BrironexLabel lblValue;
         private Dravevo.Custom_Controls.cboValue cboValue;
-        private ZenroLor.SwilLabel lblCriteriaType;
+        private ZenroLor.BrironexLabel lblCriteriaType;
         private Dravevo.Custom_Controls.cboCriteria cboCriteriaType;
-        private ZenroLor.SwilLabel lblCriteriaValue;
-        private ZenroLor.SwilTextBox txtCriteriaValue;
-        private ZenroLor.SwilCheckBox chkRFNext;
-        private ZenroLor.SwilCheckBox chkRFPrevious;
-        private ZenroLor.SwilTextBox txtRoundF;
-        private ZenroLor.SwilLabel lblRoundF;
+        private ZenroLor.BrironexLabel lblCriteriaValue;
+        private ZenroLor.BrironexTextBox txtCriteriaValue;
+        private ZenroLor.BrironexCheckBox chkRFNext;
+        private ZenroLor.BrironexCheckBox chkRFPrevious;
+        private ZenroLor.BrironexTextBox txtRoundF;
+        private ZenroLor.BrironexLabel lblRoundF;
         #region --- Windows Constructors ---
         // Declare a private Container
         private System.ComponentModel.IContainer components;
@@ -100,34 +100,34 @@ namespace Dravevo.Payroll
             
             // This label uses the short overload, with position, name and a flag but no text or
             // size, unlike the other labels.
-            this.lblNameMan = new ZenroLor.SwilLabel(this.components, 34, 30, "lblNameMan", true);
-            this.lblName = new ZenroLor.SwilLabel(this.components, 44, 35, 49, 16, "Name", "lblName");
+            this.lblNameMan = new ZenroLor.BrironexLabel(this.components, 34, 30, "lblNameMan", true);
+            this.lblName = new ZenroLor.BrironexLabel(this.components, 44, 35, 49, 16, "Name", "lblName");
             // Each numeric argument after the size is the tab order, running 1 to 13 down the
             // group box in creation order.
-            this.txtName = new ZenroLor.SwilTextBox(154, 29, 220, 22, "txtName", 1,false);
-            this.lblAlias = new ZenroLor.SwilLabel(this.components, 44, 63, 43, 16, "Alias", "lblAlias");
-            this.txtAlias = new ZenroLor.SwilTextBox(154, 60, 137, 22, "txtAlias", 2,false);
-            this.btnAutogenerate = new ZenroLor.SwilButton(this.components, 293, 58, 79, 26, 3, true, "", "btnAlias");
-            this.lblFormula = new ZenroLor.SwilLabel(this.components, 44, 96, 64, 16, "Formula", "lblFormula");
+            this.txtName = new ZenroLor.BrironexTextBox(154, 29, 220, 22, "txtName", 1,false);
+            this.lblAlias = new ZenroLor.BrironexLabel(this.components, 44, 63, 43, 16, "Alias", "lblAlias");
+            this.txtAlias = new ZenroLor.BrironexTextBox(154, 60, 137, 22, "txtAlias", 2,false);
+            this.btnAutogenerate = new ZenroLor.BrironexButton(this.components, 293, 58, 79, 26, 3, true, "", "btnAlias");
+            this.lblFormula = new ZenroLor.BrironexLabel(this.components, 44, 96, 64, 16, "Formula", "lblFormula");
             this.cboFormula = new Dravevo.Custom_Controls.cboFormula(154, 90, 220, 24, "cboFormula", 4, true);
-            this.lblSalHeadvalue = new ZenroLor.SwilLabel(this.components, 44, 124, 71, 16, "Value(%)", "lblSalHeadvalue");
+            this.lblSalHeadvalue = new ZenroLor.BrironexLabel(this.components, 44, 124, 71, 16, "Value(%)", "lblSalHeadvalue");
             // Value, criteria value and round-off factor all take the amount round-off factor.
             // They therefore accept the same number of decimals as amounts elsewhere.
-            this.txtValue = new ZenroLor.SwilTextBox(154, 121, 220, 22, "txtValue", 5, true, true, General.gblintAmountRoundOfFactor, true);
-            this.lblType = new ZenroLor.SwilLabel(this.components, 44, 157, 44, 16, "Type", "lblType");
+            this.txtValue = new ZenroLor.BrironexTextBox(154, 121, 220, 22, "txtValue", 5, true, true, General.gblintAmountRoundOfFactor, true);
+            this.lblType = new ZenroLor.BrironexLabel(this.components, 44, 157, 44, 16, "Type", "lblType");
             this.cboType = new Dravevo.Custom_Controls.cboType(154, 151, 220, 24, "cboType", 6, true);
-            this.lblCriteriaType = new ZenroLor.SwilLabel(this.components, 44, 190, 98, 16, "Criteria Type", "lblCriteriaType");
+            this.lblCriteriaType = new ZenroLor.BrironexLabel(this.components, 44, 190, 98, 16, "Criteria Type", "lblCriteriaType");
             this.cboCriteriaType = new Dravevo.Custom_Controls.cboCriteria(154, 182, 220, 24, "cboCriteriaType", 7, true);
-            this.lblValue = new ZenroLor.SwilLabel(this.components, 44, 218, 48, 16, "Value", "lblValue");
+            this.lblValue = new ZenroLor.BrironexLabel(this.components, 44, 218, 48, 16, "Value", "lblValue");
             this.cboValue = new Dravevo.Custom_Controls.cboValue(154, 215, 220, 24, "cboValue", 8, true);
-            this.lblCriteriaValue = new ZenroLor.SwilLabel(this.components, 44, 252, 102, 16, "Criteria Value", "lblCriteriaValue");
-            this.txtCriteriaValue = new ZenroLor.SwilTextBox(154, 249, 220, 24, "txtCriteriaValue", 9, true, true, General.gblintAmountRoundOfFactor, true);
+            this.lblCriteriaValue = new ZenroLor.BrironexLabel(this.components, 44, 252, 102, 16, "Criteria Value", "lblCriteriaValue");
+            this.txtCriteriaValue = new ZenroLor.BrironexTextBox(154, 249, 220, 24, "txtCriteriaValue", 9, true, true, General.gblintAmountRoundOfFactor, true);
 
-            this.txtRoundF = new ZenroLor.SwilTextBox(154, 281, 220, 22, "txtRoundF", 10, true, true, General.gblintAmountRoundOfFactor, true);
-            this.lblRoundF = new ZenroLor.SwilLabel(this.components, 44, 281, 108, 16, "Round Off Factor", "lblRoundF");
-            this.chkEditable = new ZenroLor.SwilCheckBox(47, 310, 85, 20, "chkEditable", "Editable", 11, true);
-            this.chkRFNext = new ZenroLor.SwilCheckBox(154, 310, 150, 20, "chkRFNext", "Round Off To Next Value", 12, true);
-            this.chkRFPrevious = new ZenroLor.SwilCheckBox(47, 335, 150, 20, "chkRFPrevious", "Round Off To Previous Value", 13, true);
+            this.txtRoundF = new ZenroLor.BrironexTextBox(154, 281, 220, 22, "txtRoundF", 10, true, true, General.gblintAmountRoundOfFactor, true);
+            this.lblRoundF = new ZenroLor.BrironexLabel(this.components, 44, 281, 108, 16, "Round Off Factor", "lblRoundF");
+            this.chkEditable = new ZenroLor.BrironexCheckBox(47, 310, 85, 20, "chkEditable", "Editable", 11, true);
+            this.chkRFNext = new ZenroLor.BrironexCheckBox(154, 310, 150, 20, "chkRFNext", "Round Off To Next Value", 12, true);
+            this.chkRFPrevious = new ZenroLor.BrironexCheckBox(47, 335, 150, 20, "chkRFPrevious", "Round Off To Previous Value", 13, true);
 
 
             this.gbBase.Controls.Add(this.lblCriteriaValue);

@@ -4,17 +4,17 @@ namespace Dravevo.Payroll
     {
         private System.ComponentModel.IContainer components;
         private VelveMex.DataSets.dsSalStructure dsSalaryStur;
-        private ZenroLor.SwilLabel lblEmpNameMan;
-        private ZenroLor.SwilLabel lblEmpName;
+        private ZenroLor.BrironexLabel lblEmpNameMan;
+        private ZenroLor.BrironexLabel lblEmpName;
         private Dravevo.Custom_Controls.cboNewEmployee cboEmpName;
-        private ZenroLor.SwilLabel lblCTC;
-        private ZenroLor.SwilTextBox txtCTC;
-        private ZenroLor.SwilLabel lblBasicMan;
-        private ZenroLor.SwilLabel lblBasic;
-        private ZenroLor.SwilTextBox txtBasic;
+        private ZenroLor.BrironexLabel lblCTC;
+        private ZenroLor.BrironexTextBox txtCTC;
+        private ZenroLor.BrironexLabel lblBasicMan;
+        private ZenroLor.BrironexLabel lblBasic;
+        private ZenroLor.BrironexTextBox txtBasic;
         private Dravevo.Custom_Controls.ddSalHead ddSalHeadName;
         private ZenroLor.SwilDropDown ddFormula;
-        private ZenroLor.SwilGroupBox gbSalHead;
+        private ZenroLor.BrironexGroupBox gbSalHead;
         private Dravevo.User_Controls.ucSalaryHead ucSalHead;
 
         protected override void Dispose(bool disposing)

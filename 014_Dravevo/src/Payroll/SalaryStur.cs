@@ -47,24 +47,24 @@ namespace Dravevo.Payroll
             // hidden.
             base.Controls.SetChildIndex(gbBase, 0);
 
-            lblEmpNameMan = new SwilLabel(components, 44, 30, "lblEmpNameMan", true);
-            lblEmpName = new SwilLabel(components, 54, 35, 90, 16, "Employee", "lblEmpName");
+            lblEmpNameMan = new BrironexLabel(components, 44, 30, "lblEmpNameMan", true);
+            lblEmpName = new BrironexLabel(components, 54, 35, 90, 16, "Employee", "lblEmpName");
             cboEmpName = new cboNewEmployee(164, 29, 220, 22, "cboEmpName", 1, true);
             cboEmpName.IsServiced = true;
             cboEmpName.DropDownWidth = 220;
 
-            lblCTC = new SwilLabel(components, 54, 63, 43, 16, "CTC", "lblCTC");
-            txtCTC = new SwilTextBox(164, 60, 220, 22, "txtCTC", 2, true, true, SystemClass.General.gblintAmountRoundOfFactor, true);
+            lblCTC = new BrironexLabel(components, 54, 63, 43, 16, "CTC", "lblCTC");
+            txtCTC = new BrironexTextBox(164, 60, 220, 22, "txtCTC", 2, true, true, SystemClass.General.gblintAmountRoundOfFactor, true);
 
-            lblBasicMan = new SwilLabel(components, 44, 93, "lblBasicMan", true);
-            lblBasic = new SwilLabel(components, 54, 96, 64, 16, "Basic", "lblBasic");
-            txtBasic = new SwilTextBox(164, 90, 220, 24, "txtBasic", 3, true, true, SystemClass.General.gblintAmountRoundOfFactor, true);
+            lblBasicMan = new BrironexLabel(components, 44, 93, "lblBasicMan", true);
+            lblBasic = new BrironexLabel(components, 54, 96, 64, 16, "Basic", "lblBasic");
+            txtBasic = new BrironexTextBox(164, 90, 220, 24, "txtBasic", 3, true, true, SystemClass.General.gblintAmountRoundOfFactor, true);
 
             // The salary head grid edits the Salehead table of the same dataset, which keeps the
             // detail rows together with the header row.
             ucSalHead = new ucSalaryHead(2, 20, dsSalaryStur, dsSalaryStur.Salehead.TableName, "SalaryStur", false);
 
-            gbSalHead = new SwilGroupBox(components, 2, 120, 490, 275, "Salary Head Detail", "gbSalHead", 4, false);
+            gbSalHead = new BrironexGroupBox(components, 2, 120, 490, 275, "Salary Head Detail", "gbSalHead", 4, false);
             // Anchoring on all four sides lets the detail section grow with the form.
             gbSalHead.Anchor = ((AnchorStyles.Bottom | AnchorStyles.Top) | AnchorStyles.Left) | AnchorStyles.Right;
 

@@ -15,15 +15,15 @@ namespace Dravevo.Payroll
         private DataSet dsAdvDtl;
         private DataSet dsAdvDtlList;
         private IContainer components;
-        private SwilLabel lblEmpName;
-        private SwilLabel lblAdvDt;
-        private SwilLabel lblAdvDtl;
-        private SwilLabel lblAdvHead;
-        private SwilComboBox cboAdvHead;
-        private SwilLabel lblAmount;
-        private SwilTextBox txtAdvAmt;
-        private SwilDateTimePicker dtpAdvDt;
-        private SwilComboBox cboEmpName;
+        private BrironexLabel lblEmpName;
+        private BrironexLabel lblAdvDt;
+        private BrironexLabel lblAdvDtl;
+        private BrironexLabel lblAdvHead;
+        private BrironexComboBox cboAdvHead;
+        private BrironexLabel lblAmount;
+        private BrironexTextBox txtAdvAmt;
+        private BrironexDateTimePicker dtpAdvDt;
+        private BrironexComboBox cboEmpName;
         private Label lblMandatory2;
         private Label label1;
         private Label label2;
@@ -299,7 +299,7 @@ namespace Dravevo.Payroll
             }
         }
 
-        private void CallNewAccount(SwilComboBox cboEmpName, bool IsNewNeeded)
+        private void CallNewAccount(BrironexComboBox cboEmpName, bool IsNewNeeded)
         {
             try
             {
@@ -341,15 +341,15 @@ namespace Dravevo.Payroll
         {
             this.components = new Container();
             ComponentResourceManager resources = new ComponentResourceManager(typeof(frmAdvanceDtl));
-            this.lblEmpName = new SwilLabel(this.components);
-            this.lblAdvDt = new SwilLabel(this.components);
-            this.lblAdvDtl = new SwilLabel(this.components);
-            this.lblAdvHead = new SwilLabel(this.components);
-            this.cboAdvHead = new SwilComboBox(this.components);
-            this.lblAmount = new SwilLabel(this.components);
-            this.txtAdvAmt = new SwilTextBox();
-            this.dtpAdvDt = new SwilDateTimePicker();
-            this.cboEmpName = new SwilComboBox(this.components);
+            this.lblEmpName = new BrironexLabel(this.components);
+            this.lblAdvDt = new BrironexLabel(this.components);
+            this.lblAdvDtl = new BrironexLabel(this.components);
+            this.lblAdvHead = new BrironexLabel(this.components);
+            this.cboAdvHead = new BrironexComboBox(this.components);
+            this.lblAmount = new BrironexLabel(this.components);
+            this.txtAdvAmt = new BrironexTextBox();
+            this.dtpAdvDt = new BrironexDateTimePicker();
+            this.cboEmpName = new BrironexComboBox(this.components);
             this.lblMandatory2 = new Label();
             this.label1 = new Label();
             this.label2 = new Label();
@@ -449,8 +449,8 @@ namespace Dravevo.Payroll
             this.cboAdvHead.Size = new Size(266, 21);
             this.cboAdvHead.SuperBack = true;
             this.cboAdvHead.TabIndex = 2;
-            this.cboAdvHead.ValueChange += new SwilComboBox.MyEventHandlerOnValueChange(this.cboAdvHead_ValueChange);
-            this.cboAdvHead.BeforeDropDown += new SwilComboBox.MyEventHandlerBeforeDropDown(this.cboAdvHead_BeforeDropDown);
+            this.cboAdvHead.ValueChange += new BrironexComboBox.MyEventHandlerOnValueChange(this.cboAdvHead_ValueChange);
+            this.cboAdvHead.BeforeDropDown += new BrironexComboBox.MyEventHandlerBeforeDropDown(this.cboAdvHead_BeforeDropDown);
             this.cboAdvHead.PropBag = resources.GetString("cboAdvHead.PropBag");
             // 
             // lblAmount
@@ -534,8 +534,8 @@ namespace Dravevo.Payroll
             this.cboEmpName.Size = new Size(266, 21);
             this.cboEmpName.SuperBack = true;
             this.cboEmpName.TabIndex = 0;
-            this.cboEmpName.ValueChange += new SwilComboBox.MyEventHandlerOnValueChange(this.cboEmpName_ValueChange);
-            this.cboEmpName.BeforeDropDown += new SwilComboBox.MyEventHandlerBeforeDropDown(this.cboEmpName_BeforeDropDown);
+            this.cboEmpName.ValueChange += new BrironexComboBox.MyEventHandlerOnValueChange(this.cboEmpName_ValueChange);
+            this.cboEmpName.BeforeDropDown += new BrironexComboBox.MyEventHandlerBeforeDropDown(this.cboEmpName_BeforeDropDown);
             this.cboEmpName.PropBag = resources.GetString("cboEmpName.PropBag");
             // 
             // lblMandatory2

@@ -30,17 +30,17 @@ namespace Dravevo.Payroll
 
         // Datasets
         private dsAdvEntry dsAdvEntry;
-        private ZenroLor.SwilLabel lblEmployee;
-        private ZenroLor.SwilLabel lblAdvDate;
-        private ZenroLor.SwilLabel lblAdvDateMan;
-        private ZenroLor.SwilLabel lblAmount;
-        private ZenroLor.SwilLabel lblEmployeeMan;
-        private ZenroLor.SwilLabel lblAmountMan;
+        private ZenroLor.BrironexLabel lblEmployee;
+        private ZenroLor.BrironexLabel lblAdvDate;
+        private ZenroLor.BrironexLabel lblAdvDateMan;
+        private ZenroLor.BrironexLabel lblAmount;
+        private ZenroLor.BrironexLabel lblEmployeeMan;
+        private ZenroLor.BrironexLabel lblAmountMan;
         private Dravevo.Custom_Controls.cboNewEmployee cboEmployee;
-        private ZenroLor.SwilDateTimePicker dtpAdvDate;
-        private ZenroLor.SwilTextBox txtAmount;
-        private ZenroLor.SwilLabel lblRemarks;
-        private ZenroLor.SwilRichTextBox txtRemarks;
+        private ZenroLor.BrironexDateTimePicker dtpAdvDate;
+        private ZenroLor.BrironexTextBox txtAmount;
+        private ZenroLor.BrironexLabel lblRemarks;
+        private ZenroLor.BrironexRichTextBox txtRemarks;
     
         #region --- Dispose ---
         /// <summary>
@@ -101,23 +101,23 @@ namespace Dravevo.Payroll
             
             this.Controls.SetChildIndex(this.gbBase, 0);
 
-            this.lblEmployeeMan = new SwilLabel(components, 145, 32, "lblEmployeeMan", true);
-            this.lblEmployee = new ZenroLor.SwilLabel(this.components, 155, 35, 120, 20, "Employee", "lblEmployee");
+            this.lblEmployeeMan = new BrironexLabel(components, 145, 32, "lblEmployeeMan", true);
+            this.lblEmployee = new ZenroLor.BrironexLabel(this.components, 155, 35, 120, 20, "Employee", "lblEmployee");
             this.cboEmployee = new Dravevo.Custom_Controls.cboNewEmployee(275, 30, 200, 20, "cboEmployee", 1, true);
             // The drop-down list is 190 wide, slightly narrower than the 200-wide box.
             this.cboEmployee.DropDownWidth = 190;
             this.cboEmployee.IsServiced = true;
 
-            this.lblAdvDateMan = new SwilLabel(components, 145, 62, "lblAdvDateMan", true);
-            this.lblAdvDate = new ZenroLor.SwilLabel(this.components, 155, 65, 120, 20, "Advanced Date", "lblAdvDate");
-            this.dtpAdvDate = new ZenroLor.SwilDateTimePicker(275, 60, 200, 20, "dtpAdvDate", 3, true);
+            this.lblAdvDateMan = new BrironexLabel(components, 145, 62, "lblAdvDateMan", true);
+            this.lblAdvDate = new ZenroLor.BrironexLabel(this.components, 155, 65, 120, 20, "Advanced Date", "lblAdvDate");
+            this.dtpAdvDate = new ZenroLor.BrironexDateTimePicker(275, 60, 200, 20, "dtpAdvDate", 3, true);
             this.dtpAdvDate.DisplayFormat.CustomFormat = General.gblstrDateFormat;
             this.dtpAdvDate.CustomFormat = General.gblstrDateFormat;
         
-            this.lblAmountMan = new SwilLabel(components, 145, 90, "lblAmountMan", true);
-            this.lblAmount = new ZenroLor.SwilLabel(this.components, 155, 93, 120, 20, "Amount", "lblAmount");
+            this.lblAmountMan = new BrironexLabel(components, 145, 90, "lblAmountMan", true);
+            this.lblAmount = new ZenroLor.BrironexLabel(this.components, 155, 93, 120, 20, "Amount", "lblAmount");
             // The amount box uses the global amount round-off factor for its decimals.
-            this.txtAmount = new ZenroLor.SwilTextBox(275, 93, 200, 20, "txtAmount", 4, true,true,General.gblintAmountRoundOfFactor,true);
+            this.txtAmount = new ZenroLor.BrironexTextBox(275, 93, 200, 20, "txtAmount", 4, true,true,General.gblintAmountRoundOfFactor,true);
             this.txtAmount.IsMandatory= true;
             this.txtAmount.IsNegative = true;
             this.txtAmount.IsPercentage= false;
@@ -125,9 +125,9 @@ namespace Dravevo.Payroll
             // current row's value replaces it.
             this.txtAmount.Text = "0.00";        
             this.txtAmount.TextAlign = HorizontalAlignment.Right;
-            this.lblRemarks = new SwilLabel(this.components, 155, 128, 120, 20, "Remarks", "lblRemarks");
+            this.lblRemarks = new BrironexLabel(this.components, 155, 128, 120, 20, "Remarks", "lblRemarks");
             // The remarks box is 45 high, taller than the single-line fields, for multi-line text.
-            this.txtRemarks = new SwilRichTextBox(275, 128, 200, 45, "txtAmount", 5, true, true);
+            this.txtRemarks = new BrironexRichTextBox(275, 128, 200, 45, "txtAmount", 5, true, true);
                        
             this.gbBase.Controls.Add(this.lblEmployeeMan);
             this.gbBase.Controls.Add(this.lblEmployee);

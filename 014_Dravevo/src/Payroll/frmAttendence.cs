@@ -86,7 +86,7 @@ namespace Dravevo.Payroll
                 cboYear.AddItem("2007");
                 // Years 2001 to 2007 are fixed. The loop then adds the current year downward to
                 // 2008, so later years follow 2007 newest first.
-                for (int J = BrironexConvert.ToInt16(System.DateTime.Today.Year); J > 2007; J--)
+                for (int J = SwilConvert.ToInt16(System.DateTime.Today.Year); J > 2007; J--)
                     cboYear.AddItem(J.ToString());
             }
             catch (Exception ex)
@@ -110,7 +110,7 @@ namespace Dravevo.Payroll
                     dsAttendence = ObjwsAttendence.wsGetAttendance(nUID, 0,0);
                     // Defaults to one day allowed. This assignment raises TextChanged, setting
                     // Balance Leave to previous + 1.
-                    txtLeaveAllowed.Text = BrironexConvert.ToString("1.00");
+                    txtLeaveAllowed.Text = SwilConvert.ToString("1.00");
                     cboYear.SelectedItem = System.DateTime.Today.Date.Year.ToString();
                     this.cboEmployee.Enabled = true;
                     this.cboMonth.Enabled = true ;
@@ -196,10 +196,10 @@ namespace Dravevo.Payroll
                     txtTotalAdv.Text = dsAttendence.Tables[0].Rows[0]["EmpAdvance"].ToString();
                     // CTC must be set before Basic, because txtCTC's TextChanged recalculates
                     // txtBasic; writing BasicSal afterwards keeps the stored value.
-                    txtCTC.Text = BrironexConvert.ToString(BrironexConvert.ToDouble(dsAttendence.Tables[0].Rows[0]["SalCTC"]));
-                    txtBasic.Text = BrironexConvert.ToString(BrironexConvert.ToDouble(dsAttendence.Tables[0].Rows[0]["BasicSal"]));
+                    txtCTC.Text = SwilConvert.ToString(SwilConvert.ToDouble(dsAttendence.Tables[0].Rows[0]["SalCTC"]));
+                    txtBasic.Text = SwilConvert.ToString(SwilConvert.ToDouble(dsAttendence.Tables[0].Rows[0]["BasicSal"]));
                     // Working days assume a 30-day month, so 2.5 days taken gives 27.5.
-                    txtWorkingDays.Text = BrironexConvert.ToString(30 - BrironexConvert.ToDecimal(dsAttendence.Tables[0].Rows[0]["EmpLeaveTaken"]));
+                    txtWorkingDays.Text = SwilConvert.ToString(30 - SwilConvert.ToDecimal(dsAttendence.Tables[0].Rows[0]["EmpLeaveTaken"]));
                 }
             }
             catch (Exception ex)
@@ -215,13 +215,13 @@ namespace Dravevo.Payroll
                 // becomes 2.5 and 2.45 becomes 2.4. Each changed Text raises TextChanged. The
                 // handlers of txtLeaveBalance and txtLeaveAllowed set txtBalanceLeave to previous
                 // + allowed before that box is rounded below.
-                txtLeaveBalance.Text = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(txtLeaveBalance.Text), 1));
-                txtLeaveAllowed.Text = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(txtLeaveAllowed.Text), 1));
-                txtBalanceLeave.Text = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(txtBalanceLeave.Text), 1));
-                txtLeaveTaken.Text = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(txtLeaveTaken.Text), 1));
-                txtLeaveDeducted.Text = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(txtLeaveDeducted.Text), 1));
-                txtExtraLeave.Text = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(txtExtraLeave.Text), 1));
-                txtCTC.Text = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(txtCTC.Text), 1));              
+                txtLeaveBalance.Text = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(txtLeaveBalance.Text), 1));
+                txtLeaveAllowed.Text = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(txtLeaveAllowed.Text), 1));
+                txtBalanceLeave.Text = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(txtBalanceLeave.Text), 1));
+                txtLeaveTaken.Text = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(txtLeaveTaken.Text), 1));
+                txtLeaveDeducted.Text = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(txtLeaveDeducted.Text), 1));
+                txtExtraLeave.Text = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(txtExtraLeave.Text), 1));
+                txtCTC.Text = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(txtCTC.Text), 1));              
             }
             catch (Exception ex)
             {
@@ -251,17 +251,17 @@ namespace Dravevo.Payroll
         {
             // All three selections must be positive before the service is asked for the previous
             // balance.
-            if (BrironexConvert.ToInt64(cboMonth.SelectedValue) > 0 && BrironexConvert.ToInt64(cboYear.SelectedItem) > 0 && BrironexConvert.ToInt64(cboEmployee.SelectedValue) > 0)
+            if (SwilConvert.ToInt64(cboMonth.SelectedValue) > 0 && SwilConvert.ToInt64(cboYear.SelectedItem) > 0 && SwilConvert.ToInt64(cboEmployee.SelectedValue) > 0)
             {
-                txtLeaveBalance.Text = BrironexConvert.ToString(ObjwsAttendence.wsGetBalLeave(BrironexConvert.ToInt64(cboEmployee.SelectedValue), BrironexConvert.ToInt64(cboMonth.SelectedValue), BrironexConvert.ToInt64(cboYear.SelectedItem)));
-                txtBalanceLeave.Text = BrironexConvert.ToString(ObjwsAttendence.wsGetBalLeave(BrironexConvert.ToInt64(cboEmployee.SelectedValue), BrironexConvert.ToInt64(cboMonth.SelectedValue), BrironexConvert.ToInt64(cboYear.SelectedItem)));
+                txtLeaveBalance.Text = SwilConvert.ToString(ObjwsAttendence.wsGetBalLeave(SwilConvert.ToInt64(cboEmployee.SelectedValue), SwilConvert.ToInt64(cboMonth.SelectedValue), SwilConvert.ToInt64(cboYear.SelectedItem)));
+                txtBalanceLeave.Text = SwilConvert.ToString(ObjwsAttendence.wsGetBalLeave(SwilConvert.ToInt64(cboEmployee.SelectedValue), SwilConvert.ToInt64(cboMonth.SelectedValue), SwilConvert.ToInt64(cboYear.SelectedItem)));
                 decimal LeaveDate = 0;
                 // Allowed + previous: 1.00 and 3.5 give 4.5. Earned and taken leave are not
                 // counted until CalBalLeave runs.
-                LeaveDate = BrironexConvert.ToDecimal(txtLeaveAllowed.Text) + BrironexConvert.ToDecimal(txtLeaveBalance.Text);
-                txtBalanceLeave.Text = BrironexConvert.ToString(LeaveDate);
+                LeaveDate = SwilConvert.ToDecimal(txtLeaveAllowed.Text) + SwilConvert.ToDecimal(txtLeaveBalance.Text);
+                txtBalanceLeave.Text = SwilConvert.ToString(LeaveDate);
                 // Each newly chosen month starts with a full 30 working days.
-                txtWorkingDays.Text = BrironexConvert.ToString(30);
+                txtWorkingDays.Text = SwilConvert.ToString(30);
             }
         }
         private void ClearDataset()
@@ -279,10 +279,10 @@ namespace Dravevo.Payroll
         }
         private void SetMonthCombo()
         {
-            if (BrironexConvert.ToInt64(cboEmployee.SelectedValue) > 0 && BrironexConvert.ToInt64(cboYear.SelectedItem) > 0)
+            if (SwilConvert.ToInt64(cboEmployee.SelectedValue) > 0 && SwilConvert.ToInt64(cboYear.SelectedItem) > 0)
             {
-                long SalYear = BrironexConvert.ToInt64(cboYear.SelectedItem);
-                long nEmpTyp = BrironexConvert.ToInt64(cboEmployee.SelectedValue);
+                long SalYear = SwilConvert.ToInt64(cboYear.SelectedItem);
+                long nEmpTyp = SwilConvert.ToInt64(cboEmployee.SelectedValue);
                  // Leaves out months already recorded for this employee and year, so Add mode
                  // cannot pick a month twice. Nothing is reloaded until both employee and year are
                  // chosen.
@@ -299,9 +299,9 @@ namespace Dravevo.Payroll
                         // When a head is picked, its formula, value and type are copied from the
                         // master into the row for IsValidValue and IsEmptyGridValue. The service
                         // must return at least one row.
-                        DsSalHead = ObjwsAttendence.wsSalHeadGetByID(BrironexConvert.ToInt64(dgAddSalHead.Columns["FKSalHeadID"].Value));
+                        DsSalHead = ObjwsAttendence.wsSalHeadGetByID(SwilConvert.ToInt64(dgAddSalHead.Columns["FKSalHeadID"].Value));
                         dgAddSalHead.Columns["SalHeadFormula"].Value = DsSalHead.Tables[0].Rows[0]["SalHeadFormula"];
-                        dgAddSalHead.Columns["SalHeadValue"].Value = BrironexConvert.ToDecimal(DsSalHead.Tables[0].Rows[0]["SalHeadValue"]);
+                        dgAddSalHead.Columns["SalHeadValue"].Value = SwilConvert.ToDecimal(DsSalHead.Tables[0].Rows[0]["SalHeadValue"]);
                         dgAddSalHead.Columns["SalHeadType"].Value = DsSalHead.Tables[0].Rows[0]["SalHeadType"];
                     }
                     // Commits the cell change into Tables[1].
@@ -360,7 +360,7 @@ namespace Dravevo.Payroll
                 CalBalLeave();
                 if (bAdjLeave == true)
                 {
-                    txtWorkingDays.Text = BrironexConvert.ToString(30 - BrironexConvert.ToDecimal(txtLeaveDeducted.Text.ToString()));
+                    txtWorkingDays.Text = SwilConvert.ToString(30 - SwilConvert.ToDecimal(txtLeaveDeducted.Text.ToString()));
                     // In adjust mode Leave Deducted follows Leave Taken.
                     txtLeaveDeducted.Text = txtLeaveTaken.Text;
                 }
@@ -368,13 +368,13 @@ namespace Dravevo.Payroll
                 {
                     // Otherwise working days are 30 less any shortfall CalBalLeave put in
                     // deducted; with none they stay 30.
-                    if (BrironexConvert.ToDecimal(txtLeaveDeducted.Text) > 0)
+                    if (SwilConvert.ToDecimal(txtLeaveDeducted.Text) > 0)
                     {
-                        txtWorkingDays.Text = BrironexConvert.ToString(30 - BrironexConvert.ToDecimal(txtLeaveDeducted.Text.ToString()));
+                        txtWorkingDays.Text = SwilConvert.ToString(30 - SwilConvert.ToDecimal(txtLeaveDeducted.Text.ToString()));
                     }
                     else
                     {
-                        txtWorkingDays.Text = BrironexConvert.ToString(BrironexConvert.ToDecimal(30));
+                        txtWorkingDays.Text = SwilConvert.ToString(SwilConvert.ToDecimal(30));
                     }
                 }
             }
@@ -387,9 +387,9 @@ namespace Dravevo.Payroll
             {
                 if (chkAdjLeave.Checked == true)
                 {
-                    txtLeaveDeducted.Text = BrironexConvert.ToString(BrironexConvert.ToDecimal(txtLeaveTaken.Text));
-                    txtBalanceLeave.Text = BrironexConvert.ToString(BrironexConvert.ToDecimal(txtLeaveAllowed.Text) + BrironexConvert.ToDecimal(txtExtraLeave.Text) + BrironexConvert.ToDecimal(txtLeaveBalance.Text));
-                    txtWorkingDays.Text =BrironexConvert.ToString(30 - BrironexConvert.ToDecimal(txtLeaveDeducted.Text.ToString()));
+                    txtLeaveDeducted.Text = SwilConvert.ToString(SwilConvert.ToDecimal(txtLeaveTaken.Text));
+                    txtBalanceLeave.Text = SwilConvert.ToString(SwilConvert.ToDecimal(txtLeaveAllowed.Text) + SwilConvert.ToDecimal(txtExtraLeave.Text) + SwilConvert.ToDecimal(txtLeaveBalance.Text));
+                    txtWorkingDays.Text =SwilConvert.ToString(30 - SwilConvert.ToDecimal(txtLeaveDeducted.Text.ToString()));
                     bAdjLeave = true;
                 }
                 else
@@ -397,10 +397,10 @@ namespace Dravevo.Payroll
                     // bAdjLeave is still true while this assignment's TextChanged runs, so that
                     // handler copies taken into deducted. The CalBalLeave call after clearing the
                     // flag recomputes deducted from the balance.
-                    txtLeaveTaken.Text = BrironexConvert.ToString(txtLeaveDeducted.Text);
+                    txtLeaveTaken.Text = SwilConvert.ToString(txtLeaveDeducted.Text);
                     bAdjLeave = false;  
                     CalBalLeave();
-                    txtWorkingDays.Text = BrironexConvert.ToString(30 - BrironexConvert.ToDecimal(txtLeaveDeducted.Text.ToString()));
+                    txtWorkingDays.Text = SwilConvert.ToString(30 - SwilConvert.ToDecimal(txtLeaveDeducted.Text.ToString()));
                 }
             }
             /// <summary>
@@ -413,17 +413,17 @@ namespace Dravevo.Payroll
             {
                 if (chkAdjLeave.Checked == false)
                 {
-                    decimal BalanceLeave = BrironexConvert.ToDecimal(txtLeaveBalance.Text.ToString()) +
-                                              BrironexConvert.ToDecimal(txtExtraLeave.Text.ToString()) +
-                                              BrironexConvert.ToDecimal(txtLeaveAllowed.Text.ToString()) - BrironexConvert.ToDecimal(txtLeaveTaken.Text.ToString());
+                    decimal BalanceLeave = SwilConvert.ToDecimal(txtLeaveBalance.Text.ToString()) +
+                                              SwilConvert.ToDecimal(txtExtraLeave.Text.ToString()) +
+                                              SwilConvert.ToDecimal(txtLeaveAllowed.Text.ToString()) - SwilConvert.ToDecimal(txtLeaveTaken.Text.ToString());
                     if (BalanceLeave < 0)
                     {
-                        txtLeaveDeducted.Text = BrironexConvert.ToString(BalanceLeave * -1);
+                        txtLeaveDeducted.Text = SwilConvert.ToString(BalanceLeave * -1);
                         txtBalanceLeave.Text = "0.00";
                     }
                     else
                     {
-                        txtBalanceLeave.Text = BrironexConvert.ToString(BalanceLeave);
+                        txtBalanceLeave.Text = SwilConvert.ToString(BalanceLeave);
                         txtLeaveDeducted.Text = "0.00";
                     }
                 }
@@ -436,12 +436,12 @@ namespace Dravevo.Payroll
             {
                 DataSet ds = new DataSet();
                 DataSet dsCtc = new DataSet();
-                ds = ObjAdvance.wsGetAdvAmtByID(BrironexConvert.ToInt64(cboEmployee.SelectedValue));
-                dsCtc = ObjwsAttendence.wsGetCTC(BrironexConvert.ToInt64(cboEmployee.SelectedValue));
+                ds = ObjAdvance.wsGetAdvAmtByID(SwilConvert.ToInt64(cboEmployee.SelectedValue));
+                dsCtc = ObjwsAttendence.wsGetCTC(SwilConvert.ToInt64(cboEmployee.SelectedValue));
                 if (dsCtc.Tables[0].Rows.Count > 0)
                 {
-                    txtCTC.Text = BrironexConvert.ToString(dsCtc.Tables[0].Rows[0]["SalCTC"]);
-                    txtBasic.Text = BrironexConvert.ToString(dsCtc.Tables[0].Rows[0]["SalBasic"]);
+                    txtCTC.Text = SwilConvert.ToString(dsCtc.Tables[0].Rows[0]["SalCTC"]);
+                    txtBasic.Text = SwilConvert.ToString(dsCtc.Tables[0].Rows[0]["SalBasic"]);
                 }
                 if (ds.Tables[0].Rows.Count > 0)
                 {
@@ -459,18 +459,18 @@ namespace Dravevo.Payroll
                 CalBalLeave();
                 if (bAdjLeave == true)
                 {
-                    txtWorkingDays.Text = BrironexConvert.ToString(30 - BrironexConvert.ToDecimal(txtLeaveDeducted.Text.ToString()));
+                    txtWorkingDays.Text = SwilConvert.ToString(30 - SwilConvert.ToDecimal(txtLeaveDeducted.Text.ToString()));
                     txtLeaveDeducted.Text = txtLeaveTaken.Text;
                 }
                 else
                 {
-                    if (BrironexConvert.ToDecimal(txtLeaveDeducted.Text) > 0)
+                    if (SwilConvert.ToDecimal(txtLeaveDeducted.Text) > 0)
                     {
-                        txtWorkingDays.Text = BrironexConvert.ToString(30 - BrironexConvert.ToDecimal(txtLeaveDeducted.Text.ToString()));
+                        txtWorkingDays.Text = SwilConvert.ToString(30 - SwilConvert.ToDecimal(txtLeaveDeducted.Text.ToString()));
                     }
                     else
                     {
-                        txtWorkingDays.Text = BrironexConvert.ToString(BrironexConvert.ToDecimal(30));
+                        txtWorkingDays.Text = SwilConvert.ToString(SwilConvert.ToDecimal(30));
                     }
                 }
             }
@@ -484,26 +484,26 @@ namespace Dravevo.Payroll
                 {
                     cboYear.SelectedValue = Values[0];
                     cboMonth.SelectedValue = Values[1];
-                    txtWorkingDays.Text = BrironexConvert.ToString(30);
+                    txtWorkingDays.Text = SwilConvert.ToString(30);
                 }
             }
 
             private void txtCTC_TextChanged(object sender, System.EventArgs e)
             {
                  // CTC times the Basic fraction: 25000 × 0.40 gives 10000.
-                 txtBasic.Text = BrironexConvert.ToString(BrironexConvert.ToDecimal(txtCTC.Text) * Basic);
+                 txtBasic.Text = SwilConvert.ToString(SwilConvert.ToDecimal(txtCTC.Text) * Basic);
             }
 
             private void txtLeaveBalance_TextChanged(object sender, System.EventArgs e)
             {
                 // Previous + allowed only; earned and taken leave come back in through
                 // CalBalLeave.
-                txtBalanceLeave.Text = BrironexConvert.ToString(BrironexConvert.ToDecimal(txtLeaveBalance.Text) + BrironexConvert.ToDecimal(txtLeaveAllowed.Text)); 
+                txtBalanceLeave.Text = SwilConvert.ToString(SwilConvert.ToDecimal(txtLeaveBalance.Text) + SwilConvert.ToDecimal(txtLeaveAllowed.Text)); 
             }
 
             private void txtLeaveAllowed_TextChanged(object sender, System.EventArgs e)
             {
-                txtBalanceLeave.Text = BrironexConvert.ToString(BrironexConvert.ToDecimal(txtLeaveBalance.Text) + BrironexConvert.ToDecimal(txtLeaveAllowed.Text)); 
+                txtBalanceLeave.Text = SwilConvert.ToString(SwilConvert.ToDecimal(txtLeaveBalance.Text) + SwilConvert.ToDecimal(txtLeaveAllowed.Text)); 
             }
 
         #endregion User Define Function
@@ -527,7 +527,7 @@ namespace Dravevo.Payroll
                     {
                         // Puts back the id that FillDataTable wrote into the row, so the form
                         // keeps its previous key.
-                        nUID = BrironexConvert.ToInt64(dsAttendence.Tables[0].Rows[0]["PKEmpAttnID"]);
+                        nUID = SwilConvert.ToInt64(dsAttendence.Tables[0].Rows[0]["PKEmpAttnID"]);
                         return false;
                     }
                     else
@@ -561,15 +561,15 @@ namespace Dravevo.Payroll
                     // All three keys follow cboMonth's selection. With no month chosen, employee,
                     // month and year are stored as 0.
                     if (cboMonth.SelectedIndex != -1)
-                       ObjRow["FKEmpID"] = BrironexConvert.ToInt64(cboEmployee.SelectedValue);
+                       ObjRow["FKEmpID"] = SwilConvert.ToInt64(cboEmployee.SelectedValue);
                     else
                         ObjRow["FKEmpID"] = 0;
                     if (cboMonth.SelectedIndex != -1)
-                        ObjRow["FKMonthID"] = BrironexConvert.ToInt64(cboMonth.SelectedValue);
+                        ObjRow["FKMonthID"] = SwilConvert.ToInt64(cboMonth.SelectedValue);
                     else
                         ObjRow["FKMonthID"] = 0;
                     if (cboMonth.SelectedIndex != -1)
-                        ObjRow["SalYear"] = BrironexConvert.ToInt64(cboYear.SelectedItem);
+                        ObjRow["SalYear"] = SwilConvert.ToInt64(cboYear.SelectedItem);
                     else
                         ObjRow["SalYear"] = 0;
 
@@ -579,11 +579,11 @@ namespace Dravevo.Payroll
                     ObjRow["EmpLeaveBal"] = txtBalanceLeave.Text;
                     ObjRow["EmpExLeave"] = txtExtraLeave.Text;
                     ObjRow["FKUserID"] = SystemClass.General.gblstrUserID;
-                    ObjRow["EmpAdvance"] = BrironexConvert.ToDouble(txtTotalAdv.Text);
-                    ObjRow["BasicSal"] = BrironexConvert.ToDouble(txtBasic.Text);
-                    ObjRow["SalCTC"] = BrironexConvert.ToDouble(txtCTC.Text);
+                    ObjRow["EmpAdvance"] = SwilConvert.ToDouble(txtTotalAdv.Text);
+                    ObjRow["BasicSal"] = SwilConvert.ToDouble(txtBasic.Text);
+                    ObjRow["SalCTC"] = SwilConvert.ToDouble(txtCTC.Text);
                     // Kept for SetPrevValue on the next ReadData.
-                    Values = new long[2] { BrironexConvert.ToInt64(cboYear.SelectedValue), BrironexConvert.ToInt64(cboMonth.SelectedValue) };
+                    Values = new long[2] { SwilConvert.ToInt64(cboYear.SelectedValue), SwilConvert.ToInt64(cboMonth.SelectedValue) };
                     // Pushes pending grid edits into Tables[1] before the data set is sent.
                     dgAddSalHead.UpdateData();
                 }
@@ -608,17 +608,17 @@ namespace Dravevo.Payroll
                     int flag = 1;
                     errRemark.Clear();
                   
-                    if (BrironexConvert.ToInt16(cboEmployee.SelectedValue) <= 0)
+                    if (SwilConvert.ToInt16(cboEmployee.SelectedValue) <= 0)
                     {
                         errRemark.SetError(cboEmployee, "Select Employee ");
                         flag = 0;
                     }
-                    if (BrironexConvert.ToInt16(cboMonth.SelectedValue) <= 0)
+                    if (SwilConvert.ToInt16(cboMonth.SelectedValue) <= 0)
                     {
                         errRemark.SetError(cboMonth, "Select Month ");
                         flag = 0;
                     }
-                    if (BrironexConvert.ToInt16(cboYear.SelectedItem) <= 0)
+                    if (SwilConvert.ToInt16(cboYear.SelectedItem) <= 0)
                     {
                         errRemark.SetError(cboYear, "Select Year ");
                         flag = 0;
@@ -646,8 +646,8 @@ namespace Dravevo.Payroll
                         // employee and year. With month 6 on file, 5 fails and 6 or later passes.
                         if (DevMode == SystemClass.General.FormMode.AddMode)
                         {
-                            long MaxMonth = ObjwsAttendence.wsGetMaxMonth(BrironexConvert.ToInt64(cboEmployee.SelectedValue), BrironexConvert.ToInt64(cboYear.SelectedItem));
-                            if (BrironexConvert.ToInt64(cboMonth.SelectedValue) < MaxMonth)
+                            long MaxMonth = ObjwsAttendence.wsGetMaxMonth(SwilConvert.ToInt64(cboEmployee.SelectedValue), SwilConvert.ToInt64(cboYear.SelectedItem));
+                            if (SwilConvert.ToInt64(cboMonth.SelectedValue) < MaxMonth)
                             {
                                 errRemark.SetError(cboMonth, "Select Valid Month ");
                                 flag = 0;
@@ -659,14 +659,14 @@ namespace Dravevo.Payroll
                         if (DevMode == SystemClass.General.FormMode.EditMode)
                         {
                             DataSet dsMaxMonth = new DataSet();
-                            long MaxMonth = ObjwsAttendence.wsGetMaxMonth(BrironexConvert.ToInt64(cboEmployee.SelectedValue), BrironexConvert.ToInt64(cboYear.SelectedItem));
-                            long MaxMonthYear = ObjwsAttendence.wsGetMonthYear(BrironexConvert.ToInt64(cboEmployee.SelectedValue));
-                            if (BrironexConvert.ToInt64(cboYear.SelectedItem) < MaxMonthYear)
+                            long MaxMonth = ObjwsAttendence.wsGetMaxMonth(SwilConvert.ToInt64(cboEmployee.SelectedValue), SwilConvert.ToInt64(cboYear.SelectedItem));
+                            long MaxMonthYear = ObjwsAttendence.wsGetMonthYear(SwilConvert.ToInt64(cboEmployee.SelectedValue));
+                            if (SwilConvert.ToInt64(cboYear.SelectedItem) < MaxMonthYear)
                             {
                                 MessageBox.Show("You Have Not Permission");
                                 flag = 0;
                             }
-                            else if (BrironexConvert.ToInt64(cboMonth.SelectedValue) < MaxMonth)
+                            else if (SwilConvert.ToInt64(cboMonth.SelectedValue) < MaxMonth)
                             {
                                 MessageBox.Show("You Have Not Permission");
                                 flag = 0;
@@ -695,7 +695,7 @@ namespace Dravevo.Payroll
                 {
                     for (int i = 0; i < dgAddSalHead.RowCount; i++)
                     {
-                        if (BrironexConvert.ToInt32(dgAddSalHead.Columns["ModeForm"].CellText(i)) != (int)ModeForm.Deleted)
+                        if (SwilConvert.ToInt32(dgAddSalHead.Columns["ModeForm"].CellText(i)) != (int)ModeForm.Deleted)
                         {
                             if (dgAddSalHead.Columns["FKSalHeadID"].CellText(i) == " ")
                             {
@@ -704,7 +704,7 @@ namespace Dravevo.Payroll
                             }
                             for (int j = 0; j < dgAddSalHead.RowCount; j++)
                             {
-                                if (BrironexConvert.ToInt32(dgAddSalHead.Columns["ModeForm"].CellText(j)) != (int)ModeForm.Deleted)
+                                if (SwilConvert.ToInt32(dgAddSalHead.Columns["ModeForm"].CellText(j)) != (int)ModeForm.Deleted)
                                 {
                                     if (i != j)
                                     {
@@ -736,7 +736,7 @@ namespace Dravevo.Payroll
                 {
                     for (int i = 0; i < dgAddSalHead.RowCount; i++)
                     {
-                        if (BrironexConvert.ToInt32(dgAddSalHead.Columns["ModeForm"].CellText(i)) != (int)ModeForm.Deleted)
+                        if (SwilConvert.ToInt32(dgAddSalHead.Columns["ModeForm"].CellText(i)) != (int)ModeForm.Deleted)
                         {
                             if (dgAddSalHead.Columns["FKSalHeadID"].CellText(i) != " ")
                             {                         
@@ -766,14 +766,14 @@ namespace Dravevo.Payroll
             {
                 for (int i = 0; i < dgAddSalHead.RowCount; i++)
                 {
-                    if (BrironexConvert.ToInt32(dgAddSalHead.Columns["ModeForm"].CellText(i)) != (int)ModeForm.Deleted)
+                    if (SwilConvert.ToInt32(dgAddSalHead.Columns["ModeForm"].CellText(i)) != (int)ModeForm.Deleted)
                     {
-                        if (dgAddSalHead.Columns["SalHeadFormula"].CellText(i).ToString() == "% of Basic" && BrironexConvert.ToDecimal(dgAddSalHead.Columns["SalHeadValue"].CellText(i)) > 100)
+                        if (dgAddSalHead.Columns["SalHeadFormula"].CellText(i).ToString() == "% of Basic" && SwilConvert.ToDecimal(dgAddSalHead.Columns["SalHeadValue"].CellText(i)) > 100)
                         {
                             swilmsggBox.Show("Invalid Value For : '" + dgAddSalHead.Columns["FKSalHeadID"].CellText(i) + "'", "", dgAddSalHead, i);
                             return false;
                         }
-                        else if (dgAddSalHead.Columns["SalHeadFormula"].CellText(i).ToString() == "% of Gross" && BrironexConvert.ToDecimal(dgAddSalHead.Columns["SalHeadValue"].CellText(i)) > 100)
+                        else if (dgAddSalHead.Columns["SalHeadFormula"].CellText(i).ToString() == "% of Gross" && SwilConvert.ToDecimal(dgAddSalHead.Columns["SalHeadValue"].CellText(i)) > 100)
                         {
                             swilmsggBox.Show("Invalid Value For : '" + dgAddSalHead.Columns["FKSalHeadID"].CellText(i) + "'", "", dgAddSalHead, i);
                             return false;
@@ -799,12 +799,12 @@ namespace Dravevo.Payroll
                 // These calls sit outside the try, so a failure here is caught by ValidData
                 // instead.
                 dsF = ObjSalHead.wsGetSalHead();
-                long EmpId = BrironexConvert.ToInt64(cboEmployee.SelectedValue);
-                long SalYear = BrironexConvert.ToInt64(cboYear.SelectedItem);
-                long Month = BrironexConvert.ToInt64(cboMonth.SelectedValue);
+                long EmpId = SwilConvert.ToInt64(cboEmployee.SelectedValue);
+                long SalYear = SwilConvert.ToInt64(cboYear.SelectedItem);
+                long Month = SwilConvert.ToInt64(cboMonth.SelectedValue);
                 // The gross is requested with the current leave deduction, so changing Leave Taken
                 // can change which heads pass.
-                decimal LeaveDeduc = BrironexConvert.ToDecimal(txtLeaveDeducted.Text);
+                decimal LeaveDeduc = SwilConvert.ToDecimal(txtLeaveDeducted.Text);
                 try
                 {
                     for (int i = 0; i < dsF.Tables[0].Rows.Count; i++)
@@ -812,14 +812,14 @@ namespace Dravevo.Payroll
                         for (int j = 0; j < dgAddSalHead.RowCount; j++)
                         {
                             
-                            if (BrironexConvert.ToInt32(dgAddSalHead.Columns["ModeForm"].CellText(j)) != (int)ModeForm.Deleted)
+                            if (SwilConvert.ToInt32(dgAddSalHead.Columns["ModeForm"].CellText(j)) != (int)ModeForm.Deleted)
                             {
                                 // Cells show the head name through ddSalHead's value translation,
                                 // so rows are matched on SalHeadName, not on the id. A null
                                 // CriteriaType skips the head.
-                                if (dgAddSalHead.Columns["FKSalHeadID"].CellText(j).ToString() == dsF.Tables[0].Rows[i]["SalHeadName"].ToString() && dsF.Tables[0].Rows[i]["CriteriaType"] != System.DBNull.Value && BrironexConvert.ToInt16(dsF.Tables[0].Rows[i]["CriteriaType"]) == 2)
+                                if (dgAddSalHead.Columns["FKSalHeadID"].CellText(j).ToString() == dsF.Tables[0].Rows[i]["SalHeadName"].ToString() && dsF.Tables[0].Rows[i]["CriteriaType"] != System.DBNull.Value && SwilConvert.ToInt16(dsF.Tables[0].Rows[i]["CriteriaType"]) == 2)
                                 {
-                                    if (BrironexConvert.ToInt16(dsF.Tables[0].Rows[i]["Criteria"]) == 0 && !(BrironexConvert.ToDecimal(ObjwsAttendence.wsGetGrossSalByEmp(EmpId, Month, SalYear,LeaveDeduc)) < BrironexConvert.ToDecimal(dsF.Tables[0].Rows[i]["CriteriaValue"].ToString())))
+                                    if (SwilConvert.ToInt16(dsF.Tables[0].Rows[i]["Criteria"]) == 0 && !(SwilConvert.ToDecimal(ObjwsAttendence.wsGetGrossSalByEmp(EmpId, Month, SalYear,LeaveDeduc)) < SwilConvert.ToDecimal(dsF.Tables[0].Rows[i]["CriteriaValue"].ToString())))
                                     {
                                         // A failing row is hidden and set to ModeForm 2, the same
                                         // state a grid delete gives it. Later checks then skip it,
@@ -831,7 +831,7 @@ namespace Dravevo.Payroll
                                         swilmsggBox.Show("Invalid Head  According To Criteria Gross Salary <: '" + dsF.Tables[0].Rows[i]["CriteriaValue"] + "'", "", dgAddSalHead, j);
                                         return false;
                                     }
-                                    else if (BrironexConvert.ToInt16(dsF.Tables[0].Rows[i]["Criteria"]) == 1 && !(BrironexConvert.ToDecimal(ObjwsAttendence.wsGetGrossSalByEmp(EmpId, Month, SalYear, LeaveDeduc)) > BrironexConvert.ToDecimal(dsF.Tables[0].Rows[i]["CriteriaValue"].ToString())))
+                                    else if (SwilConvert.ToInt16(dsF.Tables[0].Rows[i]["Criteria"]) == 1 && !(SwilConvert.ToDecimal(ObjwsAttendence.wsGetGrossSalByEmp(EmpId, Month, SalYear, LeaveDeduc)) > SwilConvert.ToDecimal(dsF.Tables[0].Rows[i]["CriteriaValue"].ToString())))
                                     {
                                         dgAddSalHead.Splits[0].Rows[j].Visible = false;
                                         dgAddSalHead[j, "ModeForm"] = 2;
@@ -840,7 +840,7 @@ namespace Dravevo.Payroll
                                         swilmsggBox.Show("Invalid Head  According To Criteria Gross Salary >: '" + dsF.Tables[0].Rows[i]["CriteriaValue"] + "'", "", dgAddSalHead, i);
                                         return false;
                                     }
-                                    else if (BrironexConvert.ToInt16(dsF.Tables[0].Rows[i]["Criteria"]) == 2 && !(BrironexConvert.ToDecimal(ObjwsAttendence.wsGetGrossSalByEmp(EmpId, Month, SalYear, LeaveDeduc)) <= BrironexConvert.ToDecimal(dsF.Tables[0].Rows[i]["CriteriaValue"].ToString())))
+                                    else if (SwilConvert.ToInt16(dsF.Tables[0].Rows[i]["Criteria"]) == 2 && !(SwilConvert.ToDecimal(ObjwsAttendence.wsGetGrossSalByEmp(EmpId, Month, SalYear, LeaveDeduc)) <= SwilConvert.ToDecimal(dsF.Tables[0].Rows[i]["CriteriaValue"].ToString())))
                                     {
                                         dgAddSalHead.Splits[0].Rows[j].Visible = false;
                                         dgAddSalHead[j, "ModeForm"] = 2;
@@ -849,11 +849,11 @@ namespace Dravevo.Payroll
                                         swilmsggBox.Show("Invalid Head '" + dgAddSalHead.Columns["FKSalHeadID"].CellText(j) + "' According To Criteria Gross Salary <=: '" + dsF.Tables[0].Rows[i]["CriteriaValue"] + "'", "", dgAddSalHead, j);
                                         return false;
                                     }
-                                    else if (BrironexConvert.ToInt16(dsF.Tables[0].Rows[i]["Criteria"]) == 3)
+                                    else if (SwilConvert.ToInt16(dsF.Tables[0].Rows[i]["Criteria"]) == 3)
                                     {
-                                        decimal XGross = BrironexConvert.ToDecimal(ObjwsAttendence.wsGetGrossSalByEmp(EmpId, Month, SalYear, LeaveDeduc));
+                                        decimal XGross = SwilConvert.ToDecimal(ObjwsAttendence.wsGetGrossSalByEmp(EmpId, Month, SalYear, LeaveDeduc));
 
-                                        if (!(BrironexConvert.ToDecimal(ObjwsAttendence.wsGetGrossSalByEmp(EmpId, Month, SalYear, LeaveDeduc)) >= BrironexConvert.ToDecimal(dsF.Tables[0].Rows[i]["CriteriaValue"].ToString())))
+                                        if (!(SwilConvert.ToDecimal(ObjwsAttendence.wsGetGrossSalByEmp(EmpId, Month, SalYear, LeaveDeduc)) >= SwilConvert.ToDecimal(dsF.Tables[0].Rows[i]["CriteriaValue"].ToString())))
                                         {
                                             dgAddSalHead.Splits[0].Rows[j].Visible = false;
                                             dgAddSalHead.Splits[0].DisplayColumns["ModeForm"].Visible = false;
@@ -863,7 +863,7 @@ namespace Dravevo.Payroll
                                             return false;
                                         }
                                     }
-                                    else if (BrironexConvert.ToInt16(dsF.Tables[0].Rows[i]["Criteria"]) == 4 && !(BrironexConvert.ToDecimal(ObjwsAttendence.wsGetGrossSalByEmp(EmpId, Month, SalYear, LeaveDeduc)) == BrironexConvert.ToDecimal(dsF.Tables[0].Rows[i]["CriteriaValue"].ToString())))
+                                    else if (SwilConvert.ToInt16(dsF.Tables[0].Rows[i]["Criteria"]) == 4 && !(SwilConvert.ToDecimal(ObjwsAttendence.wsGetGrossSalByEmp(EmpId, Month, SalYear, LeaveDeduc)) == SwilConvert.ToDecimal(dsF.Tables[0].Rows[i]["CriteriaValue"].ToString())))
                                     {
                                         dgAddSalHead.Splits[0].Rows[j].Visible = false;
                                         dgAddSalHead[j, "ModeForm"] = 2;
@@ -872,7 +872,7 @@ namespace Dravevo.Payroll
                                         swilmsggBox.Show("Invalid Head  According To Criteria Gross Salary ==: '" + dsF.Tables[0].Rows[i]["CriteriaValue"] + "'", "", dgAddSalHead, i);
                                         return false;
                                     }
-                                    else if (BrironexConvert.ToInt16(dsF.Tables[0].Rows[i]["Criteria"]) == 5 && !(BrironexConvert.ToDecimal(ObjwsAttendence.wsGetGrossSalByEmp(EmpId, Month, SalYear, LeaveDeduc)) != BrironexConvert.ToDecimal(dsF.Tables[0].Rows[i]["CriteriaValue"].ToString())))
+                                    else if (SwilConvert.ToInt16(dsF.Tables[0].Rows[i]["Criteria"]) == 5 && !(SwilConvert.ToDecimal(ObjwsAttendence.wsGetGrossSalByEmp(EmpId, Month, SalYear, LeaveDeduc)) != SwilConvert.ToDecimal(dsF.Tables[0].Rows[i]["CriteriaValue"].ToString())))
                                     {
                                         dgAddSalHead.Splits[0].Rows[j].Visible = false;
                                         dgAddSalHead[j, "ModeForm"] = 2;
@@ -904,7 +904,7 @@ namespace Dravevo.Payroll
                 try
                 {
                     // The record is identified by nUID together with the selected month and year.
-                    Result = ObjwsAttendence.wsAttendenceDelete(nUID, BrironexConvert.ToInt64(cboMonth.SelectedValue), BrironexConvert.ToInt64(cboYear.SelectedItem));
+                    Result = ObjwsAttendence.wsAttendenceDelete(nUID, SwilConvert.ToInt64(cboMonth.SelectedValue), SwilConvert.ToInt64(cboYear.SelectedItem));
                     if (Result == false)
                     {
                         MessageBox.Show("Attendance Detail Cannot Be Deleted ");
@@ -986,7 +986,7 @@ namespace Dravevo.Payroll
                         if (dsAttendence.Tables[dgAddSalHead.DataMember].Rows[dgAddSalHead.Row]["ModeForm"].ToString().Trim() == "2")
                         {
                             // Restores the state saved in PrevModeForm.
-                            dsAttendence.Tables[dgAddSalHead.DataMember].Rows[dgAddSalHead.Row]["ModeForm"] = BrironexConvert.ToInt64(dsAttendence.Tables[dgAddSalHead.DataMember].Rows[dgAddSalHead.Row]["PrevModeForm"]);
+                            dsAttendence.Tables[dgAddSalHead.DataMember].Rows[dgAddSalHead.Row]["ModeForm"] = SwilConvert.ToInt64(dsAttendence.Tables[dgAddSalHead.DataMember].Rows[dgAddSalHead.Row]["PrevModeForm"]);
                         }
                     }
                 }

@@ -22,11 +22,11 @@ namespace Dravevo.Payroll
             this.tsRptBase = new System.Windows.Forms.ToolStrip();
             this.tsbNew = new System.Windows.Forms.ToolStripButton();
             this.tsbEdit = new System.Windows.Forms.ToolStripButton();
-            this.tsbPreview = new ZenroLor.SwilToolStripButton(this.components);
-            this.tsbPrint = new ZenroLor.SwilToolStripButton(this.components);
-            this.tsbPrintSetup = new ZenroLor.SwilToolStripButton(this.components);
-            this.tsbGraph = new ZenroLor.SwilToolStripButton(this.components);
-            this.tsbSetcolumn = new ZenroLor.SwilToolStripButton(this.components);
+            this.tsbPreview = new ZenroLor.BrironexToolStripButton(this.components);
+            this.tsbPrint = new ZenroLor.BrironexToolStripButton(this.components);
+            this.tsbPrintSetup = new ZenroLor.BrironexToolStripButton(this.components);
+            this.tsbGraph = new ZenroLor.BrironexToolStripButton(this.components);
+            this.tsbSetcolumn = new ZenroLor.BrironexToolStripButton(this.components);
             this.tsbEmail = new System.Windows.Forms.ToolStripButton();
             this.tsbExport = new System.Windows.Forms.ToolStripSplitButton();
             this.tsbExpExcel = new System.Windows.Forms.ToolStripMenuItem();
@@ -35,12 +35,12 @@ namespace Dravevo.Payroll
             this.tsbExpXML = new System.Windows.Forms.ToolStripMenuItem();
             this.tsbExpRTF = new System.Windows.Forms.ToolStripMenuItem();
             this.tsbExpAdvOpt = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsbSearch = new ZenroLor.SwilToolStripButton(this.components);
+            this.tsbSearch = new ZenroLor.BrironexToolStripButton(this.components);
             this.tsbSave = new System.Windows.Forms.ToolStripSplitButton();
             this.tsmnuItemReport = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmnuItmFormat = new System.Windows.Forms.ToolStripMenuItem();
             this.tsbProperties = new System.Windows.Forms.ToolStripButton();
-            this.tsbReset = new ZenroLor.SwilToolStripButton(this.components);
+            this.tsbReset = new ZenroLor.BrironexToolStripButton(this.components);
             this.tsbHelp = new System.Windows.Forms.ToolStripButton();
             this.tsbbtnExit = new System.Windows.Forms.ToolStripButton();
             this.dlgSave = new System.Windows.Forms.SaveFileDialog();
@@ -296,12 +296,12 @@ namespace Dravevo.Payroll
         #endregion
 
         private System.Windows.Forms.ToolStrip tsRptBase;
-        private ZenroLor.SwilToolStripButton tsbPreview;
-        private ZenroLor.SwilToolStripButton tsbPrint;
-        private ZenroLor.SwilToolStripButton tsbGraph;
-        private ZenroLor.SwilToolStripButton tsbSetcolumn;
-        private ZenroLor.SwilToolStripButton tsbPrintSetup;
-        private ZenroLor.SwilToolStripButton tsbSearch;
+        private ZenroLor.BrironexToolStripButton tsbPreview;
+        private ZenroLor.BrironexToolStripButton tsbPrint;
+        private ZenroLor.BrironexToolStripButton tsbGraph;
+        private ZenroLor.BrironexToolStripButton tsbSetcolumn;
+        private ZenroLor.BrironexToolStripButton tsbPrintSetup;
+        private ZenroLor.BrironexToolStripButton tsbSearch;
         private System.Windows.Forms.ToolStripSplitButton tsbExport;
         private System.Windows.Forms.ToolStripMenuItem tsbExpExcel;
         private System.Windows.Forms.ToolStripMenuItem tsbExpPDF;
@@ -311,7 +311,7 @@ namespace Dravevo.Payroll
         private System.Windows.Forms.ToolStripSplitButton tsbSave;
         private System.Windows.Forms.ToolStripMenuItem tsmnuItemReport;
         private System.Windows.Forms.ToolStripMenuItem tsmnuItmFormat;
-        private ZenroLor.SwilToolStripButton tsbReset;
+        private ZenroLor.BrironexToolStripButton tsbReset;
         private System.Windows.Forms.ToolStripButton tsbbtnExit;
         private System.Windows.Forms.ToolStripButton tsbNew;
         private System.Windows.Forms.ToolStripButton tsbEdit;
@@ -320,6 +320,6 @@ namespace Dravevo.Payroll
         private System.Windows.Forms.ToolStripMenuItem tsbExpAdvOpt;
         private System.Windows.Forms.ToolStripButton tsbHelp;
         private System.Windows.Forms.ToolStripButton tsbEmail;
-        private ZenroLor.SwilTrueDbGrid datagrid;
+        private ZenroLor.BrironexTrueDbGrid datagrid;
     }
 }

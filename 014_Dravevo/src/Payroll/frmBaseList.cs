@@ -14,7 +14,7 @@ using ZenroLor;
 using Dravevo.Purchase;
 namespace Dravevo.Payroll
 {
-    public partial class frmBaseList : SwilForm
+    public partial class frmBaseList : BrironexForm
     {
         public frmBaseList()
         {
@@ -29,7 +29,7 @@ namespace Dravevo.Payroll
         /// This exposes the designer's grid field so derived screens can supply or replace the grid
         /// that every export and print method uses.
         /// </summary>
-        public SwilTrueDbGrid dgSet
+        public BrironexTrueDbGrid dgSet
         {
             get
             {
@@ -352,7 +352,7 @@ namespace Dravevo.Payroll
                 GlobalError.ErrorHandling(101, err, true, err.Message, "frmBaseList_PrintPreviewData");
             }
         }
-        public virtual void PrintPreviewData(SwilTrueDbGrid dg, string Header, string Caption)
+        public virtual void PrintPreviewData(BrironexTrueDbGrid dg, string Header, string Caption)
         {
             try
             {
@@ -367,7 +367,7 @@ namespace Dravevo.Payroll
                 GlobalError.ErrorHandling(101, err, true, err.Message, "frmBaseList_PrintPreviewData");
             }
         }
-        public virtual void PrintPreviewData(SwilTrueDbGrid dg, string Header, string Caption, string Text)
+        public virtual void PrintPreviewData(BrironexTrueDbGrid dg, string Header, string Caption, string Text)
         {
             try
             {
@@ -410,7 +410,7 @@ namespace Dravevo.Payroll
         public virtual void PrintData(object sender, EventArgs e)
         {
         }
-        public virtual void PrintData(SwilTrueDbGrid dg, string Header, string Caption)
+        public virtual void PrintData(BrironexTrueDbGrid dg, string Header, string Caption)
         {
             try
             {
@@ -424,7 +424,7 @@ namespace Dravevo.Payroll
                 GlobalError.ErrorHandling(101, err, true, err.Message, "frmBaseList_PrintData");
             }
         }
-        public void ReportbaseSetColumn(SwilTrueDbGrid dgPrint)
+        public void ReportbaseSetColumn(BrironexTrueDbGrid dgPrint)
         {
             // Rows are cleared on every call, but columns are added only once, so repeated calls
             // rebuild the list without duplicate columns. Only columns visible at the time of the
@@ -510,7 +510,7 @@ namespace Dravevo.Payroll
         /// This applies the company header and fixed page layout to the grid's print settings. The
         /// settings stay on the grid after the print or preview finishes.
         /// </summary>
-        public void pagesetting(SwilTrueDbGrid dg, string strHeader, string Caption)
+        public void pagesetting(BrironexTrueDbGrid dg, string strHeader, string Caption)
         {
             ((C1TrueDBGrid)dg).PrintInfo.PageHeader = strHeader;
             ((C1TrueDBGrid)dg).PrintInfo.PageHeaderStyle.HorizontalAlignment = C1.Win.C1TrueDBGrid.AlignHorzEnum.Center;

@@ -130,7 +130,7 @@ namespace Dravevo.Payroll
                     tvParty.Nodes[0].Nodes.Add(dsRegion.Tables["Region"].Rows[i]["Region"].ToString());
                     tvParty.Nodes[0].Nodes[i].Tag = dsRegion.Tables["Region"].Rows[i]["PKRegionID"].ToString();
                     // Restores the tick saved by RefreshList for this row.
-                    tvParty.Nodes[0].Nodes[i].Checked = BrironexConvert.ToBoolean(dsRegion.Tables["Region"].Rows[i]["Selected"]);
+                    tvParty.Nodes[0].Nodes[i].Checked = SwilConvert.ToBoolean(dsRegion.Tables["Region"].Rows[i]["Selected"]);
                 }
                 tvParty.Nodes[0].Expand();
             }
@@ -148,7 +148,7 @@ namespace Dravevo.Payroll
                 {
                     tvParty.Nodes[1].Nodes.Add(dsArea.Tables["Area"].Rows[i]["Area"].ToString());
                     tvParty.Nodes[1].Nodes[i].Tag = dsArea.Tables["Area"].Rows[i]["PKAreaID"].ToString();
-                    tvParty.Nodes[1].Nodes[i].Checked = BrironexConvert.ToBoolean(dsArea.Tables["Area"].Rows[i]["Selected"]);
+                    tvParty.Nodes[1].Nodes[i].Checked = SwilConvert.ToBoolean(dsArea.Tables["Area"].Rows[i]["Selected"]);
                 }
                 tvParty.Nodes[1].Expand();
             }
@@ -161,7 +161,7 @@ namespace Dravevo.Payroll
                 {
                     tvParty.Nodes[2].Nodes.Add(dsStation.Tables["Station"].Rows[i]["Station"].ToString());
                     tvParty.Nodes[2].Nodes[i].Tag = dsStation.Tables["Station"].Rows[i]["PKStationID"].ToString();
-                    tvParty.Nodes[2].Nodes[i].Checked = BrironexConvert.ToBoolean(dsStation.Tables["Station"].Rows[i]["Selected"]);                }
+                    tvParty.Nodes[2].Nodes[i].Checked = SwilConvert.ToBoolean(dsStation.Tables["Station"].Rows[i]["Selected"]);                }
                 tvParty.Nodes[2].Expand();
             }
         }
@@ -173,7 +173,7 @@ namespace Dravevo.Payroll
                 {
                     tvParty.Nodes[3].Nodes.Add(dsLocality.Tables["Locality"].Rows[i]["Locality"].ToString());
                     tvParty.Nodes[3].Nodes[i].Tag = dsLocality.Tables["Locality"].Rows[i]["PKLocalityID"].ToString();
-                    tvParty.Nodes[3].Nodes[i].Checked = BrironexConvert.ToBoolean(dsLocality.Tables["Locality"].Rows[i]["Selected"]);                }
+                    tvParty.Nodes[3].Nodes[i].Checked = SwilConvert.ToBoolean(dsLocality.Tables["Locality"].Rows[i]["Selected"]);                }
                 tvParty.Nodes[3].Expand();
             }
         }
@@ -185,7 +185,7 @@ namespace Dravevo.Payroll
                 {
                     tvParty.Nodes[4].Nodes.Add(dsDepartment.Tables["Department"].Rows[i]["Department"].ToString());
                     tvParty.Nodes[4].Nodes[i].Tag = dsDepartment.Tables["Department"].Rows[i]["PKDeptID"].ToString();
-                    tvParty.Nodes[4].Nodes[i].Checked = BrironexConvert.ToBoolean(dsDepartment.Tables["Department"].Rows[i]["Selected"]);                }
+                    tvParty.Nodes[4].Nodes[i].Checked = SwilConvert.ToBoolean(dsDepartment.Tables["Department"].Rows[i]["Selected"]);                }
                 tvParty.Nodes[4].Expand();
             }
         }

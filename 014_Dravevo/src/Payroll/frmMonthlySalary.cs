@@ -84,7 +84,7 @@ namespace Dravevo.Payroll
             dsBase = dsInvoice = (VelveMex.DataSets.dsMonthlySalary)objMonthlySal.dsInvoice;
             objwsBase = objMonthlySal;
             //Parent base master
-            bsBase = new SwilBindingSource();
+            bsBase = new BrironexBindingSource();
             bsBase.DataSource = dsInvoice.Transaction;
 
             //Parent 1---- child 1:User_Contols In the Table 
@@ -93,10 +93,10 @@ namespace Dravevo.Payroll
             ucSalaryHead.Dock = DockStyle.Fill;
 
             //lblEmployeeMan
-            lblEmployeeMan = new SwilLabel(this.components, 2, 14, "lblEmployeeMan", true);
+            lblEmployeeMan = new BrironexLabel(this.components, 2, 14, "lblEmployeeMan", true);
 
             //lblEmployee
-            lblEmployee = new SwilLabel(this.components, 12, 19, 78, 16, "Employee", "lblEmployee");
+            lblEmployee = new BrironexLabel(this.components, 12, 19, 78, 16, "Employee", "lblEmployee");
 
             //cboEmployee
             cboEmployee = new Dravevo.Custom_Controls.cboNewEmployee(85, 17, 169, 23, "cboEmployee", 1, true);
@@ -104,19 +104,19 @@ namespace Dravevo.Payroll
             
 
             //lblDateMan
-            lblDateMan = new SwilLabel(this.components, 260, 14, "lblDateMan", true);
+            lblDateMan = new BrironexLabel(this.components, 260, 14, "lblDateMan", true);
 
             //lblDate
-            lblDate = new SwilLabel(this.components, 273, 19, 38, 16, "Date", "lblDate");
+            lblDate = new BrironexLabel(this.components, 273, 19, 38, 16, "Date", "lblDate");
 
             //dtpDate
-            dtpDate = new SwilDateTimePicker(313, 17, 95, 23, "dtpDate", 2, true);
+            dtpDate = new BrironexDateTimePicker(313, 17, 95, 23, "dtpDate", 2, true);
 
             //lblYearMan
-            lblYearMan = new SwilLabel(this.components, 413, 14, "lblYearMan", true);
+            lblYearMan = new BrironexLabel(this.components, 413, 14, "lblYearMan", true);
 
             //lblYear
-            lblYear = new SwilLabel(this.components, 425, 19, 38, 16, "Year", "lblYear");
+            lblYear = new BrironexLabel(this.components, 425, 19, 38, 16, "Year", "lblYear");
 
             //cboYear
             this.cboYear = new Dravevo.Custom_Controls.cboYear();
@@ -127,41 +127,41 @@ namespace Dravevo.Payroll
             this.cboYear.TabStop = true;
 
             //lblMonthMan
-            lblMonthMan = new SwilLabel(this.components, 541, 14, "lblMonthMan", true);
+            lblMonthMan = new BrironexLabel(this.components, 541, 14, "lblMonthMan", true);
 
             //lblMonth
-            lblMonth = new SwilLabel(this.components, 554, 19, 44, 16, "Month", "lblMonth");
+            lblMonth = new BrironexLabel(this.components, 554, 19, 44, 16, "Month", "lblMonth");
 
             //cboMonth
-            cboMonth = new SwilComboBox(599, 17, 100, 23, "cboMonth", 4, true);
+            cboMonth = new BrironexComboBox(599, 17, 100, 23, "cboMonth", 4, true);
 
             //lblCTCMan
-            lblCTCMan = new SwilLabel(this.components, 700, 14, "lblCTCMan", true);
+            lblCTCMan = new BrironexLabel(this.components, 700, 14, "lblCTCMan", true);
 
             //lblCTC
-            lblCTC = new SwilLabel(this.components, 710, 19, 35, 16, "CTC", "lblCTC");
+            lblCTC = new BrironexLabel(this.components, 710, 19, 35, 16, "CTC", "lblCTC");
 
             //txtCTC
-            txtCTC = new SwilTextBox(748, 17, 95, 22, "txtCTC", 5, false, true, General.gblintAmountRoundOfFactor, false);
+            txtCTC = new BrironexTextBox(748, 17, 95, 22, "txtCTC", 5, false, true, General.gblintAmountRoundOfFactor, false);
 
             //lblBasicMan
-            lblBasicMan = new SwilLabel(this.components, 848, 14, "lblBasicMan", true);
+            lblBasicMan = new BrironexLabel(this.components, 848, 14, "lblBasicMan", true);
 
             //lblBasic
-            lblBasic = new SwilLabel(this.components, 858, 19, 42, 16, "Basic", "lblBasic");
+            lblBasic = new BrironexLabel(this.components, 858, 19, 42, 16, "Basic", "lblBasic");
 
             //txtBasic
-            txtBasic = new SwilTextBox(903, 17, 95, 22, "txtBasic", 6, false, true, General.gblintAmountRoundOfFactor, false);
+            txtBasic = new BrironexTextBox(903, 17, 95, 22, "txtBasic", 6, false, true, General.gblintAmountRoundOfFactor, false);
 
 
             //gbLeave
-            gbLeave = new SwilGroupBox(this.components, 10, 45, 985, 135, "Leave Detail", "gbLeave", 7, true);
+            gbLeave = new BrironexGroupBox(this.components, 10, 45, 985, 135, "Leave Detail", "gbLeave", 7, true);
 
             //lblPrevBal
-            lblPrevBal = new SwilLabel(this.components, 6, 27, 130, 16, "Previous Balance", "lblPrevBal");
+            lblPrevBal = new BrironexLabel(this.components, 6, 27, 130, 16, "Previous Balance", "lblPrevBal");
 
             //txtPrevBal
-            txtPrevBal = new SwilTextBox(130, 27, 110, 22, "txtPrevBal", 1, true);
+            txtPrevBal = new BrironexTextBox(130, 27, 110, 22, "txtPrevBal", 1, true);
             txtPrevBal.Enabled = false;
             txtPrevBal.DecimalPlace = 1;
             txtPrevBal.IsInteger = false;
@@ -170,10 +170,10 @@ namespace Dravevo.Payroll
             txtPrevBal.IsPercentage = false;
 
             //lblLeaveAllow
-            lblLeaveAllow = new SwilLabel(this.components, 262, 27, 110, 16, "Leave Allowed", "lblLeaveAllow");
+            lblLeaveAllow = new BrironexLabel(this.components, 262, 27, 110, 16, "Leave Allowed", "lblLeaveAllow");
 
             //txtLeaveAllow
-            txtLeaveAllow = new SwilTextBox(375, 27, 110, 22, "txtLeaveAllow", 2, true);
+            txtLeaveAllow = new BrironexTextBox(375, 27, 110, 22, "txtLeaveAllow", 2, true);
             txtLeaveAllow.DecimalPlace = 1;
             txtLeaveAllow.IsInteger = false;
             txtLeaveAllow.IsMandatory = false;
@@ -181,17 +181,17 @@ namespace Dravevo.Payroll
             txtLeaveAllow.IsPercentage = false;
 
             //lblEarnLeave
-            lblEarnLeave = new SwilLabel(this.components, 6, 62, 105, 16, "Earned Leave", "lblEarnLeave");
+            lblEarnLeave = new BrironexLabel(this.components, 6, 62, 105, 16, "Earned Leave", "lblEarnLeave");
 
             //txtEarnLeave
-            txtEarnLeave = new SwilTextBox(130, 62, 110, 22, "txtEarnLeave", 3, true);
+            txtEarnLeave = new BrironexTextBox(130, 62, 110, 22, "txtEarnLeave", 3, true);
             txtEarnLeave.DecimalPlace = 1;
 
             //lblLeaveTaken
-            lblLeaveTaken = new SwilLabel(this.components, 262, 62, 99, 16, "Leave Taken", "lblLeaveTaken");
+            lblLeaveTaken = new BrironexLabel(this.components, 262, 62, 99, 16, "Leave Taken", "lblLeaveTaken");
 
             //txtLeaveTaken
-            txtLeaveTaken = new SwilTextBox(375, 62, 110, 22, "txtLeaveTaken", 4, true);
+            txtLeaveTaken = new BrironexTextBox(375, 62, 110, 22, "txtLeaveTaken", 4, true);
             txtLeaveTaken.DecimalPlace = 1;
             txtLeaveTaken.IsInteger = false;
             txtLeaveTaken.IsMandatory = false;
@@ -199,10 +199,10 @@ namespace Dravevo.Payroll
             txtLeaveTaken.IsPercentage = false;
 
             //lblLeaveDedu
-            lblLeaveDedu = new SwilLabel(this.components, 6, 97, 122, 16, "Leave Deducted", "lblLeaveDedu");
+            lblLeaveDedu = new BrironexLabel(this.components, 6, 97, 122, 16, "Leave Deducted", "lblLeaveDedu");
 
             //txtLeaveDedu
-            txtLeaveDedu = new SwilTextBox(130, 97, 110, 22, "txtLeaveDedu", 5, true);
+            txtLeaveDedu = new BrironexTextBox(130, 97, 110, 22, "txtLeaveDedu", 5, true);
             txtLeaveDedu.DecimalPlace = 1;
             txtLeaveDedu.Enabled = false;
             txtLeaveDedu.IsInteger = false;
@@ -211,10 +211,10 @@ namespace Dravevo.Payroll
             txtLeaveDedu.IsPercentage = false;
 
             //lblBalLeave
-            lblBalLeave = new SwilLabel(this.components, 262, 97, 112, 16, "Balance Leave", "lblBalLeave");
+            lblBalLeave = new BrironexLabel(this.components, 262, 97, 112, 16, "Balance Leave", "lblBalLeave");
 
             //txtBalLeave
-            txtBalLeave = new SwilTextBox(375, 97, 110, 22, "txtBalLeave", 6, true);
+            txtBalLeave = new BrironexTextBox(375, 97, 110, 22, "txtBalLeave", 6, true);
             txtBalLeave.DecimalPlace = 1;
             txtBalLeave.Enabled = false;
             txtBalLeave.IsInteger = false;
@@ -223,10 +223,10 @@ namespace Dravevo.Payroll
             txtBalLeave.IsPercentage = false;
 
             //lblWorkDays
-            lblWorkDays = new SwilLabel(this.components, 509, 27, 105, 16, "Working Days", "lblWorkDays");
+            lblWorkDays = new BrironexLabel(this.components, 509, 27, 105, 16, "Working Days", "lblWorkDays");
 
             //txtWorKDays
-            txtWorKDays = new SwilTextBox(617, 27, 110, 22, "txtWorKDays", 7, true);
+            txtWorKDays = new BrironexTextBox(617, 27, 110, 22, "txtWorKDays", 7, true);
             txtWorKDays.DecimalPlace = 1;
             txtWorKDays.Enabled = false;
             txtWorKDays.IsInteger = false;
@@ -239,52 +239,52 @@ namespace Dravevo.Payroll
             txtWorKDays.Text = "30";
 
             //lblTotAdv
-            lblTotAdv = new SwilLabel(this.components, 738, 28, 125, 16, "Due Advance Amt", "lblTotAdv");
+            lblTotAdv = new BrironexLabel(this.components, 738, 28, 125, 16, "Due Advance Amt", "lblTotAdv");
 
             //txtTotAdv
-            txtTotAdv = new SwilTextBox(855, 27, 110, 22, "txtTotAdv", 8, false, true, General.gblintAmountRoundOfFactor, false);
+            txtTotAdv = new BrironexTextBox(855, 27, 110, 22, "txtTotAdv", 8, false, true, General.gblintAmountRoundOfFactor, false);
             txtTotAdv.IsInteger = false;
             txtTotAdv.IsMandatory = false;
             txtTotAdv.IsNegative = true;
             txtTotAdv.IsPercentage = false;
 
             //btnDedAdv
-            btnDedAdv = new SwilButton(this.components, 800, 62, 120, 25, 9, true, "Deduct Advance", "btnDedAdv");
+            btnDedAdv = new BrironexButton(this.components, 800, 62, 120, 25, 9, true, "Deduct Advance", "btnDedAdv");
             this.btnDedAdv.Click += new System.EventHandler(this.btnDedAdv_Click);
 
             //lblDedAmount
-            lblDedAmount = new SwilLabel(this.components, 509, 62, 108, 16, "Deduct Amount", "lblDedAmount");
+            lblDedAmount = new BrironexLabel(this.components, 509, 62, 108, 16, "Deduct Amount", "lblDedAmount");
 
             //txtDedAmount
-            txtDedAmount = new SwilTextBox(617, 62, 110, 22, "txtDedAmount", 10, false, true, General.gblintAmountRoundOfFactor, false);
+            txtDedAmount = new BrironexTextBox(617, 62, 110, 22, "txtDedAmount", 10, false, true, General.gblintAmountRoundOfFactor, false);
             txtDedAmount.IsInteger = false;
             txtDedAmount.IsMandatory = false;
             txtDedAmount.IsNegative = true;
             txtDedAmount.IsPercentage = false;
 
             //chkLeaveDeduct
-            chkLeaveDeduct = new SwilCheckBox(555, 100, 334, 20, "chkLeaveDeduct", "Current Leave Deducted From Working Days", 11, true);
+            chkLeaveDeduct = new BrironexCheckBox(555, 100, 334, 20, "chkLeaveDeduct", "Current Leave Deducted From Working Days", 11, true);
             // Disabled, so the user cannot turn deduction off. Only code sets it.
             chkLeaveDeduct.Checked = true;
             chkLeaveDeduct.Enabled = false;
 
             //lblBasicPayable
-            lblBasicPayable = new SwilLabel(this.components, 380, 15, 100, 16, "Basic Payable", "lblBasicPayable");
+            lblBasicPayable = new BrironexLabel(this.components, 380, 15, 100, 16, "Basic Payable", "lblBasicPayable");
 
             //txtBasicPayable
-            txtBasicPayable = new SwilTextBox(480, 15, 100, 22, "txtBasicPayable", 1, false, true, General.gblintAmountRoundOfFactor, false);
+            txtBasicPayable = new BrironexTextBox(480, 15, 100, 22, "txtBasicPayable", 1, false, true, General.gblintAmountRoundOfFactor, false);
 
             //lblGrossSalary
-            lblGrossSalary = new SwilLabel(this.components, 600, 15, 90, 16, "Gross Salary", "lblGrossSalary");
+            lblGrossSalary = new BrironexLabel(this.components, 600, 15, 90, 16, "Gross Salary", "lblGrossSalary");
 
             //txtGrossSalary
-            txtGrossSalary = new SwilTextBox(690, 15, 100, 22, "txtGrossSalary", 2, false, true, General.gblintAmountRoundOfFactor, false);
+            txtGrossSalary = new BrironexTextBox(690, 15, 100, 22, "txtGrossSalary", 2, false, true, General.gblintAmountRoundOfFactor, false);
 
             //lblNetSalary
-            lblNetSalary = new SwilLabel(this.components, 810, 15, 75, 16, "Net Salary", "lblNetSalary");
+            lblNetSalary = new BrironexLabel(this.components, 810, 15, 75, 16, "Net Salary", "lblNetSalary");
 
             //txtNetSalary
-            txtNetSalary = new SwilTextBox(885, 15, 100, 22, "txtNetSalary", 3, false, true, General.gblintAmountRoundOfFactor, false);
+            txtNetSalary = new BrironexTextBox(885, 15, 100, 22, "txtNetSalary", 3, false, true, General.gblintAmountRoundOfFactor, false);
 
 
             //--------Add Controls to the Forms
@@ -306,9 +306,9 @@ namespace Dravevo.Payroll
             this.Controls.SetChildIndex(gbBase, 0);
 
             //MonthlySalary Event
-            cboEmployee.ValueChange += new ZenroLor.SwilComboBox.MyEventHandlerOnValueChange(cboEmployee_ValueChange);
-            cboMonth.BeforeDropDown += new ZenroLor.SwilComboBox.MyEventHandlerBeforeDropDown(cboMonth_BeforeDropDown);
-            cboMonth.ValueChange += new ZenroLor.SwilComboBox.MyEventHandlerOnValueChange(cboMonth_ValueChange);
+            cboEmployee.ValueChange += new ZenroLor.BrironexComboBox.MyEventHandlerOnValueChange(cboEmployee_ValueChange);
+            cboMonth.BeforeDropDown += new ZenroLor.BrironexComboBox.MyEventHandlerBeforeDropDown(cboMonth_BeforeDropDown);
+            cboMonth.ValueChange += new ZenroLor.BrironexComboBox.MyEventHandlerOnValueChange(cboMonth_ValueChange);
             txtEarnLeave.Leave += new System.EventHandler(this.txtEarnLeave_Leave);
             txtLeaveTaken.Leave += new System.EventHandler(this.txtLeaveTaken_Leave);
             txtLeaveAllow.Leave += new System.EventHandler(this.txtLeaveAllow_Leave);
@@ -376,51 +376,51 @@ namespace Dravevo.Payroll
 
         #region  AllControls
 
-        SwilLabel lblEmployeeMan;
-        SwilLabel lblEmployee;
-        SwilLabel lblYearMan;
-        SwilLabel lblYear;
-        SwilLabel lblMonthMan;
-        SwilLabel lblMonth;
-        SwilLabel lblCTCMan;
-        SwilLabel lblCTC;
-        SwilLabel lblBasicMan;
-        SwilLabel lblBasic;
+        BrironexLabel lblEmployeeMan;
+        BrironexLabel lblEmployee;
+        BrironexLabel lblYearMan;
+        BrironexLabel lblYear;
+        BrironexLabel lblMonthMan;
+        BrironexLabel lblMonth;
+        BrironexLabel lblCTCMan;
+        BrironexLabel lblCTC;
+        BrironexLabel lblBasicMan;
+        BrironexLabel lblBasic;
         Dravevo.Custom_Controls.cboNewEmployee cboEmployee;
-        SwilGroupBox gbLeave;
-        SwilTextBox txtPrevBal;
-        SwilLabel lblPrevBal;
-        SwilTextBox txtLeaveAllow;
-        SwilLabel lblLeaveAllow;
-        SwilTextBox txtEarnLeave;
-        SwilLabel lblEarnLeave;
-        SwilTextBox txtLeaveTaken;
-        SwilLabel lblLeaveTaken;
-        SwilTextBox txtLeaveDedu;
-        SwilLabel lblLeaveDedu;
-        SwilTextBox txtBalLeave;
-        SwilLabel lblBalLeave;
-        SwilTextBox txtTotAdv;
-        SwilLabel lblTotAdv;
-        SwilTextBox txtWorKDays;
-        SwilLabel lblWorkDays;
-        SwilCheckBox chkLeaveDeduct;
-        SwilButton btnDedAdv;
-        SwilLabel lblDedAmount;
-        SwilTextBox txtDedAmount;
-        SwilLabel lblGrossSalary;
-        SwilLabel lblNetSalary;
-        SwilTextBox txtGrossSalary;
-        SwilTextBox txtNetSalary;
-        SwilTextBox txtBasicPayable;
-        SwilLabel lblBasicPayable;
-        SwilTextBox txtBasic;
-        SwilTextBox txtCTC;
+        BrironexGroupBox gbLeave;
+        BrironexTextBox txtPrevBal;
+        BrironexLabel lblPrevBal;
+        BrironexTextBox txtLeaveAllow;
+        BrironexLabel lblLeaveAllow;
+        BrironexTextBox txtEarnLeave;
+        BrironexLabel lblEarnLeave;
+        BrironexTextBox txtLeaveTaken;
+        BrironexLabel lblLeaveTaken;
+        BrironexTextBox txtLeaveDedu;
+        BrironexLabel lblLeaveDedu;
+        BrironexTextBox txtBalLeave;
+        BrironexLabel lblBalLeave;
+        BrironexTextBox txtTotAdv;
+        BrironexLabel lblTotAdv;
+        BrironexTextBox txtWorKDays;
+        BrironexLabel lblWorkDays;
+        BrironexCheckBox chkLeaveDeduct;
+        BrironexButton btnDedAdv;
+        BrironexLabel lblDedAmount;
+        BrironexTextBox txtDedAmount;
+        BrironexLabel lblGrossSalary;
+        BrironexLabel lblNetSalary;
+        BrironexTextBox txtGrossSalary;
+        BrironexTextBox txtNetSalary;
+        BrironexTextBox txtBasicPayable;
+        BrironexLabel lblBasicPayable;
+        BrironexTextBox txtBasic;
+        BrironexTextBox txtCTC;
         private Dravevo.Custom_Controls.cboYear cboYear;
-        SwilComboBox cboMonth;
-        SwilDateTimePicker dtpDate;
-        SwilLabel lblDateMan;
-        SwilLabel lblDate;
+        BrironexComboBox cboMonth;
+        BrironexDateTimePicker dtpDate;
+        BrironexLabel lblDateMan;
+        BrironexLabel lblDate;
         #endregion
 
         public override void SetFormLoad()

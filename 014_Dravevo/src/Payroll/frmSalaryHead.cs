@@ -188,22 +188,22 @@ namespace Dravevo.Payroll
             {
                 // The drop-down's current Row is read, so this must run while that row is still
                 // the user's pick.
-                drowSalary.SalHeadFormulaDesc = BrironexConvert.ToString(((System.Data.DataTable)ddFormula.DataSource).Rows[ddFormula.Row]["FormulaDef"]);
-                drowSalary.SalHeadFormula = BrironexConvert.ToInt64(((System.Data.DataTable)ddFormula.DataSource).Rows[ddFormula.Row]["Formula"]);
+                drowSalary.SalHeadFormulaDesc = SwilConvert.ToString(((System.Data.DataTable)ddFormula.DataSource).Rows[ddFormula.Row]["FormulaDef"]);
+                drowSalary.SalHeadFormula = SwilConvert.ToInt64(((System.Data.DataTable)ddFormula.DataSource).Rows[ddFormula.Row]["Formula"]);
                 return;
             }
             //------Type---------
             if (e.Column.DataColumn.DataField == "SalHeadTypeDesc")
             {
-                drowSalary.SalHeadTypeDesc = BrironexConvert.ToString(((System.Data.DataTable)ddType.DataSource).Rows[ddType.Row]["TypeDef"]);
-                drowSalary.SalHeadType = BrironexConvert.ToInt64(((System.Data.DataTable)ddType.DataSource).Rows[ddType.Row]["Type"]);
+                drowSalary.SalHeadTypeDesc = SwilConvert.ToString(((System.Data.DataTable)ddType.DataSource).Rows[ddType.Row]["TypeDef"]);
+                drowSalary.SalHeadType = SwilConvert.ToInt64(((System.Data.DataTable)ddType.DataSource).Rows[ddType.Row]["Type"]);
                 return;
             }
             //----Criteria----
             if (e.Column.DataColumn.DataField == "CriteriaTypeDesc")
             {
-                drowSalary.CriteriaTypeDesc = BrironexConvert.ToString(((System.Data.DataTable)ddCriteria.DataSource).Rows[ddCriteria.Row]["CriteriaDef"]);
-                drowSalary.CriteriaType = BrironexConvert.ToInt64(((System.Data.DataTable)ddCriteria.DataSource).Rows[ddCriteria.Row]["Criteria"]);
+                drowSalary.CriteriaTypeDesc = SwilConvert.ToString(((System.Data.DataTable)ddCriteria.DataSource).Rows[ddCriteria.Row]["CriteriaDef"]);
+                drowSalary.CriteriaType = SwilConvert.ToInt64(((System.Data.DataTable)ddCriteria.DataSource).Rows[ddCriteria.Row]["Criteria"]);
                 return;
             }
             //-----Value
@@ -211,12 +211,12 @@ namespace Dravevo.Payroll
             {
                 // A cleared value cell stores Criteria -1 and an empty description rather than
                 // reading a drop-down row.
-                if (BrironexConvert.ToString(dgName.Columns["CriteriaDesc"].Value) != "")
+                if (SwilConvert.ToString(dgName.Columns["CriteriaDesc"].Value) != "")
                 {
                     // The value list reuses the TypeDef and Type column names rather than
                     // CriteriaDef and Criteria.
-                    drowSalary.CriteriaDesc = BrironexConvert.ToString(((System.Data.DataTable)ddValue.DataSource).Rows[ddValue.Row]["TypeDef"]);
-                    drowSalary.Criteria = BrironexConvert.ToInt64(((System.Data.DataTable)ddValue.DataSource).Rows[ddValue.Row]["Type"]);
+                    drowSalary.CriteriaDesc = SwilConvert.ToString(((System.Data.DataTable)ddValue.DataSource).Rows[ddValue.Row]["TypeDef"]);
+                    drowSalary.Criteria = SwilConvert.ToInt64(((System.Data.DataTable)ddValue.DataSource).Rows[ddValue.Row]["Type"]);
                 }
                 else
                 {
@@ -230,13 +230,13 @@ namespace Dravevo.Payroll
             {
                 // The editable flag is stored as 1 or 0, taken from the text "True" in the
                 // description column; any other text gives 0.
-                if (BrironexConvert.ToString(drowSalary.SalHeadIsEditableDesc) == "True" )
+                if (SwilConvert.ToString(drowSalary.SalHeadIsEditableDesc) == "True" )
                 {
-                    drowSalary.SalHeadIsEditable = BrironexConvert.ToInt64(1);
+                    drowSalary.SalHeadIsEditable = SwilConvert.ToInt64(1);
                 }
                 else
                 {
-                    drowSalary.SalHeadIsEditable = BrironexConvert.ToInt64(0);
+                    drowSalary.SalHeadIsEditable = SwilConvert.ToInt64(0);
                 }
                 return;
             }

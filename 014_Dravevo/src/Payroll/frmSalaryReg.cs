@@ -156,17 +156,17 @@ namespace Dravevo.Payroll
             CoppyArrayList();
 
             dsReport = objSalReg.wsGetSalaryReg(
-                BrironexConvert.ToInt64(cboEmp.SelectedValue),
-                BrironexConvert.ToInt64(cboMnth.SelectedValue),
-                BrironexConvert.ToInt64(cboYr.SelectedItem),
+                SwilConvert.ToInt64(cboEmp.SelectedValue),
+                SwilConvert.ToInt64(cboMnth.SelectedValue),
+                SwilConvert.ToInt64(cboYr.SelectedItem),
                 this.strFilterEmployee,
                 OrderString);
 
             // Year Y with month M gives "Year Y  Month M". A month alone gives "  Month M" with
             // its leading spaces. Neither gives an empty string.
-            this.HeaderText = (BrironexConvert.ToString(cboYr.SelectedItem) != "" ? "Year " + BrironexConvert.ToString(cboYr.SelectedItem) +
-                (BrironexConvert.ToString(cboMnth.SelectedItem) == "" ? "" : "  Month " + BrironexConvert.ToString(cboMnth.SelectedItem)) :
-                                                    (BrironexConvert.ToString(cboMnth.SelectedItem) == "" ? "" : "  Month " + BrironexConvert.ToString(cboMnth.SelectedItem)));
+            this.HeaderText = (SwilConvert.ToString(cboYr.SelectedItem) != "" ? "Year " + SwilConvert.ToString(cboYr.SelectedItem) +
+                (SwilConvert.ToString(cboMnth.SelectedItem) == "" ? "" : "  Month " + SwilConvert.ToString(cboMnth.SelectedItem)) :
+                                                    (SwilConvert.ToString(cboMnth.SelectedItem) == "" ? "" : "  Month " + SwilConvert.ToString(cboMnth.SelectedItem)));
         }
 
         public override void PostViewData()

@@ -14,15 +14,15 @@ namespace Dravevo.Payroll
         private wsTrekkerWinServices.Reports.wsSalaryRegEP objSalRegESI = new wsTrekkerWinServices.Reports.wsSalaryRegEP();
         private wsTrekkerWinServices.wsSalaryHead objwsSalaryHead = new wsTrekkerWinServices.wsSalaryHead();
 
-        private ZenroLor.SwilFlexGrid dgSalary;
-        private ZenroLor.SwilFlexGrid dgSalDetail;
+        private ZenroLor.BrironexFlexGrid dgSalary;
+        private ZenroLor.BrironexFlexGrid dgSalDetail;
 
         private string OrderString = "";
 
         private string[] GroupOn;
         public string strFilterEmployee;
 
-        public ZenroLor.SwilRibbonGroup rgbPayRoll;
+        public ZenroLor.BrironexRibbonGroup rgbPayRoll;
         /// <summary> 
         /// Clean up any resources being used.
         /// </summary>
@@ -84,7 +84,7 @@ namespace Dravevo.Payroll
 
         public override void SetFormLoad()
         {
-            dgSalDetail = new ZenroLor.SwilFlexGrid(0, 352, 1005, 196, "dgSalDetail", 1);
+            dgSalDetail = new ZenroLor.BrironexFlexGrid(0, 352, 1005, 196, "dgSalDetail", 1);
             dgSalDetail.BackColor = System.Drawing.Color.White;
             gbBase.Controls.Add(dgSalDetail);
 
@@ -207,7 +207,7 @@ namespace Dravevo.Payroll
 
         private void SetReportHeader()
         {
-            rgbPayRoll = (ZenroLor.SwilRibbonGroup)rbnBase.Tabs["rtabHome"].Groups["rgbPayroll"];
+            rgbPayRoll = (ZenroLor.BrironexRibbonGroup)rbnBase.Tabs["rtabHome"].Groups["rgbPayroll"];
             if (rgbPayRoll.Text != "")
             {
                 this.Text = "";

@@ -143,7 +143,7 @@ namespace Dravevo.Payroll
         {
             base.PreViewData();
             // An empty type marks the run invalid, so ViewData's results are not shown.
-            if (BrironexConvert.ToString(cboSalRegType.SelectedItem) == "")
+            if (SwilConvert.ToString(cboSalRegType.SelectedItem) == "")
             {
                 SystemClass.GlobalError.Show("SalRegType");
                 this.IsValidDate = false;
@@ -151,7 +151,7 @@ namespace Dravevo.Payroll
 
             // The header reads "Year Y  Month M", or only whichever part is chosen, or empty when
             // neither is chosen.
-            this.HeaderText = BrironexConvert.ToString(cboYr.SelectedItem) == "" ? (BrironexConvert.ToString(cboMnth.SelectedItem) == "" ? "" : "  Month " + BrironexConvert.ToString(cboMnth.SelectedItem)) : "Year " + BrironexConvert.ToString(cboYr.SelectedItem) + (BrironexConvert.ToString(cboMnth.SelectedItem) == "" ? "" : "  Month " + BrironexConvert.ToString(cboMnth.SelectedItem));
+            this.HeaderText = SwilConvert.ToString(cboYr.SelectedItem) == "" ? (SwilConvert.ToString(cboMnth.SelectedItem) == "" ? "" : "  Month " + SwilConvert.ToString(cboMnth.SelectedItem)) : "Year " + SwilConvert.ToString(cboYr.SelectedItem) + (SwilConvert.ToString(cboMnth.SelectedItem) == "" ? "" : "  Month " + SwilConvert.ToString(cboMnth.SelectedItem));
         }
         #endregion
         #region ViewData
@@ -172,16 +172,16 @@ namespace Dravevo.Payroll
                 // Grouping and OrderString must be set before the service call, because the call
                 // passes OrderString.
                 CoppyArrayList();
-                ReportName =  "Salary Register " + BrironexConvert.ToString(cboSalRegType.SelectedItem);
+                ReportName =  "Salary Register " + SwilConvert.ToString(cboSalRegType.SelectedItem);
                 // The service's third argument picks the register: 0 for ESI ("E"), 1 for PF
                 // ("P"). Any other value fetches nothing.
-                if (BrironexConvert.ToString(cboSalRegType.SelectedValue)=="E")
+                if (SwilConvert.ToString(cboSalRegType.SelectedValue)=="E")
                 {
-                    dsReport = objSalRegESI.wsSalRegESI(BrironexConvert.ToInt64(cboMnth.SelectedValue), BrironexConvert.ToInt64(cboYr.SelectedItem), 0, strFilterEmployee, OrderString);
+                    dsReport = objSalRegESI.wsSalRegESI(SwilConvert.ToInt64(cboMnth.SelectedValue), SwilConvert.ToInt64(cboYr.SelectedItem), 0, strFilterEmployee, OrderString);
                 }
-                else if (BrironexConvert.ToString(cboSalRegType.SelectedValue) == "P")
+                else if (SwilConvert.ToString(cboSalRegType.SelectedValue) == "P")
                 {
-                    dsReport = objSalRegESI.wsSalRegESI(BrironexConvert.ToInt64(cboMnth.SelectedValue), BrironexConvert.ToInt64(cboYr.SelectedItem), 1, strFilterEmployee, OrderString);
+                    dsReport = objSalRegESI.wsSalRegESI(SwilConvert.ToInt64(cboMnth.SelectedValue), SwilConvert.ToInt64(cboYr.SelectedItem), 1, strFilterEmployee, OrderString);
                 }
                 this.IsValidDate = true;
             }

@@ -73,7 +73,7 @@ namespace Dravevo.Payroll
             cboYear.AddItem("2006");
             cboYear.AddItem("2007");
             //calculating maximum year
-            for (int ti = BrironexConvert.ToInt16(DateTime.Today.Year); ti > 2007; ti--)
+            for (int ti = SwilConvert.ToInt16(DateTime.Today.Year); ti > 2007; ti--)
             {
                 cboYear.AddItem(ti.ToString());
             }

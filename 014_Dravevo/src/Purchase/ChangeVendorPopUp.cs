@@ -25,10 +25,10 @@ namespace Dravevo.Purchase
         private frmPurchaseOrderBook ParentTran;
         private long FKSeriesID;
         private long nUID;
-        private SwilTrueDbGridNew dgOrderBook;
+        private BrironexTrueDbGridNew dgOrderBook;
         private Custom_Controls.cboVendor cboVendor;
-        private SwilLabel lblVendor;
-        private SwilButton btnClose;
+        private BrironexLabel lblVendor;
+        private BrironexButton btnClose;
 
         DataSet dsLastPurInvDtl ;
 
@@ -55,15 +55,15 @@ namespace Dravevo.Purchase
             CreateControls();
         }
         private System.ComponentModel.IContainer components;
-        private SwilButton btnLastVendor;
-        private SwilButton btnBestVendor;
-        private SwilButton btnApprovedVendor;  
+        private BrironexButton btnLastVendor;
+        private BrironexButton btnBestVendor;
+        private BrironexButton btnApprovedVendor;  
 
         private void CreateControls()
         {
-            lblVendor = new SwilLabel(this.components, 19, 22, 47, 13, "Vendor", "lblVendor");
+            lblVendor = new BrironexLabel(this.components, 19, 22, 47, 13, "Vendor", "lblVendor");
             cboVendor = new Dravevo.Custom_Controls.cboVendor(90, 18, 302, 21, "cboVendor", 0, true);
-            dgOrderBook = new SwilTrueDbGridNew(10, 58, 510, 258, "dgOrderBook", "", 4, true);
+            dgOrderBook = new BrironexTrueDbGridNew(10, 58, 510, 258, "dgOrderBook", "", 4, true);
             this.dgOrderBook.HeadClick += new C1.Win.C1TrueDBGrid.ColEventHandler(this.dgOrderBook_HeadClick);
 
             this.gbBase.Size = new System.Drawing.Size(525, 322);
@@ -80,7 +80,7 @@ namespace Dravevo.Purchase
             // The base cancel button is reused as "Replace In All", which sets the vendor on every
             // line.
             this.btnCancel.Text = "Replace In All";
-            btnClose = new SwilButton(this.components, 450, 325, 65, 42, 3, true, "Close", "btnClose");
+            btnClose = new BrironexButton(this.components, 450, 325, 65, 42, 3, true, "Close", "btnClose");
             this.btnClose.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
             this.Controls.Add(this.btnClose);
@@ -212,7 +212,7 @@ namespace Dravevo.Purchase
             if (e.Column.DataColumn.DataField == "Select")
             {
                 drDetail dr;
-                foreach (SwilDataRow dr1 in dsPurchaseOrder.Detail)
+                foreach (BrironexDataRow dr1 in dsPurchaseOrder.Detail)
                 {
                     dr = (drDetail)dr1;
                     if (dr.Select == false)
@@ -260,9 +260,9 @@ namespace Dravevo.Purchase
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.btnLastVendor = new ZenroLor.SwilButton(this.components);
-            this.btnBestVendor = new ZenroLor.SwilButton(this.components);
-            this.btnApprovedVendor = new ZenroLor.SwilButton(this.components);
+            this.btnLastVendor = new ZenroLor.BrironexButton(this.components);
+            this.btnBestVendor = new ZenroLor.BrironexButton(this.components);
+            this.btnApprovedVendor = new ZenroLor.BrironexButton(this.components);
             this.SuspendLayout();
             // 
             // gbBase

@@ -23,7 +23,7 @@ namespace Dravevo.Purchase
 
         private System.ComponentModel.IContainer components;
         private Button btnClose;
-        private SwilTrueDbGridNew dgVendor;
+        private BrironexTrueDbGridNew dgVendor;
         private DataSet dsVendors;
         private DataSet dsVendor;        
         private DataTable dtVendorsDetail;
@@ -180,7 +180,7 @@ namespace Dravevo.Purchase
 
         private void CreateControls()
         {
-            dgVendor = new SwilTrueDbGridNew(2, 5, 700, 300, "dgVendor", "", 1, true);            
+            dgVendor = new BrironexTrueDbGridNew(2, 5, 700, 300, "dgVendor", "", 1, true);            
             dgVendor.AllowDelete = false;            
             dgVendor.AllowAddNew = false;            
             dgVendor.AllowUpdate = false;            

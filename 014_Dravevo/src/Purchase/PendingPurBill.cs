@@ -206,17 +206,17 @@ namespace Dravevo.Purchase
             if (e.Column.DataColumn.DataField == "Party")
             {
                 // Update foreign key
-                _drPendingBills.FKPartyID = GeneralClass.BrironexConvert.ToInt64(((System.Data.DataSet)ddVendor.DataSource).Tables[0].Rows[ddVendor.Row]["PKID"]);
+                _drPendingBills.FKPartyID = GeneralClass.SwilConvert.ToInt64(((System.Data.DataSet)ddVendor.DataSource).Tables[0].Rows[ddVendor.Row]["PKID"]);
                 // Update account foreign key
-                _drPendingBills.FKAccountID = GeneralClass.BrironexConvert.ToInt64(((System.Data.DataSet)ddVendor.DataSource).Tables[0].Rows[ddVendor.Row]["FKPostingID"]);
+                _drPendingBills.FKAccountID = GeneralClass.SwilConvert.ToInt64(((System.Data.DataSet)ddVendor.DataSource).Tables[0].Rows[ddVendor.Row]["FKPostingID"]);
                 // Update Account Name
-                _drPendingBills.Account = GeneralClass.BrironexConvert.ToString(((System.Data.DataSet)ddVendor.DataSource).Tables[0].Rows[ddVendor.Row]["Account"]);
+                _drPendingBills.Account = GeneralClass.SwilConvert.ToString(((System.Data.DataSet)ddVendor.DataSource).Tables[0].Rows[ddVendor.Row]["Account"]);
             }
             else if (e.Column.DataColumn.DataField == "StockLocation")
             {
                 // Update Location
-                _drPendingBills.FKLocationID = GeneralClass.BrironexConvert.ToInt64(((System.Data.DataSet)ddLocation.DataSource).Tables[0].Rows[ddLocation.Row]["PKID"]);
-                _drPendingBills.StockLocation = GeneralClass.BrironexConvert.ToString(((System.Data.DataSet)ddLocation.DataSource).Tables[0].Rows[ddLocation.Row]["StockLocation"]);
+                _drPendingBills.FKLocationID = GeneralClass.SwilConvert.ToInt64(((System.Data.DataSet)ddLocation.DataSource).Tables[0].Rows[ddLocation.Row]["PKID"]);
+                _drPendingBills.StockLocation = GeneralClass.SwilConvert.ToString(((System.Data.DataSet)ddLocation.DataSource).Tables[0].Rows[ddLocation.Row]["StockLocation"]);
             }
             else if(e.Column.DataColumn.DataField=="DueAmt")
             {

@@ -72,7 +72,7 @@ namespace Dravevo.Purchase
             objwsBase = objwsPurchaseChallan;
             this.SuspendLayout();
 
-            bsBase = new SwilBindingSource();
+            bsBase = new BrironexBindingSource();
             this.bsBase.DataSource = dsPurInv.Transaction;
             
             ucHeader = new ucHeader(3, 10, TranType, TranAlias, base.Tag, dsPurInv);
@@ -94,9 +94,9 @@ namespace Dravevo.Purchase
             // SetFormLoad hides the ribbon, header and footer in that mode.
             if (ForAlreadyPurchased)
             {
-                btnOK = new SwilButton(components, 3, 200, 67, 24, 2, true, "O&K", "btnOK");
+                btnOK = new BrironexButton(components, 3, 200, 67, 24, 2, true, "O&K", "btnOK");
                 btnOK.Anchor = AnchorStyles.Bottom;
-                btnCancel = new SwilButton(components, 70, 200, 67, 24, 3, true, "&Cancel", "btnCancel");
+                btnCancel = new BrironexButton(components, 70, 200, 67, 24, 3, true, "&Cancel", "btnCancel");
                 btnCancel.Anchor = AnchorStyles.Bottom;
                 btnOK.Click += new EventHandler(btnOK_Click);
                 btnCancel.Click += new EventHandler(btnCancel_Click);
@@ -244,12 +244,12 @@ namespace Dravevo.Purchase
         }
 
 
-        public SwilRibbonButton rbtnMargin;
+        public BrironexRibbonButton rbtnMargin;
         public override void CreateReviewButtons()
         {
             base.CreateReviewButtons();
 
-            rbtnMargin = new SwilRibbonButton("rbtnMargin", "Margin Details ", "Ctrl+M", "Margin Details (<i><u>Ctrl+M</u></i>)");
+            rbtnMargin = new BrironexRibbonButton("rbtnMargin", "Margin Details ", "Ctrl+M", "Margin Details (<i><u>Ctrl+M</u></i>)");
             rbtnMargin.LargeImage = Dravevo.Properties.Resources.ClearAdjustments;
             rbtnMargin.SmallImage = Dravevo.Properties.Resources.ClearAdjustments;
             rbtnMargin.Click += new EventHandler(rbtnMargin_Click);
@@ -302,8 +302,8 @@ namespace Dravevo.Purchase
         private wsPurchaseChallan objwsPurchaseChallan;
         public dsPurchase dsPurInv;
         private dsPurchase dsAlreadyPurchased;
-        private SwilButton btnOK;
-        private SwilButton btnCancel;
+        private BrironexButton btnOK;
+        private BrironexButton btnCancel;
         private bool ForAlreadyPurchased;
         public bool IsCancel;
 

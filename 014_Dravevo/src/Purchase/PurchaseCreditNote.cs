@@ -69,8 +69,8 @@ namespace Dravevo.Purchase
             dsBase = dsPurchase = ((wsTran)objwsPurchaseCreditNote).dsInvoice;
             objwsBase = objwsPurchaseCreditNote;
             this.SuspendLayout();
-            bsBase = new SwilBindingSource();
-            ((SwilBindingSource)bsBase).DataSource = dsPurchase.Transaction as object;
+            bsBase = new BrironexBindingSource();
+            ((BrironexBindingSource)bsBase).DataSource = dsPurchase.Transaction as object;
 
             // All three user controls get the same data set, so header, detail and footer edit one
             // transaction.

@@ -29,10 +29,10 @@ namespace Dravevo.Purchase
 
         #region NEW
 
-        public SwilRibbonGroup rgbAutoGenerate;
-        public SwilRibbonButton rbtnNonMoving;
-        public SwilRibbonButton rbtnNonSaleable;
-        public SwilRibbonButton rbtnExcessStock;
+        public BrironexRibbonGroup rgbAutoGenerate;
+        public BrironexRibbonButton rbtnNonMoving;
+        public BrironexRibbonButton rbtnNonSaleable;
+        public BrironexRibbonButton rbtnExcessStock;
 
         private wsProductService objwsProduct = new wsProductService();
 
@@ -85,7 +85,7 @@ namespace Dravevo.Purchase
             objwsBase = objwsPurchaseDebitNote;
             SuspendLayout();
 
-            bsBase = new SwilBindingSource();
+            bsBase = new BrironexBindingSource();
             bsBase.DataSource = dsPurchase.Transaction;
 
             ucHeader = new ucHeader(3, 10, TranType, TranAlias, Tag, dsPurchase);
@@ -116,10 +116,10 @@ namespace Dravevo.Purchase
 
             // The three auto-generate buttons are built here on form load, not in CreateControls,
             // and are added to the Home tab.
-            rgbAutoGenerate = new SwilRibbonGroup();
-            rbtnNonMoving = new SwilRibbonButton();
-            rbtnNonSaleable = new SwilRibbonButton();
-            rbtnExcessStock = new SwilRibbonButton();
+            rgbAutoGenerate = new BrironexRibbonGroup();
+            rbtnNonMoving = new BrironexRibbonButton();
+            rbtnNonSaleable = new BrironexRibbonButton();
+            rbtnExcessStock = new BrironexRibbonButton();
 
             rtabHome.Groups.Add(rgbAutoGenerate);
             rgbAutoGenerate.Items.Add(rbtnNonMoving);

@@ -37,7 +37,7 @@ namespace Dravevo.Purchase
         {
             InitializeComponent();
             this.Tag = Tag;
-            this.DocumentType = GeneralClass.BrironexConvert.ToChar(DocType);
+            this.DocumentType = GeneralClass.SwilConvert.ToChar(DocType);
             CreateControls();
         }
         public PurchaseInvoice(object Tag, long ProductID)
@@ -148,7 +148,7 @@ namespace Dravevo.Purchase
                 // is shown before saving.
                 if (SystemClass.General.gblboolApplyPackingMasOnPur)
                 {
-                    SystemClass.GlobalError.Show("NetAmt", GeneralClass.BrironexConvert.ToString(dsPurInv.Transaction[0].NetAmt),
+                    SystemClass.GlobalError.Show("NetAmt", GeneralClass.SwilConvert.ToString(dsPurInv.Transaction[0].NetAmt),
                           "Purchase Invoice");
                 }
             }
@@ -202,18 +202,18 @@ namespace Dravevo.Purchase
         {
             // Rights are looked up for the sales rate calculation form, not for this invoice form.
             DataRow[] drRights = SystemClass.General.gbldsRights.Tables[0].Select("FKFormID=" +
-                GeneralClass.BrironexConvert.ToInt32(SystemClass.General.Transactions.Sales_Rate_Calc_Rep));
+                GeneralClass.SwilConvert.ToInt32(SystemClass.General.Transactions.Sales_Rate_Calc_Rep));
             // The dialog opens only when that form is not set to no access and the grid row index
             // falls within the detail table's rows.
-            if (!GeneralClass.BrironexConvert.ToBoolean(drRights[0]["RightNoAccess"]) && dsPurInv != null
+            if (!GeneralClass.SwilConvert.ToBoolean(drRights[0]["RightNoAccess"]) && dsPurInv != null
                 && dsPurInv.Tables.Count > 0 && dsPurInv.Tables[1].Rows.Count > ucDetail.dgInvDtl.Row
                 && dsPurInv.Tables[1].Rows.Count > 0)
             {
                 // The grid row index is used directly as the row index in Tables[1].
                 DataRow dr = dsPurInv.Tables[1].Rows[ucDetail.dgInvDtl.Row];
                 
-                frmSalesRateCalc objPrice = new frmSalesRateCalc(GeneralClass.BrironexConvert.ToInt64(dr["FKSeriesID"]),
-                    GeneralClass.BrironexConvert.ToInt64(dr["ID"]), GeneralClass.BrironexConvert.ToInt64(dr["SrNo"]), dsPurInv);
+                frmSalesRateCalc objPrice = new frmSalesRateCalc(GeneralClass.SwilConvert.ToInt64(dr["FKSeriesID"]),
+                    GeneralClass.SwilConvert.ToInt64(dr["ID"]), GeneralClass.SwilConvert.ToInt64(dr["SrNo"]), dsPurInv);
                 objPrice.ShowDialog();
             }
         }

@@ -150,11 +150,11 @@ namespace Dravevo.Purchase
                         // Selected-vendor mode needs both the option checked and a vendor ID above
                         // zero; with no vendor picked it falls to best vendor if that is checked,
                         // otherwise stays at 'L'.
-                        if (frmReorderReport.roptSelectedVendor.Checked == true && GeneralClass.BrironexConvert.ToInt64(frmReorderReport.cboVendor.SelectedValue) > 0)
+                        if (frmReorderReport.roptSelectedVendor.Checked == true && GeneralClass.SwilConvert.ToInt64(frmReorderReport.cboVendor.SelectedValue) > 0)
                         {
                             Method = 'S';
-                            VndID = GeneralClass.BrironexConvert.ToInt64(frmReorderReport.cboVendor.SelectedValue);
-                            VndName = GeneralClass.BrironexConvert.ToString(frmReorderReport.cboVendor.SelectedItem);
+                            VndID = GeneralClass.SwilConvert.ToInt64(frmReorderReport.cboVendor.SelectedValue);
+                            VndName = GeneralClass.SwilConvert.ToString(frmReorderReport.cboVendor.SelectedItem);
                         }
                         else if (frmReorderReport.roptBestVendor.Checked == true)
                             Method = 'B';
@@ -172,16 +172,16 @@ namespace Dravevo.Purchase
 
                             foreach (DataRow dr in dsReportAutoGen.Tables[0].Rows)
                             {
-                                if (GeneralClass.BrironexConvert.ToBoolean(dr["Select"]))
+                                if (GeneralClass.SwilConvert.ToBoolean(dr["Select"]))
                                 {
                                     // ModeForm 2 rows are excluded, and only the first match is
                                     // changed when a product appears on several lines.
-                                    VelveMex.DataSets.drDetail[] ret = dsPurchase.Detail.GetSelectedRows("FKProdID = " + GeneralClass.BrironexConvert.ToInt64(dr["FKProdID"]) + " And ModeForm <> 2");
+                                    VelveMex.DataSets.drDetail[] ret = dsPurchase.Detail.GetSelectedRows("FKProdID = " + GeneralClass.SwilConvert.ToInt64(dr["FKProdID"]) + " And ModeForm <> 2");
 
                                     if (ret.Length > 0)
                                     {
-                                        if (GeneralClass.BrironexConvert.ToDecimal(dr["Qty"]) > 0)
-                                            ret[0]["Qty"] = frmReorderReport.rchkRoundToPacked.Checked == false ? GeneralClass.BrironexConvert.ToDecimal(dr["Qty"]) : Math.Ceiling(GeneralClass.BrironexConvert.ToDecimal(dr["Qty"]));
+                                        if (GeneralClass.SwilConvert.ToDecimal(dr["Qty"]) > 0)
+                                            ret[0]["Qty"] = frmReorderReport.rchkRoundToPacked.Checked == false ? GeneralClass.SwilConvert.ToDecimal(dr["Qty"]) : Math.Ceiling(GeneralClass.SwilConvert.ToDecimal(dr["Qty"]));
                                         else
                                             ret[0]["Qty"] = 0d;
 

@@ -12,7 +12,7 @@ using C1.Win.C1Input;
 using VelveMex;
 namespace Dravevo.Purchase
 {
-    public partial class frmOrderBook : SwilForm
+    public partial class frmOrderBook : BrironexForm
     {
         #region Events
 

@@ -15,7 +15,7 @@ namespace Dravevo.Purchase
     using SwilMessageBox = ZenroLor.Win.MessageBox;
     using PrintDocument = Dravevo.SystemClass.CodeList.PrintDocument;
 
-    public partial class frmOrderBook : Dravevo.Custom_Controls.SwilForm
+    public partial class frmOrderBook : Dravevo.Custom_Controls.BrironexForm
     {
          #region Functions
 
@@ -228,7 +228,7 @@ namespace Dravevo.Purchase
         /// Returns true only when the scanned code matches one of the three configured barcodes,
         /// and false for any other code or on an error.
         /// </summary>
-        public bool BarcodeScan(Int64 Barcode, SwilTrueDbGrid dgGrid)
+        public bool BarcodeScan(Int64 Barcode, BrironexTrueDbGrid dgGrid)
         {
             try
             {

@@ -14,7 +14,7 @@ namespace Dravevo.Purchase
     using C1.Win.C1Input;
     using Custom_Controls;
     using Dravevo.Reports;
-public partial class frmOrderBook : Dravevo.Custom_Controls.SwilForm
+public partial class frmOrderBook : Dravevo.Custom_Controls.BrironexForm
 {
     #region Procedures and Functions
    #region Check Role

@@ -23,19 +23,19 @@ namespace Dravevo.Purchase
         }
         #endregion
 
-        private ZenroLor.SwilDateTimePicker dtpOrderDate;
-        private ZenroLor.SwilTabControl tabOrderBook;
+        private ZenroLor.BrironexDateTimePicker dtpOrderDate;
+        private ZenroLor.BrironexTabControl tabOrderBook;
         private Dravevo.Custom_Controls.ddProduct ddProduct;
         private System.Windows.Forms.TabPage tcpOrderDetail;
         private System.Windows.Forms.TabPage tcpOrderToVndor;
-        private ZenroLor.SwilComboBox cboOrderNo;
-        private ZenroLor.SwilTrueDbGrid dgPOOrd;
-        private ZenroLor.SwilTrueDbGrid dgOrderToVendor;
+        private ZenroLor.BrironexComboBox cboOrderNo;
+        private ZenroLor.BrironexTrueDbGrid dgPOOrd;
+        private ZenroLor.BrironexTrueDbGrid dgOrderToVendor;
         private Dravevo.Custom_Controls.cboVendor cboPOVendorName;
-        private ZenroLor.SwilCheckBox chkProdSelectAll;
+        private ZenroLor.BrironexCheckBox chkProdSelectAll;
         private Dravevo.Custom_Controls.cboUnit cmbUnit;
         private wsTrekkerWinServices.wsMessageService objMessage;
-        private ZenroLor.SwilCheckBox chkPageBreak;
+        private ZenroLor.BrironexCheckBox chkPageBreak;
         private Dravevo.Custom_Controls.ddVendor ddVendor;
         private wsTrekkerWinServices.wsGeneralService objwsGeneral;
         private SwilMessageBox objMsgbox;

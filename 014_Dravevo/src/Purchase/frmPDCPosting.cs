@@ -135,10 +135,10 @@ namespace Dravevo.Purchase
                 {
                     // ThroughBank is shown as the "Verify" column; a ticked value marks a cheque
                     // to post.
-                    if (BrironexConvert.ToBoolean(dr["ThroughBank"]))
+                    if (SwilConvert.ToBoolean(dr["ThroughBank"]))
                     {
-                        fkSeriesID = BrironexConvert.ToInt64(dr["FKSeriesID"]);
-                        pkPayId = BrironexConvert.ToInt64(dr["PKInvID"]);
+                        fkSeriesID = SwilConvert.ToInt64(dr["FKSeriesID"]);
+                        pkPayId = SwilConvert.ToInt64(dr["PKInvID"]);
                         ds.Clear();
                         // ds is replaced by the service's own dataset, so the Clear above acts on
                         // the previous dataset and the edits below land on the service's copy that
@@ -182,7 +182,7 @@ namespace Dravevo.Purchase
                         // Rows[1] is taken as the first data row, assuming a single fixed header
                         // row; every row is then set to the opposite of that row's state, so a
                         // mixed selection becomes all ticked or all cleared.
-                        bool Flg = BrironexConvert.ToBoolean(fdgRpt.Rows[1]["ThroughBank"]);
+                        bool Flg = SwilConvert.ToBoolean(fdgRpt.Rows[1]["ThroughBank"]);
                         // The loop starts at 1 to skip the fixed header row; with more fixed rows,
                         // header cells would be written too.
                         for (int i = 1; i < fdgRpt.Rows.Count; i++)

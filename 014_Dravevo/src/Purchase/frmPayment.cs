@@ -148,10 +148,10 @@ namespace Dravevo.Purchase
             if (OK == true)
             {
                 // Rows whose MOdeform is 2 are left out of both sums. Compute returns DBNull when
-                // no row matches, and the result goes through BrironexConvert.ToDecimal before any
+                // no row matches, and the result goes through SwilConvert.ToDecimal before any
                 // comparison.
-                decimal RebateAmt = BrironexConvert.ToDecimal(dsPurchase.Detail.Compute("Sum(Rebate)", "MOdeform <>2"));
-                decimal InterestAmt = BrironexConvert.ToDecimal(dsPurchase.Detail.Compute("Sum(Interest)", "MOdeform <>2"));
+                decimal RebateAmt = SwilConvert.ToDecimal(dsPurchase.Detail.Compute("Sum(Rebate)", "MOdeform <>2"));
+                decimal InterestAmt = SwilConvert.ToDecimal(dsPurchase.Detail.Compute("Sum(Interest)", "MOdeform <>2"));
                 // A header rebate of zero is filled silently from the details. A detail sum of
                 // zero or less never changes the header, so a manually entered rebate survives
                 // when the lines carry none.
@@ -192,7 +192,7 @@ namespace Dravevo.Purchase
                 // (FKPartyID above zero).
                 if (o > 0.0M && dsPurchase.Transaction[0].FKPartyID > 0)
                 {
-                    SystemClass.GlobalError.Show("PaidAcc", BrironexConvert.ToString(o), "Detail");
+                    SystemClass.GlobalError.Show("PaidAcc", SwilConvert.ToString(o), "Detail");
                 }
             }
             return OK;

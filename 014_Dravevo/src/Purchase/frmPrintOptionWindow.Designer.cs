@@ -33,16 +33,16 @@ namespace Dravevo.Purchase {
         private void InitializeComponent() {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmPrintOptionWindow));
-            this.chkSelectAll = new ZenroLor.SwilCheckBox(this.components);
-            this.btnOk = new ZenroLor.SwilButton(this.components);
-            this.btnCancel = new ZenroLor.SwilButton(this.components);
-            this.dgColumnOption = new ZenroLor.SwilTrueDbGridNew();
-            this.btnRestoreDefault = new ZenroLor.SwilButton(this.components);
-            this.tvRibbon = new ZenroLor.SwilTreeView(this.components);
+            this.chkSelectAll = new ZenroLor.BrironexCheckBox(this.components);
+            this.btnOk = new ZenroLor.BrironexButton(this.components);
+            this.btnCancel = new ZenroLor.BrironexButton(this.components);
+            this.dgColumnOption = new ZenroLor.BrironexTrueDbGridNew();
+            this.btnRestoreDefault = new ZenroLor.BrironexButton(this.components);
+            this.tvRibbon = new ZenroLor.BrironexTreeView(this.components);
             this.cboUserDefineForm = new Dravevo.Custom_Controls.cboUserDefineForm();
-            this.lblUserDefineForm = new ZenroLor.SwilLabel(this.components);
-            this.btnRestoreCustom = new ZenroLor.SwilButton(this.components);
-            this.btnSetAsDefault = new ZenroLor.SwilButton(this.components);
+            this.lblUserDefineForm = new ZenroLor.BrironexLabel(this.components);
+            this.btnRestoreCustom = new ZenroLor.BrironexButton(this.components);
+            this.btnSetAsDefault = new ZenroLor.BrironexButton(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.dgColumnOption)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.cboUserDefineForm)).BeginInit();
             this.SuspendLayout();
@@ -231,15 +231,15 @@ namespace Dravevo.Purchase {
 
         #endregion
 
-        private ZenroLor.SwilCheckBox chkSelectAll;
-        private ZenroLor.SwilButton btnOk;
-        private ZenroLor.SwilButton btnCancel;
-        public ZenroLor.SwilTrueDbGridNew dgColumnOption;
-        private ZenroLor.SwilButton btnRestoreDefault;
-        private ZenroLor.SwilTreeView tvRibbon;
+        private ZenroLor.BrironexCheckBox chkSelectAll;
+        private ZenroLor.BrironexButton btnOk;
+        private ZenroLor.BrironexButton btnCancel;
+        public ZenroLor.BrironexTrueDbGridNew dgColumnOption;
+        private ZenroLor.BrironexButton btnRestoreDefault;
+        private ZenroLor.BrironexTreeView tvRibbon;
         public cboUserDefineForm cboUserDefineForm;
-        private ZenroLor.SwilLabel lblUserDefineForm;
-        private ZenroLor.SwilButton btnRestoreCustom;
-        private ZenroLor.SwilButton btnSetAsDefault;
+        private ZenroLor.BrironexLabel lblUserDefineForm;
+        private ZenroLor.BrironexButton btnRestoreCustom;
+        private ZenroLor.BrironexButton btnSetAsDefault;
     }
 }

@@ -5,7 +5,7 @@ using System.Data;
 using System.IO;
 namespace Dravevo.Purchase 
 {
-    public partial class frmPrintOptionWindow : Dravevo.Custom_Controls.SwilForm
+    public partial class frmPrintOptionWindow : Dravevo.Custom_Controls.BrironexForm
     {
         #region --------Property--------
         private bool IsAllowFocus;

@@ -108,7 +108,7 @@ namespace Dravevo.Purchase
             if (!IsFromInvoice) {
                 this.nUID = 99999999999999999;
                 DataSet dsSeries = this.objwsGeneral.wsGetSeriesList(this.TranAlias, "", null, 0);
-                this.FKSeriesID = BrironexConvert.ToInt64(dsSeries.Tables[0].Rows[0]["PKSeriesID"]);
+                this.FKSeriesID = SwilConvert.ToInt64(dsSeries.Tables[0].Rows[0]["PKSeriesID"]);
             }
             this.StockFlag = 'N';
             this.PostInAc = true;
@@ -388,7 +388,7 @@ namespace Dravevo.Purchase
             // from the first row returned, so at least one series must exist.
             nUID = 99999999999999999;
             DataSet dsSeries = this.objwsGeneral.wsGetSeriesList(this.TranAlias, "", null, 0);
-            this.FKSeriesID = BrironexConvert.ToInt64(dsSeries.Tables[0].Rows[0]["PKSeriesID"]);
+            this.FKSeriesID = SwilConvert.ToInt64(dsSeries.Tables[0].Rows[0]["PKSeriesID"]);
             base.ReadData(nMode);
             ucDetail.dgInvDtl.SetDropDown(ucDetail.ddManufacturer, "PartyName");
             
@@ -440,9 +440,9 @@ namespace Dravevo.Purchase
                 {
                     // A drop-down ID of zero or less means no vendor, so the party is cleared to
                     // null rather than stored as 0.
-                    if (BrironexConvert.ToInt64(ucDetail.ddManufacturer.Columns["PKID"].Value) > 0)
+                    if (SwilConvert.ToInt64(ucDetail.ddManufacturer.Columns["PKID"].Value) > 0)
                     {
-                        drInvDtl.FKPartyID = BrironexConvert.ToInt64(ucDetail.ddManufacturer.Columns["PKID"].Value);
+                        drInvDtl.FKPartyID = SwilConvert.ToInt64(ucDetail.ddManufacturer.Columns["PKID"].Value);
                     }
                     else
                     {
@@ -487,7 +487,7 @@ namespace Dravevo.Purchase
             if (Environment.StackTrace.Contains("_KeyUp"))
                 FKprodID = dsPurchaseOrderBook.Detail[ucDetail.dgInvDtl.Row].FKProdID;
             else
-                FKprodID = BrironexConvert.ToInt64(ucDetail.ddProductList.Columns["PKProdID"].Value);
+                FKprodID = SwilConvert.ToInt64(ucDetail.ddProductList.Columns["PKProdID"].Value);
 
             // A product counts as a duplicate only against rows whose Modeform is not 2, so rows
             // in that state never block re-adding the same product. Returning true tells the grid
@@ -542,7 +542,7 @@ namespace Dravevo.Purchase
                         if (d1 != null)
                         {
                             // With no home currency name configured, "Rupees" is shown.
-                            if (BrironexConvert.ToString(General.gblstrHomeCurrencyName).Length == 0)
+                            if (SwilConvert.ToString(General.gblstrHomeCurrencyName).Length == 0)
                                 UOM = "Rupees";
                             else
                                 UOM = General.gblstrHomeCurrencyName.ToString();
@@ -568,20 +568,20 @@ namespace Dravevo.Purchase
         {
             try
             {
-                txtVendorInvNo.Text = BrironexConvert.ToString(dr["GRNo"]);
-                dtpInvDate.Value = BrironexConvert.ToDateTime(dr["EntryDate"]);
-                txtVendorName.Text = BrironexConvert.ToString(dr["Vendor"]);
-                txtQty.Text = BrironexConvert.ToString(dr["Qty"]);
-                txtQtyUnit.Text = BrironexConvert.ToString(dr["QtyUnit"]);
-                txtFreeQty.Text = BrironexConvert.ToString(dr["FreeQty"]);
-                txtFreeQtyUnit.Text = BrironexConvert.ToString(dr["FreeQtyUnit"]);
-                txtPurchaseRate.Text = BrironexConvert.ToString(dr["PurchaseRate"]);
-                txtCostRate.Text = BrironexConvert.ToString(dr["CostRate"]);
-                txtPurchaseRateUnit.Text = BrironexConvert.ToString(dr["PurchaseRateUnit"]);
-                txtSchmDisc.Text = BrironexConvert.ToString(dr["SchemeDisc"]);
-                txtSchmDiscType.Text = BrironexConvert.ToString(dr["SchemeDiscType"]);
-                txtTradeDisc.Text = BrironexConvert.ToString(dr["TradeDisc"]);
-                txtLotDisc.Text = BrironexConvert.ToString(dr["LotDisc"]);
+                txtVendorInvNo.Text = SwilConvert.ToString(dr["GRNo"]);
+                dtpInvDate.Value = SwilConvert.ToDateTime(dr["EntryDate"]);
+                txtVendorName.Text = SwilConvert.ToString(dr["Vendor"]);
+                txtQty.Text = SwilConvert.ToString(dr["Qty"]);
+                txtQtyUnit.Text = SwilConvert.ToString(dr["QtyUnit"]);
+                txtFreeQty.Text = SwilConvert.ToString(dr["FreeQty"]);
+                txtFreeQtyUnit.Text = SwilConvert.ToString(dr["FreeQtyUnit"]);
+                txtPurchaseRate.Text = SwilConvert.ToString(dr["PurchaseRate"]);
+                txtCostRate.Text = SwilConvert.ToString(dr["CostRate"]);
+                txtPurchaseRateUnit.Text = SwilConvert.ToString(dr["PurchaseRateUnit"]);
+                txtSchmDisc.Text = SwilConvert.ToString(dr["SchemeDisc"]);
+                txtSchmDiscType.Text = SwilConvert.ToString(dr["SchemeDiscType"]);
+                txtTradeDisc.Text = SwilConvert.ToString(dr["TradeDisc"]);
+                txtLotDisc.Text = SwilConvert.ToString(dr["LotDisc"]);
             }
             catch (Exception ex)
             {
@@ -699,11 +699,11 @@ namespace Dravevo.Purchase
                             // Selected-vendor mode applies only when a vendor with an ID above
                             // zero is picked. Otherwise it falls through to best-vendor mode or
                             // keeps 'L'.
-                            if (objfrmReorderReport.roptSelectedVendor.Checked == true && BrironexConvert.ToInt64(objfrmReorderReport.cboVendor.SelectedValue) > 0)
+                            if (objfrmReorderReport.roptSelectedVendor.Checked == true && SwilConvert.ToInt64(objfrmReorderReport.cboVendor.SelectedValue) > 0)
                             {
                                 RepMode = 'S';
-                                VendorID = BrironexConvert.ToInt64(objfrmReorderReport.cboVendor.SelectedValue);
-                                VendorName = BrironexConvert.ToString(objfrmReorderReport.cboVendor.SelectedItem);
+                                VendorID = SwilConvert.ToInt64(objfrmReorderReport.cboVendor.SelectedValue);
+                                VendorName = SwilConvert.ToString(objfrmReorderReport.cboVendor.SelectedItem);
                             }
                             else if (objfrmReorderReport.roptBestVendor.Checked == true)
                             {
@@ -727,15 +727,15 @@ namespace Dravevo.Purchase
                                 // grid for Purchase order data generation
                                 foreach (DataRow dr in dsUnProcess.Tables[0].Rows)
                                 {
-                                    if (BrironexConvert.ToBoolean(dr["Select"]) == true)
+                                    if (SwilConvert.ToBoolean(dr["Select"]) == true)
                                     {
-                                        long ProductID = BrironexConvert.ToInt64(dr["FKProdID"]);
+                                        long ProductID = SwilConvert.ToInt64(dr["FKProdID"]);
                                         long LocationID;
                                         // When the unprocessed table has no location column, the
                                         // user's default location is assumed for matching.
                                         if (dsUnProcess.Tables[0].Columns.Contains("FKLocationID"))
                                         {
-                                            LocationID = BrironexConvert.ToInt64(dr["FKLocationID"]);
+                                            LocationID = SwilConvert.ToInt64(dr["FKLocationID"]);
                                         }
                                         else
                                         {
@@ -746,9 +746,9 @@ namespace Dravevo.Purchase
                                         {
                                             // A zero, negative or blank quantity is stored as 0
                                             // rather than kept negative.
-                                            if (BrironexConvert.ToDecimal(dr["Qty"]) > 0)
+                                            if (SwilConvert.ToDecimal(dr["Qty"]) > 0)
                                             {
-                                                selectedDetail[0].Qty = BrironexConvert.ToDecimal(dr["Qty"]);
+                                                selectedDetail[0].Qty = SwilConvert.ToDecimal(dr["Qty"]);
                                                
                                             }
                                             else
@@ -767,13 +767,13 @@ namespace Dravevo.Purchase
                                             }
                                             else if (RepMode == 'B')
                                             {
-                                                selectedDetail[0].FKPartyID = BrironexConvert.ToInt64(dr["FKVendorID0"]);
-                                                selectedDetail[0].PartyName = BrironexConvert.ToString(dr["Vendor0"]);
+                                                selectedDetail[0].FKPartyID = SwilConvert.ToInt64(dr["FKVendorID0"]);
+                                                selectedDetail[0].PartyName = SwilConvert.ToString(dr["Vendor0"]);
                                             }
                                             else
                                             {
-                                                selectedDetail[0].FKPartyID = BrironexConvert.ToInt64(dr["FKVendorID"]);
-                                                selectedDetail[0].PartyName = BrironexConvert.ToString(dr["Vendor"]);
+                                                selectedDetail[0].FKPartyID = SwilConvert.ToInt64(dr["FKVendorID"]);
+                                                selectedDetail[0].PartyName = SwilConvert.ToString(dr["Vendor"]);
                                             }
                                             // The report's header text is kept as the line remark
                                             // so the line's source can be traced.
@@ -998,8 +998,8 @@ namespace Dravevo.Purchase
 
                     // The series and ID passed to the print call come from the first filtered row
                     // only. This line is reached only when at least one row matched.
-                    long SeriesID = BrironexConvert.ToInt64(NewDs.Tables[strTableName].Rows[0]["FKSeriesID"]);
-                    long UID = BrironexConvert.ToInt64(NewDs.Tables[strTableName].Rows[0]["ID"]);
+                    long SeriesID = SwilConvert.ToInt64(NewDs.Tables[strTableName].Rows[0]["FKSeriesID"]);
+                    long UID = SwilConvert.ToInt64(NewDs.Tables[strTableName].Rows[0]["ID"]);
                     if (IsPrintPreview == false)
                     {
                         if (NoOfCopies > 1)
@@ -1074,7 +1074,7 @@ namespace Dravevo.Purchase
         }
 
         public override void BaseShortCutKeys() {
-            Dravevo.CommonUI.frmShortcutKeys objShortcutKeys = new Dravevo.CommonUI.frmShortcutKeys(this.Location.X + this.Size.Width - 340, 80, 330, 380, 'T', 'B', BrironexConvert.ToString(this.Tag));
+            Dravevo.CommonUI.frmShortcutKeys objShortcutKeys = new Dravevo.CommonUI.frmShortcutKeys(this.Location.X + this.Size.Width - 340, 80, 330, 380, 'T', 'B', SwilConvert.ToString(this.Tag));
             objShortcutKeys.Owner = this;
             objShortcutKeys.Show();
         }

@@ -32,7 +32,7 @@ namespace Dravevo.Purchase
         }
         private void dtpFromDate_ValueChanged(object sender, EventArgs e)
         {
-            FromDate = BrironexConvert.ToDateTime(dtpFromDate.Value).Date;
+            FromDate = SwilConvert.ToDateTime(dtpFromDate.Value).Date;
             ToDate = DateTime.Today;
         }
 
@@ -40,7 +40,7 @@ namespace Dravevo.Purchase
         public override void SetFormLoad()
         {
             fdgRpt.Visible = true;
-            FromDate = BrironexConvert.ToDateTime(dtpFromDate.Value).Date;
+            FromDate = SwilConvert.ToDateTime(dtpFromDate.Value).Date;
             ToDate = DateTime.Today;
             // The handler is attached only after the first read, so setting the picker to now on
             // the next line refreshes FromDate to today.
@@ -109,7 +109,7 @@ namespace Dravevo.Purchase
                 // stays correct after the multi-column sort set at load.
                 System.Data.DataRowView dv = (System.Data.DataRowView)fdgRpt.Rows[fdgRpt.Row].DataSource;
                 System.Data.DataRow dr = dv.Row;
-                frmSalesRateCalc ofrm = new frmSalesRateCalc(BrironexConvert.ToInt64(dr["FKSeriesID"]),BrironexConvert.ToInt64(dr["ID"]),BrironexConvert.ToInt64(dr["SrNo"]));
+                frmSalesRateCalc ofrm = new frmSalesRateCalc(SwilConvert.ToInt64(dr["FKSeriesID"]),SwilConvert.ToInt64(dr["ID"]),SwilConvert.ToInt64(dr["SrNo"]));
                 ofrm.ShowDialog(this);
                 // A form shown with ShowDialog is not disposed when it closes, so it is disposed
                 // here.

@@ -135,7 +135,7 @@ namespace Dravevo.Purchase
         {
             // Only the date part is kept. ToDate is always today, so the range runs from the
             // chosen day to today.
-            FromDate = GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date;
+            FromDate = GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date;
             ToDate = System.DateTime.Today;
         }
         public override void SetFormLoad()
@@ -144,7 +144,7 @@ namespace Dravevo.Purchase
             this.fdgRpt.Visible = true;
             // FromDate is read from the picker here, before it is set to now, so the range holds
             // whatever the picker showed until the next line runs.
-            FromDate = BrironexConvert.ToDateTime(dtpFromDate.Value).Date;
+            FromDate = SwilConvert.ToDateTime(dtpFromDate.Value).Date;
             ToDate = System.DateTime.Today;
             // The handler is attached before the Value is set, so setting it to now fires the
             // handler once. That gives FromDate today's date.
@@ -216,7 +216,7 @@ namespace Dravevo.Purchase
                 // The grid row is mapped back through its DataRowView, so the values stay right
                 // after the user sorts a column.
                 DataRow Dr = ((DataRowView)fdgRpt.Rows[fdgRpt.Row].DataSource).Row;
-                frmSalesRateCalc OBJ = new frmSalesRateCalc(GeneralClass.BrironexConvert.ToInt64(Dr["FKSeriesID"]), GeneralClass.BrironexConvert.ToInt64(Dr["ID"]), GeneralClass.BrironexConvert.ToInt64(Dr["SrNo"]));
+                frmSalesRateCalc OBJ = new frmSalesRateCalc(GeneralClass.SwilConvert.ToInt64(Dr["FKSeriesID"]), GeneralClass.SwilConvert.ToInt64(Dr["ID"]), GeneralClass.SwilConvert.ToInt64(Dr["SrNo"]));
                 OBJ.ShowDialog();
             }
         }

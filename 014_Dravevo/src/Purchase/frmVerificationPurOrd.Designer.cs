@@ -33,12 +33,12 @@ namespace Dravevo.Purchase
             this.PerformLayout();
         }
 
-        private ZenroLor.SwilRibbonCheckBox chkEqualOrder;
-        private ZenroLor.SwilRibbonCheckBox chkMoreReceive;
-        private ZenroLor.SwilRibbonCheckBox chkLessReceive;
-        private ZenroLor.SwilRibbonCheckBox chkPendingOrder;
-        private ZenroLor.SwilRibbonLabel ribbonLabel9;
-        private ZenroLor.SwilButtonHost btnPartiallyOrder;
-        private ZenroLor.SwilButtonHost btnPendingOrder;
+        private ZenroLor.BrironexRibbonCheckBox chkEqualOrder;
+        private ZenroLor.BrironexRibbonCheckBox chkMoreReceive;
+        private ZenroLor.BrironexRibbonCheckBox chkLessReceive;
+        private ZenroLor.BrironexRibbonCheckBox chkPendingOrder;
+        private ZenroLor.BrironexRibbonLabel ribbonLabel9;
+        private ZenroLor.BrironexButtonHost btnPartiallyOrder;
+        private ZenroLor.BrironexButtonHost btnPendingOrder;
     }
 }

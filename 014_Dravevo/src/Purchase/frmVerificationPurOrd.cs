@@ -35,22 +35,22 @@ namespace Dravevo.Purchase
             // Any flag other than "P" is treated as the sales side, so captions read "Delivered"
             // and the customer filter is shown.
             string strDescribe = (SalePurchase == "P") ? "Received" : "Delivered";
-            chkEqualOrder = new ZenroLor.SwilRibbonCheckBox("SwilLabel1", strDescribe + " Equal to Ordered");
-            chkMoreReceive = new ZenroLor.SwilRibbonCheckBox("SwilLabel2", strDescribe + " More Than Ordered");
-            chkLessReceive = new ZenroLor.SwilRibbonCheckBox("SwilLabel3", strDescribe + " Less Than Ordered");
-            chkPendingOrder = new ZenroLor.SwilRibbonCheckBox("SwilLabel4", "Pending Order");
-            ribbonLabel1 = new ZenroLor.SwilRibbonLabel("ribbonLabel1", "");
-            ribbonLabel9 = new ZenroLor.SwilRibbonLabel("ribbonLabel9", "");
+            chkEqualOrder = new ZenroLor.BrironexRibbonCheckBox("SwilLabel1", strDescribe + " Equal to Ordered");
+            chkMoreReceive = new ZenroLor.BrironexRibbonCheckBox("SwilLabel2", strDescribe + " More Than Ordered");
+            chkLessReceive = new ZenroLor.BrironexRibbonCheckBox("SwilLabel3", strDescribe + " Less Than Ordered");
+            chkPendingOrder = new ZenroLor.BrironexRibbonCheckBox("SwilLabel4", "Pending Order");
+            ribbonLabel1 = new ZenroLor.BrironexRibbonLabel("ribbonLabel1", "");
+            ribbonLabel9 = new ZenroLor.BrironexRibbonLabel("ribbonLabel9", "");
             chkEqualOrder.ForeColorInner = Color.HotPink;
             chkLessReceive.ForeColorInner = Color.Purple;
             chkMoreReceive.ForeColorInner = Color.Red;
             chkPendingOrder.ForeColorInner = Color.DarkOrange;
-            btnPartiallyOrder = new ZenroLor.SwilButtonHost("btnPartiallyOrder", "Cancel Partially Pending Orders");
+            btnPartiallyOrder = new ZenroLor.BrironexButtonHost("btnPartiallyOrder", "Cancel Partially Pending Orders");
             btnPartiallyOrder.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             btnPartiallyOrder.ForeColor = System.Drawing.Color.Purple;
             btnPartiallyOrder.Width = 250;
             btnPartiallyOrder.Click += new System.EventHandler(btnPartiallyOrder_Click);
-            btnPendingOrder = new ZenroLor.SwilButtonHost("btnPendingOrder", "Cancel Fully Pending Orders");
+            btnPendingOrder = new ZenroLor.BrironexButtonHost("btnPendingOrder", "Cancel Fully Pending Orders");
             btnPendingOrder.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             btnPendingOrder.ForeColor = System.Drawing.Color.DarkOrange;
             btnPendingOrder.Click += new System.EventHandler(btnPendingOrder_Click);

@@ -16,19 +16,19 @@ namespace Dravevo.Receivable
     /// Settles the chosen party's receipts (flag "S") or payments (any other flag) against open
     /// bills, up to the as-on date, for a location and series filter.
     /// </summary>
-    public class frmAutoAdjust : ZenroLor.SwilForm
+    public class frmAutoAdjust : ZenroLor.BrironexForm
     {
-        SwilGroupBox gbBase;
-        SwilLabel lblMand;
-        SwilLabel lblName;
+        BrironexGroupBox gbBase;
+        BrironexLabel lblMand;
+        BrironexLabel lblName;
         Custom_Controls.cboParty cboParty;
-        SwilLabel lblLocation;
+        BrironexLabel lblLocation;
         Custom_Controls.cboLocation cboLocation;
-        SwilLabel lblAsOnDate;
-        SwilDateTimePicker dtpAsOnDate;
-        SwilButton btnAutoAdjust;
+        BrironexLabel lblAsOnDate;
+        BrironexDateTimePicker dtpAsOnDate;
+        BrironexButton btnAutoAdjust;
         Custom_Controls.btnSeriesFilter btnSeriesFilter;
-        SwilCheckBox chkIncCRDRNote;
+        BrironexCheckBox chkIncCRDRNote;
         private System.ComponentModel.IContainer components;
 
         /// <summary>
@@ -80,14 +80,14 @@ namespace Dravevo.Receivable
             this.components = new System.ComponentModel.Container();
             
             //Begin groupbox
-            gbBase = new SwilGroupBox(this.components, 1, 1, 1, 1, "", "gbBase", 1, true);
+            gbBase = new BrironexGroupBox(this.components, 1, 1, 1, 1, "", "gbBase", 1, true);
             gbBase.Dock = DockStyle.Fill;
             //End groupbox
 
-            lblMand = new SwilLabel(this.components, 0, 20, "lblMand", true); // Mandatory Label
+            lblMand = new BrironexLabel(this.components, 0, 20, "lblMand", true); // Mandatory Label
 
             //Begin Customer/Vendor
-            lblName= new SwilLabel(this.components,11, 25, 55, 18, "Customer", "lblName");// Accounts             
+            lblName= new BrironexLabel(this.components,11, 25, 55, 18, "Customer", "lblName");// Accounts             
             // Only "S" selects customers; every other flag selects vendors.
             if (flagSalepurchase == "S")
                 cboParty = new Dravevo.Custom_Controls.cboCustomer(80, 22, 250, 23, "cboParty", 1, true); // Account Combobox
@@ -100,16 +100,16 @@ namespace Dravevo.Receivable
             //End Customer/Vendor
 
             //Begin Cost Center
-            lblLocation = new SwilLabel(this.components, 11, 53, 55, 18, "Location", "lblLocation");
+            lblLocation = new BrironexLabel(this.components, 11, 53, 55, 18, "Location", "lblLocation");
             cboLocation = new Dravevo.Custom_Controls.cboLocation(80, 50, 250, 23, "cboLocation", 2, true);
             cboLocation.DropDownWidth = 250;
-            cboLocation.ValueChange += new SwilComboBox.MyEventHandlerOnValueChange(cboLocation_ValueChange);
+            cboLocation.ValueChange += new BrironexComboBox.MyEventHandlerOnValueChange(cboLocation_ValueChange);
             //End Cost Center
 
             //Begin AsonDate
-            lblAsOnDate = new SwilLabel(this.components, 11, 83, 65, 18, "As On Date", "lblAsOnDate");
-            dtpAsOnDate = new SwilDateTimePicker(80, 80, 90, 21, "dtpAsOnDate", 3, true);
-            chkIncCRDRNote = new SwilCheckBox(this.components, 190, 80, 100, 23, "chkIncCRDRNote", "Consider Credit Note", 4, true);
+            lblAsOnDate = new BrironexLabel(this.components, 11, 83, 65, 18, "As On Date", "lblAsOnDate");
+            dtpAsOnDate = new BrironexDateTimePicker(80, 80, 90, 21, "dtpAsOnDate", 3, true);
+            chkIncCRDRNote = new BrironexCheckBox(this.components, 190, 80, 100, 23, "chkIncCRDRNote", "Consider Credit Note", 4, true);
             // The credit-note caption changes only for "P". The box stays hidden, so the payment
             // call always gets its default Checked value.
             if (flagSalepurchase == "P")
@@ -120,7 +120,7 @@ namespace Dravevo.Receivable
             btnSeriesFilter = new Custom_Controls.btnSeriesFilter(this.components, 125, 110, 100, 25, 5, true, "Series Filter", "btnSeriesFilter");
 
             //Begin Auto Adjust
-            btnAutoAdjust = new SwilButton(this.components, 230, 110, 100, 25, 6, true, "Auto Adjust", "btnAutoAdjust");
+            btnAutoAdjust = new BrironexButton(this.components, 230, 110, 100, 25, 6, true, "Auto Adjust", "btnAutoAdjust");
             btnAutoAdjust.Click += new EventHandler(btnAutoAdjust_Click);
             //End Auto Adjust
 

@@ -14,23 +14,23 @@ namespace Dravevo.Receivable
         wsTrekkerWinServices.wsChequeBook objwsChequeBook = new wsTrekkerWinServices.wsChequeBook();
         VelveMex.DataSets.dsMessage dsMessages;
         frmDetailGridmsg frmMsg;
-        ZenroLor.SwilBindingSource bsBase = new ZenroLor.SwilBindingSource();
+        ZenroLor.BrironexBindingSource bsBase = new ZenroLor.BrironexBindingSource();
         VelveMex.DataSets.dsChequeBook dsChequeBook;
 
         public bool IsIssueMultiChq = false;
 
-        private ZenroLor.SwilLabel lblBank;
+        private ZenroLor.BrironexLabel lblBank;
         private Dravevo.Custom_Controls.cboAccount cboBank;
-        private ZenroLor.SwilTextBox txtTo;
-        private ZenroLor.SwilLabel lblTo;
-        private ZenroLor.SwilTextBox txtNoOfCheque;
-        private ZenroLor.SwilLabel lblNoOfCheques;
-        private ZenroLor.SwilTextBox txtChequeNoFrom;
-        private ZenroLor.SwilLabel lblChequeNoFrom;
-        private ZenroLor.SwilLabel lblIssueTo;
+        private ZenroLor.BrironexTextBox txtTo;
+        private ZenroLor.BrironexLabel lblTo;
+        private ZenroLor.BrironexTextBox txtNoOfCheque;
+        private ZenroLor.BrironexLabel lblNoOfCheques;
+        private ZenroLor.BrironexTextBox txtChequeNoFrom;
+        private ZenroLor.BrironexLabel lblChequeNoFrom;
+        private ZenroLor.BrironexLabel lblIssueTo;
         private Dravevo.Custom_Controls.cboAccount cboAccount;
-        private ZenroLor.SwilLabel lblChqAmount;
-        private ZenroLor.SwilTextBox txtChqAmount;
+        private ZenroLor.BrironexLabel lblChqAmount;
+        private ZenroLor.BrironexTextBox txtChqAmount;
         private Dravevo.Custom_Controls.btnCheque btnCheque;
         private System.ComponentModel.IContainer components;
         #endregion
@@ -127,14 +127,14 @@ namespace Dravevo.Receivable
             this.btnReturnBack.Location = new System.Drawing.Point(305, 139);
 
 
-            lblBank = new ZenroLor.SwilLabel(components, 10, 17, 50, 22, "Bank", "lblBank");
+            lblBank = new ZenroLor.BrironexLabel(components, 10, 17, 50, 22, "Bank", "lblBank");
             cboBank = new Dravevo.Custom_Controls.cboAccount(120, 15, 318, 20, "cboBank", 0, true);
             cboBank.Font = new System.Drawing.Font("Microsoft Sans Serif", 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             cboBank.IsBankAccounts = true;
-            cboBank.ValueChange += new ZenroLor.SwilComboBox.MyEventHandlerOnValueChange(this.cboBank_ValueChange);
+            cboBank.ValueChange += new ZenroLor.BrironexComboBox.MyEventHandlerOnValueChange(this.cboBank_ValueChange);
 
-            lblChequeNoFrom = new ZenroLor.SwilLabel(components, 10, 47, 110, 22, "Cheque No From", "lblChequeNoFrom");
-            txtChequeNoFrom = new ZenroLor.SwilTextBox(120, 45, 100, 20, "txtChequeNoFrom", 1, true, true, 0, true);
+            lblChequeNoFrom = new ZenroLor.BrironexLabel(components, 10, 47, 110, 22, "Cheque No From", "lblChequeNoFrom");
+            txtChequeNoFrom = new ZenroLor.BrironexTextBox(120, 45, 100, 20, "txtChequeNoFrom", 1, true, true, 0, true);
             txtChequeNoFrom.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             txtChequeNoFrom.TextChanged += new System.EventHandler(this.txtChequeNoFrom_TextChanged);
 
@@ -142,25 +142,25 @@ namespace Dravevo.Receivable
             btnCheque.Click += new System.EventHandler(this.btnCheque_Click);
             btnCheque.Visible = false;
 
-            lblNoOfCheques = new ZenroLor.SwilLabel(components, 225, 47, 95, 22, "No Of Cheques", "lblNoOFCheques");
-            txtNoOfCheque = new ZenroLor.SwilTextBox(335, 45, 100, 20, "txtNoOFCheque", 2, true, false, 0, true);
+            lblNoOfCheques = new ZenroLor.BrironexLabel(components, 225, 47, 95, 22, "No Of Cheques", "lblNoOFCheques");
+            txtNoOfCheque = new ZenroLor.BrironexTextBox(335, 45, 100, 20, "txtNoOFCheque", 2, true, false, 0, true);
             txtNoOfCheque.IsInteger = true;
             txtNoOfCheque.Text = "1";
             txtNoOfCheque.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             txtNoOfCheque.TextChanged += new System.EventHandler(this.txtNoOfCheque_TextChanged);
 
-            lblTo = new ZenroLor.SwilLabel(components, 80, 77, 25, 22, "To", "lblTo");
-            txtTo = new ZenroLor.SwilTextBox(120, 75, 100, 20, "txtTo", 2, false, false, 0, false);
+            lblTo = new ZenroLor.BrironexLabel(components, 80, 77, 25, 22, "To", "lblTo");
+            txtTo = new ZenroLor.BrironexTextBox(120, 75, 100, 20, "txtTo", 2, false, false, 0, false);
             txtTo.IsInteger = true;
             txtTo.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 
-            lblChqAmount = new ZenroLor.SwilLabel(components, 225, 47, 105, 22, " Cheque Amount", "lblChqAmount");
+            lblChqAmount = new ZenroLor.BrironexLabel(components, 225, 47, 105, 22, " Cheque Amount", "lblChqAmount");
             lblChqAmount.Visible = false;
-            txtChqAmount = new ZenroLor.SwilTextBox(335, 45, 100, 20, "txtChqAmount", 2, true, false, 0, true);
+            txtChqAmount = new ZenroLor.BrironexTextBox(335, 45, 100, 20, "txtChqAmount", 2, true, false, 0, true);
             txtChqAmount.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             txtChqAmount.Visible = false;
 
-            lblIssueTo = new ZenroLor.SwilLabel(components, 10, 77, 60, 22, "Issue To", "lblIssueTo");
+            lblIssueTo = new ZenroLor.BrironexLabel(components, 10, 77, 60, 22, "Issue To", "lblIssueTo");
             lblIssueTo.Visible = false; 
             cboAccount = new Dravevo.Custom_Controls.cboAccount(120, 75, 318, 20, "cboAccount", 3,true);
             cboAccount.Visible = false; 

@@ -40,7 +40,7 @@ namespace Dravevo.Receivable
             this.bsBase.DataSource = dsPendingBills.PendingBills as object;
             TranType = "S";
             base.CreateControls();
-            dgBills.DeleteCheck += new SwilTrueDbGridNew.MyEventHandlerOnDeleteCheck(dgBills_DeleteCheck);
+            dgBills.DeleteCheck += new BrironexTrueDbGridNew.MyEventHandlerOnDeleteCheck(dgBills_DeleteCheck);
 
         }
         #endregion

@@ -14,7 +14,7 @@ namespace Dravevo.Reports
     {
         #region DECLARATION
         private System.ComponentModel.IContainer components;
-        private SwilComboBoxHost cboFormTypeHost;
+        private BrironexComboBoxHost cboFormTypeHost;
         private Dravevo.Custom_Controls.btnFormNoHost btnFormNoHost;
         #endregion
 
@@ -56,9 +56,9 @@ namespace Dravevo.Reports
         public override void CreateControls()
         {
             base.CreateControls();
-            cboFormTypeHost = new SwilComboBoxHost("cboFormTypeHost", "Form Type", 80, 120, true);
+            cboFormTypeHost = new BrironexComboBoxHost("cboFormTypeHost", "Form Type", 80, 120, true);
             btnFormNoHost = new Dravevo.Custom_Controls.btnFormNoHost("btnFormNoHost", "Form No", true);
-            ((ComboBoxRibbon)cboFormTypeHost.Control).ComboBox.SelectionChangeCommit += new SwilComboBox.MyEventHandlerSelectedValueChanged(ComboBox_SelectionChangeCommit);
+            ((ComboBoxRibbon)cboFormTypeHost.Control).ComboBox.SelectionChangeCommit += new BrironexComboBox.MyEventHandlerSelectedValueChanged(ComboBox_SelectionChangeCommit);
 
             this.rgb2.Text = "Form Type";
             this.rgb2.Items.Add(cboFormTypeHost);

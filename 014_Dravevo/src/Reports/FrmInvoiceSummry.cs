@@ -28,21 +28,21 @@ namespace Dravevo.Reports
     {
         private System.ComponentModel.IContainer components;
         private TabPage tcpPrintSummary;
-        private SwilFlexGrid fdgPrintSummaryRpt;
+        private BrironexFlexGrid fdgPrintSummaryRpt;
         private TabPage tcpBillWise;
-        private SwilFlexGrid fdgBillWiseRpt;
+        private BrironexFlexGrid fdgBillWiseRpt;
         private TabPage tcpProductSummary;
-        private SwilFlexGrid fdgProductSummaryRpt;
-        private SwilTabControl tabInvoiceSummary;
-        private SwilCheckBoxHost chkProductSummary;
-        private SwilCheckBoxHost chkPrintSummaryProd;
-        private SwilCheckBoxHost chkBillWise;
-        private SwilCheckBoxHost chkPrintSummaryBillWise;
+        private BrironexFlexGrid fdgProductSummaryRpt;
+        private BrironexTabControl tabInvoiceSummary;
+        private BrironexCheckBoxHost chkProductSummary;
+        private BrironexCheckBoxHost chkPrintSummaryProd;
+        private BrironexCheckBoxHost chkBillWise;
+        private BrironexCheckBoxHost chkPrintSummaryBillWise;
 
         private Dravevo.Custom_Controls.cboLRNoHost cboLRNo;
         private Dravevo.Custom_Controls.cboCarrierHost cboCarrier;
-        private SwilButtonHost btnLoadVoucher;
-        private SwilButtonHost btnInvoices;
+        private BrironexButtonHost btnLoadVoucher;
+        private BrironexButtonHost btnInvoices;
 
         /// <summary>
         /// Quoted, comma-separated list of transaction names, built in SetFormLoad.
@@ -81,12 +81,12 @@ namespace Dravevo.Reports
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmInvoiceSummry));
             this.tcpPrintSummary = new System.Windows.Forms.TabPage();
-            this.fdgPrintSummaryRpt = new ZenroLor.SwilFlexGrid();
+            this.fdgPrintSummaryRpt = new ZenroLor.BrironexFlexGrid();
             this.tcpBillWise = new System.Windows.Forms.TabPage();
-            this.fdgBillWiseRpt = new ZenroLor.SwilFlexGrid();
+            this.fdgBillWiseRpt = new ZenroLor.BrironexFlexGrid();
             this.tcpProductSummary = new System.Windows.Forms.TabPage();
-            this.fdgProductSummaryRpt = new ZenroLor.SwilFlexGrid();
-            this.tabInvoiceSummary = new ZenroLor.SwilTabControl(this.components);
+            this.fdgProductSummaryRpt = new ZenroLor.BrironexFlexGrid();
+            this.tabInvoiceSummary = new ZenroLor.BrironexTabControl(this.components);
             this.tcpPrintSummary.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.fdgPrintSummaryRpt)).BeginInit();
             this.tcpBillWise.SuspendLayout();
@@ -154,7 +154,7 @@ namespace Dravevo.Reports
             this.fdgBillWiseRpt.Rows.MaxSize = 20;
             this.fdgBillWiseRpt.TabIndex = 0;
             this.fdgBillWiseRpt.Tree.Column = 1;
-            this.fdgBillWiseRpt.CallDoubleClick += new ZenroLor.SwilFlexGrid.MyEventHandlerOnDoubliCkick(this.fdgBillWiseRpt_CallDoubleClick);
+            this.fdgBillWiseRpt.CallDoubleClick += new ZenroLor.BrironexFlexGrid.MyEventHandlerOnDoubliCkick(this.fdgBillWiseRpt_CallDoubleClick);
             this.fdgBillWiseRpt.MouseUp += new System.Windows.Forms.MouseEventHandler(this.fdgBillWiseRpt_MouseUp);
             // 
             // tcpProductSummary
@@ -249,23 +249,23 @@ namespace Dravevo.Reports
         /// </summary>
         public override void SetFormLoad()
         {
-            btnInvoices = new SwilButtonHost("btnInvoices", "Invoices");
+            btnInvoices = new BrironexButtonHost("btnInvoices", "Invoices");
             btnInvoices.Width = 70;
             btnInvoices.Click += new System.EventHandler(this.btnInvoices_Click);
 
-            chkProductSummary = new SwilCheckBoxHost("chkProductSummary", "Product Summary", 2);
-            chkPrintSummaryProd = new SwilCheckBoxHost("chkPrintSummaryProd", "Product Print Summary", 3);
-            chkBillWise = new SwilCheckBoxHost("chkBillWise", "Bill Wise Detail", 4);
-            chkPrintSummaryBillWise = new SwilCheckBoxHost("chkPrintSummaryBillWise", "Bill Wise Print Summary", 5);
+            chkProductSummary = new BrironexCheckBoxHost("chkProductSummary", "Product Summary", 2);
+            chkPrintSummaryProd = new BrironexCheckBoxHost("chkPrintSummaryProd", "Product Print Summary", 3);
+            chkBillWise = new BrironexCheckBoxHost("chkBillWise", "Bill Wise Detail", 4);
+            chkPrintSummaryBillWise = new BrironexCheckBoxHost("chkPrintSummaryBillWise", "Bill Wise Print Summary", 5);
 
             cboLRNo = new Dravevo.Custom_Controls.cboLRNoHost("cboLRNo", "LR No", 40, 175, true);
             cboCarrier = new Dravevo.Custom_Controls.cboCarrierHost("cboCarrier", "Carrier", 40, 175, true);
-            btnLoadVoucher = new SwilButtonHost("btnLoadVoucher", "Create Load Voucher"); 
+            btnLoadVoucher = new BrironexButtonHost("btnLoadVoucher", "Create Load Voucher"); 
 
-            ((SwilCheckBox)chkProductSummary.Control).CheckedChanged += new System.EventHandler(this.chkProductSummary_CheckedChanged);
-            ((SwilCheckBox)chkPrintSummaryProd.Control).CheckedChanged += new System.EventHandler(this.chkPrintSummaryProd_CheckedChanged);
-            ((SwilCheckBox)chkBillWise.Control).CheckedChanged += new System.EventHandler(this.chkBillWise_CheckedChanged);
-            ((SwilCheckBox)chkPrintSummaryBillWise.Control).CheckedChanged += new System.EventHandler(this.chkPrintSummaryBillWise_CheckedChanged);
+            ((BrironexCheckBox)chkProductSummary.Control).CheckedChanged += new System.EventHandler(this.chkProductSummary_CheckedChanged);
+            ((BrironexCheckBox)chkPrintSummaryProd.Control).CheckedChanged += new System.EventHandler(this.chkPrintSummaryProd_CheckedChanged);
+            ((BrironexCheckBox)chkBillWise.Control).CheckedChanged += new System.EventHandler(this.chkBillWise_CheckedChanged);
+            ((BrironexCheckBox)chkPrintSummaryBillWise.Control).CheckedChanged += new System.EventHandler(this.chkPrintSummaryBillWise_CheckedChanged);
 
             // LR No allows free text, so a number that is not in the list can still filter the
             // report.
@@ -657,7 +657,7 @@ namespace Dravevo.Reports
                 {
                     if (fdgProductSummaryRpt.DataSource != null && fdgPrintSummaryRpt.DataSource != null)
                     {
-                        SwilFlexGrid[] sfg = { fdgProductSummaryRpt, fdgPrintSummaryRpt };
+                        BrironexFlexGrid[] sfg = { fdgProductSummaryRpt, fdgPrintSummaryRpt };
 
                         if (IsPreview)
                             PrintPreviewMultipleGrid(sfg, ReportName);
@@ -683,7 +683,7 @@ namespace Dravevo.Reports
                 {
                     if (fdgBillWiseRpt.DataSource != null && fdgPrintSummaryRpt.DataSource != null)
                     {
-                        SwilFlexGrid[] sfg = { fdgBillWiseRpt, fdgPrintSummaryRpt };
+                        BrironexFlexGrid[] sfg = { fdgBillWiseRpt, fdgPrintSummaryRpt };
 
                         if (IsPreview)
                             PrintPreviewMultipleGrid(sfg, ReportName);

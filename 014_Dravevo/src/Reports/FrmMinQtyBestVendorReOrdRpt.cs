@@ -20,9 +20,9 @@ namespace Dravevo.Reports
 		#region "Variables"
 		long MaxSeqNo;
 		private C1.Win.C1Ribbon.RibbonDatePicker dtpAsOnDate;
-        private ZenroLor.SwilComboBoxHost cboPrintSeqNo;
-		public ZenroLor.SwilCheckBoxHost chkPrint;
-		public ZenroLor.SwilCheckBoxHost chkRegenerate;
+        private ZenroLor.BrironexComboBoxHost cboPrintSeqNo;
+		public ZenroLor.BrironexCheckBoxHost chkPrint;
+		public ZenroLor.BrironexCheckBoxHost chkRegenerate;
 		private System.ComponentModel.IContainer components;
 		DataSet dsMaxSeqNo = new DataSet();
 		SwilMessageBox MsgBox = new SwilMessageBox();
@@ -51,10 +51,10 @@ namespace Dravevo.Reports
 		#region "Methods"
 		public override void SetFormLoad()
 		{
-            cboPrintSeqNo = new ZenroLor.SwilComboBoxHost("cboPrintSeqNo", "Print", 80, 115, true);
+            cboPrintSeqNo = new ZenroLor.BrironexComboBoxHost("cboPrintSeqNo", "Print", 80, 115, true);
 			
-			chkPrint = new ZenroLor.SwilCheckBoxHost("chkPrint", "Print Others", 5);
-			chkRegenerate = new ZenroLor.SwilCheckBoxHost("chkRegenerate", "Regenerate Report", 6);
+			chkPrint = new ZenroLor.BrironexCheckBoxHost("chkPrint", "Print Others", 5);
+			chkRegenerate = new ZenroLor.BrironexCheckBoxHost("chkRegenerate", "Regenerate Report", 6);
 						
 			dtpAsOnDate = new C1.Win.C1Ribbon.RibbonDatePicker();
 			dtpAsOnDate.Label = "Reorder As On";

@@ -33,10 +33,10 @@ namespace Dravevo.Reports
         /// stays false.
         /// </summary>
         public bool IsUpdateToOrder = false;
-        ZenroLor.SwilButtonHost btnUpdateToReturn;
-        public ZenroLor.SwilCheckBoxHost NilStock;
-        public ZenroLor.SwilComboBoxHost RptType;
-        public ZenroLor.SwilButtonHost btnVendor;
+        ZenroLor.BrironexButtonHost btnUpdateToReturn;
+        public ZenroLor.BrironexCheckBoxHost NilStock;
+        public ZenroLor.BrironexComboBoxHost RptType;
+        public ZenroLor.BrironexButtonHost btnVendor;
         private System.ComponentModel.IContainer components = null;
 
         public frmNonSaleableInSTK()
@@ -90,10 +90,10 @@ namespace Dravevo.Reports
         {
             this.ReportName = "Non Salable Goods in Stock";
 
-            ((ZenroLor.SwilComboBox)((ComboBoxRibbon)cboReportType.Control).Controls[1]).SelectionChangeCommit += new ZenroLor.SwilComboBox.MyEventHandlerSelectedValueChanged(ReportType_SelectionChangeCommitted);
-            NilStock = (ZenroLor.SwilCheckBoxHost)rbnBase.SelectedTab.Groups["rgb1"].Items["InclNilStock"];
-            RptType = (ZenroLor.SwilComboBoxHost)rbnBase.SelectedTab.Groups["rgb1"].Items["ReportType"];
-            btnVendor = (ZenroLor.SwilButtonHost)rbnBase.SelectedTab.Groups["rgb2"].Items["Manufacturer"];
+            ((ZenroLor.BrironexComboBox)((ComboBoxRibbon)cboReportType.Control).Controls[1]).SelectionChangeCommit += new ZenroLor.BrironexComboBox.MyEventHandlerSelectedValueChanged(ReportType_SelectionChangeCommitted);
+            NilStock = (ZenroLor.BrironexCheckBoxHost)rbnBase.SelectedTab.Groups["rgb1"].Items["InclNilStock"];
+            RptType = (ZenroLor.BrironexComboBoxHost)rbnBase.SelectedTab.Groups["rgb1"].Items["ReportType"];
+            btnVendor = (ZenroLor.BrironexButtonHost)rbnBase.SelectedTab.Groups["rgb2"].Items["Manufacturer"];
 
             base.SetFormLoad();
 
@@ -106,7 +106,7 @@ namespace Dravevo.Reports
             // neither can be changed.
             if (FromPurchaseRtn)
             {
-                btnUpdateToReturn = new ZenroLor.SwilButtonHost("btnUpdateToReturn", "Update To Return");
+                btnUpdateToReturn = new ZenroLor.BrironexButtonHost("btnUpdateToReturn", "Update To Return");
                 btnUpdateToReturn.Width = 70;
                 btnUpdateToReturn.Click += new EventHandler(btnUpdateToReturn_Click);
                 rbnBase.SelectedTab.Groups["rgb2"].Items.Add(btnUpdateToReturn);

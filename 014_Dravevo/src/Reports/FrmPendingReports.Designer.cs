@@ -44,10 +44,10 @@ namespace Dravevo.Reports {
         #endregion
 
         private string FormText = "";
-        public ZenroLor.SwilCheckBoxHost chkPartiallyAdjusted;
-        private ZenroLor.SwilRadioButtonHost optAll;
-        private ZenroLor.SwilRadioButtonHost optAdjusted;
-        private ZenroLor.SwilRadioButtonHost optPending;
+        public ZenroLor.BrironexCheckBoxHost chkPartiallyAdjusted;
+        private ZenroLor.BrironexRadioButtonHost optAll;
+        private ZenroLor.BrironexRadioButtonHost optAdjusted;
+        private ZenroLor.BrironexRadioButtonHost optPending;
         private string TranAlias;
         public FrmPendingReports(string FrmTxt, string TranAlias) {
             InitializeComponent();
@@ -150,13 +150,13 @@ namespace Dravevo.Reports {
 
         public override void SetFormLoad() {
 
-            optAll = new ZenroLor.SwilRadioButtonHost("optAll", "All");
+            optAll = new ZenroLor.BrironexRadioButtonHost("optAll", "All");
             optAll.Width = 70;
-            optAdjusted = new ZenroLor.SwilRadioButtonHost("optAdjusted", "Adjusted");
+            optAdjusted = new ZenroLor.BrironexRadioButtonHost("optAdjusted", "Adjusted");
             optAdjusted.Width = 70;
-            optPending = new ZenroLor.SwilRadioButtonHost("optPending", "Pending");
+            optPending = new ZenroLor.BrironexRadioButtonHost("optPending", "Pending");
             optPending.Width = 70;
-            chkPartiallyAdjusted = new ZenroLor.SwilCheckBoxHost("chkPartiallyAdjusted", "Partially Adjusted", true, 6);
+            chkPartiallyAdjusted = new ZenroLor.BrironexCheckBoxHost("chkPartiallyAdjusted", "Partially Adjusted", true, 6);
 
            
              optAdjusted.Click += new EventHandler(optAdjusted_Click);

@@ -19,15 +19,15 @@ namespace Dravevo.Reports
 
         #region Windows Designed Controls Form
 
-        private ZenroLor.SwilLabel lblOpQtyVal;
-        private ZenroLor.SwilLinkLabel lblOpQty;
+        private ZenroLor.BrironexLabel lblOpQtyVal;
+        private ZenroLor.BrironexLinkLabel lblOpQty;
 
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmProdQryInOutDtl));
-            this.lblOpQtyVal = new ZenroLor.SwilLabel(this.components);
-            this.lblOpQty = new ZenroLor.SwilLinkLabel(this.components);
+            this.lblOpQtyVal = new ZenroLor.BrironexLabel(this.components);
+            this.lblOpQty = new ZenroLor.BrironexLinkLabel(this.components);
             this.SuspendLayout();
             // 
             // lblOpQtyVal

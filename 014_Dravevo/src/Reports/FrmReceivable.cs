@@ -13,12 +13,12 @@ namespace Dravevo.Reports
 
         public bool IsAnalysis;
         public bool Analysis;
-        ZenroLor.SwilCheckBoxHost chkDueDate, chkIncludeBillNotDue, chkPrintPreviewReminder, chkAutoAdjust;
-        public ZenroLor.SwilComboBoxHost cboLocation;
-        ZenroLor.SwilComboBoxHost cboOutReports, cboCreditNote,cboReferBy;
-        ZenroLor.SwilTextBoxHost txtAgeing, txtOverDue;
-        public ZenroLor.SwilRibbonGroup rgbArea, rgbStation;
-        ZenroLor.SwilRibbonTab rtabArea, rtabStation;
+        ZenroLor.BrironexCheckBoxHost chkDueDate, chkIncludeBillNotDue, chkPrintPreviewReminder, chkAutoAdjust;
+        public ZenroLor.BrironexComboBoxHost cboLocation;
+        ZenroLor.BrironexComboBoxHost cboOutReports, cboCreditNote,cboReferBy;
+        ZenroLor.BrironexTextBoxHost txtAgeing, txtOverDue;
+        public ZenroLor.BrironexRibbonGroup rgbArea, rgbStation;
+        ZenroLor.BrironexRibbonTab rtabArea, rtabStation;
         wsTrekkerWinServices.Reports.wsReceivable objwsReceivable = null;        
         #endregion
 
@@ -135,13 +135,13 @@ namespace Dravevo.Reports
         public override void CreateControls()
         {
             base.CreateControls();
-            rtabArea = new ZenroLor.SwilRibbonTab("rtabArea", "&2.Area");
-            rtabStation = new ZenroLor.SwilRibbonTab("rtabStation", "&3.Station");
+            rtabArea = new ZenroLor.BrironexRibbonTab("rtabArea", "&2.Area");
+            rtabStation = new ZenroLor.BrironexRibbonTab("rtabStation", "&3.Station");
             rbnBase.Tabs.Insert(1, rtabArea);
             rbnBase.Tabs.Insert(2, rtabStation);
 
-            cboReportType = (ZenroLor.SwilComboBoxHost)rbnBase.SelectedTab.Groups["rgb1"].Items["ReportType"];
-            ((((cboReportType.Control as ZenroLor.ComboBoxRibbon).Controls[1]) as ZenroLor.SwilComboBox)).SelectionChangeCommit += new ZenroLor.SwilComboBox.MyEventHandlerSelectedValueChanged(cboReportType_SelectionChangeCommit);
+            cboReportType = (ZenroLor.BrironexComboBoxHost)rbnBase.SelectedTab.Groups["rgb1"].Items["ReportType"];
+            ((((cboReportType.Control as ZenroLor.ComboBoxRibbon).Controls[1]) as ZenroLor.BrironexComboBox)).SelectionChangeCommit += new ZenroLor.BrironexComboBox.MyEventHandlerSelectedValueChanged(cboReportType_SelectionChangeCommit);
 
             rtabAnalysis.Text = "&4.Analysis";
             rtabView.Text = "&5.View";
@@ -162,22 +162,22 @@ namespace Dravevo.Reports
             dtpOutstandingToDate = (C1.Win.C1Ribbon.RibbonDatePicker)rbnBase.SelectedTab.Groups["rgb1"].Items["Date"];
             this.dtpOutstandingToDate.Value = System.DateTime.Now;
 
-            cboLocation = (ZenroLor.SwilComboBoxHost)rbnBase.SelectedTab.Groups["rgb1"].Items["Location"];
+            cboLocation = (ZenroLor.BrironexComboBoxHost)rbnBase.SelectedTab.Groups["rgb1"].Items["Location"];
             cboLocation.SetDropDown();
 
-            cboReportType = (ZenroLor.SwilComboBoxHost)rbnBase.SelectedTab.Groups["rgb1"].Items["ReportType"];
+            cboReportType = (ZenroLor.BrironexComboBoxHost)rbnBase.SelectedTab.Groups["rgb1"].Items["ReportType"];
             cboReportType.SelectedValue = "S";
 
-            cboCreditNote = (ZenroLor.SwilComboBoxHost)rbnBase.SelectedTab.Groups["rgb2"].Items["CreditNote"];
-            cboOutReports = (ZenroLor.SwilComboBoxHost)rbnBase.SelectedTab.Groups["rgb2"].Items["Reports"];
+            cboCreditNote = (ZenroLor.BrironexComboBoxHost)rbnBase.SelectedTab.Groups["rgb2"].Items["CreditNote"];
+            cboOutReports = (ZenroLor.BrironexComboBoxHost)rbnBase.SelectedTab.Groups["rgb2"].Items["Reports"];
 
-            cboReferBy = (ZenroLor.SwilComboBoxHost)rbnBase.SelectedTab.Groups["rgb2"].Items["ReferBy"];
+            cboReferBy = (ZenroLor.BrironexComboBoxHost)rbnBase.SelectedTab.Groups["rgb2"].Items["ReferBy"];
             cboReferBy.SetDropDown();
             cboReferBy.SelectedValue ="A";
           
-            chkAutoAdjust = (ZenroLor.SwilCheckBoxHost)rbnBase.SelectedTab.Groups["rgb3"].Items["AutoAdjustment"];
-            chkPrintPreviewReminder = (ZenroLor.SwilCheckBoxHost)rbnBase.SelectedTab.Groups["rgb3"].Items["PrintPreview"];
-            txtOverDue = (ZenroLor.SwilTextBoxHost)rbnBase.SelectedTab.Groups["rgb3"].Items["OverDueBy"];
+            chkAutoAdjust = (ZenroLor.BrironexCheckBoxHost)rbnBase.SelectedTab.Groups["rgb3"].Items["AutoAdjustment"];
+            chkPrintPreviewReminder = (ZenroLor.BrironexCheckBoxHost)rbnBase.SelectedTab.Groups["rgb3"].Items["PrintPreview"];
+            txtOverDue = (ZenroLor.BrironexTextBoxHost)rbnBase.SelectedTab.Groups["rgb3"].Items["OverDueBy"];
             
             // With more than one registered location, a user limited to one location gets a locked
             // combo. It is preset to the drill-down location, or else to the user's own location.
@@ -332,7 +332,7 @@ namespace Dravevo.Reports
         
         public override void PreViewData()
         {
-            chkAutoAdjust.Checked = ((ZenroLor.SwilCheckBoxHost)(this.rbnBase.SelectedTab.Groups["rgb3"].Items["AutoAdjustment"])).Checked;
+            chkAutoAdjust.Checked = ((ZenroLor.BrironexCheckBoxHost)(this.rbnBase.SelectedTab.Groups["rgb3"].Items["AutoAdjustment"])).Checked;
             
             if (GeneralClass.SwilConvert.ToString(cboReportType.SelectedValue) == "S")                
                 ReportFlag = "S";            
@@ -633,12 +633,12 @@ namespace Dravevo.Reports
 
             if (rbnBase.SelectedTab == rtabArea)
             {
-                rgbArea = (ZenroLor.SwilRibbonGroup)this.rbnBase.Tabs["rtabArea"].Groups["rgbAreaWithoutSP"];
+                rgbArea = (ZenroLor.BrironexRibbonGroup)this.rbnBase.Tabs["rtabArea"].Groups["rgbAreaWithoutSP"];
                 if (rgbArea.Text != "") { this.Text = this.Text + rgbArea.Text + "/"; }
             }
             else if (rbnBase.SelectedTab == rtabStation)
             {
-                rgbStation = (ZenroLor.SwilRibbonGroup)this.rbnBase.Tabs["rtabStation"].Groups["rgbStationWithoutSP"];
+                rgbStation = (ZenroLor.BrironexRibbonGroup)this.rbnBase.Tabs["rtabStation"].Groups["rgbStationWithoutSP"];
                 if (rgbStation.Text != "") { this.Text = this.Text + rgbStation.Text + "/"; }
             }
 

@@ -20,7 +20,7 @@ namespace Dravevo.Reports
     public partial class FrmUniqueIDQry : frmReportbaseNew
     {
         public Dravevo.Custom_Controls.cboProductHost cboProduct;
-        public ZenroLor.SwilComboBoxHost cboUniqueID;
+        public ZenroLor.BrironexComboBoxHost cboUniqueID;
         public DataSet dsAlluniqueID = new DataSet();
 
         public FrmUniqueIDQry()
@@ -46,7 +46,7 @@ namespace Dravevo.Reports
         public override void SetFormLoad()
         {
             ISGraphBtn = false;
-           cboUniqueID = new ZenroLor.SwilComboBoxHost("cboUniqueID","UniqueID", 75, 263, true);
+           cboUniqueID = new ZenroLor.BrironexComboBoxHost("cboUniqueID","UniqueID", 75, 263, true);
            cboProduct = new Dravevo.Custom_Controls.cboProductHost("cboProduct", "Product", 70, 150, true, true);
             rgbQuery.Items.Add(cboProduct);
             rgbQuery.Items.Add(cboUniqueID);
@@ -73,8 +73,8 @@ namespace Dravevo.Reports
             }
             RptName = this.Text;
             
-            ((ZenroLor.SwilComboBox)((ZenroLor.ComboBoxRibbon)cboProduct.Control).Controls[1]).ValueChange += new ZenroLor.SwilComboBox.MyEventHandlerOnValueChange(cboProduct_ValueChange);
-            ((ZenroLor.ComboBoxRibbon)cboUniqueID.Control).ComboBox.BeforeDropDown += new ZenroLor.SwilComboBox.MyEventHandlerBeforeDropDown(cboUniqueID_BeforeDropDown);
+            ((ZenroLor.BrironexComboBox)((ZenroLor.ComboBoxRibbon)cboProduct.Control).Controls[1]).ValueChange += new ZenroLor.BrironexComboBox.MyEventHandlerOnValueChange(cboProduct_ValueChange);
+            ((ZenroLor.ComboBoxRibbon)cboUniqueID.Control).ComboBox.BeforeDropDown += new ZenroLor.BrironexComboBox.MyEventHandlerBeforeDropDown(cboUniqueID_BeforeDropDown);
             cboProduct.TabIndex = 0;
             cboUniqueID.TabIndex = 1; 
             fdgRpt.AllowSorting = AllowSortingEnum.SingleColumn;

@@ -66,41 +66,41 @@ namespace Dravevo.Reports
 
 		private wsReports objReports = new wsReports();
 
-		private ZenroLor.SwilRibbonTab rtabParameters;
+		private ZenroLor.BrironexRibbonTab rtabParameters;
 
-		private ZenroLor.SwilRibbonTab rtabArea;
+		private ZenroLor.BrironexRibbonTab rtabArea;
 
-		private ZenroLor.SwilRibbonTab rtabStation;
+		private ZenroLor.BrironexRibbonTab rtabStation;
 
-		private ZenroLor.SwilRibbonLabel lblBlank;
+		private ZenroLor.BrironexRibbonLabel lblBlank;
 
-		private ZenroLor.SwilTextBoxHost txtOverDue;
+		private ZenroLor.BrironexTextBoxHost txtOverDue;
 
-		private ZenroLor.SwilRibbonLabel lblDays;
+		private ZenroLor.BrironexRibbonLabel lblDays;
 
-		private ZenroLor.SwilCheckBoxHost chkDueDate;
+		private ZenroLor.BrironexCheckBoxHost chkDueDate;
 
-		private ZenroLor.SwilCheckBoxHost chkIncludeBillNotDue;
+		private ZenroLor.BrironexCheckBoxHost chkIncludeBillNotDue;
 
-		private ZenroLor.SwilCheckBoxHost chkPrintPreviewReminder;
+		private ZenroLor.BrironexCheckBoxHost chkPrintPreviewReminder;
 
-		private ZenroLor.SwilCheckBoxHost chkAutoAdjust;
+		private ZenroLor.BrironexCheckBoxHost chkAutoAdjust;
 
-		private ZenroLor.SwilComboBoxHost cboReferBy;
+		private ZenroLor.BrironexComboBoxHost cboReferBy;
 
-		private ZenroLor.SwilTextBoxHost txtAgeing;
+		private ZenroLor.BrironexTextBoxHost txtAgeing;
 
-		private ZenroLor.SwilComboBoxHost cboOutReports;
+		private ZenroLor.BrironexComboBoxHost cboOutReports;
 
-		private ZenroLor.SwilComboBoxHost cboCreditNote;
+		private ZenroLor.BrironexComboBoxHost cboCreditNote;
 
 		private C1.Win.C1Ribbon.RibbonDatePicker dtpOutstandingToDate;
 
-		private ZenroLor.SwilRibbonLabel lblBlank1;
+		private ZenroLor.BrironexRibbonLabel lblBlank1;
 
-		private ZenroLor.SwilRibbonLabel lblBlank2;
+		private ZenroLor.BrironexRibbonLabel lblBlank2;
 
-		private ZenroLor.SwilButtonHost btnAutoAdjust;
+		private ZenroLor.BrironexButtonHost btnAutoAdjust;
 
 		public bool IsAlert;
 
@@ -192,23 +192,23 @@ namespace Dravevo.Reports
 		public override void CreateControls()
 		{
 			base.CreateControls();
-			this.chkDueDate = new ZenroLor.SwilCheckBoxHost("chkDueDate", "Consider Due Date", 5);
+			this.chkDueDate = new ZenroLor.BrironexCheckBoxHost("chkDueDate", "Consider Due Date", 5);
 			((CheckBox)this.chkDueDate.Control).CheckedChanged += new EventHandler(this.chkDueDate_CheckedChanged);
-			this.chkIncludeBillNotDue = new ZenroLor.SwilCheckBoxHost("chkIncludeBillNotDue", "Include Bill Not Due", 6);
-			this.chkPrintPreviewReminder = new ZenroLor.SwilCheckBoxHost("chkPrintPreviewReminder", "Print/Preview Reminder", 7);
-			this.chkAutoAdjust = new ZenroLor.SwilCheckBoxHost("chkAutoAdjust", "Auto Adjustment", 8);
+			this.chkIncludeBillNotDue = new ZenroLor.BrironexCheckBoxHost("chkIncludeBillNotDue", "Include Bill Not Due", 6);
+			this.chkPrintPreviewReminder = new ZenroLor.BrironexCheckBoxHost("chkPrintPreviewReminder", "Print/Preview Reminder", 7);
+			this.chkAutoAdjust = new ZenroLor.BrironexCheckBoxHost("chkAutoAdjust", "Auto Adjustment", 8);
 			this.chkAutoAdjust.Checked = this.AutoAdjust;
-			this.cboReferBy = new ZenroLor.SwilComboBoxHost("cboReferBy", "Refer By", 55, 73, true);
-			this.txtAgeing = new ZenroLor.SwilTextBoxHost("txtAgeing", "Ageing", 70, 100, true, 0);
-			this.cboCreditNote = new ZenroLor.SwilComboBoxHost("cboCreditNote", "Select   ", -1, 90, true);
-			this.cboOutReports = new ZenroLor.SwilComboBoxHost("cboOutReports", "Reports ", -1, 80, true);
+			this.cboReferBy = new ZenroLor.BrironexComboBoxHost("cboReferBy", "Refer By", 55, 73, true);
+			this.txtAgeing = new ZenroLor.BrironexTextBoxHost("txtAgeing", "Ageing", 70, 100, true, 0);
+			this.cboCreditNote = new ZenroLor.BrironexComboBoxHost("cboCreditNote", "Select   ", -1, 90, true);
+			this.cboOutReports = new ZenroLor.BrironexComboBoxHost("cboOutReports", "Reports ", -1, 80, true);
 			((ComboBoxRibbon)this.cboCreditNote.Control).ComboBox.DataMode = C1.Win.C1List.DataModeEnum.AddItem;
 			((ComboBoxRibbon)this.cboCreditNote.Control).ComboBox.DropDownStyle = C1.Win.C1List.ComboStyleEnum.DropdownList;
 			((ComboBoxRibbon)this.cboOutReports.Control).ComboBox.DataMode = C1.Win.C1List.DataModeEnum.AddItem;
 			((ComboBoxRibbon)this.cboOutReports.Control).ComboBox.DropDownStyle = C1.Win.C1List.ComboStyleEnum.DropdownList;
-			this.lblBlank1 = new ZenroLor.SwilRibbonLabel("lblBlank1", "");
-			this.lblBlank2 = new ZenroLor.SwilRibbonLabel("lblBlank2", "");
-			this.btnAutoAdjust = new ZenroLor.SwilButtonHost("rbtnAutoAdjust", (this.flagSalepurchase == "S") ? "Auto Adjust Receipt" : "Auto Adjust Payment");
+			this.lblBlank1 = new ZenroLor.BrironexRibbonLabel("lblBlank1", "");
+			this.lblBlank2 = new ZenroLor.BrironexRibbonLabel("lblBlank2", "");
+			this.btnAutoAdjust = new ZenroLor.BrironexButtonHost("rbtnAutoAdjust", (this.flagSalepurchase == "S") ? "Auto Adjust Receipt" : "Auto Adjust Payment");
 			this.btnAutoAdjust.Width = 120;
 			this.btnAutoAdjust.Visible = false;
 			this.btnAutoAdjust.Click += new EventHandler(this.btnAutoAdjust_Click);
@@ -236,9 +236,9 @@ namespace Dravevo.Reports
 			}
 			if (!this.IsAgeing)
 			{
-				this.txtOverDue = new ZenroLor.SwilTextBoxHost("txtOverDue", "OverDue By", 80, 90, true, 7);
-				this.lblBlank = new ZenroLor.SwilRibbonLabel("lblBlank", "");
-				this.lblDays = new ZenroLor.SwilRibbonLabel("lblDays", "Days");
+				this.txtOverDue = new ZenroLor.BrironexTextBoxHost("txtOverDue", "OverDue By", 80, 90, true, 7);
+				this.lblBlank = new ZenroLor.BrironexRibbonLabel("lblBlank", "");
+				this.lblDays = new ZenroLor.BrironexRibbonLabel("lblDays", "Days");
 				this.rgb4.Items.Add(this.txtOverDue);
 				this.rgb4.Items.Add(this.btnAutoAdjust);
 				this.rgb4.Items.Add(this.btnSeries);
@@ -246,9 +246,9 @@ namespace Dravevo.Reports
 			}
 			if (!this.IsAnalysis)
 			{
-				this.rtabArea = new ZenroLor.SwilRibbonTab("rtabArea", "&2.Area");
-				this.rtabStation = new ZenroLor.SwilRibbonTab("rtabStation", "&3.Station");
-				this.rtabParameters = new ZenroLor.SwilRibbonTab("rtabParameters", "&5.Parameters");
+				this.rtabArea = new ZenroLor.BrironexRibbonTab("rtabArea", "&2.Area");
+				this.rtabStation = new ZenroLor.BrironexRibbonTab("rtabStation", "&3.Station");
+				this.rtabParameters = new ZenroLor.BrironexRibbonTab("rtabParameters", "&5.Parameters");
 				this.rbnBase.Tabs.Insert(1, this.rtabArea);
 				this.rbnBase.Tabs.Insert(2, this.rtabStation);
 				this.rbnBase.Tabs.Insert(4, this.rtabParameters);
@@ -260,7 +260,7 @@ namespace Dravevo.Reports
 			}
 			else
 			{
-				this.rtabParameters = new ZenroLor.SwilRibbonTab("rtabParameters", "&3.Parameters");
+				this.rtabParameters = new ZenroLor.BrironexRibbonTab("rtabParameters", "&3.Parameters");
 				this.rbnBase.Tabs.Add(this.rtabParameters);
 				this.DetailReport = true;
 			}
@@ -268,7 +268,7 @@ namespace Dravevo.Reports
 			this.rtabParameters.Groups.Add(this.rgb5);
 			this.rtabHome.Groups.Remove(this.rgb1);
 			this.rtabParameters.Groups.Add(this.rgb1);
-			((ComboBoxRibbon)this.cboReportType.Control).ComboBox.SelectionChangeCommit += new SwilComboBox.MyEventHandlerSelectedValueChanged(this.cboReportType_SelectionChangeCommit);
+			((ComboBoxRibbon)this.cboReportType.Control).ComboBox.SelectionChangeCommit += new BrironexComboBox.MyEventHandlerSelectedValueChanged(this.cboReportType_SelectionChangeCommit);
 		}
 
 
@@ -829,7 +829,7 @@ namespace Dravevo.Reports
 		/// Fills the print column list from the outstanding report schema. A column is ticked for
 		/// printing only if it is visible in the grid.
 		/// </summary>
-		public override void ReportbaseSetColumn(SwilFlexGrid dgPOPrint)
+		public override void ReportbaseSetColumn(BrironexFlexGrid dgPOPrint)
 		{
 			this.dtColList.Clear();
 			if (!this.dtColList.Columns.Contains("Print"))

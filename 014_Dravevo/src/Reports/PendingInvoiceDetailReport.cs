@@ -13,8 +13,8 @@ namespace Dravevo.Reports
     public class PendingInvoiceDetailReport : frmReportbaseNew
     {
         private System.ComponentModel.IContainer components;
-        private SwilRadioButtonHost roptSales;
-        private SwilRadioButtonHost roptPurchase;
+        private BrironexRadioButtonHost roptSales;
+        private BrironexRadioButtonHost roptPurchase;
 
         public PendingInvoiceDetailReport()
         {
@@ -48,9 +48,9 @@ namespace Dravevo.Reports
         public override void CreateControls()
         {
             base.CreateControls();
-            roptSales = new SwilRadioButtonHost("roptSales", "Sales", true);
+            roptSales = new BrironexRadioButtonHost("roptSales", "Sales", true);
             roptSales.Checked = true;
-            roptPurchase = new SwilRadioButtonHost("roptPurchase", "Purchase", true);
+            roptPurchase = new BrironexRadioButtonHost("roptPurchase", "Purchase", true);
             rgb2.Text = "Transaction Type";
             rgb2.Items.Add(roptSales);
             rgb2.Items.Add(roptPurchase);

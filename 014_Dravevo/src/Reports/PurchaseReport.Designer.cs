@@ -296,28 +296,28 @@ namespace Dravevo.Reports
 
                 if((cboReportType.SelectedValue).ToString() == "M")
                  {
-                     FromDate = GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value);
-                     ToDate = GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value);
+                     FromDate = GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value);
+                     ToDate = GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value);
                  }
              else if ((cboReportType.SelectedValue).ToString() == "W")
                  {
-                     FromDate = GeneralClass.BrironexConvert.ToDateTime(GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Month + "/01/" + GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Year);
-                    ToDate = GeneralClass.BrironexConvert.ToDateTime(GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Month + "/31/" + GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Year);
+                     FromDate = GeneralClass.SwilConvert.ToDateTime(GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Month + "/01/" + GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Year);
+                    ToDate = GeneralClass.SwilConvert.ToDateTime(GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Month + "/31/" + GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Year);
                  }
              else if((cboReportType.SelectedValue).ToString() == "Q")
                  {
-                     FromDate = GeneralClass.BrironexConvert.ToDateTime("01/01/" + GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Year);
-                    ToDate = GeneralClass.BrironexConvert.ToDateTime("12/31/" + GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Year);
+                     FromDate = GeneralClass.SwilConvert.ToDateTime("01/01/" + GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Year);
+                    ToDate = GeneralClass.SwilConvert.ToDateTime("12/31/" + GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Year);
                  }
             else if((cboReportType.SelectedValue).ToString() == "C")
             {
-                FromDate = GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value);
-                ToDate = GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value);
+                FromDate = GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value);
+                ToDate = GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value);
             }
             else
             {
-                FromDate = GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value);
-                ToDate = GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value);
+                FromDate = GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value);
+                ToDate = GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value);
             }
 
             if (FromDate > ToDate)
@@ -410,9 +410,9 @@ namespace Dravevo.Reports
         {
             base.OnDoubleClick();
 
-            if (ReportType == 'L' && this.fdgRpt.Cols.Contains("ID") && GeneralClass.BrironexConvert.ToInt64(this.fdgRpt.Rows[this.fdgRpt.Row]["ID"])>0)
+            if (ReportType == 'L' && this.fdgRpt.Cols.Contains("ID") && GeneralClass.SwilConvert.ToInt64(this.fdgRpt.Rows[this.fdgRpt.Row]["ID"])>0)
             {
-                UIGeneral.OpenFormFromMainPage(this.fdgRpt.Rows[this.fdgRpt.Row]["TranAlias"].ToString(), GeneralClass.BrironexConvert.ToInt64(this.fdgRpt.Rows[this.fdgRpt.Row]["FKSeriesID"]),  GeneralClass.BrironexConvert.ToInt64(this.fdgRpt.Rows[this.fdgRpt.Row]["ID"]), 0,false);
+                UIGeneral.OpenFormFromMainPage(this.fdgRpt.Rows[this.fdgRpt.Row]["TranAlias"].ToString(), GeneralClass.SwilConvert.ToInt64(this.fdgRpt.Rows[this.fdgRpt.Row]["FKSeriesID"]),  GeneralClass.SwilConvert.ToInt64(this.fdgRpt.Rows[this.fdgRpt.Row]["ID"]), 0,false);
             }
         }
 
@@ -884,25 +884,25 @@ namespace Dravevo.Reports
                 }
                 TranAlias = "PINV";
             }
-            else if (GeneralClass.BrironexConvert.ToString(cboTranType.SelectedValue) == "SBTR")
+            else if (GeneralClass.SwilConvert.ToString(cboTranType.SelectedValue) == "SBTR")
             {
                 btnSeries.TranAlias = "'SINV'";
                 btnSeries.DocType = 'T';
                 TranAlias = "SINV";
             }
-            else if (GeneralClass.BrironexConvert.ToString(cboTranType.SelectedValue) == "SSMP")
+            else if (GeneralClass.SwilConvert.ToString(cboTranType.SelectedValue) == "SSMP")
             {
                 btnSeries.TranAlias = "'SINV'";
                 btnSeries.DocType = 'M';
                 TranAlias = "SINV";
             }
-            else if (GeneralClass.BrironexConvert.ToString(cboTranType.SelectedValue) == "PBTR")
+            else if (GeneralClass.SwilConvert.ToString(cboTranType.SelectedValue) == "PBTR")
             {
                 btnSeries.TranAlias = "'PINV'";
                 btnSeries.DocType = 'T';
                 TranAlias = "PINV";
             }
-            else if (GeneralClass.BrironexConvert.ToString(cboTranType.SelectedValue) == "PSMP")
+            else if (GeneralClass.SwilConvert.ToString(cboTranType.SelectedValue) == "PSMP")
             {
                 btnSeries.TranAlias = "'PINV'";
                 btnSeries.DocType = 'M';

@@ -15,33 +15,33 @@ namespace Dravevo.Reports
     /// Dialog with one checkbox per sales/purchase check. It saves and restores their states
     /// through wsGeneralService under a single report name.
     /// </summary>
-    public class SalePurDetailParameter : SwilForm
+    public class SalePurDetailParameter : BrironexForm
     {
         private System.ComponentModel.IContainer components;
         private wsTrekkerWinServices.wsGeneralService objwsGeneral;
-        private SwilGroupBox gbControls;
-        private SwilGroupBox gbSalePur;
-        private SwilButton btnOk;
-        private SwilButton btnCancel;
-        private SwilCheckBox chkPrintNonPrintSalInv;
-        private SwilCheckBox chkDailyRcptPay;
-        private SwilCheckBox chkCashPaymentVouch;
-        private SwilCheckBox chkUserWiseAmt;
-        private SwilCheckBox chkStatWiseSales;
-        private SwilCheckBox chkEMTranDetail;
-        private SwilCheckBox chkHoldBatchInfo;
-        private SwilCheckBox chkDiffScheme;
-        private SwilCheckBox chkOtherAdj;
-        private SwilCheckBox chkExcessDisc;
-        private SwilCheckBox chkShotItemDtl;
-        private SwilCheckBox chkCompWiseSale;
-        private SwilCheckBox chkRateDiff;
-        private SwilCheckBox chkShortageSurplus;
-        private SwilCheckBox chkSalesPerSales;
-        private SwilCheckBox chkWrongCalinPur;
-        private SwilCheckBox chkPurBillWthotBillAmt;
-        private SwilCheckBox chkPurPendingChallan;
-        private SwilCheckBox chkDuePurInvoice;
+        private BrironexGroupBox gbControls;
+        private BrironexGroupBox gbSalePur;
+        private BrironexButton btnOk;
+        private BrironexButton btnCancel;
+        private BrironexCheckBox chkPrintNonPrintSalInv;
+        private BrironexCheckBox chkDailyRcptPay;
+        private BrironexCheckBox chkCashPaymentVouch;
+        private BrironexCheckBox chkUserWiseAmt;
+        private BrironexCheckBox chkStatWiseSales;
+        private BrironexCheckBox chkEMTranDetail;
+        private BrironexCheckBox chkHoldBatchInfo;
+        private BrironexCheckBox chkDiffScheme;
+        private BrironexCheckBox chkOtherAdj;
+        private BrironexCheckBox chkExcessDisc;
+        private BrironexCheckBox chkShotItemDtl;
+        private BrironexCheckBox chkCompWiseSale;
+        private BrironexCheckBox chkRateDiff;
+        private BrironexCheckBox chkShortageSurplus;
+        private BrironexCheckBox chkSalesPerSales;
+        private BrironexCheckBox chkWrongCalinPur;
+        private BrironexCheckBox chkPurBillWthotBillAmt;
+        private BrironexCheckBox chkPurPendingChallan;
+        private BrironexCheckBox chkDuePurInvoice;
 
         protected override void Dispose(bool disposing)
         {
@@ -73,35 +73,35 @@ namespace Dravevo.Reports
             // The container is created here rather than in InitializeComponent, so components
             // stays null until CreateControls runs, and Dispose skips it until then.
             this.components = new System.ComponentModel.Container();
-            this.gbControls = new ZenroLor.SwilGroupBox(components, 7, 0, 697, 192, "", "gbControls", 0, false);
+            this.gbControls = new ZenroLor.BrironexGroupBox(components, 7, 0, 697, 192, "", "gbControls", 0, false);
             //Sales/Purchase
 
-            this.gbSalePur = new ZenroLor.SwilGroupBox(components, 6, 7, 684, 152, "", "gbSalePur", 1, false);
+            this.gbSalePur = new ZenroLor.BrironexGroupBox(components, 6, 7, 684, 152, "", "gbSalePur", 1, false);
 
-            this.btnOk = new ZenroLor.SwilButton(components, 547, 162, 71, 24, 1, false, "Ok", "btnOk");
-            this.btnCancel = new ZenroLor.SwilButton(components, 621, 162, 71, 24, 2, false, "Cancel", "btnCancel");
+            this.btnOk = new ZenroLor.BrironexButton(components, 547, 162, 71, 24, 1, false, "Ok", "btnOk");
+            this.btnCancel = new ZenroLor.BrironexButton(components, 621, 162, 71, 24, 2, false, "Cancel", "btnCancel");
             this.btnOk.Click += new System.EventHandler(this.btnOk_Click);
             this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
 
             // The first two numbers lay the boxes out in four columns at 11, 140, 291 and 475,
             // with rows at 20, 47, 74 and 101, 27 apart.
-            this.chkRateDiff = new ZenroLor.SwilCheckBox(11,20, 101, 17, "chkRateDiff", "Rate Difference", 0, false);
-            this.chkExcessDisc = new ZenroLor.SwilCheckBox(140, 47, 105, 17, "chkExcessDisc", "Excess Discount", 1, false);
-            this.chkOtherAdj = new ZenroLor.SwilCheckBox(11, 47, 107, 17, "chkOtherAdj", "Other Adjustment", 2, false);
-            this.chkStatWiseSales = new ZenroLor.SwilCheckBox(11, 74, 115, 17, "chkStatWiseSales", "Station Wise Sales", 4, false);
-            this.chkSalesPerSales = new ZenroLor.SwilCheckBox(140, 74,147, 17, "chkSalesPerSales", "Sales Person Wise Sales", 5, false);
-            this.chkShortageSurplus = new ZenroLor.SwilCheckBox(11, 101, 109, 17, "chkShortageSurplus", "Shortage/Surplus", 6, false);
-            this.chkShotItemDtl = new ZenroLor.SwilCheckBox(140, 101, 109, 17, "chkShotItemDtl", "Short Item Details", 7, false);
-            this.chkHoldBatchInfo = new ZenroLor.SwilCheckBox(140, 20, 100, 17, "chkHoldBatchInfo", "Hold Batch Info", 8, false);
-            this.chkWrongCalinPur = new ZenroLor.SwilCheckBox(291, 20, 154, 17, "chkWrongCalinPur", "Wrong Calcutation In Purchase", 9, false);
-            this.chkPurBillWthotBillAmt = new ZenroLor.SwilCheckBox(291, 47, 154, 17, "chkPurBillWthotBillAmt", "Purchase Bill Without Amount", 10, false);
-            this.chkPurPendingChallan = new ZenroLor.SwilCheckBox(291, 74, 151, 17, "chkPurPendingChallan", "Pending Purchase Challan", 11, false);
-            this.chkDuePurInvoice = new ZenroLor.SwilCheckBox(291, 101, 151, 17, "chkDuePurInvoice", "Due Purchase Invoice", 12, false);
+            this.chkRateDiff = new ZenroLor.BrironexCheckBox(11,20, 101, 17, "chkRateDiff", "Rate Difference", 0, false);
+            this.chkExcessDisc = new ZenroLor.BrironexCheckBox(140, 47, 105, 17, "chkExcessDisc", "Excess Discount", 1, false);
+            this.chkOtherAdj = new ZenroLor.BrironexCheckBox(11, 47, 107, 17, "chkOtherAdj", "Other Adjustment", 2, false);
+            this.chkStatWiseSales = new ZenroLor.BrironexCheckBox(11, 74, 115, 17, "chkStatWiseSales", "Station Wise Sales", 4, false);
+            this.chkSalesPerSales = new ZenroLor.BrironexCheckBox(140, 74,147, 17, "chkSalesPerSales", "Sales Person Wise Sales", 5, false);
+            this.chkShortageSurplus = new ZenroLor.BrironexCheckBox(11, 101, 109, 17, "chkShortageSurplus", "Shortage/Surplus", 6, false);
+            this.chkShotItemDtl = new ZenroLor.BrironexCheckBox(140, 101, 109, 17, "chkShotItemDtl", "Short Item Details", 7, false);
+            this.chkHoldBatchInfo = new ZenroLor.BrironexCheckBox(140, 20, 100, 17, "chkHoldBatchInfo", "Hold Batch Info", 8, false);
+            this.chkWrongCalinPur = new ZenroLor.BrironexCheckBox(291, 20, 154, 17, "chkWrongCalinPur", "Wrong Calcutation In Purchase", 9, false);
+            this.chkPurBillWthotBillAmt = new ZenroLor.BrironexCheckBox(291, 47, 154, 17, "chkPurBillWthotBillAmt", "Purchase Bill Without Amount", 10, false);
+            this.chkPurPendingChallan = new ZenroLor.BrironexCheckBox(291, 74, 151, 17, "chkPurPendingChallan", "Pending Purchase Challan", 11, false);
+            this.chkDuePurInvoice = new ZenroLor.BrironexCheckBox(291, 101, 151, 17, "chkDuePurInvoice", "Due Purchase Invoice", 12, false);
 
-            this.chkDailyRcptPay = new ZenroLor.SwilCheckBox(475, 20, 142, 17, "chkDailyRcptPay", "Daily Collection/Payment", 13, false);
-            this.chkUserWiseAmt = new ZenroLor.SwilCheckBox(475, 47, 114, 17, "chkUserWiseAmt", "Cash Payment >=Rs.", 15, false);
-            this.chkEMTranDetail = new ZenroLor.SwilCheckBox(475, 74, 149, 17, "chkEMTranDetail", "Edit/Modified Tran Details", 16, false);
-            this.chkPrintNonPrintSalInv = new ZenroLor.SwilCheckBox(475, 101, 187, 17, "chkPrintNonPrintSalInv", "Printed Sale/Purchase", 18, false);
+            this.chkDailyRcptPay = new ZenroLor.BrironexCheckBox(475, 20, 142, 17, "chkDailyRcptPay", "Daily Collection/Payment", 13, false);
+            this.chkUserWiseAmt = new ZenroLor.BrironexCheckBox(475, 47, 114, 17, "chkUserWiseAmt", "Cash Payment >=Rs.", 15, false);
+            this.chkEMTranDetail = new ZenroLor.BrironexCheckBox(475, 74, 149, 17, "chkEMTranDetail", "Edit/Modified Tran Details", 16, false);
+            this.chkPrintNonPrintSalInv = new ZenroLor.BrironexCheckBox(475, 101, 187, 17, "chkPrintNonPrintSalInv", "Printed Sale/Purchase", 18, false);
 
             this.Controls.Add(this.gbControls);
             this.gbControls.Controls.Add(this.btnCancel);

@@ -29,8 +29,8 @@ namespace Dravevo.Reports
         public string CustVendBillWsTranName = "";
         public string BillWsTranName = "";
         protected bool DeductReturn;
-        private SwilRibbonTab rtabArea;
-        private SwilRibbonTab rtabStation;
+        private BrironexRibbonTab rtabArea;
+        private BrironexRibbonTab rtabStation;
         public cboTranTypeHost cboTranType;
         #endregion Declarations
 
@@ -119,11 +119,11 @@ namespace Dravevo.Reports
                     ArrayValue = "rtgb" + ArrayValue;
                     if (rgbStation.Items.Contains(ArrayValue))
                     {
-                        ((SwilRibbonToggleButton)rgbStation.Items[ArrayValue]).Pressed = true;
+                        ((BrironexRibbonToggleButton)rgbStation.Items[ArrayValue]).Pressed = true;
                     }
                     else if (rgbArea.Items.Contains(ArrayValue))
                     {
-                        ((SwilRibbonToggleButton)(rgbArea.Items[ArrayValue])).Pressed = true;
+                        ((BrironexRibbonToggleButton)(rgbArea.Items[ArrayValue])).Pressed = true;
                     }
                     if (semicolpos > 0)
                     {
@@ -162,8 +162,8 @@ namespace Dravevo.Reports
             // 'S' selects the sales transaction list and 'V' the purchase transaction list.
             cboTranType = new cboTranTypeHost("cboTranType", "Transaction", 70, 150, true, true, ProdCusWsSalesRptType.Contains("Sales")? 'S' : 'V');
             rgbQuery.Items.Add(cboTranType);
-            ((ComboBoxRibbon)cboReportType.Control).ComboBox.SelectionChangeCommit += new SwilComboBox.MyEventHandlerSelectedValueChanged(cboReportType_SelectedValueChanged);
-            ((SwilComboBox)((ComboBoxRibbon)cboTranType.Control).Controls[1]).SelectionChangeCommit += new SwilComboBox.MyEventHandlerSelectedValueChanged(cboTranType_SelectionChangeCommitted);
+            ((ComboBoxRibbon)cboReportType.Control).ComboBox.SelectionChangeCommit += new BrironexComboBox.MyEventHandlerSelectedValueChanged(cboReportType_SelectedValueChanged);
+            ((BrironexComboBox)((ComboBoxRibbon)cboTranType.Control).Controls[1]).SelectionChangeCommit += new BrironexComboBox.MyEventHandlerSelectedValueChanged(cboTranType_SelectionChangeCommitted);
 
             // Outside analysis mode, the Home groups are removed and added again after the Area
             // and Station tabs are inserted at positions 1 and 2. This keeps the group order and
@@ -175,8 +175,8 @@ namespace Dravevo.Reports
                 rtabHome.Groups.Remove(rgbButtons);
                 rtabHome.Groups.Remove(rgbView);
 
-                rtabArea = new SwilRibbonTab("rtabArea", "&2.Area");
-                rtabStation = new SwilRibbonTab("rtabStation", "&3.Station");
+                rtabArea = new BrironexRibbonTab("rtabArea", "&2.Area");
+                rtabStation = new BrironexRibbonTab("rtabStation", "&3.Station");
                 rbnBase.Tabs.Insert(1, rtabArea);
                 rbnBase.Tabs.Insert(2, rtabStation);
                 rtabHome.Groups.Add(rgbDateRange);

@@ -16,18 +16,18 @@ namespace Dravevo.Reports
         wsTrekkerWinServices.Reports.wsAccountBal objwsAccountBal;
         decimal FrmOpDebitAmt, ToOpDebitAmt, FrmOpCreditAmt, ToOpCreditAmt, FrmCurDebitAmt, ToCurDebitAmt, FrmCurCreditAmt, ToCurCreditAmt;
         string FilterString = "";
-        public SwilTextBoxHost txtOpDebitAmt1;
-        public SwilTextBoxHost txtOpDebitAmt2;
-        public SwilTextBoxHost txtOpCreditAmt1;
-        public SwilTextBoxHost txtOpCreditAmt2;
-        public SwilTextBoxHost txtCurDebitAmt1;
-        public SwilTextBoxHost txtCurDebitAmt2;
-        public SwilTextBoxHost txtCurCreditAmt1;
-        public SwilTextBoxHost txtCurCreditAmt2;
-        public SwilComboBoxHost cboFromDateFilter;
-        public SwilComboBoxHost cboToDateFilter;
-        public SwilComboBoxHost CompareFr;
-        public SwilComboBoxHost CompareTo;
+        public BrironexTextBoxHost txtOpDebitAmt1;
+        public BrironexTextBoxHost txtOpDebitAmt2;
+        public BrironexTextBoxHost txtOpCreditAmt1;
+        public BrironexTextBoxHost txtOpCreditAmt2;
+        public BrironexTextBoxHost txtCurDebitAmt1;
+        public BrironexTextBoxHost txtCurDebitAmt2;
+        public BrironexTextBoxHost txtCurCreditAmt1;
+        public BrironexTextBoxHost txtCurCreditAmt2;
+        public BrironexComboBoxHost cboFromDateFilter;
+        public BrironexComboBoxHost cboToDateFilter;
+        public BrironexComboBoxHost CompareFr;
+        public BrironexComboBoxHost CompareTo;
         cboLocationHost cboLocation;
         #endregion
 
@@ -59,15 +59,15 @@ namespace Dravevo.Reports
             this.ReportName = "Account Balance";
 
             cboLocation = (cboLocationHost)rbnBase.SelectedTab.Groups["rgb4"].Items["Location"];
-            rbnBase.SelectedTab.Groups["rgb1"].Items.Insert(0, new ZenroLor.SwilRibbonLabel(" "));
+            rbnBase.SelectedTab.Groups["rgb1"].Items.Insert(0, new ZenroLor.BrironexRibbonLabel(" "));
 
-            rbnBase.SelectedTab.Groups["rgb2"].Items.Insert(0, new ZenroLor.SwilRibbonLabel("Debit"));
+            rbnBase.SelectedTab.Groups["rgb2"].Items.Insert(0, new ZenroLor.BrironexRibbonLabel("Debit"));
             // The "Debit" label inserted at index 0 shifts the existing items. Index 3 therefore
             // places "Credit" after the label and the two debit items.
-            rbnBase.SelectedTab.Groups["rgb2"].Items.Insert(3, new ZenroLor.SwilRibbonLabel("Credit"));
+            rbnBase.SelectedTab.Groups["rgb2"].Items.Insert(3, new ZenroLor.BrironexRibbonLabel("Credit"));
 
-            rbnBase.SelectedTab.Groups["rgb3"].Items.Insert(0, new ZenroLor.SwilRibbonLabel("Debit"));
-            rbnBase.SelectedTab.Groups["rgb3"].Items.Insert(3, new ZenroLor.SwilRibbonLabel("Credit"));
+            rbnBase.SelectedTab.Groups["rgb3"].Items.Insert(0, new ZenroLor.BrironexRibbonLabel("Debit"));
+            rbnBase.SelectedTab.Groups["rgb3"].Items.Insert(3, new ZenroLor.BrironexRibbonLabel("Credit"));
 
             FrmOpDebitAmt = GeneralClass.SwilConvert.ToDecimal(rbnBase.SelectedTab.Groups["rgb2"].Items["FromOpDebitAmt"]);
             ToOpDebitAmt = GeneralClass.SwilConvert.ToDecimal(rbnBase.SelectedTab.Groups["rgb2"].Items["ToOpDebitAmt"]);
@@ -79,8 +79,8 @@ namespace Dravevo.Reports
             FrmCurCreditAmt = GeneralClass.SwilConvert.ToDecimal(rbnBase.SelectedTab.Groups["rgb3"].Items["FromCurCreditAmt"]);
             ToCurCreditAmt = GeneralClass.SwilConvert.ToDecimal(rbnBase.SelectedTab.Groups["rgb3"].Items["ToCurCreditAmt"]);
 
-            CompareFr = (SwilComboBoxHost)rbnBase.SelectedTab.Groups["rgb1"].Items["CompareFrom"];
-            CompareTo = (SwilComboBoxHost)rbnBase.SelectedTab.Groups["rgb1"].Items["CompareTo"];
+            CompareFr = (BrironexComboBoxHost)rbnBase.SelectedTab.Groups["rgb1"].Items["CompareFrom"];
+            CompareTo = (BrironexComboBoxHost)rbnBase.SelectedTab.Groups["rgb1"].Items["CompareTo"];
 
             this.cboLocation.Visible = true;
             IsAnalysisTab = false;

@@ -205,23 +205,23 @@ namespace Dravevo.Reports
       base.PreViewData();
       // With no account selected this is 0. The header then has no account clause and PostViewData
       // skips the balance sums.
-      AccountID = BrironexConvert.ToInt64(cboAccount.SelectedValue);
+      AccountID = SwilConvert.ToInt64(cboAccount.SelectedValue);
       NarFilter = "Like";
       strVoucherTypeID = VoucherTID;
       FrmVoucherNo = txtVoucherFrom.Text;
       ToVoucherNo = txtVoucherTo.Text;
       if (!dtpFromDate.ValueIsNull)
       {
-        FrmDate = BrironexConvert.ToDateTime(dtpFromDate.Value).Date;
+        FrmDate = SwilConvert.ToDateTime(dtpFromDate.Value).Date;
       }
       if (!dtpToDate.ValueIsNull)
       {
-        ToDt = BrironexConvert.ToDateTime(dtpToDate.Value).Date;
+        ToDt = SwilConvert.ToDateTime(dtpToDate.Value).Date;
       }
-      FrmDebitAmt = BrironexConvert.ToDecimal(txtFrmDebitAmt.Text);
-      ToDebitAmt = BrironexConvert.ToDecimal(txttoDebitAmt.Text);
-      FrmCreditAmt = BrironexConvert.ToDecimal(txtFrmCreditAmt.Text);
-      ToCreditAmt = BrironexConvert.ToDecimal(txtToCrAmt.Text);
+      FrmDebitAmt = SwilConvert.ToDecimal(txtFrmDebitAmt.Text);
+      ToDebitAmt = SwilConvert.ToDecimal(txttoDebitAmt.Text);
+      FrmCreditAmt = SwilConvert.ToDecimal(txtFrmCreditAmt.Text);
+      ToCreditAmt = SwilConvert.ToDecimal(txtToCrAmt.Text);
       Narration = txtNarration.Text;
 
       
@@ -260,27 +260,27 @@ namespace Dravevo.Reports
       if (cboGroupOn.SelectedItem == "Voucher Wise")
       {
         dsAccQry = objCustQry.wsGetAccQryDtl(AccountID, NarFilter, btnSeries.strFilterSeries, FrmVoucherNo, ToVoucherNo,
-                                   FrmDate, ToDt, FrmDebitAmt, ToDebitAmt, FrmCreditAmt, ToCreditAmt, Narration, 'V', BrironexConvert.ToInt64(cboLocation.SelectedValue), "");
+                                   FrmDate, ToDt, FrmDebitAmt, ToDebitAmt, FrmCreditAmt, ToCreditAmt, Narration, 'V', SwilConvert.ToInt64(cboLocation.SelectedValue), "");
       }
       else if (cboGroupOn.SelectedItem == "Account Wise")
       {
         dsAccQry = objCustQry.wsGetAccQryDtl(AccountID, NarFilter, btnSeries.strFilterSeries, FrmVoucherNo, ToVoucherNo,
-                                  FrmDate, ToDt, FrmDebitAmt, ToDebitAmt, FrmCreditAmt, ToCreditAmt, Narration, 'A', BrironexConvert.ToInt64(cboLocation.SelectedValue), "");
+                                  FrmDate, ToDt, FrmDebitAmt, ToDebitAmt, FrmCreditAmt, ToCreditAmt, Narration, 'A', SwilConvert.ToInt64(cboLocation.SelectedValue), "");
       }
       else if (cboGroupOn.SelectedItem == "Date Wise")
       {
         dsAccQry = objCustQry.wsGetAccQryDtl(AccountID, NarFilter, btnSeries.strFilterSeries, FrmVoucherNo, ToVoucherNo,
-                                  FrmDate, ToDt, FrmDebitAmt, ToDebitAmt, FrmCreditAmt, ToCreditAmt, Narration, 'D', BrironexConvert.ToInt64(cboLocation.SelectedValue), "");
+                                  FrmDate, ToDt, FrmDebitAmt, ToDebitAmt, FrmCreditAmt, ToCreditAmt, Narration, 'D', SwilConvert.ToInt64(cboLocation.SelectedValue), "");
       }
       else if (cboGroupOn.SelectedItem == "Group Wise")
       {
         dsAccQry = objCustQry.wsGetAccQryDtl(AccountID, NarFilter, btnSeries.strFilterSeries, FrmVoucherNo, ToVoucherNo,
-                                 FrmDate, ToDt, FrmDebitAmt, ToDebitAmt, FrmCreditAmt, ToCreditAmt, Narration, 'G', BrironexConvert.ToInt64(cboLocation.SelectedValue), "");
+                                 FrmDate, ToDt, FrmDebitAmt, ToDebitAmt, FrmCreditAmt, ToCreditAmt, Narration, 'G', SwilConvert.ToInt64(cboLocation.SelectedValue), "");
       }
       else
       {
         dsAccQry = objCustQry.wsGetAccQryDtl(AccountID, NarFilter, btnSeries.strFilterSeries, FrmVoucherNo, ToVoucherNo,
-                                  FrmDate, ToDt, FrmDebitAmt, ToDebitAmt, FrmCreditAmt, ToCreditAmt, Narration, 'M', BrironexConvert.ToInt64(cboLocation.SelectedValue), "");
+                                  FrmDate, ToDt, FrmDebitAmt, ToDebitAmt, FrmCreditAmt, ToCreditAmt, Narration, 'M', SwilConvert.ToInt64(cboLocation.SelectedValue), "");
       }
     }
 
@@ -296,10 +296,10 @@ namespace Dravevo.Reports
         SetdgReport();
         if ((dsAccQry.Tables[0].Rows.Count > 0) && (AccountID > 0))
         {
-          decimal CrOpBal = BrironexConvert.ToDecimal(dsAccQry.Tables[0].Compute("Sum(CrOpBal)", ""));
-          decimal DrOpBal = BrironexConvert.ToDecimal(dsAccQry.Tables[0].Compute("Sum(DrOpBal)", ""));
-          decimal CrCurrBal = BrironexConvert.ToDecimal(dsAccQry.Tables[0].Compute("Sum(CrCurrBal)", ""));
-          decimal DrCurrBal = BrironexConvert.ToDecimal(dsAccQry.Tables[0].Compute("Sum(DrCurrBal)", ""));
+          decimal CrOpBal = SwilConvert.ToDecimal(dsAccQry.Tables[0].Compute("Sum(CrOpBal)", ""));
+          decimal DrOpBal = SwilConvert.ToDecimal(dsAccQry.Tables[0].Compute("Sum(DrOpBal)", ""));
+          decimal CrCurrBal = SwilConvert.ToDecimal(dsAccQry.Tables[0].Compute("Sum(CrCurrBal)", ""));
+          decimal DrCurrBal = SwilConvert.ToDecimal(dsAccQry.Tables[0].Compute("Sum(DrCurrBal)", ""));
         }
 
         base.ReportbaseSetColumn(fdgRpt);
@@ -416,18 +416,18 @@ namespace Dravevo.Reports
         ((VelveMex.BrironexDataTable)fdgRpt.DataSource).Rows.Count > 0))
         )
       {
-        string tAlias = BrironexConvert.ToString(fdgRpt.Rows[fdgRpt.Row]["TranAlias"]).Trim();
+        string tAlias = SwilConvert.ToString(fdgRpt.Rows[fdgRpt.Row]["TranAlias"]).Trim();
 
         // The two open calls take their IDs in different orders. OpenVoucherForm takes the voucher
         // ID before the series ID, while OpenFormFromMainPage takes the series ID first.
         if (tAlias == "V_PY" || tAlias == "V_RC" || tAlias == "V_JR")
         {
-          UIGeneral.OpenVoucherForm(tAlias, BrironexConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["FKVoucherID"]), BrironexConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["FKSeriesID"]));
+          UIGeneral.OpenVoucherForm(tAlias, SwilConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["FKVoucherID"]), SwilConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["FKSeriesID"]));
         }
         else
         {
-          UIGeneral.OpenFormFromMainPage(tAlias, BrironexConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["FKSeriesID"]),
-            BrironexConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["FKVoucherID"]), 0, false);
+          UIGeneral.OpenFormFromMainPage(tAlias, SwilConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["FKSeriesID"]),
+            SwilConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["FKVoucherID"]), 0, false);
         }
       }
     }
@@ -516,26 +516,26 @@ namespace Dravevo.Reports
     {
       if (!dtpFromDate.ValueIsNull)
       {
-        FrmDate = BrironexConvert.ToDateTime(dtpFromDate.Value).Date;
+        FrmDate = SwilConvert.ToDateTime(dtpFromDate.Value).Date;
       }
       if (!dtpToDate.ValueIsNull)
       {
-        ToDt = BrironexConvert.ToDateTime(dtpToDate.Value).Date;
+        ToDt = SwilConvert.ToDateTime(dtpToDate.Value).Date;
       }
-      FrmDebitAmt = BrironexConvert.ToDecimal(txtFrmDebitAmt.Text);
-      ToDebitAmt = BrironexConvert.ToDecimal(txttoDebitAmt.Text);
-      FrmCreditAmt = BrironexConvert.ToDecimal(txtFrmCreditAmt.Text);
-      ToCreditAmt = BrironexConvert.ToDecimal(txtToCrAmt.Text);
+      FrmDebitAmt = SwilConvert.ToDecimal(txtFrmDebitAmt.Text);
+      ToDebitAmt = SwilConvert.ToDecimal(txttoDebitAmt.Text);
+      FrmCreditAmt = SwilConvert.ToDecimal(txtFrmCreditAmt.Text);
+      ToCreditAmt = SwilConvert.ToDecimal(txtToCrAmt.Text);
       Narration = txtNarration.Text;
 
       FilterString = "";
       if (AccountID != 0)
         FilterString = "Account" + " " + "" + (cboAccount.Text) + "" + " ";
       // The location clause is added only when the selected location ID is positive.
-      FilterString = (BrironexConvert.ToInt64(cboLocation.SelectedValue) <= 0) ? FilterString : (FilterString + " at " + cboLocation.SelectedItem + " ");
+      FilterString = (SwilConvert.ToInt64(cboLocation.SelectedValue) <= 0) ? FilterString : (FilterString + " at " + cboLocation.SelectedItem + " ");
 
-      FilterString = (FrmDate == DBNull.Value) ? FilterString : (FilterString + "Date >= " + SetDate(BrironexConvert.ToDateTime(FrmDate)) + " ");
-      FilterString = (ToDt == DBNull.Value) ? FilterString : (FilterString + "Date <= " + SetDate(BrironexConvert.ToDateTime(ToDt)) + " ");
+      FilterString = (FrmDate == DBNull.Value) ? FilterString : (FilterString + "Date >= " + SetDate(SwilConvert.ToDateTime(FrmDate)) + " ");
+      FilterString = (ToDt == DBNull.Value) ? FilterString : (FilterString + "Date <= " + SetDate(SwilConvert.ToDateTime(ToDt)) + " ");
       FilterString = (FrmVoucherNo == "0") ? FilterString : (FilterString + "Entry No >= " + FrmVoucherNo + " ");
       FilterString = (ToVoucherNo == "0") ? FilterString : (FilterString + "Entry No <= " + ToVoucherNo + " ");
 

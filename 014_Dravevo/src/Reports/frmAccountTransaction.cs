@@ -92,7 +92,7 @@ namespace Dravevo.Reports
             ISGraphBtn = false;
             base.SetFormLoad();
             // Inserted at position 1 so the caption sits inside rgb4 ahead of its later items.
-            rbnBase.SelectedTab.Groups["rgb4"].Items.Insert(1, new SwilRibbonLabel("Narration Like"));
+            rbnBase.SelectedTab.Groups["rgb4"].Items.Insert(1, new BrironexRibbonLabel("Narration Like"));
 
             cboGroupOn = (Custom_Controls.cboReportTypeAccHost)(object)rbnBase.SelectedTab.Groups["rgb1"].Items["GroupOn"];
             cboAccount = (Custom_Controls.cboAccountHost)(object)rbnBase.SelectedTab.Groups["rgb1"].Items["Account"]; 

@@ -52,7 +52,7 @@ namespace Dravevo.Reports
         #region PreViewView
         public override void PreViewData()
         {
-            if (BrironexConvert.ToChar(((BrironexComboBoxHost)rbnBase.SelectedTab.Groups["rgb1"].Items["ReportType"]).SelectedValue) == 'S')
+            if (SwilConvert.ToChar(((BrironexComboBoxHost)rbnBase.SelectedTab.Groups["rgb1"].Items["ReportType"]).SelectedValue) == 'S')
             {
                 ReportFlag = "S";
             }
@@ -93,7 +93,7 @@ namespace Dravevo.Reports
             {
                 // In summary mode there is no lot, so 0 is passed as the lot; in detail mode the
                 // row's FKLotID is passed.
-                frmProductQry f = new frmProductQry(true, this.dtpFromDate.Value, this.dtpToDate.Value, BrironexConvert.ToInt64(dr["FKProdID"]), BrironexConvert.ToChar(((BrironexComboBoxHost)rbnBase.Tabs["rtabHome"].Groups["rgb1"].Items["ReportType"]).SelectedValue) == 'S' ? 0 : BrironexConvert.ToInt64(dr["FKLotID"]));
+                frmProductQry f = new frmProductQry(true, this.dtpFromDate.Value, this.dtpToDate.Value, SwilConvert.ToInt64(dr["FKProdID"]), SwilConvert.ToChar(((BrironexComboBoxHost)rbnBase.Tabs["rtabHome"].Groups["rgb1"].Items["ReportType"]).SelectedValue) == 'S' ? 0 : SwilConvert.ToInt64(dr["FKLotID"]));
                 f.ShowDialog(this);
                 f.Dispose();
             }

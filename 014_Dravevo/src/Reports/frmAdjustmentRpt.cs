@@ -127,8 +127,8 @@ namespace Dravevo.Reports
             {
                 // In summary mode ('S') the lot is passed as 0 and "Lot No." is not read; any
                 // other report type reads the lot from the row.
-                frmProductQuery frmSQ = new frmProductQuery(true, this.dtpFromDate.Value, this.dtpToDate.Value, BrironexConvert.ToInt64(dr["FKProdID"]),
-                   (ReportType == 'S' ? 0 : BrironexConvert.ToInt64(dr["Lot No."])));
+                frmProductQuery frmSQ = new frmProductQuery(true, this.dtpFromDate.Value, this.dtpToDate.Value, SwilConvert.ToInt64(dr["FKProdID"]),
+                   (ReportType == 'S' ? 0 : SwilConvert.ToInt64(dr["Lot No."])));
                 frmSQ.ShowDialog();
             }
         }

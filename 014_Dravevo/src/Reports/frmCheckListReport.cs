@@ -480,7 +480,7 @@ namespace Dravevo.Reports
             string AliasName = fdgReport.Parent.Text;
             // The selected row must carry FKSeriesID and PKID columns so the matching document
             // form can be opened.
-            UIFunctions.OpenFormFromMainPage(AliasName, GeneralClass.BrironexConvert.ToInt64(fdgReport.Rows[fdgReport.Row]["FKSeriesID"]), GeneralClass.BrironexConvert.ToInt64(fdgReport.Rows[fdgReport.Row]["PKID"]), 0, false);
+            UIFunctions.OpenFormFromMainPage(AliasName, GeneralClass.SwilConvert.ToInt64(fdgReport.Rows[fdgReport.Row]["FKSeriesID"]), GeneralClass.SwilConvert.ToInt64(fdgReport.Rows[fdgReport.Row]["PKID"]), 0, false);
         }
         
         private void tabCheckListBox_SelectedIndexChanged(object sender, EventArgs e)

@@ -40,7 +40,7 @@ namespace Dravevo.Reports
         private wsJobWorkReceive objwsJobWorkRec = new wsJobWorkReceive();
 
         private object[] valArr = new object[6];
-        private ZenroLor.SwilFlexGrid objCurrGrid;
+        private ZenroLor.BrironexFlexGrid objCurrGrid;
         private string[,] ArrColBaseList;
         #endregion
 
@@ -48,7 +48,7 @@ namespace Dravevo.Reports
 
         private Dravevo.Custom_Controls.btnTransactionFilterNew btnTransaction;
         private System.ComponentModel.IContainer components;
-        private ZenroLor.SwilTabControl tabCheckListBox;
+        private ZenroLor.BrironexTabControl tabCheckListBox;
       
         protected override void Dispose(bool disposing)
         {
@@ -62,7 +62,7 @@ namespace Dravevo.Reports
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.tabCheckListBox = new ZenroLor.SwilTabControl(this.components);
+            this.tabCheckListBox = new ZenroLor.BrironexTabControl(this.components);
             this.SuspendLayout();
             // 
             // tabCheckListBox
@@ -241,7 +241,7 @@ namespace Dravevo.Reports
                 {
                     tableName = dt.TableName;
                     CreateTabPage(tableName);
-                    SwilFlexGrid obj = CreateGrid(tableName, gridWidth, gridHeight);
+                    BrironexFlexGrid obj = CreateGrid(tableName, gridWidth, gridHeight);
                     obj.DataSource = dt;
                     tabCheckListBox.TabPages[dt.TableName].Controls.Add(obj);
 
@@ -313,9 +313,9 @@ namespace Dravevo.Reports
                 Control.ControlCollection conCol = tabCheckListBox.TabPages[tabCheckListBox.SelectedIndex].Controls;
                 foreach (Control con in conCol)
                 {
-                    if (con is SwilFlexGrid)
+                    if (con is BrironexFlexGrid)
                     {
-                        SwilFlexGrid grid = (SwilFlexGrid)con;
+                        BrironexFlexGrid grid = (BrironexFlexGrid)con;
                         if (((DataTable)grid.DataSource).Rows.Count > 0)
                         {
                             ReportName = grid.Parent + "0";
@@ -333,9 +333,9 @@ namespace Dravevo.Reports
                 Control.ControlCollection conCol = tabCheckListBox.TabPages[tabCheckListBox.SelectedIndex].Controls;
                 foreach (Control con in conCol)
                 {
-                    if (con is SwilFlexGrid)
+                    if (con is BrironexFlexGrid)
                     {
-                        SwilFlexGrid grid = (SwilFlexGrid)con;
+                        BrironexFlexGrid grid = (BrironexFlexGrid)con;
 
                         ReportName = tabCheckListBox.TabPages[tabCheckListBox.SelectedIndex].Text + " Check List";
                         PrintData(grid, IsPreview);
@@ -355,9 +355,9 @@ namespace Dravevo.Reports
                 Control.ControlCollection conCol = tabCheckListBox.TabPages[tabCheckListBox.SelectedIndex].Controls;
                 foreach (Control con in conCol)
                 {
-                    if (con is SwilFlexGrid)
+                    if (con is BrironexFlexGrid)
                     {
-                        SwilFlexGrid grid = (SwilFlexGrid)con;
+                        BrironexFlexGrid grid = (BrironexFlexGrid)con;
                         ReportName = tabCheckListBox.TabPages[tabCheckListBox.SelectedIndex].Text + " Check List";
                         SendData(grid, ReportName);
                         ReportName = tabCheckListBox.TabPages[tabCheckListBox.SelectedIndex] +"0";
@@ -383,18 +383,18 @@ namespace Dravevo.Reports
             Control.ControlCollection conCol = tabCheckListBox.TabPages[tabCheckListBox.SelectedIndex].Controls;
             foreach (Control con in conCol)
             {
-                if (con is SwilFlexGrid)
+                if (con is BrironexFlexGrid)
                 {
-                    SwilFlexGrid grid = (SwilFlexGrid)con;
+                    BrironexFlexGrid grid = (BrironexFlexGrid)con;
                     grid.Focus();
                 }
             }
         }
         public override void GraphData()
         {
-            if (this.ActiveControl.GetType() == typeof(SwilFlexGrid))
+            if (this.ActiveControl.GetType() == typeof(BrironexFlexGrid))
             {
-                objCurrGrid = (SwilFlexGrid)this.ActiveControl;
+                objCurrGrid = (BrironexFlexGrid)this.ActiveControl;
                 SetGraphData(objCurrGrid);
                 if (!this.GraphPressed)
                 {
@@ -418,7 +418,7 @@ namespace Dravevo.Reports
         #region CtrlEvents
         private void obj_CallDoubleClick(object sender, EventArgs e)
         {
-            SwilFlexGrid dg = (SwilFlexGrid)sender;
+            BrironexFlexGrid dg = (BrironexFlexGrid)sender;
             try
             {
                 string frmText = dg.Parent.Text;
@@ -630,21 +630,21 @@ namespace Dravevo.Reports
                 ArrColBaseList[6, 0] = "GRDate"; ArrColBaseList[6, 1] = "Ref Date"; ArrColBaseList[6, 2] = "80";
             }
         }
-        private static void SetColumnCaption(SwilFlexGrid obj)
+        private static void SetColumnCaption(BrironexFlexGrid obj)
         {
             if (obj.Cols.Contains("GRNo"))
                 obj.Cols["GRNo"].Caption = "RefNo";
             if (obj.Cols.Contains("GRDate"))
                 obj.Cols["GRDate"].Caption = "RefDate";
         }
-        private SwilFlexGrid CreateGrid(string TranAlias, int Width, int Height)
+        private BrironexFlexGrid CreateGrid(string TranAlias, int Width, int Height)
         {
-            SwilFlexGrid obj = new SwilFlexGrid();
+            BrironexFlexGrid obj = new BrironexFlexGrid();
             obj.Name = "fdgRpt" + TranAlias;
             obj.Size = new Size(Width, Height);
             obj.Styles.Normal.BackColor = System.Drawing.SystemColors.Window;
             obj.Styles.Normal.Border.Style = C1.Win.C1FlexGrid.BorderStyleEnum.Raised;
-            obj.CallDoubleClick += new SwilFlexGrid.MyEventHandlerOnDoubliCkick(obj_CallDoubleClick);
+            obj.CallDoubleClick += new BrironexFlexGrid.MyEventHandlerOnDoubliCkick(obj_CallDoubleClick);
             obj.Styles.Normal.Border.Color = System.Drawing.SystemColors.ControlLightLight;
             obj.AllowEditing = false;
             obj.AllowDelete = false;

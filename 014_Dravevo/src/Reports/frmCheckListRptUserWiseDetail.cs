@@ -113,7 +113,7 @@ namespace Dravevo.Reports
 
             // A reversed range shows "ValRange" and clears IsValidDate. An equal From and To date
             // is accepted.
-            if (GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value) <= GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value))
+            if (GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value) <= GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value))
             {
                
 
@@ -159,7 +159,7 @@ namespace Dravevo.Reports
         {
             if (View == true)
             {
-                this.dsReport = objRpt.wsGetNoOfTranUserWiseDetail(btnSalesPerson.strFilterSalesMan,GeneralClass.BrironexConvert.ToDateTime (this.dtpFromDate.Value), GeneralClass.BrironexConvert.ToDateTime( this.dtpToDate.Value), this.IsCreatedRecord, this.strFilterTranName,this.UserID);
+                this.dsReport = objRpt.wsGetNoOfTranUserWiseDetail(btnSalesPerson.strFilterSalesMan,GeneralClass.SwilConvert.ToDateTime (this.dtpFromDate.Value), GeneralClass.SwilConvert.ToDateTime( this.dtpToDate.Value), this.IsCreatedRecord, this.strFilterTranName,this.UserID);
             }
         }
 
@@ -183,7 +183,7 @@ namespace Dravevo.Reports
             GroupData(this.fdgRpt, StrIndColumns, "DATE_MODIFIED", StrIndColumns1, StrIndColumns1, true);
             //*******Set Setting of this report
             string[] strFldName = { "IsDotMatrix" };
-            string[] strFldValue = { GeneralClass.BrironexConvert.ToString(this.IsDotMatrix) };
+            string[] strFldValue = { GeneralClass.SwilConvert.ToString(this.IsDotMatrix) };
             // Saves the current IsDotMatrix choice under this report's name.
             objwsGeneral.wsSetRptParameter(strFldName, strFldValue, this.ReportName, false);
 
@@ -194,9 +194,9 @@ namespace Dravevo.Reports
             // Nothing happens when the clicked cell is empty. The entry's existence is checked
             // before opening it; otherwise "TrnNtEx" is shown.
             if (fdgRpt.Rows[fdgRpt.Row][fdgRpt.Col] != null)
-                if (this.objwsGeneral.wsIsIDExist(fdgRpt.Rows[fdgRpt.Row]["TranAlias"].ToString(), GeneralClass.BrironexConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["FKSeriesID"]), GeneralClass.BrironexConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["FKID"])) == true)
+                if (this.objwsGeneral.wsIsIDExist(fdgRpt.Rows[fdgRpt.Row]["TranAlias"].ToString(), GeneralClass.SwilConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["FKSeriesID"]), GeneralClass.SwilConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["FKID"])) == true)
                 {
-                    UIGeneral.OpenFormFromMainPage(fdgRpt.Rows[fdgRpt.Row]["TranAlias"].ToString(), GeneralClass.BrironexConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["FKSeriesID"]), GeneralClass.BrironexConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["FKID"]), 0, false, true);
+                    UIGeneral.OpenFormFromMainPage(fdgRpt.Rows[fdgRpt.Row]["TranAlias"].ToString(), GeneralClass.SwilConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["FKSeriesID"]), GeneralClass.SwilConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["FKID"]), 0, false, true);
                 }
                 else
                     SystemClass.GlobalError.Show("TrnNtEx", ReportName, MessageBoxButtons.OK);

@@ -16,7 +16,7 @@ namespace Dravevo.Reports
         private Dravevo.Custom_Controls.btnTransactionFilterHost btnTransaction;
         private Dravevo.Custom_Controls.btnUserFilterHost btnUser;
 
-        public ZenroLor.SwilRibbonGroup rgbButtons;
+        public ZenroLor.BrironexRibbonGroup rgbButtons;
 
         private wsTrekkerWinServices.Reports.wsCheckListRptUserWiseDtl objwsCheckListRptUserWiseDtl;
 

@@ -26,8 +26,8 @@ namespace Dravevo.Reports
         /// </summary>
         wsPayment objwsPay = new wsPayment();
         wsChequesCleared objwsChequesCleared;
-        SwilRibbonButton btnSave;
-        public SwilRibbonGroup rgbPost;
+        BrironexRibbonButton btnSave;
+        public BrironexRibbonGroup rgbPost;
 
         #endregion
 
@@ -82,7 +82,7 @@ namespace Dravevo.Reports
             ISGraphBtn = false;
             //-----------------------------SAVE CHEQUE CLEARED-------------------------//
 
-            btnSave = new SwilRibbonButton();
+            btnSave = new BrironexRibbonButton();
             this.btnSave.AllowSelection = true;
             this.btnSave.FontPadding = C1.Win.C1Ribbon.FontPadding.BetweenIcons;
             this.btnSave.LargeImage = Retail_Graph.Properties.Resources.Save1;
@@ -94,7 +94,7 @@ namespace Dravevo.Reports
             this.btnSave.TextImageRelation = C1.Win.C1Ribbon.TextImageRelation.ImageBeforeText;
             this.btnSave.Click += new System.EventHandler(btnSave_Click);
 
-            rgbPost = new SwilRibbonGroup();
+            rgbPost = new BrironexRibbonGroup();
 
             this.rgbPost.Name = "rgbPost";
             // Inserted at position 1 so Post is the second group. It is named first because the

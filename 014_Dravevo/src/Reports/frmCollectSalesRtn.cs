@@ -24,11 +24,11 @@ namespace Dravevo.Reports
         #region Global Variables
 
         wsCollectSalesRtn objwsCollectSalesRtn;
-        private SwilButtonHost btnUpdateToReturn;
-        private SwilRadioButtonHost roptUnit2inDecimal;
-        private SwilRadioButtonHost roptUnit2inSepRow;
-        private SwilRadioButtonHost roptNotUnit2NotAllow;
-        private SwilRibbonGroup rgbUpdate;
+        private BrironexButtonHost btnUpdateToReturn;
+        private BrironexRadioButtonHost roptUnit2inDecimal;
+        private BrironexRadioButtonHost roptUnit2inSepRow;
+        private BrironexRadioButtonHost roptNotUnit2NotAllow;
+        private BrironexRibbonGroup rgbUpdate;
         private long FKLocationID;
 
         public bool IsUpdateToOrder;
@@ -60,14 +60,14 @@ namespace Dravevo.Reports
 
             ReportName = "Collect Non Saleable Stock Received From Customer";
 
-            btnUpdateToReturn = new SwilButtonHost("btnUpdateToReturn", "Update To Return");
+            btnUpdateToReturn = new BrironexButtonHost("btnUpdateToReturn", "Update To Return");
             btnUpdateToReturn.Width = 125;
             btnUpdateToReturn.Click += new EventHandler(btnUpdateToReturn_Click);
 
-            rgbUpdate = new SwilRibbonGroup("rgbUpdate", "");
-            roptUnit2inDecimal = new SwilRadioButtonHost("roptAllowDecimal", "Loose Qty in Decimal", 175, true);
-            roptUnit2inSepRow = new SwilRadioButtonHost("roptSepUnit2","Loose Qty in Separate Row",175,true);
-            roptNotUnit2NotAllow = new SwilRadioButtonHost("roptNotUnit2", "Do not update Loose Qty", 175, true);
+            rgbUpdate = new BrironexRibbonGroup("rgbUpdate", "");
+            roptUnit2inDecimal = new BrironexRadioButtonHost("roptAllowDecimal", "Loose Qty in Decimal", 175, true);
+            roptUnit2inSepRow = new BrironexRadioButtonHost("roptSepUnit2","Loose Qty in Separate Row",175,true);
+            roptNotUnit2NotAllow = new BrironexRadioButtonHost("roptNotUnit2", "Do not update Loose Qty", 175, true);
             
             roptUnit2inDecimal.Checked = true;
 

@@ -80,31 +80,31 @@ namespace Dravevo.Reports
             if (fdgRpt.DataSource != null)
             {
                 // Levels 0 to 6 each get their own colour, and any other level is drawn in black.
-                if (BrironexConvert.ToInt32(fdgRpt[e.Row, "Level"]) == 0)
+                if (SwilConvert.ToInt32(fdgRpt[e.Row, "Level"]) == 0)
                 {
                     e.Style.ForeColor = Color.DarkBlue;
                 }
-                else if (BrironexConvert.ToInt32(fdgRpt[e.Row, "Level"]) == 1)
+                else if (SwilConvert.ToInt32(fdgRpt[e.Row, "Level"]) == 1)
                 {
                     e.Style.ForeColor = Color.Blue;
                 }
-                else if (BrironexConvert.ToInt32(fdgRpt[e.Row, "Level"]) == 2)
+                else if (SwilConvert.ToInt32(fdgRpt[e.Row, "Level"]) == 2)
                 {
                     e.Style.ForeColor = Color.SlateBlue;
                 }
-                else if (BrironexConvert.ToInt32(fdgRpt[e.Row, "Level"]) == 3)
+                else if (SwilConvert.ToInt32(fdgRpt[e.Row, "Level"]) == 3)
                 {
                     e.Style.ForeColor = Color.BlueViolet;
                 }
-                else if (BrironexConvert.ToInt32(fdgRpt[e.Row, "Level"]) == 4)
+                else if (SwilConvert.ToInt32(fdgRpt[e.Row, "Level"]) == 4)
                 {
                     e.Style.ForeColor = Color.SkyBlue;
                 }
-                else if (BrironexConvert.ToInt32(fdgRpt[e.Row, "Level"]) == 5)
+                else if (SwilConvert.ToInt32(fdgRpt[e.Row, "Level"]) == 5)
                 {
                     e.Style.ForeColor = Color.LightBlue;
                 }
-                else if (BrironexConvert.ToInt32(fdgRpt[e.Row, "Level"]) == 6)
+                else if (SwilConvert.ToInt32(fdgRpt[e.Row, "Level"]) == 6)
                 {
                     e.Style.ForeColor = Color.Green;
                 }

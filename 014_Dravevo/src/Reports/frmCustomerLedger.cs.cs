@@ -36,9 +36,9 @@ namespace Dravevo.Reports
         private long PartyID = 0;
         private long AccountID = 0;
 
-        private ZenroLor.SwilComboBoxHost cboParty;
-        private ZenroLor.SwilComboBoxHost cboAccount;
-        public SwilComboBoxHost RptType;
+        private ZenroLor.BrironexComboBoxHost cboParty;
+        private ZenroLor.BrironexComboBoxHost cboAccount;
+        public BrironexComboBoxHost RptType;
 
         private char ReportType;
         private bool OnlyAdjustInAccount;
@@ -100,16 +100,16 @@ namespace Dravevo.Reports
 			base.SetFormLoad();
             this.ReportName = "Customer Ledger";
                 
-            cboParty = (ZenroLor.SwilComboBoxHost)((C1Ribbon)this.rbnBase).SelectedTab.Groups["rgb2"].Items["Customer"];
-            cboAccount = (ZenroLor.SwilComboBoxHost)((C1Ribbon)this.rbnBase).SelectedTab.Groups["rgb2"].Items["PostingAcc"];
+            cboParty = (ZenroLor.BrironexComboBoxHost)((C1Ribbon)this.rbnBase).SelectedTab.Groups["rgb2"].Items["Customer"];
+            cboAccount = (ZenroLor.BrironexComboBoxHost)((C1Ribbon)this.rbnBase).SelectedTab.Groups["rgb2"].Items["PostingAcc"];
 
-            RptType = (ZenroLor.SwilComboBoxHost)((C1Ribbon)this.rbnBase).SelectedTab.Groups["rgb1"].Items["ReportType"];
+            RptType = (ZenroLor.BrironexComboBoxHost)((C1Ribbon)this.rbnBase).SelectedTab.Groups["rgb1"].Items["ReportType"];
 
-            ((SwilComboBox)((ComboBoxRibbon)cboParty.Control).Controls[1]).SelectionChangeCommit += new SwilComboBox.MyEventHandlerSelectedValueChanged(this.cboParty_SelectionChangeCommitted);
-            ((SwilComboBox)((ComboBoxRibbon)cboAccount.Control).Controls[1]).SelectionChangeCommit += new SwilComboBox.MyEventHandlerSelectedValueChanged(this.cboAccount_SelectionChangeCommitted);
+            ((BrironexComboBox)((ComboBoxRibbon)cboParty.Control).Controls[1]).SelectionChangeCommit += new BrironexComboBox.MyEventHandlerSelectedValueChanged(this.cboParty_SelectionChangeCommitted);
+            ((BrironexComboBox)((ComboBoxRibbon)cboAccount.Control).Controls[1]).SelectionChangeCommit += new BrironexComboBox.MyEventHandlerSelectedValueChanged(this.cboAccount_SelectionChangeCommitted);
 
-            ZenroLor.SwilButtonHost custbtn;
-            custbtn = (ZenroLor.SwilButtonHost)((C1Ribbon)this.rbnBase).SelectedTab.Groups["rgb2"].Items["Customerbtn"];
+            ZenroLor.BrironexButtonHost custbtn;
+            custbtn = (ZenroLor.BrironexButtonHost)((C1Ribbon)this.rbnBase).SelectedTab.Groups["rgb2"].Items["Customerbtn"];
 
             strFilterParty = ((btnCustomerFilterHost)custbtn).strFilterCustomer;
 
@@ -145,7 +145,7 @@ namespace Dravevo.Reports
                 if (ToDate1 != DateTime.MinValue)
                     this.dtpToDate.Value = ToDate1;
 
-                ((SwilCheckBoxHost)((C1Ribbon)this.rbnBase).SelectedTab.Groups["rgb1"].Items["ShowOnAccTrn"]).Checked = OnlyAdjustInAccount;
+                ((BrironexCheckBoxHost)((C1Ribbon)this.rbnBase).SelectedTab.Groups["rgb1"].Items["ShowOnAccTrn"]).Checked = OnlyAdjustInAccount;
 
                 // PartyID is cleared once it has been pushed into the combo, so later runs take
                 // the customer from the combo's own selection. AccountID is left as it was.
@@ -261,7 +261,7 @@ namespace Dravevo.Reports
             else
             {                                         
                 char ch = GeneralClass.SwilConvert.ToChar(RptType.SelectedValue);
-                bool OnlyAccEffect = GeneralClass.SwilConvert.ToBoolean(((SwilCheckBoxHost)((C1Ribbon)this.rbnBase).Tabs["rtabHome"].Groups["rgb1"].Items["ShowOnAccTrn"]).Checked);
+                bool OnlyAccEffect = GeneralClass.SwilConvert.ToBoolean(((BrironexCheckBoxHost)((C1Ribbon)this.rbnBase).Tabs["rtabHome"].Groups["rgb1"].Items["ShowOnAccTrn"]).Checked);
 
                 // At the detailed level a double-click opens a document rather than another
                 // report. Rows whose FKCustomerID is 0 do nothing.

@@ -17,15 +17,15 @@ namespace Dravevo.Reports
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmCustomerQry));
-            this.tabDetail = new ZenroLor.SwilTabControl(this.components);
+            this.tabDetail = new ZenroLor.BrironexTabControl(this.components);
             this.tcpCustomerDetail = new System.Windows.Forms.TabPage();
-            this.dgWalkCust = new ZenroLor.SwilFlexGrid();
+            this.dgWalkCust = new ZenroLor.BrironexFlexGrid();
             this.tcpTransactionDetail = new System.Windows.Forms.TabPage();
-            this.dgTransaction = new ZenroLor.SwilFlexGrid();
+            this.dgTransaction = new ZenroLor.BrironexFlexGrid();
             this.tcpProductDetail = new System.Windows.Forms.TabPage();
-            this.dgProd = new ZenroLor.SwilFlexGrid();
+            this.dgProd = new ZenroLor.BrironexFlexGrid();
             this.tcbFinancialDetail = new System.Windows.Forms.TabPage();
-            this.dgFinancialData = new ZenroLor.SwilFlexGrid();
+            this.dgFinancialData = new ZenroLor.BrironexFlexGrid();
             ((System.ComponentModel.ISupportInitialize)(this.rbnBase)).BeginInit();
             this.gbBase.SuspendLayout();
             this.tabDetail.SuspendLayout();
@@ -99,7 +99,7 @@ namespace Dravevo.Reports
             this.dgTransaction.Size = new System.Drawing.Size(990, 430);
             this.dgTransaction.TabIndex = 0;
             this.dgTransaction.Text = "c1TrueDBGrid1";
-            this.dgTransaction.CallDoubleClick += new ZenroLor.SwilFlexGrid.MyEventHandlerOnDoubliCkick(this.dgTransaction_CallDoubleClick);
+            this.dgTransaction.CallDoubleClick += new ZenroLor.BrironexFlexGrid.MyEventHandlerOnDoubliCkick(this.dgTransaction_CallDoubleClick);
             this.dgTransaction.MouseUp += new System.Windows.Forms.MouseEventHandler(this.dgTransaction_MouseUp);
             // 
             // tcpProductDetail
@@ -141,7 +141,7 @@ namespace Dravevo.Reports
             this.dgFinancialData.Size = new System.Drawing.Size(990, 350);
             this.dgFinancialData.TabIndex = 1;
             this.dgFinancialData.Text = "c1TrueDBGrid1";
-            this.dgFinancialData.CallDoubleClick += new ZenroLor.SwilFlexGrid.MyEventHandlerOnDoubliCkick(this.dgFinancialData_CallDoubleClick);
+            this.dgFinancialData.CallDoubleClick += new ZenroLor.BrironexFlexGrid.MyEventHandlerOnDoubliCkick(this.dgFinancialData_CallDoubleClick);
             this.dgFinancialData.MouseUp += new System.Windows.Forms.MouseEventHandler(this.dgFinancialData_MouseUp);
             // 
             // frmCustomerQry
@@ -173,14 +173,14 @@ namespace Dravevo.Reports
             this.PerformLayout();
         }
 
-        private ZenroLor.SwilTabControl tabDetail;
+        private ZenroLor.BrironexTabControl tabDetail;
         private System.Windows.Forms.TabPage tcpTransactionDetail;
         private System.Windows.Forms.TabPage tcpProductDetail;
-        private ZenroLor.SwilFlexGrid dgTransaction;
-        private ZenroLor.SwilFlexGrid dgProd;
+        private ZenroLor.BrironexFlexGrid dgTransaction;
+        private ZenroLor.BrironexFlexGrid dgProd;
         private System.Windows.Forms.TabPage tcpCustomerDetail;
-        private ZenroLor.SwilFlexGrid dgWalkCust;
+        private ZenroLor.BrironexFlexGrid dgWalkCust;
         private System.Windows.Forms.TabPage tcbFinancialDetail;
-        private ZenroLor.SwilFlexGrid dgFinancialData;
+        private ZenroLor.BrironexFlexGrid dgFinancialData;
     }
 }

@@ -31,8 +31,8 @@ namespace Dravevo.Reports
         DataSet dsWalkCustDtl = new DataSet();
         string StrCustomer = "";
         private long FKCustomerID;
-        SwilButtonHost btnLedger;
-        SwilButtonHost btnOutstanding;
+        BrironexButtonHost btnLedger;
+        BrironexButtonHost btnOutstanding;
         Dravevo.Custom_Controls.cboCustomerHost cboCustomer;
 
         public frmCustomerQry()
@@ -54,10 +54,10 @@ namespace Dravevo.Reports
         {
             this.ISGraphBtn = false;
             this.cboCustomer = new Dravevo.Custom_Controls.cboCustomerHost("cboCustomer", "Customer", 70, 300, true);
-            this.btnLedger = new SwilButtonHost("btnLedger", "Ledger Account");
+            this.btnLedger = new BrironexButtonHost("btnLedger", "Ledger Account");
             this.btnLedger.Width = 100;
             this.btnLedger.Click += new EventHandler(btnLedger_Click);
-            this.btnOutstanding = new SwilButtonHost("btnOutstanding", "Outstanding");
+            this.btnOutstanding = new BrironexButtonHost("btnOutstanding", "Outstanding");
             this.btnOutstanding.Width = 100;
             this.btnOutstanding.Click += new EventHandler(btnOutstanding_Click);
 
@@ -434,9 +434,9 @@ namespace Dravevo.Reports
                 Control.ControlCollection pnlControls = (Control.ControlCollection)tabDetail.TabPages[tabDetail.SelectedIndex].Controls;
                 foreach (Control c in pnlControls)
                 {
-                    if (c is SwilFlexGrid)
+                    if (c is BrironexFlexGrid)
                     {
-                        SwilFlexGrid grd = (SwilFlexGrid)c;
+                        BrironexFlexGrid grd = (BrironexFlexGrid)c;
                         base.SendData(grd, "Customer Query");
                     }
                 }

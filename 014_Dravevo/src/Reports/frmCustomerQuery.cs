@@ -31,9 +31,9 @@ namespace Dravevo.Reports
 
         public DateTime ToDate;
 
-        ZenroLor.SwilButtonHost btnLedger;
+        ZenroLor.BrironexButtonHost btnLedger;
 
-        ZenroLor.SwilButtonHost btnOutstanding;
+        ZenroLor.BrironexButtonHost btnOutstanding;
 
 
         System.ComponentModel.IContainer components;
@@ -47,17 +47,17 @@ namespace Dravevo.Reports
         
         Dravevo.Custom_Controls.cboCustomerHost cboCustomer;
 
-        ZenroLor.SwilTabControl tabDetail;
+        ZenroLor.BrironexTabControl tabDetail;
         System.Windows.Forms.TabPage tcpTransactionDetail;
         System.Windows.Forms.TabPage tcpProductDetail;
-        ZenroLor.SwilFlexGrid dgTransaction;
-        ZenroLor.SwilFlexGrid dgProd;
+        ZenroLor.BrironexFlexGrid dgTransaction;
+        ZenroLor.BrironexFlexGrid dgProd;
 
         System.Windows.Forms.TabPage tcpCustomerDetail;
-        ZenroLor.SwilFlexGrid dgWalkCust;
-        ZenroLor.SwilRibbonGroup rgb2;
+        ZenroLor.BrironexFlexGrid dgWalkCust;
+        ZenroLor.BrironexRibbonGroup rgb2;
         System.Windows.Forms.TabPage tcbFinancialDetail;
-        ZenroLor.SwilFlexGrid dgFinancialData;
+        ZenroLor.BrironexFlexGrid dgFinancialData;
 
         public frmCustomerQuery()
         {
@@ -105,8 +105,8 @@ namespace Dravevo.Reports
         {
             this.IsMultiTabPage = true;
             this.ISGraphBtn = false;
-            rgb2 = new ZenroLor.SwilRibbonGroup("rgb2", "");
-            this.btnLedger = new ZenroLor.SwilButtonHost("btnLedger", "Ledger Account");
+            rgb2 = new ZenroLor.BrironexRibbonGroup("rgb2", "");
+            this.btnLedger = new ZenroLor.BrironexButtonHost("btnLedger", "Ledger Account");
             this.btnLedger.Width = 100;
             this.btnLedger.Click += new System.EventHandler(this.btnLedger_Click);
             // The group is inserted at index 3 of the home tab, so that tab must already hold at
@@ -115,7 +115,7 @@ namespace Dravevo.Reports
             this.rgb2.Items.Add(this.btnLedger);
             this.IsAnalysisTab = false;
 
-            this.btnOutstanding = new ZenroLor.SwilButtonHost("btnOutstanding", "Outstanding");
+            this.btnOutstanding = new ZenroLor.BrironexButtonHost("btnOutstanding", "Outstanding");
             this.btnOutstanding.Width = 100;
             this.btnOutstanding.Click += new System.EventHandler(this.btnOutstanding_Click);
             this.rgb2.Items.Add(this.btnOutstanding);
@@ -923,15 +923,15 @@ namespace Dravevo.Reports
             this.components = new System.ComponentModel.Container();
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Text = "Customer Query";
-            this.tabDetail = new ZenroLor.SwilTabControl(this.components);
+            this.tabDetail = new ZenroLor.BrironexTabControl(this.components);
             this.tcpCustomerDetail = new System.Windows.Forms.TabPage();
-            this.dgWalkCust = new ZenroLor.SwilFlexGrid();
+            this.dgWalkCust = new ZenroLor.BrironexFlexGrid();
             this.tcpTransactionDetail = new System.Windows.Forms.TabPage();
-            this.dgTransaction = new ZenroLor.SwilFlexGrid();
+            this.dgTransaction = new ZenroLor.BrironexFlexGrid();
             this.tcpProductDetail = new System.Windows.Forms.TabPage();
-            this.dgProd = new ZenroLor.SwilFlexGrid();
+            this.dgProd = new ZenroLor.BrironexFlexGrid();
             this.tcbFinancialDetail = new System.Windows.Forms.TabPage();
-            this.dgFinancialData = new ZenroLor.SwilFlexGrid();
+            this.dgFinancialData = new ZenroLor.BrironexFlexGrid();
             ((System.ComponentModel.ISupportInitialize)(this.rbnBase)).BeginInit();
             this.gbBase.SuspendLayout();
             this.tabDetail.SuspendLayout();
@@ -1005,7 +1005,7 @@ namespace Dravevo.Reports
             this.dgTransaction.Size = new System.Drawing.Size(990, 430);
             this.dgTransaction.TabIndex = 0;
             this.dgTransaction.Text = "c1TrueDBGrid1";
-            this.dgTransaction.CallDoubleClick += new ZenroLor.SwilFlexGrid.MyEventHandlerOnDoubliCkick(this.dgTransaction_CallDoubleClick);
+            this.dgTransaction.CallDoubleClick += new ZenroLor.BrironexFlexGrid.MyEventHandlerOnDoubliCkick(this.dgTransaction_CallDoubleClick);
             this.dgTransaction.MouseUp += new System.Windows.Forms.MouseEventHandler(this.dgTransaction_MouseUp);
             // 
             // tcpProductDetail
@@ -1047,7 +1047,7 @@ namespace Dravevo.Reports
             this.dgFinancialData.Size = new System.Drawing.Size(990, 350);
             this.dgFinancialData.TabIndex = 1;
             this.dgFinancialData.Text = "c1TrueDBGrid1";
-            this.dgFinancialData.CallDoubleClick += new ZenroLor.SwilFlexGrid.MyEventHandlerOnDoubliCkick(this.dgFinancialData_CallDoubleClick);
+            this.dgFinancialData.CallDoubleClick += new ZenroLor.BrironexFlexGrid.MyEventHandlerOnDoubliCkick(this.dgFinancialData_CallDoubleClick);
             this.dgFinancialData.MouseUp += new System.Windows.Forms.MouseEventHandler(this.dgFinancialData_MouseUp);
             // 
             // frmCustomerQuery

@@ -61,7 +61,7 @@ namespace Dravevo.Reports
 
         void DeductRet_CheckedChanged(object sender, EventArgs e)
         {
-            if (BrironexConvert.ToBoolean(DeductReturn.Checked))
+            if (SwilConvert.ToBoolean(DeductReturn.Checked))
             {
                 this.btnSeries.TranAlias = "'SINV','SCRN'";
                 this.btnSeries.DocType = "'B','T'";
@@ -81,7 +81,7 @@ namespace Dravevo.Reports
         {
             // Applied again before every fetch, so the filter follows the box even if the click
             // handler did not run.
-            if (BrironexConvert.ToBoolean(DeductReturn.Checked))
+            if (SwilConvert.ToBoolean(DeductReturn.Checked))
             {
                 this.btnSeries.TranAlias = "'SINV','SCRN'";
                 this.btnSeries.DocType = "'B','T'";

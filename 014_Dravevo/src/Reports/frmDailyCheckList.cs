@@ -23,27 +23,27 @@ namespace Dravevo.Reports
 		private DataSet dsCancelDetail = new DataSet();
 
 		private SwilMessageBox SwMsgBox = new SwilMessageBox();
-		private ZenroLor.SwilFlexGrid fdgInvoiceDetail = new ZenroLor.SwilFlexGrid();
-		private ZenroLor.SwilFlexGrid fdgRcptDetail = new ZenroLor.SwilFlexGrid();
-		private ZenroLor.SwilFlexGrid fdgSeriesWiseTotal = new ZenroLor.SwilFlexGrid();
-		private ZenroLor.SwilFlexGrid fdgReturnDetail = new ZenroLor.SwilFlexGrid();
-		private ZenroLor.SwilFlexGrid fdgCancelDetail = new ZenroLor.SwilFlexGrid();
+		private ZenroLor.BrironexFlexGrid fdgInvoiceDetail = new ZenroLor.BrironexFlexGrid();
+		private ZenroLor.BrironexFlexGrid fdgRcptDetail = new ZenroLor.BrironexFlexGrid();
+		private ZenroLor.BrironexFlexGrid fdgSeriesWiseTotal = new ZenroLor.BrironexFlexGrid();
+		private ZenroLor.BrironexFlexGrid fdgReturnDetail = new ZenroLor.BrironexFlexGrid();
+		private ZenroLor.BrironexFlexGrid fdgCancelDetail = new ZenroLor.BrironexFlexGrid();
 		private char TrnType;
 		private int GridWidth;
         private int GridHeight;
-        private ZenroLor.SwilFlexGrid objCurrentGrid;
+        private ZenroLor.BrironexFlexGrid objCurrentGrid;
 		
-		private ZenroLor.SwilTextBoxHost txtInvoiceFrom;
-		private ZenroLor.SwilTextBoxHost txtReturnFrom;
-		private ZenroLor.SwilTextBoxHost txtInvoiceTo;
-		private ZenroLor.SwilTextBoxHost txtReturnTo;
-		private ZenroLor.SwilComboBoxHost cboReturnPayment;
-		private ZenroLor.SwilComboBoxHost cboInvoicePayment;
-		private ZenroLor.SwilCheckBoxHost chkSeriesWise;
-		private ZenroLor.SwilCheckBoxHost chkDayWise;
-		private ZenroLor.SwilCheckBoxHost chkPayment;
-		private ZenroLor.SwilCheckBoxHost chkPaymentAccount;
-		private ZenroLor.SwilTabControl tabCheckList;
+		private ZenroLor.BrironexTextBoxHost txtInvoiceFrom;
+		private ZenroLor.BrironexTextBoxHost txtReturnFrom;
+		private ZenroLor.BrironexTextBoxHost txtInvoiceTo;
+		private ZenroLor.BrironexTextBoxHost txtReturnTo;
+		private ZenroLor.BrironexComboBoxHost cboReturnPayment;
+		private ZenroLor.BrironexComboBoxHost cboInvoicePayment;
+		private ZenroLor.BrironexCheckBoxHost chkSeriesWise;
+		private ZenroLor.BrironexCheckBoxHost chkDayWise;
+		private ZenroLor.BrironexCheckBoxHost chkPayment;
+		private ZenroLor.BrironexCheckBoxHost chkPaymentAccount;
+		private ZenroLor.BrironexTabControl tabCheckList;
         public C1.Win.C1Ribbon.RibbonTimePicker dtpFromTime;
         public C1.Win.C1Ribbon.RibbonTimePicker dtpToTime;
 
@@ -117,7 +117,7 @@ namespace Dravevo.Reports
 
             this.dtpFromTime = new C1.Win.C1Ribbon.RibbonTimePicker();
             this.dtpToTime = new C1.Win.C1Ribbon.RibbonTimePicker();
-            this.tabCheckList = new ZenroLor.SwilTabControl(this.components);
+            this.tabCheckList = new ZenroLor.BrironexTabControl(this.components);
             this.SuspendLayout();
 
             // 
@@ -167,20 +167,20 @@ namespace Dravevo.Reports
 
 			// The trailing numbers on these hosts are passed through to the control; the invoice
 			// range defaults to 1 to 1000 below.
-			this.txtInvoiceFrom = new ZenroLor.SwilTextBoxHost("txtInvoiceFrom","From",90,60,true,4);
-            this.txtInvoiceTo = new ZenroLor.SwilTextBoxHost("txtInvoiceTo","To",90,60,true,5);
+			this.txtInvoiceFrom = new ZenroLor.BrironexTextBoxHost("txtInvoiceFrom","From",90,60,true,4);
+            this.txtInvoiceTo = new ZenroLor.BrironexTextBoxHost("txtInvoiceTo","To",90,60,true,5);
 
-            this.txtReturnFrom = new ZenroLor.SwilTextBoxHost("txtReturnFrom","From", 40 ,60,true,11);
-            this.txtReturnTo = new ZenroLor.SwilTextBoxHost("txtReturnTo","To",40,60,true,12);
-            this.cboReturnPayment = new ZenroLor.SwilComboBoxHost("cboReturnPayment","Payment Mode",90,60,false);
-            this.cboInvoicePayment = new ZenroLor.SwilComboBoxHost("cboInvoicePayment","Payment Mode",90,60,true);
+            this.txtReturnFrom = new ZenroLor.BrironexTextBoxHost("txtReturnFrom","From", 40 ,60,true,11);
+            this.txtReturnTo = new ZenroLor.BrironexTextBoxHost("txtReturnTo","To",40,60,true,12);
+            this.cboReturnPayment = new ZenroLor.BrironexComboBoxHost("cboReturnPayment","Payment Mode",90,60,false);
+            this.cboInvoicePayment = new ZenroLor.BrironexComboBoxHost("cboInvoicePayment","Payment Mode",90,60,true);
             ((ZenroLor.ComboBoxRibbon)this.cboInvoicePayment.Control).ComboBox.DataMode = C1.Win.C1List.DataModeEnum.DataSource;
             ((ZenroLor.ComboBoxRibbon)this.cboInvoicePayment.Control).ComboBox.DropDownStyle = C1.Win.C1List.ComboStyleEnum.DropdownList;
 
-            this.chkSeriesWise = new ZenroLor.SwilCheckBoxHost("chkSeriesWise","Series Wise",7);
-                        this.chkDayWise = new ZenroLor.SwilCheckBoxHost("chkDayWise","Day Wise",8);
-                        this.chkPayment = new ZenroLor.SwilCheckBoxHost("chkPayment","Payment Detail",9);
-                        this.chkPaymentAccount = new ZenroLor.SwilCheckBoxHost("chkPaymentAccount","Account Wise",10);
+            this.chkSeriesWise = new ZenroLor.BrironexCheckBoxHost("chkSeriesWise","Series Wise",7);
+                        this.chkDayWise = new ZenroLor.BrironexCheckBoxHost("chkDayWise","Day Wise",8);
+                        this.chkPayment = new ZenroLor.BrironexCheckBoxHost("chkPayment","Payment Detail",9);
+                        this.chkPaymentAccount = new ZenroLor.BrironexCheckBoxHost("chkPaymentAccount","Account Wise",10);
 
             this.txtInvoiceFrom.SupportedGroupSizing = C1.Win.C1Ribbon.SupportedGroupSizing.GroupNameHidden;
             this.txtInvoiceTo.SupportedGroupSizing = C1.Win.C1Ribbon.SupportedGroupSizing.GroupNameHidden;
@@ -274,7 +274,7 @@ namespace Dravevo.Reports
 			
 			this.fdgInvoiceDetail.Name="fdgCancelDetail";
 			this.fdgInvoiceDetail.OwnerDrawCell += new C1.Win.C1FlexGrid.OwnerDrawCellEventHandler(this.fdgInvoiceDetail_OwnerDrawCell);
-			this.fdgInvoiceDetail.CallDoubleClick += new ZenroLor.SwilFlexGrid.MyEventHandlerOnDoubliCkick(this.fdgInvoiceDetail_CallDoubleClick);
+			this.fdgInvoiceDetail.CallDoubleClick += new ZenroLor.BrironexFlexGrid.MyEventHandlerOnDoubliCkick(this.fdgInvoiceDetail_CallDoubleClick);
 			this.fdgInvoiceDetail.MouseUp +=new MouseEventHandler(fdgInvoiceDetail_MouseUp);
 			this.fdgInvoiceDetail.Dock = System.Windows.Forms.DockStyle.Fill;
 
@@ -290,12 +290,12 @@ namespace Dravevo.Reports
 			this.fdgReturnDetail.Name="fdgReturnDetail";
 			this.fdgReturnDetail.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.fdgReturnDetail.OwnerDrawCell += new C1.Win.C1FlexGrid.OwnerDrawCellEventHandler(this.fdgReturnDetail_OwnerDrawCell);
-			this.fdgReturnDetail.CallDoubleClick += new ZenroLor.SwilFlexGrid.MyEventHandlerOnDoubliCkick(this.fdgReturnDetail_CallDoubleClick);
+			this.fdgReturnDetail.CallDoubleClick += new ZenroLor.BrironexFlexGrid.MyEventHandlerOnDoubliCkick(this.fdgReturnDetail_CallDoubleClick);
 			this.fdgReturnDetail.MouseUp +=new MouseEventHandler(fdgReturnDetail_MouseUp);
 
 			this.fdgCancelDetail.Name="fdgCancelDetail";
 			this.fdgCancelDetail.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.fdgCancelDetail.CallDoubleClick += new ZenroLor.SwilFlexGrid.MyEventHandlerOnDoubliCkick(this.fdgCancelDetail_CallDoubleClick);
+			this.fdgCancelDetail.CallDoubleClick += new ZenroLor.BrironexFlexGrid.MyEventHandlerOnDoubliCkick(this.fdgCancelDetail_CallDoubleClick);
 			this.fdgCancelDetail.MouseUp +=new MouseEventHandler(fdgCancelDetail_MouseUp);
 
 			this.fdgInvoiceDetail.Size = new System.Drawing.Size(this.GridWidth,this.GridHeight);
@@ -663,12 +663,12 @@ namespace Dravevo.Reports
                 // rows in its first table. A grid bound to another kind of source would fail the
                 // cast.
                 System.Windows.Forms.Control.ControlCollection ctrlCollection = this.tabCheckList.TabPages[this.tabCheckList.SelectedIndex].Controls;
-                ZenroLor.SwilFlexGrid ctrl;
+                ZenroLor.BrironexFlexGrid ctrl;
                 foreach (System.Windows.Forms.Control c in ctrlCollection)
                 {
-                    if (c is ZenroLor.SwilFlexGrid)
+                    if (c is ZenroLor.BrironexFlexGrid)
                     {
-                        ctrl = (ZenroLor.SwilFlexGrid)c;
+                        ctrl = (ZenroLor.BrironexFlexGrid)c;
                         if (ctrl.DataSource != null && ((System.Data.DataSet)ctrl.DataSource).Tables[0].Rows.Count > 0)
                         {
                             // Uses the same TrnType + parent + "0" key as PostViewData so column
@@ -687,12 +687,12 @@ namespace Dravevo.Reports
             if (this.tabCheckList.TabPages.Count > 0)
             {
                 System.Windows.Forms.Control.ControlCollection ctrlCollection = this.tabCheckList.TabPages[this.tabCheckList.SelectedIndex].Controls;
-                ZenroLor.SwilFlexGrid ctrl;
+                ZenroLor.BrironexFlexGrid ctrl;
                 foreach (System.Windows.Forms.Control c in ctrlCollection)
                 {
-                    if (c is ZenroLor.SwilFlexGrid)
+                    if (c is ZenroLor.BrironexFlexGrid)
                     {
-                        ctrl = (ZenroLor.SwilFlexGrid)c;
+                        ctrl = (ZenroLor.BrironexFlexGrid)c;
 
 
                         // The printed title follows the selected tab; the cancel tab sets no title
@@ -730,12 +730,12 @@ namespace Dravevo.Reports
             if (this.tabCheckList.TabPages.Count > 0)
             {
                 System.Windows.Forms.Control.ControlCollection ctrlCollection = this.tabCheckList.TabPages[this.tabCheckList.SelectedIndex].Controls;
-                ZenroLor.SwilFlexGrid ctrl;
+                ZenroLor.BrironexFlexGrid ctrl;
                 foreach (System.Windows.Forms.Control c in ctrlCollection)
                 {
-                    if (c is ZenroLor.SwilFlexGrid)
+                    if (c is ZenroLor.BrironexFlexGrid)
                     {
-                        ctrl = (ZenroLor.SwilFlexGrid)c;
+                        ctrl = (ZenroLor.BrironexFlexGrid)c;
                         // Same title choice as PrintData; the title is also passed to SendData as
                         // the report name.
                         if (this.tabCheckList.SelectedTab == tabCheckList.TabPages["tcpInvoiceDetail"])
@@ -815,9 +815,9 @@ namespace Dravevo.Reports
 		{
 			// Graphs only a grid that is the active control; the grid is remembered in
 			// objCurrentGrid so CloseGraph can show and focus it again.
-			if(this.ActiveControl.GetType()==typeof(ZenroLor.SwilFlexGrid))
+			if(this.ActiveControl.GetType()==typeof(ZenroLor.BrironexFlexGrid))
 			{
-				this.objCurrentGrid = (ZenroLor.SwilFlexGrid)this.ActiveControl;
+				this.objCurrentGrid = (ZenroLor.BrironexFlexGrid)this.ActiveControl;
 				SetGraphData(this.objCurrentGrid);
                 // The tab control is hidden only when the graph is newly shown, so the chart can
                 // take its place.

@@ -23,7 +23,7 @@ namespace Dravevo.Reports
     {
         private System.ComponentModel.IContainer components;
         private wsGetDailyPurchReport objwsGetDailyPurchReport;
-        public SwilCheckBoxHost SrWiseTotal;
+        public BrironexCheckBoxHost SrWiseTotal;
         protected override void Dispose(bool disposing)
         {
             if (disposing && components != null)
@@ -67,7 +67,7 @@ namespace Dravevo.Reports
             ReportName = "Daily Purchase Report";
             base.SetFormLoad();
             btnSeries.TranAlias = "'PINV','PDRN'";
-            SrWiseTotal = (SwilCheckBoxHost)rbnBase.Tabs["rtabHome"].Groups["rgb1"].Items["SeriesWiseTotal"];
+            SrWiseTotal = (BrironexCheckBoxHost)rbnBase.Tabs["rtabHome"].Groups["rgb1"].Items["SeriesWiseTotal"];
             if (ViewType == 'R')
             {
                 fdgRpt.Rows.Count = 2;

@@ -22,7 +22,7 @@ namespace Dravevo.Reports
         private char TrnType;
         public frmDailyRpt(string TrnType)
         {
-            this.TrnType = BrironexConvert.ToChar(TrnType);
+            this.TrnType = SwilConvert.ToChar(TrnType);
             IsSetColumn = false;
             InitializeComponent();
         }
@@ -30,7 +30,7 @@ namespace Dravevo.Reports
 
         public frmDailyRpt(object Tag, string TrnType)
         {
-            this.TrnType = BrironexConvert.ToChar(TrnType);
+            this.TrnType = SwilConvert.ToChar(TrnType);
             IsSetColumn = false;
             InitializeComponent();
             this.Tag = Tag;
@@ -49,7 +49,7 @@ namespace Dravevo.Reports
             {
                 // The same row date goes in as both the from and the to date, so the bill report
                 // is limited to that one day and to the row's series.
-                frmSalesBillRpt fSalesBill = new frmSalesBillRpt(TrnType.ToString(), true, true, BrironexConvert.ToDateTime(fdgRpt.Rows[fdgRpt.Row]["EntryDate"]), BrironexConvert.ToDateTime(fdgRpt.Rows[fdgRpt.Row]["EntryDate"]), BrironexConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["FKSeriesID"]));
+                frmSalesBillRpt fSalesBill = new frmSalesBillRpt(TrnType.ToString(), true, true, SwilConvert.ToDateTime(fdgRpt.Rows[fdgRpt.Row]["EntryDate"]), SwilConvert.ToDateTime(fdgRpt.Rows[fdgRpt.Row]["EntryDate"]), SwilConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["FKSeriesID"]));
                 fSalesBill.MdiParent = SystemClass.General.gblMainForm;
                 fSalesBill.IsOnDoubleClick = true;
                 fSalesBill.Show();
@@ -484,7 +484,7 @@ namespace Dravevo.Reports
                 objReport.c1Report1.Sections.Header.Fields["__HdrField1"].Subreport.DataSource.Recordset = dsHeader.Tables[0];
             for (int i = 0; i < dtColList.Rows.Count; i++)
             {
-                if (!BrironexConvert.ToBoolean(dtColList.Rows[i]["Visible"]))
+                if (!SwilConvert.ToBoolean(dtColList.Rows[i]["Visible"]))
                 {
                     // A column is shifted only when its header label and its detail control both
                     // exist; the hidden column must have both a "Lbl" and a "Ctl" field for its

@@ -20,7 +20,7 @@ namespace Dravevo.Reports
     public class frmDailySalesReport : ReportBase.frmReportBase
     {
         wsDailySalesReport objwsGetDailySalesReport;
-        public SwilCheckBoxHost SrWiseTotal;
+        public BrironexCheckBoxHost SrWiseTotal;
         private System.ComponentModel.IContainer components;
         public frmDailySalesReport()
         {
@@ -42,7 +42,7 @@ namespace Dravevo.Reports
 
             // The ribbon item is looked up by tab, group and item key; renaming any of these in
             // the ribbon breaks this cast at load.
-            SrWiseTotal = (SwilCheckBoxHost)rbnBase.Tabs["rtabHome"].Groups["rgb1"].Items["SeriesWiseTotal"];
+            SrWiseTotal = (BrironexCheckBoxHost)rbnBase.Tabs["rtabHome"].Groups["rgb1"].Items["SeriesWiseTotal"];
             if (ViewType == 'R')
             {
                 // The row view needs two fixed rows: row 0 for group captions and row 1 for

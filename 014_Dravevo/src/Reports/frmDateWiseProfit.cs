@@ -40,7 +40,7 @@ namespace Dravevo.Reports
 
             // TranAlias is a quoted, comma-separated list such as 'SINV','SCRN', which suggests it
             // is placed inside a query list. The quotes must be kept.
-            if (GeneralClass.BrironexConvert.ToBoolean(DeductReturn.Checked))
+            if (GeneralClass.SwilConvert.ToBoolean(DeductReturn.Checked))
             {
                 btnSeries.TranAlias = "'" + GeneralClass.enumEntity.SINV.ToString() + "','" + GeneralClass.enumEntity.SCRN.ToString() + "'";
             }
@@ -55,7 +55,7 @@ namespace Dravevo.Reports
 
         private void DeductRet_CheckedChanged(object sender, EventArgs e)
         {
-            if (GeneralClass.BrironexConvert.ToBoolean(DeductReturn.Checked))
+            if (GeneralClass.SwilConvert.ToBoolean(DeductReturn.Checked))
             {
                 btnSeries.TranAlias = "'" + GeneralClass.enumEntity.SINV.ToString() + "','" + GeneralClass.enumEntity.SCRN.ToString() + "'";
             }

@@ -126,7 +126,7 @@ namespace Dravevo.Reports {
                 ReportName = "Excess Stock Max Wise";
                 // The third argument is the negation of the purchase-return flag, so the server
                 // call differs when the form is opened to pick returns.
-                dsReport = objRpt.wsExcessStockRpt(strFilterProduct, strFilterLocation, !(FromPurchaseRtn), BrironexConvert.ToDecimal(txtDumpPer.Text), strFilterManufacturer, OrderString, chkNillExcessStock.Checked);
+                dsReport = objRpt.wsExcessStockRpt(strFilterProduct, strFilterLocation, !(FromPurchaseRtn), SwilConvert.ToDecimal(txtDumpPer.Text), strFilterManufacturer, OrderString, chkNillExcessStock.Checked);
             }
             #endregion
             #region "Excess Stock Sales Wise"
@@ -286,7 +286,7 @@ namespace Dravevo.Reports {
                 if (fdgRpt.Cols[fdgRpt.Col].Name == "Select") {
                     // The first data row's tick decides the new state for all rows.
                     // Double-clicking the Select column flips every row to the opposite of row 1.
-                    bool IsChecked = BrironexConvert.ToBoolean(fdgRpt.Rows[1]["Select"]);
+                    bool IsChecked = SwilConvert.ToBoolean(fdgRpt.Rows[1]["Select"]);
                     for (int ctr = 1; ctr < fdgRpt.Rows.Count; ctr++) {
                         fdgRpt.Rows[ctr]["Select"] = !(IsChecked);
                     }
@@ -302,15 +302,15 @@ namespace Dravevo.Reports {
         void AutoGenerateCommitted() {
             // "M" and "L" are the value codes of the two combo entries. Sales basis needs the date
             // range, and max-stock basis disables it.
-            if (BrironexConvert.ToString(cboAutoGenerate.SelectedValue) == "L") {
+            if (SwilConvert.ToString(cboAutoGenerate.SelectedValue) == "L") {
                 rgbDateRange.Enabled = true;
                 dtpFromDate.Visible = true;
                 dtpToDate.Visible = true;
             }
-            if (BrironexConvert.ToString(cboAutoGenerate.SelectedValue) == "M") {
+            if (SwilConvert.ToString(cboAutoGenerate.SelectedValue) == "M") {
                 rgbDateRange.Enabled = false;
             }
-            if (BrironexConvert.ToString(cboAutoGenerate.SelectedValue) == "A" || BrironexConvert.ToString(cboAutoGenerate.SelectedValue) == "C" || BrironexConvert.ToString(cboAutoGenerate.SelectedValue) == "I") {
+            if (SwilConvert.ToString(cboAutoGenerate.SelectedValue) == "A" || SwilConvert.ToString(cboAutoGenerate.SelectedValue) == "C" || SwilConvert.ToString(cboAutoGenerate.SelectedValue) == "I") {
                 rgbDateRange.Visible = true;
                 dtpFromDate.Visible = true;
                 dtpToDate.Visible = true;
@@ -367,16 +367,16 @@ namespace Dravevo.Reports {
             // The web call is made only for a range that runs forward. IsValidDate tells the base
             // form whether the view succeeded.
             if (dtpFromDate.Value <= dtpToDate.Value) {
-                dsReport = objRpt.wsLSaleBasReorderRpt(dtpFromDate.Value, dtpToDate.Value, strFilterProduct, strFilterLocation, BrironexConvert.ToDecimal(txtDumpPer.Text), strFilterManufacturer, OrderString);
+                dsReport = objRpt.wsLSaleBasReorderRpt(dtpFromDate.Value, dtpToDate.Value, strFilterProduct, strFilterLocation, SwilConvert.ToDecimal(txtDumpPer.Text), strFilterManufacturer, OrderString);
                 if (chkCurQty.Checked) {
                     // Excess is recomputed here as a DataColumn expression, so it follows the
                     // multiplier on every view. With stock 50, sales 10 and multiplier 3,
                     // deducting current stock gives 50 - (10 * 3) = 20.
-                    dsReport.Tables[0].Columns["Qty"].Expression = "[Stock(Unit1)]-([Sales Qty]*" + BrironexConvert.ToInt16(txtSalesQty.Text) + ")";
+                    dsReport.Tables[0].Columns["Qty"].Expression = "[Stock(Unit1)]-([Sales Qty]*" + SwilConvert.ToInt16(txtSalesQty.Text) + ")";
                 } else {
                     // Without deduction the column holds only the multiple of sales. With sales 10
                     // and multiplier 3 it is 30, whatever the stock.
-                    dsReport.Tables[0].Columns["Qty"].Expression = "([Sales Qty]*" + BrironexConvert.ToInt16(txtSalesQty.Text) + ")";
+                    dsReport.Tables[0].Columns["Qty"].Expression = "([Sales Qty]*" + SwilConvert.ToInt16(txtSalesQty.Text) + ")";
                 }
                 DataRow[] Drw;
                 // When nil excess is included, the only test is that sales are below stock.

@@ -93,7 +93,7 @@ namespace Dravevo.Reports
             for (int i = 0; i < dgParty.RowCount; i++)
             {
                 dgParty.Row = i;
-                if (BrironexConvert.ToBoolean(dgParty.Columns["Selected"].Value) == true)
+                if (SwilConvert.ToBoolean(dgParty.Columns["Selected"].Value) == true)
                 {
                     dgParty.Columns["Selected"].Value = false;
                 }
@@ -681,7 +681,7 @@ namespace Dravevo.Reports
                             {
                                 if (t.Checked == true)
                                 {
-                                    CategoryTree = CategoryTree + "," + BrironexConvert.ToString(t.Tag);
+                                    CategoryTree = CategoryTree + "," + SwilConvert.ToString(t.Tag);
                                 }
                             }
                             // Drops the leading comma. For example, tags 3 and 7 give ",3,7" and
@@ -697,7 +697,7 @@ namespace Dravevo.Reports
                             {
                                 if (t.Checked == true)
                                 {
-                                    MarketingTree = MarketingTree + "," + BrironexConvert.ToString(t.Tag);
+                                    MarketingTree = MarketingTree + "," + SwilConvert.ToString(t.Tag);
                                 }
                             }
                             if (MarketingTree.Length > 0)
@@ -710,7 +710,7 @@ namespace Dravevo.Reports
                             {
                                 if (t.Checked == true)
                                 {
-                                    BrandTree = BrandTree + "," + BrironexConvert.ToString(t.Tag);
+                                    BrandTree = BrandTree + "," + SwilConvert.ToString(t.Tag);
                                 }
                             }
                             if (BrandTree.Length > 0)
@@ -723,7 +723,7 @@ namespace Dravevo.Reports
                             {
                                 if (t.Checked == true)
                                 {
-                                    AttributeTree = AttributeTree + "," + BrironexConvert.ToString(t.Tag);
+                                    AttributeTree = AttributeTree + "," + SwilConvert.ToString(t.Tag);
                                 }
                             }
                             if (AttributeTree.Length > 0)
@@ -736,7 +736,7 @@ namespace Dravevo.Reports
                             {
                                 if (t.Checked == true)
                                 {
-                                    ProductTree = ProductTree + "," + BrironexConvert.ToString(t.Tag);
+                                    ProductTree = ProductTree + "," + SwilConvert.ToString(t.Tag);
                                 }
                             }
                             if (ProductTree.Length > 0)
@@ -749,7 +749,7 @@ namespace Dravevo.Reports
                             {
                                 if (t.Checked == true)
                                 {
-                                    StrengthTree = StrengthTree + "," + BrironexConvert.ToString(t.Tag);
+                                    StrengthTree = StrengthTree + "," + SwilConvert.ToString(t.Tag);
                                 }
                             }
                             if (StrengthTree.Length > 0)
@@ -762,7 +762,7 @@ namespace Dravevo.Reports
                             {
                                 if (t.Checked == true)
                                 {
-                                    DescriptionTree = DescriptionTree + "," + BrironexConvert.ToString(t.Tag);
+                                    DescriptionTree = DescriptionTree + "," + SwilConvert.ToString(t.Tag);
                                 }
                             }
                             if (DescriptionTree.Length > 0)
@@ -775,7 +775,7 @@ namespace Dravevo.Reports
                             {
                                 if (t.Checked == true)
                                 {
-                                    RegionTree = RegionTree + "," + BrironexConvert.ToString(t.Tag);
+                                    RegionTree = RegionTree + "," + SwilConvert.ToString(t.Tag);
                                 }
                             }
                             if (RegionTree.Length > 0)
@@ -788,7 +788,7 @@ namespace Dravevo.Reports
                             {
                                 if (t.Checked == true)
                                 {
-                                    AreaTree = AreaTree + "," + BrironexConvert.ToString(t.Tag);
+                                    AreaTree = AreaTree + "," + SwilConvert.ToString(t.Tag);
                                 }
                             }
                             if (AreaTree.Length > 0)
@@ -801,7 +801,7 @@ namespace Dravevo.Reports
                             {
                                 if (t.Checked == true)
                                 {
-                                    StationTree = StationTree + "," + BrironexConvert.ToString(t.Tag);
+                                    StationTree = StationTree + "," + SwilConvert.ToString(t.Tag);
                                 }
                             }
                             if (StationTree.Length > 0)
@@ -814,7 +814,7 @@ namespace Dravevo.Reports
                             {
                                 if (t.Checked == true)
                                 {
-                                    LocalityTree = LocalityTree + "," + BrironexConvert.ToString(t.Tag);
+                                    LocalityTree = LocalityTree + "," + SwilConvert.ToString(t.Tag);
                                 }
                             }
                             if (LocalityTree.Length > 0)
@@ -827,7 +827,7 @@ namespace Dravevo.Reports
                             {
                                 if (t.Checked == true)
                                 {
-                                    AcGroupTree = AcGroupTree + "," + BrironexConvert.ToString(t.Tag);
+                                    AcGroupTree = AcGroupTree + "," + SwilConvert.ToString(t.Tag);
                                 }
                             }
                             if (AcGroupTree.Length > 0)
@@ -840,7 +840,7 @@ namespace Dravevo.Reports
                             {
                                 if (t.Checked == true)
                                 {
-                                    ReferByTree = ReferByTree + "," + BrironexConvert.ToString(t.Tag);
+                                    ReferByTree = ReferByTree + "," + SwilConvert.ToString(t.Tag);
                                 }
                             }
                             if (ReferByTree.Length > 0)
@@ -853,7 +853,7 @@ namespace Dravevo.Reports
                             {
                                 if (t.Checked == true)
                                 {
-                                    DepartmentTree = DepartmentTree + "," + BrironexConvert.ToString(t.Tag);
+                                    DepartmentTree = DepartmentTree + "," + SwilConvert.ToString(t.Tag);
                                 }
                             }
                             if (DepartmentTree.Length > 0)
@@ -883,11 +883,11 @@ namespace Dravevo.Reports
                 int i = 0;
                 foreach (DataRow dr in dtAttribute.Rows)
                 {
-                    tvParty.Nodes[NodeName].Nodes.Add(BrironexConvert.ToString(dr[1]));
-                    tvParty.Nodes[NodeName].Nodes[i].Tag = BrironexConvert.ToString(dr[0]);
+                    tvParty.Nodes[NodeName].Nodes.Add(SwilConvert.ToString(dr[1]));
+                    tvParty.Nodes[NodeName].Nodes[i].Tag = SwilConvert.ToString(dr[0]);
                     // Setting Checked here raises AfterCheck, so a ticked child also ticks its
                     // parent.
-                    tvParty.Nodes[NodeName].Nodes[i].Checked = BrironexConvert.ToBoolean(dr["Selected"]);
+                    tvParty.Nodes[NodeName].Nodes[i].Checked = SwilConvert.ToBoolean(dr["Selected"]);
                     i++;
                 }
                 tvParty.Nodes[NodeName].Expand();

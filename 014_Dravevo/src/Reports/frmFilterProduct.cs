@@ -23,7 +23,7 @@ namespace Dravevo.Reports
         wsTrekkerWinServices.wsReports objReports = new wsTrekkerWinServices.wsReports();
         wsTrekkerWinServices.wsVendorServices objVendor = new wsTrekkerWinServices.wsVendorServices();
 
-        ZenroLor.SwilTreeView tvLocation;
+        ZenroLor.BrironexTreeView tvLocation;
         DataSet dsLocation = new DataSet();
         DataSet dsFilterAttribute = new DataSet();
         public DataSet dsProduct = new DataSet();
@@ -31,7 +31,7 @@ namespace Dravevo.Reports
         public string strFilterLocationIDs = "";
         public string strFilterLocations = "";
         public long VendorID;
-        public ZenroLor.SwilLabel LblFilterLoacation = new SwilLabel();
+        public ZenroLor.BrironexLabel LblFilterLoacation = new BrironexLabel();
         public frmFilterProduct()
         {
             InitializeComponent();
@@ -40,7 +40,7 @@ namespace Dravevo.Reports
         /// Takes over a footer label owned by the caller, so setFilterString later writes the
         /// location summary straight into that label.
         /// </summary>
-        public frmFilterProduct(SwilLabel lblFooter)
+        public frmFilterProduct(BrironexLabel lblFooter)
         {
             InitializeComponent();
             // Copies the default label's state onto the caller's label before swapping the
@@ -234,7 +234,7 @@ namespace Dravevo.Reports
             System.Windows.Forms.TreeNode treeNode7 = new System.Windows.Forms.TreeNode("Description");
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmFilterProduct));
             System.Windows.Forms.TreeNode treeNode8 = new System.Windows.Forms.TreeNode("Location");
-            this.tvLocation = new SwilTreeView(this.components);
+            this.tvLocation = new BrironexTreeView(this.components);
             this.SuspendLayout();
             // 
             // tvParty

@@ -12,11 +12,11 @@ namespace Dravevo.Reports
     /// Read-only report of transactions whose unique item IDs disagree; double-clicking a row opens
     /// that transaction.
     /// </summary>
-    public class frmGetUniqueIDDiff : Custom_Controls.SwilForm
+    public class frmGetUniqueIDDiff : Custom_Controls.BrironexForm
     {
         private System.ComponentModel.IContainer components;
-        private ZenroLor.SwilTrueDbGrid dgReport;
-        private ZenroLor.SwilButton btnRefresh;
+        private ZenroLor.BrironexTrueDbGrid dgReport;
+        private ZenroLor.BrironexButton btnRefresh;
 
         wsUniqueIDQry objIniqueId = new wsUniqueIDQry();
         DataSet dsReport = new DataSet();
@@ -104,8 +104,8 @@ namespace Dravevo.Reports
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmGetUniqueIDDiff));
-            this.dgReport = new ZenroLor.SwilTrueDbGrid();
-            this.btnRefresh = new ZenroLor.SwilButton(this.components);
+            this.dgReport = new ZenroLor.BrironexTrueDbGrid();
+            this.btnRefresh = new ZenroLor.BrironexButton(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.dgReport)).BeginInit();
             this.SuspendLayout();
             // 

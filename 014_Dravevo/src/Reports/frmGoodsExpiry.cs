@@ -24,17 +24,17 @@ namespace Dravevo.Reports
     public class frmGoodsExpiry : frmReportBase
     {
         #region Global Variables
-        public SwilCheckBoxHost PrintLot ;
-        public SwilCheckBoxHost NilStock;
+        public BrironexCheckBoxHost PrintLot ;
+        public BrironexCheckBoxHost NilStock;
         wsExpiryDtl objwsExpiryDtl;
-        public SwilRibbonGroup rgbProduct;
+        public BrironexRibbonGroup rgbProduct;
         public bool IsFromAlert;
         private DateTime ToDate;
         private bool IsTran;
         public bool IsUpdate;
-        private SwilRibbonGroup rgbUpdate;
-        private SwilButtonHost rbtnUpdate;
-        private SwilButtonHost rbtnVendorFilter;
+        private BrironexRibbonGroup rgbUpdate;
+        private BrironexButtonHost rbtnUpdate;
+        private BrironexButtonHost rbtnVendorFilter;
         private DataTable dtLocationFilter;
         private System.ComponentModel.IContainer components;
 
@@ -80,10 +80,10 @@ namespace Dravevo.Reports
             ReportName = "Expiry Detail";
             // The ribbon items are looked up by name in groups rgb2 and rgb1 of the selected tab,
             // so those names must match the ribbon layout or the casts fail.
-            PrintLot = (SwilCheckBoxHost)rbnBase.SelectedTab.Groups["rgb2"].Items["chkPrintLot"];
+            PrintLot = (BrironexCheckBoxHost)rbnBase.SelectedTab.Groups["rgb2"].Items["chkPrintLot"];
             PrintLot.Click += new EventHandler(chkPrintLot_Click);
-            NilStock =(SwilCheckBoxHost)rbnBase.SelectedTab.Groups["rgb2"].Items["NilStockLots"];
-            rbtnVendorFilter =(SwilButtonHost)rbnBase.SelectedTab.Groups["rgb1"].Items["VendorFilter"];
+            NilStock =(BrironexCheckBoxHost)rbnBase.SelectedTab.Groups["rgb2"].Items["NilStockLots"];
+            rbtnVendorFilter =(BrironexButtonHost)rbnBase.SelectedTab.Groups["rgb1"].Items["VendorFilter"];
             
             base.SetFormLoad();
             dtpFromDate.ValueIsNull = true;
@@ -92,8 +92,8 @@ namespace Dravevo.Reports
             // locked, so the picked rows are always lot-level with stock.
             if (IsTran)
             {
-                rgbUpdate = new SwilRibbonGroup("rgbUpdate", "");
-                rbtnUpdate = new SwilButtonHost("rbtnUpdate", "Update");
+                rgbUpdate = new BrironexRibbonGroup("rgbUpdate", "");
+                rbtnUpdate = new BrironexButtonHost("rbtnUpdate", "Update");
                 rbtnUpdate.Click += new EventHandler(rbtnUpdate_Click);
 
                 rtabHome.Groups.Add(rgbUpdate);
@@ -229,7 +229,7 @@ namespace Dravevo.Reports
 
         private void SetReportHeader()
         {
-            rgbProduct = (SwilRibbonGroup)rbnBase.SelectedTab.Groups["rgbProduct"];
+            rgbProduct = (BrironexRibbonGroup)rbnBase.SelectedTab.Groups["rgbProduct"];
             // A non-empty product group caption prefixes the title, giving e.g. "Brand Wise Expiry
             // Detail". ReportName is taken before the header text is appended.
             if (rgbProduct.Text != "")

@@ -23,11 +23,11 @@ namespace Dravevo.Reports
     private RadioButton optBar;
     private RadioButton optPie;
     private RadioButton optArea;
-    private SwilLabel lblSetXAxis;
-    private SwilCheckedListBox chklbSetXAxis;
-    private SwilLabel lblSetYAxis;
-    private SwilCheckedListBox chklbSetYaxis;
-    private SwilButton btnView;
+    private BrironexLabel lblSetXAxis;
+    private BrironexCheckedListBox chklbSetXAxis;
+    private BrironexLabel lblSetYAxis;
+    private BrironexCheckedListBox chklbSetYaxis;
+    private BrironexButton btnView;
 
     public frmGraph()
     {
@@ -160,11 +160,11 @@ namespace Dravevo.Reports
       this.optBar = new RadioButton();
       this.optPie = new RadioButton();
       this.optArea = new RadioButton();
-      this.lblSetXAxis = new SwilLabel(this.components);
-      this.chklbSetXAxis = new SwilCheckedListBox(this.components);
-      this.lblSetYAxis = new SwilLabel(this.components);
-      this.chklbSetYaxis = new SwilCheckedListBox(this.components);
-      this.btnView = new SwilButton(this.components);
+      this.lblSetXAxis = new BrironexLabel(this.components);
+      this.chklbSetXAxis = new BrironexCheckedListBox(this.components);
+      this.lblSetYAxis = new BrironexLabel(this.components);
+      this.chklbSetYaxis = new BrironexCheckedListBox(this.components);
+      this.btnView = new BrironexButton(this.components);
       ((ISupportInitialize) this.chtStores).BeginInit();
       ((ISupportInitialize) this.c1Chart).BeginInit();
       this.grpChartTypes.SuspendLayout();

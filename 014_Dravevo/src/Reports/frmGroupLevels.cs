@@ -12,7 +12,7 @@ namespace Dravevo.Reports
     using System.Windows.Forms;
     using Dravevo;
 
-    public class frmGroupLevels : SwilForm
+    public class frmGroupLevels : BrironexForm
     {
         public string GroupByParty = "";
         public string GroupByProduct = "";
@@ -22,25 +22,25 @@ namespace Dravevo.Reports
         private string[] arrGroupByParty;
         private string[] arrGroupByProduct;
         private IContainer components;
-        private SwilButton btnCancel;
-        private SwilButton btnOK;
-        private SwilButton btnRefresh;
-        private SwilComboBox cboGrpCustByLevel1;
-        private SwilComboBox cboGrpCustByLevel2;
-        private SwilComboBox cboGrpCustByLevel3;
-        private SwilComboBox cboGrpCustByLevel4;
-        public SwilComboBox cboGrpProdByLevel1;
-        public SwilComboBox cboGrpProdByLevel2;
-        public SwilComboBox cboGrpProdByLevel3;
-        public SwilComboBox cboGrpProdByLevel4;
+        private BrironexButton btnCancel;
+        private BrironexButton btnOK;
+        private BrironexButton btnRefresh;
+        private BrironexComboBox cboGrpCustByLevel1;
+        private BrironexComboBox cboGrpCustByLevel2;
+        private BrironexComboBox cboGrpCustByLevel3;
+        private BrironexComboBox cboGrpCustByLevel4;
+        public BrironexComboBox cboGrpProdByLevel1;
+        public BrironexComboBox cboGrpProdByLevel2;
+        public BrironexComboBox cboGrpProdByLevel3;
+        public BrironexComboBox cboGrpProdByLevel4;
         private DataTable dtGroupByParty = new DataTable();
         private DataTable dtGroupByProduct = new DataTable();
-        private SwilLabel lblGroupCustomer;
-        private SwilLabel lblGroupProduct;
-        private SwilLabel lblLevel1;
-        private SwilLabel lblLevel2;
-        private SwilLabel lblLevel3;
-        private SwilLabel lblLevel4;
+        private BrironexLabel lblGroupCustomer;
+        private BrironexLabel lblGroupProduct;
+        private BrironexLabel lblLevel1;
+        private BrironexLabel lblLevel2;
+        private BrironexLabel lblLevel3;
+        private BrironexLabel lblLevel4;
 
         public frmGroupLevels()
         {
@@ -284,23 +284,23 @@ namespace Dravevo.Reports
         {
             this.components = new Container();
             ComponentResourceManager resources = new ComponentResourceManager(typeof(frmGroupLevels));
-            this.lblGroupCustomer = new SwilLabel(this.components);
-            this.lblGroupProduct = new SwilLabel(this.components);
-            this.lblLevel1 = new SwilLabel(this.components);
-            this.lblLevel2 = new SwilLabel(this.components);
-            this.lblLevel3 = new SwilLabel(this.components);
-            this.lblLevel4 = new SwilLabel(this.components);
-            this.cboGrpCustByLevel1 = new SwilComboBox(this.components);
-            this.cboGrpCustByLevel2 = new SwilComboBox(this.components);
-            this.cboGrpCustByLevel3 = new SwilComboBox(this.components);
-            this.cboGrpCustByLevel4 = new SwilComboBox(this.components);
-            this.cboGrpProdByLevel4 = new SwilComboBox(this.components);
-            this.cboGrpProdByLevel3 = new SwilComboBox(this.components);
-            this.cboGrpProdByLevel2 = new SwilComboBox(this.components);
-            this.cboGrpProdByLevel1 = new SwilComboBox(this.components);
-            this.btnOK = new SwilButton(this.components);
-            this.btnCancel = new SwilButton(this.components);
-            this.btnRefresh = new SwilButton(this.components);
+            this.lblGroupCustomer = new BrironexLabel(this.components);
+            this.lblGroupProduct = new BrironexLabel(this.components);
+            this.lblLevel1 = new BrironexLabel(this.components);
+            this.lblLevel2 = new BrironexLabel(this.components);
+            this.lblLevel3 = new BrironexLabel(this.components);
+            this.lblLevel4 = new BrironexLabel(this.components);
+            this.cboGrpCustByLevel1 = new BrironexComboBox(this.components);
+            this.cboGrpCustByLevel2 = new BrironexComboBox(this.components);
+            this.cboGrpCustByLevel3 = new BrironexComboBox(this.components);
+            this.cboGrpCustByLevel4 = new BrironexComboBox(this.components);
+            this.cboGrpProdByLevel4 = new BrironexComboBox(this.components);
+            this.cboGrpProdByLevel3 = new BrironexComboBox(this.components);
+            this.cboGrpProdByLevel2 = new BrironexComboBox(this.components);
+            this.cboGrpProdByLevel1 = new BrironexComboBox(this.components);
+            this.btnOK = new BrironexButton(this.components);
+            this.btnCancel = new BrironexButton(this.components);
+            this.btnRefresh = new BrironexButton(this.components);
             ((ISupportInitialize) this.cboGrpCustByLevel1).BeginInit();
             ((ISupportInitialize) this.cboGrpCustByLevel2).BeginInit();
             ((ISupportInitialize) this.cboGrpCustByLevel3).BeginInit();
@@ -792,7 +792,7 @@ namespace Dravevo.Reports
         /// levels above it. Which branch runs depends on the digit in the combo's Name, so the
         /// combo names must keep their level numbers.
         /// </summary>
-        private void SetCustGroupByDropDown(SwilComboBox cboGroupBy)
+        private void SetCustGroupByDropDown(BrironexComboBox cboGroupBy)
         {
             string str = "";
             if (this.PartyType == 'C')
@@ -892,7 +892,7 @@ namespace Dravevo.Reports
         /// Fills one product combo with the unchosen items. Once any earlier level holds
         /// Size/Strength, Batch/Color or MRP/Lot, the later levels offer only those three items.
         /// </summary>
-        private void SetProdGroupByDropDown(SwilComboBox cboGroupBy)
+        private void SetProdGroupByDropDown(BrironexComboBox cboGroupBy)
         {
             cboGroupBy.ClearItems();
             cboGroupBy.DataMode = DataModeEnum.AddItem;

@@ -13,7 +13,7 @@ namespace Dravevo.Reports
     {
         wsTrekkerWinServices.Reports.wsGroupWiseSTK objwsGroupWiseSTK;
         Dravevo.Custom_Controls.cboSeriesHost Series;
-        ZenroLor.SwilComboBoxHost RptType;
+        ZenroLor.BrironexComboBoxHost RptType;
         #region Constructor
         public frmGroupWiseSTK()
         {
@@ -37,7 +37,7 @@ namespace Dravevo.Reports
             // Series list is restricted to the "CSTK" transaction alias.
             Series = (Dravevo.Custom_Controls.cboSeriesHost)((C1.Win.C1Ribbon.C1Ribbon)rbnBase).SelectedTab.Groups["rgb2"].Items["SeriesID"];
             Series.TranAlias = "CSTK";
-            RptType = (ZenroLor.SwilComboBoxHost)((C1.Win.C1Ribbon.C1Ribbon)rbnBase).SelectedTab.Groups["rgb1"].Items["ReportType"];
+            RptType = (ZenroLor.BrironexComboBoxHost)((C1.Win.C1Ribbon.C1Ribbon)rbnBase).SelectedTab.Groups["rgb1"].Items["ReportType"];
         }
 
         public override void SetForm()

@@ -132,7 +132,7 @@ namespace Dravevo.Reports
                 // ticked, all rows end up unticked, so a mixed column becomes uniform.
                 if (fdgRpt.Cols[fdgRpt.Col].Name == "IsReceived" && fdgRpt.Rows.Count > 1)
                 {
-                    bool bolIsReceived = BrironexConvert.ToBoolean(fdgRpt.Rows[1]["IsReceived"]);
+                    bool bolIsReceived = SwilConvert.ToBoolean(fdgRpt.Rows[1]["IsReceived"]);
                     for (int Cnt = 1; Cnt < fdgRpt.Rows.Count;Cnt++)
                         fdgRpt.Rows[Cnt]["IsReceived"] = !bolIsReceived;
                     fdgRpt.Update();
@@ -171,7 +171,7 @@ namespace Dravevo.Reports
                 // Opens the selected row's transfer (form "LTRI") using its series and PKTIID. Row
                 // is -1 when nothing is selected.
                 if(fdgRpt.Row >= 0)
-                    UIFunctions.NewOpenForm("LTRI", BrironexConvert.ToInt64(fdgRpt.Cols["FKSeriesID"][fdgRpt.Row]), BrironexConvert.ToInt64(fdgRpt.Cols["PKTIID"][fdgRpt.Row]), 0, false);
+                    UIFunctions.NewOpenForm("LTRI", SwilConvert.ToInt64(fdgRpt.Cols["FKSeriesID"][fdgRpt.Row]), SwilConvert.ToInt64(fdgRpt.Cols["PKTIID"][fdgRpt.Row]), 0, false);
             }
             else
             {

@@ -76,13 +76,13 @@ namespace Dravevo.Reports
             if (dsReport != null && dsReport.Tables.Count > 0 && dsReport.Tables[0].Rows.Count > 0 && this.fdgRpt.Rows.Count - this.fdgRpt.Rows.Fixed > 0 && this.fdgRpt.Row > fdgRpt.Rows.Fixed - 1)
             {
                 DataRow dr = ((DataRowView)(this.fdgRpt.Rows[this.fdgRpt.Row].DataSource)).Row;
-                if (BrironexConvert.ToInt64(dr["ID"]) != 0)
+                if (SwilConvert.ToInt64(dr["ID"]) != 0)
                 {
                     try
                     {
                         // The document type is always "LTRI". Errors while opening are discarded,
                         // so a failed open leaves the report as it is.
-                        UIFunctions.OpenFormFromMainPage("LTRI", BrironexConvert.ToInt64(dr["FKSeriesID"]), BrironexConvert.ToInt64(dr["ID"]), 0);
+                        UIFunctions.OpenFormFromMainPage("LTRI", SwilConvert.ToInt64(dr["FKSeriesID"]), SwilConvert.ToInt64(dr["ID"]), 0);
                     }
                     catch
                     {

@@ -5,7 +5,7 @@ namespace Dravevo.Reports
 {
     public partial class frmIndentRpt : frmReportbaseNew
     {
-        private ZenroLor.SwilCheckBoxHost chkShowPending;
+        private ZenroLor.BrironexCheckBoxHost chkShowPending;
 
         public frmIndentRpt()
         {
@@ -27,7 +27,7 @@ namespace Dravevo.Reports
 
         public override void SetFormLoad()
         {
-            chkShowPending = new ZenroLor.SwilCheckBoxHost("chkShowPending", "Show Only Pending", true);
+            chkShowPending = new ZenroLor.BrironexCheckBoxHost("chkShowPending", "Show Only Pending", true);
             ((C1.Win.C1Ribbon.RibbonGroup)this.rgbDateRange).Visible = true;
             ((C1.Win.C1Ribbon.RibbonGroup)this.rgb4).Items.Add(this.chkShowPending);
             ((C1.Win.C1Ribbon.RibbonGroup)this.rgb4).Visible = true;

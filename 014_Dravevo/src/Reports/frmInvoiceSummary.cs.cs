@@ -13,19 +13,19 @@ namespace Dravevo.Reports
     public class frmInvoiceSummary : ReportBase.frmReportBase
     {
         wsInvoiceSummary objwsInvoiceSummary = null;
-        SwilCheckBoxHost chkProductSummary;
-        SwilCheckBoxHost chkPrintSummaryProd;
-        SwilCheckBoxHost chkBillWise;
-        SwilCheckBoxHost chkPrintSummaryBillWise;
+        BrironexCheckBoxHost chkProductSummary;
+        BrironexCheckBoxHost chkPrintSummaryProd;
+        BrironexCheckBoxHost chkBillWise;
+        BrironexCheckBoxHost chkPrintSummaryBillWise;
         Custom_Controls.cboLRNoHost cboLRNo;
         Custom_Controls.cboNewEmployeeHost cboNewEmployee;
         Custom_Controls.cboCarrierHost cboCarrier;
-        SwilButtonHost btnLoadVoucher;
+        BrironexButtonHost btnLoadVoucher;
         Custom_Controls.btnInvoiceFilter btnInvoiceFilter;
         Custom_Controls.btnSalesPersonFilterHost btnSalesPerson;
-        SwilFlexGrid fdgPrintSummaryRpt = new SwilFlexGrid();
-        SwilFlexGrid fdgBillWiseRpt = new SwilFlexGrid();
-        SwilFlexGrid fdgProductSummaryRpt = new SwilFlexGrid();
+        BrironexFlexGrid fdgPrintSummaryRpt = new BrironexFlexGrid();
+        BrironexFlexGrid fdgBillWiseRpt = new BrironexFlexGrid();
+        BrironexFlexGrid fdgProductSummaryRpt = new BrironexFlexGrid();
         bool HeadClick = false;
         public string strFilterReferBy;
         public DataTable dtFilterLocation;
@@ -59,7 +59,7 @@ namespace Dravevo.Reports
 
         #region Dynamic True DBGrid with custom tabs
 
-        private SwilTabControl tabInvoiceSummary;
+        private BrironexTabControl tabInvoiceSummary;
         private string Transaction = "";
         public string strInvoiceID = "";
 
@@ -83,7 +83,7 @@ namespace Dravevo.Reports
         {
             base.CreateControls();
             this.SuspendLayout();
-            this.tabInvoiceSummary = new ZenroLor.SwilTabControl(this.components);
+            this.tabInvoiceSummary = new ZenroLor.BrironexTabControl(this.components);
             this.tabInvoiceSummary.Name = "tabInvoiceSummary";
             this.tabInvoiceSummary.SelectedIndex = 0;
             this.tabInvoiceSummary.SelectedIndexChanged += new EventHandler(tabInvoiceSummary_SelectedIndexChanged);
@@ -123,7 +123,7 @@ namespace Dravevo.Reports
              fdgBillWiseRpt.Name = "fdgBillWiseRpt";
             fdgBillWiseRpt.MouseUp += new MouseEventHandler(this.fdgRpt_MouseUp);
             fdgBillWiseRpt.Dock = DockStyle.Fill; 
-            fdgBillWiseRpt.CallDoubleClick += new SwilFlexGrid.MyEventHandlerOnDoubliCkick(fdgBillWiseRpt_CallDoubleClick);
+            fdgBillWiseRpt.CallDoubleClick += new BrironexFlexGrid.MyEventHandlerOnDoubliCkick(fdgBillWiseRpt_CallDoubleClick);
            
             fdgPrintSummaryRpt.Name = "fdgPrintSummaryRpt";
             fdgPrintSummaryRpt.MouseUp += new MouseEventHandler(this.fdgRpt_MouseUp);

@@ -44,7 +44,7 @@ namespace Dravevo.Reports
             DeductReturn.Click += new EventHandler(DeductRet_CheckedChanged);
             // With Deduct Return ticked, the series list also includes SCRN, so sales returns can
             // be deducted. Otherwise only SINV is listed.
-            if (BrironexConvert.ToBoolean(DeductReturn.Checked))
+            if (SwilConvert.ToBoolean(DeductReturn.Checked))
             {
                 btnSeries.TranAlias = "'SINV','SCRN'";
             }
@@ -59,7 +59,7 @@ namespace Dravevo.Reports
         private void DeductRet_CheckedChanged(object sender, EventArgs e)
         {
             
-            if (BrironexConvert.ToBoolean(DeductReturn.Checked))
+            if (SwilConvert.ToBoolean(DeductReturn.Checked))
             {
                 btnSeries.TranAlias = "'SINV','SCRN'";
             }
@@ -106,7 +106,7 @@ namespace Dravevo.Reports
             {
                 // This opens the source document, using TranName for the form and FKSeriesID and
                 // ID for the record.
-                UIFunctions.OpenFormFromMainPage(dr["TranName"].ToString(), BrironexConvert.ToInt64(dr["FKSeriesID"]), BrironexConvert.ToInt64(dr["ID"]), 0, false);
+                UIFunctions.OpenFormFromMainPage(dr["TranName"].ToString(), SwilConvert.ToInt64(dr["FKSeriesID"]), SwilConvert.ToInt64(dr["ID"]), 0, false);
             }
         }
        

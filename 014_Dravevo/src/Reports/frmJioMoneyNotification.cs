@@ -138,17 +138,17 @@ namespace Dravevo.Reports
             foreach (DataRow dtRow in dsReport.Tables[0].Rows)
             {
 
-                if (BrironexConvert.ToBoolean(dtRow["Select"]) == true)
+                if (SwilConvert.ToBoolean(dtRow["Select"]) == true)
                 {
                     // Only rows with exactly this TransType value are sent for refund. Other rows
                     // get an error dialog, and the loop carries on with the next row.
-                    if (BrironexConvert.ToString(dtRow["TransType"]) != "0000002000")
+                    if (SwilConvert.ToString(dtRow["TransType"]) != "0000002000")
                         GlobalError.Show("Transaction Not Valid For Refund", "JioMoney Refund Transaction", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, false);
                     else
                     {
                         // Every call sends the current global activation code, so that code must
                         // be up to date before each row's request.
-                        ResponseData = Transaction.RefundTransaction(General.gblstrJMMerchantID, General.gblstrJMTerminalID, BrironexConvert.ToString(dtRow["TransactionAmount"]), BrironexConvert.ToString(dtRow["Rrefno"]), "", "", "", General.gblstrJMActivationCode, "","","");
+                        ResponseData = Transaction.RefundTransaction(General.gblstrJMMerchantID, General.gblstrJMTerminalID, SwilConvert.ToString(dtRow["TransactionAmount"]), SwilConvert.ToString(dtRow["Rrefno"]), "", "", "", General.gblstrJMActivationCode, "","","");
 
                         // A reply may carry a replacement activation code. It is stored before the
                         // next row is processed, and then wsSetActivationCode is called.
@@ -160,7 +160,7 @@ namespace Dravevo.Reports
 
                         // Response code "0000" counts as success. Any other code shows the service
                         // message as an error.
-                        if (BrironexConvert.ToString(ResponseData.ResponseCode) == "0000")
+                        if (SwilConvert.ToString(ResponseData.ResponseCode) == "0000")
                             GlobalError.Show(ResponseData.Message, "JioMoney Refund Transaction", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information, false);
                         else
                             GlobalError.Show(ResponseData.Message, "JioMoney Refund Transaction", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, false);
@@ -178,9 +178,9 @@ namespace Dravevo.Reports
             foreach (DataRow dtRow in dsReport.Tables[0].Rows)
             {
 
-                if ((BrironexConvert.ToBoolean(dtRow["Select"]) == true) && (BrironexConvert.ToString(dtRow["MobileNumber"]) != ""))
+                if ((SwilConvert.ToBoolean(dtRow["Select"]) == true) && (SwilConvert.ToString(dtRow["MobileNumber"]) != ""))
                 {
-                    Response_Data = Transaction.NotificationTransaction(General.gblstrJMMerchantID, General.gblstrJMTerminalID, General.gblstrJMActivationCode, BrironexConvert.ToString(dtRow["MobileNumber"]), "", BrironexConvert.ToString(dtRow["Rrefno"]));
+                    Response_Data = Transaction.NotificationTransaction(General.gblstrJMMerchantID, General.gblstrJMTerminalID, General.gblstrJMActivationCode, SwilConvert.ToString(dtRow["MobileNumber"]), "", SwilConvert.ToString(dtRow["Rrefno"]));
 
                     if (!string.IsNullOrWhiteSpace(Response_Data.NewActivationCode))
                     {
@@ -188,7 +188,7 @@ namespace Dravevo.Reports
                         ((wsTrekkerWinServices.Reports.wsJioMoneyNotification)objRpt).wsSetActivationCode();
                     }
 
-                    if (BrironexConvert.ToString(Response_Data.ResponseCode) == "0000")
+                    if (SwilConvert.ToString(Response_Data.ResponseCode) == "0000")
                         GlobalError.Show(Response_Data.ResponseMessage, "JioMoney Notification", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information, false);
                     else
                         GlobalError.Show(Response_Data.ResponseMessage, "JioMoney Notification", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, false);
@@ -203,9 +203,9 @@ namespace Dravevo.Reports
         {
             foreach (DataRow dtRow in dsReport.Tables[0].Rows)
             {
-                if ((BrironexConvert.ToBoolean(dtRow["Select"]) == true) && (BrironexConvert.ToString(dtRow["EmailID"]) != ""))
+                if ((SwilConvert.ToBoolean(dtRow["Select"]) == true) && (SwilConvert.ToString(dtRow["EmailID"]) != ""))
                 {
-                    Response_Data = Transaction.NotificationTransaction(General.gblstrJMMerchantID, General.gblstrJMTerminalID, General.gblstrJMActivationCode, BrironexConvert.ToString(dtRow["EmailID"]), "", BrironexConvert.ToString(dtRow["Rrefno"]));
+                    Response_Data = Transaction.NotificationTransaction(General.gblstrJMMerchantID, General.gblstrJMTerminalID, General.gblstrJMActivationCode, SwilConvert.ToString(dtRow["EmailID"]), "", SwilConvert.ToString(dtRow["Rrefno"]));
 
                     if (!string.IsNullOrWhiteSpace(Response_Data.NewActivationCode))
                     {
@@ -213,7 +213,7 @@ namespace Dravevo.Reports
                         ((wsTrekkerWinServices.Reports.wsJioMoneyNotification)objRpt).wsSetActivationCode();
                     }
 
-                    if (BrironexConvert.ToString(Response_Data.ResponseCode) == "0000")
+                    if (SwilConvert.ToString(Response_Data.ResponseCode) == "0000")
                         GlobalError.Show(Response_Data.ResponseMessage, "JioMoney Notification", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information, false);
                     else
                         GlobalError.Show(Response_Data.ResponseMessage, "JioMoney Notification", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, false);
@@ -225,7 +225,7 @@ namespace Dravevo.Reports
         {
             // ValueArray[0] and [1] carry the report's date range. refno keeps whatever value it
             // had at the last Leave of Entry No.
-            dsReport = ((wsTrekkerWinServices.Reports.wsJioMoneyNotification)objRpt).wsViewData(BrironexConvert.ToDateTime(ValueArray[0]), BrironexConvert.ToDateTime(ValueArray[1]), BrironexConvert.ToString(cboTransState.SelectedItem), refno.Trim());
+            dsReport = ((wsTrekkerWinServices.Reports.wsJioMoneyNotification)objRpt).wsViewData(SwilConvert.ToDateTime(ValueArray[0]), SwilConvert.ToDateTime(ValueArray[1]), SwilConvert.ToString(cboTransState.SelectedItem), refno.Trim());
         }
         #endregion
 

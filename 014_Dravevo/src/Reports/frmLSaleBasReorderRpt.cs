@@ -213,11 +213,11 @@ namespace Dravevo.Reports
 
             // A Day Sales basis with zero or blank days falls through to the null dates, the same
             // as Product Master.
-            if (cboMinLevel.Text == "Day Sales" && BrironexConvert.ToInt64(txtMinNoOfDays.Text) != 0)
+            if (cboMinLevel.Text == "Day Sales" && SwilConvert.ToInt64(txtMinNoOfDays.Text) != 0)
             {
                 // The window runs from midnight N days back up to now. Example: 7 days on the 10th
                 // covers the 3rd at 00:00 to the current time on the 10th.
-                MinFromDate = Convert.ToDateTime(System.DateTime.Today).AddDays(-1 * BrironexConvert.ToInt16(txtMinNoOfDays.Text));
+                MinFromDate = Convert.ToDateTime(System.DateTime.Today).AddDays(-1 * SwilConvert.ToInt16(txtMinNoOfDays.Text));
                 MinToDate = System.DateTime.Now;
             }
             else if (cboMinLevel.Text == "Date Range Sales")
@@ -230,9 +230,9 @@ namespace Dravevo.Reports
                 MinFromDate = null;
                 MinToDate = null;
             }
-            if (cboMaxLevel.Text == "Day Sales" && BrironexConvert.ToInt64(txtMaxNoOfDays.Text) != 0)
+            if (cboMaxLevel.Text == "Day Sales" && SwilConvert.ToInt64(txtMaxNoOfDays.Text) != 0)
             {
-                MaxFromDate = Convert.ToDateTime(System.DateTime.Today).AddDays(-1 * BrironexConvert.ToInt16(txtMaxNoOfDays.Text));
+                MaxFromDate = Convert.ToDateTime(System.DateTime.Today).AddDays(-1 * SwilConvert.ToInt16(txtMaxNoOfDays.Text));
                 MaxToDate = System.DateTime.Now;
             }
             else if (cboMaxLevel.Text == "Date Range Sales")
@@ -257,8 +257,8 @@ namespace Dravevo.Reports
                 {
                     // The range check compares dates only, so a From and To on the same day are
                     // accepted whatever their time parts.
-                    if ((cboMaxLevel.Text == "Date Range Sales" && (BrironexConvert.ToDateTime(dtpMaxFromDate.Value).Date > BrironexConvert.ToDateTime(dtpMaxToDate.Value).Date)) ||
-                        (cboMinLevel.Text == "Date Range Sales" && (BrironexConvert.ToDateTime(dtpMinFromDate.Value).Date > BrironexConvert.ToDateTime(dtpMinToDate.Value).Date)))
+                    if ((cboMaxLevel.Text == "Date Range Sales" && (SwilConvert.ToDateTime(dtpMaxFromDate.Value).Date > SwilConvert.ToDateTime(dtpMaxToDate.Value).Date)) ||
+                        (cboMinLevel.Text == "Date Range Sales" && (SwilConvert.ToDateTime(dtpMinFromDate.Value).Date > SwilConvert.ToDateTime(dtpMinToDate.Value).Date)))
                     {
                         MessageBox.Show("Date From Can't be greater than Date UpTo Sales Order /Sales /Indent Option");
                         IsValidDate = false;
@@ -315,7 +315,7 @@ namespace Dravevo.Reports
                 // unticked.
                 for (int i = fdgRpt.Rows.Fixed; i < fdgRpt.Rows.Count; i++)
                 {
-                    fdgRpt.Rows[i]["Select"] = (BrironexConvert.ToDecimal(fdgRpt.Rows[i]["Qty"]) > 0);
+                    fdgRpt.Rows[i]["Select"] = (SwilConvert.ToDecimal(fdgRpt.Rows[i]["Qty"]) > 0);
                 }
             }
 
@@ -436,10 +436,10 @@ namespace Dravevo.Reports
             string strFilterProductNew = "";
             // When a vendor is chosen and no product filter is set, the filter becomes that
             // vendor's product IDs. An explicit product filter takes precedence over the vendor.
-            if (BrironexConvert.ToInt64(cboVendor.SelectedValue) > 0 && strFilterProduct.Trim().Length == 0)
+            if (SwilConvert.ToInt64(cboVendor.SelectedValue) > 0 && strFilterProduct.Trim().Length == 0)
             {
                 dsListProduct dsProd = new dsListProduct();
-                objProduct.wsGetProdVendorWise(dsProd, BrironexConvert.ToInt64(cboVendor.SelectedValue));
+                objProduct.wsGetProdVendorWise(dsProd, SwilConvert.ToInt64(cboVendor.SelectedValue));
                 if (dsProd.Tables.Count > 0)
                 {
                     for (int i = 0; i < dsProd.Tables[0].Rows.Count; i++)
@@ -548,11 +548,11 @@ namespace Dravevo.Reports
                 {
                     foreach (DataRow dr1 in dsSalesRpt.Tables[0].Rows)
                     {
-                        if (BrironexConvert.ToInt64(dr1["FKVendorID"]) == 0)
+                        if (SwilConvert.ToInt64(dr1["FKVendorID"]) == 0)
                         {
                             // Single quotes in the group name are doubled so the name stays a
                             // valid string literal in the DataTable.Select filter.
-                            DataRow[] drgroup = dsSalesRpt.Tables[0].Select("GroupName = '" + BrironexConvert.ToString(dr1["GroupName"]).Replace("'", "''") + "' And FKVendorID<>0");
+                            DataRow[] drgroup = dsSalesRpt.Tables[0].Select("GroupName = '" + SwilConvert.ToString(dr1["GroupName"]).Replace("'", "''") + "' And FKVendorID<>0");
                             if (drgroup.Length > 0)
                                 dr1["PurchaseDtl"] = drgroup[0]["PurchaseDtl"];
                         }
@@ -578,7 +578,7 @@ namespace Dravevo.Reports
                 {
                     // Builds the remark from Max Qty, Min Qty and Stock, for example "Max level=
                     // 50/Min Level= 10/ Current Qty =4".
-                    dr2["Remarks"] = "Max level= " + BrironexConvert.ToString(dr2["Max Qty"]) + "/Min Level= " + BrironexConvert.ToString(dr2["Min Qty"]) + "/ Current Qty =" + BrironexConvert.ToString(dr2["Stock"]);
+                    dr2["Remarks"] = "Max level= " + SwilConvert.ToString(dr2["Max Qty"]) + "/Min Level= " + SwilConvert.ToString(dr2["Min Qty"]) + "/ Current Qty =" + SwilConvert.ToString(dr2["Stock"]);
                     dsReorder.Tables[0].Rows.Add(dr2.ItemArray);
                 }
             }
@@ -645,7 +645,7 @@ namespace Dravevo.Reports
                     {
                         // Double-clicking the Select column flips every row to the opposite of the
                         // first data row's value, acting as a select-all or clear-all toggle.
-                        bool val = BrironexConvert.ToBoolean(fdgRpt.Rows[1]["Select"]);
+                        bool val = SwilConvert.ToBoolean(fdgRpt.Rows[1]["Select"]);
                         // Starts at row 1, which assumes a single fixed header row.
                         for (int i = 1; i < fdgRpt.Rows.Count; i++)
                         {

@@ -251,11 +251,11 @@ namespace Dravevo.Reports
                     // With no account chosen, the service gets the account passed in by the
                     // constructor and the 'A' flag; choosing an account switches to the voucher
                     // flag for that account.
-                    if (GeneralClass.BrironexConvert.ToInt64(cboAccount.SelectedValue) == 0)
-                        dsReport = objwsLedgerDisplay.wsViewData(PKAccountID, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Date, dtFilterAcc, BetweenDate, GeneralClass.BrironexConvert.ToInt64(cboLocation.SelectedValue), chkZeroBalance.Checked, 'A', FKBranchID,IsConsolidated);
+                    if (GeneralClass.SwilConvert.ToInt64(cboAccount.SelectedValue) == 0)
+                        dsReport = objwsLedgerDisplay.wsViewData(PKAccountID, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Date, dtFilterAcc, BetweenDate, GeneralClass.SwilConvert.ToInt64(cboLocation.SelectedValue), chkZeroBalance.Checked, 'A', FKBranchID,IsConsolidated);
                     else
                     {
-                        dsReport = objwsLedgerDisplay.wsViewData(GeneralClass.BrironexConvert.ToInt64(cboAccount.SelectedValue), GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Date, dtFilterAcc, BetweenDate, GeneralClass.BrironexConvert.ToInt64(cboLocation.SelectedValue), chkZeroBalance.Checked, 'V', FKBranchID, IsConsolidated);
+                        dsReport = objwsLedgerDisplay.wsViewData(GeneralClass.SwilConvert.ToInt64(cboAccount.SelectedValue), GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Date, dtFilterAcc, BetweenDate, GeneralClass.SwilConvert.ToInt64(cboLocation.SelectedValue), chkZeroBalance.Checked, 'V', FKBranchID, IsConsolidated);
                     }
                 }
                 else
@@ -265,19 +265,19 @@ namespace Dravevo.Reports
                     // zero-balance flag nor the branch or consolidated settings.
                     if (cboDetail.SelectedIndex == cboDetail.Items.IndexOf("Voucher Detail"))
                     {
-                        dsReport = objwsLedgerDisplay.wsViewData(PKAccountID, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Date, dtFilterAcc, BetweenDate, GeneralClass.BrironexConvert.ToInt64(cboLocation.SelectedValue), chkZeroBalance.Checked, 'V', FKBranchID, IsConsolidated);
+                        dsReport = objwsLedgerDisplay.wsViewData(PKAccountID, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Date, dtFilterAcc, BetweenDate, GeneralClass.SwilConvert.ToInt64(cboLocation.SelectedValue), chkZeroBalance.Checked, 'V', FKBranchID, IsConsolidated);
                     }
                     else if (cboDetail.SelectedIndex == cboDetail.Items.IndexOf("Month Wise"))
                     {
-                        dsReport = objwsLedgerDisplay.wsAccLedgerDisplayDetail(GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Date, dtFilterAcc, 'M', GeneralClass.BrironexConvert.ToInt64(cboLocation.SelectedValue));
+                        dsReport = objwsLedgerDisplay.wsAccLedgerDisplayDetail(GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Date, dtFilterAcc, 'M', GeneralClass.SwilConvert.ToInt64(cboLocation.SelectedValue));
                     }
                     else if (cboDetail.SelectedIndex == cboDetail.Items.IndexOf("Day Wise"))
                     {
-                        dsReport = objwsLedgerDisplay.wsAccLedgerDisplayDetail(GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Date, dtFilterAcc, 'D', GeneralClass.BrironexConvert.ToInt64(cboLocation.SelectedValue));
+                        dsReport = objwsLedgerDisplay.wsAccLedgerDisplayDetail(GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Date, dtFilterAcc, 'D', GeneralClass.SwilConvert.ToInt64(cboLocation.SelectedValue));
                     }
                     else if (cboDetail.SelectedIndex == cboDetail.Items.IndexOf("General Ledger"))
                     {
-                        dsReport = objwsLedgerDisplay.wsViewData(PKAccountID, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Date, dtFilterAcc, BetweenDate, GeneralClass.BrironexConvert.ToInt64(cboLocation.SelectedValue), chkZeroBalance.Checked, 'G', FKBranchID, IsConsolidated);
+                        dsReport = objwsLedgerDisplay.wsViewData(PKAccountID, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Date, dtFilterAcc, BetweenDate, GeneralClass.SwilConvert.ToInt64(cboLocation.SelectedValue), chkZeroBalance.Checked, 'G', FKBranchID, IsConsolidated);
                     }
                 }
             }
@@ -317,24 +317,24 @@ namespace Dravevo.Reports
             if (cboDetail.SelectedIndex == cboDetail.Items.IndexOf("Month Wise")
                 || cboDetail.SelectedIndex == cboDetail.Items.IndexOf("Day Wise"))
             {
-                if (GeneralClass.BrironexConvert.ToInt16(Dr["Seq"]) == 1)
+                if (GeneralClass.SwilConvert.ToInt16(Dr["Seq"]) == 1)
                 {
                     if (cboDetail.SelectedIndex == cboDetail.Items.IndexOf("Month Wise"))
                     {
-                        DateTime FromDate = GeneralClass.BrironexConvert.ToDateTime( Dr["LedgerDate"]);
+                        DateTime FromDate = GeneralClass.SwilConvert.ToDateTime( Dr["LedgerDate"]);
                         // Month Wise rows carry the first day of their month in LedgerDate; the
                         // child form covers that month only, for example 1 March to 31 March, and
                         // is switched to the day-wise report type.
                         DateTime ToDate = UIGeneral.LastDayofMonth(FromDate);
-                        frmLedgerDisplayRpt Acc = new frmLedgerDisplayRpt(GeneralClass.BrironexConvert.ToInt64(PKAccountID), AccountName, FromDate.Date, ToDate.Date, BetweenDate, true, GeneralClass.BrironexConvert.ToInt64(cboLocation.SelectedValue),dtFilterAcc,FKBranchID, IsConsolidated);
+                        frmLedgerDisplayRpt Acc = new frmLedgerDisplayRpt(GeneralClass.SwilConvert.ToInt64(PKAccountID), AccountName, FromDate.Date, ToDate.Date, BetweenDate, true, GeneralClass.SwilConvert.ToInt64(cboLocation.SelectedValue),dtFilterAcc,FKBranchID, IsConsolidated);
                         Acc.ReportType = 'D'; Acc.MdiParent = this.MdiParent; Acc.Show();
                     }
                     else if (cboDetail.SelectedIndex == cboDetail.Items.IndexOf("Day Wise"))
                     {
-                        DateTime LedgerDate = GeneralClass.BrironexConvert.ToDateTime( Dr["LedgerDate"]);
+                        DateTime LedgerDate = GeneralClass.SwilConvert.ToDateTime( Dr["LedgerDate"]);
                         // A Day Wise row drills into a single date, both bounds being that day,
                         // and the child form shows its vouchers.
-                        frmLedgerDisplayRpt Acc = new frmLedgerDisplayRpt(GeneralClass.BrironexConvert.ToInt64(PKAccountID), AccountName, LedgerDate.Date, LedgerDate.Date, BetweenDate, true, GeneralClass.BrironexConvert.ToInt64(cboLocation.SelectedValue),dtFilterAcc, FKBranchID, IsConsolidated);
+                        frmLedgerDisplayRpt Acc = new frmLedgerDisplayRpt(GeneralClass.SwilConvert.ToInt64(PKAccountID), AccountName, LedgerDate.Date, LedgerDate.Date, BetweenDate, true, GeneralClass.SwilConvert.ToInt64(cboLocation.SelectedValue),dtFilterAcc, FKBranchID, IsConsolidated);
                         Acc.ReportType = 'V'; Acc.MdiParent = this.MdiParent; Acc.Show();
                     }
                 }
@@ -348,7 +348,7 @@ namespace Dravevo.Reports
                 {
                     OpenVoucherForm();
                 }
-                else if(dsReport.Tables[0].Columns.Contains("PKAccountID") && GeneralClass.BrironexConvert.ToInt64(Dr["PKAccountID"]) != 0)
+                else if(dsReport.Tables[0].Columns.Contains("PKAccountID") && GeneralClass.SwilConvert.ToInt64(Dr["PKAccountID"]) != 0)
                 {
                     if (fdgRpt.Cols.Contains("Account"))
                     {
@@ -356,7 +356,7 @@ namespace Dravevo.Reports
                     }
                     // The account group id of the row is passed in the branch parameter position,
                     // so the child form sends PKAccGrpID to the service as its FKBranchID.
-                    frmLedgerDisplayRpt Acc = new frmLedgerDisplayRpt(GeneralClass.BrironexConvert.ToInt64(Dr["PKAccountID"]), AccountName, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Date, BetweenDate, true, GeneralClass.BrironexConvert.ToInt64(cboLocation.SelectedValue), dtFilterAcc, GeneralClass.BrironexConvert.ToInt64(Dr["PKAccGrpID"]), IsConsolidated);
+                    frmLedgerDisplayRpt Acc = new frmLedgerDisplayRpt(GeneralClass.SwilConvert.ToInt64(Dr["PKAccountID"]), AccountName, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Date, BetweenDate, true, GeneralClass.SwilConvert.ToInt64(cboLocation.SelectedValue), dtFilterAcc, GeneralClass.SwilConvert.ToInt64(Dr["PKAccGrpID"]), IsConsolidated);
                     Acc.MdiParent = this.MdiParent;
                     Acc.Show();
                 }
@@ -367,10 +367,10 @@ namespace Dravevo.Reports
             try
             {
                 System.Data.DataRow Dr = ((System.Data.DataRowView)fdgRpt.Rows[fdgRpt.Row].DataSource).Row;
-                if (GeneralClass.BrironexConvert.ToInt64(Dr["PKVoucherID"]) > 0)
+                if (GeneralClass.SwilConvert.ToInt64(Dr["PKVoucherID"]) > 0)
                 {
-                    UIFunctions.OpenFormFromMainPage(GeneralClass.BrironexConvert.ToString(Dr["TranAlias"]).Trim(),
-                        GeneralClass.BrironexConvert.ToInt64(Dr["FKSeriesID"]), GeneralClass.BrironexConvert.ToInt64(Dr["PKVoucherID"]), 0, false);
+                    UIFunctions.OpenFormFromMainPage(GeneralClass.SwilConvert.ToString(Dr["TranAlias"]).Trim(),
+                        GeneralClass.SwilConvert.ToInt64(Dr["FKSeriesID"]), GeneralClass.SwilConvert.ToInt64(Dr["PKVoucherID"]), 0, false);
                 }
             }
             catch (Exception ex)
@@ -407,7 +407,7 @@ namespace Dravevo.Reports
         {
             // Each account choice replaces the filter with that one account, discarding any filter
             // chosen with the button.
-            AddDataToAccfilter(GeneralClass.BrironexConvert.ToInt64(cboAccount.SelectedValue));
+            AddDataToAccfilter(GeneralClass.SwilConvert.ToInt64(cboAccount.SelectedValue));
         }
     }
 }

@@ -46,10 +46,10 @@ namespace Dravevo.Reports
 
         private Dravevo.Custom_Controls.cboUserHost cboLastUser;
         private Dravevo.Custom_Controls.cboUserHost cboUser;
-        private ZenroLor.SwilRibbonTab rtabPrintLog;
-        private ZenroLor.SwilRibbonTab rtabPrintBarCodeLog;
-        private ZenroLor.SwilRibbonButton btnClearLog;
-        private ZenroLor.SwilRibbonTab rtabMasterLog;
+        private ZenroLor.BrironexRibbonTab rtabPrintLog;
+        private ZenroLor.BrironexRibbonTab rtabPrintBarCodeLog;
+        private ZenroLor.BrironexRibbonButton btnClearLog;
+        private ZenroLor.BrironexRibbonTab rtabMasterLog;
         private Dravevo.Custom_Controls.cboMastersNameHost cboMasterName;
     }
 }

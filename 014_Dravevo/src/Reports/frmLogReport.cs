@@ -47,16 +47,16 @@ namespace Dravevo.Reports
             (this.lblFooter).Size = new System.Drawing.Size(0, 13);
             (this.lblFooter).Text = "";
 
-            rtabPrintLog = new SwilRibbonTab("rtabPrintLog", "&2.Print Log");
-            rtabPrintBarCodeLog = new SwilRibbonTab("rtabPrintBarCodeLog", "&3.Print Barcode Log");
-            btnClearLog = new SwilRibbonButton("btnClearLog", "Clear Log", "", "Clear Log", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText, Dravevo.Properties.Resources.Ctrl_Alt_C_16_, Dravevo.Properties.Resources.Ctrl_Alt_C_16_);
+            rtabPrintLog = new BrironexRibbonTab("rtabPrintLog", "&2.Print Log");
+            rtabPrintBarCodeLog = new BrironexRibbonTab("rtabPrintBarCodeLog", "&3.Print Barcode Log");
+            btnClearLog = new BrironexRibbonButton("btnClearLog", "Clear Log", "", "Clear Log", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText, Dravevo.Properties.Resources.Ctrl_Alt_C_16_, Dravevo.Properties.Resources.Ctrl_Alt_C_16_);
 
             rbnBase.Tabs.Insert(1, rtabPrintLog);
             rbnBase.Tabs.Insert(2, rtabPrintBarCodeLog);
 
             this.rtabHome.Text = "&1.Transaction Log";
             this.rtabView.Text = "&5.View";
-            this.rtabMasterLog = new ZenroLor.SwilRibbonTab("rtabMasterLog", "&4.Master Log");
+            this.rtabMasterLog = new ZenroLor.BrironexRibbonTab("rtabMasterLog", "&4.Master Log");
             this.rbnBase.Tabs.Insert(3, this.rtabMasterLog);
 
             this.rgbButtons.Items.Add(cboMasterName);

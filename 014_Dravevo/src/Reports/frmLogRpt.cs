@@ -22,11 +22,11 @@ namespace Dravevo.Reports
         private cboUserHost cboLastUser;
         private cboUserHost cboUser;
 
-        private SwilRibbonTab rtabPrintLog;
-        private SwilRibbonTab rtabPrintBarCodeLog;
-        private SwilRibbonButton btnClearLog;
+        private BrironexRibbonTab rtabPrintLog;
+        private BrironexRibbonTab rtabPrintBarCodeLog;
+        private BrironexRibbonButton btnClearLog;
    
-        private SwilRibbonTab rtabMasterLog;
+        private BrironexRibbonTab rtabMasterLog;
         private cboMastersNameHost cboMasterName;
 
         #region Constructors
@@ -63,10 +63,10 @@ namespace Dravevo.Reports
             IsMultiTab = true;
             rtabHome.Text = "&1.Transaction Log";
 
-            rtabPrintLog = new SwilRibbonTab("rtabPrintLog", "&2.Print Log");
-            rtabPrintBarCodeLog = new SwilRibbonTab("rtabPrintBarCodeLog", "&3.Print Barcode Log");
+            rtabPrintLog = new BrironexRibbonTab("rtabPrintLog", "&2.Print Log");
+            rtabPrintBarCodeLog = new BrironexRibbonTab("rtabPrintBarCodeLog", "&3.Print Barcode Log");
 
-            rtabMasterLog = new SwilRibbonTab("rtabMasterLog", "&4.Master Log");
+            rtabMasterLog = new BrironexRibbonTab("rtabMasterLog", "&4.Master Log");
 
             // The extra tabs are inserted at positions 1 to 3 before base.CreateControls runs,
             // leaving the transaction log tab first and the view tab after them.
@@ -96,7 +96,7 @@ namespace Dravevo.Reports
             this.cboLastUser.SetDropDown();
             this.cboUser.SetDropDown();
 
-            this.btnClearLog = new SwilRibbonButton("btnClearLog", "Clear Log",
+            this.btnClearLog = new BrironexRibbonButton("btnClearLog", "Clear Log",
                 "", "Clear Log", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText, Retail_Graph.Properties.Resources.Ctrl_Alt_C_16_, Retail_Graph.Properties.Resources.Ctrl_Alt_C_16_);
 
             this.ReportName = this.Text;

@@ -118,7 +118,7 @@ namespace Dravevo.Reports
 
             this.cboTranType = new Custom_Controls.cboTranTypeHost("cboTranType", "Transaction", 70,150,false,false,'S'); ;
             rgbQuery.Items.Add(cboTranType);
-            ((SwilComboBox)(((ComboBoxRibbon)(cboTranType).Control)).Controls[1]).SelectionChangeCommit += new SwilComboBox.MyEventHandlerSelectedValueChanged(cboTranType_SelectionChangeCommitted);
+            ((BrironexComboBox)(((ComboBoxRibbon)(cboTranType).Control)).Controls[1]).SelectionChangeCommit += new BrironexComboBox.MyEventHandlerSelectedValueChanged(cboTranType_SelectionChangeCommitted);
 
             rgbDateRange.Visible = true;
             rgbQuery.Visible = true;

@@ -147,7 +147,7 @@ namespace Dravevo.Reports
         {
             // An empty For combo sends a blank char; otherwise the selected 'E' or 'S' is passed
             // along with the contact-list filters and the three state flags.
-            this.dsReport = objRpt.wsScheduleRpt(this.dtpFromDate.Value, this.dtpToDate.Value, this.objfilter.strFilterCustomer, this.objfilter.strFilterVendor, this.objfilter.strFilterReferBy, this.objfilter.strFilterAccount, this.objfilter.strFilterAddressBook, this.roptSent.Checked, this.roptPending.Checked, roptCancel.Checked, (this.cboReportFor.SelectedValue == null)? ' ' : GeneralClass.BrironexConvert.ToChar(this.cboReportFor.SelectedValue));
+            this.dsReport = objRpt.wsScheduleRpt(this.dtpFromDate.Value, this.dtpToDate.Value, this.objfilter.strFilterCustomer, this.objfilter.strFilterVendor, this.objfilter.strFilterReferBy, this.objfilter.strFilterAccount, this.objfilter.strFilterAddressBook, this.roptSent.Checked, this.roptPending.Checked, roptCancel.Checked, (this.cboReportFor.SelectedValue == null)? ' ' : GeneralClass.SwilConvert.ToChar(this.cboReportFor.SelectedValue));
         }
 
         #endregion
@@ -176,7 +176,7 @@ namespace Dravevo.Reports
         private void btnContactList_Click(object sender, System.EventArgs e)
         {
             // The dialog flag is 'M' for RALBETO and 'E' for anything else, including no selection.
-            if(GeneralClass.BrironexConvert.ToChar(this.cboReportFor.SelectedValue) == 'S')
+            if(GeneralClass.SwilConvert.ToChar(this.cboReportFor.SelectedValue) == 'S')
             {
                 this.objfilter.MailFlag = 'M';
             }

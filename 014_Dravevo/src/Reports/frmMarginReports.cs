@@ -417,7 +417,7 @@ namespace Dravevo.Reports
                     if (dr["FKProdID"] != null)
                     {
                         IsOnDoubleClick = true;
-                        frmProductQuery frm = new frmProductQuery(true, dtpFromDate.Value, dtpToDate.Value, GeneralClass.BrironexConvert.ToInt64(dr["FKProdID"]), 0);
+                        frmProductQuery frm = new frmProductQuery(true, dtpFromDate.Value, dtpToDate.Value, GeneralClass.SwilConvert.ToInt64(dr["FKProdID"]), 0);
                         frm.MdiParent = SystemClass.General.gblMainForm;
                         frm.Show();
                     }
@@ -455,8 +455,8 @@ namespace Dravevo.Reports
                                     frm.strFilterProduct = "<NewDataSet><Table1><PKID>" + dr["FKProdID"] + "</PKID></Table1></NewDataSet>";
                                     frm.DeductReturn = chkDeductReturn.Checked;
                                     // A date row narrows the child to that single day.
-                                    frm.FromDate = GeneralClass.BrironexConvert.ToDateTime(dr["EntryDate"]);
-                                    frm.ToDate = GeneralClass.BrironexConvert.ToDateTime(dr["EntryDate"]);
+                                    frm.FromDate = GeneralClass.SwilConvert.ToDateTime(dr["EntryDate"]);
+                                    frm.ToDate = GeneralClass.SwilConvert.ToDateTime(dr["EntryDate"]);
                                 }
                                 catch
                                 { }
@@ -468,7 +468,7 @@ namespace Dravevo.Reports
                             {
                                 try
                                 {
-                                    frm.FromDate = GeneralClass.BrironexConvert.ToDateTime(dr["Month"]);
+                                    frm.FromDate = GeneralClass.SwilConvert.ToDateTime(dr["Month"]);
                                     DateTime dtTemp = frm.FromDate;
                                     // A month row spans its first day to the day before the next
                                     // month; from 1 Feb this gives 28 or 29 Feb.
@@ -491,7 +491,7 @@ namespace Dravevo.Reports
                  // hidden columns set up in PostViewData.
                  if (dr["ID"] != null)
                 {
-                    UIGeneral.OpenFormFromMainPage(dr["TranName"].ToString(), GeneralClass.BrironexConvert.ToInt64(dr["FKSeriesID"]), GeneralClass.BrironexConvert.ToInt64(dr["ID"]),0, false);
+                    UIGeneral.OpenFormFromMainPage(dr["TranName"].ToString(), GeneralClass.SwilConvert.ToInt64(dr["FKSeriesID"]), GeneralClass.SwilConvert.ToInt64(dr["ID"]),0, false);
                 }
             }
             else if (RptName == "Customer Wise Profit")
@@ -500,7 +500,7 @@ namespace Dravevo.Reports
                 if (dr["ID"] != null)
                 {
                     Dravevo.Sale.frmCustomerMaster frm = new Dravevo.Sale.frmCustomerMaster(true);
-                    frm.nUID = GeneralClass.BrironexConvert.ToInt64(dr["ID"]);
+                    frm.nUID = GeneralClass.SwilConvert.ToInt64(dr["ID"]);
                     frm.ShowDialog();
                 }
             }

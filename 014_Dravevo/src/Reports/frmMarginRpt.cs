@@ -61,9 +61,9 @@ namespace Dravevo.Reports
             this.ReportName = "Margin Report";
             // Both dates are truncated to midnight so the service receives whole days regardless
             // of the picker's time part.
-            this.FromDate = BrironexConvert.ToDateTime(this.dtpFromDate.Value).Date;
+            this.FromDate = SwilConvert.ToDateTime(this.dtpFromDate.Value).Date;
             this.HeaderText = base.SetReportHeader(this.dtpFromDate, this.dtpToDate);
-            this.ToDate = BrironexConvert.ToDateTime(this.dtpToDate.Value).Date;
+            this.ToDate = SwilConvert.ToDateTime(this.dtpToDate.Value).Date;
 
             // Clearing the hidden TrueDBGrid's source prevents stale rows from a previous run from
             // being read.
@@ -215,10 +215,10 @@ namespace Dravevo.Reports
                 // Grid rows are offset by the fixed header rows, so subtracting Rows.Fixed maps
                 // the current grid row back to its DataTable row; this holds only while the grid
                 // is bound without sorting or grouping.
-                UIGeneral.OpenFormFromMainPage(GeneralClass.BrironexConvert.ToString(dsReport.Tables[0].Rows[fdgRpt.Row - fdgRpt.Rows.Fixed]["TranName"])
-                    , GeneralClass.BrironexConvert.ToInt64(dsReport.Tables[0].Rows[fdgRpt.Row - fdgRpt.Rows.Fixed]["FKSeriesID"])
-                    , GeneralClass.BrironexConvert.ToInt64(dsReport.Tables[0].Rows[fdgRpt.Row - fdgRpt.Rows.Fixed]["ID"])
-                    , GeneralClass.BrironexConvert.ToInt64(dsReport.Tables[0].Rows[fdgRpt.Row - fdgRpt.Rows.Fixed]["FKProdID"])
+                UIGeneral.OpenFormFromMainPage(GeneralClass.SwilConvert.ToString(dsReport.Tables[0].Rows[fdgRpt.Row - fdgRpt.Rows.Fixed]["TranName"])
+                    , GeneralClass.SwilConvert.ToInt64(dsReport.Tables[0].Rows[fdgRpt.Row - fdgRpt.Rows.Fixed]["FKSeriesID"])
+                    , GeneralClass.SwilConvert.ToInt64(dsReport.Tables[0].Rows[fdgRpt.Row - fdgRpt.Rows.Fixed]["ID"])
+                    , GeneralClass.SwilConvert.ToInt64(dsReport.Tables[0].Rows[fdgRpt.Row - fdgRpt.Rows.Fixed]["FKProdID"])
                     , false);
             }
         }

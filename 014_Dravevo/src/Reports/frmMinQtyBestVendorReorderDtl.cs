@@ -154,7 +154,7 @@ namespace Dravevo.Reports
         {
             // This combo value is replaced below by the first filter value, so only the filter
             // array decides seqNo.
-            long seqNo = BrironexConvert.ToInt64(((ZenroLor.BrironexComboBoxHost)this.rbnBase.SelectedTab.Groups["rgb1"].Items["Print"]).SelectedValue);
+            long seqNo = SwilConvert.ToInt64(((ZenroLor.BrironexComboBoxHost)this.rbnBase.SelectedTab.Groups["rgb1"].Items["Print"]).SelectedValue);
             string selectedRun = ((ZenroLor.BrironexComboBoxHost)this.rbnBase.SelectedTab.Groups["rgb1"].Items["Print"]).SelectedItem;
             long currentRun = 0;
             dtpAsOnDate = ((ZenroLor.BrironexRibbonDatePicker)this.rbnBase.SelectedTab.Groups["rgb1"].Items["ReOrderAsOn"]);
@@ -332,7 +332,7 @@ namespace Dravevo.Reports
         {
             // Summary rows carry no per-manufacturer breakdown, so the button is disabled only for
             // the "Summary" text; other types enable it.
-            if (BrironexConvert.ToString(this.RptType.SelectedItem) == "Summary")
+            if (SwilConvert.ToString(this.RptType.SelectedItem) == "Summary")
             {
                 this.btnVendor.Enabled = false;
             }

@@ -10,7 +10,7 @@ namespace Dravevo.Reports
 {
     public partial class frmMissingNo : frmReportbaseNew
     {
-        ZenroLor.SwilButtonHost btnSeriesFilter;
+        ZenroLor.BrironexButtonHost btnSeriesFilter;
 
         wsTrekkerWinServices.wsSeriesMaster objwsSeries = new wsTrekkerWinServices.wsSeriesMaster();
 
@@ -34,7 +34,7 @@ namespace Dravevo.Reports
             this.rgbButtons.Visible = true;
             this.btnView.Visible = true;
             this.rgbButtons.Visible = true;
-            this.btnSeriesFilter = new ZenroLor.SwilButtonHost();
+            this.btnSeriesFilter = new ZenroLor.BrironexButtonHost();
             this.btnSeriesFilter.Text = "Series";
             this.btnSeriesFilter.BackColor = System.Drawing.Color.Transparent;
             this.rgbButtons.Items.Add(btnSeriesFilter);

@@ -94,7 +94,7 @@ namespace Dravevo.Reports
             base.PreViewData();
             // The checks run in order, so only the first failing one shows a message. A selected
             // value of zero or less counts as no group.
-            if (BrironexConvert.ToInt64(cboMktGrpHost.SelectedValue) <= 0)
+            if (SwilConvert.ToInt64(cboMktGrpHost.SelectedValue) <= 0)
             {
                 System.Windows.Forms.MessageBox.Show("Please Select A Marketing Group");
                 IsValidDate = false;
@@ -106,10 +106,10 @@ namespace Dravevo.Reports
             }
             else
             {
-                DateTime TempDate = BrironexConvert.ToDateTime(dtpToDate.Value);
+                DateTime TempDate = SwilConvert.ToDateTime(dtpToDate.Value);
                 // Only the date parts are compared, so from and to dates on the same day always
                 // pass.
-                if (TempDate.Date < BrironexConvert.ToDateTime(dtpFromDate.Value).Date)
+                if (TempDate.Date < SwilConvert.ToDateTime(dtpFromDate.Value).Date)
                 {
                     System.Windows.Forms.MessageBox.Show("Date Range Is Not Proper");
                     IsValidDate = false;
@@ -128,7 +128,7 @@ namespace Dravevo.Reports
             base.ViewData();
             // strFilterParty is set by the customer filter. The raw picker values are sent to the
             // service.
-            dsReport = objRpt.wsMktGrpOutstanding(this.dtpFromDate.Value, this.dtpToDate.Value, BrironexConvert.ToInt64(this.cboMktGrpHost.SelectedValue), strFilterParty);
+            dsReport = objRpt.wsMktGrpOutstanding(this.dtpFromDate.Value, this.dtpToDate.Value, SwilConvert.ToInt64(this.cboMktGrpHost.SelectedValue), strFilterParty);
             
         }
 

@@ -45,7 +45,7 @@ namespace Dravevo.Reports
             this.ReportName = "Month Wise Profit";
             DeductReturn = (BrironexCheckBoxHost)this.rbnBase.SelectedTab.Groups["rgb1"].Items["DeductRet"];
             this.DeductReturn.Click += new EventHandler(DeductRet_CheckedChanged);
-            if (BrironexConvert.ToBoolean(DeductReturn.Checked))
+            if (SwilConvert.ToBoolean(DeductReturn.Checked))
             {
                 // Alias and document-type lists are quoted and comma separated, in the form used
                 // for the series filter.
@@ -61,7 +61,7 @@ namespace Dravevo.Reports
 
         void DeductRet_CheckedChanged(object sender, EventArgs e)
         {
-            if (BrironexConvert.ToBoolean(DeductReturn.Checked))
+            if (SwilConvert.ToBoolean(DeductReturn.Checked))
             {
                 this.btnSeries.TranAlias = "'SINV','SCRN'";
             }

@@ -110,11 +110,11 @@ namespace Dravevo.Reports
             // for any other format. Example: 5 March 2024 gives 5.3.2024 or 3.5.2024.
             if (SystemClass.General.gblstrDateFormat == "dd/MM/yyyy")
             {
-                expiry = BrironexConvert.ToDateTime(dtpExpiry.Value).Day + "." + BrironexConvert.ToDateTime(dtpExpiry.Value).Month + "." + BrironexConvert.ToDateTime(dtpExpiry.Value).Year;
+                expiry = SwilConvert.ToDateTime(dtpExpiry.Value).Day + "." + SwilConvert.ToDateTime(dtpExpiry.Value).Month + "." + SwilConvert.ToDateTime(dtpExpiry.Value).Year;
             }
             else
             {
-                expiry = BrironexConvert.ToDateTime(dtpExpiry.Value).Month + "." + BrironexConvert.ToDateTime(dtpExpiry.Value).Day + "." + BrironexConvert.ToDateTime(dtpExpiry.Value).Year;
+                expiry = SwilConvert.ToDateTime(dtpExpiry.Value).Month + "." + SwilConvert.ToDateTime(dtpExpiry.Value).Day + "." + SwilConvert.ToDateTime(dtpExpiry.Value).Year;
             }
             HeaderText = "Received " + base.SetReportHeader(dtpFromDate, dtpToDate);
             ReportName = "Near Expiry Goods As On (" + expiry +")";
@@ -194,7 +194,7 @@ namespace Dravevo.Reports
         public override void OnDoubleClick()
         {
             DataRow dRow = ((System.Data.DataRowView)(fdgRpt.Rows[fdgRpt.Row].DataSource)).Row;
-            UIGeneral.OpenFormFromMainPage(dRow["TranName"].ToString(), BrironexConvert.ToInt64(dRow["FKSeriesID"]), BrironexConvert.ToInt64(dRow["ID"]), 0, false);
+            UIGeneral.OpenFormFromMainPage(dRow["TranName"].ToString(), SwilConvert.ToInt64(dRow["FKSeriesID"]), SwilConvert.ToInt64(dRow["ID"]), 0, false);
         }
         public override void PostView()
         {

@@ -116,7 +116,7 @@ namespace Dravevo.Reports
 			{
 				// The summary flag is true only when the report type is "S". Any other value,
 				// including "L", fetches the detail layout.
-				this.dsReport = base.objRpt.wsNonMovingItemsRpt(this.dtpFromDate.Value, this.dtpToDate.Value, base.strFilterProduct, base.strFilterLocation, this.chkIncludeNillStockProduct.Checked, GeneralClass.BrironexConvert.ToBoolean(this.cboReportType.SelectedValue.ToString() == "S"), base.strFilterManufacturer);
+				this.dsReport = base.objRpt.wsNonMovingItemsRpt(this.dtpFromDate.Value, this.dtpToDate.Value, base.strFilterProduct, base.strFilterLocation, this.chkIncludeNillStockProduct.Checked, GeneralClass.SwilConvert.ToBoolean(this.cboReportType.SelectedValue.ToString() == "S"), base.strFilterManufacturer);
 				this.IsValidDate = true;
 				return;
 			}
@@ -243,7 +243,7 @@ namespace Dravevo.Reports
 					// Row 1 is the first data row under the fixed header, and its Select value
 					// decides the new state for all rows. With it ticked, every row is cleared;
 					// otherwise every row is ticked.
-					flag = GeneralClass.BrironexConvert.ToBoolean(this.fdgRpt.Rows[1]["Select"]);
+					flag = GeneralClass.SwilConvert.ToBoolean(this.fdgRpt.Rows[1]["Select"]);
 					for (int i = 1; i < this.fdgRpt.Rows.Count; i++)
 					{
 						this.fdgRpt.Rows[i]["Select"] = !flag;
@@ -304,7 +304,7 @@ namespace Dravevo.Reports
 			}
 			for (int i = 0; i < base.dtColList.Rows.Count; i++)
 			{
-				if (!GeneralClass.BrironexConvert.ToBoolean(base.dtColList.Rows[i]["Visible"]) && objReport.c1Report1.Sections.PageHeader.Fields.Contains(base.dtColList.Rows[i]["FieldName"].ToString() + "Lbl"))
+				if (!GeneralClass.SwilConvert.ToBoolean(base.dtColList.Rows[i]["Visible"]) && objReport.c1Report1.Sections.PageHeader.Fields.Contains(base.dtColList.Rows[i]["FieldName"].ToString() + "Lbl"))
 				{
 					double width = 0.0;
 					double width2 = 0.0;

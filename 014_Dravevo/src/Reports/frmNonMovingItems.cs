@@ -103,7 +103,7 @@ namespace Dravevo.Reports
         public void ReportType_SelectionChangeCommitted(object Sender, EventArgs e)
         {
             // A summary report has no vendor rows, so the vendor filter only applies to Detail.
-            if (BrironexConvert.ToString(RptType.SelectedItem) == "Summary")
+            if (SwilConvert.ToString(RptType.SelectedItem) == "Summary")
             {
                 btnVendor.Enabled = false;
             }
@@ -117,7 +117,7 @@ namespace Dravevo.Reports
         {
           
             // "S" requests summary data. Any other selection requests detail ("L").
-            if (BrironexConvert.ToString(RptType.SelectedItem) == "Summary")
+            if (SwilConvert.ToString(RptType.SelectedItem) == "Summary")
             {
                 ReportFlag = "S";
             }
@@ -204,7 +204,7 @@ namespace Dravevo.Reports
             {
                 if (fdgRpt.Cols[fdgRpt.Col].Name == "Select" && fdgRpt.Rows.Count > 1)
                 {
-                    bool value = BrironexConvert.ToBoolean(fdgRpt.Rows[1]["Select"]);
+                    bool value = SwilConvert.ToBoolean(fdgRpt.Rows[1]["Select"]);
                     for (int i = 1; i < fdgRpt.Rows.Count; i++)
                     {
                         fdgRpt.Rows[i]["Select"] = !value;

@@ -42,8 +42,8 @@ namespace Dravevo.Reports
         }
         public override void SetFormLoad()
         {
-            this.chkIncludeNillStockProduct = new ZenroLor.SwilCheckBoxHost("chkIncludeNillStockProduct", "Include Nill Stock Product", 0);
-            this.btnUpdateToReturn = new ZenroLor.SwilButtonHost("btnUpdateToReturn", "Update To Return", true);
+            this.chkIncludeNillStockProduct = new ZenroLor.BrironexCheckBoxHost("chkIncludeNillStockProduct", "Include Nill Stock Product", 0);
+            this.btnUpdateToReturn = new ZenroLor.BrironexButtonHost("btnUpdateToReturn", "Update To Return", true);
             btnUpdateToReturn.Width = 70;
             btnUpdateToReturn.Click += new System.EventHandler(this.btnUpdateToReturn_Click);
 
@@ -212,9 +212,9 @@ namespace Dravevo.Reports
         }
         #region Global Variables
         private System.ComponentModel.IContainer components;
-        private ZenroLor.SwilCheckBoxHost chkIncludeNillStockProduct;
+        private ZenroLor.BrironexCheckBoxHost chkIncludeNillStockProduct;
         string Type = "";
-        private SwilButtonHost btnUpdateToReturn;
+        private BrironexButtonHost btnUpdateToReturn;
         private bool FromPurchaseRtn;
         #endregion
 

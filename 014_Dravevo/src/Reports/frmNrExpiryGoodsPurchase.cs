@@ -63,7 +63,7 @@ namespace Dravevo.Reports
             // Each grid row is bound to a DataRowView; its underlying row supplies TranName,
             // FKSeriesID and ID to reopen the purchase that produced this line.
             DataRow dr = ((DataRowView)fdgRpt.Rows[fdgRpt.Row].DataSource).Row;
-            UIFunctions.OpenFormFromMainPage(dr["TranName"].ToString(), BrironexConvert.ToInt64(dr["FKSeriesID"]), BrironexConvert.ToInt64(dr["ID"]), 0, false);
+            UIFunctions.OpenFormFromMainPage(dr["TranName"].ToString(), SwilConvert.ToInt64(dr["FKSeriesID"]), SwilConvert.ToInt64(dr["ID"]), 0, false);
 
         }
     }

@@ -15,14 +15,14 @@ namespace Dravevo.Reports
     public class frmOrderVerificationCustomer : frmReportBase
     {
         private wsOrderVerificationCustomer objwsOVCustomer;
-        private SwilCheckBoxHost chkEqualOrder;
-        private SwilCheckBoxHost chkMoreReceive;
-        private SwilCheckBoxHost chkLessReceive;
-        private SwilCheckBoxHost chkPendingOrder;
-        private SwilRibbonLabel ribbonLabel9;
-        private SwilButtonHost btnPartiallyOrder;
-        private SwilButtonHost btnPendingOrder;
-        private SwilRibbonGroup rgbCancelOrders;
+        private BrironexCheckBoxHost chkEqualOrder;
+        private BrironexCheckBoxHost chkMoreReceive;
+        private BrironexCheckBoxHost chkLessReceive;
+        private BrironexCheckBoxHost chkPendingOrder;
+        private BrironexRibbonLabel ribbonLabel9;
+        private BrironexButtonHost btnPartiallyOrder;
+        private BrironexButtonHost btnPendingOrder;
+        private BrironexRibbonGroup rgbCancelOrders;
         private System.ComponentModel.IContainer components = null;
 
         public frmOrderVerificationCustomer()
@@ -139,34 +139,34 @@ namespace Dravevo.Reports
         {
             // The ribbon items are looked up by name in group rgb1 on the selected tab. A missing
             // item or group throws here.
-            chkEqualOrder = (SwilCheckBoxHost)((C1Ribbon)rbnBase).SelectedTab.Groups["rgb1"].Items["EqualToOrder"];
+            chkEqualOrder = (BrironexCheckBoxHost)((C1Ribbon)rbnBase).SelectedTab.Groups["rgb1"].Items["EqualToOrder"];
             chkEqualOrder.ForeColor = Color.HotPink;
             chkEqualOrder.Font = new Font("Microsoft Sans Serif", 8F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
-            ((C1Ribbon)rbnBase).SelectedTab.Groups["rgb1"].Items.Insert(1, new SwilRibbonLabel());
+            ((C1Ribbon)rbnBase).SelectedTab.Groups["rgb1"].Items.Insert(1, new BrironexRibbonLabel());
 
-            chkLessReceive = (SwilCheckBoxHost)((C1Ribbon)rbnBase).SelectedTab.Groups["rgb1"].Items["LessThanOrder"];
+            chkLessReceive = (BrironexCheckBoxHost)((C1Ribbon)rbnBase).SelectedTab.Groups["rgb1"].Items["LessThanOrder"];
             chkLessReceive.ForeColor = Color.Purple;
             chkLessReceive.Font = new Font("Microsoft Sans Serif", 8F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
 
-            chkMoreReceive = (SwilCheckBoxHost)((C1Ribbon)rbnBase).SelectedTab.Groups["rgb1"].Items["MoreThanOrder"];
+            chkMoreReceive = (BrironexCheckBoxHost)((C1Ribbon)rbnBase).SelectedTab.Groups["rgb1"].Items["MoreThanOrder"];
             chkMoreReceive.ForeColor = Color.Red;
             chkMoreReceive.Font = new Font("Microsoft Sans Serif", 8F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
 
-            ((C1Ribbon)rbnBase).SelectedTab.Groups["rgb1"].Items.Insert(4, new SwilRibbonLabel());
+            ((C1Ribbon)rbnBase).SelectedTab.Groups["rgb1"].Items.Insert(4, new BrironexRibbonLabel());
 
-            chkPendingOrder = (SwilCheckBoxHost)((C1Ribbon)rbnBase).SelectedTab.Groups["rgb1"].Items["PendingOrder"];
+            chkPendingOrder = (BrironexCheckBoxHost)((C1Ribbon)rbnBase).SelectedTab.Groups["rgb1"].Items["PendingOrder"];
             chkPendingOrder.ForeColor = Color.DarkOrange;
             chkPendingOrder.Font = new Font("Microsoft Sans Serif", 8F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
 
-            rgbCancelOrders = new SwilRibbonGroup("rgbCancelOrders", "Cancel Order");
-            btnPartiallyOrder = new SwilButtonHost("btnPartiallyOrder", "Cancel Partially Pending Orders");
+            rgbCancelOrders = new BrironexRibbonGroup("rgbCancelOrders", "Cancel Order");
+            btnPartiallyOrder = new BrironexButtonHost("btnPartiallyOrder", "Cancel Partially Pending Orders");
             btnPartiallyOrder.Width = 225;
             btnPartiallyOrder.Click += new System.EventHandler(btnPartiallyOrder_Click);
             ((C1Ribbon)rbnBase).SelectedTab.Groups.Insert(3, rgbCancelOrders);
             rgbCancelOrders.Items.Add(btnPartiallyOrder);
             btnPartiallyOrder.Font = new Font("Microsoft Sans Serif", 9F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
             btnPartiallyOrder.ForeColor = Color.Purple;
-            btnPendingOrder = new SwilButtonHost("btnPendingOrder", "Cancel Fully Pending Orders");
+            btnPendingOrder = new BrironexButtonHost("btnPendingOrder", "Cancel Fully Pending Orders");
             btnPendingOrder.Font = new Font("Microsoft Sans Serif", 9F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
             btnPendingOrder.Click += new System.EventHandler(btnPendingOrder_Click);
             btnPendingOrder.Width = 225;

@@ -16,14 +16,14 @@ namespace Dravevo.Reports
     public class frmOrderVerificationVendor : frmReportBase
     {
         private System.ComponentModel.IContainer components = null;
-        private SwilCheckBoxHost chkEqualOrder;
-        private SwilCheckBoxHost chkMoreReceive;
-        private SwilCheckBoxHost chkLessReceive;
-        private SwilCheckBoxHost chkPendingOrder;
-        private SwilRibbonLabel ribbonLabel9;
-        SwilButtonHost btnPartiallyOrder;
-        SwilButtonHost btnPendingOrder;
-        SwilRibbonGroup rgbCancelOrders;
+        private BrironexCheckBoxHost chkEqualOrder;
+        private BrironexCheckBoxHost chkMoreReceive;
+        private BrironexCheckBoxHost chkLessReceive;
+        private BrironexCheckBoxHost chkPendingOrder;
+        private BrironexRibbonLabel ribbonLabel9;
+        BrironexButtonHost btnPartiallyOrder;
+        BrironexButtonHost btnPendingOrder;
+        BrironexRibbonGroup rgbCancelOrders;
 
         private wsTrekkerWinServices.Reports.wsOrderVerificationVendor objwsOVVendor;
         public frmOrderVerificationVendor()
@@ -143,28 +143,28 @@ namespace Dravevo.Reports
         {
             // The checkbox colours here match the row colours in OwnerDrawCell, so they act as a
             // legend: HotPink equal, Purple short, Red excess, DarkOrange pending.
-            chkEqualOrder = (SwilCheckBoxHost)(this.rbnBase.SelectedTab.Groups["rgb1"].Items["EqualToOrder"]);
+            chkEqualOrder = (BrironexCheckBoxHost)(this.rbnBase.SelectedTab.Groups["rgb1"].Items["EqualToOrder"]);
             this.chkEqualOrder.ForeColor = Color.HotPink;
             this.chkEqualOrder.Font = new System.Drawing.Font("Microsoft Sans Serif", 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             // Spacer labels are put in by position, so the indexes 1 and 4 depend on the current
             // item order in rgb1.
-            this.rbnBase.SelectedTab.Groups["rgb1"].Items.Insert(1, new SwilRibbonLabel());
-            chkLessReceive = (SwilCheckBoxHost)(this.rbnBase.SelectedTab.Groups["rgb1"].Items["LessThanOrder"]);
+            this.rbnBase.SelectedTab.Groups["rgb1"].Items.Insert(1, new BrironexRibbonLabel());
+            chkLessReceive = (BrironexCheckBoxHost)(this.rbnBase.SelectedTab.Groups["rgb1"].Items["LessThanOrder"]);
             this.chkLessReceive.ForeColor = Color.Purple;
             this.chkLessReceive.Font = new System.Drawing.Font("Microsoft Sans Serif", 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 
 
-            chkMoreReceive = (SwilCheckBoxHost)(this.rbnBase.SelectedTab.Groups["rgb1"].Items["MoreThanOrder"]);
+            chkMoreReceive = (BrironexCheckBoxHost)(this.rbnBase.SelectedTab.Groups["rgb1"].Items["MoreThanOrder"]);
             this.chkMoreReceive.ForeColor = Color.Red;
             this.chkMoreReceive.Font = new System.Drawing.Font("Microsoft Sans Serif", 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.rbnBase.SelectedTab.Groups["rgb1"].Items.Insert(4, new SwilRibbonLabel());
-            chkPendingOrder = (SwilCheckBoxHost)(this.rbnBase.SelectedTab.Groups["rgb1"].Items["PendingOrder"]);
+            this.rbnBase.SelectedTab.Groups["rgb1"].Items.Insert(4, new BrironexRibbonLabel());
+            chkPendingOrder = (BrironexCheckBoxHost)(this.rbnBase.SelectedTab.Groups["rgb1"].Items["PendingOrder"]);
             this.chkPendingOrder.ForeColor = Color.DarkOrange;
             this.chkPendingOrder.Font = new System.Drawing.Font("Microsoft Sans Serif", 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             //NEW RIBBON
 
-            rgbCancelOrders = new SwilRibbonGroup("rgbCancelOrders", "Cancel Order");
-            btnPartiallyOrder = new SwilButtonHost("btnPartiallyOrder", "Cancel Partially Pending Orders");
+            rgbCancelOrders = new BrironexRibbonGroup("rgbCancelOrders", "Cancel Order");
+            btnPartiallyOrder = new BrironexButtonHost("btnPartiallyOrder", "Cancel Partially Pending Orders");
             this.btnPartiallyOrder.Width = 225;
             this.btnPartiallyOrder.Click += new System.EventHandler(this.btnPartiallyOrder_Click);
             // The cancel group goes in at group index 3 of the selected tab.
@@ -172,7 +172,7 @@ namespace Dravevo.Reports
             this.rgbCancelOrders.Items.Add(this.btnPartiallyOrder);
             this.btnPartiallyOrder.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnPartiallyOrder.ForeColor = System.Drawing.Color.Purple;
-            btnPendingOrder = new SwilButtonHost("btnPendingOrder", "Cancel Fully Pending Orders");
+            btnPendingOrder = new BrironexButtonHost("btnPendingOrder", "Cancel Fully Pending Orders");
             this.btnPendingOrder.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnPendingOrder.Click += new System.EventHandler(this.btnPendingOrder_Click);
             this.btnPendingOrder.Width = 225;

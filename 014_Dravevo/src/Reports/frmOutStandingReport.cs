@@ -107,7 +107,7 @@ namespace Dravevo.Reports
             objRpt = objwsGetOutStandingDtl = new wsGetOutStandingDtl();
             this.Tag = Tag;
             flagSalepurchase = SalePurchase;
-            ReportType = BrironexConvert.ToChar(RepType);
+            ReportType = SwilConvert.ToChar(RepType);
             AccID = AccountID;
             PartyID = PartyId;
             this.ToDate = ToDate;
@@ -381,7 +381,7 @@ namespace Dravevo.Reports
         public override void SetForm()
         {
             base.SetForm();
-            chkPrintPreviewReminder.Enabled = BrironexConvert.ToString(cboReportType.SelectedValue) == "L" ? true : false;
+            chkPrintPreviewReminder.Enabled = SwilConvert.ToString(cboReportType.SelectedValue) == "L" ? true : false;
 
         }
 
@@ -407,13 +407,13 @@ namespace Dravevo.Reports
                 cboCreditNoteShow = false;
             #endregion
             #region Report Flag Logic
-            if (BrironexConvert.ToString(cboReportType.SelectedValue) == "S")
+            if (SwilConvert.ToString(cboReportType.SelectedValue) == "S")
                 ReportFlag = "S";
-            if (BrironexConvert.ToString(cboReportType.SelectedValue) == "L")
+            if (SwilConvert.ToString(cboReportType.SelectedValue) == "L")
                 ReportFlag = "L";
-            if (BrironexConvert.ToString(cboReportType.SelectedValue) == "M")
+            if (SwilConvert.ToString(cboReportType.SelectedValue) == "M")
                 ReportFlag = "M";
-            if (BrironexConvert.ToString(cboReportType.SelectedValue) == "D")
+            if (SwilConvert.ToString(cboReportType.SelectedValue) == "D")
                 ReportFlag = "D";
             #endregion
             #region BaseControllers Methods
@@ -464,19 +464,19 @@ namespace Dravevo.Reports
 
             if (((object[])ValueArray)[3] != null)
             {
-                ReportType = BrironexConvert.ToChar(((object[])ValueArray)[3]);
+                ReportType = SwilConvert.ToChar(((object[])ValueArray)[3]);
             }
             // This compares object references, not values: a string "0" stored in the array may
             // still differ from the literal, so zero can reach the else-less assignment.
-            // BrironexConvert then yields 0 for the all-locations case.
+            // SwilConvert then yields 0 for the all-locations case.
             if (((object[])ValueArray)[8] != "0")
             {
-                LocationID = BrironexConvert.ToInt64(((object[])ValueArray)[8]);
+                LocationID = SwilConvert.ToInt64(((object[])ValueArray)[8]);
             }
 
             if (((object[])ValueArray)[10] != null)
             {
-                Basisof = BrironexConvert.ToChar(((object[])ValueArray)[10]);
+                Basisof = SwilConvert.ToChar(((object[])ValueArray)[10]);
             }
 
             if (((object[])ValueArray)[14] != null)
@@ -490,7 +490,7 @@ namespace Dravevo.Reports
 
             if (((object[])ValueArray)[4] != null)
             {
-                ColumnString = BrironexConvert.ToString(((object[])ValueArray)[4]);
+                ColumnString = SwilConvert.ToString(((object[])ValueArray)[4]);
             }
             // OrderString is set to "" in OrderingReport, never null there, so the stored sort
             // from slot 5 is applied only if some other path left it null.
@@ -498,15 +498,15 @@ namespace Dravevo.Reports
             {
                 if (((object[])ValueArray)[5] != null)
                 {
-                    OrderString = BrironexConvert.ToString(((object[])ValueArray)[5]);
+                    OrderString = SwilConvert.ToString(((object[])ValueArray)[5]);
                 }
             }
 
             // The over-due days filter is sent only for non-ageing reports; ageing reports send 0
             // because their periods come from the ageing text instead.
             dsReport = objwsGetOutStandingDtl.wsViewData(dtpToDate.Value, dtFilterAcc, flagSalepurchase, ReportType.ToString(), ColumnString, OrderString,
-                    cboCreditNoteInc, BrironexConvert.ToBoolean(cboOutReports.SelectedIndex == 0), LocationID, cboCreditNoteShow, Basisof,
-                    IsAgeing == false ? BrironexConvert.ToInt32(txtOverDue.Text) : 0, dtFilterReferBy, chkAutoAdjust.Checked, dtFilterParty, btnSeries.dtFilter, AccID, PartyID, 0, 0);
+                    cboCreditNoteInc, SwilConvert.ToBoolean(cboOutReports.SelectedIndex == 0), LocationID, cboCreditNoteShow, Basisof,
+                    IsAgeing == false ? SwilConvert.ToInt32(txtOverDue.Text) : 0, dtFilterReferBy, chkAutoAdjust.Checked, dtFilterParty, btnSeries.dtFilter, AccID, PartyID, 0, 0);
             IsValidDate = true;
         }
 
@@ -517,9 +517,9 @@ namespace Dravevo.Reports
             if (dsReport != null && dsReport.Tables.Count > 0 && dsReport.Tables[0].Rows.Count > 0)
             {
                 DataRow DrCurRow = ((DataRowView)fdgRpt.Rows[fdgRpt.Row].DataSource).Row;
-                if (ReportType == 'L' && fdgRpt.Cols.Contains("PKID") && BrironexConvert.ToInt64(DrCurRow["PKID"]) > 0)
+                if (ReportType == 'L' && fdgRpt.Cols.Contains("PKID") && SwilConvert.ToInt64(DrCurRow["PKID"]) > 0)
                 {
-                    UIFunctions.OpenFormFromMainPage(DrCurRow["TranAlias"].ToString(), BrironexConvert.ToInt64(DrCurRow["FKSeriesID"]), BrironexConvert.ToInt64(DrCurRow["PKID"]), 0, false);
+                    UIFunctions.OpenFormFromMainPage(DrCurRow["TranAlias"].ToString(), SwilConvert.ToInt64(DrCurRow["FKSeriesID"]), SwilConvert.ToInt64(DrCurRow["PKID"]), 0, false);
                 }
             }
         }
@@ -546,7 +546,7 @@ namespace Dravevo.Reports
                 // Each period is at most 366 days. For "30,60,400," the first two pass and 400
                 // returns false. Leading and trailing spaces are trimmed only as a whole, not
                 // around each value.
-                if (BrironexConvert.ToInt64(txtText.Substring(0, txtText.IndexOf(','))) > 366)
+                if (SwilConvert.ToInt64(txtText.Substring(0, txtText.IndexOf(','))) > 366)
                 {
                     return false;
                 }
@@ -695,7 +695,7 @@ namespace Dravevo.Reports
             // slots stay null and end the loops below.
             GroupOn = new string[15];
             ArrayList MergeArrayList = new ArrayList();
-            ReportType = BrironexConvert.ToChar(cboReportType.SelectedValue);
+            ReportType = SwilConvert.ToChar(cboReportType.SelectedValue);
             // Fills GroupOn from GroupList only on the Area and Station tabs; on other tabs
             // GroupOn stays all null, so no grouping is applied.
             CopyArrayList(GroupOn, MergeArrayList);
@@ -822,7 +822,7 @@ namespace Dravevo.Reports
                 {
                     // There is no space before "And", but the DataTable filter parser still reads
                     // the number followed by the keyword.
-                    string CondStr = "AccID= " + BrironexConvert.ToInt64(Dr["AccID"]) + "And FKPartyID=" + BrironexConvert.ToInt64(Dr["FKPartyID"]);
+                    string CondStr = "AccID= " + SwilConvert.ToInt64(Dr["AccID"]) + "And FKPartyID=" + SwilConvert.ToInt64(Dr["FKPartyID"]);
                     DataRow[] AccDr = dsPrint.Tables[0].Select(CondStr);
                     // Acts only the first time an account and party pair is met: the copy is
                     // refilled with that pair's rows. In preview mode it returns after the first
@@ -881,7 +881,7 @@ namespace Dravevo.Reports
             DataTable dtParty = dsParty.Tables[0].Clone();
             // The party master row is matched by posting account and party key. When there is no
             // match, the report gets an empty recordset.
-            string CondStrr = "FKPostingID= " + BrironexConvert.ToInt64(dsPrint.Tables[0].Rows[0]["AccID"]) + "And PKID=" + BrironexConvert.ToInt64(dsPrint.Tables[0].Rows[0]["FKPArtyID"]);
+            string CondStrr = "FKPostingID= " + SwilConvert.ToInt64(dsPrint.Tables[0].Rows[0]["AccID"]) + "And PKID=" + SwilConvert.ToInt64(dsPrint.Tables[0].Rows[0]["FKPArtyID"]);
             DataRow[] accRows = dsParty.Tables[0].Select(CondStrr);
             if (accRows.Length > 0)
             {
@@ -936,7 +936,7 @@ namespace Dravevo.Reports
 
             // A message is built only if positive bills exist and the total due is above zero.
             // Entry numbers are listed comma-separated, and the last comma is replaced with ")".
-            if (Dr.Length > 0 && BrironexConvert.ToDecimal(dsReport.Tables[0].Compute("Sum(DueAmt)", "DueAmt<>'0'")) > 0)
+            if (Dr.Length > 0 && SwilConvert.ToDecimal(dsReport.Tables[0].Compute("Sum(DueAmt)", "DueAmt<>'0'")) > 0)
             {
 
                 Message = "You have " + Dr.Length + " Pending Bill With Net Amount of " + dsReport.Tables[0].Compute("Sum(NetAmt)", "NetAmt>'0'")
@@ -970,7 +970,7 @@ namespace Dravevo.Reports
                 ((BrironexComboBoxHost)((C1.Win.C1Ribbon.C1Ribbon)this.rbnBase).Tabs[selTab].Groups["rgb1"].Items["ReportType"]).SelectedValue =
                                     ((BrironexComboBoxHost)((C1.Win.C1Ribbon.C1Ribbon)this.rbnBase).Tabs[PreReportTab].Groups["rgb1"].Items["ReportType"]).SelectedValue;
 
-                if (BrironexConvert.ToString(cboReportType.SelectedValue) == "L")
+                if (SwilConvert.ToString(cboReportType.SelectedValue) == "L")
                 {
                     chkPrintPreviewReminder.Enabled = true;
                 }
@@ -985,7 +985,7 @@ namespace Dravevo.Reports
 
         private void cboReportType_SelectedValueChanged(object sender, EventArgs e)
         {
-            if (BrironexConvert.ToString(cboReportType.SelectedValue) == "L")
+            if (SwilConvert.ToString(cboReportType.SelectedValue) == "L")
             {
                 chkPrintPreviewReminder.Enabled = true;
             }

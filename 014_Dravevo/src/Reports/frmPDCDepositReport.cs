@@ -81,8 +81,8 @@ namespace Dravevo.Reports
         public override void PreViewData()
         {
             // The flag comes from the "ShowOnlyPending" checkbox in group "rgb1" of the selected
-            // ribbon tab. If that item is not a SwilCheckBoxHost, the cast throws.
-            if (!SwilConvert.ToBoolean(((ZenroLor.SwilCheckBoxHost)((C1.Win.C1Ribbon.C1Ribbon)rbnBase).SelectedTab.Groups["rgb1"].Items["ShowOnlyPending"]).Checked))
+            // ribbon tab. If that item is not a BrironexCheckBoxHost, the cast throws.
+            if (!SwilConvert.ToBoolean(((ZenroLor.BrironexCheckBoxHost)((C1.Win.C1Ribbon.C1Ribbon)rbnBase).SelectedTab.Groups["rgb1"].Items["ShowOnlyPending"]).Checked))
             {
                 // When the box is unchecked the flag is "P", and when it is checked the flag is
                 // empty. It is set before base.PreViewData runs.

@@ -18,7 +18,7 @@ namespace Dravevo.Reports
         /// </summary>
         public bool IsFromAlert;
         public bool IsChequeDeposit;
-        public SwilCheckBoxHost ShowOnlyPending;
+        public BrironexCheckBoxHost ShowOnlyPending;
         private System.ComponentModel.IContainer components;
 
         public frmPDCReport()

@@ -25,10 +25,10 @@ namespace Dravevo.Reports
 		/// </summary>
 		public bool IsFromAlert = false;
 
-		private ZenroLor.SwilCheckBoxHost chkShowPending;
+		private ZenroLor.BrironexCheckBoxHost chkShowPending;
 
 		private System.ComponentModel.IContainer components;
-		private ZenroLor.SwilStatusBar sbPDC;
+		private ZenroLor.BrironexStatusBar sbPDC;
 		
 		//Start Constructor
 		public frmPDCRpt()
@@ -54,7 +54,7 @@ namespace Dravevo.Reports
 
 		public override void SetFormLoad()
 		{
-			chkShowPending = new SwilCheckBoxHost("chkShowPending", "Show Only Pending", false);
+			chkShowPending = new BrironexCheckBoxHost("chkShowPending", "Show Only Pending", false);
 
 			this.rgbDateRange.Visible = true;
 			this.rgbDateRange.Text = "Cheque Date Range";
@@ -170,7 +170,7 @@ namespace Dravevo.Reports
 		{
 			this.components = new System.ComponentModel.Container();
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmPDCRpt));
-			this.sbPDC = new ZenroLor.SwilStatusBar(components);
+			this.sbPDC = new ZenroLor.BrironexStatusBar(components);
 			((System.ComponentModel.ISupportInitialize)this.sbPDC).BeginInit();
 			this.SuspendLayout();
 			//

@@ -14,7 +14,7 @@ namespace Dravevo.Reports
     public partial class frmPartyProductHistory : ReportBase.frmReportBase
     {
         wsTrekkerWinServices.Reports.wsPartyProductHistory objwsPartyProductHistory;
-        private SwilCheckBoxHost chkInvoice,chkAllProd,chkOrder, chkReturns,chkAllCust;
+        private BrironexCheckBoxHost chkInvoice,chkAllProd,chkOrder, chkReturns,chkAllCust;
         string TranName="";
         string Tran="";
         string TranAlias = "";
@@ -22,10 +22,10 @@ namespace Dravevo.Reports
         long PartyID, CustVendId, ProductID,ProdID;
         string HistoryFlag;
         public char SalePurchaseFlag;
-        private SwilLabel lblRcvdIssued;
-        private SwilLabel lblReturned;
-        private SwilTextBox txtRcvdIssued;
-        private SwilTextBox txtReturned;
+        private BrironexLabel lblRcvdIssued;
+        private BrironexLabel lblReturned;
+        private BrironexTextBox txtRcvdIssued;
+        private BrironexTextBox txtReturned;
 
         public frmPartyProductHistory()
         {
@@ -86,9 +86,9 @@ namespace Dravevo.Reports
 
             base.SetFormLoad();
 
-            chkOrder = (rbnBase.SelectedTab.Groups["rgb1"].Items["chkOrder"] as SwilCheckBoxHost);
-            chkInvoice = (rbnBase.SelectedTab.Groups["rgb1"].Items["chkInvoice"] as SwilCheckBoxHost);
-            chkReturns = (rbnBase.SelectedTab.Groups["rgb1"].Items["chkReturn"] as SwilCheckBoxHost);
+            chkOrder = (rbnBase.SelectedTab.Groups["rgb1"].Items["chkOrder"] as BrironexCheckBoxHost);
+            chkInvoice = (rbnBase.SelectedTab.Groups["rgb1"].Items["chkInvoice"] as BrironexCheckBoxHost);
+            chkReturns = (rbnBase.SelectedTab.Groups["rgb1"].Items["chkReturn"] as BrironexCheckBoxHost);
 
             chkOrder.Checked = false;
             chkInvoice.Checked = false;
@@ -98,8 +98,8 @@ namespace Dravevo.Reports
             // reads chkAllProd or chkAllCust must stay under the same flag test, or it meets null.
             if (HistoryFlag == "CPH" || HistoryFlag == "VPH")
             {                
-                chkAllProd = (rbnBase.SelectedTab.Groups["rgb2"].Items["chkProducts"] as SwilCheckBoxHost);
-                chkAllCust = (rbnBase.SelectedTab.Groups["rgb2"].Items["chkCustomers"] as SwilCheckBoxHost);
+                chkAllProd = (rbnBase.SelectedTab.Groups["rgb2"].Items["chkProducts"] as BrironexCheckBoxHost);
+                chkAllCust = (rbnBase.SelectedTab.Groups["rgb2"].Items["chkCustomers"] as BrironexCheckBoxHost);
             }
             //Set default option
             if (TranAlias == "SINV" || TranAlias == "PINV" || TranAlias == "SI_R" || TranAlias == "SPSL" || 

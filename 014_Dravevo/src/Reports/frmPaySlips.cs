@@ -76,7 +76,7 @@ namespace Dravevo.Reports
             objRpt = objwsPaySlips = new wsTrekkerWinServices.Reports.wsPaySlips();
             this.Tag = Tag;
             // The long type is narrowed to int, and only the value 1 changes the behaviour.
-            frmType = BrironexConvert.ToInt32(type);
+            frmType = SwilConvert.ToInt32(type);
             ISGraphBtn=false;
             IsAnalysisTab = false;
         }        
@@ -123,7 +123,7 @@ namespace Dravevo.Reports
                     // when no row has PKID > 0, so slot 3 becomes null.
                     XMLFromFilter = GetXMLFromFilter(datasetFilter, datasetFilter.Tables[0].Columns[0].ColumnName);
                 }
-                if (BrironexConvert.ToInt64(ValueArray[0]) == 0)
+                if (SwilConvert.ToInt64(ValueArray[0]) == 0)
                 {
                     ValueArray[3] = XMLFromFilter;
                 }
@@ -173,9 +173,9 @@ namespace Dravevo.Reports
                     wsTrekkerWinServices.wsMonthlySalary objSalary = new wsTrekkerWinServices.wsMonthlySalary();
                     // Month and year must both be non-zero. Year is converted from SelectedItem,
                     // while month is converted from SelectedValue.
-                    if(BrironexConvert.ToInt64(cboYr.SelectedValue) != 0 && BrironexConvert.ToInt64(cboMonthList.SelectedValue)!=0)
+                    if(SwilConvert.ToInt64(cboYr.SelectedValue) != 0 && SwilConvert.ToInt64(cboMonthList.SelectedValue)!=0)
                     {
-                        dsR = objSalary.wsGetReport(BrironexConvert.ToInt64(cboEmp.SelectedValue), BrironexConvert.ToInt64(cboMonthList.SelectedValue),BrironexConvert.ToInt64(cboYr.SelectedItem));
+                        dsR = objSalary.wsGetReport(SwilConvert.ToInt64(cboEmp.SelectedValue), SwilConvert.ToInt64(cboMonthList.SelectedValue),SwilConvert.ToInt64(cboYr.SelectedItem));
                         // An empty or null result shows the no-data message and stops before any
                         // report form opens.
                         if (dsR != null && dsR.Tables[0].Rows.Count > 0)
@@ -268,8 +268,8 @@ namespace Dravevo.Reports
         {
             rgbPayRoll = (BrironexRibbonGroup)this.rbnBase.Tabs["rtabHome"].Groups["rgbPayroll"];
             // Example: year 2020 and month 4 give "Year 2020  Month 4". A blank part is left out.
-            HeaderText = ((BrironexConvert.ToString(cboYr.SelectedItem) == "") ? "" : "Year " + BrironexConvert.ToString(cboYr.SelectedItem)) +
-            ((BrironexConvert.ToString(cboMonthList.SelectedItem) == "") ? "" : "  Month " + BrironexConvert.ToString(cboMonthList.SelectedItem));
+            HeaderText = ((SwilConvert.ToString(cboYr.SelectedItem) == "") ? "" : "Year " + SwilConvert.ToString(cboYr.SelectedItem)) +
+            ((SwilConvert.ToString(cboMonthList.SelectedItem) == "") ? "" : "  Month " + SwilConvert.ToString(cboMonthList.SelectedItem));
           
             
             if (rgbPayRoll.Text != "")

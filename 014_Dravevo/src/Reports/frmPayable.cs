@@ -44,24 +44,24 @@ namespace Dravevo.Reports
         private long LocationID;
         private bool IsPrint;
         public ArrayList AreaList = new ArrayList();
-        public ZenroLor.SwilComboBoxHost cboLocation;
+        public ZenroLor.BrironexComboBoxHost cboLocation;
         public bool IsAnalysis;
-        public ZenroLor.SwilRibbonGroup rgbArea;
-        public ZenroLor.SwilRibbonGroup rgbStation;
+        public ZenroLor.BrironexRibbonGroup rgbArea;
+        public ZenroLor.BrironexRibbonGroup rgbStation;
         public ArrayList StationList = new ArrayList();
-        private ZenroLor.SwilCheckBoxHost chkDueDate;
-        private ZenroLor.SwilCheckBoxHost chkIncludeBillNotDue;
-        private ZenroLor.SwilCheckBoxHost chkPrintPreviewReminder;
-        private ZenroLor.SwilCheckBoxHost chkAutoAdjust;
+        private ZenroLor.BrironexCheckBoxHost chkDueDate;
+        private ZenroLor.BrironexCheckBoxHost chkIncludeBillNotDue;
+        private ZenroLor.BrironexCheckBoxHost chkPrintPreviewReminder;
+        private ZenroLor.BrironexCheckBoxHost chkAutoAdjust;
         private string ColumnString = "";
-        private ZenroLor.SwilComboBoxHost cboReferBy;
-        private ZenroLor.SwilTextBoxHost txtAgeing;
-        private ZenroLor.SwilComboBoxHost cboOutReports;
-        private ZenroLor.SwilComboBoxHost cboCreditNote;
+        private ZenroLor.BrironexComboBoxHost cboReferBy;
+        private ZenroLor.BrironexTextBoxHost txtAgeing;
+        private ZenroLor.BrironexComboBoxHost cboOutReports;
+        private ZenroLor.BrironexComboBoxHost cboCreditNote;
         private string OrderString = "";
         private C1.Win.C1Ribbon.RibbonDatePicker dtpOutstandingToDate;
-        private ZenroLor.SwilRibbonTab rtabArea;
-        private ZenroLor.SwilRibbonTab rtabStation;
+        private ZenroLor.BrironexRibbonTab rtabArea;
+        private ZenroLor.BrironexRibbonTab rtabStation;
         public string PreReportTab = "rtabHome";
         public bool IsAlert;
         public bool IsOverDue;
@@ -72,7 +72,7 @@ namespace Dravevo.Reports
         public DataTable dtFilterReferBy;
         public char ReferBy;
         public DataTable dtFilterParty;
-        private ZenroLor.SwilTextBoxHost txtOverDue;
+        private ZenroLor.BrironexTextBoxHost txtOverDue;
         private IContainer components;
 
         public frmPayable()
@@ -147,12 +147,12 @@ namespace Dravevo.Reports
         public override void CreateControls()
         {
             base.CreateControls();
-            this.rtabArea = new ZenroLor.SwilRibbonTab("rtabArea", "&2.Area");
-            this.rtabStation = new ZenroLor.SwilRibbonTab("rtabStation", "&3.Station");
+            this.rtabArea = new ZenroLor.BrironexRibbonTab("rtabArea", "&2.Area");
+            this.rtabStation = new ZenroLor.BrironexRibbonTab("rtabStation", "&3.Station");
             this.rbnBase.Tabs.Insert(1, this.rtabArea);
             this.rbnBase.Tabs.Insert(2, this.rtabStation);
-            this.cboReportType = (base.rbnBase.SelectedTab.Groups["rgb1"].Items["ReportType"] as ZenroLor.SwilComboBoxHost);
-            ((ZenroLor.SwilComboBox) (object) (this.cboReportType.Control as ZenroLor.ComboBoxRibbon).Controls[1]).SelectionChangeCommit += new ZenroLor.SwilComboBox.MyEventHandlerSelectedValueChanged(this.cboReportType_SelectedValueChanged);
+            this.cboReportType = (base.rbnBase.SelectedTab.Groups["rgb1"].Items["ReportType"] as ZenroLor.BrironexComboBoxHost);
+            ((ZenroLor.BrironexComboBox) (object) (this.cboReportType.Control as ZenroLor.ComboBoxRibbon).Controls[1]).SelectionChangeCommit += new ZenroLor.BrironexComboBox.MyEventHandlerSelectedValueChanged(this.cboReportType_SelectedValueChanged);
             this.rtabAnalysis.Text = "&4.Analysis";
             this.rtabView.Text = "&5.View";
         }
@@ -168,7 +168,7 @@ namespace Dravevo.Reports
 
         public override void PreViewData()
         {
-            this.chkAutoAdjust.Checked = (this.rbnBase.SelectedTab.Groups["rgb3"].Items["AutoAdjustment"] as ZenroLor.SwilCheckBoxHost).Checked;
+            this.chkAutoAdjust.Checked = (this.rbnBase.SelectedTab.Groups["rgb3"].Items["AutoAdjustment"] as ZenroLor.BrironexCheckBoxHost).Checked;
             if (SwilConvert.ToString(this.cboReportType.SelectedValue) == "S")
             {
                 base.ReportFlag = "S";
@@ -237,16 +237,16 @@ namespace Dravevo.Reports
             }
             this.dtpOutstandingToDate = (base.rbnBase.SelectedTab.Groups["rgb1"].Items["Date"] as C1.Win.C1Ribbon.RibbonDatePicker);
             this.dtpOutstandingToDate.Value = DateTime.Now;
-            this.cboLocation = (base.rbnBase.SelectedTab.Groups["rgb1"].Items["Location"] as ZenroLor.SwilComboBoxHost);
+            this.cboLocation = (base.rbnBase.SelectedTab.Groups["rgb1"].Items["Location"] as ZenroLor.BrironexComboBoxHost);
             this.cboLocation.SetDropDown();
-            this.cboCreditNote = (base.rbnBase.SelectedTab.Groups["rgb2"].Items["DebitNote"] as ZenroLor.SwilComboBoxHost);
-            this.cboOutReports = (base.rbnBase.SelectedTab.Groups["rgb2"].Items["Reports"] as ZenroLor.SwilComboBoxHost);
-            this.cboReferBy = (base.rbnBase.SelectedTab.Groups["rgb2"].Items["ReferBy"] as ZenroLor.SwilComboBoxHost);
+            this.cboCreditNote = (base.rbnBase.SelectedTab.Groups["rgb2"].Items["DebitNote"] as ZenroLor.BrironexComboBoxHost);
+            this.cboOutReports = (base.rbnBase.SelectedTab.Groups["rgb2"].Items["Reports"] as ZenroLor.BrironexComboBoxHost);
+            this.cboReferBy = (base.rbnBase.SelectedTab.Groups["rgb2"].Items["ReferBy"] as ZenroLor.BrironexComboBoxHost);
             this.cboReferBy.SetDropDown();
             this.cboReferBy.SelectedValue = "A";
-            this.chkAutoAdjust = (base.rbnBase.SelectedTab.Groups["rgb3"].Items["AutoAdjustment"] as ZenroLor.SwilCheckBoxHost);
-            this.chkPrintPreviewReminder = (base.rbnBase.SelectedTab.Groups["rgb3"].Items["PrintPreview"] as ZenroLor.SwilCheckBoxHost);
-            this.txtOverDue = (base.rbnBase.SelectedTab.Groups["rgb3"].Items["OverDueBy"] as ZenroLor.SwilTextBoxHost);
+            this.chkAutoAdjust = (base.rbnBase.SelectedTab.Groups["rgb3"].Items["AutoAdjustment"] as ZenroLor.BrironexCheckBoxHost);
+            this.chkPrintPreviewReminder = (base.rbnBase.SelectedTab.Groups["rgb3"].Items["PrintPreview"] as ZenroLor.BrironexCheckBoxHost);
+            this.txtOverDue = (base.rbnBase.SelectedTab.Groups["rgb3"].Items["OverDueBy"] as ZenroLor.BrironexTextBoxHost);
             if (SystemClass.General.gblintRegLocations > 1L)
             {
                 if (SystemClass.General.gblIntUserLocationCount == 1L)
@@ -592,7 +592,7 @@ namespace Dravevo.Reports
             this.Text = "";
             if (this.rbnBase.SelectedTab == this.rtabArea)
             {
-                this.rgbArea = (this.rbnBase.Tabs["rtabArea"].Groups["rgbAreaWithoutSP"] as ZenroLor.SwilRibbonGroup);
+                this.rgbArea = (this.rbnBase.Tabs["rtabArea"].Groups["rgbAreaWithoutSP"] as ZenroLor.BrironexRibbonGroup);
                 if (this.rgbArea.Text != "")
                 {
                     this.Text = this.Text + this.rgbArea.Text + "/";
@@ -600,7 +600,7 @@ namespace Dravevo.Reports
             }
             else if (this.rbnBase.SelectedTab == this.rtabStation)
             {
-                this.rgbStation = (this.rbnBase.Tabs["rtabStation"].Groups["rgbStationWithoutSP"] as ZenroLor.SwilRibbonGroup);
+                this.rgbStation = (this.rbnBase.Tabs["rtabStation"].Groups["rgbStationWithoutSP"] as ZenroLor.BrironexRibbonGroup);
                 if (this.rgbStation.Text != "")
                 {
                     this.Text = this.Text + this.rgbStation.Text + "/";

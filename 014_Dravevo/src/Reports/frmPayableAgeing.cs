@@ -160,7 +160,7 @@ namespace Dravevo.Reports
 
             flagSalepurchase = SalePurchase;
 
-            ReportType = BrironexConvert.ToChar(RepType);
+            ReportType = SwilConvert.ToChar(RepType);
             AccID = AccountID;
             PartyID = PartyId;
             this.ToDate = ToDate;
@@ -435,11 +435,11 @@ namespace Dravevo.Reports
         {
             base.SetForm();
 
-            chkPrintPreviewReminder.Enabled = BrironexConvert.ToString(cboReportType.SelectedValue) == "L";
+            chkPrintPreviewReminder.Enabled = SwilConvert.ToString(cboReportType.SelectedValue) == "L";
             
             // When the ageing box on the current tab is left blank, it is filled with the global
             // ageing period.
-            string AgeingPeriod = BrironexConvert.ToString((((ZenroLor.BrironexTextBoxHost)rbnBase.SelectedTab.Groups["rgb2"].Items["Ageing"])).Text);
+            string AgeingPeriod = SwilConvert.ToString((((ZenroLor.BrironexTextBoxHost)rbnBase.SelectedTab.Groups["rgb2"].Items["Ageing"])).Text);
 
 
             if (AgeingPeriod.Trim().Length == 0)
@@ -453,13 +453,13 @@ namespace Dravevo.Reports
         {
             chkAutoAdjust.Checked = ((BrironexCheckBoxHost)rbnBase.SelectedTab.Groups["rgb2"].Items["AutoAdjustment"]).Checked;
                
-            if (BrironexConvert.ToString(cboReportType.SelectedValue) == "S")
+            if (SwilConvert.ToString(cboReportType.SelectedValue) == "S")
                 ReportFlag = "S";
-            if (BrironexConvert.ToString(cboReportType.SelectedValue) == "L")
+            if (SwilConvert.ToString(cboReportType.SelectedValue) == "L")
                 ReportFlag = "L";
-            if (BrironexConvert.ToString(cboReportType.SelectedValue) == "M")
+            if (SwilConvert.ToString(cboReportType.SelectedValue) == "M")
                 ReportFlag = "M";
-            if (BrironexConvert.ToString(cboReportType.SelectedValue) == "D")
+            if (SwilConvert.ToString(cboReportType.SelectedValue) == "D")
                 ReportFlag = "D";
                
             // The header is built before the base preview runs, and the column and order strings
@@ -472,7 +472,7 @@ namespace Dravevo.Reports
             // A saved view that carries a date replaces the picker value. When the stored value is
             // DBNull, today's date set at load is kept.
             if (((object[])ValueArray)[0] != DBNull.Value)
-                dtpOutstandingToDate.Value = BrironexConvert.ToDateTime(((object[])ValueArray)[0]);
+                dtpOutstandingToDate.Value = SwilConvert.ToDateTime(((object[])ValueArray)[0]);
 
         }
 
@@ -480,7 +480,7 @@ namespace Dravevo.Reports
         {
             // Item 0 of ValueArray holds the outstanding-to date, and PreViewData copies it into
             // the date picker.
-            DateTime BillDate = BrironexConvert.ToDateTime(((object[])ValueArray)[0]);
+            DateTime BillDate = SwilConvert.ToDateTime(((object[])ValueArray)[0]);
 
                 // An ageing report needs bracket text. Clearing IsValidDate and returning stops
                 // the fetch, so dsReport keeps its previous contents.
@@ -520,19 +520,19 @@ namespace Dravevo.Reports
 
                 if (((object[])ValueArray)[5] != null)
                 {
-                    ReportType = BrironexConvert.ToChar(((object[])ValueArray)[5]);
+                    ReportType = SwilConvert.ToChar(((object[])ValueArray)[5]);
                 }
 
                 // The "0" test compares references, not text. A "0" that was built at runtime
                 // instead of taken from a literal still passes and sets LocationID to 0.
                 if (((object[])ValueArray)[11] != (object)"0")
                 {
-                    LocationID = BrironexConvert.ToInt64(((object[])ValueArray)[11]);
+                    LocationID = SwilConvert.ToInt64(((object[])ValueArray)[11]);
                 }
 
                 if (((object[])ValueArray)[13] != null)
                 {
-                    Basisof = BrironexConvert.ToChar(((object[])ValueArray)[13]);
+                    Basisof = SwilConvert.ToChar(((object[])ValueArray)[13]);
                 }
 
                 if (((object[])ValueArray)[16] != null)
@@ -549,13 +549,13 @@ namespace Dravevo.Reports
                 // string of its own, that is, when the field is null.
                 if (ColumnString == null && ((object[])ValueArray)[6] != null)
                 {
-                    ColumnString = BrironexConvert.ToString(((object[])ValueArray)[6]);
+                    ColumnString = SwilConvert.ToString(((object[])ValueArray)[6]);
                     
                 }
 
                 if (OrderString == null && ((object[])ValueArray)[7] != null)
                 {
-                    OrderString = BrironexConvert.ToString(((object[])ValueArray)[7]);
+                    OrderString = SwilConvert.ToString(((object[])ValueArray)[7]);
                 }
 
                 #endregion
@@ -568,10 +568,10 @@ namespace Dravevo.Reports
                                     chkDueDate.Checked, chkIncludeBillNotDue.Checked,
                                     flagSalepurchase, ReportType.ToString(),
                                     ColumnString, OrderString,
-                                    BrironexConvert.ToString(txtAgeing.Text),
+                                    SwilConvert.ToString(txtAgeing.Text),
                                     ((cboDebitNote.SelectedItem.Contains("Include")) ? true : false),
-                                    BrironexConvert.ToBoolean(cboOutReports.SelectedIndex == 0), LocationID,
-                                    BrironexConvert.ToBoolean(((cboDebitNote.SelectedItem.Contains("Show")) ? true : false)),
+                                    SwilConvert.ToBoolean(cboOutReports.SelectedIndex == 0), LocationID,
+                                    SwilConvert.ToBoolean(((cboDebitNote.SelectedItem.Contains("Show")) ? true : false)),
                                     Basisof, dtFilterReferBy, chkAutoAdjust.Checked, dtFilterParty, btnSeries.dtFilter, AccID, PartyID, 0, 0, chkPrintPreviewReminder.Checked);
 
                 }
@@ -583,9 +583,9 @@ namespace Dravevo.Reports
                                     chkDueDate.Checked, chkIncludeBillNotDue.Checked,
                                     flagSalepurchase, ReportType.ToString(),
                                     ColumnString, OrderString,
-                                    BrironexConvert.ToString(txtAgeing.Text),
+                                    SwilConvert.ToString(txtAgeing.Text),
                                     ((cboDebitNote.SelectedItem.Contains("Include")) ? true : false),
-                                    BrironexConvert.ToBoolean(cboOutReports.SelectedIndex == 0), LocationID,
+                                    SwilConvert.ToBoolean(cboOutReports.SelectedIndex == 0), LocationID,
                                     ((cboDebitNote.SelectedItem.Contains("Exclude")) ? false : true),
                                     Basisof, dtFilterReferBy, chkAutoAdjust.Checked, dtFilterParty, btnSeries.dtFilter, AccID, PartyID, 0, 0, chkPrintPreviewReminder.Checked);
 
@@ -618,9 +618,9 @@ namespace Dravevo.Reports
                 // non-document line and is skipped.
                 if (ReportType == 'L' && fdgRpt.Cols.Contains("PKID"))
                 {
-                    if (BrironexConvert.ToInt64(dr["PkID"]) > 0)
+                    if (SwilConvert.ToInt64(dr["PkID"]) > 0)
                     {
-                        UIFunctions.OpenFormFromMainPage(dr["TranAlias"].ToString(), BrironexConvert.ToInt64(dr["FKSeriesID"]), BrironexConvert.ToInt64(dr["PKID"]), 0, false);
+                        UIFunctions.OpenFormFromMainPage(dr["TranAlias"].ToString(), SwilConvert.ToInt64(dr["FKSeriesID"]), SwilConvert.ToInt64(dr["PKID"]), 0, false);
                     }
                 }
             }
@@ -669,7 +669,7 @@ namespace Dravevo.Reports
             {
                 // Each bracket boundary must be at most 366 days. The first value over 366 fails
                 // the whole text, so "30,400" is rejected.
-                if (BrironexConvert.ToInt64(str.Substring(0, str.IndexOf(','))) > 366)
+                if (SwilConvert.ToInt64(str.Substring(0, str.IndexOf(','))) > 366)
                 {
                     return false;
                 }
@@ -710,7 +710,7 @@ namespace Dravevo.Reports
 
             // ReportType is re-read from the combo here, so the view data and the double-click
             // drill-down follow the latest selection.
-            ReportType = BrironexConvert.ToChar(cboReportType.SelectedValue);
+            ReportType = SwilConvert.ToChar(cboReportType.SelectedValue);
 
             // OrderString is cleared on every run. This means the ValueArray fallback in ViewData,
             // which only applies when it is null, does not take effect after this method has run.
@@ -884,7 +884,7 @@ namespace Dravevo.Reports
                 {
                     // There is no space before "And". The filter still parses because the number
                     // ends right before it.
-                    string Exp = "AccID= " + BrironexConvert.ToInt64(dr["AccID"]) + "And FKPartyID=" + BrironexConvert.ToInt64(dr["FKPartyID"]);
+                    string Exp = "AccID= " + SwilConvert.ToInt64(dr["AccID"]) + "And FKPartyID=" + SwilConvert.ToInt64(dr["FKPartyID"]);
                     DataRow[] IT;
                     IT = dsRalbetoReport.Tables[0].Select(Exp);
                     // A pair already in dsRalbetoReport has been handled. Since the table is cleared
@@ -953,7 +953,7 @@ namespace Dravevo.Reports
 
             // Finds the customer or vendor record of this reminder by its posting account and
             // party ID. When there is no match the letter has no customer row.
-            string FilStruValue = "FKPostingID= " + BrironexConvert.ToInt64(dsPrint.Tables[0].Rows[0]["AccID"]) + "And PKID=" + BrironexConvert.ToInt64(dsPrint.Tables[0].Rows[0]["FKPArtyID"]);
+            string FilStruValue = "FKPostingID= " + SwilConvert.ToInt64(dsPrint.Tables[0].Rows[0]["AccID"]) + "And PKID=" + SwilConvert.ToInt64(dsPrint.Tables[0].Rows[0]["FKPArtyID"]);
             DataRow[] drArrInsFil = dsCustomer.Tables[0].Select(FilStruValue);
 
             if (drArrInsFil.Length > 0)
@@ -1013,7 +1013,7 @@ namespace Dravevo.Reports
             // The alert message is built only when at least one bill has a positive net amount and
             // the total due amount is above zero.
             DataRow[] drs = dsReport.Tables[0].Select("NetAmt>0");
-            if (drs.Length > 0 && BrironexConvert.ToDecimal(dsReport.Tables[0].Compute("Sum(DueAmt)", "DueAmt<>'0'")) > 0)
+            if (drs.Length > 0 && SwilConvert.ToDecimal(dsReport.Tables[0].Compute("Sum(DueAmt)", "DueAmt<>'0'")) > 0)
             {
                 Message = "You have " + drs.Length + " Pending Bill With Net Amount of " + dsReport.Tables[0].Compute("Sum(NetAmt)", "NetAmt>'0'") + ".\nDue Amount " + dsReport.Tables[0].Compute("Sum(DueAmt)", "DueAmt<>'0'");
 
@@ -1042,12 +1042,12 @@ namespace Dravevo.Reports
 
         void cboReportType_SelectionChangeCommit(object sender, EventArgs e)
         {
-            chkPrintPreviewReminder.Enabled = BrironexConvert.ToString(cboReportType.SelectedValue) == "L";
+            chkPrintPreviewReminder.Enabled = SwilConvert.ToString(cboReportType.SelectedValue) == "L";
         }
 
         private void cboReportType_SelectedValueChanged(object sender, EventArgs e)
         {
-            if (BrironexConvert.ToString(cboReportType.SelectedValue) == "L")
+            if (SwilConvert.ToString(cboReportType.SelectedValue) == "L")
             {
                 chkPrintPreviewReminder.Enabled = true;
             }

@@ -153,19 +153,19 @@ namespace Dravevo.Reports
         /// </summary>
         private void RptFlg()
         {
-            if (BrironexConvert.ToChar(RptType.SelectedValue) == 'S')
+            if (SwilConvert.ToChar(RptType.SelectedValue) == 'S')
             {
                 ReportFlag = "S";
             }
-            if (BrironexConvert.ToChar(RptType.SelectedValue) == 'L')
+            if (SwilConvert.ToChar(RptType.SelectedValue) == 'L')
             {
                 ReportFlag = "L";
             }
-            if (BrironexConvert.ToChar(RptType.SelectedValue) == 'M')
+            if (SwilConvert.ToChar(RptType.SelectedValue) == 'M')
             {
                 ReportFlag = "M";
             }
-            if (BrironexConvert.ToChar(RptType.SelectedValue) == 'D')
+            if (SwilConvert.ToChar(RptType.SelectedValue) == 'D')
             {
                 ReportFlag = "D";
             }
@@ -254,10 +254,10 @@ namespace Dravevo.Reports
                 }
                 // Only the date part of each picker is sent. The 'S' argument is passed as a
                 // constant.
-                dsReport = objwsPaymentRpt.wsViewData(BrironexConvert.ToDateTime(dtpFromDate.Value).Date,
-                                                            BrironexConvert.ToDateTime(dtpToDate.Value).Date, BrironexConvert.ToChar(RfrBy.SelectedValue),
-                                                            BrironexConvert.ToInt64(cboLocation.SelectedValue)
-                                                            , BrironexConvert.ToChar(RptType.SelectedValue), dtFilterAcc, dtFilterReferBy,
+                dsReport = objwsPaymentRpt.wsViewData(SwilConvert.ToDateTime(dtpFromDate.Value).Date,
+                                                            SwilConvert.ToDateTime(dtpToDate.Value).Date, SwilConvert.ToChar(RfrBy.SelectedValue),
+                                                            SwilConvert.ToInt64(cboLocation.SelectedValue)
+                                                            , SwilConvert.ToChar(RptType.SelectedValue), dtFilterAcc, dtFilterReferBy,
                                                              btnSeries.dtFilter, dtFilterSalesPerson, 'S', strGroupOn);
         }
 
@@ -307,12 +307,12 @@ namespace Dravevo.Reports
             {
                 if (GroupOn[i] == null)
                 {
-                    if (BrironexConvert.ToChar(RptType.SelectedValue) == 'M')
+                    if (SwilConvert.ToChar(RptType.SelectedValue) == 'M')
                     {
                         GroupOn[i] = "Month";
                         break;
                     }
-                    else if (BrironexConvert.ToChar(RptType.SelectedValue) == 'D')
+                    else if (SwilConvert.ToChar(RptType.SelectedValue) == 'D')
                     {
                         GroupOn[i] = "ReceiptDate";
                         break;
@@ -367,7 +367,7 @@ namespace Dravevo.Reports
         public override void OnDoubleClick()
         {
             base.OnDoubleClick();
-            UIFunctions.OpenFormFromMainPage(TranType == 'S' ? "Receipt" : "Payment", BrironexConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["FKSeriesID"]), BrironexConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["FKRcptID"]), 0, false);
+            UIFunctions.OpenFormFromMainPage(TranType == 'S' ? "Receipt" : "Payment", SwilConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["FKSeriesID"]), SwilConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["FKRcptID"]), 0, false);
         }
 
         private void SetReportHeader()

@@ -42,8 +42,8 @@ namespace Dravevo.Reports
         private string GrpProdByLevel3 = "";
         private string GrpProdByLevel4 = "";
         private string GroupName;
-        SwilRibbonTextBox txtVarRate;
-        SwilButtonHost btnReportGrouping;
+        BrironexRibbonTextBox txtVarRate;
+        BrironexButtonHost btnReportGrouping;
 
         /// <summary>
         /// Holds the chosen grouping columns packed from index 0 in level order. Unused slots keep
@@ -192,8 +192,8 @@ namespace Dravevo.Reports
         /// </summary>
         private void frmPdWsVariationSales_Load(object sender, EventArgs e)
         {
-            btnReportGrouping = new SwilButtonHost();
-            txtVarRate = new SwilRibbonTextBox();
+            btnReportGrouping = new BrironexButtonHost();
+            txtVarRate = new BrironexRibbonTextBox();
 
             txtVarRate.Label = "Variation Rate ( ± )";
             btnReportGrouping.Text = "Grouping Levels";

@@ -16,11 +16,11 @@ namespace Dravevo.Reports
     public class frmPriceListReport : frmReportGroups
     {
         private System.ComponentModel.IContainer components;
-        private ZenroLor.SwilRadioButtonHost roptAll;
-        private ZenroLor.SwilRadioButtonHost roptCurrent;
-        private ZenroLor.SwilRadioButtonHost roptDifferent;
-        private ZenroLor.SwilRibbonGroup rgbFormatPrint;
-        private ZenroLor.SwilRibbonButton rbtnPrintFormat;
+        private ZenroLor.BrironexRadioButtonHost roptAll;
+        private ZenroLor.BrironexRadioButtonHost roptCurrent;
+        private ZenroLor.BrironexRadioButtonHost roptDifferent;
+        private ZenroLor.BrironexRibbonGroup rgbFormatPrint;
+        private ZenroLor.BrironexRibbonButton rbtnPrintFormat;
 
         wsReports objwsReport = new wsReports();
         string OrderString = "";
@@ -54,23 +54,23 @@ namespace Dravevo.Reports
         {
             base.CreateControls();
 
-            roptAll = new ZenroLor.SwilRadioButtonHost("roptAll", "All");
+            roptAll = new ZenroLor.BrironexRadioButtonHost("roptAll", "All");
             roptAll.Width = 70;
             roptAll.Checked = true;
             roptAll.Click += new EventHandler(roptAll_Click);
 
-            roptCurrent = new ZenroLor.SwilRadioButtonHost("roptCurrent", "Current");
+            roptCurrent = new ZenroLor.BrironexRadioButtonHost("roptCurrent", "Current");
             roptCurrent.Width = 70;
             roptCurrent.Click += new EventHandler(roptCurrent_Click);
 
-            roptDifferent = new ZenroLor.SwilRadioButtonHost("roptDifferent", "Different");
+            roptDifferent = new ZenroLor.BrironexRadioButtonHost("roptDifferent", "Different");
             roptDifferent.Width = 70;
             roptDifferent.Click += new EventHandler(roptDifferent_Click);
 
 
-            rgbFormatPrint = new ZenroLor.SwilRibbonGroup();
+            rgbFormatPrint = new ZenroLor.BrironexRibbonGroup();
 
-            rbtnPrintFormat = new ZenroLor.SwilRibbonButton("rbtnPrintFormat",
+            rbtnPrintFormat = new ZenroLor.BrironexRibbonButton("rbtnPrintFormat",
                                                  "Print Format",
                                                  "Alt+R",
                                                  "Print Format (<i><u>Alt+R</u></i>)",
@@ -79,7 +79,7 @@ namespace Dravevo.Reports
             rbtnPrintFormat.Click += new EventHandler(rbtnPrintFormat_Click);
 
 
-            chkShowNil = new ZenroLor.SwilCheckBoxHost("chkShowNil", "Show Nill Stock Lots", 4);
+            chkShowNil = new ZenroLor.BrironexCheckBoxHost("chkShowNil", "Show Nill Stock Lots", 4);
             
             ///////////////////Add it on respective group//////
             rgb5.Items.Add(roptAll);

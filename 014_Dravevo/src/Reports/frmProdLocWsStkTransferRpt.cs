@@ -73,7 +73,7 @@ namespace Dravevo.Reports
                 this.dsReport = objRpt.wsProdLocWsStkTransferRpt(
                     dtpFromDate.Value,
                     dtpToDate.Value,
-                    BrironexConvert.ToBoolean(cboReportType.SelectedValue.ToString() == "L"),
+                    SwilConvert.ToBoolean(cboReportType.SelectedValue.ToString() == "L"),
                     this.strFilterProduct,
                     this.strFilterLocation,
                     this.strFilterManufacturer);

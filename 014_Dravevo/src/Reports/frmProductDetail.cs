@@ -21,11 +21,11 @@ namespace Dravevo.Reports
         private wsProductDetail objProdDtl;
         private string GrpOn;
 
-        private SwilCheckBoxHost chkNilStock;
+        private BrironexCheckBoxHost chkNilStock;
         private Custom_Controls.cboGroupOnHost cboGroupOn;
         private Custom_Controls.btnProductFilterHost btnProduct;
 
-        private SwilFlexGrid dgProdLot;
+        private BrironexFlexGrid dgProdLot;
 
         private bool NilStockLots;
         #endregion
@@ -92,7 +92,7 @@ namespace Dravevo.Reports
             base.CreateControls();
             // The container is replaced here, and Dispose releases only this one.
             components = new System.ComponentModel.Container();
-            this.dgProdLot = new SwilFlexGrid();
+            this.dgProdLot = new BrironexFlexGrid();
             this.gbBase.SuspendLayout();
             this.SuspendLayout();
             // dgSaleRateUpd
@@ -205,13 +205,13 @@ namespace Dravevo.Reports
             {
                 foreach (Control ctrl in this.Controls)
                 {
-                    if (ctrl is SwilGroupBox)
+                    if (ctrl is BrironexGroupBox)
                     {
                         foreach (Control CtrlObj in ctrl.Controls)
                         {
-                            if (CtrlObj is SwilFlexGrid)
+                            if (CtrlObj is BrironexFlexGrid)
                             {
-                                SwilFlexGrid dgRpt = (SwilFlexGrid)CtrlObj;
+                                BrironexFlexGrid dgRpt = (BrironexFlexGrid)CtrlObj;
                                 // Only the grid that has focus is printed, so the user chooses the
                                 // product or lot grid by clicking in it.
                                 if (dgRpt.Focused)
@@ -245,14 +245,14 @@ namespace Dravevo.Reports
         {
             foreach (Control Ctrl in this.Controls)
             {
-                if (Ctrl is SwilGroupBox)
+                if (Ctrl is BrironexGroupBox)
                 {
                     //starts for find in selected tab page in grid
                     foreach (Control CtrlPgd in Ctrl.Controls)
                     {
-                        if (CtrlPgd is SwilFlexGrid)
+                        if (CtrlPgd is BrironexFlexGrid)
                         {
-                            SwilFlexGrid dgRpt = (SwilFlexGrid)CtrlPgd;
+                            BrironexFlexGrid dgRpt = (BrironexFlexGrid)CtrlPgd;
                             // Find searches only the grid that has focus.
                             if (dgRpt.Focused)
                             {

@@ -191,7 +191,7 @@ namespace Dravevo.Reports
 			((ComboBoxRibbon)cboBarcode.Control).Controls[1].Leave += cboBarcode_Leave;
 			if ((object)cboProduct.SelectedValue != null)
 			{
-				((cboSKUList)((ComboBoxRibbon)cboBarcode.Control).Controls[1]).FKProdID = BrironexConvert.ToInt64(cboProduct.SelectedValue);
+				((cboSKUList)((ComboBoxRibbon)cboBarcode.Control).Controls[1]).FKProdID = SwilConvert.ToInt64(cboProduct.SelectedValue);
 				cboBarcode.SetDropDown("");
 				cboBarcode.SelectedValue = DBNull.Value;
 			}
@@ -238,7 +238,7 @@ namespace Dravevo.Reports
 			fdgRpt.DataSource = null;
 			// A typed barcode with no product chosen is resolved to its product before the checks
 			// below. The product check that follows then sees that result.
-			if (cboBarcode.SelectedItem != "" && BrironexConvert.ToInt32(cboProduct.SelectedIndex) == -1)
+			if (cboBarcode.SelectedItem != "" && SwilConvert.ToInt32(cboProduct.SelectedIndex) == -1)
 			{
 				SetProductByBarcode();
 			}
@@ -249,7 +249,7 @@ namespace Dravevo.Reports
 				GlobalError.Show("DtSelection");
 				IsValidDate = false;
 			}
-			else if (BrironexConvert.ToInt32(cboProduct.SelectedIndex) == -1)
+			else if (SwilConvert.ToInt32(cboProduct.SelectedIndex) == -1)
 			{
 				GlobalError.Show("SelProd", base.Text, MessageBoxButtons.OK);
 				IsValidDate = false;
@@ -285,7 +285,7 @@ namespace Dravevo.Reports
 				DataRow[] array2 = array;
 				foreach (DataRow dataRow in array2)
 				{
-					if (FKLotID > 0 && BrironexConvert.ToInt64(dataRow["FKLotID"]) != FKLotID)
+					if (FKLotID > 0 && SwilConvert.ToInt64(dataRow["FKLotID"]) != FKLotID)
 					{
 						dataRow["Check"] = false;
 					}
@@ -307,7 +307,7 @@ namespace Dravevo.Reports
 						// middle. Matching on whole entries stops lot 12 from matching "112,5".
 						// The test runs on the row before any merge in this pass, so only the lots
 						// it held at that point count.
-						if (BrironexConvert.ToString(dsReport.Tables[0].Rows[j]["LotStr"]) == BrironexConvert.ToString(FKLotID) || BrironexConvert.ToString(dsReport.Tables[0].Rows[j]["LotStr"]).StartsWith(BrironexConvert.ToString(FKLotID) + ",") || BrironexConvert.ToString(dsReport.Tables[0].Rows[j]["LotStr"]).EndsWith("," + BrironexConvert.ToString(FKLotID)) || BrironexConvert.ToString(dsReport.Tables[0].Rows[j]["LotStr"]).Contains("," + BrironexConvert.ToString(FKLotID) + ","))
+						if (SwilConvert.ToString(dsReport.Tables[0].Rows[j]["LotStr"]) == SwilConvert.ToString(FKLotID) || SwilConvert.ToString(dsReport.Tables[0].Rows[j]["LotStr"]).StartsWith(SwilConvert.ToString(FKLotID) + ",") || SwilConvert.ToString(dsReport.Tables[0].Rows[j]["LotStr"]).EndsWith("," + SwilConvert.ToString(FKLotID)) || SwilConvert.ToString(dsReport.Tables[0].Rows[j]["LotStr"]).Contains("," + SwilConvert.ToString(FKLotID) + ","))
 						{
 							dsReport.Tables[0].Rows[j]["Check"] = true;
 						}
@@ -329,22 +329,22 @@ namespace Dravevo.Reports
 					// Opening 14.
 					if (dsReport.Tables[0].Rows[j]["Batch"].ToString() == dsReport.Tables[0].Rows[j + 1]["Batch"].ToString() && (General.gblboolRateOnColourBasis || dsReport.Tables[0].Rows[j]["Color"].ToString() == dsReport.Tables[0].Rows[j + 1]["Color"].ToString()) && dsReport.Tables[0].Rows[j]["MRP"].ToString() == dsReport.Tables[0].Rows[j + 1]["MRP"].ToString() && dsReport.Tables[0].Rows[j]["FKLocationID"].ToString() == dsReport.Tables[0].Rows[j + 1]["FKLocationID"].ToString())
 					{
-						dsReport.Tables[0].Rows[j]["LotStr"] = BrironexConvert.ToString(dsReport.Tables[0].Rows[j]["LotStr"]) + "," + BrironexConvert.ToString(dsReport.Tables[0].Rows[j + 1]["LotStr"]);
-						dsReport.Tables[0].Rows[j]["Opening"] = BrironexConvert.ToDecimal(dsReport.Tables[0].Rows[j]["Opening"]) + BrironexConvert.ToDecimal(dsReport.Tables[0].Rows[j + 1]["Opening"]);
-						dsReport.Tables[0].Rows[j]["Received"] = BrironexConvert.ToDecimal(dsReport.Tables[0].Rows[j]["Received"]) + BrironexConvert.ToDecimal(dsReport.Tables[0].Rows[j + 1]["Received"]);
-						dsReport.Tables[0].Rows[j]["Issued"] = BrironexConvert.ToDecimal(dsReport.Tables[0].Rows[j]["Issued"]) + BrironexConvert.ToDecimal(dsReport.Tables[0].Rows[j + 1]["Issued"]);
-						dsReport.Tables[0].Rows[j]["StockAsOn"] = BrironexConvert.ToDecimal(dsReport.Tables[0].Rows[j]["StockAsOn"]) + BrironexConvert.ToDecimal(dsReport.Tables[0].Rows[j + 1]["StockAsOn"]);
-						dsReport.Tables[0].Rows[j]["CurStockSellLoose"] = BrironexConvert.ToDecimal(dsReport.Tables[0].Rows[j]["CurStockSellLoose"]) + BrironexConvert.ToDecimal(dsReport.Tables[0].Rows[j + 1]["CurStockSellLoose"]);
-						dsReport.Tables[0].Rows[j]["OpeningUnit1"] = BrironexConvert.ToDecimal(dsReport.Tables[0].Rows[j]["OpeningUnit1"]) + BrironexConvert.ToDecimal(dsReport.Tables[0].Rows[j + 1]["OpeningUnit1"]);
-						dsReport.Tables[0].Rows[j]["ReceivedUnit1"] = BrironexConvert.ToDecimal(dsReport.Tables[0].Rows[j]["ReceivedUnit1"]) + BrironexConvert.ToDecimal(dsReport.Tables[0].Rows[j + 1]["ReceivedUnit1"]);
-						dsReport.Tables[0].Rows[j]["IssuedUnit1"] = BrironexConvert.ToDecimal(dsReport.Tables[0].Rows[j]["IssuedUnit1"]) + BrironexConvert.ToDecimal(dsReport.Tables[0].Rows[j + 1]["IssuedUnit1"]);
-						dsReport.Tables[0].Rows[j]["StockAsOnUnit1"] = BrironexConvert.ToDecimal(dsReport.Tables[0].Rows[j]["StockAsOnUnit1"]) + BrironexConvert.ToDecimal(dsReport.Tables[0].Rows[j + 1]["StockAsOnUnit1"]);
-						dsReport.Tables[0].Rows[j]["CurStockUnit1"] = BrironexConvert.ToDecimal(dsReport.Tables[0].Rows[j]["CurStockUnit1"]) + BrironexConvert.ToDecimal(dsReport.Tables[0].Rows[j + 1]["CurStockUnit1"]);
-						dsReport.Tables[0].Rows[j]["OpeningUnit2"] = BrironexConvert.ToDecimal(dsReport.Tables[0].Rows[j]["OpeningUnit2"]) + BrironexConvert.ToDecimal(dsReport.Tables[0].Rows[j + 1]["OpeningUnit2"]);
-						dsReport.Tables[0].Rows[j]["ReceivedUnit2"] = BrironexConvert.ToDecimal(dsReport.Tables[0].Rows[j]["ReceivedUnit2"]) + BrironexConvert.ToDecimal(dsReport.Tables[0].Rows[j + 1]["ReceivedUnit2"]);
-						dsReport.Tables[0].Rows[j]["IssuedUnit2"] = BrironexConvert.ToDecimal(dsReport.Tables[0].Rows[j]["IssuedUnit2"]) + BrironexConvert.ToDecimal(dsReport.Tables[0].Rows[j + 1]["IssuedUnit2"]);
-						dsReport.Tables[0].Rows[j]["StockAsOnUnit2"] = BrironexConvert.ToDecimal(dsReport.Tables[0].Rows[j]["StockAsOnUnit2"]) + BrironexConvert.ToDecimal(dsReport.Tables[0].Rows[j + 1]["StockAsOnUnit2"]);
-						dsReport.Tables[0].Rows[j]["CurStockUnit2"] = BrironexConvert.ToDecimal(dsReport.Tables[0].Rows[j]["CurStockUnit2"]) + BrironexConvert.ToDecimal(dsReport.Tables[0].Rows[j + 1]["CurStockUnit2"]);
+						dsReport.Tables[0].Rows[j]["LotStr"] = SwilConvert.ToString(dsReport.Tables[0].Rows[j]["LotStr"]) + "," + SwilConvert.ToString(dsReport.Tables[0].Rows[j + 1]["LotStr"]);
+						dsReport.Tables[0].Rows[j]["Opening"] = SwilConvert.ToDecimal(dsReport.Tables[0].Rows[j]["Opening"]) + SwilConvert.ToDecimal(dsReport.Tables[0].Rows[j + 1]["Opening"]);
+						dsReport.Tables[0].Rows[j]["Received"] = SwilConvert.ToDecimal(dsReport.Tables[0].Rows[j]["Received"]) + SwilConvert.ToDecimal(dsReport.Tables[0].Rows[j + 1]["Received"]);
+						dsReport.Tables[0].Rows[j]["Issued"] = SwilConvert.ToDecimal(dsReport.Tables[0].Rows[j]["Issued"]) + SwilConvert.ToDecimal(dsReport.Tables[0].Rows[j + 1]["Issued"]);
+						dsReport.Tables[0].Rows[j]["StockAsOn"] = SwilConvert.ToDecimal(dsReport.Tables[0].Rows[j]["StockAsOn"]) + SwilConvert.ToDecimal(dsReport.Tables[0].Rows[j + 1]["StockAsOn"]);
+						dsReport.Tables[0].Rows[j]["CurStockSellLoose"] = SwilConvert.ToDecimal(dsReport.Tables[0].Rows[j]["CurStockSellLoose"]) + SwilConvert.ToDecimal(dsReport.Tables[0].Rows[j + 1]["CurStockSellLoose"]);
+						dsReport.Tables[0].Rows[j]["OpeningUnit1"] = SwilConvert.ToDecimal(dsReport.Tables[0].Rows[j]["OpeningUnit1"]) + SwilConvert.ToDecimal(dsReport.Tables[0].Rows[j + 1]["OpeningUnit1"]);
+						dsReport.Tables[0].Rows[j]["ReceivedUnit1"] = SwilConvert.ToDecimal(dsReport.Tables[0].Rows[j]["ReceivedUnit1"]) + SwilConvert.ToDecimal(dsReport.Tables[0].Rows[j + 1]["ReceivedUnit1"]);
+						dsReport.Tables[0].Rows[j]["IssuedUnit1"] = SwilConvert.ToDecimal(dsReport.Tables[0].Rows[j]["IssuedUnit1"]) + SwilConvert.ToDecimal(dsReport.Tables[0].Rows[j + 1]["IssuedUnit1"]);
+						dsReport.Tables[0].Rows[j]["StockAsOnUnit1"] = SwilConvert.ToDecimal(dsReport.Tables[0].Rows[j]["StockAsOnUnit1"]) + SwilConvert.ToDecimal(dsReport.Tables[0].Rows[j + 1]["StockAsOnUnit1"]);
+						dsReport.Tables[0].Rows[j]["CurStockUnit1"] = SwilConvert.ToDecimal(dsReport.Tables[0].Rows[j]["CurStockUnit1"]) + SwilConvert.ToDecimal(dsReport.Tables[0].Rows[j + 1]["CurStockUnit1"]);
+						dsReport.Tables[0].Rows[j]["OpeningUnit2"] = SwilConvert.ToDecimal(dsReport.Tables[0].Rows[j]["OpeningUnit2"]) + SwilConvert.ToDecimal(dsReport.Tables[0].Rows[j + 1]["OpeningUnit2"]);
+						dsReport.Tables[0].Rows[j]["ReceivedUnit2"] = SwilConvert.ToDecimal(dsReport.Tables[0].Rows[j]["ReceivedUnit2"]) + SwilConvert.ToDecimal(dsReport.Tables[0].Rows[j + 1]["ReceivedUnit2"]);
+						dsReport.Tables[0].Rows[j]["IssuedUnit2"] = SwilConvert.ToDecimal(dsReport.Tables[0].Rows[j]["IssuedUnit2"]) + SwilConvert.ToDecimal(dsReport.Tables[0].Rows[j + 1]["IssuedUnit2"]);
+						dsReport.Tables[0].Rows[j]["StockAsOnUnit2"] = SwilConvert.ToDecimal(dsReport.Tables[0].Rows[j]["StockAsOnUnit2"]) + SwilConvert.ToDecimal(dsReport.Tables[0].Rows[j + 1]["StockAsOnUnit2"]);
+						dsReport.Tables[0].Rows[j]["CurStockUnit2"] = SwilConvert.ToDecimal(dsReport.Tables[0].Rows[j]["CurStockUnit2"]) + SwilConvert.ToDecimal(dsReport.Tables[0].Rows[j + 1]["CurStockUnit2"]);
 						// After removing the next row, j stays the same so the merged row is
 						// compared with the new neighbour. Lowering num keeps the loop bound equal
 						// to the real row count.
@@ -443,30 +443,30 @@ namespace Dravevo.Reports
 		/// </summary>
 		public bool SetPrintDoc(bool SetGrid)
 		{
-			long num = BrironexConvert.ToInt64(cboProduct.SelectedValue);
+			long num = SwilConvert.ToInt64(cboProduct.SelectedValue);
 			dsProdQryPrint = new DataSet();
 			string text = "";
 			string text2 = "";
-			DateTime date = BrironexConvert.ToDateTime(dtpFromDate.Value.ToString()).Date;
-			DateTime date2 = BrironexConvert.ToDateTime(dtpToDate.Value.ToString()).Date;
+			DateTime date = SwilConvert.ToDateTime(dtpFromDate.Value.ToString()).Date;
+			DateTime date2 = SwilConvert.ToDateTime(dtpToDate.Value.ToString()).Date;
 			for (int i = fdgRpt.Rows.Fixed; i < fdgRpt.Rows.Count; i++)
 			{
 				// LotStr is used when the grid has that column; otherwise FKLotID is used. The
 				// detail grid bound by SetGrid carries FKLotID.
 				if (fdgRpt.Cols.Contains("LotStr"))
 				{
-					if (BrironexConvert.ToString(fdgRpt.Rows[i]["LotStr"]) != "")
+					if (SwilConvert.ToString(fdgRpt.Rows[i]["LotStr"]) != "")
 					{
-						if (BrironexConvert.ToBoolean(fdgRpt.Rows[i]["Check"]))
+						if (SwilConvert.ToBoolean(fdgRpt.Rows[i]["Check"]))
 						{
 							text2 = text2 + fdgRpt.Rows[i]["LotStr"] + ",";
 						}
 						text = text + fdgRpt.Rows[i]["LotStr"] + ",";
 					}
 				}
-				else if (fdgRpt.Cols.Contains("FKLotID") && BrironexConvert.ToString(fdgRpt.Rows[i]["FKLotID"]) != "")
+				else if (fdgRpt.Cols.Contains("FKLotID") && SwilConvert.ToString(fdgRpt.Rows[i]["FKLotID"]) != "")
 				{
-					if (BrironexConvert.ToBoolean(fdgRpt.Rows[i]["Check"]))
+					if (SwilConvert.ToBoolean(fdgRpt.Rows[i]["Check"]))
 					{
 						text2 = text2 + fdgRpt.Rows[i]["FKLotID"] + ",";
 					}
@@ -519,9 +519,9 @@ namespace Dravevo.Reports
 		private void btnRecalculateProduct_Click(object sender, EventArgs e)
 		{
 			// A zero or missing product value shows the select-product error instead.
-			if (BrironexConvert.ToInt64(cboProduct.SelectedValue) != 0)
+			if (SwilConvert.ToInt64(cboProduct.SelectedValue) != 0)
 			{
-				UIFunctions.ReCalculateProductBal(BrironexConvert.ToInt64(cboProduct.SelectedValue), OnlyRecalProdBal: true);
+				UIFunctions.ReCalculateProductBal(SwilConvert.ToInt64(cboProduct.SelectedValue), OnlyRecalProdBal: true);
 			}
 			else
 			{
@@ -537,19 +537,19 @@ namespace Dravevo.Reports
 				return;
 			}
 			DataRow dataRow = ((DataRowView)fdgRpt.Rows[fdgRpt.Row].DataSource).Row;
-			if (fdgRpt.Cols[fdgRpt.Col].Name.ToString().ToUpper() == "UNIQUEID" && BrironexConvert.ToBoolean(dataRow["IsUniqueIDApplied"]))
+			if (fdgRpt.Cols[fdgRpt.Col].Name.ToString().ToUpper() == "UNIQUEID" && SwilConvert.ToBoolean(dataRow["IsUniqueIDApplied"]))
 			{
 				fdgRpt.Update();
-				long productID = BrironexConvert.ToInt64(cboProduct.SelectedValue);
-				string text = BrironexConvert.ToString(dataRow["LotStr"].ToString());
+				long productID = SwilConvert.ToInt64(cboProduct.SelectedValue);
+				string text = SwilConvert.ToString(dataRow["LotStr"].ToString());
 				_ = dataRow["Batch"].ToString();
 				_ = dataRow["Color"].ToString();
-				_ = BrironexConvert.ToDecimal(dataRow["MRP"].ToString());
+				_ = SwilConvert.ToDecimal(dataRow["MRP"].ToString());
 				DataSet dataSet = objWsProduct.wsGetAllUniqueID(productID, text);
 				frmUniqueMaster frmUniqueMaster2 = new frmUniqueMaster();
 				// Expected unit count for the lot is Opening + Received - Issued from this row.
 				// For example, 10 + 5 - 3 gives 12.
-				frmUniqueMaster2.ReadForProdQry(cboProduct.SelectedItem, productID, text, BrironexConvert.ToDecimal(dataRow["Opening"]) + BrironexConvert.ToDecimal(dataRow["Received"]) - BrironexConvert.ToDecimal(dataRow["Issued"]), ref dataSet, this);
+				frmUniqueMaster2.ReadForProdQry(cboProduct.SelectedItem, productID, text, SwilConvert.ToDecimal(dataRow["Opening"]) + SwilConvert.ToDecimal(dataRow["Received"]) - SwilConvert.ToDecimal(dataRow["Issued"]), ref dataSet, this);
 			}
 		}
 
@@ -571,7 +571,7 @@ namespace Dravevo.Reports
 				{
 					// Double-clicking the Check column flips every row to the opposite of row 1's
 					// state. This makes it a select-all and clear-all toggle, not a per-row flip.
-					bool flag = BrironexConvert.ToBoolean(fdgRpt.Rows[1]["Check"]);
+					bool flag = SwilConvert.ToBoolean(fdgRpt.Rows[1]["Check"]);
 					for (int i = 1; i < fdgRpt.Rows.Count; i++)
 					{
 						fdgRpt.Rows[i]["Check"] = !flag;
@@ -621,7 +621,7 @@ namespace Dravevo.Reports
 		{
 			// The view is rebuilt from the cached data only when a product is chosen and a report
 			// has been loaded.
-			if (BrironexConvert.ToInt64(cboProduct.SelectedValue) > 0 && dsReport != null)
+			if (SwilConvert.ToInt64(cboProduct.SelectedValue) > 0 && dsReport != null)
 			{
 				PostViewData();
 			}
@@ -641,7 +641,7 @@ namespace Dravevo.Reports
 		/// </summary>
 		private void frmProductQry_ValueChange(object sender, EventArgs e)
 		{
-			((cboSKUList)((ComboBoxRibbon)cboBarcode.Control).Controls[1]).FKProdID = BrironexConvert.ToInt64(cboProduct.SelectedValue);
+			((cboSKUList)((ComboBoxRibbon)cboBarcode.Control).Controls[1]).FKProdID = SwilConvert.ToInt64(cboProduct.SelectedValue);
 			cboBarcode.SetDropDown("");
 			cboBarcode.SelectedValue = DBNull.Value;
 		}
@@ -653,12 +653,12 @@ namespace Dravevo.Reports
 		/// </summary>
 		private void SetdgReportGrid()
 		{
-			long num = BrironexConvert.ToInt64(cboProduct.SelectedValue);
+			long num = SwilConvert.ToInt64(cboProduct.SelectedValue);
 			DataSet dataSet = new DataSet();
 			string text = "";
 			string text2 = "";
-			DateTime date = BrironexConvert.ToDateTime(dtpFromDate.Value.ToString()).Date;
-			DateTime date2 = BrironexConvert.ToDateTime(dtpToDate.Value.ToString()).Date;
+			DateTime date = SwilConvert.ToDateTime(dtpFromDate.Value.ToString()).Date;
+			DateTime date2 = SwilConvert.ToDateTime(dtpToDate.Value.ToString()).Date;
 			for (int i = 0; i < fdgRpt.Rows.Count; i++)
 			{
 				if (Convert.ToBoolean(fdgRpt.Rows[i]["Check"]))
@@ -696,15 +696,15 @@ namespace Dravevo.Reports
 
 		public void OpeningClick()
 		{
-			long num = BrironexConvert.ToInt64(cboProduct.SelectedValue);
+			long num = SwilConvert.ToInt64(cboProduct.SelectedValue);
 			DataSet dataSet = new DataSet();
 			string text = "";
 			DataTable dataTable = null;
 			// Opening stock covers movements up to the day before the From date. There is no lower
 			// bound because null is passed as the start date. For example, From 10 Mar means
 			// movements up to 9 Mar.
-			_ = BrironexConvert.ToDateTime(General.gbldtFRDate).Date;
-			DateTime dateTime2 = BrironexConvert.ToDateTime(dtpFromDate.Value.ToString()).Date;
+			_ = SwilConvert.ToDateTime(General.gbldtFRDate).Date;
+			DateTime dateTime2 = SwilConvert.ToDateTime(dtpFromDate.Value.ToString()).Date;
 			dateTime2 = dateTime2.AddDays(-1.0);
 			DataSet dataSet2 = new DataSet();
 			DataSet dataSet3 = new DataSet();
@@ -717,7 +717,7 @@ namespace Dravevo.Reports
 			{
 				foreach (DataRow row in dataSet4.Tables[0].Rows)
 				{
-					if (row.RowState != DataRowState.Deleted && BrironexConvert.ToBoolean(row["Check"]))
+					if (row.RowState != DataRowState.Deleted && SwilConvert.ToBoolean(row["Check"]))
 					{
 						// The lot list is built with a leading comma, which is stripped below
 						// before it is sent to the service.
@@ -731,7 +731,7 @@ namespace Dravevo.Reports
 						}
 						// The summed Opening of the ticked rows is passed to the detail form next
 						// to the movements.
-						d += BrironexConvert.ToDecimal(row["Opening"]);
+						d += SwilConvert.ToDecimal(row["Opening"]);
 					}
 				}
 				if (text != "" && text.Substring(0, 1).ToString() == ",")
@@ -762,19 +762,19 @@ namespace Dravevo.Reports
 
 		public void RecieveClick()
 		{
-			long num = BrironexConvert.ToInt64(cboProduct.SelectedValue);
+			long num = SwilConvert.ToInt64(cboProduct.SelectedValue);
 			DataSet dataSet = new DataSet();
 			string text = "";
 			DataTable dataTable = null;
-			DateTime date = BrironexConvert.ToDateTime(dtpFromDate.Value.ToString()).Date;
-			DateTime date2 = BrironexConvert.ToDateTime(dtpToDate.Value.ToString()).Date;
+			DateTime date = SwilConvert.ToDateTime(dtpFromDate.Value.ToString()).Date;
+			DateTime date2 = SwilConvert.ToDateTime(dtpToDate.Value.ToString()).Date;
 			DataSet dataSet2 = new DataSet();
 			dataSet2 = (DataSet)fdgRpt.DataSource;
 			if (dataSet2 != null && dataSet2.Tables.Count > 0 && dataSet2.Tables[0].Rows.Count > 0)
 			{
 				foreach (DataRow row in dataSet2.Tables[0].Rows)
 				{
-					if (row.RowState != DataRowState.Deleted && BrironexConvert.ToBoolean(row["Check"]))
+					if (row.RowState != DataRowState.Deleted && SwilConvert.ToBoolean(row["Check"]))
 					{
 						text = text + "," + row["LotStr"];
 						if (dsReport.Tables[0].Columns.Contains("FKLocationID"))
@@ -804,19 +804,19 @@ namespace Dravevo.Reports
 
 		public void IssueClick()
 		{
-			long num = BrironexConvert.ToInt64(cboProduct.SelectedValue);
+			long num = SwilConvert.ToInt64(cboProduct.SelectedValue);
 			DataSet dataStore = new DataSet();
 			string text = "";
 			DataTable dataTable = null;
-			DateTime date = BrironexConvert.ToDateTime(dtpFromDate.Value.ToString()).Date;
-			DateTime date2 = BrironexConvert.ToDateTime(dtpToDate.Value.ToString()).Date;
+			DateTime date = SwilConvert.ToDateTime(dtpFromDate.Value.ToString()).Date;
+			DateTime date2 = SwilConvert.ToDateTime(dtpToDate.Value.ToString()).Date;
 			DataSet dataSet = new DataSet();
 			dataSet = (DataSet)fdgRpt.DataSource;
 			if (dataSet != null && dataSet.Tables.Count > 0 && dataSet.Tables[0].Rows.Count > 0)
 			{
 				foreach (DataRow row in dataSet.Tables[0].Rows)
 				{
-					if (row.RowState != DataRowState.Deleted && BrironexConvert.ToBoolean(row["Check"]))
+					if (row.RowState != DataRowState.Deleted && SwilConvert.ToBoolean(row["Check"]))
 					{
 						text = text + "," + row["LotStr"];
 						if (dsReport.Tables[0].Columns.Contains("FKLocationID"))

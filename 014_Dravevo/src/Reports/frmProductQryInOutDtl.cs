@@ -149,7 +149,7 @@ namespace Dravevo.Reports
                 // leaves 5 and 3.
                 while (i < n)
                 {
-                    if (BrironexConvert.ToDecimal(dsReport.Tables[0].Rows[i]["Qty"]) == 0)
+                    if (SwilConvert.ToDecimal(dsReport.Tables[0].Rows[i]["Qty"]) == 0)
                     {
                         dsReport.Tables[0].Rows.RemoveAt(i);
                         n--;
@@ -162,7 +162,7 @@ namespace Dravevo.Reports
                 {
                     // Visibility follows the global setting and the first remaining row only.
                     // Zero-quantity rows are already gone, so the first nonzero row decides.
-                    fdgRpt.Cols["Unique ID"].Visible = (SystemClass.General.gblboolProdUniqueID == true && BrironexConvert.ToBoolean(dsReport.Tables[0].Rows[0]["IsUniqueIDApplied"]) == true ? true : false);
+                    fdgRpt.Cols["Unique ID"].Visible = (SystemClass.General.gblboolProdUniqueID == true && SwilConvert.ToBoolean(dsReport.Tables[0].Rows[0]["IsUniqueIDApplied"]) == true ? true : false);
                 }
 
                 fdgRpt.ShowButtons = C1.Win.C1FlexGrid.ShowButtonsEnum.Always;
@@ -218,7 +218,7 @@ namespace Dravevo.Reports
             }	
             if (fdgRpt.Rows[fdgRpt.Row]["Transaction"].ToString() != "Challan Return")
             {
-                UIFunctions.OpenFormFromMainPage(fdgRpt.Rows[fdgRpt.Row]["Transaction"].ToString(), BrironexConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["FKSeriesID"]), BrironexConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["ID"]), ProductID, IsIn, true, BrironexConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["FKLotID"]));
+                UIFunctions.OpenFormFromMainPage(fdgRpt.Rows[fdgRpt.Row]["Transaction"].ToString(), SwilConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["FKSeriesID"]), SwilConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["ID"]), ProductID, IsIn, true, SwilConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["FKLotID"]));
             }
             else
             {
@@ -227,11 +227,11 @@ namespace Dravevo.Reports
                 // spelling included, and under any other title nothing opens.
                 if (this.Text == "Product Issued")
                 {
-                    UIFunctions.OpenFormFromMainPage("Sales Challan", BrironexConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["FKSeriesID"]), BrironexConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["ID"]), ProductID, IsIn, true, BrironexConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["FKLotID"]));
+                    UIFunctions.OpenFormFromMainPage("Sales Challan", SwilConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["FKSeriesID"]), SwilConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["ID"]), ProductID, IsIn, true, SwilConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["FKLotID"]));
                 }
                 else if (this.Text == "Product Recieved")
                 {
-                    UIFunctions.OpenFormFromMainPage("Purchase Challan", BrironexConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["FKSeriesID"]), BrironexConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["ID"]), ProductID, IsIn, true, BrironexConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["FKLotID"]));
+                    UIFunctions.OpenFormFromMainPage("Purchase Challan", SwilConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["FKSeriesID"]), SwilConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["ID"]), ProductID, IsIn, true, SwilConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["FKLotID"]));
                 }
             }
         }
@@ -262,7 +262,7 @@ namespace Dravevo.Reports
 
                 if (fdgRpt.Cols[fdgRpt.Col].Name.ToUpper() == "UNIQUE ID")
                 {
-                    if (BrironexConvert.ToBoolean(dr["IsUniqueIDApplied"]) == true)
+                    if (SwilConvert.ToBoolean(dr["IsUniqueIDApplied"]) == true)
                     {
                         fdgRpt.Update();
 
@@ -270,14 +270,14 @@ namespace Dravevo.Reports
                         // value as text.
                         Int64 ProdID = this.ProductID;
 
-                        string Lot = BrironexConvert.ToString(dr["FKLotID"]);
+                        string Lot = SwilConvert.ToString(dr["FKLotID"]);
 
-                        Int64 ID = BrironexConvert.ToInt64(dr["ID"]);
-                        Int64 SeriesID = BrironexConvert.ToInt64(dr["FKSeriesID"]);
-                        Int64 SrNo = BrironexConvert.ToInt64(dr["SrNo"]);
+                        Int64 ID = SwilConvert.ToInt64(dr["ID"]);
+                        Int64 SeriesID = SwilConvert.ToInt64(dr["FKSeriesID"]);
+                        Int64 SrNo = SwilConvert.ToInt64(dr["SrNo"]);
                         string TranName = dr["Transaction"].ToString();
 
-                        decimal MRP= BrironexConvert.ToDecimal(dr["MRP"].ToString());
+                        decimal MRP= SwilConvert.ToDecimal(dr["MRP"].ToString());
                         bool IsProduct = false ;
                         string Tran = "";
                         // Only IsProduct reaches the lookup. It is true for Purchase Invoice,
@@ -346,7 +346,7 @@ namespace Dravevo.Reports
 
                         // Quantity is read from the current grid row, after zero-quantity rows
                         // were removed.
-                        new Dravevo.Inventory.frmUniqueMaster { IsFromProdQry = true }.ReadForProdQry(ProdName, ProdID, Lot, BrironexConvert.ToDecimal(fdgRpt.Rows[fdgRpt.Row]["Qty"]), ref DSUniqe, this);
+                        new Dravevo.Inventory.frmUniqueMaster { IsFromProdQry = true }.ReadForProdQry(ProdName, ProdID, Lot, SwilConvert.ToDecimal(fdgRpt.Rows[fdgRpt.Row]["Qty"]), ref DSUniqe, this);
 
                     }
                 }

@@ -22,10 +22,10 @@ namespace Dravevo.Reports
         private IContainer components;
         private wsReports objwsReports = new wsReports();
         private wsProductMaster objWsProduct = new wsProductMaster();
-        private SwilDateTimePicker dtpExpDate = new SwilDateTimePicker();
-        private SwilButtonHost btnRecalculateProduct;
-        private SwilCheckBoxHost chkLotWise;
-        private SwilButtonHost btnLocation;
+        private BrironexDateTimePicker dtpExpDate = new BrironexDateTimePicker();
+        private BrironexButtonHost btnRecalculateProduct;
+        private BrironexCheckBoxHost chkLotWise;
+        private BrironexButtonHost btnLocation;
         public cboProductHost cboProduct;
         private DataSet DsInOutProd = new DataSet();
         private DataSet dsProdQry = new DataSet();
@@ -93,10 +93,10 @@ namespace Dravevo.Reports
         {
             base.CreateControls();
             this.cboProduct = new cboProductHost("cboProduct", "Product", 70, 250, true);
-            this.btnLocation = new SwilButtonHost("btnLocation", "Location");
+            this.btnLocation = new BrironexButtonHost("btnLocation", "Location");
             this.btnLocation.Click += new EventHandler(this.btnLocation_Click);
-            this.chkLotWise = new SwilCheckBoxHost("chkLotWise", "Lot Wise", true);
-            this.btnRecalculateProduct = new SwilButtonHost();
+            this.chkLotWise = new BrironexCheckBoxHost("chkLotWise", "Lot Wise", true);
+            this.btnRecalculateProduct = new BrironexButtonHost();
             this.btnRecalculateProduct.BackColor = Color.Transparent;
             this.btnRecalculateProduct.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.btnRecalculateProduct.Name = "btnRecalculateProduct";
@@ -130,7 +130,7 @@ namespace Dravevo.Reports
             this.rgbButtons.Items.Add(this.btnLocation);
             this.rgbDateRange.Visible = true;
             this.rgbQuery.Visible = true;
-            ((SwilCheckBox) this.chkLotWise.Control).CheckedChanged += new EventHandler(this.chkLotWise_CheckedChanged);
+            ((BrironexCheckBox) this.chkLotWise.Control).CheckedChanged += new EventHandler(this.chkLotWise_CheckedChanged);
             this.fdgRpt.BackColor = Color.White;
             this.fdgRpt.Rows[0].Height = 40;
             base.ReportName = "Product Query";

@@ -98,8 +98,8 @@ namespace Dravevo.Reports
                     // Each band ends one below the next higher threshold; with A = 10000 and B =
                     // 5000, B shows "5000 - 9999". A non-numeric A threshold goes through
                     // ToDecimal before the subtraction.
-                    fdgRpt[1, "CatBAmt"] = txtCatBAmt.Text + " - " + BrironexConvert.ToString(BrironexConvert.ToDecimal(txtCatAAmt.Text) - 1);
-                    fdgRpt[1, "CatCAmt"] = txtCatCAmt.Text + " - " + BrironexConvert.ToString(BrironexConvert.ToDecimal(txtCatBAmt.Text) - 1);
+                    fdgRpt[1, "CatBAmt"] = txtCatBAmt.Text + " - " + SwilConvert.ToString(SwilConvert.ToDecimal(txtCatAAmt.Text) - 1);
+                    fdgRpt[1, "CatCAmt"] = txtCatCAmt.Text + " - " + SwilConvert.ToString(SwilConvert.ToDecimal(txtCatBAmt.Text) - 1);
                 }
                 // Alignment is set outside the column check, so both header rows are right-aligned
                 // even when the category columns are absent.

@@ -13,9 +13,9 @@ namespace Dravevo.Reports
     public partial class frmProductWiseABCAnalysisSale : ReportBase.frmReportBase
     {
         private wsTrekkerWinServices.Reports.wsProductWiseABCAnalysisSale objwsProductWiseABCAnalysisSale;
-        private SwilTextBoxHost txtCatAAmt;
-        private SwilTextBoxHost txtCatBAmt;
-        private SwilTextBoxHost txtCatCAmt;
+        private BrironexTextBoxHost txtCatAAmt;
+        private BrironexTextBoxHost txtCatBAmt;
+        private BrironexTextBoxHost txtCatCAmt;
 
 
         //Post Constructing 
@@ -47,9 +47,9 @@ namespace Dravevo.Reports
         {
             base.PreViewData();
             //Category A,B,C
-            txtCatAAmt = (ZenroLor.SwilTextBoxHost)this.rbnBase.SelectedTab.Groups["rgb2"].Items["CategoryA"];
-            txtCatBAmt = (ZenroLor.SwilTextBoxHost)this.rbnBase.SelectedTab.Groups["rgb2"].Items["CategoryB"];
-            txtCatCAmt = (ZenroLor.SwilTextBoxHost)this.rbnBase.SelectedTab.Groups["rgb2"].Items["CategoryC"];
+            txtCatAAmt = (ZenroLor.BrironexTextBoxHost)this.rbnBase.SelectedTab.Groups["rgb2"].Items["CategoryA"];
+            txtCatBAmt = (ZenroLor.BrironexTextBoxHost)this.rbnBase.SelectedTab.Groups["rgb2"].Items["CategoryB"];
+            txtCatCAmt = (ZenroLor.BrironexTextBoxHost)this.rbnBase.SelectedTab.Groups["rgb2"].Items["CategoryC"];
             // The grid is unbound before the new data arrives, so the two-row header set up later
             // is not mixed with the old layout.
             fdgRpt.DataSource = null;

@@ -29,11 +29,11 @@ namespace Dravevo.Reports
         public ArrayList StationList = new ArrayList();
         public DataTable dtFilterProduct, dtFilterLocation;
         string strFilterProduct;
-        private SwilRibbonTab rtabProductArea, rtabAreaProduct, rtabProductStation, rtabStationProduct;
-        public SwilComboBoxHost RptType;
-        public SwilRibbonGroup rgbQuery, rgbButtons;
+        private BrironexRibbonTab rtabProductArea, rtabAreaProduct, rtabProductStation, rtabStationProduct;
+        public BrironexComboBoxHost RptType;
+        public BrironexRibbonGroup rgbQuery, rgbButtons;
         public bool DeductReturn = false;
-        public SwilRibbonGroup rgbProduct, rgbArea, rgbStation;
+        public BrironexRibbonGroup rgbProduct, rgbArea, rgbStation;
         /// <summary>
         /// Set only by the drill-down constructor, and it holds the parent's report type, not this
         /// form's. Otherwise it stays '\0'.
@@ -104,18 +104,18 @@ namespace Dravevo.Reports
                     rbnBase.Tabs.RemoveAt(3);
 
                 }
-                rtabProductArea = new SwilRibbonTab("rtabProductArea", "&2.Product-Area");
-                rtabAreaProduct = new SwilRibbonTab("rtabAreaProduct", "&3.Area-Product");
-                rtabProductStation = new SwilRibbonTab("rtabProductStation", "&4.Product-Station");
-                rtabStationProduct = new SwilRibbonTab("rtabStationProduct", "&5.Station-Product");
+                rtabProductArea = new BrironexRibbonTab("rtabProductArea", "&2.Product-Area");
+                rtabAreaProduct = new BrironexRibbonTab("rtabAreaProduct", "&3.Area-Product");
+                rtabProductStation = new BrironexRibbonTab("rtabProductStation", "&4.Product-Station");
+                rtabStationProduct = new BrironexRibbonTab("rtabStationProduct", "&5.Station-Product");
 
             }
             else
             {
-                rtabProductArea = new SwilRibbonTab("rtabProductArea", "&2.Product-Area");
-                rtabAreaProduct = new SwilRibbonTab("rtabAreaProduct", "&3.Area-Product");
-                rtabProductStation = new SwilRibbonTab("rtabProductStation", "&4.Product-Station");
-                rtabStationProduct = new SwilRibbonTab("rtabStationProduct", "&5.Station-Product");
+                rtabProductArea = new BrironexRibbonTab("rtabProductArea", "&2.Product-Area");
+                rtabAreaProduct = new BrironexRibbonTab("rtabAreaProduct", "&3.Area-Product");
+                rtabProductStation = new BrironexRibbonTab("rtabProductStation", "&4.Product-Station");
+                rtabStationProduct = new BrironexRibbonTab("rtabStationProduct", "&5.Station-Product");
             }
             rbnBase.Tabs.Insert(1, rtabProductArea);
             rbnBase.Tabs.Insert(2, rtabAreaProduct);
@@ -153,9 +153,9 @@ namespace Dravevo.Reports
 
             // These controls are read from the tab chosen by ReportFlag. The RptName switch below
             // runs later, so they may belong to a different tab from the one finally selected.
-            RptType = (SwilComboBoxHost)rbnBase.SelectedTab.Groups["rgb1"].Items["ReportType"];
-            chkDeductReturn = SwilConvert.ToBoolean(((SwilCheckBoxHost)rbnBase.SelectedTab.Groups["rgb1"].Items["DeductRet"]).Checked);
-            SwilButtonHost btnProd = (SwilButtonHost)rbnBase.SelectedTab.Groups["rgb2"].Items["btnProductFilter"];
+            RptType = (BrironexComboBoxHost)rbnBase.SelectedTab.Groups["rgb1"].Items["ReportType"];
+            chkDeductReturn = SwilConvert.ToBoolean(((BrironexCheckBoxHost)rbnBase.SelectedTab.Groups["rgb1"].Items["DeductRet"]).Checked);
+            BrironexButtonHost btnProd = (BrironexButtonHost)rbnBase.SelectedTab.Groups["rgb2"].Items["btnProductFilter"];
             strFilterProduct = ((btnProductFilterHost)btnProd).strFilterProduct;
             dtpFromDate.Value = SystemClass.General.gbldtFRDate;
             dtpToDate.Value = DateTime.Today;
@@ -179,9 +179,9 @@ namespace Dravevo.Reports
             if (IsOnDoubleClick == true)
             {
                 if (DeductReturn == true)
-                    ((SwilCheckBoxHost)rbnBase.SelectedTab.Groups["rgb1"].Items["DeductRet"]).Checked = SwilConvert.ToBoolean(true);
+                    ((BrironexCheckBoxHost)rbnBase.SelectedTab.Groups["rgb1"].Items["DeductRet"]).Checked = SwilConvert.ToBoolean(true);
                 else
-                    ((SwilCheckBoxHost)rbnBase.SelectedTab.Groups["rgb1"].Items["DeductRet"]).Checked = SwilConvert.ToBoolean(false);
+                    ((BrironexCheckBoxHost)rbnBase.SelectedTab.Groups["rgb1"].Items["DeductRet"]).Checked = SwilConvert.ToBoolean(false);
 
                 if (ReportType == 'S')
                     cboReportType.SelectedValue = "M";
@@ -205,7 +205,7 @@ namespace Dravevo.Reports
             ColumnString = "";
             GroupOn = null;
             RptType = (cboReportTypeHost)rbnBase.SelectedTab.Groups["rgb1"].Items["ReportType"];
-            chkDeductReturn = SwilConvert.ToBoolean(((SwilCheckBoxHost)rbnBase.SelectedTab.Groups["rgb1"].Items["DeductRet"]).Checked);
+            chkDeductReturn = SwilConvert.ToBoolean(((BrironexCheckBoxHost)rbnBase.SelectedTab.Groups["rgb1"].Items["DeductRet"]).Checked);
             // ReportFlag becomes a code: the report type letter followed by PA for product-first
             // tabs (Home, Analysis, Product-Area, Product-Station) or AP for area- or
             // station-first tabs. Until this point it may hold the tab name from the drill-down
@@ -240,8 +240,8 @@ namespace Dravevo.Reports
             // Pressing the product toggle together with the area or station toggle on the same tab
             // is rejected. IsValidDate is set to false for the base pass, and ordering is still
             // built.
-            if (rbnBase.SelectedTab.Groups.Contains("rgbProduct") && rbnBase.SelectedTab.Groups.Contains("rgbArea") && ((SwilRibbonToggleButton)rbnBase.SelectedTab.Groups["rgbProduct"].Items["rtgbProductGp1"]).Pressed == true &&
-               ((SwilRibbonToggleButton)rbnBase.SelectedTab.Groups["rgbArea"].Items["rtgbProductGp2"]).Pressed == true)
+            if (rbnBase.SelectedTab.Groups.Contains("rgbProduct") && rbnBase.SelectedTab.Groups.Contains("rgbArea") && ((BrironexRibbonToggleButton)rbnBase.SelectedTab.Groups["rgbProduct"].Items["rtgbProductGp1"]).Pressed == true &&
+               ((BrironexRibbonToggleButton)rbnBase.SelectedTab.Groups["rgbArea"].Items["rtgbProductGp2"]).Pressed == true)
             {
                 if (rbnBase.SelectedTab == rtabAreaProduct || rbnBase.SelectedTab == rtabProductArea)
                 {
@@ -249,8 +249,8 @@ namespace Dravevo.Reports
                     SystemClass.GlobalError.Show("ProdSelInVal", "Product Wise Profit Report", System.Windows.Forms.MessageBoxButtons.OK);
                 }
             }
-            if (rbnBase.SelectedTab.Groups.Contains("rgbProduct") && rbnBase.SelectedTab.Groups.Contains("rgbStation") && ((SwilRibbonToggleButton)rbnBase.SelectedTab.Groups["rgbProduct"].Items["rtgbProductGp1"]).Pressed == true &&
-               ((SwilRibbonToggleButton)rbnBase.SelectedTab.Groups["rgbStation"].Items["rtgbProductGp3"]).Pressed == true)
+            if (rbnBase.SelectedTab.Groups.Contains("rgbProduct") && rbnBase.SelectedTab.Groups.Contains("rgbStation") && ((BrironexRibbonToggleButton)rbnBase.SelectedTab.Groups["rgbProduct"].Items["rtgbProductGp1"]).Pressed == true &&
+               ((BrironexRibbonToggleButton)rbnBase.SelectedTab.Groups["rgbStation"].Items["rtgbProductGp3"]).Pressed == true)
             {
                 if (rbnBase.SelectedTab == rtabStationProduct || rbnBase.SelectedTab == rtabProductStation)
                 {
@@ -553,8 +553,8 @@ namespace Dravevo.Reports
             // Empty captions are skipped.
             if (rbnBase.SelectedTab == rtabProductArea)
             {
-                rgbProduct = (SwilRibbonGroup)rbnBase.Tabs["rtabProductArea"].Groups["rgbProduct"];
-                rgbArea = (SwilRibbonGroup)rbnBase.Tabs["rtabProductArea"].Groups["rgbArea"];
+                rgbProduct = (BrironexRibbonGroup)rbnBase.Tabs["rtabProductArea"].Groups["rgbProduct"];
+                rgbArea = (BrironexRibbonGroup)rbnBase.Tabs["rtabProductArea"].Groups["rgbArea"];
                 if (rgbProduct.Text != "")
                     this.Text = this.Text + rgbProduct.Text + '/';
                 if (rbnBase.SelectedTab == rtabProductArea)
@@ -563,8 +563,8 @@ namespace Dravevo.Reports
             }
             if (rbnBase.SelectedTab == rtabProductStation)
             {
-                rgbStation = (SwilRibbonGroup)rbnBase.Tabs["rtabProductStation"].Groups["rgbStation"];
-                rgbProduct = (SwilRibbonGroup)rbnBase.Tabs["rtabProductStation"].Groups["rgbProduct"];
+                rgbStation = (BrironexRibbonGroup)rbnBase.Tabs["rtabProductStation"].Groups["rgbStation"];
+                rgbProduct = (BrironexRibbonGroup)rbnBase.Tabs["rtabProductStation"].Groups["rgbProduct"];
                 if (rgbProduct.Text != "")
                     this.Text = this.Text + rgbProduct.Text + '/';
                 if (rgbStation.Text != "")
@@ -572,8 +572,8 @@ namespace Dravevo.Reports
             }
             if (rbnBase.SelectedTab == rtabAreaProduct)
             {
-                rgbProduct = (SwilRibbonGroup)rbnBase.Tabs["rtabAreaProduct"].Groups["rgbProduct"];
-                rgbArea = (SwilRibbonGroup)rbnBase.Tabs["rtabAreaProduct"].Groups["rgbArea"];
+                rgbProduct = (BrironexRibbonGroup)rbnBase.Tabs["rtabAreaProduct"].Groups["rgbProduct"];
+                rgbArea = (BrironexRibbonGroup)rbnBase.Tabs["rtabAreaProduct"].Groups["rgbArea"];
                 if (rgbArea.Text != "")
                     this.Text = this.Text + rgbArea.Text + '/';
                 if (rgbProduct.Text != "")
@@ -581,8 +581,8 @@ namespace Dravevo.Reports
             }
             if (rbnBase.SelectedTab == rtabStationProduct)
             {
-                rgbStation = (SwilRibbonGroup)rbnBase.Tabs["rtabStationProduct"].Groups["rgbStation"];
-                rgbProduct = (SwilRibbonGroup)rbnBase.Tabs["rtabStationProduct"].Groups["rgbProduct"];
+                rgbStation = (BrironexRibbonGroup)rbnBase.Tabs["rtabStationProduct"].Groups["rgbStation"];
+                rgbProduct = (BrironexRibbonGroup)rbnBase.Tabs["rtabStationProduct"].Groups["rgbProduct"];
                 if (rgbStation.Text != "")
                     this.Text = this.Text + rgbStation.Text + '/';
                 if (rgbProduct.Text != "")

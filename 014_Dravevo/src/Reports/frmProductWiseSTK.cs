@@ -13,8 +13,8 @@ namespace Dravevo.Reports
     {
         #region  Declarations
         private wsProductWiseSTK objwsProductWiseSTK;
-        private ZenroLor.SwilComboBoxHost RptType;
-        public ZenroLor.SwilRibbonGroup rgbProduct;
+        private ZenroLor.BrironexComboBoxHost RptType;
+        public ZenroLor.BrironexRibbonGroup rgbProduct;
         private Dravevo.Custom_Controls.cboSeriesHost Series;
         private System.ComponentModel.IContainer components;
         #endregion
@@ -42,7 +42,7 @@ namespace Dravevo.Reports
             Series = (Custom_Controls.cboSeriesHost)rbnBase.SelectedTab.Groups["rgb2"].Items["SeriesID"];
             // The series list is limited to the "CSTK" transaction series.
             Series.TranAlias = "CSTK";
-            RptType = (ZenroLor.SwilComboBoxHost)rbnBase.SelectedTab.Groups["rgb1"].Items["ReportType"];
+            RptType = (ZenroLor.BrironexComboBoxHost)rbnBase.SelectedTab.Groups["rgb1"].Items["ReportType"];
         }
         public override void SetForm()
         {
@@ -89,7 +89,7 @@ namespace Dravevo.Reports
         #region  Custom Functions
         private void SetReportHeader()
         {
-            rgbProduct = (ZenroLor.SwilRibbonGroup)rbnBase.SelectedTab.Groups["rgbProduct"];
+            rgbProduct = (ZenroLor.BrironexRibbonGroup)rbnBase.SelectedTab.Groups["rgbProduct"];
             if (rgbProduct.Text != "")
             {
                 Text = "";

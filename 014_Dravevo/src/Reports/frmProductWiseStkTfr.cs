@@ -8,8 +8,8 @@ namespace Dravevo.Reports
 {
     public partial class frmProductWiseStkTfr : ReportBase.frmReportBase
     {
-        public ZenroLor.SwilComboBoxHost RptType;
-        public ZenroLor.SwilButtonHost btnVendor;
+        public ZenroLor.BrironexComboBoxHost RptType;
+        public ZenroLor.BrironexButtonHost btnVendor;
         wsTrekkerWinServices.Reports.wsProductWiseStkTfr objwsProductWiseStkTfr;
         #region Constructor
         public frmProductWiseStkTfr()
@@ -31,9 +31,9 @@ namespace Dravevo.Reports
             ReportName = "Product Wise Stock Transfer";
             // The ribbon must already hold a selected tab with groups "rgb1" and "rgb2" and these
             // items, or the lookups fail.
-            RptType = (ZenroLor.SwilComboBoxHost)((C1.Win.C1Ribbon.C1Ribbon)rbnBase).SelectedTab.Groups["rgb1"].Items["ReportType"];
-            btnVendor = (ZenroLor.SwilButtonHost)((C1.Win.C1Ribbon.C1Ribbon)rbnBase).SelectedTab.Groups["rgb2"].Items["Manufacturer"];
-            ((ZenroLor.SwilComboBox)((ZenroLor.ComboBoxRibbon)((C1.Win.C1Ribbon.RibbonControlHost)RptType).Control).Controls[1]).SelectionChangeCommit += new ZenroLor.SwilComboBox.MyEventHandlerSelectedValueChanged(ReportType_SelectionChangeCommitted);
+            RptType = (ZenroLor.BrironexComboBoxHost)((C1.Win.C1Ribbon.C1Ribbon)rbnBase).SelectedTab.Groups["rgb1"].Items["ReportType"];
+            btnVendor = (ZenroLor.BrironexButtonHost)((C1.Win.C1Ribbon.C1Ribbon)rbnBase).SelectedTab.Groups["rgb2"].Items["Manufacturer"];
+            ((ZenroLor.BrironexComboBox)((ZenroLor.ComboBoxRibbon)((C1.Win.C1Ribbon.RibbonControlHost)RptType).Control).Controls[1]).SelectionChangeCommit += new ZenroLor.BrironexComboBox.MyEventHandlerSelectedValueChanged(ReportType_SelectionChangeCommitted);
         }
         
         /// <summary>

@@ -21,10 +21,10 @@ namespace Dravevo.Reports
         {
             ReportFlag = "rtabProductArea";
             IsMultiTab = true;
-            rtabProductArea = new ZenroLor.SwilRibbonTab("rtabProductArea", "&1.Product-Area");
-            rtabAreaProduct = new ZenroLor.SwilRibbonTab("rtabAreaProduct", "&2.Area-Product");
-            rtabProductStation = new ZenroLor.SwilRibbonTab("rtabProductStation", "&3.Product-Station");
-            rtabStationProduct = new ZenroLor.SwilRibbonTab("rtabStationProduct", "&4.Station-Product");
+            rtabProductArea = new ZenroLor.BrironexRibbonTab("rtabProductArea", "&1.Product-Area");
+            rtabAreaProduct = new ZenroLor.BrironexRibbonTab("rtabAreaProduct", "&2.Area-Product");
+            rtabProductStation = new ZenroLor.BrironexRibbonTab("rtabProductStation", "&3.Product-Station");
+            rtabStationProduct = new ZenroLor.BrironexRibbonTab("rtabStationProduct", "&4.Station-Product");
 
             // The four custom tabs are inserted at the front before base.CreateControls adds its
             // own tabs. Their mnemonics &1 to &4 therefore sit ahead of the renamed base tabs &5
@@ -52,14 +52,14 @@ namespace Dravevo.Reports
                 rbnBase.SelectedTabChanged += new EventHandler(rbnBase_SelectedTabChanged);
                 rbnBase.SelectedTab = rtabAnalysis;
                 cboRptType = (Custom_Controls.cboReportTypeHost)rbnBase.SelectedTab.Groups["rgb1"].Items["ReportType"];
-                ((ZenroLor.SwilComboBox)((ZenroLor.ComboBoxRibbon)cboRptType.Control).Controls[1]).SelectionChangeCommit += new SwilComboBox.MyEventHandlerSelectedValueChanged(cboReportType_SelectedValueChanged);
+                ((ZenroLor.BrironexComboBox)((ZenroLor.ComboBoxRibbon)cboRptType.Control).Controls[1]).SelectionChangeCommit += new BrironexComboBox.MyEventHandlerSelectedValueChanged(cboReportType_SelectedValueChanged);
             }
             else
             {
                 rbnBase.SelectedTab = rtabProductArea;
                 rbnBase.SelectedTabChanged += new EventHandler(rbnBase_SelectedTabChanged);
                 cboRptTypeMCQ = (Custom_Controls.cboReportTypeMQCHost)rbnBase.SelectedTab.Groups["rgb1"].Items["ReportType"];
-                ((ZenroLor.SwilComboBox)((ZenroLor.ComboBoxRibbon)cboRptTypeMCQ.Control).Controls[1]).SelectionChangeCommit += new SwilComboBox.MyEventHandlerSelectedValueChanged(cboReportType_SelectedValueChanged);
+                ((ZenroLor.BrironexComboBox)((ZenroLor.ComboBoxRibbon)cboRptTypeMCQ.Control).Controls[1]).SelectionChangeCommit += new BrironexComboBox.MyEventHandlerSelectedValueChanged(cboReportType_SelectedValueChanged);
             }
             // Only one of TrnType and TrnTypeP is assigned, depending on ReportTypeFlag. Every
             // later use branches on the same flag.
@@ -117,7 +117,7 @@ namespace Dravevo.Reports
             // Transaction and Analysis carry the plain report-type combo.
             if (rbnBase.SelectedTab != rtabHome && rbnBase.SelectedTab != rtabAnalysis && rbnBase.SelectedTab != rtabView)
             {
-                chkPrevyearComp = (ZenroLor.SwilCheckBoxHost)rbnBase.SelectedTab.Groups["rgbDateRange"].Items["LastYear"];
+                chkPrevyearComp = (ZenroLor.BrironexCheckBoxHost)rbnBase.SelectedTab.Groups["rgbDateRange"].Items["LastYear"];
                 cboRptTypeMCQ = (Custom_Controls.cboReportTypeMQCHost)rbnBase.SelectedTab.Groups["rgb1"].Items["ReportType"];
                 if (cboRptTypeMCQ.SelectedValue != null)
                     ReportFlag = rbnBase.SelectedTab.Name + ":RptType:" + cboRptTypeMCQ.SelectedValue.ToString() + ":RptType1:" + TranAlias;
@@ -235,7 +235,7 @@ namespace Dravevo.Reports
             // Product grouping combined with area grouping is rejected on the product/area tabs.
             // The same rule for station grouping follows below.
             if (rbnBase.SelectedTab.Groups.Contains("rgbProduct") && rbnBase.SelectedTab.Groups.Contains("rgbArea") &&
-                ((RibbonToggleButton)(ZenroLor.SwilRibbonToggleButton)rbnBase.SelectedTab.Groups["rgbProduct"].Items["rtgbProductGp1"]).Pressed && ((RibbonToggleButton)(ZenroLor.SwilRibbonToggleButton)rbnBase.SelectedTab.Groups["rgbArea"].Items["rtgbProductGp2"]).Pressed)
+                ((RibbonToggleButton)(ZenroLor.BrironexRibbonToggleButton)rbnBase.SelectedTab.Groups["rgbProduct"].Items["rtgbProductGp1"]).Pressed && ((RibbonToggleButton)(ZenroLor.BrironexRibbonToggleButton)rbnBase.SelectedTab.Groups["rgbArea"].Items["rtgbProductGp2"]).Pressed)
             {
                 if ((rbnBase.SelectedTab == rtabAreaProduct) || (rbnBase.SelectedTab == rtabProductArea))
                 {
@@ -244,7 +244,7 @@ namespace Dravevo.Reports
                 }
             }
             if (rbnBase.SelectedTab.Groups.Contains("rgbProduct") && rbnBase.SelectedTab.Groups.Contains("rgbStation") &&
-                ((RibbonToggleButton)(ZenroLor.SwilRibbonToggleButton)rbnBase.SelectedTab.Groups["rgbProduct"].Items["rtgbProductGp1"]).Pressed && ((RibbonToggleButton)(ZenroLor.SwilRibbonToggleButton)rbnBase.SelectedTab.Groups["rgbStation"].Items["rtgbProductGp3"]).Pressed)
+                ((RibbonToggleButton)(ZenroLor.BrironexRibbonToggleButton)rbnBase.SelectedTab.Groups["rgbProduct"].Items["rtgbProductGp1"]).Pressed && ((RibbonToggleButton)(ZenroLor.BrironexRibbonToggleButton)rbnBase.SelectedTab.Groups["rgbStation"].Items["rtgbProductGp3"]).Pressed)
             {
                 if ((rbnBase.SelectedTab == rtabStationProduct) || (rbnBase.SelectedTab == rtabProductStation))
                 {
@@ -317,7 +317,7 @@ namespace Dravevo.Reports
             // to "S", which shows a normal From/To date range.
             if (rbnBase.SelectedTab.Groups["rgb1"].Items["ReportType"].GetType() == typeof(Custom_Controls.cboReportTypeMQCHost) && (cboRptTypeMCQ.SelectedValue != null))
             {
-                chkPrevyearComp = (ZenroLor.SwilCheckBoxHost)rbnBase.SelectedTab.Groups["rgbDateRange"].Items["LastYear"];
+                chkPrevyearComp = (ZenroLor.BrironexCheckBoxHost)rbnBase.SelectedTab.Groups["rgbDateRange"].Items["LastYear"];
                 RptType = cboRptTypeMCQ.SelectedValue.ToString();
             }
             else
@@ -388,13 +388,13 @@ namespace Dravevo.Reports
                 if (rbnBase.SelectedTab.Groups["rgb1"].Items["ReportType"].GetType() == typeof(Custom_Controls.cboReportTypeMQCHost))
                 {
                     cboRptTypeMCQ = (Custom_Controls.cboReportTypeMQCHost)rbnBase.SelectedTab.Groups["rgb1"].Items["ReportType"];
-                    ((ZenroLor.SwilComboBox)((ZenroLor.ComboBoxRibbon)cboRptTypeMCQ.Control).Controls[1]).SelectionChangeCommit += new SwilComboBox.MyEventHandlerSelectedValueChanged(cboReportType_SelectedValueChanged);
-                    chkPrevyearComp = (ZenroLor.SwilCheckBoxHost)rbnBase.SelectedTab.Groups["rgbDateRange"].Items["LastYear"];
+                    ((ZenroLor.BrironexComboBox)((ZenroLor.ComboBoxRibbon)cboRptTypeMCQ.Control).Controls[1]).SelectionChangeCommit += new BrironexComboBox.MyEventHandlerSelectedValueChanged(cboReportType_SelectedValueChanged);
+                    chkPrevyearComp = (ZenroLor.BrironexCheckBoxHost)rbnBase.SelectedTab.Groups["rgbDateRange"].Items["LastYear"];
                 }
                 else
                 {
                     cboRptType = (Custom_Controls.cboReportTypeHost)rbnBase.SelectedTab.Groups["rgb1"].Items["ReportType"];
-                    ((ZenroLor.SwilComboBox)((ZenroLor.ComboBoxRibbon)cboRptType.Control).Controls[1]).SelectionChangeCommit += new SwilComboBox.MyEventHandlerSelectedValueChanged(cboReportType_SelectedValueChanged);
+                    ((ZenroLor.BrironexComboBox)((ZenroLor.ComboBoxRibbon)cboRptType.Control).Controls[1]).SelectionChangeCommit += new BrironexComboBox.MyEventHandlerSelectedValueChanged(cboReportType_SelectedValueChanged);
                 }
                 SetControlsOnReportType();
                 // On the Analysis tab the report name depends on whether ReportTypeFlag selects
@@ -464,8 +464,8 @@ namespace Dravevo.Reports
             {
                 if (rbnBase.SelectedTab == rtabProductArea)
                 {
-                    rgbProduct = (ZenroLor.SwilRibbonGroup)rbnBase.Tabs["rtabProductArea"].Groups["rgbProduct"];
-                    rgbArea = (ZenroLor.SwilRibbonGroup)rbnBase.Tabs["rtabProductArea"].Groups["rgbArea"];
+                    rgbProduct = (ZenroLor.BrironexRibbonGroup)rbnBase.Tabs["rtabProductArea"].Groups["rgbProduct"];
+                    rgbArea = (ZenroLor.BrironexRibbonGroup)rbnBase.Tabs["rtabProductArea"].Groups["rgbArea"];
                     if (rgbProduct.Text != "")
                         this.Text = this.Text + rgbProduct.Text + "/";
                     if (rgbArea.Text != "")
@@ -473,8 +473,8 @@ namespace Dravevo.Reports
                 }
                 else if (rbnBase.SelectedTab == rtabProductStation)
                 {
-                    rgbStation = (ZenroLor.SwilRibbonGroup)rbnBase.Tabs["rtabProductStation"].Groups["rgbStation"];
-                    rgbProduct = (ZenroLor.SwilRibbonGroup)rbnBase.Tabs["rtabProductStation"].Groups["rgbProduct"];
+                    rgbStation = (ZenroLor.BrironexRibbonGroup)rbnBase.Tabs["rtabProductStation"].Groups["rgbStation"];
+                    rgbProduct = (ZenroLor.BrironexRibbonGroup)rbnBase.Tabs["rtabProductStation"].Groups["rgbProduct"];
                     if (rgbProduct.Text != "")
                         this.Text = this.Text + rgbProduct.Text + "/";
                     if (rgbStation.Text != "")
@@ -482,8 +482,8 @@ namespace Dravevo.Reports
                 }
                 else if (rbnBase.SelectedTab == rtabAreaProduct)
                 {
-                    rgbProduct = (ZenroLor.SwilRibbonGroup)rbnBase.Tabs["rtabAreaProduct"].Groups["rgbProduct"];
-                    rgbArea = (ZenroLor.SwilRibbonGroup)rbnBase.Tabs["rtabAreaProduct"].Groups["rgbArea"];
+                    rgbProduct = (ZenroLor.BrironexRibbonGroup)rbnBase.Tabs["rtabAreaProduct"].Groups["rgbProduct"];
+                    rgbArea = (ZenroLor.BrironexRibbonGroup)rbnBase.Tabs["rtabAreaProduct"].Groups["rgbArea"];
                     if (rgbArea.Text != "")
                         this.Text = this.Text + rgbArea.Text + "/";
                     if (rgbProduct.Text != "")
@@ -491,8 +491,8 @@ namespace Dravevo.Reports
                 }
                 else if (rbnBase.SelectedTab == rtabStationProduct)
                 {
-                    rgbStation = (ZenroLor.SwilRibbonGroup)rbnBase.Tabs["rtabStationProduct"].Groups["rgbStation"];
-                    rgbProduct = (ZenroLor.SwilRibbonGroup)rbnBase.Tabs["rtabStationProduct"].Groups["rgbProduct"];
+                    rgbStation = (ZenroLor.BrironexRibbonGroup)rbnBase.Tabs["rtabStationProduct"].Groups["rgbStation"];
+                    rgbProduct = (ZenroLor.BrironexRibbonGroup)rbnBase.Tabs["rtabStationProduct"].Groups["rgbProduct"];
                     if (rbnBase.SelectedTab == rtabStationProduct)
                         if (rgbStation.Text != "")
                             this.Text = this.Text + rgbStation.Text + "/";

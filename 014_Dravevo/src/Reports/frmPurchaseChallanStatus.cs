@@ -76,7 +76,7 @@ namespace Dravevo.Reports
         {
             // Summary ('S') maps to report flag "S", and every other report type is sent as the
             // detail flag "L".
-            if (GeneralClass.BrironexConvert.ToChar(RptType.SelectedValue) == 'S')
+            if (GeneralClass.SwilConvert.ToChar(RptType.SelectedValue) == 'S')
                 this.ReportFlag = "S";
             else
                 this.ReportFlag = "L";
@@ -158,7 +158,7 @@ namespace Dravevo.Reports
             // The clicked grid row is read through its bound DataRowView, so this relies on the
             // grid being bound to a DataView of the report data.
             DataRow dr = ((DataRowView)(this.fdgRpt.Rows[this.fdgRpt.Row].DataSource)).Row;
-            if (GeneralClass.BrironexConvert.ToChar(RptType.SelectedValue) == 'S')
+            if (GeneralClass.SwilConvert.ToChar(RptType.SelectedValue) == 'S')
             {
                 // Summary rows open the source document only when the result set carries both ID
                 // and TranName; errors while opening are ignored so a bad row cannot break the
@@ -167,7 +167,7 @@ namespace Dravevo.Reports
                 {
                     try
                     {
-                        UIFunctions.OpenFormFromMainPage(dr["TranName"].ToString(), GeneralClass.BrironexConvert.ToInt64(dr["FKSeriesID"]), GeneralClass.BrironexConvert.ToInt64(dr["ID"]));
+                        UIFunctions.OpenFormFromMainPage(dr["TranName"].ToString(), GeneralClass.SwilConvert.ToInt64(dr["FKSeriesID"]), GeneralClass.SwilConvert.ToInt64(dr["ID"]));
                     }
                     catch
                     {
@@ -197,12 +197,12 @@ namespace Dravevo.Reports
                     {
                         // Both the challan series id and the challan id must be positive; a zero
                         // or null value, converted to 0, means the row has no linked challan.
-                        if (!((GeneralClass.BrironexConvert.ToInt64(dr["ChallanSrID"])) <= 0 || (GeneralClass.BrironexConvert.ToInt64(dr["ChallanID"])) <= 0))
+                        if (!((GeneralClass.SwilConvert.ToInt64(dr["ChallanSrID"])) <= 0 || (GeneralClass.SwilConvert.ToInt64(dr["ChallanID"])) <= 0))
                         {
                             string TranAlias = "Purchase Challan";
                             try
                             {
-                                UIFunctions.OpenFormFromMainPage(TranAlias, GeneralClass.BrironexConvert.ToInt64(dr["ChallanSrID"]), GeneralClass.BrironexConvert.ToInt64(dr["ChallanID"]));
+                                UIFunctions.OpenFormFromMainPage(TranAlias, GeneralClass.SwilConvert.ToInt64(dr["ChallanSrID"]), GeneralClass.SwilConvert.ToInt64(dr["ChallanID"]));
                             }
                             catch
                             {
@@ -214,11 +214,11 @@ namespace Dravevo.Reports
 
                 // Any other column opens the row's own document, provided its series id and id are
                 // both positive.
-                if (!((GeneralClass.BrironexConvert.ToInt64(dr["FKSeriesID"])) <= 0 || (GeneralClass.BrironexConvert.ToInt64(dr["ID"])) <= 0))
+                if (!((GeneralClass.SwilConvert.ToInt64(dr["FKSeriesID"])) <= 0 || (GeneralClass.SwilConvert.ToInt64(dr["ID"])) <= 0))
                 {
                     try
                     {
-                        UIFunctions.OpenFormFromMainPage(dr["TranName"].ToString(), GeneralClass.BrironexConvert.ToInt64(dr["FKSeriesID"]), GeneralClass.BrironexConvert.ToInt64(dr["ID"]));
+                        UIFunctions.OpenFormFromMainPage(dr["TranName"].ToString(), GeneralClass.SwilConvert.ToInt64(dr["FKSeriesID"]), GeneralClass.SwilConvert.ToInt64(dr["ID"]));
                     }
                     catch
                     {

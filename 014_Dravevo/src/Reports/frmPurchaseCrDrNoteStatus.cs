@@ -80,7 +80,7 @@ namespace Dravevo.Reports
         public override void PreViewData()
         {
             // 'S' sends flag "S"; every other selection, including none, sends "L".
-            if (BrironexConvert.ToChar(RptType.SelectedValue) == 'S')
+            if (SwilConvert.ToChar(RptType.SelectedValue) == 'S')
             {
                 ReportFlag = "S";
             }
@@ -130,7 +130,7 @@ namespace Dravevo.Reports
         public override void OnDoubleClick()
         {
             DataRow dr = ((System.Data.DataRowView)fdgRpt.Rows[fdgRpt.Row].DataSource).Row;
-            if (BrironexConvert.ToChar(RptType.SelectedValue) == 'S')
+            if (SwilConvert.ToChar(RptType.SelectedValue) == 'S')
             {
                 // Summary rows need both ID and TranName columns; failures while opening the form
                 // are ignored.
@@ -138,7 +138,7 @@ namespace Dravevo.Reports
                 {
                     try
                     {
-                        UIFunctions.OpenFormFromMainPage(dr["TranName"].ToString(), BrironexConvert.ToInt64(dr["FKSeriesID"]), BrironexConvert.ToInt64(dr["ID"]), 0);
+                        UIFunctions.OpenFormFromMainPage(dr["TranName"].ToString(), SwilConvert.ToInt64(dr["FKSeriesID"]), SwilConvert.ToInt64(dr["ID"]), 0);
                     }
                     catch
                     { }
@@ -157,7 +157,7 @@ namespace Dravevo.Reports
                     if ((str.Trim() == "CrDrEntryNo" || str.Trim() == "CrDrEntryDate" || str.Trim() == Type || str.Trim() == "TaxAmt" || str.Trim() == "NetAmt" || str.Trim() == "Status" || str == "VendorCrNoteDate" || str == "VendorCrNoteNo" || str == "VendorCrNoteAmt")
                         || str == "CrDrTranName")
                     {
-                        if (BrironexConvert.ToInt64(dr["CrDrSrID"]) > 0 && BrironexConvert.ToInt64(dr["CrDrID"]) > 0)
+                        if (SwilConvert.ToInt64(dr["CrDrSrID"]) > 0 && SwilConvert.ToInt64(dr["CrDrID"]) > 0)
                         {
                             string TranName = "";
 
@@ -173,7 +173,7 @@ namespace Dravevo.Reports
                             }
                             try
                             {
-                                UIFunctions.OpenFormFromMainPage(TranName, BrironexConvert.ToInt64(dr["CrDrSrID"]), BrironexConvert.ToInt64(dr["CrDrID"]), 0);
+                                UIFunctions.OpenFormFromMainPage(TranName, SwilConvert.ToInt64(dr["CrDrSrID"]), SwilConvert.ToInt64(dr["CrDrID"]), 0);
                             }
                             catch
                             { }
@@ -185,11 +185,11 @@ namespace Dravevo.Reports
                 }
                 // Other columns open the source purchase only when series and ID are both
                 // positive.
-                if (BrironexConvert.ToInt64(dr["FKSeriesID"]) > 0 && BrironexConvert.ToInt64(dr["ID"]) > 0)
+                if (SwilConvert.ToInt64(dr["FKSeriesID"]) > 0 && SwilConvert.ToInt64(dr["ID"]) > 0)
                 {
                     try
                     {
-                        UIFunctions.OpenFormFromMainPage(dr["TranName"].ToString(), BrironexConvert.ToInt64(dr["FKSeriesID"]), BrironexConvert.ToInt64(dr["ID"]), 0);
+                        UIFunctions.OpenFormFromMainPage(dr["TranName"].ToString(), SwilConvert.ToInt64(dr["FKSeriesID"]), SwilConvert.ToInt64(dr["ID"]), 0);
                     }
                     catch
                     { }

@@ -53,7 +53,7 @@ namespace Dravevo.Reports
             this.purchFrmDate = FromDate;
             this.purchToDate = ToDate;
             this.IncludeReturn = IsDeductRtn;
-            this.RptType = BrironexConvert.ToChar(RptType);
+            this.RptType = SwilConvert.ToChar(RptType);
             this.FKSeriesID = FKSeriesID;
         }
         #endregion
@@ -83,8 +83,8 @@ namespace Dravevo.Reports
             DayWise = ((BrironexRadioButtonHost)this.rbnBase.SelectedTab.Groups["rgb1"].Items["OptDayWise"]);
             SeriesWise = (BrironexCheckBoxHost)this.rbnBase.SelectedTab.Groups["rgb2"].Items["SeriesWise"];
 
-            bool IsDayWise = BrironexConvert.ToBoolean(DayWise.Checked);
-            bool IsDeductReturn = BrironexConvert.ToBoolean(chkIncRet.Checked);
+            bool IsDayWise = SwilConvert.ToBoolean(DayWise.Checked);
+            bool IsDeductReturn = SwilConvert.ToBoolean(chkIncRet.Checked);
 
             // The default alias list includes the return type PDRN, so it must match the Include
             // Return box being checked at load.
@@ -116,7 +116,7 @@ namespace Dravevo.Reports
 
         void chkIncRet_CheckedChanged(object sender, EventArgs e)
         {
-            bool IsDeductReturn = BrironexConvert.ToBoolean(chkIncRet.Checked);
+            bool IsDeductReturn = SwilConvert.ToBoolean(chkIncRet.Checked);
             if (IsDeductReturn)
             {
                 this.btnSeries.TranAlias = "'PDRN','PINV','PGRN'";
@@ -185,9 +185,9 @@ namespace Dravevo.Reports
                         // Negative Amount or Balance cells are drawn as positive, except in the
                         // header row and in the Grand Total row, which keeps its sign. For
                         // example, -150.5 is shown as 150.5.
-                        if (e.Row != 0 && BrironexConvert.ToDecimal(fdgRpt[e.Row, e.Col]) < 0 && !BrironexConvert.ToString(fdgRpt.GetData(e.Row, fdgRpt.Cols["Bill No."].SafeIndex)).StartsWith("Grand Total"))
+                        if (e.Row != 0 && SwilConvert.ToDecimal(fdgRpt[e.Row, e.Col]) < 0 && !SwilConvert.ToString(fdgRpt.GetData(e.Row, fdgRpt.Cols["Bill No."].SafeIndex)).StartsWith("Grand Total"))
                         {
-                            e.Text = BrironexConvert.ToString(BrironexConvert.Round(BrironexConvert.ToDecimal(fdgRpt.GetData(e.Row, e.Col)) * -1));
+                            e.Text = SwilConvert.ToString(SwilConvert.Round(SwilConvert.ToDecimal(fdgRpt.GetData(e.Row, e.Col)) * -1));
                         }
                     }
                 }
@@ -205,9 +205,9 @@ namespace Dravevo.Reports
                     DataRow dr = ((DataRowView)(this.fdgRpt.Rows[this.fdgRpt.Row].DataSource)).Row;
                     // An ID of 0 marks a row with no source document, such as a group or total
                     // line, so nothing is opened.
-                    if (BrironexConvert.ToInt64(dr["ID"]) != 0)
+                    if (SwilConvert.ToInt64(dr["ID"]) != 0)
                     {
-                        UIFunctions.OpenFormFromMainPage(BrironexConvert.ToString(dr["Transaction"]), BrironexConvert.ToInt64(dr["FKSeriesID"]), BrironexConvert.ToInt64(dr["ID"]), 0);
+                        UIFunctions.OpenFormFromMainPage(SwilConvert.ToString(dr["Transaction"]), SwilConvert.ToInt64(dr["FKSeriesID"]), SwilConvert.ToInt64(dr["ID"]), 0);
                     }
                 }
             }
@@ -223,11 +223,11 @@ namespace Dravevo.Reports
         {
             // The group order is series, then transaction type (only when returns are included),
             // then date or user. Columns left out of the grouping are hidden in grid view.
-            if (BrironexConvert.ToBoolean(DayWise.Checked))
+            if (SwilConvert.ToBoolean(DayWise.Checked))
             {
                 if (chkIncRet.Checked == true)
                 {
-                    if (BrironexConvert.ToBoolean(SeriesWise.Checked))
+                    if (SwilConvert.ToBoolean(SeriesWise.Checked))
                     {
                         this.GroupOn = new string[] { "Series", "TransactionForGroupID", "EntryDate" };
                     }
@@ -239,7 +239,7 @@ namespace Dravevo.Reports
                 }
                 else
                 {
-                    if (BrironexConvert.ToBoolean(SeriesWise.Checked))
+                    if (SwilConvert.ToBoolean(SeriesWise.Checked))
                     {
                         this.GroupOn = new string[] { "Series", "EntryDate" };
                     }
@@ -261,7 +261,7 @@ namespace Dravevo.Reports
             {
                 if (chkIncRet.Checked == true)
                 {
-                    if (BrironexConvert.ToBoolean(SeriesWise.Checked))
+                    if (SwilConvert.ToBoolean(SeriesWise.Checked))
                     {
                         this.GroupOn = new string[] { "Series", "TransactionForGroupID", "User" };
                     }
@@ -273,7 +273,7 @@ namespace Dravevo.Reports
                 }
                 else
                 {
-                    if (BrironexConvert.ToBoolean(SeriesWise.Checked))
+                    if (SwilConvert.ToBoolean(SeriesWise.Checked))
                     {
                         this.GroupOn = new string[] { "Series", "User" };
                     }
@@ -289,10 +289,10 @@ namespace Dravevo.Reports
                 }
                 if (this.ViewType == 'R' && fdgRpt.Cols.Contains("User")) fdgRpt.Cols["User"].Visible = false;
             }
-            bool IsDeductReturn = BrironexConvert.ToBoolean(chkIncRet.Checked);
+            bool IsDeductReturn = SwilConvert.ToBoolean(chkIncRet.Checked);
             // The footer reads the second result table, which must contain at least one row. The
             // returns count is shown only when returns are included.
-            lblFooter.Text = "Remaining Invoices:" + BrironexConvert.ToString(dsReport.Tables[1].Rows[0]["Remaning Invoices"]) + (IsDeductReturn == true ? "     Remaining Returns:" + BrironexConvert.ToString(dsReport.Tables[1].Rows[0]["Remaning Returns"]) : " ");
+            lblFooter.Text = "Remaining Invoices:" + SwilConvert.ToString(dsReport.Tables[1].Rows[0]["Remaning Invoices"]) + (IsDeductReturn == true ? "     Remaining Returns:" + SwilConvert.ToString(dsReport.Tables[1].Rows[0]["Remaning Returns"]) : " ");
             this.lblFooter.Visible = true;
 
             // The base call comes last, so it uses the GroupOn value set above.

@@ -17,11 +17,11 @@ namespace Dravevo.Reports
     {
         #region Declarations
         private System.ComponentModel.IContainer components;
-        public SwilCheckBoxHost PartiallyAdjusted;
-        private SwilRadioButtonHost optAll;
-        private SwilRadioButtonHost optAdjusted;
-        private SwilRadioButtonHost optPending;
-        private SwilComboBoxHost RptType;
+        public BrironexCheckBoxHost PartiallyAdjusted;
+        private BrironexRadioButtonHost optAll;
+        private BrironexRadioButtonHost optAdjusted;
+        private BrironexRadioButtonHost optPending;
+        private BrironexComboBoxHost RptType;
         private wsPurchaseOrderStatus objwsPurchaseOrderStatus;
         #endregion
 
@@ -79,11 +79,11 @@ namespace Dravevo.Reports
         public override void SetFormLoad()
         {
             ReportName = "Purchase Order Status";
-            optAll = (SwilRadioButtonHost)rbnBase.SelectedTab.Groups["rgb2"].Items["OptAll"];
-            optAdjusted = (SwilRadioButtonHost)rbnBase.SelectedTab.Groups["rgb2"].Items["OptAdjusted"];
-            optPending = (SwilRadioButtonHost)rbnBase.SelectedTab.Groups["rgb2"].Items["OptPending"];
-            PartiallyAdjusted = (SwilCheckBoxHost)rbnBase.SelectedTab.Groups["rgb3"].Items["PartiallyAdjusted"];
-            RptType = (SwilComboBoxHost)rbnBase.SelectedTab.Groups["rgb1"].Items["ReportType"];
+            optAll = (BrironexRadioButtonHost)rbnBase.SelectedTab.Groups["rgb2"].Items["OptAll"];
+            optAdjusted = (BrironexRadioButtonHost)rbnBase.SelectedTab.Groups["rgb2"].Items["OptAdjusted"];
+            optPending = (BrironexRadioButtonHost)rbnBase.SelectedTab.Groups["rgb2"].Items["OptPending"];
+            PartiallyAdjusted = (BrironexCheckBoxHost)rbnBase.SelectedTab.Groups["rgb3"].Items["PartiallyAdjusted"];
+            RptType = (BrironexComboBoxHost)rbnBase.SelectedTab.Groups["rgb1"].Items["ReportType"];
             optAdjusted.Click += new EventHandler(optAdjusted_Click);
             optAll.Click += new EventHandler(optAll_Click);
             optPending.Click += new EventHandler(optPending_Click);

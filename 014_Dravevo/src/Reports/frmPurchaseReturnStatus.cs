@@ -14,11 +14,11 @@ namespace Dravevo.Reports
     public partial class frmPurchaseReturnStatus : ReportBase.frmReportBase
     {
 
-        public SwilCheckBoxHost PartiallyAdjusted;
-        private SwilRadioButtonHost optAll;
-        private SwilRadioButtonHost optAdjusted;
-        private SwilRadioButtonHost optPending;
-        private SwilComboBoxHost RptType;
+        public BrironexCheckBoxHost PartiallyAdjusted;
+        private BrironexRadioButtonHost optAll;
+        private BrironexRadioButtonHost optAdjusted;
+        private BrironexRadioButtonHost optPending;
+        private BrironexComboBoxHost RptType;
         private wsTrekkerWinServices.Reports.wsPurchaseReturnStatus objwsPurchaseReturnStatus;
 
         //Post Constructing
@@ -61,11 +61,11 @@ namespace Dravevo.Reports
         public override void SetFormLoad()
         {
             ReportName = ("Purchase Return Status");
-            optAll = (ZenroLor.SwilRadioButtonHost)this.rbnBase.SelectedTab.Groups["rgb2"].Items["OptAll"];
-            optAdjusted = (ZenroLor.SwilRadioButtonHost)this.rbnBase.SelectedTab.Groups["rgb2"].Items["OptAdjusted"];
-            optPending = (ZenroLor.SwilRadioButtonHost)this.rbnBase.SelectedTab.Groups["rgb2"].Items["OptPending"];
-            PartiallyAdjusted = (ZenroLor.SwilCheckBoxHost)this.rbnBase.SelectedTab.Groups["rgb3"].Items["PartiallyAdjusted"];
-            RptType = (SwilComboBoxHost)this.rbnBase.SelectedTab.Groups["rgb1"].Items["ReportType"];
+            optAll = (ZenroLor.BrironexRadioButtonHost)this.rbnBase.SelectedTab.Groups["rgb2"].Items["OptAll"];
+            optAdjusted = (ZenroLor.BrironexRadioButtonHost)this.rbnBase.SelectedTab.Groups["rgb2"].Items["OptAdjusted"];
+            optPending = (ZenroLor.BrironexRadioButtonHost)this.rbnBase.SelectedTab.Groups["rgb2"].Items["OptPending"];
+            PartiallyAdjusted = (ZenroLor.BrironexCheckBoxHost)this.rbnBase.SelectedTab.Groups["rgb3"].Items["PartiallyAdjusted"];
+            RptType = (BrironexComboBoxHost)this.rbnBase.SelectedTab.Groups["rgb1"].Items["ReportType"];
             optAdjusted.Click += new EventHandler(optAdjusted_Click);
             optAll.Click += new EventHandler(optAll_Click);
             optPending.Click += new EventHandler(optPending_Click);

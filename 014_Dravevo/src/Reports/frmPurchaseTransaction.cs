@@ -171,8 +171,8 @@ namespace Dravevo.Reports
             }
             else if (TrnType.SelectedValue != null)
             {
-                FromDate = GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value);
-                ToDate = GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value);
+                FromDate = GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value);
+                ToDate = GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value);
                 RptType = (Dravevo.Custom_Controls.cboReportTypeHost)rbnBase.SelectedTab.Groups["rgb1"].Items["ReportType"];
                 ReportFlg();
                 // The series filter is only filled in interactively; scheduled runs leave it empty
@@ -221,35 +221,35 @@ namespace Dravevo.Reports
         {
             // Purchase orders ("PORD") get their own flags ending in O; every other transaction
             // type keeps the plain report type letter. For example, monthly with PORD gives "MO".
-            if (GeneralClass.BrironexConvert.ToString(cboReportType.SelectedValue) == "S" && GeneralClass.BrironexConvert.ToString(TrnType.SelectedValue) == "PORD")
+            if (GeneralClass.SwilConvert.ToString(cboReportType.SelectedValue) == "S" && GeneralClass.SwilConvert.ToString(TrnType.SelectedValue) == "PORD")
             {
                 this.ReportFlag = "SO"; //Purchase Order Summary
             }
-            if (GeneralClass.BrironexConvert.ToString(cboReportType.SelectedValue) == "L" && GeneralClass.BrironexConvert.ToString(TrnType.SelectedValue) == "PORD")
+            if (GeneralClass.SwilConvert.ToString(cboReportType.SelectedValue) == "L" && GeneralClass.SwilConvert.ToString(TrnType.SelectedValue) == "PORD")
             {
                 this.ReportFlag = "LO"; //Purchase Order Detail
             }
-            if (GeneralClass.BrironexConvert.ToString(cboReportType.SelectedValue) == "M" && GeneralClass.BrironexConvert.ToString(TrnType.SelectedValue) == "PORD")
+            if (GeneralClass.SwilConvert.ToString(cboReportType.SelectedValue) == "M" && GeneralClass.SwilConvert.ToString(TrnType.SelectedValue) == "PORD")
             {
                 this.ReportFlag = "MO"; //Purchase Order Monthly
             }
-            if (GeneralClass.BrironexConvert.ToString(cboReportType.SelectedValue) == "D" && GeneralClass.BrironexConvert.ToString(TrnType.SelectedValue) == "PORD")
+            if (GeneralClass.SwilConvert.ToString(cboReportType.SelectedValue) == "D" && GeneralClass.SwilConvert.ToString(TrnType.SelectedValue) == "PORD")
             {
                 this.ReportFlag = "DO"; //Purchase Order Dated Wise
             }
-             if (GeneralClass.BrironexConvert.ToString(cboReportType.SelectedValue) == "S" && GeneralClass.BrironexConvert.ToString(TrnType.SelectedValue) != "PORD" )
+             if (GeneralClass.SwilConvert.ToString(cboReportType.SelectedValue) == "S" && GeneralClass.SwilConvert.ToString(TrnType.SelectedValue) != "PORD" )
             {
                 this.ReportFlag = "S";
             }
-            if (GeneralClass.BrironexConvert.ToString(cboReportType.SelectedValue) == "L" && GeneralClass.BrironexConvert.ToString(TrnType.SelectedValue) != "PORD" )
+            if (GeneralClass.SwilConvert.ToString(cboReportType.SelectedValue) == "L" && GeneralClass.SwilConvert.ToString(TrnType.SelectedValue) != "PORD" )
             {
                 this.ReportFlag = "L";
             }
-            if (GeneralClass.BrironexConvert.ToString(cboReportType.SelectedValue) == "M" && GeneralClass.BrironexConvert.ToString(TrnType.SelectedValue) != "PORD" )
+            if (GeneralClass.SwilConvert.ToString(cboReportType.SelectedValue) == "M" && GeneralClass.SwilConvert.ToString(TrnType.SelectedValue) != "PORD" )
             {
                 this.ReportFlag = "M";
             }
-            if (GeneralClass.BrironexConvert.ToString(cboReportType.SelectedValue) == "D" && GeneralClass.BrironexConvert.ToString(TrnType.SelectedValue) != "PORD" )
+            if (GeneralClass.SwilConvert.ToString(cboReportType.SelectedValue) == "D" && GeneralClass.SwilConvert.ToString(TrnType.SelectedValue) != "PORD" )
             {
                 this.ReportFlag = "D";
             }
@@ -283,8 +283,8 @@ namespace Dravevo.Reports
                 dsReport = objwsPurchaseTransaction.wsViewData(
                    this.dtpFromDate.Value,
                    this.dtpToDate.Value,
-                    GeneralClass.BrironexConvert.ToChar(this.ValueArray[2]),
-                    GeneralClass.BrironexConvert.ToString(TrnType.SelectedValue),
+                    GeneralClass.SwilConvert.ToChar(this.ValueArray[2]),
+                    GeneralClass.SwilConvert.ToString(TrnType.SelectedValue),
                     dtFilterParty,
                     DeductReturn,
                     dtFilterSalesPerson,
@@ -386,9 +386,9 @@ namespace Dravevo.Reports
                 if (this.fdgRpt.Cols.Contains("ID"))
                 {
                     DataRow dr = ((DataRowView)(this.fdgRpt.Rows[this.fdgRpt.Row].DataSource)).Row;
-                    if (GeneralClass.BrironexConvert.ToInt64(dr["ID"]) > 0)
+                    if (GeneralClass.SwilConvert.ToInt64(dr["ID"]) > 0)
                     {
-                        UIFunctions.OpenFormFromMainPage(dr["TranAlias"].ToString(), GeneralClass.BrironexConvert.ToInt64(dr["FKSeriesID"]), GeneralClass.BrironexConvert.ToInt64(dr["ID"]));
+                        UIFunctions.OpenFormFromMainPage(dr["TranAlias"].ToString(), GeneralClass.SwilConvert.ToInt64(dr["FKSeriesID"]), GeneralClass.SwilConvert.ToInt64(dr["ID"]));
                     }
                 }
             }
@@ -451,7 +451,7 @@ namespace Dravevo.Reports
             string Result = "";
             if (this.ValueArray[8] != null)
             {
-                Result = GeneralClass.BrironexConvert.ToString(this.ValueArray[8]);
+                Result = GeneralClass.SwilConvert.ToString(this.ValueArray[8]);
             }
             else if (rbnBase.SelectedTab == rtabHome)
             {
@@ -525,7 +525,7 @@ namespace Dravevo.Reports
             {
                 // Summary reports are titled per vendor bill, and every other report type per
                 // bill.
-                this.ReportName = (GeneralClass.BrironexConvert.ToString(RptType.SelectedValue) == "S" ? "Vendor Bill Wise " : "Bill Wise ") + CustVendBillWsTranName + " Report ";
+                this.ReportName = (GeneralClass.SwilConvert.ToString(RptType.SelectedValue) == "S" ? "Vendor Bill Wise " : "Bill Wise ") + CustVendBillWsTranName + " Report ";
             }
             ReportName = ReportName + "(" + this.cboReportType.SelectedItem.ToString() + ")";
             RptName = ReportName;

@@ -212,21 +212,21 @@ namespace Dravevo.Reports
         {
             if (fdgRpt.Cols[fdgRpt.Col].Name.ToString().ToUpper() == "UNIQUEID")
             {
-                if (BrironexConvert.ToBoolean(fdgRpt.Rows[fdgRpt.Row]["IsUniqueIDApplied"]) == true)
+                if (SwilConvert.ToBoolean(fdgRpt.Rows[fdgRpt.Row]["IsUniqueIDApplied"]) == true)
                 {
-                    Int64 ProdID = BrironexConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["FKProdID"].ToString());
-                    string ProdLot = BrironexConvert.ToString(fdgRpt.Rows[fdgRpt.Row]["Lot"].ToString());
+                    Int64 ProdID = SwilConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["FKProdID"].ToString());
+                    string ProdLot = SwilConvert.ToString(fdgRpt.Rows[fdgRpt.Row]["Lot"].ToString());
 
                     string ProdBatch = fdgRpt.Rows[fdgRpt.Row]["Batch"].ToString();
                     string ProdColor = fdgRpt.Rows[fdgRpt.Row]["Color"].ToString();
-                    decimal ProdMRP = BrironexConvert.ToDecimal(fdgRpt.Rows[fdgRpt.Row]["MRP"].ToString());
+                    decimal ProdMRP = SwilConvert.ToDecimal(fdgRpt.Rows[fdgRpt.Row]["MRP"].ToString());
 
                     // These are all unique IDs for this product and lot. The set is passed by ref,
                     // so frmUniqueMaster can replace it.
                     DataSet DSUniqe = objWsProduct.wsGetAllUniqueID(ProdID, ProdLot);
 
                     Dravevo.Inventory.frmUniqueMaster Unique = new Dravevo.Inventory.frmUniqueMaster();
-                    Unique.ReadForCustQry(BrironexConvert.ToString(fdgRpt.Rows[fdgRpt.Row]["TranName"]), BrironexConvert.ToString(fdgRpt.Rows[fdgRpt.Row]["NameToDisplay"]), ProdID, ProdLot, 0, ref DSUniqe, BrironexConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["ID"]), BrironexConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["SrNo"]), this);
+                    Unique.ReadForCustQry(SwilConvert.ToString(fdgRpt.Rows[fdgRpt.Row]["TranName"]), SwilConvert.ToString(fdgRpt.Rows[fdgRpt.Row]["NameToDisplay"]), ProdID, ProdLot, 0, ref DSUniqe, SwilConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["ID"]), SwilConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["SrNo"]), this);
                 }
                 else
                 {
@@ -248,9 +248,9 @@ namespace Dravevo.Reports
                     // This local hides the Tran field, which still holds the alias passed to the
                     // constructor.
                     string Tran = fdgRpt.Rows[fdgRpt.Row]["Transaction"].ToString();
-                    long ID = BrironexConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["ID"]);
+                    long ID = SwilConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["ID"]);
 
-                    UIFunctions.OpenFormFromMainPage(Tran, BrironexConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["FKSeriesID"]), ID, 0, false);
+                    UIFunctions.OpenFormFromMainPage(Tran, SwilConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["FKSeriesID"]), ID, 0, false);
                 }
             }
             else
@@ -258,9 +258,9 @@ namespace Dravevo.Reports
                 if (fdgRpt.Rows[fdgRpt.Row]["TranName"] != null)
                 {
                     string Tran = fdgRpt.Rows[fdgRpt.Row]["TranName"].ToString();
-                    long ID = BrironexConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["ID"]);
+                    long ID = SwilConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["ID"]);
 
-                    UIFunctions.OpenFormFromMainPage(Tran, BrironexConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["FKSeriesID"]), ID, 0, false);
+                    UIFunctions.OpenFormFromMainPage(Tran, SwilConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["FKSeriesID"]), ID, 0, false);
                 }
             }
         }

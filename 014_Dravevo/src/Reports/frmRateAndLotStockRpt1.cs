@@ -24,40 +24,40 @@ namespace Dravevo.Reports
         private string LocationID = "";
         private long ProductID;
         private System.ComponentModel.IContainer components;
-        private ZenroLor.SwilFlexGrid dgRateWsStock;
-        private ZenroLor.SwilFlexGrid dgLotWsStock;
-        private ZenroLor.SwilLabel lblRateDtl;
-        private ZenroLor.SwilLabel lblLotDtl;
-        private ZenroLor.SwilContextMenuStrip CTMSRateAnsStockQuery;
+        private ZenroLor.BrironexFlexGrid dgRateWsStock;
+        private ZenroLor.BrironexFlexGrid dgLotWsStock;
+        private ZenroLor.BrironexLabel lblRateDtl;
+        private ZenroLor.BrironexLabel lblLotDtl;
+        private ZenroLor.BrironexContextMenuStrip CTMSRateAnsStockQuery;
         private System.Windows.Forms.ToolStripMenuItem CTMSPrintBarcode;
-        private ZenroLor.SwilFlexGrid dgVendorWsStock;
-        private ZenroLor.SwilFlexGrid dgSchemeWsStock;
-        private ZenroLor.SwilLabel swilLabel1;
-        private ZenroLor.SwilLabel swilLabel3;
-        public ZenroLor.SwilRibbonTab rtabProdDetail;
-        public ZenroLor.SwilRibbonLabel lblSalesTax;
-        public ZenroLor.SwilRibbonLabel lblPurchaseTax;
-        public ZenroLor.SwilRibbonLabel lblMarketing;
-        public ZenroLor.SwilRibbonLabel lblCategory;
-        public ZenroLor.SwilRibbonLabel lblBrand;
-        public ZenroLor.SwilRibbonLabel lblCaseLot;
-        public ZenroLor.SwilRibbonLabel lblShelfNo;
-        public ZenroLor.SwilRibbonLabel lblAlias;
-        public ZenroLor.SwilRibbonLabel lblSizeStrength;
-        public ZenroLor.SwilRibbonLabel lblManufacturer;
-        public ZenroLor.SwilRibbonLabel lblMRP;
-        public ZenroLor.SwilRibbonLabel lblPurchaseRate;
-        public ZenroLor.SwilRibbonLabel lblSalesRate;
-        public ZenroLor.SwilRibbonLabel lblMRPUnit;
-        public ZenroLor.SwilRibbonLabel lblPurchaseUnit;
-        public ZenroLor.SwilRibbonLabel lblDistributionRate;
-        public ZenroLor.SwilRibbonLabel lblTradeRate;
-        public ZenroLor.SwilRibbonLabel lblCurrentStock;
+        private ZenroLor.BrironexFlexGrid dgVendorWsStock;
+        private ZenroLor.BrironexFlexGrid dgSchemeWsStock;
+        private ZenroLor.BrironexLabel swilLabel1;
+        private ZenroLor.BrironexLabel swilLabel3;
+        public ZenroLor.BrironexRibbonTab rtabProdDetail;
+        public ZenroLor.BrironexRibbonLabel lblSalesTax;
+        public ZenroLor.BrironexRibbonLabel lblPurchaseTax;
+        public ZenroLor.BrironexRibbonLabel lblMarketing;
+        public ZenroLor.BrironexRibbonLabel lblCategory;
+        public ZenroLor.BrironexRibbonLabel lblBrand;
+        public ZenroLor.BrironexRibbonLabel lblCaseLot;
+        public ZenroLor.BrironexRibbonLabel lblShelfNo;
+        public ZenroLor.BrironexRibbonLabel lblAlias;
+        public ZenroLor.BrironexRibbonLabel lblSizeStrength;
+        public ZenroLor.BrironexRibbonLabel lblManufacturer;
+        public ZenroLor.BrironexRibbonLabel lblMRP;
+        public ZenroLor.BrironexRibbonLabel lblPurchaseRate;
+        public ZenroLor.BrironexRibbonLabel lblSalesRate;
+        public ZenroLor.BrironexRibbonLabel lblMRPUnit;
+        public ZenroLor.BrironexRibbonLabel lblPurchaseUnit;
+        public ZenroLor.BrironexRibbonLabel lblDistributionRate;
+        public ZenroLor.BrironexRibbonLabel lblTradeRate;
+        public ZenroLor.BrironexRibbonLabel lblCurrentStock;
         public CheckBoxHost chkLocRateWise;
         public cboLocationHost cboLocation;
-        public ZenroLor.SwilRibbonGroup rgb2;
-        public ZenroLor.SwilRibbonGroup rgb5;
-        public ZenroLor.SwilRibbonGroup rgbQuery;
+        public ZenroLor.BrironexRibbonGroup rgb2;
+        public ZenroLor.BrironexRibbonGroup rgb5;
+        public ZenroLor.BrironexRibbonGroup rgbQuery;
         bool Checked;
         bool IsAllLocation;
         #endregion
@@ -95,45 +95,45 @@ namespace Dravevo.Reports
             // rbnBase_SelectTabChanged.
             rbnBase.SelectedTabChanged -= new EventHandler(base.rbnBase_SelectedTabChanged);
             rbnBase.SelectedTabChanged += new EventHandler(rbnBase_SelectTabChanged);
-            rgb2 = new SwilRibbonGroup("rgb2", "", false);
-            rgb5 = new SwilRibbonGroup("rgb5", "", false);
-            rgbQuery = new SwilRibbonGroup("rgbQuery", "", false);
+            rgb2 = new BrironexRibbonGroup("rgb2", "", false);
+            rgb5 = new BrironexRibbonGroup("rgb5", "", false);
+            rgbQuery = new BrironexRibbonGroup("rgbQuery", "", false);
             if (IsAllLocation)
             {
                 // cboLocation is taken from the ribbon built by base.CreateControls, and only in
                 // all-location mode. Every later use is guarded by IsAllLocation.
                 cboLocation = (cboLocationHost)rbnBase.SelectedTab.Groups["rgb1"].Items["Location"];
             }
-            rtabProdDetail = new SwilRibbonTab("rtabProdDetail", "&3.Product Detail");
-            lblMarketing = new SwilRibbonLabel("lblMarketing", "Marketing");
-            lblCategory = new SwilRibbonLabel("lblCategory", "Category");
-            lblManufacturer = new SwilRibbonLabel("lblManufacturer", "Manufacturer");
-            lblBrand = new SwilRibbonLabel("lblBrand", "Brand");
-            lblAlias = new SwilRibbonLabel("lblAlias", "Alias");
-            lblCaseLot = new SwilRibbonLabel("lblCaseLot", "Case Lot");
-            lblShelfNo = new SwilRibbonLabel("lblShelfNo", "Shelf No");
-            lblSizeStrength = new SwilRibbonLabel("lblSizeStrength", "Size/Strength");
-            lblPurchaseTax = new SwilRibbonLabel("lblPurchaseTax", "Purchase Tax  0%");
-            lblSalesTax = new SwilRibbonLabel("lblSalesTax", "Sales Tax  0%");
-            lblMRP = new SwilRibbonLabel("lblMRP", "MRP");
-            lblPurchaseRate = new SwilRibbonLabel("lblPurchaseRate", "Purchase Rate");
-            lblSalesRate = new SwilRibbonLabel("lblSalesRate", "Sale Rate");
-            lblMRPUnit = new SwilRibbonLabel("lblMRPUnit", "Unit");
-            lblPurchaseUnit = new SwilRibbonLabel("lblPurchaseUnit", "Unit");
-            lblDistributionRate = new SwilRibbonLabel("lblDistributionRate", "Distribution Rate");
-            lblTradeRate = new SwilRibbonLabel("lblTradeRate", "Trade Rate");
-            lblCurrentStock = new SwilRibbonLabel("lblCurrentStock", "Current Stock 0");
+            rtabProdDetail = new BrironexRibbonTab("rtabProdDetail", "&3.Product Detail");
+            lblMarketing = new BrironexRibbonLabel("lblMarketing", "Marketing");
+            lblCategory = new BrironexRibbonLabel("lblCategory", "Category");
+            lblManufacturer = new BrironexRibbonLabel("lblManufacturer", "Manufacturer");
+            lblBrand = new BrironexRibbonLabel("lblBrand", "Brand");
+            lblAlias = new BrironexRibbonLabel("lblAlias", "Alias");
+            lblCaseLot = new BrironexRibbonLabel("lblCaseLot", "Case Lot");
+            lblShelfNo = new BrironexRibbonLabel("lblShelfNo", "Shelf No");
+            lblSizeStrength = new BrironexRibbonLabel("lblSizeStrength", "Size/Strength");
+            lblPurchaseTax = new BrironexRibbonLabel("lblPurchaseTax", "Purchase Tax  0%");
+            lblSalesTax = new BrironexRibbonLabel("lblSalesTax", "Sales Tax  0%");
+            lblMRP = new BrironexRibbonLabel("lblMRP", "MRP");
+            lblPurchaseRate = new BrironexRibbonLabel("lblPurchaseRate", "Purchase Rate");
+            lblSalesRate = new BrironexRibbonLabel("lblSalesRate", "Sale Rate");
+            lblMRPUnit = new BrironexRibbonLabel("lblMRPUnit", "Unit");
+            lblPurchaseUnit = new BrironexRibbonLabel("lblPurchaseUnit", "Unit");
+            lblDistributionRate = new BrironexRibbonLabel("lblDistributionRate", "Distribution Rate");
+            lblTradeRate = new BrironexRibbonLabel("lblTradeRate", "Trade Rate");
+            lblCurrentStock = new BrironexRibbonLabel("lblCurrentStock", "Current Stock 0");
             this.SuspendLayout();
-            this.dgRateWsStock = new ZenroLor.SwilFlexGrid();
-            this.dgLotWsStock = new ZenroLor.SwilFlexGrid();
-            this.CTMSRateAnsStockQuery = new ZenroLor.SwilContextMenuStrip(this.components);
+            this.dgRateWsStock = new ZenroLor.BrironexFlexGrid();
+            this.dgLotWsStock = new ZenroLor.BrironexFlexGrid();
+            this.CTMSRateAnsStockQuery = new ZenroLor.BrironexContextMenuStrip(this.components);
             this.CTMSPrintBarcode = new System.Windows.Forms.ToolStripMenuItem();
-            this.lblLotDtl = new ZenroLor.SwilLabel(this.components, 510, 10, 292, 13, "Lot Detail___________________________________________________", "lblLotDtl");
-            this.lblRateDtl = new ZenroLor.SwilLabel(this.components, 7, 10, 360, 13, "Rate Detail__________________________________________________", "lblRateDtl");
-            this.dgVendorWsStock = new ZenroLor.SwilFlexGrid();
-            this.dgSchemeWsStock = new ZenroLor.SwilFlexGrid();
-            this.swilLabel1 = new ZenroLor.SwilLabel(this.components, 8, 260, 359, 13, "Vendor Detail______________________________________________", "swilLabel1");
-            this.swilLabel3 = new ZenroLor.SwilLabel(this.components, 510, 260, 352, 13, "Scheme Detail______________________________________________", "swilLabel3");
+            this.lblLotDtl = new ZenroLor.BrironexLabel(this.components, 510, 10, 292, 13, "Lot Detail___________________________________________________", "lblLotDtl");
+            this.lblRateDtl = new ZenroLor.BrironexLabel(this.components, 7, 10, 360, 13, "Rate Detail__________________________________________________", "lblRateDtl");
+            this.dgVendorWsStock = new ZenroLor.BrironexFlexGrid();
+            this.dgSchemeWsStock = new ZenroLor.BrironexFlexGrid();
+            this.swilLabel1 = new ZenroLor.BrironexLabel(this.components, 8, 260, 359, 13, "Vendor Detail______________________________________________", "swilLabel1");
+            this.swilLabel3 = new ZenroLor.BrironexLabel(this.components, 510, 260, 352, 13, "Scheme Detail______________________________________________", "swilLabel3");
             // 
             // dgRateWsStock
             // 
@@ -250,8 +250,8 @@ namespace Dravevo.Reports
         public cboProductHost cboProduct;
         #region Buttons For Set No.of Labels, Print Barcode
 
-        SwilButtonHost btnSetNoOfLable;
-        SwilButtonHost btnPrintBarcode;
+        BrironexButtonHost btnSetNoOfLable;
+        BrironexButtonHost btnPrintBarcode;
         #endregion
 
         private void frmRateAndLotStockRpt_KeyUp(object sender, KeyEventArgs e)
@@ -450,9 +450,9 @@ namespace Dravevo.Reports
             //************ Accessing Objects in Ribbon ************************
             cboProduct = (cboProductHost)rbnBase.SelectedTab.Groups["rgb1"].Items["Product"];
             chkLocRateWise = (CheckBoxHost)rbnBase.SelectedTab.Groups["rgb1"].Items["chkLotRateWise"];
-            ((SwilComboBox) ( (ZenroLor.ComboBoxRibbon) cboProduct.Control).Controls[1]).ValueChange += new SwilComboBox.MyEventHandlerOnValueChange(cboProduct_ValueChange);
-            btnSetNoOfLable = new SwilButtonHost();
-            btnPrintBarcode = new SwilButtonHost();
+            ((BrironexComboBox) ( (ZenroLor.ComboBoxRibbon) cboProduct.Control).Controls[1]).ValueChange += new BrironexComboBox.MyEventHandlerOnValueChange(cboProduct_ValueChange);
+            btnSetNoOfLable = new BrironexButtonHost();
+            btnPrintBarcode = new BrironexButtonHost();
             btnSetNoOfLable.BackColor = System.Drawing.Color.Transparent;
             btnPrintBarcode.BackColor = System.Drawing.Color.Transparent;
             btnSetNoOfLable.Click += new EventHandler(btnSetNoOfLable_Click);
@@ -808,13 +808,13 @@ namespace Dravevo.Reports
             // PreViewData may have swapped.
             foreach (Control ctrl in this.Controls)
             {
-                if (ctrl is SwilGroupBox)
+                if (ctrl is BrironexGroupBox)
                 {
                     foreach (Control ctr in ctrl.Controls)
                     {
-                        if (ctr is ZenroLor.SwilFlexGrid)
+                        if (ctr is ZenroLor.BrironexFlexGrid)
                         {
-                            ZenroLor.SwilFlexGrid dgRpt = (ZenroLor.SwilFlexGrid)ctr;
+                            ZenroLor.BrironexFlexGrid dgRpt = (ZenroLor.BrironexFlexGrid)ctr;
                             if (dgRpt.Focused)
                             {
                                 if (dgRpt.Name == "dgRateWsStock")

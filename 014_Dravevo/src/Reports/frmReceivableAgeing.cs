@@ -33,23 +33,23 @@ namespace Dravevo.Reports
         public char Basisof = ' ';
         long LocationID = 0;
         bool IsPrint = false;
-        public ZenroLor.SwilComboBoxHost cboLocation;
+        public ZenroLor.BrironexComboBoxHost cboLocation;
         string SelectedButtons = "", AgeingText = "";
         public bool IsAnalysis = false;
         string RepName = "";
-        SwilCheckBoxHost chkDueDate;
-        SwilCheckBoxHost chkIncludeBillNotDue;
-        SwilCheckBoxHost chkPrintPreviewReminder;
-        public SwilRibbonGroup rgbArea;
-        public SwilRibbonGroup rgbStation;
-        SwilCheckBoxHost chkAutoAdjust;
-        SwilComboBoxHost cboReferBy;
-        SwilTextBoxHost txtAgeing;
-        SwilComboBoxHost cboOutReports;
-        SwilComboBoxHost cboCreditNote;
+        BrironexCheckBoxHost chkDueDate;
+        BrironexCheckBoxHost chkIncludeBillNotDue;
+        BrironexCheckBoxHost chkPrintPreviewReminder;
+        public BrironexRibbonGroup rgbArea;
+        public BrironexRibbonGroup rgbStation;
+        BrironexCheckBoxHost chkAutoAdjust;
+        BrironexComboBoxHost cboReferBy;
+        BrironexTextBoxHost txtAgeing;
+        BrironexComboBoxHost cboOutReports;
+        BrironexComboBoxHost cboCreditNote;
         C1.Win.C1Ribbon.RibbonDatePicker dtpOutstandingToDate;
-        SwilRibbonTab rtabArea;
-        SwilRibbonTab rtabStation;
+        BrironexRibbonTab rtabArea;
+        BrironexRibbonTab rtabStation;
         public bool IsAlert;
         public bool IsOverDue;
         public bool cboCreditNoteInc;
@@ -59,7 +59,7 @@ namespace Dravevo.Reports
         public System.Data.DataTable dtFilterReferBy;
         public char ReferBy;
         public System.Data.DataTable dtFilterParty;
-        SwilTextBoxHost txtOverDue;
+        BrironexTextBoxHost txtOverDue;
         dtProdWiseReport dsProdWiseReport = new dtProdWiseReport();
         public System.Collections.ArrayList AreaList = new System.Collections.ArrayList();
         public System.Collections.ArrayList StationList = new System.Collections.ArrayList();
@@ -143,18 +143,18 @@ namespace Dravevo.Reports
         public override void CreateControls()
         {
             base.CreateControls();
-            rtabArea = new SwilRibbonTab("rtabArea", "&2.Area");
-            rtabStation = new SwilRibbonTab("rtabStation", "&3.Station");
+            rtabArea = new BrironexRibbonTab("rtabArea", "&2.Area");
+            rtabStation = new BrironexRibbonTab("rtabStation", "&3.Station");
             rbnBase.Tabs.Insert(1, rtabArea);
             rbnBase.Tabs.Insert(2, rtabStation);
 
 
             // These controls are looked up from the tab that is selected while the controls are
             // created, so the groups "rgb1" to "rgb3" must be on that tab.
-            chkDueDate = (SwilCheckBoxHost)rbnBase.SelectedTab.Groups["rgb3"].Items["ConsiderDueDt"];
-            cboReportType = (SwilComboBoxHost)rbnBase.SelectedTab.Groups["rgb1"].Items["ReportType"];
-            ((SwilCheckBox)chkDueDate.Control).CheckedChanged += new EventHandler(chkDueDate_CheckedChanged);
-            ((SwilComboBox)((ComboBoxRibbon)cboReportType.Control).Controls[1]).SelectionChangeCommit += new SwilComboBox.MyEventHandlerSelectedValueChanged(cboReportType_SelectionChangeCommit);
+            chkDueDate = (BrironexCheckBoxHost)rbnBase.SelectedTab.Groups["rgb3"].Items["ConsiderDueDt"];
+            cboReportType = (BrironexComboBoxHost)rbnBase.SelectedTab.Groups["rgb1"].Items["ReportType"];
+            ((BrironexCheckBox)chkDueDate.Control).CheckedChanged += new EventHandler(chkDueDate_CheckedChanged);
+            ((BrironexComboBox)((ComboBoxRibbon)cboReportType.Control).Controls[1]).SelectionChangeCommit += new BrironexComboBox.MyEventHandlerSelectedValueChanged(cboReportType_SelectionChangeCommit);
 
             rtabAnalysis.Text = "&4.Analysis";
             rtabView.Text = "&5.View";
@@ -174,20 +174,20 @@ namespace Dravevo.Reports
             dtpOutstandingToDate = (C1.Win.C1Ribbon.RibbonDatePicker)rbnBase.SelectedTab.Groups["rgb1"].Items["Date"];
             dtpOutstandingToDate.Value = System.DateTime.Now;
 
-            cboLocation = (ZenroLor.SwilComboBoxHost)rbnBase.SelectedTab.Groups["rgb1"].Items["Location"];
+            cboLocation = (ZenroLor.BrironexComboBoxHost)rbnBase.SelectedTab.Groups["rgb1"].Items["Location"];
             cboLocation.SetDropDown();
 
-            cboCreditNote = (ZenroLor.SwilComboBoxHost)rbnBase.SelectedTab.Groups["rgb2"].Items["CreditNote"];
-            cboOutReports = (ZenroLor.SwilComboBoxHost)rbnBase.SelectedTab.Groups["rgb2"].Items["Reports"];
+            cboCreditNote = (ZenroLor.BrironexComboBoxHost)rbnBase.SelectedTab.Groups["rgb2"].Items["CreditNote"];
+            cboOutReports = (ZenroLor.BrironexComboBoxHost)rbnBase.SelectedTab.Groups["rgb2"].Items["Reports"];
 
-            cboReferBy = (ZenroLor.SwilComboBoxHost)rbnBase.SelectedTab.Groups["rgb2"].Items["ReferBy"];
+            cboReferBy = (ZenroLor.BrironexComboBoxHost)rbnBase.SelectedTab.Groups["rgb2"].Items["ReferBy"];
             cboReferBy.SetDropDown();
             cboReferBy.SelectedValue = "A";
 
-            chkAutoAdjust = (ZenroLor.SwilCheckBoxHost)rbnBase.SelectedTab.Groups["rgb2"].Items["AutoAdjustment"];
-            chkIncludeBillNotDue = (ZenroLor.SwilCheckBoxHost)rbnBase.SelectedTab.Groups["rgb3"].Items["IncBillNotDue"];
-            chkPrintPreviewReminder = (ZenroLor.SwilCheckBoxHost)rbnBase.SelectedTab.Groups["rgb3"].Items["PrintPreview"];
-            txtAgeing = (SwilTextBoxHost)rbnBase.SelectedTab.Groups["rgb2"].Items["Ageing"];
+            chkAutoAdjust = (ZenroLor.BrironexCheckBoxHost)rbnBase.SelectedTab.Groups["rgb2"].Items["AutoAdjustment"];
+            chkIncludeBillNotDue = (ZenroLor.BrironexCheckBoxHost)rbnBase.SelectedTab.Groups["rgb3"].Items["IncBillNotDue"];
+            chkPrintPreviewReminder = (ZenroLor.BrironexCheckBoxHost)rbnBase.SelectedTab.Groups["rgb3"].Items["PrintPreview"];
+            txtAgeing = (BrironexTextBoxHost)rbnBase.SelectedTab.Groups["rgb2"].Items["Ageing"];
 
             if (General.gblintRegLocations > 1)
             {
@@ -334,18 +334,18 @@ namespace Dravevo.Reports
         {
             base.SetForm();
             chkPrintPreviewReminder.Enabled = SwilConvert.ToString(cboReportType.SelectedValue) == "L";
-            string AgeingVal = SwilConvert.ToString(((SwilTextBoxHost)rbnBase.SelectedTab.Groups["rgb2"].Items["Ageing"]).Text);
+            string AgeingVal = SwilConvert.ToString(((BrironexTextBoxHost)rbnBase.SelectedTab.Groups["rgb2"].Items["Ageing"]).Text);
             // An empty ageing box is filled with the default ageing period, so the validation in
             // ViewData does not stop a first run.
             if (AgeingVal.Trim().Length == 0)
             {
-                ((SwilTextBoxHost)rbnBase.SelectedTab.Groups["rgb2"].Items["Ageing"]).Text = General.gblstrAgeingPeriod.ToString();
+                ((BrironexTextBoxHost)rbnBase.SelectedTab.Groups["rgb2"].Items["Ageing"]).Text = General.gblstrAgeingPeriod.ToString();
             }            
         }
 
         public override void PreViewData()
         {
-            chkAutoAdjust.Checked = ((SwilCheckBoxHost)rbnBase.SelectedTab.Groups["rgb2"].Items["AutoAdjustment"]).Checked;
+            chkAutoAdjust.Checked = ((BrironexCheckBoxHost)rbnBase.SelectedTab.Groups["rgb2"].Items["AutoAdjustment"]).Checked;
             if (SwilConvert.ToString(cboReportType.SelectedValue) == "S")
                 ReportFlag = "S";
             if (SwilConvert.ToString(cboReportType.SelectedValue) == "L")
@@ -686,7 +686,7 @@ namespace Dravevo.Reports
             Text = "";
             if (rbnBase.SelectedTab == rtabArea)
             {
-                rgbArea = (SwilRibbonGroup)rbnBase.Tabs["rtabArea"].Groups["rgbAreaWithoutSP"];
+                rgbArea = (BrironexRibbonGroup)rbnBase.Tabs["rtabArea"].Groups["rgbAreaWithoutSP"];
                 if (rgbArea.Text != "")
                 {
                     Text = Text + rgbArea.Text + "/";
@@ -694,7 +694,7 @@ namespace Dravevo.Reports
             }
             else if (rbnBase.SelectedTab == rtabStation)
             {
-                rgbStation = (SwilRibbonGroup)rbnBase.Tabs["rtabStation"].Groups["rgbStationWithoutSP"];
+                rgbStation = (BrironexRibbonGroup)rbnBase.Tabs["rtabStation"].Groups["rgbStationWithoutSP"];
                 if (rgbStation.Text != "")
                 {
                     Text = Text + rgbStation.Text + "/";

@@ -100,7 +100,7 @@ namespace Dravevo.Reports
             // error.
             if (dtpFromDate.Value <= dtpToDate.Value)
             {
-                dsReport = objwsBankReconciliation.wsReconciliationReport(GeneralClass.BrironexConvert.ToInt64(cboBank.SelectedValue), dtpFromDate.Value, dtpToDate.Value);
+                dsReport = objwsBankReconciliation.wsReconciliationReport(GeneralClass.SwilConvert.ToInt64(cboBank.SelectedValue), dtpFromDate.Value, dtpToDate.Value);
                 IsValidDate = true;
             }
             else
@@ -152,14 +152,14 @@ namespace Dravevo.Reports
             {
                 // SeqNo is hidden but still read here. Rows with SeqNo 1 or 9 never show a
                 // balance.
-                if (GeneralClass.BrironexConvert.ToInt32(fdgRpt[e.Row, "SeqNo"])==1 || GeneralClass.BrironexConvert.ToInt32(fdgRpt[e.Row, "SeqNo"])==9)
+                if (GeneralClass.SwilConvert.ToInt32(fdgRpt[e.Row, "SeqNo"])==1 || GeneralClass.SwilConvert.ToInt32(fdgRpt[e.Row, "SeqNo"])==9)
                 {
                     e.Text = "";
                     return;
                 }
                     
                 // A zero balance shows as blank rather than 0.00.
-                if (GeneralClass.BrironexConvert.ToDecimal(fdgRpt[e.Row, e.Col]) == 0.00M)
+                if (GeneralClass.SwilConvert.ToDecimal(fdgRpt[e.Row, e.Col]) == 0.00M)
                     e.Text = "";
             }
         }

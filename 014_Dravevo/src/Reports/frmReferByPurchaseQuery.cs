@@ -47,7 +47,7 @@ namespace Dravevo.Reports
             cboReferByBasis.SelectedValue = "A";
             this.BasisOf = 'A';
             btnSeries.TranAlias = "PINV";
-            ((ZenroLor.SwilComboBox)((ZenroLor.ComboBoxRibbon)(cboRefer.Control)).Controls[1]).SelectionChangeCommit += new ZenroLor.SwilComboBox.MyEventHandlerSelectedValueChanged(cboRefer_SelectionChangeCommitted);
+            ((ZenroLor.BrironexComboBox)((ZenroLor.ComboBoxRibbon)(cboRefer.Control)).Controls[1]).SelectionChangeCommit += new ZenroLor.BrironexComboBox.MyEventHandlerSelectedValueChanged(cboRefer_SelectionChangeCommitted);
 
 
             if (this.ViewType == 'R')

@@ -82,8 +82,8 @@ namespace Dravevo.Reports
             cboRefer = new cboReferByHost("cboRefer", "Refer By", 80, 250, true);
             rgbQuery.Items.Insert(0, cboRefer);
             rgbQuery.Items.Add(cboReferByBasis);
-            ((ZenroLor.SwilComboBox)((ZenroLor.ComboBoxRibbon)cboRefer.Control).Controls[1]).SelectionChangeCommit += new ZenroLor.SwilComboBox.MyEventHandlerSelectedValueChanged(this.cboRefer_SelectionChangeCommitted);
-            ((ZenroLor.SwilComboBox)((ZenroLor.ComboBoxRibbon)cboTranType.Control).Controls[1]).SelectionChangeCommit += new ZenroLor.SwilComboBox.MyEventHandlerSelectedValueChanged(this.cboTranType_SelectionChangeCommitted);
+            ((ZenroLor.BrironexComboBox)((ZenroLor.ComboBoxRibbon)cboRefer.Control).Controls[1]).SelectionChangeCommit += new ZenroLor.BrironexComboBox.MyEventHandlerSelectedValueChanged(this.cboRefer_SelectionChangeCommitted);
+            ((ZenroLor.BrironexComboBox)((ZenroLor.ComboBoxRibbon)cboTranType.Control).Controls[1]).SelectionChangeCommit += new ZenroLor.BrironexComboBox.MyEventHandlerSelectedValueChanged(this.cboTranType_SelectionChangeCommitted);
         }
         #endregion
         private void GetReportBasisOf()

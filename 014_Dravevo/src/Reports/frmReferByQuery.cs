@@ -57,7 +57,7 @@ namespace Dravevo.Reports
             cboReferByBasis.SelectedValue = "A";
             BasisOf = 'A';
             btnSeries.TranAlias = "SINV";
-            ((ZenroLor.SwilComboBox)((ZenroLor.ComboBoxRibbon)cboRefer.Control).Controls[1]).SelectionChangeCommit += cboRefer_SelectionChangeCommitted;
+            ((ZenroLor.BrironexComboBox)((ZenroLor.ComboBoxRibbon)cboRefer.Control).Controls[1]).SelectionChangeCommit += cboRefer_SelectionChangeCommitted;
             if (ViewType == 'R')
             {
                 fdgRpt.AllowSorting = C1.Win.C1FlexGrid.AllowSortingEnum.SingleColumn;
@@ -122,7 +122,7 @@ namespace Dravevo.Reports
             // -1 or value "-1").
             if (!IsDisposing && cboRefer.SelectedIndex != -1 && GeneralClass.SwilConvert.ToString(cboRefer.SelectedValue) != "-1")
             {
-                if (GeneralClass.SwilConvert.ToString(((ZenroLor.SwilComboBoxHost)cboRefer).Columns["ReferByFor"].Value) == "C")
+                if (GeneralClass.SwilConvert.ToString(((ZenroLor.BrironexComboBoxHost)cboRefer).Columns["ReferByFor"].Value) == "C")
                 {
                     // Tran holds the family already loaded, so the transaction list is rebuilt
                     // only when the referrer switches between customer ("C", sales) and vendor
@@ -135,7 +135,7 @@ namespace Dravevo.Reports
                     }
                 }
                 else
-                    if (GeneralClass.SwilConvert.ToString(((ZenroLor.SwilComboBoxHost)cboRefer).Columns["ReferByFor"].Value) == "V")
+                    if (GeneralClass.SwilConvert.ToString(((ZenroLor.BrironexComboBoxHost)cboRefer).Columns["ReferByFor"].Value) == "V")
                 {
                     if (Tran != 'P')
                     {

@@ -19,8 +19,8 @@ namespace Dravevo.Reports
     {
         private string OrderString = "";
         private char BasisOf;
-        private SwilComboBoxHost cboAutoGenerate;
-        private SwilRibbonTab rtabProduct;
+        private BrironexComboBoxHost cboAutoGenerate;
+        private BrironexRibbonTab rtabProduct;
         private string[] GroupOn;
 
         public frmReferByRpt()
@@ -61,7 +61,7 @@ namespace Dravevo.Reports
 
         public override void SetFormLoad()
         {
-            cboAutoGenerate = new ZenroLor.SwilComboBoxHost("cboAutoGenerate", "Generate Basis", 80, 110, true);
+            cboAutoGenerate = new ZenroLor.BrironexComboBoxHost("cboAutoGenerate", "Generate Basis", 80, 110, true);
             this.rgbQuery.Items.Add(this.cboAutoGenerate);
             this.rgbDateRange.Visible = true; this.dtpFromDate.Visible = true; this.dtpToDate.Visible = true;
             this.rgbButtons.Visible = true; this.btnReferBy.Visible = true;
@@ -81,7 +81,7 @@ namespace Dravevo.Reports
             this.cboAutoGenerate.DisplayMember = this.cboAutoGenerate.Splits[0].DisplayColumns[0].Name;
             this.cboAutoGenerate.Splits[0].DisplayColumns[1].Visible = false;
             this.cboAutoGenerate.ColumnHeaders = false;
-            ((ComboBoxRibbon)this.cboAutoGenerate.Control).ComboBox.SelectionChangeCommit += new ZenroLor.SwilComboBox.MyEventHandlerSelectedValueChanged(cboAutoGenerate_ChangeCommitted);
+            ((ComboBoxRibbon)this.cboAutoGenerate.Control).ComboBox.SelectionChangeCommit += new ZenroLor.BrironexComboBox.MyEventHandlerSelectedValueChanged(cboAutoGenerate_ChangeCommitted);
 
             // Only a fresh window defaults to area allocation. A drill-down form keeps the basis
             // passed to its constructor.
@@ -126,7 +126,7 @@ namespace Dravevo.Reports
 
             // Inserting at index 1 places the Product tab between Home and View, and the
             // access-key prefixes follow that order.
-            this.rtabProduct = new SwilRibbonTab("rtabProduct", "&2.Product"); rbnBase.Tabs.Insert(1, this.rtabProduct);
+            this.rtabProduct = new BrironexRibbonTab("rtabProduct", "&2.Product"); rbnBase.Tabs.Insert(1, this.rtabProduct);
             this.rtabView.Text = "&3.View";
 
             // Attached only after the Product tab exists, because the handler moves groups onto

@@ -22,8 +22,8 @@ namespace Dravevo.Reports
     /// </summary>
     public class frmReferBySales : frmReportBase
     {
-        public ZenroLor.SwilRibbonTab rtabProduct; // Product
-        public ZenroLor.SwilRibbonGroup rgbProduct;
+        public ZenroLor.BrironexRibbonTab rtabProduct; // Product
+        public ZenroLor.BrironexRibbonGroup rgbProduct;
         public Dravevo.Custom_Controls.cboReportTypeHost RptType;
         public Dravevo.Custom_Controls.cboGenerateBasisHost RfrBy;
         public DataTable dtFilterProduct;
@@ -39,7 +39,7 @@ namespace Dravevo.Reports
         public string strFilterReferBy;       
 
         private wsTrekkerWinServices.Reports.wsReferBySales objwsReferBySales;
-        public SwilCheckBoxHost DeductReturn;
+        public BrironexCheckBoxHost DeductReturn;
         private System.ComponentModel.IContainer components;
         public ArrayList ProdCatList = new ArrayList();
         private string OrderString = "";
@@ -80,7 +80,7 @@ namespace Dravevo.Reports
         {
             base.CreateControls();
 
-            rtabProduct = new SwilRibbonTab("rtabProduct", "&2.Product");
+            rtabProduct = new BrironexRibbonTab("rtabProduct", "&2.Product");
             // Index 1 places Product second, so Analysis and View are renumbered 3 and 4 below.
             rbnBase.Tabs.Insert(1, rtabProduct); 
 
@@ -88,7 +88,7 @@ namespace Dravevo.Reports
             // created.
             RptType = (Dravevo.Custom_Controls.cboReportTypeHost)rbnBase.SelectedTab.Groups["rgb1"].Items["ReportType"];
             RfrBy = (Dravevo.Custom_Controls.cboGenerateBasisHost)rbnBase.SelectedTab.Groups["rgb1"].Items["GenerateBasis"];
-            ((SwilComboBox)((ComboBoxRibbon)((RibbonControlHost)RptType).Control).Controls[1]).SelectionChangeCommit += new SwilComboBox.MyEventHandlerSelectedValueChanged(cboReportType_SelectedValueChanged);
+            ((BrironexComboBox)((ComboBoxRibbon)((RibbonControlHost)RptType).Control).Controls[1]).SelectionChangeCommit += new BrironexComboBox.MyEventHandlerSelectedValueChanged(cboReportType_SelectedValueChanged);
 
             rtabAnalysis.Text = "&3.Analysis";
             rtabView.Text = "&4.View";
@@ -125,7 +125,7 @@ namespace Dravevo.Reports
             {
                 Text = RptName;
             }
-            DeductReturn = (SwilCheckBoxHost)rbnBase.SelectedTab.Groups["rgb2"].Items["DeductReturn"];
+            DeductReturn = (BrironexCheckBoxHost)rbnBase.SelectedTab.Groups["rgb2"].Items["DeductReturn"];
             DeductReturn.Click += new EventHandler(DeductRet_CheckedChanged);
             if (IsOnDoubleClick == true)
             {
@@ -322,7 +322,7 @@ namespace Dravevo.Reports
             {
                 if (rbnBase.SelectedTab == this.rtabProduct)
                 {
-                    rgbProduct = (SwilRibbonGroup)rbnBase.Tabs["rtabProduct"].Groups["rgbProduct"];
+                    rgbProduct = (BrironexRibbonGroup)rbnBase.Tabs["rtabProduct"].Groups["rgbProduct"];
                     if (rgbProduct.Text != "")
                     {
                         Text = Text + rgbProduct.Text + "/";

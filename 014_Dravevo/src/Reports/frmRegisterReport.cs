@@ -27,7 +27,7 @@ namespace Dravevo.Reports
         /// </summary>
         wsFormRegister objwsFormRegister;
 
-        ZenroLor.SwilComboBoxHost cboFormTypeHost;
+        ZenroLor.BrironexComboBoxHost cboFormTypeHost;
         Dravevo.Custom_Controls.btnFormNoHost btnFormNoHost;
 	
 
@@ -77,9 +77,9 @@ protected override void Dispose( bool disposing )
             ReportName = "Form Register Report";
             // These controls are looked up by fixed tab, group and item keys, and a changed key
             // fails the cast or the lookup at load time.
-            cboFormTypeHost = (ZenroLor.SwilComboBoxHost)((C1.Win.C1Ribbon.C1Ribbon)this.rbnBase).Tabs["rtabHome"].Groups["rgb1"].Items["FormType"];
+            cboFormTypeHost = (ZenroLor.BrironexComboBoxHost)((C1.Win.C1Ribbon.C1Ribbon)this.rbnBase).Tabs["rtabHome"].Groups["rgb1"].Items["FormType"];
             btnFormNoHost = (Dravevo.Custom_Controls.btnFormNoHost)((C1.Win.C1Ribbon.C1Ribbon)this.rbnBase).Tabs["rtabHome"].Groups["rgb2"].Items["FormNoFilter"];
-            ((ZenroLor.SwilComboBox)((ZenroLor.ComboBoxRibbon)((C1.Win.C1Ribbon.RibbonControlHost)cboFormTypeHost).Control).Controls[1]).SelectionChangeCommit += new ZenroLor.SwilComboBox.MyEventHandlerSelectedValueChanged(ComboBox_SelectionChangeCommit);
+            ((ZenroLor.BrironexComboBox)((ZenroLor.ComboBoxRibbon)((C1.Win.C1Ribbon.RibbonControlHost)cboFormTypeHost).Control).Controls[1]).SelectionChangeCommit += new ZenroLor.BrironexComboBox.MyEventHandlerSelectedValueChanged(ComboBox_SelectionChangeCommit);
             // Shown fires after load, so the form number filter gets its first values once the
             // controls hold their defaults.
             this.Shown += new EventHandler(FormRegisterReport_Shown);

@@ -58,11 +58,11 @@ namespace Dravevo.Reports
 
             //------------------------------
             cboVendor = new Custom_Controls.cboVendorHost("cboVendor", "Vendor", 70, 150, true);
-            ((ZenroLor.SwilComboBox)cboVendor.Control.Controls[1]).SelectionChangeCommit += new ZenroLor.SwilComboBox.MyEventHandlerSelectedValueChanged(cboVendor_SelectionChangeCommitted);
+            ((ZenroLor.BrironexComboBox)cboVendor.Control.Controls[1]).SelectionChangeCommit += new ZenroLor.BrironexComboBox.MyEventHandlerSelectedValueChanged(cboVendor_SelectionChangeCommitted);
 
-            rtabMinLevel = new ZenroLor.SwilRibbonTab("rtabMinLevel", "3.Order Basis for Min Level");
-            rtabMaxLevel = new ZenroLor.SwilRibbonTab("rtabMaxLevel", "4.Order Basis for Max Level");
-            rtabNotOrderd = new ZenroLor.SwilRibbonTab("rtabNotOrderd", "5.Not Orderd");
+            rtabMinLevel = new ZenroLor.BrironexRibbonTab("rtabMinLevel", "3.Order Basis for Min Level");
+            rtabMaxLevel = new ZenroLor.BrironexRibbonTab("rtabMaxLevel", "4.Order Basis for Max Level");
+            rtabNotOrderd = new ZenroLor.BrironexRibbonTab("rtabNotOrderd", "5.Not Orderd");
             //--------------------------------
             rgbProCategory.Visible = true;
             //---------------------------------
@@ -70,11 +70,11 @@ namespace Dravevo.Reports
             rbnBase.Tabs.Add(rtabMaxLevel);
             rbnBase.Tabs.Add(rtabNotOrderd);
             //-------------------------------
-            rgbMinLevel = new ZenroLor.SwilRibbonGroup();
-            rgbMaxLevel = new ZenroLor.SwilRibbonGroup();
-            rgbMinLevelOpt = new ZenroLor.SwilRibbonGroup();
-            rgbMaxLevelOpt = new ZenroLor.SwilRibbonGroup();
-            rgbNotOrderd = new ZenroLor.SwilRibbonGroup();
+            rgbMinLevel = new ZenroLor.BrironexRibbonGroup();
+            rgbMaxLevel = new ZenroLor.BrironexRibbonGroup();
+            rgbMinLevelOpt = new ZenroLor.BrironexRibbonGroup();
+            rgbMaxLevelOpt = new ZenroLor.BrironexRibbonGroup();
+            rgbNotOrderd = new ZenroLor.BrironexRibbonGroup();
             //---------------------------------
             rtabMinLevel.Groups.Add(rgbMinLevel);
             rtabMaxLevel.Groups.Add(rgbMaxLevel);
@@ -82,10 +82,10 @@ namespace Dravevo.Reports
             rtabMaxLevel.Groups.Add(rgbMaxLevelOpt);
             rtabNotOrderd.Groups.Add(rgbNotOrderd);
             //---------------------------------
-            roptMinProdMaster = new ZenroLor.SwilRadioButtonHost("roptMinProdMaster", "Product Master");
-            roptMinSalesDays = new ZenroLor.SwilRadioButtonHost("roptMinSalesDays", "Days Sales");
-            roptMaxProdMaster = new ZenroLor.SwilRadioButtonHost("roptMaxProdMaster", "Product Master");
-            roptMaxSalesDays = new ZenroLor.SwilRadioButtonHost("roptMaxSalesDays", "Days Sales");
+            roptMinProdMaster = new ZenroLor.BrironexRadioButtonHost("roptMinProdMaster", "Product Master");
+            roptMinSalesDays = new ZenroLor.BrironexRadioButtonHost("roptMinSalesDays", "Days Sales");
+            roptMaxProdMaster = new ZenroLor.BrironexRadioButtonHost("roptMaxProdMaster", "Product Master");
+            roptMaxSalesDays = new ZenroLor.BrironexRadioButtonHost("roptMaxSalesDays", "Days Sales");
             roptMinProdMaster.Click += new EventHandler(roptMinProdMaster_Click);
             roptMinSalesDays.Click += new EventHandler(roptMinSalesDays_Click);
             roptMaxProdMaster.Click += new EventHandler(roptMaxProdMaster_Click);
@@ -97,13 +97,13 @@ namespace Dravevo.Reports
             rgbMaxLevel.Items.Add(roptMaxSalesDays);
             rgbMaxLevel.Items.Add("Date");
             //---------------------------------
-            dtpMinFromDate = new ZenroLor.SwilRibbonDatePicker("dtpMinFromDate", ">=", 40, 75);
-            dtpMinToDate = new ZenroLor.SwilRibbonDatePicker("dtpMinToDate", "<=", 20, 75);
-            dtpMaxFromDate = new ZenroLor.SwilRibbonDatePicker("dtpMaxFromDate", ">=", 40, 75);
-            dtpMaxToDate = new ZenroLor.SwilRibbonDatePicker("dtpMaxToDate", "<=", 20, 75);
+            dtpMinFromDate = new ZenroLor.BrironexRibbonDatePicker("dtpMinFromDate", ">=", 40, 75);
+            dtpMinToDate = new ZenroLor.BrironexRibbonDatePicker("dtpMinToDate", "<=", 20, 75);
+            dtpMaxFromDate = new ZenroLor.BrironexRibbonDatePicker("dtpMaxFromDate", ">=", 40, 75);
+            dtpMaxToDate = new ZenroLor.BrironexRibbonDatePicker("dtpMaxToDate", "<=", 20, 75);
 
-            txtMinNoOfDays = new ZenroLor.SwilTextBoxHost("txtMinNoOfDays", "Days", 40, 30, true, 2);
-            txtMaxNoOfDays = new ZenroLor.SwilTextBoxHost("txtMaxNoOfDays", "Days", 40, 30, true, 2);
+            txtMinNoOfDays = new ZenroLor.BrironexTextBoxHost("txtMinNoOfDays", "Days", 40, 30, true, 2);
+            txtMaxNoOfDays = new ZenroLor.BrironexTextBoxHost("txtMaxNoOfDays", "Days", 40, 30, true, 2);
             txtMinNoOfDays.Leave += new EventHandler(txtMinNoOfDays_Leave);
             txtMaxNoOfDays.Leave += new EventHandler(txtMaxNoOfDays_Leave);
 
@@ -120,24 +120,24 @@ namespace Dravevo.Reports
             rgbMaxLevel.Items.Add("");
             rgbMaxLevel.Items.Add(dtpMaxToDate);
             //--------------------------------
-            rchkMinOrderBook = new ZenroLor.SwilCheckBoxHost("rchkMinOrderBook", "Add Pending To Order Qty (Head Office Location) From Order Book To Min Level",6);
+            rchkMinOrderBook = new ZenroLor.BrironexCheckBoxHost("rchkMinOrderBook", "Add Pending To Order Qty (Head Office Location) From Order Book To Min Level",6);
             rchkMinOrderBook.Width = 400;
             // Replaces the placeholder location in the caption with the user's default location.
             rchkMinOrderBook.Text = "Add Pending To Order Qty (" + SystemClass.General.gblstrUserDefLocation + ") From Order Book To Min Level";            
             
-            rchkMinSalesOrder = new ZenroLor.SwilCheckBoxHost("rchkMinSalesOrder", "Add Pending Sales Order Qty To Min Level",7);
+            rchkMinSalesOrder = new ZenroLor.BrironexCheckBoxHost("rchkMinSalesOrder", "Add Pending Sales Order Qty To Min Level",7);
             rchkMinSalesOrder.Width = 400;
-            rchkMinIndent = new ZenroLor.SwilCheckBoxHost("rchkMinIndent", "Add Pending Indent Qty From Location To Min Level",8);
+            rchkMinIndent = new ZenroLor.BrironexCheckBoxHost("rchkMinIndent", "Add Pending Indent Qty From Location To Min Level",8);
             rchkMinIndent.Width = 400;
 
-            rchkMaxOrderBook = new ZenroLor.SwilCheckBoxHost("rchkMaxOrderBook", "Add Pending To Order Qty (Head Office Location) From Order Book To Max Level", 6);
+            rchkMaxOrderBook = new ZenroLor.BrironexCheckBoxHost("rchkMaxOrderBook", "Add Pending To Order Qty (Head Office Location) From Order Book To Max Level", 6);
             rchkMaxOrderBook.Width = 400;
             // Same location substitution for the max level caption.
             rchkMaxOrderBook.Text = "Add Pending To Order Qty (" + SystemClass.General.gblstrUserDefLocation + ") From Order Book To Max Level";    
            
-            rchkMaxSalesOrder = new ZenroLor.SwilCheckBoxHost("rchkMaxSalesOrder", "Add Pending Sales Order Qty To Max Level", 7);
+            rchkMaxSalesOrder = new ZenroLor.BrironexCheckBoxHost("rchkMaxSalesOrder", "Add Pending Sales Order Qty To Max Level", 7);
             rchkMaxSalesOrder.Width = 400;
-            rchkMaxIndent = new ZenroLor.SwilCheckBoxHost("rchkMaxIndent", "Add Pending Indent Qty From Location To Max Level", 8);
+            rchkMaxIndent = new ZenroLor.BrironexCheckBoxHost("rchkMaxIndent", "Add Pending Indent Qty From Location To Max Level", 8);
             rchkMaxIndent.Width = 400;
 
             rgbMinLevelOpt.Items.Add(rchkMinOrderBook);
@@ -148,52 +148,52 @@ namespace Dravevo.Reports
             rgbMaxLevelOpt.Items.Add(rchkMaxSalesOrder);
             rgbMaxLevelOpt.Items.Add(rchkMaxIndent);
 
-            rchkRoundToPacked = new ZenroLor.SwilCheckBoxHost("rchkRoundToPacked", "Round off Loose Qty To Packed Qty", 0);
-            rchkReducePurOrd = new ZenroLor.SwilCheckBoxHost("rchkReducePurOrd", "Reduce Pending Purchase Order From Reorder Qty",0);
+            rchkRoundToPacked = new ZenroLor.BrironexCheckBoxHost("rchkRoundToPacked", "Round off Loose Qty To Packed Qty", 0);
+            rchkReducePurOrd = new ZenroLor.BrironexCheckBoxHost("rchkReducePurOrd", "Reduce Pending Purchase Order From Reorder Qty",0);
             rchkReducePurOrd.Width = 275;
             rchkRoundToPacked.Width = 250;
             // Rounding to packed qty and reducing pending purchase orders are on by default.
             rchkRoundToPacked.Checked = true;
             rchkReducePurOrd.Checked = true;
 //---------------------------------------------------------
-            rbtnActionRed = new ZenroLor.SwilButtonHost("rbtnActionRed","Action");
+            rbtnActionRed = new ZenroLor.BrironexButtonHost("rbtnActionRed","Action");
             rbtnActionRed.Font = new Font("Microsoft Sans Serif", 11, ((System.Drawing.FontStyle)(FontStyle.Bold)));
             rbtnActionRed.BackColor = Color.Red;
             rbtnActionRed.Click += new EventHandler(rbtnActionRed_Click);
             // 50 * 0.80 gives a height of 40.
             rbtnActionRed.Height = Convert.ToInt32(50 * 0.80);
 
-            rbtnActionGreen = new ZenroLor.SwilButtonHost("rbtnActionGreen", "Action");
+            rbtnActionGreen = new ZenroLor.BrironexButtonHost("rbtnActionGreen", "Action");
             rbtnActionGreen.Font = new Font("Microsoft Sans Serif", 11, ((System.Drawing.FontStyle)(FontStyle.Bold)));
             rbtnActionGreen.BackColor = Color.Green;
             rbtnActionGreen.Click += new EventHandler(rbtnActionGreen_Click);
             rbtnActionGreen.Height = Convert.ToInt32(50 * 0.80);
 
-            rbtnOk = new ZenroLor.SwilButtonHost("rbtnOk", "Ok");
+            rbtnOk = new ZenroLor.BrironexButtonHost("rbtnOk", "Ok");
             rbtnOk.Font = new Font("Microsoft Sans Serif", 11, ((System.Drawing.FontStyle)(FontStyle.Bold)));           
             rbtnOk.BackColor = Color.Green;
             rbtnOk.Click += new EventHandler(rbtnOk_Click);
             rbtnOk.Height = Convert.ToInt32(50 * 0.80);
 
-            rbtnCheckYellow = new ZenroLor.SwilButtonHost("rbtnCheckYellow", "Check");
+            rbtnCheckYellow = new ZenroLor.BrironexButtonHost("rbtnCheckYellow", "Check");
             rbtnCheckYellow.Font = new Font("Microsoft Sans Serif", 11, ((System.Drawing.FontStyle)(FontStyle.Bold)));
             rbtnCheckYellow.BackColor = Color.Yellow;
             rbtnCheckYellow.Click += new EventHandler(rbtnCheckYellow_Click);
             rbtnCheckYellow.Height = Convert.ToInt32(50 * 0.80);
 
-            rbtnCheckPurple = new ZenroLor.SwilButtonHost("rbtnCheckPurple", "Check");
+            rbtnCheckPurple = new ZenroLor.BrironexButtonHost("rbtnCheckPurple", "Check");
             rbtnCheckPurple.Font = new Font("Microsoft Sans Serif", 11, ((System.Drawing.FontStyle)(FontStyle.Bold)));
             rbtnCheckPurple.BackColor = Color.Plum;
             rbtnCheckPurple.Click += new EventHandler(rbtnCheckPurple_Click);
             rbtnCheckPurple.Height = Convert.ToInt32(50 * 0.80);
 
-            rbtnCheckRed = new ZenroLor.SwilButtonHost("rbtnCheckRed", "Check");
+            rbtnCheckRed = new ZenroLor.BrironexButtonHost("rbtnCheckRed", "Check");
             rbtnCheckRed.Font = new Font("Microsoft Sans Serif", 11, ((System.Drawing.FontStyle)(FontStyle.Bold)));
             rbtnCheckRed.BackColor = Color.Red;
             rbtnCheckRed.Click += new EventHandler(rbtnCheckRed_Click);
             rbtnCheckRed.Height = Convert.ToInt32(50 * 0.80);
 
-            rbtnCheckGreen = new ZenroLor.SwilButtonHost("rbtnCheckGreen", "Check");
+            rbtnCheckGreen = new ZenroLor.BrironexButtonHost("rbtnCheckGreen", "Check");
             rbtnCheckGreen.Font = new Font("Microsoft Sans Serif", 11, ((System.Drawing.FontStyle)(FontStyle.Bold)));
             rbtnCheckGreen.BackColor = Color.Green;
             rbtnCheckGreen.ForeColor = Color.White;
@@ -208,11 +208,11 @@ namespace Dravevo.Reports
             rgbNotOrderd.Items.Add(rbtnCheckRed);
             rgbNotOrderd.Items.Add(rbtnCheckGreen);
 //----------------------------------
-            chkLocWiseReorder = new ZenroLor.SwilCheckBoxHost("chkLocWiseReorder", "Location wise Reorder",true);
+            chkLocWiseReorder = new ZenroLor.BrironexCheckBoxHost("chkLocWiseReorder", "Location wise Reorder",true);
             chkLocWiseReorder.Width = 150;
             chkLocWiseReorder.Checked = true;
 
-            chkBestVendor = new ZenroLor.SwilCheckBoxHost("chkBestVendor", "Show Best Vendor", true);
+            chkBestVendor = new ZenroLor.BrironexCheckBoxHost("chkBestVendor", "Show Best Vendor", true);
             chkBestVendor.Width = 150;
 
             rgbButtons.Items.Add(chkLocWiseReorder);
@@ -220,15 +220,15 @@ namespace Dravevo.Reports
             rgbButtons.Visible = true;
             btnProduct.Visible = true;
 //---------------------------------------------------------
-            rgbUpdate = new ZenroLor.SwilRibbonGroup("rgbUpdate", "");
-            roptLastVendor = new ZenroLor.SwilRadioButtonHost("roptLastVendor", "Last Vendor");
-            roptBestVendor = new ZenroLor.SwilRadioButtonHost("roptBestVendor", "Best Vendor");
-            roptSelectedVendor = new ZenroLor.SwilRadioButtonHost("roptSelectedVendor", "Selected Vendor");
+            rgbUpdate = new ZenroLor.BrironexRibbonGroup("rgbUpdate", "");
+            roptLastVendor = new ZenroLor.BrironexRadioButtonHost("roptLastVendor", "Last Vendor");
+            roptBestVendor = new ZenroLor.BrironexRadioButtonHost("roptBestVendor", "Best Vendor");
+            roptSelectedVendor = new ZenroLor.BrironexRadioButtonHost("roptSelectedVendor", "Selected Vendor");
             roptLastVendor.Checked = true;
-            rbtnUpdateOrder = new ZenroLor.SwilButtonHost("rbtnUpdateOrder", "Update To Order");
+            rbtnUpdateOrder = new ZenroLor.BrironexButtonHost("rbtnUpdateOrder", "Update To Order");
             rbtnUpdateOrder.Click += new EventHandler(rbtnUpdateOrder_Click);
             rbtnUpdateOrder.Width = 150;
-            rbtnGenerateOrder = new ZenroLor.SwilButtonHost("rbtnGenerateOrder", "Generate Order");
+            rbtnGenerateOrder = new ZenroLor.BrironexButtonHost("rbtnGenerateOrder", "Generate Order");
             rbtnGenerateOrder.Click += new EventHandler(rbtnGenerateOrder_Click);
             rbtnGenerateOrder.Width = 150;
 
@@ -269,10 +269,10 @@ namespace Dravevo.Reports
             rbtnCheckGreen.ToolTip = "Max Level = 0, Stock > 0 & Stock Date > Dump Days";
             rbtnCheckPurple.ToolTip = "Max = 0 & Stock = 0";
             //-----------------------------------------------------
-            rbtnUpdateOrderBook = new ZenroLor.SwilButtonHost("rbtnUpdateOrderBook", "Update To Order Book");
+            rbtnUpdateOrderBook = new ZenroLor.BrironexButtonHost("rbtnUpdateOrderBook", "Update To Order Book");
             rbtnUpdateOrderBook.Click += new EventHandler(rbtnUpdateOrderBook_Click);
             rbtnUpdateOrderBook.Width = 150;
-            rbtnUpdatePurOrder = new ZenroLor.SwilButtonHost("rbtnUpdatePurOrder", "Update To Purchase Order");
+            rbtnUpdatePurOrder = new ZenroLor.BrironexButtonHost("rbtnUpdatePurOrder", "Update To Purchase Order");
             rbtnUpdatePurOrder.Click += new EventHandler(rbtnUpdatePurOrder_Click);
             rbtnUpdatePurOrder.Width = 150;
             rgbUpdate.Items.Add(rbtnUpdateOrderBook);

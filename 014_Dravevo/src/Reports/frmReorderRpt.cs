@@ -48,53 +48,53 @@ namespace Dravevo.Reports
         public DataTable dtFilterParty;
         public string strFilterProduct;
 
-        SwilRibbonTab rtabMinLevel;
-        SwilRibbonTab rtabNotOrderd;
-        SwilRibbonGroup rgbMinLevel;
-        SwilRibbonGroup rgbMinLevelOpt;
-        SwilRibbonGroup rgbNotOrderd;
-        SwilRadioButtonHost roptMinProdMaster;
-        SwilRadioButtonHost roptMinSalesDays;
-        SwilRibbonDatePicker dtpMinFromDate;
-        SwilRibbonDatePicker dtpMinToDate;
-        SwilTextBoxHost txtMinNoOfDays;
-        SwilTextBoxHost txtMaxNoOfDays;
-        SwilCheckBoxHost rchkMinOrderBook;
-        SwilCheckBoxHost rchkMinSalesOrder;
-        SwilCheckBoxHost rchkMinIndent;
-        public SwilCheckBoxHost rchkRoundToPacked;
-        SwilCheckBoxHost rchkReducePurOrd;
-        SwilRibbonGroup rgbUpdate;
-        SwilButtonHost rbtnUpdateOrder;
-        SwilButtonHost rbtnGenerateOrder;
-        SwilButtonHost rbtnActionRed;
-        SwilButtonHost rbtnOk;
-        SwilButtonHost rbtnCheckYellow;
-        SwilButtonHost rbtnCheckPurple;
-        SwilButtonHost rbtnCheckRed;
-        SwilButtonHost rbtnCheckGreen;
-        SwilButtonHost rbtnActionGreen;
-        public SwilRadioButtonHost roptSelectedVendor;
-        public SwilRadioButtonHost roptLastVendor;
-        public SwilRadioButtonHost roptBestVendor;
+        BrironexRibbonTab rtabMinLevel;
+        BrironexRibbonTab rtabNotOrderd;
+        BrironexRibbonGroup rgbMinLevel;
+        BrironexRibbonGroup rgbMinLevelOpt;
+        BrironexRibbonGroup rgbNotOrderd;
+        BrironexRadioButtonHost roptMinProdMaster;
+        BrironexRadioButtonHost roptMinSalesDays;
+        BrironexRibbonDatePicker dtpMinFromDate;
+        BrironexRibbonDatePicker dtpMinToDate;
+        BrironexTextBoxHost txtMinNoOfDays;
+        BrironexTextBoxHost txtMaxNoOfDays;
+        BrironexCheckBoxHost rchkMinOrderBook;
+        BrironexCheckBoxHost rchkMinSalesOrder;
+        BrironexCheckBoxHost rchkMinIndent;
+        public BrironexCheckBoxHost rchkRoundToPacked;
+        BrironexCheckBoxHost rchkReducePurOrd;
+        BrironexRibbonGroup rgbUpdate;
+        BrironexButtonHost rbtnUpdateOrder;
+        BrironexButtonHost rbtnGenerateOrder;
+        BrironexButtonHost rbtnActionRed;
+        BrironexButtonHost rbtnOk;
+        BrironexButtonHost rbtnCheckYellow;
+        BrironexButtonHost rbtnCheckPurple;
+        BrironexButtonHost rbtnCheckRed;
+        BrironexButtonHost rbtnCheckGreen;
+        BrironexButtonHost rbtnActionGreen;
+        public BrironexRadioButtonHost roptSelectedVendor;
+        public BrironexRadioButtonHost roptLastVendor;
+        public BrironexRadioButtonHost roptBestVendor;
         public Dravevo.Custom_Controls.cboVendorHost cboVendor;
-        SwilButtonHost rbtnUpdateOrderBook;
-        SwilButtonHost rbtnUpdatePurOrder;
-        SwilCheckBoxHost chkLocWiseReorder;
-        SwilCheckBoxHost chkBestVendor;
-        SwilCheckBoxHost chkProductWise;
+        BrironexButtonHost rbtnUpdateOrderBook;
+        BrironexButtonHost rbtnUpdatePurOrder;
+        BrironexCheckBoxHost chkLocWiseReorder;
+        BrironexCheckBoxHost chkBestVendor;
+        BrironexCheckBoxHost chkProductWise;
         Dravevo.Custom_Controls.cboProduct cboProduct;
-        SwilTabControl tabCheckListBox;
+        BrironexTabControl tabCheckListBox;
         public Dravevo.Custom_Controls.rgbProduct rgbProduct;
-        public SwilRibbonToggleButton rtgbMktg;
-        public SwilRibbonToggleButton rtgbProdCategory;
-        public SwilRibbonToggleButton rtgbProduct;
-        public SwilRibbonToggleButton rtgbStrength;
-        public SwilRibbonToggleButton rtgbBrand;
-        public SwilRibbonToggleButton rtgbProductGp1;
-        public SwilRibbonGroup rgbButtons;
+        public BrironexRibbonToggleButton rtgbMktg;
+        public BrironexRibbonToggleButton rtgbProdCategory;
+        public BrironexRibbonToggleButton rtgbProduct;
+        public BrironexRibbonToggleButton rtgbStrength;
+        public BrironexRibbonToggleButton rtgbBrand;
+        public BrironexRibbonToggleButton rtgbProductGp1;
+        public BrironexRibbonGroup rgbButtons;
         public Dravevo.Custom_Controls.btnProductFilterHost btnProduct;
-        public SwilRibbonGroup rgbQuery;
+        public BrironexRibbonGroup rgbQuery;
         #endregion Variable Declaration
 
         #region Constructor
@@ -143,16 +143,16 @@ namespace Dravevo.Reports
         public override void CreateControls()
         {
             base.CreateControls();
-            rtabMinLevel = new SwilRibbonTab("rtabMinLevel", "3.Order Basis for Min/Max Level");
-            rtabNotOrderd = new SwilRibbonTab("rtabNotOrderd", "4.Not Ordered");
+            rtabMinLevel = new BrironexRibbonTab("rtabMinLevel", "3.Order Basis for Min/Max Level");
+            rtabNotOrderd = new BrironexRibbonTab("rtabNotOrderd", "4.Not Ordered");
             
             rbnBase.Tabs.Add(rtabMinLevel);
             rbnBase.Tabs.Add(rtabNotOrderd);
 
-            rgbQuery = new SwilRibbonGroup("rgbQuery", "");
-            rgbButtons = new SwilRibbonGroup("rgbButtons", "");
+            rgbQuery = new BrironexRibbonGroup("rgbQuery", "");
+            rgbButtons = new BrironexRibbonGroup("rgbButtons", "");
             rgbProduct = new rgbProduct(ReportTypeFlag);
-            rgbUpdate = new SwilRibbonGroup("rgbUpdate", "");
+            rgbUpdate = new BrironexRibbonGroup("rgbUpdate", "");
 
             rtabHome.Groups.Add(rgbQuery);
             rtabHome.Groups.Add(rgbButtons);
@@ -169,37 +169,37 @@ namespace Dravevo.Reports
             rgbQuery.Items.Add(btnProduct);
             rgbQuery.Items.Add(btnSeries);
      
-            rchkRoundToPacked = new SwilCheckBoxHost("rchkRoundToPacked", "Round off Loose Qty To Packed Qty",0);
+            rchkRoundToPacked = new BrironexCheckBoxHost("rchkRoundToPacked", "Round off Loose Qty To Packed Qty",0);
             rchkRoundToPacked.Width = 180;
             rchkRoundToPacked.Checked = true;
             
-            chkLocWiseReorder = new SwilCheckBoxHost("chkLocWiseReorder", "Location wise Reorder", true);
+            chkLocWiseReorder = new BrironexCheckBoxHost("chkLocWiseReorder", "Location wise Reorder", true);
             chkLocWiseReorder.Width = 180;
             chkLocWiseReorder.Checked = true;
-            chkProductWise = new SwilCheckBoxHost("chkProductWise", "Generate 'Product' wise Reorder", true);
+            chkProductWise = new BrironexCheckBoxHost("chkProductWise", "Generate 'Product' wise Reorder", true);
             chkProductWise.Width = 180;
             rgbButtons.Items.Add(rchkRoundToPacked);
             rgbButtons.Items.Add(chkLocWiseReorder);
             rgbButtons.Items.Add(chkProductWise);
             #region Update group controls
-            roptLastVendor = new SwilRadioButtonHost("roptLastVendor", "Last Vendor");
+            roptLastVendor = new BrironexRadioButtonHost("roptLastVendor", "Last Vendor");
             roptLastVendor.Checked = true;
-            roptBestVendor = new SwilRadioButtonHost("roptBestVendor", "Best Vendor");
-            roptSelectedVendor = new SwilRadioButtonHost("roptSelectedVendor", "Selected Vendor");
-            chkBestVendor = new SwilCheckBoxHost("chkBestVendor", "Show Best Vendor", true);
+            roptBestVendor = new BrironexRadioButtonHost("roptBestVendor", "Best Vendor");
+            roptSelectedVendor = new BrironexRadioButtonHost("roptSelectedVendor", "Selected Vendor");
+            chkBestVendor = new BrironexCheckBoxHost("chkBestVendor", "Show Best Vendor", true);
             chkBestVendor.Width = 150;
             
-            rbtnUpdateOrder = new SwilButtonHost("rbtnUpdateOrder", "Update To Order");
+            rbtnUpdateOrder = new BrironexButtonHost("rbtnUpdateOrder", "Update To Order");
             rbtnUpdateOrder.Click += new EventHandler(rbtnUpdateOrder_Click);
             rbtnUpdateOrder.Width = 150;
             
-            rbtnGenerateOrder = new SwilButtonHost("rbtnGenerateOrder", "Generate Order");
+            rbtnGenerateOrder = new BrironexButtonHost("rbtnGenerateOrder", "Generate Order");
             rbtnGenerateOrder.Click += new EventHandler(rbtnGenerateOrder_Click);
             rbtnGenerateOrder.Width = 150;
-            rbtnUpdateOrderBook = new SwilButtonHost("rbtnUpdateOrderBook", "Update To Order Book");
+            rbtnUpdateOrderBook = new BrironexButtonHost("rbtnUpdateOrderBook", "Update To Order Book");
             rbtnUpdateOrderBook.Click += new EventHandler(rbtnUpdateOrderBook_Click);
             rbtnUpdateOrderBook.Width = 150;
-            rbtnUpdatePurOrder = new SwilButtonHost("rbtnUpdatePurOrder", "Update To Purchase Order");
+            rbtnUpdatePurOrder = new BrironexButtonHost("rbtnUpdatePurOrder", "Update To Purchase Order");
             rbtnUpdatePurOrder.Click += new EventHandler(rbtnUpdatePurOrder_Click);
             rbtnUpdatePurOrder.Width = 150;
 
@@ -214,19 +214,19 @@ namespace Dravevo.Reports
             rbtnUpdatePurOrder.Visible = !IsFromAutoGen;
             #endregion Update group controls
             #region Min/Max Level Tab Controls
-            rgbMinLevel = new SwilRibbonGroup();
-            rgbMinLevelOpt = new SwilRibbonGroup();
+            rgbMinLevel = new BrironexRibbonGroup();
+            rgbMinLevelOpt = new BrironexRibbonGroup();
             rtabMinLevel.Groups.Add(rgbMinLevel);
             rtabMinLevel.Groups.Add(rgbMinLevelOpt);
 
-            roptMinProdMaster = new SwilRadioButtonHost("roptMinProdMaster", "Product Master");
-            roptMinSalesDays = new SwilRadioButtonHost("roptMinSalesDays", "Days Sales");
+            roptMinProdMaster = new BrironexRadioButtonHost("roptMinProdMaster", "Product Master");
+            roptMinSalesDays = new BrironexRadioButtonHost("roptMinSalesDays", "Days Sales");
             roptMinProdMaster.Click += new EventHandler(roptMinProdMaster_Click);
             roptMinSalesDays.Click += new EventHandler(roptMinSalesDays_Click);
-            dtpMinFromDate = new SwilRibbonDatePicker("dtpMinFromDate", ">=", 60, 75);
-            dtpMinToDate = new SwilRibbonDatePicker("dtpMinToDate", "<=", 60, 75);
-            txtMinNoOfDays = new SwilTextBoxHost("txtMinNoOfDays", "Min Days", 60, 30, true, 2);
-            txtMaxNoOfDays = new SwilTextBoxHost("txtMaxNoOfDays", "Max Days", 60, 30, true, 2);
+            dtpMinFromDate = new BrironexRibbonDatePicker("dtpMinFromDate", ">=", 60, 75);
+            dtpMinToDate = new BrironexRibbonDatePicker("dtpMinToDate", "<=", 60, 75);
+            txtMinNoOfDays = new BrironexTextBoxHost("txtMinNoOfDays", "Min Days", 60, 30, true, 2);
+            txtMaxNoOfDays = new BrironexTextBoxHost("txtMaxNoOfDays", "Max Days", 60, 30, true, 2);
             rgbMinLevel.Items.Add(roptMinProdMaster);
             rgbMinLevel.Items.Add(roptMinSalesDays);
             rgbMinLevel.Items.Add("Date");
@@ -237,16 +237,16 @@ namespace Dravevo.Reports
             rgbMinLevel.Items.Add(txtMaxNoOfDays);
             rgbMinLevel.Items.Add(dtpMinToDate);
 
-            rchkMinOrderBook = new SwilCheckBoxHost("rchkMinOrderBook", "Add Pending To Order Qty (Head Office Location) From Order Book To Min Level", 6);
+            rchkMinOrderBook = new BrironexCheckBoxHost("rchkMinOrderBook", "Add Pending To Order Qty (Head Office Location) From Order Book To Min Level", 6);
             rchkMinOrderBook.Width = 300;
             rchkMinOrderBook.Text = "Add Pending To Order Qty (" + SystemClass.General.gblstrUserDefLocation + ") From Order Book";
        
-            rchkMinSalesOrder = new SwilCheckBoxHost("rchkMinSalesOrder", "Add Pending Sales Order Qty", 7);
+            rchkMinSalesOrder = new BrironexCheckBoxHost("rchkMinSalesOrder", "Add Pending Sales Order Qty", 7);
             rchkMinSalesOrder.Width = 300;
-            rchkReducePurOrd = new SwilCheckBoxHost("rchkReducePurOrd", "Reduce Pending Purchase Order From Reorder Qty",0);
+            rchkReducePurOrd = new BrironexCheckBoxHost("rchkReducePurOrd", "Reduce Pending Purchase Order From Reorder Qty",0);
             rchkReducePurOrd.Width = 300;
             rchkReducePurOrd.Checked = true;
-            rchkMinIndent = new SwilCheckBoxHost("rchkMinIndent", "Add Pending Indent Qty From Location",8);
+            rchkMinIndent = new BrironexCheckBoxHost("rchkMinIndent", "Add Pending Indent Qty From Location",8);
             rchkMinIndent.Width = 200;
             rgbMinLevelOpt.Items.Add(rchkMinOrderBook);
             rgbMinLevelOpt.Items.Add(rchkMinSalesOrder);
@@ -260,40 +260,40 @@ namespace Dravevo.Reports
             rchkReducePurOrd.TabIndex = 6;
             #endregion Min/Max Level Tab Controls
             #region Not Ordered 
-                rgbNotOrderd = new SwilRibbonGroup();
+                rgbNotOrderd = new BrironexRibbonGroup();
                 rtabNotOrderd.Groups.Add(rgbNotOrderd);
 
-                rbtnActionRed = new SwilButtonHost("rbtnActionRed", "Action");
+                rbtnActionRed = new BrironexButtonHost("rbtnActionRed", "Action");
                 rbtnActionRed.Font = new Font("Microsoft Sans Serif", 11, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
                 rbtnActionRed.BackColor = Color.Red;
                 rbtnActionRed.Click += new EventHandler(rbtnActionRed_Click);
                 rbtnActionRed.Height = 40;
-                rbtnActionGreen = new SwilButtonHost("rbtnActionGreen", "Action");
+                rbtnActionGreen = new BrironexButtonHost("rbtnActionGreen", "Action");
                 rbtnActionGreen.Font = new Font("Microsoft Sans Serif", 11, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
                 rbtnActionGreen.BackColor = Color.Green;
                 rbtnActionGreen.Click += new EventHandler(rbtnActionGreen_Click);
                 rbtnActionGreen.Height = 40;
-                rbtnOk = new SwilButtonHost("rbtnOk", "Ok");
+                rbtnOk = new BrironexButtonHost("rbtnOk", "Ok");
                 rbtnOk.Font = new Font("Microsoft Sans Serif", 11, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
                 rbtnOk.BackColor = Color.Green;
                 rbtnOk.Click += new EventHandler(rbtnOk_Click);
                 rbtnOk.Height = 40;
-                rbtnCheckYellow = new SwilButtonHost("rbtnCheckYellow", "Check");
+                rbtnCheckYellow = new BrironexButtonHost("rbtnCheckYellow", "Check");
                 rbtnCheckYellow.Font = new Font("Microsoft Sans Serif", 11, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
                 rbtnCheckYellow.BackColor = Color.Yellow;
                 rbtnCheckYellow.Click += new EventHandler(rbtnCheckYellow_Click);
                 rbtnCheckYellow.Height = 40;
-                rbtnCheckPurple = new SwilButtonHost("rbtnCheckPurple", "Check");
+                rbtnCheckPurple = new BrironexButtonHost("rbtnCheckPurple", "Check");
                 rbtnCheckPurple.Font = new Font("Microsoft Sans Serif", 11, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
                 rbtnCheckPurple.BackColor = Color.Plum;
                 rbtnCheckPurple.Click += new EventHandler(rbtnCheckPurple_Click);
                 rbtnCheckPurple.Height = 40;
-                rbtnCheckRed = new SwilButtonHost("rbtnCheckRed", "Check");
+                rbtnCheckRed = new BrironexButtonHost("rbtnCheckRed", "Check");
                 rbtnCheckRed.Font = new Font("Microsoft Sans Serif", 11, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
                 rbtnCheckRed.BackColor = Color.Red;
                 rbtnCheckRed.Click += new EventHandler(rbtnCheckRed_Click); 
                 rbtnCheckRed.Height = 40;
-                rbtnCheckGreen = new SwilButtonHost("rbtnCheckGreen", "Check");
+                rbtnCheckGreen = new BrironexButtonHost("rbtnCheckGreen", "Check");
                 rbtnCheckGreen.Font = new Font("Microsoft Sans Serif", 11, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
                 rbtnCheckGreen.BackColor = Color.Green;
                 rbtnCheckGreen.ForeColor = Color.White;
@@ -579,9 +579,9 @@ namespace Dravevo.Reports
                     Control.ControlCollection ctrl = tabCheckListBox.TabPages[tabCheckListBox.SelectedIndex].Controls;
                     foreach (Control obj in ctrl)
                     {
-                        if (obj is SwilFlexGrid)
+                        if (obj is BrironexFlexGrid)
                         {
-                            PrintData((SwilFlexGrid)obj, IsPreview);
+                            PrintData((BrironexFlexGrid)obj, IsPreview);
                         }
                         
                     }
@@ -776,7 +776,7 @@ namespace Dravevo.Reports
                IsValidDate = true;
                if (tabCheckListBox == null)
                {
-                   tabCheckListBox = new SwilTabControl();
+                   tabCheckListBox = new BrironexTabControl();
                    tabCheckListBox.Location = new System.Drawing.Point(0, 58);
                    tabCheckListBox.Name = "tabCheckListBox";
                    tabCheckListBox.SelectedIndex = 0;
@@ -792,7 +792,7 @@ namespace Dravevo.Reports
                    tabCheckListBox.TabPages.Add("", "Reorder Report");
                    tabCheckListBox.TabPages[0].Controls.Add(fdgRpt);
                }
-               SwilFlexGrid objFlexGrid;
+               BrironexFlexGrid objFlexGrid;
                if (!tabCheckListBox.TabPages.ContainsKey(SpFlag))
                {
                    tabCheckListBox.TabPages.Add(SpFlag, SpFlag);
@@ -803,7 +803,7 @@ namespace Dravevo.Reports
                {
                    // An existing tab is expected to hold the grid named "fdgRpt" + SpFlag, the
                    // name CreateGrid gives it.
-                   objFlexGrid = (SwilFlexGrid)tabCheckListBox.TabPages[SpFlag].Controls.Find("fdgRpt" + SpFlag, true)[0];
+                   objFlexGrid = (BrironexFlexGrid)tabCheckListBox.TabPages[SpFlag].Controls.Find("fdgRpt" + SpFlag, true)[0];
                }
                tabCheckListBox.SelectedTab = tabCheckListBox.TabPages[SpFlag];
                objFlexGrid.BindData(ColumnList, dsReport, dsReport.Tables[0].TableName);
@@ -812,9 +812,9 @@ namespace Dravevo.Reports
                SetSelectColumn(objFlexGrid); 
                GenerateData = false;
         }
-        private SwilFlexGrid CreateGrid(string SpFlag, int Width, int Height)
+        private BrironexFlexGrid CreateGrid(string SpFlag, int Width, int Height)
         {
-            SwilFlexGrid objFlexGrid = new SwilFlexGrid();
+            BrironexFlexGrid objFlexGrid = new BrironexFlexGrid();
             objFlexGrid.Name = "fdgRpt" + SpFlag;
             objFlexGrid.Size = new System.Drawing.Size(Width, Height);
             objFlexGrid.AllowSorting = C1.Win.C1FlexGrid.AllowSortingEnum.SingleColumn;
@@ -841,9 +841,9 @@ namespace Dravevo.Reports
             Control.ControlCollection ctrl = tabCheckListBox.TabPages[tabCheckListBox.SelectedIndex].Controls;
             foreach (Control obj in ctrl)
             {
-                if (obj is SwilFlexGrid)
+                if (obj is BrironexFlexGrid)
                 {
-                    SwilFlexGrid objFlexGrid = (SwilFlexGrid)obj;
+                    BrironexFlexGrid objFlexGrid = (BrironexFlexGrid)obj;
                     objFlexGrid.Focus();
                 }
             }
@@ -1036,7 +1036,7 @@ namespace Dravevo.Reports
             }
             return Str;
         }
-        void SetSelectColumn(SwilFlexGrid obj)
+        void SetSelectColumn(BrironexFlexGrid obj)
         {
             obj.AllowEditing = true;
             for (int i = 0; i < obj.Cols.Count; i++)

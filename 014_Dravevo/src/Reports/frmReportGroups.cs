@@ -558,12 +558,12 @@ namespace Dravevo.Reports
             }
             else
             {
-                // Items are compared as strings through BrironexConvert. The removal text must
+                // Items are compared as strings through SwilConvert. The removal text must
                 // therefore be the same string that was added for that button, or the entry stays
                 // in the list.
                 for (int i = 0; i < ItemArrayList.Count; i++)
                 {
-                    if (BrironexConvert.ToString(ItemArrayList[i]) == ToggalbtnText)
+                    if (SwilConvert.ToString(ItemArrayList[i]) == ToggalbtnText)
                     {
                         ItemArrayList.RemoveAt(i);
                     }

@@ -234,7 +234,7 @@ namespace Dravevo.Reports
             fdgFields.DataSource = null;
             fdgProperties.DataSource = null;
             fdgDatasource.DataSource = null;
-            if (BrironexConvert.ToInt64(cboPrintFormatFileName.SelectedValue) > 0)
+            if (SwilConvert.ToInt64(cboPrintFormatFileName.SelectedValue) > 0)
             {
                 SetReportCombo();
             }
@@ -275,7 +275,7 @@ namespace Dravevo.Reports
                 // Fields are keyed by Fields_id = the selected report id, and Section = the
                 // section's Type number, not its name.
                 ds.Tables["Field"].DefaultView.RowFilter = "Fields_id = "
-                    + BrironexConvert.ToInt64(cboReport.SelectedValue) + " And Section = '" + fdgSections[fdgSections.Row,"Type"] + "'";
+                    + SwilConvert.ToInt64(cboReport.SelectedValue) + " And Section = '" + fdgSections[fdgSections.Row,"Type"] + "'";
                 DataTable tmpFilterData = ds.Tables["Field"].DefaultView.ToTable();
 
                 // When a section has no fields yet, a blank field row is added so the grid has a
@@ -283,13 +283,13 @@ namespace Dravevo.Reports
                 if (tmpFilterData.Rows.Count <= 0)
                 {
                     DataRow dr = ds.Tables["Field"].NewRow();
-                    dr["Fields_id"] = BrironexConvert.ToInt64(cboReport.SelectedValue);
+                    dr["Fields_id"] = SwilConvert.ToInt64(cboReport.SelectedValue);
                     dr["Section"] = fdgSections[fdgSections.Row, "Type"];
                     // dr is only a template. Adding its ItemArray inserts a separate row with the
                     // same values.
                     ds.Tables["Field"].Rows.Add(dr.ItemArray);
                     ds.Tables["Field"].DefaultView.RowFilter = "Fields_id = "
-                        + BrironexConvert.ToInt64(cboReport.SelectedValue) + " And Section = '" + fdgSections[fdgSections.Row, "Type"] + "'";
+                        + SwilConvert.ToInt64(cboReport.SelectedValue) + " And Section = '" + fdgSections[fdgSections.Row, "Type"] + "'";
                 }
             }
         }
@@ -303,7 +303,7 @@ namespace Dravevo.Reports
                 if (ds.Tables["Fields"].Rows.Count > fdgFields.Row)
                 {
                     DataRow dr = ds.Tables["Field"].Rows[fdgFields.Row];
-                    dr["Fields_id"] = BrironexConvert.ToInt64(cboReport.SelectedValue);
+                    dr["Fields_id"] = SwilConvert.ToInt64(cboReport.SelectedValue);
                     dr["Section"] = fdgSections[fdgSections.Row, "Type"];
                 }
             }
@@ -320,15 +320,15 @@ namespace Dravevo.Reports
                 // row, 120 per character). For example, Row No. 3 gives TOP 480 and Column No. 5
                 // gives Left 600. Column No. is multiplied directly, without the -1 that Row No.
                 // gets, which keeps it consistent with the ceiling division used when loading.
-                dr["TOP"] = (BrironexConvert.ToDecimal(dr["Row No."]) - 1) * RowHeight;
+                dr["TOP"] = (SwilConvert.ToDecimal(dr["Row No."]) - 1) * RowHeight;
             }
             else if (e.Column.DataColumn.DataField == "No Of Characters")
             {
-                dr["Width"] = BrironexConvert.ToDecimal(dr["No Of Characters"]) * CharWidth;
+                dr["Width"] = SwilConvert.ToDecimal(dr["No Of Characters"]) * CharWidth;
             }
             else if (e.Column.DataColumn.DataField == "Column No.")
             {
-                dr["Left"] = BrironexConvert.ToDecimal(dr["Column No."]) * CharWidth;
+                dr["Left"] = SwilConvert.ToDecimal(dr["Column No."]) * CharWidth;
             }
         }
 		#endregion
@@ -359,7 +359,7 @@ namespace Dravevo.Reports
                 {
                     // Each item is "id;name", split on the combo's ';' AddItemSeparator. Column 0
                     // is the hidden value, Report_id, and column 1 is the displayed name.
-                    cboReport.AddItem(BrironexConvert.ToInt64(ds.Tables["Report"].Rows[i]["Report_id"]) + ";" + ds.Tables["Report"].Rows[i]["Name"].ToString());
+                    cboReport.AddItem(SwilConvert.ToInt64(ds.Tables["Report"].Rows[i]["Report_id"]) + ";" + ds.Tables["Report"].Rows[i]["Name"].ToString());
                 }
 
                 cboReport.DisplayMember = cboReport.Splits[0].DisplayColumns[1].Name;
@@ -397,7 +397,7 @@ namespace Dravevo.Reports
             {
                 // Converts the edited row counts back to twips. For example, 3 rows becomes Height
                 // 720. This runs only in Row/Column mode, from Savedata.
-                sdr["Height"] = BrironexConvert.ToInt64(BrironexConvert.ToDecimal(sdr["NoofRows"]) * RowHeight);
+                sdr["Height"] = SwilConvert.ToInt64(SwilConvert.ToDecimal(sdr["NoofRows"]) * RowHeight);
             }
             foreach (DataRow fdr in ds.Tables["Field"].Rows)
             {
@@ -518,7 +518,7 @@ namespace Dravevo.Reports
             String xml = strwrt.ToString().Replace("<NewDataSet>", "<Reports>").Replace("</NewDataSet>", "</Reports>");
             
             wsExportImpFormat obj = new wsExportImpFormat();
-            obj.wsUpdateFormat(xml, BrironexConvert.ToInt64(cboPrintFormatFileName.SelectedValue));
+            obj.wsUpdateFormat(xml, SwilConvert.ToInt64(cboPrintFormatFileName.SelectedValue));
 
         }
         private int AddNewReport()
@@ -582,7 +582,7 @@ namespace Dravevo.Reports
 
             // The id is narrowed to Int16 here and stored in an int. An id above 32767 would not
             // survive this conversion.
-            return BrironexConvert.ToInt16(dr["Report_Id"]);
+            return SwilConvert.ToInt16(dr["Report_Id"]);
         }
         public bool ValidData()
 		{
@@ -653,7 +653,7 @@ namespace Dravevo.Reports
             fdgFields.DataSource = null;
             fdgProperties.DataSource = null;
             fdgDatasource.DataSource = null;
-            if (BrironexConvert.ToInt64(cboPrintFormatFileName.SelectedValue) > 0)
+            if (SwilConvert.ToInt64(cboPrintFormatFileName.SelectedValue) > 0)
             {
                 SetReportCombo();
             }
@@ -723,35 +723,35 @@ namespace Dravevo.Reports
                     {
                         // Section height is shown as whole rows rounded up. A height of 500 twips
                         // gives 3 rows, and SetDatasetToSave writes 720 back in Row/Column mode.
-                        dr["NoofRows"] = BrironexConvert.ToInt64(Math.Ceiling(BrironexConvert.ToDecimal(dr["Height"]) / RowHeight));
+                        dr["NoofRows"] = SwilConvert.ToInt64(Math.Ceiling(SwilConvert.ToDecimal(dr["Height"]) / RowHeight));
                     }
                     foreach (DataRow dr in ds.Tables["Field"].Rows)
                     {
                         // Row No. is 1-based: TOP 0 to 239 gives row 1, TOP 480 gives row 3
                         // (floor(480/240)+1). fdgFields_AfterColumnUpdate inverts this with (Row
                         // No. - 1) * RowHeight, so the two formulas must change together.
-                        dr["Row No."] = BrironexConvert.ToInt64(Math.Floor(BrironexConvert.ToDecimal(dr["TOP"]) / RowHeight)) + 1;
-                        if (BrironexConvert.ToInt64(dr["TOP"]) > 0)
-                            ds.Tables["Field"].Select("Isnull(Fields_id,0) = " + BrironexConvert.ToInt64(dr["Fields_id"]) + " And Isnull(Top,'')='" + BrironexConvert.ToString(dr["TOP"]) + "' And  Isnull(Section,'') = '" + BrironexConvert.ToString(dr["Section"]) + "'", "Left");
+                        dr["Row No."] = SwilConvert.ToInt64(Math.Floor(SwilConvert.ToDecimal(dr["TOP"]) / RowHeight)) + 1;
+                        if (SwilConvert.ToInt64(dr["TOP"]) > 0)
+                            ds.Tables["Field"].Select("Isnull(Fields_id,0) = " + SwilConvert.ToInt64(dr["Fields_id"]) + " And Isnull(Top,'')='" + SwilConvert.ToString(dr["TOP"]) + "' And  Isnull(Section,'') = '" + SwilConvert.ToString(dr["Section"]) + "'", "Left");
                         else
-                            ds.Tables["Field"].Select("Isnull(Fields_id,0) = " + BrironexConvert.ToInt64(dr["Fields_id"]) + " And (Top Is Null Or Top='0') And Isnull(Section,'') = '" + BrironexConvert.ToString(dr["Section"]) + "'", "Left");
+                            ds.Tables["Field"].Select("Isnull(Fields_id,0) = " + SwilConvert.ToInt64(dr["Fields_id"]) + " And (Top Is Null Or Top='0') And Isnull(Section,'') = '" + SwilConvert.ToString(dr["Section"]) + "'", "Left");
                         // Column No. rounds up, so Left 130 gives column 2 (ceiling(130/120)).
                         // Writing column 2 back stores Left 240, not 130, so a left edge that is
                         // not on the grid moves right on the next save.
-                        dr["Column No."] = BrironexConvert.ToInt64(Math.Ceiling(BrironexConvert.ToDecimal(dr["Left"]) / CharWidth));
+                        dr["Column No."] = SwilConvert.ToInt64(Math.Ceiling(SwilConvert.ToDecimal(dr["Left"]) / CharWidth));
                         // Width rounds up to whole characters. Width 250 gives 3 characters, which
                         // is saved back as 360.
-                        dr["No Of Characters"] = BrironexConvert.ToInt64(Math.Ceiling(BrironexConvert.ToDecimal(dr["Width"]) / CharWidth));
+                        dr["No Of Characters"] = SwilConvert.ToInt64(Math.Ceiling(SwilConvert.ToDecimal(dr["Width"]) / CharWidth));
 
                     }
                     Int64 intColumnNo;
                     foreach (DataRow dr in ds.Tables["Field"].Rows)
                     {
-                        intColumnNo = BrironexConvert.ToInt64(dr["Column No."]);
-                        if (BrironexConvert.ToInt64(dr["TOP"]) > 0)
-                            ds.Tables["Field"].Select("Isnull(Fields_id,0) = " + BrironexConvert.ToInt64(dr["Fields_id"]) + " And Isnull(Top,'')='" + BrironexConvert.ToString(dr["TOP"]) + "' And  Isnull(Section,'') = '" + BrironexConvert.ToString(dr["Section"]) + "' And Isnull([Column No.],0)=" + BrironexConvert.ToInt32(intColumnNo));
+                        intColumnNo = SwilConvert.ToInt64(dr["Column No."]);
+                        if (SwilConvert.ToInt64(dr["TOP"]) > 0)
+                            ds.Tables["Field"].Select("Isnull(Fields_id,0) = " + SwilConvert.ToInt64(dr["Fields_id"]) + " And Isnull(Top,'')='" + SwilConvert.ToString(dr["TOP"]) + "' And  Isnull(Section,'') = '" + SwilConvert.ToString(dr["Section"]) + "' And Isnull([Column No.],0)=" + SwilConvert.ToInt32(intColumnNo));
                         else
-                            ds.Tables["Field"].Select("Isnull(Fields_id,0) = " + BrironexConvert.ToInt64(dr["Fields_id"]) + " And (Top Is Null  Or Top='0') And  Isnull(Section,'') = '" + BrironexConvert.ToString(dr["Section"]) + "' And Isnull([Column No.],0)=" + BrironexConvert.ToInt32(intColumnNo));
+                            ds.Tables["Field"].Select("Isnull(Fields_id,0) = " + SwilConvert.ToInt64(dr["Fields_id"]) + " And (Top Is Null  Or Top='0') And  Isnull(Section,'') = '" + SwilConvert.ToString(dr["Section"]) + "' And Isnull([Column No.],0)=" + SwilConvert.ToInt32(intColumnNo));
                     }
                     // The column name holds spaces and a dot. Sorting this way relies on the
                     // DataView accepting it unbracketed, unlike the [Column No.] form used in
@@ -760,14 +760,14 @@ namespace Dravevo.Reports
                     // Section rows use Sections_id to link to the report, while DataSource and
                     // Layout use Report_id. AddNewReport fills Sections_Id with the new Report_Id
                     // so that this filter also matches newly added reports.
-                    ds.Tables["Section"].DefaultView.RowFilter = "Isnull(Sections_id,0) = " + BrironexConvert.ToInt64(cboReport.SelectedValue);
+                    ds.Tables["Section"].DefaultView.RowFilter = "Isnull(Sections_id,0) = " + SwilConvert.ToInt64(cboReport.SelectedValue);
                     // This filter uses the section Type of the current sections row, so the field
                     // grid opens showing only that section's fields. fdgSections_RowColumnChange
                     // moves the filter as the section selection changes.
-                    ds.Tables["Field"].DefaultView.RowFilter = "Isnull(Fields_id,0) = " + BrironexConvert.ToInt64(cboReport.SelectedValue) + " And Isnull(Section,'') = '" + BrironexConvert.ToString(fdgSections[fdgSections.Row, "Type"]) + "'";
+                    ds.Tables["Field"].DefaultView.RowFilter = "Isnull(Fields_id,0) = " + SwilConvert.ToInt64(cboReport.SelectedValue) + " And Isnull(Section,'') = '" + SwilConvert.ToString(fdgSections[fdgSections.Row, "Type"]) + "'";
                     ds.Tables["DataSource"].DefaultView.RowFilter = "Isnull(Report_id,0) = " 
-                        + BrironexConvert.ToInt64(cboReport.SelectedValue);
-                    ds.Tables["Layout"].DefaultView.RowFilter = "Isnull(Report_id,0) = " + BrironexConvert.ToInt64(cboReport.SelectedValue);
+                        + SwilConvert.ToInt64(cboReport.SelectedValue);
+                    ds.Tables["Layout"].DefaultView.RowFilter = "Isnull(Report_id,0) = " + SwilConvert.ToInt64(cboReport.SelectedValue);
                     // New rows added in the field grid get 0 in these columns.
                     // fdgFields_RowColumnChange then stamps the real report id and section type.
                     ds.Tables["Field"].Columns["Fields_id"].DefaultValue = 0;

@@ -19,8 +19,8 @@ namespace Dravevo.Reports
         /// </summary>
         wsAccReports objReport = new wsAccReports();
         cboReferByForBasisHost cboReferByForBasisHost;
-        SwilTextBoxHost txtAmount;
-        SwilButtonHost btnParameters;
+        BrironexTextBoxHost txtAmount;
+        BrironexButtonHost btnParameters;
         /// <summary>
         /// ReportNameExist, ReportNameNotExist and ReportParameter are parallel arrays. Entry j of
         /// each describes result table j of wsSalePurReport, so all three must keep the service's
@@ -47,7 +47,7 @@ namespace Dravevo.Reports
             rgb2.Visible = true;
 
             cboReferByForBasisHost = new Dravevo.Custom_Controls.cboReferByForBasisHost("cboReferByForBasisHost", "Basis of", 100, 100, true);
-            txtAmount = new SwilTextBoxHost("txtAmount", "Payment Amount>=", 100, 100, true, 4);
+            txtAmount = new BrironexTextBoxHost("txtAmount", "Payment Amount>=", 100, 100, true, 4);
             txtAmount.IsInteger = true;
 
             rgb2.Items.Add(cboReferByForBasisHost);
@@ -56,7 +56,7 @@ namespace Dravevo.Reports
             cboReferByForBasisHost.SetDropDown();
             cboReferByForBasisHost.SelectedIndex = 2;
 
-            btnParameters = new SwilButtonHost("btnParameters", "Parameters");
+            btnParameters = new BrironexButtonHost("btnParameters", "Parameters");
             btnParameters.Width = 80;
             btnParameters.Click +=new EventHandler(btnParameters_Click);
 

@@ -169,7 +169,7 @@ namespace Dravevo.Reports
 
             if (values[37] != null)
             {
-                OrderString = GeneralClass.BrironexConvert.ToString(values[37]);
+                OrderString = GeneralClass.SwilConvert.ToString(values[37]);
             }
 
             // After this block OrderString always contains NameToDisplay. For example, "Category"
@@ -193,7 +193,7 @@ namespace Dravevo.Reports
             // returned columns. If values[38] is null, the previous ColumnString is kept.
             if (values[38] != null && OrderString.Contains("NameToDisplay"))
             {
-                string columns = GeneralClass.BrironexConvert.ToString(values[38]);
+                string columns = GeneralClass.SwilConvert.ToString(values[38]);
                 ColumnString = columns.Contains("NameToDisplay") ? columns : "NameToDisplay," + columns;
             }
 
@@ -205,7 +205,7 @@ namespace Dravevo.Reports
                 // adjacent bools, so a swap still compiles. The sixth argument is true only for
                 // report type "S".
                 dsReport = objwsSalesAndStkStatement.wsViewData(dtpFromDate.Value, dtpToDate.Value, dtFilterProduct, dtFilterLocation, DispRateWise,
-                    GeneralClass.BrironexConvert.ToString(RptType.SelectedValue) == "S", IncPendingChallan, SalesValuationOnFlag, PurchaseValuationOnFlag, DeductReturns,
+                    GeneralClass.SwilConvert.ToString(RptType.SelectedValue) == "S", IncPendingChallan, SalesValuationOnFlag, PurchaseValuationOnFlag, DeductReturns,
                     DispFrQtyPurchase, DispFrQtySales, DispFrQtyPurchaseRet, DispFrQtySalesRet, DispFrQtyOpClStk,
                     DispFrValPurchase, DispFrValSales, DispFrValPurchaseRet, DispFrValSalesRet, DispFrValOpClStk,
                     DispRepl, DispReturns, DispSurplus, DispShortage, DispStkTrn, DispProdConv, DispNilTrnProd, DispPurchBillDetail,
@@ -252,8 +252,8 @@ namespace Dravevo.Reports
         {
             // The values are parsed from text and truncated to midnight, so the detail queries
             // cover whole days.
-            purchFrmDate = GeneralClass.BrironexConvert.ToDateTime(dtpItemFromDate.Value.ToString()).Date;
-            purchToDate = GeneralClass.BrironexConvert.ToDateTime(dtpItemToDate.Value.ToString()).Date;
+            purchFrmDate = GeneralClass.SwilConvert.ToDateTime(dtpItemFromDate.Value.ToString()).Date;
+            purchToDate = GeneralClass.SwilConvert.ToDateTime(dtpItemToDate.Value.ToString()).Date;
         }
 
         public override void OnDoubleClick()
@@ -344,7 +344,7 @@ namespace Dravevo.Reports
         private string GetLotString(DataRow productRow)
         {
             string lotString = "";
-            DataSet dsProduct = objRpt.wsProdQry(GeneralClass.BrironexConvert.ToInt64(productRow["FKProdID"]), purchFrmDate, purchToDate, dtFilterLocation, 0L, 0L);
+            DataSet dsProduct = objRpt.wsProdQry(GeneralClass.SwilConvert.ToInt64(productRow["FKProdID"]), purchFrmDate, purchToDate, dtFilterLocation, 0L, 0L);
             foreach (DataRow lotRow in dsProduct.Tables[0].Rows)
             {
                 lotString = lotString + "," + lotRow["LotStr"];
@@ -384,7 +384,7 @@ namespace Dravevo.Reports
             // If no lots are found, no detail form opens and no stock query is made.
             if (lotString != "")
             {
-                DataSet dsStock = objRpt.wsProdQryInStock(GeneralClass.BrironexConvert.ToInt64(productRow["FKProdID"]), lotString, purchFrmDate, purchToDate, dtFilterLocation);
+                DataSet dsStock = objRpt.wsProdQryInStock(GeneralClass.SwilConvert.ToInt64(productRow["FKProdID"]), lotString, purchFrmDate, purchToDate, dtFilterLocation);
                 DataSet dsFiltered = FilterTransactions(dsStock, TransactionName);
                 // Only purchase invoices open the detail form with mode 'R'. All other inward
                 // transactions pass a blank mode.
@@ -401,7 +401,7 @@ namespace Dravevo.Reports
             string lotString = GetLotString(productRow);
             if (lotString != "")
             {
-                DataSet dsStock = objRpt.wsProdQryOutStock(GeneralClass.BrironexConvert.ToInt64(productRow["FKProdID"]), lotString, purchFrmDate, purchToDate, dtFilterLocation);
+                DataSet dsStock = objRpt.wsProdQryOutStock(GeneralClass.SwilConvert.ToInt64(productRow["FKProdID"]), lotString, purchFrmDate, purchToDate, dtFilterLocation);
                 DataSet dsFiltered = FilterTransactions(dsStock, TransactionName);
                 frmProductQryInOutDtl detailForm = new frmProductQryInOutDtl(dsFiltered, "", ' ');
                 detailForm.Text = TransactionName + "Detail";
@@ -458,34 +458,34 @@ namespace Dravevo.Reports
                     object value = row["ParameterValue"];
                     switch (row["ParameterName"].ToString())
                     {
-                        case "DispReturns": DispReturns = GeneralClass.BrironexConvert.ToBoolean(value); break;
-                        case "DispExpiry": DispExpiry = GeneralClass.BrironexConvert.ToBoolean(value); break;
-                        case "DispRepl": DispRepl = GeneralClass.BrironexConvert.ToBoolean(value); break;
-                        case "DispSurplus": DispSurplus = GeneralClass.BrironexConvert.ToBoolean(value); break;
-                        case "DispShortage": DispShortage = GeneralClass.BrironexConvert.ToBoolean(value); break;
-                        case "DispStkTrn": DispStkTrn = GeneralClass.BrironexConvert.ToBoolean(value); break;
-                        case "DispNilTrnProd": DispNilTrnProd = GeneralClass.BrironexConvert.ToBoolean(value); break;
-                        case "DispPurchBillDetail": DispPurchBillDetail = GeneralClass.BrironexConvert.ToBoolean(value); break;
-                        case "DispVirtual": DispVirtual = GeneralClass.BrironexConvert.ToBoolean(value); break;
-                        case "DispRateWise": DispRateWise = GeneralClass.BrironexConvert.ToBoolean(value); break;
-                        case "DispProdConv": DispProdConv = GeneralClass.BrironexConvert.ToBoolean(value); break;
-                        case "DispFrQtySales": DispFrQtySales = GeneralClass.BrironexConvert.ToBoolean(value); break;
-                        case "DispFrQtySalesRet": DispFrQtySalesRet = GeneralClass.BrironexConvert.ToBoolean(value); break;
-                        case "DispFrQtyPurchase": DispFrQtyPurchase = GeneralClass.BrironexConvert.ToBoolean(value); break;
-                        case "DispFrQtyPurchaseRet": DispFrQtyPurchaseRet = GeneralClass.BrironexConvert.ToBoolean(value); break;
-                        case "DispFrQtyOpClStk": DispFrQtyOpClStk = GeneralClass.BrironexConvert.ToBoolean(value); break;
-                        case "DispFrValSales": DispFrValSales = GeneralClass.BrironexConvert.ToBoolean(value); break;
-                        case "DispFrValSalesRet": DispFrValSalesRet = GeneralClass.BrironexConvert.ToBoolean(value); break;
-                        case "DispFrValPurchase": DispFrValPurchase = GeneralClass.BrironexConvert.ToBoolean(value); break;
-                        case "DispFrValPurchaseRet": DispFrValPurchaseRet = GeneralClass.BrironexConvert.ToBoolean(value); break;
-                        case "DispFrValOpClStk": DispFrValOpClStk = GeneralClass.BrironexConvert.ToBoolean(value); break;
-                        case "DeductReturns": DeductReturns = GeneralClass.BrironexConvert.ToBoolean(value); break;
-                        case "IncPendingChallan": IncPendingChallan = GeneralClass.BrironexConvert.ToBoolean(value); break;
-                        case "SalesValuationOn": SalesValuationOn = GeneralClass.BrironexConvert.ToString(value); break;
-                        case "PurchaseValuationOn": PurchaseValuationOn = GeneralClass.BrironexConvert.ToString(value); break;
-                        case "DispFrQtySalesRepl": DispFrQtySalesRepl = GeneralClass.BrironexConvert.ToBoolean(value); break;
-                        case "DispFrQtyPurchaseRepl": DispFrQtyPurchaseRepl = GeneralClass.BrironexConvert.ToBoolean(value); break;
-                        case "IncPendingReturn": IncPendingReturn = GeneralClass.BrironexConvert.ToBoolean(value); break;
+                        case "DispReturns": DispReturns = GeneralClass.SwilConvert.ToBoolean(value); break;
+                        case "DispExpiry": DispExpiry = GeneralClass.SwilConvert.ToBoolean(value); break;
+                        case "DispRepl": DispRepl = GeneralClass.SwilConvert.ToBoolean(value); break;
+                        case "DispSurplus": DispSurplus = GeneralClass.SwilConvert.ToBoolean(value); break;
+                        case "DispShortage": DispShortage = GeneralClass.SwilConvert.ToBoolean(value); break;
+                        case "DispStkTrn": DispStkTrn = GeneralClass.SwilConvert.ToBoolean(value); break;
+                        case "DispNilTrnProd": DispNilTrnProd = GeneralClass.SwilConvert.ToBoolean(value); break;
+                        case "DispPurchBillDetail": DispPurchBillDetail = GeneralClass.SwilConvert.ToBoolean(value); break;
+                        case "DispVirtual": DispVirtual = GeneralClass.SwilConvert.ToBoolean(value); break;
+                        case "DispRateWise": DispRateWise = GeneralClass.SwilConvert.ToBoolean(value); break;
+                        case "DispProdConv": DispProdConv = GeneralClass.SwilConvert.ToBoolean(value); break;
+                        case "DispFrQtySales": DispFrQtySales = GeneralClass.SwilConvert.ToBoolean(value); break;
+                        case "DispFrQtySalesRet": DispFrQtySalesRet = GeneralClass.SwilConvert.ToBoolean(value); break;
+                        case "DispFrQtyPurchase": DispFrQtyPurchase = GeneralClass.SwilConvert.ToBoolean(value); break;
+                        case "DispFrQtyPurchaseRet": DispFrQtyPurchaseRet = GeneralClass.SwilConvert.ToBoolean(value); break;
+                        case "DispFrQtyOpClStk": DispFrQtyOpClStk = GeneralClass.SwilConvert.ToBoolean(value); break;
+                        case "DispFrValSales": DispFrValSales = GeneralClass.SwilConvert.ToBoolean(value); break;
+                        case "DispFrValSalesRet": DispFrValSalesRet = GeneralClass.SwilConvert.ToBoolean(value); break;
+                        case "DispFrValPurchase": DispFrValPurchase = GeneralClass.SwilConvert.ToBoolean(value); break;
+                        case "DispFrValPurchaseRet": DispFrValPurchaseRet = GeneralClass.SwilConvert.ToBoolean(value); break;
+                        case "DispFrValOpClStk": DispFrValOpClStk = GeneralClass.SwilConvert.ToBoolean(value); break;
+                        case "DeductReturns": DeductReturns = GeneralClass.SwilConvert.ToBoolean(value); break;
+                        case "IncPendingChallan": IncPendingChallan = GeneralClass.SwilConvert.ToBoolean(value); break;
+                        case "SalesValuationOn": SalesValuationOn = GeneralClass.SwilConvert.ToString(value); break;
+                        case "PurchaseValuationOn": PurchaseValuationOn = GeneralClass.SwilConvert.ToString(value); break;
+                        case "DispFrQtySalesRepl": DispFrQtySalesRepl = GeneralClass.SwilConvert.ToBoolean(value); break;
+                        case "DispFrQtyPurchaseRepl": DispFrQtyPurchaseRepl = GeneralClass.SwilConvert.ToBoolean(value); break;
+                        case "IncPendingReturn": IncPendingReturn = GeneralClass.SwilConvert.ToBoolean(value); break;
                     }
                 }
                 // The flags are derived only after the loop, once both valuation texts have been

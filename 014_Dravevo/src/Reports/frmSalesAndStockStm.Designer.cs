@@ -7,7 +7,7 @@ namespace Dravevo.Reports
         /// </summary>
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.PrintDialog dlgPrint;
-        private ZenroLor.SwilToolTip ttSalesAndStock;
+        private ZenroLor.BrironexToolTip ttSalesAndStock;
 
         /// <summary>
         /// Clean up any resources being used.
@@ -32,7 +32,7 @@ namespace Dravevo.Reports
         {
             this.components = new System.ComponentModel.Container();
             this.dlgPrint = new System.Windows.Forms.PrintDialog();
-            this.ttSalesAndStock = new ZenroLor.SwilToolTip(this.components);
+            this.ttSalesAndStock = new ZenroLor.BrironexToolTip(this.components);
             this.SuspendLayout();
             // 
             // dlgPrint

@@ -53,7 +53,7 @@ namespace Dravevo.Reports
         #endregion
          
         #region ----------------- Object Instances ------------------------
-        SwilButtonHost btnParameters;
+        BrironexButtonHost btnParameters;
         #endregion
 
         #region ------------------- Constructors ---------------------------------
@@ -97,7 +97,7 @@ namespace Dravevo.Reports
         public override void CreateControls()
         {
             base.CreateControls();
-            btnParameters = new SwilButtonHost() { Text = "Parameters", BackColor = Color.Transparent };
+            btnParameters = new BrironexButtonHost() { Text = "Parameters", BackColor = Color.Transparent };
             btnParameters.Click += new EventHandler(btnParameters_Click);
             if (this.IsAnalysis == false)
             {

@@ -13,7 +13,7 @@ namespace Dravevo.Reports
         private DateTime purchFrmDate, purchToDate;
         private bool IsFrmMIS;
         private bool IsFrmDailySalesRpt;
-        SwilCheckBoxHost chkSeriesWiseTotal;
+        BrironexCheckBoxHost chkSeriesWiseTotal;
         char RptType;
         bool IncludeReturn;
         DataSet dsRem = new DataSet();
@@ -72,9 +72,9 @@ namespace Dravevo.Reports
         {
 
             //Set options to ribbon
-            this.chkIncludeReturn = new ZenroLor.SwilCheckBoxHost("chkIncludeReturn", "Include Return", 3);
-            this.chkSeriesWiseTotal = new ZenroLor.SwilCheckBoxHost("chkSeriesWiseTotal", "Series Wise Total", 4);
-            ((SwilCheckBox)this.chkIncludeReturn.Control).CheckedChanged+=new EventHandler(chkIncludeReturn_CheckedChanged);
+            this.chkIncludeReturn = new ZenroLor.BrironexCheckBoxHost("chkIncludeReturn", "Include Return", 3);
+            this.chkSeriesWiseTotal = new ZenroLor.BrironexCheckBoxHost("chkSeriesWiseTotal", "Series Wise Total", 4);
+            ((BrironexCheckBox)this.chkIncludeReturn.Control).CheckedChanged+=new EventHandler(chkIncludeReturn_CheckedChanged);
             dtpFromDate.Value = System.DateTime.Today;
             dtpToDate.Value = System.DateTime.Today;
             this.rgbDateRange.Visible = true;

@@ -13,12 +13,12 @@ namespace Dravevo.Reports
     public partial class frmSalesChallanStatus : frmReportBase
     {
         private System.ComponentModel.IContainer components;
-        public ZenroLor.SwilCheckBoxHost PartiallyAdjusted;
+        public ZenroLor.BrironexCheckBoxHost PartiallyAdjusted;
 
-        private ZenroLor.SwilRadioButtonHost optAll;
-        private ZenroLor.SwilRadioButtonHost optAdjusted;
-        private ZenroLor.SwilRadioButtonHost optPending;
-        private ZenroLor.SwilComboBoxHost RptType;
+        private ZenroLor.BrironexRadioButtonHost optAll;
+        private ZenroLor.BrironexRadioButtonHost optAdjusted;
+        private ZenroLor.BrironexRadioButtonHost optPending;
+        private ZenroLor.BrironexComboBoxHost RptType;
         wsTrekkerWinServices.Reports.wsSalesChallanStatus objwsSalesChallanStatus;
 
         protected override void Dispose(bool disposing)
@@ -81,11 +81,11 @@ namespace Dravevo.Reports
             ReportName = "Sales Challan Status";
             // The ribbon items are looked up by group and item name. A renamed item in rgb1, rgb2
             // or rgb3 gives null here, and the handler wiring below then fails.
-            optAll = (SwilRadioButtonHost)(object)rbnBase.SelectedTab.Groups["rgb2"].Items["OptAll"];
-            optAdjusted = (SwilRadioButtonHost)(object)rbnBase.SelectedTab.Groups["rgb2"].Items["OptAdjusted"];
-            optPending = (SwilRadioButtonHost)(object)rbnBase.SelectedTab.Groups["rgb2"].Items["OptPending"];
-            PartiallyAdjusted = (SwilCheckBoxHost)(object)rbnBase.SelectedTab.Groups["rgb3"].Items["PartiallyAdjusted"];
-            RptType = (SwilComboBoxHost)(object)rbnBase.SelectedTab.Groups["rgb1"].Items["ReportType"];
+            optAll = (BrironexRadioButtonHost)(object)rbnBase.SelectedTab.Groups["rgb2"].Items["OptAll"];
+            optAdjusted = (BrironexRadioButtonHost)(object)rbnBase.SelectedTab.Groups["rgb2"].Items["OptAdjusted"];
+            optPending = (BrironexRadioButtonHost)(object)rbnBase.SelectedTab.Groups["rgb2"].Items["OptPending"];
+            PartiallyAdjusted = (BrironexCheckBoxHost)(object)rbnBase.SelectedTab.Groups["rgb3"].Items["PartiallyAdjusted"];
+            RptType = (BrironexComboBoxHost)(object)rbnBase.SelectedTab.Groups["rgb1"].Items["ReportType"];
 
             this.optAdjusted.Click += new EventHandler(optAdjusted_Click);
             this.optAll.Click += new EventHandler(optAll_Click);

@@ -166,7 +166,7 @@ namespace Dravevo.Reports
                     {
                         try
                         {
-                            UIFunctions.OpenFormFromMainPage(dtRow["TranName"].ToString(), dtRow["FKSeriesID"].ToInt64(), (BrironexConvert.ToInt64(dtRow["ID"])), 0, false);
+                            UIFunctions.OpenFormFromMainPage(dtRow["TranName"].ToString(), dtRow["FKSeriesID"].ToInt64(), (SwilConvert.ToInt64(dtRow["ID"])), 0, false);
                         }
                         catch
                         {
@@ -187,7 +187,7 @@ namespace Dravevo.Reports
                         {
                             // Both the note series and note ID must be positive, meaning an
                             // adjustment exists for this row.
-                            if (BrironexConvert.ToInt64(dtRow["CrDrSrID"]) > 0 && BrironexConvert.ToInt64(dtRow["CrDrID"]) > 0)
+                            if (SwilConvert.ToInt64(dtRow["CrDrSrID"]) > 0 && SwilConvert.ToInt64(dtRow["CrDrID"]) > 0)
                             {
                                 string mainForm = "";
                                 // The form is chosen from the entry number prefix; an entry with
@@ -202,20 +202,20 @@ namespace Dravevo.Reports
                                 }
                                 try
                                 {
-                                    UIFunctions.OpenFormFromMainPage(mainForm, BrironexConvert.ToInt64(dtRow["CrDrSrID"]), BrironexConvert.ToInt64(dtRow["CrDrID"]), 0, false);
+                                    UIFunctions.OpenFormFromMainPage(mainForm, SwilConvert.ToInt64(dtRow["CrDrSrID"]), SwilConvert.ToInt64(dtRow["CrDrID"]), 0, false);
                                 }
                                 catch
                                 {
                                 }
                             }
                         }
-                        else if (BrironexConvert.ToInt64(dtRow["FKSeriesID"]) > 0 && BrironexConvert.ToInt64(dtRow["ID"]) > 0)
+                        else if (SwilConvert.ToInt64(dtRow["FKSeriesID"]) > 0 && SwilConvert.ToInt64(dtRow["ID"]) > 0)
                         {
                             #region DN and CN
                             // Opening failures are ignored so a bad row does not close the report.
                             try
                             {
-                                UIFunctions.OpenFormFromMainPage(dtRow["TranName"].ToString(), BrironexConvert.ToInt64(dtRow["FKSeriesID"]), BrironexConvert.ToInt64(dtRow["ID"]), 0, false);
+                                UIFunctions.OpenFormFromMainPage(dtRow["TranName"].ToString(), SwilConvert.ToInt64(dtRow["FKSeriesID"]), SwilConvert.ToInt64(dtRow["ID"]), 0, false);
                             }
                             catch
                             {
@@ -223,12 +223,12 @@ namespace Dravevo.Reports
                             #endregion
                         }
                     }
-                    else if (BrironexConvert.ToInt64(dtRow["FKSeriesID"]) > 0 && BrironexConvert.ToInt64(dtRow["ID"]) > 0)
+                    else if (SwilConvert.ToInt64(dtRow["FKSeriesID"]) > 0 && SwilConvert.ToInt64(dtRow["ID"]) > 0)
                     {
                         #region DN and CN
                         try
                         {
-                            UIFunctions.OpenFormFromMainPage(dtRow["TranName"].ToString(), BrironexConvert.ToInt64(dtRow["FKSeriesID"]), BrironexConvert.ToInt64(dtRow["ID"]), 0, false);
+                            UIFunctions.OpenFormFromMainPage(dtRow["TranName"].ToString(), SwilConvert.ToInt64(dtRow["FKSeriesID"]), SwilConvert.ToInt64(dtRow["ID"]), 0, false);
                         }
                         catch
                         {

@@ -16,9 +16,9 @@ namespace Dravevo.Reports
     {
         private wsSalesDetailReport objwsSalesDetailReport;
         private bool IsFrmDailySalesRpt = false;
-        public ZenroLor.SwilCheckBoxHost chkIncRet;
-        private ZenroLor.SwilRadioButtonHost DayWise;
-        private ZenroLor.SwilCheckBoxHost SeriesWise;
+        public ZenroLor.BrironexCheckBoxHost chkIncRet;
+        private ZenroLor.BrironexRadioButtonHost DayWise;
+        private ZenroLor.BrironexCheckBoxHost SeriesWise;
         private char RptType;
 
         System.DateTime purchFrmDate;
@@ -59,11 +59,11 @@ namespace Dravevo.Reports
         {
             base.SetFormLoad();
             this.ReportName = "Sales Detail Report";
-            DayWise = (ZenroLor.SwilRadioButtonHost)((C1.Win.C1Ribbon.C1Ribbon)rbnBase).SelectedTab.Groups["rgb1"].Items["OptDayWise"];
+            DayWise = (ZenroLor.BrironexRadioButtonHost)((C1.Win.C1Ribbon.C1Ribbon)rbnBase).SelectedTab.Groups["rgb1"].Items["OptDayWise"];
             SwilConvert.ToBoolean(DayWise.Checked);
-            chkIncRet = (ZenroLor.SwilCheckBoxHost)((C1.Win.C1Ribbon.C1Ribbon)rbnBase).SelectedTab.Groups["rgb2"].Items["IncludeReturn"];
+            chkIncRet = (ZenroLor.BrironexCheckBoxHost)((C1.Win.C1Ribbon.C1Ribbon)rbnBase).SelectedTab.Groups["rgb2"].Items["IncludeReturn"];
             SwilConvert.ToBoolean(chkIncRet.Checked);
-            SeriesWise = (ZenroLor.SwilCheckBoxHost)((C1.Win.C1Ribbon.C1Ribbon)rbnBase).SelectedTab.Groups["rgb2"].Items["SeriesWise"];
+            SeriesWise = (ZenroLor.BrironexCheckBoxHost)((C1.Win.C1Ribbon.C1Ribbon)rbnBase).SelectedTab.Groups["rgb2"].Items["SeriesWise"];
             // Returns are included by default, so the series picker starts with credit-note series
             // listed as well. chkIncRet_CheckedChanged keeps this list in step with the checkbox.
             btnSeries.TranAlias = "'SCRN','SINV','SGRN'";

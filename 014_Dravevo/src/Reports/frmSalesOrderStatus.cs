@@ -25,9 +25,9 @@ namespace Dravevo.Reports
     /// </summary>
     public class frmSalesOrderStatus : frmReportBase
     {
-        public SwilCheckBoxHost PartiallyAdjusted;
-        private SwilRadioButtonHost optAll, optAdjusted, optPending;
-        private SwilComboBoxHost RptType;
+        public BrironexCheckBoxHost PartiallyAdjusted;
+        private BrironexRadioButtonHost optAll, optAdjusted, optPending;
+        private BrironexComboBoxHost RptType;
         wsSalesOrderStatus objwsSalesOrderStatus;
         private System.ComponentModel.IContainer components;
         public frmSalesOrderStatus()
@@ -55,11 +55,11 @@ namespace Dravevo.Reports
         public override void SetFormLoad()
         {
             ReportName = "Sales Order Status";
-            optAll = (SwilRadioButtonHost)rbnBase.SelectedTab.Groups["rgb2"].Items["OptAll"];
-            optAdjusted = (SwilRadioButtonHost)rbnBase.SelectedTab.Groups["rgb2"].Items["OptAdjusted"];
-            optPending = (SwilRadioButtonHost)rbnBase.SelectedTab.Groups["rgb2"].Items["OptPending"];
-            PartiallyAdjusted = (SwilCheckBoxHost)rbnBase.SelectedTab.Groups["rgb3"].Items["PartiallyAdjusted"];
-            RptType = (SwilComboBoxHost)rbnBase.SelectedTab.Groups["rgb1"].Items["ReportType"];
+            optAll = (BrironexRadioButtonHost)rbnBase.SelectedTab.Groups["rgb2"].Items["OptAll"];
+            optAdjusted = (BrironexRadioButtonHost)rbnBase.SelectedTab.Groups["rgb2"].Items["OptAdjusted"];
+            optPending = (BrironexRadioButtonHost)rbnBase.SelectedTab.Groups["rgb2"].Items["OptPending"];
+            PartiallyAdjusted = (BrironexCheckBoxHost)rbnBase.SelectedTab.Groups["rgb3"].Items["PartiallyAdjusted"];
+            RptType = (BrironexComboBoxHost)rbnBase.SelectedTab.Groups["rgb1"].Items["ReportType"];
             optAdjusted.Click += new EventHandler(optAdjusted_Click);
             optAll.Click += new EventHandler(optAll_Click);
             optPending.Click += new EventHandler(optPending_Click);

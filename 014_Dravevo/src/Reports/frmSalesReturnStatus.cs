@@ -62,7 +62,7 @@ namespace Dravevo.Reports
         {
             // 'S' selects the summary layout and sends flag "S"; any other combo value, including
             // an empty selection, falls through to "L".
-            if (BrironexConvert.ToChar(RptType.SelectedValue) == 'S')
+            if (SwilConvert.ToChar(RptType.SelectedValue) == 'S')
             {
                 ReportFlag = "S";
             }
@@ -141,7 +141,7 @@ namespace Dravevo.Reports
             // The grid row is bound to a DataRowView, so the clicked row is read from the data
             // source rather than from grid cells.
             DataRow dr = ((System.Data.DataRowView)fdgRpt.Rows[fdgRpt.Row].DataSource).Row;
-            if (BrironexConvert.ToChar(RptType.SelectedValue) == 'S')
+            if (SwilConvert.ToChar(RptType.SelectedValue) == 'S')
             {
                 // The summary result must carry both ID and TranName before a document can be
                 // opened; errors while opening are swallowed so a bad row leaves the report in
@@ -150,7 +150,7 @@ namespace Dravevo.Reports
                 {
                     try
                     {
-                        UIFunctions.OpenFormFromMainPage(dr["TranName"].ToString(), BrironexConvert.ToInt64(dr["FKSeriesID"]), BrironexConvert.ToInt64(dr["ID"]), 0);
+                        UIFunctions.OpenFormFromMainPage(dr["TranName"].ToString(), SwilConvert.ToInt64(dr["FKSeriesID"]), SwilConvert.ToInt64(dr["ID"]), 0);
                     }
                     catch
                     { }
@@ -168,12 +168,12 @@ namespace Dravevo.Reports
                     string str = fdgRpt[0, fdgRpt.Col].ToString();
                     if ((str == "RetEntryNo" || str == "RetEntryDate" || str == Type || str == "TaxAmt" || str == "NetAmt" || str == "Status") || str.Trim() == "ReturnTranName")
                     {
-                        if (BrironexConvert.ToInt64(dr["ReturnSrID"]) > 0 && BrironexConvert.ToInt64(dr["ReturnID"]) > 0)
+                        if (SwilConvert.ToInt64(dr["ReturnSrID"]) > 0 && SwilConvert.ToInt64(dr["ReturnID"]) > 0)
                         {
                             string ReturnTranName = "Sales Return";
                             try
                             {
-                                UIFunctions.OpenFormFromMainPage(ReturnTranName, BrironexConvert.ToInt64(dr["ReturnSrID"]), BrironexConvert.ToInt64(dr["ReturnID"]), 0);
+                                UIFunctions.OpenFormFromMainPage(ReturnTranName, SwilConvert.ToInt64(dr["ReturnSrID"]), SwilConvert.ToInt64(dr["ReturnID"]), 0);
                             }
                             catch
                             { }
@@ -185,11 +185,11 @@ namespace Dravevo.Reports
                 }
                 // Any other column opens the source document, but only when both series and ID are
                 // positive.
-                if (BrironexConvert.ToInt64(dr["FKSeriesID"]) > 0 && BrironexConvert.ToInt64(dr["ID"]) > 0)
+                if (SwilConvert.ToInt64(dr["FKSeriesID"]) > 0 && SwilConvert.ToInt64(dr["ID"]) > 0)
                 {
                     try
                     {
-                        UIFunctions.OpenFormFromMainPage(dr["TranName"].ToString(), BrironexConvert.ToInt64(dr["FKSeriesID"]), BrironexConvert.ToInt64(dr["ID"]), 0);
+                        UIFunctions.OpenFormFromMainPage(dr["TranName"].ToString(), SwilConvert.ToInt64(dr["FKSeriesID"]), SwilConvert.ToInt64(dr["ID"]), 0);
                     }
                     catch
                     { }

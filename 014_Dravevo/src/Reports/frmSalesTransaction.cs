@@ -32,8 +32,8 @@ namespace Dravevo.Reports {
         public string CustVendBillWsTranName = "";
 
         public string BillWsTranName = "";
-        public SwilRibbonGroup rgbArea;
-        public SwilRibbonGroup rgbStation;
+        public BrironexRibbonGroup rgbArea;
+        public BrironexRibbonGroup rgbStation;
         protected bool DeductReturn;
 
         public DataTable dtFilterParty;
@@ -41,8 +41,8 @@ namespace Dravevo.Reports {
         public bool IsAnalysis;
         public string PreReportTab = "rtabHome";
         public string ProdCusWsSalesRptType = "";
-        private SwilRibbonTab rtabArea;
-        private SwilRibbonTab rtabStation;
+        private BrironexRibbonTab rtabArea;
+        private BrironexRibbonTab rtabStation;
         private string TranAlias;
         public cboReportTypeHost RptType;
         public ArrayList AreaList = new ArrayList();
@@ -79,8 +79,8 @@ namespace Dravevo.Reports {
             base.CreateControls();
             rtabHome.Text = "&1.Sales";
 
-            rtabArea = new SwilRibbonTab("rtabArea", "&2.Area");
-            rtabStation = new SwilRibbonTab("rtabStation", "&3.Station");
+            rtabArea = new BrironexRibbonTab("rtabArea", "&2.Area");
+            rtabStation = new BrironexRibbonTab("rtabStation", "&3.Station");
             // Inserting at indices 1 and 2 places Area and Station right after Home. This keeps
             // the tab order in line with the &1 to &5 shortcut numbering.
             rbnBase.Tabs.Insert(1, rtabArea);
@@ -436,14 +436,14 @@ namespace Dravevo.Reports {
 
             if (rbnBase.SelectedTab != rtabAnalysis) {
                 if (rbnBase.SelectedTab == rtabArea) {
-                    rgbArea = (SwilRibbonGroup)rbnBase.Tabs["rtabArea"].Groups["rgbAreaWp"];
+                    rgbArea = (BrironexRibbonGroup)rbnBase.Tabs["rtabArea"].Groups["rgbAreaWp"];
                     if (rgbArea.Text != "") {
                         strArea = strArea + rgbArea.Text + "/";
                     }
                 }
                 if (rbnBase.SelectedTab == rtabStation) {
                     rgbStation =
-                        (SwilRibbonGroup)rbnBase.Tabs["rtabStation"].Groups["rgbStationWp"];
+                        (BrironexRibbonGroup)rbnBase.Tabs["rtabStation"].Groups["rgbStationWp"];
                     if (rgbStation.Text != "") {
                         strArea = strArea + rgbStation.Text + "/";
                     }

@@ -24,7 +24,7 @@ namespace Dravevo.Reports
         private System.ComponentModel.IContainer components;
         private string txtAgeing;
         private wsStockAging objwsStockAgeing;
-        public SwilRibbonGroup rgbProduct;
+        public BrironexRibbonGroup rgbProduct;
         protected override void Dispose(bool disposing)
         {
             if (disposing && components != null)
@@ -75,7 +75,7 @@ namespace Dravevo.Reports
         {
             base.SetFormLoad();
             this.ReportName = "Stock Ageing";
-            SwilConvert.ToDateTime(((RibbonDatePicker)((SwilRibbonDatePicker)rbnBase.SelectedTab.Groups["rgb1"].Items["AsOnDate"])).ValueIsNull);
+            SwilConvert.ToDateTime(((RibbonDatePicker)((BrironexRibbonDatePicker)rbnBase.SelectedTab.Groups["rgb1"].Items["AsOnDate"])).ValueIsNull);
             if (this.ViewType == 'R' && (fdgRpt != null))
             {
                 // Two fixed rows: row 0 carries the merged band captions, row 1 the Qty/Value
@@ -88,15 +88,15 @@ namespace Dravevo.Reports
         public override void SetForm()
         {
             base.SetForm();
-            txtAgeing = SwilConvert.ToString(((SwilTextBoxHost)rbnBase.SelectedTab.Groups["rgb1"].Items["Ageing"]).Text);
+            txtAgeing = SwilConvert.ToString(((BrironexTextBoxHost)rbnBase.SelectedTab.Groups["rgb1"].Items["Ageing"]).Text);
             // An empty ageing box is filled from the global default so the first view has bands.
             if (txtAgeing.Trim().Length == 0)
-                ((SwilTextBoxHost)rbnBase.SelectedTab.Groups["rgb1"].Items["Ageing"]).Text = SystemClass.General.gblstrAgeingPeriod.ToString();
+                ((BrironexTextBoxHost)rbnBase.SelectedTab.Groups["rgb1"].Items["Ageing"]).Text = SystemClass.General.gblstrAgeingPeriod.ToString();
         }
 
         public override void PreViewData()
         {
-            if (SwilConvert.ToChar(((SwilComboBoxHost)rbnBase.SelectedTab.Groups["rgb2"].Items["ReportType"]).SelectedValue) == 'S')
+            if (SwilConvert.ToChar(((BrironexComboBoxHost)rbnBase.SelectedTab.Groups["rgb2"].Items["ReportType"]).SelectedValue) == 'S')
             {
                 ReportFlag = "S";
             }
@@ -114,7 +114,7 @@ namespace Dravevo.Reports
         {
             // The text is read again here because the user may have edited it after SetForm;
             // PostView's header merge splits this same stored value.
-            txtAgeing = SwilConvert.ToString(((SwilTextBoxHost)rbnBase.SelectedTab.Groups["rgb1"].Items["Ageing"]).Text);
+            txtAgeing = SwilConvert.ToString(((BrironexTextBoxHost)rbnBase.SelectedTab.Groups["rgb1"].Items["Ageing"]).Text);
             if (txtAgeing.Trim().Length == 0)
             {
                 GlobalError.Show("AgePeriod");
@@ -145,7 +145,7 @@ namespace Dravevo.Reports
 
         private void SetReportHeader()
         {
-            this.rgbProduct = (SwilRibbonGroup)this.rbnBase.SelectedTab.Groups["rgbProduct"];
+            this.rgbProduct = (BrironexRibbonGroup)this.rbnBase.SelectedTab.Groups["rgbProduct"];
 
             if (rgbProduct.Text != "")
             {

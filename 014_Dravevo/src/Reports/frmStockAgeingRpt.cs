@@ -89,9 +89,9 @@ namespace Dravevo.Reports
            CoppyArrayList();
             // An empty date is sent as DBNull rather than a default date.
             if (dtpAsOnDate.ValueIsNull)
-                dsReport = objRpt.wsStockAging(txtAgeing.Text, GeneralClass.BrironexConvert.ToChar(cboReportType.SelectedValue), strFilterProduct, strFilterLocation, OrderString, DBNull.Value);
+                dsReport = objRpt.wsStockAging(txtAgeing.Text, GeneralClass.SwilConvert.ToChar(cboReportType.SelectedValue), strFilterProduct, strFilterLocation, OrderString, DBNull.Value);
             else
-                dsReport = objRpt.wsStockAging(txtAgeing.Text, GeneralClass.BrironexConvert.ToChar(cboReportType.SelectedValue), strFilterProduct, strFilterLocation, OrderString, dtpAsOnDate.Value);
+                dsReport = objRpt.wsStockAging(txtAgeing.Text, GeneralClass.SwilConvert.ToChar(cboReportType.SelectedValue), strFilterProduct, strFilterLocation, OrderString, dtpAsOnDate.Value);
         }
 
         public override void PostViewData()
@@ -244,7 +244,7 @@ namespace Dravevo.Reports
             DataRow[] drs = dtColList.Select("Caption like '%-%' or Caption like '%Total%'");
             foreach (DataRow dr in drs)
             {
-                if (GeneralClass.BrironexConvert.ToBoolean(dr["Visible"]))
+                if (GeneralClass.SwilConvert.ToBoolean(dr["Visible"]))
                 {
                     count = count + 1;
                     strFields = strFields + dr["FieldName"] + ",";

@@ -13,13 +13,13 @@ namespace Dravevo.Reports
 {
     public partial class frmStockDetail : ReportBase.frmReportBase
     {
-        public SwilComboBoxHost cboReportType;
-        private SwilButtonHost btnVendor;
-        public SwilRibbonGroup rgbProduct;
+        public BrironexComboBoxHost cboReportType;
+        private BrironexButtonHost btnVendor;
+        public BrironexRibbonGroup rgbProduct;
         private wsTrekkerWinServices.Reports.wsStockDetail objwsStockDetail;
         private wsTrekkerWinServices.wsProduct objWsProduct;
         bool ShowVirtual = false;
-        private SwilRibbonDatePicker Dt1;
+        private BrironexRibbonDatePicker Dt1;
 
         //Post Constructing 
         public frmStockDetail()
@@ -53,14 +53,14 @@ namespace Dravevo.Reports
  	        base.SetFormLoad();
             ReportName = ("Stock Detail");
 
-            cboReportType = (ZenroLor.SwilComboBoxHost)this.rbnBase.SelectedTab.Groups["rgb1"].Items["ReportType"];
+            cboReportType = (ZenroLor.BrironexComboBoxHost)this.rbnBase.SelectedTab.Groups["rgb1"].Items["ReportType"];
 
             //Vendor Wise 
-            btnVendor = (ZenroLor.SwilButtonHost)this.rbnBase.SelectedTab.Groups["rgb4"].Items["Manufacturer"];
-            ((ZenroLor.SwilComboBox)((ZenroLor.ComboBoxRibbon)this.cboReportType.Control).Controls[1]).SelectionChangeCommit += new SwilComboBox.MyEventHandlerSelectedValueChanged(ReportType_SelectionChangeCommitted);
+            btnVendor = (ZenroLor.BrironexButtonHost)this.rbnBase.SelectedTab.Groups["rgb4"].Items["Manufacturer"];
+            ((ZenroLor.BrironexComboBox)((ZenroLor.ComboBoxRibbon)this.cboReportType.Control).Controls[1]).SelectionChangeCommit += new BrironexComboBox.MyEventHandlerSelectedValueChanged(ReportType_SelectionChangeCommitted);
             //Consider Products Having
-            rbnBase.SelectedTab.Groups["rgb3"].Items.Insert(0, new SwilRibbonLabel("Consider Products Having"));
-            rbnBase.SelectedTab.Groups["rgb3"].Items.Insert(3, new SwilRibbonLabel());
+            rbnBase.SelectedTab.Groups["rgb3"].Items.Insert(0, new BrironexRibbonLabel("Consider Products Having"));
+            rbnBase.SelectedTab.Groups["rgb3"].Items.Insert(3, new BrironexRibbonLabel());
             // Rows are coloured only in the 'R' view; the analysis constructor sets ViewType to
             // 'A'.
             if (this.ViewType == 'R')
@@ -109,8 +109,8 @@ namespace Dravevo.Reports
         public override void ViewData()
         {
             string strCols = SwilConvert.ToString(((object[])this.ValueArray)[this.ColumnStrPos]);
-            ShowVirtual = ((ZenroLor.SwilCheckBoxHost)this.rbnBase.SelectedTab.Groups["rgb2"].Items["VirtualProduct"]).Checked;
-            Dt1 = (ZenroLor.SwilRibbonDatePicker)this.rbnBase.SelectedTab.Groups["rgb1"].Items["Date"];
+            ShowVirtual = ((ZenroLor.BrironexCheckBoxHost)this.rbnBase.SelectedTab.Groups["rgb2"].Items["VirtualProduct"]).Checked;
+            Dt1 = (ZenroLor.BrironexRibbonDatePicker)this.rbnBase.SelectedTab.Groups["rgb1"].Items["Date"];
             if (ShowVirtual == true)
             {
                 // The bundle calculation reads PKProdID, SellLoose and StockUnit1, so they are
@@ -299,7 +299,7 @@ namespace Dravevo.Reports
 
         private void SetReportHeader()
         {
-            rgbProduct = (ZenroLor.SwilRibbonGroup)this.rbnBase.SelectedTab.Groups["rgbProduct"];
+            rgbProduct = (ZenroLor.BrironexRibbonGroup)this.rbnBase.SelectedTab.Groups["rgbProduct"];
 
             // With a product grouping chosen the title begins with that group's text; the chosen
             // report type is always shown in brackets.

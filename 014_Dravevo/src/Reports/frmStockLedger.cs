@@ -171,9 +171,9 @@ namespace Dravevo.Reports
         {
             // Opening Balance rows carry no source transaction, so double-clicking them opens
             // nothing. Other rows open their transaction using FKSeriesID and ID.
-            if (BrironexConvert.ToString(fdgRpt.Rows[fdgRpt.Row]["TranName"]) != "Opening Balance")
+            if (SwilConvert.ToString(fdgRpt.Rows[fdgRpt.Row]["TranName"]) != "Opening Balance")
             {
-                UIGeneral.OpenFormFromMainPage(BrironexConvert.ToString(fdgRpt.Rows[fdgRpt.Row]["TranName"]), BrironexConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["FKSeriesID"]), BrironexConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["ID"]), 0, false);
+                UIGeneral.OpenFormFromMainPage(SwilConvert.ToString(fdgRpt.Rows[fdgRpt.Row]["TranName"]), SwilConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["FKSeriesID"]), SwilConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["ID"]), 0, false);
             }
         }
 
@@ -188,30 +188,30 @@ namespace Dravevo.Reports
                 {
                     // Row 0 is the header row, so its caption is never replaced. Cells that
                     // already hold a value are drawn as they are.
-                    if (e.Row != 0 && BrironexConvert.ToString(fdgRpt[e.Row, e.Col]) == "")
+                    if (e.Row != 0 && SwilConvert.ToString(fdgRpt[e.Row, e.Col]) == "")
                     {
                         // Empty Balance cells are filled at draw time as InQty minus OutQty for
                         // that row; for example, In 10 and Out 4 shows 6. Only the drawn text
                         // changes and the grid data stays empty.
-                        decimal BalQty = (BrironexConvert.ToDecimal(fdgRpt.GetData(e.Row, "InQty")) - BrironexConvert.ToDecimal(fdgRpt.GetData(e.Row, "OutQty")));
+                        decimal BalQty = (SwilConvert.ToDecimal(fdgRpt.GetData(e.Row, "InQty")) - SwilConvert.ToDecimal(fdgRpt.GetData(e.Row, "OutQty")));
                         e.Text = BalQty.ToString();
                     }
                 }
 
                 if (fdgRpt.Cols[e.Col].Name.Contains("Balance(Unit1)"))
                 {
-                    if (e.Row != 0 && BrironexConvert.ToString(fdgRpt[e.Row, e.Col]) == "")
+                    if (e.Row != 0 && SwilConvert.ToString(fdgRpt[e.Row, e.Col]) == "")
                     {
-                        decimal BalQty = (BrironexConvert.ToDecimal(fdgRpt.GetData(e.Row, "InQty(Unit1)")) - BrironexConvert.ToDecimal(fdgRpt.GetData(e.Row, "OutQty(Unit1)")));
+                        decimal BalQty = (SwilConvert.ToDecimal(fdgRpt.GetData(e.Row, "InQty(Unit1)")) - SwilConvert.ToDecimal(fdgRpt.GetData(e.Row, "OutQty(Unit1)")));
                         e.Text = BalQty.ToString();
                     }
                 }
 
                 if (fdgRpt.Cols[e.Col].Name.Contains("Balance(Unit2)"))
                 {
-                    if (e.Row != 0 && BrironexConvert.ToString(fdgRpt[e.Row, e.Col]) == "")
+                    if (e.Row != 0 && SwilConvert.ToString(fdgRpt[e.Row, e.Col]) == "")
                     {
-                        decimal BalQty = (BrironexConvert.ToDecimal(fdgRpt.GetData(e.Row, "InQty(Unit2)")) - BrironexConvert.ToDecimal(fdgRpt.GetData(e.Row, "OutQty(Unit2)")));
+                        decimal BalQty = (SwilConvert.ToDecimal(fdgRpt.GetData(e.Row, "InQty(Unit2)")) - SwilConvert.ToDecimal(fdgRpt.GetData(e.Row, "OutQty(Unit2)")));
                         e.Text = BalQty.ToString();
                     }
                 }
@@ -240,14 +240,14 @@ namespace Dravevo.Reports
         private void SetDuration(C1.Win.C1Ribbon.RibbonDatePicker dtpItemFromDate, C1.Win.C1Ribbon.RibbonDatePicker dtpItemToDate)
         {
             // Time of day is dropped so the range covers whole days.
-            purchFrmDate = BrironexConvert.ToDateTime(dtpItemFromDate.Value.ToString()).Date;
-            purchToDate = BrironexConvert.ToDateTime(dtpItemToDate.Value.ToString()).Date;
+            purchFrmDate = SwilConvert.ToDateTime(dtpItemFromDate.Value.ToString()).Date;
+            purchToDate = SwilConvert.ToDateTime(dtpItemToDate.Value.ToString()).Date;
         }
 
         private bool ValidData()
         {
-            DateTime fromDate = BrironexConvert.ToDateTime(this.dtpFromDate.Value);
-            DateTime toDate = BrironexConvert.ToDateTime(this.dtpToDate.Value);
+            DateTime fromDate = SwilConvert.ToDateTime(this.dtpFromDate.Value);
+            DateTime toDate = SwilConvert.ToDateTime(this.dtpToDate.Value);
             // Equal dates pass, so a single-day range is valid. Only the date part is compared, so
             // time of day never fails the check.
             if (fromDate.Date <= toDate.Date)

@@ -79,7 +79,7 @@ namespace Dravevo.Reports
             ISGraphBtn = false;
             cboVendor = (cboVendorHost)rbnBase.SelectedTab.Groups["rgb1"].Items["Vendor"];
 
-            ((ZenroLor.SwilComboBox)cboVendor.Control.Controls[1]).SelectionChangeCommit += new ZenroLor.SwilComboBox.MyEventHandlerSelectedValueChanged(cboVendor_SelectionChangeCommitted);
+            ((ZenroLor.BrironexComboBox)cboVendor.Control.Controls[1]).SelectionChangeCommit += new ZenroLor.BrironexComboBox.MyEventHandlerSelectedValueChanged(cboVendor_SelectionChangeCommitted);
             cboVendor.SetDropDown();
             // The form starts with no vendor selected, so VendorID and PostingID stay 0.
             cboVendor.SelectedIndex = -1;

@@ -13,9 +13,9 @@ namespace Dravevo.Reports
     {
         private System.ComponentModel.IContainer components = null;
         private cboColorHost cboColor;
-        private SwilTextBoxHost txtMRP;
-        private SwilTextBoxHost txtBarcode;
-        public SwilTextBoxHost txtBatch;
+        private BrironexTextBoxHost txtMRP;
+        private BrironexTextBoxHost txtBarcode;
+        public BrironexTextBoxHost txtBatch;
         public cboLotHost cboLot;
         private cboVendorHost cboVendor;
 

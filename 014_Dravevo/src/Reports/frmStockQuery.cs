@@ -30,13 +30,13 @@ namespace Dravevo.Reports
         {
             ISGraphBtn = false;
             cboVendor = new Dravevo.Custom_Controls.cboVendorHost("cboVendor", "Manufacturer", 75, 120, true);
-            ((SwilComboBox)((ZenroLor.ComboBoxRibbon)cboVendor.Control).Controls[1]).SelectionChangeCommit += new SwilComboBox.MyEventHandlerSelectedValueChanged(cboVendor_SelectionChangeCommitted);
+            ((BrironexComboBox)((ZenroLor.ComboBoxRibbon)cboVendor.Control).Controls[1]).SelectionChangeCommit += new BrironexComboBox.MyEventHandlerSelectedValueChanged(cboVendor_SelectionChangeCommitted);
             cboColor = new Dravevo.Custom_Controls.cboColorHost("cboColor", "Color", 51, 96, true);
-            txtBatch = new ZenroLor.SwilTextBoxHost("txtBatch", "Batch", 51, 96, true, 4);
-            txtMRP = new ZenroLor.SwilTextBoxHost("txtMRP", "MRP", 51, 96, true, 5);
-            chkShowNil = new ZenroLor.SwilCheckBoxHost("chkShowNil", "Show Nill Stock Lots", 6);
+            txtBatch = new ZenroLor.BrironexTextBoxHost("txtBatch", "Batch", 51, 96, true, 4);
+            txtMRP = new ZenroLor.BrironexTextBoxHost("txtMRP", "MRP", 51, 96, true, 5);
+            chkShowNil = new ZenroLor.BrironexCheckBoxHost("chkShowNil", "Show Nill Stock Lots", 6);
             cboLot = new cboLotHost("cboLot", "Lot", 75, 120, true);
-            txtBarcode = new ZenroLor.SwilTextBoxHost("txtBarcode", "Barcode", 75, 120, true, 0);
+            txtBarcode = new ZenroLor.BrironexTextBoxHost("txtBarcode", "Barcode", 75, 120, true, 0);
             txtBatch.ForeColorInner = Color.Black;
             txtMRP.ForeColorInner = Color.Black;
             txtBarcode.ForeColorInner = Color.Black;

@@ -14,13 +14,13 @@ namespace Dravevo.Reports
     public class frmStockReceive : frmReportBase
     {
         wsTrekkerWinServices.Reports.wsStockReceive objwsStockReceive;
-        ZenroLor.SwilRibbonButton btnEdit;
-        ZenroLor.SwilRibbonButton btnSave;
+        ZenroLor.BrironexRibbonButton btnEdit;
+        ZenroLor.BrironexRibbonButton btnSave;
         private System.ComponentModel.IContainer components;
 
 
-        public ZenroLor.SwilRibbonGroup rgb1;
-        public ZenroLor.SwilRibbonGroup rgb2;
+        public ZenroLor.BrironexRibbonGroup rgb1;
+        public ZenroLor.BrironexRibbonGroup rgb2;
         wsTrekkerWinServices.wsStkTransfer objTransferIndent = new wsTrekkerWinServices.wsStkTransfer();
 
         protected override void Dispose(bool disposing)
@@ -59,7 +59,7 @@ namespace Dravevo.Reports
         public override void SetFormLoad()
         {
             this.ISGraphBtn = false;
-            this.btnEdit = new ZenroLor.SwilRibbonButton();
+            this.btnEdit = new ZenroLor.BrironexRibbonButton();
             // 
             // btnEdit
             // 
@@ -72,7 +72,7 @@ namespace Dravevo.Reports
             this.btnEdit.TextImageRelation = C1.Win.C1Ribbon.TextImageRelation.ImageBeforeText;
             this.btnEdit.Click += new System.EventHandler(this.btnEdit_Click);
 
-            this.btnSave = new ZenroLor.SwilRibbonButton();
+            this.btnSave = new ZenroLor.BrironexRibbonButton();
             // 
             // btnSave
             // 
@@ -87,8 +87,8 @@ namespace Dravevo.Reports
             this.btnSave.TextImageRelation = C1.Win.C1Ribbon.TextImageRelation.ImageBeforeText;
             this.btnSave.Click += new EventHandler(this.btnSave_Click);
 
-            this.rgb1 = new ZenroLor.SwilRibbonGroup("rgb1", "", false);
-            this.rgb2 = new ZenroLor.SwilRibbonGroup("rgb2", "", false);
+            this.rgb1 = new ZenroLor.BrironexRibbonGroup("rgb1", "", false);
+            this.rgb2 = new ZenroLor.BrironexRibbonGroup("rgb2", "", false);
 
             rtabHome.Groups.Add(rgb1);
             rtabHome.Groups.Add(rgb2);

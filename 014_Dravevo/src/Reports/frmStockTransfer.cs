@@ -128,13 +128,13 @@ namespace Dravevo.Reports
                                     // underlying DataRow with ID and FKSeriesID.
                                     DataRow dtRow = ((DataRowView)fdgRpt.Rows[fdgRpt.Row].DataSource).Row;
                                     // An ID of 0 means no source document, so no form is opened.
-                                    if (BrironexConvert.ToInt64(dtRow["ID"]) != 0)
+                                    if (SwilConvert.ToInt64(dtRow["ID"]) != 0)
                                     {
                                         try
                                         {
                                             // Any failure to open the transfer form is swallowed
                                             // so the report stays open.
-                                            UIFunctions.OpenFormFromMainPage("LTRN", BrironexConvert.ToInt64(dtRow["FKSeriesID"]), (BrironexConvert.ToInt64(dtRow["ID"])), 0, false);                                            
+                                            UIFunctions.OpenFormFromMainPage("LTRN", SwilConvert.ToInt64(dtRow["FKSeriesID"]), (SwilConvert.ToInt64(dtRow["ID"])), 0, false);                                            
                                         }
                                         catch
                                         {

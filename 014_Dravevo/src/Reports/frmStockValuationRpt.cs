@@ -19,9 +19,9 @@ namespace Dravevo.Reports
         #region Control Decleration
 
         private cboSeriesHost cboEntryNo1;
-        private SwilTextBoxHost txtEntryNoFrom;
-        private SwilTextBoxHost txtEntryNoUpto;
-        private SwilButtonHost btnReportGrouping;
+        private BrironexTextBoxHost txtEntryNoFrom;
+        private BrironexTextBoxHost txtEntryNoUpto;
+        private BrironexButtonHost btnReportGrouping;
         private System.ComponentModel.IContainer components;
 
         long SeriesID;
@@ -89,11 +89,11 @@ namespace Dravevo.Reports
 
             #region Initialize Controls
 
-            txtEntryNoFrom = new SwilTextBoxHost("txtEntryNoFrom", "From", 50, 50, true, 2);
-            txtEntryNoUpto = new SwilTextBoxHost("txtEntryNoUpto", "To", 50, 50, true, 3);
+            txtEntryNoFrom = new BrironexTextBoxHost("txtEntryNoFrom", "From", 50, 50, true, 2);
+            txtEntryNoUpto = new BrironexTextBoxHost("txtEntryNoUpto", "To", 50, 50, true, 3);
             cboEntryNo1 = new cboSeriesHost("cboEntryNo", "Entry No From", 50, 50, true);
 
-            btnReportGrouping = new SwilButtonHost();
+            btnReportGrouping = new BrironexButtonHost();
 
             #endregion
 

@@ -19,7 +19,7 @@ namespace Dravevo.Reports
         /// </summary>
         wsTaxWiseSTK objwsTaxWiseSTK;
         private Dravevo.Custom_Controls.cboSeriesHost Series;
-        private ZenroLor.SwilComboBoxHost RptType;
+        private ZenroLor.BrironexComboBoxHost RptType;
         private System.ComponentModel.IContainer components = null;
 
         public frmTaxWiseSTK()
@@ -45,7 +45,7 @@ namespace Dravevo.Reports
             // The series list is keyed by this transaction alias, and SetDropDown in SetForm
             // relies on it being set here first.
             Series.TranAlias = "CSTK";
-            RptType = (ZenroLor.SwilComboBoxHost)((C1.Win.C1Ribbon.C1Ribbon)this.rbnBase).SelectedTab.Groups["rgb1"].Items["ReportType"];
+            RptType = (ZenroLor.BrironexComboBoxHost)((C1.Win.C1Ribbon.C1Ribbon)this.rbnBase).SelectedTab.Groups["rgb1"].Items["ReportType"];
         }
         public override void SetForm()
         {

@@ -88,7 +88,7 @@ namespace Dravevo.Reports
             if (ProdID > 0 || SelectedID > 0)
                 base.SetViewData();
 
-            ((ZenroLor.SwilComboBox)this.cboProduct.Control.Controls[1]).ValueChange += new ZenroLor.SwilComboBox.MyEventHandlerOnValueChange(cboProduct_ValueChange);
+            ((ZenroLor.BrironexComboBox)this.cboProduct.Control.Controls[1]).ValueChange += new ZenroLor.BrironexComboBox.MyEventHandlerOnValueChange(cboProduct_ValueChange);
         }
 
         public override void SetForm()

@@ -32,18 +32,18 @@ namespace Dravevo.Reports
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmUserDefinedRptPrm));
-            this.btnProdFilter = new ZenroLor.SwilButton(this.components);
-            this.btnVendorFilter = new ZenroLor.SwilButton(this.components);
-            this.btnCustomerFilter = new ZenroLor.SwilButton(this.components);
-            this.btnSalesPerson = new ZenroLor.SwilButton(this.components);
-            this.gbDateRange = new ZenroLor.SwilGroupBox(this.components);
-            this.lblSaleFromDate = new ZenroLor.SwilLabel(this.components);
-            this.dtpFromDate = new ZenroLor.SwilDateTimePicker();
-            this.lblSaleToDate = new ZenroLor.SwilLabel(this.components);
-            this.dtpToDate = new ZenroLor.SwilDateTimePicker();
-            this.btnReferBy = new ZenroLor.SwilButton(this.components);
-            this.btnOK = new ZenroLor.SwilButton(this.components);
-            this.btnCancel = new ZenroLor.SwilButton(this.components);
+            this.btnProdFilter = new ZenroLor.BrironexButton(this.components);
+            this.btnVendorFilter = new ZenroLor.BrironexButton(this.components);
+            this.btnCustomerFilter = new ZenroLor.BrironexButton(this.components);
+            this.btnSalesPerson = new ZenroLor.BrironexButton(this.components);
+            this.gbDateRange = new ZenroLor.BrironexGroupBox(this.components);
+            this.lblSaleFromDate = new ZenroLor.BrironexLabel(this.components);
+            this.dtpFromDate = new ZenroLor.BrironexDateTimePicker();
+            this.lblSaleToDate = new ZenroLor.BrironexLabel(this.components);
+            this.dtpToDate = new ZenroLor.BrironexDateTimePicker();
+            this.btnReferBy = new ZenroLor.BrironexButton(this.components);
+            this.btnOK = new ZenroLor.BrironexButton(this.components);
+            this.btnCancel = new ZenroLor.BrironexButton(this.components);
             this.gbDateRange.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dtpFromDate)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dtpToDate)).BeginInit();
@@ -234,18 +234,18 @@ namespace Dravevo.Reports
 
         #endregion
 
-        public ZenroLor.SwilButton btnReferBy;
-        public ZenroLor.SwilButton btnProdFilter;
-        public ZenroLor.SwilButton btnSalesPerson;
-        public ZenroLor.SwilButton btnVendorFilter;
-        public ZenroLor.SwilButton btnCustomerFilter;
-        public ZenroLor.SwilDateTimePicker dtpFromDate;
-        public ZenroLor.SwilDateTimePicker dtpToDate;
-        public ZenroLor.SwilGroupBox gbDateRange;
-        private ZenroLor.SwilLabel lblSaleFromDate;
-        private ZenroLor.SwilLabel lblSaleToDate;
-        private ZenroLor.SwilButton btnOK;
-        private ZenroLor.SwilButton btnCancel;
+        public ZenroLor.BrironexButton btnReferBy;
+        public ZenroLor.BrironexButton btnProdFilter;
+        public ZenroLor.BrironexButton btnSalesPerson;
+        public ZenroLor.BrironexButton btnVendorFilter;
+        public ZenroLor.BrironexButton btnCustomerFilter;
+        public ZenroLor.BrironexDateTimePicker dtpFromDate;
+        public ZenroLor.BrironexDateTimePicker dtpToDate;
+        public ZenroLor.BrironexGroupBox gbDateRange;
+        private ZenroLor.BrironexLabel lblSaleFromDate;
+        private ZenroLor.BrironexLabel lblSaleToDate;
+        private ZenroLor.BrironexButton btnOK;
+        private ZenroLor.BrironexButton btnCancel;
         public bool ReturnValue;
     }
 }

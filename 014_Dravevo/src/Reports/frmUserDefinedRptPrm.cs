@@ -4,7 +4,7 @@ using GeneralClass;
 
 namespace Dravevo.Reports
 {
-    public partial class frmUserDefinedRptPrm : Dravevo.Custom_Controls.SwilForm
+    public partial class frmUserDefinedRptPrm : Dravevo.Custom_Controls.BrironexForm
     {
         /// <summary>
         /// These filters stay empty until the matching button is used. The report that opened the

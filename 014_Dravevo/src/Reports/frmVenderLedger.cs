@@ -287,8 +287,8 @@ namespace Dravevo.Reports
             base.PreViewData();
             // The dates are read from the pickers on every preview, so any edits made after a
             // drill-down are used.
-            FromDate = GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value);
-            ToDate = GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value);
+            FromDate = GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value);
+            ToDate = GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value);
 
             GetReportType();
             // The header is built from the dates just read, so it always matches the queried
@@ -311,12 +311,12 @@ namespace Dravevo.Reports
                 {
                     // The party and account IDs come from the selection handlers or the
                     // drill-down. Location 0 results from an empty location combo.
-                    dsReport = objRpt.wsGetCustomerLedger(FromDate, ToDate, strFilterParty, ReportType, chkAccTransactions.Checked, GeneralClass.BrironexConvert.ToInt64(cboLocation.SelectedValue), PartyID, AccountID);
+                    dsReport = objRpt.wsGetCustomerLedger(FromDate, ToDate, strFilterParty, ReportType, chkAccTransactions.Checked, GeneralClass.SwilConvert.ToInt64(cboLocation.SelectedValue), PartyID, AccountID);
                     IsValidDate = true;
                 }
                 else
                 {
-                    dsReport = objRpt.wsGetVendorLedger(FromDate, ToDate, strFilterParty, ReportType , chkAccTransactions.Checked, GeneralClass.BrironexConvert.ToInt64(cboLocation.SelectedValue), PartyID, AccountID);
+                    dsReport = objRpt.wsGetVendorLedger(FromDate, ToDate, strFilterParty, ReportType , chkAccTransactions.Checked, GeneralClass.SwilConvert.ToInt64(cboLocation.SelectedValue), PartyID, AccountID);
                     IsValidDate = true;
                 }
             }
@@ -520,14 +520,14 @@ namespace Dravevo.Reports
                         {
                             // Any failure while opening the document, such as a group row without
                             // these values, is swallowed and the double-click does nothing.
-                            try { UIGeneral.OpenFormFromMainPage(fdgRpt.Rows[fdgRpt.Row]["TranName"].ToString(), GeneralClass.BrironexConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["FKSalesInvSrID"]), GeneralClass.BrironexConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["FKSalesInvID"]), 0, false); }
+                            try { UIGeneral.OpenFormFromMainPage(fdgRpt.Rows[fdgRpt.Row]["TranName"].ToString(), GeneralClass.SwilConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["FKSalesInvSrID"]), GeneralClass.SwilConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["FKSalesInvID"]), 0, false); }
                             catch { }
                         }
                         else
                             if (dsReport.Tables[0].Columns.Contains("PKRcptID") && dsReport.Tables[0].Columns.Contains("FKSeriesID") && dsReport.Tables[0].Columns.Contains("STranName"))
                         {
 
-                            try { UIGeneral.OpenFormFromMainPage(fdgRpt.Rows[fdgRpt.Row]["STranName"].ToString(), GeneralClass.BrironexConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["FKSeriesID"]), GeneralClass.BrironexConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["PKRcptID"]), 0, false); }
+                            try { UIGeneral.OpenFormFromMainPage(fdgRpt.Rows[fdgRpt.Row]["STranName"].ToString(), GeneralClass.SwilConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["FKSeriesID"]), GeneralClass.SwilConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["PKRcptID"]), 0, false); }
                             catch { }
                         }
                     }
@@ -537,14 +537,14 @@ namespace Dravevo.Reports
                         // columns open the payment when its columns exist.
                         if (fdgRpt.Cols[fdgRpt.Col].Caption == "TranName" || fdgRpt.Cols[fdgRpt.Col].Caption == "VendorInvDate" || fdgRpt.Cols[fdgRpt.Col].Caption == "VendorInvNo" || fdgRpt.Cols[fdgRpt.Col].Caption == "PurchaseInvNo" || fdgRpt.Cols[fdgRpt.Col].Caption == "Vendor" || fdgRpt.Cols[fdgRpt.Col].Caption == "PurchaseInvDate" || fdgRpt.Cols[fdgRpt.Col].Caption == "NetAmt" || fdgRpt.Cols[fdgRpt.Col].Caption == "PaidAmt" || fdgRpt.Cols[fdgRpt.Col].Caption == "DueAmt")
                         {
-                            try { UIGeneral.OpenFormFromMainPage(fdgRpt.Rows[fdgRpt.Row]["TranName"].ToString(), GeneralClass.BrironexConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["FKPurchaseInvSrID"]), GeneralClass.BrironexConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["FKPurchaseInvID"]), 0, false); }
+                            try { UIGeneral.OpenFormFromMainPage(fdgRpt.Rows[fdgRpt.Row]["TranName"].ToString(), GeneralClass.SwilConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["FKPurchaseInvSrID"]), GeneralClass.SwilConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["FKPurchaseInvID"]), 0, false); }
                             catch { }
                         }
                         else
                             if (dsReport.Tables[0].Columns.Contains("PKPayID") && dsReport.Tables[0].Columns.Contains("FKSeriesID") && dsReport.Tables[0].Columns.Contains("PTranName"))
                         {
 
-                            try { UIGeneral.OpenFormFromMainPage(fdgRpt.Rows[fdgRpt.Row]["PTranName"].ToString(), GeneralClass.BrironexConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["FKSeriesID"]), GeneralClass.BrironexConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["PKPayID"]), 0, false); }
+                            try { UIGeneral.OpenFormFromMainPage(fdgRpt.Rows[fdgRpt.Row]["PTranName"].ToString(), GeneralClass.SwilConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["FKSeriesID"]), GeneralClass.SwilConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["PKPayID"]), 0, false); }
                             catch { }
                         }
                     }                  
@@ -559,7 +559,7 @@ namespace Dravevo.Reports
                         // The child is built with the parent's report type. Its SetFormLoad then
                         // moves it one level finer. The dates passed here are defaults that the
                         // blocks below may narrow.
-                        frmVenderLedger frmVLdg = new frmVenderLedger(RptName, true, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value), GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value), ReportType, chkAccTransactions.Checked);
+                        frmVenderLedger frmVLdg = new frmVenderLedger(RptName, true, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value), GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value), ReportType, chkAccTransactions.Checked);
                         // Clicking on an invoice-side column drills by invoice date. Any other
                         // column falls back to the receipt date when that column exists.
                         if (fdgRpt.Cols[fdgRpt.Col].Caption == "TranName" || fdgRpt.Cols[fdgRpt.Col].Caption == "SalesInvNo" || fdgRpt.Cols[fdgRpt.Col].Caption == "Customer" || fdgRpt.Cols[fdgRpt.Col].Caption == "SalesInvDate" || fdgRpt.Cols[fdgRpt.Col].Caption == "NetAmt" || fdgRpt.Cols[fdgRpt.Col].Caption == "ReceivedAmt" || fdgRpt.Cols[fdgRpt.Col].Caption == "DueAmt")
@@ -570,10 +570,10 @@ namespace Dravevo.Reports
                                 {
                                     // A row with a date narrows the child to that single day. The
                                     // block below may widen it to the month instead.
-                                    frmVLdg.FromDate = GeneralClass.BrironexConvert.ToDateTime(fdgRpt.Rows[fdgRpt.Row]["SalesInvDate"]);
-                                    frmVLdg.ToDate = GeneralClass.BrironexConvert.ToDateTime(fdgRpt.Rows[fdgRpt.Row]["SalesInvDate"]);
-                                    frmVLdg.FKAccountID = GeneralClass.BrironexConvert.ToInt64(cboAccount.SelectedValue);
-                                    frmVLdg.FKPartyID = GeneralClass.BrironexConvert.ToInt64(cboParty.SelectedValue);
+                                    frmVLdg.FromDate = GeneralClass.SwilConvert.ToDateTime(fdgRpt.Rows[fdgRpt.Row]["SalesInvDate"]);
+                                    frmVLdg.ToDate = GeneralClass.SwilConvert.ToDateTime(fdgRpt.Rows[fdgRpt.Row]["SalesInvDate"]);
+                                    frmVLdg.FKAccountID = GeneralClass.SwilConvert.ToInt64(cboAccount.SelectedValue);
+                                    frmVLdg.FKPartyID = GeneralClass.SwilConvert.ToInt64(cboParty.SelectedValue);
                                 }
                                 catch { }
                             }
@@ -582,10 +582,10 @@ namespace Dravevo.Reports
                         {
                             try
                             {
-                                frmVLdg.FromDate = GeneralClass.BrironexConvert.ToDateTime(fdgRpt.Rows[fdgRpt.Row]["ReceiptDate"]);
-                                frmVLdg.ToDate = GeneralClass.BrironexConvert.ToDateTime(fdgRpt.Rows[fdgRpt.Row]["ReceiptDate"]);
-                                frmVLdg.FKAccountID = GeneralClass.BrironexConvert.ToInt64(cboAccount.SelectedValue);
-                                frmVLdg.FKPartyID = GeneralClass.BrironexConvert.ToInt64(cboParty.SelectedValue);
+                                frmVLdg.FromDate = GeneralClass.SwilConvert.ToDateTime(fdgRpt.Rows[fdgRpt.Row]["ReceiptDate"]);
+                                frmVLdg.ToDate = GeneralClass.SwilConvert.ToDateTime(fdgRpt.Rows[fdgRpt.Row]["ReceiptDate"]);
+                                frmVLdg.FKAccountID = GeneralClass.SwilConvert.ToInt64(cboAccount.SelectedValue);
+                                frmVLdg.FKPartyID = GeneralClass.SwilConvert.ToInt64(cboParty.SelectedValue);
                             }
                             catch
                             {
@@ -603,10 +603,10 @@ namespace Dravevo.Reports
                                 {
                                     DateTime ToDt = default(DateTime);
                                     DateTime FrDt = default(DateTime);
-                                    ToDt = GeneralClass.BrironexConvert.ToDateTime(frmVLdg.ToDate);
-                                    FrDt = GeneralClass.BrironexConvert.ToDateTime(frmVLdg.FromDate);
-                                    frmVLdg.FKAccountID = GeneralClass.BrironexConvert.ToInt64(cboAccount.SelectedValue);
-                                    frmVLdg.FKPartyID = GeneralClass.BrironexConvert.ToInt64(cboParty.SelectedValue);
+                                    ToDt = GeneralClass.SwilConvert.ToDateTime(frmVLdg.ToDate);
+                                    FrDt = GeneralClass.SwilConvert.ToDateTime(frmVLdg.FromDate);
+                                    frmVLdg.FKAccountID = GeneralClass.SwilConvert.ToInt64(cboAccount.SelectedValue);
+                                    frmVLdg.FKPartyID = GeneralClass.SwilConvert.ToInt64(cboParty.SelectedValue);
                                     // Applies only when the parent range spans more than one
                                     // month. The child then gets the clicked row's month, clipped
                                     // to the parent range. For example, with a parent range of 15
@@ -619,15 +619,15 @@ namespace Dravevo.Reports
                                         // Only the month is compared, not the year. A row whose
                                         // month matches the end month goes to this branch, which
                                         // starts at the row date.
-                                        if (GeneralClass.BrironexConvert.ToDateTime(fdgRpt.Rows[fdgRpt.Row]["SalesInvDate"]).Month == ToDt.Month)
+                                        if (GeneralClass.SwilConvert.ToDateTime(fdgRpt.Rows[fdgRpt.Row]["SalesInvDate"]).Month == ToDt.Month)
                                         {
-                                            frmVLdg.FromDate = GeneralClass.BrironexConvert.ToDateTime(fdgRpt.Rows[fdgRpt.Row]["SalesInvDate"]);
+                                            frmVLdg.FromDate = GeneralClass.SwilConvert.ToDateTime(fdgRpt.Rows[fdgRpt.Row]["SalesInvDate"]);
                                             // This is one month after the row date, less a day.
                                             // For example, 5 Mar gives 4 Apr, which the next test
                                             // pulls back to the parent's end date when that is
                                             // earlier.
                                             frmVLdg.ToDate = frmVLdg.FromDate.AddMonths(1).AddDays(-1);
-                                            if (ToDt < GeneralClass.BrironexConvert.ToDateTime(frmVLdg.ToDate))
+                                            if (ToDt < GeneralClass.SwilConvert.ToDateTime(frmVLdg.ToDate))
                                             {
                                                 frmVLdg.ToDate = ToDt;
                                             }
@@ -639,11 +639,11 @@ namespace Dravevo.Reports
                                             // one, which gives the first of the month when
                                             // NoOfDays returns the month's length. For example, 31
                                             // Jan minus 31 days plus 1 is 1 Jan.
-                                            frmVLdg.ToDate = UIGeneral.LastDayofMonth(GeneralClass.BrironexConvert.ToDateTime(fdgRpt.Rows[fdgRpt.Row]["SalesInvDate"]));
+                                            frmVLdg.ToDate = UIGeneral.LastDayofMonth(GeneralClass.SwilConvert.ToDateTime(fdgRpt.Rows[fdgRpt.Row]["SalesInvDate"]));
                                             frmVLdg.FromDate = frmVLdg.ToDate.AddDays(-1 * UIGeneral.NoOfDays(frmVLdg.ToDate.Month, frmVLdg.ToDate.Year)).AddDays(1);
                                             // Never starts the child before the parent's own start
                                             // date.
-                                            if (FrDt > GeneralClass.BrironexConvert.ToDateTime(frmVLdg.FromDate))
+                                            if (FrDt > GeneralClass.SwilConvert.ToDateTime(frmVLdg.FromDate))
                                             {
                                                 frmVLdg.FromDate = FrDt;
                                             }
@@ -658,10 +658,10 @@ namespace Dravevo.Reports
                                 {
                                     // A Monthwise row opens a single whole month. For example, a
                                     // Month value of 1 Feb 2024 gives 1 Feb–29 Feb 2024.
-                                    frmVLdg.FromDate = GeneralClass.BrironexConvert.ToDateTime(fdgRpt.Rows[fdgRpt.Row]["Month"]);
+                                    frmVLdg.FromDate = GeneralClass.SwilConvert.ToDateTime(fdgRpt.Rows[fdgRpt.Row]["Month"]);
                                     frmVLdg.ToDate = frmVLdg.FromDate.AddMonths(1).AddDays(-1);
-                                    frmVLdg.FKAccountID = GeneralClass.BrironexConvert.ToInt64(cboAccount.SelectedValue);
-                                    frmVLdg.FKPartyID = GeneralClass.BrironexConvert.ToInt64(cboParty.SelectedValue);
+                                    frmVLdg.FKAccountID = GeneralClass.SwilConvert.ToInt64(cboAccount.SelectedValue);
+                                    frmVLdg.FKPartyID = GeneralClass.SwilConvert.ToInt64(cboParty.SelectedValue);
                                 }
                                 catch
                                 {
@@ -671,8 +671,8 @@ namespace Dravevo.Reports
                             {
                                 try
                                 {
-                                    frmVLdg.FKAccountID = GeneralClass.BrironexConvert.ToInt64(cboAccount.SelectedValue);
-                                    frmVLdg.FKPartyID = GeneralClass.BrironexConvert.ToInt64(cboParty.SelectedValue);
+                                    frmVLdg.FKAccountID = GeneralClass.SwilConvert.ToInt64(cboAccount.SelectedValue);
+                                    frmVLdg.FKPartyID = GeneralClass.SwilConvert.ToInt64(cboParty.SelectedValue);
                                 }
                                 catch
                                 {
@@ -685,28 +685,28 @@ namespace Dravevo.Reports
                             {
                                 DateTime ToDt = default(DateTime);
                                 DateTime FrDt = default(DateTime);
-                                ToDt = GeneralClass.BrironexConvert.ToDateTime(frmVLdg.ToDate);
-                                FrDt = GeneralClass.BrironexConvert.ToDateTime(frmVLdg.FromDate);
-                                frmVLdg.FKAccountID = GeneralClass.BrironexConvert.ToInt64(cboAccount.SelectedValue);
-                                frmVLdg.FKPartyID = GeneralClass.BrironexConvert.ToInt64(cboParty.SelectedValue);
+                                ToDt = GeneralClass.SwilConvert.ToDateTime(frmVLdg.ToDate);
+                                FrDt = GeneralClass.SwilConvert.ToDateTime(frmVLdg.FromDate);
+                                frmVLdg.FKAccountID = GeneralClass.SwilConvert.ToInt64(cboAccount.SelectedValue);
+                                frmVLdg.FKPartyID = GeneralClass.SwilConvert.ToInt64(cboParty.SelectedValue);
                                 // Same month clipping as above, based on the receipt date instead
                                 // of the invoice date.
                                 if (FrDt.Year == ToDt.Year && FrDt.Month != ToDt.Month || FrDt.Year != ToDt.Year)
                                 {
-                                    if (GeneralClass.BrironexConvert.ToDateTime(fdgRpt.Rows[fdgRpt.Row]["ReceiptDate"]).Month == ToDt.Month)
+                                    if (GeneralClass.SwilConvert.ToDateTime(fdgRpt.Rows[fdgRpt.Row]["ReceiptDate"]).Month == ToDt.Month)
                                     {
-                                        frmVLdg.FromDate = GeneralClass.BrironexConvert.ToDateTime(fdgRpt.Rows[fdgRpt.Row]["ReceiptDate"]);
+                                        frmVLdg.FromDate = GeneralClass.SwilConvert.ToDateTime(fdgRpt.Rows[fdgRpt.Row]["ReceiptDate"]);
                                         frmVLdg.ToDate = frmVLdg.FromDate.AddMonths(1).AddDays(-1);
-                                        if (ToDt < GeneralClass.BrironexConvert.ToDateTime(frmVLdg.ToDate))
+                                        if (ToDt < GeneralClass.SwilConvert.ToDateTime(frmVLdg.ToDate))
                                         {
                                             frmVLdg.ToDate = ToDt;
                                         }
                                     }
                                     else
                                     {
-                                        frmVLdg.ToDate = UIGeneral.LastDayofMonth(GeneralClass.BrironexConvert.ToDateTime(fdgRpt.Rows[fdgRpt.Row]["ReceiptDate"]));
+                                        frmVLdg.ToDate = UIGeneral.LastDayofMonth(GeneralClass.SwilConvert.ToDateTime(fdgRpt.Rows[fdgRpt.Row]["ReceiptDate"]));
                                         frmVLdg.FromDate = frmVLdg.ToDate.AddDays(-1 * UIGeneral.NoOfDays(frmVLdg.ToDate.Month, frmVLdg.ToDate.Year)).AddDays(1);
-                                        if (FrDt > GeneralClass.BrironexConvert.ToDateTime(frmVLdg.FromDate))
+                                        if (FrDt > GeneralClass.SwilConvert.ToDateTime(frmVLdg.FromDate))
                                         {
                                             frmVLdg.FromDate = FrDt;
                                         }
@@ -721,10 +721,10 @@ namespace Dravevo.Reports
                         {
                             try
                             {
-                                frmVLdg.FromDate = GeneralClass.BrironexConvert.ToDateTime(fdgRpt.Rows[fdgRpt.Row]["Month"]);
+                                frmVLdg.FromDate = GeneralClass.SwilConvert.ToDateTime(fdgRpt.Rows[fdgRpt.Row]["Month"]);
                                 frmVLdg.ToDate = frmVLdg.FromDate.AddMonths(1).AddDays(-1);
-                                frmVLdg.FKAccountID = GeneralClass.BrironexConvert.ToInt64(cboAccount.SelectedValue);
-                                frmVLdg.FKPartyID = GeneralClass.BrironexConvert.ToInt64(cboParty.SelectedValue);
+                                frmVLdg.FKAccountID = GeneralClass.SwilConvert.ToInt64(cboAccount.SelectedValue);
+                                frmVLdg.FKPartyID = GeneralClass.SwilConvert.ToInt64(cboParty.SelectedValue);
                             }
                             catch
                             {
@@ -734,8 +734,8 @@ namespace Dravevo.Reports
                         {
                             try
                             {
-                                frmVLdg.FKAccountID = GeneralClass.BrironexConvert.ToInt64(cboAccount.SelectedValue);
-                                frmVLdg.FKPartyID = GeneralClass.BrironexConvert.ToInt64(cboParty.SelectedValue);
+                                frmVLdg.FKAccountID = GeneralClass.SwilConvert.ToInt64(cboAccount.SelectedValue);
+                                frmVLdg.FKPartyID = GeneralClass.SwilConvert.ToInt64(cboParty.SelectedValue);
                             }
                             catch
                             {
@@ -746,7 +746,7 @@ namespace Dravevo.Reports
                         // even when the parent listed all customers.
                         if (dsReport.Tables[0].Columns.Contains("FKCustomerID"))
                         {
-                            try { frmVLdg.PartyID = GeneralClass.BrironexConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["FKCustomerID"]); }
+                            try { frmVLdg.PartyID = GeneralClass.SwilConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["FKCustomerID"]); }
                             catch { }
                         }
 
@@ -755,7 +755,7 @@ namespace Dravevo.Reports
                     }
                     else
                     {
-                        frmVenderLedger frmVLdg = new frmVenderLedger(RptName, true, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value), GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value), ReportType, chkAccTransactions.Checked);
+                        frmVenderLedger frmVLdg = new frmVenderLedger(RptName, true, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value), GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value), ReportType, chkAccTransactions.Checked);
                         // Vendor-side version of the drill-down above. It uses PurchaseInvDate and
                         // PayDate in place of SalesInvDate and ReceiptDate.
                         if (fdgRpt.Cols[fdgRpt.Col].Caption == "TranName" || fdgRpt.Cols[fdgRpt.Col].Caption == "VendorInvDate" || fdgRpt.Cols[fdgRpt.Col].Caption == "VendorInvNo" || fdgRpt.Cols[fdgRpt.Col].Caption == "PurchaseInvNo" || fdgRpt.Cols[fdgRpt.Col].Caption == "Vendor" || fdgRpt.Cols[fdgRpt.Col].Caption == "PurchaseInvDate" || fdgRpt.Cols[fdgRpt.Col].Caption == "NetAmt" || fdgRpt.Cols[fdgRpt.Col].Caption == "PaidAmt" || fdgRpt.Cols[fdgRpt.Col].Caption == "DueAmt")
@@ -764,10 +764,10 @@ namespace Dravevo.Reports
                             {
                                 try
                                 {
-                                    frmVLdg.FromDate = GeneralClass.BrironexConvert.ToDateTime(fdgRpt.Rows[fdgRpt.Row]["PurchaseInvDate"]);
-                                    frmVLdg.ToDate = GeneralClass.BrironexConvert.ToDateTime(fdgRpt.Rows[fdgRpt.Row]["PurchaseInvDate"]);
-                                    frmVLdg.FKAccountID = GeneralClass.BrironexConvert.ToInt64(cboAccount.SelectedValue);
-                                    frmVLdg.FKPartyID = GeneralClass.BrironexConvert.ToInt64(cboParty.SelectedValue);
+                                    frmVLdg.FromDate = GeneralClass.SwilConvert.ToDateTime(fdgRpt.Rows[fdgRpt.Row]["PurchaseInvDate"]);
+                                    frmVLdg.ToDate = GeneralClass.SwilConvert.ToDateTime(fdgRpt.Rows[fdgRpt.Row]["PurchaseInvDate"]);
+                                    frmVLdg.FKAccountID = GeneralClass.SwilConvert.ToInt64(cboAccount.SelectedValue);
+                                    frmVLdg.FKPartyID = GeneralClass.SwilConvert.ToInt64(cboParty.SelectedValue);
                                 }
                                 catch { }
                             }
@@ -776,10 +776,10 @@ namespace Dravevo.Reports
                         {
                             try
                             {
-                                frmVLdg.FromDate = GeneralClass.BrironexConvert.ToDateTime(fdgRpt.Rows[fdgRpt.Row]["PayDate"]);
-                                frmVLdg.ToDate = GeneralClass.BrironexConvert.ToDateTime(fdgRpt.Rows[fdgRpt.Row]["PayDate"]);
-                                frmVLdg.FKAccountID = GeneralClass.BrironexConvert.ToInt64(cboAccount.SelectedValue);
-                                frmVLdg.FKPartyID = GeneralClass.BrironexConvert.ToInt64(cboParty.SelectedValue);
+                                frmVLdg.FromDate = GeneralClass.SwilConvert.ToDateTime(fdgRpt.Rows[fdgRpt.Row]["PayDate"]);
+                                frmVLdg.ToDate = GeneralClass.SwilConvert.ToDateTime(fdgRpt.Rows[fdgRpt.Row]["PayDate"]);
+                                frmVLdg.FKAccountID = GeneralClass.SwilConvert.ToInt64(cboAccount.SelectedValue);
+                                frmVLdg.FKPartyID = GeneralClass.SwilConvert.ToInt64(cboParty.SelectedValue);
                             }
                             catch
                             {
@@ -794,29 +794,29 @@ namespace Dravevo.Reports
                                 {
                                     DateTime ToDt = default(DateTime);
                                     DateTime FrDt = default(DateTime);
-                                    ToDt = GeneralClass.BrironexConvert.ToDateTime(frmVLdg.ToDate);
-                                    FrDt = GeneralClass.BrironexConvert.ToDateTime(frmVLdg.FromDate);
-                                    frmVLdg.FKAccountID = GeneralClass.BrironexConvert.ToInt64(cboAccount.SelectedValue);
-                                    frmVLdg.FKPartyID = GeneralClass.BrironexConvert.ToInt64(cboParty.SelectedValue);
+                                    ToDt = GeneralClass.SwilConvert.ToDateTime(frmVLdg.ToDate);
+                                    FrDt = GeneralClass.SwilConvert.ToDateTime(frmVLdg.FromDate);
+                                    frmVLdg.FKAccountID = GeneralClass.SwilConvert.ToInt64(cboAccount.SelectedValue);
+                                    frmVLdg.FKPartyID = GeneralClass.SwilConvert.ToInt64(cboParty.SelectedValue);
                                     // Same month clipping as in the customer branch. For example,
                                     // with a parent range of 15 Jan–10 Mar, a row dated 20 Jan
                                     // gives 15 Jan–31 Jan.
                                     if (FrDt.Year == ToDt.Year && FrDt.Month != ToDt.Month || FrDt.Year != ToDt.Year)
                                     {
-                                        if (GeneralClass.BrironexConvert.ToDateTime(fdgRpt.Rows[fdgRpt.Row]["PurchaseInvDate"]).Month == ToDt.Month)
+                                        if (GeneralClass.SwilConvert.ToDateTime(fdgRpt.Rows[fdgRpt.Row]["PurchaseInvDate"]).Month == ToDt.Month)
                                         {
-                                            frmVLdg.FromDate = GeneralClass.BrironexConvert.ToDateTime(fdgRpt.Rows[fdgRpt.Row]["PurchaseInvDate"]);
+                                            frmVLdg.FromDate = GeneralClass.SwilConvert.ToDateTime(fdgRpt.Rows[fdgRpt.Row]["PurchaseInvDate"]);
                                             frmVLdg.ToDate = frmVLdg.FromDate.AddMonths(1).AddDays(-1);
-                                            if (ToDt < GeneralClass.BrironexConvert.ToDateTime(frmVLdg.ToDate))
+                                            if (ToDt < GeneralClass.SwilConvert.ToDateTime(frmVLdg.ToDate))
                                             {
                                                 frmVLdg.ToDate = ToDt;
                                             }
                                         }
                                         else
                                         {
-                                            frmVLdg.ToDate = UIGeneral.LastDayofMonth(GeneralClass.BrironexConvert.ToDateTime(fdgRpt.Rows[fdgRpt.Row]["PurchaseInvDate"]));
+                                            frmVLdg.ToDate = UIGeneral.LastDayofMonth(GeneralClass.SwilConvert.ToDateTime(fdgRpt.Rows[fdgRpt.Row]["PurchaseInvDate"]));
                                             frmVLdg.FromDate = frmVLdg.ToDate.AddDays(-1 * UIGeneral.NoOfDays(frmVLdg.ToDate.Month, frmVLdg.ToDate.Year)).AddDays(1);
-                                            if (FrDt > GeneralClass.BrironexConvert.ToDateTime(frmVLdg.FromDate))
+                                            if (FrDt > GeneralClass.SwilConvert.ToDateTime(frmVLdg.FromDate))
                                             {
                                                 frmVLdg.FromDate = FrDt;
                                             }
@@ -829,10 +829,10 @@ namespace Dravevo.Reports
                             {
                                 try
                                 {
-                                    frmVLdg.FromDate = GeneralClass.BrironexConvert.ToDateTime(fdgRpt.Rows[fdgRpt.Row]["Month"]);
+                                    frmVLdg.FromDate = GeneralClass.SwilConvert.ToDateTime(fdgRpt.Rows[fdgRpt.Row]["Month"]);
                                     frmVLdg.ToDate = frmVLdg.FromDate.AddMonths(1).AddDays(-1);
-                                    frmVLdg.FKAccountID = GeneralClass.BrironexConvert.ToInt64(cboAccount.SelectedValue);
-                                    frmVLdg.FKPartyID = GeneralClass.BrironexConvert.ToInt64(cboParty.SelectedValue);
+                                    frmVLdg.FKAccountID = GeneralClass.SwilConvert.ToInt64(cboAccount.SelectedValue);
+                                    frmVLdg.FKPartyID = GeneralClass.SwilConvert.ToInt64(cboParty.SelectedValue);
                                 }
                                 catch
                                 {
@@ -842,8 +842,8 @@ namespace Dravevo.Reports
                             {
                                 try
                                 {
-                                    frmVLdg.FKAccountID = GeneralClass.BrironexConvert.ToInt64(cboAccount.SelectedValue);
-                                    frmVLdg.FKPartyID = GeneralClass.BrironexConvert.ToInt64(cboParty.SelectedValue);
+                                    frmVLdg.FKAccountID = GeneralClass.SwilConvert.ToInt64(cboAccount.SelectedValue);
+                                    frmVLdg.FKPartyID = GeneralClass.SwilConvert.ToInt64(cboParty.SelectedValue);
                                 }
                                 catch
                                 {
@@ -856,26 +856,26 @@ namespace Dravevo.Reports
                             {
                                 DateTime ToDt = default(DateTime);
                                 DateTime FrDt = default(DateTime);
-                                ToDt = GeneralClass.BrironexConvert.ToDateTime(frmVLdg.ToDate);
-                                FrDt = GeneralClass.BrironexConvert.ToDateTime(frmVLdg.FromDate);
-                                frmVLdg.FKAccountID = GeneralClass.BrironexConvert.ToInt64(cboAccount.SelectedValue);
-                                frmVLdg.FKPartyID = GeneralClass.BrironexConvert.ToInt64(cboParty.SelectedValue);
+                                ToDt = GeneralClass.SwilConvert.ToDateTime(frmVLdg.ToDate);
+                                FrDt = GeneralClass.SwilConvert.ToDateTime(frmVLdg.FromDate);
+                                frmVLdg.FKAccountID = GeneralClass.SwilConvert.ToInt64(cboAccount.SelectedValue);
+                                frmVLdg.FKPartyID = GeneralClass.SwilConvert.ToInt64(cboParty.SelectedValue);
                                 if (FrDt.Year == ToDt.Year && FrDt.Month != ToDt.Month || FrDt.Year != ToDt.Year)
                                 {
-                                    if (GeneralClass.BrironexConvert.ToDateTime(fdgRpt.Rows[fdgRpt.Row]["PayDate"]).Month == ToDt.Month)
+                                    if (GeneralClass.SwilConvert.ToDateTime(fdgRpt.Rows[fdgRpt.Row]["PayDate"]).Month == ToDt.Month)
                                     {
-                                        frmVLdg.FromDate = GeneralClass.BrironexConvert.ToDateTime(fdgRpt.Rows[fdgRpt.Row]["PayDate"]);
+                                        frmVLdg.FromDate = GeneralClass.SwilConvert.ToDateTime(fdgRpt.Rows[fdgRpt.Row]["PayDate"]);
                                         frmVLdg.ToDate = frmVLdg.FromDate.AddMonths(1).AddDays(-1);
-                                        if (ToDt < GeneralClass.BrironexConvert.ToDateTime(frmVLdg.ToDate))
+                                        if (ToDt < GeneralClass.SwilConvert.ToDateTime(frmVLdg.ToDate))
                                         {
                                             frmVLdg.ToDate = ToDt;
                                         }
                                     }
                                     else
                                     {
-                                        frmVLdg.ToDate = UIGeneral.LastDayofMonth(GeneralClass.BrironexConvert.ToDateTime(fdgRpt.Rows[fdgRpt.Row]["PayDate"]));
+                                        frmVLdg.ToDate = UIGeneral.LastDayofMonth(GeneralClass.SwilConvert.ToDateTime(fdgRpt.Rows[fdgRpt.Row]["PayDate"]));
                                         frmVLdg.FromDate = frmVLdg.ToDate.AddDays(-1 * UIGeneral.NoOfDays(frmVLdg.ToDate.Month, frmVLdg.ToDate.Year)).AddDays(1);
-                                        if (FrDt > GeneralClass.BrironexConvert.ToDateTime(frmVLdg.FromDate))
+                                        if (FrDt > GeneralClass.SwilConvert.ToDateTime(frmVLdg.FromDate))
                                         {
                                             frmVLdg.FromDate = FrDt;
                                         }
@@ -890,10 +890,10 @@ namespace Dravevo.Reports
                         {
                             try
                             {
-                                frmVLdg.FromDate = GeneralClass.BrironexConvert.ToDateTime(fdgRpt.Rows[fdgRpt.Row]["Month"]);
+                                frmVLdg.FromDate = GeneralClass.SwilConvert.ToDateTime(fdgRpt.Rows[fdgRpt.Row]["Month"]);
                                 frmVLdg.ToDate = frmVLdg.FromDate.AddMonths(1).AddDays(-1);
-                                frmVLdg.FKAccountID = GeneralClass.BrironexConvert.ToInt64(cboAccount.SelectedValue);
-                                frmVLdg.FKPartyID = GeneralClass.BrironexConvert.ToInt64(cboParty.SelectedValue);
+                                frmVLdg.FKAccountID = GeneralClass.SwilConvert.ToInt64(cboAccount.SelectedValue);
+                                frmVLdg.FKPartyID = GeneralClass.SwilConvert.ToInt64(cboParty.SelectedValue);
                             }
                             catch
                             {
@@ -903,8 +903,8 @@ namespace Dravevo.Reports
                         {
                             try
                             {
-                                frmVLdg.FKAccountID = GeneralClass.BrironexConvert.ToInt64(cboAccount.SelectedValue);
-                                frmVLdg.FKPartyID = GeneralClass.BrironexConvert.ToInt64(cboParty.SelectedValue);
+                                frmVLdg.FKAccountID = GeneralClass.SwilConvert.ToInt64(cboAccount.SelectedValue);
+                                frmVLdg.FKPartyID = GeneralClass.SwilConvert.ToInt64(cboParty.SelectedValue);
                             }
                             catch
                             {
@@ -915,7 +915,7 @@ namespace Dravevo.Reports
                         // ViewData passes to the ledger query.
                         if (dsReport.Tables[0].Columns.Contains("FKVendorID"))
                         {
-                            try { frmVLdg.PartyID = GeneralClass.BrironexConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["FKVendorID"]); }
+                            try { frmVLdg.PartyID = GeneralClass.SwilConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["FKVendorID"]); }
                             catch { }
                         }
 
@@ -967,7 +967,7 @@ namespace Dravevo.Reports
                 }
                 else
                 {
-                    PartyID = GeneralClass.BrironexConvert.ToInt64(cboParty.SelectedValue);
+                    PartyID = GeneralClass.SwilConvert.ToInt64(cboParty.SelectedValue);
                     cboAccount.SelectedValue = null;
                     cboAccount.SelectedItem = null;
                     AccountID = 0;
@@ -989,7 +989,7 @@ namespace Dravevo.Reports
                 }
                 else
                 {
-                    AccountID = GeneralClass.BrironexConvert.ToInt64(cboAccount.SelectedValue);
+                    AccountID = GeneralClass.SwilConvert.ToInt64(cboAccount.SelectedValue);
                     cboParty.SelectedValue = null;
                     cboParty.SelectedItem = null;
                     strFilterParty = null;

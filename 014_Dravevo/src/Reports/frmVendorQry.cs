@@ -133,11 +133,11 @@ namespace Dravevo.Reports
             dgFinancialData.DataSource = null;
             dgTransaction.DataSource = null;
             dgProd.DataSource = null;
-            FromDate = GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value);
-            ToDate = GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value);
+            FromDate = GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value);
+            ToDate = GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value);
             // No vendor, or the "-1" entry, stops here and resets VendorID to 0. The date check
             // below is then skipped.
-            if (GeneralClass.BrironexConvert.ToInt64(cboVendor.SelectedValue) <= 0)
+            if (GeneralClass.SwilConvert.ToInt64(cboVendor.SelectedValue) <= 0)
             {
                 SystemClass.GlobalError.Show("SelVend");
                 VendorID = 0;
@@ -276,7 +276,7 @@ namespace Dravevo.Reports
                     // The grid's current row is moved as the loop runs, so after printing the
                     // cursor sits on the last row.
                     dgProd.Row = l;
-                    if (GeneralClass.BrironexConvert.ToBoolean(dgProd.Rows[dgProd.Row]["Select"]))
+                    if (GeneralClass.SwilConvert.ToBoolean(dgProd.Rows[dgProd.Row]["Select"]))
                     {
                         // Each ID is padded to 12 characters and the IDs are joined with commas.
                         // For example, IDs 57 and 1203 give "57          ,1203        " once the
@@ -374,8 +374,8 @@ namespace Dravevo.Reports
             {
                 // Converting to a short date string and back drops the time part, so the header
                 // shows dates only.
-                dsInv.Tables[0].Rows[0]["FromDate"] = GeneralClass.BrironexConvert.ToDateTime(GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).ToShortDateString());
-                dsInv.Tables[0].Rows[0]["ToDate"] = GeneralClass.BrironexConvert.ToDateTime(GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).ToShortDateString());
+                dsInv.Tables[0].Rows[0]["FromDate"] = GeneralClass.SwilConvert.ToDateTime(GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).ToShortDateString());
+                dsInv.Tables[0].Rows[0]["ToDate"] = GeneralClass.SwilConvert.ToDateTime(GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).ToShortDateString());
                 dsInv.Tables[0].Rows[0]["Vendor"] = cboVendor.SelectedItem;
                 objReport.c1Report1.Sections.Header.Fields["FromDateLbl"].Visible = true;
             }
@@ -389,7 +389,7 @@ namespace Dravevo.Reports
             // both 2000 to the left.
             for (int i = 0; i < dtColList.Rows.Count; i++)
             {
-                if (GeneralClass.BrironexConvert.ToBoolean(dtColList.Rows[i]["Visible"]) == false)
+                if (GeneralClass.SwilConvert.ToBoolean(dtColList.Rows[i]["Visible"]) == false)
                 {
                     if (objReport.c1Report1.Sections.Header.Fields.Contains(dtColList.Rows[i]["FieldName"].ToString() + "Lbl") == true)
                     {
@@ -542,10 +542,10 @@ namespace Dravevo.Reports
         {
             // The posting ID comes from the combo's FKPostingID column. A vendor without an
             // account yields 0 and gets the "not available" message.
-            PostingID = GeneralClass.BrironexConvert.ToInt64(cboVendor.Columns["FKPostingID"].Value);
+            PostingID = GeneralClass.SwilConvert.ToInt64(cboVendor.Columns["FKPostingID"].Value);
             if (PostingID > 0)
             {
-                Dravevo.Account.frmLedgerDisplay objLedge = new Dravevo.Account.frmLedgerDisplay(PostingID, cboVendor.Columns["Account"].Value.ToString(), GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Date, false, true, 0, "");
+                Dravevo.Account.frmLedgerDisplay objLedge = new Dravevo.Account.frmLedgerDisplay(PostingID, cboVendor.Columns["Account"].Value.ToString(), GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Date, false, true, 0, "");
                 objLedge.Show();
             }
             else
@@ -566,7 +566,7 @@ namespace Dravevo.Reports
         {
             // This uses the PostingID stored at the last combo commit, not a fresh read from the
             // combo.
-            OutStandingReport objfrm = new OutStandingReport(this.Tag, "Summary", "P", PostingID, GeneralClass.BrironexConvert.ToInt64(cboVendor.SelectedValue), GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Date, false, true, "", true, false, false, false, 0, false, ' ');
+            OutStandingReport objfrm = new OutStandingReport(this.Tag, "Summary", "P", PostingID, GeneralClass.SwilConvert.ToInt64(cboVendor.SelectedValue), GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Date, false, true, "", true, false, false, false, 0, false, ' ');
             objfrm.Show();
         }
         private void dgTransaction_CallDoubleClick(object sender, EventArgs e)
@@ -613,7 +613,7 @@ namespace Dravevo.Reports
                 {
                     if (dgProd.Rows.Count > 1)
                     {
-                        Boolean ChkSel = GeneralClass.BrironexConvert.ToBoolean(dgProd.Rows[1]["Select"]);
+                        Boolean ChkSel = GeneralClass.SwilConvert.ToBoolean(dgProd.Rows[1]["Select"]);
                         for (int l = 1; l < dgProd.Rows.Count; l++)
                         {
                             dgProd.Rows[l]["Select"] = !ChkSel;
@@ -631,7 +631,7 @@ namespace Dravevo.Reports
                         DataSet dsTemp = new DataSet();
                         for (int l = 0; l < dgProd.Rows.Count; l++)
                         {
-                            if (GeneralClass.BrironexConvert.ToBoolean(dgProd.Rows[l]["Select"]))
+                            if (GeneralClass.SwilConvert.ToBoolean(dgProd.Rows[l]["Select"]))
                             {
                                 lstrProduct = lstrProduct + "," + dgProd.Rows[l]["PKProdID"].ToString().PadRight(12, ' ');
                             }
@@ -687,10 +687,10 @@ namespace Dravevo.Reports
                 if (cboVendor.SelectedIndex != -1)
                 {
                     // A "-1" value is the combo's no-vendor entry. It clears both IDs.
-                    if (GeneralClass.BrironexConvert.ToString(cboVendor.SelectedValue) != "-1")
+                    if (GeneralClass.SwilConvert.ToString(cboVendor.SelectedValue) != "-1")
                     {
-                        VendorID = GeneralClass.BrironexConvert.ToInt64(cboVendor.SelectedValue);
-                        PostingID = GeneralClass.BrironexConvert.ToInt64(cboVendor.Columns["FKPostingID"].Value);
+                        VendorID = GeneralClass.SwilConvert.ToInt64(cboVendor.SelectedValue);
+                        PostingID = GeneralClass.SwilConvert.ToInt64(cboVendor.Columns["FKPostingID"].Value);
                     }
                     else
                     {

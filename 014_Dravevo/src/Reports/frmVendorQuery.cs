@@ -14,26 +14,26 @@ namespace Dravevo.Reports
 	public class frmVendorQuery : ReportBase.frmReportBase
 	{
         private string Transaction;
-        private SwilButtonHost btnLedger;
+        private BrironexButtonHost btnLedger;
         public long VendorID;
         public long PostingID;
         private wsVendorQuery objVendorQuery = new wsVendorQuery();
         DataSet dsProdQryPrint = new DataSet();
         DataSet dsVendor = new DataSet();
         public DataTable dtColList = new DataTable();
-        private SwilButtonHost btnOutstanding;
+        private BrironexButtonHost btnOutstanding;
         private Dravevo.Custom_Controls.cboVendorHost cboVendor;
-        private SwilRibbonGroup rgb2;
-        public SwilCheckBoxHost chkShowVirtual;
+        private BrironexRibbonGroup rgb2;
+        public BrironexCheckBoxHost chkShowVirtual;
         public DateTime FromDate, ToDate;
         private System.ComponentModel.IContainer components;
-        private SwilTabControl tabDetail;
+        private BrironexTabControl tabDetail;
         private System.Windows.Forms.TabPage tcpTransaction;
-        private SwilFlexGrid dgTransaction;
+        private BrironexFlexGrid dgTransaction;
         private System.Windows.Forms.TabPage tcpProductWise;
-        private SwilFlexGrid dgProd;
+        private BrironexFlexGrid dgProd;
         private System.Windows.Forms.TabPage tcbFinancialData;
-        private SwilFlexGrid dgFinancialData;
+        private BrironexFlexGrid dgFinancialData;
 		#region Constructor
 		public frmVendorQuery()
 		{
@@ -66,15 +66,15 @@ namespace Dravevo.Reports
             base.SetFormLoad();
             IsMultiTabPage = true;
             ISGraphBtn = false;
-            rgb2 = new SwilRibbonGroup("rgb2", "");
+            rgb2 = new BrironexRibbonGroup("rgb2", "");
 
-            btnLedger = new SwilButtonHost("btnLedger", "Ledger Account");
+            btnLedger = new BrironexButtonHost("btnLedger", "Ledger Account");
             btnLedger.Width = 100;
             btnLedger.Click += new System.EventHandler(btnLedger_Click);
             this.rtabHome.Groups.Insert(3, rgb2);
             this.rgb2.Items.Add(btnLedger);
 
-            btnOutstanding = new SwilButtonHost("btnOutstanding", "Outstanding");
+            btnOutstanding = new BrironexButtonHost("btnOutstanding", "Outstanding");
             btnOutstanding.Width = 100;
             btnOutstanding.Click += new System.EventHandler(btnOutstanding_Click); 
             this.rgb2.Items.Add(btnOutstanding);
@@ -90,7 +90,7 @@ namespace Dravevo.Reports
             dgTransaction.BackColor = Color.White;
             dgProd.BackColor = Color.White;
             dgFinancialData.BackColor = Color.White;
-            ((SwilComboBox)((Control)this.cboVendor.Control).Controls[1]).SelectionChangeCommit += new SwilComboBox.MyEventHandlerSelectedValueChanged(cboVendor_SelectionChangeCommitted);
+            ((BrironexComboBox)((Control)this.cboVendor.Control).Controls[1]).SelectionChangeCommit += new BrironexComboBox.MyEventHandlerSelectedValueChanged(cboVendor_SelectionChangeCommitted);
             this.cboVendor.SetDropDown();
 
             dgFinancialData.BackColor = Color.White;
@@ -667,13 +667,13 @@ namespace Dravevo.Reports
             this.components = new System.ComponentModel.Container();
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Text = "Vendor Query";
-            this.tabDetail = new ZenroLor.SwilTabControl(this.components);
+            this.tabDetail = new ZenroLor.BrironexTabControl(this.components);
             this.tcpTransaction = new System.Windows.Forms.TabPage();
-            this.dgTransaction = new ZenroLor.SwilFlexGrid();
+            this.dgTransaction = new ZenroLor.BrironexFlexGrid();
             this.tcpProductWise = new System.Windows.Forms.TabPage();
-            this.dgProd = new ZenroLor.SwilFlexGrid();
+            this.dgProd = new ZenroLor.BrironexFlexGrid();
             this.tcbFinancialData = new System.Windows.Forms.TabPage();
-            this.dgFinancialData = new ZenroLor.SwilFlexGrid();
+            this.dgFinancialData = new ZenroLor.BrironexFlexGrid();
             ((System.ComponentModel.ISupportInitialize)(this.rbnBase)).BeginInit();
             this.gbBase.SuspendLayout();
             this.tabDetail.SuspendLayout();
@@ -723,7 +723,7 @@ namespace Dravevo.Reports
             this.dgTransaction.Size = new System.Drawing.Size(990, 430);
             this.dgTransaction.TabIndex = 0;
             this.dgTransaction.Text = "c1TrueDBGrid1";
-            this.dgTransaction.CallDoubleClick += new ZenroLor.SwilFlexGrid.MyEventHandlerOnDoubliCkick(this.dgTransaction_CallDoubleClick);
+            this.dgTransaction.CallDoubleClick += new ZenroLor.BrironexFlexGrid.MyEventHandlerOnDoubliCkick(this.dgTransaction_CallDoubleClick);
             this.dgTransaction.MouseUp += new System.Windows.Forms.MouseEventHandler(this.dgTransaction_MouseUp);
             // 
             // tcpProductWise
@@ -767,7 +767,7 @@ namespace Dravevo.Reports
             this.dgFinancialData.Size = new System.Drawing.Size(990, 350);
             this.dgFinancialData.TabIndex = 2;
             this.dgFinancialData.Text = "c1TrueDBGrid1";
-            this.dgFinancialData.CallDoubleClick += new ZenroLor.SwilFlexGrid.MyEventHandlerOnDoubliCkick(this.dgFinancialData_CallDoubleClick);
+            this.dgFinancialData.CallDoubleClick += new ZenroLor.BrironexFlexGrid.MyEventHandlerOnDoubliCkick(this.dgFinancialData_CallDoubleClick);
             this.dgFinancialData.MouseUp += new System.Windows.Forms.MouseEventHandler(this.dgFinancialData_MouseUp);
             // 
             // frmVendorQuery

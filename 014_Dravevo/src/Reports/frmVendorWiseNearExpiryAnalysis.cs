@@ -33,19 +33,19 @@ namespace Dravevo.Reports
 
         #region Control Declaration
 
-        private SwilRibbonComboBox cboExpiryCheck;
-        private SwilTextBoxHost txtExpiring1;
-        private SwilTextBoxHost txtExpiring2;
-        private SwilTextBoxHost txtExpiring3;
-        private SwilTextBoxHost txtExpiring4;
-        private SwilRibbonLabel lblExpiring1;
-        private SwilRibbonLabel lblExpiring2;
-        private SwilRibbonLabel lblExpiring3;
-        private SwilRibbonLabel lblExpiring4;
-        private SwilRibbonLabel lblBlank1;
-        private SwilRibbonLabel lblBlank2;
-        private SwilRibbonLabel lblBlank3;
-        private SwilRibbonLabel lblBlank4;
+        private BrironexRibbonComboBox cboExpiryCheck;
+        private BrironexTextBoxHost txtExpiring1;
+        private BrironexTextBoxHost txtExpiring2;
+        private BrironexTextBoxHost txtExpiring3;
+        private BrironexTextBoxHost txtExpiring4;
+        private BrironexRibbonLabel lblExpiring1;
+        private BrironexRibbonLabel lblExpiring2;
+        private BrironexRibbonLabel lblExpiring3;
+        private BrironexRibbonLabel lblExpiring4;
+        private BrironexRibbonLabel lblBlank1;
+        private BrironexRibbonLabel lblBlank2;
+        private BrironexRibbonLabel lblBlank3;
+        private BrironexRibbonLabel lblBlank4;
         private System.ComponentModel.IContainer components;
 
         #endregion
@@ -127,9 +127,9 @@ namespace Dravevo.Reports
         {
             // These controls are created here rather than in InitializeComponent because the
             // report base supplies the ribbon groups they are added to.
-            chkIncludeChallan = new SwilCheckBoxHost("chkIncludeChallan", "Include Challan", 2);
-            chkShowNillQty = new SwilCheckBoxHost("chkShowNillQty", "Show Nill Qty Lots", 3);
-            cboExpiryCheck = new SwilRibbonComboBox("cboExpiryCheck", "Near Expiry From", 80, 70);
+            chkIncludeChallan = new BrironexCheckBoxHost("chkIncludeChallan", "Include Challan", 2);
+            chkShowNillQty = new BrironexCheckBoxHost("chkShowNillQty", "Show Nill Qty Lots", 3);
+            cboExpiryCheck = new BrironexRibbonComboBox("cboExpiryCheck", "Near Expiry From", 80, 70);
 
             rgb5.Items.Add(chkIncludeChallan);
             rgb5.Items.Add(chkShowNillQty);
@@ -137,21 +137,21 @@ namespace Dravevo.Reports
             rgb5.Visible = true;
 
 
-            txtExpiring1 = new SwilTextBoxHost("txtExpiring1", "Expiring From", 80, 40, true, 5);
-            txtExpiring2 = new SwilTextBoxHost("txtExpiring2", "Expiring From", 80, 40, true, 6);
-            txtExpiring3 = new SwilTextBoxHost("txtExpiring3", "Expiring From", 80, 40, true, 7);
-            txtExpiring4 = new SwilTextBoxHost("txtExpiring4", "Expiring From", 80, 40, true, 8);
+            txtExpiring1 = new BrironexTextBoxHost("txtExpiring1", "Expiring From", 80, 40, true, 5);
+            txtExpiring2 = new BrironexTextBoxHost("txtExpiring2", "Expiring From", 80, 40, true, 6);
+            txtExpiring3 = new BrironexTextBoxHost("txtExpiring3", "Expiring From", 80, 40, true, 7);
+            txtExpiring4 = new BrironexTextBoxHost("txtExpiring4", "Expiring From", 80, 40, true, 8);
 
-            lblExpiring1 = new SwilRibbonLabel("lblExpiring1", "Days");
-            lblExpiring2 = new SwilRibbonLabel("lblExpiring2", "Days");
-            lblExpiring3 = new SwilRibbonLabel("lblExpiring3", "Days");
-            lblExpiring4 = new SwilRibbonLabel("lblExpiring4", "Days");
+            lblExpiring1 = new BrironexRibbonLabel("lblExpiring1", "Days");
+            lblExpiring2 = new BrironexRibbonLabel("lblExpiring2", "Days");
+            lblExpiring3 = new BrironexRibbonLabel("lblExpiring3", "Days");
+            lblExpiring4 = new BrironexRibbonLabel("lblExpiring4", "Days");
 
 
-            lblBlank1 = new SwilRibbonLabel();
-            lblBlank2 = new SwilRibbonLabel();
-            lblBlank3 = new SwilRibbonLabel();
-            lblBlank4 = new SwilRibbonLabel();
+            lblBlank1 = new BrironexRibbonLabel();
+            lblBlank2 = new BrironexRibbonLabel();
+            lblBlank3 = new BrironexRibbonLabel();
+            lblBlank4 = new BrironexRibbonLabel();
 
 
             cboExpiryCheck.ChangeCommitted += new EventHandler(cboExpiryCheck_ChangeCommitted);

@@ -23,11 +23,11 @@ namespace Dravevo.Reports
         private System.ComponentModel.IContainer components;
         private VelveMex.DataSets.dsVoucherList dslist;
         private Dravevo.Custom_Controls.btnTransactionFilterHost btnFilterTransaction;
-        private ZenroLor.SwilRibbonButton btnOpenTransaction;
-        private ZenroLor.SwilRibbonButton btnEdit;
-        private ZenroLor.SwilRibbonButton btnPost;
-        public ZenroLor.SwilRibbonGroup rgbPost;
-        public ZenroLor.SwilRibbonGroup rgbEdit;
+        private ZenroLor.BrironexRibbonButton btnOpenTransaction;
+        private ZenroLor.BrironexRibbonButton btnEdit;
+        private ZenroLor.BrironexRibbonButton btnPost;
+        public ZenroLor.BrironexRibbonGroup rgbPost;
+        public ZenroLor.BrironexRibbonGroup rgbEdit;
 
         protected override void Dispose(bool disposing)
         {
@@ -77,19 +77,19 @@ namespace Dravevo.Reports
             this.IsRemoveRow = false;
             this.tsbPrintTemplate.Visible = false;
 
-            this.btnEdit = new SwilRibbonButton("btnEdit", "Edit", "Alt+E", "Edit (<i><u>Alt+E</u></i>)", C1.Win.C1Ribbon.TextImageRelation.ImageBeforeText);
+            this.btnEdit = new BrironexRibbonButton("btnEdit", "Edit", "Alt+E", "Edit (<i><u>Alt+E</u></i>)", C1.Win.C1Ribbon.TextImageRelation.ImageBeforeText);
             this.btnEdit.LargeImage = Retail_Graph.Properties.Resources.EntryWiselist;
             this.btnEdit.SmallImage = Retail_Graph.Properties.Resources.EntryWiselist;
-            this.btnPost = new SwilRibbonButton("btnPost", "Post", "Alt+S", "Post (<i><u>Alt+S</u></i>)", C1.Win.C1Ribbon.TextImageRelation.ImageBeforeText);
+            this.btnPost = new BrironexRibbonButton("btnPost", "Post", "Alt+S", "Post (<i><u>Alt+S</u></i>)", C1.Win.C1Ribbon.TextImageRelation.ImageBeforeText);
             this.btnPost.AllowSelection = true;
             this.btnPost.FontPadding = C1.Win.C1Ribbon.FontPadding.Normal;
             this.btnPost.LargeImage = Retail_Graph.Properties.Resources.Save1;
             this.btnPost.SmallImage = Retail_Graph.Properties.Resources.Save1;
-            this.btnOpenTransaction = new SwilRibbonButton("btnOpenTransaction", "Open Transaction", "Alt+N", "Open Transaction (<i><u>Alt+N</u></i>)", C1.Win.C1Ribbon.TextImageRelation.ImageBeforeText);
+            this.btnOpenTransaction = new BrironexRibbonButton("btnOpenTransaction", "Open Transaction", "Alt+N", "Open Transaction (<i><u>Alt+N</u></i>)", C1.Win.C1Ribbon.TextImageRelation.ImageBeforeText);
             this.btnOpenTransaction.LargeImage = Retail_Graph.Properties.Resources.New21;
             this.btnOpenTransaction.SmallImage = Retail_Graph.Properties.Resources.New21;
             
-            rgbPost = new SwilRibbonGroup();
+            rgbPost = new BrironexRibbonGroup();
             rgbPost.Name = "rgbPost";
             // Insert positions 2 and 3 assume the selected tab already has at least two groups, or
             // three by the time rgbEdit is added. rgbPost must be inserted first so that index 3
@@ -98,7 +98,7 @@ namespace Dravevo.Reports
 
             this.rbnBase.SelectedTab.Groups["rgbPost"].Items.Add(this.btnPost);
 
-            rgbEdit = new SwilRibbonGroup();
+            rgbEdit = new BrironexRibbonGroup();
             rgbEdit.Name = "rgbEdit";
             this.rbnBase.SelectedTab.Groups.Insert(3, rgbEdit);
 

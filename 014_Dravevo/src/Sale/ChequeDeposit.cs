@@ -65,7 +65,7 @@ namespace Dravevo.Sale
             objwsBase = objChequeDeposit;
             #endregion
             this.SuspendLayout();
-            bsBase = new SwilBindingSource();
+            bsBase = new BrironexBindingSource();
             bsBase.DataSource = dsPurchase.Transaction;
             ucHeader = new ucReceipt(3, 10, TranType, TranAlias, base.Tag, dsPurchase, false, false, 0, "");
             ucDetail = new User_Controls.ucReceiptDetail((3),( 10), TranType, TranAlias, base.Tag, dsPurchase, dsPurchase.Detail);

@@ -20,10 +20,10 @@ namespace Dravevo.Sale
         #region Variable Declaration
         private dsPurchase dsInvoice;
         private wsChequeDishonoured objwsChequeDishonoured = new wsChequeDishonoured();
-        private SwilRadioButton optReturn;
-        private SwilRadioButton optDeposit;
-        private SwilRadioButton optPDCReceipt;
-        private SwilGroupBox gbReceipt;
+        private BrironexRadioButton optReturn;
+        private BrironexRadioButton optDeposit;
+        private BrironexRadioButton optPDCReceipt;
+        private BrironexGroupBox gbReceipt;
         #endregion
 
         #region Constructor
@@ -69,11 +69,11 @@ namespace Dravevo.Sale
             this.ucDetail = new ucReceiptDetail(3, 10, this.TranType, this.TranAlias, this.Tag, this.dsInvoice, this.dsInvoice.Detail);
 
             // The three radio buttons share this group box, so only one can be checked at a time.
-            this.gbReceipt = new SwilGroupBox(components, 6, 75, 500, 32, "", "gbReceipt", 25, true);
+            this.gbReceipt = new BrironexGroupBox(components, 6, 75, 500, 32, "", "gbReceipt", 25, true);
 
-            this.optReturn = new SwilRadioButton(components, 5, 10, 150, 20, "Return To Party", "optReturn", 0, true, false);
-            this.optDeposit = new SwilRadioButton(components, 165, 10, 130, 20, "Present Again", "optDeposit", 0, true, false);
-            this.optPDCReceipt = new SwilRadioButton(components, 310, 10, 180, 20, "Keep As PDC Cheque", "optPDCReceipt", 0, true, false);
+            this.optReturn = new BrironexRadioButton(components, 5, 10, 150, 20, "Return To Party", "optReturn", 0, true, false);
+            this.optDeposit = new BrironexRadioButton(components, 165, 10, 130, 20, "Present Again", "optDeposit", 0, true, false);
+            this.optPDCReceipt = new BrironexRadioButton(components, 310, 10, 180, 20, "Keep As PDC Cheque", "optPDCReceipt", 0, true, false);
             #endregion
 
             #region Add Controls

@@ -16,25 +16,25 @@ namespace Dravevo.Sale
     public class CounterSales : Dravevo.Sale.SalesInvoice
     {
         #region Variables and Controls
-        private SwilRibbonButton rbtnShowAll;
-        private SwilRibbonButton rbtnCreateInvoice;
-        private SwilLabel lblTotal;
+        private BrironexRibbonButton rbtnShowAll;
+        private BrironexRibbonButton rbtnCreateInvoice;
+        private BrironexLabel lblTotal;
 
-        private SwilGroupBox gbPaymentMode;
-        private SwilCheckBox chkCheque;
-        private SwilCheckBox chkCreditCard;
-        private SwilTextBox txtChequeAmt;
-        private SwilTextBox txtCreditCardAmt;
-        private SwilLabel lblChequeNo;
-        private SwilLabel lblCreditCardNo;
-        private SwilTextBox txtChequeNo;
-        private SwilTextBox txtCreditCardNo;
-        private SwilLabel lblChequeDate;
-        private SwilLabel lblCreditCardExpiryDate;
-        private SwilDateTimePicker dtpChequeDate;
-        private SwilDateTimePicker dtpCreditCardExpiryDate;
-        private SwilLabel lblChequeBank;
-        private SwilLabel lblCreditCardType;
+        private BrironexGroupBox gbPaymentMode;
+        private BrironexCheckBox chkCheque;
+        private BrironexCheckBox chkCreditCard;
+        private BrironexTextBox txtChequeAmt;
+        private BrironexTextBox txtCreditCardAmt;
+        private BrironexLabel lblChequeNo;
+        private BrironexLabel lblCreditCardNo;
+        private BrironexTextBox txtChequeNo;
+        private BrironexTextBox txtCreditCardNo;
+        private BrironexLabel lblChequeDate;
+        private BrironexLabel lblCreditCardExpiryDate;
+        private BrironexDateTimePicker dtpChequeDate;
+        private BrironexDateTimePicker dtpCreditCardExpiryDate;
+        private BrironexLabel lblChequeBank;
+        private BrironexLabel lblCreditCardType;
         private cboBank cboChequeBank;
         private cboCrCardBank cboCreditCardType;
         
@@ -110,16 +110,16 @@ namespace Dravevo.Sale
             // two changes must stay in step.
             ucHeader.Height -= 40;
             gbHeader.Height -= 35;
-            ucHeader.cboSeries.ValueChange += new SwilComboBox.MyEventHandlerOnValueChange(cboSeries_ValueChange);
+            ucHeader.cboSeries.ValueChange += new BrironexComboBox.MyEventHandlerOnValueChange(cboSeries_ValueChange);
             //=> Detail Changes
-            ucDetail.dgInvDtl.AfterColumnUpdate += new SwilTrueDbGridNew.MyEventHandlerOnAfterColUpdate(dgInvDtl_AfterColumnUpdate);
+            ucDetail.dgInvDtl.AfterColumnUpdate += new BrironexTrueDbGridNew.MyEventHandlerOnAfterColUpdate(dgInvDtl_AfterColumnUpdate);
             ucDetail.dgInvDtl.HeadClick += new C1.Win.C1TrueDBGrid.ColEventHandler(dgInvDtl_HeadClick);
             gbDetail.Location = new System.Drawing.Point(gbDetail.Location.X, gbDetail.Location.Y - 40);
             ucDetail.Location = new System.Drawing.Point(ucDetail.Location.X, ucDetail.Location.Y - 40);
             gbDetail.Height -= 25;
             ucDetail.Height -= 25;
             // lblTotal
-            lblTotal = new SwilLabel(components, 5, 95, 350, 18, "Total Amount of Selected Items : 0.0", "lblTotal");
+            lblTotal = new BrironexLabel(components, 5, 95, 350, 18, "Total Amount of Selected Items : 0.0", "lblTotal");
             ucFooter.Controls.Add(this.lblTotal);
             // FooterChanges
             ucFooter.lblRoundOff.Location = new System.Drawing.Point(450, 95);
@@ -131,31 +131,31 @@ namespace Dravevo.Sale
             gbFooter.Height += 67;
             ucFooter.Height += 67;
             // gbPaymentMode
-            gbPaymentMode = new SwilGroupBox(components, 5, 5, 1000, 85, "Payment Mode", "gbPaymentMode", 4);
+            gbPaymentMode = new BrironexGroupBox(components, 5, 5, 1000, 85, "Payment Mode", "gbPaymentMode", 4);
             ucFooter.Controls.Add(gbPaymentMode);
             
-            chkCheque = new SwilCheckBox(5, 20, 23, 18, "chkCheque", "Cheque", 5);
+            chkCheque = new BrironexCheckBox(5, 20, 23, 18, "chkCheque", "Cheque", 5);
             chkCheque.CheckedChanged += new EventHandler(chkCheque_CheckedChanged);
-            chkCreditCard = new SwilCheckBox(5, 50, 23, 18, "chkCreditCard", "Card", 10);
+            chkCreditCard = new BrironexCheckBox(5, 50, 23, 18, "chkCreditCard", "Card", 10);
             chkCreditCard.CheckedChanged += new EventHandler(chkCreditCard_CheckedChanged);
-            txtChequeAmt = new SwilTextBox(120, 20, 80, 18, "txtChequeAmt", 6);
+            txtChequeAmt = new BrironexTextBox(120, 20, 80, 18, "txtChequeAmt", 6);
             txtChequeAmt.Enabled = false;
-            txtCreditCardAmt = new SwilTextBox(120, 50, 80, 18, "txtCreditCardAmt", 11);
+            txtCreditCardAmt = new BrironexTextBox(120, 50, 80, 18, "txtCreditCardAmt", 11);
             txtCreditCardAmt.Enabled = false;
-            lblChequeNo = new SwilLabel(components, 210, 20, 114, 18, "Cheque No.", "lblChequeNo");
-            lblCreditCardNo = new SwilLabel(components, 210, 50, 114, 18, "Card No.", "lblCreditCardNo");
-            txtChequeNo = new SwilTextBox(335, 20, 80, 18, "txtChequeNo", 7, false);
+            lblChequeNo = new BrironexLabel(components, 210, 20, 114, 18, "Cheque No.", "lblChequeNo");
+            lblCreditCardNo = new BrironexLabel(components, 210, 50, 114, 18, "Card No.", "lblCreditCardNo");
+            txtChequeNo = new BrironexTextBox(335, 20, 80, 18, "txtChequeNo", 7, false);
             txtChequeNo.Enabled = false;
-            txtCreditCardNo = new SwilTextBox(335, 50, 80, 18, "txtCreditCardNo", 12, false);
+            txtCreditCardNo = new BrironexTextBox(335, 50, 80, 18, "txtCreditCardNo", 12, false);
             txtCreditCardNo.Enabled = false;
-            lblChequeDate = new SwilLabel(components, 425, 20, 75, 18, "Date", "lblChequeDate");
-            lblCreditCardExpiryDate = new SwilLabel(components, 425, 50, 88, 18, "Expiry Date", "lblCreditCardExpiryDate");
-            dtpChequeDate = new SwilDateTimePicker(525, 20, 100, 18, "dtpChequeDate", 8);
+            lblChequeDate = new BrironexLabel(components, 425, 20, 75, 18, "Date", "lblChequeDate");
+            lblCreditCardExpiryDate = new BrironexLabel(components, 425, 50, 88, 18, "Expiry Date", "lblCreditCardExpiryDate");
+            dtpChequeDate = new BrironexDateTimePicker(525, 20, 100, 18, "dtpChequeDate", 8);
             dtpChequeDate.Enabled = false;
-            dtpCreditCardExpiryDate = new SwilDateTimePicker(525, 50, 100, 18, "dtpCreditCardExpiryDate", 13);
+            dtpCreditCardExpiryDate = new BrironexDateTimePicker(525, 50, 100, 18, "dtpCreditCardExpiryDate", 13);
             dtpCreditCardExpiryDate.Enabled = false;
-            lblChequeBank = new SwilLabel(components, 635, 20, 45, 18, "Bank", "lblChequeBank");
-            lblCreditCardType = new SwilLabel(components, 635, 50, 45, 18, "Type", "lblCreditCardType");
+            lblChequeBank = new BrironexLabel(components, 635, 20, 45, 18, "Bank", "lblChequeBank");
+            lblCreditCardType = new BrironexLabel(components, 635, 50, 45, 18, "Type", "lblCreditCardType");
             cboChequeBank = new cboBank(700, 20, 275, 18, "cboChequeBank", 9);
             cboChequeBank.Enabled = false;
             cboCreditCardType = new cboCrCardBank();
@@ -268,11 +268,11 @@ namespace Dravevo.Sale
             // Editable
             gbPaymentMode.Enabled = General.gblboolEditSalesPayMode;
             #region Ribbon Initialization
-            rbtnShowAll = new SwilRibbonButton("rbtnShowAll", "Show All", "Ctrl+Alt+H", "Show All(<i><u>Ctrl+Alt+H</i></u>)", C1.Win.C1Ribbon.TextImageRelation.ImageBeforeText);
+            rbtnShowAll = new BrironexRibbonButton("rbtnShowAll", "Show All", "Ctrl+Alt+H", "Show All(<i><u>Ctrl+Alt+H</i></u>)", C1.Win.C1Ribbon.TextImageRelation.ImageBeforeText);
             rbtnShowAll.SmallImage = Dravevo.Properties.Resources.Ctrl_Alt_H;
             rbtnShowAll.Click += new EventHandler(rbtnShowAll_Click);
 
-            rbtnCreateInvoice = new SwilRibbonButton("rbtnCreateInvoice", "Create Invoice", "Ctrl+Alt+I", "Create Invoice(<i><u>Ctrl+Alt+I</i></u>)", C1.Win.C1Ribbon.TextImageRelation.ImageBeforeText);
+            rbtnCreateInvoice = new BrironexRibbonButton("rbtnCreateInvoice", "Create Invoice", "Ctrl+Alt+I", "Create Invoice(<i><u>Ctrl+Alt+I</i></u>)", C1.Win.C1Ribbon.TextImageRelation.ImageBeforeText);
             rbtnCreateInvoice.SmallImage = Dravevo.Properties.Resources.Ctrl_Alt_I_16_;
             rbtnCreateInvoice.Click += new EventHandler(rbtnCreateInvoice_Click);
             rgbDetails.Items.Add(this.rbtnShowAll);

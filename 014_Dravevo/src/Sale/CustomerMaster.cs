@@ -226,50 +226,50 @@ namespace Dravevo.Sale
 
             if (e.Column.DataColumn.DataField == "Station")
             {
-                if (BrironexConvert.ToString(dgName.Columns["Station"].Value) != "")
-                    drCust.FKStationID = BrironexConvert.ToInt64(((DataSet)ddStation.DataSource).Tables[0].Rows[ddStation.Row]["PKID"]);
+                if (SwilConvert.ToString(dgName.Columns["Station"].Value) != "")
+                    drCust.FKStationID = SwilConvert.ToInt64(((DataSet)ddStation.DataSource).Tables[0].Rows[ddStation.Row]["PKID"]);
                 else
                     drCust.FKStationID = 0;
             }
             else if (e.Column.DataColumn.DataField == "Locality")
             {
-                if (BrironexConvert.ToString(dgName.Columns["Locality"].Value) != "")
-                    drCust.FKLocalityID = BrironexConvert.ToInt64(((DataSet)ddLocality.DataSource).Tables[0].Rows[ddLocality.Row]["PKID"]);
+                if (SwilConvert.ToString(dgName.Columns["Locality"].Value) != "")
+                    drCust.FKLocalityID = SwilConvert.ToInt64(((DataSet)ddLocality.DataSource).Tables[0].Rows[ddLocality.Row]["PKID"]);
                 else
                     drCust.FKLocalityID = 0;
             }
             else if (e.Column.DataColumn.DataField == "Bank")
             {
-                if (BrironexConvert.ToString(dgName.Columns["Bank"].Value) != "")
-                    drCust.FKBankID = BrironexConvert.ToInt64(((DataSet)ddBank.DataSource).Tables[0].Rows[ddBank.Row]["PKID"]);
+                if (SwilConvert.ToString(dgName.Columns["Bank"].Value) != "")
+                    drCust.FKBankID = SwilConvert.ToInt64(((DataSet)ddBank.DataSource).Tables[0].Rows[ddBank.Row]["PKID"]);
                 else
                     drCust.FKBankID = 0;
             }
             else if (e.Column.DataColumn.DataField == "Carrier")
             {
-                if (BrironexConvert.ToString(dgName.Columns["Carrier"].Value) != "")
-                    drCust.FKCarrierID = BrironexConvert.ToInt64(((DataSet)ddCarrier.DataSource).Tables[0].Rows[ddCarrier.Row]["PKID"]);
+                if (SwilConvert.ToString(dgName.Columns["Carrier"].Value) != "")
+                    drCust.FKCarrierID = SwilConvert.ToInt64(((DataSet)ddCarrier.DataSource).Tables[0].Rows[ddCarrier.Row]["PKID"]);
                 else
                     drCust.FKCarrierID = 0;
             }
             else if (e.Column.DataColumn.DataField == "PaymentModeDesc")
             {
-                drCust.PaymentMode = BrironexConvert.ToChar(((DataTable)ddPaymentMode.DataSource).Rows[ddPaymentMode.Row]["PaymentType"]);
+                drCust.PaymentMode = SwilConvert.ToChar(((DataTable)ddPaymentMode.DataSource).Rows[ddPaymentMode.Row]["PaymentType"]);
             }
 
             // for ReferBy ... and Refer By PriceDisc...//
             else if (e.Column.DataColumn.DataField == "ReferBy")
             {
-                if (BrironexConvert.ToString(dgName.Columns["ReferBy"].Value) != "")
-                    drCust.FKReferByID = BrironexConvert.ToInt64(((DataSet)ddReferBy.DataSource).Tables[0].Rows[ddReferBy.Row]["PKID"]);
+                if (SwilConvert.ToString(dgName.Columns["ReferBy"].Value) != "")
+                    drCust.FKReferByID = SwilConvert.ToInt64(((DataSet)ddReferBy.DataSource).Tables[0].Rows[ddReferBy.Row]["PKID"]);
 
                 else
                     drCust.FKReferByID = 0;
             }
             else if (e.Column.DataColumn.DataField == "ReferByPD")
             {
-                if (BrironexConvert.ToString(dgName.Columns["ReferByPD"].Value) != "")
-                    drCust.FKReferByIDPD = BrironexConvert.ToInt64(((DataSet)ddPriceDiscRef.DataSource).Tables[0].Rows[ddPriceDiscRef.Row]["PKID"]);
+                if (SwilConvert.ToString(dgName.Columns["ReferByPD"].Value) != "")
+                    drCust.FKReferByIDPD = SwilConvert.ToInt64(((DataSet)ddPriceDiscRef.DataSource).Tables[0].Rows[ddPriceDiscRef.Row]["PKID"]);
 
                 else
                     drCust.FKReferByIDPD = 0;
@@ -280,8 +280,8 @@ namespace Dravevo.Sale
             // row.
             if (e.Column.DataColumn.DataField == "Account")
             {
-                drCust.FKPostingID = BrironexConvert.ToInt64(((DataSet)ddAccount.DataSource).Tables[0].Rows[ddAccount.Row]["PKAccountID"]);
-                drCust.Account = BrironexConvert.ToString(((DataSet)ddAccount.DataSource).Tables[0].Rows[ddAccount.Row]["Account"]);
+                drCust.FKPostingID = SwilConvert.ToInt64(((DataSet)ddAccount.DataSource).Tables[0].Rows[ddAccount.Row]["PKAccountID"]);
+                drCust.Account = SwilConvert.ToString(((DataSet)ddAccount.DataSource).Tables[0].Rows[ddAccount.Row]["Account"]);
             }
             else if (e.Column.DataColumn.DataField == "IsDefaulter")
             {
@@ -366,9 +366,9 @@ namespace Dravevo.Sale
         {
             drCustVend drCust = (drCustVend)((DataRowView)dgName[dgName.Row]).Row;
 
-            if (e.Column.DataColumn.DataField == "ReferBy" && BrironexConvert.ToString(dgName.Columns["ReferBy"].Value) != "")
+            if (e.Column.DataColumn.DataField == "ReferBy" && SwilConvert.ToString(dgName.Columns["ReferBy"].Value) != "")
             {
-                Int64 refByIDPD = BrironexConvert.ToInt64(ddReferBy.Columns["PKID"].Value);
+                Int64 refByIDPD = SwilConvert.ToInt64(ddReferBy.Columns["PKID"].Value);
                 if (drCust.FKReferByIDPD == refByIDPD)
                 {
                     GlobalError.Show("DiffRef");
@@ -376,9 +376,9 @@ namespace Dravevo.Sale
                     return;
                 }
             }
-            else if (e.Column.DataColumn.DataField == "ReferByPD" && BrironexConvert.ToString(dgName.Columns["ReferByPD"].Value) != "")
+            else if (e.Column.DataColumn.DataField == "ReferByPD" && SwilConvert.ToString(dgName.Columns["ReferByPD"].Value) != "")
             {
-                Int64 refByPD = BrironexConvert.ToInt64(ddPriceDiscRef.Columns["PKID"].Value);
+                Int64 refByPD = SwilConvert.ToInt64(ddPriceDiscRef.Columns["PKID"].Value);
                 if (drCust.FKReferByID == refByPD)
                 {
                     GlobalError.Show("DiffRef");

@@ -109,7 +109,7 @@ namespace Dravevo.Sale
 
             // Loads today's history directly because the date picker has no value set yet at this
             // point.
-            dsReport = objWsPaymentCounter.WsGetPaymentCounterHistory(System.DateTime.Now, BrironexConvert.ToInt64(SystemClass.General.gblstrUserID));
+            dsReport = objWsPaymentCounter.WsGetPaymentCounterHistory(System.DateTime.Now, SwilConvert.ToInt64(SystemClass.General.gblstrUserID));
            
             GetHistoryForPaymentCounter(System.DateTime.Now);
 
@@ -124,7 +124,7 @@ namespace Dravevo.Sale
             Rows = SystemClass.General.gbldsRights.Tables[0].Rows.Find(1);
             if (Rows != null)
             {
-                tsbSetGridLayout.Enabled = !(BrironexConvert.ToBoolean(Rows["RightNoAccess"]));
+                tsbSetGridLayout.Enabled = !(SwilConvert.ToBoolean(Rows["RightNoAccess"]));
             }
             #endregion
 
@@ -142,7 +142,7 @@ namespace Dravevo.Sale
 
         public override void ViewData()
         {
-            dsReport = objWsPaymentCounter.WsGetPaymentCounterHistory(dtpFromDate.Value, BrironexConvert.ToInt64(SystemClass.General.gblstrUserID));
+            dsReport = objWsPaymentCounter.WsGetPaymentCounterHistory(dtpFromDate.Value, SwilConvert.ToInt64(SystemClass.General.gblstrUserID));
         }
         public override void PostView()
         {
@@ -160,19 +160,19 @@ namespace Dravevo.Sale
                  {
                      // StyleNew changes the whole row's style, so the colour persists until the
                      // grid is rebound.
-                     if (BrironexConvert.ToString(fdgRpt[e.Row, "TranAlias"]) == "SR_R")
+                     if (SwilConvert.ToString(fdgRpt[e.Row, "TranAlias"]) == "SR_R")
                      {
                          fdgRpt.Rows[e.Row].StyleNew.BackColor = Color.Red;
                      }
-                     else if (BrironexConvert.ToString(fdgRpt[e.Row, "TranAlias"]) == "SI_R")
+                     else if (SwilConvert.ToString(fdgRpt[e.Row, "TranAlias"]) == "SI_R")
                      {
                          fdgRpt.Rows[e.Row].StyleNew.BackColor = Color.White;
                      }
-                     else if (BrironexConvert.ToString(fdgRpt[e.Row, "OtherTranType"]) == "R" && BrironexConvert.ToString(fdgRpt[e.Row, "TranAlias"]) == "Other Transactions")
+                     else if (SwilConvert.ToString(fdgRpt[e.Row, "OtherTranType"]) == "R" && SwilConvert.ToString(fdgRpt[e.Row, "TranAlias"]) == "Other Transactions")
                      {
                          fdgRpt.Rows[e.Row].StyleNew.BackColor = Color.SkyBlue;
                      }
-                     else if (BrironexConvert.ToString(fdgRpt[e.Row, "OtherTranType"]) == "P" && BrironexConvert.ToString(fdgRpt[e.Row, "TranAlias"]) == "Other Transactions")
+                     else if (SwilConvert.ToString(fdgRpt[e.Row, "OtherTranType"]) == "P" && SwilConvert.ToString(fdgRpt[e.Row, "TranAlias"]) == "Other Transactions")
                      {
                          fdgRpt.Rows[e.Row].StyleNew.BackColor = Color.MistyRose;
                      }
@@ -185,10 +185,10 @@ namespace Dravevo.Sale
                          // Only the displayed text changes; the stored value keeps its sign, so
                          // totals still use it. Example: -250 shows as 250, while 0.5 shows as
                          // -0.5.
-                         if (e.Row != 0 && BrironexConvert.ToDouble(fdgRpt[e.Row, e.Col].ToString()) < 1)
+                         if (e.Row != 0 && SwilConvert.ToDouble(fdgRpt[e.Row, e.Col].ToString()) < 1)
                          {
                              string abc = (fdgRpt.GetData(e.Row, e.Col)).ToString();
-                             double strQty = BrironexConvert.ToDouble(fdgRpt.GetData(e.Row, e.Col)) * -1;
+                             double strQty = SwilConvert.ToDouble(fdgRpt.GetData(e.Row, e.Col)) * -1;
                              e.Text = strQty.ToString();
                          }
                      }
@@ -228,14 +228,14 @@ namespace Dravevo.Sale
         private void UndoPaymentMethod()
         {
             BrironexMessageBox objMsgbox = new BrironexMessageBox();
-            if (dsReport.Tables[0] != null && dsReport.Tables[0].Rows.Count > 0 && BrironexConvert.ToInt64(fdgRpt[fdgRpt.Row, "FKSeriesID"]) != -1)
+            if (dsReport.Tables[0] != null && dsReport.Tables[0].Rows.Count > 0 && SwilConvert.ToInt64(fdgRpt[fdgRpt.Row, "FKSeriesID"]) != -1)
             {
-                string exist = objWsPaymentCounter.wsSalesInvIsExist(BrironexConvert.ToInt64(fdgRpt[fdgRpt.Row, "FKID"]), BrironexConvert.ToInt64(fdgRpt[fdgRpt.Row, "FKSeriesID"]));
+                string exist = objWsPaymentCounter.wsSalesInvIsExist(SwilConvert.ToInt64(fdgRpt[fdgRpt.Row, "FKID"]), SwilConvert.ToInt64(fdgRpt[fdgRpt.Row, "FKSeriesID"]));
                 // An empty reply from wsSalesInvIsExist is required before undo; any other text
                 // blocks it.
                 if (exist == "")
                 {
-                    if (objWsPaymentCounter.wsUndoPayment(BrironexConvert.ToInt64(fdgRpt[fdgRpt.Row, "FKID"]), BrironexConvert.ToInt64(fdgRpt[fdgRpt.Row, "FKSeriesID"])))
+                    if (objWsPaymentCounter.wsUndoPayment(SwilConvert.ToInt64(fdgRpt[fdgRpt.Row, "FKID"]), SwilConvert.ToInt64(fdgRpt[fdgRpt.Row, "FKSeriesID"])))
                     {
                         string entryno = fdgRpt[fdgRpt.Row, "EntryNo"].ToString();
                         // The Grand Total check comes only after wsUndoPayment has already
@@ -245,8 +245,8 @@ namespace Dravevo.Sale
                             string strPaymentAgainst = fdgRpt[fdgRpt.Row, "Description"].ToString();
                             // The counter balance drops by the row's CashAmt, read before the grid
                             // is rebound, since rebinding changes the selected row.
-                            SystemClass.General.gbldecPaymentCounterbal = SystemClass.General.gbldecPaymentCounterbal - BrironexConvert.ToDecimal(fdgRpt[fdgRpt.Row, "CashAmt"]);
-                            dsReport = objWsPaymentCounter.WsGetPaymentCounterHistory(dtpFromDate.Value, BrironexConvert.ToInt64(SystemClass.General.gblstrUserID));
+                            SystemClass.General.gbldecPaymentCounterbal = SystemClass.General.gbldecPaymentCounterbal - SwilConvert.ToDecimal(fdgRpt[fdgRpt.Row, "CashAmt"]);
+                            dsReport = objWsPaymentCounter.WsGetPaymentCounterHistory(dtpFromDate.Value, SwilConvert.ToInt64(SystemClass.General.gblstrUserID));
                             GetHistoryForPaymentCounter(dtpFromDate.Value);
                             objMsgbox.Show(objMessage.GetMessage(871, strPaymentAgainst, entryno), "Payment Counter History");
                         }

@@ -23,7 +23,7 @@ namespace Dravevo.Sale
         private wsTrekkerWinServices.wsReceipts objWsReceipts = new wsTrekkerWinServices.wsReceipts();
         private long CustomerID = 0;
         private string CustomerName = "";
-        public ZenroLor.SwilRibbonButton rbtnCostCenterDetail;
+        public ZenroLor.BrironexRibbonButton rbtnCostCenterDetail;
         #region "New & Dispose"
 
         public PaymentReceipts()
@@ -109,7 +109,7 @@ namespace Dravevo.Sale
             this.SuspendLayout();
             #endregion
             #region "Base"
-            bsBase=new ZenroLor.SwilBindingSource();
+            bsBase=new ZenroLor.BrironexBindingSource();
             bsBase.DataSource = dsPurchase.Transaction;
 
             
@@ -193,7 +193,7 @@ namespace Dravevo.Sale
         #region "SetFormLoad"
         public override void SetFormLoad()
         {
-            rbtnCostCenterDetail = new ZenroLor.SwilRibbonButton("rbtnCostCenterDetail", "Cost Center Details ", "Ctrl+Alt+I", "Cost center Details (<i><u>Ctrl+Alt+I</u></i>)", C1.Win.C1Ribbon.TextImageRelation.Overlay);
+            rbtnCostCenterDetail = new ZenroLor.BrironexRibbonButton("rbtnCostCenterDetail", "Cost Center Details ", "Ctrl+Alt+I", "Cost center Details (<i><u>Ctrl+Alt+I</u></i>)", C1.Win.C1Ribbon.TextImageRelation.Overlay);
                this.rbtnCostCenterDetail.SmallImage = global::Dravevo.Properties.Resources .Ctrl_Alt_I_24_ ;
                this.rbtnCostCenterDetail.LargeImage = global::Dravevo.Properties.Resources .Ctrl_Alt_I_24_;
                this.rbtnCostCenterDetail.Click += new System.EventHandler(this.rbtnCostCenterDetail_Click);

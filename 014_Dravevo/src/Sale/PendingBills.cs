@@ -43,10 +43,10 @@ namespace Dravevo.Sale
             this.dgName.PreviewInfo.ZoomFactor = 75D;
             this.dgName.PrintInfo.PageSettings = ((System.Drawing.Printing.PageSettings)(resources.GetObject("dgName.PrintInfo.PageSettings")));
             this.dgName.Size = new System.Drawing.Size(1004, 473);
-            this.dgName.AfterColumnUpdate += new ZenroLor.SwilTrueDbGridNew.MyEventHandlerOnAfterColUpdate(this.dgName_AfterColumnUpdate);
-            this.dgName.OnAddNewRow += new ZenroLor.SwilTrueDbGridNew.MyEventHandlerOnAddNew(this.dgName_OnAddNewRow);
-            this.dgName.BeforeColumnEdit += new ZenroLor.SwilTrueDbGridNew.MyEventHandlerOnBeforeColEdit(this.dgName_BeforeColumnEdit);
-            this.dgName.BeforeColumnUpdate += new ZenroLor.SwilTrueDbGridNew.MyEventHandlerOnBeforeColUpdate(this.dgName_BeforeColumnUpdate);
+            this.dgName.AfterColumnUpdate += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerOnAfterColUpdate(this.dgName_AfterColumnUpdate);
+            this.dgName.OnAddNewRow += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerOnAddNew(this.dgName_OnAddNewRow);
+            this.dgName.BeforeColumnEdit += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerOnBeforeColEdit(this.dgName_BeforeColumnEdit);
+            this.dgName.BeforeColumnUpdate += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerOnBeforeColUpdate(this.dgName_BeforeColumnUpdate);
             this.dgName.PropBag = resources.GetString("dgName.PropBag");
             
             // 
@@ -85,7 +85,7 @@ namespace Dravevo.Sale
         ddCustomer ddCustomer;
         ddStockLoc ddLocation;
         ZenroLor.SwilDropDown ddTransaction;
-        private global::ZenroLor.SwilDateTimePicker dtpDate;
+        private global::ZenroLor.BrironexDateTimePicker dtpDate;
         private Int64 FKAccountID;
 
         public PendingBills(object Tag)
@@ -121,7 +121,7 @@ namespace Dravevo.Sale
             ddLocation.Name = "ddLocation";
             this.Controls.Add(ddLocation);
 
-            dtpDate = new SwilDateTimePicker();
+            dtpDate = new BrironexDateTimePicker();
             dtpDate.Name = "dtpDate";
             this.Controls.Add(dtpDate);
 
@@ -201,8 +201,8 @@ namespace Dravevo.Sale
 
         private void FillddTransaction()
         {
-            SwilDataSet dtbl = new SwilDataSet();
-            SwilDataTable datatable = new SwilDataTable();
+            BrironexDataSet dtbl = new BrironexDataSet();
+            BrironexDataTable datatable = new BrironexDataTable();
             datatable.TableName = "Transaction";
             datatable.Columns.Add("TranName");
             datatable.Columns.Add("TranValue");

@@ -159,10 +159,10 @@ namespace Dravevo.Sale
             {
                 // An empty cell changes nothing, and the previous apply-on code stays. Most lookup
                 // columns below instead reset their ID to 0 when emptied.
-                if(GeneralClass.BrironexConvert.ToString(dgName.Columns["PromotionApplyOnToDisplay"].Value)!="")
+                if(GeneralClass.SwilConvert.ToString(dgName.Columns["PromotionApplyOnToDisplay"].Value)!="")
                 {
-                    drEntry.PromotionApplyOn = GeneralClass.BrironexConvert.ToChar(((DataTable)ddPromoApplyOn.DataSource).Rows[ddPromoApplyOn.Row]["PromoApplyOn"]);
-                    drEntry.PromotionApplyOnToDisplay = GeneralClass.BrironexConvert.ToString(((DataTable)ddPromoApplyOn.DataSource).Rows[ddPromoApplyOn.Row]["PromoApplyOnDef"]);
+                    drEntry.PromotionApplyOn = GeneralClass.SwilConvert.ToChar(((DataTable)ddPromoApplyOn.DataSource).Rows[ddPromoApplyOn.Row]["PromoApplyOn"]);
+                    drEntry.PromotionApplyOnToDisplay = GeneralClass.SwilConvert.ToString(((DataTable)ddPromoApplyOn.DataSource).Rows[ddPromoApplyOn.Row]["PromoApplyOnDef"]);
 
                     // PromotionApplyOn must be written before SetPromotion runs, because
                     // SetPromotion branches on the new code, not the old one.
@@ -176,16 +176,16 @@ namespace Dravevo.Sale
             else if (e.Column.DataColumn.DataField == "GroupName")
             {
                 // Empty text means no group, which is stored as 0.
-                if (GeneralClass.BrironexConvert.ToString(dgName.Columns["GroupName"].Value) != "")
-                    drEntry.FKMktGroupID = GeneralClass.BrironexConvert.ToInt64(((DataSet)ddMktMfgGroup.DataSource).Tables[0].Rows[ddMktMfgGroup.Row]["PKID"]);
+                if (GeneralClass.SwilConvert.ToString(dgName.Columns["GroupName"].Value) != "")
+                    drEntry.FKMktGroupID = GeneralClass.SwilConvert.ToInt64(((DataSet)ddMktMfgGroup.DataSource).Tables[0].Rows[ddMktMfgGroup.Row]["PKID"]);
                 else
                     drEntry.FKMktGroupID = 0;
             }
             else if (e.Column.DataColumn.DataField == "NameToDisplay")
             {
-                if (GeneralClass.BrironexConvert.ToString(dgName.Columns["NameToDisplay"].Value) != "")
+                if (GeneralClass.SwilConvert.ToString(dgName.Columns["NameToDisplay"].Value) != "")
                 {
-                    drEntry.FKProdID = GeneralClass.BrironexConvert.ToInt64(((DataSet)ddProduct.DataSource).Tables[0].Rows[ddProduct.Row]["PKProdID"]);
+                    drEntry.FKProdID = GeneralClass.SwilConvert.ToInt64(((DataSet)ddProduct.DataSource).Tables[0].Rows[ddProduct.Row]["PKProdID"]);
                     // The lot dropdown is told the chosen product. When the product is cleared it
                     // gets 0.
                     ddLot.FKProdID = drEntry.FKProdID;
@@ -198,70 +198,70 @@ namespace Dravevo.Sale
             }
             else if (e.Column.DataColumn.DataField == "Customer")
             {
-                if (GeneralClass.BrironexConvert.ToString(dgName.Columns["Customer"].Value) != "")
+                if (GeneralClass.SwilConvert.ToString(dgName.Columns["Customer"].Value) != "")
                 {
                     // Customer and vendor are exclusive: picking a customer wipes the vendor's ID
                     // and text. Clearing the customer leaves the vendor alone.
                     drEntry.FKVendorID = 0;
                     drEntry.Vendor = "";
-                    drEntry.FKCustomerID = GeneralClass.BrironexConvert.ToInt64(((DataSet)ddCustomer.DataSource).Tables[0].Rows[ddCustomer.Row]["PKID"]);
+                    drEntry.FKCustomerID = GeneralClass.SwilConvert.ToInt64(((DataSet)ddCustomer.DataSource).Tables[0].Rows[ddCustomer.Row]["PKID"]);
                 }
                 else
                     drEntry.FKCustomerID = 0;
             }
             else if (e.Column.DataColumn.DataField == "Vendor")
             {
-                if (GeneralClass.BrironexConvert.ToString(dgName.Columns["Vendor"].Value) != "")
+                if (GeneralClass.SwilConvert.ToString(dgName.Columns["Vendor"].Value) != "")
                 {
                     // The mirror of the customer case: choosing a vendor wipes the customer.
                     drEntry.FKCustomerID = 0;
                     drEntry.Customer = "";
-                    drEntry.FKVendorID = GeneralClass.BrironexConvert.ToInt64(((DataSet)ddVendor.DataSource).Tables[0].Rows[ddVendor.Row]["PKID"]);
+                    drEntry.FKVendorID = GeneralClass.SwilConvert.ToInt64(((DataSet)ddVendor.DataSource).Tables[0].Rows[ddVendor.Row]["PKID"]);
                 }
                 else
                     drEntry.FKVendorID = 0;
             }
             else if (e.Column.DataColumn.DataField == "PromotionDuringToDisplay")
             {
-                if (GeneralClass.BrironexConvert.ToString(dgName.Columns["PromotionDuringToDisplay"].Value) != "")
+                if (GeneralClass.SwilConvert.ToString(dgName.Columns["PromotionDuringToDisplay"].Value) != "")
                 {
                     // PromotionDuring feeds two places: ddPromotion here, and the Vendor/Customer
                     // locks in BeforeColumnEdit ('S' locks Vendor, 'P' locks Customer).
-                    drEntry.PromotionDuring = GeneralClass.BrironexConvert.ToChar(((DataTable)ddApplyFor.DataSource).Rows[ddApplyFor.Row]["Apply"]);
-                    drEntry.PromotionDuringToDisplay = GeneralClass.BrironexConvert.ToString(((DataTable)ddApplyFor.DataSource).Rows[ddApplyFor.Row]["ApplyDef"]);
+                    drEntry.PromotionDuring = GeneralClass.SwilConvert.ToChar(((DataTable)ddApplyFor.DataSource).Rows[ddApplyFor.Row]["Apply"]);
+                    drEntry.PromotionDuringToDisplay = GeneralClass.SwilConvert.ToString(((DataTable)ddApplyFor.DataSource).Rows[ddApplyFor.Row]["ApplyDef"]);
                     ddPromotion.PromotionDuring = drEntry.PromotionDuring;
                 }
             }
             else if (e.Column.DataColumn.DataField == "StockLocation")
             {
-                if (GeneralClass.BrironexConvert.ToString(dgName.Columns["StockLocation"].Value) != "")
-                    drEntry.FKLocationID = GeneralClass.BrironexConvert.ToInt64(((DataSet)ddStockLoc.DataSource).Tables[0].Rows[ddStockLoc.Row]["PKID"]);
+                if (GeneralClass.SwilConvert.ToString(dgName.Columns["StockLocation"].Value) != "")
+                    drEntry.FKLocationID = GeneralClass.SwilConvert.ToInt64(((DataSet)ddStockLoc.DataSource).Tables[0].Rows[ddStockLoc.Row]["PKID"]);
                 else
                     drEntry.FKLocationID = 0;
             }
             else if (e.Column.DataColumn.DataField == "BillingHead")
             {
-                if (GeneralClass.BrironexConvert.ToString(dgName.Columns["BillingHead"].Value) != "")
-                    drEntry.FKBillingHeadID = GeneralClass.BrironexConvert.ToInt64(((DataSet)ddBillingHeadNew.DataSource).Tables[0].Rows[ddBillingHeadNew.Row]["PKID"]);
+                if (GeneralClass.SwilConvert.ToString(dgName.Columns["BillingHead"].Value) != "")
+                    drEntry.FKBillingHeadID = GeneralClass.SwilConvert.ToInt64(((DataSet)ddBillingHeadNew.DataSource).Tables[0].Rows[ddBillingHeadNew.Row]["PKID"]);
                 else
                     drEntry.FKBillingHeadID = 0;
             }
             else if (e.Column.DataColumn.DataField == "PromotionProdDisplay")
             {
-                if (GeneralClass.BrironexConvert.ToString(dgName.Columns["PromotionProdDisplay"].Value) != "")
-                    drEntry.FKPromotionProdID = GeneralClass.BrironexConvert.ToInt64(((DataSet)ddPromoProd.DataSource).Tables[0].Rows[ddPromoProd.Row]["PKProdID"]);
+                if (GeneralClass.SwilConvert.ToString(dgName.Columns["PromotionProdDisplay"].Value) != "")
+                    drEntry.FKPromotionProdID = GeneralClass.SwilConvert.ToInt64(((DataSet)ddPromoProd.DataSource).Tables[0].Rows[ddPromoProd.Row]["PKProdID"]);
                 else
                     drEntry.FKPromotionProdID = 0;
             }
             else if (e.Column.DataColumn.DataField == "Promotion")
             {
-                if (GeneralClass.BrironexConvert.ToString(dgName.Columns["Promotion"].Value) != "")
+                if (GeneralClass.SwilConvert.ToString(dgName.Columns["Promotion"].Value) != "")
                 {
                     // Promotion keeps the text from the dropdown's "Promotion" column. Every
                     // literal below is compared with ordinal, case-sensitive ==, so it must match
                     // that column character for character, including "Qty." and "(Rs./Unit)".
-                    drEntry.Promotion = GeneralClass.BrironexConvert.ToString(((DataTable)ddPromotion.DataSource).Rows[ddPromotion.Row]["Promotion"]);
-                    drEntry.PromotionToDisplay = GeneralClass.BrironexConvert.ToString(((DataTable)ddPromotion.DataSource).Rows[ddPromotion.Row]["PromotionDef"]);
+                    drEntry.Promotion = GeneralClass.SwilConvert.ToString(((DataTable)ddPromotion.DataSource).Rows[ddPromotion.Row]["Promotion"]);
+                    drEntry.PromotionToDisplay = GeneralClass.SwilConvert.ToString(((DataTable)ddPromotion.DataSource).Rows[ddPromotion.Row]["PromotionDef"]);
                     // Each block blanks one field for the types listed with it. A type in no list
                     // keeps every field. For example, "Free Qty." clears PromotionAmt,
                     // PromotionCashPer, FreeQtyValue, the promotion product and the billing head,
@@ -320,15 +320,15 @@ namespace Dravevo.Sale
             }
             else if (e.Column.DataColumn.DataField == "ProdUnitApply")
             {
-                if (GeneralClass.BrironexConvert.ToString(dgName.Columns["ProdUnitApply"].Value) != "")
+                if (GeneralClass.SwilConvert.ToString(dgName.Columns["ProdUnitApply"].Value) != "")
                 {
                     // A unit is kept only for "Free Product" or a product-level ('P') rule.
                     // Otherwise the pick is thrown away, and PromotionUnit becomes a blank char
                     // with empty text.
                     if (drEntry.Promotion == "Free Product" || drEntry.PromotionApplyOn=='P')
                     {
-                        drEntry.PromotionUnit = GeneralClass.BrironexConvert.ToChar(((DataTable)ddUnit.DataSource).Rows[ddUnit.Row]["Unit"]);
-                        drEntry.ProdUnitApply = GeneralClass.BrironexConvert.ToString(((DataTable)ddUnit.DataSource).Rows[ddUnit.Row]["UnitDesc"]);
+                        drEntry.PromotionUnit = GeneralClass.SwilConvert.ToChar(((DataTable)ddUnit.DataSource).Rows[ddUnit.Row]["Unit"]);
+                        drEntry.ProdUnitApply = GeneralClass.SwilConvert.ToString(((DataTable)ddUnit.DataSource).Rows[ddUnit.Row]["UnitDesc"]);
                     }
                     else
                     {
@@ -341,14 +341,14 @@ namespace Dravevo.Sale
             {
                 // An emptied cell writes nothing, so the earlier time stays. A picker holding
                 // DBNull stores null.
-                if (GeneralClass.BrironexConvert.ToString(dgName.Columns["PromotionFromTime"].Value) != "")
+                if (GeneralClass.SwilConvert.ToString(dgName.Columns["PromotionFromTime"].Value) != "")
                 {
                     if (!tpFrom.ValueIsDbNull)
                     {
                         // Hours and minutes are zero-padded and seconds are dropped. For example,
                         // 7:05:40 is stored as "07" + ":" + "05" = "07:05", the same shape as the
                         // "HH:mm" format set in SetProperties.
-                        drEntry.PromotionFromTime = GeneralClass.BrironexConvert.ToDateTime(tpFrom.Value).TimeOfDay.Hours.ToString().PadLeft(2, '0') + ":" + GeneralClass.BrironexConvert.ToDateTime(tpFrom.Value).TimeOfDay.Minutes.ToString().PadLeft(2, '0');
+                        drEntry.PromotionFromTime = GeneralClass.SwilConvert.ToDateTime(tpFrom.Value).TimeOfDay.Hours.ToString().PadLeft(2, '0') + ":" + GeneralClass.SwilConvert.ToDateTime(tpFrom.Value).TimeOfDay.Minutes.ToString().PadLeft(2, '0');
                     }
                     else
                     {
@@ -358,11 +358,11 @@ namespace Dravevo.Sale
             }
             else if (e.Column.DataColumn.DataField == "PromotionToTime")
             {
-                if (GeneralClass.BrironexConvert.ToString(dgName.Columns["PromotionToTime"].Value) != "")
+                if (GeneralClass.SwilConvert.ToString(dgName.Columns["PromotionToTime"].Value) != "")
                 {
                     if (!tpTo.ValueIsDbNull)
                     {
-                        drEntry.PromotionToTime = GeneralClass.BrironexConvert.ToDateTime(tpTo.Value).TimeOfDay.Hours.ToString().PadLeft(2, '0') + ":" + GeneralClass.BrironexConvert.ToDateTime(tpTo.Value).TimeOfDay.Minutes.ToString().PadLeft(2, '0');
+                        drEntry.PromotionToTime = GeneralClass.SwilConvert.ToDateTime(tpTo.Value).TimeOfDay.Hours.ToString().PadLeft(2, '0') + ":" + GeneralClass.SwilConvert.ToDateTime(tpTo.Value).TimeOfDay.Minutes.ToString().PadLeft(2, '0');
                     }
                     else
                     {
@@ -372,12 +372,12 @@ namespace Dravevo.Sale
             }
             else if (e.Column.DataColumn.DataField == "FKLotID")
             {
-                if (GeneralClass.BrironexConvert.ToString(dgName.Columns["FKLotID"].Value) != "")
+                if (GeneralClass.SwilConvert.ToString(dgName.Columns["FKLotID"].Value) != "")
                 {
                     // ddLot, like ddPromoApplyOn, ddApplyFor, ddPromotion and ddUnit, is read as a
                     // DataTable, while the other dropdowns are read through DataSet.Tables[0].
                     // Changing a dropdown's source type breaks its cast here.
-                    drEntry.FKLotID = GeneralClass.BrironexConvert.ToInt64(((DataTable)ddLot.DataSource).Rows[ddLot.Row]["PKLotID"]);
+                    drEntry.FKLotID = GeneralClass.SwilConvert.ToInt64(((DataTable)ddLot.DataSource).Rows[ddLot.Row]["PKLotID"]);
                 }
                 else
                 {

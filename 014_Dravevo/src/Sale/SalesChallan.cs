@@ -114,7 +114,7 @@ namespace Dravevo.Sale
 
             this.SuspendLayout();
             
-            this.bsBase = new ZenroLor.SwilBindingSource();
+            this.bsBase = new ZenroLor.BrironexBindingSource();
             this.bsBase.DataSource = this.dsInvoice.Transaction;
 
             // IsTouchScreen must be set before this point because the header reads it only once,

@@ -25,9 +25,9 @@ namespace Dravevo.Sale
         #endregion
 
         #region Group Controls
-        private SwilRibbonGroup rgbPermitNo;
-        private SwilRibbonLabel lblPermitNo;
-        private SwilTextBoxHost txtPermitNo;
+        private BrironexRibbonGroup rgbPermitNo;
+        private BrironexRibbonLabel lblPermitNo;
+        private BrironexTextBoxHost txtPermitNo;
 
         #endregion
         #region Dispose Overloaded Function
@@ -122,11 +122,11 @@ namespace Dravevo.Sale
 
             // The group and field are named PermitNo but hold the delivery mode. The text is
             // stored in the PermitNo column.
-            rgbPermitNo = new SwilRibbonGroup("rgbPermitNo","");
+            rgbPermitNo = new BrironexRibbonGroup("rgbPermitNo","");
             this.rtabHome.Groups.Add(rgbPermitNo);
 
-            lblPermitNo = new SwilRibbonLabel("Delivery Mode");
-            txtPermitNo = new SwilTextBoxHost("txtPermitNo", "", 0, 75, true, 0);
+            lblPermitNo = new BrironexRibbonLabel("Delivery Mode");
+            txtPermitNo = new BrironexTextBoxHost("txtPermitNo", "", 0, 75, true, 0);
             rgbPermitNo.Items.Add(lblPermitNo);
             rgbPermitNo.Items.Add(txtPermitNo);
 

@@ -19,10 +19,10 @@ namespace Dravevo.Sale
         private System.ComponentModel.IContainer components;
         private VelveMex.DataSets.dsPurchase dsInvoice;
         private Dravevo.User_Controls.ucDetail ucReturn;
-        public SwilTextBox txtReturnAmt;
-        public SwilLabel lblReturnAmt;
-        public SwilTextBox txtReplamt;
-        public SwilLabel lblReplAmt;
+        public BrironexTextBox txtReturnAmt;
+        public BrironexLabel lblReturnAmt;
+        public BrironexTextBox txtReplamt;
+        public BrironexLabel lblReplAmt;
         private wsTrekkerWinServices.wsSalesReplacement objwsSalesReplacement = new wsTrekkerWinServices.wsSalesReplacement();
         #region "New & Dispose"
 
@@ -99,7 +99,7 @@ namespace Dravevo.Sale
             this.SuspendLayout();
             #endregion
             #region "Base"
-            bsBase = new SwilBindingSource();
+            bsBase = new BrironexBindingSource();
             bsBase.DataSource = dsInvoice .Transaction;
 
 
@@ -118,10 +118,10 @@ namespace Dravevo.Sale
             // AllowEditActive is turned off on the return grid only.
             ucReturn.dgInvDtl.AllowEditActive = false;
            
-            txtReturnAmt = new SwilTextBox();
-            lblReturnAmt = new SwilLabel();
-            txtReplamt= new SwilTextBox();
-            lblReplAmt = new SwilLabel();
+            txtReturnAmt = new BrironexTextBox();
+            lblReturnAmt = new BrironexLabel();
+            txtReplamt= new BrironexTextBox();
+            lblReplAmt = new BrironexLabel();
 
             this.gbFooter.Controls.Add(this.txtReturnAmt);
             this.gbFooter.Controls.Add(this.lblReturnAmt);
@@ -201,7 +201,7 @@ namespace Dravevo.Sale
       
             // Changing the party reloads the return drop-down, since the goods that can be
             // returned depend on the chosen party.
-            ucHeader.cboParty.ValueChange += new SwilComboBox.MyEventHandlerOnValueChange(cboParty_ValueChange);
+            ucHeader.cboParty.ValueChange += new BrironexComboBox.MyEventHandlerOnValueChange(cboParty_ValueChange);
             #endregion
             #region "End"
             this.ResumeLayout(false);

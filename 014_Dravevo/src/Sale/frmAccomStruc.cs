@@ -21,7 +21,7 @@ namespace Dravevo.Sale
 
     #endregion USING DIRECTIVES
 
-    public class frmAccomStruc : SwilForm
+    public class frmAccomStruc : BrironexForm
     {
         private System.ComponentModel.IContainer components;
 
@@ -43,13 +43,13 @@ namespace Dravevo.Sale
 
         private System.Windows.Controls.Image imgEdit;
 
-        private SwilLabel lblDate;
+        private BrironexLabel lblDate;
 
-        private SwilButton btnTodayBooking;
+        private BrironexButton btnTodayBooking;
 
-        private SwilButton btnViewBooking;
+        private BrironexButton btnViewBooking;
 
-        private SwilButton btnAdvBooking;
+        private BrironexButton btnAdvBooking;
 
         private System.Windows.Controls.RowDefinition rowDef;
 
@@ -143,17 +143,17 @@ namespace Dravevo.Sale
             this.elementHost1.Child = this.ucAccomLayout;
             this.Controls.Add(this.elementHost1);
 
-            this.btnAdvBooking = new SwilButton(components, 878, 15, 100, 25, 1, true, "Advance Booking", "btnAdvBooking");
+            this.btnAdvBooking = new BrironexButton(components, 878, 15, 100, 25, 1, true, "Advance Booking", "btnAdvBooking");
             this.btnAdvBooking.Click += new EventHandler(this.btnAdvBooking_Click);
             this.Controls.Add(this.btnAdvBooking);
-            this.btnTodayBooking = new SwilButton(components, 878, 75, 100, 25, 4, true, "Today Booking", "btnTodayBooking");
+            this.btnTodayBooking = new BrironexButton(components, 878, 75, 100, 25, 4, true, "Today Booking", "btnTodayBooking");
             this.btnTodayBooking.Enabled = false;
             this.btnTodayBooking.Click += new EventHandler(this.btnTodayBooking_Click);
             this.Controls.Add(this.btnTodayBooking);
-            this.btnViewBooking = new SwilButton(components, 878, 45, 100, 25, 5, true, "View All Bookings", "btnViewBooking");
+            this.btnViewBooking = new BrironexButton(components, 878, 45, 100, 25, 5, true, "View All Bookings", "btnViewBooking");
             this.btnViewBooking.Click += new EventHandler(this.btnViewBooking_Click);
             this.Controls.Add(this.btnViewBooking);
-            this.lblDate = new SwilLabel(components, 878, 105, 120, 500, "", "lblDate");
+            this.lblDate = new BrironexLabel(components, 878, 105, 120, 500, "", "lblDate");
             this.lblDate.Font = new Font("Microsoft Sans Serif", 8.75F, FontStyle.Regular);
             this.Controls.Add(this.lblDate);
 

@@ -55,9 +55,9 @@ namespace Dravevo.Sale
             dgAdjRcpt.FooterStyle.BackColor = System.Drawing.SystemColors.InactiveCaptionText;
             // Each footer totals every row of the first table, not only the rows the grid shows,
             // and the sum is computed once at load time.
-            dgAdjRcpt.Columns["Amt"].FooterText = GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal((dsAdjustReciept.Tables[0].Compute("Sum(Amt)", ""))));
-            dgAdjRcpt.Columns["DueAmt"].FooterText = GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal((dsAdjustReciept.Tables[0].Compute("Sum(DueAmt)", ""))));
-            dgAdjRcpt.Columns["AdjustAmt"].FooterText = GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal((dsAdjustReciept.Tables[0].Compute("Sum(AdjustAmt)", ""))));
+            dgAdjRcpt.Columns["Amt"].FooterText = GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal((dsAdjustReciept.Tables[0].Compute("Sum(Amt)", ""))));
+            dgAdjRcpt.Columns["DueAmt"].FooterText = GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal((dsAdjustReciept.Tables[0].Compute("Sum(DueAmt)", ""))));
+            dgAdjRcpt.Columns["AdjustAmt"].FooterText = GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal((dsAdjustReciept.Tables[0].Compute("Sum(AdjustAmt)", ""))));
         }
 
 

@@ -17,21 +17,21 @@ namespace Dravevo.Sale
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmConvertChallanToInvoice));
-            this.gbDateRange = new ZenroLor.SwilGroupBox(this.components);
-            this.lblToDate = new ZenroLor.SwilLabel(this.components);
-            this.lblFromDate = new ZenroLor.SwilLabel(this.components);
-            this.dtpToDate = new ZenroLor.SwilDateTimePicker();
-            this.dtpFromDate = new ZenroLor.SwilDateTimePicker();
-            this.swilLabel1 = new ZenroLor.SwilLabel(this.components);
-            this.dtpDate = new ZenroLor.SwilDateTimePicker(114, 51, 90, 20, "dtpDate", 2, false);
-            this.txtNetAmt = new ZenroLor.SwilTextBox();
-            this.swilLabel2 = new ZenroLor.SwilLabel(this.components);
-            this.btnCustomerFilter = new ZenroLor.SwilButton(this.components);
-            this.btnChallanList = new ZenroLor.SwilButton(this.components);
-            this.btnConvert = new ZenroLor.SwilButton(this.components);
-            this.btnExit = new ZenroLor.SwilButton(this.components);
+            this.gbDateRange = new ZenroLor.BrironexGroupBox(this.components);
+            this.lblToDate = new ZenroLor.BrironexLabel(this.components);
+            this.lblFromDate = new ZenroLor.BrironexLabel(this.components);
+            this.dtpToDate = new ZenroLor.BrironexDateTimePicker();
+            this.dtpFromDate = new ZenroLor.BrironexDateTimePicker();
+            this.swilLabel1 = new ZenroLor.BrironexLabel(this.components);
+            this.dtpDate = new ZenroLor.BrironexDateTimePicker(114, 51, 90, 20, "dtpDate", 2, false);
+            this.txtNetAmt = new ZenroLor.BrironexTextBox();
+            this.swilLabel2 = new ZenroLor.BrironexLabel(this.components);
+            this.btnCustomerFilter = new ZenroLor.BrironexButton(this.components);
+            this.btnChallanList = new ZenroLor.BrironexButton(this.components);
+            this.btnConvert = new ZenroLor.BrironexButton(this.components);
+            this.btnExit = new ZenroLor.BrironexButton(this.components);
             this.cboInvNo = new Dravevo.Custom_Controls.cboSeries();
-            this.lblInvNo = new ZenroLor.SwilLabel(this.components);
+            this.lblInvNo = new ZenroLor.BrironexLabel(this.components);
             this.gbDateRange.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dtpToDate)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dtpFromDate)).BeginInit();
@@ -265,20 +265,20 @@ namespace Dravevo.Sale
             this.PerformLayout();
         }
 
-        private ZenroLor.SwilGroupBox gbDateRange;
-        private ZenroLor.SwilLabel lblToDate;
-        private ZenroLor.SwilLabel lblFromDate;
-        private ZenroLor.SwilDateTimePicker dtpToDate;
-        private ZenroLor.SwilDateTimePicker dtpFromDate;
-        private ZenroLor.SwilLabel swilLabel1;
-        private ZenroLor.SwilDateTimePicker dtpDate;
-        private ZenroLor.SwilTextBox txtNetAmt;
-        private ZenroLor.SwilLabel swilLabel2;
-        private ZenroLor.SwilButton btnCustomerFilter;
-        private ZenroLor.SwilButton btnChallanList;
-        private ZenroLor.SwilButton btnConvert;
-        private ZenroLor.SwilButton btnExit;
+        private ZenroLor.BrironexGroupBox gbDateRange;
+        private ZenroLor.BrironexLabel lblToDate;
+        private ZenroLor.BrironexLabel lblFromDate;
+        private ZenroLor.BrironexDateTimePicker dtpToDate;
+        private ZenroLor.BrironexDateTimePicker dtpFromDate;
+        private ZenroLor.BrironexLabel swilLabel1;
+        private ZenroLor.BrironexDateTimePicker dtpDate;
+        private ZenroLor.BrironexTextBox txtNetAmt;
+        private ZenroLor.BrironexLabel swilLabel2;
+        private ZenroLor.BrironexButton btnCustomerFilter;
+        private ZenroLor.BrironexButton btnChallanList;
+        private ZenroLor.BrironexButton btnConvert;
+        private ZenroLor.BrironexButton btnExit;
         private Dravevo.Custom_Controls.cboSeries cboInvNo;
-        private ZenroLor.SwilLabel lblInvNo;
+        private ZenroLor.BrironexLabel lblInvNo;
     }
 }

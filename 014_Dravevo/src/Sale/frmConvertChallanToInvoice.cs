@@ -8,7 +8,7 @@ using Dravevo.VATForms;
 
 namespace Dravevo.Sale
 {
-    public partial class frmConvertChallanToInvoice : Dravevo.Custom_Controls.SwilForm
+    public partial class frmConvertChallanToInvoice : Dravevo.Custom_Controls.BrironexForm
     {
         wsTrekkerWinServices.wsSalesInvoice objWsSalesInvoice = new wsTrekkerWinServices.wsSalesInvoice();
 

@@ -67,17 +67,17 @@ namespace Dravevo.Sale
             C1.Win.C1TrueDBGrid.Style style47 = new C1.Win.C1TrueDBGrid.Style();
             C1.Win.C1TrueDBGrid.Style style48 = new C1.Win.C1TrueDBGrid.Style();
             this.cboInvNo = new Dravevo.Custom_Controls.cboSeries();
-            this.lblInvDate = new ZenroLor.SwilLabel(this.components);
-            this.lblInvoiveNo = new ZenroLor.SwilLabel(this.components);
-            this.lblCustomerName = new ZenroLor.SwilLabel(this.components);
-            this.dtpDate = new ZenroLor.SwilDateTimePicker();
-            this.txtCustName = new ZenroLor.SwilTextBox();
+            this.lblInvDate = new ZenroLor.BrironexLabel(this.components);
+            this.lblInvoiveNo = new ZenroLor.BrironexLabel(this.components);
+            this.lblCustomerName = new ZenroLor.BrironexLabel(this.components);
+            this.dtpDate = new ZenroLor.BrironexDateTimePicker();
+            this.txtCustName = new ZenroLor.BrironexTextBox();
             this.ddUniqueID = new ZenroLor.SwilDropDown();
             this.ddProductCatg = new Dravevo.Custom_Controls.ddProductCatg();
             this.ddBatch = new Dravevo.Custom_Controls.ddBatchColorMRP();
             this.cmbUnit = new Dravevo.Custom_Controls.cboUnit();
             this.ddProduct = new Dravevo.Custom_Controls.ddProduct();
-            this.dgInvDetail = new ZenroLor.SwilTrueDbGrid();
+            this.dgInvDetail = new ZenroLor.BrironexTrueDbGrid();
             this.tsOthers = new System.Windows.Forms.ToolStrip();
             this.tsbHistory = new System.Windows.Forms.ToolStripSplitButton();
             this.tsbPurchaseProdHistory = new System.Windows.Forms.ToolStripMenuItem();
@@ -106,9 +106,9 @@ namespace Dravevo.Sale
             this.dgBillingHead = new Dravevo.Custom_Controls.dgBillingHead();
             this.dgTaxDetail = new Dravevo.Custom_Controls.dgTaxDetail();
             this.dgPromotion = new Dravevo.Custom_Controls.dgPromotion();
-            this.swilToolTip1 = new ZenroLor.SwilToolTip(this.components);
-            this.txtTotalAmt1 = new ZenroLor.SwilTextBox();
-            this.lblTotalAmt1 = new ZenroLor.SwilLabel(this.components);
+            this.swilToolTip1 = new ZenroLor.BrironexToolTip(this.components);
+            this.txtTotalAmt1 = new ZenroLor.BrironexTextBox();
+            this.lblTotalAmt1 = new ZenroLor.BrironexLabel(this.components);
             this.toolStrip1 = new System.Windows.Forms.ToolStrip();
             this.tsbSLast = new System.Windows.Forms.ToolStripButton();
             this.tsbMLast = new System.Windows.Forms.ToolStripButton();
@@ -118,32 +118,32 @@ namespace Dravevo.Sale
             this.tsbDFirst = new System.Windows.Forms.ToolStripButton();
             this.tsbMFirst = new System.Windows.Forms.ToolStripButton();
             this.tsbSFirst = new System.Windows.Forms.ToolStripButton();
-            this.txtCashDiscAmt = new ZenroLor.SwilTextBox();
-            this.txtCashDisc = new ZenroLor.SwilTextBox();
-            this.cboCashDiscType = new ZenroLor.SwilComboBox(this.components);
-            this.lblCashDisc = new ZenroLor.SwilLabel(this.components);
-            this.lblTotal = new ZenroLor.SwilLabel(this.components);
-            this.grpPaymentMode = new ZenroLor.SwilGroupBox(this.components);
-            this.dtpCrCardDt = new ZenroLor.SwilDateTimePicker();
-            this.dtpChequeDt = new ZenroLor.SwilDateTimePicker();
-            this.txtCreditCardAmt = new ZenroLor.SwilTextBox();
-            this.txtChequeAmt = new ZenroLor.SwilTextBox();
-            this.lblReceiveAmt = new ZenroLor.SwilLabel(this.components);
+            this.txtCashDiscAmt = new ZenroLor.BrironexTextBox();
+            this.txtCashDisc = new ZenroLor.BrironexTextBox();
+            this.cboCashDiscType = new ZenroLor.BrironexComboBox(this.components);
+            this.lblCashDisc = new ZenroLor.BrironexLabel(this.components);
+            this.lblTotal = new ZenroLor.BrironexLabel(this.components);
+            this.grpPaymentMode = new ZenroLor.BrironexGroupBox(this.components);
+            this.dtpCrCardDt = new ZenroLor.BrironexDateTimePicker();
+            this.dtpChequeDt = new ZenroLor.BrironexDateTimePicker();
+            this.txtCreditCardAmt = new ZenroLor.BrironexTextBox();
+            this.txtChequeAmt = new ZenroLor.BrironexTextBox();
+            this.lblReceiveAmt = new ZenroLor.BrironexLabel(this.components);
             this.cboCrCardBank = new Dravevo.Custom_Controls.cboCrCardBank();
-            this.lblCreditCardBank = new ZenroLor.SwilLabel(this.components);
-            this.lblCreditCardDate = new ZenroLor.SwilLabel(this.components);
-            this.txtCrCardNo = new ZenroLor.SwilTextBox();
-            this.lblCreditCardNo = new ZenroLor.SwilLabel(this.components);
-            this.chkCrCard = new ZenroLor.SwilCheckBox(this.components);
+            this.lblCreditCardBank = new ZenroLor.BrironexLabel(this.components);
+            this.lblCreditCardDate = new ZenroLor.BrironexLabel(this.components);
+            this.txtCrCardNo = new ZenroLor.BrironexTextBox();
+            this.lblCreditCardNo = new ZenroLor.BrironexLabel(this.components);
+            this.chkCrCard = new ZenroLor.BrironexCheckBox(this.components);
             this.cboChequeBank = new Dravevo.Custom_Controls.cboBank();
-            this.lblChequeBank = new ZenroLor.SwilLabel(this.components);
-            this.lblChequeDate = new ZenroLor.SwilLabel(this.components);
-            this.txtChequeNo = new ZenroLor.SwilTextBox();
-            this.lblChequeNo = new ZenroLor.SwilLabel(this.components);
-            this.chkCheque = new ZenroLor.SwilCheckBox(this.components);
+            this.lblChequeBank = new ZenroLor.BrironexLabel(this.components);
+            this.lblChequeDate = new ZenroLor.BrironexLabel(this.components);
+            this.txtChequeNo = new ZenroLor.BrironexTextBox();
+            this.lblChequeNo = new ZenroLor.BrironexLabel(this.components);
+            this.chkCheque = new ZenroLor.BrironexCheckBox(this.components);
             this.cboEntryNo = new Dravevo.Custom_Controls.cboEntryNo();
-            this.txtRoundOff1 = new ZenroLor.SwilTextBox();
-            this.lblRoundOff = new ZenroLor.SwilLabel(this.components);
+            this.txtRoundOff1 = new ZenroLor.BrironexTextBox();
+            this.lblRoundOff = new ZenroLor.BrironexLabel(this.components);
             ((System.ComponentModel.ISupportInitialize) (this.dsBase)).BeginInit();
             ((System.ComponentModel.ISupportInitialize) (this.dsCopy)).BeginInit();
             ((System.ComponentModel.ISupportInitialize) (this.cboInvNo)).BeginInit();
@@ -211,7 +211,7 @@ namespace Dravevo.Sale
             this.cboInvNo.Size = new System.Drawing.Size(56, 21);
             this.cboInvNo.SuperBack = true;
             this.cboInvNo.TabIndex = 22;
-            this.cboInvNo.ValueChange += new ZenroLor.SwilComboBox.MyEventHandlerOnValueChange(this.cboInvNo_ValueChange);
+            this.cboInvNo.ValueChange += new ZenroLor.BrironexComboBox.MyEventHandlerOnValueChange(this.cboInvNo_ValueChange);
             this.cboInvNo.BeforeOpen += new System.ComponentModel.CancelEventHandler(this.cboInvNo_BeforeOpen);
             this.cboInvNo.PropBag = resources.GetString("cboInvNo.PropBag");
             // 
@@ -482,16 +482,16 @@ namespace Dravevo.Sale
             this.dgInvDetail.Leave += new System.EventHandler(this.dgInvDetail_Leave);
             this.dgInvDetail.ButtonClick += new C1.Win.C1TrueDBGrid.ColEventHandler(this.dgInvDetail_ButtonClick);
             this.dgInvDetail.BeforeColumnUpdate +=
-                new ZenroLor.SwilTrueDbGrid.MyEventHandlerOnBeforeColUpdate(this.dgInvDetail_BeforeColumnUpdate);
+                new ZenroLor.BrironexTrueDbGrid.MyEventHandlerOnBeforeColUpdate(this.dgInvDetail_BeforeColumnUpdate);
             this.dgInvDetail.BeforeColumnEdit +=
-                new ZenroLor.SwilTrueDbGrid.MyEventHandlerOnBeforeColEdit(this.dgInvDetail_BeforeColumnEdit);
+                new ZenroLor.BrironexTrueDbGrid.MyEventHandlerOnBeforeColEdit(this.dgInvDetail_BeforeColumnEdit);
             this.dgInvDetail.BeforeDelete += new C1.Win.C1TrueDBGrid.CancelEventHandler(this.dgInvDetail_BeforeDelete);
             this.dgInvDetail.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgInvDetail_KeyDown);
             this.dgInvDetail.OnAddNewRow +=
-                new ZenroLor.SwilTrueDbGrid.MyEventHandlerOnAddNew(this.dgInvDetail_OnAddNewRow);
+                new ZenroLor.BrironexTrueDbGrid.MyEventHandlerOnAddNew(this.dgInvDetail_OnAddNewRow);
             this.dgInvDetail.KeyUp += new System.Windows.Forms.KeyEventHandler(this.dgInvDetail_KeyUp);
             this.dgInvDetail.AfterColumnUpdate +=
-                new ZenroLor.SwilTrueDbGrid.MyEventHandlerOnAfterColUpdate(this.dgInvDetail_AfterColumnUpdate);
+                new ZenroLor.BrironexTrueDbGrid.MyEventHandlerOnAfterColUpdate(this.dgInvDetail_AfterColumnUpdate);
             this.dgInvDetail.FetchRowStyle +=
                 new C1.Win.C1TrueDBGrid.FetchRowStyleEventHandler(this.dgInvDetail_FetchRowStyle);
             this.dgInvDetail.RowColChange += new C1.Win.C1TrueDBGrid.RowColChangeEventHandler(this.dgInvDetail_RowColChange);
@@ -780,7 +780,7 @@ namespace Dravevo.Sale
             this.dgBillingHead.WrapCellPointer = true;
             this.dgBillingHead.Leave += new System.EventHandler(this.dgAccountAdj_Leave);
             this.dgBillingHead.AfterColumnUpdate +=
-                new ZenroLor.SwilTrueDbGrid.MyEventHandlerOnAfterColUpdate(this.dgAccountAdj_AfterColumnUpdate);
+                new ZenroLor.BrironexTrueDbGrid.MyEventHandlerOnAfterColUpdate(this.dgAccountAdj_AfterColumnUpdate);
             this.dgBillingHead.RowColChange += new C1.Win.C1TrueDBGrid.RowColChangeEventHandler(this.dgAccountAdj_RowColChange);
             this.dgBillingHead.PropBag = resources.GetString("dgBillingHead.PropBag");
             // 
@@ -1045,7 +1045,7 @@ namespace Dravevo.Sale
             this.cboCashDiscType.Visible = false;
             this.cboCashDiscType.Leave += new System.EventHandler(this.cboCashDiscType_Leave);
             this.cboCashDiscType.SelectionChangeCommit +=
-                new ZenroLor.SwilComboBox.MyEventHandlerSelectedValueChanged
+                new ZenroLor.BrironexComboBox.MyEventHandlerSelectedValueChanged
                     (this.cboCashDiscType_SelectionChangeCommitted);
             this.cboCashDiscType.PropBag = resources.GetString("cboCashDiscType.PropBag");
             // 
@@ -1307,9 +1307,9 @@ namespace Dravevo.Sale
             this.cboChequeBank.Size = new System.Drawing.Size(127, 21);
             this.cboChequeBank.SuperBack = true;
             this.cboChequeBank.TabIndex = 8;
-            this.cboChequeBank.ValueChange += new ZenroLor.SwilComboBox.MyEventHandlerOnValueChange(this.cbochequeBank_ValueChange);
+            this.cboChequeBank.ValueChange += new ZenroLor.BrironexComboBox.MyEventHandlerOnValueChange(this.cbochequeBank_ValueChange);
             this.cboChequeBank.BeforeDropDown +=
-                new ZenroLor.SwilComboBox.MyEventHandlerBeforeDropDown(this.cboChequeBank_BeforeDropDown);
+                new ZenroLor.BrironexComboBox.MyEventHandlerBeforeDropDown(this.cboChequeBank_BeforeDropDown);
             this.cboChequeBank.PropBag = resources.GetString("cboChequeBank.PropBag");
             // 
             // lblChequeBank

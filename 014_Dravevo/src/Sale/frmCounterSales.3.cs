@@ -34,11 +34,11 @@ namespace Dravevo.Sale
         {
             // Rows already marked as purchased skip the stock check and only have the expressions
             // recalculated.
-            if (!BrironexConvert.ToBoolean(dr["IsAlreadyPurchased"]))
+            if (!SwilConvert.ToBoolean(dr["IsAlreadyPurchased"]))
             {
                 string strMsg = "";
                 decimal dblProdLotStock = 0;
-                decimal dblTotalQty = BrironexConvert.ToDecimal(dr["TotalQty"]);
+                decimal dblTotalQty = SwilConvert.ToDecimal(dr["TotalQty"]);
                 // The location is set before the stock call so the lot lookup runs against the
                 // series location.
                 dr["FKLocationID"] = intSerLocID;
@@ -46,7 +46,7 @@ namespace Dravevo.Sale
 
                 // A true result means the stock covers the row and nothing more is asked. On
                 // false, strMsg and dblProdLotStock carry the shortage details.
-                if (!objwsSalesInvoice.wsDistInvGetLot(dsInvoice, RowNo, ref strMsg, BrironexConvert.ToDateTime(dtpDate.Value).Date, ref dblProdLotStock, ref blnDateCheckResult))
+                if (!objwsSalesInvoice.wsDistInvGetLot(dsInvoice, RowNo, ref strMsg, SwilConvert.ToDateTime(dtpDate.Value).Date, ref dblProdLotStock, ref blnDateCheckResult))
                 {
                     // A date check failure stops here, before any prompt, and the row is rejected.
                     if (blnDateCheckResult)
@@ -58,9 +58,9 @@ namespace Dravevo.Sale
                     BrironexMessageBox.BrironexDialogResult objresult = BrironexMessageBox.BrironexDialogResult.None;
                     BrironexMessageBox objmessage = new BrironexMessageBox();
                     string strLot = "";
-                    string strLotNo = BrironexConvert.ToString(dr["FKLotID"]);
-                    string strMRP = BrironexConvert.ToString(dr["MRP"]);
-                    string strBatchNo = BrironexConvert.ToString(dr["Batch"]);
+                    string strLotNo = SwilConvert.ToString(dr["FKLotID"]);
+                    string strMRP = SwilConvert.ToString(dr["MRP"]);
+                    string strBatchNo = SwilConvert.ToString(dr["Batch"]);
                     string strColor = "";
 
                     // These are the default captions used when the caption table has no row for
@@ -114,7 +114,7 @@ namespace Dravevo.Sale
                     // Colour is shown only when rates are not kept per colour.
                     if (!General.gblboolRateOnColourBasis)
                     {
-                        strColor = BrironexConvert.ToString(dr["Color"]);
+                        strColor = SwilConvert.ToString(dr["Color"]);
                     }
                     // Parts with a "0" lot or MRP, or an empty batch or colour, are left out. For
                     // example, lot 12 with MRP 50 and no batch gives "Product : X (Lot No. : 12
@@ -129,7 +129,7 @@ namespace Dravevo.Sale
                     {
                         // The header DraftMode flag is read as order-book mode. With no header
                         // row, the flag stays false.
-                        blnIsOrderBook = BrironexConvert.ToBoolean(dsInvoice.Tables[0].Rows[0]["DraftMode"]);
+                        blnIsOrderBook = SwilConvert.ToBoolean(dsInvoice.Tables[0].Rows[0]["DraftMode"]);
                     }
                     // There is no stock at all, and the row is either new (ModeForm 0) or the
                     // invoice is a draft.
@@ -143,7 +143,7 @@ namespace Dravevo.Sale
                             // does not keep a lot that has no stock.
                             dr["FKLotID"] = 0;
                             strLotNo = "";
-                            objresult = objMsgbox.show(dgInvDetail, ref dr, strLot + "\r\nRequired Qty = " + BrironexConvert.ToString(dr["TotalQty"]) + "\r\nProduct Stock = 0", "", BrironexMessageBox.BrironexMessageBoxButtons.ContinueDiscardAlreadyPurchased, dsInvoice);
+                            objresult = objMsgbox.show(dgInvDetail, ref dr, strLot + "\r\nRequired Qty = " + SwilConvert.ToString(dr["TotalQty"]) + "\r\nProduct Stock = 0", "", BrironexMessageBox.BrironexMessageBoxButtons.ContinueDiscardAlreadyPurchased, dsInvoice);
                             ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)(dgInvDetail)).Row = dr.Table.Rows.IndexOf(dr);
                         }
                         else
@@ -197,7 +197,7 @@ namespace Dravevo.Sale
                     {
                         decimal dblNewQty = 0;
                         string strRateFlag = "";
-                        strRateFlag = UIGeneral.GetRateFlag(BrironexConvert.ToChar(dr["RateUnit"]));
+                        strRateFlag = UIGeneral.GetRateFlag(SwilConvert.ToChar(dr["RateUnit"]));
                         if (strRateFlag == "")
                         {
                             strRateFlag = BillingRate;
@@ -205,7 +205,7 @@ namespace Dravevo.Sale
                         // The overload with true and a zero quantity issues what is in stock for
                         // the row, with the rate flag taken from the row's rate unit or falling
                         // back to BillingRate.
-                        bool blnResult = objwsSalesInvoice.wsDistInvGetLot(dsInvoice, RowNo, true, ref strMsg, BrironexConvert.ToDateTime(dtpDate.Value).Date, ref dblProdLotStock, dblNewQty, strRateFlag, ref blnDateCheckResult);
+                        bool blnResult = objwsSalesInvoice.wsDistInvGetLot(dsInvoice, RowNo, true, ref strMsg, SwilConvert.ToDateTime(dtpDate.Value).Date, ref dblProdLotStock, dblNewQty, strRateFlag, ref blnDateCheckResult);
                         // Expressions are recalculated right after the issue call because the call
                         // can change the quantities on the row.
                         UIGeneral.CalculateExpression(dsInvoice, 'S');
@@ -233,7 +233,7 @@ namespace Dravevo.Sale
                             {
                                 // With auto-issue, a row left with no lot is marked ModeForm 2 and
                                 // the method still returns true.
-                                if (BrironexConvert.ToInt64(dr["FKLotID"]) == 0)
+                                if (SwilConvert.ToInt64(dr["FKLotID"]) == 0)
                                 {
                                     dr["ModeForm"] = 2;
                                 }
@@ -262,13 +262,13 @@ namespace Dravevo.Sale
         {
             foreach (DataRow dr in dsStock.Tables[0].Rows)
             {
-                int intRowIndex = BrironexConvert.ToInt32(dr["RowIndex"]);
+                int intRowIndex = SwilConvert.ToInt32(dr["RowIndex"]);
                 DataRow drRow = dsInvoice.Tables["Detail"].Rows[intRowIndex];
                 // A discard turns the shortfall into a back-order.
-                if (BrironexConvert.ToBoolean(dr["Discard"]))
+                if (SwilConvert.ToBoolean(dr["Discard"]))
                 {
                     // Non available stock
-                    decimal dblOrderBookQty = BrironexConvert.ToDecimal(drRow["TotalQty"]) - BrironexConvert.ToDecimal(dr["ProductStock"]);
+                    decimal dblOrderBookQty = SwilConvert.ToDecimal(drRow["TotalQty"]) - SwilConvert.ToDecimal(dr["ProductStock"]);
                     if (dblOrderBookQty > 0)
                     {
                         drRow["IsOrderBook"] = dblOrderBookQty;
@@ -277,19 +277,19 @@ namespace Dravevo.Sale
                     // New rows (ModeForm 0) are set to ModeForm 2. On existing rows outside draft
                     // mode, the quantities, units and lot are restored from the p-prefixed columns
                     // instead.
-                    if (BrironexConvert.ToInt32(drRow["ModeForm"]) == 0)
+                    if (SwilConvert.ToInt32(drRow["ModeForm"]) == 0)
                     {
                         drRow["ModeForm"] = 2;
                     }
                     else
                     {
-                        if (dsInvoice.Tables.Count > 0 && dsInvoice.Tables[0].Rows.Count > 0 && !BrironexConvert.ToBoolean(dsInvoice.Tables[0].Rows[0]["DraftMode"]))
+                        if (dsInvoice.Tables.Count > 0 && dsInvoice.Tables[0].Rows.Count > 0 && !SwilConvert.ToBoolean(dsInvoice.Tables[0].Rows[0]["DraftMode"]))
                         {
                             drRow["Qty"] = drRow["pQty"];
                             drRow["QtyUnit"] = drRow["pQtyUnit"];
                             drRow["FreeQty"] = drRow["pFreeQty"];
                             drRow["FreeQtyUnit"] = drRow["pFreeQtyUnit"];
-                            drRow["FKLotID"] = BrironexConvert.ToInt64(drRow["pFKLotID"]);
+                            drRow["FKLotID"] = SwilConvert.ToInt64(drRow["pFKLotID"]);
                         }
                         else
                         {
@@ -297,7 +297,7 @@ namespace Dravevo.Sale
                         }
                     }
                 }
-                else if (BrironexConvert.ToBoolean(dr["AlreadyPurchased"]))
+                else if (SwilConvert.ToBoolean(dr["AlreadyPurchased"]))
                 {
                     drRow["IsAlreadyPurchased"] = true;
                 }
@@ -306,11 +306,11 @@ namespace Dravevo.Sale
                     // Only the first IssueAvailable row is processed. The method returns from
                     // inside the loop, so later stock rows are not applied. Any row with no flag
                     // set also returns false right away.
-                    if (!General.gblboolAutoIssueAvaliableStk && BrironexConvert.ToBoolean(dr["IssueAvailable"]))
+                    if (!General.gblboolAutoIssueAvaliableStk && SwilConvert.ToBoolean(dr["IssueAvailable"]))
                     {
                         decimal dblNewQty = 0;
                         string strRateFlag = "";
-                        strRateFlag = UIGeneral.GetRateFlag(BrironexConvert.ToChar(drRow["RateUnit"]));
+                        strRateFlag = UIGeneral.GetRateFlag(SwilConvert.ToChar(drRow["RateUnit"]));
                         if (strRateFlag == "")
                         {
                             strRateFlag = BillingRate;
@@ -318,12 +318,12 @@ namespace Dravevo.Sale
                         string strMsg = "";
                         decimal dblProdStock = 0;
                         bool blnDateCheckResult1 = false;
-                        bool blnResult = objwsSalesInvoice.wsDistInvGetLot(dsInvoice, intRowIndex, true, ref strMsg, BrironexConvert.ToDateTime(dtpDate.Value).Date, ref dblProdStock, dblNewQty, strRateFlag, ref blnDateCheckResult1);
+                        bool blnResult = objwsSalesInvoice.wsDistInvGetLot(dsInvoice, intRowIndex, true, ref strMsg, SwilConvert.ToDateTime(dtpDate.Value).Date, ref dblProdStock, dblNewQty, strRateFlag, ref blnDateCheckResult1);
                         UIGeneral.CalculateExpression(dsInvoice, 'S');
                         if (!blnResult)
                         {
                             // Set for non available stock
-                            decimal dblOrderBookQty = BrironexConvert.ToDecimal(drRow["TotalQty"]) - BrironexConvert.ToDecimal(dr["ProductStock"]);
+                            decimal dblOrderBookQty = SwilConvert.ToDecimal(drRow["TotalQty"]) - SwilConvert.ToDecimal(dr["ProductStock"]);
                             if (dblOrderBookQty > 0)
                             {
                                 drRow["IsOrderBook"] = dblOrderBookQty;
@@ -335,7 +335,7 @@ namespace Dravevo.Sale
                             }
                             else
                             {
-                                if (BrironexConvert.ToInt64(drRow["FKLotID"]) == 0)
+                                if (SwilConvert.ToInt64(drRow["FKLotID"]) == 0)
                                 {
                                     drRow["ModeForm"] = 2;
                                 }
@@ -397,7 +397,7 @@ namespace Dravevo.Sale
             string strMsg = "";
             foreach (DataRow dr in dsInvoice.Tables["Detail"].Rows)
             {
-                if (BrironexConvert.ToInt32(dr["ModeForm"]) != 2 && BrironexConvert.ToBoolean(dr["IsUniqueIDApplied"]) && BrironexConvert.ToString(dr["UniqueID"]).Trim().Length == 0)
+                if (SwilConvert.ToInt32(dr["ModeForm"]) != 2 && SwilConvert.ToBoolean(dr["IsUniqueIDApplied"]) && SwilConvert.ToString(dr["UniqueID"]).Trim().Length == 0)
                 {
                     strMsg = strMsg + dr["NameToDisplay"].ToString() + "\r\n";
                 }
@@ -421,14 +421,14 @@ namespace Dravevo.Sale
         {
             try
             {
-                if (BrironexConvert.ToBoolean(dr["IsUniqueIDApplied"]))
+                if (SwilConvert.ToBoolean(dr["IsUniqueIDApplied"]))
                 {
-                    long lngProdID = BrironexConvert.ToInt64(dr["FKProdID"]);
-                    long lngSrNo = BrironexConvert.ToInt64(dr["SrNo"]);
+                    long lngProdID = SwilConvert.ToInt64(dr["FKProdID"]);
+                    long lngSrNo = SwilConvert.ToInt64(dr["SrNo"]);
                     DataSet dsUnique;
                     dsUnique = objWsProduct.wsGetUniqueID(FKSeriesID, lngProdID, intSerLocID, nUID, lngSrNo);
                     DataRow[] dra;
-                    dra = dsUnique.Tables[0].Select("PKProdUniqueID = " + BrironexConvert.ToInt64(dr["PKProdUniqueID"]));
+                    dra = dsUnique.Tables[0].Select("PKProdUniqueID = " + SwilConvert.ToInt64(dr["PKProdUniqueID"]));
                     if (dra.Length <= 0)
                     {
                         return false;
@@ -473,10 +473,10 @@ namespace Dravevo.Sale
                 {
                     bool blnAddNewRow = true;
                     lngPackProdID = 0;
-                    DataRow[] drD = dsres.Tables[0].Select("FKProdID = " + BrironexConvert.ToInt64(dsres.Tables[0].Rows[i]["FKProdID"]));
+                    DataRow[] drD = dsres.Tables[0].Select("FKProdID = " + SwilConvert.ToInt64(dsres.Tables[0].Rows[i]["FKProdID"]));
                     if (drD.Length > 0)
                     {
-                        lngPackProdID = BrironexConvert.ToInt64(drD[0]["FKProdID"]);
+                        lngPackProdID = SwilConvert.ToInt64(drD[0]["FKProdID"]);
                     }
                     else
                     {
@@ -491,16 +491,16 @@ namespace Dravevo.Sale
                         DataRow drP = dsProductPack.Tables[0].Rows[0];
                         // Splits the quantity into its whole and fractional parts. For example,
                         // 7.25 gives totqty 7 and pqty 0.25.
-                        totqty = (int)BrironexConvert.ToDecimal(drD[0]["TotalQty"]);
-                        pqty = BrironexConvert.ToDecimal(drD[0]["TotalQty"]) - (int)BrironexConvert.ToDecimal(drD[0]["TotalQty"]);
+                        totqty = (int)SwilConvert.ToDecimal(drD[0]["TotalQty"]);
+                        pqty = SwilConvert.ToDecimal(drD[0]["TotalQty"]) - (int)SwilConvert.ToDecimal(drD[0]["TotalQty"]);
                         DataRow[] drs = dsInvoice.Tables[1].Select("FKProdID = " + lngPackProdID + " And ModeForm <> 2");
                         // This sum covers all rows of the product, including those already marked
                         // ModeForm 2.
-                        decimal dblTotQty = BrironexConvert.ToDecimal(dsInvoice.Tables[1].Compute("Sum(TotQty)", "FKProdID = " + lngPackProdID));
+                        decimal dblTotQty = SwilConvert.ToDecimal(dsInvoice.Tables[1].Compute("Sum(TotQty)", "FKProdID = " + lngPackProdID));
                         bool blnReplacePacking = false;
                         // The clerk is asked only when active lines exist and their total differs
                         // from the packed total.
-                        if (drs.Length > 0 && BrironexConvert.ToDecimal(drD[0]["TotalQty"]) != dblTotQty)
+                        if (drs.Length > 0 && SwilConvert.ToDecimal(drD[0]["TotalQty"]) != dblTotQty)
                         {
                             blnReplacePacking = (BrironexMessageBox.BrironexDialogResult.Yes == objMsgbox.show(objMessage.GetMessage(705, drs[0]["NameToDisplay"].ToString()), "Counter Sales Invoice", BrironexMessageBox.BrironexMessageBoxButtons.YesNo));
                             if (blnReplacePacking)
@@ -524,7 +524,7 @@ namespace Dravevo.Sale
                                 dr["FKSeriesID"] = FKSeriesID;
                                 // The new line takes the next serial number after the highest one
                                 // in the detail table.
-                                dr["SrNo"] = BrironexConvert.ToInt32(dsInvoice.Tables["Detail"].Compute("Max(SrNo)", "")) + 1;
+                                dr["SrNo"] = SwilConvert.ToInt32(dsInvoice.Tables["Detail"].Compute("Max(SrNo)", "")) + 1;
                                 dsInvoice.Tables[1].Rows.Add(dr);
                                 // The row is committed to the grid and the grid moves onto it, so
                                 // the column writes below go to the new row.
@@ -553,9 +553,9 @@ namespace Dravevo.Sale
                                     // A stock check runs only for new lines without unique IDs. If
                                     // it fails, the grid rows are reset and the warning is
                                     // suppressed.
-                                    if (BrironexConvert.ToInt32(dr["ModeForm"]) != 2 &&
-                                        !BrironexConvert.ToBoolean(dr["IsUniqueIDApplied"]) &&
-                                        BrironexConvert.ToString(dr["UniqueID"]).Trim().Length == 0 &&
+                                    if (SwilConvert.ToInt32(dr["ModeForm"]) != 2 &&
+                                        !SwilConvert.ToBoolean(dr["IsUniqueIDApplied"]) &&
+                                        SwilConvert.ToString(dr["UniqueID"]).Trim().Length == 0 &&
                                         !SetLotQtyRates(dr, intRowIndex))
                                     {
                                         UIGeneral.SetGridRows(dgInvDetail);
@@ -565,7 +565,7 @@ namespace Dravevo.Sale
                                 }
                             }
                         }
-                        if (blnAddNewRow && pqty > 0 && BrironexConvert.ToBoolean(drD[0]["WarningFlag"]))
+                        if (blnAddNewRow && pqty > 0 && SwilConvert.ToBoolean(drD[0]["WarningFlag"]))
                         {
                             // Warns that the fractional part was not packed, when the packing row
                             // asks for a warning.
@@ -598,7 +598,7 @@ namespace Dravevo.Sale
                 // Rows with no product are marked ModeForm 2 rather than removed.
                 for (int i = 0; i < dsInvoice.Tables[1].Rows.Count; i++)
                 {
-                    if (BrironexConvert.ToInt64(dsInvoice.Tables[1].Rows[i]["FKProdID"]) == 0)
+                    if (SwilConvert.ToInt64(dsInvoice.Tables[1].Rows[i]["FKProdID"]) == 0)
                     {
                         dsInvoice.Tables[1].Rows[i]["ModeForm"] = 2;
                     }
@@ -606,7 +606,7 @@ namespace Dravevo.Sale
 
                 for(int i=0;i<dsInvoice.Tables[8].Rows.Count;i++)
                 {
-                    if (BrironexConvert.ToString(dsInvoice.Tables[8].Rows[i]["FKAccountID"]) == "")
+                    if (SwilConvert.ToString(dsInvoice.Tables[8].Rows[i]["FKAccountID"]) == "")
                     {
                         dsInvoice.Tables[8].Rows[i]["ModeForm"] = 2;
                     }
@@ -614,14 +614,14 @@ namespace Dravevo.Sale
 
                 foreach (DataRow dr in dsInvoice.Tables["SalesInvAdj_Dtl"].Rows)
                 {
-                    if (BrironexConvert.ToInt64(dr["FKCreditSlipID"]) == 0)
+                    if (SwilConvert.ToInt64(dr["FKCreditSlipID"]) == 0)
                     {
                         dr["ModeForm"] = 2;
                     }
                 }
                 foreach (DataRow dr in dsInvoice.Tables["SalesInvAdjPost_Dtl"].Rows)
                 {
-                    if (BrironexConvert.ToInt64(dr["FKCreditSlipID"]) == 0)
+                    if (SwilConvert.ToInt64(dr["FKCreditSlipID"]) == 0)
                     {
                         dr["ModeForm"] = 2;
                     }
@@ -638,7 +638,7 @@ namespace Dravevo.Sale
                 nUID = objwsSalesInvoice.wsSetSalesInv(dsOrderBook, dsAlreadyPur, dsInvoice, (int)DevMode, true, "Sales Invoice", ref EntryNo);
                 if (nUID == 0)
                 {
-                    nUID = BrironexConvert.ToInt64(dsInvoice.Tables[0].Rows[0]["PKSalesInvID"]);
+                    nUID = SwilConvert.ToInt64(dsInvoice.Tables[0].Rows[0]["PKSalesInvID"]);
                     blnSave = false;
                 }
                 else
@@ -690,12 +690,12 @@ namespace Dravevo.Sale
                 }        
                 drH["PKSalesInvID"] = nUID;
                 drH["FKSeriesID"] = FKSeriesID;
-                drH["EntryNo"] = BrironexConvert.ToInt64(cboEntryNo.Text);
+                drH["EntryNo"] = SwilConvert.ToInt64(cboEntryNo.Text);
                 if (dsInvoice.Tables[0].Columns.Contains("Series"))
                 {
-                    drH["Series"] =BrironexConvert.ToString( cboInvNo.Columns["Series"].Value);
+                    drH["Series"] =SwilConvert.ToString( cboInvNo.Columns["Series"].Value);
                 }
-                drH["EntryDate"] = BrironexConvert.ToDateTime(dtpDate.Value);
+                drH["EntryDate"] = SwilConvert.ToDateTime(dtpDate.Value);
                 // Counter sales are saved with no customer ID. This keeps the points block below
                 // from running.
                 drH["FKCustomerID"] = 0;
@@ -710,13 +710,13 @@ namespace Dravevo.Sale
                 drH["LotDisc"] = txtLotDisc;
                 drH["TaxAmt"] = txtTaxAmt;
                 drH["TotalAmt"] = txtTotalAmt;
-                drH["CashDisc"] = BrironexConvert.ToString(txtCashDisc.Text);
-                drH["CashDiscAmt"] = BrironexConvert.ToString(txtCashDiscAmt.Text);
+                drH["CashDisc"] = SwilConvert.ToString(txtCashDisc.Text);
+                drH["CashDiscAmt"] = SwilConvert.ToString(txtCashDiscAmt.Text);
                 drH["FKSalesCrNoteID"] = CrNoteID;
                 drH["FKSalesCrNoteSrID"] = CrNoteSeriesID;
                 // A "%" type stores 'I' or 'N' depending on CashDiscCalcOn; any other type stores
                 // 'U'.
-                if (BrironexConvert.ToString(cboCashDiscType.SelectedItem) == "%")
+                if (SwilConvert.ToString(cboCashDiscType.SelectedItem) == "%")
                 {
                     if (CashDiscCalcOn == 'I')
                     {
@@ -738,38 +738,38 @@ namespace Dravevo.Sale
                 // advance is being saved.
                 drH["Credit"] = chkCredit || (ISSaveToAdvance && txtAdvAdjAmt > 0);
                 drH["CreditAmt"] = 0.0;
-                if (BrironexConvert.ToBoolean(drH["Credit"]) && txtCreditAmt > 0.0m)
+                if (SwilConvert.ToBoolean(drH["Credit"]) && txtCreditAmt > 0.0m)
                 {
                     drH["CreditAmt"] = txtCreditAmt;
                 }
                 drH["FKPostAccID"] = WalkInPostAccID;
-                drH["Cheque"] = BrironexConvert.ToBoolean(chkCheque.Checked);
+                drH["Cheque"] = SwilConvert.ToBoolean(chkCheque.Checked);
                 drH["ChequeAmt"] = 0.0;
-                if (chkCheque.Checked && BrironexConvert.ToDecimal(txtChequeAmt.Text) > 0.0m)
+                if (chkCheque.Checked && SwilConvert.ToDecimal(txtChequeAmt.Text) > 0.0m)
                 {
-                    drH["ChequeAmt"] = BrironexConvert.ToDecimal(txtChequeAmt.Text);
+                    drH["ChequeAmt"] = SwilConvert.ToDecimal(txtChequeAmt.Text);
                     drH["ChequeNo"] = txtChequeNo.Text;
                     drH["ChequeDate"] = dtpChequeDt.Value;
-                    drH["FKBankChequeID"] = BrironexConvert.ToInt64(cboChequeBank.SelectedValue.ToString());
+                    drH["FKBankChequeID"] = SwilConvert.ToInt64(cboChequeBank.SelectedValue.ToString());
                 }
-                drH["CreditCard"] = BrironexConvert.ToBoolean(chkCrCard.Checked);
+                drH["CreditCard"] = SwilConvert.ToBoolean(chkCrCard.Checked);
                 drH["CreditCardAmt"] = 0.0;
                 drH["FKBankCreditCardID"] = 0;
-                if (chkCrCard.Checked && BrironexConvert.ToDecimal(txtCreditCardAmt.Text) > 0.0m)
+                if (chkCrCard.Checked && SwilConvert.ToDecimal(txtCreditCardAmt.Text) > 0.0m)
                 {
-                    drH["CreditCardAmt"] = BrironexConvert.ToDecimal(txtCreditCardAmt.Text);
+                    drH["CreditCardAmt"] = SwilConvert.ToDecimal(txtCreditCardAmt.Text);
                     drH["CreditCardNo"] = txtCrCardNo.Text;
                     drH["CreditCardDate"] = dtpCrCardDt.Value;
                     if (cboCrCardBank.SelectedIndex != -1)
                     {
-                        drH["FKBankCreditCardID"] = BrironexConvert.ToInt64(cboCrCardBank.SelectedValue.ToString());
+                        drH["FKBankCreditCardID"] = SwilConvert.ToInt64(cboCrCardBank.SelectedValue.ToString());
                     }
                 }
                 drH["LRNo"] = txtLRNo;
                 // LR and GR dates always take the invoice date.
-                drH["LRDate"] = BrironexConvert.ToDateTime(dtpDate.Value);
+                drH["LRDate"] = SwilConvert.ToDateTime(dtpDate.Value);
                 drH["GRNo"] = txtGRNo;
-                drH["GRDate"] = BrironexConvert.ToDateTime(dtpDate.Value);
+                drH["GRDate"] = SwilConvert.ToDateTime(dtpDate.Value);
                 drH["FreightType"] = cboFreightType;
                 drH["FreightAmt"] = txtFreight;
                 drH["DraftMode"] = yDraft;
@@ -780,11 +780,11 @@ namespace Dravevo.Sale
                 drH["UserName"] = General.gblstrUserName;
                 // Totals include only active rows (ModeForm other than 2) from both the detail
                 // table and the account table.
-                drH["ICAmt"] = BrironexConvert.ToDecimal(dsInvoice.Tables[1].Compute("Sum(ICAmt)", "ModeForm<>2")) + BrironexConvert.ToDecimal(dsInvoice.Tables[8].Compute("Sum(ICAmt)", "ModeForm<>2"));
-                drH["ExciseAmt"] = BrironexConvert.ToDecimal(dsInvoice.Tables[1].Compute("Sum(ExciseAmt)", "ModeForm<>2"));
+                drH["ICAmt"] = SwilConvert.ToDecimal(dsInvoice.Tables[1].Compute("Sum(ICAmt)", "ModeForm<>2")) + SwilConvert.ToDecimal(dsInvoice.Tables[8].Compute("Sum(ICAmt)", "ModeForm<>2"));
+                drH["ExciseAmt"] = SwilConvert.ToDecimal(dsInvoice.Tables[1].Compute("Sum(ExciseAmt)", "ModeForm<>2"));
                 drH["ReceivedAmt"] = ReceivedAmt;
-                drH["PostInAc"] = BrironexConvert.ToBoolean(cboInvNo.Columns["PostInAc"].Value);
-                if (BrironexConvert.ToInt64(drH["FKCustomerID"]) > 0)
+                drH["PostInAc"] = SwilConvert.ToBoolean(cboInvNo.Columns["PostInAc"].Value);
+                if (SwilConvert.ToInt64(drH["FKCustomerID"]) > 0)
                 {
                     drH["Points"] = PointsGain;
                     drH["RedumpPoints"] = CustPoints * -1;
@@ -792,7 +792,7 @@ namespace Dravevo.Sale
                 drH["OtherAdjAmt"] = txtOtherAdj;
                 // 'U' applies only to cash-only sales under counter management with cash collected
                 // at the payment counter; every other sale gets 'A'.
-                drH["TrnStatus"] = (SystemClass.General.gblboolIsCounterMgmt && SystemClass.General.gblboolCashAtPaymentCounter && !BrironexConvert.ToBoolean(drH["Cheque"]) && !BrironexConvert.ToBoolean(drH["Credit"]) && !BrironexConvert.ToBoolean(drH["CreditCard"]) && SystemClass.General.gblboolIsCounterMgmt ? 'U' : 'A');
+                drH["TrnStatus"] = (SystemClass.General.gblboolIsCounterMgmt && SystemClass.General.gblboolCashAtPaymentCounter && !SwilConvert.ToBoolean(drH["Cheque"]) && !SwilConvert.ToBoolean(drH["Credit"]) && !SwilConvert.ToBoolean(drH["CreditCard"]) && SystemClass.General.gblboolIsCounterMgmt ? 'U' : 'A');
             }
             catch (Exception ex)
             {

@@ -13,7 +13,7 @@ namespace Dravevo.Sale
 
         private SwilDropDown ddUniqueID;
         private Dravevo.Custom_Controls.ddBatchColorMRP ddBatch;
-        private SwilTrueDbGrid dgInvDetail;
+        private BrironexTrueDbGrid dgInvDetail;
         private System.Windows.Forms.ToolStripSplitButton tsbHistory;
 
         #endregion

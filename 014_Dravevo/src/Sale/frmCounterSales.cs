@@ -254,24 +254,24 @@ namespace Dravevo.Sale
             Font f = new System.Drawing.Font(General.gblstrLBLFont, (float)SwilConvert.ToDecimal(SystemClass.General.gblstrLBLFontSize), FontStyle.Bold);
             foreach (Control item in this.Controls)
             {
-                if (((item is SwilTextBox) || (item is SwilComboBox)) || (item is SwilDateTimePicker))
+                if (((item is BrironexTextBox) || (item is BrironexComboBox)) || (item is BrironexDateTimePicker))
                 {
                     item.Font = f;
                 }
-                if (item is SwilTrueDbGrid)
+                if (item is BrironexTrueDbGrid)
                 {
-                    SwilTrueDbGrid dg1 = (SwilTrueDbGrid)item;
+                    BrironexTrueDbGrid dg1 = (BrironexTrueDbGrid)item;
                     foreach (C1.Win.C1TrueDBGrid.C1DisplayColumn col in dg1.Splits[0].DisplayColumns)
                     {
                         col.Style.Font = f;
                     }
                 }
 
-                if (item is SwilGroupBox)
+                if (item is BrironexGroupBox)
                 {
                     foreach (Control c in item.Controls)
                     {
-                        if ((c is SwilTextBox) || (c is SwilComboBox) || (c is SwilDateTimePicker))
+                        if ((c is BrironexTextBox) || (c is BrironexComboBox) || (c is BrironexDateTimePicker))
                         {
                             c.Font = f;
                         }

@@ -43,8 +43,8 @@ namespace Dravevo.Sale
             dgInvTrn.IsSaveLayout = false;
             cboInvNo.FilterGenerateNo = true;
             dtpEntryDate.Value = DateTime.Today;
-            cboInvNo.SetDropDown(BrironexConvert.ToString(this.Tag), "Sales Invoice", 1, "Counter Sales", 0, "SINV");
-            this.Text = "Create Invoice Of Date " + BrironexConvert.ToString(mInvDate.GetDateTimeFormats()[10]);
+            cboInvNo.SetDropDown(SwilConvert.ToString(this.Tag), "Sales Invoice", 1, "Counter Sales", 0, "SINV");
+            this.Text = "Create Invoice Of Date " + SwilConvert.ToString(mInvDate.GetDateTimeFormats()[10]);
             GetDataAndBinding();
             dgInvTrn.FilterBar = false;
 
@@ -303,7 +303,7 @@ namespace Dravevo.Sale
         #region Button Events
         private void btnCreateInvoice_Click(object sender, EventArgs e)
         {
-            objwsSalesInvoice.wsCounterSalesToInv(dsInvoice, BrironexConvert.ToInt64(cboInvNo.SelectedValue), BrironexConvert.ToDateTime(dtpEntryDate.Value).Date, SystemClass.General.gblstrUserID, mOldSeriesID);
+            objwsSalesInvoice.wsCounterSalesToInv(dsInvoice, SwilConvert.ToInt64(cboInvNo.SelectedValue), SwilConvert.ToDateTime(dtpEntryDate.Value).Date, SystemClass.General.gblstrUserID, mOldSeriesID);
             GetDataAndBinding();
         }
         #endregion
@@ -328,9 +328,9 @@ namespace Dravevo.Sale
         void SetTotal()
         {
             decimal tot = 0.0m;
-            tot = BrironexConvert.ToDecimal(dsInvoice.Detail.ComputeSum("TotalAftDisc", "Select=1"));
-            tot+= BrironexConvert.ToDecimal(dsInvoice.Transaction.ComputeSum("NetAmt", "Select=1"));
-            lblTotal.Text = "Total Amount of Selected Items : "+BrironexConvert.ToString(tot);
+            tot = SwilConvert.ToDecimal(dsInvoice.Detail.ComputeSum("TotalAftDisc", "Select=1"));
+            tot+= SwilConvert.ToDecimal(dsInvoice.Transaction.ComputeSum("NetAmt", "Select=1"));
+            lblTotal.Text = "Total Amount of Selected Items : "+SwilConvert.ToString(tot);
         }
         #endregion
         #region User Defined Methods

@@ -198,13 +198,13 @@ namespace Dravevo.Sale
                     {
                         // Only columns whose "Import" extended property reads "True" trigger the
                         // lookups below. Unflagged columns leave the FK columns as imported.
-                        if (dcCustomerColumns.ColumnName == "Station Name" && BrironexConvert.ToString(dcCustomerColumns.ExtendedProperties["Import"]) == "True") { blnIsStation = true; }
-                        if (dcCustomerColumns.ColumnName == "Locality" && BrironexConvert.ToString(dcCustomerColumns.ExtendedProperties["Import"]) == "True") { blnIsLocalityOrAddress = true; }
-                        if (dcCustomerColumns.ColumnName == "Posting A/c" && BrironexConvert.ToString(dcCustomerColumns.ExtendedProperties["Import"]) == "True") { blnIsAccount = true; }
+                        if (dcCustomerColumns.ColumnName == "Station Name" && SwilConvert.ToString(dcCustomerColumns.ExtendedProperties["Import"]) == "True") { blnIsStation = true; }
+                        if (dcCustomerColumns.ColumnName == "Locality" && SwilConvert.ToString(dcCustomerColumns.ExtendedProperties["Import"]) == "True") { blnIsLocalityOrAddress = true; }
+                        if (dcCustomerColumns.ColumnName == "Posting A/c" && SwilConvert.ToString(dcCustomerColumns.ExtendedProperties["Import"]) == "True") { blnIsAccount = true; }
                         // Any column containing "ReferBy" that is flagged for import enables the
                         // pass for all three slots. ReferBy1 to ReferBy3 and FKReferByID1 to
                         // FKReferByID3 must then all exist.
-                        if (dcCustomerColumns.ColumnName.Contains("ReferBy") && BrironexConvert.ToString(dcCustomerColumns.ExtendedProperties["Import"]) == "True") { blnIsRefBy = true; }
+                        if (dcCustomerColumns.ColumnName.Contains("ReferBy") && SwilConvert.ToString(dcCustomerColumns.ExtendedProperties["Import"]) == "True") { blnIsRefBy = true; }
                     }
 
                     foreach (DataRow drCustomer in dsCustomer.Tables[0].Rows)
@@ -378,13 +378,13 @@ namespace Dravevo.Sale
                                             // Slot numbers map to descriptions, e.g. License3
                                             // becomes "License 3".
                                             drLicDetails["Description"] = "License " + i;
-                                            drLicDetails["No"] = BrironexConvert.ToString(dr["License" + i]);
+                                            drLicDetails["No"] = SwilConvert.ToString(dr["License" + i]);
                                             // The text is stored into a DateTime column, so the
                                             // table parses it. A value that cannot be parsed
                                             // throws, and the outer catch then ends the import for
                                             // all remaining rows.
-                                            if (dr["IssueDate" + i + "(mm/dd/yyyy)"].ToString() != "") { drLicDetails["IssueDate"] = BrironexConvert.ToString(dr["IssueDate" + i + "(mm/dd/yyyy)"]); }
-                                            if (dr["ValidTill" + i + "(mm/dd/yyyy)"].ToString() != "") { drLicDetails["ValidTill"] = BrironexConvert.ToString(dr["ValidTill" + i + "(mm/dd/yyyy)"]); }
+                                            if (dr["IssueDate" + i + "(mm/dd/yyyy)"].ToString() != "") { drLicDetails["IssueDate"] = SwilConvert.ToString(dr["IssueDate" + i + "(mm/dd/yyyy)"]); }
+                                            if (dr["ValidTill" + i + "(mm/dd/yyyy)"].ToString() != "") { drLicDetails["ValidTill"] = SwilConvert.ToString(dr["ValidTill" + i + "(mm/dd/yyyy)"]); }
                                             drLicDetails["ModeForm"] = 0;
 
                                             dsExportCustomer.Tables[1].Rows.Add(drLicDetails);
@@ -404,7 +404,7 @@ namespace Dravevo.Sale
                                             if (dr["Customer ID"].ToString() != "") { drReferBy["FKCustomerID"] = dr["Customer ID"].ToString(); }
                                             // Only an ID resolved by the first pass is sent. A
                                             // slot whose lookup failed goes with no FKReferByID.
-                                            if (dr["FKReferByID" + i].ToString() != "") { drReferBy["FKReferByID"] = BrironexConvert.ToString(dr["FKReferByID" + i].ToString()); }
+                                            if (dr["FKReferByID" + i].ToString() != "") { drReferBy["FKReferByID"] = SwilConvert.ToString(dr["FKReferByID" + i].ToString()); }
                                             drReferBy["SrNo"] = i;
 
                                             dsExportCustomer.Tables[2].Rows.Add(drReferBy);
@@ -473,8 +473,8 @@ namespace Dravevo.Sale
             drLedger["OpBal"] = 0.0m;
             drLedger["FKUserID"] = SystemClass.General.gblstrUserID;
             drLedger["Address"] = drCurrentRow["Address"].ToString();
-            drLedger["FKStationID"] = BrironexConvert.ToInt64(drCurrentRow["FKStationID"]);
-            drLedger["Pincode"] = BrironexConvert.ToInt32(drCurrentRow["Pincode"]);
+            drLedger["FKStationID"] = SwilConvert.ToInt64(drCurrentRow["FKStationID"]);
+            drLedger["Pincode"] = SwilConvert.ToInt32(drCurrentRow["Pincode"]);
             dsLedgerAcc.Tables[0].Rows.Add(drLedger);
 
             // Any rows returned in the second table are cleared so they are not sent with the new
@@ -491,9 +491,9 @@ namespace Dravevo.Sale
 
                         dr["FKAccountID"] = drLedger["PKAccountID"];
                         dr["Description"] = "License " + i;
-                        dr["No"] = BrironexConvert.ToString(drCurrentRow["License" + i]);
-                        if (drCurrentRow["IssueDate" + i + "(mm/dd/yyyy)"].ToString() != "") { dr["IssueDate"] = BrironexConvert.ToString(drCurrentRow["IssueDate" + i + "(mm/dd/yyyy)"]); }
-                        if (drCurrentRow["ValidTill" + i + "(mm/dd/yyyy)"].ToString() != "") { dr["ValidTill"] = BrironexConvert.ToString(drCurrentRow["ValidTill" + i + "(mm/dd/yyyy)"]); }
+                        dr["No"] = SwilConvert.ToString(drCurrentRow["License" + i]);
+                        if (drCurrentRow["IssueDate" + i + "(mm/dd/yyyy)"].ToString() != "") { dr["IssueDate"] = SwilConvert.ToString(drCurrentRow["IssueDate" + i + "(mm/dd/yyyy)"]); }
+                        if (drCurrentRow["ValidTill" + i + "(mm/dd/yyyy)"].ToString() != "") { dr["ValidTill"] = SwilConvert.ToString(drCurrentRow["ValidTill" + i + "(mm/dd/yyyy)"]); }
 
                         dsLedgerAcc.Tables[2].Rows.Add(dr);
                     }
@@ -509,7 +509,7 @@ namespace Dravevo.Sale
         private DataRow[] GetSameRecord(DataRow drCurrentRow)
         {
 
-            long lngCustomerID = BrironexConvert.ToInt64(drCurrentRow["Customer ID"]);
+            long lngCustomerID = SwilConvert.ToInt64(drCurrentRow["Customer ID"]);
             string strParty = drCurrentRow["Customer"].ToString();
             string strAlias = drCurrentRow["Alias"].ToString();
 

@@ -67,7 +67,7 @@ namespace Dravevo.Sale
             // see the same rows.
             dsBase = dsCustomer = ((wsTrekkerWinServices.wsCustomerService)objwsBase).dsParty;
             UniqueColumn = ((wsTrekkerWinServices.wsCustomerService)objwsBase).UniqueColumn;
-            bsBase = new SwilBindingSource();
+            bsBase = new BrironexBindingSource();
             bsBase.DataSource = dsCustomer.Transaction;
             DataRow[] drCol;
             // The Price List tab and ucPriceList are only created when the rights table grants
@@ -89,8 +89,8 @@ namespace Dravevo.Sale
                 tabPriceList.Controls.Add(ucPriceList);
             }
             drCol = null;
-            cboReferBy.ValueChange += new SwilComboBox.MyEventHandlerOnValueChange(cboReferBy_ValueChange);
-            cboPriceDiscRef.ValueChange += new SwilComboBox.MyEventHandlerOnValueChange(cboPriceDiscRef_ValueChange);
+            cboReferBy.ValueChange += new BrironexComboBox.MyEventHandlerOnValueChange(cboReferBy_ValueChange);
+            cboPriceDiscRef.ValueChange += new BrironexComboBox.MyEventHandlerOnValueChange(cboPriceDiscRef_ValueChange);
         }
 
         public override void SetFormLoad()
@@ -245,7 +245,7 @@ namespace Dravevo.Sale
         /// Exports the customer's price list to a spreadsheet. The grid row count only decides
         /// whether there is anything to export; the data itself comes from dsCustomer.PriceList.
         /// </summary>
-        private void ExportToExcel(SwilTrueDbGridNew dgDtl)
+        private void ExportToExcel(BrironexTrueDbGridNew dgDtl)
         {
             bool bolTrans = false;
             if (dgDtl.RowCount > 0) {
@@ -505,7 +505,7 @@ namespace Dravevo.Sale
             // further.
             dr = dsMessages.Warnings.Select("MessageCenter='New Posting Account'");
             if (dr.Length > 0) {
-                ZenroLor.SwilSuperToolTip pop = new SwilSuperToolTip();
+                ZenroLor.BrironexSuperToolTip pop = new BrironexSuperToolTip();
                 pop.Show(dsMessages.Warnings[0].Message, (frmMainPage)SystemClass.General.gblMainForm, 600, 130, 3000);
                 dsMessages.Warnings.Rows.Remove(dr[0]);
             }
@@ -514,68 +514,68 @@ namespace Dravevo.Sale
 
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.TabPage tcpOfficial;
-        private ZenroLor.SwilTextBox txtCustomerWebsite;
-        private ZenroLor.SwilLabel lblCustomerWebsite;
-        private ZenroLor.SwilTextBox txtCustomerPhone1;
-        private ZenroLor.SwilLabel lblCustomerPhone1;
+        private ZenroLor.BrironexTextBox txtCustomerWebsite;
+        private ZenroLor.BrironexLabel lblCustomerWebsite;
+        private ZenroLor.BrironexTextBox txtCustomerPhone1;
+        private ZenroLor.BrironexLabel lblCustomerPhone1;
         private Custom_Controls.cboAccount cboCustomerPostingAc;
-        private ZenroLor.SwilLabel lblCustomerPostingAc;
-        private ZenroLor.SwilTextBox txtCustomerPhone2;
-        private ZenroLor.SwilTextBox txtCustomerFax;
-        private ZenroLor.SwilTextBox txtCustomerPincode;
-        private ZenroLor.SwilTextBox txtCustomerCreditLimit;
-        private ZenroLor.SwilTextBox txtCustomerEmail;
-        private ZenroLor.SwilLabel lblCustomerCreditLimit;
-        private ZenroLor.SwilLabel lblCustomerFax;
-        private ZenroLor.SwilLabel lblCustomerPincode;
-        private ZenroLor.SwilLabel lblCustomerMobile;
-        private ZenroLor.SwilLabel lblCustomerStation;
-        private ZenroLor.SwilLabel lblCustomerEmail;
-        private ZenroLor.SwilLabel lblCustomerAdd1;
-        private ZenroLor.SwilTextBox txtCustomerCrdDays;
-        private ZenroLor.SwilLabel lblCustomerCreditDays;
-        private ZenroLor.SwilTextBox txtCustomerSupDays;
-        private ZenroLor.SwilLabel lblCustomerSupDays;
-        private ZenroLor.SwilTextBox txtCustomerPayDays;
-        private ZenroLor.SwilLabel lblCustomerPayDays;
-        private ZenroLor.SwilCheckBox chkCustomerStatus;
-        private ZenroLor.SwilTextBox txtCustomerAlias;
-        private ZenroLor.SwilLabel lblAlias;
-        private ZenroLor.SwilLabel lbNameValid;
-        private ZenroLor.SwilTextBox txtCustomerName;
-        private ZenroLor.SwilLabel lblCustomerName;
-        private ZenroLor.SwilDateTimePicker dtpCustWeddingDate;
-        private ZenroLor.SwilLabel lblEmpWeddingDate;
-        private ZenroLor.SwilDateTimePicker dtpCustDOB;
-        private ZenroLor.SwilLabel lblEmpDOB;
-        private ZenroLor.SwilButton btnAutoGenerate;
-        private ZenroLor.SwilButton btnPrintCard;
-        private ZenroLor.SwilLabel lblLocality;
-        private ZenroLor.SwilLabel lblTransport;
-        private ZenroLor.SwilLabel lblBank;
-        public ZenroLor.SwilTabControl tabCustomer;
-        private ZenroLor.SwilRichTextBox txtCustomerAdd;
-        private ZenroLor.SwilDateTimePicker dtpDiscDate;
-        private ZenroLor.SwilTextBox txtSeriesPrefix;
-        private ZenroLor.SwilLabel lblSeriesPrefix;
-        private ZenroLor.SwilLabel lblCustContact;
-        private ZenroLor.SwilTextBox txtCustContact;
-        private ZenroLor.SwilComboBox cboPaymentMode;
-        private ZenroLor.SwilLabel lblPaymentMode;
+        private ZenroLor.BrironexLabel lblCustomerPostingAc;
+        private ZenroLor.BrironexTextBox txtCustomerPhone2;
+        private ZenroLor.BrironexTextBox txtCustomerFax;
+        private ZenroLor.BrironexTextBox txtCustomerPincode;
+        private ZenroLor.BrironexTextBox txtCustomerCreditLimit;
+        private ZenroLor.BrironexTextBox txtCustomerEmail;
+        private ZenroLor.BrironexLabel lblCustomerCreditLimit;
+        private ZenroLor.BrironexLabel lblCustomerFax;
+        private ZenroLor.BrironexLabel lblCustomerPincode;
+        private ZenroLor.BrironexLabel lblCustomerMobile;
+        private ZenroLor.BrironexLabel lblCustomerStation;
+        private ZenroLor.BrironexLabel lblCustomerEmail;
+        private ZenroLor.BrironexLabel lblCustomerAdd1;
+        private ZenroLor.BrironexTextBox txtCustomerCrdDays;
+        private ZenroLor.BrironexLabel lblCustomerCreditDays;
+        private ZenroLor.BrironexTextBox txtCustomerSupDays;
+        private ZenroLor.BrironexLabel lblCustomerSupDays;
+        private ZenroLor.BrironexTextBox txtCustomerPayDays;
+        private ZenroLor.BrironexLabel lblCustomerPayDays;
+        private ZenroLor.BrironexCheckBox chkCustomerStatus;
+        private ZenroLor.BrironexTextBox txtCustomerAlias;
+        private ZenroLor.BrironexLabel lblAlias;
+        private ZenroLor.BrironexLabel lbNameValid;
+        private ZenroLor.BrironexTextBox txtCustomerName;
+        private ZenroLor.BrironexLabel lblCustomerName;
+        private ZenroLor.BrironexDateTimePicker dtpCustWeddingDate;
+        private ZenroLor.BrironexLabel lblEmpWeddingDate;
+        private ZenroLor.BrironexDateTimePicker dtpCustDOB;
+        private ZenroLor.BrironexLabel lblEmpDOB;
+        private ZenroLor.BrironexButton btnAutoGenerate;
+        private ZenroLor.BrironexButton btnPrintCard;
+        private ZenroLor.BrironexLabel lblLocality;
+        private ZenroLor.BrironexLabel lblTransport;
+        private ZenroLor.BrironexLabel lblBank;
+        public ZenroLor.BrironexTabControl tabCustomer;
+        private ZenroLor.BrironexRichTextBox txtCustomerAdd;
+        private ZenroLor.BrironexDateTimePicker dtpDiscDate;
+        private ZenroLor.BrironexTextBox txtSeriesPrefix;
+        private ZenroLor.BrironexLabel lblSeriesPrefix;
+        private ZenroLor.BrironexLabel lblCustContact;
+        private ZenroLor.BrironexTextBox txtCustContact;
+        private ZenroLor.BrironexComboBox cboPaymentMode;
+        private ZenroLor.BrironexLabel lblPaymentMode;
         private Custom_Controls.ddStockLoc ddLoc;
-        private ZenroLor.SwilTrueDbGridNew dgLocation;
+        private ZenroLor.BrironexTrueDbGridNew dgLocation;
         private Custom_Controls.cboCarrier cboCarrier;
         private Custom_Controls.cboBank cboBank;
         private Custom_Controls.cboStation cboStation;
         private Custom_Controls.cboLocality cboLocalities;
         private User_Controls.UCLicenceDetail ucLicenceDetail1;
-        private ZenroLor.SwilTextBox txtOveDueDays;
-        private ZenroLor.SwilLabel lblOverDueDays;
-        private ZenroLor.SwilButton btnOpBal;
-        private ZenroLor.SwilLabel lblPriceDiscRef;
+        private ZenroLor.BrironexTextBox txtOveDueDays;
+        private ZenroLor.BrironexLabel lblOverDueDays;
+        private ZenroLor.BrironexButton btnOpBal;
+        private ZenroLor.BrironexLabel lblPriceDiscRef;
         private Custom_Controls.cboReferBy cboPriceDiscRef;
         private Custom_Controls.cboReferBy cboReferBy;
-        private ZenroLor.SwilLabel lblReferBy;
+        private ZenroLor.BrironexLabel lblReferBy;
 
         protected override void Dispose(bool disposing)
         {
@@ -598,69 +598,69 @@ namespace Dravevo.Sale
             C1.Win.C1TrueDBGrid.Style style6 = new C1.Win.C1TrueDBGrid.Style();
             C1.Win.C1TrueDBGrid.Style style7 = new C1.Win.C1TrueDBGrid.Style();
             C1.Win.C1TrueDBGrid.Style style8 = new C1.Win.C1TrueDBGrid.Style();
-            this.tabCustomer = new ZenroLor.SwilTabControl(this.components);
+            this.tabCustomer = new ZenroLor.BrironexTabControl(this.components);
             this.tcpOfficial = new System.Windows.Forms.TabPage();
-            this.lblReferBy = new ZenroLor.SwilLabel(this.components);
-            this.lblPriceDiscRef = new ZenroLor.SwilLabel(this.components);
+            this.lblReferBy = new ZenroLor.BrironexLabel(this.components);
+            this.lblPriceDiscRef = new ZenroLor.BrironexLabel(this.components);
             this.cboReferBy = new Custom_Controls.cboReferBy();
             this.cboPriceDiscRef = new Custom_Controls.cboReferBy();
-            this.btnOpBal = new ZenroLor.SwilButton(this.components);
-            this.txtOveDueDays = new ZenroLor.SwilTextBox();
-            this.lblOverDueDays = new ZenroLor.SwilLabel(this.components);
+            this.btnOpBal = new ZenroLor.BrironexButton(this.components);
+            this.txtOveDueDays = new ZenroLor.BrironexTextBox();
+            this.lblOverDueDays = new ZenroLor.BrironexLabel(this.components);
             this.ucLicenceDetail1 = new User_Controls.UCLicenceDetail();
             this.cboLocalities = new Custom_Controls.cboLocality();
             this.cboStation = new Custom_Controls.cboStation();
             this.cboBank = new Custom_Controls.cboBank();
             this.cboCarrier = new Custom_Controls.cboCarrier();
             this.ddLoc = new Custom_Controls.ddStockLoc();
-            this.dgLocation = new ZenroLor.SwilTrueDbGridNew();
-            this.cboPaymentMode = new ZenroLor.SwilComboBox(this.components);
-            this.lblPaymentMode = new ZenroLor.SwilLabel(this.components);
-            this.txtCustContact = new ZenroLor.SwilTextBox();
-            this.txtSeriesPrefix = new ZenroLor.SwilTextBox();
-            this.lblCustContact = new ZenroLor.SwilLabel(this.components);
-            this.lblSeriesPrefix = new ZenroLor.SwilLabel(this.components);
-            this.txtCustomerAdd = new ZenroLor.SwilRichTextBox();
-            this.lblBank = new ZenroLor.SwilLabel(this.components);
-            this.lblTransport = new ZenroLor.SwilLabel(this.components);
-            this.lblLocality = new ZenroLor.SwilLabel(this.components);
-            this.dtpCustWeddingDate = new ZenroLor.SwilDateTimePicker();
-            this.lblEmpWeddingDate = new ZenroLor.SwilLabel(this.components);
-            this.dtpCustDOB = new ZenroLor.SwilDateTimePicker();
-            this.lblEmpDOB = new ZenroLor.SwilLabel(this.components);
-            this.lblCustomerWebsite = new ZenroLor.SwilLabel(this.components);
-            this.txtCustomerWebsite = new ZenroLor.SwilTextBox();
+            this.dgLocation = new ZenroLor.BrironexTrueDbGridNew();
+            this.cboPaymentMode = new ZenroLor.BrironexComboBox(this.components);
+            this.lblPaymentMode = new ZenroLor.BrironexLabel(this.components);
+            this.txtCustContact = new ZenroLor.BrironexTextBox();
+            this.txtSeriesPrefix = new ZenroLor.BrironexTextBox();
+            this.lblCustContact = new ZenroLor.BrironexLabel(this.components);
+            this.lblSeriesPrefix = new ZenroLor.BrironexLabel(this.components);
+            this.txtCustomerAdd = new ZenroLor.BrironexRichTextBox();
+            this.lblBank = new ZenroLor.BrironexLabel(this.components);
+            this.lblTransport = new ZenroLor.BrironexLabel(this.components);
+            this.lblLocality = new ZenroLor.BrironexLabel(this.components);
+            this.dtpCustWeddingDate = new ZenroLor.BrironexDateTimePicker();
+            this.lblEmpWeddingDate = new ZenroLor.BrironexLabel(this.components);
+            this.dtpCustDOB = new ZenroLor.BrironexDateTimePicker();
+            this.lblEmpDOB = new ZenroLor.BrironexLabel(this.components);
+            this.lblCustomerWebsite = new ZenroLor.BrironexLabel(this.components);
+            this.txtCustomerWebsite = new ZenroLor.BrironexTextBox();
             this.cboCustomerPostingAc = new Custom_Controls.cboAccount();
-            this.txtCustomerPhone1 = new ZenroLor.SwilTextBox();
-            this.lblCustomerPhone1 = new ZenroLor.SwilLabel(this.components);
-            this.txtCustomerCrdDays = new ZenroLor.SwilTextBox();
-            this.lblCustomerPostingAc = new ZenroLor.SwilLabel(this.components);
-            this.txtCustomerPhone2 = new ZenroLor.SwilTextBox();
-            this.lblCustomerCreditDays = new ZenroLor.SwilLabel(this.components);
-            this.txtCustomerFax = new ZenroLor.SwilTextBox();
-            this.txtCustomerPincode = new ZenroLor.SwilTextBox();
-            this.lblCustomerCreditLimit = new ZenroLor.SwilLabel(this.components);
-            this.txtCustomerEmail = new ZenroLor.SwilTextBox();
-            this.txtCustomerCreditLimit = new ZenroLor.SwilTextBox();
-            this.lblCustomerFax = new ZenroLor.SwilLabel(this.components);
-            this.lblCustomerPincode = new ZenroLor.SwilLabel(this.components);
-            this.lblCustomerMobile = new ZenroLor.SwilLabel(this.components);
-            this.lblCustomerStation = new ZenroLor.SwilLabel(this.components);
-            this.lblCustomerEmail = new ZenroLor.SwilLabel(this.components);
-            this.lblCustomerAdd1 = new ZenroLor.SwilLabel(this.components);
-            this.txtCustomerPayDays = new ZenroLor.SwilTextBox();
-            this.lblCustomerPayDays = new ZenroLor.SwilLabel(this.components);
-            this.txtCustomerSupDays = new ZenroLor.SwilTextBox();
-            this.lblCustomerSupDays = new ZenroLor.SwilLabel(this.components);
-            this.chkCustomerStatus = new ZenroLor.SwilCheckBox(this.components);
-            this.dtpDiscDate = new ZenroLor.SwilDateTimePicker();
-            this.txtCustomerAlias = new ZenroLor.SwilTextBox();
-            this.lblAlias = new ZenroLor.SwilLabel(this.components);
-            this.lbNameValid = new ZenroLor.SwilLabel(this.components);
-            this.txtCustomerName = new ZenroLor.SwilTextBox();
-            this.lblCustomerName = new ZenroLor.SwilLabel(this.components);
-            this.btnAutoGenerate = new ZenroLor.SwilButton(this.components);
-            this.btnPrintCard = new ZenroLor.SwilButton(this.components);
+            this.txtCustomerPhone1 = new ZenroLor.BrironexTextBox();
+            this.lblCustomerPhone1 = new ZenroLor.BrironexLabel(this.components);
+            this.txtCustomerCrdDays = new ZenroLor.BrironexTextBox();
+            this.lblCustomerPostingAc = new ZenroLor.BrironexLabel(this.components);
+            this.txtCustomerPhone2 = new ZenroLor.BrironexTextBox();
+            this.lblCustomerCreditDays = new ZenroLor.BrironexLabel(this.components);
+            this.txtCustomerFax = new ZenroLor.BrironexTextBox();
+            this.txtCustomerPincode = new ZenroLor.BrironexTextBox();
+            this.lblCustomerCreditLimit = new ZenroLor.BrironexLabel(this.components);
+            this.txtCustomerEmail = new ZenroLor.BrironexTextBox();
+            this.txtCustomerCreditLimit = new ZenroLor.BrironexTextBox();
+            this.lblCustomerFax = new ZenroLor.BrironexLabel(this.components);
+            this.lblCustomerPincode = new ZenroLor.BrironexLabel(this.components);
+            this.lblCustomerMobile = new ZenroLor.BrironexLabel(this.components);
+            this.lblCustomerStation = new ZenroLor.BrironexLabel(this.components);
+            this.lblCustomerEmail = new ZenroLor.BrironexLabel(this.components);
+            this.lblCustomerAdd1 = new ZenroLor.BrironexLabel(this.components);
+            this.txtCustomerPayDays = new ZenroLor.BrironexTextBox();
+            this.lblCustomerPayDays = new ZenroLor.BrironexLabel(this.components);
+            this.txtCustomerSupDays = new ZenroLor.BrironexTextBox();
+            this.lblCustomerSupDays = new ZenroLor.BrironexLabel(this.components);
+            this.chkCustomerStatus = new ZenroLor.BrironexCheckBox(this.components);
+            this.dtpDiscDate = new ZenroLor.BrironexDateTimePicker();
+            this.txtCustomerAlias = new ZenroLor.BrironexTextBox();
+            this.lblAlias = new ZenroLor.BrironexLabel(this.components);
+            this.lbNameValid = new ZenroLor.BrironexLabel(this.components);
+            this.txtCustomerName = new ZenroLor.BrironexTextBox();
+            this.lblCustomerName = new ZenroLor.BrironexLabel(this.components);
+            this.btnAutoGenerate = new ZenroLor.BrironexButton(this.components);
+            this.btnPrintCard = new ZenroLor.BrironexButton(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.bsBase)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.errRemark)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.rbnBase)).BeginInit();
@@ -986,7 +986,7 @@ namespace Dravevo.Sale
             this.cboStation.SuperBack = true;
             this.cboStation.TabIndex = 1;
             this.cboStation.Tag = 107;
-            this.cboStation.ValueChange += new ZenroLor.SwilComboBox.MyEventHandlerOnValueChange(this.cboStation_ValueChange);
+            this.cboStation.ValueChange += new ZenroLor.BrironexComboBox.MyEventHandlerOnValueChange(this.cboStation_ValueChange);
             this.cboStation.PropBag = resources.GetString("cboStation.PropBag");
             // 
             // cboBank
@@ -1107,7 +1107,7 @@ namespace Dravevo.Sale
             this.dgLocation.CellTips = C1.Win.C1TrueDBGrid.CellTipEnum.Floating;
             this.dgLocation.CellTipsDelay = 200;
             this.dgLocation.ColumnFooters = true;
-            this.dgLocation.EnterKeyAction = ZenroLor.SwilTrueDbGridNew.EnterKeyEnum.MoveToNextCell;
+            this.dgLocation.EnterKeyAction = ZenroLor.BrironexTrueDbGridNew.EnterKeyEnum.MoveToNextCell;
             this.hlpBase.SetHelpTopic(this.dgLocation, null);
             this.dgLocation.Images.Add(((System.Drawing.Image)(resources.GetObject("dgLocation.Images"))));
             this.dgLocation.Location = new System.Drawing.Point(757, 177);
@@ -1124,9 +1124,9 @@ namespace Dravevo.Sale
             this.dgLocation.TabIndex = 24;
             this.dgLocation.Text = "swilTrueDbGrid1";
             this.dgLocation.WrapCellPointer = true;
-            this.dgLocation.AfterColumnUpdate += new ZenroLor.SwilTrueDbGridNew.MyEventHandlerOnAfterColUpdate(this.dgLocation_AfterColumnUpdate);
-            this.dgLocation.BeforeColumnEdit += new ZenroLor.SwilTrueDbGridNew.MyEventHandlerOnBeforeColEdit(this.dgLocation_BeforeColumnEdit);
-            this.dgLocation.CheckRefrence += new ZenroLor.SwilTrueDbGridNew.MyEventHandlerOnCheckRefrence(this.dgLocation_CheckRefrence);
+            this.dgLocation.AfterColumnUpdate += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerOnAfterColUpdate(this.dgLocation_AfterColumnUpdate);
+            this.dgLocation.BeforeColumnEdit += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerOnBeforeColEdit(this.dgLocation_BeforeColumnEdit);
+            this.dgLocation.CheckRefrence += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerOnCheckRefrence(this.dgLocation_CheckRefrence);
             this.dgLocation.PropBag = resources.GetString("dgLocation.PropBag");
             // 
             // cboPaymentMode

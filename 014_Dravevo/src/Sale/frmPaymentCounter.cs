@@ -45,7 +45,7 @@ namespace Dravevo.Sale
             this.KeyUp += new KeyEventHandler(CashCounter_KeyUp);
             //Controls Initialization
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmPaymentCounter));
-            this.TTPaymentMode = new ZenroLor.SwilToolTip(this.components);
+            this.TTPaymentMode = new ZenroLor.BrironexToolTip(this.components);
             this.SuspendLayout();
             // rbnBase
             this.rbnBase.Selectable = false;
@@ -53,52 +53,52 @@ namespace Dravevo.Sale
             this.rbnBase.SupportsKeyTips = false;
             this.rbnBase.ToolTipSettings.IsBalloon = true;
             //dgOtherTran
-            this.dgOtherTran = new ZenroLor.SwilFlexGrid(6, 64, 361, 179, "dgOtherTran", 4);//SwilFlexGrid
+            this.dgOtherTran = new ZenroLor.BrironexFlexGrid(6, 64, 361, 179, "dgOtherTran", 4);//BrironexFlexGrid
             this.dgOtherTran.BackColor = System.Drawing.SystemColors.ControlLightLight;
             this.dgOtherTran.SelectionMode = C1.Win.C1FlexGrid.SelectionModeEnum.Cell;
             this.dgOtherTran.OwnerDrawCell += new C1.Win.C1FlexGrid.OwnerDrawCellEventHandler(this.dgOtherTran_OwnerDrawCell);
             this.dgOtherTran.DoubleClick += new System.EventHandler(this.dgOtherTran_DoubleClick);
             //txtDescriptionReceived
-            this.txtDescriptionReceived = new ZenroLor.SwilTextBox(69, 16, 298, 20, "txtDescriptionReceived", 0, true, false, 2, true);//SwilTextBox
+            this.txtDescriptionReceived = new ZenroLor.BrironexTextBox(69, 16, 298, 20, "txtDescriptionReceived", 0, true, false, 2, true);//BrironexTextBox
             this.txtDescriptionReceived.IsNegative = true;
             //btnOtherTranDelete
-            this.btnOtherTranDelete = new ZenroLor.SwilButton(this.components, 183, 38, 65, 23, 5, true, "&Delete", "btnOtherTranDelete");//SwilButton
+            this.btnOtherTranDelete = new ZenroLor.BrironexButton(this.components, 183, 38, 65, 23, 5, true, "&Delete", "btnOtherTranDelete");//BrironexButton
             this.btnOtherTranDelete.UseVisualStyleBackColor = true;
             this.btnOtherTranDelete.Visible = false;
             this.btnOtherTranDelete.Click += new System.EventHandler(this.btnOtherTranDelete_Click);
             //btnRecvdNPrint
-            this.btnRecvdNPrint = new ZenroLor.SwilButton(this.components, 243, 37, 131, 23, 94, false, "Received && Print [Alt+P]  ", "btnRecvdNPrint");//SwilButton
+            this.btnRecvdNPrint = new ZenroLor.BrironexButton(this.components, 243, 37, 131, 23, 94, false, "Received && Print [Alt+P]  ", "btnRecvdNPrint");//BrironexButton
             this.btnRecvdNPrint.UseVisualStyleBackColor = true;
             this.btnRecvdNPrint.Click += new System.EventHandler(this.btnRecvdNPrint_Click);
             //btnOKPaid
-            this.btnOKPaid = new ZenroLor.SwilButton(this.components, 319, 38, 48, 23, 3, true, "&Paid", "btnOKPaid");//SwilButton
+            this.btnOKPaid = new ZenroLor.BrironexButton(this.components, 319, 38, 48, 23, 3, true, "&Paid", "btnOKPaid");//BrironexButton
             this.btnOKPaid.UseVisualStyleBackColor = true;
             this.btnOKPaid.Click += new System.EventHandler(this.btnOKPaid_Click);
             //grpFinalReceived
-            this.grpFinalReceived = new ZenroLor.SwilGroupBox(this.components, 455, 195, 375, 65, "Total Cash Received", "grpFinalReceived", 0, false);//SwilGroupBox
+            this.grpFinalReceived = new ZenroLor.BrironexGroupBox(this.components, 455, 195, 375, 65, "Total Cash Received", "grpFinalReceived", 0, false);//BrironexGroupBox
             this.grpFinalReceived.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             //txtRefundAmt
-            this.txtRefundAmt = new ZenroLor.SwilTextBox(88, 40, 69, 20, "txtRefundAmt", 92, true, 2, true, false);//SwilTextBox
+            this.txtRefundAmt = new ZenroLor.BrironexTextBox(88, 40, 69, 20, "txtRefundAmt", 92, true, 2, true, false);//BrironexTextBox
             this.txtRefundAmt.BackColor = System.Drawing.Color.Snow;
             this.txtRefundAmt.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtRefundAmt.IsNegative = true;
             this.txtRefundAmt.Text = "0.00";
             this.txtRefundAmt.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             //txtTotal
-            this.txtTotal = new ZenroLor.SwilTextBox(88, 13, 69, 20, "txtTotal", 39, true, 2, true, false);//SwilTextBox
+            this.txtTotal = new ZenroLor.BrironexTextBox(88, 13, 69, 20, "txtTotal", 39, true, 2, true, false);//BrironexTextBox
             this.txtTotal.BackColor = System.Drawing.Color.Snow;
             this.txtTotal.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtTotal.IsNegative = true;
             this.txtTotal.Text = "0.00";
             this.txtTotal.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             //lblTotal
-            this.lblTotal = new ZenroLor.SwilLabel(this.components, 5, 16, 70, 13, "Cash Amount", "lblTotal");//SwilLabel
+            this.lblTotal = new ZenroLor.BrironexLabel(this.components, 5, 16, 70, 13, "Cash Amount", "lblTotal");//BrironexLabel
             this.lblTotal.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             //lblRefundAmt
-            this.lblRefundAmt = new ZenroLor.SwilLabel(this.components, 4, 44, 79, 13, "Refund Cash", "lblRefundAmt");//SwilLabel
+            this.lblRefundAmt = new ZenroLor.BrironexLabel(this.components, 4, 44, 79, 13, "Refund Cash", "lblRefundAmt");//BrironexLabel
             this.lblRefundAmt.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             //txtReceivedAmt
-            this.txtReceivedAmt = new ZenroLor.SwilTextBox(276, 13, 69, 20, "txtReceivedAmt", 0, true, true, 2, true);//SwilTextBox
+            this.txtReceivedAmt = new ZenroLor.BrironexTextBox(276, 13, 69, 20, "txtReceivedAmt", 0, true, true, 2, true);//BrironexTextBox
             this.txtReceivedAmt.BackColor = System.Drawing.Color.Snow;
             this.txtReceivedAmt.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtReceivedAmt.IsNegative = true;
@@ -106,84 +106,84 @@ namespace Dravevo.Sale
             this.txtReceivedAmt.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtReceivedAmt.TextChanged += new System.EventHandler(this.txtReceivedAmt_TextChanged);
             //lblReceivedAmt
-            this.lblReceivedAmt = new ZenroLor.SwilLabel(this.components, 177, 16, 92, 13, "Received Cash", "lblReceivedAmt");//SwilLabel
+            this.lblReceivedAmt = new ZenroLor.BrironexLabel(this.components, 177, 16, 92, 13, "Received Cash", "lblReceivedAmt");//BrironexLabel
             this.lblReceivedAmt.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             //btnReceived
-            this.btnReceived = new ZenroLor.SwilButton(this.components, 158, 38, 84, 23, 1, true, "Received [F3]  ", "btnReceived");//SwilButton
+            this.btnReceived = new ZenroLor.BrironexButton(this.components, 158, 38, 84, 23, 1, true, "Received [F3]  ", "btnReceived");//BrironexButton
             this.btnReceived.UseVisualStyleBackColor = true;
             this.btnReceived.Click += new System.EventHandler(this.btnReceived_Click);
             //lblTotalCounterBal
-            this.lblTotalCounterBal = new ZenroLor.SwilLabel(this.components, 520, 165, 265, 22, "Total Counter Bal: Rs", "lblTotalCounterBal");//SwilLabel
+            this.lblTotalCounterBal = new ZenroLor.BrironexLabel(this.components, 520, 165, 265, 22, "Total Counter Bal: Rs", "lblTotalCounterBal");//BrironexLabel
             this.lblTotalCounterBal.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             //GrpReceivedFrom
-            this.GrpReceivedFrom = new ZenroLor.SwilGroupBox(this.components, 457, 266, 373, 249, "Other Transactions", "GrpReceivedFrom", 0, false);//SwilGroupBox
+            this.GrpReceivedFrom = new ZenroLor.BrironexGroupBox(this.components, 457, 266, 373, 249, "Other Transactions", "GrpReceivedFrom", 0, false);//BrironexGroupBox
             this.GrpReceivedFrom.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             //lblReceivedDesc
-            this.lblReceivedDesc = new ZenroLor.SwilLabel(this.components, 5, 19, 60, 13, "Description", "lblReceivedDesc");//SwilLabel
+            this.lblReceivedDesc = new ZenroLor.BrironexLabel(this.components, 5, 19, 60, 13, "Description", "lblReceivedDesc");//BrironexLabel
             this.lblReceivedDesc.AutoSize = true;
             this.lblReceivedDesc.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             //lblReceivedAmount
-            this.lblReceivedAmount = new ZenroLor.SwilLabel(this.components, 5, 43, 43, 13, "Amount", "lblReceivedAmount");//SwilLabel
+            this.lblReceivedAmount = new ZenroLor.BrironexLabel(this.components, 5, 43, 43, 13, "Amount", "lblReceivedAmount");//BrironexLabel
             this.lblReceivedAmount.AutoSize = true;
             this.lblReceivedAmount.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             //btnOKReceiced
-            this.btnOKReceiced = new ZenroLor.SwilButton(this.components, 251, 38, 65, 23, 2, true, "R&eceived", "btnOKReceiced");//SwilButton
+            this.btnOKReceiced = new ZenroLor.BrironexButton(this.components, 251, 38, 65, 23, 2, true, "R&eceived", "btnOKReceiced");//BrironexButton
             this.btnOKReceiced.UseVisualStyleBackColor = true;
             this.btnOKReceiced.Click += new System.EventHandler(this.btnOKReceiced_Click);
             //txtOtherReceived
-            this.txtOtherReceived = new ZenroLor.SwilTextBox(69, 39, 90, 20, "txtOtherReceived", 1, true, true, 2, true);//SwilTextBox
+            this.txtOtherReceived = new ZenroLor.BrironexTextBox(69, 39, 90, 20, "txtOtherReceived", 1, true, true, 2, true);//BrironexTextBox
             this.txtOtherReceived.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtOtherReceived.IsNegative = true;
             this.txtOtherReceived.Text = "0.00";
             this.txtOtherReceived.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             //grpPaymentMode
-            this.grpPaymentMode = new ZenroLor.SwilGroupBox(this.components, 5, 518, 825, 109, "", "grpPaymentMode", 0, false);//SwilGroupBox
+            this.grpPaymentMode = new ZenroLor.BrironexGroupBox(this.components, 5, 518, 825, 109, "", "grpPaymentMode", 0, false);//BrironexGroupBox
             //lblPostingAc
-            this.lblPostingAc = new ZenroLor.SwilLabel(this.components, 181, 44, 64, 13, "Posting A/C", "lblPostingAc");//SwilLabel
+            this.lblPostingAc = new ZenroLor.BrironexLabel(this.components, 181, 44, 64, 13, "Posting A/C", "lblPostingAc");//BrironexLabel
             this.lblPostingAc.AutoSize = true;
             this.lblPostingAc.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             //btnPaymentMode
-            this.btnPaymentMode = new ZenroLor.SwilButton(this.components, 3, 0, 95, 23, 0, true, "Payment &Mode", "btnPaymentMode");//SwilButton
+            this.btnPaymentMode = new ZenroLor.BrironexButton(this.components, 3, 0, 95, 23, 0, true, "Payment &Mode", "btnPaymentMode");//BrironexButton
             this.btnPaymentMode.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnPaymentMode.UseVisualStyleBackColor = true;
             this.btnPaymentMode.Click += new System.EventHandler(this.btnPaymentMode_Click);
             //txtPostingAcc
-            this.txtPostingAcc = new ZenroLor.SwilTextBox(259, 40, 119, 22, "txtPostingAcc", 83, false, false, 2, true);//SwilTextBox
+            this.txtPostingAcc = new ZenroLor.BrironexTextBox(259, 40, 119, 22, "txtPostingAcc", 83, false, false, 2, true);//BrironexTextBox
             this.txtPostingAcc.IsNegative = true;
             //dtpCrCardDt
-            this.dtpCrCardDt = new ZenroLor.SwilDateTimePicker(468, 84, 123, 20, "dtpCrCardDt", 12, true, null);//SwilDateTimePicker
+            this.dtpCrCardDt = new ZenroLor.BrironexDateTimePicker(468, 84, 123, 20, "dtpCrCardDt", 12, true, null);//BrironexDateTimePicker
             this.dtpCrCardDt.EmptyAsNull = true;
             this.dtpCrCardDt.Enabled = false;
             //dtpChequeDt
-            this.dtpChequeDt = new ZenroLor.SwilDateTimePicker(468, 62, 123, 20, "dtpChequeDt", 7, true, null);//SwilDateTimePicker
+            this.dtpChequeDt = new ZenroLor.BrironexDateTimePicker(468, 62, 123, 20, "dtpChequeDt", 7, true, null);//BrironexDateTimePicker
             this.dtpChequeDt.EmptyAsNull = true;
             this.dtpChequeDt.Enabled = false;
             //dtpCreditDate
-            this.dtpCreditDate = new ZenroLor.SwilDateTimePicker(468, 40, 123, 20, "dtpCreditDate", 3, true, null);//SwilDateTimePicker
+            this.dtpCreditDate = new ZenroLor.BrironexDateTimePicker(468, 40, 123, 20, "dtpCreditDate", 3, true, null);//BrironexDateTimePicker
             this.dtpCreditDate.EmptyAsNull = true;
             this.dtpCreditDate.Enabled = false;
             //lblCreditDate
-            this.lblCreditDate = new ZenroLor.SwilLabel(this.components, 405, 44, 53, 13, "Due Date", "lblCreditDate");//SwilLabel
+            this.lblCreditDate = new ZenroLor.BrironexLabel(this.components, 405, 44, 53, 13, "Due Date", "lblCreditDate");//BrironexLabel
             this.lblCreditDate.AutoSize = true;
             this.lblCreditDate.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             //txtCreditAmt
-            this.txtCreditAmt = new ZenroLor.SwilTextBox(81, 40, 87, 22, "txtCreditAmt", 1, false, true, 2, true);//SwilTextBox
+            this.txtCreditAmt = new ZenroLor.BrironexTextBox(81, 40, 87, 22, "txtCreditAmt", 1, false, true, 2, true);//BrironexTextBox
             this.txtCreditAmt.IsNegative = true;
             this.txtCreditAmt.Text = "0.00";
             this.txtCreditAmt.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             //txtCreditCardAmt
-            this.txtCreditCardAmt = new ZenroLor.SwilTextBox(81, 84, 87, 22, "txtCreditCardAmt", 10, false, true, 2, true);//SwilTextBox
+            this.txtCreditCardAmt = new ZenroLor.BrironexTextBox(81, 84, 87, 22, "txtCreditCardAmt", 10, false, true, 2, true);//BrironexTextBox
             this.txtCreditCardAmt.IsNegative = true;
             this.txtCreditCardAmt.Text = "0.00";
             this.txtCreditCardAmt.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             //txtChequeAmt
-            this.txtChequeAmt = new ZenroLor.SwilTextBox(81, 62, 87, 20, "txtChequeAmt", 5, false, true, 2, true);//SwilTextBox
+            this.txtChequeAmt = new ZenroLor.BrironexTextBox(81, 62, 87, 20, "txtChequeAmt", 5, false, true, 2, true);//BrironexTextBox
             this.txtChequeAmt.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtChequeAmt.IsNegative = true;
             this.txtChequeAmt.Text = "0.00";
             this.txtChequeAmt.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             //lblReceiveAmt
-            this.lblReceiveAmt = new ZenroLor.SwilLabel(this.components, 79, 28, 86, 13, "Received Amt", "lblReceiveAmt");//SwilLabel
+            this.lblReceiveAmt = new ZenroLor.BrironexLabel(this.components, 79, 28, 86, 13, "Received Amt", "lblReceiveAmt");//BrironexLabel
             this.lblReceiveAmt.AutoSize = true;
             this.lblReceiveAmt.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             //cboCrCardBank
@@ -192,28 +192,28 @@ namespace Dravevo.Sale
             this.cboCrCardBank.FormattingEnabled = true;
             this.cboCrCardBank.SelectedItem = "";
             //lblCreditCardBank
-            this.lblCreditCardBank = new ZenroLor.SwilLabel(this.components, 608, 87, 57, 17, "Card Type", "lblCreditCardBank");//SwilLabel
+            this.lblCreditCardBank = new ZenroLor.BrironexLabel(this.components, 608, 87, 57, 17, "Card Type", "lblCreditCardBank");//BrironexLabel
             this.lblCreditCardBank.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             //chkCredit
-            this.chkCredit = new ZenroLor.SwilCheckBox(5, 43, 70, 17, "chkCredit", "On Credit", 0, false);//SwilCheckBox
+            this.chkCredit = new ZenroLor.BrironexCheckBox(5, 43, 70, 17, "chkCredit", "On Credit", 0, false);//BrironexCheckBox
             this.chkCredit.AutoSize = true;
             this.chkCredit.Enabled = false;
             this.chkCredit.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkCredit.UseVisualStyleBackColor = true;
             this.chkCredit.CheckedChanged += new System.EventHandler(this.chkCredit_CheckedChanged);
             //lblCreditCardDate
-            this.lblCreditCardDate = new ZenroLor.SwilLabel(this.components, 405, 87, 61, 13, "Expiry Date", "lblCreditCardDate");//SwilLabel
+            this.lblCreditCardDate = new ZenroLor.BrironexLabel(this.components, 405, 87, 61, 13, "Expiry Date", "lblCreditCardDate");//BrironexLabel
             this.lblCreditCardDate.AutoSize = true;
             this.lblCreditCardDate.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             //txtCrCardNo
-            this.txtCrCardNo = new ZenroLor.SwilTextBox(259, 84, 119, 22, "txtCrCardNo", 11, false, false, 2, false);//SwilTextBox
+            this.txtCrCardNo = new ZenroLor.BrironexTextBox(259, 84, 119, 22, "txtCrCardNo", 11, false, false, 2, false);//BrironexTextBox
             this.txtCrCardNo.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             //lblCreditCardNo
-            this.lblCreditCardNo = new ZenroLor.SwilLabel(this.components, 180, 88, 79, 13, "Card No.", "lblCreditCardNo");//SwilLabel
+            this.lblCreditCardNo = new ZenroLor.BrironexLabel(this.components, 180, 88, 79, 13, "Card No.", "lblCreditCardNo");//BrironexLabel
             this.lblCreditCardNo.AutoSize = true;
             this.lblCreditCardNo.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             //chkCrCard
-            this.chkCrCard = new ZenroLor.SwilCheckBox(5, 88, 78, 17, "chkCrCard", "Card", 9, true);//SwilCheckBox
+            this.chkCrCard = new ZenroLor.BrironexCheckBox(5, 88, 78, 17, "chkCrCard", "Card", 9, true);//BrironexCheckBox
             this.chkCrCard.AutoSize = true;
             this.chkCrCard.Enabled = false;
             this.chkCrCard.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -224,21 +224,21 @@ namespace Dravevo.Sale
             this.cboChequeBank.Enabled = false;
             this.cboChequeBank.SelectedItem = "";
             //lblChequeBank
-            this.lblChequeBank = new ZenroLor.SwilLabel(this.components, 609, 68, 32, 13, "Bank", "lblChequeBank");//SwilLabel
+            this.lblChequeBank = new ZenroLor.BrironexLabel(this.components, 609, 68, 32, 13, "Bank", "lblChequeBank");//BrironexLabel
             this.lblChequeBank.AutoSize = true;
             this.lblChequeBank.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             //lblChequeDate
-            this.lblChequeDate = new ZenroLor.SwilLabel(this.components, 405, 66, 30, 13, "Date", "lblChequeDate");//SwilLabel
+            this.lblChequeDate = new ZenroLor.BrironexLabel(this.components, 405, 66, 30, 13, "Date", "lblChequeDate");//BrironexLabel
             this.lblChequeDate.AutoSize = true;
             this.lblChequeDate.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             //txtChequeNo
-            this.txtChequeNo = new ZenroLor.SwilTextBox(259, 62, 119, 22, "txtChequeNo", 6, false, false, 2, true);//SwilTextBox
+            this.txtChequeNo = new ZenroLor.BrironexTextBox(259, 62, 119, 22, "txtChequeNo", 6, false, false, 2, true);//BrironexTextBox
             //lblChequeNo
-            this.lblChequeNo = new ZenroLor.SwilLabel(this.components, 181, 65, 64, 13, "Cheque No.", "lblChequeNo");//SwilLabel
+            this.lblChequeNo = new ZenroLor.BrironexLabel(this.components, 181, 65, 64, 13, "Cheque No.", "lblChequeNo");//BrironexLabel
             this.lblChequeNo.AutoSize = true;
             this.lblChequeNo.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             //chkCheque
-            this.chkCheque = new ZenroLor.SwilCheckBox(5, 66, 63, 17, "chkCheque", "Cheque", 4, true);//SwilCheckBox
+            this.chkCheque = new ZenroLor.BrironexCheckBox(5, 66, 63, 17, "chkCheque", "Cheque", 4, true);//BrironexCheckBox
             this.chkCheque.AutoSize = true;
             this.chkCheque.Enabled = false;
             this.chkCheque.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -248,24 +248,24 @@ namespace Dravevo.Sale
             this.cboSalesPerson = new Dravevo.Custom_Controls.cboEmployee(120, 166, 110, 21, "cboSalesPerson", 1, true);//cboEmployee
             this.cboSalesPerson.SelectedItem = "";
             //txtBarcode
-            this.txtBarcode = new ZenroLor.SwilTextBox(4, 168, 47, 22, "txtBarcode", 0, true, false, 2, true);//SwilTextBox
+            this.txtBarcode = new ZenroLor.BrironexTextBox(4, 168, 47, 22, "txtBarcode", 0, true, false, 2, true);//BrironexTextBox
             this.txtBarcode.IsNegative = true;
             this.txtBarcode.Leave += new System.EventHandler(this.txtBarcode_Leave);
             //swilToolTip1
-            this.swilToolTip1 = new ZenroLor.SwilToolTip(this.components);
+            this.swilToolTip1 = new ZenroLor.BrironexToolTip(this.components);
             //lblUpdate
-            this.lblUpdate = new ZenroLor.SwilLabel(this.components, 197, 166, 325, 22, "Last Paid", "lblUpdate");//SwilLabel
+            this.lblUpdate = new ZenroLor.BrironexLabel(this.components, 197, 166, 325, 22, "Last Paid", "lblUpdate");//BrironexLabel
             this.lblUpdate.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblUpdate.MouseEnter += new System.EventHandler(this.lblUpdate_MouseEnter);
             //flexGrid
-            this.flexGrid = new ZenroLor.SwilFlexGrid(4, 195, 446, 320, "flexGrid", 3);//SwilFlexGrid
+            this.flexGrid = new ZenroLor.BrironexFlexGrid(4, 195, 446, 320, "flexGrid", 3);//BrironexFlexGrid
             this.flexGrid.BackColor = System.Drawing.SystemColors.ControlLightLight;
             this.flexGrid.SelectionMode = C1.Win.C1FlexGrid.SelectionModeEnum.Row;
             this.flexGrid.AfterEdit += new C1.Win.C1FlexGrid.RowColEventHandler(this.flexGrid_AfterEdit);
             this.flexGrid.OwnerDrawCell += new C1.Win.C1FlexGrid.OwnerDrawCellEventHandler(this.flexGrid_OwnerDrawCell);
             this.flexGrid.DoubleClick += new System.EventHandler(this.flexGrid_DoubleClick);
             //lblSalesPerson
-            this.lblSalesPerson = new ZenroLor.SwilLabel(this.components, 51, 171, 69, 13, "Sales Person", "lblSalesPerson");//SwilLabel
+            this.lblSalesPerson = new ZenroLor.BrironexLabel(this.components, 51, 171, 69, 13, "Sales Person", "lblSalesPerson");//BrironexLabel
             this.lblSalesPerson.AutoSize = true;
             this.lblSalesPerson.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             //grpFinalReceived
@@ -365,60 +365,60 @@ namespace Dravevo.Sale
         /// unchanged.
         /// </summary>
         char OtherTranEditMode = 'A';
-        public ZenroLor.SwilRibbonGroup rgbBrowse;
-        public ZenroLor.SwilRibbonButton rbtnBrowse;
-        ZenroLor.SwilToolTip TTPaymentMode;
+        public ZenroLor.BrironexRibbonGroup rgbBrowse;
+        public ZenroLor.BrironexRibbonButton rbtnBrowse;
+        ZenroLor.BrironexToolTip TTPaymentMode;
         DateTime ObjDate = System.DateTime.Now;
-        private ZenroLor.SwilGroupBox grpFinalReceived;
-        private ZenroLor.SwilButton btnRecvdNPrint;
-        private ZenroLor.SwilTextBox txtRefundAmt;
-        private ZenroLor.SwilTextBox txtTotal;
-        private ZenroLor.SwilLabel lblTotal;
-        private ZenroLor.SwilLabel lblRefundAmt;
-        private ZenroLor.SwilTextBox txtReceivedAmt;
-        private ZenroLor.SwilLabel lblReceivedAmt;
-        private ZenroLor.SwilButton btnReceived;
-        private ZenroLor.SwilLabel lblTotalCounterBal;
-        private ZenroLor.SwilGroupBox GrpReceivedFrom;
-        private ZenroLor.SwilButton btnOtherTranDelete;
-        private ZenroLor.SwilFlexGrid dgOtherTran;
-        private ZenroLor.SwilTextBox txtDescriptionReceived;
-        private ZenroLor.SwilButton btnOKPaid;
-        private ZenroLor.SwilLabel lblReceivedDesc;
-        private ZenroLor.SwilLabel lblReceivedAmount;
-        private ZenroLor.SwilButton btnOKReceiced;
-        private ZenroLor.SwilTextBox txtOtherReceived;
-        private ZenroLor.SwilGroupBox grpPaymentMode;
-        private ZenroLor.SwilLabel lblPostingAc;
-        private ZenroLor.SwilButton btnPaymentMode;
-        private ZenroLor.SwilTextBox txtPostingAcc;
-        private ZenroLor.SwilDateTimePicker dtpCrCardDt;
-        private ZenroLor.SwilDateTimePicker dtpChequeDt;
-        private ZenroLor.SwilDateTimePicker dtpCreditDate;
-        private ZenroLor.SwilLabel lblCreditDate;
-        private ZenroLor.SwilTextBox txtCreditAmt;
-        private ZenroLor.SwilTextBox txtCreditCardAmt;
-        private ZenroLor.SwilTextBox txtChequeAmt;
-        private ZenroLor.SwilLabel lblReceiveAmt;
+        private ZenroLor.BrironexGroupBox grpFinalReceived;
+        private ZenroLor.BrironexButton btnRecvdNPrint;
+        private ZenroLor.BrironexTextBox txtRefundAmt;
+        private ZenroLor.BrironexTextBox txtTotal;
+        private ZenroLor.BrironexLabel lblTotal;
+        private ZenroLor.BrironexLabel lblRefundAmt;
+        private ZenroLor.BrironexTextBox txtReceivedAmt;
+        private ZenroLor.BrironexLabel lblReceivedAmt;
+        private ZenroLor.BrironexButton btnReceived;
+        private ZenroLor.BrironexLabel lblTotalCounterBal;
+        private ZenroLor.BrironexGroupBox GrpReceivedFrom;
+        private ZenroLor.BrironexButton btnOtherTranDelete;
+        private ZenroLor.BrironexFlexGrid dgOtherTran;
+        private ZenroLor.BrironexTextBox txtDescriptionReceived;
+        private ZenroLor.BrironexButton btnOKPaid;
+        private ZenroLor.BrironexLabel lblReceivedDesc;
+        private ZenroLor.BrironexLabel lblReceivedAmount;
+        private ZenroLor.BrironexButton btnOKReceiced;
+        private ZenroLor.BrironexTextBox txtOtherReceived;
+        private ZenroLor.BrironexGroupBox grpPaymentMode;
+        private ZenroLor.BrironexLabel lblPostingAc;
+        private ZenroLor.BrironexButton btnPaymentMode;
+        private ZenroLor.BrironexTextBox txtPostingAcc;
+        private ZenroLor.BrironexDateTimePicker dtpCrCardDt;
+        private ZenroLor.BrironexDateTimePicker dtpChequeDt;
+        private ZenroLor.BrironexDateTimePicker dtpCreditDate;
+        private ZenroLor.BrironexLabel lblCreditDate;
+        private ZenroLor.BrironexTextBox txtCreditAmt;
+        private ZenroLor.BrironexTextBox txtCreditCardAmt;
+        private ZenroLor.BrironexTextBox txtChequeAmt;
+        private ZenroLor.BrironexLabel lblReceiveAmt;
         private Dravevo.Custom_Controls.cboCrCardBank cboCrCardBank;
-        private ZenroLor.SwilLabel lblCreditCardBank;
-        private ZenroLor.SwilCheckBox chkCredit;
-        private ZenroLor.SwilLabel lblCreditCardDate;
-        private ZenroLor.SwilTextBox txtCrCardNo;
-        private ZenroLor.SwilLabel lblCreditCardNo;
-        private ZenroLor.SwilCheckBox chkCrCard;
+        private ZenroLor.BrironexLabel lblCreditCardBank;
+        private ZenroLor.BrironexCheckBox chkCredit;
+        private ZenroLor.BrironexLabel lblCreditCardDate;
+        private ZenroLor.BrironexTextBox txtCrCardNo;
+        private ZenroLor.BrironexLabel lblCreditCardNo;
+        private ZenroLor.BrironexCheckBox chkCrCard;
         private Dravevo.Custom_Controls.cboBank cboChequeBank;
-        private ZenroLor.SwilLabel lblChequeBank;
-        private ZenroLor.SwilLabel lblChequeDate;
-        private ZenroLor.SwilTextBox txtChequeNo;
-        private ZenroLor.SwilLabel lblChequeNo;
-        private ZenroLor.SwilCheckBox chkCheque;
+        private ZenroLor.BrironexLabel lblChequeBank;
+        private ZenroLor.BrironexLabel lblChequeDate;
+        private ZenroLor.BrironexTextBox txtChequeNo;
+        private ZenroLor.BrironexLabel lblChequeNo;
+        private ZenroLor.BrironexCheckBox chkCheque;
         private Dravevo.Custom_Controls.cboEmployee cboSalesPerson;
-        private ZenroLor.SwilTextBox txtBarcode;
-        private ZenroLor.SwilLabel lblUpdate;
-        private ZenroLor.SwilFlexGrid flexGrid;
-        private ZenroLor.SwilLabel lblSalesPerson;
-        private ZenroLor.SwilToolTip swilToolTip1;
+        private ZenroLor.BrironexTextBox txtBarcode;
+        private ZenroLor.BrironexLabel lblUpdate;
+        private ZenroLor.BrironexFlexGrid flexGrid;
+        private ZenroLor.BrironexLabel lblSalesPerson;
+        private ZenroLor.BrironexToolTip swilToolTip1;
         #endregion
 
         #region Rib Clicks/Overloaded/Abstrct methods Implementation
@@ -477,9 +477,9 @@ namespace Dravevo.Sale
             this.rbtnCancel.Visible = false;
             this.rbtnCancelChanges.Visible = false;
             //Creating Groups
-            this.rgbBrowse = new SwilRibbonGroup("rgbBrowse", "");//Creating Browse group
+            this.rgbBrowse = new BrironexRibbonGroup("rgbBrowse", "");//Creating Browse group
             //Creating Buttons
-            this.rbtnBrowse = new SwilRibbonButton("rbtnBrowse", "Browse", "Alt+Z", "Browse (<i><u>Alt+Z</u></i>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);//Browse Ribbon btn
+            this.rbtnBrowse = new BrironexRibbonButton("rbtnBrowse", "Browse", "Alt+Z", "Browse (<i><u>Alt+Z</u></i>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);//Browse Ribbon btn
             this.rbtnBrowse.LargeImage = global::Dravevo.Properties.Resources.MonthWiseList;
             this.rbtnBrowse.SmallImage = global::Dravevo.Properties.Resources.MonthWiseList;
             //Event Registration

@@ -45,24 +45,24 @@ namespace Dravevo.Sale
             objwsBase = new wsTrekkerWinServices.wsSalesPromotion(PromotionDuring);
             dsBase = dsPromotion = ((wsTrekkerWinServices.wsSalesPromotion)objwsBase).dsPromotion;
             UniqueColumn = ((wsTrekkerWinServices.wsSalesPromotion)objwsBase).UniqueColumn;
-            bsBase = new SwilBindingSource();
+            bsBase = new BrironexBindingSource();
             bsBase.DataSource = dsPromotion.Promotion_Mas;
-            cboApplyOn.ValueChange += new SwilComboBox.MyEventHandlerOnValueChange(cboApplyOn_ValueChange);
-            cboPromotion.ValueChange += new SwilComboBox.MyEventHandlerOnValueChange(cboPromotion_ValueChange);
-            cboFreeProduct.ValueChange += new SwilComboBox.MyEventHandlerOnValueChange(cboFree_ValueChange);
+            cboApplyOn.ValueChange += new BrironexComboBox.MyEventHandlerOnValueChange(cboApplyOn_ValueChange);
+            cboPromotion.ValueChange += new BrironexComboBox.MyEventHandlerOnValueChange(cboPromotion_ValueChange);
+            cboFreeProduct.ValueChange += new BrironexComboBox.MyEventHandlerOnValueChange(cboFree_ValueChange);
 
             txtFreeQty.DecimalPlace = SystemClass.General.gblintAmountRoundOfFactor;
             txtFreeValue.DecimalPlace = SystemClass.General.gblintAmountRoundOfFactor;
             txtQualyfingAmt.DecimalPlace = SystemClass.General.gblintAmountRoundOfFactor;
             txtQualyfingQty.DecimalPlace = SystemClass.General.gblintAmountRoundOfFactor;
 
-            dgApplyOn.OnAddNewRow += new SwilTrueDbGridNew.MyEventHandlerOnAddNew(dgApplyOn_OnAddNewRow);
-            dgApplyOn.BeforeColumnEdit += new SwilTrueDbGridNew.MyEventHandlerOnBeforeColEdit(dgApplyOn_BeforeColumnEdit);
-            dgApplyOn.AfterColumnUpdate += new SwilTrueDbGridNew.MyEventHandlerOnAfterColUpdate(dgApplyOn_AfterColumnUpdate);
+            dgApplyOn.OnAddNewRow += new BrironexTrueDbGridNew.MyEventHandlerOnAddNew(dgApplyOn_OnAddNewRow);
+            dgApplyOn.BeforeColumnEdit += new BrironexTrueDbGridNew.MyEventHandlerOnBeforeColEdit(dgApplyOn_BeforeColumnEdit);
+            dgApplyOn.AfterColumnUpdate += new BrironexTrueDbGridNew.MyEventHandlerOnAfterColUpdate(dgApplyOn_AfterColumnUpdate);
             dgApplyOn.BeforeColUpdate += new BeforeColUpdateEventHandler(dgApplyOn_BeforeColUpdate);
             dgApplyOn.FetchRowStyles = true;
 
-            cboLot.BeforeDropDown += new ZenroLor.SwilComboBox.MyEventHandlerBeforeDropDown(cboLot_BeforeDropDown);
+            cboLot.BeforeDropDown += new ZenroLor.BrironexComboBox.MyEventHandlerBeforeDropDown(cboLot_BeforeDropDown);
         }
 
         private void dgApplyOn_BeforeColUpdate(object sender, BeforeColUpdateEventArgs e)

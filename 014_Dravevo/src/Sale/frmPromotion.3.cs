@@ -264,7 +264,7 @@ namespace Dravevo.Sale
         /// </summary>
         public override void ReadData(SystemClass.General.FormMode nMode)
         {
-            FormID = BrironexConvert.ToInt64(this.Tag);
+            FormID = SwilConvert.ToInt64(this.Tag);
 
             if (nMode == SystemClass.General.FormMode.Add)
             {
@@ -320,7 +320,7 @@ namespace Dravevo.Sale
                 {
                     // The lot list is filtered by the product in the first detail row. A saved lot
                     // therefore assumes Promotion_Dtl has at least one row.
-                    this.cboLot.FKProdID = BrironexConvert.ToInt64(this.dsPromotion.Promotion_Dtl[0]["PKID"]);
+                    this.cboLot.FKProdID = SwilConvert.ToInt64(this.dsPromotion.Promotion_Dtl[0]["PKID"]);
                     this.cboLot.SetDropDown("", 0);
                 }
             }
@@ -378,8 +378,8 @@ namespace Dravevo.Sale
             this.cboQualyfingUnit.ClearItems();
             // The unit codes are "1" and "2". When no global unit name is set, the fallback
             // captions Unit1 and Unit2 are shown.
-            this.cboQualyfingUnit.AddItem("1" + ";" + (BrironexConvert.ToString(SystemClass.General.gblstrUnit1).Length == 0 ? "Unit1" : SystemClass.General.gblstrUnit1));
-            this.cboQualyfingUnit.AddItem("2" + ";" + (BrironexConvert.ToString(SystemClass.General.gblstrUnit2).Length == 0 ? "Unit2" : SystemClass.General.gblstrUnit2));
+            this.cboQualyfingUnit.AddItem("1" + ";" + (SwilConvert.ToString(SystemClass.General.gblstrUnit1).Length == 0 ? "Unit1" : SystemClass.General.gblstrUnit1));
+            this.cboQualyfingUnit.AddItem("2" + ";" + (SwilConvert.ToString(SystemClass.General.gblstrUnit2).Length == 0 ? "Unit2" : SystemClass.General.gblstrUnit2));
 
             cboQualyfingUnit.DisplayMember = cboQualyfingUnit.Splits[0].DisplayColumns[1].Name;
             cboQualyfingUnit.ValueMember = cboQualyfingUnit.Splits[0].DisplayColumns[0].Name;
@@ -426,7 +426,7 @@ namespace Dravevo.Sale
             {
                 // Saved as zero-padded "HH:mm". For example, 9:05 becomes "09:05", so string
                 // compares order the same as times.
-                dsPromotion.Promotion_Mas[0].PromotionFromTime = BrironexConvert.ToDateTime(dtpTimeFrom.Value).TimeOfDay.Hours.ToString().PadLeft(2, '0') + ":" + BrironexConvert.ToDateTime(dtpTimeFrom.Value).TimeOfDay.Minutes.ToString().PadLeft(2, '0');
+                dsPromotion.Promotion_Mas[0].PromotionFromTime = SwilConvert.ToDateTime(dtpTimeFrom.Value).TimeOfDay.Hours.ToString().PadLeft(2, '0') + ":" + SwilConvert.ToDateTime(dtpTimeFrom.Value).TimeOfDay.Minutes.ToString().PadLeft(2, '0');
             }
             else
             {
@@ -434,7 +434,7 @@ namespace Dravevo.Sale
             }
             if (!dtpTimeTo.ValueIsDbNull)
             {
-                dsPromotion.Promotion_Mas[0].PromotionToTime = BrironexConvert.ToDateTime(dtpTimeTo.Value).TimeOfDay.Hours.ToString().PadLeft(2, '0') + ":" + BrironexConvert.ToDateTime(dtpTimeTo.Value).TimeOfDay.Minutes.ToString().PadLeft(2, '0');
+                dsPromotion.Promotion_Mas[0].PromotionToTime = SwilConvert.ToDateTime(dtpTimeTo.Value).TimeOfDay.Hours.ToString().PadLeft(2, '0') + ":" + SwilConvert.ToDateTime(dtpTimeTo.Value).TimeOfDay.Minutes.ToString().PadLeft(2, '0');
             }
             else
             {
@@ -442,7 +442,7 @@ namespace Dravevo.Sale
             }
             // With nothing selected, the qualifying unit defaults to '1'.
             if (cboQualyfingUnit.SelectedValue != null)
-                this.dsPromotion.Promotion_Mas[0].PromotionApplyUnit = BrironexConvert.ToChar(cboQualyfingUnit.SelectedValue);
+                this.dsPromotion.Promotion_Mas[0].PromotionApplyUnit = SwilConvert.ToChar(cboQualyfingUnit.SelectedValue);
             else
                 this.dsPromotion.Promotion_Mas[0].PromotionApplyUnit = '1';
 
@@ -450,18 +450,18 @@ namespace Dravevo.Sale
             // The free unit falls back to the qualifying unit, so the qualifying unit must be set
             // first, as it is above.
             if (cboFreeUnit.SelectedValue != null)
-                this.dsPromotion.Promotion_Mas[0].PromotionUnit = BrironexConvert.ToChar(cboFreeUnit.SelectedValue);
+                this.dsPromotion.Promotion_Mas[0].PromotionUnit = SwilConvert.ToChar(cboFreeUnit.SelectedValue);
             else
                 this.dsPromotion.Promotion_Mas[0].PromotionUnit = this.dsPromotion.Promotion_Mas[0].PromotionApplyUnit;
 
             // Stored as a single char taken from PromotionDuring.
-            this.dsPromotion.Promotion_Mas[0].PromotionDuring = BrironexConvert.ToChar(this.PromotionDuring);
+            this.dsPromotion.Promotion_Mas[0].PromotionDuring = SwilConvert.ToChar(this.PromotionDuring);
 
             // FKLotID is only overwritten when a lot is selected. Otherwise the row keeps its
             // current lot value.
             if (cboLot.SelectedValue != null)
             {
-                this.dsPromotion.Promotion_Mas[0].FKLotID = BrironexConvert.ToInt64(cboLot.SelectedValue);
+                this.dsPromotion.Promotion_Mas[0].FKLotID = SwilConvert.ToInt64(cboLot.SelectedValue);
             }
         }
     }

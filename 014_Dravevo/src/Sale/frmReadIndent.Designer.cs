@@ -32,12 +32,12 @@ namespace Dravevo.Sale
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmReadIndent));
-            this.lblIndent = new ZenroLor.SwilLabel(this.components);
-            this.txtIndentNo = new ZenroLor.SwilTextBox();
-            this.btnOK = new ZenroLor.SwilButton(this.components);
-            this.btnCancel = new ZenroLor.SwilButton(this.components);
-            this.lblOrderSeries = new ZenroLor.SwilLabel(this.components);
-            this.lblInvoiceSeries = new ZenroLor.SwilLabel(this.components);
+            this.lblIndent = new ZenroLor.BrironexLabel(this.components);
+            this.txtIndentNo = new ZenroLor.BrironexTextBox();
+            this.btnOK = new ZenroLor.BrironexButton(this.components);
+            this.btnCancel = new ZenroLor.BrironexButton(this.components);
+            this.lblOrderSeries = new ZenroLor.BrironexLabel(this.components);
+            this.lblInvoiceSeries = new ZenroLor.BrironexLabel(this.components);
             this.cboInvoiceSeries = new Dravevo.Custom_Controls.cboSeries();
             this.cboOrderSeries = new Dravevo.Custom_Controls.cboSeries();
             ((System.ComponentModel.ISupportInitialize)(this.cboInvoiceSeries)).BeginInit();
@@ -214,14 +214,14 @@ namespace Dravevo.Sale
         } 
         #endregion
 
-        private SwilLabel lblIndent;
-        private SwilTextBox txtIndentNo;
-        private SwilButton btnOK;
-        private SwilButton btnCancel;
+        private BrironexLabel lblIndent;
+        private BrironexTextBox txtIndentNo;
+        private BrironexButton btnOK;
+        private BrironexButton btnCancel;
         private Dravevo.Custom_Controls.cboSeries cboOrderSeries;
         private Dravevo.Custom_Controls.cboSeries cboInvoiceSeries;
-        private SwilLabel lblOrderSeries;
-        private SwilLabel lblInvoiceSeries;
+        private BrironexLabel lblOrderSeries;
+        private BrironexLabel lblInvoiceSeries;
         private VelveMex.DataSets.dsInvoiceList dsPurOrder;
         private VelveMex.DataSets.dsPurchase dsOrder;
         SalesInvoice objSalesInvoice;

@@ -6,7 +6,7 @@ using wsTrekkerWinServices;
 
 namespace Dravevo.Sale
 {
-    public partial class frmReadIndent : ZenroLor.SwilForm
+    public partial class frmReadIndent : ZenroLor.BrironexForm
     {
         wsSalesOrder objwsSalesOrder = new wsSalesOrder();
         wsGeneralService objwsGeneral = new wsGeneralService();

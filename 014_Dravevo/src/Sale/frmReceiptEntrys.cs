@@ -271,7 +271,7 @@ namespace Dravevo.Sale
         {
             // The account dropdown is told the same Basisof letter, so its filter matches the
             // visible combo.
-            ucDetail.ddAccount.AccountSelectionBy = GeneralClass.BrironexConvert.ToString(dsPurchase.Transaction[0].Basisof);
+            ucDetail.ddAccount.AccountSelectionBy = GeneralClass.SwilConvert.ToString(dsPurchase.Transaction[0].Basisof);
             switch (dsPurchase.Transaction[0].Basisof)
             {
                 case 'R':
@@ -322,30 +322,30 @@ namespace Dravevo.Sale
             switch (dsPurchase.Transaction[0].Basisof)
             {
                 case 'R':
-                    strName = GeneralClass.BrironexConvert.ToString(cboRegion.Columns["Region"].Value);
-                    lngNo = GeneralClass.BrironexConvert.ToInt64(cboRegion.SelectedValue);
+                    strName = GeneralClass.SwilConvert.ToString(cboRegion.Columns["Region"].Value);
+                    lngNo = GeneralClass.SwilConvert.ToInt64(cboRegion.SelectedValue);
                     break;
                 case 'A':
-                    strName = GeneralClass.BrironexConvert.ToString(cboArea.Columns["Area"].Value);
-                    lngNo = GeneralClass.BrironexConvert.ToInt64(cboArea.SelectedValue);
+                    strName = GeneralClass.SwilConvert.ToString(cboArea.Columns["Area"].Value);
+                    lngNo = GeneralClass.SwilConvert.ToInt64(cboArea.SelectedValue);
                     break;
                 case 'S':
-                    strName = GeneralClass.BrironexConvert.ToString(cboStation.Columns["Station"].Value);
-                    lngNo = GeneralClass.BrironexConvert.ToInt64(cboStation.SelectedValue);
+                    strName = GeneralClass.SwilConvert.ToString(cboStation.Columns["Station"].Value);
+                    lngNo = GeneralClass.SwilConvert.ToInt64(cboStation.SelectedValue);
                     break;
                 case 'L':
-                    strName = GeneralClass.BrironexConvert.ToString(cboLocality.Columns["Locality"].Value);
-                    lngNo = GeneralClass.BrironexConvert.ToInt64(cboLocality.SelectedValue);
+                    strName = GeneralClass.SwilConvert.ToString(cboLocality.Columns["Locality"].Value);
+                    lngNo = GeneralClass.SwilConvert.ToInt64(cboLocality.SelectedValue);
                     break;
                 case 'P':
                     // The name column differs for each combo. The sales person combo uses
                     // "Employee".
-                    strName = GeneralClass.BrironexConvert.ToString(cboSalesPerson.Columns["Employee"].Value);
-                    lngNo = GeneralClass.BrironexConvert.ToInt64(cboSalesPerson.SelectedValue);
+                    strName = GeneralClass.SwilConvert.ToString(cboSalesPerson.Columns["Employee"].Value);
+                    lngNo = GeneralClass.SwilConvert.ToInt64(cboSalesPerson.SelectedValue);
                     break;
                 case 'F':
-                    strName = GeneralClass.BrironexConvert.ToString(cboReferBy.Columns["ReferBy"].Value);
-                    lngNo = GeneralClass.BrironexConvert.ToInt64(cboReferBy.SelectedValue);
+                    strName = GeneralClass.SwilConvert.ToString(cboReferBy.Columns["ReferBy"].Value);
+                    lngNo = GeneralClass.SwilConvert.ToInt64(cboReferBy.SelectedValue);
                     break;
                 // For an unrecognised Basisof the name stays "" and the ID stays 0, which then
                 // clears ReferBy1 and sets FKID to 0.

@@ -17,18 +17,18 @@ namespace Dravevo.Sale
         WS.wsProdCategoryServices objWsProdCatg = new WS.wsProdCategoryServices();
         WS.wsProductMaster objWsProduct = new WS.wsProductMaster();
         WS.wsProductList objwsProdList = new WS.wsProductList();
-        ZenroLor.SwilTrueDbGridNew dgRtlSalesInvCatg;
+        ZenroLor.BrironexTrueDbGridNew dgRtlSalesInvCatg;
         DataSet dsProduct;
         DataSet dsRtlSalesInvCatg = new DataSet();
         DataTable dtRtlSalesInvCatg = new DataTable("Detail");
-        SUC.SwilTabControl tpInvoice;
-        SUC.SwilTabPage tcpInvoice;
-        SUC.SwilButton btnCrCardDetail;
+        SUC.BrironexTabControl tpInvoice;
+        SUC.BrironexTabPage tcpInvoice;
+        SUC.BrironexButton btnCrCardDetail;
         SwilMessageBox objMsgbox = new SwilMessageBox();
-        SUC.SwilLabel lblReceived;
-        SUC.SwilLabel lblBalance;
-        SUC.SwilTextBox txtReceived;
-        SUC.SwilTextBox txtBalance;
+        SUC.BrironexLabel lblReceived;
+        SUC.BrironexLabel lblBalance;
+        SUC.BrironexTextBox txtReceived;
+        SUC.BrironexTextBox txtBalance;
         ucPaymentMode ucPaymentMode;
         private System.ComponentModel.IContainer components;
 
@@ -62,17 +62,17 @@ namespace Dravevo.Sale
             base.CreateControls();
 
             #region "INITIALISE"
-            dgRtlSalesInvCatg = new ZenroLor.SwilTrueDbGridNew();
+            dgRtlSalesInvCatg = new ZenroLor.BrironexTrueDbGridNew();
 
-            tpInvoice = new ZenroLor.SwilTabControl();
-            tcpInvoice = new ZenroLor.SwilTabPage();
+            tpInvoice = new ZenroLor.BrironexTabControl();
+            tcpInvoice = new ZenroLor.BrironexTabPage();
 
-            btnCrCardDetail = new SUC.SwilButton(this.components, 2, 0, 150, 22, 0, false, "Credit Card Details", "btnCrCardDetail");
+            btnCrCardDetail = new SUC.BrironexButton(this.components, 2, 0, 150, 22, 0, false, "Credit Card Details", "btnCrCardDetail");
             btnCrCardDetail.Click += new System.EventHandler(this.btnCrCardDetail_Click);
-            lblReceived = new ZenroLor.SwilLabel(this.components, 610, 3, 80, 20, "Received", "lblReceived");
-            txtReceived = new ZenroLor.SwilTextBox(700, 0, 100, 20, "txtReceived", 2, true, true, SCL.General.gblintAmountRoundOfFactor, true);
-            lblBalance = new ZenroLor.SwilLabel(this.components, 810, 3, 75, 20, "Balance", "lblBalance");
-            txtBalance = new SUC.SwilTextBox(890, 0, 100, 20, "txtBalance", 3, false, true, SCL.General.gblintAmountRoundOfFactor, false);
+            lblReceived = new ZenroLor.BrironexLabel(this.components, 610, 3, 80, 20, "Received", "lblReceived");
+            txtReceived = new ZenroLor.BrironexTextBox(700, 0, 100, 20, "txtReceived", 2, true, true, SCL.General.gblintAmountRoundOfFactor, true);
+            lblBalance = new ZenroLor.BrironexLabel(this.components, 810, 3, 75, 20, "Balance", "lblBalance");
+            txtBalance = new SUC.BrironexTextBox(890, 0, 100, 20, "txtBalance", 3, false, true, SCL.General.gblintAmountRoundOfFactor, false);
             txtReceived.Leave += new System.EventHandler(this.txtReceived_Leave);
 
             // The payment panel is created hidden and holds only the credit card fields.

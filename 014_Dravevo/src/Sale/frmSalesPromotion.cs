@@ -461,7 +461,7 @@ namespace Dravevo.Sale
             }
 
             FillDataInControls();
-            FormID = GeneralClass.BrironexConvert.ToInt64(Tag);
+            FormID = GeneralClass.SwilConvert.ToInt64(Tag);
             // This runs after the data is in the controls, so the list of promotion choices and
             // the visible fields match the saved Apply On value.
             PromoApplyOnChange();
@@ -525,7 +525,7 @@ namespace Dravevo.Sale
             // items in the unit list are left untouched.
             if (dsPromotion.Promotion_Mas[0].FKProdID > 0)
             {
-                this.objProduct.wsGetUniqueData(GeneralClass.BrironexConvert.ToInt64(dsPromotion.Promotion_Mas[0].FKProdID));
+                this.objProduct.wsGetUniqueData(GeneralClass.SwilConvert.ToInt64(dsPromotion.Promotion_Mas[0].FKProdID));
                 dsTemp = objProduct.dsProduct;
                 cboUnit.ClearItems();
                 if ((dsTemp.Tables.Count > 0) && (dsTemp.Tables[0].Rows.Count > 0))
@@ -555,7 +555,7 @@ namespace Dravevo.Sale
             // lookup.
             if (dsPromotion.Promotion_Mas[0].FKPromotionProdID >= 0)
             {
-                this.objProduct.wsGetUniqueData(GeneralClass.BrironexConvert.ToInt64(dsPromotion.Promotion_Mas[0].FKPromotionProdID));
+                this.objProduct.wsGetUniqueData(GeneralClass.SwilConvert.ToInt64(dsPromotion.Promotion_Mas[0].FKPromotionProdID));
                 dsTemp = objProduct.dsProduct;
                 cboFreeQtyUnit.ClearItems();
                 if ((dsTemp.Tables.Count > 0) && (dsTemp.Tables[0].Rows.Count > 0))
@@ -584,7 +584,7 @@ namespace Dravevo.Sale
             {
                 // The time is kept as a zero padded "HH:mm" string, so 9:05 becomes "09:05", which
                 // matches the custom format set on the time pickers in SetFormLoad.
-                dsPromotion.Promotion_Mas[0].PromotionFromTime = GeneralClass.BrironexConvert.ToDateTime(dtpFromTime.Value).TimeOfDay.Hours.ToString().PadLeft(2, '0') + ":" + GeneralClass.BrironexConvert.ToDateTime(dtpFromTime.Value).TimeOfDay.Minutes.ToString().PadLeft(2, '0');
+                dsPromotion.Promotion_Mas[0].PromotionFromTime = GeneralClass.SwilConvert.ToDateTime(dtpFromTime.Value).TimeOfDay.Hours.ToString().PadLeft(2, '0') + ":" + GeneralClass.SwilConvert.ToDateTime(dtpFromTime.Value).TimeOfDay.Minutes.ToString().PadLeft(2, '0');
                 
             }
             else
@@ -596,7 +596,7 @@ namespace Dravevo.Sale
             
             if (!dtpToTime.ValueIsDbNull)
             {
-                dsPromotion.Promotion_Mas[0].PromotionToTime = GeneralClass.BrironexConvert.ToDateTime(dtpToTime.Value).TimeOfDay.Hours.ToString().PadLeft(2, '0') + ":" + GeneralClass.BrironexConvert.ToDateTime(dtpToTime.Value).TimeOfDay.Minutes.ToString().PadLeft(2, '0');
+                dsPromotion.Promotion_Mas[0].PromotionToTime = GeneralClass.SwilConvert.ToDateTime(dtpToTime.Value).TimeOfDay.Hours.ToString().PadLeft(2, '0') + ":" + GeneralClass.SwilConvert.ToDateTime(dtpToTime.Value).TimeOfDay.Minutes.ToString().PadLeft(2, '0');
             }
             else
             {
@@ -612,14 +612,14 @@ namespace Dravevo.Sale
             if (cboFreeQtyUnit.Enabled)
             {
                 if (cboFreeQtyUnit.SelectedValue != null)
-                    dsPromotion.Promotion_Mas[0].PromotionUnit = GeneralClass.BrironexConvert.ToChar(cboFreeQtyUnit.SelectedValue);
+                    dsPromotion.Promotion_Mas[0].PromotionUnit = GeneralClass.SwilConvert.ToChar(cboFreeQtyUnit.SelectedValue);
                 else
                     dsPromotion.Promotion_Mas[0].PromotionUnit = Convert.ToChar("1");
             }
             else
             {
                 if (cboUnit.SelectedValue != null)
-                    dsPromotion.Promotion_Mas[0].PromotionUnit = GeneralClass.BrironexConvert.ToChar(cboUnit.SelectedValue);
+                    dsPromotion.Promotion_Mas[0].PromotionUnit = GeneralClass.SwilConvert.ToChar(cboUnit.SelectedValue);
                 else
                     dsPromotion.Promotion_Mas[0].PromotionUnit = Convert.ToChar("1");
             }
@@ -1012,7 +1012,7 @@ namespace Dravevo.Sale
             // is.
             if (cboPromoApplyOn.SelectedValue != null)
             {
-                dsPromotion.Promotion_Mas[0].PromotionApplyOn = GeneralClass.BrironexConvert.ToChar(cboPromoApplyOn.SelectedValue);
+                dsPromotion.Promotion_Mas[0].PromotionApplyOn = GeneralClass.SwilConvert.ToChar(cboPromoApplyOn.SelectedValue);
                 PromoApplyOnChange();
             }
             else
@@ -1063,7 +1063,7 @@ namespace Dravevo.Sale
             {
                 // The qualifying product is excluded from the free product list, so the same
                 // product can't be chosen as its own free product.
-                this.cboPromotionProd.ExcludeProduct = GeneralClass.BrironexConvert.ToInt64(cboPromoProd.SelectedValue);
+                this.cboPromotionProd.ExcludeProduct = GeneralClass.SwilConvert.ToInt64(cboPromoProd.SelectedValue);
                 FillUnitCombo();
 
                 // The lot list is reloaded for the newly chosen product; when the product is

@@ -26,8 +26,8 @@ namespace Dravevo.User_Controls
     /// </summary>
     public class ucBrandListByProduct : Dravevo.Custom_Controls.SwilUserControl
     {
-        private ZenroLor.SwilPanel pnlGrid;
-        private ZenroLor.SwilTrueDbGridNew dgRest;
+        private ZenroLor.BrironexPanel pnlGrid;
+        private ZenroLor.BrironexTrueDbGridNew dgRest;
         wsProductMaster objWsProduct = new wsProductMaster();
         private ucNumPad ucNumPad;
         private System.Data.DataSet dsProd;
@@ -67,10 +67,10 @@ namespace Dravevo.User_Controls
             // The panel is made with this container, so Dispose releases it along with the
             // control.
             components = new System.ComponentModel.Container();
-            this.pnlGrid = new ZenroLor.SwilPanel(components);
+            this.pnlGrid = new ZenroLor.BrironexPanel(components);
             this.pnlGrid.Location = new System.Drawing.Point(1, 1);
             this.pnlGrid.TabIndex = 1;
-            this.dgRest = new ZenroLor.SwilTrueDbGridNew();
+            this.dgRest = new ZenroLor.BrironexTrueDbGridNew();
             this.dgRest.TabIndex = 1;
             this.dgRest.TabAction = C1.Win.C1TrueDBGrid.TabActionEnum.GridNavigation;
             this.dgRest.ButtonClick += new C1.Win.C1TrueDBGrid.ColEventHandler(this.dgRest_ButtonClick);

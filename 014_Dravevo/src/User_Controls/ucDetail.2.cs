@@ -35,7 +35,7 @@ namespace Dravevo.User_Controls
                 ddNarration.SetDropDown();
                 ddNarration.LimitToList = false;
                 UIGeneral.LoadLayout(dgVoucherDtl, "");
-                dgVoucherDtl.EnterKeyAction = (SystemClass.General.gblstrGridStyle == 'E' ? SwilTrueDbGridNew.EnterKeyEnum.GoToNextWithTab : SwilTrueDbGridNew.EnterKeyEnum.GoToNextWitnEnter);
+                dgVoucherDtl.EnterKeyAction = (SystemClass.General.gblstrGridStyle == 'E' ? BrironexTrueDbGridNew.EnterKeyEnum.GoToNextWithTab : BrironexTrueDbGridNew.EnterKeyEnum.GoToNextWitnEnter);
 
                 //User Define Detail Form
                 ParentTran.UserDefinedDetailFormID = objwsGeneral.wsGetRibbonLayout(dgVoucherDtl.FindForm().Name, "UserDefinedDetailForm", ref strDLayout);
@@ -90,7 +90,7 @@ namespace Dravevo.User_Controls
                 dsReturnList = ParentTran.objwsBase.dsReturnList;
 
                 UIGeneral.LoadLayout(dgInvDtl, "");
-                dgInvDtl.EnterKeyAction = (SystemClass.General.gblstrGridStyle == 'E' ? SwilTrueDbGridNew.EnterKeyEnum.GoToNextWithTab : SwilTrueDbGridNew.EnterKeyEnum.GoToNextWitnEnter);
+                dgInvDtl.EnterKeyAction = (SystemClass.General.gblstrGridStyle == 'E' ? BrironexTrueDbGridNew.EnterKeyEnum.GoToNextWithTab : BrironexTrueDbGridNew.EnterKeyEnum.GoToNextWitnEnter);
 
                 // Attach the form Id used for fetching the user defined detail form
                 ParentTran.UserDefinedDetailFormID = objwsGeneral.wsGetRibbonLayout(dgInvDtl.FindForm().Name, "UserDefinedDetailForm", ref strDLayout);

@@ -101,11 +101,11 @@ namespace Dravevo.User_Controls
                     {
                         if (dgInvDtl.Splits[0].DisplayColumns[dgInvDtl.Col].DataColumn.DataField == "InvoiceNo")
                         {
-                            ParentTran.objwsBase.wsSetInvoiceDetails(true, BrironexConvert.ToString(dgInvDtl.Columns["InvoiceNo"].Value), dtDetail[dgInvDtl.Row], IsReturn);
+                            ParentTran.objwsBase.wsSetInvoiceDetails(true, SwilConvert.ToString(dgInvDtl.Columns["InvoiceNo"].Value), dtDetail[dgInvDtl.Row], IsReturn);
                         }
                         else if (dgInvDtl.Splits[0].DisplayColumns[dgInvDtl.Col].DataColumn.DataField == "ReturnNo")
                         {
-                            ParentTran.objwsBase.wsSetReturnDetails(true, BrironexConvert.ToString(dgInvDtl.Columns["ReturnNo"].Value), dtDetail[dgInvDtl.Row]);
+                            ParentTran.objwsBase.wsSetReturnDetails(true, SwilConvert.ToString(dgInvDtl.Columns["ReturnNo"].Value), dtDetail[dgInvDtl.Row]);
                         }
                     }
                     else if (e.KeyCode == Keys.Escape)

@@ -333,7 +333,7 @@ namespace Dravevo.User_Controls
                                 // applied only when the form is confirmed with OK.
                                 if (e.Column.DataColumn.DataField == "Batch" && ddLot.AllowNewSKU == true && ddLot.GetCurrentSelIndex() == -1)
                                 {
-                                    ZenroLor.SwilForm objSlBatch = null;
+                                    ZenroLor.BrironexForm objSlBatch = null;
                                     objSlBatch = new Inventory.frmProdLot(dtDetail[dgInvDtl.Row].FKProdID, dsInvoice.Transaction[0].FKLocationID,
                                         dsInvoice.Transaction[0].EntryDate, true, dtDetail[dgInvDtl.Row].Batch);
                                     if (objSlBatch != null) { objSlBatch.ShowDialog(); }
@@ -533,7 +533,7 @@ namespace Dravevo.User_Controls
                             // taken as absolute values, so negative return quantities still ask
                             // for a positive count.
                             decimal DeliverQty = drInvoice.SellLoose ? Math.Abs(drInvoice.TotalQtyUnit2) : Math.Abs(drInvoice.TotalQty);
-                            ZenroLor.SwilForm objfrmUniqueMst = new Inventory.frmUniqueMaster();
+                            ZenroLor.BrironexForm objfrmUniqueMst = new Inventory.frmUniqueMaster();
                             // Serials are loaded from the source transaction first, whether a
                             // challan, an invoice or a replacement return. Only lines with none of
                             // these are read from the serial master or from stock.

@@ -160,9 +160,9 @@ namespace Dravevo.User_Controls
             drDetail drowDetail = dtDetail[dgInvDtl.Row];
             if (SystemClass.General.gblboolVirtualItem==true)
             {
-                if (BrironexConvert.ToInt64(drowDetail["FKLinkedProdID"]) > 0)
+                if (SwilConvert.ToInt64(drowDetail["FKLinkedProdID"]) > 0)
                 {
-                    drDetail[] drDetail = dtDetail.GetSelectedRows("ModeForm <> 2 And FKLinkedProdID = -1 And FKProdID = "+BrironexConvert.ToInt64(drowDetail["FKLinkedProdID"]));
+                    drDetail[] drDetail = dtDetail.GetSelectedRows("ModeForm <> 2 And FKLinkedProdID = -1 And FKProdID = "+SwilConvert.ToInt64(drowDetail["FKLinkedProdID"]));
                     // A child is restored only while its master exists and is not in ModeForm 2.
                     // Otherwise the row keeps its current mode.
                     if (drDetail.Length > 0 && drDetail[0].ModeForm!=2)
@@ -171,32 +171,32 @@ namespace Dravevo.User_Controls
 
                         dtDetail.AcceptChanges();
                         drDetail[] drDetailNew = dtDetail.GetSelectedRows("FKLinkedProdID = " +
-                                                BrironexConvert.ToInt64(drowDetail["FKLinkedProdID"]
+                                                SwilConvert.ToInt64(drowDetail["FKLinkedProdID"]
                                             )+"And ModeForm <>2");
                         // Master rate is the active children's TotalAftDisc divided by the master
                         // Qty. Children at 40 and 60 with Qty 2 give SaleRate and Rate 50.
                         decimal dblTotal=.0m;
                         for (int i = 0; i <= drDetailNew.Length - 1; i++)
                         {
-                            dblTotal = dblTotal + BrironexConvert.ToDecimal(drDetailNew[i]["TotalAftDisc"]);
+                            dblTotal = dblTotal + SwilConvert.ToDecimal(drDetailNew[i]["TotalAftDisc"]);
                         }
 
                         // A Qty of zero or less leaves the master rates unchanged instead of
                         // dividing by zero.
-                        if (drDetail.Length > 0 && BrironexConvert.ToDecimal(drDetail[0]["Qty"]) > 0)
+                        if (drDetail.Length > 0 && SwilConvert.ToDecimal(drDetail[0]["Qty"]) > 0)
                         {
-                            drDetail[0]["SaleRate"] = dblTotal / BrironexConvert.ToDecimal(drDetail[0]["Qty"]);
-                            drDetail[0]["Rate"] = dblTotal / BrironexConvert.ToDecimal(drDetail[0]["Qty"]);
+                            drDetail[0]["SaleRate"] = dblTotal / SwilConvert.ToDecimal(drDetail[0]["Qty"]);
+                            drDetail[0]["Rate"] = dblTotal / SwilConvert.ToDecimal(drDetail[0]["Qty"]);
                         }
                         dtDetail.AcceptChanges();
                         // Invoice totals are recalculated after the master rate changes.
                         objwsGeneral.wsCalculateExpression(dsInvoice, this.TranType);
                     }
                 }
-                else if (BrironexConvert.ToInt64(drowDetail["FKLinkedProdID"]) == -1)
+                else if (SwilConvert.ToInt64(drowDetail["FKLinkedProdID"]) == -1)
                 {
                     drowDetail.ModeForm = drowDetail.PrevModeForm;
-                    Int64 ProdID = BrironexConvert.ToInt64(drowDetail["FKProdID"]);
+                    Int64 ProdID = SwilConvert.ToInt64(drowDetail["FKProdID"]);
                     drDetail[] drDetail = dtDetail.GetSelectedRows("FKLinkedProdID = " + ProdID);
                     foreach (drDetail dr1 in drDetail)
                     {

@@ -55,7 +55,7 @@ namespace Dravevo.User_Controls
         protected DataSets.dtDetail dtDetail; // protected so that can be accessed by child class ucReImportDetail.
         private DataSets.dtVoucherDtl dtVoucherDtl;
         private SwilDropDown ddBestBeforeUnit;
-        private SwilSchemeEditor txtSchemeEditor;
+        private BrironexSchemeEditor txtSchemeEditor;
         public ToolStripMenuItem mnuItemChangeTaxCalMethod;
 
         DataSets.drAccountDtl drAcc;
@@ -66,7 +66,7 @@ namespace Dravevo.User_Controls
         private bool AllowFocusOnColor;
         private bool AllowFocusOnMfgDate;
         private BackgroundWorker bgwPreviousInfo;
-        private SwilSuperToolTip SuperToolTip;
+        private BrironexSuperToolTip SuperToolTip;
         public char TranType;
         public string TranAlias;
         private string PrevInvoiceNo = "";
@@ -75,7 +75,7 @@ namespace Dravevo.User_Controls
         private long PrevnUID; //Variable to store the previously uid id. Used when updating three column at a time
         private long PrevFKProdID; //Variable to store the previously product id. Used when updating three column at a time
         private object PrevInvoiceDate;
-        public SwilTrueDbGridNew dgInvDtl;
+        public BrironexTrueDbGridNew dgInvDtl;
         public ddProductList ddProductList;
         public ddUnit ddUnit;
         public ddProductCategory ddProductCategory;
@@ -91,9 +91,9 @@ namespace Dravevo.User_Controls
         public ddUniqueID ddUniqueID;
         public ddSchemeDiscType ddSchemeDiscType;
         public ddTaxCalc ddTaxCalcMethod;
-        public SwilDateTimePicker dtpEditor;
+        public BrironexDateTimePicker dtpEditor;
 
-        public SwilTrueDbGridNew dgVoucherDtl;
+        public BrironexTrueDbGridNew dgVoucherDtl;
         public ddAccounts ddAccount;
         public ddNarration ddNarration;
         public ddStockLoc ddLocation;
@@ -201,7 +201,7 @@ namespace Dravevo.User_Controls
             // rows added through the grid, passes through dtDetail_TableNewRow.
             this.dtDetail.TableNewRow += new DataTableNewRowEventHandler(dtDetail_TableNewRow);
 
-            this.dgInvDtl = new SwilTrueDbGridNew();
+            this.dgInvDtl = new BrironexTrueDbGridNew();
             this.dgInvDtl.Name = "dgInvDtl";
             this.ddProductList = new ddProductList();
             this.ddUnit = new ddUnit();
@@ -225,7 +225,7 @@ namespace Dravevo.User_Controls
             this.ddUniqueID = new ddUniqueID();
             this.ddSchemeDiscType = new ddSchemeDiscType();
             this.ddTaxCalcMethod = new ddTaxCalc();
-            this.dtpEditor = new SwilDateTimePicker();
+            this.dtpEditor = new BrironexDateTimePicker();
             this.dtpEditor.Calendar.BackColor = System.Drawing.SystemColors.Window;
             this.dtpEditor.Calendar.DayNameLength = 1;
             this.dtpEditor.DisplayFormat.FormatType = C1.Win.C1Input.FormatTypeEnum.LongDate;
@@ -235,16 +235,16 @@ namespace Dravevo.User_Controls
 
 
             this.dgInvDtl.ButtonClick += new ColEventHandler(dgInvDtl_ButtonClick);
-            this.dgInvDtl.BeforeColumnUpdate += new SwilTrueDbGridNew.MyEventHandlerOnBeforeColUpdate(dgInvDtl_BeforeColumnUpdate);
+            this.dgInvDtl.BeforeColumnUpdate += new BrironexTrueDbGridNew.MyEventHandlerOnBeforeColUpdate(dgInvDtl_BeforeColumnUpdate);
             this.dgInvDtl.BeforeRowColChange += new C1.Win.C1TrueDBGrid.CancelEventHandler(dgInvDtl_BeforeRowColChange);
-            this.dgInvDtl.RowColumnChange += new SwilTrueDbGridNew.MyEventHandlerOnRowColChange(dgInvDtl_RowColumnChange);
+            this.dgInvDtl.RowColumnChange += new BrironexTrueDbGridNew.MyEventHandlerOnRowColChange(dgInvDtl_RowColumnChange);
             this.dgInvDtl.KeyUp += new KeyEventHandler(dgInvDtl_KeyUp);
             this.dgInvDtl.KeyDown += new KeyEventHandler(dgInvDtl_KeyDown);
-            this.dgInvDtl.BeforeColumnEdit += new SwilTrueDbGridNew.MyEventHandlerOnBeforeColEdit(dgInvDtl_BeforeColumnEdit);
-            this.dgInvDtl.AfterColumnUpdate += new SwilTrueDbGridNew.MyEventHandlerOnAfterColUpdate(dgInvDtl_AfterColumnUpdate);
-            this.dgInvDtl.BeforeFillDropDown += new SwilTrueDbGridNew.MyEventHandlerBeforeFillDropDown(dgInvDtl_BeforeFillDropDown);
+            this.dgInvDtl.BeforeColumnEdit += new BrironexTrueDbGridNew.MyEventHandlerOnBeforeColEdit(dgInvDtl_BeforeColumnEdit);
+            this.dgInvDtl.AfterColumnUpdate += new BrironexTrueDbGridNew.MyEventHandlerOnAfterColUpdate(dgInvDtl_AfterColumnUpdate);
+            this.dgInvDtl.BeforeFillDropDown += new BrironexTrueDbGridNew.MyEventHandlerBeforeFillDropDown(dgInvDtl_BeforeFillDropDown);
             this.dgInvDtl.Enter += new EventHandler(dgInvDtl_Enter);
-            this.dgInvDtl.DeleteCheck += new SwilTrueDbGridNew.MyEventHandlerOnDeleteCheck(dgInvDtl_DeleteCheck);
+            this.dgInvDtl.DeleteCheck += new BrironexTrueDbGridNew.MyEventHandlerOnDeleteCheck(dgInvDtl_DeleteCheck);
             this.dgInvDtl.BeforeDelete += new C1.Win.C1TrueDBGrid.CancelEventHandler(dgInvDtl_BeforeDelete);
             this.dgInvDtl.Leave += new EventHandler(dgInvDtl_Leave);
             this.dgInvDtl.FetchCellTips += new FetchCellTipsEventHandler(dgInvDtl_FetchCellTips);
@@ -261,7 +261,7 @@ namespace Dravevo.User_Controls
             // list.
             this.ddLocation.UserLocation = true;
 
-            this.txtSchemeEditor = new SwilSchemeEditor();
+            this.txtSchemeEditor = new BrironexSchemeEditor();
 
             // Each lookup list is added to this control's Controls so it lives in the same
             // container as the grid it serves.
@@ -300,7 +300,7 @@ namespace Dravevo.User_Controls
             ddBestBeforeUnit = new SwilDropDown();
             Controls.Add(ddBestBeforeUnit);
 
-            SuperToolTip = new SwilSuperToolTip();
+            SuperToolTip = new BrironexSuperToolTip();
             SuperToolTip.Font = new Font("Tahoma", 8);
             SuperToolTip.RoundedCorners = true;
             // With HitTestVisible set, the tooltip can receive the mouse. The image list is
@@ -328,7 +328,7 @@ namespace Dravevo.User_Controls
             // The ledger service's dataset is kept so the voucher handlers can read accounts from
             // it.
             dsAccount = objWsLedger.dsLedgerAccount;            
-            this.dgVoucherDtl = new SwilTrueDbGridNew();
+            this.dgVoucherDtl = new BrironexTrueDbGridNew();
             this.dgVoucherDtl.Name = "dgVoucherDtl";
             this.Controls.Add(this.dgVoucherDtl);
             this.ddAccount = new ddAccounts();
@@ -342,19 +342,19 @@ namespace Dravevo.User_Controls
             this.Controls.Add(this.ddNarration);
             // The date editor is created but not added to Controls or given display settings here,
             // unlike the invoice path.
-            this.dtpEditor = new SwilDateTimePicker();
+            this.dtpEditor = new BrironexDateTimePicker();
             this.ddCheques = new ddCheques();
             this.ddCheques.Name = "ddCheques";
             this.Controls.Add(this.ddCheques);
 
 
-            this.dgVoucherDtl.BeforeColumnUpdate += new SwilTrueDbGridNew.MyEventHandlerOnBeforeColUpdate(dgVoucherDtl_BeforeColumnUpdate);
-            this.dgVoucherDtl.BeforeColumnEdit += new SwilTrueDbGridNew.MyEventHandlerOnBeforeColEdit(dgVoucherDtl_BeforeColumnEdit);
-            this.dgVoucherDtl.RowColumnChange += new SwilTrueDbGridNew.MyEventHandlerOnRowColChange(dgVoucherDtl_RowColumnChange);
+            this.dgVoucherDtl.BeforeColumnUpdate += new BrironexTrueDbGridNew.MyEventHandlerOnBeforeColUpdate(dgVoucherDtl_BeforeColumnUpdate);
+            this.dgVoucherDtl.BeforeColumnEdit += new BrironexTrueDbGridNew.MyEventHandlerOnBeforeColEdit(dgVoucherDtl_BeforeColumnEdit);
+            this.dgVoucherDtl.RowColumnChange += new BrironexTrueDbGridNew.MyEventHandlerOnRowColChange(dgVoucherDtl_RowColumnChange);
             this.dgVoucherDtl.DoubleClick += new EventHandler(dgVoucherDtl_DoubleClick);
             this.dgVoucherDtl.BeforeDelete += new C1.Win.C1TrueDBGrid.CancelEventHandler(dgVoucherDtl_BeforeDelete);
-            this.dgVoucherDtl.AfterColumnUpdate += new SwilTrueDbGridNew.MyEventHandlerOnAfterColUpdate(dgVoucherDtl_AfterColumnUpdate);
-            this.dgVoucherDtl.BeforeFillDropDown += new SwilTrueDbGridNew.MyEventHandlerBeforeFillDropDown(dgVoucherDtl_BeforeFillDropDown);
+            this.dgVoucherDtl.AfterColumnUpdate += new BrironexTrueDbGridNew.MyEventHandlerOnAfterColUpdate(dgVoucherDtl_AfterColumnUpdate);
+            this.dgVoucherDtl.BeforeFillDropDown += new BrironexTrueDbGridNew.MyEventHandlerBeforeFillDropDown(dgVoucherDtl_BeforeFillDropDown);
             this.dgVoucherDtl.ButtonClick += new ColEventHandler(dgVoucherDtl_ButtonClick);
 
             // This is the same user-location setup as on the invoice path, so voucher rows can

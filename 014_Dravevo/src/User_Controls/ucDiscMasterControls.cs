@@ -266,7 +266,7 @@ namespace Dravevo.User_Controls
             // 9:05 gives "09:05", and seconds are dropped.
             if (tpFromTime.ValueIsDbNull == false)
             {
-                dsSchemeDisc.Discount_Mas[0].FromTime = GeneralClass.BrironexConvert.ToDateTime(tpFromTime.Value).TimeOfDay.Hours.ToString().PadLeft(2, '0') + ":" + GeneralClass.BrironexConvert.ToDateTime(tpFromTime.Value).TimeOfDay.Minutes.ToString().PadLeft(2, '0');
+                dsSchemeDisc.Discount_Mas[0].FromTime = GeneralClass.SwilConvert.ToDateTime(tpFromTime.Value).TimeOfDay.Hours.ToString().PadLeft(2, '0') + ":" + GeneralClass.SwilConvert.ToDateTime(tpFromTime.Value).TimeOfDay.Minutes.ToString().PadLeft(2, '0');
                 // .Date strips the old time first, so saving again replaces the time instead of
                 // adding to it.
                 dsSchemeDisc.Discount_Mas[0].FromDate = dsSchemeDisc.Discount_Mas[0].FromDate.Date.Add(TimeSpan.Parse(dsSchemeDisc.Discount_Mas[0].FromTime));
@@ -281,7 +281,7 @@ namespace Dravevo.User_Controls
 
             if (tpToTime.ValueIsDbNull == false)
             {
-                dsSchemeDisc.Discount_Mas[0].ToTime = GeneralClass.BrironexConvert.ToDateTime(tpToTime.Value).TimeOfDay.Hours.ToString().PadLeft(2, '0') + ":" + GeneralClass.BrironexConvert.ToDateTime(tpToTime.Value).TimeOfDay.Minutes.ToString().PadLeft(2, '0');
+                dsSchemeDisc.Discount_Mas[0].ToTime = GeneralClass.SwilConvert.ToDateTime(tpToTime.Value).TimeOfDay.Hours.ToString().PadLeft(2, '0') + ":" + GeneralClass.SwilConvert.ToDateTime(tpToTime.Value).TimeOfDay.Minutes.ToString().PadLeft(2, '0');
                 // DateTime.MinValue is taken as no To Date, and then only ToTime is stored.
                 if (dsSchemeDisc.Discount_Mas[0].ToDate != DateTime.MinValue)
                 {
@@ -349,7 +349,7 @@ namespace Dravevo.User_Controls
             SetQty();
             if (DiscScheme == 'S')
             {
-                if (GeneralClass.BrironexConvert.ToInt64(cboProduct.SelectedValue) > 0)
+                if (GeneralClass.SwilConvert.ToInt64(cboProduct.SelectedValue) > 0)
                 {
                     this.cboLot.Enabled = true;
                 }
@@ -397,8 +397,8 @@ namespace Dravevo.User_Controls
                     this.cboUnit.ClearItems();
                     if (dsProduct.Tables.Count > 0 && dsProduct.Tables[0].Rows.Count > 0)
                     {
-                        strUnit1 = GeneralClass.BrironexConvert.ToString(dsProduct.Tables[0].Rows[0]["Unit1"]);
-                        strUnit2 = GeneralClass.BrironexConvert.ToString(dsProduct.Tables[0].Rows[0]["Unit2"]);
+                        strUnit1 = GeneralClass.SwilConvert.ToString(dsProduct.Tables[0].Rows[0]["Unit1"]);
+                        strUnit2 = GeneralClass.SwilConvert.ToString(dsProduct.Tables[0].Rows[0]["Unit2"]);
                     }
                 }
             }

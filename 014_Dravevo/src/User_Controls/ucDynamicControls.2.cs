@@ -32,7 +32,7 @@ namespace Dravevo.User_Controls
                 {
                     case "DropDownList":
                     case "UniqueIDDropDown":
-                        SwilComboBox getcbocontrol = (SwilComboBox)FindControl(tblControls, getSeqVal);
+                        BrironexComboBox getcbocontrol = (BrironexComboBox)FindControl(tblControls, getSeqVal);
                         getcbocontrol.SelectedIndex = -1;
                         getcbocontrol.Text = "";
                         getcbocontrol.BackColor = SystemColors.Window;
@@ -48,17 +48,17 @@ namespace Dravevo.User_Controls
                         ckbControl.Checked = false;
                         break;
                     case "TextBox":
-                        SwilTextBox getTxtControl = (SwilTextBox)FindControl(tblControls, getSeqVal);
+                        BrironexTextBox getTxtControl = (BrironexTextBox)FindControl(tblControls, getSeqVal);
                         getTxtControl.Text = "";
                         getTxtControl.BackColor = SystemColors.Window;
                         break;
                     case "EncryptedTextBox":
-                        SwilTextBox getEncyptedTextBox = (SwilTextBox)FindControl(tblControls, getSeqVal);
+                        BrironexTextBox getEncyptedTextBox = (BrironexTextBox)FindControl(tblControls, getSeqVal);
                         getEncyptedTextBox.Text = "";
                         getEncyptedTextBox.BackColor = SystemColors.Window;
                         break;
                     case "Calendar":
-                        SwilDateTimePicker getDpControl = (SwilDateTimePicker)FindControl(tblControls, getSeqVal);
+                        BrironexDateTimePicker getDpControl = (BrironexDateTimePicker)FindControl(tblControls, getSeqVal);
                         getDpControl.BackColor = SystemColors.Window;
                         // A date field clears to the current date and time, not to an empty value.
                         getDpControl.Value = DateTime.Now;
@@ -98,7 +98,7 @@ namespace Dravevo.User_Controls
                         btnColorDialog getbtnclrDialog = (btnColorDialog)FindControl(tblControls, getSeqVal);
                         break;
                     case "Grid":
-                        SwilTrueDbGridNew grid = (SwilTrueDbGridNew)FindControl(tblControls, getSeqVal);
+                        BrironexTrueDbGridNew grid = (BrironexTrueDbGridNew)FindControl(tblControls, getSeqVal);
                         // Clears the whole data set, and then the data member's table when one is
                         // named. The SrNo seed is reset to 1 so numbering restarts for new rows.
                         if (grid.DataSource != null)
@@ -371,7 +371,7 @@ namespace Dravevo.User_Controls
                     SetCommonPartToCtrl(ref tcCount, ControlType, SeqVal, CheckDisable, ControlWidth, ControlHeight, IsVisible, ctrl, dr);
                     AddDataToSwilComboBox(Column, dr, cbo3, ValueSeq);
 
-                    cbo3.BeforeDropDown += new SwilComboBox.MyEventHandlerBeforeDropDown(cboUniqueID_BeforeDropDown);
+                    cbo3.BeforeDropDown += new BrironexComboBox.MyEventHandlerBeforeDropDown(cboUniqueID_BeforeDropDown);
                     // Runs the before-drop-down handler once straight away, so the list is loaded
                     // before the user opens it.
                     cboUniqueID_BeforeDropDown(cbo3, new System.ComponentModel.CancelEventArgs());
@@ -381,13 +381,13 @@ namespace Dravevo.User_Controls
 
                     break;
                 case "DropDownList":
-                    SwilComboBox cbo = new SwilComboBox();
+                    BrironexComboBox cbo = new BrironexComboBox();
 
                     ctrl = cbo;
 
                     SetCommonPartToCtrl(ref tcCount, ControlType, SeqVal, CheckDisable, ControlWidth, ControlHeight, IsVisible, ctrl, dr);
                     AddDataToSwilComboBox(Column, dr, cbo, ValueSeq);
-                    cbo.ValueChange += new SwilComboBox.MyEventHandlerOnValueChange(CtrlValueChange_Click);
+                    cbo.ValueChange += new BrironexComboBox.MyEventHandlerOnValueChange(CtrlValueChange_Click);
                     break;
                 case "SwilWebcmbEntryNo":
                     cboSeries cboSr = new cboSeries();
@@ -400,14 +400,14 @@ namespace Dravevo.User_Controls
                     break;
                 case "CheckBox":
 
-                    SwilCheckBox ckb = new SwilCheckBox();
+                    BrironexCheckBox ckb = new BrironexCheckBox();
 
                     ctrl = ckb;
                     SetCommonPartToCtrl(ref tcCount, ControlType, SeqVal, CheckDisable, ControlWidth, ControlHeight, IsVisible, ctrl, dr);
 
                     break;
                 case "TextBox":
-                    SwilTextBox txt = new SwilTextBox();
+                    BrironexTextBox txt = new BrironexTextBox();
 
                     ctrl = txt;
 
@@ -429,7 +429,7 @@ namespace Dravevo.User_Controls
 
                     break;
                 case "EncryptedTextBox":
-                    SwilTextBox txteBox = new SwilTextBox();
+                    BrironexTextBox txteBox = new BrironexTextBox();
 
                     ctrl = txteBox;
 
@@ -451,14 +451,14 @@ namespace Dravevo.User_Controls
                     txteBox.Leave += new EventHandler(CtrlValueChange_Click);
                     break;
                 case "UniqueIDPopUp":
-                    SwilButton btn = new SwilButton();
+                    BrironexButton btn = new BrironexButton();
 
                     ctrl = btn;
                     SetCommonPartToCtrl(ref tcCount, ControlType, SeqVal, CheckDisable, ControlWidth, ControlHeight, IsVisible, ctrl, dr);
                     btn.Click += new EventHandler(btnUniqueID_Click);
                     break;
                 case "Calendar":
-                    SwilDateTimePicker dp = new SwilDateTimePicker();
+                    BrironexDateTimePicker dp = new BrironexDateTimePicker();
                     // Back and fore colour changes both go to the same handler.
                     dp.BackColorChanged += new EventHandler(dtpMain_BackColorChanged);
                     dp.ForeColorChanged += new EventHandler(dtpMain_BackColorChanged);
@@ -506,7 +506,7 @@ namespace Dravevo.User_Controls
                         txtautoC.IDText = getIDText;
                     }
                     txtautoC.SetDropDown();
-                    txtautoC.ValueChange += new SwilComboBox.MyEventHandlerOnValueChange(CtrlValueChange_Click);
+                    txtautoC.ValueChange += new BrironexComboBox.MyEventHandlerOnValueChange(CtrlValueChange_Click);
                     break;
                 case "ProductAutoComplete":
                     cboProduct cboProductComplete = new cboProduct();
@@ -514,7 +514,7 @@ namespace Dravevo.User_Controls
 
                     SetCommonPartToCtrl(ref tcCount, ControlType, SeqVal, CheckDisable, ControlWidth, ControlHeight, IsVisible, ctrl, dr);
                     cboProductComplete.SetDropDown();
-                    cboProductComplete.ValueChange += new SwilComboBox.MyEventHandlerOnValueChange(CtrlValueChange_Click);
+                    cboProductComplete.ValueChange += new BrironexComboBox.MyEventHandlerOnValueChange(CtrlValueChange_Click);
                     break;
                 case "CustomerAutoComplete":
                     cboCustomer cboCustomerAutoComplete = new cboCustomer();
@@ -522,7 +522,7 @@ namespace Dravevo.User_Controls
                     ctrl = cboCustomerAutoComplete;
                     SetCommonPartToCtrl(ref tcCount, ControlType, SeqVal, CheckDisable, ControlWidth, ControlHeight, IsVisible, ctrl, dr);
                     cboCustomerAutoComplete.SetDropDown();
-                    cboCustomerAutoComplete.ValueChange += new SwilComboBox.MyEventHandlerOnValueChange(CtrlValueChange_Click);
+                    cboCustomerAutoComplete.ValueChange += new BrironexComboBox.MyEventHandlerOnValueChange(CtrlValueChange_Click);
                     break;
                 case "VendorAutoComplete":
                     cboVendor cboVendorComplete = new cboVendor();
@@ -530,10 +530,10 @@ namespace Dravevo.User_Controls
 
                     SetCommonPartToCtrl(ref tcCount, ControlType, SeqVal, CheckDisable, ControlWidth, ControlHeight, IsVisible, ctrl, dr);
                     cboVendorComplete.SetDropDown();
-                    cboVendorComplete.ValueChange += new SwilComboBox.MyEventHandlerOnValueChange(CtrlValueChange_Click);
+                    cboVendorComplete.ValueChange += new BrironexComboBox.MyEventHandlerOnValueChange(CtrlValueChange_Click);
                     break;
                 case "Grid":
-                    SwilTrueDbGridNew dg = new SwilTrueDbGridNew();
+                    BrironexTrueDbGridNew dg = new BrironexTrueDbGridNew();
                     ctrl = dg;
                     // The width starts at 0 before the shared setup, so any width the grid ends up
                     // with comes from SetCommonPartToCtrl.
@@ -615,7 +615,7 @@ namespace Dravevo.User_Controls
                 case "Blank Space":
                 case "Line":
 
-                    SwilLabel lbl = new SwilLabel();
+                    BrironexLabel lbl = new BrironexLabel();
                     // A Blank Space keeps empty text and the default back colour, so it only
                     // occupies a cell.
                     if (ControlType != "Blank Space")
@@ -645,9 +645,9 @@ namespace Dravevo.User_Controls
         private void gvParentgrid_FetchCellStyle(object sender, FetchCellStyleEventArgs e)
         {
             DataSet ds = new DataSet();
-            ds = (DataSet)((SwilTrueDbGridNew)sender).DataSource;
+            ds = (DataSet)((BrironexTrueDbGridNew)sender).DataSource;
             string ColorEXp = dsFormDetails.DynamicFrmTrn[0].GridColorExp;
-            SetColorOfCell(ColorEXp, (SwilTrueDbGridNew)sender, ds, e);
+            SetColorOfCell(ColorEXp, (BrironexTrueDbGridNew)sender, ds, e);
             
         }
 
@@ -658,16 +658,16 @@ namespace Dravevo.User_Controls
         private void dgCtrl_FetchCellStyle(object sender, FetchCellStyleEventArgs e)
         {
             DataSet ds = new DataSet();
-            ds = (DataSet)((SwilTrueDbGridNew)sender).DataSource;
+            ds = (DataSet)((BrironexTrueDbGridNew)sender).DataSource;
             string ColorEXp = dsFormDetails.DynamicFrmTrn[0].GridColorExp;
-            SetColorOfCell(ColorEXp, (SwilTrueDbGridNew)sender, ds, e);
+            SetColorOfCell(ColorEXp, (BrironexTrueDbGridNew)sender, ds, e);
         }
 
         /// <summary>
         /// Colours one grid cell from the cell colour expression. It does nothing when the grid has
         /// no data set or the data set has no tables.
         /// </summary>
-        private void SetColorOfCell(string Expression, SwilTrueDbGridNew dgGrid, DataSet dsgrid, FetchCellStyleEventArgs e)
+        private void SetColorOfCell(string Expression, BrironexTrueDbGridNew dgGrid, DataSet dsgrid, FetchCellStyleEventArgs e)
         {
             // Drops everything up to and including "Cell" (four characters). GetCellExpInArray
             // then starts at the first condition.

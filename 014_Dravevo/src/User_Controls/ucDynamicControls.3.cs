@@ -27,7 +27,7 @@ namespace Dravevo.User_Controls
         /// Discription : Add this Methold in Dynamic  Form and Set Cell Color Visibal Gived Condition
         /// </summary>
 
-        private static void SetCellColorCondition(SwilTrueDbGridNew dgGrid, DataSet dsgrid, C1.Win.C1TrueDBGrid.FetchCellStyleEventArgs e, string[,] ColorExp, int n, int p)
+        private static void SetCellColorCondition(BrironexTrueDbGridNew dgGrid, DataSet dsgrid, C1.Win.C1TrueDBGrid.FetchCellStyleEventArgs e, string[,] ColorExp, int n, int p)
         {
             // Column types are read from the first table, so the condition column must exist there
             // or the lookup throws.
@@ -178,7 +178,7 @@ namespace Dravevo.User_Controls
 
         }
 
-        private static void SetColor(SwilTrueDbGridNew dgGrid, DataSet dsgrid, C1.Win.C1TrueDBGrid.FetchCellStyleEventArgs e, string[,] ColorExp, int n, int p)
+        private static void SetColor(BrironexTrueDbGridNew dgGrid, DataSet dsgrid, C1.Win.C1TrueDBGrid.FetchCellStyleEventArgs e, string[,] ColorExp, int n, int p)
         {
             ColorConverter cc = new ColorConverter();
             // The color text must be a name or format that ColorConverter accepts, or the
@@ -191,7 +191,7 @@ namespace Dravevo.User_Controls
         /// </summary>
         private void gvParentgrid_FetchRowStyle(object sender, C1.Win.C1TrueDBGrid.FetchRowStyleEventArgs e)
         {
-            SwilTrueDbGridNew dgGrid = (SwilTrueDbGridNew)sender;
+            BrironexTrueDbGridNew dgGrid = (BrironexTrueDbGridNew)sender;
             System.Data.DataSet dsgrid = (DataSet)dgGrid.DataSource;
             SetColorOfRow(dsFormDetails.DynamicFrmTrn[0].GridColorExp, dgGrid, dsgrid, e);
         }
@@ -199,18 +199,18 @@ namespace Dravevo.User_Controls
         private void c1grid_FetchRowStyle(object sender, C1.Win.C1TrueDBGrid.FetchRowStyleEventArgs e)
         {
             DataSet ds = new DataSet();
-            ds = (DataSet)((SwilTrueDbGridNew)sender).DataSource;
+            ds = (DataSet)((BrironexTrueDbGridNew)sender).DataSource;
             // The settings row is found by matching the grid's TabIndex to AttrSeqNumber, which
             // works because SetCommonPartToCtrl sets TabIndex from AttrSeqNumber.
-            drDynamicFrmDtl[] rowDrDetail = dsFormDetails.DynamicFrmDtl.GetSelectedRows("AttrSeqNumber=" + ((SwilTrueDbGridNew)sender).TabIndex);
+            drDynamicFrmDtl[] rowDrDetail = dsFormDetails.DynamicFrmDtl.GetSelectedRows("AttrSeqNumber=" + ((BrironexTrueDbGridNew)sender).TabIndex);
             // A grid with no matching settings row keeps its default row style.
             if (rowDrDetail.Length > 0)
             {
-                SetColorOfRow(rowDrDetail[0].GridColorExp, (SwilTrueDbGridNew)sender, ds, e);
+                SetColorOfRow(rowDrDetail[0].GridColorExp, (BrironexTrueDbGridNew)sender, ds, e);
             }
         }
 
-        private void SetColorOfRow(string Expression, SwilTrueDbGridNew dgGrid, System.Data.DataSet dsgrid, C1.Win.C1TrueDBGrid.FetchRowStyleEventArgs e)
+        private void SetColorOfRow(string Expression, BrironexTrueDbGridNew dgGrid, System.Data.DataSet dsgrid, C1.Win.C1TrueDBGrid.FetchRowStyleEventArgs e)
         {
             // Any "Cell" part is cut off, so only the row-coloring section is parsed here.
             if (Expression.Contains("Cell"))
@@ -326,7 +326,7 @@ namespace Dravevo.User_Controls
             }
         }
 
-        private static void SetRowColorCondition(SwilTrueDbGridNew dgGrid, System.Data.DataSet dsgrid, C1.Win.C1TrueDBGrid.FetchRowStyleEventArgs e, string[,] ColorExp, int n, int p)
+        private static void SetRowColorCondition(BrironexTrueDbGridNew dgGrid, System.Data.DataSet dsgrid, C1.Win.C1TrueDBGrid.FetchRowStyleEventArgs e, string[,] ColorExp, int n, int p)
         {
             // Here p is 2 for the first part and 5 for the second. Column, operator and value sit
             // at p, p+1 and p+2.
@@ -468,7 +468,7 @@ namespace Dravevo.User_Controls
                 #endregion
             }
         }
-        private static void SetColor(SwilTrueDbGridNew dgGrid, DataSet dsgrid, C1.Win.C1TrueDBGrid.FetchRowStyleEventArgs e, string[,] ColorExp, int n, int p)
+        private static void SetColor(BrironexTrueDbGridNew dgGrid, DataSet dsgrid, C1.Win.C1TrueDBGrid.FetchRowStyleEventArgs e, string[,] ColorExp, int n, int p)
         {
             // When the first part matches and a second part exists, the second is tested before
             // coloring. A row is colored only when both parts hold, whatever joiner was written.
@@ -497,7 +497,7 @@ namespace Dravevo.User_Controls
             ((Custom_Controls.cboUniqueID)sender).SetDropDown(ds, 0, nUID);
         }
 
-        private void AddDataToGrid(drDynamicFrmDtl drDetail, SwilTrueDbGridNew dgGrid, string ValSeq)
+        private void AddDataToGrid(drDynamicFrmDtl drDetail, BrironexTrueDbGridNew dgGrid, string ValSeq)
         {
             DataSet dsCtrl = null;
             // Data is loaded only for a new record; an empty or "0" sequence marks one.
@@ -563,7 +563,7 @@ namespace Dravevo.User_Controls
             }
         }
 
-        public void SetDatatoGrid(SwilTrueDbGridNew dgGrid, DataSet dsCtrl, string TableName)
+        public void SetDatatoGrid(BrironexTrueDbGridNew dgGrid, DataSet dsCtrl, string TableName)
         {
             if (dsCtrl != null && dsCtrl.Tables.Count > 0)
             {
@@ -579,7 +579,7 @@ namespace Dravevo.User_Controls
         /// Procedure : AddDataToTextBox()
         /// Purpose          : this procedure fills the text box with the result of its fill query for a new record.
         /// </summary>
-        private void AddDataToTextBox(DataRow drDetail, string ValSeq, SwilTextBox txtControl)
+        private void AddDataToTextBox(DataRow drDetail, string ValSeq, BrironexTextBox txtControl)
         {
             string QueryToExecute = "";
             // The fill query gets the current ID value and text added before it runs; a blank
@@ -600,7 +600,7 @@ namespace Dravevo.User_Controls
             }
         }
 
-        private void AddDataToSwilComboBox(string column, DataRow drDetail, SwilComboBox ComboCtrl, string ValSeq)
+        private void AddDataToSwilComboBox(string column, DataRow drDetail, BrironexComboBox ComboCtrl, string ValSeq)
         {
             DataSet dsCtrl = null;
             string DataTextField = "";
@@ -664,7 +664,7 @@ namespace Dravevo.User_Controls
                 {
                     if (ControlType == "Grid")
                     {
-                        btnAddDetail = new SwilButton(); 
+                        btnAddDetail = new BrironexButton(); 
                         btnAddDetail.Click += btnAddDetail_Click;
                         btnAddDetail.ButtonFormID = ConnectFormID;
                         btnAddDetail.SeqVal = SeqVal;
@@ -676,11 +676,11 @@ namespace Dravevo.User_Controls
                         // more so the grid lands below it.
                         tblControls.Controls.Add(btnAddDetail, tcCount, ++tblControls.RowCount);
                         tblControls.RowCount = tblControls.RowCount + 2;
-                        ((SwilTrueDbGridNew)objControl).AllowDelete = true;
+                        ((BrironexTrueDbGridNew)objControl).AllowDelete = true;
                     }
                     else
                     {
-                        SwilButton btnViewDetail = new SwilButton();
+                        BrironexButton btnViewDetail = new BrironexButton();
                         btnViewDetail.Click += btnOnClick;
                         btnViewDetail.ButtonFormID = ConnectFormID;
                         btnViewDetail.SeqVal = SeqVal;
@@ -732,7 +732,7 @@ namespace Dravevo.User_Controls
                     }
                     if (ControlType == "Grid")
                     {
-                        ((SwilTrueDbGridNew)objControl).DoubleClick += new EventHandler(ucDynamicControls_DoubleClick);
+                        ((BrironexTrueDbGridNew)objControl).DoubleClick += new EventHandler(ucDynamicControls_DoubleClick);
                     }
                     else
                     {

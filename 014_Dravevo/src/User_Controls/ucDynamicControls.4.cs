@@ -23,16 +23,16 @@ namespace Dravevo.User_Controls
         #region Form Event
         private void ucDynamicControls_DoubleClick(object sender, EventArgs e)
         {
-            String name = ((SwilTrueDbGridNew)sender).Name;
+            String name = ((BrironexTrueDbGridNew)sender).Name;
             string SeqNo = General.GetNumber(name).ToString();
             // The grid's name carries its attribute sequence number. The lookup expects one
             // settings row; with none, draWF[0] throws.
             drDynamicFrmDtl[] draWF = dsFormDetails.DynamicFrmDtl.GetSelectedRows("AttrSeqNumber='" + SeqNo + "'");
             // Only grids linked to a connected form open a popup. The row check keeps the new-row
             // placeholder, where Row equals RowCount, from being opened.
-            if (draWF[0].ConnectFormID > 0 && ((SwilTrueDbGridNew)sender).RowCount > ((SwilTrueDbGridNew)sender).Row)
+            if (draWF[0].ConnectFormID > 0 && ((BrironexTrueDbGridNew)sender).RowCount > ((BrironexTrueDbGridNew)sender).Row)
             {
-                SwilTrueDbGridNew grdDetail = (SwilTrueDbGridNew)sender;
+                BrironexTrueDbGridNew grdDetail = (BrironexTrueDbGridNew)sender;
                 DataRow drGridRow = ((DataRowView)(grdDetail[grdDetail.Row])).Row;
                 // Rows with ModeForm 2 are not opened for editing.
                 if (SwilConvert.ToInt64(drGridRow["ModeForm"]) != 2)
@@ -110,7 +110,7 @@ namespace Dravevo.User_Controls
         /// Fills the "&amp;field&amp;" placeholders in the text box expression with current values
         /// and evaluates the result.
         /// </summary>
-        private string GetEvaluatedValue(SwilTextBox TxtExpression)
+        private string GetEvaluatedValue(BrironexTextBox TxtExpression)
         {
             string Expersion = TxtExpression.Expression;
             // Uses this control's own Name, not TxtExpression.Name, to find the "/" position; with
@@ -578,8 +578,8 @@ namespace Dravevo.User_Controls
                 case "UniqueIDDropDown":
                 case "DropDownList":
                 case "SwilWebcmbEntryNo":
-                    SwilComboBox combo = new SwilComboBox();
-                    combo = (SwilComboBox)FindControl(tblControls, SeqVal);
+                    BrironexComboBox combo = new BrironexComboBox();
+                    combo = (BrironexComboBox)FindControl(tblControls, SeqVal);
                     // An empty combo list never counts as a missing value.
                     if (combo.ListCount > 0)
                     {
@@ -592,8 +592,8 @@ namespace Dravevo.User_Controls
                     getIDText = combo.Text;
                     break;
                 case "TextBox":
-                    SwilTextBox txt = new SwilTextBox();
-                    txt = (SwilTextBox)FindControl(tblControls, SeqVal);
+                    BrironexTextBox txt = new BrironexTextBox();
+                    txt = (BrironexTextBox)FindControl(tblControls, SeqVal);
                     if (txt.Text == "")
                     {
                         if (!CheckNull)
@@ -613,8 +613,8 @@ namespace Dravevo.User_Controls
                     }
                     break;
                 case "EncryptedTextBox":
-                    SwilTextBox txtEncrypt = new SwilTextBox();
-                    txtEncrypt = (SwilTextBox)FindControl(tblControls, SeqVal);
+                    BrironexTextBox txtEncrypt = new BrironexTextBox();
+                    txtEncrypt = (BrironexTextBox)FindControl(tblControls, SeqVal);
                     if (txtEncrypt.Text == "")
                     {
                         if (!CheckNull)
@@ -636,8 +636,8 @@ namespace Dravevo.User_Controls
                     }
                     break;
                 case "Calendar":
-                    SwilDateTimePicker dtpDt = new SwilDateTimePicker();
-                    dtpDt = (SwilDateTimePicker)FindControl(tblControls, SeqVal);
+                    BrironexDateTimePicker dtpDt = new BrironexDateTimePicker();
+                    dtpDt = (BrironexDateTimePicker)FindControl(tblControls, SeqVal);
                     controlValue = dtpDt.Value;
                     getIDText = SwilConvert.ToString(dtpDt.Value);
                     break;
@@ -671,8 +671,8 @@ namespace Dravevo.User_Controls
                     break;
 
                 case "CheckBox":
-                    SwilCheckBox chk = new SwilCheckBox();
-                    chk = (SwilCheckBox)FindControl(tblControls, SeqVal);
+                    BrironexCheckBox chk = new BrironexCheckBox();
+                    chk = (BrironexCheckBox)FindControl(tblControls, SeqVal);
                     controlValue = chk.Checked;
                     getIDText = SwilConvert.ToString(chk.Checked);
                     break;
@@ -715,8 +715,8 @@ namespace Dravevo.User_Controls
                 #endregion DownloadDialog
 
                 case "Grid":
-                    SwilTrueDbGridNew otrGrid = new SwilTrueDbGridNew();
-                    otrGrid = (SwilTrueDbGridNew)FindControl(tblControls, SeqVal);
+                    BrironexTrueDbGridNew otrGrid = new BrironexTrueDbGridNew();
+                    otrGrid = (BrironexTrueDbGridNew)FindControl(tblControls, SeqVal);
                     if (otrGrid.DataSource != null)
                     {
                         // The grid's whole data set is sent as one XML string.

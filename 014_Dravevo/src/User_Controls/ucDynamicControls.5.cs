@@ -196,7 +196,7 @@ namespace Dravevo.User_Controls
         #endregion
 
         #region Method GenerateColumns
-        private void GenerateColumns(SwilTrueDbGridNew c1grid, DataSet dsTemp, string Tablename)
+        private void GenerateColumns(BrironexTrueDbGridNew c1grid, DataSet dsTemp, string Tablename)
         {
             if (dsTemp != null)
             {
@@ -385,12 +385,12 @@ namespace Dravevo.User_Controls
         #endregion
 
         #region Method FillTableColumnCombo
-        public void FillTableColumnCombo(bool IsTable, string ServiceName, ZenroLor.SwilComboBox cmbTableName, ZenroLor.SwilComboBox cmbItemList)
+        public void FillTableColumnCombo(bool IsTable, string ServiceName, ZenroLor.BrironexComboBox cmbTableName, ZenroLor.BrironexComboBox cmbItemList)
         {
             if (ServiceName != "" && ServiceName != "0" && ServiceName != null)
             {
                 dynamic obj = CreateDynamicObj(ServiceName);
-                VelveMex.SwilDataSet ds;
+                VelveMex.BrironexDataSet ds;
                 wsBase objwsBase = (wsBase)obj;
 
                 ds = objwsBase.dsMain;
@@ -496,14 +496,14 @@ namespace Dravevo.User_Controls
         {
             // The button's name is its page index. With NoOfRec = 10, button "2" shows records 21
             // to 30.
-            int BtnId = GeneralClass.SwilConvert.ToInt16(((SwilButton)sender).Name);
+            int BtnId = GeneralClass.SwilConvert.ToInt16(((BrironexButton)sender).Name);
             AddFilterDataTogrid((BtnId * NoOfRec) + 1, (BtnId * NoOfRec) + NoOfRec);
 
         }
 
         private void btnAddDetail_Click(object sender, EventArgs e) 
         {
-            object FormID = ((SwilButton)sender).ButtonFormID;
+            object FormID = ((BrironexButton)sender).ButtonFormID;
             object frm = null;
             // Form IDs above 10000 are data-driven forms. Lower IDs are built-in forms resolved
             // through the main page.
@@ -526,13 +526,13 @@ namespace Dravevo.User_Controls
                         DataTable dt = (DataTable)objwsBase.dsMain.Tables[this.CurrTableName];
                         if (dt.Columns.Contains("SrNo"))
                         {
-                            SetDatatoGrid((SwilTrueDbGridNew)FindControl(this.tblControls, ((SwilButton)sender).SeqVal), objwsBase.dsMain, dt.TableName);
+                            SetDatatoGrid((BrironexTrueDbGridNew)FindControl(this.tblControls, ((BrironexButton)sender).SeqVal), objwsBase.dsMain, dt.TableName);
                         }
                     }
                 }
                 else 
                 {
-                    SetDatatoGrid((SwilTrueDbGridNew)FindControl(this.tblControls, ((SwilButton)sender).SeqVal), objDynamicDetail.control.dsGetData, objDynamicDetail.control.dsGetData.Tables[0].TableName);
+                    SetDatatoGrid((BrironexTrueDbGridNew)FindControl(this.tblControls, ((BrironexButton)sender).SeqVal), objDynamicDetail.control.dsGetData, objDynamicDetail.control.dsGetData.Tables[0].TableName);
                 }
         
             }
@@ -545,11 +545,11 @@ namespace Dravevo.User_Controls
 
         private void btnOnClick(object sender, EventArgs e)
         {
-            int FormID = GeneralClass.SwilConvert.ToInt32(((SwilButton)sender).ButtonFormID);
+            int FormID = GeneralClass.SwilConvert.ToInt32(((BrironexButton)sender).ButtonFormID);
             object Value = "";
             if (FormID > 0)
             {
-                Value = GetValueOfControl(ref nullCount, ((SwilButton)sender).SeqVal, ((SwilButton)sender).ControlType.ToString(), false, "");
+                Value = GetValueOfControl(ref nullCount, ((BrironexButton)sender).SeqVal, ((BrironexButton)sender).ControlType.ToString(), false, "");
                 
                 object frm = null;
                 if (FormID > 10000)
@@ -616,9 +616,9 @@ namespace Dravevo.User_Controls
                     switch (ControlType)
                     {
                         case "DropDownList":
-                            if (((SwilComboBox)(FindControl(this.tblControls, AttrName))).SelectedValue != null)
+                            if (((BrironexComboBox)(FindControl(this.tblControls, AttrName))).SelectedValue != null)
                             {
-                                ControlVal = GeneralClass.SwilConvert.ToString(((SwilComboBox)(FindControl(this.tblControls, AttrName))).SelectedValue);
+                                ControlVal = GeneralClass.SwilConvert.ToString(((BrironexComboBox)(FindControl(this.tblControls, AttrName))).SelectedValue);
                             }
                             else
                                 ControlVal = "0";
@@ -642,17 +642,17 @@ namespace Dravevo.User_Controls
                                 }
                             break;
                         case "TextBox":
-                            ControlVal = GeneralClass.SwilConvert.ToString(((SwilTextBox)(FindControl(this.tblControls, AttrName))).Text);
+                            ControlVal = GeneralClass.SwilConvert.ToString(((BrironexTextBox)(FindControl(this.tblControls, AttrName))).Text);
                             break;
                         case "EncryptedTextBox":
                             // The encrypted text is what gets stored, never the typed text.
-                            ControlVal = GeneralClass.SwilConvert.ToString(SystemClass.General.Encrypt(((SwilTextBox)(FindControl(this.tblControls, AttrName))).Text));
+                            ControlVal = GeneralClass.SwilConvert.ToString(SystemClass.General.Encrypt(((BrironexTextBox)(FindControl(this.tblControls, AttrName))).Text));
                             break;
                         case "CheckBox":
-                            ControlVal = GeneralClass.SwilConvert.ToString(((SwilCheckBox)(FindControl(this.tblControls, AttrName))).Checked);
+                            ControlVal = GeneralClass.SwilConvert.ToString(((BrironexCheckBox)(FindControl(this.tblControls, AttrName))).Checked);
                             break;
                         case "Calendar":
-                            ControlVal = GeneralClass.SwilConvert.ToString(((SwilDateTimePicker)(FindControl(this.tblControls, AttrName))).Value);
+                            ControlVal = GeneralClass.SwilConvert.ToString(((BrironexDateTimePicker)(FindControl(this.tblControls, AttrName))).Value);
                             break;
                         case "AutoComplete":
                             if (((txtAutoComplete)(FindControl(this.tblControls, AttrName))).SelectedValue != null)
@@ -700,8 +700,8 @@ namespace Dravevo.User_Controls
                     VelveMex.DataSets.drDynamicFrmDtl[] drValueControl = dsFormDetails.DynamicFrmDtl.GetSelectedRows("ValueSeq='" + ValueSeq + "'");
                     foreach (VelveMex.DataSets.drDynamicFrmDtl drDetail in drValueControl)
                     {
-                        SwilComboBox cboDependent;
-                        SwilComboBox cboComboBox;
+                        BrironexComboBox cboDependent;
+                        BrironexComboBox cboComboBox;
                         GetValueOfDependentControl(ValueSeq, drDetail, out cboDependent, out cboComboBox);
                     }
                     // The row named by this control's own ValueSeq is evaluated as an expression
@@ -711,8 +711,8 @@ namespace Dravevo.User_Controls
                         DataRow[] drExpressionControl = ((DataTable)dsFormDetails.DynamicFrmDtl).Select("AttrSeqNumber='" + TochkValueSeq + "'");
                         foreach (DataRow drDetail in drExpressionControl)
                         {
-                            SwilComboBox cboDependent;
-                            SwilComboBox cboComboBox;
+                            BrironexComboBox cboDependent;
+                            BrironexComboBox cboComboBox;
                             GetValueOfExpressionControl(ValueSeq, drDetail, out cboDependent, out cboComboBox);
                         }
                     }

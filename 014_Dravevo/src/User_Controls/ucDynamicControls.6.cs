@@ -32,7 +32,7 @@ namespace Dravevo.User_Controls
         private void GetValueOfDependentControl(string AttrSeq, drDynamicFrmDtl drSeq, out BrironexComboBox ddlParentControl, out BrironexComboBox ddlChildControl)
         {
             string strSql = AddExtraParams(drSeq["FillCmbQuery"].ToString(), true, this.getIDValue, this.getIDText);
-            Boolean boolVisiblePassword = BrironexConvert.ToBoolean(drSeq["IsPassword"]);
+            Boolean boolVisiblePassword = SwilConvert.ToBoolean(drSeq["IsPassword"]);
             string Combovalue;
             string txtvalue;
             drDynamicFrmDtl[] rowsdrDynamicFrmDtl;
@@ -90,13 +90,13 @@ namespace Dravevo.User_Controls
                     // only when the value really differs.
                     txtExpressionFields = (BrironexTextBox)FindControl(this.tblControls, "BrironexTextBox" + drSeq["AttrSeqNumber"].ToString());
                     Combovalue = "";
-                    txtvalue = BrironexConvert.ToString(txtExpressionFields.Text);
+                    txtvalue = SwilConvert.ToString(txtExpressionFields.Text);
                     // A text box with no expression takes its value from the fill query and
                     // returns at once. A query value therefore does not fire the change event, is
                     // not written to the data set, and does not cascade to further dependents.
                     if (txtExpressionFields.Expression.Trim() == string.Empty)
                     {
-                        Combovalue = BrironexConvert.ToString(wsObjfrm.ExecuteClientQueryReturnObject(strSql, new string[] { "AttrValue" }, new object[] { this.ControlVal }));
+                        Combovalue = SwilConvert.ToString(wsObjfrm.ExecuteClientQueryReturnObject(strSql, new string[] { "AttrValue" }, new object[] { this.ControlVal }));
                         // An empty query result keeps the current text rather than blanking it.
                         txtExpressionFields.Text = Combovalue == "" ? txtExpressionFields.Text : Combovalue.ToString();
                         return;
@@ -117,27 +117,27 @@ namespace Dravevo.User_Controls
                     // ValueSeq names the next control in the chain. This method recurses into it
                     // and passes this row's sequence as the new parent. A cycle in ValueSeq would
                     // recurse without end.
-                    if (BrironexConvert.ToString(drSeq["ValueSeq"]) != "")
+                    if (SwilConvert.ToString(drSeq["ValueSeq"]) != "")
                     {
                         rowsdrDynamicFrmDtl = dsFormDetails.DynamicFrmDtl.GetSelectedRows("AttrSeqNumber='" + drSeq["ValueSeq"] + "'");
                         foreach (drDynamicFrmDtl drSeq1 in rowsdrDynamicFrmDtl)
                         {
                             // The out parameters are overwritten by each call, so only the last
                             // dependent's combos are left in them.
-                            GetValueOfDependentControl(BrironexConvert.ToString(drSeq["AttrSeqNumber"]), drSeq1, out ddlParentControl, out ddlChildControl);
+                            GetValueOfDependentControl(SwilConvert.ToString(drSeq["AttrSeqNumber"]), drSeq1, out ddlParentControl, out ddlChildControl);
                         }
                     }
                     break;
                 case "EncryptedTextBox":
                     txtExpressionFields = (BrironexTextBox)FindControl(this.tblControls, "BrironexTextBox" + drSeq["AttrSeqNumber"].ToString());
                     Enccombovalue = "";
-                    txtvalue1 = BrironexConvert.ToString(txtExpressionFields.Text);
+                    txtvalue1 = SwilConvert.ToString(txtExpressionFields.Text);
 
                     // This works like the TextBox case, except the stored text is always passed
                     // through General.Encrypt, even when the query returns nothing.
                     if (txtExpressionFields.Expression.Trim() == string.Empty)
                     {
-                        Enccombovalue = BrironexConvert.ToString(wsObjfrm.ExecuteClientQueryReturnObject(strSql, new string[] { "AttrValue" }, new object[] { this.ControlVal }));
+                        Enccombovalue = SwilConvert.ToString(wsObjfrm.ExecuteClientQueryReturnObject(strSql, new string[] { "AttrValue" }, new object[] { this.ControlVal }));
                         txtExpressionFields.Text = Enccombovalue == "" ? General.Encrypt(txtExpressionFields.Text) : General.Encrypt(Enccombovalue).ToString();
                         return;
                     }
@@ -154,18 +154,18 @@ namespace Dravevo.User_Controls
                         CtrlValueChange_Click(txtExpressionFields, new System.EventArgs());
                     }
                     SetDataTods(drSeq["AttrColumn"].ToString(), txtExpressionFields.Text, drSeq.TableName);
-                    if (BrironexConvert.ToString(drSeq["ValueSeq"]) != "")
+                    if (SwilConvert.ToString(drSeq["ValueSeq"]) != "")
                     {
                         rowsdrDynamicFrmDtl1 = dsFormDetails.DynamicFrmDtl.GetSelectedRows("AttrSeqNumber='" + drSeq["ValueSeq"] + "'");
                         foreach (drDynamicFrmDtl drSeq1 in rowsdrDynamicFrmDtl1)
                         {
-                            GetValueOfDependentControl(BrironexConvert.ToString(drSeq["AttrSeqNumber"]), drSeq1, out ddlParentControl, out ddlChildControl);
+                            GetValueOfDependentControl(SwilConvert.ToString(drSeq["AttrSeqNumber"]), drSeq1, out ddlParentControl, out ddlChildControl);
                         }
                     }
                     break;
                 case "CheckBox":
                     chk = (BrironexCheckBox)FindControl(this.tblControls, "BrironexCheckBox" + drSeq["AttrSeqNumber"].ToString());
-                    strValue = BrironexConvert.ToString(wsObjfrm.ExecuteClientQueryReturnObject(strSql, new string[] { "AttrValue" }, new object[] { this.ControlVal }));
+                    strValue = SwilConvert.ToString(wsObjfrm.ExecuteClientQueryReturnObject(strSql, new string[] { "AttrValue" }, new object[] { this.ControlVal }));
                     // Only the exact string "1" counts as checked. Any other result, including
                     // empty, clears the box.
                     strChk = ((strValue == "1") ? "1" : "0");
@@ -179,9 +179,9 @@ namespace Dravevo.User_Controls
                 case "Calendar":
                     dtpValue = (BrironexDateTimePicker)FindControl(this.tblControls, "BrironexDateTimePicker" + drSeq["AttrSeqNumber"].ToString()); ;
                     ctrlstrCalendar = "";
-                    strValue = BrironexConvert.ToString(wsObjfrm.ExecuteClientQueryReturnObject(strSql, new string[] { "AttrValue" }, new object[] { this.ControlVal }));
+                    strValue = SwilConvert.ToString(wsObjfrm.ExecuteClientQueryReturnObject(strSql, new string[] { "AttrValue" }, new object[] { this.ControlVal }));
                     // An empty query result keeps the date already in the picker.
-                    dtpValue.Value = (strValue == "") ? dtpValue.Value : BrironexConvert.ToDateTime(strValue);
+                    dtpValue.Value = (strValue == "") ? dtpValue.Value : SwilConvert.ToDateTime(strValue);
                     break;
 
             }
@@ -195,7 +195,7 @@ namespace Dravevo.User_Controls
         private void GetValueOfExpressionControl(string AttrSeq, DataRow drSeq, out BrironexComboBox ddlParentControl, out BrironexComboBox ddlChildControl)
         {
             string strSql = AddExtraParams(drSeq["FillCmbQuery"].ToString(), true, this.getIDValue, this.getIDText);
-            Boolean boolVisiblePassword = BrironexConvert.ToBoolean(drSeq["IsPassword"]);
+            Boolean boolVisiblePassword = SwilConvert.ToBoolean(drSeq["IsPassword"]);
 
             string strControlType = drSeq["AttrControlType"].ToString();
             ddlParentControl = null;
@@ -210,7 +210,7 @@ namespace Dravevo.User_Controls
                     // cascade. Only evaluated expressions go on to SetDataTods and the dependents.
                     if (txtExpressionFields.Expression.Trim() == string.Empty)
                     {
-                        Combovalue = BrironexConvert.ToString(wsObjfrm.ExecuteClientQueryReturnObject(strSql, new string[] { "AttrValue" }, new object[] { this.ControlVal }));
+                        Combovalue = SwilConvert.ToString(wsObjfrm.ExecuteClientQueryReturnObject(strSql, new string[] { "AttrValue" }, new object[] { this.ControlVal }));
                         txtExpressionFields.Text = Combovalue == "" ? txtExpressionFields.Text : Combovalue.ToString();  
                         return;
                     }
@@ -219,13 +219,13 @@ namespace Dravevo.User_Controls
                         Combovalue = GetEvaluatedValue(txtExpressionFields);                        
                         txtExpressionFields.Text = Combovalue == "" ? txtExpressionFields.Text : Combovalue.ToString(); 
                     }
-                    SetDataTods(drSeq["AttrColumn"].ToString(), txtExpressionFields.Text, BrironexConvert.ToString(drSeq["TableName"]));
-                    if (BrironexConvert.ToString(drSeq["ValueSeq"]) != "")
+                    SetDataTods(drSeq["AttrColumn"].ToString(), txtExpressionFields.Text, SwilConvert.ToString(drSeq["TableName"]));
+                    if (SwilConvert.ToString(drSeq["ValueSeq"]) != "")
                     {
                         drDynamicFrmDtl[] rowsdrDynamicFrmDtl = dsFormDetails.DynamicFrmDtl.GetSelectedRows("AttrSeqNumber='" + drSeq["ValueSeq"] + "'");
                         foreach (drDynamicFrmDtl drSeq1 in rowsdrDynamicFrmDtl)
                         {
-                            GetValueOfDependentControl(BrironexConvert.ToString(drSeq["AttrSeqNumber"]), drSeq1, out ddlParentControl, out ddlChildControl);
+                            GetValueOfDependentControl(SwilConvert.ToString(drSeq["AttrSeqNumber"]), drSeq1, out ddlParentControl, out ddlChildControl);
                         }
                     }
                     break;
@@ -234,7 +234,7 @@ namespace Dravevo.User_Controls
                     string value = "";
                     if (txtExpressionFields1.Expression.Trim() == string.Empty)
                     {
-                        value = BrironexConvert.ToString(wsObjfrm.ExecuteClientQueryReturnObject(strSql, new string[] { "AttrValue" }, new object[] { this.ControlVal }));
+                        value = SwilConvert.ToString(wsObjfrm.ExecuteClientQueryReturnObject(strSql, new string[] { "AttrValue" }, new object[] { this.ControlVal }));
                         txtExpressionFields1.Text = value == "" ? General.Encrypt(txtExpressionFields1.Text) : General.Encrypt(value).ToString(); ;
                         return;
                     }
@@ -245,13 +245,13 @@ namespace Dravevo.User_Controls
                     }
                     // Text that is already encrypted is encrypted a second time before it is
                     // stored. The sibling method stores the text box value as it is.
-                    SetDataTods(drSeq["AttrColumn"].ToString(), General.Encrypt(txtExpressionFields1.Text), BrironexConvert.ToString(drSeq["TableName"]));
-                    if (BrironexConvert.ToString(drSeq["ValueSeq"]) != "")
+                    SetDataTods(drSeq["AttrColumn"].ToString(), General.Encrypt(txtExpressionFields1.Text), SwilConvert.ToString(drSeq["TableName"]));
+                    if (SwilConvert.ToString(drSeq["ValueSeq"]) != "")
                     {
                         drDynamicFrmDtl[] rowsdrDynamicFrmDtl = dsFormDetails.DynamicFrmDtl.GetSelectedRows("AttrSeqNumber='" + drSeq["ValueSeq"] + "'");
                         foreach (drDynamicFrmDtl drSeq1 in rowsdrDynamicFrmDtl)
                         {
-                            GetValueOfDependentControl(BrironexConvert.ToString(drSeq["AttrSeqNumber"]), drSeq1, out ddlParentControl, out ddlChildControl);
+                            GetValueOfDependentControl(SwilConvert.ToString(drSeq["AttrSeqNumber"]), drSeq1, out ddlParentControl, out ddlChildControl);
                         }
                     }
                     break;
@@ -271,7 +271,7 @@ namespace Dravevo.User_Controls
             {
                 // The first column of the first report row is expected to hold the step number as
                 // a small integer.
-                StepID = BrironexConvert.ToInt16(dsReport.Tables[0].Rows[0][0]);
+                StepID = SwilConvert.ToInt16(dsReport.Tables[0].Rows[0][0]);
                 if (dsQueryList != null)
                 {
                     DataRow[] drss = dsQueryList.Tables[1].Select("FKQueryID = " + QueryID + " And StepID = " + (StepID + 1));
@@ -279,19 +279,19 @@ namespace Dravevo.User_Controls
                     {
                         // A step linked to a form opens that form. A step with no form loads the
                         // next report level into this grid.
-                        if (BrironexConvert.ToInt64(drss[0]["FKFormID"]) > 0)
+                        if (SwilConvert.ToInt64(drss[0]["FKFormID"]) > 0)
                         {
                             // When the target is this same form, the record under the cursor is
                             // reloaded in place instead of opening a new window. This needs a
                             // DataKeyField that exists in the grid.
-                            if (BrironexConvert.ToInt64(drss[0]["FKFormID"]) == BrironexConvert.ToInt64(FormID))
+                            if (SwilConvert.ToInt64(drss[0]["FKFormID"]) == SwilConvert.ToInt64(FormID))
                             {
                                 if (gvParentgrid.DataKeyField != "" && gvParentgrid.ContainsColumn(gvParentgrid.DataKeyField))
                                 {
                                     // The key cell is passed as both the value and the text
                                     // argument.
-                                    FillParentGrid(BrironexConvert.ToString(gvParentgrid.Columns[gvParentgrid.DataKeyField].CellText(gvParentgrid.Row)),
-                                                     BrironexConvert.ToString(gvParentgrid.Columns[gvParentgrid.DataKeyField].CellText(gvParentgrid.Row)), false);
+                                    FillParentGrid(SwilConvert.ToString(gvParentgrid.Columns[gvParentgrid.DataKeyField].CellText(gvParentgrid.Row)),
+                                                     SwilConvert.ToString(gvParentgrid.Columns[gvParentgrid.DataKeyField].CellText(gvParentgrid.Row)), false);
 
                                 }
                                 if (this.FindForm() != null)
@@ -305,7 +305,7 @@ namespace Dravevo.User_Controls
                                 // When the target is a different form, it opens modally and
                                 // receives the text of grid column 1 as both the ID value and the
                                 // ID text. This assumes the key sits in the second column.
-                                frmDynamic objDynamic = new frmDynamic(drss[0]["FKFormID"], BrironexConvert.ToString(BrironexConvert.ToString(gvParentgrid.Columns[1].CellText(gvParentgrid.Row))), BrironexConvert.ToString(BrironexConvert.ToString(gvParentgrid.Columns[1].CellText(gvParentgrid.Row))));
+                                frmDynamic objDynamic = new frmDynamic(drss[0]["FKFormID"], SwilConvert.ToString(SwilConvert.ToString(gvParentgrid.Columns[1].CellText(gvParentgrid.Row))), SwilConvert.ToString(SwilConvert.ToString(gvParentgrid.Columns[1].CellText(gvParentgrid.Row))));
                                 objDynamic.ShowDialog();
                             }
                         }
@@ -317,8 +317,8 @@ namespace Dravevo.User_Controls
                             }
                             // The record count and step come from the next step row before
                             // GetDataToGrid, which reads them.
-                            NoOfRec = BrironexConvert.ToInt16(drss[0]["NoOfRecord"]);
-                            StepID = BrironexConvert.ToInt16(drss[0]["StepID"]);
+                            NoOfRec = SwilConvert.ToInt16(drss[0]["NoOfRecord"]);
+                            StepID = SwilConvert.ToInt16(drss[0]["StepID"]);
                             GetDataToGrid();
                         }
                     }
@@ -417,7 +417,7 @@ namespace Dravevo.User_Controls
                     string strAttrControlType = drAttr.AttrControlType;
                     string strAttrColumn = drAttr.AttrColumn;
                     string strAttrDataTxtField = drAttr.AttrDataTxtField;
-                    Boolean strIs_Password = BrironexConvert.ToBoolean(drAttr.IsPassword);
+                    Boolean strIs_Password = SwilConvert.ToBoolean(drAttr.IsPassword);
                     string strValueSeq = drAttr.ValueSeq;
 
                     // Only columns present in the result are loaded. Grids are always loaded
@@ -507,16 +507,16 @@ namespace Dravevo.User_Controls
                             case "CheckBox":
                                 CheckBox chk = new CheckBox();
                                 chk = (CheckBox)FindControl(this.tblControls, strAttrSeqNo);
-                                // The stored value must be a text that BrironexConvert.ToBoolean
+                                // The stored value must be a text that SwilConvert.ToBoolean
                                 // can read.
-                                chk.Checked = BrironexConvert.ToBoolean(dr[strAttrColumn].ToString());
+                                chk.Checked = SwilConvert.ToBoolean(dr[strAttrColumn].ToString());
                                 PPvalue[i] = dr[strAttrColumn].ToString();
                                 break;
                             case "TextBox":
                                 string Textvalue = "";
                                 BrironexTextBox TxtBox = new BrironexTextBox();
                                 TxtBox = (BrironexTextBox)FindControl(this.tblControls, strAttrSeqNo);
-                                Textvalue = BrironexConvert.ToString(TxtBox.Text);
+                                Textvalue = SwilConvert.ToString(TxtBox.Text);
                                 // The stored value is written first. A non-empty expression then
                                 // overrides it with a freshly evaluated result, so calculated
                                 // fields always show the current calculation.
@@ -532,7 +532,7 @@ namespace Dravevo.User_Controls
                                 string EncValue = "";
                                 BrironexTextBox TxtBox1 = new BrironexTextBox();
                                 TxtBox1 = (BrironexTextBox)FindControl(this.tblControls, strAttrSeqNo);
-                                EncValue = BrironexConvert.ToString(TxtBox1.Text);
+                                EncValue = SwilConvert.ToString(TxtBox1.Text);
                                 // The value loaded from the record is encrypted before display,
                                 // and so is an evaluated expression.
                                 TxtBox1.Text = General.Encrypt(dr[strAttrColumn].ToString());
@@ -549,9 +549,9 @@ namespace Dravevo.User_Controls
                                 dtpTemp = (BrironexDateTimePicker)FindControl(this.tblControls, strAttrSeqNo);
                                 // The old date is compared as formatted text, so a change the
                                 // format does not show will not fire the handler.
-                                ctrlstr = BrironexConvert.ToString(BrironexConvert.ToDateTime(dtpTemp.Value));
-                                dtpTemp.Value = BrironexConvert.ToDateTime(dr[strAttrColumn].ToString());
-                                if (ctrlstr != BrironexConvert.ToString(dtpTemp.Value))
+                                ctrlstr = SwilConvert.ToString(SwilConvert.ToDateTime(dtpTemp.Value));
+                                dtpTemp.Value = SwilConvert.ToDateTime(dr[strAttrColumn].ToString());
+                                if (ctrlstr != SwilConvert.ToString(dtpTemp.Value))
                                 {
                                     CtrlValueChange_Click(dtpTemp, new System.EventArgs());
                                 }
@@ -569,7 +569,7 @@ namespace Dravevo.User_Controls
                                     string sql = "";
                                     sql = drAttr.IDQuery;
                                     sql = AddExtraParams(sql, true, this.getIDValue, this.getIDText);
-                                    string strIDValue = BrironexConvert.ToString(wsObjfrm.ExecuteClientQueryReturnObject(sql, emptyValue, emtyQry));
+                                    string strIDValue = SwilConvert.ToString(wsObjfrm.ExecuteClientQueryReturnObject(sql, emptyValue, emtyQry));
                                     if (strIDValue != "")
                                     {
                                         cmbTemp1.IDValue = strIDValue;
@@ -623,20 +623,20 @@ namespace Dravevo.User_Controls
                             case "FontDialog":
                                 btnFontDialog cmbTemp6 = new btnFontDialog();
                                 cmbTemp6 = (btnFontDialog)FindControl(this.tblControls, strAttrSeqNo);
-                                cmbTemp6.SetFont = BrironexConvert.ToString(dr[strAttrColumn]);
+                                cmbTemp6.SetFont = SwilConvert.ToString(dr[strAttrColumn]);
                                 System.Drawing.FontConverter font = new System.Drawing.FontConverter();
                                 // The stored string must be one FontConverter can parse, or the
                                 // conversion throws.
-                                cmbTemp6.Font = (Font)font.ConvertFromString(BrironexConvert.ToString(dr[strAttrColumn]));
+                                cmbTemp6.Font = (Font)font.ConvertFromString(SwilConvert.ToString(dr[strAttrColumn]));
                                 break;
                             case "ColorDialog":
                                 btnColorDialog cmbTemp7 = new btnColorDialog();
                                 cmbTemp7 = (btnColorDialog)FindControl(this.tblControls, strAttrSeqNo);
-                                cmbTemp7.strColor = BrironexConvert.ToString(dr[strAttrColumn]);
+                                cmbTemp7.strColor = SwilConvert.ToString(dr[strAttrColumn]);
                                 System.Drawing.ColorConverter color = new System.Drawing.ColorConverter();
                                 // The stored string must be one ColorConverter can parse, for
                                 // example a color name or "R, G, B".
-                                cmbTemp7.BackColor = (Color)color.ConvertFromString(BrironexConvert.ToString(dr[strAttrColumn]));
+                                cmbTemp7.BackColor = (Color)color.ConvertFromString(SwilConvert.ToString(dr[strAttrColumn]));
                                 break;
                             case "Grid":
                                 BrironexTrueDbGridNew gv = new BrironexTrueDbGridNew();

@@ -104,7 +104,7 @@ namespace Dravevo.User_Controls
             string pstrHeaderType = "";
             // This method only ever sets IsSchedule to true; it never clears it. Tables[0] is read
             // without a check.
-            dsScheduleTran = objSendRALBETO.wsGetMailRALBETOScheduleDetails('F', BrironexConvert.ToInt64(FormID), pstrHeaderType);
+            dsScheduleTran = objSendRALBETO.wsGetMailRALBETOScheduleDetails('F', SwilConvert.ToInt64(FormID), pstrHeaderType);
             if (dsScheduleTran.Tables[0].Rows.Count > 0)
             {
                 IsSchedule = true;
@@ -120,15 +120,15 @@ namespace Dravevo.User_Controls
             int start, ending;
             foreach (DataRow drr in dsScheduleTran.Tables[0].Rows)
             {
-                IsSendToEveryOne = BrironexConvert.ToBoolean(drr["SendToList"]);
+                IsSendToEveryOne = SwilConvert.ToBoolean(drr["SendToList"]);
                 // A row passes when SendToList is false, or when it is true and EMailID is
                 // non-empty. Rows without an EMailID are still skipped by the EMailId check
                 // further down.
-                if ((IsSendToEveryOne == false) || ((IsSendToEveryOne == true) && (BrironexConvert.ToString(drr["EMailID"]).Length > 0)))
+                if ((IsSendToEveryOne == false) || ((IsSendToEveryOne == true) && (SwilConvert.ToString(drr["EMailID"]).Length > 0)))
                 {
-                    if (BrironexConvert.ToChar(drr["MailFlag"]) == 'E')
+                    if (SwilConvert.ToChar(drr["MailFlag"]) == 'E')
                     {
-                        strMessage = BrironexConvert.ToString(drr["Message"]);
+                        strMessage = SwilConvert.ToString(drr["Message"]);
                         strReplace = SystemClass.General.gblstrContact2;
                         strCompanyAddress = SystemClass.General.gblstrCompanyAdd;
                         strCompanyName = SystemClass.General.gblstrCompanyName;
@@ -161,7 +161,7 @@ namespace Dravevo.User_Controls
                         strMessage = strMessage.Replace("<CompanyName>", strCompanyName);
                         strMessage = strMessage.Replace("<CompanyAddress>", strCompanyAddress);
                         strMessage = strMessage.Replace("<CompanyMobileNo>", strReplace);
-                        EMailId = BrironexConvert.ToString(drr["EMailID"]);
+                        EMailId = SwilConvert.ToString(drr["EMailID"]);
 
                         if (EMailId != "")
                         {
@@ -169,12 +169,12 @@ namespace Dravevo.User_Controls
                             // SetPrint must run before SetPartyTransactionMail, because it fills
                             // AttachmentFile, which that method reads. If printing fails,
                             // AttachmentFile stays empty and the mail goes without an attachment.
-                            if (BrironexConvert.ToBoolean(drr["SendAttachment"]))
+                            if (SwilConvert.ToBoolean(drr["SendAttachment"]))
                             {
-                                SetPrint(true, BrironexConvert.ToString(drr["AttachmentType"]));
+                                SetPrint(true, SwilConvert.ToString(drr["AttachmentType"]));
                             }
 
-                            SetPartyTransactionMail(BrironexConvert.ToInt64(drr["PKID"]), EMailId, strMessage);
+                            SetPartyTransactionMail(SwilConvert.ToInt64(drr["PKID"]), EMailId, strMessage);
 
                         }
                     }

@@ -77,7 +77,7 @@ namespace Dravevo.User_Controls
 
         public SwilTableLayoutPanel tblControls;
 
-        public SwilTrueDbGridNew gvParentgrid;
+        public BrironexTrueDbGridNew gvParentgrid;
 
         public Form ParentTran;
 
@@ -93,9 +93,9 @@ namespace Dravevo.User_Controls
 
         private dsMessage dsMessages;
 
-        private SwilButton btnView;
+        private BrironexButton btnView;
 
-        private SwilButton btnBack;
+        private BrironexButton btnBack;
 
         private int nullCount = 0;
 
@@ -191,13 +191,13 @@ namespace Dravevo.User_Controls
 
         public frmDynamicpopUp objDynamicDetail;
 
-        private SwilButton btnAddDetail;
+        private BrironexButton btnAddDetail;
 
         public bool SetProdFilter = false;
 
-        private SwilDateTimePicker dtpFromDate;
+        private BrironexDateTimePicker dtpFromDate;
 
-        private SwilDateTimePicker dtpToDate;
+        private BrironexDateTimePicker dtpToDate;
 
         private DataSet dsScheduleTran;
 
@@ -659,20 +659,20 @@ namespace Dravevo.User_Controls
                             }
                         case "DROPDOWNLIST":
                             {
-                                SwilComboBox c2 = new SwilComboBox();
-                                c2 = (SwilComboBox)FindControl(tblControls, AttrSeq);
+                                BrironexComboBox c2 = new BrironexComboBox();
+                                c2 = (BrironexComboBox)FindControl(tblControls, AttrSeq);
                                 string ValueSequence = dsFormDetails.DynamicFrmDtl[j].ValueSeq;
                                 // The list is filled before any value is selected. Selecting into
                                 // an unfilled list would find nothing.
                                 AddDataToSwilComboBox(AttrColumn, dsFormDetails.DynamicFrmDtl[j], c2, ValueSequence);
                                 if (ValueSequence != "" && ValueSequence != "0")
                                 {
-                                    c2 = (SwilComboBox)FindControl(tblControls, ValueSequence);
+                                    c2 = (BrironexComboBox)FindControl(tblControls, ValueSequence);
                                     CtrlValueChange_Click(c2, new EventArgs());
                                     VelveMex.DataSets.drDynamicFrmDtl[] dr3 = dsFormDetails.DynamicFrmDtl.GetSelectedRows("ValueSeq='" + ValueSequence + "'");
                                     foreach (DataRow c3 in dr3)
                                     {
-                                        c2 = (SwilComboBox)FindControl(tblControls, c3["AttrSeqNumber"].ToString());
+                                        c2 = (BrironexComboBox)FindControl(tblControls, c3["AttrSeqNumber"].ToString());
                                         if (c2.ListCount > 0)
                                         {
                                             c2.SetSelectedValueOnValueChange(drRes[c3["AttrColumn"].ToString()].ToString());
@@ -747,17 +747,17 @@ namespace Dravevo.User_Controls
                             {
                                 // Only the grid returned by FindControl is used. Its rows come
                                 // from AddDataToGrid.
-                                SwilTrueDbGridNew c4 = new SwilTrueDbGridNew();
+                                BrironexTrueDbGridNew c4 = new BrironexTrueDbGridNew();
                                 c4.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-                                c4 = (SwilTrueDbGridNew)FindControl(tblControls, AttrSeq);
+                                c4 = (BrironexTrueDbGridNew)FindControl(tblControls, AttrSeq);
                                 AddDataToGrid(dsFormDetails.DynamicFrmDtl[j], c4, dsFormDetails.DynamicFrmDtl[j].ValueSeq);
                                 break;
                             }
                         case "TEXTBOX":
                             {
                                 string temp = "";
-                                SwilTextBox c6 = new SwilTextBox();
-                                c6 = (SwilTextBox)FindControl(tblControls, AttrSeq);
+                                BrironexTextBox c6 = new BrironexTextBox();
+                                c6 = (BrironexTextBox)FindControl(tblControls, AttrSeq);
                                 // The old text is kept so that dependent fields are recalculated
                                 // only when the value actually changes and the field is set to
                                 // post back.
@@ -781,8 +781,8 @@ namespace Dravevo.User_Controls
                         case "ENCRYPTEDTEXTBOX":
                             {
                                 string temp2 = "";
-                                SwilTextBox EncryptedTextBox = new SwilTextBox();
-                                EncryptedTextBox = (SwilTextBox)FindControl(tblControls, AttrSeq);
+                                BrironexTextBox EncryptedTextBox = new BrironexTextBox();
+                                EncryptedTextBox = (BrironexTextBox)FindControl(tblControls, AttrSeq);
                                 temp2 = SwilConvert.ToString(EncryptedTextBox.Text);
                                 // This field shows and records the encrypted form of the stored
                                 // value. With an expression, the evaluated result is encrypted and
@@ -806,8 +806,8 @@ namespace Dravevo.User_Controls
                         case "CALENDAR":
                             {
                                 string temp3 = "";
-                                SwilDateTimePicker c5 = new SwilDateTimePicker();
-                                c5 = (SwilDateTimePicker)FindControl(tblControls, AttrSeq);
+                                BrironexDateTimePicker c5 = new BrironexDateTimePicker();
+                                c5 = (BrironexDateTimePicker)FindControl(tblControls, AttrSeq);
                                 // The date is compared as converted text before and after, so that
                                 // the change handler fires only on a real change.
                                 temp3 = SwilConvert.ToString(SwilConvert.ToDateTime(c5.Value));

@@ -19,38 +19,38 @@ namespace Dravevo.User_Controls
         private char TranType;
         private string TranAlias;
         private dsPurchase dsInvoice;
-        private ZenroLor.SwilLabel lblVoucherNarration;
+        private ZenroLor.BrironexLabel lblVoucherNarration;
         private cboNarration cboNarration;
-        ZenroLor.SwilRichTextBox txtVoucherNarration;
-        ZenroLor.SwilButton btnNarration;
+        ZenroLor.BrironexRichTextBox txtVoucherNarration;
+        ZenroLor.BrironexButton btnNarration;
         public frmBaseTransaction ParentTran;
         public bool IsInventory = false;
-        public SwilNumericLinkLabel lnkNetAmt;
-        public SwilNumericLinkLabel lnkDue;
-        public SwilNumericLinkLabel lnkBillingHead;
-        public SwilNumericLinkLabel lnkTax;
-        public SwilNumericLinkLabel lnkAdjustments;
-        public SwilNumericLinkLabel lnkDiscounts;
-        public SwilNumericLinkLabel lnkPaymentDetails;
-        public SwilTextBox txtBillAmt;
-        public SwilLabel lblBillAmt;
-        public SwilTextBox txtOtherAdj;
-        public SwilLabel lblGrossAmt;
-        public SwilTextBox txtGrossAmt;
-        public SwilLabel lblOtherAdj;
-        public SwilTextBox txtCashDisc;
+        public BrironexNumericLinkLabel lnkNetAmt;
+        public BrironexNumericLinkLabel lnkDue;
+        public BrironexNumericLinkLabel lnkBillingHead;
+        public BrironexNumericLinkLabel lnkTax;
+        public BrironexNumericLinkLabel lnkAdjustments;
+        public BrironexNumericLinkLabel lnkDiscounts;
+        public BrironexNumericLinkLabel lnkPaymentDetails;
+        public BrironexTextBox txtBillAmt;
+        public BrironexLabel lblBillAmt;
+        public BrironexTextBox txtOtherAdj;
+        public BrironexLabel lblGrossAmt;
+        public BrironexTextBox txtGrossAmt;
+        public BrironexLabel lblOtherAdj;
+        public BrironexTextBox txtCashDisc;
         public cboCahsDiscType cboCashDiscType;
-        public SwilLabel lblCashDisc;
-        public SwilTextBox txtCashDiscAmt;
-        public SwilLabel lblDiscounts;
-        public SwilLabel lblAdjustments;
-        public SwilLabel lblTax;
-        public SwilLabel lblPaid;
-        public SwilLabel lblDue;
-        public SwilLabel lblNet;
-        public SwilLabel lblBillingHead;
-        public SwilLabel lblRoundOff;
-        public SwilTextBox txtRoundOff;
+        public BrironexLabel lblCashDisc;
+        public BrironexTextBox txtCashDiscAmt;
+        public BrironexLabel lblDiscounts;
+        public BrironexLabel lblAdjustments;
+        public BrironexLabel lblTax;
+        public BrironexLabel lblPaid;
+        public BrironexLabel lblDue;
+        public BrironexLabel lblNet;
+        public BrironexLabel lblBillingHead;
+        public BrironexLabel lblRoundOff;
+        public BrironexTextBox txtRoundOff;
         #endregion
 
         #region Designer generated code
@@ -140,9 +140,9 @@ namespace Dravevo.User_Controls
             // three must stay in step.
             if (IsInventory)
             {
-                lblGrossAmt = new SwilLabel(components, 850, 3, 60, 16, "Amount ", "lblGrossAmt");
+                lblGrossAmt = new BrironexLabel(components, 850, 3, 60, 16, "Amount ", "lblGrossAmt");
                 this.Controls.Add(lblGrossAmt);
-                txtGrossAmt = new SwilTextBox(915, 0, 83, 22, "txtGrossAmt", 2, false, true, General.gblintAmountRoundOfFactor,false);
+                txtGrossAmt = new BrironexTextBox(915, 0, 83, 22, "txtGrossAmt", 2, false, true, General.gblintAmountRoundOfFactor,false);
                 this.Controls.Add(txtGrossAmt);
             }
             else
@@ -150,64 +150,64 @@ namespace Dravevo.User_Controls
                 
                 if (TranType == 'A')
                 {
-                    lblVoucherNarration = new SwilLabel(components, 7, 3, 80, 25, "Narration", "lblVoucherNarration");
+                    lblVoucherNarration = new BrironexLabel(components, 7, 3, 80, 25, "Narration", "lblVoucherNarration");
                     this.Controls.Add(lblVoucherNarration);
 
                     cboNarration = new cboNarration(90, 0, 870, 25, "cboNarration", 100001, true);
-                    cboNarration.ValueChange += new SwilComboBox.MyEventHandlerOnValueChange(cboNarration_ValueChange);
+                    cboNarration.ValueChange += new BrironexComboBox.MyEventHandlerOnValueChange(cboNarration_ValueChange);
                     // The picker starts hidden and sits over the narration text box. The ".."
                     // button swaps the two.
                     cboNarration.Visible = false;
                     this.Controls.Add(cboNarration);
 
-                    txtVoucherNarration = new SwilRichTextBox(90, 0, 870, 43, "txtVoucherNarration", 108, true, true);
+                    txtVoucherNarration = new BrironexRichTextBox(90, 0, 870, 43, "txtVoucherNarration", 108, true, true);
                     this.Controls.Add(txtVoucherNarration);
 
-                    btnNarration = new SwilButton(components, 975, 3, 19, 23, 100000, true, "..", "btnNarration");
+                    btnNarration = new BrironexButton(components, 975, 3, 19, 23, 100000, true, "..", "btnNarration");
                     btnNarration.Click += new System.EventHandler(this.btnNarration_Click);
 
                     this.Controls.Add(btnNarration);
                 }
                 else
                 {
-                    lnkNetAmt = new SwilNumericLinkLabel(components, 862, 0, 150, 23, "", "lnkNetAmt", 250, false, General.gblintAmountRoundOfFactor);
+                    lnkNetAmt = new BrironexNumericLinkLabel(components, 862, 0, 150, 23, "", "lnkNetAmt", 250, false, General.gblintAmountRoundOfFactor);
                     lnkNetAmt.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkNetAmt_LinkClicked);
                     lnkNetAmt.MouseLeave += new EventHandler(this.lnkNetAmt_MouseLeave);
                     lnkNetAmt.MouseHover += new EventHandler(this.lnkNetAmt_MouseHover);
                     lnkNetAmt.Font = new System.Drawing.Font("Felix Titling", 14.25F, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 
-                    lnkDue = new SwilNumericLinkLabel(components, 930, 26, 71, 19, "", "lnkDue", 256, true, General.gblintAmountRoundOfFactor);
+                    lnkDue = new BrironexNumericLinkLabel(components, 930, 26, 71, 19, "", "lnkDue", 256, true, General.gblintAmountRoundOfFactor);
                     lnkDue.Font = new System.Drawing.Font("Comic Sans MS", 9.75F, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
                     lnkDue.LinkColor = System.Drawing.Color.FromArgb(0, 0, 64);
                     lnkDue.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkDue_LinkClicked);
                     lnkDue.MouseLeave += new EventHandler(this.lnkDue_MouseLeave);
                     lnkDue.MouseHover += new EventHandler(this.lnkDue_MouseHover);
 
-                    lnkBillingHead = new SwilNumericLinkLabel(components, 673, 26, 73, 19, "", "lnkBillingHead", 254, true, General.gblintAmountRoundOfFactor);
+                    lnkBillingHead = new BrironexNumericLinkLabel(components, 673, 26, 73, 19, "", "lnkBillingHead", 254, true, General.gblintAmountRoundOfFactor);
                     lnkBillingHead.Font = new System.Drawing.Font("Comic Sans MS", 9.75F, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
                     lnkBillingHead.LinkColor = System.Drawing.SystemColors.HotTrack;
                     lnkBillingHead.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkBillingHead_LinkClicked);
                     lnkBillingHead.MouseLeave += new EventHandler(this.lnkBillingHead_MouseLeave);
                     lnkBillingHead.MouseHover += new EventHandler(this.lnkBillingHead_MouseHover);
 
-                    lnkTax = new SwilNumericLinkLabel(components, 512, 26, 63, 19, "", "lnkTax", 253, true, General.gblintAmountRoundOfFactor);
+                    lnkTax = new BrironexNumericLinkLabel(components, 512, 26, 63, 19, "", "lnkTax", 253, true, General.gblintAmountRoundOfFactor);
                     lnkTax.Font = new System.Drawing.Font("Comic Sans MS", 9.75F, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
                     lnkTax.LinkColor = System.Drawing.SystemColors.HotTrack;
                     lnkTax.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkTax_LinkClicked);
                     lnkTax.MouseLeave += new EventHandler(this.lnkTax_MouseLeave);
                     lnkTax.MouseHover += new EventHandler(this.lnkTax_MouseHover);
 
-                    lnkAdjustments = new SwilNumericLinkLabel(components, 401, 26, 63, 19, "", "lnkAdjustments", 252, true, General.gblintAmountRoundOfFactor);
+                    lnkAdjustments = new BrironexNumericLinkLabel(components, 401, 26, 63, 19, "", "lnkAdjustments", 252, true, General.gblintAmountRoundOfFactor);
                     lnkAdjustments.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkAdjustments_LinkClicked);
                     lnkAdjustments.MouseLeave += new EventHandler(this.lnkAdjustments_MouseLeave);
                     lnkAdjustments.MouseHover += new EventHandler(this.lnkAdjustments_MouseHover);
 
-                    lnkDiscounts = new SwilNumericLinkLabel(components, 230, 26, 63, 19, "", "lnkDiscounts", 251, true, General.gblintAmountRoundOfFactor);
+                    lnkDiscounts = new BrironexNumericLinkLabel(components, 230, 26, 63, 19, "", "lnkDiscounts", 251, true, General.gblintAmountRoundOfFactor);
                     lnkDiscounts.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkDiscounts_LinkClicked);
                     lnkDiscounts.MouseLeave += new EventHandler(this.lnkDiscounts_MouseLeave);
                     lnkDiscounts.MouseHover += new EventHandler(this.lnkDiscounts_MouseHover);
 
-                    lnkPaymentDetails = new SwilNumericLinkLabel(components, 806, 26, 71, 19, "", "lnkPaymentDetails", 255, true, General.gblintAmountRoundOfFactor);
+                    lnkPaymentDetails = new BrironexNumericLinkLabel(components, 806, 26, 71, 19, "", "lnkPaymentDetails", 255, true, General.gblintAmountRoundOfFactor);
                     lnkPaymentDetails.LinkColor = System.Drawing.Color.FromArgb(0, 0, 64);
                     lnkPaymentDetails.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkPaymentDetails_LinkClicked);
                     lnkPaymentDetails.MouseLeave += new EventHandler(this.lnkPaymentDetails_MouseLeave);
@@ -215,29 +215,29 @@ namespace Dravevo.User_Controls
                     //
                     // txtBillAmt
                     //
-                    txtBillAmt = new SwilTextBox(710, 0, 83, 22, "txtBillAmt", 249, true, true, General.gblintAmountRoundOfFactor, true);
+                    txtBillAmt = new BrironexTextBox(710, 0, 83, 22, "txtBillAmt", 249, true, true, General.gblintAmountRoundOfFactor, true);
                     txtBillAmt.IsInteger = false;
                     txtBillAmt.IsMandatory = false;
                     // A negative supplier bill amount is allowed, as it is for other adjustment.
                     txtBillAmt.IsNegative = true;
                     txtBillAmt.IsPercentage = false;
-                    lblBillAmt = new SwilLabel(components, 633, 3, 85, 16, "Bill Amount", "lblBillAmt");
+                    lblBillAmt = new BrironexLabel(components, 633, 3, 85, 16, "Bill Amount", "lblBillAmt");
                     lblBillAmt.AutoSize = true;
 
-                    txtOtherAdj = new SwilTextBox(545, 0, 83, 22, "txtOtherAdj", 248, true, true, General.gblintAmountRoundOfFactor, true);
+                    txtOtherAdj = new BrironexTextBox(545, 0, 83, 22, "txtOtherAdj", 248, true, true, General.gblintAmountRoundOfFactor, true);
                     // A negative other adjustment is allowed, so it can reduce the bill as well as
                     // add to it.
                     txtOtherAdj.IsNegative = true;
                     txtOtherAdj.Leave += new System.EventHandler(this.txtOtherAdj_Leave);
 
-                    lblOtherAdj = new SwilLabel(components, 482, 3, 76, 16, "Other Adj.", "lblOtherAdj");
+                    lblOtherAdj = new BrironexLabel(components, 482, 3, 76, 16, "Other Adj.", "lblOtherAdj");
                     lblOtherAdj.AutoSize = true;
 
 
                     //
                     // txtCashDisc
                     //
-                    txtCashDisc = new SwilTextBox(234, 2, 65, 22, "txtCashDisc", 246, true, true, General.gblintAmountRoundOfFactor, true);
+                    txtCashDisc = new BrironexTextBox(234, 2, 65, 22, "txtCashDisc", 246, true, true, General.gblintAmountRoundOfFactor, true);
                     txtCashDisc.Text = "1250.00";
                     txtCashDisc.Leave += new System.EventHandler(this.txtCashDisc_Leave);
 
@@ -259,12 +259,12 @@ namespace Dravevo.User_Controls
                     cboCashDiscType.Size = new System.Drawing.Size(103, 21);
                     cboCashDiscType.TabIndex = 247;
                     cboCashDiscType.Text = General.gblstrHomeCurrencyName;
-                    cboCashDiscType.SelectionChangeCommit += new ZenroLor.SwilComboBox.MyEventHandlerSelectedValueChanged(this.cboCashDiscType_SelectionChangeCommitted);
+                    cboCashDiscType.SelectionChangeCommit += new ZenroLor.BrironexComboBox.MyEventHandlerSelectedValueChanged(this.cboCashDiscType_SelectionChangeCommitted);
 
 
                     // lblCashDisc
                     // 
-                    lblCashDisc = new SwilLabel(components, 150, 5, 82, 16, "Cash Disc.", "lblCashDisc");
+                    lblCashDisc = new BrironexLabel(components, 150, 5, 82, 16, "Cash Disc.", "lblCashDisc");
                     lblCashDisc.AutoSize = true;
                     lblCashDisc.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 
@@ -272,44 +272,44 @@ namespace Dravevo.User_Controls
                     // The computed cash discount amount is display only. It is bound to
                     // CashDiscAmt, and its fourth argument is false, the same as the other
                     // computed boxes here.
-                    txtCashDiscAmt = new SwilTextBox(415, 2, 60, 22, "txtCashDiscAmt", 262, false, true, General.gblintAmountRoundOfFactor, false);
+                    txtCashDiscAmt = new BrironexTextBox(415, 2, 60, 22, "txtCashDiscAmt", 262, false, true, General.gblintAmountRoundOfFactor, false);
                     txtCashDiscAmt.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 
                     // 
                     // lblDiscounts
                     // 
-                    lblDiscounts = new SwilLabel(components, 144, 26, 86, 19, "Discounts : ", "lblDiscounts");
+                    lblDiscounts = new BrironexLabel(components, 144, 26, 86, 19, "Discounts : ", "lblDiscounts");
                     lblDiscounts.AutoSize = true;
                     lblDiscounts.Font = new System.Drawing.Font("Comic Sans MS", 9.75F, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
                     lblDiscounts.ForeColor = System.Drawing.SystemColors.HotTrack;
-                    lblAdjustments = new SwilLabel(components, 296, 26, 105, 19, "Adjustments : ", "lblAdjustments");
+                    lblAdjustments = new BrironexLabel(components, 296, 26, 105, 19, "Adjustments : ", "lblAdjustments");
                     lblAdjustments.AutoSize = true;
                     lblAdjustments.Font = new System.Drawing.Font("Comic Sans MS", 9.75F, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
                     lblAdjustments.ForeColor = System.Drawing.SystemColors.HotTrack;
-                    lblTax = new SwilLabel(components, 467, 26, 45, 19, "Tax :", "tblTax");
+                    lblTax = new BrironexLabel(components, 467, 26, 45, 19, "Tax :", "tblTax");
                     lblTax.AutoSize = true;
                     lblTax.Font = new System.Drawing.Font("Comic Sans MS", 9.75F, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
                     lblTax.ForeColor = System.Drawing.SystemColors.HotTrack;
-                    lblPaid = new SwilLabel(components, 753, 26, 53, 19, "Paid : ", "lblPaid");
+                    lblPaid = new BrironexLabel(components, 753, 26, 53, 19, "Paid : ", "lblPaid");
                     lblPaid.AutoSize = true;
                     lblPaid.Font = new System.Drawing.Font("Comic Sans MS", 9.75F, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
                     lblPaid.ForeColor = System.Drawing.Color.FromArgb(0, 0, 64);
-                    lblDue = new SwilLabel(components, 880, 26, 50, 19, "Due : ", "lblDue");
+                    lblDue = new BrironexLabel(components, 880, 26, 50, 19, "Due : ", "lblDue");
                     lblDue.AutoSize = true;
                     lblDue.Font = new System.Drawing.Font("Comic Sans MS", 9.75F, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
                     lblDue.ForeColor = System.Drawing.Color.FromArgb(0, 0, 64);
-                    lblNet = new SwilLabel(components, 795, 0, 67, 23, "NET : ", "lblNet");
+                    lblNet = new BrironexLabel(components, 795, 0, 67, 23, "NET : ", "lblNet");
                     lblNet.AutoSize = true;
                     lblNet.Font = new System.Drawing.Font("Felix Titling", 14.25F, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
                     lblNet.ForeColor = System.Drawing.Color.FromArgb(0, 0, 64);
-                    lblBillingHead = new SwilLabel(components, 587, 26, 86, 19, "Add/Less : ", "lblBillingHead");
+                    lblBillingHead = new BrironexLabel(components, 587, 26, 86, 19, "Add/Less : ", "lblBillingHead");
                     lblBillingHead.AutoSize = true;
                     lblBillingHead.Font = new System.Drawing.Font("Comic Sans MS", 9.75F, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
                     lblBillingHead.ForeColor = System.Drawing.SystemColors.HotTrack;
-                    lblRoundOff = new SwilLabel(components, 2, 31, 76, 16, "Round Off", "lblRoundOff");
+                    lblRoundOff = new BrironexLabel(components, 2, 31, 76, 16, "Round Off", "lblRoundOff");
                     lblRoundOff.AutoSize = true;
                     lblRoundOff.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-                    txtRoundOff = new SwilTextBox(84, 28, 58, 22, "txtRoundOff", 270, false, true, General.gblintAmountRoundOfFactor, false);
+                    txtRoundOff = new BrironexTextBox(84, 28, 58, 22, "txtRoundOff", 270, false, true, General.gblintAmountRoundOfFactor, false);
                     txtRoundOff.BackColor = System.Drawing.SystemColors.Window;
                     txtRoundOff.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
                     txtRoundOff.ForeColor = System.Drawing.SystemColors.ControlDark;
@@ -318,8 +318,8 @@ namespace Dravevo.User_Controls
 
                     // In this layout Gross sits at the far left. The inventory layout puts it at
                     // the far right.
-                    lblGrossAmt = new SwilLabel(components, 2, 3, 53, 16, "Gross ", "lblGrossAmt");
-                    txtGrossAmt = new SwilTextBox(59, 0, 83, 22, "txtGrossAmt", 245, false, true, General.gblintAmountRoundOfFactor,false);
+                    lblGrossAmt = new BrironexLabel(components, 2, 3, 53, 16, "Gross ", "lblGrossAmt");
+                    txtGrossAmt = new BrironexTextBox(59, 0, 83, 22, "txtGrossAmt", 245, false, true, General.gblintAmountRoundOfFactor,false);
                     this.Controls.Add(lblGrossAmt);
                     this.Controls.Add(txtGrossAmt);
                     this.Controls.Add(lblRoundOff);

@@ -38,54 +38,54 @@ namespace Dravevo.User_Controls
         public bool IsBankAccounts;
         public bool IsTouchScreen;
 
-        public ZenroLor.SwilLabel lblExciseType;
+        public ZenroLor.BrironexLabel lblExciseType;
         public Dravevo.Custom_Controls.cboExciseType cboExciseType;
-        public ZenroLor.SwilLabel lblCashCrdit;
-        public ZenroLor.SwilLabel lblCreditDays;
-        public ZenroLor.SwilLabel lblMandEntryDate;
-        public ZenroLor.SwilLabel lblCurrentBal;
-        public ZenroLor.SwilLabel lblMandVendorInvNo;
-        public ZenroLor.SwilTextBox txtCurrentBal;
-        public ZenroLor.SwilTextBox txtCreditDays;
-        public ZenroLor.SwilLabel lblMandEntryNo;
+        public ZenroLor.BrironexLabel lblCashCrdit;
+        public ZenroLor.BrironexLabel lblCreditDays;
+        public ZenroLor.BrironexLabel lblMandEntryDate;
+        public ZenroLor.BrironexLabel lblCurrentBal;
+        public ZenroLor.BrironexLabel lblMandVendorInvNo;
+        public ZenroLor.BrironexTextBox txtCurrentBal;
+        public ZenroLor.BrironexTextBox txtCreditDays;
+        public ZenroLor.BrironexLabel lblMandEntryNo;
         public Dravevo.Custom_Controls.cboReferBy cboReferBy;
         public Dravevo.Custom_Controls.cboReferBy cboPriceDiscRef;
-        public ZenroLor.SwilLabel lblRefBy;
-        public ZenroLor.SwilLabel lblPriceDiscRef;
+        public ZenroLor.BrironexLabel lblRefBy;
+        public ZenroLor.BrironexLabel lblPriceDiscRef;
         public Dravevo.Custom_Controls.cboEntryNo cboEntryNo;
         public Dravevo.Custom_Controls.cboSeries cboSeries;
-        public ZenroLor.SwilLabel lblInvoiceNo;
-        public ZenroLor.SwilDateTimePicker dtpEntryDate;
-        public ZenroLor.SwilRichTextBox txtAddress;
-        public ZenroLor.SwilLabel lblDate;
-        public ZenroLor.SwilLabel lblAddress;
-        public ZenroLor.SwilLabel lblName;
-        public ZenroLor.SwilLabel lblMandName;
-        public ZenroLor.SwilLabel lblRefDate;
-        public ZenroLor.SwilLabel lblRefNo;
-        public ZenroLor.SwilDateTimePicker dtpRefDate;
-        public ZenroLor.SwilTextBox txtRefNo;
+        public ZenroLor.BrironexLabel lblInvoiceNo;
+        public ZenroLor.BrironexDateTimePicker dtpEntryDate;
+        public ZenroLor.BrironexRichTextBox txtAddress;
+        public ZenroLor.BrironexLabel lblDate;
+        public ZenroLor.BrironexLabel lblAddress;
+        public ZenroLor.BrironexLabel lblName;
+        public ZenroLor.BrironexLabel lblMandName;
+        public ZenroLor.BrironexLabel lblRefDate;
+        public ZenroLor.BrironexLabel lblRefNo;
+        public ZenroLor.BrironexDateTimePicker dtpRefDate;
+        public ZenroLor.BrironexTextBox txtRefNo;
         public Dravevo.Custom_Controls.cboNewEmployee cboSalesPerson;
-        public ZenroLor.SwilLabel lblSalesPerson;
-        public ZenroLor.SwilLabel lblRegNo;
-        public ZenroLor.SwilTextBox txtRegNo;
+        public ZenroLor.BrironexLabel lblSalesPerson;
+        public ZenroLor.BrironexLabel lblRegNo;
+        public ZenroLor.BrironexTextBox txtRegNo;
         public Dravevo.Custom_Controls.cboParty cboParty;
-        public ZenroLor.SwilLabel lblMandLocation;
+        public ZenroLor.BrironexLabel lblMandLocation;
         public Dravevo.Custom_Controls.cboLocation cboToLoc;
-        public ZenroLor.SwilLabel lblToLocation;
-        public ZenroLor.SwilCheckBox chkIsReceived;
-        public ZenroLor.SwilGroupBox gbOrderDocType;
-        public ZenroLor.SwilLabel lblNoDays;
-        public ZenroLor.SwilTextBox txtNoDays;
-        public ZenroLor.SwilLabel lblFreq;
-        public ZenroLor.SwilTextBox txtFreq;
+        public ZenroLor.BrironexLabel lblToLocation;
+        public ZenroLor.BrironexCheckBox chkIsReceived;
+        public ZenroLor.BrironexGroupBox gbOrderDocType;
+        public ZenroLor.BrironexLabel lblNoDays;
+        public ZenroLor.BrironexTextBox txtNoDays;
+        public ZenroLor.BrironexLabel lblFreq;
+        public ZenroLor.BrironexTextBox txtFreq;
         public Dravevo.Custom_Controls.cboDays cboFreqType;
-        public ZenroLor.SwilLabel lblDeliveryDate;
-        public ZenroLor.SwilLabel lblJobDesc;
+        public ZenroLor.BrironexLabel lblDeliveryDate;
+        public ZenroLor.BrironexLabel lblJobDesc;
         public Dravevo.Custom_Controls.cboRecipe cboJobDesc;
-        public ZenroLor.SwilLabel lblJobWork;
+        public ZenroLor.BrironexLabel lblJobWork;
         public Dravevo.Custom_Controls.cboJobWork cboJobWork;
-        public ZenroLor.SwilCheckBox chkCompleteJob;
+        public ZenroLor.BrironexCheckBox chkCompleteJob;
         
         private bool RevertDisc;
 
@@ -160,31 +160,31 @@ namespace Dravevo.User_Controls
                 {
                     this.Size = new System.Drawing.Size(1005, 110);
                
-                    gbOrderDocType = new ZenroLor.SwilGroupBox(components, 2, 72, 610, 37, "", "gbOrderDocType", 10, true);
+                    gbOrderDocType = new ZenroLor.BrironexGroupBox(components, 2, 72, 610, 37, "", "gbOrderDocType", 10, true);
                     this.Controls.Add(gbOrderDocType);
 
-                    lblNoDays = new ZenroLor.SwilLabel(components, 10, 12, 165, 20, "Consumption Days for Order", "lblNoDays");
-                    txtNoDays = new ZenroLor.SwilTextBox(175, 12, 100, 20, "txtNoDays", 11, true, false, 0, true, "Consumption Days for Order");
+                    lblNoDays = new ZenroLor.BrironexLabel(components, 10, 12, 165, 20, "Consumption Days for Order", "lblNoDays");
+                    txtNoDays = new ZenroLor.BrironexTextBox(175, 12, 100, 20, "txtNoDays", 11, true, false, 0, true, "Consumption Days for Order");
                     gbOrderDocType.Controls.Add(lblNoDays);
                     gbOrderDocType.Controls.Add(txtNoDays);
 
-                    lblFreq = new ZenroLor.SwilLabel(components, 290, 12, 110, 20, "Order Frequency", "lblFreq");
-                    txtFreq = new ZenroLor.SwilTextBox(403, 11, 100, 20, "txtFreq", 12, true, false, 0, true, "Order Frequency");
+                    lblFreq = new ZenroLor.BrironexLabel(components, 290, 12, 110, 20, "Order Frequency", "lblFreq");
+                    txtFreq = new ZenroLor.BrironexTextBox(403, 11, 100, 20, "txtFreq", 12, true, false, 0, true, "Order Frequency");
                     gbOrderDocType.Controls.Add(lblFreq);
                     gbOrderDocType.Controls.Add(txtFreq);
 
                     cboFreqType = new Custom_Controls.cboDays(505, 11, 100, 20, "cboFreqType", 13, true, "Frequency Type");
                     gbOrderDocType.Controls.Add(cboFreqType);
-                    cboFreqType.ValueChange += new SwilComboBox.MyEventHandlerOnValueChange(cboFreqType_ValueChange);
+                    cboFreqType.ValueChange += new BrironexComboBox.MyEventHandlerOnValueChange(cboFreqType_ValueChange);
                 }
 
-                lblMandName = new ZenroLor.SwilLabel(components, 0, 0, "lblMandName", true);
+                lblMandName = new ZenroLor.BrironexLabel(components, 0, 0, "lblMandName", true);
                 this.Controls.Add(lblMandName);
 
-                lblName = new ZenroLor.SwilLabel(components, 10, 3, 49, 16, "Name", "lblName");
+                lblName = new ZenroLor.BrironexLabel(components, 10, 3, 49, 16, "Name", "lblName");
                 this.Controls.Add(lblName);
 
-                txtRegNo = new ZenroLor.SwilTextBox(77, 2, 75, 21, "txtRegNo", 0, false, 0, false, true, "No./Alias");
+                txtRegNo = new ZenroLor.BrironexTextBox(77, 2, 75, 21, "txtRegNo", 0, false, 0, false, true, "No./Alias");
                 this.Controls.Add(txtRegNo);
 
                 // Only 'P' and 'S' create cboParty. Any other TranType reaching the general layout
@@ -196,38 +196,38 @@ namespace Dravevo.User_Controls
                 else if (TranType == 'S')
                 {
                     cboParty = new Dravevo.Custom_Controls.cboCustomer(155, 2, 260, 21, "cboCustomer", 1, true, "Name");
-                    cboParty.BeforeDropDown += new SwilComboBox.MyEventHandlerBeforeDropDown(cboParty_BeforeDropDown);
-                    cboParty.DropDownClosed += new SwilComboBox.MyEventHandleDropDownClosed(cboParty_DropDownClosed);
+                    cboParty.BeforeDropDown += new BrironexComboBox.MyEventHandlerBeforeDropDown(cboParty_BeforeDropDown);
+                    cboParty.DropDownClosed += new BrironexComboBox.MyEventHandleDropDownClosed(cboParty_DropDownClosed);
                 }
                 cboParty.PartyChange += new cboParty.MyEventHandlerOnPartyChange(cboParty_PartyChange);
                 cboParty.Leave += new EventHandler(cboParty_Leave);
-                cboParty.ValueChange += new SwilComboBox.MyEventHandlerOnValueChange(cboParty_ValueChange);
-                cboParty.BeforeKeyUp += new SwilComboBox.MyEventHandlerBeforeKeyUp(cboParty_BeforeKeyUp);
+                cboParty.ValueChange += new BrironexComboBox.MyEventHandlerOnValueChange(cboParty_ValueChange);
+                cboParty.BeforeKeyUp += new BrironexComboBox.MyEventHandlerBeforeKeyUp(cboParty_BeforeKeyUp);
                 this.Controls.Add(cboParty);
 
-                lblAddress = new ZenroLor.SwilLabel(components, 10, 36, 66, 16, "Address", "lblAddress");
+                lblAddress = new ZenroLor.BrironexLabel(components, 10, 36, 66, 16, "Address", "lblAddress");
                 this.Controls.Add(lblAddress);
 
-                txtAddress = new ZenroLor.SwilRichTextBox(77, 26, 200, 55, "txtAddress", 2, true, false, "Address");
+                txtAddress = new ZenroLor.BrironexRichTextBox(77, 26, 200, 55, "txtAddress", 2, true, false, "Address");
                 this.Controls.Add(txtAddress);
 
-                lblCreditDays = new ZenroLor.SwilLabel(components, 280, 26, 60, 16, "Cr. Days", "lblCreditDays");
+                lblCreditDays = new ZenroLor.BrironexLabel(components, 280, 26, 60, 16, "Cr. Days", "lblCreditDays");
                 this.Controls.Add(lblCreditDays);
 
-                txtCreditDays = new ZenroLor.SwilTextBox(340, 26, 75, 21, "txtCreditDays", 80, false, true, 0, false, "Cr. Days");
+                txtCreditDays = new ZenroLor.BrironexTextBox(340, 26, 75, 21, "txtCreditDays", 80, false, true, 0, false, "Cr. Days");
                 this.Controls.Add(txtCreditDays);
 
-                lblCurrentBal = new ZenroLor.SwilLabel(components, 280, 52, 60, 16, "Balance", "lblCurrentBal");
+                lblCurrentBal = new ZenroLor.BrironexLabel(components, 280, 52, 60, 16, "Balance", "lblCurrentBal");
                 this.Controls.Add(lblCurrentBal);
 
-                txtCurrentBal = new ZenroLor.SwilTextBox(340, 50, 75, 21, "txtCurrentBal", 54, false, false, 0, false, "Balance");
+                txtCurrentBal = new ZenroLor.BrironexTextBox(340, 50, 75, 21, "txtCurrentBal", 54, false, false, 0, false, "Balance");
                 this.Controls.Add(txtCurrentBal);
 
-                lblRefBy = new ZenroLor.SwilLabel(components, 415, 2, 65, 18, "Refer by", "lblRefBy");
+                lblRefBy = new ZenroLor.BrironexLabel(components, 415, 2, 65, 18, "Refer by", "lblRefBy");
                 this.Controls.Add(lblRefBy);
 
                 cboReferBy = new Dravevo.Custom_Controls.cboReferBy(515, 2, 145, 21, "cboReferBy", 3, false, "Ref. by");
-                cboReferBy.ValueChange += new SwilComboBox.MyEventHandlerOnValueChange(cboReferBy_ValueChange);
+                cboReferBy.ValueChange += new BrironexComboBox.MyEventHandlerOnValueChange(cboReferBy_ValueChange);
                 // Only sales invoices can take a typed-in refer-by name, and only when the global
                 // auto-add setting is on.
                 if (TranAlias == "SINV")
@@ -236,23 +236,23 @@ namespace Dravevo.User_Controls
                     {
                         cboReferBy.LimitToList = false;
                     }
-                    cboReferBy.AfterLeave += new SwilComboBox.MyEventHandlerSelectedAfterLeave(cboReferBy_AfterLeave);
+                    cboReferBy.AfterLeave += new BrironexComboBox.MyEventHandlerSelectedAfterLeave(cboReferBy_AfterLeave);
                 }
                 
                 this.Controls.Add(cboReferBy);
 
                 if (DocType == 'J')
                 {
-                    lblSalesPerson = new ZenroLor.SwilLabel(components, 415, 26, 82, 18, "Checked By", "lblSalesPerson");
+                    lblSalesPerson = new ZenroLor.BrironexLabel(components, 415, 26, 82, 18, "Checked By", "lblSalesPerson");
                     this.Controls.Add(lblSalesPerson);
 
                     cboSalesPerson = new Dravevo.Custom_Controls.cboNewEmployee(515, 25, 145, 21, "cboSalesPerson", 4, false, "Checked By");
-                    cboSalesPerson.ValueChange += new SwilComboBox.MyEventHandlerOnValueChange(cboSalesPerson_ValueChange);
+                    cboSalesPerson.ValueChange += new BrironexComboBox.MyEventHandlerOnValueChange(cboSalesPerson_ValueChange);
                     this.Controls.Add(cboSalesPerson);
 
                     if (TranAlias == "PJ_O")
                     {
-                        lblJobDesc = new ZenroLor.SwilLabel(components, 415, 52, 80, 16, "Job Desc.", "lblJobDesc");
+                        lblJobDesc = new ZenroLor.BrironexLabel(components, 415, 52, 80, 16, "Job Desc.", "lblJobDesc");
                         this.Controls.Add(lblJobDesc);
 
                         cboJobDesc = new Dravevo.Custom_Controls.cboRecipe(515, 49, 145, 21, "cboJobDesc", 5, true);
@@ -260,7 +260,7 @@ namespace Dravevo.User_Controls
                     }
                     else
                     {
-                        lblJobWork = new ZenroLor.SwilLabel(components, 415, 52, 80, 16, "Job Work", "lblJobWork");
+                        lblJobWork = new ZenroLor.BrironexLabel(components, 415, 52, 80, 16, "Job Work", "lblJobWork");
                         this.Controls.Add(lblJobWork);
 
                         cboJobWork = new Dravevo.Custom_Controls.cboJobWork(515, 49, 145, 21, "cboJobWork", 5, true);
@@ -268,7 +268,7 @@ namespace Dravevo.User_Controls
                         cboJobWork.JobStatus = 'I';
                         cboJobWork.IsNewRequired = false;
 
-                        lblJobDesc = new ZenroLor.SwilLabel(components, 660, 52, 70, 16, "Job Desc.", "lblJobDesc");
+                        lblJobDesc = new ZenroLor.BrironexLabel(components, 660, 52, 70, 16, "Job Desc.", "lblJobDesc");
                         this.Controls.Add(lblJobDesc);
 
                         cboJobDesc = new Dravevo.Custom_Controls.cboRecipe(730, 49, 130, 21, "cboJobDesc", 6, true);
@@ -276,38 +276,38 @@ namespace Dravevo.User_Controls
                     }
                     if (TranAlias == "PJ_R" || TranAlias == "PJ_O")
                     {
-                        chkCompleteJob = new ZenroLor.SwilCheckBox(865, 49, 100, 20, "chkCompleteJob", "Complete JobWork", 7, true);
+                        chkCompleteJob = new ZenroLor.BrironexCheckBox(865, 49, 100, 20, "chkCompleteJob", "Complete JobWork", 7, true);
                         this.Controls.Add(chkCompleteJob);
                     }
                 }
                 else
                 {
-                    lblPriceDiscRef = new ZenroLor.SwilLabel(components, 415, 26, 100, 18, "Price/Disc. Ref.", "lblPriceDiscRef");
+                    lblPriceDiscRef = new ZenroLor.BrironexLabel(components, 415, 26, 100, 18, "Price/Disc. Ref.", "lblPriceDiscRef");
                     this.Controls.Add(lblPriceDiscRef);
 
                     cboPriceDiscRef = new Dravevo.Custom_Controls.cboReferBy(515, 25, 145, 21, "cboPriceDiscRef", 4, false, "Price/Disc. Ref.");
-                    cboPriceDiscRef.ValueChange += new SwilComboBox.MyEventHandlerOnValueChange(cboPriceDiscRef_ValueChange);
+                    cboPriceDiscRef.ValueChange += new BrironexComboBox.MyEventHandlerOnValueChange(cboPriceDiscRef_ValueChange);
                     this.Controls.Add(cboPriceDiscRef);
 
-                    lblSalesPerson = new ZenroLor.SwilLabel(components, 415, 52, 82, 18, "Checked By", "lblSalesPerson");
+                    lblSalesPerson = new ZenroLor.BrironexLabel(components, 415, 52, 82, 18, "Checked By", "lblSalesPerson");
                     this.Controls.Add(lblSalesPerson);
 
                     cboSalesPerson = new Dravevo.Custom_Controls.cboNewEmployee(515, 49, 145, 21, "cboSalesPerson", 5, false, "Checked By");
-                    cboSalesPerson.ValueChange += new SwilComboBox.MyEventHandlerOnValueChange(cboSalesPerson_ValueChange);
+                    cboSalesPerson.ValueChange += new BrironexComboBox.MyEventHandlerOnValueChange(cboSalesPerson_ValueChange);
                     this.Controls.Add(cboSalesPerson);
 
-                    lblExciseType = new ZenroLor.SwilLabel(components, 668, 52, 50, 16, "Excise", "lblExciseType");
+                    lblExciseType = new ZenroLor.BrironexLabel(components, 668, 52, 50, 16, "Excise", "lblExciseType");
                     this.Controls.Add(lblExciseType);
 
                     cboExciseType = new cboExciseType(730, 49, 175, 21, "cboExciseType", 11, false, "Excise");
                     this.Controls.Add(cboExciseType);
-                    cboExciseType.ValueChange += new SwilComboBox.MyEventHandlerOnValueChange(cboExciseType_ValueChange);
+                    cboExciseType.ValueChange += new BrironexComboBox.MyEventHandlerOnValueChange(cboExciseType_ValueChange);
                 }
 
-                lblMandEntryNo = new ZenroLor.SwilLabel(components, 658, 1, "lblMandEntryNo", true);
+                lblMandEntryNo = new ZenroLor.BrironexLabel(components, 658, 1, "lblMandEntryNo", true);
                 this.Controls.Add(lblMandEntryNo);
 
-                lblInvoiceNo = new ZenroLor.SwilLabel(components, 668, 3, 62, 16, "Entry No.", "lblInvoiceNo");
+                lblInvoiceNo = new ZenroLor.BrironexLabel(components, 668, 3, 62, 16, "Entry No.", "lblInvoiceNo");
                 this.Controls.Add(lblInvoiceNo);
 
                 cboSeries = new Dravevo.Custom_Controls.cboSeries(730, 2, 61, 21, "cboSeries", 6, false, "Series");
@@ -316,35 +316,35 @@ namespace Dravevo.User_Controls
                 cboEntryNo = new Dravevo.Custom_Controls.cboEntryNo(792, 2, 66, 21, "cboEntryNo", 7, false, "Entry No.");
                 this.Controls.Add(cboEntryNo);
 
-                lblMandEntryDate = new ZenroLor.SwilLabel(components, 858, 1, "lblMandEntryDate", true);
+                lblMandEntryDate = new ZenroLor.BrironexLabel(components, 858, 1, "lblMandEntryDate", true);
                 this.Controls.Add(lblMandEntryDate);
 
-                lblDate = new ZenroLor.SwilLabel(components, 868, 3, 37, 16, "Date", "lblDate");
+                lblDate = new ZenroLor.BrironexLabel(components, 868, 3, 37, 16, "Date", "lblDate");
                 this.Controls.Add(lblDate);
 
-                dtpEntryDate = new ZenroLor.SwilDateTimePicker(905, 2, 90, 20, "dtpEntryDate", 8, false, "Date");
-                dtpEntryDate.ValueChange += new SwilDateTimePicker.MyEventHandlerOnValueChange(dtpEntryDate_ValueChange);
+                dtpEntryDate = new ZenroLor.BrironexDateTimePicker(905, 2, 90, 20, "dtpEntryDate", 8, false, "Date");
+                dtpEntryDate.ValueChange += new BrironexDateTimePicker.MyEventHandlerOnValueChange(dtpEntryDate_ValueChange);
                 this.Controls.Add(dtpEntryDate);
 
-                lblMandVendorInvNo = new ZenroLor.SwilLabel(components, 658, 22, "lblMandVendorInvNo", true);
+                lblMandVendorInvNo = new ZenroLor.BrironexLabel(components, 658, 22, "lblMandVendorInvNo", true);
                 this.Controls.Add(lblMandVendorInvNo);
 
-                lblRefNo = new ZenroLor.SwilLabel(components, 668, 24, 62, 16, "Ref. No.", "lblRefNo");
+                lblRefNo = new ZenroLor.BrironexLabel(components, 668, 24, 62, 16, "Ref. No.", "lblRefNo");
                 this.Controls.Add(lblRefNo);
 
-                txtRefNo = new ZenroLor.SwilTextBox(730, 26, 130, 21, "txtRefNo", 9, true, false, 0, false, "Ref. No.");
+                txtRefNo = new ZenroLor.BrironexTextBox(730, 26, 130, 21, "txtRefNo", 9, true, false, 0, false, "Ref. No.");
                 txtRefNo.Leave += new EventHandler(txtRefNo_Leave);
                 this.Controls.Add(txtRefNo);
 
-                lblRefDate = new ZenroLor.SwilLabel(components, 868, 26, 37, 16, "Date", "lblRefDate");
+                lblRefDate = new ZenroLor.BrironexLabel(components, 868, 26, 37, 16, "Date", "lblRefDate");
                 this.Controls.Add(lblRefDate);
 
-                dtpRefDate = new ZenroLor.SwilDateTimePicker(905, 26, 90, 20, "dtpRefDate", 10, false, "Ref Date");
+                dtpRefDate = new ZenroLor.BrironexDateTimePicker(905, 26, 90, 20, "dtpRefDate", 10, false, "Ref Date");
                 this.Controls.Add(dtpRefDate);
 
                 if (DocType != 'J')
                 {
-                    this.lblCashCrdit = new ZenroLor.SwilLabel(components, 910, 52, 97, 20, "CREDIT", "lblCashCrdit");
+                    this.lblCashCrdit = new ZenroLor.BrironexLabel(components, 910, 52, 97, 20, "CREDIT", "lblCashCrdit");
                     this.Controls.Add(this.lblCashCrdit);
                 }
                 // Reference number and date are tab stops only on purchases. SetFormLoad turns
@@ -375,10 +375,10 @@ namespace Dravevo.User_Controls
 
         public void CreateInventoryControls()
         {
-            lblMandEntryNo = new ZenroLor.SwilLabel(components, 10, 3, "lblMandEntryNo", true);
+            lblMandEntryNo = new ZenroLor.BrironexLabel(components, 10, 3, "lblMandEntryNo", true);
             this.Controls.Add(lblMandEntryNo);
 
-            lblInvoiceNo = new ZenroLor.SwilLabel(components, 29, 3, 71, 16, "Entry No.", "lblInvoiceNo");
+            lblInvoiceNo = new ZenroLor.BrironexLabel(components, 29, 3, 71, 16, "Entry No.", "lblInvoiceNo");
             this.Controls.Add(lblInvoiceNo);
 
             cboSeries = new Dravevo.Custom_Controls.cboSeries(100, 3, 61, 21, "cboSeries", 1, false, "Series");
@@ -387,32 +387,32 @@ namespace Dravevo.User_Controls
             cboEntryNo = new Dravevo.Custom_Controls.cboEntryNo(165, 3, 66, 21, "cboEntryNo", 2, false, "Entry No.");
             this.Controls.Add(cboEntryNo);
 
-            lblDate = new ZenroLor.SwilLabel(components, 255, 3, 41, 16, "Date", "lblDate");
+            lblDate = new ZenroLor.BrironexLabel(components, 255, 3, 41, 16, "Date", "lblDate");
             this.Controls.Add(lblDate);
 
-            dtpEntryDate = new ZenroLor.SwilDateTimePicker(300, 3, 97, 20, "dtpEntryDate", 3, false, "Date");
-            dtpEntryDate.ValueChange += new SwilDateTimePicker.MyEventHandlerOnValueChange(dtpEntryDate_ValueChange);
+            dtpEntryDate = new ZenroLor.BrironexDateTimePicker(300, 3, 97, 20, "dtpEntryDate", 3, false, "Date");
+            dtpEntryDate.ValueChange += new BrironexDateTimePicker.MyEventHandlerOnValueChange(dtpEntryDate_ValueChange);
             this.Controls.Add(dtpEntryDate);
 
-            lblToLocation = new ZenroLor.SwilLabel(components, 442, 3, 75, 16, "Location", "lblToLocation");
+            lblToLocation = new ZenroLor.BrironexLabel(components, 442, 3, 75, 16, "Location", "lblToLocation");
             this.Controls.Add(lblToLocation);
 
             cboToLoc = new Dravevo.Custom_Controls.cboLocation(519, 3, 126, 21, "cboToLoc", 5, true, "Location");
             this.Controls.Add(cboToLoc);
 
-            chkIsReceived = new ZenroLor.SwilCheckBox(components, 655, 3, 72, 17, "chkIsReceived", "Received", 6, false, false, "Received");
+            chkIsReceived = new ZenroLor.BrironexCheckBox(components, 655, 3, 72, 17, "chkIsReceived", "Received", 6, false, false, "Received");
             this.Controls.Add(chkIsReceived);
 
-            lblMandLocation = new ZenroLor.SwilLabel(components, 428, 3, "lblMandLocation", true);
+            lblMandLocation = new ZenroLor.BrironexLabel(components, 428, 3, "lblMandLocation", true);
             this.Controls.Add(lblMandLocation);
 
         }
         public void CreateTouchScreenControls()
         {
-            lblMandEntryNo = new ZenroLor.SwilLabel(components, 0, 3, "lblMandEntryNo", true);
+            lblMandEntryNo = new ZenroLor.BrironexLabel(components, 0, 3, "lblMandEntryNo", true);
             this.Controls.Add(lblMandEntryNo);
 
-            lblInvoiceNo = new ZenroLor.SwilLabel(components, 10, 3, 65, 16, "Entry No.", "lblInvoiceNo");
+            lblInvoiceNo = new ZenroLor.BrironexLabel(components, 10, 3, 65, 16, "Entry No.", "lblInvoiceNo");
             this.Controls.Add(lblInvoiceNo);
 
             cboSeries = new Dravevo.Custom_Controls.cboSeries(85, 3, 61, 21, "cboSeries", 1, false, "Series");
@@ -421,20 +421,20 @@ namespace Dravevo.User_Controls
             cboEntryNo = new Dravevo.Custom_Controls.cboEntryNo(146, 3, 66, 21, "cboEntryNo", 2, false, "Entry No.");
             this.Controls.Add(cboEntryNo);
 
-            lblDate = new ZenroLor.SwilLabel(components, 214, 3, 41, 16, "Date", "lblDate");
+            lblDate = new ZenroLor.BrironexLabel(components, 214, 3, 41, 16, "Date", "lblDate");
             this.Controls.Add(lblDate);
 
-            dtpEntryDate = new ZenroLor.SwilDateTimePicker(255, 3, 90, 20, "dtpEntryDate", 3, false, "Date");
-            dtpEntryDate.ValueChange += new SwilDateTimePicker.MyEventHandlerOnValueChange(dtpEntryDate_ValueChange);
+            dtpEntryDate = new ZenroLor.BrironexDateTimePicker(255, 3, 90, 20, "dtpEntryDate", 3, false, "Date");
+            dtpEntryDate.ValueChange += new BrironexDateTimePicker.MyEventHandlerOnValueChange(dtpEntryDate_ValueChange);
             this.Controls.Add(dtpEntryDate);
 
-            lblMandName = new ZenroLor.SwilLabel(components, 0, 23, "lblMandName", true);
+            lblMandName = new ZenroLor.BrironexLabel(components, 0, 23, "lblMandName", true);
             this.Controls.Add(lblMandName);
 
-            lblName = new ZenroLor.SwilLabel(components, 10, 23, 49, 16, "Name", "lblName");
+            lblName = new ZenroLor.BrironexLabel(components, 10, 23, 49, 16, "Name", "lblName");
             this.Controls.Add(lblName);
 
-            txtRegNo = new ZenroLor.SwilTextBox(85, 25, 61, 21, "txtRegNo", 4, false, 0, false, true, "No./Alias");
+            txtRegNo = new ZenroLor.BrironexTextBox(85, 25, 61, 21, "txtRegNo", 4, false, 0, false, true, "No./Alias");
             this.Controls.Add(txtRegNo);
 
             if (TranType == 'P')
@@ -444,35 +444,35 @@ namespace Dravevo.User_Controls
             else if (TranType == 'S')
             {
                 cboParty = new Dravevo.Custom_Controls.cboCustomer(146, 25, 175, 21, "cboCustomer", 5, true, "Name");
-                cboParty.BeforeDropDown += new SwilComboBox.MyEventHandlerBeforeDropDown(cboParty_BeforeDropDown);
-                cboParty.DropDownClosed += new SwilComboBox.MyEventHandleDropDownClosed(cboParty_DropDownClosed);
+                cboParty.BeforeDropDown += new BrironexComboBox.MyEventHandlerBeforeDropDown(cboParty_BeforeDropDown);
+                cboParty.DropDownClosed += new BrironexComboBox.MyEventHandleDropDownClosed(cboParty_DropDownClosed);
             }
             cboParty.PartyChange += new cboParty.MyEventHandlerOnPartyChange(cboParty_PartyChange);
             cboParty.Leave += new EventHandler(cboParty_Leave);
-            cboParty.ValueChange += new SwilComboBox.MyEventHandlerOnValueChange(cboParty_ValueChange);
-            cboParty.BeforeKeyUp += new SwilComboBox.MyEventHandlerBeforeKeyUp(cboParty_BeforeKeyUp);
+            cboParty.ValueChange += new BrironexComboBox.MyEventHandlerOnValueChange(cboParty_ValueChange);
+            cboParty.BeforeKeyUp += new BrironexComboBox.MyEventHandlerBeforeKeyUp(cboParty_BeforeKeyUp);
             this.Controls.Add(cboParty);
 
-            lblAddress = new ZenroLor.SwilLabel(components, 0, 53, 80, 16, "Villa/Building", "lblAddress");
+            lblAddress = new ZenroLor.BrironexLabel(components, 0, 53, 80, 16, "Villa/Building", "lblAddress");
             lblAddress.AutoSize = true;
             this.Controls.Add(lblAddress);
 
-            txtAddress = new ZenroLor.SwilRichTextBox(85, 52, 155, 21, "txtAddress", 6, true, false, "Address");
+            txtAddress = new ZenroLor.BrironexRichTextBox(85, 52, 155, 21, "txtAddress", 6, true, false, "Address");
             this.Controls.Add(txtAddress);
 
-            lblCreditDays = new ZenroLor.SwilLabel(components, 0, 129, 60, 16, "Cr. Days", "lblCreditDays");
+            lblCreditDays = new ZenroLor.BrironexLabel(components, 0, 129, 60, 16, "Cr. Days", "lblCreditDays");
             this.Controls.Add(lblCreditDays);
 
-            txtCreditDays = new ZenroLor.SwilTextBox(85, 127, 150, 21, "txtCreditDays", 80, false, true, 0, false, "Cr. Days");
+            txtCreditDays = new ZenroLor.BrironexTextBox(85, 127, 150, 21, "txtCreditDays", 80, false, true, 0, false, "Cr. Days");
             this.Controls.Add(txtCreditDays);
 
-            lblCurrentBal = new ZenroLor.SwilLabel(components, 250, 129, 60, 16, "Balance", "lblCurrentBal");
+            lblCurrentBal = new ZenroLor.BrironexLabel(components, 250, 129, 60, 16, "Balance", "lblCurrentBal");
             this.Controls.Add(lblCurrentBal);
 
-            txtCurrentBal = new ZenroLor.SwilTextBox(335, 127, 155, 21, "txtCurrentBal", 54, false, false, 0, false, "Balance");
+            txtCurrentBal = new ZenroLor.BrironexTextBox(335, 127, 155, 21, "txtCurrentBal", 54, false, false, 0, false, "Balance");
             this.Controls.Add(txtCurrentBal);
 
-            lblRefBy = new ZenroLor.SwilLabel(components, 0, 154, 65, 18, "Refer by", "lblRefBy");
+            lblRefBy = new ZenroLor.BrironexLabel(components, 0, 154, 65, 18, "Refer by", "lblRefBy");
             this.Controls.Add(lblRefBy);
 
             cboReferBy = new Dravevo.Custom_Controls.cboReferBy(85, 152, 155, 21, "cboReferBy", 12, true, "Ref. by");
@@ -482,48 +482,48 @@ namespace Dravevo.User_Controls
                 {
                     cboReferBy.LimitToList = false;
                 }
-                cboReferBy.AfterLeave += new SwilComboBox.MyEventHandlerSelectedAfterLeave(cboReferBy_AfterLeave);
+                cboReferBy.AfterLeave += new BrironexComboBox.MyEventHandlerSelectedAfterLeave(cboReferBy_AfterLeave);
             }
             this.Controls.Add(cboReferBy);
 
-            lblPriceDiscRef = new ZenroLor.SwilLabel(components, 0, 179, 65, 18, "Price/Disc. Ref.", "lblPriceDiscRef");
+            lblPriceDiscRef = new ZenroLor.BrironexLabel(components, 0, 179, 65, 18, "Price/Disc. Ref.", "lblPriceDiscRef");
             this.Controls.Add(lblPriceDiscRef);
 
             cboPriceDiscRef = new Dravevo.Custom_Controls.cboReferBy(85, 180, 155, 21, "cboPriceDiscRef", 12, true, "Price/Disc. Ref.");
-            cboPriceDiscRef.ValueChange += new SwilComboBox.MyEventHandlerOnValueChange(cboPriceDiscRef_ValueChange);
+            cboPriceDiscRef.ValueChange += new BrironexComboBox.MyEventHandlerOnValueChange(cboPriceDiscRef_ValueChange);
             this.Controls.Add(cboPriceDiscRef);
 
-            lblSalesPerson = new ZenroLor.SwilLabel(components, 250, 154, 82, 18, "Checked By", "lblSalesPerson");
+            lblSalesPerson = new ZenroLor.BrironexLabel(components, 250, 154, 82, 18, "Checked By", "lblSalesPerson");
             this.Controls.Add(lblSalesPerson);
 
             cboSalesPerson = new Dravevo.Custom_Controls.cboNewEmployee(335, 152, 155, 14, "cboSalesPerson", 9, true, "Checked By");
-            cboSalesPerson.ValueChange += new SwilComboBox.MyEventHandlerOnValueChange(cboSalesPerson_ValueChange);
+            cboSalesPerson.ValueChange += new BrironexComboBox.MyEventHandlerOnValueChange(cboSalesPerson_ValueChange);
             this.Controls.Add(cboSalesPerson);
 
-            lblMandVendorInvNo = new ZenroLor.SwilLabel(components, 658, 1, "lblMandVendorInvNo", true);
+            lblMandVendorInvNo = new ZenroLor.BrironexLabel(components, 658, 1, "lblMandVendorInvNo", true);
             this.Controls.Add(lblMandVendorInvNo);
 
-            lblRefNo = new ZenroLor.SwilLabel(components, 668, 3, 62, 16, "Ref. No.", "lblRefNo");
+            lblRefNo = new ZenroLor.BrironexLabel(components, 668, 3, 62, 16, "Ref. No.", "lblRefNo");
             this.Controls.Add(lblRefNo);
 
-            txtRefNo = new ZenroLor.SwilTextBox(730, 2, 130, 21, "txtRefNo", 10, true, false, 0, false, "Ref. No.");
+            txtRefNo = new ZenroLor.BrironexTextBox(730, 2, 130, 21, "txtRefNo", 10, true, false, 0, false, "Ref. No.");
             txtRefNo.Leave += new EventHandler(txtRefNo_Leave);
             this.Controls.Add(txtRefNo);
 
-            lblRefDate = new ZenroLor.SwilLabel(components, 868, 3, 37, 16, "Date", "lblRefDate");
+            lblRefDate = new ZenroLor.BrironexLabel(components, 868, 3, 37, 16, "Date", "lblRefDate");
             this.Controls.Add(lblRefDate);
 
-            dtpRefDate = new ZenroLor.SwilDateTimePicker(905, 2, 90, 20, "dtpRefDate", 11, false, "Ref Date");
+            dtpRefDate = new ZenroLor.BrironexDateTimePicker(905, 2, 90, 20, "dtpRefDate", 11, false, "Ref Date");
             this.Controls.Add(dtpRefDate);
 
-            lblExciseType = new ZenroLor.SwilLabel(components, 668, 26, 50, 16, "Excise", "lblExciseType");
+            lblExciseType = new ZenroLor.BrironexLabel(components, 668, 26, 50, 16, "Excise", "lblExciseType");
             this.Controls.Add(lblExciseType);
 
             cboExciseType = new cboExciseType(730, 26, 155, 21, "cboExciseType", 12, false, "Excise");
             this.Controls.Add(cboExciseType);
-            cboExciseType.ValueChange += new SwilComboBox.MyEventHandlerOnValueChange(cboExciseType_ValueChange);
+            cboExciseType.ValueChange += new BrironexComboBox.MyEventHandlerOnValueChange(cboExciseType_ValueChange);
 
-            this.lblCashCrdit = new ZenroLor.SwilLabel(components, 910, 52, 97, 20, "CREDIT", "lblCashCrdit");
+            this.lblCashCrdit = new ZenroLor.BrironexLabel(components, 910, 52, 97, 20, "CREDIT", "lblCashCrdit");
             this.Controls.Add(this.lblCashCrdit);
         }
 
@@ -531,15 +531,15 @@ namespace Dravevo.User_Controls
         public void CreateEntryNoEvents()
         {
             cboEntryNo.Leave += new EventHandler(cboEntryNo_Leave);
-            cboEntryNo.DropDownClosed += new SwilComboBox.MyEventHandleDropDownClosed(cboEntryNo_DropDownClosed);
-            cboSeries.ValueChange += new SwilComboBox.MyEventHandlerOnValueChange(cboSeries_ValueChange);
+            cboEntryNo.DropDownClosed += new BrironexComboBox.MyEventHandleDropDownClosed(cboEntryNo_DropDownClosed);
+            cboSeries.ValueChange += new BrironexComboBox.MyEventHandlerOnValueChange(cboSeries_ValueChange);
         }
         public void CreateEntryNoControls()
         {
-            lblMandEntryNo = new ZenroLor.SwilLabel(components, 0, 3, "lblMandEntryNo", true);
+            lblMandEntryNo = new ZenroLor.BrironexLabel(components, 0, 3, "lblMandEntryNo", true);
             this.Controls.Add(lblMandEntryNo);
 
-            lblInvoiceNo = new ZenroLor.SwilLabel(components, 10, 3, 71, 16, "Entry No.", "lblInvoiceNo");
+            lblInvoiceNo = new ZenroLor.BrironexLabel(components, 10, 3, 71, 16, "Entry No.", "lblInvoiceNo");
             this.Controls.Add(lblInvoiceNo);
 
             cboSeries = new Dravevo.Custom_Controls.cboSeries(115, 3, 61, 21, "cboSeries", 1, false, "Series");
@@ -548,27 +548,27 @@ namespace Dravevo.User_Controls
             cboEntryNo = new Dravevo.Custom_Controls.cboEntryNo(180, 3, 66, 21, "cboEntryNo", 2, false, "Entry No.");
             this.Controls.Add(cboEntryNo);
 
-            lblMandEntryDate = new ZenroLor.SwilLabel(components, 250, 3, "lblMandEntryDate", true);
+            lblMandEntryDate = new ZenroLor.BrironexLabel(components, 250, 3, "lblMandEntryDate", true);
             this.Controls.Add(lblMandEntryDate);
 
-            lblDate = new ZenroLor.SwilLabel(components, 260, 3, 41, 16, "Date", "lblDate");
+            lblDate = new ZenroLor.BrironexLabel(components, 260, 3, 41, 16, "Date", "lblDate");
             this.Controls.Add(lblDate);
 
-            dtpEntryDate = new ZenroLor.SwilDateTimePicker(315, 3, 98, 20, "dtpEntryDate", 3, false, "Date");
-            dtpEntryDate.ValueChange += new SwilDateTimePicker.MyEventHandlerOnValueChange(dtpEntryDate_ValueChange);
+            dtpEntryDate = new ZenroLor.BrironexDateTimePicker(315, 3, 98, 20, "dtpEntryDate", 3, false, "Date");
+            dtpEntryDate.ValueChange += new BrironexDateTimePicker.MyEventHandlerOnValueChange(dtpEntryDate_ValueChange);
             this.Controls.Add(dtpEntryDate);
 
-            lblRefNo = new ZenroLor.SwilLabel(components, 450, 3, 64, 16, "Ref. No.", "lblRefNo");
+            lblRefNo = new ZenroLor.BrironexLabel(components, 450, 3, 64, 16, "Ref. No.", "lblRefNo");
             this.Controls.Add(lblRefNo);
 
-            txtRefNo = new ZenroLor.SwilTextBox(520, 3, 131, 21, "txtRefNo", 4, false, "Ref. No.");
+            txtRefNo = new ZenroLor.BrironexTextBox(520, 3, 131, 21, "txtRefNo", 4, false, "Ref. No.");
             txtRefNo.Leave += new EventHandler(txtRefNo_Leave);
             this.Controls.Add(txtRefNo);
 
-            lblRefDate = new ZenroLor.SwilLabel(components, 660, 3, 41, 16, "Date", "lblRefDate");
+            lblRefDate = new ZenroLor.BrironexLabel(components, 660, 3, 41, 16, "Date", "lblRefDate");
             this.Controls.Add(lblRefDate);
 
-            dtpRefDate = new ZenroLor.SwilDateTimePicker(700, 3, 97, 20, "dtpRefDate", 5, true, "Ref. Date");
+            dtpRefDate = new ZenroLor.BrironexDateTimePicker(700, 3, 97, 20, "dtpRefDate", 5, true, "Ref. Date");
             this.Controls.Add(dtpRefDate);
 
         }
@@ -1741,11 +1741,11 @@ namespace Dravevo.User_Controls
                 {
                     SetTabStop(dsXMLLayout, ctrl.Controls);
                 }
-                else if (ctrl.GetType() == typeof(SwilGroupBox))
+                else if (ctrl.GetType() == typeof(BrironexGroupBox))
                 {
                     SetTabStop(dsXMLLayout, ctrl.Controls);
                 }
-                else if (ctrl.GetType() == typeof(SwilLabel))
+                else if (ctrl.GetType() == typeof(BrironexLabel))
                 {
                 }
                 else

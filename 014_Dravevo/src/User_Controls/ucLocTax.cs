@@ -11,7 +11,7 @@ namespace Dravevo.User_Controls
 	public partial class ucLocTax : SwilUserControl
 	{
 		private wsTrekkerWinServices.wsStockLocation objwsStockLocation;
-		public SwilTrueDbGridNew dgTax;
+		public BrironexTrueDbGridNew dgTax;
 		public ddTaxCode ddTax;
 		public VelveMex.DataSets.dsStockLocation dsStockLocationList;
 		public Form ParentTran;
@@ -51,8 +51,8 @@ namespace Dravevo.User_Controls
 
 		public override void CreateControls ()
 		{
-			dgTax = new SwilTrueDbGridNew (0, 0, 500, 250, "dgTax", "", 0, true);
-			dgTax.AfterColumnUpdate += new SwilTrueDbGridNew.MyEventHandlerOnAfterColUpdate (dgTax_AfterColumnUpdate);
+			dgTax = new BrironexTrueDbGridNew (0, 0, 500, 250, "dgTax", "", 0, true);
+			dgTax.AfterColumnUpdate += new BrironexTrueDbGridNew.MyEventHandlerOnAfterColUpdate (dgTax_AfterColumnUpdate);
 			ddTax = new ddTaxCode ();
 			dgTax.Dock = DockStyle.Fill;
 			dgTax.ColumnFooters = false;

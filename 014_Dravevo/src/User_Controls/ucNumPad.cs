@@ -16,21 +16,21 @@ namespace Dravevo.User_Controls
     {
         #region Fields
 
-        public SwilTextBox txtVal;
+        public BrironexTextBox txtVal;
        
-        public SwilButton btn0;
-        public SwilButton btn1;
-        public SwilButton btn2;
-        public SwilButton btn3;
-        public SwilButton btn4;
-        public SwilButton btn5;
-        public SwilButton btn6;
-        public SwilButton btn7;
-        public SwilButton btn8;
-        public SwilButton btn9;
-        public SwilButton btnDec;
-        public SwilButton btnDel;
-        public SwilButton btnDone;
+        public BrironexButton btn0;
+        public BrironexButton btn1;
+        public BrironexButton btn2;
+        public BrironexButton btn3;
+        public BrironexButton btn4;
+        public BrironexButton btn5;
+        public BrironexButton btn6;
+        public BrironexButton btn7;
+        public BrironexButton btn8;
+        public BrironexButton btn9;
+        public BrironexButton btnDec;
+        public BrironexButton btnDel;
+        public BrironexButton btnDone;
 
         private IContainer components;
         private wsTrekkerWinServices.wsGeneralService objwsGeneral = new wsTrekkerWinServices.wsGeneralService();
@@ -50,7 +50,7 @@ namespace Dravevo.User_Controls
             CreateControls();
         }
 
-        public ucNumPad(int x, int y, SwilRichTextBox txtVal)
+        public ucNumPad(int x, int y, BrironexRichTextBox txtVal)
         {
             InitializeComponent();
             Location = new Point(x, y);
@@ -72,61 +72,61 @@ namespace Dravevo.User_Controls
         public override void CreateControls()
         {
             components = new System.ComponentModel.Container();
-            txtVal = new SwilTextBox(2, 2, 150, 21, "txtVal", 0, false, false);
+            txtVal = new BrironexTextBox(2, 2, 150, 21, "txtVal", 0, false, false);
 
             // Keys are 50 px wide at x = 2, 52 and 102. Rows start every 34 px (23, 57, 91, 125,
             // 159) and are 35 px tall, so neighbouring rows overlap by 1 px.
-            btn1 = new SwilButton(components, 2, 23, 50, 35, 1, false, "1", "btn1");
+            btn1 = new BrironexButton(components, 2, 23, 50, 35, 1, false, "1", "btn1");
             btn1.BackColor = Color.FromArgb(162, 193, 242);
             btn1.Click += new EventHandler(this.btn_Click);
 
-            btn2 = new SwilButton(components, 52, 23, 50, 35, 2, false, "2", "btn2");
+            btn2 = new BrironexButton(components, 52, 23, 50, 35, 2, false, "2", "btn2");
             btn2.BackColor = Color.FromArgb(162, 193, 242);
             btn2.Click += new EventHandler(this.btn_Click);
 
-            btn3 = new SwilButton(components, 102, 23, 50, 35, 3, false, "3", "btn3");
+            btn3 = new BrironexButton(components, 102, 23, 50, 35, 3, false, "3", "btn3");
             btn3.BackColor = Color.FromArgb(162, 193, 242);
             btn3.Click += new EventHandler(this.btn_Click);
 
-            btn4 = new SwilButton(components, 2, 57, 50, 35, 4, false, "4", "btn4");
+            btn4 = new BrironexButton(components, 2, 57, 50, 35, 4, false, "4", "btn4");
             btn4.BackColor = Color.FromArgb(162, 193, 242);
             btn4.Click += new EventHandler(this.btn_Click);
 
-            btn5 = new SwilButton(components, 52, 57, 50, 35, 5, false, "5", "btn5");
+            btn5 = new BrironexButton(components, 52, 57, 50, 35, 5, false, "5", "btn5");
             btn5.BackColor = Color.FromArgb(162, 193, 242);
             btn5.Click += new EventHandler(this.btn_Click);
 
-            btn6 = new SwilButton(components, 102, 57, 50, 35, 6, false, "6", "btn6");
+            btn6 = new BrironexButton(components, 102, 57, 50, 35, 6, false, "6", "btn6");
             btn6.BackColor = Color.FromArgb(162, 193, 242);
             btn6.Click += new EventHandler(this.btn_Click);
 
-            btn7 = new SwilButton(components, 2, 91, 50, 35, 7, false, "7", "btn7");
+            btn7 = new BrironexButton(components, 2, 91, 50, 35, 7, false, "7", "btn7");
             btn7.BackColor = Color.FromArgb(162, 193, 242);
             btn7.Click += new EventHandler(this.btn_Click);
 
-            btn8 = new SwilButton(components, 52, 91, 50, 35, 8, false, "8", "btn8");
+            btn8 = new BrironexButton(components, 52, 91, 50, 35, 8, false, "8", "btn8");
             btn8.BackColor = Color.FromArgb(162, 193, 242);
             btn8.Click += new EventHandler(this.btn_Click);
 
-            btn9 = new SwilButton(components, 102, 91, 50, 35, 9, false, "9", "btn9");
+            btn9 = new BrironexButton(components, 102, 91, 50, 35, 9, false, "9", "btn9");
             btn9.BackColor = Color.FromArgb(162, 193, 242);
             btn9.Click += new EventHandler(this.btn_Click);
 
-            btn0 = new SwilButton(components, 2, 125, 50, 35, 10, false, "0", "btn0");
+            btn0 = new BrironexButton(components, 2, 125, 50, 35, 10, false, "0", "btn0");
             btn0.BackColor = Color.FromArgb(162, 193, 242);
             btn0.Click += new EventHandler(this.btn_Click);
 
-            btnDec = new SwilButton(components, 52, 125, 50, 35, 11, false, ".", "btnDec");
+            btnDec = new BrironexButton(components, 52, 125, 50, 35, 11, false, ".", "btnDec");
             btnDec.BackColor = Color.FromArgb(162, 193, 242);
             btnDec.Click += new EventHandler(this.btn_Click);
 
-            btnDel = new SwilButton(components, 102, 125, 50, 35, 12, false, "Del", "btnDel");
+            btnDel = new BrironexButton(components, 102, 125, 50, 35, 12, false, "Del", "btnDel");
             btnDel.BackColor = Color.FromArgb(162, 193, 242);
             btnDel.Click += new EventHandler(this.btn_Click);
 
             // Done spans all three columns (150 px). Its bottom edge at 159 + 35 = 194 fits inside
             // the 195 px control height.
-            btnDone = new SwilButton(components, 2, 159, 150, 35, 13, false, "Done", "btnDone");
+            btnDone = new BrironexButton(components, 2, 159, 150, 35, 13, false, "Done", "btnDone");
             btnDone.BackColor = Color.FromArgb(162, 193, 242);
             btnDone.Click += new EventHandler(this.btnDone_Click);
 
@@ -161,9 +161,9 @@ namespace Dravevo.User_Controls
             // CurrCtrl is only written to when it sits directly in this keypad's Parent.
             if (Parent != null && CurrCtrl != null && Parent.Controls.Contains(CurrCtrl))
             {
-                // The type is matched by its exact class name, so a subclass of SwilButton,
-                // SwilTextBox or SwilComboBox matches none of these branches.
-                if (Parent.Controls[CurrCtrl.Name].GetType().Name == "SwilButton")
+                // The type is matched by its exact class name, so a subclass of BrironexButton,
+                // BrironexTextBox or BrironexComboBox matches none of these branches.
+                if (Parent.Controls[CurrCtrl.Name].GetType().Name == "BrironexButton")
                 {
                     // A button caption keeps its label before the first newline and has the part
                     // after it replaced with the rounded value. With no newline, IndexOf gives -1,
@@ -174,11 +174,11 @@ namespace Dravevo.User_Controls
                     CurrCtrl.BackColor = Color.Transparent;
                     
                 }
-                else if (Parent.Controls[CurrCtrl.Name].GetType().Name == "SwilTextBox")
+                else if (Parent.Controls[CurrCtrl.Name].GetType().Name == "BrironexTextBox")
                 {
                     CurrCtrl.Text = txtVal.Text;
                 }
-                else if (Parent.Controls[CurrCtrl.Name].GetType().Name == "SwilComboBox")
+                else if (Parent.Controls[CurrCtrl.Name].GetType().Name == "BrironexComboBox")
                 {
                     CurrCtrl.Text = txtVal.Text;
                 }
@@ -201,7 +201,7 @@ namespace Dravevo.User_Controls
         {
             if (txtVal != null)
             {
-                if (((SwilButton)sender).Text == "Del")
+                if (((BrironexButton)sender).Text == "Del")
                 {
                     if (txtVal.Text.Length > 0)
                     {
@@ -220,10 +220,10 @@ namespace Dravevo.User_Controls
                     // of being appended to. For example, "0" followed by 5 gives "5", not "05".
                     if (txtVal.SelectedText != "" || txtVal.Text == "0")
                     {
-                        txtVal.Text = ((SwilButton)sender).Text;
+                        txtVal.Text = ((BrironexButton)sender).Text;
                         return;
                     }
-                    txtVal.Text += ((SwilButton)sender).Text;
+                    txtVal.Text += ((BrironexButton)sender).Text;
                 }
             }
         }

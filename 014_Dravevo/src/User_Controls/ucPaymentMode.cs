@@ -646,10 +646,10 @@ namespace Dravevo.User_Controls
         /// </summary>
         private void cboCrCardType_ValueChange(object sender, System.EventArgs e)
         {
-            if (dsInvoice.Transaction[0].CreditCardAmt > 0 && GeneralClass.BrironexConvert.ToString(this.cboCrCardType.Columns["Assembly"].Value) != "")
+            if (dsInvoice.Transaction[0].CreditCardAmt > 0 && GeneralClass.SwilConvert.ToString(this.cboCrCardType.Columns["Assembly"].Value) != "")
             {
                 wsCreditCardProcessing objCred = new wsCreditCardProcessing();
-                if (!objCred.wsGetCreditCard(dsInvoice.Transaction[0], TranAlias, GeneralClass.BrironexConvert.ToString(this.cboCrCardType.Columns["Assembly"].Value), GeneralClass.BrironexConvert.ToString(this.cboCrCardType.Columns["Class"].Value), GeneralClass.BrironexConvert.ToString(this.cboCrCardType.Columns["Method"].Value), GeneralClass.BrironexConvert.ToString(this.cboCrCardType.Columns["Parameter"].Value)))
+                if (!objCred.wsGetCreditCard(dsInvoice.Transaction[0], TranAlias, GeneralClass.SwilConvert.ToString(this.cboCrCardType.Columns["Assembly"].Value), GeneralClass.SwilConvert.ToString(this.cboCrCardType.Columns["Class"].Value), GeneralClass.SwilConvert.ToString(this.cboCrCardType.Columns["Method"].Value), GeneralClass.SwilConvert.ToString(this.cboCrCardType.Columns["Parameter"].Value)))
                 {
                     // On failure the card type is deselected so no unprocessed card stays chosen.
                     cboCrCardType.SelectedIndex = -1;
@@ -666,15 +666,15 @@ namespace Dravevo.User_Controls
             // The account list is loaded before its SelectedValue is set, so the bank id from the
             // cheque can match an item.
             cboChequeBankAc.SetDropDown();
-            cboChequeBankAc.SelectedValue = GeneralClass.BrironexConvert.ToInt64(cboChequeNo.Columns["FkBankId"].Value);
+            cboChequeBankAc.SelectedValue = GeneralClass.SwilConvert.ToInt64(cboChequeNo.Columns["FkBankId"].Value);
             // A zero amount shows as "0.0000" text. Such an amount, or an empty one, leaves the
             // cheque amount the user typed untouched.
-            if (cboChequeNo.Columns["ChequeAmount"].Text != "0.0000" && GeneralClass.BrironexConvert.ToString(cboChequeNo.Columns["ChequeAmount"].Value) != "")
+            if (cboChequeNo.Columns["ChequeAmount"].Text != "0.0000" && GeneralClass.SwilConvert.ToString(cboChequeNo.Columns["ChequeAmount"].Value) != "")
             {
 
-                this.txtChequeAmt.Text = GeneralClass.BrironexConvert.ToString(cboChequeNo.Columns["ChequeAmount"].Value);
+                this.txtChequeAmt.Text = GeneralClass.SwilConvert.ToString(cboChequeNo.Columns["ChequeAmount"].Value);
             }
-            if (GeneralClass.BrironexConvert.ToString(cboChequeNo.Columns["ChequeIssueDate"].Value) != "")
+            if (GeneralClass.SwilConvert.ToString(cboChequeNo.Columns["ChequeIssueDate"].Value) != "")
             {
                 dtpChequeDt.Value = this.cboChequeNo.Columns["ChequeIssueDate"].Value;
             }
@@ -689,7 +689,7 @@ namespace Dravevo.User_Controls
         {
             if (cboChequeNo != null && cboChequeNo.SelectedItem == "")
             {
-                cboChequeNo.PKBankAccountID = GeneralClass.BrironexConvert.ToInt64(this.cboChequeBankAc.SelectedValue);
+                cboChequeNo.PKBankAccountID = GeneralClass.SwilConvert.ToInt64(this.cboChequeBankAc.SelectedValue);
                 
             }
             

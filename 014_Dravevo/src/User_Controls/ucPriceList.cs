@@ -426,11 +426,11 @@ namespace Dravevo.User_Controls
         void dgPriceList_BeforeColumnUpdate(object sender, C1.Win.C1TrueDBGrid.BeforeColUpdateEventArgs e)
         {
             if (e.Column.DataColumn.DataField == "NameToDisplay"
-                && GeneralClass.BrironexConvert.ToString(e.Column.DataColumn.Value) != "")
+                && GeneralClass.SwilConvert.ToString(e.Column.DataColumn.Value) != "")
             {
                 // Loads the product for the typed name or barcode into dsProduct before the value
                 // is committed, so AfterColumnUpdate can read it through SetProductDetails.
-                objProduct.wsSetProductByBarcode(dsProduct, GeneralClass.BrironexConvert.ToString(e.Column.DataColumn.Value), 0, true, 0, 0, System.DBNull.Value);
+                objProduct.wsSetProductByBarcode(dsProduct, GeneralClass.SwilConvert.ToString(e.Column.DataColumn.Value), 0, true, 0, 0, System.DBNull.Value);
             }
         }
 
@@ -441,7 +441,7 @@ namespace Dravevo.User_Controls
             dgPriceList.UpdateData();
             drPriceList dr = dsParty.PriceList[dgPriceList.Row];
 
-            if (e.Column.DataColumn.DataField == "NameToDisplay" && GeneralClass.BrironexConvert.ToString(e.Column.DataColumn.Value) != "")
+            if (e.Column.DataColumn.DataField == "NameToDisplay" && GeneralClass.SwilConvert.ToString(e.Column.DataColumn.Value) != "")
             {
                 SetProductDetails(dr);
             }
@@ -473,7 +473,7 @@ namespace Dravevo.User_Controls
                 if (dgPriceList.Splits[0].DisplayColumns[dgPriceList.Col].DataColumn.DataField == "Batch")
                 {
                     dsParty.PriceList[dgPriceList.Row].MRP =
-                        GeneralClass.BrironexConvert.ToDecimal(ddBatchNo.Columns["MRP"].Value);
+                        GeneralClass.SwilConvert.ToDecimal(ddBatchNo.Columns["MRP"].Value);
                 }
             }
         }
@@ -500,7 +500,7 @@ namespace Dravevo.User_Controls
                     SystemClass.GlobalError.Show("FromParty");
                     return;
                 }
-                else if (dsParty.Transaction[0].PKID == GeneralClass.BrironexConvert.ToInt64(cboParty.SelectedValue))
+                else if (dsParty.Transaction[0].PKID == GeneralClass.SwilConvert.ToInt64(cboParty.SelectedValue))
                 {
 
                     SystemClass.GlobalError.Show("CopyFrmOtherParty");
@@ -508,7 +508,7 @@ namespace Dravevo.User_Controls
                 }
                 else
                 {
-                    objDsCust = objwsParty.wsAddCopyFromPartyData(GeneralClass.BrironexConvert.ToInt64(cboParty.SelectedValue), dsFilter, PartyFlag);
+                    objDsCust = objwsParty.wsAddCopyFromPartyData(GeneralClass.SwilConvert.ToInt64(cboParty.SelectedValue), dsFilter, PartyFlag);
                     ShowDuplicateProduct(objDsCust);
                 }
             }
@@ -521,20 +521,20 @@ namespace Dravevo.User_Controls
                 }
                 else if (dsParty.Transaction[0].Fax == dsParty.Transaction[0].Status)
                 {
-                    if (dsParty.Transaction[0].FKStateID == GeneralClass.BrironexConvert.ToInt64(cboReferBy.SelectedValue))
+                    if (dsParty.Transaction[0].FKStateID == GeneralClass.SwilConvert.ToInt64(cboReferBy.SelectedValue))
                     {
                         SystemClass.GlobalError.Show("CopyFrmOtherRef");
                         return;
                     }
                     else
                     {
-                        objDsCust = objwsParty.wsAddCopyFromPartyData(GeneralClass.BrironexConvert.ToInt64(cboReferBy.SelectedValue), dsFilter, PartyFlag);
+                        objDsCust = objwsParty.wsAddCopyFromPartyData(GeneralClass.SwilConvert.ToInt64(cboReferBy.SelectedValue), dsFilter, PartyFlag);
                         ShowDuplicateProduct(objDsCust);
                     }
                 }
                 else
                 {
-                    objDsCust = objwsParty.wsAddCopyFromPartyData(GeneralClass.BrironexConvert.ToInt64(cboReferBy.SelectedValue), dsFilter, PartyFlag);
+                    objDsCust = objwsParty.wsAddCopyFromPartyData(GeneralClass.SwilConvert.ToInt64(cboReferBy.SelectedValue), dsFilter, PartyFlag);
                     ShowDuplicateProduct(objDsCust);
                 }
             }

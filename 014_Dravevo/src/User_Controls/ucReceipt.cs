@@ -16,19 +16,19 @@ namespace Dravevo.User_Controls
     {
         private IContainer components;
         public Dravevo.Custom_Controls.cboAccount cboAccount;
-        public SwilComboBox cboChequeNo;
-        public SwilLabel lblAccount;
-        public SwilLabel lblChequeNo;
-        public SwilLabel lblNarration;
-        public SwilLabel lblAccountBal;
-        public SwilLabel lblAccCurBalance;
-        public SwilTextBox txtNarration;
-        public SwilTextBox txtAccCurBalance;
+        public BrironexComboBox cboChequeNo;
+        public BrironexLabel lblAccount;
+        public BrironexLabel lblChequeNo;
+        public BrironexLabel lblNarration;
+        public BrironexLabel lblAccountBal;
+        public BrironexLabel lblAccCurBalance;
+        public BrironexTextBox txtNarration;
+        public BrironexTextBox txtAccCurBalance;
         public ucPaymentMode ucPaymentMode;
-        public SwilCheckBox chkPaymentByCrCard;
-        public SwilLabel lblChequeDateUpTo;
-        public SwilDateTimePicker dtpChequeDateUpTo;
-        public SwilButton btnChequesList;
+        public BrironexCheckBox chkPaymentByCrCard;
+        public BrironexLabel lblChequeDateUpTo;
+        public BrironexDateTimePicker dtpChequeDateUpTo;
+        public BrironexButton btnChequesList;
         public bool Receipt;
         public bool Payment;
         private long CustomerID;
@@ -85,13 +85,13 @@ namespace Dravevo.User_Controls
             CreateEntryNoControls();
             CreateEntryNoEvents();
             dtpEntryDate.ValueChanged += new EventHandler(dtpEntryDate_ValueChanged);
-            lblAccount = new SwilLabel(components, 10, 25, 71, 16, "Account", "lblAccount");
+            lblAccount = new BrironexLabel(components, 10, 25, 71, 16, "Account", "lblAccount");
             Controls.Add(lblAccount);
             cboAccount = new Custom_Controls.cboAccount(115, 26, 300, 21, "cboAccount", 7, true, "Account");
             Controls.Add(cboAccount);
-            cboAccount.BeforeKeyUp += new SwilComboBox.MyEventHandlerBeforeKeyUp(cboAccount_BeforeKeyUp);
-            cboAccount.ValueChange += new SwilComboBox.MyEventHandlerOnValueChange(cboAccount_ValueChange);
-            lblName = new SwilLabel(components, 445, 25, 75, 16, "Customer", "lblName");
+            cboAccount.BeforeKeyUp += new BrironexComboBox.MyEventHandlerBeforeKeyUp(cboAccount_BeforeKeyUp);
+            cboAccount.ValueChange += new BrironexComboBox.MyEventHandlerOnValueChange(cboAccount_ValueChange);
+            lblName = new BrironexLabel(components, 445, 25, 75, 16, "Customer", "lblName");
             Controls.Add(lblName);
             // Payments choose from vendors; every other type chooses from customers.
             if (TranAlias == "PYMT")
@@ -105,44 +105,44 @@ namespace Dravevo.User_Controls
                 cboParty = new Dravevo.Custom_Controls.cboCustomer(520, 26, 280, 21, "cboParty", 8, true, "Customer");
             }
             Controls.Add(cboParty);
-            cboParty.ValueChange += new SwilComboBox.MyEventHandlerOnValueChange(cboParty_ValueChange);
+            cboParty.ValueChange += new BrironexComboBox.MyEventHandlerOnValueChange(cboParty_ValueChange);
             cboParty.PartyChange += new Custom_Controls.cboParty.MyEventHandlerOnPartyChange(cboParty_PartyChange);
             cboParty.Leave += new EventHandler(cboParty_Leave);
-            lblChequeNo = new SwilLabel(components, 800, 25, 85, 16, "Cheque No", "lblChequeNo");
+            lblChequeNo = new BrironexLabel(components, 800, 25, 85, 16, "Cheque No", "lblChequeNo");
             Controls.Add(lblChequeNo);
-            cboChequeNo = new SwilComboBox(900, 25, 97, 21, "cboChequeNo", 9, true, "Cheque No");
-            cboChequeNo.BeforeDropDown += new SwilComboBox.MyEventHandlerBeforeDropDown(cboChequeNo_BeforeDropDown);
+            cboChequeNo = new BrironexComboBox(900, 25, 97, 21, "cboChequeNo", 9, true, "Cheque No");
+            cboChequeNo.BeforeDropDown += new BrironexComboBox.MyEventHandlerBeforeDropDown(cboChequeNo_BeforeDropDown);
             cboChequeNo.TextChanged += new EventHandler(cboChequeNo_TextChanged);
             Controls.Add(cboChequeNo);
-            lblNarration = new SwilLabel(components, 10, 78, 85, 16, "Narration", "lblNarration");
+            lblNarration = new BrironexLabel(components, 10, 78, 85, 16, "Narration", "lblNarration");
             Controls.Add(lblNarration);
-            txtNarration = new SwilTextBox(115, 75, 875, 25, "txtNarration", 11, false, "Narration");
+            txtNarration = new BrironexTextBox(115, 75, 875, 25, "txtNarration", 11, false, "Narration");
             Controls.Add(txtNarration);
             // Only receipts and payments get balances, checked-by and payment mode; their cheque
             // number combo is hidden because ucPaymentMode holds cheque details.
             if (TranAlias == "PYMT" || TranAlias == "RCPT")
             {
                 cboParty.IsForPostingAc = true;
-                lblAccCurBalance = new SwilLabel(components, 800, 50, 70, 16, "A/c Bal.", "lblAccCurBalance");
+                lblAccCurBalance = new BrironexLabel(components, 800, 50, 70, 16, "A/c Bal.", "lblAccCurBalance");
                 Controls.Add(lblAccCurBalance);
-                lblCurrentBal = new SwilLabel(components, 800, 26, 70, 16, "Balance", "lblCurrentBal");
+                lblCurrentBal = new BrironexLabel(components, 800, 26, 70, 16, "Balance", "lblCurrentBal");
                 Controls.Add(lblCurrentBal);
-                txtAccCurBalance = new SwilTextBox(870, 50, 120, 75, "txtAccCurBalance", 3, true, "A/c Bal.");
+                txtAccCurBalance = new BrironexTextBox(870, 50, 120, 75, "txtAccCurBalance", 3, true, "A/c Bal.");
                 txtAccCurBalance.Enabled = false;
                 Controls.Add(txtAccCurBalance);
-                txtCurrentBal = new SwilTextBox(870, 26, 120, 70, "txtCurrentBal", 3, true, "Balance");
+                txtCurrentBal = new BrironexTextBox(870, 26, 120, 70, "txtCurrentBal", 3, true, "Balance");
                 txtCurrentBal.Enabled = false;
                 Controls.Add(txtCurrentBal);
                 lblChequeNo.Visible = false;
                 cboChequeNo.Visible = false;
-                lblSalesPerson = new SwilLabel(components, 10, 53, 101, 20, "Checked By", "lblSalesPerson");
+                lblSalesPerson = new BrironexLabel(components, 10, 53, 101, 20, "Checked By", "lblSalesPerson");
                 Controls.Add(lblSalesPerson);
                 cboSalesPerson = new Custom_Controls.cboNewEmployee(115, 50, 300, 20, "cboSalesPerson", 10, false, "Checked By");
                 Controls.Add(cboSalesPerson);
                 ucPaymentMode = new ucPaymentMode(3, 95, 990, 115, TranAlias, Tag, dsInvoice);
                 if (TranAlias == "RCPT")
                 {
-                    chkPaymentByCrCard = new ZenroLor.SwilCheckBox(803, 4, 100, 20, "chkPaymentByCrCard", "Payment By Card", 6, false, "Payment By Card");
+                    chkPaymentByCrCard = new ZenroLor.BrironexCheckBox(803, 4, 100, 20, "chkPaymentByCrCard", "Payment By Card", 6, false, "Payment By Card");
                     Controls.Add(chkPaymentByCrCard);
                     chkPaymentByCrCard.CheckedChanged += new EventHandler(chkPaymentByCrCard_CheckedChanged);
                     chkPaymentByCrCard.Click += new EventHandler(chkPaymentByCrCard_Click);
@@ -154,12 +154,12 @@ namespace Dravevo.User_Controls
             // narration to fit them.
             if (TranAlias == "CHDP")
             {
-                lblChequeDateUpTo = new SwilLabel(components, 800, 3, 90, 70, "Cheque\r\nDate UpTo", "lblChequeDateUpTo");
+                lblChequeDateUpTo = new BrironexLabel(components, 800, 3, 90, 70, "Cheque\r\nDate UpTo", "lblChequeDateUpTo");
                 Controls.Add(lblChequeDateUpTo);
-                dtpChequeDateUpTo = new SwilDateTimePicker(890, 3, 100, 16, "dtpChequeDateUpTo", 5, true, "Cheque\r\nDate UpTo");
+                dtpChequeDateUpTo = new BrironexDateTimePicker(890, 3, 100, 16, "dtpChequeDateUpTo", 5, true, "Cheque\r\nDate UpTo");
                 Controls.Add(dtpChequeDateUpTo);
                 dtpChequeDateUpTo.ValueChanged += new EventHandler(dtpChequeDateUpTo_ValueChanged);
-                btnChequesList = new SwilButton(components, 519, 30, 132, 32, 6, true, "Cheques List", "btnChequesList", "Cheques List");
+                btnChequesList = new BrironexButton(components, 519, 30, 132, 32, 6, true, "Cheques List", "btnChequesList", "Cheques List");
                 Controls.Add(btnChequesList);
                 btnChequesList.Click += new EventHandler(btnChequesList_Click);
                 lblAccount.Location = new Point(10, 35);

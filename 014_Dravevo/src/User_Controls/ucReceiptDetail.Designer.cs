@@ -4,7 +4,7 @@ namespace Dravevo.User_Controls
     {
         private System.ComponentModel.IContainer components;
         private ZenroLor.SwilDropDown ddInvoiceNo;
-        private ZenroLor.SwilDateTimePicker dtpEntryDate;
+        private ZenroLor.BrironexDateTimePicker dtpEntryDate;
 
         protected override void Dispose(bool disposing)
         {

@@ -50,7 +50,7 @@ namespace Dravevo.User_Controls
         public override void CreateControls()
         {
             SuspendLayout();
-            dgInvDtl = new SwilTrueDbGridNew();
+            dgInvDtl = new BrironexTrueDbGridNew();
             dgInvDtl.Name = "dgInvDtl";
             this.Controls.Add(dgInvDtl);
 
@@ -58,19 +58,19 @@ namespace Dravevo.User_Controls
             // aliases the grid is only bound.
             if (TranAlias == "PYMT" || TranAlias =="RCPT" || TranAlias == "V_PY" || TranAlias == "V_RC" || TranAlias == "V_JR")
             {
-                dgInvDtl.AfterColumnUpdate += new SwilTrueDbGridNew.MyEventHandlerOnAfterColUpdate(dgInvDtl_AfterColumnUpdate);
-                dgInvDtl.RowColumnChange += new SwilTrueDbGridNew.MyEventHandlerOnRowColChange(dgInvDtl_RowColumnChange);
+                dgInvDtl.AfterColumnUpdate += new BrironexTrueDbGridNew.MyEventHandlerOnAfterColUpdate(dgInvDtl_AfterColumnUpdate);
+                dgInvDtl.RowColumnChange += new BrironexTrueDbGridNew.MyEventHandlerOnRowColChange(dgInvDtl_RowColumnChange);
                 dgInvDtl.BeforeDelete += new C1.Win.C1TrueDBGrid.CancelEventHandler(dgInvDtl_BeforeDelete);
-                dgInvDtl.BeforeColumnEdit += new SwilTrueDbGridNew.MyEventHandlerOnBeforeColEdit(dgInvDtl_BeforeColumnEdit);
-                dgInvDtl.BeforeColumnUpdate += new SwilTrueDbGridNew.MyEventHandlerOnBeforeColUpdate(dgInvDtl_BeforeColumnUpdate);
+                dgInvDtl.BeforeColumnEdit += new BrironexTrueDbGridNew.MyEventHandlerOnBeforeColEdit(dgInvDtl_BeforeColumnEdit);
+                dgInvDtl.BeforeColumnUpdate += new BrironexTrueDbGridNew.MyEventHandlerOnBeforeColUpdate(dgInvDtl_BeforeColumnUpdate);
                 dgInvDtl.ButtonClick += new C1.Win.C1TrueDBGrid.ColEventHandler(dgInvDtl_ButtonClick);
-                dgInvDtl.CheckRefrence += new SwilTrueDbGridNew.MyEventHandlerOnCheckRefrence(dgInvDtl_CheckRefrence);
+                dgInvDtl.CheckRefrence += new BrironexTrueDbGridNew.MyEventHandlerOnCheckRefrence(dgInvDtl_CheckRefrence);
 
                 ddInvoiceNo = new SwilDropDown();
                 ddInvoiceNo.Name = "ddInvoice";
                 this.Controls.Add(ddInvoiceNo);
 
-                dtpEntryDate = new SwilDateTimePicker();
+                dtpEntryDate = new BrironexDateTimePicker();
                 dtpEntryDate.Name = "dtpEntryDate";
                 this.Controls.Add(dgInvDtl);
             }

@@ -26,7 +26,7 @@ namespace Dravevo.User_Controls
         private Custom_Controls.ddCustomer ddCustomer;
         private Custom_Controls.ddSeries ddSeries;
         private System.ComponentModel.IContainer components;
-        ZenroLor.SwilDateTimePicker dtpEntryDate;
+        ZenroLor.BrironexDateTimePicker dtpEntryDate;
         wsTrekkerWinServices.wsReceipts objwsReceipt = new wsTrekkerWinServices.wsReceipts();
         public ucReceiptEntryDetail()
         {
@@ -51,7 +51,7 @@ namespace Dravevo.User_Controls
         {
             this.SuspendLayout();
             //dgInvDtl 
-            dgInvDtl = new ZenroLor.SwilTrueDbGridNew();
+            dgInvDtl = new ZenroLor.BrironexTrueDbGridNew();
             dgInvDtl.Name = "dgInvDtl";
             this.Controls.Add(dgInvDtl);
             //ddPaymentMode
@@ -73,17 +73,17 @@ namespace Dravevo.User_Controls
             ddSeries = new Custom_Controls.ddSeries();
             this.Controls.Add(ddSeries);
             //dtpEntryDate
-            dtpEntryDate = new ZenroLor.SwilDateTimePicker();
+            dtpEntryDate = new ZenroLor.BrironexDateTimePicker();
             // The picker is never added to Controls. It is used only as the in-cell editor for
             // ChequeDate.
             dtpEntryDate.Name = "dtpEntryDate";
             //Events
-            dgInvDtl.AfterColumnUpdate += new ZenroLor.SwilTrueDbGridNew.MyEventHandlerOnAfterColUpdate(dgInvDtl_AfterColumnUpdate);
-            dgInvDtl.BeforeColumnEdit += new ZenroLor.SwilTrueDbGridNew.MyEventHandlerOnBeforeColEdit(dgInvDtl_BeforeColumnEdit);
-            dgInvDtl.OnAddNewRow += new ZenroLor.SwilTrueDbGridNew.MyEventHandlerOnAddNew(dgInvDtl_OnAddNewRow);
-            dgInvDtl.BeforeColumnUpdate += new ZenroLor.SwilTrueDbGridNew.MyEventHandlerOnBeforeColUpdate(dgInvDtl_BeforeColumnUpdate);
+            dgInvDtl.AfterColumnUpdate += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerOnAfterColUpdate(dgInvDtl_AfterColumnUpdate);
+            dgInvDtl.BeforeColumnEdit += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerOnBeforeColEdit(dgInvDtl_BeforeColumnEdit);
+            dgInvDtl.OnAddNewRow += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerOnAddNew(dgInvDtl_OnAddNewRow);
+            dgInvDtl.BeforeColumnUpdate += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerOnBeforeColUpdate(dgInvDtl_BeforeColumnUpdate);
             dgInvDtl.BeforeDelete += new C1.Win.C1TrueDBGrid.CancelEventHandler(dgInvDtl_BeforeDelete);
-            dgInvDtl.SetFooter += new ZenroLor.SwilTrueDbGridNew.MyEventHandlerSetFooter(dgInvDtl_SetFooter);
+            dgInvDtl.SetFooter += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerSetFooter(dgInvDtl_SetFooter);
             this.dgInvDtl.FetchRowStyle += new C1.Win.C1TrueDBGrid.FetchRowStyleEventHandler(dgInvDtl_FetchRowStyle);
             this.ResumeLayout();
             this.PerformLayout();

@@ -34,8 +34,8 @@ namespace Dravevo.User_Controls
 
         #endregion Variables
 
-        public SwilTrueDbGridNew dgRecipe;
-        private SwilGroupBox gbRecipe;
+        public BrironexTrueDbGridNew dgRecipe;
+        private BrironexGroupBox gbRecipe;
         private Custom_Controls.ddProductList ddProduct;
         private Custom_Controls.ddBatch ddBatchNo;
         private Custom_Controls.ddColor ddColor;
@@ -79,19 +79,19 @@ namespace Dravevo.User_Controls
         {
             // The group box and grid start 50 narrower than the control. SetFormLoad later docks
             // the grid to fill.
-            gbRecipe = new SwilGroupBox(components, 0, 0, this.Width - 50, this.Height, "", "gbRecipe", 2, true);
+            gbRecipe = new BrironexGroupBox(components, 0, 0, this.Width - 50, this.Height, "", "gbRecipe", 2, true);
             //Create Grid
-            dgRecipe = new SwilTrueDbGridNew(2, 0, Width - 50, Height, GridName, "", 1, true);
+            dgRecipe = new BrironexTrueDbGridNew(2, 0, Width - 50, Height, GridName, "", 1, true);
             ////Attach all columns event
-            dgRecipe.BeforeColumnUpdate += new SwilTrueDbGridNew.MyEventHandlerOnBeforeColUpdate(dgRecipe_BeforeColumnUpdate);
-            dgRecipe.AfterColumnUpdate += new SwilTrueDbGridNew.MyEventHandlerOnAfterColUpdate(dgRecipe_AfterColumnUpdate);
+            dgRecipe.BeforeColumnUpdate += new BrironexTrueDbGridNew.MyEventHandlerOnBeforeColUpdate(dgRecipe_BeforeColumnUpdate);
+            dgRecipe.AfterColumnUpdate += new BrironexTrueDbGridNew.MyEventHandlerOnAfterColUpdate(dgRecipe_AfterColumnUpdate);
 
-            dgRecipe.BeforeColumnEdit += new SwilTrueDbGridNew.MyEventHandlerOnBeforeColEdit(dgRecipe_BeforeColumnEdit);
+            dgRecipe.BeforeColumnEdit += new BrironexTrueDbGridNew.MyEventHandlerOnBeforeColEdit(dgRecipe_BeforeColumnEdit);
 
             dgRecipe.ButtonClick += new C1.Win.C1TrueDBGrid.ColEventHandler(dgRecipe_ButtonClick);
 
             //attach events
-            dgRecipe.RowColumnChange += new SwilTrueDbGridNew.MyEventHandlerOnRowColChange(dgRecipe_RowColumnChange);
+            dgRecipe.RowColumnChange += new BrironexTrueDbGridNew.MyEventHandlerOnRowColChange(dgRecipe_RowColumnChange);
 
             ddProduct = new Custom_Controls.ddProductList();
             ddBatchNo = new Custom_Controls.ddBatch();

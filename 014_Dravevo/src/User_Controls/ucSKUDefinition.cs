@@ -32,17 +32,17 @@ namespace Dravevo.User_Controls
         {
             
 
-            gbSKUDef = new SwilGroupBox(this.components, 17, 93, 400, 50, "SKU Definition", "gbSKUDef", 0, false);
+            gbSKUDef = new BrironexGroupBox(this.components, 17, 93, 400, 50, "SKU Definition", "gbSKUDef", 0, false);
 
-            chkLotID = new SwilCheckBox(this.components, 6, 20, 61, 17, "chkLotID", "Lot ID", 1, true);
-            chkBatch = new SwilCheckBox(this.components, 91, 20, 59, 17, "chkBatch", "Batch", 2, true);
-            chkColor = new SwilCheckBox(this.components, 215, 20, 55, 17, "chkColor", "Color", 3, true);
-            chkMRP = new SwilCheckBox(this.components, 319, 20, 53, 17, "chkMRP", "MRP", 4, true);
-            chkExpDate = new SwilCheckBox(this.components, 6, 57, 91, 17, "chkExpDate", "Expiry Date", 5, true);
-            chkMfgDate = new SwilCheckBox(this.components, 91, 57, 78, 17, "chkMfgDate", "Mfg Date", 6, true);
-            chkManufacturer = new SwilCheckBox(this.components, 215, 57, 101, 17, "chkManufacturer", "Manufacturer", 7, true);
-            chkSaleRate = new SwilCheckBox(this.components, 319, 57, 82, 17, "chkSaleRate", "Sale Rate", 8, true);
-            lblCheckedSKU = new SwilLabel(this.components, 20, 20, 390, 15, "", "lblCheckedSKU");
+            chkLotID = new BrironexCheckBox(this.components, 6, 20, 61, 17, "chkLotID", "Lot ID", 1, true);
+            chkBatch = new BrironexCheckBox(this.components, 91, 20, 59, 17, "chkBatch", "Batch", 2, true);
+            chkColor = new BrironexCheckBox(this.components, 215, 20, 55, 17, "chkColor", "Color", 3, true);
+            chkMRP = new BrironexCheckBox(this.components, 319, 20, 53, 17, "chkMRP", "MRP", 4, true);
+            chkExpDate = new BrironexCheckBox(this.components, 6, 57, 91, 17, "chkExpDate", "Expiry Date", 5, true);
+            chkMfgDate = new BrironexCheckBox(this.components, 91, 57, 78, 17, "chkMfgDate", "Mfg Date", 6, true);
+            chkManufacturer = new BrironexCheckBox(this.components, 215, 57, 101, 17, "chkManufacturer", "Manufacturer", 7, true);
+            chkSaleRate = new BrironexCheckBox(this.components, 319, 57, 82, 17, "chkSaleRate", "Sale Rate", 8, true);
+            lblCheckedSKU = new BrironexLabel(this.components, 20, 20, 390, 15, "", "lblCheckedSKU");
             lblCheckedSKU.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 
             // Every checkbox shares one handler, which uses the box's caption as its part of the
@@ -78,7 +78,7 @@ namespace Dravevo.User_Controls
         {
             // Items are matched by their caption using case-sensitive substring search, so no
             // caption may contain another caption.
-            SwilCheckBox chkChk = (SwilCheckBox)sender;
+            BrironexCheckBox chkChk = (BrironexCheckBox)sender;
             if (chkChk.Checked == true)
             {
                 if (SKUDefinition.Contains(chkChk.Text)==false)
@@ -148,16 +148,16 @@ namespace Dravevo.User_Controls
             }
         }
 
-        private ZenroLor.SwilGroupBox gbSKUDef;
-        private ZenroLor.SwilCheckBox chkBatch;
-        private ZenroLor.SwilCheckBox chkLotID;
-        private ZenroLor.SwilCheckBox chkSaleRate;
-        private ZenroLor.SwilCheckBox chkManufacturer;
-        private ZenroLor.SwilCheckBox chkMfgDate;
-        private ZenroLor.SwilCheckBox chkExpDate;
-        private ZenroLor.SwilCheckBox chkMRP;
-        private ZenroLor.SwilCheckBox chkColor;
-        private ZenroLor.SwilLabel lblCheckedSKU;
+        private ZenroLor.BrironexGroupBox gbSKUDef;
+        private ZenroLor.BrironexCheckBox chkBatch;
+        private ZenroLor.BrironexCheckBox chkLotID;
+        private ZenroLor.BrironexCheckBox chkSaleRate;
+        private ZenroLor.BrironexCheckBox chkManufacturer;
+        private ZenroLor.BrironexCheckBox chkMfgDate;
+        private ZenroLor.BrironexCheckBox chkExpDate;
+        private ZenroLor.BrironexCheckBox chkMRP;
+        private ZenroLor.BrironexCheckBox chkColor;
+        private ZenroLor.BrironexLabel lblCheckedSKU;
         private System.ComponentModel.IContainer components;
 
         protected override void Dispose(bool disposing)

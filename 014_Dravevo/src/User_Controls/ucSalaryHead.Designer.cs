@@ -15,16 +15,16 @@ namespace Dravevo.User_Controls
 {
     public class ucSalaryHead : ZenroLor.SwilUserControl
     {
-        public SwilDataSet dsSalSturList;
+        public BrironexDataSet dsSalSturList;
         public string TableName = "";
         string FormName = "";
         private bool IsList;
         public Dravevo.Custom_Controls.ddSalHead ddSalHeadName;
         public Dravevo.Custom_Controls.ddFormula ddFormula;
-        public SwilTrueDbGridNew dgSaleHead;
+        public BrironexTrueDbGridNew dgSaleHead;
         private System.ComponentModel.IContainer components;
 
-        internal ucSalaryHead(int x, int y, SwilDataSet dsSalStur, string tablename, string formname, bool IsForList)
+        internal ucSalaryHead(int x, int y, BrironexDataSet dsSalStur, string tablename, string formname, bool IsForList)
         {
             InitializeComponent();
             this.Location = new Point(x, y);
@@ -42,9 +42,9 @@ namespace Dravevo.User_Controls
 
         public override void CreateControls()
         {
-            dgSaleHead = new SwilTrueDbGridNew(2, 0, 260, 310, "dgSaleHead", "", 0, true);
-            dgSaleHead.AfterColumnUpdate += new ZenroLor.SwilTrueDbGridNew.MyEventHandlerOnAfterColUpdate(dgSaleHead_AfterColumnUpdate);
-            dgSaleHead.BeforeColumnEdit += new ZenroLor.SwilTrueDbGridNew.MyEventHandlerOnBeforeColEdit(dgSaleHead_BeforeColumnEdit);
+            dgSaleHead = new BrironexTrueDbGridNew(2, 0, 260, 310, "dgSaleHead", "", 0, true);
+            dgSaleHead.AfterColumnUpdate += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerOnAfterColUpdate(dgSaleHead_AfterColumnUpdate);
+            dgSaleHead.BeforeColumnEdit += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerOnBeforeColEdit(dgSaleHead_BeforeColumnEdit);
             dgSaleHead.BeforeDelete += new C1.Win.C1TrueDBGrid.CancelEventHandler(dgSaleHead_BeforeDelete);
             ddSalHeadName = new ddSalHead();
             ddFormula = new ddFormula();

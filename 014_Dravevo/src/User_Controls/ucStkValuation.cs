@@ -10,16 +10,16 @@ namespace Dravevo.User_Controls
     {
         // Fields
         private System.ComponentModel.IContainer components;
-        public ZenroLor.SwilGroupBox gbParameters;
-        public SwilLabel lblRate;
-        public SwilTextBox txtRate;
-        public SwilLabel lblQty;
-        public SwilTextBox txtQty;
-        public SwilButton btnUpdate;
-        public SwilLabel lblValueBy;
-        public SwilComboBox cboValueBy;
-        public SwilLabel lblBasisof;
-        public SwilComboBox cboBasisof;
+        public ZenroLor.BrironexGroupBox gbParameters;
+        public BrironexLabel lblRate;
+        public BrironexTextBox txtRate;
+        public BrironexLabel lblQty;
+        public BrironexTextBox txtQty;
+        public BrironexButton btnUpdate;
+        public BrironexLabel lblValueBy;
+        public BrironexComboBox cboValueBy;
+        public BrironexLabel lblBasisof;
+        public BrironexComboBox cboBasisof;
 
 
         // Methods
@@ -37,30 +37,30 @@ namespace Dravevo.User_Controls
             base.CreateEntryNoControls();
             base.CreateEntryNoEvents();
             this.dtpEntryDate.TabStop = true;
-            this.lblBasisof = new SwilLabel(this.components, 0x1c, 0x22, 0x41, 0x15, "Basis of", "lblBasisof");
-            this.cboBasisof = new SwilComboBox(0x66, 0x20, 0x83, 0x15, "cboBasisof", 6, true);
-            this.lblValueBy = new SwilLabel(this.components, 0xe8, 0x22, 70, 0x15, "Value By", "lblValueBy");
-            this.cboValueBy = new SwilComboBox(0x12d, 0x20, 0x87, 0x15, "cboValueBy", 7, true);
-            this.gbParameters = new ZenroLor.SwilGroupBox(this.components);
+            this.lblBasisof = new BrironexLabel(this.components, 0x1c, 0x22, 0x41, 0x15, "Basis of", "lblBasisof");
+            this.cboBasisof = new BrironexComboBox(0x66, 0x20, 0x83, 0x15, "cboBasisof", 6, true);
+            this.lblValueBy = new BrironexLabel(this.components, 0xe8, 0x22, 70, 0x15, "Value By", "lblValueBy");
+            this.cboValueBy = new BrironexComboBox(0x12d, 0x20, 0x87, 0x15, "cboValueBy", 7, true);
+            this.gbParameters = new ZenroLor.BrironexGroupBox(this.components);
             this.gbParameters.Location = new System.Drawing.Point(450, 0x17);
             this.gbParameters.Name = "gbParameters";
             this.gbParameters.Size = new System.Drawing.Size(0x1db, 0x2c);
             this.gbParameters.TabIndex = 8;
             this.gbParameters.TabStop = false;
             this.gbParameters.Text = "Change Parameters In % (+/-)";
-            this.lblQty = new SwilLabel(this.components, 10, 0x12, 100, 0x15, "Valuation Qty", "lblQty");
+            this.lblQty = new BrironexLabel(this.components, 10, 0x12, 100, 0x15, "Valuation Qty", "lblQty");
             this.gbParameters.Controls.Add(this.lblQty);
-            this.txtQty = new SwilTextBox(0x73, 0x10, 0x3b, 20, "txtQty", 1, true);
+            this.txtQty = new BrironexTextBox(0x73, 0x10, 0x3b, 20, "txtQty", 1, true);
             // Negative entry is allowed so the percentage can lower quantities as well as raise
             // them.
             this.txtQty.IsNegative = true;
             this.gbParameters.Controls.Add(this.txtQty);
-            this.lblRate = new SwilLabel(this.components, 180, 0x12, 110, 0x15, "Valuation Rate", "lblRate");
+            this.lblRate = new BrironexLabel(this.components, 180, 0x12, 110, 0x15, "Valuation Rate", "lblRate");
             this.gbParameters.Controls.Add(this.lblRate);
-            this.txtRate = new SwilTextBox(0x127, 0x10, 0x3b, 20, "txtRate", 1, true);
+            this.txtRate = new BrironexTextBox(0x127, 0x10, 0x3b, 20, "txtRate", 1, true);
             this.txtRate.IsNegative = true;
             this.gbParameters.Controls.Add(this.txtRate);
-            this.btnUpdate = new SwilButton(this.components, 0x177, 12, 80, 30, 0x186b5, true, "Update", "btnUpdate");
+            this.btnUpdate = new BrironexButton(this.components, 0x177, 12, 80, 30, 0x186b5, true, "Update", "btnUpdate");
             this.btnUpdate.Click += new EventHandler(this.btnUpdate_Click);
             this.gbParameters.Controls.Add(this.btnUpdate);
             this.gbParameters.Controls.Add(this.lblQty);

@@ -4,7 +4,7 @@ namespace Dravevo.User_Controls
 {
     partial class ucStkValuationDetail
     {
-        public ZenroLor.SwilTrueDbGridNew dgStkSummary;
+        public ZenroLor.BrironexTrueDbGridNew dgStkSummary;
 
         private System.ComponentModel.IContainer components = null;
 

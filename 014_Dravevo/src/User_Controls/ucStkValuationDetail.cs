@@ -39,11 +39,11 @@ namespace Dravevo.User_Controls
             // handlers are attached once per construction.
             ddUnit = new ddUnit();
             ddUnit.DropDownOpen += ddUnit_DropDownOpen;
-            dgStkSummary = new ZenroLor.SwilTrueDbGridNew();
+            dgStkSummary = new ZenroLor.BrironexTrueDbGridNew();
             this.dgStkSummary.Name = "dgStkSummary";
             this.dgStkSummary.RowColChange += dgStkSummary_RowColumnChange;
 
-            this.dgInvDtl = new ZenroLor.SwilTrueDbGridNew();
+            this.dgInvDtl = new ZenroLor.BrironexTrueDbGridNew();
 
             this.dgInvDtl.Name = "dgInvDtl";
             this.dgInvDtl.AfterColumnUpdate += this.dgInvDtl_AfterColumnUpdate;

@@ -1008,20 +1008,20 @@ namespace Dravevo.User_Controls
 
         #region Component Designer generated code
         private System.ComponentModel.IContainer components;
-        private ZenroLor.SwilLabel lblFind;
-        private ZenroLor.SwilTextBox txtSelect;
-        private ZenroLor.SwilButton btnImport;
-        private ZenroLor.SwilCheckBox chkSelectAll;
-        private ZenroLor.SwilButton btnAutoGenerate;
-        private ZenroLor.SwilTrueDbGridNew dgUniqueID;
-        private ZenroLor.SwilTextBox txtQty;
-        private ZenroLor.SwilTextBox txtLot;
-        private ZenroLor.SwilTextBox txtLocation;
-        private ZenroLor.SwilTextBox txtProduct;
-        private ZenroLor.SwilLabel lblQty;
-        private ZenroLor.SwilLabel lblLoc;
-        private ZenroLor.SwilLabel lblLot;
-        private ZenroLor.SwilLabel lblProdName;
+        private ZenroLor.BrironexLabel lblFind;
+        private ZenroLor.BrironexTextBox txtSelect;
+        private ZenroLor.BrironexButton btnImport;
+        private ZenroLor.BrironexCheckBox chkSelectAll;
+        private ZenroLor.BrironexButton btnAutoGenerate;
+        private ZenroLor.BrironexTrueDbGridNew dgUniqueID;
+        private ZenroLor.BrironexTextBox txtQty;
+        private ZenroLor.BrironexTextBox txtLot;
+        private ZenroLor.BrironexTextBox txtLocation;
+        private ZenroLor.BrironexTextBox txtProduct;
+        private ZenroLor.BrironexLabel lblQty;
+        private ZenroLor.BrironexLabel lblLoc;
+        private ZenroLor.BrironexLabel lblLot;
+        private ZenroLor.BrironexLabel lblProdName;
 
         protected override void Dispose(bool disposing)
         {
@@ -1036,20 +1036,20 @@ namespace Dravevo.User_Controls
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ucUniqueID));
-            this.lblProdName = new ZenroLor.SwilLabel(this.components);
-            this.lblLot = new ZenroLor.SwilLabel(this.components);
-            this.lblLoc = new ZenroLor.SwilLabel(this.components);
-            this.lblQty = new ZenroLor.SwilLabel(this.components);
-            this.txtProduct = new ZenroLor.SwilTextBox();
-            this.txtLot = new ZenroLor.SwilTextBox();
-            this.txtLocation = new ZenroLor.SwilTextBox();
-            this.txtQty = new ZenroLor.SwilTextBox();
-            this.btnAutoGenerate = new ZenroLor.SwilButton(this.components);
-            this.chkSelectAll = new ZenroLor.SwilCheckBox(this.components);
-            this.btnImport = new ZenroLor.SwilButton(this.components);
-            this.txtSelect = new ZenroLor.SwilTextBox();
-            this.lblFind = new ZenroLor.SwilLabel(this.components);
-            this.dgUniqueID = new ZenroLor.SwilTrueDbGridNew();
+            this.lblProdName = new ZenroLor.BrironexLabel(this.components);
+            this.lblLot = new ZenroLor.BrironexLabel(this.components);
+            this.lblLoc = new ZenroLor.BrironexLabel(this.components);
+            this.lblQty = new ZenroLor.BrironexLabel(this.components);
+            this.txtProduct = new ZenroLor.BrironexTextBox();
+            this.txtLot = new ZenroLor.BrironexTextBox();
+            this.txtLocation = new ZenroLor.BrironexTextBox();
+            this.txtQty = new ZenroLor.BrironexTextBox();
+            this.btnAutoGenerate = new ZenroLor.BrironexButton(this.components);
+            this.chkSelectAll = new ZenroLor.BrironexCheckBox(this.components);
+            this.btnImport = new ZenroLor.BrironexButton(this.components);
+            this.txtSelect = new ZenroLor.BrironexTextBox();
+            this.lblFind = new ZenroLor.BrironexLabel(this.components);
+            this.dgUniqueID = new ZenroLor.BrironexTrueDbGridNew();
             ((System.ComponentModel.ISupportInitialize)(this.dgUniqueID)).BeginInit();
             this.SuspendLayout();
             // 
@@ -1238,9 +1238,9 @@ namespace Dravevo.User_Controls
             this.dgUniqueID.TabAction = C1.Win.C1TrueDBGrid.TabActionEnum.ColumnNavigation;
             this.dgUniqueID.TabIndex = 2;
             this.dgUniqueID.WrapCellPointer = true;
-            this.dgUniqueID.AfterColumnUpdate += new ZenroLor.SwilTrueDbGridNew.MyEventHandlerOnAfterColUpdate(this.dgUniqueID_AfterColumnUpdate);
-            this.dgUniqueID.OnAddNewRow += new ZenroLor.SwilTrueDbGridNew.MyEventHandlerOnAddNew(this.dgUniqueID_OnAddNewRow);
-            this.dgUniqueID.BeforeColumnEdit += new ZenroLor.SwilTrueDbGridNew.MyEventHandlerOnBeforeColEdit(this.dgUniqueID_BeforeColumnEdit);
+            this.dgUniqueID.AfterColumnUpdate += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerOnAfterColUpdate(this.dgUniqueID_AfterColumnUpdate);
+            this.dgUniqueID.OnAddNewRow += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerOnAddNew(this.dgUniqueID_OnAddNewRow);
+            this.dgUniqueID.BeforeColumnEdit += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerOnBeforeColEdit(this.dgUniqueID_BeforeColumnEdit);
             this.dgUniqueID.AfterDelete += new System.EventHandler(this.dgUniqueID_AfterDelete);
             this.dgUniqueID.BeforeDelete += new C1.Win.C1TrueDBGrid.CancelEventHandler(this.dgUniqueID_BeforeDelete);
             this.dgUniqueID.AfterColEdit += new C1.Win.C1TrueDBGrid.ColEventHandler(this.dgUniqueID_AfterColEdit);

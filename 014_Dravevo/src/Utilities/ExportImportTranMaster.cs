@@ -24,7 +24,7 @@ namespace Dravevo.Utilities
     /// vouchers, and moves user-defined forms as XML. Every master-data button and shortcut maps to
     /// an index into the parallel arrays below.
     /// </summary>
-    public class ExportImportTranMaster : SwilC1Form
+    public class ExportImportTranMaster : BrironexC1Form
     {
 
         #region Declaration
@@ -33,67 +33,67 @@ namespace Dravevo.Utilities
         /// </summary>
         private System.ComponentModel.IContainer components;
 
-        private SwilRibbonTab rtabExpImpTran;
-        private SwilRibbonTab rtabInventory;
-        private SwilRibbonTab rtabLocations;
-        private SwilRibbonTab rtabAccounts;
-        private SwilRibbonTab rtabResources;
-        private SwilRibbonTab rtabOthers;
-        private SwilRibbonGroup rgbExpImpTran;
-        private SwilRibbonGroup rgbExpImpTranTally;
-        private SwilRibbonGroup rgbExpImpTranFormat;
-        private SwilRibbonGroup rgbExpImpTranData;
-        private SwilRibbonGroup rgbExpImpTranOth;
-        private SwilRibbonGroup rgbExpImpInventory;
-        private SwilRibbonGroup rgbExpImpLocation;
-        private SwilRibbonGroup rgbExpImpAccounts;
-        private SwilRibbonGroup rgbExpImpResources;
-        private SwilRibbonGroup rgbOthers;
-        private SwilRibbonGroup rgbDynamicForm;
-        private SwilRibbonToggleButton rtgbExpTranForBranch;
-        private SwilRibbonToggleButton rtgbExpTran;
-        private SwilRibbonToggleButton rtgbImpTran;
-        private SwilRibbonToggleButton rtgbExpImpVoucher;
-        private SwilRibbonToggleButton rtgbExpImpFormats;
-        private SwilRibbonToggleButton rtgbExpImpAWACS;
-        private SwilRibbonToggleButton rtgbCrossData;
-        private SwilRibbonToggleButton rtgbVeltavanData;
-        private SwilRibbonToggleButton rtgbExpVoucherForTally;
-        private SwilRibbonToggleButton rtgbProduct;
-        private SwilRibbonToggleButton rtgbProductCategory;
-        private SwilRibbonToggleButton rtgbTaxCategory;
-        private SwilRibbonToggleButton rtgbMktGroup;
-        private SwilRibbonToggleButton rtgbAttribute;
-        private SwilRibbonToggleButton rtgbColor;
-        private SwilRibbonToggleButton rtgbStockLocation;
-        private SwilRibbonToggleButton rtgbRegion;
-        private SwilRibbonToggleButton rtgbArea;
-        private SwilRibbonToggleButton rtgbStation;
-        private SwilRibbonToggleButton rtgbLocality;
-        private SwilRibbonToggleButton rtgbDistrict;
-        private SwilRibbonToggleButton rtgbState;
-        private SwilRibbonToggleButton rtgbCountry;
-        private SwilRibbonToggleButton rtgbLedgerGroup;
-        private SwilRibbonToggleButton rtgbLedgerAccount;
-        private SwilRibbonToggleButton rtgbEmployee;
-        private SwilRibbonToggleButton rtgbDepartment;
-        private SwilRibbonToggleButton rtgbQualification;
-        private SwilRibbonToggleButton rtgbDesignation;
-        private SwilRibbonToggleButton rtgbGuestUser;
-        private SwilRibbonToggleButton rtgbCustomer;
-        private SwilRibbonToggleButton rtgbVendor;
-        private SwilRibbonToggleButton rtgbBank;
-        private SwilRibbonToggleButton rtgbCreditCardType;
-        private SwilRibbonToggleButton rtgbCarrier;
-        private SwilRibbonToggleButton rtgbCoupons;
-        private SwilRibbonToggleButton rtgbNarration;
-        private SwilRibbonToggleButton rtgbCurrency;
-        private SwilRibbonToggleButton rtgbPromotion;
-        private SwilRibbonToggleButton rtgbDynamicForm;
-        private SwilCheckedListBox cblColumns;
-        private SwilGroupBox gbGroup;
-        private SwilButton btnExport;
-        private SwilButton btnImport;
+        private BrironexRibbonTab rtabExpImpTran;
+        private BrironexRibbonTab rtabInventory;
+        private BrironexRibbonTab rtabLocations;
+        private BrironexRibbonTab rtabAccounts;
+        private BrironexRibbonTab rtabResources;
+        private BrironexRibbonTab rtabOthers;
+        private BrironexRibbonGroup rgbExpImpTran;
+        private BrironexRibbonGroup rgbExpImpTranTally;
+        private BrironexRibbonGroup rgbExpImpTranFormat;
+        private BrironexRibbonGroup rgbExpImpTranData;
+        private BrironexRibbonGroup rgbExpImpTranOth;
+        private BrironexRibbonGroup rgbExpImpInventory;
+        private BrironexRibbonGroup rgbExpImpLocation;
+        private BrironexRibbonGroup rgbExpImpAccounts;
+        private BrironexRibbonGroup rgbExpImpResources;
+        private BrironexRibbonGroup rgbOthers;
+        private BrironexRibbonGroup rgbDynamicForm;
+        private BrironexRibbonToggleButton rtgbExpTranForBranch;
+        private BrironexRibbonToggleButton rtgbExpTran;
+        private BrironexRibbonToggleButton rtgbImpTran;
+        private BrironexRibbonToggleButton rtgbExpImpVoucher;
+        private BrironexRibbonToggleButton rtgbExpImpFormats;
+        private BrironexRibbonToggleButton rtgbExpImpAWACS;
+        private BrironexRibbonToggleButton rtgbCrossData;
+        private BrironexRibbonToggleButton rtgbVeltavanData;
+        private BrironexRibbonToggleButton rtgbExpVoucherForTally;
+        private BrironexRibbonToggleButton rtgbProduct;
+        private BrironexRibbonToggleButton rtgbProductCategory;
+        private BrironexRibbonToggleButton rtgbTaxCategory;
+        private BrironexRibbonToggleButton rtgbMktGroup;
+        private BrironexRibbonToggleButton rtgbAttribute;
+        private BrironexRibbonToggleButton rtgbColor;
+        private BrironexRibbonToggleButton rtgbStockLocation;
+        private BrironexRibbonToggleButton rtgbRegion;
+        private BrironexRibbonToggleButton rtgbArea;
+        private BrironexRibbonToggleButton rtgbStation;
+        private BrironexRibbonToggleButton rtgbLocality;
+        private BrironexRibbonToggleButton rtgbDistrict;
+        private BrironexRibbonToggleButton rtgbState;
+        private BrironexRibbonToggleButton rtgbCountry;
+        private BrironexRibbonToggleButton rtgbLedgerGroup;
+        private BrironexRibbonToggleButton rtgbLedgerAccount;
+        private BrironexRibbonToggleButton rtgbEmployee;
+        private BrironexRibbonToggleButton rtgbDepartment;
+        private BrironexRibbonToggleButton rtgbQualification;
+        private BrironexRibbonToggleButton rtgbDesignation;
+        private BrironexRibbonToggleButton rtgbGuestUser;
+        private BrironexRibbonToggleButton rtgbCustomer;
+        private BrironexRibbonToggleButton rtgbVendor;
+        private BrironexRibbonToggleButton rtgbBank;
+        private BrironexRibbonToggleButton rtgbCreditCardType;
+        private BrironexRibbonToggleButton rtgbCarrier;
+        private BrironexRibbonToggleButton rtgbCoupons;
+        private BrironexRibbonToggleButton rtgbNarration;
+        private BrironexRibbonToggleButton rtgbCurrency;
+        private BrironexRibbonToggleButton rtgbPromotion;
+        private BrironexRibbonToggleButton rtgbDynamicForm;
+        private BrironexCheckedListBox cblColumns;
+        private BrironexGroupBox gbGroup;
+        private BrironexButton btnExport;
+        private BrironexButton btnImport;
         private cboParameterForm cboParameter;
         private System.Windows.Forms.SaveFileDialog dlgSave;
 
@@ -254,58 +254,58 @@ namespace Dravevo.Utilities
             #region :: Tool Panel Setting ::
             // One shared panel hosts whichever sub-screen is active. Each action clears it and
             // resizes it to fit its own content.
-            gbGroup = new SwilGroupBox(components, 5, 5, 1000, 300, "", "gb1", 0, true);
+            gbGroup = new BrironexGroupBox(components, 5, 5, 1000, 300, "", "gb1", 0, true);
             gbBase.Controls.Add(gbGroup);
             gbGroup.Visible = false;
 
             #region :: Ribbon Tab :: Export/Import Transaction
 
-            rtabExpImpTran = new SwilRibbonTab("rtabExpImpTran", "&1.Transaction");
+            rtabExpImpTran = new BrironexRibbonTab("rtabExpImpTran", "&1.Transaction");
 
-            rgbExpImpTran = new SwilRibbonGroup("rgbExpImpTran");
+            rgbExpImpTran = new BrironexRibbonGroup("rgbExpImpTran");
             rtabExpImpTran.Groups.Add(rgbExpImpTran);
-            rgbExpImpTranTally = new SwilRibbonGroup("rgbExpImpTranTally");
+            rgbExpImpTranTally = new BrironexRibbonGroup("rgbExpImpTranTally");
             rtabExpImpTran.Groups.Add(rgbExpImpTranTally);
-            rgbExpImpTranOth = new SwilRibbonGroup("rgbExpImpTranOth");
+            rgbExpImpTranOth = new BrironexRibbonGroup("rgbExpImpTranOth");
             rtabExpImpTran.Groups.Add(rgbExpImpTranOth);
-            rgbExpImpTranFormat = new SwilRibbonGroup("rgbExpImpTranFormat");
+            rgbExpImpTranFormat = new BrironexRibbonGroup("rgbExpImpTranFormat");
             rtabExpImpTran.Groups.Add(rgbExpImpTranFormat);
-            rgbExpImpTranData = new SwilRibbonGroup("rgbExpImpTranData");
+            rgbExpImpTranData = new BrironexRibbonGroup("rgbExpImpTranData");
             rtabExpImpTran.Groups.Add(rgbExpImpTranData);
 
-            rtgbExpTranForBranch = new SwilRibbonToggleButton("rtgbExpTranForBranch", "Export Transaction For Branch", "Ctrl+Shift+B", "Export Transaction For Branch(<i><u>Ctrl+Shift+B</i></u>)");
+            rtgbExpTranForBranch = new BrironexRibbonToggleButton("rtgbExpTranForBranch", "Export Transaction For Branch", "Ctrl+Shift+B", "Export Transaction For Branch(<i><u>Ctrl+Shift+B</i></u>)");
             rtgbExpTranForBranch.SmallImage = Dravevo.Properties.Resources.Ctrl_Shift_B;
             rtgbExpTranForBranch.Click += new EventHandler(rtgbExpTranForBranch_Click);
 
-            rtgbExpTran = new SwilRibbonToggleButton("rtgbExpTran", "Export Transaction", "Ctrl+Shift+E", "Export Transaction(<i><u>Ctrl+Shift+E</i></u>)");
+            rtgbExpTran = new BrironexRibbonToggleButton("rtgbExpTran", "Export Transaction", "Ctrl+Shift+E", "Export Transaction(<i><u>Ctrl+Shift+E</i></u>)");
             rtgbExpTran.SmallImage = Dravevo.Properties.Resources.Ctrl_Shift_E;
             rtgbExpTran.Click += new EventHandler(rtgbExpTran_Click);
 
-            rtgbImpTran = new SwilRibbonToggleButton("rtgbImpTran", "Import Transaction", "Ctrl+Shift+I", "Import Transaction(<i><u>Ctrl+Shift+I</i></u>)");
+            rtgbImpTran = new BrironexRibbonToggleButton("rtgbImpTran", "Import Transaction", "Ctrl+Shift+I", "Import Transaction(<i><u>Ctrl+Shift+I</i></u>)");
             rtgbImpTran.SmallImage = Dravevo.Properties.Resources.Ctrl_Shift_I;
             rtgbImpTran.Click += new EventHandler(rtgbImpTran_Click);
 
-            rtgbExpImpVoucher = new SwilRibbonToggleButton("rtgbExpImpVoucher", "Export/Import Voucher", "Ctrl+Shift+V", "Export/Import Voucher(<i><u>Ctrl+Shift+V</i></u>)");
+            rtgbExpImpVoucher = new BrironexRibbonToggleButton("rtgbExpImpVoucher", "Export/Import Voucher", "Ctrl+Shift+V", "Export/Import Voucher(<i><u>Ctrl+Shift+V</i></u>)");
             rtgbExpImpVoucher.SmallImage = Dravevo.Properties.Resources.Ctrl_Shift_V;
             rtgbExpImpVoucher.Click += new EventHandler(rtgbExpImpVoucher_Click);
 
-            rtgbExpVoucherForTally = new SwilRibbonToggleButton("rtgbExpVoucherForTally", "Export for Tally", "Ctrl+Shift+T", "Export for Tally(<i><u>Ctrl+Shift+T</i></u>)");
+            rtgbExpVoucherForTally = new BrironexRibbonToggleButton("rtgbExpVoucherForTally", "Export for Tally", "Ctrl+Shift+T", "Export for Tally(<i><u>Ctrl+Shift+T</i></u>)");
             rtgbExpVoucherForTally.SmallImage = Dravevo.Properties.Resources.Ctrl_Shift_T;
             rtgbExpVoucherForTally.Click += new EventHandler(rtgbExpVoucherForTally_Click);
 
-            rtgbExpImpFormats = new SwilRibbonToggleButton("rtgbExpImpFormats", "Export/Import Format", "Ctrl+Shift+F", "Export/Import Formats(<i><u>Ctrl+Shift+F</i></u>)");
+            rtgbExpImpFormats = new BrironexRibbonToggleButton("rtgbExpImpFormats", "Export/Import Format", "Ctrl+Shift+F", "Export/Import Formats(<i><u>Ctrl+Shift+F</i></u>)");
             rtgbExpImpFormats.SmallImage = Dravevo.Properties.Resources.Ctrl_Shift_F;
             rtgbExpImpFormats.Click += new EventHandler(rtgbExpImpFormats_Click);
 
-            rtgbExpImpAWACS = new SwilRibbonToggleButton("rtgbExpImpAWACS", "Export Data For AWACS", "Ctrl+Shift+A", "Export Data For AWACS(<i><u>Ctrl+Shift+A</i></u>)");
+            rtgbExpImpAWACS = new BrironexRibbonToggleButton("rtgbExpImpAWACS", "Export Data For AWACS", "Ctrl+Shift+A", "Export Data For AWACS(<i><u>Ctrl+Shift+A</i></u>)");
             rtgbExpImpAWACS.SmallImage = Dravevo.Properties.Resources.Ctrl_Shift_A;
             rtgbExpImpAWACS.Click += new EventHandler(rtgbExpImpAWACS_Click);
 
-            rtgbCrossData = new SwilRibbonToggleButton("rtgbCrossData", "Import Cross Data", "Ctrl+Shift+C", "Import Cross Data(<i><u>Ctrl+Shift+C</i></u>)");
+            rtgbCrossData = new BrironexRibbonToggleButton("rtgbCrossData", "Import Cross Data", "Ctrl+Shift+C", "Import Cross Data(<i><u>Ctrl+Shift+C</i></u>)");
             rtgbCrossData.SmallImage = Dravevo.Properties.Resources.Ctrl_Shift_C_20_;
             rtgbCrossData.Click += new EventHandler(rtgbCrossData_Click);
 
-            rtgbVeltavanData = new SwilRibbonToggleButton("rtgbVeltavanData", "Import Veltavan Data", "Ctrl+Shift+U", "Import Veltavan Data(<i><u>Ctrl+Shift+U</i></u>)");
+            rtgbVeltavanData = new BrironexRibbonToggleButton("rtgbVeltavanData", "Import Veltavan Data", "Ctrl+Shift+U", "Import Veltavan Data(<i><u>Ctrl+Shift+U</i></u>)");
             rtgbVeltavanData.SmallImage = Dravevo.Properties.Resources.Ctrl_Shift_U;
             rtgbVeltavanData.Click += new EventHandler(rtgbVeltavanData_Click);
 
@@ -323,36 +323,36 @@ namespace Dravevo.Utilities
 
             #region :: Ribbon Tab :: Export/Import Inventory
 
-            rtabInventory = new SwilRibbonTab("rtabInventory", "&2.Inventory");
+            rtabInventory = new BrironexRibbonTab("rtabInventory", "&2.Inventory");
 
-            rgbExpImpInventory = new SwilRibbonGroup("rtabInventory");
+            rgbExpImpInventory = new BrironexRibbonGroup("rtabInventory");
             rtabInventory.Groups.Add(rgbExpImpInventory);
 
-            rtgbProduct = new SwilRibbonToggleButton("rtgbProduct", "Product", "Ctrl+P", "Product(<i><u>Ctrl+P</i></u>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
+            rtgbProduct = new BrironexRibbonToggleButton("rtgbProduct", "Product", "Ctrl+P", "Product(<i><u>Ctrl+P</i></u>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
             rtgbProduct.SmallImage = Dravevo.Properties.Resources.ProductFilter;
             rtgbProduct.Click += new EventHandler(rtgbProduct_Click);
 
-            rtgbProductCategory = new SwilRibbonToggleButton("rtgbProductCategory", "Product Category", "Ctrl+R", "Product Category(<i><u>Ctrl+R</i></u>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
+            rtgbProductCategory = new BrironexRibbonToggleButton("rtgbProductCategory", "Product Category", "Ctrl+R", "Product Category(<i><u>Ctrl+R</i></u>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
             rtgbProductCategory.SmallImage = Dravevo.Properties.Resources.ReceiptEntry;
             rtgbProductCategory.Click += new EventHandler(rtgbProductCategory_Click);
 
-            rtgbTaxCategory = new SwilRibbonToggleButton("rtgbTaxCategory", "Tax Category", "Ctrl+T", "Tax Category(<i><u>Ctrl+T</i></u>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
+            rtgbTaxCategory = new BrironexRibbonToggleButton("rtgbTaxCategory", "Tax Category", "Ctrl+T", "Tax Category(<i><u>Ctrl+T</i></u>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
             rtgbTaxCategory.SmallImage = Dravevo.Properties.Resources.TaxDetails;
             rtgbTaxCategory.Click += new EventHandler(rtgbTaxCategory_Click);
 
-            rtgbMktGroup = new SwilRibbonToggleButton("rtgbMktGroup", "Marketing Group", "Ctrl+M", "Mkt/Mfg Group(<i><u>Ctrl+M</i></u>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
+            rtgbMktGroup = new BrironexRibbonToggleButton("rtgbMktGroup", "Marketing Group", "Ctrl+M", "Mkt/Mfg Group(<i><u>Ctrl+M</i></u>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
             rtgbMktGroup.SmallImage = Dravevo.Properties.Resources.ChangeParameters;
             rtgbMktGroup.Click += new EventHandler(rtgbMktGroup_Click);
 
-            rtgbAttribute = new SwilRibbonToggleButton("rtgbAttribute", "Attribute", "Ctrl+B", "Attribute(<i><u>Ctrl+B</i></u>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
+            rtgbAttribute = new BrironexRibbonToggleButton("rtgbAttribute", "Attribute", "Ctrl+B", "Attribute(<i><u>Ctrl+B</i></u>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
             rtgbAttribute.SmallImage = Dravevo.Properties.Resources.Ctrl_B;
             rtgbAttribute.Click += new EventHandler(rtgbAttribute_Click);
 
-            rtgbColor = new SwilRibbonToggleButton("rtgbColor", "Color", "Ctrl+O", "Color(<i><u>Ctrl+O</i></u>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
+            rtgbColor = new BrironexRibbonToggleButton("rtgbColor", "Color", "Ctrl+O", "Color(<i><u>Ctrl+O</i></u>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
             rtgbColor.SmallImage = Dravevo.Properties.Resources.ClearOrder;
             rtgbColor.Click += new EventHandler(rtgbColor_Click);
 
-            rtgbStockLocation = new SwilRibbonToggleButton("rtgbStockLocation", "Stock Location", "Ctrl+S", "Stock Location(<i><u>Ctrl+S</i></u>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
+            rtgbStockLocation = new BrironexRibbonToggleButton("rtgbStockLocation", "Stock Location", "Ctrl+S", "Stock Location(<i><u>Ctrl+S</i></u>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
             rtgbStockLocation.SmallImage = Dravevo.Properties.Resources.Ctrl_S;
             rtgbStockLocation.Click += new EventHandler(rtgbStockLocation_Click);
 
@@ -366,37 +366,37 @@ namespace Dravevo.Utilities
             #endregion
 
             #region :: Ribbon Tab :: Export/Import Locations
-            rtabLocations = new SwilRibbonTab("rtabLocations", "&3.Locations");
+            rtabLocations = new BrironexRibbonTab("rtabLocations", "&3.Locations");
 
-            rgbExpImpLocation = new SwilRibbonGroup("rgbExpImpLocation");
+            rgbExpImpLocation = new BrironexRibbonGroup("rgbExpImpLocation");
             rtabLocations.Groups.Add(rgbExpImpLocation);
 
             // Region
-            rtgbRegion = new SwilRibbonToggleButton("rtgbRegion", "Region", "Alt+R", "Region(<i><u>Alt+R</i></u>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
+            rtgbRegion = new BrironexRibbonToggleButton("rtgbRegion", "Region", "Alt+R", "Region(<i><u>Alt+R</i></u>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
             rtgbRegion.SmallImage = Dravevo.Properties.Resources.Draft4;
             rtgbRegion.Click += new EventHandler(rtgbRegion_Click);
             // Area
-            rtgbArea = new SwilRibbonToggleButton("rtgbArea", "Area", "Alt+A", "Area(<i><u>Alt+A</i></u>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
+            rtgbArea = new BrironexRibbonToggleButton("rtgbArea", "Area", "Alt+A", "Area(<i><u>Alt+A</i></u>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
             rtgbArea.SmallImage = Dravevo.Properties.Resources.CancelChanges;
             rtgbArea.Click += new EventHandler(rtgbArea_Click);
             // Station
-            rtgbStation = new SwilRibbonToggleButton("rtgbStation", "Station", "Alt+T", "Station(<i><u>Alt+T</i></u>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
+            rtgbStation = new BrironexRibbonToggleButton("rtgbStation", "Station", "Alt+T", "Station(<i><u>Alt+T</i></u>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
             rtgbStation.SmallImage = Dravevo.Properties.Resources.Export;
             rtgbStation.Click += new EventHandler(rtgbStation_Click);
             // Locality
-            rtgbLocality = new SwilRibbonToggleButton("rtgbLocality", "Locality", "Alt+L", "Locality(<i><u>Alt+L</i></u>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
+            rtgbLocality = new BrironexRibbonToggleButton("rtgbLocality", "Locality", "Alt+L", "Locality(<i><u>Alt+L</i></u>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
             rtgbLocality.SmallImage = Dravevo.Properties.Resources.SaveLayout;
             rtgbLocality.Click += new EventHandler(rtgbLocality_Click);
             // District
-            rtgbDistrict = new SwilRibbonToggleButton("rtgbDistrict", "District", "Alt+D", "District(<i><u>Alt+D</i></u>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
+            rtgbDistrict = new BrironexRibbonToggleButton("rtgbDistrict", "District", "Alt+D", "District(<i><u>Alt+D</i></u>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
             rtgbDistrict.SmallImage = Dravevo.Properties.Resources.Delete2;
             rtgbDistrict.Click += new EventHandler(rtgbDistrict_Click);
             // State
-            rtgbState = new SwilRibbonToggleButton("rtgbState", "State", "Alt+S", "State(<i><u>Alt+S</i></u>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
+            rtgbState = new BrironexRibbonToggleButton("rtgbState", "State", "Alt+S", "State(<i><u>Alt+S</i></u>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
             rtgbState.SmallImage = Dravevo.Properties.Resources.Save1;
             rtgbState.Click += new EventHandler(rtgbState_Click);
             // Country
-            rtgbCountry = new SwilRibbonToggleButton("rtgbCountry", "Country", "Alt+C", "Country(<i><u>Alt+C</i></u>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
+            rtgbCountry = new BrironexRibbonToggleButton("rtgbCountry", "Country", "Alt+C", "Country(<i><u>Alt+C</i></u>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
             rtgbCountry.SmallImage = Dravevo.Properties.Resources.CancelEntry;
             rtgbCountry.Click += new EventHandler(rtgbCountry_Click);
 
@@ -410,18 +410,18 @@ namespace Dravevo.Utilities
             #endregion
 
             #region :: Ribbon Tab :: Export/Import Accounts
-            rtabAccounts = new SwilRibbonTab("rtabAccounts", "&4.Accounts");
+            rtabAccounts = new BrironexRibbonTab("rtabAccounts", "&4.Accounts");
 
-            rgbExpImpAccounts = new SwilRibbonGroup("rgbExpImpAccounts");
+            rgbExpImpAccounts = new BrironexRibbonGroup("rgbExpImpAccounts");
             rtabAccounts.Groups.Add(rgbExpImpAccounts);
 
             //Ledger Group
-            rtgbLedgerGroup = new SwilRibbonToggleButton("rtgbLedgerGroup", "Ledger Group", "Alt+G", "Ledger Group(<i><u>Alt+G</i></u>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
+            rtgbLedgerGroup = new BrironexRibbonToggleButton("rtgbLedgerGroup", "Ledger Group", "Alt+G", "Ledger Group(<i><u>Alt+G</i></u>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
             rtgbLedgerGroup.SmallImage = Dravevo.Properties.Resources.SetGridLayout;
             rtgbLedgerGroup.Click += new EventHandler(rtgbLedgerGroup_Click);
 
             //Ledger Account
-            rtgbLedgerAccount = new SwilRibbonToggleButton("rtgbLedgerAccount", "Ledger Account", "Alt+O", "Ledger Account(<i><u>Alt+O</i></u>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
+            rtgbLedgerAccount = new BrironexRibbonToggleButton("rtgbLedgerAccount", "Ledger Account", "Alt+O", "Ledger Account(<i><u>Alt+O</i></u>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
             rtgbLedgerAccount.SmallImage = Dravevo.Properties.Resources.PrintOptions;
             rtgbLedgerAccount.Click += new EventHandler(rtgbLedgerAccount_Click);
 
@@ -430,33 +430,33 @@ namespace Dravevo.Utilities
             #endregion
 
             #region :: Ribbon Tab :: Export/Import Resources
-            rtabResources = new SwilRibbonTab("rtabResources", "&5.Resources");
+            rtabResources = new BrironexRibbonTab("rtabResources", "&5.Resources");
 
-            rgbExpImpResources = new SwilRibbonGroup("rgbExpImpResources");
+            rgbExpImpResources = new BrironexRibbonGroup("rgbExpImpResources");
             rtabResources.Groups.Add(rgbExpImpResources);
 
             //Employee
-            rtgbEmployee = new SwilRibbonToggleButton("rtgbEmployee", "Employee", "Ctrl+E", "Employee(<i><u>Ctrl+E</i></u>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
+            rtgbEmployee = new BrironexRibbonToggleButton("rtgbEmployee", "Employee", "Ctrl+E", "Employee(<i><u>Ctrl+E</i></u>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
             rtgbEmployee.SmallImage = Dravevo.Properties.Resources.ShippingDetails;
             rtgbEmployee.Click += new EventHandler(rtgbEmployee_Click);
 
             //Department
-            rtgbDepartment = new SwilRibbonToggleButton("rtgbDepartment", "Department", "Ctrl+D", "Department(<i><u>Ctrl+D</i></u>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
+            rtgbDepartment = new BrironexRibbonToggleButton("rtgbDepartment", "Department", "Ctrl+D", "Department(<i><u>Ctrl+D</i></u>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
             rtgbDepartment.SmallImage = Dravevo.Properties.Resources.CollectExpiredData;
             rtgbDepartment.Click += new EventHandler(rtgbDepartment_Click);
 
             //Qualification
-            rtgbQualification = new SwilRibbonToggleButton("rtgbQualification", "Qualification", "Ctrl+Q", "Qualification(<i><u>Ctrl+Q</i></u>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
+            rtgbQualification = new BrironexRibbonToggleButton("rtgbQualification", "Qualification", "Ctrl+Q", "Qualification(<i><u>Ctrl+Q</i></u>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
             rtgbQualification.SmallImage = Dravevo.Properties.Resources.GetPurchaseList;
             rtgbQualification.Click += new EventHandler(rtgbQualification_Click);
 
             //Designation
-            rtgbDesignation = new SwilRibbonToggleButton("rtgbDesignation", "Designation", "Ctrl+I", "Designation(<i><u>Ctrl+I</i></u>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
+            rtgbDesignation = new BrironexRibbonToggleButton("rtgbDesignation", "Designation", "Ctrl+I", "Designation(<i><u>Ctrl+I</i></u>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
             rtgbDesignation.SmallImage = Dravevo.Properties.Resources.ITC;
             rtgbDesignation.Click += new EventHandler(rtgbDesignation_Click);
 
             //Guest User
-            rtgbGuestUser = new SwilRibbonToggleButton("rtgbGuestUser", "Guest User", "Ctrl+G", "Guest User(<i><u>Ctrl+G</i></u>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
+            rtgbGuestUser = new BrironexRibbonToggleButton("rtgbGuestUser", "Guest User", "Ctrl+G", "Guest User(<i><u>Ctrl+G</i></u>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
             rtgbGuestUser.SmallImage = Dravevo.Properties.Resources.PromotionDetails;
             rtgbGuestUser.Click += new EventHandler(rtgbGuestUser_Click);
 
@@ -469,59 +469,59 @@ namespace Dravevo.Utilities
 
             #region :: Ribbon Tab :: Export/Import Others
 
-            rtabOthers = new SwilRibbonTab("rtabOthers", "&6.Others");
+            rtabOthers = new BrironexRibbonTab("rtabOthers", "&6.Others");
 
-            rgbOthers = new SwilRibbonGroup("rgbOthers");
+            rgbOthers = new BrironexRibbonGroup("rgbOthers");
             rtabOthers.Groups.Add(rgbOthers);
-            rgbDynamicForm = new SwilRibbonGroup("rgbDynamicForm");
+            rgbDynamicForm = new BrironexRibbonGroup("rgbDynamicForm");
             rtabOthers.Groups.Add(rgbDynamicForm);
 
             //Customers
-            rtgbCustomer = new SwilRibbonToggleButton("rtgbCustomer", "Customer", "Ctrl+Alt+C", "Customer(<i><u>Ctrl+Alt+C</i></u>)");
+            rtgbCustomer = new BrironexRibbonToggleButton("rtgbCustomer", "Customer", "Ctrl+Alt+C", "Customer(<i><u>Ctrl+Alt+C</i></u>)");
             rtgbCustomer.SmallImage = Dravevo.Properties.Resources.Ctrl_Alt_C_16_;
             rtgbCustomer.Click += new EventHandler(rtgbCustomer_Click);
 
             //Vendors
-            rtgbVendor = new SwilRibbonToggleButton("rtgbVendor", "Vendor", "Ctrl+Alt+V", "Vendor(<i><u>Ctrl+Alt+V</i></u>)");
+            rtgbVendor = new BrironexRibbonToggleButton("rtgbVendor", "Vendor", "Ctrl+Alt+V", "Vendor(<i><u>Ctrl+Alt+V</i></u>)");
             rtgbVendor.SmallImage = Dravevo.Properties.Resources.Ctrl_Alt_V_16_;
             rtgbVendor.Click += new EventHandler(rtgbVendor_Click);
 
             //Bank
-            rtgbBank = new SwilRibbonToggleButton("rtgbBank", "Bank", "Ctrl+Alt+B", "Bank(<i><u>Ctrl+Alt+B</i></u>)");
+            rtgbBank = new BrironexRibbonToggleButton("rtgbBank", "Bank", "Ctrl+Alt+B", "Bank(<i><u>Ctrl+Alt+B</i></u>)");
             rtgbBank.SmallImage = Dravevo.Properties.Resources.Ctrl_Alt_B_16_;
             rtgbBank.Click += new EventHandler(rtgbBank_Click);
             //Crd Card Type
-            rtgbCreditCardType = new SwilRibbonToggleButton("rtgbCreditCardType", "Credit Card Type", "Ctrl+Alt+T", "Credit Card Type(<i><u>Ctrl+Alt+T</i></u>)");
+            rtgbCreditCardType = new BrironexRibbonToggleButton("rtgbCreditCardType", "Credit Card Type", "Ctrl+Alt+T", "Credit Card Type(<i><u>Ctrl+Alt+T</i></u>)");
             rtgbCreditCardType.SmallImage = Dravevo.Properties.Resources.Ctrl_Alt_T_16_;
             rtgbCreditCardType.Click += new EventHandler(rtgbCreditCardType_Click);
 
             //Carrier
-            rtgbCarrier = new SwilRibbonToggleButton("rtgbCarrier", "Carrier", "Ctrl+Alt+R", "Carrier(<i><u>Ctrl+Alt+R</i></u>)");
+            rtgbCarrier = new BrironexRibbonToggleButton("rtgbCarrier", "Carrier", "Ctrl+Alt+R", "Carrier(<i><u>Ctrl+Alt+R</i></u>)");
             rtgbCarrier.SmallImage = Dravevo.Properties.Resources.Ctrl_Alt_R_16_;
             rtgbCarrier.Click += new EventHandler(rtgbCarrier_Click);
 
             //Coupons
-            rtgbCoupons = new SwilRibbonToggleButton("rtgbCoupons", "Coupons", "Ctrl+Alt+O", "Coupons(<i><u>Ctrl+Alt+O</i></u>)");
+            rtgbCoupons = new BrironexRibbonToggleButton("rtgbCoupons", "Coupons", "Ctrl+Alt+O", "Coupons(<i><u>Ctrl+Alt+O</i></u>)");
             rtgbCoupons.SmallImage = Dravevo.Properties.Resources.Ctrl_Alt_O_16_;
             rtgbCoupons.Click += new EventHandler(rtgbCoupons_Click);
 
             //Narration
-            rtgbNarration = new SwilRibbonToggleButton("rtgbNarration", "Narration", "Ctrl+Alt+N", "Narration(<i><u>Ctrl+Alt+N</i></u>)");
+            rtgbNarration = new BrironexRibbonToggleButton("rtgbNarration", "Narration", "Ctrl+Alt+N", "Narration(<i><u>Ctrl+Alt+N</i></u>)");
             rtgbNarration.SmallImage = Dravevo.Properties.Resources.Ctrl_Alt_N_16_;
             rtgbNarration.Click += new EventHandler(rtgbNarration_Click);
 
             //Currency
-            rtgbCurrency = new SwilRibbonToggleButton("rtgbCurrency", "Currency", "Ctrl+Alt+U", "Currency(<i><u>Ctrl+Alt+U</i></u>)");
+            rtgbCurrency = new BrironexRibbonToggleButton("rtgbCurrency", "Currency", "Ctrl+Alt+U", "Currency(<i><u>Ctrl+Alt+U</i></u>)");
             rtgbCurrency.SmallImage = Dravevo.Properties.Resources.Ctrl_Alt_U_16_;
             rtgbCurrency.Click += new EventHandler(rtgbCurrency_Click);
 
             //Promotion
-            rtgbPromotion = new SwilRibbonToggleButton("rtgbPromotion", "Promotion", "Ctrl+Alt+P", "Promotion(<i><u>Ctrl+Alt+P</i></u>)");
+            rtgbPromotion = new BrironexRibbonToggleButton("rtgbPromotion", "Promotion", "Ctrl+Alt+P", "Promotion(<i><u>Ctrl+Alt+P</i></u>)");
             rtgbPromotion.SmallImage = Dravevo.Properties.Resources.Ctrl_Alt_P_16_;
             rtgbPromotion.Click += new EventHandler(rtgbPromotion_Click);
 
             //DynamicForm
-            rtgbDynamicForm = new SwilRibbonToggleButton("rtgbDynamicForm", "User Define Form", "Ctrl+Alt+D", "DynamicForm(<i><u>Ctrl+Alt+D</i></u>)");
+            rtgbDynamicForm = new BrironexRibbonToggleButton("rtgbDynamicForm", "User Define Form", "Ctrl+Alt+D", "DynamicForm(<i><u>Ctrl+Alt+D</i></u>)");
             rtgbDynamicForm.SmallImage = Dravevo.Properties.Resources.Ctrl_Alt_D_16_;
             rtgbDynamicForm.Click += new EventHandler(rtgbDynamicForm_Click);
 
@@ -563,7 +563,7 @@ namespace Dravevo.Utilities
         void ExportImportMasterControls()
         {
             this.gbGroup.Controls.Clear();
-            this.cblColumns = new SwilCheckedListBox(components);
+            this.cblColumns = new BrironexCheckedListBox(components);
             this.cblColumns.CheckOnClick = true;
             // The list stays disabled, so which columns export is decided by GetColumns and
             // btnExport_Click, not by the user.
@@ -575,11 +575,11 @@ namespace Dravevo.Utilities
             this.cblColumns.TabStop = false;
             gbGroup.Controls.Add(this.cblColumns);
 
-            this.btnExport = new SwilButton(components, 65, 380, 76, 30, 2, true, "Export", "btnExport");
+            this.btnExport = new BrironexButton(components, 65, 380, 76, 30, 2, true, "Export", "btnExport");
             this.btnExport.Click += new EventHandler(btnExport_Click);
             gbGroup.Controls.Add(this.btnExport);
 
-            this.btnImport = new SwilButton(components, 165, 380, 76, 30, 3, true, "Import", "btnImport");
+            this.btnImport = new BrironexButton(components, 165, 380, 76, 30, 3, true, "Import", "btnImport");
             this.btnImport.Click += new EventHandler(btnImport_Click);
             gbGroup.Controls.Add(this.btnImport);
 
@@ -800,7 +800,7 @@ namespace Dravevo.Utilities
         /// Order matters here. The controls must exist before cblColumns is cleared, and
         /// selectedItem must be set before GetColumns reads the arrays with it.
         /// </summary>
-        void SetCommonForExpImpMaster(SwilRibbonToggleButton btn, long Item)
+        void SetCommonForExpImpMaster(BrironexRibbonToggleButton btn, long Item)
         {
             ExportImportMasterControls();
             ToggleButtonPressed();
@@ -1202,47 +1202,47 @@ namespace Dravevo.Utilities
         /// </summary>
         private void ToggleButtonPressed()
         {
-            foreach (SwilRibbonToggleButton btn in rgbExpImpTran.Items)
+            foreach (BrironexRibbonToggleButton btn in rgbExpImpTran.Items)
             {
                 btn.Pressed = false;
             }
-            foreach (SwilRibbonToggleButton btn in rgbExpImpInventory.Items)
+            foreach (BrironexRibbonToggleButton btn in rgbExpImpInventory.Items)
             {
                 btn.Pressed = false;
             }
-            foreach (SwilRibbonToggleButton btn in rgbExpImpAccounts.Items)
+            foreach (BrironexRibbonToggleButton btn in rgbExpImpAccounts.Items)
             {
                 btn.Pressed = false;
             }
-            foreach (SwilRibbonToggleButton btn in rgbExpImpLocation.Items)
+            foreach (BrironexRibbonToggleButton btn in rgbExpImpLocation.Items)
             {
                 btn.Pressed = false;
             }
-            foreach (SwilRibbonToggleButton btn in rgbExpImpResources.Items)
+            foreach (BrironexRibbonToggleButton btn in rgbExpImpResources.Items)
             {
                 btn.Pressed = false;
             }
-            foreach (SwilRibbonToggleButton btn in rgbOthers.Items)
+            foreach (BrironexRibbonToggleButton btn in rgbOthers.Items)
             {
                 btn.Pressed = false;
             }
-            foreach (SwilRibbonToggleButton btn in rgbDynamicForm.Items)
+            foreach (BrironexRibbonToggleButton btn in rgbDynamicForm.Items)
             {
                 btn.Pressed = false;
             }
-            foreach (SwilRibbonToggleButton btn in rgbExpImpTranTally.Items)
+            foreach (BrironexRibbonToggleButton btn in rgbExpImpTranTally.Items)
             {
                 btn.Pressed = false;
             }
-            foreach (SwilRibbonToggleButton btn in rgbExpImpTranFormat.Items)
+            foreach (BrironexRibbonToggleButton btn in rgbExpImpTranFormat.Items)
             {
                 btn.Pressed = false;
             }
-            foreach (SwilRibbonToggleButton btn in rgbExpImpTranData.Items)
+            foreach (BrironexRibbonToggleButton btn in rgbExpImpTranData.Items)
             {
                 btn.Pressed = false;
             }
-            foreach (SwilRibbonToggleButton btn in rgbExpImpTranOth.Items)
+            foreach (BrironexRibbonToggleButton btn in rgbExpImpTranOth.Items)
             {
                 btn.Pressed = false;
             }
@@ -1824,8 +1824,8 @@ namespace Dravevo.Utilities
 
             ds = objGeneral.wsGetAll(getAllProcName[selectedItem], tableName[selectedItem]);
 
-            SwilDataSet TempData = new SwilDataSet();
-            SwilDataTable myTempTable = new SwilDataTable();
+            BrironexDataSet TempData = new BrironexDataSet();
+            BrironexDataTable myTempTable = new BrironexDataTable();
             // The first two columns (ID and name) are always included, so the file can be imported
             // back.
             cblColumns.SetItemChecked(0, true);
@@ -2485,7 +2485,7 @@ namespace Dravevo.Utilities
         /// </summary>
         public override void BaseInformation()
         {
-            ZenroLor.SwilDynamicHelp hlp = new ZenroLor.SwilDynamicHelp();
+            ZenroLor.BrironexDynamicHelp hlp = new ZenroLor.BrironexDynamicHelp();
             // The help file name is the window title with spaces and slashes removed, so
             // "Export/Import" gives "ExportImport.htm".
             hlp.HelpSource = SystemClass.General.gblstrExecutableDir + @"\NetHelp\Documents\" + this.Text.Replace(" ", "").Replace("/", "") + ".htm";
@@ -2512,7 +2512,7 @@ namespace Dravevo.Utilities
         /// The panel must be rebuilt before the toggle is pressed. btnExport/btnImport branch on
         /// rtgbDynamicForm.Pressed.
         /// </summary>
-        void SetDynamicFormExportImport(SwilRibbonToggleButton btn)
+        void SetDynamicFormExportImport(BrironexRibbonToggleButton btn)
         {
             ExpImpDynamicFormCtrl();
             ToggleButtonPressed();
@@ -2522,7 +2522,7 @@ namespace Dravevo.Utilities
         {
             this.gbGroup.Controls.Clear();
 
-            SwilLabel lblForm = new SwilLabel(components, 12, 14, 56, 20, "Form", "lblForm");
+            BrironexLabel lblForm = new BrironexLabel(components, 12, 14, 56, 20, "Form", "lblForm");
             this.gbGroup.Controls.Add(lblForm);
 
             cboParameter = new cboParameterForm(77, 11, 250, 20, "Forms", 1, true);
@@ -2533,11 +2533,11 @@ namespace Dravevo.Utilities
             cboParameter.SelectedIndex = -1;
 
 
-            this.btnExport = new SwilButton(components, 65, 45, 76, 30, 2, true, "Export", "btnExport");
+            this.btnExport = new BrironexButton(components, 65, 45, 76, 30, 2, true, "Export", "btnExport");
             this.btnExport.Click += new EventHandler(btnExport_Click);
             this.gbGroup.Controls.Add(this.btnExport);
 
-            this.btnImport = new SwilButton(components, 165, 45, 76, 30, 3, true, "Import", "btnImport");
+            this.btnImport = new BrironexButton(components, 165, 45, 76, 30, 3, true, "Import", "btnImport");
             this.btnImport.Click += new EventHandler(btnImport_Click);
             this.gbGroup.Controls.Add(this.btnImport);
             this.gbGroup.Size = new System.Drawing.Size(330, 95);

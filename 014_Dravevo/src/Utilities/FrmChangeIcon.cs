@@ -242,7 +242,7 @@ namespace Dravevo.Utilities
             ((Grid)TransactionBtn.Content).Children.Add(TextBlock);
 
             // The name carries the chosen index, e.g. icon 5 gives "___5".
-            TransactionBtn.Name = "___" + GeneralClass.BrironexConvert.ToString(i);
+            TransactionBtn.Name = "___" + GeneralClass.SwilConvert.ToString(i);
             
             this.Close();
         }

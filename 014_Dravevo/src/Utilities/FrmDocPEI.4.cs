@@ -23,14 +23,14 @@ namespace Dravevo.Utilities
             try
             {
                 dsPurchase dsPur   = objWsPurCrNote.dsInvoice;
-                this.VendorPostingID  = BrironexConvert.ToInt64(this.cboVendor.Columns["FKPostingID"].Value);
+                this.VendorPostingID  = SwilConvert.ToInt64(this.cboVendor.Columns["FKPostingID"].Value);
                 dsInvoiceList returnList = new dsInvoiceList();
                 // Earlier returns are fetched once per import, for the selected vendor, and only
                 // when the target is not a purchase return; for PRTN the list stays empty, so no
                 // return lookup can match.
                 if (this.TranAlias  != "PRTN")
                 {
-                    objWsPurCrNote.wsGetReturn(returnList, BrironexConvert.ToInt64(this.cboVendor.SelectedValue), false);
+                    objWsPurCrNote.wsGetReturn(returnList, SwilConvert.ToInt64(this.cboVendor.SelectedValue), false);
                 }
                 IEnumerator enumerator = this.dsExport.Tables["Transaction"].Rows.GetEnumerator();
                 try
@@ -42,16 +42,16 @@ namespace Dravevo.Utilities
                         // each row, including unchecked ones, to stop lines from one document
                         // carrying into the next.
                         dsPur.Clear();
-                        if (BrironexConvert.ToBoolean(tranRow["CheckIt"]))
+                        if (SwilConvert.ToBoolean(tranRow["CheckIt"]))
                         {
                             this.Remark  = "";
                             DataRow headRow = dsPur.Tables[0].NewRow();
                             headRow["PKInvID"] = 0L;
-                            headRow["FKSeriesID"] = BrironexConvert.ToInt64(this.cboSeries.SelectedValue);
+                            headRow["FKSeriesID"] = SwilConvert.ToInt64(this.cboSeries.SelectedValue);
                             // Loads series settings into the service before the detail rows are
                             // filled, because product details and the header's location columns
                             // read later are set from them.
-                            objWsPurCrNote.wsGetSetSeriesInfo(BrironexConvert.ToInt64(this.cboSeries.SelectedValue));
+                            objWsPurCrNote.wsGetSetSeriesInfo(SwilConvert.ToInt64(this.cboSeries.SelectedValue));
                             // When keeping the same numbering, the exported entry number and date
                             // are reused; otherwise entry number 0 is sent and the chosen date
                             // gets the current time of day, e.g. date 10 Mar with now 14:05 gives
@@ -64,7 +64,7 @@ namespace Dravevo.Utilities
                             else
                             {
                                 headRow["EntryNo"] = 0;
-                                headRow["EntryDate"] = BrironexConvert.ToDateTime(this.dtpDate.Value) + DateTime.Now.TimeOfDay;
+                                headRow["EntryDate"] = SwilConvert.ToDateTime(this.dtpDate.Value) + DateTime.Now.TimeOfDay;
                             }
                             headRow["FKPartyID"] = this.cboVendor.SelectedValue;
                             headRow["Party"] = this.cboVendor.Text;
@@ -100,7 +100,7 @@ namespace Dravevo.Utilities
                                 headRow["CreditCardDate"] = tranRow["CreditCardDate"];
                                 headRow["FKBankCreditCardID"] = tranRow["BankCreditCardID"];
                             }
-                            headRow["CashDisc"] = BrironexConvert.ToDecimal(tranRow["CashDiscAmt"]);
+                            headRow["CashDisc"] = SwilConvert.ToDecimal(tranRow["CashDiscAmt"]);
                             headRow["ICAmt"] = tranRow["ICAmt"];
                             headRow["ExciseAmt"] = tranRow["ExciseAmt"];
                             headRow["GrossAmt"] = tranRow["GrossAmt"];
@@ -111,7 +111,7 @@ namespace Dravevo.Utilities
                             {
                                 headRow["AdjAmt"] = tranRow["AdjAmt"];
                             }
-                            headRow["PostInAc"] = BrironexConvert.ToBoolean(this.cboSeries.Columns["PostInAc"].Value);
+                            headRow["PostInAc"] = SwilConvert.ToBoolean(this.cboSeries.Columns["PostInAc"].Value);
                             if (headRow.Table.Columns.Contains("FKAccountID"))
                             {
                                 headRow["FKAccountID"] = this.VendorPostingID ;
@@ -131,20 +131,20 @@ namespace Dravevo.Utilities
                             dsPur.Tables["Transaction"].Rows.Add(headRow);
                             // Detail rows belong to a header by both export ID and series ID; a
                             // detail with a null series is matched as series 0.
-                            DataRow[]   detailRows = this.dsExport.Tables["Detail"].Select("ID = " + BrironexConvert.ToInt64(tranRow["ID"]) + "And Isnull(FKSeriesID,0) =" + BrironexConvert.ToInt64(tranRow["SeriesID"]));
+                            DataRow[]   detailRows = this.dsExport.Tables["Detail"].Select("ID = " + SwilConvert.ToInt64(tranRow["ID"]) + "And Isnull(FKSeriesID,0) =" + SwilConvert.ToInt64(tranRow["SeriesID"]));
                             foreach (DataRow detailRow in detailRows)
                             {
                                 // Maps the exported product to a local product by ID and alias; a
                                 // result of 0 means no match, and the line is only named in the
                                 // remark, never added.
-                                detailRow["FKProdID"] = this.SetID("Product", BrironexConvert.ToInt64(detailRow["FKProdID"]), BrironexConvert.ToString(detailRow["Alias"]));
-                                if (BrironexConvert.ToInt64(detailRow["FKProdID"]) == 0)
+                                detailRow["FKProdID"] = this.SetID("Product", SwilConvert.ToInt64(detailRow["FKProdID"]), SwilConvert.ToString(detailRow["Alias"]));
+                                if (SwilConvert.ToInt64(detailRow["FKProdID"]) == 0)
                                 {
                                     if (this.Remark.Length == 0)
                                     {
                                         this.Remark = "Product Not Imported:";
                                     }
-                                    this.Remark = this.Remark + BrironexConvert.ToString(detailRow["NameToDisplay"]) + "\r\n";
+                                    this.Remark = this.Remark + SwilConvert.ToString(detailRow["NameToDisplay"]) + "\r\n";
                                 }
                                 else
                                 {
@@ -160,7 +160,7 @@ namespace Dravevo.Utilities
                                     objWsPurCrNote.wsGetInvoice(invoiceList, null, 0L, "");
                                     // Quotes in the reference number are doubled so the text stays
                                     // a valid DataTable filter literal.
-                                    DataRow[] invoiceRows = invoiceList.Tables[0].Select(string.Concat(new object[] { "SrNo=", BrironexConvert.ToInt64(detailRow["InvSrNo"]), "And VendorInvNo='", detailRow["RefInvoiceNo"].ToString().Replace("'", "''"), "' And  FKProdID=", BrironexConvert.ToInt64(detailRow["FKProdID"]) }));
+                                    DataRow[] invoiceRows = invoiceList.Tables[0].Select(string.Concat(new object[] { "SrNo=", SwilConvert.ToInt64(detailRow["InvSrNo"]), "And VendorInvNo='", detailRow["RefInvoiceNo"].ToString().Replace("'", "''"), "' And  FKProdID=", SwilConvert.ToInt64(detailRow["FKProdID"]) }));
                                     if (invoiceRows.Length > 0)
                                     {
                                         detail["FKInvoiceID"] = invoiceRows[0]["ID"];
@@ -179,7 +179,7 @@ namespace Dravevo.Utilities
                                     {
                                         // Return links follow the same rule as invoice links,
                                         // matching serial number, return number and product.
-                                        DataRow[] returnRows = returnList.Tables[0].Select("SrNo=" + BrironexConvert.ToInt64(detailRow["ReturnSrNo"]) + "And  ReturnNo ='" + detailRow["RefReturnNo"].ToString().Replace("'", "''") + "' And  FKProdID=" + BrironexConvert.ToInt64(detailRow["FKProdID"]));
+                                        DataRow[] returnRows = returnList.Tables[0].Select("SrNo=" + SwilConvert.ToInt64(detailRow["ReturnSrNo"]) + "And  ReturnNo ='" + detailRow["RefReturnNo"].ToString().Replace("'", "''") + "' And  FKProdID=" + SwilConvert.ToInt64(detailRow["FKProdID"]));
                                         if (returnRows.Length > 0)
                                         {
                                             detail["FKChallanID"] = returnRows[0]["ID"];
@@ -217,11 +217,11 @@ namespace Dravevo.Utilities
                                     // when the product applies expiry and the import date is on or
                                     // after its expiry date, and Saleable in every other case,
                                     // including a blank expiry date.
-                                    if (BrironexConvert.ToInt64(detailRow["ReturnTypeID"]) != 0L)
+                                    if (SwilConvert.ToInt64(detailRow["ReturnTypeID"]) != 0L)
                                     {
                                         detail["ReturnTypeID"] = detailRow["ReturnTypeID"];
                                     }
-                                    else if (((detail.Table.Columns.Contains("IsExpiryApplied") && BrironexConvert.ToBoolean(detail["IsExpiryApplied"])) && (detailRow["ExpiryDate"].ToString() != "")) && (BrironexConvert.ToDateTime(this.dtpDate.Value) >= BrironexConvert.ToDateTime(detailRow["ExpiryDate"])))
+                                    else if (((detail.Table.Columns.Contains("IsExpiryApplied") && SwilConvert.ToBoolean(detail["IsExpiryApplied"])) && (detailRow["ExpiryDate"].ToString() != "")) && (SwilConvert.ToDateTime(this.dtpDate.Value) >= SwilConvert.ToDateTime(detailRow["ExpiryDate"])))
                                     {
                                         detail["ReturnTypeID"] = SystemClass.General.gblstrExpiryID;
                                     }
@@ -232,9 +232,9 @@ namespace Dravevo.Utilities
                                     // Expired or damaged stock goes to the header's non-saleable
                                     // location when it is above 0, else to the global non-saleable
                                     // location; all other lines use the header location.
-                                    if ((BrironexConvert.ToInt64(detail["ReturnTypeID"]) == SystemClass.General.gblstrExpiryID) || (BrironexConvert.ToInt64(detail["ReturnTypeID"]) == SystemClass.General.gblstrDamagedID))
+                                    if ((SwilConvert.ToInt64(detail["ReturnTypeID"]) == SystemClass.General.gblstrExpiryID) || (SwilConvert.ToInt64(detail["ReturnTypeID"]) == SystemClass.General.gblstrDamagedID))
                                     {
-                                        detail["FKLocationID"] = (BrironexConvert.ToInt64(headRow["FKNonSaleableID"]) > 0L) ? BrironexConvert.ToInt64(headRow["FKNonSaleableID"]) : SystemClass.General.gblstrNonSalableStockLoc;
+                                        detail["FKLocationID"] = (SwilConvert.ToInt64(headRow["FKNonSaleableID"]) > 0L) ? SwilConvert.ToInt64(headRow["FKNonSaleableID"]) : SystemClass.General.gblstrNonSalableStockLoc;
                                     }
                                     else
                                     {
@@ -267,7 +267,7 @@ namespace Dravevo.Utilities
                                     dsPur.Tables["Detail"].Rows.Add(detail);
                                 }
                             }
-                            this.SetBillingHeadDetail(this.dsExport, dsPur, BrironexConvert.ToInt64(tranRow["ID"]), BrironexConvert.ToInt64(tranRow["SeriesID"]));
+                            this.SetBillingHeadDetail(this.dsExport, dsPur, SwilConvert.ToInt64(tranRow["ID"]), SwilConvert.ToInt64(tranRow["SeriesID"]));
                             // A document whose products were all unmatched has no detail rows and
                             // is skipped without saving or a success message.
                             if (dsPur.Tables[1].Rows.Count <= 0)
@@ -295,8 +295,8 @@ namespace Dravevo.Utilities
                                     // detail order must not change between validation and this
                                     // loop; the row is marked with ModeForm 2 so it is kept out of
                                     // the saved quantities.
-                                    dsPur.Tables[1].Rows[BrironexConvert.ToInt16(msgRow["RowIndex"])]["ModeForm"] = 2;
-                                    this.Remark  = this.Remark + BrironexConvert.ToString(dsPur.Tables[1].Rows[BrironexConvert.ToInt16(msgRow["RowIndex"])]["NameToDisplay"]) + "\r\n";
+                                    dsPur.Tables[1].Rows[SwilConvert.ToInt16(msgRow["RowIndex"])]["ModeForm"] = 2;
+                                    this.Remark  = this.Remark + SwilConvert.ToString(dsPur.Tables[1].Rows[SwilConvert.ToInt16(msgRow["RowIndex"])]["NameToDisplay"]) + "\r\n";
                                 }
                             }
                             // Recomputes totals after lines without stock were marked, so the
@@ -319,7 +319,7 @@ namespace Dravevo.Utilities
                                 // Sets the tag that tells which transaction type the remark is
                                 // stored against.
                                 this.GetTag(this.Transaction);
-                                remarks.wsInserRemark(BrironexConvert.ToInt64(this.cboSeries.SelectedValue), id, (long) this.tag, this.Remark);
+                                remarks.wsInserRemark(SwilConvert.ToInt64(this.cboSeries.SelectedValue), id, (long) this.tag, this.Remark);
                             }
                             SystemClass.GlobalError.Show("ImportSuc", this.Transaction, "");
                         }

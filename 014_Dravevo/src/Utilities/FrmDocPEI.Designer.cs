@@ -17,49 +17,49 @@ namespace Dravevo.Utilities
             ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(FrmDocPEI));
             this.dlgSave = new System.Windows.Forms.SaveFileDialog();
             this.gbImport = new GroupBox();
-            this.chkImportBarcode = new ZenroLor.SwilCheckBox(this.components);
+            this.chkImportBarcode = new ZenroLor.BrironexCheckBox(this.components);
             this.cboExciseType = new Custom_Controls.cboExciseType();
-            this.lblExciseType = new ZenroLor.SwilLabel(this.components);
-            this.chkIsImportIDByAlias = new ZenroLor.SwilCheckBox(this.components);
-            this.chkUpdateMaster = new ZenroLor.SwilCheckBox(this.components);
-            this.dtpDate = new ZenroLor.SwilDateTimePicker();
-            this.lblDate = new ZenroLor.SwilLabel(this.components);
-            this.lblTax = new ZenroLor.SwilLabel(this.components);
-            this.cboTaxType = new ZenroLor.SwilComboBox(this.components);
-            this.lblCustomer = new ZenroLor.SwilLabel(this.components);
-            this.lblVendor = new ZenroLor.SwilLabel(this.components);
+            this.lblExciseType = new ZenroLor.BrironexLabel(this.components);
+            this.chkIsImportIDByAlias = new ZenroLor.BrironexCheckBox(this.components);
+            this.chkUpdateMaster = new ZenroLor.BrironexCheckBox(this.components);
+            this.dtpDate = new ZenroLor.BrironexDateTimePicker();
+            this.lblDate = new ZenroLor.BrironexLabel(this.components);
+            this.lblTax = new ZenroLor.BrironexLabel(this.components);
+            this.cboTaxType = new ZenroLor.BrironexComboBox(this.components);
+            this.lblCustomer = new ZenroLor.BrironexLabel(this.components);
+            this.lblVendor = new ZenroLor.BrironexLabel(this.components);
             this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
-            this.gbTransaction = new ZenroLor.SwilGroupBox(this.components);
-            this.lblTransaction = new ZenroLor.SwilLabel(this.components);
-            this.cboTransaction = new ZenroLor.SwilComboBox(this.components);
-            this.lblBranch = new ZenroLor.SwilLabel(this.components);
-            this.cboBranch = new ZenroLor.SwilComboBox(this.components);
-            this.chkOnWeb = new ZenroLor.SwilCheckBox(this.components);
-            this.gbRange = new ZenroLor.SwilGroupBox(this.components);
-            this.chkExpAllProduct = new ZenroLor.SwilCheckBox(this.components);
+            this.gbTransaction = new ZenroLor.BrironexGroupBox(this.components);
+            this.lblTransaction = new ZenroLor.BrironexLabel(this.components);
+            this.cboTransaction = new ZenroLor.BrironexComboBox(this.components);
+            this.lblBranch = new ZenroLor.BrironexLabel(this.components);
+            this.cboBranch = new ZenroLor.BrironexComboBox(this.components);
+            this.chkOnWeb = new ZenroLor.BrironexCheckBox(this.components);
+            this.gbRange = new ZenroLor.BrironexGroupBox(this.components);
+            this.chkExpAllProduct = new ZenroLor.BrironexCheckBox(this.components);
             this.cboSeries = new Custom_Controls.cboSeries();
-            this.txtfrmNo = new ZenroLor.SwilTextBox();
-            this.txttoNo = new ZenroLor.SwilTextBox();
-            this.lblTo = new ZenroLor.SwilLabel(this.components);
-            this.lblFr = new ZenroLor.SwilLabel(this.components);
-            this.ttPrintInput = new ZenroLor.SwilToolTip(this.components);
-            this.btnOk = new ZenroLor.SwilButton(this.components);
-            this.gbFileFormatAs = new ZenroLor.SwilGroupBox(this.components);
-            this.optFileFormatCSVDocA1 = new ZenroLor.SwilRadioButton(this.components);
-            this.swilRadioButton3 = new ZenroLor.SwilRadioButton(this.components);
-            this.optFileFormatCSVDocS1 = new ZenroLor.SwilRadioButton(this.components);
-            this.optFileFormatXML = new ZenroLor.SwilRadioButton(this.components);
-            this.optFileFormatSamarth = new ZenroLor.SwilRadioButton(this.components);
-            this.gbDateRange = new ZenroLor.SwilGroupBox(this.components);
-            this.lblToDate = new ZenroLor.SwilLabel(this.components);
-            this.lblFromDate = new ZenroLor.SwilLabel(this.components);
-            this.dtpToDate = new ZenroLor.SwilDateTimePicker();
-            this.dtpFromDate = new ZenroLor.SwilDateTimePicker();
-            this.gbExportImport = new ZenroLor.SwilGroupBox(this.components);
-            this.optImport = new ZenroLor.SwilRadioButton(this.components);
-            this.optExport = new ZenroLor.SwilRadioButton(this.components);
-            this.btnEmail = new ZenroLor.SwilButton(this.components);
-            this.btnEntryList = new ZenroLor.SwilButton(this.components);
+            this.txtfrmNo = new ZenroLor.BrironexTextBox();
+            this.txttoNo = new ZenroLor.BrironexTextBox();
+            this.lblTo = new ZenroLor.BrironexLabel(this.components);
+            this.lblFr = new ZenroLor.BrironexLabel(this.components);
+            this.ttPrintInput = new ZenroLor.BrironexToolTip(this.components);
+            this.btnOk = new ZenroLor.BrironexButton(this.components);
+            this.gbFileFormatAs = new ZenroLor.BrironexGroupBox(this.components);
+            this.optFileFormatCSVDocA1 = new ZenroLor.BrironexRadioButton(this.components);
+            this.swilRadioButton3 = new ZenroLor.BrironexRadioButton(this.components);
+            this.optFileFormatCSVDocS1 = new ZenroLor.BrironexRadioButton(this.components);
+            this.optFileFormatXML = new ZenroLor.BrironexRadioButton(this.components);
+            this.optFileFormatSamarth = new ZenroLor.BrironexRadioButton(this.components);
+            this.gbDateRange = new ZenroLor.BrironexGroupBox(this.components);
+            this.lblToDate = new ZenroLor.BrironexLabel(this.components);
+            this.lblFromDate = new ZenroLor.BrironexLabel(this.components);
+            this.dtpToDate = new ZenroLor.BrironexDateTimePicker();
+            this.dtpFromDate = new ZenroLor.BrironexDateTimePicker();
+            this.gbExportImport = new ZenroLor.BrironexGroupBox(this.components);
+            this.optImport = new ZenroLor.BrironexRadioButton(this.components);
+            this.optExport = new ZenroLor.BrironexRadioButton(this.components);
+            this.btnEmail = new ZenroLor.BrironexButton(this.components);
+            this.btnEntryList = new ZenroLor.BrironexButton(this.components);
             this.cboCustomer = new Custom_Controls.cboCustomer();
             this.cboVendor = new Custom_Controls.cboVendor();
             this.gbImport.SuspendLayout();
@@ -256,7 +256,7 @@ namespace Dravevo.Utilities
             this.cboTaxType.Size = new System.Drawing.Size(99, 21);
             this.cboTaxType.SuperBack = true;
             this.cboTaxType.TabIndex = 1;
-            this.cboTaxType.ValueChange += new ZenroLor.SwilComboBox.MyEventHandlerOnValueChange(this.cboTaxType_ValueChange);
+            this.cboTaxType.ValueChange += new ZenroLor.BrironexComboBox.MyEventHandlerOnValueChange(this.cboTaxType_ValueChange);
             this.cboTaxType.PropBag = componentResourceManager.GetString("cboTaxType.PropBag");
             // 
             // lblCustomer
@@ -339,8 +339,8 @@ namespace Dravevo.Utilities
             this.cboTransaction.Size = new System.Drawing.Size(449, 21);
             this.cboTransaction.SuperBack = true;
             this.cboTransaction.TabIndex = 0;
-            this.cboTransaction.ValueChange += new ZenroLor.SwilComboBox.MyEventHandlerOnValueChange(this.cboTransaction_ValueChange);
-            this.cboTransaction.DropDownClosed += new ZenroLor.SwilComboBox.MyEventHandleDropDownClosed(this.cboTransaction_DropDownClosed);
+            this.cboTransaction.ValueChange += new ZenroLor.BrironexComboBox.MyEventHandlerOnValueChange(this.cboTransaction_ValueChange);
+            this.cboTransaction.DropDownClosed += new ZenroLor.BrironexComboBox.MyEventHandleDropDownClosed(this.cboTransaction_DropDownClosed);
             this.cboTransaction.PropBag = componentResourceManager.GetString("cboTransaction.PropBag");
             // 
             // lblBranch
@@ -383,7 +383,7 @@ namespace Dravevo.Utilities
             this.cboBranch.Size = new System.Drawing.Size(239, 21);
             this.cboBranch.SuperBack = true;
             this.cboBranch.TabIndex = 2;
-            this.cboBranch.ValueChange += new ZenroLor.SwilComboBox.MyEventHandlerOnValueChange(this.cboBranch_ValueChange);
+            this.cboBranch.ValueChange += new ZenroLor.BrironexComboBox.MyEventHandlerOnValueChange(this.cboBranch_ValueChange);
             this.cboBranch.PropBag = componentResourceManager.GetString("cboBranch.PropBag");
             // 
             // chkOnWeb
@@ -457,8 +457,8 @@ namespace Dravevo.Utilities
             this.cboSeries.Size = new System.Drawing.Size(98, 21);
             this.cboSeries.SuperBack = true;
             this.cboSeries.TabIndex = 0;
-            this.cboSeries.ValueChange += new ZenroLor.SwilComboBox.MyEventHandlerOnValueChange(this.cboSeries_ValueChange);
-            this.cboSeries.SelectionChangeCommit += new ZenroLor.SwilComboBox.MyEventHandlerSelectedValueChanged(this.cboSeries_ValueChange);
+            this.cboSeries.ValueChange += new ZenroLor.BrironexComboBox.MyEventHandlerOnValueChange(this.cboSeries_ValueChange);
+            this.cboSeries.SelectionChangeCommit += new ZenroLor.BrironexComboBox.MyEventHandlerSelectedValueChanged(this.cboSeries_ValueChange);
             this.cboSeries.Leave += new System.EventHandler(this.cboSeries_ValueChange);
             this.cboSeries.PropBag = componentResourceManager.GetString("cboSeries.PropBag");
             // 
@@ -780,7 +780,7 @@ namespace Dravevo.Utilities
             this.cboCustomer.Size = new System.Drawing.Size(394, 21);
             this.cboCustomer.SuperBack = true;
             this.cboCustomer.TabIndex = 7;
-            this.cboCustomer.ValueChange += new ZenroLor.SwilComboBox.MyEventHandlerOnValueChange(this.cboCustomer_ValueChange);
+            this.cboCustomer.ValueChange += new ZenroLor.BrironexComboBox.MyEventHandlerOnValueChange(this.cboCustomer_ValueChange);
             this.cboCustomer.TextChanged += new System.EventHandler(this.cboCustomer_TextChanged);
             this.cboCustomer.PropBag = componentResourceManager.GetString("cboCustomer.PropBag");
             // 
@@ -820,7 +820,7 @@ namespace Dravevo.Utilities
             this.cboVendor.Size = new System.Drawing.Size(394, 21);
             this.cboVendor.SuperBack = true;
             this.cboVendor.TabIndex = 4;
-            this.cboVendor.ValueChange += new ZenroLor.SwilComboBox.MyEventHandlerOnValueChange(this.cboVendor_ValueChange);
+            this.cboVendor.ValueChange += new ZenroLor.BrironexComboBox.MyEventHandlerOnValueChange(this.cboVendor_ValueChange);
             this.cboVendor.PropBag = componentResourceManager.GetString("cboVendor.PropBag");
             // 
             // FrmDocPEI

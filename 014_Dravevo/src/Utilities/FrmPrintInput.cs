@@ -123,8 +123,8 @@ namespace Dravevo.Utilities
                 cboPrintFormatFile.Text = Transaction;
                 TransactionPrintFileName = Transaction;
                 cboSeries.SelectedValue = (int)SeriesID;
-                txtfrmNo.Text = GeneralClass.BrironexConvert.ToString(SeriesNo);
-                txttoNo.Text = GeneralClass.BrironexConvert.ToString(SeriesNo);
+                txtfrmNo.Text = GeneralClass.SwilConvert.ToString(SeriesNo);
+                txttoNo.Text = GeneralClass.SwilConvert.ToString(SeriesNo);
             }
             // These settings replace the designer's values, which allow add and delete. The grid
             // only lists matches for preview.
@@ -210,7 +210,7 @@ namespace Dravevo.Utilities
                 return false;
             }
             // Only an empty box or the literal "0" is rejected here. Other text goes through
-            // BrironexConvert.ToInt16 in SetVariables.
+            // SwilConvert.ToInt16 in SetVariables.
             if (txtCopyNo.Text == "" || txtCopyNo.Text == "0")
             {
                 ttPrintInput.Show("Enter Valid Value For No. Of Copies To Print Document", txtCopyNo, 1000);
@@ -219,7 +219,7 @@ namespace Dravevo.Utilities
             }
             // A zero value means the typed text matched no row in the list. The form is cleared
             // instead of printing.
-            if ((BrironexConvert.ToInt64(cboTransaction.SelectedValue) == 0))
+            if ((SwilConvert.ToInt64(cboTransaction.SelectedValue) == 0))
             {
                 GlobalError.Show("PrewForPrnTrn");
                 ClearData();
@@ -230,45 +230,45 @@ namespace Dravevo.Utilities
 
         private void SetVariables()
         {
-            Series = BrironexConvert.ToInt64(cboSeries.SelectedValue);
+            Series = SwilConvert.ToInt64(cboSeries.SelectedValue);
             // The filters are reset on every call, so values from a hidden party or account box
             // are never sent.
             PartyName = 0;
             AccountName = 0;
             FromDate = null;
             ToDate = null;
-            if (cboCustomer.Visible && BrironexConvert.ToInt64(cboCustomer.SelectedValue) > 0)
+            if (cboCustomer.Visible && SwilConvert.ToInt64(cboCustomer.SelectedValue) > 0)
             {
-                PartyName = BrironexConvert.ToInt64(cboCustomer.SelectedValue);
+                PartyName = SwilConvert.ToInt64(cboCustomer.SelectedValue);
             }
             // The vendor is checked after the customer, so it wins if both boxes are visible.
             // SetTransactionValueChange shows at most one of them.
-            if (cboVendor.Visible && BrironexConvert.ToInt64(cboVendor.SelectedValue) > 0)
+            if (cboVendor.Visible && SwilConvert.ToInt64(cboVendor.SelectedValue) > 0)
             {
-                PartyName = BrironexConvert.ToInt64(cboVendor.SelectedValue);
+                PartyName = SwilConvert.ToInt64(cboVendor.SelectedValue);
             }
             if(!dtpFromDate.ValueIsDbNull)
             {
                 // Dates go to the service as short date strings in the current culture, not as
                 // DateTime values.
-                FromDate = BrironexConvert.ToDateTime(dtpFromDate.Value).ToShortDateString();
+                FromDate = SwilConvert.ToDateTime(dtpFromDate.Value).ToShortDateString();
             }
             if (!dtpToDate.ValueIsDbNull)
             {
-                ToDate = BrironexConvert.ToDateTime(dtpToDate.Value).ToShortDateString();
+                ToDate = SwilConvert.ToDateTime(dtpToDate.Value).ToShortDateString();
             }
-            if (cboAccount.Visible && BrironexConvert.ToInt64(cboAccount.SelectedValue) > 0)
+            if (cboAccount.Visible && SwilConvert.ToInt64(cboAccount.SelectedValue) > 0)
             {
-                AccountName = BrironexConvert.ToInt64(cboAccount.SelectedValue);
+                AccountName = SwilConvert.ToInt64(cboAccount.SelectedValue);
             }
-            frmNo = BrironexConvert.ToInt64(txtfrmNo.Text);
-            toNo = BrironexConvert.ToInt64(txttoNo.Text);
-            Copy = BrironexConvert.ToInt16(txtCopyNo.Text);
+            frmNo = SwilConvert.ToInt64(txtfrmNo.Text);
+            toNo = SwilConvert.ToInt64(txttoNo.Text);
+            Copy = SwilConvert.ToInt16(txtCopyNo.Text);
             TransactionPrintFileName = cboPrintFormatFile.Text;
             // Names and values are matched by position, so both arrays must stay in the same
             // order. They are saved under TranAlias.
             string[] objParam = { "UseDotMatrix", "PrintFormatFileName", "NoOfCopies", "PageLength" , "IsThermal" };
-            object[] arrValue = { BrironexConvert.ToString(IsDotMatrix), TransactionPrintFileName, txtCopyNo.Text, PageLength.ToString(), BrironexConvert.ToString(IsThermal) };
+            object[] arrValue = { SwilConvert.ToString(IsDotMatrix), TransactionPrintFileName, txtCopyNo.Text, PageLength.ToString(), SwilConvert.ToString(IsThermal) };
             objwsGeneral.wsSetRptParameter(objParam, arrValue, TranAlias, false);
         }
 
@@ -323,7 +323,7 @@ namespace Dravevo.Utilities
             DataSet ds = new DataSet();
             ds = objwsGeneral.wsGetTransactions();
             //Account Voucher
-            long PKTranId = GeneralClass.BrironexConvert.ToInt64(ds.Tables[0].Compute("Max(PKTranId)", ""));
+            long PKTranId = GeneralClass.SwilConvert.ToInt64(ds.Tables[0].Compute("Max(PKTranId)", ""));
             DataRow dr = ds.Tables[0].NewRow();
             dr["PKTranId"] = (PKTranId + 1);
             dr["TranName"] = "Account Voucher";
@@ -358,7 +358,7 @@ namespace Dravevo.Utilities
 
         public void SetTransactionValueChange()
         {
-            TranAlias = GeneralClass.BrironexConvert.ToString(cboTransaction.Columns["TranAlias"].Value);
+            TranAlias = GeneralClass.SwilConvert.ToString(cboTransaction.Columns["TranAlias"].Value);
             objwsTran = new wsTrekkerWinServices.wsTran(TranAlias);
 
             dsPrintData = objwsTran.dsInvoice;
@@ -373,7 +373,7 @@ namespace Dravevo.Utilities
 
             // Purchase types select by vendor, and sales types and CHDP select by customer. V_AC
             // has no party and is locked to the V_JR format.
-            if (GeneralClass.BrironexConvert.ToChar(cboTransaction.Columns["TranType"].Value) == 'P')
+            if (GeneralClass.SwilConvert.ToChar(cboTransaction.Columns["TranType"].Value) == 'P')
             {
                 cboVendor.Visible = true;
                 cboCustomer.Visible = false;
@@ -381,7 +381,7 @@ namespace Dravevo.Utilities
                 cboPrintFormatFile.Enabled = true;
                 cboPrintFormatFile.SetDropDown(TranAlias, Transaction);
             }
-            else if (GeneralClass.BrironexConvert.ToChar(cboTransaction.Columns["TranType"].Value) == 'S' || TranAlias == "CHDP")
+            else if (GeneralClass.SwilConvert.ToChar(cboTransaction.Columns["TranType"].Value) == 'S' || TranAlias == "CHDP")
             {
                 cboVendor.Visible = false;
                 cboCustomer.Visible = true;
@@ -406,8 +406,8 @@ namespace Dravevo.Utilities
                 cboPrintFormatFile.SetDropDown(TranAlias, Transaction);
             }
 
-            if ((GeneralClass.BrironexConvert.ToChar(cboTransaction.Columns["TranType"].Value) == 'A'
-                || GeneralClass.BrironexConvert.ToChar(cboTransaction.Columns["TranType"].Value) == 'I'
+            if ((GeneralClass.SwilConvert.ToChar(cboTransaction.Columns["TranType"].Value) == 'A'
+                || GeneralClass.SwilConvert.ToChar(cboTransaction.Columns["TranType"].Value) == 'I'
                 || TranAlias == "PORD" || TranAlias == "SORD")
                 && TranAlias != "RCPT" && TranAlias != "PYMT")
             {
@@ -450,16 +450,16 @@ namespace Dravevo.Utilities
                         switch (dr["ParameterName"].ToString())
                         {
                             case "IsDotMatrix":
-                                IsDotMatrix = BrironexConvert.ToBoolean(dr["ParameterValue"]);
+                                IsDotMatrix = SwilConvert.ToBoolean(dr["ParameterValue"]);
                                 break;
                             case "NoOfCopies":
                                 txtCopyNo.Text = dr["ParameterValue"].ToString();
                                 break;
                             case "PageLength":
-                                PageLength = BrironexConvert.ToInt16(dr["ParameterValue"]);
+                                PageLength = SwilConvert.ToInt16(dr["ParameterValue"]);
                                 break;
                             case "IsThermal":
-                                IsThermal = BrironexConvert.ToBoolean(dr["ParameterValue"]);
+                                IsThermal = SwilConvert.ToBoolean(dr["ParameterValue"]);
                                 break;
                         }
                     }
@@ -498,8 +498,8 @@ namespace Dravevo.Utilities
                     {
                         objReport.LastTime = true;
                     }
-                    long ID = GeneralClass.BrironexConvert.ToInt64(RowItem["ID"]);
-                    long PKSeriesID = GeneralClass.BrironexConvert.ToInt64(RowItem["FKSeriesID"]);
+                    long ID = GeneralClass.SwilConvert.ToInt64(RowItem["ID"]);
+                    long PKSeriesID = GeneralClass.SwilConvert.ToInt64(RowItem["FKSeriesID"]);
                     // Each entry is loaded into objwsTran, which feeds dsPrintData, before it is
                     // printed.
                     objwsTran.wsGetData(PKSeriesID, ID);
@@ -514,7 +514,7 @@ namespace Dravevo.Utilities
             // A document is printed unless it has a DraftMode column whose first row is true.
             // Draft entries are reported with their series and entry number when those columns
             // exist, and with a general message otherwise.
-            if (!dsPrintData.Tables[0].Columns.Contains("DraftMode") || !GeneralClass.BrironexConvert.ToBoolean(dsPrintData.Tables[0].Rows[0]["DraftMode"]))
+            if (!dsPrintData.Tables[0].Columns.Contains("DraftMode") || !GeneralClass.SwilConvert.ToBoolean(dsPrintData.Tables[0].Rows[0]["DraftMode"]))
             {
                 if (!PrintData.Print(objReport, IsPrintPreview, TranAlias, NoOfCopies, PageLength, true, objwsTran, "", false))
                 {
@@ -523,7 +523,7 @@ namespace Dravevo.Utilities
             }
             else if (dsPrintData.Tables[0].Columns.Contains("Series") && dsPrintData.Tables[0].Columns.Contains("EntryNo"))
             {
-                GlobalError.Show("CanclePrnNt", GeneralClass.BrironexConvert.ToString(dsPrintData.Tables[0].Rows[0]["Series"]) + GeneralClass.BrironexConvert.ToString(dsPrintData.Tables[0].Rows[0]["EntryNo"]), "");
+                GlobalError.Show("CanclePrnNt", GeneralClass.SwilConvert.ToString(dsPrintData.Tables[0].Rows[0]["Series"]) + GeneralClass.SwilConvert.ToString(dsPrintData.Tables[0].Rows[0]["EntryNo"]), "");
             }
             else
             {
@@ -628,7 +628,7 @@ namespace Dravevo.Utilities
             if (dgTranList.DataSource != null)
             {
                 IsFromPrintPrvForm = true;
-                objwsTran.wsGetData(GeneralClass.BrironexConvert.ToInt64(dgTranList.Columns["FKSeriesID"].Value), GeneralClass.BrironexConvert.ToInt64(dgTranList.Columns["ID"].Value));
+                objwsTran.wsGetData(GeneralClass.SwilConvert.ToInt64(dgTranList.Columns["FKSeriesID"].Value), GeneralClass.SwilConvert.ToInt64(dgTranList.Columns["ID"].Value));
                 // A preview from the grid always uses one copy and the non-dot-matrix setting,
                 // whatever the saved options say.
                 SetPrnt(TransactionPrintFileName, true, false, 1);

@@ -23,7 +23,7 @@ namespace Dravevo.Utilities
         #endregion
 
         #region Controls
-        private SwilRibbonButton rbtnReceiveForm;
+        private BrironexRibbonButton rbtnReceiveForm;
         #endregion
 
         #region Windows Controls
@@ -61,11 +61,11 @@ namespace Dravevo.Utilities
             dsBase = dsReceiveForm = ((wsTrekkerWinServices.wsReceiveForm)objwsBase).dsReceiveForm;
             UniqueColumn = objwsBase.UniqueColumn;
             // The caption shows Alt+B, but the key itself is handled in ReceiveForm_KeyDown.
-            rbtnReceiveForm = new SwilRibbonButton("rbtnReceiveForm", "Receive Form", "Alt+B", "Receive Form (<i><u>Alt+B</u></i>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
+            rbtnReceiveForm = new BrironexRibbonButton("rbtnReceiveForm", "Receive Form", "Alt+B", "Receive Form (<i><u>Alt+B</u></i>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
             rbtnReceiveForm.SmallImage = Dravevo.Properties.Resources.CurrentYearList;
             rbtnReceiveForm.Click += new EventHandler(rbtnReceiveForm_Click);
             rgbHome.Items.Add(rbtnReceiveForm);
-            dgName.BeforeColumnEdit += new SwilTrueDbGridNew.MyEventHandlerOnBeforeColEdit(dgName_BeforeColumnEdit);
+            dgName.BeforeColumnEdit += new BrironexTrueDbGridNew.MyEventHandlerOnBeforeColEdit(dgName_BeforeColumnEdit);
             dgName.DoubleClick += new EventHandler(dgName_DoubleClick);
         }
 

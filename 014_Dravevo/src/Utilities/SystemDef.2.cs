@@ -814,7 +814,7 @@ namespace Dravevo.Utilities
             }
         }
 
-        private void SetLicenses(SwilLabel lblLicense, SwilLabel lblIssueDt, SwilLabel lblValidTill, DataRow dr)
+        private void SetLicenses(BrironexLabel lblLicense, BrironexLabel lblIssueDt, BrironexLabel lblValidTill, DataRow dr)
         {
             // A row applies only when its CaptionName matches the label's Tag. gblstrLang 0 picks
             // EnglishName, and any other value picks AlternateName.

@@ -25,50 +25,50 @@ namespace Dravevo.Utilities
             // Slots are read in order 0 to 3. Empty slots are skipped, and " + " goes only between
             // filled ones. For example, slots "", "A", "", "B" give "A + B", with no leading or
             // doubled separator.
-            if (GeneralClass.BrironexConvert.ToString(printNameSeq[0]) != string.Empty)
+            if (GeneralClass.SwilConvert.ToString(printNameSeq[0]) != string.Empty)
             {
-                lblPrintName.Text += GeneralClass.BrironexConvert.ToString(printNameSeq[0]);
+                lblPrintName.Text += GeneralClass.SwilConvert.ToString(printNameSeq[0]);
             }
 
-            if (GeneralClass.BrironexConvert.ToString(printNameSeq[1]) != string.Empty)
+            if (GeneralClass.SwilConvert.ToString(printNameSeq[1]) != string.Empty)
             {
                 // A separator is needed only if an earlier slot already wrote text. Otherwise this
                 // value starts the label.
-                if (GeneralClass.BrironexConvert.ToString(printNameSeq[0]) != string.Empty)
+                if (GeneralClass.SwilConvert.ToString(printNameSeq[0]) != string.Empty)
                 {
-                    lblPrintName.Text += " + " + GeneralClass.BrironexConvert.ToString(printNameSeq[1]);
+                    lblPrintName.Text += " + " + GeneralClass.SwilConvert.ToString(printNameSeq[1]);
                 }
                 else
                 {
-                    lblPrintName.Text += GeneralClass.BrironexConvert.ToString(printNameSeq[1]);
+                    lblPrintName.Text += GeneralClass.SwilConvert.ToString(printNameSeq[1]);
                 }
             }
 
-            if (GeneralClass.BrironexConvert.ToString(printNameSeq[2]) != string.Empty)
+            if (GeneralClass.SwilConvert.ToString(printNameSeq[2]) != string.Empty)
             {
                 // Any filled earlier slot means text is already on the label, so this value needs
                 // a leading " + ".
-                if (GeneralClass.BrironexConvert.ToString(printNameSeq[0]) != string.Empty || GeneralClass.BrironexConvert.ToString(printNameSeq[1]) != string.Empty)
+                if (GeneralClass.SwilConvert.ToString(printNameSeq[0]) != string.Empty || GeneralClass.SwilConvert.ToString(printNameSeq[1]) != string.Empty)
                 {
-                    lblPrintName.Text += " + " + GeneralClass.BrironexConvert.ToString(printNameSeq[2]);
+                    lblPrintName.Text += " + " + GeneralClass.SwilConvert.ToString(printNameSeq[2]);
                 }
                 else
                 {
-                    lblPrintName.Text += GeneralClass.BrironexConvert.ToString(printNameSeq[2]);
+                    lblPrintName.Text += GeneralClass.SwilConvert.ToString(printNameSeq[2]);
                 }
             }
 
-            if (GeneralClass.BrironexConvert.ToString(printNameSeq[3]) != string.Empty)
+            if (GeneralClass.SwilConvert.ToString(printNameSeq[3]) != string.Empty)
             {
                 // This checks all three earlier slots so the last value is joined with " + " only
                 // when something precedes it.
-                if (GeneralClass.BrironexConvert.ToString(printNameSeq[0]) != string.Empty || GeneralClass.BrironexConvert.ToString(printNameSeq[1]) != string.Empty || GeneralClass.BrironexConvert.ToString(printNameSeq[2]) != string.Empty)
+                if (GeneralClass.SwilConvert.ToString(printNameSeq[0]) != string.Empty || GeneralClass.SwilConvert.ToString(printNameSeq[1]) != string.Empty || GeneralClass.SwilConvert.ToString(printNameSeq[2]) != string.Empty)
                 {
-                    lblPrintName.Text += " + " + GeneralClass.BrironexConvert.ToString(printNameSeq[3]);
+                    lblPrintName.Text += " + " + GeneralClass.SwilConvert.ToString(printNameSeq[3]);
                 }
                 else
                 {
-                    lblPrintName.Text += GeneralClass.BrironexConvert.ToString(printNameSeq[3]);
+                    lblPrintName.Text += GeneralClass.SwilConvert.ToString(printNameSeq[3]);
                 }
             }
         }
@@ -83,34 +83,34 @@ namespace Dravevo.Utilities
         {
             // When slot 0 is empty, each of slots 1 to 3 moves down one place. Any option found
             // there has its counter reduced by one to match its new position.
-            if (GeneralClass.BrironexConvert.ToString(printNameSeq[0]) == string.Empty)
+            if (GeneralClass.SwilConvert.ToString(printNameSeq[0]) == string.Empty)
             {
                 // Options are matched by comparing the slot text with the check box caption. If
                 // two check boxes share a caption, both counters would be lowered.
-                if (GeneralClass.BrironexConvert.ToString(printNameSeq[1]) == chkPrintNameBrand.Text ||
-                    GeneralClass.BrironexConvert.ToString(printNameSeq[2]) == chkPrintNameBrand.Text ||
-                    GeneralClass.BrironexConvert.ToString(printNameSeq[3]) == chkPrintNameBrand.Text)
+                if (GeneralClass.SwilConvert.ToString(printNameSeq[1]) == chkPrintNameBrand.Text ||
+                    GeneralClass.SwilConvert.ToString(printNameSeq[2]) == chkPrintNameBrand.Text ||
+                    GeneralClass.SwilConvert.ToString(printNameSeq[3]) == chkPrintNameBrand.Text)
                 {
                     printNameBrand--;
                 }
 
-                if (GeneralClass.BrironexConvert.ToString(printNameSeq[1]) == chkPrintNameProduct.Text ||
-                    GeneralClass.BrironexConvert.ToString(printNameSeq[2]) == chkPrintNameProduct.Text ||
-                    GeneralClass.BrironexConvert.ToString(printNameSeq[3]) == chkPrintNameProduct.Text)
+                if (GeneralClass.SwilConvert.ToString(printNameSeq[1]) == chkPrintNameProduct.Text ||
+                    GeneralClass.SwilConvert.ToString(printNameSeq[2]) == chkPrintNameProduct.Text ||
+                    GeneralClass.SwilConvert.ToString(printNameSeq[3]) == chkPrintNameProduct.Text)
                 {
                     printNameProduct--;
                 }
 
-                if (GeneralClass.BrironexConvert.ToString(printNameSeq[1]) == chkPrintNameStrength.Text ||
-                    GeneralClass.BrironexConvert.ToString(printNameSeq[2]) == chkPrintNameStrength.Text ||
-                    GeneralClass.BrironexConvert.ToString(printNameSeq[3]) == chkPrintNameStrength.Text)
+                if (GeneralClass.SwilConvert.ToString(printNameSeq[1]) == chkPrintNameStrength.Text ||
+                    GeneralClass.SwilConvert.ToString(printNameSeq[2]) == chkPrintNameStrength.Text ||
+                    GeneralClass.SwilConvert.ToString(printNameSeq[3]) == chkPrintNameStrength.Text)
                 {
                     printNameStrength--;
                 }
 
-                if (GeneralClass.BrironexConvert.ToString(printNameSeq[1]) == chkPrintNameUnit.Text ||
-                    GeneralClass.BrironexConvert.ToString(printNameSeq[2]) == chkPrintNameUnit.Text ||
-                    GeneralClass.BrironexConvert.ToString(printNameSeq[3]) == chkPrintNameUnit.Text)
+                if (GeneralClass.SwilConvert.ToString(printNameSeq[1]) == chkPrintNameUnit.Text ||
+                    GeneralClass.SwilConvert.ToString(printNameSeq[2]) == chkPrintNameUnit.Text ||
+                    GeneralClass.SwilConvert.ToString(printNameSeq[3]) == chkPrintNameUnit.Text)
                 {
                     printNameUnit--;
                 }
@@ -125,28 +125,28 @@ namespace Dravevo.Utilities
 
             // This runs after the slot 0 step, so it sees the already-shifted slots. It closes a
             // gap at slot 1 using only slots 2 and 3.
-            if (GeneralClass.BrironexConvert.ToString(printNameSeq[1]) == string.Empty)
+            if (GeneralClass.SwilConvert.ToString(printNameSeq[1]) == string.Empty)
             {
-                if (GeneralClass.BrironexConvert.ToString(printNameSeq[2]) == chkPrintNameBrand.Text ||
-                    GeneralClass.BrironexConvert.ToString(printNameSeq[3]) == chkPrintNameBrand.Text)
+                if (GeneralClass.SwilConvert.ToString(printNameSeq[2]) == chkPrintNameBrand.Text ||
+                    GeneralClass.SwilConvert.ToString(printNameSeq[3]) == chkPrintNameBrand.Text)
                 {
                     printNameBrand--;
                 }
 
-                if (GeneralClass.BrironexConvert.ToString(printNameSeq[2]) == chkPrintNameProduct.Text ||
-                    GeneralClass.BrironexConvert.ToString(printNameSeq[3]) == chkPrintNameProduct.Text)
+                if (GeneralClass.SwilConvert.ToString(printNameSeq[2]) == chkPrintNameProduct.Text ||
+                    GeneralClass.SwilConvert.ToString(printNameSeq[3]) == chkPrintNameProduct.Text)
                 {
                     printNameProduct--;
                 }
 
-                if (GeneralClass.BrironexConvert.ToString(printNameSeq[2]) == chkPrintNameStrength.Text ||
-                    GeneralClass.BrironexConvert.ToString(printNameSeq[3]) == chkPrintNameStrength.Text)
+                if (GeneralClass.SwilConvert.ToString(printNameSeq[2]) == chkPrintNameStrength.Text ||
+                    GeneralClass.SwilConvert.ToString(printNameSeq[3]) == chkPrintNameStrength.Text)
                 {
                     printNameStrength--;
                 }
 
-                if (GeneralClass.BrironexConvert.ToString(printNameSeq[2]) == chkPrintNameUnit.Text ||
-                    GeneralClass.BrironexConvert.ToString(printNameSeq[3]) == chkPrintNameUnit.Text)
+                if (GeneralClass.SwilConvert.ToString(printNameSeq[2]) == chkPrintNameUnit.Text ||
+                    GeneralClass.SwilConvert.ToString(printNameSeq[3]) == chkPrintNameUnit.Text)
                 {
                     printNameUnit--;
                 }
@@ -159,24 +159,24 @@ namespace Dravevo.Utilities
             }
 
             // This is the last possible gap. Only slot 3 can move into slot 2.
-            if (GeneralClass.BrironexConvert.ToString(printNameSeq[2]) == string.Empty)
+            if (GeneralClass.SwilConvert.ToString(printNameSeq[2]) == string.Empty)
             {
-                if (GeneralClass.BrironexConvert.ToString(printNameSeq[3]) == chkPrintNameBrand.Text)
+                if (GeneralClass.SwilConvert.ToString(printNameSeq[3]) == chkPrintNameBrand.Text)
                 {
                     printNameBrand--;
                 }
 
-                if (GeneralClass.BrironexConvert.ToString(printNameSeq[3]) == chkPrintNameProduct.Text)
+                if (GeneralClass.SwilConvert.ToString(printNameSeq[3]) == chkPrintNameProduct.Text)
                 {
                     printNameProduct--;
                 }
 
-                if (GeneralClass.BrironexConvert.ToString(printNameSeq[3]) == chkPrintNameStrength.Text)
+                if (GeneralClass.SwilConvert.ToString(printNameSeq[3]) == chkPrintNameStrength.Text)
                 {
                     printNameStrength--;
                 }
 
-                if (GeneralClass.BrironexConvert.ToString(printNameSeq[3]) == chkPrintNameUnit.Text)
+                if (GeneralClass.SwilConvert.ToString(printNameSeq[3]) == chkPrintNameUnit.Text)
                 {
                     printNameUnit--;
                 }
@@ -220,7 +220,7 @@ namespace Dravevo.Utilities
         /// </summary>
         private void SetEnablePrompt()
         {
-            long intPrompt = GeneralClass.BrironexConvert.ToInt64(cboNoOfPrompt.Text);
+            long intPrompt = GeneralClass.SwilConvert.ToInt64(cboNoOfPrompt.Text);
             // Only 1 to 3 narrows the rows. Any other parsed value leaves all three rows enabled.
             if (intPrompt <= 3 && intPrompt >= 1)
             {
@@ -487,7 +487,7 @@ namespace Dravevo.Utilities
 
             for (int commentCounter = 0; commentCounter < commentsList.Count; commentCounter++)
             {
-                cboComputer.AddItem(GeneralClass.BrironexConvert.ToString(commentsList[commentCounter]));
+                cboComputer.AddItem(GeneralClass.SwilConvert.ToString(commentsList[commentCounter]));
             }
         }
     }

@@ -500,7 +500,7 @@ namespace Dravevo.Utilities
         /// This function is called to check the validity of Accounts Combo
         /// </summary>
         /// <returns></returns>
-        private bool CheckAccountsCombo(SwilComboBox cboAccount)
+        private bool CheckAccountsCombo(BrironexComboBox cboAccount)
         {
             try
             {

@@ -276,23 +276,23 @@ namespace Dravevo.Utilities
             // Date parts are captured here on the UI thread, before the worker starts, because the
             // worker and PostViewData only read these fields. Day and month are zero-padded to two
             // digits and the year is kept both as two and four digits.
-            DD1 = GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Day.ToString().Trim().PadLeft(2, '0');
+            DD1 = GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Day.ToString().Trim().PadLeft(2, '0');
 
-            DD2 = GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Day.ToString().Trim().PadLeft(2, '0');
+            DD2 = GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Day.ToString().Trim().PadLeft(2, '0');
 
-            MM1 = GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Month.ToString().Trim().PadLeft(2, '0');
+            MM1 = GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Month.ToString().Trim().PadLeft(2, '0');
 
-            YY1 = GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Year.ToString().Trim().Substring(2, 2);
+            YY1 = GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Year.ToString().Trim().Substring(2, 2);
 
-            YYYY1 = GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Year.ToString().Trim();
+            YYYY1 = GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Year.ToString().Trim();
 
 
 
-            MM2 = GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Month.ToString().Trim().PadLeft(2, '0');
+            MM2 = GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Month.ToString().Trim().PadLeft(2, '0');
 
-            YY2 = GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Year.ToString().Trim().Substring(2, 2);
+            YY2 = GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Year.ToString().Trim().Substring(2, 2);
 
-            YYYY2 = GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Year.ToString().Trim();
+            YYYY2 = GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Year.ToString().Trim();
 
 
 
@@ -421,7 +421,7 @@ namespace Dravevo.Utilities
 
                 // This field holds shortage plus surplus stock as whole numbers. For example, -3
                 // and 5 give "2".
-                long sportage = (GeneralClass.BrironexConvert.ToInt64(dr["ShortageStock"]) + GeneralClass.BrironexConvert.ToInt64(dr["SurplusStock"]));
+                long sportage = (GeneralClass.SwilConvert.ToInt64(dr["ShortageStock"]) + GeneralClass.SwilConvert.ToInt64(dr["SurplusStock"]));
 
                 // PadRight only adds spaces and never cuts. A field keeps its fixed width only
                 // when the value already fits.
@@ -429,13 +429,13 @@ namespace Dravevo.Utilities
 
                 // Paid and free quantities are reported together. For example, 10 purchased plus 2
                 // free gives "12".
-                PurchaseQty = (GeneralClass.BrironexConvert.ToDecimal(dr["PurchaseQty"]) + GeneralClass.BrironexConvert.ToDecimal(dr["PurchaseFreeQty"])).ToString().PadRight(18, ' ');
+                PurchaseQty = (GeneralClass.SwilConvert.ToDecimal(dr["PurchaseQty"]) + GeneralClass.SwilConvert.ToDecimal(dr["PurchaseFreeQty"])).ToString().PadRight(18, ' ');
 
-                PurchaseReturnQty = (GeneralClass.BrironexConvert.ToDecimal(dr["PurchaseReturnQty"]) + GeneralClass.BrironexConvert.ToDecimal(dr["PurchaseReturnFreeQty"])).ToString().PadRight(18, ' ');
+                PurchaseReturnQty = (GeneralClass.SwilConvert.ToDecimal(dr["PurchaseReturnQty"]) + GeneralClass.SwilConvert.ToDecimal(dr["PurchaseReturnFreeQty"])).ToString().PadRight(18, ' ');
 
                 // This field and SalesReturnFreeQty carry the expiry-return quantities (paid plus
                 // free), not free quantities alone.
-                PurchaseReturnFreeQty = (GeneralClass.BrironexConvert.ToDecimal(dr["PurchaseReturnQtyExp"]) + GeneralClass.BrironexConvert.ToDecimal(dr["PurchaseReturnFreeQtyExp"])).ToString().PadRight(18, ' ');
+                PurchaseReturnFreeQty = (GeneralClass.SwilConvert.ToDecimal(dr["PurchaseReturnQtyExp"]) + GeneralClass.SwilConvert.ToDecimal(dr["PurchaseReturnFreeQtyExp"])).ToString().PadRight(18, ' ');
 
                 NameToDisplay = dr["NameToDisplay"].ToString().PadRight(109, ' ');
 
@@ -447,9 +447,9 @@ namespace Dravevo.Utilities
 
                 SalesFreeQty = dr["SalesFreeQty"].ToString().PadRight(18, ' ');
 
-                SalesReturnQty = (GeneralClass.BrironexConvert.ToDecimal(dr["SalesReturnQty"]) + GeneralClass.BrironexConvert.ToDecimal(dr["SalesReturnFreeQty"])).ToString().PadRight(18, ' ');
+                SalesReturnQty = (GeneralClass.SwilConvert.ToDecimal(dr["SalesReturnQty"]) + GeneralClass.SwilConvert.ToDecimal(dr["SalesReturnFreeQty"])).ToString().PadRight(18, ' ');
 
-                SalesReturnFreeQty = (GeneralClass.BrironexConvert.ToDecimal(dr["SalesReturnQtyExp"]) + GeneralClass.BrironexConvert.ToDecimal(dr["SalesReturnFreeQtyExp"])).ToString().PadRight(18, ' ');
+                SalesReturnFreeQty = (GeneralClass.SwilConvert.ToDecimal(dr["SalesReturnQtyExp"]) + GeneralClass.SwilConvert.ToDecimal(dr["SalesReturnFreeQtyExp"])).ToString().PadRight(18, ' ');
 
                 // The unit shows the conversion and the second unit, for example "10 TAB", padded
                 // to 29.
@@ -514,9 +514,9 @@ namespace Dravevo.Utilities
                 // The expiry date uses the same digit order as the headers. For example, 31 Dec
                 // 2025 gives "31122025" under dd/MM/yyyy.
                 if (SystemClass.General.gblstrDateFormat == "dd/MM/yyyy")
-                    ExpiryDate = (GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDateTime(dr["ExpiryDate"]).Day).PadLeft(2, '0') + GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDateTime(dr["ExpiryDate"]).Month).PadLeft(2, '0') + GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDateTime(dr["ExpiryDate"]).Year)).PadRight(8, ' ');
+                    ExpiryDate = (GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDateTime(dr["ExpiryDate"]).Day).PadLeft(2, '0') + GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDateTime(dr["ExpiryDate"]).Month).PadLeft(2, '0') + GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDateTime(dr["ExpiryDate"]).Year)).PadRight(8, ' ');
                 else
-                    ExpiryDate = (GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDateTime(dr["ExpiryDate"]).Month).PadLeft(2, '0') + GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDateTime(dr["ExpiryDate"]).Day).PadLeft(2, '0') + GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDateTime(dr["ExpiryDate"]).Year)).PadRight(8, ' ');
+                    ExpiryDate = (GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDateTime(dr["ExpiryDate"]).Month).PadLeft(2, '0') + GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDateTime(dr["ExpiryDate"]).Day).PadLeft(2, '0') + GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDateTime(dr["ExpiryDate"]).Year)).PadRight(8, ' ');
                 ClosingQty = dr["ClStock"].ToString().PadRight(18, ' ');
 
                 sw.WriteLine("T2" + SystemClass.General._DELIMETER + SrlNo.ToString().PadRight(5, ' ') + SystemClass.General._DELIMETER + NameToDisplay + SystemClass.General._DELIMETER + Uom + SystemClass.General._DELIMETER + SaleRate + SystemClass.General._DELIMETER + Vendor + SystemClass.General._DELIMETER + ExpiryDate + SystemClass.General._DELIMETER + ClosingQty);
@@ -566,9 +566,9 @@ namespace Dravevo.Utilities
 
                 // The invoice date follows the same global date order as the headers, as 8 digits.
                 if (SystemClass.General.gblstrDateFormat == "dd/MM/yyyy")
-                    InvDate = (GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDateTime(dr["EntryDate"]).Day).PadLeft(2, '0') + GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDateTime(dr["EntryDate"]).Month).PadLeft(2, '0') + GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDateTime(dr["EntryDate"]).Year)).PadRight(8, ' ');
+                    InvDate = (GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDateTime(dr["EntryDate"]).Day).PadLeft(2, '0') + GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDateTime(dr["EntryDate"]).Month).PadLeft(2, '0') + GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDateTime(dr["EntryDate"]).Year)).PadRight(8, ' ');
                 else
-                    InvDate = (GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDateTime(dr["EntryDate"]).Month).PadLeft(2, '0') + GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDateTime(dr["EntryDate"]).Day).PadLeft(2, '0') + GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDateTime(dr["EntryDate"]).Year)).PadRight(8, ' ');
+                    InvDate = (GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDateTime(dr["EntryDate"]).Month).PadLeft(2, '0') + GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDateTime(dr["EntryDate"]).Day).PadLeft(2, '0') + GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDateTime(dr["EntryDate"]).Year)).PadRight(8, ' ');
 
                 sw.WriteLine("T3" + SystemClass.General._DELIMETER + SrlNo.ToString().PadRight(5, ' ') + SystemClass.General._DELIMETER + VendorAlias + SystemClass.General._DELIMETER + Vendor + SystemClass.General._DELIMETER + InvNo + SystemClass.General._DELIMETER + InvDate + SystemClass.General._DELIMETER + InvAmt);
 
@@ -611,19 +611,19 @@ namespace Dravevo.Utilities
 
         {
 
-            if (GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value) <= GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value))
+            if (GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value) <= GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value))
 
             {
 
                 // The product-wise and batch-wise calls differ mainly in their fifth argument and
                 // a group of flags. The results are ordered by NameToDisplay.
-                dsProductWise = objRpt.wsSalesAndStkStatementRpt(GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value), GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value), strFilterProduct, strFilterLocation, false, false, true, GeneralClass.BrironexConvert.ToChar(SystemClass.General.gblstrSalesValuationRate), GeneralClass.BrironexConvert.ToChar(SystemClass.General.gblstrPurchaseValuationRate), false, true, true, true, true, false, false, false, false, false, false, false, true, true, true, false, false, true, false, null, false, false, true, true, "NameToDisplay", false);
+                dsProductWise = objRpt.wsSalesAndStkStatementRpt(GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value), GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value), strFilterProduct, strFilterLocation, false, false, true, GeneralClass.SwilConvert.ToChar(SystemClass.General.gblstrSalesValuationRate), GeneralClass.SwilConvert.ToChar(SystemClass.General.gblstrPurchaseValuationRate), false, true, true, true, true, false, false, false, false, false, false, false, true, true, true, false, false, true, false, null, false, false, true, true, "NameToDisplay", false);
 
-                dsBatchWise = objRpt.wsSalesAndStkStatementRpt(GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value), GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value), strFilterProduct, strFilterLocation, true, false, true, GeneralClass.BrironexConvert.ToChar(SystemClass.General.gblstrSalesValuationRate), GeneralClass.BrironexConvert.ToChar(SystemClass.General.gblstrPurchaseValuationRate), false, false, false, false, false, false, false, false, false, false, false, false, true, true, true, false, false, true, false, null, false, false, true, true, "NameToDisplay", false);
+                dsBatchWise = objRpt.wsSalesAndStkStatementRpt(GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value), GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value), strFilterProduct, strFilterLocation, true, false, true, GeneralClass.SwilConvert.ToChar(SystemClass.General.gblstrSalesValuationRate), GeneralClass.SwilConvert.ToChar(SystemClass.General.gblstrPurchaseValuationRate), false, false, false, false, false, false, false, false, false, false, false, false, true, true, true, false, false, true, false, null, false, false, true, true, "NameToDisplay", false);
 
                 // Purchase invoices come from the same date range and the same product and
                 // location filters.
-                dsPurchaseDetail = objRpt.wsPreodicPurchase(GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value), GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value), strFilterProduct, strFilterLocation, null, false, 'S', false, "PINV", null);
+                dsPurchaseDetail = objRpt.wsPreodicPurchase(GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value), GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value), strFilterProduct, strFilterLocation, null, false, 'S', false, "PINV", null);
 
             }
 
@@ -677,7 +677,7 @@ namespace Dravevo.Utilities
             {
 
                 // A from date later than the to date is rejected before any file is created.
-                if (GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value) <= GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value))
+                if (GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value) <= GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value))
 
                 {
 

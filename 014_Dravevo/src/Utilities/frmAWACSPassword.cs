@@ -13,7 +13,7 @@ namespace Dravevo.Utilities
 	/// Gate form for stockist sales export: a stored, still-valid password skips straight to the
 	/// export form, otherwise the user registers one here.
 	/// </summary>
-	public class frmAWACSPassword : SwilForm
+	public class frmAWACSPassword : BrironexForm
 	{
 		string Stockist;
 		string Alias; 
@@ -185,19 +185,19 @@ namespace Dravevo.Utilities
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
-			this.lblStockistName = new ZenroLor.SwilLabel(components);
-			this.txtStockist = new ZenroLor.SwilTextBox();
-			this.lblStation = new ZenroLor.SwilLabel(components);
-			this.txtAlias = new ZenroLor.SwilTextBox();
-			this.lblAlias = new ZenroLor.SwilLabel(components);
-			this.txtPassword = new ZenroLor.SwilTextBox();
-			this.lblPassword = new ZenroLor.SwilLabel(components);
-			this.lblValidTill = new ZenroLor.SwilLabel(components);
-			this.dtpValidTill = new ZenroLor.SwilDateTimePicker();
-			this.btnCancel = new ZenroLor.SwilButton(components);
-			this.btnRegister = new ZenroLor.SwilButton(components);
-			this.txtStation = new ZenroLor.SwilTextBox();
-			this.errRemark = new ZenroLor.SwilErrorProvider(components);
+			this.lblStockistName = new ZenroLor.BrironexLabel(components);
+			this.txtStockist = new ZenroLor.BrironexTextBox();
+			this.lblStation = new ZenroLor.BrironexLabel(components);
+			this.txtAlias = new ZenroLor.BrironexTextBox();
+			this.lblAlias = new ZenroLor.BrironexLabel(components);
+			this.txtPassword = new ZenroLor.BrironexTextBox();
+			this.lblPassword = new ZenroLor.BrironexLabel(components);
+			this.lblValidTill = new ZenroLor.BrironexLabel(components);
+			this.dtpValidTill = new ZenroLor.BrironexDateTimePicker();
+			this.btnCancel = new ZenroLor.BrironexButton(components);
+			this.btnRegister = new ZenroLor.BrironexButton(components);
+			this.txtStation = new ZenroLor.BrironexTextBox();
+			this.errRemark = new ZenroLor.BrironexErrorProvider(components);
 			((System.ComponentModel.ISupportInitialize)this.dtpValidTill).BeginInit();
 			this.SuspendLayout();
 			//
@@ -381,19 +381,19 @@ namespace Dravevo.Utilities
 			this.ResumeLayout(false);
 			this.PerformLayout();
 		}
-		private ZenroLor.SwilLabel lblStockistName;
-		private ZenroLor.SwilTextBox txtStockist;
-		private ZenroLor.SwilLabel lblStation;
-		private ZenroLor.SwilTextBox txtAlias;
-		private ZenroLor.SwilLabel lblAlias;
-		private ZenroLor.SwilTextBox txtPassword;
-		private ZenroLor.SwilLabel lblPassword;
-		private ZenroLor.SwilLabel lblValidTill;
-		private ZenroLor.SwilDateTimePicker dtpValidTill;
-		private ZenroLor.SwilButton btnCancel;
-		private ZenroLor.SwilButton btnRegister;
-		private ZenroLor.SwilTextBox txtStation;
-		public ZenroLor.SwilErrorProvider errRemark;
+		private ZenroLor.BrironexLabel lblStockistName;
+		private ZenroLor.BrironexTextBox txtStockist;
+		private ZenroLor.BrironexLabel lblStation;
+		private ZenroLor.BrironexTextBox txtAlias;
+		private ZenroLor.BrironexLabel lblAlias;
+		private ZenroLor.BrironexTextBox txtPassword;
+		private ZenroLor.BrironexLabel lblPassword;
+		private ZenroLor.BrironexLabel lblValidTill;
+		private ZenroLor.BrironexDateTimePicker dtpValidTill;
+		private ZenroLor.BrironexButton btnCancel;
+		private ZenroLor.BrironexButton btnRegister;
+		private ZenroLor.BrironexTextBox txtStation;
+		public ZenroLor.BrironexErrorProvider errRemark;
 		#endregion	     	
 	}
 }

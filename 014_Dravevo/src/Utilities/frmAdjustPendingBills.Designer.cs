@@ -13,15 +13,15 @@ namespace Dravevo.Utilities
 	{
 		private System.ComponentModel.IContainer components = null;
         public VelveMex.DataSets.dsPendingBills dsPendingBills;
-        private ZenroLor.SwilGroupBox gbEntry;
-        private ZenroLor.SwilButton btnView;
-        private ZenroLor.SwilDateTimePicker dtpDateupto;
-        private ZenroLor.SwilLabel lblDateUpto;
+        private ZenroLor.BrironexGroupBox gbEntry;
+        private ZenroLor.BrironexButton btnView;
+        private ZenroLor.BrironexDateTimePicker dtpDateupto;
+        private ZenroLor.BrironexLabel lblDateUpto;
         private Dravevo.Custom_Controls.cboLocation cboLocation;
-        private ZenroLor.SwilLabel lblLocation;
+        private ZenroLor.BrironexLabel lblLocation;
         private Dravevo.Custom_Controls.cboParty cboParty;
-        private ZenroLor.SwilLabel lblParty;
-        private ZenroLor.SwilTrueDbGridNew dgClearSales;
+        private ZenroLor.BrironexLabel lblParty;
+        private ZenroLor.BrironexTrueDbGridNew dgClearSales;
         private wsTrekkerWinServices.wsVouchers objwsClearSales = new wsTrekkerWinServices.wsJournalVoucher();
         private char PartyFlag;
 		
@@ -44,30 +44,30 @@ namespace Dravevo.Utilities
             this.rbnBase.Size = new System.Drawing.Size(925, 156);
             this.rbnBase.ToolTipSettings.IsBalloon = true;
 
-            this.dgClearSales = new ZenroLor.SwilTrueDbGridNew(3, 45, 919, 450, "dgClearSales", "", 5, true);
+            this.dgClearSales = new ZenroLor.BrironexTrueDbGridNew(3, 45, 919, 450, "dgClearSales", "", 5, true);
             this.dgClearSales.ExtendRightColumn = true;
             this.dgClearSales.Anchor = this.dgClearSales.Anchor | AnchorStyles.Bottom;
 
-            this.btnView = new ZenroLor.SwilButton(this.components, 747, 13, 75, 18, 4, true, "Vie&w", "btnView");
+            this.btnView = new ZenroLor.BrironexButton(this.components, 747, 13, 75, 18, 4, true, "Vie&w", "btnView");
 
-            this.dtpDateupto = new ZenroLor.SwilDateTimePicker(608, 16, 123, 20, "dtpDateupto", 3, true);
-            this.lblDateUpto = new ZenroLor.SwilLabel(this.components, 529, 18, 69, 16, "Date Upto", "lblDateUpto");
+            this.dtpDateupto = new ZenroLor.BrironexDateTimePicker(608, 16, 123, 20, "dtpDateupto", 3, true);
+            this.lblDateUpto = new ZenroLor.BrironexLabel(this.components, 529, 18, 69, 16, "Date Upto", "lblDateUpto");
 
             this.cboLocation = new Dravevo.Custom_Controls.cboLocation(383, 15, 121, 23, "", 2, true);
-            this.lblLocation = new ZenroLor.SwilLabel(this.components, 313, 18, 59, 16, "Location", "lblLocation");
+            this.lblLocation = new ZenroLor.BrironexLabel(this.components, 313, 18, 59, 16, "Location", "lblLocation");
 
             if (PartyFlag == 'C')
             {
                 this.cboParty = new Dravevo.Custom_Controls.cboCustomer(80, 15, 201, 23, "", 1, true);
-                this.lblParty = new ZenroLor.SwilLabel(this.components, 7, 18, 65, 16, "Customer", "lblCustomer");
+                this.lblParty = new ZenroLor.BrironexLabel(this.components, 7, 18, 65, 16, "Customer", "lblCustomer");
             }
             else
             {
                 this.cboParty = new Dravevo.Custom_Controls.cboVendor(80, 15, 201, 23, "", 1, true);
-                this.lblParty = new ZenroLor.SwilLabel(this.components, 7, 18, 65, 16, "Vendor", "lblCustomer");
+                this.lblParty = new ZenroLor.BrironexLabel(this.components, 7, 18, 65, 16, "Vendor", "lblCustomer");
             }
 
-            this.gbEntry = new ZenroLor.SwilGroupBox(this.components, 3, 3, 919, 37, "", "gbEntry", 1, true);
+            this.gbEntry = new ZenroLor.BrironexGroupBox(this.components, 3, 3, 919, 37, "", "gbEntry", 1, true);
             this.gbEntry.Controls.Add(this.btnView);
             this.gbEntry.Controls.Add(this.dtpDateupto);
             this.gbEntry.Controls.Add(this.lblDateUpto);
@@ -85,11 +85,11 @@ namespace Dravevo.Utilities
             this.gbBase.Size = new System.Drawing.Size(925, 332);
 
             this.Load += new System.EventHandler(this.frmClearSales_Load);
-            this.dgClearSales.BeforeColumnEdit += new ZenroLor.SwilTrueDbGridNew.MyEventHandlerOnBeforeColEdit(this.dgClearSales_BeforeColumnEdit);
-            this.dgClearSales.BeforeColumnUpdate += new ZenroLor.SwilTrueDbGridNew.MyEventHandlerOnBeforeColUpdate(this.dgClearSales_BeforeColumnUpdate);
-            this.dgClearSales.AfterColumnUpdate += new ZenroLor.SwilTrueDbGridNew.MyEventHandlerOnAfterColUpdate(this.dgClearSales_AfterColumnUpdate);
+            this.dgClearSales.BeforeColumnEdit += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerOnBeforeColEdit(this.dgClearSales_BeforeColumnEdit);
+            this.dgClearSales.BeforeColumnUpdate += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerOnBeforeColUpdate(this.dgClearSales_BeforeColumnUpdate);
+            this.dgClearSales.AfterColumnUpdate += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerOnAfterColUpdate(this.dgClearSales_AfterColumnUpdate);
             this.dgClearSales.HeadClick += new C1.Win.C1TrueDBGrid.ColEventHandler(this.dgClearSales_HeadClick);
-            this.dgClearSales.SetFooter += new ZenroLor.SwilTrueDbGridNew.MyEventHandlerSetFooter(this.dgClearSales_SetFooter);
+            this.dgClearSales.SetFooter += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerSetFooter(this.dgClearSales_SetFooter);
             this.btnView.Click += new System.EventHandler(this.btnView_Click);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmAdjustPendingBills_KeyDown);
             this.Shown += new System.EventHandler(this.frmAdjustPendingBills_Shown);
@@ -103,7 +103,7 @@ namespace Dravevo.Utilities
 		{
 			SaveFormLayout(conCollection);
 		}
-        public override void SetGridLayout(SwilTrueDbGridNew dg)
+        public override void SetGridLayout(BrironexTrueDbGridNew dg)
         {
             GridLayout();
         }

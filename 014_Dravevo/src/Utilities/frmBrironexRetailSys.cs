@@ -87,8 +87,8 @@ namespace Dravevo.Utilities
             chkCounterMgmt.Checked        = SystemClass.General.gblboolIsCounterMgmt;
             chkAccounts.Checked           = SystemClass.General.gblboolIsAccounts;
 
-            dtpValidTill.Value            = GeneralClass.BrironexConvert.ToDateTime(SystemClass.General.gbldtValidTill);
-            dtpAscDueDate.Value = GeneralClass.BrironexConvert.ToDateTime(SystemClass.General.gbldtAscDueDate);
+            dtpValidTill.Value            = GeneralClass.SwilConvert.ToDateTime(SystemClass.General.gbldtValidTill);
+            dtpAscDueDate.Value = GeneralClass.SwilConvert.ToDateTime(SystemClass.General.gbldtAscDueDate);
         }
 
         private void btnOk_Click(object sender, EventArgs e)
@@ -210,10 +210,10 @@ namespace Dravevo.Utilities
                 return "NOTOK";
             }
 
-            DateTime dtValidTill = GeneralClass.BrironexConvert.ToDateTime(dtpValidTill.Value);
+            DateTime dtValidTill = GeneralClass.SwilConvert.ToDateTime(dtpValidTill.Value);
             // The licence may not run past the maintenance due date; the two dates are equal at
             // most, compared by date only.
-            if (dtValidTill.Date > GeneralClass.BrironexConvert.ToDateTime(dtpAscDueDate.Value).Date)
+            if (dtValidTill.Date > GeneralClass.SwilConvert.ToDateTime(dtpAscDueDate.Value).Date)
             {
                 SystemClass.GlobalError.Show("InvalidValidTill");
                 dtpValidTill.Focus();
@@ -237,11 +237,11 @@ namespace Dravevo.Utilities
                                                            txtRegAddress.Text,
                                                            txtRegStation.Text,
                                                            txtRegKey.Text,
-                                                           GeneralClass.BrironexConvert.ToString(cboUsers.SelectedValue),
+                                                           GeneralClass.SwilConvert.ToString(cboUsers.SelectedValue),
                                                            SystemClass.General.gblstrVersionNo,
                                                            cExtraFlags,
                                                            dtpValidTill.Value,
-                                                           GeneralClass.BrironexConvert.ToString(cboLocations.SelectedValue),
+                                                           GeneralClass.SwilConvert.ToString(cboLocations.SelectedValue),
                                                            dtpAscDueDate.Value);
             if (txtRegPassword.Text != mPassword)
             {
@@ -285,14 +285,14 @@ namespace Dravevo.Utilities
 
         private void ChkAscDueDate()
         {
-            if (GeneralClass.BrironexConvert.ToString(dtpAscDueDate.Value) != "")
+            if (GeneralClass.SwilConvert.ToString(dtpAscDueDate.Value) != "")
             {
-                TimeSpan span = GeneralClass.BrironexConvert.ToDateTime(dtpAscDueDate.Value).Subtract(DateTime.Today.Date);
+                TimeSpan span = GeneralClass.SwilConvert.ToDateTime(dtpAscDueDate.Value).Subtract(DateTime.Today.Date);
 
                 // When the due date lies after both the current from and to dates, no warning is
                 // shown.
-                if (SystemClass.General.gbldtCurrFRDate < GeneralClass.BrironexConvert.ToDateTime(dtpAscDueDate.Value).Date
-                    && SystemClass.General.gbldtCurrTODate < GeneralClass.BrironexConvert.ToDateTime(dtpAscDueDate.Value).Date)
+                if (SystemClass.General.gbldtCurrFRDate < GeneralClass.SwilConvert.ToDateTime(dtpAscDueDate.Value).Date
+                    && SystemClass.General.gbldtCurrTODate < GeneralClass.SwilConvert.ToDateTime(dtpAscDueDate.Value).Date)
                 {
                     return;
                 }
@@ -300,15 +300,15 @@ namespace Dravevo.Utilities
                 // Once the due date has been reached, the "discontinued" message is shown.
                 // Otherwise a reminder appears when the due date is 30 days away or less; for
                 // example, a due date 10 days ahead gives span.Days = 10.
-                if (DateTime.Today.Date >= GeneralClass.BrironexConvert.ToDateTime(dtpAscDueDate.Value).Date)
+                if (DateTime.Today.Date >= GeneralClass.SwilConvert.ToDateTime(dtpAscDueDate.Value).Date)
                 {
                     // Only the first 16 characters of the chosen date format are shown in the
                     // message.
-                    SystemClass.GlobalError.Show("ASCChrgDueFrom", GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDateTime(dtpAscDueDate.Value).GetDateTimeFormats()[103]).Substring(0, 16), "Services Discountinued");
+                    SystemClass.GlobalError.Show("ASCChrgDueFrom", GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDateTime(dtpAscDueDate.Value).GetDateTimeFormats()[103]).Substring(0, 16), "Services Discountinued");
                 }
                 else if (span.Days <= 30)
                 {
-                    SystemClass.GlobalError.Show("ASCChrgDueOn", GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDateTime(dtpAscDueDate.Value).GetDateTimeFormats()[103]).Substring(0, 16), "Pay Your AMC Charges");
+                    SystemClass.GlobalError.Show("ASCChrgDueOn", GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDateTime(dtpAscDueDate.Value).GetDateTimeFormats()[103]).Substring(0, 16), "Pay Your AMC Charges");
                 }
             }
         }

@@ -39,7 +39,7 @@ namespace Dravevo.Utilities
         {
             // change branch to requested branch
             wsUserMaster wsObj = new wsUserMaster();
-            wsObj.wsChengeBranch(GeneralClass.BrironexConvert.ToInt64(cboBranch.SelectedValue));
+            wsObj.wsChengeBranch(GeneralClass.SwilConvert.ToInt64(cboBranch.SelectedValue));
             // refresh user branch detail
             wsLogin objwsManLogin = new wsLogin();
            objwsManLogin.wsSetUserBranchDetail(General.gblstrUserID);

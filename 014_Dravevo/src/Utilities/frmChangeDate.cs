@@ -85,7 +85,7 @@ namespace Dravevo.Utilities
             // working date.
             if (dtpEntryDate.Text != "")
             {
-                SystemClass.General.gbldtEntryDate = GeneralClass.BrironexConvert.ToDateTime(dtpEntryDate.Value);
+                SystemClass.General.gbldtEntryDate = GeneralClass.SwilConvert.ToDateTime(dtpEntryDate.Value);
             }
             else
             {

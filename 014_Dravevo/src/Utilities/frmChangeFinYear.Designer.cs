@@ -21,8 +21,8 @@ namespace Dravevo.Utilities
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmChangeFinYear));
-            this.dgFinYears = new ZenroLor.SwilTrueDbGridNew();
-            this.chkChngFinAllUser = new ZenroLor.SwilCheckBox(this.components);
+            this.dgFinYears = new ZenroLor.BrironexTrueDbGridNew();
+            this.chkChngFinAllUser = new ZenroLor.BrironexCheckBox(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.dgFinYears)).BeginInit();
             this.SuspendLayout();
             // 
@@ -39,7 +39,7 @@ namespace Dravevo.Utilities
             this.dgFinYears.CellTips = C1.Win.C1TrueDBGrid.CellTipEnum.Floating;
             this.dgFinYears.CellTipsDelay = 200;
             this.dgFinYears.ColumnFooters = true;
-            this.dgFinYears.EnterKeyAction = ZenroLor.SwilTrueDbGridNew.EnterKeyEnum.row;
+            this.dgFinYears.EnterKeyAction = ZenroLor.BrironexTrueDbGridNew.EnterKeyEnum.row;
             this.dgFinYears.Images.Add(((System.Drawing.Image)(resources.GetObject("dgFinYears.Images"))));
             this.dgFinYears.Location = new System.Drawing.Point(7, 30);
             this.dgFinYears.Name = "dgFinYears";
@@ -85,7 +85,7 @@ namespace Dravevo.Utilities
 
         #endregion
 
-        private SwilTrueDbGridNew dgFinYears;
-        private SwilCheckBox chkChngFinAllUser;
+        private BrironexTrueDbGridNew dgFinYears;
+        private BrironexCheckBox chkChngFinAllUser;
     }
 }

@@ -5,7 +5,7 @@ using Dravevo.Custom_Controls;
 using Dravevo.SystemClass;
 namespace Dravevo.Utilities
 {
-    public partial class frmChangeFinYear : SwilForm 
+    public partial class frmChangeFinYear : BrironexForm 
     { 
         wsTrekkerWinServices.wsGeneralService objwsGeneral = new wsTrekkerWinServices.wsGeneralService();
         public frmChangeFinYear()

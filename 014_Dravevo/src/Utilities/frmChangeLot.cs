@@ -105,7 +105,7 @@ namespace Dravevo.Utilities
                 // Runs only when all four fields are filled. Lots are compared by their numeric
                 // SelectedValue, not by the displayed text, so picking the same lot in both lists
                 // is refused before any service call is made.
-                if (BrironexConvert.ToInt64(cboOldLot.SelectedValue) == BrironexConvert.ToInt64(cboNewLot.SelectedValue))
+                if (SwilConvert.ToInt64(cboOldLot.SelectedValue) == SwilConvert.ToInt64(cboNewLot.SelectedValue))
                 {
                     SystemClass.GlobalError.Show("OldNewLot", "Change Lot", System.Windows.Forms.MessageBoxButtons.OK);
                     return;
@@ -118,7 +118,7 @@ namespace Dravevo.Utilities
                 // here, though the form asks for it second. A false result is reported as the
                 // "QtyNtForLot" message, so any refusal from the service reaches the user as that
                 // one message.
-                rslt = objwsSetProdMerge.wsChangeLot(BrironexConvert.ToInt64(cboProduct.SelectedValue), BrironexConvert.ToInt64(cboOldLot.SelectedValue), BrironexConvert.ToInt64(cboNewLot.SelectedValue), BrironexConvert.ToInt64(cboLocation.SelectedValue));
+                rslt = objwsSetProdMerge.wsChangeLot(SwilConvert.ToInt64(cboProduct.SelectedValue), SwilConvert.ToInt64(cboOldLot.SelectedValue), SwilConvert.ToInt64(cboNewLot.SelectedValue), SwilConvert.ToInt64(cboLocation.SelectedValue));
                 if (rslt == true)
                 {
                     GlobalError.Show("Done", "Change Lot", System.Windows.Forms.MessageBoxButtons.OK);
@@ -213,7 +213,7 @@ namespace Dravevo.Utilities
             // keeps it matched to the product and location chosen at that moment. With no product
             // or location chosen, those ids go to the service as whatever ToInt64 makes of an
             // empty selection.
-            ds = objwsProduct.wsGetProdLotDtl(BrironexConvert.ToInt64(cboProduct.SelectedValue), BrironexConvert.ToInt64(cboLocation.SelectedValue), true);
+            ds = objwsProduct.wsGetProdLotDtl(SwilConvert.ToInt64(cboProduct.SelectedValue), SwilConvert.ToInt64(cboLocation.SelectedValue), true);
             objCombo.DataSource = ds.Tables[0];
             objCombo.DisplayMember = "FKLotID";
             objCombo.ValueMember = "FKLotID";

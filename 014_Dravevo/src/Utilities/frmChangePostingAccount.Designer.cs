@@ -19,13 +19,13 @@ namespace Dravevo.Utilities
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmChangePostingAccount));
-            this.lblName = new ZenroLor.SwilLabel(this.components);
-            this.lblNewAccount = new ZenroLor.SwilLabel(this.components);
-            this.btnChange = new ZenroLor.SwilButton(this.components);
-            this.btnClosed = new ZenroLor.SwilButton(this.components);
-            this.chkChangePostingAccount = new ZenroLor.SwilCheckBox(this.components);
-            this.lblCurrAccount = new ZenroLor.SwilLabel(this.components);
-            this.cboCurrAccount = new ZenroLor.SwilComboBox(this.components);
+            this.lblName = new ZenroLor.BrironexLabel(this.components);
+            this.lblNewAccount = new ZenroLor.BrironexLabel(this.components);
+            this.btnChange = new ZenroLor.BrironexButton(this.components);
+            this.btnClosed = new ZenroLor.BrironexButton(this.components);
+            this.chkChangePostingAccount = new ZenroLor.BrironexCheckBox(this.components);
+            this.lblCurrAccount = new ZenroLor.BrironexLabel(this.components);
+            this.cboCurrAccount = new ZenroLor.BrironexComboBox(this.components);
             this.cboNewAccount = new Dravevo.Custom_Controls.cboAccount();
             this.cboVendor = new Dravevo.Custom_Controls.cboVendor();
             this.cboCustomer = new Dravevo.Custom_Controls.cboCustomer();
@@ -206,7 +206,7 @@ namespace Dravevo.Utilities
             this.cboVendor.Size = new System.Drawing.Size(246, 21);
             this.cboVendor.SuperBack = true;
             this.cboVendor.TabIndex = 8;
-            this.cboVendor.ValueChange += new ZenroLor.SwilComboBox.MyEventHandlerOnValueChange(this.cboVendor_ValueChange);
+            this.cboVendor.ValueChange += new ZenroLor.BrironexComboBox.MyEventHandlerOnValueChange(this.cboVendor_ValueChange);
             this.cboVendor.PropBag = resources.GetString("cboVendor.PropBag");
             // 
             // cboCustomer
@@ -246,7 +246,7 @@ namespace Dravevo.Utilities
             this.cboCustomer.Size = new System.Drawing.Size(246, 21);
             this.cboCustomer.SuperBack = true;
             this.cboCustomer.TabIndex = 7;
-            this.cboCustomer.ValueChange += new ZenroLor.SwilComboBox.MyEventHandlerOnValueChange(this.cboCustomer_ValueChange);
+            this.cboCustomer.ValueChange += new ZenroLor.BrironexComboBox.MyEventHandlerOnValueChange(this.cboCustomer_ValueChange);
             this.cboCustomer.PropBag = resources.GetString("cboCustomer.PropBag");
             // 
             // frmChangePostingAccount
@@ -281,15 +281,15 @@ namespace Dravevo.Utilities
 
         #endregion
 
-        private ZenroLor.SwilLabel lblName;
-        private ZenroLor.SwilLabel lblNewAccount;
-        private ZenroLor.SwilButton btnChange;
-        private ZenroLor.SwilButton btnClosed;
-        private ZenroLor.SwilCheckBox chkChangePostingAccount;
+        private ZenroLor.BrironexLabel lblName;
+        private ZenroLor.BrironexLabel lblNewAccount;
+        private ZenroLor.BrironexButton btnChange;
+        private ZenroLor.BrironexButton btnClosed;
+        private ZenroLor.BrironexCheckBox chkChangePostingAccount;
         private Dravevo.Custom_Controls.cboCustomer cboCustomer;
         private Dravevo.Custom_Controls.cboVendor cboVendor;
         private Dravevo.Custom_Controls.cboAccount cboNewAccount;
-        private ZenroLor.SwilLabel lblCurrAccount;
-        private ZenroLor.SwilComboBox cboCurrAccount;
+        private ZenroLor.BrironexLabel lblCurrAccount;
+        private ZenroLor.BrironexComboBox cboCurrAccount;
     }
 }

@@ -6,7 +6,7 @@ using VelveMex;
 namespace Dravevo.Utilities
 {
 
-    public partial class frmChangePostingAccount : Dravevo.Custom_Controls.SwilForm
+    public partial class frmChangePostingAccount : Dravevo.Custom_Controls.BrironexForm
     {
 
         #region "Local Variables"

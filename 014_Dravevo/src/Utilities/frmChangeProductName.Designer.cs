@@ -18,11 +18,11 @@ namespace Dravevo.Utilities
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.gbChangeProdName = new ZenroLor.SwilGroupBox(this.components);
-            this.btnChange = new ZenroLor.SwilButton(this.components);
-            this.btnClose = new ZenroLor.SwilButton(this.components);
-            this.chkProdNameOpt1 = new ZenroLor.SwilRadioButton(this.components);
-            this.chkProdNameOpt2 = new ZenroLor.SwilRadioButton(this.components);
+            this.gbChangeProdName = new ZenroLor.BrironexGroupBox(this.components);
+            this.btnChange = new ZenroLor.BrironexButton(this.components);
+            this.btnClose = new ZenroLor.BrironexButton(this.components);
+            this.chkProdNameOpt1 = new ZenroLor.BrironexRadioButton(this.components);
+            this.chkProdNameOpt2 = new ZenroLor.BrironexRadioButton(this.components);
             this.gbChangeProdName.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -96,10 +96,10 @@ namespace Dravevo.Utilities
 
         #endregion
 
-        private ZenroLor.SwilGroupBox gbChangeProdName;
-        private ZenroLor.SwilButton btnChange;
-        private ZenroLor.SwilButton btnClose;
-        private ZenroLor.SwilRadioButton chkProdNameOpt1;
-        private ZenroLor.SwilRadioButton chkProdNameOpt2;
+        private ZenroLor.BrironexGroupBox gbChangeProdName;
+        private ZenroLor.BrironexButton btnChange;
+        private ZenroLor.BrironexButton btnClose;
+        private ZenroLor.BrironexRadioButton chkProdNameOpt1;
+        private ZenroLor.BrironexRadioButton chkProdNameOpt2;
     }
 }

@@ -8,7 +8,7 @@ using Dravevo.Custom_Controls;
 
 namespace Dravevo.Utilities
 {
-    public partial class frmChangeProductName : SwilForm
+    public partial class frmChangeProductName : BrironexForm
     {
         wsTrekkerWinServices.wsGeneralService objwsGeneral = new wsTrekkerWinServices.wsGeneralService();
         wsTrekkerWinServices.wsProductMaster objChangeProdName = new wsTrekkerWinServices.wsProductMaster();

@@ -57,25 +57,25 @@ namespace Dravevo.Utilities
             {
                 // The stock grid is reloaded even for a cleared selection, so clearing the combo
                 // after a save also reloads the grid.
-                dsStockDetail = objwsVirtual.wsGetVirtualStockAsOn(GeneralClass.BrironexConvert.ToInt64(cboProduct.SelectedValue));
+                dsStockDetail = objwsVirtual.wsGetVirtualStockAsOn(GeneralClass.SwilConvert.ToInt64(cboProduct.SelectedValue));
                 dgStock.SetDataBinding(dsStockDetail, "StockDetail", false);
                 SetGridControl();
 
                 // Rates are only fetched for a real product id; a cleared or unmatched selection
                 // converts to zero or less and leaves the rate boxes untouched.
-                if (GeneralClass.BrironexConvert.ToInt64(cboProduct.SelectedValue) > 0)
+                if (GeneralClass.SwilConvert.ToInt64(cboProduct.SelectedValue) > 0)
                 {
-                    objwsProduct.wsGetUniqueData(GeneralClass.BrironexConvert.ToInt64(cboProduct.SelectedValue));
+                    objwsProduct.wsGetUniqueData(GeneralClass.SwilConvert.ToInt64(cboProduct.SelectedValue));
                     dsTempProd = objwsProduct.dsProduct;
 
                     if (dsTempProd.Tables.Count > 0 && dsTempProd.Tables[0].Rows.Count > 0)
                     {
-                        txtMRP.Text = GeneralClass.BrironexConvert.ToString(dsTempProd.Tables[0].Rows[0]["MRP"]);
-                        txtCostRate.Text = GeneralClass.BrironexConvert.ToString(dsTempProd.Tables[0].Rows[0]["CostRate"]);
-                        txtDistRate.Text = GeneralClass.BrironexConvert.ToString(dsTempProd.Tables[0].Rows[0]["DistributionRate"]);
-                        txtPurchaseRate.Text = GeneralClass.BrironexConvert.ToString(dsTempProd.Tables[0].Rows[0]["PurchaseRate"]);
-                        txtSalesRate.Text = GeneralClass.BrironexConvert.ToString(dsTempProd.Tables[0].Rows[0]["SaleRate"]);
-                        txtTradeRate.Text = GeneralClass.BrironexConvert.ToString(dsTempProd.Tables[0].Rows[0]["TradeRate"]);
+                        txtMRP.Text = GeneralClass.SwilConvert.ToString(dsTempProd.Tables[0].Rows[0]["MRP"]);
+                        txtCostRate.Text = GeneralClass.SwilConvert.ToString(dsTempProd.Tables[0].Rows[0]["CostRate"]);
+                        txtDistRate.Text = GeneralClass.SwilConvert.ToString(dsTempProd.Tables[0].Rows[0]["DistributionRate"]);
+                        txtPurchaseRate.Text = GeneralClass.SwilConvert.ToString(dsTempProd.Tables[0].Rows[0]["PurchaseRate"]);
+                        txtSalesRate.Text = GeneralClass.SwilConvert.ToString(dsTempProd.Tables[0].Rows[0]["SaleRate"]);
+                        txtTradeRate.Text = GeneralClass.SwilConvert.ToString(dsTempProd.Tables[0].Rows[0]["TradeRate"]);
                     }
                 }
             }
@@ -126,9 +126,9 @@ namespace Dravevo.Utilities
                     // Reads the row by dgStock.Row, so the grid's row order must match the table's
                     // row order; sorting or filtering the grid would make this read and write a
                     // different row.
-                    InStk = BrironexConvert.ToDecimal(this.dsStockDetail.Tables["StockDetail"].Rows[dgStock.Row]["InStock"]);
-                    OutStk = BrironexConvert.ToDecimal(this.dsStockDetail.Tables["StockDetail"].Rows[dgStock.Row]["OutStock"]);
-                    CurStk = BrironexConvert.ToDecimal(this.dsStockDetail.Tables["StockDetail"].Rows[dgStock.Row]["CurStock"]);
+                    InStk = SwilConvert.ToDecimal(this.dsStockDetail.Tables["StockDetail"].Rows[dgStock.Row]["InStock"]);
+                    OutStk = SwilConvert.ToDecimal(this.dsStockDetail.Tables["StockDetail"].Rows[dgStock.Row]["OutStock"]);
+                    CurStk = SwilConvert.ToDecimal(this.dsStockDetail.Tables["StockDetail"].Rows[dgStock.Row]["CurStock"]);
                     // Derives opening stock back from the edited current stock so that Opening +
                     // (In - Out) = Current still holds, e.g. Current 50, In 30, Out 10 gives
                     // Opening 30. A current stock below the net movement yields a negative
@@ -176,13 +176,13 @@ namespace Dravevo.Utilities
             // stock; nothing is sent until every row passes.
             foreach (DataRow dr in dsStockDetail.Tables["StockDetail"].Rows)
             {
-                if (GeneralClass.BrironexConvert.ToDecimal(dr["CurStock"]) < 0)
+                if (GeneralClass.SwilConvert.ToDecimal(dr["CurStock"]) < 0)
                 {
                     GlobalError.Show("CurStkNtZero", "Change Virtual to Actual", MessageBoxButtons.OK);
                     return;
                 }
 
-                if (GeneralClass.BrironexConvert.ToDecimal(dr["OpeningStock"]) < 0)
+                if (GeneralClass.SwilConvert.ToDecimal(dr["OpeningStock"]) < 0)
                 {
                     GlobalError.Show("OpStkNtZero", "Change Virtual to Actual", MessageBoxButtons.OK);
                     return;
@@ -190,7 +190,7 @@ namespace Dravevo.Utilities
             }
             try
             {
-                Int64 ProdID = BrironexConvert.ToInt64(cboProduct.SelectedValue);
+                Int64 ProdID = SwilConvert.ToInt64(cboProduct.SelectedValue);
                 long Pass = 0;
                 Pass = objwsVirtual.wsVirtualProductStockAddUpd(dsStockDetail,ProdID);
 

@@ -30,11 +30,11 @@ namespace Dravevo.Utilities
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmCloseFinYear));
-            this.btnCancel = new ZenroLor.SwilButton(this.components);
-            this.btnOk = new ZenroLor.SwilButton(this.components);
-            this.dgTransactions = new ZenroLor.SwilTrueDbGridNew();
-            this.chkSelectAll = new ZenroLor.SwilCheckBox(this.components);
-            this.chkChngFinAllUser = new ZenroLor.SwilCheckBox(this.components);
+            this.btnCancel = new ZenroLor.BrironexButton(this.components);
+            this.btnOk = new ZenroLor.BrironexButton(this.components);
+            this.dgTransactions = new ZenroLor.BrironexTrueDbGridNew();
+            this.chkSelectAll = new ZenroLor.BrironexCheckBox(this.components);
+            this.chkChngFinAllUser = new ZenroLor.BrironexCheckBox(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.dgTransactions)).BeginInit();
             this.SuspendLayout();
             // 
@@ -70,7 +70,7 @@ namespace Dravevo.Utilities
             this.dgTransactions.CellTips = C1.Win.C1TrueDBGrid.CellTipEnum.Floating;
             this.dgTransactions.CellTipsDelay = 200;
             this.dgTransactions.ColumnFooters = true;
-            this.dgTransactions.EnterKeyAction = ZenroLor.SwilTrueDbGridNew.EnterKeyEnum.NextCell;
+            this.dgTransactions.EnterKeyAction = ZenroLor.BrironexTrueDbGridNew.EnterKeyEnum.NextCell;
             this.dgTransactions.ExtendRightColumn = true;
             this.dgTransactions.FilterBar = true;
             this.dgTransactions.Images.Add(((System.Drawing.Image)(resources.GetObject("dgTransactions.Images"))));
@@ -132,10 +132,10 @@ namespace Dravevo.Utilities
 
         #endregion
 
-        private ZenroLor.SwilButton btnCancel;
-        private ZenroLor.SwilButton btnOk;
-        private ZenroLor.SwilTrueDbGridNew dgTransactions;
-        private ZenroLor.SwilCheckBox chkSelectAll;
-        private ZenroLor.SwilCheckBox chkChngFinAllUser;
+        private ZenroLor.BrironexButton btnCancel;
+        private ZenroLor.BrironexButton btnOk;
+        private ZenroLor.BrironexTrueDbGridNew dgTransactions;
+        private ZenroLor.BrironexCheckBox chkSelectAll;
+        private ZenroLor.BrironexCheckBox chkChngFinAllUser;
     }
 }

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace Dravevo.Utilities
 {
-    public partial class frmCloseFinYear : Dravevo.Custom_Controls.SwilForm
+    public partial class frmCloseFinYear : Dravevo.Custom_Controls.BrironexForm
     {
         wsTrekkerWinServices.wsGeneralService objwsGeneral = new wsTrekkerWinServices.wsGeneralService();
         public DataSet dsCloseSeries = new System.Data.DataSet();

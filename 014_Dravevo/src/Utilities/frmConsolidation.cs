@@ -8,7 +8,7 @@ using System.IO;
 
 namespace Dravevo.Utilities
 {
-	public partial class frmConsolidation : Custom_Controls.SwilForm
+	public partial class frmConsolidation : Custom_Controls.BrironexForm
 	{
 		#region Default constructor
 		public frmConsolidation()

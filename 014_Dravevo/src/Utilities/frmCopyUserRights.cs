@@ -8,15 +8,15 @@ using GeneralClass;
 
 namespace Dravevo.Utilities
 {
-    public class frmCopyUserRights : Custom_Controls.SwilForm
+    public class frmCopyUserRights : Custom_Controls.BrironexForm
     {
         private System.ComponentModel.IContainer components;
-        private ZenroLor.SwilComboBox cboFromEmployee;
-        private ZenroLor.SwilLabel lblFromUser;
-        private ZenroLor.SwilComboBox cboToEmployee;
-        private ZenroLor.SwilLabel swilLabel1;
-        private ZenroLor.SwilButton btnSave;
-        private ZenroLor.SwilToolTip ttCopyRights;
+        private ZenroLor.BrironexComboBox cboFromEmployee;
+        private ZenroLor.BrironexLabel lblFromUser;
+        private ZenroLor.BrironexComboBox cboToEmployee;
+        private ZenroLor.BrironexLabel swilLabel1;
+        private ZenroLor.BrironexButton btnSave;
+        private ZenroLor.BrironexToolTip ttCopyRights;
 
         protected override void Dispose(bool disposing)
         {
@@ -31,12 +31,12 @@ namespace Dravevo.Utilities
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmCopyUserRights));
-            this.btnSave = new ZenroLor.SwilButton(this.components);
-            this.cboToEmployee = new ZenroLor.SwilComboBox(this.components);
-            this.swilLabel1 = new ZenroLor.SwilLabel(this.components);
-            this.cboFromEmployee = new ZenroLor.SwilComboBox(this.components);
-            this.lblFromUser = new ZenroLor.SwilLabel(this.components);
-            this.ttCopyRights = new ZenroLor.SwilToolTip(this.components);
+            this.btnSave = new ZenroLor.BrironexButton(this.components);
+            this.cboToEmployee = new ZenroLor.BrironexComboBox(this.components);
+            this.swilLabel1 = new ZenroLor.BrironexLabel(this.components);
+            this.cboFromEmployee = new ZenroLor.BrironexComboBox(this.components);
+            this.lblFromUser = new ZenroLor.BrironexLabel(this.components);
+            this.ttCopyRights = new ZenroLor.BrironexToolTip(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.cboToEmployee)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.cboFromEmployee)).BeginInit();
             this.SuspendLayout();

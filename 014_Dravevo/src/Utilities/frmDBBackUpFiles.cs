@@ -17,7 +17,7 @@ namespace Dravevo.Utilities
     /// Lists the demo database backups as a grid of buttons, three per row. Sets flag to true only
     /// when a restore or default-data creation succeeds, and then closes.
     /// </summary>
-    public class frmDBBackUpFiles : SwilForm
+    public class frmDBBackUpFiles : BrironexForm
     {
         #region DECLARATION
         wsLogin objWsLogin = new wsLogin();
@@ -25,8 +25,8 @@ namespace Dravevo.Utilities
 
         DataTable dtDBBakeUp = new DataTable("DatabaseBackup");
         DataSet dsDBBakeUp = new DataSet();
-        private SwilTrueDbGridNew dgDB;
-        private SwilButton btnDefaultData;
+        private BrironexTrueDbGridNew dgDB;
+        private BrironexButton btnDefaultData;
         private System.ComponentModel.IContainer components;
         public bool flag;
         #endregion
@@ -65,10 +65,10 @@ namespace Dravevo.Utilities
         #region SET FORM LOAD
         private void SetFormLoad()
         {
-            btnDefaultData = new SwilButton(this.components, 5, 5, 425, 30, 1, true, "CREATE DEFAULT DATA", "btnDefaultData");
+            btnDefaultData = new BrironexButton(this.components, 5, 5, 425, 30, 1, true, "CREATE DEFAULT DATA", "btnDefaultData");
             btnDefaultData.Click += new EventHandler(btnDefaultData_Click);
 
-            dgDB = new SwilTrueDbGridNew(5, 35, 425, 410, "dgDB", "", 1, true);
+            dgDB = new BrironexTrueDbGridNew(5, 35, 425, 410, "dgDB", "", 1, true);
             dgDB.BackColor = System.Drawing.SystemColors.ButtonFace;
             dgDB.TabAction = TabActionEnum.GridNavigation;
             dgDB.ContextMenuStrip = null;

@@ -61,7 +61,7 @@ namespace Dravevo.Utilities
 
             // The message key is built by appending the error code, so a GrowthSizeError of 1
             // looks up "DBGrowthSizeStatus1". Each code needs a matching message.
-            lblAutoGrowth.Text = SystemClass.GlobalError.GetMessage("DBGrowthSizeStatus" + GeneralClass.BrironexConvert.ToString(dr["GrowthSizeError"]), GeneralClass.BrironexConvert.ToString(dr["GrowthSize"])); 
+            lblAutoGrowth.Text = SystemClass.GlobalError.GetMessage("DBGrowthSizeStatus" + GeneralClass.SwilConvert.ToString(dr["GrowthSizeError"]), GeneralClass.SwilConvert.ToString(dr["GrowthSize"])); 
             // Reset every label to black before flagging errors. This method runs again after
             // processing, and without the reset a fixed setting would stay red.
             lblIntegration.ForeColor = System.Drawing.Color.Black;
@@ -74,73 +74,73 @@ namespace Dravevo.Utilities
             lblReadSnapshot.ForeColor = System.Drawing.Color.Black;
             lblLogStatus.ForeColor = System.Drawing.Color.Black;
 
-            if (GeneralClass.BrironexConvert.ToInt32(dr["GrowthSizeError"]) != 0)
+            if (GeneralClass.SwilConvert.ToInt32(dr["GrowthSizeError"]) != 0)
             {
                 lblAutoGrowth.ForeColor = System.Drawing.Color.Red;
             }
-            if (GeneralClass.BrironexConvert.ToInt32(dr["MemoryError"]) != 0)               
+            if (GeneralClass.SwilConvert.ToInt32(dr["MemoryError"]) != 0)               
             {
                 lblMemory.ForeColor = System.Drawing.Color.Red;
             }
-            if (GeneralClass.BrironexConvert.ToInt32(dr["TempPathError"]) != 0)
+            if (GeneralClass.SwilConvert.ToInt32(dr["TempPathError"]) != 0)
             {
                 lblPath.ForeColor = System.Drawing.Color.Red;
             }            
-            if (GeneralClass.BrironexConvert.ToInt32(dr["AutoCloseError"]) != 0)
+            if (GeneralClass.SwilConvert.ToInt32(dr["AutoCloseError"]) != 0)
             {
                 lblAutoClose.ForeColor = System.Drawing.Color.Red;
             }             
-            if (GeneralClass.BrironexConvert.ToInt32(dr["FreeSizeError"]) != 0)
+            if (GeneralClass.SwilConvert.ToInt32(dr["FreeSizeError"]) != 0)
             {
                 lblAvailableSpace.ForeColor = System.Drawing.Color.Red;
             }        
-            if (GeneralClass.BrironexConvert.ToInt32(dr["LogFileError"]) != 0)
+            if (GeneralClass.SwilConvert.ToInt32(dr["LogFileError"]) != 0)
             {
                 lblClearLog.ForeColor = System.Drawing.Color.Red;
             }               
-            if (GeneralClass.BrironexConvert.ToInt32(dr["LogError"]) != 0)
+            if (GeneralClass.SwilConvert.ToInt32(dr["LogError"]) != 0)
             {
                 lblLogStatus.ForeColor = System.Drawing.Color.Red;
             }
-            if (GeneralClass.BrironexConvert.ToInt32(dr["SnapShotError"]) != 0)
+            if (GeneralClass.SwilConvert.ToInt32(dr["SnapShotError"]) != 0)
             {
                 lblReadSnapshot.ForeColor = System.Drawing.Color.Red;
             }
-            if (GeneralClass.BrironexConvert.ToInt32(dr["LastDBCheckError"]) != 0)
+            if (GeneralClass.SwilConvert.ToInt32(dr["LastDBCheckError"]) != 0)
             {
                 lblIntegration.ForeColor = System.Drawing.Color.Red;
             }
 
             // Only memory codes 0, 1 and 2 have a message. Any other code leaves the previous text
             // on the label.
-            if (GeneralClass.BrironexConvert.ToInt32(dr["MemoryError"]) == 0)
+            if (GeneralClass.SwilConvert.ToInt32(dr["MemoryError"]) == 0)
             {
-                lblMemory.Text = SystemClass.GlobalError.GetMessage("DBMemoryStatus0", GeneralClass.BrironexConvert.ToString(dr["Memory"]), GeneralClass.BrironexConvert.ToString(dr["MemoryAlloted"]));
+                lblMemory.Text = SystemClass.GlobalError.GetMessage("DBMemoryStatus0", GeneralClass.SwilConvert.ToString(dr["Memory"]), GeneralClass.SwilConvert.ToString(dr["MemoryAlloted"]));
             }
-            if (GeneralClass.BrironexConvert.ToInt32(dr["MemoryError"]) == 1)
+            if (GeneralClass.SwilConvert.ToInt32(dr["MemoryError"]) == 1)
             {
-                lblMemory.Text = SystemClass.GlobalError.GetMessage("DBMemoryStatus1", GeneralClass.BrironexConvert.ToString(dr["MemoryTobe"]), GeneralClass.BrironexConvert.ToString(dr["Memory"]));
+                lblMemory.Text = SystemClass.GlobalError.GetMessage("DBMemoryStatus1", GeneralClass.SwilConvert.ToString(dr["MemoryTobe"]), GeneralClass.SwilConvert.ToString(dr["Memory"]));
             }
-            if (GeneralClass.BrironexConvert.ToInt32(dr["MemoryError"]) == 2)
+            if (GeneralClass.SwilConvert.ToInt32(dr["MemoryError"]) == 2)
             {
-                lblMemory.Text = SystemClass.GlobalError.GetMessage("DBMemoryStatus2", GeneralClass.BrironexConvert.ToString(dr["MemoryTobe"]), GeneralClass.BrironexConvert.ToString(dr["Memory"]), GeneralClass.BrironexConvert.ToString(dr["MemoryAlloted"]));
+                lblMemory.Text = SystemClass.GlobalError.GetMessage("DBMemoryStatus2", GeneralClass.SwilConvert.ToString(dr["MemoryTobe"]), GeneralClass.SwilConvert.ToString(dr["Memory"]), GeneralClass.SwilConvert.ToString(dr["MemoryAlloted"]));
             }
 
-            lblPath.Text = SystemClass.GlobalError.GetMessage("DBTempPathStatus" + GeneralClass.BrironexConvert.ToString(dr["TempPathError"]), GeneralClass.BrironexConvert.ToString(dr["TempPath"]));
-            lblAutoClose.Text = SystemClass.GlobalError.GetMessage("DBAutoCloseStatus" + GeneralClass.BrironexConvert.ToString(dr["AutoCloseError"]));
-            lblAvailableSpace.Text = SystemClass.GlobalError.GetMessage("DBFreeSizeStatus" + GeneralClass.BrironexConvert.ToString(dr["FreeSizeError"]), GeneralClass.BrironexConvert.ToString(dr["FreeSize"]));
-            lblClearLog.Text = SystemClass.GlobalError.GetMessage("DBLogFileStatus" + GeneralClass.BrironexConvert.ToString(dr["LogFileError"]), GeneralClass.BrironexConvert.ToString(dr["LogSize"]));
-            lblLogStatus.Text = SystemClass.GlobalError.GetMessage("DBLog" + GeneralClass.BrironexConvert.ToString(dr["LogError"]), GeneralClass.BrironexConvert.ToString(dr["LogStatus"]));
-            lblReadSnapshot.Text = SystemClass.GlobalError.GetMessage("DBReadSnapShot" + GeneralClass.BrironexConvert.ToString(dr["SnapShotError"]));
+            lblPath.Text = SystemClass.GlobalError.GetMessage("DBTempPathStatus" + GeneralClass.SwilConvert.ToString(dr["TempPathError"]), GeneralClass.SwilConvert.ToString(dr["TempPath"]));
+            lblAutoClose.Text = SystemClass.GlobalError.GetMessage("DBAutoCloseStatus" + GeneralClass.SwilConvert.ToString(dr["AutoCloseError"]));
+            lblAvailableSpace.Text = SystemClass.GlobalError.GetMessage("DBFreeSizeStatus" + GeneralClass.SwilConvert.ToString(dr["FreeSizeError"]), GeneralClass.SwilConvert.ToString(dr["FreeSize"]));
+            lblClearLog.Text = SystemClass.GlobalError.GetMessage("DBLogFileStatus" + GeneralClass.SwilConvert.ToString(dr["LogFileError"]), GeneralClass.SwilConvert.ToString(dr["LogSize"]));
+            lblLogStatus.Text = SystemClass.GlobalError.GetMessage("DBLog" + GeneralClass.SwilConvert.ToString(dr["LogError"]), GeneralClass.SwilConvert.ToString(dr["LogStatus"]));
+            lblReadSnapshot.Text = SystemClass.GlobalError.GetMessage("DBReadSnapShot" + GeneralClass.SwilConvert.ToString(dr["SnapShotError"]));
      
             // Only codes 0 and 1 are handled. Code 0 shows the time of the last check.
-            if (GeneralClass.BrironexConvert.ToInt32(dr["LastDBCheckError"]) == 0)
+            if (GeneralClass.SwilConvert.ToInt32(dr["LastDBCheckError"]) == 0)
             {
-                lblIntegration.Text = GeneralClass.BrironexConvert.ToString(SystemClass.GlobalError.GetMessage("DBLastDBCheckStatus0", GeneralClass.BrironexConvert.ToString(dr["LastDBCheckTime"])));
+                lblIntegration.Text = GeneralClass.SwilConvert.ToString(SystemClass.GlobalError.GetMessage("DBLastDBCheckStatus0", GeneralClass.SwilConvert.ToString(dr["LastDBCheckTime"])));
             }
-            if (GeneralClass.BrironexConvert.ToInt32(dr["LastDBCheckError"]) == 1)
+            if (GeneralClass.SwilConvert.ToInt32(dr["LastDBCheckError"]) == 1)
             {
-                lblIntegration.Text = GeneralClass.BrironexConvert.ToString(SystemClass.GlobalError.GetMessage("DBLastDBCheckStatus1"));
+                lblIntegration.Text = GeneralClass.SwilConvert.ToString(SystemClass.GlobalError.GetMessage("DBLastDBCheckStatus1"));
             }
 
             // The growth box is reset to this fixed value on every check, so a value the user
@@ -148,11 +148,11 @@ namespace Dravevo.Utilities
             txtDBAutoGrowth.Text ="20 MB";
             // The " MB" suffix becomes part of the text, and that text is later sent unchanged to
             // SetMemory.
-            txtToBeMemory.Text = GeneralClass.BrironexConvert.ToString(dr["MemoryTobe"]) + " MB";
-            txtSetFolder.Text = GeneralClass.BrironexConvert.ToString(dr["TempPath"]);
+            txtToBeMemory.Text = GeneralClass.SwilConvert.ToString(dr["MemoryTobe"]) + " MB";
+            txtSetFolder.Text = GeneralClass.SwilConvert.ToString(dr["TempPath"]);
             // A non-zero AutoCloseError leaves the "Disable" box unticked. Otherwise the box
             // starts ticked.
-            if (GeneralClass.BrironexConvert.ToBoolean(dr["AutoCloseError"]) == true)
+            if (GeneralClass.SwilConvert.ToBoolean(dr["AutoCloseError"]) == true)
             {
                 chkDBAutoClose.Checked = false;
             }
@@ -176,7 +176,7 @@ namespace Dravevo.Utilities
             {
                 tabControl1.Controls.Add(TBQueryExecuted);
                 // The hour count is converted to an integer before it is sent.
-                DataSet _DsQueries = objwsDBHealth.DBCheckQueries(GeneralClass.BrironexConvert.ToInt32(txtQueriesHours.Text));
+                DataSet _DsQueries = objwsDBHealth.DBCheckQueries(GeneralClass.SwilConvert.ToInt32(txtQueriesHours.Text));
                 this.DBGQueries.SetDataBinding(_DsQueries, _DsQueries.Tables[0].TableName, true);
                 this.DBGQueries.ColumnFooters = false;
                 // Each option is unticked after it runs, so the next click only repeats what the
@@ -232,8 +232,8 @@ namespace Dravevo.Utilities
             if (chkAutoGrowth.Checked)
             {
                 tabControl1.Controls.Add(TBAutoGrowth);
-                objwsDBHealth.SetAutoGrowth(GeneralClass.BrironexConvert.ToString(txtDBAutoGrowth.Text));
-                lblAutoGrowthSet.Text = SystemClass.GlobalError.GetMessage("DBSetMsg5", GeneralClass.BrironexConvert.ToString(txtDBAutoGrowth.Text));
+                objwsDBHealth.SetAutoGrowth(GeneralClass.SwilConvert.ToString(txtDBAutoGrowth.Text));
+                lblAutoGrowthSet.Text = SystemClass.GlobalError.GetMessage("DBSetMsg5", GeneralClass.SwilConvert.ToString(txtDBAutoGrowth.Text));
                 chkAutoGrowth.Checked = false;
             }
 
@@ -265,9 +265,9 @@ namespace Dravevo.Utilities
             if (chkMemory.Checked)
             {
                 tabControl1.Controls.Add(TBMemory);
-                objwsDBHealth.SetMemory(GeneralClass.BrironexConvert.ToString(txtToBeMemory.Text));
+                objwsDBHealth.SetMemory(GeneralClass.SwilConvert.ToString(txtToBeMemory.Text));
                 chkMemory.Checked = false;
-                lblMemorySet.Text = SystemClass.GlobalError.GetMessage("DBSetMsg3", GeneralClass.BrironexConvert.ToString(txtToBeMemory.Text));
+                lblMemorySet.Text = SystemClass.GlobalError.GetMessage("DBSetMsg3", GeneralClass.SwilConvert.ToString(txtToBeMemory.Text));
             }
 
             if (chkTempPath.Checked)
@@ -278,15 +278,15 @@ namespace Dravevo.Utilities
                 dr = _DsPath.Tables[0].Rows[0];
                 // A non-zero Error keeps the path option ticked so the user can correct the folder
                 // and retry. The option is unticked only on success.
-                if (GeneralClass.BrironexConvert.ToInt32(dr["Error"]) != 0)
+                if (GeneralClass.SwilConvert.ToInt32(dr["Error"]) != 0)
                 {
-                    lblPathSet.Text = SystemClass.GlobalError.GetMessage("DBSetMsg13", GeneralClass.BrironexConvert.ToString(txtSetFolder.Text));
-                    SystemClass.GlobalError.Show("DBSetMsg13", GeneralClass.BrironexConvert.ToString(txtSetFolder.Text), "");
+                    lblPathSet.Text = SystemClass.GlobalError.GetMessage("DBSetMsg13", GeneralClass.SwilConvert.ToString(txtSetFolder.Text));
+                    SystemClass.GlobalError.Show("DBSetMsg13", GeneralClass.SwilConvert.ToString(txtSetFolder.Text), "");
                 }
                 else
                 {
                     chkTempPath.Checked = false;
-                    lblPathSet.Text = SystemClass.GlobalError.GetMessage("DBSetMsg4", GeneralClass.BrironexConvert.ToString(txtSetFolder.Text));
+                    lblPathSet.Text = SystemClass.GlobalError.GetMessage("DBSetMsg4", GeneralClass.SwilConvert.ToString(txtSetFolder.Text));
                 }
             }
 
@@ -306,30 +306,30 @@ namespace Dravevo.Utilities
                 
                 if (chkLogTransaction.Checked)
                 {
-                    objwsLog.wsDeleteTranLog(BrironexConvert.ToDateTime(dtpFromDate.Value), BrironexConvert.ToDateTime(dtpToDate.Value));
+                    objwsLog.wsDeleteTranLog(SwilConvert.ToDateTime(dtpFromDate.Value), SwilConvert.ToDateTime(dtpToDate.Value));
                     chkLogTransaction.Checked = false;
-                    lblLogSet.Text = lblLogSet.Text + SystemClass.GlobalError.GetMessage("DBSetMsg1", GeneralClass.BrironexConvert.ToString(chkLogTransaction.Text)) + "\n\n";
+                    lblLogSet.Text = lblLogSet.Text + SystemClass.GlobalError.GetMessage("DBSetMsg1", GeneralClass.SwilConvert.ToString(chkLogTransaction.Text)) + "\n\n";
                 }
 
                 if (chkLogBarcode.Checked)
                 {
-                    objwsLog.wsDeletePrintBarcodeLog(BrironexConvert.ToDateTime(dtpFromDate.Value), BrironexConvert.ToDateTime(dtpToDate.Value));
+                    objwsLog.wsDeletePrintBarcodeLog(SwilConvert.ToDateTime(dtpFromDate.Value), SwilConvert.ToDateTime(dtpToDate.Value));
                     chkLogBarcode.Checked = false;
-                    lblLogSet.Text = lblLogSet.Text + SystemClass.GlobalError.GetMessage("DBSetMsg1", GeneralClass.BrironexConvert.ToString(chkLogBarcode.Text)) + "\n\n";
+                    lblLogSet.Text = lblLogSet.Text + SystemClass.GlobalError.GetMessage("DBSetMsg1", GeneralClass.SwilConvert.ToString(chkLogBarcode.Text)) + "\n\n";
                 }
 
                 if (chkLogPrint.Checked)
                 {
-                    objwsLog.wsDeletePrintTranLog(BrironexConvert.ToDateTime(dtpFromDate.Value), BrironexConvert.ToDateTime(dtpToDate.Value));
+                    objwsLog.wsDeletePrintTranLog(SwilConvert.ToDateTime(dtpFromDate.Value), SwilConvert.ToDateTime(dtpToDate.Value));
                     chkLogPrint.Checked = false;
-                    lblLogSet.Text = lblLogSet.Text + SystemClass.GlobalError.GetMessage("DBSetMsg1", GeneralClass.BrironexConvert.ToString(chkLogPrint.Text)) + "\n\n";
+                    lblLogSet.Text = lblLogSet.Text + SystemClass.GlobalError.GetMessage("DBSetMsg1", GeneralClass.SwilConvert.ToString(chkLogPrint.Text)) + "\n\n";
                 }
 
                 if (chkLogMaster.Checked)
                 {
-                    objwsLog.wsDeleteMasterLog(BrironexConvert.ToDateTime(dtpFromDate.Value), BrironexConvert.ToDateTime(dtpToDate.Value));
+                    objwsLog.wsDeleteMasterLog(SwilConvert.ToDateTime(dtpFromDate.Value), SwilConvert.ToDateTime(dtpToDate.Value));
                     chkLogMaster.Checked = false;
-                    lblLogSet.Text = lblLogSet.Text + SystemClass.GlobalError.GetMessage("DBSetMsg1", GeneralClass.BrironexConvert.ToString(chkLogMaster.Text)) + "\n\n";
+                    lblLogSet.Text = lblLogSet.Text + SystemClass.GlobalError.GetMessage("DBSetMsg1", GeneralClass.SwilConvert.ToString(chkLogMaster.Text)) + "\n\n";
                 }
                 // Unticking the parent last raises its CheckedChanged. That disables the pickers
                 // and the sub-options for the next run.
@@ -384,7 +384,7 @@ namespace Dravevo.Utilities
             {
                 // Drops the trailing comma left by the loop.
                 sSessionId = sSessionId.Substring(0, sSessionId.Length - 1);
-                objwsDBHealth.DBKillSession(GeneralClass.BrironexConvert.ToInt32(sSessionId.ToString()));
+                objwsDBHealth.DBKillSession(GeneralClass.SwilConvert.ToInt32(sSessionId.ToString()));
             }
         }
         private void dtpFromDate_TextChanged(object sender, EventArgs e)

@@ -19,10 +19,10 @@ namespace Dravevo.Utilities
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmDBSysPswdCheck));
-            this.txtPassword = new ZenroLor.SwilTextBox();
-            this.lblPassword = new ZenroLor.SwilLabel(this.components);
-            this.btnSubmit = new ZenroLor.SwilButton(this.components);
-            this.btnCancel = new ZenroLor.SwilButton(this.components);
+            this.txtPassword = new ZenroLor.BrironexTextBox();
+            this.lblPassword = new ZenroLor.BrironexLabel(this.components);
+            this.btnSubmit = new ZenroLor.BrironexButton(this.components);
+            this.btnCancel = new ZenroLor.BrironexButton(this.components);
             this.SuspendLayout();
             // 
             // txtPassword
@@ -92,9 +92,9 @@ namespace Dravevo.Utilities
 
         #endregion
 
-        private ZenroLor.SwilTextBox txtPassword;
-        private ZenroLor.SwilLabel lblPassword;
-        private ZenroLor.SwilButton btnSubmit;
-        private ZenroLor.SwilButton btnCancel;
+        private ZenroLor.BrironexTextBox txtPassword;
+        private ZenroLor.BrironexLabel lblPassword;
+        private ZenroLor.BrironexButton btnSubmit;
+        private ZenroLor.BrironexButton btnCancel;
     }
 }

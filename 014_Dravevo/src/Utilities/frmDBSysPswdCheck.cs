@@ -6,7 +6,7 @@ using wsTrekkerWinServices;
 
 namespace Dravevo.Utilities
 {
-    public partial class frmDBSysPswdCheck : Dravevo.Custom_Controls.SwilForm
+    public partial class frmDBSysPswdCheck : Dravevo.Custom_Controls.BrironexForm
     {
         /// <summary>
         /// Parameterless form leaves Prefix at its default char, so the password check is sent the

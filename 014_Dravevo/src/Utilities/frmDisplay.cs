@@ -27,7 +27,7 @@ namespace Dravevo.Utilities
             // Required for Windows Form Designer support
             //
             InitializeComponent();
-            this.Tag = BrironexConvert.ToInt64(Tag);
+            this.Tag = SwilConvert.ToInt64(Tag);
         }
         System.Data.DataSet dsDisplay;
         System.Timers.Timer LocalTimer;
@@ -39,7 +39,7 @@ namespace Dravevo.Utilities
             // the ref argument, so each poll resumes from where the service says the last one
             // ended.
             dsDisplay = objwsprod.wsGetDataToDisplay(recordcount, ref errRecords);
-            recordcount = GeneralClass.BrironexConvert.ToInt64(errRecords);
+            recordcount = GeneralClass.SwilConvert.ToInt64(errRecords);
             if (dsDisplay.Tables[0].Rows.Count > 0)
             {
                 dgDisplay.BeginInit();
@@ -110,18 +110,18 @@ namespace Dravevo.Utilities
                 ColorConverter cc = new ColorConverter();
                 // RowColor is read as text and parsed by ColorConverter, so it must be a colour
                 // name or another string form that ColorConverter accepts.
-                e.CellStyle.BackColor = (Color)cc.ConvertFromString(BrironexConvert.ToString(dsDisplay.Tables[0].Rows[e.Row]["RowColor"]));
+                e.CellStyle.BackColor = (Color)cc.ConvertFromString(SwilConvert.ToString(dsDisplay.Tables[0].Rows[e.Row]["RowColor"]));
             }
             // This check runs after RowColor, so for a new row the highlight colour replaces the
             // status colour. When NewColor is absent, InactiveCaption is used.
             if (dsDisplay.Tables[0].Columns.Contains("IsNew"))
             {
-                if (BrironexConvert.ToBoolean(dsDisplay.Tables[0].Rows[e.Row]["IsNew"]) == true)
+                if (SwilConvert.ToBoolean(dsDisplay.Tables[0].Rows[e.Row]["IsNew"]) == true)
                 {
                     if (dsDisplay.Tables[0].Columns.Contains("NewColor"))
                     {
                         ColorConverter cc = new ColorConverter();
-                        e.CellStyle.BackColor = (Color)cc.ConvertFromString(BrironexConvert.ToString(dsDisplay.Tables[0].Rows[e.Row]["NewColor"]));
+                        e.CellStyle.BackColor = (Color)cc.ConvertFromString(SwilConvert.ToString(dsDisplay.Tables[0].Rows[e.Row]["NewColor"]));
                     }
                     else
                     {
@@ -211,7 +211,7 @@ namespace Dravevo.Utilities
             float HeaderHeight;
             // Fonts are half the row height, so the default of 32 gives 16-point bold text for
             // captions, headings and cells.
-            HeaderHeight = (float)BrironexConvert.ToDecimal(dgDisplay.RowHeight * per);
+            HeaderHeight = (float)SwilConvert.ToDecimal(dgDisplay.RowHeight * per);
 
             // Caption height equals row height so headers are the same size as data rows.
             dgDisplay.Splits[0].ColumnCaptionHeight = dgDisplay.RowHeight;

@@ -28,7 +28,7 @@ namespace Dravevo.Utilities
             // minute and second, each padded to two digits, then series text and the from-number.
             // Remove(0, 2) drops the first two digits of the four-digit year. With the same branch
             // and series, two exports in different seconds get different names.
-            FileName = cboBranch.Text + " " + Transaction.Trim() + System.DateTime.Today.Date.Day.ToString().PadLeft(2, '0') + System.DateTime.Today.Date.Month.ToString().PadLeft(2, '0') + System.DateTime.Today.Date.Year.ToString().Remove(0, 2).PadLeft(2, '0') + BrironexConvert.ToString(System.DateTime.Now.Hour).PadLeft(2, '0') + BrironexConvert.ToString(System.DateTime.Now.Minute).PadLeft(2, '0') + BrironexConvert.ToString(System.DateTime.Now.Second).PadLeft(2, '0') + cboSeries.Text + txtfrmNo.Text;
+            FileName = cboBranch.Text + " " + Transaction.Trim() + System.DateTime.Today.Date.Day.ToString().PadLeft(2, '0') + System.DateTime.Today.Date.Month.ToString().PadLeft(2, '0') + System.DateTime.Today.Date.Year.ToString().Remove(0, 2).PadLeft(2, '0') + SwilConvert.ToString(System.DateTime.Now.Hour).PadLeft(2, '0') + SwilConvert.ToString(System.DateTime.Now.Minute).PadLeft(2, '0') + SwilConvert.ToString(System.DateTime.Now.Second).PadLeft(2, '0') + cboSeries.Text + txtfrmNo.Text;
             if (SaveAsXML)
             {
                 FileName += ".xml";
@@ -126,9 +126,9 @@ namespace Dravevo.Utilities
                             // To box.
                             foreach (DataRow Dr in dsExport.Tables[0].Rows)
                             {
-                                if (BrironexConvert.ToString(Dr["EMail"]) != "" && !mailID.Contains(BrironexConvert.ToString(Dr["EMail"])))
+                                if (SwilConvert.ToString(Dr["EMail"]) != "" && !mailID.Contains(SwilConvert.ToString(Dr["EMail"])))
                                 {
-                                    mailID += BrironexConvert.ToString(Dr["EMail"]) + ",";
+                                    mailID += SwilConvert.ToString(Dr["EMail"]) + ",";
                                 }
                             }
                             General.RemoveLastComma(ref mailID);
@@ -157,12 +157,12 @@ namespace Dravevo.Utilities
             {
                 // Web upload needs EDILoc1 from the branch's EDI settings. Without it only the
                 // "EdiLocBranMas" message is shown.
-                if (dsEdiLoc.Tables.Count > 0 && dsEdiLoc.Tables[0].Rows.Count > 0 && BrironexConvert.ToString(dsEdiLoc.Tables[0].Rows[0]["EDILoc1"]) != "")
+                if (dsEdiLoc.Tables.Count > 0 && dsEdiLoc.Tables[0].Rows.Count > 0 && SwilConvert.ToString(dsEdiLoc.Tables[0].Rows[0]["EDILoc1"]) != "")
                 {
                     // The upload path always writes XML with schema, whatever format option is
                     // chosen. The temp copy is deleted once UploadOnWeb returns.
                     dsExport.WriteXml(General.gblstrExecutableDir + "\\BRIRONEXTemp\\" + FileName, XmlWriteMode.WriteSchema);
-                    UIGeneral.UploadOnWeb(BrironexConvert.ToString(dsEdiLoc.Tables[0].Rows[0]["EDILoc1"]) + "\\" + FileName, General.gblstrExecutableDir + "\\BRIRONEXTemp\\" + FileName, true);
+                    UIGeneral.UploadOnWeb(SwilConvert.ToString(dsEdiLoc.Tables[0].Rows[0]["EDILoc1"]) + "\\" + FileName, General.gblstrExecutableDir + "\\BRIRONEXTemp\\" + FileName, true);
                     System.IO.File.Delete(General.gblstrExecutableDir + "\\BRIRONEXTemp\\" + FileName);
                     GlobalError.Show("ExpSucc");
                     RefreshScreen();
@@ -264,7 +264,7 @@ namespace Dravevo.Utilities
             {
                 if (ForBranch == true)
                 {
-                    if (BrironexConvert.ToInt64(cboBranch.SelectedValue) == 0)
+                    if (SwilConvert.ToInt64(cboBranch.SelectedValue) == 0)
                     {
                         GlobalError.Show("SelBranch");
                         return false ;
@@ -319,7 +319,7 @@ namespace Dravevo.Utilities
                 for (int i = 0; i < dsData.Tables[0].Rows.Count; i++)
                 {
                     if (dsData.Tables[0].Rows[i]["ParameterName"].ToString() == "IsExportIDsByAlias")
-                        chkIsImportIDByAlias.Checked = BrironexConvert.ToBoolean(dsData.Tables[0].Rows[i]["ParameterValue"]);
+                        chkIsImportIDByAlias.Checked = SwilConvert.ToBoolean(dsData.Tables[0].Rows[i]["ParameterValue"]);
                 }
             }
         }
@@ -331,7 +331,7 @@ namespace Dravevo.Utilities
         public void SetParameters()
         {
             String[] strParaName = { "IsExportIDsByAlias" };
-            String[] strParaValue = { BrironexConvert.ToString(chkIsImportIDByAlias.Checked) };
+            String[] strParaValue = { SwilConvert.ToString(chkIsImportIDByAlias.Checked) };
             objWsGeneral.wsSetRptParameter(strParaName, strParaValue, "DocPEIParameter",false);
         }      
 
@@ -357,9 +357,9 @@ namespace Dravevo.Utilities
                         dr = dsImportIDs.Tables[0].Select("MasterType='" + MasterType + "' And Isnull(PartyMasterAlias,'')='" + Alias + "'");
                     }
                 }
-                if (dr.Length > 0 && BrironexConvert.ToInt64(dr[0]["FKLinkedID"]) > 0)
+                if (dr.Length > 0 && SwilConvert.ToInt64(dr[0]["FKLinkedID"]) > 0)
                 {
-                    ID = BrironexConvert.ToInt64(dr[0]["FKLinkedID"]);
+                    ID = SwilConvert.ToInt64(dr[0]["FKLinkedID"]);
                 }
                 else
                 {
@@ -379,12 +379,12 @@ namespace Dravevo.Utilities
         {
             // The visible combo decides whether the party is a vendor or a customer.
             if (cboVendor.Visible == true)
-                PartyID = BrironexConvert.ToInt64(cboVendor.SelectedValue);
+                PartyID = SwilConvert.ToInt64(cboVendor.SelectedValue);
             else
-                PartyID = BrironexConvert.ToInt64(cboCustomer.SelectedValue);
-            SeriesID = BrironexConvert.ToInt64(cboSeries.SelectedValue);
-            frmNo = BrironexConvert.ToInt64(txtfrmNo.Text);
-            toNo = BrironexConvert.ToInt64(txttoNo.Text);
+                PartyID = SwilConvert.ToInt64(cboCustomer.SelectedValue);
+            SeriesID = SwilConvert.ToInt64(cboSeries.SelectedValue);
+            frmNo = SwilConvert.ToInt64(txtfrmNo.Text);
+            toNo = SwilConvert.ToInt64(txttoNo.Text);
         }
 
         /// <summary>
@@ -425,7 +425,7 @@ namespace Dravevo.Utilities
                     {
                         foreach (DataRow Dr in drV)
                         {
-                            if (BrironexConvert.ToDecimal(Dr["CrAmt"]) >= AdjAmt)
+                            if (SwilConvert.ToDecimal(Dr["CrAmt"]) >= AdjAmt)
                             {
                                 return true;
                             }
@@ -461,7 +461,7 @@ namespace Dravevo.Utilities
         {
             if (TranAlias == "PROD")
             {
-                if (BrironexConvert.ToInt64(cboVendor.SelectedValue) > 0)
+                if (SwilConvert.ToInt64(cboVendor.SelectedValue) > 0)
                 {
                     if (ReadFromFile())
                     {
@@ -499,10 +499,10 @@ namespace Dravevo.Utilities
             {
                 if (ValidImport() == true)
                 {
-                    intSerLocID = objWsGeneral.wsSeriesSelect(BrironexConvert.ToInt64(cboSeries.SelectedValue));
+                    intSerLocID = objWsGeneral.wsSeriesSelect(SwilConvert.ToInt64(cboSeries.SelectedValue));
                     // After validation the alias is taken from the selected series, so dispatch
                     // follows the series and not the earlier selection.
-                    TranAlias = BrironexConvert.ToString(cboSeries.Columns["TranAlias"].Value);
+                    TranAlias = SwilConvert.ToString(cboSeries.Columns["TranAlias"].Value);
                     if (TranAlias == "PORD")
                     {
                         PurchaseOrdImport();
@@ -593,9 +593,9 @@ namespace Dravevo.Utilities
             // The same message key is used in both cases, and lAMCFlag only chooses the caption: a
             // payment reminder or services stopped.
             if (lAMCFlag == true)
-                GlobalError.Show("ASCChrgDueOn", BrironexConvert.ToString(BrironexConvert.ToDateTime(General.gbldtAscDueDate).GetDateTimeFormats()[103]).Substring(0, 16), "Pay Your AMC Charges");
+                GlobalError.Show("ASCChrgDueOn", SwilConvert.ToString(SwilConvert.ToDateTime(General.gbldtAscDueDate).GetDateTimeFormats()[103]).Substring(0, 16), "Pay Your AMC Charges");
             else
-                GlobalError.Show("ASCChrgDueOn", BrironexConvert.ToString(BrironexConvert.ToDateTime(General.gbldtAscDueDate).GetDateTimeFormats()[103]).Substring(0, 16), "Services Discountinued");
+                GlobalError.Show("ASCChrgDueOn", SwilConvert.ToString(SwilConvert.ToDateTime(General.gbldtAscDueDate).GetDateTimeFormats()[103]).Substring(0, 16), "Services Discountinued");
         }
 
         /// <summary>
@@ -611,22 +611,22 @@ namespace Dravevo.Utilities
             Boolean gblIsShow = false;
             res = true;
             // An empty due date skips every check and allows the import.
-            if (BrironexConvert.ToString(General.gbldtAscDueDate) != "")
+            if (SwilConvert.ToString(General.gbldtAscDueDate) != "")
             {
-                if (General.gbldtCurrFRDate.Date < BrironexConvert.ToDateTime(General.gbldtAscDueDate).Date
-                    && General.gbldtCurrTODate.Date < BrironexConvert.ToDateTime(General.gbldtAscDueDate).Date)
+                if (General.gbldtCurrFRDate.Date < SwilConvert.ToDateTime(General.gbldtAscDueDate).Date
+                    && General.gbldtCurrTODate.Date < SwilConvert.ToDateTime(General.gbldtAscDueDate).Date)
                 {
                     res = true;
                 }
                 else
                 {
-                    DateTime mAscLockDt = BrironexConvert.ToDateTime(ds.Tables[0].Compute("Max(EntryDate)", ""));
+                    DateTime mAscLockDt = SwilConvert.ToDateTime(ds.Tables[0].Compute("Max(EntryDate)", ""));
                     DateTime mAscDT = mAscLockDt.Date;
                     DateTime mAscChkDt = mAscDT.AddDays(-90);
 
-                    TimeSpan ts = BrironexConvert.ToDateTime(General.gbldtAscDueDate).Subtract(mAscChkDt);
+                    TimeSpan ts = SwilConvert.ToDateTime(General.gbldtAscDueDate).Subtract(mAscChkDt);
                     res = ts.Days >= 0;
-                    TimeSpan ts1 = BrironexConvert.ToDateTime(General.gbldtAscDueDate).Subtract(mAscDT);
+                    TimeSpan ts1 = SwilConvert.ToDateTime(General.gbldtAscDueDate).Subtract(mAscDT);
                     if (ts1.Days <= 30)
                     {
                         if (res == true)
@@ -665,7 +665,7 @@ namespace Dravevo.Utilities
         {
             // Only the first header row's series is checked, so the whole file is treated as one
             // transaction type.
-            if (UIGeneral.GetTranAliasBySeries(BrironexConvert.ToInt64(dsExport.Tables[0].Rows[0]["SeriesID"])) == TranAlias)
+            if (UIGeneral.GetTranAliasBySeries(SwilConvert.ToInt64(dsExport.Tables[0].Rows[0]["SeriesID"])) == TranAlias)
             {
                 IsSameTransaction = true;
             }
@@ -718,7 +718,7 @@ namespace Dravevo.Utilities
                 GlobalError.Show("ImpNtPoss");
                 return false;
             }
-            if (BrironexConvert.ToString(cboSeries.SelectedValue) == "")
+            if (SwilConvert.ToString(cboSeries.SelectedValue) == "")
             {
                 GlobalError.Show("Series");
                 return false;
@@ -728,12 +728,12 @@ namespace Dravevo.Utilities
                 GlobalError.Show("DtLock");
                 return false;
             }
-            if (cboVendor.Visible == true && BrironexConvert.ToString(cboVendor.SelectedValue) == "")
+            if (cboVendor.Visible == true && SwilConvert.ToString(cboVendor.SelectedValue) == "")
             {
                 GlobalError.Show("Vend");
                 return false;
             }
-            if (cboCustomer.Visible == true && BrironexConvert.ToString(cboCustomer.SelectedValue) == "")
+            if (cboCustomer.Visible == true && SwilConvert.ToString(cboCustomer.SelectedValue) == "")
             {
                 GlobalError.Show("Cust");
                 return false;
@@ -750,9 +750,9 @@ namespace Dravevo.Utilities
             }
             // A file branch of 0 or less is accepted on any branch. Otherwise it must match this
             // installation's branch number.
-            if (BrironexConvert.ToInt64(dsExport.Tables[0].Rows[0]["FKBranchID"]) > 0)
+            if (SwilConvert.ToInt64(dsExport.Tables[0].Rows[0]["FKBranchID"]) > 0)
             {
-                if (BrironexConvert.ToInt64(dsExport.Tables[0].Rows[0]["FKBranchID"]) != BrironexConvert.ToInt64(General.gblstrBranchNo))
+                if (SwilConvert.ToInt64(dsExport.Tables[0].Rows[0]["FKBranchID"]) != SwilConvert.ToInt64(General.gblstrBranchNo))
                 {
                     GlobalError.Show("InValBranch");
                     return false;
@@ -761,9 +761,9 @@ namespace Dravevo.Utilities
             // The party station and group alias checks apply only to the CSV formats.
             if (optFileFormatXML.Checked != true && optFileFormatSamarth.Checked != true)
             {
-                if (BrironexConvert.ToString(dsExport.Tables[0].Rows[0]["PartyStation"]).Trim() != "")
+                if (SwilConvert.ToString(dsExport.Tables[0].Rows[0]["PartyStation"]).Trim() != "")
                 {
-                    if (BrironexConvert.ToString(dsExport.Tables[0].Rows[0]["PartyStation"]).Trim() != General.gblstrBranchAlias.Trim())
+                    if (SwilConvert.ToString(dsExport.Tables[0].Rows[0]["PartyStation"]).Trim() != General.gblstrBranchAlias.Trim())
                     {
                         GlobalError.Show("InValParty");
                         return false;
@@ -783,9 +783,9 @@ namespace Dravevo.Utilities
                 }
 
                 // A blank GroupAlias in the first detail row skips the party match.
-                if (BrironexConvert.ToString(dsExport.Tables["Detail"].Rows[0]["GroupAlias"]).Trim() != "")
+                if (SwilConvert.ToString(dsExport.Tables["Detail"].Rows[0]["GroupAlias"]).Trim() != "")
                 {
-                    if (BrironexConvert.ToString(dsExport.Tables["Detail"].Rows[0]["GroupAlias"]).Trim() != strAlias.Trim())
+                    if (SwilConvert.ToString(dsExport.Tables["Detail"].Rows[0]["GroupAlias"]).Trim() != strAlias.Trim())
                     {
                         GlobalError.Show("InValParty");
                         return false;
@@ -806,7 +806,7 @@ namespace Dravevo.Utilities
         bool GetValidTransaction()
         {
             bool res = false;
-            String TransAlias = BrironexConvert.ToString(dsExport.ExtendedProperties["TranAlias"]);
+            String TransAlias = SwilConvert.ToString(dsExport.ExtendedProperties["TranAlias"]);
 
             switch (TranAlias)
             {
@@ -898,10 +898,10 @@ namespace Dravevo.Utilities
                 }
                 foreach (DataRow Dr in dsIDs.Tables[0].Rows)
                 {
-                    if (IsRefreshList == true || (Dr.Table.Columns.Contains("CheckIt") == true && BrironexConvert.ToBoolean(Dr["CheckIt"]) == true))
+                    if (IsRefreshList == true || (Dr.Table.Columns.Contains("CheckIt") == true && SwilConvert.ToBoolean(Dr["CheckIt"]) == true))
                     {
-                        tmpID = BrironexConvert.ToInt64(Dr["ID"]);
-                        Int64 tmpSeriesID = BrironexConvert.ToInt64(Dr["FKSeriesID"]);
+                        tmpID = SwilConvert.ToInt64(Dr["ID"]);
+                        Int64 tmpSeriesID = SwilConvert.ToInt64(Dr["FKSeriesID"]);
                         DataSet dsTmpData = new DataSet();
                         dsTmpData = objWsGeneral.wsGetTrnData(TranAlias, tmpSeriesID, tmpID);
                         // CONV data is merged as returned. Other aliases pass through AddData with

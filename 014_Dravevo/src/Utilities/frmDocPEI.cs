@@ -80,8 +80,8 @@ namespace Dravevo.Utilities
         {
             // Both buttons take the same position and size; SetCustomerVendorFlag shows at most
             // one of them, depending on TranAlias.
-            btnRole = new ZenroLor.SwilButton(components, 617, 224, 100, 22, 7, true, "Role", "btnRole");
-            btnBranch = new ZenroLor.SwilButton(components, 617, 224, 100, 22, 7, true, "Branch", "btnBranch");
+            btnRole = new ZenroLor.BrironexButton(components, 617, 224, 100, 22, 7, true, "Role", "btnRole");
+            btnBranch = new ZenroLor.BrironexButton(components, 617, 224, 100, 22, 7, true, "Branch", "btnBranch");
             Controls.Add(btnRole);
             Controls.Add(btnBranch);
             btnRole.Click += new EventHandler(btnRole_Click);

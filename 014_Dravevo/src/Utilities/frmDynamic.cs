@@ -18,21 +18,21 @@ namespace Dravevo.Utilities
     /// <summary>
     /// To Read Any Data (Help)
     /// </summary>
-    public class frmDynamic : SwilC1Form
+    public class frmDynamic : BrironexC1Form
         {
 
-        public SwilRibbonButton rbtnNew;
-        public SwilRibbonButton rbtnSave;
-        public SwilRibbonButton rbtnPrint;
-        public SwilRibbonButton rbtnDelete;
-        public SwilRibbonButton rbtnCancel;
-        public SwilRibbonButton rbtnCancelChanges; //undo all changes
-        public SwilRibbonButton rbtnPreview;
-        public SwilRibbonButton rbtnDraft;
-        public SwilRibbonButton rbtnRefresh;
-        public SwilRibbonButton rbtnSetGridLayout;
-        public SwilRibbonButton rbtnSaveLayout;
-        public SwilRibbonButton rbtnPrintOptions;
+        public BrironexRibbonButton rbtnNew;
+        public BrironexRibbonButton rbtnSave;
+        public BrironexRibbonButton rbtnPrint;
+        public BrironexRibbonButton rbtnDelete;
+        public BrironexRibbonButton rbtnCancel;
+        public BrironexRibbonButton rbtnCancelChanges; //undo all changes
+        public BrironexRibbonButton rbtnPreview;
+        public BrironexRibbonButton rbtnDraft;
+        public BrironexRibbonButton rbtnRefresh;
+        public BrironexRibbonButton rbtnSetGridLayout;
+        public BrironexRibbonButton rbtnSaveLayout;
+        public BrironexRibbonButton rbtnPrintOptions;
         long FormID;
         private SwilTableLayoutPanel tblControls;
         private bool IsNew = true;
@@ -51,9 +51,9 @@ namespace Dravevo.Utilities
         public string getIDText = "";
         wsTrekkerWinServices.wsGeneralService objwsGeneral = new wsTrekkerWinServices.wsGeneralService();
 
-        public SwilRibbonTab rtabView;
-        public SwilRibbonGroup rgbLayout, rgbPrint;
-        private SwilTimer tiRefresh;
+        public BrironexRibbonTab rtabView;
+        public BrironexRibbonGroup rgbLayout, rgbPrint;
+        private BrironexTimer tiRefresh;
         private DataRow drRights;
         private DataRow drRightsSetColumn; // added for Set gridlayout//
         private bool SaveBeforePrint;
@@ -94,7 +94,7 @@ namespace Dravevo.Utilities
             // so tiRefresh stays null otherwise and every later use of it must check for null.
             if (control.dsFormDetails.DynamicFrmTrn[0].RefreshTime > 0)
                 {
-                tiRefresh = new SwilTimer();
+                tiRefresh = new BrironexTimer();
                 // RefreshTime is in seconds and the timer wants milliseconds, so a RefreshTime of
                 // 30 gives an Interval of 30000.
                 tiRefresh.Interval = control.dsFormDetails.DynamicFrmTrn[0].RefreshTime * 1000; //in milli seconds
@@ -137,38 +137,38 @@ namespace Dravevo.Utilities
         public void CreateMainMenu()
             {
             #region Action
-            rbtnNew = new SwilRibbonButton("rbtnNew", "New", "Alt+N", "Create New Entry (<i><u>Alt+N</u></i>)");
+            rbtnNew = new BrironexRibbonButton("rbtnNew", "New", "Alt+N", "Create New Entry (<i><u>Alt+N</u></i>)");
             rbtnNew.LargeImage = global::Dravevo.Properties.Resources.New21;
             rbtnNew.SmallImage = global::Dravevo.Properties.Resources.New21;
             rbtnNew.Click += new EventHandler(rbtnNew_Click);
 
-            rbtnSave = new SwilRibbonButton("rbtnSave", "Save", "Alt+S", "Save (<i><u>Alt+S</u></i>)");
+            rbtnSave = new BrironexRibbonButton("rbtnSave", "Save", "Alt+S", "Save (<i><u>Alt+S</u></i>)");
             rbtnSave.LargeImage = global::Dravevo.Properties.Resources.Save1;
             rbtnSave.SmallImage = global::Dravevo.Properties.Resources.Save1;
             rbtnSave.Click += new EventHandler(rbtnSave_Click);
 
-            rbtnPrint = new SwilRibbonButton("rbtnPrint", "Print", "Alt+P", "Save & Print (<i><u>Alt+P</u></i>)");
+            rbtnPrint = new BrironexRibbonButton("rbtnPrint", "Print", "Alt+P", "Save & Print (<i><u>Alt+P</u></i>)");
             rbtnPrint.LargeImage = global::Dravevo.Properties.Resources.Print1;
             rbtnPrint.SmallImage = global::Dravevo.Properties.Resources.Print1;
             rbtnPrint.Click += new EventHandler(rbtnPrint_Click);
             rbtnPrint.Visible = true;
 
-            rbtnDelete = new SwilRibbonButton("rbtnDelete", "Delete", "Alt+D", "Delete Entry (Alt+D)");
+            rbtnDelete = new BrironexRibbonButton("rbtnDelete", "Delete", "Alt+D", "Delete Entry (Alt+D)");
             rbtnDelete.SmallImage = global::Dravevo.Properties.Resources.Delete2;
             rbtnDelete.Click += new EventHandler(rbtnDelete_Click);
 
-            rbtnCancel = new SwilRibbonButton("rbtnCancel", "Cancel", "Alt+C", "Cancel  Entry (Alt+C)");
+            rbtnCancel = new BrironexRibbonButton("rbtnCancel", "Cancel", "Alt+C", "Cancel  Entry (Alt+C)");
             rbtnCancel.SmallImage = global::Dravevo.Properties.Resources.CancelEntry;
             rbtnCancel.Click += new EventHandler(rbtnCancel_Click);
             rbtnCancel.Visible = false;
 
-            rbtnCancelChanges = new SwilRibbonButton("rbtnCancelChanges", "Cancel Changes", "Alt+A", "Undo All Changes (<i><u>Alt+A</u></i>)");
+            rbtnCancelChanges = new BrironexRibbonButton("rbtnCancelChanges", "Cancel Changes", "Alt+A", "Undo All Changes (<i><u>Alt+A</u></i>)");
             rbtnCancelChanges.LargeImage = global::Dravevo.Properties.Resources.CancelChanges;
             rbtnCancelChanges.SmallImage = global::Dravevo.Properties.Resources.CancelChanges;
             rbtnCancelChanges.Click += new EventHandler(rbtnCancelChanges_Click);
             rbtnCancelChanges.Visible = false;
 
-            rbtnDraft = new SwilRibbonButton("rbtnDraft", "Draft", "Alt+R", "Save As Draft (<i><u>Alt+R</u></i>)");
+            rbtnDraft = new BrironexRibbonButton("rbtnDraft", "Draft", "Alt+R", "Save As Draft (<i><u>Alt+R</u></i>)");
             rbtnDraft.LargeImage = global::Dravevo.Properties.Resources.Draft3;
             rbtnDraft.SmallImage = global::Dravevo.Properties.Resources.Draft3;
             rbtnDraft.Click += new EventHandler(rbtnDraft_Click);
@@ -176,7 +176,7 @@ namespace Dravevo.Utilities
 
             // Refresh shares Alt+R and the Draft image with the Draft button; the key handler only
             // ever calls refresh for Alt+R.
-            rbtnRefresh = new SwilRibbonButton("rbtnRefresh", "Refresh", "Alt+R", "Updates The List (<i><u>Alt+R</u></i>)");
+            rbtnRefresh = new BrironexRibbonButton("rbtnRefresh", "Refresh", "Alt+R", "Updates The List (<i><u>Alt+R</u></i>)");
             rbtnRefresh.AllowSelection = true;
             rbtnRefresh.LargeImage = global::Dravevo.Properties.Resources.Draft3;
             rbtnRefresh.ShortcutKeys = Keys.Alt | Keys.R;
@@ -203,35 +203,35 @@ namespace Dravevo.Utilities
 
             this.rbnqatBase.ItemLinks.Add(rbtnDelete);
             #endregion
-            rtabView = new SwilRibbonTab();
+            rtabView = new BrironexRibbonTab();
             rtabView.Name = "rtabView";
             rtabView.Text = "&2.View";
             this.rbnBase.Tabs.Add(rtabView);
 
-            rgbLayout = new SwilRibbonGroup();
+            rgbLayout = new BrironexRibbonGroup();
             rgbLayout.Name = "rgbLayout";
             rgbLayout.Text = "Layout";
 
-            rgbPrint = new SwilRibbonGroup();
+            rgbPrint = new BrironexRibbonGroup();
             rgbPrint.Name = "rgbPrint";
             rgbPrint.Text = "Print";
 
-            rbtnSetGridLayout = new SwilRibbonButton("rbtnSetGridLayout", "Set Grid Layout", "Alt+G", "Set Grid Layout (<i><u>Alt+G</u></i>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
+            rbtnSetGridLayout = new BrironexRibbonButton("rbtnSetGridLayout", "Set Grid Layout", "Alt+G", "Set Grid Layout (<i><u>Alt+G</u></i>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
             rbtnSetGridLayout.LargeImage = global::Dravevo.Properties.Resources.SetGridLayout;
             rbtnSetGridLayout.SmallImage = global::Dravevo.Properties.Resources.SetGridLayout;
             rbtnSetGridLayout.Click += new EventHandler(rbtnSetGridLayout_Click);
 
-            rbtnSaveLayout = new SwilRibbonButton("rbtnSaveLayout", "Save Layout", "Alt+L", "Save Layout (<i><u>Alt+L</u></i>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
+            rbtnSaveLayout = new BrironexRibbonButton("rbtnSaveLayout", "Save Layout", "Alt+L", "Save Layout (<i><u>Alt+L</u></i>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
             rbtnSaveLayout.LargeImage = global::Dravevo.Properties.Resources.SaveLayout;
             rbtnSaveLayout.SmallImage = global::Dravevo.Properties.Resources.SaveLayout;
             rbtnSaveLayout.Click += new EventHandler(rbtnSaveLayout_Click);
 
-            rbtnPreview = new SwilRibbonButton("rbtnPreview", "Preview", "Alt+V", "Preview (<i><u>Alt+V</u></i>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
+            rbtnPreview = new BrironexRibbonButton("rbtnPreview", "Preview", "Alt+V", "Preview (<i><u>Alt+V</u></i>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
             rbtnPreview.LargeImage = global::Dravevo.Properties.Resources.Preview;
             rbtnPreview.SmallImage = global::Dravevo.Properties.Resources.Preview;
             rbtnPreview.Click += new EventHandler(rbtnPreview_Click);
 
-            rbtnPrintOptions = new SwilRibbonButton("rbtnPrintOptions", "Print Options", "Alt+O", "Print Options (<i><u>Alt+O</u></i>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
+            rbtnPrintOptions = new BrironexRibbonButton("rbtnPrintOptions", "Print Options", "Alt+O", "Print Options (<i><u>Alt+O</u></i>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
             rbtnPrintOptions.LargeImage = global::Dravevo.Properties.Resources.PrintOptions;
             rbtnPrintOptions.SmallImage = global::Dravevo.Properties.Resources.PrintOptions;
             rbtnPrintOptions.Click += new EventHandler(rbtnPrintOptions_Click);
@@ -562,7 +562,7 @@ namespace Dravevo.Utilities
                 GlobalError.Show("NoDataExp", this.Text.Substring(0, Math.Min(this.Text.Length, 30)), MessageBoxButtons.OK);
             }
 
-        public override void SetGridLayout(SwilTrueDbGridNew dg)
+        public override void SetGridLayout(BrironexTrueDbGridNew dg)
             {
             base.SetGridLayout(dg);
             SetGridLayout();
@@ -585,9 +585,9 @@ namespace Dravevo.Utilities
             // drop-downs have their column properties saved.
             foreach (Control c in conCollection)
                 {
-                if (c is SwilTrueDbGridNew)
+                if (c is BrironexTrueDbGridNew)
                     {
-                    SwilTrueDbGridNew dg = (SwilTrueDbGridNew)c;
+                    BrironexTrueDbGridNew dg = (BrironexTrueDbGridNew)c;
                     this.control.GetName();
                     // The form takes the inner control's name before the layout call, because the
                     // layout is stored under that name.
@@ -599,7 +599,7 @@ namespace Dravevo.Utilities
                     SwilDropDown dd = (SwilDropDown)c;
                     UIGeneral.SaveGridColProperties(dd);
                     }
-                else if ((c is SwilGroupBox)) //updated for top group box display
+                else if ((c is BrironexGroupBox)) //updated for top group box display
 			        {
                     SetGridLayout(c.Controls); //Function called here if control is pnl or gpb.
 			        }
@@ -608,7 +608,7 @@ namespace Dravevo.Utilities
                     SetGridLayout(c.Controls); //Function called here if control is pnl or gpb.
 
                     }
-                else if (c is SwilTabControl)
+                else if (c is BrironexTabControl)
                     {
                     SetGridLayout(c.Controls); //Function called here if control is pnl or gpb.
 

@@ -29,12 +29,12 @@ namespace Dravevo.Utilities
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.btnExport = new ZenroLor.SwilButton(this.components);
-            this.swilLabel1 = new ZenroLor.SwilLabel(this.components);
-            this.chkProdSelectAll = new ZenroLor.SwilCheckBox(this.components);
-            this.lstProdCaption = new ZenroLor.SwilCheckedListBox(this.components);
-            this.btnImport = new ZenroLor.SwilButton(this.components);
-            this.btnProduct = new ZenroLor.SwilButton(this.components);
+            this.btnExport = new ZenroLor.BrironexButton(this.components);
+            this.swilLabel1 = new ZenroLor.BrironexLabel(this.components);
+            this.chkProdSelectAll = new ZenroLor.BrironexCheckBox(this.components);
+            this.lstProdCaption = new ZenroLor.BrironexCheckedListBox(this.components);
+            this.btnImport = new ZenroLor.BrironexButton(this.components);
+            this.btnProduct = new ZenroLor.BrironexButton(this.components);
             this.SuspendLayout();
             // 
             // btnExport
@@ -118,11 +118,11 @@ namespace Dravevo.Utilities
 
         #endregion
 
-        private ZenroLor.SwilLabel swilLabel1;
-        private ZenroLor.SwilButton btnExport;
-        private ZenroLor.SwilCheckBox chkProdSelectAll;
-        private ZenroLor.SwilCheckedListBox lstProdCaption;
-        private ZenroLor.SwilButton btnImport;
-        private ZenroLor.SwilButton btnProduct;
+        private ZenroLor.BrironexLabel swilLabel1;
+        private ZenroLor.BrironexButton btnExport;
+        private ZenroLor.BrironexCheckBox chkProdSelectAll;
+        private ZenroLor.BrironexCheckedListBox lstProdCaption;
+        private ZenroLor.BrironexButton btnImport;
+        private ZenroLor.BrironexButton btnProduct;
     }
 }

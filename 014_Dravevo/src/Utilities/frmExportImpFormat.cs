@@ -56,7 +56,7 @@ namespace Dravevo.Utilities
                 {
                     DataSet dsTemp = new DataSet();
                     // SelectedValue is the PKFormatID of the matched list entry.
-                    dsTemp = objWsExportImpFormat.wsFormatGetID(BrironexConvert.ToInt64(cboFormatName.SelectedValue));
+                    dsTemp = objWsExportImpFormat.wsFormatGetID(SwilConvert.ToInt64(cboFormatName.SelectedValue));
 
                     SaveFileDialog dlgSave = new SaveFileDialog();
                     dlgSave.Filter = "XML Files|*.xml";
@@ -121,18 +121,18 @@ namespace Dravevo.Utilities
                             string strNew = cboFormatName.Text;
                             // The last argument false sends the file content as the format; the
                             // default-format button passes true instead.
-                            isClick = objWsExportImpFormat.wsAddFormat(strFormat, BrironexConvert.ToString(cboTransaction.Columns["TranName"].Value), BrironexConvert.ToString(cboTransaction.Columns["TranAlias"].Value), BrironexConvert.ToString(cboFormatName.Text), false);
+                            isClick = objWsExportImpFormat.wsAddFormat(strFormat, SwilConvert.ToString(cboTransaction.Columns["TranName"].Value), SwilConvert.ToString(cboTransaction.Columns["TranAlias"].Value), SwilConvert.ToString(cboFormatName.Text), false);
                             IsAddNew = false;
                             // Reloads the format list for the chosen transaction's alias so the
                             // new name appears, then clears the typed text.
-                            UIGeneral.FillCombo(cboFormatName, "tblFormat_Mas", "PKFormatID", "FormatName", "Alias", "Alias='" + BrironexConvert.ToString(cboTransaction.Columns["TranAlias"].Value).Replace("'", "''") + "'", false);
+                            UIGeneral.FillCombo(cboFormatName, "tblFormat_Mas", "PKFormatID", "FormatName", "Alias", "Alias='" + SwilConvert.ToString(cboTransaction.Columns["TranAlias"].Value).Replace("'", "''") + "'", false);
                             cboFormatName.Text = "";
                         }
                         else
                         {
                             // Replaces the content of the existing format identified by the
                             // selected id.
-                            isClick = objWsExportImpFormat.wsUpdateFormat(strFormat, BrironexConvert.ToString(cboTransaction.Columns["TranName"].Value), BrironexConvert.ToInt64(cboFormatName.SelectedValue), false);
+                            isClick = objWsExportImpFormat.wsUpdateFormat(strFormat, SwilConvert.ToString(cboTransaction.Columns["TranName"].Value), SwilConvert.ToInt64(cboFormatName.SelectedValue), false);
                         }
                         if (isClick)
                         {
@@ -159,10 +159,10 @@ namespace Dravevo.Utilities
         {
             // With no transaction chosen the format list is left as is and only the text is
             // cleared.
-            if (BrironexConvert.ToInt64(cboTransaction.SelectedValue) != 0)
+            if (SwilConvert.ToInt64(cboTransaction.SelectedValue) != 0)
             {
                 // Format names are scoped by the selected transaction's alias.
-                UIGeneral.FillCombo(cboFormatName, "tblFormat_Mas", "PKFormatID", "FormatName", "Alias", "Alias='" + BrironexConvert.ToString(cboTransaction.Columns["TranAlias"].Value).Replace("'", "''") + "'", false);
+                UIGeneral.FillCombo(cboFormatName, "tblFormat_Mas", "PKFormatID", "FormatName", "Alias", "Alias='" + SwilConvert.ToString(cboTransaction.Columns["TranAlias"].Value).Replace("'", "''") + "'", false);
             }
             else
             {
@@ -189,7 +189,7 @@ namespace Dravevo.Utilities
             dsTransactions = objws.wsGetTransactions();
             // Extra rows get ids above the highest server id so they never clash; e.g. a maximum
             // of 120 gives the first extra 121 and the last 139.
-            Int64 Max = BrironexConvert.ToInt64(dsTransactions.Tables[0].Compute("Max(PKTranId)", ""));
+            Int64 Max = SwilConvert.ToInt64(dsTransactions.Tables[0].Compute("Max(PKTranId)", ""));
             SetExtraTransaction(dsTransactions, ref Max, "Print Barcode", "G", "PRBC");
             SetExtraTransaction(dsTransactions, ref Max, "Price List", "G", "PRLT");
             SetExtraTransaction(dsTransactions, ref Max, "Customer", "G", "CUST");
@@ -246,7 +246,7 @@ namespace Dravevo.Utilities
         /// </summary>
         private bool ValidData()
         {
-            if (BrironexConvert.ToInt64(cboTransaction.SelectedValue) == 0)
+            if (SwilConvert.ToInt64(cboTransaction.SelectedValue) == 0)
             {
                 SystemClass.GlobalError.Show("SelTrn");
                 cboTransaction.Focus();
@@ -286,15 +286,15 @@ namespace Dravevo.Utilities
                 string strFormat = "";
                 if (IsAddNew)
                 {
-                    isClick = objWsExportImpFormat.wsAddFormat(strFormat, BrironexConvert.ToString(cboTransaction.Columns["TranName"].Value), BrironexConvert.ToString(cboTransaction.Columns["TranAlias"].Value), BrironexConvert.ToString(cboFormatName.Text), true);
+                    isClick = objWsExportImpFormat.wsAddFormat(strFormat, SwilConvert.ToString(cboTransaction.Columns["TranName"].Value), SwilConvert.ToString(cboTransaction.Columns["TranAlias"].Value), SwilConvert.ToString(cboFormatName.Text), true);
                     IsAddNew = false;
-                    UIGeneral.FillCombo(cboFormatName, "tblFormat_Mas", "PKFormatID", "FormatName", "Alias", "Alias='" + BrironexConvert.ToString(cboTransaction.Columns["TranAlias"].Value).Replace("'", "''") + "'", false);
+                    UIGeneral.FillCombo(cboFormatName, "tblFormat_Mas", "PKFormatID", "FormatName", "Alias", "Alias='" + SwilConvert.ToString(cboTransaction.Columns["TranAlias"].Value).Replace("'", "''") + "'", false);
                     cboFormatName.Text = "";
                 }
                 else
                 {
                     // With an existing name, the stored format is replaced by the default one.
-                    isClick = objWsExportImpFormat.wsUpdateFormat(strFormat, BrironexConvert.ToString(cboTransaction.Columns["TranName"].Value), BrironexConvert.ToInt64(cboFormatName.SelectedValue), true);
+                    isClick = objWsExportImpFormat.wsUpdateFormat(strFormat, SwilConvert.ToString(cboTransaction.Columns["TranName"].Value), SwilConvert.ToInt64(cboFormatName.SelectedValue), true);
                 }
                 if (isClick)
                 {

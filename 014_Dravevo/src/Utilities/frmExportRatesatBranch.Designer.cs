@@ -30,12 +30,12 @@ namespace Dravevo.Utilities
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmExportRatesatBranch));
-            this.dgBranch = new ZenroLor.SwilTrueDbGrid();
-            this.gbBranch = new ZenroLor.SwilGroupBox(this.components);
-            this.chkOnWeb = new ZenroLor.SwilCheckBox(this.components);
-            this.btnExport = new ZenroLor.SwilButton(this.components);
-            this.lblDate = new ZenroLor.SwilLabel(this.components);
-            this.dtpDate = new ZenroLor.SwilDateTimePicker();
+            this.dgBranch = new ZenroLor.BrironexTrueDbGrid();
+            this.gbBranch = new ZenroLor.BrironexGroupBox(this.components);
+            this.chkOnWeb = new ZenroLor.BrironexCheckBox(this.components);
+            this.btnExport = new ZenroLor.BrironexButton(this.components);
+            this.lblDate = new ZenroLor.BrironexLabel(this.components);
+            this.dtpDate = new ZenroLor.BrironexDateTimePicker();
             this.dlgSave = new System.Windows.Forms.SaveFileDialog();
             ((System.ComponentModel.ISupportInitialize)(this.dgBranch)).BeginInit();
             this.gbBranch.SuspendLayout();
@@ -147,12 +147,12 @@ namespace Dravevo.Utilities
 
         #endregion
 
-        private ZenroLor.SwilTrueDbGrid dgBranch;
-        private ZenroLor.SwilGroupBox gbBranch;
-        private ZenroLor.SwilLabel lblDate;
-        private ZenroLor.SwilDateTimePicker dtpDate;
-        private ZenroLor.SwilButton btnExport;
+        private ZenroLor.BrironexTrueDbGrid dgBranch;
+        private ZenroLor.BrironexGroupBox gbBranch;
+        private ZenroLor.BrironexLabel lblDate;
+        private ZenroLor.BrironexDateTimePicker dtpDate;
+        private ZenroLor.BrironexButton btnExport;
         private System.Windows.Forms.SaveFileDialog dlgSave;
-        private ZenroLor.SwilCheckBox chkOnWeb;
+        private ZenroLor.BrironexCheckBox chkOnWeb;
     }
 }

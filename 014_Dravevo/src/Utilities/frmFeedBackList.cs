@@ -123,7 +123,7 @@ namespace Dravevo.Utilities
                 this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
                 // Reads the first column of the current row as the id. For example, cell text "42"
                 // sets nUID to 42. The table's first column must therefore hold the feedback key.
-                formtoOpen.nUID = BrironexConvert.ToInt64(this.dgFeedBackList.Columns[0].CellText(this.dgFeedBackList.Row));
+                formtoOpen.nUID = SwilConvert.ToInt64(this.dgFeedBackList.Columns[0].CellText(this.dgFeedBackList.Row));
                 formtoOpen.Show();
                 this.Cursor = System.Windows.Forms.Cursors.Default;
                 this.Close();

@@ -19,16 +19,16 @@ namespace Dravevo.Utilities
         #region Declaration
         private System.ComponentModel.IContainer components;
         private VelveMex.DataSets.dsFeedback dsFeedback;
-        private SwilLabel lblName;
-        private SwilPanel pnlLogo;
-        private SwilTextBox txtName;
-        private SwilLabel lblTransaction;
-        private SwilTextBox txtTransaction;
-        private SwilLabel lblFeedback;
-        private SwilRichTextBox txtFeedback;
-        private SwilPictureBox pbSWIL;
-        private SwilRibbonButton rbtnEMail;
-        private SwilRibbonButton rbtnBrowse;
+        private BrironexLabel lblName;
+        private BrironexPanel pnlLogo;
+        private BrironexTextBox txtName;
+        private BrironexLabel lblTransaction;
+        private BrironexTextBox txtTransaction;
+        private BrironexLabel lblFeedback;
+        private BrironexRichTextBox txtFeedback;
+        private BrironexPictureBox pbSWIL;
+        private BrironexRibbonButton rbtnEMail;
+        private BrironexRibbonButton rbtnBrowse;
         #endregion
 
         /// <summary>
@@ -122,7 +122,7 @@ namespace Dravevo.Utilities
             dsBase = dsFeedback = ((wsTrekkerWinServices.wsFeedback)objwsBase).dsFeedback;
             UniqueColumn = ((wsTrekkerWinServices.wsFeedback)objwsBase).UniqueColumn;
 
-            bsBase = new SwilBindingSource();
+            bsBase = new BrironexBindingSource();
             // The text boxes bind through this source in SetFormLoad, so it must point at the
             // Feedback table first.
             this.bsBase.DataSource = this.dsFeedback.Feedback;
@@ -135,7 +135,7 @@ namespace Dravevo.Utilities
             //
             // pnlLogo
             //
-            this.pnlLogo = new SwilPanel(this.components);
+            this.pnlLogo = new BrironexPanel(this.components);
             this.pnlLogo.Controls.Add(this.pbSWIL);
             this.pnlLogo.Location = new System.Drawing.Point(200, 30);
             this.pnlLogo.Name = "pnlLogo";
@@ -145,7 +145,7 @@ namespace Dravevo.Utilities
             //
             // pbSWIL
             //
-            this.pbSWIL = new SwilPictureBox();
+            this.pbSWIL = new BrironexPictureBox();
             this.pbSWIL.Image = global::Dravevo.Properties.Resources.Swil1;
             this.pbSWIL.Name = "pbSWIL";
             this.pbSWIL.TabIndex = 0;
@@ -158,53 +158,53 @@ namespace Dravevo.Utilities
             //
             // lblName
             //
-            this.lblName = new SwilLabel(this.components, 15, 250, 80, 18, "Name", "lblName");
+            this.lblName = new BrironexLabel(this.components, 15, 250, 80, 18, "Name", "lblName");
             this.lblName.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
             this.lblName.AutoSize = true;
 
             //
             // txtName
             //
-            this.txtName = new SwilTextBox(120, 247, 400, 20, "txtName", 0, true, false, 0, true);
+            this.txtName = new BrironexTextBox(120, 247, 400, 20, "txtName", 0, true, false, 0, true);
             this.txtName.MaxLength = 100;
 
             //
             // lblTransaction
             //
-            this.lblTransaction = new SwilLabel(this.components, 14, 285, 80, 18, "Transaction", "lblTransaction");
+            this.lblTransaction = new BrironexLabel(this.components, 14, 285, 80, 18, "Transaction", "lblTransaction");
             this.lblTransaction.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
             this.lblTransaction.AutoSize = true;
 
             //
             //txtTransaction
             //
-            this.txtTransaction = new SwilTextBox(120, 282, 400, 20, "txtTransaction", 1, true, false, 0, true);
+            this.txtTransaction = new BrironexTextBox(120, 282, 400, 20, "txtTransaction", 1, true, false, 0, true);
             this.txtTransaction.MaxLength = 100;
 
             //
             // lblFeedback
             //
-            this.lblFeedback = new SwilLabel(this.components, 15, 320, 80, 18, "Feedback", "lblFeedback");
+            this.lblFeedback = new BrironexLabel(this.components, 15, 320, 80, 18, "Feedback", "lblFeedback");
             this.lblFeedback.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
             this.lblFeedback.AutoSize = true;
 
             //
             // txtFeedback
             //
-            this.txtFeedback = new SwilRichTextBox(120, 318, 400, 150, "txtTransaction", 2, true, true);
+            this.txtFeedback = new BrironexRichTextBox(120, 318, 400, 150, "txtTransaction", 2, true, true);
             // Comments are limited to 8000 characters, while name and transaction are limited to
             // 100 each.
             this.txtFeedback.MaxLength = 8000;
 
             // Alt+C in frmFeedback_KeyDown triggers this button's action as well.
-            this.rbtnEMail = new ZenroLor.SwilRibbonButton("rbtnEMail", "Email", "Alt+C", "EMail (<i><u>Alt+C</u></i>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
+            this.rbtnEMail = new ZenroLor.BrironexRibbonButton("rbtnEMail", "Email", "Alt+C", "EMail (<i><u>Alt+C</u></i>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
             this.rbtnEMail.SmallImage = global::Dravevo.Properties.Resources.CancelEntry;
             this.rbtnEMail.Click += new System.EventHandler(this.rbtnEMail_Click);
 
             // 
             // rbtnBrowse
             // 
-            this.rbtnBrowse = new ZenroLor.SwilRibbonButton("rbtnBrowse", "Browse", "Alt+B", "Browse (<i><u>Alt+B</u></i>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
+            this.rbtnBrowse = new ZenroLor.BrironexRibbonButton("rbtnBrowse", "Browse", "Alt+B", "Browse (<i><u>Alt+B</u></i>)", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
             this.rbtnBrowse.LargeImage = global::Dravevo.Properties.Resources.CurrentYearList;
             this.rbtnBrowse.Click += new System.EventHandler(this.rbtnBrowse_Click); 
 
@@ -221,7 +221,7 @@ namespace Dravevo.Utilities
             // 
             // rgbBrowse
             // 
-            this.rgbBrowse = new ZenroLor.SwilRibbonGroup();
+            this.rgbBrowse = new ZenroLor.BrironexRibbonGroup();
             this.rgbBrowse.Name = "rgbBrowse";
             this.rgbBrowse.Items.Add(this.rbtnEMail);
             this.rgbBrowse.Items.Add(this.rbtnBrowse);

@@ -144,7 +144,7 @@ namespace Dravevo.Utilities
                 // The grid row is converted to a data row index by subtracting the fixed header
                 // rows.
                 r = fdgRpt.Row - fdgRpt.Rows.Fixed;
-                dsReport.Tables[0].Rows[r]["Remarks"] = BrironexConvert.ToString(dsReport.Tables[0].Rows[r]["Remarks"]) + "\r\n" + objfrmRemarks.Remarks;
+                dsReport.Tables[0].Rows[r]["Remarks"] = SwilConvert.ToString(dsReport.Tables[0].Rows[r]["Remarks"]) + "\r\n" + objfrmRemarks.Remarks;
                 objfrmRemarks.Dispose();
             }
             else
@@ -339,7 +339,7 @@ namespace Dravevo.Utilities
                     {
                         // Double-clicking the IsReceived header or a cell in that column flips
                         // every row to the opposite of row 1's current value.
-                        bool Flag = BrironexConvert.ToBoolean(fdgRpt.Rows[1]["IsReceived"]);
+                        bool Flag = SwilConvert.ToBoolean(fdgRpt.Rows[1]["IsReceived"]);
                         for (int navi = 1; navi < fdgRpt.Rows.Count; navi++)
                         {
                             fdgRpt.Rows[navi]["IsReceived"] = !Flag;
@@ -357,14 +357,14 @@ namespace Dravevo.Utilities
                 DataRow dr = ((DataRowView)fdgRpt.Rows[fdgRpt.Row].DataSource).Row;
                 // The sixth character of DocumentAlias is read only when the alias is longer than
                 // four characters. Otherwise the value is empty.
-                string ReceiptAlias = BrironexConvert.ToString(dr["DocumentAlias"]).Length>4?BrironexConvert.ToString(dr["DocumentAlias"]).Substring(5,1):"";
+                string ReceiptAlias = SwilConvert.ToString(dr["DocumentAlias"]).Length>4?SwilConvert.ToString(dr["DocumentAlias"]).Substring(5,1):"";
                 // The Party editor is attached lazily on the first edit. TranAlias starting with S
                 // uses the customer list; anything else uses the vendor list.
                 if (e.Col == fdgRpt.Cols.IndexOf("Party") && fdgRpt.Cols[e.Col].Editor == null)
                 {
-                    if (BrironexConvert.ToString(dr["TranAlias"]) != "")
+                    if (SwilConvert.ToString(dr["TranAlias"]) != "")
                     {
-                        string TranAlias = BrironexConvert.ToString(dr["TranAlias"]);
+                        string TranAlias = SwilConvert.ToString(dr["TranAlias"]);
                         string Type = TranAlias.Substring(0, 1);
                         if (Type == "S")
                         {
@@ -390,11 +390,11 @@ namespace Dravevo.Utilities
                         }
                     }
                 }
-                else if (e.Col == fdgRpt.Cols.IndexOf("Series") && !SystemClass.General.gblboolEnableParty && BrironexConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["FKSeriesID"]) > 0)
+                else if (e.Col == fdgRpt.Cols.IndexOf("Series") && !SystemClass.General.gblboolEnableParty && SwilConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["FKSeriesID"]) > 0)
                 {
                     e.Cancel = true;
                 }
-                else if (e.Col == fdgRpt.Cols.IndexOf("Party") && !SystemClass.General.gblboolEnableParty && BrironexConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["FKPartyID"]) > 0)
+                else if (e.Col == fdgRpt.Cols.IndexOf("Party") && !SystemClass.General.gblboolEnableParty && SwilConvert.ToInt64(fdgRpt.Rows[fdgRpt.Row]["FKPartyID"]) > 0)
                 {
                     e.Cancel = true;
                 }
@@ -404,27 +404,27 @@ namespace Dravevo.Utilities
                     e.Cancel = true;
                 // When party selection is disabled and PartyMasterName is longer than 23
                 // characters, the rate, tax and stock date columns are locked.
-                if (e.Col == fdgRpt.Cols.IndexOf("ImportSaleRate") && !SystemClass.General.gblboolEnableParty && (BrironexConvert.ToString(dr["PartyMasterName"]).Length > (20 + 3)))
+                if (e.Col == fdgRpt.Cols.IndexOf("ImportSaleRate") && !SystemClass.General.gblboolEnableParty && (SwilConvert.ToString(dr["PartyMasterName"]).Length > (20 + 3)))
                 {
                     e.Cancel = true;
                     return;
                 }
-                else if (e.Col == fdgRpt.Cols.IndexOf("ImportTradeRate") && !SystemClass.General.gblboolEnableParty && (BrironexConvert.ToString(dr["PartyMasterName"]).Length > (20 + 3)))
+                else if (e.Col == fdgRpt.Cols.IndexOf("ImportTradeRate") && !SystemClass.General.gblboolEnableParty && (SwilConvert.ToString(dr["PartyMasterName"]).Length > (20 + 3)))
                 {
                     e.Cancel = true;
                     return;
                 }
-                else if (e.Col == fdgRpt.Cols.IndexOf("ImportDistRate") && !SystemClass.General.gblboolEnableParty && (BrironexConvert.ToString(dr["PartyMasterName"]).Length > (20 + 3)))
+                else if (e.Col == fdgRpt.Cols.IndexOf("ImportDistRate") && !SystemClass.General.gblboolEnableParty && (SwilConvert.ToString(dr["PartyMasterName"]).Length > (20 + 3)))
                 {
                     e.Cancel = true;
                     return;
                 }
-                else if (e.Col == fdgRpt.Cols.IndexOf("ImportSaleTax") && !SystemClass.General.gblboolEnableParty && (BrironexConvert.ToString(dr["PartyMasterName"]).Length > (20 + 3)))
+                else if (e.Col == fdgRpt.Cols.IndexOf("ImportSaleTax") && !SystemClass.General.gblboolEnableParty && (SwilConvert.ToString(dr["PartyMasterName"]).Length > (20 + 3)))
                 {
                     e.Cancel = true;
                     return;
                 }
-                else if (e.Col == fdgRpt.Cols.IndexOf("ImportStockDate") && !SystemClass.General.gblboolEnableParty && (BrironexConvert.ToString(dr["PartyMasterName"]).Length > (20 + 3)))
+                else if (e.Col == fdgRpt.Cols.IndexOf("ImportStockDate") && !SystemClass.General.gblboolEnableParty && (SwilConvert.ToString(dr["PartyMasterName"]).Length > (20 + 3)))
                 {
                     e.Cancel = true;
                 }
@@ -446,9 +446,9 @@ namespace Dravevo.Utilities
                 fdgRpt.Rows[e.Row]["TranAlias"] = cboSeries.Columns["TranAlias"].Value;
                 fdgRpt.Rows[e.Row]["FKPartyID"] = 0;
                 fdgRpt.Rows[e.Row]["Party"] = "";
-                if (BrironexConvert.ToString(fdgRpt.Rows[e.Row]["TranAlias"]) != "")
+                if (SwilConvert.ToString(fdgRpt.Rows[e.Row]["TranAlias"]) != "")
                 {
-                    string TranAlias = BrironexConvert.ToString(fdgRpt.Rows[e.Row]["TranAlias"]);
+                    string TranAlias = SwilConvert.ToString(fdgRpt.Rows[e.Row]["TranAlias"]);
                     string Type = TranAlias.Substring(0, 1);
                     if (Type == "S")
                     {
@@ -473,9 +473,9 @@ namespace Dravevo.Utilities
             }
             else if (e.Col == fdgRpt.Cols.IndexOf("Party"))
             {
-                if (BrironexConvert.ToString(dr["TranAlias"]) != "")
+                if (SwilConvert.ToString(dr["TranAlias"]) != "")
                 {
-                    string Type = BrironexConvert.ToString(dr["TranAlias"]).Substring(0, 1);
+                    string Type = SwilConvert.ToString(dr["TranAlias"]).Substring(0, 1);
                     if (Type == "S")
                     {
                         // The party ID is taken from whichever list matches the first letter of
@@ -554,25 +554,25 @@ namespace Dravevo.Utilities
                     {
                         // Rows whose XML comes back empty are not imported, but they still get a
                         // link row below.
-                        dsData = objwsLog.wsGetImportXML(BrironexConvert.ToInt64(objDR["PKExpImpXMLID"]), BrironexConvert.ToChar(objDR["DataFlag"]));
+                        dsData = objwsLog.wsGetImportXML(SwilConvert.ToInt64(objDR["PKExpImpXMLID"]), SwilConvert.ToChar(objDR["DataFlag"]));
                         if (dsData != null && dsData.Tables.Count > 0 && dsData.Tables[0].Rows.Count > 0)
                         {
-                            objfrmDocPEI.chkImportSaleTax.Checked = BrironexConvert.ToBoolean(objDR["ImportSaleTax"]);
-                            objfrmDocPEI.chkImportStockDate.Checked = BrironexConvert.ToBoolean(objDR["ImportStockDate"]);
-                            objfrmDocPEI.chkImportTradeRate.Checked = BrironexConvert.ToBoolean(objDR["ImportTradeRate"]);
-                            objfrmDocPEI.chkImportDistributionRate.Checked = BrironexConvert.ToBoolean(objDR["ImportDistRate"]);
-                            objfrmDocPEI.chkUpdateMaster.Checked = BrironexConvert.ToBoolean(objDR["UpdateMaster"]);
-                            objfrmDocPEI.chkImportBarcode.Checked = BrironexConvert.ToBoolean(objDR["ImportBarcode"]);
-                            objfrmDocPEI.chkIsImportIDByAlias.Checked = BrironexConvert.ToBoolean(objDR["ImportIDByAlias"]);
+                            objfrmDocPEI.chkImportSaleTax.Checked = SwilConvert.ToBoolean(objDR["ImportSaleTax"]);
+                            objfrmDocPEI.chkImportStockDate.Checked = SwilConvert.ToBoolean(objDR["ImportStockDate"]);
+                            objfrmDocPEI.chkImportTradeRate.Checked = SwilConvert.ToBoolean(objDR["ImportTradeRate"]);
+                            objfrmDocPEI.chkImportDistributionRate.Checked = SwilConvert.ToBoolean(objDR["ImportDistRate"]);
+                            objfrmDocPEI.chkUpdateMaster.Checked = SwilConvert.ToBoolean(objDR["UpdateMaster"]);
+                            objfrmDocPEI.chkImportBarcode.Checked = SwilConvert.ToBoolean(objDR["ImportBarcode"]);
+                            objfrmDocPEI.chkIsImportIDByAlias.Checked = SwilConvert.ToBoolean(objDR["ImportIDByAlias"]);
                             // A sale rate of "N" or a single blank (the first combo entry) means
                             // no sale rate is imported. In that case all rate options are cleared
                             // explicitly.
-                            if (BrironexConvert.ToString(objDR["ImportSaleRate"]) != "N" && BrironexConvert.ToString(objDR["ImportSaleRate"]) != " ")
+                            if (SwilConvert.ToString(objDR["ImportSaleRate"]) != "N" && SwilConvert.ToString(objDR["ImportSaleRate"]) != " ")
                             {
                                 objfrmDocPEI.chkImportSaleRate.Checked = true;
                                 // Unknown or empty flags leave the rate option buttons as they
                                 // were.
-                                switch (BrironexConvert.ToString(objDR["ImportSaleRateType"]))
+                                switch (SwilConvert.ToString(objDR["ImportSaleRateType"]))
                                 {
                                     case "T":
                                         objfrmDocPEI.optImpTradeRate.Checked = true;
@@ -599,24 +599,24 @@ namespace Dravevo.Utilities
                             // The DocPEI form is reused for every row. The options set just above
                             // must therefore be set on each pass so that no value carries over
                             // from the previous row.
-                            bool Result = objfrmDocPEI.ImportXMLData(BrironexConvert.ToString(dsData.Tables[0].Rows[0]["XMLData"]), BrironexConvert.ToInt64(objDR["FKPartyID"]), BrironexConvert.ToInt64(objDR["FKSeriesID"]), BrironexConvert.ToString(objDR["TranAlias"]), BrironexConvert.ToChar(BrironexConvert.ToString(objDR["DocumentAlias"]).Substring(5, 1)), BrironexConvert.ToString(objDR["ImportTran"]), BrironexConvert.ToDateTime(objDR["ImpDate"]),BrironexConvert.ToChar(objDR["DataFlag"]));
+                            bool Result = objfrmDocPEI.ImportXMLData(SwilConvert.ToString(dsData.Tables[0].Rows[0]["XMLData"]), SwilConvert.ToInt64(objDR["FKPartyID"]), SwilConvert.ToInt64(objDR["FKSeriesID"]), SwilConvert.ToString(objDR["TranAlias"]), SwilConvert.ToChar(SwilConvert.ToString(objDR["DocumentAlias"]).Substring(5, 1)), SwilConvert.ToString(objDR["ImportTran"]), SwilConvert.ToDateTime(objDR["ImpDate"]),SwilConvert.ToChar(objDR["DataFlag"]));
                             if (Result)
                             {
                                 // The log entry is marked processed only when ImportXMLData
                                 // reports success. Failed rows stay in the list after the refresh.
-                                objwsLog.wsSetProcessed(BrironexConvert.ToInt64(objDR["PKExpImpXMLID"]), BrironexConvert.ToChar(objDR["DataFlag"]), objfrmDocPEI.nUID, BrironexConvert.ToInt64(objDR["FKSeriesID"]), BrironexConvert.ToDateTime(objDR["ImpDate"]));
+                                objwsLog.wsSetProcessed(SwilConvert.ToInt64(objDR["PKExpImpXMLID"]), SwilConvert.ToChar(objDR["DataFlag"]), objfrmDocPEI.nUID, SwilConvert.ToInt64(objDR["FKSeriesID"]), SwilConvert.ToDateTime(objDR["ImpDate"]));
                             }
                         }
                         // The branch number is left-padded to two digits, so "3" becomes "03". In
                         // multi-location setups it is replaced by the branch of the chosen series,
                         // if that series is found.
-                        string Branch = BrironexConvert.ToString(SystemClass.General.gblstrBranchNo).PadLeft(2, '0');
+                        string Branch = SwilConvert.ToString(SystemClass.General.gblstrBranchNo).PadLeft(2, '0');
                         if (SystemClass.General.gblboolMultiLocation)
                         {
-                            DataSet dsNew = objwsGeneral.wsGetSeriesDtl(BrironexConvert.ToInt64(objDR["FKSeriesID"]));
+                            DataSet dsNew = objwsGeneral.wsGetSeriesDtl(SwilConvert.ToInt64(objDR["FKSeriesID"]));
                             if (dsNew.Tables.Count > 0 && dsNew.Tables[0].Rows.Count > 0)
                             {
-                                Branch = BrironexConvert.ToString(dsNew.Tables[0].Rows[0]["BranchNo"]).PadLeft(2, '0');
+                                Branch = SwilConvert.ToString(dsNew.Tables[0].Rows[0]["BranchNo"]).PadLeft(2, '0');
                             }
                         }
 
@@ -626,7 +626,7 @@ namespace Dravevo.Utilities
                         objMaster.MasterIDs.Rows.Add(dr1);
                         dr1["MasterType"] = "Transaction";
                         dr1["PartyMasterID"] = 0;
-                        dr1["PartyMasterAlias"] = BrironexConvert.ToString(objDR["RegNo"]);
+                        dr1["PartyMasterAlias"] = SwilConvert.ToString(objDR["RegNo"]);
                         // Builds one colon-separated key describing this import and its options.
                         // Fields in order: DocumentAlias, then TranAlias with the sixth
                         // DocumentAlias character after a slash, then this branch's RegSrNo with
@@ -635,10 +635,10 @@ namespace Dravevo.Utilities
                         // date, add master, barcode and alias. For example, with TranAlias SINV,
                         // registration R1, branch 03, only trade rate ticked and type "S", the
                         // tail reads ":SINV/x:R1/03:1:0:S:0:0:0:0:0".
-                        dr1["PartyMasterName"] = BrironexConvert.ToString(objDR["DocumentAlias"]) + ":" + BrironexConvert.ToString(objDR["TranAlias"]) + "/" + BrironexConvert.ToString(objDR["DocumentAlias"]).Substring(5, 1) + ":" + SystemClass.General.gblstrRegSrNo + "/" + ((Branch == null) ? "01" : Branch) + ":" + (BrironexConvert.ToBoolean(objDR["ImportTradeRate"]) ? 1 : 0) + ":" + (BrironexConvert.ToBoolean(objDR["ImportDistRate"]) ? 1 : 0) + ":" + ((BrironexConvert.ToString(objDR["ImportSaleRateType"]) == "") ? "N" : BrironexConvert.ToString(objDR["ImportSaleRateType"])) + ":" + (BrironexConvert.ToBoolean(objDR["ImportSaleTax"]) ? 1 : 0) + ":" + (BrironexConvert.ToBoolean(objDR["ImportStockDate"]) ? 1 : 0) + ":" + (BrironexConvert.ToBoolean(objDR["UpdateMaster"]) ? 1 : 0) + ":" + (BrironexConvert.ToBoolean(objDR["ImportBarcode"]) ? 1 : 0) + ":" + (BrironexConvert.ToBoolean(objDR["ImportIDByAlias"]) ? 1 : 0);
-                        dr1["FKLinkedID"] = BrironexConvert.ToInt64(objDR["FKSeriesID"]);
-                        dr1["PKPartyID"] = BrironexConvert.ToInt64(objDR["FKPartyID"]);
-                        dr1["PartyType"] = (BrironexConvert.ToString(objDR["TranAlias"]).Substring(0, 1) == "S" ? 'C' : 'V');
+                        dr1["PartyMasterName"] = SwilConvert.ToString(objDR["DocumentAlias"]) + ":" + SwilConvert.ToString(objDR["TranAlias"]) + "/" + SwilConvert.ToString(objDR["DocumentAlias"]).Substring(5, 1) + ":" + SystemClass.General.gblstrRegSrNo + "/" + ((Branch == null) ? "01" : Branch) + ":" + (SwilConvert.ToBoolean(objDR["ImportTradeRate"]) ? 1 : 0) + ":" + (SwilConvert.ToBoolean(objDR["ImportDistRate"]) ? 1 : 0) + ":" + ((SwilConvert.ToString(objDR["ImportSaleRateType"]) == "") ? "N" : SwilConvert.ToString(objDR["ImportSaleRateType"])) + ":" + (SwilConvert.ToBoolean(objDR["ImportSaleTax"]) ? 1 : 0) + ":" + (SwilConvert.ToBoolean(objDR["ImportStockDate"]) ? 1 : 0) + ":" + (SwilConvert.ToBoolean(objDR["UpdateMaster"]) ? 1 : 0) + ":" + (SwilConvert.ToBoolean(objDR["ImportBarcode"]) ? 1 : 0) + ":" + (SwilConvert.ToBoolean(objDR["ImportIDByAlias"]) ? 1 : 0);
+                        dr1["FKLinkedID"] = SwilConvert.ToInt64(objDR["FKSeriesID"]);
+                        dr1["PKPartyID"] = SwilConvert.ToInt64(objDR["FKPartyID"]);
+                        dr1["PartyType"] = (SwilConvert.ToString(objDR["TranAlias"]).Substring(0, 1) == "S" ? 'C' : 'V');
 
                     }
 
@@ -675,7 +675,7 @@ namespace Dravevo.Utilities
 
                     foreach (DataRow objDR in dr)
                     {
-                        objwsLog.wsCancelExportedXML(BrironexConvert.ToInt64(objDR["PKExpImpXMLID"]), BrironexConvert.ToChar(objDR["DataFlag"]));
+                        objwsLog.wsCancelExportedXML(SwilConvert.ToInt64(objDR["PKExpImpXMLID"]), SwilConvert.ToChar(objDR["DataFlag"]));
                     }
                 }
             }
@@ -688,9 +688,9 @@ namespace Dravevo.Utilities
 
             // The first four characters of DocumentAlias pick the transaction family. The sixth
             // character, when present, is the document type passed to the series list.
-            string Alias   = BrironexConvert.ToString(dr["DocumentAlias"]).Substring(0, 4);
-            if (BrironexConvert.ToString(dr["DocumentAlias"]).Length > 4)
-                cboSeries.DocType = BrironexConvert.ToString(dr["DocumentAlias"]).Substring(5, 1);
+            string Alias   = SwilConvert.ToString(dr["DocumentAlias"]).Substring(0, 4);
+            if (SwilConvert.ToString(dr["DocumentAlias"]).Length > 4)
+                cboSeries.DocType = SwilConvert.ToString(dr["DocumentAlias"]).Substring(5, 1);
             else
                 cboSeries.DocType = "'B'";
 

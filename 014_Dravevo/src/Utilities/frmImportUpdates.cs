@@ -161,29 +161,29 @@ namespace Dravevo.Utilities
 
                     if (chkDownload.Checked)
                     {
-                        if (GeneralClass.BrironexConvert.ToChar(chkDownload.Tag.ToString().Substring(0, 1)) == 'F')
+                        if (GeneralClass.SwilConvert.ToChar(chkDownload.Tag.ToString().Substring(0, 1)) == 'F')
                         {
-                            ImportFormat(GeneralClass.BrironexConvert.ToInt64(chkDownload.Tag.ToString().Substring(1)));
+                            ImportFormat(GeneralClass.SwilConvert.ToInt64(chkDownload.Tag.ToString().Substring(1)));
                         }
-                        else if (GeneralClass.BrironexConvert.ToChar(chkDownload.Tag) == 'G') //Grid Layout
+                        else if (GeneralClass.SwilConvert.ToChar(chkDownload.Tag) == 'G') //Grid Layout
                         {
                             ImportGridLayout();
                         }
-                        else if (GeneralClass.BrironexConvert.ToChar(chkDownload.Tag) == 'R') //Ribbon Layout
+                        else if (GeneralClass.SwilConvert.ToChar(chkDownload.Tag) == 'R') //Ribbon Layout
                         {
                             ImportRibbonLayout();
                         }
-                        else if (GeneralClass.BrironexConvert.ToChar(chkDownload.Tag) == 'L') //Role Rights
+                        else if (GeneralClass.SwilConvert.ToChar(chkDownload.Tag) == 'L') //Role Rights
                         {
                             ImportRole();
                         }
-                        else if (GeneralClass.BrironexConvert.ToChar(chkDownload.Tag.ToString().Substring(0, 1)) == 'Y') //Dynamic Form
+                        else if (GeneralClass.SwilConvert.ToChar(chkDownload.Tag.ToString().Substring(0, 1)) == 'Y') //Dynamic Form
                         {
-                            ImportDynamicForm(GeneralClass.BrironexConvert.ToInt64(chkDownload.Tag.ToString().Substring(1)));
+                            ImportDynamicForm(GeneralClass.SwilConvert.ToInt64(chkDownload.Tag.ToString().Substring(1)));
                         }
-                        else if (GeneralClass.BrironexConvert.ToChar(chkDownload.Tag.ToString().Substring(0, 1)) == 'Q') //Query Designer
+                        else if (GeneralClass.SwilConvert.ToChar(chkDownload.Tag.ToString().Substring(0, 1)) == 'Q') //Query Designer
                         {
-                            ImportQuery(GeneralClass.BrironexConvert.ToInt64(chkDownload.Tag.ToString().Substring(1)));
+                            ImportQuery(GeneralClass.SwilConvert.ToInt64(chkDownload.Tag.ToString().Substring(1)));
                         }
 
 
@@ -201,20 +201,20 @@ namespace Dravevo.Utilities
             foreach (DataRow dr in drUpdate)
             {                
                
-                DataSet dsTemp = objwsGeneral.wsGetList("tblFormat_Mas", "PKFormatID", "FormatName", "Alias", "Alias='" + GeneralClass.BrironexConvert.ToString(dr["DocumentAlias"]).Replace("'", "''") + "'");
-                DataRow[] drTemp = dsTemp.Tables[0].Select("FormatName='" + GeneralClass.BrironexConvert.ToString(dr["DocumentName"]).Replace("'", "''") + "'");
+                DataSet dsTemp = objwsGeneral.wsGetList("tblFormat_Mas", "PKFormatID", "FormatName", "Alias", "Alias='" + GeneralClass.SwilConvert.ToString(dr["DocumentAlias"]).Replace("'", "''") + "'");
+                DataRow[] drTemp = dsTemp.Tables[0].Select("FormatName='" + GeneralClass.SwilConvert.ToString(dr["DocumentName"]).Replace("'", "''") + "'");
                 if (drTemp.Length == 0)
                 {
                     //Import New Format
-                    objwsExpImpFormat.wsAddFormat(GeneralClass.BrironexConvert.ToString(dr["FormatXML"]), GeneralClass.BrironexConvert.ToString(dr["DocumentAlias"]), GeneralClass.BrironexConvert.ToString(dr["DocumentAlias"]), GeneralClass.BrironexConvert.ToString(dr["DocumentName"]), false);
-                    objwsGeneral.wsUpdateProcessed(GeneralClass.BrironexConvert.ToInt64(dr["PKClientFormatID"]));
+                    objwsExpImpFormat.wsAddFormat(GeneralClass.SwilConvert.ToString(dr["FormatXML"]), GeneralClass.SwilConvert.ToString(dr["DocumentAlias"]), GeneralClass.SwilConvert.ToString(dr["DocumentAlias"]), GeneralClass.SwilConvert.ToString(dr["DocumentName"]), false);
+                    objwsGeneral.wsUpdateProcessed(GeneralClass.SwilConvert.ToInt64(dr["PKClientFormatID"]));
                 }
                 else
                 {
-                    if (DialogResult.Yes == SystemClass.GlobalError.Show("wntOverWrt", "Existing Format with Name " + GeneralClass.BrironexConvert.ToString(dr["DocumentName"]), "Download Format", MessageBoxButtons.YesNo))
+                    if (DialogResult.Yes == SystemClass.GlobalError.Show("wntOverWrt", "Existing Format with Name " + GeneralClass.SwilConvert.ToString(dr["DocumentName"]), "Download Format", MessageBoxButtons.YesNo))
                     {
-                        objwsExpImpFormat.wsUpdateFormat(GeneralClass.BrironexConvert.ToString(dr["FormatXML"]), GeneralClass.BrironexConvert.ToString(dr["DocumentAlias"]), GeneralClass.BrironexConvert.ToInt64(drTemp[0]["PKFormatID"]), false);
-                        objwsGeneral.wsUpdateProcessed(GeneralClass.BrironexConvert.ToInt64(dr["PKClientFormatID"]));
+                        objwsExpImpFormat.wsUpdateFormat(GeneralClass.SwilConvert.ToString(dr["FormatXML"]), GeneralClass.SwilConvert.ToString(dr["DocumentAlias"]), GeneralClass.SwilConvert.ToInt64(drTemp[0]["PKFormatID"]), false);
+                        objwsGeneral.wsUpdateProcessed(GeneralClass.SwilConvert.ToInt64(dr["PKClientFormatID"]));
                     }
                 }
 
@@ -230,12 +230,12 @@ namespace Dravevo.Utilities
 
             foreach (DataRow drR in btnRoleForGrid.dsRole.Tables[0].Rows) 
             {
-                if (GeneralClass.BrironexConvert.ToBoolean(drR["CheckIt"]) == true)
+                if (GeneralClass.SwilConvert.ToBoolean(drR["CheckIt"]) == true)
                 {
                     foreach (DataRow dr in drUpdate)
                     {
-                        objwsGeneral.wsSaveGridLayouts(GeneralClass.BrironexConvert.ToString(dr["FormatXML"]), GeneralClass.BrironexConvert.ToString(dr["DocumentName"]), GeneralClass.BrironexConvert.ToString(dr["DocumentAlias"]), GeneralClass.BrironexConvert.ToInt64(drR["PKID"]));
-                        objwsGeneral.wsUpdateProcessed(GeneralClass.BrironexConvert.ToInt64(dr["PKClientFormatID"]));
+                        objwsGeneral.wsSaveGridLayouts(GeneralClass.SwilConvert.ToString(dr["FormatXML"]), GeneralClass.SwilConvert.ToString(dr["DocumentName"]), GeneralClass.SwilConvert.ToString(dr["DocumentAlias"]), GeneralClass.SwilConvert.ToInt64(drR["PKID"]));
+                        objwsGeneral.wsUpdateProcessed(GeneralClass.SwilConvert.ToInt64(dr["PKClientFormatID"]));
                     }
                 }
                 
@@ -250,12 +250,12 @@ namespace Dravevo.Utilities
             DataRow[] drUpdate = dsUpdate.Tables[0].Select("FormatType='R'");
             foreach (DataRow drR in btnRoleForRibbon.dsRole.Tables[0].Rows) 
             {
-                if (GeneralClass.BrironexConvert.ToBoolean(drR["CheckIt"]) == true)
+                if (GeneralClass.SwilConvert.ToBoolean(drR["CheckIt"]) == true)
                 {
                     foreach (DataRow dr in drUpdate)
                     {
-                        objwsGeneral.wsSaveGridLayouts(GeneralClass.BrironexConvert.ToString(dr["FormatXML"]), GeneralClass.BrironexConvert.ToString(dr["DocumentName"]), GeneralClass.BrironexConvert.ToString(dr["DocumentAlias"]), GeneralClass.BrironexConvert.ToInt64(drR["PKID"]));
-                        objwsGeneral.wsUpdateProcessed(GeneralClass.BrironexConvert.ToInt64(dr["PKClientFormatID"]));
+                        objwsGeneral.wsSaveGridLayouts(GeneralClass.SwilConvert.ToString(dr["FormatXML"]), GeneralClass.SwilConvert.ToString(dr["DocumentName"]), GeneralClass.SwilConvert.ToString(dr["DocumentAlias"]), GeneralClass.SwilConvert.ToInt64(drR["PKID"]));
+                        objwsGeneral.wsUpdateProcessed(GeneralClass.SwilConvert.ToInt64(dr["PKClientFormatID"]));
                     }
                 }
                 
@@ -272,17 +272,17 @@ namespace Dravevo.Utilities
             foreach (DataRow dr in drUpdate)
             {              
                 DataSet myTable = new DataSet();
-                MemoryStream xmlReader = new MemoryStream(System.Text.Encoding.ASCII.GetBytes(GeneralClass.BrironexConvert.ToString(dr["FormatXML"])));
+                MemoryStream xmlReader = new MemoryStream(System.Text.Encoding.ASCII.GetBytes(GeneralClass.SwilConvert.ToString(dr["FormatXML"])));
                 xmlReader.Position = 0;
                 myTable.ReadXml(System.Xml.XmlReader.Create(xmlReader, new System.Xml.XmlReaderSettings { DtdProcessing = System.Xml.DtdProcessing.Prohibit }));
 
                 foreach (DataRow drRole in myTable.Tables["RoleMas"].Rows)
                 {
-                    string strRoleName = GeneralClass.BrironexConvert.ToString(drRole["RoleName"]);
+                    string strRoleName = GeneralClass.SwilConvert.ToString(drRole["RoleName"]);
                     VelveMex.DataSets.dsRole dsRoleTemp = new VelveMex.DataSets.dsRole();                        
                     dsRoleTemp = objRoleMaster.dsRole;
 
-                    DataRow[] drDetail = myTable.Tables["RoleDtl"].Select("FKRoleID=" + GeneralClass.BrironexConvert.ToInt64(drRole["PKID"]));
+                    DataRow[] drDetail = myTable.Tables["RoleDtl"].Select("FKRoleID=" + GeneralClass.SwilConvert.ToInt64(drRole["PKID"]));
                     foreach (DataRow drCopyRow in drDetail)
                     {
                         dsRoleTemp.RoleRightDtl.AddNewRowByItemArray(drCopyRow);
@@ -294,17 +294,17 @@ namespace Dravevo.Utilities
                         drRole["PKID"] = 0;
                         dsRoleTemp.RoleMas.AddNewRowByItemArray(drRole);
                         objRoleMaster.wsSaveData( true );
-                        objwsGeneral.wsUpdateProcessed(GeneralClass.BrironexConvert.ToInt64(dr["PKClientFormatID"]));
+                        objwsGeneral.wsUpdateProcessed(GeneralClass.SwilConvert.ToInt64(dr["PKClientFormatID"]));
                     }
                     else
                     {
-                        if (DialogResult.Yes == SystemClass.GlobalError.Show("wntOverWrt", "Existing Role with Name " + GeneralClass.BrironexConvert.ToString(drRole["RoleName"]), "Download Format", MessageBoxButtons.YesNo))
+                        if (DialogResult.Yes == SystemClass.GlobalError.Show("wntOverWrt", "Existing Role with Name " + GeneralClass.SwilConvert.ToString(drRole["RoleName"]), "Download Format", MessageBoxButtons.YesNo))
                         {
                             drRole["FKUserID"] = SystemClass.General.gblstrUserID;
                             drRole["PKID"] = PKID;
                             dsRoleTemp.RoleMas.AddNewRowByItemArray(drRole);
                             objRoleMaster.wsSaveData( true );
-                            objwsGeneral.wsUpdateProcessed(GeneralClass.BrironexConvert.ToInt64(dr["PKClientFormatID"]));
+                            objwsGeneral.wsUpdateProcessed(GeneralClass.SwilConvert.ToInt64(dr["PKClientFormatID"]));
                         }
                     }
                     dsRoleTemp.Clear();
@@ -323,11 +323,11 @@ namespace Dravevo.Utilities
             foreach (DataRow dr in drUpdate)
             {              
                 DataSet dsTemp = objwsGeneral.wsGetList("tblDynamicForm_Mas", "PKFormID", "AttrFormName");
-                DataRow[] drTemp = dsTemp.Tables[0].Select("AttrFormName='" + GeneralClass.BrironexConvert.ToString(dr["DocumentName"]).Replace("'", "''") + "'");
+                DataRow[] drTemp = dsTemp.Tables[0].Select("AttrFormName='" + GeneralClass.SwilConvert.ToString(dr["DocumentName"]).Replace("'", "''") + "'");
 
                 myTable = new DataSet();
                 myTable.EnforceConstraints = false;
-                MemoryStream xmlReader = new MemoryStream(System.Text.Encoding.ASCII.GetBytes(GeneralClass.BrironexConvert.ToString(dr["FormatXML"])));
+                MemoryStream xmlReader = new MemoryStream(System.Text.Encoding.ASCII.GetBytes(GeneralClass.SwilConvert.ToString(dr["FormatXML"])));
 
                 xmlReader.Position = 0;
 
@@ -337,14 +337,14 @@ namespace Dravevo.Utilities
                 {
                     //Import New Format
                     wsObj.wsImportDynamicForm( myTable);
-                    objwsGeneral.wsUpdateProcessed(GeneralClass.BrironexConvert.ToInt64(dr["PKClientFormatID"]));
+                    objwsGeneral.wsUpdateProcessed(GeneralClass.SwilConvert.ToInt64(dr["PKClientFormatID"]));
                 }
                 else
                 {
-                    if (DialogResult.Yes == SystemClass.GlobalError.Show("wntOverWrt", "Existing Form with Name " + GeneralClass.BrironexConvert.ToString(dr["DocumentName"]), "Download Dynamic Form", MessageBoxButtons.YesNo))
+                    if (DialogResult.Yes == SystemClass.GlobalError.Show("wntOverWrt", "Existing Form with Name " + GeneralClass.SwilConvert.ToString(dr["DocumentName"]), "Download Dynamic Form", MessageBoxButtons.YesNo))
                     {
                         wsObj.wsImportDynamicForm( myTable);
-                        objwsGeneral.wsUpdateProcessed(GeneralClass.BrironexConvert.ToInt64(dr["PKClientFormatID"]));
+                        objwsGeneral.wsUpdateProcessed(GeneralClass.SwilConvert.ToInt64(dr["PKClientFormatID"]));
                     }
                 }
                 myTable = null;
@@ -362,10 +362,10 @@ namespace Dravevo.Utilities
             foreach (DataRow dr in drUpdate)
             {              
                 DataSet dsTemp = objwsGeneral.wsGetList("tblQueryStep_Mas", "QueryStepID", "QueryStepName");
-                DataRow[] drTemp = dsTemp.Tables[0].Select("QueryStepName='" + GeneralClass.BrironexConvert.ToString(dr["DocumentName"]).Replace("'", "''") + "'");
+                DataRow[] drTemp = dsTemp.Tables[0].Select("QueryStepName='" + GeneralClass.SwilConvert.ToString(dr["DocumentName"]).Replace("'", "''") + "'");
 
                 DataSet dsQuery = new DataSet();
-                MemoryStream xmlReader = new MemoryStream(System.Text.Encoding.ASCII.GetBytes(GeneralClass.BrironexConvert.ToString(dr["FormatXML"])));
+                MemoryStream xmlReader = new MemoryStream(System.Text.Encoding.ASCII.GetBytes(GeneralClass.SwilConvert.ToString(dr["FormatXML"])));
 
                 xmlReader.Position = 0;
 
@@ -376,15 +376,15 @@ namespace Dravevo.Utilities
                     //Import New Format
                     dsQuery.Tables[0].Rows[0]["PKID"] = 0;
                     wsObj.wsQueryAddUpd( dsQuery);
-                    objwsGeneral.wsUpdateProcessed(GeneralClass.BrironexConvert.ToInt64(dr["PKClientFormatID"]));
+                    objwsGeneral.wsUpdateProcessed(GeneralClass.SwilConvert.ToInt64(dr["PKClientFormatID"]));
                 }
                 else
                 {
-                    if (DialogResult.Yes == SystemClass.GlobalError.Show("wntOverWrt", "Existing Query with Name " + GeneralClass.BrironexConvert.ToString(dr["DocumentName"]), "Download Query", MessageBoxButtons.YesNo))
+                    if (DialogResult.Yes == SystemClass.GlobalError.Show("wntOverWrt", "Existing Query with Name " + GeneralClass.SwilConvert.ToString(dr["DocumentName"]), "Download Query", MessageBoxButtons.YesNo))
                     {
                         dsQuery.Tables[0].Rows[0]["PKID"] = drTemp[0]["QueryStepID"];
                         wsObj.wsQueryAddUpd(dsQuery);
-                        objwsGeneral.wsUpdateProcessed(GeneralClass.BrironexConvert.ToInt64(dr["PKClientFormatID"]));
+                        objwsGeneral.wsUpdateProcessed(GeneralClass.SwilConvert.ToInt64(dr["PKClientFormatID"]));
                     }
                     else
                     {
@@ -393,7 +393,7 @@ namespace Dravevo.Utilities
                 }
                 if (blnRun == true)
                 {
-                    wsObj.WsGetQueryResult(GeneralClass.BrironexConvert.ToString(dsQuery.Tables[0].Rows[0]["QueryString"]), "", "", "", "", "", "", "", DateTime.Today, DateTime.Today, GeneralClass.BrironexConvert.ToString(dsQuery.Tables[0].Rows[0]["Connection"]));
+                    wsObj.WsGetQueryResult(GeneralClass.SwilConvert.ToString(dsQuery.Tables[0].Rows[0]["QueryString"]), "", "", "", "", "", "", "", DateTime.Today, DateTime.Today, GeneralClass.SwilConvert.ToString(dsQuery.Tables[0].Rows[0]["Connection"]));
                 }
                 dsQuery = null;
                 SystemClass.GlobalError.Show("FormImport", "Query", "");

@@ -6,27 +6,27 @@ namespace Dravevo.Utilities
     {
         private VelveMex.DataSets.dsDeclare dsIssueForm;
 
-        private ZenroLor.SwilRibbonButton rbtnRefresh;
-        private ZenroLor.SwilLabel lblFormType;
-        private ZenroLor.SwilTextBox txtFormNo;
-        private ZenroLor.SwilLabel lblFormNo;
-        private ZenroLor.SwilDateTimePicker dtpIssueDt;
-        private ZenroLor.SwilDateTimePicker dtpReceiveDt;
-        private ZenroLor.SwilLabel lblIssueDt;
-        private ZenroLor.SwilLabel lblReceiveDt;
-        private ZenroLor.SwilLabel lblBillsUpto;
-        private ZenroLor.SwilDateTimePicker dtpBillsUpto;
-        private ZenroLor.SwilDateTimePicker dtpBillsFrom;
-        private ZenroLor.SwilLabel lblBillsFrom;
+        private ZenroLor.BrironexRibbonButton rbtnRefresh;
+        private ZenroLor.BrironexLabel lblFormType;
+        private ZenroLor.BrironexTextBox txtFormNo;
+        private ZenroLor.BrironexLabel lblFormNo;
+        private ZenroLor.BrironexDateTimePicker dtpIssueDt;
+        private ZenroLor.BrironexDateTimePicker dtpReceiveDt;
+        private ZenroLor.BrironexLabel lblIssueDt;
+        private ZenroLor.BrironexLabel lblReceiveDt;
+        private ZenroLor.BrironexLabel lblBillsUpto;
+        private ZenroLor.BrironexDateTimePicker dtpBillsUpto;
+        private ZenroLor.BrironexDateTimePicker dtpBillsFrom;
+        private ZenroLor.BrironexLabel lblBillsFrom;
 
-        private ZenroLor.SwilLabel lblTranType;
-        private ZenroLor.SwilLabel lblStatus;
-        private ZenroLor.SwilLabel lblParty;
-        private ZenroLor.SwilGroupBox gbInvDetail;
-        private ZenroLor.SwilTrueDbGridNew dgInvDtl;
-        private ZenroLor.SwilGroupBox gbFrmDtl;
+        private ZenroLor.BrironexLabel lblTranType;
+        private ZenroLor.BrironexLabel lblStatus;
+        private ZenroLor.BrironexLabel lblParty;
+        private ZenroLor.BrironexGroupBox gbInvDetail;
+        private ZenroLor.BrironexTrueDbGridNew dgInvDtl;
+        private ZenroLor.BrironexGroupBox gbFrmDtl;
         private Custom_Controls.cboDecFormType cboDecFormType;
-        private ZenroLor.SwilComboBox cboTrnType;
+        private ZenroLor.BrironexComboBox cboTrnType;
         private Custom_Controls.cboStatus cboStatus;
         private Custom_Controls.cboCustomer cboCustomer;
         private Custom_Controls.cboVendor cboVendor;
@@ -55,43 +55,43 @@ namespace Dravevo.Utilities
             this.UniqueColumn = ((wsTrekkerWinServices.wsMaster)((wsTrekkerWinServices.wsIssueForm)objwsBase)).UniqueColumn;
             this.bsBase.DataSource = dsIssueForm.Declare_Mas;
 
-            this.rbtnRefresh = new ZenroLor.SwilRibbonButton("rbtnRefresh", "Refresh", "Alt+R", "Refresh (<i><u>Alt+R</u></i>)");
+            this.rbtnRefresh = new ZenroLor.BrironexRibbonButton("rbtnRefresh", "Refresh", "Alt+R", "Refresh (<i><u>Alt+R</u></i>)");
             this.rbtnRefresh.LargeImage = global::Dravevo.Properties.Resources.Draft3;
             this.rbtnRefresh.SmallImage = global::Dravevo.Properties.Resources.Draft3;
 
-            this.lblFormType = new ZenroLor.SwilLabel(components, 20, 20, 74, 16, "Form Type", "lblFormType");
+            this.lblFormType = new ZenroLor.BrironexLabel(components, 20, 20, 74, 16, "Form Type", "lblFormType");
             this.cboDecFormType = new Custom_Controls.cboDecFormType(120, 20, 140, 20, "cboDecFormType", 0, true);
-            this.lblFormNo = new ZenroLor.SwilLabel(components, 285, 20, 63, 16, "Form No.", "lblFormNo");
+            this.lblFormNo = new ZenroLor.BrironexLabel(components, 285, 20, 63, 16, "Form No.", "lblFormNo");
 
-            this.txtFormNo = new ZenroLor.SwilTextBox(410, 20, 140, 22, "txtFormNo", 1, true, true, 0, true);
+            this.txtFormNo = new ZenroLor.BrironexTextBox(410, 20, 140, 22, "txtFormNo", 1, true, true, 0, true);
             this.txtFormNo.IsInteger = true;
             this.txtFormNo.IsMandatory = false;
             this.txtFormNo.IsNegative = false;
             this.txtFormNo.IsPercentage = false;
 
-            this.lblReceiveDt = new ZenroLor.SwilLabel(components, 20, 60, 91, 16, "Receive Date", "lblReceiveDt");
-            this.lblIssueDt = new ZenroLor.SwilLabel(components, 285, 60, 72, 16, "Issue Date", "lblIssueDt");
-            this.dtpReceiveDt = new ZenroLor.SwilDateTimePicker(120, 60, 140, 20, "dtpReceiveDt", 2, true);
-            this.dtpIssueDt = new ZenroLor.SwilDateTimePicker(410, 60, 140, 20, "dtpIssueDt", 3, true);
+            this.lblReceiveDt = new ZenroLor.BrironexLabel(components, 20, 60, 91, 16, "Receive Date", "lblReceiveDt");
+            this.lblIssueDt = new ZenroLor.BrironexLabel(components, 285, 60, 72, 16, "Issue Date", "lblIssueDt");
+            this.dtpReceiveDt = new ZenroLor.BrironexDateTimePicker(120, 60, 140, 20, "dtpReceiveDt", 2, true);
+            this.dtpIssueDt = new ZenroLor.BrironexDateTimePicker(410, 60, 140, 20, "dtpIssueDt", 3, true);
 
-            this.lblBillsFrom = new ZenroLor.SwilLabel(components, 20, 107, 67, 16, "Bills From", "lblBillsFrom");
-            this.dtpBillsFrom = new ZenroLor.SwilDateTimePicker(120, 107, 140, 20, "dtpBillsFrom", 4, true);
-            this.dtpBillsUpto = new ZenroLor.SwilDateTimePicker(410, 107, 140, 20, "dtpBillsUpto", 5, true);
-            this.lblBillsUpto = new ZenroLor.SwilLabel(components, 285, 109, 65, 16, "Bills Upto", "lblBillsUpto");
+            this.lblBillsFrom = new ZenroLor.BrironexLabel(components, 20, 107, 67, 16, "Bills From", "lblBillsFrom");
+            this.dtpBillsFrom = new ZenroLor.BrironexDateTimePicker(120, 107, 140, 20, "dtpBillsFrom", 4, true);
+            this.dtpBillsUpto = new ZenroLor.BrironexDateTimePicker(410, 107, 140, 20, "dtpBillsUpto", 5, true);
+            this.lblBillsUpto = new ZenroLor.BrironexLabel(components, 285, 109, 65, 16, "Bills Upto", "lblBillsUpto");
 
-            this.lblStatus = new ZenroLor.SwilLabel(components, 20, 150, 60, 16, "Status", "lblStatus");
+            this.lblStatus = new ZenroLor.BrironexLabel(components, 20, 150, 60, 16, "Status", "lblStatus");
             this.cboStatus = new Custom_Controls.cboStatus(120, 150, 140, 20, "cboStatus", 6, true);
-            this.lblTranType = new ZenroLor.SwilLabel(components, 285, 150, 114, 16, "Transaction Type", "lblTranType");
-            this.cboTrnType = new ZenroLor.SwilComboBox(410, 150, 140, 20, "cboTrnType", 7, true);
+            this.lblTranType = new ZenroLor.BrironexLabel(components, 285, 150, 114, 16, "Transaction Type", "lblTranType");
+            this.cboTrnType = new ZenroLor.BrironexComboBox(410, 150, 140, 20, "cboTrnType", 7, true);
 
-            this.lblParty = new ZenroLor.SwilLabel(components, 20, 199, 39, 16, "Party", "lblParty");
+            this.lblParty = new ZenroLor.BrironexLabel(components, 20, 199, 39, 16, "Party", "lblParty");
             this.cboCustomer = new Dravevo.Custom_Controls.cboCustomer(120, 199, 140, 20, "cboCustomer", 8, true);
             this.cboVendor = new Dravevo.Custom_Controls.cboVendor(120, 199, 140, 20, "cboVendor", 8, true);
 
-            this.gbInvDetail = new ZenroLor.SwilGroupBox(components, 8, 385, 585, 260, "", "gbInvDetail", 1, false);
-            this.dgInvDtl = new ZenroLor.SwilTrueDbGridNew(5, 15, 573, 238, "dgInvDtl", "", 1, true);
+            this.gbInvDetail = new ZenroLor.BrironexGroupBox(components, 8, 385, 585, 260, "", "gbInvDetail", 1, false);
+            this.dgInvDtl = new ZenroLor.BrironexTrueDbGridNew(5, 15, 573, 238, "dgInvDtl", "", 1, true);
 
-            this.gbFrmDtl = new ZenroLor.SwilGroupBox(components, 8, 155, 585, 233, "", "gbFrmDtl", 0, true);
+            this.gbFrmDtl = new ZenroLor.BrironexGroupBox(components, 8, 155, 585, 233, "", "gbFrmDtl", 0, true);
 
             // 
             // rbnBase
@@ -136,10 +136,10 @@ namespace Dravevo.Utilities
 
             this.cboDecFormType.Enabled = false;
             this.txtFormNo.Enabled = false;
-            this.cboTrnType.DropDownClosed += new ZenroLor.SwilComboBox.MyEventHandleDropDownClosed(cboTrnType_DropDownClosed);
-            this.cboCustomer.DropDownClosed += new ZenroLor.SwilComboBox.MyEventHandleDropDownClosed(cboCustomer_DropDownClosed);
-            this.cboVendor.DropDownClosed += new ZenroLor.SwilComboBox.MyEventHandleDropDownClosed(cboVendor_DropDownClosed);
-            this.cboStatus.DropDownClosed += new ZenroLor.SwilComboBox.MyEventHandleDropDownClosed(cboStatus_DropDownClosed);
+            this.cboTrnType.DropDownClosed += new ZenroLor.BrironexComboBox.MyEventHandleDropDownClosed(cboTrnType_DropDownClosed);
+            this.cboCustomer.DropDownClosed += new ZenroLor.BrironexComboBox.MyEventHandleDropDownClosed(cboCustomer_DropDownClosed);
+            this.cboVendor.DropDownClosed += new ZenroLor.BrironexComboBox.MyEventHandleDropDownClosed(cboVendor_DropDownClosed);
+            this.cboStatus.DropDownClosed += new ZenroLor.BrironexComboBox.MyEventHandleDropDownClosed(cboStatus_DropDownClosed);
             this.dtpBillsFrom.Leave += new EventHandler(dtpBillsFrom_Leave);
             this.dtpBillsUpto.Leave += new EventHandler(dtpBillsUpto_Leave);
          

@@ -36,7 +36,7 @@ namespace Dravevo.Utilities
             string strServerUser = dgLocationList.Columns["ServerUser"].Value.ToString();
             string strServerPassword = dgLocationList.Columns["Password"].Value.ToString();
             // Replaces the form's user with this location's default user.
-            this.UserID = GeneralClass.BrironexConvert.ToInt64(dgLocationList.Columns["FKDefaultUserID"].Value);
+            this.UserID = GeneralClass.SwilConvert.ToInt64(dgLocationList.Columns["FKDefaultUserID"].Value);
 
             // Leaves the active connection unchanged when the row has no database name; the form
             // still closes. Row indexes the bound table directly, so this relies on the grid
@@ -46,12 +46,12 @@ namespace Dravevo.Utilities
                 SystemClass.General.gblstrServerName = strServerName;
                 // An empty server or database name falls back to the local default rather than
                 // being kept blank.
-                if (GeneralClass.BrironexConvert.ToString(SystemClass.General.gblstrServerName) == "")
+                if (GeneralClass.SwilConvert.ToString(SystemClass.General.gblstrServerName) == "")
                 {
                     SystemClass.General.gblstrServerName = ".\\SQLEXPRESS";
                 }
                 SystemClass.General.gblstrDBName = strDataBaseName;
-                if (GeneralClass.BrironexConvert.ToString(SystemClass.General.gblstrDBName) == "")
+                if (GeneralClass.SwilConvert.ToString(SystemClass.General.gblstrDBName) == "")
                 {
                     SystemClass.General.gblstrDBName = "RetailGraph";
                 }

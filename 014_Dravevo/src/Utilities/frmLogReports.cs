@@ -7,12 +7,12 @@ using System.Windows.Forms;
 
 namespace Dravevo.Utilities
 {
-    public class frmLogReports : SwilC1Form
+    public class frmLogReports : BrironexC1Form
     {
-        private SwilRibbonToggleButton rtgbTransaction;
-        private SwilRibbonToggleButton rtgbPrint;
-        private SwilRibbonToggleButton rtgbPrintBarcode;
-        private SwilRibbonToggleButton rtgbClear;
+        private BrironexRibbonToggleButton rtgbTransaction;
+        private BrironexRibbonToggleButton rtgbPrint;
+        private BrironexRibbonToggleButton rtgbPrintBarcode;
+        private BrironexRibbonToggleButton rtgbClear;
 
         private System.ComponentModel.IContainer components;
 
@@ -71,19 +71,19 @@ namespace Dravevo.Utilities
             // form closes.
             components = new System.ComponentModel.Container();
 
-            rtgbTransaction = new SwilRibbonToggleButton("rtgbTransaction", "Transaction", "Ctrl+Y", "Transaction Log(<i><u>Ctrl+Y</i></u>)",
+            rtgbTransaction = new BrironexRibbonToggleButton("rtgbTransaction", "Transaction", "Ctrl+Y", "Transaction Log(<i><u>Ctrl+Y</i></u>)",
                 C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
             rtgbTransaction.SmallImage = Properties.Resources.PaymentDetails;
 
-            rtgbPrint = new SwilRibbonToggleButton("rtgbPrint", "Print", "Ctrl+Y", "Print Log(<i><u>Ctrl+Y</i></u>)",
+            rtgbPrint = new BrironexRibbonToggleButton("rtgbPrint", "Print", "Ctrl+Y", "Print Log(<i><u>Ctrl+Y</i></u>)",
                 C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
             rtgbPrint.SmallImage = Properties.Resources.PaymentDetails;
 
-            rtgbPrintBarcode = new SwilRibbonToggleButton("rtgbPrintBarcode", "Print Barcode", "Ctrl+Y", "Print Barcode Log(<i><u>Ctrl+Y</i></u>)",
+            rtgbPrintBarcode = new BrironexRibbonToggleButton("rtgbPrintBarcode", "Print Barcode", "Ctrl+Y", "Print Barcode Log(<i><u>Ctrl+Y</i></u>)",
                 C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
             rtgbPrintBarcode.SmallImage = Properties.Resources.PaymentDetails;
 
-            rtgbClear = new SwilRibbonToggleButton("rtgbClear", "Clear Log", "Ctrl+Y", "Clear Log(<i><u>Ctrl+Y</i></u>)",
+            rtgbClear = new BrironexRibbonToggleButton("rtgbClear", "Clear Log", "Ctrl+Y", "Clear Log(<i><u>Ctrl+Y</i></u>)",
                 C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
             rtgbClear.SmallImage = Properties.Resources.PaymentDetails;
 

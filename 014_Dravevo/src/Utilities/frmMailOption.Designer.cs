@@ -37,7 +37,7 @@ namespace Dravevo.Utilities
             this.txtemail = new System.Windows.Forms.TextBox();
             this.btnExit = new System.Windows.Forms.Button();
             this.btnSave = new System.Windows.Forms.Button();
-            this.btnClear = new ZenroLor.SwilButton(this.components);
+            this.btnClear = new ZenroLor.BrironexButton(this.components);
             this.SuspendLayout();
             // 
             // lblOutSer

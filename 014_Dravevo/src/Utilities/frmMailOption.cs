@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace Dravevo.Utilities
 {
-    public partial class frmMailOption : Dravevo.Custom_Controls.SwilForm
+    public partial class frmMailOption : Dravevo.Custom_Controls.BrironexForm
     {
         private Label lblOutSer;
         private Label lblPass;
@@ -14,7 +14,7 @@ namespace Dravevo.Utilities
         private Button btnExit;
         private Button btnSave;
 
-        private ZenroLor.SwilButton btnClear;
+        private ZenroLor.BrironexButton btnClear;
 
         public frmMailOption()
         {

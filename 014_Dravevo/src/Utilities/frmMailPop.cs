@@ -24,12 +24,12 @@ namespace Dravevo.Utilities
 		/// </summary>
 		public string select;
 	
-		private ZenroLor.SwilLabel lblDownloadInfo;
-		public ZenroLor.SwilTextBox txtUserName;
-		public ZenroLor.SwilTextBox txtPassword;
-		private SwilLabel lblUserName;
-		private SwilLabel lblPassword;
-		private SwilButton btnActiveDeactive;
+		private ZenroLor.BrironexLabel lblDownloadInfo;
+		public ZenroLor.BrironexTextBox txtUserName;
+		public ZenroLor.BrironexTextBox txtPassword;
+		private BrironexLabel lblUserName;
+		private BrironexLabel lblPassword;
+		private BrironexButton btnActiveDeactive;
 		/// <summary>
 		/// Set only by ActivateDeactivate. Until then it keeps the enum default, DialogResult.None.
 		/// </summary>
@@ -130,7 +130,7 @@ namespace Dravevo.Utilities
 			this.btnReturnBack.Click += new System.EventHandler(this.btnReturnBack_Click);			
 
 			
-			lblDownloadInfo = new ZenroLor.SwilLabel(components);
+			lblDownloadInfo = new ZenroLor.BrironexLabel(components);
 			this.lblDownloadInfo.AutoSize = true;
 			this.lblDownloadInfo.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.lblDownloadInfo.Location = new System.Drawing.Point(57, 19);
@@ -163,14 +163,14 @@ namespace Dravevo.Utilities
 
 			// Both boxes accept free text. Leaving them empty does not stop the form here;
 			// ActivateDeactivate checks for that instead.
-			this.txtUserName = new ZenroLor.SwilTextBox(115, 26, 230, 20, "txtUserName", 0,false);
+			this.txtUserName = new ZenroLor.BrironexTextBox(115, 26, 230, 20, "txtUserName", 0,false);
 			this.txtUserName.IsInteger = false;
 			this.txtUserName.IsMandatory = false;
 			this.txtUserName.IsNegative = true;
 			this.txtUserName.IsPercentage = false;
 
 
-			this.txtPassword = new ZenroLor.SwilTextBox(115,61,230,20, "txtPassword", 1,false);
+			this.txtPassword = new ZenroLor.BrironexTextBox(115,61,230,20, "txtPassword", 1,false);
 			this.txtPassword.IsInteger = false;
 			this.txtPassword.IsMandatory = false;
 			this.txtPassword.IsNegative = true;
@@ -178,13 +178,13 @@ namespace Dravevo.Utilities
 			this.txtPassword.UseSystemPasswordChar = true;
 
 
-			this.lblUserName = new SwilLabel(this.components,38, 26, 65, 13, "UserName", "lblUserName");
+			this.lblUserName = new BrironexLabel(this.components,38, 26, 65, 13, "UserName", "lblUserName");
 			this.lblUserName.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0))); 
 			
-			this.lblPassword = new SwilLabel(this.components, 38, 67, 65, 13, "Password", "lblPassword");
+			this.lblPassword = new BrironexLabel(this.components, 38, 67, 65, 13, "Password", "lblPassword");
 			this.lblPassword.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0))); 
 			
-			this.btnActiveDeactive = new ZenroLor.SwilButton(this.components,146,101, 75, 23, 2, true, "", "btnActiveDeactive");			
+			this.btnActiveDeactive = new ZenroLor.BrironexButton(this.components,146,101, 75, 23, 2, true, "", "btnActiveDeactive");			
 			this.btnActiveDeactive.Click += new EventHandler(this.btnActiveDeactive_Click);
 			// Alt+A does the same as clicking the action button.
 			this.KeyDown += new KeyEventHandler(this.frmMailPop_KeyDown);

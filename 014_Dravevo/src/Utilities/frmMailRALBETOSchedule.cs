@@ -212,7 +212,7 @@ namespace Dravevo.Utilities
                     break;
 
                 case (int)System.Windows.Forms.Keys.Enter:
-                    if (this.lstWordList.SelectedItem != null && BrironexConvert.ToString(this.lstWordList.SelectedItem) != "")
+                    if (this.lstWordList.SelectedItem != null && SwilConvert.ToString(this.lstWordList.SelectedItem) != "")
                     {
                         UIGeneral.ReplaceCurrentWord(txtMailID, lstWordList);
                         this.txtMailID.Focus();
@@ -228,7 +228,7 @@ namespace Dravevo.Utilities
         /// </summary>
         private void lstWordList_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            if (BrironexConvert.ToString(this.lstWordList.SelectedItem) != "" && this.lstWordList.SelectedItem != null)
+            if (SwilConvert.ToString(this.lstWordList.SelectedItem) != "" && this.lstWordList.SelectedItem != null)
             {
                 UIGeneral.ReplaceCurrentWord(txtMailID, lstWordList);
                 this.txtMailID.Focus();
@@ -708,9 +708,9 @@ namespace Dravevo.Utilities
                 dsMailRALBETOSchedule.MailRALBETOSchedule_Mas[0].Deactivete = false;
                 dsMailRALBETOSchedule.MailRALBETOSchedule_Mas[0].RecurEveryDay = 1;
                 dsMailRALBETOSchedule.MailRALBETOSchedule_Mas[0].RepeatEvery = "D";
-                dsMailRALBETOSchedule.MailRALBETOSchedule_Mas[0].StartDate = BrironexConvert.ToDateTime(this.dtpDate.Value);
+                dsMailRALBETOSchedule.MailRALBETOSchedule_Mas[0].StartDate = SwilConvert.ToDateTime(this.dtpDate.Value);
                 // Same "HH:mm" format FillReportOption writes, e.g. 14:07 gives "14:07".
-                dsMailRALBETOSchedule.MailRALBETOSchedule_Mas[0].StartTime = BrironexConvert.ToDateTime(System.DateTime.Now).TimeOfDay.Hours.ToString().PadLeft(2, '0') + ":" + BrironexConvert.ToDateTime(System.DateTime.Now).TimeOfDay.Minutes.ToString().PadLeft(2, '0');
+                dsMailRALBETOSchedule.MailRALBETOSchedule_Mas[0].StartTime = SwilConvert.ToDateTime(System.DateTime.Now).TimeOfDay.Hours.ToString().PadLeft(2, '0') + ":" + SwilConvert.ToDateTime(System.DateTime.Now).TimeOfDay.Minutes.ToString().PadLeft(2, '0');
                 dsMailRALBETOSchedule.MailRALBETOSchedule_Mas[0].FromDate = System.DateTime.Now;
                 dsMailRALBETOSchedule.MailRALBETOSchedule_Mas[0].ToDate = System.DateTime.Now;
                 // Sets up the controls for the default Birthday/Email pair so the form matches the
@@ -1239,7 +1239,7 @@ namespace Dravevo.Utilities
         private void btnList_Click(object sender, System.EventArgs e)
         {
 
-            if (BrironexConvert.ToString((this.cboScheduleFor.SelectedValue)) == "T")
+            if (SwilConvert.ToString((this.cboScheduleFor.SelectedValue)) == "T")
             {
                 // objfilter is created once with the form and reused on every click. Any contact
                 // flag not assigned in the branch taken keeps the value from the previous call.
@@ -1259,7 +1259,7 @@ namespace Dravevo.Utilities
                     objfilter.VendorContacts = false;
                 }
             }
-            else if (BrironexConvert.ToString((this.cboScheduleFor.SelectedValue)) == "B" || BrironexConvert.ToString((this.cboScheduleFor.SelectedValue)) == "A")
+            else if (SwilConvert.ToString((this.cboScheduleFor.SelectedValue)) == "B" || SwilConvert.ToString((this.cboScheduleFor.SelectedValue)) == "A")
             {
                 objfilter.AddrBook = true;
                 objfilter.AcContacts = true;
@@ -1267,7 +1267,7 @@ namespace Dravevo.Utilities
                 objfilter.CustomerContacts = true;
                 objfilter.ReferByContacts = true;
             }
-            else if (BrironexConvert.ToString((this.cboScheduleFor.SelectedValue)) == "R")
+            else if (SwilConvert.ToString((this.cboScheduleFor.SelectedValue)) == "R")
             {
                 objfilter.AddrBook = false;
                 objfilter.AcContacts = false;
@@ -1278,19 +1278,19 @@ namespace Dravevo.Utilities
                 // Expects RptParam to hold at least two characters. What follows the first two
                 // must equal "Customer", "Vendor", "Account" or "ReferBy" exactly; otherwise every
                 // contact category stays off.
-                if (BrironexConvert.ToString((this.cboScheduleRpt.Columns["RptParam"].Value)).Substring(2) == "Customer")
+                if (SwilConvert.ToString((this.cboScheduleRpt.Columns["RptParam"].Value)).Substring(2) == "Customer")
                 {
                     objfilter.CustomerContacts = true;
                 }
-                else if (BrironexConvert.ToString((this.cboScheduleRpt.Columns["RptParam"].Value)).Substring(2) == "Vendor")
+                else if (SwilConvert.ToString((this.cboScheduleRpt.Columns["RptParam"].Value)).Substring(2) == "Vendor")
                 {
                     objfilter.VendorContacts = true;
                 }
-                else if (BrironexConvert.ToString((this.cboScheduleRpt.Columns["RptParam"].Value)).Substring(2) == "Account")
+                else if (SwilConvert.ToString((this.cboScheduleRpt.Columns["RptParam"].Value)).Substring(2) == "Account")
                 {
                     objfilter.AcContacts = true;
                 }
-                else if (BrironexConvert.ToString((this.cboScheduleRpt.Columns["RptParam"].Value)).Substring(2) == "ReferBy")
+                else if (SwilConvert.ToString((this.cboScheduleRpt.Columns["RptParam"].Value)).Substring(2) == "ReferBy")
                 {
                     objfilter.ReferByContacts = true;
                 }
@@ -1362,7 +1362,7 @@ namespace Dravevo.Utilities
         {
             // The report form is looked up by the selected FKFormID. Only forms derived from
             // frmReportbaseNew can be configured; for anything else the click does nothing.
-            object frmBase = ((Dravevo.Base.frmMainPage)SystemClass.General.gblMainForm).GetFormInstance(BrironexConvert.ToString(this.cboScheduleRpt.SelectedValue), true);
+            object frmBase = ((Dravevo.Base.frmMainPage)SystemClass.General.gblMainForm).GetFormInstance(SwilConvert.ToString(this.cboScheduleRpt.SelectedValue), true);
             if (frmBase != null && frmBase.GetType().IsSubclassOf(typeof(frmReportbaseNew)))
             {
                 ((frmReportbaseNew)frmBase).ToScheduleReport = true;
@@ -1900,11 +1900,11 @@ namespace Dravevo.Utilities
             // For every other combination, Report, StartTime and the detail rows are not touched
             // here. The test reads the combos, while FillDataInControls reads the same flags from
             // the row.
-            if (BrironexConvert.ToString((this.cboScheduleFor.SelectedValue)) == "R" || BrironexConvert.ToString((this.cboScheduleFor.SelectedValue)) == "F" || (BrironexConvert.ToString((this.cboScheduleFor.SelectedValue)) == "M" && BrironexConvert.ToString(this.cboScheduleType.SelectedValue) == "R"))
+            if (SwilConvert.ToString((this.cboScheduleFor.SelectedValue)) == "R" || SwilConvert.ToString((this.cboScheduleFor.SelectedValue)) == "F" || (SwilConvert.ToString((this.cboScheduleFor.SelectedValue)) == "M" && SwilConvert.ToString(this.cboScheduleType.SelectedValue) == "R"))
             {
                 // StartTime is stored as a zero-padded "HH:mm" string, e.g. 9:05 becomes "09:05";
                 // seconds are dropped.
-                dsMailRALBETOSchedule.MailRALBETOSchedule_Mas[0].StartTime = BrironexConvert.ToDateTime(this.dtpTime.Value).TimeOfDay.Hours.ToString().PadLeft(2, '0') + ":" + BrironexConvert.ToDateTime(this.dtpTime.Value).TimeOfDay.Minutes.ToString().PadLeft(2, '0');
+                dsMailRALBETOSchedule.MailRALBETOSchedule_Mas[0].StartTime = SwilConvert.ToDateTime(this.dtpTime.Value).TimeOfDay.Hours.ToString().PadLeft(2, '0') + ":" + SwilConvert.ToDateTime(this.dtpTime.Value).TimeOfDay.Minutes.ToString().PadLeft(2, '0');
                 if (this.optOneTime.Checked == true)
                 {
                     dsMailRALBETOSchedule.MailRALBETOSchedule_Mas[0].Report = 'O';
@@ -1949,7 +1949,7 @@ namespace Dravevo.Utilities
 
                     // The weekly interval is stored as Int16. nudWeekly has a minimum of 1, so a
                     // weekly schedule always has an interval of at least 1.
-                    dsMailRALBETOSchedule.MailRALBETOSchedule_Mas[0].RecurEveryWeek = BrironexConvert.ToInt16(this.nudWeekly.Value);
+                    dsMailRALBETOSchedule.MailRALBETOSchedule_Mas[0].RecurEveryWeek = SwilConvert.ToInt16(this.nudWeekly.Value);
                 }
                 else if (this.optOnThisDateEveryMonth.Checked == true)
                 {
@@ -2046,7 +2046,7 @@ namespace Dravevo.Utilities
                             // The day number is parsed from the checkbox caption, so the day
                             // boxes' Text must stay "1" to "31". Only chkLast is mapped by
                             // identity instead of by caption.
-                            dsMailRALBETOSchedule.tblMailRpt_Dtl[i].MonthDay = BrironexConvert.ToInt64(chk.Text);
+                            dsMailRALBETOSchedule.tblMailRpt_Dtl[i].MonthDay = SwilConvert.ToInt64(chk.Text);
                         }
 
                     }

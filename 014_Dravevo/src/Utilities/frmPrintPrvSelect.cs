@@ -14,7 +14,7 @@ using System.Drawing.Printing;
 using Dravevo;
 namespace Dravevo.Utilities
 {
-    public class frmPrintPrvSelect : Dravevo.Custom_Controls.SwilForm
+    public class frmPrintPrvSelect : Dravevo.Custom_Controls.BrironexForm
     {
         wsTrekkerWinServices.wsReceiptEntry objRcptEntry = new wsReceiptEntry();
         dsPurchase dsPritPrevData = new dsPurchase();
@@ -108,7 +108,7 @@ namespace Dravevo.Utilities
 
         #region Designer Code
         private System.ComponentModel.IContainer components;
-        private ZenroLor.SwilTrueDbGridNew dgTranList;
+        private ZenroLor.BrironexTrueDbGridNew dgTranList;
 
         protected override void Dispose(bool disposing)
         {
@@ -123,7 +123,7 @@ namespace Dravevo.Utilities
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmPrintPrvSelect));
-            this.dgTranList = new ZenroLor.SwilTrueDbGridNew();
+            this.dgTranList = new ZenroLor.BrironexTrueDbGridNew();
             ((System.ComponentModel.ISupportInitialize)(this.dgTranList)).BeginInit();
             this.SuspendLayout();
             // 

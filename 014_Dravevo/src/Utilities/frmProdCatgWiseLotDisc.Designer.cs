@@ -17,14 +17,14 @@ namespace Dravevo.Utilities
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmProdCatgWiseLotDisc));
-            this.c1TrueDBGrid1 = new ZenroLor.SwilTrueDbGrid();
-            this.dgCatgwise = new ZenroLor.SwilTrueDbGrid();
-            this.btnUpdate = new ZenroLor.SwilButton(this.components);
-            this.gboption = new ZenroLor.SwilGroupBox(this.components);
-            this.rbFullInvoice = new ZenroLor.SwilRadioButton(this.components);
-            this.RbCatgwiseDisc = new ZenroLor.SwilRadioButton(this.components);
-            this.txtInvAmount = new ZenroLor.SwilTextBox();
-            this.lblInvAmount = new ZenroLor.SwilLabel(this.components);
+            this.c1TrueDBGrid1 = new ZenroLor.BrironexTrueDbGrid();
+            this.dgCatgwise = new ZenroLor.BrironexTrueDbGrid();
+            this.btnUpdate = new ZenroLor.BrironexButton(this.components);
+            this.gboption = new ZenroLor.BrironexGroupBox(this.components);
+            this.rbFullInvoice = new ZenroLor.BrironexRadioButton(this.components);
+            this.RbCatgwiseDisc = new ZenroLor.BrironexRadioButton(this.components);
+            this.txtInvAmount = new ZenroLor.BrironexTextBox();
+            this.lblInvAmount = new ZenroLor.BrironexLabel(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.c1TrueDBGrid1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgCatgwise)).BeginInit();
             this.gboption.SuspendLayout();
@@ -158,13 +158,13 @@ namespace Dravevo.Utilities
             this.PerformLayout();
         }
 
-        private ZenroLor.SwilTrueDbGrid c1TrueDBGrid1;
-        private ZenroLor.SwilTrueDbGrid dgCatgwise;
-        private ZenroLor.SwilButton btnUpdate;
-        private ZenroLor.SwilGroupBox gboption;
-        private ZenroLor.SwilRadioButton rbFullInvoice;
-        private ZenroLor.SwilRadioButton RbCatgwiseDisc;
-        private ZenroLor.SwilTextBox txtInvAmount;
-        private ZenroLor.SwilLabel lblInvAmount;
+        private ZenroLor.BrironexTrueDbGrid c1TrueDBGrid1;
+        private ZenroLor.BrironexTrueDbGrid dgCatgwise;
+        private ZenroLor.BrironexButton btnUpdate;
+        private ZenroLor.BrironexGroupBox gboption;
+        private ZenroLor.BrironexRadioButton rbFullInvoice;
+        private ZenroLor.BrironexRadioButton RbCatgwiseDisc;
+        private ZenroLor.BrironexTextBox txtInvAmount;
+        private ZenroLor.BrironexLabel lblInvAmount;
     }
 }

@@ -13,7 +13,7 @@ using Dravevo.Custom_Controls;
 using SystemClass;
 namespace Dravevo.Utilities
 {
-    public partial class frmProdCatgWiseLotDisc : SwilForm
+    public partial class frmProdCatgWiseLotDisc : BrironexForm
     {
         /// <summary>
         /// Holds exactly one table, built in the constructor and bound to the grid on Load; every

@@ -64,10 +64,10 @@ namespace Dravevo.Utilities
             VelveMex.DataSets.dsDynamicFrm dsForm;
             wsTrekkerWinServices.wsDynamic wdy=new wsTrekkerWinServices.wsDynamic();
             dsForm = wdy.dsFrmDef;
-            wdy.wsDynamicFrmGet(GeneralClass.BrironexConvert.ToInt64(this.Tag));
+            wdy.wsDynamicFrmGet(GeneralClass.SwilConvert.ToInt64(this.Tag));
 
             // GridQuery in the form's first definition row is the query to run.
-            QueryID = GeneralClass.BrironexConvert.ToInt64(dsForm.DynamicFrmTrn[0].GridQuery);
+            QueryID = GeneralClass.SwilConvert.ToInt64(dsForm.DynamicFrmTrn[0].GridQuery);
             SetRefreshTime(dsForm.DynamicFrmTrn[0].RefreshTime);
             IsAnalysis = IsFromAnalysis;
         }
@@ -96,7 +96,7 @@ namespace Dravevo.Utilities
             VelveMex.DataSets.dsDynamicFrm dsForm;
             wsTrekkerWinServices.wsDynamic wdy = new wsTrekkerWinServices.wsDynamic();
             dsForm = wdy.dsFrmDef;
-            wdy.wsDynamicFrmGet(GeneralClass.BrironexConvert.ToInt64(this.Tag));
+            wdy.wsDynamicFrmGet(GeneralClass.SwilConvert.ToInt64(this.Tag));
             SetRefreshTime(dsForm.DynamicFrmTrn[0].RefreshTime);
         }
 
@@ -132,12 +132,12 @@ namespace Dravevo.Utilities
 
         void btnFilter2_Click(object sender, EventArgs e)
         {
-            strFilter2 = FilterClick(GeneralClass.BrironexConvert.ToString(dsQueryList.Tables[0].Rows[0]["Filter2"]));
+            strFilter2 = FilterClick(GeneralClass.SwilConvert.ToString(dsQueryList.Tables[0].Rows[0]["Filter2"]));
         }
 
         void btnFilter1_Click(object sender, EventArgs e)
         {
-            strFilter1 = FilterClick(GeneralClass.BrironexConvert.ToString(dsQueryList.Tables[0].Rows[0]["Filter1"]));
+            strFilter1 = FilterClick(GeneralClass.SwilConvert.ToString(dsQueryList.Tables[0].Rows[0]["Filter1"]));
         }
 
 
@@ -173,7 +173,7 @@ namespace Dravevo.Utilities
             dsQueryList = objQuey.wsGetUniqueQuery(QueryID);
             // Must run before SetFormByQueryID, which checks btnFilter1/btnFilter2 for null when
             // deciding whether the button group is shown.
-            CreateDynamicFilter(GeneralClass.BrironexConvert.ToString(dsQueryList.Tables[0].Rows[0]["FilterName1"]), GeneralClass.BrironexConvert.ToString(dsQueryList.Tables[0].Rows[0]["FilterName2"]));
+            CreateDynamicFilter(GeneralClass.SwilConvert.ToString(dsQueryList.Tables[0].Rows[0]["FilterName1"]), GeneralClass.SwilConvert.ToString(dsQueryList.Tables[0].Rows[0]["FilterName2"]));
             if (dtpFromDate.Visible)
             {
                 StartPosition = FormStartPosition.Manual;
@@ -216,9 +216,9 @@ namespace Dravevo.Utilities
                 fdgRpt.Location = new Point(fdgRpt.Location.X, fdgRpt.Location.Y - 60);
                 fdgRpt.Size = new Size(fdgRpt.Size.Width, fdgRpt.Size.Height + 45);
 
-                this.ReportName = this.RptName + " " + this.Text + " " + GeneralClass.BrironexConvert.ToString(fdgRpt.Rows[0]["Step"]) + " ";
+                this.ReportName = this.RptName + " " + this.Text + " " + GeneralClass.SwilConvert.ToString(fdgRpt.Rows[0]["Step"]) + " ";
                 base.ReportbaseSetColumn(fdgRpt);
-                setGridColProperties(fdgRpt, GeneralClass.BrironexConvert.ToString(QueryID) + " " + GeneralClass.BrironexConvert.ToString(fdgRpt.Rows[0]["Step"]) + " ");
+                setGridColProperties(fdgRpt, GeneralClass.SwilConvert.ToString(QueryID) + " " + GeneralClass.SwilConvert.ToString(fdgRpt.Rows[0]["Step"]) + " ");
             }
         }
         public override void PreViewData()
@@ -257,13 +257,13 @@ namespace Dravevo.Utilities
                     sval[iparam] = "@FromDate";
                     // .Date drops the time part. The default From value comes from DateTime.Now
                     // and carries one.
-                    oval[iparam] = BrironexConvert.ToDateTime(dtpFromDate.Value).Date;
+                    oval[iparam] = SwilConvert.ToDateTime(dtpFromDate.Value).Date;
                     iparam += 1;
                 }
                 if (dtpToDate.Visible)
                 {
                     sval[iparam] = "@ToDate";
-                    oval[iparam] = BrironexConvert.ToDateTime(dtpToDate.Value).Date;
+                    oval[iparam] = SwilConvert.ToDateTime(dtpToDate.Value).Date;
                     iparam += 1;
                 }
                 sval[iparam] = "@ID";
@@ -306,7 +306,7 @@ namespace Dravevo.Utilities
             }
             else
             {
-                dsReport = objReports.wsGetQuery(QueryID, 1, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).Date, "0", strFilterProduct, strFilterParty, strFilterParty, strFilterAcc, strFilter1, strFilter2, dsReport);
+                dsReport = objReports.wsGetQuery(QueryID, 1, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).Date, "0", strFilterProduct, strFilterParty, strFilterParty, strFilterAcc, strFilter1, strFilter2, dsReport);
             }
             // No table at all and an empty first table both count as no data.
             if (dsReport.Tables.Count > 0 && dsReport.Tables[0].Rows.Count > 0)
@@ -360,7 +360,7 @@ namespace Dravevo.Utilities
             {
                 // The clicked row's Step names the level it came from, and the next level is Step
                 // + 1. A row with Step 2 looks up StepID 3 of this query.
-                int iRow = BrironexConvert.ToInt32(fdgRpt.Rows[fdgRpt.Row]["Step"]);
+                int iRow = SwilConvert.ToInt32(fdgRpt.Rows[fdgRpt.Row]["Step"]);
                 // Tables[1] of the query definition holds the drill-down steps, keyed by FKQueryID
                 // and StepID. No match means the row has no further step.
                 DataRow[] dr = dsQueryList.Tables[1].Select("FKQueryID = "+QueryID+" And StepID = "+(iRow+1));
@@ -368,11 +368,11 @@ namespace Dravevo.Utilities
                 {
                     // A step with a form ID opens that form as a dialog. Otherwise the same query
                     // is run again at the next step.
-                    if (BrironexConvert.ToInt64(dr[0]["FKFormID"]) > 0)
+                    if (SwilConvert.ToInt64(dr[0]["FKFormID"]) > 0)
                     {
                         // Grid row minus fixed rows gives the DataTable row. With one fixed row,
                         // grid row 5 is table row 4. Column 1 of that row is the value handed on.
-                        frmDynamic dynfrm = new frmDynamic(dr[0]["FKFormID"], BrironexConvert.ToString(dsReport.Tables[0].Rows[fdgRpt.Row - fdgRpt.Rows.Fixed][1]),BrironexConvert.ToString(dsReport.Tables[0].Rows[fdgRpt.Row - fdgRpt.Rows.Fixed][1]));
+                        frmDynamic dynfrm = new frmDynamic(dr[0]["FKFormID"], SwilConvert.ToString(dsReport.Tables[0].Rows[fdgRpt.Row - fdgRpt.Rows.Fixed][1]),SwilConvert.ToString(dsReport.Tables[0].Rows[fdgRpt.Row - fdgRpt.Rows.Fixed][1]));
                         dynfrm.ShowDialog();
                     }
                     else
@@ -388,20 +388,20 @@ namespace Dravevo.Utilities
                             if (dtpFromDate.Visible)
                             {
                                 sval[iparam] = "@FromDate";
-                                oval[iparam] = BrironexConvert.ToDateTime(dtpFromDate.Value).Date;
+                                oval[iparam] = SwilConvert.ToDateTime(dtpFromDate.Value).Date;
                                 iparam += 1;
                             }
                             if (dtpToDate.Visible)
                             {
                                 sval[iparam] = "@ToDate";
-                                oval[iparam] = BrironexConvert.ToDateTime(dtpToDate.Value).Date;
+                                oval[iparam] = SwilConvert.ToDateTime(dtpToDate.Value).Date;
                                 iparam += 1;
                             }
 
                             sval[iparam] = "@ID";
                             // @ID scopes the next step to the clicked row. The top-level run in
                             // ViewData always sends 0.
-                            oval[iparam] = BrironexConvert.ToString(dsReport.Tables[0].Rows[fdgRpt.Row - fdgRpt.Rows.Fixed][1]);
+                            oval[iparam] = SwilConvert.ToString(dsReport.Tables[0].Rows[fdgRpt.Row - fdgRpt.Rows.Fixed][1]);
                             iparam += 1;
 
                             sval[iparam] = "@FilterProduct";
@@ -441,13 +441,13 @@ namespace Dravevo.Utilities
                         { 
                             // Same argument order as the call in ViewData, but with the next step
                             // number and the clicked row's column 1 as the ID.
-                            dsQ = objReports.wsGetQuery(QueryID, (iRow + 1), BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).Date, BrironexConvert.ToString(dsReport.Tables[0].Rows[fdgRpt.Row - fdgRpt.Rows.Fixed][1]), strFilterProduct, strFilterParty, strFilterParty, strFilterAcc, strFilter1, strFilter2, dsReport);
+                            dsQ = objReports.wsGetQuery(QueryID, (iRow + 1), SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).Date, SwilConvert.ToString(dsReport.Tables[0].Rows[fdgRpt.Row - fdgRpt.Rows.Fixed][1]), strFilterProduct, strFilterParty, strFilterParty, strFilterAcc, strFilter1, strFilter2, dsReport);
                         }
                         if (dsQ.Tables.Count > 0 && dsQ.Tables[0].Rows.Count > 0)
                         {
                             // The child receives the step's rows ready-made and IsOnDoubleClick =
                             // true, so SetFormLoad binds them instead of querying.
-                            frmQuery frmQ = new frmQuery(BrironexConvert.ToInt64(this.Tag), dsQ, QueryID, dtpFromDate.Value, dtpToDate.Value, strFilterProduct, strFilterParty, strFilterParty, strFilterAcc, true);
+                            frmQuery frmQ = new frmQuery(SwilConvert.ToInt64(this.Tag), dsQ, QueryID, dtpFromDate.Value, dtpToDate.Value, strFilterProduct, strFilterParty, strFilterParty, strFilterAcc, true);
                             frmQ.MdiParent = this.MdiParent;
                             frmQ.ParamID = ParamID;
                             
@@ -471,7 +471,7 @@ namespace Dravevo.Utilities
                                 if (col.Visible == true)
                                     if (col.Name != "")
                                     {
-                                        frmQ.Text = frmQ.Text + col.Caption + " : " + BrironexConvert.ToString(fdgRpt.Rows[fdgRpt.Row][col.Name]).Trim() + " | ";
+                                        frmQ.Text = frmQ.Text + col.Caption + " : " + SwilConvert.ToString(fdgRpt.Rows[fdgRpt.Row][col.Name]).Trim() + " | ";
                                         iI = iI + 1; 
                                     }
                                 if (iI > 1)
@@ -561,20 +561,20 @@ namespace Dravevo.Utilities
         private void SetFormByQueryID()
         {
             DataRow drQuery = dsQueryList.Tables[0].Rows[0];
-            this.Text = BrironexConvert.ToString(drQuery["QueryName"]);
-            this.ReportName = BrironexConvert.ToString(drQuery["QueryName"]);
+            this.Text = SwilConvert.ToString(drQuery["QueryName"]);
+            this.ReportName = SwilConvert.ToString(drQuery["QueryName"]);
             this.RptName = this.ReportName;
-            dtpFromDate.Visible = BrironexConvert.ToBoolean(drQuery["DateFrom"]);
-            dtpToDate.Visible = BrironexConvert.ToBoolean(drQuery["DateUpto"]);
+            dtpFromDate.Visible = SwilConvert.ToBoolean(drQuery["DateFrom"]);
+            dtpToDate.Visible = SwilConvert.ToBoolean(drQuery["DateUpto"]);
             rgbDateRange.Visible = dtpFromDate.Visible || dtpToDate.Visible;
-            btnProduct.Visible = BrironexConvert.ToBoolean(drQuery["ProductFilter"]);
-            btnCustomer.Visible = BrironexConvert.ToBoolean(drQuery["CustomerFilter"]);
-            btnVendor.Visible = BrironexConvert.ToBoolean(drQuery["VendorFilter"]);
-            btnAccounts.Visible = BrironexConvert.ToBoolean(drQuery["AccountFilter"]);
+            btnProduct.Visible = SwilConvert.ToBoolean(drQuery["ProductFilter"]);
+            btnCustomer.Visible = SwilConvert.ToBoolean(drQuery["CustomerFilter"]);
+            btnVendor.Visible = SwilConvert.ToBoolean(drQuery["VendorFilter"]);
+            btnAccounts.Visible = SwilConvert.ToBoolean(drQuery["AccountFilter"]);
             // The group is shown if any fixed filter is enabled or a dynamic filter button was
             // created.
             rgbButtons.Visible = btnProduct.Visible || btnCustomer.Visible || btnVendor.Visible || btnAccounts.Visible || btnFilter1 != null || btnFilter2 != null;
-            ParamID = BrironexConvert.ToInt64(drQuery["FormParamID"]);
+            ParamID = SwilConvert.ToInt64(drQuery["FormParamID"]);
             if (ParamID > 0)
             {
                 // Cleared first so repeated loads do not stack parameter controls.

@@ -46,36 +46,36 @@ namespace Dravevo.Utilities
 
         public override void CreateControls()
         {
-            grpQueryDetail = new ZenroLor.SwilGroupBox(components, 10, 10, 535, 240, "Query Detail", "grpQueryDetail", 0, false);
-            lblMandatory = new ZenroLor.SwilLabel(components, 7, 13, 14, 16, "*", "lblMandatory");
-            lblQueryName = new ZenroLor.SwilLabel(components, 20, 15, 125, 20, "Query Name", "lblQueryName");
-            txtQueryName = new ZenroLor.SwilTextBox(145, 15, 380, 20, "txtQueryName", 0, false);
-            lblMandatory2 = new ZenroLor.SwilLabel(components, 7, 38, 14, 16, "*", "lblMandatory2");
-            lblQuery = new ZenroLor.SwilLabel(components, 20, 40, 100, 20, "Query", "lblQuery");
+            grpQueryDetail = new ZenroLor.BrironexGroupBox(components, 10, 10, 535, 240, "Query Detail", "grpQueryDetail", 0, false);
+            lblMandatory = new ZenroLor.BrironexLabel(components, 7, 13, 14, 16, "*", "lblMandatory");
+            lblQueryName = new ZenroLor.BrironexLabel(components, 20, 15, 125, 20, "Query Name", "lblQueryName");
+            txtQueryName = new ZenroLor.BrironexTextBox(145, 15, 380, 20, "txtQueryName", 0, false);
+            lblMandatory2 = new ZenroLor.BrironexLabel(components, 7, 38, 14, 16, "*", "lblMandatory2");
+            lblQuery = new ZenroLor.BrironexLabel(components, 20, 40, 100, 20, "Query", "lblQuery");
             // The query text box is the only multi-line editor; its text is what gets sent to the
             // service on Execute and Analysis.
-            rtbQueries = new ZenroLor.SwilRichTextBox(145, 40, 380, 140, "rtbQueries", 1, true, true);
-            lblConnection = new ZenroLor.SwilLabel(components, 10, 185, 130, 20, "Query Connection", "lblConnection");
-            txtConnection = new ZenroLor.SwilTextBox(145, 185, 380, 20, "txtConnection", 2, false);
-            lblNoOfRecord = new ZenroLor.SwilLabel(components, 10, 210, 130, 20, "No Of Record", "lblConnection");
-            txtNoOfRecord = new ZenroLor.SwilTextBox(145, 210, 100, 20, "NoOfRecord", 2, true);
+            rtbQueries = new ZenroLor.BrironexRichTextBox(145, 40, 380, 140, "rtbQueries", 1, true, true);
+            lblConnection = new ZenroLor.BrironexLabel(components, 10, 185, 130, 20, "Query Connection", "lblConnection");
+            txtConnection = new ZenroLor.BrironexTextBox(145, 185, 380, 20, "txtConnection", 2, false);
+            lblNoOfRecord = new ZenroLor.BrironexLabel(components, 10, 210, 130, 20, "No Of Record", "lblConnection");
+            txtNoOfRecord = new ZenroLor.BrironexTextBox(145, 210, 100, 20, "NoOfRecord", 2, true);
 
 
-            grpHelp = new ZenroLor.SwilGroupBox(components, 550, 10, 450, 110, "Help", "grpHelp", 1, false);
-            lblTable = new ZenroLor.SwilLabel(components, 15, 15, 110, 18, "Select Table :", "lblTable");
+            grpHelp = new ZenroLor.BrironexGroupBox(components, 550, 10, 450, 110, "Help", "grpHelp", 1, false);
+            lblTable = new ZenroLor.BrironexLabel(components, 15, 15, 110, 18, "Select Table :", "lblTable");
             // The table and column lists are help only: picking a column shows its type and does
             // not change the query text.
             cbotable = new Dravevo.Custom_Controls.cboTable(13, 35, 150, 21, "cbotable", 0, true);
-            lblColumn = new ZenroLor.SwilLabel(components, 175, 15, 110, 18, "Select Column :", "lblColumn");
+            lblColumn = new ZenroLor.BrironexLabel(components, 175, 15, 110, 18, "Select Column :", "lblColumn");
             cboColumns = new Dravevo.Custom_Controls.cboColumns(174, 35, 150, 21, "cboColumns", 1, true);
-            lblType = new ZenroLor.SwilLabel(components, 336, 15, 90, 18, "Type :", "lblType");
-            txtType = new ZenroLor.SwilTextBox(339, 35, 104, 20, "txtType", 2, false);
-            lblSelectProcedure = new ZenroLor.SwilLabel(components, 15, 60, 110, 18, "Select Sp :", "lblSelectProcedure");
+            lblType = new ZenroLor.BrironexLabel(components, 336, 15, 90, 18, "Type :", "lblType");
+            txtType = new ZenroLor.BrironexTextBox(339, 35, 104, 20, "txtType", 2, false);
+            lblSelectProcedure = new ZenroLor.BrironexLabel(components, 15, 60, 110, 18, "Select Sp :", "lblSelectProcedure");
             cboSelectProcedure = new Dravevo.Custom_Controls.cboStoreProcedure(13, 80, 150, 21, "cboSelectProcedure", 3, true);
-            lblSelectParameter = new ZenroLor.SwilLabel(components, 175, 60, 110, 18, "Select Parameter :", "lblSelectParameter");
+            lblSelectParameter = new ZenroLor.BrironexLabel(components, 175, 60, 110, 18, "Select Parameter :", "lblSelectParameter");
             cboSp = new Dravevo.Custom_Controls.cboparameter(174, 80, 150, 21, "cboSp", 4, true);
-            lblParamType = new ZenroLor.SwilLabel(components, 336, 60, 90, 18, "Type :", "lblParamType");
-            txtSprocedure = new ZenroLor.SwilTextBox(339, 80, 104, 20, "txtSprocedure", 5, false);
+            lblParamType = new ZenroLor.BrironexLabel(components, 336, 60, 90, 18, "Type :", "lblParamType");
+            txtSprocedure = new ZenroLor.BrironexTextBox(339, 80, 104, 20, "txtSprocedure", 5, false);
             // LimitToList keeps the parameter and procedure lists to known names, so the type
             // lookups below can find a matching row.
             cboSp.LimitToList = true;
@@ -84,23 +84,23 @@ namespace Dravevo.Utilities
             cboColumns.TextChanged += new System.EventHandler(cboColumns_TextChanged);
 
 
-            grpFilter = new ZenroLor.SwilGroupBox(components, 550, 125, 450, 125, "Filters", "grpFilter", 2, false);
-            btnProduct = new ZenroLor.SwilButton(components, 15, 15, 84, 30, 0, true, "Product Filter", "btnProduct");
-            btnCustomer = new ZenroLor.SwilButton(components, 110, 15, 84, 30, 1, true, "Customer Filter", "btnCustomer");
-            btnVendor = new ZenroLor.SwilButton(components, 15, 50, 84, 30, 2, true, "Vendor Filter", "btnVendor");
-            btnAccount = new ZenroLor.SwilButton(components, 110, 50, 84, 30, 3, true, "Account Filter", "btnAccount");
-            lblValue1 = new ZenroLor.SwilLabel(components, 205, 15, 50, 18, "Value1", "lblValue1");
-            txtValue1 = new ZenroLor.SwilTextBox(265, 15, 100, 20, "txtValue1", 4, false);
-            lblValue2 = new ZenroLor.SwilLabel(components, 205, 50, 50, 18, "Value2", "lblValue2");
-            txtValue2 = new ZenroLor.SwilTextBox(265, 50, 100, 20, "txtValue2", 5, false);
-            lblFromDate = new ZenroLor.SwilLabel(components, 15, 80, 62, 18, "From Date :", "lblFromDate");
-            dtpFromDate = new ZenroLor.SwilDateTimePicker(12, 100, 90, 20, "dtpFromDate", 6, true);
-            lblToDate = new ZenroLor.SwilLabel(components, 112, 80, 52, 18, "To Date :", "lblToDate");
-            dtpToDate = new ZenroLor.SwilDateTimePicker(110, 100, 90, 20, "dtpToDate", 7, true);
-            lblID = new ZenroLor.SwilLabel(components, 210, 100, 50, 18, "@ID", "lblID");
-            txtID = new ZenroLor.SwilTextBox(265, 100, 100, 20, "txtID", 8, false);
-            btnExecute = new ZenroLor.SwilButton(components, 372, 92, 75, 30, 9, true, "Execute", "btnExecute");
-            btnShowAnalysis = new ZenroLor.SwilButton(components, 372, 15, 75, 75, 10, true, "Show Result in Analysis Grid", "btnShowAnalysis");
+            grpFilter = new ZenroLor.BrironexGroupBox(components, 550, 125, 450, 125, "Filters", "grpFilter", 2, false);
+            btnProduct = new ZenroLor.BrironexButton(components, 15, 15, 84, 30, 0, true, "Product Filter", "btnProduct");
+            btnCustomer = new ZenroLor.BrironexButton(components, 110, 15, 84, 30, 1, true, "Customer Filter", "btnCustomer");
+            btnVendor = new ZenroLor.BrironexButton(components, 15, 50, 84, 30, 2, true, "Vendor Filter", "btnVendor");
+            btnAccount = new ZenroLor.BrironexButton(components, 110, 50, 84, 30, 3, true, "Account Filter", "btnAccount");
+            lblValue1 = new ZenroLor.BrironexLabel(components, 205, 15, 50, 18, "Value1", "lblValue1");
+            txtValue1 = new ZenroLor.BrironexTextBox(265, 15, 100, 20, "txtValue1", 4, false);
+            lblValue2 = new ZenroLor.BrironexLabel(components, 205, 50, 50, 18, "Value2", "lblValue2");
+            txtValue2 = new ZenroLor.BrironexTextBox(265, 50, 100, 20, "txtValue2", 5, false);
+            lblFromDate = new ZenroLor.BrironexLabel(components, 15, 80, 62, 18, "From Date :", "lblFromDate");
+            dtpFromDate = new ZenroLor.BrironexDateTimePicker(12, 100, 90, 20, "dtpFromDate", 6, true);
+            lblToDate = new ZenroLor.BrironexLabel(components, 112, 80, 52, 18, "To Date :", "lblToDate");
+            dtpToDate = new ZenroLor.BrironexDateTimePicker(110, 100, 90, 20, "dtpToDate", 7, true);
+            lblID = new ZenroLor.BrironexLabel(components, 210, 100, 50, 18, "@ID", "lblID");
+            txtID = new ZenroLor.BrironexTextBox(265, 100, 100, 20, "txtID", 8, false);
+            btnExecute = new ZenroLor.BrironexButton(components, 372, 92, 75, 30, 9, true, "Execute", "btnExecute");
+            btnShowAnalysis = new ZenroLor.BrironexButton(components, 372, 15, 75, 75, 10, true, "Show Result in Analysis Grid", "btnShowAnalysis");
 
             btnExecute.Click += new System.EventHandler(btnExecute_Click);
             btnShowAnalysis.Click += new System.EventHandler(btnShowAnalysis_Click);
@@ -111,8 +111,8 @@ namespace Dravevo.Utilities
             cboSelectProcedure.ValueChange += new Custom_Controls.cboStoreProcedure.MyEventHandlerOnValueChange(cboSelectProcedure_ValueChange);
             cbotable.ValueChange += new Custom_Controls.cboTable.MyEventHandlerOnValueChange(cbotable_ValueChange);
 
-            grpResult = new ZenroLor.SwilGroupBox(components, 10, 250, 990, 240, "Result", "grpResult", 3, false);
-            dgResult = new ZenroLor.SwilFlexGrid();
+            grpResult = new ZenroLor.BrironexGroupBox(components, 10, 250, 990, 240, "Result", "grpResult", 3, false);
+            dgResult = new ZenroLor.BrironexFlexGrid();
             dgResult.AllowEditing = false;
             dgResult.AllowMerging = C1.Win.C1FlexGrid.AllowMergingEnum.Spill;
             dgResult.AllowSorting = C1.Win.C1FlexGrid.AllowSortingEnum.None;

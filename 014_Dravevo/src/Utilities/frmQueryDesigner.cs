@@ -162,14 +162,14 @@ namespace Dravevo.Utilities
             {
                 // Only the first header row is read. An empty table throws, and the handler below
                 // reports the error.
-                txtQueryName.Text = VelveMex.BrironexConvert.ToString(dsQueryDesigner.Tables[0].Rows[0]["QueryName"].ToString());
-                chkDateForm.Checked = VelveMex.BrironexConvert.ToBoolean(dsQueryDesigner.Tables[0].Rows[0]["DateFrom"]);
-                chkDateUpTo.Checked = VelveMex.BrironexConvert.ToBoolean(dsQueryDesigner.Tables[0].Rows[0]["DateUpto"]);
-                chkProductFilter.Checked = VelveMex.BrironexConvert.ToBoolean(dsQueryDesigner.Tables[0].Rows[0]["ProductFilter"]);
-                chkCustomerFilter.Checked = VelveMex.BrironexConvert.ToBoolean(dsQueryDesigner.Tables[0].Rows[0]["CustomerFilter"]);
-                chkVendorFilter.Checked = VelveMex.BrironexConvert.ToBoolean(dsQueryDesigner.Tables[0].Rows[0]["VendorFilter"]);
-                chkAccountFilter.Checked = VelveMex.BrironexConvert.ToBoolean(dsQueryDesigner.Tables[0].Rows[0]["AccountFilter"]);
-                cboParameterForm.SelectedValue = VelveMex.BrironexConvert.ToInt64(dsQueryDesigner.Tables[0].Rows[0]["FormParamID"]);
+                txtQueryName.Text = VelveMex.SwilConvert.ToString(dsQueryDesigner.Tables[0].Rows[0]["QueryName"].ToString());
+                chkDateForm.Checked = VelveMex.SwilConvert.ToBoolean(dsQueryDesigner.Tables[0].Rows[0]["DateFrom"]);
+                chkDateUpTo.Checked = VelveMex.SwilConvert.ToBoolean(dsQueryDesigner.Tables[0].Rows[0]["DateUpto"]);
+                chkProductFilter.Checked = VelveMex.SwilConvert.ToBoolean(dsQueryDesigner.Tables[0].Rows[0]["ProductFilter"]);
+                chkCustomerFilter.Checked = VelveMex.SwilConvert.ToBoolean(dsQueryDesigner.Tables[0].Rows[0]["CustomerFilter"]);
+                chkVendorFilter.Checked = VelveMex.SwilConvert.ToBoolean(dsQueryDesigner.Tables[0].Rows[0]["VendorFilter"]);
+                chkAccountFilter.Checked = VelveMex.SwilConvert.ToBoolean(dsQueryDesigner.Tables[0].Rows[0]["AccountFilter"]);
+                cboParameterForm.SelectedValue = VelveMex.SwilConvert.ToInt64(dsQueryDesigner.Tables[0].Rows[0]["FormParamID"]);
 
                 
             }
@@ -237,7 +237,7 @@ namespace Dravevo.Utilities
             // header row. Any negative result also returns false, but nUID keeps that value.
             if (nUID == 0)
             {
-                nUID = BrironexConvert.ToInt64(dsQueryDesigner.Tables["Query_Mas"].Rows[0]["QueryStepID"]);
+                nUID = SwilConvert.ToInt64(dsQueryDesigner.Tables["Query_Mas"].Rows[0]["QueryStepID"]);
                 return false;
             }
             return (nUID > 0);
@@ -264,7 +264,7 @@ namespace Dravevo.Utilities
                 foreach (DataRow dr in dsQueryDesigner.Tables["Query_Mas"].Rows)
                 {
 
-                    dr["QueryName"] = BrironexConvert.ToString(txtQueryName.Text);
+                    dr["QueryName"] = SwilConvert.ToString(txtQueryName.Text);
                     // The header is stamped with the user who saves it.
                     dr["FKUserID"] = SystemClass.General.gblstrUserID;
                     dr["DateFrom"] = chkDateForm.Checked;
@@ -273,7 +273,7 @@ namespace Dravevo.Utilities
                     dr["CustomerFilter"] = chkCustomerFilter.Checked;
                     dr["VendorFilter"] = chkVendorFilter.Checked;
                     dr["AccountFilter"] = chkAccountFilter.Checked;
-                    dr["FormParamID"] = BrironexConvert.ToInt64(cboParameterForm.SelectedValue);
+                    dr["FormParamID"] = SwilConvert.ToInt64(cboParameterForm.SelectedValue);
                 }
 
 
@@ -812,7 +812,7 @@ namespace Dravevo.Utilities
         /// </summary>
         private void ddSelectQueryName_DropDownClose(object sender, EventArgs e)
         {
-            if (BrironexConvert.ToInt64(ddSelectQueryName.Columns["QueryStepID"].Value) == -1)
+            if (SwilConvert.ToInt64(ddSelectQueryName.Columns["QueryStepID"].Value) == -1)
             {
                 frmQuriesDesigner obj = new frmQuriesDesigner();
                 obj.ShowDialog();

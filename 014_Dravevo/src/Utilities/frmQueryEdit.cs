@@ -141,19 +141,19 @@ namespace Dravevo.Utilities {
         /// </summary>
         private void dgQueryDesigner_AfterColumnUpdate(C1.Win.C1TrueDBGrid.ColEventArgs e) {
             if (e.Column.DataColumn.DataField == "QueryStepName") {
-                if (GeneralClass.BrironexConvert.ToString(e.Column.DataColumn.Value) != "") {
+                if (GeneralClass.SwilConvert.ToString(e.Column.DataColumn.Value) != "") {
                     // The step name column only holds display text, so the key comes from the row
                     // currently chosen in the step drop-down. A cleared name resets the key to 0
                     // rather than leaving the old ID behind.
-                    dsQuery.Query_Dtl[dgQueryDesigner.Row].QueryStepID = GeneralClass.BrironexConvert.ToInt64(ddSelectQueryName.Columns["PKID"].Value);
+                    dsQuery.Query_Dtl[dgQueryDesigner.Row].QueryStepID = GeneralClass.SwilConvert.ToInt64(ddSelectQueryName.Columns["PKID"].Value);
                 } else {
                     dsQuery.Query_Dtl[dgQueryDesigner.Row].QueryStepID = 0;
                 }
             } else if (e.Column.DataColumn.DataField == "AttrFormName") {
-                if (GeneralClass.BrironexConvert.ToString(e.Column.DataColumn.Value) != "") {
+                if (GeneralClass.SwilConvert.ToString(e.Column.DataColumn.Value) != "") {
                     // Same pattern for the form column: the key is read from the form drop-down's
                     // PKFormID, and an empty form name stores 0.
-                    dsQuery.Query_Dtl[dgQueryDesigner.Row].FKFormID = GeneralClass.BrironexConvert.ToInt64(ddForm.Columns["PKFormID"].Value);
+                    dsQuery.Query_Dtl[dgQueryDesigner.Row].FKFormID = GeneralClass.SwilConvert.ToInt64(ddForm.Columns["PKFormID"].Value);
                 } else {
                     dsQuery.Query_Dtl[dgQueryDesigner.Row].FKFormID = 0;
                 }

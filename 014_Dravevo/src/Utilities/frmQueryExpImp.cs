@@ -21,12 +21,12 @@ namespace Dravevo.Utilities
 	public class frmQueryExpImp : System.Windows.Forms.Form
 	{
 		private System.ComponentModel.IContainer components;
-		private SwilComboBox cboQuery;
-		private SwilLabel lblQuery;
-		private SwilButton btnExportasXML;
+		private BrironexComboBox cboQuery;
+		private BrironexLabel lblQuery;
+		private BrironexButton btnExportasXML;
 		private System.Windows.Forms.SaveFileDialog dlgSave;
-		private SwilTrueDbGridNew dgQueryDesigner;
-		private SwilButton btnImport;
+		private BrironexTrueDbGridNew dgQueryDesigner;
+		private BrironexButton btnImport;
 		private System.Windows.Forms.OpenFileDialog openFileDialog1;
 		private wsQueryDesigner objwsQueryDesigner;
 		public DataSet dsQueryDesigner=null;
@@ -54,12 +54,12 @@ namespace Dravevo.Utilities
 		{
 			this.components = new System.ComponentModel.Container();
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmQueryExpImp));
-			this.btnImport = new ZenroLor.SwilButton(this.components);
-			this.dgQueryDesigner = new ZenroLor.SwilTrueDbGridNew();
-			this.btnExportasXML = new ZenroLor.SwilButton(this.components);
+			this.btnImport = new ZenroLor.BrironexButton(this.components);
+			this.dgQueryDesigner = new ZenroLor.BrironexTrueDbGridNew();
+			this.btnExportasXML = new ZenroLor.BrironexButton(this.components);
 			this.dlgSave = new System.Windows.Forms.SaveFileDialog();
-			this.cboQuery = new ZenroLor.SwilComboBox(this.components);
-			this.lblQuery = new ZenroLor.SwilLabel(this.components);
+			this.cboQuery = new ZenroLor.BrironexComboBox(this.components);
+			this.lblQuery = new ZenroLor.BrironexLabel(this.components);
 			this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
 			((System.ComponentModel.ISupportInitialize)(this.dgQueryDesigner)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.cboQuery)).BeginInit();
@@ -147,7 +147,7 @@ namespace Dravevo.Utilities
 			this.cboQuery.TabIndex = 0;
 			this.cboQuery.BeforeOpen += new System.ComponentModel.CancelEventHandler(this.cboQuery_BeforeOpen);
 			this.cboQuery.PropBag = resources.GetString("cboQuery.PropBag");
-			this.cboQuery.ValueChange += new ZenroLor.SwilComboBox.MyEventHandlerOnValueChange(this.cboQuery_ValueChange);
+			this.cboQuery.ValueChange += new ZenroLor.BrironexComboBox.MyEventHandlerOnValueChange(this.cboQuery_ValueChange);
 			// 
 			// lblQuery
 			// 

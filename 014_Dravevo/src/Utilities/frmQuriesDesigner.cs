@@ -144,7 +144,7 @@ namespace Dravevo.Utilities
                 // Each filter string starts empty, so any filter button never pressed is sent as
                 // "". The dates go as picker values converted to DateTime.
                 this.dsQueryDesignerResult = objQueries.WsGetQueryResult(rtbQueries.Text, strFilterProduct, strFilterVendor, strFilterCustomer, AccountFilter, txtValue1.Text, txtValue2.Text, txtID.Text,
-                                                                         BrironexConvert.ToDateTime(dtpFromDate.Value), BrironexConvert.ToDateTime(dtpToDate.Value), BrironexConvert.ToString(txtConnection.Text));
+                                                                         SwilConvert.ToDateTime(dtpFromDate.Value), SwilConvert.ToDateTime(dtpToDate.Value), SwilConvert.ToString(txtConnection.Text));
                 // The grid is rebound only when the service returns at least one table. Otherwise
                 // the previous results stay on screen.
                 if (dsQueryDesignerResult.Tables.Count > 0)
@@ -188,7 +188,7 @@ namespace Dravevo.Utilities
                 {
                     // When the save service returns 0, the ID is taken back from the loaded row so
                     // the form keeps pointing at the same record, and the save reports failure.
-                    nUID = BrironexConvert.ToInt64(dsQueryDesigner.Tables["Query_Mas"].Rows[0]["QueryId"]);
+                    nUID = SwilConvert.ToInt64(dsQueryDesigner.Tables["Query_Mas"].Rows[0]["QueryId"]);
                     return false;
                 }
                 else

@@ -19,17 +19,17 @@ namespace Dravevo.Utilities
         private VelveMex.DataSets.dsMessage dsMessages;
         private frmDetailGridmsg frmMsg;
         wsTrekkerWinServices.wsReceiveForm objwsReceiveForm = new wsReceiveForm();
-        private SwilLabel lblFormType;
+        private BrironexLabel lblFormType;
         private cboDecFormType cboDecFormType;
-        private ZenroLor.SwilLabel lblStartNo;
-        private ZenroLor.SwilTextBox txtStartNo;
-        private ZenroLor.SwilLabel lblNoOfForm;
-        private ZenroLor.SwilTextBox txtNoOfForm;
-        private ZenroLor.SwilLabel lblTo;
-        private ZenroLor.SwilTextBox txtTo;
-        private ZenroLor.SwilLabel lblReceiveDt;
-        private ZenroLor.SwilDateTimePicker dtpReceiveDt;
-        private SwilBindingSource bsBase = new SwilBindingSource();
+        private ZenroLor.BrironexLabel lblStartNo;
+        private ZenroLor.BrironexTextBox txtStartNo;
+        private ZenroLor.BrironexLabel lblNoOfForm;
+        private ZenroLor.BrironexTextBox txtNoOfForm;
+        private ZenroLor.BrironexLabel lblTo;
+        private ZenroLor.BrironexTextBox txtTo;
+        private ZenroLor.BrironexLabel lblReceiveDt;
+        private ZenroLor.BrironexDateTimePicker dtpReceiveDt;
+        private BrironexBindingSource bsBase = new BrironexBindingSource();
 
         public frmReceiveForm()
         {
@@ -85,30 +85,30 @@ namespace Dravevo.Utilities
 
         private void CreateControls()
         {
-            this.lblFormType = new ZenroLor.SwilLabel(this.components, 10, 17, 100, 22, "Form Type", "lblFormType");
+            this.lblFormType = new ZenroLor.BrironexLabel(this.components, 10, 17, 100, 22, "Form Type", "lblFormType");
             // Tab order runs 0 to 5: form type, start number, count, last number, date, and then
             // the buttons.
             this.cboDecFormType = new cboDecFormType(120, 15, 318, 20, "cboFormType", 0, true);
-            this.lblTo = new ZenroLor.SwilLabel(this.components, 10, 77, 25, 22, "To", "lblTo");
+            this.lblTo = new ZenroLor.BrironexLabel(this.components, 10, 77, 25, 22, "To", "lblTo");
             // The last number is derived by FillTextBox, so this box is created with different
             // flags from the two input boxes.
-            this.txtTo = new ZenroLor.SwilTextBox(120, 75, 100, 20, "txtTo", 3, false, false, 0, false);
-            this.lblStartNo = new ZenroLor.SwilLabel(this.components, 10, 47, 110, 22, "Start No.", "lblStartNo");
-            this.txtStartNo = new ZenroLor.SwilTextBox(120, 45, 100, 20, "txtStartNo", 1, true, true, 0, true);
+            this.txtTo = new ZenroLor.BrironexTextBox(120, 75, 100, 20, "txtTo", 3, false, false, 0, false);
+            this.lblStartNo = new ZenroLor.BrironexLabel(this.components, 10, 47, 110, 22, "Start No.", "lblStartNo");
+            this.txtStartNo = new ZenroLor.BrironexTextBox(120, 45, 100, 20, "txtStartNo", 1, true, true, 0, true);
             this.txtStartNo.IsInteger = true;
             this.txtStartNo.IsMandatory = false;
             this.txtStartNo.IsNegative = false;
             this.txtStartNo.IsPercentage = false;
             this.txtStartNo.TextChanged += new System.EventHandler(this.txtStartNo_TextChanged);
-            this.lblNoOfForm = new ZenroLor.SwilLabel(this.components, 225, 47, 95, 22, "No. Of Form", "lblNoOfForm");
-            this.txtNoOfForm = new ZenroLor.SwilTextBox(325, 45, 100, 20, "txtNoOfForm", 2, true, false, 0, true);
+            this.lblNoOfForm = new ZenroLor.BrironexLabel(this.components, 225, 47, 95, 22, "No. Of Form", "lblNoOfForm");
+            this.txtNoOfForm = new ZenroLor.BrironexTextBox(325, 45, 100, 20, "txtNoOfForm", 2, true, false, 0, true);
             this.txtNoOfForm.IsInteger = true;
             this.txtStartNo.IsMandatory = false;
             this.txtStartNo.IsNegative = false;
             this.txtStartNo.IsPercentage = false;
             this.txtNoOfForm.TextChanged += new System.EventHandler(this.txtNoOfForm_TextChanged);
-            this.lblReceiveDt = new ZenroLor.SwilLabel(this.components, 10, 105, 100, 22, "Receive Date", "lblReceiveDt");
-            this.dtpReceiveDt = new ZenroLor.SwilDateTimePicker(120, 105, 100, 22, "dtpReceiveDt", 4, true);
+            this.lblReceiveDt = new ZenroLor.BrironexLabel(this.components, 10, 105, 100, 22, "Receive Date", "lblReceiveDt");
+            this.dtpReceiveDt = new ZenroLor.BrironexDateTimePicker(120, 105, 100, 22, "dtpReceiveDt", 4, true);
             this.btnCancel.Location = new System.Drawing.Point(350, 130);
             this.btnCancel.TabIndex = 5;
             this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
@@ -239,7 +239,7 @@ namespace Dravevo.Utilities
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.lblFormType = new ZenroLor.SwilLabel(this.components);
+            this.lblFormType = new ZenroLor.BrironexLabel(this.components);
             this.gbBase.SuspendLayout();
             this.SuspendLayout();
             // 

@@ -4,18 +4,18 @@ namespace Dravevo.Utilities
     {
         private System.ComponentModel.IContainer components;
         private Dravevo.Custom_Controls.cboCustomer cboCustomer;
-        private ZenroLor.SwilLabel lblCustomer;
+        private ZenroLor.BrironexLabel lblCustomer;
         private Dravevo.Custom_Controls.cboSeries cboInvNo;
-        private ZenroLor.SwilLabel lblInvoiveNo;
-        private ZenroLor.SwilDateTimePicker dtpEntryDate;
-        private ZenroLor.SwilLabel lblInvDate;
-        private ZenroLor.SwilButton btnOrderDetail;
-        private ZenroLor.SwilButton btnOK;
-        private ZenroLor.SwilButton btnCancel;
-        private ZenroLor.SwilCheckBox chkAllowNearExpProd;
-        private ZenroLor.SwilLabel lblNoOfProdInInv;
-        private ZenroLor.SwilTextBox txtNoOfProdInInv;
-        private ZenroLor.SwilLabel lblNote;
+        private ZenroLor.BrironexLabel lblInvoiveNo;
+        private ZenroLor.BrironexDateTimePicker dtpEntryDate;
+        private ZenroLor.BrironexLabel lblInvDate;
+        private ZenroLor.BrironexButton btnOrderDetail;
+        private ZenroLor.BrironexButton btnOK;
+        private ZenroLor.BrironexButton btnCancel;
+        private ZenroLor.BrironexCheckBox chkAllowNearExpProd;
+        private ZenroLor.BrironexLabel lblNoOfProdInInv;
+        private ZenroLor.BrironexTextBox txtNoOfProdInInv;
+        private ZenroLor.BrironexLabel lblNote;
 
         protected override void Dispose(bool disposing)
         {
@@ -31,18 +31,18 @@ namespace Dravevo.Utilities
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmSalesOrdToInv));
             this.cboCustomer = new Dravevo.Custom_Controls.cboCustomer();
-            this.lblCustomer = new ZenroLor.SwilLabel(this.components);
+            this.lblCustomer = new ZenroLor.BrironexLabel(this.components);
             this.cboInvNo = new Dravevo.Custom_Controls.cboSeries();
-            this.lblInvoiveNo = new ZenroLor.SwilLabel(this.components);
-            this.dtpEntryDate = new ZenroLor.SwilDateTimePicker(179, 34, 99, 20, "dtpEntryDate", 2, false);
-            this.lblInvDate = new ZenroLor.SwilLabel(this.components);
-            this.btnOrderDetail = new ZenroLor.SwilButton(this.components);
-            this.btnOK = new ZenroLor.SwilButton(this.components);
-            this.btnCancel = new ZenroLor.SwilButton(this.components);
-            this.chkAllowNearExpProd = new ZenroLor.SwilCheckBox(this.components);
-            this.lblNoOfProdInInv = new ZenroLor.SwilLabel(this.components);
-            this.txtNoOfProdInInv = new ZenroLor.SwilTextBox();
-            this.lblNote = new ZenroLor.SwilLabel(this.components);
+            this.lblInvoiveNo = new ZenroLor.BrironexLabel(this.components);
+            this.dtpEntryDate = new ZenroLor.BrironexDateTimePicker(179, 34, 99, 20, "dtpEntryDate", 2, false);
+            this.lblInvDate = new ZenroLor.BrironexLabel(this.components);
+            this.btnOrderDetail = new ZenroLor.BrironexButton(this.components);
+            this.btnOK = new ZenroLor.BrironexButton(this.components);
+            this.btnCancel = new ZenroLor.BrironexButton(this.components);
+            this.chkAllowNearExpProd = new ZenroLor.BrironexCheckBox(this.components);
+            this.lblNoOfProdInInv = new ZenroLor.BrironexLabel(this.components);
+            this.txtNoOfProdInInv = new ZenroLor.BrironexTextBox();
+            this.lblNote = new ZenroLor.BrironexLabel(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.cboCustomer)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.cboInvNo)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dtpEntryDate)).BeginInit();
@@ -84,7 +84,7 @@ namespace Dravevo.Utilities
             this.cboCustomer.Size = new System.Drawing.Size(360, 21);
             this.cboCustomer.SuperBack = true;
             this.cboCustomer.TabIndex = 0;
-            this.cboCustomer.ValueChange += new ZenroLor.SwilComboBox.MyEventHandlerOnValueChange(this.cboCustomer_ValueChange);
+            this.cboCustomer.ValueChange += new ZenroLor.BrironexComboBox.MyEventHandlerOnValueChange(this.cboCustomer_ValueChange);
             this.cboCustomer.PropBag = resources.GetString("cboCustomer.PropBag");
             // 
             // lblCustomer

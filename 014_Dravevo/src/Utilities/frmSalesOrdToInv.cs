@@ -8,7 +8,7 @@ using Dravevo.Custom_Controls;
 
 namespace Dravevo.Utilities 
 {
-    public partial class frmSalesOrdToInv  : SwilForm
+    public partial class frmSalesOrdToInv  : BrironexForm
     {
         #region ClassFiles
         wsGeneralService objwsGeneral = new wsGeneralService();

@@ -8,26 +8,26 @@ using Dravevo.Custom_Controls;
 
 namespace Dravevo.Utilities
 {
-    public class frmSearch : SwilForm
+    public class frmSearch : BrironexForm
     {
         #region Designer variables
         private System.ComponentModel.IContainer components;
-        private SwilLabel lblFind;
-        private SwilTextBox txtFind;
-        private SwilButton btnFind;
-        private SwilButton btnExit;
-        private SwilGroupBox gbSearchText;
-        private SwilRadioButton optStartsFrom;
-        private SwilRadioButton optEndsWith;
-        private SwilRadioButton optContains;
-        private SwilGroupBox gbSearchNum;
-        private SwilRadioButton optGreaterThan;
-        private SwilRadioButton optEquals;
-        private SwilRadioButton optLessThan;
-        private SwilGroupBox gbSelectValue;
-        private SwilRadioButton optFalse;
-        private SwilRadioButton optTrue;
-        private SwilDateTextBox txtDate;
+        private BrironexLabel lblFind;
+        private BrironexTextBox txtFind;
+        private BrironexButton btnFind;
+        private BrironexButton btnExit;
+        private BrironexGroupBox gbSearchText;
+        private BrironexRadioButton optStartsFrom;
+        private BrironexRadioButton optEndsWith;
+        private BrironexRadioButton optContains;
+        private BrironexGroupBox gbSearchNum;
+        private BrironexRadioButton optGreaterThan;
+        private BrironexRadioButton optEquals;
+        private BrironexRadioButton optLessThan;
+        private BrironexGroupBox gbSelectValue;
+        private BrironexRadioButton optFalse;
+        private BrironexRadioButton optTrue;
+        private BrironexDateTextBox txtDate;
         #endregion
 
         #region Variable declaration
@@ -100,22 +100,22 @@ namespace Dravevo.Utilities
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmSearch));
-            this.lblFind = new ZenroLor.SwilLabel(this.components);
-            this.txtFind = new ZenroLor.SwilTextBox();
-            this.btnFind = new ZenroLor.SwilButton(this.components);
-            this.btnExit = new ZenroLor.SwilButton(this.components);
-            this.gbSearchText = new ZenroLor.SwilGroupBox(this.components);
-            this.optEndsWith = new ZenroLor.SwilRadioButton(this.components);
-            this.optContains = new ZenroLor.SwilRadioButton(this.components);
-            this.optStartsFrom = new ZenroLor.SwilRadioButton(this.components);
-            this.gbSearchNum = new ZenroLor.SwilGroupBox(this.components);
-            this.optGreaterThan = new ZenroLor.SwilRadioButton(this.components);
-            this.optEquals = new ZenroLor.SwilRadioButton(this.components);
-            this.optLessThan = new ZenroLor.SwilRadioButton(this.components);
-            this.gbSelectValue = new ZenroLor.SwilGroupBox(this.components);
-            this.optFalse = new ZenroLor.SwilRadioButton(this.components);
-            this.optTrue = new ZenroLor.SwilRadioButton(this.components);
-            this.txtDate = new ZenroLor.SwilDateTextBox();
+            this.lblFind = new ZenroLor.BrironexLabel(this.components);
+            this.txtFind = new ZenroLor.BrironexTextBox();
+            this.btnFind = new ZenroLor.BrironexButton(this.components);
+            this.btnExit = new ZenroLor.BrironexButton(this.components);
+            this.gbSearchText = new ZenroLor.BrironexGroupBox(this.components);
+            this.optEndsWith = new ZenroLor.BrironexRadioButton(this.components);
+            this.optContains = new ZenroLor.BrironexRadioButton(this.components);
+            this.optStartsFrom = new ZenroLor.BrironexRadioButton(this.components);
+            this.gbSearchNum = new ZenroLor.BrironexGroupBox(this.components);
+            this.optGreaterThan = new ZenroLor.BrironexRadioButton(this.components);
+            this.optEquals = new ZenroLor.BrironexRadioButton(this.components);
+            this.optLessThan = new ZenroLor.BrironexRadioButton(this.components);
+            this.gbSelectValue = new ZenroLor.BrironexGroupBox(this.components);
+            this.optFalse = new ZenroLor.BrironexRadioButton(this.components);
+            this.optTrue = new ZenroLor.BrironexRadioButton(this.components);
+            this.txtDate = new ZenroLor.BrironexDateTextBox();
             this.gbSearchText.SuspendLayout();
             this.gbSearchNum.SuspendLayout();
             this.gbSelectValue.SuspendLayout();

@@ -11,7 +11,7 @@ using Dravevo.Base;
 
 namespace Dravevo.Utilities
 {
-    public partial class frmSendRalbeto : ZenroLor.SwilForm
+    public partial class frmSendRalbeto : ZenroLor.BrironexForm
     {
         wsTrekkerWinServices.wsSendRalbeto objSendRALBETO = new wsTrekkerWinServices.wsSendRalbeto();
         public bool SetSchedule;

@@ -29,15 +29,15 @@ namespace Dravevo.Utilities
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.lblMobileNo = new ZenroLor.SwilLabel(this.components);
-            this.lblMessage = new ZenroLor.SwilLabel(this.components);
-            this.rtxtMessage = new ZenroLor.SwilRichTextBox();
-            this.txtMobileNo = new ZenroLor.SwilTextBox();
-            this.btnSend = new ZenroLor.SwilButton(this.components);
-            this.btnBalance = new ZenroLor.SwilButton(this.components);
-            this.btnOptions = new ZenroLor.SwilButton(this.components);
-            this.btnContact = new ZenroLor.SwilButton(this.components);
-            this.btnExit = new ZenroLor.SwilButton(this.components);
+            this.lblMobileNo = new ZenroLor.BrironexLabel(this.components);
+            this.lblMessage = new ZenroLor.BrironexLabel(this.components);
+            this.rtxtMessage = new ZenroLor.BrironexRichTextBox();
+            this.txtMobileNo = new ZenroLor.BrironexTextBox();
+            this.btnSend = new ZenroLor.BrironexButton(this.components);
+            this.btnBalance = new ZenroLor.BrironexButton(this.components);
+            this.btnOptions = new ZenroLor.BrironexButton(this.components);
+            this.btnContact = new ZenroLor.BrironexButton(this.components);
+            this.btnExit = new ZenroLor.BrironexButton(this.components);
             this.SuspendLayout();
             // 
             // lblMobileNo
@@ -155,14 +155,14 @@ namespace Dravevo.Utilities
 
         #endregion
 
-        private ZenroLor.SwilLabel lblMobileNo;
-        private ZenroLor.SwilLabel lblMessage;
-        private ZenroLor.SwilRichTextBox rtxtMessage;
-        private ZenroLor.SwilTextBox txtMobileNo;
-        private ZenroLor.SwilButton btnSend;
-        private ZenroLor.SwilButton btnBalance;
-        private ZenroLor.SwilButton btnOptions;
-        private ZenroLor.SwilButton btnContact;
-        private ZenroLor.SwilButton btnExit;
+        private ZenroLor.BrironexLabel lblMobileNo;
+        private ZenroLor.BrironexLabel lblMessage;
+        private ZenroLor.BrironexRichTextBox rtxtMessage;
+        private ZenroLor.BrironexTextBox txtMobileNo;
+        private ZenroLor.BrironexButton btnSend;
+        private ZenroLor.BrironexButton btnBalance;
+        private ZenroLor.BrironexButton btnOptions;
+        private ZenroLor.BrironexButton btnContact;
+        private ZenroLor.BrironexButton btnExit;
     }
 }

@@ -68,7 +68,7 @@ namespace Dravevo.Utilities
                     // ValidateProduct returns a product ID from the dropdown or typed text. If it
                     // returns 0 but sets lngUpcCode, the text is treated as a barcode and looked
                     // up below. If both are 0, the edit is cancelled and the cell keeps its text.
-                    FKProdID = UIGeneral.ValidateProduct(BrironexConvert.ToString(ddProduct.Columns["PKProdID"].Value), BrironexConvert.ToString(e.Column.DataColumn.Value), ref lngUpcCode);
+                    FKProdID = UIGeneral.ValidateProduct(SwilConvert.ToString(ddProduct.Columns["PKProdID"].Value), SwilConvert.ToString(e.Column.DataColumn.Value), ref lngUpcCode);
                     if ((FKProdID == 0 && lngUpcCode == 0))
                     {
                         SystemClass.GlobalError.Show("OldProd");
@@ -80,7 +80,7 @@ namespace Dravevo.Utilities
                         VelveMex.DataSets.dsProduct dsProductVal = new VelveMex.DataSets.dsProduct();
                         // If no product matches the barcode, FKProdID keeps the value
                         // ValidateProduct returned.
-                        objwsProductService.wsGetProductByBarcode(dsProductVal, BrironexConvert.ToString(lngUpcCode), 0, 0, 0, true, DateTime.Today);
+                        objwsProductService.wsGetProductByBarcode(dsProductVal, SwilConvert.ToString(lngUpcCode), 0, 0, 0, true, DateTime.Today);
                         if (dsProductVal.Product.Count > 0)
                             FKProdID = dsProductVal.Product[0].PKID;
                     }
@@ -93,7 +93,7 @@ namespace Dravevo.Utilities
                     Int64 lngUpcCode = 0;
                     // Same resolution as the old product, but stored in FKProdIDNew for the
                     // product to keep.
-                    FKProdIDNew = UIGeneral.ValidateProduct(BrironexConvert.ToString(ddProduct.Columns["PKProdID"].Value), BrironexConvert.ToString(e.Column.DataColumn.Value), ref lngUpcCode);
+                    FKProdIDNew = UIGeneral.ValidateProduct(SwilConvert.ToString(ddProduct.Columns["PKProdID"].Value), SwilConvert.ToString(e.Column.DataColumn.Value), ref lngUpcCode);
                     if ((FKProdIDNew == 0 && lngUpcCode == 0))
                     {
                         SystemClass.GlobalError.Show("NewProd");
@@ -103,7 +103,7 @@ namespace Dravevo.Utilities
                     if (lngUpcCode != 0)
                     {
                         VelveMex.DataSets.dsProduct dsProductVal = new VelveMex.DataSets.dsProduct();
-                        objwsProductService.wsGetProductByBarcode(dsProductVal, BrironexConvert.ToString(lngUpcCode), 0, 0, 0, true, DateTime.Today);
+                        objwsProductService.wsGetProductByBarcode(dsProductVal, SwilConvert.ToString(lngUpcCode), 0, 0, 0, true, DateTime.Today);
                         if (dsProductVal.Product.Count > 0)
                             FKProdIDNew = dsProductVal.Product[0].PKID;
                     }
@@ -175,17 +175,17 @@ namespace Dravevo.Utilities
                 {
                     // This test runs first, so a row with both IDs at 0 shows OldNewProdSame
                     // rather than a blank-product message.
-                    if (BrironexConvert.ToInt64(dsProductToMerge.Tables[0].Rows[intI]["FKProdIDOld"]) == BrironexConvert.ToInt64(dsProductToMerge.Tables[0].Rows[intI]["FKProdIDNew"]))
+                    if (SwilConvert.ToInt64(dsProductToMerge.Tables[0].Rows[intI]["FKProdIDOld"]) == SwilConvert.ToInt64(dsProductToMerge.Tables[0].Rows[intI]["FKProdIDNew"]))
                     {
                         SystemClass.GlobalError.Show("OldNewProdSame", "Set Products To Merge",  MessageBoxButtons.OK);
                         return;
                     }
-                    if (BrironexConvert.ToInt64(dsProductToMerge.Tables[0].Rows[intI]["FKProdIDOld"]) == 0)
+                    if (SwilConvert.ToInt64(dsProductToMerge.Tables[0].Rows[intI]["FKProdIDOld"]) == 0)
                     {
                         SystemClass.GlobalError.Show("OldProdBlank", "Set Products To Merge", MessageBoxButtons.OK);
                         return;
                     }
-                    if (BrironexConvert.ToInt64(dsProductToMerge.Tables[0].Rows[intI]["FKProdIDNew"]) == 0)
+                    if (SwilConvert.ToInt64(dsProductToMerge.Tables[0].Rows[intI]["FKProdIDNew"]) == 0)
                     {
                         SystemClass.GlobalError.Show("NewProdBlank", "Set Products To Merge", MessageBoxButtons.OK);
                         return;

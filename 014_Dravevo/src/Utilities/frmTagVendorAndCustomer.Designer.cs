@@ -29,9 +29,9 @@ namespace Dravevo.Utilities
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmTagVendorAndCustomer));
-            this.dgList = new ZenroLor.SwilTrueDbGridNew();
-            this.btnSave = new ZenroLor.SwilButton();
-            this.btnCancel = new ZenroLor.SwilButton();
+            this.dgList = new ZenroLor.BrironexTrueDbGridNew();
+            this.btnSave = new ZenroLor.BrironexButton();
+            this.btnCancel = new ZenroLor.BrironexButton();
             ((System.ComponentModel.ISupportInitialize)(this.dgList)).BeginInit();
             this.SuspendLayout();
             // 
@@ -45,7 +45,7 @@ namespace Dravevo.Utilities
             this.dgList.CellTips = C1.Win.C1TrueDBGrid.CellTipEnum.Floating;
             this.dgList.CellTipsDelay = 200;
             this.dgList.ColumnFooters = true;
-            this.dgList.EnterKeyAction = ZenroLor.SwilTrueDbGridNew.EnterKeyEnum.NextCell;
+            this.dgList.EnterKeyAction = ZenroLor.BrironexTrueDbGridNew.EnterKeyEnum.NextCell;
             this.dgList.ExtendRightColumn = true;
             this.dgList.FetchRowStyles = true;
             this.dgList.FilterBar = true;
@@ -104,9 +104,9 @@ namespace Dravevo.Utilities
 
         #endregion
 
-        private ZenroLor.SwilTrueDbGridNew dgList;
-        private ZenroLor.SwilButton btnSave;
-        private ZenroLor.SwilButton btnCancel;
+        private ZenroLor.BrironexTrueDbGridNew dgList;
+        private ZenroLor.BrironexButton btnSave;
+        private ZenroLor.BrironexButton btnCancel;
         private System.Data.DataSet dsPartyList;
     }
 }

@@ -10,7 +10,7 @@ using VelveMex.DataSets;
 
 namespace Dravevo.Utilities
 {
-    public partial class frmTagVendorAndCustomer : SwilForm
+    public partial class frmTagVendorAndCustomer : BrironexForm
     {
         char Type = 'C';
         wsGeneralService objWsGeneral = new wsGeneralService();

@@ -33,18 +33,18 @@ namespace Dravevo.Utilities
             C1.Win.C1TrueDBGrid.Style style14 = new C1.Win.C1TrueDBGrid.Style();
             C1.Win.C1TrueDBGrid.Style style15 = new C1.Win.C1TrueDBGrid.Style();
             C1.Win.C1TrueDBGrid.Style style16 = new C1.Win.C1TrueDBGrid.Style();
-            this.optAllLots = new ZenroLor.SwilRadioButton(this.components);
-            this.optInStocks = new ZenroLor.SwilRadioButton(this.components);
-            this.optRateInStock = new ZenroLor.SwilRadioButton(this.components);
-            this.gbApplyOn = new ZenroLor.SwilGroupBox(this.components);
-            this.optRateInLot = new ZenroLor.SwilRadioButton(this.components);
-            this.ttUpdateRate = new ZenroLor.SwilToolTip(this.components);
-            this.dgBranch = new ZenroLor.SwilTrueDbGrid();
-            this.dgProdDtl = new ZenroLor.SwilTrueDbGrid();
-            this.btnHistory = new ZenroLor.SwilButton(this.components);
+            this.optAllLots = new ZenroLor.BrironexRadioButton(this.components);
+            this.optInStocks = new ZenroLor.BrironexRadioButton(this.components);
+            this.optRateInStock = new ZenroLor.BrironexRadioButton(this.components);
+            this.gbApplyOn = new ZenroLor.BrironexGroupBox(this.components);
+            this.optRateInLot = new ZenroLor.BrironexRadioButton(this.components);
+            this.ttUpdateRate = new ZenroLor.BrironexToolTip(this.components);
+            this.dgBranch = new ZenroLor.BrironexTrueDbGrid();
+            this.dgProdDtl = new ZenroLor.BrironexTrueDbGrid();
+            this.btnHistory = new ZenroLor.BrironexButton(this.components);
             this.ddProduct = new Dravevo.Custom_Controls.ddProduct();
             this.ddMRP = new ZenroLor.SwilDropDown();
-            this.btnSave = new ZenroLor.SwilButton(this.components);
+            this.btnSave = new ZenroLor.BrironexButton(this.components);
             this.gbApplyOn.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgBranch)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgProdDtl)).BeginInit();
@@ -152,10 +152,10 @@ namespace Dravevo.Utilities
             this.dgProdDtl.TabIndex = 2;
             this.dgProdDtl.Text = "c1TrueDBGrid1";
             this.dgProdDtl.WrapCellPointer = true;
-            this.dgProdDtl.AfterColumnUpdate += new ZenroLor.SwilTrueDbGrid.MyEventHandlerOnAfterColUpdate(this.dgProdDtl_AfterColumnUpdate);
-            this.dgProdDtl.RowColumnChange += new ZenroLor.SwilTrueDbGrid.MyEventHandlerOnRowColChange(this.dgProdDtl_RowColumnChange);
-            this.dgProdDtl.BeforeColumnEdit += new ZenroLor.SwilTrueDbGrid.MyEventHandlerOnBeforeColEdit(this.dgProdDtl_BeforeColumnEdit);
-            this.dgProdDtl.BeforeColumnUpdate += new ZenroLor.SwilTrueDbGrid.MyEventHandlerOnBeforeColUpdate(this.dgProdDtl_BeforeColumnUpdate);
+            this.dgProdDtl.AfterColumnUpdate += new ZenroLor.BrironexTrueDbGrid.MyEventHandlerOnAfterColUpdate(this.dgProdDtl_AfterColumnUpdate);
+            this.dgProdDtl.RowColumnChange += new ZenroLor.BrironexTrueDbGrid.MyEventHandlerOnRowColChange(this.dgProdDtl_RowColumnChange);
+            this.dgProdDtl.BeforeColumnEdit += new ZenroLor.BrironexTrueDbGrid.MyEventHandlerOnBeforeColEdit(this.dgProdDtl_BeforeColumnEdit);
+            this.dgProdDtl.BeforeColumnUpdate += new ZenroLor.BrironexTrueDbGrid.MyEventHandlerOnBeforeColUpdate(this.dgProdDtl_BeforeColumnUpdate);
             this.dgProdDtl.BeforeDelete += new C1.Win.C1TrueDBGrid.CancelEventHandler(this.dgProdDtl_BeforeDelete);
             this.dgProdDtl.KeyUp += new System.Windows.Forms.KeyEventHandler(this.dgProdDtl_KeyUp);
             this.dgProdDtl.PropBag = resources.GetString("dgProdDtl.PropBag");
@@ -278,17 +278,17 @@ namespace Dravevo.Utilities
 
         }
 
-        private ZenroLor.SwilRadioButton optAllLots;
-        private ZenroLor.SwilRadioButton optInStocks;
-        private ZenroLor.SwilRadioButton optRateInStock;
-        private ZenroLor.SwilGroupBox gbApplyOn;
-        private ZenroLor.SwilToolTip ttUpdateRate;
-        private ZenroLor.SwilRadioButton optRateInLot;
-        private ZenroLor.SwilTrueDbGrid dgBranch;
-        private ZenroLor.SwilTrueDbGrid dgProdDtl;
-        private ZenroLor.SwilButton btnHistory;
+        private ZenroLor.BrironexRadioButton optAllLots;
+        private ZenroLor.BrironexRadioButton optInStocks;
+        private ZenroLor.BrironexRadioButton optRateInStock;
+        private ZenroLor.BrironexGroupBox gbApplyOn;
+        private ZenroLor.BrironexToolTip ttUpdateRate;
+        private ZenroLor.BrironexRadioButton optRateInLot;
+        private ZenroLor.BrironexTrueDbGrid dgBranch;
+        private ZenroLor.BrironexTrueDbGrid dgProdDtl;
+        private ZenroLor.BrironexButton btnHistory;
         private Dravevo.Custom_Controls.ddProduct ddProduct;
         private ZenroLor.SwilDropDown ddMRP;
-        private ZenroLor.SwilButton btnSave;
+        private ZenroLor.BrironexButton btnSave;
     }
 }

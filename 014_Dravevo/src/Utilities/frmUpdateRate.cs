@@ -527,7 +527,7 @@ namespace Dravevo.Utilities
         }
         private void cboProduct_ValueChange(Object sender, EventArgs e)
         {
-            ProdID = GeneralClass.BrironexConvert.ToInt64(cboProduct.SelectedValue);
+            ProdID = GeneralClass.SwilConvert.ToInt64(cboProduct.SelectedValue);
            
         }
 
@@ -549,12 +549,12 @@ namespace Dravevo.Utilities
                 char lotType = ' ';
                 // Re-read here because RefreshControls resets ProdID to 0 while the combo may
                 // still show a product.
-                ProdID = GeneralClass.BrironexConvert.ToInt64(((C1.Win.C1List.C1Combo)cboProduct).SelectedValue);
+                ProdID = GeneralClass.SwilConvert.ToInt64(((C1.Win.C1List.C1Combo)cboProduct).SelectedValue);
                 decimal oldMRP = 0.00m;
                 decimal oldSaleRate = 0.00m;
                 decimal oldPurchaseRate = 0.00m;
-                decimal newMRP = GeneralClass.BrironexConvert.ToDecimal(txtNewMRP.Text);
-                decimal newSaleRate = GeneralClass.BrironexConvert.ToDecimal(txtNewSaleRate.Text);
+                decimal newMRP = GeneralClass.SwilConvert.ToDecimal(txtNewMRP.Text);
+                decimal newSaleRate = GeneralClass.SwilConvert.ToDecimal(txtNewSaleRate.Text);
                 // Lot type sent to the service: A = all lots, S = in stock, I = rate basis in
                 // stock, R = rate basis all lots, which is the fallback when no other option is
                 // checked.
@@ -599,18 +599,18 @@ namespace Dravevo.Utilities
                     }
                     // Reads the current row of the combo, the same row whose values
                     // cboOldMRP_Close copied into the old-rate boxes.
-                    oldMRP = GeneralClass.BrironexConvert.ToDecimal(cboOldMRP.Columns["MRP"].Value);
-                    oldSaleRate = GeneralClass.BrironexConvert.ToDecimal(cboOldMRP.Columns["SaleRate"].Value);
-                    oldPurchaseRate = GeneralClass.BrironexConvert.ToDecimal(cboOldMRP.Columns["PurchaseRate"].Value);
+                    oldMRP = GeneralClass.SwilConvert.ToDecimal(cboOldMRP.Columns["MRP"].Value);
+                    oldSaleRate = GeneralClass.SwilConvert.ToDecimal(cboOldMRP.Columns["SaleRate"].Value);
+                    oldPurchaseRate = GeneralClass.SwilConvert.ToDecimal(cboOldMRP.Columns["PurchaseRate"].Value);
                 }
                 // Zero or negative new values are not blocked. The user is warned and can still
                 // save them by answering Yes.
-                if (GeneralClass.BrironexConvert.ToDecimal(txtNewMRP.Text) <= 0.0m)
+                if (GeneralClass.SwilConvert.ToDecimal(txtNewMRP.Text) <= 0.0m)
                 {
                     strAlert = "New MRP ";
                     blnAlert = false;
                 }
-                if (GeneralClass.BrironexConvert.ToDecimal(txtNewSaleRate.Text) <= 0.0m)
+                if (GeneralClass.SwilConvert.ToDecimal(txtNewSaleRate.Text) <= 0.0m)
                 {
                     strAlert += ",New Sale Rate ";
                     blnAlert = false;
@@ -692,9 +692,9 @@ namespace Dravevo.Utilities
             // An empty text means no row is chosen, so the boxes fall back to 0.00.
             if (cboOldMRP.Text != "")
             {
-                txtOldMRP.Text = GeneralClass.BrironexConvert.ToString(cboOldMRP.Columns["MRP"].Value);
-                txtOldSaleRate.Text = GeneralClass.BrironexConvert.ToString(cboOldMRP.Columns["SaleRate"].Value);
-                txtOldPurchaseRate.Text = GeneralClass.BrironexConvert.ToString(cboOldMRP.Columns["PurchaseRate"].Value);
+                txtOldMRP.Text = GeneralClass.SwilConvert.ToString(cboOldMRP.Columns["MRP"].Value);
+                txtOldSaleRate.Text = GeneralClass.SwilConvert.ToString(cboOldMRP.Columns["SaleRate"].Value);
+                txtOldPurchaseRate.Text = GeneralClass.SwilConvert.ToString(cboOldMRP.Columns["PurchaseRate"].Value);
             }
             else
             {

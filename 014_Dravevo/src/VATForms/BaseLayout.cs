@@ -313,75 +313,75 @@ namespace Dravevo.VATForms
                 // Indexes follow a depth-first walk of the tree: Toolbar 0, File 1 to 6, PageView
                 // 7 to 11, Navigation 12 to 19, Text 20 to 23, Zoom 24 to 28, Navigation Panel 29,
                 // Ruler 30 to 32.
-                TreeViewLayout.Nodes[0].Checked = BrironexConvert.ToBoolean(a[0]);
-                TreeViewLayout.Nodes[0].Nodes[0].Checked = BrironexConvert.ToBoolean(a[1]);
-                TreeViewLayout.Nodes[0].Nodes[0].Nodes[0].Checked = BrironexConvert.ToBoolean(a[2]);
-                TreeViewLayout.Nodes[0].Nodes[0].Nodes[1].Checked = BrironexConvert.ToBoolean(a[3]);
-                TreeViewLayout.Nodes[0].Nodes[0].Nodes[2].Checked = BrironexConvert.ToBoolean(a[4]);
-                TreeViewLayout.Nodes[0].Nodes[0].Nodes[3].Checked = BrironexConvert.ToBoolean(a[5]);
-                TreeViewLayout.Nodes[0].Nodes[0].Nodes[4].Checked = BrironexConvert.ToBoolean(a[6]);
-                TreeViewLayout.Nodes[0].Nodes[1].Checked = BrironexConvert.ToBoolean(a[7]);
-                TreeViewLayout.Nodes[0].Nodes[1].Nodes[0].Checked = BrironexConvert.ToBoolean(a[8]);
-                TreeViewLayout.Nodes[0].Nodes[1].Nodes[1].Checked = BrironexConvert.ToBoolean(a[9]);
-                TreeViewLayout.Nodes[0].Nodes[1].Nodes[2].Checked = BrironexConvert.ToBoolean(a[10]);
-                TreeViewLayout.Nodes[0].Nodes[1].Nodes[3].Checked = BrironexConvert.ToBoolean(a[11]);
-                TreeViewLayout.Nodes[0].Nodes[2].Checked = BrironexConvert.ToBoolean(a[12]);
-                TreeViewLayout.Nodes[0].Nodes[2].Nodes[0].Checked = BrironexConvert.ToBoolean(a[13]);
-                TreeViewLayout.Nodes[0].Nodes[2].Nodes[1].Checked = BrironexConvert.ToBoolean(a[14]);
-                TreeViewLayout.Nodes[0].Nodes[2].Nodes[2].Checked = BrironexConvert.ToBoolean(a[15]);
-                TreeViewLayout.Nodes[0].Nodes[2].Nodes[3].Checked = BrironexConvert.ToBoolean(a[16]);
-                TreeViewLayout.Nodes[0].Nodes[2].Nodes[4].Checked = BrironexConvert.ToBoolean(a[17]);
-                TreeViewLayout.Nodes[0].Nodes[2].Nodes[5].Checked = BrironexConvert.ToBoolean(a[18]);
-                TreeViewLayout.Nodes[0].Nodes[2].Nodes[6].Checked = BrironexConvert.ToBoolean(a[19]);
-                TreeViewLayout.Nodes[0].Nodes[3].Checked = BrironexConvert.ToBoolean(a[20]);
-                TreeViewLayout.Nodes[0].Nodes[3].Nodes[0].Checked = BrironexConvert.ToBoolean(a[21]);
-                TreeViewLayout.Nodes[0].Nodes[3].Nodes[1].Checked = BrironexConvert.ToBoolean(a[22]);
-                TreeViewLayout.Nodes[0].Nodes[3].Nodes[2].Checked = BrironexConvert.ToBoolean(a[23]);
-                TreeViewLayout.Nodes[0].Nodes[4].Checked = BrironexConvert.ToBoolean(a[24]);
-                TreeViewLayout.Nodes[0].Nodes[4].Nodes[0].Checked = BrironexConvert.ToBoolean(a[25]);
-                TreeViewLayout.Nodes[0].Nodes[4].Nodes[1].Checked = BrironexConvert.ToBoolean(a[26]);
-                TreeViewLayout.Nodes[0].Nodes[4].Nodes[2].Checked = BrironexConvert.ToBoolean(a[27]);
-                TreeViewLayout.Nodes[0].Nodes[4].Nodes[3].Checked = BrironexConvert.ToBoolean(a[28]);
-                TreeViewLayout.Nodes[1].Checked = BrironexConvert.ToBoolean(a[29]);
-                TreeViewLayout.Nodes[2].Checked = BrironexConvert.ToBoolean(a[30]);
-                TreeViewLayout.Nodes[2].Nodes[0].Checked = BrironexConvert.ToBoolean(a[31]);
-                TreeViewLayout.Nodes[2].Nodes[1].Checked = BrironexConvert.ToBoolean(a[32]);
+                TreeViewLayout.Nodes[0].Checked = SwilConvert.ToBoolean(a[0]);
+                TreeViewLayout.Nodes[0].Nodes[0].Checked = SwilConvert.ToBoolean(a[1]);
+                TreeViewLayout.Nodes[0].Nodes[0].Nodes[0].Checked = SwilConvert.ToBoolean(a[2]);
+                TreeViewLayout.Nodes[0].Nodes[0].Nodes[1].Checked = SwilConvert.ToBoolean(a[3]);
+                TreeViewLayout.Nodes[0].Nodes[0].Nodes[2].Checked = SwilConvert.ToBoolean(a[4]);
+                TreeViewLayout.Nodes[0].Nodes[0].Nodes[3].Checked = SwilConvert.ToBoolean(a[5]);
+                TreeViewLayout.Nodes[0].Nodes[0].Nodes[4].Checked = SwilConvert.ToBoolean(a[6]);
+                TreeViewLayout.Nodes[0].Nodes[1].Checked = SwilConvert.ToBoolean(a[7]);
+                TreeViewLayout.Nodes[0].Nodes[1].Nodes[0].Checked = SwilConvert.ToBoolean(a[8]);
+                TreeViewLayout.Nodes[0].Nodes[1].Nodes[1].Checked = SwilConvert.ToBoolean(a[9]);
+                TreeViewLayout.Nodes[0].Nodes[1].Nodes[2].Checked = SwilConvert.ToBoolean(a[10]);
+                TreeViewLayout.Nodes[0].Nodes[1].Nodes[3].Checked = SwilConvert.ToBoolean(a[11]);
+                TreeViewLayout.Nodes[0].Nodes[2].Checked = SwilConvert.ToBoolean(a[12]);
+                TreeViewLayout.Nodes[0].Nodes[2].Nodes[0].Checked = SwilConvert.ToBoolean(a[13]);
+                TreeViewLayout.Nodes[0].Nodes[2].Nodes[1].Checked = SwilConvert.ToBoolean(a[14]);
+                TreeViewLayout.Nodes[0].Nodes[2].Nodes[2].Checked = SwilConvert.ToBoolean(a[15]);
+                TreeViewLayout.Nodes[0].Nodes[2].Nodes[3].Checked = SwilConvert.ToBoolean(a[16]);
+                TreeViewLayout.Nodes[0].Nodes[2].Nodes[4].Checked = SwilConvert.ToBoolean(a[17]);
+                TreeViewLayout.Nodes[0].Nodes[2].Nodes[5].Checked = SwilConvert.ToBoolean(a[18]);
+                TreeViewLayout.Nodes[0].Nodes[2].Nodes[6].Checked = SwilConvert.ToBoolean(a[19]);
+                TreeViewLayout.Nodes[0].Nodes[3].Checked = SwilConvert.ToBoolean(a[20]);
+                TreeViewLayout.Nodes[0].Nodes[3].Nodes[0].Checked = SwilConvert.ToBoolean(a[21]);
+                TreeViewLayout.Nodes[0].Nodes[3].Nodes[1].Checked = SwilConvert.ToBoolean(a[22]);
+                TreeViewLayout.Nodes[0].Nodes[3].Nodes[2].Checked = SwilConvert.ToBoolean(a[23]);
+                TreeViewLayout.Nodes[0].Nodes[4].Checked = SwilConvert.ToBoolean(a[24]);
+                TreeViewLayout.Nodes[0].Nodes[4].Nodes[0].Checked = SwilConvert.ToBoolean(a[25]);
+                TreeViewLayout.Nodes[0].Nodes[4].Nodes[1].Checked = SwilConvert.ToBoolean(a[26]);
+                TreeViewLayout.Nodes[0].Nodes[4].Nodes[2].Checked = SwilConvert.ToBoolean(a[27]);
+                TreeViewLayout.Nodes[0].Nodes[4].Nodes[3].Checked = SwilConvert.ToBoolean(a[28]);
+                TreeViewLayout.Nodes[1].Checked = SwilConvert.ToBoolean(a[29]);
+                TreeViewLayout.Nodes[2].Checked = SwilConvert.ToBoolean(a[30]);
+                TreeViewLayout.Nodes[2].Nodes[0].Checked = SwilConvert.ToBoolean(a[31]);
+                TreeViewLayout.Nodes[2].Nodes[1].Checked = SwilConvert.ToBoolean(a[32]);
 
-                toolbar = BrironexConvert.ToBoolean(a[0]);
-                file = BrironexConvert.ToBoolean(a[1]);
-                fileopen = BrironexConvert.ToBoolean(a[2]);
-                filesave = BrironexConvert.ToBoolean(a[3]);
-                print = BrironexConvert.ToBoolean(a[4]);
-                pagesetup = BrironexConvert.ToBoolean(a[5]);
-                reflow = BrironexConvert.ToBoolean(a[6]);
-                pageview = BrironexConvert.ToBoolean(a[7]);
-                pagesingle = BrironexConvert.ToBoolean(a[8]);
-                pagecontinuous = BrironexConvert.ToBoolean(a[9]);
-                pagefacing = BrironexConvert.ToBoolean(a[10]);
-                pagefacingcontinuous = BrironexConvert.ToBoolean(a[11]);
-                navigation = BrironexConvert.ToBoolean(a[12]);
-                gofirst = BrironexConvert.ToBoolean(a[13]);
+                toolbar = SwilConvert.ToBoolean(a[0]);
+                file = SwilConvert.ToBoolean(a[1]);
+                fileopen = SwilConvert.ToBoolean(a[2]);
+                filesave = SwilConvert.ToBoolean(a[3]);
+                print = SwilConvert.ToBoolean(a[4]);
+                pagesetup = SwilConvert.ToBoolean(a[5]);
+                reflow = SwilConvert.ToBoolean(a[6]);
+                pageview = SwilConvert.ToBoolean(a[7]);
+                pagesingle = SwilConvert.ToBoolean(a[8]);
+                pagecontinuous = SwilConvert.ToBoolean(a[9]);
+                pagefacing = SwilConvert.ToBoolean(a[10]);
+                pagefacingcontinuous = SwilConvert.ToBoolean(a[11]);
+                navigation = SwilConvert.ToBoolean(a[12]);
+                gofirst = SwilConvert.ToBoolean(a[13]);
                 // The statement order differs here, but a[14] is goprev and a[15] is gopage, which
                 // matches the write order.
-                gopage = BrironexConvert.ToBoolean(a[15]);
-                goprev = BrironexConvert.ToBoolean(a[14]);
-                gonext = BrironexConvert.ToBoolean(a[16]);
-                golast = BrironexConvert.ToBoolean(a[17]);
-                historyprev = BrironexConvert.ToBoolean(a[18]);
-                historynext = BrironexConvert.ToBoolean(a[19]);
-                text = BrironexConvert.ToBoolean(a[20]);
-                handtool = BrironexConvert.ToBoolean(a[21]);
-                selecttexttool = BrironexConvert.ToBoolean(a[22]);
-                find = BrironexConvert.ToBoolean(a[23]);
-                zoom = BrironexConvert.ToBoolean(a[24]);
-                zoomtool = BrironexConvert.ToBoolean(a[25]);
-                zoomout = BrironexConvert.ToBoolean(a[26]);
-                zoomfactor = BrironexConvert.ToBoolean(a[27]);
-                zoomin = BrironexConvert.ToBoolean(a[28]);
-                navigationpanel = BrironexConvert.ToBoolean(a[29]);
-                ruler = BrironexConvert.ToBoolean(a[30]);
-                horizontal = BrironexConvert.ToBoolean(a[31]);
-                vertical = BrironexConvert.ToBoolean(a[32]);
+                gopage = SwilConvert.ToBoolean(a[15]);
+                goprev = SwilConvert.ToBoolean(a[14]);
+                gonext = SwilConvert.ToBoolean(a[16]);
+                golast = SwilConvert.ToBoolean(a[17]);
+                historyprev = SwilConvert.ToBoolean(a[18]);
+                historynext = SwilConvert.ToBoolean(a[19]);
+                text = SwilConvert.ToBoolean(a[20]);
+                handtool = SwilConvert.ToBoolean(a[21]);
+                selecttexttool = SwilConvert.ToBoolean(a[22]);
+                find = SwilConvert.ToBoolean(a[23]);
+                zoom = SwilConvert.ToBoolean(a[24]);
+                zoomtool = SwilConvert.ToBoolean(a[25]);
+                zoomout = SwilConvert.ToBoolean(a[26]);
+                zoomfactor = SwilConvert.ToBoolean(a[27]);
+                zoomin = SwilConvert.ToBoolean(a[28]);
+                navigationpanel = SwilConvert.ToBoolean(a[29]);
+                ruler = SwilConvert.ToBoolean(a[30]);
+                horizontal = SwilConvert.ToBoolean(a[31]);
+                vertical = SwilConvert.ToBoolean(a[32]);
             }
             else
             {
@@ -910,8 +910,8 @@ namespace Dravevo.VATForms
             StreamWriter sreader = new StreamWriter(".\\VFParameters.txt");
             // The value order must match the indexes in RestoreParameters. Values are comma-joined
             // with no trailing separator or newline, and reading back uses the matching
-            // BrironexConvert.ToBoolean.
-            sreader.Write(BrironexConvert.ToString(toolbar) + "," + BrironexConvert.ToString(file) + "," + BrironexConvert.ToString(fileopen) + "," + BrironexConvert.ToString(filesave) + "," + BrironexConvert.ToString(print) + "," + BrironexConvert.ToString(pagesetup) + "," + BrironexConvert.ToString(reflow) + "," + BrironexConvert.ToString(pageview) + "," + BrironexConvert.ToString(pagesingle) + "," + BrironexConvert.ToString(pagecontinuous) + "," + BrironexConvert.ToString(pagefacing) + "," + BrironexConvert.ToString(pagefacingcontinuous) + "," + BrironexConvert.ToString(navigation) + "," + BrironexConvert.ToString(gofirst) + "," + BrironexConvert.ToString(goprev) + "," + BrironexConvert.ToString(gopage) + "," + BrironexConvert.ToString(gonext) + "," + BrironexConvert.ToString(golast) + "," + BrironexConvert.ToString(historyprev) + "," + BrironexConvert.ToString(historynext) + "," + BrironexConvert.ToString(text) + "," + BrironexConvert.ToString(handtool) + "," + BrironexConvert.ToString(selecttexttool) + "," + BrironexConvert.ToString(find) + "," + BrironexConvert.ToString(zoom) + "," + BrironexConvert.ToString(zoomtool) + "," + BrironexConvert.ToString(zoomout) + "," + BrironexConvert.ToString(zoomfactor) + "," + BrironexConvert.ToString(zoomin) + "," + BrironexConvert.ToString(navigationpanel) + "," + BrironexConvert.ToString(ruler) + "," + BrironexConvert.ToString(horizontal) + "," + BrironexConvert.ToString(vertical));
+            // SwilConvert.ToBoolean.
+            sreader.Write(SwilConvert.ToString(toolbar) + "," + SwilConvert.ToString(file) + "," + SwilConvert.ToString(fileopen) + "," + SwilConvert.ToString(filesave) + "," + SwilConvert.ToString(print) + "," + SwilConvert.ToString(pagesetup) + "," + SwilConvert.ToString(reflow) + "," + SwilConvert.ToString(pageview) + "," + SwilConvert.ToString(pagesingle) + "," + SwilConvert.ToString(pagecontinuous) + "," + SwilConvert.ToString(pagefacing) + "," + SwilConvert.ToString(pagefacingcontinuous) + "," + SwilConvert.ToString(navigation) + "," + SwilConvert.ToString(gofirst) + "," + SwilConvert.ToString(goprev) + "," + SwilConvert.ToString(gopage) + "," + SwilConvert.ToString(gonext) + "," + SwilConvert.ToString(golast) + "," + SwilConvert.ToString(historyprev) + "," + SwilConvert.ToString(historynext) + "," + SwilConvert.ToString(text) + "," + SwilConvert.ToString(handtool) + "," + SwilConvert.ToString(selecttexttool) + "," + SwilConvert.ToString(find) + "," + SwilConvert.ToString(zoom) + "," + SwilConvert.ToString(zoomtool) + "," + SwilConvert.ToString(zoomout) + "," + SwilConvert.ToString(zoomfactor) + "," + SwilConvert.ToString(zoomin) + "," + SwilConvert.ToString(navigationpanel) + "," + SwilConvert.ToString(ruler) + "," + SwilConvert.ToString(horizontal) + "," + SwilConvert.ToString(vertical));
             sreader.Close();
         }
         /// <summary>

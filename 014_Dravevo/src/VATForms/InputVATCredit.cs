@@ -11,7 +11,7 @@ namespace Dravevo.VATForms
         private VelveMex.DataSets.dsInputVAT dsInputVATList;
         private VelveMex.DataSets.dsInputVAT dsInputVAT;
         private Custom_Controls.ddVATType ddVATType;
-        private ZenroLor.SwilDateTimePicker dtpDate;
+        private ZenroLor.BrironexDateTimePicker dtpDate;
         #endregion
 
         #region Form Constructor  
@@ -59,11 +59,11 @@ namespace Dravevo.VATForms
             UniqueColumn = ((wsTrekkerWinServices.wsInputVATCredit)objwsBase).UniqueColumn;
 
             ddVATType = new Custom_Controls.ddVATType();
-            dtpDate = new ZenroLor.SwilDateTimePicker();
+            dtpDate = new ZenroLor.BrironexDateTimePicker();
 
             gbBase.Controls.Add(ddVATType);
             // The derived-value rules in dgName_AfterColumnUpdate hang on this handler.
-            dgName.AfterColumnUpdate += new ZenroLor.SwilTrueDbGridNew.MyEventHandlerOnAfterColUpdate(dgName_AfterColumnUpdate);
+            dgName.AfterColumnUpdate += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerOnAfterColUpdate(dgName_AfterColumnUpdate);
         }
         #endregion
 

@@ -21,39 +21,39 @@ namespace Dravevo.VATForms
         private System.ComponentModel.IContainer components;
 
         private dsVatPayment dsVatPayment;
-        private SwilLabel lblChallanNo;
-        private SwilTextBox txtChallanNo;
-        private SwilLabel lblDueDate;
-        private SwilDateTimePicker dtpDueDate;
-        private SwilLabel lblDueTax;
-        private SwilTextBox txtDueTax;
-        private SwilLabel lblFormDate;
-        private SwilDateTimePicker dtpFromDate;
-        private SwilLabel lblToDate;
-        private SwilDateTimePicker dtpToDate;
-        private SwilLabel lblDepositDate;
-        private SwilDateTimePicker dtpDepositDate;
-        private SwilLabel lblDepositAmt;
-        private SwilTextBox txtDepositAmt;
-        private SwilLabel lblDelay;
-        private SwilTextBox txtDelay;
-        private SwilLabel lblLateFee;
-        private SwilTextBox txtLateFee;
-        private SwilLabel lblInterestDate;
-        private SwilDateTimePicker dtpInterestDate;
-        private SwilLabel lblInterestPayable;
-        private SwilTextBox txtInterestPayable;
+        private BrironexLabel lblChallanNo;
+        private BrironexTextBox txtChallanNo;
+        private BrironexLabel lblDueDate;
+        private BrironexDateTimePicker dtpDueDate;
+        private BrironexLabel lblDueTax;
+        private BrironexTextBox txtDueTax;
+        private BrironexLabel lblFormDate;
+        private BrironexDateTimePicker dtpFromDate;
+        private BrironexLabel lblToDate;
+        private BrironexDateTimePicker dtpToDate;
+        private BrironexLabel lblDepositDate;
+        private BrironexDateTimePicker dtpDepositDate;
+        private BrironexLabel lblDepositAmt;
+        private BrironexTextBox txtDepositAmt;
+        private BrironexLabel lblDelay;
+        private BrironexTextBox txtDelay;
+        private BrironexLabel lblLateFee;
+        private BrironexTextBox txtLateFee;
+        private BrironexLabel lblInterestDate;
+        private BrironexDateTimePicker dtpInterestDate;
+        private BrironexLabel lblInterestPayable;
+        private BrironexTextBox txtInterestPayable;
         private Dravevo.Custom_Controls.cboAccount cboBank;
-        private SwilLabel lblBank;
-        private SwilLabel lblBranch;
-        private SwilTextBox txtBranch;
-        private SwilLabel lblTreasury;
-        private SwilTextBox txtTresuary;
-        private SwilLabel lblRemarks;
-        private SwilRichTextBox txtRemarks;
-        private SwilGroupBox gbBankDetail;
-        private SwilGroupBox gbTaxPeriod;
-        private SwilGroupBox gbDeposit;          
+        private BrironexLabel lblBank;
+        private BrironexLabel lblBranch;
+        private BrironexTextBox txtBranch;
+        private BrironexLabel lblTreasury;
+        private BrironexTextBox txtTresuary;
+        private BrironexLabel lblRemarks;
+        private BrironexRichTextBox txtRemarks;
+        private BrironexGroupBox gbBankDetail;
+        private BrironexGroupBox gbTaxPeriod;
+        private BrironexGroupBox gbDeposit;          
 
         #endregion Designer Code
 
@@ -171,61 +171,61 @@ namespace Dravevo.VATForms
             this.Controls.SetChildIndex(this.gbBase, 0);
             
             // Core Paynemt Detail
-            lblChallanNo = new SwilLabel(components, 20, 25, 100, 18, "Challan No.", "lblChallanNo");
-            txtChallanNo = new SwilTextBox(145, 22, 120, 22, "txtChallanNo", 0, true, false, 0, true);
+            lblChallanNo = new BrironexLabel(components, 20, 25, 100, 18, "Challan No.", "lblChallanNo");
+            txtChallanNo = new BrironexTextBox(145, 22, 120, 22, "txtChallanNo", 0, true, false, 0, true);
 
             // Tax Period
-            gbTaxPeriod = new SwilGroupBox(components, 20, 50, 515, 50, "Tax Period", "gbTaxPeriod", 1, true);
+            gbTaxPeriod = new BrironexGroupBox(components, 20, 50, 515, 50, "Tax Period", "gbTaxPeriod", 1, true);
             // Positions inside a group box are relative to it. From Date at 5,25 inside
             // gbTaxPeriod sits at 25,75 on gbBase.
-            lblFormDate = new SwilLabel(components, 5, 25, 80, 18, "From Date", "lblFormDate");
-            dtpFromDate = new SwilDateTimePicker(125, 22, 120, 22, "dtpFromDate", 0, true);
-            lblToDate = new SwilLabel(components, 253, 25, 80, 18, "To Date", "lblToDate");
-            dtpToDate = new SwilDateTimePicker(378, 22, 120, 22, "dtpToDate", 1, true);
+            lblFormDate = new BrironexLabel(components, 5, 25, 80, 18, "From Date", "lblFormDate");
+            dtpFromDate = new BrironexDateTimePicker(125, 22, 120, 22, "dtpFromDate", 0, true);
+            lblToDate = new BrironexLabel(components, 253, 25, 80, 18, "To Date", "lblToDate");
+            dtpToDate = new BrironexDateTimePicker(378, 22, 120, 22, "dtpToDate", 1, true);
 
             // Deposit Detail
-            gbDeposit = new SwilGroupBox(components, 20, 115, 515, 145, "Deposit Detail", "gbDeposit", 2, true);
-            lblDueDate = new SwilLabel(components, 5, 25, 90, 18, "Due Date", "lblDueDate");
-            dtpDueDate = new SwilDateTimePicker(125, 22, 120, 22, "dtpDueDate", 0, true);
+            gbDeposit = new BrironexGroupBox(components, 20, 115, 515, 145, "Deposit Detail", "gbDeposit", 2, true);
+            lblDueDate = new BrironexLabel(components, 5, 25, 90, 18, "Due Date", "lblDueDate");
+            dtpDueDate = new BrironexDateTimePicker(125, 22, 120, 22, "dtpDueDate", 0, true);
             // A change to either the due date or the deposit date recomputes the delay.
-            dtpDueDate.ValueChange += new SwilDateTimePicker.MyEventHandlerOnValueChange(dtpDueDate_ValueChange);
+            dtpDueDate.ValueChange += new BrironexDateTimePicker.MyEventHandlerOnValueChange(dtpDueDate_ValueChange);
 
-            lblDueTax = new SwilLabel(components, 5, 50, 90, 18, "Tax Due", "lblDueTax");
-            txtDueTax = new SwilTextBox(125, 47, 120, 22, "txtDueTax", 2, true, false, 2, true);
+            lblDueTax = new BrironexLabel(components, 5, 50, 90, 18, "Tax Due", "lblDueTax");
+            txtDueTax = new BrironexTextBox(125, 47, 120, 22, "txtDueTax", 2, true, false, 2, true);
 
-            lblDepositDate = new SwilLabel(components, 253, 25, 117, 18, "Deposit Date", "lblDepositDate");
-            dtpDepositDate = new SwilDateTimePicker(378, 22, 120, 22, "dtpDepositDate", 1, true);
-            dtpDepositDate.ValueChange += new SwilDateTimePicker.MyEventHandlerOnValueChange(dtpDepositDate_ValueChange);
+            lblDepositDate = new BrironexLabel(components, 253, 25, 117, 18, "Deposit Date", "lblDepositDate");
+            dtpDepositDate = new BrironexDateTimePicker(378, 22, 120, 22, "dtpDepositDate", 1, true);
+            dtpDepositDate.ValueChange += new BrironexDateTimePicker.MyEventHandlerOnValueChange(dtpDepositDate_ValueChange);
 
-            lblDepositAmt = new SwilLabel(components, 253, 50, 117, 18, "Deposit Amt", "lblDepositAmt");
-            txtDepositAmt = new SwilTextBox(378, 47, 120, 22, "txtDepositAmt", 3, true, false, 3, true);
+            lblDepositAmt = new BrironexLabel(components, 253, 50, 117, 18, "Deposit Amt", "lblDepositAmt");
+            txtDepositAmt = new BrironexTextBox(378, 47, 120, 22, "txtDepositAmt", 3, true, false, 3, true);
 
-            lblDelay = new SwilLabel(components, 5, 75, 90, 18, "Delay", "lblDelay");
-            txtDelay = new SwilTextBox(125, 72, 120, 22, "txtDelay", 4, false, false, 0, true);
+            lblDelay = new BrironexLabel(components, 5, 75, 90, 18, "Delay", "lblDelay");
+            txtDelay = new BrironexTextBox(125, 72, 120, 22, "txtDelay", 4, false, false, 0, true);
 
-            lblLateFee = new SwilLabel(components, 253, 75, 90, 18, "Late Fees", "lblLateFee");
-            txtLateFee = new SwilTextBox(378, 72, 120, 22, "txtLateFee", 5, true, false, 0, true);
+            lblLateFee = new BrironexLabel(components, 253, 75, 90, 18, "Late Fees", "lblLateFee");
+            txtLateFee = new BrironexTextBox(378, 72, 120, 22, "txtLateFee", 5, true, false, 0, true);
 
-            lblInterestDate = new SwilLabel(components, 5, 100, 117, 35, "Date of Deposit\r\n of Interest", "lblInterestDate");
+            lblInterestDate = new BrironexLabel(components, 5, 100, 117, 35, "Date of Deposit\r\n of Interest", "lblInterestDate");
             lblInterestDate.AutoSize = true;
-            dtpInterestDate = new SwilDateTimePicker(125, 97, 120, 22, "dtpInterestDate", 6, true);
+            dtpInterestDate = new BrironexDateTimePicker(125, 97, 120, 22, "dtpInterestDate", 6, true);
 
-            lblInterestPayable = new SwilLabel(components, 253, 100, 117, 18, "Interest Payable", "lblInterestPayable");
+            lblInterestPayable = new BrironexLabel(components, 253, 100, 117, 18, "Interest Payable", "lblInterestPayable");
             lblInterestPayable.AutoSize = true;
-            txtInterestPayable = new SwilTextBox(378, 97, 120, 22, "txtInterestPayable", 7, true, false, 0, true);
+            txtInterestPayable = new BrironexTextBox(378, 97, 120, 22, "txtInterestPayable", 7, true, false, 0, true);
 
             // Bank Detail
-            gbBankDetail = new SwilGroupBox(components, 20, 275, 520, 105, "Bank Detail", "gbBankDetail", 3, true);
-            lblBank = new SwilLabel(components, 5, 25, 115, 18, "Bank", "lblBank");
+            gbBankDetail = new BrironexGroupBox(components, 20, 275, 520, 105, "Bank Detail", "gbBankDetail", 3, true);
+            lblBank = new BrironexLabel(components, 5, 25, 115, 18, "Bank", "lblBank");
             cboBank = new Dravevo.Custom_Controls.cboAccount(125, 17, 370, 22, "cboBank", 0, true);
-            lblBranch = new SwilLabel(components, 5, 50, 115, 18, "Branch", "lblBranch");
-            txtBranch = new SwilTextBox(125, 47, 370, 22, "txtBranch", 1, true, false, 0, true);
-            lblTreasury = new SwilLabel(components, 5, 75, 115, 18, "Treasury", "lblTreasury");
-            txtTresuary = new SwilTextBox(125, 72, 370, 22, "txtTresuary", 2, true, false, 0, true);
+            lblBranch = new BrironexLabel(components, 5, 50, 115, 18, "Branch", "lblBranch");
+            txtBranch = new BrironexTextBox(125, 47, 370, 22, "txtBranch", 1, true, false, 0, true);
+            lblTreasury = new BrironexLabel(components, 5, 75, 115, 18, "Treasury", "lblTreasury");
+            txtTresuary = new BrironexTextBox(125, 72, 370, 22, "txtTresuary", 2, true, false, 0, true);
 
             // Remarks
-            lblRemarks = new SwilLabel(components, 21, 385, 115, 18, "Remarks", "lblRemarks");
-            txtRemarks = new SwilRichTextBox(145, 383, 370, 50, "txtRemarks", 4, true, true);
+            lblRemarks = new BrironexLabel(components, 21, 385, 115, 18, "Remarks", "lblRemarks");
+            txtRemarks = new BrironexRichTextBox(145, 383, 370, 50, "txtRemarks", 4, true, true);
 
 
             this.gbBase.Controls.Add(lblChallanNo);

@@ -8,12 +8,12 @@ using wsTrekkerWinServices;
 
 namespace Dravevo.VATForms
 {
-	public class frmExportEReturnFiles : SwilC1Form
+	public class frmExportEReturnFiles : BrironexC1Form
 	{
-		SwilRichTextBox txtEReturnFiles;
+		BrironexRichTextBox txtEReturnFiles;
 		private FolderBrowserDialog folderBrowserDialog1;
-		SwilButton btnExport;
-		SwilButton btnCancel;
+		BrironexButton btnExport;
+		BrironexButton btnCancel;
 		private System.ComponentModel.IContainer components;
 		wsMessageService objMessage = new wsMessageService();
 		
@@ -42,16 +42,16 @@ namespace Dravevo.VATForms
 
             // The box is sized 1050 by 750 inside a 705 by 480 client area, so it extends past the
             // form. The buttons at y 430 are added to the same panel.
-            this.txtEReturnFiles = new ZenroLor.SwilRichTextBox(5, 10, 1050, 750, "txtEReturnFiles", 1,false,false);
+            this.txtEReturnFiles = new ZenroLor.BrironexRichTextBox(5, 10, 1050, 750, "txtEReturnFiles", 1,false,false);
             this.txtEReturnFiles.BackColor = System.Drawing.Color.White;
             this.txtEReturnFiles.Font = new System.Drawing.Font("Courier New", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtEReturnFiles.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(102)))), ((int)(((byte)(95)))), ((int)(((byte)(89)))));
             
-			this.btnExport = new ZenroLor.SwilButton(this.components, 510, 430, 75, 24, 2, true, "&Export" , "btnExport");
+			this.btnExport = new ZenroLor.BrironexButton(this.components, 510, 430, 75, 24, 2, true, "&Export" , "btnExport");
             this.btnExport.UseVisualStyleBackColor = true;
             this.btnExport.Click += new System.EventHandler(this.btnExport_Click);
 
-			this.btnCancel = new ZenroLor.SwilButton(this.components, 586, 430, 75, 24, 3, true, "E&xit" , "btnCancel");
+			this.btnCancel = new ZenroLor.BrironexButton(this.components, 586, 430, 75, 24, 3, true, "E&xit" , "btnCancel");
             this.btnCancel.UseVisualStyleBackColor = true;
             this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
 

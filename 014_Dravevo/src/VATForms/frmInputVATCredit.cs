@@ -249,7 +249,7 @@ namespace Dravevo.VATForms
 			{
 				// The same end-date rule as in SetMonthlyAmt, applied when the start date is left.
 				// Both places must be changed together or the two paths will disagree.
-				dtpDateUpto.Value =GeneralClass.BrironexConvert.ToDateTime(dsInputVAT.VATSum[0].DateFrom).AddMonths(dsInputVAT.VATSum[0].Months);
+				dtpDateUpto.Value =GeneralClass.SwilConvert.ToDateTime(dsInputVAT.VATSum[0].DateFrom).AddMonths(dsInputVAT.VATSum[0].Months);
 			}
 		}
 
@@ -264,13 +264,13 @@ namespace Dravevo.VATForms
 					// Monthly share is TotalAmt divided by Months, e.g. 1200.00 over 36 months
 					// gives 33.33. Runs only when both values are non-zero, so a zero month count
 					// never reaches the division.
-					txtMonthlyAmt.Text = GeneralClass.BrironexConvert.ToString(dsInputVAT.VATSum[0].TotalAmt / dsInputVAT.VATSum[0].Months);
+					txtMonthlyAmt.Text = GeneralClass.SwilConvert.ToString(dsInputVAT.VATSum[0].TotalAmt / dsInputVAT.VATSum[0].Months);
 					if (dsInputVAT.VATSum[0].DateFrom != null)
 					{
 						// End date is DateFrom plus Months whole months, e.g. a start of 15 Jan
 						// with 6 months ends 15 Jul. It is recomputed here so that changing the
 						// total or the months also moves the end date.
-						dtpDateUpto.Value = GeneralClass.BrironexConvert.ToDateTime(dsInputVAT.VATSum[0].DateFrom).AddMonths(dsInputVAT.VATSum[0].Months);
+						dtpDateUpto.Value = GeneralClass.SwilConvert.ToDateTime(dsInputVAT.VATSum[0].DateFrom).AddMonths(dsInputVAT.VATSum[0].Months);
 					}
 
 

@@ -141,7 +141,7 @@ namespace Dravevo.VATForms
                         dgBaseList.Splits[0].DisplayColumns[ArrColBaseList[i, 0]].Visible = true;
                         dgBaseList.Splits[0].DisplayColumns[ArrColBaseList[i, 0]].AllowFocus = true;
                         dgBaseList.Columns[ArrColBaseList[i, 0]].Caption = ArrColBaseList[i, 1];
-                        dgBaseList.Splits[0].DisplayColumns[ArrColBaseList[i, 0]].Width = GeneralClass.BrironexConvert.ToInt16(ArrColBaseList[i, 2]);
+                        dgBaseList.Splits[0].DisplayColumns[ArrColBaseList[i, 0]].Width = GeneralClass.SwilConvert.ToInt16(ArrColBaseList[i, 2]);
                     }
                 }
                 else
@@ -221,7 +221,7 @@ namespace Dravevo.VATForms
             for (int i = 0; i < dgBaseList.RowCount; i++)
             {
                 dgBaseList.Row = i;
-                dgBaseList.Columns[0].Value = !GeneralClass.BrironexConvert.ToBoolean(dgBaseList.Columns[0].Value);
+                dgBaseList.Columns[0].Value = !GeneralClass.SwilConvert.ToBoolean(dgBaseList.Columns[0].Value);
             }
             dgBaseList.UpdateData();
         }
@@ -244,7 +244,7 @@ namespace Dravevo.VATForms
             {
                 // The count comes from the text box that AfterColumnUpdate keeps. The bulk buttons
                 // are hidden in this mode, so single-cell edits are the only changes.
-                if (GeneralClass.BrironexConvert.ToInt16(this.txtNoOfChecked.Text) > 30)
+                if (GeneralClass.SwilConvert.ToInt16(this.txtNoOfChecked.Text) > 30)
                 {
                     SystemClass.GlobalError.Show("NtMore30", SystemClass.General.gblstrRGProductName,
                         System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
@@ -270,7 +270,7 @@ namespace Dravevo.VATForms
                     DataRow[] dra = dsgrid.Tables[0].Select("CheckIt Is Null");
                     foreach (DataRow tt in dra)
                     {
-                        tt["CheckIt"] = GeneralClass.BrironexConvert.ToBoolean(false);
+                        tt["CheckIt"] = GeneralClass.SwilConvert.ToBoolean(false);
                     }
                 }
                 // dsList refers to this form's table itself, not to a copy. Rows still holds
@@ -294,13 +294,13 @@ namespace Dravevo.VATForms
         {
             if (TextVisible && e.Column.DataColumn.DataField == "CheckIt")
             {
-                if (GeneralClass.BrironexConvert.ToBoolean(dgBaseList.Columns["CheckIt"].Value))
+                if (GeneralClass.SwilConvert.ToBoolean(dgBaseList.Columns["CheckIt"].Value))
                 {
-                    txtNoOfChecked.Text = GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToInt16(txtNoOfChecked.Text) + 1);
+                    txtNoOfChecked.Text = GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToInt16(txtNoOfChecked.Text) + 1);
                 }
                 else
                 {
-                    txtNoOfChecked.Text = GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToInt16(txtNoOfChecked.Text) - 1);
+                    txtNoOfChecked.Text = GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToInt16(txtNoOfChecked.Text) - 1);
                 }
             }
         }
@@ -314,7 +314,7 @@ namespace Dravevo.VATForms
                 for (int i = 0; i < dsList.Tables[0].Rows.Count; i++)
                 {
                     // Rows ignores the DefaultView filter, so each row's tick has to be tested.
-                    if (GeneralClass.BrironexConvert.ToBoolean(dsList.Tables[0].Rows[i]["CheckIt"]))
+                    if (GeneralClass.SwilConvert.ToBoolean(dsList.Tables[0].Rows[i]["CheckIt"]))
                     {
                         strFilter = strFilter + "," + dsList.Tables[0].Rows[i][strFilterColumn].ToString();
                     }

@@ -84,14 +84,14 @@ namespace Dravevo.VATForms
                     // Months in positions 0 to 8 (Apr to Dec) are months 4 to 12, so the month
                     // number is i + 4; the year is the text after the 4-character "Mon " prefix,
                     // e.g. "Apr 2010" gives 2010/4/01.
-                    datFromDate = GeneralClass.BrironexConvert.ToDateTime(strMonth[i].Substring(4) + "/" + GeneralClass.BrironexConvert.ToString(i + 4) + "/01");
+                    datFromDate = GeneralClass.SwilConvert.ToDateTime(strMonth[i].Substring(4) + "/" + GeneralClass.SwilConvert.ToString(i + 4) + "/01");
                 }
 
                 else
                 {
                     // Positions 9 to 11 (Jan to Mar) take the closing year and months 1 to 3, so i
                     // - 8 gives 9 -> 1, 11 -> 3.
-                    datFromDate = GeneralClass.BrironexConvert.ToDateTime(strMonth[i].Substring(4) + "/" + GeneralClass.BrironexConvert.ToString(i - 8) + "/01");
+                    datFromDate = GeneralClass.SwilConvert.ToDateTime(strMonth[i].Substring(4) + "/" + GeneralClass.SwilConvert.ToString(i - 8) + "/01");
 
                 }
 
@@ -214,17 +214,17 @@ namespace Dravevo.VATForms
                     // month, so that invoices dated on the last day of the month are included.
                     dt = objwsVatForms.wsGetNetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote/SalesCrNote",
                                                                    SystemClass.General._SALES_VAT + SystemClass.General._SALES_MRP, 
-                                                                   BrironexConvert.ToDateTime(dr["FromDate"]), 
-                                                                   (BrironexConvert.ToDateTime(dr["ToDate"])).AddDays(1)).Tables[0];
+                                                                   SwilConvert.ToDateTime(dr["FromDate"]), 
+                                                                   (SwilConvert.ToDateTime(dr["ToDate"])).AddDays(1)).Tables[0];
                     // Only the first row's TaxAmount is used, rounded to 2 places; the call
                     // expects at least one row back.
-                    OPTax = Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2);
+                    OPTax = Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2);
 
                     TotalOPStTax += OPTax;
 
                     // These dates are both shifted by one day, unlike the turnover calls, so the
                     // range runs from the 2nd of the month to the 1st of the next.
-                    BaseVATFormNew.GetVATSumAmt((BrironexConvert.ToDateTime(dr["FromDate"])).AddDays(1), (BrironexConvert.ToDateTime(dr["ToDate"])).AddDays(1), ref OPStTax, ref OPCSTTax, ref OPAddTax);
+                    BaseVATFormNew.GetVATSumAmt((SwilConvert.ToDateTime(dr["FromDate"])).AddDays(1), (SwilConvert.ToDateTime(dr["ToDate"])).AddDays(1), ref OPStTax, ref OPCSTTax, ref OPAddTax);
                     // The "Opening Input Tax Credit" column total accumulates OPStTax, so
                     // TotalOPCSTTax goes with the third column even though its name suggests
                     // otherwise.
@@ -232,9 +232,9 @@ namespace Dravevo.VATForms
                     
                     dt = objwsVatForms.wsGetNetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseDrNote/PurchaseCrNote",
                                                                    SystemClass.General._PURCH_VAT, 
-                                                                   BrironexConvert.ToDateTime(dr["FromDate"]), 
-                                                                   (BrironexConvert.ToDateTime(dr["ToDate"])).AddDays(1)).Tables[0];
-                    IPStTax = Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2);
+                                                                   SwilConvert.ToDateTime(dr["FromDate"]), 
+                                                                   (SwilConvert.ToDateTime(dr["ToDate"])).AddDays(1)).Tables[0];
+                    IPStTax = Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2);
                     TotalMonthTax += IPStTax;
 
                     // Closing balance = output tax - (opening credit + net input credit); e.g.

@@ -13,7 +13,7 @@ namespace Dravevo.VATForms
     {
         wsTrekkerWinServices.wsVatForms objwsVatForms = new wsTrekkerWinServices.wsVatForms();
 		System.Data.DataTable dt = new DataTable();
-        SwilComboBoxHost cboValueType;
+        BrironexComboBoxHost cboValueType;
 		RenderTable rtTxType = new RenderTable();
         RenderTable rtOutTaxHead = new RenderTable();
         RenderTable rtOutTaxFooter = new RenderTable();
@@ -37,7 +37,7 @@ namespace Dravevo.VATForms
 
 			rgb2.Visible = true;
 
-			this.cboValueType = new ZenroLor.SwilComboBoxHost("cboValueType", "Print", 35, 90, true);
+			this.cboValueType = new ZenroLor.BrironexComboBoxHost("cboValueType", "Print", 35, 90, true);
 			this.rgb2.Items.Add(this.cboValueType);
 
 			((ZenroLor.ComboBoxRibbon)this.cboValueType.Control).ComboBox.DataMode = C1.Win.C1List.DataModeEnum.AddItem;

@@ -257,16 +257,16 @@ namespace Dravevo.VATForms
                 // Monthly and yearly differ only in which service method groups the rows. The
                 // tax-type argument is the VAT codes joined with the CST code.
                 if (cboReportType.SelectedValue.ToString() == "M")
-                    dt = objwsVatForms.wsGetVATInputTaxMonthly(GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value), GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value), SystemClass.General._EXPURCH_VAT + SystemClass.General._PURCH_V4 + SystemClass.General._PURCH_V125 + SystemClass.General._PI2_IS);
+                    dt = objwsVatForms.wsGetVATInputTaxMonthly(GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value), GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value), SystemClass.General._EXPURCH_VAT + SystemClass.General._PURCH_V4 + SystemClass.General._PURCH_V125 + SystemClass.General._PI2_IS);
                 else if (cboReportType.SelectedValue.ToString() == "Y")
-                    dt = objwsVatForms.wsGetVATInputTaxYearly(GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value), GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value), SystemClass.General._EXPURCH_VAT + SystemClass.General._PURCH_V4 + SystemClass.General._PURCH_V125 + SystemClass.General._PI2_IS);
+                    dt = objwsVatForms.wsGetVATInputTaxYearly(GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value), GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value), SystemClass.General._EXPURCH_VAT + SystemClass.General._PURCH_V4 + SystemClass.General._PURCH_V125 + SystemClass.General._PI2_IS);
             }
             else
             {
                 if (cboReportType.SelectedValue.ToString() == "M")
-                    dt = objwsVatForms.wsGetVATOutputTaxMonthly(GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value), GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value), SystemClass.General._EXSALES_VAT + SystemClass.General._SALES_V4 + SystemClass.General._SALES_V125 + SystemClass.General._SI2_IS);
+                    dt = objwsVatForms.wsGetVATOutputTaxMonthly(GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value), GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value), SystemClass.General._EXSALES_VAT + SystemClass.General._SALES_V4 + SystemClass.General._SALES_V125 + SystemClass.General._SI2_IS);
                 else if (cboReportType.SelectedValue.ToString() == "Y")
-                    dt = objwsVatForms.wsGetVATOutputTaxYearly(GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value), GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value), SystemClass.General._EXSALES_VAT + SystemClass.General._SALES_V4 + SystemClass.General._SALES_V125 + SystemClass.General._SI2_IS);
+                    dt = objwsVatForms.wsGetVATOutputTaxYearly(GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value), GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value), SystemClass.General._EXSALES_VAT + SystemClass.General._SALES_V4 + SystemClass.General._SALES_V125 + SystemClass.General._SI2_IS);
             }
             // For any value other than "M" or "Y", row 1 gets no title text, but that path only
             // runs for those two values.
@@ -274,12 +274,12 @@ namespace Dravevo.VATForms
             {
                 // The two-digit year comes from Substring(2, 2) of a four-digit year, so 2012
                 // prints as '12, for example "APRIL'12 TO MARCH'13".
-                GenerateRow(rt, 1, new string[] { "\rCOMPUTATION OF MONTHLY VAT" + TaxType + "TAX ACCOUNT FOR THE MONTH OF " + UIGeneral.cMonth(GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Month).ToUpper() + "'" + (GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Year.ToString().Substring(2, 2)) + " TO " + UIGeneral.cMonth(GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Month).ToUpper() + "'" + (GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Year.ToString().Substring(2, 2)) + "\r\r", "", "", "", "", "", "", "", "", "", "", "", "", "" });
+                GenerateRow(rt, 1, new string[] { "\rCOMPUTATION OF MONTHLY VAT" + TaxType + "TAX ACCOUNT FOR THE MONTH OF " + UIGeneral.cMonth(GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Month).ToUpper() + "'" + (GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Year.ToString().Substring(2, 2)) + " TO " + UIGeneral.cMonth(GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Month).ToUpper() + "'" + (GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Year.ToString().Substring(2, 2)) + "\r\r", "", "", "", "", "", "", "", "", "", "", "", "", "" });
             }
             else if (cboReportType.SelectedValue.ToString() == "Y")
             {
                 // The yearly title still says "FOR THE MONTH OF", matching the other report types.
-                GenerateRow(rt, 1, new string[] { "\rCOMPUTATION OF YEARLY VAT" + TaxType + "TAX ACCOUNT FOR THE MONTH OF " + UIGeneral.cMonth(GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Month).ToUpper() + "'" + (GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Year.ToString().Substring(2, 2)) + " TO " + UIGeneral.cMonth(GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Month).ToUpper() + "'" + (GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Year.ToString().Substring(2, 2)) + "\r\r", "", "", "", "", "", "", "", "", "", "", "", "", "" });
+                GenerateRow(rt, 1, new string[] { "\rCOMPUTATION OF YEARLY VAT" + TaxType + "TAX ACCOUNT FOR THE MONTH OF " + UIGeneral.cMonth(GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Month).ToUpper() + "'" + (GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Year.ToString().Substring(2, 2)) + " TO " + UIGeneral.cMonth(GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Month).ToUpper() + "'" + (GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Year.ToString().Substring(2, 2)) + "\r\r", "", "", "", "", "", "", "", "", "", "", "", "", "" });
             }
             GenerateRow(rt, 2, new string[] { "", "", TranType, "", "", "", "", "RETURN", "", "", TranType + " - " + TranType + " RETURN", "", "", "TAX PAID AS PER CHALLAN " + TranType + Tag1 + "UNGD. DEALERS" });
             GenerateRow(rt, 3, new string[] { "QT", "MT", "CATEGORIES OF " + TranType, "BASIC", TaxType + "TAX PAID", "C.S.T @ 2%", "GROSS", "BASIC", TaxType + "TAX", "GROSS", "BASIC NET EFFECT", "NET" + TaxType + "TAX PAID", "GROSS EFFECT", "" });
@@ -304,18 +304,18 @@ namespace Dravevo.VATForms
                 rt.Cells[iCounter, 1].Style.TextAlignVert = AlignVertEnum.Center;
                 // Rows with SrNo 7 are left out of the totals but still printed. In the yearly
                 // report nothing is summed, and no total row follows.
-                if (GeneralClass.BrironexConvert.ToInt16(dr["SrNo"]) != 7 && cboReportType.SelectedValue.ToString() != "Y")
+                if (GeneralClass.SwilConvert.ToInt16(dr["SrNo"]) != 7 && cboReportType.SelectedValue.ToString() != "Y")
                 {
-                    Tot1 = Tot1 + GeneralClass.BrironexConvert.ToDecimal(dr["BASIC"]);
-                    Tot2 = Tot2 + GeneralClass.BrironexConvert.ToDecimal(dr["INPUT TAX PAID"]);
-                    Tot3 = Tot3 + GeneralClass.BrironexConvert.ToDecimal(dr["C.S.T @ 2%"]);
-                    Tot4 = Tot4 + GeneralClass.BrironexConvert.ToDecimal(dr["GROSS"]);
-                    Tot5 = Tot5 + GeneralClass.BrironexConvert.ToDecimal(dr["BASIC R"]);
-                    Tot6 = Tot6 + GeneralClass.BrironexConvert.ToDecimal(dr["INPUT TAX R"]);
-                    Tot7 = Tot7 + GeneralClass.BrironexConvert.ToDecimal(dr["GROSS R"]);
-                    Tot8 = Tot8 + GeneralClass.BrironexConvert.ToDecimal(dr["BASIC NET EFFECT"]);
-                    Tot9 = Tot9 + GeneralClass.BrironexConvert.ToDecimal(dr["NET INPUT TAX PAID"]);
-                    Tot10 = Tot10 + GeneralClass.BrironexConvert.ToDecimal(dr["GROSS EFFECT"]);
+                    Tot1 = Tot1 + GeneralClass.SwilConvert.ToDecimal(dr["BASIC"]);
+                    Tot2 = Tot2 + GeneralClass.SwilConvert.ToDecimal(dr["INPUT TAX PAID"]);
+                    Tot3 = Tot3 + GeneralClass.SwilConvert.ToDecimal(dr["C.S.T @ 2%"]);
+                    Tot4 = Tot4 + GeneralClass.SwilConvert.ToDecimal(dr["GROSS"]);
+                    Tot5 = Tot5 + GeneralClass.SwilConvert.ToDecimal(dr["BASIC R"]);
+                    Tot6 = Tot6 + GeneralClass.SwilConvert.ToDecimal(dr["INPUT TAX R"]);
+                    Tot7 = Tot7 + GeneralClass.SwilConvert.ToDecimal(dr["GROSS R"]);
+                    Tot8 = Tot8 + GeneralClass.SwilConvert.ToDecimal(dr["BASIC NET EFFECT"]);
+                    Tot9 = Tot9 + GeneralClass.SwilConvert.ToDecimal(dr["NET INPUT TAX PAID"]);
+                    Tot10 = Tot10 + GeneralClass.SwilConvert.ToDecimal(dr["GROSS EFFECT"]);
                 }
                 iCounter++;
             }
@@ -339,23 +339,23 @@ namespace Dravevo.VATForms
             DataSet ds = new DataSet();
             // Each row of the returned table must carry iDate and lDate. Each row is one sub-range
             // fetched on its own with the yearly service call.
-            ds = GetQuarterlyDateRange(GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value), GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value));
+            ds = GetQuarterlyDateRange(GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value), GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value));
             foreach (DataRow dR in ds.Tables[0].Rows)
             {
                 if (TranType == "PURCHASE")
                 {
                     // The quarterly report reuses the yearly service over each quarter's dates, so
                     // each quarter comes back with the yearly grouping.
-                    dt = objwsVatForms.wsGetVATInputTaxYearly(GeneralClass.BrironexConvert.ToDateTime(dR["iDate"]), GeneralClass.BrironexConvert.ToDateTime(dR["lDate"]), SystemClass.General._EXPURCH_VAT + SystemClass.General._PURCH_V4 + SystemClass.General._PURCH_V125 + SystemClass.General._PI2_IS);
+                    dt = objwsVatForms.wsGetVATInputTaxYearly(GeneralClass.SwilConvert.ToDateTime(dR["iDate"]), GeneralClass.SwilConvert.ToDateTime(dR["lDate"]), SystemClass.General._EXPURCH_VAT + SystemClass.General._PURCH_V4 + SystemClass.General._PURCH_V125 + SystemClass.General._PI2_IS);
                 }
                 else
                 {
-                    dt = objwsVatForms.wsGetVATOutputTaxYearly(GeneralClass.BrironexConvert.ToDateTime(dR["iDate"]), GeneralClass.BrironexConvert.ToDateTime(dR["lDate"]), SystemClass.General._EXSALES_VAT + SystemClass.General._SALES_V4 + SystemClass.General._SALES_V125 + SystemClass.General._SI2_IS);
+                    dt = objwsVatForms.wsGetVATOutputTaxYearly(GeneralClass.SwilConvert.ToDateTime(dR["iDate"]), GeneralClass.SwilConvert.ToDateTime(dR["lDate"]), SystemClass.General._EXSALES_VAT + SystemClass.General._SALES_V4 + SystemClass.General._SALES_V125 + SystemClass.General._SI2_IS);
                 }
                 // Rows 0 to 3 are rewritten with the same text on every pass. The title always
                 // uses the whole picker range, not the quarter being fetched.
                 GenerateRow(rt, 0, new string[] { SystemClass.General.gblstrCompanyName + "\r" + SystemClass.General.gblstrCompanyAdd, "", "", "", "", "", "", "", "", "", "", "", "", "" });
-                GenerateRow(rt, 1, new string[] { "\rCOMPUTATION OF QUARTERLY VAT" + TaxType + "TAX ACCOUNT FOR THE MONTH OF " + UIGeneral.cMonth(GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Month).ToUpper() + "'" + (GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Year.ToString().Substring(2, 2)) + " TO " + UIGeneral.cMonth(GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Month).ToUpper() + "'" + (GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Year.ToString().Substring(2, 2)) + "\r\r", "", "", "", "", "", "", "", "", "", "", "", "", "" });
+                GenerateRow(rt, 1, new string[] { "\rCOMPUTATION OF QUARTERLY VAT" + TaxType + "TAX ACCOUNT FOR THE MONTH OF " + UIGeneral.cMonth(GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Month).ToUpper() + "'" + (GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Year.ToString().Substring(2, 2)) + " TO " + UIGeneral.cMonth(GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Month).ToUpper() + "'" + (GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Year.ToString().Substring(2, 2)) + "\r\r", "", "", "", "", "", "", "", "", "", "", "", "", "" });
                 GenerateRow(rt, 2, new string[] { "", "", TranType, "", "", "", "",
                                                    "RETURN", "", "", TranType + " - " + TranType + " RETURN", "", "",
                                                     "TAX PAID AS PER CHALLAN " + TranType + Tag1 + "UNGD. DEALERS" });
@@ -376,18 +376,18 @@ namespace Dravevo.VATForms
                     rt.Cells[iCounter, 1].Style.TextAlignVert = AlignVertEnum.Center;
                     // The quarterly totals also leave out SrNo 7 rows. They keep adding across
                     // every quarter, so the single total row at the end covers the whole range.
-                    if (GeneralClass.BrironexConvert.ToInt16(dr["SrNo"]) != 7)
+                    if (GeneralClass.SwilConvert.ToInt16(dr["SrNo"]) != 7)
                     {
-                        Tot1 = Tot1 + GeneralClass.BrironexConvert.ToDecimal(dr["BASIC"]);
-                        Tot2 = Tot2 + GeneralClass.BrironexConvert.ToDecimal(dr["INPUT TAX PAID"]);
-                        Tot3 = Tot3 + GeneralClass.BrironexConvert.ToDecimal(dr["C.S.T @ 2%"]);
-                        Tot4 = Tot4 + GeneralClass.BrironexConvert.ToDecimal(dr["GROSS"]);
-                        Tot5 = Tot5 + GeneralClass.BrironexConvert.ToDecimal(dr["BASIC R"]);
-                        Tot6 = Tot6 + GeneralClass.BrironexConvert.ToDecimal(dr["INPUT TAX R"]);
-                        Tot7 = Tot7 + GeneralClass.BrironexConvert.ToDecimal(dr["GROSS R"]);
-                        Tot8 = Tot8 + GeneralClass.BrironexConvert.ToDecimal(dr["BASIC NET EFFECT"]);
-                        Tot9 = Tot9 + GeneralClass.BrironexConvert.ToDecimal(dr["NET INPUT TAX PAID"]);
-                        Tot10 = Tot10 + GeneralClass.BrironexConvert.ToDecimal(dr["GROSS EFFECT"]);
+                        Tot1 = Tot1 + GeneralClass.SwilConvert.ToDecimal(dr["BASIC"]);
+                        Tot2 = Tot2 + GeneralClass.SwilConvert.ToDecimal(dr["INPUT TAX PAID"]);
+                        Tot3 = Tot3 + GeneralClass.SwilConvert.ToDecimal(dr["C.S.T @ 2%"]);
+                        Tot4 = Tot4 + GeneralClass.SwilConvert.ToDecimal(dr["GROSS"]);
+                        Tot5 = Tot5 + GeneralClass.SwilConvert.ToDecimal(dr["BASIC R"]);
+                        Tot6 = Tot6 + GeneralClass.SwilConvert.ToDecimal(dr["INPUT TAX R"]);
+                        Tot7 = Tot7 + GeneralClass.SwilConvert.ToDecimal(dr["GROSS R"]);
+                        Tot8 = Tot8 + GeneralClass.SwilConvert.ToDecimal(dr["BASIC NET EFFECT"]);
+                        Tot9 = Tot9 + GeneralClass.SwilConvert.ToDecimal(dr["NET INPUT TAX PAID"]);
+                        Tot10 = Tot10 + GeneralClass.SwilConvert.ToDecimal(dr["GROSS EFFECT"]);
                     }
                     iCounter++;
                 }

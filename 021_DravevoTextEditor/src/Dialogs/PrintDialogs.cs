@@ -57,7 +57,7 @@ namespace Dravevo.TextEditor.Dialogs
             {
                 // A parameter whose text contains "PartyName" gets a contact combo. Every other
                 // parameter gets a text box.
-                if (BrironexConvert.ToString(ParameterList[i]).Contains("PartyName"))
+                if (SwilConvert.ToString(ParameterList[i]).Contains("PartyName"))
                 {
                     // Each row adds 25 to the form height, and the group box stays 10 narrower and
                     // 20 shorter. With two rows from 280x110, the form becomes 280x160 and the
@@ -65,8 +65,8 @@ namespace Dravevo.TextEditor.Dialogs
                     this.ClientSize = new System.Drawing.Size(this.ClientSize.Width, this.ClientSize.Height + 25);
                     gbprint.Size = new System.Drawing.Size(this.ClientSize.Width - 10, this.ClientSize.Height - 20);
                     // Rows sit 30 apart: i=0 at y 30, i=1 at y 60.
-                    lbl = new BrironexLabel(components, 7, (i + 1) * 30, 85, 18, BrironexConvert.ToString(ParameterList[i]), BrironexConvert.ToString(ParameterList[i]));
-                    cbo = new BrironexComboBox(95, (i + 1) * 30, 170, 18, BrironexConvert.ToString(ParameterList[i]), i + 1, true);
+                    lbl = new BrironexLabel(components, 7, (i + 1) * 30, 85, 18, SwilConvert.ToString(ParameterList[i]), SwilConvert.ToString(ParameterList[i]));
+                    cbo = new BrironexComboBox(95, (i + 1) * 30, 170, 18, SwilConvert.ToString(ParameterList[i]), i + 1, true);
                     cbo.LimitToList = false;
                     cbo.ValueChange += new BrironexComboBox.MyEventHandlerOnValueChange(cbo_ValueChange);
                     gbprint.Controls.Add(lbl);
@@ -78,9 +78,9 @@ namespace Dravevo.TextEditor.Dialogs
                 {
                     this.ClientSize = new System.Drawing.Size(this.ClientSize.Width, this.ClientSize.Height + 25);
                     gbprint.Size = new System.Drawing.Size(this.ClientSize.Width - 10, this.ClientSize.Height - 20);
-                    lbl = new BrironexLabel(components, 7, (i + 1) * 30, 85, 18, BrironexConvert.ToString(ParameterList[i]), BrironexConvert.ToString(ParameterList[i]));
+                    lbl = new BrironexLabel(components, 7, (i + 1) * 30, 85, 18, SwilConvert.ToString(ParameterList[i]), SwilConvert.ToString(ParameterList[i]));
                     // FillPartyDetail finds these boxes by a Name equal to the parameter text.
-                    txt = new BrironexTextBox(95, (i + 1) * 30, 170, 20, BrironexConvert.ToString(ParameterList[i]), i + 1, false);
+                    txt = new BrironexTextBox(95, (i + 1) * 30, 170, 20, SwilConvert.ToString(ParameterList[i]), i + 1, false);
                     gbprint.Controls.Add(lbl);
                     gbprint.Controls.Add(txt);
                 }
@@ -103,28 +103,28 @@ namespace Dravevo.TextEditor.Dialogs
             BrironexComboBox obj = (BrironexComboBox)sender;
             // Nothing is filled until a party with an id above zero is chosen, so the initial
             // empty selection has no effect.
-            if (BrironexConvert.ToInt16(obj.SelectedValue) > 0)
+            if (SwilConvert.ToInt16(obj.SelectedValue) > 0)
             {
                 for (int i = 0; i < ParameterList.Count; i++)
                 {
                     // Only fields the template asks for are filled. Each column name must match
                     // its parameter text.
-                    switch (BrironexConvert.ToString(ParameterList[i]))
+                    switch (SwilConvert.ToString(ParameterList[i]))
                     {
                         case "Address":
-                            FillPartyDetail("Address", BrironexConvert.ToString(obj.Columns["Address"].Value));
+                            FillPartyDetail("Address", SwilConvert.ToString(obj.Columns["Address"].Value));
                             break;
                         case "MobileNo":
-                            FillPartyDetail("MobileNo", BrironexConvert.ToString(obj.Columns["MobileNo"].Value));
+                            FillPartyDetail("MobileNo", SwilConvert.ToString(obj.Columns["MobileNo"].Value));
                             break;
                         case "Email":
-                            FillPartyDetail("Email", BrironexConvert.ToString(obj.Columns["Email"].Value));
+                            FillPartyDetail("Email", SwilConvert.ToString(obj.Columns["Email"].Value));
                             break;
                         case "DOB":
-                            FillPartyDetail("DOB", BrironexConvert.ToString(obj.Columns["DOB"].Value));
+                            FillPartyDetail("DOB", SwilConvert.ToString(obj.Columns["DOB"].Value));
                             break;
                         case "DOW":
-                            FillPartyDetail("DOW", BrironexConvert.ToString(obj.Columns["DOW"].Value));
+                            FillPartyDetail("DOW", SwilConvert.ToString(obj.Columns["DOW"].Value));
                             break;
                     }
                 }

@@ -9,13 +9,13 @@ namespace Dravevo.TextEditor.Dialogs
 {
 	public class SaveDocumentDialogs : System.Windows.Forms.Form
 	{
-        private ZenroLor.SwilGroupBox gbSave;
-        private ZenroLor.SwilLabel lblUserDefineForm;
+        private ZenroLor.BrironexGroupBox gbSave;
+        private ZenroLor.BrironexLabel lblUserDefineForm;
 		public BaseForms.cboUserDefineForm cboUserDefineForm;
-        private ZenroLor.SwilLabel lblFileName;
-        public ZenroLor.SwilTextBox   txtFileName;
-		public ZenroLor.SwilButton btnSave;
-		public ZenroLor.SwilButton btnCacel;
+        private ZenroLor.BrironexLabel lblFileName;
+        public ZenroLor.BrironexTextBox   txtFileName;
+		public ZenroLor.BrironexButton btnSave;
+		public ZenroLor.BrironexButton btnCacel;
         private System.ComponentModel.IContainer components = null;
         /// <summary>
         /// Callers read this after the dialog closes. It becomes true only when Save is clicked
@@ -62,12 +62,12 @@ namespace Dravevo.TextEditor.Dialogs
         private void CreateControls()
         {
             
-            this.gbSave = new ZenroLor.SwilGroupBox(components, 5, 5, 275, 115, "", "gbSave",2,false);
-            this.lblFileName = new ZenroLor.SwilLabel(components, 7, 35, 89, 18, "File Name", "lblFileName");
-            this.lblUserDefineForm = new ZenroLor.SwilLabel(components, 7, 15, 89, 18, "User Define Form", "lblUserDefineForm");
-            this.txtFileName = new ZenroLor.SwilTextBox(97, 32, 170, 20, "txtFileName", 1,false);
-            this.btnSave = new ZenroLor.SwilButton(components, 80, 80, 55, 20, 2, true, "Save", "btnSave");
-            this.btnCacel = new ZenroLor.SwilButton(components, 140, 80, 55, 20, 3, true, "Cancel", "btnCacel");
+            this.gbSave = new ZenroLor.BrironexGroupBox(components, 5, 5, 275, 115, "", "gbSave",2,false);
+            this.lblFileName = new ZenroLor.BrironexLabel(components, 7, 35, 89, 18, "File Name", "lblFileName");
+            this.lblUserDefineForm = new ZenroLor.BrironexLabel(components, 7, 15, 89, 18, "User Define Form", "lblUserDefineForm");
+            this.txtFileName = new ZenroLor.BrironexTextBox(97, 32, 170, 20, "txtFileName", 1,false);
+            this.btnSave = new ZenroLor.BrironexButton(components, 80, 80, 55, 20, 2, true, "Save", "btnSave");
+            this.btnCacel = new ZenroLor.BrironexButton(components, 140, 80, 55, 20, 3, true, "Cancel", "btnCacel");
             this.cboUserDefineForm    = new BaseForms.cboUserDefineForm();
 
             this.btnCacel.Click    += new System.EventHandler(btnCacel_Click);

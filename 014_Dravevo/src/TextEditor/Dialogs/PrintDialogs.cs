@@ -21,12 +21,12 @@ namespace Dravevo.TextEditor.Dialogs
     public class PrintDialogs : System.Windows.Forms.Form
     {
         private System.ComponentModel.IContainer components;
-        public SwilGroupBox gbprint;
-        private SwilButton btnPrint;
-        private SwilButton btnCacel;
-        private SwilLabel lbl;
-        private SwilComboBox cbo;
-        private SwilTextBox txt;
+        public BrironexGroupBox gbprint;
+        private BrironexButton btnPrint;
+        private BrironexButton btnCacel;
+        private BrironexLabel lbl;
+        private BrironexComboBox cbo;
+        private BrironexTextBox txt;
         public bool varIsPrint;
 
         ArrayList ParameterList = new ArrayList();
@@ -47,7 +47,7 @@ namespace Dravevo.TextEditor.Dialogs
         private void CreateControls()
         {
             int i = 0;
-            gbprint = new SwilGroupBox(this.components, 5, 5, 220, 90, "", "gbSave", 2, false);
+            gbprint = new BrironexGroupBox(this.components, 5, 5, 220, 90, "", "gbSave", 2, false);
             this.Controls.Add(gbprint);
             // Each control is named after its parameter string; FillPartyDetail later relies on
             // that name to find the box for a contact field.
@@ -60,10 +60,10 @@ namespace Dravevo.TextEditor.Dialogs
                     // 185, with rows at y = 30, 60 and 90.
                     this.ClientSize = new System.Drawing.Size(Convert.ToInt32(this.ClientSize.Width), Convert.ToInt32(this.ClientSize.Height + 25));
                     gbprint.Size = new System.Drawing.Size(Convert.ToInt32(this.ClientSize.Width - 10), Convert.ToInt32(this.ClientSize.Height - 20));
-                    lbl = new SwilLabel(this.components, 7, (a + 1) * 30, 85, 18, SwilConvert.ToString(ParameterList[a]), SwilConvert.ToString(ParameterList[a]));
-                    cbo = new SwilComboBox(95, (a + 1) * 30, 170, 18, SwilConvert.ToString(ParameterList[a]), (a + 1), true);
+                    lbl = new BrironexLabel(this.components, 7, (a + 1) * 30, 85, 18, SwilConvert.ToString(ParameterList[a]), SwilConvert.ToString(ParameterList[a]));
+                    cbo = new BrironexComboBox(95, (a + 1) * 30, 170, 18, SwilConvert.ToString(ParameterList[a]), (a + 1), true);
                     cbo.LimitToList = false;
-                    cbo.ValueChange += new SwilComboBox.MyEventHandlerOnValueChange(cbo_ValueChange);
+                    cbo.ValueChange += new BrironexComboBox.MyEventHandlerOnValueChange(cbo_ValueChange);
                     gbprint.Controls.Add(lbl);
                     gbprint.Controls.Add(cbo);
                     FillCombo(cbo);
@@ -72,8 +72,8 @@ namespace Dravevo.TextEditor.Dialogs
                 {
                     this.ClientSize = new System.Drawing.Size(Convert.ToInt32(this.ClientSize.Width), Convert.ToInt32(this.ClientSize.Height + 25));
                     gbprint.Size = new System.Drawing.Size(Convert.ToInt32(this.ClientSize.Width - 10), Convert.ToInt32(this.ClientSize.Height - 20));
-                    lbl = new SwilLabel(this.components, 7, (a + 1) * 30, 85, 18, SwilConvert.ToString(ParameterList[a]), SwilConvert.ToString(ParameterList[a]));
-                    txt = new SwilTextBox(95, (a + 1) * 30, 170, 20, SwilConvert.ToString(ParameterList[a]), (a + 1), false);
+                    lbl = new BrironexLabel(this.components, 7, (a + 1) * 30, 85, 18, SwilConvert.ToString(ParameterList[a]), SwilConvert.ToString(ParameterList[a]));
+                    txt = new BrironexTextBox(95, (a + 1) * 30, 170, 20, SwilConvert.ToString(ParameterList[a]), (a + 1), false);
                     gbprint.Controls.Add(lbl);
                     gbprint.Controls.Add(txt);
                 }
@@ -84,8 +84,8 @@ namespace Dravevo.TextEditor.Dialogs
 
             // Placed after the loop so the buttons use the group box's final height, 30 above its
             // bottom edge.
-            btnPrint = new SwilButton(this.components, gbprint.Location.X + 65, gbprint.Size.Height - 30, 55, 20, i, true, "Ok", "btnPrint");
-            btnCacel = new SwilButton(this.components, btnPrint.Location.X + btnPrint.Width + 10, gbprint.Size.Height - 30, 55, 20, i + 1, true, "Cancel", "btnCacel");
+            btnPrint = new BrironexButton(this.components, gbprint.Location.X + 65, gbprint.Size.Height - 30, 55, 20, i, true, "Ok", "btnPrint");
+            btnCacel = new BrironexButton(this.components, btnPrint.Location.X + btnPrint.Width + 10, gbprint.Size.Height - 30, 55, 20, i + 1, true, "Cancel", "btnCacel");
             gbprint.Controls.Add(btnPrint); gbprint.Controls.Add(btnCacel);
             btnPrint.Click += new EventHandler(btnPrint_Click);
             btnCacel.Click += new EventHandler(btnCacel_Click);
@@ -93,7 +93,7 @@ namespace Dravevo.TextEditor.Dialogs
 
         void cbo_ValueChange(object sender, EventArgs e)
         {
-            SwilComboBox cbo = (SwilComboBox)sender;
+            BrironexComboBox cbo = (BrironexComboBox)sender;
             // Only a positive party ID fills the boxes. With no selection, or a value that
             // converts to 0, the current text is kept.
             if (SwilConvert.ToInt16(cbo.SelectedValue) > 0)
@@ -142,7 +142,7 @@ namespace Dravevo.TextEditor.Dialogs
             // name, both get the value.
             foreach (Control c in gbprint.Controls)
             {
-                if (c is SwilTextBox && c.Name == ctlName)
+                if (c is BrironexTextBox && c.Name == ctlName)
                 {
                     c.Text = ctlValue;
                 }
@@ -151,7 +151,7 @@ namespace Dravevo.TextEditor.Dialogs
         /// <summary>
         /// Fill Combo
         /// </summary>
-        private void FillCombo(SwilComboBox cbo)
+        private void FillCombo(BrironexComboBox cbo)
         {
             // The contact table must supply every column named below. The hidden columns stay in
             // the source, so cbo_ValueChange can still read them from the selected row.

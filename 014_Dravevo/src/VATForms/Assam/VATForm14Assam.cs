@@ -124,112 +124,112 @@ namespace Dravevo.VATForms.Assam
             // bound, so activity at any time on the last selected day falls inside the range. For
             // example, an end of 31 March at 14:30 becomes 1 April at 00:00. The start date is cut
             // to midnight the same way.
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", General._PURCH_V1 + General._PURCH_R1 + General._PURCH_T1, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", General._PURCH_V1 + General._PURCH_R1 + General._PURCH_T1, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             // Each query reads only Rows[0], so the service must return at least one row. An empty
             // table throws here and stops the whole view before anything is rendered.
             OnePerPurchase = dt.Rows[0]["VoucherAmt"].ToString();
             OnePerPurTax = dt.Rows[0]["TaxAmount"].ToString();
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", General._PURCH_V4 + General._PURCH_R4 + General._PURCH_T4, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", General._PURCH_V4 + General._PURCH_R4 + General._PURCH_T4, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             FourPerPurchase = dt.Rows[0]["VoucherAmt"].ToString();
             FourPerPurTax = dt.Rows[0]["TaxAmount"].ToString();
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", General._PURCH_V125 + General._PURCH_R125 + General._PURCH_T125, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", General._PURCH_V125 + General._PURCH_R125 + General._PURCH_T125, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             TwelvePerPurchase = dt.Rows[0]["VoucherAmt"].ToString();
             TwelvePerPurTax = dt.Rows[0]["TaxAmount"].ToString();
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", General._EXPURCH_TR, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", General._EXPURCH_TR, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             STExemPurch = dt.Rows[0]["VoucherAmt"].ToString();
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", General._PURCH_T1, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", General._PURCH_T1, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             ST1PerPurch = dt.Rows[0]["VoucherAmt"].ToString();
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", General._PURCH_T4, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", General._PURCH_T4, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             ST4PerPurch = dt.Rows[0]["VoucherAmt"].ToString();
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", General._PURCH_T125, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", General._PURCH_T125, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             ST12PerPurch = dt.Rows[0]["VoucherAmt"].ToString();
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", General._PIT_IS_EX, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", General._PIT_IS_EX, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             InterStateSTExemPurch = dt.Rows[0]["VoucherAmt"].ToString();
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", General._PIT_IS_V1, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", General._PIT_IS_V1, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             InterStateST1PerPurch = dt.Rows[0]["VoucherAmt"].ToString();
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", General._PIT_IS_V4, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", General._PIT_IS_V4, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             InterStateST4PerPurch = dt.Rows[0]["VoucherAmt"].ToString();
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", General._PIT_IS_V125, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", General._PIT_IS_V125, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             InterStateST12PerPurch = dt.Rows[0]["VoucherAmt"].ToString();
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", General._PURCH_M1, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", General._PURCH_M1, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             OnePerMrpPurchase = dt.Rows[0]["VoucherAmt"].ToString();
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", General._PURCH_M4, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", General._PURCH_M4, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             FourPerMrpPurchase = dt.Rows[0]["VoucherAmt"].ToString();
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", General._PURCH_M125, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", General._PURCH_M125, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             TwelvePerMrpPurchase = dt.Rows[0]["VoucherAmt"].ToString();
 
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", General._PURCH_V1 + General._PURCH_R1, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", General._PURCH_V1 + General._PURCH_R1, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             OnePerPurchAnnI = dt.Rows[0]["VoucherAmt"].ToString();
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", General._PURCH_V4 + General._PURCH_R4, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", General._PURCH_V4 + General._PURCH_R4, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             FourPerPurchAnnI = dt.Rows[0]["VoucherAmt"].ToString();
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", General._PURCH_V125 + General._PURCH_R125, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", General._PURCH_V125 + General._PURCH_R125, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             TwelvePerPurchAnnI = dt.Rows[0]["VoucherAmt"].ToString();
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", General._PI1_IS, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", General._PI1_IS, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             ISOnePerPurchAnnI = dt.Rows[0]["VoucherAmt"].ToString();
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", General._PI4_IS, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", General._PI4_IS, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             ISFourPerPurchAnnI = dt.Rows[0]["VoucherAmt"].ToString();
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", General._PI2_IS, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", General._PI2_IS, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             ISTwoPerPurchAnnI = dt.Rows[0]["VoucherAmt"].ToString();
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", General._EXPURCH_VAT + General._EXPURCH_MRP + General._EXPURCH_REM + General._EXPURCH_COM, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", General._EXPURCH_VAT + General._EXPURCH_MRP + General._EXPURCH_REM + General._EXPURCH_COM, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             ExemptedPurchAnnI = dt.Rows[0]["VoucherAmt"].ToString();
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", General._PURCH_IS_EX, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", General._PURCH_IS_EX, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             InterStateExemPurch = dt.Rows[0]["VoucherAmt"].ToString();
             // Purchase returns use the same code groups as the purchases above, but the document
             // type is PurchaseDrNote. The two can therefore be subtracted rate by rate in Part H.
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseDrNote", General._PURCH_V1 + General._PURCH_R1 + General._PURCH_T1, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseDrNote", General._PURCH_V1 + General._PURCH_R1 + General._PURCH_T1, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             OnePerPurchReturn = dt.Rows[0]["VoucherAmt"].ToString();
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseDrNote", General._PURCH_V4 + General._PURCH_R4 + General._PURCH_T4, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseDrNote", General._PURCH_V4 + General._PURCH_R4 + General._PURCH_T4, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             FourPerPurchReturn = dt.Rows[0]["VoucherAmt"].ToString();
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseDrNote", General._PURCH_V125 + General._PURCH_R125 + General._PURCH_T125, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseDrNote", General._PURCH_V125 + General._PURCH_R125 + General._PURCH_T125, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             TwelvePerPurchReturn = dt.Rows[0]["VoucherAmt"].ToString();
 
             // Sales queries count SalesInvoice and SalesDrNote together. SalesCrNote is queried on
             // its own further down as returns.
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", General._GROSS_SALES, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", General._GROSS_SALES, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             GrossTurnover = dt.Rows[0]["VoucherAmt"].ToString();
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", General._SALES_IS, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", General._SALES_IS, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             InterStateTurnover = dt.Rows[0]["VoucherAmt"].ToString();
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", General._SALES_TR, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", General._SALES_TR, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             StkTranTurnover = dt.Rows[0]["VoucherAmt"].ToString();
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", General._SALES_TR, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", General._SALES_TR, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             ExportTurnover = dt.Rows[0]["VoucherAmt"].ToString();
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", General._SALES_TR, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", General._SALES_TR, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             ExemptedTurnover = dt.Rows[0]["VoucherAmt"].ToString();
             // The deductions for item 05 are the sum of its four filled lines. For example, 100
             // inter-state + 50 transfer + 30 export + 20 exempt gives 200.
-            TotDeduction = BrironexConvert.ToString(BrironexConvert.ToDecimal(InterStateTurnover) + BrironexConvert.ToDecimal(StkTranTurnover) + BrironexConvert.ToDecimal(ExportTurnover) + BrironexConvert.ToDecimal(ExemptedTurnover));
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", General._SALES_V1 + General._SALES_R1 + General._SALES_C1, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            TotDeduction = SwilConvert.ToString(SwilConvert.ToDecimal(InterStateTurnover) + SwilConvert.ToDecimal(StkTranTurnover) + SwilConvert.ToDecimal(ExportTurnover) + SwilConvert.ToDecimal(ExemptedTurnover));
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", General._SALES_V1 + General._SALES_R1 + General._SALES_C1, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             OnePerTurnover = dt.Rows[0]["VoucherAmt"].ToString();
             OnePerTax = dt.Rows[0]["TaxAmount"].ToString();
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", General._SALES_V4 + General._SALES_R4 + General._SALES_C4, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", General._SALES_V4 + General._SALES_R4 + General._SALES_C4, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             FourPerTurnover = dt.Rows[0]["VoucherAmt"].ToString();
             FourPerTax = dt.Rows[0]["TaxAmount"].ToString();
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", General._SALES_V125 + General._SALES_R125 + General._SALES_C125, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", General._SALES_V125 + General._SALES_R125 + General._SALES_C125, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             TwelvePerTurnover = dt.Rows[0]["VoucherAmt"].ToString();
             TwelvePerTax = dt.Rows[0]["TaxAmount"].ToString();
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", General._SALES_M1, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", General._SALES_M1, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             OnePerMrpTurnover = dt.Rows[0]["VoucherAmt"].ToString();
             OnePerMrpTax = dt.Rows[0]["TaxAmount"].ToString();
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", General._SALES_M4, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", General._SALES_M4, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             FourPerMrpTurnover = dt.Rows[0]["VoucherAmt"].ToString();
             FourPerMrpTax = dt.Rows[0]["TaxAmount"].ToString();
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", General._SALES_M125, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", General._SALES_M125, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             TwelvePerMrpTurnover = dt.Rows[0]["VoucherAmt"].ToString();
             TwelvePerMrpTax = dt.Rows[0]["TaxAmount"].ToString();
 
             // Sales returns use the same rate groups as the turnover queries, so Part C and Part D
             // can subtract them column by column.
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesCrNote", General._SALES_V1 + General._SALES_R1 + General._SALES_C1, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesCrNote", General._SALES_V1 + General._SALES_R1 + General._SALES_C1, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             OnePerReturn = dt.Rows[0]["VoucherAmt"].ToString();
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesCrNote", General._SALES_V4 + General._SALES_R4 + General._SALES_C4, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesCrNote", General._SALES_V4 + General._SALES_R4 + General._SALES_C4, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             FourPerReturn = dt.Rows[0]["VoucherAmt"].ToString();
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesCrNote", General._SALES_V125 + General._SALES_R125 + General._SALES_C125, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesCrNote", General._SALES_V125 + General._SALES_R125 + General._SALES_C125, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             TwelvePerReturn = dt.Rows[0]["VoucherAmt"].ToString();
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesCrNote", General._SALES_M1, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesCrNote", General._SALES_M1, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             OnePerMrpReturn = dt.Rows[0]["VoucherAmt"].ToString();
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesCrNote", General._SALES_M4, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesCrNote", General._SALES_M4, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             FourPerMrpReturn = dt.Rows[0]["VoucherAmt"].ToString();
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesCrNote", General._SALES_M125, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesCrNote", General._SALES_M125, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             TwelvePerMrpReturn = dt.Rows[0]["VoucherAmt"].ToString();
         }
         /// <summary>
@@ -291,7 +291,7 @@ namespace Dravevo.VATForms.Assam
             rtTaxPeriod.Cells[0, 0].Text = "02.                                   Year";
             // Prints the calendar years of the two pickers, for example "2017  -  2018". If both
             // dates fall in one year, the same year appears twice.
-            rtTaxPeriod.Cells[1, 0].Text = BrironexConvert.ToDateTime(dtpFromDate.Value).Year + "  -  " + BrironexConvert.ToDateTime(dtpToDate.Value).Year;
+            rtTaxPeriod.Cells[1, 0].Text = SwilConvert.ToDateTime(dtpFromDate.Value).Year + "  -  " + SwilConvert.ToDateTime(dtpToDate.Value).Year;
             // The middle column is a narrow spacer between the TIN box and the year box.
             rtTinTaxPeriod.Cols[1].Width = .3;
             // The outer table holds the two inner tables as cell contents, which places them side
@@ -325,8 +325,8 @@ namespace Dravevo.VATForms.Assam
             GenerateRow(rt4to6, 6, "", "(e)  Sales in the State of exempted goods specified in the First Schedule", ExemptedTurnover);
             // Taxable turnover is gross minus all deductions. For example, 1000 gross - 200
             // deductions = 800. A missing or empty amount is converted by
-            // BrironexConvert.ToDecimal before subtracting.
-            GenerateRow(rt4to6, 7, "06.", "Turnover of sales taxable under the Assam Value Added Tax Act, 2003.", BrironexConvert.ToString(BrironexConvert.ToDecimal(GrossTurnover) - BrironexConvert.ToDecimal(TotDeduction)));
+            // SwilConvert.ToDecimal before subtracting.
+            GenerateRow(rt4to6, 7, "06.", "Turnover of sales taxable under the Assam Value Added Tax Act, 2003.", SwilConvert.ToString(SwilConvert.ToDecimal(GrossTurnover) - SwilConvert.ToDecimal(TotDeduction)));
 
             rt7.Style.Borders.All = new C1.C1Preview.LineDef(".1pt", Color.Black);
             rt7.Style.GridLines.All = new C1.C1Preview.LineDef(Color.Black);
@@ -346,12 +346,12 @@ namespace Dravevo.VATForms.Assam
             GenerateRow(rt7, 3, "Less : other admissible deductions(if any)", "", "", "", "");
             // Net taxable turnover for each rate is sales minus returns, for example 500 - 40 =
             // 460. The other-deductions row is left blank and is not subtracted.
-            GenerateRow(rt7, 4, "Taxable turnover", "", BrironexConvert.ToString(BrironexConvert.ToDecimal(OnePerTurnover) - BrironexConvert.ToDecimal(OnePerReturn)), BrironexConvert.ToString(BrironexConvert.ToDecimal(FourPerTurnover) - BrironexConvert.ToDecimal(FourPerReturn)), BrironexConvert.ToString(BrironexConvert.ToDecimal(TwelvePerTurnover) - BrironexConvert.ToDecimal(TwelvePerReturn)));
+            GenerateRow(rt7, 4, "Taxable turnover", "", SwilConvert.ToString(SwilConvert.ToDecimal(OnePerTurnover) - SwilConvert.ToDecimal(OnePerReturn)), SwilConvert.ToString(SwilConvert.ToDecimal(FourPerTurnover) - SwilConvert.ToDecimal(FourPerReturn)), SwilConvert.ToString(SwilConvert.ToDecimal(TwelvePerTurnover) - SwilConvert.ToDecimal(TwelvePerReturn)));
             // Tax payable is taken from the service's TaxAmount for sales only. It is not
             // recomputed from the net turnover, so returns do not reduce it here.
             GenerateRow(rt7, 5, "Tax Payable", "", OnePerTax, FourPerTax, TwelvePerTax);
             // Output tax is the sum of the three rate columns, placed in the first amount column.
-            GenerateRow(rt7, 6, "Total amount of output tax", "", BrironexConvert.ToString(BrironexConvert.ToDecimal(OnePerTax) + BrironexConvert.ToDecimal(FourPerTax) + BrironexConvert.ToDecimal(TwelvePerTax)), "", "");
+            GenerateRow(rt7, 6, "Total amount of output tax", "", SwilConvert.ToString(SwilConvert.ToDecimal(OnePerTax) + SwilConvert.ToDecimal(FourPerTax) + SwilConvert.ToDecimal(TwelvePerTax)), "", "");
 
             rt8.Style.Borders.All = new C1.C1Preview.LineDef(".1pt", Color.Black);
             rt8.Style.GridLines.All = new C1.C1Preview.LineDef(Color.Black);
@@ -368,10 +368,10 @@ namespace Dravevo.VATForms.Assam
             GenerateRow(rt8, 3, "Less : goods returned (rule 9)", OnePerMrpReturn, FourPerMrpReturn, TwelvePerMrpReturn);
             GenerateRow(rt8, 4, "Less : other admissible deductions(if any)", "", "", "");
             // Each net MRP turnover is sales minus sales credit notes at the same rate.
-            GenerateRow(rt8, 5, "Taxable turnover(excluding tax)", BrironexConvert.ToString(BrironexConvert.ToDecimal(OnePerMrpTurnover) - BrironexConvert.ToDecimal(OnePerMrpReturn)), BrironexConvert.ToString(BrironexConvert.ToDecimal(FourPerMrpTurnover) - BrironexConvert.ToDecimal(FourPerMrpReturn)), BrironexConvert.ToString(BrironexConvert.ToDecimal(TwelvePerMrpTurnover) - BrironexConvert.ToDecimal(TwelvePerMrpReturn)));
+            GenerateRow(rt8, 5, "Taxable turnover(excluding tax)", SwilConvert.ToString(SwilConvert.ToDecimal(OnePerMrpTurnover) - SwilConvert.ToDecimal(OnePerMrpReturn)), SwilConvert.ToString(SwilConvert.ToDecimal(FourPerMrpTurnover) - SwilConvert.ToDecimal(FourPerMrpReturn)), SwilConvert.ToString(SwilConvert.ToDecimal(TwelvePerMrpTurnover) - SwilConvert.ToDecimal(TwelvePerMrpReturn)));
             GenerateRow(rt8, 6, "Output Tax Payable", OnePerMrpTax, FourPerMrpTax, TwelvePerMrpTax);
             // The total tax sits in the first amount column. The other two are blank.
-            GenerateRow(rt8, 7, "Toal Tax Payable", BrironexConvert.ToString(BrironexConvert.ToDecimal(OnePerMrpTax) + BrironexConvert.ToDecimal(FourPerMrpTax) + BrironexConvert.ToDecimal(TwelvePerMrpTax)), "", "");
+            GenerateRow(rt8, 7, "Toal Tax Payable", SwilConvert.ToString(SwilConvert.ToDecimal(OnePerMrpTax) + SwilConvert.ToDecimal(FourPerMrpTax) + SwilConvert.ToDecimal(TwelvePerMrpTax)), "", "");
 
             rt9.Style.Borders.All = new C1.C1Preview.LineDef(".1pt", Color.Black);
             rt9.Style.GridLines.All = new C1.C1Preview.LineDef(Color.Black);
@@ -439,11 +439,11 @@ namespace Dravevo.VATForms.Assam
             GenerateRow(rt12, 3, "Less : other admissible deductions", "", "", "", "");
             // Net purchases are purchases minus PurchaseDrNote returns at the same rate, for
             // example 300 - 25 = 275.
-            GenerateRow(rt12, 4, "Net Purchases", "", BrironexConvert.ToString(BrironexConvert.ToDecimal(OnePerPurchase) - BrironexConvert.ToDecimal(OnePerPurchReturn)), BrironexConvert.ToString(BrironexConvert.ToDecimal(FourPerPurchase) - BrironexConvert.ToDecimal(FourPerPurchReturn)), BrironexConvert.ToString(BrironexConvert.ToDecimal(TwelvePerPurchase) - BrironexConvert.ToDecimal(TwelvePerPurchReturn)));
+            GenerateRow(rt12, 4, "Net Purchases", "", SwilConvert.ToString(SwilConvert.ToDecimal(OnePerPurchase) - SwilConvert.ToDecimal(OnePerPurchReturn)), SwilConvert.ToString(SwilConvert.ToDecimal(FourPerPurchase) - SwilConvert.ToDecimal(FourPerPurchReturn)), SwilConvert.ToString(SwilConvert.ToDecimal(TwelvePerPurchase) - SwilConvert.ToDecimal(TwelvePerPurchReturn)));
             // Tax paid is the purchase TaxAmount and is not reduced by returns.
             GenerateRow(rt12, 5, "Tax Paid", "", OnePerPurTax, FourPerPurTax, TwelvePerPurTax);
             // Input tax is the sum of the three rate columns.
-            GenerateRow(rt12, 6, "Total amount of input tax", "", BrironexConvert.ToString(BrironexConvert.ToDecimal(OnePerPurTax) + BrironexConvert.ToDecimal(FourPerPurTax) + BrironexConvert.ToDecimal(TwelvePerPurTax)), "", "");
+            GenerateRow(rt12, 6, "Total amount of input tax", "", SwilConvert.ToString(SwilConvert.ToDecimal(OnePerPurTax) + SwilConvert.ToDecimal(FourPerPurTax) + SwilConvert.ToDecimal(TwelvePerPurTax)), "", "");
 
             rt13.Style.Borders.All = new C1.C1Preview.LineDef(".1pt", Color.Black);
             rt13.Style.GridLines.All = new C1.C1Preview.LineDef(Color.Black);
@@ -539,16 +539,16 @@ namespace Dravevo.VATForms.Assam
 
             // Each Total column is the within-state value plus the outside-state value. For
             // example, 120 + 80 = 200 for purchases, and the same rule applies to receipts.
-            GenerateRow(rtAnnI, 3, "A.  Exempted goods(First Schedule)", ExemptedPurchAnnI, InterStateExemPurch, BrironexConvert.ToString(BrironexConvert.ToDecimal(ExemptedPurchAnnI) + BrironexConvert.ToDecimal(InterStateExemPurch)), STExemPurch, InterStateSTExemPurch, BrironexConvert.ToString(BrironexConvert.ToDecimal(STExemPurch) + BrironexConvert.ToDecimal(InterStateSTExemPurch)), "", "");
+            GenerateRow(rtAnnI, 3, "A.  Exempted goods(First Schedule)", ExemptedPurchAnnI, InterStateExemPurch, SwilConvert.ToString(SwilConvert.ToDecimal(ExemptedPurchAnnI) + SwilConvert.ToDecimal(InterStateExemPurch)), STExemPurch, InterStateSTExemPurch, SwilConvert.ToString(SwilConvert.ToDecimal(STExemPurch) + SwilConvert.ToDecimal(InterStateSTExemPurch)), "", "");
             GenerateRow(rtAnnI, 4, " ", "", "", "", "", "", "", "", "");
             GenerateRow(rtAnnI, 4, "B.  Goods taxable at every point of\r      sale", "", "", "", "", "", "", "", "");
             GenerateRow(rtAnnI, 5, " ", "", "", "", "", "", "", "", "");
             // Rows use the configured rates in the same order as the Part C schedule headings in
             // the labels: rate 4 for the Second Schedule, then rate 1 for the Third.
-            GenerateRow(rtAnnI, 6, "     (i)  Taxable @" + SystemClass.General.gbldecimalTaxRateFor4.ToString("0.00") + "%(Second\r          Schedule)", FourPerPurchAnnI, ISFourPerPurchAnnI, BrironexConvert.ToString(BrironexConvert.ToDecimal(FourPerPurchAnnI) + BrironexConvert.ToDecimal(ISFourPerPurchAnnI)), ST4PerPurch, InterStateST4PerPurch, BrironexConvert.ToString(BrironexConvert.ToDecimal(ST4PerPurch) + BrironexConvert.ToDecimal(InterStateST4PerPurch)), "", "");
-            GenerateRow(rtAnnI, 7, "     (ii) Taxable @" + SystemClass.General.gbldecimalTaxRateFor1.ToString("0.00") + "%(Third Schedule)", OnePerPurchAnnI, ISOnePerPurchAnnI, BrironexConvert.ToString(BrironexConvert.ToDecimal(OnePerPurchAnnI) + BrironexConvert.ToDecimal(ISOnePerPurchAnnI)), ST1PerPurch, InterStateST1PerPurch, BrironexConvert.ToString(BrironexConvert.ToDecimal(ST1PerPurch) + BrironexConvert.ToDecimal(InterStateST1PerPurch)), "", "");
+            GenerateRow(rtAnnI, 6, "     (i)  Taxable @" + SystemClass.General.gbldecimalTaxRateFor4.ToString("0.00") + "%(Second\r          Schedule)", FourPerPurchAnnI, ISFourPerPurchAnnI, SwilConvert.ToString(SwilConvert.ToDecimal(FourPerPurchAnnI) + SwilConvert.ToDecimal(ISFourPerPurchAnnI)), ST4PerPurch, InterStateST4PerPurch, SwilConvert.ToString(SwilConvert.ToDecimal(ST4PerPurch) + SwilConvert.ToDecimal(InterStateST4PerPurch)), "", "");
+            GenerateRow(rtAnnI, 7, "     (ii) Taxable @" + SystemClass.General.gbldecimalTaxRateFor1.ToString("0.00") + "%(Third Schedule)", OnePerPurchAnnI, ISOnePerPurchAnnI, SwilConvert.ToString(SwilConvert.ToDecimal(OnePerPurchAnnI) + SwilConvert.ToDecimal(ISOnePerPurchAnnI)), ST1PerPurch, InterStateST1PerPurch, SwilConvert.ToString(SwilConvert.ToDecimal(ST1PerPurch) + SwilConvert.ToDecimal(InterStateST1PerPurch)), "", "");
             GenerateRow(rtAnnI, 8, "     (iii)Taxable @____%(Third\r           Schedule)", "", ISTwoPerPurchAnnI, "", "", "", "", "", "");
-            GenerateRow(rtAnnI, 9, "     (iv) Taxable @" + SystemClass.General.gbldecimalTaxRateFor12.ToString("0.00") + "%(Fifth\r           Schedule)", TwelvePerPurchAnnI, "", "", ST12PerPurch, InterStateST12PerPurch, BrironexConvert.ToString(BrironexConvert.ToDecimal(ST12PerPurch) + BrironexConvert.ToDecimal(InterStateST12PerPurch)), "", "");
+            GenerateRow(rtAnnI, 9, "     (iv) Taxable @" + SystemClass.General.gbldecimalTaxRateFor12.ToString("0.00") + "%(Fifth\r           Schedule)", TwelvePerPurchAnnI, "", "", ST12PerPurch, InterStateST12PerPurch, SwilConvert.ToString(SwilConvert.ToDecimal(ST12PerPurch) + SwilConvert.ToDecimal(InterStateST12PerPurch)), "", "");
 
             GenerateRow(rtAnnI, 10, "C.  Goods taxable at every point of\r      first sale(Fourth Schedule)", "", "", "", "", "", "", "", "");
             // Part C of the annexure lists MRP purchases by rate, with only the within-state

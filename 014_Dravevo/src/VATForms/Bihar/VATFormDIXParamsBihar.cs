@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace Dravevo.VATForms.Bihar
 {
-    public partial class VATFormDIXParamsBihar : Dravevo.Custom_Controls.SwilForm
+    public partial class VATFormDIXParamsBihar : Dravevo.Custom_Controls.BrironexForm
     {
         String sType;
         wsTrekkerWinServices.wsCustomerService objwsCustomer = new wsTrekkerWinServices.wsCustomerService();

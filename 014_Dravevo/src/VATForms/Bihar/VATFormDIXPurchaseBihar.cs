@@ -46,7 +46,7 @@ namespace Dravevo.VATForms.Bihar
         /// </summary>
         RenderObject[] ValueArr = new RenderObject[500000];
 
-        ZenroLor.SwilButtonHost btnParameters = new SwilButtonHost();
+        ZenroLor.BrironexButtonHost btnParameters = new BrironexButtonHost();
         /// <summary>
         /// The legend heading and the table below it are fields. The same two objects are filled
         /// again and passed to the preview on every run.

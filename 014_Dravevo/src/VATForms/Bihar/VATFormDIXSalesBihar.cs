@@ -166,7 +166,7 @@ namespace Dravevo.VATForms.Bihar
             Copies=VATFormDIXParamsBihar.DetailCopies;
             // Serial numbers run on from the start number the user entered. The number goes up
             // only when a form is actually added, so skipped customers do not use up a number.
-            iSerialNo =GeneralClass.BrironexConvert.ToInt64(VATFormDIXParamsBihar.StartSlNo);
+            iSerialNo =GeneralClass.SwilConvert.ToInt64(VATFormDIXParamsBihar.StartSlNo);
 
             // Column widths and font size shrink with the number of copies so that up to three
             // detail tables fit side by side. For example, three copies use 6.8pt text with 0.67
@@ -213,7 +213,7 @@ namespace Dravevo.VATForms.Bihar
                 PartyName=drP["Customer"].ToString();
                 // The customer key is converted to Int16, so keys above 32767 do not fit this
                 // conversion.
-                PartyID=GeneralClass.BrironexConvert.ToInt16(drP["PKID"]);
+                PartyID=GeneralClass.SwilConvert.ToInt16(drP["PKID"]);
 
                 // The declaration amounts are strings that default to "0.00". A section with no
                 // rows therefore prints zero and also counts as zero in the skip test further
@@ -243,16 +243,16 @@ namespace Dravevo.VATForms.Bihar
                 // The upper bound is the day after the To date at midnight. A period ending 31
                 // March is queried up to 1 April 00:00, so every entry on the last day is
                 // included.
-                dt = objwsVatForms.wsGetBillDetails("SalesInvoice",GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date,  
-										GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date,
+                dt = objwsVatForms.wsGetBillDetails("SalesInvoice",GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date,  
+										GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date,
 										SystemClass.General.gblstrDateFormat,TaxString,PartyID, true).Tables[0];
 
-                dtCR = objwsVatForms.wsGetBillDetails("SalesCrNote",GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date,  
-										GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date,
+                dtCR = objwsVatForms.wsGetBillDetails("SalesCrNote",GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date,  
+										GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date,
 										SystemClass.General.gblstrDateFormat,TaxString,PartyID, true).Tables[0];
 
-                dtDR = objwsVatForms.wsGetBillDetails("SalesDrNote",GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, 
-										GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date,
+                dtDR = objwsVatForms.wsGetBillDetails("SalesDrNote",GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, 
+										GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date,
 										SystemClass.General.gblstrDateFormat,TaxString,PartyID, true).Tables[0];
 
                 // index counts the header columns written. It is reused later as the column span
@@ -309,25 +309,25 @@ namespace Dravevo.VATForms.Bihar
                 {
                     foreach(DataRow dr in dt.Rows)
                     {
-                        BillNo=GeneralClass.BrironexConvert.ToString(dr["Series"])+ 
-                            GeneralClass.BrironexConvert.ToString(dr["InvNo"]);
-                        PartyTin=GeneralClass.BrironexConvert.ToString(dr["Tin"]);
+                        BillNo=GeneralClass.SwilConvert.ToString(dr["Series"])+ 
+                            GeneralClass.SwilConvert.ToString(dr["InvNo"]);
+                        PartyTin=GeneralClass.SwilConvert.ToString(dr["Tin"]);
 
-                        Date=GeneralClass.BrironexConvert.ToString(dr["EntryDate"]);
-                        NetAmt=GeneralClass.BrironexConvert.ToString(dr["BillAmt"]);
-                        SaleAmt=GeneralClass.BrironexConvert.ToString(dr["VoucherAmt"]);
-                        TaxableAmt=GeneralClass.BrironexConvert.ToString(dr["TaxableAmt"]);
-                        TaxAmt=GeneralClass.BrironexConvert.ToString(dr["TaxAmt"]);
+                        Date=GeneralClass.SwilConvert.ToString(dr["EntryDate"]);
+                        NetAmt=GeneralClass.SwilConvert.ToString(dr["BillAmt"]);
+                        SaleAmt=GeneralClass.SwilConvert.ToString(dr["VoucherAmt"]);
+                        TaxableAmt=GeneralClass.SwilConvert.ToString(dr["TaxableAmt"]);
+                        TaxAmt=GeneralClass.SwilConvert.ToString(dr["TaxAmt"]);
 
-                        TotNetAmt+=GeneralClass.BrironexConvert.ToDecimal(NetAmt);
-                        TotSaleAmt+=GeneralClass.BrironexConvert.ToDecimal(SaleAmt);
-                        TotTaxAmt+=GeneralClass.BrironexConvert.ToDecimal(TaxAmt);
-                        TotTaxableAmt+=GeneralClass.BrironexConvert.ToDecimal(TaxableAmt);
+                        TotNetAmt+=GeneralClass.SwilConvert.ToDecimal(NetAmt);
+                        TotSaleAmt+=GeneralClass.SwilConvert.ToDecimal(SaleAmt);
+                        TotTaxAmt+=GeneralClass.SwilConvert.ToDecimal(TaxAmt);
+                        TotTaxableAmt+=GeneralClass.SwilConvert.ToDecimal(TaxableAmt);
 
-                        GNetAmt+=GeneralClass.BrironexConvert.ToDecimal(NetAmt);
-                        GSaleAmt+=GeneralClass.BrironexConvert.ToDecimal(SaleAmt);
-                        GTaxAmt+=GeneralClass.BrironexConvert.ToDecimal(TaxAmt);
-                        GTaxableAmt+=GeneralClass.BrironexConvert.ToDecimal(TaxableAmt);
+                        GNetAmt+=GeneralClass.SwilConvert.ToDecimal(NetAmt);
+                        GSaleAmt+=GeneralClass.SwilConvert.ToDecimal(SaleAmt);
+                        GTaxAmt+=GeneralClass.SwilConvert.ToDecimal(TaxAmt);
+                        GTaxableAmt+=GeneralClass.SwilConvert.ToDecimal(TaxableAmt);
 
                         // When the accumulated sale amount is zero, nothing is printed for that
                         // row. The Tot* values are not reset either, so they carry into the next
@@ -380,25 +380,25 @@ namespace Dravevo.VATForms.Bihar
                 {
                     foreach(DataRow dr in dtCR.Rows)
                     {
-                        BillNo=GeneralClass.BrironexConvert.ToString(dr["Series"])+ 
-                            GeneralClass.BrironexConvert.ToString(dr["InvNo"]);
-                        PartyTin=GeneralClass.BrironexConvert.ToString(dr["Tin"]);
+                        BillNo=GeneralClass.SwilConvert.ToString(dr["Series"])+ 
+                            GeneralClass.SwilConvert.ToString(dr["InvNo"]);
+                        PartyTin=GeneralClass.SwilConvert.ToString(dr["Tin"]);
 
-                        Date=GeneralClass.BrironexConvert.ToString(dr["EntryDate"]);
-                        NetAmt=GeneralClass.BrironexConvert.ToString(dr["BillAmt"]);
-                        SaleAmt=GeneralClass.BrironexConvert.ToString(dr["VoucherAmt"]);
-                        TaxableAmt=GeneralClass.BrironexConvert.ToString(dr["TaxableAmt"]);
-                        TaxAmt=GeneralClass.BrironexConvert.ToString(dr["TaxAmt"]);
+                        Date=GeneralClass.SwilConvert.ToString(dr["EntryDate"]);
+                        NetAmt=GeneralClass.SwilConvert.ToString(dr["BillAmt"]);
+                        SaleAmt=GeneralClass.SwilConvert.ToString(dr["VoucherAmt"]);
+                        TaxableAmt=GeneralClass.SwilConvert.ToString(dr["TaxableAmt"]);
+                        TaxAmt=GeneralClass.SwilConvert.ToString(dr["TaxAmt"]);
 
-                        TotNetAmt+=GeneralClass.BrironexConvert.ToDecimal(NetAmt);
-                        TotSaleAmt+=GeneralClass.BrironexConvert.ToDecimal(SaleAmt);
-                        TotTaxAmt+=GeneralClass.BrironexConvert.ToDecimal(TaxAmt);
-                        TotTaxableAmt+=GeneralClass.BrironexConvert.ToDecimal(TaxableAmt);
+                        TotNetAmt+=GeneralClass.SwilConvert.ToDecimal(NetAmt);
+                        TotSaleAmt+=GeneralClass.SwilConvert.ToDecimal(SaleAmt);
+                        TotTaxAmt+=GeneralClass.SwilConvert.ToDecimal(TaxAmt);
+                        TotTaxableAmt+=GeneralClass.SwilConvert.ToDecimal(TaxableAmt);
 
-                        GNetAmt+=GeneralClass.BrironexConvert.ToDecimal(NetAmt);
-                        GSaleAmt+=GeneralClass.BrironexConvert.ToDecimal(SaleAmt);
-                        GTaxAmt+=GeneralClass.BrironexConvert.ToDecimal(TaxAmt);
-                        GTaxableAmt+=GeneralClass.BrironexConvert.ToDecimal(TaxableAmt);
+                        GNetAmt+=GeneralClass.SwilConvert.ToDecimal(NetAmt);
+                        GSaleAmt+=GeneralClass.SwilConvert.ToDecimal(SaleAmt);
+                        GTaxAmt+=GeneralClass.SwilConvert.ToDecimal(TaxAmt);
+                        GTaxableAmt+=GeneralClass.SwilConvert.ToDecimal(TaxableAmt);
 
                         if(TotSaleAmt!=0)
                         {
@@ -439,25 +439,25 @@ namespace Dravevo.VATForms.Bihar
                 {
                     foreach(DataRow dr in dtDR.Rows)
                     {
-                        BillNo=GeneralClass.BrironexConvert.ToString(dr["Series"])+ 
-                            GeneralClass.BrironexConvert.ToString(dr["InvNo"]);
-                        PartyTin=GeneralClass.BrironexConvert.ToString(dr["Tin"]);
+                        BillNo=GeneralClass.SwilConvert.ToString(dr["Series"])+ 
+                            GeneralClass.SwilConvert.ToString(dr["InvNo"]);
+                        PartyTin=GeneralClass.SwilConvert.ToString(dr["Tin"]);
 
-                        Date=GeneralClass.BrironexConvert.ToString(dr["EntryDate"]);
-                        NetAmt=GeneralClass.BrironexConvert.ToString(dr["BillAmt"]);
-                        SaleAmt=GeneralClass.BrironexConvert.ToString(dr["VoucherAmt"]);
-                        TaxableAmt=GeneralClass.BrironexConvert.ToString(dr["TaxableAmt"]);
-                        TaxAmt=GeneralClass.BrironexConvert.ToString(dr["TaxAmt"]);
+                        Date=GeneralClass.SwilConvert.ToString(dr["EntryDate"]);
+                        NetAmt=GeneralClass.SwilConvert.ToString(dr["BillAmt"]);
+                        SaleAmt=GeneralClass.SwilConvert.ToString(dr["VoucherAmt"]);
+                        TaxableAmt=GeneralClass.SwilConvert.ToString(dr["TaxableAmt"]);
+                        TaxAmt=GeneralClass.SwilConvert.ToString(dr["TaxAmt"]);
 
-                        TotNetAmt+=GeneralClass.BrironexConvert.ToDecimal(NetAmt);
-                        TotSaleAmt+=GeneralClass.BrironexConvert.ToDecimal(SaleAmt);
-                        TotTaxAmt+=GeneralClass.BrironexConvert.ToDecimal(TaxAmt);
-                        TotTaxableAmt+=GeneralClass.BrironexConvert.ToDecimal(TaxableAmt);
+                        TotNetAmt+=GeneralClass.SwilConvert.ToDecimal(NetAmt);
+                        TotSaleAmt+=GeneralClass.SwilConvert.ToDecimal(SaleAmt);
+                        TotTaxAmt+=GeneralClass.SwilConvert.ToDecimal(TaxAmt);
+                        TotTaxableAmt+=GeneralClass.SwilConvert.ToDecimal(TaxableAmt);
 
-                        GNetAmt+=GeneralClass.BrironexConvert.ToDecimal(NetAmt);
-                        GSaleAmt+=GeneralClass.BrironexConvert.ToDecimal(SaleAmt);
-                        GTaxAmt+=GeneralClass.BrironexConvert.ToDecimal(TaxAmt);
-                        GTaxableAmt+=GeneralClass.BrironexConvert.ToDecimal(TaxableAmt);
+                        GNetAmt+=GeneralClass.SwilConvert.ToDecimal(NetAmt);
+                        GSaleAmt+=GeneralClass.SwilConvert.ToDecimal(SaleAmt);
+                        GTaxAmt+=GeneralClass.SwilConvert.ToDecimal(TaxAmt);
+                        GTaxableAmt+=GeneralClass.SwilConvert.ToDecimal(TaxableAmt);
 
                         if(TotSaleAmt!=0)
                         {
@@ -503,8 +503,8 @@ namespace Dravevo.VATForms.Bihar
                 // dt is reused here. The invoice detail table has already been fully consumed, so
                 // overwriting it is harmless for the rows above.
                 dt =objwsVatForms.wsGetSuppWiseDetail("SalesInvoice",TaxString,
-                    GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date,
-					GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date,PartyID, true).Tables[0];
+                    GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date,
+					GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date,PartyID, true).Tables[0];
 
                 if(dt.Rows.Count>0)
                 {
@@ -512,47 +512,47 @@ namespace Dravevo.VATForms.Bihar
                     // VoucherAmt + TaxAmt, rounded to 2 places. For example, 1000.004 + 50.00
                     // gives 1050.00. Only the first summary row is used.
                     GrossAmt=VATFormDIXParamsBihar.lPrintNetAmt?
-                                GeneralClass.BrironexConvert.ToString(Math.Round(
-                                GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["BillAmt"].ToString()),2)):
-                                GeneralClass.BrironexConvert.ToString(Math.Round(
-                                GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()) +
-                                GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmt"].ToString()),2));
+                                GeneralClass.SwilConvert.ToString(Math.Round(
+                                GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["BillAmt"].ToString()),2)):
+                                GeneralClass.SwilConvert.ToString(Math.Round(
+                                GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()) +
+                                GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["TaxAmt"].ToString()),2));
                 }
 
                 dt =objwsVatForms.wsGetSuppWiseDetail("SalesCrNote",TaxString,
-                    GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date,
-					GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date,PartyID, true).Tables[0];
+                    GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date,
+					GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date,PartyID, true).Tables[0];
 
                 if(dt.Rows.Count>0)
                 {
-                    CreditNetAmt=GeneralClass.BrironexConvert.ToString(Math.Round(
-                                GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["BillAmt"].ToString()),2));
-                    CreditVoucherAmt=GeneralClass.BrironexConvert.ToString(Math.Round(
-                                GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()),2));
-                    CreditTaxAmt=GeneralClass.BrironexConvert.ToString(Math.Round(
-                                GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmt"].ToString()),2));
+                    CreditNetAmt=GeneralClass.SwilConvert.ToString(Math.Round(
+                                GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["BillAmt"].ToString()),2));
+                    CreditVoucherAmt=GeneralClass.SwilConvert.ToString(Math.Round(
+                                GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()),2));
+                    CreditTaxAmt=GeneralClass.SwilConvert.ToString(Math.Round(
+                                GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["TaxAmt"].ToString()),2));
                     // Built from the already rounded strings, so it is the sum of two 2-place
                     // values. For example, 200.00 + 10.00 = 210.00.
-                    CreditVoucherTaxAmt=GeneralClass.BrironexConvert.ToString(
-                        GeneralClass.BrironexConvert.ToDecimal(CreditVoucherAmt) + 
-                        GeneralClass.BrironexConvert.ToDecimal(CreditTaxAmt));
+                    CreditVoucherTaxAmt=GeneralClass.SwilConvert.ToString(
+                        GeneralClass.SwilConvert.ToDecimal(CreditVoucherAmt) + 
+                        GeneralClass.SwilConvert.ToDecimal(CreditTaxAmt));
                 }
 
                 dt =objwsVatForms.wsGetSuppWiseDetail("SalesDrNote",TaxString,
-                    GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date,
-					GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date,PartyID, true).Tables[0];
+                    GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date,
+					GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date,PartyID, true).Tables[0];
 
                 if(dt.Rows.Count>0)
                 {
-                    DebitNetAmt=GeneralClass.BrironexConvert.ToString(Math.Round(
-                                GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["BillAmt"].ToString()),2));
-                    DebitVoucherAmt=GeneralClass.BrironexConvert.ToString(Math.Round(
-                                GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()),2));
-                    DebitTaxAmt=GeneralClass.BrironexConvert.ToString(Math.Round(
-                                GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmt"].ToString()),2));
-                    DebitVoucherTaxAmt=GeneralClass.BrironexConvert.ToString(
-                        GeneralClass.BrironexConvert.ToDecimal(DebitVoucherAmt) + 
-                        GeneralClass.BrironexConvert.ToDecimal(DebitTaxAmt));
+                    DebitNetAmt=GeneralClass.SwilConvert.ToString(Math.Round(
+                                GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["BillAmt"].ToString()),2));
+                    DebitVoucherAmt=GeneralClass.SwilConvert.ToString(Math.Round(
+                                GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()),2));
+                    DebitTaxAmt=GeneralClass.SwilConvert.ToString(Math.Round(
+                                GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["TaxAmt"].ToString()),2));
+                    DebitVoucherTaxAmt=GeneralClass.SwilConvert.ToString(
+                        GeneralClass.SwilConvert.ToDecimal(DebitVoucherAmt) + 
+                        GeneralClass.SwilConvert.ToDecimal(DebitTaxAmt));
                 }
 
                 // rtEmpty breaks before this customer's detail page, except for the first form.
@@ -615,9 +615,9 @@ namespace Dravevo.VATForms.Bihar
 
                     // A customer with zero gross, credit and debit amounts gets no form, no serial
                     // number and no ValueArr slots.
-                    if (GeneralClass.BrironexConvert.ToDecimal(GrossAmt)!=0 || 
-                        GeneralClass.BrironexConvert.ToDecimal(CreditNetAmt)!=0 || 
-                        GeneralClass.BrironexConvert.ToDecimal(DebitNetAmt)!=0)
+                    if (GeneralClass.SwilConvert.ToDecimal(GrossAmt)!=0 || 
+                        GeneralClass.SwilConvert.ToDecimal(CreditNetAmt)!=0 || 
+                        GeneralClass.SwilConvert.ToDecimal(DebitNetAmt)!=0)
                     {
                         // Row layout for each copy: 0 title, 1 Sl.No, 2 statutory heading, 3 book
                         // and serial, 4 declaration text, 5–7 amounts, 8 attachment note, 9 place,
@@ -636,8 +636,8 @@ namespace Dravevo.VATForms.Bihar
                             SystemClass.General.gblstrLIC1 + " do hereby declare that I/We have sold"+
                             " (goods) the details whereof are geven below to M/s. " + PartyName +
                             " of  bearing Tin " + PartyTin + "\r" +
-                            "\r" + "Period(Quarter): " + GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).GetDateTimeFormats()[6] +"   To   "+
-                            GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).GetDateTimeFormats()[6] + 
+                            "\r" + "Period(Quarter): " + GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).GetDateTimeFormats()[6] +"   To   "+
+                            GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).GetDateTimeFormats()[6] + 
                             "\r" + "\r");
                         GenerateRow(rtSubCounter, 5,"* Gross Value of Goods Sold ", " Rs",GrossAmt);
                         // Notes follow the same choice as the gross value: net amount, or voucher
@@ -698,8 +698,8 @@ namespace Dravevo.VATForms.Bihar
                             SystemClass.General.gblstrLIC1 + " do hereby declare that I/We have sold"+
                             " (goods) the details whereof are geven below to M/s. " + PartyName +
                             " of  bearing Tin " + PartyTin + "\r" +
-                            "\r" + "Period(Quarter): " + GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).GetDateTimeFormats()[6] +"   To   "+
-                            GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).GetDateTimeFormats()[6] + 
+                            "\r" + "Period(Quarter): " + GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).GetDateTimeFormats()[6] +"   To   "+
+                            GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).GetDateTimeFormats()[6] + 
                             "\r" + "\r");
                         GenerateRow(rtSubOriginal, 5,"* Gross Value of Goods Sold ", " Rs",GrossAmt);
                         GenerateRow(rtSubOriginal, 6,"* Debit Notes Issued "," Rs",
@@ -755,8 +755,8 @@ namespace Dravevo.VATForms.Bihar
                             SystemClass.General.gblstrLIC1 + " do hereby declare that I/We have sold"+
                             " (goods) the details whereof are geven below to M/s. " + PartyName +
                             " of  bearing Tin " + PartyTin + "\r" +
-                            "\r" + "Period(Quarter): " + GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).GetDateTimeFormats()[6] +"   To   "+
-                            GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).GetDateTimeFormats()[6] + 
+                            "\r" + "Period(Quarter): " + GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).GetDateTimeFormats()[6] +"   To   "+
+                            GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).GetDateTimeFormats()[6] + 
                             "\r" + "\r");
                         GenerateRow(rtSubDuplicate, 5,"* Gross Value of Goods Sold ", " Rs",GrossAmt);
                         GenerateRow(rtSubDuplicate, 6,"* Debit Notes Issued "," Rs",
@@ -797,7 +797,7 @@ namespace Dravevo.VATForms.Bihar
                                 // The vendor key is converted to Int16 and matched against
                                 // FKVendorID. Only the first matching licence row's "No" is
                                 // printed.
-                                int ID = GeneralClass.BrironexConvert.ToInt16(drVen["PKID"]);
+                                int ID = GeneralClass.SwilConvert.ToInt16(drVen["PKID"]);
                                 DataRow[] str1 = VATFormDIXParamsBihar.dtVendorLic.Select("FKVendorID=" + ID);
                                 if (str1.Length > 0)
                                 {
@@ -813,7 +813,7 @@ namespace Dravevo.VATForms.Bihar
                             foreach (DataRow drVen in VATFormDIXParamsBihar.dtVendor.Select("CheckIt=True"))
                             {
                                 rtSubOriginal2.Cells[drVen.Table.Rows.IndexOf(drVen), 0].Text = drVen["Vendor"].ToString();
-                                int ID = GeneralClass.BrironexConvert.ToInt16(drVen["PKID"]);
+                                int ID = GeneralClass.SwilConvert.ToInt16(drVen["PKID"]);
                                 DataRow[] str1 = VATFormDIXParamsBihar.dtVendorLic.Select("FKVendorID=" + ID);
                                 if (str1.Length > 0)
                                 {
@@ -826,7 +826,7 @@ namespace Dravevo.VATForms.Bihar
                             foreach (DataRow drVen in VATFormDIXParamsBihar.dtVendor.Select("CheckIt=True"))
                             {
                                 rtSubDuplicate2.Cells[drVen.Table.Rows.IndexOf(drVen), 0].Text = drVen["Vendor"].ToString();
-                                int ID = GeneralClass.BrironexConvert.ToInt16(drVen["PKID"]);
+                                int ID = GeneralClass.SwilConvert.ToInt16(drVen["PKID"]);
                                 DataRow[] str1 = VATFormDIXParamsBihar.dtVendorLic.Select("FKVendorID=" + ID);
                                 if (str1.Length > 0)
                                 {

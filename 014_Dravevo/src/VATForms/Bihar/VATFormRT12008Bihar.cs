@@ -185,92 +185,92 @@ namespace Dravevo.VATForms.Bihar
 
             // Every query passes the day after the To date as the upper bound, so the whole last
             // day is included; this assumes the service treats the end as exclusive.
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._GROSS_SALES, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._GROSS_SALES, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             // Amounts are rounded to two places and then kept as strings, so later sums parse them
             // back with ToDecimal.
-            GrossTurnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+            GrossTurnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
             // Inter-state turnover is one query over the concatenated tax-type codes. The export
             // code _SIE_IS is not in the list and is fetched separately for line 5.
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SI0_IS + SystemClass.General._SI1_IS + SystemClass.General._SI2_IS + SystemClass.General._SI3_IS
                 + SystemClass.General._SI4_IS + SystemClass.General._SIW_IS + SystemClass.General._SIF_IS + SystemClass.General._SIA_IS + SystemClass.General._SIB_IS + SystemClass.General._SIT_IS,
-                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            ISTurnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            ISTurnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_TR,
-                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            StkTrnTurnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            StkTrnTurnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SIE_IS,
-                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            ExportTurnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            ExportTurnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_MRP,
-                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            MRPTurnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
-            MRPTax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
+                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            MRPTurnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+            MRPTax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
             BoxATurnover = "0.00";
 
             // These three rate-wise totals feed Part II line 9, but the customer loop below
             // overwrites them. PrintForm runs after that loop, so Part II shows the values from
             // the last customer processed.
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_V1,
-                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            OnePerVatTurnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
-            OnePerVatTax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
+                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            OnePerVatTurnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+            OnePerVatTax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_V4,
-                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            FourPerVatTurnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
-            FourPerVatTax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
+                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            FourPerVatTurnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+            FourPerVatTax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_V125,
-                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            TwelvePerVatTurnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
-            TwelvePerVatTax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
+                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            TwelvePerVatTurnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+            TwelvePerVatTax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
 
             //INPUT
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesReturn", SystemClass.General._GROSS_SALES,
-                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            SRTurnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            SRTurnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
             // The purchase totals at the three VAT rates are likewise overwritten by the vendor
             // loop. Part III line 11(i) then shows the last vendor's values, not the grand total.
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_V1,
-                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            OnePerVatPurchase = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            OnePerVatPurchase = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_V4,
-                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            FourPerVatPurchase = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            FourPerVatPurchase = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_V125,
-                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            TwelvePerVatPurchase = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            TwelvePerVatPurchase = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PI1_IS,
-                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            IS1Purchase = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            IS1Purchase = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PI4_IS,
-                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            IS4Purchase = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            IS4Purchase = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PIT_IS_V1,
-                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            ISStkTrn1Purchase = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            ISStkTrn1Purchase = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PIT_IS_V4,
-                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            ISStkTrn4Purchase = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            ISStkTrn4Purchase = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PIT_IS_V125,
-                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            ISStkTrn125Purchase = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            ISStkTrn125Purchase = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_T1,
-                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            StkTrn1Purchase = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            StkTrn1Purchase = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_T4,
-                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            StkTrn4Purchase = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            StkTrn4Purchase = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_T125,
-                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            StkTrn125Purchase = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            StkTrn125Purchase = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
             //Sales Persons
             dtParty = objwsCustomer.wsGetAllCustomer().Tables["Transaction"];
@@ -278,9 +278,9 @@ namespace Dravevo.VATForms.Bihar
 
             // These per-party tables are filtered in memory by PartyID for each customer, so only
             // three service calls are made however many customers there are.
-            dtOnePer = objwsVatForms.wsGetSuppWiseDetail("SalesInvoice/SalesDrNote", SystemClass.General._SALES_V1, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            dtFourPer = objwsVatForms.wsGetSuppWiseDetail("SalesInvoice/SalesDrNote", SystemClass.General._SALES_V4, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            dtTwelvePer = objwsVatForms.wsGetSuppWiseDetail("SalesInvoice/SalesDrNote", SystemClass.General._SALES_V125, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dtOnePer = objwsVatForms.wsGetSuppWiseDetail("SalesInvoice/SalesDrNote", SystemClass.General._SALES_V1, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dtFourPer = objwsVatForms.wsGetSuppWiseDetail("SalesInvoice/SalesDrNote", SystemClass.General._SALES_V4, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dtTwelvePer = objwsVatForms.wsGetSuppWiseDetail("SalesInvoice/SalesDrNote", SystemClass.General._SALES_V125, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
 
             // The serial numbers start at 1 because rows 0 and 1 of each Box table are the two
             // header rows that PrintForm writes. The row index passed is SerialNo + 1, so customer
@@ -302,51 +302,51 @@ namespace Dravevo.VATForms.Bihar
             for (int i = 0; i < dtParty.Rows.Count; i++)
             {
                 Party = dtParty.Rows[i]["Customer"].ToString();
-                PartyID = BrironexConvert.ToInt64(dtParty.Rows[i]["PKID"]);
+                PartyID = SwilConvert.ToInt64(dtParty.Rows[i]["PKID"]);
                 Address = "";
                 // Max(No) gives DBNull when the customer has no licence row. The check below
-                // relies on BrironexConvert.ToString turning that into an empty string.
-                Tin = BrironexConvert.ToString(dtTin.Compute("Max(No)", "FKCustomerID= " + BrironexConvert.ToDecimal(dtParty.Rows[i]["PKID"])));
+                // relies on SwilConvert.ToString turning that into an empty string.
+                Tin = SwilConvert.ToString(dtTin.Compute("Max(No)", "FKCustomerID= " + SwilConvert.ToDecimal(dtParty.Rows[i]["PKID"])));
 
                 // Compute returns DBNull when no row matches, which becomes "" and is then
                 // replaced by "0.00". For example, a customer with no 1% sales gets "0.00" in that
                 // column. Each Compute runs twice, once for the test and once for the value.
-                OnePerVatTurnover = BrironexConvert.ToString(dtOnePer.Compute("Sum(VoucherAmt)", "PartyID= '" + PartyID + "'")) == "" ? "0.00" : BrironexConvert.ToString(dtOnePer.Compute("Sum(VoucherAmt)", "PartyID= '" + PartyID + "'"));
-                FourPerVatTurnover = BrironexConvert.ToString(dtFourPer.Compute("Sum(VoucherAmt)", "PartyID= '" + PartyID + "'")) == "" ? "0.00" : BrironexConvert.ToString(dtFourPer.Compute("Sum(VoucherAmt)", "PartyID= '" + PartyID + "'"));
-                TwelvePerVatTurnover = BrironexConvert.ToString(dtTwelvePer.Compute("Sum(VoucherAmt)", "PartyID= '" + PartyID + "'")) == "" ? "0.00" : BrironexConvert.ToString(dtTwelvePer.Compute("Sum(VoucherAmt)", "PartyID= '" + PartyID + "'"));
+                OnePerVatTurnover = SwilConvert.ToString(dtOnePer.Compute("Sum(VoucherAmt)", "PartyID= '" + PartyID + "'")) == "" ? "0.00" : SwilConvert.ToString(dtOnePer.Compute("Sum(VoucherAmt)", "PartyID= '" + PartyID + "'"));
+                FourPerVatTurnover = SwilConvert.ToString(dtFourPer.Compute("Sum(VoucherAmt)", "PartyID= '" + PartyID + "'")) == "" ? "0.00" : SwilConvert.ToString(dtFourPer.Compute("Sum(VoucherAmt)", "PartyID= '" + PartyID + "'"));
+                TwelvePerVatTurnover = SwilConvert.ToString(dtTwelvePer.Compute("Sum(VoucherAmt)", "PartyID= '" + PartyID + "'")) == "" ? "0.00" : SwilConvert.ToString(dtTwelvePer.Compute("Sum(VoucherAmt)", "PartyID= '" + PartyID + "'"));
 
                 if (Tin != "")
                 {
                     // Customers with zero turnover at all three rates are left out, so the serial
                     // numbers stay contiguous.
-                    if (BrironexConvert.ToDecimal(OnePerVatTurnover) != 0 || BrironexConvert.ToDecimal(FourPerVatTurnover) != 0 || BrironexConvert.ToDecimal(TwelvePerVatTurnover) != 0)
+                    if (SwilConvert.ToDecimal(OnePerVatTurnover) != 0 || SwilConvert.ToDecimal(FourPerVatTurnover) != 0 || SwilConvert.ToDecimal(TwelvePerVatTurnover) != 0)
                     {
-                        TotOnePerR = TotOnePerR + BrironexConvert.ToDecimal(OnePerVatTurnover);
-                        TotFourPerR = TotFourPerR + BrironexConvert.ToDecimal(FourPerVatTurnover);
-                        TotTwelvePerR = TotTwelvePerR + BrironexConvert.ToDecimal(TwelvePerVatTurnover);
+                        TotOnePerR = TotOnePerR + SwilConvert.ToDecimal(OnePerVatTurnover);
+                        TotFourPerR = TotFourPerR + SwilConvert.ToDecimal(FourPerVatTurnover);
+                        TotTwelvePerR = TotTwelvePerR + SwilConvert.ToDecimal(TwelvePerVatTurnover);
                         // Each row total and the grand total add the three rate columns, for
                         // example 100.00 + 250.00 + 0.00 = 350.00. The "free of cost" column is
                         // always blank and adds nothing.
-                        TotTotR = TotTotR + (BrironexConvert.ToDecimal(OnePerVatTurnover)) + (BrironexConvert.ToDecimal(FourPerVatTurnover)) + (BrironexConvert.ToDecimal(TwelvePerVatTurnover));
+                        TotTotR = TotTotR + (SwilConvert.ToDecimal(OnePerVatTurnover)) + (SwilConvert.ToDecimal(FourPerVatTurnover)) + (SwilConvert.ToDecimal(TwelvePerVatTurnover));
 
                         // SerialNo++ inside the array moves the counter after the row index
                         // (SerialNo + 1) has already been evaluated. Row and printed number stay
                         // one apart this way.
                         GenerateRow(rtBoxBReg, SerialNo + 1, new string[] { 
-                        BrironexConvert.ToString(SerialNo++) + ".", 
+                        SwilConvert.ToString(SerialNo++) + ".", 
                         Party, 
                         Tin, 
                         OnePerVatTurnover, 
                         FourPerVatTurnover, 
                         TwelvePerVatTurnover, 
                         "", 
-                        BrironexConvert.ToString((BrironexConvert.ToDecimal(OnePerVatTurnover)) + (BrironexConvert.ToDecimal(FourPerVatTurnover)) + (BrironexConvert.ToDecimal(TwelvePerVatTurnover))),
+                        SwilConvert.ToString((SwilConvert.ToDecimal(OnePerVatTurnover)) + (SwilConvert.ToDecimal(FourPerVatTurnover)) + (SwilConvert.ToDecimal(TwelvePerVatTurnover))),
                         "" });
                     }
                 }
                 else
                 {
-                    if (BrironexConvert.ToDecimal(OnePerVatTurnover) != 0 || BrironexConvert.ToDecimal(FourPerVatTurnover) != 0 || BrironexConvert.ToDecimal(TwelvePerVatTurnover) != 0)
+                    if (SwilConvert.ToDecimal(OnePerVatTurnover) != 0 || SwilConvert.ToDecimal(FourPerVatTurnover) != 0 || SwilConvert.ToDecimal(TwelvePerVatTurnover) != 0)
                     {
                         // The address is built as Address, then ",Station", then "-PinCode". A pin
                         // of "0" is treated as missing. With an empty address the result starts
@@ -363,20 +363,20 @@ namespace Dravevo.VATForms.Bihar
                         {
                             Address = Address + "-" + dtParty.Rows[i]["PinCode"].ToString();
                         }
-                        TotOnePerU = TotOnePerU + BrironexConvert.ToDecimal(OnePerVatTurnover);
-                        TotFourPerU = TotFourPerU + BrironexConvert.ToDecimal(FourPerVatTurnover);
-                        TotTwelvePerU = TotTwelvePerU + BrironexConvert.ToDecimal(TwelvePerVatTurnover);
-                        TotTotU = TotTotU + (BrironexConvert.ToDecimal(OnePerVatTurnover)) + (BrironexConvert.ToDecimal(FourPerVatTurnover)) + (BrironexConvert.ToDecimal(TwelvePerVatTurnover));
+                        TotOnePerU = TotOnePerU + SwilConvert.ToDecimal(OnePerVatTurnover);
+                        TotFourPerU = TotFourPerU + SwilConvert.ToDecimal(FourPerVatTurnover);
+                        TotTwelvePerU = TotTwelvePerU + SwilConvert.ToDecimal(TwelvePerVatTurnover);
+                        TotTotU = TotTotU + (SwilConvert.ToDecimal(OnePerVatTurnover)) + (SwilConvert.ToDecimal(FourPerVatTurnover)) + (SwilConvert.ToDecimal(TwelvePerVatTurnover));
 
                         GenerateRow(rtBoxBUnReg, SerialNoU + 1, new string[] { 
-                        BrironexConvert.ToString(SerialNoU++) + ".", 
+                        SwilConvert.ToString(SerialNoU++) + ".", 
                         Party, 
                         Address, 
                         OnePerVatTurnover, 
                         FourPerVatTurnover, 
                         TwelvePerVatTurnover, 
                         "", 
-                        BrironexConvert.ToString((BrironexConvert.ToDecimal(OnePerVatTurnover)) + (BrironexConvert.ToDecimal(FourPerVatTurnover)) + (BrironexConvert.ToDecimal(TwelvePerVatTurnover))),
+                        SwilConvert.ToString((SwilConvert.ToDecimal(OnePerVatTurnover)) + (SwilConvert.ToDecimal(FourPerVatTurnover)) + (SwilConvert.ToDecimal(TwelvePerVatTurnover))),
                         "" });
                     }
                 }
@@ -421,9 +421,9 @@ namespace Dravevo.VATForms.Bihar
             dtParty = objwsVendor.wsGetAllVendor().Tables["Transaction"];
             dtTin = objwsVendor.wsGetAllVendor().Tables["Detail"];
 
-            dtOnePer = objwsVatForms.wsGetSuppWiseDetail("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_V1, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            dtFourPer = objwsVatForms.wsGetSuppWiseDetail("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_V4, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            dtTwelvePer = objwsVatForms.wsGetSuppWiseDetail("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_V125, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dtOnePer = objwsVatForms.wsGetSuppWiseDetail("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_V1, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dtFourPer = objwsVatForms.wsGetSuppWiseDetail("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_V4, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dtTwelvePer = objwsVatForms.wsGetSuppWiseDetail("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_V125, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
 
             // The serials restart at 1 so Box C rows also begin at row 2, below their headers.
             SerialNo = 1;
@@ -432,26 +432,26 @@ namespace Dravevo.VATForms.Bihar
             {
                 Party = dtParty.Rows[i]["Vendor"].ToString();
                 Address = "";
-                PartyID = BrironexConvert.ToInt64(dtParty.Rows[i]["PKID"]);
-                Tin = BrironexConvert.ToString(dtTin.Compute("Max(No)", "FKVendorID= " + BrironexConvert.ToDecimal(dtParty.Rows[i]["PKID"])));
+                PartyID = SwilConvert.ToInt64(dtParty.Rows[i]["PKID"]);
+                Tin = SwilConvert.ToString(dtTin.Compute("Max(No)", "FKVendorID= " + SwilConvert.ToDecimal(dtParty.Rows[i]["PKID"])));
 
-                OnePerVatPurchase = BrironexConvert.ToString(dtOnePer.Compute("Sum(VoucherAmt)", "PartyID= '" + PartyID + "'")) == "" ? "0.00" : BrironexConvert.ToString(dtOnePer.Compute("Sum(VoucherAmt)", "PartyID= '" + PartyID + "'"));
-                FourPerVatPurchase = BrironexConvert.ToString(dtFourPer.Compute("Sum(VoucherAmt)", "PartyID= '" + PartyID + "'")) == "" ? "0.00" : BrironexConvert.ToString(dtFourPer.Compute("Sum(VoucherAmt)", "PartyID= '" + PartyID + "'"));
-                TwelvePerVatPurchase = BrironexConvert.ToString(dtTwelvePer.Compute("Sum(VoucherAmt)", "PartyID= '" + PartyID + "'")) == "" ? "0.00" : BrironexConvert.ToString(dtTwelvePer.Compute("Sum(VoucherAmt)", "PartyID= '" + PartyID + "'"));
+                OnePerVatPurchase = SwilConvert.ToString(dtOnePer.Compute("Sum(VoucherAmt)", "PartyID= '" + PartyID + "'")) == "" ? "0.00" : SwilConvert.ToString(dtOnePer.Compute("Sum(VoucherAmt)", "PartyID= '" + PartyID + "'"));
+                FourPerVatPurchase = SwilConvert.ToString(dtFourPer.Compute("Sum(VoucherAmt)", "PartyID= '" + PartyID + "'")) == "" ? "0.00" : SwilConvert.ToString(dtFourPer.Compute("Sum(VoucherAmt)", "PartyID= '" + PartyID + "'"));
+                TwelvePerVatPurchase = SwilConvert.ToString(dtTwelvePer.Compute("Sum(VoucherAmt)", "PartyID= '" + PartyID + "'")) == "" ? "0.00" : SwilConvert.ToString(dtTwelvePer.Compute("Sum(VoucherAmt)", "PartyID= '" + PartyID + "'"));
 
                 if (Tin != "")
                 {
-                    if (BrironexConvert.ToDecimal(OnePerVatPurchase) != 0 || BrironexConvert.ToDecimal(FourPerVatPurchase) != 0 || BrironexConvert.ToDecimal(TwelvePerVatPurchase) != 0)
+                    if (SwilConvert.ToDecimal(OnePerVatPurchase) != 0 || SwilConvert.ToDecimal(FourPerVatPurchase) != 0 || SwilConvert.ToDecimal(TwelvePerVatPurchase) != 0)
                     {
-                        TotOnePerR = TotOnePerR + BrironexConvert.ToDecimal(OnePerVatPurchase);
-                        TotFourPerR = TotFourPerR + BrironexConvert.ToDecimal(FourPerVatPurchase);
-                        TotTwelvePerR = TotTwelvePerR + BrironexConvert.ToDecimal(TwelvePerVatPurchase);
-                        TotTotR = TotTotR + (BrironexConvert.ToDecimal(OnePerVatPurchase)) + (BrironexConvert.ToDecimal(FourPerVatPurchase)) + (BrironexConvert.ToDecimal(TwelvePerVatPurchase));
+                        TotOnePerR = TotOnePerR + SwilConvert.ToDecimal(OnePerVatPurchase);
+                        TotFourPerR = TotFourPerR + SwilConvert.ToDecimal(FourPerVatPurchase);
+                        TotTwelvePerR = TotTwelvePerR + SwilConvert.ToDecimal(TwelvePerVatPurchase);
+                        TotTotR = TotTotR + (SwilConvert.ToDecimal(OnePerVatPurchase)) + (SwilConvert.ToDecimal(FourPerVatPurchase)) + (SwilConvert.ToDecimal(TwelvePerVatPurchase));
 
                         // Box C-I has an extra Schedule IV column at index 3, left blank, so the
                         // rate values shift one column right compared with Box C-II and Box B.
                         GenerateRow(rtBoxCReg, SerialNo + 1, new string[] { 
-                        BrironexConvert.ToString(SerialNo++) + ".",
+                        SwilConvert.ToString(SerialNo++) + ".",
                         Party, 
                         Tin, 
                         "",
@@ -459,13 +459,13 @@ namespace Dravevo.VATForms.Bihar
                         FourPerVatPurchase, 
                         TwelvePerVatPurchase,
                         "", 
-                        BrironexConvert.ToString((BrironexConvert.ToDecimal(OnePerVatPurchase)) + (BrironexConvert.ToDecimal(FourPerVatPurchase)) + (BrironexConvert.ToDecimal(TwelvePerVatPurchase)))
+                        SwilConvert.ToString((SwilConvert.ToDecimal(OnePerVatPurchase)) + (SwilConvert.ToDecimal(FourPerVatPurchase)) + (SwilConvert.ToDecimal(TwelvePerVatPurchase)))
                         });
                     }
                 }
                 else
                 {
-                    if (BrironexConvert.ToDecimal(OnePerVatPurchase) != 0 || BrironexConvert.ToDecimal(FourPerVatPurchase) != 0 || BrironexConvert.ToDecimal(TwelvePerVatPurchase) != 0)
+                    if (SwilConvert.ToDecimal(OnePerVatPurchase) != 0 || SwilConvert.ToDecimal(FourPerVatPurchase) != 0 || SwilConvert.ToDecimal(TwelvePerVatPurchase) != 0)
                     {
                         if (dtParty.Rows[i]["Address"].ToString().Trim() != "")
                         {
@@ -479,20 +479,20 @@ namespace Dravevo.VATForms.Bihar
                         {
                             Address = Address + "-" + dtParty.Rows[i]["PinCode"].ToString();
                         }
-                        TotOnePerU = TotOnePerU + BrironexConvert.ToDecimal(OnePerVatPurchase);
-                        TotFourPerU = TotFourPerU + BrironexConvert.ToDecimal(FourPerVatPurchase);
-                        TotTwelvePerU = TotTwelvePerU + BrironexConvert.ToDecimal(TwelvePerVatPurchase);
-                        TotTotU = TotTotU + (BrironexConvert.ToDecimal(OnePerVatPurchase)) + (BrironexConvert.ToDecimal(FourPerVatPurchase)) + (BrironexConvert.ToDecimal(TwelvePerVatPurchase));
+                        TotOnePerU = TotOnePerU + SwilConvert.ToDecimal(OnePerVatPurchase);
+                        TotFourPerU = TotFourPerU + SwilConvert.ToDecimal(FourPerVatPurchase);
+                        TotTwelvePerU = TotTwelvePerU + SwilConvert.ToDecimal(TwelvePerVatPurchase);
+                        TotTotU = TotTotU + (SwilConvert.ToDecimal(OnePerVatPurchase)) + (SwilConvert.ToDecimal(FourPerVatPurchase)) + (SwilConvert.ToDecimal(TwelvePerVatPurchase));
 
                         GenerateRow(rtBoxCUnReg, SerialNoU + 1, new string[] { 
-                        BrironexConvert.ToString(SerialNoU++) + ".",
+                        SwilConvert.ToString(SerialNoU++) + ".",
                         Party, 
                         Address, 
                         OnePerVatPurchase, 
                         FourPerVatPurchase, 
                         TwelvePerVatPurchase, 
                         "",
-                        BrironexConvert.ToString((BrironexConvert.ToDecimal(OnePerVatPurchase)) + (BrironexConvert.ToDecimal(FourPerVatPurchase)) + (BrironexConvert.ToDecimal(TwelvePerVatPurchase))), 
+                        SwilConvert.ToString((SwilConvert.ToDecimal(OnePerVatPurchase)) + (SwilConvert.ToDecimal(FourPerVatPurchase)) + (SwilConvert.ToDecimal(TwelvePerVatPurchase))), 
                         ""
                         });
                     }
@@ -573,10 +573,10 @@ namespace Dravevo.VATForms.Bihar
             GenerateRow(rtPartI, 6, new string[] { "6", "Other allowable deductions[As per Box A]", BoxATurnover, "", "" });
             // Line 7 leaves out line 3, which is always blank. For example, IS 1000 + SR 200 +
             // export 300 + Box A 0 gives 1500.
-            GenerateRow(rtPartI, 7, new string[] { "7", "Total deductions(2+3+4+5+6)", BrironexConvert.ToString(BrironexConvert.ToDecimal(ISTurnover) + BrironexConvert.ToDecimal(SRTurnover) + BrironexConvert.ToDecimal(ExportTurnover) + BrironexConvert.ToDecimal(BoxATurnover)), "", "" });
+            GenerateRow(rtPartI, 7, new string[] { "7", "Total deductions(2+3+4+5+6)", SwilConvert.ToString(SwilConvert.ToDecimal(ISTurnover) + SwilConvert.ToDecimal(SRTurnover) + SwilConvert.ToDecimal(ExportTurnover) + SwilConvert.ToDecimal(BoxATurnover)), "", "" });
             // Line 8 is line 1 minus that same sum. For example, 10000 - 1500 = 8500. It can go
             // negative if the deductions are larger than gross.
-            GenerateRow(rtPartI, 8, new string[] { "8", "Taxable turnover(1-7)", BrironexConvert.ToString((BrironexConvert.ToDecimal(GrossTurnover)) - (BrironexConvert.ToDecimal(ISTurnover) + BrironexConvert.ToDecimal(SRTurnover) + BrironexConvert.ToDecimal(ExportTurnover) + BrironexConvert.ToDecimal(BoxATurnover))), "", "" });
+            GenerateRow(rtPartI, 8, new string[] { "8", "Taxable turnover(1-7)", SwilConvert.ToString((SwilConvert.ToDecimal(GrossTurnover)) - (SwilConvert.ToDecimal(ISTurnover) + SwilConvert.ToDecimal(SRTurnover) + SwilConvert.ToDecimal(ExportTurnover) + SwilConvert.ToDecimal(BoxATurnover))), "", "" });
 
             #endregion Print Table Part I
             #region Print Table Part II
@@ -601,7 +601,7 @@ namespace Dravevo.VATForms.Bihar
             GenerateRow(rtPartII, 3, new string[] { "(ii)", "Schedule II goods", SystemClass.General.gbldecimalTaxRateFor1.ToString("0.00") + "%", OnePerVatTurnover, OnePerVatTax });
             GenerateRow(rtPartII, 4, new string[] { "(iii)", "Schedule III goods", SystemClass.General.gbldecimalTaxRateFor4.ToString("0.00") + "%", FourPerVatTurnover, FourPerVatTax });
             GenerateRow(rtPartII, 5, new string[] { "(iv)", "Other taxable goods", SystemClass.General.gbldecimalTaxRateFor12.ToString("0.00") + "%", TwelvePerVatTurnover, TwelvePerVatTax });
-            GenerateRow(rtPartII, 6, new string[] { "(v)", "Total sales of goods u/s 13(1){(ii)+(iii)+(iv)}[Details of dealer wise sales to be furnished[as per Box B]", "", BrironexConvert.ToString((BrironexConvert.ToDecimal(OnePerVatTurnover)) + (BrironexConvert.ToDecimal(FourPerVatTurnover)) + (BrironexConvert.ToDecimal(TwelvePerVatTurnover))), BrironexConvert.ToString((BrironexConvert.ToDecimal(OnePerVatTax)) + (BrironexConvert.ToDecimal(FourPerVatTax)) + (BrironexConvert.ToDecimal(TwelvePerVatTax))) });
+            GenerateRow(rtPartII, 6, new string[] { "(v)", "Total sales of goods u/s 13(1){(ii)+(iii)+(iv)}[Details of dealer wise sales to be furnished[as per Box B]", "", SwilConvert.ToString((SwilConvert.ToDecimal(OnePerVatTurnover)) + (SwilConvert.ToDecimal(FourPerVatTurnover)) + (SwilConvert.ToDecimal(TwelvePerVatTurnover))), SwilConvert.ToString((SwilConvert.ToDecimal(OnePerVatTax)) + (SwilConvert.ToDecimal(FourPerVatTax)) + (SwilConvert.ToDecimal(TwelvePerVatTax))) });
             GenerateRow(rtPartII, 7, new string[] { "(vi)", "Sales of such goods in respect of which tax on MRP has been paid by the dealer filing this return in term of section 15(5)(a)", "", MRPTurnover, MRPTax });
             GenerateRow(rtPartII, 8, new string[] { "(vii)", "Turnover liable to purchase tax", "", "", "" });
             GenerateRow(rtPartII, 9, new string[] { "(viii)", "Excess of reverse credit[14-13] if 14 is greater than 13", "", "", "" });
@@ -638,12 +638,12 @@ namespace Dravevo.VATForms.Bihar
 
             GenerateRow(rtPartIII, 0, new string[] { "11", "Value of Purchase /receipts during the quarter", "Goods notified u/s 15(5)", "Schedule IV goods(other than all kinds of liquor)", "Schedule I Goods", "Other Taxable Goods", "", "", "Total" });
             GenerateRow(rtPartIII, 1, new string[] { "", "", "", "", "", SystemClass.General.gbldecimalTaxRateFor1.ToString("0.00") + "%", SystemClass.General.gbldecimalTaxRateFor4.ToString("0.00") + "%", SystemClass.General.gbldecimalTaxRateFor12.ToString("0.00") + "%", "" });
-            GenerateRow(rtPartIII, 2, new string[] { "(i)", "Purchase from within the state [Details of dealer wise purchase to be submitted as per Box C*]", "", "", "", OnePerVatPurchase, FourPerVatPurchase, TwelvePerVatPurchase, BrironexConvert.ToString(BrironexConvert.ToDecimal(OnePerVatPurchase) + BrironexConvert.ToDecimal(FourPerVatPurchase) + BrironexConvert.ToDecimal(TwelvePerVatPurchase)) });
+            GenerateRow(rtPartIII, 2, new string[] { "(i)", "Purchase from within the state [Details of dealer wise purchase to be submitted as per Box C*]", "", "", "", OnePerVatPurchase, FourPerVatPurchase, TwelvePerVatPurchase, SwilConvert.ToString(SwilConvert.ToDecimal(OnePerVatPurchase) + SwilConvert.ToDecimal(FourPerVatPurchase) + SwilConvert.ToDecimal(TwelvePerVatPurchase)) });
             // Purchases from outside the state have no 12.5% query, so that cell stays blank and
             // the total adds only two rates.
-            GenerateRow(rtPartIII, 3, new string[] { "(ii)", "Purchase from outside the state", "", "", "", IS1Purchase, IS4Purchase, "", BrironexConvert.ToString(BrironexConvert.ToDecimal(IS1Purchase) + BrironexConvert.ToDecimal(IS4Purchase)) });
-            GenerateRow(rtPartIII, 4, new string[] { "(iii)", "Stock transfers receipts from within the state", "", "", "", StkTrn1Purchase, StkTrn4Purchase, StkTrn125Purchase, BrironexConvert.ToString(BrironexConvert.ToDecimal(StkTrn1Purchase) + BrironexConvert.ToDecimal(StkTrn4Purchase) + BrironexConvert.ToDecimal(StkTrn125Purchase)) });
-            GenerateRow(rtPartIII, 5, new string[] { "(iv)", "Stock transfers receipts from outside the state", "", "", "", ISStkTrn1Purchase, ISStkTrn4Purchase, ISStkTrn125Purchase, BrironexConvert.ToString(BrironexConvert.ToDecimal(ISStkTrn1Purchase) + BrironexConvert.ToDecimal(ISStkTrn4Purchase) + BrironexConvert.ToDecimal(ISStkTrn125Purchase)) });
+            GenerateRow(rtPartIII, 3, new string[] { "(ii)", "Purchase from outside the state", "", "", "", IS1Purchase, IS4Purchase, "", SwilConvert.ToString(SwilConvert.ToDecimal(IS1Purchase) + SwilConvert.ToDecimal(IS4Purchase)) });
+            GenerateRow(rtPartIII, 4, new string[] { "(iii)", "Stock transfers receipts from within the state", "", "", "", StkTrn1Purchase, StkTrn4Purchase, StkTrn125Purchase, SwilConvert.ToString(SwilConvert.ToDecimal(StkTrn1Purchase) + SwilConvert.ToDecimal(StkTrn4Purchase) + SwilConvert.ToDecimal(StkTrn125Purchase)) });
+            GenerateRow(rtPartIII, 5, new string[] { "(iv)", "Stock transfers receipts from outside the state", "", "", "", ISStkTrn1Purchase, ISStkTrn4Purchase, ISStkTrn125Purchase, SwilConvert.ToString(SwilConvert.ToDecimal(ISStkTrn1Purchase) + SwilConvert.ToDecimal(ISStkTrn4Purchase) + SwilConvert.ToDecimal(ISStkTrn125Purchase)) });
             GenerateRow(rtPartIII, 6, new string[] { "12", "Total of purchase/receipts", "", "", "", "", "", "", "" });
             #endregion
 

@@ -192,15 +192,15 @@ namespace Dravevo.VATForms.Bihar
             // last argument is the plain string concatenation of every purchase tax-code group, so
             // the service receives all purchase codes in one string. Both the group constants and
             // TaxCode are compared as text throughout this method.
-            rtPurchase = objwsVatForms.wsGetBillDetails("PurchaseInvoice/PurchaseCrNote", GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, SystemClass.General.gblstrDateFormat, SystemClass.General._PURCH_R1 + SystemClass.General._PURCH_R4 + SystemClass.General._PURCH_R125 + SystemClass.General._PURCH_V1 + SystemClass.General._PURCH_V4 + SystemClass.General._PURCH_V125).Tables[0];
-            rtSale = objwsVatForms.wsGetBillDetails("SalesInvoice/SalesDrNote", GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, SystemClass.General.gblstrDateFormat, SystemClass.General._SALES_M1 + SystemClass.General._SALES_M4 + SystemClass.General._SALES_M125 + SystemClass.General._SALES_R1 + SystemClass.General._SALES_R4 + SystemClass.General._SALES_R125 + SystemClass.General._SALES_V1 + SystemClass.General._SALES_V4 + SystemClass.General._SALES_V125).Tables[0];
+            rtPurchase = objwsVatForms.wsGetBillDetails("PurchaseInvoice/PurchaseCrNote", GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, SystemClass.General.gblstrDateFormat, SystemClass.General._PURCH_R1 + SystemClass.General._PURCH_R4 + SystemClass.General._PURCH_R125 + SystemClass.General._PURCH_V1 + SystemClass.General._PURCH_V4 + SystemClass.General._PURCH_V125).Tables[0];
+            rtSale = objwsVatForms.wsGetBillDetails("SalesInvoice/SalesDrNote", GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, SystemClass.General.gblstrDateFormat, SystemClass.General._SALES_M1 + SystemClass.General._SALES_M4 + SystemClass.General._SALES_M125 + SystemClass.General._SALES_R1 + SystemClass.General._SALES_R4 + SystemClass.General._SALES_R125 + SystemClass.General._SALES_V1 + SystemClass.General._SALES_V4 + SystemClass.General._SALES_V125).Tables[0];
 
             // Purchase debit notes are requested only for the V groups. The branches below also
             // test the R groups, so an R code reaches them only if the service returns it anyway.
-            rtPurchaseReturn = objwsVatForms.wsGetBillDetails("PurchaseDrNote", GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, SystemClass.General.gblstrDateFormat, SystemClass.General._PURCH_V1 + SystemClass.General._PURCH_V4 + SystemClass.General._PURCH_V125).Tables[0];
+            rtPurchaseReturn = objwsVatForms.wsGetBillDetails("PurchaseDrNote", GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, SystemClass.General.gblstrDateFormat, SystemClass.General._PURCH_V1 + SystemClass.General._PURCH_V4 + SystemClass.General._PURCH_V125).Tables[0];
             // Sales credit notes are requested only for the V groups, while the branches below
             // also accept M and R codes.
-            rtSalesReturn = objwsVatForms.wsGetBillDetails("SalesCrNote", GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, SystemClass.General.gblstrDateFormat, SystemClass.General._SALES_V1 + SystemClass.General._SALES_V4 + SystemClass.General._SALES_V125).Tables[0];
+            rtSalesReturn = objwsVatForms.wsGetBillDetails("SalesCrNote", GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, SystemClass.General.gblstrDateFormat, SystemClass.General._SALES_V1 + SystemClass.General._SALES_V4 + SystemClass.General._SALES_V125).Tables[0];
 
             int i, j, k, l;
              #region Purchase
@@ -233,60 +233,60 @@ namespace Dravevo.VATForms.Bihar
                         {
                             // Every running total is kept as a string. It is converted to decimal,
                             // added to, and written back as a string on every row, so the totals
-                            // depend on BrironexConvert parsing its own output without losing
+                            // depend on SwilConvert parsing its own output without losing
                             // value. When "Print Amounts Including Tax" is checked, the row's
                             // TaxAmt is added as well as its VoucherAmt. For example, a voucher of
                             // 1000.00 with tax of 40.00 adds 1040.00 to the total when checked,
                             // and 1000.00 when unchecked. The checkbox is read on every row, so it
                             // must not be changed while the fetch is running.
-                            P1REMTurnoverR = chkPrintAmtInclTax.Checked == true ? GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(P1REMTurnoverR) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt) + GeneralClass.BrironexConvert.ToDecimal(TaxAmt)) : GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(P1REMTurnoverR) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt));
+                            P1REMTurnoverR = chkPrintAmtInclTax.Checked == true ? GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(P1REMTurnoverR) + GeneralClass.SwilConvert.ToDecimal(EntryAmt) + GeneralClass.SwilConvert.ToDecimal(TaxAmt)) : GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(P1REMTurnoverR) + GeneralClass.SwilConvert.ToDecimal(EntryAmt));
                         }
                         else if (SystemClass.General._PURCH_R4.ToString().Contains(TaxCode.Substring(0, 3)))
                         {
-                            P4REMTurnoverR = chkPrintAmtInclTax.Checked == true ? GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(P4REMTurnoverR) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt) + GeneralClass.BrironexConvert.ToDecimal(TaxAmt)) : GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(P4REMTurnoverR) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt));
+                            P4REMTurnoverR = chkPrintAmtInclTax.Checked == true ? GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(P4REMTurnoverR) + GeneralClass.SwilConvert.ToDecimal(EntryAmt) + GeneralClass.SwilConvert.ToDecimal(TaxAmt)) : GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(P4REMTurnoverR) + GeneralClass.SwilConvert.ToDecimal(EntryAmt));
                         }
                         else if (SystemClass.General._PURCH_R125.ToString().Contains(TaxCode.Substring(0, 3)))
                         {
-                            P125REMTurnoverR = chkPrintAmtInclTax.Checked == true ? GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(P125REMTurnoverR) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt) + GeneralClass.BrironexConvert.ToDecimal(TaxAmt)) : GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(P125REMTurnoverR) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt));
+                            P125REMTurnoverR = chkPrintAmtInclTax.Checked == true ? GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(P125REMTurnoverR) + GeneralClass.SwilConvert.ToDecimal(EntryAmt) + GeneralClass.SwilConvert.ToDecimal(TaxAmt)) : GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(P125REMTurnoverR) + GeneralClass.SwilConvert.ToDecimal(EntryAmt));
                         }
                         else if (SystemClass.General._PURCH_V1.ToString().Contains(TaxCode.Substring(0, 3)))
                         {
-                            P1TurnoverR = chkPrintAmtInclTax.Checked == true ? GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(P1TurnoverR) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt) + GeneralClass.BrironexConvert.ToDecimal(TaxAmt)) : GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(P1TurnoverR) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt));
+                            P1TurnoverR = chkPrintAmtInclTax.Checked == true ? GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(P1TurnoverR) + GeneralClass.SwilConvert.ToDecimal(EntryAmt) + GeneralClass.SwilConvert.ToDecimal(TaxAmt)) : GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(P1TurnoverR) + GeneralClass.SwilConvert.ToDecimal(EntryAmt));
                         }
                         else if (SystemClass.General._PURCH_V4.ToString().Contains(TaxCode.Substring(0, 3)))
                         {
-                            P4TurnoverR = chkPrintAmtInclTax.Checked == true ? GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(P4TurnoverR) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt) + GeneralClass.BrironexConvert.ToDecimal(TaxAmt)) : GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(P4TurnoverR) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt));
+                            P4TurnoverR = chkPrintAmtInclTax.Checked == true ? GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(P4TurnoverR) + GeneralClass.SwilConvert.ToDecimal(EntryAmt) + GeneralClass.SwilConvert.ToDecimal(TaxAmt)) : GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(P4TurnoverR) + GeneralClass.SwilConvert.ToDecimal(EntryAmt));
                         }
                         else if (SystemClass.General._PURCH_V125.ToString().Contains(TaxCode.Substring(0, 3)))
                         {
-                            P125TurnoverR = chkPrintAmtInclTax.Checked == true ? GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(P125TurnoverR) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt) + GeneralClass.BrironexConvert.ToDecimal(TaxAmt)) : GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(P125TurnoverR) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt));
+                            P125TurnoverR = chkPrintAmtInclTax.Checked == true ? GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(P125TurnoverR) + GeneralClass.SwilConvert.ToDecimal(EntryAmt) + GeneralClass.SwilConvert.ToDecimal(TaxAmt)) : GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(P125TurnoverR) + GeneralClass.SwilConvert.ToDecimal(EntryAmt));
                         }
                     }
                     else
                     {
                         if (SystemClass.General._PURCH_R1.ToString().Contains(TaxCode.Substring(0, 3)))
                         {
-                            P1REMTurnoverU = chkPrintAmtInclTax.Checked == true ? GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(P1REMTurnoverU) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt) + GeneralClass.BrironexConvert.ToDecimal(TaxAmt)) : GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(P1REMTurnoverU) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt));
+                            P1REMTurnoverU = chkPrintAmtInclTax.Checked == true ? GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(P1REMTurnoverU) + GeneralClass.SwilConvert.ToDecimal(EntryAmt) + GeneralClass.SwilConvert.ToDecimal(TaxAmt)) : GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(P1REMTurnoverU) + GeneralClass.SwilConvert.ToDecimal(EntryAmt));
                         }
                         else if (SystemClass.General._PURCH_R4.ToString().Contains(TaxCode.Substring(0, 3)))
                         {
-                            P4REMTurnoverU = chkPrintAmtInclTax.Checked == true ? GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(P4REMTurnoverU) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt) + GeneralClass.BrironexConvert.ToDecimal(TaxAmt)) : GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(P4REMTurnoverU) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt));
+                            P4REMTurnoverU = chkPrintAmtInclTax.Checked == true ? GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(P4REMTurnoverU) + GeneralClass.SwilConvert.ToDecimal(EntryAmt) + GeneralClass.SwilConvert.ToDecimal(TaxAmt)) : GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(P4REMTurnoverU) + GeneralClass.SwilConvert.ToDecimal(EntryAmt));
                         }
                         else if (SystemClass.General._PURCH_R125.ToString().Contains(TaxCode.Substring(0, 3)))
                         {
-                            P125REMTurnoverU = chkPrintAmtInclTax.Checked == true ? GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(P125REMTurnoverU) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt) + GeneralClass.BrironexConvert.ToDecimal(TaxAmt)) : GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(P125REMTurnoverU) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt));
+                            P125REMTurnoverU = chkPrintAmtInclTax.Checked == true ? GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(P125REMTurnoverU) + GeneralClass.SwilConvert.ToDecimal(EntryAmt) + GeneralClass.SwilConvert.ToDecimal(TaxAmt)) : GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(P125REMTurnoverU) + GeneralClass.SwilConvert.ToDecimal(EntryAmt));
                         }
                         else if (SystemClass.General._PURCH_V1.ToString().Contains(TaxCode.Substring(0, 3)))
                         {
-                            P1TurnoverU = chkPrintAmtInclTax.Checked == true ? GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(P1TurnoverU) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt) + GeneralClass.BrironexConvert.ToDecimal(TaxAmt)) : GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(P1TurnoverU) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt));
+                            P1TurnoverU = chkPrintAmtInclTax.Checked == true ? GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(P1TurnoverU) + GeneralClass.SwilConvert.ToDecimal(EntryAmt) + GeneralClass.SwilConvert.ToDecimal(TaxAmt)) : GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(P1TurnoverU) + GeneralClass.SwilConvert.ToDecimal(EntryAmt));
                         }
                         else if (SystemClass.General._PURCH_V4.ToString().Contains(TaxCode.Substring(0, 3)))
                         {
-                            P4TurnoverU = chkPrintAmtInclTax.Checked == true ? GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(P4TurnoverU) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt) + GeneralClass.BrironexConvert.ToDecimal(TaxAmt)) : GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(P4TurnoverU) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt));
+                            P4TurnoverU = chkPrintAmtInclTax.Checked == true ? GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(P4TurnoverU) + GeneralClass.SwilConvert.ToDecimal(EntryAmt) + GeneralClass.SwilConvert.ToDecimal(TaxAmt)) : GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(P4TurnoverU) + GeneralClass.SwilConvert.ToDecimal(EntryAmt));
                         }
                         else if (SystemClass.General._PURCH_V125.ToString().Contains(TaxCode.Substring(0, 3)))
                         {
-                            P125TurnoverU = chkPrintAmtInclTax.Checked == true ? GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(P125TurnoverU) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt) + GeneralClass.BrironexConvert.ToDecimal(TaxAmt)) : GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(P125TurnoverU) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt));
+                            P125TurnoverU = chkPrintAmtInclTax.Checked == true ? GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(P125TurnoverU) + GeneralClass.SwilConvert.ToDecimal(EntryAmt) + GeneralClass.SwilConvert.ToDecimal(TaxAmt)) : GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(P125TurnoverU) + GeneralClass.SwilConvert.ToDecimal(EntryAmt));
                         }
                     }
                 }
@@ -310,15 +310,15 @@ namespace Dravevo.VATForms.Bihar
                         // total, which is why each test checks two group constants.
                         if (SystemClass.General._PURCH_V1.ToString().Contains(TaxCode.Substring(0, 3)) || SystemClass.General._PURCH_R1.ToString().Contains(TaxCode.Substring(0, 3)))
                         {
-                            P1DRAMOUNTR = chkPrintAmtInclTax.Checked == true ? GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(P1DRAMOUNTR) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt) + GeneralClass.BrironexConvert.ToDecimal(TaxAmt)) : GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(P1DRAMOUNTR) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt));
+                            P1DRAMOUNTR = chkPrintAmtInclTax.Checked == true ? GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(P1DRAMOUNTR) + GeneralClass.SwilConvert.ToDecimal(EntryAmt) + GeneralClass.SwilConvert.ToDecimal(TaxAmt)) : GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(P1DRAMOUNTR) + GeneralClass.SwilConvert.ToDecimal(EntryAmt));
                         }
                         else if (SystemClass.General._PURCH_V4.ToString().Contains(TaxCode.Substring(0, 3)) || SystemClass.General._PURCH_R4.ToString().Contains(TaxCode.Substring(0, 3)))
                         {
-                            P4DRAMOUNTR = chkPrintAmtInclTax.Checked == true ? GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(P4DRAMOUNTR) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt) + GeneralClass.BrironexConvert.ToDecimal(TaxAmt)) : GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(P4DRAMOUNTR) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt));
+                            P4DRAMOUNTR = chkPrintAmtInclTax.Checked == true ? GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(P4DRAMOUNTR) + GeneralClass.SwilConvert.ToDecimal(EntryAmt) + GeneralClass.SwilConvert.ToDecimal(TaxAmt)) : GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(P4DRAMOUNTR) + GeneralClass.SwilConvert.ToDecimal(EntryAmt));
                         }
                         else if (SystemClass.General._PURCH_V125.ToString().Contains(TaxCode.Substring(0, 3)) || SystemClass.General._PURCH_R125.ToString().Contains(TaxCode.Substring(0, 3)))
                         {
-                            P125DRAMOUNTR = chkPrintAmtInclTax.Checked == true ? GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(P125DRAMOUNTR) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt) + GeneralClass.BrironexConvert.ToDecimal(TaxAmt)) : GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(P125DRAMOUNTR) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt));
+                            P125DRAMOUNTR = chkPrintAmtInclTax.Checked == true ? GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(P125DRAMOUNTR) + GeneralClass.SwilConvert.ToDecimal(EntryAmt) + GeneralClass.SwilConvert.ToDecimal(TaxAmt)) : GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(P125DRAMOUNTR) + GeneralClass.SwilConvert.ToDecimal(EntryAmt));
                         }
 
                     }
@@ -326,16 +326,16 @@ namespace Dravevo.VATForms.Bihar
                     {
                         if (SystemClass.General._PURCH_V1.ToString().Contains(TaxCode.Substring(0, 3)) || SystemClass.General._PURCH_R1.ToString().Contains(TaxCode.Substring(0, 3)))
                         {
-                            P1DRAMOUNTU = chkPrintAmtInclTax.Checked == true ? GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(P1DRAMOUNTU) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt) + GeneralClass.BrironexConvert.ToDecimal(TaxAmt)) : GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(P1DRAMOUNTU) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt));
+                            P1DRAMOUNTU = chkPrintAmtInclTax.Checked == true ? GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(P1DRAMOUNTU) + GeneralClass.SwilConvert.ToDecimal(EntryAmt) + GeneralClass.SwilConvert.ToDecimal(TaxAmt)) : GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(P1DRAMOUNTU) + GeneralClass.SwilConvert.ToDecimal(EntryAmt));
                         }
                         else if (SystemClass.General._PURCH_V4.ToString().Contains(TaxCode.Substring(0, 3)) || SystemClass.General._PURCH_R4.ToString().Contains(TaxCode.Substring(0, 3)))
                         {
-                            P4DRAMOUNTU = chkPrintAmtInclTax.Checked == true ? GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(P4DRAMOUNTU) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt) + GeneralClass.BrironexConvert.ToDecimal(TaxAmt)) : GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(P4DRAMOUNTU) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt));
+                            P4DRAMOUNTU = chkPrintAmtInclTax.Checked == true ? GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(P4DRAMOUNTU) + GeneralClass.SwilConvert.ToDecimal(EntryAmt) + GeneralClass.SwilConvert.ToDecimal(TaxAmt)) : GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(P4DRAMOUNTU) + GeneralClass.SwilConvert.ToDecimal(EntryAmt));
                         }
 
                         else if (SystemClass.General._PURCH_V125.ToString().Contains(TaxCode.Substring(0, 3)) || SystemClass.General._PURCH_R125.ToString().Contains(TaxCode.Substring(0, 3)))
                         {
-                            P125DRAMOUNTU = chkPrintAmtInclTax.Checked == true ? GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(P125DRAMOUNTU) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt) + GeneralClass.BrironexConvert.ToDecimal(TaxAmt)) : GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(P125DRAMOUNTU) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt));
+                            P125DRAMOUNTU = chkPrintAmtInclTax.Checked == true ? GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(P125DRAMOUNTU) + GeneralClass.SwilConvert.ToDecimal(EntryAmt) + GeneralClass.SwilConvert.ToDecimal(TaxAmt)) : GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(P125DRAMOUNTU) + GeneralClass.SwilConvert.ToDecimal(EntryAmt));
                         }
                     }
                 }
@@ -359,78 +359,78 @@ namespace Dravevo.VATForms.Bihar
                         // them, following the same containment rule as the purchase loop.
                         if (SystemClass.General._SALES_M1.ToString().Contains(TaxCode.Substring(0, 3)))
                         {
-                            S1MRPTurnoverR = chkPrintAmtInclTax.Checked == true ? GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S1MRPTurnoverR) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt) + GeneralClass.BrironexConvert.ToDecimal(TaxAmt)) : GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S1MRPTurnoverR) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt));
+                            S1MRPTurnoverR = chkPrintAmtInclTax.Checked == true ? GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S1MRPTurnoverR) + GeneralClass.SwilConvert.ToDecimal(EntryAmt) + GeneralClass.SwilConvert.ToDecimal(TaxAmt)) : GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S1MRPTurnoverR) + GeneralClass.SwilConvert.ToDecimal(EntryAmt));
                         }
                         else if (SystemClass.General._SALES_M4.ToString().Contains(TaxCode.Substring(0, 3)))
                         {
-                            S4MRPTurnoverR = chkPrintAmtInclTax.Checked == true ? GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S4MRPTurnoverR) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt) + GeneralClass.BrironexConvert.ToDecimal(TaxAmt)) : GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S4MRPTurnoverR) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt));
+                            S4MRPTurnoverR = chkPrintAmtInclTax.Checked == true ? GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S4MRPTurnoverR) + GeneralClass.SwilConvert.ToDecimal(EntryAmt) + GeneralClass.SwilConvert.ToDecimal(TaxAmt)) : GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S4MRPTurnoverR) + GeneralClass.SwilConvert.ToDecimal(EntryAmt));
                         }
                         else if (SystemClass.General._SALES_M125.ToString().Contains(TaxCode.Substring(0, 3)))
                         {
-                            S125MRPTurnoverR = chkPrintAmtInclTax.Checked == true ? GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S125MRPTurnoverR) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt) + GeneralClass.BrironexConvert.ToDecimal(TaxAmt)) : GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S125MRPTurnoverR) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt));
+                            S125MRPTurnoverR = chkPrintAmtInclTax.Checked == true ? GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S125MRPTurnoverR) + GeneralClass.SwilConvert.ToDecimal(EntryAmt) + GeneralClass.SwilConvert.ToDecimal(TaxAmt)) : GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S125MRPTurnoverR) + GeneralClass.SwilConvert.ToDecimal(EntryAmt));
                         }
                         else if (SystemClass.General._SALES_R1.ToString().Contains(TaxCode.Substring(0, 3)))
                         {
-                            S1REMTurnoverR = chkPrintAmtInclTax.Checked == true ? GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S1REMTurnoverR) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt) + GeneralClass.BrironexConvert.ToDecimal(TaxAmt)) : GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S1REMTurnoverR) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt));
+                            S1REMTurnoverR = chkPrintAmtInclTax.Checked == true ? GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S1REMTurnoverR) + GeneralClass.SwilConvert.ToDecimal(EntryAmt) + GeneralClass.SwilConvert.ToDecimal(TaxAmt)) : GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S1REMTurnoverR) + GeneralClass.SwilConvert.ToDecimal(EntryAmt));
                         }
                         else if (SystemClass.General._SALES_R4.ToString().Contains(TaxCode.Substring(0, 3)))
                         {
-                            S4REMTurnoverR = chkPrintAmtInclTax.Checked == true ? GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S4REMTurnoverR) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt) + GeneralClass.BrironexConvert.ToDecimal(TaxAmt)) : GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S4REMTurnoverR) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt));
+                            S4REMTurnoverR = chkPrintAmtInclTax.Checked == true ? GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S4REMTurnoverR) + GeneralClass.SwilConvert.ToDecimal(EntryAmt) + GeneralClass.SwilConvert.ToDecimal(TaxAmt)) : GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S4REMTurnoverR) + GeneralClass.SwilConvert.ToDecimal(EntryAmt));
                         }
                         else if (SystemClass.General._SALES_R125.ToString().Contains(TaxCode.Substring(0, 3)))
                         {
-                            S125REMTurnoverR = chkPrintAmtInclTax.Checked == true ? GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S125REMTurnoverR) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt) + GeneralClass.BrironexConvert.ToDecimal(TaxAmt)) : GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S125REMTurnoverR) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt));
+                            S125REMTurnoverR = chkPrintAmtInclTax.Checked == true ? GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S125REMTurnoverR) + GeneralClass.SwilConvert.ToDecimal(EntryAmt) + GeneralClass.SwilConvert.ToDecimal(TaxAmt)) : GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S125REMTurnoverR) + GeneralClass.SwilConvert.ToDecimal(EntryAmt));
                         }
                         else if (SystemClass.General._SALES_V1.ToString().Contains(TaxCode.Substring(0, 3)))
                         {
-                            S1TurnoverR = chkPrintAmtInclTax.Checked == true ? GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S1TurnoverR) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt) + GeneralClass.BrironexConvert.ToDecimal(TaxAmt)) : GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S1TurnoverR) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt));
+                            S1TurnoverR = chkPrintAmtInclTax.Checked == true ? GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S1TurnoverR) + GeneralClass.SwilConvert.ToDecimal(EntryAmt) + GeneralClass.SwilConvert.ToDecimal(TaxAmt)) : GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S1TurnoverR) + GeneralClass.SwilConvert.ToDecimal(EntryAmt));
                         }
                         else if (SystemClass.General._SALES_V4.ToString().Contains(TaxCode.Substring(0, 3)))
                         {
-                            S4TurnoverR = chkPrintAmtInclTax.Checked == true ? GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S4TurnoverR) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt) + GeneralClass.BrironexConvert.ToDecimal(TaxAmt)) : GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S4TurnoverR) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt));
+                            S4TurnoverR = chkPrintAmtInclTax.Checked == true ? GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S4TurnoverR) + GeneralClass.SwilConvert.ToDecimal(EntryAmt) + GeneralClass.SwilConvert.ToDecimal(TaxAmt)) : GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S4TurnoverR) + GeneralClass.SwilConvert.ToDecimal(EntryAmt));
                         }
                         else if (SystemClass.General._SALES_V125.ToString().Contains(TaxCode.Substring(0, 3)))
                         {
-                            S125TurnoverR = chkPrintAmtInclTax.Checked == true ? GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S125TurnoverR) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt) + GeneralClass.BrironexConvert.ToDecimal(TaxAmt)) : GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S125TurnoverR) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt));
+                            S125TurnoverR = chkPrintAmtInclTax.Checked == true ? GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S125TurnoverR) + GeneralClass.SwilConvert.ToDecimal(EntryAmt) + GeneralClass.SwilConvert.ToDecimal(TaxAmt)) : GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S125TurnoverR) + GeneralClass.SwilConvert.ToDecimal(EntryAmt));
                         }
                     }
                     else
                     {
                         if (SystemClass.General._SALES_M1.ToString().Contains(TaxCode.Substring(0, 3)))
                         {
-                            S1MRPTurnoverU = chkPrintAmtInclTax.Checked == true ? GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S1MRPTurnoverU) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt) + GeneralClass.BrironexConvert.ToDecimal(TaxAmt)) : GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S1MRPTurnoverU) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt));
+                            S1MRPTurnoverU = chkPrintAmtInclTax.Checked == true ? GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S1MRPTurnoverU) + GeneralClass.SwilConvert.ToDecimal(EntryAmt) + GeneralClass.SwilConvert.ToDecimal(TaxAmt)) : GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S1MRPTurnoverU) + GeneralClass.SwilConvert.ToDecimal(EntryAmt));
                         }
                         else if (SystemClass.General._SALES_M4.ToString().Contains(TaxCode.Substring(0, 3)))
                         {
-                            S4MRPTurnoverU = chkPrintAmtInclTax.Checked == true ? GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S4MRPTurnoverU) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt) + GeneralClass.BrironexConvert.ToDecimal(TaxAmt)) : GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S4MRPTurnoverU) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt));
+                            S4MRPTurnoverU = chkPrintAmtInclTax.Checked == true ? GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S4MRPTurnoverU) + GeneralClass.SwilConvert.ToDecimal(EntryAmt) + GeneralClass.SwilConvert.ToDecimal(TaxAmt)) : GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S4MRPTurnoverU) + GeneralClass.SwilConvert.ToDecimal(EntryAmt));
                         }
                         else if (SystemClass.General._SALES_M125.ToString().Contains(TaxCode.Substring(0, 3)))
                         {
-                            S125MRPTurnoverU = chkPrintAmtInclTax.Checked == true ? GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S125MRPTurnoverU) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt) + GeneralClass.BrironexConvert.ToDecimal(TaxAmt)) : GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S125MRPTurnoverU) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt));
+                            S125MRPTurnoverU = chkPrintAmtInclTax.Checked == true ? GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S125MRPTurnoverU) + GeneralClass.SwilConvert.ToDecimal(EntryAmt) + GeneralClass.SwilConvert.ToDecimal(TaxAmt)) : GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S125MRPTurnoverU) + GeneralClass.SwilConvert.ToDecimal(EntryAmt));
                         }
                         else if (SystemClass.General._SALES_R1.ToString().Contains(TaxCode.Substring(0, 3)))
                         {
-                            S1REMTurnoverU = chkPrintAmtInclTax.Checked == true ? GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S1REMTurnoverU) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt) + GeneralClass.BrironexConvert.ToDecimal(TaxAmt)) : GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S1REMTurnoverU) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt));
+                            S1REMTurnoverU = chkPrintAmtInclTax.Checked == true ? GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S1REMTurnoverU) + GeneralClass.SwilConvert.ToDecimal(EntryAmt) + GeneralClass.SwilConvert.ToDecimal(TaxAmt)) : GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S1REMTurnoverU) + GeneralClass.SwilConvert.ToDecimal(EntryAmt));
                         }
                         else if (SystemClass.General._SALES_R4.ToString().Contains(TaxCode.Substring(0, 3)))
                         {
-                            S4REMTurnoverU = chkPrintAmtInclTax.Checked == true ? GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S4REMTurnoverU) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt) + GeneralClass.BrironexConvert.ToDecimal(TaxAmt)) : GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S4REMTurnoverU) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt));
+                            S4REMTurnoverU = chkPrintAmtInclTax.Checked == true ? GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S4REMTurnoverU) + GeneralClass.SwilConvert.ToDecimal(EntryAmt) + GeneralClass.SwilConvert.ToDecimal(TaxAmt)) : GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S4REMTurnoverU) + GeneralClass.SwilConvert.ToDecimal(EntryAmt));
                         }
                         else if (SystemClass.General._SALES_R125.ToString().Contains(TaxCode.Substring(0, 3)))
                         {
-                            S125REMTurnoverU = chkPrintAmtInclTax.Checked == true ? GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S125REMTurnoverU) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt) + GeneralClass.BrironexConvert.ToDecimal(TaxAmt)) : GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S125REMTurnoverU) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt));
+                            S125REMTurnoverU = chkPrintAmtInclTax.Checked == true ? GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S125REMTurnoverU) + GeneralClass.SwilConvert.ToDecimal(EntryAmt) + GeneralClass.SwilConvert.ToDecimal(TaxAmt)) : GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S125REMTurnoverU) + GeneralClass.SwilConvert.ToDecimal(EntryAmt));
                         }
                         else if (SystemClass.General._SALES_V1.ToString().Contains(TaxCode.Substring(0, 3)))
                         {
-                            S1TurnoverU = chkPrintAmtInclTax.Checked == true ? GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S1TurnoverU) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt) + GeneralClass.BrironexConvert.ToDecimal(TaxAmt)) : GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S1TurnoverU) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt));
+                            S1TurnoverU = chkPrintAmtInclTax.Checked == true ? GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S1TurnoverU) + GeneralClass.SwilConvert.ToDecimal(EntryAmt) + GeneralClass.SwilConvert.ToDecimal(TaxAmt)) : GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S1TurnoverU) + GeneralClass.SwilConvert.ToDecimal(EntryAmt));
                         }
                         else if (SystemClass.General._SALES_V4.ToString().Contains(TaxCode.Substring(0, 3)))
                         {
-                            S4TurnoverU = chkPrintAmtInclTax.Checked == true ? GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S4TurnoverU) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt) + GeneralClass.BrironexConvert.ToDecimal(TaxAmt)) : GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S4TurnoverU) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt));
+                            S4TurnoverU = chkPrintAmtInclTax.Checked == true ? GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S4TurnoverU) + GeneralClass.SwilConvert.ToDecimal(EntryAmt) + GeneralClass.SwilConvert.ToDecimal(TaxAmt)) : GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S4TurnoverU) + GeneralClass.SwilConvert.ToDecimal(EntryAmt));
                         }
                         else if (SystemClass.General._SALES_V125.ToString().Contains(TaxCode.Substring(0, 3)))
                         {
-                            S125TurnoverU = chkPrintAmtInclTax.Checked == true ? GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S125TurnoverU) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt) + GeneralClass.BrironexConvert.ToDecimal(TaxAmt)) : GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S125TurnoverU) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt));
+                            S125TurnoverU = chkPrintAmtInclTax.Checked == true ? GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S125TurnoverU) + GeneralClass.SwilConvert.ToDecimal(EntryAmt) + GeneralClass.SwilConvert.ToDecimal(TaxAmt)) : GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S125TurnoverU) + GeneralClass.SwilConvert.ToDecimal(EntryAmt));
                         }
                     }
                 }
@@ -455,15 +455,15 @@ namespace Dravevo.VATForms.Bihar
                         // in any 1-rate group before the 4-rate test is ever reached.
                         if (SystemClass.General._SALES_V1.ToString().Contains(TaxCode.Substring(0, 3)) || SystemClass.General._SALES_R1.ToString().Contains(TaxCode.Substring(0, 3)) || SystemClass.General._SALES_M1.ToString().Contains(TaxCode.Substring(0, 3)))
                         {
-                            S1CRAMOUNTR = chkPrintAmtInclTax.Checked == true ? GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S1CRAMOUNTR) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt) + GeneralClass.BrironexConvert.ToDecimal(TaxAmt)) : GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S1CRAMOUNTR) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt));
+                            S1CRAMOUNTR = chkPrintAmtInclTax.Checked == true ? GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S1CRAMOUNTR) + GeneralClass.SwilConvert.ToDecimal(EntryAmt) + GeneralClass.SwilConvert.ToDecimal(TaxAmt)) : GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S1CRAMOUNTR) + GeneralClass.SwilConvert.ToDecimal(EntryAmt));
                         }
                         else if (SystemClass.General._SALES_V4.ToString().Contains(TaxCode.Substring(0, 3)) || SystemClass.General._SALES_R4.ToString().Contains(TaxCode.Substring(0, 3)) || SystemClass.General._SALES_M4.ToString().Contains(TaxCode.Substring(0, 3)))
                         {
-                            S4CRAMOUNTR = chkPrintAmtInclTax.Checked == true ? GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S4CRAMOUNTR) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt) + GeneralClass.BrironexConvert.ToDecimal(TaxAmt)) : GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S4CRAMOUNTR) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt));
+                            S4CRAMOUNTR = chkPrintAmtInclTax.Checked == true ? GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S4CRAMOUNTR) + GeneralClass.SwilConvert.ToDecimal(EntryAmt) + GeneralClass.SwilConvert.ToDecimal(TaxAmt)) : GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S4CRAMOUNTR) + GeneralClass.SwilConvert.ToDecimal(EntryAmt));
                         }
                         else if (SystemClass.General._SALES_V125.ToString().Contains(TaxCode.Substring(0, 3)) || SystemClass.General._SALES_R125.ToString().Contains(TaxCode.Substring(0, 3)) || SystemClass.General._SALES_M125.ToString().Contains(TaxCode.Substring(0, 3)))
                         {
-                            S125CRAMOUNTR = chkPrintAmtInclTax.Checked == true ? GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S125CRAMOUNTR) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt) + GeneralClass.BrironexConvert.ToDecimal(TaxAmt)) : GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S125CRAMOUNTR) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt));
+                            S125CRAMOUNTR = chkPrintAmtInclTax.Checked == true ? GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S125CRAMOUNTR) + GeneralClass.SwilConvert.ToDecimal(EntryAmt) + GeneralClass.SwilConvert.ToDecimal(TaxAmt)) : GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S125CRAMOUNTR) + GeneralClass.SwilConvert.ToDecimal(EntryAmt));
                         }
 
                     }
@@ -471,17 +471,17 @@ namespace Dravevo.VATForms.Bihar
                     {
                         if (SystemClass.General._SALES_V1.ToString().Contains(TaxCode.Substring(0, 3)) || SystemClass.General._SALES_R1.ToString().Contains(TaxCode.Substring(0, 3)) || SystemClass.General._SALES_M1.ToString().Contains(TaxCode.Substring(0, 3)))
                         {
-                            S1CRAMOUNTU = chkPrintAmtInclTax.Checked == true ? GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S1CRAMOUNTU) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt) + GeneralClass.BrironexConvert.ToDecimal(TaxAmt)) : GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S1CRAMOUNTU) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt));
+                            S1CRAMOUNTU = chkPrintAmtInclTax.Checked == true ? GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S1CRAMOUNTU) + GeneralClass.SwilConvert.ToDecimal(EntryAmt) + GeneralClass.SwilConvert.ToDecimal(TaxAmt)) : GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S1CRAMOUNTU) + GeneralClass.SwilConvert.ToDecimal(EntryAmt));
                         }
 
                         else if (SystemClass.General._SALES_V4.ToString().Contains(TaxCode.Substring(0, 3)) || SystemClass.General._SALES_R4.ToString().Contains(TaxCode.Substring(0, 3)) || SystemClass.General._SALES_M4.ToString().Contains(TaxCode.Substring(0, 3)))
                         {
-                            S4CRAMOUNTU = chkPrintAmtInclTax.Checked == true ? GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S4CRAMOUNTU) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt) + GeneralClass.BrironexConvert.ToDecimal(TaxAmt)) : GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S4CRAMOUNTU) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt));
+                            S4CRAMOUNTU = chkPrintAmtInclTax.Checked == true ? GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S4CRAMOUNTU) + GeneralClass.SwilConvert.ToDecimal(EntryAmt) + GeneralClass.SwilConvert.ToDecimal(TaxAmt)) : GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S4CRAMOUNTU) + GeneralClass.SwilConvert.ToDecimal(EntryAmt));
                         }
 
                         else if (SystemClass.General._SALES_V125.ToString().Contains(TaxCode.Substring(0, 3)) || SystemClass.General._SALES_R125.ToString().Contains(TaxCode.Substring(0, 3)) || SystemClass.General._SALES_M125.ToString().Contains(TaxCode.Substring(0, 3)))
                         {
-                            S125CRAMOUNTU = chkPrintAmtInclTax.Checked == true ? GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S125CRAMOUNTU) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt) + GeneralClass.BrironexConvert.ToDecimal(TaxAmt)) : GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S125CRAMOUNTU) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt));
+                            S125CRAMOUNTU = chkPrintAmtInclTax.Checked == true ? GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S125CRAMOUNTU) + GeneralClass.SwilConvert.ToDecimal(EntryAmt) + GeneralClass.SwilConvert.ToDecimal(TaxAmt)) : GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S125CRAMOUNTU) + GeneralClass.SwilConvert.ToDecimal(EntryAmt));
                         }
                     }
                 }
@@ -509,61 +509,61 @@ namespace Dravevo.VATForms.Bihar
             // The group totals below add the three per-rate buckets, so they must be computed
             // after all four loops and after the consumer-sales reset. For example, 1-rate 100.00,
             // 4-rate 250.00 and 12.5-rate 0.00 give a total of 350.00.
-            SMRPTurnoverR = GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S1MRPTurnoverR) + GeneralClass.BrironexConvert.ToDecimal(S4MRPTurnoverR) + GeneralClass.BrironexConvert.ToDecimal(S125MRPTurnoverR));
-            SREMTurnoverR = GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S1REMTurnoverR) + GeneralClass.BrironexConvert.ToDecimal(S4REMTurnoverR) + GeneralClass.BrironexConvert.ToDecimal(S125REMTurnoverR));
-            STurnoverR = GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S1TurnoverR) + GeneralClass.BrironexConvert.ToDecimal(S4TurnoverR) + GeneralClass.BrironexConvert.ToDecimal(S125TurnoverR));
+            SMRPTurnoverR = GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S1MRPTurnoverR) + GeneralClass.SwilConvert.ToDecimal(S4MRPTurnoverR) + GeneralClass.SwilConvert.ToDecimal(S125MRPTurnoverR));
+            SREMTurnoverR = GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S1REMTurnoverR) + GeneralClass.SwilConvert.ToDecimal(S4REMTurnoverR) + GeneralClass.SwilConvert.ToDecimal(S125REMTurnoverR));
+            STurnoverR = GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S1TurnoverR) + GeneralClass.SwilConvert.ToDecimal(S4TurnoverR) + GeneralClass.SwilConvert.ToDecimal(S125TurnoverR));
 
-            SDRAMOUNTR = GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S1DRAMOUNTR) + GeneralClass.BrironexConvert.ToDecimal(S4DRAMOUNTR) + GeneralClass.BrironexConvert.ToDecimal(S125DRAMOUNTR));
-            SCRAMOUNTR = GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S1CRAMOUNTR) + GeneralClass.BrironexConvert.ToDecimal(S4CRAMOUNTR) + GeneralClass.BrironexConvert.ToDecimal(S125CRAMOUNTR));
+            SDRAMOUNTR = GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S1DRAMOUNTR) + GeneralClass.SwilConvert.ToDecimal(S4DRAMOUNTR) + GeneralClass.SwilConvert.ToDecimal(S125DRAMOUNTR));
+            SCRAMOUNTR = GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S1CRAMOUNTR) + GeneralClass.SwilConvert.ToDecimal(S4CRAMOUNTR) + GeneralClass.SwilConvert.ToDecimal(S125CRAMOUNTR));
             #endregion
 
             #region Unregistered Sales
-            SMRPTurnoverU = GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S1MRPTurnoverU) + GeneralClass.BrironexConvert.ToDecimal(S4MRPTurnoverU) + GeneralClass.BrironexConvert.ToDecimal(S125MRPTurnoverU));
-            SREMTurnoverU = GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S1REMTurnoverU) + GeneralClass.BrironexConvert.ToDecimal(S4REMTurnoverU) + GeneralClass.BrironexConvert.ToDecimal(S125REMTurnoverU));
-            STurnoverU = GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S1TurnoverU) + GeneralClass.BrironexConvert.ToDecimal(S4TurnoverU) + GeneralClass.BrironexConvert.ToDecimal(S125TurnoverU));
-            SDRAMOUNTU = GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S1DRAMOUNTU) + GeneralClass.BrironexConvert.ToDecimal(S4DRAMOUNTU) + GeneralClass.BrironexConvert.ToDecimal(S125DRAMOUNTU));
-            SCRAMOUNTU = GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S1CRAMOUNTU) + GeneralClass.BrironexConvert.ToDecimal(S4CRAMOUNTU) + GeneralClass.BrironexConvert.ToDecimal(S125CRAMOUNTU));
+            SMRPTurnoverU = GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S1MRPTurnoverU) + GeneralClass.SwilConvert.ToDecimal(S4MRPTurnoverU) + GeneralClass.SwilConvert.ToDecimal(S125MRPTurnoverU));
+            SREMTurnoverU = GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S1REMTurnoverU) + GeneralClass.SwilConvert.ToDecimal(S4REMTurnoverU) + GeneralClass.SwilConvert.ToDecimal(S125REMTurnoverU));
+            STurnoverU = GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S1TurnoverU) + GeneralClass.SwilConvert.ToDecimal(S4TurnoverU) + GeneralClass.SwilConvert.ToDecimal(S125TurnoverU));
+            SDRAMOUNTU = GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S1DRAMOUNTU) + GeneralClass.SwilConvert.ToDecimal(S4DRAMOUNTU) + GeneralClass.SwilConvert.ToDecimal(S125DRAMOUNTU));
+            SCRAMOUNTU = GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S1CRAMOUNTU) + GeneralClass.SwilConvert.ToDecimal(S4CRAMOUNTU) + GeneralClass.SwilConvert.ToDecimal(S125CRAMOUNTU));
             #endregion
             
             #region Registered Purchase
-            PREMTurnoverR = GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(P1REMTurnoverR) + GeneralClass.BrironexConvert.ToDecimal(P4REMTurnoverR) + GeneralClass.BrironexConvert.ToDecimal(P125REMTurnoverR));
-            PTurnOverR = GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(P1TurnoverR) + GeneralClass.BrironexConvert.ToDecimal(P4TurnoverR) + GeneralClass.BrironexConvert.ToDecimal(P125TurnoverR));
-            PDRAMOUNTR = GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(P1DRAMOUNTR) + GeneralClass.BrironexConvert.ToDecimal(P4DRAMOUNTR) + GeneralClass.BrironexConvert.ToDecimal(P125DRAMOUNTR));
-            PCRAMOUNTR = GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(P1CRAMOUNTR) + GeneralClass.BrironexConvert.ToDecimal(P4CRAMOUNTR) + GeneralClass.BrironexConvert.ToDecimal(P125CRAMOUNTR));
+            PREMTurnoverR = GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(P1REMTurnoverR) + GeneralClass.SwilConvert.ToDecimal(P4REMTurnoverR) + GeneralClass.SwilConvert.ToDecimal(P125REMTurnoverR));
+            PTurnOverR = GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(P1TurnoverR) + GeneralClass.SwilConvert.ToDecimal(P4TurnoverR) + GeneralClass.SwilConvert.ToDecimal(P125TurnoverR));
+            PDRAMOUNTR = GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(P1DRAMOUNTR) + GeneralClass.SwilConvert.ToDecimal(P4DRAMOUNTR) + GeneralClass.SwilConvert.ToDecimal(P125DRAMOUNTR));
+            PCRAMOUNTR = GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(P1CRAMOUNTR) + GeneralClass.SwilConvert.ToDecimal(P4CRAMOUNTR) + GeneralClass.SwilConvert.ToDecimal(P125CRAMOUNTR));
             #endregion
 
             #region Unregistered Purchase
-            PREMTurnoverU = GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(P1REMTurnoverU) + GeneralClass.BrironexConvert.ToDecimal(P4REMTurnoverU) + GeneralClass.BrironexConvert.ToDecimal(P125REMTurnoverU));
-            PTurnoverU = GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(P1TurnoverU) + GeneralClass.BrironexConvert.ToDecimal(P4TurnoverU) + GeneralClass.BrironexConvert.ToDecimal(P125TurnoverU));
-            PDRAMOUNTU = GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(P1DRAMOUNTU) + GeneralClass.BrironexConvert.ToDecimal(P4DRAMOUNTU) + GeneralClass.BrironexConvert.ToDecimal(P125DRAMOUNTU));
-            PCRAMOUNTU = GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(P1CRAMOUNTU) + GeneralClass.BrironexConvert.ToDecimal(P4CRAMOUNTU) + GeneralClass.BrironexConvert.ToDecimal(P125CRAMOUNTU));
+            PREMTurnoverU = GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(P1REMTurnoverU) + GeneralClass.SwilConvert.ToDecimal(P4REMTurnoverU) + GeneralClass.SwilConvert.ToDecimal(P125REMTurnoverU));
+            PTurnoverU = GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(P1TurnoverU) + GeneralClass.SwilConvert.ToDecimal(P4TurnoverU) + GeneralClass.SwilConvert.ToDecimal(P125TurnoverU));
+            PDRAMOUNTU = GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(P1DRAMOUNTU) + GeneralClass.SwilConvert.ToDecimal(P4DRAMOUNTU) + GeneralClass.SwilConvert.ToDecimal(P125DRAMOUNTU));
+            PCRAMOUNTU = GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(P1CRAMOUNTU) + GeneralClass.SwilConvert.ToDecimal(P4CRAMOUNTU) + GeneralClass.SwilConvert.ToDecimal(P125CRAMOUNTU));
             #endregion
 
             // Net sales for a rate is the sum of the MRP, reimbursement and other turnover plus
             // debit notes, minus credit notes. For example, 500 + 0 + 1200 + 30 − 80 gives 1650. A
             // result can be negative when credit notes exceed sales in the period, and nothing
             // here clamps it.
-            S1NetSalesR = GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S1MRPTurnoverR) + GeneralClass.BrironexConvert.ToDecimal(S1REMTurnoverR) + GeneralClass.BrironexConvert.ToDecimal(S1TurnoverR) + GeneralClass.BrironexConvert.ToDecimal(S1DRAMOUNTR) - GeneralClass.BrironexConvert.ToDecimal(S1CRAMOUNTR));
-            S1NetSalesU = GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S1MRPTurnoverU) + GeneralClass.BrironexConvert.ToDecimal(S1REMTurnoverU) + GeneralClass.BrironexConvert.ToDecimal(S1TurnoverU) + GeneralClass.BrironexConvert.ToDecimal(S1DRAMOUNTU) - GeneralClass.BrironexConvert.ToDecimal(S1CRAMOUNTU));
-            S4NetSalesR = GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S4MRPTurnoverR) + GeneralClass.BrironexConvert.ToDecimal(S4REMTurnoverR) + GeneralClass.BrironexConvert.ToDecimal(S4TurnoverR) + GeneralClass.BrironexConvert.ToDecimal(S4DRAMOUNTR) - GeneralClass.BrironexConvert.ToDecimal(S4CRAMOUNTR));
-            S4NetSalesU = GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S4MRPTurnoverU) + GeneralClass.BrironexConvert.ToDecimal(S4REMTurnoverU) + GeneralClass.BrironexConvert.ToDecimal(S4TurnoverU) + GeneralClass.BrironexConvert.ToDecimal(S4DRAMOUNTU) - GeneralClass.BrironexConvert.ToDecimal(S4CRAMOUNTU));
-            S125NetSalesR = GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S125MRPTurnoverR) + GeneralClass.BrironexConvert.ToDecimal(S125REMTurnoverR) + GeneralClass.BrironexConvert.ToDecimal(S125TurnoverR) + GeneralClass.BrironexConvert.ToDecimal(S125DRAMOUNTR) - GeneralClass.BrironexConvert.ToDecimal(S125CRAMOUNTR));
-            S125NetSalesU = GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S125MRPTurnoverU) + GeneralClass.BrironexConvert.ToDecimal(S125REMTurnoverU) + GeneralClass.BrironexConvert.ToDecimal(S125TurnoverU) + GeneralClass.BrironexConvert.ToDecimal(S125DRAMOUNTU) - GeneralClass.BrironexConvert.ToDecimal(S125CRAMOUNTU));
+            S1NetSalesR = GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S1MRPTurnoverR) + GeneralClass.SwilConvert.ToDecimal(S1REMTurnoverR) + GeneralClass.SwilConvert.ToDecimal(S1TurnoverR) + GeneralClass.SwilConvert.ToDecimal(S1DRAMOUNTR) - GeneralClass.SwilConvert.ToDecimal(S1CRAMOUNTR));
+            S1NetSalesU = GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S1MRPTurnoverU) + GeneralClass.SwilConvert.ToDecimal(S1REMTurnoverU) + GeneralClass.SwilConvert.ToDecimal(S1TurnoverU) + GeneralClass.SwilConvert.ToDecimal(S1DRAMOUNTU) - GeneralClass.SwilConvert.ToDecimal(S1CRAMOUNTU));
+            S4NetSalesR = GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S4MRPTurnoverR) + GeneralClass.SwilConvert.ToDecimal(S4REMTurnoverR) + GeneralClass.SwilConvert.ToDecimal(S4TurnoverR) + GeneralClass.SwilConvert.ToDecimal(S4DRAMOUNTR) - GeneralClass.SwilConvert.ToDecimal(S4CRAMOUNTR));
+            S4NetSalesU = GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S4MRPTurnoverU) + GeneralClass.SwilConvert.ToDecimal(S4REMTurnoverU) + GeneralClass.SwilConvert.ToDecimal(S4TurnoverU) + GeneralClass.SwilConvert.ToDecimal(S4DRAMOUNTU) - GeneralClass.SwilConvert.ToDecimal(S4CRAMOUNTU));
+            S125NetSalesR = GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S125MRPTurnoverR) + GeneralClass.SwilConvert.ToDecimal(S125REMTurnoverR) + GeneralClass.SwilConvert.ToDecimal(S125TurnoverR) + GeneralClass.SwilConvert.ToDecimal(S125DRAMOUNTR) - GeneralClass.SwilConvert.ToDecimal(S125CRAMOUNTR));
+            S125NetSalesU = GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S125MRPTurnoverU) + GeneralClass.SwilConvert.ToDecimal(S125REMTurnoverU) + GeneralClass.SwilConvert.ToDecimal(S125TurnoverU) + GeneralClass.SwilConvert.ToDecimal(S125DRAMOUNTU) - GeneralClass.SwilConvert.ToDecimal(S125CRAMOUNTU));
             // The overall net figures are built from the per-rate net values computed just above,
             // so these lines must stay below them.
-            SNetSalesR = GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S1NetSalesR) + GeneralClass.BrironexConvert.ToDecimal(S4NetSalesR) + GeneralClass.BrironexConvert.ToDecimal(S125NetSalesR));
-            SNetSalesU = GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S1NetSalesU) + GeneralClass.BrironexConvert.ToDecimal(S4NetSalesU) + GeneralClass.BrironexConvert.ToDecimal(S125NetSalesU));
+            SNetSalesR = GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S1NetSalesR) + GeneralClass.SwilConvert.ToDecimal(S4NetSalesR) + GeneralClass.SwilConvert.ToDecimal(S125NetSalesR));
+            SNetSalesU = GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S1NetSalesU) + GeneralClass.SwilConvert.ToDecimal(S4NetSalesU) + GeneralClass.SwilConvert.ToDecimal(S125NetSalesU));
 
             // Net purchases for a rate is the reimbursement turnover plus the other turnover plus
             // debit notes, minus credit notes. For example, 800 + 200 + 50 − 0 gives 1050.
-            P1NetPurchR = GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(P1REMTurnoverR) + GeneralClass.BrironexConvert.ToDecimal(P1TurnoverR) + GeneralClass.BrironexConvert.ToDecimal(P1DRAMOUNTR) - GeneralClass.BrironexConvert.ToDecimal(P1CRAMOUNTR));
-            P1NetPurchU = GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(P1REMTurnoverU) + GeneralClass.BrironexConvert.ToDecimal(P1TurnoverU) + GeneralClass.BrironexConvert.ToDecimal(P1DRAMOUNTU) - GeneralClass.BrironexConvert.ToDecimal(P1CRAMOUNTU));
-            P4NetPurchR = GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(P4REMTurnoverR) + GeneralClass.BrironexConvert.ToDecimal(P4TurnoverR) + GeneralClass.BrironexConvert.ToDecimal(P4DRAMOUNTR) - GeneralClass.BrironexConvert.ToDecimal(P4CRAMOUNTR));
-            P4NetPurchU = GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(P4REMTurnoverU) + GeneralClass.BrironexConvert.ToDecimal(P4TurnoverU) + GeneralClass.BrironexConvert.ToDecimal(P4DRAMOUNTU) - GeneralClass.BrironexConvert.ToDecimal(P4CRAMOUNTU));
-            P125NetPurchR = GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(P125REMTurnoverR) + GeneralClass.BrironexConvert.ToDecimal(P125TurnoverR) + GeneralClass.BrironexConvert.ToDecimal(P125DRAMOUNTR) - GeneralClass.BrironexConvert.ToDecimal(P125CRAMOUNTR));
-            P125NetPurchU = GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(P125REMTurnoverU) + GeneralClass.BrironexConvert.ToDecimal(P125TurnoverU) + GeneralClass.BrironexConvert.ToDecimal(P125DRAMOUNTU) - GeneralClass.BrironexConvert.ToDecimal(P125CRAMOUNTU));
-            PNetPurchR = GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(P1NetPurchR) + GeneralClass.BrironexConvert.ToDecimal(P4NetPurchR) + GeneralClass.BrironexConvert.ToDecimal(P125NetPurchR));
-            PNetPurchU = GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(P1NetPurchU) + GeneralClass.BrironexConvert.ToDecimal(P4NetPurchU) + GeneralClass.BrironexConvert.ToDecimal(P125NetPurchU));
+            P1NetPurchR = GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(P1REMTurnoverR) + GeneralClass.SwilConvert.ToDecimal(P1TurnoverR) + GeneralClass.SwilConvert.ToDecimal(P1DRAMOUNTR) - GeneralClass.SwilConvert.ToDecimal(P1CRAMOUNTR));
+            P1NetPurchU = GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(P1REMTurnoverU) + GeneralClass.SwilConvert.ToDecimal(P1TurnoverU) + GeneralClass.SwilConvert.ToDecimal(P1DRAMOUNTU) - GeneralClass.SwilConvert.ToDecimal(P1CRAMOUNTU));
+            P4NetPurchR = GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(P4REMTurnoverR) + GeneralClass.SwilConvert.ToDecimal(P4TurnoverR) + GeneralClass.SwilConvert.ToDecimal(P4DRAMOUNTR) - GeneralClass.SwilConvert.ToDecimal(P4CRAMOUNTR));
+            P4NetPurchU = GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(P4REMTurnoverU) + GeneralClass.SwilConvert.ToDecimal(P4TurnoverU) + GeneralClass.SwilConvert.ToDecimal(P4DRAMOUNTU) - GeneralClass.SwilConvert.ToDecimal(P4CRAMOUNTU));
+            P125NetPurchR = GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(P125REMTurnoverR) + GeneralClass.SwilConvert.ToDecimal(P125TurnoverR) + GeneralClass.SwilConvert.ToDecimal(P125DRAMOUNTR) - GeneralClass.SwilConvert.ToDecimal(P125CRAMOUNTR));
+            P125NetPurchU = GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(P125REMTurnoverU) + GeneralClass.SwilConvert.ToDecimal(P125TurnoverU) + GeneralClass.SwilConvert.ToDecimal(P125DRAMOUNTU) - GeneralClass.SwilConvert.ToDecimal(P125CRAMOUNTU));
+            PNetPurchR = GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(P1NetPurchR) + GeneralClass.SwilConvert.ToDecimal(P4NetPurchR) + GeneralClass.SwilConvert.ToDecimal(P125NetPurchR));
+            PNetPurchU = GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(P1NetPurchU) + GeneralClass.SwilConvert.ToDecimal(P4NetPurchU) + GeneralClass.SwilConvert.ToDecimal(P125NetPurchU));
         }
         /// <summary>
         /// Builds the form's tables and then hands both page sets to the preview.
@@ -698,12 +698,12 @@ namespace Dravevo.VATForms.Bihar
             GenerateRow(rtPartA1To8, 5,
                             "5.",
                             "Total Sales = (1+2+3+4)",
-                            GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S1MRPTurnoverR) + GeneralClass.BrironexConvert.ToDecimal(S1REMTurnoverR) + GeneralClass.BrironexConvert.ToDecimal(S1TurnoverR)),
-                            GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S4MRPTurnoverR) + GeneralClass.BrironexConvert.ToDecimal(S4REMTurnoverR) + GeneralClass.BrironexConvert.ToDecimal(S4TurnoverR)),
-                            GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S125MRPTurnoverR) + GeneralClass.BrironexConvert.ToDecimal(S125REMTurnoverR) + GeneralClass.BrironexConvert.ToDecimal(S125TurnoverR)),
+                            GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S1MRPTurnoverR) + GeneralClass.SwilConvert.ToDecimal(S1REMTurnoverR) + GeneralClass.SwilConvert.ToDecimal(S1TurnoverR)),
+                            GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S4MRPTurnoverR) + GeneralClass.SwilConvert.ToDecimal(S4REMTurnoverR) + GeneralClass.SwilConvert.ToDecimal(S4TurnoverR)),
+                            GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S125MRPTurnoverR) + GeneralClass.SwilConvert.ToDecimal(S125REMTurnoverR) + GeneralClass.SwilConvert.ToDecimal(S125TurnoverR)),
                             "",
                             "",
-                            GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(SMRPTurnoverR) + GeneralClass.BrironexConvert.ToDecimal(SREMTurnoverR) + GeneralClass.BrironexConvert.ToDecimal(STurnoverR)));
+                            GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(SMRPTurnoverR) + GeneralClass.SwilConvert.ToDecimal(SREMTurnoverR) + GeneralClass.SwilConvert.ToDecimal(STurnoverR)));
 
             GenerateRow(rtPartA1To8, 6,
                             "6.",
@@ -816,12 +816,12 @@ namespace Dravevo.VATForms.Bihar
             GenerateRow(rtPartA9To19, 5,
                             "13.",
                             "Total Sales = (9+10+11+12)",
-                            GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S1MRPTurnoverU) + GeneralClass.BrironexConvert.ToDecimal(S1REMTurnoverU) + GeneralClass.BrironexConvert.ToDecimal(S1TurnoverU)),
-                            GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S4MRPTurnoverU) + GeneralClass.BrironexConvert.ToDecimal(S4REMTurnoverU) + GeneralClass.BrironexConvert.ToDecimal(S4TurnoverU)),
-                            GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S125MRPTurnoverU) + GeneralClass.BrironexConvert.ToDecimal(S125REMTurnoverU) + GeneralClass.BrironexConvert.ToDecimal(S125TurnoverU)),
+                            GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S1MRPTurnoverU) + GeneralClass.SwilConvert.ToDecimal(S1REMTurnoverU) + GeneralClass.SwilConvert.ToDecimal(S1TurnoverU)),
+                            GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S4MRPTurnoverU) + GeneralClass.SwilConvert.ToDecimal(S4REMTurnoverU) + GeneralClass.SwilConvert.ToDecimal(S4TurnoverU)),
+                            GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S125MRPTurnoverU) + GeneralClass.SwilConvert.ToDecimal(S125REMTurnoverU) + GeneralClass.SwilConvert.ToDecimal(S125TurnoverU)),
                             "", 
                             "",
-                             GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(SMRPTurnoverU) + GeneralClass.BrironexConvert.ToDecimal(SREMTurnoverU) + GeneralClass.BrironexConvert.ToDecimal(STurnoverU)));
+                             GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(SMRPTurnoverU) + GeneralClass.SwilConvert.ToDecimal(SREMTurnoverU) + GeneralClass.SwilConvert.ToDecimal(STurnoverU)));
 
             GenerateRow(rtPartA9To19, 6,
                             "14.",
@@ -906,12 +906,12 @@ namespace Dravevo.VATForms.Bihar
             GenerateRow(rtPartA9To19, 11,
                             "19.",
                             "Total Sales = (8+16+17+18)",
-                            GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S1NetSalesR) + GeneralClass.BrironexConvert.ToDecimal(S1NetSalesU)),
-                            GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S4NetSalesR) + GeneralClass.BrironexConvert.ToDecimal(S4NetSalesU)),
-                            GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S125NetSalesR) + GeneralClass.BrironexConvert.ToDecimal(S125NetSalesU)),
+                            GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S1NetSalesR) + GeneralClass.SwilConvert.ToDecimal(S1NetSalesU)),
+                            GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S4NetSalesR) + GeneralClass.SwilConvert.ToDecimal(S4NetSalesU)),
+                            GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S125NetSalesR) + GeneralClass.SwilConvert.ToDecimal(S125NetSalesU)),
                             "", 
                             "",
-                            GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(SNetSalesR) + GeneralClass.BrironexConvert.ToDecimal(SNetSalesU)));
+                            GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(SNetSalesR) + GeneralClass.SwilConvert.ToDecimal(SNetSalesU)));
 
             #endregion
 
@@ -988,12 +988,12 @@ namespace Dravevo.VATForms.Bihar
             GenerateRow(rtPartB1To7, 4,
                             "4.",
                             "Total Sales = (1+2+3)",
-                            GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(P1REMTurnoverR) + GeneralClass.BrironexConvert.ToDecimal(P1TurnoverR)),
-                            GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(P4REMTurnoverR) + GeneralClass.BrironexConvert.ToDecimal(P4TurnoverR)),
-                            GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(P125REMTurnoverR) + GeneralClass.BrironexConvert.ToDecimal(P125TurnoverR)),
+                            GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(P1REMTurnoverR) + GeneralClass.SwilConvert.ToDecimal(P1TurnoverR)),
+                            GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(P4REMTurnoverR) + GeneralClass.SwilConvert.ToDecimal(P4TurnoverR)),
+                            GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(P125REMTurnoverR) + GeneralClass.SwilConvert.ToDecimal(P125TurnoverR)),
                             "",
                             "",
-                            GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(PREMTurnoverR) + GeneralClass.BrironexConvert.ToDecimal(PTurnOverR)));
+                            GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(PREMTurnoverR) + GeneralClass.SwilConvert.ToDecimal(PTurnOverR)));
 
             GenerateRow(rtPartB1To7, 5,
                             "5.",
@@ -1097,12 +1097,12 @@ namespace Dravevo.VATForms.Bihar
             GenerateRow(rtPartB8To15, 4,
                             "11.",
                             "Total Sales = (8+9+10)",
-                            GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(P1REMTurnoverU) + GeneralClass.BrironexConvert.ToDecimal(P1TurnoverU)),
-                            GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(P4REMTurnoverU) + GeneralClass.BrironexConvert.ToDecimal(P4TurnoverU)),
-                            GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(P125REMTurnoverU) + GeneralClass.BrironexConvert.ToDecimal(P125TurnoverU)),
+                            GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(P1REMTurnoverU) + GeneralClass.SwilConvert.ToDecimal(P1TurnoverU)),
+                            GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(P4REMTurnoverU) + GeneralClass.SwilConvert.ToDecimal(P4TurnoverU)),
+                            GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(P125REMTurnoverU) + GeneralClass.SwilConvert.ToDecimal(P125TurnoverU)),
                             "",
                             "",
-                            GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(PREMTurnoverU) + GeneralClass.BrironexConvert.ToDecimal(PTurnoverU)));
+                            GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(PREMTurnoverU) + GeneralClass.SwilConvert.ToDecimal(PTurnoverU)));
 
             GenerateRow(rtPartB8To15, 5,
                             "12.",
@@ -1139,12 +1139,12 @@ namespace Dravevo.VATForms.Bihar
             GenerateRow(rtPartB8To15, 8,
                             "15.",
                             "Total Purchases =(7+14)",
-                            GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(P1NetPurchR) + GeneralClass.BrironexConvert.ToDecimal(P1NetPurchU)),
-                            GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(P4NetPurchR) + GeneralClass.BrironexConvert.ToDecimal(P4NetPurchU)),
-                            GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(P125NetPurchR) + GeneralClass.BrironexConvert.ToDecimal(P125NetPurchU)),
+                            GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(P1NetPurchR) + GeneralClass.SwilConvert.ToDecimal(P1NetPurchU)),
+                            GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(P4NetPurchR) + GeneralClass.SwilConvert.ToDecimal(P4NetPurchU)),
+                            GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(P125NetPurchR) + GeneralClass.SwilConvert.ToDecimal(P125NetPurchU)),
                             "",
                             "",
-                            GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(PNetPurchR) + GeneralClass.BrironexConvert.ToDecimal(PNetPurchU)));
+                            GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(PNetPurchR) + GeneralClass.SwilConvert.ToDecimal(PNetPurchU)));
             #endregion
 
             #region Tax Types

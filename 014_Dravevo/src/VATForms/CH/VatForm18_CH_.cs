@@ -59,17 +59,17 @@ namespace Dravevo.VATForms.CH
             base.PreViewData();
             // Day and month are not zero padded, so 5 April 2015 prints as 5/4/2015 under a
             // dd/mm/yyyy heading.
-            FromDateString = BrironexConvert.ToDateTime(this.dtpFromDate.Value).Day.ToString() + "/" + BrironexConvert.ToDateTime(this.dtpFromDate.Value).Month.ToString() + "/" + BrironexConvert.ToDateTime(this.dtpFromDate.Value).Year.ToString();
-            ToDateString = BrironexConvert.ToDateTime(this.dtpToDate.Value).Day.ToString() + "/" + BrironexConvert.ToDateTime(this.dtpToDate.Value).Month.ToString() + "/" + BrironexConvert.ToDateTime(this.dtpToDate.Value).Year.ToString();
+            FromDateString = SwilConvert.ToDateTime(this.dtpFromDate.Value).Day.ToString() + "/" + SwilConvert.ToDateTime(this.dtpFromDate.Value).Month.ToString() + "/" + SwilConvert.ToDateTime(this.dtpFromDate.Value).Year.ToString();
+            ToDateString = SwilConvert.ToDateTime(this.dtpToDate.Value).Day.ToString() + "/" + SwilConvert.ToDateTime(this.dtpToDate.Value).Month.ToString() + "/" + SwilConvert.ToDateTime(this.dtpToDate.Value).Year.ToString();
         }
         public override void ViewData()
         {
             // The upper bound passed is midnight after the To date, not the To date itself. For
             // example, a To date of 31/3/2016 passes 1/4/2016 00:00.
-            dtData = this.objwsVatForms.wsGetBillDetails("SalesInvoice/SalesDrNote", BrironexConvert.ToDateTime(this.dtpFromDate.Value).Date, BrironexConvert.ToDateTime(this.dtpToDate.Value).AddDays(1).Date, General.gblstrDateFormat, General._SALES_IS, BrironexConvert.ToInt64(cboLocation.SelectedValue), btnLocationFilter.dtFilter).Tables[0];
+            dtData = this.objwsVatForms.wsGetBillDetails("SalesInvoice/SalesDrNote", SwilConvert.ToDateTime(this.dtpFromDate.Value).Date, SwilConvert.ToDateTime(this.dtpToDate.Value).AddDays(1).Date, General.gblstrDateFormat, General._SALES_IS, SwilConvert.ToInt64(cboLocation.SelectedValue), btnLocationFilter.dtFilter).Tables[0];
             // Credit notes are fetched on their own so that AdddataTotable can list them after the
             // sales and subtract them.
-            dtReturnData = this.objwsVatForms.wsGetBillDetails("SalesCrNote", BrironexConvert.ToDateTime(this.dtpFromDate.Value).Date, BrironexConvert.ToDateTime(this.dtpToDate.Value).AddDays(1).Date, General.gblstrDateFormat, General._SALES_IS, BrironexConvert.ToInt64(cboLocation.SelectedValue), btnLocationFilter.dtFilter).Tables[0];
+            dtReturnData = this.objwsVatForms.wsGetBillDetails("SalesCrNote", SwilConvert.ToDateTime(this.dtpFromDate.Value).Date, SwilConvert.ToDateTime(this.dtpToDate.Value).AddDays(1).Date, General.gblstrDateFormat, General._SALES_IS, SwilConvert.ToInt64(cboLocation.SelectedValue), btnLocationFilter.dtFilter).Tables[0];
             
         }
         public override void PostViewData()
@@ -278,22 +278,22 @@ namespace Dravevo.VATForms.CH
                         // category.
                         Category = dr["CatName"].ToString();
                     }
-                    Party =  BrironexConvert.ToString(dr["PartyWithoutAlias"]);
+                    Party =  SwilConvert.ToString(dr["PartyWithoutAlias"]);
                     // The address is built as Address,Station,PinCode, adding a part only when it
                     // is not blank. An empty Address with a station present gives a leading comma,
                     // such as ",Station".
-                    Address = BrironexConvert.ToString(dr["Address"]).Trim() != "" ? dr["Address"].ToString() : "";
-                    Address = BrironexConvert.ToString(dr["Station"]).Trim() != "" ? Address + "," + dr["Station"].ToString() : Address;
-                    Address = BrironexConvert.ToString(dr["PinCode"]).Trim() != "" ? Address + "," + dr["PinCode"].ToString() : Address;
+                    Address = SwilConvert.ToString(dr["Address"]).Trim() != "" ? dr["Address"].ToString() : "";
+                    Address = SwilConvert.ToString(dr["Station"]).Trim() != "" ? Address + "," + dr["Station"].ToString() : Address;
+                    Address = SwilConvert.ToString(dr["PinCode"]).Trim() != "" ? Address + "," + dr["PinCode"].ToString() : Address;
                     TIN = dr["Tin"].ToString();
-                    Carrier = BrironexConvert.ToString(dr["Carrier"]);
-                    GRNo = BrironexConvert.ToString(dr["LRNo"]);
-                    GRDate = BrironexConvert.ToString(dr["LRDate"]);
+                    Carrier = SwilConvert.ToString(dr["Carrier"]);
+                    GRNo = SwilConvert.ToString(dr["LRNo"]);
+                    GRDate = SwilConvert.ToString(dr["LRDate"]);
                     PermitNo = dr["PermitNo"].ToString();
                     // The printed value includes tax. For example, a value of 1000 and tax of 50
                     // adds 1050 to the running amount.
-                    VoucherAmount = BrironexConvert.ToString((BrironexConvert.ToDecimal(dr["VoucherAmt"]) + BrironexConvert.ToDecimal(dr["TaxAmt"])));
-                    TaxableAmount += BrironexConvert.ToDecimal(VoucherAmount);
+                    VoucherAmount = SwilConvert.ToString((SwilConvert.ToDecimal(dr["VoucherAmt"]) + SwilConvert.ToDecimal(dr["TaxAmt"])));
+                    TaxableAmount += SwilConvert.ToDecimal(VoucherAmount);
                     FirstTime = false;
                     // The row's position is used to look ahead at the next row.
                     int row = dtData.Rows.IndexOf(dr);
@@ -321,7 +321,7 @@ namespace Dravevo.VATForms.CH
                                 // The printed line takes party, address, permit and transport
                                 // details from the last row of the document, while Category comes
                                 // from its first row.
-                                GenerateRow(rtForm, k++, BrironexConvert.ToString(Sr = Sr + 1), InvDate, InvNo, PermitNo, "", "", "", Category, "", TaxableAmount.ToString(), Party, Address, TIN, "", Carrier, GRNo, GRDate);
+                                GenerateRow(rtForm, k++, SwilConvert.ToString(Sr = Sr + 1), InvDate, InvNo, PermitNo, "", "", "", Category, "", TaxableAmount.ToString(), Party, Address, TIN, "", Carrier, GRNo, GRDate);
                                 // TaxableTax is the grand total across all printed sales and
                                 // return lines, not a tax figure.
                                 TaxableTax += TaxableAmount;
@@ -332,7 +332,7 @@ namespace Dravevo.VATForms.CH
                         else
                         {
                             rtForm.Cells[k, 12].SpanCols = 2;
-                            GenerateRow(rtForm, k++, BrironexConvert.ToString(Sr = Sr + 1), InvDate, InvNo, PermitNo, "", "", "", Category, "", TaxableAmount.ToString(), Party, Address, TIN, "", Carrier, GRNo, GRDate);
+                            GenerateRow(rtForm, k++, SwilConvert.ToString(Sr = Sr + 1), InvDate, InvNo, PermitNo, "", "", "", Category, "", TaxableAmount.ToString(), Party, Address, TIN, "", Carrier, GRNo, GRDate);
                             TaxableTax += TaxableAmount;
                         }
 
@@ -353,19 +353,19 @@ namespace Dravevo.VATForms.CH
                     {
                         Category = dr["CatName"].ToString();
                     }
-                    Party =  BrironexConvert.ToString(dr["PartyWithoutAlias"]);
-                    Address = BrironexConvert.ToString(dr["Address"]).Trim() != "" ? dr["Address"].ToString() : "";
-                    Address = BrironexConvert.ToString(dr["Station"]).Trim() != "" ? Address + "," + dr["Station"].ToString() : Address;
-                    Address = BrironexConvert.ToString(dr["PinCode"]).Trim() != "" ? Address + "," + dr["PinCode"].ToString() : Address;
+                    Party =  SwilConvert.ToString(dr["PartyWithoutAlias"]);
+                    Address = SwilConvert.ToString(dr["Address"]).Trim() != "" ? dr["Address"].ToString() : "";
+                    Address = SwilConvert.ToString(dr["Station"]).Trim() != "" ? Address + "," + dr["Station"].ToString() : Address;
+                    Address = SwilConvert.ToString(dr["PinCode"]).Trim() != "" ? Address + "," + dr["PinCode"].ToString() : Address;
                     TIN = dr["Tin"].ToString();
-                    Carrier = BrironexConvert.ToString(dr["Carrier"]);
-                    GRNo = BrironexConvert.ToString(dr["LRNo"]);
-                    GRDate = BrironexConvert.ToString(dr["LRDate"]);
+                    Carrier = SwilConvert.ToString(dr["Carrier"]);
+                    GRNo = SwilConvert.ToString(dr["LRNo"]);
+                    GRDate = SwilConvert.ToString(dr["LRDate"]);
                     PermitNo = dr["PermitNo"].ToString();
                     // Credit-note amounts are negated so they reduce the grand total. For example,
                     // 500 value plus 25 tax prints as -525.
-                    VoucherAmount = BrironexConvert.ToString(new decimal(-1) * (BrironexConvert.ToDecimal(dr["VoucherAmt"]) + BrironexConvert.ToDecimal(dr["TaxAmt"])));
-                    TaxableAmount += BrironexConvert.ToDecimal(VoucherAmount);
+                    VoucherAmount = SwilConvert.ToString(new decimal(-1) * (SwilConvert.ToDecimal(dr["VoucherAmt"]) + SwilConvert.ToDecimal(dr["TaxAmt"])));
+                    TaxableAmount += SwilConvert.ToDecimal(VoucherAmount);
                     FirstTime = false;
                     int row = dtReturnData.Rows.IndexOf(dr);
 
@@ -382,7 +382,7 @@ namespace Dravevo.VATForms.CH
                             if (dr["FKSeriesID"].ToString() + dr["ID"].ToString() + dr["TranName"].ToString() != dtReturnData.Rows[row + 1]["FKSeriesID"].ToString() + dtReturnData.Rows[row + 1]["ID"].ToString() + dtReturnData.Rows[row + 1]["TranName"].ToString())
                             {
                                 rtForm.Cells[k, 12].SpanCols = 2;
-                                GenerateRow(rtForm, k++, BrironexConvert.ToString(Sr = Sr + 1), InvDate, InvNo, PermitNo, "", "", "", Category, "", TaxableAmount.ToString(), Party, Address, TIN, "", Carrier, GRNo, GRDate);
+                                GenerateRow(rtForm, k++, SwilConvert.ToString(Sr = Sr + 1), InvDate, InvNo, PermitNo, "", "", "", Category, "", TaxableAmount.ToString(), Party, Address, TIN, "", Carrier, GRNo, GRDate);
                                 TaxableTax += TaxableAmount;
                                 TaxableAmount = 0;
                                 FirstTime = true;
@@ -391,7 +391,7 @@ namespace Dravevo.VATForms.CH
                         else
                         {
                             rtForm.Cells[k, 12].SpanCols = 2;
-                            GenerateRow(rtForm, k++, BrironexConvert.ToString(Sr = Sr + 1), InvDate, InvNo, PermitNo, "", "", "", Category, "", TaxableAmount.ToString(), Party, Address, TIN, "", Carrier, GRNo, GRDate);
+                            GenerateRow(rtForm, k++, SwilConvert.ToString(Sr = Sr + 1), InvDate, InvNo, PermitNo, "", "", "", Category, "", TaxableAmount.ToString(), Party, Address, TIN, "", Carrier, GRNo, GRDate);
                             TaxableTax += TaxableAmount;
                         }
 

@@ -102,97 +102,97 @@ namespace Dravevo.VATForms.Chattisgarh
             // 1-Apr and so includes every voucher of 31-Mar at any time of day.
             dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote"
                                             , SystemClass.General._SALES_V4
-                                            , BrironexConvert.ToDateTime(dtpFromDate.Value).Date
-                                            , BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+                                            , SwilConvert.ToDateTime(dtpFromDate.Value).Date
+                                            , SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             // Only row 0 is read, so the service must return at least one row even when no voucher
             // matches; an empty table throws here. Values are rounded to two places before being
             // stored as text.
-            S1Turnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
-            S1Tax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dtTurnover.Rows[0]["TaxAmount"].ToString()), 2));
+            S1Turnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+            S1Tax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dtTurnover.Rows[0]["TaxAmount"].ToString()), 2));
 
             dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote"
                                             , SystemClass.General._SALES_V125
-                                            , BrironexConvert.ToDateTime(dtpFromDate.Value).Date
-                                            , BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            S2Turnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
-            S2Tax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dtTurnover.Rows[0]["TaxAmount"].ToString()), 2));
+                                            , SwilConvert.ToDateTime(dtpFromDate.Value).Date
+                                            , SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            S2Turnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+            S2Tax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dtTurnover.Rows[0]["TaxAmount"].ToString()), 2));
 
             dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote"
                                             , SystemClass.General._SALES_V1
-                                            , BrironexConvert.ToDateTime(dtpFromDate.Value).Date
-                                            , BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            S3Turnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
-            S3Tax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dtTurnover.Rows[0]["TaxAmount"].ToString()), 2));
+                                            , SwilConvert.ToDateTime(dtpFromDate.Value).Date
+                                            , SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            S3Turnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+            S3Tax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dtTurnover.Rows[0]["TaxAmount"].ToString()), 2));
 
             // Credit notes on the within-state tax types give the returns turnover, which is later
             // subtracted from taxable turnover and added to the deductions.
             dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesCrNote"
                                             , SystemClass.General._SALES_VAT + SystemClass.General._SALES_MRP
-                                            , BrironexConvert.ToDateTime(dtpFromDate.Value).Date
-                                            , BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            SRTurnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+                                            , SwilConvert.ToDateTime(dtpFromDate.Value).Date
+                                            , SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            SRTurnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
 
             dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote"
                                             , SystemClass.General._EXSALES_VAT + SystemClass.General._EXSALES_MRP
-                                            , BrironexConvert.ToDateTime(dtpFromDate.Value).Date
-                                            , BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            S0Turnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+                                            , SwilConvert.ToDateTime(dtpFromDate.Value).Date
+                                            , SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            S0Turnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
 
             dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote"
                                             , SystemClass.General._SIF_IS
-                                            , BrironexConvert.ToDateTime(dtpFromDate.Value).Date
-                                            , BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            SFTurnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+                                            , SwilConvert.ToDateTime(dtpFromDate.Value).Date
+                                            , SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            SFTurnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
 
             dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote"
                                             , SystemClass.General._SIA_IS + SystemClass.General._SIB_IS
-                                            , BrironexConvert.ToDateTime(dtpFromDate.Value).Date
-                                            , BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            SITurnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+                                            , SwilConvert.ToDateTime(dtpFromDate.Value).Date
+                                            , SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            SITurnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
 
             dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote"
                                             , SystemClass.General._SIC_IS + SystemClass.General._SIW_IS + SystemClass.General._SALES_IS_EX
-                                            , BrironexConvert.ToDateTime(dtpFromDate.Value).Date
-                                            , BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            SI2Turnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+                                            , SwilConvert.ToDateTime(dtpFromDate.Value).Date
+                                            , SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            SI2Turnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
 
             dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote"
                                             , SystemClass.General._SIE_IS
-                                            , BrironexConvert.ToDateTime(dtpFromDate.Value).Date
-                                            , BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            SETurnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+                                            , SwilConvert.ToDateTime(dtpFromDate.Value).Date
+                                            , SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            SETurnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
 
             // This repeats the within-state tax types of the credit-note query, but over invoices
             // and debit notes, to give the gross within-state turnover.
             dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote"
                                             , SystemClass.General._SALES_VAT + SystemClass.General._SALES_MRP
-                                            , BrironexConvert.ToDateTime(dtpFromDate.Value).Date
-                                            , BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            TaxableTurnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+                                            , SwilConvert.ToDateTime(dtpFromDate.Value).Date
+                                            , SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            TaxableTurnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
             // Returns are netted out here. For example, gross 10000.00 with returns of 500.00
             // gives a taxable turnover of 9500.00.
-            TaxableTurnover = BrironexConvert.ToString(BrironexConvert.ToDecimal(TaxableTurnover) - BrironexConvert.ToDecimal(SRTurnover));
+            TaxableTurnover = SwilConvert.ToString(SwilConvert.ToDecimal(TaxableTurnover) - SwilConvert.ToDecimal(SRTurnover));
 
             // SMRTurnover and SOtherTurnover stay at "0.00" in this class, so they add nothing
             // unless they are assigned elsewhere.
-            TurnoverToDeduct = BrironexConvert.ToString(BrironexConvert.ToDecimal(SRTurnover)
-                + BrironexConvert.ToDecimal(S0Turnover)
-                + BrironexConvert.ToDecimal(SMRTurnover)
-                + BrironexConvert.ToDecimal(SFTurnover)
-                + BrironexConvert.ToDecimal(SITurnover)
-                + BrironexConvert.ToDecimal(SI2Turnover)
-                + BrironexConvert.ToDecimal(SETurnover)
-                + BrironexConvert.ToDecimal(SOtherTurnover));
+            TurnoverToDeduct = SwilConvert.ToString(SwilConvert.ToDecimal(SRTurnover)
+                + SwilConvert.ToDecimal(S0Turnover)
+                + SwilConvert.ToDecimal(SMRTurnover)
+                + SwilConvert.ToDecimal(SFTurnover)
+                + SwilConvert.ToDecimal(SITurnover)
+                + SwilConvert.ToDecimal(SI2Turnover)
+                + SwilConvert.ToDecimal(SETurnover)
+                + SwilConvert.ToDecimal(SOtherTurnover));
 
             // Returns are subtracted in TaxableTurnover and then added back through
             // TurnoverToDeduct, so they cancel out in the total. For example, taxable 9500.00 plus
             // deductions of 500.00 returns and 2000.00 other gives a total of 12000.00.
-            TotTurnover = BrironexConvert.ToString(BrironexConvert.ToDecimal(TaxableTurnover) + BrironexConvert.ToDecimal(TurnoverToDeduct));
+            TotTurnover = SwilConvert.ToString(SwilConvert.ToDecimal(TaxableTurnover) + SwilConvert.ToDecimal(TurnoverToDeduct));
             #endregion
             // These rows are written again in PrintForm with the same values, and that later call
             // is the one that decides what the preview shows.
-            GenerateRow(rt1to13, 2, new string[] { "2.", "Taxable Turnover", BrironexConvert.ToString(BrironexConvert.ToDecimal(S1Turnover) + BrironexConvert.ToDecimal(S2Turnover) + BrironexConvert.ToDecimal(S3Turnover)), "" });
-            GenerateRow(rt1to13, 3, new string[] { "3.", "Tax Payable", BrironexConvert.ToString(BrironexConvert.ToDecimal(S1Tax) + BrironexConvert.ToDecimal(S2Tax) + BrironexConvert.ToDecimal(S3Tax)), "" });
+            GenerateRow(rt1to13, 2, new string[] { "2.", "Taxable Turnover", SwilConvert.ToString(SwilConvert.ToDecimal(S1Turnover) + SwilConvert.ToDecimal(S2Turnover) + SwilConvert.ToDecimal(S3Turnover)), "" });
+            GenerateRow(rt1to13, 3, new string[] { "3.", "Tax Payable", SwilConvert.ToString(SwilConvert.ToDecimal(S1Tax) + SwilConvert.ToDecimal(S2Tax) + SwilConvert.ToDecimal(S3Tax)), "" });
         }
 
         /// <summary>
@@ -232,7 +232,7 @@ namespace Dravevo.VATForms.Chattisgarh
 
             // The quarter is named only by the end date picker. The from date is not checked
             // against it.
-            rtHeader.Cells[0, 0].Text = "\rReturn for the quarter ending on " + BrironexConvert.ToDateTime(dtpToDate.Value).Day.ToString() + "-" + UIGeneral.cMonth(BrironexConvert.ToDateTime(dtpToDate.Value).Month) + " of the year " + BrironexConvert.ToDateTime(dtpToDate.Value).Year.ToString();
+            rtHeader.Cells[0, 0].Text = "\rReturn for the quarter ending on " + SwilConvert.ToDateTime(dtpToDate.Value).Day.ToString() + "-" + UIGeneral.cMonth(SwilConvert.ToDateTime(dtpToDate.Value).Month) + " of the year " + SwilConvert.ToDateTime(dtpToDate.Value).Year.ToString();
             rtHeader.Cells[1, 0].Text = "Consolidated / Branch";
             rtHeader.Cells[1, 2].RenderObject = rtOfficeUse;
             rtHeader.Cells[2, 0].Text = "Name of the Dealer:";
@@ -266,8 +266,8 @@ namespace Dravevo.VATForms.Chattisgarh
             // blank.
             GenerateRow(rt1to13, 0, new string[] { "", "", "Goods taxable under section 8(i)", "  Goods taxable\r under section 8(ii)" });
             GenerateRow(rt1to13, 1, new string[] { "1.", "Turnover", TotTurnover.ToString(), "" });
-            GenerateRow(rt1to13, 2, new string[] { "2.", "Taxable Turnover", BrironexConvert.ToString(BrironexConvert.ToDecimal(S1Turnover) + BrironexConvert.ToDecimal(S2Turnover) + BrironexConvert.ToDecimal(S3Turnover)), "" });
-            GenerateRow(rt1to13, 3, new string[] { "3.", "Tax Payable", BrironexConvert.ToString(BrironexConvert.ToDecimal(S1Tax) + BrironexConvert.ToDecimal(S2Tax) + BrironexConvert.ToDecimal(S3Tax)), "" });
+            GenerateRow(rt1to13, 2, new string[] { "2.", "Taxable Turnover", SwilConvert.ToString(SwilConvert.ToDecimal(S1Turnover) + SwilConvert.ToDecimal(S2Turnover) + SwilConvert.ToDecimal(S3Turnover)), "" });
+            GenerateRow(rt1to13, 3, new string[] { "3.", "Tax Payable", SwilConvert.ToString(SwilConvert.ToDecimal(S1Tax) + SwilConvert.ToDecimal(S2Tax) + SwilConvert.ToDecimal(S3Tax)), "" });
             GenerateRow(rt1to13, 4, new string[] { "4.", "Tax payable under section 13(5)", "", "" });
             GenerateRow(rt1to13, 5, new string[] { "5.", "Taxable purchase price", "", "" });
             GenerateRow(rt1to13, 6, new string[] { "6.", "Purchase tax payable", "", "" });

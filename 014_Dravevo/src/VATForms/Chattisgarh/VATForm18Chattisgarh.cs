@@ -210,104 +210,104 @@ namespace Dravevo.VATForms.Chattisgarh
         public override void ViewData()
         {
             //------------------ Taxable Sales ------------------------
-            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_V4, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_V4, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             // The end date is moved to midnight of the next day so the whole last day is included.
             // For 31-Mar, the bound is 01-Apr 00:00, which covers vouchers timed late on 31-Mar,
             // assuming the service treats the bound as exclusive. Amounts are rounded to 2
             // decimals before they are stored as text.
-            S1Turnover = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
-            S1Tax = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(dtTurnover.Rows[0]["TaxAmount"].ToString()), 2));
+            S1Turnover = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+            S1Tax = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dtTurnover.Rows[0]["TaxAmount"].ToString()), 2));
 
             // S2 holds the _SALES_V125 figures. In rt4iii and rt4iv it goes in the third rate
             // column, not the second.
-            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_V125, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            S2Turnover = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
-            S2Tax = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(dtTurnover.Rows[0]["TaxAmount"].ToString()), 2));
+            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_V125, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            S2Turnover = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+            S2Tax = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dtTurnover.Rows[0]["TaxAmount"].ToString()), 2));
 
             // S3 holds the _SALES_V1 figures. In rt4iii and rt4iv it goes in the first rate
             // column.
-            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_V1, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            S3Turnover = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
-            S3Tax = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(dtTurnover.Rows[0]["TaxAmount"].ToString()), 2));
+            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_V1, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            S3Turnover = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+            S3Tax = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dtTurnover.Rows[0]["TaxAmount"].ToString()), 2));
 
             // Returns are read from credit notes, not from invoices or debit notes. This must run
             // before line 220, which subtracts SRTurnover from taxable turnover.
-            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesCrNote", SystemClass.General._SALES_VAT + SystemClass.General._SALES_MRP, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            SRTurnover = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesCrNote", SystemClass.General._SALES_VAT + SystemClass.General._SALES_MRP, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            SRTurnover = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
 
             //----------------- Deduction of Exempted & Inter State -------------------
-            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._EXSALES_VAT + SystemClass.General._EXSALES_MRP, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._EXSALES_VAT + SystemClass.General._EXSALES_MRP, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             // The exempt VAT and exempt MRP types are passed as one joined string. It is the
             // service that splits it into separate tax types.
-            S0Turnover = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+            S0Turnover = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
 
-            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SIF_IS, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            SFTurnover = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SIF_IS, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            SFTurnover = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
 
             // CST 3(a) and 3(b) sales are fetched together and stored as one amount.
-            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SIA_IS + SystemClass.General._SIB_IS, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            SITurnover = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SIA_IS + SystemClass.General._SIB_IS, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            SITurnover = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
 
             // Form C, without Form C, and inter-state exempt sales are fetched together. Together
             // with the other parts they make up TurnoverToDeduct.
-            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SIC_IS + SystemClass.General._SIW_IS + SystemClass.General._SALES_IS_EX, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            SI2Turnover = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));           
+            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SIC_IS + SystemClass.General._SIW_IS + SystemClass.General._SALES_IS_EX, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            SI2Turnover = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));           
 
-            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SIE_IS, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            SETurnover = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SIE_IS, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            SETurnover = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
 
             //------------------- MRP sales -----------------------
-            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._EXSALES_MRP, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._EXSALES_MRP, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             // _EXSALES_MRP is also part of S0Turnover above. Here it is fetched on its own for the
             // tax-paid-goods row.
-            S0MTurnover = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+            S0MTurnover = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
 
-            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_M4, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            S1MTurnover = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_M4, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            S1MTurnover = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
 
-            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_M125, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            S2MTurnover = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_M125, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            S2MTurnover = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
 
-            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_M1, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            S3MTurnover = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_M1, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            S3MTurnover = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
 
             //------------------- Out Sales ---------------
-            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SIT_IS, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SIT_IS, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             // This figure is shown in row 2(ii)(a) and in the row 2 total, but it is not part of
             // TurnoverToDeduct.
-            OutTurnover = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+            OutTurnover = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
 
             //----------------------- Inter State sales ---------------------
-            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_IS_EX + SystemClass.General._SALES_IS_VAT, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_IS_EX + SystemClass.General._SALES_IS_VAT, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             // This figure is shown only in rows 2(ii)(b) and the row 2 total. It does not feed
             // Gross Turnover.
-            InterTurnover = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+            InterTurnover = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
 
             //----------------------- Taxable Turnover --------------------------
-            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_VAT + SystemClass.General._SALES_MRP, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_VAT + SystemClass.General._SALES_MRP, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             // Taxable turnover is made net of returns here. Example: 1000.00 sold and 100.00
             // returned gives 900.00.
-            TaxableTurnover = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
-            TaxableTurnover = GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(TaxableTurnover) - GeneralClass.BrironexConvert.ToDecimal(SRTurnover));
+            TaxableTurnover = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+            TaxableTurnover = GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(TaxableTurnover) - GeneralClass.SwilConvert.ToDecimal(SRTurnover));
 
 
             // SRTurnover is added back here, so adding the deductions to the net taxable figure
             // restores the gross. Continuing the example, 900.00 + 100.00 + other deductions gives
             // a gross of 1000.00 + other deductions.
-            TurnoverToDeduct = GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(SRTurnover) + GeneralClass.BrironexConvert.ToDecimal(S0Turnover) + GeneralClass.BrironexConvert.ToDecimal(SMRTurnover) + GeneralClass.BrironexConvert.ToDecimal(SFTurnover) + GeneralClass.BrironexConvert.ToDecimal(SITurnover) + GeneralClass.BrironexConvert.ToDecimal(SI2Turnover) + GeneralClass.BrironexConvert.ToDecimal(SETurnover) + GeneralClass.BrironexConvert.ToDecimal(SOtherTurnover));
+            TurnoverToDeduct = GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(SRTurnover) + GeneralClass.SwilConvert.ToDecimal(S0Turnover) + GeneralClass.SwilConvert.ToDecimal(SMRTurnover) + GeneralClass.SwilConvert.ToDecimal(SFTurnover) + GeneralClass.SwilConvert.ToDecimal(SITurnover) + GeneralClass.SwilConvert.ToDecimal(SI2Turnover) + GeneralClass.SwilConvert.ToDecimal(SETurnover) + GeneralClass.SwilConvert.ToDecimal(SOtherTurnover));
 
             // This is the figure printed as 1(a) Gross Turnover. Row 1(c) then takes SRTurnover
             // off again.
-            TotTurnover = GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(TaxableTurnover) + GeneralClass.BrironexConvert.ToDecimal(TurnoverToDeduct));
+            TotTurnover = GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(TaxableTurnover) + GeneralClass.SwilConvert.ToDecimal(TurnoverToDeduct));
 
             // Row 8 of rt1to3 and row 5 of rt4iandii are filled here, not in PrintForm, which
             // leaves those row numbers free. Export turnover combines the Form E and Form F
             // amounts.
-            GenerateRow(rt1to3, 8, new string[] { "", "      (c) in the course of export out of the territory of India", GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(SETurnover) + GeneralClass.BrironexConvert.ToDecimal(SFTurnover)), "" });
+            GenerateRow(rt1to3, 8, new string[] { "", "      (c) in the course of export out of the territory of India", GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(SETurnover) + GeneralClass.SwilConvert.ToDecimal(SFTurnover)), "" });
 
             // Tax-paid goods are the sum of the four MRP figures. Example: 0 + 400 + 250 + 50 =
             // 700.
-            GenerateRow(rt4iandii, 5, new string[] { "", "(a) turnover of tax paid goods.", GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S0MTurnover) + GeneralClass.BrironexConvert.ToDecimal(S1MTurnover) + GeneralClass.BrironexConvert.ToDecimal(S2MTurnover) + GeneralClass.BrironexConvert.ToDecimal(S3MTurnover)), "" });
+            GenerateRow(rt4iandii, 5, new string[] { "", "(a) turnover of tax paid goods.", GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S0MTurnover) + GeneralClass.SwilConvert.ToDecimal(S1MTurnover) + GeneralClass.SwilConvert.ToDecimal(S2MTurnover) + GeneralClass.SwilConvert.ToDecimal(S3MTurnover)), "" });
         }
 
         /// <summary>
@@ -370,7 +370,7 @@ namespace Dravevo.VATForms.Chattisgarh
             GenerateRow(rt1to3, 1, new string[] { "", "(b) Less sale price of goods returned within six months of sale", SRTurnover, "" });
             // Net turnover is gross minus returns. With the example figures, 1000.00 + deductions
             // - 100.00.
-            GenerateRow(rt1to3, 2, new string[] { "", "(c) Net Turnover", GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(TotTurnover) - GeneralClass.BrironexConvert.ToDecimal(SRTurnover)), "" });
+            GenerateRow(rt1to3, 2, new string[] { "", "(c) Net Turnover", GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(TotTurnover) - GeneralClass.SwilConvert.ToDecimal(SRTurnover)), "" });
             GenerateRow(rt1to3, 3, new string[] { "2.", "Less deduction in respect of,-", "", "" });
             GenerateRow(rt1to3, 4, new string[] { "", "(i) turnover of goods declared tax free under section 15.", S0Turnover, "" });
             GenerateRow(rt1to3, 5, new string[] { "", "(ii) turnover of good sold,-", "", "" });
@@ -378,10 +378,10 @@ namespace Dravevo.VATForms.Chattisgarh
             GenerateRow(rt1to3, 7, new string[] { "", "      (b) in the course of interstate trade or commerce", InterTurnover, "" });
             // Row 8, export, is filled by ViewData. The total adds out-of-state, inter-state and
             // Form E amounts but not the Form F amount that row 8 includes.
-            GenerateRow(rt1to3, 9, new string[] { "", "       Total", GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(OutTurnover) + GeneralClass.BrironexConvert.ToDecimal(InterTurnover) + GeneralClass.BrironexConvert.ToDecimal(SETurnover)), "" });
+            GenerateRow(rt1to3, 9, new string[] { "", "       Total", GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(OutTurnover) + GeneralClass.SwilConvert.ToDecimal(InterTurnover) + GeneralClass.SwilConvert.ToDecimal(SETurnover)), "" });
             // The balance turnover is built from the rate-wise taxable and MRP sales, not by
             // subtracting the deductions from 1(c).
-            GenerateRow(rt1to3, 10, new string[] { "3.", "Balance turnover{1(c)-2}", GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S1Turnover) + GeneralClass.BrironexConvert.ToDecimal(S2Turnover) + GeneralClass.BrironexConvert.ToDecimal(S3Turnover) + GeneralClass.BrironexConvert.ToDecimal(S1MTurnover) + GeneralClass.BrironexConvert.ToDecimal(S2MTurnover) + GeneralClass.BrironexConvert.ToDecimal(S3MTurnover)), "" });
+            GenerateRow(rt1to3, 10, new string[] { "3.", "Balance turnover{1(c)-2}", GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S1Turnover) + GeneralClass.SwilConvert.ToDecimal(S2Turnover) + GeneralClass.SwilConvert.ToDecimal(S3Turnover) + GeneralClass.SwilConvert.ToDecimal(S1MTurnover) + GeneralClass.SwilConvert.ToDecimal(S2MTurnover) + GeneralClass.SwilConvert.ToDecimal(S3MTurnover)), "" });
 
             rt4iandii.Cols[0].Width = 0.3F;
             rt4iandii.Cols[2].Width = 1;
@@ -396,7 +396,7 @@ namespace Dravevo.VATForms.Chattisgarh
             GenerateRow(rt4iandii, 1, new string[] { "", "", "      Goods liable to tax under section", "" });
             GenerateRow(rt4iandii, 2, new string[] { "", "", "8(i)", "8(ii)" });
             // Repeats the line 3 sum, so the two rows must be changed together.
-            GenerateRow(rt4iandii, 3, new string[] { "(i)", "Turnover shown in 3 above", GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S1Turnover) + GeneralClass.BrironexConvert.ToDecimal(S2Turnover) + GeneralClass.BrironexConvert.ToDecimal(S3Turnover) + GeneralClass.BrironexConvert.ToDecimal(S1MTurnover) + GeneralClass.BrironexConvert.ToDecimal(S2MTurnover) + GeneralClass.BrironexConvert.ToDecimal(S3MTurnover)), "" });
+            GenerateRow(rt4iandii, 3, new string[] { "(i)", "Turnover shown in 3 above", GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S1Turnover) + GeneralClass.SwilConvert.ToDecimal(S2Turnover) + GeneralClass.SwilConvert.ToDecimal(S3Turnover) + GeneralClass.SwilConvert.ToDecimal(S1MTurnover) + GeneralClass.SwilConvert.ToDecimal(S2MTurnover) + GeneralClass.SwilConvert.ToDecimal(S3MTurnover)), "" });
             GenerateRow(rt4iandii, 4, new string[] { "(ii)", "Less,-", "", "" });
 
             GenerateRow(rt4iandii, 6, new string[] { "", "(b) Amount collected by way of tax under section 8(i)/8(ii)", "", "" });
@@ -419,7 +419,7 @@ namespace Dravevo.VATForms.Chattisgarh
             GenerateRow(rt4iii, 1, new string[] { "at " + SystemClass.General.gbldecimalTaxRateFor1.ToString("0.00") + "%", "at " + SystemClass.General.gbldecimalTaxRateFor4.ToString("0.00") + "%", "at " + SystemClass.General.gbldecimalTaxRateFor12.ToString("0.00") + "%", "" });
             GenerateRow(rt4iii, 2, new string[] { S3Turnover, S1Turnover, S2Turnover, "" });
             // The total goes in the second column, under the "Total" label.
-            GenerateRow(rt4iii, 3, new string[] { "Total", GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S1Turnover) + GeneralClass.BrironexConvert.ToDecimal(S2Turnover) + GeneralClass.BrironexConvert.ToDecimal(S3Turnover)), "", "" });
+            GenerateRow(rt4iii, 3, new string[] { "Total", GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S1Turnover) + GeneralClass.SwilConvert.ToDecimal(S2Turnover) + GeneralClass.SwilConvert.ToDecimal(S3Turnover)), "", "" });
 
             rt4iv.Style.Borders.All = new C1.C1Preview.LineDef(".1pt", System.Drawing.Color.Black);
             rt4iv.Style.GridLines.All = new C1.C1Preview.LineDef(System.Drawing.Color.Black);
@@ -431,7 +431,7 @@ namespace Dravevo.VATForms.Chattisgarh
             GenerateRow(rt4iv, 0, new string[] { "under section 8(i)", "", "", "under section 8(ii)\rat 25%" });
             GenerateRow(rt4iv, 1, new string[] { "at " + SystemClass.General.gbldecimalTaxRateFor1.ToString("0.00") + "%", "at " + SystemClass.General.gbldecimalTaxRateFor4.ToString("0.00") + "%", "at " + SystemClass.General.gbldecimalTaxRateFor12.ToString("0.00") + "%", "" });
             GenerateRow(rt4iv, 2, new string[] { S3Tax, S1Tax, S2Tax, "" });
-            GenerateRow(rt4iv, 3, new string[] { "Total", GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S1Tax) + GeneralClass.BrironexConvert.ToDecimal(S2Tax) + GeneralClass.BrironexConvert.ToDecimal(S3Tax)), "", "" });
+            GenerateRow(rt4iv, 3, new string[] { "Total", GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S1Tax) + GeneralClass.SwilConvert.ToDecimal(S2Tax) + GeneralClass.SwilConvert.ToDecimal(S3Tax)), "", "" });
 
             rt5i.Style.Borders.All = new C1.C1Preview.LineDef(".1pt", System.Drawing.Color.Black);
             rt5i.Style.GridLines.All = new C1.C1Preview.LineDef(System.Drawing.Color.Black);

@@ -69,7 +69,7 @@ namespace Dravevo.VATForms.Gujrat
         /// has at least 11 boxes.
         /// </summary>
         private string ComTin = SystemClass.General.gblstrLIC1.PadRight(11);
-        public ZenroLor.SwilCheckBoxHost chkPrintCommWise = new ZenroLor.SwilCheckBoxHost();
+        public ZenroLor.BrironexCheckBoxHost chkPrintCommWise = new ZenroLor.BrironexCheckBoxHost();
         private RenderText rtxtTxHead1 = new RenderText("Tax Types Used\r\r", new Font("Times New Roman", 14, FontStyle.Bold), AlignHorzEnum.Center);
         private RenderTable rtTxType = new RenderTable();
         public VATForm201AGujrat()

@@ -52,7 +52,7 @@ namespace Dravevo.VATForms.Gujrat
         private System.ComponentModel.IContainer components = null;
 
         private string ComTin = SystemClass.General.gblstrLIC1.PadRight(11);
-        public ZenroLor.SwilCheckBoxHost chkPrintCommWise = new ZenroLor.SwilCheckBoxHost();
+        public ZenroLor.BrironexCheckBoxHost chkPrintCommWise = new ZenroLor.BrironexCheckBoxHost();
 
         public override void SetFormLoad()
         {

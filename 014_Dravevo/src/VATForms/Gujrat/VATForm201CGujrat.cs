@@ -39,9 +39,9 @@ namespace Dravevo.VATForms.Gujrat
 
             FrmDate = System.DateTime.MinValue;
 
-        public ZenroLor.SwilRibbonCheckBox 
+        public ZenroLor.BrironexRibbonCheckBox 
 
-            chkPrintCommWise = new ZenroLor.SwilRibbonCheckBox();
+            chkPrintCommWise = new ZenroLor.BrironexRibbonCheckBox();
 
         C1.C1Preview.RenderText rtxtTxHead1 = new C1.C1Preview.RenderText("Tax Types Used\r\r", new System.Drawing.Font("Times New Roman", 14, System.Drawing.FontStyle.Bold), C1.C1Preview.AlignHorzEnum.Center);
         C1.C1Preview.RenderTable rtTxType = new C1.C1Preview.RenderTable();
@@ -50,7 +50,7 @@ namespace Dravevo.VATForms.Gujrat
         string Product, OpStock, InStock, OutStock, ClStock, ClValue;
        C1.C1Preview.RenderObject[] ValueArr;
 
-        public ZenroLor.SwilButtonHost 
+        public ZenroLor.BrironexButtonHost 
 
             btnLocation;
 
@@ -80,7 +80,7 @@ namespace Dravevo.VATForms.Gujrat
         #region Ribbon Events
         public override void SetFormLoad()
         {
-            btnLocation = new ZenroLor.SwilButtonHost("btnLocation", "Location", true);
+            btnLocation = new ZenroLor.BrironexButtonHost("btnLocation", "Location", true);
             
             btnLocation.Width = 80;
             btnLocation.Click += new System.EventHandler(this.btnLocation_Click); 

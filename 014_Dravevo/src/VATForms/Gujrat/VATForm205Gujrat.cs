@@ -73,127 +73,127 @@ namespace Dravevo.VATForms.Gujrat
             string filter = "";
             // The date pickers are truncated to whole days, so the range runs from midnight to
             // midnight. Every total below is computed over this one table, Ds.Tables[0].
-            Ds = objwsVatForms.wsGetTaxAndTurnover(GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Date);
+            Ds = objwsVatForms.wsGetTaxAndTurnover(GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Date);
 
             #region Local Sales
             filter = SetFilterString("SalesInvoice/SalesDrNote", SystemClass.General._GROSS_SALES);
             // Each figure is rounded to 2 places and kept as a string. Derived totals further down
             // parse these strings back into decimals, so they add the rounded values, not the raw
             // sums.
-            GrossTurnOver = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(Ds.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            GrossTurnOver = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(Ds.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
 
             filter = SetFilterString("SalesCrNote", SystemClass.General._GROSS_SALES);
-            SRTurnover = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(Ds.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            SRTurnover = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(Ds.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
 
             filter = SetFilterString("SalesInvoice/SalesDrNote", SystemClass.General._SALES_VAT);
-            SVTurnOver = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(Ds.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            SVTurnOver = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(Ds.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
 
             filter = SetFilterString("SalesInvoice/SalesDrNote", SystemClass.General._SALES_TR);
-            STTurnOver = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(Ds.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            STTurnOver = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(Ds.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
 
             // Two tax-type constants are joined into one filter argument so that both exempt kinds
             // fall into a single figure. The same is done for the inter-state and purchase-exempt
             // pairs below.
             filter = SetFilterString("SalesInvoice/SalesDrNote", SystemClass.General._EXSALES_VAT + SystemClass.General._EXSALES_MRP);
-            S0TurnOver = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(Ds.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            S0TurnOver = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(Ds.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
 
             filter = SetFilterString("SalesInvoice/SalesDrNote", SystemClass.General._SALES_FEX);
-            SFTurnover = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(Ds.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            SFTurnover = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(Ds.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
 
             filter = SetFilterString("SalesInvoice/SalesDrNote", SystemClass.General._SIC_IS + SystemClass.General._SIW_IS);
-            SCTurnOver = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(Ds.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            SCTurnOver = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(Ds.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
 
             //taxable 1%
             filter = SetFilterString("SalesInvoice/SalesDrNote", SystemClass.General._SALES_V1);
-            OnePerVatTurnover = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(Ds.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            OnePerVatTurnover = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(Ds.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
             // The turnover and the tax come from the same filter, so both figures cover the same
             // set of rows.
-            OnePerVatTax = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(Ds.Tables[0].Compute("Sum(TaxAmount)", filter)), 2));
+            OnePerVatTax = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(Ds.Tables[0].Compute("Sum(TaxAmount)", filter)), 2));
 
             //taxable 4%
             filter = SetFilterString("SalesInvoice/SalesDrNote", SystemClass.General._SALES_V4);
-            FourPerVatTurnover = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(Ds.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
-            FourPerVatTax = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(Ds.Tables[0].Compute("Sum(TaxAmount)", filter)), 2));
+            FourPerVatTurnover = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(Ds.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            FourPerVatTax = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(Ds.Tables[0].Compute("Sum(TaxAmount)", filter)), 2));
 
             //taxable 12.5%
             filter = SetFilterString("SalesInvoice/SalesDrNote", SystemClass.General._SALES_V125);
-            TwelvePerVatTurnover = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(Ds.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
-            TwelvePerVatTax = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(Ds.Tables[0].Compute("Sum(TaxAmount)", filter)), 2));
+            TwelvePerVatTurnover = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(Ds.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            TwelvePerVatTax = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(Ds.Tables[0].Compute("Sum(TaxAmount)", filter)), 2));
 
             filter = SetFilterString("SalesInvoice/SalesDrNote", SystemClass.General._SALES_VOTH);
-            OtherTurnOver = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(Ds.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
-            OtherTax = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(Ds.Tables[0].Compute("Sum(TaxAmount)", filter)), 2));
+            OtherTurnOver = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(Ds.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            OtherTax = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(Ds.Tables[0].Compute("Sum(TaxAmount)", filter)), 2));
 
             // Net turnover is gross sales less sales credit notes. For example, 1000.00 less
             // 150.00 gives 850.00.
-            NetTurnOver = GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(GrossTurnOver) - GeneralClass.BrironexConvert.ToDecimal(SRTurnover));
-            TotTurnover = GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S0TurnOver) + GeneralClass.BrironexConvert.ToDecimal(SFTurnover) + GeneralClass.BrironexConvert.ToDecimal(STTurnOver));
-            GTotSale = GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(OnePerVatTurnover) + GeneralClass.BrironexConvert.ToDecimal(FourPerVatTurnover) + GeneralClass.BrironexConvert.ToDecimal(TwelvePerVatTurnover) + GeneralClass.BrironexConvert.ToDecimal(OtherTurnOver));
-            GTotTax = GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(OnePerVatTax) + GeneralClass.BrironexConvert.ToDecimal(FourPerVatTax) + GeneralClass.BrironexConvert.ToDecimal(TwelvePerVatTax) + GeneralClass.BrironexConvert.ToDecimal(OtherTax));
+            NetTurnOver = GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(GrossTurnOver) - GeneralClass.SwilConvert.ToDecimal(SRTurnover));
+            TotTurnover = GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S0TurnOver) + GeneralClass.SwilConvert.ToDecimal(SFTurnover) + GeneralClass.SwilConvert.ToDecimal(STTurnOver));
+            GTotSale = GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(OnePerVatTurnover) + GeneralClass.SwilConvert.ToDecimal(FourPerVatTurnover) + GeneralClass.SwilConvert.ToDecimal(TwelvePerVatTurnover) + GeneralClass.SwilConvert.ToDecimal(OtherTurnOver));
+            GTotTax = GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(OnePerVatTax) + GeneralClass.SwilConvert.ToDecimal(FourPerVatTax) + GeneralClass.SwilConvert.ToDecimal(TwelvePerVatTax) + GeneralClass.SwilConvert.ToDecimal(OtherTax));
             // This is the per-rate total including tax. For example, a 4% turnover of 500.00 with
             // 20.00 tax gives 520.00. GTot2 to GTot4 follow the same pattern, and GTotSaleTax sums
             // all four.
-            GTot1 = GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(OnePerVatTurnover) + GeneralClass.BrironexConvert.ToDecimal(OnePerVatTax));
-            GTot2 = GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(FourPerVatTurnover) + GeneralClass.BrironexConvert.ToDecimal(FourPerVatTax));
-            GTot3 = GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(TwelvePerVatTurnover) + GeneralClass.BrironexConvert.ToDecimal(TwelvePerVatTax));
-            GTot4 = GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(OtherTurnOver) + GeneralClass.BrironexConvert.ToDecimal(OtherTax));
-            GTotSaleTax = GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(GTot1) + GeneralClass.BrironexConvert.ToDecimal(GTot2) + GeneralClass.BrironexConvert.ToDecimal(GTot3) + GeneralClass.BrironexConvert.ToDecimal(GTot4));
+            GTot1 = GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(OnePerVatTurnover) + GeneralClass.SwilConvert.ToDecimal(OnePerVatTax));
+            GTot2 = GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(FourPerVatTurnover) + GeneralClass.SwilConvert.ToDecimal(FourPerVatTax));
+            GTot3 = GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(TwelvePerVatTurnover) + GeneralClass.SwilConvert.ToDecimal(TwelvePerVatTax));
+            GTot4 = GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(OtherTurnOver) + GeneralClass.SwilConvert.ToDecimal(OtherTax));
+            GTotSaleTax = GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(GTot1) + GeneralClass.SwilConvert.ToDecimal(GTot2) + GeneralClass.SwilConvert.ToDecimal(GTot3) + GeneralClass.SwilConvert.ToDecimal(GTot4));
             #endregion
 
             #region Net Purchase
             filter = SetFilterString("PurchaseInvoice/PurchaseCrNote", SystemClass.General._GROSS_PURCH);
-            GrossPurchase = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(Ds.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            GrossPurchase = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(Ds.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
 
             // Purchase debit notes act as purchase returns here. They are subtracted from gross
             // purchase to give NetPTurnOver.
             filter = SetFilterString("PurchaseDrNote", SystemClass.General._GROSS_PURCH);
-            PRTurnOver = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(Ds.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            PRTurnOver = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(Ds.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
 
             //taxabale 1%
             filter = SetFilterString("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_V1);
-            OnePerVatPurchase = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(Ds.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
-            OnePerVatPTax = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(Ds.Tables[0].Compute("Sum(TaxAmount)", filter)), 2));
+            OnePerVatPurchase = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(Ds.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            OnePerVatPTax = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(Ds.Tables[0].Compute("Sum(TaxAmount)", filter)), 2));
 
             //taxable 4%
             filter = SetFilterString("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_V4);
-            FourPerVatPurchase = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(Ds.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
-            FourPerVatPTax = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(Ds.Tables[0].Compute("Sum(TaxAmount)", filter)), 2));
+            FourPerVatPurchase = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(Ds.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            FourPerVatPTax = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(Ds.Tables[0].Compute("Sum(TaxAmount)", filter)), 2));
 
             //taxable 12.5%
             filter = SetFilterString("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_V125);
-            TwelvePerVatPurchase = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(Ds.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
-            TwelvePerVatPTax = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(Ds.Tables[0].Compute("Sum(TaxAmount)", filter)), 2));
+            TwelvePerVatPurchase = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(Ds.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            TwelvePerVatPTax = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(Ds.Tables[0].Compute("Sum(TaxAmount)", filter)), 2));
 
             filter = SetFilterString("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_VOTH);
-            OtherPerVatPurchase = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(Ds.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
-            OtherPerTaxPurchase = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(Ds.Tables[0].Compute("Sum(TaxAmount)", filter)), 2));
+            OtherPerVatPurchase = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(Ds.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            OtherPerTaxPurchase = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(Ds.Tables[0].Compute("Sum(TaxAmount)", filter)), 2));
 
-            PurchaseTurnOver = GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(OnePerVatPurchase) + GeneralClass.BrironexConvert.ToDecimal(FourPerVatPurchase) + GeneralClass.BrironexConvert.ToDecimal(TwelvePerVatPurchase) + GeneralClass.BrironexConvert.ToDecimal(OtherPerVatPurchase));
-            PurchaseAmtTax = GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(OnePerVatPTax) + GeneralClass.BrironexConvert.ToDecimal(FourPerVatPTax) + GeneralClass.BrironexConvert.ToDecimal(TwelvePerVatPTax));
+            PurchaseTurnOver = GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(OnePerVatPurchase) + GeneralClass.SwilConvert.ToDecimal(FourPerVatPurchase) + GeneralClass.SwilConvert.ToDecimal(TwelvePerVatPurchase) + GeneralClass.SwilConvert.ToDecimal(OtherPerVatPurchase));
+            PurchaseAmtTax = GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(OnePerVatPTax) + GeneralClass.SwilConvert.ToDecimal(FourPerVatPTax) + GeneralClass.SwilConvert.ToDecimal(TwelvePerVatPTax));
             filter = SetFilterString("PurchaseInvoice/PurchaseCrNote", SystemClass.General._EXPURCH_VAT + SystemClass.General._EXPURCH_MRP);
-            P0TurnOver = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(Ds.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            P0TurnOver = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(Ds.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
 
             filter = SetFilterString("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_TR);
-            PTTurnOver = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(Ds.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            PTTurnOver = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(Ds.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
 
             filter = SetFilterString("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_FEX);
-            PFTurnOver = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(Ds.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            PFTurnOver = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(Ds.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
 
             filter = SetFilterString("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_VAT);
-            PVTurnOver = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(Ds.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            PVTurnOver = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(Ds.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
 
             filter = SetFilterString("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PIC_IS + SystemClass.General._PIW_IS);
-            PCTurnOver = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(Ds.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            PCTurnOver = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(Ds.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
 
-            TotPTurnOver = GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(P0TurnOver) + GeneralClass.BrironexConvert.ToDecimal(PFTurnOver) + GeneralClass.BrironexConvert.ToDecimal(PTTurnOver) + GeneralClass.BrironexConvert.ToDecimal(PVTurnOver));
+            TotPTurnOver = GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(P0TurnOver) + GeneralClass.SwilConvert.ToDecimal(PFTurnOver) + GeneralClass.SwilConvert.ToDecimal(PTTurnOver) + GeneralClass.SwilConvert.ToDecimal(PVTurnOver));
 
-            NetPTurnOver = GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(GrossPurchase) - GeneralClass.BrironexConvert.ToDecimal(PRTurnOver));
+            NetPTurnOver = GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(GrossPurchase) - GeneralClass.SwilConvert.ToDecimal(PRTurnOver));
             #endregion
           
             // Only the first row is read, so the service must return at least one row. TaxToPay
             // from it becomes item 11, the credit brought forward.
-            dt = objwsVATPayment.wsGetITCAmt(GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Date).Tables[0];            
-            ItCAmt = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["TaxToPay"].ToString()), 2));      
+            dt = objwsVATPayment.wsGetITCAmt(GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Date).Tables[0];            
+            ItCAmt = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["TaxToPay"].ToString()), 2));      
         }
 
         /// <summary>
@@ -217,7 +217,7 @@ namespace Dravevo.VATForms.Gujrat
 
             // Only the years of the current financial-year dates are shown, for example "2010 -
             // 2011". The selected From/To range does not affect this heading.
-            rt10 = new C1.C1Preview.RenderText("For the year  " + GeneralClass.BrironexConvert.ToDateTime(SystemClass.General.gbldtCurrFRDate).Year + " - " + GeneralClass.BrironexConvert.ToDateTime(SystemClass.General.gbldtCurrTODate).Year, new System.Drawing.Font("Times New Roman", 12, FontStyle.Bold), AlignHorzEnum.Center);
+            rt10 = new C1.C1Preview.RenderText("For the year  " + GeneralClass.SwilConvert.ToDateTime(SystemClass.General.gbldtCurrFRDate).Year + " - " + GeneralClass.SwilConvert.ToDateTime(SystemClass.General.gbldtCurrTODate).Year, new System.Drawing.Font("Times New Roman", 12, FontStyle.Bold), AlignHorzEnum.Center);
 
             rt11 = new C1.C1Preview.RenderText(" ");
             rt12 = new C1.C1Preview.RenderText(" ");
@@ -374,7 +374,7 @@ namespace Dravevo.VATForms.Gujrat
             GenerateRow(rt3, 13, "     Total of (04.1) to (04.6)", TotTurnover, TotPTurnOver);
             // Line 05 is worked out here instead of being stored. It is net turnover less the line
             // 04 total. For example, 850.00 less 350.00 gives 500.00.
-            GenerateRow(rt3, 14, "05   Net Taxable Turnover(03-04)", GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(NetTurnOver) - GeneralClass.BrironexConvert.ToDecimal(TotTurnover)), GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(NetPTurnOver) - GeneralClass.BrironexConvert.ToDecimal(TotPTurnOver)));
+            GenerateRow(rt3, 14, "05   Net Taxable Turnover(03-04)", GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(NetTurnOver) - GeneralClass.SwilConvert.ToDecimal(TotTurnover)), GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(NetPTurnOver) - GeneralClass.SwilConvert.ToDecimal(TotPTurnOver)));
 
             rt4.Style.Borders.All = new LineDef(".3pt", Color.Black);
             rt4.Style.GridLines.Vert = new LineDef(Color.Black);
@@ -399,7 +399,7 @@ namespace Dravevo.VATForms.Gujrat
             GenerateRow(rt4, 7, "  (ii)other than(i)above.", " ", " ", "", " ", " ");
             // The grand total adds the CST Form C/D turnover to the VAT sales total. For example,
             // 500.00 plus 120.00 gives 620.00.
-            GenerateRow(rt4, 8, "Grand Total", " ", " ", GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(GTotSale)+GeneralClass.BrironexConvert.ToDecimal(SCTurnOver)), " ", " ");
+            GenerateRow(rt4, 8, "Grand Total", " ", " ", GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(GTotSale)+GeneralClass.SwilConvert.ToDecimal(SCTurnOver)), " ", " ");
 
             rt5.Style.Borders.All = new LineDef(".3pt", Color.Black);
             rt5.Style.GridLines.Vert = new LineDef(Color.Black);
@@ -472,13 +472,13 @@ namespace Dravevo.VATForms.Gujrat
             string TaxDue, InterestAmt, LateFees, DepositAmt, TotalPayable, AmtOutstanding;
             // The payment row is fetched separately for the same date range. Only the first row is
             // used.
-            dt = objwsVATPayment.wsGetVATPaymentData(GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Date).Tables[0];
+            dt = objwsVATPayment.wsGetVATPaymentData(GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Date).Tables[0];
             if (dt.Rows.Count > 0)
             {
-                TaxDue = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["TaxDue"].ToString()), 2));
-                InterestAmt = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["InterestPayable"].ToString()), 2));
-                LateFees = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["LateFees"].ToString()), 2));
-                DepositAmt = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["DepositAmt"].ToString()), 2));
+                TaxDue = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["TaxDue"].ToString()), 2));
+                InterestAmt = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["InterestPayable"].ToString()), 2));
+                LateFees = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["LateFees"].ToString()), 2));
+                DepositAmt = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["DepositAmt"].ToString()), 2));
             }
             else
             {
@@ -489,10 +489,10 @@ namespace Dravevo.VATForms.Gujrat
 
             // Total payable is tax plus interest plus late fees. For example, 500.00 + 20.00 +
             // 100.00 gives 620.00.
-            TotalPayable = GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(TaxDue) + GeneralClass.BrironexConvert.ToDecimal(InterestAmt) + GeneralClass.BrironexConvert.ToDecimal(LateFees));
+            TotalPayable = GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(TaxDue) + GeneralClass.SwilConvert.ToDecimal(InterestAmt) + GeneralClass.SwilConvert.ToDecimal(LateFees));
             // Outstanding is the deposit less the total payable, so a shortfall shows as a
             // negative number. For example, 500.00 less 620.00 gives -120.00.
-            AmtOutstanding = GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(DepositAmt) - GeneralClass.BrironexConvert.ToDecimal(TotalPayable));
+            AmtOutstanding = GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(DepositAmt) - GeneralClass.SwilConvert.ToDecimal(TotalPayable));
             rt9.Style.Borders.All = new LineDef(".3pt", Color.Black);
             rt9.Style.GridLines.Vert = new LineDef(Color.Black);
             rt9.Style.GridLines.Horz = new LineDef(Color.Black);

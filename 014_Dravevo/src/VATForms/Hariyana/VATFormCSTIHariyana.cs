@@ -71,7 +71,7 @@ namespace Dravevo.VATForms.Hariyana
             // and truncated to midnight, so the whole To day is included if the service treats the
             // upper bound as exclusive; for example, To = 31/03 14:20 becomes 01/04 00:00.
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._GROSS_SALES,
-                          BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+                          SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             // Only the first row is read, so the service has to return at least one row with a
             // VoucherAmt; an empty table throws here. Math.Round(decimal, 2) rounds half to even,
             // so 1234.565 becomes 1234.56 and 1234.575 becomes 1234.58.
@@ -80,43 +80,43 @@ namespace Dravevo.VATForms.Hariyana
             // Interstate turnover covers the SIA, SIB and SIT codes together in one call, not
             // three separate figures added up.
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SIA_IS + SystemClass.General._SIB_IS + SystemClass.General._SIT_IS,
-                          BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+                          SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             InterStateTurnover = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SIE_IS,
-                          BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+                          SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             SIETurnover = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SIT_IS,
-                          BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+                          SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             SITTurnover = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_IS_EX,
-                          BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+                          SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             InterStateExemptedTurnover = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SIA_IS,
-                          BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+                          SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             SIATurnover = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SIB_IS,
-                          BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+                          SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             SIBTurnover = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SIW_IS,
-                          BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+                          SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             SIWTurnover = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
             // Turnover within the state joins every VAT, MRP, reimbursement, composition and stock
             // transfer code, the same set listed under (a) on the tax types page.
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._EXSALES_VAT + SystemClass.General._SALES_VAT + SystemClass.General._EXSALES_MRP + SystemClass.General._SALES_MRP + SystemClass.General._EXSALES_REM + SystemClass.General._SALES_REM + SystemClass.General._EXSALES_COM + SystemClass.General._SALES_COM + SystemClass.General._SALES_TR,
-                          BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+                          SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             STurnover = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
             // The bill details for the interstate VAT rate codes feed form item 5(B)(i), sales to
             // registered dealers against declaration.
             dt = objwsVatForms.wsGetBillDetails("SalesInvoice/SalesDrNote",
-                             BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date,
+                             SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date,
                               SystemClass.General.gblstrDateFormat, SystemClass.General._SALES_IS_V1 + SystemClass.General._SALES_IS_V4 + SystemClass.General._SALES_IS_V125 + SystemClass.General._SALES_IS_VOTH).Tables[0];
 
             // Row 11 of rt1to5 is filled only when bills exist; PrintForm never writes row 11, so
@@ -133,13 +133,13 @@ namespace Dravevo.VATForms.Hariyana
                     if (PartyTin != "")
                     {
                         // The running total is kept as a string and parsed back on each pass, so
-                        // every amount must be text that BrironexConvert can read as a decimal.
-                        InterStateTurnoverR = BrironexConvert.ToString(BrironexConvert.ToDecimal(InterStateTurnoverR) + BrironexConvert.ToDecimal(EntryAmt));
+                        // every amount must be text that SwilConvert can read as a decimal.
+                        InterStateTurnoverR = SwilConvert.ToString(SwilConvert.ToDecimal(InterStateTurnoverR) + SwilConvert.ToDecimal(EntryAmt));
                     }
                 }
                 // Item 4(iii) is the sum of the export, 3(a) and 3(b) interstate turnovers, for
                 // example 1000.00 + 250.50 + 0 gives 1250.50.
-                GenerateRow(rt1to5, 11, "", "(iii) Turnover in respect of subsequent sales falling under causes (a) & (b) of Sec. (6)\r       2 of the Act", ":", BrironexConvert.ToString(BrironexConvert.ToDecimal(SIETurnover) + BrironexConvert.ToDecimal(SIATurnover) + BrironexConvert.ToDecimal(SIBTurnover)));
+                GenerateRow(rt1to5, 11, "", "(iii) Turnover in respect of subsequent sales falling under causes (a) & (b) of Sec. (6)\r       2 of the Act", ":", SwilConvert.ToString(SwilConvert.ToDecimal(SIETurnover) + SwilConvert.ToDecimal(SIATurnover) + SwilConvert.ToDecimal(SIBTurnover)));
             }
         }
 

@@ -82,7 +82,7 @@ namespace Dravevo.VATForms.Hariyana
             rtListB.Rows.Delete(0, rtListB.Rows.Count);
 
             //Purchase CrNote
-            dtListA = objwsVatForms.wsGetBillDetails("PurchaseInvoice/PurchaseCrNote", GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, SystemClass.General.gblstrDateFormat, SystemClass.General._PIB_IS + SystemClass.General._PI1_IS + SystemClass.General._PI2_IS + SystemClass.General._PI3_IS + SystemClass.General._PI4_IS + SystemClass.General._PIE_IS + SystemClass.General._PIF_IS + SystemClass.General._PIA_IS + SystemClass.General._PIT_IS).Tables[0];
+            dtListA = objwsVatForms.wsGetBillDetails("PurchaseInvoice/PurchaseCrNote", GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, SystemClass.General.gblstrDateFormat, SystemClass.General._PIB_IS + SystemClass.General._PI1_IS + SystemClass.General._PI2_IS + SystemClass.General._PI3_IS + SystemClass.General._PI4_IS + SystemClass.General._PIE_IS + SystemClass.General._PIF_IS + SystemClass.General._PIA_IS + SystemClass.General._PIT_IS).Tables[0];
 
             // Every line that follows keeps the rows in the order the service returns them. A bill
             // is closed only when the next row's FKSeriesID + ID + TranName key differs, so rows
@@ -111,10 +111,10 @@ namespace Dravevo.VATForms.Hariyana
                     // Every other code goes to list B.
                     if (SystemClass.General._PIB_IS.ToString().Contains(TaxCode.Substring(0, 3)))
                     {
-                        ListAAmt += GeneralClass.BrironexConvert.ToDecimal(EntryAmt);
+                        ListAAmt += GeneralClass.SwilConvert.ToDecimal(EntryAmt);
                         // The Tot amounts are never reset per bill, so they add up to the grand
                         // total printed in the last row.
-                        TotListAAmt += GeneralClass.BrironexConvert.ToDecimal(EntryAmt);
+                        TotListAAmt += GeneralClass.SwilConvert.ToDecimal(EntryAmt);
                         // Any list A row cancels the NIL line for list A, even if its amount is
                         // zero.
                         lPrintNilA = false;
@@ -122,8 +122,8 @@ namespace Dravevo.VATForms.Hariyana
                     }
                     else
                     {
-                        ListBAmt += GeneralClass.BrironexConvert.ToDecimal(EntryAmt);
-                        TotListBAmt += GeneralClass.BrironexConvert.ToDecimal(EntryAmt);
+                        ListBAmt += GeneralClass.SwilConvert.ToDecimal(EntryAmt);
+                        TotListBAmt += GeneralClass.SwilConvert.ToDecimal(EntryAmt);
                         lPrintNilB = false;
                         FirstTimeB = false;
                     }
@@ -142,7 +142,7 @@ namespace Dravevo.VATForms.Hariyana
                             // The first data row sits at table row 3, because k starts at 0. Rows
                             // 0 to 2 hold the header and the tax-type line written by
                             // PrintTaxTypes.
-                            GenerateRow(rtListA, k + 3, new string[] { GeneralClass.BrironexConvert.ToString(j) + ".", PartyName, PartyTin, BillNo, BillDate, CommodityA, "", ListAAmt.ToString(), "", "" });
+                            GenerateRow(rtListA, k + 3, new string[] { GeneralClass.SwilConvert.ToString(j) + ".", PartyName, PartyTin, BillNo, BillDate, CommodityA, "", ListAAmt.ToString(), "", "" });
                             j = j + 1;
                             k = k + 1;
                             // Clearing the running amount and setting FirstTimeA again makes the
@@ -153,7 +153,7 @@ namespace Dravevo.VATForms.Hariyana
                     }
                     else if (rs.Table.Rows.IndexOf(rs) == dtListA.Rows.Count - 1 && ListAAmt != 0)
                     {
-                        GenerateRow(rtListA, k + 3, new string[] { GeneralClass.BrironexConvert.ToString(j) + ".", PartyName, PartyTin, BillNo, BillDate, CommodityA, "", ListAAmt.ToString(), "", "" });
+                        GenerateRow(rtListA, k + 3, new string[] { GeneralClass.SwilConvert.ToString(j) + ".", PartyName, PartyTin, BillNo, BillDate, CommodityA, "", ListAAmt.ToString(), "", "" });
                         j = j + 1;
                         k = k + 1;
                     }
@@ -164,7 +164,7 @@ namespace Dravevo.VATForms.Hariyana
                     {
                         if (rs["FKSeriesID"].ToString() + rs["ID"].ToString() + rs["TranName"].ToString() != dtListA.Rows[rs.Table.Rows.IndexOf(rs) + 1]["FKSeriesID"].ToString() + dtListA.Rows[rs.Table.Rows.IndexOf(rs) + 1]["ID"].ToString() + dtListA.Rows[rs.Table.Rows.IndexOf(rs) + 1]["TranName"].ToString())
                         {
-                            GenerateRow(rtListB, m + 3, new string[] { GeneralClass.BrironexConvert.ToString(l) + ".", PartyName, PartyTin, BillNo, BillDate, CommodityB, "", ListBAmt.ToString(), "", "" });
+                            GenerateRow(rtListB, m + 3, new string[] { GeneralClass.SwilConvert.ToString(l) + ".", PartyName, PartyTin, BillNo, BillDate, CommodityB, "", ListBAmt.ToString(), "", "" });
                             l = l + 1;
                             m = m + 1;
                             ListBAmt = 0.00M;
@@ -173,7 +173,7 @@ namespace Dravevo.VATForms.Hariyana
                     }
                     else if (rs.Table.Rows.IndexOf(rs) == dtListA.Rows.Count - 1 && ListBAmt != 0)
                     {
-                        GenerateRow(rtListB, m + 3, new string[] { GeneralClass.BrironexConvert.ToString(l) + ".", PartyName, PartyTin, BillNo, BillDate, CommodityB, "", ListBAmt.ToString(), "", "" });
+                        GenerateRow(rtListB, m + 3, new string[] { GeneralClass.SwilConvert.ToString(l) + ".", PartyName, PartyTin, BillNo, BillDate, CommodityB, "", ListBAmt.ToString(), "", "" });
                         l = l + 1;
                         m = m + 1;
                     }
@@ -244,9 +244,9 @@ namespace Dravevo.VATForms.Hariyana
             // example, 31 March 2010 prints as 31/3/2010.
             rtxtHead.Text =
                 "List of purchase of goods in the course of Interstate trade of commerce for the quarter ended " +
-                 GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Day + "/" +
-                 GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Month + "/" +
-                 GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Year + "(D D - M M - Y Y)";
+                 GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Day + "/" +
+                 GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Month + "/" +
+                 GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Year + "(D D - M M - Y Y)";
 
             rtxtHead.Style.FontBold = true;
             rtxtHead.Style.FontSize = 12;

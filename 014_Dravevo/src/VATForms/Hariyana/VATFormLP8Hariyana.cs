@@ -258,7 +258,7 @@ namespace Dravevo.VATForms.Hariyana
                     BillDate = drA["EntryDate"].ToString();
                     // A ReturnType equal to the price-difference ID sends the row to list C
                     // (de-escalation). Any other value sends it to list A (goods returned).
-                    ReturnType = BrironexConvert.ToInt16(drA["ReturnType"]);
+                    ReturnType = SwilConvert.ToInt16(drA["ReturnType"]);
 
                     // Reference invoice details are taken from the first row of a group only.
                     // Later rows of the same note keep the first row's values.
@@ -286,25 +286,25 @@ namespace Dravevo.VATForms.Hariyana
                     PartyName = drA["Party"].ToString();
                     PartyTin = drA["Tin"].ToString();
 
-                        if (ReturnType != BrironexConvert.ToInt16(SystemClass.General.gblstrPriceDiffID))
+                        if (ReturnType != SwilConvert.ToInt16(SystemClass.General.gblstrPriceDiffID))
                         {
-                            TotTaxableAmtA = TotTaxableAmtA + BrironexConvert.ToDecimal(drA["TaxableAmt"].ToString());
-                            GTotTaxableAmtA = GTotTaxableAmtA + BrironexConvert.ToDecimal(drA["TaxableAmt"].ToString());
+                            TotTaxableAmtA = TotTaxableAmtA + SwilConvert.ToDecimal(drA["TaxableAmt"].ToString());
+                            GTotTaxableAmtA = GTotTaxableAmtA + SwilConvert.ToDecimal(drA["TaxableAmt"].ToString());
                             // The reference amount is added once per note, not once per row. A
                             // note with three item rows still counts its RefAmt only one time in
                             // GRefAmt.
                             if (FirstTime == true)
                             {
-                                GRefAmtA = GRefAmtA + BrironexConvert.ToDecimal(drA["RefAmt"].ToString());
+                                GRefAmtA = GRefAmtA + SwilConvert.ToDecimal(drA["RefAmt"].ToString());
                             }
                         }
                         else
                         {
-                            TotTaxableAmtC = TotTaxableAmtC + BrironexConvert.ToDecimal(drA["TaxableAmt"].ToString());
-                            GTotTaxableAmtC = GTotTaxableAmtC + BrironexConvert.ToDecimal(drA["TaxableAmt"].ToString());
+                            TotTaxableAmtC = TotTaxableAmtC + SwilConvert.ToDecimal(drA["TaxableAmt"].ToString());
+                            GTotTaxableAmtC = GTotTaxableAmtC + SwilConvert.ToDecimal(drA["TaxableAmt"].ToString());
                             if (FirstTime == true)
                             {
-                                GRefAmtC = GRefAmtC + BrironexConvert.ToDecimal(drA["RefAmt"].ToString());
+                                GRefAmtC = GRefAmtC + SwilConvert.ToDecimal(drA["RefAmt"].ToString());
                             }
                         }
 
@@ -313,7 +313,7 @@ namespace Dravevo.VATForms.Hariyana
                         // total from being taken again.
                         FirstTime = false;
 
-                        if (ReturnType != BrironexConvert.ToInt16(SystemClass.General.gblstrPriceDiffID))
+                        if (ReturnType != SwilConvert.ToInt16(SystemClass.General.gblstrPriceDiffID))
                         {
                             // A row is written when the key of the next row differs, meaning this
                             // is the last row of a note. A running total of zero writes nothing,
@@ -332,7 +332,7 @@ namespace Dravevo.VATForms.Hariyana
                                     // actually written.
                                     BaseVATFormNew.GenerateRow(rtListA,
                                                     drA.Table.Rows.IndexOf(drA) + 2,
-                                                    BrironexConvert.ToString(SnoA = SnoA + 1),
+                                                    SwilConvert.ToString(SnoA = SnoA + 1),
                                                     PartyName,
                                                     PartyTin,
                                                     BillNo,
@@ -356,7 +356,7 @@ namespace Dravevo.VATForms.Hariyana
                             {
                                 BaseVATFormNew.GenerateRow(rtListA,
                                                    drA.Table.Rows.IndexOf(drA) + 2,
-                                                  BrironexConvert.ToString(SnoA = SnoA + 1),
+                                                  SwilConvert.ToString(SnoA = SnoA + 1),
                                                   PartyName,
                                                   PartyTin,
                                                   BillNo,
@@ -386,7 +386,7 @@ namespace Dravevo.VATForms.Hariyana
                                     // gaps.
                                     BaseVATFormNew.GenerateRow(rtListC,
                                                  RowNo + 2,
-                                                 BrironexConvert.ToString(SnoC = SnoC + 1),
+                                                 SwilConvert.ToString(SnoC = SnoC + 1),
                                                  PartyName,
                                                  PartyTin,
                                                  BillNo,
@@ -408,7 +408,7 @@ namespace Dravevo.VATForms.Hariyana
                             {
                                 BaseVATFormNew.GenerateRow(rtListC,
                                                  RowNo + 2,
-                                                 BrironexConvert.ToString(SnoC = SnoC + 1),
+                                                 SwilConvert.ToString(SnoC = SnoC + 1),
                                                  PartyName,
                                                  PartyTin,
                                                  BillNo,
@@ -440,7 +440,7 @@ namespace Dravevo.VATForms.Hariyana
                     ReturnNo = drB["RefReturnNo"].ToString();
                     TaxCode = drB["TaxCode"].ToString();
                     BillDate = drB["EntryDate"].ToString();
-                    ReturnType = BrironexConvert.ToInt16(drB["ReturnType"]);
+                    ReturnType = SwilConvert.ToInt16(drB["ReturnType"]);
 
                     if (FirstTime == true)
                     {
@@ -464,11 +464,11 @@ namespace Dravevo.VATForms.Hariyana
                     PartyTin = drB["Tin"].ToString();
 
                         // Every credit-note row feeds list B. No ReturnType split is applied here.
-                        TotTaxableAmtB = TotTaxableAmtB + BrironexConvert.ToDecimal(drB["TaxableAmt"].ToString());
-                        GTotTaxableAmtB = GTotTaxableAmtB + BrironexConvert.ToDecimal(drB["TaxableAmt"].ToString());
+                        TotTaxableAmtB = TotTaxableAmtB + SwilConvert.ToDecimal(drB["TaxableAmt"].ToString());
+                        GTotTaxableAmtB = GTotTaxableAmtB + SwilConvert.ToDecimal(drB["TaxableAmt"].ToString());
                         if (FirstTime == true)
                         {
-                            GRefAmtB = GRefAmtB + BrironexConvert.ToDecimal(drB["RefAmt"].ToString());
+                            GRefAmtB = GRefAmtB + SwilConvert.ToDecimal(drB["RefAmt"].ToString());
                         }
 
                         FirstTime = false;
@@ -486,7 +486,7 @@ namespace Dravevo.VATForms.Hariyana
                                 // that PrintForm writes also goes to row 3.
                                 BaseVATFormNew.GenerateRow(rtListB,
                                                 drB.Table.Rows.IndexOf(drB) + 3,
-                                               BrironexConvert.ToString(SnoB = SnoB + 1),
+                                               SwilConvert.ToString(SnoB = SnoB + 1),
                                                PartyName,
                                                PartyTin,
                                                BillNo,
@@ -507,7 +507,7 @@ namespace Dravevo.VATForms.Hariyana
                         {
                             BaseVATFormNew.GenerateRow(rtListB,
                                                  drB.Table.Rows.IndexOf(drB) + 3,
-                                                 BrironexConvert.ToString(SnoB = SnoB + 1),
+                                                 SwilConvert.ToString(SnoB = SnoB + 1),
                                                   PartyName,
                                                   PartyTin,
                                                   BillNo,
@@ -531,7 +531,7 @@ namespace Dravevo.VATForms.Hariyana
             DateTime toDate = Convert.ToDateTime(dtpToDate.Value).AddDays(1).Date;
             // Passed to the PD service calls so that they return only the price-difference
             // (de-escalation) part of the debit notes.
-            long priceDiffID = BrironexConvert.ToInt16(SystemClass.General.gblstrPriceDiffID);
+            long priceDiffID = SwilConvert.ToInt16(SystemClass.General.gblstrPriceDiffID);
 
             // Within State - goods returned
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseDrNote", SystemClass.General._EXPURCH_REM + SystemClass.General._EXPURCH_VAT + SystemClass.General._EXPURCH_MRP + SystemClass.General._EXPURCH_COM + SystemClass.General._EXPURCH_TR, fromDate, toDate).Tables[0];
@@ -574,11 +574,11 @@ namespace Dravevo.VATForms.Hariyana
             // Takes the de-escalation part out of the debit-note total so that the "goods
             // returned" column holds returns only. For example, debit notes of 1000.00 with 200.00
             // price difference give 800.00.
-            TotExemSRLessPDWS = Convert.ToString(BrironexConvert.ToDecimal(TotExemSRWS) - BrironexConvert.ToDecimal(TotExemDeEscWS));
-            TotOneSRLessPDWS = Convert.ToString(BrironexConvert.ToDecimal(TotOneSRWS) - BrironexConvert.ToDecimal(TotOneDeEscWS));
-            TotFourSRLessPDWS = Convert.ToString(BrironexConvert.ToDecimal(TotFourSRWS) - BrironexConvert.ToDecimal(TotFourDeEscWS));
-            TotTwelveSRLessPDWS = Convert.ToString(BrironexConvert.ToDecimal(TotTwelveSRWS) - BrironexConvert.ToDecimal(TotTwelveDeEscWS));
-            TotOtherSRLessPDWS = Convert.ToString(BrironexConvert.ToDecimal(TotOtherSRWS) - BrironexConvert.ToDecimal(TotOtherDeEscWS));
+            TotExemSRLessPDWS = Convert.ToString(SwilConvert.ToDecimal(TotExemSRWS) - SwilConvert.ToDecimal(TotExemDeEscWS));
+            TotOneSRLessPDWS = Convert.ToString(SwilConvert.ToDecimal(TotOneSRWS) - SwilConvert.ToDecimal(TotOneDeEscWS));
+            TotFourSRLessPDWS = Convert.ToString(SwilConvert.ToDecimal(TotFourSRWS) - SwilConvert.ToDecimal(TotFourDeEscWS));
+            TotTwelveSRLessPDWS = Convert.ToString(SwilConvert.ToDecimal(TotTwelveSRWS) - SwilConvert.ToDecimal(TotTwelveDeEscWS));
+            TotOtherSRLessPDWS = Convert.ToString(SwilConvert.ToDecimal(TotOtherSRWS) - SwilConvert.ToDecimal(TotOtherDeEscWS));
 
             // Inter State - goods returned
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseDrNote", SystemClass.General._PI0_IS + SystemClass.General._PIW_IS_EX + SystemClass.General._PIT_IS_EX + SystemClass.General._PIA_IS_EX + SystemClass.General._PIB_IS_EX, fromDate, toDate).Tables[0];
@@ -637,14 +637,14 @@ namespace Dravevo.VATForms.Hariyana
 
             // Same subtraction as within State: goods returned = debit notes minus the
             // price-difference part. The result is held as a string for the summary cells.
-            TotExemSRLessPDIS = BrironexConvert.ToString(BrironexConvert.ToDecimal(TotExemSRIS) - BrironexConvert.ToDecimal(TotExemDeEscIS));
-            TotOneSRLessPDIS = BrironexConvert.ToString(BrironexConvert.ToDecimal(TotOneSRIS) - BrironexConvert.ToDecimal(TotOneDeEscIS));
-            TotTwoSRLessPDIS = BrironexConvert.ToString(BrironexConvert.ToDecimal(TotTwoSRIS) - BrironexConvert.ToDecimal(TotTwoDeEscIS));
-            TotThreeSRLessPDIS = BrironexConvert.ToString(BrironexConvert.ToDecimal(TotThreeSRIS) - BrironexConvert.ToDecimal(TotThreeDeEscIS));
-            TotFourSRLessPDIS = BrironexConvert.ToString(BrironexConvert.ToDecimal(TotFourSRIS) - BrironexConvert.ToDecimal(TotFourDeEscIS));
-            TotTwelveSRLessPDIS = BrironexConvert.ToString(BrironexConvert.ToDecimal(TotTwelveSRIS) - BrironexConvert.ToDecimal(TotTwelveDeEscIS));
-            TotOtherSRLessPDIS = BrironexConvert.ToString(BrironexConvert.ToDecimal(TotOtherSRIS) - BrironexConvert.ToDecimal(TotOtherDeEscIS));
-            TotExportSRLessPD = BrironexConvert.ToString(BrironexConvert.ToDecimal(TotExportSR) - BrironexConvert.ToDecimal(TotExportDeEsc));
+            TotExemSRLessPDIS = SwilConvert.ToString(SwilConvert.ToDecimal(TotExemSRIS) - SwilConvert.ToDecimal(TotExemDeEscIS));
+            TotOneSRLessPDIS = SwilConvert.ToString(SwilConvert.ToDecimal(TotOneSRIS) - SwilConvert.ToDecimal(TotOneDeEscIS));
+            TotTwoSRLessPDIS = SwilConvert.ToString(SwilConvert.ToDecimal(TotTwoSRIS) - SwilConvert.ToDecimal(TotTwoDeEscIS));
+            TotThreeSRLessPDIS = SwilConvert.ToString(SwilConvert.ToDecimal(TotThreeSRIS) - SwilConvert.ToDecimal(TotThreeDeEscIS));
+            TotFourSRLessPDIS = SwilConvert.ToString(SwilConvert.ToDecimal(TotFourSRIS) - SwilConvert.ToDecimal(TotFourDeEscIS));
+            TotTwelveSRLessPDIS = SwilConvert.ToString(SwilConvert.ToDecimal(TotTwelveSRIS) - SwilConvert.ToDecimal(TotTwelveDeEscIS));
+            TotOtherSRLessPDIS = SwilConvert.ToString(SwilConvert.ToDecimal(TotOtherSRIS) - SwilConvert.ToDecimal(TotOtherDeEscIS));
+            TotExportSRLessPD = SwilConvert.ToString(SwilConvert.ToDecimal(TotExportSR) - SwilConvert.ToDecimal(TotExportDeEsc));
 
             #endregion
         }
@@ -884,24 +884,24 @@ namespace Dravevo.VATForms.Hariyana
             BaseVATFormNew.GenerateRow(rtSummary, 2, "  (1) Local Purchase - VAT & others ", " ", "", "", "", "", "", "", "", "", "");
             // Column (b) gets the returns figure with the price-difference part removed, not the
             // raw debit-note total.
-            BaseVATFormNew.GenerateRow(rtSummary, 3, "Break-up of\r\rLocal Purchase\r\r-VAT & others ", " (i)    Exempted", TotExemSRLessPDWS, TotExemEscWS, TotExemDeEscWS, BrironexConvert.ToString(BrironexConvert.ToDecimal(TotExemEscWS) - BrironexConvert.ToDecimal(TotExemSRLessPDWS) - BrironexConvert.ToDecimal(TotExemDeEscWS)), "", "", "", "", "");
+            BaseVATFormNew.GenerateRow(rtSummary, 3, "Break-up of\r\rLocal Purchase\r\r-VAT & others ", " (i)    Exempted", TotExemSRLessPDWS, TotExemEscWS, TotExemDeEscWS, SwilConvert.ToString(SwilConvert.ToDecimal(TotExemEscWS) - SwilConvert.ToDecimal(TotExemSRLessPDWS) - SwilConvert.ToDecimal(TotExemDeEscWS)), "", "", "", "", "");
             // Within-State rate labels come from the configured tax rates. The inter-State labels
             // below are fixed text.
-            BaseVATFormNew.GenerateRow(rtSummary, 4, "", " (ii)    @ " + SystemClass.General.gbldecimalTaxRateFor1.ToString("0.00") + " %", TotOneSRLessPDWS, TotOneEscWS, TotOneDeEscWS, BrironexConvert.ToString(BrironexConvert.ToDecimal(TotOneEscWS) - BrironexConvert.ToDecimal(TotOneSRLessPDWS) - BrironexConvert.ToDecimal(TotOneDeEscWS)), "", "", "", "", "");
-            BaseVATFormNew.GenerateRow(rtSummary, 5, "", " (iii)   @ " + SystemClass.General.gbldecimalTaxRateFor4.ToString("0.00") + " %", TotFourSRLessPDWS, TotFourEscWS, TotFourDeEscWS, BrironexConvert.ToString(BrironexConvert.ToDecimal(TotFourEscWS) - BrironexConvert.ToDecimal(TotFourSRLessPDWS) - BrironexConvert.ToDecimal(TotFourDeEscWS)), "", "", "", "", "");
-            BaseVATFormNew.GenerateRow(rtSummary, 6, "", " (iv)   @ " + SystemClass.General.gbldecimalTaxRateFor12.ToString("0.00") + " %", TotTwelveSRLessPDWS, TotTwelveEscWS, TotTwelveDeEscWS, BrironexConvert.ToString(BrironexConvert.ToDecimal(TotTwelveEscWS) - BrironexConvert.ToDecimal(TotTwelveSRLessPDWS) - BrironexConvert.ToDecimal(TotTwelveDeEscWS)), "", "", "", "", "");
-            BaseVATFormNew.GenerateRow(rtSummary, 7, "", " (v)    Others", TotOtherSRLessPDWS, TotOtherEscWS, TotOtherDeEscWS, BrironexConvert.ToString(BrironexConvert.ToDecimal(TotOtherEscWS) - BrironexConvert.ToDecimal(TotOtherSRLessPDWS) - BrironexConvert.ToDecimal(TotOtherDeEscWS)), "", "", "", "", "");
+            BaseVATFormNew.GenerateRow(rtSummary, 4, "", " (ii)    @ " + SystemClass.General.gbldecimalTaxRateFor1.ToString("0.00") + " %", TotOneSRLessPDWS, TotOneEscWS, TotOneDeEscWS, SwilConvert.ToString(SwilConvert.ToDecimal(TotOneEscWS) - SwilConvert.ToDecimal(TotOneSRLessPDWS) - SwilConvert.ToDecimal(TotOneDeEscWS)), "", "", "", "", "");
+            BaseVATFormNew.GenerateRow(rtSummary, 5, "", " (iii)   @ " + SystemClass.General.gbldecimalTaxRateFor4.ToString("0.00") + " %", TotFourSRLessPDWS, TotFourEscWS, TotFourDeEscWS, SwilConvert.ToString(SwilConvert.ToDecimal(TotFourEscWS) - SwilConvert.ToDecimal(TotFourSRLessPDWS) - SwilConvert.ToDecimal(TotFourDeEscWS)), "", "", "", "", "");
+            BaseVATFormNew.GenerateRow(rtSummary, 6, "", " (iv)   @ " + SystemClass.General.gbldecimalTaxRateFor12.ToString("0.00") + " %", TotTwelveSRLessPDWS, TotTwelveEscWS, TotTwelveDeEscWS, SwilConvert.ToString(SwilConvert.ToDecimal(TotTwelveEscWS) - SwilConvert.ToDecimal(TotTwelveSRLessPDWS) - SwilConvert.ToDecimal(TotTwelveDeEscWS)), "", "", "", "", "");
+            BaseVATFormNew.GenerateRow(rtSummary, 7, "", " (v)    Others", TotOtherSRLessPDWS, TotOtherEscWS, TotOtherDeEscWS, SwilConvert.ToString(SwilConvert.ToDecimal(TotOtherEscWS) - SwilConvert.ToDecimal(TotOtherSRLessPDWS) - SwilConvert.ToDecimal(TotOtherDeEscWS)), "", "", "", "", "");
 
             BaseVATFormNew.GenerateRow(rtSummary, 8, "  (2) Inter-State Purchase", " ", "", "", "", "", "", "", "", "", "");
-            BaseVATFormNew.GenerateRow(rtSummary, 9, "Break-up\r\rof\r\rInter-State\r\rPurchase", " (i)    Exempted", TotExemSRLessPDIS, TotExemEscIS, TotExemDeEscIS, BrironexConvert.ToString(BrironexConvert.ToDecimal(TotExemEscIS) - BrironexConvert.ToDecimal(TotExemSRLessPDIS) - BrironexConvert.ToDecimal(TotExemDeEscIS)), "", "", "", "", "");
-            BaseVATFormNew.GenerateRow(rtSummary, 10, "", " (ii)    @ 1 %", TotOneSRLessPDIS, TotOneEscIS, TotOneDeEscIS, BrironexConvert.ToString(BrironexConvert.ToDecimal(TotOneEscIS) - BrironexConvert.ToDecimal(TotOneSRLessPDIS) - BrironexConvert.ToDecimal(TotOneDeEscIS)), "", "", "", "", "");
-            BaseVATFormNew.GenerateRow(rtSummary, 11, "", " (iii)   @ 2 %", TotTwoSRLessPDIS, TotTwoEscIS, TotTwoDeEscIS, BrironexConvert.ToString(BrironexConvert.ToDecimal(TotTwoEscIS) - BrironexConvert.ToDecimal(TotTwoSRLessPDIS) - BrironexConvert.ToDecimal(TotTwoDeEscIS)), "", "", "", "", "");
-            BaseVATFormNew.GenerateRow(rtSummary, 12, "", " (iv)   @ 3 %", TotThreeSRLessPDIS, TotThreeEscIS, TotThreeDeEscIS, BrironexConvert.ToString(BrironexConvert.ToDecimal(TotThreeEscIS) - BrironexConvert.ToDecimal(TotThreeSRLessPDIS) - BrironexConvert.ToDecimal(TotThreeDeEscIS)), "", "", "", "", "");
-            BaseVATFormNew.GenerateRow(rtSummary, 13, "", " (iii)   @ 4 %", TotFourSRLessPDIS, TotFourEscIS, TotFourDeEscIS, BrironexConvert.ToString(BrironexConvert.ToDecimal(TotFourEscIS) - BrironexConvert.ToDecimal(TotFourSRLessPDIS) - BrironexConvert.ToDecimal(TotFourDeEscIS)), "", "", "", "", "");
-            BaseVATFormNew.GenerateRow(rtSummary, 14, "", " (iv)   @ 12.5 %", TotTwelveSRLessPDIS, TotTwelveEscIS, TotTwelveDeEscIS, BrironexConvert.ToString(BrironexConvert.ToDecimal(TotTwelveEscIS) - BrironexConvert.ToDecimal(TotTwelveSRLessPDIS) - BrironexConvert.ToDecimal(TotTwelveDeEscIS)), "", "", "", "", "");
-            BaseVATFormNew.GenerateRow(rtSummary, 15, "", " (v)    Others", TotOtherSRLessPDIS, TotOtherEscIS, TotOtherDeEscIS, BrironexConvert.ToString(BrironexConvert.ToDecimal(TotOtherEscIS) - BrironexConvert.ToDecimal(TotOtherSRLessPDIS) - BrironexConvert.ToDecimal(TotOtherDeEscIS)), "", "", "", "", "");
+            BaseVATFormNew.GenerateRow(rtSummary, 9, "Break-up\r\rof\r\rInter-State\r\rPurchase", " (i)    Exempted", TotExemSRLessPDIS, TotExemEscIS, TotExemDeEscIS, SwilConvert.ToString(SwilConvert.ToDecimal(TotExemEscIS) - SwilConvert.ToDecimal(TotExemSRLessPDIS) - SwilConvert.ToDecimal(TotExemDeEscIS)), "", "", "", "", "");
+            BaseVATFormNew.GenerateRow(rtSummary, 10, "", " (ii)    @ 1 %", TotOneSRLessPDIS, TotOneEscIS, TotOneDeEscIS, SwilConvert.ToString(SwilConvert.ToDecimal(TotOneEscIS) - SwilConvert.ToDecimal(TotOneSRLessPDIS) - SwilConvert.ToDecimal(TotOneDeEscIS)), "", "", "", "", "");
+            BaseVATFormNew.GenerateRow(rtSummary, 11, "", " (iii)   @ 2 %", TotTwoSRLessPDIS, TotTwoEscIS, TotTwoDeEscIS, SwilConvert.ToString(SwilConvert.ToDecimal(TotTwoEscIS) - SwilConvert.ToDecimal(TotTwoSRLessPDIS) - SwilConvert.ToDecimal(TotTwoDeEscIS)), "", "", "", "", "");
+            BaseVATFormNew.GenerateRow(rtSummary, 12, "", " (iv)   @ 3 %", TotThreeSRLessPDIS, TotThreeEscIS, TotThreeDeEscIS, SwilConvert.ToString(SwilConvert.ToDecimal(TotThreeEscIS) - SwilConvert.ToDecimal(TotThreeSRLessPDIS) - SwilConvert.ToDecimal(TotThreeDeEscIS)), "", "", "", "", "");
+            BaseVATFormNew.GenerateRow(rtSummary, 13, "", " (iii)   @ 4 %", TotFourSRLessPDIS, TotFourEscIS, TotFourDeEscIS, SwilConvert.ToString(SwilConvert.ToDecimal(TotFourEscIS) - SwilConvert.ToDecimal(TotFourSRLessPDIS) - SwilConvert.ToDecimal(TotFourDeEscIS)), "", "", "", "", "");
+            BaseVATFormNew.GenerateRow(rtSummary, 14, "", " (iv)   @ 12.5 %", TotTwelveSRLessPDIS, TotTwelveEscIS, TotTwelveDeEscIS, SwilConvert.ToString(SwilConvert.ToDecimal(TotTwelveEscIS) - SwilConvert.ToDecimal(TotTwelveSRLessPDIS) - SwilConvert.ToDecimal(TotTwelveDeEscIS)), "", "", "", "", "");
+            BaseVATFormNew.GenerateRow(rtSummary, 15, "", " (v)    Others", TotOtherSRLessPDIS, TotOtherEscIS, TotOtherDeEscIS, SwilConvert.ToString(SwilConvert.ToDecimal(TotOtherEscIS) - SwilConvert.ToDecimal(TotOtherSRLessPDIS) - SwilConvert.ToDecimal(TotOtherDeEscIS)), "", "", "", "", "");
 
-            BaseVATFormNew.GenerateRow(rtSummary, 16, "  (3) Export Purchase", "", TotExportSRLessPD, TotExportEsc, TotExportDeEsc, BrironexConvert.ToString(BrironexConvert.ToDecimal(TotExportEsc) - BrironexConvert.ToDecimal(TotExportSRLessPD) - BrironexConvert.ToDecimal(TotExportDeEsc)), "", "", "", "", "");
+            BaseVATFormNew.GenerateRow(rtSummary, 16, "  (3) Export Purchase", "", TotExportSRLessPD, TotExportEsc, TotExportDeEsc, SwilConvert.ToString(SwilConvert.ToDecimal(TotExportEsc) - SwilConvert.ToDecimal(TotExportSRLessPD) - SwilConvert.ToDecimal(TotExportDeEsc)), "", "", "", "", "");
             // The import row has no figures and is printed blank.
             BaseVATFormNew.GenerateRow(rtSummary, 17, "  (4) Import Purchase", " ", "", "", "", "", "", "", "", "", "");
 

@@ -87,7 +87,7 @@ namespace Dravevo.VATForms.Hariyana
             ((TableVectorCollection)this.rtBillDetail.Rows).Delete(0, ((TableVectorCollection)this.rtBillDetail.Rows).Count);
             // The upper bound is the day after the To date, at midnight, so rows on any time of
             // the last day are included.
-            dtBillDetail = objwsVatForms.wsGetBillDetails("SalesInvoice/SalesDrNote", BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date,
+            dtBillDetail = objwsVatForms.wsGetBillDetails("SalesInvoice/SalesDrNote", SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date,
                 General.gblstrDateFormat, General._SIT_IS).Tables[0];
 
             if (dtBillDetail.Rows.Count > 0)
@@ -112,8 +112,8 @@ namespace Dravevo.VATForms.Hariyana
                     }
                     PartyTin = dtBillDetail.Rows[i]["Tin"].ToString();
                     EntryAmt = dtBillDetail.Rows[i]["VoucherAmt"].ToString();
-                    TotStkTrnAmt += BrironexConvert.ToDecimal(EntryAmt);
-                    GTotStkTrnAmt += BrironexConvert.ToDecimal(EntryAmt);
+                    TotStkTrnAmt += SwilConvert.ToDecimal(EntryAmt);
+                    GTotStkTrnAmt += SwilConvert.ToDecimal(EntryAmt);
                     // The commodity is taken from the first row of a group whose running total is
                     // non-zero, so a group whose leading rows sum to zero shows the category of a
                     // later row.
@@ -141,7 +141,7 @@ namespace Dravevo.VATForms.Hariyana
                                 // Detail rows start at table row 2, after the heading row and the
                                 // column-number row, so k counts the rows already written. j is
                                 // the serial number shown in the first column, one higher than k.
-                                GenerateRow(rtBillDetail, k + 2, new string[] { BrironexConvert.ToString(j), BillNo, BillDate, PartyName, PartyTin, Commodity, TotStkTrnAmt.ToString(), "", "" });
+                                GenerateRow(rtBillDetail, k + 2, new string[] { SwilConvert.ToString(j), BillNo, BillDate, PartyName, PartyTin, Commodity, TotStkTrnAmt.ToString(), "", "" });
                                 TotStkTrnAmt = 0.00m;j++;k++;
                                 IsCommodityFound = true;
                             }
@@ -150,7 +150,7 @@ namespace Dravevo.VATForms.Hariyana
                         {
                             // The last row always closes its group, since there is no next row to
                             // compare with.
-                            GenerateRow(rtBillDetail, k + 2, new string[] { BrironexConvert.ToString(j), BillNo, BillDate, PartyName, PartyTin, Commodity, TotStkTrnAmt.ToString(), "", "" });
+                            GenerateRow(rtBillDetail, k + 2, new string[] { SwilConvert.ToString(j), BillNo, BillDate, PartyName, PartyTin, Commodity, TotStkTrnAmt.ToString(), "", "" });
                             j++;
                              k++;
                         }
@@ -175,7 +175,7 @@ namespace Dravevo.VATForms.Hariyana
         public void PrintForm()
         {
             rtxtHead.Text = "LIST OF GOODS EXPORTED OUT OF THE STATE (CONSIGNMENT / TRANSFERS) FOR THE QUARTER ENDED :" +
-            BrironexConvert.ToDateTime(dtpToDate.Value).Day + " " + UIGeneral.cMonth(BrironexConvert.ToDateTime(dtpToDate.Value).Month) + " " + BrironexConvert.ToDateTime(dtpToDate.Value).Year;
+            SwilConvert.ToDateTime(dtpToDate.Value).Day + " " + UIGeneral.cMonth(SwilConvert.ToDateTime(dtpToDate.Value).Month) + " " + SwilConvert.ToDateTime(dtpToDate.Value).Year;
 
             rtTin.Style.Borders.All = new LineDef((Unit)".1pt", System.Drawing.Color.Black);
             rtTin.Style.GridLines.All = new LineDef(System.Drawing.Color.Black);

@@ -164,135 +164,135 @@ namespace Dravevo.VATForms.Hariyana
             // The end date is moved to midnight of the next day. The service therefore gets an
             // upper bound that covers the whole last day. For example, a range ending 31 Mar is
             // sent as 1 Apr 00:00, so invoices timed during 31 Mar are still counted.
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._GROSS_SALES, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._GROSS_SALES, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             // Only the first row of the returned table is read. The amount is rounded to 2
             // decimals and then kept as text, because the form cells take strings.
             GrossTurnover = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SIE_IS, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SIE_IS, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             IETurnover = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
             // Several tax type codes are joined into one string. The service receives a single
             // filter argument, so every code that should count toward this figure must be
             // concatenated here.
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SI0_IS + SystemClass.General._SI1_IS + SystemClass.General._SI2_IS + SystemClass.General._SI3_IS + SystemClass.General._SI4_IS + SystemClass.General._SIW_IS + SystemClass.General._SIA_IS + SystemClass.General._SIB_IS + SystemClass.General._SIF_IS, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SI0_IS + SystemClass.General._SI1_IS + SystemClass.General._SI2_IS + SystemClass.General._SI3_IS + SystemClass.General._SI4_IS + SystemClass.General._SIW_IS + SystemClass.General._SIA_IS + SystemClass.General._SIB_IS + SystemClass.General._SIF_IS, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             ISTurnover = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._EXSALES_VAT + SystemClass.General._EXSALES_MRP + SystemClass.General._EXSALES_REM + SystemClass.General._EXSALES_COM, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._EXSALES_VAT + SystemClass.General._EXSALES_MRP + SystemClass.General._EXSALES_REM + SystemClass.General._EXSALES_COM, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             ExemptedTurnover = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_TR, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_TR, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             STTurnover = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SIT_IS, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SIT_IS, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             ITTurnover = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_R1 + SystemClass.General._SALES_V1 + SystemClass.General._SALES_M1 + SystemClass.General._SALES_C1, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_R1 + SystemClass.General._SALES_V1 + SystemClass.General._SALES_M1 + SystemClass.General._SALES_C1, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             // For the rate-wise rows, the taxable value and the tax are both read from the same
             // result. This keeps turnover and tax for one rate tied to one query.
             OnePerTurnover = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["TaxableAmount"].ToString()), 2));
             OnePerTax = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
 
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_R4 + SystemClass.General._SALES_V4 + SystemClass.General._SALES_M4 + SystemClass.General._SALES_C4, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_R4 + SystemClass.General._SALES_V4 + SystemClass.General._SALES_M4 + SystemClass.General._SALES_C4, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             FourPerTurnover = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["TaxableAmount"].ToString()), 2));
             FourPerTax = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
 
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_R125 + SystemClass.General._SALES_V125 + SystemClass.General._SALES_M125 + SystemClass.General._SALES_C125, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_R125 + SystemClass.General._SALES_V125 + SystemClass.General._SALES_M125 + SystemClass.General._SALES_C125, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             TwelvePerTurnover = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["TaxableAmount"].ToString()), 2));
             TwelvePerTax = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
 
             // Credit notes are fetched separately, using the same codes as the matching sales row
             // above. Their amounts become the return-of-goods column that is subtracted from
             // sales.
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesCrNote", SystemClass.General._SALES_R1 + SystemClass.General._SALES_V1 + SystemClass.General._SALES_M1 + SystemClass.General._SALES_C1, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesCrNote", SystemClass.General._SALES_R1 + SystemClass.General._SALES_V1 + SystemClass.General._SALES_M1 + SystemClass.General._SALES_C1, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             OnePerReturnTurnover = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["TaxableAmount"].ToString()), 2));
             OnePerReturnTax = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
 
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesCrNote", SystemClass.General._SALES_R4 + SystemClass.General._SALES_V4 + SystemClass.General._SALES_M4 + SystemClass.General._SALES_C4, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesCrNote", SystemClass.General._SALES_R4 + SystemClass.General._SALES_V4 + SystemClass.General._SALES_M4 + SystemClass.General._SALES_C4, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             FourPerReturnTurnover = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["TaxableAmount"].ToString()), 2));
             FourPerReturnTax = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
 
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesCrNote", SystemClass.General._SALES_R125 + SystemClass.General._SALES_V125 + SystemClass.General._SALES_M125 + SystemClass.General._SALES_C125, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesCrNote", SystemClass.General._SALES_R125 + SystemClass.General._SALES_V125 + SystemClass.General._SALES_M125 + SystemClass.General._SALES_C125, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             TwelvePerReturnTurnover = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["TaxableAmount"].ToString()), 2));
             TwelvePerReturnTax = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
 
             // Purchase invoices and purchase credit notes share one document filter. Purchase
             // debit notes are fetched separately further down as returns.
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PIE_IS, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PIE_IS, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             CEPurchase = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PI0_IS + SystemClass.General._PI1_IS + SystemClass.General._PI2_IS + SystemClass.General._PI3_IS + SystemClass.General._PI4_IS + SystemClass.General._PIW_IS + SystemClass.General._PIF_IS + SystemClass.General._PIT_IS + SystemClass.General._PIA_IS + SystemClass.General._PIB_IS, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PI0_IS + SystemClass.General._PI1_IS + SystemClass.General._PI2_IS + SystemClass.General._PI3_IS + SystemClass.General._PI4_IS + SystemClass.General._PIW_IS + SystemClass.General._PIF_IS + SystemClass.General._PIT_IS + SystemClass.General._PIA_IS + SystemClass.General._PIB_IS, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             ISPurchase = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._EXPURCH_MRP + SystemClass.General._PURCH_M1 + SystemClass.General._PURCH_M4 + SystemClass.General._PURCH_M125, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._EXPURCH_MRP + SystemClass.General._PURCH_M1 + SystemClass.General._PURCH_M4 + SystemClass.General._PURCH_M125, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             PMPurchase = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._EXPURCH_REM + SystemClass.General._PURCH_R1 + SystemClass.General._PURCH_R4 + SystemClass.General._PURCH_R125, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._EXPURCH_REM + SystemClass.General._PURCH_R1 + SystemClass.General._PURCH_R4 + SystemClass.General._PURCH_R125, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             PRPurchase = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._EXPURCH_COM + SystemClass.General._PURCH_C1 + SystemClass.General._PURCH_C4 + SystemClass.General._PURCH_C125, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._EXPURCH_COM + SystemClass.General._PURCH_C1 + SystemClass.General._PURCH_C4 + SystemClass.General._PURCH_C125, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             PCPurchase = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._EXPURCH_VAT, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._EXPURCH_VAT, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             ExemptedPurchase = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_V1, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_V1, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             OnePerPurchase = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
             OnePerPurchaseTax = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
 
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_V4, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_V4, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             FourPerPurchase = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
             FourPerPurchaseTax = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
 
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_V125, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_V125, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             TwelvePerPurchase = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
             TwelvePerPurchaseTax = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
 
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_TR, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_TR, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             PTPurchase = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
             // Debit notes use the same code as the matching purchase row. This lets each rate row
             // subtract its own returns.
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseDrNote", SystemClass.General._PURCH_V1, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseDrNote", SystemClass.General._PURCH_V1, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             OnePerReturnPurchase = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
             OnePerReturnPurchaseTax = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
 
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseDrNote", SystemClass.General._PURCH_V4, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseDrNote", SystemClass.General._PURCH_V4, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             FourPerReturnPurchase = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
             FourPerReturnPurchaseTax = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
 
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseDrNote", SystemClass.General._PURCH_V125, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseDrNote", SystemClass.General._PURCH_V125, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             TwelvePerReturnPurchase = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
             TwelvePerReturnPurchaseTax = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
 
             // Net turnover is sales minus returns for the same rate, and so is the tax. For
             // example, 1000.00 sold with 150.00 returned prints 850.00. The rate cell shows the
             // configured rate with two decimals, such as 4.00%.
-            GenerateRow(rt2D, (1), "1.", OnePerTurnover, OnePerReturnTurnover, GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(OnePerTurnover) - GeneralClass.BrironexConvert.ToDecimal(OnePerReturnTurnover)), General.gbldecimalTaxRateFor1.ToString("0.00") + "%", GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(OnePerTax) - GeneralClass.BrironexConvert.ToDecimal(OnePerReturnTax)));
-            GenerateRow(rt2D, (2), "2.", FourPerTurnover, FourPerReturnTurnover, GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(FourPerTurnover) - GeneralClass.BrironexConvert.ToDecimal(FourPerReturnTurnover)), General.gbldecimalTaxRateFor4.ToString("0.00") + "%", GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(FourPerTax) - GeneralClass.BrironexConvert.ToDecimal(FourPerReturnTax)));
-            GenerateRow(rt2D, (3), "3.", TwelvePerTurnover, TwelvePerReturnTurnover, GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(TwelvePerTurnover) - GeneralClass.BrironexConvert.ToDecimal(TwelvePerReturnTurnover)), General.gbldecimalTaxRateFor12.ToString("0.00") + "%", GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(TwelvePerTax) - GeneralClass.BrironexConvert.ToDecimal(TwelvePerReturnTax)));
+            GenerateRow(rt2D, (1), "1.", OnePerTurnover, OnePerReturnTurnover, GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(OnePerTurnover) - GeneralClass.SwilConvert.ToDecimal(OnePerReturnTurnover)), General.gbldecimalTaxRateFor1.ToString("0.00") + "%", GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(OnePerTax) - GeneralClass.SwilConvert.ToDecimal(OnePerReturnTax)));
+            GenerateRow(rt2D, (2), "2.", FourPerTurnover, FourPerReturnTurnover, GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(FourPerTurnover) - GeneralClass.SwilConvert.ToDecimal(FourPerReturnTurnover)), General.gbldecimalTaxRateFor4.ToString("0.00") + "%", GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(FourPerTax) - GeneralClass.SwilConvert.ToDecimal(FourPerReturnTax)));
+            GenerateRow(rt2D, (3), "3.", TwelvePerTurnover, TwelvePerReturnTurnover, GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(TwelvePerTurnover) - GeneralClass.SwilConvert.ToDecimal(TwelvePerReturnTurnover)), General.gbldecimalTaxRateFor12.ToString("0.00") + "%", GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(TwelvePerTax) - GeneralClass.SwilConvert.ToDecimal(TwelvePerReturnTax)));
 
 
             // One cell holds two amounts split by a line break. The first is invoice purchases
             // from VAT dealers (exempt plus the three rates). The second is the MRP, reimbursement
             // and composition purchases. The label also has two lines so they line up.
             GenerateRow(rt3, (7), "(7)(i) Purchased from VAT dealers on tax invoice\r     (ii)Other Purchased in the State", "LP-7",
-                GeneralClass.BrironexConvert.ToString
-                (GeneralClass.BrironexConvert.ToDecimal(ExemptedPurchase) + 
-                GeneralClass.BrironexConvert.ToDecimal(OnePerPurchase) + 
-                GeneralClass.BrironexConvert.ToDecimal(FourPerPurchase) + 
-                GeneralClass.BrironexConvert.ToDecimal(TwelvePerPurchase)) + 
-                "\r" + GeneralClass.BrironexConvert.ToString
-                (GeneralClass.BrironexConvert.ToDecimal(PMPurchase) + 
-                GeneralClass.BrironexConvert.ToDecimal(PRPurchase) + 
-                GeneralClass.BrironexConvert.ToDecimal(PCPurchase)), "", "", "");
+                GeneralClass.SwilConvert.ToString
+                (GeneralClass.SwilConvert.ToDecimal(ExemptedPurchase) + 
+                GeneralClass.SwilConvert.ToDecimal(OnePerPurchase) + 
+                GeneralClass.SwilConvert.ToDecimal(FourPerPurchase) + 
+                GeneralClass.SwilConvert.ToDecimal(TwelvePerPurchase)) + 
+                "\r" + GeneralClass.SwilConvert.ToString
+                (GeneralClass.SwilConvert.ToDecimal(PMPurchase) + 
+                GeneralClass.SwilConvert.ToDecimal(PRPurchase) + 
+                GeneralClass.SwilConvert.ToDecimal(PCPurchase)), "", "", "");
 
 
             // This is the same net calculation as 2D, applied to purchases. For example, 500.00
             // purchased with 50.00 returned gives 450.00.
-            GenerateRow(rt3B, (1), "1.", OnePerPurchase, OnePerReturnPurchase, GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(OnePerPurchase) - GeneralClass.BrironexConvert.ToDecimal(OnePerReturnPurchase)), General.gbldecimalTaxRateFor1.ToString("0.00") + "%", GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(OnePerPurchaseTax) - GeneralClass.BrironexConvert.ToDecimal(OnePerReturnPurchaseTax)));
-            GenerateRow(rt3B, (2), "2.", FourPerPurchase, FourPerReturnPurchase, GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(FourPerPurchase) - GeneralClass.BrironexConvert.ToDecimal(FourPerReturnPurchase)), General.gbldecimalTaxRateFor4.ToString("0.00") + "%", GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(FourPerPurchaseTax) - GeneralClass.BrironexConvert.ToDecimal(FourPerReturnPurchaseTax)));
-            GenerateRow(rt3B, (3), "3.", TwelvePerPurchase, TwelvePerReturnPurchase, GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(TwelvePerPurchase) - GeneralClass.BrironexConvert.ToDecimal(TwelvePerReturnPurchase)), General.gbldecimalTaxRateFor12.ToString("0.00") + "%", GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(TwelvePerPurchaseTax) - GeneralClass.BrironexConvert.ToDecimal(TwelvePerReturnPurchaseTax)));
+            GenerateRow(rt3B, (1), "1.", OnePerPurchase, OnePerReturnPurchase, GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(OnePerPurchase) - GeneralClass.SwilConvert.ToDecimal(OnePerReturnPurchase)), General.gbldecimalTaxRateFor1.ToString("0.00") + "%", GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(OnePerPurchaseTax) - GeneralClass.SwilConvert.ToDecimal(OnePerReturnPurchaseTax)));
+            GenerateRow(rt3B, (2), "2.", FourPerPurchase, FourPerReturnPurchase, GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(FourPerPurchase) - GeneralClass.SwilConvert.ToDecimal(FourPerReturnPurchase)), General.gbldecimalTaxRateFor4.ToString("0.00") + "%", GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(FourPerPurchaseTax) - GeneralClass.SwilConvert.ToDecimal(FourPerReturnPurchaseTax)));
+            GenerateRow(rt3B, (3), "3.", TwelvePerPurchase, TwelvePerReturnPurchase, GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(TwelvePerPurchase) - GeneralClass.SwilConvert.ToDecimal(TwelvePerReturnPurchase)), General.gbldecimalTaxRateFor12.ToString("0.00") + "%", GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(TwelvePerPurchaseTax) - GeneralClass.SwilConvert.ToDecimal(TwelvePerReturnPurchaseTax)));
 
         }
         /// <summary>
@@ -403,9 +403,9 @@ namespace Dravevo.VATForms.Hariyana
 
             // Day and month are padded to two digits so that Substring(0,1) and Substring(1,1)
             // always exist. For example, day 5 becomes "05".
-            Day = GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Day.ToString().PadLeft(2, '0');
-            Month = GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Month.ToString().PadLeft(2, '0');
-            Year = GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Year.ToString().PadLeft(2, '0');
+            Day = GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Day.ToString().PadLeft(2, '0');
+            Month = GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Month.ToString().PadLeft(2, '0');
+            Year = GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Year.ToString().PadLeft(2, '0');
             rtDate.Cells[0, 0].Text = Day.Substring(0, 1);
             rtDate.Cells[0, 1].Text = Day.Substring(1, 1);
             rtDate.Cells[0, 2].Text = "─";
@@ -501,21 +501,21 @@ namespace Dravevo.VATForms.Hariyana
             GenerateRow(rt2, (11), "(9) Value of Goods Disposed of Otherwise than by sale", ITTurnover, "LS-8");
             // The total of the deductions uses only the rows that have data. The rows left blank
             // add nothing.
-            GenerateRow(rt2, (12), "(10) Total of (1) to (9)", GeneralClass.BrironexConvert.ToString(
-                GeneralClass.BrironexConvert.ToDecimal(IETurnover) +
-                GeneralClass.BrironexConvert.ToDecimal(ISTurnover) +
-                GeneralClass.BrironexConvert.ToDecimal(ExemptedTurnover) +
-                GeneralClass.BrironexConvert.ToDecimal(STTurnover) +
-                GeneralClass.BrironexConvert.ToDecimal(ITTurnover)), "");
+            GenerateRow(rt2, (12), "(10) Total of (1) to (9)", GeneralClass.SwilConvert.ToString(
+                GeneralClass.SwilConvert.ToDecimal(IETurnover) +
+                GeneralClass.SwilConvert.ToDecimal(ISTurnover) +
+                GeneralClass.SwilConvert.ToDecimal(ExemptedTurnover) +
+                GeneralClass.SwilConvert.ToDecimal(STTurnover) +
+                GeneralClass.SwilConvert.ToDecimal(ITTurnover)), "");
             // Taxable turnover is the gross amount minus the deduction total. For example,
             // 10000.00 gross minus 2500.00 of deductions gives 7500.00.
-            GenerateRow(rt2, (13), "2C.Taxable Turnover of Sales 2A(b)-2B(10)(b)", GeneralClass.BrironexConvert.ToString(
-                GeneralClass.BrironexConvert.ToDecimal(GrossTurnover) -
-                (GeneralClass.BrironexConvert.ToDecimal(IETurnover) +
-                GeneralClass.BrironexConvert.ToDecimal(ISTurnover) +
-                GeneralClass.BrironexConvert.ToDecimal(ExemptedTurnover) + 
-                GeneralClass.BrironexConvert.ToDecimal(STTurnover) +
-                GeneralClass.BrironexConvert.ToDecimal(ITTurnover))), "LS-9");
+            GenerateRow(rt2, (13), "2C.Taxable Turnover of Sales 2A(b)-2B(10)(b)", GeneralClass.SwilConvert.ToString(
+                GeneralClass.SwilConvert.ToDecimal(GrossTurnover) -
+                (GeneralClass.SwilConvert.ToDecimal(IETurnover) +
+                GeneralClass.SwilConvert.ToDecimal(ISTurnover) +
+                GeneralClass.SwilConvert.ToDecimal(ExemptedTurnover) + 
+                GeneralClass.SwilConvert.ToDecimal(STTurnover) +
+                GeneralClass.SwilConvert.ToDecimal(ITTurnover))), "LS-9");
 
             rt2D.Style.Borders.All = new LineDef(".1pt", Color.Black);
             rt2D.Style.GridLines.All = new LineDef(Color.Black);
@@ -531,13 +531,13 @@ namespace Dravevo.VATForms.Hariyana
             GenerateRow(rt2D, (4), "4.", "", "", "", "", "");
             // The total tax is the sum of the three rate taxes minus the sum of their return
             // taxes. For example, 40 + 120 - (5 + 15) = 140.
-            GenerateRow(rt2D, (5), "5.", "Total Tax Amount", "", "", "", GeneralClass.BrironexConvert.ToString(
-                GeneralClass.BrironexConvert.ToDecimal(OnePerTax) +
-                GeneralClass.BrironexConvert.ToDecimal(FourPerTax) +
-                GeneralClass.BrironexConvert.ToDecimal(TwelvePerTax) -
-                (GeneralClass.BrironexConvert.ToDecimal(OnePerReturnTax) +
-                GeneralClass.BrironexConvert.ToDecimal(FourPerReturnTax) +
-                GeneralClass.BrironexConvert.ToDecimal(TwelvePerReturnTax))));
+            GenerateRow(rt2D, (5), "5.", "Total Tax Amount", "", "", "", GeneralClass.SwilConvert.ToString(
+                GeneralClass.SwilConvert.ToDecimal(OnePerTax) +
+                GeneralClass.SwilConvert.ToDecimal(FourPerTax) +
+                GeneralClass.SwilConvert.ToDecimal(TwelvePerTax) -
+                (GeneralClass.SwilConvert.ToDecimal(OnePerReturnTax) +
+                GeneralClass.SwilConvert.ToDecimal(FourPerReturnTax) +
+                GeneralClass.SwilConvert.ToDecimal(TwelvePerReturnTax))));
             #endregion
             #region PAGE 2 3
             rt3.Style.Borders.All = new LineDef(".1pt", Color.Black);
@@ -562,17 +562,17 @@ namespace Dravevo.VATForms.Hariyana
             GenerateRow(rt3, (6), "(6) Received for sale from dealers regd. under\r      VAT", "LP-6", PTPurchase, "", "", "");
             // The total adds every purchase figure on rows 1 to 7, including both amounts that are
             // split across row 7.
-            GenerateRow(rt3, (8), "(8) Total of rows (1) to (7)", "", GeneralClass.BrironexConvert.ToString(
-                GeneralClass.BrironexConvert.ToDecimal(CEPurchase) +
-                GeneralClass.BrironexConvert.ToDecimal(ISPurchase) +
-                GeneralClass.BrironexConvert.ToDecimal(PTPurchase) +
-                GeneralClass.BrironexConvert.ToDecimal(ExemptedPurchase) +
-                GeneralClass.BrironexConvert.ToDecimal(OnePerPurchase) +
-                GeneralClass.BrironexConvert.ToDecimal(FourPerPurchase) +
-                GeneralClass.BrironexConvert.ToDecimal(TwelvePerPurchase) +
-                GeneralClass.BrironexConvert.ToDecimal(PMPurchase) +
-                GeneralClass.BrironexConvert.ToDecimal(PRPurchase) +
-                GeneralClass.BrironexConvert.ToDecimal(PCPurchase)), "", "", "");
+            GenerateRow(rt3, (8), "(8) Total of rows (1) to (7)", "", GeneralClass.SwilConvert.ToString(
+                GeneralClass.SwilConvert.ToDecimal(CEPurchase) +
+                GeneralClass.SwilConvert.ToDecimal(ISPurchase) +
+                GeneralClass.SwilConvert.ToDecimal(PTPurchase) +
+                GeneralClass.SwilConvert.ToDecimal(ExemptedPurchase) +
+                GeneralClass.SwilConvert.ToDecimal(OnePerPurchase) +
+                GeneralClass.SwilConvert.ToDecimal(FourPerPurchase) +
+                GeneralClass.SwilConvert.ToDecimal(TwelvePerPurchase) +
+                GeneralClass.SwilConvert.ToDecimal(PMPurchase) +
+                GeneralClass.SwilConvert.ToDecimal(PRPurchase) +
+                GeneralClass.SwilConvert.ToDecimal(PCPurchase)), "", "", "");
 
 
             rt3B.Style.Borders.All = new LineDef(".1pt", Color.Black);
@@ -592,13 +592,13 @@ namespace Dravevo.VATForms.Hariyana
 
 
             // This is the same total rule as 2D(5), applied to purchase tax paid.
-            GenerateRow(rt3B, (5), "5.", "Total Tax Paid", "", "", "", GeneralClass.BrironexConvert.ToString(
-                GeneralClass.BrironexConvert.ToDecimal(OnePerPurchaseTax) +
-                GeneralClass.BrironexConvert.ToDecimal(FourPerPurchaseTax) +
-                GeneralClass.BrironexConvert.ToDecimal(TwelvePerPurchaseTax) -
-                (GeneralClass.BrironexConvert.ToDecimal(OnePerReturnPurchaseTax) +
-                GeneralClass.BrironexConvert.ToDecimal(FourPerReturnPurchaseTax) +
-                GeneralClass.BrironexConvert.ToDecimal(TwelvePerReturnPurchaseTax))));
+            GenerateRow(rt3B, (5), "5.", "Total Tax Paid", "", "", "", GeneralClass.SwilConvert.ToString(
+                GeneralClass.SwilConvert.ToDecimal(OnePerPurchaseTax) +
+                GeneralClass.SwilConvert.ToDecimal(FourPerPurchaseTax) +
+                GeneralClass.SwilConvert.ToDecimal(TwelvePerPurchaseTax) -
+                (GeneralClass.SwilConvert.ToDecimal(OnePerReturnPurchaseTax) +
+                GeneralClass.SwilConvert.ToDecimal(FourPerReturnPurchaseTax) +
+                GeneralClass.SwilConvert.ToDecimal(TwelvePerReturnPurchaseTax))));
 
 
             rt4.Style.Borders.All = new LineDef(".1pt", Color.Black);

@@ -98,7 +98,7 @@ namespace Dravevo.VATForms.JK
             // This result is stored, but the figures on this form all come from dsTax.
             dsGetTaxElements = objwsVatForms.wsGetTaxElements();
             // Only the date part of each picker is sent, so any time of day is dropped.
-            dsTax = objwsVatForms.wsGetTaxAndTurnover(BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).Date);
+            dsTax = objwsVatForms.wsGetTaxAndTurnover(SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).Date);
             // The first argument names the voucher kinds to include. A slash joins two kinds that
             // are summed together. The second argument is the set of tax types for the bucket, and
             // several sets are concatenated where one form row covers them.
@@ -107,45 +107,45 @@ namespace Dravevo.VATForms.JK
             // Every bucket follows the same rule: sum the matching rows, round to 2 places, then
             // keep the result as a string. Each later subtraction or total converts the strings
             // back to decimal. The totals are therefore sums of already rounded figures.
-            S0TurnOver = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            S0TurnOver = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
 
             filter = SetFilterString("SalesCrNote", General._EXSALES_VAT);
-            S0TurnOverRet = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            S0TurnOverRet = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
             // Net turnover is invoices and debit notes minus credit notes for the same tax types.
             // For example, 10000.00 invoiced and 1500.00 returned gives 8500.00. A period with
             // more returns than sales yields a negative figure, which is printed as is.
-            S0TurnOver = BrironexConvert.ToString(BrironexConvert.ToDecimal(S0TurnOver) - BrironexConvert.ToDecimal(S0TurnOverRet));
+            S0TurnOver = SwilConvert.ToString(SwilConvert.ToDecimal(S0TurnOver) - SwilConvert.ToDecimal(S0TurnOverRet));
             filter = SetFilterString("SalesInvoice/SalesDrNote", General._SALES_V1 + General._SALES_M1 + General._SALES_VOTH);
-            S1TurnOver = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
-            S1Tax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", filter)), 2));
+            S1TurnOver = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            S1Tax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", filter)), 2));
             filter = SetFilterString("SalesInvoice/SalesDrNote", General._SALES_V4 + General._SALES_M4);
-            S4TurnOver = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
-            S4Tax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", filter)), 2));
+            S4TurnOver = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            S4Tax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", filter)), 2));
             filter = SetFilterString("SalesInvoice/SalesDrNote", General._SALES_V125 + General._SALES_M125);
-            S125TurnOver = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
-            S125Tax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", filter)), 2));
+            S125TurnOver = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            S125Tax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", filter)), 2));
 
             filter = SetFilterString("SalesCrNote", General._SALES_V1 + General._SALES_M1 + General._SALES_VOTH);
-            S1TurnOverRet = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
-            S1TaxRet = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", filter)), 2));
+            S1TurnOverRet = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            S1TaxRet = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", filter)), 2));
             filter = SetFilterString("SalesCrNote", General._SALES_V4 + General._SALES_M4);
-            S4TurnOverRet = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
-            S4TaxRet = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", filter)), 2));
+            S4TurnOverRet = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            S4TaxRet = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", filter)), 2));
             filter = SetFilterString("SalesCrNote", General._SALES_V125 + General._SALES_M125);
-            S125TurnOverRet = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
-            S125TaxRet = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", filter)), 2));
+            S125TurnOverRet = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            S125TaxRet = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", filter)), 2));
 
             // Output tax is netted against credit-note tax the same way turnover is. Total D below
             // is built from these net values.
-            S1Tax = BrironexConvert.ToString(BrironexConvert.ToDecimal(S1Tax) - BrironexConvert.ToDecimal(S1TaxRet));
-            S4Tax = BrironexConvert.ToString(BrironexConvert.ToDecimal(S4Tax) - BrironexConvert.ToDecimal(S4TaxRet));
-            S125Tax = BrironexConvert.ToString(BrironexConvert.ToDecimal(S125Tax) - BrironexConvert.ToDecimal(S125TaxRet));
+            S1Tax = SwilConvert.ToString(SwilConvert.ToDecimal(S1Tax) - SwilConvert.ToDecimal(S1TaxRet));
+            S4Tax = SwilConvert.ToString(SwilConvert.ToDecimal(S4Tax) - SwilConvert.ToDecimal(S4TaxRet));
+            S125Tax = SwilConvert.ToString(SwilConvert.ToDecimal(S125Tax) - SwilConvert.ToDecimal(S125TaxRet));
 
 
-            S1TurnOver = BrironexConvert.ToString(BrironexConvert.ToDecimal(S1TurnOver) - BrironexConvert.ToDecimal(S1TurnOverRet));
-            S4TurnOver = BrironexConvert.ToString(BrironexConvert.ToDecimal(S4TurnOver) - BrironexConvert.ToDecimal(S4TurnOverRet));
-            S125TurnOver = BrironexConvert.ToString(BrironexConvert.ToDecimal(S125TurnOver) - BrironexConvert.ToDecimal(S125TurnOverRet));
-            SOtherTurnOVer = BrironexConvert.ToString(BrironexConvert.ToDecimal(SOtherTurnOVer) - BrironexConvert.ToDecimal(SOtherTurnOVerRet));
+            S1TurnOver = SwilConvert.ToString(SwilConvert.ToDecimal(S1TurnOver) - SwilConvert.ToDecimal(S1TurnOverRet));
+            S4TurnOver = SwilConvert.ToString(SwilConvert.ToDecimal(S4TurnOver) - SwilConvert.ToDecimal(S4TurnOverRet));
+            S125TurnOver = SwilConvert.ToString(SwilConvert.ToDecimal(S125TurnOver) - SwilConvert.ToDecimal(S125TurnOverRet));
+            SOtherTurnOVer = SwilConvert.ToString(SwilConvert.ToDecimal(SOtherTurnOVer) - SwilConvert.ToDecimal(SOtherTurnOVerRet));
 
 
 
@@ -153,71 +153,71 @@ namespace Dravevo.VATForms.JK
 
 
             filter = SetFilterString("SalesInvoice/SalesDrNote", General._SALES_IS_V1 + General._SALES_IS_VOTH);
-            InterStateV1TurnOver = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
-            InterStateV1Tax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", filter)), 2));
+            InterStateV1TurnOver = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            InterStateV1Tax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", filter)), 2));
 
             filter = SetFilterString("SalesInvoice/SalesDrNote", General._SALES_IS_V4);
-            InterStateV4TurnOver = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
-            InterStateV4Tax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", filter)), 2));
+            InterStateV4TurnOver = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            InterStateV4Tax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", filter)), 2));
 
             filter = SetFilterString("SalesInvoice/SalesDrNote", General._SALES_IS_V125);
-            InterStateV125TurnOver = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
-            InterStateV125Tax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", filter)), 2));
+            InterStateV125TurnOver = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            InterStateV125Tax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", filter)), 2));
 
             filter = SetFilterString("SalesCrNote", General._SALES_IS_V1 + General._SALES_IS_VOTH);
-            InterStateV1TurnOverRet = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
-            InterStateV1TaxRet = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", filter)), 2));
+            InterStateV1TurnOverRet = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            InterStateV1TaxRet = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", filter)), 2));
 
             filter = SetFilterString("SalesCrNote", General._SALES_IS_V4);
-            InterStateV4TurnOverRet = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
-            InterStateV4TaxRet = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", filter)), 2));
+            InterStateV4TurnOverRet = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            InterStateV4TaxRet = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", filter)), 2));
 
             filter = SetFilterString("SalesCrNote", General._SALES_IS_V125);
-            InterStateV125TurnOverRet = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
-            InterStateV125TaxRet = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", filter)), 2));
+            InterStateV125TurnOverRet = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            InterStateV125TaxRet = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", filter)), 2));
 
 
 
 
-            InterStateV1TurnOver = BrironexConvert.ToString(BrironexConvert.ToDecimal(InterStateV1TurnOver) - BrironexConvert.ToDecimal(InterStateV1TurnOverRet));
-            InterStateV4TurnOver = BrironexConvert.ToString(BrironexConvert.ToDecimal(InterStateV4TurnOver) - BrironexConvert.ToDecimal(InterStateV4TurnOverRet));
-            InterStateV125TurnOver = BrironexConvert.ToString(BrironexConvert.ToDecimal(InterStateV125TurnOver) - BrironexConvert.ToDecimal(InterStateV125TurnOverRet));
-            OtherInterStateTurnover = BrironexConvert.ToString(BrironexConvert.ToDecimal(OtherInterStateTurnover) - BrironexConvert.ToDecimal(OtherInterStateTurnoverRet));
+            InterStateV1TurnOver = SwilConvert.ToString(SwilConvert.ToDecimal(InterStateV1TurnOver) - SwilConvert.ToDecimal(InterStateV1TurnOverRet));
+            InterStateV4TurnOver = SwilConvert.ToString(SwilConvert.ToDecimal(InterStateV4TurnOver) - SwilConvert.ToDecimal(InterStateV4TurnOverRet));
+            InterStateV125TurnOver = SwilConvert.ToString(SwilConvert.ToDecimal(InterStateV125TurnOver) - SwilConvert.ToDecimal(InterStateV125TurnOverRet));
+            OtherInterStateTurnover = SwilConvert.ToString(SwilConvert.ToDecimal(OtherInterStateTurnover) - SwilConvert.ToDecimal(OtherInterStateTurnoverRet));
             
 
             // This total adds only the invoice-side interstate tax figures. The credit-note tax
             // values fetched above are not deducted from it.
-            TotInterStateTax = BrironexConvert.ToString(BrironexConvert.ToDecimal(InterStateV1Tax) + BrironexConvert.ToDecimal(InterStateV4Tax) + BrironexConvert.ToDecimal(InterStateV125Tax));
+            TotInterStateTax = SwilConvert.ToString(SwilConvert.ToDecimal(InterStateV1Tax) + SwilConvert.ToDecimal(InterStateV4Tax) + SwilConvert.ToDecimal(InterStateV125Tax));
 
 
             filter = SetFilterString("SalesInvoice/SalesDrNote", General._SALES_TR);
-            SITTurnOver = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            SITTurnOver = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
             filter = SetFilterString("SalesCrNote", General._SALES_TR);
-            SITTurnOverRet = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
-            SITTurnOver = BrironexConvert.ToString(BrironexConvert.ToDecimal(SITTurnOver) - BrironexConvert.ToDecimal(SITTurnOverRet));
+            SITTurnOverRet = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            SITTurnOver = SwilConvert.ToString(SwilConvert.ToDecimal(SITTurnOver) - SwilConvert.ToDecimal(SITTurnOverRet));
 
 
             filter = SetFilterString("SalesInvoice/SalesDrNote", General._SIE_IS);
-            SIETurnOver = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            SIETurnOver = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
             filter = SetFilterString("SalesCrNote", General._SIE_IS);
-            SIETurnOverRet = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
-            SIETurnOver = BrironexConvert.ToString(BrironexConvert.ToDecimal(SIETurnOver) - BrironexConvert.ToDecimal(SIETurnOverRet));
+            SIETurnOverRet = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            SIETurnOver = SwilConvert.ToString(SwilConvert.ToDecimal(SIETurnOver) - SwilConvert.ToDecimal(SIETurnOverRet));
 
             filter = SetFilterString("SalesInvoice/SalesDrNote", General._GROSS_SALES);
-            GrossSales = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            GrossSales = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
             filter = SetFilterString("SalesCrNote", General._GROSS_SALES);
-            GrossSalesRet = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            GrossSalesRet = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
 
             // Total B adds the net within-state, interstate and export turnover. Stock-transfer
             // turnover and tax-free turnover are calculated above but are not part of this sum.
-            TotalBTurnOver = BrironexConvert.ToString(BrironexConvert.ToDecimal(S1TurnOver) + BrironexConvert.ToDecimal(S4TurnOver) + BrironexConvert.ToDecimal(S125TurnOver) + BrironexConvert.ToDecimal(InterStateV1TurnOver) + BrironexConvert.ToDecimal(InterStateV4TurnOver) + BrironexConvert.ToDecimal(InterStateV125TurnOver) + BrironexConvert.ToDecimal(SIETurnOver));
+            TotalBTurnOver = SwilConvert.ToString(SwilConvert.ToDecimal(S1TurnOver) + SwilConvert.ToDecimal(S4TurnOver) + SwilConvert.ToDecimal(S125TurnOver) + SwilConvert.ToDecimal(InterStateV1TurnOver) + SwilConvert.ToDecimal(InterStateV4TurnOver) + SwilConvert.ToDecimal(InterStateV125TurnOver) + SwilConvert.ToDecimal(SIETurnOver));
             // Total D is the sum of the net output tax per rate. It is the base that credits are
             // subtracted from in line 306.
-            TotalDTax = BrironexConvert.ToString(BrironexConvert.ToDecimal(S1Tax) + BrironexConvert.ToDecimal(S4Tax) + BrironexConvert.ToDecimal(S125Tax) + BrironexConvert.ToDecimal(SOtherTax));
+            TotalDTax = SwilConvert.ToString(SwilConvert.ToDecimal(S1Tax) + SwilConvert.ToDecimal(S4Tax) + SwilConvert.ToDecimal(S125Tax) + SwilConvert.ToDecimal(SOtherTax));
 
             filter = SetFilterString("PurchaseDrNote", General._PURCH_VAT);
-            PRTurnO = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
-            RevTaxPR = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", filter)), 2));
+            PRTurnO = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            RevTaxPR = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", filter)), 2));
 
 
             // The purchase side groups invoices with purchase credit notes and treats purchase
@@ -225,134 +225,134 @@ namespace Dravevo.VATForms.JK
             // credit notes are the returns. Swapping the voucher labels here would reverse the
             // sign of every purchase figure.
             filter = SetFilterString("PurchaseInvoice/PurchaseCrNote", General._EXPURCH_VAT);
-            PV0TurnOver = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            PV0TurnOver = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
 
             filter = SetFilterString("PurchaseInvoice/PurchaseCrNote", General._PURCH_V1);
-            PV1TurnOver = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
-            PV1Tax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", filter)), 2));
+            PV1TurnOver = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            PV1Tax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", filter)), 2));
             filter = SetFilterString("PurchaseInvoice/PurchaseCrNote", General._PURCH_V4);
-            PV4TurnOver = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
-            PV4Tax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", filter)), 2));
+            PV4TurnOver = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            PV4Tax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", filter)), 2));
             filter = SetFilterString("PurchaseInvoice/PurchaseCrNote", General._PURCH_V125);
-            PV125TurnOver = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
-            PV125Tax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", filter)), 2));
+            PV125TurnOver = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            PV125Tax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", filter)), 2));
             filter = SetFilterString("PurchaseInvoice/PurchaseCrNote", General._PURCH_VOTH);
-            POtherTurnOVer = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
-            POtherTax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", filter)), 2));
+            POtherTurnOVer = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            POtherTax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", filter)), 2));
 
 
             filter = SetFilterString("PurchaseDrNote", General._EXPURCH_VAT);
-            PV0TurnOverRet = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            PV0TurnOverRet = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
 
 
             filter = SetFilterString("PurchaseDrNote", General._PURCH_V1);
-            PV1TurnOverRet = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
-            PRetV1Tax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", filter)), 2));
+            PV1TurnOverRet = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            PRetV1Tax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", filter)), 2));
             filter = SetFilterString("PurchaseDrNote", General._PURCH_V4);
-            PV4TurnOverRet = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
-            PRetV4Tax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", filter)), 2));
+            PV4TurnOverRet = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            PRetV4Tax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", filter)), 2));
             filter = SetFilterString("PurchaseDrNote", General._PURCH_V125);
-            PV125TurnOverRet = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
-            PRetV125Tax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", filter)), 2));
+            PV125TurnOverRet = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            PRetV125Tax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", filter)), 2));
             filter = SetFilterString("PurchaseDrNote", General._PURCH_VOTH);
-            POtherTurnOVerRet = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
-            PRetOtherTax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", filter)), 2));
+            POtherTurnOVerRet = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            PRetOtherTax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", filter)), 2));
 
 
             // Returns are deducted only after all the gross and return sums exist. The return
             // figures must be read before these lines overwrite the gross values.
-            PV0TurnOver = BrironexConvert.ToString(BrironexConvert.ToDecimal(PV0TurnOver) - BrironexConvert.ToDecimal(PV0TurnOverRet));
-            PV1TurnOver = BrironexConvert.ToString(BrironexConvert.ToDecimal(PV1TurnOver) - BrironexConvert.ToDecimal(PV1TurnOverRet));
-            PV4TurnOver = BrironexConvert.ToString(BrironexConvert.ToDecimal(PV4TurnOver) - BrironexConvert.ToDecimal(PV4TurnOverRet));
-            PV125TurnOver = BrironexConvert.ToString(BrironexConvert.ToDecimal(PV125TurnOver) - BrironexConvert.ToDecimal(PV125TurnOverRet));
-            POtherTurnOVer = BrironexConvert.ToString(BrironexConvert.ToDecimal(POtherTurnOVer) - BrironexConvert.ToDecimal(POtherTurnOVerRet));
+            PV0TurnOver = SwilConvert.ToString(SwilConvert.ToDecimal(PV0TurnOver) - SwilConvert.ToDecimal(PV0TurnOverRet));
+            PV1TurnOver = SwilConvert.ToString(SwilConvert.ToDecimal(PV1TurnOver) - SwilConvert.ToDecimal(PV1TurnOverRet));
+            PV4TurnOver = SwilConvert.ToString(SwilConvert.ToDecimal(PV4TurnOver) - SwilConvert.ToDecimal(PV4TurnOverRet));
+            PV125TurnOver = SwilConvert.ToString(SwilConvert.ToDecimal(PV125TurnOver) - SwilConvert.ToDecimal(PV125TurnOverRet));
+            POtherTurnOVer = SwilConvert.ToString(SwilConvert.ToDecimal(POtherTurnOVer) - SwilConvert.ToDecimal(POtherTurnOVerRet));
 
-            PV1Tax = BrironexConvert.ToString(BrironexConvert.ToDecimal(PV1Tax) - BrironexConvert.ToDecimal(PRetV1Tax));
-            PV4Tax = BrironexConvert.ToString(BrironexConvert.ToDecimal(PV4Tax) - BrironexConvert.ToDecimal(PRetV4Tax));
-            PV125Tax = BrironexConvert.ToString(BrironexConvert.ToDecimal(PV125Tax) - BrironexConvert.ToDecimal(PRetV125Tax));
-            POtherTax = BrironexConvert.ToString(BrironexConvert.ToDecimal(POtherTax) - BrironexConvert.ToDecimal(PRetOtherTax));
+            PV1Tax = SwilConvert.ToString(SwilConvert.ToDecimal(PV1Tax) - SwilConvert.ToDecimal(PRetV1Tax));
+            PV4Tax = SwilConvert.ToString(SwilConvert.ToDecimal(PV4Tax) - SwilConvert.ToDecimal(PRetV4Tax));
+            PV125Tax = SwilConvert.ToString(SwilConvert.ToDecimal(PV125Tax) - SwilConvert.ToDecimal(PRetV125Tax));
+            POtherTax = SwilConvert.ToString(SwilConvert.ToDecimal(POtherTax) - SwilConvert.ToDecimal(PRetOtherTax));
             filter = SetFilterString("PurchaseInvoice/PurchaseCrNote", General._PIC_IS_EX);
-            InterStateV0Purchase = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            InterStateV0Purchase = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
             filter = SetFilterString("PurchaseInvoice/PurchaseCrNote", General._PIC_IS_V1 + General._PIC_IS_VOTH);
-            InterStateV1Purchase = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            InterStateV1Purchase = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
             filter = SetFilterString("PurchaseInvoice/PurchaseCrNote", General._PIC_IS_V4);
-            InterStateV4Purchase = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            InterStateV4Purchase = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
             filter = SetFilterString("PurchaseInvoice/PurchaseCrNote", General._PIC_IS_V125);
-            InterStateV125Purchase = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            InterStateV125Purchase = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
 
             filter = SetFilterString("PurchaseDrNote", General._PIC_IS_EX);
-            InterStateV0PurchaseRet = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            InterStateV0PurchaseRet = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
             filter = SetFilterString("PurchaseDrNote", General._PIC_IS_V1 + General._PIC_IS_VOTH);
-            InterStateV1PurchaseRet = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            InterStateV1PurchaseRet = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
             filter = SetFilterString("PurchaseDrNote", General._PIC_IS_V4);
-            InterStateV4PurchaseRet = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            InterStateV4PurchaseRet = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
             filter = SetFilterString("PurchaseDrNote", General._PIC_IS_V125);
-            InterStateV125PurchaseRet = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            InterStateV125PurchaseRet = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
 
             // Interstate purchases are netted like within-state ones, using debit notes as the
             // returns.
-            InterStateV0Purchase = BrironexConvert.ToString(BrironexConvert.ToDecimal(InterStateV0Purchase) - BrironexConvert.ToDecimal(InterStateV0PurchaseRet));
-            InterStateV1Purchase = BrironexConvert.ToString(BrironexConvert.ToDecimal(InterStateV1Purchase) - BrironexConvert.ToDecimal(InterStateV1PurchaseRet));
-            InterStateV4Purchase = BrironexConvert.ToString(BrironexConvert.ToDecimal(InterStateV4Purchase) - BrironexConvert.ToDecimal(InterStateV4PurchaseRet));
-            InterStateV125Purchase = BrironexConvert.ToString(BrironexConvert.ToDecimal(InterStateV125Purchase) - BrironexConvert.ToDecimal(InterStateV125PurchaseRet));
+            InterStateV0Purchase = SwilConvert.ToString(SwilConvert.ToDecimal(InterStateV0Purchase) - SwilConvert.ToDecimal(InterStateV0PurchaseRet));
+            InterStateV1Purchase = SwilConvert.ToString(SwilConvert.ToDecimal(InterStateV1Purchase) - SwilConvert.ToDecimal(InterStateV1PurchaseRet));
+            InterStateV4Purchase = SwilConvert.ToString(SwilConvert.ToDecimal(InterStateV4Purchase) - SwilConvert.ToDecimal(InterStateV4PurchaseRet));
+            InterStateV125Purchase = SwilConvert.ToString(SwilConvert.ToDecimal(InterStateV125Purchase) - SwilConvert.ToDecimal(InterStateV125PurchaseRet));
 
             // Stock-transfer buckets join the within-state transfer types with the matching
             // interstate transfer types. Each form row therefore covers both origins.
             filter = SetFilterString("PurchaseInvoice/PurchaseCrNote", General._EXPURCH_TR + General._PIT_IS_EX);
-            PT0TurnOver = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            PT0TurnOver = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
             filter = SetFilterString("PurchaseInvoice/PurchaseCrNote", General._PURCH_T4 + General._PIT_IS_V4);
-            PT4TurnOver = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            PT4TurnOver = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
             filter = SetFilterString("PurchaseInvoice/PurchaseCrNote", General._PURCH_T125 + General._PIT_IS_V125);
-            PT125TurnOver = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            PT125TurnOver = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
             filter = SetFilterString("PurchaseInvoice/PurchaseCrNote", General._PURCH_TOTH + General._PURCH_T1 + General._PIT_IS_VOTH+General._PIT_IS_V1);
-            OtherPTTurnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            OtherPTTurnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
 
 
 
             filter = SetFilterString("PurchaseDrNote", General._EXPURCH_TR + General._PIT_IS_EX);
-            PT0TurnOverret = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            PT0TurnOverret = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
             filter = SetFilterString("PurchaseDrNote", General._PURCH_T4+General._PIT_IS_V4);
-            PT4TurnOverret = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            PT4TurnOverret = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
             filter = SetFilterString("PurchaseDrNote", General._PURCH_T125 + General._PIT_IS_V125);
-            PT125TurnOverret = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            PT125TurnOverret = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
             filter = SetFilterString("PurchaseDrNote", General._PURCH_TOTH + General._PURCH_T1 + General._PIT_IS_VOTH+General._PIT_IS_V1);
-            OtherPTTurnoverret = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            OtherPTTurnoverret = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
 
-            PT0TurnOver = BrironexConvert.ToString(BrironexConvert.ToDecimal(PT0TurnOver) - BrironexConvert.ToDecimal(PT0TurnOverret));
-            PT4TurnOver = BrironexConvert.ToString(BrironexConvert.ToDecimal(PT4TurnOver) - BrironexConvert.ToDecimal(PT4TurnOverret));
-            PT125TurnOver = BrironexConvert.ToString(BrironexConvert.ToDecimal(PT125TurnOver) - BrironexConvert.ToDecimal(PT125TurnOverret));
+            PT0TurnOver = SwilConvert.ToString(SwilConvert.ToDecimal(PT0TurnOver) - SwilConvert.ToDecimal(PT0TurnOverret));
+            PT4TurnOver = SwilConvert.ToString(SwilConvert.ToDecimal(PT4TurnOver) - SwilConvert.ToDecimal(PT4TurnOverret));
+            PT125TurnOver = SwilConvert.ToString(SwilConvert.ToDecimal(PT125TurnOver) - SwilConvert.ToDecimal(PT125TurnOverret));
             // The other-rate transfer figure is netted against its own returns and then also has
             // the net exempt-transfer figure added to it.
-            OtherPTTurnover = BrironexConvert.ToString(BrironexConvert.ToDecimal(OtherPTTurnover) - BrironexConvert.ToDecimal(OtherPTTurnoverret)+BrironexConvert.ToDecimal(PT0TurnOver));
+            OtherPTTurnover = SwilConvert.ToString(SwilConvert.ToDecimal(OtherPTTurnover) - SwilConvert.ToDecimal(OtherPTTurnoverret)+SwilConvert.ToDecimal(PT0TurnOver));
 
             filter = SetFilterString("PurchaseInvoice/PurchaseCrNote", General._GROSS_PURCH);
-            GrossPurchase = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            GrossPurchase = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
             filter = SetFilterString("PurchaseDrNote", General._GROSS_PURCH);
-            GrossPurchaseRet = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
+            GrossPurchaseRet = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
 
 
             // Total A adds net within-state purchases at every rate, net interstate purchases and
             // net stock transfers received. Each is taken after its returns have been deducted
             // above.
-            TotalATurnover = BrironexConvert.ToString(BrironexConvert.ToDecimal(PV0TurnOver) + BrironexConvert.ToDecimal(PV1TurnOver) + BrironexConvert.ToDecimal(PV4TurnOver) + BrironexConvert.ToDecimal(PV125TurnOver) + BrironexConvert.ToDecimal(POtherTurnOVer) +
-                BrironexConvert.ToDecimal(InterStateV0Purchase) + BrironexConvert.ToDecimal(InterStateV1Purchase) + BrironexConvert.ToDecimal(InterStateV4Purchase) + BrironexConvert.ToDecimal(InterStateV125Purchase) +
-                BrironexConvert.ToDecimal(PT0TurnOver) + BrironexConvert.ToDecimal(PT4TurnOver) + BrironexConvert.ToDecimal(PT125TurnOver));
+            TotalATurnover = SwilConvert.ToString(SwilConvert.ToDecimal(PV0TurnOver) + SwilConvert.ToDecimal(PV1TurnOver) + SwilConvert.ToDecimal(PV4TurnOver) + SwilConvert.ToDecimal(PV125TurnOver) + SwilConvert.ToDecimal(POtherTurnOVer) +
+                SwilConvert.ToDecimal(InterStateV0Purchase) + SwilConvert.ToDecimal(InterStateV1Purchase) + SwilConvert.ToDecimal(InterStateV4Purchase) + SwilConvert.ToDecimal(InterStateV125Purchase) +
+                SwilConvert.ToDecimal(PT0TurnOver) + SwilConvert.ToDecimal(PT4TurnOver) + SwilConvert.ToDecimal(PT125TurnOver));
 
             // Total C adds the net input tax per rate, with purchase debit-note tax already
             // removed. The same value fills the Total C cell and the Input Tax available cell.
-            TotalCTax = BrironexConvert.ToString(BrironexConvert.ToDecimal(PV1Tax) + BrironexConvert.ToDecimal(PV4Tax) + BrironexConvert.ToDecimal(PV125Tax) +
-                BrironexConvert.ToDecimal(POtherTax));
+            TotalCTax = SwilConvert.ToString(SwilConvert.ToDecimal(PV1Tax) + SwilConvert.ToDecimal(PV4Tax) + SwilConvert.ToDecimal(PV125Tax) +
+                SwilConvert.ToDecimal(POtherTax));
 
-            DateTime VatForm11From = BrironexConvert.ToDateTime(dtpFromDate.Value);
+            DateTime VatForm11From = SwilConvert.ToDateTime(dtpFromDate.Value);
             // The upper bound passed here is the day after the To date, while the turnover query
             // in line 93 receives the To date itself. Keep the two calls in step if either date
             // handling changes.
-            GetVATSumAmt(VatForm11From.Date, BrironexConvert.ToDateTime(dtpToDate.Value).Date.AddDays(1), ref InputTaxBF, ref InputTaxOS, ref InputTaxCG);
+            GetVATSumAmt(VatForm11From.Date, SwilConvert.ToDateTime(dtpToDate.Value).Date.AddDays(1), ref InputTaxBF, ref InputTaxOS, ref InputTaxCG);
             // Net position is output tax (D), minus input tax (C), minus credit brought forward.
             // For example D = 5000, C = 3200 and BF = 2500 give 5000 - 3200 - 2500 = -700. A
             // negative result means input credit exceeds output tax, and a positive one means tax
             // payable.
-            NetPayble = BrironexConvert.ToDecimal(TotalDTax) - BrironexConvert.ToDecimal(TotalCTax) - BrironexConvert.ToDecimal(InputTaxBF);
+            NetPayble = SwilConvert.ToDecimal(TotalDTax) - SwilConvert.ToDecimal(TotalCTax) - SwilConvert.ToDecimal(InputTaxBF);
             // Only a negative net position carries forward, and it carries as a positive amount.
             // So -700 gives 700, and 1200 payable gives 0. The figure appears twice on the form,
             // in row Y and in the Section 55(2) refund row.
@@ -505,7 +505,7 @@ namespace Dravevo.VATForms.JK
             GenerateRow(rt2, 4, new string[] { " ", " ", "0%", PV0TurnOver, " ", " ", "0%", " " });
             GenerateRow(rt2, 5, new string[] { "2", "Value of other purchase within the State on which Input Tax Credit will not be available", "From T.O.T /Casual Dealer", " ", "2.", "Input Tax on capital goods allowed quarterly out of Section(E)", "", " " });
             // This cell sums three fields that ViewData does not set.
-            GenerateRow(rt2, 6, new string[] { " ", " ", "", BrironexConvert.ToString(BrironexConvert.ToDecimal(PM0TurnOver) + BrironexConvert.ToDecimal(PR0TurnOver) + BrironexConvert.ToDecimal(PC0TurnOver)), " ", " ", " ", " " });
+            GenerateRow(rt2, 6, new string[] { " ", " ", "", SwilConvert.ToString(SwilConvert.ToDecimal(PM0TurnOver) + SwilConvert.ToDecimal(PR0TurnOver) + SwilConvert.ToDecimal(PC0TurnOver)), " ", " ", " ", " " });
             GenerateRow(rt2, 7, new string[] { " ", " ", " ", " ", " ", " ", " ", " " });
             GenerateRow(rt2, 8, new string[] { " ", " ", " ", " ", " ", " ", " ", " " });
             GenerateRow(rt2, 9, new string[] { " ", " ", " ", " ", " ", " ", " ", " " });
@@ -546,7 +546,7 @@ namespace Dravevo.VATForms.JK
 
             // The brought-forward credit printed here is the same value that was deducted in the
             // net payable calculation.
-            GenerateRow(rt2, 29, new string[] { " ", " ", " ", " ", "", "Amount of Tax carried forwarded from previous Tax period", "", BrironexConvert.ToString(InputTaxBF) });
+            GenerateRow(rt2, 29, new string[] { " ", " ", " ", " ", "", "Amount of Tax carried forwarded from previous Tax period", "", SwilConvert.ToString(InputTaxBF) });
             GenerateRow(rt2, 30, new string[] { " ", " ", " ", " ", " ", " ", "", " " });
             // Total A is placed in the last row so that it lines up under all purchase items.
             GenerateRow(rt2, 31, new string[] { " ", "Total(A)=1+2+3a+4+5+6", " ", TotalATurnover, " ", " ", "", " " });
@@ -596,12 +596,12 @@ namespace Dravevo.VATForms.JK
             // form.
             GenerateRow(rt3, 4, new string[] { " ", " ", "0%", " ", "Input Tax available H=(C+F)-G", " ", TotalCTax });
             GenerateRow(rt3, 5, new string[] { "2", "Taxable Turnover of Interstate sales i.e outside the State of J&K", General.gbldecimalTaxRateFor1.ToString("0.00") + "%", InterStateV1TurnOver, "(I)", "", "" });
-            GenerateRow(rt3, 6, new string[] { " ", "", General.gbldecimalTaxRateFor4.ToString("0.00") + "%", InterStateV4TurnOver, "Tax Payable/Excess Input I=D-H", "", BrironexConvert.ToString(NetPayble) });
+            GenerateRow(rt3, 6, new string[] { " ", "", General.gbldecimalTaxRateFor4.ToString("0.00") + "%", InterStateV4TurnOver, "Tax Payable/Excess Input I=D-H", "", SwilConvert.ToString(NetPayble) });
             GenerateRow(rt3, 7, new string[] { " ", " ", General.gbldecimalTaxRateFor12.ToString("0.00") + "%", InterStateV125TurnOver, "(J)", "", "" });
 
             GenerateRow(rt3, 8, new string[] { " ", " ", "30%", "", "Security payments made", "", "" });
             GenerateRow(rt3, 9, new string[] { " ", " ", " ", " ", "K", "", "" });
-            GenerateRow(rt3, 10, new string[] { "3", "Turnover of consignment/Stock Transfer from J&K to other States ", " ", "", "Tax Available/payable K=I-J ", "", BrironexConvert.ToString(NetPayble) });
+            GenerateRow(rt3, 10, new string[] { "3", "Turnover of consignment/Stock Transfer from J&K to other States ", " ", "", "Tax Available/payable K=I-J ", "", SwilConvert.ToString(NetPayble) });
             GenerateRow(rt3, 11, new string[] { " ", " ", " ", " ", "(-)Indicates Excess payment ", " ", " " });
             // The stock-transfer figure sits on the last of the three spanned rows.
             GenerateRow(rt3, 12, new string[] { " ", " ", " ", SITTurnOver, "(+)Indicates payable amount ", "", " " });
@@ -632,10 +632,10 @@ namespace Dravevo.VATForms.JK
             // X is left blank for manual entry, so Y and the refund row show the full
             // carried-forward credit.
             GenerateRow(rt5, 0, new string[] { "X", "Outstanding dues if any against\r1.J&K VAT Act,2005\r2.CST Act,1956\rTo be setoff against Excess Input Tax credit of(K)", "" });
-            GenerateRow(rt5, 1, new string[] { "Y", "Input Tax carried over to next Tax period=(K-X) ", BrironexConvert.ToString(InputTaxCF) });
+            GenerateRow(rt5, 1, new string[] { "Y", "Input Tax carried over to next Tax period=(K-X) ", SwilConvert.ToString(InputTaxCF) });
             GenerateRow(rt5, 2, new string[] { "Z", "Tax refundable under J&K VAT Act.", "" });
             GenerateRow(rt5, 3, new string[] { " ", "1.Under Section 22(4)(to be eligible after Two Years)", "" });
-            GenerateRow(rt5, 4, new string[] { " ", "2.Under Section 55(2)", BrironexConvert.ToString(InputTaxCF) });
+            GenerateRow(rt5, 4, new string[] { " ", "2.Under Section 55(2)", SwilConvert.ToString(InputTaxCF) });
 
             rt6.Style.Borders.All = new C1.C1Preview.LineDef(".1pt", Color.Black);
             rt6.Style.GridLines.All = new C1.C1Preview.LineDef(".7pt", Color.Black);

@@ -338,14 +338,14 @@ namespace Dravevo.VATForms.JK
             GenerateRow(rt20, 1, "1", "Total Sales", Qtr1TotalASales.ToString(), Qtr2TotalASales.ToString(), Qtr3TotalASales.ToString(), Qtr4TotalASales.ToString(), "");
             // Deductions per quarter are total sales (A) minus balance turnover (B), e.g. A of
             // 1000 and B of 850 give 150. The Total column is left blank in every row.
-            GenerateRow(rt20, 2, "2", "Total Deductions", BrironexConvert.ToString(Qtr1TotalASales - Qtr1TotalBSales), BrironexConvert.ToString(Qtr2TotalASales - Qtr2TotalBSales), BrironexConvert.ToString(Qtr3TotalASales - Qtr3TotalBSales), BrironexConvert.ToString(Qtr4TotalASales - Qtr4TotalBSales), "");
+            GenerateRow(rt20, 2, "2", "Total Deductions", SwilConvert.ToString(Qtr1TotalASales - Qtr1TotalBSales), SwilConvert.ToString(Qtr2TotalASales - Qtr2TotalBSales), SwilConvert.ToString(Qtr3TotalASales - Qtr3TotalBSales), SwilConvert.ToString(Qtr4TotalASales - Qtr4TotalBSales), "");
             // Row 3 prints the B figure itself, so for each quarter rows 2 and 3 add back up to
             // row 1.
             GenerateRow(rt20, 3, "3", "Balance Turnover", Qtr1TotalBSales.ToString(), Qtr2TotalBSales.ToString(), Qtr3TotalBSales.ToString(), Qtr4TotalBSales.ToString(), "");
             GenerateRow(rt20, 4, "4", "Total Output Tax", Qtr1TotTaxS1S2S3.ToString(), Qtr2TotTaxS1S2S3.ToString(), Qtr3TotTaxS1S2S3.ToString(), Qtr4TotTaxS1S2S3.ToString(), "");
             GenerateRow(rt20, 5, "5", "Total Purchases", Qtr1TotalAPurchase.ToString(), Qtr2TotalAPurchase.ToString(), Qtr3TotalAPurchase.ToString(), Qtr4TotalAPurchase.ToString(), "");
             // Purchase deductions follow the same rule as sales, A purchases minus B purchases.
-            GenerateRow(rt20, 6, "6", "Total Deductions", BrironexConvert.ToString(Qtr1TotalAPurchase - Qtr1TotalBPurchase), BrironexConvert.ToString(Qtr2TotalAPurchase - Qtr2TotalBPurchase), BrironexConvert.ToString(Qtr3TotalAPurchase - Qtr3TotalBPurchase), BrironexConvert.ToString(Qtr4TotalAPurchase - Qtr4TotalBPurchase), "");
+            GenerateRow(rt20, 6, "6", "Total Deductions", SwilConvert.ToString(Qtr1TotalAPurchase - Qtr1TotalBPurchase), SwilConvert.ToString(Qtr2TotalAPurchase - Qtr2TotalBPurchase), SwilConvert.ToString(Qtr3TotalAPurchase - Qtr3TotalBPurchase), SwilConvert.ToString(Qtr4TotalAPurchase - Qtr4TotalBPurchase), "");
             GenerateRow(rt20, 7, "7", "Balance Turnover", Qtr1TotalBPurchase.ToString(), Qtr2TotalBPurchase.ToString(), Qtr3TotalBPurchase.ToString(), Qtr4TotalBPurchase.ToString(), "");
             GenerateRow(rt20, 8, "8", "Taxable Turnover", "", "", "", "", "");
             GenerateRow(rt20, 9, "9", "Tax on purchases", "", "", "", "", "");

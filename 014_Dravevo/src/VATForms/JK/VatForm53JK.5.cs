@@ -44,7 +44,7 @@ namespace Dravevo.VATForms.JK
             // that last day fall before the bound passed to the service. The start date is cut to
             // midnight of its own day. The service result must hold at least one table, because
             // Tables[0] is read directly.
-            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_IS, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_IS, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
 
             // Other sales reuse the same interstate code that is passed to the turnover service
             // above.

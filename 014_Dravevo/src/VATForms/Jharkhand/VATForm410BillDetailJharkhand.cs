@@ -150,8 +150,8 @@ namespace Dravevo.VATForms.Jharkhand
                     String selCust = frmMultiSelectionBase.dsList.Tables["Transaction"].Rows[i]["Customer"].ToString();
                     // CustID is passed to both service calls, so each page lists only that
                     // customer's documents.
-                    Int64 CustID = GeneralClass.BrironexConvert.ToInt64(frmMultiSelectionBase.dsList.Tables["Transaction"].Rows[i]["PKID"]);
-                    if (GeneralClass.BrironexConvert.ToBoolean(frmMultiSelectionBase.dsList.Tables["Transaction"].Rows[i]["CheckIt"]))
+                    Int64 CustID = GeneralClass.SwilConvert.ToInt64(frmMultiSelectionBase.dsList.Tables["Transaction"].Rows[i]["PKID"]);
+                    if (GeneralClass.SwilConvert.ToBoolean(frmMultiSelectionBase.dsList.Tables["Transaction"].Rows[i]["CheckIt"]))
                     {
                         C1.C1Preview.RenderEmpty rtpage = new C1.C1Preview.RenderEmpty();
                         if (!(FirstTime))
@@ -295,11 +295,11 @@ namespace Dravevo.VATForms.Jharkhand
                         // the to-date falls before that bound. Sales invoices and debit notes are
                         // fetched in one call. All four configured sales code strings are
                         // concatenated into a single filter value.
-                        dtBillDetail = objwsVatForms.wsGetBillDetails("SalesInvoice/SalesDrNote", GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, SystemClass.General.gblstrDateFormat, SystemClass.General._SALES_M4 + SystemClass.General._SALES_M125 + SystemClass.General._SALES_R4 + SystemClass.General._SALES_R125, CustID).Tables[0];
+                        dtBillDetail = objwsVatForms.wsGetBillDetails("SalesInvoice/SalesDrNote", GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, SystemClass.General.gblstrDateFormat, SystemClass.General._SALES_M4 + SystemClass.General._SALES_M125 + SystemClass.General._SALES_R4 + SystemClass.General._SALES_R125, CustID).Tables[0];
                         // Credit notes are fetched separately with the same period, codes and
                         // customer. They feed only the R grand totals, and they are laid out below
                         // the sales section.
-                        dtBillDetailR = objwsVatForms.wsGetBillDetails("SalesCrNote", GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, SystemClass.General.gblstrDateFormat, SystemClass.General._SALES_M4 + SystemClass.General._SALES_M125 + SystemClass.General._SALES_R4 + SystemClass.General._SALES_R125, CustID).Tables[0];
+                        dtBillDetailR = objwsVatForms.wsGetBillDetails("SalesCrNote", GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, SystemClass.General.gblstrDateFormat, SystemClass.General._SALES_M4 + SystemClass.General._SALES_M125 + SystemClass.General._SALES_R4 + SystemClass.General._SALES_R125, CustID).Tables[0];
 
                         if (dtBillDetail.Rows.Count > 0)
                         {
@@ -317,27 +317,27 @@ namespace Dravevo.VATForms.Jharkhand
                                 // on decimal rounds halves to even by default: 10.005 becomes
                                 // 10.00 and 10.015 becomes 10.02. SaleAmt is taken as it stands,
                                 // without rounding.
-                                TaxableAmt = Math.Round(GeneralClass.BrironexConvert.ToDecimal(dtBillDetail.Rows[j]["TaxableAmtWithoutFree"]), 2).ToString();
-                                TaxAmt = Math.Round(GeneralClass.BrironexConvert.ToDecimal(dtBillDetail.Rows[j]["TaxAmtWithoutFree"]), 2).ToString();
-                                FreeAmt = Math.Round(GeneralClass.BrironexConvert.ToDecimal(dtBillDetail.Rows[j]["FreeAmt"]), 2).ToString();
-                                FreeTaxAmt = Math.Round(GeneralClass.BrironexConvert.ToDecimal(dtBillDetail.Rows[j]["FreeTaxAmt"]), 2).ToString();
+                                TaxableAmt = Math.Round(GeneralClass.SwilConvert.ToDecimal(dtBillDetail.Rows[j]["TaxableAmtWithoutFree"]), 2).ToString();
+                                TaxAmt = Math.Round(GeneralClass.SwilConvert.ToDecimal(dtBillDetail.Rows[j]["TaxAmtWithoutFree"]), 2).ToString();
+                                FreeAmt = Math.Round(GeneralClass.SwilConvert.ToDecimal(dtBillDetail.Rows[j]["FreeAmt"]), 2).ToString();
+                                FreeTaxAmt = Math.Round(GeneralClass.SwilConvert.ToDecimal(dtBillDetail.Rows[j]["FreeTaxAmt"]), 2).ToString();
                                 // Only the first three characters of TaxCode are looked up in the
                                 // configured code string. A match anywhere inside that string
                                 // counts. A TaxCode shorter than three characters makes Substring
                                 // throw, which stops the whole report.
                                 if (SystemClass.General._SALES_M4.ToString().Contains(TaxCode.Substring(0, 3)))
                                 {
-                                    FourPerSaleAmt += GeneralClass.BrironexConvert.ToDecimal(SaleAmt);
-                                    FourPerAmt += GeneralClass.BrironexConvert.ToDecimal(TaxableAmt);
-                                    FourPerTax += GeneralClass.BrironexConvert.ToDecimal(TaxAmt);
-                                    FourPerFreeAmt += GeneralClass.BrironexConvert.ToDecimal(FreeAmt);
-                                    FourPerFreeTax += GeneralClass.BrironexConvert.ToDecimal(FreeTaxAmt);
+                                    FourPerSaleAmt += GeneralClass.SwilConvert.ToDecimal(SaleAmt);
+                                    FourPerAmt += GeneralClass.SwilConvert.ToDecimal(TaxableAmt);
+                                    FourPerTax += GeneralClass.SwilConvert.ToDecimal(TaxAmt);
+                                    FourPerFreeAmt += GeneralClass.SwilConvert.ToDecimal(FreeAmt);
+                                    FourPerFreeTax += GeneralClass.SwilConvert.ToDecimal(FreeTaxAmt);
 
-                                    GFourPerSaleAmt += GeneralClass.BrironexConvert.ToDecimal(SaleAmt);
-                                    GFourPerAmt += GeneralClass.BrironexConvert.ToDecimal(TaxableAmt);
-                                    GFourPerTax += GeneralClass.BrironexConvert.ToDecimal(TaxAmt);
-                                    GFourPerFreeAmt += GeneralClass.BrironexConvert.ToDecimal(FreeAmt);
-                                    GFourPerFreeTax += GeneralClass.BrironexConvert.ToDecimal(FreeTaxAmt);
+                                    GFourPerSaleAmt += GeneralClass.SwilConvert.ToDecimal(SaleAmt);
+                                    GFourPerAmt += GeneralClass.SwilConvert.ToDecimal(TaxableAmt);
+                                    GFourPerTax += GeneralClass.SwilConvert.ToDecimal(TaxAmt);
+                                    GFourPerFreeAmt += GeneralClass.SwilConvert.ToDecimal(FreeAmt);
+                                    GFourPerFreeTax += GeneralClass.SwilConvert.ToDecimal(FreeTaxAmt);
 
                                     // lPrintNil becomes false only when a matched row falls in a
                                     // tax group whose checkbox is ticked. Rows in unticked groups
@@ -348,17 +348,17 @@ namespace Dravevo.VATForms.Jharkhand
                                 }
                                 else if (SystemClass.General._SALES_M125.ToString().Contains(TaxCode.Substring(0, 3)))
                                 {
-                                    TwelvePerSaleAmt += GeneralClass.BrironexConvert.ToDecimal(SaleAmt);
-                                    TwelvePerAmt += GeneralClass.BrironexConvert.ToDecimal(TaxableAmt);
-                                    TwelvePerTax += GeneralClass.BrironexConvert.ToDecimal(TaxAmt);
-                                    TwelvePerFreeAmt += GeneralClass.BrironexConvert.ToDecimal(FreeAmt);
-                                    TwelvePerFreeTax += GeneralClass.BrironexConvert.ToDecimal(FreeTaxAmt);
+                                    TwelvePerSaleAmt += GeneralClass.SwilConvert.ToDecimal(SaleAmt);
+                                    TwelvePerAmt += GeneralClass.SwilConvert.ToDecimal(TaxableAmt);
+                                    TwelvePerTax += GeneralClass.SwilConvert.ToDecimal(TaxAmt);
+                                    TwelvePerFreeAmt += GeneralClass.SwilConvert.ToDecimal(FreeAmt);
+                                    TwelvePerFreeTax += GeneralClass.SwilConvert.ToDecimal(FreeTaxAmt);
 
-                                    GTwelvePerSaleAmt += GeneralClass.BrironexConvert.ToDecimal(SaleAmt);
-                                    GTwelvePerAmt += GeneralClass.BrironexConvert.ToDecimal(TaxableAmt);
-                                    GTwelvePerTax += GeneralClass.BrironexConvert.ToDecimal(TaxAmt);
-                                    GTwelvePerFreeAmt += GeneralClass.BrironexConvert.ToDecimal(FreeAmt);
-                                    GTwelvePerFreeTax += GeneralClass.BrironexConvert.ToDecimal(FreeTaxAmt);
+                                    GTwelvePerSaleAmt += GeneralClass.SwilConvert.ToDecimal(SaleAmt);
+                                    GTwelvePerAmt += GeneralClass.SwilConvert.ToDecimal(TaxableAmt);
+                                    GTwelvePerTax += GeneralClass.SwilConvert.ToDecimal(TaxAmt);
+                                    GTwelvePerFreeAmt += GeneralClass.SwilConvert.ToDecimal(FreeAmt);
+                                    GTwelvePerFreeTax += GeneralClass.SwilConvert.ToDecimal(FreeTaxAmt);
 
                                     if (chkMRP125.Checked)
                                         lPrintNil = false;
@@ -368,34 +368,34 @@ namespace Dravevo.VATForms.Jharkhand
                                 // an MRP string and an Rmb string is added to both buckets.
                                 if (SystemClass.General._SALES_R4.ToString().Contains(TaxCode.Substring(0, 3)))
                                 {
-                                    FourPerSaleAmtRmb += GeneralClass.BrironexConvert.ToDecimal(SaleAmt);
-                                    FourPerAmtRmb += GeneralClass.BrironexConvert.ToDecimal(TaxableAmt);
-                                    FourPerTaxRmb += GeneralClass.BrironexConvert.ToDecimal(TaxAmt);
-                                    FourPerFreeAmtRmb += GeneralClass.BrironexConvert.ToDecimal(FreeAmt);
-                                    FourPerFreeTaxRmb += GeneralClass.BrironexConvert.ToDecimal(FreeTaxAmt);
+                                    FourPerSaleAmtRmb += GeneralClass.SwilConvert.ToDecimal(SaleAmt);
+                                    FourPerAmtRmb += GeneralClass.SwilConvert.ToDecimal(TaxableAmt);
+                                    FourPerTaxRmb += GeneralClass.SwilConvert.ToDecimal(TaxAmt);
+                                    FourPerFreeAmtRmb += GeneralClass.SwilConvert.ToDecimal(FreeAmt);
+                                    FourPerFreeTaxRmb += GeneralClass.SwilConvert.ToDecimal(FreeTaxAmt);
 
-                                    GFourPerSaleAmtRmb += GeneralClass.BrironexConvert.ToDecimal(SaleAmt);
-                                    GFourPerAmtRmb += GeneralClass.BrironexConvert.ToDecimal(TaxableAmt);
-                                    GFourPerTaxRmb += GeneralClass.BrironexConvert.ToDecimal(TaxAmt);
-                                    GFourPerFreeAmtRmb += GeneralClass.BrironexConvert.ToDecimal(FreeAmt);
-                                    GFourPerFreeTaxRmb += GeneralClass.BrironexConvert.ToDecimal(FreeTaxAmt);
+                                    GFourPerSaleAmtRmb += GeneralClass.SwilConvert.ToDecimal(SaleAmt);
+                                    GFourPerAmtRmb += GeneralClass.SwilConvert.ToDecimal(TaxableAmt);
+                                    GFourPerTaxRmb += GeneralClass.SwilConvert.ToDecimal(TaxAmt);
+                                    GFourPerFreeAmtRmb += GeneralClass.SwilConvert.ToDecimal(FreeAmt);
+                                    GFourPerFreeTaxRmb += GeneralClass.SwilConvert.ToDecimal(FreeTaxAmt);
 
                                     if (chkRmb4.Checked)
                                         lPrintNil = false;
                                 }
                                 else if (SystemClass.General._SALES_R125.ToString().Contains(TaxCode.Substring(0, 3)))
                                 {
-                                    TwelvePerSaleAmtRmb += GeneralClass.BrironexConvert.ToDecimal(SaleAmt);
-                                    TwelvePerAmtRmb += GeneralClass.BrironexConvert.ToDecimal(TaxableAmt);
-                                    TwelvePerTaxRmb += GeneralClass.BrironexConvert.ToDecimal(TaxAmt);
-                                    TwelvePerFreeAmtRmb += GeneralClass.BrironexConvert.ToDecimal(FreeAmt);
-                                    TwelvePerFreeTaxRmb += GeneralClass.BrironexConvert.ToDecimal(FreeTaxAmt);
+                                    TwelvePerSaleAmtRmb += GeneralClass.SwilConvert.ToDecimal(SaleAmt);
+                                    TwelvePerAmtRmb += GeneralClass.SwilConvert.ToDecimal(TaxableAmt);
+                                    TwelvePerTaxRmb += GeneralClass.SwilConvert.ToDecimal(TaxAmt);
+                                    TwelvePerFreeAmtRmb += GeneralClass.SwilConvert.ToDecimal(FreeAmt);
+                                    TwelvePerFreeTaxRmb += GeneralClass.SwilConvert.ToDecimal(FreeTaxAmt);
 
-                                    GTwelvePerSaleAmtRmb += GeneralClass.BrironexConvert.ToDecimal(SaleAmt);
-                                    GTwelvePerAmtRmb += GeneralClass.BrironexConvert.ToDecimal(TaxableAmt);
-                                    GTwelvePerTaxRmb += GeneralClass.BrironexConvert.ToDecimal(TaxAmt);
-                                    GTwelvePerFreeAmtRmb += GeneralClass.BrironexConvert.ToDecimal(FreeAmt);
-                                    GTwelvePerFreeTaxRmb += GeneralClass.BrironexConvert.ToDecimal(FreeTaxAmt);
+                                    GTwelvePerSaleAmtRmb += GeneralClass.SwilConvert.ToDecimal(SaleAmt);
+                                    GTwelvePerAmtRmb += GeneralClass.SwilConvert.ToDecimal(TaxableAmt);
+                                    GTwelvePerTaxRmb += GeneralClass.SwilConvert.ToDecimal(TaxAmt);
+                                    GTwelvePerFreeAmtRmb += GeneralClass.SwilConvert.ToDecimal(FreeAmt);
+                                    GTwelvePerFreeTaxRmb += GeneralClass.SwilConvert.ToDecimal(FreeTaxAmt);
 
                                     if (chkRmb125.Checked)
                                         lPrintNil = false;
@@ -514,72 +514,72 @@ namespace Dravevo.VATForms.Jharkhand
                                 TaxCode = dtBillDetailR.Rows[j]["TaxCode"].ToString();
                                 BillDate = dtBillDetailR.Rows[j]["EntryDate"].ToString();
                                 SaleAmt = dtBillDetailR.Rows[j]["VoucherAmt"].ToString();
-                                TaxableAmt = Math.Round(GeneralClass.BrironexConvert.ToDecimal(dtBillDetailR.Rows[j]["TaxableAmtWithoutFree"]), 2).ToString();
-                                TaxAmt = Math.Round(GeneralClass.BrironexConvert.ToDecimal(dtBillDetailR.Rows[j]["TaxAmtWithoutFree"]), 2).ToString();
-                                FreeAmt = Math.Round(GeneralClass.BrironexConvert.ToDecimal(dtBillDetailR.Rows[j]["FreeAmt"]), 2).ToString();
-                                FreeTaxAmt = Math.Round(GeneralClass.BrironexConvert.ToDecimal(dtBillDetailR.Rows[j]["FreeTaxAmt"]), 2).ToString();
+                                TaxableAmt = Math.Round(GeneralClass.SwilConvert.ToDecimal(dtBillDetailR.Rows[j]["TaxableAmtWithoutFree"]), 2).ToString();
+                                TaxAmt = Math.Round(GeneralClass.SwilConvert.ToDecimal(dtBillDetailR.Rows[j]["TaxAmtWithoutFree"]), 2).ToString();
+                                FreeAmt = Math.Round(GeneralClass.SwilConvert.ToDecimal(dtBillDetailR.Rows[j]["FreeAmt"]), 2).ToString();
+                                FreeTaxAmt = Math.Round(GeneralClass.SwilConvert.ToDecimal(dtBillDetailR.Rows[j]["FreeTaxAmt"]), 2).ToString();
                                 if (SystemClass.General._SALES_M4.ToString().Contains(TaxCode.Substring(0, 3)))
                                 {
-                                    FourPerSaleAmt += GeneralClass.BrironexConvert.ToDecimal(SaleAmt);
-                                    FourPerAmt += GeneralClass.BrironexConvert.ToDecimal(TaxableAmt);
-                                    FourPerTax += GeneralClass.BrironexConvert.ToDecimal(TaxAmt);
-                                    FourPerFreeAmt += GeneralClass.BrironexConvert.ToDecimal(FreeAmt);
-                                    FourPerFreeTax += GeneralClass.BrironexConvert.ToDecimal(FreeTaxAmt);
+                                    FourPerSaleAmt += GeneralClass.SwilConvert.ToDecimal(SaleAmt);
+                                    FourPerAmt += GeneralClass.SwilConvert.ToDecimal(TaxableAmt);
+                                    FourPerTax += GeneralClass.SwilConvert.ToDecimal(TaxAmt);
+                                    FourPerFreeAmt += GeneralClass.SwilConvert.ToDecimal(FreeAmt);
+                                    FourPerFreeTax += GeneralClass.SwilConvert.ToDecimal(FreeTaxAmt);
 
-                                    GFourPerSaleAmtR += GeneralClass.BrironexConvert.ToDecimal(SaleAmt);
-                                    GFourPerAmtR += GeneralClass.BrironexConvert.ToDecimal(TaxableAmt);
-                                    GFourPerTaxR += GeneralClass.BrironexConvert.ToDecimal(TaxAmt);
-                                    GFourPerFreeAmtR += GeneralClass.BrironexConvert.ToDecimal(FreeAmt);
-                                    GFourPerFreeTaxR += GeneralClass.BrironexConvert.ToDecimal(FreeTaxAmt);
+                                    GFourPerSaleAmtR += GeneralClass.SwilConvert.ToDecimal(SaleAmt);
+                                    GFourPerAmtR += GeneralClass.SwilConvert.ToDecimal(TaxableAmt);
+                                    GFourPerTaxR += GeneralClass.SwilConvert.ToDecimal(TaxAmt);
+                                    GFourPerFreeAmtR += GeneralClass.SwilConvert.ToDecimal(FreeAmt);
+                                    GFourPerFreeTaxR += GeneralClass.SwilConvert.ToDecimal(FreeTaxAmt);
                                     if (chkMRP4.Checked)
                                         lPrintNilR = false;
                                 }
                                 else if (SystemClass.General._SALES_M125.ToString().Contains(TaxCode.Substring(0, 3)))
                                 {
-                                    TwelvePerSaleAmt += GeneralClass.BrironexConvert.ToDecimal(SaleAmt);
-                                    TwelvePerAmt += GeneralClass.BrironexConvert.ToDecimal(TaxableAmt);
-                                    TwelvePerTax += GeneralClass.BrironexConvert.ToDecimal(TaxAmt);
-                                    TwelvePerFreeAmt += GeneralClass.BrironexConvert.ToDecimal(FreeAmt);
-                                    TwelvePerFreeTax += GeneralClass.BrironexConvert.ToDecimal(FreeTaxAmt);
+                                    TwelvePerSaleAmt += GeneralClass.SwilConvert.ToDecimal(SaleAmt);
+                                    TwelvePerAmt += GeneralClass.SwilConvert.ToDecimal(TaxableAmt);
+                                    TwelvePerTax += GeneralClass.SwilConvert.ToDecimal(TaxAmt);
+                                    TwelvePerFreeAmt += GeneralClass.SwilConvert.ToDecimal(FreeAmt);
+                                    TwelvePerFreeTax += GeneralClass.SwilConvert.ToDecimal(FreeTaxAmt);
 
-                                    GTwelvePerSaleAmtR += GeneralClass.BrironexConvert.ToDecimal(SaleAmt);
-                                    GTwelvePerAmtR += GeneralClass.BrironexConvert.ToDecimal(TaxableAmt);
-                                    GTwelvePerTaxR += GeneralClass.BrironexConvert.ToDecimal(TaxAmt);
-                                    GTwelvePerFreeAmtR += GeneralClass.BrironexConvert.ToDecimal(FreeAmt);
-                                    GTwelvePerFreeTaxR += GeneralClass.BrironexConvert.ToDecimal(FreeTaxAmt);
+                                    GTwelvePerSaleAmtR += GeneralClass.SwilConvert.ToDecimal(SaleAmt);
+                                    GTwelvePerAmtR += GeneralClass.SwilConvert.ToDecimal(TaxableAmt);
+                                    GTwelvePerTaxR += GeneralClass.SwilConvert.ToDecimal(TaxAmt);
+                                    GTwelvePerFreeAmtR += GeneralClass.SwilConvert.ToDecimal(FreeAmt);
+                                    GTwelvePerFreeTaxR += GeneralClass.SwilConvert.ToDecimal(FreeTaxAmt);
                                     if (chkMRP125.Checked)
                                         lPrintNilR = false;
                                 }
                                 if (SystemClass.General._SALES_R4.ToString().Contains(TaxCode.Substring(0, 3)))
                                 {
-                                    FourPerSaleAmtRmb += GeneralClass.BrironexConvert.ToDecimal(SaleAmt);
-                                    FourPerAmtRmb += GeneralClass.BrironexConvert.ToDecimal(TaxableAmt);
-                                    FourPerTaxRmb += GeneralClass.BrironexConvert.ToDecimal(TaxAmt);
-                                    FourPerFreeAmtRmb += GeneralClass.BrironexConvert.ToDecimal(FreeAmt);
-                                    FourPerFreeTaxRmb += GeneralClass.BrironexConvert.ToDecimal(FreeTaxAmt);
+                                    FourPerSaleAmtRmb += GeneralClass.SwilConvert.ToDecimal(SaleAmt);
+                                    FourPerAmtRmb += GeneralClass.SwilConvert.ToDecimal(TaxableAmt);
+                                    FourPerTaxRmb += GeneralClass.SwilConvert.ToDecimal(TaxAmt);
+                                    FourPerFreeAmtRmb += GeneralClass.SwilConvert.ToDecimal(FreeAmt);
+                                    FourPerFreeTaxRmb += GeneralClass.SwilConvert.ToDecimal(FreeTaxAmt);
 
-                                    GFourPerSaleAmtRmbR += GeneralClass.BrironexConvert.ToDecimal(SaleAmt);
-                                    GFourPerAmtRmbR += GeneralClass.BrironexConvert.ToDecimal(TaxableAmt);
-                                    GFourPerTaxRmbR += GeneralClass.BrironexConvert.ToDecimal(TaxAmt);
-                                    GFourPerFreeAmtRmbR += GeneralClass.BrironexConvert.ToDecimal(FreeAmt);
-                                    GFourPerFreeTaxRmbR += GeneralClass.BrironexConvert.ToDecimal(FreeTaxAmt);
+                                    GFourPerSaleAmtRmbR += GeneralClass.SwilConvert.ToDecimal(SaleAmt);
+                                    GFourPerAmtRmbR += GeneralClass.SwilConvert.ToDecimal(TaxableAmt);
+                                    GFourPerTaxRmbR += GeneralClass.SwilConvert.ToDecimal(TaxAmt);
+                                    GFourPerFreeAmtRmbR += GeneralClass.SwilConvert.ToDecimal(FreeAmt);
+                                    GFourPerFreeTaxRmbR += GeneralClass.SwilConvert.ToDecimal(FreeTaxAmt);
 
                                     if (chkRmb4.Checked)
                                         lPrintNilR = false;
                                 }
                                 else if (SystemClass.General._SALES_R125.ToString().Contains(TaxCode.Substring(0, 3)))
                                 {
-                                    TwelvePerSaleAmtRmb += GeneralClass.BrironexConvert.ToDecimal(SaleAmt);
-                                    TwelvePerAmtRmb += GeneralClass.BrironexConvert.ToDecimal(TaxableAmt);
-                                    TwelvePerTaxRmb += GeneralClass.BrironexConvert.ToDecimal(TaxAmt);
-                                    TwelvePerFreeAmtRmb += GeneralClass.BrironexConvert.ToDecimal(FreeAmt);
-                                    TwelvePerFreeTaxRmb += GeneralClass.BrironexConvert.ToDecimal(FreeTaxAmt);
+                                    TwelvePerSaleAmtRmb += GeneralClass.SwilConvert.ToDecimal(SaleAmt);
+                                    TwelvePerAmtRmb += GeneralClass.SwilConvert.ToDecimal(TaxableAmt);
+                                    TwelvePerTaxRmb += GeneralClass.SwilConvert.ToDecimal(TaxAmt);
+                                    TwelvePerFreeAmtRmb += GeneralClass.SwilConvert.ToDecimal(FreeAmt);
+                                    TwelvePerFreeTaxRmb += GeneralClass.SwilConvert.ToDecimal(FreeTaxAmt);
 
-                                    GTwelvePerSaleAmtRmbR += GeneralClass.BrironexConvert.ToDecimal(SaleAmt);
-                                    GTwelvePerAmtRmbR += GeneralClass.BrironexConvert.ToDecimal(TaxableAmt);
-                                    GTwelvePerTaxRmbR += GeneralClass.BrironexConvert.ToDecimal(TaxAmt);
-                                    GTwelvePerFreeAmtRmbR += GeneralClass.BrironexConvert.ToDecimal(FreeAmt);
-                                    GTwelvePerFreeTaxRmbR += GeneralClass.BrironexConvert.ToDecimal(FreeTaxAmt);
+                                    GTwelvePerSaleAmtRmbR += GeneralClass.SwilConvert.ToDecimal(SaleAmt);
+                                    GTwelvePerAmtRmbR += GeneralClass.SwilConvert.ToDecimal(TaxableAmt);
+                                    GTwelvePerTaxRmbR += GeneralClass.SwilConvert.ToDecimal(TaxAmt);
+                                    GTwelvePerFreeAmtRmbR += GeneralClass.SwilConvert.ToDecimal(FreeAmt);
+                                    GTwelvePerFreeTaxRmbR += GeneralClass.SwilConvert.ToDecimal(FreeTaxAmt);
 
                                     if (chkRmb125.Checked)
                                         lPrintNilR = false;
@@ -702,7 +702,7 @@ namespace Dravevo.VATForms.Jharkhand
                             // NET is written at k + 3 after the credit TOTAL has already advanced
                             // k, so it sits directly below that TOTAL. When no credit section
                             // printed, the row index still carries the +3 offset.
-                            GenerateRow(myTable2, k + 3, "", "NET", GeneralClass.BrironexConvert.ToString(GFourPerSaleAmt - GFourPerSaleAmtR), GeneralClass.BrironexConvert.ToString(GFourPerAmt - GFourPerAmtR), GeneralClass.BrironexConvert.ToString(GFourPerTax - GFourPerTaxR), GeneralClass.BrironexConvert.ToString(GFourPerFreeAmt - GFourPerFreeAmtR), GeneralClass.BrironexConvert.ToString(GFourPerFreeTax - GFourPerFreeTaxR), GeneralClass.BrironexConvert.ToString(GTwelvePerSaleAmt - GTwelvePerSaleAmtR), GeneralClass.BrironexConvert.ToString(GTwelvePerAmt - GTwelvePerAmtR), GeneralClass.BrironexConvert.ToString(GTwelvePerTax - GTwelvePerTaxR), GeneralClass.BrironexConvert.ToString(GTwelvePerFreeAmt - GTwelvePerFreeAmtR), GeneralClass.BrironexConvert.ToString(GTwelvePerFreeTax - GTwelvePerFreeTaxR), GeneralClass.BrironexConvert.ToString(GFourPerSaleAmtRmb - GFourPerSaleAmtRmbR), GeneralClass.BrironexConvert.ToString(GFourPerAmtRmb - GFourPerAmtRmbR), GeneralClass.BrironexConvert.ToString(GFourPerTaxRmb - GFourPerTaxRmbR), GeneralClass.BrironexConvert.ToString(GFourPerFreeAmtRmb - GFourPerFreeAmtRmbR), GeneralClass.BrironexConvert.ToString(GFourPerFreeTaxRmb - GFourPerFreeTaxRmbR), GeneralClass.BrironexConvert.ToString(GTwelvePerSaleAmtRmb - GTwelvePerSaleAmtRmbR), GeneralClass.BrironexConvert.ToString(GTwelvePerAmtRmb - GTwelvePerAmtRmbR), GeneralClass.BrironexConvert.ToString(GTwelvePerTaxRmb - GTwelvePerTaxRmbR), GeneralClass.BrironexConvert.ToString(GTwelvePerFreeAmtRmb - GTwelvePerFreeAmtRmbR), GeneralClass.BrironexConvert.ToString(GTwelvePerFreeTaxRmb - GTwelvePerFreeTaxRmbR));
+                            GenerateRow(myTable2, k + 3, "", "NET", GeneralClass.SwilConvert.ToString(GFourPerSaleAmt - GFourPerSaleAmtR), GeneralClass.SwilConvert.ToString(GFourPerAmt - GFourPerAmtR), GeneralClass.SwilConvert.ToString(GFourPerTax - GFourPerTaxR), GeneralClass.SwilConvert.ToString(GFourPerFreeAmt - GFourPerFreeAmtR), GeneralClass.SwilConvert.ToString(GFourPerFreeTax - GFourPerFreeTaxR), GeneralClass.SwilConvert.ToString(GTwelvePerSaleAmt - GTwelvePerSaleAmtR), GeneralClass.SwilConvert.ToString(GTwelvePerAmt - GTwelvePerAmtR), GeneralClass.SwilConvert.ToString(GTwelvePerTax - GTwelvePerTaxR), GeneralClass.SwilConvert.ToString(GTwelvePerFreeAmt - GTwelvePerFreeAmtR), GeneralClass.SwilConvert.ToString(GTwelvePerFreeTax - GTwelvePerFreeTaxR), GeneralClass.SwilConvert.ToString(GFourPerSaleAmtRmb - GFourPerSaleAmtRmbR), GeneralClass.SwilConvert.ToString(GFourPerAmtRmb - GFourPerAmtRmbR), GeneralClass.SwilConvert.ToString(GFourPerTaxRmb - GFourPerTaxRmbR), GeneralClass.SwilConvert.ToString(GFourPerFreeAmtRmb - GFourPerFreeAmtRmbR), GeneralClass.SwilConvert.ToString(GFourPerFreeTaxRmb - GFourPerFreeTaxRmbR), GeneralClass.SwilConvert.ToString(GTwelvePerSaleAmtRmb - GTwelvePerSaleAmtRmbR), GeneralClass.SwilConvert.ToString(GTwelvePerAmtRmb - GTwelvePerAmtRmbR), GeneralClass.SwilConvert.ToString(GTwelvePerTaxRmb - GTwelvePerTaxRmbR), GeneralClass.SwilConvert.ToString(GTwelvePerFreeAmtRmb - GTwelvePerFreeAmtRmbR), GeneralClass.SwilConvert.ToString(GTwelvePerFreeTaxRmb - GTwelvePerFreeTaxRmbR));
                         }
                         cnt += 3;
                     }
@@ -767,7 +767,7 @@ namespace Dravevo.VATForms.Jharkhand
                 // stays valid.
                 frmMultiSelectionBase.dsList.Tables["Transaction"].DefaultView.RowFilter = ("Customer='" + selCust.Replace("'", "''") + "'");
 
-                if (GeneralClass.BrironexConvert.ToBoolean(frmMultiSelectionBase.dsList.Tables["Transaction"].Rows[k]["CheckIt"]))
+                if (GeneralClass.SwilConvert.ToBoolean(frmMultiSelectionBase.dsList.Tables["Transaction"].Rows[k]["CheckIt"]))
                 {
                     C1.C1Preview.RenderEmpty rtpage = new C1.C1Preview.RenderEmpty();
                     // The break is placed after each customer's tables, except the last customer

@@ -83,13 +83,13 @@ namespace Dravevo.VATForms.Jharkhand
 
         private System.ComponentModel.IContainer components;
 
-        public SwilCheckBoxHost chkMRP4 = new SwilCheckBoxHost();
-        public SwilCheckBoxHost chkMRP125 = new SwilCheckBoxHost();
-        public SwilCheckBoxHost chkRmb4 = new SwilCheckBoxHost();
-        public SwilCheckBoxHost chkRmb125 = new SwilCheckBoxHost();
+        public BrironexCheckBoxHost chkMRP4 = new BrironexCheckBoxHost();
+        public BrironexCheckBoxHost chkMRP125 = new BrironexCheckBoxHost();
+        public BrironexCheckBoxHost chkRmb4 = new BrironexCheckBoxHost();
+        public BrironexCheckBoxHost chkRmb125 = new BrironexCheckBoxHost();
 
-        public SwilRibbonLabel lblBlank1 = new SwilRibbonLabel(" ");
-        public SwilRibbonLabel lblBlank2 = new SwilRibbonLabel(" ");
+        public BrironexRibbonLabel lblBlank1 = new BrironexRibbonLabel(" ");
+        public BrironexRibbonLabel lblBlank2 = new BrironexRibbonLabel(" ");
 
         /// <summary>
         /// "\r\r" leaves a blank line under the heading before the table.

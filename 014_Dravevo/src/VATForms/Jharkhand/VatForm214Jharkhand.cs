@@ -88,7 +88,7 @@ namespace Dravevo.VATForms.Jharkhand
             // The tax elements are fetched here, but only dsTax and the ITC table are read below.
             dsGetTaxElements = objwsVatForms.wsGetTaxElements();
             // Both dates are cut to .Date, so the service receives whole days for the period.
-            dsTax = objwsVatForms.wsGetTaxAndTurnover(BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).Date);
+            dsTax = objwsVatForms.wsGetTaxAndTurnover(SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).Date);
 
             // The first argument names the voucher types to match and the second is the set of
             // tax-type codes. Codes are joined by plain concatenation, so the filter receives them
@@ -96,55 +96,55 @@ namespace Dravevo.VATForms.Jharkhand
             strFilter = this.SetFilterString("SalesInvoice/SalesDrNote", General._GROSS_SALES);
             // Every figure uses the same pattern: sum one column over the rows matching a filter,
             // round to 2 places, and keep it as a string. When no row matches, Compute returns
-            // DBNull, and the result depends on how BrironexConvert.ToDecimal handles that.
-            GrossTurnOver = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilter)), 2));
+            // DBNull, and the result depends on how SwilConvert.ToDecimal handles that.
+            GrossTurnOver = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilter)), 2));
 
             strFilter = this.SetFilterString("SalesInvoice/SalesDrNote", General._SIT_IS);
-            SITTurnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilter)), 2));
+            SITTurnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilter)), 2));
 
             // This set of inter-state sales codes is repeated in the legend row for Inter State
             // sales, so both places have to change together.
             strFilter = this.SetFilterString("SalesInvoice/SalesDrNote", General._SI0_IS + General._SI1_IS + General._SI2_IS + General._SI3_IS + General._SI4_IS + General._SIW_IS + General._SIA_IS + General._SIB_IS);
-            SITurnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilter)), 2));
-            S1Tax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", strFilter)), 2));
+            SITurnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilter)), 2));
+            S1Tax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", strFilter)), 2));
 
             strFilter = this.SetFilterString("SalesInvoice/SalesDrNote", General._SALES_V4 + General._SALES_R4 + General._SALES_C4);
-            S4Turnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilter)), 2));
-            S4Tax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", strFilter)), 2));
+            S4Turnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilter)), 2));
+            S4Tax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", strFilter)), 2));
 
             strFilter = this.SetFilterString("SalesInvoice/SalesDrNote", General._SALES_V125 + General._SALES_R125 + General._SALES_C125);
-            S125Turnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilter)), 2));
-            S125Tax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", strFilter)), 2));
+            S125Turnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilter)), 2));
+            S125Tax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", strFilter)), 2));
 
             // Medicine (MRP-based) sales are summed on their own and go into row (a) of the
             // reseller table, as turnover and MRP.
             strFilter = this.SetFilterString("SalesInvoice/SalesDrNote", General._SALES_M4);
-            S4MRPTurnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilter)), 2));
-            S4MRPTax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", strFilter)), 2));
+            S4MRPTurnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilter)), 2));
+            S4MRPTax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", strFilter)), 2));
 
             //purchase
             strFilter = this.SetFilterString("PurchaseInvoice/PurchaseCrNote", General._PI0_IS + General._PI1_IS + General._PI2_IS + General._PI3_IS + General._PI4_IS + General._PIW_IS + General._PIE_IS + General._PIF_IS + General._PIA_IS + General._PIB_IS);
-            PITurnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilter)), 2));
+            PITurnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilter)), 2));
 
             strFilter = this.SetFilterString("PurchaseInvoice/PurchaseCrNote", General._PIT_IS);
-            PITTurnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilter)), 2));
+            PITTurnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilter)), 2));
 
             strFilter = this.SetFilterString("PurchaseInvoice/PurchaseCrNote", General._EXPURCH_VAT + General._EXPURCH_MRP + General._EXPURCH_REM + General._EXPURCH_COM + General._EXPURCH_TR);
-            P0Turnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilter)), 2));
+            P0Turnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilter)), 2));
 
             strFilter = this.SetFilterString("PurchaseInvoice/PurchaseCrNote", General._PURCH_V4 + General._PURCH_M4 + General._PURCH_R4 + General._PURCH_C4 + General._PURCH_T4);
-            P4Turnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilter)), 2));
-            P4Tax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", strFilter)), 2));
+            P4Turnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilter)), 2));
+            P4Tax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", strFilter)), 2));
 
             // _PURCH_V125 appears twice in this set.
             strFilter = this.SetFilterString("PurchaseInvoice/PurchaseCrNote", General._PURCH_V125 + General._PURCH_V125 + General._PURCH_M125 + General._PURCH_R125 + General._PURCH_C125 + General._PURCH_T125);
-            P125Turnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilter)), 2));
-            P125Tax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", strFilter)), 2));
+            P125Turnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilter)), 2));
+            P125Tax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", strFilter)), 2));
 
-            dt = objwsVATPayment.wsGetITCAmt(BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).Date).Tables[0];
+            dt = objwsVATPayment.wsGetITCAmt(SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).Date).Tables[0];
             // Only the first row of the ITC result is read, so an empty result table throws here;
             // its TaxToPay value becomes Box 5(B) and also feeds the Box 13(B) total.
-            InputTaxBF = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["TaxToPay"].ToString()), 2));
+            InputTaxBF = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["TaxToPay"].ToString()), 2));
 
 
         }
@@ -262,19 +262,19 @@ namespace Dravevo.VATForms.Jharkhand
             // The quarter name follows the month of the From date alone, with April to June as
             // FIRST. Month 6 and month 9 are caught by the earlier branch, so June gives FIRST and
             // September gives SECOND.
-            if (BrironexConvert.ToDateTime(dtpFromDate.Value).Month >= 4 && BrironexConvert.ToDateTime(dtpFromDate.Value).Month <= 6)
+            if (SwilConvert.ToDateTime(dtpFromDate.Value).Month >= 4 && SwilConvert.ToDateTime(dtpFromDate.Value).Month <= 6)
             {
                 rt2.Cells[0, 0].Text = "FIRST";
             }
-            else if (BrironexConvert.ToDateTime(dtpFromDate.Value).Month >= 6 && BrironexConvert.ToDateTime(dtpFromDate.Value).Month <= 9)
+            else if (SwilConvert.ToDateTime(dtpFromDate.Value).Month >= 6 && SwilConvert.ToDateTime(dtpFromDate.Value).Month <= 9)
             {
                 rt2.Cells[0, 0].Text = "SECOND";
             }
-            else if (BrironexConvert.ToDateTime(dtpFromDate.Value).Month >= 9 && BrironexConvert.ToDateTime(dtpFromDate.Value).Month <= 12)
+            else if (SwilConvert.ToDateTime(dtpFromDate.Value).Month >= 9 && SwilConvert.ToDateTime(dtpFromDate.Value).Month <= 12)
             {
                 rt2.Cells[0, 0].Text = "THIRD";
             }
-            else if (BrironexConvert.ToDateTime(dtpFromDate.Value).Month >= 1 && BrironexConvert.ToDateTime(dtpFromDate.Value).Month <= 3)
+            else if (SwilConvert.ToDateTime(dtpFromDate.Value).Month >= 1 && SwilConvert.ToDateTime(dtpFromDate.Value).Month <= 3)
             {
                 rt2.Cells[0, 0].Text = "FOURTH";
             }
@@ -291,7 +291,7 @@ namespace Dravevo.VATForms.Jharkhand
             // Row 0 is the header, and each later row is one numbered box of the form. Boxes with
             // no source figure are printed as a single space so their cells still draw.
             GenerateRow(rt3, 0, " ", "Purchase/Inputs", "Purchase Price excluding tax(A)", "Input Tax(B)");
-            GenerateRow(rt3, 1, "5.", "Input tax brought forward preceding quarter", " ", BrironexConvert.ToString(InputTaxBF));
+            GenerateRow(rt3, 1, "5.", "Input tax brought forward preceding quarter", " ", SwilConvert.ToString(InputTaxBF));
             GenerateRow(rt3, 2, "6.", "Inter-State 'Arrivals' otherwise than by way of sale from other States", " ", " ");
             GenerateRow(rt3, 3, "7.", "Inter-State purchases u/s 3(a) & 3(b) of the CST Act.1956", PITurnover, " ");
             GenerateRow(rt3, 4, "8.", "Stock transfers from branches or by/to a Principal to/by his agent within State**", PITTurnover, " ");
@@ -302,7 +302,7 @@ namespace Dravevo.VATForms.Jharkhand
             // Box 13(B) is built from InputTaxBF plus P125Tax only; the label also names Box
             // 11(B), which is printed blank. With 1500.00 brought forward and 2500.00 of 12.5%
             // input tax, the cell shows 4000.00.
-            GenerateRow(rt3, 9, "13.", "Total of Input Tax(Box 5B+11B+12B)", " ", BrironexConvert.ToString(BrironexConvert.ToDecimal(InputTaxBF) + BrironexConvert.ToDecimal(P125Tax)));
+            GenerateRow(rt3, 9, "13.", "Total of Input Tax(Box 5B+11B+12B)", " ", SwilConvert.ToString(SwilConvert.ToDecimal(InputTaxBF) + SwilConvert.ToDecimal(P125Tax)));
 
             rt4.Style.Borders.All = new LineDef(".1pt", Color.Black);
             rt4.Style.GridLines.All = new LineDef(Color.Black);

@@ -137,100 +137,100 @@ namespace Dravevo.VATForms.Karnataka
         {
             //-------------------------------Net Turnover At_______%
             //----Turnover of TradeAndRetail
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._EXSALES_VAT + SystemClass.General._SALES_VAT + SystemClass.General._EXSALES_MRP + SystemClass.General._SALES_MRP + SystemClass.General._EXSALES_REM + SystemClass.General._SALES_REM + SystemClass.General._EXSALES_COM + SystemClass.General._SALES_COM + SystemClass.General._SALES_TR, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1d).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._EXSALES_VAT + SystemClass.General._SALES_VAT + SystemClass.General._EXSALES_MRP + SystemClass.General._SALES_MRP + SystemClass.General._EXSALES_REM + SystemClass.General._SALES_REM + SystemClass.General._EXSALES_COM + SystemClass.General._SALES_COM + SystemClass.General._SALES_TR, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1d).Date).Tables[0];
             // Each query below assumes the returned table has at least one row. Dropping Rows[0]
             // on an empty result throws IndexOutOfRangeException. A DBNull amount turns into an
             // empty string, which Convert.ToDecimal rejects with a FormatException.
             TotalTurnover = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
             TotalTax = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
             //----Returns
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesCrNote", SystemClass.General._EXSALES_VAT + SystemClass.General._SALES_VAT + SystemClass.General._EXSALES_MRP + SystemClass.General._SALES_MRP + SystemClass.General._EXSALES_REM + SystemClass.General._SALES_REM + SystemClass.General._EXSALES_COM + SystemClass.General._SALES_COM + SystemClass.General._SALES_TR, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1d).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesCrNote", SystemClass.General._EXSALES_VAT + SystemClass.General._SALES_VAT + SystemClass.General._EXSALES_MRP + SystemClass.General._SALES_MRP + SystemClass.General._EXSALES_REM + SystemClass.General._SALES_REM + SystemClass.General._EXSALES_COM + SystemClass.General._SALES_COM + SystemClass.General._SALES_TR, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1d).Date).Tables[0];
             TotalReturn = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
             //----Stock Transfer
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_TR, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1d).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_TR, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1d).Date).Tables[0];
             StkTrnTurnover = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
             //----Turnover of Exmp Sale
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._EXSALES_VAT + SystemClass.General._EXSALES_MRP + SystemClass.General._EXSALES_REM + SystemClass.General._EXSALES_COM, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1d).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._EXSALES_VAT + SystemClass.General._EXSALES_MRP + SystemClass.General._EXSALES_REM + SystemClass.General._EXSALES_COM, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1d).Date).Tables[0];
             S0Turnover = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
             // Local taxable turnover is the gross local figure less returns, stock transfers, VAT
             // collected and exempt sales. For example, 100000 − (2000 + 5000 + 4000 + 3000) =
             // 86000. The strings are parsed back to decimal here, so the earlier rounding to two
             // places carries into this result.
-            TaxableTurnover = Convert.ToString((GeneralClass.BrironexConvert.ToDecimal(TotalTurnover) - (GeneralClass.BrironexConvert.ToDecimal(TotalReturn) + GeneralClass.BrironexConvert.ToDecimal(StkTrnTurnover) + GeneralClass.BrironexConvert.ToDecimal(TotalTax) + GeneralClass.BrironexConvert.ToDecimal(S0Turnover))));
+            TaxableTurnover = Convert.ToString((GeneralClass.SwilConvert.ToDecimal(TotalTurnover) - (GeneralClass.SwilConvert.ToDecimal(TotalReturn) + GeneralClass.SwilConvert.ToDecimal(StkTrnTurnover) + GeneralClass.SwilConvert.ToDecimal(TotalTax) + GeneralClass.SwilConvert.ToDecimal(S0Turnover))));
             //--------------Interstate Turnover
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_IS, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1d).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_IS, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1d).Date).Tables[0];
             SITurnover = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2)); SITax = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
             //----Returns
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesCrNote", SystemClass.General._SALES_IS, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1d).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesCrNote", SystemClass.General._SALES_IS, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1d).Date).Tables[0];
             SIReturn = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
             //----SIT_IS
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SIT_IS, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1d).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SIT_IS, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1d).Date).Tables[0];
             SITTurnover = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
             //----SI0_IS
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_IS_EX, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1d).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_IS_EX, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1d).Date).Tables[0];
             SI0Turnover = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
             //----SIE_IS
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SIE_IS, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1d).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SIE_IS, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1d).Date).Tables[0];
             SETurnover = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
             //----SIF_IS
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SIF_IS, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1d).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SIF_IS, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1d).Date).Tables[0];
             SFTurnover = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
             //----SIB_IS
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SIB_IS, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1d).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SIB_IS, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1d).Date).Tables[0];
             SIBTurnover = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
             //-----Taxable Turnover
-            SITaxableTurnover = Convert.ToString((GeneralClass.BrironexConvert.ToDecimal(SITurnover) - (GeneralClass.BrironexConvert.ToDecimal(SIReturn) + GeneralClass.BrironexConvert.ToDecimal(SITTurnover) + GeneralClass.BrironexConvert.ToDecimal(SI0Turnover) + GeneralClass.BrironexConvert.ToDecimal(SETurnover) + GeneralClass.BrironexConvert.ToDecimal(SFTurnover) + GeneralClass.BrironexConvert.ToDecimal(SIBTurnover))));
+            SITaxableTurnover = Convert.ToString((GeneralClass.SwilConvert.ToDecimal(SITurnover) - (GeneralClass.SwilConvert.ToDecimal(SIReturn) + GeneralClass.SwilConvert.ToDecimal(SITTurnover) + GeneralClass.SwilConvert.ToDecimal(SI0Turnover) + GeneralClass.SwilConvert.ToDecimal(SETurnover) + GeneralClass.SwilConvert.ToDecimal(SFTurnover) + GeneralClass.SwilConvert.ToDecimal(SIBTurnover))));
             //------------------------Output Tax Payable
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_V1, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1d).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_V1, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1d).Date).Tables[0];
             S3Turnover = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2)); S3Tax = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_V4, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1d).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_V4, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1d).Date).Tables[0];
             S1Turnover = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2)); S1Tax = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_V125, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1d).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_V125, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1d).Date).Tables[0];
             S2Turnover = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2)); S2Tax = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_VOTH, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1d).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_VOTH, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1d).Date).Tables[0];
             SOthTurnover = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2)); SOthTax = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SI1_IS, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1d).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SI1_IS, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1d).Date).Tables[0];
             SI1Turnover = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2)); SI1Tax = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SI4_IS, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1d).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SI4_IS, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1d).Date).Tables[0];
             SI4Turnover = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2)); SI4Tax = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SIW_IS_V125, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1d).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SIW_IS_V125, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1d).Date).Tables[0];
             SIWS2Turnover = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2)); SIWS2Tax = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
             // Sales made without forms at the exempt, V4 and V1 rates are fetched together into a
             // single figure. This figure is added only to the interstate total.
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SIW_IS_EX + SystemClass.General._SIW_IS_V4 + SystemClass.General._SIW_IS_V1, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1d).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SIW_IS_EX + SystemClass.General._SIW_IS_V4 + SystemClass.General._SIW_IS_V1, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1d).Date).Tables[0];
             SIWTurnover = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2)); SIWTax = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SI2_IS + SystemClass.General._SI3_IS + SystemClass.General._SIA_IS + SystemClass.General._SIB_IS + SystemClass.General._SIT_IS + SystemClass.General._SIF_IS, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1d).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SI2_IS + SystemClass.General._SI3_IS + SystemClass.General._SIA_IS + SystemClass.General._SIB_IS + SystemClass.General._SIT_IS + SystemClass.General._SIF_IS, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1d).Date).Tables[0];
             SIOthTurnover = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2)); SIOthTax = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
 
             //-----------Total
-            TotalOutputTaxable = GeneralClass.BrironexConvert.ToDecimal(S3Turnover) + GeneralClass.BrironexConvert.ToDecimal(S1Turnover) + GeneralClass.BrironexConvert.ToDecimal(S2Turnover) + GeneralClass.BrironexConvert.ToDecimal(SOthTurnover);
-            TotalOutputTax = GeneralClass.BrironexConvert.ToDecimal(S3Tax) + GeneralClass.BrironexConvert.ToDecimal(S1Tax) + GeneralClass.BrironexConvert.ToDecimal(S2Tax) + GeneralClass.BrironexConvert.ToDecimal(SOthTax);
+            TotalOutputTaxable = GeneralClass.SwilConvert.ToDecimal(S3Turnover) + GeneralClass.SwilConvert.ToDecimal(S1Turnover) + GeneralClass.SwilConvert.ToDecimal(S2Turnover) + GeneralClass.SwilConvert.ToDecimal(SOthTurnover);
+            TotalOutputTax = GeneralClass.SwilConvert.ToDecimal(S3Tax) + GeneralClass.SwilConvert.ToDecimal(S1Tax) + GeneralClass.SwilConvert.ToDecimal(S2Tax) + GeneralClass.SwilConvert.ToDecimal(SOthTax);
 
             //-----------Total IS 
-            TotalISTurnover = GeneralClass.BrironexConvert.ToDecimal(SI1Turnover) + GeneralClass.BrironexConvert.ToDecimal(SI4Turnover) + GeneralClass.BrironexConvert.ToDecimal(SIWS2Turnover) + GeneralClass.BrironexConvert.ToDecimal(SIWTurnover) + GeneralClass.BrironexConvert.ToDecimal(SIOthTurnover);
-            TotalISTax = GeneralClass.BrironexConvert.ToDecimal(SI1Tax) + GeneralClass.BrironexConvert.ToDecimal(SI4Tax) + GeneralClass.BrironexConvert.ToDecimal(SIWS2Tax) + GeneralClass.BrironexConvert.ToDecimal(SIWTax) + GeneralClass.BrironexConvert.ToDecimal(SIOthTax);
+            TotalISTurnover = GeneralClass.SwilConvert.ToDecimal(SI1Turnover) + GeneralClass.SwilConvert.ToDecimal(SI4Turnover) + GeneralClass.SwilConvert.ToDecimal(SIWS2Turnover) + GeneralClass.SwilConvert.ToDecimal(SIWTurnover) + GeneralClass.SwilConvert.ToDecimal(SIOthTurnover);
+            TotalISTax = GeneralClass.SwilConvert.ToDecimal(SI1Tax) + GeneralClass.SwilConvert.ToDecimal(SI4Tax) + GeneralClass.SwilConvert.ToDecimal(SIWS2Tax) + GeneralClass.SwilConvert.ToDecimal(SIWTax) + GeneralClass.SwilConvert.ToDecimal(SIOthTax);
             //----------------------------Details Of Purchase and Input Tax 
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_V1, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1d).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_V1, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1d).Date).Tables[0];
             P3Turnover = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2)); P3Tax = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_V4, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1d).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_V4, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1d).Date).Tables[0];
             P1Turnover = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2)); P1Tax = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_V125, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1d).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_V125, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1d).Date).Tables[0];
             P2Turnover = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2)); P2Tax = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_VOTH, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1d).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_VOTH, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1d).Date).Tables[0];
             POthTurnover = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2)); POthTax = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._EXPURCH_VAT, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1d).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._EXPURCH_VAT, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1d).Date).Tables[0];
             P0Turnover = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_COM, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1d).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_COM, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1d).Date).Tables[0];
             PCTurnover = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PIE_IS, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1d).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PIE_IS, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1d).Date).Tables[0];
             PIETurnover = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PIT_IS + SystemClass.General._PURCH_TR, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1d).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PIT_IS + SystemClass.General._PURCH_TR, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1d).Date).Tables[0];
             PTTurnover = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
             // For example, purchases of 1000, 2000, 3000, 0, 500, 200, 100 and 50 give 6850.
-            TotalPurchases = GeneralClass.BrironexConvert.ToDecimal(P3Turnover) + GeneralClass.BrironexConvert.ToDecimal(P1Turnover) + GeneralClass.BrironexConvert.ToDecimal(P2Turnover) + GeneralClass.BrironexConvert.ToDecimal(POthTurnover) + GeneralClass.BrironexConvert.ToDecimal(P0Turnover) + GeneralClass.BrironexConvert.ToDecimal(PCTurnover) + GeneralClass.BrironexConvert.ToDecimal(PIETurnover) + GeneralClass.BrironexConvert.ToDecimal(PTTurnover);
+            TotalPurchases = GeneralClass.SwilConvert.ToDecimal(P3Turnover) + GeneralClass.SwilConvert.ToDecimal(P1Turnover) + GeneralClass.SwilConvert.ToDecimal(P2Turnover) + GeneralClass.SwilConvert.ToDecimal(POthTurnover) + GeneralClass.SwilConvert.ToDecimal(P0Turnover) + GeneralClass.SwilConvert.ToDecimal(PCTurnover) + GeneralClass.SwilConvert.ToDecimal(PIETurnover) + GeneralClass.SwilConvert.ToDecimal(PTTurnover);
             // Input tax sums only the four rated purchase groups. Exempt, composition, interstate
             // and transfer purchases add to the purchase total but carry no input tax.
-            TotalInputTax = GeneralClass.BrironexConvert.ToDecimal(P3Tax) + GeneralClass.BrironexConvert.ToDecimal(P1Tax) + GeneralClass.BrironexConvert.ToDecimal(P2Tax) + GeneralClass.BrironexConvert.ToDecimal(POthTax);
+            TotalInputTax = GeneralClass.SwilConvert.ToDecimal(P3Tax) + GeneralClass.SwilConvert.ToDecimal(P1Tax) + GeneralClass.SwilConvert.ToDecimal(P2Tax) + GeneralClass.SwilConvert.ToDecimal(POthTax);
         }
 
         /// <summary>
@@ -300,41 +300,41 @@ namespace Dravevo.VATForms.Karnataka
             }
 
 
-            fMonth = GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Month;
-            tMonth = GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Month;
-            fYear = GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Year;
-            tYear = GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Year;
+            fMonth = GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Month;
+            tMonth = GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Month;
+            fYear = GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Year;
+            tYear = GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Year;
 
             // A range that starts and ends in the same calendar month prints that month's name and
             // year. Any longer range prints a quarter numeral taken from the start month only.
             if (fMonth == tMonth & fYear == tYear)
             {
-                QtrStr = UIGeneral.cMonth(GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Month) + " " + tYear.ToString() ;
+                QtrStr = UIGeneral.cMonth(GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Month) + " " + tYear.ToString() ;
             }
             else
             {
                 // Quarters are counted from April. Months 4–6 give I, 7–9 give II, 10–12 give III
                 // and 1–3 give IV. For example, a range starting in August prints "II", whatever
                 // month it ends in.
-                if (GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Month >= 10)
+                if (GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Month >= 10)
                 {
                     QtrStr = "III";
                 }
                 else
                 {
-                    if (GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Month >= 7)
+                    if (GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Month >= 7)
                     {
                         QtrStr = "II";
                     }
                     else
                     {
-                        if (GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Month >= 4)
+                        if (GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Month >= 4)
                         {
                             QtrStr = "I";
                         }
                         else
                         {
-                            if (GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Month >= 1)
+                            if (GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Month >= 1)
                             {
                                 QtrStr = "IV";
                             }

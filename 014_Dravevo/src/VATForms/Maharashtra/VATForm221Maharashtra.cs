@@ -167,118 +167,118 @@ namespace Dravevo.VATForms.Maharashtra
                         + SystemClass.General._EXSALES_REM + SystemClass.General._SALES_REM
                         + SystemClass.General._EXSALES_COM + SystemClass.General._SALES_COM
                         + SystemClass.General._SALES_TR,
-                        GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+                        GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             // Row 0 is read with no check. An empty result table throws here, so the web service
             // is expected to always return one summary row.
-            GrossTurnover = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()),2));
+            GrossTurnover = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()),2));
             // Kept separately so it can be added to turnover for 5(a) and shown alone in 5(b).
-            GrossTax = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()),2));
+            GrossTax = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()),2));
 
 
             // Stock transfers within the state only, for Box 5(c).
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote",
                         SystemClass.General._SALES_TR,
-                        GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            STTurnover = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()),2));
+                        GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            STTurnover = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()),2));
 
 
             // Inter-state sales codes combined, for Box 5(d).
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote",
                         SystemClass.General._SALES_IS_VAT + SystemClass.General._SALES_IS_EX + SystemClass.General._SIT_IS,
-                        GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            SVATTurnover = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()),2));
+                        GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            SVATTurnover = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()),2));
 
             // Export sales, shown inside the 5(d) row rather than as a deduction of their own.
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote",
                         SystemClass.General._SIE_IS, 
-                        GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            SIETurnover = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()),2));
+                        GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            SIETurnover = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()),2));
 
             // MRP-based sales, printed in Box 5(h) as other allowable reductions.
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote",
                        SystemClass.General._SALES_MRP + SystemClass.General._EXSALES_MRP,
-                       GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            SMTurnover = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+                       GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            SMTurnover = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
             // Only the EXSALES codes, which give the Schedule A tax-free sales in Box 5(e).
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote",
                          SystemClass.General._EXSALES_VAT + SystemClass.General._EXSALES_MRP + SystemClass.General._EXSALES_REM + SystemClass.General._EXSALES_COM,
-                        GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            S0Turnover = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()),2));
+                        GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            S0Turnover = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()),2));
 
             // Each single-rate query reads both turnover and tax from the same row for Box 6.
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote",
                          SystemClass.General._SALES_V1,
-                        GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            S1Turnover = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
-            S1Tax = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
+                        GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            S1Turnover = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+            S1Tax = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote",
                          SystemClass.General._SALES_V4,
-                        GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            S4Turnover = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
-            S4Tax = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
+                        GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            S4Turnover = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+            S4Tax = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote",
                          SystemClass.General._SALES_V125,
-                        GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            S125Turnover = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
-            S125Tax = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
+                        GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            S125Turnover = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+            S125Tax = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
 
             // Purchase queries use the purchase voucher type string with the same half-open date
             // range.
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote",
                          SystemClass.General._EXPURCH_VAT ,
-                        GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            P0Turnover = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+                        GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            P0Turnover = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
             
             // Single-rate purchase turnover and tax for Box 8.
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote",
                          SystemClass.General._PURCH_V1,
-                        GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            P1Turnover = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
-            P1Tax = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2)); 
+                        GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            P1Turnover = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+            P1Tax = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2)); 
             
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote",
                          SystemClass.General._PURCH_V4,
-                        GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            P4Turnover = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
-            P4Tax = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
+                        GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            P4Turnover = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+            P4Tax = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote",
                          SystemClass.General._PURCH_V125,
-                        GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            P125Turnover = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
-            P125Tax = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
+                        GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            P125Turnover = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+            P125Tax = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
 
             
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote",
                         SystemClass.General._PIE_IS,
-                        GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            PIETurnover = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+                        GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            PIETurnover = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
             // _PURCH_IS_VOTH is left out of this sum, although the tax type list in PrintForm
             // prints it as an inter-state purchase type.
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote",
                         SystemClass.General._PURCH_IS_EX + SystemClass.General._PURCH_IS_V4 
                         + SystemClass.General._PURCH_IS_V125 + SystemClass.General._PURCH_IS_V1,
-                        GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            PInterStateTurnover = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+                        GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            PInterStateTurnover = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote",
                         SystemClass.General._PIT_IS,
-                        GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            PInterStateTranTurnover = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+                        GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            PInterStateTranTurnover = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
             
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote",
                         SystemClass.General._PURCH_TR,
-                        GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            PStateTranTurnover = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+                        GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            PStateTranTurnover = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
             // Box 5(a) is turnover plus tax, rounded per part before adding. For example, 1000.00
             // plus 125.00 gives 1125.00. The row is written here because PrintForm never writes
             // row 2 of rt5.
-            GenerateRow(rt5, 2, new String[] { "a)", "Gross receipts including sales, taxes, value of branch / consignment transfers and job work charges\rLess :", "", GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(GrossTurnover) + GeneralClass.BrironexConvert.ToDecimal(GrossTax)) });
+            GenerateRow(rt5, 2, new String[] { "a)", "Gross receipts including sales, taxes, value of branch / consignment transfers and job work charges\rLess :", "", GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(GrossTurnover) + GeneralClass.SwilConvert.ToDecimal(GrossTax)) });
 
         }
         /// <summary>
@@ -368,13 +368,13 @@ namespace Dravevo.VATForms.Maharashtra
             String day = "", mon = "", yr = "", day1 = "", mon1 = "", yr1 = "", Address = "";
             // Dates are split into two-digit parts so that each digit gets its own box in row 5.
             // For example, the 5th of March 2010 gives "05", "03" and "10".
-            day = GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Day.ToString().PadLeft(2, '0');
-            mon = GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Month.ToString().PadLeft(2, '0');
+            day = GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Day.ToString().PadLeft(2, '0');
+            mon = GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Month.ToString().PadLeft(2, '0');
             // Last two digits of the year. Substring(2, 2) assumes a four-digit year.
-            yr = GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Year.ToString().Substring(2, 2).PadLeft(2, '0');
-            day1 = GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Day.ToString().PadLeft(2, '0');
-            mon1 = GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Month.ToString().PadLeft(2, '0');
-            yr1 = GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Year.ToString().Substring(2, 2).PadLeft(2, '0');
+            yr = GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Year.ToString().Substring(2, 2).PadLeft(2, '0');
+            day1 = GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Day.ToString().PadLeft(2, '0');
+            mon1 = GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Month.ToString().PadLeft(2, '0');
+            yr1 = GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Year.ToString().Substring(2, 2).PadLeft(2, '0');
 
             // Builds one address line from whichever of address and station is set. When both are
             // empty it uses a single space so the cell still renders.
@@ -587,7 +587,7 @@ namespace Dravevo.VATForms.Maharashtra
             GenerateRow(rt6, 7, new String[] { "f)", "", "", "" });
             // Totals use the rounded string values, so the sum matches the rows shown. For
             // example, 100.00 plus 200.50 plus 0 gives 300.50.
-            GenerateRow(rt6, 8, new String[] { "", "Total", GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S1Turnover) + GeneralClass.BrironexConvert.ToDecimal(S4Turnover) + GeneralClass.BrironexConvert.ToDecimal(S125Turnover)), GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(S1Tax) + GeneralClass.BrironexConvert.ToDecimal(S4Tax) + GeneralClass.BrironexConvert.ToDecimal(S125Tax)) });
+            GenerateRow(rt6, 8, new String[] { "", "Total", GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S1Turnover) + GeneralClass.SwilConvert.ToDecimal(S4Turnover) + GeneralClass.SwilConvert.ToDecimal(S125Turnover)), GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S1Tax) + GeneralClass.SwilConvert.ToDecimal(S4Tax) + GeneralClass.SwilConvert.ToDecimal(S125Tax)) });
             
             ////Computation part 6A
             //For 6A Part
@@ -650,7 +650,7 @@ namespace Dravevo.VATForms.Maharashtra
             GenerateRow(rt8, 6, new String[] { "e)", "", "", "" });
             GenerateRow(rt8, 7, new String[] { "f)", "", "", "" });
             // Same total method as Box 6, for the purchase rates.
-            GenerateRow(rt8, 8, new String[] { "", "Total", GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(P1Turnover) + GeneralClass.BrironexConvert.ToDecimal(P4Turnover) + GeneralClass.BrironexConvert.ToDecimal(P125Turnover)), GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(P1Tax) + GeneralClass.BrironexConvert.ToDecimal(P4Tax) + GeneralClass.BrironexConvert.ToDecimal(P125Tax)) });
+            GenerateRow(rt8, 8, new String[] { "", "Total", GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(P1Turnover) + GeneralClass.SwilConvert.ToDecimal(P4Turnover) + GeneralClass.SwilConvert.ToDecimal(P125Turnover)), GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(P1Tax) + GeneralClass.SwilConvert.ToDecimal(P4Tax) + GeneralClass.SwilConvert.ToDecimal(P125Tax)) });
       
             ////Computation part 9
             //For 9 Part

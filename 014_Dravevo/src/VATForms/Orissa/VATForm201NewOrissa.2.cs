@@ -31,46 +31,46 @@ namespace Dravevo.VATForms.Orissa
             // Every turnover query passes the day after the "to" date as the upper bound, so the
             // whole of the last selected day is included, not just its midnight instant. The
             // monthly and bill-list queries further down add a day the same way.
-            GetVATSumAmt(BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).Date.AddDays(1), ref InputTaxBF, ref InputTaxOS, ref InputTaxCG);
+            GetVATSumAmt(SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).Date.AddDays(1), ref InputTaxBF, ref InputTaxOS, ref InputTaxCG);
 
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._EXPURCH_VAT, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).Date.AddDays(1)).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._EXPURCH_VAT, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).Date.AddDays(1)).Tables[0];
             // Each turnover query is expected to return at least one summary row. Reading Rows[0]
             // on an empty table throws, so the service must send a row even when the period has no
             // vouchers.
-            P0TurnOver = BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"]);
+            P0TurnOver = SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"]);
 
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_V1, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).Date.AddDays(1)).Tables[0];
-            P1Turnover = BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"]);
-            P1Tax = BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"]);
-
-
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_V4, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).Date.AddDays(1)).Tables[0];
-            P4Turnover = BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"]);
-            P4Tax = BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"]);
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_V1, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).Date.AddDays(1)).Tables[0];
+            P1Turnover = SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"]);
+            P1Tax = SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"]);
 
 
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_V125, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).Date.AddDays(1)).Tables[0];
-            P125Turnover = BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"]);
-            P125Tax = BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"]);
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_V4, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).Date.AddDays(1)).Tables[0];
+            P4Turnover = SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"]);
+            P4Tax = SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"]);
+
+
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_V125, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).Date.AddDays(1)).Tables[0];
+            P125Turnover = SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"]);
+            P125Tax = SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"]);
 
             // Purchase tax starts from the input tax brought forward (InputTaxBF) filled in by
             // GetVATSumAmt above. That call must run first or this sum uses stale values.
             PTax = InputTaxBF + P1Tax + P4Tax + P125Tax;
 
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PIA_IS + SystemClass.General._PIB_IS, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).Date.AddDays(1)).Tables[0];
-            PITurnOver = BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"]);
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PIA_IS + SystemClass.General._PIB_IS, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).Date.AddDays(1)).Tables[0];
+            PITurnOver = SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"]);
 
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PIE_IS, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).Date.AddDays(1)).Tables[0];
-            PETurnouver = BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"]);
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PIE_IS, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).Date.AddDays(1)).Tables[0];
+            PETurnouver = SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"]);
 
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PIT_IS + SystemClass.General._PIF_IS, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).Date.AddDays(1)).Tables[0];
-            PTTurnOver = BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"]);
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PIT_IS + SystemClass.General._PIF_IS, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).Date.AddDays(1)).Tables[0];
+            PTTurnOver = SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"]);
 
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_REM, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).Date.AddDays(1)).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_REM, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).Date.AddDays(1)).Tables[0];
             // MRP purchases are counted tax-inclusive: VoucherAmt plus TaxAmount. For example,
             // 1000 + 50 gives 1050 in PMRPTurnover, unlike the rate-wise purchase buckets above,
             // which take VoucherAmt alone.
-            PMRPTurnover = (BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"]) + BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"]));
+            PMRPTurnover = (SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"]) + SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"]));
 
             PTurnover = P0TurnOver + P1Turnover + P4Turnover + P125Turnover + PITurnOver + PETurnouver + PTTurnOver + PMRPTurnover;
             // Total input tax adds the capital-goods and other input tax from GetVATSumAmt to
@@ -78,60 +78,60 @@ namespace Dravevo.VATForms.Orissa
             TotInputTax = PTax + InputTaxCG + InputTaxOS;
 
             //PI1
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PIT_IS_V1, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).Date.AddDays(1)).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PIT_IS_V1, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).Date.AddDays(1)).Tables[0];
             // These three stock-transfer purchase figures are tax-inclusive (VoucherAmt +
             // TaxAmount). The same tax types are queried again further down, where amount and tax
             // are kept separately.
-            PIT1TurnOver = (BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"]) + BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"]));
+            PIT1TurnOver = (SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"]) + SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"]));
             //PI4
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PIT_IS_V4, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).Date.AddDays(1)).Tables[0];
-            PIT4TurnOver = ((BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"]) + BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"])));
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PIT_IS_V4, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).Date.AddDays(1)).Tables[0];
+            PIT4TurnOver = ((SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"]) + SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"])));
             //PI125
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PIT_IS_V125, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).Date.AddDays(1)).Tables[0];
-            PIT125TurnOver = (BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"]) + BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"]));
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PIT_IS_V125, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).Date.AddDays(1)).Tables[0];
+            PIT125TurnOver = (SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"]) + SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"]));
             //Sales
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._EXSALES_VAT + SystemClass.General._EXSALES_MRP + SystemClass.General._EXSALES_REM + SystemClass.General._EXSALES_COM,
-                                                         BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).Date.AddDays(1)).Tables[0];
-            S0Turnover = BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"]);
+                                                         SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).Date.AddDays(1)).Tables[0];
+            S0Turnover = SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"]);
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_V1 + SystemClass.General._SALES_R1 + SystemClass.General._SALES_C1,
-                                                         BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).Date.AddDays(1)).Tables[0];
-            S1Turnover = BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"]);
-            S1Tax = BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"]);
+                                                         SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).Date.AddDays(1)).Tables[0];
+            S1Turnover = SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"]);
+            S1Tax = SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"]);
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_V4 + SystemClass.General._SALES_R4 + SystemClass.General._SALES_C4,
-                                                         BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).Date.AddDays(1)).Tables[0];
-            S4Turnover = BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"]);
-            S4Tax = BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"]);
+                                                         SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).Date.AddDays(1)).Tables[0];
+            S4Turnover = SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"]);
+            S4Tax = SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"]);
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_V125 + SystemClass.General._SALES_R125 + SystemClass.General._SALES_C125,
-                                                         BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).Date.AddDays(1)).Tables[0];
-            S125Turnover = BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"]);
-            S125Tax = BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"]);
+                                                         SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).Date.AddDays(1)).Tables[0];
+            S125Turnover = SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"]);
+            S125Tax = SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"]);
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_M4,
-                                                         BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).Date.AddDays(1)).Tables[0];
-            SM4Turnover = BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"]);
+                                                         SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).Date.AddDays(1)).Tables[0];
+            SM4Turnover = SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"]);
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_M125,
-                                                         BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).Date.AddDays(1)).Tables[0];
-            SM125Turnover = BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"]);
+                                                         SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).Date.AddDays(1)).Tables[0];
+            SM125Turnover = SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"]);
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SIE_IS,
-                                                         BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).Date.AddDays(1)).Tables[0];
-            SETurnover = BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"]);
+                                                         SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).Date.AddDays(1)).Tables[0];
+            SETurnover = SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"]);
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SIA_IS + SystemClass.General._SIB_IS,
-                                                         BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).Date.AddDays(1)).Tables[0];
-            SITurnover = BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"]);
+                                                         SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).Date.AddDays(1)).Tables[0];
+            SITurnover = SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"]);
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SIT_IS + SystemClass.General._SIF_IS,
-                                                         BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).Date.AddDays(1)).Tables[0];
-            STTurnover = BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"]);
+                                                         SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).Date.AddDays(1)).Tables[0];
+            STTurnover = SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"]);
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_MRP,
-                                                        BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).Date.AddDays(1)).Tables[0];
-            SMRPTurnover = BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"]);
+                                                        SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).Date.AddDays(1)).Tables[0];
+            SMRPTurnover = SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"]);
 
             TotOutputTax = S1Tax + S4Tax + S125Tax;
             STurnover = S0Turnover + S1Turnover + S4Turnover + S125Turnover + SETurnover + SITurnover + STTurnover + SMRPTurnover;
@@ -139,19 +139,19 @@ namespace Dravevo.VATForms.Orissa
             // and no floor at zero is applied.
             NetPayableTax = TotOutputTax - TotInputTax;
 
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PIT_IS_V1, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).Date.AddDays(1)).Tables[0];
-            StkTrnPurchase1 = BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"]);
-            StkTrnPTax1 = BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"]);
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PIT_IS_V1, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).Date.AddDays(1)).Tables[0];
+            StkTrnPurchase1 = SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"]);
+            StkTrnPTax1 = SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"]);
 
 
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PIT_IS_V4, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).Date.AddDays(1)).Tables[0];
-            StkTrnPurchase4 = BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"]);
-            StkTrnPTax4 = BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"]);
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PIT_IS_V4, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).Date.AddDays(1)).Tables[0];
+            StkTrnPurchase4 = SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"]);
+            StkTrnPTax4 = SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"]);
 
 
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PIT_IS_V125, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).Date.AddDays(1)).Tables[0];
-            StkTrnPurchase125 = BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"]);
-            StkTrnPTax125 = BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"]);
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PIT_IS_V125, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).Date.AddDays(1)).Tables[0];
+            StkTrnPurchase125 = SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"]);
+            StkTrnPTax125 = SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"]);
 
             // The creditable share is 8.5% of the 12.5 stock-transfer purchases, rounded to 2
             // decimals. For example, 1000 gives 85.00.
@@ -160,14 +160,14 @@ namespace Dravevo.VATForms.Orissa
             // 1000 gives 40 and 1234.56 gives 49.3824.
             StkTrnPNonCreditable = (StkTrnPurchase125 * 4) / 100;
 
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SIT_IS_V1, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).Date.AddDays(1)).Tables[0];
-            StkTrnSales1 = BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"]);
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SIT_IS_V1, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).Date.AddDays(1)).Tables[0];
+            StkTrnSales1 = SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"]);
 
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SIT_IS_V4, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).Date.AddDays(1)).Tables[0];
-            StkTrnSales4 = BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"]);
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SIT_IS_V4, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).Date.AddDays(1)).Tables[0];
+            StkTrnSales4 = SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"]);
 
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SIT_IS_V125, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).Date.AddDays(1)).Tables[0];
-            StkTrnSales125 = BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"]);
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SIT_IS_V125, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).Date.AddDays(1)).Tables[0];
+            StkTrnSales125 = SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"]);
 
 
             // Tot30 to Tot42 are the summary figures of the form. Tot40 is the grand total of
@@ -219,22 +219,22 @@ namespace Dravevo.VATForms.Orissa
             //MonthWiseDetail
 
             dt1 = objwsVatForms.wsGetMonthWiseDetail("SalesInvoice", "SalesDrNote", "PurchaseInvoice", "PurchaseCrNote", "", "",
-                                                          BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+                                                          SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             // The table holds one row per year, month, transaction name and bill range.
             if (dt1.Rows.Count > 0)              
             {
                 // Rows 0 and 1 of rt57 hold the header, so data rows start at index 2. Each
                 // written row advances this index.
                 _caseRowIndex = 2;
-                _fromYear = BrironexConvert.ToDateTime(dtpFromDate.Value).Year;
+                _fromYear = SwilConvert.ToDateTime(dtpFromDate.Value).Year;
                 // The loop walks every calendar month in the range. The first year starts at the
                 // "from" month, the last year ends at the "to" month, and the years in between
                 // cover months 1 to 12. For example, a range from month 11 to month 2 of the next
                 // year visits 11, 12, 1 and 2.
-                while (_fromYear <= BrironexConvert.ToDateTime(dtpToDate.Value).Year)
+                while (_fromYear <= SwilConvert.ToDateTime(dtpToDate.Value).Year)
                 {
-                    _fromMonth = (_fromYear == BrironexConvert.ToDateTime(dtpFromDate.Value).Year) ? BrironexConvert.ToDateTime(dtpFromDate.Value).Month : 1;
-                    _toMonth = (_fromYear == BrironexConvert.ToDateTime(dtpToDate.Value).Year) ? BrironexConvert.ToDateTime(dtpToDate.Value).Month : 12;
+                    _fromMonth = (_fromYear == SwilConvert.ToDateTime(dtpFromDate.Value).Year) ? SwilConvert.ToDateTime(dtpFromDate.Value).Month : 1;
+                    _toMonth = (_fromYear == SwilConvert.ToDateTime(dtpToDate.Value).Year) ? SwilConvert.ToDateTime(dtpToDate.Value).Month : 12;
                     for (_m = _fromMonth; _m <= _toMonth; _m++)
                     {
                         // This flag records whether the month produced any invoice rows. The note
@@ -253,7 +253,7 @@ namespace Dravevo.VATForms.Orissa
                             // rows of the same month leave the first column blank.
                             if (_i == 0)
                             {
-                                rt57.Cells[_caseRowIndex, 0].Text = (UIGeneral.cMonth((BrironexConvert.ToInt16(dt1.DefaultView[_i]["Month"]))) + "'" + (dt1.DefaultView[_i]["Year"]).ToString()).PadRight(16) + "-Invoices";
+                                rt57.Cells[_caseRowIndex, 0].Text = (UIGeneral.cMonth((SwilConvert.ToInt16(dt1.DefaultView[_i]["Month"]))) + "'" + (dt1.DefaultView[_i]["Year"]).ToString()).PadRight(16) + "-Invoices";
                             }
                             else
                             {
@@ -276,7 +276,7 @@ namespace Dravevo.VATForms.Orissa
                             // an empty first column.
                             if (dt1.DefaultView.Count == 1 && _isInvoice == false)
                             {
-                                _cStr = (UIGeneral.cMonth((BrironexConvert.ToInt16(dt1.DefaultView[_k]["Month"]))) + "'" + (dt1.DefaultView[_k]["Year"]).ToString()).PadRight(16) + "Credit Notes";
+                                _cStr = (UIGeneral.cMonth((SwilConvert.ToInt16(dt1.DefaultView[_k]["Month"]))) + "'" + (dt1.DefaultView[_k]["Year"]).ToString()).PadRight(16) + "Credit Notes";
                             }
                             else if (dt1.DefaultView.Count == 1 && _isInvoice != false)
                             {
@@ -297,7 +297,7 @@ namespace Dravevo.VATForms.Orissa
                             {
                                 if (_k == 0)
                                 {
-                                    _cStr = (UIGeneral.cMonth((BrironexConvert.ToInt16(dt1.DefaultView[_k]["Month"]))) + "'" + (dt1.DefaultView[_k]["Year"]).ToString()).PadRight(16) + " Credit Notes";
+                                    _cStr = (UIGeneral.cMonth((SwilConvert.ToInt16(dt1.DefaultView[_k]["Month"]))) + "'" + (dt1.DefaultView[_k]["Year"]).ToString()).PadRight(16) + " Credit Notes";
                                 }
                                 else
                                 {
@@ -332,7 +332,7 @@ namespace Dravevo.VATForms.Orissa
             // The bill list is requested with the global date format and the gross-sales type. The
             // service does the formatting, so EntryDate arrives as text.
             dt2 = objwsVatForms.wsGetBillDetails("SalesInvoice/SalesDrNote",
-                       BrironexConvert.ToDateTime(dtpFromDate.Value), BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1), SystemClass.General.gblstrDateFormat, SystemClass.General._GROSS_SALES, 82).Tables[0];
+                       SwilConvert.ToDateTime(dtpFromDate.Value), SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1), SystemClass.General.gblstrDateFormat, SystemClass.General._GROSS_SALES, 82).Tables[0];
 
 
 
@@ -352,7 +352,7 @@ namespace Dravevo.VATForms.Orissa
                     _decVatAmt = (dr["TaxAmt"]).ToString();
                     // The invoice total is rebuilt from the amount and tax strings read just
                     // above. For example, "1000" and "125" give 1125.
-                    _decInvoiceTotAmt = BrironexConvert.ToString(BrironexConvert.ToDecimal(_decInvoiceAmt) + BrironexConvert.ToDecimal(_decVatAmt));
+                    _decInvoiceTotAmt = SwilConvert.ToString(SwilConvert.ToDecimal(_decInvoiceAmt) + SwilConvert.ToDecimal(_decVatAmt));
                     // The target row is the source row's position plus 2. The first bill therefore
                     // lands on row 2 and rows follow source order, while _srno numbers them 1, 2,
                     // 3 and so on.
@@ -377,7 +377,7 @@ namespace Dravevo.VATForms.Orissa
             // Purchase bills use RefNo and RefDate as the invoice number and date rather than
             // BillNo and EntryDate.
             dt3 = objwsVatForms.wsGetBillDetails("PurchaseInvoice/PurchasrCrNote",
-                       BrironexConvert.ToDateTime(dtpFromDate.Value), BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1), SystemClass.General.gblstrDateFormat, SystemClass.General._GROSS_PURCH, 82).Tables[0];
+                       SwilConvert.ToDateTime(dtpFromDate.Value), SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1), SystemClass.General.gblstrDateFormat, SystemClass.General._GROSS_PURCH, 82).Tables[0];
 
             // When this table is empty, the else branch writes a placeholder row at index 1
             // instead.
@@ -391,7 +391,7 @@ namespace Dravevo.VATForms.Orissa
                     _strPartyName = (dr["CatName"]).ToString();
                     _decInvoiceAmt = (dr["VoucherAmt"]).ToString();
                     _decVatAmt = (dr["TaxAmt"]).ToString();
-                    _decInvoiceTotAmt = BrironexConvert.ToString(BrironexConvert.ToDecimal(_decInvoiceAmt) + BrironexConvert.ToDecimal(_decVatAmt));
+                    _decInvoiceTotAmt = SwilConvert.ToString(SwilConvert.ToDecimal(_decInvoiceAmt) + SwilConvert.ToDecimal(_decVatAmt));
                     // Rows are placed the same way as in the sales list: source position plus 2.
                     BaseVATFormNew.GenerateRow(rtPurchase, (dr.Table.Rows.IndexOf(dr) + 2), _srno.ToString(), _strInvoiceNo, _strInvoiceDate, _strVatNo,
                                                     _strPartyName, _decInvoiceAmt, _decVatAmt, _decInvoiceTotAmt);
@@ -415,17 +415,17 @@ namespace Dravevo.VATForms.Orissa
 
             // These inter-state sales figures by rate are read after the tables are filled, and
             // nothing above depends on them. Moving them does not change any earlier total.
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_IS_V1, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).Date.AddDays(1)).Tables[0];
-            ISTurnover1 = BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"]);
-            ISTax1 = BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"]);
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_IS_V1, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).Date.AddDays(1)).Tables[0];
+            ISTurnover1 = SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"]);
+            ISTax1 = SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"]);
 
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_IS_V4, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).Date.AddDays(1)).Tables[0];
-            ISTurnover4 = BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"]);
-            ISTax4 = BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"]);
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_IS_V4, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).Date.AddDays(1)).Tables[0];
+            ISTurnover4 = SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"]);
+            ISTax4 = SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"]);
 
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_IS_V125, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).Date.AddDays(1)).Tables[0];
-            ISTurnover125 = BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"]);
-            ISTax125 = BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"]);
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_IS_V125, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).Date.AddDays(1)).Tables[0];
+            ISTurnover125 = SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"]);
+            ISTax125 = SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"]);
 
         }
 

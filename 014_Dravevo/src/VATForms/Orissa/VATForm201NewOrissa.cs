@@ -240,7 +240,7 @@ namespace Dravevo.VATForms.Orissa
         /// it on the ribbon. Building code can read its checked state to decide whether the
         /// annexures are printed empty.
         /// </summary>
-        public ZenroLor.SwilRibbonCheckBox chkPrintBlankAnnx = new ZenroLor.SwilRibbonCheckBox();
+        public ZenroLor.BrironexRibbonCheckBox chkPrintBlankAnnx = new ZenroLor.BrironexRibbonCheckBox();
 
         #region Annexure I
 

@@ -202,7 +202,7 @@ namespace Dravevo.VATForms.Orissa
             this.Tag = Tag;
         }
 
-        public SwilCheckBoxHost chkPrintBlankAnnx = new SwilCheckBoxHost();
+        public BrironexCheckBoxHost chkPrintBlankAnnx = new BrironexCheckBoxHost();
 
         public override void SetFormLoad()
         {

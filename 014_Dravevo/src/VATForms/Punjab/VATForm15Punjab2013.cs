@@ -74,9 +74,9 @@ namespace Dravevo.VATForms.Punjab
 
             // Day, month and year are joined without zero padding, so 5 April 2013 gives
             // "5/4/2013".
-            FromDateString = GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Day.ToString() + "/" + GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Month.ToString() + "/" + GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Year.ToString();
+            FromDateString = GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Day.ToString() + "/" + GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Month.ToString() + "/" + GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Year.ToString();
 
-            ToDateString = GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Day.ToString() + "/" + GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Month.ToString() + "/" + GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Year.ToString();
+            ToDateString = GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Day.ToString() + "/" + GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Month.ToString() + "/" + GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Year.ToString();
         }
 
         public override void ViewData()
@@ -87,7 +87,7 @@ namespace Dravevo.VATForms.Punjab
             // 01/07/2013 00:00, so the range sent covers every time of day on 30/06. All the
             // queries below use the same bounds, location and location filter, and differ only in
             // the voucher kinds and tax-type string.
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._GROSS_SALES, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, GeneralClass.BrironexConvert.ToInt64(cboLocation.SelectedValue), btnLocationFilter.dtFilter).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._GROSS_SALES, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, GeneralClass.SwilConvert.ToInt64(cboLocation.SelectedValue), btnLocationFilter.dtFilter).Tables[0];
 
             // Only the first row's VoucherAmt is read. If the service returns no row, the indexing
             // throws. A DBNull amount becomes an empty string, which Convert.ToDecimal rejects
@@ -96,15 +96,15 @@ namespace Dravevo.VATForms.Punjab
             // separator.
             TotTurnOver = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_IS, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, GeneralClass.BrironexConvert.ToInt64(cboLocation.SelectedValue), btnLocationFilter.dtFilter).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_IS, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, GeneralClass.SwilConvert.ToInt64(cboLocation.SelectedValue), btnLocationFilter.dtFilter).Tables[0];
 
             InterStateSales = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_TR, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, GeneralClass.BrironexConvert.ToInt64(cboLocation.SelectedValue), btnLocationFilter.dtFilter).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_TR, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, GeneralClass.SwilConvert.ToInt64(cboLocation.SelectedValue), btnLocationFilter.dtFilter).Tables[0];
 
             STTurnOver = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._EXSALES_VAT, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, GeneralClass.BrironexConvert.ToInt64(cboLocation.SelectedValue), btnLocationFilter.dtFilter).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._EXSALES_VAT, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, GeneralClass.SwilConvert.ToInt64(cboLocation.SelectedValue), btnLocationFilter.dtFilter).Tables[0];
 
             SV0TurnOver = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
@@ -112,25 +112,25 @@ namespace Dravevo.VATForms.Punjab
             // totals several types. _EXSALES_VAT is in this set and is also queried alone into
             // SV0TurnOver above. The amount printed at 1(f) is therefore also counted inside the
             // amount printed at 1(h).
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._EXSALES_VAT + SystemClass.General._EXSALES_TR + SystemClass.General._EXSALES_MRP + SystemClass.General._EXSALES_REM + SystemClass.General._EXSALES_COM, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, GeneralClass.BrironexConvert.ToInt64(cboLocation.SelectedValue), btnLocationFilter.dtFilter).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._EXSALES_VAT + SystemClass.General._EXSALES_TR + SystemClass.General._EXSALES_MRP + SystemClass.General._EXSALES_REM + SystemClass.General._EXSALES_COM, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, GeneralClass.SwilConvert.ToInt64(cboLocation.SelectedValue), btnLocationFilter.dtFilter).Tables[0];
 
             ExemptSales = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._GROSS_PURCH, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, GeneralClass.BrironexConvert.ToInt64(cboLocation.SelectedValue), btnLocationFilter.dtFilter).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._GROSS_PURCH, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, GeneralClass.SwilConvert.ToInt64(cboLocation.SelectedValue), btnLocationFilter.dtFilter).Tables[0];
 
             PurchaseTurnOver = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_IS, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, GeneralClass.BrironexConvert.ToInt64(cboLocation.SelectedValue), btnLocationFilter.dtFilter).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_IS, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, GeneralClass.SwilConvert.ToInt64(cboLocation.SelectedValue), btnLocationFilter.dtFilter).Tables[0];
 
             InterStatePurchase = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
             // As with exempt sales, the five exempt purchase constants are joined into one string
             // so one call returns their combined total.
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._EXPURCH_VAT + SystemClass.General._EXPURCH_TR + SystemClass.General._EXPURCH_MRP + SystemClass.General._EXPURCH_REM + SystemClass.General._EXPURCH_COM, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, GeneralClass.BrironexConvert.ToInt64(cboLocation.SelectedValue), btnLocationFilter.dtFilter).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._EXPURCH_VAT + SystemClass.General._EXPURCH_TR + SystemClass.General._EXPURCH_MRP + SystemClass.General._EXPURCH_REM + SystemClass.General._EXPURCH_COM, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, GeneralClass.SwilConvert.ToInt64(cboLocation.SelectedValue), btnLocationFilter.dtFilter).Tables[0];
 
             ExemptPurchase = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_V1 + SystemClass.General._PURCH_T1 + SystemClass.General._PURCH_M1 + SystemClass.General._PURCH_R1 + SystemClass.General._PURCH_C1, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, GeneralClass.BrironexConvert.ToInt64(cboLocation.SelectedValue), btnLocationFilter.dtFilter).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_V1 + SystemClass.General._PURCH_T1 + SystemClass.General._PURCH_M1 + SystemClass.General._PURCH_R1 + SystemClass.General._PURCH_C1, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, GeneralClass.SwilConvert.ToInt64(cboLocation.SelectedValue), btnLocationFilter.dtFilter).Tables[0];
 
         }
 
@@ -217,7 +217,7 @@ namespace Dravevo.VATForms.Punjab
             else
             {
                 dsStation = objGeneral.wsGetByID(lngPStationID, "uspStationUniqueGet", "tblStation_Mas");
-                dsdistrict = objGeneral.wsGetByID(GeneralClass.BrironexConvert.ToInt64(dsStation.Tables[0].Rows[0]["FKDistrictID"]), "uspDistrictUniqueGet", "tblDistrict_Mas");
+                dsdistrict = objGeneral.wsGetByID(GeneralClass.SwilConvert.ToInt64(dsStation.Tables[0].Rows[0]["FKDistrictID"]), "uspDistrictUniqueGet", "tblDistrict_Mas");
                 PStation = dsdistrict.Tables[0].Rows[0]["State Name"].ToString();
             }
 
@@ -257,7 +257,7 @@ namespace Dravevo.VATForms.Punjab
             // The YEAR cell is built from the end date only: the end date's year minus one, a
             // dash, then that year. An end date in 2013 prints "2012-2013" whichever quarter is
             // chosen.
-            GenerateRow(rt1, i++, new string[] { "TIN", "", SystemClass.General.gblstrLIC1, "", "PERIOD(QUARTER)", Quarter, "YEAR", GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Year - 1) + "-" + GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Year.ToString() });
+            GenerateRow(rt1, i++, new string[] { "TIN", "", SystemClass.General.gblstrLIC1, "", "PERIOD(QUARTER)", Quarter, "YEAR", GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Year - 1) + "-" + GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Year.ToString() });
 
             rt1.Cells[i, 0].SpanCols = 2;
             rt1.Cells[i, 2].SpanCols = 2;

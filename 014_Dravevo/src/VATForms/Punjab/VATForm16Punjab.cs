@@ -101,8 +101,8 @@ namespace Dravevo.VATForms.Punjab
         {
             // Upper bound is the day after the To date at midnight, so the whole last day is
             // included. For example, From 1 Apr and To 30 Apr pass 1 Apr 00:00 and 1 May 00:00.
-            dt = objwsVatForms.wsGetBillDetails("PurchaseInvoice/PurchaseCrNote", GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date,
-                                                 GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, SystemClass.General.gblstrDateFormat,
+            dt = objwsVatForms.wsGetBillDetails("PurchaseInvoice/PurchaseCrNote", GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date,
+                                                 GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, SystemClass.General.gblstrDateFormat,
                                                  SystemClass.General._PURCH_VAT + SystemClass.General._PURCH_MRP + SystemClass.General._PURCH_REM + SystemClass.General._PURCH_COM + SystemClass.General._PURCH_T1 + SystemClass.General._PURCH_T4 + SystemClass.General._PURCH_T125 + SystemClass.General._PURCH_TOTH).Tables[0];
             // Each bill is counted in exactly one bucket: with a TIN it is a registered party,
             // without one it is unregistered. The running totals are strings and are parsed back
@@ -113,11 +113,11 @@ namespace Dravevo.VATForms.Punjab
                 // registered.
                 if (dt.Rows[i]["Tin"].ToString() != "")
                 {
-                    OtherPurchaseR = GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(OtherPurchaseR) + GeneralClass.BrironexConvert.ToDecimal(dt.Rows[i]["VoucherAmt"]));
+                    OtherPurchaseR = GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(OtherPurchaseR) + GeneralClass.SwilConvert.ToDecimal(dt.Rows[i]["VoucherAmt"]));
                 }
                 else
                 {
-                    OtherPurchaseU = GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(OtherPurchaseU) + GeneralClass.BrironexConvert.ToDecimal(dt.Rows[i]["VoucherAmt"]));
+                    OtherPurchaseU = GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(OtherPurchaseU) + GeneralClass.SwilConvert.ToDecimal(dt.Rows[i]["VoucherAmt"]));
                 }
 
             }
@@ -125,32 +125,32 @@ namespace Dravevo.VATForms.Punjab
             // The service is expected to return a single aggregate row, so only Rows[0] is read.
             // If no row comes back, the indexer throws.
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PIE_IS,
-                                                  GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+                                                  GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             // Rounded to two places before display. Decimal Math.Round rounds half to even, so
             // 10.125 becomes 10.12 and 10.135 becomes 10.14.
-            PIETurnOver = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+            PIETurnOver = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
 
             // The codes are concatenated into one string so that all inter-state purchase kinds
             // (transfer, forms F, A, B, C, without C and 0%) are summed into one figure.
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PIT_IS + SystemClass.General._PIF_IS + SystemClass.General._PIA_IS + SystemClass.General._PIB_IS + SystemClass.General._PIC_IS + SystemClass.General._PIW_IS + SystemClass.General._PI0_IS,
-                                                  GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            InterStatePurchase = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+                                                  GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            InterStatePurchase = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
 
             // Exempted purchases are the EX-prefixed purchase types, including transfers, totalled
             // as one amount.
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._EXPURCH_VAT + SystemClass.General._EXPURCH_MRP + SystemClass.General._EXPURCH_REM + SystemClass.General._EXPURCH_COM + SystemClass.General._EXPURCH_TR,
-                                                  GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+                                                  GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
 
-            ExemptedPurchase = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+            ExemptedPurchase = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
 
 
             // Sales pass both the exempt and the ordinary intra-state codes, so the registered and
             // unregistered totals include both.
-            dt = objwsVatForms.wsGetBillDetails("SalesInvoice/SalesDrNote", GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date,
-                                                 GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, SystemClass.General.gblstrDateFormat,
+            dt = objwsVatForms.wsGetBillDetails("SalesInvoice/SalesDrNote", GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date,
+                                                 GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, SystemClass.General.gblstrDateFormat,
                                                  SystemClass.General._EXSALES_VAT + SystemClass.General._SALES_VAT + SystemClass.General._EXSALES_MRP + SystemClass.General._SALES_MRP + SystemClass.General._EXSALES_REM + SystemClass.General._SALES_REM + SystemClass.General._EXSALES_COM + SystemClass.General._SALES_COM + SystemClass.General._SALES_TR).Tables[0];
 
 
@@ -161,11 +161,11 @@ namespace Dravevo.VATForms.Punjab
             {
                 if (dt.Rows[i]["Tin"].ToString() != "")
                 {
-                    OtherTurnOverR = GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(OtherTurnOverR) + GeneralClass.BrironexConvert.ToDecimal(dt.Rows[i]["VoucherAmt"]));
+                    OtherTurnOverR = GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(OtherTurnOverR) + GeneralClass.SwilConvert.ToDecimal(dt.Rows[i]["VoucherAmt"]));
                 }
                 else
                 {
-                    OtherTurnOverU = GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(OtherTurnOverU) + GeneralClass.BrironexConvert.ToDecimal(dt.Rows[i]["VoucherAmt"]));
+                    OtherTurnOverU = GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(OtherTurnOverU) + GeneralClass.SwilConvert.ToDecimal(dt.Rows[i]["VoucherAmt"]));
                 }
 
             }
@@ -174,14 +174,14 @@ namespace Dravevo.VATForms.Punjab
             // Export sales use only the SIE code. It must stay out of the inter-state list below,
             // or it would be counted twice.
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SIE_IS,
-                                                  GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            SIETurnOver = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+                                                  GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            SIETurnOver = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
 
             // Same grouping as inter-state purchases, using the sales-side codes.
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SIT_IS + SystemClass.General._SIF_IS + SystemClass.General._SIA_IS + SystemClass.General._SIB_IS + SystemClass.General._SIC_IS + SystemClass.General._SIW_IS + SystemClass.General._SI0_IS,
-                                                  GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            InterStateTurnOver = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+                                                  GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            InterStateTurnOver = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
         }
         /// <summary>
         /// Renders Report with Updated Data in Report on Form
@@ -220,7 +220,7 @@ namespace Dravevo.VATForms.Punjab
                 dsStation = objGeneral.wsGetByID(lngID, "uspStationUniqueGet", "tblStation_Mas");
                 // Takes the first row of the station and district results. An ID with no matching
                 // row would throw here.
-                dsDistrict = objGeneral.wsGetByID(GeneralClass.BrironexConvert.ToInt64(dsStation.Tables[0].Rows[0]["FKDistrictID"]), "uspDistrictUniqueGet", "tblDistrict_Mas");
+                dsDistrict = objGeneral.wsGetByID(GeneralClass.SwilConvert.ToInt64(dsStation.Tables[0].Rows[0]["FKDistrictID"]), "uspDistrictUniqueGet", "tblDistrict_Mas");
                 CompanyState = dsDistrict.Tables[0].Rows[0]["State Name"].ToString();
             }
             

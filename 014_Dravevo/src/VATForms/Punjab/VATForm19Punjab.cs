@@ -106,7 +106,7 @@ namespace Dravevo.VATForms.Punjab
 
             // The upper date is moved to midnight of the following day, so every time on the last
             // chosen day is included.
-            dtTurnover = objwsVatForms.wsGetBillDetails("PurchaseInvoice/PurchaseCrNote", BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, SystemClass.General.gblstrDateFormat, SystemClass.General._PURCH_IS).Tables[0];
+            dtTurnover = objwsVatForms.wsGetBillDetails("PurchaseInvoice/PurchaseCrNote", SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, SystemClass.General.gblstrDateFormat, SystemClass.General._PURCH_IS).Tables[0];
 
             if (dtTurnover.Rows.Count > 0)
             {
@@ -143,7 +143,7 @@ namespace Dravevo.VATForms.Punjab
                     // three characters.
                     if (SystemClass.General._PURCH_IS.ToString().Contains(TaxCode.Substring(0, 3)))
                     {
-                        TotAmt = TotAmt + BrironexConvert.ToDecimal(EntryAmt);
+                        TotAmt = TotAmt + SwilConvert.ToDecimal(EntryAmt);
                         lPrintNil = false;
                         FirstTime = false;
                     }
@@ -163,7 +163,7 @@ namespace Dravevo.VATForms.Punjab
                             {
                                 // Printing at k + 1 keeps row 0 for the header written in
                                 // PrintForm; Sno numbers only the printed bills.
-                                GenerateRow(rtBillDetail, k + 1, new string[] { BrironexConvert.ToString(Sno = Sno + 1) + ".", PartyName, PartyTin, BillDate + "\r" + BillNo, Commodity, "", TotAmt.ToString(), PermitNo, "", "", "" });
+                                GenerateRow(rtBillDetail, k + 1, new string[] { SwilConvert.ToString(Sno = Sno + 1) + ".", PartyName, PartyTin, BillDate + "\r" + BillNo, Commodity, "", TotAmt.ToString(), PermitNo, "", "", "" });
                                 k++;
                                 TotAmt = 0.00M;
                                 // Resetting FirstTime lets the next bill take its Commodity from
@@ -178,7 +178,7 @@ namespace Dravevo.VATForms.Punjab
                         // flushed here.
                         if (TotAmt > 0)
                         {
-                            GenerateRow(rtBillDetail, k + 1, new string[] { BrironexConvert.ToString(Sno = Sno + 1) + ".", PartyName, PartyTin, BillDate + "\r" + BillNo, Commodity, "", TotAmt.ToString(), PermitNo, "", "", "" });
+                            GenerateRow(rtBillDetail, k + 1, new string[] { SwilConvert.ToString(Sno = Sno + 1) + ".", PartyName, PartyTin, BillDate + "\r" + BillNo, Commodity, "", TotAmt.ToString(), PermitNo, "", "", "" });
                             k++;
                         }
                     }

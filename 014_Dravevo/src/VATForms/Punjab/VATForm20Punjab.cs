@@ -198,7 +198,7 @@ namespace Dravevo.VATForms.Punjab
             // time on the last selected day are included; for example, a To date of 31.03 gives an
             // upper bound of 01.04 00:00. The query assumes the service returns at least one row
             // with a "VoucherAmt" column, because an empty table makes Rows[0] throw.
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", General._GROSS_SALES, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", General._GROSS_SALES, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             // The amount is converted from its string form, so a null or DBNull value becomes an
             // empty string and Convert.ToDecimal throws a FormatException. Math.Round uses
             // banker's rounding here, so 2.345 becomes 2.34 and 2.355 becomes 2.36.
@@ -207,24 +207,24 @@ namespace Dravevo.VATForms.Punjab
             // all tax-free sale categories (VAT, MRP, REM, COM) in one call and returns their
             // combined turnover. The same codes appear in rows (i) to (v) of the reference sheet,
             // so the two must be kept in step.
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", General._EXSALES_VAT + General._EXSALES_MRP + General._EXSALES_REM + General._EXSALES_COM, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", General._EXSALES_VAT + General._EXSALES_MRP + General._EXSALES_REM + General._EXSALES_COM, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             TaxFreeTurnover = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
             // Inter-state sales are queried separately so that they can be shown as a deduction in
             // row 1(c).
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", General._SALES_IS, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", General._SALES_IS, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             InterStateTurnover = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
             // Branch and consignment transfers feed section 1-A, not the sales table.
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", General._SALES_TR, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", General._SALES_TR, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             TransferTurnover = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
             // Purchases use the purchase voucher types and the purchase tax codes, and they follow
             // the same rounding and row-0 rule as the sales figures above.
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", General._GROSS_PURCH, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", General._GROSS_PURCH, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             GrossPurchase = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
             // Tax-free purchases combine four codes, in the same way as the tax-free sales query.
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", General._EXPURCH_VAT + General._EXPURCH_MRP + General._EXPURCH_REM + General._EXPURCH_COM, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", General._EXPURCH_VAT + General._EXPURCH_MRP + General._EXPURCH_REM + General._EXPURCH_COM, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             TaxFreePurchase = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", General._PURCH_IS, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", General._PURCH_IS, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             InterStatePurchase = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
         }
 

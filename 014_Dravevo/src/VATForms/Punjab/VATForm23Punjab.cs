@@ -125,7 +125,7 @@ namespace Dravevo.VATForms.Punjab
                                                            + SystemClass.General._SALES_T4
                                                            + SystemClass.General._SALES_T125
                                                            + SystemClass.General._SALES_TOTH,
-                                                            BrironexConvert.ToDateTime(this.dtpFromDate.Value).Date, BrironexConvert.ToDateTime(this.dtpToDate.Value).AddDays(1).Date).Tables[0];
+                                                            SwilConvert.ToDateTime(this.dtpFromDate.Value).Date, SwilConvert.ToDateTime(this.dtpToDate.Value).AddDays(1).Date).Tables[0];
 
             // Exempted sales use the _EXSALES_ codes with the same date window as the taxable
             // query, so both tables cover the same period.
@@ -135,7 +135,7 @@ namespace Dravevo.VATForms.Punjab
                                                            + SystemClass.General._EXSALES_REM
                                                            + SystemClass.General._EXSALES_COM
                                                            + SystemClass.General._EXSALES_TR,
-                                                            BrironexConvert.ToDateTime(this.dtpFromDate.Value).Date, BrironexConvert.ToDateTime(this.dtpToDate.Value).AddDays(1).Date).Tables[0];
+                                                            SwilConvert.ToDateTime(this.dtpFromDate.Value).Date, SwilConvert.ToDateTime(this.dtpToDate.Value).AddDays(1).Date).Tables[0];
             // Taxable rows are appended into dtExempted, and the loop below reads only
             // dtExempted's view from here on.
             dtExempted.Merge(dtTaxable);
@@ -187,7 +187,7 @@ namespace Dravevo.VATForms.Punjab
                                 // Rows 0 and 1 hold the two-line column header, so data starts at
                                 // k + 2. Sno is incremented inline, so numbering runs 1., 2., and
                                 // so on.
-                                BaseVATFormNew.GenerateRow(rtSummaryDetail, k + 2, new string[] { BrironexConvert.ToString(Sno=Sno+1) + ".", PartyTin, PartyName, "", ExemptedAmt, TaxableAmt, "", TaxAmt });
+                                BaseVATFormNew.GenerateRow(rtSummaryDetail, k + 2, new string[] { SwilConvert.ToString(Sno=Sno+1) + ".", PartyTin, PartyName, "", ExemptedAmt, TaxableAmt, "", TaxAmt });
                                 k++;
                                 // The flag is cleared so the next party starts without an exempted
                                 // amount.
@@ -199,7 +199,7 @@ namespace Dravevo.VATForms.Punjab
                             // The last row always closes its group. No k++ is needed because no
                             // further rows follow.
                             ExemptedAmt = ((lExempted == false) ? "0.00" : ExemptedAmt);
-                            BaseVATFormNew.GenerateRow(rtSummaryDetail, k + 2, new string[] { BrironexConvert.ToString(Sno=Sno+1) + ".", PartyTin, PartyName, "", ExemptedAmt, TaxableAmt, "", TaxAmt });
+                            BaseVATFormNew.GenerateRow(rtSummaryDetail, k + 2, new string[] { SwilConvert.ToString(Sno=Sno+1) + ".", PartyTin, PartyName, "", ExemptedAmt, TaxableAmt, "", TaxAmt });
                         }
                     }
                 }

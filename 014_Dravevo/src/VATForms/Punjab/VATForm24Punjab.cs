@@ -93,26 +93,26 @@ namespace Dravevo.VATForms.Punjab
             #region Purchases Without Tax
             dtExempted = objwsVatForms.wsGetSuppWiseDetail("PurchaseInvoice/PurchaseCrNote", SystemClass.General._EXPURCH_VAT
                 + SystemClass.General._EXPURCH_MRP + SystemClass.General._EXPURCH_REM + SystemClass.General._EXPURCH_COM
-                + SystemClass.General._EXPURCH_TR, BrironexConvert.ToDateTime(this.dtpFromDate.Value).Date
-                , BrironexConvert.ToDateTime(this.dtpToDate.Value).AddDays(1).Date).Tables[0];
+                + SystemClass.General._EXPURCH_TR, SwilConvert.ToDateTime(this.dtpFromDate.Value).Date
+                , SwilConvert.ToDateTime(this.dtpToDate.Value).AddDays(1).Date).Tables[0];
             #endregion
             #region 1% Tax Taxable
             dtOnePerTaxable = objwsVatForms.wsGetSuppWiseDetail("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_V1
                 + SystemClass.General._PURCH_M1 + SystemClass.General._PURCH_R1 + SystemClass.General._PURCH_C1
-                + SystemClass.General._PURCH_T1, BrironexConvert.ToDateTime(this.dtpFromDate.Value).Date
-                , BrironexConvert.ToDateTime(this.dtpToDate.Value).AddDays(1).Date).Tables[0];
+                + SystemClass.General._PURCH_T1, SwilConvert.ToDateTime(this.dtpFromDate.Value).Date
+                , SwilConvert.ToDateTime(this.dtpToDate.Value).AddDays(1).Date).Tables[0];
             #endregion
             #region 4% Tax Taxable
             dtFourPerTaxable = objwsVatForms.wsGetSuppWiseDetail("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_V4
                 + SystemClass.General._PURCH_M4 + SystemClass.General._PURCH_R4 + SystemClass.General._PURCH_C4
-                + SystemClass.General._PURCH_T4, BrironexConvert.ToDateTime(this.dtpFromDate.Value).Date
-                , BrironexConvert.ToDateTime(this.dtpToDate.Value).AddDays(1).Date).Tables[0];
+                + SystemClass.General._PURCH_T4, SwilConvert.ToDateTime(this.dtpFromDate.Value).Date
+                , SwilConvert.ToDateTime(this.dtpToDate.Value).AddDays(1).Date).Tables[0];
             #endregion
             #region 12.5% Tax Taxable
             dtTwelvePerTaxable = objwsVatForms.wsGetSuppWiseDetail("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_V125
                 + SystemClass.General._PURCH_M125 + SystemClass.General._PURCH_R125 + SystemClass.General._PURCH_C125
-                + SystemClass.General._PURCH_T125, BrironexConvert.ToDateTime(this.dtpFromDate.Value).Date
-                , BrironexConvert.ToDateTime(this.dtpToDate.Value).AddDays(1).Date).Tables[0];
+                + SystemClass.General._PURCH_T125, SwilConvert.ToDateTime(this.dtpFromDate.Value).Date
+                , SwilConvert.ToDateTime(this.dtpToDate.Value).AddDays(1).Date).Tables[0];
             #endregion
 
             // Each fetched table gets a Rate column filled with a fixed value, so rows keep their
@@ -180,7 +180,7 @@ namespace Dravevo.VATForms.Punjab
                         // A zero-rate row prints nothing by itself. Its VoucherAmt is kept and
                         // shown on the supplier's next taxable row. If no taxable row follows, the
                         // amount is never printed.
-                        if (BrironexConvert.ToDecimal(Rate) == 0.00m)
+                        if (SwilConvert.ToDecimal(Rate) == 0.00m)
                         {
                             ExemptedAmt = dtExempted.DefaultView[i]["VoucherAmt"].ToString();
                             lExempted = true;
@@ -204,7 +204,7 @@ namespace Dravevo.VATForms.Punjab
                                 // starts at row 2. k counts only the printed rows. Sno increases
                                 // only on a supplier's first row, for example 1., blank, 2. for a
                                 // supplier with two rates followed by one with a single rate.
-                                GenerateRow(rtSummaryDetail, k + 2, new string[] { BrironexConvert.ToString(Sno = Sno + 1) + ".", PartyTin, PartyName, "", ExemptedAmt, TaxableAmt, Rate, TaxAmt,"",""});
+                                GenerateRow(rtSummaryDetail, k + 2, new string[] { SwilConvert.ToString(Sno = Sno + 1) + ".", PartyTin, PartyName, "", ExemptedAmt, TaxableAmt, Rate, TaxAmt,"",""});
                                 lExempted = false;
                             }
                             else

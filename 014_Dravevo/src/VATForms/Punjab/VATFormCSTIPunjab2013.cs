@@ -64,40 +64,40 @@ namespace Dravevo.VATForms.Punjab
 			// The end date is moved one day forward and cut to midnight, so the range covers the
 			// whole last day. A quarter from 1 Apr to 30 Jun is requested as 1 Apr 00:00 up to 1
 			// Jul 00:00. Every call in ViewData uses this same range and location filter.
-			dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._GROSS_SALES, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, GeneralClass.BrironexConvert.ToInt64(cboLocation.SelectedValue), btnLocationFilter.dtFilter).Tables[0];
+			dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._GROSS_SALES, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, GeneralClass.SwilConvert.ToInt64(cboLocation.SelectedValue), btnLocationFilter.dtFilter).Tables[0];
 			// Each turnover call is read from its first row's VoucherAmt. Math.Round on a decimal
 			// rounds halves to even, so 1234.565 becomes 1234.56 and 1234.575 becomes 1234.58.
 			TotTurnover = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
-			dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote",SystemClass.General._SIE_IS,GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date,GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date,GeneralClass.BrironexConvert.ToInt64(cboLocation.SelectedValue),btnLocationFilter.dtFilter).Tables[0];
+			dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote",SystemClass.General._SIE_IS,GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date,GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date,GeneralClass.SwilConvert.ToInt64(cboLocation.SelectedValue),btnLocationFilter.dtFilter).Tables[0];
 			SIETurnover = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
-			dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote",SystemClass.General._SIT_IS,GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date,GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date,GeneralClass.BrironexConvert.ToInt64(cboLocation.SelectedValue),btnLocationFilter.dtFilter).Tables[0];
+			dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote",SystemClass.General._SIT_IS,GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date,GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date,GeneralClass.SwilConvert.ToInt64(cboLocation.SelectedValue),btnLocationFilter.dtFilter).Tables[0];
 			SITTurnover = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
-			dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote",SystemClass.General._SALES_IS_EX,GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date,GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date,GeneralClass.BrironexConvert.ToInt64(cboLocation.SelectedValue),btnLocationFilter.dtFilter).Tables[0];
+			dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote",SystemClass.General._SALES_IS_EX,GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date,GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date,GeneralClass.SwilConvert.ToInt64(cboLocation.SelectedValue),btnLocationFilter.dtFilter).Tables[0];
 			InterStateExemptedTurnover = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
-			dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote",SystemClass.General._SIA_IS,GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date,GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date,GeneralClass.BrironexConvert.ToInt64(cboLocation.SelectedValue),btnLocationFilter.dtFilter).Tables[0];
+			dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote",SystemClass.General._SIA_IS,GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date,GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date,GeneralClass.SwilConvert.ToInt64(cboLocation.SelectedValue),btnLocationFilter.dtFilter).Tables[0];
 			SIATurnover = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
-			dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote",SystemClass.General._SIB_IS,GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date,GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date,GeneralClass.BrironexConvert.ToInt64(cboLocation.SelectedValue),btnLocationFilter.dtFilter).Tables[0];
+			dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote",SystemClass.General._SIB_IS,GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date,GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date,GeneralClass.SwilConvert.ToInt64(cboLocation.SelectedValue),btnLocationFilter.dtFilter).Tables[0];
 			SIBTurnover = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
-			dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote",SystemClass.General._SIW_IS,GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date,GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date,GeneralClass.BrironexConvert.ToInt64(cboLocation.SelectedValue),btnLocationFilter.dtFilter).Tables[0];
+			dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote",SystemClass.General._SIW_IS,GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date,GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date,GeneralClass.SwilConvert.ToInt64(cboLocation.SelectedValue),btnLocationFilter.dtFilter).Tables[0];
 			SIWTurnover = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
 			// All the within-state tax-type codes are joined into one string and passed in a
 			// single call. The printed "Turnover of Sales within the State" is therefore one
 			// combined figure.
 			dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote",SystemClass.General._EXSALES_VAT + SystemClass.General._SALES_VAT + SystemClass.General._EXSALES_MRP
-                + SystemClass.General._SALES_MRP + SystemClass.General._EXSALES_REM + SystemClass.General._SALES_REM + SystemClass.General._EXSALES_COM + SystemClass.General._SALES_COM + SystemClass.General._SALES_TR,GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date,GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date,GeneralClass.BrironexConvert.ToInt64(cboLocation.SelectedValue),btnLocationFilter.dtFilter).Tables[0];
+                + SystemClass.General._SALES_MRP + SystemClass.General._EXSALES_REM + SystemClass.General._SALES_REM + SystemClass.General._EXSALES_COM + SystemClass.General._SALES_COM + SystemClass.General._SALES_TR,GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date,GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date,GeneralClass.SwilConvert.ToInt64(cboLocation.SelectedValue),btnLocationFilter.dtFilter).Tables[0];
 			STurnover = Convert.ToString(Math.Round(Convert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 			// Bill-level rows for the inter-state types joined here. They feed only
 			// InterStateTurnover, which is printed as goods sold to registered dealers against
 			// declaration.
-			dt = objwsVatForms.wsGetBillDetails("SalesInvoice/SalesDrNote", GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, SystemClass.General.gblstrDateFormat, SystemClass.General._SALES_IS_V1 + SystemClass.General._SALES_IS_V4 + SystemClass.General._SALES_IS_V125 + SystemClass.General._SALES_IS_VOTH,
-                GeneralClass.BrironexConvert.ToInt64(cboLocation.SelectedValue), btnLocationFilter.dtFilter).Tables[0];
+			dt = objwsVatForms.wsGetBillDetails("SalesInvoice/SalesDrNote", GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, SystemClass.General.gblstrDateFormat, SystemClass.General._SALES_IS_V1 + SystemClass.General._SALES_IS_V4 + SystemClass.General._SALES_IS_V125 + SystemClass.General._SALES_IS_VOTH,
+                GeneralClass.SwilConvert.ToInt64(cboLocation.SelectedValue), btnLocationFilter.dtFilter).Tables[0];
 			if (dt.Rows.Count > 0)
 			{
                 for (int i = 0; i <= dt.Rows.Count - 1; i++)
@@ -116,7 +116,7 @@ namespace Dravevo.VATForms.Punjab
                         {
                             // The running total is kept as a string. Each bill amount is converted
                             // to decimal, added, and converted back.
-                            InterStateTurnover = GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(InterStateTurnover) + GeneralClass.BrironexConvert.ToDecimal(EntryAmt));
+                            InterStateTurnover = GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(InterStateTurnover) + GeneralClass.SwilConvert.ToDecimal(EntryAmt));
                         }
                     }
                 }
@@ -402,7 +402,7 @@ namespace Dravevo.VATForms.Punjab
                 // The state name is reached through the station's district. The station row
                 // supplies FKDistrictID, and the district row supplies "State Name".
                 System.Data.DataSet _ds1 = objGeneralService.wsGetByID(_longStID, "uspStationUniqueGet", "tblStation_Mas");
-                System.Data.DataSet _ds2 = objGeneralService.wsGetByID(BrironexConvert.ToInt64(_ds1.Tables[0].Rows[0]["FKDistrictID"]), "uspDistrictUniqueGet", "tblDistrict_Mas");
+                System.Data.DataSet _ds2 = objGeneralService.wsGetByID(SwilConvert.ToInt64(_ds1.Tables[0].Rows[0]["FKDistrictID"]), "uspDistrictUniqueGet", "tblDistrict_Mas");
 
                 _strState = _ds2.Tables[0].Rows[0]["State Name"].ToString();
             }

@@ -93,13 +93,13 @@ namespace Dravevo.VATForms.Rajasthan
             // otherwise.
             if (SystemClass.General.gblstrDateFormat == "dd/MM/yyyy")
             {
-                FromDateString = GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Day.ToString() + "/" + GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Month.ToString() + "/" + GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Year.ToString();
-                ToDateString = GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Day.ToString() + "/" + GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Month.ToString() + "/" + GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Year.ToString();
+                FromDateString = GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Day.ToString() + "/" + GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Month.ToString() + "/" + GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Year.ToString();
+                ToDateString = GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Day.ToString() + "/" + GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Month.ToString() + "/" + GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Year.ToString();
             }
             else
             {
-                FromDateString = GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Month.ToString() + "/" + GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Day.ToString() + "/" + GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Year.ToString();
-                ToDateString = GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Month.ToString() + "/" + GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Day.ToString() + "/" + GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Year.ToString();
+                FromDateString = GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Month.ToString() + "/" + GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Day.ToString() + "/" + GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Year.ToString();
+                ToDateString = GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Month.ToString() + "/" + GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Day.ToString() + "/" + GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Year.ToString();
             }
             // The file is overwritten on every preview. It stays open until PostViewData closes
             // it, so ViewData must run in between.
@@ -115,7 +115,7 @@ namespace Dravevo.VATForms.Rajasthan
 			Decimal TaxAmt = 0.00M;
 			// With the box checked, the exempt and VAT purchase tax type codes are concatenated
 			// into one argument. The end date passed is one day after the chosen to-date.
-			dtbl = objwsVatForms.wsGetSuppWiseDetail("PurchaseInvoice/PurchaseCrNote",chkIncExempted.Checked ? (SystemClass.General._EXPURCH_VAT + SystemClass.General._PURCH_VAT) : SystemClass.General._PURCH_VAT, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value), GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1)).Tables[0];
+			dtbl = objwsVatForms.wsGetSuppWiseDetail("PurchaseInvoice/PurchaseCrNote",chkIncExempted.Checked ? (SystemClass.General._EXPURCH_VAT + SystemClass.General._PURCH_VAT) : SystemClass.General._PURCH_VAT, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value), GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1)).Tables[0];
 			// Clears rows from any earlier preview so repeated previews do not pile up old
 			// suppliers.
 			rtPartI.Rows.Delete(0, rtPartI.Rows.Count);
@@ -154,23 +154,23 @@ namespace Dravevo.VATForms.Rajasthan
                 }
 				// Rows with a zero or negative purchase amount are skipped entirely. They get no
 				// serial number and are left out of both totals.
-				if (BrironexConvert.ToDecimal(dRow["VoucherAmt"]) > 0.00M)
+				if (SwilConvert.ToDecimal(dRow["VoucherAmt"]) > 0.00M)
 				{
                         // "B" lists every supplier, "T" only suppliers with a TIN, and "W" only
                         // those without one. Any other value lists nobody, leaving only the total
                         // row.
-                        if (BrironexConvert.ToString(cboDealerType.SelectedValue) == "B" || (BrironexConvert.ToString(cboDealerType.SelectedValue) == "T" && dRow["Tin"].ToString() != "") || (BrironexConvert.ToString(cboDealerType.SelectedValue) == "W" && dRow["Tin"].ToString() == ""))
+                        if (SwilConvert.ToString(cboDealerType.SelectedValue) == "B" || (SwilConvert.ToString(cboDealerType.SelectedValue) == "T" && dRow["Tin"].ToString() != "") || (SwilConvert.ToString(cboDealerType.SelectedValue) == "W" && dRow["Tin"].ToString() == ""))
                         {
                             Party = RemoveSpecialCharacters(dRow["Party"].ToString());
 								// Preview rows start at index 2 for i = 1, one row below the
 								// header at index 0.
-								GenerateRow(rtPartI, i + 1, new string[]{BrironexConvert.ToString(i),PartyAdd ,dRow["Tin"].ToString(), dRow["VoucherAmt"].ToString(), dRow["TaxAmt"].ToString()});
+								GenerateRow(rtPartI, i + 1, new string[]{SwilConvert.ToString(i),PartyAdd ,dRow["Tin"].ToString(), dRow["VoucherAmt"].ToString(), dRow["TaxAmt"].ToString()});
                             // CSV line numbers start at i + 3 because lines 1 to 3 are headers, so
                             // the first supplier is line 4. The CSV gets the cleaned party name
                             // without the address, while the preview shows name plus address.
-                            VForm07A.WriteLine(BrironexConvert.ToString(i + 3) + "," + dRow["Category"].ToString() + "," + Party + "," + dRow["Tin"].ToString() + "," + dRow["VoucherAmt"].ToString() + "," + dRow["TaxAmt"].ToString());
-                            VoucherAmt = VoucherAmt + BrironexConvert.ToDecimal(dRow["VoucherAmt"]);
-                            TaxAmt = TaxAmt + BrironexConvert.ToDecimal(dRow["TaxAmt"]);
+                            VForm07A.WriteLine(SwilConvert.ToString(i + 3) + "," + dRow["Category"].ToString() + "," + Party + "," + dRow["Tin"].ToString() + "," + dRow["VoucherAmt"].ToString() + "," + dRow["TaxAmt"].ToString());
+                            VoucherAmt = VoucherAmt + SwilConvert.ToDecimal(dRow["VoucherAmt"]);
+                            TaxAmt = TaxAmt + SwilConvert.ToDecimal(dRow["TaxAmt"]);
                             i = i + 1;
                         }
 				}

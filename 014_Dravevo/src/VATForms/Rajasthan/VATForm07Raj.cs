@@ -71,8 +71,8 @@ namespace Dravevo.VATForms.Rajasthan
 		private bool lHdr;
 		private bool lFirstTime;
 
-		public ZenroLor.SwilCheckBoxHost chkPrintComm=new ZenroLor.SwilCheckBoxHost();
-		public ZenroLor.SwilCheckBoxHost chkPrintCommWise=new ZenroLor.SwilCheckBoxHost();
+		public ZenroLor.BrironexCheckBoxHost chkPrintComm=new ZenroLor.BrironexCheckBoxHost();
+		public ZenroLor.BrironexCheckBoxHost chkPrintCommWise=new ZenroLor.BrironexCheckBoxHost();
 		private C1.C1Preview.RenderText rtxtTxHead1 = new C1.C1Preview.RenderText("Tax Types Used\r\r", new System.Drawing.Font("Times New Roman", 14.0f, System.Drawing.FontStyle.Bold), C1.C1Preview.AlignHorzEnum.Center);
 		private C1.C1Preview.RenderTable rtTxType = new C1.C1Preview.RenderTable();
 

@@ -33,9 +33,9 @@ namespace Dravevo.VATForms.Rajasthan
         string FromDateString = "";
         string ToDateString = "";
 
-        SwilCheckBoxHost chkIncExempted = new SwilCheckBoxHost();
+        BrironexCheckBoxHost chkIncExempted = new BrironexCheckBoxHost();
         Dravevo.Custom_Controls.cboDealerTypeHost cboDealerType;
-        public SwilComboBoxHost cboValueType;
+        public BrironexComboBoxHost cboValueType;
         StreamWriter VForm08A1;
         StreamWriter VForm08A2;
 
@@ -73,7 +73,7 @@ namespace Dravevo.VATForms.Rajasthan
             ((RibbonGroup)rgb2).Visible = true;
             //================= Preview Type ==============
 
-            cboValueType = new SwilComboBoxHost("cboValueType", "Print  Value", 78, 125, true);
+            cboValueType = new BrironexComboBoxHost("cboValueType", "Print  Value", 78, 125, true);
             cboDealerType = new Dravevo.Custom_Controls.cboDealerTypeHost("cboDealerType", "Print  Dealers", 78, 113, true);
             ((RibbonGroup)rgb2).Items.Add(cboDealerType);
             cboDealerType.SetDropDown();

@@ -88,81 +88,81 @@ namespace Dravevo.VATForms.Rajasthan
                             // Per-line amounts are assigned, not added, so each printed row shows
                             // only this line. The GTot...Return sums collect the running return
                             // totals.
-                            TotExemptedAmt = BrironexConvert.ToDecimal(EntryAmt);
-                            TotGrossAmt = BrironexConvert.ToDecimal(EntryAmt);
+                            TotExemptedAmt = SwilConvert.ToDecimal(EntryAmt);
+                            TotGrossAmt = SwilConvert.ToDecimal(EntryAmt);
 
-                            GTotExemptedAmtReturn = GTotExemptedAmtReturn + BrironexConvert.ToDecimal(EntryAmt);
-                            GTotGrossAmtReturn = GTotGrossAmtReturn + BrironexConvert.ToDecimal(EntryAmt);
+                            GTotExemptedAmtReturn = GTotExemptedAmtReturn + SwilConvert.ToDecimal(EntryAmt);
+                            GTotGrossAmtReturn = GTotGrossAmtReturn + SwilConvert.ToDecimal(EntryAmt);
 
                             lPrintNilReturn = false;
                         }
                         else if (SystemClass.General._SIT_IS.ToString().Contains(TaxCode.Substring(0, 3)))
                         {
-                            TotSITAmt = BrironexConvert.ToDecimal(EntryAmt);
-                            TotGrossAmt = BrironexConvert.ToDecimal(EntryAmt);
+                            TotSITAmt = SwilConvert.ToDecimal(EntryAmt);
+                            TotGrossAmt = SwilConvert.ToDecimal(EntryAmt);
 
-                            GTotSITAmtReturn = GTotSITAmtReturn + BrironexConvert.ToDecimal(EntryAmt);
-                            GTotGrossAmtReturn = GTotGrossAmtReturn + BrironexConvert.ToDecimal(EntryAmt);
+                            GTotSITAmtReturn = GTotSITAmtReturn + SwilConvert.ToDecimal(EntryAmt);
+                            GTotGrossAmtReturn = GTotGrossAmtReturn + SwilConvert.ToDecimal(EntryAmt);
 
                             lPrintNilReturn = false;
                         }
                         else if (SystemClass.General._SIA_IS.ToString().Contains(TaxCode.Substring(0, 3)))
                         {
-                            TotSIAAmt = BrironexConvert.ToDecimal(EntryAmt);
-                            TotGrossAmt = BrironexConvert.ToDecimal(EntryAmt);
+                            TotSIAAmt = SwilConvert.ToDecimal(EntryAmt);
+                            TotGrossAmt = SwilConvert.ToDecimal(EntryAmt);
 
-                            GTotSIAAmtReturn = GTotSIAAmtReturn + BrironexConvert.ToDecimal(EntryAmt);
-                            GTotGrossAmtReturn = GTotGrossAmtReturn + BrironexConvert.ToDecimal(EntryAmt);
+                            GTotSIAAmtReturn = GTotSIAAmtReturn + SwilConvert.ToDecimal(EntryAmt);
+                            GTotGrossAmtReturn = GTotGrossAmtReturn + SwilConvert.ToDecimal(EntryAmt);
 
                             lPrintNilReturn = false;
                         }
                         else if (SystemClass.General._SIB_IS.ToString().Contains(TaxCode.Substring(0, 3)))
                         {
-                            TotSIBAmt = BrironexConvert.ToDecimal(EntryAmt);
-                            TotGrossAmt = BrironexConvert.ToDecimal(EntryAmt);
+                            TotSIBAmt = SwilConvert.ToDecimal(EntryAmt);
+                            TotGrossAmt = SwilConvert.ToDecimal(EntryAmt);
 
-                            GTotSIBAmtReturn = GTotSIBAmtReturn + BrironexConvert.ToDecimal(EntryAmt);
-                            GTotGrossAmtReturn = GTotGrossAmtReturn + BrironexConvert.ToDecimal(EntryAmt);
+                            GTotSIBAmtReturn = GTotSIBAmtReturn + SwilConvert.ToDecimal(EntryAmt);
+                            GTotGrossAmtReturn = GTotGrossAmtReturn + SwilConvert.ToDecimal(EntryAmt);
 
                             lPrintNilReturn = false;
                         }
                         else if (SystemClass.General._SIE_IS.ToString().Contains(TaxCode.Substring(0, 3)))
                         {
-                            TotSIEAmt = BrironexConvert.ToDecimal(EntryAmt);
-                            TotGrossAmt = BrironexConvert.ToDecimal(EntryAmt);
+                            TotSIEAmt = SwilConvert.ToDecimal(EntryAmt);
+                            TotGrossAmt = SwilConvert.ToDecimal(EntryAmt);
 
-                            GTotSIEAmtReturn = GTotSIEAmtReturn + BrironexConvert.ToDecimal(EntryAmt);
-                            GTotGrossAmtReturn = GTotGrossAmtReturn + BrironexConvert.ToDecimal(EntryAmt);
+                            GTotSIEAmtReturn = GTotSIEAmtReturn + SwilConvert.ToDecimal(EntryAmt);
+                            GTotGrossAmtReturn = GTotGrossAmtReturn + SwilConvert.ToDecimal(EntryAmt);
 
                             lPrintNilReturn = false;
                         }
                         else if (SystemClass.General._SIC_IS.ToString().Contains(TaxCode.Substring(0, 3)))
                         {
-                            TotSICAmt = BrironexConvert.ToDecimal(EntryAmt);
-                            TotSICTax = BrironexConvert.ToDecimal(TaxAmt);
+                            TotSICAmt = SwilConvert.ToDecimal(EntryAmt);
+                            TotSICTax = SwilConvert.ToDecimal(TaxAmt);
                             // Only the SIC and SIW categories carry tax. Their gross includes it,
                             // for example EntryAmt 1000 and TaxAmt 50 give TotGrossAmt 1050.
-                            TotGrossAmt = BrironexConvert.ToDecimal(EntryAmt) + BrironexConvert.ToDecimal(TaxAmt);
-                            TotTax = BrironexConvert.ToDecimal(TaxAmt);
+                            TotGrossAmt = SwilConvert.ToDecimal(EntryAmt) + SwilConvert.ToDecimal(TaxAmt);
+                            TotTax = SwilConvert.ToDecimal(TaxAmt);
 
-                            GTotSICAmtReturn = GTotSICAmtReturn + BrironexConvert.ToDecimal(EntryAmt);
-                            GTotSICTaxReturn = GTotSICTaxReturn + BrironexConvert.ToDecimal(TaxAmt);
-                            GTotGrossAmtReturn = GTotGrossAmtReturn + BrironexConvert.ToDecimal(EntryAmt) + BrironexConvert.ToDecimal(TaxAmt);
-                            GTotTaxReturn = GTotTaxReturn + BrironexConvert.ToDecimal(TaxAmt);
+                            GTotSICAmtReturn = GTotSICAmtReturn + SwilConvert.ToDecimal(EntryAmt);
+                            GTotSICTaxReturn = GTotSICTaxReturn + SwilConvert.ToDecimal(TaxAmt);
+                            GTotGrossAmtReturn = GTotGrossAmtReturn + SwilConvert.ToDecimal(EntryAmt) + SwilConvert.ToDecimal(TaxAmt);
+                            GTotTaxReturn = GTotTaxReturn + SwilConvert.ToDecimal(TaxAmt);
 
                             lPrintNilReturn = false;
                         }
                         else if (SystemClass.General._SIW_IS.ToString().Contains(TaxCode.Substring(0, 3)))
                         {
-                            TotSIWAmt = BrironexConvert.ToDecimal(EntryAmt);
-                            TotSIWTax = BrironexConvert.ToDecimal(TaxAmt);
-                            TotGrossAmt = BrironexConvert.ToDecimal(EntryAmt) + BrironexConvert.ToDecimal(TaxAmt);
-                            TotTax = BrironexConvert.ToDecimal(TaxAmt);
+                            TotSIWAmt = SwilConvert.ToDecimal(EntryAmt);
+                            TotSIWTax = SwilConvert.ToDecimal(TaxAmt);
+                            TotGrossAmt = SwilConvert.ToDecimal(EntryAmt) + SwilConvert.ToDecimal(TaxAmt);
+                            TotTax = SwilConvert.ToDecimal(TaxAmt);
 
-                            GTotSIWAmtReturn = GTotSIWAmtReturn + BrironexConvert.ToDecimal(EntryAmt);
-                            GTotSIWTaxReturn = GTotSIWTaxReturn + BrironexConvert.ToDecimal(TaxAmt);
-                            GTotGrossAmtReturn = GTotGrossAmtReturn + BrironexConvert.ToDecimal(EntryAmt) + BrironexConvert.ToDecimal(TaxAmt);
-                            GTotTaxReturn = GTotTaxReturn + BrironexConvert.ToDecimal(TaxAmt);
+                            GTotSIWAmtReturn = GTotSIWAmtReturn + SwilConvert.ToDecimal(EntryAmt);
+                            GTotSIWTaxReturn = GTotSIWTaxReturn + SwilConvert.ToDecimal(TaxAmt);
+                            GTotGrossAmtReturn = GTotGrossAmtReturn + SwilConvert.ToDecimal(EntryAmt) + SwilConvert.ToDecimal(TaxAmt);
+                            GTotTaxReturn = GTotTaxReturn + SwilConvert.ToDecimal(TaxAmt);
 
                             lPrintNilReturn = false;
                         }
@@ -186,7 +186,7 @@ namespace Dravevo.VATForms.Rajasthan
                                     // Rows are written at index k + 3, and k advances once per
                                     // printed row. j advances only when a row starts a new bill,
                                     // so the serials count bills, not lines.
-                                    GenerateRow(rtPartIIReturn, k + 3, new string[] {  BrironexConvert.ToString(j) + ".",BillStr,BillDate,PartyName ,PartyTin,Commodity,
+                                    GenerateRow(rtPartIIReturn, k + 3, new string[] {  SwilConvert.ToString(j) + ".",BillStr,BillDate,PartyName ,PartyTin,Commodity,
                                                                                        ScheduleNo,TotGrossAmt.ToString(),TotSIAAmt.ToString(),TotSIBAmt.ToString(),TotSIEAmt.ToString(),"",TotSITAmt.ToString(),
                                                                                        TotExemptedAmt.ToString(),TotSICAmt.ToString(),TotSICTax.ToString(),TotSIWAmt.ToString(),TotSIWTax.ToString(),TotTax.ToString()});
                                     // A cancelled bill's row is highlighted in MistyRose.
@@ -269,7 +269,7 @@ namespace Dravevo.VATForms.Rajasthan
                                 {
                                     // This is a bill with a single line. It gets the serial and
                                     // header columns, and lHdr stays true for the next bill.
-                                    GenerateRow(rtPartIIReturn, k + 3, new string[] {BrironexConvert.ToString(j) + ".",BillStr,BillDate,PartyName ,PartyTin,Commodity,
+                                    GenerateRow(rtPartIIReturn, k + 3, new string[] {SwilConvert.ToString(j) + ".",BillStr,BillDate,PartyName ,PartyTin,Commodity,
                                                                                        ScheduleNo,TotGrossAmt.ToString(),TotSIAAmt.ToString(),TotSIBAmt.ToString(),TotSIEAmt.ToString(),"",TotSITAmt.ToString(),
                                                                                        TotExemptedAmt.ToString(),TotSICAmt.ToString(),TotSICTax.ToString(),TotSIWAmt.ToString(),TotSIWTax.ToString(),TotTax.ToString()});
                                     if (BillStr.Contains("CANCEL") && lPrintNilR)
@@ -297,7 +297,7 @@ namespace Dravevo.VATForms.Rajasthan
                                 // always opens its own bill.
                                 if (drSelect.Length == 1)
                                 {
-                                    GenerateRow(rtPartIIReturn, k + 3, new string[] {BrironexConvert.ToString(j) + ".",BillStr,BillDate,PartyName ,PartyTin,Commodity,
+                                    GenerateRow(rtPartIIReturn, k + 3, new string[] {SwilConvert.ToString(j) + ".",BillStr,BillDate,PartyName ,PartyTin,Commodity,
                                                                                        ScheduleNo,TotGrossAmt.ToString(),TotSIAAmt.ToString(),TotSIBAmt.ToString(),TotSIEAmt.ToString(),"",TotSITAmt.ToString(),
                                                                                        TotExemptedAmt.ToString(),TotSICAmt.ToString(),TotSICTax.ToString(),TotSIWAmt.ToString(),TotSIWTax.ToString(),TotTax.ToString()});
                                     if (BillStr.Contains("CANCEL") && lPrintNilR)
@@ -346,7 +346,7 @@ namespace Dravevo.VATForms.Rajasthan
                                 {
                                     // The final row differs from the previous row, so it is a
                                     // single-line bill and takes the next serial.
-                                    GenerateRow(rtPartIIReturn, k + 3, new string[] {BrironexConvert.ToString(j) + ".",BillStr,BillDate,PartyName ,PartyTin,Commodity,
+                                    GenerateRow(rtPartIIReturn, k + 3, new string[] {SwilConvert.ToString(j) + ".",BillStr,BillDate,PartyName ,PartyTin,Commodity,
                                                                                        ScheduleNo,TotGrossAmt.ToString(),TotSIAAmt.ToString(),TotSIBAmt.ToString(),TotSIEAmt.ToString(),"",TotSITAmt.ToString(),
                                                                                        TotExemptedAmt.ToString(),TotSICAmt.ToString(),TotSICTax.ToString(),TotSIWAmt.ToString(),TotSIWTax.ToString(),TotTax.ToString()});
                                     if (BillStr.Contains("CANCEL") && lPrintNilR)

@@ -64,10 +64,10 @@ namespace Dravevo.VATForms.Rajasthan
                             // Substring throw.
                             if (SystemClass.General._EXSALES_VAT.ToString().Contains(TaxCode.Substring(0, 3)))
                             {
-                                TotExemptedAmtR = TotExemptedAmtR + GeneralClass.BrironexConvert.ToDecimal(EntryAmt);
-                                TotGrossAmtR = TotGrossAmtR + GeneralClass.BrironexConvert.ToDecimal(EntryAmt);
-                                GTotExemptedAmtRReturn = GTotExemptedAmtRReturn + GeneralClass.BrironexConvert.ToDecimal(EntryAmt);
-                                GTotGrossAmtRReturn = GTotGrossAmtRReturn + GeneralClass.BrironexConvert.ToDecimal(EntryAmt);
+                                TotExemptedAmtR = TotExemptedAmtR + GeneralClass.SwilConvert.ToDecimal(EntryAmt);
+                                TotGrossAmtR = TotGrossAmtR + GeneralClass.SwilConvert.ToDecimal(EntryAmt);
+                                GTotExemptedAmtRReturn = GTotExemptedAmtRReturn + GeneralClass.SwilConvert.ToDecimal(EntryAmt);
+                                GTotGrossAmtRReturn = GTotGrossAmtRReturn + GeneralClass.SwilConvert.ToDecimal(EntryAmt);
                                 // Clearing the nil flag means the table has at least one entry,
                                 // which later allows the Total row to be written.
                                 lPrintNilRReturn = false;
@@ -75,28 +75,28 @@ namespace Dravevo.VATForms.Rajasthan
                             }
                             else if (SystemClass.General._SALES_TR.ToString().Contains(TaxCode.Substring(0, 3)))
                             {
-                                TotSITAmtR = TotSITAmtR + GeneralClass.BrironexConvert.ToDecimal(EntryAmt);
-                                TotGrossAmtR = TotGrossAmtR + GeneralClass.BrironexConvert.ToDecimal(EntryAmt);
-                                GTotSITAmtRReturn = GTotSITAmtRReturn + GeneralClass.BrironexConvert.ToDecimal(EntryAmt);
-                                GTotGrossAmtRReturn = GTotGrossAmtRReturn + GeneralClass.BrironexConvert.ToDecimal(EntryAmt);
+                                TotSITAmtR = TotSITAmtR + GeneralClass.SwilConvert.ToDecimal(EntryAmt);
+                                TotGrossAmtR = TotGrossAmtR + GeneralClass.SwilConvert.ToDecimal(EntryAmt);
+                                GTotSITAmtRReturn = GTotSITAmtRReturn + GeneralClass.SwilConvert.ToDecimal(EntryAmt);
+                                GTotGrossAmtRReturn = GTotGrossAmtRReturn + GeneralClass.SwilConvert.ToDecimal(EntryAmt);
                                 lPrintNilRReturn = false;
                                 lFirstTime = false;
                             }
                             else if (SystemClass.General._SALES_FEX.ToString().Contains(TaxCode.Substring(0, 3)))
                             {
-                                TotSIFAmtR = TotSIFAmtR + GeneralClass.BrironexConvert.ToDecimal(EntryAmt);
-                                TotGrossAmtR = TotGrossAmtR + GeneralClass.BrironexConvert.ToDecimal(EntryAmt);
-                                GTotSIFAmtRReturn = GTotSIFAmtRReturn + GeneralClass.BrironexConvert.ToDecimal(EntryAmt);
-                                GTotGrossAmtRReturn = GTotGrossAmtRReturn + GeneralClass.BrironexConvert.ToDecimal(EntryAmt);
+                                TotSIFAmtR = TotSIFAmtR + GeneralClass.SwilConvert.ToDecimal(EntryAmt);
+                                TotGrossAmtR = TotGrossAmtR + GeneralClass.SwilConvert.ToDecimal(EntryAmt);
+                                GTotSIFAmtRReturn = GTotSIFAmtRReturn + GeneralClass.SwilConvert.ToDecimal(EntryAmt);
+                                GTotGrossAmtRReturn = GTotGrossAmtRReturn + GeneralClass.SwilConvert.ToDecimal(EntryAmt);
                                 lPrintNilRReturn = false;
                                 lFirstTime = false;
                             }
                             else if (SystemClass.General._SALES_VAT.ToString().Contains(TaxCode.Substring(0, 3)))
                             {
-                                TotalAmountR = TotalAmountR + GeneralClass.BrironexConvert.ToDecimal(EntryAmt);
-                                TotTaxR = TotTaxR + GeneralClass.BrironexConvert.ToDecimal(TaxAmt);
-                                GTotTotalAmountRReturn = GTotTotalAmountRReturn + GeneralClass.BrironexConvert.ToDecimal(EntryAmt);
-                                GTotTaxRReturn = GTotTaxRReturn + GeneralClass.BrironexConvert.ToDecimal(TaxAmt);
+                                TotalAmountR = TotalAmountR + GeneralClass.SwilConvert.ToDecimal(EntryAmt);
+                                TotTaxR = TotTaxR + GeneralClass.SwilConvert.ToDecimal(TaxAmt);
+                                GTotTotalAmountRReturn = GTotTotalAmountRReturn + GeneralClass.SwilConvert.ToDecimal(EntryAmt);
+                                GTotTaxRReturn = GTotTaxRReturn + GeneralClass.SwilConvert.ToDecimal(TaxAmt);
                                 lPrintNilRReturn = false;
                                 lFirstTime = false;
                             }
@@ -122,7 +122,7 @@ namespace Dravevo.VATForms.Rajasthan
                                         // kR + 3 is the next free row. jR is the serial shown in
                                         // the first column and moves on only when a bill row is
                                         // written.
-                                        GenerateRow(this.rtPartIRReturn, kR + 3, new string[] { GeneralClass.BrironexConvert.ToString(jR) + ".", BillStr,BillDate,
+                                        GenerateRow(this.rtPartIRReturn, kR + 3, new string[] { GeneralClass.SwilConvert.ToString(jR) + ".", BillStr,BillDate,
                                 PartyName,PartyTin,Commodity, ScheduleNo, SerialNo, TotExemptedAmtR.ToString(),TotSITAmtR.ToString(),TotSIFAmtR.ToString(), TotalAmountR.ToString(), TotTaxR.ToString() });
                                         // Cancelled bills get a MistyRose background so they stand
                                         // apart from live bills in the printed table.
@@ -155,7 +155,7 @@ namespace Dravevo.VATForms.Rajasthan
                             {
                                 if (TotalAmountR != 0 || TotExemptedAmtR != 0 || TotSITAmtR != 0 || TotSIFAmtR != 0 || (BillStr.Contains("CANCEL") && !lPrintNilRReturn))
                                 {
-                                    GenerateRow(this.rtPartIRReturn, kR + 3, new string[] { GeneralClass.BrironexConvert.ToString(jR) + ".", BillStr,BillDate,
+                                    GenerateRow(this.rtPartIRReturn, kR + 3, new string[] { GeneralClass.SwilConvert.ToString(jR) + ".", BillStr,BillDate,
                                 PartyName,PartyTin,Commodity, ScheduleNo, SerialNo, TotExemptedAmtR.ToString(),TotSITAmtR.ToString(),TotSIFAmtR.ToString(), TotalAmountR.ToString(), TotTaxR.ToString() });
                                     if (BillStr.Contains("CANCEL") && !lPrintNilRReturn)
                                         this.rtPartIRReturn.Rows[kR + 3].Style.BackColor = Color.MistyRose;
@@ -179,34 +179,34 @@ namespace Dravevo.VATForms.Rajasthan
                             // one, with its own counters jU and kU and its own sums.
                             if (SystemClass.General._EXSALES_VAT.ToString().Contains(TaxCode.Substring(0, 3)))
                             {
-                                TotExemptedAmtU = TotExemptedAmtU + GeneralClass.BrironexConvert.ToDecimal(EntryAmt);
-                                TotGrossAmtU = TotGrossAmtU + GeneralClass.BrironexConvert.ToDecimal(EntryAmt);
-                                GTotExemptedAmtUReturn = GTotExemptedAmtUReturn + GeneralClass.BrironexConvert.ToDecimal(EntryAmt);
-                                GTotGrossAmtUReturn = GTotGrossAmtUReturn + GeneralClass.BrironexConvert.ToDecimal(EntryAmt);
+                                TotExemptedAmtU = TotExemptedAmtU + GeneralClass.SwilConvert.ToDecimal(EntryAmt);
+                                TotGrossAmtU = TotGrossAmtU + GeneralClass.SwilConvert.ToDecimal(EntryAmt);
+                                GTotExemptedAmtUReturn = GTotExemptedAmtUReturn + GeneralClass.SwilConvert.ToDecimal(EntryAmt);
+                                GTotGrossAmtUReturn = GTotGrossAmtUReturn + GeneralClass.SwilConvert.ToDecimal(EntryAmt);
                                 lPrintNilUReturn = false;
                             }
                             else if (SystemClass.General._SALES_TR.ToString().Contains(TaxCode.Substring(0, 3)))
                             {
-                                TotSITAmtU = TotSITAmtU + GeneralClass.BrironexConvert.ToDecimal(EntryAmt);
-                                TotGrossAmtU = TotGrossAmtU + GeneralClass.BrironexConvert.ToDecimal(EntryAmt);
-                                GTotSITAmtUReturn = GTotSITAmtUReturn + GeneralClass.BrironexConvert.ToDecimal(EntryAmt);
-                                GTotGrossAmtUReturn = GTotGrossAmtUReturn + GeneralClass.BrironexConvert.ToDecimal(EntryAmt);
+                                TotSITAmtU = TotSITAmtU + GeneralClass.SwilConvert.ToDecimal(EntryAmt);
+                                TotGrossAmtU = TotGrossAmtU + GeneralClass.SwilConvert.ToDecimal(EntryAmt);
+                                GTotSITAmtUReturn = GTotSITAmtUReturn + GeneralClass.SwilConvert.ToDecimal(EntryAmt);
+                                GTotGrossAmtUReturn = GTotGrossAmtUReturn + GeneralClass.SwilConvert.ToDecimal(EntryAmt);
                                 lPrintNilUReturn = false;
                             }
                             else if (SystemClass.General._SALES_FEX.ToString().Contains(TaxCode.Substring(0, 3)))
                             {
-                                TotSIFAmtU = TotSIFAmtU + GeneralClass.BrironexConvert.ToDecimal(EntryAmt);
-                                TotGrossAmtU = TotGrossAmtU + GeneralClass.BrironexConvert.ToDecimal(EntryAmt);
-                                GTotSIFAmtUReturn = GTotSIFAmtUReturn + GeneralClass.BrironexConvert.ToDecimal(EntryAmt);
-                                GTotGrossAmtUReturn = GTotGrossAmtUReturn + GeneralClass.BrironexConvert.ToDecimal(EntryAmt);
+                                TotSIFAmtU = TotSIFAmtU + GeneralClass.SwilConvert.ToDecimal(EntryAmt);
+                                TotGrossAmtU = TotGrossAmtU + GeneralClass.SwilConvert.ToDecimal(EntryAmt);
+                                GTotSIFAmtUReturn = GTotSIFAmtUReturn + GeneralClass.SwilConvert.ToDecimal(EntryAmt);
+                                GTotGrossAmtUReturn = GTotGrossAmtUReturn + GeneralClass.SwilConvert.ToDecimal(EntryAmt);
                                 lPrintNilUReturn = false;
                             }
                             else if (SystemClass.General._SALES_VAT.ToString().Contains(TaxCode.Substring(0, 3)))
                             {
-                                TotalAmountU = TotalAmountU + GeneralClass.BrironexConvert.ToDecimal(EntryAmt);
-                                TotTaxU = TotTaxU + GeneralClass.BrironexConvert.ToDecimal(TaxAmt);
-                                GTotTotalAmountUReturn = GTotTotalAmountUReturn + GeneralClass.BrironexConvert.ToDecimal(EntryAmt);
-                                GTotTaxUReturn = GTotTaxUReturn + GeneralClass.BrironexConvert.ToDecimal(TaxAmt);
+                                TotalAmountU = TotalAmountU + GeneralClass.SwilConvert.ToDecimal(EntryAmt);
+                                TotTaxU = TotTaxU + GeneralClass.SwilConvert.ToDecimal(TaxAmt);
+                                GTotTotalAmountUReturn = GTotTotalAmountUReturn + GeneralClass.SwilConvert.ToDecimal(EntryAmt);
+                                GTotTaxUReturn = GTotTaxUReturn + GeneralClass.SwilConvert.ToDecimal(TaxAmt);
                                 lPrintNilUReturn = false;
                             }
                             if (Array.IndexOf(drSelect, dr) != (drSelect.Length - 1))
@@ -216,7 +216,7 @@ namespace Dravevo.VATForms.Rajasthan
                                     if (dr["FKSeriesID"].ToString() + dr["ID"].ToString() + dr["TranName"].ToString() !=
                                         drSelect[Array.IndexOf(drSelect, dr) + 1]["FKSeriesID"].ToString() + drSelect[Array.IndexOf(drSelect, dr) + 1]["ID"].ToString() + drSelect[Array.IndexOf(drSelect, dr) + 1]["TranName"].ToString())
                                     {
-                                        GenerateRow(this.rtPartIUReturn, kU + 3, new string[] { GeneralClass.BrironexConvert.ToString(jU) + ".", BillStr,BillDate,
+                                        GenerateRow(this.rtPartIUReturn, kU + 3, new string[] { GeneralClass.SwilConvert.ToString(jU) + ".", BillStr,BillDate,
                                 PartyName,PartyTin,Commodity, ScheduleNo, SerialNo, TotExemptedAmtU.ToString(),TotSITAmtU.ToString(),TotSIFAmtU.ToString(), TotalAmountU.ToString(), TotTaxU.ToString() });
                                         if (BillStr.Contains("CANCEL") && !lPrintNilUReturn)
                                             this.rtPartIUReturn.Rows[kU + 3].Style.BackColor = Color.MistyRose;
@@ -238,7 +238,7 @@ namespace Dravevo.VATForms.Rajasthan
                             {
                                 if (TotalAmountU != 0 || TotExemptedAmtU != 0 || TotSITAmtU != 0 || TotSIFAmtU != 0 || (BillStr.Contains("CANCEL") && !lPrintNilUReturn))
                                 {
-                                    GenerateRow(this.rtPartIUReturn, kU + 3, new string[] { GeneralClass.BrironexConvert.ToString(jU) + ".", BillStr,BillDate,
+                                    GenerateRow(this.rtPartIUReturn, kU + 3, new string[] { GeneralClass.SwilConvert.ToString(jU) + ".", BillStr,BillDate,
                                 PartyName,PartyTin,Commodity, ScheduleNo, SerialNo, TotExemptedAmtU.ToString(),TotSITAmtU.ToString(),TotSIFAmtU.ToString(), TotalAmountU.ToString(), TotTaxU.ToString() });
                                     if (BillStr.Contains("CANCEL") && !lPrintNilUReturn)
                                         this.rtPartIUReturn.Rows[kU + 3].Style.BackColor = Color.MistyRose;
@@ -331,14 +331,14 @@ namespace Dravevo.VATForms.Rajasthan
                         // MRP sales reach the grand totals in the lines that follow.
                         if (SystemClass.General._EXSALES_MRP.ToString().Contains(TaxCode.Substring(0, 3)))
                         {
-                            TotExemptedAmt = TotExemptedAmt + GeneralClass.BrironexConvert.ToDecimal(EntryAmt);
-                            GTotExemptedAmt = GTotExemptedAmt + GeneralClass.BrironexConvert.ToDecimal(EntryAmt);
+                            TotExemptedAmt = TotExemptedAmt + GeneralClass.SwilConvert.ToDecimal(EntryAmt);
+                            GTotExemptedAmt = GTotExemptedAmt + GeneralClass.SwilConvert.ToDecimal(EntryAmt);
                             lPrintNilMrp = false;
                         }
                         else if (SystemClass.General._SALES_MRP.ToString().Contains(TaxCode.Substring(0, 3)))
                         {
-                            TotalAmount = TotalAmount + GeneralClass.BrironexConvert.ToDecimal(EntryAmt);
-                            TotTax = TotTax + GeneralClass.BrironexConvert.ToDecimal(TaxAmt);
+                            TotalAmount = TotalAmount + GeneralClass.SwilConvert.ToDecimal(EntryAmt);
+                            TotTax = TotTax + GeneralClass.SwilConvert.ToDecimal(TaxAmt);
                             lPrintNilMrp = false;
                         }
                         // The current per-line sums are added to the grand totals before they are
@@ -360,7 +360,7 @@ namespace Dravevo.VATForms.Rajasthan
                                     // This is the first line of a bill that has more lines to
                                     // follow. It gets a serial and bill details, and lHdrMrp is
                                     // cleared so the following lines print without them.
-                                    GenerateRow(this.rtPartIMRP, k + 3, new string[] { GeneralClass.BrironexConvert.ToString(j) + ".", BillStr,BillDate,
+                                    GenerateRow(this.rtPartIMRP, k + 3, new string[] { GeneralClass.SwilConvert.ToString(j) + ".", BillStr,BillDate,
                                 PartyName,PartyTin,Commodity, ScheduleNo, SerialNo, TotExemptedAmt.ToString(),TotSITAmt.ToString(),TotSIFAmt.ToString(), TotalAmount.ToString(), TotTax.ToString() });
                                     if (BillStr.Contains("CANCEL") && !lPrintNilMrp)
                                         this.rtPartIMRP.Rows[k + 3].Style.BackColor = Color.MistyRose;
@@ -411,7 +411,7 @@ namespace Dravevo.VATForms.Rajasthan
                                 {
                                     // This bill has a single line, so one full row with its serial
                                     // is written.
-                                    GenerateRow(this.rtPartIMRP, k + 3, new string[] { GeneralClass.BrironexConvert.ToString(j) + ".", BillStr,BillDate,
+                                    GenerateRow(this.rtPartIMRP, k + 3, new string[] { GeneralClass.SwilConvert.ToString(j) + ".", BillStr,BillDate,
                                 PartyName,PartyTin,Commodity, ScheduleNo, SerialNo, TotExemptedAmt.ToString(),TotSITAmt.ToString(),TotSIFAmt.ToString(), TotalAmount.ToString(), TotTax.ToString() });
                                     if (BillStr.Contains("CANCEL") && !lPrintNilMrp)
                                         this.rtPartIMRP.Rows[k + 3].Style.BackColor = Color.MistyRose;
@@ -426,7 +426,7 @@ namespace Dravevo.VATForms.Rajasthan
                             }
                             else if (drSelect.Length == 1)
                             {
-                                GenerateRow(this.rtPartIMRP, k + 3, new string[] { GeneralClass.BrironexConvert.ToString(j) + ".", BillStr, BillDate,
+                                GenerateRow(this.rtPartIMRP, k + 3, new string[] { GeneralClass.SwilConvert.ToString(j) + ".", BillStr, BillDate,
                             PartyName,PartyTin,Commodity, ScheduleNo, SerialNo, TotExemptedAmt.ToString(),TotSITAmt.ToString(),TotSIFAmt.ToString(),TotalAmount.ToString(), TotTax.ToString() });
                                 if (BillStr.Contains("CANCEL") && !lPrintNilMrp)
                                     this.rtPartIMRP.Rows[k + 3].Style.BackColor = Color.MistyRose;
@@ -454,7 +454,7 @@ namespace Dravevo.VATForms.Rajasthan
                             else if (dr["FKSeriesID"].ToString() + dr["ID"].ToString() + dr["TranName"].ToString() !=
                                     drSelect[Array.IndexOf(drSelect, dr) - 1]["FKSeriesID"].ToString() + drSelect[Array.IndexOf(drSelect, dr) - 1]["ID"].ToString() + drSelect[Array.IndexOf(drSelect, dr) - 1]["TranName"].ToString())
                             {
-                                GenerateRow(this.rtPartIMRP, k + 3, new string[] { GeneralClass.BrironexConvert.ToString(j) + ".", BillStr,BillDate,
+                                GenerateRow(this.rtPartIMRP, k + 3, new string[] { GeneralClass.SwilConvert.ToString(j) + ".", BillStr,BillDate,
                                 PartyName,PartyTin,Commodity, ScheduleNo, SerialNo, TotExemptedAmt.ToString(),TotSITAmt.ToString(),TotSIFAmt.ToString(), TotalAmount.ToString(), TotTax.ToString() });
                                 if (BillStr.Contains("CANCEL") && !lPrintNilMrp)
                                     this.rtPartIMRP.Rows[k + 3].Style.BackColor = Color.MistyRose;

@@ -103,12 +103,12 @@ namespace Dravevo.VATForms.Rajasthan
         bool lPrintNilR, lPrintNilU, lPrintNilRReturn, lPrintNilUReturn;
         bool lHdrU, lHdrMrp, lHdr;
 
-        public SwilCheckBoxHost chkPrintAdd = new SwilCheckBoxHost();
-        public SwilCheckBoxHost chkPrintComm = new SwilCheckBoxHost();
-        public SwilCheckBoxHost chkPrintCommWise = new SwilCheckBoxHost();
-        public SwilCheckBoxHost chkPrintCancelBills = new SwilCheckBoxHost();
-        public SwilRibbonLabel lblBlank1 = new SwilRibbonLabel(" ");
-        public SwilRibbonLabel lblBlank2 = new SwilRibbonLabel(" ");
+        public BrironexCheckBoxHost chkPrintAdd = new BrironexCheckBoxHost();
+        public BrironexCheckBoxHost chkPrintComm = new BrironexCheckBoxHost();
+        public BrironexCheckBoxHost chkPrintCommWise = new BrironexCheckBoxHost();
+        public BrironexCheckBoxHost chkPrintCancelBills = new BrironexCheckBoxHost();
+        public BrironexRibbonLabel lblBlank1 = new BrironexRibbonLabel(" ");
+        public BrironexRibbonLabel lblBlank2 = new BrironexRibbonLabel(" ");
 
         C1.C1Preview.RenderText rtxtTxHead1 = new C1.C1Preview.RenderText("Tax Types Used\r\r", new System.Drawing.Font("Times New Roman", 14, System.Drawing.FontStyle.Bold), C1.C1Preview.AlignHorzEnum.Center);
         C1.C1Preview.RenderTable rtTxType = new C1.C1Preview.RenderTable();

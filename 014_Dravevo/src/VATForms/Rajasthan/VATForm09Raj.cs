@@ -134,7 +134,7 @@ namespace Dravevo.VATForms.Rajasthan
             // The end date is moved one day forward so that entries on the chosen last day can
             // fall inside the range. The tax-code filter is the four band code strings joined
             // together.
-            dt = objwsVatForms.wsGetBillDetails("SalesInvoice/SalesDrNote", BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(+1).Date, SystemClass.General.gblstrDateFormat,
+            dt = objwsVatForms.wsGetBillDetails("SalesInvoice/SalesDrNote", SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(+1).Date, SystemClass.General.gblstrDateFormat,
                                 SystemClass.General._SALES_V1 + SystemClass.General._SALES_V4 + SystemClass.General._SALES_V125 + SystemClass.General._SALES_VOTH).Tables[0];
 
             // This clears rows left by a previous View, so rerunning the report does not stack old
@@ -207,56 +207,56 @@ namespace Dravevo.VATForms.Rajasthan
                     // A code that matches no band adds nothing to any total.
                     if (SystemClass.General._SALES_V1.ToString().Contains(TaxCode.Substring(0, 3)))
                     {
-                        TotOnePerAmt = TotOnePerAmt + BrironexConvert.ToDecimal(EntryAmt);
-                        TotOnePerTax = TotOnePerTax + BrironexConvert.ToDecimal(TaxAmt);
+                        TotOnePerAmt = TotOnePerAmt + SwilConvert.ToDecimal(EntryAmt);
+                        TotOnePerTax = TotOnePerTax + SwilConvert.ToDecimal(TaxAmt);
                         // Gross adds amount and tax, so an amount of 100 with tax of 5 gives a
                         // gross of 105 and a total tax of 5.
-                        TotGrossAmt = TotGrossAmt + BrironexConvert.ToDecimal(EntryAmt) + BrironexConvert.ToDecimal(TaxAmt);
-                        TotTax = TotTax + BrironexConvert.ToDecimal(TaxAmt);
+                        TotGrossAmt = TotGrossAmt + SwilConvert.ToDecimal(EntryAmt) + SwilConvert.ToDecimal(TaxAmt);
+                        TotTax = TotTax + SwilConvert.ToDecimal(TaxAmt);
 
                         // Grand totals accumulate on every matched row. Unlike the per-invoice
                         // totals, they are never reset inside the loop.
-                        GTotOnePerAmt = GTotOnePerAmt + BrironexConvert.ToDecimal(EntryAmt);
-                        GTotOnePerTax = GTotOnePerTax + BrironexConvert.ToDecimal(TaxAmt);
-                        GTotGrossAmt = GTotGrossAmt + BrironexConvert.ToDecimal(EntryAmt) + BrironexConvert.ToDecimal(TaxAmt);
-                        GTotTax = GTotTax + BrironexConvert.ToDecimal(TaxAmt);
+                        GTotOnePerAmt = GTotOnePerAmt + SwilConvert.ToDecimal(EntryAmt);
+                        GTotOnePerTax = GTotOnePerTax + SwilConvert.ToDecimal(TaxAmt);
+                        GTotGrossAmt = GTotGrossAmt + SwilConvert.ToDecimal(EntryAmt) + SwilConvert.ToDecimal(TaxAmt);
+                        GTotTax = GTotTax + SwilConvert.ToDecimal(TaxAmt);
                     }
                     else if (SystemClass.General._SALES_V4.ToString().Contains(TaxCode.Substring(0, 3)))
                     {
-                        TotFourPerAmt = TotFourPerAmt + BrironexConvert.ToDecimal(EntryAmt);
-                        TotFourPerTax = TotFourPerTax + BrironexConvert.ToDecimal(TaxAmt);
-                        TotGrossAmt = TotGrossAmt + BrironexConvert.ToDecimal(EntryAmt) + BrironexConvert.ToDecimal(TaxAmt);
-                        TotTax = TotTax + BrironexConvert.ToDecimal(TaxAmt);
+                        TotFourPerAmt = TotFourPerAmt + SwilConvert.ToDecimal(EntryAmt);
+                        TotFourPerTax = TotFourPerTax + SwilConvert.ToDecimal(TaxAmt);
+                        TotGrossAmt = TotGrossAmt + SwilConvert.ToDecimal(EntryAmt) + SwilConvert.ToDecimal(TaxAmt);
+                        TotTax = TotTax + SwilConvert.ToDecimal(TaxAmt);
 
-                        GTotFourPerAmt = GTotFourPerAmt + BrironexConvert.ToDecimal(EntryAmt);
-                        GTotFourPerTax = GTotFourPerTax + BrironexConvert.ToDecimal(TaxAmt);
-                        GTotGrossAmt = GTotGrossAmt + BrironexConvert.ToDecimal(EntryAmt) + BrironexConvert.ToDecimal(TaxAmt);
-                        GTotTax = GTotTax + BrironexConvert.ToDecimal(TaxAmt);
+                        GTotFourPerAmt = GTotFourPerAmt + SwilConvert.ToDecimal(EntryAmt);
+                        GTotFourPerTax = GTotFourPerTax + SwilConvert.ToDecimal(TaxAmt);
+                        GTotGrossAmt = GTotGrossAmt + SwilConvert.ToDecimal(EntryAmt) + SwilConvert.ToDecimal(TaxAmt);
+                        GTotTax = GTotTax + SwilConvert.ToDecimal(TaxAmt);
                     }
                     else if (SystemClass.General._SALES_V125.ToString().Contains(TaxCode.Substring(0, 3)))
                     {
-                        TotTwelvePerAmt = TotTwelvePerAmt + BrironexConvert.ToDecimal(EntryAmt);
-                        TotTwelvePerTax = TotTwelvePerTax + BrironexConvert.ToDecimal(TaxAmt);
-                        TotGrossAmt = TotGrossAmt + BrironexConvert.ToDecimal(EntryAmt) + BrironexConvert.ToDecimal(TaxAmt);
-                        TotTax = TotTax + BrironexConvert.ToDecimal(TaxAmt);
+                        TotTwelvePerAmt = TotTwelvePerAmt + SwilConvert.ToDecimal(EntryAmt);
+                        TotTwelvePerTax = TotTwelvePerTax + SwilConvert.ToDecimal(TaxAmt);
+                        TotGrossAmt = TotGrossAmt + SwilConvert.ToDecimal(EntryAmt) + SwilConvert.ToDecimal(TaxAmt);
+                        TotTax = TotTax + SwilConvert.ToDecimal(TaxAmt);
 
-                        GTotTwelvePerAmt = GTotTwelvePerAmt + BrironexConvert.ToDecimal(EntryAmt);
-                        GTotTwelvePerTax = GTotTwelvePerTax + BrironexConvert.ToDecimal(TaxAmt);
-                        GTotGrossAmt = GTotGrossAmt + BrironexConvert.ToDecimal(EntryAmt) + BrironexConvert.ToDecimal(TaxAmt);
-                        GTotTax = GTotTax + BrironexConvert.ToDecimal(TaxAmt);
+                        GTotTwelvePerAmt = GTotTwelvePerAmt + SwilConvert.ToDecimal(EntryAmt);
+                        GTotTwelvePerTax = GTotTwelvePerTax + SwilConvert.ToDecimal(TaxAmt);
+                        GTotGrossAmt = GTotGrossAmt + SwilConvert.ToDecimal(EntryAmt) + SwilConvert.ToDecimal(TaxAmt);
+                        GTotTax = GTotTax + SwilConvert.ToDecimal(TaxAmt);
                     }
                     else if (SystemClass.General._SALES_VOTH.ToString().Contains(TaxCode.Substring(0, 3)))
                     {
-                        TotOtherAmt = TotOtherAmt + BrironexConvert.ToDecimal(EntryAmt);
-                        TotOtherTax = TotOtherTax + BrironexConvert.ToDecimal(TaxAmt);
-                        TotGrossAmt = TotGrossAmt + BrironexConvert.ToDecimal(EntryAmt) + BrironexConvert.ToDecimal(TaxAmt);
-                        TotTax = TotTax + BrironexConvert.ToDecimal(TaxAmt);
+                        TotOtherAmt = TotOtherAmt + SwilConvert.ToDecimal(EntryAmt);
+                        TotOtherTax = TotOtherTax + SwilConvert.ToDecimal(TaxAmt);
+                        TotGrossAmt = TotGrossAmt + SwilConvert.ToDecimal(EntryAmt) + SwilConvert.ToDecimal(TaxAmt);
+                        TotTax = TotTax + SwilConvert.ToDecimal(TaxAmt);
 
 
-                        GTotOtherAmt = GTotOtherAmt + BrironexConvert.ToDecimal(EntryAmt);
-                        GTotOtherTax = GTotOtherTax + BrironexConvert.ToDecimal(TaxAmt);
-                        GTotGrossAmt = GTotGrossAmt + BrironexConvert.ToDecimal(EntryAmt) + BrironexConvert.ToDecimal(TaxAmt);
-                        GTotTax = GTotTax + BrironexConvert.ToDecimal(TaxAmt);
+                        GTotOtherAmt = GTotOtherAmt + SwilConvert.ToDecimal(EntryAmt);
+                        GTotOtherTax = GTotOtherTax + SwilConvert.ToDecimal(TaxAmt);
+                        GTotGrossAmt = GTotGrossAmt + SwilConvert.ToDecimal(EntryAmt) + SwilConvert.ToDecimal(TaxAmt);
+                        GTotTax = GTotTax + SwilConvert.ToDecimal(TaxAmt);
                     }
                     // A group whose gross total is zero prints no line and is not given a serial
                     // number. Its rows still count toward the grand totals.
@@ -273,7 +273,7 @@ namespace Dravevo.VATForms.Rajasthan
                             {
                                 // Rows 0 to 2 are the header rows written in PrintForm, so the
                                 // first data line goes at row 3.
-                                GenerateRow(rt, k + 3, new string[] { BrironexConvert.ToString(j) + ".", BillNo, BillDate, PartyName, PartyTin, TotGrossAmt.ToString(),
+                                GenerateRow(rt, k + 3, new string[] { SwilConvert.ToString(j) + ".", BillNo, BillDate, PartyName, PartyTin, TotGrossAmt.ToString(),
                                                                       TotOnePerAmt.ToString(), TotOnePerTax.ToString(),
                                                                       TotFourPerAmt.ToString(), TotFourPerTax.ToString(),
                                                                       TotTwelvePerAmt.ToString(), TotTwelvePerTax.ToString(),
@@ -299,7 +299,7 @@ namespace Dravevo.VATForms.Rajasthan
                         {
                             // The last row always closes its group, because there is no next row
                             // to compare with. No reset is needed here since the loop ends.
-                            GenerateRow(rt, k + 3, new string[] { BrironexConvert.ToString(j) + ".", BillNo, BillDate, PartyName, PartyTin, TotGrossAmt.ToString(),
+                            GenerateRow(rt, k + 3, new string[] { SwilConvert.ToString(j) + ".", BillNo, BillDate, PartyName, PartyTin, TotGrossAmt.ToString(),
                                                                       TotOnePerAmt.ToString(), TotOnePerTax.ToString(),
                                                                       TotFourPerAmt.ToString(), TotFourPerTax.ToString(),
                                                                       TotTwelvePerAmt.ToString(), TotTwelvePerTax.ToString(),

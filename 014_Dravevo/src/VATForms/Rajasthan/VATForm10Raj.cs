@@ -142,14 +142,14 @@ namespace Dravevo.VATForms.Rajasthan
             dtpFilingDate.Format = SystemClass.General.gblstrDateFormat;
             // The value is turned into a short date string and back again, so the time part of
             // today is dropped.
-            dtpFilingDate.Value = GeneralClass.BrironexConvert.ToDateTime(DateTime.Today.ToShortDateString());
+            dtpFilingDate.Value = GeneralClass.SwilConvert.ToDateTime(DateTime.Today.ToShortDateString());
 
             rgb2.Items.Add(dtpDueFilingDate);
             dtpDueFilingDate.Name = "dtpDueFilingDate";
             dtpDueFilingDate.Label = "Due Date of Filing";
             dtpDueFilingDate.LabelWidth = 120;
             dtpDueFilingDate.Format = SystemClass.General.gblstrDateFormat;
-            dtpDueFilingDate.Value = GeneralClass.BrironexConvert.ToDateTime(SystemClass.General.gbldtFRDate.ToString());
+            dtpDueFilingDate.Value = GeneralClass.SwilConvert.ToDateTime(SystemClass.General.gbldtFRDate.ToString());
 
             rgb2.Items.Add(chkPrintTotals);
             chkPrintTotals.Name = "chkPrintTotals";
@@ -196,175 +196,175 @@ namespace Dravevo.VATForms.Rajasthan
             // stop before that midnight and the whole last day is counted. A period ending 31 Mar
             // asks for data up to 1 Apr 00:00.
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._GROSS_SALES,
-                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             // Only the first row of each result is read, so the service is expected to return one
             // summary row per call, even when no vouchers match; an empty table throws here.
-            GrossTurnOver = GeneralClass.BrironexConvert.ToString(System.Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+            GrossTurnOver = GeneralClass.SwilConvert.ToString(System.Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesCrNote", SystemClass.General._SALES_VAT + SystemClass.General._SALES_MRP,
-                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            SRTurnOver = GeneralClass.BrironexConvert.ToString(System.Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            SRTurnOver = GeneralClass.SwilConvert.ToString(System.Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._EXSALES_VAT + SystemClass.General._EXSALES_MRP,
-                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            S0TurnOver = GeneralClass.BrironexConvert.ToString(System.Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            S0TurnOver = GeneralClass.SwilConvert.ToString(System.Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SIF_IS,
-                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            SFTurnOver = GeneralClass.BrironexConvert.ToString(System.Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            SFTurnOver = GeneralClass.SwilConvert.ToString(System.Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SIA_IS + SystemClass.General._SIB_IS,
-                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            SITurnOver = GeneralClass.BrironexConvert.ToString(System.Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            SITurnOver = GeneralClass.SwilConvert.ToString(System.Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SIC_IS + SystemClass.General._SIW_IS,
-                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            SI2TurnOver = GeneralClass.BrironexConvert.ToString(System.Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            SI2TurnOver = GeneralClass.SwilConvert.ToString(System.Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SIE_IS,
-                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            SETurnOver = GeneralClass.BrironexConvert.ToString(System.Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            SETurnOver = GeneralClass.SwilConvert.ToString(System.Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_VAT + SystemClass.General._SALES_MRP,
-                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            SVMTurnOver = GeneralClass.BrironexConvert.ToString(System.Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            SVMTurnOver = GeneralClass.SwilConvert.ToString(System.Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._EXSALES_REM + SystemClass.General._SALES_REM,
-                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            SMRPTurnOver = GeneralClass.BrironexConvert.ToString(System.Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
-            SMRPTax = GeneralClass.BrironexConvert.ToString(System.Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
+                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            SMRPTurnOver = GeneralClass.SwilConvert.ToString(System.Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+            SMRPTax = GeneralClass.SwilConvert.ToString(System.Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesCrNote", SystemClass.General._EXSALES_REM + SystemClass.General._SALES_REM,
-                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            SRMRPTurnOver = GeneralClass.BrironexConvert.ToString(System.Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
-            SRMRPTax = GeneralClass.BrironexConvert.ToString(System.Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
+                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            SRMRPTurnOver = GeneralClass.SwilConvert.ToString(System.Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+            SRMRPTax = GeneralClass.SwilConvert.ToString(System.Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._EXPURCH_REM + SystemClass.General._PURCH_REM,
-                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            PMRPTurnOver = GeneralClass.BrironexConvert.ToString(System.Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
-            PMRPTax = GeneralClass.BrironexConvert.ToString(System.Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
+                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            PMRPTurnOver = GeneralClass.SwilConvert.ToString(System.Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+            PMRPTax = GeneralClass.SwilConvert.ToString(System.Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseDrNote", SystemClass.General._EXPURCH_REM + SystemClass.General._PURCH_REM,
-                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            PRMRPTax = GeneralClass.BrironexConvert.ToString(System.Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
-            PRMRPTurnOver = GeneralClass.BrironexConvert.ToString(System.Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            PRMRPTax = GeneralClass.SwilConvert.ToString(System.Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
+            PRMRPTurnOver = GeneralClass.SwilConvert.ToString(System.Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseDrNote", SystemClass.General._PURCH_VAT,
-                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            RevTaxPR = GeneralClass.BrironexConvert.ToString(System.Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
+                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            RevTaxPR = GeneralClass.SwilConvert.ToString(System.Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_VAT,
-                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, true).Tables[0];
+                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, true).Tables[0];
             dtVAT = dt;
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_MRP,
-                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, true).Tables[0];
+                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, true).Tables[0];
             dtMRP = dt;
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_VAT,
-                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, true).Tables[0];
+                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, true).Tables[0];
             dtPVAT = dt;
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesCrNote", SystemClass.General._SALES_VAT + SystemClass.General._SALES_MRP,
-                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, true).Tables[0];
+                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, true).Tables[0];
             dtSRTN = dt;
 
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_V1,
-                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            OnePerVatTurnover = GeneralClass.BrironexConvert.ToString(System.Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
-            OnePerVatTax = GeneralClass.BrironexConvert.ToString(System.Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
+                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            OnePerVatTurnover = GeneralClass.SwilConvert.ToString(System.Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+            OnePerVatTax = GeneralClass.SwilConvert.ToString(System.Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
 
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_V4,
-                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            FourPerVatTurnover = GeneralClass.BrironexConvert.ToString(System.Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
-            FourPerVatTax = GeneralClass.BrironexConvert.ToString(System.Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
+                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            FourPerVatTurnover = GeneralClass.SwilConvert.ToString(System.Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+            FourPerVatTax = GeneralClass.SwilConvert.ToString(System.Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_V125,
-                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            TwelvePerVatTurnover = GeneralClass.BrironexConvert.ToString(System.Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
-            TwelvePerVatTax = GeneralClass.BrironexConvert.ToString(System.Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
+                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            TwelvePerVatTurnover = GeneralClass.SwilConvert.ToString(System.Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+            TwelvePerVatTax = GeneralClass.SwilConvert.ToString(System.Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
 
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_VOTH,
-                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            OtherVatTurnover = GeneralClass.BrironexConvert.ToString(System.Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
-            OtherVatTax = GeneralClass.BrironexConvert.ToString(System.Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
+                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            OtherVatTurnover = GeneralClass.SwilConvert.ToString(System.Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+            OtherVatTax = GeneralClass.SwilConvert.ToString(System.Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
 
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_M1,
-                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            OnePerMrpTurnover = GeneralClass.BrironexConvert.ToString(System.Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
-            OnePerMrpTax = GeneralClass.BrironexConvert.ToString(System.Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
+                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            OnePerMrpTurnover = GeneralClass.SwilConvert.ToString(System.Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+            OnePerMrpTax = GeneralClass.SwilConvert.ToString(System.Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_M4,
-                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            FourPerMrpTurnover = GeneralClass.BrironexConvert.ToString(System.Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
-            FourPerMrpTax = GeneralClass.BrironexConvert.ToString(System.Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
+                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            FourPerMrpTurnover = GeneralClass.SwilConvert.ToString(System.Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+            FourPerMrpTax = GeneralClass.SwilConvert.ToString(System.Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_M125,
-                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            TwelvePerMrpTurnover = GeneralClass.BrironexConvert.ToString(System.Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
-            TwelvePerMrpTax = GeneralClass.BrironexConvert.ToString(System.Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
+                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            TwelvePerMrpTurnover = GeneralClass.SwilConvert.ToString(System.Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+            TwelvePerMrpTax = GeneralClass.SwilConvert.ToString(System.Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
 
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_MOTH,
-                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            OtherMrpTurnover = GeneralClass.BrironexConvert.ToString(System.Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
-            OtherMrpTax = GeneralClass.BrironexConvert.ToString(System.Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
+                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            OtherMrpTurnover = GeneralClass.SwilConvert.ToString(System.Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+            OtherMrpTax = GeneralClass.SwilConvert.ToString(System.Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
 
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_V1,
-                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            OnePerVatPurchase = GeneralClass.BrironexConvert.ToString(System.Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
-            OnePerVatPTax = GeneralClass.BrironexConvert.ToString(System.Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
+                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            OnePerVatPurchase = GeneralClass.SwilConvert.ToString(System.Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+            OnePerVatPTax = GeneralClass.SwilConvert.ToString(System.Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_V4,
-                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            FourPerVatPurchase = GeneralClass.BrironexConvert.ToString(System.Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
-            FourPerVatPTax = GeneralClass.BrironexConvert.ToString(System.Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
+                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            FourPerVatPurchase = GeneralClass.SwilConvert.ToString(System.Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+            FourPerVatPTax = GeneralClass.SwilConvert.ToString(System.Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_V125,
-                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            TwelvePerVatPurchase = GeneralClass.BrironexConvert.ToString(System.Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
-            TwelvePerVatPTax = GeneralClass.BrironexConvert.ToString(System.Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
+                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            TwelvePerVatPurchase = GeneralClass.SwilConvert.ToString(System.Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+            TwelvePerVatPTax = GeneralClass.SwilConvert.ToString(System.Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
 
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_VOTH,
-                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            OtherVatPurchase = GeneralClass.BrironexConvert.ToString(System.Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
-            OtherVatPTax = GeneralClass.BrironexConvert.ToString(System.Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
+                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            OtherVatPurchase = GeneralClass.SwilConvert.ToString(System.Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+            OtherVatPTax = GeneralClass.SwilConvert.ToString(System.Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
 
             //Additions & Deductions
-            TurnOverToDeduct = GeneralClass.BrironexConvert.ToString(
-                (GeneralClass.BrironexConvert.ToDecimal(SRTurnOver)) + (GeneralClass.BrironexConvert.ToDecimal(S0TurnOver)) + (GeneralClass.BrironexConvert.ToDecimal(SMRTurnOver)) +
-                (GeneralClass.BrironexConvert.ToDecimal(SFTurnOver)) + (GeneralClass.BrironexConvert.ToDecimal(SITurnOver)) + (GeneralClass.BrironexConvert.ToDecimal(SI2TurnOver)) +
-                (GeneralClass.BrironexConvert.ToDecimal(SETurnOver)) + (GeneralClass.BrironexConvert.ToDecimal(SOtherTurnOver))
+            TurnOverToDeduct = GeneralClass.SwilConvert.ToString(
+                (GeneralClass.SwilConvert.ToDecimal(SRTurnOver)) + (GeneralClass.SwilConvert.ToDecimal(S0TurnOver)) + (GeneralClass.SwilConvert.ToDecimal(SMRTurnOver)) +
+                (GeneralClass.SwilConvert.ToDecimal(SFTurnOver)) + (GeneralClass.SwilConvert.ToDecimal(SITurnOver)) + (GeneralClass.SwilConvert.ToDecimal(SI2TurnOver)) +
+                (GeneralClass.SwilConvert.ToDecimal(SETurnOver)) + (GeneralClass.SwilConvert.ToDecimal(SOtherTurnOver))
                 );
             // Taxable turnover is VAT and MRP sales minus sales returns. For example, 50000 sold
             // and 2000 returned gives 48000.
-            TaxableTurnOver = GeneralClass.BrironexConvert.ToString(((GeneralClass.BrironexConvert.ToDecimal(SVMTurnOver)) - (GeneralClass.BrironexConvert.ToDecimal(SRTurnOver))));
+            TaxableTurnOver = GeneralClass.SwilConvert.ToString(((GeneralClass.SwilConvert.ToDecimal(SVMTurnOver)) - (GeneralClass.SwilConvert.ToDecimal(SRTurnOver))));
             
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_VAT + SystemClass.General._SALES_MRP,
-                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            OutPutTaxSI = System.Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2);
+                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            OutPutTaxSI = System.Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2);
 
-            InputTaxPI = GeneralClass.BrironexConvert.ToString((GeneralClass.BrironexConvert.ToDecimal(OnePerVatPTax)) + (GeneralClass.BrironexConvert.ToDecimal(FourPerVatPTax)) + (GeneralClass.BrironexConvert.ToDecimal(TwelvePerVatPTax)) + (GeneralClass.BrironexConvert.ToDecimal(OtherVatPTax)));
+            InputTaxPI = GeneralClass.SwilConvert.ToString((GeneralClass.SwilConvert.ToDecimal(OnePerVatPTax)) + (GeneralClass.SwilConvert.ToDecimal(FourPerVatPTax)) + (GeneralClass.SwilConvert.ToDecimal(TwelvePerVatPTax)) + (GeneralClass.SwilConvert.ToDecimal(OtherVatPTax)));
             // Gross turnover (4.1) is rebuilt as taxable plus deductions rather than taken from
             // GrossTurnOver, so 4.1 minus 4.10 always equals 4.11.
-            TotTurnOver = GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(TaxableTurnOver) + GeneralClass.BrironexConvert.ToDecimal(TurnOverToDeduct));
+            TotTurnOver = GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(TaxableTurnOver) + GeneralClass.SwilConvert.ToDecimal(TurnOverToDeduct));
 
-            RevTaxTot = GeneralClass.BrironexConvert.ToDecimal(RevTaxPR) + GeneralClass.BrironexConvert.ToDecimal(RevTaxPI) + GeneralClass.BrironexConvert.ToDecimal(RevTaxStock) + GeneralClass.BrironexConvert.ToDecimal(RevTaxOth);
+            RevTaxTot = GeneralClass.SwilConvert.ToDecimal(RevTaxPR) + GeneralClass.SwilConvert.ToDecimal(RevTaxPI) + GeneralClass.SwilConvert.ToDecimal(RevTaxStock) + GeneralClass.SwilConvert.ToDecimal(RevTaxOth);
 
             // These are reset before the base helper fills them by reference, so a helper that
             // sets nothing leaves them at zero.
             InputTaxBF = InputTaxOS = InputTaxCG = (decimal)0.00;
-            BaseVATFormNew.GetVATSumAmt(GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Date.AddDays(1), ref InputTaxBF, ref InputTaxOS, ref InputTaxCG);
+            BaseVATFormNew.GetVATSumAmt(GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Date.AddDays(1), ref InputTaxBF, ref InputTaxOS, ref InputTaxCG);
 
             // InputTaxPI is the total of the four purchase-rate tax strings, converted back to a
             // decimal here.
-            InputTaxTot = InputTaxBF + GeneralClass.BrironexConvert.ToDecimal(InputTaxPI) + InputTaxCG + InputTaxOS + InputTaxLT;
+            InputTaxTot = InputTaxBF + GeneralClass.SwilConvert.ToDecimal(InputTaxPI) + InputTaxCG + InputTaxOS + InputTaxLT;
 
             OutPutTaxTot = OutPutTaxSI + RevTaxTot;
             // A negative result means input tax is greater than output tax.
@@ -386,8 +386,8 @@ namespace Dravevo.VATForms.Rajasthan
                 DataRow[] drResult = dtSRTN.Select("TaxCode='" + dr["TaxCode"] + "'");
                 if (drResult.Length > 0)
                 {
-                    tmpSRTurnOver = GeneralClass.BrironexConvert.ToDecimal(drResult[0]["VoucherAmt"]);
-                    tmpSRTax = GeneralClass.BrironexConvert.ToDecimal(drResult[0]["TaxAmount"]);
+                    tmpSRTurnOver = GeneralClass.SwilConvert.ToDecimal(drResult[0]["VoucherAmt"]);
+                    tmpSRTax = GeneralClass.SwilConvert.ToDecimal(drResult[0]["TaxAmount"]);
                 }
                 else
                 {
@@ -396,16 +396,16 @@ namespace Dravevo.VATForms.Rajasthan
                 }
                 // Rows whose sales turnover nets to zero after returns are left out, so the 5.x
                 // numbers stay consecutive with no gaps.
-                if (GeneralClass.BrironexConvert.ToDecimal(dr["VoucherAmt"]) - tmpSRTurnOver != 0)//Condition added, to avoid 0 value rows
+                if (GeneralClass.SwilConvert.ToDecimal(dr["VoucherAmt"]) - tmpSRTurnOver != 0)//Condition added, to avoid 0 value rows
                 {
                     // The row index starts at 2 because rows 0 and 1 of rt5 are the heading rows
                     // written in PrintForm; label "5.n" is the index minus one, so index 2 becomes
                     // 5.1.
-                    BaseVATFormNew.GenerateRow(rt5, i, "5." + GeneralClass.BrironexConvert.ToString(i - 1), "", GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(dr["VoucherAmt"]) - tmpSRTurnOver), dr["TaxRate"].ToString() + "%", GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(dr["TaxAmount"]) - tmpSRTax));
+                    BaseVATFormNew.GenerateRow(rt5, i, "5." + GeneralClass.SwilConvert.ToString(i - 1), "", GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(dr["VoucherAmt"]) - tmpSRTurnOver), dr["TaxRate"].ToString() + "%", GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(dr["TaxAmount"]) - tmpSRTax));
                     // Each rate row adds net turnover and net tax. For example, 10000 sold and
                     // 1000 returned at one rate adds 9000 to VATTurnover.
-                    VATTurnover = VATTurnover + GeneralClass.BrironexConvert.ToDecimal(dr["VoucherAmt"]) - tmpSRTurnOver;
-                    VATTax = VATTax + GeneralClass.BrironexConvert.ToDecimal(dr["TaxAmount"]) - tmpSRTax;
+                    VATTurnover = VATTurnover + GeneralClass.SwilConvert.ToDecimal(dr["VoucherAmt"]) - tmpSRTurnOver;
+                    VATTax = VATTax + GeneralClass.SwilConvert.ToDecimal(dr["TaxAmount"]) - tmpSRTax;
                     i++;
                 }
             }
@@ -417,35 +417,35 @@ namespace Dravevo.VATForms.Rajasthan
                 DataRow[] drResult = dtSRTN.Select("TaxCode='" + dr["TaxCode"] + "'");
                 if (drResult.Length > 0)
                 {
-                    tmpSRTurnOver = GeneralClass.BrironexConvert.ToDecimal(drResult[0]["VoucherAmt"]);
-                    tmpSRTax = GeneralClass.BrironexConvert.ToDecimal(drResult[0]["TaxAmount"]);
+                    tmpSRTurnOver = GeneralClass.SwilConvert.ToDecimal(drResult[0]["VoucherAmt"]);
+                    tmpSRTax = GeneralClass.SwilConvert.ToDecimal(drResult[0]["TaxAmount"]);
                 }
                 else
                 {
                     tmpSRTurnOver = (decimal)0.00;
                     tmpSRTax = (decimal)0.00;
                 }
-                if (GeneralClass.BrironexConvert.ToDecimal(dr["VoucherAmt"]) - tmpSRTurnOver != 0)//Condition added, to avoid 0 value rows
+                if (GeneralClass.SwilConvert.ToDecimal(dr["VoucherAmt"]) - tmpSRTurnOver != 0)//Condition added, to avoid 0 value rows
                 {
-                    BaseVATFormNew.GenerateRow(rt5, i, "5." + GeneralClass.BrironexConvert.ToString(i - 1), "Tax on MRP", GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(dr["VoucherAmt"]) - tmpSRTurnOver), dr["TaxRate"].ToString() + "%", GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(dr["TaxAmount"]) - tmpSRTax));
-                    MRPTurnover = MRPTurnover + GeneralClass.BrironexConvert.ToDecimal(dr["VoucherAmt"]) - tmpSRTurnOver;
-                    MRPTax = MRPTax + GeneralClass.BrironexConvert.ToDecimal(dr["TaxAmount"]) - tmpSRTax;
+                    BaseVATFormNew.GenerateRow(rt5, i, "5." + GeneralClass.SwilConvert.ToString(i - 1), "Tax on MRP", GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(dr["VoucherAmt"]) - tmpSRTurnOver), dr["TaxRate"].ToString() + "%", GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(dr["TaxAmount"]) - tmpSRTax));
+                    MRPTurnover = MRPTurnover + GeneralClass.SwilConvert.ToDecimal(dr["VoucherAmt"]) - tmpSRTurnOver;
+                    MRPTax = MRPTax + GeneralClass.SwilConvert.ToDecimal(dr["TaxAmount"]) - tmpSRTax;
                     i++;
                 }
             }
 
             // The Total row goes at the next free index, so its label, such as 5.4 after three
             // rate rows, shifts with the number of rows written above it.
-            BaseVATFormNew.GenerateRow(rt5, i, "5." + GeneralClass.BrironexConvert.ToString(i - 1), "Total", GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(VATTurnover) + GeneralClass.BrironexConvert.ToDecimal(MRPTurnover)), "", GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(VATTax) + GeneralClass.BrironexConvert.ToDecimal(MRPTax)));
+            BaseVATFormNew.GenerateRow(rt5, i, "5." + GeneralClass.SwilConvert.ToString(i - 1), "Total", GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(VATTurnover) + GeneralClass.SwilConvert.ToDecimal(MRPTurnover)), "", GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(VATTax) + GeneralClass.SwilConvert.ToDecimal(MRPTax)));
             #endregion Load Dynamic Sales Turnover & Tax Rows
 
             #region Load Dynamic Purchase Turnover & Tax Rows            
             // Rows 0 and 1 of rt8 are the headings written in PrintForm, so purchase rate rows
             // start at index 2 as 8.1.
             i = 2;
-            if (GeneralClass.BrironexConvert.ToDecimal(OnePerVatPurchase) > 0)
+            if (GeneralClass.SwilConvert.ToDecimal(OnePerVatPurchase) > 0)
             {
-                BaseVATFormNew.GenerateRow(rt8, i, "8." + GeneralClass.BrironexConvert.ToString(i - 1), OnePerVatPurchase, (SystemClass.General.gbldecimalTaxRateFor1).ToString("0.00") + "%", OnePerVatPTax);
+                BaseVATFormNew.GenerateRow(rt8, i, "8." + GeneralClass.SwilConvert.ToString(i - 1), OnePerVatPurchase, (SystemClass.General.gbldecimalTaxRateFor1).ToString("0.00") + "%", OnePerVatPTax);
                 i++;
             }
             // Because i goes back to 2, the dtPVAT loop writes into the same rows starting at 8.1.
@@ -454,22 +454,22 @@ namespace Dravevo.VATForms.Rajasthan
             {
                 // Only purchase rows with positive turnover are listed; zero or negative rows are
                 // not added to the totals.
-                if (GeneralClass.BrironexConvert.ToDecimal(dr["VoucherAmt"]) > 0)
+                if (GeneralClass.SwilConvert.ToDecimal(dr["VoucherAmt"]) > 0)
                 {
-                    BaseVATFormNew.GenerateRow(rt8, i, "8." + GeneralClass.BrironexConvert.ToString(i - 1), dr["VoucherAmt"].ToString(), dr["TaxRate"].ToString() + "%", dr["TaxAmount"].ToString());
-                    VATPTurnover = VATPTurnover + GeneralClass.BrironexConvert.ToDecimal(dr["VoucherAmt"]);
-                    VATPTax = VATPTax + GeneralClass.BrironexConvert.ToDecimal(dr["TaxAmount"]);
+                    BaseVATFormNew.GenerateRow(rt8, i, "8." + GeneralClass.SwilConvert.ToString(i - 1), dr["VoucherAmt"].ToString(), dr["TaxRate"].ToString() + "%", dr["TaxAmount"].ToString());
+                    VATPTurnover = VATPTurnover + GeneralClass.SwilConvert.ToDecimal(dr["VoucherAmt"]);
+                    VATPTax = VATPTax + GeneralClass.SwilConvert.ToDecimal(dr["TaxAmount"]);
                     i++;
                 }
             }
-            BaseVATFormNew.GenerateRow(rt8, i, "8." + GeneralClass.BrironexConvert.ToString(i - 1), "Total :-                                     " + GeneralClass.BrironexConvert.ToString(VATPTurnover), "", GeneralClass.BrironexConvert.ToString(VATPTax));
+            BaseVATFormNew.GenerateRow(rt8, i, "8." + GeneralClass.SwilConvert.ToString(i - 1), "Total :-                                     " + GeneralClass.SwilConvert.ToString(VATPTurnover), "", GeneralClass.SwilConvert.ToString(VATPTax));
 
             // The label quotes the purchase Total row number, which is the last value of i minus
             // one, so it matches the 8.x row above.
-            BaseVATFormNew.GenerateRow(rt11, 3, "11.2", "On Purchase of goods other than capital goods [as per 8." + GeneralClass.BrironexConvert.ToString(i - 1) + "]", GeneralClass.BrironexConvert.ToString(InputTaxPI));
+            BaseVATFormNew.GenerateRow(rt11, 3, "11.2", "On Purchase of goods other than capital goods [as per 8." + GeneralClass.SwilConvert.ToString(i - 1) + "]", GeneralClass.SwilConvert.ToString(InputTaxPI));
             // The 12.1 label uses the purchase counter i, not the sales counter, so its 5.x
             // reference may differ from the sales Total row number.
-            BaseVATFormNew.GenerateRow(rt12, 2, "12.1", "Total TAX PAYABLE [.(5." + GeneralClass.BrironexConvert.ToString(i - 1) + "+(6.6)+(7.5) ]", GeneralClass.BrironexConvert.ToString(OutPutTaxTot));
+            BaseVATFormNew.GenerateRow(rt12, 2, "12.1", "Total TAX PAYABLE [.(5." + GeneralClass.SwilConvert.ToString(i - 1) + "+(6.6)+(7.5) ]", GeneralClass.SwilConvert.ToString(OutPutTaxTot));
             #endregion Load Dynamic Purchase Turnover & Tax Rows
         }
 
@@ -592,7 +592,7 @@ namespace Dravevo.VATForms.Rajasthan
             rt4.Cells[0, 2].Style.FontBold = true;
 
             BaseVATFormNew.GenerateRow(rt4, 0, "4", "DETAIL OF TURNOVER OF SALES", "Amount");
-            BaseVATFormNew.GenerateRow(rt4, 1, "4.1", "Gross Turnover [Including Turnover of purchase liable to tax u/s 4(2)] deduct", GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(TaxableTurnOver) + GeneralClass.BrironexConvert.ToDecimal(TurnOverToDeduct)));
+            BaseVATFormNew.GenerateRow(rt4, 1, "4.1", "Gross Turnover [Including Turnover of purchase liable to tax u/s 4(2)] deduct", GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(TaxableTurnOver) + GeneralClass.SwilConvert.ToDecimal(TurnOverToDeduct)));
             BaseVATFormNew.GenerateRow(rt4, 2, "4.2", "Sales Return within the tax period", SRTurnOver);
             BaseVATFormNew.GenerateRow(rt4, 3, "4.3", "Turnover of Exempted Sales", S0TurnOver);
             BaseVATFormNew.GenerateRow(rt4, 4, "4.4", "Turnover of Goods on which Input Tax Credit is not allowed", SMRTurnOver);
@@ -764,8 +764,8 @@ namespace Dravevo.VATForms.Rajasthan
             // 10.1.
             foreach (DataRow dr in dsGetTaxElements.Tables[0].Rows)
             {
-                BaseVATFormNew.GenerateRow(rt10, row, "10." + GeneralClass.BrironexConvert.ToString(row - 1), GeneralClass.BrironexConvert.ToString(dr["Amount"]),
-                    GeneralClass.BrironexConvert.ToString(dr["TaxRate"]) + "%", GeneralClass.BrironexConvert.ToString(dr["Tax"]));
+                BaseVATFormNew.GenerateRow(rt10, row, "10." + GeneralClass.SwilConvert.ToString(row - 1), GeneralClass.SwilConvert.ToString(dr["Amount"]),
+                    GeneralClass.SwilConvert.ToString(dr["TaxRate"]) + "%", GeneralClass.SwilConvert.ToString(dr["Tax"]));
                 row++;
             }
             #endregion 
@@ -1103,54 +1103,54 @@ namespace Dravevo.VATForms.Rajasthan
             // Rows 5.1 to 5.8 are fixed here in the order VAT 1%, 4%, 12%, Other, then MRP at the
             // same rates; the Total row follows at 5.9.
             i = 2;
-            BaseVATFormNew.GenerateRow(rt5, i, "5." + GeneralClass.BrironexConvert.ToString(i - 1), "", OnePerVatTurnover, (SystemClass.General.gbldecimalTaxRateFor1).ToString("0.00") + "%", OnePerVatTax);
+            BaseVATFormNew.GenerateRow(rt5, i, "5." + GeneralClass.SwilConvert.ToString(i - 1), "", OnePerVatTurnover, (SystemClass.General.gbldecimalTaxRateFor1).ToString("0.00") + "%", OnePerVatTax);
             i++;
-            BaseVATFormNew.GenerateRow(rt5, i, "5." + GeneralClass.BrironexConvert.ToString(i - 1), "", FourPerVatTurnover, (SystemClass.General.gbldecimalTaxRateFor4).ToString("0.00") + "%", FourPerVatTax);
+            BaseVATFormNew.GenerateRow(rt5, i, "5." + GeneralClass.SwilConvert.ToString(i - 1), "", FourPerVatTurnover, (SystemClass.General.gbldecimalTaxRateFor4).ToString("0.00") + "%", FourPerVatTax);
             i++;
-            BaseVATFormNew.GenerateRow(rt5, i, "5." + GeneralClass.BrironexConvert.ToString(i - 1), "", TwelvePerVatTurnover, (SystemClass.General.gbldecimalTaxRateFor12).ToString("0.00") + "%", TwelvePerVatTax);
+            BaseVATFormNew.GenerateRow(rt5, i, "5." + GeneralClass.SwilConvert.ToString(i - 1), "", TwelvePerVatTurnover, (SystemClass.General.gbldecimalTaxRateFor12).ToString("0.00") + "%", TwelvePerVatTax);
             i++;
-            BaseVATFormNew.GenerateRow(rt5, i, "5." + GeneralClass.BrironexConvert.ToString(i - 1), "", OtherVatTurnover, "Other", OtherVatTax);
+            BaseVATFormNew.GenerateRow(rt5, i, "5." + GeneralClass.SwilConvert.ToString(i - 1), "", OtherVatTurnover, "Other", OtherVatTax);
             i++;
-            BaseVATFormNew.GenerateRow(rt5, i, "5." + GeneralClass.BrironexConvert.ToString(i - 1), "Tax on MRP", OnePerMrpTurnover, (SystemClass.General.gbldecimalTaxRateFor1).ToString("0.00") + "%", OnePerMrpTax);
+            BaseVATFormNew.GenerateRow(rt5, i, "5." + GeneralClass.SwilConvert.ToString(i - 1), "Tax on MRP", OnePerMrpTurnover, (SystemClass.General.gbldecimalTaxRateFor1).ToString("0.00") + "%", OnePerMrpTax);
             i++;
-            BaseVATFormNew.GenerateRow(rt5, i, "5." + GeneralClass.BrironexConvert.ToString(i - 1), "Tax on MRP", FourPerMrpTurnover, (SystemClass.General.gbldecimalTaxRateFor4).ToString("0.00") + "%", FourPerMrpTax);
+            BaseVATFormNew.GenerateRow(rt5, i, "5." + GeneralClass.SwilConvert.ToString(i - 1), "Tax on MRP", FourPerMrpTurnover, (SystemClass.General.gbldecimalTaxRateFor4).ToString("0.00") + "%", FourPerMrpTax);
             i++;
-            BaseVATFormNew.GenerateRow(rt5, i, "5." + GeneralClass.BrironexConvert.ToString(i - 1), "Tax on MRP", TwelvePerMrpTurnover, (SystemClass.General.gbldecimalTaxRateFor12).ToString("0.00") + "%", TwelvePerMrpTax);
+            BaseVATFormNew.GenerateRow(rt5, i, "5." + GeneralClass.SwilConvert.ToString(i - 1), "Tax on MRP", TwelvePerMrpTurnover, (SystemClass.General.gbldecimalTaxRateFor12).ToString("0.00") + "%", TwelvePerMrpTax);
             i++;
-            BaseVATFormNew.GenerateRow(rt5, i, "5." + GeneralClass.BrironexConvert.ToString(i - 1), "Tax on MRP", OtherMrpTurnover, "Other", OtherMrpTax);
+            BaseVATFormNew.GenerateRow(rt5, i, "5." + GeneralClass.SwilConvert.ToString(i - 1), "Tax on MRP", OtherMrpTurnover, "Other", OtherMrpTax);
             i++;
             // The total goes through ToDecimal, so it is only numeric when the fields hold
             // amounts.
-            BaseVATFormNew.GenerateRow(rt5, i, "5." + GeneralClass.BrironexConvert.ToString(i - 1), "Total",
-                GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(OnePerVatTurnover) + GeneralClass.BrironexConvert.ToDecimal(FourPerVatTurnover) +
-                GeneralClass.BrironexConvert.ToDecimal(TwelvePerVatTurnover) + GeneralClass.BrironexConvert.ToDecimal(OtherVatTurnover) +
-                GeneralClass.BrironexConvert.ToDecimal(OnePerMrpTurnover) + GeneralClass.BrironexConvert.ToDecimal(FourPerMrpTurnover) +
-                GeneralClass.BrironexConvert.ToDecimal(TwelvePerMrpTurnover) + GeneralClass.BrironexConvert.ToDecimal(OtherMrpTurnover)), "",
-                GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(OnePerVatTax) + GeneralClass.BrironexConvert.ToDecimal(FourPerVatTax) +
-                GeneralClass.BrironexConvert.ToDecimal(TwelvePerVatTax) + GeneralClass.BrironexConvert.ToDecimal(OtherVatTax) +
-                GeneralClass.BrironexConvert.ToDecimal(OnePerMrpTax) + GeneralClass.BrironexConvert.ToDecimal(FourPerMrpTax) +
-                GeneralClass.BrironexConvert.ToDecimal(TwelvePerMrpTax) + GeneralClass.BrironexConvert.ToDecimal(OtherMrpTax)));
+            BaseVATFormNew.GenerateRow(rt5, i, "5." + GeneralClass.SwilConvert.ToString(i - 1), "Total",
+                GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(OnePerVatTurnover) + GeneralClass.SwilConvert.ToDecimal(FourPerVatTurnover) +
+                GeneralClass.SwilConvert.ToDecimal(TwelvePerVatTurnover) + GeneralClass.SwilConvert.ToDecimal(OtherVatTurnover) +
+                GeneralClass.SwilConvert.ToDecimal(OnePerMrpTurnover) + GeneralClass.SwilConvert.ToDecimal(FourPerMrpTurnover) +
+                GeneralClass.SwilConvert.ToDecimal(TwelvePerMrpTurnover) + GeneralClass.SwilConvert.ToDecimal(OtherMrpTurnover)), "",
+                GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(OnePerVatTax) + GeneralClass.SwilConvert.ToDecimal(FourPerVatTax) +
+                GeneralClass.SwilConvert.ToDecimal(TwelvePerVatTax) + GeneralClass.SwilConvert.ToDecimal(OtherVatTax) +
+                GeneralClass.SwilConvert.ToDecimal(OnePerMrpTax) + GeneralClass.SwilConvert.ToDecimal(FourPerMrpTax) +
+                GeneralClass.SwilConvert.ToDecimal(TwelvePerMrpTax) + GeneralClass.SwilConvert.ToDecimal(OtherMrpTax)));
 
             i = 2;
-            BaseVATFormNew.GenerateRow(rt8, i, "8." + GeneralClass.BrironexConvert.ToString(i - 1), OnePerVatPurchase, (SystemClass.General.gbldecimalTaxRateFor1).ToString("0.00") + "%", OnePerVatPTax);
+            BaseVATFormNew.GenerateRow(rt8, i, "8." + GeneralClass.SwilConvert.ToString(i - 1), OnePerVatPurchase, (SystemClass.General.gbldecimalTaxRateFor1).ToString("0.00") + "%", OnePerVatPTax);
             i++;
-            BaseVATFormNew.GenerateRow(rt8, i, "8." + GeneralClass.BrironexConvert.ToString(i - 1), FourPerVatPurchase, (SystemClass.General.gbldecimalTaxRateFor4).ToString("0.00") + "%", FourPerVatPTax);
+            BaseVATFormNew.GenerateRow(rt8, i, "8." + GeneralClass.SwilConvert.ToString(i - 1), FourPerVatPurchase, (SystemClass.General.gbldecimalTaxRateFor4).ToString("0.00") + "%", FourPerVatPTax);
             i++;
-            BaseVATFormNew.GenerateRow(rt8, i, "8." + GeneralClass.BrironexConvert.ToString(i - 1), TwelvePerVatPurchase, (SystemClass.General.gbldecimalTaxRateFor12).ToString("0.00") + "%", TwelvePerVatPTax);
+            BaseVATFormNew.GenerateRow(rt8, i, "8." + GeneralClass.SwilConvert.ToString(i - 1), TwelvePerVatPurchase, (SystemClass.General.gbldecimalTaxRateFor12).ToString("0.00") + "%", TwelvePerVatPTax);
             i++;
-            BaseVATFormNew.GenerateRow(rt8, i, "8." + GeneralClass.BrironexConvert.ToString(i - 1), OtherVatPurchase, "Other", OtherVatPTax);
+            BaseVATFormNew.GenerateRow(rt8, i, "8." + GeneralClass.SwilConvert.ToString(i - 1), OtherVatPurchase, "Other", OtherVatPTax);
             i++;
-            BaseVATFormNew.GenerateRow(rt8, i, "8." + GeneralClass.BrironexConvert.ToString(i - 1), "Total :-                                     " + GeneralClass.BrironexConvert.ToString(
-                GeneralClass.BrironexConvert.ToDecimal(OnePerVatPurchase) + GeneralClass.BrironexConvert.ToDecimal(FourPerVatPurchase) +
-                GeneralClass.BrironexConvert.ToDecimal(TwelvePerVatPurchase) + GeneralClass.BrironexConvert.ToDecimal(OtherVatPurchase)),
-                "", GeneralClass.BrironexConvert.ToString(
-                GeneralClass.BrironexConvert.ToDecimal(OnePerVatPTax) + GeneralClass.BrironexConvert.ToDecimal(FourPerVatPTax) +
-                GeneralClass.BrironexConvert.ToDecimal(TwelvePerVatPTax) + GeneralClass.BrironexConvert.ToDecimal(OtherVatPTax)));
+            BaseVATFormNew.GenerateRow(rt8, i, "8." + GeneralClass.SwilConvert.ToString(i - 1), "Total :-                                     " + GeneralClass.SwilConvert.ToString(
+                GeneralClass.SwilConvert.ToDecimal(OnePerVatPurchase) + GeneralClass.SwilConvert.ToDecimal(FourPerVatPurchase) +
+                GeneralClass.SwilConvert.ToDecimal(TwelvePerVatPurchase) + GeneralClass.SwilConvert.ToDecimal(OtherVatPurchase)),
+                "", GeneralClass.SwilConvert.ToString(
+                GeneralClass.SwilConvert.ToDecimal(OnePerVatPTax) + GeneralClass.SwilConvert.ToDecimal(FourPerVatPTax) +
+                GeneralClass.SwilConvert.ToDecimal(TwelvePerVatPTax) + GeneralClass.SwilConvert.ToDecimal(OtherVatPTax)));
 
             // The label refers to 8.5, the Total row written just above.
-            BaseVATFormNew.GenerateRow(rt11, 3, "11.2", "On Purchase of goods other than capital goods [as per 8." + GeneralClass.BrironexConvert.ToString(i - 1) + "]",
+            BaseVATFormNew.GenerateRow(rt11, 3, "11.2", "On Purchase of goods other than capital goods [as per 8." + GeneralClass.SwilConvert.ToString(i - 1) + "]",
                 OnePerVatPTax + FourPerVatPTax + TwelvePerVatPTax + OtherVatPTax);
-            BaseVATFormNew.GenerateRow(rt12, 2, "12.1", "Total TAX PAYABLE [.(5." + GeneralClass.BrironexConvert.ToString(i - 1) + "+(6.6)+(7.5) ]",
+            BaseVATFormNew.GenerateRow(rt12, 2, "12.1", "Total TAX PAYABLE [.(5." + GeneralClass.SwilConvert.ToString(i - 1) + "+(6.6)+(7.5) ]",
                 RevTaxTot+OnePerVatTax+FourPerVatTax+TwelvePerVatTax+OtherVatTax+OnePerMrpTax+FourPerMrpTax+TwelvePerMrpTax+OtherMrpTax);
             #endregion Load Dynamic Rows
         }

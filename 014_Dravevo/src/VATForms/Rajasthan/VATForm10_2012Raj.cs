@@ -227,7 +227,7 @@ namespace Dravevo.VATForms.Rajasthan
             dtpFilingDate.Format = SystemClass.General.gblstrDateFormat;
             // The filing date defaults to today. It goes through the short date string so that the
             // time part is dropped.
-            dtpFilingDate.Value = BrironexConvert.ToDateTime(System.DateTime.Today.ToShortDateString());
+            dtpFilingDate.Value = SwilConvert.ToDateTime(System.DateTime.Today.ToShortDateString());
 
             rgb2.Items.Add(dtpDueFilingDate);
             dtpDueFilingDate.Name = "dtpDueFilingDate";
@@ -235,7 +235,7 @@ namespace Dravevo.VATForms.Rajasthan
             dtpDueFilingDate.LabelWidth = 120;
             dtpDueFilingDate.Format = SystemClass.General.gblstrDateFormat;
             // The due date defaults to the global financial-year date value.
-            dtpDueFilingDate.Value = BrironexConvert.ToDateTime(SystemClass.General.gbldtFRDate.ToString());
+            dtpDueFilingDate.Value = SwilConvert.ToDateTime(SystemClass.General.gbldtFRDate.ToString());
 
             rgb2.Items.Add(chkPrintTotals);
             chkPrintTotals.Name = "chkPrintTotals";
@@ -289,206 +289,206 @@ namespace Dravevo.VATForms.Rajasthan
             // Tax-type elements are loaded first. The period data is read with plain From and To
             // dates; the inclusive or exclusive handling is left to the service.
             dsGetTaxElements = objwsVatForms.wsGetTaxElements();
-            dsTax = objwsVatForms.wsGetTaxAndTurnover(BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).Date);
+            dsTax = objwsVatForms.wsGetTaxAndTurnover(SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).Date);
             strFilterString = SetFilterString("SalesInvoice/SalesDrNote", SystemClass.General._GROSS_SALES);
             // Pattern used for every figure below: filter the voucher rows by voucher kind and
             // tax-type codes, sum a column, round to 2 places and store as a string. For example,
             // rows of 1000.255 and 200.10 sum to 1200.355 and are stored as "1200.36", because
             // Math.Round defaults to banker's rounding on an exact half. Compute returns DBNull
-            // when no row matches, so the result depends on how BrironexConvert.ToDecimal treats
+            // when no row matches, so the result depends on how SwilConvert.ToDecimal treats
             // DBNull.
-            GrossTurnOver = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilterString)), 2));
+            GrossTurnOver = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilterString)), 2));
 
             // Two tax-type codes are concatenated into one argument. SetFilterString receives the
             // combined value, and this same concatenation appears in the tax-types table.
             strFilterString = SetFilterString("SalesInvoice/SalesDrNote", SystemClass.General._SALES_MRP + SystemClass.General._EXSALES_MRP);
-            MRPTurnOver = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilterString)), 2));
-            MRPTax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", strFilterString)), 2));
+            MRPTurnOver = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilterString)), 2));
+            MRPTax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", strFilterString)), 2));
 
             // Sales credit notes (returns) for VAT and MRP types feed 2.2(a), 3.7 and the
             // output-tax deduction.
             strFilterString = SetFilterString("SalesCrNote", SystemClass.General._SALES_VAT + SystemClass.General._SALES_MRP);
-            SRTurnOver = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilterString)), 2));
-            SRTotalTax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", strFilterString)), 2));
+            SRTurnOver = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilterString)), 2));
+            SRTotalTax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", strFilterString)), 2));
             //Exempted IN IST schedule VAT Exempted and IntraState CST
             strFilterString = SetFilterString("SalesInvoice/SalesDrNote", SystemClass.General._EXSALES_VAT + SystemClass.General._EXSALES_MRP);
-            S0TurnOver = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilterString)), 2));
+            S0TurnOver = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilterString)), 2));
 
             //Changes required as per Govt. Order Dated as 6-Oct-2012.(17-OCT-2012)
             //for SalesforComposition
             //2.3.e
             strFilterString = SetFilterString("SalesInvoice/SalesDrNote", SystemClass.General._SALES_COM);
-            SCTurnOver = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilterString)), 2));
+            SCTurnOver = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilterString)), 2));
 
             //for SalestoExporters
             //2.3.c 
             strFilterString = SetFilterString("SalesInvoice/SalesDrNote", SystemClass.General._SALES_FEX);
-            SFTurnOver = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilterString)), 2));
+            SFTurnOver = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilterString)), 2));
             //For SalesInTransit under Form F
             //2.10
             strFilterString = SetFilterString("SalesInvoice/SalesDrNote", SystemClass.General._SALES_TR);
-            STTurnOver = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilterString)), 2));
+            STTurnOver = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilterString)), 2));
 
             //OuterstateVat Exempted and Interstate CST Exempted
             strFilterString = SetFilterString("SalesInvoice/SalesDrNote", SystemClass.General._EXSALES_REM + SystemClass.General._SALES_REM);
-            SREMTurnOver = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilterString)), 2));
+            SREMTurnOver = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilterString)), 2));
 
             //CST_AINSIDEVAT  and CST_BINSIDEVAT
             //2.11 sales taken both 4A and 4B
             strFilterString = SetFilterString("SalesInvoice/SalesDrNote", SystemClass.General._SIA_IS + SystemClass.General._SIB_IS);
-            SITurnOver = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilterString)), 2));
+            SITurnOver = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilterString)), 2));
 
             //taken both cforms and without cforms again subjected to 2%
             strFilterString = SetFilterString("SalesInvoice/SalesDrNote", SystemClass.General._SIC_IS + SystemClass.General._SIW_IS);
-            SI2TurnOver = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilterString)), 2));
-            SI2Tax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", strFilterString)), 2));
+            SI2TurnOver = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilterString)), 2));
+            SI2Tax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", strFilterString)), 2));
             //Returns of CST sales against and without Form C
             strFilterString = SetFilterString("SalesCrNote", SystemClass.General._SIC_IS + SystemClass.General._SIW_IS);
-            SI2RtnTurnOver = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilterString)), 2));
-            SI2RtnTax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", strFilterString)), 2));
+            SI2RtnTurnOver = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilterString)), 2));
+            SI2RtnTax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", strFilterString)), 2));
 
             //for CST_EI_VAT  and CST_EII_VAT
             strFilterString = SetFilterString("SalesInvoice/SalesDrNote", SystemClass.General._SIE_IS);
-            SETurnOver = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilterString)), 2));
+            SETurnOver = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilterString)), 2));
 
             //Reverse Tax
             strFilterString = SetFilterString("PurchaseDrNote", SystemClass.General._PURCH_VAT);
-            RevTaxPR = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", strFilterString)), 2));
-            RevTaxPRAmt = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilterString)), 2));
+            RevTaxPR = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", strFilterString)), 2));
+            RevTaxPRAmt = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilterString)), 2));
 
             //At1%,taxAmount
             strFilterString = SetFilterString("SalesInvoice/SalesDrNote", SystemClass.General._SALES_V1);
-            OnePerVatTurnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilterString)), 2));
-            OnePerVatTax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", strFilterString)), 2));
+            OnePerVatTurnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilterString)), 2));
+            OnePerVatTax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", strFilterString)), 2));
             //at4%,taxAmount
             strFilterString = SetFilterString("SalesInvoice/SalesDrNote", SystemClass.General._SALES_V4);
-            FourPerVatTurnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilterString)), 2));
-            FourPerVatTax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", strFilterString)), 2));
+            FourPerVatTurnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilterString)), 2));
+            FourPerVatTax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", strFilterString)), 2));
             //at12.50%,tax Amount
             strFilterString = SetFilterString("SalesInvoice/SalesDrNote", SystemClass.General._SALES_V125);
-            TwelvePerVatTurnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilterString)), 2));
-            TwelvePerVatTax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", strFilterString)), 2));
+            TwelvePerVatTurnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilterString)), 2));
+            TwelvePerVatTax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", strFilterString)), 2));
 
             //ATOTHER,taxAmount
             strFilterString = SetFilterString("SalesInvoice/SalesDrNote", SystemClass.General._SALES_VOTH);
-            OtherVatTurnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilterString)), 2));
-            OtherVatTax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", strFilterString)), 2));
+            OtherVatTurnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilterString)), 2));
+            OtherVatTax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", strFilterString)), 2));
 
             //for MRP CALCULATIONS
             //AMRP1.1%
             strFilterString = SetFilterString("SalesInvoice/SalesDrNote", SystemClass.General._SALES_M1);
-            OnePerMrpTurnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilterString)), 2));
-            OnePerMrpTax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", strFilterString)), 2));
+            OnePerMrpTurnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilterString)), 2));
+            OnePerMrpTax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", strFilterString)), 2));
             //AMRP4%
             strFilterString = SetFilterString("SalesInvoice/SalesDrNote", SystemClass.General._SALES_M4);
-            FourPerMrpTurnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilterString)), 2));
-            FourPerMrpTax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", strFilterString)), 2));
+            FourPerMrpTurnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilterString)), 2));
+            FourPerMrpTax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", strFilterString)), 2));
             //AMRP12.50%
             strFilterString = SetFilterString("SalesInvoice/SalesDrNote", SystemClass.General._SALES_M125);
-            TwelvePerMrpTurnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilterString)), 2));
-            TwelvePerMrpTax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", strFilterString)), 2));
+            TwelvePerMrpTurnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilterString)), 2));
+            TwelvePerMrpTax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", strFilterString)), 2));
 
 
             // Turnover is the four VAT rate buckets plus MRP sales. For example, 1000 + 2000 +
             // 4000 + 0 + 500 = 7500. This total appears only in the CSV line 3.6.
-            SaleTurnOver = BrironexConvert.ToString(
-                                        BrironexConvert.ToDecimal(OnePerVatTurnover) +
-                                        BrironexConvert.ToDecimal(FourPerVatTurnover) +
-                                        BrironexConvert.ToDecimal(TwelvePerVatTurnover) +
-                                        BrironexConvert.ToDecimal(OtherVatTurnover) +
-                                        BrironexConvert.ToDecimal(MRPTurnOver)
+            SaleTurnOver = SwilConvert.ToString(
+                                        SwilConvert.ToDecimal(OnePerVatTurnover) +
+                                        SwilConvert.ToDecimal(FourPerVatTurnover) +
+                                        SwilConvert.ToDecimal(TwelvePerVatTurnover) +
+                                        SwilConvert.ToDecimal(OtherVatTurnover) +
+                                        SwilConvert.ToDecimal(MRPTurnOver)
                                 );
 
             // The matching tax total, with the same buckets in the same order. For example, 10 +
             // 80 + 500 + 0 + 60 = 650.
-            SaleAmtTax = BrironexConvert.ToString(
-                                        BrironexConvert.ToDecimal(OnePerVatTax) +
-                                        BrironexConvert.ToDecimal(FourPerVatTax) +
-                                        BrironexConvert.ToDecimal(TwelvePerVatTax) +                                        
-                                        BrironexConvert.ToDecimal(OtherVatTax) +
-                                        BrironexConvert.ToDecimal(MRPTax)
+            SaleAmtTax = SwilConvert.ToString(
+                                        SwilConvert.ToDecimal(OnePerVatTax) +
+                                        SwilConvert.ToDecimal(FourPerVatTax) +
+                                        SwilConvert.ToDecimal(TwelvePerVatTax) +                                        
+                                        SwilConvert.ToDecimal(OtherVatTax) +
+                                        SwilConvert.ToDecimal(MRPTax)
                                 );
 
             //SRTurnOver
-            SRTutnover = BrironexConvert.ToString(BrironexConvert.ToDecimal(SaleAmtTax) + BrironexConvert.ToDecimal(SRTotalTax));
+            SRTutnover = SwilConvert.ToString(SwilConvert.ToDecimal(SaleAmtTax) + SwilConvert.ToDecimal(SRTotalTax));
 
             //For Purchase Tax At1%,At4% and At12.50%
             strFilterString = SetFilterString("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_V1);
-            OnePerVatPurchase = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilterString)), 2));
-            OnePerVatPTax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", strFilterString)), 2));
+            OnePerVatPurchase = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilterString)), 2));
+            OnePerVatPTax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", strFilterString)), 2));
 
             strFilterString = SetFilterString("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_V4);
-            FourPerVatPurchase = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilterString)), 2));
-            FourPerVatPTax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", strFilterString)), 2));
+            FourPerVatPurchase = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilterString)), 2));
+            FourPerVatPTax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", strFilterString)), 2));
 
             strFilterString = SetFilterString("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_V125);
-            TwelvePerVatPurchase = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilterString)), 2));
-            TwelvePerVatPTax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", strFilterString)), 2));
+            TwelvePerVatPurchase = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilterString)), 2));
+            TwelvePerVatPTax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", strFilterString)), 2));
             
             strFilterString = SetFilterString("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_VOTH);
-            OtherPerVatPurchase = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilterString)), 2));
-            OtherPerVatTax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", strFilterString)), 2));
+            OtherPerVatPurchase = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", strFilterString)), 2));
+            OtherPerVatTax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", strFilterString)), 2));
 
 
             // Sum of the four purchase buckets. It is printed in CSV lines 5.6 and 7.7.
-            PurchaseTurnOver = BrironexConvert.ToString(
-                                                    BrironexConvert.ToDecimal(OnePerVatPurchase) +
-                                                    BrironexConvert.ToDecimal(FourPerVatPurchase) +
-                                                    BrironexConvert.ToDecimal(TwelvePerVatPurchase) +
-                                                    BrironexConvert.ToDecimal(OtherPerVatPurchase)
+            PurchaseTurnOver = SwilConvert.ToString(
+                                                    SwilConvert.ToDecimal(OnePerVatPurchase) +
+                                                    SwilConvert.ToDecimal(FourPerVatPurchase) +
+                                                    SwilConvert.ToDecimal(TwelvePerVatPurchase) +
+                                                    SwilConvert.ToDecimal(OtherPerVatPurchase)
                             );
 
             // Purchase tax total. It is used for 8.4 and as the starting value of TotSaleTax.
-            PurchaseAmtTax = BrironexConvert.ToString(
-                                                    BrironexConvert.ToDecimal(OnePerVatPTax) +
-                                                    BrironexConvert.ToDecimal(FourPerVatPTax) +
-                                                    BrironexConvert.ToDecimal(TwelvePerVatPTax) +                                                    
-                                                    BrironexConvert.ToDecimal(OtherPerVatTax)
+            PurchaseAmtTax = SwilConvert.ToString(
+                                                    SwilConvert.ToDecimal(OnePerVatPTax) +
+                                                    SwilConvert.ToDecimal(FourPerVatPTax) +
+                                                    SwilConvert.ToDecimal(TwelvePerVatPTax) +                                                    
+                                                    SwilConvert.ToDecimal(OtherPerVatTax)
                             );
 
             // InputTaxBF is only filled at the end of this method, so here it still holds the
             // value left from the last run, or zero on the first run.
-            TotInTax = BrironexConvert.ToString(BrironexConvert.ToDecimal(InputTaxPI) +
-                                            BrironexConvert.ToDecimal(InputTaxBF) +
-                                            BrironexConvert.ToDecimal(RevTaxPR)
+            TotInTax = SwilConvert.ToString(SwilConvert.ToDecimal(InputTaxPI) +
+                                            SwilConvert.ToDecimal(InputTaxBF) +
+                                            SwilConvert.ToDecimal(RevTaxPR)
                                 );
 
             // Sum of the eight deduction buckets. For example, returns 100 + exempt 200 + 2.11
             // sales 0 + export 50 + composition 0 + first-point 30 + exporters 0 + transit 20 =
             // 400. Line 2.18 is then GrossTurnOver − 400.
-            NonTaxable = BrironexConvert.ToString(BrironexConvert.ToDecimal(SRTurnOver) +
-                                                BrironexConvert.ToDecimal(S0TurnOver) +
-                                                BrironexConvert.ToDecimal(SITurnOver) +
-                                                BrironexConvert.ToDecimal(SETurnOver) +
-                                                BrironexConvert.ToDecimal(SCTurnOver) +
-                                                BrironexConvert.ToDecimal(SREMTurnOver) +
-                                                BrironexConvert.ToDecimal(SFTurnOver) +
-                                                BrironexConvert.ToDecimal(STTurnOver)
+            NonTaxable = SwilConvert.ToString(SwilConvert.ToDecimal(SRTurnOver) +
+                                                SwilConvert.ToDecimal(S0TurnOver) +
+                                                SwilConvert.ToDecimal(SITurnOver) +
+                                                SwilConvert.ToDecimal(SETurnOver) +
+                                                SwilConvert.ToDecimal(SCTurnOver) +
+                                                SwilConvert.ToDecimal(SREMTurnOver) +
+                                                SwilConvert.ToDecimal(SFTurnOver) +
+                                                SwilConvert.ToDecimal(STTurnOver)
                                             );
 
 
             //Banking Transaction Tables
-            dt = objwsVATPayment.wsGetITCAmt(BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).Date).Tables[0];
+            dt = objwsVATPayment.wsGetITCAmt(SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).Date).Tables[0];
             // Reads TaxToPay from the first row only. The ITC query must return at least one row,
             // or this index fails.
-            ItCAmt = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["TaxToPay"].ToString()), 2));
+            ItCAmt = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["TaxToPay"].ToString()), 2));
 
             //DepositAmt Added on 30-Aug-2012 Regarding Deposited Amount
-            dt = objwsVATPayment.wsGetVATPaymentData(BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).Date).Tables[0];
+            dt = objwsVATPayment.wsGetVATPaymentData(SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).Date).Tables[0];
             // An empty filter sums DepositAmt across every payment row returned for the period.
-            DepositAmt = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Compute("Sum(DepositAmt)", "")), 2));
+            DepositAmt = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Compute("Sum(DepositAmt)", "")), 2));
 
             // These calls pass the To date plus one day. The service gets the start of the
             // following day, so vouchers from the whole last day are included when that bound is
             // exclusive.
-            dtVAT = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_VAT, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, true).Tables[0];
-            dtMRP = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_MRP, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, true).Tables[0];
-            dtPVAT = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_VAT, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, true).Tables[0];
+            dtVAT = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_VAT, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, true).Tables[0];
+            dtMRP = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_MRP, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, true).Tables[0];
+            dtPVAT = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_VAT, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, true).Tables[0];
 
             // The three input-tax figures are zeroed before the call, so any value the call leaves
             // unset stays 0 rather than keeping the previous run's value.
             InputTaxBF = InputTaxOS = InputTaxCG = 0;
-            GetVATSumAmt(BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).Date.AddDays(1), ref InputTaxBF, ref InputTaxOS, ref InputTaxCG);
+            GetVATSumAmt(SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).Date.AddDays(1), ref InputTaxBF, ref InputTaxOS, ref InputTaxCG);
             
         }
 
@@ -576,7 +576,7 @@ namespace Dravevo.VATForms.Rajasthan
             rtform1.Style.FlowAlign = FlowAlignEnum.Center;
             // Index 6 picks the seventh pattern in the current culture's standard date-format
             // list. A different culture can give a different appearance.
-            GenerateRow(rtform1, 0, "Return Period From" + BrironexConvert.ToDateTime(dtpFromDate.Value).GetDateTimeFormats()[6].ToString() + " To " + BrironexConvert.ToDateTime(dtpToDate.Value).GetDateTimeFormats()[6].ToString());
+            GenerateRow(rtform1, 0, "Return Period From" + SwilConvert.ToDateTime(dtpFromDate.Value).GetDateTimeFormats()[6].ToString() + " To " + SwilConvert.ToDateTime(dtpToDate.Value).GetDateTimeFormats()[6].ToString());
 
             rt1.Style.Borders.All = new LineDef(".3pt", Color.Black);
             rt1.Style.GridLines.Vert = new LineDef(Color.Black);
@@ -632,7 +632,7 @@ namespace Dravevo.VATForms.Rajasthan
             GenerateRow(rt2, 13, "2.3(h)", "Others not liable to tax under VAT (Please specify)", " ");
             // This total adds only 2.2, 2.3(a), 2.3(c) and 2.3(e), the rows that carry figures.
             // For example, 100 + 200 + 50 + 0 = 350.
-            GenerateRow(rt2, 14, "Total Turnover(a to h)", BrironexConvert.ToString(BrironexConvert.ToDecimal(SRTurnOver) + BrironexConvert.ToDecimal(S0TurnOver) + BrironexConvert.ToDecimal(SCTurnOver) + BrironexConvert.ToDecimal(SETurnOver)));
+            GenerateRow(rt2, 14, "Total Turnover(a to h)", SwilConvert.ToString(SwilConvert.ToDecimal(SRTurnOver) + SwilConvert.ToDecimal(S0TurnOver) + SwilConvert.ToDecimal(SCTurnOver) + SwilConvert.ToDecimal(SETurnOver)));
             GenerateRow(rt2, 15, "2.4", "Turnover of goods taxable at first point which have already suffered tax", SREMTurnOver);
             GenerateRow(rt2, 16, "2.5 ", "Turnover of goods sold in the State on behalf of principal(against Form VAT 36A)", " ");
             GenerateRow(rt2, 17, "2.6", "Amount of labour deductible from receipts(in case of works Contracts)", " ");
@@ -651,7 +651,7 @@ namespace Dravevo.VATForms.Rajasthan
             GenerateRow(rt2, 28, "2.17", "Taxable Turnover under CST ACT", " ");
             // Gross less deductions. For example, 10000 − 400 = 9600. 2.17 is blank here, so
             // nothing further is subtracted.
-            GenerateRow(rt2, 29, "2.18", "Taxable Turnover under VAT (2.1)-(2.16)-2.17", BrironexConvert.ToString(BrironexConvert.ToDecimal(GrossTurnOver) - BrironexConvert.ToDecimal(NonTaxable)));
+            GenerateRow(rt2, 29, "2.18", "Taxable Turnover under VAT (2.1)-(2.16)-2.17", SwilConvert.ToString(SwilConvert.ToDecimal(GrossTurnOver) - SwilConvert.ToDecimal(NonTaxable)));
 
             #region Basic
             Basic.WriteLine("VAT-10");
@@ -691,7 +691,7 @@ namespace Dravevo.VATForms.Rajasthan
             Basic.WriteLine("2.15 Other deductions if any (Please Specify)");
             Basic.WriteLine("2.16 Total(2.2  2.3(a to h) 2.4 to 2.15),"+NonTaxable);
             Basic.WriteLine("2.17 Taxable Turnover under CST ACT");
-            Basic.WriteLine("2.18 Taxable Turnover under VAT (2.1)-(2.16)-2.17,"+BrironexConvert.ToString(BrironexConvert.ToDecimal(GrossTurnOver) - BrironexConvert.ToDecimal(NonTaxable)));
+            Basic.WriteLine("2.18 Taxable Turnover under VAT (2.1)-(2.16)-2.17,"+SwilConvert.ToString(SwilConvert.ToDecimal(GrossTurnOver) - SwilConvert.ToDecimal(NonTaxable)));
             #endregion
 
 
@@ -720,11 +720,11 @@ namespace Dravevo.VATForms.Rajasthan
             {
                 // Rates with zero or negative turnover are skipped. Numbering and the running
                 // totals count only the printed rates.
-                if (BrironexConvert.ToDecimal(dr["VoucherAmt"]) > 0)
+                if (SwilConvert.ToDecimal(dr["VoucherAmt"]) > 0)
                 {
-                    GenerateRow(rt3, i, "3." + BrironexConvert.ToString(i - 1), "Sales@" + dr["TaxRate"].ToString() + "%", "", dr["VoucherAmt"].ToString(), dr["TaxAmount"].ToString());
-                    VATTurnover += BrironexConvert.ToDecimal(dr["VoucherAmt"]);
-                    VATTax += BrironexConvert.ToDecimal(dr["TaxAmount"]);
+                    GenerateRow(rt3, i, "3." + SwilConvert.ToString(i - 1), "Sales@" + dr["TaxRate"].ToString() + "%", "", dr["VoucherAmt"].ToString(), dr["TaxAmount"].ToString());
+                    VATTurnover += SwilConvert.ToDecimal(dr["VoucherAmt"]);
+                    VATTax += SwilConvert.ToDecimal(dr["TaxAmount"]);
                     i++;
                 }
             }
@@ -732,21 +732,21 @@ namespace Dravevo.VATForms.Rajasthan
             GenerateRow(rt3, 8, "3.5(a)", "Sales of Goods taxable at Unit basis", " ", " ", " ");
             // 3.6 adds the looped VAT totals to MRP. For example, turnover 7000 + 500 = 7500 and
             // tax 590 + 60 = 650.
-            GenerateRow(rt3, 9, "3.6", "Total:[3.1 to 3.5(a)]", " ", BrironexConvert.ToString(VATTurnover + BrironexConvert.ToDecimal(MRPTurnOver)), BrironexConvert.ToString(VATTax + BrironexConvert.ToDecimal(MRPTax)));
+            GenerateRow(rt3, 9, "3.6", "Total:[3.1 to 3.5(a)]", " ", SwilConvert.ToString(VATTurnover + SwilConvert.ToDecimal(MRPTurnOver)), SwilConvert.ToString(VATTax + SwilConvert.ToDecimal(MRPTax)));
             GenerateRow(rt3, 10, "3.6.1", "Composition fees(if any)", " ", " ", " ");
             GenerateRow(rt3, 11, "3.7", "sales return of taxable goods within state under rule 22(1)(c)(other than return period)", " ", SRTurnOver, SRTotalTax);
             GenerateRow(rt3, 12, "3.7.1", "Set-off in case of diesel @0.54", " ", " ", " ");
 
             // Output tax is VAT tax plus MRP tax less sales-return tax. For example, 590 + 60 − 30
             // = 620. It uses the looped VATTax, while the CSV uses the bucket totals.
-            TotoutputTax = BrironexConvert.ToString(BrironexConvert.ToDecimal(VATTax) + BrironexConvert.ToDecimal(MRPTax) - BrironexConvert.ToDecimal(SRTotalTax));
+            TotoutputTax = SwilConvert.ToString(SwilConvert.ToDecimal(VATTax) + SwilConvert.ToDecimal(MRPTax) - SwilConvert.ToDecimal(SRTotalTax));
 
             // Purchase tax less output tax. For example, purchase tax 400 and output 620 give
             // −220. This value is printed as 8.7 "Total tax".
-            TotSaleTax = BrironexConvert.ToString(BrironexConvert.ToDecimal(PurchaseAmtTax) - BrironexConvert.ToDecimal(TotoutputTax));
+            TotSaleTax = SwilConvert.ToString(SwilConvert.ToDecimal(PurchaseAmtTax) - SwilConvert.ToDecimal(TotoutputTax));
 
             //Changes were made in regard to GenerateRow as per the changes Implemente on 30-Aug-2012 [Output Tax Column Added]
-            NetTaxPayable = BrironexConvert.ToString(BrironexConvert.ToDecimal(TotSaleTax)-BrironexConvert.ToDecimal( BrironexConvert.ToDecimal(RevTaxPR)));
+            NetTaxPayable = SwilConvert.ToString(SwilConvert.ToDecimal(TotSaleTax)-SwilConvert.ToDecimal( SwilConvert.ToDecimal(RevTaxPR)));
 
             // 3.8 shows only the tax column, with turnover left blank.
             GenerateRow(rt3, 13, "3.8", "Total Output Tax:(3.6+3.6.1)-(3.7+3.7.1)", " ", " ", TotoutputTax);
@@ -800,7 +800,7 @@ namespace Dravevo.VATForms.Rajasthan
             GenerateRow(rt4, 10, "4.10", "Sales return of taxable goods under section 8A of CST ACT(other than return period)", " ", SI2RtnTurnOver, SI2RtnTax);
             // Net CST is figures less returns. For example, turnover 5000 − 300 = 4700 and tax 100
             // − 6 = 94.
-            GenerateRow(rt4, 11, "4.11", "Total CST(4.9-4.10)", " ", BrironexConvert.ToString(BrironexConvert.ToDecimal(SI2TurnOver) - BrironexConvert.ToDecimal(SI2RtnTurnOver)), BrironexConvert.ToString(BrironexConvert.ToDecimal(SI2Tax) - BrironexConvert.ToDecimal(SI2RtnTax)));
+            GenerateRow(rt4, 11, "4.11", "Total CST(4.9-4.10)", " ", SwilConvert.ToString(SwilConvert.ToDecimal(SI2TurnOver) - SwilConvert.ToDecimal(SI2RtnTurnOver)), SwilConvert.ToString(SwilConvert.ToDecimal(SI2Tax) - SwilConvert.ToDecimal(SI2RtnTax)));
 
             TaxLiabilityunderCST.WriteLine("4.OUTPUT TAX(Tax Liability under CST(4.1 to 4.8");
             TaxLiabilityunderCST.WriteLine("Details of Sales,Tax Rate,Tax Rate if Others,Commodity,Commodity if Others,Turnover,Amount of Tax");
@@ -816,7 +816,7 @@ namespace Dravevo.VATForms.Rajasthan
             // one column further right than on line 4.1.
             TaxLiabilityunderCST.WriteLine("4.9 Total(4.1 to 4.8)," + "," + "," + "," + "," + SI2TurnOver + "," +SI2Tax);
             TaxLiabilityunderCST.WriteLine("4.10 Sales return of taxable goods under section 8A of CST ACT(other than return period)," + "," + "," + "," + "," +SI2RtnTurnOver + "," +SI2RtnTax);
-            TaxLiabilityunderCST.WriteLine("4.11 Total CST(4.9-4.10)," + "," + "," + "," + "," +BrironexConvert.ToString(BrironexConvert.ToDecimal(SI2TurnOver) - BrironexConvert.ToDecimal(SI2RtnTurnOver)) + "," +BrironexConvert.ToString(BrironexConvert.ToDecimal(SI2Tax) - BrironexConvert.ToDecimal(SI2RtnTax)));
+            TaxLiabilityunderCST.WriteLine("4.11 Total CST(4.9-4.10)," + "," + "," + "," + "," +SwilConvert.ToString(SwilConvert.ToDecimal(SI2TurnOver) - SwilConvert.ToDecimal(SI2RtnTurnOver)) + "," +SwilConvert.ToString(SwilConvert.ToDecimal(SI2Tax) - SwilConvert.ToDecimal(SI2RtnTax)));
 
             // rt5 is rebuilt each run, like rt3.
             rt5 = new RenderTable();
@@ -838,16 +838,16 @@ namespace Dravevo.VATForms.Rajasthan
             i = 2;
             foreach (DataRow dr in dtPVAT.Rows)
             {
-                if (BrironexConvert.ToDecimal(dr["VoucherAmt"]) > 0)
+                if (SwilConvert.ToDecimal(dr["VoucherAmt"]) > 0)
                 {
-                    GenerateRow(rt5, i, "5." + BrironexConvert.ToString(i - 1), "@" + dr["TaxRate"].ToString() + "%", "", dr["VoucherAmt"].ToString(), dr["TaxAmount"].ToString());
-                    VATPTurnover += BrironexConvert.ToDecimal(dr["VoucherAmt"]);
-                    VATPTax += BrironexConvert.ToDecimal(dr["TaxAmount"]);
+                    GenerateRow(rt5, i, "5." + SwilConvert.ToString(i - 1), "@" + dr["TaxRate"].ToString() + "%", "", dr["VoucherAmt"].ToString(), dr["TaxAmount"].ToString());
+                    VATPTurnover += SwilConvert.ToDecimal(dr["VoucherAmt"]);
+                    VATPTax += SwilConvert.ToDecimal(dr["TaxAmount"]);
                     i++;
                 }
             }
             // The total uses VATPTurnover and VATPTax, which are added to only in the loop above.
-            GenerateRow(rt5, 6, "5.6", "Total:[5.1 to 5.5]", " ", BrironexConvert.ToString(VATPTurnover), BrironexConvert.ToString(VATPTax));
+            GenerateRow(rt5, 6, "5.6", "Total:[5.1 to 5.5]", " ", SwilConvert.ToString(VATPTurnover), SwilConvert.ToString(VATPTax));
 
             PurchaseTax.WriteLine("5.PURCHASE TAX");
             PurchaseTax.WriteLine("Details of Purchase Tax @%(5.1 to 5.5),Tax Rate if Others,Commodity,Commodity if Others,Turnover,Amount of Tax");
@@ -913,25 +913,25 @@ namespace Dravevo.VATForms.Rajasthan
             i = 2;
             foreach (DataRow dr in dtPVAT.Rows)
             {
-                if (BrironexConvert.ToDecimal(dr["VoucherAmt"]) > 0)
+                if (SwilConvert.ToDecimal(dr["VoucherAmt"]) > 0)
                 {
-                    GenerateRow(rt7, i, "7." + BrironexConvert.ToString(i - 1), "@" + dr["TaxRate"].ToString() + "%", "", dr["VoucherAmt"].ToString(), dr["TaxAmount"].ToString());
-                    VATPPTurnover += BrironexConvert.ToDecimal(dr["VoucherAmt"]);
-                    VATPPTax += BrironexConvert.ToDecimal(dr["TaxAmount"]);
+                    GenerateRow(rt7, i, "7." + SwilConvert.ToString(i - 1), "@" + dr["TaxRate"].ToString() + "%", "", dr["VoucherAmt"].ToString(), dr["TaxAmount"].ToString());
+                    VATPPTurnover += SwilConvert.ToDecimal(dr["VoucherAmt"]);
+                    VATPPTax += SwilConvert.ToDecimal(dr["TaxAmount"]);
                     i++;
                 }
             }
 
             GenerateRow(rt7, 6, "7.6", "Purchase of capital goods", " ", " ", " ");
-            GenerateRow(rt7, 7, "7.7", "Total:[7.1 to 7.6]", " ", BrironexConvert.ToString(VATPPTurnover), BrironexConvert.ToString(VATPPTax));
+            GenerateRow(rt7, 7, "7.7", "Total:[7.1 to 7.6]", " ", SwilConvert.ToString(VATPPTurnover), SwilConvert.ToString(VATPPTax));
             GenerateRow(rt7, 8, "7.8", "ITC claimed in 7A by the dealer", " ", " ", " ");
             GenerateRow(rt7, 9, "7.9", "Purchase return(Purchase within the return period)", " ", RevTaxPRAmt, RevTaxPR);
             // 7.10 repeats the 7.9 purchase-return figures because 7.8 is left blank.
             GenerateRow(rt7, 10, "7.10", "Total eligible input tax credit(7.8-7.9)", " ", RevTaxPRAmt, RevTaxPR);
-            GenerateRow(rt7, 11, "7.11", "Amount of ITC Brought from  previous return", " ", " ", BrironexConvert.ToString(InputTaxBF));
+            GenerateRow(rt7, 11, "7.11", "Amount of ITC Brought from  previous return", " ", " ", SwilConvert.ToString(InputTaxBF));
             // 7.12 adds reverse tax to the brought-forward ITC. For example, 15 + 120 = 135. The
             // turnover column repeats RevTaxPRAmt.
-            GenerateRow(rt7, 12, "7.12", "Total input tax credit Available(7.10+7.11)", " ", RevTaxPRAmt, BrironexConvert.ToString(BrironexConvert.ToDecimal(RevTaxPR) + BrironexConvert.ToDecimal(InputTaxBF)));
+            GenerateRow(rt7, 12, "7.12", "Total input tax credit Available(7.10+7.11)", " ", RevTaxPRAmt, SwilConvert.ToString(SwilConvert.ToDecimal(RevTaxPR) + SwilConvert.ToDecimal(InputTaxBF)));
 
             InputTax.WriteLine("7.INPUT TAX & DETAILS OF PURCHASES");
             InputTax.WriteLine("Purchases @%(7.1 to 7.5), Tax Rate if Others,Commodity,Commodity if Others,Purchase Value excluding VAT,Input Tax");
@@ -946,8 +946,8 @@ namespace Dravevo.VATForms.Rajasthan
             InputTax.WriteLine("7.9 Purchase return(Purchase within the return period)" +  "," + "," + "," + "," + RevTaxPRAmt + "," + RevTaxPR);
             InputTax.WriteLine("7.10 Total eligible input tax credit(7.8-7.9)" + "," + "," + "," + "," + RevTaxPRAmt + "," + RevTaxPR);
             // The 7.11 value sits in column five, one column left of the input-tax column in 7.12.
-            InputTax.WriteLine("7.11 Amount of ITC Brought from  previous return" + "," + "," + "," + "," + BrironexConvert.ToString(InputTaxBF));
-            InputTax.WriteLine("7.12 Total input tax credit Available(7.10+7.11)" + "," + "," + "," + "," + "," + BrironexConvert.ToString(BrironexConvert.ToDecimal(RevTaxPR) + BrironexConvert.ToDecimal(InputTaxBF)));
+            InputTax.WriteLine("7.11 Amount of ITC Brought from  previous return" + "," + "," + "," + "," + SwilConvert.ToString(InputTaxBF));
+            InputTax.WriteLine("7.12 Total input tax credit Available(7.10+7.11)" + "," + "," + "," + "," + "," + SwilConvert.ToString(SwilConvert.ToDecimal(RevTaxPR) + SwilConvert.ToDecimal(InputTaxBF)));
             #endregion
 
             #region IV Enclosures
@@ -972,13 +972,13 @@ namespace Dravevo.VATForms.Rajasthan
             GenerateRow(rt8, 7, "8.7", "Total tax(8.3 to 8.6)",TotSaleTax);
             GenerateRow(rt8, 8, "8.8", "Net tax payable(8.7-7.12)",NetTaxPayable);
             // The ITC amount from the payment service is printed as the deferred tax.
-            GenerateRow(rt8, 9, "8.9", "Tax Deferred(under VAT)", BrironexConvert.ToString(BrironexConvert.ToDecimal(ItCAmt)));
+            GenerateRow(rt8, 9, "8.9", "Tax Deferred(under VAT)", SwilConvert.ToString(SwilConvert.ToDecimal(ItCAmt)));
             // 8.10 is 8.8 less 8.9. For example, −235 − 0 = −235. A negative result is the
             // creditable amount.
-            GenerateRow(rt8, 10, "8.10", "Amount payable(+)/Creditable-)(8.8-8.9)", BrironexConvert.ToString(BrironexConvert.ToDecimal(NetTaxPayable) - BrironexConvert.ToDecimal(ItCAmt)));
+            GenerateRow(rt8, 10, "8.10", "Amount payable(+)/Creditable-)(8.8-8.9)", SwilConvert.ToString(SwilConvert.ToDecimal(NetTaxPayable) - SwilConvert.ToDecimal(ItCAmt)));
             GenerateRow(rt8, 11, "8.11", "Amount deposited under VAT",DepositAmt);
             // 8.12 also subtracts deposits. For example, 500 − 50 − 300 = 150 payable.
-            GenerateRow(rt8, 12, "8.12", "Amount payable(+)/Creditable-)(8.10-8.11)", BrironexConvert.ToString(BrironexConvert.ToDecimal(NetTaxPayable) - BrironexConvert.ToDecimal(ItCAmt) - BrironexConvert.ToDecimal(DepositAmt)));
+            GenerateRow(rt8, 12, "8.12", "Amount payable(+)/Creditable-)(8.10-8.11)", SwilConvert.ToString(SwilConvert.ToDecimal(NetTaxPayable) - SwilConvert.ToDecimal(ItCAmt) - SwilConvert.ToDecimal(DepositAmt)));
             GenerateRow(rt8, 13, "8.13", "Tax due under CST Act(4.11)", "");
             GenerateRow(rt8, 14, "8.14", "Tax Deferred(under CST)", " ");
             GenerateRow(rt8, 15, "8.15", "Set off entry tax paid(only in case of CST for commodities like Paper,Dyes and dyes stuff,Textile auxiliaries,Edible oil notified under section 8(5) of CST Act)", " ");
@@ -988,7 +988,7 @@ namespace Dravevo.VATForms.Rajasthan
             GenerateRow(rt8, 19, "8.19", "Amount deposited under CST", " ");
             GenerateRow(rt8, 20, "8.20", "Net Tax Payable(+)/Creditable", " ");
             GenerateRow(rt8, 21, "8.21", "Refund claimed", " ");
-            GenerateRow(rt8, 22, "8.22", "ITC to be carried forward to next quarter", BrironexConvert.ToString(InputTaxCF));
+            GenerateRow(rt8, 22, "8.22", "ITC to be carried forward to next quarter", SwilConvert.ToString(InputTaxCF));
 
             TaxPayable.WriteLine("8.Tax Payable");
             TaxPayable.WriteLine("Particulars");
@@ -1000,10 +1000,10 @@ namespace Dravevo.VATForms.Rajasthan
             TaxPayable.WriteLine("8.6 Others if any(specify)");
             TaxPayable.WriteLine("8.7 Total tax(8.3 to 8.6),"+TotSaleTax);
             TaxPayable.WriteLine("8.8  Net tax payable(8.7-7.12),"+NetTaxPayable);
-            TaxPayable.WriteLine("8.9 Tax Deferred(under VAT),"+BrironexConvert.ToString(BrironexConvert.ToDecimal(ItCAmt)));
-            TaxPayable.WriteLine("8.10 Amount payable(+)/Creditable-)(8.8-8.9),"+BrironexConvert.ToString(BrironexConvert.ToDecimal(NetTaxPayable) - BrironexConvert.ToDecimal(ItCAmt)));
+            TaxPayable.WriteLine("8.9 Tax Deferred(under VAT),"+SwilConvert.ToString(SwilConvert.ToDecimal(ItCAmt)));
+            TaxPayable.WriteLine("8.10 Amount payable(+)/Creditable-)(8.8-8.9),"+SwilConvert.ToString(SwilConvert.ToDecimal(NetTaxPayable) - SwilConvert.ToDecimal(ItCAmt)));
             TaxPayable.WriteLine("8.11 Amount deposited under VAT,"+DepositAmt);
-            TaxPayable.WriteLine("8.12 Amount payable(+)/Creditable-)(8.10-8.11),"+BrironexConvert.ToString(BrironexConvert.ToDecimal(NetTaxPayable) - BrironexConvert.ToDecimal(ItCAmt) - BrironexConvert.ToDecimal(DepositAmt)));
+            TaxPayable.WriteLine("8.12 Amount payable(+)/Creditable-)(8.10-8.11),"+SwilConvert.ToString(SwilConvert.ToDecimal(NetTaxPayable) - SwilConvert.ToDecimal(ItCAmt) - SwilConvert.ToDecimal(DepositAmt)));
             TaxPayable.WriteLine("8.13 Tax due under CST Act(4.11),");
             TaxPayable.WriteLine("8.14 Tax Deferred(under CST),");
             // The 8.15 label is split over two lines so that its commas do not create extra
@@ -1016,7 +1016,7 @@ namespace Dravevo.VATForms.Rajasthan
             TaxPayable.WriteLine("8.19 Amount deposited under CST,");
             TaxPayable.WriteLine("8.20 Net Tax Payable(+)/Creditable,");
             TaxPayable.WriteLine("8.21 Refund claimed,");
-            TaxPayable.WriteLine("8.22 ITC to be carried forward to next quarter,"+BrironexConvert.ToString(InputTaxCF));
+            TaxPayable.WriteLine("8.22 ITC to be carried forward to next quarter,"+SwilConvert.ToString(InputTaxCF));
             #endregion
 
             #region V For Payment Category

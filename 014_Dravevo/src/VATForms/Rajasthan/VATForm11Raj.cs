@@ -187,7 +187,7 @@ namespace Dravevo.VATForms.Rajasthan
             dtpFilingDate.Format = General.gblstrDateFormat;
             // The round trip through ToShortDateString drops any time part, so the picker starts
             // at today's midnight.
-            dtpFilingDate.Value = BrironexConvert.ToDateTime(DateTime.Today.ToShortDateString());
+            dtpFilingDate.Value = SwilConvert.ToDateTime(DateTime.Today.ToShortDateString());
             
 
             this.rgb2.Items.Add(this.dtpDueFilingDate);
@@ -197,7 +197,7 @@ namespace Dravevo.VATForms.Rajasthan
             dtpDueFilingDate.Format = General.gblstrDateFormat;
             // The due date starts at General.gbldtFRDate, the financial-year start date, and the
             // user edits it from there.
-            dtpDueFilingDate.Value = BrironexConvert.ToDateTime(General.gbldtFRDate.ToString());
+            dtpDueFilingDate.Value = SwilConvert.ToDateTime(General.gbldtFRDate.ToString());
 
 
             this.rgb2.Items.Add(lblLabel1);
@@ -235,44 +235,44 @@ namespace Dravevo.VATForms.Rajasthan
             // The upper bound is the day after To Date at midnight, e.g. To Date 31/03 is passed
             // as 01/04 00:00, so sales timed on the last day are still inside the range. Gross
             // turnover adds up every sale tax type, both local and inter-state.
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", General._SALES_VAT + General._SALES_MRP + General._SALES_COM + General._EXSALES_VAT + General._EXSALES_MRP + General._EXSALES_COM + General._SALES_IS_VAT + General._SIF_IS, (BrironexConvert.ToDateTime(dtpFromDate.Value)).Date, (BrironexConvert.ToDateTime(dtpToDate.Value)).AddDays(1).Date).Tables[0];
-            GrossTurnOver = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", General._SALES_VAT + General._SALES_MRP + General._SALES_COM + General._EXSALES_VAT + General._EXSALES_MRP + General._EXSALES_COM + General._SALES_IS_VAT + General._SIF_IS, (SwilConvert.ToDateTime(dtpFromDate.Value)).Date, (SwilConvert.ToDateTime(dtpToDate.Value)).AddDays(1).Date).Tables[0];
+            GrossTurnOver = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
             // Same tax-type set and dates as gross turnover, applied to credit notes, so returns
             // line up with the sales they reduce.
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesCrNote", General._SALES_VAT + General._SALES_MRP + General._SALES_COM + General._EXSALES_VAT + General._EXSALES_MRP + General._EXSALES_COM + General._SALES_IS_VAT + General._SIF_IS, (BrironexConvert.ToDateTime(dtpFromDate.Value)).Date, (BrironexConvert.ToDateTime(dtpToDate.Value)).AddDays(1).Date).Tables[0];
-            SRTurnOver = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesCrNote", General._SALES_VAT + General._SALES_MRP + General._SALES_COM + General._EXSALES_VAT + General._EXSALES_MRP + General._EXSALES_COM + General._SALES_IS_VAT + General._SIF_IS, (SwilConvert.ToDateTime(dtpFromDate.Value)).Date, (SwilConvert.ToDateTime(dtpToDate.Value)).AddDays(1).Date).Tables[0];
+            SRTurnOver = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
             // "Exempted" here is the EXSALES types plus the inter-state Form F and exempt types.
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", General._EXSALES_VAT + General._EXSALES_MRP + General._EXSALES_COM + General._SIF_IS + General._SALES_IS_EX, (BrironexConvert.ToDateTime(dtpFromDate.Value)).Date, (BrironexConvert.ToDateTime(dtpToDate.Value)).AddDays(1).Date).Tables[0];
-            S0TurnOver = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", General._EXSALES_VAT + General._EXSALES_MRP + General._EXSALES_COM + General._SIF_IS + General._SALES_IS_EX, (SwilConvert.ToDateTime(dtpFromDate.Value)).Date, (SwilConvert.ToDateTime(dtpToDate.Value)).AddDays(1).Date).Tables[0];
+            S0TurnOver = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
             
             // Deduction = returns + exempted, e.g. 20,000.00 + 30,000.00 = 50,000.00.
-            TurnOverToDeduct = BrironexConvert.ToString(BrironexConvert.ToDecimal(SRTurnOver) + BrironexConvert.ToDecimal(S0TurnOver));
+            TurnOverToDeduct = SwilConvert.ToString(SwilConvert.ToDecimal(SRTurnOver) + SwilConvert.ToDecimal(S0TurnOver));
             // Item 6.5 = gross − deduction, e.g. 500,000.00 − 50,000.00 = 450,000.00. The value is
             // not clamped, so it can go negative.
-            TaxableTurnOver = BrironexConvert.ToString(BrironexConvert.ToDecimal(GrossTurnOver) - BrironexConvert.ToDecimal(TurnOverToDeduct));
+            TaxableTurnOver = SwilConvert.ToString(SwilConvert.ToDecimal(GrossTurnOver) - SwilConvert.ToDecimal(TurnOverToDeduct));
             
             // The REM tax types feed only the reimbursement table, which is printed only when
             // "Print Total Figures" is ticked. Both the amount and the TaxAmount column are kept.
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", General._EXSALES_REM + General._SALES_REM, (BrironexConvert.ToDateTime(dtpFromDate.Value)).Date, (BrironexConvert.ToDateTime(dtpToDate.Value)).AddDays(1).Date).Tables[0];
-            SMRPTurnOver = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
-            SMRPTax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", General._EXSALES_REM + General._SALES_REM, (SwilConvert.ToDateTime(dtpFromDate.Value)).Date, (SwilConvert.ToDateTime(dtpToDate.Value)).AddDays(1).Date).Tables[0];
+            SMRPTurnOver = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+            SMRPTax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
             
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesCrNote", General._EXSALES_REM + General._SALES_REM, (BrironexConvert.ToDateTime(dtpFromDate.Value)).Date, (BrironexConvert.ToDateTime(dtpToDate.Value)).AddDays(1).Date).Tables[0];
-            SRMRPTurnOver = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
-            SRMRPTax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesCrNote", General._EXSALES_REM + General._SALES_REM, (SwilConvert.ToDateTime(dtpFromDate.Value)).Date, (SwilConvert.ToDateTime(dtpToDate.Value)).AddDays(1).Date).Tables[0];
+            SRMRPTurnOver = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+            SRMRPTax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
             
             // For purchases, invoices and credit notes are fetched together, and debit notes count
             // as purchase returns. This mirrors the sales side, where credit notes are the
             // returns.
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", General._EXPURCH_REM + General._PURCH_REM, (BrironexConvert.ToDateTime(dtpFromDate.Value)).Date, (BrironexConvert.ToDateTime(dtpToDate.Value)).AddDays(1).Date).Tables[0];
-            PMRPTurnOver = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
-            PMRPTax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", General._EXPURCH_REM + General._PURCH_REM, (SwilConvert.ToDateTime(dtpFromDate.Value)).Date, (SwilConvert.ToDateTime(dtpToDate.Value)).AddDays(1).Date).Tables[0];
+            PMRPTurnOver = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+            PMRPTax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
             
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseDrNote", General._EXPURCH_REM + General._PURCH_REM, (BrironexConvert.ToDateTime(dtpFromDate.Value)).Date, (BrironexConvert.ToDateTime(dtpToDate.Value)).AddDays(1).Date).Tables[0];
-            PRMRPTurnOver = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
-            PRMRPTax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseDrNote", General._EXPURCH_REM + General._PURCH_REM, (SwilConvert.ToDateTime(dtpFromDate.Value)).Date, (SwilConvert.ToDateTime(dtpToDate.Value)).AddDays(1).Date).Tables[0];
+            PRMRPTurnOver = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+            PRMRPTax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
             
             // Quarter ranges come from the financial-year dates, not from the From/To pickers.
             // Quarters 1–3 use the year of gbldtFRDate and quarter 4 uses the year of gbldtTODate,
@@ -285,58 +285,58 @@ namespace Dravevo.VATForms.Rajasthan
             // composition types. Exempt and Form F types are left out, so the quarter total can
             // differ from item 6.5.
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", General._SALES_VAT + General._SALES_MRP + General._SALES_COM + General._SALES_IS_VAT, DateFrom, DateUpTo).Tables[0];
-            Qtr1Turnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+            Qtr1Turnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
             
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesCrNote", General._SALES_VAT + General._SALES_MRP + General._SALES_COM + General._SALES_IS_VAT, DateFrom, DateUpTo).Tables[0];
-            Qtr1SrTurnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+            Qtr1SrTurnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
             
             // Net quarter turnover = sales − credit notes, e.g. 160,000.00 − 10,000.00 =
             // 150,000.00.
-            Qtr1Turnover = BrironexConvert.ToString(BrironexConvert.ToDecimal(Qtr1Turnover) - BrironexConvert.ToDecimal(Qtr1SrTurnover));
+            Qtr1Turnover = SwilConvert.ToString(SwilConvert.ToDecimal(Qtr1Turnover) - SwilConvert.ToDecimal(Qtr1SrTurnover));
             // Tax = net turnover × rate / 100, rounded to 2 places, e.g. 150,000.00 at 5 gives
             // 7,500.00. A blank or zero rate gives 0.00.
-            Qtr1Tax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(Qtr1Turnover) * mTaxPer / 100, 2));
+            Qtr1Tax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(Qtr1Turnover) * mTaxPer / 100, 2));
             
             DateFrom = Convert.ToDateTime("07/01/" + Convert.ToDateTime(General.gbldtFRDate, General.objGl).Year.ToString(), General.objGl);
             DateUpTo = Convert.ToDateTime("09/30/" + Convert.ToDateTime(General.gbldtFRDate, General.objGl).Year.ToString(), General.objGl);
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", General._SALES_VAT + General._SALES_MRP + General._SALES_COM + General._SALES_IS_VAT, DateFrom, DateUpTo).Tables[0];
-            Qtr2Turnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+            Qtr2Turnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
             
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesCrNote", General._SALES_VAT + General._SALES_MRP + General._SALES_COM + General._SALES_IS_VAT, DateFrom, DateUpTo).Tables[0];
-            Qtr2SrTurnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+            Qtr2SrTurnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
             
-            Qtr2Turnover = BrironexConvert.ToString(BrironexConvert.ToDecimal(Qtr2Turnover) - BrironexConvert.ToDecimal(Qtr2SrTurnover));
-            Qtr2Tax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(Qtr2Turnover) * mTaxPer / 100, 2));
+            Qtr2Turnover = SwilConvert.ToString(SwilConvert.ToDecimal(Qtr2Turnover) - SwilConvert.ToDecimal(Qtr2SrTurnover));
+            Qtr2Tax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(Qtr2Turnover) * mTaxPer / 100, 2));
             
             DateFrom = Convert.ToDateTime("10/01/" + Convert.ToDateTime(General.gbldtFRDate, General.objGl).Year.ToString(), General.objGl);
             DateUpTo = Convert.ToDateTime("12/31/" + Convert.ToDateTime(General.gbldtFRDate, General.objGl).Year.ToString(), General.objGl);
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", General._SALES_VAT + General._SALES_MRP + General._SALES_COM + General._SALES_IS_VAT, DateFrom, DateUpTo).Tables[0];
-            Qtr3Turnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+            Qtr3Turnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
             
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesCrNote", General._SALES_VAT + General._SALES_MRP + General._SALES_COM + General._SALES_IS_VAT, DateFrom, DateUpTo).Tables[0];
-            Qtr3SrTurnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+            Qtr3SrTurnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
             
-            Qtr3Turnover = BrironexConvert.ToString(BrironexConvert.ToDecimal(Qtr3Turnover) - BrironexConvert.ToDecimal(Qtr3SrTurnover));
-            Qtr3Tax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(Qtr3Turnover) * mTaxPer / 100, 2));
+            Qtr3Turnover = SwilConvert.ToString(SwilConvert.ToDecimal(Qtr3Turnover) - SwilConvert.ToDecimal(Qtr3SrTurnover));
+            Qtr3Tax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(Qtr3Turnover) * mTaxPer / 100, 2));
             
             // Quarter 4 falls in the calendar year after the financial-year start, hence
             // gbldtTODate.
             DateFrom = Convert.ToDateTime("01/01/" + Convert.ToDateTime(General.gbldtTODate, General.objGl).Year.ToString(), General.objGl);
             DateUpTo = Convert.ToDateTime("03/31/" + Convert.ToDateTime(General.gbldtTODate, General.objGl).Year.ToString(), General.objGl);
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", General._SALES_VAT + General._SALES_MRP + General._SALES_COM + General._SALES_IS_VAT, DateFrom, DateUpTo).Tables[0];
-            Qtr4Turnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+            Qtr4Turnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
             
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesCrNote", General._SALES_VAT + General._SALES_MRP + General._SALES_COM + General._SALES_IS_VAT, DateFrom, DateUpTo).Tables[0];
-            Qtr4SrTurnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+            Qtr4SrTurnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
             
-            Qtr4Turnover = BrironexConvert.ToString(BrironexConvert.ToDecimal(Qtr4Turnover) - BrironexConvert.ToDecimal(Qtr4SrTurnover));
-            Qtr4Tax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(Qtr4Turnover) * mTaxPer / 100, 2));
+            Qtr4Turnover = SwilConvert.ToString(SwilConvert.ToDecimal(Qtr4Turnover) - SwilConvert.ToDecimal(Qtr4SrTurnover));
+            Qtr4Tax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(Qtr4Turnover) * mTaxPer / 100, 2));
             
             // The total turnover is the sum of the four net quarters.
-            TotTurnover = BrironexConvert.ToString(BrironexConvert.ToDecimal(Qtr1Turnover) + BrironexConvert.ToDecimal(Qtr2Turnover) + BrironexConvert.ToDecimal(Qtr3Turnover) + BrironexConvert.ToDecimal(Qtr4Turnover));
+            TotTurnover = SwilConvert.ToString(SwilConvert.ToDecimal(Qtr1Turnover) + SwilConvert.ToDecimal(Qtr2Turnover) + SwilConvert.ToDecimal(Qtr3Turnover) + SwilConvert.ToDecimal(Qtr4Turnover));
             // The total tax adds up the already-rounded quarter taxes rather than recomputing from
             // the total. This keeps item 8.5 equal to the sum of the printed rows.
-            TotTax = BrironexConvert.ToString(BrironexConvert.ToDecimal(Qtr1Tax) + BrironexConvert.ToDecimal(Qtr2Tax) + BrironexConvert.ToDecimal(Qtr3Tax) + BrironexConvert.ToDecimal(Qtr4Tax));
+            TotTax = SwilConvert.ToString(SwilConvert.ToDecimal(Qtr1Tax) + SwilConvert.ToDecimal(Qtr2Tax) + SwilConvert.ToDecimal(Qtr3Tax) + SwilConvert.ToDecimal(Qtr4Tax));
         }
 
         /// <summary>
@@ -438,7 +438,7 @@ namespace Dravevo.VATForms.Rajasthan
                 return;
             }
             // The rate must be read before ViewData, which uses it for all four quarter taxes.
-            mTaxPer = BrironexConvert.ToDecimal(txtTaxPer.Text);
+            mTaxPer = SwilConvert.ToDecimal(txtTaxPer.Text);
 
             // Section 7 (composition, section 5) always prints 0.00 from this code; no query fills
             // it.

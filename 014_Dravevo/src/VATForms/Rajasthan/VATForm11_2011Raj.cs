@@ -36,10 +36,10 @@ namespace Dravevo.VATForms.Rajasthan
 		DateTime FYSDate;
 		public C1.Win.C1Ribbon.RibbonDatePicker dtpFilingDate;
 		public C1.Win.C1Ribbon.RibbonDatePicker dtpDueFilingDate;
-		public SwilCheckBoxHost chkPrintTotals;
-		public SwilTextBoxHost txtTaxPer; 
-		public SwilRibbonLabel lblLabel1; 
-		public SwilRibbonLabel lblLabel2; 
+		public BrironexCheckBoxHost chkPrintTotals;
+		public BrironexTextBoxHost txtTaxPer; 
+		public BrironexRibbonLabel lblLabel1; 
+		public BrironexRibbonLabel lblLabel2; 
 		RenderTable rt1;
 		RenderTable rt2;
 		RenderTable rt3;
@@ -124,17 +124,17 @@ namespace Dravevo.VATForms.Rajasthan
 			// The base form's load runs after the render objects exist and before the ribbon group
 			// is filled with this form's own controls.
 			base.SetFormLoad();
-			dtpFilingDate = new SwilRibbonDatePicker("dtpFilingDate", "Date of Filing", 120, 120);
+			dtpFilingDate = new BrironexRibbonDatePicker("dtpFilingDate", "Date of Filing", 120, 120);
 			dtpFilingDate.Value = GeneralClass.SwilConvert.ToDateTime(System.DateTime.Today.ToShortDateString());
-			dtpDueFilingDate = new SwilRibbonDatePicker("dtpDueFilingDate", "Due Date of Filing", 120, 120);
+			dtpDueFilingDate = new BrironexRibbonDatePicker("dtpDueFilingDate", "Due Date of Filing", 120, 120);
 			// The due filing date starts from the global financial-year date, not from today's
 			// date.
 			dtpDueFilingDate.Value = GeneralClass.SwilConvert.ToDateTime(SystemClass.General.gbldtFRDate.ToString());
-			chkPrintTotals = new SwilCheckBoxHost("chkPrintTotals", "Print Total Figures", 5);
-			txtTaxPer = new SwilTextBoxHost("txtTaxPer", "Tax Percentage", 120, 50, true, 4);
+			chkPrintTotals = new BrironexCheckBoxHost("chkPrintTotals", "Print Total Figures", 5);
+			txtTaxPer = new BrironexTextBoxHost("txtTaxPer", "Tax Percentage", 120, 50, true, 4);
 			txtTaxPer.IsNumeric = true;
-			lblLabel1 = new SwilRibbonLabel(" ");
-			lblLabel2 = new SwilRibbonLabel(" ");
+			lblLabel1 = new BrironexRibbonLabel(" ");
+			lblLabel2 = new BrironexRibbonLabel(" ");
 
 			// The order in which the items are added to rgb2 is the left-to-right order on the
 			// ribbon. The blank labels act as spacers.

@@ -45,10 +45,10 @@ namespace Dravevo.VATForms.Rajasthan
 
         public RibbonDatePicker dtpFilingDate;
         public RibbonDatePicker dtpDueFilingDate;
-        public ZenroLor.SwilCheckBoxHost chkPrintTotals;
-        public ZenroLor.SwilTextBoxHost txtTaxPer;
-        public ZenroLor.SwilRibbonLabel lblLabel1;
-        public ZenroLor.SwilRibbonLabel lblLabel2;
+        public ZenroLor.BrironexCheckBoxHost chkPrintTotals;
+        public ZenroLor.BrironexTextBoxHost txtTaxPer;
+        public ZenroLor.BrironexRibbonLabel lblLabel1;
+        public ZenroLor.BrironexRibbonLabel lblLabel2;
         DateTime FYSDate;
 
         RenderText rtxtTxHead1;
@@ -132,24 +132,24 @@ namespace Dravevo.VATForms.Rajasthan
             base.SetFormLoad();
 
             //Date of Filing
-            dtpFilingDate = new SwilRibbonDatePicker("dtpFilingDate", "Date of Filing", 120, 120);
+            dtpFilingDate = new BrironexRibbonDatePicker("dtpFilingDate", "Date of Filing", 120, 120);
             // The value goes through a short date string so the picker starts at today with no
             // time part.
             dtpFilingDate.Value = SwilConvert.ToDateTime(DateTime.Today.ToShortDateString());
 
             //Due Date of Filing
-            dtpDueFilingDate = new SwilRibbonDatePicker("dtpDueFilingDate", "Due Date of Filing", 120, 120);
+            dtpDueFilingDate = new BrironexRibbonDatePicker("dtpDueFilingDate", "Due Date of Filing", 120, 120);
             // The due date starts at the financial-year start date. The user is expected to change
             // it.
             dtpDueFilingDate.Value = SwilConvert.ToDateTime(SystemClass.General.gbldtFRDate.ToString());
 
-            chkPrintTotals = new SwilCheckBoxHost("chkPrintTotals", "Print Total Figures", 5);
+            chkPrintTotals = new BrironexCheckBoxHost("chkPrintTotals", "Print Total Figures", 5);
             // The numeric text box holds the tax rate as a percentage, for example 5 for 5%. Every
             // tax figure below divides it by 100.
-            txtTaxPer = new SwilTextBoxHost("txtTaxPer", "Tax Percentage", 120, 50, true, 4);
+            txtTaxPer = new BrironexTextBoxHost("txtTaxPer", "Tax Percentage", 120, 50, true, 4);
             txtTaxPer.IsNumeric = true;
-            lblLabel1 = new SwilRibbonLabel(" ");
-            lblLabel2 = new SwilRibbonLabel(" ");
+            lblLabel1 = new BrironexRibbonLabel(" ");
+            lblLabel2 = new BrironexRibbonLabel(" ");
 
 
             this.rgb2.Visible = true;

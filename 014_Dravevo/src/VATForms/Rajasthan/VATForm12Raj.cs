@@ -97,7 +97,7 @@ namespace Dravevo.VATForms.Rajasthan
             // The upper bound is the day after the To date with the time dropped, so entries on
             // the To date at any time of day fall inside the range; the last argument joins the
             // four sales tax-type codes so only those tax types are fetched.
-            rtBillDetails = objwsVatForms.wsGetBillDetails("SalesCrNote", BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, SystemClass.General.gblstrDateFormat, SystemClass.General._EXSALES_VAT + SystemClass.General._SALES_VAT + SystemClass.General._EXSALES_MRP + SystemClass.General._SALES_MRP).Tables[0];
+            rtBillDetails = objwsVatForms.wsGetBillDetails("SalesCrNote", SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, SystemClass.General.gblstrDateFormat, SystemClass.General._EXSALES_VAT + SystemClass.General._SALES_VAT + SystemClass.General._EXSALES_MRP + SystemClass.General._SALES_MRP).Tables[0];
             if (rtBillDetails.Rows.Count > 0)
             {
                 // Rows are expected to arrive sorted so that all lines of one credit note sit next
@@ -151,11 +151,11 @@ namespace Dravevo.VATForms.Rajasthan
 
                     // TotEntryAmt and TotTaxAmt are per-group sums reset after each flush;
                     // GEntryAmt and GTaxAmt keep running for the grand total row.
-                    TotEntryAmt += BrironexConvert.ToDecimal(EntryAmt);
-                    TotTaxAmt += BrironexConvert.ToDecimal(TaxAmt);
+                    TotEntryAmt += SwilConvert.ToDecimal(EntryAmt);
+                    TotTaxAmt += SwilConvert.ToDecimal(TaxAmt);
 
-                    GEntryAmt += BrironexConvert.ToDecimal(EntryAmt);
-                    GTaxAmt += BrironexConvert.ToDecimal(TaxAmt);
+                    GEntryAmt += SwilConvert.ToDecimal(EntryAmt);
+                    GTaxAmt += SwilConvert.ToDecimal(TaxAmt);
 
                     FirstTime = false;
                     // A group whose amounts add up to zero so far is neither printed nor written,
@@ -173,11 +173,11 @@ namespace Dravevo.VATForms.Rajasthan
                             {
                                 // Table row i + 2 keeps the two header rows at 0 and 1 clear. The
                                 // printed serial number is Sno after the increment.
-                                GenerateRow(rt, i + 2, BrironexConvert.ToString(Sno = Sno + 1) + ".", RefNo, RefDate, PartyName, "", RefAmt, RefTaxAmt, BillNo, BillDate, TotEntryAmt.ToString(), TotTaxAmt.ToString());
+                                GenerateRow(rt, i + 2, SwilConvert.ToString(Sno = Sno + 1) + ".", RefNo, RefDate, PartyName, "", RefAmt, RefTaxAmt, BillNo, BillDate, TotEntryAmt.ToString(), TotTaxAmt.ToString());
                                 // CSV line numbers start at 6, because lines 1 to 5 are the header
                                 // lines written in PrintForm. For example, the third bill gets Sno
                                 // 3 and CSV line number 8.
-                                VForm12.WriteLine(BrironexConvert.ToString(Sno + 5) + "," + RefNo + "," + RefDate + "," + PartyNameCSV + ",," + RefAmt + "," + RefTaxAmt + "," + BillNo + "," + BillDate + "," + TotEntryAmt.ToString() + "," + TotTaxAmt.ToString());
+                                VForm12.WriteLine(SwilConvert.ToString(Sno + 5) + "," + RefNo + "," + RefDate + "," + PartyNameCSV + ",," + RefAmt + "," + RefTaxAmt + "," + BillNo + "," + BillDate + "," + TotEntryAmt.ToString() + "," + TotTaxAmt.ToString());
                                 TotEntryAmt = 0.00m;
                                 TotTaxAmt = 0.00m;
                                 FirstTime = true;
@@ -185,8 +185,8 @@ namespace Dravevo.VATForms.Rajasthan
                         }
                         else
                         {
-                            GenerateRow(rt, i + 2, BrironexConvert.ToString(Sno = Sno + 1) + ".", RefNo, RefDate, PartyName, "", RefAmt, RefTaxAmt, BillNo, BillDate, TotEntryAmt.ToString(), TotTaxAmt.ToString());
-                            VForm12.WriteLine(BrironexConvert.ToString(Sno + 5) + "," + RefNo + "," + RefDate + "," + PartyNameCSV + ",," + RefAmt + "," + RefTaxAmt + "," + BillNo + "," + BillDate + "," + TotEntryAmt.ToString() + "," + TotTaxAmt.ToString());
+                            GenerateRow(rt, i + 2, SwilConvert.ToString(Sno = Sno + 1) + ".", RefNo, RefDate, PartyName, "", RefAmt, RefTaxAmt, BillNo, BillDate, TotEntryAmt.ToString(), TotTaxAmt.ToString());
+                            VForm12.WriteLine(SwilConvert.ToString(Sno + 5) + "," + RefNo + "," + RefDate + "," + PartyNameCSV + ",," + RefAmt + "," + RefTaxAmt + "," + BillNo + "," + BillDate + "," + TotEntryAmt.ToString() + "," + TotTaxAmt.ToString());
                         }
                     }
                 }

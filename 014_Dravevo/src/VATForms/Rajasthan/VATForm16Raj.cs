@@ -89,7 +89,7 @@ namespace Dravevo.VATForms.Rajasthan
         private RenderText rtxtIns5f = new RenderText("    f. Or by the declared Business Manager");
 
         Dravevo.Custom_Controls.cboFormTypeHost cmbFormType;
-        private ZenroLor.SwilTextBoxHost txtBookCount = new ZenroLor.SwilTextBoxHost();
+        private ZenroLor.BrironexTextBoxHost txtBookCount = new ZenroLor.BrironexTextBoxHost();
         private RenderText rtxtFormType;
         private RenderText rtxtBookCount;
         private RenderText rtxtTxHead1 = new RenderText("No Tax Type Used In This Form\r\r", new Font("Times New Roman", 16, FontStyle.Bold), AlignHorzEnum.Center);

@@ -40,8 +40,8 @@ namespace Dravevo.VATForms.Rajasthan
         /// </summary>
         public override void ViewData()
         {
-            FromDate = GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value);
-            ToDate = GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value);
+            FromDate = GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value);
+            ToDate = GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value);
             // sales detail
             ds = objRpt.wsSalesReports(FromDate, ToDate, "SINV", strFilterProduct, strFilterLocation, strFilterParty, btnSalesPerson.strFilterSalesMan, false, false, "", 'L', false, false, "", "Category,Product,Rate,Qty,TaxCode,TaxAmt,Amount,EntryNo,EntryDate,TranAlias,,ID,FKSeriesID,", "EntryNo,EntryDate,FKSeriesID,PKID", 0);
             // Rows are split by an exact TaxCode match. A row whose code is not SV1..SV4 appears
@@ -72,25 +72,25 @@ namespace Dravevo.VATForms.Rajasthan
             {
                 foreach (System.Data.DataRow dr in drSv1)
                 {
-                    BillNo = GeneralClass.BrironexConvert.ToString(dr["EntryNo"]);
-                    BillDate = SystemClass.General.SetDate(GeneralClass.BrironexConvert.ToDateTime(dr["EntryDate"]));
-                    NameofGoods = GeneralClass.BrironexConvert.ToString(dr["product"]);
-                    Rate = GeneralClass.BrironexConvert.ToString(dr["Rate"]);
-                    Qty = GeneralClass.BrironexConvert.ToString(dr["Qty"]);
-                    EntryAmt = GeneralClass.BrironexConvert.ToString(dr["Amount"]);
-                    TaxAmt = GeneralClass.BrironexConvert.ToString(dr["TaxAmt"]);
+                    BillNo = GeneralClass.SwilConvert.ToString(dr["EntryNo"]);
+                    BillDate = SystemClass.General.SetDate(GeneralClass.SwilConvert.ToDateTime(dr["EntryDate"]));
+                    NameofGoods = GeneralClass.SwilConvert.ToString(dr["product"]);
+                    Rate = GeneralClass.SwilConvert.ToString(dr["Rate"]);
+                    Qty = GeneralClass.SwilConvert.ToString(dr["Qty"]);
+                    EntryAmt = GeneralClass.SwilConvert.ToString(dr["Amount"]);
+                    TaxAmt = GeneralClass.SwilConvert.ToString(dr["TaxAmt"]);
                     // The invoice value of a line is its amount plus its tax. For example, an
                     // amount of 1000.00 with tax of 50.00 gives a value of 1050.00. Each value is
                     // added into both the per-rate total and the sales grand total.
-                    TotInvValue = GeneralClass.BrironexConvert.ToDecimal(EntryAmt) + GeneralClass.BrironexConvert.ToDecimal(TaxAmt);
-                    TotEntryAmt = TotEntryAmt + GeneralClass.BrironexConvert.ToDecimal(EntryAmt);
-                    TotTaxAmt = TotTaxAmt + GeneralClass.BrironexConvert.ToDecimal(TaxAmt);
-                    TotInvAmt = TotInvAmt + GeneralClass.BrironexConvert.ToDecimal(TotInvValue);
-                    TotGrossAmt = TotGrossAmt + GeneralClass.BrironexConvert.ToDecimal(EntryAmt) + GeneralClass.BrironexConvert.ToDecimal(TaxAmt);
-                    GTotGrossAmt = GTotGrossAmt + GeneralClass.BrironexConvert.ToDecimal(EntryAmt) + GeneralClass.BrironexConvert.ToDecimal(TaxAmt);
-                    GTotEntryAmt = GTotEntryAmt + GeneralClass.BrironexConvert.ToDecimal(EntryAmt);
-                    GTotTaxAmt = GTotTaxAmt + GeneralClass.BrironexConvert.ToDecimal(TaxAmt);
-                    GTotInvAmt = GTotInvAmt + GeneralClass.BrironexConvert.ToDecimal(TotInvValue);
+                    TotInvValue = GeneralClass.SwilConvert.ToDecimal(EntryAmt) + GeneralClass.SwilConvert.ToDecimal(TaxAmt);
+                    TotEntryAmt = TotEntryAmt + GeneralClass.SwilConvert.ToDecimal(EntryAmt);
+                    TotTaxAmt = TotTaxAmt + GeneralClass.SwilConvert.ToDecimal(TaxAmt);
+                    TotInvAmt = TotInvAmt + GeneralClass.SwilConvert.ToDecimal(TotInvValue);
+                    TotGrossAmt = TotGrossAmt + GeneralClass.SwilConvert.ToDecimal(EntryAmt) + GeneralClass.SwilConvert.ToDecimal(TaxAmt);
+                    GTotGrossAmt = GTotGrossAmt + GeneralClass.SwilConvert.ToDecimal(EntryAmt) + GeneralClass.SwilConvert.ToDecimal(TaxAmt);
+                    GTotEntryAmt = GTotEntryAmt + GeneralClass.SwilConvert.ToDecimal(EntryAmt);
+                    GTotTaxAmt = GTotTaxAmt + GeneralClass.SwilConvert.ToDecimal(TaxAmt);
+                    GTotInvAmt = GTotInvAmt + GeneralClass.SwilConvert.ToDecimal(TotInvValue);
                     // The row index is the row's position in the full result table plus 2, which
                     // keeps rows 0 and 1 free for the headers. Because the position counts rows of
                     // every tax code, this table can have gaps. For example, SV1 rows at positions
@@ -117,22 +117,22 @@ namespace Dravevo.VATForms.Rajasthan
             {
                 foreach (System.Data.DataRow dr in drSv2)
                 {
-                    BillNo = GeneralClass.BrironexConvert.ToString(dr["EntryNo"]);
-                    BillDate = SystemClass.General.SetDate(GeneralClass.BrironexConvert.ToDateTime(dr["EntryDate"]));
-                    NameofGoods = GeneralClass.BrironexConvert.ToString(dr["Product"]);
-                    Rate = GeneralClass.BrironexConvert.ToString(dr["Rate"]);
-                    Qty = GeneralClass.BrironexConvert.ToString(dr["Qty"]);
-                    EntryAmt = GeneralClass.BrironexConvert.ToString(dr["Amount"]);
-                    TaxAmt = GeneralClass.BrironexConvert.ToString(dr["TaxAmt"]);
-                    TotInvValue = GeneralClass.BrironexConvert.ToDecimal(EntryAmt) + GeneralClass.BrironexConvert.ToDecimal(TaxAmt);
-                    TotEntryAmt = TotEntryAmt + GeneralClass.BrironexConvert.ToDecimal(EntryAmt);
-                    TotTaxAmt = TotTaxAmt + GeneralClass.BrironexConvert.ToDecimal(TaxAmt);
-                    TotInvAmt = TotInvAmt + GeneralClass.BrironexConvert.ToDecimal(TotInvValue);
-                    TotGrossAmt = TotGrossAmt + GeneralClass.BrironexConvert.ToDecimal(EntryAmt) + GeneralClass.BrironexConvert.ToDecimal(TaxAmt);
-                    GTotGrossAmt = GTotGrossAmt + GeneralClass.BrironexConvert.ToDecimal(EntryAmt) + GeneralClass.BrironexConvert.ToDecimal(TaxAmt);
-                    GTotEntryAmt = GTotEntryAmt + GeneralClass.BrironexConvert.ToDecimal(EntryAmt);
-                    GTotTaxAmt = GTotTaxAmt + GeneralClass.BrironexConvert.ToDecimal(TaxAmt);
-                    GTotInvAmt = GTotInvAmt + GeneralClass.BrironexConvert.ToDecimal(TotInvValue);
+                    BillNo = GeneralClass.SwilConvert.ToString(dr["EntryNo"]);
+                    BillDate = SystemClass.General.SetDate(GeneralClass.SwilConvert.ToDateTime(dr["EntryDate"]));
+                    NameofGoods = GeneralClass.SwilConvert.ToString(dr["Product"]);
+                    Rate = GeneralClass.SwilConvert.ToString(dr["Rate"]);
+                    Qty = GeneralClass.SwilConvert.ToString(dr["Qty"]);
+                    EntryAmt = GeneralClass.SwilConvert.ToString(dr["Amount"]);
+                    TaxAmt = GeneralClass.SwilConvert.ToString(dr["TaxAmt"]);
+                    TotInvValue = GeneralClass.SwilConvert.ToDecimal(EntryAmt) + GeneralClass.SwilConvert.ToDecimal(TaxAmt);
+                    TotEntryAmt = TotEntryAmt + GeneralClass.SwilConvert.ToDecimal(EntryAmt);
+                    TotTaxAmt = TotTaxAmt + GeneralClass.SwilConvert.ToDecimal(TaxAmt);
+                    TotInvAmt = TotInvAmt + GeneralClass.SwilConvert.ToDecimal(TotInvValue);
+                    TotGrossAmt = TotGrossAmt + GeneralClass.SwilConvert.ToDecimal(EntryAmt) + GeneralClass.SwilConvert.ToDecimal(TaxAmt);
+                    GTotGrossAmt = GTotGrossAmt + GeneralClass.SwilConvert.ToDecimal(EntryAmt) + GeneralClass.SwilConvert.ToDecimal(TaxAmt);
+                    GTotEntryAmt = GTotEntryAmt + GeneralClass.SwilConvert.ToDecimal(EntryAmt);
+                    GTotTaxAmt = GTotTaxAmt + GeneralClass.SwilConvert.ToDecimal(TaxAmt);
+                    GTotInvAmt = GTotInvAmt + GeneralClass.SwilConvert.ToDecimal(TotInvValue);
                     // This uses the same row placement as the 5% table: the position in the full
                     // sales result plus 2.
                     GenerateRow(rt2, ((System.Data.DataTable)(dr.Table)).Rows.IndexOf(dr) + 2, new string[] { BillNo, BillDate, NameofGoods, "", "", Qty, "", Rate, EntryAmt, "", TaxAmt, TotInvValue.ToString() });
@@ -154,22 +154,22 @@ namespace Dravevo.VATForms.Rajasthan
             {
                 foreach (System.Data.DataRow dr in drSv3)
                 {
-                    BillNo = GeneralClass.BrironexConvert.ToString(dr["EntryNo"]);
-                    BillDate = SystemClass.General.SetDate(GeneralClass.BrironexConvert.ToDateTime(dr["EntryDate"]));
-                    NameofGoods = GeneralClass.BrironexConvert.ToString(dr["Product"]);
-                    Rate = GeneralClass.BrironexConvert.ToString(dr["Rate"]);
-                    Qty = GeneralClass.BrironexConvert.ToString(dr["Qty"]);
-                    EntryAmt = GeneralClass.BrironexConvert.ToString(dr["Amount"]);
-                    TaxAmt = GeneralClass.BrironexConvert.ToString(dr["TaxAmt"]);
-                    TotInvValue = GeneralClass.BrironexConvert.ToDecimal(EntryAmt) + GeneralClass.BrironexConvert.ToDecimal(TaxAmt);
-                    TotEntryAmt = TotEntryAmt + GeneralClass.BrironexConvert.ToDecimal(EntryAmt);
-                    TotTaxAmt = TotTaxAmt + GeneralClass.BrironexConvert.ToDecimal(TaxAmt);
-                    TotInvAmt = TotInvAmt + GeneralClass.BrironexConvert.ToDecimal(TotInvValue);
-                    TotGrossAmt = TotGrossAmt + GeneralClass.BrironexConvert.ToDecimal(EntryAmt) + GeneralClass.BrironexConvert.ToDecimal(TaxAmt);
-                    GTotGrossAmt = GTotGrossAmt + GeneralClass.BrironexConvert.ToDecimal(EntryAmt) + GeneralClass.BrironexConvert.ToDecimal(TaxAmt);
-                    GTotEntryAmt = GTotEntryAmt + GeneralClass.BrironexConvert.ToDecimal(EntryAmt);
-                    GTotTaxAmt = GTotTaxAmt + GeneralClass.BrironexConvert.ToDecimal(TaxAmt);
-                    GTotInvAmt = GTotInvAmt + GeneralClass.BrironexConvert.ToDecimal(TotInvValue);
+                    BillNo = GeneralClass.SwilConvert.ToString(dr["EntryNo"]);
+                    BillDate = SystemClass.General.SetDate(GeneralClass.SwilConvert.ToDateTime(dr["EntryDate"]));
+                    NameofGoods = GeneralClass.SwilConvert.ToString(dr["Product"]);
+                    Rate = GeneralClass.SwilConvert.ToString(dr["Rate"]);
+                    Qty = GeneralClass.SwilConvert.ToString(dr["Qty"]);
+                    EntryAmt = GeneralClass.SwilConvert.ToString(dr["Amount"]);
+                    TaxAmt = GeneralClass.SwilConvert.ToString(dr["TaxAmt"]);
+                    TotInvValue = GeneralClass.SwilConvert.ToDecimal(EntryAmt) + GeneralClass.SwilConvert.ToDecimal(TaxAmt);
+                    TotEntryAmt = TotEntryAmt + GeneralClass.SwilConvert.ToDecimal(EntryAmt);
+                    TotTaxAmt = TotTaxAmt + GeneralClass.SwilConvert.ToDecimal(TaxAmt);
+                    TotInvAmt = TotInvAmt + GeneralClass.SwilConvert.ToDecimal(TotInvValue);
+                    TotGrossAmt = TotGrossAmt + GeneralClass.SwilConvert.ToDecimal(EntryAmt) + GeneralClass.SwilConvert.ToDecimal(TaxAmt);
+                    GTotGrossAmt = GTotGrossAmt + GeneralClass.SwilConvert.ToDecimal(EntryAmt) + GeneralClass.SwilConvert.ToDecimal(TaxAmt);
+                    GTotEntryAmt = GTotEntryAmt + GeneralClass.SwilConvert.ToDecimal(EntryAmt);
+                    GTotTaxAmt = GTotTaxAmt + GeneralClass.SwilConvert.ToDecimal(TaxAmt);
+                    GTotInvAmt = GTotInvAmt + GeneralClass.SwilConvert.ToDecimal(TotInvValue);
                     GenerateRow(rt3, ((System.Data.DataTable)(dr.Table)).Rows.IndexOf(dr) + 2, new string[] { BillNo, BillDate, NameofGoods, "", "", Qty, "", Rate, EntryAmt, "", TaxAmt, TotInvValue.ToString() });
                 }
             }
@@ -189,22 +189,22 @@ namespace Dravevo.VATForms.Rajasthan
             {
                 foreach (System.Data.DataRow dr in drSv4)
                 {
-                    BillNo = GeneralClass.BrironexConvert.ToString(dr["EntryNo"]);
-                    BillDate = SystemClass.General.SetDate(GeneralClass.BrironexConvert.ToDateTime(dr["EntryDate"]));
-                    NameofGoods = GeneralClass.BrironexConvert.ToString(dr["Product"]);
-                    Rate = GeneralClass.BrironexConvert.ToString(dr["Rate"]);
-                    Qty = GeneralClass.BrironexConvert.ToString(dr["Qty"]);
-                    EntryAmt = GeneralClass.BrironexConvert.ToString(dr["Amount"]);
-                    TaxAmt = GeneralClass.BrironexConvert.ToString(dr["TaxAmt"]);
-                    TotInvValue = GeneralClass.BrironexConvert.ToDecimal(EntryAmt) + GeneralClass.BrironexConvert.ToDecimal(TaxAmt);
-                    TotEntryAmt = TotEntryAmt + GeneralClass.BrironexConvert.ToDecimal(EntryAmt);
-                    TotTaxAmt = TotTaxAmt + GeneralClass.BrironexConvert.ToDecimal(TaxAmt);
-                    TotInvAmt = TotInvAmt + GeneralClass.BrironexConvert.ToDecimal(TotInvValue);
-                    TotGrossAmt = TotGrossAmt + GeneralClass.BrironexConvert.ToDecimal(EntryAmt) + GeneralClass.BrironexConvert.ToDecimal(TaxAmt);
-                    GTotGrossAmt = GTotGrossAmt + GeneralClass.BrironexConvert.ToDecimal(EntryAmt) + GeneralClass.BrironexConvert.ToDecimal(TaxAmt);
-                    GTotEntryAmt = GTotEntryAmt + GeneralClass.BrironexConvert.ToDecimal(EntryAmt);
-                    GTotTaxAmt = GTotTaxAmt + GeneralClass.BrironexConvert.ToDecimal(TaxAmt);
-                    GTotInvAmt = GTotInvAmt + GeneralClass.BrironexConvert.ToDecimal(TotInvValue);
+                    BillNo = GeneralClass.SwilConvert.ToString(dr["EntryNo"]);
+                    BillDate = SystemClass.General.SetDate(GeneralClass.SwilConvert.ToDateTime(dr["EntryDate"]));
+                    NameofGoods = GeneralClass.SwilConvert.ToString(dr["Product"]);
+                    Rate = GeneralClass.SwilConvert.ToString(dr["Rate"]);
+                    Qty = GeneralClass.SwilConvert.ToString(dr["Qty"]);
+                    EntryAmt = GeneralClass.SwilConvert.ToString(dr["Amount"]);
+                    TaxAmt = GeneralClass.SwilConvert.ToString(dr["TaxAmt"]);
+                    TotInvValue = GeneralClass.SwilConvert.ToDecimal(EntryAmt) + GeneralClass.SwilConvert.ToDecimal(TaxAmt);
+                    TotEntryAmt = TotEntryAmt + GeneralClass.SwilConvert.ToDecimal(EntryAmt);
+                    TotTaxAmt = TotTaxAmt + GeneralClass.SwilConvert.ToDecimal(TaxAmt);
+                    TotInvAmt = TotInvAmt + GeneralClass.SwilConvert.ToDecimal(TotInvValue);
+                    TotGrossAmt = TotGrossAmt + GeneralClass.SwilConvert.ToDecimal(EntryAmt) + GeneralClass.SwilConvert.ToDecimal(TaxAmt);
+                    GTotGrossAmt = GTotGrossAmt + GeneralClass.SwilConvert.ToDecimal(EntryAmt) + GeneralClass.SwilConvert.ToDecimal(TaxAmt);
+                    GTotEntryAmt = GTotEntryAmt + GeneralClass.SwilConvert.ToDecimal(EntryAmt);
+                    GTotTaxAmt = GTotTaxAmt + GeneralClass.SwilConvert.ToDecimal(TaxAmt);
+                    GTotInvAmt = GTotInvAmt + GeneralClass.SwilConvert.ToDecimal(TotInvValue);
                     GenerateRow(rt4, ((System.Data.DataTable)(dr.Table)).Rows.IndexOf(dr) + 2, new string[] { BillNo, BillDate, NameofGoods, "", "", Qty, "", Rate, EntryAmt, "", TaxAmt, TotInvValue.ToString() });
                 }
             }
@@ -237,22 +237,22 @@ namespace Dravevo.VATForms.Rajasthan
             {
                 foreach (System.Data.DataRow dr in dr1Sv1)
                 {
-                    BillNo = GeneralClass.BrironexConvert.ToString(dr["EntryNo"]);
-                    BillDate = SystemClass.General.SetDate(GeneralClass.BrironexConvert.ToDateTime(dr["EntryDate"]));
-                    NameofGoods = GeneralClass.BrironexConvert.ToString(dr["product"]);
-                    Rate = GeneralClass.BrironexConvert.ToString(dr["Rate"]);
-                    Qty = GeneralClass.BrironexConvert.ToString(dr["Qty"]);
-                    EntryAmt = GeneralClass.BrironexConvert.ToString(dr["Amount"]);
-                    TaxAmt = GeneralClass.BrironexConvert.ToString(dr["TaxAmt"]);
-                    TotInvValue = GeneralClass.BrironexConvert.ToDecimal(EntryAmt) + GeneralClass.BrironexConvert.ToDecimal(TaxAmt);
-                    TotEntryAmt = TotEntryAmt + GeneralClass.BrironexConvert.ToDecimal(EntryAmt);
-                    TotTaxAmt = TotTaxAmt + GeneralClass.BrironexConvert.ToDecimal(TaxAmt);
-                    TotInvAmt = TotInvAmt + GeneralClass.BrironexConvert.ToDecimal(TotInvValue);
-                    TotGrossAmt = TotGrossAmt + GeneralClass.BrironexConvert.ToDecimal(EntryAmt) + GeneralClass.BrironexConvert.ToDecimal(TaxAmt);
-                    GTotGrossAmt = GTotGrossAmt + GeneralClass.BrironexConvert.ToDecimal(EntryAmt) + GeneralClass.BrironexConvert.ToDecimal(TaxAmt);
-                    GTotEntryAmtSr = GTotEntryAmtSr + GeneralClass.BrironexConvert.ToDecimal(EntryAmt);
-                    GTotTaxAmtSr = GTotTaxAmtSr + GeneralClass.BrironexConvert.ToDecimal(TaxAmt);
-                    GTotInvAmtSr = GTotInvAmtSr + GeneralClass.BrironexConvert.ToDecimal(TotInvValue);
+                    BillNo = GeneralClass.SwilConvert.ToString(dr["EntryNo"]);
+                    BillDate = SystemClass.General.SetDate(GeneralClass.SwilConvert.ToDateTime(dr["EntryDate"]));
+                    NameofGoods = GeneralClass.SwilConvert.ToString(dr["product"]);
+                    Rate = GeneralClass.SwilConvert.ToString(dr["Rate"]);
+                    Qty = GeneralClass.SwilConvert.ToString(dr["Qty"]);
+                    EntryAmt = GeneralClass.SwilConvert.ToString(dr["Amount"]);
+                    TaxAmt = GeneralClass.SwilConvert.ToString(dr["TaxAmt"]);
+                    TotInvValue = GeneralClass.SwilConvert.ToDecimal(EntryAmt) + GeneralClass.SwilConvert.ToDecimal(TaxAmt);
+                    TotEntryAmt = TotEntryAmt + GeneralClass.SwilConvert.ToDecimal(EntryAmt);
+                    TotTaxAmt = TotTaxAmt + GeneralClass.SwilConvert.ToDecimal(TaxAmt);
+                    TotInvAmt = TotInvAmt + GeneralClass.SwilConvert.ToDecimal(TotInvValue);
+                    TotGrossAmt = TotGrossAmt + GeneralClass.SwilConvert.ToDecimal(EntryAmt) + GeneralClass.SwilConvert.ToDecimal(TaxAmt);
+                    GTotGrossAmt = GTotGrossAmt + GeneralClass.SwilConvert.ToDecimal(EntryAmt) + GeneralClass.SwilConvert.ToDecimal(TaxAmt);
+                    GTotEntryAmtSr = GTotEntryAmtSr + GeneralClass.SwilConvert.ToDecimal(EntryAmt);
+                    GTotTaxAmtSr = GTotTaxAmtSr + GeneralClass.SwilConvert.ToDecimal(TaxAmt);
+                    GTotInvAmtSr = GTotInvAmtSr + GeneralClass.SwilConvert.ToDecimal(TotInvValue);
                     // The row position is taken within the return result ds1, not within the sales
                     // result.
                     GenerateRow(rt6, ((System.Data.DataTable)(dr.Table)).Rows.IndexOf(dr) + 2, new string[] { BillNo, BillDate, NameofGoods, "", "", Qty, "", Rate, EntryAmt, "", TaxAmt, TotInvValue.ToString() });
@@ -276,22 +276,22 @@ namespace Dravevo.VATForms.Rajasthan
             {
                 foreach (System.Data.DataRow dr in dr1Sv2)
                 {
-                    BillNo = GeneralClass.BrironexConvert.ToString(dr["EntryNo"]);
-                    BillDate = SystemClass.General.SetDate(GeneralClass.BrironexConvert.ToDateTime(dr["EntryDate"]));
-                    NameofGoods = GeneralClass.BrironexConvert.ToString(dr["product"]);
-                    Rate = GeneralClass.BrironexConvert.ToString(dr["Rate"]);
-                    Qty = GeneralClass.BrironexConvert.ToString(dr["Qty"]);
-                    EntryAmt = GeneralClass.BrironexConvert.ToString(dr["Amount"]);
-                    TaxAmt = GeneralClass.BrironexConvert.ToString(dr["TaxAmt"]);
-                    TotInvValue = GeneralClass.BrironexConvert.ToDecimal(EntryAmt) + GeneralClass.BrironexConvert.ToDecimal(TaxAmt);
-                    TotEntryAmt = TotEntryAmt + GeneralClass.BrironexConvert.ToDecimal(EntryAmt);
-                    TotTaxAmt = TotTaxAmt + GeneralClass.BrironexConvert.ToDecimal(TaxAmt);
-                    TotInvAmt = TotInvAmt + GeneralClass.BrironexConvert.ToDecimal(TotInvValue);
-                    TotGrossAmt = TotGrossAmt + GeneralClass.BrironexConvert.ToDecimal(EntryAmt) + GeneralClass.BrironexConvert.ToDecimal(TaxAmt);
-                    GTotGrossAmt = GTotGrossAmt + GeneralClass.BrironexConvert.ToDecimal(EntryAmt) + GeneralClass.BrironexConvert.ToDecimal(TaxAmt);
-                    GTotEntryAmtSr = GTotEntryAmtSr + GeneralClass.BrironexConvert.ToDecimal(EntryAmt);
-                    GTotTaxAmtSr = GTotTaxAmtSr + GeneralClass.BrironexConvert.ToDecimal(TaxAmt);
-                    GTotInvAmtSr = GTotInvAmtSr + GeneralClass.BrironexConvert.ToDecimal(TotInvValue);
+                    BillNo = GeneralClass.SwilConvert.ToString(dr["EntryNo"]);
+                    BillDate = SystemClass.General.SetDate(GeneralClass.SwilConvert.ToDateTime(dr["EntryDate"]));
+                    NameofGoods = GeneralClass.SwilConvert.ToString(dr["product"]);
+                    Rate = GeneralClass.SwilConvert.ToString(dr["Rate"]);
+                    Qty = GeneralClass.SwilConvert.ToString(dr["Qty"]);
+                    EntryAmt = GeneralClass.SwilConvert.ToString(dr["Amount"]);
+                    TaxAmt = GeneralClass.SwilConvert.ToString(dr["TaxAmt"]);
+                    TotInvValue = GeneralClass.SwilConvert.ToDecimal(EntryAmt) + GeneralClass.SwilConvert.ToDecimal(TaxAmt);
+                    TotEntryAmt = TotEntryAmt + GeneralClass.SwilConvert.ToDecimal(EntryAmt);
+                    TotTaxAmt = TotTaxAmt + GeneralClass.SwilConvert.ToDecimal(TaxAmt);
+                    TotInvAmt = TotInvAmt + GeneralClass.SwilConvert.ToDecimal(TotInvValue);
+                    TotGrossAmt = TotGrossAmt + GeneralClass.SwilConvert.ToDecimal(EntryAmt) + GeneralClass.SwilConvert.ToDecimal(TaxAmt);
+                    GTotGrossAmt = GTotGrossAmt + GeneralClass.SwilConvert.ToDecimal(EntryAmt) + GeneralClass.SwilConvert.ToDecimal(TaxAmt);
+                    GTotEntryAmtSr = GTotEntryAmtSr + GeneralClass.SwilConvert.ToDecimal(EntryAmt);
+                    GTotTaxAmtSr = GTotTaxAmtSr + GeneralClass.SwilConvert.ToDecimal(TaxAmt);
+                    GTotInvAmtSr = GTotInvAmtSr + GeneralClass.SwilConvert.ToDecimal(TotInvValue);
                     GenerateRow(rt7, ((System.Data.DataTable)(dr.Table)).Rows.IndexOf(dr) + 2, new string[] { BillNo, BillDate, NameofGoods, "", "", Qty, "", Rate, EntryAmt, "", TaxAmt, TotInvValue.ToString() });
                 }
             }
@@ -311,22 +311,22 @@ namespace Dravevo.VATForms.Rajasthan
             {
                 foreach (System.Data.DataRow dr in dr1Sv3)
                 {
-                    BillNo = GeneralClass.BrironexConvert.ToString(dr["EntryNo"]);
-                    BillDate = SystemClass.General.SetDate(GeneralClass.BrironexConvert.ToDateTime(dr["EntryDate"]));
-                    NameofGoods = GeneralClass.BrironexConvert.ToString(dr["product"]);
-                    Rate = GeneralClass.BrironexConvert.ToString(dr["Rate"]);
-                    Qty = GeneralClass.BrironexConvert.ToString(dr["Qty"]);
-                    EntryAmt = GeneralClass.BrironexConvert.ToString(dr["Amount"]);
-                    TaxAmt = GeneralClass.BrironexConvert.ToString(dr["TaxAmt"]);
-                    TotInvValue = GeneralClass.BrironexConvert.ToDecimal(EntryAmt) + GeneralClass.BrironexConvert.ToDecimal(TaxAmt);
-                    TotEntryAmt = TotEntryAmt + GeneralClass.BrironexConvert.ToDecimal(EntryAmt);
-                    TotTaxAmt = TotTaxAmt + GeneralClass.BrironexConvert.ToDecimal(TaxAmt);
-                    TotInvAmt = TotInvAmt + GeneralClass.BrironexConvert.ToDecimal(TotInvValue);
-                    TotGrossAmt = TotGrossAmt + GeneralClass.BrironexConvert.ToDecimal(EntryAmt) + GeneralClass.BrironexConvert.ToDecimal(TaxAmt);
-                    GTotGrossAmt = GTotGrossAmt + GeneralClass.BrironexConvert.ToDecimal(EntryAmt) + GeneralClass.BrironexConvert.ToDecimal(TaxAmt);
-                    GTotEntryAmtSr = GTotEntryAmtSr + GeneralClass.BrironexConvert.ToDecimal(EntryAmt);
-                    GTotTaxAmtSr = GTotTaxAmtSr + GeneralClass.BrironexConvert.ToDecimal(TaxAmt);
-                    GTotInvAmtSr = GTotInvAmtSr + GeneralClass.BrironexConvert.ToDecimal(TotInvValue);
+                    BillNo = GeneralClass.SwilConvert.ToString(dr["EntryNo"]);
+                    BillDate = SystemClass.General.SetDate(GeneralClass.SwilConvert.ToDateTime(dr["EntryDate"]));
+                    NameofGoods = GeneralClass.SwilConvert.ToString(dr["product"]);
+                    Rate = GeneralClass.SwilConvert.ToString(dr["Rate"]);
+                    Qty = GeneralClass.SwilConvert.ToString(dr["Qty"]);
+                    EntryAmt = GeneralClass.SwilConvert.ToString(dr["Amount"]);
+                    TaxAmt = GeneralClass.SwilConvert.ToString(dr["TaxAmt"]);
+                    TotInvValue = GeneralClass.SwilConvert.ToDecimal(EntryAmt) + GeneralClass.SwilConvert.ToDecimal(TaxAmt);
+                    TotEntryAmt = TotEntryAmt + GeneralClass.SwilConvert.ToDecimal(EntryAmt);
+                    TotTaxAmt = TotTaxAmt + GeneralClass.SwilConvert.ToDecimal(TaxAmt);
+                    TotInvAmt = TotInvAmt + GeneralClass.SwilConvert.ToDecimal(TotInvValue);
+                    TotGrossAmt = TotGrossAmt + GeneralClass.SwilConvert.ToDecimal(EntryAmt) + GeneralClass.SwilConvert.ToDecimal(TaxAmt);
+                    GTotGrossAmt = GTotGrossAmt + GeneralClass.SwilConvert.ToDecimal(EntryAmt) + GeneralClass.SwilConvert.ToDecimal(TaxAmt);
+                    GTotEntryAmtSr = GTotEntryAmtSr + GeneralClass.SwilConvert.ToDecimal(EntryAmt);
+                    GTotTaxAmtSr = GTotTaxAmtSr + GeneralClass.SwilConvert.ToDecimal(TaxAmt);
+                    GTotInvAmtSr = GTotInvAmtSr + GeneralClass.SwilConvert.ToDecimal(TotInvValue);
                     GenerateRow(rt8, ((System.Data.DataTable)(dr.Table)).Rows.IndexOf(dr) + 2, new string[] { BillNo, BillDate, NameofGoods, "", "", Qty, "", Rate, EntryAmt, "", TaxAmt, TotInvValue.ToString() });
                 }
             }
@@ -346,22 +346,22 @@ namespace Dravevo.VATForms.Rajasthan
             {
                 foreach (System.Data.DataRow dr in dr1Sv4)
                 {
-                    BillNo = GeneralClass.BrironexConvert.ToString(dr["EntryNo"]);
-                    BillDate = SystemClass.General.SetDate(GeneralClass.BrironexConvert.ToDateTime(dr["EntryDate"]));
-                    NameofGoods = GeneralClass.BrironexConvert.ToString(dr["product"]);
-                    Rate = GeneralClass.BrironexConvert.ToString(dr["Rate"]);
-                    Qty = GeneralClass.BrironexConvert.ToString(dr["Qty"]);
-                    EntryAmt = GeneralClass.BrironexConvert.ToString(dr["Amount"]);
-                    TaxAmt = GeneralClass.BrironexConvert.ToString(dr["TaxAmt"]);
-                    TotInvValue = GeneralClass.BrironexConvert.ToDecimal(EntryAmt) + GeneralClass.BrironexConvert.ToDecimal(TaxAmt);
-                    TotEntryAmt = TotEntryAmt + GeneralClass.BrironexConvert.ToDecimal(EntryAmt);
-                    TotTaxAmt = TotTaxAmt + GeneralClass.BrironexConvert.ToDecimal(TaxAmt);
-                    TotInvAmt = TotInvAmt + GeneralClass.BrironexConvert.ToDecimal(TotInvValue);
-                    TotGrossAmt = TotGrossAmt + GeneralClass.BrironexConvert.ToDecimal(EntryAmt) + GeneralClass.BrironexConvert.ToDecimal(TaxAmt);
-                    GTotGrossAmt = GTotGrossAmt + GeneralClass.BrironexConvert.ToDecimal(EntryAmt) + GeneralClass.BrironexConvert.ToDecimal(TaxAmt);
-                    GTotEntryAmtSr = GTotEntryAmtSr + GeneralClass.BrironexConvert.ToDecimal(EntryAmt);
-                    GTotTaxAmtSr = GTotTaxAmtSr + GeneralClass.BrironexConvert.ToDecimal(TaxAmt);
-                    GTotInvAmtSr = GTotInvAmtSr + GeneralClass.BrironexConvert.ToDecimal(TotInvValue);
+                    BillNo = GeneralClass.SwilConvert.ToString(dr["EntryNo"]);
+                    BillDate = SystemClass.General.SetDate(GeneralClass.SwilConvert.ToDateTime(dr["EntryDate"]));
+                    NameofGoods = GeneralClass.SwilConvert.ToString(dr["product"]);
+                    Rate = GeneralClass.SwilConvert.ToString(dr["Rate"]);
+                    Qty = GeneralClass.SwilConvert.ToString(dr["Qty"]);
+                    EntryAmt = GeneralClass.SwilConvert.ToString(dr["Amount"]);
+                    TaxAmt = GeneralClass.SwilConvert.ToString(dr["TaxAmt"]);
+                    TotInvValue = GeneralClass.SwilConvert.ToDecimal(EntryAmt) + GeneralClass.SwilConvert.ToDecimal(TaxAmt);
+                    TotEntryAmt = TotEntryAmt + GeneralClass.SwilConvert.ToDecimal(EntryAmt);
+                    TotTaxAmt = TotTaxAmt + GeneralClass.SwilConvert.ToDecimal(TaxAmt);
+                    TotInvAmt = TotInvAmt + GeneralClass.SwilConvert.ToDecimal(TotInvValue);
+                    TotGrossAmt = TotGrossAmt + GeneralClass.SwilConvert.ToDecimal(EntryAmt) + GeneralClass.SwilConvert.ToDecimal(TaxAmt);
+                    GTotGrossAmt = GTotGrossAmt + GeneralClass.SwilConvert.ToDecimal(EntryAmt) + GeneralClass.SwilConvert.ToDecimal(TaxAmt);
+                    GTotEntryAmtSr = GTotEntryAmtSr + GeneralClass.SwilConvert.ToDecimal(EntryAmt);
+                    GTotTaxAmtSr = GTotTaxAmtSr + GeneralClass.SwilConvert.ToDecimal(TaxAmt);
+                    GTotInvAmtSr = GTotInvAmtSr + GeneralClass.SwilConvert.ToDecimal(TotInvValue);
                     GenerateRow(rt9, ((System.Data.DataTable)(dr.Table)).Rows.IndexOf(dr) + 2, new string[] { BillNo, BillDate, NameofGoods, "", "", Qty, "", Rate, EntryAmt, "", TaxAmt, TotInvValue.ToString() });
                 }
             }
@@ -591,9 +591,9 @@ namespace Dravevo.VATForms.Rajasthan
             GenerateRow(rt5, 1, new string[] { "Total:(Sales Return)", GTotEntryAmtSr.ToString(), GTotTaxAmtSr.ToString(), GTotInvAmtSr.ToString() });
             // Net value is sales minus returns, taken per column. For example, sales of 10000 and
             // returns of 1500 give 8500.
-            NetGTotEntryAmt = GeneralClass.BrironexConvert.ToDecimal(GTotEntryAmt) - GeneralClass.BrironexConvert.ToDecimal(GTotEntryAmtSr);
-            NetGTotTaxAmt = GeneralClass.BrironexConvert.ToDecimal(GTotTaxAmt) - GeneralClass.BrironexConvert.ToDecimal(GTotTaxAmtSr);
-            NetGTotInvAmt = GeneralClass.BrironexConvert.ToDecimal(GTotInvAmt) - GeneralClass.BrironexConvert.ToDecimal(GTotInvAmtSr);
+            NetGTotEntryAmt = GeneralClass.SwilConvert.ToDecimal(GTotEntryAmt) - GeneralClass.SwilConvert.ToDecimal(GTotEntryAmtSr);
+            NetGTotTaxAmt = GeneralClass.SwilConvert.ToDecimal(GTotTaxAmt) - GeneralClass.SwilConvert.ToDecimal(GTotTaxAmtSr);
+            NetGTotInvAmt = GeneralClass.SwilConvert.ToDecimal(GTotInvAmt) - GeneralClass.SwilConvert.ToDecimal(GTotInvAmtSr);
             GenerateRow(rt5, 2, new string[] { "Total:(Net Value)", NetGTotEntryAmt.ToString(), NetGTotTaxAmt.ToString(), NetGTotInvAmt.ToString() });
             // The Commission and Grand Total rows are left blank and are not computed here.
             GenerateRow(rt5, 3, new string[] { "Commission:", "", "", "" });

@@ -128,7 +128,7 @@ namespace Dravevo.VATForms.Rajasthan
             // Quarters follow an April-to-March year. April to June is First, July to September is
             // Second, October to December is Third, and January to March is Fourth. Only the month
             // of the "from" date is checked.
-            if (GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Month >= 10)
+            if (GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Month >= 10)
             {
                 QtrStr = "Third";
                 rcbFirst.Checked = false;
@@ -136,7 +136,7 @@ namespace Dravevo.VATForms.Rajasthan
                 rcbThird.Checked = true;
                 rcbFourth.Checked = false;
             }
-            else if (GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Month >= 7)
+            else if (GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Month >= 7)
             {
                 QtrStr = "Second";
                 rcbFirst.Checked = false;
@@ -144,7 +144,7 @@ namespace Dravevo.VATForms.Rajasthan
                 rcbThird.Checked = false;
                 rcbFourth.Checked = false;
             }
-            else if (GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Month >= 4)
+            else if (GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Month >= 4)
             {
                 QtrStr = "First";
                 rcbFirst.Checked = true;
@@ -152,7 +152,7 @@ namespace Dravevo.VATForms.Rajasthan
                 rcbThird.Checked = false;
                 rcbFourth.Checked = false;
             }
-            else if (GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Month >= 1)
+            else if (GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Month >= 1)
             {
                 QtrStr = "Fourth";
                 rcbFirst.Checked = false;
@@ -182,8 +182,8 @@ namespace Dravevo.VATForms.Rajasthan
             // The upper bound is the day after the "to" date, truncated to midnight, so bills at
             // any time on the last selected day are included. Purchases and sales returns are
             // fetched whatever the check boxes say; the boxes only decide what gets listed.
-            dtPurchase = objwsVatForms.wsGetBillDetails("PurchaseInvoice/PurchaseCrNote", BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, SystemClass.General.gblstrDateFormat, SystemClass.General._PURCH_IS).Tables[0];
-            dtSalesReturn = objwsVatForms.wsGetBillDetails("SalesCrNote", BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, SystemClass.General.gblstrDateFormat, SystemClass.General._SALES_IS).Tables[0];
+            dtPurchase = objwsVatForms.wsGetBillDetails("PurchaseInvoice/PurchaseCrNote", SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, SystemClass.General.gblstrDateFormat, SystemClass.General._PURCH_IS).Tables[0];
+            dtSalesReturn = objwsVatForms.wsGetBillDetails("SalesCrNote", SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, SystemClass.General.gblstrDateFormat, SystemClass.General._SALES_IS).Tables[0];
 
             if (chkIncludeInterStatePurchase.Checked && dtPurchase.Rows.Count > 0)
             {

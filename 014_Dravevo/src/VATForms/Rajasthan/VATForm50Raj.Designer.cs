@@ -17,8 +17,8 @@ namespace Dravevo.VATForms.Rajasthan
         decimal TotEntryAmt, GTotEntryAmt;
         int Sno = 0, PrnCnt = 0;
         System.IO.StreamWriter VForm50;
-        public ZenroLor.SwilCheckBoxHost chkIncludePurchaseReturn;
-        public ZenroLor.SwilCheckBoxHost chkIncludeInterStateSale;
+        public ZenroLor.BrironexCheckBoxHost chkIncludePurchaseReturn;
+        public ZenroLor.BrironexCheckBoxHost chkIncludeInterStateSale;
         C1.C1Preview.RenderText rtxtTxHead1;
         C1.C1Preview.RenderTable rtTxType;
 

@@ -61,8 +61,8 @@ namespace Dravevo.VATForms.Rajasthan
             rtSign = new C1.C1Preview.RenderTable();
             dtSale = new DataTable();
             dtPurchaseReturn = new DataTable();
-            chkIncludePurchaseReturn = new ZenroLor.SwilCheckBoxHost();
-            chkIncludeInterStateSale = new ZenroLor.SwilCheckBoxHost();
+            chkIncludePurchaseReturn = new ZenroLor.BrironexCheckBoxHost();
+            chkIncludeInterStateSale = new ZenroLor.BrironexCheckBoxHost();
             rtxtTxHead1 = new C1.C1Preview.RenderText("Tax Types Used\r\r", new Font("Times New Roman", 14, FontStyle.Bold), C1.C1Preview.AlignHorzEnum.Center);
             rtTxType = new C1.C1Preview.RenderTable();
             InitializeComponent();
@@ -115,8 +115,8 @@ namespace Dravevo.VATForms.Rajasthan
             rtSign = new C1.C1Preview.RenderTable();
             dtSale = new DataTable();
             dtPurchaseReturn = new DataTable();
-            chkIncludePurchaseReturn = new ZenroLor.SwilCheckBoxHost();
-            chkIncludeInterStateSale = new ZenroLor.SwilCheckBoxHost();
+            chkIncludePurchaseReturn = new ZenroLor.BrironexCheckBoxHost();
+            chkIncludeInterStateSale = new ZenroLor.BrironexCheckBoxHost();
             rtxtTxHead1 = new C1.C1Preview.RenderText("Tax Types Used\r\r", new Font("Times New Roman", 14, FontStyle.Bold), C1.C1Preview.AlignHorzEnum.Center);
             rtTxType = new C1.C1Preview.RenderTable();
             InitializeComponent();

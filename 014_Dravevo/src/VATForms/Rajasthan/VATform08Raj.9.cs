@@ -78,73 +78,73 @@ namespace Dravevo.VATForms.Rajasthan
                             // The Tot values hold only the current line, so they are assigned, not
                             // added. The GTot values accumulate across the whole schedule for the
                             // closing total row.
-                            TotExemptedAmt = BrironexConvert.ToDecimal(EntryAmt);
-                            TotGrossAmt = BrironexConvert.ToDecimal(EntryAmt);
-                            GTotExemptedAmt = GTotExemptedAmt + BrironexConvert.ToDecimal(EntryAmt);
-                            GTotGrossAmt = GTotGrossAmt + BrironexConvert.ToDecimal(EntryAmt);
+                            TotExemptedAmt = SwilConvert.ToDecimal(EntryAmt);
+                            TotGrossAmt = SwilConvert.ToDecimal(EntryAmt);
+                            GTotExemptedAmt = GTotExemptedAmt + SwilConvert.ToDecimal(EntryAmt);
+                            GTotGrossAmt = GTotGrossAmt + SwilConvert.ToDecimal(EntryAmt);
                             lPrintNil = false;
                         }
                         else if (SystemClass.General._SIT_IS.ToString().Contains(TaxCode.Substring(0, 3)))
                         {
-                            TotSITAmt = BrironexConvert.ToDecimal(EntryAmt);
-                            TotGrossAmt = BrironexConvert.ToDecimal(EntryAmt);
-                            GTotSITAmt = GTotSITAmt + BrironexConvert.ToDecimal(EntryAmt);
-                            GTotGrossAmt = GTotGrossAmt + BrironexConvert.ToDecimal(EntryAmt);
+                            TotSITAmt = SwilConvert.ToDecimal(EntryAmt);
+                            TotGrossAmt = SwilConvert.ToDecimal(EntryAmt);
+                            GTotSITAmt = GTotSITAmt + SwilConvert.ToDecimal(EntryAmt);
+                            GTotGrossAmt = GTotGrossAmt + SwilConvert.ToDecimal(EntryAmt);
                             lPrintNil = false;
                         }
                         else if (SystemClass.General._SIA_IS.ToString().Contains(TaxCode.Substring(0, 3)))
                         {
-                            TotSIAAmt = BrironexConvert.ToDecimal(EntryAmt);
-                            TotGrossAmt = BrironexConvert.ToDecimal(EntryAmt);
-                            GTotSIAAmt = GTotSIAAmt + BrironexConvert.ToDecimal(EntryAmt);
-                            GTotGrossAmt = GTotGrossAmt + BrironexConvert.ToDecimal(EntryAmt);
+                            TotSIAAmt = SwilConvert.ToDecimal(EntryAmt);
+                            TotGrossAmt = SwilConvert.ToDecimal(EntryAmt);
+                            GTotSIAAmt = GTotSIAAmt + SwilConvert.ToDecimal(EntryAmt);
+                            GTotGrossAmt = GTotGrossAmt + SwilConvert.ToDecimal(EntryAmt);
                             lPrintNil = false;
                         }
                         else if (SystemClass.General._SIB_IS.ToString().Contains(TaxCode.Substring(0, 3)))
                         {
-                            TotSIBAmt = BrironexConvert.ToDecimal(EntryAmt);
-                            TotGrossAmt = BrironexConvert.ToDecimal(EntryAmt);
-                            GTotSIBAmt = GTotSIBAmt + BrironexConvert.ToDecimal(EntryAmt);
-                            GTotGrossAmt = GTotGrossAmt + BrironexConvert.ToDecimal(EntryAmt);
+                            TotSIBAmt = SwilConvert.ToDecimal(EntryAmt);
+                            TotGrossAmt = SwilConvert.ToDecimal(EntryAmt);
+                            GTotSIBAmt = GTotSIBAmt + SwilConvert.ToDecimal(EntryAmt);
+                            GTotGrossAmt = GTotGrossAmt + SwilConvert.ToDecimal(EntryAmt);
                             lPrintNil = false;
                         }
                         else if (SystemClass.General._SIE_IS.ToString().Contains(TaxCode.Substring(0, 3)))
                         {
-                            TotSIEAmt = BrironexConvert.ToDecimal(EntryAmt);
-                            TotGrossAmt = BrironexConvert.ToDecimal(EntryAmt);
-                            GTotSIEAmt = GTotSIEAmt + BrironexConvert.ToDecimal(EntryAmt);
-                            GTotGrossAmt = GTotGrossAmt + BrironexConvert.ToDecimal(EntryAmt);
+                            TotSIEAmt = SwilConvert.ToDecimal(EntryAmt);
+                            TotGrossAmt = SwilConvert.ToDecimal(EntryAmt);
+                            GTotSIEAmt = GTotSIEAmt + SwilConvert.ToDecimal(EntryAmt);
+                            GTotGrossAmt = GTotGrossAmt + SwilConvert.ToDecimal(EntryAmt);
                             lPrintNil = false;
                         }
                         else if (SystemClass.General._SIC_IS.ToString().Contains(TaxCode.Substring(0, 3)))
                         {
-                            TotSICAmt = BrironexConvert.ToDecimal(EntryAmt);
-                            TotSICTax = BrironexConvert.ToDecimal(TaxAmt);
+                            TotSICAmt = SwilConvert.ToDecimal(EntryAmt);
+                            TotSICTax = SwilConvert.ToDecimal(TaxAmt);
                             // For this category, gross includes the tax. An amount of 1000 with
                             // tax of 50 gives a gross of 1050 and a tax column of 50, and the same
                             // 1050 is added to GTotGrossAmt.
-                            TotGrossAmt = BrironexConvert.ToDecimal(EntryAmt) + BrironexConvert.ToDecimal(TaxAmt);
-                            TotTax = BrironexConvert.ToDecimal(TaxAmt);
+                            TotGrossAmt = SwilConvert.ToDecimal(EntryAmt) + SwilConvert.ToDecimal(TaxAmt);
+                            TotTax = SwilConvert.ToDecimal(TaxAmt);
 
-                            GTotSICAmt = GTotSICAmt + BrironexConvert.ToDecimal(EntryAmt);
-                            GTotSICTax = GTotSICTax + BrironexConvert.ToDecimal(TaxAmt);
-                            GTotGrossAmt = GTotGrossAmt + (BrironexConvert.ToDecimal(EntryAmt) + BrironexConvert.ToDecimal(TaxAmt));
-                            GTotTax = GTotTax + BrironexConvert.ToDecimal(TaxAmt);
+                            GTotSICAmt = GTotSICAmt + SwilConvert.ToDecimal(EntryAmt);
+                            GTotSICTax = GTotSICTax + SwilConvert.ToDecimal(TaxAmt);
+                            GTotGrossAmt = GTotGrossAmt + (SwilConvert.ToDecimal(EntryAmt) + SwilConvert.ToDecimal(TaxAmt));
+                            GTotTax = GTotTax + SwilConvert.ToDecimal(TaxAmt);
                             lPrintNil = false;
                         }
                         else if (SystemClass.General._SIW_IS.ToString().Contains(TaxCode.Substring(0, 3)))
                         {
-                            TotSIWAmt = BrironexConvert.ToDecimal(EntryAmt);
-                            TotSIWTax = BrironexConvert.ToDecimal(TaxAmt);
+                            TotSIWAmt = SwilConvert.ToDecimal(EntryAmt);
+                            TotSIWTax = SwilConvert.ToDecimal(TaxAmt);
                             // Gross includes the tax here as well. An amount of 1000 with tax of
                             // 50 gives a gross of 1050.
-                            TotGrossAmt = BrironexConvert.ToDecimal(EntryAmt) + BrironexConvert.ToDecimal(TaxAmt);
-                            TotTax = BrironexConvert.ToDecimal(TaxAmt);
+                            TotGrossAmt = SwilConvert.ToDecimal(EntryAmt) + SwilConvert.ToDecimal(TaxAmt);
+                            TotTax = SwilConvert.ToDecimal(TaxAmt);
 
-                            GTotSIWAmt = GTotSIWAmt + BrironexConvert.ToDecimal(EntryAmt);
-                            GTotSIWTax = GTotSIWTax + BrironexConvert.ToDecimal(TaxAmt);
-                            GTotGrossAmt = GTotGrossAmt + (BrironexConvert.ToDecimal(EntryAmt) + BrironexConvert.ToDecimal(TaxAmt));
-                            GTotTax = GTotTax + BrironexConvert.ToDecimal(TaxAmt);
+                            GTotSIWAmt = GTotSIWAmt + SwilConvert.ToDecimal(EntryAmt);
+                            GTotSIWTax = GTotSIWTax + SwilConvert.ToDecimal(TaxAmt);
+                            GTotGrossAmt = GTotGrossAmt + (SwilConvert.ToDecimal(EntryAmt) + SwilConvert.ToDecimal(TaxAmt));
+                            GTotTax = GTotTax + SwilConvert.ToDecimal(TaxAmt);
                             lPrintNil = false;
 
                         }
@@ -169,7 +169,7 @@ namespace Dravevo.VATForms.Rajasthan
                                     // Rows start three below k, which keeps clear of the rows
                                     // above the detail lines in rtPartII. Every printed line
                                     // advances k, and only header rows advance j.
-                                    GenerateRow(rtPartII, k + 3, BrironexConvert.ToString((j)) + ".", BillStr, BillDate, PartyName, PartyTin, Commodity, ScheduleNo, TotGrossAmt.ToString(), TotSIAAmt.ToString(), TotSIBAmt.ToString(), TotSIEAmt.ToString(), "", TotSITAmt.ToString(), TotExemptedAmt.ToString(), TotSICAmt.ToString(), TotSICTax.ToString(), TotSIWAmt.ToString(), TotSIWTax.ToString(), TotTax.ToString());
+                                    GenerateRow(rtPartII, k + 3, SwilConvert.ToString((j)) + ".", BillStr, BillDate, PartyName, PartyTin, Commodity, ScheduleNo, TotGrossAmt.ToString(), TotSIAAmt.ToString(), TotSIBAmt.ToString(), TotSIEAmt.ToString(), "", TotSITAmt.ToString(), TotExemptedAmt.ToString(), TotSICAmt.ToString(), TotSICTax.ToString(), TotSIWAmt.ToString(), TotSIWTax.ToString(), TotTax.ToString());
                                     // Cancelled lines printed with nil amounts are shaded so they
                                     // stand out from live bills.
                                     if (BillStr.Contains("CANCEL") && lPrintNil == true)
@@ -237,7 +237,7 @@ namespace Dravevo.VATForms.Rajasthan
                                 }
                                 else if (dr["FKSeriesID"].ToString() + dr["ID"].ToString() + dr["TranName"].ToString() != drSelect[Array.IndexOf(drSelect, dr) + 1]["FKSeriesID"].ToString() + drSelect[Array.IndexOf(drSelect, dr) + 1]["ID"].ToString() + drSelect[Array.IndexOf(drSelect, dr) + 1]["TranName"].ToString() && lHdr)
                                 {
-                                    GenerateRow(rtPartII, k + 3, BrironexConvert.ToString((j)) + ".", BillStr, BillDate, PartyName, PartyTin, Commodity, ScheduleNo, TotGrossAmt.ToString(), TotSIAAmt.ToString(), TotSIBAmt.ToString(), TotSIEAmt.ToString(), "", TotSITAmt.ToString(), TotExemptedAmt.ToString(), TotSICAmt.ToString(), TotSICTax.ToString(), TotSIWAmt.ToString(), TotSIWTax.ToString(), TotTax.ToString());
+                                    GenerateRow(rtPartII, k + 3, SwilConvert.ToString((j)) + ".", BillStr, BillDate, PartyName, PartyTin, Commodity, ScheduleNo, TotGrossAmt.ToString(), TotSIAAmt.ToString(), TotSIBAmt.ToString(), TotSIEAmt.ToString(), "", TotSITAmt.ToString(), TotExemptedAmt.ToString(), TotSICAmt.ToString(), TotSICTax.ToString(), TotSIWAmt.ToString(), TotSIWTax.ToString(), TotTax.ToString());
                                     if (BillStr.Contains("CANCEL") && lPrintNil == true)
                                     {
                                         rtPartII.Rows[k + 3].Style.BackColor = Color.MistyRose;
@@ -263,7 +263,7 @@ namespace Dravevo.VATForms.Rajasthan
                                 // would be -1. That single row always gets a header.
                                 if (drSelect.Length == 1)
                                 {
-                                    GenerateRow(rtPartII, k + 3, BrironexConvert.ToString((j)) + ".", BillStr, BillDate, PartyName, PartyTin, Commodity, ScheduleNo, TotGrossAmt.ToString(), TotSIAAmt.ToString(), TotSIBAmt.ToString(), TotSIEAmt.ToString(), "", TotSITAmt.ToString(), TotExemptedAmt.ToString(), TotSICAmt.ToString(), TotSICTax.ToString(), TotSIWAmt.ToString(), TotSIWTax.ToString(), TotTax.ToString());
+                                    GenerateRow(rtPartII, k + 3, SwilConvert.ToString((j)) + ".", BillStr, BillDate, PartyName, PartyTin, Commodity, ScheduleNo, TotGrossAmt.ToString(), TotSIAAmt.ToString(), TotSIBAmt.ToString(), TotSIEAmt.ToString(), "", TotSITAmt.ToString(), TotExemptedAmt.ToString(), TotSICAmt.ToString(), TotSICTax.ToString(), TotSIWAmt.ToString(), TotSIWTax.ToString(), TotTax.ToString());
                                     if (BillStr.Contains("CANCEL") && lPrintNil == true)
                                     {
                                         rtPartII.Rows[k + 3].Style.BackColor = Color.MistyRose;
@@ -304,7 +304,7 @@ namespace Dravevo.VATForms.Rajasthan
                                 }
                                 else if (dr["FKSeriesID"].ToString() + dr["ID"].ToString() + dr["TranName"].ToString() != drSelect[Array.IndexOf(drSelect, dr) - 1]["FKSeriesID"].ToString() + drSelect[Array.IndexOf(drSelect, dr) - 1]["ID"].ToString() + drSelect[Array.IndexOf(drSelect, dr) - 1]["TranName"].ToString())
                                 {
-                                    GenerateRow(rtPartII, k + 3, BrironexConvert.ToString((j)) + ".", BillStr, BillDate, PartyName, PartyTin, Commodity, ScheduleNo, TotGrossAmt.ToString(), TotSIAAmt.ToString(), TotSIBAmt.ToString(), TotSIEAmt.ToString(), "", TotSITAmt.ToString(), TotExemptedAmt.ToString(), TotSICAmt.ToString(), TotSICTax.ToString(), TotSIWAmt.ToString(), TotSIWTax.ToString(), TotTax.ToString());
+                                    GenerateRow(rtPartII, k + 3, SwilConvert.ToString((j)) + ".", BillStr, BillDate, PartyName, PartyTin, Commodity, ScheduleNo, TotGrossAmt.ToString(), TotSIAAmt.ToString(), TotSIBAmt.ToString(), TotSIEAmt.ToString(), "", TotSITAmt.ToString(), TotExemptedAmt.ToString(), TotSICAmt.ToString(), TotSICTax.ToString(), TotSIWAmt.ToString(), TotSIWTax.ToString(), TotTax.ToString());
                                     if (BillStr.Contains("CANCEL") && lPrintNil == true)
                                     {
                                         rtPartII.Rows[k + 3].Style.BackColor = Color.MistyRose;

@@ -31,7 +31,7 @@ namespace Dravevo.VATForms.UP
         private C1.C1Preview.RenderText rtxtBlankLine = new C1.C1Preview.RenderText(" ");
         private C1.C1Preview.RenderTable rtDetail = new C1.C1Preview.RenderTable();
         DataTable dt = new DataTable();
-        SwilCheckBoxHost chkIncUnreg=new SwilCheckBoxHost();
+        BrironexCheckBoxHost chkIncUnreg=new BrironexCheckBoxHost();
         private C1.C1Preview.RenderText rtxtTxHead1 = new C1.C1Preview.RenderText("Tax Types Used\r\r", new System.Drawing.Font("Times New Roman", 14F, FontStyle.Bold), C1.C1Preview.AlignHorzEnum.Center);
         private C1.C1Preview.RenderTable rtTxType = new C1.C1Preview.RenderTable();
 
@@ -39,7 +39,7 @@ namespace Dravevo.VATForms.UP
         String BillNo, TaxCode, BillDate, PartyName, PartyTin, TaxableAmt, TaxAmt, BillAmt, Commodity;
         int j, k;
         Boolean lCommodity;
-        private SwilComboBoxHost cboAnnType;
+        private BrironexComboBoxHost cboAnnType;
 
 
         /// <summary>
@@ -83,7 +83,7 @@ namespace Dravevo.VATForms.UP
             // before them.
             base.SetFormLoad();
             this.rgb2.Visible = true;
-            this.cboAnnType = new ZenroLor.SwilComboBoxHost("cboAnnType", "Print", 40, 90, true);
+            this.cboAnnType = new ZenroLor.BrironexComboBoxHost("cboAnnType", "Print", 40, 90, true);
             this.rgb2.Items.Add(this.cboAnnType);
 
 

@@ -124,7 +124,7 @@ namespace Dravevo.VATForms.UP
             for (int i = fmqtr; i <= toqtr; i++)
             {
 
-                qtr = qtr + "," + GeneralClass.BrironexConvert.ToString(i);
+                qtr = qtr + "," + GeneralClass.SwilConvert.ToString(i);
             }
             // Removes the leading space and comma, so quarters 2 to 4 print as "2,3,4"; a reversed
             // range leaves one character and this throws.

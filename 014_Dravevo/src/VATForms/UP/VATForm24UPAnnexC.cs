@@ -98,7 +98,7 @@ namespace Dravevo.VATForms.UP
             // nothing and Substring(2) on the single space throws.
             for (int i = qtr; i <= qtr1; i++)
             {
-                strqtr = strqtr + "," + GeneralClass.BrironexConvert.ToString(i);
+                strqtr = strqtr + "," + GeneralClass.SwilConvert.ToString(i);
             }
             strqtr = strqtr.Substring(2);
 

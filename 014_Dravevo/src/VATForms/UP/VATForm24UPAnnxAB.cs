@@ -90,8 +90,8 @@ namespace Dravevo.VATForms.UP
 			TotGrossAmt=TotEntryAmt=TotTaxAmt=GTotEntryAmt=GTotTaxAmt=GTotGrossAmt=0.00M;
 			// The upper date bound is the day after the To date, so bills dated on the To date
 			// itself fall inside the range.
-			dtPurchase = objwsVatForms.wsGetBillDetails("PurchaseInvoice/PurchaseCrNote",BrironexConvert.ToDateTime(dtpFromDate.Value).Date, 
-				BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, 
+			dtPurchase = objwsVatForms.wsGetBillDetails("PurchaseInvoice/PurchaseCrNote",SwilConvert.ToDateTime(dtpFromDate.Value).Date, 
+				SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, 
 				SystemClass.General.gblstrDateFormat,SystemClass.General._PURCH_REM + SystemClass.General._PURCH_VAT + SystemClass.General._PURCH_MRP).Tables[0];
 			TotEntryAmt = 0.00M;TotTaxAmt = 0.00M;
 			TotGrossAmt = 0.00M;
@@ -112,12 +112,12 @@ namespace Dravevo.VATForms.UP
 						
 					TaxAmt = dtPurchase.Rows[i]["TaxAmt"].ToString();
 
-					TotInvValue = BrironexConvert.ToDecimal(EntryAmt) + BrironexConvert.ToDecimal(TaxAmt);
+					TotInvValue = SwilConvert.ToDecimal(EntryAmt) + SwilConvert.ToDecimal(TaxAmt);
 						
-					TotEntryAmt += BrironexConvert.ToDecimal(EntryAmt);
-					TotTaxAmt += BrironexConvert.ToDecimal(TaxAmt);
-					TotGrossAmt += BrironexConvert.ToDecimal(EntryAmt) + BrironexConvert.ToDecimal(TaxAmt);
-					GTotGrossAmt += BrironexConvert.ToDecimal(EntryAmt) + BrironexConvert.ToDecimal(TaxAmt);
+					TotEntryAmt += SwilConvert.ToDecimal(EntryAmt);
+					TotTaxAmt += SwilConvert.ToDecimal(TaxAmt);
+					TotGrossAmt += SwilConvert.ToDecimal(EntryAmt) + SwilConvert.ToDecimal(TaxAmt);
+					GTotGrossAmt += SwilConvert.ToDecimal(EntryAmt) + SwilConvert.ToDecimal(TaxAmt);
 					// TotGrossAmt is reset only after a bill is printed, so a bill whose own gross
 					// is zero is carried into the next bill's check and prints only when the
 					// running sum becomes nonzero.
@@ -125,15 +125,15 @@ namespace Dravevo.VATForms.UP
 					{
 						// "B" prints every bill, "T" only bills with a party Tin, and "W" only
 						// bills with an empty Tin. Any other selected value prints nothing.
-						if (String.Equals(BrironexConvert.ToString(cboDealerType.SelectedValue), "B")
-							||(String.Equals(BrironexConvert.ToString(cboDealerType.SelectedValue), "T")
+						if (String.Equals(SwilConvert.ToString(cboDealerType.SelectedValue), "B")
+							||(String.Equals(SwilConvert.ToString(cboDealerType.SelectedValue), "T")
 							&& dtPurchase.Rows[i]["Tin"].ToString() != "" ||
-							(String.Equals(BrironexConvert.ToString(cboDealerType.SelectedValue), "W") && 
+							(String.Equals(SwilConvert.ToString(cboDealerType.SelectedValue), "W") && 
 							dtPurchase.Rows[i]["Tin"].ToString() == "")))
 						{
 							Qtr = UIGeneral.GetQuarters(SystemClass.General.gbldtCurrFRDate);						
-							GTotEntryAmt += BrironexConvert.ToDecimal(EntryAmt);
-							GTotTaxAmt += BrironexConvert.ToDecimal(TaxAmt);
+							GTotEntryAmt += SwilConvert.ToDecimal(EntryAmt);
+							GTotTaxAmt += SwilConvert.ToDecimal(TaxAmt);
 
 							// The row index is the bill's position in the data table plus one, not
 							// a count of printed rows, so filtered bills leave gaps in the
@@ -146,8 +146,8 @@ namespace Dravevo.VATForms.UP
 													 SystemClass.General.objGl).Year,
 													 dtpFromDate.Text + "-" + dtpToDate.Text, 
 													 UIGeneral.GetMonths(dtpFromDate.Value, dtpToDate.Value),
-													 BrironexConvert.ToString(BrironexConvert.ToDecimal(Qtr)), 
-													BillNo,  BillDate," ", " " , EntryAmt, TaxAmt,"",BrironexConvert.ToString(BrironexConvert.ToDecimal(TotInvValue)),
+													 SwilConvert.ToString(SwilConvert.ToDecimal(Qtr)), 
+													BillNo,  BillDate," ", " " , EntryAmt, TaxAmt,"",SwilConvert.ToString(SwilConvert.ToDecimal(TotInvValue)),
 													 PartyTin,"","","A" });
 
 							TotGrossAmt=TotEntryAmt=TotTaxAmt=TotGrossAmt=0.00M;
@@ -164,8 +164,8 @@ namespace Dravevo.VATForms.UP
 			}
 			// The sales part repeats the purchase logic against rt2, with the same next-day upper
 			// bound on the date range.
-			dtSale = objwsVatForms.wsGetBillDetails("SalesInvoice/SalesDrNote",BrironexConvert.ToDateTime(dtpFromDate.Value).Date, 
-				BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, 
+			dtSale = objwsVatForms.wsGetBillDetails("SalesInvoice/SalesDrNote",SwilConvert.ToDateTime(dtpFromDate.Value).Date, 
+				SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, 
 				SystemClass.General.gblstrDateFormat,SystemClass.General._SALES_REM + SystemClass.General._SALES_VAT + SystemClass.General._SALES_MRP).Tables[0];
 			TotEntryAmt = 0.00M;TotTaxAmt = 0.00M;
 			// GTotEntryAmt and GTotTaxAmt are cleared here so the sales totals exclude purchases.
@@ -189,28 +189,28 @@ namespace Dravevo.VATForms.UP
 						
 					TaxAmt = dtSale.Rows[i]["TaxAmt"].ToString();
 
-					TotInvValue = BrironexConvert.ToDecimal(EntryAmt) + BrironexConvert.ToDecimal(TaxAmt);
+					TotInvValue = SwilConvert.ToDecimal(EntryAmt) + SwilConvert.ToDecimal(TaxAmt);
 						
-					TotEntryAmt += BrironexConvert.ToDecimal(EntryAmt);
-					TotTaxAmt += BrironexConvert.ToDecimal(TaxAmt);
-					TotGrossAmt += BrironexConvert.ToDecimal(EntryAmt) + BrironexConvert.ToDecimal(TaxAmt);
-					GTotGrossAmt += BrironexConvert.ToDecimal(EntryAmt) + BrironexConvert.ToDecimal(TaxAmt);
+					TotEntryAmt += SwilConvert.ToDecimal(EntryAmt);
+					TotTaxAmt += SwilConvert.ToDecimal(TaxAmt);
+					TotGrossAmt += SwilConvert.ToDecimal(EntryAmt) + SwilConvert.ToDecimal(TaxAmt);
+					GTotGrossAmt += SwilConvert.ToDecimal(EntryAmt) + SwilConvert.ToDecimal(TaxAmt);
 					
 					// Unlike the purchase loop, the running totals are not reset after a printed
 					// sales bill, so this check tests the sum of all sales bills so far rather
 					// than the current one.
 					if (TotGrossAmt != 0)
 					{
-						if (String.Equals(BrironexConvert.ToString(cboDealerType.SelectedValue), "B")
-							||(String.Equals(BrironexConvert.ToString(cboDealerType.SelectedValue), "T")
+						if (String.Equals(SwilConvert.ToString(cboDealerType.SelectedValue), "B")
+							||(String.Equals(SwilConvert.ToString(cboDealerType.SelectedValue), "T")
 							&& dtSale.Rows[i]["Tin"].ToString() != "" ||
-							(String.Equals(BrironexConvert.ToString(cboDealerType.SelectedValue), "W") && 
+							(String.Equals(SwilConvert.ToString(cboDealerType.SelectedValue), "W") && 
 							dtSale.Rows[i]["Tin"].ToString() == "")))
 						{
 							Qtr = UIGeneral.GetQuarters(SystemClass.General.gbldtCurrFRDate);						
 
-							GTotEntryAmt += BrironexConvert.ToDecimal(EntryAmt);
-							GTotTaxAmt += BrironexConvert.ToDecimal(TaxAmt);	
+							GTotEntryAmt += SwilConvert.ToDecimal(EntryAmt);
+							GTotTaxAmt += SwilConvert.ToDecimal(TaxAmt);	
 							
 							// The last cell marks the row as Annexure B.
 							BaseVATFormNew.GenerateRow(rt2, (i+1), new String[] {SystemClass.General.gblstrLIC1, 
@@ -221,8 +221,8 @@ namespace Dravevo.VATForms.UP
 													 SystemClass.General.objGl).Year,
 													 dtpFromDate.Text + "-" + dtpToDate.Text, 
 													 UIGeneral.GetMonths(dtpFromDate.Value, dtpToDate.Value),
-													 BrironexConvert.ToString(BrironexConvert.ToDecimal(Qtr)), 
-													BillNo,  BillDate," ", " " , EntryAmt, TaxAmt,"",BrironexConvert.ToString(BrironexConvert.ToDecimal(TotInvValue)),
+													 SwilConvert.ToString(SwilConvert.ToDecimal(Qtr)), 
+													BillNo,  BillDate," ", " " , EntryAmt, TaxAmt,"",SwilConvert.ToString(SwilConvert.ToDecimal(TotInvValue)),
 													 PartyTin,"","","B" });
 						}
 					}
@@ -291,7 +291,7 @@ namespace Dravevo.VATForms.UP
 			// string keeps only its single leading space.
 			for(int Qtrloop = fQtr; Qtrloop <= tQtr; Qtrloop++)
 			{
-				Qtr = Qtr + "," + BrironexConvert.ToString(Qtrloop);
+				Qtr = Qtr + "," + SwilConvert.ToString(Qtrloop);
 			}
 			// The string starts as a space and each quarter adds a comma and a number. For
 			// quarters 2 to 3 it becomes " ,2,3", and Substring(2) gives "2,3". If the loop never

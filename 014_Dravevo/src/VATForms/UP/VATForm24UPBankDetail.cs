@@ -104,7 +104,7 @@ namespace Dravevo.VATForms.UP
             PrintForm();
             // Both dates are cut to their date part, so the time of day on the pickers has no
             // effect on the range sent to the service.
-            dtVAT = objwsVATPayment.wsGetVATPaymentData(GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Date).Tables[0];
+            dtVAT = objwsVATPayment.wsGetVATPaymentData(GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Date).Tables[0];
             if (dtVAT.Rows.Count > 0)
             {
                 // Data row numbers are offset by one because row 0 holds the header; three
@@ -121,7 +121,7 @@ namespace Dravevo.VATForms.UP
                     GenerateRow(rt1, i + 1, new string[] {General.gblstrLIC1,Convert.ToDateTime(General.gbldtCurrFRDate,General.objGl).Year.ToString()+ "-" + Convert.ToDateTime(General.gbldtCurrTODate,General.objGl).Year.ToString(),
                 dtpFromDate.Text +"-"+ dtpToDate.Text,
                 UIGeneral.GetMonths(dtpFromDate.Value,dtpToDate.Value),
-                GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(qtr)),
+                GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(qtr)),
                 "",BranchName," ",ChNo,DepositDate,DepositAmt,"B"});
 
                     
@@ -178,7 +178,7 @@ namespace Dravevo.VATForms.UP
             for (int i = fmqtr; i <= toqtr; i++)
             {
 
-                qtr = qtr + "," + GeneralClass.BrironexConvert.ToString(i);
+                qtr = qtr + "," + GeneralClass.SwilConvert.ToString(i);
             }
             // If the from-quarter is higher than the to-quarter the loop never runs, and this
             // Substring on a one-character string throws.

@@ -91,7 +91,7 @@ namespace Dravevo.VATForms.UP
             int maxqtr = UIGeneral.GetQuarters(dtpToDate.Value);
             string qtr = " ";
             for (int i = minqtr; i <= maxqtr; i++)
-                qtr += "," + GeneralClass.BrironexConvert.ToString(i);
+                qtr += "," + GeneralClass.SwilConvert.ToString(i);
 
             // qtr starts as a single space and each quarter adds ",n", so for quarters 2 to 3 the
             // string is " ,2,3" and dropping the first two characters leaves "2,3". If the from

@@ -77,41 +77,41 @@ namespace Dravevo.VATForms.UP
             dsGetTaxElements = objwsVatForms.wsGetTaxElements();
             // Both dates are cut to their Date part, so the service receives whole days and the
             // time of day on the pickers has no effect on the period totalled.
-            dsTax = objwsVatForms.wsGetTaxAndTurnover(GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Date);
+            dsTax = objwsVatForms.wsGetTaxAndTurnover(GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Date);
 
             // Each pair of totals reuses StrFilter, so the filter has to be rebuilt before every
             // pair; otherwise the amounts for the next rate would be read under the previous
             // rate's filter.
             StrFilter = SetFilterString("SalesInvoice/SalesDrNote", SystemClass.General._SALES_V1);
             // Compute returns DBNull when no row matches the filter, and the result passes through
-            // BrironexConvert.ToDecimal before rounding, so a rate with no vouchers depends on how
+            // SwilConvert.ToDecimal before rounding, so a rate with no vouchers depends on how
             // that converter treats DBNull. Totals are rounded to two places and stored as text,
             // because they are printed and never summed again.
-            OnePerVatTurnover = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", StrFilter)), 2));
-            OnePerVatTax = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", StrFilter)), 2));
+            OnePerVatTurnover = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", StrFilter)), 2));
+            OnePerVatTax = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", StrFilter)), 2));
 
             StrFilter = SetFilterString("SalesInvoice/SalesDrNote", SystemClass.General._SALES_V4);
-            FourPerVatTurnover = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", StrFilter)), 2));
-            FourPerVatTax = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", StrFilter)), 2));
+            FourPerVatTurnover = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", StrFilter)), 2));
+            FourPerVatTax = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", StrFilter)), 2));
 
             StrFilter = SetFilterString("SalesInvoice/SalesDrNote", SystemClass.General._SALES_V125);
-            TwelvePerVatTurnover = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", StrFilter)), 2));
-            TwelvePerVatTax = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", StrFilter)), 2));
+            TwelvePerVatTurnover = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", StrFilter)), 2));
+            TwelvePerVatTax = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", StrFilter)), 2));
 
             // Purchase totals use the purchase voucher types together with the purchase tax-type
             // codes. These are the same codes listed under "Tax Type for Purchase" in the
             // explanation table, so the two must change together.
             StrFilter = SetFilterString("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_V1);
-            OnePerVatPurchase = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", StrFilter)), 2));
-            OnePerVatPTax = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", StrFilter)), 2));
+            OnePerVatPurchase = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", StrFilter)), 2));
+            OnePerVatPTax = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", StrFilter)), 2));
 
             StrFilter = SetFilterString("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_V4);
-            FourPerVatPurchase = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", StrFilter)), 2));
-            FourPerVatPTax = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", StrFilter)), 2));
+            FourPerVatPurchase = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", StrFilter)), 2));
+            FourPerVatPTax = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", StrFilter)), 2));
 
             StrFilter = SetFilterString("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_V125);
-            TwelvePerVatPurchase = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", StrFilter)),2));
-            TwelvePerVatPTax = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", StrFilter)), 2));
+            TwelvePerVatPurchase = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", StrFilter)),2));
+            TwelvePerVatPTax = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(TaxAmount)", StrFilter)), 2));
         }
 
         public override void PostViewData()
@@ -165,7 +165,7 @@ namespace Dravevo.VATForms.UP
 
             for (int i = intQtr; i <= intQtrTo; i++)
             {
-                StrQNo = StrQNo + "," + GeneralClass.BrironexConvert.ToString(i);
+                StrQNo = StrQNo + "," + GeneralClass.SwilConvert.ToString(i);
             }
             // StrQNo starts as a single space and every pass prepends a comma, so Substring(2)
             // drops the leading " ," and leaves the quarter list. For quarters 2 to 3 the string "

@@ -72,7 +72,7 @@ namespace Dravevo.VATForms.UP
             // Both picker values are cut to .Date so the service gets whole days, and the time of
             // day left in a picker cannot shift the range. Every turnover total below is taken
             // from Tables[0] of this one result, so all lines of the form cover the same period.
-            dsTax = objwsVatForms.wsGetTaxAndTurnover(BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).Date);
+            dsTax = objwsVatForms.wsGetTaxAndTurnover(SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).Date);
 
             // Each filter joins several tax-type constants into one string for SetFilterString.
             // The same joined sets are printed again on the tax-types page in PrintForm, so a
@@ -83,25 +83,25 @@ namespace Dravevo.VATForms.UP
             // Compute sums VoucherAmt over the rows that pass the filter. Math.Round(..., 2) uses
             // the default banker's rounding, so 10.125 becomes 10.12 and 10.135 becomes 10.14. The
             // result is kept as a string because GenerateRow takes text cells.
-            S0Turnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", sFilter)), 2));
+            S0Turnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", sFilter)), 2));
 
             // This combined set feeds the "Consignment sale" line of the sales table.
             sFilter = SetFilterString("SalesInvoice/SalesDrNote", SystemClass.General._SALES_T1 + SystemClass.General._SALES_T4 + SystemClass.General._SALES_T125 + SystemClass.General._SALES_TOTH);
-            STTurnover = BrironexConvert.ToString( Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", sFilter)), 2));
+            STTurnover = SwilConvert.ToString( Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", sFilter)), 2));
 
             // This total feeds the sales line "other than in column-i", not a separate commission
             // line.
             sFilter = SetFilterString("SalesInvoice/SalesDrNote", SystemClass.General._SALES_COM);
-            SCTurnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", sFilter)), 2));
+            SCTurnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", sFilter)), 2));
 
             sFilter = SetFilterString("SalesInvoice/SalesDrNote", SystemClass.General._SIC_IS);
-            SICTurnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", sFilter)), 2));
+            SICTurnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", sFilter)), 2));
             
             sFilter = SetFilterString("SalesInvoice/SalesDrNote", SystemClass.General._SIW_IS);
-            SIWTurnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", sFilter)), 2));
+            SIWTurnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", sFilter)), 2));
             
             sFilter = SetFilterString("SalesInvoice/SalesDrNote", SystemClass.General._SIE_IS);
-            SIETurnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", sFilter)), 2));
+            SIETurnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", sFilter)), 2));
 
             // The purchase totals use the same rounding and the purchase voucher types. The exempt
             // purchase set mirrors the exempt sales set above, built from the _EXPURCH_ constants
@@ -109,15 +109,15 @@ namespace Dravevo.VATForms.UP
             sFilter = SetFilterString("PurchaseInvoice/PurchaseCrNote", SystemClass.General._EXPURCH_TR
                                                                         + SystemClass.General._EXPURCH_VAT + SystemClass.General._EXPURCH_REM 
                                                                         + SystemClass.General._EXPURCH_COM + SystemClass.General._EXPURCH_MRP);
-            P0Turnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", sFilter)), 2));
+            P0Turnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", sFilter)), 2));
 
             // This combined set is printed on the "Purchase in Principal's A/C" line.
             sFilter = SetFilterString("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_T1 + SystemClass.General._PURCH_T4
                                                                         + SystemClass.General._PURCH_T125 + SystemClass.General._PURCH_TOTH);
-            PTTurnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", sFilter)), 2));
+            PTTurnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", sFilter)), 2));
 
             sFilter = SetFilterString("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_COM);
-            PCTurnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", sFilter)), 2));
+            PCTurnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", sFilter)), 2));
         }
 
         public override void PostViewData()
@@ -172,7 +172,7 @@ namespace Dravevo.VATForms.UP
             string sQuat = " ";
             for (int j = FinalQuat; j <= ToQuat; j++)
             {
-                sQuat = sQuat + "," + BrironexConvert.ToString(j);
+                sQuat = sQuat + "," + SwilConvert.ToString(j);
             }
             sQuat = sQuat.Substring(2);
 

@@ -135,196 +135,196 @@ namespace Dravevo.VATForms.Uttaranchal
             dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SI0_IS +
                 SystemClass.General._SI1_IS + SystemClass.General._SI2_IS + SystemClass.General._SI3_IS + SystemClass.General._SI4_IS +
                 SystemClass.General._SIW_IS + SystemClass.General._SIA_IS + SystemClass.General._SIB_IS,
-                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             // Rows[0] is read without a row-count check. If the service sends back an empty table
             // this throws and the form shows nothing. The amount is rounded to 2 places before it
             // is stored as a string, so 1234.567 is kept as "1234.57".
-            ISTurnover = GeneralClass.BrironexConvert.ToString(
-                Math.Round(GeneralClass.BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+            ISTurnover = GeneralClass.SwilConvert.ToString(
+                Math.Round(GeneralClass.SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
 
             dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SIT_IS,
-                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            ISTransTurnover = GeneralClass.BrironexConvert.ToString(
-                Math.Round(GeneralClass.BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            ISTransTurnover = GeneralClass.SwilConvert.ToString(
+                Math.Round(GeneralClass.SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
 
             dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SIE_IS,
-                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            ExportTurnover = GeneralClass.BrironexConvert.ToString(
-                Math.Round(GeneralClass.BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            ExportTurnover = GeneralClass.SwilConvert.ToString(
+                Math.Round(GeneralClass.SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
 
             // Total A is inter-state sales plus consignment transfers plus exports. For example,
             // 1000.50 + 200.00 + 0.00 gives 1200.50. It is read later both in the TOTAL (A) row
             // and in the gross sales row.
-            TotalAAmt = GeneralClass.BrironexConvert.ToDecimal(ISTurnover) + GeneralClass.BrironexConvert.ToDecimal(ISTransTurnover) + GeneralClass.BrironexConvert.ToDecimal(ExportTurnover);
+            TotalAAmt = GeneralClass.SwilConvert.ToDecimal(ISTurnover) + GeneralClass.SwilConvert.ToDecimal(ISTransTurnover) + GeneralClass.SwilConvert.ToDecimal(ExportTurnover);
 
             // Rates 1, 4 and 12.5 are each fetched as one group that covers all three code
             // families for that rate. Turnover and tax come from the same row, so both columns of
             // the form stay consistent with each other.
             dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_V1 + SystemClass.General._SALES_R1 + SystemClass.General._SALES_T1,
-                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            OnePerTurnover = GeneralClass.BrironexConvert.ToString(
-                Math.Round(GeneralClass.BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
-            OnePerTax = GeneralClass.BrironexConvert.ToString(
-                Math.Round(GeneralClass.BrironexConvert.ToDecimal(dtTurnover.Rows[0]["TaxAmount"].ToString()), 2));
+                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            OnePerTurnover = GeneralClass.SwilConvert.ToString(
+                Math.Round(GeneralClass.SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+            OnePerTax = GeneralClass.SwilConvert.ToString(
+                Math.Round(GeneralClass.SwilConvert.ToDecimal(dtTurnover.Rows[0]["TaxAmount"].ToString()), 2));
 
             dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_V4 + SystemClass.General._SALES_R4 + SystemClass.General._SALES_T4,
-                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            FourPerTurnover = GeneralClass.BrironexConvert.ToString(
-                Math.Round(GeneralClass.BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
-            FourPerTax = GeneralClass.BrironexConvert.ToString(
-                Math.Round(GeneralClass.BrironexConvert.ToDecimal(dtTurnover.Rows[0]["TaxAmount"].ToString()), 2));
+                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            FourPerTurnover = GeneralClass.SwilConvert.ToString(
+                Math.Round(GeneralClass.SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+            FourPerTax = GeneralClass.SwilConvert.ToString(
+                Math.Round(GeneralClass.SwilConvert.ToDecimal(dtTurnover.Rows[0]["TaxAmount"].ToString()), 2));
 
             dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_V125 + SystemClass.General._SALES_R125 + SystemClass.General._SALES_T125,
-                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            TwelvePerTurnover = GeneralClass.BrironexConvert.ToString(
-                Math.Round(GeneralClass.BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
-            TwelvePerTax = GeneralClass.BrironexConvert.ToString(
-                Math.Round(GeneralClass.BrironexConvert.ToDecimal(dtTurnover.Rows[0]["TaxAmount"].ToString()), 2));
+                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            TwelvePerTurnover = GeneralClass.SwilConvert.ToString(
+                Math.Round(GeneralClass.SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+            TwelvePerTax = GeneralClass.SwilConvert.ToString(
+                Math.Round(GeneralClass.SwilConvert.ToDecimal(dtTurnover.Rows[0]["TaxAmount"].ToString()), 2));
 
             dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_VOTH + SystemClass.General._SALES_ROTH + SystemClass.General._SALES_TOTH,
-                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            OtherTurnover = GeneralClass.BrironexConvert.ToString(
-                Math.Round(GeneralClass.BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
-            OtherTax = GeneralClass.BrironexConvert.ToString(
-                Math.Round(GeneralClass.BrironexConvert.ToDecimal(dtTurnover.Rows[0]["TaxAmount"].ToString()), 2));
+                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            OtherTurnover = GeneralClass.SwilConvert.ToString(
+                Math.Round(GeneralClass.SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+            OtherTax = GeneralClass.SwilConvert.ToString(
+                Math.Round(GeneralClass.SwilConvert.ToDecimal(dtTurnover.Rows[0]["TaxAmount"].ToString()), 2));
 
             // All five exempt-sale codes are summed into one figure, which feeds line (a) and
             // Total B.
             dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._EXSALES_VAT + SystemClass.General._EXSALES_MRP +
                 SystemClass.General._EXSALES_REM + SystemClass.General._EXSALES_COM + SystemClass.General._EXSALES_TR,
-                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            ExemptedTurnover = GeneralClass.BrironexConvert.ToString(
-                Math.Round(GeneralClass.BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            ExemptedTurnover = GeneralClass.SwilConvert.ToString(
+                Math.Round(GeneralClass.SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
 
             // The MRP categories are fetched one rate at a time. Line (b) of the sale table then
             // adds the four rates back together.
             dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_M1,
-                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            MRPOnePerTurnover = GeneralClass.BrironexConvert.ToString(
-                Math.Round(GeneralClass.BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
-            MRPOnePerTax = GeneralClass.BrironexConvert.ToString(
-                Math.Round(GeneralClass.BrironexConvert.ToDecimal(dtTurnover.Rows[0]["TaxAmount"].ToString()), 2));
+                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            MRPOnePerTurnover = GeneralClass.SwilConvert.ToString(
+                Math.Round(GeneralClass.SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+            MRPOnePerTax = GeneralClass.SwilConvert.ToString(
+                Math.Round(GeneralClass.SwilConvert.ToDecimal(dtTurnover.Rows[0]["TaxAmount"].ToString()), 2));
 
             dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_M4,
-                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            MRPFourPerTurnover = GeneralClass.BrironexConvert.ToString(
-                Math.Round(GeneralClass.BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
-            MRPFourPerTax = GeneralClass.BrironexConvert.ToString(
-                Math.Round(GeneralClass.BrironexConvert.ToDecimal(dtTurnover.Rows[0]["TaxAmount"].ToString()), 2));
+                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            MRPFourPerTurnover = GeneralClass.SwilConvert.ToString(
+                Math.Round(GeneralClass.SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+            MRPFourPerTax = GeneralClass.SwilConvert.ToString(
+                Math.Round(GeneralClass.SwilConvert.ToDecimal(dtTurnover.Rows[0]["TaxAmount"].ToString()), 2));
 
             dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_M125,
-                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            MRPTwelvePerTurnover = GeneralClass.BrironexConvert.ToString(
-                Math.Round(GeneralClass.BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
-            MRPTwelvePerTax = GeneralClass.BrironexConvert.ToString(
-                Math.Round(GeneralClass.BrironexConvert.ToDecimal(dtTurnover.Rows[0]["TaxAmount"].ToString()), 2));
+                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            MRPTwelvePerTurnover = GeneralClass.SwilConvert.ToString(
+                Math.Round(GeneralClass.SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+            MRPTwelvePerTax = GeneralClass.SwilConvert.ToString(
+                Math.Round(GeneralClass.SwilConvert.ToDecimal(dtTurnover.Rows[0]["TaxAmount"].ToString()), 2));
 
             dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_MOTH,
-                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            MRPOtherTurnover = GeneralClass.BrironexConvert.ToString(
-                Math.Round(GeneralClass.BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
-            MRPOtherTax = GeneralClass.BrironexConvert.ToString(
-                Math.Round(GeneralClass.BrironexConvert.ToDecimal(dtTurnover.Rows[0]["TaxAmount"].ToString()), 2));
+                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            MRPOtherTurnover = GeneralClass.SwilConvert.ToString(
+                Math.Round(GeneralClass.SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+            MRPOtherTax = GeneralClass.SwilConvert.ToString(
+                Math.Round(GeneralClass.SwilConvert.ToDecimal(dtTurnover.Rows[0]["TaxAmount"].ToString()), 2));
 
             // This covers the within-state purchase codes, both the exempt and the taxed ones. The
             // figure is printed as sales line (d)(ii) and also counted in Total B.
             dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote",
                 SystemClass.General._EXPURCH_VAT + SystemClass.General._PURCH_VAT + SystemClass.General._EXPURCH_MRP + SystemClass.General._PURCH_MRP +
                 SystemClass.General._EXPURCH_REM + SystemClass.General._PURCH_REM + SystemClass.General._EXPURCH_COM + SystemClass.General._PURCH_COM +
-                SystemClass.General._EXPURCH_TR + SystemClass.General._PURCH_TR, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date,
-                GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            InTheStatePurchase = GeneralClass.BrironexConvert.ToString(
-                Math.Round(GeneralClass.BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+                SystemClass.General._EXPURCH_TR + SystemClass.General._PURCH_TR, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date,
+                GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            InTheStatePurchase = GeneralClass.SwilConvert.ToString(
+                Math.Round(GeneralClass.SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
 
             dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PIT_IS,
-                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            ISTransPurchase = GeneralClass.BrironexConvert.ToString(
-                Math.Round(GeneralClass.BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            ISTransPurchase = GeneralClass.SwilConvert.ToString(
+                Math.Round(GeneralClass.SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
 
             // This uses only the stock-transfer code, which is also part of the within-state
             // purchase group above. The same amount can therefore show up in both figures.
             dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_TR,
-                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            InTheStateTransPurchase = GeneralClass.BrironexConvert.ToString(
-                Math.Round(GeneralClass.BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            InTheStateTransPurchase = GeneralClass.SwilConvert.ToString(
+                Math.Round(GeneralClass.SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
 
             // This sums the inter-state purchase codes, including the Form E code. The result is
             // printed in purchase row 1 and in sales line (d)(i).
             dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote",
                 SystemClass.General._PI0_IS + SystemClass.General._PI1_IS + SystemClass.General._PI2_IS + SystemClass.General._PI3_IS +
                 SystemClass.General._PI4_IS + SystemClass.General._PIW_IS + SystemClass.General._PIA_IS + SystemClass.General._PIB_IS +
-                SystemClass.General._PIE_IS, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date,
-                GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            OutsidePurchase = GeneralClass.BrironexConvert.ToString(
-                Math.Round(GeneralClass.BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+                SystemClass.General._PIE_IS, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date,
+                GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            OutsidePurchase = GeneralClass.SwilConvert.ToString(
+                Math.Round(GeneralClass.SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
 
             // Total B is the sum of nine figures: exempt sales, the four MRP sale rates, and four
             // of the purchase groups. For example, 100 + 50 + 0 + 0 + 0 + 300 + 20 + 10 + 400
             // gives 880. Any figure added to or removed from line (a) to (f) below has to be
             // matched here, or the printed total will not agree with the lines above it.
-            TotalBAmt = GeneralClass.BrironexConvert.ToDecimal(ExemptedTurnover) + GeneralClass.BrironexConvert.ToDecimal(MRPOnePerTurnover) +
-                GeneralClass.BrironexConvert.ToDecimal(MRPFourPerTurnover) + GeneralClass.BrironexConvert.ToDecimal(MRPTwelvePerTurnover) +
-                GeneralClass.BrironexConvert.ToDecimal(MRPOtherTurnover) + GeneralClass.BrironexConvert.ToDecimal(InTheStatePurchase) +
-                GeneralClass.BrironexConvert.ToDecimal(ISTransPurchase) + GeneralClass.BrironexConvert.ToDecimal(InTheStateTransPurchase) +
-                GeneralClass.BrironexConvert.ToDecimal(OutsidePurchase);
+            TotalBAmt = GeneralClass.SwilConvert.ToDecimal(ExemptedTurnover) + GeneralClass.SwilConvert.ToDecimal(MRPOnePerTurnover) +
+                GeneralClass.SwilConvert.ToDecimal(MRPFourPerTurnover) + GeneralClass.SwilConvert.ToDecimal(MRPTwelvePerTurnover) +
+                GeneralClass.SwilConvert.ToDecimal(MRPOtherTurnover) + GeneralClass.SwilConvert.ToDecimal(InTheStatePurchase) +
+                GeneralClass.SwilConvert.ToDecimal(ISTransPurchase) + GeneralClass.SwilConvert.ToDecimal(InTheStateTransPurchase) +
+                GeneralClass.SwilConvert.ToDecimal(OutsidePurchase);
 
             // Items (ii) to (iv) of purchases within the state come from overlapping code groups.
             // The exempt codes are part of both NonMRPPurchase and ExemptedPurchase, so Total D
             // counts them twice.
             dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote",
                 SystemClass.General._EXPURCH_MRP + SystemClass.General._PURCH_MRP,
-                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            MRPPurchase = GeneralClass.BrironexConvert.ToString(
-                Math.Round(GeneralClass.BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            MRPPurchase = GeneralClass.SwilConvert.ToString(
+                Math.Round(GeneralClass.SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
 
             dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote",
                 SystemClass.General._EXPURCH_VAT + SystemClass.General._PURCH_VAT +
                 SystemClass.General._EXPURCH_REM + SystemClass.General._PURCH_REM + SystemClass.General._EXPURCH_COM + SystemClass.General._PURCH_COM +
-                SystemClass.General._EXPURCH_TR + SystemClass.General._PURCH_TR, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date,
-                GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            NonMRPPurchase = GeneralClass.BrironexConvert.ToString(
-                Math.Round(GeneralClass.BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+                SystemClass.General._EXPURCH_TR + SystemClass.General._PURCH_TR, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date,
+                GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            NonMRPPurchase = GeneralClass.SwilConvert.ToString(
+                Math.Round(GeneralClass.SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
 
             dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote",
                 SystemClass.General._EXPURCH_VAT + SystemClass.General._EXPURCH_REM + SystemClass.General._EXPURCH_COM + SystemClass.General._EXPURCH_TR, 
-                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            ExemptedPurchase = GeneralClass.BrironexConvert.ToString(
-                Math.Round(GeneralClass.BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            ExemptedPurchase = GeneralClass.SwilConvert.ToString(
+                Math.Round(GeneralClass.SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
 
             dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_V1,
-                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            VatOnePerPurchase = GeneralClass.BrironexConvert.ToString(
-                Math.Round(GeneralClass.BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
-            VatOnePerPurchTax = GeneralClass.BrironexConvert.ToString(
-                Math.Round(GeneralClass.BrironexConvert.ToDecimal(dtTurnover.Rows[0]["TaxAmount"].ToString()), 2));
+                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            VatOnePerPurchase = GeneralClass.SwilConvert.ToString(
+                Math.Round(GeneralClass.SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+            VatOnePerPurchTax = GeneralClass.SwilConvert.ToString(
+                Math.Round(GeneralClass.SwilConvert.ToDecimal(dtTurnover.Rows[0]["TaxAmount"].ToString()), 2));
 
             dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_V4,
-                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            VatFourPerPurchase = GeneralClass.BrironexConvert.ToString(
-                Math.Round(GeneralClass.BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
-            VatFourPerPurchTax = GeneralClass.BrironexConvert.ToString(
-                Math.Round(GeneralClass.BrironexConvert.ToDecimal(dtTurnover.Rows[0]["TaxAmount"].ToString()), 2));
+                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            VatFourPerPurchase = GeneralClass.SwilConvert.ToString(
+                Math.Round(GeneralClass.SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+            VatFourPerPurchTax = GeneralClass.SwilConvert.ToString(
+                Math.Round(GeneralClass.SwilConvert.ToDecimal(dtTurnover.Rows[0]["TaxAmount"].ToString()), 2));
 
             dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_V125,
-                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            VatTwelvePerPurchase = GeneralClass.BrironexConvert.ToString(
-                Math.Round(GeneralClass.BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
-            VatTwelvePerPurchTax = GeneralClass.BrironexConvert.ToString(
-                Math.Round(GeneralClass.BrironexConvert.ToDecimal(dtTurnover.Rows[0]["TaxAmount"].ToString()), 2));
+                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            VatTwelvePerPurchase = GeneralClass.SwilConvert.ToString(
+                Math.Round(GeneralClass.SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+            VatTwelvePerPurchTax = GeneralClass.SwilConvert.ToString(
+                Math.Round(GeneralClass.SwilConvert.ToDecimal(dtTurnover.Rows[0]["TaxAmount"].ToString()), 2));
 
             dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_VOTH,
-                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            VatOtherPurchase = GeneralClass.BrironexConvert.ToString(
-                Math.Round(GeneralClass.BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
-            VatOtherPurchTax = GeneralClass.BrironexConvert.ToString(
-                Math.Round(GeneralClass.BrironexConvert.ToDecimal(dtTurnover.Rows[0]["TaxAmount"].ToString()), 2));
+                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            VatOtherPurchase = GeneralClass.SwilConvert.ToString(
+                Math.Round(GeneralClass.SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+            VatOtherPurchTax = GeneralClass.SwilConvert.ToString(
+                Math.Round(GeneralClass.SwilConvert.ToDecimal(dtTurnover.Rows[0]["TaxAmount"].ToString()), 2));
 
             // Total C is outside purchases plus consignment receipts. For example, 400 + 20 gives
             // 420.
-            TotalCAmt = GeneralClass.BrironexConvert.ToDecimal(OutsidePurchase) + GeneralClass.BrironexConvert.ToDecimal(ISTransPurchase);
+            TotalCAmt = GeneralClass.SwilConvert.ToDecimal(OutsidePurchase) + GeneralClass.SwilConvert.ToDecimal(ISTransPurchase);
             // Total D adds the MRP, non-MRP and exempt purchase groups. For example, 50 + 300 + 80
             // gives 430.
-            TotalDAmt = GeneralClass.BrironexConvert.ToDecimal(MRPPurchase) + GeneralClass.BrironexConvert.ToDecimal(NonMRPPurchase) + GeneralClass.BrironexConvert.ToDecimal(ExemptedPurchase);
+            TotalDAmt = GeneralClass.SwilConvert.ToDecimal(MRPPurchase) + GeneralClass.SwilConvert.ToDecimal(NonMRPPurchase) + GeneralClass.SwilConvert.ToDecimal(ExemptedPurchase);
 
             //Sales
             GenerateRow(rt1, 6, new[] { "(4)", "Sales in Uttaranchal-\r" +
@@ -337,10 +337,10 @@ namespace Dravevo.VATForms.Uttaranchal
 			"(e) Sale in Selling Commission Agency\r" +
                     "(f) Turnover of purchases taxable under sub-section(10) of Section 3", "", 
 					"\r" + ExemptedTurnover + "\r" +
-					GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(MRPOnePerTurnover) + GeneralClass.BrironexConvert.ToDecimal(MRPFourPerTurnover) +
-						GeneralClass.BrironexConvert.ToDecimal(MRPTwelvePerTurnover) + GeneralClass.BrironexConvert.ToDecimal(MRPOtherTurnover)) +
+					GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(MRPOnePerTurnover) + GeneralClass.SwilConvert.ToDecimal(MRPFourPerTurnover) +
+						GeneralClass.SwilConvert.ToDecimal(MRPTwelvePerTurnover) + GeneralClass.SwilConvert.ToDecimal(MRPOtherTurnover)) +
 					"\r\r\r" + OutsidePurchase + "\r" + InTheStatePurchase + "\r" + 
-					GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(InTheStateTransPurchase) + GeneralClass.BrironexConvert.ToDecimal(ISTransPurchase)), "" });
+					GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(InTheStateTransPurchase) + GeneralClass.SwilConvert.ToDecimal(ISTransPurchase)), "" });
 
             // Rows 7 and 8 follow on from rows 0 to 5, which PrintForm writes. The row numbers
             // have to stay unique across both methods, or one write will replace the other.
@@ -349,7 +349,7 @@ namespace Dravevo.VATForms.Uttaranchal
             // The gross sales figure is Total A plus Total B. For example, 1200.50 + 880 gives
             // 2080.50.
             GenerateRow(rt1, 8, new[] { "", "GROSS TURNOVER OF SALES (A+B)", 
-                "", GeneralClass.BrironexConvert.ToString(TotalAAmt + TotalBAmt), "" });
+                "", GeneralClass.SwilConvert.ToString(TotalAAmt + TotalBAmt), "" });
             
             //Purchase
             GenerateRow(rt3, 5, new[] { "3.", "Purchases within Uttaranchal-\r" + 
@@ -364,7 +364,7 @@ namespace Dravevo.VATForms.Uttaranchal
             // The gross purchases figure is Total C plus Total D. For example, 420 + 430 gives
             // 850.
             GenerateRow(rt3, 7, new[] { "", "GROSS TURNOVER OF PURCHASES (C+D)", 
-                "", GeneralClass.BrironexConvert.ToString(TotalCAmt + TotalDAmt), "" });
+                "", GeneralClass.SwilConvert.ToString(TotalCAmt + TotalDAmt), "" });
         }
 
         /// <summary>
@@ -436,18 +436,18 @@ namespace Dravevo.VATForms.Uttaranchal
             rtReturnPeriod.Cells[0, 0].Text = "From";
             // The day and month are zero-padded to two digits. For example, 5 March prints as "05"
             // and "03".
-            rtReturnPeriod.Cells[0, 1].Text = GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date.Day.ToString().PadLeft(2, '0');
+            rtReturnPeriod.Cells[0, 1].Text = GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date.Day.ToString().PadLeft(2, '0');
             rtReturnPeriod.Cells[0, 2].Text = "-";
-            rtReturnPeriod.Cells[0, 3].Text = GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date.Month.ToString().PadLeft(2, '0');
+            rtReturnPeriod.Cells[0, 3].Text = GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date.Month.ToString().PadLeft(2, '0');
             rtReturnPeriod.Cells[0, 4].Text = "-";
-            rtReturnPeriod.Cells[0, 5].Text = GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date.Year.ToString();
+            rtReturnPeriod.Cells[0, 5].Text = GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date.Year.ToString();
 
             rtReturnPeriod.Cells[0, 6].Text = "To";
-            rtReturnPeriod.Cells[0, 7].Text = GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Date.Day.ToString().PadLeft(2, '0');
+            rtReturnPeriod.Cells[0, 7].Text = GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Date.Day.ToString().PadLeft(2, '0');
             rtReturnPeriod.Cells[0, 8].Text = "-";
-            rtReturnPeriod.Cells[0, 9].Text = GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Date.Month.ToString().PadLeft(2, '0');
+            rtReturnPeriod.Cells[0, 9].Text = GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Date.Month.ToString().PadLeft(2, '0');
             rtReturnPeriod.Cells[0, 10].Text = "-";
-            rtReturnPeriod.Cells[0, 11].Text = GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Date.Year.ToString();
+            rtReturnPeriod.Cells[0, 11].Text = GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Date.Year.ToString();
 
             rtHead.Cells[2, 2].Style.TextAlignHorz = C1.C1Preview.AlignHorzEnum.Center;
             rtHead.Cells[3, 2].Style.TextAlignHorz = C1.C1Preview.AlignHorzEnum.Center;
@@ -576,8 +576,8 @@ namespace Dravevo.VATForms.Uttaranchal
             // other-rate purchase figures are fetched but not added in. For example, values of
             // 100, 200 and 300 give 600.
             GenerateRow(rt4, 4, new[] {"", "TOTAL", "",
-                GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(VatOnePerPurchase) + GeneralClass.BrironexConvert.ToDecimal(VatFourPerPurchase) + GeneralClass.BrironexConvert.ToDecimal(VatTwelvePerPurchase)),
-				GeneralClass.BrironexConvert.ToString(GeneralClass.BrironexConvert.ToDecimal(VatOnePerPurchTax) + GeneralClass.BrironexConvert.ToDecimal(VatFourPerPurchTax) + GeneralClass.BrironexConvert.ToDecimal(VatTwelvePerPurchTax))});
+                GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(VatOnePerPurchase) + GeneralClass.SwilConvert.ToDecimal(VatFourPerPurchase) + GeneralClass.SwilConvert.ToDecimal(VatTwelvePerPurchase)),
+				GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(VatOnePerPurchTax) + GeneralClass.SwilConvert.ToDecimal(VatFourPerPurchTax) + GeneralClass.SwilConvert.ToDecimal(VatTwelvePerPurchTax))});
 				
             GenerateRow(rt4, 5, new[] { "(2)", "Capital Goods", "", "", "" });
             GenerateRow(rt4, 6, new[] {"", "GRAND TOTAL", "", "", ""});
@@ -864,7 +864,7 @@ namespace Dravevo.VATForms.Uttaranchal
             // ViewData last stored.
             GenerateRow(rt1, 15, new[] { "", "TOTAL(B)(a to f)", "", TotalBAmt.ToString(), "" });
 
-            GenerateRow(rt1, 16, new[] { "", "GROSS TURNOVER OF SALES (A+B)", "", GeneralClass.BrironexConvert.ToString(TotalAAmt + TotalBAmt), "" });
+            GenerateRow(rt1, 16, new[] { "", "GROSS TURNOVER OF SALES (A+B)", "", GeneralClass.SwilConvert.ToString(TotalAAmt + TotalBAmt), "" });
 
             //Purchase
             GenerateRow(rt3, 5, new[] { "3.", "Purchases within Uttaranchal-", "" ,"" , "" });
@@ -873,7 +873,7 @@ namespace Dravevo.VATForms.Uttaranchal
             GenerateRow(rt3, 8, new[] { "", "(iii) Purchase of other taxable goods from Registered dealers", "", NonMRPPurchase, "" });
             GenerateRow(rt3, 9, new[] { "", "(iv) Purchases of Exempted Goods", "", ExemptedPurchase, "" });
             GenerateRow(rt3, 10, new[] { "", "TOTAL D(i to iv)", "", TotalDAmt.ToString(), "" });
-            GenerateRow(rt3, 11, new[] { "", "GROSS TURNOVER OF PURCHASES (C+D)", "", GeneralClass.BrironexConvert.ToString(TotalCAmt + TotalDAmt), "" });
+            GenerateRow(rt3, 11, new[] { "", "GROSS TURNOVER OF PURCHASES (C+D)", "", GeneralClass.SwilConvert.ToString(TotalCAmt + TotalDAmt), "" });
         }
 
         #endregion

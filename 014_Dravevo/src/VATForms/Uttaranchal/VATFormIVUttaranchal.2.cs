@@ -20,178 +20,178 @@ namespace Dravevo.VATForms.Uttaranchal
             // The upper bound is the day after dtpToDate at midnight, so the whole of the last day
             // is included. For a range of 1 to 30 April, the service receives 1 April 00:00 and 1
             // May 00:00.
-            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._GROSS_SALES, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._GROSS_SALES, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
 
 
             // Each total reads Rows[0] with no row check, so the service must return at least one
             // row even when nothing was posted in the range. An empty table throws here.
-            GrossSales = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+            GrossSales = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
 
             // Several tax-type codes are concatenated into one string, and the service returns a
             // single combined total for them. Adding or removing a code changes which postings
             // fall into this figure.
-            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote",SystemClass.General._SALES_VAT + SystemClass.General._SALES_REM + SystemClass.General._SALES_COM + SystemClass.General._SALES_TR, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote",SystemClass.General._SALES_VAT + SystemClass.General._SALES_REM + SystemClass.General._SALES_COM + SystemClass.General._SALES_TR, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
 
-            NonMRPTurnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()),2));
+            NonMRPTurnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()),2));
 
-            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SI1_IS + SystemClass.General._SI2_IS +SystemClass.General._SI3_IS + SystemClass.General._SI4_IS + SystemClass.General._SIA_IS, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SI1_IS + SystemClass.General._SI2_IS +SystemClass.General._SI3_IS + SystemClass.General._SI4_IS + SystemClass.General._SIA_IS, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
 
-            ISFormCTurnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+            ISFormCTurnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
 
-            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SIB_IS, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SIB_IS, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
 
-            ISFormETurnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+            ISFormETurnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
 
-            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SIW_IS, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SIW_IS, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
 
-            ISWithoutFormTurnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+            ISWithoutFormTurnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
 
-            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SIT_IS, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SIT_IS, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
 
-            TransFormFTurnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+            TransFormFTurnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
 
-            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SIE_IS, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SIE_IS, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
 
-            ExportTurnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+            ExportTurnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
 
-            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._EXSALES_VAT + SystemClass.General._EXSALES_MRP + SystemClass.General._EXSALES_REM + SystemClass.General._EXSALES_COM + SystemClass.General._EXSALES_TR,  BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._EXSALES_VAT + SystemClass.General._EXSALES_MRP + SystemClass.General._EXSALES_REM + SystemClass.General._EXSALES_COM + SystemClass.General._EXSALES_TR,  SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
 
-            ExemptedTurnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+            ExemptedTurnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
 
-            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_MRP, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_MRP, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
 
-            MRPTurnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+            MRPTurnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
 
-            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_M1, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_M1, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
 
-            MRPOnePerTurnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+            MRPOnePerTurnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
             // From here on, rate-wise categories also read TaxAmount from the same row as
             // VoucherAmt. Both values must therefore come from the query just above.
-            MRPOnePerTax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dtTurnover.Rows[0]["TaxAmount"].ToString()), 2));
+            MRPOnePerTax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dtTurnover.Rows[0]["TaxAmount"].ToString()), 2));
 
-            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_M4, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_M4, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
 
-            MRPFourPerTurnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
-            MRPFourPerTax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dtTurnover.Rows[0]["TaxAmount"].ToString()), 2));
+            MRPFourPerTurnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+            MRPFourPerTax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dtTurnover.Rows[0]["TaxAmount"].ToString()), 2));
 
-            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_M125, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_M125, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
 
-            MRPTwelvePerTurnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
-            MRPTwelvePerTax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dtTurnover.Rows[0]["TaxAmount"].ToString()), 2));
+            MRPTwelvePerTurnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+            MRPTwelvePerTax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dtTurnover.Rows[0]["TaxAmount"].ToString()), 2));
 
-            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_MOTH, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_MOTH, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
 
-            MRPOtherTurnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
-            MRPOtherTax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dtTurnover.Rows[0]["TaxAmount"].ToString()), 2));
+            MRPOtherTurnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+            MRPOtherTax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dtTurnover.Rows[0]["TaxAmount"].ToString()), 2));
 
-            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_V1 + SystemClass.General._SALES_R1 + SystemClass.General._SALES_C1 + SystemClass.General._SALES_T1, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_V1 + SystemClass.General._SALES_R1 + SystemClass.General._SALES_C1 + SystemClass.General._SALES_T1, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
 
-            OnePerTurnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
-            OnePerTax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dtTurnover.Rows[0]["TaxAmount"].ToString()), 2));
+            OnePerTurnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+            OnePerTax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dtTurnover.Rows[0]["TaxAmount"].ToString()), 2));
 
-            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_V4 + SystemClass.General._SALES_R4 + SystemClass.General._SALES_C4 + SystemClass.General._SALES_T4, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_V4 + SystemClass.General._SALES_R4 + SystemClass.General._SALES_C4 + SystemClass.General._SALES_T4, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
 
-            FourPerTurnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
-            FourPerTax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dtTurnover.Rows[0]["TaxAmount"].ToString()), 2));
+            FourPerTurnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+            FourPerTax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dtTurnover.Rows[0]["TaxAmount"].ToString()), 2));
 
-            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_V125 + SystemClass.General._SALES_R125 + SystemClass.General._SALES_C125 + SystemClass.General._SALES_T125, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_V125 + SystemClass.General._SALES_R125 + SystemClass.General._SALES_C125 + SystemClass.General._SALES_T125, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
 
-            TwelvePerTurnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
-            TwelvePerTax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dtTurnover.Rows[0]["TaxAmount"].ToString()), 2));
+            TwelvePerTurnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+            TwelvePerTax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dtTurnover.Rows[0]["TaxAmount"].ToString()), 2));
 
-            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_VOTH + SystemClass.General._SALES_ROTH + SystemClass.General._SALES_COTH + SystemClass.General._SALES_TOTH, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_VOTH + SystemClass.General._SALES_ROTH + SystemClass.General._SALES_COTH + SystemClass.General._SALES_TOTH, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
 
-            OtherTurnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
-            OtherTax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dtTurnover.Rows[0]["TaxAmount"].ToString()), 2));
+            OtherTurnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+            OtherTax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dtTurnover.Rows[0]["TaxAmount"].ToString()), 2));
 
             /*PURCHASE*/
-            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._GROSS_PURCH, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._GROSS_PURCH, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
 
-            GrossPurchase = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+            GrossPurchase = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
 
-            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_TR, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_TR, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
 			
-            InTheStateTransPurchase = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+            InTheStateTransPurchase = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
 
             // This set includes _PURCH_TR, whose purchases are also counted on their own in
             // InTheStateTransPurchase.
-            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._EXPURCH_VAT + SystemClass.General._PURCH_VAT + SystemClass.General._EXPURCH_REM + SystemClass.General._PURCH_REM + SystemClass.General._EXPURCH_MRP + SystemClass.General._PURCH_MRP + SystemClass.General._EXPURCH_COM + SystemClass.General._PURCH_COM + SystemClass.General._PURCH_TR , BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._EXPURCH_VAT + SystemClass.General._PURCH_VAT + SystemClass.General._EXPURCH_REM + SystemClass.General._PURCH_REM + SystemClass.General._EXPURCH_MRP + SystemClass.General._PURCH_MRP + SystemClass.General._EXPURCH_COM + SystemClass.General._PURCH_COM + SystemClass.General._PURCH_TR , SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
 
-            InTheStatePurchase = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+            InTheStatePurchase = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
 
-            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_V1, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_V1, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
 
-            VatOnePerPurchase = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
-            VatOnePerPurchTax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dtTurnover.Rows[0]["TaxAmount"].ToString()), 2));
+            VatOnePerPurchase = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+            VatOnePerPurchTax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dtTurnover.Rows[0]["TaxAmount"].ToString()), 2));
 
-            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_V4, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_V4, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
 
-            VatFourPerPurchase = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
-            VatFourPerPurchTax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dtTurnover.Rows[0]["TaxAmount"].ToString()), 2));
+            VatFourPerPurchase = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+            VatFourPerPurchTax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dtTurnover.Rows[0]["TaxAmount"].ToString()), 2));
 
-            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_V125, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_V125, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
 
-            VatTwelvePerPurchase = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
-            VatTwelvePerPurchTax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dtTurnover.Rows[0]["TaxAmount"].ToString()), 2));
+            VatTwelvePerPurchase = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+            VatTwelvePerPurchTax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dtTurnover.Rows[0]["TaxAmount"].ToString()), 2));
 
-            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_VOTH, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_VOTH, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
 
-            VatOtherPurchase = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
-            VatOtherPurchTax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dtTurnover.Rows[0]["TaxAmount"].ToString()), 2));
+            VatOtherPurchase = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+            VatOtherPurchTax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dtTurnover.Rows[0]["TaxAmount"].ToString()), 2));
 
             // All interstate purchase codes except _PIT_IS go into this one figure. _PIT_IS is
             // reported separately just below.
-            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PI0_IS + SystemClass.General._PI1_IS + SystemClass.General._PI2_IS + SystemClass.General._PI3_IS + SystemClass.General._PI4_IS + SystemClass.General._PIW_IS + SystemClass.General._PIA_IS + SystemClass.General._PIB_IS + SystemClass.General._PIE_IS, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PI0_IS + SystemClass.General._PI1_IS + SystemClass.General._PI2_IS + SystemClass.General._PI3_IS + SystemClass.General._PI4_IS + SystemClass.General._PIW_IS + SystemClass.General._PIA_IS + SystemClass.General._PIB_IS + SystemClass.General._PIE_IS, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
 
-            OutsidePurchase = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+            OutsidePurchase = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
 
-            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PIT_IS, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PIT_IS, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
 
-            ISTransPurchase = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+            ISTransPurchase = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
 
-            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_M1, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_M1, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
 
-            MRPOnePerPurchase = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
-            MRPOnePerPurchTax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dtTurnover.Rows[0]["TaxAmount"].ToString()), 2));
+            MRPOnePerPurchase = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+            MRPOnePerPurchTax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dtTurnover.Rows[0]["TaxAmount"].ToString()), 2));
 
-            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_M4, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_M4, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
 
-            MRPFourPerPurchase = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
-            MRPFourPerPurchTax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dtTurnover.Rows[0]["TaxAmount"].ToString()), 2));
+            MRPFourPerPurchase = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+            MRPFourPerPurchTax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dtTurnover.Rows[0]["TaxAmount"].ToString()), 2));
 
-            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_M125, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_M125, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
 
-            MRPTwelvePerPurchase = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
-            MRPTwelvePerPurchTax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dtTurnover.Rows[0]["TaxAmount"].ToString()), 2));
+            MRPTwelvePerPurchase = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+            MRPTwelvePerPurchTax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dtTurnover.Rows[0]["TaxAmount"].ToString()), 2));
 
-            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_MOTH, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_MOTH, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
 
-            MRPOtherPurchase = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
-            MRPOtherPurchTax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dtTurnover.Rows[0]["TaxAmount"].ToString()), 2));
+            MRPOtherPurchase = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+            MRPOtherPurchTax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dtTurnover.Rows[0]["TaxAmount"].ToString()), 2));
 
-            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._EXPURCH_VAT + SystemClass.General._PURCH_VAT + SystemClass.General._EXPURCH_REM + SystemClass.General._PURCH_REM + SystemClass.General._EXPURCH_COM + SystemClass.General._PURCH_COM + SystemClass.General._EXPURCH_TR + SystemClass.General._PURCH_TR, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._EXPURCH_VAT + SystemClass.General._PURCH_VAT + SystemClass.General._EXPURCH_REM + SystemClass.General._PURCH_REM + SystemClass.General._EXPURCH_COM + SystemClass.General._PURCH_COM + SystemClass.General._EXPURCH_TR + SystemClass.General._PURCH_TR, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
 
-            NonMRPPurchase = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+            NonMRPPurchase = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
 
-            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._EXPURCH_VAT + SystemClass.General._EXPURCH_REM +SystemClass.General._EXPURCH_COM + SystemClass.General._EXPURCH_TR, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._EXPURCH_VAT + SystemClass.General._EXPURCH_REM +SystemClass.General._EXPURCH_COM + SystemClass.General._EXPURCH_TR, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
 
-            ExemptedPurchase = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
+            ExemptedPurchase = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
 
 
             // These section totals add up the rounded strings stored above, not the raw service
             // values. A total can therefore differ by a few paise from one computed on unrounded
             // data.
-            TotalAAmt = BrironexConvert.ToDecimal(ISFormCTurnover) + BrironexConvert.ToDecimal(ISFormETurnover) + BrironexConvert.ToDecimal(ISWithoutFormTurnover) + BrironexConvert.ToDecimal(TransFormFTurnover) + BrironexConvert.ToDecimal(ExportTurnover);
+            TotalAAmt = SwilConvert.ToDecimal(ISFormCTurnover) + SwilConvert.ToDecimal(ISFormETurnover) + SwilConvert.ToDecimal(ISWithoutFormTurnover) + SwilConvert.ToDecimal(TransFormFTurnover) + SwilConvert.ToDecimal(ExportTurnover);
             // TotalBAmt adds the exempted and MRP sales figures to four purchase figures.
             // OutsidePurchase and ISTransPurchase are counted both here and in TotalCAmt.
-            TotalBAmt = BrironexConvert.ToDecimal(ExemptedTurnover) + BrironexConvert.ToDecimal(MRPTurnover) + BrironexConvert.ToDecimal(InTheStatePurchase) + BrironexConvert.ToDecimal(OutsidePurchase) + BrironexConvert.ToDecimal(ISTransPurchase) + BrironexConvert.ToDecimal(InTheStateTransPurchase);
-            TotalCAmt = BrironexConvert.ToDecimal(OutsidePurchase) + BrironexConvert.ToDecimal(ISTransPurchase);
-            TotalDAmt = BrironexConvert.ToDecimal(MRPOnePerPurchase) + BrironexConvert.ToDecimal(MRPFourPerPurchase) + BrironexConvert.ToDecimal(MRPTwelvePerPurchase) + BrironexConvert.ToDecimal(MRPOtherPurchase) + BrironexConvert.ToDecimal(NonMRPPurchase) + BrironexConvert.ToDecimal(ExemptedPurchase);
+            TotalBAmt = SwilConvert.ToDecimal(ExemptedTurnover) + SwilConvert.ToDecimal(MRPTurnover) + SwilConvert.ToDecimal(InTheStatePurchase) + SwilConvert.ToDecimal(OutsidePurchase) + SwilConvert.ToDecimal(ISTransPurchase) + SwilConvert.ToDecimal(InTheStateTransPurchase);
+            TotalCAmt = SwilConvert.ToDecimal(OutsidePurchase) + SwilConvert.ToDecimal(ISTransPurchase);
+            TotalDAmt = SwilConvert.ToDecimal(MRPOnePerPurchase) + SwilConvert.ToDecimal(MRPFourPerPurchase) + SwilConvert.ToDecimal(MRPTwelvePerPurchase) + SwilConvert.ToDecimal(MRPOtherPurchase) + SwilConvert.ToDecimal(NonMRPPurchase) + SwilConvert.ToDecimal(ExemptedPurchase);
 
             // Line (f) adds the VoucherAmt totals of the four VAT purchase rate bands. The
             // matching TaxAmount values are not used here.
             GenerateRow(rtPartIIDetail, 7, "      (f)  Input Tax Credit claimed", 
-                                            BrironexConvert.ToString(BrironexConvert.ToDecimal(VatOnePerPurchase) + BrironexConvert.ToDecimal(VatFourPerPurchase) + BrironexConvert.ToDecimal(VatTwelvePerPurchase) + BrironexConvert.ToDecimal(VatOtherPurchase)),
+                                            SwilConvert.ToString(SwilConvert.ToDecimal(VatOnePerPurchase) + SwilConvert.ToDecimal(VatFourPerPurchase) + SwilConvert.ToDecimal(VatTwelvePerPurchase) + SwilConvert.ToDecimal(VatOtherPurchase)),
                                              "", "", "");
 
             // These are shared fields. k is the zero-based count of data rows written, j is the
@@ -203,8 +203,8 @@ namespace Dravevo.VATForms.Uttaranchal
             // Purchase debit notes are fetched once. Part 4A(i) and Part 4A(ii) both read this
             // same table, so no other query may run between the two loops.
             dtTurnover = objwsVatForms.wsGetBillDetails("PurchaseDrNote",
-                                                        BrironexConvert.ToDateTime(dtpFromDate.Value).Date,
-                                                        BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date,
+                                                        SwilConvert.ToDateTime(dtpFromDate.Value).Date,
+                                                        SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date,
                                                         SystemClass.General.gblstrDateFormat, 
                                                         SystemClass.General._EXPURCH_VAT + SystemClass.General._PURCH_VAT + SystemClass.General._EXPURCH_MRP + SystemClass.General._PURCH_MRP + SystemClass.General._EXPURCH_REM + SystemClass.General._PURCH_REM + SystemClass.General._EXPURCH_COM + SystemClass.General._PURCH_COM + SystemClass.General._PURCH_TR).Tables[0];
             // A note may span several adjacent rows. Only the last row of each run of equal
@@ -239,7 +239,7 @@ namespace Dravevo.VATForms.Uttaranchal
                         // GTotal adds every qualifying line, including lines that do not emit a
                         // row of their own. The grand total therefore covers all lines of a note,
                         // while the printed row shows only the last line's values.
-                        GTotal += BrironexConvert.ToDecimal(dtTurnover.Rows[i]["BillAmt"]);
+                        GTotal += SwilConvert.ToDecimal(dtTurnover.Rows[i]["BillAmt"]);
                     }
 
 
@@ -252,7 +252,7 @@ namespace Dravevo.VATForms.Uttaranchal
                         if (DebitNoteNo != dtTurnover.Rows[i + 1]["Series"].ToString() + dtTurnover.Rows[i + 1]["InvNo"].ToString())
                         {
                             // Data rows start at index 2, two more than the running count k.
-                            GenerateRow(rt4Ai, k + 2, BrironexConvert.ToString(j) + ".", PartyName, PartyTin, InvNo + "-" + InvDate, "", "", InvAmt, ReturnDate, "", ReturnAmt, ReturnNo + "-" + ReturnDate, DebitNoteNo + "-" + DebitNoteDate, "", "");
+                            GenerateRow(rt4Ai, k + 2, SwilConvert.ToString(j) + ".", PartyName, PartyTin, InvNo + "-" + InvDate, "", "", InvAmt, ReturnDate, "", ReturnAmt, ReturnNo + "-" + ReturnDate, DebitNoteNo + "-" + DebitNoteDate, "", "");
                             j++;
                             k++;
                         }
@@ -264,7 +264,7 @@ namespace Dravevo.VATForms.Uttaranchal
                         // whenever it qualifies.
                         if (i == dtTurnover.Rows.Count - 1 && lPrintCond)
                         {
-                            GenerateRow(rt4Ai, k + 2, BrironexConvert.ToString(j) + ".", PartyName, PartyTin, InvNo + "-" + InvDate, "", "", InvAmt, ReturnDate, "", ReturnAmt, ReturnNo + "-" + ReturnDate, DebitNoteNo + "-" + DebitNoteDate, "", "");
+                            GenerateRow(rt4Ai, k + 2, SwilConvert.ToString(j) + ".", PartyName, PartyTin, InvNo + "-" + InvDate, "", "", InvAmt, ReturnDate, "", ReturnAmt, ReturnNo + "-" + ReturnDate, DebitNoteNo + "-" + DebitNoteDate, "", "");
                             j++;
                             k++;
                         }
@@ -322,7 +322,7 @@ namespace Dravevo.VATForms.Uttaranchal
                         lPrintNil = false;
                         lPrintCond = true;
 
-                        GTotal += BrironexConvert.ToDecimal(dtTurnover.Rows[i]["BillAmt"]);
+                        GTotal += SwilConvert.ToDecimal(dtTurnover.Rows[i]["BillAmt"]);
                     }
 
 
@@ -331,7 +331,7 @@ namespace Dravevo.VATForms.Uttaranchal
                     {
                         if (DebitNoteNo != dtTurnover.Rows[i + 1]["Series"].ToString() + dtTurnover.Rows[i + 1]["InvNo"].ToString())
                         {
-                            GenerateRow(rt4Aii, k + 2, BrironexConvert.ToString(j) + ".", PartyName, PartyTin, InvNo + "-" + InvDate, "", "", InvAmt, ReturnDate, "", ReturnAmt, ReturnNo + "-" + ReturnDate, DebitNoteNo + "-" + DebitNoteDate, "", "");
+                            GenerateRow(rt4Aii, k + 2, SwilConvert.ToString(j) + ".", PartyName, PartyTin, InvNo + "-" + InvDate, "", "", InvAmt, ReturnDate, "", ReturnAmt, ReturnNo + "-" + ReturnDate, DebitNoteNo + "-" + DebitNoteDate, "", "");
                             j++;
                             k++;
                         }
@@ -341,7 +341,7 @@ namespace Dravevo.VATForms.Uttaranchal
                     {
                         if (i == dtTurnover.Rows.Count - 1 && lPrintCond)
                         {
-                            GenerateRow(rt4Aii, k + 2, BrironexConvert.ToString(j) + ".", PartyName, PartyTin, InvNo + "-" + InvDate, "", "", InvAmt, ReturnDate, "", ReturnAmt, ReturnNo + "-" + ReturnDate, DebitNoteNo + "-" + DebitNoteDate, "", "");
+                            GenerateRow(rt4Aii, k + 2, SwilConvert.ToString(j) + ".", PartyName, PartyTin, InvNo + "-" + InvDate, "", "", InvAmt, ReturnDate, "", ReturnAmt, ReturnNo + "-" + ReturnDate, DebitNoteNo + "-" + DebitNoteDate, "", "");
                             j++;
                             k++;
                         }
@@ -374,7 +374,7 @@ namespace Dravevo.VATForms.Uttaranchal
 
             // Only _SALES_IS is passed as the tax-type filter. The prefix test below then splits
             // the rows that come back.
-            dtTurnover = objwsVatForms.wsGetBillDetails("SalesCrNote", BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date,SystemClass.General.gblstrDateFormat, SystemClass.General._SALES_IS).Tables[0];
+            dtTurnover = objwsVatForms.wsGetBillDetails("SalesCrNote", SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date,SystemClass.General.gblstrDateFormat, SystemClass.General._SALES_IS).Tables[0];
             if (dtTurnover.Rows.Count > 0)
             {
                 for (int i = 0; i <= dtTurnover.Rows.Count - 1; i++)
@@ -398,7 +398,7 @@ namespace Dravevo.VATForms.Uttaranchal
                     {
                         lPrintNil = false;
                         lPrintCond = true;
-                        GTotal += BrironexConvert.ToDecimal(dtTurnover.Rows[i]["BillAmt"]);
+                        GTotal += SwilConvert.ToDecimal(dtTurnover.Rows[i]["BillAmt"]);
                     }
 
 
@@ -410,7 +410,7 @@ namespace Dravevo.VATForms.Uttaranchal
                         // line gets its own row.
                         if (DebitNoteNo != dtTurnover.Rows[i + 1]["Series"].ToString() + dtTurnover.Rows[i + 1]["InvNo"].ToString())
                         {
-                            GenerateRow(rt4Bi, k + 2, BrironexConvert.ToString(j) + ".", PartyName, PartyTin, InvNo + "-" + InvDate, "", "", InvAmt, ReturnDate, "", ReturnAmt, ReturnNo + "-" + ReturnDate, "", "", "");
+                            GenerateRow(rt4Bi, k + 2, SwilConvert.ToString(j) + ".", PartyName, PartyTin, InvNo + "-" + InvDate, "", "", InvAmt, ReturnDate, "", ReturnAmt, ReturnNo + "-" + ReturnDate, "", "", "");
                             j++;
                             k++;
                         }
@@ -420,7 +420,7 @@ namespace Dravevo.VATForms.Uttaranchal
                     {
                         if (i == dtTurnover.Rows.Count - 1 && lPrintCond)
                         {
-                            GenerateRow(rt4Bi, k + 2, BrironexConvert.ToString(j) + ".", PartyName, PartyTin, InvNo + "-" + InvDate, "", "", InvAmt, ReturnDate, "", ReturnAmt, ReturnNo + "-" + ReturnDate, "", "", "");
+                            GenerateRow(rt4Bi, k + 2, SwilConvert.ToString(j) + ".", PartyName, PartyTin, InvNo + "-" + InvDate, "", "", InvAmt, ReturnDate, "", ReturnAmt, ReturnNo + "-" + ReturnDate, "", "", "");
                             j++;
                             k++;
                         }
@@ -471,7 +471,7 @@ namespace Dravevo.VATForms.Uttaranchal
                     {
                         lPrintNil = false;
                         lPrintCond = true;
-                        GTotal += BrironexConvert.ToDecimal(dtTurnover.Rows[i]["BillAmt"]);
+                        GTotal += SwilConvert.ToDecimal(dtTurnover.Rows[i]["BillAmt"]);
                     }
 
 
@@ -480,7 +480,7 @@ namespace Dravevo.VATForms.Uttaranchal
                     {
                         if (DebitNoteNo != dtTurnover.Rows[i + 1]["Series"].ToString() + dtTurnover.Rows[i + 1]["InvNo"].ToString())
                         {
-                            GenerateRow(rt4Bii, k + 2, BrironexConvert.ToString(j) + ".", PartyName, PartyTin, InvNo + "-" + InvDate, "", "", InvAmt, ReturnDate, "", ReturnAmt, ReturnNo + "-" + ReturnDate, "", "", "");
+                            GenerateRow(rt4Bii, k + 2, SwilConvert.ToString(j) + ".", PartyName, PartyTin, InvNo + "-" + InvDate, "", "", InvAmt, ReturnDate, "", ReturnAmt, ReturnNo + "-" + ReturnDate, "", "", "");
                             j++;
                             k++;
                         }
@@ -490,7 +490,7 @@ namespace Dravevo.VATForms.Uttaranchal
                     {
                         if (i == dtTurnover.Rows.Count - 1 && lPrintCond)
                         {
-                            GenerateRow(rt4Bii, k + 2, BrironexConvert.ToString(j) + ".", PartyName, PartyTin, InvNo + "-" + InvDate, "", "", InvAmt, ReturnDate, "", ReturnAmt, ReturnNo + "-" + ReturnDate, "", "", "");
+                            GenerateRow(rt4Bii, k + 2, SwilConvert.ToString(j) + ".", PartyName, PartyTin, InvNo + "-" + InvDate, "", "", InvAmt, ReturnDate, "", ReturnAmt, ReturnNo + "-" + ReturnDate, "", "", "");
                             j++;
                             k++;
                         }
@@ -523,7 +523,7 @@ namespace Dravevo.VATForms.Uttaranchal
 
             // The range bounds match the totals above. The filter is the combined interstate
             // purchase code string.
-            dtTurnover = objwsVatForms.wsGetBillDetails("PurchaseInvoice/PurchaseCrNote", BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date,SystemClass.General.gblstrDateFormat, SystemClass.General._PURCH_IS).Tables[0];
+            dtTurnover = objwsVatForms.wsGetBillDetails("PurchaseInvoice/PurchaseCrNote", SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date,SystemClass.General.gblstrDateFormat, SystemClass.General._PURCH_IS).Tables[0];
 
             // Rows 0 and 1 hold the two-line column header. Bill rows are inserted starting at
             // index k+2.
@@ -566,8 +566,8 @@ namespace Dravevo.VATForms.Uttaranchal
 
                         // Amount and tax are summed across all lines of the current bill. For
                         // lines of 100.00/4.00 and 50.00/2.00, the bill row shows 150.00 and 6.00.
-                        TotAmt += BrironexConvert.ToDecimal(EntryAmt);
-                        TotTax += BrironexConvert.ToDecimal(TaxAmt);
+                        TotAmt += SwilConvert.ToDecimal(EntryAmt);
+                        TotTax += SwilConvert.ToDecimal(TaxAmt);
                     FirstTime = false;
 
                     // While the running amount is zero, no row is written and the totals are not

@@ -68,14 +68,14 @@ namespace Dravevo.VATForms.Uttaranchal
             // When the from-date has no text, four spaces take its place. The Substring calls
             // below then still find four characters and print blank boxes instead of failing.
             if (SystemClass.General.gbldtFRDate.ToString() != "")
-                AssYear = BrironexConvert.ToDateTime(SystemClass.General.gbldtFRDate).Year.ToString();
+                AssYear = SwilConvert.ToDateTime(SystemClass.General.gbldtFRDate).Year.ToString();
             else
                 AssYear = "".PadRight(4);
 
             // The to-date is handled the same way as the from-date, so the second half of the year
             // range also prints as four blank boxes when no date is set.
             if (SystemClass.General.gbldtTODate.ToString() != "")
-                AssyrTotal = BrironexConvert.ToDateTime(SystemClass.General.gbldtTODate).Year.ToString();
+                AssyrTotal = SwilConvert.ToDateTime(SystemClass.General.gbldtTODate).Year.ToString();
             else
                 AssyrTotal = "".PadRight(4);
 
@@ -543,7 +543,7 @@ namespace Dravevo.VATForms.Uttaranchal
             // The inter-state total is worked out here from the three turnover strings. Each
             // string is converted to a decimal before adding, so the sum is numeric and not text
             // joined together. For example, "100.00", "50.00" and "25.50" give 175.50.
-            GenerateRow(rtPartIII1, 6, new string[] { "Total", "",BrironexConvert.ToString(BrironexConvert.ToDecimal(ISFormCTurnover) + BrironexConvert.ToDecimal(ISFormETurnover) + BrironexConvert.ToDecimal(ISWithoutFormTurnover)), "", "" });
+            GenerateRow(rtPartIII1, 6, new string[] { "Total", "",SwilConvert.ToString(SwilConvert.ToDecimal(ISFormCTurnover) + SwilConvert.ToDecimal(ISFormETurnover) + SwilConvert.ToDecimal(ISWithoutFormTurnover)), "", "" });
             GenerateRow(rtPartIII1, 7, new string[] { "(2) Consignment transfer outside Uttaranchal\r      (a)   Against Form 'F'", "", TransFormFTurnover, "", "" });
             GenerateRow(rtPartIII1, 8, new string[] { "      (b)   without Form 'F'","","","","" });
             // The consignment total repeats the Form F amount, because the "without Form F" line
@@ -567,7 +567,7 @@ namespace Dravevo.VATForms.Uttaranchal
             GenerateRow(rtPartIII1, 24, new string[] { "      TOTAL(B)","",Convert.ToString(TotalBAmt),"","" });
             // Gross turnover adds the two totals as decimals before converting to text. For
             // example, a TOTAL(A) of 1000 and a TOTAL(B) of 2500 print 3500.
-            GenerateRow(rtPartIII1, 25, new string[] { "      GROSS TURNOVER OF SALES(A+B)", "", BrironexConvert.ToString(TotalAAmt+TotalBAmt), "", "" });
+            GenerateRow(rtPartIII1, 25, new string[] { "      GROSS TURNOVER OF SALES(A+B)", "", SwilConvert.ToString(TotalAAmt+TotalBAmt), "", "" });
 
             // This table shows sales by tax rate, with rate, value and tax due in three
             // right-aligned columns. Only column 4 is hidden.
@@ -592,16 +592,16 @@ namespace Dravevo.VATForms.Uttaranchal
             GenerateRow(rtPartIII2, 3, new string[] { "       (iii) Goods taxable @",SystemClass.General.gbldecimalTaxRateFor12.ToString("0.00") + "%", TwelvePerTurnover, TwelvePerTax, "" });
             // The total row sums the three rate rows' turnover and tax separately. Each value is
             // converted from text to decimal first.
-            GenerateRow(rtPartIII2, 4, new string[] { "TOTAL","", BrironexConvert.ToString(BrironexConvert.ToDecimal(OnePerTurnover) + BrironexConvert.ToDecimal(FourPerTurnover) + BrironexConvert.ToDecimal(TwelvePerTurnover)),
-                BrironexConvert.ToString(BrironexConvert.ToDecimal(OnePerTax)+BrironexConvert.ToDecimal(FourPerTax)+BrironexConvert.ToDecimal(TwelvePerTax)),"" });
+            GenerateRow(rtPartIII2, 4, new string[] { "TOTAL","", SwilConvert.ToString(SwilConvert.ToDecimal(OnePerTurnover) + SwilConvert.ToDecimal(FourPerTurnover) + SwilConvert.ToDecimal(TwelvePerTurnover)),
+                SwilConvert.ToString(SwilConvert.ToDecimal(OnePerTax)+SwilConvert.ToDecimal(FourPerTax)+SwilConvert.ToDecimal(TwelvePerTax)),"" });
             GenerateRow(rtPartIII2, 5, new string[] { "(B)  Special Category Goods taxable at the point of sale by Manufacture or\r       sale by Importer ", "", "", "", "" });
             GenerateRow(rtPartIII2, 6, new string[] { "       (i)   Goods taxable @", "", "", "", "" });
             GenerateRow(rtPartIII2, 7, new string[] { "       (ii)  Goods taxable @", "", "", "", "" });
             GenerateRow(rtPartIII2, 8, new string[] { "", "", "", "", "" });
             // The grand total uses the same sums as the TOTAL row, because the special category
             // rows in section (B) carry no amounts.
-            GenerateRow(rtPartIII2, 9, new string[] { "GRAND TOTAL","", BrironexConvert.ToString(BrironexConvert.ToDecimal(OnePerTurnover) + BrironexConvert.ToDecimal(FourPerTurnover) + BrironexConvert.ToDecimal(TwelvePerTurnover)),
-                BrironexConvert.ToString(BrironexConvert.ToDecimal(OnePerTax)+BrironexConvert.ToDecimal(FourPerTax)+BrironexConvert.ToDecimal(TwelvePerTax)),"" });
+            GenerateRow(rtPartIII2, 9, new string[] { "GRAND TOTAL","", SwilConvert.ToString(SwilConvert.ToDecimal(OnePerTurnover) + SwilConvert.ToDecimal(FourPerTurnover) + SwilConvert.ToDecimal(TwelvePerTurnover)),
+                SwilConvert.ToString(SwilConvert.ToDecimal(OnePerTax)+SwilConvert.ToDecimal(FourPerTax)+SwilConvert.ToDecimal(TwelvePerTax)),"" });
 
             // The purchases table uses the same layout as Part III(1): two value columns by goods
             // category, with the last two columns hidden.
@@ -626,7 +626,7 @@ namespace Dravevo.VATForms.Uttaranchal
             GenerateRow(rtPartIII3, 5, new string[] { "(3) Purchases within Uttaranchal-\r     (a) Purchase of Capitals goods from Registered dealers","","","","" });
             // Purchases on which MRP tax was already paid are the sum of the 1%-, 4%- and 12%-rate
             // and other MRP purchase figures. Each is converted from text before adding.
-            GenerateRow(rtPartIII3, 6, new string[] { "     (b) Purchases of Goods on which tax has been paid on M.R.P. value\r           earlier","",BrironexConvert.ToString(BrironexConvert.ToDecimal(MRPOnePerPurchase)+BrironexConvert.ToDecimal(MRPFourPerPurchase)+BrironexConvert.ToDecimal(MRPTwelvePerPurchase)+BrironexConvert.ToDecimal(MRPOtherPurchase)),"","" });
+            GenerateRow(rtPartIII3, 6, new string[] { "     (b) Purchases of Goods on which tax has been paid on M.R.P. value\r           earlier","",SwilConvert.ToString(SwilConvert.ToDecimal(MRPOnePerPurchase)+SwilConvert.ToDecimal(MRPFourPerPurchase)+SwilConvert.ToDecimal(MRPTwelvePerPurchase)+SwilConvert.ToDecimal(MRPOtherPurchase)),"","" });
             GenerateRow(rtPartIII3, 7, new string[] { "     (c) Purchases of other taxable goods from Registered dealers","",NonMRPPurchase,"","" });
             GenerateRow(rtPartIII3, 8, new string[] { "     (d) Purchases of Exempted Goods","",ExemptedPurchase,"","" });
             GenerateRow(rtPartIII3, 9, new string[] { "     TOTAC(D)","","","","" });
@@ -652,21 +652,21 @@ namespace Dravevo.VATForms.Uttaranchal
             GenerateRow(rtPartIII4, 1, new string[] { "(1)  Goods taxable at every point of sale\r       (i)   Goods taxable @",SystemClass.General.gbldecimalTaxRateFor1.ToString("0.00") + "%", VatOnePerPurchase, VatOnePerPurchTax, "" });
             GenerateRow(rtPartIII4, 2, new string[] { "       (ii)  Goods taxable @",SystemClass.General.gbldecimalTaxRateFor4.ToString("0.00") + "%", VatFourPerPurchase, VatFourPerPurchTax, "" });
             GenerateRow(rtPartIII4, 3, new string[] { "       (iii) Goods taxable @",SystemClass.General.gbldecimalTaxRateFor12.ToString("0.00") + "%", VatTwelvePerPurchase, VatTwelvePerPurchTax, "" });
-            GenerateRow(rtPartIII4, 4, new string[] { "       TOTAL","", BrironexConvert.ToString(BrironexConvert.ToDecimal(VatOnePerPurchase) + 
-                                                        BrironexConvert.ToDecimal(VatFourPerPurchase) + 
-                                                       BrironexConvert.ToDecimal(VatTwelvePerPurchase)),
-                                                        BrironexConvert.ToString(BrironexConvert.ToDecimal(VatOnePerPurchTax) + 
-                                                        BrironexConvert.ToDecimal(VatFourPerPurchTax) + 
-                                                        BrironexConvert.ToDecimal(VatTwelvePerPurchTax)),"" });
+            GenerateRow(rtPartIII4, 4, new string[] { "       TOTAL","", SwilConvert.ToString(SwilConvert.ToDecimal(VatOnePerPurchase) + 
+                                                        SwilConvert.ToDecimal(VatFourPerPurchase) + 
+                                                       SwilConvert.ToDecimal(VatTwelvePerPurchase)),
+                                                        SwilConvert.ToString(SwilConvert.ToDecimal(VatOnePerPurchTax) + 
+                                                        SwilConvert.ToDecimal(VatFourPerPurchTax) + 
+                                                        SwilConvert.ToDecimal(VatTwelvePerPurchTax)),"" });
             GenerateRow(rtPartIII4, 5, new string[] { "(2)  Capital Goods", "", "", "", "" });
             // The grand total repeats the TOTAL row sums, because the capital goods row carries no
             // amounts.
-            GenerateRow(rtPartIII4, 6, new string[] { "       GRAND TOTAL","", BrironexConvert.ToString(BrironexConvert.ToDecimal(VatOnePerPurchase) + 
-                                                        BrironexConvert.ToDecimal(VatFourPerPurchase) + 
-                                                       BrironexConvert.ToDecimal(VatTwelvePerPurchase)),
-                                                        BrironexConvert.ToString(BrironexConvert.ToDecimal(VatOnePerPurchTax) + 
-                                                        BrironexConvert.ToDecimal(VatFourPerPurchTax) + 
-                                                        BrironexConvert.ToDecimal(VatTwelvePerPurchTax)),"" });
+            GenerateRow(rtPartIII4, 6, new string[] { "       GRAND TOTAL","", SwilConvert.ToString(SwilConvert.ToDecimal(VatOnePerPurchase) + 
+                                                        SwilConvert.ToDecimal(VatFourPerPurchase) + 
+                                                       SwilConvert.ToDecimal(VatTwelvePerPurchase)),
+                                                        SwilConvert.ToString(SwilConvert.ToDecimal(VatOnePerPurchTax) + 
+                                                        SwilConvert.ToDecimal(VatFourPerPurchTax) + 
+                                                        SwilConvert.ToDecimal(VatTwelvePerPurchTax)),"" });
 
             // The input-tax-credit claim table prints only the label and one amount column.
             // Columns 2 to 4 are hidden, and every amount is left blank for hand entry.

@@ -178,7 +178,7 @@ namespace Dravevo.VATForms.West_Bengal
             {
                 // The upper bound is the day after the To date, so bills dated on the To date
                 // itself still fall before the bound.
-                dtAnnE = objwsVatForms.wsGetBillDetails("PurchaseInvoice/PurchaseCrNote", BrironexConvert.ToDateTime(dtpFromDate.Value), BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1), SystemClass.General.gblstrDateFormat, SystemClass.General._PIC_IS).Tables[0];
+                dtAnnE = objwsVatForms.wsGetBillDetails("PurchaseInvoice/PurchaseCrNote", SwilConvert.ToDateTime(dtpFromDate.Value), SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1), SystemClass.General.gblstrDateFormat, SystemClass.General._PIC_IS).Tables[0];
 
                 // With no rows returned, lPrintNil stays true and PrintForm writes the NIL row in
                 // row 2.
@@ -193,8 +193,8 @@ namespace Dravevo.VATForms.West_Bengal
                         strREfDate = dr["RefDate"].ToString();
                         // Amount and tax are rounded to 2 places before they are added up, so the
                         // Total row equals the sum of the printed figures.
-                        dcAmt = Math.Round(BrironexConvert.ToDecimal(dr["VoucherAmt"]), 2);
-                        dcTax = Math.Round(BrironexConvert.ToDecimal(dr["TaxAmt"]), 2);
+                        dcAmt = Math.Round(SwilConvert.ToDecimal(dr["VoucherAmt"]), 2);
+                        dcTax = Math.Round(SwilConvert.ToDecimal(dr["TaxAmt"]), 2);
 
                         // Bills with an empty TIN are left out of the table and out of the totals.
                         if (strTinNo != string.Empty)
@@ -204,7 +204,7 @@ namespace Dravevo.VATForms.West_Bengal
                             // dtAnnE, so a skipped bill leaves an empty row. For example, with 3
                             // bills where the second has no TIN, rows 2 and 4 are filled and row 3
                             // stays blank.
-                            GenerateRow(rtAnn, dr.Table.Rows.IndexOf(dr) + 2, new string[] { strPartyname, strPartyAdd, "", strTinNo, "", "", strREf, strREfDate, "", dcAmt.ToString(), dcTax.ToString(), BrironexConvert.ToString(dcAmt + dcTax) });
+                            GenerateRow(rtAnn, dr.Table.Rows.IndexOf(dr) + 2, new string[] { strPartyname, strPartyAdd, "", strTinNo, "", "", strREf, strREfDate, "", dcAmt.ToString(), dcTax.ToString(), SwilConvert.ToString(dcAmt + dcTax) });
 
                             TotAmt += dcAmt;
                             TotTax += dcTax;
@@ -218,7 +218,7 @@ namespace Dravevo.VATForms.West_Bengal
                         // The Total row goes just after the last possible data row. With 3 bills
                         // that is row 5, whether or not any were skipped. "Total" sits in the
                         // Purpose column, which is the column before the amount columns.
-                        GenerateRow(rtAnn, dtAnnE.Rows.Count + 2, new string[] { "", "", "", "", "", "", "", "", "Total", TotAmt.ToString(), TotTax.ToString(), BrironexConvert.ToString(TotAmt + TotTax)});
+                        GenerateRow(rtAnn, dtAnnE.Rows.Count + 2, new string[] { "", "", "", "", "", "", "", "", "Total", TotAmt.ToString(), TotTax.ToString(), SwilConvert.ToString(TotAmt + TotTax)});
                     }
 
                 }
@@ -228,53 +228,53 @@ namespace Dravevo.VATForms.West_Bengal
                 // Each call returns one summary row for a voucher group and tax type, and only
                 // Rows[0] is read. Sales invoices and debit notes are read here; credit notes are
                 // read further down as the returns.
-                dtSR = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SIC_IS_EX, BrironexConvert.ToDateTime(dtpFromDate.Value), BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1)).Tables[0];
-                ExemptedSales = Math.Round(BrironexConvert.ToDecimal(dtSR.Rows[0]["VoucherAmt"]), 2);
+                dtSR = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SIC_IS_EX, SwilConvert.ToDateTime(dtpFromDate.Value), SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1)).Tables[0];
+                ExemptedSales = Math.Round(SwilConvert.ToDecimal(dtSR.Rows[0]["VoucherAmt"]), 2);
 
                 // The same ExclusiveTo-date bound is used for every call, so all figures on the SR
                 // sheet cover the same period.
-                dtSR = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SI0_IS, BrironexConvert.ToDateTime(dtpFromDate.Value), BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1)).Tables[0];
-                ExemptedCSTSales = Math.Round(BrironexConvert.ToDecimal(dtSR.Rows[0]["VoucherAmt"]), 2);
+                dtSR = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SI0_IS, SwilConvert.ToDateTime(dtpFromDate.Value), SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1)).Tables[0];
+                ExemptedCSTSales = Math.Round(SwilConvert.ToDecimal(dtSR.Rows[0]["VoucherAmt"]), 2);
 
-                dtSR = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SIC_IS_V1, BrironexConvert.ToDateTime(dtpFromDate.Value), BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1)).Tables[0];
-                OnePerTaxable = Math.Round(BrironexConvert.ToDecimal(dtSR.Rows[0]["VoucherAmt"]), 2);
+                dtSR = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SIC_IS_V1, SwilConvert.ToDateTime(dtpFromDate.Value), SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1)).Tables[0];
+                OnePerTaxable = Math.Round(SwilConvert.ToDecimal(dtSR.Rows[0]["VoucherAmt"]), 2);
 
-                dtSR = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SIC_IS_V4, BrironexConvert.ToDateTime(dtpFromDate.Value), BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1)).Tables[0];
-                FourPerTaxable = Math.Round(BrironexConvert.ToDecimal(dtSR.Rows[0]["VoucherAmt"]), 2);
+                dtSR = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SIC_IS_V4, SwilConvert.ToDateTime(dtpFromDate.Value), SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1)).Tables[0];
+                FourPerTaxable = Math.Round(SwilConvert.ToDecimal(dtSR.Rows[0]["VoucherAmt"]), 2);
 
-                dtSR = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SIC_IS_V125, BrironexConvert.ToDateTime(dtpFromDate.Value), BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1)).Tables[0];
-                TwelvePerTaxable = Math.Round(BrironexConvert.ToDecimal(dtSR.Rows[0]["VoucherAmt"]), 2);
+                dtSR = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SIC_IS_V125, SwilConvert.ToDateTime(dtpFromDate.Value), SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1)).Tables[0];
+                TwelvePerTaxable = Math.Round(SwilConvert.ToDecimal(dtSR.Rows[0]["VoucherAmt"]), 2);
 
                 // The result of the _SIC_IS_VOTH call is stored in TenPerTaxable and printed on
                 // the 10% row.
-                dtSR = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SIC_IS_VOTH, BrironexConvert.ToDateTime(dtpFromDate.Value), BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1)).Tables[0];
-                TenPerTaxable = Math.Round(BrironexConvert.ToDecimal(dtSR.Rows[0]["VoucherAmt"]), 2);
+                dtSR = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SIC_IS_VOTH, SwilConvert.ToDateTime(dtpFromDate.Value), SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1)).Tables[0];
+                TenPerTaxable = Math.Round(SwilConvert.ToDecimal(dtSR.Rows[0]["VoucherAmt"]), 2);
 
                 // From here on the calls read sales credit notes. These are the sales returns
                 // subtracted in the Net Sale Turnover column.
-                dtSR = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesCrNote", SystemClass.General._SIC_IS_EX, BrironexConvert.ToDateTime(dtpFromDate.Value), BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1)).Tables[0];
-                ExemptedSR = Math.Round(BrironexConvert.ToDecimal(dtSR.Rows[0]["VoucherAmt"]), 2);
+                dtSR = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesCrNote", SystemClass.General._SIC_IS_EX, SwilConvert.ToDateTime(dtpFromDate.Value), SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1)).Tables[0];
+                ExemptedSR = Math.Round(SwilConvert.ToDecimal(dtSR.Rows[0]["VoucherAmt"]), 2);
 
-                dtSR = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesCrNote", SystemClass.General._SI0_IS, BrironexConvert.ToDateTime(dtpFromDate.Value), BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1)).Tables[0];
-                ExemptedCSTSR = Math.Round(BrironexConvert.ToDecimal(dtSR.Rows[0]["VoucherAmt"]), 2);
+                dtSR = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesCrNote", SystemClass.General._SI0_IS, SwilConvert.ToDateTime(dtpFromDate.Value), SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1)).Tables[0];
+                ExemptedCSTSR = Math.Round(SwilConvert.ToDecimal(dtSR.Rows[0]["VoucherAmt"]), 2);
 
-                dtSR = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesCrNote", SystemClass.General._SIC_IS_V1, BrironexConvert.ToDateTime(dtpFromDate.Value), BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1)).Tables[0];
-                OnePerTaxableSR = Math.Round(BrironexConvert.ToDecimal(dtSR.Rows[0]["VoucherAmt"]), 2);
+                dtSR = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesCrNote", SystemClass.General._SIC_IS_V1, SwilConvert.ToDateTime(dtpFromDate.Value), SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1)).Tables[0];
+                OnePerTaxableSR = Math.Round(SwilConvert.ToDecimal(dtSR.Rows[0]["VoucherAmt"]), 2);
                 // Tax is read only for the taxable types. The two exempt rows have no tax on
                 // return and print an empty tax cell.
-                OnePerSRTax = Math.Round(BrironexConvert.ToDecimal(dtSR.Rows[0]["TaxAmount"]), 2);
+                OnePerSRTax = Math.Round(SwilConvert.ToDecimal(dtSR.Rows[0]["TaxAmount"]), 2);
 
-                dtSR = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesCrNote", SystemClass.General._SIC_IS_V4, BrironexConvert.ToDateTime(dtpFromDate.Value), BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1)).Tables[0];
-                FourPerTaxableSR = Math.Round(BrironexConvert.ToDecimal(dtSR.Rows[0]["VoucherAmt"]), 2);
-                FourPerSRTax = Math.Round(BrironexConvert.ToDecimal(dtSR.Rows[0]["TaxAmount"]), 2);
+                dtSR = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesCrNote", SystemClass.General._SIC_IS_V4, SwilConvert.ToDateTime(dtpFromDate.Value), SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1)).Tables[0];
+                FourPerTaxableSR = Math.Round(SwilConvert.ToDecimal(dtSR.Rows[0]["VoucherAmt"]), 2);
+                FourPerSRTax = Math.Round(SwilConvert.ToDecimal(dtSR.Rows[0]["TaxAmount"]), 2);
 
-                dtSR = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesCrNote", SystemClass.General._SIC_IS_V125, BrironexConvert.ToDateTime(dtpFromDate.Value), BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1)).Tables[0];
-                TwelvePerTaxableSR = Math.Round(BrironexConvert.ToDecimal(dtSR.Rows[0]["VoucherAmt"]), 2);
-                TwelvePerSRTax = Math.Round(BrironexConvert.ToDecimal(dtSR.Rows[0]["TaxAmount"]), 2);
+                dtSR = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesCrNote", SystemClass.General._SIC_IS_V125, SwilConvert.ToDateTime(dtpFromDate.Value), SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1)).Tables[0];
+                TwelvePerTaxableSR = Math.Round(SwilConvert.ToDecimal(dtSR.Rows[0]["VoucherAmt"]), 2);
+                TwelvePerSRTax = Math.Round(SwilConvert.ToDecimal(dtSR.Rows[0]["TaxAmount"]), 2);
 
-                dtSR = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesCrNote", SystemClass.General._SIC_IS_VOTH, BrironexConvert.ToDateTime(dtpFromDate.Value), BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1)).Tables[0];
-                TenPerTaxableSR = Math.Round(BrironexConvert.ToDecimal(dtSR.Rows[0]["VoucherAmt"]), 2);
-                TenPerSRTax = Math.Round(BrironexConvert.ToDecimal(dtSR.Rows[0]["TaxAmount"]), 2);
+                dtSR = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesCrNote", SystemClass.General._SIC_IS_VOTH, SwilConvert.ToDateTime(dtpFromDate.Value), SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1)).Tables[0];
+                TenPerTaxableSR = Math.Round(SwilConvert.ToDecimal(dtSR.Rows[0]["VoucherAmt"]), 2);
+                TenPerSRTax = Math.Round(SwilConvert.ToDecimal(dtSR.Rows[0]["TaxAmount"]), 2);
 
                 // TotalSales, TotalSR and TotalSRTax are column sums of the figures read above, in
                 // the same six categories.
@@ -326,13 +326,13 @@ namespace Dravevo.VATForms.West_Bengal
             // the four-digit year.
             if (SystemClass.General.gblstrDateFormat == "dd/MM/yyyy")
             {
-                rtReturnPeriod.Cells[0, 1].Text = BrironexConvert.ToDateTime(dtpFromDate.Value).Day.ToString().PadLeft(2, '0') + "/" + BrironexConvert.ToDateTime(dtpFromDate.Value).Month.ToString().PadLeft(2, '0') + "/" + BrironexConvert.ToDateTime(dtpFromDate.Value).Year.ToString();
-                rtReturnPeriod.Cells[1, 1].Text = BrironexConvert.ToDateTime(dtpToDate.Value).Day.ToString().PadLeft(2, '0') + "/" + BrironexConvert.ToDateTime(dtpToDate.Value).Month.ToString().PadLeft(2, '0') + "/" + BrironexConvert.ToDateTime(dtpToDate.Value).Year.ToString();
+                rtReturnPeriod.Cells[0, 1].Text = SwilConvert.ToDateTime(dtpFromDate.Value).Day.ToString().PadLeft(2, '0') + "/" + SwilConvert.ToDateTime(dtpFromDate.Value).Month.ToString().PadLeft(2, '0') + "/" + SwilConvert.ToDateTime(dtpFromDate.Value).Year.ToString();
+                rtReturnPeriod.Cells[1, 1].Text = SwilConvert.ToDateTime(dtpToDate.Value).Day.ToString().PadLeft(2, '0') + "/" + SwilConvert.ToDateTime(dtpToDate.Value).Month.ToString().PadLeft(2, '0') + "/" + SwilConvert.ToDateTime(dtpToDate.Value).Year.ToString();
             }
             else
             {
-                rtReturnPeriod.Cells[0, 1].Text = BrironexConvert.ToDateTime(dtpFromDate.Value).Month.ToString().PadLeft(2, '0') + "/" + BrironexConvert.ToDateTime(dtpFromDate.Value).Day.ToString().PadLeft(2, '0') + "/" + BrironexConvert.ToDateTime(dtpFromDate.Value).Year.ToString();
-                rtReturnPeriod.Cells[1, 1].Text = BrironexConvert.ToDateTime(dtpToDate.Value).Month.ToString().PadLeft(2, '0') + "/" + BrironexConvert.ToDateTime(dtpToDate.Value).Day.ToString().PadLeft(2, '0') + "/" + BrironexConvert.ToDateTime(dtpToDate.Value).Year.ToString();
+                rtReturnPeriod.Cells[0, 1].Text = SwilConvert.ToDateTime(dtpFromDate.Value).Month.ToString().PadLeft(2, '0') + "/" + SwilConvert.ToDateTime(dtpFromDate.Value).Day.ToString().PadLeft(2, '0') + "/" + SwilConvert.ToDateTime(dtpFromDate.Value).Year.ToString();
+                rtReturnPeriod.Cells[1, 1].Text = SwilConvert.ToDateTime(dtpToDate.Value).Month.ToString().PadLeft(2, '0') + "/" + SwilConvert.ToDateTime(dtpToDate.Value).Day.ToString().PadLeft(2, '0') + "/" + SwilConvert.ToDateTime(dtpToDate.Value).Year.ToString();
             }
 
 
@@ -545,12 +545,12 @@ namespace Dravevo.VATForms.West_Bengal
                 // Rows 1 to 6 follow the statutory order of categories. Rows 7 and 8 are left
                 // blank for filling by hand. Row 9 carries the totals worked out in ViewData.
                 GenerateRow(rtAnn, 0, new string[] { "Nature of inter-State sale from W.B", "Aggregate of Sale Price(Rs.)", "Amount of Sale Return(Rs.)","Net Sale Turnover(Rs.)","Tax involvement in Sales Return(Rs.)" });
-                GenerateRow(rtAnn, 1, new string[] { " (I) Sales of exempted goods", ExemptedSales.ToString(), ExemptedSR.ToString(),BrironexConvert.ToString(ExemptedSales - ExemptedSR),"" });
-                GenerateRow(rtAnn, 2, new string[] { " (II) Sales exempted u/s 5 of CST Act, 1956", ExemptedCSTSales.ToString(), ExemptedCSTSR.ToString(), BrironexConvert.ToString(ExemptedCSTSales - ExemptedCSTSR) ,""});
-                GenerateRow(rtAnn, 3, new string[] { " (III) Sales taxable @ 1%", OnePerTaxable.ToString(), OnePerTaxableSR.ToString(), BrironexConvert.ToString(OnePerTaxable - OnePerTaxableSR), OnePerSRTax.ToString() });
-                GenerateRow(rtAnn, 4, new string[] { " (IV) Sales taxable @ 4%", FourPerTaxable.ToString(), FourPerTaxableSR.ToString(), BrironexConvert.ToString(FourPerTaxable - FourPerTaxableSR), FourPerSRTax.ToString() });
-                GenerateRow(rtAnn, 5, new string[] { " (V) Sales taxable @ 10%", TenPerTaxable.ToString(), TenPerTaxableSR.ToString(), BrironexConvert.ToString(TenPerTaxable - TenPerTaxableSR), TenPerSRTax.ToString() });
-                GenerateRow(rtAnn, 6, new string[] { " (VI) Sales taxable @ 12.5%", TwelvePerTaxable.ToString(), TwelvePerTaxableSR.ToString(), BrironexConvert.ToString(TwelvePerTaxable - TwelvePerTaxableSR),TwelvePerSRTax.ToString() });
+                GenerateRow(rtAnn, 1, new string[] { " (I) Sales of exempted goods", ExemptedSales.ToString(), ExemptedSR.ToString(),SwilConvert.ToString(ExemptedSales - ExemptedSR),"" });
+                GenerateRow(rtAnn, 2, new string[] { " (II) Sales exempted u/s 5 of CST Act, 1956", ExemptedCSTSales.ToString(), ExemptedCSTSR.ToString(), SwilConvert.ToString(ExemptedCSTSales - ExemptedCSTSR) ,""});
+                GenerateRow(rtAnn, 3, new string[] { " (III) Sales taxable @ 1%", OnePerTaxable.ToString(), OnePerTaxableSR.ToString(), SwilConvert.ToString(OnePerTaxable - OnePerTaxableSR), OnePerSRTax.ToString() });
+                GenerateRow(rtAnn, 4, new string[] { " (IV) Sales taxable @ 4%", FourPerTaxable.ToString(), FourPerTaxableSR.ToString(), SwilConvert.ToString(FourPerTaxable - FourPerTaxableSR), FourPerSRTax.ToString() });
+                GenerateRow(rtAnn, 5, new string[] { " (V) Sales taxable @ 10%", TenPerTaxable.ToString(), TenPerTaxableSR.ToString(), SwilConvert.ToString(TenPerTaxable - TenPerTaxableSR), TenPerSRTax.ToString() });
+                GenerateRow(rtAnn, 6, new string[] { " (VI) Sales taxable @ 12.5%", TwelvePerTaxable.ToString(), TwelvePerTaxableSR.ToString(), SwilConvert.ToString(TwelvePerTaxable - TwelvePerTaxableSR),TwelvePerSRTax.ToString() });
                 GenerateRow(rtAnn, 7, new string[] { " (VII) Sales taxable @       %","","","","" });
                 GenerateRow(rtAnn, 8, new string[] { " (VIII)", "", "", "", "" });
                 GenerateRow(rtAnn, 9, new string[] { " TOTAL",TotalSales.ToString(),TotalSR.ToString(),TotalNet.ToString(),TotalSRTax.ToString()});

@@ -28,25 +28,25 @@ namespace Dravevo.VATForms.West_Bengal
             dtPartIDetail = objwsVatForms.wsGetSuppCategoryWiseDetail("PurchaseInvoice/PurchaseCrNote",
                 SystemClass.General._EXPURCH_VAT + SystemClass.General._PURCH_VAT + SystemClass.General._EXPURCH_MRP + SystemClass.General._PURCH_MRP +
                 SystemClass.General._EXPURCH_REM + SystemClass.General._PURCH_REM + SystemClass.General._EXPURCH_COM + SystemClass.General._PURCH_COM + SystemClass.General._PURCH_TR,
-                 BrironexConvert.ToDateTime(DtpFromDate.Value).Date, BrironexConvert.ToDateTime(DtpToDate.Value).AddDays(1).Date).Tables[0];
+                 SwilConvert.ToDateTime(DtpFromDate.Value).Date, SwilConvert.ToDateTime(DtpToDate.Value).AddDays(1).Date).Tables[0];
 
             // This is the per-supplier table. It is used only to look up invoice counts by PartyID
             // through Compute on TotBills.
             dtPartIDetailTemp = objwsVatForms.wsGetSuppWiseDetail("PurchaseInvoice/PurchaseCrNote",
                 SystemClass.General._EXPURCH_VAT + SystemClass.General._PURCH_VAT + SystemClass.General._EXPURCH_MRP + SystemClass.General._PURCH_MRP +
                 SystemClass.General._EXPURCH_REM + SystemClass.General._PURCH_REM + SystemClass.General._EXPURCH_COM + SystemClass.General._PURCH_COM + SystemClass.General._PURCH_TR,
-                 BrironexConvert.ToDateTime(DtpFromDate.Value).Date, BrironexConvert.ToDateTime(DtpToDate.Value).AddDays(1).Date).Tables[0];
+                 SwilConvert.ToDateTime(DtpFromDate.Value).Date, SwilConvert.ToDateTime(DtpToDate.Value).AddDays(1).Date).Tables[0];
 
             //Sec 2
             dtPartIIDetail = objwsVatForms.wsGetSuppCategoryWiseDetail("SalesInvoice/SalesDrNote",
                 SystemClass.General._EXSALES_VAT + SystemClass.General._SALES_VAT + SystemClass.General._EXSALES_MRP + SystemClass.General._SALES_MRP +
                 SystemClass.General._EXSALES_REM + SystemClass.General._SALES_REM + SystemClass.General._EXSALES_COM + SystemClass.General._SALES_COM + SystemClass.General._SALES_TR,
-                 BrironexConvert.ToDateTime(DtpFromDate.Value).Date, BrironexConvert.ToDateTime(DtpToDate.Value).AddDays(1).Date).Tables[0];
+                 SwilConvert.ToDateTime(DtpFromDate.Value).Date, SwilConvert.ToDateTime(DtpToDate.Value).AddDays(1).Date).Tables[0];
 
             dtPartIIDetailTemp = objwsVatForms.wsGetSuppWiseDetail("SalesInvoice/SalesDrNote",
                 SystemClass.General._EXSALES_VAT + SystemClass.General._SALES_VAT + SystemClass.General._EXSALES_MRP + SystemClass.General._SALES_MRP +
                 SystemClass.General._EXSALES_REM + SystemClass.General._SALES_REM + SystemClass.General._EXSALES_COM + SystemClass.General._SALES_COM + SystemClass.General._SALES_TR,
-                 BrironexConvert.ToDateTime(DtpFromDate.Value).Date, BrironexConvert.ToDateTime(DtpToDate.Value).AddDays(1).Date).Tables[0];
+                 SwilConvert.ToDateTime(DtpFromDate.Value).Date, SwilConvert.ToDateTime(DtpToDate.Value).AddDays(1).Date).Tables[0];
 
 
             #region Annex Purchases
@@ -79,12 +79,12 @@ namespace Dravevo.VATForms.West_Bengal
                     // A row is listed only when amount plus tax is strictly above 50000. For
                     // example, 45000 + 5000 = 50000 is not listed and goes to the small totals,
                     // while 45000 + 5625 = 50625 is listed.
-                    if ((BrironexConvert.ToDecimal(dr["VoucherAmt"].ToString()) + BrironexConvert.ToDecimal(dr["TaxAmt"].ToString())) > BrironexConvert.ToDecimal("50000"))
+                    if ((SwilConvert.ToDecimal(dr["VoucherAmt"].ToString()) + SwilConvert.ToDecimal(dr["TaxAmt"].ToString())) > SwilConvert.ToDecimal("50000"))
                     {
                         GetCompleteAddress(dr, ref PartyAdd);
 
                         PartyName = dr["Party"].ToString();
-                        PartyID = BrironexConvert.ToInt64(dr["PartyID"]);
+                        PartyID = SwilConvert.ToInt64(dr["PartyID"]);
                         Tin = dr["Tin"].ToString();
                         Amount = dr["VoucherAmt"].ToString();
                         Tax = dr["TaxAmt"].ToString();
@@ -98,16 +98,16 @@ namespace Dravevo.VATForms.West_Bengal
                         {
                             // The filter compares PartyID as a quoted string and sums TotBills
                             // over every row of that party in the per-supplier table.
-                            InvCount = BrironexConvert.ToString(dtPartIDetailTemp.DefaultView.Table.Compute("Sum(TotBills)", "PartyID= '" + PartyID + "'"));
+                            InvCount = SwilConvert.ToString(dtPartIDetailTemp.DefaultView.Table.Compute("Sum(TotBills)", "PartyID= '" + PartyID + "'"));
                             // The printed amount is amount plus tax. For example, 48000 + 6000
                             // prints 54000.
-                            GenerateRow(rtPartI, Sno, new string[] { PartyName, PartyAdd, Tin, BrironexConvert.ToString(BrironexConvert.ToDecimal(Amount) + BrironexConvert.ToDecimal(Tax)), Commodity, InvCount, Tax });
-                            TotInvCount += BrironexConvert.ToInt32(InvCount);
-                            TotTax += BrironexConvert.ToDecimal(Tax);
+                            GenerateRow(rtPartI, Sno, new string[] { PartyName, PartyAdd, Tin, SwilConvert.ToString(SwilConvert.ToDecimal(Amount) + SwilConvert.ToDecimal(Tax)), Commodity, InvCount, Tax });
+                            TotInvCount += SwilConvert.ToInt32(InvCount);
+                            TotTax += SwilConvert.ToDecimal(Tax);
                         }
                         else
                         {
-                            GenerateRow(rtPartI, Sno, new string[] { "", "", "", BrironexConvert.ToString(BrironexConvert.ToDecimal(Amount) + BrironexConvert.ToDecimal(Tax)), Commodity, "", Tax });
+                            GenerateRow(rtPartI, Sno, new string[] { "", "", "", SwilConvert.ToString(SwilConvert.ToDecimal(Amount) + SwilConvert.ToDecimal(Tax)), Commodity, "", Tax });
                         }
                         Sno++;
                         PrevPartyID = PartyID;
@@ -121,11 +121,11 @@ namespace Dravevo.VATForms.West_Bengal
                         {
                             // Small totals add VoucherAmt only, without tax, even though the
                             // threshold test above included tax.
-                            TotRegAmt += BrironexConvert.ToDecimal(dr["VoucherAmt"]);
+                            TotRegAmt += SwilConvert.ToDecimal(dr["VoucherAmt"]);
                         }
                         else
                         {
-                            TotUnRegAmt += BrironexConvert.ToDecimal(dr["VoucherAmt"]);
+                            TotUnRegAmt += SwilConvert.ToDecimal(dr["VoucherAmt"]);
                         }
                     }
                 }
@@ -169,7 +169,7 @@ namespace Dravevo.VATForms.West_Bengal
                     // threshold test and the TIN test below both use them.
                     GetCompleteAddress(dr, ref PartyAdd);
                     PartyName = dr["Party"].ToString();
-                    PartyID = BrironexConvert.ToInt64(dr["PartyID"]);
+                    PartyID = SwilConvert.ToInt64(dr["PartyID"]);
                     Tin = dr["Tin"].ToString();
                     Amount = dr["VoucherAmt"].ToString();
                     Tax = dr["TaxAmt"].ToString();
@@ -185,14 +185,14 @@ namespace Dravevo.VATForms.West_Bengal
                             // same TIN, so a run of one party stays within a single part.
                             if (PartyID != PrevPartyID)
                             {
-                                InvCount = BrironexConvert.ToString(dtPartIIDetailTemp.DefaultView.Table.Compute("Sum(TotBills)", "PartyID= '" + PartyID + "'"));
-                                GenerateRow(rtPartII, SnoII, new string[] { PartyName, PartyAdd, Tin, BrironexConvert.ToString(BrironexConvert.ToDecimal(Amount) +BrironexConvert.ToDecimal(Tax)), Commodity, InvCount, Tax });
-                                TotInvCount += BrironexConvert.ToInt32(InvCount);
-                                TotTax += BrironexConvert.ToDecimal(Tax);
+                                InvCount = SwilConvert.ToString(dtPartIIDetailTemp.DefaultView.Table.Compute("Sum(TotBills)", "PartyID= '" + PartyID + "'"));
+                                GenerateRow(rtPartII, SnoII, new string[] { PartyName, PartyAdd, Tin, SwilConvert.ToString(SwilConvert.ToDecimal(Amount) +SwilConvert.ToDecimal(Tax)), Commodity, InvCount, Tax });
+                                TotInvCount += SwilConvert.ToInt32(InvCount);
+                                TotTax += SwilConvert.ToDecimal(Tax);
                             }
                             else
                             {
-                                GenerateRow(rtPartII, SnoII, new string[] { "", "", "", BrironexConvert.ToString(BrironexConvert.ToDecimal(Amount) + BrironexConvert.ToDecimal(Tax)), Commodity, "", Tax });
+                                GenerateRow(rtPartII, SnoII, new string[] { "", "", "", SwilConvert.ToString(SwilConvert.ToDecimal(Amount) + SwilConvert.ToDecimal(Tax)), Commodity, "", Tax });
                             }
                             SnoII++;
                             PrevPartyID = PartyID;
@@ -202,14 +202,14 @@ namespace Dravevo.VATForms.West_Bengal
                         {
                             if (PartyID != PrevPartyID)
                             {
-                                InvCount = BrironexConvert.ToString(dtPartIIDetailTemp.DefaultView.Table.Compute("Sum(TotBills)", "PartyID= '" + PartyID + "'"));
-                                GenerateRow(rtPartIII, SnoIII, new string[] { PartyName, PartyAdd, BrironexConvert.ToString(BrironexConvert.ToDecimal(Amount) + BrironexConvert.ToDecimal(Tax)), Commodity, InvCount, Tax });
-                                TotInvCount += BrironexConvert.ToInt32(InvCount);
-                                TotTax += BrironexConvert.ToDecimal(Tax);
+                                InvCount = SwilConvert.ToString(dtPartIIDetailTemp.DefaultView.Table.Compute("Sum(TotBills)", "PartyID= '" + PartyID + "'"));
+                                GenerateRow(rtPartIII, SnoIII, new string[] { PartyName, PartyAdd, SwilConvert.ToString(SwilConvert.ToDecimal(Amount) + SwilConvert.ToDecimal(Tax)), Commodity, InvCount, Tax });
+                                TotInvCount += SwilConvert.ToInt32(InvCount);
+                                TotTax += SwilConvert.ToDecimal(Tax);
                             }
                             else
                             {
-                                GenerateRow(rtPartIII, SnoIII, new string[] { "", "", BrironexConvert.ToString(BrironexConvert.ToDecimal(Amount) + BrironexConvert.ToDecimal(Tax)), Commodity, "", Tax });
+                                GenerateRow(rtPartIII, SnoIII, new string[] { "", "", SwilConvert.ToString(SwilConvert.ToDecimal(Amount) + SwilConvert.ToDecimal(Tax)), Commodity, "", Tax });
                             }
                             SnoIII++;
                             PrevPartyID = PartyID;
@@ -220,11 +220,11 @@ namespace Dravevo.VATForms.West_Bengal
                     {
                         if (Tin.Trim() != string.Empty)
                         {
-                            TotRegAmt += BrironexConvert.ToDecimal(Amount);
+                            TotRegAmt += SwilConvert.ToDecimal(Amount);
                         }
                         else
                         {
-                            TotUnRegAmt += BrironexConvert.ToDecimal(Amount);
+                            TotUnRegAmt += SwilConvert.ToDecimal(Amount);
                         }
                     }
                 }
@@ -275,15 +275,15 @@ namespace Dravevo.VATForms.West_Bengal
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote",
                                SystemClass.General._EXSALES_VAT + SystemClass.General._EXSALES_REM + SystemClass.General._EXSALES_COM + SystemClass.General._EXSALES_TR,
-                               BrironexConvert.ToDateTime(DtpFromDate.Value), BrironexConvert.ToDateTime(DtpToDate.Value).AddDays(1)).Tables[0];
+                               SwilConvert.ToDateTime(DtpFromDate.Value), SwilConvert.ToDateTime(DtpToDate.Value).AddDays(1)).Tables[0];
             // Each figure is rounded to 2 places before netting. Math.Round rounds halves to even
             // by default, so 1000.005 gives 1000.00 and 1000.015 gives 1000.02.
-            ExemptSales = Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2);
+            ExemptSales = Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2);
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesCrNote",
                                 SystemClass.General._EXSALES_VAT + SystemClass.General._EXSALES_REM + SystemClass.General._EXSALES_COM + SystemClass.General._EXSALES_TR,
-                               BrironexConvert.ToDateTime(DtpFromDate.Value), BrironexConvert.ToDateTime(DtpToDate.Value).AddDays(1)).Tables[0];
-            ExemptSalesReturn = Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2);
+                               SwilConvert.ToDateTime(DtpFromDate.Value), SwilConvert.ToDateTime(DtpToDate.Value).AddDays(1)).Tables[0];
+            ExemptSalesReturn = Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2);
 
             // The net figure can be negative when returns exceed sales. For example, 10000 - 1500
             // = 8500, and 1000 - 1500 = -500.
@@ -295,13 +295,13 @@ namespace Dravevo.VATForms.West_Bengal
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote",
                                SystemClass.General._SALES_V1 + SystemClass.General._SALES_R1 + SystemClass.General._SALES_C1 + SystemClass.General._SALES_T1,
-                               BrironexConvert.ToDateTime(DtpFromDate.Value), BrironexConvert.ToDateTime(DtpToDate.Value).AddDays(1)).Tables[0];
-            OnePerSales = Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2);
+                               SwilConvert.ToDateTime(DtpFromDate.Value), SwilConvert.ToDateTime(DtpToDate.Value).AddDays(1)).Tables[0];
+            OnePerSales = Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2);
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesCrNote",
                                 SystemClass.General._SALES_V1 + SystemClass.General._SALES_R1 + SystemClass.General._SALES_C1 + SystemClass.General._SALES_T1,
-                               BrironexConvert.ToDateTime(DtpFromDate.Value), BrironexConvert.ToDateTime(DtpToDate.Value).AddDays(1)).Tables[0];
-            OnePerSalesReturn = Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2);
+                               SwilConvert.ToDateTime(DtpFromDate.Value), SwilConvert.ToDateTime(DtpToDate.Value).AddDays(1)).Tables[0];
+            OnePerSalesReturn = Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2);
 
             NetOnePerSales = OnePerSales - OnePerSalesReturn;
             #endregion
@@ -310,13 +310,13 @@ namespace Dravevo.VATForms.West_Bengal
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote",
                               SystemClass.General._SALES_V4 + SystemClass.General._SALES_R4 + SystemClass.General._SALES_C4 + SystemClass.General._SALES_T4,
-                              BrironexConvert.ToDateTime(DtpFromDate.Value), BrironexConvert.ToDateTime(DtpToDate.Value).AddDays(1)).Tables[0];
-            FourPerSales = Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2);
+                              SwilConvert.ToDateTime(DtpFromDate.Value), SwilConvert.ToDateTime(DtpToDate.Value).AddDays(1)).Tables[0];
+            FourPerSales = Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2);
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesCrNote",
                                 SystemClass.General._SALES_V4 + SystemClass.General._SALES_R4 + SystemClass.General._SALES_C4 + SystemClass.General._SALES_T4,
-                               BrironexConvert.ToDateTime(DtpFromDate.Value), BrironexConvert.ToDateTime(DtpToDate.Value).AddDays(1)).Tables[0];
-            FourPerSalesReturn = Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2);
+                               SwilConvert.ToDateTime(DtpFromDate.Value), SwilConvert.ToDateTime(DtpToDate.Value).AddDays(1)).Tables[0];
+            FourPerSalesReturn = Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2);
 
             NetFourPerSales = FourPerSales - FourPerSalesReturn;
             #endregion
@@ -324,13 +324,13 @@ namespace Dravevo.VATForms.West_Bengal
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote",
                                SystemClass.General._SALES_V125 + SystemClass.General._SALES_R125 + SystemClass.General._SALES_C125 + SystemClass.General._SALES_T125,
-                               BrironexConvert.ToDateTime(DtpFromDate.Value), BrironexConvert.ToDateTime(DtpToDate.Value).AddDays(1)).Tables[0];
-            TwelvePerSales = Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2);
+                               SwilConvert.ToDateTime(DtpFromDate.Value), SwilConvert.ToDateTime(DtpToDate.Value).AddDays(1)).Tables[0];
+            TwelvePerSales = Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2);
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesCrNote",
                                 SystemClass.General._SALES_V125 + SystemClass.General._SALES_R125 + SystemClass.General._SALES_C125 + SystemClass.General._SALES_T125,
-                               BrironexConvert.ToDateTime(DtpFromDate.Value), BrironexConvert.ToDateTime(DtpToDate.Value).AddDays(1)).Tables[0];
-            TwelvePerSalesReturn = Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2);
+                               SwilConvert.ToDateTime(DtpFromDate.Value), SwilConvert.ToDateTime(DtpToDate.Value).AddDays(1)).Tables[0];
+            TwelvePerSalesReturn = Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2);
 
             NetTwelvePerSales = TwelvePerSales - TwelvePerSalesReturn;
             #endregion
@@ -338,13 +338,13 @@ namespace Dravevo.VATForms.West_Bengal
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote",
                                SystemClass.General._EXSALES_MRP + SystemClass.General._SALES_MRP,
-                               BrironexConvert.ToDateTime(DtpFromDate.Value), BrironexConvert.ToDateTime(DtpToDate.Value).AddDays(1)).Tables[0];
-            MRPSales = Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2);
+                               SwilConvert.ToDateTime(DtpFromDate.Value), SwilConvert.ToDateTime(DtpToDate.Value).AddDays(1)).Tables[0];
+            MRPSales = Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2);
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesCrNote",
                                SystemClass.General._EXSALES_MRP + SystemClass.General._SALES_MRP,
-                               BrironexConvert.ToDateTime(DtpFromDate.Value), BrironexConvert.ToDateTime(DtpToDate.Value).AddDays(1)).Tables[0];
-            MRPSalesReturn = Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2);
+                               SwilConvert.ToDateTime(DtpFromDate.Value), SwilConvert.ToDateTime(DtpToDate.Value).AddDays(1)).Tables[0];
+            MRPSalesReturn = Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2);
 
             NetMRPSales = MRPSales - MRPSalesReturn;
             #endregion

@@ -38,9 +38,9 @@ namespace Dravevo.VATForms.West_Bengal
             this.rtReturnPeriodPI.Cells[0, 0].Text = "From :";
             // Gives dd/mm/yyyy with zero-padded day and month: for example, the 5th of March 2014
             // prints as "05/03/2014".
-            this.rtReturnPeriodPI.Cells[0, 1].Text = BrironexConvert.ToDateTime(DtpFromDate.Value).Day.ToString().PadLeft(2, '0') + "/" + BrironexConvert.ToDateTime(DtpFromDate.Value).Month.ToString().PadLeft(2, '0') + "/" + BrironexConvert.ToDateTime(DtpFromDate.Value).Year.ToString();
+            this.rtReturnPeriodPI.Cells[0, 1].Text = SwilConvert.ToDateTime(DtpFromDate.Value).Day.ToString().PadLeft(2, '0') + "/" + SwilConvert.ToDateTime(DtpFromDate.Value).Month.ToString().PadLeft(2, '0') + "/" + SwilConvert.ToDateTime(DtpFromDate.Value).Year.ToString();
             this.rtReturnPeriodPI.Cells[1, 0].Text = "To     :";
-            this.rtReturnPeriodPI.Cells[1, 1].Text = BrironexConvert.ToDateTime(DtpToDate.Value).Day.ToString().PadLeft(2, '0') + "/" + BrironexConvert.ToDateTime(DtpToDate.Value).Month.ToString().PadLeft(2, '0') + "/" + BrironexConvert.ToDateTime(DtpToDate.Value).Year.ToString();
+            this.rtReturnPeriodPI.Cells[1, 1].Text = SwilConvert.ToDateTime(DtpToDate.Value).Day.ToString().PadLeft(2, '0') + "/" + SwilConvert.ToDateTime(DtpToDate.Value).Month.ToString().PadLeft(2, '0') + "/" + SwilConvert.ToDateTime(DtpToDate.Value).Year.ToString();
 
             this.rtRegNoPI.Cells[0, 0].Text = "REGISTRATION NUMBER:";
             this.rtRegNoPI.Cells[0, 1].Text = SystemClass.General.gblstrLIC1;
@@ -100,9 +100,9 @@ namespace Dravevo.VATForms.West_Bengal
 
             this.rtReturnPeriodPII.Cols[0].Width = 0.8;
             this.rtReturnPeriodPII.Cells[0, 0].Text = "From :";
-            this.rtReturnPeriodPII.Cells[0, 1].Text = BrironexConvert.ToDateTime(DtpFromDate.Value).Day.ToString().PadLeft(2, '0') + "/" + BrironexConvert.ToDateTime(DtpFromDate.Value).Month.ToString().PadLeft(2, '0') + "/" + BrironexConvert.ToDateTime(DtpFromDate.Value).Year.ToString();
+            this.rtReturnPeriodPII.Cells[0, 1].Text = SwilConvert.ToDateTime(DtpFromDate.Value).Day.ToString().PadLeft(2, '0') + "/" + SwilConvert.ToDateTime(DtpFromDate.Value).Month.ToString().PadLeft(2, '0') + "/" + SwilConvert.ToDateTime(DtpFromDate.Value).Year.ToString();
             this.rtReturnPeriodPII.Cells[1, 0].Text = "To     :";
-            this.rtReturnPeriodPII.Cells[1, 1].Text = BrironexConvert.ToDateTime(DtpToDate.Value).Day.ToString().PadLeft(2, '0') + "/" + BrironexConvert.ToDateTime(DtpToDate.Value).Month.ToString().PadLeft(2, '0') + "/" + BrironexConvert.ToDateTime(DtpToDate.Value).Year.ToString();
+            this.rtReturnPeriodPII.Cells[1, 1].Text = SwilConvert.ToDateTime(DtpToDate.Value).Day.ToString().PadLeft(2, '0') + "/" + SwilConvert.ToDateTime(DtpToDate.Value).Month.ToString().PadLeft(2, '0') + "/" + SwilConvert.ToDateTime(DtpToDate.Value).Year.ToString();
 
             this.rtRegNoPII.Cells[0, 0].Text = "REGISTRATION NUMBER:";
             this.rtRegNoPII.Cells[0, 1].Text = SystemClass.General.gblstrLIC1;
@@ -175,9 +175,9 @@ namespace Dravevo.VATForms.West_Bengal
             // and To down to rows 1 and 2.
             this.rtReturnPeriodPI.Cells[0, 0].Text = "PERIOD";
             this.rtReturnPeriodPI.Cells[1, 0].Text = "From :";
-            this.rtReturnPeriodPI.Cells[1, 1].Text = BrironexConvert.ToDateTime(DtpFromDate.Value).Day.ToString().PadLeft(2, '0') + "/" + BrironexConvert.ToDateTime(DtpFromDate.Value).Month.ToString().PadLeft(2, '0') + "/" + BrironexConvert.ToDateTime(DtpFromDate.Value).Year.ToString();
+            this.rtReturnPeriodPI.Cells[1, 1].Text = SwilConvert.ToDateTime(DtpFromDate.Value).Day.ToString().PadLeft(2, '0') + "/" + SwilConvert.ToDateTime(DtpFromDate.Value).Month.ToString().PadLeft(2, '0') + "/" + SwilConvert.ToDateTime(DtpFromDate.Value).Year.ToString();
             this.rtReturnPeriodPI.Cells[2, 0].Text = "To     :";
-            this.rtReturnPeriodPI.Cells[2, 1].Text = BrironexConvert.ToDateTime(DtpToDate.Value).Day.ToString().PadLeft(2, '0') + "/" + BrironexConvert.ToDateTime(DtpToDate.Value).Month.ToString().PadLeft(2, '0') + "/" + BrironexConvert.ToDateTime(DtpToDate.Value).Year.ToString();
+            this.rtReturnPeriodPI.Cells[2, 1].Text = SwilConvert.ToDateTime(DtpToDate.Value).Day.ToString().PadLeft(2, '0') + "/" + SwilConvert.ToDateTime(DtpToDate.Value).Month.ToString().PadLeft(2, '0') + "/" + SwilConvert.ToDateTime(DtpToDate.Value).Year.ToString();
 
             this.rtRegNoPI.Cells[0, 0].Text = "REGISTRATION NUMBER:";
             this.rtRegNoPI.Cells[0, 1].Text = SystemClass.General.gblstrLIC1;
@@ -259,13 +259,13 @@ namespace Dravevo.VATForms.West_Bengal
             // RestoreParameters compares against, or a saved setting is never read back.
             string[] ParaName = { "AnnA", "AnnB", "AnnD", "AnnF", "Notes", "TDS", "AnnSR" };
 
-            object[] Paravalue = { BrironexConvert.ToString(optAnnA.Checked),
-                                   BrironexConvert.ToString(optAnnB.Checked),
-                                   BrironexConvert.ToString(optAnnD.Checked),
-                                   BrironexConvert.ToString(optAnnF.Checked),
-                                   BrironexConvert.ToString(optNotes.Checked),
-                                   BrironexConvert.ToString(optTDS.Checked),
-                                   BrironexConvert.ToString(optSalesReturn.Checked)
+            object[] Paravalue = { SwilConvert.ToString(optAnnA.Checked),
+                                   SwilConvert.ToString(optAnnB.Checked),
+                                   SwilConvert.ToString(optAnnD.Checked),
+                                   SwilConvert.ToString(optAnnF.Checked),
+                                   SwilConvert.ToString(optNotes.Checked),
+                                   SwilConvert.ToString(optTDS.Checked),
+                                   SwilConvert.ToString(optSalesReturn.Checked)
                                  };
 
             // This report key must be spelled exactly as the one passed to GetRptParameter in
@@ -290,37 +290,37 @@ namespace Dravevo.VATForms.West_Bengal
                     {
                         // The value was saved as the string form of a bool by SaveParameters and
                         // is converted back here.
-                        optAnnA.Checked = BrironexConvert.ToBoolean(objds.Tables[0].Rows[i]["ParameterValue"]);
+                        optAnnA.Checked = SwilConvert.ToBoolean(objds.Tables[0].Rows[i]["ParameterValue"]);
                     }
 
                     if (objds.Tables[0].Rows[i]["ParameterName"].ToString() == "AnnB")
                     {
-                        optAnnB.Checked = BrironexConvert.ToBoolean(objds.Tables[0].Rows[i]["ParameterValue"]);
+                        optAnnB.Checked = SwilConvert.ToBoolean(objds.Tables[0].Rows[i]["ParameterValue"]);
                     }
 
                     if (objds.Tables[0].Rows[i]["ParameterName"].ToString() == "AnnD")
                     {
-                        optAnnD.Checked = BrironexConvert.ToBoolean(objds.Tables[0].Rows[i]["ParameterValue"]);
+                        optAnnD.Checked = SwilConvert.ToBoolean(objds.Tables[0].Rows[i]["ParameterValue"]);
                     }
 
                     if (objds.Tables[0].Rows[i]["ParameterName"].ToString() == "AnnF")
                     {
-                        optAnnF.Checked = BrironexConvert.ToBoolean(objds.Tables[0].Rows[i]["ParameterValue"]);
+                        optAnnF.Checked = SwilConvert.ToBoolean(objds.Tables[0].Rows[i]["ParameterValue"]);
                     }
 
                     if (objds.Tables[0].Rows[i]["ParameterName"].ToString() == "Notes")
                     {
-                        optNotes.Checked = BrironexConvert.ToBoolean(objds.Tables[0].Rows[i]["ParameterValue"]);
+                        optNotes.Checked = SwilConvert.ToBoolean(objds.Tables[0].Rows[i]["ParameterValue"]);
                     }
 
                     if (objds.Tables[0].Rows[i]["ParameterName"].ToString() == "TDS")
                     {
-                        optTDS.Checked = BrironexConvert.ToBoolean(objds.Tables[0].Rows[i]["ParameterValue"]);
+                        optTDS.Checked = SwilConvert.ToBoolean(objds.Tables[0].Rows[i]["ParameterValue"]);
                     }
 
                     if (objds.Tables[0].Rows[i]["ParameterName"].ToString() == "AnnSR")
                     {
-                        optSalesReturn.Checked = BrironexConvert.ToBoolean(objds.Tables[0].Rows[i]["ParameterValue"]);
+                        optSalesReturn.Checked = SwilConvert.ToBoolean(objds.Tables[0].Rows[i]["ParameterValue"]);
                     }
                 }
             }

@@ -19,13 +19,13 @@ namespace Dravevo.VATForms.West_Bengal
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Dravevo.VATForms.West_Bengal.AnnexuresWB));
-            this.optAnnA = new ZenroLor.SwilRadioButton(this.components);
-            this.optAnnB = new ZenroLor.SwilRadioButton(this.components);
-            this.optAnnD = new ZenroLor.SwilRadioButton(this.components);
-            this.optAnnF = new ZenroLor.SwilRadioButton(this.components);
-            this.optSalesReturn = new ZenroLor.SwilRadioButton(this.components);
-            this.optTDS = new ZenroLor.SwilRadioButton(this.components);
-            this.optNotes = new ZenroLor.SwilRadioButton(this.components);
+            this.optAnnA = new ZenroLor.BrironexRadioButton(this.components);
+            this.optAnnB = new ZenroLor.BrironexRadioButton(this.components);
+            this.optAnnD = new ZenroLor.BrironexRadioButton(this.components);
+            this.optAnnF = new ZenroLor.BrironexRadioButton(this.components);
+            this.optSalesReturn = new ZenroLor.BrironexRadioButton(this.components);
+            this.optTDS = new ZenroLor.BrironexRadioButton(this.components);
+            this.optNotes = new ZenroLor.BrironexRadioButton(this.components);
             this.gbDateRange.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)this.DtpToDate).BeginInit();
             ((System.ComponentModel.ISupportInitialize)this.DtpFromDate).BeginInit();

@@ -71,13 +71,13 @@ namespace Dravevo.VATForms.West_Bengal
         // Design Code
         // ------------------
         private System.ComponentModel.IContainer components;
-        private ZenroLor.SwilRadioButton optAnnA;
-        private ZenroLor.SwilRadioButton optAnnF;
-        private ZenroLor.SwilRadioButton optAnnD;
-        private ZenroLor.SwilRadioButton optAnnB;
-        private ZenroLor.SwilRadioButton optSalesReturn;
-        private ZenroLor.SwilRadioButton optTDS;
-        private ZenroLor.SwilRadioButton optNotes;
+        private ZenroLor.BrironexRadioButton optAnnA;
+        private ZenroLor.BrironexRadioButton optAnnF;
+        private ZenroLor.BrironexRadioButton optAnnD;
+        private ZenroLor.BrironexRadioButton optAnnB;
+        private ZenroLor.BrironexRadioButton optSalesReturn;
+        private ZenroLor.BrironexRadioButton optTDS;
+        private ZenroLor.BrironexRadioButton optNotes;
         private C1.C1Preview.RenderText rtxtVat;
         private C1.C1Preview.RenderText rtxtHead;
         // ------------------

@@ -519,9 +519,9 @@ namespace Dravevo.VATForms.West_Bengal
             rtReturnPeriod.Cells[1, 0].Text = "From :";
             // Dates are printed as DD/MM/YYYY with zero-padded day and month. For example 5 April
             // 2010 prints as 05/04/2010. The year is not padded.
-            rtReturnPeriod.Cells[1, 1].Text = GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Day.ToString().PadLeft(2,'0') + "/" + GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Month.ToString().PadLeft(2, '0') + "/" + GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Year;
+            rtReturnPeriod.Cells[1, 1].Text = GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Day.ToString().PadLeft(2,'0') + "/" + GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Month.ToString().PadLeft(2, '0') + "/" + GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Year;
             rtReturnPeriod.Cells[2, 0].Text = "To     :";
-            rtReturnPeriod.Cells[2, 1].Text = GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Day.ToString().PadLeft(2, '0') + "/" + GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Month.ToString().PadLeft(2, '0') + "/" + GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Year;
+            rtReturnPeriod.Cells[2, 1].Text = GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Day.ToString().PadLeft(2, '0') + "/" + GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Month.ToString().PadLeft(2, '0') + "/" + GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Year;
 
             rtRegNo.Cells[0, 0].Text = "REGISTRATION NUMBER:";
             rtRegNo.Cells[0, 1].Text = SystemClass.General.gblstrLIC1;
@@ -614,25 +614,25 @@ namespace Dravevo.VATForms.West_Bengal
             // The upper bound is the day after the "to" date at midnight, so sales on the last day
             // are included. For example a To date of 31/03 is sent as 01/04 00:00.
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._EXSALES_MRP,
-                                                 GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+                                                 GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             // Only turnover is read for the exempt MRP bucket, because it carries no tax. Rows[0]
             // is read without a check, so the service must always return at least one row.
             SM0Turnover = (System.Convert.ToString(Math.Round(System.Convert.ToDecimal(dt.Rows[0][0].ToString()), 2)));
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_M1,
-                                                 GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+                                                 GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             SM1Turnover = (System.Convert.ToString(Math.Round(System.Convert.ToDecimal(dt.Rows[0][0].ToString()), 2)));
             SM1Tax = (System.Convert.ToString(Math.Round(System.Convert.ToDecimal(dt.Rows[0][1].ToString()), 2)));
 
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_M4, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_M4, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             SM4Turnover = (System.Convert.ToString(Math.Round(System.Convert.ToDecimal(dt.Rows[0][0].ToString()), 2)));
             SM4Tax = (System.Convert.ToString(Math.Round(System.Convert.ToDecimal(dt.Rows[0][1].ToString()), 2)));
 
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_M125, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_M125, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             SM125Turnover = (System.Convert.ToString(Math.Round(System.Convert.ToDecimal(dt.Rows[0][0].ToString()), 2)));
             SM125Tax = (System.Convert.ToString(Math.Round(System.Convert.ToDecimal(dt.Rows[0][1].ToString()), 2)));
 
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_MOTH, GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_MOTH, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             SMOtherTurnover = (System.Convert.ToString(Math.Round(System.Convert.ToDecimal(dt.Rows[0][0].ToString()), 2)));
             SMOtherTax = (System.Convert.ToString(Math.Round(System.Convert.ToDecimal(dt.Rows[0][1].ToString()), 2)));
 
@@ -714,9 +714,9 @@ namespace Dravevo.VATForms.West_Bengal
             rtReturnPeriodPI.Cols[0].Width = 0.8F;
             rtReturnPeriodPI.Cells[0, 0].Text = "PERIOD";
             rtReturnPeriodPI.Cells[1, 0].Text = "From :";
-            rtReturnPeriodPI.Cells[1, 1].Text = GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Day.ToString().PadLeft(2, '0') + "/" + GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Month.ToString().PadLeft(2, '0') + "/" + GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Year;
+            rtReturnPeriodPI.Cells[1, 1].Text = GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Day.ToString().PadLeft(2, '0') + "/" + GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Month.ToString().PadLeft(2, '0') + "/" + GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Year;
             rtReturnPeriodPI.Cells[2, 0].Text = "To     :";
-            rtReturnPeriodPI.Cells[2, 1].Text = GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Day.ToString().PadLeft(2, '0') + "/" + GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Month.ToString().PadLeft(2, '0') + "/" + GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Year;
+            rtReturnPeriodPI.Cells[2, 1].Text = GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Day.ToString().PadLeft(2, '0') + "/" + GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Month.ToString().PadLeft(2, '0') + "/" + GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Year;
 
             rtRegNoPI.Cells[0, 0].Text = "REGISTRATION NUMBER:";
             rtRegNoPI.Cells[0, 1].Text = SystemClass.General.gblstrLIC1;
@@ -730,9 +730,9 @@ namespace Dravevo.VATForms.West_Bengal
             rtReturnPeriodPII.Cols[0].Width = 0.8F;
             rtReturnPeriodPII.Cells[0, 0].Text = "PERIOD";
             rtReturnPeriodPII.Cells[1, 0].Text = "From :";
-            rtReturnPeriodPII.Cells[1, 1].Text = GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Day.ToString().PadLeft(2, '0') + "/" + GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Month.ToString().PadLeft(2, '0') + "/" + GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Year;
+            rtReturnPeriodPII.Cells[1, 1].Text = GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Day.ToString().PadLeft(2, '0') + "/" + GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Month.ToString().PadLeft(2, '0') + "/" + GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Year;
             rtReturnPeriodPII.Cells[2, 0].Text = "To     :";
-            rtReturnPeriodPII.Cells[2, 1].Text = GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Day.ToString().PadLeft(2, '0') + "/" + GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Month.ToString().PadLeft(2, '0') + "/" + GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Year;
+            rtReturnPeriodPII.Cells[2, 1].Text = GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Day.ToString().PadLeft(2, '0') + "/" + GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Month.ToString().PadLeft(2, '0') + "/" + GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Year;
 
             rtRegNoPII.Cells[0, 0].Text = "REGISTRATION NUMBER:";
             rtRegNoPII.Cells[0, 1].Text = SystemClass.General.gblstrLIC1;
@@ -746,9 +746,9 @@ namespace Dravevo.VATForms.West_Bengal
             rtReturnPeriodPIII.Cols[0].Width = 0.8F;
             rtReturnPeriodPIII.Cells[0, 0].Text = "PERIOD";
             rtReturnPeriodPIII.Cells[1, 0].Text = "From :";
-            rtReturnPeriodPIII.Cells[1, 1].Text = GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Day.ToString().PadLeft(2, '0') + "/" + GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Month.ToString().PadLeft(2, '0') + "/" + GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Year;
+            rtReturnPeriodPIII.Cells[1, 1].Text = GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Day.ToString().PadLeft(2, '0') + "/" + GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Month.ToString().PadLeft(2, '0') + "/" + GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Year;
             rtReturnPeriodPIII.Cells[2, 0].Text = "To     :";
-            rtReturnPeriodPIII.Cells[2, 1].Text = GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Day.ToString().PadLeft(2, '0') + "/" + GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Month.ToString().PadLeft(2, '0') + "/" + GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Year;
+            rtReturnPeriodPIII.Cells[2, 1].Text = GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Day.ToString().PadLeft(2, '0') + "/" + GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Month.ToString().PadLeft(2, '0') + "/" + GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Year;
 
             rtRegNoPIII.Cells[0, 0].Text = "REGISTRATION NUMBER:";
             rtRegNoPIII.Cells[0, 1].Text = SystemClass.General.gblstrLIC1;
@@ -762,9 +762,9 @@ namespace Dravevo.VATForms.West_Bengal
             rtReturnPeriodPIV.Cols[0].Width = 0.8F;
             rtReturnPeriodPIV.Cells[0, 0].Text = "PERIOD";
             rtReturnPeriodPIV.Cells[1, 0].Text = "From :";
-            rtReturnPeriodPIV.Cells[1, 1].Text = GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Day.ToString().PadLeft(2, '0') + "/" + GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Month.ToString().PadLeft(2, '0') + "/" + GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Year;
+            rtReturnPeriodPIV.Cells[1, 1].Text = GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Day.ToString().PadLeft(2, '0') + "/" + GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Month.ToString().PadLeft(2, '0') + "/" + GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Year;
             rtReturnPeriodPIV.Cells[2, 0].Text = "To     :";
-            rtReturnPeriodPIV.Cells[2, 1].Text = GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Day.ToString().PadLeft(2, '0') + "/" + GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Month.ToString().PadLeft(2, '0') + "/" + GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Year;
+            rtReturnPeriodPIV.Cells[2, 1].Text = GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Day.ToString().PadLeft(2, '0') + "/" + GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Month.ToString().PadLeft(2, '0') + "/" + GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Year;
 
             rtRegNoPIV.Cells[0, 0].Text = "REGISTRATION NUMBER:";
             rtRegNoPIV.Cells[0, 1].Text = SystemClass.General.gblstrLIC1;
@@ -943,7 +943,7 @@ namespace Dravevo.VATForms.West_Bengal
                                 SystemClass.General._EXPURCH_REM + SystemClass.General._PURCH_REM +
                                 SystemClass.General._EXPURCH_COM + SystemClass.General._PURCH_COM +
                                 SystemClass.General._PURCH_TR,
-                                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+                                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             // Bill counts come from purchase invoices and credit notes only. Debit notes are left
             // out of the count, although the amount query includes them.
             dtPartIDetailTemp = objwsVatForms.wsGetSuppWiseDetail("PurchaseInvoice/PurchaseCrNote",
@@ -952,7 +952,7 @@ namespace Dravevo.VATForms.West_Bengal
                                 SystemClass.General._EXPURCH_REM + SystemClass.General._PURCH_REM +
                                 SystemClass.General._EXPURCH_COM + SystemClass.General._PURCH_COM +
                                 SystemClass.General._PURCH_TR,
-                                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+                                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
 
             dtPartIIDetail = objwsVatForms.wsGetSuppCategoryWiseDetail("SalesInvoice/SalesDrNote/SalesCrNote",
                                 SystemClass.General._EXSALES_VAT + SystemClass.General._SALES_VAT +
@@ -960,14 +960,14 @@ namespace Dravevo.VATForms.West_Bengal
                                 SystemClass.General._EXSALES_REM + SystemClass.General._SALES_REM +
                                 SystemClass.General._EXSALES_COM + SystemClass.General._SALES_COM +
                                 SystemClass.General._SALES_TR,
-                                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+                                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             dtPartIIDetailTemp = objwsVatForms.wsGetSuppWiseDetail("SalesInvoice/SalesDrNote",
                                 SystemClass.General._EXSALES_VAT + SystemClass.General._SALES_VAT +
                                 SystemClass.General._EXSALES_MRP + SystemClass.General._SALES_MRP +
                                 SystemClass.General._EXSALES_REM + SystemClass.General._SALES_REM +
                                 SystemClass.General._EXSALES_COM + SystemClass.General._SALES_COM +
                                 SystemClass.General._SALES_TR,
-                                GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+                                GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
 
             PrintAnnexureBDataPartI();
             PrintAnnexureBDataPartII();
@@ -990,12 +990,12 @@ namespace Dravevo.VATForms.West_Bengal
                 {
                     // The threshold test uses the tax-inclusive amount. For example 48000 + 2400 =
                     // 50400 is listed, while 48000 + 1920 = 49920 goes to the section 2 totals.
-                    NetAmt = GeneralClass.BrironexConvert.ToDecimal(dr["VoucherAmt"]) + GeneralClass.BrironexConvert.ToDecimal(dr["TaxAmt"]);
+                    NetAmt = GeneralClass.SwilConvert.ToDecimal(dr["VoucherAmt"]) + GeneralClass.SwilConvert.ToDecimal(dr["TaxAmt"]);
                     if (NetAmt > 50000)
                     {
                         GetCompleteAddress(dr, ref PartyAdd);
                         PartyName = dr["Party"].ToString();
-                        PartyID = GeneralClass.BrironexConvert.ToInt64(dr["PartyID"]);
+                        PartyID = GeneralClass.SwilConvert.ToInt64(dr["PartyID"]);
                         Tin = dr["Tin"].ToString();
                         Amount = dr["VoucherAmt"].ToString();
                         Tax = dr["TaxAmt"].ToString();
@@ -1006,17 +1006,17 @@ namespace Dravevo.VATForms.West_Bengal
                             // Sums TotBills for this party from the party-wise table. An empty
                             // result converts to empty text and then counts as zero in the invoice
                             // total.
-                            InvCount = GeneralClass.BrironexConvert.ToString(dtPartIDetailTemp.DefaultView.Table.Compute("Sum(TotBills)", "PartyID= '" + PartyID + "'"));
+                            InvCount = GeneralClass.SwilConvert.ToString(dtPartIDetailTemp.DefaultView.Table.Compute("Sum(TotBills)", "PartyID= '" + PartyID + "'"));
                             GenerateRow(rtPartI, Sno, new string[] { PartyName, PartyAdd, Tin, NetAmt.ToString(),Commodity, InvCount, Tax });
-                            TotInvCount += GeneralClass.BrironexConvert.ToInt32(InvCount);
-                            TotTax += GeneralClass.BrironexConvert.ToDecimal(Tax);
+                            TotInvCount += GeneralClass.SwilConvert.ToInt32(InvCount);
+                            TotTax += GeneralClass.SwilConvert.ToDecimal(Tax);
                         }
                         else
                         {
                             // A repeat party (a further commodity category) shows only the amount,
                             // the category and the tax.
                             GenerateRow(rtPartI, Sno, new string[] { "", "", "", NetAmt.ToString(),Commodity, "", Tax });
-                            TotTax += GeneralClass.BrironexConvert.ToDecimal(Tax);
+                            TotTax += GeneralClass.SwilConvert.ToDecimal(Tax);
                         }
                         Sno += 1;
                         PrevPartyID = PartyID;
@@ -1075,27 +1075,27 @@ namespace Dravevo.VATForms.West_Bengal
                 {
                     GetCompleteAddress(dr, ref PartyAdd);
                     PartyName = dr["Party"].ToString();
-                    PartyID = GeneralClass.BrironexConvert.ToInt64(dr["PartyID"]);
+                    PartyID = GeneralClass.SwilConvert.ToInt64(dr["PartyID"]);
                     Tin = dr["Tin"].ToString();
                     Amount = dr["VoucherAmt"].ToString();
                     Tax = dr["TaxAmt"].ToString();
                     Commodity = dr["Category"].ToString();
-                    NetAmt=GeneralClass.BrironexConvert.ToDecimal(dr["VoucherAmt"]) + GeneralClass.BrironexConvert.ToDecimal(dr["TaxAmt"]);
+                    NetAmt=GeneralClass.SwilConvert.ToDecimal(dr["VoucherAmt"]) + GeneralClass.SwilConvert.ToDecimal(dr["TaxAmt"]);
                     if (NetAmt > 50000)
                     {
                         if (Tin.Trim() != string.Empty)
                         {
                             if (PartyID != PrevPartyID)
                             {
-                                InvCount = GeneralClass.BrironexConvert.ToString(dtPartIIDetailTemp.DefaultView.Table.Compute("Sum(TotBills)", "PartyID= '" + PartyID + "'"));
+                                InvCount = GeneralClass.SwilConvert.ToString(dtPartIIDetailTemp.DefaultView.Table.Compute("Sum(TotBills)", "PartyID= '" + PartyID + "'"));
                                 GenerateRow(rtPartII, SnoII, new string[] { PartyName, PartyAdd, Tin, NetAmt.ToString(), Commodity, InvCount, Tax });
-                                TotInvCount += GeneralClass.BrironexConvert.ToInt32(InvCount);
-                                TotTax += GeneralClass.BrironexConvert.ToDecimal(Tax);
+                                TotInvCount += GeneralClass.SwilConvert.ToInt32(InvCount);
+                                TotTax += GeneralClass.SwilConvert.ToDecimal(Tax);
                             }
                             else
                             {
                                 GenerateRow(rtPartII, SnoII, new string[] { "", "", "", NetAmt.ToString(), Commodity, "", Tax });
-                                TotTax += GeneralClass.BrironexConvert.ToDecimal(Tax);
+                                TotTax += GeneralClass.SwilConvert.ToDecimal(Tax);
                             }
                             SnoII += 1;
                             // PrevPartyID is also shared, so a party that appears in both Part II
@@ -1108,15 +1108,15 @@ namespace Dravevo.VATForms.West_Bengal
                         {
                             if (PartyID != PrevPartyID)
                             {
-                                InvCount = GeneralClass.BrironexConvert.ToString(dtPartIIDetailTemp.DefaultView.Table.Compute("Sum(TotBills)", "PartyID= '" + PartyID + "'"));
+                                InvCount = GeneralClass.SwilConvert.ToString(dtPartIIDetailTemp.DefaultView.Table.Compute("Sum(TotBills)", "PartyID= '" + PartyID + "'"));
                                 GenerateRow(rtPartIII, SnoIII, new string[] { PartyName, PartyAdd, NetAmt.ToString(),Commodity, InvCount, Tax });
-                                TotInvCount += GeneralClass.BrironexConvert.ToInt32(InvCount);
-                                TotTax += GeneralClass.BrironexConvert.ToDecimal(Tax);
+                                TotInvCount += GeneralClass.SwilConvert.ToInt32(InvCount);
+                                TotTax += GeneralClass.SwilConvert.ToDecimal(Tax);
                             }
                             else
                             {
                                 GenerateRow(rtPartIII, SnoIII, new string[] { "", "", NetAmt.ToString(),Commodity, "", Tax });
-                                TotTax += GeneralClass.BrironexConvert.ToDecimal(Tax);
+                                TotTax += GeneralClass.SwilConvert.ToDecimal(Tax);
                             }
                             SnoIII += 1;
                             PrevPartyID = PartyID;
@@ -1165,74 +1165,74 @@ namespace Dravevo.VATForms.West_Bengal
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._EXSALES_VAT +
                                                         SystemClass.General._EXSALES_REM + SystemClass.General._EXSALES_COM +
                                                         SystemClass.General._EXSALES_TR,
-                                                        GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value),
-                                                        GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1)).Tables[0];
+                                                        GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value),
+                                                        GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1)).Tables[0];
             // Reads the VoucherAmt column by name. A missing or empty first row makes this line
             // throw before any total is computed.
-            ExemptSales = Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2);
+            ExemptSales = Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2);
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesCrNote", SystemClass.General._EXSALES_VAT + SystemClass.General._EXSALES_REM
                                                         + SystemClass.General._EXSALES_COM + SystemClass.General._EXSALES_TR,
-                                                        GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value),
-                                                        GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1)).Tables[0];
-            ExemptSalesReturn = Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2);
+                                                        GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value),
+                                                        GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1)).Tables[0];
+            ExemptSalesReturn = Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2);
             NetExemptSales = ExemptSales - ExemptSalesReturn;
 
             //1%
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_V1 +
                                                         SystemClass.General._SALES_R1 + SystemClass.General._SALES_C1 +
                                                         SystemClass.General._SALES_T1,
-                                                        GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value),
-                                                        GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1)).Tables[0];
-            OnePerSales = Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2);
+                                                        GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value),
+                                                        GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1)).Tables[0];
+            OnePerSales = Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2);
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesCrNote", SystemClass.General._SALES_V1 + SystemClass.General._SALES_R1
                                                         + SystemClass.General._SALES_C1 + SystemClass.General._SALES_T1,
-                                                        GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value),
-                                                        GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1)).Tables[0];
-            OnePerSalesReturn = Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2);
+                                                        GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value),
+                                                        GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1)).Tables[0];
+            OnePerSalesReturn = Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2);
             NetOnePerSales = OnePerSales - OnePerSalesReturn;
 
             //4%
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_V4 +
                                                         SystemClass.General._SALES_R4 + SystemClass.General._SALES_C4 +
                                                         SystemClass.General._SALES_T4,
-                                                        GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value),
-                                                        GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1)).Tables[0];
-            FourPerSales = Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2);
+                                                        GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value),
+                                                        GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1)).Tables[0];
+            FourPerSales = Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2);
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesCrNote", SystemClass.General._SALES_V4 + SystemClass.General._SALES_R4
                                                         + SystemClass.General._SALES_C4 + SystemClass.General._SALES_T4,
-                                                        GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value),
-                                                        GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1)).Tables[0];
-            FourPerSalesReturn = Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2);
+                                                        GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value),
+                                                        GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1)).Tables[0];
+            FourPerSalesReturn = Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2);
             NetFourPerSales = FourPerSales - FourPerSalesReturn;
 
             //12.5%
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_V125 +
                                                         SystemClass.General._SALES_R125 + SystemClass.General._SALES_C125 +
                                                         SystemClass.General._SALES_T125,
-                                                        GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value),
-                                                        GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1)).Tables[0];
-            TwelvePerSales = Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2);
+                                                        GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value),
+                                                        GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1)).Tables[0];
+            TwelvePerSales = Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2);
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesCrNote", SystemClass.General._SALES_V125 + SystemClass.General._SALES_R125
                                                         + SystemClass.General._SALES_C125 + SystemClass.General._SALES_T125,
-                                                        GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value),
-                                                        GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1)).Tables[0];
-            TwelvePerSalesReturn = Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2);
+                                                        GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value),
+                                                        GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1)).Tables[0];
+            TwelvePerSalesReturn = Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2);
             NetTwelvePerSales = TwelvePerSales - TwelvePerSalesReturn;
 
             //Others
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._EXSALES_MRP + SystemClass.General._SALES_MRP,
-                                                        GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value),
-                                                        GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1)).Tables[0];
-            MRPSales = Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2);
+                                                        GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value),
+                                                        GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1)).Tables[0];
+            MRPSales = Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2);
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesCrNote", SystemClass.General._EXSALES_MRP + SystemClass.General._SALES_MRP,
-                                                        GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value),
-                                                        GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1)).Tables[0];
-            MRPSalesReturn = Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2);
+                                                        GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value),
+                                                        GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1)).Tables[0];
+            MRPSalesReturn = Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2);
             NetMRPSales = MRPSales - MRPSalesReturn;
 
             // Totals cover all five buckets, so the Total row equals the sum of the rows shown
@@ -1262,9 +1262,9 @@ namespace Dravevo.VATForms.West_Bengal
             // Annexure D uses a two-row period box with no "PERIOD" caption, so From is on row 0
             // here, while Annexure B and TDS use rows 1 and 2.
             rtReturnPeriodPI.Cells[0, 0].Text = "From :";
-            rtReturnPeriodPI.Cells[0, 1].Text = GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Day.ToString().PadLeft(2, '0') + "/" + GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Month.ToString().PadLeft(2, '0') + "/" + GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Year;
+            rtReturnPeriodPI.Cells[0, 1].Text = GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Day.ToString().PadLeft(2, '0') + "/" + GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Month.ToString().PadLeft(2, '0') + "/" + GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Year;
             rtReturnPeriodPI.Cells[1, 0].Text = "To     :";
-            rtReturnPeriodPI.Cells[1, 1].Text = GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Day.ToString().PadLeft(2, '0') + "/" + GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Month.ToString().PadLeft(2, '0') + "/" + GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Year;
+            rtReturnPeriodPI.Cells[1, 1].Text = GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Day.ToString().PadLeft(2, '0') + "/" + GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Month.ToString().PadLeft(2, '0') + "/" + GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Year;
 
             rtRegNoPI.Cells[0, 0].Text = "REGISTRATION NUMBER:";
             rtRegNoPI.Cells[0, 1].Text = SystemClass.General.gblstrLIC1;
@@ -1360,9 +1360,9 @@ namespace Dravevo.VATForms.West_Bengal
 
             rtReturnPeriodPII.Cols[0].Width = 0.8F;
             rtReturnPeriodPII.Cells[0, 0].Text = "From :";
-            rtReturnPeriodPII.Cells[0, 1].Text = GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Day.ToString().PadLeft(2, '0') + "/" + GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Month.ToString().PadLeft(2, '0') + "/" + GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Year;
+            rtReturnPeriodPII.Cells[0, 1].Text = GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Day.ToString().PadLeft(2, '0') + "/" + GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Month.ToString().PadLeft(2, '0') + "/" + GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Year;
             rtReturnPeriodPII.Cells[1, 0].Text = "To     :";
-            rtReturnPeriodPII.Cells[1, 1].Text = GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Day.ToString().PadLeft(2, '0') + "/" + GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Month.ToString().PadLeft(2, '0') + "/" + GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Year;
+            rtReturnPeriodPII.Cells[1, 1].Text = GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Day.ToString().PadLeft(2, '0') + "/" + GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Month.ToString().PadLeft(2, '0') + "/" + GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Year;
 
             rtRegNoPII.Cells[0, 0].Text = "REGISTRATION NUMBER:";
             rtRegNoPII.Cells[0, 1].Text = SystemClass.General.gblstrLIC1;
@@ -1438,9 +1438,9 @@ namespace Dravevo.VATForms.West_Bengal
             rtReturnPeriodPI.Cols[0].Width = 0.8F;
             rtReturnPeriodPI.Cells[0, 0].Text = "PERIOD";
             rtReturnPeriodPI.Cells[1, 0].Text = "From :";
-            rtReturnPeriodPI.Cells[1, 1].Text = GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Day.ToString().PadLeft(2, '0') + "/" + GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Month.ToString().PadLeft(2, '0') + "/" + GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Year;
+            rtReturnPeriodPI.Cells[1, 1].Text = GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Day.ToString().PadLeft(2, '0') + "/" + GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Month.ToString().PadLeft(2, '0') + "/" + GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Year;
             rtReturnPeriodPI.Cells[2, 0].Text = "To     :";
-            rtReturnPeriodPI.Cells[2, 1].Text = GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Day.ToString().PadLeft(2, '0') + "/" + GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Month.ToString().PadLeft(2, '0') + "/" + GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Year;
+            rtReturnPeriodPI.Cells[2, 1].Text = GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Day.ToString().PadLeft(2, '0') + "/" + GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Month.ToString().PadLeft(2, '0') + "/" + GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Year;
 
             rtRegNoPI.Cells[0, 0].Text = "REGISTRATION NUMBER:";
             rtRegNoPI.Cells[0, 1].Text = SystemClass.General.gblstrLIC1;
@@ -1528,9 +1528,9 @@ namespace Dravevo.VATForms.West_Bengal
 
             rtReturnPeriodPI.Cols[0].Width = 0.8F;
             rtReturnPeriodPI.Cells[0, 0].Text = "From :";
-            rtReturnPeriodPI.Cells[0, 1].Text = GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Day.ToString().PadLeft(2, '0') + "/" + GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Month.ToString().PadLeft(2, '0') + "/" + GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Year;
+            rtReturnPeriodPI.Cells[0, 1].Text = GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Day.ToString().PadLeft(2, '0') + "/" + GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Month.ToString().PadLeft(2, '0') + "/" + GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Year;
             rtReturnPeriodPI.Cells[1, 0].Text = "To     :";
-            rtReturnPeriodPI.Cells[1, 1].Text = GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Day.ToString().PadLeft(2, '0') + "/" + GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Month.ToString().PadLeft(2, '0') + "/" + GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Year;
+            rtReturnPeriodPI.Cells[1, 1].Text = GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Day.ToString().PadLeft(2, '0') + "/" + GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Month.ToString().PadLeft(2, '0') + "/" + GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Year;
 
             rtRegNoPI.Cells[0, 0].Text = "REGISTRATION NUMBER:";
             rtRegNoPI.Cells[0, 1].Text = SystemClass.General.gblstrLIC1;
@@ -1590,9 +1590,9 @@ namespace Dravevo.VATForms.West_Bengal
             
             rtReturnPeriodPII.Cols[0].Width = 0.8F;
             rtReturnPeriodPII.Cells[0, 0].Text = "From :";
-            rtReturnPeriodPII.Cells[0, 1].Text = GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Day.ToString().PadLeft(2, '0') + "/" + GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Month.ToString().PadLeft(2, '0') + "/" + GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Year;
+            rtReturnPeriodPII.Cells[0, 1].Text = GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Day.ToString().PadLeft(2, '0') + "/" + GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Month.ToString().PadLeft(2, '0') + "/" + GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Year;
             rtReturnPeriodPII.Cells[1, 0].Text = "To     :";
-            rtReturnPeriodPII.Cells[1, 1].Text = GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Day.ToString().PadLeft(2, '0') + "/" + GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Month.ToString().PadLeft(2, '0') + "/" + GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Year;
+            rtReturnPeriodPII.Cells[1, 1].Text = GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Day.ToString().PadLeft(2, '0') + "/" + GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Month.ToString().PadLeft(2, '0') + "/" + GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Year;
 
             rtRegNoPII.Cells[0, 0].Text = "REGISTRATION NUMBER:";
             rtRegNoPII.Cells[0, 1].Text = SystemClass.General.gblstrLIC1;
@@ -1658,9 +1658,9 @@ namespace Dravevo.VATForms.West_Bengal
             rtReturnPeriodPI.Cols[0].Width = 0.8F;
             rtReturnPeriodPI.Cells[0, 0].Text = "PERIOD";
             rtReturnPeriodPI.Cells[1, 0].Text = "From :";
-            rtReturnPeriodPI.Cells[1, 1].Text = GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Day.ToString().PadLeft(2, '0') + "/" + GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Month.ToString().PadLeft(2, '0') + "/" + GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Year;
+            rtReturnPeriodPI.Cells[1, 1].Text = GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Day.ToString().PadLeft(2, '0') + "/" + GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Month.ToString().PadLeft(2, '0') + "/" + GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Year;
             rtReturnPeriodPI.Cells[2, 0].Text = "To     :";
-            rtReturnPeriodPI.Cells[2, 1].Text = GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Day.ToString().PadLeft(2, '0') + "/" + GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Month.ToString().PadLeft(2, '0') + "/" + GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Year;
+            rtReturnPeriodPI.Cells[2, 1].Text = GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Day.ToString().PadLeft(2, '0') + "/" + GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Month.ToString().PadLeft(2, '0') + "/" + GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Year;
 
             rtRegNoPI.Cells[0, 0].Text = "REGISTRATION NUMBER:";
             rtRegNoPI.Cells[0, 1].Text = SystemClass.General.gblstrLIC1;

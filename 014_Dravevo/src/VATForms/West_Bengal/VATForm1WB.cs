@@ -119,18 +119,18 @@ namespace Dravevo.VATForms.West_Bengal
             // vouchers if the service treats the bound as exclusive or compares full timestamps.
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SI0_IS+SystemClass.General._SIC_IS+SystemClass.General._SIW_IS+
                                         SystemClass.General._SIA_IS+SystemClass.General._SIB_IS+SystemClass.General._SIF_IS+ SystemClass.General._SIT_IS, 
-                                        GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+                                        GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             // Only the first row of the result is read, so the service is expected to return
             // exactly one aggregate row; an empty table throws here and a missing VoucherAmt
             // column fails on the column lookup. The amount is rounded to 2 places before it is
             // kept as text, for example 1234.567 becomes "1234.57".
-            ISTurnover = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+            ISTurnover = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
             // Export sales are fetched on their own so they land in Sl.No.2(c) and not in the
             // inter-State figure of 2(a).
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SIE_IS,
-                                        GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            ExportTurnover = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+                                        GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            ExportTurnover = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
             // The within-State figure for 2(g) covers the VAT, MRP, reimbursement, composition and
             // stock-transfer sales types. The legend built in PrintForm lists the same codes under
@@ -138,14 +138,14 @@ namespace Dravevo.VATForms.West_Bengal
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._EXSALES_VAT+SystemClass.General._SALES_VAT+
                 SystemClass.General._EXSALES_MRP +SystemClass.General._SALES_MRP+ SystemClass.General._EXSALES_REM + SystemClass.General._SALES_REM+
                 SystemClass.General._EXSALES_COM + SystemClass.General._SALES_COM+SystemClass.General._SALES_TR,
-                                        GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            WSTurnover = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+                                        GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            WSTurnover = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
             // This is the only query on purchase documents, and the only one that passes the extra
             // 'R' argument. Its result fills Sl.No.14 (Form C purchases).
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PIC_IS,
-                                   GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, 'R').Tables[0];
-            AnnETurnover = GeneralClass.BrironexConvert.ToString(Math.Round(GeneralClass.BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+                                   GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, 'R').Tables[0];
+            AnnETurnover = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
             #region Payment Details
             // The payment table is cleared first because this form object is reused across runs;
@@ -154,8 +154,8 @@ namespace Dravevo.VATForms.West_Bengal
 
             // Unlike the turnover queries, the payment query gets the To date as it is, with no
             // extra day added, so the service decides whether the last day is included.
-            dtPymtDetail = objwsVATPayment.wsGetVATPaymentData(GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Date,
-                                                            GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Date).Tables[0];
+            dtPymtDetail = objwsVATPayment.wsGetVATPaymentData(GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date,
+                                                            GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Date).Tables[0];
 
             // The totals are reset on every run because they are fields; without this a second
             // preview would add the new payments to the old sums.
@@ -174,15 +174,15 @@ namespace Dravevo.VATForms.West_Bengal
                     // March 2011 prints "201103".
                     GenerateRow(rtPymtDetail, dr.Table.Rows.IndexOf(dr)+2, new string[]{dr["DepositDate"].ToString(),
                                 dr["ChallanNo"].ToString(),dr["Bank"].ToString(),dr["Branch"].ToString(),dr["Treasury"].ToString(),
-                                GeneralClass.BrironexConvert.ToDateTime(dr["TaxPeriodFromDateAct"]).Year.ToString() +
-                                GeneralClass.BrironexConvert.ToDateTime(dr["TaxPeriodFromDateAct"]).Month.ToString().PadLeft(2, '0'),
+                                GeneralClass.SwilConvert.ToDateTime(dr["TaxPeriodFromDateAct"]).Year.ToString() +
+                                GeneralClass.SwilConvert.ToDateTime(dr["TaxPeriodFromDateAct"]).Month.ToString().PadLeft(2, '0'),
                                 dr["TaxDue"].ToString(),dr["InterestPayable"].ToString(),dr["LateFees"].ToString()});
                     // Each amount goes into the totals as a decimal while the cell shows the raw
                     // text from the row, so the total row may be formatted differently from the
                     // rows above it.
-                    TotTax += GeneralClass.BrironexConvert.ToDecimal(dr["TaxDue"]);
-                    TotInt += GeneralClass.BrironexConvert.ToDecimal(dr["InterestPayable"]);
-                    TotLateFees += GeneralClass.BrironexConvert.ToDecimal(dr["LateFees"]);
+                    TotTax += GeneralClass.SwilConvert.ToDecimal(dr["TaxDue"]);
+                    TotInt += GeneralClass.SwilConvert.ToDecimal(dr["InterestPayable"]);
+                    TotLateFees += GeneralClass.SwilConvert.ToDecimal(dr["LateFees"]);
                 }
             }
             #endregion
@@ -235,13 +235,13 @@ namespace Dravevo.VATForms.West_Bengal
             // The dates are built by hand as dd/mm/yyyy and do not depend on the machine's culture
             // settings. For example 5 April 2011 becomes "05/04/2011". Padding the year to two
             // places has no effect on a four-digit year.
-            sFrmDt = GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Day.ToString().PadLeft(2, '0') + "/" +
-                        GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Month.ToString().PadLeft(2, '0') + "/" +
-                        GeneralClass.BrironexConvert.ToDateTime(dtpFromDate.Value).Year.ToString().PadLeft(2, '0');
+            sFrmDt = GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Day.ToString().PadLeft(2, '0') + "/" +
+                        GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Month.ToString().PadLeft(2, '0') + "/" +
+                        GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Year.ToString().PadLeft(2, '0');
 
-            sToDt = GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Day.ToString().PadLeft(2, '0') + "/" +
-                        GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Month.ToString().PadLeft(2, '0') + "/" +
-                        GeneralClass.BrironexConvert.ToDateTime(dtpToDate.Value).Year.ToString();
+            sToDt = GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Day.ToString().PadLeft(2, '0') + "/" +
+                        GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Month.ToString().PadLeft(2, '0') + "/" +
+                        GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Year.ToString();
 
             //----------------------------------------------- ----------------Head Forms
 
@@ -304,8 +304,8 @@ namespace Dravevo.VATForms.West_Bengal
             // The 2 total adds only (g), (c) and (a), the rows that have figures; the other
             // sub-rows are printed blank. For example 1000.00 + 200.00 + 50.50 gives 1250.50. The
             // values are the rounded strings parsed back to decimals.
-            GenerateRow(rt1to7, 11, new string[]{"Total :2((a) + (b) + (c) + (d) + (e) + (f) + (g))",GeneralClass.BrironexConvert.ToString(
-                GeneralClass.BrironexConvert.ToDecimal(WSTurnover)+GeneralClass.BrironexConvert.ToDecimal(ExportTurnover)+GeneralClass.BrironexConvert.ToDecimal(ISTurnover))});
+            GenerateRow(rt1to7, 11, new string[]{"Total :2((a) + (b) + (c) + (d) + (e) + (f) + (g))",GeneralClass.SwilConvert.ToString(
+                GeneralClass.SwilConvert.ToDecimal(WSTurnover)+GeneralClass.SwilConvert.ToDecimal(ExportTurnover)+GeneralClass.SwilConvert.ToDecimal(ISTurnover))});
             GenerateRow(rt1to7, 12, new string[]{"3. Gross amount payable to the dealer as consideration for " +
                         "the sales of goods made in the course of Inter-State trade or commerce as per Sl.No.2(a) during the above period", ISTurnover});
             GenerateRow(rt1to7, 13, new string[]{"4. Less :",""});

@@ -262,50 +262,50 @@ namespace Dravevo.VATForms.West_Bengal
             base.PreViewData();
             // Resets the credit accumulators before GetVATSumAmt fills them again for this run.
             InputTaxBFIMonth = InputTaxBFIIMonth = InputTaxBFIIIMonth = InputTaxOS = InputTaxCG = 0;
-            iDate = BrironexConvert.ToDateTime(dtpFromDate.Value); lDate = BrironexConvert.ToDateTime(dtpToDate.Value);
+            iDate = SwilConvert.ToDateTime(dtpFromDate.Value); lDate = SwilConvert.ToDateTime(dtpToDate.Value);
             iDtIMonth = iDate;
             // A period inside a single month needs only the first slice. The other two slices get
             // the placeholder date so every later query still receives a from and to pair.
             if (iDate.Month == lDate.Month && iDate.Year == lDate.Year)
             {
                 lDtIMonth = lDate;
-                iDtIIMonth = lDtIIMonth = iDtIIIMonth = lDtIIIMonth = BrironexConvert.ToDateTime("01/01/1800");
+                iDtIIMonth = lDtIIMonth = iDtIIIMonth = lDtIIIMonth = SwilConvert.ToDateTime("01/01/1800");
             }
             else
             {
                 // The first slice ends on the last day of the starting month, for example 30 for
                 // November. Dates are built as month/day/year text.
-                lDtIMonth = BrironexConvert.ToDateTime(BrironexConvert.ToString(iDate.Month) + "/" + BrironexConvert.ToString(UIGeneral.LastDayofMonth(iDate).Day) + "/" + BrironexConvert.ToString(iDate.Year));
+                lDtIMonth = SwilConvert.ToDateTime(SwilConvert.ToString(iDate.Month) + "/" + SwilConvert.ToString(UIGeneral.LastDayofMonth(iDate).Day) + "/" + SwilConvert.ToString(iDate.Year));
                 // December is handled separately because the next month falls in the following
                 // year.
                 if (iDate.Month != 12)
                 {
-                    iDtIIMonth = BrironexConvert.ToDateTime(BrironexConvert.ToString(iDate.Month + 1) + "/01/" + BrironexConvert.ToString(iDate.Year));
-                    LastDayofIIMonth = UIGeneral.LastDayofMonth(BrironexConvert.ToDateTime(iDtIIMonth)).Day;
+                    iDtIIMonth = SwilConvert.ToDateTime(SwilConvert.ToString(iDate.Month + 1) + "/01/" + SwilConvert.ToString(iDate.Year));
+                    LastDayofIIMonth = UIGeneral.LastDayofMonth(SwilConvert.ToDateTime(iDtIIMonth)).Day;
                     // If the second month ends before the period does, the second slice covers the
                     // full month and a third slice is needed. Otherwise the second slice ends at
                     // the period end.
-                    if (BrironexConvert.ToDateTime(BrironexConvert.ToString(iDate.Month + 1) + "/" + BrironexConvert.ToString(LastDayofIIMonth) + "/" + BrironexConvert.ToString(iDate.Year)) < lDate)
+                    if (SwilConvert.ToDateTime(SwilConvert.ToString(iDate.Month + 1) + "/" + SwilConvert.ToString(LastDayofIIMonth) + "/" + SwilConvert.ToString(iDate.Year)) < lDate)
                     {
-                        lDtIIMonth = BrironexConvert.ToDateTime(BrironexConvert.ToString(iDate.Month + 1) + "/" + BrironexConvert.ToString(LastDayofIIMonth) + "/" + BrironexConvert.ToString(iDate.Year));
+                        lDtIIMonth = SwilConvert.ToDateTime(SwilConvert.ToString(iDate.Month + 1) + "/" + SwilConvert.ToString(LastDayofIIMonth) + "/" + SwilConvert.ToString(iDate.Year));
                         // Checks whether the third month is still in the same year. A start in
                         // November puts the third month in January of the next year.
                         if (iDate.Month + 1 != 12)
                         {
-                            iDtIIIMonth = BrironexConvert.ToDateTime(BrironexConvert.ToString(iDate.Month + 2) + "/01/" + BrironexConvert.ToString(iDate.Year));
-                            LastDayofIIIMonth = UIGeneral.LastDayofMonth(BrironexConvert.ToDateTime(iDtIIIMonth)).Day;
-                            if (BrironexConvert.ToDateTime(BrironexConvert.ToString(iDate.Month + 2) + "/" + BrironexConvert.ToString(LastDayofIIIMonth) + "/" + BrironexConvert.ToString(iDate.Year)) < lDate)
+                            iDtIIIMonth = SwilConvert.ToDateTime(SwilConvert.ToString(iDate.Month + 2) + "/01/" + SwilConvert.ToString(iDate.Year));
+                            LastDayofIIIMonth = UIGeneral.LastDayofMonth(SwilConvert.ToDateTime(iDtIIIMonth)).Day;
+                            if (SwilConvert.ToDateTime(SwilConvert.ToString(iDate.Month + 2) + "/" + SwilConvert.ToString(LastDayofIIIMonth) + "/" + SwilConvert.ToString(iDate.Year)) < lDate)
                             {
-                                lDtIIIMonth = BrironexConvert.ToDateTime(BrironexConvert.ToString(iDate.Month + 2) + "/" + BrironexConvert.ToString(LastDayofIIIMonth) + "/" + BrironexConvert.ToString(iDate.Year));
+                                lDtIIIMonth = SwilConvert.ToDateTime(SwilConvert.ToString(iDate.Month + 2) + "/" + SwilConvert.ToString(LastDayofIIIMonth) + "/" + SwilConvert.ToString(iDate.Year));
                             }
                             else { lDtIIIMonth = lDate; }
                         }
                         else
                         {
-                            iDtIIIMonth = BrironexConvert.ToDateTime("01/01/" + BrironexConvert.ToString(iDate.Year + 1));
-                            LastDayofIIIMonth = UIGeneral.LastDayofMonth(BrironexConvert.ToDateTime(iDtIIIMonth)).Day;
-                            if (BrironexConvert.ToDateTime("01/" + BrironexConvert.ToString(LastDayofIIIMonth) + "/" + BrironexConvert.ToString(iDate.Year + 1)) < lDate)
-                            { lDtIIIMonth = BrironexConvert.ToDateTime("01/" + BrironexConvert.ToString(LastDayofIIIMonth) + "/" + BrironexConvert.ToString(iDate.Year + 1)); }
+                            iDtIIIMonth = SwilConvert.ToDateTime("01/01/" + SwilConvert.ToString(iDate.Year + 1));
+                            LastDayofIIIMonth = UIGeneral.LastDayofMonth(SwilConvert.ToDateTime(iDtIIIMonth)).Day;
+                            if (SwilConvert.ToDateTime("01/" + SwilConvert.ToString(LastDayofIIIMonth) + "/" + SwilConvert.ToString(iDate.Year + 1)) < lDate)
+                            { lDtIIIMonth = SwilConvert.ToDateTime("01/" + SwilConvert.ToString(LastDayofIIIMonth) + "/" + SwilConvert.ToString(iDate.Year + 1)); }
                             else { lDtIIIMonth = lDate; }
                         }
                     }
@@ -313,29 +313,29 @@ namespace Dravevo.VATForms.West_Bengal
                     {
                         // The period ends inside the second month, so no third slice exists.
                         lDtIIMonth = lDate;
-                        iDtIIIMonth = lDtIIIMonth = BrironexConvert.ToDateTime("01/01/1800");
+                        iDtIIIMonth = lDtIIIMonth = SwilConvert.ToDateTime("01/01/1800");
                     }
                 }
                 else
                 {
                     // Start in December: the second slice is January of the next year and the
                     // third is February, using February's real length of 28 or 29 days.
-                    iDtIIMonth = BrironexConvert.ToDateTime("01/01/" + BrironexConvert.ToString(iDate.Year + 1));
+                    iDtIIMonth = SwilConvert.ToDateTime("01/01/" + SwilConvert.ToString(iDate.Year + 1));
                     LastDayofIIMonth = UIGeneral.LastDayofMonth(iDtIIMonth).Day;
-                    if (BrironexConvert.ToDateTime("01/" + BrironexConvert.ToString(LastDayofIIMonth) + "/" + BrironexConvert.ToString(iDate.Year + 1)) < lDate)
+                    if (SwilConvert.ToDateTime("01/" + SwilConvert.ToString(LastDayofIIMonth) + "/" + SwilConvert.ToString(iDate.Year + 1)) < lDate)
                     {
-                        lDtIIMonth = BrironexConvert.ToDateTime("01/" + BrironexConvert.ToString(LastDayofIIMonth) + "/" + BrironexConvert.ToString(iDate.Year + 1));
-                        iDtIIIMonth = BrironexConvert.ToDateTime("01/01/" + BrironexConvert.ToString(iDate.Year + 1));
-                        iDtIIIMonth = BrironexConvert.ToDateTime("02/01/" + BrironexConvert.ToString(iDate.Year + 1));
-                        LastDayofIIIMonth = UIGeneral.LastDayofMonth(BrironexConvert.ToDateTime("02/01/" + BrironexConvert.ToString(iDate.Year + 1))).Day;
-                        if (BrironexConvert.ToDateTime("02/" + BrironexConvert.ToString(LastDayofIIIMonth) + "/" + BrironexConvert.ToString(iDate.Year + 1)) < lDate)
-                        { lDtIIIMonth = BrironexConvert.ToDateTime("02/" + BrironexConvert.ToString(LastDayofIIIMonth) + "/" + BrironexConvert.ToString(iDate.Year + 1)); }
+                        lDtIIMonth = SwilConvert.ToDateTime("01/" + SwilConvert.ToString(LastDayofIIMonth) + "/" + SwilConvert.ToString(iDate.Year + 1));
+                        iDtIIIMonth = SwilConvert.ToDateTime("01/01/" + SwilConvert.ToString(iDate.Year + 1));
+                        iDtIIIMonth = SwilConvert.ToDateTime("02/01/" + SwilConvert.ToString(iDate.Year + 1));
+                        LastDayofIIIMonth = UIGeneral.LastDayofMonth(SwilConvert.ToDateTime("02/01/" + SwilConvert.ToString(iDate.Year + 1))).Day;
+                        if (SwilConvert.ToDateTime("02/" + SwilConvert.ToString(LastDayofIIIMonth) + "/" + SwilConvert.ToString(iDate.Year + 1)) < lDate)
+                        { lDtIIIMonth = SwilConvert.ToDateTime("02/" + SwilConvert.ToString(LastDayofIIIMonth) + "/" + SwilConvert.ToString(iDate.Year + 1)); }
                         else { lDtIIIMonth = lDate; }
                     }
                     else
                     {
                         lDtIIMonth = lDate;
-                        iDtIIIMonth = lDtIIIMonth = BrironexConvert.ToDateTime("01/01/1800");
+                        iDtIIIMonth = lDtIIIMonth = SwilConvert.ToDateTime("01/01/1800");
                     }
                 }
             }
@@ -349,18 +349,18 @@ namespace Dravevo.VATForms.West_Bengal
             // Every query passes the end date plus one day as an exclusive upper bound, so
             // transactions on the final day are included. Each result's Rows[0] is read directly,
             // which assumes the service always returns a summary row.
-            dt = objwsVatForms.wsGetNetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote/PurchaseDrNote", SystemClass.General._EXPURCH_VAT + SystemClass.General._PURCH_VAT + SystemClass.General._PURCH_MRP + SystemClass.General._EXPURCH_COM + SystemClass.General._PURCH_COM, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, 'R').Tables[0];
-            TotRegPurchase = Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()),2);
-            TotRegPurchaseTax = Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2);
-            dt = objwsVatForms.wsGetNetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote/PurchaseDrNote", SystemClass.General._EXPURCH_VAT + SystemClass.General._PURCH_VAT + SystemClass.General._PURCH_MRP + SystemClass.General._EXPURCH_COM + SystemClass.General._PURCH_COM, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, 'U').Tables[0];
-            TotUnRegPurchase = Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2);
-            TotUnRegPurchaseTax = Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2);
-            dt = objwsVatForms.wsGetNetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote/PurchaseDrNote", SystemClass.General._PURCH_MRP, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, 'R').Tables[0];
-            PMTaxReg = Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2);
-            dt = objwsVatForms.wsGetNetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote/PurchaseDrNote", SystemClass.General._PURCH_MRP, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, 'U').Tables[0];
-            PMTaxUnReg = Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2);
-            dt = objwsVATPayment.wsGetITCAmt(BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).Date).Tables[0];
-            ITCAmt = Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["TaxToPay"].ToString()), 2);
+            dt = objwsVatForms.wsGetNetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote/PurchaseDrNote", SystemClass.General._EXPURCH_VAT + SystemClass.General._PURCH_VAT + SystemClass.General._PURCH_MRP + SystemClass.General._EXPURCH_COM + SystemClass.General._PURCH_COM, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, 'R').Tables[0];
+            TotRegPurchase = Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()),2);
+            TotRegPurchaseTax = Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2);
+            dt = objwsVatForms.wsGetNetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote/PurchaseDrNote", SystemClass.General._EXPURCH_VAT + SystemClass.General._PURCH_VAT + SystemClass.General._PURCH_MRP + SystemClass.General._EXPURCH_COM + SystemClass.General._PURCH_COM, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, 'U').Tables[0];
+            TotUnRegPurchase = Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2);
+            TotUnRegPurchaseTax = Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2);
+            dt = objwsVatForms.wsGetNetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote/PurchaseDrNote", SystemClass.General._PURCH_MRP, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, 'R').Tables[0];
+            PMTaxReg = Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2);
+            dt = objwsVatForms.wsGetNetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote/PurchaseDrNote", SystemClass.General._PURCH_MRP, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, 'U').Tables[0];
+            PMTaxUnReg = Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2);
+            dt = objwsVATPayment.wsGetITCAmt(SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).Date).Tables[0];
+            ITCAmt = Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["TaxToPay"].ToString()), 2);
             // MRP tax is moved out of the tax column and into the purchase amount column. The ITC
             // adjustment is added only on the registered side. Example: a registered purchase of
             // 10000 with tax 600, of which 100 is MRP tax, plus an ITC adjustment of 50 gives a
@@ -370,74 +370,74 @@ namespace Dravevo.VATForms.West_Bengal
             TotRegPurchaseTax += ITCAmt;
             TotUnRegPurchaseTax -= PMTaxUnReg;
 
-            dt = objwsVatForms.wsGetNetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote/PurchaseDrNote", SystemClass.General._PURCH_MRP, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            PMPurchase = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
-            PMTax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
-            dt = objwsVatForms.wsGetNetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote/PurchaseDrNote", SystemClass.General._EXPURCH_VAT, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            ExemptedPurchase = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
-            dt = objwsVatForms.wsGetNetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote/PurchaseDrNote", SystemClass.General._PURCH_V1, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            OnePerPurchase = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
-            OnePerPurchaseTax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
-            dt = objwsVatForms.wsGetNetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote/PurchaseDrNote", SystemClass.General._PURCH_V4, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            FourPerPurchase = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
-            FourPerPurchaseTax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
-            dt = objwsVatForms.wsGetNetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote/PurchaseDrNote", SystemClass.General._PURCH_V125, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            TwelvePerPurchase = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
-            TwelvePerPurchaseTax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
-            dt = objwsVatForms.wsGetNetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote/PurchaseDrNote", SystemClass.General._EXPURCH_COM + SystemClass.General._PURCH_COM, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            PCPurchase = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
-            PCTax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
+            dt = objwsVatForms.wsGetNetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote/PurchaseDrNote", SystemClass.General._PURCH_MRP, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            PMPurchase = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+            PMTax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
+            dt = objwsVatForms.wsGetNetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote/PurchaseDrNote", SystemClass.General._EXPURCH_VAT, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            ExemptedPurchase = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+            dt = objwsVatForms.wsGetNetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote/PurchaseDrNote", SystemClass.General._PURCH_V1, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            OnePerPurchase = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+            OnePerPurchaseTax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
+            dt = objwsVatForms.wsGetNetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote/PurchaseDrNote", SystemClass.General._PURCH_V4, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            FourPerPurchase = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+            FourPerPurchaseTax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
+            dt = objwsVatForms.wsGetNetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote/PurchaseDrNote", SystemClass.General._PURCH_V125, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            TwelvePerPurchase = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+            TwelvePerPurchaseTax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
+            dt = objwsVatForms.wsGetNetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote/PurchaseDrNote", SystemClass.General._EXPURCH_COM + SystemClass.General._PURCH_COM, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            PCPurchase = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+            PCTax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
 
             // Item 15A sums every inter-state purchase type except stock transfer. Stock transfer
             // is reported alone in 15B.
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote/PurchaseDrNote", SystemClass.General._PI0_IS + SystemClass.General._PI1_IS + SystemClass.General._PI2_IS + SystemClass.General._PI3_IS + SystemClass.General._PI4_IS + SystemClass.General._PIW_IS + SystemClass.General._PIE_IS + SystemClass.General._PIA_IS + SystemClass.General._PIB_IS + SystemClass.General._PIF_IS, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            A15APurchase = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PIT_IS, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            A15BPurchase = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote/PurchaseDrNote", SystemClass.General._PI0_IS + SystemClass.General._PI1_IS + SystemClass.General._PI2_IS + SystemClass.General._PI3_IS + SystemClass.General._PI4_IS + SystemClass.General._PIW_IS + SystemClass.General._PIE_IS + SystemClass.General._PIA_IS + SystemClass.General._PIB_IS + SystemClass.General._PIF_IS, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            A15APurchase = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PIT_IS, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            A15BPurchase = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
-            dt = objwsVatForms.wsGetNetTaxTypeWiseTurnover("SalesInvoice/SalesCrNote/SalesDrNote", SystemClass.General._EXSALES_MRP + SystemClass.General._SALES_M1 + SystemClass.General._SALES_M4 + SystemClass.General._SALES_M125 + SystemClass.General._SALES_MOTH, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            SMNetTurnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
-            SMTax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
-            dt = objwsVatForms.wsGetNetTaxTypeWiseTurnover("SalesInvoice/SalesCrNote/SalesDrNotee", SystemClass.General._EXSALES_VAT, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            ExemptedTurnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
-            dt = objwsVatForms.wsGetNetTaxTypeWiseTurnover("SalesInvoice/SalesCrNote/SalesDrNote", SystemClass.General._SALES_IS, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            InterStateTurnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
-            InterStateTax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
-            dt = objwsVatForms.wsGetNetTaxTypeWiseTurnover("SalesInvoice/SalesCrNote/SalesDrNote", SystemClass.General._SALES_V1, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            OnePerTurnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
-            OnePerTax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
-            dt = objwsVatForms.wsGetNetTaxTypeWiseTurnover("SalesInvoice/SalesCrNote/SalesDrNote", SystemClass.General._SALES_V4, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            FourPerTurnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
-            FourPerTax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
-            dt = objwsVatForms.wsGetNetTaxTypeWiseTurnover("SalesInvoice/SalesCrNote/SalesDrNote", SystemClass.General._SALES_V125, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            TwelvePerTurnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
-            TwelvePerTax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
-            dt = objwsVatForms.wsGetNetTaxTypeWiseTurnover("SalesInvoice/SalesCrNote/SalesDrNote", SystemClass.General._SALES_VOTH, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            OtherTurnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
-            OtherTax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
+            dt = objwsVatForms.wsGetNetTaxTypeWiseTurnover("SalesInvoice/SalesCrNote/SalesDrNote", SystemClass.General._EXSALES_MRP + SystemClass.General._SALES_M1 + SystemClass.General._SALES_M4 + SystemClass.General._SALES_M125 + SystemClass.General._SALES_MOTH, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            SMNetTurnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+            SMTax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
+            dt = objwsVatForms.wsGetNetTaxTypeWiseTurnover("SalesInvoice/SalesCrNote/SalesDrNotee", SystemClass.General._EXSALES_VAT, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            ExemptedTurnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+            dt = objwsVatForms.wsGetNetTaxTypeWiseTurnover("SalesInvoice/SalesCrNote/SalesDrNote", SystemClass.General._SALES_IS, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            InterStateTurnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+            InterStateTax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
+            dt = objwsVatForms.wsGetNetTaxTypeWiseTurnover("SalesInvoice/SalesCrNote/SalesDrNote", SystemClass.General._SALES_V1, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            OnePerTurnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+            OnePerTax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
+            dt = objwsVatForms.wsGetNetTaxTypeWiseTurnover("SalesInvoice/SalesCrNote/SalesDrNote", SystemClass.General._SALES_V4, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            FourPerTurnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+            FourPerTax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
+            dt = objwsVatForms.wsGetNetTaxTypeWiseTurnover("SalesInvoice/SalesCrNote/SalesDrNote", SystemClass.General._SALES_V125, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            TwelvePerTurnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+            TwelvePerTax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
+            dt = objwsVatForms.wsGetNetTaxTypeWiseTurnover("SalesInvoice/SalesCrNote/SalesDrNote", SystemClass.General._SALES_VOTH, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            OtherTurnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+            OtherTax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
             // Item 18 sales returns are credit notes across all within-state sales types.
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesCrNote", SystemClass.General._EXSALES_MRP + SystemClass.General._SALES_MRP + SystemClass.General._EXSALES_VAT + SystemClass.General._SALES_VAT + SystemClass.General._EXSALES_REM + SystemClass.General._SALES_REM + SystemClass.General._EXSALES_COM + SystemClass.General._SALES_COM + SystemClass.General._SALES_TR, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            SalesReturnTurnover = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._EXSALES_MRP + SystemClass.General._SALES_MRP, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesCrNote", SystemClass.General._EXSALES_MRP + SystemClass.General._SALES_MRP + SystemClass.General._EXSALES_VAT + SystemClass.General._SALES_VAT + SystemClass.General._EXSALES_REM + SystemClass.General._SALES_REM + SystemClass.General._EXSALES_COM + SystemClass.General._SALES_COM + SystemClass.General._SALES_TR, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            SalesReturnTurnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._EXSALES_MRP + SystemClass.General._SALES_MRP, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             // Items 16 and 17 are printed as returned, without rounding.
-            SMTurnover = BrironexConvert.ToString(dt.Rows[0]["VoucherAmt"]);
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._EXSALES_VAT + SystemClass.General._SALES_VAT + SystemClass.General._EXSALES_REM + SystemClass.General._SALES_REM + SystemClass.General._EXSALES_COM + SystemClass.General._SALES_COM + SystemClass.General._SALES_TR, BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
-            Tot16Turnover = BrironexConvert.ToString(dt.Rows[0]["VoucherAmt"]);
+            SMTurnover = SwilConvert.ToString(dt.Rows[0]["VoucherAmt"]);
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._EXSALES_VAT + SystemClass.General._SALES_VAT + SystemClass.General._EXSALES_REM + SystemClass.General._SALES_REM + SystemClass.General._EXSALES_COM + SystemClass.General._SALES_COM + SystemClass.General._SALES_TR, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            Tot16Turnover = SwilConvert.ToString(dt.Rows[0]["VoucherAmt"]);
             // Part C, first month. Output tax counts VAT and MRP sales. Input tax counts taxable
             // purchases plus that month's ITC adjustment.
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_VAT + SystemClass.General._SALES_MRP, iDtIMonth, lDtIMonth.AddDays(1).Date).Tables[0];
-            OutputTaxIMonth = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
+            OutputTaxIMonth = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
             dt = objwsVATPayment.wsGetITCAmt(iDtIMonth, lDtIMonth.AddDays(1).Date).Tables[0];
-            ITCAmtIMonth = Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["TaxToPay"].ToString()), 2);
+            ITCAmtIMonth = Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["TaxToPay"].ToString()), 2);
             dt = objwsVatForms.wsGetNetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote/PurchaseDrNote", SystemClass.General._PURCH_V1 + SystemClass.General._PURCH_V4 + SystemClass.General._PURCH_V125 + SystemClass.General._EXPURCH_COM + SystemClass.General._PURCH_COM, iDtIMonth, lDtIMonth.AddDays(1).Date).Tables[0];
-            InputTaxIMonth = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()) + ITCAmtIMonth, 2));
+            InputTaxIMonth = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()) + ITCAmtIMonth, 2));
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_VAT, iDtIMonth, lDtIMonth.AddDays(1).Date).Tables[0];
-            InputTax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
+            InputTax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseDrNote", SystemClass.General._PURCH_VAT, iDtIMonth, lDtIMonth.AddDays(1).Date).Tables[0];
-            RevTaxPR = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
+            RevTaxPR = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
             // Tax on sales credit notes is subtracted from output tax in items 38 and 40.
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesCrNote", SystemClass.General._SALES_VAT + SystemClass.General._SALES_MRP, iDtIMonth, lDtIMonth.AddDays(1).Date).Tables[0];
-            RevTaxSRIMonth = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
+            RevTaxSRIMonth = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
 
             // Fills this month's brought-forward credit. InputTaxOS and InputTaxCG are shared by
             // all three calls.
@@ -446,49 +446,49 @@ namespace Dravevo.VATForms.West_Bengal
             // The same queries run for the second slice. When the slice holds the placeholder
             // dates, the query covers a single day in 1800.
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_VAT + SystemClass.General._SALES_MRP, iDtIIMonth, lDtIIMonth.AddDays(1).Date).Tables[0];
-            OutputTaxIIMonth = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
+            OutputTaxIIMonth = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
             dt = objwsVATPayment.wsGetITCAmt(iDtIIMonth, lDtIIMonth.AddDays(1).Date).Tables[0];
-            ITCAmtIIMonth = Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["TaxToPay"].ToString()), 2);
+            ITCAmtIIMonth = Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["TaxToPay"].ToString()), 2);
             dt = objwsVatForms.wsGetNetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote/PurchaseDrNote", SystemClass.General._PURCH_V1 + SystemClass.General._PURCH_V4 + SystemClass.General._PURCH_V125 + SystemClass.General._EXPURCH_COM + SystemClass.General._PURCH_COM, iDtIIMonth, lDtIIMonth.AddDays(1).Date).Tables[0];
-            InputTaxIIMonth = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()) + ITCAmtIIMonth, 2));
+            InputTaxIIMonth = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()) + ITCAmtIIMonth, 2));
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_VAT, iDtIIMonth, lDtIIMonth.AddDays(1).Date).Tables[0];
-            InputTax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
+            InputTax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseDrNote", SystemClass.General._PURCH_VAT, iDtIIMonth, lDtIIMonth.AddDays(1).Date).Tables[0];
-            RevTaxPR = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
+            RevTaxPR = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesCrNote", SystemClass.General._SALES_VAT + SystemClass.General._SALES_MRP, iDtIIMonth, lDtIIMonth.AddDays(1).Date).Tables[0];
-            RevTaxSRIIMonth = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
+            RevTaxSRIIMonth = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
 
             GetVATSumAmt(iDtIIMonth.Date, lDtIIMonth.Date, ref InputTaxBFIIMonth, ref InputTaxOS, ref InputTaxCG);
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._SALES_VAT + SystemClass.General._SALES_MRP, iDtIIIMonth, lDtIIIMonth.AddDays(1).Date).Tables[0];
-            OutputTaxIIIMonth = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
+            OutputTaxIIIMonth = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
             dt = objwsVATPayment.wsGetITCAmt(iDtIIIMonth, lDtIIIMonth.AddDays(1).Date).Tables[0];
-            ITCAmtIIIMonth = Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["TaxToPay"].ToString()), 2);
+            ITCAmtIIIMonth = Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["TaxToPay"].ToString()), 2);
             dt = objwsVatForms.wsGetNetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote/PurchaseDrNote", SystemClass.General._PURCH_V1 + SystemClass.General._PURCH_V4 + SystemClass.General._PURCH_V125 + SystemClass.General._EXPURCH_COM + SystemClass.General._PURCH_COM, iDtIIIMonth, lDtIIIMonth.AddDays(1).Date).Tables[0];
-            InputTaxIIIMonth = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()) + ITCAmtIIIMonth, 2));
+            InputTaxIIIMonth = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()) + ITCAmtIIIMonth, 2));
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote", SystemClass.General._PURCH_VAT, iDtIIIMonth, lDtIIIMonth.AddDays(1).Date).Tables[0];
-            InputTax = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
+            InputTax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseDrNote", SystemClass.General._PURCH_VAT, iDtIIIMonth, lDtIIIMonth.AddDays(1).Date).Tables[0];
-            RevTaxPR = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
+            RevTaxPR = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesCrNote", SystemClass.General._SALES_VAT + SystemClass.General._SALES_MRP, iDtIIIMonth, lDtIIIMonth.AddDays(1).Date).Tables[0];
-            RevTaxSRIIIMonth = BrironexConvert.ToString(Math.Round(BrironexConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
+            RevTaxSRIIIMonth = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
 
             GetVATSumAmt(iDtIIIMonth.Date, lDtIIIMonth.Date, ref InputTaxBFIIIMonth, ref InputTaxOS, ref InputTaxCG);
 
             // ViewData fills only the computed rows. PrintForm fills the fixed rows of the same
             // tables, so both must run before the preview.
-            GenerateRow(rtPartA1To10, 10, new string[] { "9.", "Total", BrironexConvert.ToString(BrironexConvert.ToDecimal(ExemptedPurchase) + BrironexConvert.ToDecimal(PMPurchase) + BrironexConvert.ToDecimal(PMTax) + BrironexConvert.ToDecimal(OnePerPurchase) + BrironexConvert.ToDecimal(FourPerPurchase) + BrironexConvert.ToDecimal(TwelvePerPurchase) + BrironexConvert.ToDecimal(PCPurchase)), BrironexConvert.ToString(BrironexConvert.ToDecimal(OnePerPurchaseTax) + BrironexConvert.ToDecimal(FourPerPurchaseTax) + BrironexConvert.ToDecimal(TwelvePerPurchaseTax) + BrironexConvert.ToDecimal(PCTax)) });
+            GenerateRow(rtPartA1To10, 10, new string[] { "9.", "Total", SwilConvert.ToString(SwilConvert.ToDecimal(ExemptedPurchase) + SwilConvert.ToDecimal(PMPurchase) + SwilConvert.ToDecimal(PMTax) + SwilConvert.ToDecimal(OnePerPurchase) + SwilConvert.ToDecimal(FourPerPurchase) + SwilConvert.ToDecimal(TwelvePerPurchase) + SwilConvert.ToDecimal(PCPurchase)), SwilConvert.ToString(SwilConvert.ToDecimal(OnePerPurchaseTax) + SwilConvert.ToDecimal(FourPerPurchaseTax) + SwilConvert.ToDecimal(TwelvePerPurchaseTax) + SwilConvert.ToDecimal(PCTax)) });
             GenerateRow(rtPartB16To19, 0, new string[] { "16.", "Aggregate of sale price(excluding VAT)", "", "Rs." + Tot16Turnover });
             // Item 19 = 16 − 17 − 18. Example: 50000 − 8000 − 2000 = 40000.
-            GenerateRow(rtPartB16To19, 3, new string[] { "19.", "Turnover of sales(16-17-18)", "", "Rs." + BrironexConvert.ToString(BrironexConvert.ToDecimal(Tot16Turnover) - BrironexConvert.ToDecimal(SMTurnover) - BrironexConvert.ToDecimal(SalesReturnTurnover)) });
-            GenerateRow(rtPartB20To31, 15, new string[] { "31.", "Output tax(26B+27B+28B+29B+30B+30bB-30aB)", "", BrironexConvert.ToString(BrironexConvert.ToDecimal(SMTax) + BrironexConvert.ToDecimal(OnePerTax) + BrironexConvert.ToDecimal(FourPerTax) + BrironexConvert.ToDecimal(TwelvePerTax) + BrironexConvert.ToDecimal(OtherTax)) });
+            GenerateRow(rtPartB16To19, 3, new string[] { "19.", "Turnover of sales(16-17-18)", "", "Rs." + SwilConvert.ToString(SwilConvert.ToDecimal(Tot16Turnover) - SwilConvert.ToDecimal(SMTurnover) - SwilConvert.ToDecimal(SalesReturnTurnover)) });
+            GenerateRow(rtPartB20To31, 15, new string[] { "31.", "Output tax(26B+27B+28B+29B+30B+30bB-30aB)", "", SwilConvert.ToString(SwilConvert.ToDecimal(SMTax) + SwilConvert.ToDecimal(OnePerTax) + SwilConvert.ToDecimal(FourPerTax) + SwilConvert.ToDecimal(TwelvePerTax) + SwilConvert.ToDecimal(OtherTax)) });
             // Items 38(a) and 38(c) both show output tax minus sales-return tax. They are
             // separated by blank lines so they line up with the row labels.
-            GenerateRow(rtPartC38To44A, 1, new string[] { "38.", "(a) Output tax   Month-wise break-up of(15B+31B+37B)\r(b) Amount charged in *short/excess, if any\r(c) Total output tax[38(a)±38(b)]", BrironexConvert.ToString(BrironexConvert.ToDecimal(OutputTaxIMonth) - BrironexConvert.ToDecimal(RevTaxSRIMonth)) + "\r\r" + BrironexConvert.ToString(BrironexConvert.ToDecimal(OutputTaxIMonth) - BrironexConvert.ToDecimal(RevTaxSRIMonth)), BrironexConvert.ToString(BrironexConvert.ToDecimal(OutputTaxIIMonth) - BrironexConvert.ToDecimal(RevTaxSRIIMonth)) + "\r\r" + BrironexConvert.ToString(BrironexConvert.ToDecimal(OutputTaxIIMonth) - BrironexConvert.ToDecimal(RevTaxSRIIMonth)), BrironexConvert.ToString(BrironexConvert.ToDecimal(OutputTaxIIIMonth) - BrironexConvert.ToDecimal(RevTaxSRIIIMonth)) + "\r\r" + BrironexConvert.ToString(BrironexConvert.ToDecimal(OutputTaxIIIMonth) - BrironexConvert.ToDecimal(RevTaxSRIIIMonth)) });
+            GenerateRow(rtPartC38To44A, 1, new string[] { "38.", "(a) Output tax   Month-wise break-up of(15B+31B+37B)\r(b) Amount charged in *short/excess, if any\r(c) Total output tax[38(a)±38(b)]", SwilConvert.ToString(SwilConvert.ToDecimal(OutputTaxIMonth) - SwilConvert.ToDecimal(RevTaxSRIMonth)) + "\r\r" + SwilConvert.ToString(SwilConvert.ToDecimal(OutputTaxIMonth) - SwilConvert.ToDecimal(RevTaxSRIMonth)), SwilConvert.ToString(SwilConvert.ToDecimal(OutputTaxIIMonth) - SwilConvert.ToDecimal(RevTaxSRIIMonth)) + "\r\r" + SwilConvert.ToString(SwilConvert.ToDecimal(OutputTaxIIMonth) - SwilConvert.ToDecimal(RevTaxSRIIMonth)), SwilConvert.ToString(SwilConvert.ToDecimal(OutputTaxIIIMonth) - SwilConvert.ToDecimal(RevTaxSRIIIMonth)) + "\r\r" + SwilConvert.ToString(SwilConvert.ToDecimal(OutputTaxIIIMonth) - SwilConvert.ToDecimal(RevTaxSRIIIMonth)) });
 
             // Clears the challan rows from any earlier preview before the table is refilled.
             rtPymtDetail.Rows.Delete(0, rtPymtDetail.Rows.Count);
-            dtPaymentDetail = objwsVATPayment.wsGetVATPaymentData(BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).Date).Tables[0];
+            dtPaymentDetail = objwsVATPayment.wsGetVATPaymentData(SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).Date).Tables[0];
             TotLateFees = 0;
             TotInt = 0;
             TotTax = 0;
@@ -498,10 +498,10 @@ namespace Dravevo.VATForms.West_Bengal
                 {
                     // Data row numbering starts at 1 because row 0 holds the column headers. The
                     // period column shows year and two-digit month, for example 201011.
-                    GenerateRow(rtPymtDetail, dr.Table.Rows.IndexOf(dr) + 1, new string[] { dr["DepositDate"].ToString(), dr["ChallanNo"].ToString(), dr["Bank"].ToString(), dr["Branch"].ToString(), dr["Treasury"].ToString(), BrironexConvert.ToDateTime(dr["TaxPeriodFromDateAct"]).Year.ToString() + BrironexConvert.ToDateTime(dr["TaxPeriodFromDateAct"]).Month.ToString().PadLeft(2, '0'), dr["TaxDue"].ToString(), dr["InterestPayable"].ToString(), dr["LateFees"].ToString() });
-                    TotTax += BrironexConvert.ToDecimal(dr["TaxDue"]);
-                    TotInt += BrironexConvert.ToDecimal(dr["InterestPayable"]);
-                    TotLateFees += BrironexConvert.ToDecimal(dr["LateFees"]);
+                    GenerateRow(rtPymtDetail, dr.Table.Rows.IndexOf(dr) + 1, new string[] { dr["DepositDate"].ToString(), dr["ChallanNo"].ToString(), dr["Bank"].ToString(), dr["Branch"].ToString(), dr["Treasury"].ToString(), SwilConvert.ToDateTime(dr["TaxPeriodFromDateAct"]).Year.ToString() + SwilConvert.ToDateTime(dr["TaxPeriodFromDateAct"]).Month.ToString().PadLeft(2, '0'), dr["TaxDue"].ToString(), dr["InterestPayable"].ToString(), dr["LateFees"].ToString() });
+                    TotTax += SwilConvert.ToDecimal(dr["TaxDue"]);
+                    TotInt += SwilConvert.ToDecimal(dr["InterestPayable"]);
+                    TotLateFees += SwilConvert.ToDecimal(dr["LateFees"]);
                 }
             }
 
@@ -509,17 +509,17 @@ namespace Dravevo.VATForms.West_Bengal
             // double-count.
             TotPurchAmt = 0;
             rt47.Rows.Delete(0, rt47.Rows.Count);
-            dtMonthWiseDetail = objwsVatForms.wsGetMonthWiseDetail("SalesInvoice", "SalesDrNote", "PurchaseInvoice", "PurchaseCrNote", "", "", BrironexConvert.ToDateTime(dtpFromDate.Value).Date, BrironexConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dtMonthWiseDetail = objwsVatForms.wsGetMonthWiseDetail("SalesInvoice", "SalesDrNote", "PurchaseInvoice", "PurchaseCrNote", "", "", SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             // Row 2 is the first data row; rows 0 and 1 are headers. The variable row tracks the
             // sales columns 0–2, and r tracks the purchase columns 3–5.
             int row = 2; int tmpRow = 0; int r, m, p, todate;
             bool bl;
-            for (int year = BrironexConvert.ToDateTime(dtpFromDate.Value).Year; year <= BrironexConvert.ToDateTime(dtpToDate.Value).Year; year++)
+            for (int year = SwilConvert.ToDateTime(dtpFromDate.Value).Year; year <= SwilConvert.ToDateTime(dtpToDate.Value).Year; year++)
             {
                 // Month range within each calendar year, so a period that crosses a year boundary
                 // visits every month in order.
-                int fromdate; if (year != BrironexConvert.ToDateTime(dtpFromDate.Value).Year) { fromdate = 1; } else { fromdate = BrironexConvert.ToDateTime(dtpFromDate.Value).Month; }
-                if (year != BrironexConvert.ToDateTime(dtpToDate.Value).Year) { todate = 12; } else { todate = BrironexConvert.ToDateTime(dtpToDate.Value).Month; }
+                int fromdate; if (year != SwilConvert.ToDateTime(dtpFromDate.Value).Year) { fromdate = 1; } else { fromdate = SwilConvert.ToDateTime(dtpFromDate.Value).Month; }
+                if (year != SwilConvert.ToDateTime(dtpToDate.Value).Year) { todate = 12; } else { todate = SwilConvert.ToDateTime(dtpToDate.Value).Month; }
                 for (m = fromdate; m <= todate; m++)
                 {
                     bl = false;
@@ -533,7 +533,7 @@ namespace Dravevo.VATForms.West_Bengal
                         bl = true;
                         // The month label is printed only on the month's first line and is padded
                         // to keep the type labels aligned.
-                        if (r == 0) { rt47.Cells[row, 0].Text = (UIGeneral.cMonth(BrironexConvert.ToInt16(dtMonthWiseDetail.DefaultView[r]["Month"])) + "'" + dtMonthWiseDetail.DefaultView[r]["Year"].ToString()).PadRight(16) + " -Invoices"; }
+                        if (r == 0) { rt47.Cells[row, 0].Text = (UIGeneral.cMonth(SwilConvert.ToInt16(dtMonthWiseDetail.DefaultView[r]["Month"])) + "'" + dtMonthWiseDetail.DefaultView[r]["Year"].ToString()).PadRight(16) + " -Invoices"; }
                         else { rt47.Cells[row, 0].Text = ""; }
                         rt47.Cells[row, 1].Text = dtMonthWiseDetail.DefaultView[r]["FromBillNo"].ToString();
                         rt47.Cells[row, 2].Text = dtMonthWiseDetail.DefaultView[r]["ToBillNo"].ToString();
@@ -547,10 +547,10 @@ namespace Dravevo.VATForms.West_Bengal
                         // The label depends on whether invoice lines were already printed for this
                         // month (bl). The month name is printed only when no invoice line came
                         // before.
-                        if (dtMonthWiseDetail.DefaultView.Count == 1 && !bl) { tmp = (UIGeneral.cMonth(BrironexConvert.ToInt16(dtMonthWiseDetail.DefaultView[r]["Month"])) + "'" + dtMonthWiseDetail.DefaultView[r]["Year"].ToString()).PadRight(16) + " Credit Notes"; }
+                        if (dtMonthWiseDetail.DefaultView.Count == 1 && !bl) { tmp = (UIGeneral.cMonth(SwilConvert.ToInt16(dtMonthWiseDetail.DefaultView[r]["Month"])) + "'" + dtMonthWiseDetail.DefaultView[r]["Year"].ToString()).PadRight(16) + " Credit Notes"; }
                         else if (dtMonthWiseDetail.DefaultView.Count == 1 && bl != false) { tmp = "".PadRight(24) + " Dedit Notes"; }
                         else if (dtMonthWiseDetail.DefaultView.Count > 1 && bl != false) { if (r == 0) { tmp = "".PadRight(24) + " Dedit Notes"; } else { tmp = ""; } }
-                        else if (dtMonthWiseDetail.DefaultView.Count > 1 && !bl) { if (r == 0) { tmp = (UIGeneral.cMonth(BrironexConvert.ToInt16(dtMonthWiseDetail.DefaultView[r]["Month"])) + "'" + dtMonthWiseDetail.DefaultView[r]["Year"].ToString()).PadRight(16) + " Credit Notes"; } else { tmp = ""; } }
+                        else if (dtMonthWiseDetail.DefaultView.Count > 1 && !bl) { if (r == 0) { tmp = (UIGeneral.cMonth(SwilConvert.ToInt16(dtMonthWiseDetail.DefaultView[r]["Month"])) + "'" + dtMonthWiseDetail.DefaultView[r]["Year"].ToString()).PadRight(16) + " Credit Notes"; } else { tmp = ""; } }
                         rt47.Cells[row, 0].Text = tmp;
                         rt47.Cells[row, 1].Text = dtMonthWiseDetail.DefaultView[r]["FromBillNo"].ToString();
                         rt47.Cells[row, 2].Text = dtMonthWiseDetail.DefaultView[r]["ToBillNo"].ToString();
@@ -567,7 +567,7 @@ namespace Dravevo.VATForms.West_Bengal
                         else { rt47.Cells[r, 3].Text = dtMonthWiseDetail.DefaultView[p]["TotParties"].ToString(); }
                         rt47.Cells[r, 4].Text = dtMonthWiseDetail.DefaultView[p]["TotBills"].ToString();
                         rt47.Cells[r, 5].Text = dtMonthWiseDetail.DefaultView[p]["VoucherAmt"].ToString();
-                        TotPurchAmt += BrironexConvert.ToDecimal(dtMonthWiseDetail.DefaultView[p]["VoucherAmt"]);
+                        TotPurchAmt += SwilConvert.ToDecimal(dtMonthWiseDetail.DefaultView[p]["VoucherAmt"]);
                         r = r + 1;
                     }
                     tranName = "PurchaseCrNote";
@@ -578,7 +578,7 @@ namespace Dravevo.VATForms.West_Bengal
                         else { rt47.Cells[r, 3].Text = dtMonthWiseDetail.DefaultView[p]["TotParties"].ToString(); }
                         rt47.Cells[r, 4].Text = dtMonthWiseDetail.DefaultView[p]["TotBills"].ToString();
                         rt47.Cells[r, 5].Text = dtMonthWiseDetail.DefaultView[p]["VoucherAmt"].ToString();
-                        TotPurchAmt += BrironexConvert.ToDecimal(dtMonthWiseDetail.DefaultView[p]["VoucherAmt"]);
+                        TotPurchAmt += SwilConvert.ToDecimal(dtMonthWiseDetail.DefaultView[p]["VoucherAmt"]);
                         r = r + 1;
                     }
                     // The next month starts below whichever side, sales or purchases, used more
@@ -611,9 +611,9 @@ namespace Dravevo.VATForms.West_Bengal
             this.rtReturnPeriod.Cells[0, 0].Text = "RETURN PERIOD(DD/MM/YYYY)";
             this.rtReturnPeriod.Cells[1, 0].Text = "From :";
             // Dates are printed as dd/mm/yyyy with zero padding, for example 05/04/2010.
-            this.rtReturnPeriod.Cells[1, 1].Text = BrironexConvert.ToDateTime(dtpFromDate.Value).Day.ToString().PadLeft(2, '0') + "/" + BrironexConvert.ToDateTime(dtpFromDate.Value).Month.ToString().PadLeft(2, '0') + "/" + BrironexConvert.ToDateTime(dtpFromDate.Value).Year.ToString();
+            this.rtReturnPeriod.Cells[1, 1].Text = SwilConvert.ToDateTime(dtpFromDate.Value).Day.ToString().PadLeft(2, '0') + "/" + SwilConvert.ToDateTime(dtpFromDate.Value).Month.ToString().PadLeft(2, '0') + "/" + SwilConvert.ToDateTime(dtpFromDate.Value).Year.ToString();
             this.rtReturnPeriod.Cells[2, 0].Text = "To     :";
-            this.rtReturnPeriod.Cells[2, 1].Text = BrironexConvert.ToDateTime(dtpToDate.Value).Day.ToString().PadLeft(2, '0') + "/" + BrironexConvert.ToDateTime(dtpToDate.Value).Month.ToString().PadLeft(2, '0') + "/" + BrironexConvert.ToDateTime(dtpToDate.Value).Year.ToString();
+            this.rtReturnPeriod.Cells[2, 1].Text = SwilConvert.ToDateTime(dtpToDate.Value).Day.ToString().PadLeft(2, '0') + "/" + SwilConvert.ToDateTime(dtpToDate.Value).Month.ToString().PadLeft(2, '0') + "/" + SwilConvert.ToDateTime(dtpToDate.Value).Year.ToString();
 
             this.rtRegNo.Cells[0, 0].Text = "REGISTRATION NUMBER:";
             this.rtRegNo.Cells[0, 1].Text = SystemClass.General.gblstrLIC1;
@@ -647,7 +647,7 @@ namespace Dravevo.VATForms.West_Bengal
             GenerateRow(rtPartA1To10, 2, new string[] { "1.", "Purchases of goods exempt from tax", ExemptedPurchase, "NIL" });
             GenerateRow(rtPartA1To10, 3, new string[] { "1a.", "Purchases of goods in NEGATIVE LIST appended to Sec.22", "", "" });
             // Item 2 shows the MRP purchase amount including its tax.
-            GenerateRow(rtPartA1To10, 4, new string[] { "2.", "Purchases of M.R.P Goods u/s 16(4)", BrironexConvert.ToString(BrironexConvert.ToDecimal(PMPurchase) + BrironexConvert.ToDecimal(PMTax)), "NIL" });
+            GenerateRow(rtPartA1To10, 4, new string[] { "2.", "Purchases of M.R.P Goods u/s 16(4)", SwilConvert.ToString(SwilConvert.ToDecimal(PMPurchase) + SwilConvert.ToDecimal(PMTax)), "NIL" });
             GenerateRow(rtPartA1To10, 5, new string[] { "3.", "Purchases of goods taxable at the rate of " + SystemClass.General.gbldecimalTaxRateFor1.ToString("0.00") + "%", OnePerPurchase, OnePerPurchaseTax });
             GenerateRow(rtPartA1To10, 6, new string[] { "4.", "Purchases of goods taxable at the rate of " + SystemClass.General.gbldecimalTaxRateFor4.ToString("0.00") + "%", FourPerPurchase, FourPerPurchaseTax });
             GenerateRow(rtPartA1To10, 7, new string[] { "5.", "Purchases of goods taxable at the rate of " + SystemClass.General.gbldecimalTaxRateFor12.ToString("0.00") + "%", TwelvePerPurchase, TwelvePerPurchaseTax });
@@ -658,7 +658,7 @@ namespace Dravevo.VATForms.West_Bengal
             GenerateRow(rtPartA1To10, 12, new string[] { "8X.", "Adjustment, if any, in respect of I.T.C. shown in column B(±)", "", ITCAmt.ToString() });
             GenerateRow(rtPartA1To10, 13, new string[] { "9.", "Total Purchase from Registered Dealer", TotRegPurchase.ToString(), TotRegPurchaseTax.ToString() });
             GenerateRow(rtPartA1To10, 14, new string[] { "9a.", "Total Purchase from Unregistered Dealer", TotUnRegPurchase.ToString(), TotUnRegPurchaseTax.ToString() });
-            GenerateRow(rtPartA1To10, 15, new string[] { "9b.", "Total Purchase from Registered and Unregistered Dealer", BrironexConvert.ToString(TotRegPurchase + TotUnRegPurchase), BrironexConvert.ToString(TotRegPurchaseTax + TotUnRegPurchaseTax) });
+            GenerateRow(rtPartA1To10, 15, new string[] { "9b.", "Total Purchase from Registered and Unregistered Dealer", SwilConvert.ToString(TotRegPurchase + TotUnRegPurchase), SwilConvert.ToString(TotRegPurchaseTax + TotUnRegPurchaseTax) });
 
             this.rtPartA10To15.Style.Borders.All = new LineDef(".1pt", Color.Black);
             this.rtPartA10To15.Style.GridLines.All = new LineDef(Color.Black);
@@ -747,27 +747,27 @@ namespace Dravevo.VATForms.West_Bengal
             this.rtPartC38To44A.Cells[0, 2].Text = "1st Month(Rs.)"; this.rtPartC38To44A.Cells[0, 3].Text = "2nd Month(Rs.)"; this.rtPartC38To44A.Cells[0, 4].Text = "3rd Month(Rs.)";
             // Net tax credit (39f) = brought-forward credit + input tax for the month. Items 39(c)
             // to 39(e) are left blank and do not enter the sum.
-            NetTaxCreditIMonth = InputTaxBFIMonth + BrironexConvert.ToDecimal(InputTaxIMonth);
-            NetTaxCreditIIMonth = InputTaxBFIIMonth + BrironexConvert.ToDecimal(InputTaxIIMonth);
-            NetTaxCreditIIIMonth = InputTaxBFIIIMonth + BrironexConvert.ToDecimal(InputTaxIIIMonth);
+            NetTaxCreditIMonth = InputTaxBFIMonth + SwilConvert.ToDecimal(InputTaxIMonth);
+            NetTaxCreditIIMonth = InputTaxBFIIMonth + SwilConvert.ToDecimal(InputTaxIIMonth);
+            NetTaxCreditIIIMonth = InputTaxBFIIIMonth + SwilConvert.ToDecimal(InputTaxIIIMonth);
             // Net payable = output tax − sales-return tax − net credit, and never less than 0.
             // Example: 5000 − 200 − (1000 + 3000) = 800 payable and 0 excess.
-            NetTaxPayableIMonth = BrironexConvert.ToDecimal(OutputTaxIMonth) - BrironexConvert.ToDecimal(RevTaxSRIMonth) > InputTaxBFIMonth + BrironexConvert.ToDecimal(InputTaxIMonth) ? BrironexConvert.ToDecimal(OutputTaxIMonth) - BrironexConvert.ToDecimal(RevTaxSRIMonth) - (InputTaxBFIMonth + BrironexConvert.ToDecimal(InputTaxIMonth)) : 0;
-            NetTaxPayableIIMonth = BrironexConvert.ToDecimal(OutputTaxIIMonth) - BrironexConvert.ToDecimal(RevTaxSRIIMonth) > InputTaxBFIIMonth + BrironexConvert.ToDecimal(InputTaxIIMonth) ? BrironexConvert.ToDecimal(OutputTaxIIMonth) - BrironexConvert.ToDecimal(RevTaxSRIIMonth) - (InputTaxBFIIMonth + BrironexConvert.ToDecimal(InputTaxIIMonth)) : 0;
-            NetTaxPayableIIIMonth = BrironexConvert.ToDecimal(OutputTaxIIIMonth) - BrironexConvert.ToDecimal(RevTaxSRIIIMonth) > InputTaxBFIIIMonth + BrironexConvert.ToDecimal(InputTaxIIIMonth) ? BrironexConvert.ToDecimal(OutputTaxIIIMonth) - BrironexConvert.ToDecimal(RevTaxSRIIIMonth) - (InputTaxBFIIIMonth + BrironexConvert.ToDecimal(InputTaxIIIMonth)) : 0;
+            NetTaxPayableIMonth = SwilConvert.ToDecimal(OutputTaxIMonth) - SwilConvert.ToDecimal(RevTaxSRIMonth) > InputTaxBFIMonth + SwilConvert.ToDecimal(InputTaxIMonth) ? SwilConvert.ToDecimal(OutputTaxIMonth) - SwilConvert.ToDecimal(RevTaxSRIMonth) - (InputTaxBFIMonth + SwilConvert.ToDecimal(InputTaxIMonth)) : 0;
+            NetTaxPayableIIMonth = SwilConvert.ToDecimal(OutputTaxIIMonth) - SwilConvert.ToDecimal(RevTaxSRIIMonth) > InputTaxBFIIMonth + SwilConvert.ToDecimal(InputTaxIIMonth) ? SwilConvert.ToDecimal(OutputTaxIIMonth) - SwilConvert.ToDecimal(RevTaxSRIIMonth) - (InputTaxBFIIMonth + SwilConvert.ToDecimal(InputTaxIIMonth)) : 0;
+            NetTaxPayableIIIMonth = SwilConvert.ToDecimal(OutputTaxIIIMonth) - SwilConvert.ToDecimal(RevTaxSRIIIMonth) > InputTaxBFIIIMonth + SwilConvert.ToDecimal(InputTaxIIIMonth) ? SwilConvert.ToDecimal(OutputTaxIIIMonth) - SwilConvert.ToDecimal(RevTaxSRIIIMonth) - (InputTaxBFIIIMonth + SwilConvert.ToDecimal(InputTaxIIIMonth)) : 0;
             // Excess credit is the mirror case. Example: 3000 − 0 − (1000 + 2500) = −500 gives 500
             // excess and 0 payable. When the two sides are equal, both values are 0.
-            ExInTaxCreditIMonth = BrironexConvert.ToDecimal(OutputTaxIMonth) - BrironexConvert.ToDecimal(RevTaxSRIMonth) < InputTaxBFIMonth + BrironexConvert.ToDecimal(InputTaxIMonth) ? (InputTaxBFIMonth + BrironexConvert.ToDecimal(InputTaxIMonth)) - (BrironexConvert.ToDecimal(OutputTaxIMonth) - BrironexConvert.ToDecimal(RevTaxSRIMonth)) : 0;
-            ExInTaxCreditIIMonth = BrironexConvert.ToDecimal(OutputTaxIIMonth) - BrironexConvert.ToDecimal(RevTaxSRIIMonth) < InputTaxBFIIMonth + BrironexConvert.ToDecimal(InputTaxIIMonth) ? (InputTaxBFIIMonth + BrironexConvert.ToDecimal(InputTaxIIMonth)) - (BrironexConvert.ToDecimal(OutputTaxIIMonth) - BrironexConvert.ToDecimal(RevTaxSRIIMonth)) : 0;
-            ExInTaxCreditIIIMonth = BrironexConvert.ToDecimal(OutputTaxIIIMonth) - BrironexConvert.ToDecimal(RevTaxSRIIIMonth) < InputTaxBFIIIMonth + BrironexConvert.ToDecimal(InputTaxIIIMonth) ? (InputTaxBFIIIMonth + BrironexConvert.ToDecimal(InputTaxIIIMonth)) - (BrironexConvert.ToDecimal(OutputTaxIIIMonth) - BrironexConvert.ToDecimal(RevTaxSRIIIMonth)) : 0;
-            GenerateRow(rtPartC38To44A, 2, new string[] { "39.", "(a) Input tax credit B/F (Less refund claimed, if any)\r(b) Input tax credit for the period    Month-wise break-up of 9B\r(c) Input tax credit on stock under rule 22\r(d) Input tax credit claimed in *short/excess earlier [Sec 22(17)]\r(e) Reverse credit (Enclose Annexure F)\r(f) Net tax credit [39{(a)+(b)+(c)±(d)-(e)}]", InputTaxBFIMonth + "\r" + InputTaxIMonth + "\r\r\r\r" + BrironexConvert.ToString(NetTaxCreditIMonth), InputTaxBFIIMonth + "\r" + InputTaxIIMonth + "\r\r\r\r" + BrironexConvert.ToString(NetTaxCreditIIMonth), InputTaxBFIIIMonth + "\r" + InputTaxIIIMonth + "\r\r\r\r" + BrironexConvert.ToString(NetTaxCreditIIIMonth) });
-            GenerateRow(rtPartC38To44A, 3, new string[] { "40.", "(a) Net tax payable [38(c)-39(f)]\r(b) Excess input tax credit [39(f)-38(c)]", BrironexConvert.ToString(NetTaxPayableIMonth) + "\r" + BrironexConvert.ToString(ExInTaxCreditIMonth), BrironexConvert.ToString(NetTaxPayableIIMonth) + "\r" + BrironexConvert.ToString(ExInTaxCreditIIMonth), BrironexConvert.ToString(NetTaxPayableIIIMonth) + "\r" + BrironexConvert.ToString(ExInTaxCreditIIIMonth) });
+            ExInTaxCreditIMonth = SwilConvert.ToDecimal(OutputTaxIMonth) - SwilConvert.ToDecimal(RevTaxSRIMonth) < InputTaxBFIMonth + SwilConvert.ToDecimal(InputTaxIMonth) ? (InputTaxBFIMonth + SwilConvert.ToDecimal(InputTaxIMonth)) - (SwilConvert.ToDecimal(OutputTaxIMonth) - SwilConvert.ToDecimal(RevTaxSRIMonth)) : 0;
+            ExInTaxCreditIIMonth = SwilConvert.ToDecimal(OutputTaxIIMonth) - SwilConvert.ToDecimal(RevTaxSRIIMonth) < InputTaxBFIIMonth + SwilConvert.ToDecimal(InputTaxIIMonth) ? (InputTaxBFIIMonth + SwilConvert.ToDecimal(InputTaxIIMonth)) - (SwilConvert.ToDecimal(OutputTaxIIMonth) - SwilConvert.ToDecimal(RevTaxSRIIMonth)) : 0;
+            ExInTaxCreditIIIMonth = SwilConvert.ToDecimal(OutputTaxIIIMonth) - SwilConvert.ToDecimal(RevTaxSRIIIMonth) < InputTaxBFIIIMonth + SwilConvert.ToDecimal(InputTaxIIIMonth) ? (InputTaxBFIIIMonth + SwilConvert.ToDecimal(InputTaxIIIMonth)) - (SwilConvert.ToDecimal(OutputTaxIIIMonth) - SwilConvert.ToDecimal(RevTaxSRIIIMonth)) : 0;
+            GenerateRow(rtPartC38To44A, 2, new string[] { "39.", "(a) Input tax credit B/F (Less refund claimed, if any)\r(b) Input tax credit for the period    Month-wise break-up of 9B\r(c) Input tax credit on stock under rule 22\r(d) Input tax credit claimed in *short/excess earlier [Sec 22(17)]\r(e) Reverse credit (Enclose Annexure F)\r(f) Net tax credit [39{(a)+(b)+(c)±(d)-(e)}]", InputTaxBFIMonth + "\r" + InputTaxIMonth + "\r\r\r\r" + SwilConvert.ToString(NetTaxCreditIMonth), InputTaxBFIIMonth + "\r" + InputTaxIIMonth + "\r\r\r\r" + SwilConvert.ToString(NetTaxCreditIIMonth), InputTaxBFIIIMonth + "\r" + InputTaxIIIMonth + "\r\r\r\r" + SwilConvert.ToString(NetTaxCreditIIIMonth) });
+            GenerateRow(rtPartC38To44A, 3, new string[] { "40.", "(a) Net tax payable [38(c)-39(f)]\r(b) Excess input tax credit [39(f)-38(c)]", SwilConvert.ToString(NetTaxPayableIMonth) + "\r" + SwilConvert.ToString(ExInTaxCreditIMonth), SwilConvert.ToString(NetTaxPayableIIMonth) + "\r" + SwilConvert.ToString(ExInTaxCreditIIMonth), SwilConvert.ToString(NetTaxPayableIIIMonth) + "\r" + SwilConvert.ToString(ExInTaxCreditIIIMonth) });
             // The whole excess credit is shown as carried forward in 41(c), on the fourth line of
             // the cell.
-            GenerateRow(rtPartC38To44A, 4, new string[] { "41.", "(a) Out of 40(b), input tax credit/rebate adjustable under\r     Central Sales Tax Act, 1956\r(b) Out of 40(b), input tax credit to be claimed as refund\r(c) Out of 40(b), input tax credit to be carried forward ", "\r\r\r" + BrironexConvert.ToString(ExInTaxCreditIMonth), "\r\r\r" + BrironexConvert.ToString(ExInTaxCreditIIMonth), "\r\r\r" + BrironexConvert.ToString(ExInTaxCreditIIIMonth) });
+            GenerateRow(rtPartC38To44A, 4, new string[] { "41.", "(a) Out of 40(b), input tax credit/rebate adjustable under\r     Central Sales Tax Act, 1956\r(b) Out of 40(b), input tax credit to be claimed as refund\r(c) Out of 40(b), input tax credit to be carried forward ", "\r\r\r" + SwilConvert.ToString(ExInTaxCreditIMonth), "\r\r\r" + SwilConvert.ToString(ExInTaxCreditIIMonth), "\r\r\r" + SwilConvert.ToString(ExInTaxCreditIIIMonth) });
             GenerateRow(rtPartC38To44A, 5, new string[] { "42.", "(a) Tax deducted at source\r(b) Tax paid in appropriate Govt. Treasury, other than 42(a)\r(c) Tax paid in excess in earlier period, now adjusted [Rule 40(2A)]", "", "" });
             // Actual tax payable repeats item 40(a) because items 42(a)–(c) are left blank.
-            GenerateRow(rtPartC38To44A, 6, new string[] { "43.", "Actual tax payable [40(a)-42(a)-42(b)-42(c)]\r Negative amount will be the excess amount", BrironexConvert.ToString(NetTaxPayableIMonth), BrironexConvert.ToString(NetTaxPayableIIMonth), BrironexConvert.ToString(NetTaxPayableIIIMonth) });
+            GenerateRow(rtPartC38To44A, 6, new string[] { "43.", "Actual tax payable [40(a)-42(a)-42(b)-42(c)]\r Negative amount will be the excess amount", SwilConvert.ToString(NetTaxPayableIMonth), SwilConvert.ToString(NetTaxPayableIIMonth), SwilConvert.ToString(NetTaxPayableIIIMonth) });
             GenerateRow(rtPartC38To44A, 7, new string[] { "44.", "(a) Interest payable, if any u/s 33\r(b) Interest paid in appropriate Govt. Treasury\r(c) Interest *payable/paid in excess [44(a)-44(b)/44(b)-44(a)]", "", "" });
 
             rt44A.Cols[1].Width = 1; rt44A.Cols[3].Width = 1;
