@@ -1,4 +1,3 @@
-using TrekkerWinServices;
 using BL.CommonUI;
 using VelveMex.DataSets;
 

@@ -1,5 +1,4 @@
 using System;
-using TrekkerWinServices;
 using System.Data;
 using BL.CommonUI;
 using VelveMex.DataSets;

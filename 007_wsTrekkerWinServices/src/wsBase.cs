@@ -1,7 +1,7 @@
 using System.IO.Ports;
 namespace wsTrekkerWinServices
 {
-    class wsBase
+    public class wsBase
     {
         public BL.blBase objblBase;
         public VelveMex.BrironexDataSet dsMain;

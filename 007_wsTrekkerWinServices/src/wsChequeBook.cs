@@ -4,7 +4,6 @@ namespace wsTrekkerWinServices
     using BL.Main;
     using BL.Receivable;
     using VelveMex.DataSets;
-    using wsTrekkerWinServices.Main;
 
     /// <summary>
     /// Forwards every operation to one blChequeBook instance, so the public data sets are the same

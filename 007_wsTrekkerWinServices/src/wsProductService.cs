@@ -1,7 +1,6 @@
 using System;
 using System.Web.Services;
 using System.Windows.Forms;
-using SwilPlatformLib;
 using VelveMex.DataSets;
 using VelveMex;
 

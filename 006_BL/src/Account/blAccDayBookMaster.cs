@@ -4,7 +4,6 @@ using System.Linq;
 using SystemClass;
 using System.Windows.Forms;
 using System.Data;
-using DL.Account;
 
 namespace BL.Account
 {

@@ -1,5 +1,3 @@
-using BLL;
-using BLL.FormM;
 using System.Windows.Forms;
 using SystemClass;
 using GeneralClass;

@@ -3,7 +3,6 @@ using GeneralClass;
 using BL.Main;
 using VelveMex.DataSets;
 using SystemClass;
-using BL.Common;
 
 namespace BL.CommonUI
 {

@@ -1,7 +1,6 @@
 using System;
  
 using SystemClass;
-using DL.Main;
 using System.Windows.Forms;
 using VelveMex.DataSets;
 

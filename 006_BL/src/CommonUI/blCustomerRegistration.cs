@@ -1,10 +1,8 @@
 using System;
 using System.Linq;
 using SystemClass;
-using DL.CommonUI;
 using System.Data;
 using GeneralClass;
-using DL.Main;
 
 namespace BL.CommonUI
 {

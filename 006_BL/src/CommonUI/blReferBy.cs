@@ -5,7 +5,6 @@ using System.Data.Sql;
 using System.Data.SqlClient;
 using SystemClass;
 using VelveMex.DataSets;
-using BLL;
 using GeneralClass;
 using System.Windows.Forms;
 

@@ -4,7 +4,6 @@ using System.Data.Sql;
 using System.Data.SqlClient;
 using SystemClass;
 using VelveMex.DataSets;
-using BLL;
 using GeneralClass;
 
 namespace BL.CommonUI

@@ -1,11 +1,8 @@
 using System;
 using SystemClass;
-using DL.CommonUI;
 using System.Data;
 using GeneralClass;
 using System.Windows.Forms;
-using DL.Main;
-using DL.Supplier;
 
 namespace BL.CommonUI
 {

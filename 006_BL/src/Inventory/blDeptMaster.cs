@@ -1,4 +1,5 @@
 using System;
+using DataSets = VelveMex.DataSets;
 using System.Collections.Generic;
 using BL.Main;
 using VelveMex;

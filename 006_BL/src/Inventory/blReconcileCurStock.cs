@@ -1,9 +1,7 @@
-using DataConnectionLayer;
 using GeneralClass;
 using VelveMex;
 using VelveMex.DataSets;
 using VelveMex.TableInfo;
-using EstimateErrorHandling;
 using ErrorClass;
 using System.Data.SqlClient;
 using SystemClass;

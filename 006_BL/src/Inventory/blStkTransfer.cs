@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using BL.Purchase;
 using SystemClass;
 using GeneralClass;
-using BL.Common;
  
 
 namespace BL.Inventory

@@ -8,7 +8,7 @@ using BL.Inventory;
 namespace BL.Main
 {
     #region "Transaction Class"
-    internal class blTran : blBase
+    internal partial class blTran : blBase
     {
 
         /// <summary>

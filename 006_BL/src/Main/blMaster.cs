@@ -8,11 +8,8 @@ using VelveMex.DataSets;
 using VelveMex;
 using BL.Account;
 using BL.Inventory;
-using BL.IE;
 using BL.Utilities;
 using BL.CRM;
-using BL.Hire;
-using BL.Services;
 
 namespace BL.Main
 {

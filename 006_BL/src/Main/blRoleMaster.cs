@@ -1,4 +1,5 @@
 using System;
+using DataSets = VelveMex.DataSets;
 using System.Collections.Generic;
 using System.Data;
 using VelveMex;

@@ -7,7 +7,7 @@ using VelveMex.DataSets;
 
 namespace BL.Main
 {
-    partial class blTran : BL.Main.blBase
+    partial class blTran : blBase
     {
         private void SortLots(VelveMex.DataSets.dtLot dtTemp, DataSet dsLot, VelveMex.DataSets.drDetail drSalesInv)
         {

@@ -8,18 +8,12 @@ using BL.Inventory;
 
 namespace BL.Main
 {
-    internal class blTran : blBase
+    internal partial class blTran : blBase
     {
         /// <summary>
         /// /--Methods General Transaction
         /// </summary>
-        public VelveMex.DataSets.dsPurchase dsInvoice;
-        public VelveMex.DataSets.dsProduct dsProduct;
-        public VelveMex.DataSets.dsParty dsParty; 
-        decimal pSaleRate, pMRP, pRate, OldMRPValue;
         
-        internal blGeneral objblGeneral;
-        internal blProductService objblProduct;
 
         /// <summary>
         /// Adds one free line for a promoted product, linked through FKLinkedProdID to the product

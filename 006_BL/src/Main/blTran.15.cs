@@ -9,16 +9,10 @@ using System.IO;
 using System.Xml;
 namespace BL.Main
 {
-    class blTran : blBase
+    partial class blTran : blBase
     {
-        public dsPurchase dsInvoice;
-        public dsMessage dsMessages;
-        public dsParty dsParty;
 
-        private string[] DisplayLengthArr;
-        private bool CalculateRateOnMRP = false;//This is used to calculat amount on rate entered by User and MRP.
 
-        internal blGeneral objblGeneral = new blGeneral();
         public void SetAfterChangeRtnType(drDetail drInvoice, bool IsReturn)
         {
             // Expiry and damaged returns, including the MRP variants, go to the non-saleable
@@ -332,8 +326,6 @@ namespace BL.Main
             DisplayExpression = Expression;
             DisplayLengthArr = LengthArr;
         }
-        private string DisplayPort;
-        private string DisplayExpression;
 
 
         public void blSetCalculateRateOnMRP()

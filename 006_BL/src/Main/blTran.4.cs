@@ -8,14 +8,11 @@ using System.Windows.Forms;
 using VelveMex;
 using SystemClass;
 using BL.Inventory;
-using BL.Helper;
 using BL.Account;
 using GeneralClass;
-using BL.Company;
 using BL.Purchase;
 using BL.CommonUI;
 using BL.Payroll;
-using BL.Report;
 
 namespace BL.Main
 {

@@ -6,7 +6,6 @@ using SystemClass;
 using BL.Main;
 using VelveMex;
 using System.Windows.Forms;
-using BL.Finance;
 
 namespace BL.Payroll
 {

@@ -5,7 +5,6 @@ using BL.Main;
 using SystemClass;
 using GeneralClass;
 using ErrorClass;
-using GlobalDataControls;
 
 namespace BL.Purchase
 {

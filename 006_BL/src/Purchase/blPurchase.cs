@@ -5,7 +5,6 @@ using VelveMex;
 using VelveMex.DataSets;
 using GeneralClass;
 using SystemClass;
-using ErrorMessageClass;
 using System.Windows.Forms;
 using BL;
 namespace BL.Purchase

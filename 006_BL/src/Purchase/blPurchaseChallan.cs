@@ -4,8 +4,6 @@ using VelveMex;
 using SystemClass;
 using ErrorClass;
 using GeneralClass;
-using DataConnectionLayer;
-using EstimateErrorHandling;
 using System.Data.SqlClient;
 
 

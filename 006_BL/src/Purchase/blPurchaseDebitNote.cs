@@ -1,4 +1,3 @@
-using BL.CommonSerp;
 using BL.Main;
 using VelveMex.DataSets;
 using VelveMex;

@@ -4,10 +4,7 @@ using VelveMex;
 using SystemClass;
 using ErrorClass;
 using GeneralClass;
-using DataConnectionLayer;
-using EstimateErrorHandling;
 using System.Data.SqlClient;
-using EDILogic;
 
 namespace BL.Purchase
 {

@@ -1,13 +1,10 @@
 using System;
 using VelveMex.DataSets;
 using VelveMex;
-using VelveMex.TempDataSets;
 using System.Data.SqlClient;
 using BL.Main;
-using BL.Receivable.Master;
 using SystemClass;
 using ErrorClass;
-using BL.Common;
 
 namespace BL.Receivable
 {

@@ -2,7 +2,6 @@ using System;
 using GeneralClass;
 using SystemClass;
 using BL.CommonUI;
-using BL.CommonSerp;
 using BL.Main;
 using BL.Account;
 using VelveMex.DataSets;

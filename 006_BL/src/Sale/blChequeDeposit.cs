@@ -1,4 +1,5 @@
 using System;
+using DataSets = VelveMex.DataSets;
 
 using System.Data;
 using System.Windows.Forms;

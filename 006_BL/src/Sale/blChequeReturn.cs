@@ -5,9 +5,7 @@ namespace BL.Sale
     using GeneralClass;
     using SystemClass;
     using ErrorClass;
-    using ProductionData;
 
-    using Base;
 
     /// <summary>
     /// Cheque return entry. It reuses the generic transaction dataset and reassigns its detail

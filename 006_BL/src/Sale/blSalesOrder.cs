@@ -1,6 +1,5 @@
 using VelveMex.DataSets;
 using GeneralClass;
-using GlobalDataControls;
 using BL.Main;
 using SystemClass;
 using ErrorClass;

@@ -4,7 +4,6 @@ using GeneralClass;
 using BL.Main;
 using VelveMex.DataSets;
 using SystemClass;
-using BL.Inventory.Parchase;
 
 namespace BL.Sale
 {

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Data;
 using SystemClass;
-using DL.Serv;
 using GeneralClass;
 
 namespace BL.Serv

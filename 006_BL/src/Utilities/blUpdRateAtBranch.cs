@@ -3,7 +3,7 @@ using System.Data;
 
 namespace BL.Utilities
 {
-    internal class blUpdRateAtBranch : BL.Main.blBase
+    internal class blUpdRateAtBranch : blBase
     {
         public bool SetProdRate(object[] ValArr)
         {

@@ -1,7 +1,6 @@
 using System;
 using GeneralClass;
 using System.Data;
-using BL.UAM_Forms;
 using System.Windows.Forms;
 using VelveMex.DataSets;
 using BL.Main;
