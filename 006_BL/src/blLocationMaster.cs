@@ -12,7 +12,7 @@ namespace BL
         /// Location masters share one class; most methods take the procedure and table names from
         /// the caller, so a wrong pairing reaches the database unchecked.
         /// </summary>
-        public class blLocationMaster : BL.blBase
+        class blLocationMaster : BL.Main.blMaster
         {
 
             public dsRegion dsRegionList = new dsRegion();

@@ -5,7 +5,7 @@ using VelveMex;
 using VelveMex.DataSets;
 using SystemClass;
 using Dravevo.Custom_Controls;
-using Dravevo.wsTrekkerWinServices;
+using wsTrekkerWinServices;
 
 namespace Dravevo {
 	public partial class frmPrintoptions : BrironexForm {

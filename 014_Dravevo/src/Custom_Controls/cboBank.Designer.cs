@@ -6,7 +6,7 @@ namespace Dravevo.Custom_Controls
         /// Required designer variable.
         /// </summary>
         private System.ComponentModel.IContainer components;
-        private Dravevo.wsTrekkerWinServices.wsBankServices objwsBank;
+        private wsTrekkerWinServices.wsBankServices objwsBank;
 
         /// <summary>
         /// Clean up any resources being used.
@@ -63,7 +63,7 @@ namespace Dravevo.Custom_Controls
         {
             this.FormTag = 201;
             this.FormInfo = "Dravevo.CommonUI.BankMaster";
-            objwsBank = new Dravevo.wsTrekkerWinServices.wsBankServices();
+            objwsBank = new wsTrekkerWinServices.wsBankServices();
             objwsBase = objwsBank;
             dtList = objwsBank.dsBankList.Bank_Mas;
             this.UniqueColumn = objwsBank.UniqueColumn;

@@ -96,9 +96,9 @@ namespace Dravevo.Inventory
 
         public override void CreateControls()
         {
-            objwsBase = new Dravevo.wsTrekkerWinServices.wsProdLocStockDtl();
-            dsBase = dsProdLocStock = ((Dravevo.wsTrekkerWinServices.wsProdLocStockDtl)objwsBase).dsProdLocStock;
-            this.UniqueColumn = ((Dravevo.wsTrekkerWinServices.wsProdLocStockDtl)objwsBase).UniqueColumn;
+            objwsBase = new wsTrekkerWinServices.wsProdLocStockDtl();
+            dsBase = dsProdLocStock = ((wsTrekkerWinServices.wsProdLocStockDtl)objwsBase).dsProdLocStock;
+            this.UniqueColumn = ((wsTrekkerWinServices.wsProdLocStockDtl)objwsBase).UniqueColumn;
             this.bsBase.DataSource = dsProdLocStock.ProdLocStock_Dtl;
             this.components = new System.ComponentModel.Container();
             this.Controls.SetChildIndex(this.gbBase, 0);

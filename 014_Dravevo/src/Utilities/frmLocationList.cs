@@ -6,8 +6,8 @@ namespace Dravevo.Utilities
 {
     public partial class frmLocationList : Dravevo.Custom_Controls.BrironexForm
     {
-        wsTrekkerWinServices.wsStockLocation objStockLocation = new Dravevo.wsTrekkerWinServices.wsStockLocation();
-        wsTrekkerWinServices.wsGeneralService objwsGeneral = new Dravevo.wsTrekkerWinServices.wsGeneralService();
+        wsTrekkerWinServices.wsStockLocation objStockLocation = new wsTrekkerWinServices.wsStockLocation();
+        wsTrekkerWinServices.wsGeneralService objwsGeneral = new wsTrekkerWinServices.wsGeneralService();
         wsTrekkerWinServices.wsRegistration objWsregistration = new wsTrekkerWinServices.wsRegistration();
         public long UserID;
         public DataSet dsLocation = new DataSet();

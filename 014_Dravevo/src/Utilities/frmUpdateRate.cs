@@ -37,7 +37,7 @@ namespace Dravevo.Utilities
         private ZenroLor.BrironexTextBox txtOldSaleRate;
         private ZenroLor.BrironexTextBox txtOldMRP;
 
-        private Dravevo.wsTrekkerWinServices.wsUpdRateAtBranch objUpdProdRate = new Dravevo.wsTrekkerWinServices.wsUpdRateAtBranch();
+        private wsTrekkerWinServices.wsUpdRateAtBranch objUpdProdRate = new wsTrekkerWinServices.wsUpdRateAtBranch();
         #region "Variable Declaration"
         long ProdID;
         bool IsStock;

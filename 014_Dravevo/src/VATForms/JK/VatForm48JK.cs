@@ -56,7 +56,7 @@ namespace Dravevo.VATForms.JK
         string EntryAmt;
         string TaxAmt;
 
-        wsTrekkerWinServices.wsVatForms objwsVatForms = new Dravevo.wsTrekkerWinServices.wsVatForms();
+        wsTrekkerWinServices.wsVatForms objwsVatForms = new wsTrekkerWinServices.wsVatForms();
 
         C1.C1Preview.RenderText rtxtVat = new RenderText("FORM VAT - 48", new System.Drawing.Font("Times New Roman", 14, FontStyle.Bold), AlignHorzEnum.Center);
         C1.C1Preview.RenderText rtxtRule = new RenderText("[See Rule 6 & 62[3](a)]", new System.Drawing.Font("Times New Roman", 9, FontStyle.Regular), AlignHorzEnum.Center);

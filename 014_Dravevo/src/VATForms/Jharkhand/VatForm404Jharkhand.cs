@@ -15,7 +15,7 @@ namespace Dravevo.VATForms.Jharkhand
     {
         #region Constructor
 
-        private wsTrekkerWinServices.wsVatForms objwsVatForms = new Dravevo.wsTrekkerWinServices.wsVatForms();
+        private wsTrekkerWinServices.wsVatForms objwsVatForms = new wsTrekkerWinServices.wsVatForms();
         private wsTrekkerWinServices.wsCustomerService objwsCustomer = new wsTrekkerWinServices.wsCustomerService();
 
         DataSet dsCustomer = new System.Data.DataSet();
