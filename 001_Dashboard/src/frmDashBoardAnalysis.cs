@@ -3,7 +3,7 @@ using System.Data;
 
 namespace Dashboard
 {
-	public class frmDashBoardAnalysis : ReportBase.frmReportBase
+	public class frmDashBoardAnalysis : Dravevo.frmReportbaseNew
 	{
 		private long QueryID;
 		private int StepID;

@@ -4,7 +4,7 @@ using Dravevo.Base;
 using System.Windows.Forms;
 using System.Data;
 using SystemClass;
-using BaseForms;
+using Dravevo;
 using GeneralClass;
 using C1.Win.C1TrueDBGrid;
 using Dravevo.CommonUI;

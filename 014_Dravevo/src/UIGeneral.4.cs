@@ -11,7 +11,7 @@ using Dravevo.Inventory;
 
 namespace Dravevo
 {
-    public static class UIGeneral
+    public static partial class UIGeneral
     {
         /// <summary>
         /// GetRateFlag

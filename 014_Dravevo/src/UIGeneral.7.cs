@@ -19,9 +19,8 @@ namespace Dravevo
     /// Static helpers for printing, filtering, date text and expression evaluation. FilterData
     /// shares state with other callers through the static list of frmMultiSelectionBase.
     /// </summary>
-    public static class UIGeneral
+    public static partial class UIGeneral
     {
-        public static Int64 ID;
         /// <summary>
         /// Binds each known subreport placeholder in the layout to its data, and skips placeholders
         /// the layout does not contain. Precondition: dsPrint has at least one table, and its first

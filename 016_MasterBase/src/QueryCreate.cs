@@ -11,7 +11,7 @@ using VelveMex.DataSets;
 
 namespace MasterBase
 {
-    public partial class QueryCreate : frmBseMaster
+    public partial class QueryCreate : frmBaseFormView
     {
         dsQueryStepMas dsQueryList;
         dsQueryStepMas dsQuery;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using BaseForms;
+using Dravevo;
 using GeneralClass;
 using ZenroLor;
 using SystemClass;
@@ -13,12 +13,12 @@ namespace MasterBase
     {
         internal wsTrekkerWinServices.wsMaster objwsBase;
         public SystemClass.General.FormMode DevMode;
-        public  frmBseMaster ParentTran;
+        public  frmBaseFormView ParentTran;
         public long FKSeriesID = 0;
         public VelveMex.DataSets.dsMessage dsMessages;
         public string Headername = "";
         public long FormID = 0;
-        private BaseForms.frmDetailGridmsg frmMsg;
+        private Dravevo.frmDetailGridmsg frmMsg;
         public ZenroLor.BrironexBindingSource bsBase = new BrironexBindingSource();
         DataSet dsUserRightAccess = new DataSet();
         public ZenroLor.BrironexErrorProvider errRemark;
@@ -79,7 +79,7 @@ namespace MasterBase
                 // row when it enables the buttons.
                 SetUserRights();
                 SetFormLoad();
-                this.Text = BaseForms.UIGeneral.GetLangCaptions(this.Text);
+                this.Text = Dravevo.UIGeneral.GetLangCaptions(this.Text);
                 SetForm(nUID);
                 SetControls();
             }
@@ -692,7 +692,7 @@ namespace MasterBase
 
         public override void BaseRemark()         //Open Remarks Window
         {
-            BaseForms.frmRemarks remark = new BaseForms.frmRemarks(nUID, FormID, FormID, Remarks,true);
+            Dravevo.frmRemarks remark = new Dravevo.frmRemarks(nUID, FormID, FormID, Remarks,true);
             remark.ShowDialog(this);
             // The edited remark text is kept in memory and only stored when SaveData writes it
             // into the Remarks column.
@@ -703,7 +703,7 @@ namespace MasterBase
         public override void BaseUploadImage()
         {
             base.BaseUploadImage();
-            BaseForms.frmImages oFrm;
+            Dravevo.frmImages oFrm;
           
 
             if(dsBase.Tables.Contains("ImageDtl"))
@@ -734,14 +734,14 @@ namespace MasterBase
         public override void SetGridLayout(ZenroLor.BrironexTrueDbGridNew dg)
         {
             base.SetGridLayout(dg);
-            BaseForms.UIGeneral.SetGridLayout(dg, this, this.Name);
+            Dravevo.UIGeneral.SetGridLayout(dg, this, this.Name);
         }
 
         public override void SaveLayout(Control.ControlCollection conCollection)
         {
             base.SaveLayout(conCollection);
-            BaseForms.UIGeneral.SaveGridColProperties(this.Controls, "");
-            BaseForms.BrironexMessageBox smb = new BaseForms.BrironexMessageBox();
+            Dravevo.UIGeneral.SaveGridColProperties(this.Controls, "");
+            Dravevo.BrironexMessageBox smb = new Dravevo.BrironexMessageBox();
             smb.Show(SystemClass.GlobalError.GetMessage("LaySave"), "Save Layout", true);
         }
 

@@ -9,7 +9,7 @@ using wsTrekkerWinServices;
 
 namespace Dravevo.Account
 {
-    public partial class DayBookMaster : frmBseMaster
+    public partial class DayBookMaster : frmBaseFormView
     {
         private dsDayBookMas dsDayBookMasList;
         private dsDayBookMas dsDayBookMas;

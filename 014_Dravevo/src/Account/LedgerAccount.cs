@@ -11,7 +11,7 @@ using SystemClass;
 
 namespace Dravevo.Account
 {
-    public partial class LedgerAccount : Dravevo.Base.frmBseMaster
+    public partial class LedgerAccount : Dravevo.Base.frmBaseFormView
     {
         dsLedgerAccount dsLedgerAccountList;
         dsLedgerAccount dsLedgerAccount;

@@ -7,13 +7,13 @@ using System.Collections.Generic;
 
 using GeneralClass;
 using ZenroLor;
-using ReportBase;
+using Dravevo;
 using Dravevo.Custom_Controls;
 using Dravevo.Reports;
 
 namespace Dravevo.Account
 {
-    public partial class frmAccGrpDetail : ReportBase.frmReportBase
+    public partial class frmAccGrpDetail : Dravevo.frmReportbaseNew
     {
         wsTrekkerWinServices.wsAccReports objAccReport = new wsTrekkerWinServices.wsAccReports();
 
@@ -160,7 +160,7 @@ namespace Dravevo.Account
             rtabHome.Groups.Add(rgbQuery);
             rtabHome.Groups.Add(rgb1);
 
-            tsbSaveColumn = new ZenroLor.BrironexRibbonButton("tsbSaveColumn", "Save Layout", "Alt+L", "Save Layout(<i><u>Alt+L</u></i>)", ReportBase.Resources.SaveLayout, ReportBase.Resources.SaveLayout);
+            tsbSaveColumn = new ZenroLor.BrironexRibbonButton("tsbSaveColumn", "Save Layout", "Alt+L", "Save Layout(<i><u>Alt+L</u></i>)", Dravevo.Properties.Resources.SaveLayout, Dravevo.Properties.Resources.SaveLayout);
 
             cboLocation = new cboLocationHost("cboLocation", "Location", 70, 150, false, false);
             rgbQuery.Items.Add(cboLocation);

@@ -17,7 +17,7 @@ namespace Dravevo.Account
     using Dravevo.Custom_Controls;
     #endregion
 
-    public class frmBalSheet : ReportBase.frmReportBase
+    public class frmBalSheet : Dravevo.frmReportbaseNew
     {
         #region A
         private System.ComponentModel.IContainer components;
@@ -698,7 +698,7 @@ namespace Dravevo.Account
             rgb1 = new BrironexRibbonGroup("rgb1", "", true);
             rtabHome.Groups.Add(rgbQuery);
             rtabHome.Groups.Add(rgb1);
-            this.tsbSaveColumn = new ZenroLor.BrironexRibbonButton("tsbSaveColumn", "Save Layout", "Alt+L", "Save Layout(<i><u>Alt+L</u></i>)", ReportBase.Resources.SaveLayout, ReportBase.Resources.SaveLayout);
+            this.tsbSaveColumn = new ZenroLor.BrironexRibbonButton("tsbSaveColumn", "Save Layout", "Alt+L", "Save Layout(<i><u>Alt+L</u></i>)", Dravevo.Properties.Resources.SaveLayout, Dravevo.Properties.Resources.SaveLayout);
 
            
 
@@ -860,7 +860,7 @@ namespace Dravevo.Account
             if (dsBalSheet.Tables.Count > 0 && dsBalSheet.Tables[0].Rows.Count > 0 && dsBalSheet.Tables[1].Rows.Count > 0)
             {
                 string strTitle = chkLastYearComp.Checked ? "Last Year Balance Sheet" : "Balance Sheet";
-                BaseForms.Report objReport = new BaseForms.Report("REPT", strTitle, true, IsDotMatrix);
+                Dravevo.Report objReport = new Dravevo.Report("REPT", strTitle, true, IsDotMatrix);
                 objReport.Show();
 
                 if (!objReport.c1Report1.Cancel)
@@ -875,7 +875,7 @@ namespace Dravevo.Account
                         objReport.c1Report1.Sections["Header"].Fields["titleLbl"].Text = (BalanceSheetType == 'F') ? "Funds Flow" : "Balance Sheet";
                         objReport.c1Report1.Sections["Header"].Fields["ToDateLbl1"].Text = (BalanceSheetType == 'F') ? "To Date" : "As On Date";
 
-                        string strToDate = BaseForms.UIGeneral.SetDate(SwilConvert.ToDateTime(dtpToDate.Value));
+                        string strToDate = Dravevo.UIGeneral.SetDate(SwilConvert.ToDateTime(dtpToDate.Value));
                         // The location name is appended only for a positive location id, so an
                         // empty selection prints the date alone.
                         if (SwilConvert.ToInt64(cboLocation.SelectedValue) > 0) { strToDate += "  at  " + cboLocation.SelectedItem; }

@@ -10,7 +10,7 @@ namespace Dravevo.Account
     /// Cost center master screen: the base master form's grid shows cost centers, and the hidden
     /// ddMasterCostCenter dropdown supplies the optional parent in the MasterCostCenter column.
     /// </summary>
-    public class frmCostCenterMaster : Dravevo.Base.frmBseMaster
+    public class frmCostCenterMaster : Dravevo.Base.frmBaseFormView
     {
         private System.ComponentModel.IContainer components;
         private Dravevo.Custom_Controls.ddCostCenter ddMasterCostCenter;

@@ -1,6 +1,6 @@
 namespace Dravevo.Account 
 {
-    public class frmDiffInTrialBal : ReportBase.frmReportBase 
+    public class frmDiffInTrialBal : Dravevo.frmReportbaseNew 
     {
         System.Data.DataSet dsDiffInTrialBal;
         private System.ComponentModel.IContainer components;

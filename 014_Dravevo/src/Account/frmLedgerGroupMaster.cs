@@ -19,7 +19,7 @@ namespace Dravevo.Account
     /// <summary>
     /// Grid editor for ledger groups, with a ribbon button and Alt+T to open the tree view.
     /// </summary>
-    public class frmLedgerGroupMaster : frmBseMaster
+    public class frmLedgerGroupMaster : frmBaseFormView
     {
         private IContainer components;
         private dsAccountGrp dsAccountGrp;

@@ -9,7 +9,7 @@ using GeneralClass;
 using SendEmail;
 using Dravevo.Custom_Controls;
 
-using ReportBase;
+using Dravevo;
 using wsTrekkerWinServices.Reports;
 
 
@@ -18,7 +18,7 @@ namespace Dravevo.Account
     /// <summary>
     /// Summary description for frmTrialBalance.
     /// </summary>
-    public class frmTrialBal : ReportBase.frmReportBase
+    public class frmTrialBal : Dravevo.frmReportbaseNew
     {
         wsTrekkerWinServices.wsAccReports objAccReport = new wsTrekkerWinServices.wsAccReports();
         /// <summary>
@@ -713,7 +713,7 @@ namespace Dravevo.Account
                         Rpt = "Trial Balance(Selected Period) Detail";
                 }
 
-                BaseForms.Report prntRep = new BaseForms.Report("REPT", Rpt, false, IsDotMatrix);
+                Dravevo.Report prntRep = new Dravevo.Report("REPT", Rpt, false, IsDotMatrix);
 
                 // The connection string is cleared so the report reads only the Recordset assigned
                 // below.

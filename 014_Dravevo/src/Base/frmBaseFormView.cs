@@ -39,7 +39,7 @@ namespace Dravevo.Base
         
          public DataSet dsBase;
          public SystemClass.General.FormMode DevMode;       
-         public frmBseMaster ParentTran;
+         public frmBaseFormView ParentTran;
         internal wsMaster objwsBase;
         public string Headername = "";
         public string UniqueColumn = "";

@@ -19,7 +19,7 @@ using Dravevo.Utilities;
 
 namespace Dravevo.Base
 {
-    public class frmBaseTransaction : frmBaseC1Form
+    public partial class frmBaseTransaction : frmBaseC1Form
     {
         internal wsTran objwsBase;
         private bool IsSchedule = false;

@@ -746,11 +746,11 @@ namespace Dravevo.Base
                     frmView.RecoverFileName = RecoverFileName;
                     frmView.IsFromViewButton = true;
                 }
-                else if (nUID > 0 && objInstance.GetType().IsSubclassOf(typeof(frmBseMaster)))
+                else if (nUID > 0 && objInstance.GetType().IsSubclassOf(typeof(frmBaseFormView)))
                 {
                     //nUID is sent as SelectedID for Master forms
                     //Send to ID to be selected in Search List
-                    frmBseMaster frmMaster = (frmBseMaster)frm;
+                    frmBaseFormView frmMaster = (frmBaseFormView)frm;
                     frmMaster.SearchID = nUID;
                 }
                 // A dialog cannot be an MDI child, so the parent set earlier is cleared before

@@ -13,7 +13,7 @@ using ErrorClass;
 
 namespace Dravevo.CommonUI
 {
-    public class AccomType : frmBseMaster
+    public class AccomType : frmBaseFormView
     {
         #region Decalaration
         private IContainer components;

@@ -9,7 +9,7 @@ namespace Dravevo.CommonUI
     /// <summary>
     /// Accommodation master form
     /// </summary>
-    public class Accommodation : frmBseMaster
+    public class Accommodation : frmBaseFormView
     {
         /// <summary>
         /// Designer Created

@@ -15,7 +15,7 @@ namespace Dravevo.CommonUI
     /// Grid editor for advance bookings. Each lookup column is picked from a dropdown, and the
     /// handlers below copy the chosen row's keys into the bound booking row.
     /// </summary>
-    public class AdvanceBooking : frmBseMaster
+    public class AdvanceBooking : frmBaseFormView
     {
         private IContainer components;
         private dsAdvBooking dsAdvBooking;

@@ -8,7 +8,7 @@ namespace Dravevo.CommonUI
 	/// <summary>
 	/// Summary description for CaptionMaster.
 	/// </summary>
-	public class CaptionMaster : Dravevo.Base.frmBseMaster
+	public class CaptionMaster : Dravevo.Base.frmBaseFormView
 	{
 		private VelveMex.DataSets.dsCaptionMaster dsCaptionMasterList;
 		

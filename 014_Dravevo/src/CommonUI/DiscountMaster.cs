@@ -15,7 +15,7 @@ using Dravevo.Custom_Controls;
 
 namespace Dravevo.CommonUI
 {
-    public class DiscountMaster : frmBseMaster
+    public class DiscountMaster : frmBaseFormView
     {
         private VelveMex.DataSets.dsDiscountMas dsDiscountMas;
         private VelveMex.DataSets.dsDiscountMas dsDiscountMasList;

@@ -6,7 +6,7 @@ using GeneralClass;
 
 namespace Dravevo.CommonUI
 {
-    public class frmRegionMaster : Dravevo.Base.frmBseMaster
+    public class frmRegionMaster : Dravevo.Base.frmBaseFormView
     {
         private VelveMex.DataSets.dsRegion dsRegionList;
         private VelveMex.DataSets.dsRegion dsRegion;
@@ -129,7 +129,7 @@ namespace Dravevo.CommonUI
 		}
 	}
 
-    public class frmColorMaster : Dravevo.Base.frmBseMaster
+    public class frmColorMaster : Dravevo.Base.frmBaseFormView
     {
         private VelveMex.DataSets.dsColor dsColorList;
         private VelveMex.DataSets.dsColor dsColor;

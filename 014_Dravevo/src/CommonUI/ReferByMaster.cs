@@ -2,7 +2,7 @@
 
 namespace Dravevo.CommonUI
 {
-    public partial class ReferByMaster : Dravevo.Base.frmBseMaster
+    public partial class ReferByMaster : Dravevo.Base.frmBaseFormView
     {
         public ReferByMaster()
         {

@@ -10,7 +10,7 @@ namespace Dravevo.CommonUI
     /// Grid screen for discount schemes, used for either sales or purchase; the During flag picks
     /// customers or vendors, the refer-by list and the service mode.
     /// </summary>
-    public class SchemeMaster : Dravevo.Base.frmBseMaster
+    public class SchemeMaster : Dravevo.Base.frmBaseFormView
     {
         #region Vars
         VelveMex.DataSets.dsDiscountMas dsSchemeMas;

@@ -21,7 +21,7 @@ namespace Dravevo.CommonUI
     /// A grid-based master for user accounts. Dropdown selections in dgName are copied into the key
     /// and code fields of drEmpUserMas rows.
     /// </summary>
-    public class UserMaster : frmBseMaster
+    public class UserMaster : frmBaseFormView
     {
         private dsEmployeeUserMas dsEmpUserList;
         private dsEmployeeUserMas dsEmpUser;

@@ -9,10 +9,10 @@ using System.Drawing;
 namespace Dravevo.CommonUI
 {
     /// <summary>
-    /// Master form for zones; the grid, saving and lookups come from frmBseMaster, and this class
+    /// Master form for zones; the grid, saving and lookups come from frmBaseFormView, and this class
     /// only supplies the zone service and its datasets.
     /// </summary>
-    public class ZoneMaster : Dravevo.Base.frmBseMaster
+    public class ZoneMaster : Dravevo.Base.frmBaseFormView
     {
         private IContainer components;
         VelveMex.DataSets.dsZone dsZoneList;

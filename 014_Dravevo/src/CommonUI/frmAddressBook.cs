@@ -5,7 +5,7 @@ using VelveMex.DataSets;
 
 namespace Dravevo.CommonUI
 {
-    public partial class frmAddressBook : Dravevo.Base.frmBseMaster
+    public partial class frmAddressBook : Dravevo.Base.frmBaseFormView
     {
         private dsAddressBook dsAddressBookList;
         private dsAddressBook dsAddressBook;

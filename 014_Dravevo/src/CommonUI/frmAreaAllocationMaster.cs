@@ -13,7 +13,7 @@ using ZenroLor;
 
 namespace Dravevo.CommonUI
 {
-	public class frmAreaAllocationMaster :frmBseMaster
+	public class frmAreaAllocationMaster :frmBaseFormView
 	{
 		private dsAreaAllocation dsAreaAllocationList;
 		private dsAreaAllocation dsAreaAllocation;

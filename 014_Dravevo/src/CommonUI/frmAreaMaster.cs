@@ -17,7 +17,7 @@ using Dravevo.Classes;
 
 namespace Dravevo.CommonUI
 {
-    public partial class frmAreaMaster : Base.frmBseMaster
+    public partial class frmAreaMaster : Base.frmBaseFormView
     {
         private dsArea dsAreaList;
         private dsArea dsArea;

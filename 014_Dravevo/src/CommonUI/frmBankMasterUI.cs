@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace Dravevo.CommonUI
 {
-    public partial class frmBankMaster : Dravevo.Base.frmBseMaster
+    public partial class frmBankMaster : Dravevo.Base.frmBaseFormView
     {
         #region Declarations
 

@@ -8,7 +8,7 @@ using SystemClass;
 
 namespace Dravevo.CommonUI
 {
-    public partial class frmBillingHeadMaster : Dravevo.Base.frmBseMaster
+    public partial class frmBillingHeadMaster : Dravevo.Base.frmBaseFormView
     {
         public frmBillingHeadMaster()
         {

@@ -10,7 +10,7 @@ using Dravevo.Custom_Controls;
 using C1.Win.C1TrueDBGrid;
 namespace Dravevo.CommonUI
 {
-    public partial class frmBranchMaster : Dravevo.Base.frmBseMaster
+    public partial class frmBranchMaster : Dravevo.Base.frmBaseFormView
     {
         #region Variable Declaration
 
@@ -64,7 +64,7 @@ namespace Dravevo.CommonUI
 
         #region SetFormLoad protected functrion
         /// <summary>
-        /// override the function in frmBseMaster that can use for fetching the data while form load
+        /// override the function in frmBaseFormView that can use for fetching the data while form load
         /// </summary>
         public override void SetFormLoad()
         {

@@ -8,7 +8,7 @@ using wsTrekkerWinServices;
 
 namespace Dravevo.CommonUI
 {
-    public partial class frmCarrierMaster : frmBseMaster
+    public partial class frmCarrierMaster : frmBaseFormView
     {
         #region Public Functions
 

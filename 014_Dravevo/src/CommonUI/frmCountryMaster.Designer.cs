@@ -19,7 +19,7 @@ namespace Dravevo.CommonUI
     /// <summary>
     ///Gets the country
     /// </summary>
-    public class frmCountryMaster : Dravevo.Base.frmBseMaster
+    public class frmCountryMaster : Dravevo.Base.frmBaseFormView
     {
 
         #region Public Variables

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace Dravevo.CommonUI
 {
-    public class frmCouponMaster : Dravevo.Base.frmBseMaster
+    public class frmCouponMaster : Dravevo.Base.frmBaseFormView
     {
         private IContainer components = null;
         private VelveMex.DataSets.dsCoupon dsCouponList;

@@ -19,7 +19,7 @@ namespace Dravevo.CommonUI
     /// <summary>
     //Gets the list of Credit Card Type
     /// </summary>    
-    public class frmCrCardTypeMaster : Dravevo.Base.frmBseMaster
+    public class frmCrCardTypeMaster : Dravevo.Base.frmBaseFormView
     {
 
         #region Public Variables

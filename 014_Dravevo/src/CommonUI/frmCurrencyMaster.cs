@@ -13,7 +13,7 @@ namespace Dravevo.CommonUI
     /// Currency master screen; same pattern as the narration master, backed by the currency web
     /// service.
     /// </summary>
-    public class frmCurrencyMaster : frmBseMaster
+    public class frmCurrencyMaster : frmBaseFormView
     {
         #region Declaration
         dsCurrency dsCurrencyList, dsCurrency;

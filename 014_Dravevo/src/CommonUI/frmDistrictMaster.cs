@@ -7,7 +7,7 @@ using wsTrekkerWinServices;
 
 namespace Dravevo.CommonUI
 {
-    public partial class frmDistrictMaster : frmBseMaster
+    public partial class frmDistrictMaster : frmBaseFormView
     {
         #region Public Functions
 

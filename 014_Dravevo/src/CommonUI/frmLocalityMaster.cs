@@ -17,7 +17,7 @@ namespace Dravevo.CommonUI
     /// <summary>
     /// Master grid of localities. Each locality picks its area from the ddArea dropdown.
     /// </summary>
-    public class frmLocalityMaster : frmBseMaster
+    public class frmLocalityMaster : frmBaseFormView
     {
 
         private dsLocality dsLocalityList;

@@ -14,7 +14,7 @@ namespace Dravevo.CommonUI
     /// Narration master screen; the list and record datasets come from the narration web service
     /// and feed the shared master-form base.
     /// </summary>
-    public class frmNarrationMas : frmBseMaster
+    public class frmNarrationMas : frmBaseFormView
     {
         #region Declaration
         dsNarration dsNarrationList, dsNarration;

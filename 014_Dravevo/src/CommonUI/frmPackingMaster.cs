@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace Dravevo.CommonUI
 {
-	public class frmPackingMaster : Dravevo.Base.frmBseMaster
+	public class frmPackingMaster : Dravevo.Base.frmBaseFormView
 	{
 
 

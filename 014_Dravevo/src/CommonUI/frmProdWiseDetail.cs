@@ -17,7 +17,7 @@ namespace Dravevo.CommonUI
     /// Popup listing a transaction's product lines grouped by a chosen field; on double-click it
     /// records the picked cell in GridCol, GridRowNo and GroupBY and closes.
     /// </summary>
-    public class frmProdWiseDetail : ReportBase.frmReportBase
+    public class frmProdWiseDetail : Dravevo.frmReportbaseNew
     {
         private System.ComponentModel.IContainer components;
         private string TableName = "";

@@ -22,7 +22,7 @@ using Dravevo.Base;
 
 namespace Dravevo.CommonUI
 {
-    public class frmStateMaster : frmBseMaster
+    public class frmStateMaster : frmBaseFormView
     {
         #region Variables
 

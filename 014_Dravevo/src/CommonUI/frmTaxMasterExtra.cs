@@ -7,7 +7,7 @@ using Dravevo.Custom_Controls;
 
 namespace Dravevo.CommonUI
 {
-    public partial class frmTaxMasterExtra : BaseForms.frmPopupBase
+    public partial class frmTaxMasterExtra : Dravevo.frmPopupBase
     {
         #region Variable
         #endregion

@@ -12,7 +12,7 @@ namespace Dravevo.HMS
     /// Doctor maintenance screen built on the shared master form; each doctor row in the grid
     /// carries a station link held as FKStationID.
     /// </summary>
-    public class DoctorMaster : MasterBase.frmBseMaster
+    public class DoctorMaster : Dravevo.Base.frmBaseFormView
     {
         private System.ComponentModel.IContainer components;
         private VelveMex.DataSets.dsReferBy dsDoctorList;

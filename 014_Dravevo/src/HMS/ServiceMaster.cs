@@ -2,7 +2,7 @@ using System.Data;
 
 namespace Dravevo.HMS
 {
-    public partial class ServiceMaster : MasterBase.frmBseMaster
+    public partial class ServiceMaster : Dravevo.Base.frmBaseFormView
     {
         private VelveMex.DataSets.dsProductMaster dsService;
         private VelveMex.DataSets.dsProductMaster dsServiceList;

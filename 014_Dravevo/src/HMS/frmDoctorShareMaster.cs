@@ -177,7 +177,7 @@ namespace Dravevo.HMS
             this.cboDesignation.SetDropDown();
             // The saved grid layout is loaded before the drop-down is attached to the
             // NameToDisplay column.
-            BaseForms.UIGeneral.LoadLayout(dgServices, this.Name);
+            Dravevo.UIGeneral.LoadLayout(dgServices, this.Name);
             dgServices.SetDropDown(ddServices, "NameToDisplay");
 
             // OnPropertyChanged writes the doctor and share value into the row at once rather than
@@ -245,7 +245,7 @@ namespace Dravevo.HMS
 
         private void btnServiceFilter_Click(object sender, EventArgs e)
         {
-            BaseForms.frmFilterProduct objFilterProduct = new BaseForms.frmFilterProduct();
+            Dravevo.frmFilterProduct objFilterProduct = new Dravevo.frmFilterProduct();
             objFilterProduct.ShowDialog(this);
             // The filter result is kept until Update uses it, and cleared there or on the next
             // fill.
@@ -319,7 +319,7 @@ namespace Dravevo.HMS
                 dsDuplicate.Detail.Columns.Remove("SchemeDisc");
                 dsDuplicate.Detail.Columns.Remove("Category");
                 dsDuplicate.Detail.CommissionColumn.Caption = "Share Level";
-                BaseForms.frmDetailGridmsg frm = new BaseForms.frmDetailGridmsg(dsDuplicate, "Services Already Exist In Service List. Select Services You want to Update", false, false, dsDuplicate.Detail.TableName);
+                Dravevo.frmDetailGridmsg frm = new Dravevo.frmDetailGridmsg(dsDuplicate, "Services Already Exist In Service List. Select Services You want to Update", false, false, dsDuplicate.Detail.TableName);
                 frm.ShowDialog(this);
                 // Unticked rows hold a null Select, so IsNull treats them as 0 and only ticked
                 // rows come back.

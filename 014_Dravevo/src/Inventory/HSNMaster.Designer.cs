@@ -11,7 +11,7 @@ namespace Dravevo.Inventory {
         private ZenroLor.BrironexTextBox txtDesc;
         private ZenroLor.BrironexLabel lblTaxMan;
         private ZenroLor.BrironexLabel lblTax;
-        private BaseForms.Custom_Controls.cboGST cboGST;
+        private Dravevo.Custom_Controls.cboGST cboGST;
 
         #endregion
 
@@ -39,7 +39,7 @@ namespace Dravevo.Inventory {
             this.txtDesc = new ZenroLor.BrironexTextBox(165, 75, 200, 70, "txtDesc", 1, false);
             this.lblTaxMan = new ZenroLor.BrironexLabel(components, 65, 147, "lblTaxMan", true);
             this.lblTax = new ZenroLor.BrironexLabel(components, 75, 150, 85, 25, "Tax", "lblTax");
-            this.cboGST = new BaseForms.Custom_Controls.cboGST(165, 150, 200, 22, "cboTax", 2, true);
+            this.cboGST = new Dravevo.Custom_Controls.cboGST(165, 150, 200, 22, "cboTax", 2, true);
 
             ((System.Windows.Forms.TextBoxBase)this.txtHsn).MaxLength = 50;
             ((System.Windows.Forms.TextBoxBase)this.txtDesc).Multiline = true;

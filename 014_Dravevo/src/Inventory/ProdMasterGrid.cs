@@ -21,7 +21,7 @@ namespace Dravevo.Inventory
     /// Product list form. When IsFromGenericSearch is set it acts as a lookup: a double-click
     /// stores the picked product's PKID in DescProdID and closes the form.
     /// </summary>
-    public class ProdMasterGrid : frmBseMaster
+    public class ProdMasterGrid : frmBaseFormView
     {
         private wsProductMaster objwsProductMaster;
         private dsProductMaster dsProductList;

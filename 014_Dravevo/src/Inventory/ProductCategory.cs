@@ -12,7 +12,7 @@ using wsTrekkerWinServices;
 
 namespace Dravevo.Inventory
 {
-    public partial class ProductCategory : frmBseMaster
+    public partial class ProductCategory : frmBaseFormView
     {
         public ProductCategory()
         {

@@ -7,7 +7,7 @@ using VelveMex.DataSets;
 
 namespace Dravevo.Inventory
 {
-    public class TransactionSeriesMaster : Dravevo.Base.frmBseMaster
+    public class TransactionSeriesMaster : Dravevo.Base.frmBaseFormView
     {
         #region "Global Declarations"
         public VelveMex.DataSets.dsTransactionSeries dsTranSeriesList;

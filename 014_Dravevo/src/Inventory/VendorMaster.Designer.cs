@@ -6,7 +6,7 @@ namespace Dravevo.Inventory {
     using VelveMex.DataSets;
     
     
-    public partial class VendorMaster : Dravevo.Base.frmBseMaster {
+    public partial class VendorMaster : Dravevo.Base.frmBaseFormView {
         protected override void Dispose(bool disposing) {
             if (disposing && components != null) {
                 components.Dispose();

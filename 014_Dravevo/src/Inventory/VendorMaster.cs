@@ -14,7 +14,7 @@ namespace Dravevo.Inventory
     /// <summary>
     /// Summary description for frmVendorMaster.
     /// </summary>
-    public partial class VendorMaster : Dravevo.Base.frmBseMaster
+    public partial class VendorMaster : Dravevo.Base.frmBaseFormView
     {
         private dsCustVend dsVendorList;
         private dsCustVend dsVendor;

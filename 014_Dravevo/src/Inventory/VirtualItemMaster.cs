@@ -18,7 +18,7 @@ namespace Dravevo.Inventory
     /// <summary>
     /// Creates and Maintains the Virtual Item Master
     /// </summary>
-    public class VirtualItemMaster : Dravevo.Base.frmBseMaster
+    public class VirtualItemMaster : Dravevo.Base.frmBaseFormView
     {
 
         #region --- variable Declarations

@@ -6,7 +6,7 @@ using System.Data;
 
 namespace Dravevo.Inventory
 {
-    public class frmCategoryGroupLevel : Base.frmBseMaster
+    public class frmCategoryGroupLevel : Base.frmBaseFormView
     {
         private VelveMex.DataSets.dsCategoryGroupLevel dsCategoryGroupLevelList;
         private VelveMex.DataSets.dsCategoryGroupLevel dsCategoryGroupLevel;

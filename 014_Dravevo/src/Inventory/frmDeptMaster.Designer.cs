@@ -5,7 +5,7 @@ namespace Dravevo.Inventory
 	/// <para>Class Name  : frmDeptMaster.</para>
 	/// <para>Purpose     : Form for maintaining Department Details.</para>
 	/// </summary>
-	/// <remarks>Inherits from frmBseMaster</remarks>
+	/// <remarks>Inherits from frmBaseFormView</remarks>
 	partial class frmDeptMaster
 	{
 		/// <summary>

@@ -5,7 +5,7 @@ using VelveMex.DataSets;
 
 namespace Dravevo.Inventory
 {
-    public partial class frmDeptMaster : Dravevo.Base.frmBseMaster
+    public partial class frmDeptMaster : Dravevo.Base.frmBaseFormView
     {
 
         #region Dataset

@@ -17,7 +17,7 @@ namespace Dravevo.Inventory
     /// Master screen for marketing companies. Its list and edit datasets come from the wsMktCompany
     /// service.
     /// </summary>
-    public class frmMktCompanyMaster : frmBseMaster
+    public class frmMktCompanyMaster : frmBaseFormView
     {
         private System.ComponentModel.IContainer components;
         private dsMktCompany dsMktCompany;

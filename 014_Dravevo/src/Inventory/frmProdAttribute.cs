@@ -1,5 +1,5 @@
 namespace Dravevo.Inventory {
-    public partial class frmProdAttribute : Dravevo.Base.frmBseMaster {
+    public partial class frmProdAttribute : Dravevo.Base.frmBaseFormView {
         private SwilMessageBox objMsgbox = new SwilMessageBox();
 
         public frmProdAttribute() {

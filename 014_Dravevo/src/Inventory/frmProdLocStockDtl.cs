@@ -9,7 +9,7 @@ using ZenroLor;
 
 namespace Dravevo.Inventory
 {
-    public class frmProdLocStockDtl : frmBseMaster
+    public class frmProdLocStockDtl : frmBaseFormView
     {
         private System.ComponentModel.IContainer components = null;
         private Dravevo.Custom_Controls.ddStockLoc ddLocation;

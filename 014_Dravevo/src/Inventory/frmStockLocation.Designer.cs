@@ -1,7 +1,7 @@
 using Dravevo.Base;
 namespace Dravevo.Inventory
 {
-    partial class frmStockLocation : Dravevo.Base.frmBseMaster
+    partial class frmStockLocation : Dravevo.Base.frmBaseFormView
     {
         /// <summary> 
         /// Required designer variable.

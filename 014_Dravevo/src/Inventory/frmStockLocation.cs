@@ -7,7 +7,7 @@ using Dravevo.Base;
 
 namespace Dravevo.Inventory
 {
-    public partial class frmStockLocation : frmBseMaster
+    public partial class frmStockLocation : frmBaseFormView
     {
         #region constructors
         public frmStockLocation()

@@ -9,7 +9,7 @@ using VelveMex.DataSets;
 using SystemClass;
 using wsTrekkerWinServices;
 namespace Dravevo.Payroll {
-    public partial class AdvanceEntry : Dravevo.Base.frmBseMaster {
+    public partial class AdvanceEntry : Dravevo.Base.frmBaseFormView {
         /// <summary>
         /// Unlike the constructor that takes a Tag, this one leaves FormInfo unset.
         /// </summary>

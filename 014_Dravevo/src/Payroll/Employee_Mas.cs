@@ -14,7 +14,7 @@ using SystemClass;
 
 namespace Dravevo.Payroll
 {
-    public partial class Employee_Mas : Dravevo.Base.frmBseMaster
+    public partial class Employee_Mas : Dravevo.Base.frmBaseFormView
     {
 
         #region DataMembers

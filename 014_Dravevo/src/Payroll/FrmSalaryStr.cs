@@ -13,7 +13,7 @@ namespace Dravevo.Payroll
     using Dravevo.Custom_Controls;
     using wsTrekkerWinServices;
 
-    public class frmSalaryStr : frmBseMaster
+    public class frmSalaryStr : frmBaseFormView
     {
         /// <summary>
         /// Configured percentage as a fraction, fixed when the form is built; e.g. 40 gives 0.40,

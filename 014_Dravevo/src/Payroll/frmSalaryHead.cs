@@ -13,7 +13,7 @@ namespace Dravevo.Payroll
 	/// Master screen for salary heads: one editable grid row per head, whose drop-down columns fill
 	/// both the shown description and the stored numeric code.
 	/// </summary>
-	public class frmSalaryHead : Dravevo.Base.frmBseMaster
+	public class frmSalaryHead : Dravevo.Base.frmBaseFormView
 	{
 		#region "ControlDeclaration"
 		private System.ComponentModel.IContainer components;

@@ -1,6 +1,6 @@
 namespace Dravevo.Payroll
 {
-    public class frmSalaryRegEP : ReportBase.frmReportBase
+    public class frmSalaryRegEP : Dravevo.frmReportbaseNew
     {
         /// <summary>
         /// Required designer variable.

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using System.Data.SqlClient;
-using BaseForms;
+using Dravevo;
 using C1.Win.C1TrueDBGrid;
 using wsTrekkerWinServices;
 using SystemClass;

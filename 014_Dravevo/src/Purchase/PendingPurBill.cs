@@ -7,7 +7,7 @@ namespace Dravevo.Purchase
     /// Opening-balance grid of a supplier's unpaid bills and debit notes; the grid, service and
     /// data sets come from the base form and are wired to this screen in CreateControls.
     /// </summary>
-    public class PendingPurBill:Base.frmBseMaster
+    public class PendingPurBill:Base.frmBaseFormView
     {
         #region Class Variable
 

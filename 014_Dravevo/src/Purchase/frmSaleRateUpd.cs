@@ -5,7 +5,7 @@ using wsTrekkerWinServices;
 
 namespace Dravevo.Purchase
 {
-    public partial class frmSaleRateUpd : ReportBase.frmReportBase
+    public partial class frmSaleRateUpd : Dravevo.frmReportbaseNew
     {
         /// <summary>
         /// Start of the listing range. It always holds the picker's date with the time part

@@ -14,7 +14,7 @@ using C1.Win.C1Ribbon;
 using GeneralClass;
 using SystemClass.General;
 using ZenroLor;
-using ReportBase;
+using Dravevo;
 using wsTrekkerWinServices.Dashboard;
 
 namespace Dravevo.Reports
@@ -23,7 +23,7 @@ namespace Dravevo.Reports
 	/// Lists non-saleable stock. When opened from a purchase return, it shows a Select column and
 	/// an Update To Return button, and it closes with IsUpdateToOrder set.
 	/// </summary>
-	public class frmNonSaleableInSTK : ReportBase.frmReportBase
+	public class frmNonSaleableInSTK : Dravevo.frmReportbaseNew
 	{
 		wsTrekkerWinServices.Reports.wsNonSaleableInSTK objwsNonSaleableInSTK;
 

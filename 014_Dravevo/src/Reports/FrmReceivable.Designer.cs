@@ -4,7 +4,7 @@ using System.ComponentModel;
 
 namespace Dravevo.Reports
 {
-    public partial class frmReceivable : ReportBase.frmReportBase
+    public partial class frmReceivable : Dravevo.frmReportbaseNew
     {
         private IContainer components = null;
 

@@ -6,7 +6,7 @@ using wsTrekkerWinServices;
 using C1.Win.C1Ribbon;
 namespace Dravevo.Reports
 {
-    public partial class frmReceivable : ReportBase.frmReportBase
+    public partial class frmReceivable : Dravevo.frmReportbaseNew
     {
         #region CreateObject for Frequently Use
         C1.Win.C1Ribbon.RibbonDatePicker dtpOutstandingToDate;
@@ -747,7 +747,7 @@ namespace Dravevo.Reports
                 dsTemp.Rows.Add(Workrow);
             }
             
-            BaseForms.Report RPt = new BaseForms.Report(FormName, ReportName, false, IsDotMatrix);
+            Dravevo.Report RPt = new Dravevo.Report(FormName, ReportName, false, IsDotMatrix);
 
             try
             {

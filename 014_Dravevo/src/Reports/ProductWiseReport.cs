@@ -6,7 +6,7 @@ namespace Dravevo.Reports
     /// <summary>
     /// Class to generate Product Wise Report
     /// </summary>
-    public class ProductWiseReport : ReportBase.frmReportBase
+    public class ProductWiseReport : Dravevo.frmReportbaseNew
     {
         private wsTrekkerWinServices.wsProductWiseReport objwsReport;
         private System.ComponentModel.IContainer components = null;

@@ -9,7 +9,7 @@ using Dravevo.Custom_Controls;
 
 namespace Dravevo.Reports
 {
-    public partial class frmAccountBal : ReportBase.frmReportBase
+    public partial class frmAccountBal : Dravevo.frmReportbaseNew
     {
         #region 'Props'
 

@@ -15,7 +15,7 @@ namespace Dravevo.Reports
     /// Ledger transactions grouped by the chosen option. A double-click opens the row's voucher or
     /// source document.
     /// </summary>
-    public class frmAccountTransaction : ReportBase.frmReportBase
+    public class frmAccountTransaction : Dravevo.frmReportbaseNew
     {
         #region Declaration
         wsAccountTransaction objwsAccountTransaction;

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using ReportBase;
+using Dravevo;
 using SystemClass;
 
 using GeneralClass;
@@ -16,7 +16,7 @@ namespace Dravevo.Reports
     /// Adjustment report in summary ('S') or detail ('D') form; double-clicking a row opens a
     /// product inquiry.
     /// </summary>
-    public class frmAdjustment : frmReportBase
+    public class frmAdjustment : frmReportbaseNew
     {
         #region Class Instances
         private wsAdjustment objwsAdjustment;

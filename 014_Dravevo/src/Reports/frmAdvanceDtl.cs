@@ -3,11 +3,11 @@ namespace Dravevo.Reports
     using System;
     using System.Data;
     using C1.Win.C1Input;
-    using ReportBase;
+    using Dravevo;
     using ZenroLor;
     using SystemClass;
     using wsTrekkerWinServices.Reports;
-    public partial class frmAdvanceDtl : frmReportBase
+    public partial class frmAdvanceDtl : frmReportbaseNew
     {
         #region Declare Variables
 

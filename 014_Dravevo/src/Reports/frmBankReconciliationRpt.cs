@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using System.Drawing;
 
 using GeneralClass;
-using ReportBase;
+using Dravevo;
 using Dravevo.Custom_Controls;
 
 namespace Dravevo.Reports
@@ -11,7 +11,7 @@ namespace Dravevo.Reports
     /// <summary>
     /// Bank reconciliation report, restricted to bank accounts and grouped by transaction type.
     /// </summary>
-    public class frmBankReconciliationRpt : frmReportBase
+    public class frmBankReconciliationRpt : frmReportbaseNew
     {
         #region "Declarations"
         wsTrekkerWinServices.Reports.wsBankReconciliationRpt objwsBankReconciliationRpt;

@@ -7,12 +7,12 @@ using Dravevo.Setting;
 using wsTrekkerWinServices;
 using System.Drawing;
 using Dravevo.Custom_Controls;
-using ReportBase;
+using Dravevo;
 using GeneralClass;
 using SystemClass;
 namespace Dravevo.Reports
 {
-    public class frmCheckListReport : ReportBase.frmReportBase
+    public class frmCheckListReport : Dravevo.frmReportbaseNew
     {
         private System.ComponentModel.IContainer components;
         private btnTransactionFilterHost btnTransaction;

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace Dravevo.Reports
 {
-    public class frmCheckListRptUserWiseDtl : ReportBase.frmReportBase
+    public class frmCheckListRptUserWiseDtl : Dravevo.frmReportbaseNew
     {
         /// <summary>
         /// Required designer variable.

@@ -16,7 +16,7 @@ namespace Dravevo.Reports
     /// Lists cheques waiting on bank clearance. Rows ticked in the ThroughBank column are posted as
     /// cleared.
     /// </summary>
-    public class frmChequesCleared : ReportBase.frmReportBase
+    public class frmChequesCleared : Dravevo.frmReportbaseNew
     {
         #region Declaration
 

@@ -10,7 +10,7 @@ using ZenroLor;
 using C1.Win.C1Ribbon;
 using C1.C1Report;
 using C1.Win.C1FlexGrid;
-using ReportBase;
+using Dravevo;
 using wsTrekkerWinServices.Reports;
 
 namespace Dravevo.Reports
@@ -19,7 +19,7 @@ namespace Dravevo.Reports
     /// Gathers customer returns of non-saleable stock. Update To Return sets IsUpdateToOrder and
     /// Unit2UpdateFlag for the caller, then closes.
     /// </summary>
-    public class frmCollectSalesRtn : frmReportBase
+    public class frmCollectSalesRtn : frmReportbaseNew
     {
         #region Global Variables
 

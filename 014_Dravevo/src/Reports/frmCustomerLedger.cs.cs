@@ -3,7 +3,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms; 
 using GeneralClass;
-using BaseForms; 
+using Dravevo; 
 using wsTrekkerWinServices.Reports;
 using Dravevo.Custom_Controls;
 using C1.Win.C1Ribbon;
@@ -13,7 +13,7 @@ using C1.Win.C1Report;
 
 namespace Dravevo.Reports
 {
-    public class frmCustomerLedger : ReportBase.frmReportBase
+    public class frmCustomerLedger : Dravevo.frmReportbaseNew
     {
         private System.ComponentModel.IContainer components = null;
 

@@ -14,7 +14,7 @@ namespace Dravevo.Reports
     /// <summary>
     /// Summary description for frmCustomerQuery.
     /// </summary>
-    public class frmCustomerQuery : ReportBase.frmReportBase
+    public class frmCustomerQuery : Dravevo.frmReportbaseNew
     {
         wsTrekkerWinServices.Reports.wsCustomerQuery objCustomerQuery = new wsTrekkerWinServices.Reports.wsCustomerQuery();
         string Transaction;
@@ -345,7 +345,7 @@ namespace Dravevo.Reports
                 // message shown depends on whether this was a preview or a print.
                 if (DsPrintSalesInvoice.Tables.Count > 0 && DsPrintSalesInvoice.Tables[0].Rows.Count > 0)
                 {
-                    BaseForms.Report frmP = new BaseForms.Report("REPT", "Customer Query", false,this.IsDotMatrix);
+                    Dravevo.Report frmP = new Dravevo.Report("REPT", "Customer Query", false,this.IsDotMatrix);
 
 
                     // The connection string is cleared so the report does not query a database
@@ -413,7 +413,7 @@ namespace Dravevo.Reports
         /// <param name="objReport"></param>
         /// <param name="dsInv"></param>
         /// <remarks></remarks>
-        public void SetPrintDoc(BaseForms.Report objReport, DataSet dsInv)
+        public void SetPrintDoc(Dravevo.Report objReport, DataSet dsInv)
         {
             // Only FromDate is checked because the three columns are always added together.
             if (!dsInv.Tables[0].Columns.Contains("FromDate"))
@@ -806,7 +806,7 @@ namespace Dravevo.Reports
                     {
                         if (GeneralClass.SwilConvert.ToString(this.dgProd[e.Row, e.Col]).Trim() != "")
                         {
-                            e.Image = BaseForms.UIGeneral.LoadImage(GeneralClass.SwilConvert.ToInt64(this.dgProd[e.Row, e.Col]), true);
+                            e.Image = Dravevo.UIGeneral.LoadImage(GeneralClass.SwilConvert.ToInt64(this.dgProd[e.Row, e.Col]), true);
                             // The row is resized to the configured image size only when an image
                             // actually loaded.
                             if (e.Image != null)
@@ -821,7 +821,7 @@ namespace Dravevo.Reports
                     {
                         if (GeneralClass.SwilConvert.ToString(this.dgProd[e.Row, e.Col]).Trim() != "")
                         {
-                            e.Image = BaseForms.UIGeneral.LoadCUImage(GeneralClass.SwilConvert.ToInt64(this.dgProd[e.Row, e.Col])); 
+                            e.Image = Dravevo.UIGeneral.LoadCUImage(GeneralClass.SwilConvert.ToInt64(this.dgProd[e.Row, e.Col])); 
                            
 
                             if (e.Image != null)

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using GeneralClass;
-using ReportBase;
+using Dravevo;
 using wsTrekkerWinServices.Reports;
 using C1.Win.C1FlexGrid;
 using SystemClass;
@@ -13,7 +13,7 @@ namespace Dravevo.Reports
     /// Customer-wise profit report; like the month-wise report, the Deduct Return box decides
     /// whether credit notes are counted.
     /// </summary>
-    public class frmCustomerWiseProfit : frmReportBase
+    public class frmCustomerWiseProfit : frmReportbaseNew
     {
         #region Class Instances
         private wsCustomerWiseProfit objwsCustomerWiseProfit;

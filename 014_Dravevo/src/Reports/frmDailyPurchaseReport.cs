@@ -10,7 +10,7 @@ using ZenroLor;
 using wsTrekkerWinServices.Reports;
 using GeneralClass;
 using SystemClass;
-using ReportBase;
+using Dravevo;
 #endregion
 
 namespace Dravevo.Reports
@@ -19,7 +19,7 @@ namespace Dravevo.Reports
     /// Daily purchase summary in two header rows: payment-mode groups (Cash, Credit, Cheque, Credit
     /// Card) then discount and tax groups, each split into Purchase, Return and Net.
     /// </summary>
-    public class frmDailyPurchaseReport : frmReportBase
+    public class frmDailyPurchaseReport : frmReportbaseNew
     {
         private System.ComponentModel.IContainer components;
         private wsGetDailyPurchReport objwsGetDailyPurchReport;

@@ -14,10 +14,10 @@ using ErrorClass;
 using Dravevo;
 using System.Data.OleDb;
 using Dravevo.BusinessObjects.Base;
-using Dravevo.Services.BaseForms;
+using Dravevo.Services.Dravevo;
 namespace Dravevo.Reports
 {
-    public class frmDailySalesReport : ReportBase.frmReportBase
+    public class frmDailySalesReport : Dravevo.frmReportbaseNew
     {
         wsDailySalesReport objwsGetDailySalesReport;
         public BrironexCheckBoxHost SrWiseTotal;

@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using ZenroLor;
-using BaseForms;
+using Dravevo;
 
 namespace Dravevo.Reports
 {
@@ -10,7 +10,7 @@ namespace Dravevo.Reports
     /// Date-wise profit report form. Ticking the deduct-return box widens the series filter so
     /// credit-note (SCRN) series are listed alongside sales invoices (SINV).
     /// </summary>
-    public class frmDateWiseProfit : ReportBase.frmReportBase
+    public class frmDateWiseProfit : Dravevo.frmReportbaseNew
     {
         private wsTrekkerWinServices.Reports.wsDateWiseProfit objwsDateWiseProfit;
         public BrironexCheckBoxHost DeductReturn;

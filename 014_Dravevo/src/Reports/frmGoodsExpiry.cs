@@ -10,7 +10,7 @@ using GeneralClass;
 using SystemClass;
 using VelveMex;
 using ZenroLor;
-using ReportBase;
+using Dravevo;
 using wsTrekkerWinServices;
 using wsTrekkerWinServices.Reports;
 
@@ -21,7 +21,7 @@ namespace Dravevo.Reports
     /// Expiry report form. Used standalone, or opened from a transaction with a to-date and one
     /// location to pick lots, where the Update button sets IsUpdate and closes.
     /// </summary>
-    public class frmGoodsExpiry : frmReportBase
+    public class frmGoodsExpiry : frmReportbaseNew
     {
         #region Global Variables
         public BrironexCheckBoxHost PrintLot ;

@@ -5,11 +5,11 @@ using SystemClass;
 using JoiMoneyDLL;
 using EDE.BusinessRules;
 using System.Drawing.Drawing2D;
-using ReportBase;
+using Dravevo;
 
 namespace Dravevo.Reports
 {
-    public partial class frmGroupWiseSTK : ReportBase.frmReportBase
+    public partial class frmGroupWiseSTK : Dravevo.frmReportbaseNew
     {
         wsTrekkerWinServices.Reports.wsGroupWiseSTK objwsGroupWiseSTK;
         Dravevo.Custom_Controls.cboSeriesHost Series;

@@ -2,14 +2,14 @@ using System;
 using System.Windows.Forms;
 using SystemClass;
 using GeneralClass;
-using ReportBase;
+using Dravevo;
 using UIFunctions;
 using wsTrekkerWinServices.Reports;
 using wsTrekkerWinServices;
 
 namespace Dravevo.Reports
 {
-    public partial class frmIndentReceive : frmReportBase
+    public partial class frmIndentReceive : frmReportbaseNew
     {
         private wsIndentReceive objwsIndentReceive;
         wsStkTransferIndent objTransferIndent = new wsStkTransferIndent();

@@ -2,7 +2,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using ReportBase;
+using Dravevo;
 using GeneralClass;
 using wsTrekkerWinServices.Reports;
 
@@ -11,7 +11,7 @@ namespace Dravevo.Reports
     /// <summary>
     /// Indent report; double-clicking a row opens its source document.
     /// </summary>
-    public class frmIndentReport : frmReportBase
+    public class frmIndentReport : frmReportbaseNew
     {
         private System.ComponentModel.IContainer components;
 

@@ -10,7 +10,7 @@ using ZenroLor;
 
 namespace Dravevo.Reports
 {
-    public class frmInvoiceSummary : ReportBase.frmReportBase
+    public class frmInvoiceSummary : Dravevo.frmReportbaseNew
     {
         wsInvoiceSummary objwsInvoiceSummary = null;
         BrironexCheckBoxHost chkProductSummary;

@@ -5,13 +5,13 @@ namespace Dravevo.Reports
     using C1.Win.C1FlexGrid;
     using C1.Win.C1Input;
     using GeneralClass;
-    using ReportBase;
+    using Dravevo;
     using ZenroLor;
     using SystemClass;
     using wsTrekkerWinServices.Reports;
     using System.Windows.Forms;
 
-    public partial class frmInvoiceWiseProfit : frmReportBase
+    public partial class frmInvoiceWiseProfit : frmReportbaseNew
     {
         #region Declare Variables
 

@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using ReportBase;
+using Dravevo;
 using Dravevo.Custom_Controls;
 using SystemClass;
 using GeneralClass;
@@ -14,7 +14,7 @@ namespace Dravevo.Reports
     /// Report form listing wallet payments for a date range. Staff tick rows to refund them or to
     /// resend their receipt, and each ticked row sends its own request.
     /// </summary>
-    public class frmJioMoneyNotification : frmReportBase
+    public class frmJioMoneyNotification : frmReportbaseNew
     {
         #region "Variables"
         private ZenroLor.BrironexButtonHost btnSendEmail;

@@ -1,20 +1,20 @@
 using System;
 using System.Windows.Forms;
-using ReportBase;
+using Dravevo;
 using System.Data;
 using C1.Win.C1FlexGrid;
 using ZenroLor;
 using Dravevo.Custom_Controls;
 using C1.Win.C1Ribbon;
 using System.ComponentModel;
-using BaseForms;
+using Dravevo;
 
 namespace Dravevo.Reports
 {
     /// <summary>
     /// Summary description for frmLedgerDisplayRpt.
     /// </summary>
-    public partial class frmLedgerDisplayRpt : ReportBase.frmReportBase
+    public partial class frmLedgerDisplayRpt : Dravevo.frmReportbaseNew
     {
         wsTrekkerWinServices.Reports.wsLedgerDisplayRpt objwsLedgerDisplay;
         string AccountName = "";

@@ -14,7 +14,7 @@ using Dravevo.Custom_Controls;
 
 namespace Dravevo.Reports
 {
-    public partial class frmLogRpt : ReportBase.frmReportBase
+    public partial class frmLogRpt : Dravevo.frmReportbaseNew
     {
         private wsLogRpt objwsLogRpt;
         public string strFilterProduct;

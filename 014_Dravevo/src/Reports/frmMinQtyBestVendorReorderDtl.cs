@@ -4,7 +4,7 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using C1.Win.C1Ribbon;
-using ReportBase;
+using Dravevo;
 using GeneralClass;
 using System.Drawing;
 using C1.Win.C1Input;
@@ -17,7 +17,7 @@ namespace Dravevo.Reports
     /// <summary>
     /// Minimum Qty Best Vendor Reorder Detail
     /// </summary>
-    public class frmMinQtyBestVendorReorderDtl : ReportBase.frmReportBase
+    public class frmMinQtyBestVendorReorderDtl : Dravevo.frmReportbaseNew
     {
         #region Designer
         private System.ComponentModel.IContainer components = null;
@@ -243,7 +243,7 @@ namespace Dravevo.Reports
     /// Used to get the details of hold stock. It has two report types.
     /// Summary and DetailWise Report.
     /// </summary>
-    public class frmHoldStock : frmReportBase
+    public class frmHoldStock : frmReportbaseNew
     {
         private System.ComponentModel.IContainer components = null;
         

@@ -13,7 +13,7 @@ namespace Dravevo.Reports
     /// Report of gaps in document numbering. The Series ribbon button opens a multi-select list,
     /// and the user's last choice is kept between clicks.
     /// </summary>
-    public class frmMissingEntry : ReportBase.frmReportBase
+    public class frmMissingEntry : Dravevo.frmReportbaseNew
     {
         #region Declaration Section
 
@@ -122,18 +122,18 @@ namespace Dravevo.Reports
                     // dsList is static and shared, so it is emptied on first use to keep another
                     // form's selection out of this filter.
                     dsSeriesFilter = dsSeries;
-                    if (BaseForms.frmMultiSelectionBase.dsList != null && BaseForms.frmMultiSelectionBase.dsList.Tables.Count > 0 && BaseForms.frmMultiSelectionBase.dsList.Tables.Count > 0)
+                    if (Dravevo.frmMultiSelectionBase.dsList != null && Dravevo.frmMultiSelectionBase.dsList.Tables.Count > 0 && Dravevo.frmMultiSelectionBase.dsList.Tables.Count > 0)
                     {
-                        BaseForms.frmMultiSelectionBase.dsList.Tables[0].Rows.Clear();
+                        Dravevo.frmMultiSelectionBase.dsList.Tables[0].Rows.Clear();
                     }
                 }
                 // The selection comes back through the static dsList, not through the created
                 // instance.
-                new BaseForms.frmMultiSelectionBase(dsSeriesFilter, myStringArray, "Series", 350, 300, new Point(115, 130));
+                new Dravevo.frmMultiSelectionBase(dsSeriesFilter, myStringArray, "Series", 350, 300, new Point(115, 130));
                 // An empty selection keeps the previous filter.
-                if (BaseForms.frmMultiSelectionBase.dsList.Tables.Count > 0 && BaseForms.frmMultiSelectionBase.dsList.Tables[0].Rows.Count > 0)
+                if (Dravevo.frmMultiSelectionBase.dsList.Tables.Count > 0 && Dravevo.frmMultiSelectionBase.dsList.Tables[0].Rows.Count > 0)
                 {
-                    dsSeriesFilter = BaseForms.frmMultiSelectionBase.dsList;
+                    dsSeriesFilter = Dravevo.frmMultiSelectionBase.dsList;
                 }
             }
             FirstTime = false;

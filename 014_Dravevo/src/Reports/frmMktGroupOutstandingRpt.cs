@@ -2,7 +2,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using GeneralClass;
-using ReportBase;
+using Dravevo;
 using Dravevo.Custom_Controls;
 using wsTrekkerWinServices;
 
@@ -12,7 +12,7 @@ namespace Dravevo.Reports
     /// <summary>
     /// Outstanding-balance report for one marketing group; it will not run until a group is chosen.
     /// </summary>
-    public class frmMktGroupOutstandingRpt : frmReportBase
+    public class frmMktGroupOutstandingRpt : frmReportbaseNew
     {
         private System.ComponentModel.IContainer components = null;
         WIN.wsMktGroupOutstandingRpt objwsMktGroupOutstandingRpt;

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using GeneralClass;
-using ReportBase;
+using Dravevo;
 using wsTrekkerWinServices.Reports;
 using C1.Win.C1FlexGrid;
 using SystemClass;
@@ -13,7 +13,7 @@ namespace Dravevo.Reports
     /// Month-wise profit report; a Deduct Return box switches the series filter between sales
     /// invoices alone and invoices plus credit notes.
     /// </summary>
-    public class frmMonthWiseProfit : frmReportBase
+    public class frmMonthWiseProfit : frmReportbaseNew
     {
         #region Class Instances
         private wsMonthWiseProfit objwsMonthWiseProfit;

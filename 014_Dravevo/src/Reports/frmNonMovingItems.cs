@@ -5,13 +5,13 @@ namespace Dravevo.Reports
     using C1.Win.C1Input;
     using C1.Win.C1Ribbon;
     using GeneralClass;
-    using ReportBase;
+    using Dravevo;
     using ZenroLor;
     using SystemClass;
     using wsTrekkerWinServices.Reports;
 
 
-    public partial class frmNonMovingItems : frmReportBase
+    public partial class frmNonMovingItems : frmReportbaseNew
     {
         wsNonMovingItems objwsNonMovingItems;
         public BrironexCheckBoxHost NilStock;

@@ -7,12 +7,12 @@ namespace Dravevo.Reports
 
     using MasterBase;
     using ZenroLor;
-    using ReportBase;
+    using Dravevo;
     using GeneralClass;
     using ErrorClass;
     using wsTrekkerWinServices.Reports;
 
-    public class frmNrExpiryGoodsPurchase : ReportBase.frmReportBase
+    public class frmNrExpiryGoodsPurchase : Dravevo.frmReportbaseNew
     {
         private System.ComponentModel.IContainer components;
         private wsNrExpiryGoodsPurchase objwsNrExpiryGoodsPurchase;

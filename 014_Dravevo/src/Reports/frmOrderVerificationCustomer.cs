@@ -6,13 +6,13 @@ using C1.Win.C1Ribbon;
 using C1.Win.C1FlexGrid;
 using ZenroLor;
 using GeneralClass;
-using BaseForms;
-using ReportBase;
+using Dravevo;
+using Dravevo;
 using wsTrekkerWinServices.Reports;
 
 namespace Dravevo.Reports
 {
-    public class frmOrderVerificationCustomer : frmReportBase
+    public class frmOrderVerificationCustomer : frmReportbaseNew
     {
         private wsOrderVerificationCustomer objwsOVCustomer;
         private BrironexCheckBoxHost chkEqualOrder;

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Data;
-using ReportBase;
+using Dravevo;
 using System.Drawing;
 using ZenroLor;
 
@@ -13,7 +13,7 @@ namespace Dravevo.Reports
     /// Compares purchase orders against received quantities, colours each row by the result, and
     /// lets selected orders be cancelled.
     /// </summary>
-    public class frmOrderVerificationVendor : frmReportBase
+    public class frmOrderVerificationVendor : frmReportbaseNew
     {
         private System.ComponentModel.IContainer components = null;
         private BrironexCheckBoxHost chkEqualOrder;

@@ -11,7 +11,7 @@ using ZenroLor;
 using GeneralClass;
 using wsTrekkerWinServices;
 using Dravevo.Custom_Controls;
-using BaseForms;
+using Dravevo;
 using wsTrekkerWinServices.Reports;
 
 
@@ -19,7 +19,7 @@ using wsTrekkerWinServices.Reports;
 
 namespace Dravevo.Reports
 {
-    public class frmOutStandingReport : ReportBase.frmReportBase
+    public class frmOutStandingReport : Dravevo.frmReportbaseNew
     {
         #region Fields
 

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using GeneralClass;
 using WIN = wsTrekkerWinServices.Reports;
-using ReportBase;
+using Dravevo;
 
 namespace Dravevo.Reports
 {
@@ -12,7 +12,7 @@ namespace Dravevo.Reports
     /// Report form for post-dated cheques due for deposit, with an option to limit the list to
     /// pending ones.
     /// </summary>
-    public class frmPDCDepositReport : frmReportBase
+    public class frmPDCDepositReport : frmReportbaseNew
     {
         #region Define Object Variable
         WIN.wsPDCDepositReport objwsPDCReport;

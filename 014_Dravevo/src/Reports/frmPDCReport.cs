@@ -1,7 +1,7 @@
 using System.Drawing;
 using System.Windows.Forms;
 using ZenroLor;
-using ReportBase;
+using Dravevo;
 using SystemClass;
 using Dravevo.Properties;
 using GeneralClass;
@@ -9,7 +9,7 @@ using C1.Win.C1FlexGrid;
 
 namespace Dravevo.Reports
 {
-    public class frmPDCReport : frmReportBase
+    public class frmPDCReport : frmReportbaseNew
     {
         wsTrekkerWinServices.Reports.wsPDCReport objwsPDCReport;
         /// <summary>

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Linq;
 using C1.Win.C1FlexGrid;
-using ReportBase;
+using Dravevo;
 using ZenroLor;
 using SystemClass = GeneralClass;
 using C1.Win.C1Ribbon;
@@ -11,7 +11,7 @@ using C1.Win.C1Input;
 
 namespace Dravevo.Reports
 {
-    public partial class frmPartyProductHistory : ReportBase.frmReportBase
+    public partial class frmPartyProductHistory : Dravevo.frmReportbaseNew
     {
         wsTrekkerWinServices.Reports.wsPartyProductHistory objwsPartyProductHistory;
         private BrironexCheckBoxHost chkInvoice,chkAllProd,chkOrder, chkReturns,chkAllCust;

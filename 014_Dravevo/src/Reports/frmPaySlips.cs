@@ -8,7 +8,7 @@ using Dravevo.Custom_Controls;
 using GeneralClass;
 using C1.Win.C1Ribbon;
 using C1.Win.C1FlexGrid;
-using BaseForms;
+using Dravevo;
 
 namespace Dravevo.Reports
 {
@@ -16,7 +16,7 @@ namespace Dravevo.Reports
     /// Pay slip or salary register form. frmType 1 means pay slip, and any other value means
     /// register.
     /// </summary>
-    public class frmPaySlips : ReportBase.frmReportBase
+    public class frmPaySlips : Dravevo.frmReportbaseNew
     {        
         private System.ComponentModel.IContainer components = null;
         private wsTrekkerWinServices.Reports.wsPaySlips objwsPaySlips;

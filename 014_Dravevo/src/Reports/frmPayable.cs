@@ -1,12 +1,12 @@
 namespace Dravevo.Reports
 {
-    using BaseForms;
+    using Dravevo;
     using C1.Win.C1FlexGrid;
     using C1.Win.C1Ribbon;
     using Core.Billing;
     using DataControl;
     using GeneralClass;
-    using ReportBase;
+    using Dravevo;
     using VelveMex.DataSets;
     using System;
     using System.Collections;
@@ -20,7 +20,7 @@ namespace Dravevo.Reports
     using wsTrekkerWinServices;
     using wsTrekkerWinServices.Reports;
 
-    public class frmPayable : frmReportBase
+    public class frmPayable : frmReportbaseNew
     {
         public char Basisof = ' ';
         private string SelectedButtons = "";

@@ -6,7 +6,7 @@ using System.Windows;
 using System.Collections;
 using ZenroLor;
 using SystemClass;
-using BaseForms;
+using Dravevo;
 using wsTrekkerWinServices.Reports;
 using wsTrekkerWinServices.Masters;
 using System.Windows.Forms;
@@ -19,7 +19,7 @@ using GeneralClass;
 
 namespace Dravevo.Reports
 {
-    public partial class frmPayableAgeing : ReportBase.frmReportBase
+    public partial class frmPayableAgeing : Dravevo.frmReportbaseNew
     {
         #region Variable Declaration
 

@@ -6,7 +6,7 @@ using GeneralClass;
 using C1.Win.C1Ribbon;
 using System.Data;
 using C1.Win.C1FlexGrid;
-using BaseForms;
+using Dravevo;
 
 namespace Dravevo.Reports
 {
@@ -14,7 +14,7 @@ namespace Dravevo.Reports
     /// Payment report form that can be grouped by area or station tabs, with summary, list, monthly
     /// or daily report types.
     /// </summary>
-    public class frmPaymentRpt : ReportBase.frmReportBase
+    public class frmPaymentRpt : Dravevo.frmReportbaseNew
     {       
         private wsTrekkerWinServices.Reports.wsPaymentRpt objwsPaymentRpt;
 

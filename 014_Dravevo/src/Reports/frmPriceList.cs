@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Web.Services;
 
-using BaseForms;
+using Dravevo;
 using WinLib;
 using MasterBase;
 using ZenroLor;
@@ -18,7 +18,7 @@ using GeneralClass;
 
 namespace Dravevo.Reports
 {
-    public partial class frmPriceList : ReportBase.frmReportBase
+    public partial class frmPriceList : Dravevo.frmReportbaseNew
     {
         #region Variable Declaration
 

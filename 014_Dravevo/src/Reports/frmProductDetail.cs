@@ -8,11 +8,11 @@ using System.Web.Services;
 using ZenroLor;
 
 using wsTrekkerWinServices.Reports;
-using BaseForms;
+using Dravevo;
 
 namespace Dravevo.Reports
 {
-    public class frmProductDetail : ReportBase.frmReportBase
+    public class frmProductDetail : Dravevo.frmReportbaseNew
     {
         private System.ComponentModel.IContainer components;
 

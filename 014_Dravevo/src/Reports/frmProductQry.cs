@@ -3,8 +3,8 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using ReportBase;
-using BaseForms;
+using Dravevo;
+using Dravevo;
 using GeneralClass;
 using ZenroLor;
 using VelveMex.DataSets;
@@ -17,7 +17,7 @@ using C1.Win.C1FlexGrid;
 
 namespace Dravevo.Reports
 {
-	public class frmProductQry : frmReportBase
+	public class frmProductQry : frmReportbaseNew
 	{
 		private IContainer components;
 

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 using ZenroLor;
 using GeneralClass;
-using ReportBase;
+using Dravevo;
 using SystemClass;
 
 using wsTrekkerWinServices;
@@ -13,7 +13,7 @@ using wsTrekkerWinServices.Reports;
 
 namespace Dravevo.Reports
 {
-    public partial class frmProductQryInOutDtl : frmReportBase
+    public partial class frmProductQryInOutDtl : frmReportbaseNew
     {
 #region " DECLARATIONS "
 

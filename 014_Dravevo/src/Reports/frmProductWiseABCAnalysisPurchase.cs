@@ -21,7 +21,7 @@ using System.Windows.Automation;
 
 namespace Dravevo.Reports   
 {
-    public partial class frmProductWiseABCAnalysisPurchase : ReportBase.frmReportBase
+    public partial class frmProductWiseABCAnalysisPurchase : Dravevo.frmReportbaseNew
     {
         #region Variable Declaration
 

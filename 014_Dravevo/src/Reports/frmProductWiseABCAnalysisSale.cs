@@ -6,11 +6,11 @@ using ZenroLor;
 using GeneralClass;
 using Dravevo;
 using C1.Win.C1FlexGrid;
-using ReportBase;
+using Dravevo;
 
 namespace Dravevo.Reports
 {
-    public partial class frmProductWiseABCAnalysisSale : ReportBase.frmReportBase
+    public partial class frmProductWiseABCAnalysisSale : Dravevo.frmReportbaseNew
     {
         private wsTrekkerWinServices.Reports.wsProductWiseABCAnalysisSale objwsProductWiseABCAnalysisSale;
         private BrironexTextBoxHost txtCatAAmt;

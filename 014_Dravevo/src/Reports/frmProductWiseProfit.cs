@@ -6,8 +6,8 @@ using MasterBase;
 using C1.Win.C1FlexGrid;
 using VelveMex.DataSets;
 using ZenroLor;
-using Ribbons = ReportBase;
-using BaseForms;
+using Ribbons = Dravevo;
+using Dravevo;
 using GeneralClass;
 using System.Data;
 using System.Collections;
@@ -16,7 +16,7 @@ using Dravevo.Custom_Controls;
 
 namespace Dravevo.Reports
 {
-    public class frmProductWiseProfit : Ribbons.frmReportBase
+    public class frmProductWiseProfit : Dravevo.frmReportbaseNew
     {
         #region Declaration
         #region Custom_Variables
@@ -129,7 +129,7 @@ namespace Dravevo.Reports
 
         private void btnProduct_Click(object sender, EventArgs e)
         {
-            BaseForms.frmFilterProduct objFilter = new BaseForms.frmFilterProduct();
+            Dravevo.frmFilterProduct objFilter = new Dravevo.frmFilterProduct();
             objFilter.ShowDialog(this);
             if (objFilter.dsFilterXml != null && objFilter.dsFilterXml.Tables.Count > 0)
             {

@@ -9,7 +9,7 @@ namespace Dravevo.Reports
     /// Product-wise stock valuation report, grouped by entry number and, in the detailed layout,
     /// also by name.
     /// </summary>
-    public class frmProductWiseSTK :ReportBase.frmReportBase
+    public class frmProductWiseSTK :Dravevo.frmReportbaseNew
     {
         #region  Declarations
         private wsProductWiseSTK objwsProductWiseSTK;

@@ -5,7 +5,7 @@ using System.Data;
 using System.Windows.Forms;
 using GeneralClass; using ZenroLor;
 using Dravevo.Custom_Controls;
-using BaseForms;
+using Dravevo;
 
 namespace Dravevo.Reports
 {

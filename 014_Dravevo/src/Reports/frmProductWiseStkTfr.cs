@@ -2,11 +2,11 @@ using System;
 using System.Windows.Forms;
 using GeneralClass;
 using SystemClass;
-using ReportBase;
+using Dravevo;
 
 namespace Dravevo.Reports
 {
-    public partial class frmProductWiseStkTfr : ReportBase.frmReportBase
+    public partial class frmProductWiseStkTfr : Dravevo.frmReportbaseNew
     {
         public ZenroLor.BrironexComboBoxHost RptType;
         public ZenroLor.BrironexButtonHost btnVendor;

@@ -4,12 +4,12 @@ using System.Windows.Forms;
 using C1.Win.C1Ribbon;
 using ZenroLor;
 using GeneralClass;
-using ReportBase;
+using Dravevo;
 using System.Collections;
 
 namespace Dravevo.Reports
 {
-    public partial class frmProductWiseTrn : ReportBase.frmReportBase
+    public partial class frmProductWiseTrn : Dravevo.frmReportbaseNew
     {
         public frmProductWiseTrn()
             : base()

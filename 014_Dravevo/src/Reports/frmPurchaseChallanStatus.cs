@@ -7,8 +7,8 @@ using C1.Win.C1Ribbon;
 using C1.Win.C1FlexGrid;
 
 
-using BaseForms;
-using ReportBase;
+using Dravevo;
+using Dravevo;
 using ZenroLor;
 using DynamicForms;
 using SystemClass;
@@ -18,7 +18,7 @@ using wsTrekkerWinServices.Reports;
 
 namespace Dravevo.Reports
 {
-    public class frmPurchaseChallanStatus : frmReportBase
+    public class frmPurchaseChallanStatus : frmReportbaseNew
     {
         private System.ComponentModel.IContainer components;
         wsPurchaseChallanStatus objwsPurchaseChallanStatus;

@@ -21,7 +21,7 @@ using wsTrekkerWinServices = wsTrekkerWinServices.Reports;
 
 namespace Dravevo.Reports
 {
-    public partial class frmPurchaseCrDrNoteStatus : ReportBase.frmReportBase
+    public partial class frmPurchaseCrDrNoteStatus : Dravevo.frmReportbaseNew
     {
         #region Variable Declaration
 

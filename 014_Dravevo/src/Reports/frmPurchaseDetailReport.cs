@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using ZenroLor;
 using GeneralClass;
-using ReportBase;
+using Dravevo;
 
 using wsTrekkerWinServices;
 using wsTrekkerWinServices.Reports;
@@ -20,7 +20,7 @@ namespace Dravevo.Reports
     /// Purchase detail report, grouped by entry date or user, optionally by series and with
     /// purchase returns included.
     /// </summary>
-    public class frmPurchaseDetailReport : frmReportBase
+    public class frmPurchaseDetailReport : frmReportbaseNew
     {
         #region Class Instances
         private wsPurchaseDetailReport objwsPurchaseDetailReport;

@@ -13,7 +13,7 @@ namespace Dravevo.Reports
     /// Purchase order status report. The "All", "Adjusted" and "Pending" filters control whether
     /// the partially-adjusted option is available.
     /// </summary>
-    public class frmPurchaseOrderStatus : ReportBase.frmReportBase
+    public class frmPurchaseOrderStatus : Dravevo.frmReportbaseNew
     {
         #region Declarations
         private System.ComponentModel.IContainer components;

@@ -7,11 +7,11 @@ using GeneralClass;
 using Dravevo;
 
 using C1.Win.C1FlexGrid;
-using ReportBase;
+using Dravevo;
 
 namespace Dravevo.Reports
 {
-    public partial class frmPurchaseReturnStatus : ReportBase.frmReportBase
+    public partial class frmPurchaseReturnStatus : Dravevo.frmReportbaseNew
     {
 
         public BrironexCheckBoxHost PartiallyAdjusted;

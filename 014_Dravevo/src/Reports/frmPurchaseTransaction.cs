@@ -10,9 +10,9 @@ using C1.Win.C1Ribbon;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1Chart;
 
-using ReportBase;
+using Dravevo;
 using UtilFunctions;
-using BaseForms;
+using Dravevo;
 using DynamicForms;
 using EditTable;
 using GeneralClass;
@@ -23,7 +23,7 @@ using wsTrekkerWinServices.Reports;
 
 namespace Dravevo.Reports
 {
-    public class frmPurchaseTransaction : frmReportBase
+    public class frmPurchaseTransaction : frmReportbaseNew
     {
         private System.ComponentModel.IContainer components;
         wsPurchaseTransaction objwsPurchaseTransaction;

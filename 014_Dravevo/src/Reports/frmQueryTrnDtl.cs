@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using ZenroLor;
 using GeneralClass;
 using SystemClass;
-using ReportBase;
+using Dravevo;
 
 using wsTrekkerWinServices;
 using wsTrekkerWinServices.Reports;
@@ -17,7 +17,7 @@ using MasterStatics=MasterBase.Statics;
 
 namespace Dravevo.Reports
 {
-    public partial class frmQueryTrnDtl : frmReportBase
+    public partial class frmQueryTrnDtl : frmReportbaseNew
     {
         wsProductMaster objWsProduct = new wsProductMaster();
         wsCustomerQueryDbl objCustomerQueryDbl = new wsCustomerQueryDbl();

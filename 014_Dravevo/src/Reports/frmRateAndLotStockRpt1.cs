@@ -15,7 +15,7 @@ namespace Dravevo.Reports
     /// table in the location-wise view. Tables[1] holds lot rows, or locations in the location-wise
     /// view. Tables[4] holds the product summary row.
     /// </summary>
-    public class frmRateAndLotStockRpt1 : ReportBase.frmReportBase
+    public class frmRateAndLotStockRpt1 : Dravevo.frmReportbaseNew
     {
         #region Class Level Variables
         private wsTrekkerWinServices.Reports.wsRateNStockQuery objwsRateNStockQuery;
@@ -348,7 +348,7 @@ namespace Dravevo.Reports
                                 // Marks the added row unchanged before it goes to the barcode
                                 // table.
                                 dss.AcceptChanges();
-                                BaseForms.UIGeneral.SetBarCodeTable(dss.Tables[0], dsReport.Tables[4]);
+                                Dravevo.UIGeneral.SetBarCodeTable(dss.Tables[0], dsReport.Tables[4]);
                                 Dravevo.Inventory.FrmPrintBarcode objFrm = new Dravevo.Inventory.FrmPrintBarcode(dss.Tables[0], false, true);
                                 objFrm.ShowDialog(this);
                             }
@@ -633,7 +633,7 @@ namespace Dravevo.Reports
                 btnPrintBarcode.Enabled = false;
             }
             SetProdCatgTaxValues(false);
-            BaseForms.UIGeneral.SetLangCaptions(this);
+            Dravevo.UIGeneral.SetLangCaptions(this);
         }
 
         public override void PrintData(bool IsPreview)
@@ -675,7 +675,7 @@ namespace Dravevo.Reports
                     {
                         // Prints the whole lot table. Rows are not narrowed to the current filter
                         // here.
-                        BaseForms.UIGeneral.SetBarCodeTable(dsReport.Tables[1], dsReport.Tables[4]);
+                        Dravevo.UIGeneral.SetBarCodeTable(dsReport.Tables[1], dsReport.Tables[4]);
                         Dravevo.Inventory.FrmPrintBarcode objFrm = new Dravevo.Inventory.FrmPrintBarcode(dsReport.Tables[1], false, true);
                         objFrm.ShowDialog(this);
                     }

@@ -12,13 +12,13 @@ using VelveMex.DataSets;
 using SystemClass;
 using GeneralClass;
 
-using BaseForms;
+using Dravevo;
 #endregion
 
 namespace Dravevo.Reports
 {
     #region Class
-    public partial class frmReceivableAgeing : ReportBase.frmReportBase
+    public partial class frmReceivableAgeing : Dravevo.frmReportbaseNew
     {
         #region Declarations
         wsReceivableAgeing objwsReceivableAgeing;

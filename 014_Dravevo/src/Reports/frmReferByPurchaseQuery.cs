@@ -8,7 +8,7 @@ using wsTrekkerWinServices.Reports;
 using ZenroLor;
 namespace Dravevo.Reports
 {
-    public partial class frmReferByPurchaseQuery : ReportBase.frmReportBase
+    public partial class frmReferByPurchaseQuery : Dravevo.frmReportbaseNew
     {
         wsReferByPurchaseQuery objwsReferByPurchaseQuery;
         Dravevo.Custom_Controls.cboReferByForBasisHost cboReferByBasis = null;

@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using ReportBase;
+using Dravevo;
 using Dravevo.Custom_Controls;
 
 namespace Dravevo.Reports
@@ -10,7 +10,7 @@ namespace Dravevo.Reports
     /// Report form listing transactions for one selected referrer over a date range, filtered by
     /// generate basis and transaction type.
     /// </summary>
-    public class frmReferByQuery : frmReportBase
+    public class frmReferByQuery : frmReportbaseNew
     {
         private System.ComponentModel.IContainer components = null;
         wsTrekkerWinServices.View.wsReferByQuery objwsReferByQuery;

@@ -5,7 +5,7 @@ using System.Data;
 using System.Windows.Forms;
 using GeneralClass;
 using ZenroLor;
-using ReportBase;
+using Dravevo;
 using C1.C1Preview;
 using C1.Win.C1Ribbon;
 using SystemClass;
@@ -20,7 +20,7 @@ namespace Dravevo.Reports
     /// Refer By sales report with summary, month-wise, date-wise and detail views on the Home and
     /// Product tabs.
     /// </summary>
-    public class frmReferBySales : frmReportBase
+    public class frmReferBySales : frmReportbaseNew
     {
         public ZenroLor.BrironexRibbonTab rtabProduct; // Product
         public ZenroLor.BrironexRibbonGroup rgbProduct;

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using GeneralClass;
-using ReportBase;
+using Dravevo;
 using wsTrekkerWinServices.Reports;
 
 namespace Dravevo.Reports
@@ -13,7 +13,7 @@ namespace Dravevo.Reports
 	/// Summary description for frmRegisterReport.
 	/// </summary>
 	/// 
-	public class frmRegisterReport : ReportBase.frmReportBase
+	public class frmRegisterReport : Dravevo.frmReportbaseNew
 	{
 		
 /// <summary>

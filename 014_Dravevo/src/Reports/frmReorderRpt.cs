@@ -3,21 +3,21 @@ using System.Collections.Generic;
 using System.Collections;
 using System.Linq;
 using System.Windows.Forms;
-using ReportBase;
+using Dravevo;
 using ZenroLor;
 using GeneralClass;
 using System.Data;
 using System.Drawing;
 using Dravevo.Custom_Controls;
 using wsTrekkerWinServices;
-using BaseForms;
+using Dravevo;
 using VelveMex.DataSets;
 
 
 
 namespace Dravevo.Reports
 {
-    public class frmReorderRpt : frmReportBase
+    public class frmReorderRpt : frmReportbaseNew
     {
         #region Variable Declaration
         private System.ComponentModel.IContainer components;

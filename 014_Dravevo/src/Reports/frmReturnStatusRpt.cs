@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using GeneralClass;
-using ReportBase;
+using Dravevo;
 using ZenroLor;
 using wsTrekkerWinServices;
 using EDE2;
@@ -16,7 +16,7 @@ namespace Dravevo.Reports
     /// Report form for return status; the ribbon radio choice is turned into a one-letter
     /// ReportFlag before each fetch.
     /// </summary>
-    public class frmReturnStatusRpt : frmReportBase
+    public class frmReturnStatusRpt : frmReportbaseNew
     {
         #region Class Instances
         private wsReturnStatusRpt objwsReturnStatusRpt;

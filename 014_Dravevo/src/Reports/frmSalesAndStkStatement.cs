@@ -9,7 +9,7 @@ using Dravevo.Custom_Controls;
 
 namespace Dravevo.Reports
 {
-    public partial class frmSalesAndStkStatement : ReportBase.frmReportBase
+    public partial class frmSalesAndStkStatement : Dravevo.frmReportbaseNew
     {
         private wsTrekkerWinServices.Reports.wsSalesAndStkStatement objwsSalesAndStkStatement;
         private BrironexButtonHost btnParameters;

@@ -4,13 +4,13 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using GeneralClass;
-using ReportBase;
+using Dravevo;
 using ZenroLor;
 using SystemClass;
 
 namespace Dravevo.Reports
 {
-    public partial class frmSalesChallanStatus : frmReportBase
+    public partial class frmSalesChallanStatus : frmReportbaseNew
     {
         private System.ComponentModel.IContainer components;
         public ZenroLor.BrironexCheckBoxHost PartiallyAdjusted;

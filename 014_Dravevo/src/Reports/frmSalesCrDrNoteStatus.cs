@@ -1,12 +1,12 @@
 using System;
 using System.Data;
 using GeneralClass;
-using ReportBase;
+using Dravevo;
 using ZenroLor;
 
 namespace Dravevo.Reports
 {
-    public class frmSalesCrDrNoteStatus : frmReportBase
+    public class frmSalesCrDrNoteStatus : frmReportbaseNew
     {
         #region Designer 
 

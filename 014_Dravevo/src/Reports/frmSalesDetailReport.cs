@@ -12,7 +12,7 @@ namespace Dravevo.Reports
     /// Sales detail report form. Rows are grouped by day or by user, optionally by series, and can
     /// include returns. The footer shows how many invoices and returns remain.
     /// </summary>
-    public class frmSalesDetailReport :ReportBase.frmReportBase
+    public class frmSalesDetailReport :Dravevo.frmReportbaseNew
     {
         private wsSalesDetailReport objwsSalesDetailReport;
         private bool IsFrmDailySalesRpt = false;

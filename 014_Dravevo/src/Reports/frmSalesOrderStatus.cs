@@ -13,8 +13,8 @@ using ZenroLor;
 using GeneralClass;
 using SystemClass;
 using DynamicForms;
-using ReportBase;
-using BaseForms;
+using Dravevo;
+using Dravevo;
 #endregion
 
 namespace Dravevo.Reports
@@ -23,7 +23,7 @@ namespace Dravevo.Reports
     /// Sales order status form; option buttons filter adjusted or pending orders, and a
     /// double-click opens the row's source document.
     /// </summary>
-    public class frmSalesOrderStatus : frmReportBase
+    public class frmSalesOrderStatus : frmReportbaseNew
     {
         public BrironexCheckBoxHost PartiallyAdjusted;
         private BrironexRadioButtonHost optAll, optAdjusted, optPending;

@@ -20,7 +20,7 @@ using wsTrekkerWinServices = wsTrekkerWinServices.Reports;
 
 namespace Dravevo.Reports
 {
-    public partial class frmSalesReturnStatus : ReportBase.frmReportBase
+    public partial class frmSalesReturnStatus : Dravevo.frmReportbaseNew
     {
         #region Variable Declaration
 

@@ -5,12 +5,12 @@ using System.Collections;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using BaseForms;
+using Dravevo;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1Ribbon;
 using DBInterface;
 using GeneralClass;
-using ReportBase;
+using Dravevo;
 using ZenroLor;
 using SystemClass;
 using Dravevo.Control_Validations;
@@ -22,7 +22,7 @@ using Control = System.Windows.Forms.Control;
 #endregion
 
 namespace Dravevo.Reports {
-    public class frmSalesTransaction : frmReportBase {
+    public class frmSalesTransaction : frmReportbaseNew {
         #region Form Controls and Data Members
 
         private wsTrekkerWinServices.Reports.wsSalesTransaction objwsSalesTransaction;

@@ -1,6 +1,6 @@
 using C1.Win.C1Ribbon;
 using GeneralClass;
-using ReportBase;
+using Dravevo;
 using System;
 using Dravevo.Custom_Controls;
 using ZenroLor;
@@ -9,7 +9,7 @@ namespace Dravevo.Reports
     /// <summary>
     /// Summary description for frmScheduleReport.
     /// </summary>
-    public class frmScheduleReport : frmReportBase
+    public class frmScheduleReport : frmReportbaseNew
     {
         #region Designer 
 

@@ -10,7 +10,7 @@ using C1.Win.C1Ribbon;
 using ZenroLor;
 using GeneralClass;
 using SystemClass;
-using ReportBase;
+using Dravevo;
 using wsTrekkerWinServices.Reports;
 #endregion
 namespace Dravevo.Reports
@@ -19,7 +19,7 @@ namespace Dravevo.Reports
     /// Stock ageing report form; columns are built per age band from the comma-separated ageing
     /// text, each band having a quantity column and a "(StockValue)" column.
     /// </summary>
-    public class frmStockAgeing : frmReportBase
+    public class frmStockAgeing : frmReportbaseNew
     {
         private System.ComponentModel.IContainer components;
         private string txtAgeing;

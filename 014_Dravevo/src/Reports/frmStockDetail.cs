@@ -11,7 +11,7 @@ using C1.Win.C1Ribbon;
 
 namespace Dravevo.Reports
 {
-    public partial class frmStockDetail : ReportBase.frmReportBase
+    public partial class frmStockDetail : Dravevo.frmReportbaseNew
     {
         public BrironexComboBoxHost cboReportType;
         private BrironexButtonHost btnVendor;

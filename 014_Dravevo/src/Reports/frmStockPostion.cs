@@ -1,12 +1,12 @@
 namespace Dravevo.Reports
 {
     using C1.Win.C1Input;
-    using ReportBase;
+    using Dravevo;
     using ZenroLor;
     using SystemClass;
     using wsTrekkerWinServices.Reports;
 
-    public partial class frmStockPostion : frmReportBase
+    public partial class frmStockPostion : frmReportbaseNew
     {
         #region Declare Variables
 

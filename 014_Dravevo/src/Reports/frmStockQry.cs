@@ -22,7 +22,7 @@ namespace Dravevo.Reports
 	/// <summary>
 	/// Summary description for frmStockQry.
 	/// </summary>
-	public class frmStockQry : ReportBase.frmReportBase
+	public class frmStockQry : Dravevo.frmReportbaseNew
 	{
 		/// <summary>
 		/// Stock query filtered by vendor, colour and price. Double-clicking a data row opens

@@ -4,14 +4,14 @@ using System.Drawing;
 using System.Windows.Forms;
 using ZenroLor;
 using SystemClass;
-using ReportBase;
+using Dravevo;
 using Dravevo.Misc;
 using C1.Win.C1FlexGrid;
 using GeneralClass;
 
 namespace Dravevo.Reports
 {
-    public class frmStockReceive : frmReportBase
+    public class frmStockReceive : frmReportbaseNew
     {
         wsTrekkerWinServices.Reports.wsStockReceive objwsStockReceive;
         ZenroLor.BrironexRibbonButton btnEdit;
@@ -137,7 +137,7 @@ namespace Dravevo.Reports
             int i = 0;
             if (dsReport.Tables[0].Rows.Count > 0)
             {
-                BaseForms.frmRemarks fRemarks = new BaseForms.frmRemarks();
+                Dravevo.frmRemarks fRemarks = new Dravevo.frmRemarks();
                 fRemarks.ShowDialog(this);
                 // Converts the grid row to a data row index by removing the fixed header rows;
                 // this assumes the grid rows map one-to-one and in order onto the table rows.

@@ -1,5 +1,5 @@
 using GeneralClass;
-using ReportBase;
+using Dravevo;
 using System;
 using System.Data;
 using System.Windows.Forms;
@@ -9,7 +9,7 @@ namespace Dravevo.Reports
     /// <summary>
     /// Summary description for frmStockTransfer.
     /// </summary>
-    public class frmStockTransfer : frmReportBase
+    public class frmStockTransfer : frmReportbaseNew
     {
         #region Designer 
 

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using GeneralClass;
-using ReportBase;
+using Dravevo;
 using wsTrekkerWinServices.Reports;
 
 namespace Dravevo.Reports
@@ -11,7 +11,7 @@ namespace Dravevo.Reports
 	/// Summary description for frmTaxWiseSTK.
 	/// </summary>
 	/// 
-	public class frmTaxWiseSTK : ReportBase.frmReportBase
+	public class frmTaxWiseSTK : Dravevo.frmReportbaseNew
 	{
         /// <summary>
         /// The same web service object is also stored in the base class field objRpt, so the base

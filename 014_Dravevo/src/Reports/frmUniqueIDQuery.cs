@@ -7,7 +7,7 @@ namespace Dravevo.Reports
     /// Report that lists products by unique ID; the ID combo shows either the plain ID or up to
     /// three prompt values.
     /// </summary>
-    public class frmUniqueIDQuery : ReportBase.frmReportBase
+    public class frmUniqueIDQuery : Dravevo.frmReportbaseNew
     {
         private wsTrekkerWinServices.View.wsUniqueIDQuery objwsUniqueIDQuery;
         public Dravevo.Custom_Controls.cboUniqueIDHost cboUniqueID;

@@ -7,11 +7,11 @@ using SystemClass;
 using JoiMoneyDLL;
 using EDE.BusinessRules;
 using System.Drawing.Drawing2D;
-using ReportBase;
+using Dravevo;
 
 namespace Dravevo.Reports
 {
-    public partial class frmUserCheckList : ReportBase.frmReportBase
+    public partial class frmUserCheckList : Dravevo.frmReportbaseNew
     {
         /// <summary>
         /// Assigned together with objRpt in every constructor, so the base report and this field

@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Windows;
 using System.Windows.Forms;
-using BaseForms;
+using Dravevo;
 using Common;
 using C1.Win.C1FlexGrid;
 using GeneralClass.Master;
@@ -10,14 +10,14 @@ using GeneralClass;
 using Help;
 using ZenroLor;
 using VelveMex;
-using ReportBase;
+using Dravevo;
 using JoiMoney;
 using wsTrekkerWinServices.Reports;
 
 
 namespace Dravevo.Reports
 {
-    public partial class frmVendorLedgerRpt : frmReportBase
+    public partial class frmVendorLedgerRpt : frmReportbaseNew
     {
         private wsVendorLedger objwsVendorLedger;
         private long PartyID;

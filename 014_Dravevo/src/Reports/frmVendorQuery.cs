@@ -11,7 +11,7 @@ using wsTrekkerWinServices.View;
 
 namespace Dravevo.Reports
 {
-	public class frmVendorQuery : ReportBase.frmReportBase
+	public class frmVendorQuery : Dravevo.frmReportbaseNew
 	{
         private string Transaction;
         private BrironexButtonHost btnLedger;
@@ -239,7 +239,7 @@ namespace Dravevo.Reports
 
                     // The report is shown first so that the user can cancel it. Data is bound and
                     // the preview or print is started only when it was not cancelled.
-                    BaseForms.Report objReport = new BaseForms.Report("REPT", "Vendor Query", false, IsDotMatrix);
+                    Dravevo.Report objReport = new Dravevo.Report("REPT", "Vendor Query", false, IsDotMatrix);
                     objReport.c1Report1.DataSource.ConnectionString = null;
                     objReport.Show();
                     if (objReport.c1Report1.Cancel == false)
@@ -277,7 +277,7 @@ namespace Dravevo.Reports
                     }
             }
         }
-        public void SetPrintDoc(BaseForms.Report objReport,DataSet dsInv)
+        public void SetPrintDoc(Dravevo.Report objReport,DataSet dsInv)
         {
             // The merged table is bound as the report's record source before the header values are
             // written into its first row.
@@ -589,7 +589,7 @@ namespace Dravevo.Reports
                     {
                         if (e.Row >= dgProd.Rows.Fixed && e.Col == dgProd.Cols.IndexOf("ImageID") && GeneralClass.SwilConvert.ToString(dgProd[e.Row, e.Col]).Trim() != "")
                         {
-                            e.Image = BaseForms.UIGeneral.LoadImage(GeneralClass.SwilConvert.ToInt64(dgProd[e.Row, e.Col]), true);
+                            e.Image = Dravevo.UIGeneral.LoadImage(GeneralClass.SwilConvert.ToInt64(dgProd[e.Row, e.Col]), true);
                             if (e.Image != null)
                             {
                                 dgProd.Rows[e.Row].Height = SystemClass.General.gblintImageSize;
@@ -600,7 +600,7 @@ namespace Dravevo.Reports
                     {
                         if (e.Row >= dgProd.Rows.Fixed && e.Col == dgProd.Cols.IndexOf("CUImageID") && GeneralClass.SwilConvert.ToString(dgProd[e.Row, e.Col]).Trim() != "")
                         {
-                            e.Image = BaseForms.UIGeneral.LoadCUImage(GeneralClass.SwilConvert.ToInt64(dgProd[e.Row, e.Col]));
+                            e.Image = Dravevo.UIGeneral.LoadCUImage(GeneralClass.SwilConvert.ToInt64(dgProd[e.Row, e.Col]));
                             if (e.Image != null)
                             {
                                 dgProd.Rows[e.Row].Height = SystemClass.General.gblintImageSize;

@@ -1,4 +1,4 @@
-using ReportBase;
+using Dravevo;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -18,7 +18,7 @@ using Dravevo.Account;
 
 namespace Dravevo.Reports
 {
-    public partial class frmVerifyVchr : frmReportBase
+    public partial class frmVerifyVchr : frmReportbaseNew
     {
         private System.ComponentModel.IContainer components;
         private VelveMex.DataSets.dsVoucherList dslist;

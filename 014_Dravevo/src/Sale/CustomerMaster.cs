@@ -12,7 +12,7 @@ using wsTrekkerWinServices;
 
 namespace Dravevo.Sale
 {
-    public partial class CustomerMaster : Dravevo.Base.frmBseMaster
+    public partial class CustomerMaster : Dravevo.Base.frmBaseFormView
     {
         public CustomerMaster()
         {

@@ -14,7 +14,7 @@ using Dravevo.Custom_Controls;
 
 namespace Dravevo.Sale
 {
-    public partial class PendingBills : frmBseMaster
+    public partial class PendingBills : frmBaseFormView
     {
         private System.ComponentModel.IContainer components;
         protected override void Dispose(bool disposing)

@@ -11,7 +11,7 @@ using Dravevo.Base;
 
 namespace Dravevo.Sale
 {
-    public partial class PromotionMaster : frmBseMaster
+    public partial class PromotionMaster : frmBaseFormView
     {
         public PromotionMaster()
         {

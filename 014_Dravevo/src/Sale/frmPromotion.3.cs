@@ -180,12 +180,12 @@ namespace Dravevo.Sale
             {
                 for (int i = 0; i < this.ApplyOn.GetLength(0); i++)
                 {
-                    ApplyOn[i, 1] = BaseForms.UIGeneral.GetLangCaptions(this.ApplyOn[i, 1]);
+                    ApplyOn[i, 1] = Dravevo.UIGeneral.GetLangCaptions(this.ApplyOn[i, 1]);
                 }
 
                 for (int i = 0; i < this.Promotion.GetLength(0); i++)
                 {
-                    Promotion[i, 1] = BaseForms.UIGeneral.GetLangCaptions(this.Promotion[i, 1]);
+                    Promotion[i, 1] = Dravevo.UIGeneral.GetLangCaptions(this.Promotion[i, 1]);
                 }
             }
 

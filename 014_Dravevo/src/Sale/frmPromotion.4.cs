@@ -3,8 +3,8 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using BaseForms;
-using BaseForms.Custom_Controls;
+using Dravevo;
+using Dravevo.Custom_Controls;
 using ErrorClass;
 using GeneralClass;
 using GeneralClass.Arguments;

@@ -5,7 +5,7 @@ using ZenroLor;
 using C1.Win.C1TrueDBGrid;
 using C1.Win.C1List;
 using C1.Win.C1Input;
-using BaseForms;
+using Dravevo;
 
 namespace Dravevo.Sale
 {
@@ -107,7 +107,7 @@ namespace Dravevo.Sale
             this.lblReferby = new ZenroLor.BrironexLabel(this.components);
             this.cboVendor = new Dravevo.Custom_Controls.cboVendor();
             this.txtPromotionName = new ZenroLor.BrironexTextBox();
-            this.cboLot = new BaseForms.Custom_Controls.cboBatch();
+            this.cboLot = new Dravevo.Custom_Controls.cboBatch();
             this.lblLot = new ZenroLor.BrironexLabel(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.bsBase)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.errRemark)).BeginInit();

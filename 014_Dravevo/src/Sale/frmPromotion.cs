@@ -1,7 +1,7 @@
 using System.Windows.Forms;
 using MasterBase;
 using ZenroLor;
-using BaseForms;
+using Dravevo;
 using JoiMoneyDLL;
 
 namespace Dravevo.Sale
@@ -60,7 +60,7 @@ namespace Dravevo.Sale
         private Dravevo.Custom_Controls.cboReferBy cboReferBy;
         private ZenroLor.BrironexLabel lblLocation;
         private Dravevo.Custom_Controls.cboCustomer cboCustomer;
-        private BaseForms.Custom_Controls.cboBatch cboLot;
+        private Dravevo.Custom_Controls.cboBatch cboLot;
         private ZenroLor.BrironexLabel lblLot;
         private VelveMex.DataSets.dsPromotions dsPromotion;
 

@@ -2,7 +2,7 @@ using ZenroLor;
 
 namespace Dravevo.Utilities
 {
-    public class QueryCreate : Base.frmBseMaster
+    public class QueryCreate : Base.frmBaseFormView
     {
         private System.ComponentModel.IContainer components;
         VelveMex.DataSets.dsQueryStepMas dsQueryList;

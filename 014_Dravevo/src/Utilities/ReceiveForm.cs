@@ -16,7 +16,7 @@ namespace Dravevo.Utilities
     /// Lists received forms read-only; new ones come through a dialog opened by the ribbon button
     /// or Alt+B.
     /// </summary>
-    public class ReceiveForm : frmBseMaster
+    public class ReceiveForm : frmBaseFormView
     {
         #region DataSets
         private dsDeclare dsReceiveForm, dsReceiveFormList;

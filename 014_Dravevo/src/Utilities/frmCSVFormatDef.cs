@@ -3,7 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 using GeneralClass;
 using VelveMex;
-using BaseForms;
+using Dravevo;
 using ZenroLor;
 using C1.Win.C1TrueDBGrid;
 /// <summary>

@@ -1,6 +1,6 @@
 using System;
 using System.Data;
-using BaseForms;
+using Dravevo;
 using GeneralClass;
 using SystemClass;
 using wsTrekkerWinServices;
@@ -13,7 +13,7 @@ using C1.Win.C1FlexGrid ;
 
 namespace Dravevo.Utilities
 {
-    public class frmChangeBranch : BaseForms.BrironexForm
+    public class frmChangeBranch : Dravevo.BrironexForm
     {
         private System.ComponentModel.IContainer components;
         private Custom_Controls.cboBranch cboBranch;

@@ -5,7 +5,7 @@ using GeneralClass;
 using System.Windows.Forms;
 namespace Dravevo.Utilities
 {
-    public partial class frmDBHealth : BaseForms.BrironexForm
+    public partial class frmDBHealth : Dravevo.BrironexForm
     {
         wsTrekkerWinServices.wsDBHealth objwsDBHealth;
         DataSet dsDBLocks;
@@ -46,7 +46,7 @@ namespace Dravevo.Utilities
             this.DBGQueries.AllowUpdate = false;
             this.DBGQueries.ColumnFooters = false;
             // Captions are applied before the first data load.
-            BaseForms.UIGeneral.SetLangCaptions(this);            
+            Dravevo.UIGeneral.SetLangCaptions(this);            
             ChkDBHealth();
         }
         void ChkDBHealth()

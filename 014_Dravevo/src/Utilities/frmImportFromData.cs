@@ -3,10 +3,10 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using BaseForms;
+using Dravevo;
 using Printing;
 using ZenroLor;
-using ReportBase;
+using Dravevo;
 using GeneralClass;
 using VelveMex.DataSets;
 using Dravevo.Custom_Controls;
@@ -17,7 +17,7 @@ using C1.Win.C1Ribbon;
 
 namespace Dravevo.Utilities
 {
-    public partial class frmImportFromData : ReportBase.frmReportBase
+    public partial class frmImportFromData : Dravevo.frmReportbaseNew
     {
         private wsTrekkerWinServices.wsLog objwsLog;
         private BrironexRibbonButton btnSave;
@@ -27,7 +27,7 @@ namespace Dravevo.Utilities
         private ZenroLor.BrironexDateTimePicker dtpImpDate;
         private BrironexRibbonGroup rgbSave;
         private bool CancelFlag;
-        private BaseForms.BrironexComboBox cboImportSaleRateAs;
+        private Dravevo.BrironexComboBox cboImportSaleRateAs;
 
         public frmImportFromData()
         {
@@ -139,7 +139,7 @@ namespace Dravevo.Utilities
             int r = 0;
             if (dsReport != null && dsReport.Tables[0].Rows.Count > 0)
             {
-                BaseForms.frmRemarks objfrmRemarks = new BaseForms.frmRemarks();
+                Dravevo.frmRemarks objfrmRemarks = new Dravevo.frmRemarks();
                 objfrmRemarks.ShowDialog(this);
                 // The grid row is converted to a data row index by subtracting the fixed header
                 // rows.
@@ -253,7 +253,7 @@ namespace Dravevo.Utilities
 
         private void SetRateCombo()
         {
-            this.cboImportSaleRateAs = new BaseForms.BrironexComboBox();
+            this.cboImportSaleRateAs = new Dravevo.BrironexComboBox();
             this.cboImportSaleRateAs.AddItemSeparator = ';';
             this.cboImportSaleRateAs.AutoCompletion = true;
             this.cboImportSaleRateAs.AutoDropDown = true;

@@ -3,7 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 using C1.Win.C1TrueDBGrid;
 using GeneralClass;
-using BaseForms;
+using Dravevo;
 using ZenroLor;
 using wsTrekkerWinServices;
 using VelveMex.DataSets;

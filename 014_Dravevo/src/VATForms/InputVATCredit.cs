@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace Dravevo.VATForms
 {
-    public class InputVATCredit : Base.frmBseMaster
+    public class InputVATCredit : Base.frmBaseFormView
     {
         private System.ComponentModel.IContainer components = null;
 

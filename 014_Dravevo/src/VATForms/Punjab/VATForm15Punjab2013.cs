@@ -2,8 +2,8 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using ReportBase;
-using BaseForms;
+using Dravevo;
+using Dravevo;
 using C1.Win.C1FlexGrid;
 using C1.C1Preview;
 using GeneralClass;
@@ -236,7 +236,7 @@ namespace Dravevo.VATForms.Punjab
             // The quarter number comes from the start date. The labels number quarters from April,
             // so 1 is Apr-Jun and 4 is Jan-Mar. Any other return value leaves Quarter empty and
             // the cell prints blank.
-            int Qrt = BaseForms.UIGeneral.GetQuarters(dtpFromDate.Value);
+            int Qrt = Dravevo.UIGeneral.GetQuarters(dtpFromDate.Value);
             string Quarter = "";
             if (Qrt == 1)
             {

@@ -12,7 +12,7 @@ using C1.C1Preview;
 using System.Data.SqlClient;
 using System.Data.Sql;
 using Dravevo.VATForms.Punjab;
-using BaseForms;
+using Dravevo;
 
 namespace Dravevo.VATForms.Punjab
 {

@@ -7,7 +7,7 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
 using SystemClass;
-using BaseForms;
+using Dravevo;
 using GeneralClass;
 
 using C1.C1Report;

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using BaseForms;
+using Dravevo;
 using SystemClass;
 using C1.C1Preview;
 using GeneralClass;

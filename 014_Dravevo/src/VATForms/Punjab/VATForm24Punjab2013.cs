@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using BaseForms;
+using Dravevo;
 using C1.Win.C1Ribbon;
 using C1.C1Preview;
 using SystemClass;

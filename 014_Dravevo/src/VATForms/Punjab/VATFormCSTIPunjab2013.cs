@@ -1,5 +1,5 @@
 using System;
-using BaseForms;
+using Dravevo;
 using System.Data;
 using System.Windows.Forms;
 using SystemClass;
@@ -428,7 +428,7 @@ namespace Dravevo.VATForms.Punjab
             // Quarters are numbered from April, so 1 is Apr–Jun and 4 is Jan–Mar. Any other number
             // leaves the period cell empty. The year cell joins the start and end years of the
             // current financial year with a hyphen.
-            int _IntQuarterNo = BaseForms.UIGeneral.GetQuarters(dtpFromDate.Value);
+            int _IntQuarterNo = Dravevo.UIGeneral.GetQuarters(dtpFromDate.Value);
             string _strQuarter = "";
             if (_IntQuarterNo == 1)
             {
