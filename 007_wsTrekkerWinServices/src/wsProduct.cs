@@ -34,6 +34,11 @@ namespace wsTrekkerWinServices
             return objProduct.blProdBatchNo(lProdID);
         }
 
+        public DataSet wsGetProductByLot(long ProdId, long LotID)
+        {
+            return objProduct.blGetProductByLot(ProdId, LotID);
+        }
+
         //------------------------------ Link Query For Product Barcode
         #region wsGetProductBarcode
 		

@@ -1,3 +1,4 @@
+using System.Data;
 using BL.Sale;
 
 namespace wsTrekkerWinServices
@@ -7,10 +8,17 @@ namespace wsTrekkerWinServices
     /// </summary>
     class wsSalesCreditNote : wsSalesCrNote
     {
+        private blSalesCreditNote objblSalesCreditNote;
+
         public wsSalesCreditNote()
         {
-            objblBase = objblTran = objblSaleCrNote = new blSalesCreditNote();
+            objblBase = objblTran = objblSaleCrNote = objblSalesCreditNote = new blSalesCreditNote();
             wsSetBaseProperties();
+        }
+
+        public DataSet wsSalesCrNoteGetModifiedList()
+        {
+            return objblSalesCreditNote.blSalesCrNoteGetModifiedList();
         }
     }
 }
