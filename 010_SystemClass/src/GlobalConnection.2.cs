@@ -9,7 +9,7 @@ using System.IO;
 
 using GeneralClass;
 using ErrorClass;
-using BrironexUserControl;
+
 
 namespace SystemClass
 {

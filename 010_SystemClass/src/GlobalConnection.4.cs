@@ -10,7 +10,7 @@ using System.Text;
 using System.Timers;
 using System.Runtime.CompilerServices;
 using GeneralClass;
-using DataOperations;
+
 
 
 namespace SystemClass

@@ -614,7 +614,7 @@ namespace SystemClass
                         for (int i = 0; i < row.ItemArray.Length; i++)
                         {
                             str = row[i].ToString();
-                            str = str.Replace(',', ' ').Replace("\nr", " ");
+                            str = str.Replace(',', ' ').Replace('\r', ' ').Replace('\n', ' ');
                             builder = builder.Append(str + ",");
                         }
                         builder = builder.Append("\r\n");

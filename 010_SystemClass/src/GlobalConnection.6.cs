@@ -5,7 +5,7 @@ using System.Data.SqlClient;
 using System.IO;
 using System.Windows.Forms;
 
-using DataControls;
+
 using ErrorClass;
 using GeneralClass;
 
@@ -62,18 +62,18 @@ namespace SystemClass
                         // Field 7 is "0" when something was received and "1" when nothing was. The
                         // importer stores IsCash as true only for "1".
                         sbCSV = sbCSV.Append((SwilConvert.ToDecimal(drCSV["RecvAmt"]) > 0 ? "0" : "1") + ",");//7
-                        sbCSV = sbCSV.Append(drCSV["ChequeNo"].ToString().Replace(',', ' ').Replace("\nr", " ") + ",");//8
+                        sbCSV = sbCSV.Append(drCSV["ChequeNo"].ToString().Replace(',', ' ').Replace('\r', ' ').Replace('\n', ' ') + ",");//8
                         if (SwilConvert.ToString(drCSV["CreditDate"]).Trim().Length != 0)
                             sbCSV = sbCSV.Append(ToCsvDate(drCSV["CreditDate"]) + ",");//9
                         else
                             sbCSV = sbCSV.Append(",");//9
-                        sbCSV = sbCSV.Append(drCSV["Carrier"].ToString().Replace(',', ' ').Replace("\nr", " ") + ",");//10
-                        sbCSV = sbCSV.Append(drCSV["LRNo"].ToString().Replace(',', ' ').Replace("\nr", " ") + ",");//11
+                        sbCSV = sbCSV.Append(drCSV["Carrier"].ToString().Replace(',', ' ').Replace('\r', ' ').Replace('\n', ' ') + ",");//10
+                        sbCSV = sbCSV.Append(drCSV["LRNo"].ToString().Replace(',', ' ').Replace('\r', ' ').Replace('\n', ' ') + ",");//11
                         if (SwilConvert.ToString(drCSV["LRDate"]).Trim().Length != 0)
                             sbCSV = sbCSV.Append(ToCsvDate(drCSV["LRDate"]) + ",");//12
                         else
                             sbCSV = sbCSV.Append(",");//12
-                        sbCSV = sbCSV.Append(SwilConvert.ToString(drCSV["PartyAlias"]).Replace(',', ' ').Replace("\nr", " ") + ",");//13
+                        sbCSV = sbCSV.Append(SwilConvert.ToString(drCSV["PartyAlias"]).Replace(',', ' ').Replace('\r', ' ').Replace('\n', ' ') + ",");//13
                         sbCSV = sbCSV.Append(",");//14
                         sbCSV = sbCSV.Append("0,");//15
                         sbCSV = sbCSV.Append("\r\n");
@@ -122,24 +122,24 @@ namespace SystemClass
                                 {
                                     sbCSV = sbCSV.Append("T,");//0
                                 }
-                                sbCSV = sbCSV.Append(SwilConvert.ToString(General.gblstrBranchAlias).Replace(',', ' ').Replace("\nr", " ") + ",");//1
-                                sbCSV = sbCSV.Append(SwilConvert.ToString(row["GroupName"]).Replace(',', ' ').Replace("\nr", " ") + ",");//2
+                                sbCSV = sbCSV.Append(SwilConvert.ToString(General.gblstrBranchAlias).Replace(',', ' ').Replace('\r', ' ').Replace('\n', ' ') + ",");//1
+                                sbCSV = sbCSV.Append(SwilConvert.ToString(row["GroupName"]).Replace(',', ' ').Replace('\r', ' ').Replace('\n', ' ') + ",");//2
                                 // An empty Alias falls back to the product ID, and the product ID
                                 // is written without comma replacement.
-                                sbCSV = sbCSV.Append((SwilConvert.ToString(row["Alias"]) == "" ? SwilConvert.ToString(row["FKProdID"]) : SwilConvert.ToString(row["Alias"]).Replace(',', ' ').Replace("\nr", " ")) + ",");//3
+                                sbCSV = sbCSV.Append((SwilConvert.ToString(row["Alias"]) == "" ? SwilConvert.ToString(row["FKProdID"]) : SwilConvert.ToString(row["Alias"]).Replace(',', ' ').Replace('\r', ' ').Replace('\n', ' ')) + ",");//3
                                 sbCSV = sbCSV.Append(",");//4
-                                sbCSV = sbCSV.Append(SwilConvert.ToString(row["NameToDisplay"]).Replace(',', ' ').Replace("\nr", " ") + ",");//5
-                                sbCSV = sbCSV.Append(SwilConvert.ToString(row["ProdConv1"]).Replace(',', ' ').Replace("\nr", " ") + " " + SwilConvert.ToString(row["Unit2"]) + ",");//6
-                                sbCSV = sbCSV.Append(SwilConvert.ToString(row["MfgGroupName"]).Replace(',', ' ').Replace("\nr", " ") + ",");//7
-                                sbCSV = sbCSV.Append(SwilConvert.ToString(row["Batch"]).Replace(',', ' ').Replace("\nr", " ") + ",");//8
+                                sbCSV = sbCSV.Append(SwilConvert.ToString(row["NameToDisplay"]).Replace(',', ' ').Replace('\r', ' ').Replace('\n', ' ') + ",");//5
+                                sbCSV = sbCSV.Append(SwilConvert.ToString(row["ProdConv1"]).Replace(',', ' ').Replace('\r', ' ').Replace('\n', ' ') + " " + SwilConvert.ToString(row["Unit2"]) + ",");//6
+                                sbCSV = sbCSV.Append(SwilConvert.ToString(row["MfgGroupName"]).Replace(',', ' ').Replace('\r', ' ').Replace('\n', ' ') + ",");//7
+                                sbCSV = sbCSV.Append(SwilConvert.ToString(row["Batch"]).Replace(',', ' ').Replace('\r', ' ').Replace('\n', ' ') + ",");//8
                                 if (SwilConvert.ToString(row["ExpiryDate"]).Trim().Length != 0)
                                     sbCSV = sbCSV.Append(ToCsvDate(row["ExpiryDate"]) + ",");//9
                                 else
                                     sbCSV = sbCSV.Append(",");//9
                                 sbCSV = sbCSV.Append("1,");//10
                                 sbCSV = sbCSV.Append("1,");//11
-                                sbCSV = sbCSV.Append(SwilConvert.ToString(row["TaxRate"]).Replace(',', ' ').Replace("\nr", " ") + ",");//12
-                                sbCSV = sbCSV.Append(SwilConvert.ToString(row["TradeRate"]).Replace(',', ' ').Replace("\nr", " ") + ",");//13
+                                sbCSV = sbCSV.Append(SwilConvert.ToString(row["TaxRate"]).Replace(',', ' ').Replace('\r', ' ').Replace('\n', ' ') + ",");//12
+                                sbCSV = sbCSV.Append(SwilConvert.ToString(row["TradeRate"]).Replace(',', ' ').Replace('\r', ' ').Replace('\n', ' ') + ",");//13
                                 // Rate is written per base unit. When RateUnit is not '1', Rate is
                                 // multiplied by ProdConv1. Example: a Rate of 2.5 with a ProdConv1
                                 // of 10 is written as 25.
@@ -162,7 +162,7 @@ namespace SystemClass
                                 // A non-numeric BarCode is passed through ToInt64, so leading
                                 // zeros are lost in the file.
                                 sbCSV = sbCSV.Append(SwilConvert.ToInt64(row["BarCode"]) + ",");//26
-                                sbCSV = sbCSV.Append(SwilConvert.ToString(row["Color"]).Replace(',', ' ').Replace("\nr", " ") + ",");//27
+                                sbCSV = sbCSV.Append(SwilConvert.ToString(row["Color"]).Replace(',', ' ').Replace('\r', ' ').Replace('\n', ' ') + ",");//27
                                 sbCSV = sbCSV.Append("\r\n");
                             }
                         }

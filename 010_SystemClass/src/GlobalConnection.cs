@@ -74,7 +74,7 @@ namespace SystemClass
                 GlobalConnectionString = GlobalConnectionString + ";Integrated Security=True;";
             }
         }
-        private static bool TestConnection()
+        public static bool TestConnection()
         {
             // This tests the configured server against master with an error message shown. It does
             // not test the configured database.
@@ -538,7 +538,7 @@ namespace SystemClass
             conn.Open();
             return conn;
         }
-        private static bool RunCreateDb()
+        public static bool RunCreateDb()
         {
             string lStrSqlDbCreater = "";
             try

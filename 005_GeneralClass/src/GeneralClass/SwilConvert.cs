@@ -21,10 +21,8 @@ namespace GeneralClass
         /// </returns>
         public static bool ToBoolean(object value)
         {
-            if (value == DBNull) { return false; }
+            if (value == null || value == DBNull) { return false; }
 
-            // A null reference is not caught by the DBNull test and throws NullReferenceException
-            // here, before the try block, so callers must pass DBNull or a real value, never null.
             if (value.ToString() == "") { return false; }
 
             try //-->To catch casting exceptions
@@ -131,6 +129,28 @@ namespace GeneralClass
             }
             catch { return 0.0; }
         }//-->End of public static double ToDouble(object value)
+
+        /// <summary>
+        /// It Converts passed paramater into Single
+        /// </summary>
+        /// <param name="value">The object that needs to be converted into Single</param>
+        /// <returns>
+        /// It Converts passed paramater into Single
+        /// Returns 0 on Null, Blank Box Value
+        /// else converts using System.Convert.ToSingle()
+        /// </returns>
+        public static Single ToSingle(object value)
+        {
+            if (value == DBNull) { return 0; }
+
+            if (value.ToString() == "") { return 0; }
+
+            try //-->To catch casting exceptions
+            {
+                return System.Convert.ToSingle(value);
+            }
+            catch { return 0; }
+        }//-->End of public static Single ToSingle(object value)
 
         /// <summary>
         /// It Converts passed paramater into Int16
@@ -323,9 +343,7 @@ namespace GeneralClass
         /// </returns>
         public static string ToBase64String(Byte[] value)
         {
-            // A byte array is never equal to DBNull, so this test never succeeds. A null array
-            // throws on the Length check that follows.
-            if (value == DBNull) { return ""; }
+            if (value == null) { return ""; }
 
             if (value.Length < 1) { return ""; }
 
@@ -409,8 +427,12 @@ namespace GeneralClass
         /// </returns>
         public static decimal RoundQty(decimal value)
         {
-            // Only the exact format strings "0.00", "0.000" and "0.0000" are recognised; any other
-            // format, including "0.0" or "0", falls through to 2 places.
+            // Only the exact format strings "0.0", "0.00", "0.000" and "0.0000" are recognised; any
+            // other format, including "0", falls through to 2 places.
+            if (SystemClass.General.gblstrNumberFormat == "0.0")//-->if it is 0.0
+            {
+                return Math.Round(value, 1, MidpointRounding.AwayFromZero);
+            }
             if (SystemClass.General.gblstrNumberFormat == "0.00")//-->if it is 0.00
             {
                 return Math.Round(value, 2, MidpointRounding.AwayFromZero);

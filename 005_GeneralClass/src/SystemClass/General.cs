@@ -6,7 +6,7 @@ using GeneralClass;
 
 namespace SystemClass
 {
-    public class General
+    public partial class General
     {
         public enum DetailMode
         {

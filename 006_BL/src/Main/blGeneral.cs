@@ -2443,13 +2443,13 @@ namespace BL.Main
         {
             string[] paramName = { "XMLFile", "FormName", "GridName", "FKRoleID", "FKUserID" };
             object[] paramValue = { GridXML, FormName, GridName, SystemClass.General.gblintFKRoleID, SystemClass.General.gblstrUserID };
-            SystemClass.General.GlobalConnection.ExecuteSPReturn("uspGridLayoutsAddUpd", paramName, paramValue, 0);
+            SystemClass.GlobalConnection.ExecuteSPReturn("uspGridLayoutsAddUpd", paramName, paramValue, 0);
         }
         public void blSetRibbonLayout(string GridXML, string FormName, string GridName, bool Userwise)
         {
             string[] paramName = { "XMLFile", "FormName", "GridName", "FKRoleID", "FKUserID", "Userwise" };
             object[] paramValue = { GridXML, FormName, GridName, SystemClass.General.gblintFKRoleID, SystemClass.General.gblstrUserID, Userwise };
-            SystemClass.General.GlobalConnection.ExecuteSPReturn("uspGridLayoutsAddUpd", paramName, paramValue, 0);
+            SystemClass.GlobalConnection.ExecuteSPReturn("uspGridLayoutsAddUpd", paramName, paramValue, 0);
         }
         /// <summary>
         /// Throws when the procedure returns no table.
@@ -2459,7 +2459,7 @@ namespace BL.Main
             DataSet dsGridLayouts = new DataSet();
             string[] paramName = { "FormName", "GridName", "FKRoleID" };
             object[] paramValue = { FormName, GridName, SystemClass.General.gblintFKRoleID };
-            dsGridLayouts = SystemClass.General.GlobalConnection.GetDataSet("uspGetGridLayouts", paramName, paramValue);
+            dsGridLayouts = SystemClass.GlobalConnection.GetDataSet("uspGetGridLayouts", paramName, paramValue);
             if (dsGridLayouts.Tables[0].Rows.Count > 0)
                 return dsGridLayouts.Tables[0].Rows[0]["GridXMLFile"].ToString();
             else
@@ -2470,7 +2470,7 @@ namespace BL.Main
             DataSet dsGridLayouts = new DataSet();
             string[] paramName = { "FormName", "GridName", "FKRoleID" };
             object[] paramValue = { FormName, GridName, SystemClass.General.gblintFKRoleID };
-            dsGridLayouts = SystemClass.General.GlobalConnection.GetDataSet("uspGetGridLayouts", paramName, paramValue);
+            dsGridLayouts = SystemClass.GlobalConnection.GetDataSet("uspGetGridLayouts", paramName, paramValue);
             if (dsGridLayouts.Tables[0].Rows.Count > 0)
             {
                 UDFName =SwilConvert.ToString(dsGridLayouts.Tables[0].Rows[0]["UDFName"]);
@@ -2484,7 +2484,7 @@ namespace BL.Main
             DataSet dsGridLayouts = new DataSet();
             string[] paramName = { "FormName", "GridName", "FKRoleID","FKUserID" };
             object[] paramValue = { FormName, GridName, SystemClass.General.gblintFKRoleID, SystemClass.General.gblstrUserID };
-            dsGridLayouts = SystemClass.General.GlobalConnection.GetDataSet("uspGetGridLayouts", paramName, paramValue);
+            dsGridLayouts = SystemClass.GlobalConnection.GetDataSet("uspGetGridLayouts", paramName, paramValue);
             if (dsGridLayouts.Tables[0].Rows.Count > 0)
                 return dsGridLayouts.Tables[0].Rows[0]["GridXMLFile"].ToString();
             else
@@ -3186,7 +3186,7 @@ namespace BL.Main
             string DataXml = ds.GetXml();
             string[] paramName = { "AddData", "PartyID", "PartyType", "useAlias", "AddMaster" };
             object[] paramValue = { DataXml, PartyID, PartyType, UseAlias, AddMaster };
-            dsProd = SystemClass.General.GlobalConnection.GetDataSet("uspLinkedIDGet", paramName, paramValue);
+            dsProd = SystemClass.GlobalConnection.GetDataSet("uspLinkedIDGet", paramName, paramValue);
             foreach (DataTable dt in dsProd.Tables)
             {
                 if (dt.Rows.Count > 0)

@@ -365,7 +365,7 @@ namespace Dravevo.Inventory
                     // A double click on the Select column's cells or on its header toggles every
                     // row at once. The new state is the opposite of row 1, so a mixed set of ticks
                     // becomes all ticked or all clear.
-                    if (fdgRpt.Cols[GeneralClass.SwilConvert.ToInt(fdgRpt.Col)].Name == "Select")
+                    if (fdgRpt.Cols[GeneralClass.SwilConvert.ToInt32(fdgRpt.Col)].Name == "Select")
                     {
                         bool CheckBoxChecked;
                         // Row 1 is the first data row. This assumes the grid has at least one data

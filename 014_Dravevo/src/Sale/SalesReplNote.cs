@@ -329,7 +329,7 @@ namespace Dravevo.Sale
             }
             catch (Exception ex)
             {
-                GlobalError.ErrorHandling(GlobalError.ErrorType.Exception, ex, true, ex.Message, "SalesReplNote_cboVendor_ValueChange");
+                GlobalError.ErrorHandling(EnumErrorSource.Exception, ex, true, ex.Message, "SalesReplNote_cboVendor_ValueChange");
             }
         }
 
