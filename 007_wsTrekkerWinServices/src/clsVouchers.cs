@@ -1,4 +1,3 @@
-using VelveMex.DLMS;
 namespace wsTrekkerWinServices
 {
 #region wsVouchers

@@ -6,7 +6,7 @@ namespace VelveMex.DataSets
 using System.Diagnostics;
 using System.Data;
 // CLASS dsGuestUser
-public class dsGuestUser : VelveMex.DataSets.BrironexDataSet {
+public class dsGuestUser : VelveMex.BrironexDataSet {
 
 	// TABLE GuestUser_Mas
 	 private dtGuestUser dtGuestUser;
@@ -58,13 +58,13 @@ get
 }
 
 // CLASS dtProdLot_Lnk
-public class dtProdLot_Lnk : VelveMex.DataSets.BrironexDataTable {
+public class dtProdLot_Lnk : VelveMex.BrironexDataTable {
 
 	// COLUMN FKProdID : System.Int64
-	public VelveMex.DataSets.BrironexDataColumn FKProdIDColumn;
+	public VelveMex.BrironexDataColumn FKProdIDColumn;
 
 	// COLUMN FKLastLotID : System.Int64
-	public VelveMex.DataSets.BrironexDataColumn FKLastLotIDColumn;
+	public VelveMex.BrironexDataColumn FKLastLotIDColumn;
 
 	// InitClass() is called when a table is explicitly called with a dataset.  It sets the intial schema
 	// of the table.
@@ -85,8 +85,8 @@ PKColumns[0] = FKProdIDColumn;
 	internal override void InitVars() {
 		// Columns are looked up by name, so these strings must match the names given in InitClass
 		// exactly or the fields end up null.
-		this.FKProdIDColumn = ((VelveMex.DataSets.BrironexDataColumn)(this.Columns["FKProdID"]));
-		this.FKLastLotIDColumn = ((VelveMex.DataSets.BrironexDataColumn)(this.Columns["FKLastLotID"]));
+		this.FKProdIDColumn = ((VelveMex.BrironexDataColumn)(this.Columns["FKProdID"]));
+		this.FKLastLotIDColumn = ((VelveMex.BrironexDataColumn)(this.Columns["FKLastLotID"]));
 	}
 	
 	// Find by PK is a convenience method to allow someone to find a row by passing in the value for the
@@ -223,7 +223,7 @@ public class drProdLot_Lnk : System.Data.DataRow {
 	
 // Typed Datarow
 // CLASS drPendingBills
-public class drPendingBills : VelveMex.DataSets.BrironexDataRow {
+public class drPendingBills : VelveMex.BrironexDataRow {
 	private dtPendingBills tablePendingBills;
 	
 	
@@ -499,7 +499,7 @@ public class drPendingBills : VelveMex.DataSets.BrironexDataRow {
 }
 
 // CLASS dsProdCategory
-public class dsProdCategory : VelveMex.DataSets.BrironexDataSet {
+public class dsProdCategory : VelveMex.BrironexDataSet {
 
 	// TABLE ProdCatg_Mas
 	private dtProdCategory dtProdCategory;
@@ -553,7 +553,7 @@ public class dsProdCategory : VelveMex.DataSets.BrironexDataSet {
 	
 	// Typed Datarow
 	// CLASS drLocality
-	public class drLocality : VelveMex.DataSets.BrironexDataRow {
+	public class drLocality : VelveMex.BrironexDataRow {
 		private dtLocality tableLocality;
 		
 		// Constructoruuuuu
@@ -695,16 +695,16 @@ public class dsProdCategory : VelveMex.DataSets.BrironexDataSet {
 
 //FormsControlRights Tables...
 // TABLE dtFormAttrUser_Rights 
-public class dtFormAttrUser_Rights: VelveMex.DataSets.BrironexDataTable {
+public class dtFormAttrUser_Rights: VelveMex.BrironexDataTable {
 
 	// COLUMN FKFormID : System.Int64
-	public VelveMex.DataSets.BrironexDataColumn FKFormIDColumn;
+	public VelveMex.BrironexDataColumn FKFormIDColumn;
 
 	// COLUMN FKAttrID : System.Int64
-	public VelveMex.DataSets.BrironexDataColumn FKAttrIDColumn;
+	public VelveMex.BrironexDataColumn FKAttrIDColumn;
 
 	// COLUMN FKUserID : System.Int64
-	public VelveMex.DataSets.BrironexDataColumn FKUserIDColumn;
+	public VelveMex.BrironexDataColumn FKUserIDColumn;
 
 	public dtFormAttrUser_Rights()  {
 		this.TableName = "FormAttrUser_Rights";
@@ -725,9 +725,9 @@ public class dtFormAttrUser_Rights: VelveMex.DataSets.BrironexDataTable {
 	internal override void InitVars() {
 		// Columns are looked up by name, so these strings must match the names given in InitClass
 		// exactly or the fields end up null.
-		this.FKFormIDColumn = ((VelveMex.DataSets.BrironexDataColumn)(this.Columns["FKFormID"]));
-		this.FKAttrIDColumn = ((VelveMex.DataSets.BrironexDataColumn)(this.Columns["FKAttrID"]));
-		this.FKUserIDColumn = ((VelveMex.DataSets.BrironexDataColumn)(this.Columns["FKUserID"]));
+		this.FKFormIDColumn = ((VelveMex.BrironexDataColumn)(this.Columns["FKFormID"]));
+		this.FKAttrIDColumn = ((VelveMex.BrironexDataColumn)(this.Columns["FKAttrID"]));
+		this.FKUserIDColumn = ((VelveMex.BrironexDataColumn)(this.Columns["FKUserID"]));
 	}
 
 			// Find by PK is a convenience method to allow someone to find a row by passing in the value for the
@@ -823,7 +823,7 @@ public class dtFormAttrUser_Rights: VelveMex.DataSets.BrironexDataTable {
 	
 // Typed Datarow
 // CLASS drFormAttrUser_Rights
-public class drFormAttrUser_Rights: VelveMex.DataSets.BrironexDataRow {
+public class drFormAttrUser_Rights: VelveMex.BrironexDataRow {
 	private dtFormAttrUser_Rights tableFormAttrUser_Rights;
 
 	// Constructoruuuuu

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using BrironexBaseLogic;
 using System.Xml.Schema;
 using VelveMex.DataSets;
 

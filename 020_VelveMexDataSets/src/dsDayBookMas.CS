@@ -1,5 +1,4 @@
 using System.Diagnostics;
-using BrironexBaseLogic;
 using System.Xml.Schema;
 using VelveMex.DataSets;
 

@@ -292,8 +292,8 @@ namespace VelveMex.DataSets {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanged(e);
-                if ((this.DetailOutRowChanged != null)) {
-                    this.DetailOutRowChanged(this, new DetailOutRowChangeEvent(((DetailOutRow)(e.Row)), e.Action));
+                if ((this.ht != null)) {
+                    this.ht(this, new DetailOutRowChangeEvent(((DetailOutRow)(e.Row)), e.Action));
                 }
             }
             
@@ -301,8 +301,8 @@ namespace VelveMex.DataSets {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanging(e);
-                if ((this.DetailOutRowChanging != null)) {
-                    this.DetailOutRowChanging(this, new DetailOutRowChangeEvent(((DetailOutRow)(e.Row)), e.Action));
+                if ((this.hs != null)) {
+                    this.hs(this, new DetailOutRowChangeEvent(((DetailOutRow)(e.Row)), e.Action));
                 }
             }
             
@@ -310,8 +310,8 @@ namespace VelveMex.DataSets {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
-                if ((this.DetailOutRowDeleted != null)) {
-                    this.DetailOutRowDeleted(this, new DetailOutRowChangeEvent(((DetailOutRow)(e.Row)), e.Action));
+                if ((this.hv != null)) {
+                    this.hv(this, new DetailOutRowChangeEvent(((DetailOutRow)(e.Row)), e.Action));
                 }
             }
             
@@ -319,8 +319,8 @@ namespace VelveMex.DataSets {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
-                if ((this.DetailOutRowDeleting != null)) {
-                    this.DetailOutRowDeleting(this, new DetailOutRowChangeEvent(((DetailOutRow)(e.Row)), e.Action));
+                if ((this.hu != null)) {
+                    this.hu(this, new DetailOutRowChangeEvent(((DetailOutRow)(e.Row)), e.Action));
                 }
             }
             

@@ -381,8 +381,8 @@ namespace VelveMex.DataSets {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
-                if ((this.DetailRowDeleted != null)) {
-                    this.DetailRowDeleted(this, new DetailRowChangeEvent(((DetailRow)(e.Row)), e.Action));
+                if ((this.ja != null)) {
+                    this.ja(this, new DetailRowChangeEvent(((DetailRow)(e.Row)), e.Action));
                 }
             }
             
@@ -390,8 +390,8 @@ namespace VelveMex.DataSets {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
-                if ((this.DetailRowDeleting != null)) {
-                    this.DetailRowDeleting(this, new DetailRowChangeEvent(((DetailRow)(e.Row)), e.Action));
+                if ((this.iz != null)) {
+                    this.iz(this, new DetailRowChangeEvent(((DetailRow)(e.Row)), e.Action));
                 }
             }
             

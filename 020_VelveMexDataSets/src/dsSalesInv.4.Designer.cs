@@ -6,12 +6,6 @@ namespace VelveMex.DataSets {
     /// <summary>
     ///Represents a strongly typed in-memory cache of data.
     ///</summary>
-    [global::System.Serializable()]
-    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.ComponentModel.ToolboxItem(true)]
-    [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedDataSetSchema")]
-    [global::System.Xml.Serialization.XmlRootAttribute("dsSalesInv")]
-    [global::System.ComponentModel.Design.HelpKeywordAttribute("vs.data.DataSet")]
     public partial class dsSalesInv : global::System.Data.DataSet {
         /// <summary>
         ///Represents the strongly named DataTable class.
@@ -396,8 +390,8 @@ namespace VelveMex.DataSets {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
-                if ((this.SalesRtn_DtlRowDeleted != null)) {
-                    this.SalesRtn_DtlRowDeleted(this, new SalesRtn_DtlRowChangeEvent(((SalesRtn_DtlRow)(e.Row)), e.Action));
+                if ((this.ko != null)) {
+                    this.ko(this, new SalesRtn_DtlRowChangeEvent(((SalesRtn_DtlRow)(e.Row)), e.Action));
                 }
             }
             

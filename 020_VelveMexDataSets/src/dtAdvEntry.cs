@@ -6,7 +6,6 @@ using System.Data;
 using System.ComponentModel;
 using System.Xml.Serialization; 
 using System.Diagnostics; 
-using VelveMex.Systems;
 
 #endregion
 

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Diagnostics;
-using BrironexBaseLogic;
 using System.Xml.Schema;
 using VelveMex.DataSets;
 

@@ -24,7 +24,7 @@ using System;
 			this.TableName = "Region_Mas";
             // PKIDColumn is assigned only in InitClass and InitVars, so one of them must have run
             // before this line for the key to hold a column.
-            this.PrimaryKey = new VelveMex.DataSets.BrironexDataColumn[] { PKIDColumn };
+            this.PrimaryKey = new VelveMex.BrironexDataColumn[] { PKIDColumn };
 		}
 			
 		#endregion

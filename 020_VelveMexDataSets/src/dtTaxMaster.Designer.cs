@@ -6,7 +6,7 @@ namespace VelveMex.DataSets {
     /// <summary>
     ///Represents the strongly named DataTable class.
     ///</summary>
-    public class dtTaxMaster : VelveMex.DataSets.BrironexDataTable {
+    public class dtTaxMaster : VelveMex.BrironexDataTable {
         public BrironexDataColumn PKIDColumn;
 
         public BrironexDataColumn RateColumn;

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using VelveMex.TableInfo;
 using VelveMex.DataSets;
 using VelveMex;
 using SystemClass;

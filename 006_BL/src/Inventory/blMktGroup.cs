@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using VelveMex.TableInfo;
 using System.Data.SqlClient;
 using VelveMex.DataSets;
 using VelveMex;

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using VelveMex.TableControls;
 using VelveMex.DataSets;
 using VelveMex;
 using SystemClass;

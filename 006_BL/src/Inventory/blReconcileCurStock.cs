@@ -2,7 +2,6 @@ using DataConnectionLayer;
 using GeneralClass;
 using VelveMex;
 using VelveMex.DataSets;
-using VelveMex.TableInfo;
 using EstimateErrorHandling;
 using ErrorClass;
 using System.Data.SqlClient;

@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SqlClient;
 using GeneralClass;
 using SystemClass;
-using VelveMex.BrironexDataTableAdapter.DatasetTableAdapters;
 using BL.Inventory;
 using VelveMex.DataSets;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using VelveMex.TableInfo;
 using VelveMex.DataSets;
 using VelveMex;
 using SystemClass;

@@ -1,4 +1,3 @@
-using VelveMex.TableInfo;
 using VelveMex.DataSets;
 using VelveMex;
 using SystemClass;

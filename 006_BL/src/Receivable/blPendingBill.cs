@@ -1,7 +1,6 @@
 using System;
 using VelveMex.DataSets;
 using VelveMex;
-using VelveMex.TempDataSets;
 using System.Data.SqlClient;
 using BL.Main;
 using BL.Receivable.Master;

@@ -7,18 +7,6 @@ using GeneralClass;
 using VelveMex;
 using ZenroLor;
 using VelveMex.DataSets;
-using VelveMex.wsBook;
-using VelveMex.wsChallan;
-using VelveMex.wsInvoice;
-using VelveMex.wsMaster;
-using VelveMex.wsProcess;
-using VelveMex.wsPurchaseKitting;
-using VelveMex.wsVanKitting;
-using VelveMex.wsTransferOrder;
-using VelveMex.wsWarehouseProcess;
-using VelveMex.wsPurchaseReturn;
-using VelveMex.wsPurchaseOrder;
-using VelveMex.wsPurchaseChallan;
 
 namespace Dravevo.Base
 {

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using C1.Win.C1Input;
 using C1.Win.C1FlexGrid;
-using VelveMex.Utility;
 using VelveMex.DataSets;
 using Dravevo.Utility;
 using wsTrekkerWinServices;

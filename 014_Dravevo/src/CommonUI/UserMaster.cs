@@ -14,7 +14,6 @@ using ZenroLor;
 
 
 using VelveMex.DataSets; 
-using VelveMex.DropDowns;
 namespace Dravevo.CommonUI
 {
     /// <summary>

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Dravevo.Base;
 using Dravevo.Class;
 using VelveMex.DataSets;
-using VelveMex.BusinessObject;
 using Dravevo.SystemClass;
 using Dravevo.Purchase;
 using Dravevo.VATForms;

@@ -10,7 +10,6 @@ using wsTrekkerWinServices;
 using VelveMex.DataSets;
 using C1.Win.C1FlexGrid;
 using FolderBrowserDll;
-using VelveMex.DataSets._dtMast;
 using C1.Win.C1Ribbon;
 namespace Dravevo.Payroll
 {

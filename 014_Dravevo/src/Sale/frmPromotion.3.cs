@@ -11,11 +11,6 @@ using C1.Win.C1List;
 
 
 using VelveMex.DataSets;
-using VelveMex.BrironexDataSets;
-using VelveMex.DataSets.PostDatingTableAdapters;
-using VelveMex.DataSets.MainReportTableAdapters;
-using VelveMex.DataSets.ReportTableAdapters;
-using VelveMex.DataSets.VouLinkTableAdapters;
 
 using GeneralClass;
 using SystemClass;

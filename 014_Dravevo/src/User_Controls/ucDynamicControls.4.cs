@@ -7,7 +7,6 @@ using C1.Win.C1TrueDBGrid;
 using System.IO;
 using ZenroLor;
 using VelveMex.DataSets;
-using VelveMex.TableAdapters;
 using GeneralClass;
 using SystemClass;
 using Dravevo.Custom_Controls;

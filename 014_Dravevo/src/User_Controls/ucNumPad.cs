@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using VelveMex.DataSets;
 using System.ComponentModel;
-using VelveMex.DataSets.drDetailTableAdapters;
 using C1.Win.C1FlexGrid;
 using GeneralClass;
 using ZenroLor;

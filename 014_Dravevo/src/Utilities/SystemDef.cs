@@ -21,7 +21,6 @@ using Dravevo.Custom_Controls;
 using Dravevo.Forms.Master;
 using Dravevo.Transactions.RetailGraph;
 using wsTrekkerWinServices;
-using stringFormat = VelveMex.Classes.stringFormat;
 using Control = System.Windows.Forms.Control;
 using TextBox = ZenroLor.BrironexTextBox;
 

@@ -6,7 +6,6 @@ using ZenroLor;
 using GeneralClass;
 using C1.C1Report;
 using wsTrekkerWinServices;
-using VelveMex.DataTables;
 using Dravevo.Base;
 
 namespace Dravevo.VATForms.West_Bengal

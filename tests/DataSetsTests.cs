@@ -1,0 +1,94 @@
+using System;
+using System.Data;
+using VelveMex;
+using VelveMex.DataSets;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The typed DataSets of 020_VelveMexDataSets: what they work out themselves (typed tables
+    /// built and re-bound by BrironexDataSet, the computations of BrironexDataTable, column
+    /// expressions and the party address the invoice header shows).
+    /// </summary>
+    public class DataSetsTests
+    {
+        [Fact]
+        public void DataSetBuildsItsTypedTablesAndCloneBindsTheCopies()
+        {
+            dsCountry ds = new dsCountry();
+            Assert.Same(ds.Tables["Country_Mas"], ds.Country_Mas);
+
+            dsCountry cln = (dsCountry)ds.Clone();
+            Assert.NotNull(cln.Country_Mas);
+            Assert.Same(cln.Tables["Country_Mas"], cln.Country_Mas);
+            Assert.NotSame(ds.Country_Mas, cln.Country_Mas);
+        }
+
+        [Fact]
+        public void ComputeSumAndMaxFollowTheFilterAndGiveZeroWhenNothingMatches()
+        {
+            dsPendingBills ds = new dsPendingBills();
+            dtPendingBills dt = ds.PendingBills;
+            foreach (decimal amt in new decimal[] { 100m, 250m, 40m })
+            {
+                drPendingBills dr = (drPendingBills)dt.NewRow();
+                dr.PKID = (long)amt;
+                dr.DueAmt = amt;
+                dt.Rows.Add(dr);
+            }
+
+            Assert.Equal(350m, dt.ComputeSum("DueAmt", "DueAmt > 50"));
+            Assert.Equal(250m, dt.ComputeMax("DueAmt"));
+            Assert.Equal(0m, dt.ComputeSum("DueAmt", "DueAmt > 1000"));
+            Assert.Equal(0m, dt.ComputeMax("NoSuchColumn"));
+        }
+
+        [Fact]
+        public void ToArrayPutsTheColumnNamesInRowZero()
+        {
+            dtBank dt = new dsBank().Bank_Mas;
+            drBank dr = (drBank)dt.NewRow();
+            dr.PKID = 7;
+            dr.Bank = "Union";
+            dt.Rows.Add(dr);
+
+            object[,] arr = dt.ToArray();
+            Assert.Equal(2, arr.GetLength(0));
+            Assert.Equal("PKID", arr[0, dt.PKIDColumn.Ordinal]);
+            Assert.Equal("Union", arr[1, dt.BankColumn.Ordinal]);
+        }
+
+        [Fact]
+        public void PurchaseOrderDetailShowsSchemeAsChargedPlusFree()
+        {
+            dsPurOrd ds = new dsPurOrd();
+            DataTable dt = ds.Tables["Detail"];
+            DataRow dr = dt.NewRow();
+            dr["Charged"] = 10m;
+            dr["Free"] = 2m;
+            dt.Rows.Add(dr);
+
+            Assert.Equal("10+2", Convert.ToString(dr["Scheme"]));
+        }
+
+        [Fact]
+        public void PartyAddressJoinsStationPhonesAndLicencesButNotAnUndefinedStation()
+        {
+            dsParty ds = new dsParty();
+            drCustVend party = ds.Party.GetNewRow();
+            party.PKID = 5;
+            party.Address = "12 Main Rd";
+            party.Station = "Not Define";
+            party.Pincode = "400001";
+            party.Phone1 = "22334455";
+            party.Phone2 = "";
+            ds.Party.AddRow(party);
+            drLicDtl lic = (drLicDtl)ds.LicDtl.NewRow();
+            lic.LicNo = "L-77";
+            ds.LicDtl.Rows.Add(lic);
+
+            Assert.Equal("12 Main Rd 400001\r\nPhoneNo- 22334455\r\nL-77", ds.Party.Address(ds));
+        }
+    }
+}
