@@ -1,0 +1,306 @@
+// Stands in for Microsoft SQL Server: serves the program's stored procedures by their name
+// pattern instead of their (unavailable) bodies:
+//   usp<X>AddUpd / usp<X>Add   store the rows of @AddData (a DataSet's XML) in the tables its
+//                              elements name (Country_Mas -> tblCountry_Mas), new rows getting the
+//                              next id of their PK...ID column, returned in @OutParam;
+//   usp<X>GetAll / Get / UniqueGet, uspGet<X>   the rows of the tables family X stores, filtered by
+//                              the parameters that name their columns (@MainID / @PKID: the key);
+//   usp<X>Delete               removes by id; usp<X>DeleteChk reports the tables that refer to it;
+//   uspUpdate<X>               writes the parameters that name columns into table X's row;
+//   uspGetList...              the value and display columns of the named table;
+//   uspValidateLogin, uspAuthorizeLogin, uspUpdateLogin   as their callers in BL.Main.blLogin say,
+//                              against the users table (tblUser_Mas);
+//   uspGetPrimaryKeyColumn, uspUpdateExtendedProperty     as GlobalConnection uses them.
+// Any other procedure gets error 2812 naming it.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+
+namespace SqlServerStandIn
+{
+    partial class Engine
+    {
+        static readonly Regex Family = new Regex(@"^usp(?<f>\w+?)(?<op>AddUpd|Add|GetAll|UniqueGet|Get|DeleteChk|Delete)$", RegexOptions.IgnoreCase);
+
+        public void Call(string name, List<Param> ps)
+        {
+            string n = name.Split('.').Last().Trim('[', ']');
+            var arg = new Dictionary<string, Param>(StringComparer.OrdinalIgnoreCase);
+            foreach (var x in ps) arg[x.Name.TrimStart('@')] = x;
+            Func<string, object> val = key => arg.ContainsKey(key) ? arg[key].Value : null;
+            Match m;
+            switch (n.ToLowerInvariant())
+            {
+                case "uspvalidatelogin":
+                    {
+                        var users = FamilyTables("User").FirstOrDefault() ?? Table("tblUser_Mas");
+                        var row = users.Rows.Cast<DataRow>().FirstOrDefault(r =>
+                            string.Equals(TypeInfo.Text(r["UserName"]), TypeInfo.Text(val("UserName")), StringComparison.OrdinalIgnoreCase)
+                            && TypeInfo.Text(r["Password"]) == TypeInfo.Text(val("Password")));
+                        SetOut(arg, "Validate", row == null ? 0L : row[Pk(users)]);
+                        SetOut(arg, "RoleID", row == null || !users.Columns.Contains("FKRoleID") ? 0L : row["FKRoleID"]);
+                        return;
+                    }
+                case "uspauthorizelogin":
+                    {
+                        var users = FamilyTables("User").FirstOrDefault() ?? Table("tblUser_Mas");
+                        Result(users, users.Select(Col(Pk(users)) + " = " + Literal(val("userID"), null)));
+                        return;
+                    }
+                case "uspupdatelogin":
+                    {
+                        var users = FamilyTables("User").FirstOrDefault() ?? Table("tblUser_Mas");
+                        foreach (var r in users.Select(Col(Pk(users)) + " = " + Literal(val("UserID"), null)))
+                            foreach (var x in ps) { string c = x.Name.TrimStart('@').Trim(); if (users.Columns.Contains(c) && c != Pk(users)) Set(r, users.Columns[c], x.Value); }
+                        s.Store.Changed(Db);
+                        return;
+                    }
+                case "uspgetprimarykeycolumn":
+                    {
+                        var r = new DataTable(); r.Columns.Add("PrimaryKeyColumn", typeof(string));
+                        r.Rows.Add(Db.Tables.Contains(TypeInfo.Text(val("TableName"))) ? Pk(Table(TypeInfo.Text(val("TableName")))) : "");
+                        t.Table(r); t.Done(done, 0x11, 1);
+                        return;
+                    }
+                case "uspupdateextendedproperty":
+                    Table(TypeInfo.Text(ps[0].Value)).ExtendedProperties[ps.Count > 1 ? TypeInfo.Text(ps[1].Value) : "LastUpdate"] = TypeInfo.Text(DateTime.Now);
+                    s.Store.Changed(Db);
+                    return;
+            }
+            if (n.StartsWith("uspGet", StringComparison.OrdinalIgnoreCase) && n.IndexOf("List", StringComparison.OrdinalIgnoreCase) > 0 && arg.ContainsKey("TableName"))
+            {
+                GetList(n, val);
+                return;
+            }
+            if ((m = Family.Match(n)).Success)
+            {
+                string f = m.Groups["f"].Value, op = m.Groups["op"].Value.ToLowerInvariant();
+                if (op == "addupd" || op == "add") AddUpd(f, arg);
+                else if (op == "delete") DeleteById(f, arg);
+                else if (op == "deletechk") DeleteChk(f, arg);
+                else Get(f, arg);
+                return;
+            }
+            if ((m = Regex.Match(n, @"^uspGet(?<f>\w+)$", RegexOptions.IgnoreCase)).Success && FamilyTables(m.Groups["f"].Value).Count > 0)
+            {
+                Get(m.Groups["f"].Value, arg);
+                return;
+            }
+            if ((m = Regex.Match(n, @"^uspUpdate(?<f>\w+)$", RegexOptions.IgnoreCase)).Success && FamilyTables(m.Groups["f"].Value).Count > 0)
+            {
+                var tb = FamilyTables(m.Groups["f"].Value)[0];
+                DataRow row = tb.Rows.Count > 0 ? tb.Rows[0] : null;
+                if (row == null) { row = NewRow(tb); if (tb.Columns.Contains(Pk(tb)) && row[Pk(tb)] is DBNull) row[Pk(tb)] = NextId(tb, tb.Columns[Pk(tb)]); tb.Rows.Add(row); }
+                foreach (var x in ps) { string c = x.Name.TrimStart('@').Trim(); if (tb.Columns.Contains(c) && !x.Output) Set(row, tb.Columns[c], x.Value); }
+                s.Store.Changed(Db);
+                return;
+            }
+            throw new SqlError(2812, "Could not find stored procedure '" + n + "'. The SQL Server stand-in serves procedures by their name pattern (...AddUpd, ...GetAll, ...Delete, uspGetList, ...) and not this one.");
+        }
+
+        static void SetOut(Dictionary<string, Param> arg, string name, object v)
+        {
+            if (arg.ContainsKey(name)) arg[name].Value = v;
+        }
+
+        void Result(DataTable tb, IEnumerable<DataRow> rows)
+        {
+            var r = tb.Clone();
+            foreach (var x in rows) r.ImportRow(x);
+            t.Table(r); t.Done(done, 0x11, r.Rows.Count);
+        }
+
+        /// <summary>The key column: the one CREATE TABLE named, else the first PK...ID column.</summary>
+        static string Pk(DataTable tb)
+        {
+            var pk = tb.ExtendedProperties["PK"] as string;
+            if (pk != null) return pk;
+            var c = tb.Columns.Cast<DataColumn>().FirstOrDefault(x => Regex.IsMatch(x.ColumnName, "^PK.*ID$", RegexOptions.IgnoreCase));
+            return c == null ? "PKID" : c.ColumnName;
+        }
+
+        static string Base(string key) { return Regex.Replace(Regex.Replace(key, "^(PK|FK)", "", RegexOptions.IgnoreCase), "ID$", "", RegexOptions.IgnoreCase); }
+
+        static string Norm(string name) { return Regex.Replace(Regex.Replace(name, "^tbl", "", RegexOptions.IgnoreCase), "(_?Mas(ter)?)$|_", "", RegexOptions.IgnoreCase).ToLowerInvariant(); }
+
+        /// <summary>The tables a procedure family stores: those its AddUpd wrote, else the table named after it.</summary>
+        List<DataTable> FamilyTables(string f)
+        {
+            var known = Db.ExtendedProperties["fam:" + f] as string;
+            if (known != null) return known.Split(',').Where(x => Db.Tables.Contains(x)).Select(x => Db.Tables[x]).ToList();
+            foreach (var c in new[] { "tbl" + f + "_Mas", "tbl" + f, f })
+                if (Db.Tables.Contains(c)) return new List<DataTable> { Db.Tables[c] };
+            return Db.Tables.Cast<DataTable>().Where(x => Norm(x.TableName) == Norm(f)).Take(1).ToList();
+        }
+
+        /// <summary>The column of tb that a parameter names; MainID/PKID/ID name the key (or, in a detail table, the key it refers to).</summary>
+        static DataColumn ColumnFor(DataTable tb, DataTable main, string param)
+        {
+            if (tb.Columns.Contains(param) && !param.Equals("PKID", StringComparison.OrdinalIgnoreCase)) return tb.Columns[param];
+            if (param.Equals("MainID", StringComparison.OrdinalIgnoreCase) || param.Equals("PKID", StringComparison.OrdinalIgnoreCase) || param.Equals("ID", StringComparison.OrdinalIgnoreCase))
+            {
+                string c = tb == main ? Pk(tb) : "FK" + Base(Pk(main)) + "ID";
+                return tb.Columns.Contains(c) ? tb.Columns[c] : null;
+            }
+            return null;
+        }
+
+        void Get(string f, Dictionary<string, Param> arg)
+        {
+            var tables = FamilyTables(f);
+            foreach (var tb in tables)
+            {
+                var filter = new List<string>();
+                foreach (var x in arg.Values)
+                {
+                    if (x.Output || x.Value == null || x.Value is DBNull) continue;
+                    var c = ColumnFor(tb, tables[0], x.Name.TrimStart('@'));
+                    if (c != null) filter.Add(Col(c.ColumnName) + " = " + Literal(x.Value, c));
+                }
+                Result(tb, tb.Select(string.Join(" AND ", filter)));
+            }
+        }
+
+        DataTable TableFor(string element, string family, bool main)
+        {
+            var tb = new[] { element, "tbl" + element }.Where(x => Db.Tables.Contains(x)).Select(x => Db.Tables[x]).FirstOrDefault();
+            if (tb != null) return tb;
+            tb = Db.Tables.Add("tbl" + element);
+            string pk = "PK" + (main ? family : Norm(element)) + "ID";
+            tb.Columns.Add(pk, typeof(long)).ExtendedProperties["Identity"] = "1";
+            tb.ExtendedProperties["PK"] = pk;
+            return tb;
+        }
+
+        static Type Infer(string column, DataTable xt)
+        {
+            var vals = xt.Rows.Cast<DataRow>().Select(r => r[column]).Where(v => !(v is DBNull)).Select(v => v.ToString()).ToList();
+            if (Regex.IsMatch(column, "^(PK|FK).*ID$", RegexOptions.IgnoreCase)) return typeof(long);
+            if (vals.Count > 0 && vals.All(v => v == "true" || v == "false")) return typeof(bool);
+            if (vals.Count > 0 && vals.All(v => Regex.IsMatch(v, @"^\d{4}-\d\d-\d\dT"))) return typeof(DateTime);
+            if (vals.Count > 0 && vals.All(v => Regex.IsMatch(v, @"^-?\d+\.\d+$"))) return typeof(decimal);
+            return typeof(string);
+        }
+
+        void AddUpd(string f, Dictionary<string, Param> arg)
+        {
+            string xml = arg.ContainsKey("AddData") ? TypeInfo.Text(arg["AddData"].Value) : null;
+            if (string.IsNullOrEmpty(xml)) throw new SqlError(201, "Procedure or function 'usp" + f + "AddUpd' expects parameter '@AddData', which was not supplied.");
+            var x = new DataSet();
+            x.ReadXml(new StringReader(xml), XmlReadMode.InferSchema);
+            long id = arg.ContainsKey("OutParam") && !(arg["OutParam"].Value is DBNull) ? Convert.ToInt64(arg["OutParam"].Value) : 0, mainId = 0;
+            var names = new List<string>(); DataTable main = null;
+            for (int i = 0; i < x.Tables.Count; i++)
+            {
+                var xt = x.Tables[i];
+                var tb = TableFor(xt.TableName, f, i == 0);
+                if (i == 0) main = tb;
+                names.Add(tb.TableName);
+                string pk = Pk(tb);
+                foreach (DataColumn xc in xt.Columns)
+                {
+                    string c = xc.ColumnName.Equals("PKID", StringComparison.OrdinalIgnoreCase) ? pk : xc.ColumnName;
+                    if (!tb.Columns.Contains(c)) tb.Columns.Add(c, Infer(xc.ColumnName, xt));
+                }
+                string fk = i == 0 ? null : "FK" + Base(Pk(main)) + "ID";
+                if (fk != null && !tb.Columns.Contains(fk)) fk = null;
+                if (fk != null && mainId > 0) foreach (var old in tb.Select(Col(fk) + " = " + mainId)) tb.Rows.Remove(old);
+                for (int ri = 0; ri < xt.Rows.Count; ri++)
+                {
+                    var xr = xt.Rows[ri];
+                    string keyCol = xt.Columns.Contains(pk) ? pk : xt.Columns.Contains("PKID") ? "PKID" : null;
+                    long rid = keyCol != null && !(xr[keyCol] is DBNull) && xr[keyCol].ToString() != "" ? (long)Convert.ToDecimal(xr[keyCol], Inv) : 0;
+                    if (i == 0 && ri == 0 && rid <= 0) rid = id;
+                    DataRow row = rid > 0 ? tb.Select(Col(pk) + " = " + rid).FirstOrDefault() : null;
+                    if (row == null)
+                    {
+                        row = NewRow(tb);
+                        row[pk] = rid > 0 ? rid : NextId(tb, tb.Columns[pk]);
+                        tb.Rows.Add(row);
+                    }
+                    foreach (DataColumn xc in xt.Columns)
+                    {
+                        string c = xc.ColumnName.Equals("PKID", StringComparison.OrdinalIgnoreCase) ? pk : xc.ColumnName;
+                        if (c != pk) Set(row, tb.Columns[c], xr[xc]);
+                    }
+                    if (fk != null) row[fk] = mainId;
+                    if (tb.Columns.Contains("DATE_MODIFIED")) row["DATE_MODIFIED"] = DateTime.Now;
+                    if (i == 0 && mainId == 0) mainId = Convert.ToInt64(row[pk]);
+                }
+            }
+            Db.ExtendedProperties["fam:" + f] = string.Join(",", names);
+            SetOut(arg, "OutParam", mainId);
+            SetOut(arg, "ErrMsg", "");
+            s.Store.Changed(Db);
+        }
+
+        /// <summary>The key named by the parameters: the family's key column, MainID/PKID/ID, or another column of the main table.</summary>
+        KeyValuePair<DataColumn, object> Key(DataTable main, Dictionary<string, Param> arg)
+        {
+            foreach (var x in arg.Values.Where(v => !v.Output))
+            {
+                var c = ColumnFor(main, main, x.Name.TrimStart('@'));
+                if (c != null) return new KeyValuePair<DataColumn, object>(c, x.Value);
+            }
+            throw new SqlError(201, "The SQL Server stand-in found no parameter naming a column of " + main.TableName + ".");
+        }
+
+        void DeleteById(string f, Dictionary<string, Param> arg)
+        {
+            var tables = FamilyTables(f);
+            if (tables.Count == 0) throw new SqlError(208, "Invalid object name: no table for usp" + f + "Delete.");
+            var key = Key(tables[0], arg);
+            var rows = tables[0].Select(Col(key.Key.ColumnName) + " = " + Literal(key.Value, key.Key));
+            string fk = "FK" + Base(Pk(tables[0])) + "ID";
+            foreach (var r in rows)
+            {
+                object id = r[Pk(tables[0])];
+                foreach (var d in tables.Skip(1).Where(x => x.Columns.Contains(fk)))
+                    foreach (var dr in d.Select(Col(fk) + " = " + Literal(id, null))) d.Rows.Remove(dr);
+                tables[0].Rows.Remove(r);
+            }
+            foreach (var x in arg.Values.Where(v => v.Output)) x.Value = rows.Length;
+            s.Store.Changed(Db);
+        }
+
+        void DeleteChk(string f, Dictionary<string, Param> arg)
+        {
+            var tables = FamilyTables(f);
+            var given = arg.Values.First(v => !v.Output);
+            string col = given.Name.TrimStart('@');
+            string refCol = Regex.IsMatch(col, "^PK", RegexOptions.IgnoreCase) || tables.Count > 0 && col.Equals(Pk(tables[0]), StringComparison.OrdinalIgnoreCase)
+                ? "FK" + Base(col) + "ID" : col;
+            var found = new List<string>();
+            foreach (DataTable tb in Db.Tables)
+            {
+                if (tables.Contains(tb) || !tb.Columns.Contains(refCol)) continue;
+                int n = tb.Select(Col(refCol) + " = " + Literal(given.Value, tb.Columns[refCol])).Length;
+                if (n > 0) found.Add(tb.TableName);
+            }
+            foreach (var x in arg.Values.Where(v => v.Output)) x.Value = string.Join(", ", found);
+        }
+
+        void GetList(string n, Func<string, object> val)
+        {
+            var tb = Table(TypeInfo.Text(val("TableName")));
+            var cols = new[] { "ValueMemberName", "DisplayMemberName", "AliasMemberName" }.Select(x => TypeInfo.Text(val(x))).Where(x => x != "").ToList();
+            foreach (var c in cols) if (!tb.Columns.Contains(c)) throw new SqlError(207, "Invalid column name '" + c + "'.");
+            string filter = null, fc = TypeInfo.Text(val("FilterColName"));
+            if (fc != "")
+            {
+                if (!tb.Columns.Contains(fc)) throw new SqlError(207, "Invalid column name '" + fc + "'.");
+                string fe = TypeInfo.Text(val("FilterExp")).Trim();
+                filter = Col(fc) + (Regex.IsMatch(fe, @"^(=|<|>|!|in\b|like\b|is\b|not\b)", RegexOptions.IgnoreCase) ? " " + fe.Replace("!=", "<>") : " = " + Literal(fe, tb.Columns[fc]));
+            }
+            var r = new DataTable("Table");
+            foreach (var c in cols) r.Columns.Add(c, tb.Columns[c].DataType);
+            if (n.IndexOf("Blank", StringComparison.OrdinalIgnoreCase) >= 0) r.Rows.Add(cols.Select(c => (object)DBNull.Value).ToArray());
+            foreach (var row in tb.Select(filter, Col(cols[cols.Count > 1 ? 1 : 0])))
+                r.Rows.Add(cols.Select(c => row[c]).ToArray());
+            t.Table(r); t.Done(done, 0x11, r.Rows.Count);
+        }
+    }
+}
