@@ -44,14 +44,14 @@ namespace DeployDatabase
 
             try
             {
-                // Nothing is deployed unless the server test returns 1. In that case Success stays
+                // Nothing is deployed unless the server test returns true. In that case Success stays
                 // false and the form is simply closed.
-                if (GlobalConnection.TestConnection() == 1)
+                if (GlobalConnection.TestConnection() == true)
                 {
                     // An existing database is backed up before any script alters it. Otherwise a
                     // new database is created, and New then turns off all step and deploy-date
                     // bookkeeping for this run.
-                    if (GlobalConnection.CheckConnection())
+                    if (GlobalConnection.CheckConnection(false))
                     {
                         frmProgBar.lblName.Text = "Backup Database..";
                         GlobalConnection.RunBackupDb(false);
@@ -608,15 +608,15 @@ namespace DeployDatabase
         }
 
         /// <summary>
-        /// True only when the server test returns 1 and the target database is not found. A failed
+        /// True only when the server test returns true and the target database is not found. A failed
         /// server test also gives false.
         /// </summary>
         public static bool CheckDBNotExist()
         {
             bool Success = false;
-            if (GlobalConnection.TestConnection() == 1)
+            if (GlobalConnection.TestConnection() == true)
             {
-                if (!GlobalConnection.CheckConnection())
+                if (!GlobalConnection.CheckConnection(false))
                 {
                     Success = true;
                 }

@@ -9,7 +9,7 @@
 //   uspUpdate<X>               writes the parameters that name columns into table X's row;
 //   uspGetList...              the value and display columns of the named table;
 //   uspValidateLogin, uspAuthorizeLogin, uspUpdateLogin   as their callers in BL.Main.blLogin say,
-//                              against the users table (tblUser_Mas);
+//                              against the users table (tblUser_Mas) and their rights (tblUserRightAccess);
 //   uspGetPrimaryKeyColumn, uspUpdateExtendedProperty     as GlobalConnection uses them.
 // Any other procedure gets error 2812 naming it.
 using System;
@@ -46,8 +46,9 @@ namespace SqlServerStandIn
                     }
                 case "uspauthorizelogin":
                     {
-                        var users = FamilyTables("User").FirstOrDefault() ?? Table("tblUser_Mas");
-                        Result(users, users.Select(Col(Pk(users)) + " = " + Literal(val("userID"), null)));
+                        // The program tree of the user: the forms it has rights to, masters before their children.
+                        var rights = FamilyTables("UserRightAccess").FirstOrDefault() ?? Table("tblUserRightAccess");
+                        Result(rights, rights.Select("[FKUserID] = " + Literal(val("userID"), null), Col(Pk(rights))));
                         return;
                     }
                 case "uspupdatelogin":
@@ -151,6 +152,7 @@ namespace SqlServerStandIn
         void Get(string f, Dictionary<string, Param> arg)
         {
             var tables = FamilyTables(f);
+            if (tables.Count == 0) throw new SqlError(208, "Invalid object name: no table for the procedures of " + f + " (the SQL Server stand-in looks for tbl" + f + "_Mas, tbl" + f + " or " + f + ").");
             foreach (var tb in tables)
             {
                 var filter = new List<string>();
