@@ -91,7 +91,7 @@ namespace Dravevo
         public   ZenroLor.BrironexErrorProvider errRemark;
         public   bool IsDotMatrix = SystemClass.General.gblboolDotMatrixPrinter;
         public   bool IsDisposing;
-        public BrironexMessageBox BrironexMsgBox;
+        public SwilMessageBox BrironexMsgBox;
         public System.Windows.Forms.Control MainGrid;
         public System.Windows.Forms.Control FirstControlToFocused;
         private bool IsTranLog;
@@ -373,7 +373,7 @@ namespace Dravevo
         {
             try
             {
-                BrironexMsgBox = new BrironexMessageBox();
+                BrironexMsgBox = new SwilMessageBox();
                 RateInclusiveTax = SystemClass.General.gblboolRateInclusiveTax;
                 // Overrides the designer interval so the auto-backup in timer1_Tick runs once a
                 // minute.
@@ -933,7 +933,7 @@ namespace Dravevo
             }
             else
             {
-                BrironexMsgBox.show("Please select a cell for your search.", this.Text.Substring(0, Math.Min(this.Text.Length, 30)), BrironexMessageBox.BrironexMessageBoxButtons.OK);
+                BrironexMsgBox.show("Please select a cell for your search.", this.Text.Substring(0, Math.Min(this.Text.Length, 30)), SwilMessageBox.SwilMessageBoxButtons.OK);
             }
         }
 
@@ -1007,7 +1007,7 @@ namespace Dravevo
 
         public virtual void MethodHelp(object sender, EventArgs e)
         {
-            BrironexMsgBox.show("Help is in Progress...", "Help", BrironexMessageBox.BrironexMessageBoxButtons.OK);
+            BrironexMsgBox.show("Help is in Progress...", "Help", SwilMessageBox.SwilMessageBoxButtons.OK);
         }
 
         /// <summary>
@@ -1376,7 +1376,7 @@ namespace Dravevo
             {
                 // CheckReferences returns true to block deletion. It is evaluated only after the
                 // user confirms.
-                if (BrironexMessageBox.BrironexDialogResult.Yes == BrironexMsgBox.show("Are you sure you want to Delete?", "Confirm Delete", BrironexMessageBox.BrironexMessageBoxButtons.YesNo) && !CheckReferences())
+                if (SwilMessageBox.SwilDialogResult.Yes == BrironexMsgBox.show("Are you sure you want to Delete?", "Confirm Delete", SwilMessageBox.SwilMessageBoxButtons.YesNo) && !CheckReferences())
                 {
                     bool IsDeleted = false;
                     // The mode is set to Delete before DeleteData so that the activity log records
@@ -1400,13 +1400,13 @@ namespace Dravevo
                                     {
                                         if (SwilConvert.ToBoolean(dtDeleteRight.Rows[0]["IsLocked"]) && (!SwilConvert.ToBoolean(dt.Rows[0]["RightDelete"]) || !SwilConvert.ToBoolean(dt.Rows[0]["RightLockDelete"])))
                                         {
-                                            BrironexMsgBox.show("Only Last Record Deletable", "Not Permit to Delete", BrironexMessageBox.BrironexMessageBoxButtons.OK);
+                                            BrironexMsgBox.show("Only Last Record Deletable", "Not Permit to Delete", SwilMessageBox.SwilMessageBoxButtons.OK);
                                             return;
                                         }
                                     }
                                     else
                                     {
-                                        BrironexMsgBox.show("Only Last Record Deletable", "Not Permit to Delete", BrironexMessageBox.BrironexMessageBoxButtons.OK);
+                                        BrironexMsgBox.show("Only Last Record Deletable", "Not Permit to Delete", SwilMessageBox.SwilMessageBoxButtons.OK);
                                         return;
                                     }
                                 }
@@ -1585,11 +1585,11 @@ namespace Dravevo
 
         private void BaseGridLayout(object sender, EventArgs e)
         {
-            if (BrironexMessageBox.BrironexDialogResult.Yes == BrironexMsgBox.show("Are you sure you want to Save Grid Layout?", "Confirm Save", BrironexMessageBox.BrironexMessageBoxButtons.YesNo))
+            if (SwilMessageBox.SwilDialogResult.Yes == BrironexMsgBox.show("Are you sure you want to Save Grid Layout?", "Confirm Save", SwilMessageBox.SwilMessageBoxButtons.YesNo))
             {
                 this.Cursor = Cursors.WaitCursor;
                 SaveGridColProperties(this.Controls);
-                BrironexMsgBox.show("Layout has been saved", this.Text.Substring(0, Math.Min(this.Text.Length, 30)), BrironexMessageBox.BrironexMessageBoxButtons.OK);
+                BrironexMsgBox.show("Layout has been saved", this.Text.Substring(0, Math.Min(this.Text.Length, 30)), SwilMessageBox.SwilMessageBoxButtons.OK);
                 this.Cursor = Cursors.Default;
             }
         }
@@ -1650,12 +1650,12 @@ namespace Dravevo
                 IsExported = UIGeneral.ExportToExcel(BrironexGrid);
                 if (!IsExported)
                 {
-                    BrironexMsgBox.show("There is Some Problem To Export Data", "Export Failed", BrironexMessageBox.BrironexMessageBoxButtons.OK);
+                    BrironexMsgBox.show("There is Some Problem To Export Data", "Export Failed", SwilMessageBox.SwilMessageBoxButtons.OK);
                 }
             }
             else
             {
-                BrironexMsgBox.show("No Data To Export", this.Text.Substring(0, Math.Min(this.Text.Length, 30)), BrironexMessageBox.BrironexMessageBoxButtons.OK);
+                BrironexMsgBox.show("No Data To Export", this.Text.Substring(0, Math.Min(this.Text.Length, 30)), SwilMessageBox.SwilMessageBoxButtons.OK);
             }
         }
 
@@ -1755,7 +1755,7 @@ namespace Dravevo
             // The checks run in order and stop at the first failure: permission flag,
             // confirmation, references, then ConvertToDraftData. The log entry is written only
             // after the data call succeeds.
-            if (IsConvertToDraftButton && BrironexMessageBox.BrironexDialogResult.Yes == BrironexMsgBox.show("Are you sure you want to Convert To Draft?", "Confirm ConvertToDraft", BrironexMessageBox.BrironexMessageBoxButtons.YesNo) && !CheckReferences() && ConvertToDraftData())
+            if (IsConvertToDraftButton && SwilMessageBox.SwilDialogResult.Yes == BrironexMsgBox.show("Are you sure you want to Convert To Draft?", "Confirm ConvertToDraft", SwilMessageBox.SwilMessageBoxButtons.YesNo) && !CheckReferences() && ConvertToDraftData())
             {
                 IsSaveAsDraftButton = true;
                 SaveDataInActLog('V');
@@ -1767,7 +1767,7 @@ namespace Dravevo
 
         private void BaseCancel(object sender, EventArgs e)
         {
-            if (IsCancelButton && BrironexMessageBox.BrironexDialogResult.Yes == BrironexMsgBox.show("Are you sure you want to Cancel?", "Confirm Cancel", BrironexMessageBox.BrironexMessageBoxButtons.YesNo) && !CheckReferences() && CancelData())
+            if (IsCancelButton && SwilMessageBox.SwilDialogResult.Yes == BrironexMsgBox.show("Are you sure you want to Cancel?", "Confirm Cancel", SwilMessageBox.SwilMessageBoxButtons.YesNo) && !CheckReferences() && CancelData())
             {
                 SaveDataInActLog('C');
                 SetForm(0, 0);
@@ -1869,13 +1869,13 @@ namespace Dravevo
                                     dgGrid.Splits[0].DisplayColumns[dr["FieldName"].ToString()].AllowFocus = SwilConvert.ToBoolean(dr["AllowFocus"]);
                                 }
                             }
-                            BrironexMsgBox.show("New Columns Will be visible when you reload the form.\r\nGrid Columns Properties has been saved", this.Text.Substring(0, Math.Min(this.Text.Length, 30)), BrironexMessageBox.BrironexMessageBoxButtons.OK);
+                            BrironexMsgBox.show("New Columns Will be visible when you reload the form.\r\nGrid Columns Properties has been saved", this.Text.Substring(0, Math.Min(this.Text.Length, 30)), SwilMessageBox.SwilMessageBoxButtons.OK);
                             return true;
                         }
                         if (objLayout.IsRestore)
                         {
                             UIGeneral.DeleteDataToPrintOption(dgGrid.FindForm().Name, dgGrid.Name);
-                            BrironexMsgBox.show("Reopen Form To Get Default Layout", this.Text.Substring(0, Math.Min(this.Text.Length, 30)), BrironexMessageBox.BrironexMessageBoxButtons.OK);
+                            BrironexMsgBox.show("Reopen Form To Get Default Layout", this.Text.Substring(0, Math.Min(this.Text.Length, 30)), SwilMessageBox.SwilMessageBoxButtons.OK);
                             return true;
                         }
                         return false;
@@ -2351,7 +2351,7 @@ namespace Dravevo
                     {
                         if (EntryDate.Date < SystemClass.General.gbldtFRDate.Date || EntryDate.Date > SystemClass.General.gbldtTODate.Date)
                         {
-                            BrironexMsgBox.show("Entry Date Out of Financial Year", "Invalid Date", BrironexMessageBox.BrironexMessageBoxButtons.OK);
+                            BrironexMsgBox.show("Entry Date Out of Financial Year", "Invalid Date", SwilMessageBox.SwilMessageBoxButtons.OK);
                             return false;
                         }
                     }
@@ -2362,20 +2362,20 @@ namespace Dravevo
                     {
                         if (EntryDate.Date <= SystemClass.General.gbldtLockDate.Date)
                         {
-                            BrironexMsgBox.show("Security Check Failed", "Invalid Date", BrironexMessageBox.BrironexMessageBoxButtons.OK);
+                            BrironexMsgBox.show("Security Check Failed", "Invalid Date", SwilMessageBox.SwilMessageBoxButtons.OK);
                             return false;
                         }
                         // The upper lock is inclusive: an entry dated on gbldtLockDateMax is also
                         // refused.
                         if (EntryDate.Date >= SystemClass.General.gbldtLockDateMax.Date)
                         {
-                            BrironexMessageBox objMsgBox = new BrironexMessageBox();
-                            BrironexMessageBox.BrironexDialogResult LockResult = BrironexMessageBox.BrironexDialogResult.None;
-                            LockResult = objMsgBox.show("Security Check Failed\r\nNot Allowed to Enter Data On And After " + SystemClass.General.gbldtLockDateMax.ToString().Substring(0, 10), "Invalid Date", BrironexMessageBox.BrironexMessageBoxButtons.OkNoTransaction);
+                            SwilMessageBox objMsgBox = new SwilMessageBox();
+                            SwilMessageBox.SwilDialogResult LockResult = SwilMessageBox.SwilDialogResult.None;
+                            LockResult = objMsgBox.show("Security Check Failed\r\nNot Allowed to Enter Data On And After " + SystemClass.General.gbldtLockDateMax.ToString().Substring(0, 10), "Invalid Date", SwilMessageBox.SwilMessageBoxButtons.OkNoTransaction);
                             // Choosing NoTransaction moves the global upper lock one day forward,
                             // for every form in the session. The current save is still refused;
                             // the user has to save again.
-                            if (LockResult == BrironexMessageBox.BrironexDialogResult.NoTransaction)
+                            if (LockResult == SwilMessageBox.SwilDialogResult.NoTransaction)
                             {
                                 SystemClass.General.gbldtLockDateMax = SystemClass.General.gbldtLockDateMax.AddDays(1);
                             }
@@ -2389,7 +2389,7 @@ namespace Dravevo
                         // records are governed by the rights checks in SetUserEditRights.
                         if (dtDeleteRight.Rows.Count > 0 && SwilConvert.ToBoolean(dtDeleteRight.Rows[0]["IsLocked"]) && DevMode == SystemClass.General.FormMode.Add)
                         {
-                            BrironexMsgBox.show(" Entry Date Locked ", "Invalid Date", BrironexMessageBox.BrironexMessageBoxButtons.OK);
+                            BrironexMsgBox.show(" Entry Date Locked ", "Invalid Date", SwilMessageBox.SwilMessageBoxButtons.OK);
                             return false;
                         }
                         // In Edit mode this repeats the financial-year bounds check, with a
@@ -2398,13 +2398,13 @@ namespace Dravevo
                         {
                             if (EntryDate.Date < SystemClass.General.gbldtFRDate.Date || EntryDate.Date > SystemClass.General.gbldtTODate.Date)
                             {
-                                BrironexMsgBox.show(" Entry Date Out of Series Date Range", "Invalid Date", BrironexMessageBox.BrironexMessageBoxButtons.OK);
+                                BrironexMsgBox.show(" Entry Date Out of Series Date Range", "Invalid Date", SwilMessageBox.SwilMessageBoxButtons.OK);
                                 return false;
                             }
                         }
                         if (!objwsGeneral.wsSeriesDateRangeIsExist(FKSeriesID, EntryDate))
                         {
-                            BrironexMsgBox.show("Series Expired", "Invalid Series", BrironexMessageBox.BrironexMessageBoxButtons.OK);
+                            BrironexMsgBox.show("Series Expired", "Invalid Series", SwilMessageBox.SwilMessageBoxButtons.OK);
                             return false;
                         }
                         bool IsDateCorrect = true;
@@ -2437,7 +2437,7 @@ namespace Dravevo
                     {
                         // A future date needs an explicit Continue. Any other answer, including
                         // closing the dialog, cancels the save.
-                        if (EntryDate.Date > DateTime.Now.Date && BrironexMessageBox.BrironexDialogResult.Continue != BrironexMsgBox.show("Entry Date greater than Current Date", "Invalid Date", BrironexMessageBox.BrironexMessageBoxButtons.ContinueDiscard))
+                        if (EntryDate.Date > DateTime.Now.Date && SwilMessageBox.SwilDialogResult.Continue != BrironexMsgBox.show("Entry Date greater than Current Date", "Invalid Date", SwilMessageBox.SwilMessageBoxButtons.ContinueDiscard))
                         {
                             return false;
                         }
@@ -2981,7 +2981,7 @@ namespace Dravevo
                     DataRow[] drDetail = dsBase.Tables[1].Select(" Isnull(FKProdID,0) <> 0 And IsNull(ModeForm,0) <> 2");
                     if (IsSaveButton && tsbSave.Enabled && drDetail.Length > 0)
                     {
-                        if (BrironexMessageBox.BrironexDialogResult.No == BrironexMsgBox.show("Do You Want To Quit", this.Text.Substring(0, Math.Min(this.Text.Length, 30)), BrironexMessageBox.BrironexMessageBoxButtons.YesNo))
+                        if (SwilMessageBox.SwilDialogResult.No == BrironexMsgBox.show("Do You Want To Quit", this.Text.Substring(0, Math.Min(this.Text.Length, 30)), SwilMessageBox.SwilMessageBoxButtons.YesNo))
                         {
                             e.Cancel = true;
                             return false;
@@ -2997,7 +2997,7 @@ namespace Dravevo
                         {
                             drDetail = dsBase.Tables["Price_Diff"].Select(" Isnull(FKProdID,0) <> 0 And IsNull(ModeForm,0) <> 2");
                         }
-                        if (IsSaveButton && tsbSave.Enabled && drDetail.Length > 0 && BrironexMessageBox.BrironexDialogResult.No == BrironexMsgBox.show("Do You Want To Quit", this.Text.Substring(0, Math.Min(this.Text.Length, 30)), BrironexMessageBox.BrironexMessageBoxButtons.YesNo))
+                        if (IsSaveButton && tsbSave.Enabled && drDetail.Length > 0 && SwilMessageBox.SwilDialogResult.No == BrironexMsgBox.show("Do You Want To Quit", this.Text.Substring(0, Math.Min(this.Text.Length, 30)), SwilMessageBox.SwilMessageBoxButtons.YesNo))
                         {
                             e.Cancel = true;
                             return false;
@@ -3007,13 +3007,13 @@ namespace Dravevo
                 else if (ShowExitMsg && dsBase.Tables.Count > 1 && dsBase.Tables[1].Columns.Contains("FKAccountID") && dsBase.Tables[1].Columns.Contains("ModeForm"))
                 {
                     DataRow[] drAccount = dsBase.Tables[1].Select(" Isnull(FKAccountID,0) <> 0 And IsNull(ModeForm,0) <> 2");
-                    if (((IsSaveButton && tsbSave.Enabled) || (IsSaveAsDraftButton && tsbSaveAsDraft.Enabled)) && drAccount.Length > 0 && BrironexMessageBox.BrironexDialogResult.No == BrironexMsgBox.show("Do You Want To Quit", this.Text.Substring(0, Math.Min(this.Text.Length, 30)), BrironexMessageBox.BrironexMessageBoxButtons.YesNo))
+                    if (((IsSaveButton && tsbSave.Enabled) || (IsSaveAsDraftButton && tsbSaveAsDraft.Enabled)) && drAccount.Length > 0 && SwilMessageBox.SwilDialogResult.No == BrironexMsgBox.show("Do You Want To Quit", this.Text.Substring(0, Math.Min(this.Text.Length, 30)), SwilMessageBox.SwilMessageBoxButtons.YesNo))
                     {
                         e.Cancel = true;
                         return false;
                     }
                 }
-                else if (ShowExitMsg && !this.Modal && IsSaveButton && tsbSave.Enabled && BrironexMessageBox.BrironexDialogResult.No == BrironexMsgBox.show("Do You Want To Quit", this.Text.Substring(0, Math.Min(this.Text.Length, 30)), BrironexMessageBox.BrironexMessageBoxButtons.YesNo))
+                else if (ShowExitMsg && !this.Modal && IsSaveButton && tsbSave.Enabled && SwilMessageBox.SwilDialogResult.No == BrironexMsgBox.show("Do You Want To Quit", this.Text.Substring(0, Math.Min(this.Text.Length, 30)), SwilMessageBox.SwilMessageBoxButtons.YesNo))
                 {
                     e.Cancel = true;
                     return false;
@@ -3031,7 +3031,7 @@ namespace Dravevo
 
         private void MessageOnSaveError()
         {
-            BrironexMsgBox.show("There is Problem while Saving Data", "Save Data", BrironexMessageBox.BrironexMessageBoxButtons.OK);
+            BrironexMsgBox.show("There is Problem while Saving Data", "Save Data", SwilMessageBox.SwilMessageBoxButtons.OK);
         }
 
         private void SaveDataInActLog()

@@ -746,7 +746,7 @@ namespace Dravevo
         public bool IsOpenTranSeprator = false;
         private string TranAlias;
         private string Transaction;
-        public BrironexMessageBox BrironexMsgBox;
+        public SwilMessageBox BrironexMsgBox;
         private string[,] ArrColBaseList;
         private FrmBase formtoOpen = new FrmBase();
         private Dravevo.Base.frmBaseTransaction FormBase = new Dravevo.Base.frmBaseTransaction();
@@ -1049,7 +1049,7 @@ namespace Dravevo
                     TranAliasGetParameter = TranAlias;
                 }
 
-                BrironexMsgBox = new BrironexMessageBox();
+                BrironexMsgBox = new SwilMessageBox();
                 CTMSCancel.Visible = false;
 
                 // Only the target forms whose Tag is in this set can show Print Transaction, and
@@ -1308,9 +1308,9 @@ namespace Dravevo
         }
         private void RestoreDefault(object sender, EventArgs e)
         {
-            if (BrironexMessageBox.BrironexDialogResult.Yes == this.BrironexMsgBox.show
+            if (SwilMessageBox.SwilDialogResult.Yes == this.BrironexMsgBox.show
                     ("Are You Sure You Want To Restore Grid Layout?", "Confirm Restore",
-                    BrironexMessageBox.BrironexMessageBoxButtons.YesNo))
+                    SwilMessageBox.SwilMessageBoxButtons.YesNo))
             {
                 try
                 {
@@ -1330,7 +1330,7 @@ namespace Dravevo
                 }
                 catch { }
                 BrironexMsgBox.show("Reopen List To Get Default Layout", this.Text.Substring(0, Math.Min(this.Text.Length, 30)),
-                    BrironexMessageBox.BrironexMessageBoxButtons.OK);
+                    SwilMessageBox.SwilMessageBoxButtons.OK);
             }
         }
         private void tsbNew_Click(object sender, EventArgs e)
@@ -1363,9 +1363,9 @@ namespace Dravevo
         }
         private void tsbDelete_Click(object sender, EventArgs e)
         {
-            if (BrironexMessageBox.BrironexDialogResult.Yes == this.BrironexMsgBox.show
+            if (SwilMessageBox.SwilDialogResult.Yes == this.BrironexMsgBox.show
                    ("Are You Sure, You Want To Delete?", "Confirm Delete",
-                   BrironexMessageBox.BrironexMessageBoxButtons.YesNo))
+                   SwilMessageBox.SwilMessageBoxButtons.YesNo))
             {
             }
         }
@@ -1494,19 +1494,19 @@ namespace Dravevo
                         else
                         {
                             BrironexMsgBox.show("No Voucher", this.Text.Substring(0, Math.Min(this.Text.Length, 30)),
-                                BrironexMessageBox.BrironexMessageBoxButtons.OK);
+                                SwilMessageBox.SwilMessageBoxButtons.OK);
                         }
                     }
                     else
                     {
                         this.BrironexMsgBox.show("This Is Available Only For EntryWise Detail", this.Text.Substring(0, Math.Min(this.Text.Length, 30)),
-                                    BrironexMessageBox.BrironexMessageBoxButtons.OK);
+                                    SwilMessageBox.SwilMessageBoxButtons.OK);
                     }
                 }
                 catch
                 {
                     BrironexMsgBox.show("No Voucher", this.Text.Substring(0, Math.Min(this.Text.Length, 30)),
-                    BrironexMessageBox.BrironexMessageBoxButtons.OK);
+                    SwilMessageBox.SwilMessageBoxButtons.OK);
                 }
             }
         }
@@ -2001,9 +2001,9 @@ namespace Dravevo
         }
         public void SaveGridColProperties(System.Windows.Forms.Control.ControlCollection conCollection)
         {
-            if (BrironexMessageBox.BrironexDialogResult.Yes == this.BrironexMsgBox.show
+            if (SwilMessageBox.SwilDialogResult.Yes == this.BrironexMsgBox.show
                    ("Are You Sure, You Want To Save Grid Layout?", "Confirm Save",
-                   BrironexMessageBox.BrironexMessageBoxButtons.YesNo))
+                   SwilMessageBox.SwilMessageBoxButtons.YesNo))
             {
                 foreach (System.Windows.Forms.Control ctrl in conCollection)
                 {
@@ -2018,7 +2018,7 @@ namespace Dravevo
                     }
                 }
                 BrironexMsgBox.show("Layout Has Been Saved", this.Text.Substring(0, Math.Min(this.Text.Length, 30)),
-                        BrironexMessageBox.BrironexMessageBoxButtons.OK);
+                        SwilMessageBox.SwilMessageBoxButtons.OK);
             }
         }
         #endregion
@@ -2834,19 +2834,19 @@ namespace Dravevo
                     else
                     {
                         BrironexMsgBox.show("Entry Is Canceled Or Draft. Printing Not Possible", this.Text.Substring(0, Math.Min(this.Text.Length, 30)),
-                            BrironexMessageBox.BrironexMessageBoxButtons.OK);
+                            SwilMessageBox.SwilMessageBoxButtons.OK);
                     }
                 }
                 else
                 {
                     BrironexMsgBox.show("There Are No Rows To Print ", this.Text.Substring(0, Math.Min(this.Text.Length, 30)),
-                        BrironexMessageBox.BrironexMessageBoxButtons.OK);
+                        SwilMessageBox.SwilMessageBoxButtons.OK);
                 }
             }
             else
             {
                 this.BrironexMsgBox.show("This Is Available Only For EntryWise Detail", this.Text.Substring(0, Math.Min(this.Text.Length, 30)),
-                                    BrironexMessageBox.BrironexMessageBoxButtons.OK);
+                                    SwilMessageBox.SwilMessageBoxButtons.OK);
             }
         }
         private void PrintData(object sender, EventArgs e)

@@ -16,7 +16,7 @@ namespace Dravevo
         public long FKSeriesID = 0;
         public long FormID = 0;
         public bool yDraft = false;
-        public BrironexMessageBox BrironexMsgBox;
+        public SwilMessageBox BrironexMsgBox;
 
         private bool varIsNew = true;
         private bool varIsFind = true;
@@ -122,7 +122,7 @@ namespace Dravevo
         {
             try
             {
-                BrironexMsgBox = new BrironexMessageBox();
+                BrironexMsgBox = new SwilMessageBox();
                 dgName.AllowAddNew = false;
                 dgName.AllowUpdate = false;
                 dgName.AllowDelete = false;
@@ -1103,7 +1103,7 @@ namespace Dravevo
         {
            
             SaveGridColProperties(this.Controls);
-            BrironexMessageBox objMsg = new BrironexMessageBox();
+            SwilMessageBox objMsg = new SwilMessageBox();
             objMsg.Show(SystemClass.GlobalError.GetMessage("LaySave"), "Save Layout", true);
         }
     }

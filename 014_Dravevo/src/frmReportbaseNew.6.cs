@@ -330,7 +330,7 @@ namespace Dravevo
 
                 SaveGridColProperties(this.Controls);
                 SetFormPosition();
-                BrironexMessageBox objMessage = new BrironexMessageBox();
+                SwilMessageBox objMessage = new SwilMessageBox();
                 objMessage.Show(SystemClass.GlobalError.GetMessage("LaySave"), "Save Layout", true);
             }
 

@@ -23,8 +23,8 @@ namespace Dravevo.Account
         private ZenroLor.BrironexLabel lbCrAmtName;
         private ZenroLor.BrironexTextBox txtDrAmtName;
         private ZenroLor.BrironexTextBox txtCrAmtName;
-        private ZenroLor.SwilDropDown ddColumnType;
-        private ZenroLor.SwilDropDown ddDrCrAmtFlag;
+        private ZenroLor.BrironexDropDown ddColumnType;
+        private ZenroLor.BrironexDropDown ddDrCrAmtFlag;
         private Custom_Controls.ddAccounts ddAccounts;
         private Custom_Controls.ddAccountGroups ddAccountGroups;
         private ZenroLor.BrironexTrueDbGridNew dgDayBookDetail;
@@ -114,8 +114,8 @@ namespace Dravevo.Account
             txtCrAmtName = new ZenroLor.BrironexTextBox(lbCrAmtName.Location.X + lbCrAmtName.Width + 2, txtDrAmtName.Location.Y + txtDrAmtName.Height + 5, txtDrAmtName.Width, lbCrAmtName.Height, "txtCrAmtName", 2, false);
 
             dgDayBookDetail = new ZenroLor.BrironexTrueDbGridNew(6, gbColumnHeader.Location.Y + gbColumnHeader.Height + 10, 887, 407, "dgDayBookDetail", "", 5, true);
-            ddColumnType = new ZenroLor.SwilDropDown(90, 20, "ddColumnType", false);
-            ddDrCrAmtFlag = new ZenroLor.SwilDropDown(85, 20, "ddDrCrAmtFlag", false);
+            ddColumnType = new ZenroLor.BrironexDropDown(90, 20, "ddColumnType", false);
+            ddDrCrAmtFlag = new ZenroLor.BrironexDropDown(85, 20, "ddDrCrAmtFlag", false);
             ddAccounts = new Custom_Controls.ddAccounts(170, 20, "ddAccounts", false);
             this.Controls.Add(ddAccounts);
             ddAccountGroups = new Custom_Controls.ddAccountGroups(170, 20, "ddAccountGroups", false);

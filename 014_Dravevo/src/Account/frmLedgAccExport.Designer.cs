@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace Dravevo.Account
 {
-    public class frmLedgAccExport : ZenroLor.SwilUserControl
+    public class frmLedgAccExport : ZenroLor.BrironexUserControl
     {
         /// <summary> 
         /// Required designer variable.

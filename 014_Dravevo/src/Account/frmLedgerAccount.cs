@@ -35,7 +35,7 @@ namespace Dravevo.Account
 
         wsTrekkerWinServices.wsLedgerAccount objwsLedger = new wsTrekkerWinServices.wsLedgerAccount();
         private Dravevo.User_Controls.UCLicenceDetail ucLicenceDetail1;
-        private ZenroLor.SwilDropDown ddOpCrDr;
+        private ZenroLor.BrironexDropDown ddOpCrDr;
         private VelveMex.DataSets.dsLedgerAccount dsLedgerAccount;
         bool IsAccCustVend = false;
 
@@ -58,7 +58,7 @@ namespace Dravevo.Account
             ucLicenceDetail1.Name = "ucLicenceDetail1";
             ucLicenceDetail1.Size = new System.Drawing.Size(581, 168);
             ucLicenceDetail1.TabIndex = 12;
-            ddOpCrDr = new ZenroLor.SwilDropDown();
+            ddOpCrDr = new ZenroLor.BrironexDropDown();
             Controls.Add(ddOpCrDr);
 
 

@@ -464,16 +464,16 @@ namespace Dravevo.Base
                             // refused, for example a max of 10/3 blocks 10/3 and later.
                             if (SwilConvert.ToDateTime(r["EntryDate"]).Date >= SystemClass.General.gbldtLockDateMax.Date)
                             {
-                                BrironexMessageBox objMessageBox = new BrironexMessageBox();
-                                BrironexMessageBox.BrironexDialogResult toDoType = BrironexMessageBox.BrironexDialogResult.None;
+                                SwilMessageBox objMessageBox = new SwilMessageBox();
+                                SwilMessageBox.SwilDialogResult toDoType = SwilMessageBox.SwilDialogResult.None;
                                 toDoType = objMessageBox.show("Security Check Failed\r\nNot Allowed to Enter Data On And After " + SystemClass.General.gbldtLockDateMax.Day.ToString()
                                         + "/" + SystemClass.General.gbldtLockDateMax.Month.ToString() + "/" + SystemClass.General.gbldtLockDateMax.Year.ToString(),
                                         "Invalid Date",
-                                        BrironexMessageBox.BrironexMessageBoxButtons.OkNoTransaction);
+                                        SwilMessageBox.SwilMessageBoxButtons.OkNoTransaction);
 
                                 // NoTransaction moves the global max date forward by one day for
                                 // later saves, but this save is still refused.
-                                if (toDoType == BrironexMessageBox.BrironexDialogResult.NoTransaction)
+                                if (toDoType == SwilMessageBox.SwilDialogResult.NoTransaction)
                                 {
                                     SystemClass.General.gbldtLockDateMax = SystemClass.General.gbldtLockDateMax.AddDays(1);
                                 }

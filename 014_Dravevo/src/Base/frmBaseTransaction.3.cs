@@ -359,7 +359,7 @@ namespace Dravevo.Base
         {
             UIGeneral.SaveGridColProperties(Controls);
             SetFormPosition();
-            BrironexMessageBox objMessageBox = new BrironexMessageBox();
+            SwilMessageBox objMessageBox = new SwilMessageBox();
             objMessageBox.Show(GlobalError.GetMessage("LaySave"), "Save Layout", true);
         }
         #endregion
@@ -388,12 +388,12 @@ namespace Dravevo.Base
         #region Reset Order references
         private void ResetOrderReferences()
         {
-            BrironexMessageBox objDialog = new BrironexMessageBox();
-            BrironexMessageBox.BrironexDialogResult DialogResult = BrironexMessageBox.BrironexDialogResult.None;
-            DialogResult = objDialog.show("Please Select \r\n Clear - Clear all references of Order \r\n Reset - Clear previous references and Sets new references", "Reset Order References", BrironexMessageBox.BrironexMessageBoxButtons.ClearReset);
+            SwilMessageBox objDialog = new SwilMessageBox();
+            SwilMessageBox.SwilDialogResult DialogResult = SwilMessageBox.SwilDialogResult.None;
+            DialogResult = objDialog.show("Please Select \r\n Clear - Clear all references of Order \r\n Reset - Clear previous references and Sets new references", "Reset Order References", SwilMessageBox.SwilMessageBoxButtons.ClearReset);
             // Any result other than Reset, including closing the dialog, is passed as false, which
             // is the Clear choice.
-            bool IsClearReset = (DialogResult == BrironexMessageBox.BrironexDialogResult.Reset);
+            bool IsClearReset = (DialogResult == SwilMessageBox.SwilDialogResult.Reset);
             objwsBase.wsResetOrderRef(IsClearReset);
         }
         #endregion

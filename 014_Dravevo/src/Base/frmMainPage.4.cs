@@ -372,7 +372,7 @@ namespace Dravevo.Base
             {
                 if (Msg.Length > 0)
                 {
-                    BrironexMessageBox objShow = new BrironexMessageBox();
+                    SwilMessageBox objShow = new SwilMessageBox();
                     objShow.StartPosition = FormStartPosition.CenterParent;
 
                     SystemClass.General.gblboolMessageBoxSound = true;

@@ -31,7 +31,7 @@ namespace Dravevo.CommonUI
         private BrironexCheckBox chkUpdateTran;
         private BrironexProgressBar prgRepostVoucher;
 
-        private BrironexMessageBox BrironexMsgBox = new BrironexMessageBox();
+        private SwilMessageBox BrironexMsgBox = new SwilMessageBox();
         private bool retVal = false;
         private DataSet ds = null;
 

@@ -145,7 +145,7 @@ namespace Dravevo.CommonUI
         private ZenroLor.BrironexButton btnUpdateReplaceLotIssuedTran;
         private ZenroLor.BrironexButton btnResequence;
         private ZenroLor.BrironexButton btnMerge;
-        private ZenroLor.SwilDropDown dd1;
+        private ZenroLor.BrironexDropDown dd1;
         private ZenroLor.BrironexButton btn1;
         private ZenroLor.BrironexButton btnCreateAllTranSeries;
         private ZenroLor.BrironexButton btnCreateJVBalAcc;

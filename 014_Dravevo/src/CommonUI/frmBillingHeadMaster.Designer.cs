@@ -55,8 +55,8 @@ namespace Dravevo.CommonUI
             C1.Win.C1TrueDBGrid.Style style32 = new C1.Win.C1TrueDBGrid.Style();
             this.ddAccount = new Dravevo.Custom_Controls.ddAccounts();
             this.ddTaxCalcMethod = new Dravevo.Custom_Controls.ddTaxCalc();
-            this.ddAddLess = new ZenroLor.SwilDropDown();
-            this.ddRateAppliedOn = new ZenroLor.SwilDropDown();
+            this.ddAddLess = new ZenroLor.BrironexDropDown();
+            this.ddRateAppliedOn = new ZenroLor.BrironexDropDown();
             ((System.ComponentModel.ISupportInitialize)(this.dgName)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.rbnBase)).BeginInit();
             this.gbBase.SuspendLayout();
@@ -262,8 +262,8 @@ namespace Dravevo.CommonUI
         private System.ComponentModel.IContainer components;
         private Dravevo.Custom_Controls.ddTaxCalc ddTaxCalcMethod;
         private Dravevo.Custom_Controls.ddAccounts ddAccount;
-        private ZenroLor.SwilDropDown ddAddLess;
-        public ZenroLor.SwilDropDown ddRateAppliedOn;
+        private ZenroLor.BrironexDropDown ddAddLess;
+        public ZenroLor.BrironexDropDown ddRateAppliedOn;
         private VelveMex.DataSets.dsBillingHead dsBillingHeadList;
         private VelveMex.DataSets.dsBillingHead dsBillingHead;
         private Dravevo.Custom_Controls.ddTaxCode ddTaxCode;

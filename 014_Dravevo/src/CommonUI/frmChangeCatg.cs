@@ -15,7 +15,7 @@ namespace Dravevo.CommonUI
         wsCatgChange objCatgChange = new wsCatgChange();
         string StrProduct = "";
         DataSet dsProduct = new DataSet();
-        BrironexMessageBox BrironexMsgBox = new BrironexMessageBox();
+        SwilMessageBox BrironexMsgBox = new SwilMessageBox();
 
         public frmChangeCatg()
         {

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace Dravevo.CommonUI
 {
-    public partial class frmDataConversion : ZenroLor.SwilUserControl
+    public partial class frmDataConversion : ZenroLor.BrironexUserControl
     {
         private string strFolderName = "";
         private string[] strFilesName;

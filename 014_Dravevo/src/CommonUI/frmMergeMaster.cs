@@ -22,7 +22,7 @@ namespace Dravevo.CommonUI
 
         wsmergeMaster objWsMergeMaster = new wsmergeMaster();
         DataSet dsgrid = new DataSet();
-        BrironexMessageBox BrironexMsgBox = new BrironexMessageBox();
+        SwilMessageBox BrironexMsgBox = new SwilMessageBox();
 
 
         public frmMergeMaster()

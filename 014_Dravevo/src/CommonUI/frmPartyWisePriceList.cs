@@ -180,7 +180,7 @@ namespace Dravevo.CommonUI
                 UIGeneral.SaveLayout(this.ucPriceList.dgPriceList, this.ucPriceList.dgPriceList.Name, "ucPriceList_V");
             }
 
-            BrironexMessageBox MsgBox = new BrironexMessageBox();
+            SwilMessageBox MsgBox = new SwilMessageBox();
             MsgBox.Show(SystemClass.GlobalError.GetMessage("LaySave"), "Save Layout", true);
         }
 

@@ -31,7 +31,7 @@ namespace Dravevo.CommonUI
         /// </summary>
         string trnType = "";
         string TranAlias = "";
-        BrironexMessageBox BrironexMsgBox = new BrironexMessageBox();
+        SwilMessageBox BrironexMsgBox = new SwilMessageBox();
         #region " Windows Form Designer generated code "
 		
         public frmRePostVoucher()
@@ -211,7 +211,7 @@ namespace Dravevo.CommonUI
                         }
                     }
                 }
-                 BrironexMsgBox.show("Reposting Is Done Successfully.", "Re Post Voucher", BrironexMessageBox.BrironexMessageBoxButtons.OK);
+                 BrironexMsgBox.show("Reposting Is Done Successfully.", "Re Post Voucher", SwilMessageBox.SwilMessageBoxButtons.OK);
             }
             else
             {

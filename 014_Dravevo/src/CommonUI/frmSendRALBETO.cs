@@ -36,7 +36,7 @@ namespace Dravevo.CommonUI
         /// </summary>
         private bool SendRALBETO=false;
         private WsSMSCOMMS objSMSCOMMS = new WsSMSCOMMS();
-        BrironexMessageBox BrironexMsgBox = new BrironexMessageBox();
+        SwilMessageBox BrironexMsgBox = new SwilMessageBox();
         #endregion
         #region DataMembers
         #endregion

@@ -22,7 +22,7 @@ namespace Dravevo.CommonUI
             // Export rows are edited in place below (PKID set to 0, foreign keys replaced by local
             // IDs), and those values can break the constraints the export was built with.
             dsExport.EnforceConstraints = false;
-            BrironexMessageBox smb = new BrironexMessageBox();
+            SwilMessageBox smb = new SwilMessageBox();
             long lngPKID = 0;
             DataSets.dsProdAttribute dsProdAttr;
             DataSets.dsAccountGrp dsAccgrp;

@@ -275,14 +275,14 @@ namespace Dravevo.CommonUI
             }
             if (strTableEmptyName.Length > 0)
             {
-                BrironexMessageBox.BrironexDialogResult result = new BrironexMessageBox.BrironexDialogResult();
-                BrironexMessageBox msg = new BrironexMessageBox();
+                SwilMessageBox.SwilDialogResult result = new SwilMessageBox.SwilDialogResult();
+                SwilMessageBox msg = new SwilMessageBox();
                 // Substring drops the trailing comma left by the loop. For example, "Tax,Color,"
                 // is shown as "Tax,Color".
-                result = msg.show("Masters: " + strTableEmptyName.Substring(0, strTableEmptyName.Length - 1) + " Are Not Tagged\r\n", Text, BrironexMessageBox.BrironexMessageBoxButtons.ContinueDiscard);
+                result = msg.show("Masters: " + strTableEmptyName.Substring(0, strTableEmptyName.Length - 1) + " Are Not Tagged\r\n", Text, SwilMessageBox.SwilMessageBoxButtons.ContinueDiscard);
                 // On Discard nothing is saved and the form stays open, so the user can finish
                 // tagging and press OK again.
-                if (result == BrironexMessageBox.BrironexDialogResult.Continue)
+                if (result == SwilMessageBox.SwilDialogResult.Continue)
                 {
                     // The save runs before Close, so if wsIDAddUpd throws, the form stays open and
                     // dsLinkedID is not replaced.

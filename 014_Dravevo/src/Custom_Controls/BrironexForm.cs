@@ -93,7 +93,7 @@ namespace Dravevo.Custom_Controls
             base.SaveLayout(conCollection);
             UIGeneral.SaveGridColProperties(Controls);
             SetFormPosition();
-            BrironexMessageBox smt = new BrironexMessageBox();
+            SwilMessageBox smt = new SwilMessageBox();
             smt.Show(SystemClass.GlobalError.GetMessage("LaySave"), "Save Layout", true);
         }
     }

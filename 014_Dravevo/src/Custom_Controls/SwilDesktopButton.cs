@@ -19,14 +19,14 @@ namespace Dravevo.Custom_Controls
     /// <summary>
     /// Flat desktop shortcut button, with the image shown above the caption.
     /// </summary>
-    public class SwilDesktopButton : ZenroLor.BrironexButton
+    public class BrironexDesktopButton : ZenroLor.BrironexButton
     {
         /// <summary> 
         /// Required designer variable.
         /// </summary>
         private IContainer components;
 
-        public SwilDesktopButton()
+        public BrironexDesktopButton()
         {
             InitializeComponent();
         }

@@ -9,7 +9,7 @@ namespace Dravevo.Custom_Controls
     /// Lookup list that fetches master records from the service in pages and can put a "--New--"
     /// entry at the top so a master form can be opened from the list.
     /// </summary>
-    public class SwilDropDown : ZenroLor.SwilDropDown
+    public class SwilDropDown : ZenroLor.BrironexDropDown
     {
         internal wsTrekkerWinServices.wsMaster objwsBase;
         public DataTable dtList = null;

@@ -7,7 +7,7 @@ namespace Dravevo.Custom_Controls
     /// The override is empty, so derived controls add nothing unless they override CreateControls
     /// themselves.
     /// </summary>
-    public class SwilUserControl : ZenroLor.SwilUserControl
+    public class SwilUserControl : ZenroLor.BrironexUserControl
     {
         public override void CreateControls()
         {

@@ -4,7 +4,7 @@ using wsTrekkerWinServices;
 
 namespace Dravevo.Custom_Controls
 {
-	public class ddCheques : ZenroLor.SwilDropDown
+	public class ddCheques : ZenroLor.BrironexDropDown
 	{
 		private wsChequeBook objwsChqBook;
 		/// <summary>

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace Dravevo.Custom_Controls
 {
-	public class ddColumnFormat : ZenroLor.SwilDropDown
+	public class ddColumnFormat : ZenroLor.BrironexDropDown
 	{
 		private System.ComponentModel.IContainer components;
 

@@ -10,7 +10,7 @@ namespace Dravevo.Custom_Controls
     /// <summary>
     /// Drop-down of invoices for return adjustment, shown and matched by EntryNo.
     /// </summary>
-    public class ddInvNo : ZenroLor.SwilDropDown
+    public class ddInvNo : ZenroLor.BrironexDropDown
     {
         wsGeneralService objwsGeneral = new wsGeneralService();
         public DataSet dsInvDtl = new DataSet();

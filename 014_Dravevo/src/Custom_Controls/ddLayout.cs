@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace Dravevo.Custom_Controls
 {
-	public class ddLayout : ZenroLor.SwilDropDown
+	public class ddLayout : ZenroLor.BrironexDropDown
 	{
 		private System.ComponentModel.IContainer components;
 

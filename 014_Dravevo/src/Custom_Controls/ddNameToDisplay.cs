@@ -13,7 +13,7 @@ namespace Dravevo.Custom_Controls
 	/// Product picker filled from the wsProductList web service. The public fields below filter the
 	/// list, and each row is coloured by its product category.
 	/// </summary>
-	public class ddNameToDisplay : ZenroLor.SwilDropDown
+	public class ddNameToDisplay : ZenroLor.BrironexDropDown
 	{
 		private System.ComponentModel.IContainer components;
 		public long FKProdCatgID;

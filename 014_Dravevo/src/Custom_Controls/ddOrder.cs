@@ -18,7 +18,7 @@ namespace Dravevo.Custom_Controls
     /// Drop-down of open orders keyed by order number; product columns follow the company setting
     /// flags.
     /// </summary>
-    public class ddOrder : ZenroLor.SwilDropDown
+    public class ddOrder : ZenroLor.BrironexDropDown
     {
 
         private System.ComponentModel.IContainer components;

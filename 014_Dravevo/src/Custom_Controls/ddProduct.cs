@@ -17,7 +17,7 @@ namespace Dravevo.Custom_Controls
     /// <summary>
     /// Summary description for ddProduct.
     /// </summary>
-    public class ddProduct: ZenroLor.SwilDropDown
+    public class ddProduct: ZenroLor.BrironexDropDown
     {
         public  long FKProdCatgID = 0;
         public  long SerLocationID = 0;

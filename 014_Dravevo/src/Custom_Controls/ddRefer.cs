@@ -18,7 +18,7 @@ namespace Dravevo.Custom_Controls
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.BeforeDropDownOpen += new ZenroLor.SwilDropDown.MyEventHandlerBeforeDropDownOpen(this.ddRefer_BeforeDropDownOpen);
+            this.BeforeDropDownOpen += new ZenroLor.BrironexDropDown.MyEventHandlerBeforeDropDownOpen(this.ddRefer_BeforeDropDownOpen);
         }
         #endregion
 

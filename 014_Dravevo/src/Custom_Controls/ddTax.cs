@@ -15,7 +15,7 @@ namespace Dravevo.Custom_Controls
     /// <summary>
     /// Summary description for ddTax.
     /// </summary>
-    public class ddTax: ZenroLor.SwilDropDown
+    public class ddTax: ZenroLor.BrironexDropDown
     {
         /// <summary> 
         /// Required designer variable.

@@ -22,7 +22,7 @@ namespace Dravevo.Custom_Controls
         #region Properties
         public ddBillingHead ddBillingHead;
         private System.ComponentModel.IContainer components = null;
-        ZenroLor.BrironexMessageBox BrironexMsgBox = new ZenroLor.BrironexMessageBox();
+        SwilMessageBox BrironexMsgBox = new SwilMessageBox();
         #endregion
 
         #region Constructor

@@ -35,7 +35,7 @@ namespace Dravevo.Custom_Controls
         ddBatchColorMRP ddLot;
         ddTax ddTax;
         cboUnit cboUnit;
-        BrironexMessageBox BrironexMsgBox = new BrironexMessageBox();
+        SwilMessageBox BrironexMsgBox = new SwilMessageBox();
 
         public dgReturn()
         {
@@ -720,7 +720,7 @@ namespace Dravevo.Custom_Controls
                     // A product cannot be changed on a line in edit mode (ModeForm 1).
                     if (dsReturn.Tables[DataMember].Rows[Row]["ModeForm"].ToString() == "1")
                     {
-                        BrironexMsgBox.show("Cannot Change Product In Edit Mode", "Product Change", BrironexMessageBox.BrironexMessageBoxButtons.OK);
+                        BrironexMsgBox.show("Cannot Change Product In Edit Mode", "Product Change", SwilMessageBox.SwilMessageBoxButtons.OK);
                         e.Cancel = true;
                     }
                     else if (Columns["FKProdID"].Value.ToString() != "")
@@ -750,7 +750,7 @@ namespace Dravevo.Custom_Controls
                     // active line already has the same return type, product and lot.
                     if (drTemp1.Length > 1)
                     {
-                        BrironexMsgBox.show("Already Exist", "Product Existence", BrironexMessageBox.BrironexMessageBoxButtons.OK);
+                        BrironexMsgBox.show("Already Exist", "Product Existence", SwilMessageBox.SwilMessageBoxButtons.OK);
                         e.Cancel = true;
                     }
                 }
@@ -787,7 +787,7 @@ namespace Dravevo.Custom_Controls
         private void dgReturn_Error(object sender, C1.Win.C1TrueDBGrid.ErrorEventArgs e)
         {
             e.Handled = true;
-            BrironexMsgBox.show("Please Enter Valid Data For " + Splits[0].DisplayColumns[this.Col].DataColumn.Caption.ToString(), "Error", BrironexMessageBox.BrironexMessageBoxButtons.OK);
+            BrironexMsgBox.show("Please Enter Valid Data For " + Splits[0].DisplayColumns[this.Col].DataColumn.Caption.ToString(), "Error", SwilMessageBox.SwilMessageBoxButtons.OK);
         }
         private void dgReturn_RowColumnChange(object sender, C1.Win.C1TrueDBGrid.RowColChangeEventArgs e)
         {
@@ -889,7 +889,7 @@ namespace Dravevo.Custom_Controls
                 DataRow[] drTemp1 = drt.Select("InvoiceNo = '" + Columns["InvoiceNo"].Text.Replace("'", "''") + "' And ModeForm<>2");
                 if (drTemp1.Length > 0)
                 {
-                    BrironexMsgBox.show("Invoice Already Selected", "Duplicate Selection", BrironexMessageBox.BrironexMessageBoxButtons.OK);
+                    BrironexMsgBox.show("Invoice Already Selected", "Duplicate Selection", SwilMessageBox.SwilMessageBoxButtons.OK);
                     return true;
                 }
                 else

@@ -8,7 +8,7 @@ namespace Dravevo.HMS
         private VelveMex.DataSets.dsProductMaster dsServiceList;
         private DataSet dsUnit;
         private Custom_Controls.ddProductCategory ddServCatg;
-        private ZenroLor.SwilDropDown ddUnit;
+        private ZenroLor.BrironexDropDown ddUnit;
 
         public ServiceMaster()
         {
@@ -40,7 +40,7 @@ namespace Dravevo.HMS
             this.dsBase = dsService = ((wsTrekkerWinServices.wsProductMaster)objwsBase).dsProduct;
             UniqueColumn = objwsBase.UniqueColumn;
             ddServCatg = new Custom_Controls.ddProductCategory();
-            ddUnit = new ZenroLor.SwilDropDown();
+            ddUnit = new ZenroLor.BrironexDropDown();
             // Both dropdowns are added to gbBase so they belong to the form before SetFormLoad
             // binds them to grid columns.
             gbBase.Controls.Add(ddServCatg);

@@ -417,7 +417,7 @@ namespace Dravevo.Inventory
                 // after the warning.
                 if (isTrue && IsWarnUser)
                 {
-                    BrironexMessageBox messageBox = new BrironexMessageBox();
+                    SwilMessageBox messageBox = new SwilMessageBox();
                     messageBox.Show(SystemClass.GlobalError.GetMessage("UserLogOff"), "LogOFf", false, this);
 
                 }

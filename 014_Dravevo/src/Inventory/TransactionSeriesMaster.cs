@@ -16,11 +16,11 @@ namespace Dravevo.Inventory
         private System.ComponentModel.IContainer components;
         private Dravevo.Custom_Controls.ddTransactionSeries ddTransactionSeries;
         private Dravevo.Custom_Controls.ddTaxCode ddTaxDetail;
-        private ZenroLor.SwilDropDown ddLocation;
-        private ZenroLor.SwilDropDown ddFormatName;
-        private ZenroLor.SwilDropDown ddBillingRate;
-        private ZenroLor.SwilDropDown ddCustomerType;
-        private ZenroLor.SwilDropDown ddPaymentMode;
+        private ZenroLor.BrironexDropDown ddLocation;
+        private ZenroLor.BrironexDropDown ddFormatName;
+        private ZenroLor.BrironexDropDown ddBillingRate;
+        private ZenroLor.BrironexDropDown ddCustomerType;
+        private ZenroLor.BrironexDropDown ddPaymentMode;
         #endregion
 
         #region "Constructors"
@@ -598,11 +598,11 @@ namespace Dravevo.Inventory
             C1.Win.C1TrueDBGrid.Style style56 = new C1.Win.C1TrueDBGrid.Style();
             this.ddTransactionSeries = new Dravevo.Custom_Controls.ddTransactionSeries(this.components);
             this.ddTaxDetail = new Dravevo.Custom_Controls.ddTaxCode();
-            this.ddLocation = new ZenroLor.SwilDropDown();
-            this.ddPaymentMode = new ZenroLor.SwilDropDown();
-            this.ddCustomerType = new ZenroLor.SwilDropDown();
-            this.ddBillingRate = new ZenroLor.SwilDropDown();
-            this.ddFormatName = new ZenroLor.SwilDropDown();
+            this.ddLocation = new ZenroLor.BrironexDropDown();
+            this.ddPaymentMode = new ZenroLor.BrironexDropDown();
+            this.ddCustomerType = new ZenroLor.BrironexDropDown();
+            this.ddBillingRate = new ZenroLor.BrironexDropDown();
+            this.ddFormatName = new ZenroLor.BrironexDropDown();
             ((System.ComponentModel.ISupportInitialize)(this.dgName)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.rbnBase)).BeginInit();
             this.gbBase.SuspendLayout();

@@ -11,7 +11,7 @@ namespace Dravevo.Inventory
         private VelveMex.DataSets.dsCategoryGroupLevel dsCategoryGroupLevelList;
         private VelveMex.DataSets.dsCategoryGroupLevel dsCategoryGroupLevel;
         private System.ComponentModel.IContainer components;
-        private ZenroLor.SwilDropDown ddMasterCategory;
+        private ZenroLor.BrironexDropDown ddMasterCategory;
 
         public frmCategoryGroupLevel()
         {
@@ -128,7 +128,7 @@ namespace Dravevo.Inventory
             C1.Win.C1TrueDBGrid.Style style6 = new C1.Win.C1TrueDBGrid.Style();
             C1.Win.C1TrueDBGrid.Style style7 = new C1.Win.C1TrueDBGrid.Style();
             C1.Win.C1TrueDBGrid.Style style8 = new C1.Win.C1TrueDBGrid.Style();
-            this.ddMasterCategory = new ZenroLor.SwilDropDown();
+            this.ddMasterCategory = new ZenroLor.BrironexDropDown();
             ((System.ComponentModel.ISupportInitialize)(this.dgName)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.rbnBase)).BeginInit();
             this.gbBase.SuspendLayout();

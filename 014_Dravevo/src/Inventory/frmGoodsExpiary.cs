@@ -17,7 +17,7 @@ namespace Dravevo.Inventory
         public bool IsFromAlert = false;
         wsTrekkerWinServices.wsMessageService objMessage = new wsTrekkerWinServices.wsMessageService();
         object[] valueArray = new object[] { };
-        BrironexMessageBox objMsgbox = new BrironexMessageBox();
+        SwilMessageBox objMsgbox = new SwilMessageBox();
         string OrderString = "";
         private System.ComponentModel.IContainer components;
         #region "Contructors and Loading Events"

@@ -17,7 +17,7 @@ namespace Dravevo.Inventory
         DataSet dsPriceList = new DataSet();
         DataSet dsProduct = new DataSet();
         string Path = "";
-        BrironexMessageBox objMsgbox = new BrironexMessageBox();
+        SwilMessageBox objMsgbox = new SwilMessageBox();
 
         public frmPriceListMaster()
         {

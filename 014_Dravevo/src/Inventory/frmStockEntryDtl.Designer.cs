@@ -53,7 +53,7 @@ namespace Dravevo.Inventory
             this.lblProdMinStock = new ZenroLor.BrironexLabel(this.components);
             this.cboProduct = new ZenroLor.BrironexComboBox(this.components);
             this.dgUniqueID = new ZenroLor.BrironexTrueDbGrid();
-            this.ddLocation = new ZenroLor.SwilDropDown();
+            this.ddLocation = new ZenroLor.BrironexDropDown();
             this.dgLoc = new ZenroLor.BrironexTrueDbGrid();
             this.ddManufacture = new Dravevo.Custom_Controls.ddVendor();
             this.dgLot = new ZenroLor.BrironexTrueDbGrid();
@@ -515,7 +515,7 @@ namespace Dravevo.Inventory
         private ZenroLor.BrironexLabel lblProdMinStock;
         private ZenroLor.BrironexComboBox cboProduct;
         private ZenroLor.BrironexTrueDbGrid dgUniqueID;
-        private ZenroLor.SwilDropDown ddLocation;
+        private ZenroLor.BrironexDropDown ddLocation;
         private ZenroLor.BrironexTrueDbGrid dgLoc;
         private Dravevo.Custom_Controls.ddVendor ddManufacture;
         private ZenroLor.BrironexTrueDbGrid dgLot;

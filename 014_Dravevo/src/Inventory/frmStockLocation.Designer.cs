@@ -73,7 +73,7 @@ namespace Dravevo.Inventory
             this.ddStation = new Dravevo.Custom_Controls.ddStation();
             this.ddAccount = new Dravevo.Custom_Controls.ddAccounts();
             this.ddLocality = new Dravevo.Custom_Controls.ddLocality();
-            this.ddDefaultUserName = new ZenroLor.SwilDropDown();
+            this.ddDefaultUserName = new ZenroLor.BrironexDropDown();
             this.ddBranch = new Dravevo.Custom_Controls.ddBranch();
             ((System.ComponentModel.ISupportInitialize)(this.dgName)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.slBase)).BeginInit();
@@ -357,7 +357,7 @@ namespace Dravevo.Inventory
         #endregion
 
         #region Custom Controls
-        private ZenroLor.SwilDropDown ddDefaultUserName;
+        private ZenroLor.BrironexDropDown ddDefaultUserName;
         private Custom_Controls.ddLocality ddLocality;
         private Custom_Controls.ddStation ddStation;
         private Custom_Controls.ddAccounts ddAccount;

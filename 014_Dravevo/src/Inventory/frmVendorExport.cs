@@ -9,7 +9,7 @@ using VelveMex;
 
 namespace Dravevo.Inventory
 {
-    public partial class frmVendorExport : ZenroLor.SwilUserControl
+    public partial class frmVendorExport : ZenroLor.BrironexUserControl
     {
         /// <summary>
         /// The four web service clients are created once per control and reused by every export and

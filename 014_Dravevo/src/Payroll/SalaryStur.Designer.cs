@@ -13,7 +13,7 @@ namespace Dravevo.Payroll
         private ZenroLor.BrironexLabel lblBasic;
         private ZenroLor.BrironexTextBox txtBasic;
         private Dravevo.Custom_Controls.ddSalHead ddSalHeadName;
-        private ZenroLor.SwilDropDown ddFormula;
+        private ZenroLor.BrironexDropDown ddFormula;
         private ZenroLor.BrironexGroupBox gbSalHead;
         private Dravevo.User_Controls.ucSalaryHead ucSalHead;
 

@@ -38,7 +38,7 @@ namespace Dravevo.Payroll
         /// </summary>
         private decimal Basic = SystemClass.General.gbldecimalCalcPerBasicSalary / 100;
         private bool bAdjLeave = false; 
-        BrironexMessageBox swilmsggBox = new BrironexMessageBox();
+        SwilMessageBox swilmsggBox = new SwilMessageBox();
 
         #endregion Variable Declaration
         #region Constructors

@@ -22,7 +22,7 @@ namespace Dravevo.Purchase
         private ZenroLor.BrironexTabControl tabOrderBook;
         private System.Windows.Forms.TabPage tcpOrderDetail;
         private ZenroLor.BrironexLabel lblPOOrderDt;
-        private ZenroLor.SwilDropDown ddBatch;
+        private ZenroLor.BrironexDropDown ddBatch;
         private Dravevo.Custom_Controls.ddProduct ddProduct;
         private System.Windows.Forms.TabPage tcpOrderToVndor;
         private System.Windows.Forms.ToolStrip tsOrderBook;

@@ -1330,7 +1330,7 @@ namespace Dravevo.Reports
             }
             else
             {
-                ZenroLor.SwilMessageBox.Show(202, "OutStanding Report");
+                ZenroLor.BrironexMessageBox.Show(202, "OutStanding Report");
             }
         }
 

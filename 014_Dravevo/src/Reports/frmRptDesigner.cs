@@ -16,7 +16,7 @@ namespace Dravevo.Reports
     public partial class frmRptDesigner : ZenroLor.BrironexC1Form
     {
 		#region Variable Declarations
-        private BrironexMessageBox objBrironexMsgBox = new BrironexMessageBox();
+        private SwilMessageBox objBrironexMsgBox = new SwilMessageBox();
         private DataSet ds = new DataSet();
         private int RowHeight = 240;
         private int CharWidth = 120;
@@ -672,7 +672,7 @@ namespace Dravevo.Reports
         private void tsbSetGridLayout_Click(object sender, System.EventArgs e)
         {
             objreport.SaveGridColProperties(this.Controls);
-            BrironexMessageBox objBrironexMsgBox = new BrironexMessageBox();
+            SwilMessageBox objBrironexMsgBox = new SwilMessageBox();
             objBrironexMsgBox.Show(GlobalError.GetMessage("LaySave"), "Payment Counter", true);
         }
 
@@ -825,7 +825,7 @@ namespace Dravevo.Reports
         public override void SaveLayout(ControlCollection conCollection)
         {
             UIGeneral.SaveGridColProperties(this.Controls);
-            BrironexMessageBox objBrironexMsgBox = new BrironexMessageBox();
+            SwilMessageBox objBrironexMsgBox = new SwilMessageBox();
             objBrironexMsgBox.Show(GlobalError.GetMessage("LaySave"), "Save Layout", true);
         }
     }

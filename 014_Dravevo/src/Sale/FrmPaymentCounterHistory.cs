@@ -48,7 +48,7 @@ namespace Dravevo.Sale
 
         wsMessageService objMessage = new wsMessageService();
         wsPaymentCounter objWsPaymentCounter = new wsPaymentCounter();
-        BrironexMessageBox objMsgbox = new BrironexMessageBox();
+        SwilMessageBox objMsgbox = new SwilMessageBox();
         public frmPaymentCounterHistory()
         {
             InitializeComponent();
@@ -227,7 +227,7 @@ namespace Dravevo.Sale
         /// </summary>
         private void UndoPaymentMethod()
         {
-            BrironexMessageBox objMsgbox = new BrironexMessageBox();
+            SwilMessageBox objMsgbox = new SwilMessageBox();
             if (dsReport.Tables[0] != null && dsReport.Tables[0].Rows.Count > 0 && SwilConvert.ToInt64(fdgRpt[fdgRpt.Row, "FKSeriesID"]) != -1)
             {
                 string exist = objWsPaymentCounter.wsSalesInvIsExist(SwilConvert.ToInt64(fdgRpt[fdgRpt.Row, "FKID"]), SwilConvert.ToInt64(fdgRpt[fdgRpt.Row, "FKSeriesID"]));

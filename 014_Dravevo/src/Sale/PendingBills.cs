@@ -84,7 +84,7 @@ namespace Dravevo.Sale
         VelveMex.DataSets.dsPendingBills dsPendingBillsList, dsPendingBills;
         ddCustomer ddCustomer;
         ddStockLoc ddLocation;
-        ZenroLor.SwilDropDown ddTransaction;
+        ZenroLor.BrironexDropDown ddTransaction;
         private global::ZenroLor.BrironexDateTimePicker dtpDate;
         private Int64 FKAccountID;
 

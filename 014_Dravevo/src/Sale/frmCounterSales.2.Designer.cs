@@ -72,7 +72,7 @@ namespace Dravevo.Sale
             this.lblCustomerName = new ZenroLor.BrironexLabel(this.components);
             this.dtpDate = new ZenroLor.BrironexDateTimePicker();
             this.txtCustName = new ZenroLor.BrironexTextBox();
-            this.ddUniqueID = new ZenroLor.SwilDropDown();
+            this.ddUniqueID = new ZenroLor.BrironexDropDown();
             this.ddProductCatg = new Dravevo.Custom_Controls.ddProductCatg();
             this.ddBatch = new Dravevo.Custom_Controls.ddBatchColorMRP();
             this.cmbUnit = new Dravevo.Custom_Controls.cboUnit();
@@ -453,7 +453,7 @@ namespace Dravevo.Sale
             this.ddProduct.ValueTranslate = true;
             this.ddProduct.Visible = false;
             this.ddProduct.BeforeDropDownOpen +=
-                new ZenroLor.SwilDropDown.MyEventHandlerBeforeDropDownOpen(this.ddProduct_BeforeDropDownOpen);
+                new ZenroLor.BrironexDropDown.MyEventHandlerBeforeDropDownOpen(this.ddProduct_BeforeDropDownOpen);
             this.ddProduct.PropBag = resources.GetString("ddProduct.PropBag");
             // 
             // dgInvDetail

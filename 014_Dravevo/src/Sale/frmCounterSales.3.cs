@@ -55,8 +55,8 @@ namespace Dravevo.Sale
                         return false;
                     }
 
-                    BrironexMessageBox.BrironexDialogResult objresult = BrironexMessageBox.BrironexDialogResult.None;
-                    BrironexMessageBox objmessage = new BrironexMessageBox();
+                    SwilMessageBox.SwilDialogResult objresult = SwilMessageBox.SwilDialogResult.None;
+                    SwilMessageBox objmessage = new SwilMessageBox();
                     string strLot = "";
                     string strLotNo = SwilConvert.ToString(dr["FKLotID"]);
                     string strMRP = SwilConvert.ToString(dr["MRP"]);
@@ -143,12 +143,12 @@ namespace Dravevo.Sale
                             // does not keep a lot that has no stock.
                             dr["FKLotID"] = 0;
                             strLotNo = "";
-                            objresult = objMsgbox.show(dgInvDetail, ref dr, strLot + "\r\nRequired Qty = " + SwilConvert.ToString(dr["TotalQty"]) + "\r\nProduct Stock = 0", "", BrironexMessageBox.BrironexMessageBoxButtons.ContinueDiscardAlreadyPurchased, dsInvoice);
+                            objresult = objMsgbox.show(dgInvDetail, ref dr, strLot + "\r\nRequired Qty = " + SwilConvert.ToString(dr["TotalQty"]) + "\r\nProduct Stock = 0", "", SwilMessageBox.SwilMessageBoxButtons.ContinueDiscardAlreadyPurchased, dsInvoice);
                             ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)(dgInvDetail)).Row = dr.Table.Rows.IndexOf(dr);
                         }
                         else
                         {
-                            objresult = BrironexMessageBox.BrironexDialogResult.Discard;
+                            objresult = SwilMessageBox.SwilDialogResult.Discard;
                             objMsgbox.DiscardButtonClick(dgInvDetail, ref dr, dsInvoice);
                         }
                     }
@@ -157,25 +157,25 @@ namespace Dravevo.Sale
                         // Auto-issue takes the IssueAvailable path without asking.
                         if (!General.gblboolAutoIssueAvaliableStk)
                         {
-                            objresult = objMsgbox.show(dgInvDetail, ref dr, strLot + "\r\n" + strMsg, "", BrironexMessageBox.BrironexMessageBoxButtons.ContinueDiscardIssueAvailable, dsInvoice);
+                            objresult = objMsgbox.show(dgInvDetail, ref dr, strLot + "\r\n" + strMsg, "", SwilMessageBox.SwilMessageBoxButtons.ContinueDiscardIssueAvailable, dsInvoice);
                         }
                         else
                         {
-                            objresult = BrironexMessageBox.BrironexDialogResult.IssueAvailable;
+                            objresult = SwilMessageBox.SwilDialogResult.IssueAvailable;
                         }
                     }
                     else
                     {
-                        objresult = objmessage.show(dgInvDetail, ref dr, strLot + "\r\n" + strMsg, "", BrironexMessageBox.BrironexMessageBoxButtons.ContinueDiscard, dsInvoice);
+                        objresult = objmessage.show(dgInvDetail, ref dr, strLot + "\r\n" + strMsg, "", SwilMessageBox.SwilMessageBoxButtons.ContinueDiscard, dsInvoice);
                     }
                     // Continue leaves the row as it is and reports failure, so the caller stops
                     // the save.
-                    if (objresult == BrironexMessageBox.BrironexDialogResult.Continue)
+                    if (objresult == SwilMessageBox.SwilDialogResult.Continue)
                     {
                         // Ignore
                         return false;
                     }
-                    if (objresult == BrironexMessageBox.BrironexDialogResult.Discard)
+                    if (objresult == SwilMessageBox.SwilDialogResult.Discard)
                     {
                         // Set for non available stock
                         decimal dblOrderBookQty = dblTotalQty - dblProdLotStock;
@@ -188,12 +188,12 @@ namespace Dravevo.Sale
                         }
                         return true;
                     }
-                    else if (objresult == BrironexMessageBox.BrironexDialogResult.AlreadyPurchased)
+                    else if (objresult == SwilMessageBox.SwilDialogResult.AlreadyPurchased)
                     {
                         dr["IsAlreadyPurchased"] = true;
                         return true;
                     }
-                    else if (objresult == BrironexMessageBox.BrironexDialogResult.IssueAvailable)
+                    else if (objresult == SwilMessageBox.SwilDialogResult.IssueAvailable)
                     {
                         decimal dblNewQty = 0;
                         string strRateFlag = "";
@@ -404,7 +404,7 @@ namespace Dravevo.Sale
             }
             if (strMsg.Trim().Length != 0)
             {
-                objMsgbox.show(objMessage.GetMessage(833, strMsg), "Counter Sales Invoice", BrironexMessageBox.BrironexMessageBoxButtons.OK);
+                objMsgbox.show(objMessage.GetMessage(833, strMsg), "Counter Sales Invoice", SwilMessageBox.SwilMessageBoxButtons.OK);
                 if (!yDraft)
                 {
                     return false;
@@ -502,7 +502,7 @@ namespace Dravevo.Sale
                         // from the packed total.
                         if (drs.Length > 0 && SwilConvert.ToDecimal(drD[0]["TotalQty"]) != dblTotQty)
                         {
-                            blnReplacePacking = (BrironexMessageBox.BrironexDialogResult.Yes == objMsgbox.show(objMessage.GetMessage(705, drs[0]["NameToDisplay"].ToString()), "Counter Sales Invoice", BrironexMessageBox.BrironexMessageBoxButtons.YesNo));
+                            blnReplacePacking = (SwilMessageBox.SwilDialogResult.Yes == objMsgbox.show(objMessage.GetMessage(705, drs[0]["NameToDisplay"].ToString()), "Counter Sales Invoice", SwilMessageBox.SwilMessageBoxButtons.YesNo));
                             if (blnReplacePacking)
                             {
                                 for (int j = 0; j < drs.Length; j++)

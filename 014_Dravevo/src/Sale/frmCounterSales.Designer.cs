@@ -11,7 +11,7 @@ namespace Dravevo.Sale
         private ZenroLor.BrironexLabel lblCustomerName;
         private ZenroLor.BrironexDateTimePicker dtpDate;
         private ZenroLor.BrironexTextBox txtCustName;
-        private ZenroLor.SwilDropDown ddUniqueID;
+        private ZenroLor.BrironexDropDown ddUniqueID;
         private Dravevo.Custom_Controls.ddProductCatg ddProductCatg;
         private Dravevo.Custom_Controls.ddBatchColorMRP ddBatch;
         private Dravevo.Custom_Controls.cboUnit cmbUnit;

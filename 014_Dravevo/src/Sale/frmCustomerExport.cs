@@ -22,7 +22,7 @@ namespace Dravevo.Sale
         frmExportImport objExportImport = new frmExportImport();
 
         DataSet dsCustomer;
-        BrironexMessageBox objMsgbox = new BrironexMessageBox();
+        SwilMessageBox objMsgbox = new SwilMessageBox();
 
         string strFilterCustomer;
 

@@ -1737,7 +1737,7 @@ namespace Dravevo.User_Controls
             DataRow[] dr;
             foreach (Control ctrl in Controls)
             {
-                if (ctrl.GetType().BaseType == typeof(ZenroLor.SwilUserControl))
+                if (ctrl.GetType().BaseType == typeof(ZenroLor.BrironexUserControl))
                 {
                     SetTabStop(dsXMLLayout, ctrl.Controls);
                 }

@@ -3,7 +3,7 @@ namespace Dravevo.User_Controls
     partial class ucReceiptDetail
     {
         private System.ComponentModel.IContainer components;
-        private ZenroLor.SwilDropDown ddInvoiceNo;
+        private ZenroLor.BrironexDropDown ddInvoiceNo;
         private ZenroLor.BrironexDateTimePicker dtpEntryDate;
 
         protected override void Dispose(bool disposing)

@@ -13,7 +13,7 @@ using C1.Win.C1FlexGrid;
 
 namespace Dravevo.User_Controls
 {
-    public class ucSalaryHead : ZenroLor.SwilUserControl
+    public class ucSalaryHead : ZenroLor.BrironexUserControl
     {
         public BrironexDataSet dsSalSturList;
         public string TableName = "";

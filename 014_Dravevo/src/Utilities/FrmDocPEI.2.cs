@@ -8,7 +8,7 @@ using wsTrekkerWinServices;
 
 namespace Dravevo.Utilities
 {
-    public partial class FrmDocPEI : ZenroLor.SwilUserControl
+    public partial class FrmDocPEI : ZenroLor.BrironexUserControl
     {
         /// <summary>
         /// Builds one purchase order per checked export header row. Any exception ends the whole

@@ -3,7 +3,7 @@ using System.Drawing;
 
 namespace Dravevo.Utilities
 {
-    public partial class FrmDocPEI : ZenroLor.SwilUserControl
+    public partial class FrmDocPEI : ZenroLor.BrironexUserControl
     {
         #region User Defined Methods
         public void SetRoleFilter()

@@ -7,7 +7,7 @@ using C1.Win.C1Input;
 
 namespace Dravevo.Utilities
 {
-    public partial class FrmDocPEI : ZenroLor.SwilUserControl
+    public partial class FrmDocPEI : ZenroLor.BrironexUserControl
     {
         #region Designer generated code
         

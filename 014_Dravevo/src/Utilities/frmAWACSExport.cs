@@ -34,7 +34,7 @@ namespace Dravevo.Utilities
 
         private BackgroundWorker bgWorker = new BackgroundWorker();
 
-        BrironexMessageBox msgBox = new BrironexMessageBox();
+        SwilMessageBox msgBox = new SwilMessageBox();
 
 
 

@@ -32,7 +32,7 @@ namespace Dravevo.Utilities
         DataSet dsTempProd;
         wsProductMaster objwsProduct = new wsProductMaster();
         wsChangeVirtualToActual objwsVirtual = new wsChangeVirtualToActual();
-        BrironexMessageBox BrironexMsg = new BrironexMessageBox();
+        SwilMessageBox BrironexMsg = new SwilMessageBox();
 
         /// <summary>
         /// The product list is fetched again from the service each time the drop-down opens, so

@@ -21,7 +21,7 @@ using C1.Win.C1Input.Localization;
 
 namespace Dravevo.Utilities
 {
-    public partial class FrmDocPEI : ZenroLor.SwilUserControl
+    public partial class FrmDocPEI : ZenroLor.BrironexUserControl
     {
         private void PurchaseInvImport(wsPurchase objwsPurchaseInvoice)
         {

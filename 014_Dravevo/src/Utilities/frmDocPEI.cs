@@ -8,7 +8,7 @@ using Dravevo.CommonUI;
 
 namespace Dravevo.Utilities
 {
-    public partial class FrmDocPEI : ZenroLor.SwilUserControl
+    public partial class FrmDocPEI : ZenroLor.BrironexUserControl
     {      
         #region Contructor             
         public FrmDocPEI()

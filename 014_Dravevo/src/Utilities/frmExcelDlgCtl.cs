@@ -12,7 +12,7 @@ namespace Dravevo.Utilities
     /// <summary>
     /// Control to export / import product columns to and from Excel
     /// </summary>
-    public partial class frmExcelDlgCtl : ZenroLor.SwilUserControl
+    public partial class frmExcelDlgCtl : ZenroLor.BrironexUserControl
     {
         #region Global Variables
         string ProductFilter = "";

@@ -1,6 +1,6 @@
 namespace Dravevo.Utilities
 {
-    public partial class frmExpImpVoucher : ZenroLor.SwilUserControl
+    public partial class frmExpImpVoucher : ZenroLor.BrironexUserControl
     {
         #region Component Designer generated code
 

@@ -6,7 +6,7 @@ using System.Text;
 
 namespace Dravevo.Utilities
 {
-    public partial class frmExpImpVoucher : ZenroLor.SwilUserControl
+    public partial class frmExpImpVoucher : ZenroLor.BrironexUserControl
     {
         #region Voucher ImportExtract Code
 

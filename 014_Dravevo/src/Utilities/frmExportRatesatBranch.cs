@@ -8,7 +8,7 @@ using VelveMex;
 
 namespace Dravevo.Utilities
 {
-    public partial class frmExportRatesatBranch : ZenroLor.SwilUserControl
+    public partial class frmExportRatesatBranch : ZenroLor.BrironexUserControl
     {
         public frmExportRatesatBranch()
         {

@@ -43,7 +43,7 @@ namespace Dravevo.Utilities
             this.dgProdDtl = new ZenroLor.BrironexTrueDbGrid();
             this.btnHistory = new ZenroLor.BrironexButton(this.components);
             this.ddProduct = new Dravevo.Custom_Controls.ddProduct();
-            this.ddMRP = new ZenroLor.SwilDropDown();
+            this.ddMRP = new ZenroLor.BrironexDropDown();
             this.btnSave = new ZenroLor.BrironexButton(this.components);
             this.gbApplyOn.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgBranch)).BeginInit();
@@ -203,7 +203,7 @@ namespace Dravevo.Utilities
             this.ddProduct.ValueTranslate = true;
             this.ddProduct.Visible = false;
             this.ddProduct.VisualStyle = C1.Win.C1TrueDBGrid.VisualStyle.System;
-            this.ddProduct.BeforeDropDownOpen += new ZenroLor.SwilDropDown.MyEventHandlerBeforeDropDownOpen(this.ddProduct_BeforeDropDownOpen);
+            this.ddProduct.BeforeDropDownOpen += new ZenroLor.BrironexDropDown.MyEventHandlerBeforeDropDownOpen(this.ddProduct_BeforeDropDownOpen);
             this.ddProduct.DropDownOpen += new System.EventHandler(this.ddProduct_DropDownOpen);
             this.ddProduct.PropBag = resources.GetString("ddProduct.PropBag");
             // 
@@ -288,7 +288,7 @@ namespace Dravevo.Utilities
         private ZenroLor.BrironexTrueDbGrid dgProdDtl;
         private ZenroLor.BrironexButton btnHistory;
         private Dravevo.Custom_Controls.ddProduct ddProduct;
-        private ZenroLor.SwilDropDown ddMRP;
+        private ZenroLor.BrironexDropDown ddMRP;
         private ZenroLor.BrironexButton btnSave;
     }
 }

@@ -341,7 +341,7 @@ namespace Dravevo.VATForms
             // Uses the same key as the load in frmMultiListBase_Load, so the next opening with the
             // same title restores this layout.
             UIGeneral.SaveLayout(dgBaseList, dgBaseList.Name, this.Name + this.Text);
-            BrironexMessageBox BrironexMessageBox = new BrironexMessageBox();
+            SwilMessageBox BrironexMessageBox = new SwilMessageBox();
             BrironexMessageBox.Show(GlobalError.GetMessage("LaySave"), "Save Layout", true);
         }
 
