@@ -209,7 +209,7 @@ namespace Dravevo.Base
         private void linklblRegister_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             objwsGeneral.wsGetMsgDtl();
-            Dravevo.Utilities.frmSwilRetailSys objfrmRetailSys = new Dravevo.Utilities.frmSwilRetailSys();
+            Dravevo.Utilities.frmBrironexRetailSys objfrmRetailSys = new Dravevo.Utilities.frmBrironexRetailSys();
             objfrmRetailSys.ShowDialog();
         }
 

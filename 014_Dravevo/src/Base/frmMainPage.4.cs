@@ -6,7 +6,7 @@ using GeneralClass;
 using ZenroLor;
 using SystemClass;
 using VelveMex.DataSets;
-using Dravevo.Order;
+using EDE2.wsOrders;
 using Dravevo.Utilities;
 using Dravevo.Account;
 using wsTrekkerWinServices;
@@ -14,7 +14,8 @@ using System.Linq;
 using Dravevo.Reports;
 using Dravevo.Inventory;
 using System.IO;
-using Dravevo.EmailRALBETO;
+using EDE2.wsInvoices;
+using EDE2.wsCrDrNote;
 
 namespace Dravevo.Base
 {

@@ -7,18 +7,8 @@ using GeneralClass;
 using VelveMex;
 using ZenroLor;
 using VelveMex.DataSets;
-using VelveMex.wsBook;
-using VelveMex.wsChallan;
-using VelveMex.wsInvoice;
-using VelveMex.wsMaster;
-using VelveMex.wsProcess;
-using VelveMex.wsPurchaseKitting;
-using VelveMex.wsVanKitting;
-using VelveMex.wsTransferOrder;
-using VelveMex.wsWarehouseProcess;
-using VelveMex.wsPurchaseReturn;
-using VelveMex.wsPurchaseOrder;
-using VelveMex.wsPurchaseChallan;
+using EDE2.wsInvoices;
+using EDE2.wsCrDrNote;
 
 namespace Dravevo.Base
 {

@@ -12,7 +12,7 @@ using System.IO;
 using Dravevo.Custom_Controls;
 using VelveMex.DataSets;
 using System.Data.OleDb;
-using Veltavan.SpreedSheet;
+using SpreedSheet;
 using wsTrekkerWinServices;
 using Dravevo.Utilities;
 using Dravevo.CommonUI;
