@@ -154,6 +154,8 @@ namespace BL
         public string gblstrDefaultRemark;
         public bool gblboolUsePriceList;
         public char gblcharSchemeDiscType;
+        public bool gblboolEditMRP;
+        public bool gblboolReCalcSalRate;
         #endregion
         #region Generic variables
         
@@ -342,6 +344,8 @@ namespace BL
             gblstrDefaultRemark = SystemClass.General.gblstrDefaultRemark;
             gblboolUsePriceList = SystemClass.General.gblboolUsePriceList;
             gblcharSchemeDiscType = SystemClass.General.gblcharSchemeDiscType;
+            gblboolEditMRP = SystemClass.General.gblboolEditMRP;
+            gblboolReCalcSalRate = SystemClass.General.gblboolReCalcSalRate;
         }
 
         #region IDisposable Members

@@ -1,3 +1,4 @@
+using GeneralClass;
 using System;
 using System.Data;
 using VelveMex;
@@ -64,7 +65,7 @@ namespace BL
                                        "PKCountryID" ,
                                        dsCountryList.Country_Mas[RowNo].PKID.ToString()
                                      };
-                return BL.Main.blGeneral.blCheckDuplicate(strParam);
+                return objblGeneral.blCheckDuplicate(strParam);
             }
 
 

@@ -1,3 +1,4 @@
+using GeneralClass;
 using BL.Main;
 using System.Data;
 using System.Data.SqlClient;

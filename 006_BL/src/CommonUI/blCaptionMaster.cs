@@ -1,3 +1,4 @@
+using SystemClass;
 using System;
 using ErrorClass;
 using GeneralClass;

@@ -94,9 +94,9 @@ namespace BL.CommonUI
         public void blRALBETODtlScheduleTran(long ScheduleID, string MobileNo, string MessageDtl, long FKPartyID, char PartyFlag)
         {
             string[] strParameters = { "ScheduleID", "MobileNo", "MessageDetail", "FKUserID", "FKPartyID", "PartyFlag" };
-            // The user ID comes from blMaster.gblstrUserID, while the other calls here read
+            // The user ID comes from gblstrUserID, while the other calls here read
             // SystemClass.General.gblstrUserID.
-            object[] objValues = { ScheduleID, MobileNo, MessageDtl, blMaster.gblstrUserID, FKPartyID, PartyFlag };
+            object[] objValues = { ScheduleID, MobileNo, MessageDtl, gblstrUserID, FKPartyID, PartyFlag };
             SystemClass.GlobalConnection.SetAddData("uspRALBETODtlScheduleTran", strParameters, objValues);              
         }
 

@@ -126,7 +126,7 @@ namespace BL.Inventory
             string[] ParamName = { "FKLocationID" };
             // The current user's location is sent as a string parameter, so only indents for that
             // location are listed.
-            object[] ParamValues = { SwilConvert.ToString(blBase.gblstrUserLocationID) };
+            object[] ParamValues = { SwilConvert.ToString(gblstrUserLocationID) };
             DataSet ds = GlobalConnection.GetDataSet("uspIndentReceiveGet", ParamName, ParamValues);
             return ds;
         }
@@ -153,7 +153,7 @@ namespace BL.Inventory
 					    ds = blIndent.dsInvoice;
 
 					    blIndent.blGetData(sid, id);
-					    ds.Transaction[0].FKUserID = blTran.gblstrUserID;
+					    ds.Transaction[0].FKUserID = gblstrUserID;
 					    ds.Transaction[0].IsReceived = true;
 					    // AcceptChanges on the header table marks the edited values as unchanged
 					    // before the XML save.

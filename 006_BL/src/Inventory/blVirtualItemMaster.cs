@@ -48,7 +48,7 @@ namespace BL.Inventory
                 foreach (drVirtualItem dritem in dsVirtualItem.VirtualItem_Mas.Rows)
                 {
                     if (dritem.AFKProdID == 0)
-                        dritem.ModeForm = Convert.ToChar(UD_ModeForm.Delete);
+                        dritem.ModeForm = Convert.ToChar(SystemClass.General.DetailMode.Delete);
                 }
                 if (dsVirtualItem.VirtualItem_Mas.GetSelectedRows("ModeForm<>2").Length == 0)
                 {                  
@@ -56,7 +56,7 @@ namespace BL.Inventory
                 }
                 foreach (drVirtualItem dritem in dsVirtualItem.VirtualItem_Mas.Rows)
                 {
-                    if (dritem.ModeForm!=Convert.ToChar(UD_ModeForm.Delete))
+                    if (dritem.ModeForm!=Convert.ToChar(SystemClass.General.DetailMode.Delete))
                     {
                         if (dritem.Qty <= 0)
                             blSetErrorMessage(dsMessages, GlobalError.GetMessage("QtyNtZero"), "VirtualItem Master");

@@ -26,44 +26,44 @@ namespace BL.Main
             // Alias matching is exact and case sensitive. For example, "pinv" matches no branch.
             if (TranAlias == "PINV")
             {
-                Ret = this.SystemClass.GlobalConnection.ExecuteSPReturn("uspRepostPurchaseInvoice", new string[] { "FromDate", "ToDate", "TranAlias" },
+                Ret = SystemClass.GlobalConnection.ExecuteSPReturn("uspRepostPurchaseInvoice", new string[] { "FromDate", "ToDate", "TranAlias" },
                                                    new object[] { FromDate, ToDate, TranAlias });
             }
             else if (TranAlias == "SINV")
             {
-                Ret = this.SystemClass.GlobalConnection.ExecuteSPReturn("uspRepostSalesInvoice", new string[] { "FromDate", "ToDate", "TranAlias" },
+                Ret = SystemClass.GlobalConnection.ExecuteSPReturn("uspRepostSalesInvoice", new string[] { "FromDate", "ToDate", "TranAlias" },
                                                    new object[] { FromDate, ToDate, TranAlias });
             }
             else if (TranAlias == "SCRN" || TranAlias=="SDRN")
             {
-                Ret = this.SystemClass.GlobalConnection.ExecuteSPReturn("uspRepostSalesCrDrNote", new string[] { "FromDate", "ToDate", "TranAlias" },
+                Ret = SystemClass.GlobalConnection.ExecuteSPReturn("uspRepostSalesCrDrNote", new string[] { "FromDate", "ToDate", "TranAlias" },
                                                    new object[] { FromDate, ToDate, TranAlias });
             }
             else if (TranAlias == "PCRN" || TranAlias == "PDRN")
             {
-                Ret = this.SystemClass.GlobalConnection.ExecuteSPReturn("uspRepostPurchaseCrDrNote", new string[] { "FromDate", "ToDate", "TranAlias" },
+                Ret = SystemClass.GlobalConnection.ExecuteSPReturn("uspRepostPurchaseCrDrNote", new string[] { "FromDate", "ToDate", "TranAlias" },
                                                    new object[] { FromDate, ToDate, TranAlias });
             }
             else if (TranAlias == "RCPT")
             {
                 // Every branch passes the same three parameters in the same order. A new voucher
                 // type needs its own branch and a procedure with that signature.
-                Ret = this.SystemClass.GlobalConnection.ExecuteSPReturn("uspRepostReceipt", new string[] { "FromDate", "ToDate", "TranAlias" },
+                Ret = SystemClass.GlobalConnection.ExecuteSPReturn("uspRepostReceipt", new string[] { "FromDate", "ToDate", "TranAlias" },
                                                    new object[] { FromDate, ToDate, TranAlias });
             }
             else if (TranAlias == "PYMT")
             {
-                Ret = this.SystemClass.GlobalConnection.ExecuteSPReturn("uspRepostPayment", new string[] { "FromDate", "ToDate", "TranAlias" },
+                Ret = SystemClass.GlobalConnection.ExecuteSPReturn("uspRepostPayment", new string[] { "FromDate", "ToDate", "TranAlias" },
                                                    new object[] { FromDate, ToDate, TranAlias });
             }
             else if (TranAlias == "CHDH")
             {
-                Ret = this.SystemClass.GlobalConnection.ExecuteSPReturn("uspRepostChqDishonoured", new string[] { "FromDate", "ToDate", "TranAlias" },
+                Ret = SystemClass.GlobalConnection.ExecuteSPReturn("uspRepostChqDishonoured", new string[] { "FromDate", "ToDate", "TranAlias" },
                                                    new object[] { FromDate, ToDate, TranAlias });
             }
             else if (TranAlias == "RCPH")
             {
-                Ret = this.SystemClass.GlobalConnection.ExecuteSPReturn("uspRepostReceiptHdr", new string[] { "FromDate", "ToDate", "TranAlias" },
+                Ret = SystemClass.GlobalConnection.ExecuteSPReturn("uspRepostReceiptHdr", new string[] { "FromDate", "ToDate", "TranAlias" },
                                                    new object[] { FromDate, ToDate, TranAlias });
             }
             // The result is the success flag returned by ExecuteSPReturn for the chosen procedure.

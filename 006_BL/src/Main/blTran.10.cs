@@ -95,11 +95,11 @@ namespace BL.Main
                     // A line whose form mode is 0 is always dropped. In draft mode it is dropped
                     // too. Otherwise the previous quantities, units and lot are restored.
                     if (dr.ModeForm == 0)
-                        dr.ModeForm = Enumerators.EntryMode.Deleted;
+                        dr.ModeForm = (int)SystemClass.General.DetailMode.Delete;
                     else
                     {
                         if (dsInvoice.Transaction[0].DraftMode)
-                            dr.ModeForm = Enumerators.EntryMode.Deleted;
+                            dr.ModeForm = (int)SystemClass.General.DetailMode.Delete;
                         else
                         {
                             dr.Qty = dr.pQty;
@@ -118,7 +118,7 @@ namespace BL.Main
                     bool blLotMessage = blGetLot(dr,true,dtSalesInvoice,dtProdUnique);
                     // The line is dropped only when no lot could be found and none was set before.
                     if (!blLotMessage && dr.FKLotID == 0L)
-                        dr.ModeForm = Enumerators.EntryMode.Deleted;
+                        dr.ModeForm = (int)SystemClass.General.DetailMode.Delete;
                 }
             }
             // Both tables are recalculated after all messages are settled, so the totals reflect
@@ -190,7 +190,7 @@ namespace BL.Main
                                    drsalesInvoice
                                    );
 
-                               drsalesInvoice.ModeForm = Enumerators.EntryMode.Add;
+                               drsalesInvoice.ModeForm = (int)SystemClass.General.DetailMode.Add;
                                drsalesInvoice.SrNo = srno;
                                drsalesInvoice.CurrQty = drLot.CurStock;
                                drsalesInvoice.ProdConv1 = drLot.ProdConv1;
@@ -217,7 +217,7 @@ namespace BL.Main
                                        // The source line is marked deleted only when one lot
                                        // covers the rest. If every lot is used up before then, the
                                        // source line stays as it is.
-                                       drDetail.ModeForm = Enumerators.EntryMode.Deleted;
+                                       drDetail.ModeForm = (int)SystemClass.General.DetailMode.Delete;
                                        // After this, every later lot fails the check below because
                                        // a zero total cannot be negative, so no more rows are
                                        // added.
@@ -278,7 +278,7 @@ namespace BL.Main
                                drDetail,
                                drsalesInvoice
                                );
-                           drsalesInvoice.ModeForm = Enumerators.EntryMode.Add;
+                           drsalesInvoice.ModeForm = (int)SystemClass.General.DetailMode.Add;
                            drsalesInvoice.SrNo = srno;
                            drsalesInvoice.CurrQty = drLot.CurStock;
                            drsalesInvoice.ProdConv1 = drLot.ProdConv1;
@@ -312,7 +312,7 @@ namespace BL.Main
         {
             // Splits a unique-ID return line into one line per lot that its sold units came from.
             // Lines that are deleted, linked with -1 or tied to a challan are left alone.
-            if (dr.ModeForm != Enumerators.EntryMode.Deleted && 
+            if (dr.ModeForm != (int)SystemClass.General.DetailMode.Delete && 
                 dr.FKLinkedProdID != -1 && 
                 dr.IsUniqueIDApplied && dr.FKChallanID == 0)
             {
@@ -356,7 +356,7 @@ namespace BL.Main
                                                     );
                         
                         drUniqueId.SrNo = srno;
-                        drUniqueId.ModeForm = Enumerators.EntryMode.Add;
+                        drUniqueId.ModeForm = (int)SystemClass.General.DetailMode.Add;
                         // The copy starts with empty previous values, so discarding a stock
                         // warning on it has no earlier quantity or lot to fall back to.
                         drUniqueId.pFKLotID = 0;
@@ -438,7 +438,7 @@ namespace BL.Main
                 }
                 foreach (VelveMex.DataSets.drDetail dr in dsInvoice.Detail.Rows)
                 {
-                    if (dr.ModeForm != Enumerators.EntryMode.Deleted && dr.FKProdID > 0)
+                    if (dr.ModeForm != (int)SystemClass.General.DetailMode.Delete && dr.FKProdID > 0)
                     {
                         ProductIDs += "," + dr.FKProdID.ToString();
                         MktIDs += "," + dr.FKMktGroupID.ToString();

@@ -421,7 +421,7 @@ namespace BL.Main
             DataSet ds = objblGeneral.blGetSeriesList("POBK", "", null);
             long lngFKSeriesID = SwilConvert.ToInt64(ds.Tables[0].Rows[0]["PKSeriesID"]);
             // The new serial number is one more than the current highest in the order book.
-            long lngSrNo = SwilConvert.ToInt64(blGetOrderBookMaxSrNo()) + 1;
+            long lngSrNo = SwilConvert.ToInt64(blGetOrderBookMaxSrNo(lngFKSeriesID, lPKSeriesID)) + 1;
             blPurchaseOrderBook objBLInvBook = new blPurchaseOrderBook();
             objBLInvBook.blGetData(SwilConvert.ToInt64(ds.Tables[0].Rows[0]["PKSeriesID"]), lPKSeriesID);
 
@@ -488,7 +488,7 @@ namespace BL.Main
                     drDetail drDetail = dsInvoice.Detail.GetNewRow();
                     dsInvoice.Detail.AddRow(drDetail);
                     drDetail.FKProdID = SwilConvert.ToInt64(dr["FKProdID"]);
-                    blGetSetProductDetails(drDetail);
+                    blGetSetProductDetails(drDetail, false);
                     drDetail.Qty = SwilConvert.ToDecimal(dr["Qty"]);
                     drDetail.Rate = SwilConvert.ToDecimal(dr["Rate"]);
                     drDetail.Barcode = SwilConvert.ToInt64(dr["SKU"]);

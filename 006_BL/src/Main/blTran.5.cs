@@ -740,7 +740,7 @@ namespace BL.Main
                     // When rates depend on colour, the Color field is overwritten with the rate
                     // factors for the rate and MRP units. Rate lookups in blGetRate then read this
                     // text as the colour.
-                    drInv.Color = "RateFactor:" + this.GetRateFactor(drInv.RateUnit, drInv.CaseLot).PadRight(20, ' ') + "," + this.GetRateFactor(drInv.MRPUnit, drInv.CaseLot);
+                    drInv.Color = "RateFactor:" + GetRateFactor(drInv.RateUnit, drInv.CaseLot).PadRight(20, ' ') + "," + GetRateFactor(drInv.MRPUnit, drInv.CaseLot);
                 }
                 drInv.Rate = this.blGetRate(drInv);
 

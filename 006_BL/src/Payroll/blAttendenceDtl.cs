@@ -1,3 +1,4 @@
+using GeneralClass;
 using System;
 using System.Data;
 using VelveMex;

@@ -18,7 +18,7 @@ namespace BL.Purchase
         public blPayment()
         {
             dsInvoice.ExtendedProperties["TranAlias"] = "PYMT";
-            dsInvoice.ExtendedProperties["Tag"] = (int)TranLocks.Payment;
+            dsInvoice.ExtendedProperties["Tag"] = (int)SystemClass.General.Transactions.PurchMakePayment;
             dsInvoice.ExtendedProperties["TranType"] = 'R';
             dsInvoice.ExtendedProperties["StockFlag"] = 'N';
             dsInvoice.ExtendedProperties["PostInAc"] = true;

@@ -1172,7 +1172,7 @@ namespace BL.Purchase
                                                                     , "ProductFilter","LocationFilter"},
                                                       new object[] { 0, 0, FromDate, ToDate
                                                                     , FilterProduct, FilterLocation}, true);
-            blSetDetails(dsSalesRateUpd, "Detail");
+            blSetDetails(dsSalesRateUpd, "Detail", TranType, false);
             blSetMargin(dsSalesRateUpd);
             return dsSalesRateUpd;            
         }
@@ -1192,7 +1192,7 @@ namespace BL.Purchase
             SystemClass.GlobalConnection.GetDataTable(dsSalesRateUpd.Detail, "uspPurInvDtlGet",
                                                         new string[] { "FromDate","ToDate" },
                                                         new object[] { FromDate, ToDate }, true);
-            blSetDetails(dsSalesRateUpd, "Detail");
+            blSetDetails(dsSalesRateUpd, "Detail", TranType, false);
             blSetMargin(dsSalesRateUpd);
             return dsSalesRateUpd;
         }

@@ -114,7 +114,7 @@ namespace BL.Receivable
             {
                 if (drBHead.FKBillingHeadID <= 0)
                 {
-                    drBHead.ModeForm = (char)UD_ModeForm.Delete;
+                    drBHead.ModeForm = (char)SystemClass.General.DetailMode.Delete;
                 }
             }
 
@@ -125,13 +125,13 @@ namespace BL.Receivable
                 // non-positive ID, or a blank SeriesNo, removes the row.
                 if (drTrn.FKInvoiceID <= 0 && drTrn.FKInvoiceID != -1)
                 {
-                    drTrn.ModeForm = (char)UD_ModeForm.Delete;
+                    drTrn.ModeForm = (char)SystemClass.General.DetailMode.Delete;
                 }
                 if (drTrn.SeriesNo == "")
                 {
-                    drTrn.ModeForm = (char)UD_ModeForm.Delete;
+                    drTrn.ModeForm = (char)SystemClass.General.DetailMode.Delete;
                 }
-                if (drTrn.ModeForm != (char)UD_ModeForm.Delete)
+                if (drTrn.ModeForm != (char)SystemClass.General.DetailMode.Delete)
                 {
                     // The total is recomputed over all live rows on every pass, so rows later in
                     // the loop that will still be deleted are counted here.
@@ -316,7 +316,7 @@ namespace BL.Receivable
 
                 foreach (drDetail drVoucher in dsPayment.Detail.Rows)
                 {
-                    if (drVoucher.ModeForm != (char)UD_ModeForm.Delete)
+                    if (drVoucher.ModeForm != (char)SystemClass.General.DetailMode.Delete)
                     {
                         if (Convert.ToString(drVoucher["SeriesNo"]) != "")
                         {

@@ -15,7 +15,7 @@ namespace BL.Sale
            // The extended properties must be set before blSetProperties runs. An order does not
            // move stock ('N') and does not post to accounts.
            dsInvoice.ExtendedProperties["TranAlias"] = "SORD";
-           dsInvoice.ExtendedProperties["Tag"] = (int)TranLocks.SalOrd;
+           dsInvoice.ExtendedProperties["Tag"] = (int)SystemClass.General.Transactions.SalesOrder;
            dsInvoice.ExtendedProperties["TranType"] = 'S';
            dsInvoice.ExtendedProperties["StockFlag"] = 'N';
            dsInvoice.ExtendedProperties["PostInAc"] = false;

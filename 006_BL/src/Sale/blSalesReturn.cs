@@ -14,7 +14,7 @@ namespace BL.Sale
             // from dsInvoice.ExtendedProperties; the return records stock in ('I') but posts
             // nothing to accounts.
             dsInvoice.ExtendedProperties["TranAlias"] = "SRTN";
-            dsInvoice.ExtendedProperties["Tag"] = (int)TranLocks.SalRet;
+            dsInvoice.ExtendedProperties["Tag"] = (int)SystemClass.General.Transactions.SalesReturn;
             dsInvoice.ExtendedProperties["TranType"] = 'S';
             dsInvoice.ExtendedProperties["StockFlag"] = 'I';
             dsInvoice.ExtendedProperties["PostInAc"] = false;

@@ -52,7 +52,7 @@ namespace BL.Serv
             }
             catch (Exception ex)
             {
-                SystemClass.GlobalError.ErrorHandling(Messages.enumMessage.SaveFailed, ex, true, ex.Message, "blPointsAdj");
+                SystemClass.GlobalError.ErrorHandling("NtSaveProper", ex, true, ex.Message, "blPointsAdj");
             }
             return nReturnID;
         }

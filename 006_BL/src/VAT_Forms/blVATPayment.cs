@@ -21,7 +21,7 @@ namespace BL.VAT_Forms
             
             // The ID in the first row of the first table is passed along with the data, so that
             // table must be the header and hold at least one row, or indexing throws.
-            nUID = dsVATPayment.Tables[0].Rows[0]["PKVATPaymentID"].ToInt64();
+            nUID = GeneralClass.SwilConvert.ToInt64(dsVATPayment.Tables[0].Rows[0]["PKVATPaymentID"]);
             return SystemClass.GlobalConnection.SetAddDataXML("uspVATPaymentAddUpd", dsVATPayment, nUID, "tblVATPayment_Dtl");
 
 

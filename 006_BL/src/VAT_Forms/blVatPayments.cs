@@ -98,7 +98,7 @@ namespace BL.VAT_Forms
             }
             catch (Exception ex)
             {
-                this.SystemClass.GlobalError.ErrorHandling("Exception", ex, true, ex.Message, "blMktCompany_ValidData()");
+                SystemClass.GlobalError.ErrorHandling("Exception", ex, true, ex.Message, "blMktCompany_ValidData()");
             }
             // The caller decides success from the messages collected. Ret itself is never
             // returned.
@@ -153,7 +153,7 @@ namespace BL.VAT_Forms
             }
             catch (Exception ex)
             {
-                this.SystemClass.GlobalError.ErrorHandling("GettingData", ex, true, ex.Message, "blGeneral__blCheckDuplicate");
+                SystemClass.GlobalError.ErrorHandling("GettingData", ex, true, ex.Message, "blGeneral__blCheckDuplicate");
             }
             return Ret;
         }
@@ -169,7 +169,7 @@ namespace BL.VAT_Forms
         {
             // Returns the combined VAT and service summary for the period. The dates are passed
             // through unchanged.
-            return this.SystemClass.GlobalConnection.GetDataSet("uspGetVATPaymentData", new string[] { "FromDate", "ToDate" }, new object[] { FromDate, ToDate });
+            return SystemClass.GlobalConnection.GetDataSet("uspGetVATPaymentData", new string[] { "FromDate", "ToDate" }, new object[] { FromDate, ToDate });
         }
 
         /// <summary>
@@ -182,7 +182,7 @@ namespace BL.VAT_Forms
         {
             // Returns the input tax credit figures for the period. The dates are passed through
             // unchanged.
-            return this.SystemClass.GlobalConnection.GetDataSet("uspGetITCAmt", new string[] { "FromDate", "ToDate" }, new object[] { FromDate, ToDate });
+            return SystemClass.GlobalConnection.GetDataSet("uspGetITCAmt", new string[] { "FromDate", "ToDate" }, new object[] { FromDate, ToDate });
         }
      
     }
