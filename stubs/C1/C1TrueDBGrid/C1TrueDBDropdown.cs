@@ -1,0 +1,78 @@
+// Stands in for ComponentOne C1.Win.C1TrueDBGrid.C1TrueDBDropdown: a list grid shown under a grid cell whose column names it as DropDown.
+using System;
+using System.Windows.Forms;
+using C1.Win.C1TrueDBGrid.BaseGrid;
+
+namespace C1.Win.C1TrueDBGrid
+{
+    public class C1TrueDBDropdown : C1TrueDBGrid
+    {
+        public event EventHandler DropDownOpen;
+        public event EventHandler DropDownClose;
+
+        public C1TrueDBDropdown()
+        {
+            ReadOnly = true;
+            AllowUserToAddRows = false;
+            AllowUserToDeleteRows = false;
+            SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            RowHeadersVisible = false;
+            Visible = false;
+        }
+
+        public string DisplayMember { get; set; }
+        public DropdownWidthEnum DropdownWidth { get; set; }
+        public string ValueMember { get; set; }
+        public DataGridViewColumn Owner { get; private set; }
+
+        // Shows the list under the cell of the grid; picking a row with Enter or a double-click writes its ValueMember into that cell.
+        internal void Open(C1TrueDBGrid grid, int row, int col)
+        {
+            if (Visible) return;
+            Owner = grid.Columns[col].col;
+            var host = grid.Parent ?? grid;
+            var r = grid.GetCellDisplayRectangle(col, row, false);
+            var p = host.PointToClient(grid.PointToScreen(new System.Drawing.Point(r.Left, r.Bottom)));
+            if (Parent != host) host.Controls.Add(this);
+            Location = p;
+            DropDownOpen?.Invoke(this, EventArgs.Empty);
+            Visible = true;
+            BringToFront();
+            Focus();
+            pick = () =>
+            {
+                if (RowCount > 0 && !string.IsNullOrEmpty(ValueMember) && Columns.Contains(ValueMember))
+                {
+                    grid.Row = row;
+                    grid.Rows[row].Cells[col].Value = Columns[ValueMember].CellValue(Row);
+                }
+                Close();
+                grid.Focus();
+            };
+        }
+
+        Action pick;
+
+        void Close()
+        {
+            if (!Visible) return;
+            Visible = false;
+            DropDownClose?.Invoke(this, EventArgs.Empty);
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter && pick != null) { e.Handled = true; pick(); return; }
+            if (e.KeyCode == Keys.Escape) { e.Handled = true; Close(); return; }
+            base.OnKeyDown(e);
+        }
+
+        protected override void OnCellDoubleClick(DataGridViewCellEventArgs e)
+        {
+            base.OnCellDoubleClick(e);
+            if (e.RowIndex >= 0) pick?.Invoke();
+        }
+
+        protected override void OnLeave(EventArgs e) { base.OnLeave(e); Close(); }
+    }
+}

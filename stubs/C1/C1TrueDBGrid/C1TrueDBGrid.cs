@@ -1,0 +1,210 @@
+// Stands in for ComponentOne C1.Win.C1TrueDBGrid.C1TrueDBGrid: the editing grid, raising its events from the DataGridView's.
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using C1.Win.C1TrueDBGrid.BaseGrid;
+
+namespace C1.Win.C1TrueDBGrid
+{
+    public class C1TrueDBGrid : Frame
+    {
+        int lastRow = -1, lastCol = -1;
+        bool dirty;
+
+        public event RowColChangeEventHandler RowColChange;
+        public event BeforeColEditEventHandler BeforeColEdit;
+        public event ColEventHandler AfterColEdit;
+        public event BeforeColUpdateEventHandler BeforeColUpdate;
+        public event ColEventHandler AfterColUpdate;
+        public event ColEventHandler ButtonClick;
+        public event ColEventHandler HeadClick;
+        public event ColEventHandler ComboSelect;
+        public event CancelEventHandler BeforeDelete;
+        public event EventHandler AfterDelete;
+        public event CancelEventHandler BeforeInsert;
+        public event EventHandler AfterInsert;
+        public event EventHandler OnAddNew;
+        public event CancelEventHandler BeforeRowColChange;
+        public event CancelEventHandler SelChange;
+        public event FetchRowStyleEventHandler FetchRowStyle;
+        public event FetchCellStyleEventHandler FetchCellStyle;
+        public event FetchCellTipsEventHandler FetchCellTips;
+        public event ErrorEventHandler Error;
+        public event EventHandler Change;
+
+        public C1TrueDBGrid()
+        {
+            base.CurrentCellChanged += (s, e) =>
+            {
+                if (CurrentCellAddress.Y == lastRow && CurrentCellAddress.X == lastCol) return;
+                var a = new RowColChangeEventArgs(lastRow, lastCol);
+                lastRow = CurrentCellAddress.Y; lastCol = CurrentCellAddress.X;
+                RowColChange?.Invoke(this, a);
+            };
+            base.CellBeginEdit += (s, e) =>
+            {
+                var d = DisplayOf(e.ColumnIndex);
+                if (d != null && !d.AllowFocus) { e.Cancel = true; return; }
+                var a = new BeforeColEditEventArgs(e.ColumnIndex, d, '\0');
+                BeforeColEdit?.Invoke(this, a);
+                e.Cancel = a.Cancel;
+                var dd = Columns[e.ColumnIndex].DropDown;
+                if (!e.Cancel && dd != null) { dd.Open(this, e.RowIndex, e.ColumnIndex); e.Cancel = true; }
+            };
+            base.CellEndEdit += (s, e) => AfterColEdit?.Invoke(this, new ColEventArgs(e.ColumnIndex, DisplayOf(e.ColumnIndex)));
+            base.CellValidating += (s, e) =>
+            {
+                var rc = new CancelEventArgs();
+                BeforeRowColChange?.Invoke(this, rc);
+                if (rc.Cancel) { e.Cancel = true; return; }
+                if (!IsCurrentCellDirty) return;
+                var a = new BeforeColUpdateEventArgs(e.ColumnIndex, DisplayOf(e.ColumnIndex), Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
+                BeforeColUpdate?.Invoke(this, a);
+                if (a.Cancel) { e.Cancel = true; return; }
+                dirty = true;
+            };
+            base.CellValidated += (s, e) =>
+            {
+                if (!dirty) return;
+                dirty = false;
+                AfterColUpdate?.Invoke(this, new ColEventArgs(e.ColumnIndex, DisplayOf(e.ColumnIndex)));
+            };
+            base.CellMouseClick += (s, e) =>
+            {
+                var d = DisplayOf(e.ColumnIndex);
+                if (e.RowIndex >= 0 && d != null && d.Button && e.X >= Columns[e.ColumnIndex].col.Width - 18)
+                    ButtonClick?.Invoke(this, new ColEventArgs(e.ColumnIndex, d));
+            };
+            base.CellPainting += (s, e) =>
+            {
+                var d = DisplayOf(e.ColumnIndex);
+                if (e.RowIndex < 0 || d == null || !d.Button || !(d.ButtonAlways || e.RowIndex == CurrentCellAddress.Y)) return;
+                e.Paint(e.ClipBounds, DataGridViewPaintParts.All);
+                var r = new Rectangle(e.CellBounds.Right - 18, e.CellBounds.Top + 1, 17, e.CellBounds.Height - 3);
+                ControlPaint.DrawButton(e.Graphics, r, ButtonState.Normal);
+                TextRenderer.DrawText(e.Graphics, "...", Font, r, ForeColor);
+                e.Handled = true;
+            };
+            base.ColumnHeaderMouseClick += (s, e) => HeadClick?.Invoke(this, new ColEventArgs(e.ColumnIndex, DisplayOf(e.ColumnIndex)));
+            base.UserDeletingRow += (s, e) =>
+            {
+                var a = new CancelEventArgs();
+                BeforeDelete?.Invoke(this, a);
+                e.Cancel = a.Cancel;
+            };
+            base.UserDeletedRow += (s, e) => AfterDelete?.Invoke(this, EventArgs.Empty);
+            base.UserAddedRow += (s, e) =>
+            {
+                BeforeInsert?.Invoke(this, new CancelEventArgs());
+                OnAddNew?.Invoke(this, EventArgs.Empty);
+                AfterInsert?.Invoke(this, EventArgs.Empty);
+            };
+            base.SelectionChanged += (s, e) => SelChange?.Invoke(this, new CancelEventArgs());
+            base.CellFormatting += (s, e) =>
+            {
+                if (e.RowIndex < 0) return;
+                if (FetchRowStyles && FetchRowStyle != null)
+                {
+                    var a = new FetchRowStyleEventArgs(e.RowIndex, new Style());
+                    FetchRowStyle(this, a);
+                    a.CellStyle.Apply(e.CellStyle);
+                }
+                var d = DisplayOf(e.ColumnIndex);
+                if (d != null && d.FetchStyle && FetchCellStyle != null)
+                {
+                    var a = new FetchCellStyleEventArgs(e.RowIndex, e.ColumnIndex, d, new Style());
+                    FetchCellStyle(this, a);
+                    a.CellStyle.Apply(e.CellStyle);
+                }
+            };
+            base.CellToolTipTextNeeded += (s, e) =>
+            {
+                if (FetchCellTips == null || e.RowIndex < 0) return;
+                var a = new FetchCellTipsEventArgs(e.RowIndex, e.ColumnIndex, DisplayOf(e.ColumnIndex));
+                FetchCellTips(this, a);
+                if (a.CellTip != null) e.ToolTipText = a.CellTip;
+            };
+            base.DataError += (s, e) =>
+            {
+                var a = new ErrorEventArgs(e.Exception);
+                Error?.Invoke(this, a);
+                if (!a.Handled) MessageBox.Show(e.Exception.Message, Name);
+                e.ThrowException = false;
+            };
+            base.EditingControlShowing += (s, e) =>
+            {
+                e.Control.TextChanged -= EditorTextChanged;
+                e.Control.TextChanged += EditorTextChanged;
+            };
+        }
+
+        void EditorTextChanged(object sender, EventArgs e) { if (IsCurrentCellInEditMode) Change?.Invoke(this, e); }
+
+        C1DisplayColumn DisplayOf(int index) => index >= 0 && index < Columns.Count ? Columns[index].display : null;
+
+        // Commits the cell being edited to the data row.
+        public void UpdateData()
+        {
+            if (IsCurrentCellInEditMode) EndEdit();
+            var cm = DataSource == null || BindingContext == null ? null : BindingContext[DataSource, DataMember];
+            cm?.EndCurrentEdit();
+        }
+
+        [System.ComponentModel.Browsable(false)]
+        public bool EditActive
+        {
+            get { return IsCurrentCellInEditMode; }
+            set { if (value) BeginEdit(true); else EndEdit(); }
+        }
+        public Control Editor => EditingControl;
+
+        public new SelectedRowCollection SelectedRows { get; } = new SelectedRowCollection();
+        public bool AllowAddNew { get { return AllowUserToAddRows; } set { AllowUserToAddRows = value; } }
+        public bool AllowDelete { get { return AllowUserToDeleteRows; } set { AllowUserToDeleteRows = value; } }
+        public bool AllowUpdate { get { return !ReadOnly; } set { ReadOnly = !value; } }
+        public bool AllowFilter { get; set; } = true;
+        public bool FilterBar { get; set; }
+        public bool FilterActive { get; set; }
+        public bool WrapCellPointer { get; set; }
+        public TabActionEnum TabAction { get; set; }
+        public DirectionAfterEnterEnum DirectionAfterEnter { get; set; }
+        public MarqueeEnum MarqueeStyle
+        {
+            get { return SelectionMode == DataGridViewSelectionMode.FullRowSelect ? MarqueeEnum.HighlightRow : MarqueeEnum.DottedCellBorder; }
+            set { SelectionMode = value == MarqueeEnum.HighlightRow || value == MarqueeEnum.HighlightRowRaiseCell ? DataGridViewSelectionMode.FullRowSelect : DataGridViewSelectionMode.RowHeaderSelect; }
+        }
+        public new MultiSelectEnum MultiSelect { get { return base.MultiSelect ? MultiSelectEnum.Extended : MultiSelectEnum.None; } set { base.MultiSelect = value != MultiSelectEnum.None; } }
+        public string GroupByCaption { get; set; }
+        public DataViewEnum DataView { get; set; }
+
+        public int RowBookmark(int row) => row;
+        public int DestinationRow { get; set; }
+        public int VisibleCols { get { int n = 0; foreach (DataGridViewColumn c in BaseColumns) if (c.Visible) n++; return n; } }
+    }
+
+    // Print settings; printing a grid is not done here.
+    public class PrintInfo
+    {
+        public enum PageBreaksEnum { None, OnSplit, OnColumn, Rows }
+        public enum GridLinesEnum { None, Horizontal, Vertical, Both }
+        public enum FillEmptyEnum { None, Column, ExtendAll }
+        public PageBreaksEnum PageBreak { get; set; }
+        public GridLinesEnum GridLines { get; set; }
+        public FillEmptyEnum FillAreaWidth { get; set; }
+        public System.Drawing.Printing.PageSettings PageSettings { get; set; }
+        public float ZoomFactor { get; set; } = 1;
+        public Size Size { get; set; }
+        public Point Location { get; set; }
+        public string Caption { get; set; }
+        public int PageHeaderHeight { get; set; }
+        public bool UseGridColors { get; set; }
+        public bool PrintEmptyGrid { get; set; }
+        public void Print() { }
+        public string PageHeader { get; set; }
+        public string PageFooter { get; set; }
+        public bool RepeatColumnHeaders { get; set; }
+        public Style PageHeaderStyle { get; } = new Style();
+        public Style PageFooterStyle { get; } = new Style();
+        public void PrintPreview() { }
+    }
+}

@@ -1,0 +1,212 @@
+// Stands in for ComponentOne C1.Win.C1TrueDBGrid.BaseGrid.Frame, the base of the grid and the drop-down: a DataGridView bound to the screens' DataSet/DataTable.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
+using System.Text;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace C1.Win.C1TrueDBGrid.BaseGrid
+{
+    public class Frame : DataGridView
+    {
+        internal readonly List<C1DataColumn> dataColumns = new List<C1DataColumn>();
+        internal C1DataColumn pending;
+        Style style = new Style(), headingStyle = new Style(), evenRowStyle = new Style(), oddRowStyle = new Style(), highLightRowStyle = new Style();
+
+        public Frame()
+        {
+            AutoGenerateColumns = true;
+            Columns = new C1DataColumnCollection(this);
+            Splits = new SplitCollection(this);
+            base.ColumnAdded += (s, e) =>
+            {
+                var c = pending != null && pending.col == e.Column ? pending : new C1DataColumn(this, e.Column);
+                pending = null;
+                c.grid = this;
+                c.display = c.display ?? new C1DisplayColumn(c);
+                if (string.IsNullOrEmpty(c.Caption)) c.Caption = c.DataField;
+                dataColumns.Insert(Math.Min(e.Column.Index, dataColumns.Count), c);
+            };
+            base.ColumnRemoved += (s, e) => dataColumns.RemoveAll(c => c.col == e.Column);
+        }
+
+        internal DataGridViewColumnCollection BaseColumns => base.Columns;
+
+        // A column by data field, caption or name, ignoring case.
+        internal C1DataColumn Find(string name)
+        {
+            foreach (var c in dataColumns) if (string.Equals(c.DataField, name, StringComparison.OrdinalIgnoreCase)) return c;
+            foreach (var c in dataColumns) if (string.Equals(c.Caption, name, StringComparison.OrdinalIgnoreCase)) return c;
+            foreach (var c in dataColumns) if (string.Equals(c.col.Name, name, StringComparison.OrdinalIgnoreCase)) return c;
+            return null;
+        }
+
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public new C1DataColumnCollection Columns { get; }
+        [Browsable(false)]
+        public SplitCollection Splits { get; }
+        public C1DisplayColumnCollection DisplayColumns => Splits[0].DisplayColumns;
+
+        public void SetDataBinding(object dataSource, string dataMember) { SetDataBinding(dataSource, dataMember, false); }
+        public void SetDataBinding(object dataSource, string dataMember, bool holdFields)
+        {
+            base.DataMember = dataMember ?? "";
+            base.DataSource = dataSource;
+        }
+        public void SetDataBinding() { var d = DataSource; base.DataSource = null; base.DataSource = d; }
+        public void Rebind() { SetDataBinding(); }
+        public void Rebind(bool holdFields) { SetDataBinding(); }
+
+        // Rows of the data, without the empty row kept for adding.
+        public new int RowCount => Rows.Count - (AllowUserToAddRows && Rows.Count > 0 && Rows[Rows.Count - 1].IsNewRow ? 1 : 0);
+
+        // Index of the current row; setting it moves the current cell.
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public int Row
+        {
+            get { return CurrentCellAddress.Y < 0 ? 0 : CurrentCellAddress.Y; }
+            set { MoveTo(value, Col); }
+        }
+
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public int Col
+        {
+            get { return CurrentCellAddress.X < 0 ? 0 : CurrentCellAddress.X; }
+            set { MoveTo(Row, value); }
+        }
+
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public int Bookmark { get { return Row; } set { Row = value; } }
+
+        void MoveTo(int row, int col)
+        {
+            if (row < 0 || row >= Rows.Count || base.Columns.Count == 0) return;
+            if (col < 0 || col >= base.Columns.Count || !base.Columns[col].Visible)
+            {
+                var first = base.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+                if (first == null) return;
+                col = first.Index;
+            }
+            try { CurrentCell = Rows[row].Cells[col]; } catch (InvalidOperationException) { }
+        }
+
+        public void MoveFirst() { Row = 0; }
+        public void MoveLast() { Row = RowCount - 1; }
+        public void MoveNext() { Row = Row + 1; }
+        public void MovePrevious() { Row = Row - 1; }
+
+        public object this[int row, int col]
+        {
+            get { return Columns[col].CellValue(row); }
+            set { Rows[row].Cells[Columns[col].col.Index].Value = value; }
+        }
+        public object this[int row, string col]
+        {
+            get { return Columns[col].CellValue(row); }
+            set { Rows[row].Cells[Columns[col].col.Index].Value = value; }
+        }
+
+        // The displayed text of a cell.
+        public string GetDataDisplay(int row, int col) => Columns[col].CellText(row);
+
+        public Style Style { get { return style; } set { style = value ?? new Style(); style.Apply(DefaultCellStyle); } }
+        public Style HeadingStyle { get { return headingStyle; } set { headingStyle = value ?? new Style(); headingStyle.Apply(ColumnHeadersDefaultCellStyle); } }
+        public Style EvenRowStyle { get { return evenRowStyle; } set { evenRowStyle = value ?? new Style(); } }
+        public Style OddRowStyle { get { return oddRowStyle; } set { oddRowStyle = value ?? new Style(); if (AlternatingRows) oddRowStyle.Apply(AlternatingRowsDefaultCellStyle); } }
+        public Style HighLightRowStyle { get { return highLightRowStyle; } set { highLightRowStyle = value ?? new Style(); } }
+        public Style CaptionStyle { get; set; } = new Style();
+        public Style FooterStyle { get; set; } = new Style();
+        public Style RecordSelectorStyle { get; set; } = new Style();
+        public Style SelectedStyle { get; set; } = new Style();
+        public Style InactiveStyle { get; set; } = new Style();
+        public Style EditorStyle { get; set; } = new Style();
+        public Style FilterBarStyle { get; set; } = new Style();
+        public Style GroupStyle { get; set; } = new Style();
+
+        public bool AlternatingRows { get; set; }
+        public string Caption { get; set; }
+        public int CaptionHeight { get; set; }
+        public int ColumnCaptionHeight { get { return ColumnHeadersHeight; } set { if (value > 0) ColumnHeadersHeight = Math.Max(4, value); } }
+        public int ColumnFooterHeight { get; set; }
+        public bool ColumnFooters { get; set; }
+        public bool ColumnHeaders { get { return ColumnHeadersVisible; } set { ColumnHeadersVisible = value; } }
+        public int RowHeight { get { return RowTemplate.Height; } set { if (value > 0) RowTemplate.Height = value; } }
+        public bool RecordSelectors { get { return RowHeadersVisible; } set { RowHeadersVisible = value; } }
+        public int RecordSelectorWidth { get { return RowHeadersWidth; } set { if (value >= 4) RowHeadersWidth = value; } }
+        public bool AllowColMove { get { return AllowUserToOrderColumns; } set { AllowUserToOrderColumns = value; } }
+        public bool AllowColSelect { get; set; }
+        public RowSizingEnum AllowRowSizing { get { return AllowUserToResizeRows ? RowSizingEnum.AllRows : RowSizingEnum.None; } set { AllowUserToResizeRows = value == RowSizingEnum.AllRows || value == RowSizingEnum.IndividualRows; } }
+        public bool AllowSort { get; set; } = true;
+        public bool ExtendRightColumn { get; set; }
+        public bool EmptyRows { get; set; }
+        public bool FetchRowStyles { get; set; }
+        public bool ValueTranslate { get; set; }
+        public CellTipEnum CellTips { get; set; }
+        public int CellTipsDelay { get; set; }
+        public int CellTipsWidth { get; set; }
+        public bool ScrollTips { get; set; }
+        public bool ScrollTrack { get; set; }
+        public VisualStyle VisualStyle { get; set; }
+        public FlatModeEnum FlatStyle { get; set; }
+        public string PropBag { get; set; }
+        public List<Image> Images { get; } = new List<Image>();
+        public GridLines RowDivider { get; } = new GridLines();
+        public Color RowSubDividerColor { get; set; }
+        public Color DeadAreaBackColor { get; set; }
+        public GridScrollBar HScrollBar { get; } = new GridScrollBar();
+        public GridScrollBar VScrollBar { get; } = new GridScrollBar();
+        public int DefColWidth { get; set; }
+        public int LayoutInfo { get; set; }
+        public bool IsDisposing => Disposing;
+        public PrintInfo PrintInfo { get; } = new PrintInfo();
+        public PrintInfo PreviewInfo { get; } = new PrintInfo();
+        public event EventHandler FilterChange;
+
+        protected virtual void OnFilter(FilterEventArgs e) { }
+        protected virtual void OnFilterChange(EventArgs e) { FilterChange?.Invoke(this, e); }
+
+        public void BeginInit() { ((ISupportInitialize)this).BeginInit(); }
+        public void EndInit() { ((ISupportInitialize)this).EndInit(); }
+
+        // Writes the visible columns' captions and the rows' shown texts, split by the separator.
+        public void ExportToDelimitedFile(string path, string separator = "\t")
+        {
+            var sb = new StringBuilder();
+            var cols = new List<C1DataColumn>();
+            foreach (C1DisplayColumn d in DisplayColumns) if (d.Visible) cols.Add(d.DataColumn);
+            sb.AppendLine(string.Join(separator, cols.ConvertAll(c => c.Caption)));
+            for (int r = 0; r < RowCount; r++) sb.AppendLine(string.Join(separator, cols.ConvertAll(c => c.CellText(r))));
+            File.WriteAllText(path, sb.ToString());
+        }
+        public void ExportToExcel(string path) { ExportToDelimitedFile(path); }
+
+        // Writes the visible columns and rows as an HTML table.
+        public void ExportToHTML(string path)
+        {
+            var sb = new StringBuilder("<html><body><table border=\"1\">\n<tr>");
+            var cols = new List<C1DataColumn>();
+            foreach (C1DisplayColumn d in DisplayColumns) if (d.Visible) cols.Add(d.DataColumn);
+            foreach (var c in cols) sb.Append("<th>").Append(System.Net.WebUtility.HtmlEncode(c.Caption)).Append("</th>");
+            sb.Append("</tr>\n");
+            for (int r = 0; r < RowCount; r++)
+            {
+                sb.Append("<tr>");
+                foreach (var c in cols) sb.Append("<td>").Append(System.Net.WebUtility.HtmlEncode(c.CellText(r))).Append("</td>");
+                sb.Append("</tr>\n");
+            }
+            File.WriteAllText(path, sb.Append("</table></body></html>").ToString());
+        }
+        // PDF and RTF are renderers' formats: nothing is written.
+        public void ExportToPDF(string path) { }
+        public void ExportToRTF(string path) { }
+        // The export dialog: asks for a file and writes the grid as tab-delimited text.
+        public void ExportTo()
+        {
+            using (var d = new SaveFileDialog { Filter = "Text (*.txt)|*.txt|HTML (*.htm)|*.htm" })
+                if (d.ShowDialog(FindForm()) == DialogResult.OK) { if (d.FilterIndex == 2) ExportToHTML(d.FileName); else ExportToDelimitedFile(d.FileName); }
+        }
+        public void SaveLayout(string path) { }
+    }
+}
