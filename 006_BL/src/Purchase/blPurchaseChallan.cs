@@ -1,11 +1,8 @@
-using VelveMex.TableInfo;
 using VelveMex.DataSets;
 using VelveMex;
 using SystemClass;
 using ErrorClass;
 using GeneralClass;
-using DataConnectionLayer;
-using EstimateErrorHandling;
 using System.Data.SqlClient;
 
 

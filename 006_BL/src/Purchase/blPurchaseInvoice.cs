@@ -1,13 +1,9 @@
-using VelveMex.TableInfo;
 using VelveMex.DataSets;
 using VelveMex;
 using SystemClass;
 using ErrorClass;
 using GeneralClass;
-using DataConnectionLayer;
-using EstimateErrorHandling;
 using System.Data.SqlClient;
-using EDILogic;
 
 namespace BL.Purchase
 {

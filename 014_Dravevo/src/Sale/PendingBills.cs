@@ -14,7 +14,7 @@ using Dravevo.Custom_Controls;
 
 namespace Dravevo.Sale
 {
-    public partial class PendingBills : frmBseMaster
+    public partial class PendingBills : frmBaseFormView
     {
         private System.ComponentModel.IContainer components;
         protected override void Dispose(bool disposing)
@@ -84,7 +84,7 @@ namespace Dravevo.Sale
         VelveMex.DataSets.dsPendingBills dsPendingBillsList, dsPendingBills;
         ddCustomer ddCustomer;
         ddStockLoc ddLocation;
-        ZenroLor.SwilDropDown ddTransaction;
+        ZenroLor.BrironexDropDown ddTransaction;
         private global::ZenroLor.BrironexDateTimePicker dtpDate;
         private Int64 FKAccountID;
 

@@ -11,11 +11,6 @@ using C1.Win.C1List;
 
 
 using VelveMex.DataSets;
-using VelveMex.BrironexDataSets;
-using VelveMex.DataSets.PostDatingTableAdapters;
-using VelveMex.DataSets.MainReportTableAdapters;
-using VelveMex.DataSets.ReportTableAdapters;
-using VelveMex.DataSets.VouLinkTableAdapters;
 
 using GeneralClass;
 using SystemClass;
@@ -180,12 +175,12 @@ namespace Dravevo.Sale
             {
                 for (int i = 0; i < this.ApplyOn.GetLength(0); i++)
                 {
-                    ApplyOn[i, 1] = BaseForms.UIGeneral.GetLangCaptions(this.ApplyOn[i, 1]);
+                    ApplyOn[i, 1] = Dravevo.UIGeneral.GetLangCaptions(this.ApplyOn[i, 1]);
                 }
 
                 for (int i = 0; i < this.Promotion.GetLength(0); i++)
                 {
-                    Promotion[i, 1] = BaseForms.UIGeneral.GetLangCaptions(this.Promotion[i, 1]);
+                    Promotion[i, 1] = Dravevo.UIGeneral.GetLangCaptions(this.Promotion[i, 1]);
                 }
             }
 
