@@ -21,6 +21,9 @@ namespace C1.C1Preview
         public string Name { get; set; }
         public RenderObjectCollection Children = new RenderObjectCollection();
 
+        /// <summary>A copy of the object (its styles and children shared).</summary>
+        public RenderObject Clone() { return (RenderObject)MemberwiseClone(); }
+
         /// <summary>The object as plain text, the way the preview shows it.</summary>
         public virtual string GetText()
         {
@@ -53,6 +56,7 @@ namespace C1.C1Preview
         public bool Checked { get; set; }
         public RenderInputCheckBox() : this("") { }
         public RenderInputCheckBox(string text) { Text = text; }
+        public ContentAlignment CheckAlign { get; set; }
         public override string GetText() { return (Checked ? "[x]" : "[ ]") + Text; }
     }
 
@@ -62,6 +66,7 @@ namespace C1.C1Preview
         public bool Checked { get; set; }
         public RenderInputRadioButton() : this("") { }
         public RenderInputRadioButton(string text) { Text = text; }
+        public ContentAlignment CheckAlign { get; set; }
         public override string GetText() { return (Checked ? "(o)" : "( )") + Text; }
     }
 

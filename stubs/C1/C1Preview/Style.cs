@@ -8,6 +8,7 @@ namespace C1.C1Preview
     public enum AlignVertEnum { Top, Center, Bottom, Justify }
     public enum FlowAlignEnum { Near, Center, Far, Justify, TableStart, Right, LeftCenter, CenterCenter, RightCenter }
     public enum BreakEnum { None, Line, Column, Page }
+    public enum TextPositionEnum { Normal, SuperScript, SubScript }
     public enum VisibilityEnum { Visible, Hidden, Collapsed }
 
     /// <summary>A length with its unit, written as in "1in" or ".1pt".</summary>
@@ -55,6 +56,7 @@ namespace C1.C1Preview
         public bool FontUnderline { get; set; }
         public bool WordWrap { get; set; }
         public float TextAngle { get; set; }
+        public TextPositionEnum TextPosition { get; set; }
         public Color BackColor { get; set; }
         public Color TextColor { get; set; }
         public Font Font { get; set; }

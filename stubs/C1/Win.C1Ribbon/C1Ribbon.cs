@@ -19,8 +19,18 @@ namespace C1.Win.C1Ribbon
         protected override void ClearItems() { base.ClearItems(); changed(); }
     }
 
-    public class RibbonGroupCollection : RibbonCollection<RibbonGroup> { }
-    public class RibbonTabCollection : RibbonCollection<RibbonTab> { }
+    public class RibbonGroupCollection : RibbonCollection<RibbonGroup>
+    {
+        public RibbonGroup this[string name] { get { return this.FirstOrDefault(g => g.Name == name); } }
+        public bool Contains(string name) { return this[name] != null; }
+    }
+
+    public class RibbonTabCollection : RibbonCollection<RibbonTab>
+    {
+        public RibbonTab this[string name] { get { return this.FirstOrDefault(t => t.Name == name); } }
+        public bool Contains(string name) { return this[name] != null; }
+        public int IndexOf(string name) { return IndexOf(this[name]); }
+    }
 
     /// <summary>A group of items: shown as one ToolStrip on its tab.</summary>
     public class RibbonGroup : Component
@@ -82,6 +92,11 @@ namespace C1.Win.C1Ribbon
     /// <summary>The quick access toolbar: ItemLinks name items that stay in their groups.</summary>
     public class RibbonQat : RibbonToolBar
     {
+        bool belowRibbon;
+        public bool BelowRibbon { get { return belowRibbon; } set { belowRibbon = value; if (PositionChanged != null) PositionChanged(this, EventArgs.Empty); } }
+        public event EventHandler PositionChanged;
+        /// <summary>The ribbon the bar belongs to.</summary>
+        public C1Ribbon Ribbon { get; internal set; }
         public RibbonItemCollection ItemLinks = new RibbonItemCollection();
         public RibbonItemCollection MenuItems = new RibbonItemCollection();
     }
@@ -90,6 +105,7 @@ namespace C1.Win.C1Ribbon
     public class RibbonApplicationMenu : RibbonItem
     {
         public ColoredButton ColoredButton { get; set; }
+        public int DropDownWidth { get { return dropDown.Width; } set { dropDown.AutoSize = false; dropDown.Width = value; } }
         public RibbonItemCollection LeftPaneItems = new RibbonItemCollection();
         public RibbonItemCollection RightPaneItems = new RibbonItemCollection();
         public RibbonItemCollection BottomPaneItems = new RibbonItemCollection();
@@ -144,7 +160,7 @@ namespace C1.Win.C1Ribbon
 
         public RibbonApplicationMenu ApplicationMenuHolder { get { return applicationMenu; } set { applicationMenu = value; ShowBar(); } }
         public RibbonConfigToolBar ConfigToolBarHolder { get { return configToolBar; } set { configToolBar = value; ShowBar(); } }
-        public RibbonQat QatHolder { get { return qat; } set { qat = value; ShowBar(); } }
+        public RibbonQat QatHolder { get { return qat; } set { qat = value; if (value != null) value.Ribbon = this; ShowBar(); } }
         public FontPadding FontPadding { get; set; }
         public VisualStyle VisualStyle { get; set; }
 

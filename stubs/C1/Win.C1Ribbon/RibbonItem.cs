@@ -1,6 +1,7 @@
 // Stands in for the ComponentOne ribbon items (C1.Win.C1Ribbon.RibbonItem and kin): real ToolStrip items, each hosting a plain Windows Forms control.
 using System;
 using System.Collections.ObjectModel;
+using System.Linq;
 using System.Drawing;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
@@ -98,6 +99,7 @@ namespace C1.Win.C1Ribbon
         protected override void SetItem(int index, RibbonItem item) { base.SetItem(index, item); changed(); }
         protected override void ClearItems() { base.ClearItems(); changed(); }
         public void AddRange(RibbonItem[] items) { foreach (RibbonItem i in items) Add(i); }
+        public RibbonItem this[string name] { get { return this.FirstOrDefault(i => i.Name == name); } }
     }
 
     public class RibbonButton : RibbonItem
@@ -232,9 +234,17 @@ namespace C1.Win.C1Ribbon
             Picker.ValueChanged += delegate { if (ValueChanged != null) ValueChanged(this, EventArgs.Empty); };
         }
         DateTimePicker Picker { get { return (DateTimePicker)Editor; } }
-        public DateTime Value { get { return Picker.Value; } set { Picker.Value = value; } }
+        string format;
+        bool isNull;
+        public DateTime Value { get { return Picker.Value; } set { Picker.Value = value; ValueIsNull = false; } }
         /// <summary>A custom date format, as in "dd/MM/yyyy".</summary>
-        public string Format { get { return Picker.CustomFormat; } set { Picker.CustomFormat = value; Picker.Format = DateTimePickerFormat.Custom; } }
+        public string Format { get { return format; } set { format = value; ValueIsNull = isNull; } }
+        /// <summary>No date: the box shows blank until a value is set.</summary>
+        public bool ValueIsNull
+        {
+            get { return isNull; }
+            set { isNull = value; Picker.CustomFormat = value ? " " : format; Picker.Format = value || format != null ? DateTimePickerFormat.Custom : DateTimePickerFormat.Short; }
+        }
         public event EventHandler ValueChanged;
     }
 
@@ -245,6 +255,8 @@ namespace C1.Win.C1Ribbon
             ((DateTimePicker)Editor).ValueChanged += delegate { if (ValueChanged != null) ValueChanged(this, EventArgs.Empty); };
         }
         public DateTime Value { get { return ((DateTimePicker)Editor).Value; } set { ((DateTimePicker)Editor).Value = value; } }
+        /// <summary>A custom time format, as in "HH:mm".</summary>
+        public string Format { get { return ((DateTimePicker)Editor).CustomFormat; } set { ((DateTimePicker)Editor).CustomFormat = value; ((DateTimePicker)Editor).Format = DateTimePickerFormat.Custom; } }
         public event EventHandler ValueChanged;
     }
 
