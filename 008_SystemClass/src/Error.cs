@@ -633,8 +633,10 @@ namespace SystemClass
             DataTable dt = new DataTable();
             dt.Columns.Add("PKMsgKey", typeof(string));
             dt.Columns.Add("Message", typeof(string));
-            // gbldsMsgDtl must already be an existing DataSet; this method adds to it but never
-            // creates it.
+            // gbldsMsgDtl must already be an existing DataSet; this method never creates it. A
+            // table read before (too short to use) is dropped, so the built-in table is Tables[0],
+            // the one GetMessage searches.
+            gbldsMsgDtl.Tables.Clear();
             gbldsMsgDtl.Tables.Add(dt);
             DataRow dr = dt.NewRow();
             //****Start Main/Login
@@ -799,8 +801,7 @@ namespace SystemClass
             dt.Rows.Add(dr);
 
             // The key is set only after all rows exist, and Rows.Find needs it. Setting it throws
-            // if two rows share a PKMsgKey, so every key added above must be unique. Tables[0] is
-            // only the table built here when gbldsMsgDtl held no tables before this call.
+            // if two rows share a PKMsgKey, so every key added above must be unique.
             dt.PrimaryKey = new DataColumn[1] { gbldsMsgDtl.Tables[0].Columns["PKMsgKey"] };
 
         }

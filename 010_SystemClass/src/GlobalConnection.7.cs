@@ -176,6 +176,16 @@ namespace SystemClass
         }
 
         /// <summary>
+        /// Count gets the number of rows read into the first table.
+        /// </summary>
+        public static DataSet GetDataSet(string uspName, string[] ParamArr, object[] ValueArr, ref object Count)
+        {
+            DataSet ds = GetDataSet(new DataSet(), uspName, ParamArr, ValueArr, false);
+            Count = ds.Tables.Count > 0 ? ds.Tables[0].Rows.Count : 0;
+            return ds;
+        }
+
+        /// <summary>
         /// The DataSet goes to the procedure as XML in its AddData parameter, as the saves send it.
         /// </summary>
         public static DataSet GetDataSet(string uspName, DataSet dsParam)
