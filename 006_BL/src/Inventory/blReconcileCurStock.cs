@@ -1,7 +1,6 @@
 using GeneralClass;
 using VelveMex;
 using VelveMex.DataSets;
-using VelveMex.TableInfo;
 using ErrorClass;
 using System.Data.SqlClient;
 using SystemClass;
