@@ -1,6 +1,8 @@
 using System;
 using System.Data;
+using System.Data.SqlClient;
 using System.IO;
+using Dravevo.Tests;
 using GeneralClass;
 using SystemClass;
 using Xunit;
@@ -145,6 +147,56 @@ namespace Tests
             Assert.Equal("line one  line two", back.Rows[0]["Note"]);
             Assert.Equal("Oil", back.Rows[1]["Name"]);
             Assert.Equal(DBNull.Value, back.Rows[1]["Note"]);
+        }
+    }
+
+    /// <summary>
+    /// The data job every screen runs: a master saved as DataSet XML through its AddUpd procedure
+    /// and read back through its GetAll procedure, on the connection built from the settings.
+    /// </summary>
+    [Collection("SqlServer")]
+    public class CoreDataTests
+    {
+        readonly SqlServerFixture sql;
+        public CoreDataTests(SqlServerFixture sql) { this.sql = sql; }
+
+        [Fact]
+        public void Save_then_read_back_through_the_stored_procedures()
+        {
+            string db = "C" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            using (var c = new SqlConnection(sql.ConnectionString("master")))
+            {
+                c.Open();
+                new SqlCommand("Create Database [" + db + "]", c).ExecuteNonQuery();
+            }
+            using (var c = new SqlConnection(sql.ConnectionString(db)))
+            {
+                c.Open();
+                new SqlCommand("CREATE TABLE tblCountry_Mas (PKCountryID bigint IDENTITY(1,1) PRIMARY KEY, Country nvarchar(100) NULL, Capital nvarchar(100) NULL, DATE_MODIFIED datetime NULL)", c).ExecuteNonQuery();
+            }
+            General.gblboolFirstTime = false;
+            General.gblstrServerName = sql.Server;
+            General.gblstrDBName = db;
+            General.gblstrUID = SqlServerFixture.User;
+            General.gblstrPassword = SqlServerFixture.Password;
+            GlobalConnection.IsWebNeeded = false;
+            GlobalConnection.GetConnectionString();
+
+            DataSet ds = new DataSet("NewDataSet");
+            DataTable dt = ds.Tables.Add("Country_Mas");
+            dt.Columns.Add("PKID", typeof(long));
+            dt.Columns.Add("Country", typeof(string));
+            dt.Columns.Add("Capital", typeof(string));
+            dt.Rows.Add(0L, "Bhutan", "Thimphu");
+
+            long id = GlobalConnection.SetAddDataXML("uspCountryAddUpd", ds, 0, "");
+            DataSet all = GlobalConnection.GetDataSet("uspCountryGetAll");
+            DataSet list = ds.Clone();
+            GlobalConnection.GetDataSet(list, "uspCountryGetAll", null, null, true);
+
+            Assert.Equal(1L, id);
+            Assert.Equal("Thimphu", all.Tables[0].Rows[0]["Capital"]);
+            Assert.Equal("Bhutan", list.Tables["Country_Mas"].Rows[0]["Country"]);
         }
     }
 }
