@@ -92,6 +92,20 @@ namespace VelveMex.DataSets
         }
 
         [System.Diagnostics.DebuggerNonUserCode]
+        public drBank GetNewRow()
+        {
+            drBank retValue = (drBank)this.NewRow();
+            retValue.PKID = 0;
+            return retValue;
+        }
+
+        [System.Diagnostics.DebuggerNonUserCode]
+        public void AddRow(drBank row)
+        {
+            this.Rows.Add(row);
+        }
+
+        [System.Diagnostics.DebuggerNonUserCode]
         protected override global::System.Type GetRowType()
         {
             return typeof(drBank);

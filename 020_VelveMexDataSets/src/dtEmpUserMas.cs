@@ -33,6 +33,7 @@ namespace VelveMex.DataSets
         public BrironexDataColumn FKRoleIDColumn;
         public BrironexDataColumn RoleNameColumn;
         public BrironexDataColumn PrintCountColumn;
+        public BrironexDataColumn FKBranchIDColumn;
 
         public dtEmpUserMas()
         {
@@ -71,6 +72,7 @@ namespace VelveMex.DataSets
             FKRoleIDColumn = AddDataColumn("FKRoleID", typeof(long), "FKRoleID/N");
             RoleNameColumn = AddDataColumn("RoleName", typeof(string), "Role Name");
             PrintCountColumn = AddDataColumn("PrintCount", typeof(int), "Print Count", 1L);
+            FKBranchIDColumn = AddDataColumn("FKBranchID", typeof(long), "FKBranchID/N");
         }
 
         /// <summary>
@@ -101,6 +103,7 @@ namespace VelveMex.DataSets
             FKRoleIDColumn = (BrironexDataColumn) this.Columns["FKRoleID"];
             RoleNameColumn = (BrironexDataColumn) this.Columns["RoleName"];
             PrintCountColumn = (BrironexDataColumn) this.Columns["PrintCount"];
+            FKBranchIDColumn = (BrironexDataColumn)Columns["FKBranchID"];
         }
 
         [DebuggerNonUserCode()]

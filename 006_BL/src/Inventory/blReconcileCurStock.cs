@@ -1,8 +1,6 @@
-using DataConnectionLayer;
 using GeneralClass;
 using VelveMex;
 using VelveMex.DataSets;
-using EstimateErrorHandling;
 using ErrorClass;
 using System.Data.SqlClient;
 using SystemClass;

@@ -3,10 +3,7 @@ using VelveMex;
 using SystemClass;
 using ErrorClass;
 using GeneralClass;
-using DataConnectionLayer;
-using EstimateErrorHandling;
 using System.Data.SqlClient;
-using EDILogic;
 
 namespace BL.Purchase
 {

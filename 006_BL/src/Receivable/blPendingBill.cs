@@ -3,10 +3,8 @@ using VelveMex.DataSets;
 using VelveMex;
 using System.Data.SqlClient;
 using BL.Main;
-using BL.Receivable.Master;
 using SystemClass;
 using ErrorClass;
-using BL.Common;
 
 namespace BL.Receivable
 {
