@@ -147,6 +147,22 @@ using System;
 
 		#endregion
 	
+
+        public long FKZoneID
+        {
+            get
+            {
+                try
+                {
+                    return (long)this[tableRegion.FKZoneIDColumn];
+                }
+                catch
+                {
+                    return 0;
+                }
+            }
+            set { this[tableRegion.FKZoneIDColumn] = value; }
+        }
         }
 	
 	}

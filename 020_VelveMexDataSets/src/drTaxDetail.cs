@@ -426,6 +426,38 @@ namespace VelveMex.DataSets {
                 this[this.tableTaxDetail.FKAdSCPostAccIDColumn] = value;
             }
         }
+
+        public decimal SCRate
+        {
+            get
+            {
+                try
+                {
+                    return (decimal)this[tableTaxDetail.SCRateColumn];
+                }
+                catch
+                {
+                    return 0;
+                }
+            }
+            set { this[tableTaxDetail.SCRateColumn] = value; }
+        }
+
+        public decimal AdSCRate
+        {
+            get
+            {
+                try
+                {
+                    return (decimal)this[tableTaxDetail.AdSCRateColumn];
+                }
+                catch
+                {
+                    return 0;
+                }
+            }
+            set { this[tableTaxDetail.AdSCRateColumn] = value; }
+        }
     }
 
 }

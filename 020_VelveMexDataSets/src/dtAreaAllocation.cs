@@ -23,6 +23,8 @@ namespace VelveMex.DataSets
         public BrironexDataColumn UserNameColumn;
         public BrironexDataColumn DATE_MODIFIEDColumn;
         public BrironexDataColumn FKUserIDColumn;
+        public BrironexDataColumn FKZoneIDColumn;
+        public BrironexDataColumn ZoneColumn;
 
         public dtAreaAllocation()
         {
@@ -53,6 +55,8 @@ namespace VelveMex.DataSets
             this.UserNameColumn = this.AddDataColumn("UserName", typeof(string), 100, "UserName/L");
             this.FKUserIDColumn = this.AddDataColumn("FKUserID", typeof(long), "FKUserID/N");
             this.DATE_MODIFIEDColumn = this.AddDataColumn("DATE_MODIFIED", typeof(System.DateTime), "DATE_MODIFIED/L");
+            this.FKZoneIDColumn = AddDataColumn("FKZoneID", typeof(long), "FKZoneID/N");
+            this.ZoneColumn = AddDataColumn("Zone", typeof(string), "Zone/N");
         }
 
         internal override void InitVars()
@@ -75,6 +79,8 @@ namespace VelveMex.DataSets
             this.UserNameColumn = ((BrironexDataColumn)(base.Columns["UserName"]));
             this.FKUserIDColumn = ((BrironexDataColumn)(base.Columns["FKUserID"]));
             this.DATE_MODIFIEDColumn = ((BrironexDataColumn)(base.Columns["DATE_MODIFIED"]));
+            this.FKZoneIDColumn = (BrironexDataColumn)Columns["FKZoneID"];
+            this.ZoneColumn = (BrironexDataColumn)Columns["Zone"];
         }
 
         [System.Diagnostics.DebuggerNonUserCode()]

@@ -46,6 +46,8 @@ namespace VelveMex.DataSets
         public BrironexDataColumn CurStockUnit2Column;
         public BrironexDataColumn SrNoColumn;
         public BrironexDataColumn SKUStockColumn;
+        public BrironexDataColumn FKSaleTaxIDColumn;
+        public BrironexDataColumn STaxCodeColumn;
 
         public dtLot() { TableName = "ProdLot_Dtl"; }
 
@@ -57,7 +59,7 @@ namespace VelveMex.DataSets
             // they need the exact type. If a type changes here but the getter does not, every read
             // of that column silently falls back to its default. For example, making Barcode a
             // String column would make Barcode read 0 on every row.
-            FKProdIDColumn = AddDataColumn("FKProdID", typeof(Int64), "FKProdID/N");
+            FKProdIDColumn = AddDataColumn("FKProdID", typeof(long), "FKProdID/N");
             PKLotIDColumn = AddDataColumn("PKLotID", typeof(Int64), "Lot No/L");
             BatchColumn = AddDataColumn("Batch", typeof(String));
             ColorColumn = AddDataColumn("Color", typeof(String));
@@ -72,14 +74,14 @@ namespace VelveMex.DataSets
             TradeRateColumn = AddDataColumn("TradeRate", typeof(Decimal), "Trade Rate");
             DistributionRateColumn = AddDataColumn("DistributionRate", typeof(Decimal), "Distribution Rate");
             SuggestedRateColumn = AddDataColumn("SuggestedRate", typeof(Decimal), "Suggested Rate/L");
-            MRPSaleRateUnitColumn = AddDataColumn("MRPSaleRateUnit", typeof(Char), "MRPSaleRateUnit/N");
+            MRPSaleRateUnitColumn = AddDataColumn("MRPSaleRateUnit", typeof(char), "MRPSaleRateUnit/N");
             MRPSaleRateUnitDescColumn = AddDataColumn("MRPSaleRateUnitDesc", typeof(String), "Sale Rate Unit/L");
             PurchaseRateColumn = AddDataColumn("PurchaseRate", typeof(Decimal), "Purchase Rate");
             ExciseRateColumn = AddDataColumn("ExciseRate", typeof(Decimal), "Excise Rate(Rs./Unit)");
             CostRateColumn = AddDataColumn("CostRate", typeof(Decimal));
-            PurchaseRateUnitColumn = AddDataColumn("PurchaseRateUnit", typeof(Char), "PurchaseRateUnit/N");
+            PurchaseRateUnitColumn = AddDataColumn("PurchaseRateUnit", typeof(char), "PurchaseRateUnit/N");
             PurRateUnitDescColumn = AddDataColumn("PurRateUnitDesc", typeof(String), "Purchase Rate Unit/L");
-            FKMfgGroupIDColumn = AddDataColumn("FKMfgGroupID", typeof(Int64), "FKMfgGroupID/N");
+            FKMfgGroupIDColumn = AddDataColumn("FKMfgGroupID", typeof(long), "FKMfgGroupID/N");
             ManufacturerColumn = AddDataColumn("Manufacturer", typeof(String), "Manufacturer");
             MfgGroupAliasColumn = AddDataColumn("MfgGroupAlias", typeof(String), "Mfg.Group Alias");
             BarcodeColumn = AddDataColumn("Barcode", typeof(Int64));
@@ -97,6 +99,8 @@ namespace VelveMex.DataSets
             CurStockColumn = AddDataColumn("CurStock", typeof(Decimal), "Cur. Stock/L");
             CurStockUnit2Column = AddDataColumn("CurStockUnit2", typeof(Decimal), "Cur. Stock(Unit2)/L");
             SrNoColumn = AddDataColumn("SrNo", typeof(Int64), "SrNo/L", 0L);
+            FKSaleTaxIDColumn = AddDataColumn("FKSaleTaxID", typeof(long), "FKSaleTaxID/N");
+            STaxCodeColumn = AddDataColumn("STaxCode", typeof(string), "STaxCode/N");
             SKUStockColumn = AddDataColumn("SKUStock", typeof(Decimal), "SKU Stock/N");
         }
 
@@ -838,6 +842,41 @@ namespace VelveMex.DataSets
                 }
             }
             set { this[tableLot.SrNoColumn] = value; }
+        }
+
+        /// <summary>
+        /// The sale tax of the lot, as its id and its code.
+        /// </summary>
+        public Int64 FKSaleTaxID
+        {
+            get
+            {
+                try
+                {
+                    return (Int64)this[tableLot.FKSaleTaxIDColumn];
+                }
+                catch
+                {
+                    return Convert.ToInt64(0);
+                }
+            }
+            set { this[tableLot.FKSaleTaxIDColumn] = value; }
+        }
+
+        public string STaxCode
+        {
+            get
+            {
+                try
+                {
+                    return (string)this[tableLot.STaxCodeColumn];
+                }
+                catch
+                {
+                    return "";
+                }
+            }
+            set { this[tableLot.STaxCodeColumn] = value; }
         }
     }
 }

@@ -124,6 +124,11 @@ namespace VelveMex.DataSets
         public BrironexDataColumn BestBeforeColumn;
         public BrironexDataColumn BestBeforeUnitColumn;
         public BrironexDataColumn SKUDefinitionColumn;
+        public BrironexDataColumn CatgSKUColumn;
+        public BrironexDataColumn PurchaseRateUnitDescColumn;
+        public BrironexDataColumn CurrQtyUnit1Column;
+        public BrironexDataColumn CurrQtyUnit2Column;
+        public BrironexDataColumn AliasButtonColumn;
 
 
         /// <summary>
@@ -268,6 +273,12 @@ namespace VelveMex.DataSets
             this.BestBeforeColumn = AddDataColumn("BestBefore", typeof(int), "BestBefore/L", 0L);
             this.BestBeforeUnitColumn = AddDataColumn("BestBeforeUnit", typeof(char), "BestBeforeUnit/L");
             this.SKUDefinitionColumn = AddDataColumn("SKUDefinition", typeof(string), "SKUDefinition/L");
+            this.CatgSKUColumn = AddDataColumn("CatgSKU", typeof(string), "CatgSKU/N");
+            this.MRPSaleRateUnitDescColumn = AddDataColumn("MRPSaleRateUnitDesc", typeof(string), "MRPSaleRateUnitDesc/N");
+            this.PurchaseRateUnitDescColumn = AddDataColumn("PurchaseRateUnitDesc", typeof(string), "PurchaseRateUnitDesc/N");
+            this.CurrQtyUnit1Column = AddDataColumn("CurrQtyUnit1", typeof(decimal), "CurrQtyUnit1/N");
+            this.CurrQtyUnit2Column = AddDataColumn("CurrQtyUnit2", typeof(decimal), "CurrQtyUnit2/N");
+            this.AliasButtonColumn = AddDataColumn("AliasButton", typeof(string), "AliasButton/N");
         }
 
 
@@ -388,6 +399,12 @@ namespace VelveMex.DataSets
             this.BestBeforeColumn = (BrironexDataColumn)this.Columns["BestBefore"];
             this.BestBeforeUnitColumn = (BrironexDataColumn)this.Columns["BestBeforeUnit"];
             this.SKUDefinitionColumn = (BrironexDataColumn)this.Columns["SKUDefinition"];
+            this.CatgSKUColumn = (BrironexDataColumn)Columns["CatgSKU"];
+            this.MRPSaleRateUnitDescColumn = (BrironexDataColumn)Columns["MRPSaleRateUnitDesc"];
+            this.PurchaseRateUnitDescColumn = (BrironexDataColumn)Columns["PurchaseRateUnitDesc"];
+            this.CurrQtyUnit1Column = (BrironexDataColumn)Columns["CurrQtyUnit1"];
+            this.CurrQtyUnit2Column = (BrironexDataColumn)Columns["CurrQtyUnit2"];
+            this.AliasButtonColumn = (BrironexDataColumn)Columns["AliasButton"];
         }
 
 

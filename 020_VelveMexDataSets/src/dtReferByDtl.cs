@@ -16,6 +16,8 @@ namespace VelveMex.DataSets
 	public BrironexDataColumn DiscountColumn;
 	public BrironexDataColumn ModeFormColumn;
 	public BrironexDataColumn PrevModeFormColumn;
+	public BrironexDataColumn GroupNameColumn;
+	public BrironexDataColumn CategoryColumn;
 
 		public dtReferByDtl()
 		{
@@ -38,6 +40,8 @@ namespace VelveMex.DataSets
 			DiscountColumn = AddDataColumn("Discount", typeof(decimal));
 			ModeFormColumn = AddDataColumn("ModeForm", typeof(int), "ModeForm/N", 0L);
 			PrevModeFormColumn = AddDataColumn("PrevModeForm", typeof(int), "PrevModeForm/N", 0L);
+			GroupNameColumn = AddDataColumn("GroupName", typeof(string), "GroupName/N");
+			CategoryColumn = AddDataColumn("Category", typeof(string), "Category/N");
 		}
 
 		internal override void InitVars()
@@ -52,6 +56,8 @@ namespace VelveMex.DataSets
 			DiscountColumn = (BrironexDataColumn) Columns["Discount"];
 			ModeFormColumn = (BrironexDataColumn) Columns["ModeForm"];
 			PrevModeFormColumn = (BrironexDataColumn) Columns["PrevModeForm"];
+			GroupNameColumn = (BrironexDataColumn)Columns["GroupName"];
+			CategoryColumn = (BrironexDataColumn)Columns["Category"];
 		}
 
         [System.Diagnostics.DebuggerNonUserCode()]

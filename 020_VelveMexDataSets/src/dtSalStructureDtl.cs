@@ -93,6 +93,14 @@ namespace VelveMex.DataSets
             return new drSalStructureDtl(builder);
         }
 
+        /// <summary>
+        /// The rows matching Filter (a DataTable.Select expression), as typed rows.
+        /// </summary>
+        public drSalStructureDtl[] GetSelectedRows(string Filter)
+        {
+            return (drSalStructureDtl[])this.Select(Filter);
+        }
+
         [System.Diagnostics.DebuggerNonUserCode]
         protected override global::System.Type GetRowType()
         {
