@@ -136,7 +136,7 @@ namespace Dravevo.Tests
 
                 var del = Proc(c, "uspCountryDelete");
                 del.Parameters.AddWithValue("PKCountryID", 1L);
-                del.ExecuteNonQuery();
+                Assert.Equal(1, del.ExecuteNonQuery()); // GlobalConnection.ExecuteSPReturnId takes a delete by its row count
                 var left = new DataSet();
                 new SqlDataAdapter(Proc(c, "uspCountryGetAll")).Fill(left);
                 Assert.Equal(0, left.Tables[0].Rows.Count);

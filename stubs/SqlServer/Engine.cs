@@ -545,7 +545,7 @@ namespace SqlServerStandIn
                 }
                 tb.Rows.Add(row); count++;
             } while (Accept(","));
-            s.Store.Changed(Db); t.Done(done, 0x11, count);
+            s.Store.Changed(Db); t.Done(done, 0x11, count, 0xC3);
         }
 
         void Update()
@@ -560,7 +560,7 @@ namespace SqlServerStandIn
             } while (Accept(","));
             var rows = tb.Select(Where(tb));
             foreach (var r in rows) foreach (var kv in sets) Set(r, kv.Key, kv.Value);
-            s.Store.Changed(Db); t.Done(done, 0x11, rows.Length);
+            s.Store.Changed(Db); t.Done(done, 0x11, rows.Length, 0xC5);
         }
 
         void Delete()
@@ -569,7 +569,7 @@ namespace SqlServerStandIn
             var tb = Table(Name());
             var rows = tb.Select(Where(tb));
             foreach (var r in rows) tb.Rows.Remove(r);
-            s.Store.Changed(Db); t.Done(done, 0x11, rows.Length);
+            s.Store.Changed(Db); t.Done(done, 0x11, rows.Length, 0xC4);
         }
 
         void Exec()

@@ -55,7 +55,10 @@ namespace SqlServerStandIn
                     {
                         var users = FamilyTables("User").FirstOrDefault() ?? Table("tblUser_Mas");
                         foreach (var r in users.Select(Col(Pk(users)) + " = " + Literal(val("UserID"), null)))
+                        {
                             foreach (var x in ps) { string c = x.Name.TrimStart('@').Trim(); if (users.Columns.Contains(c) && c != Pk(users)) Set(r, users.Columns[c], x.Value); }
+                            t.Done(done, 0x11, 1, 0xC5);
+                        }
                         s.Store.Changed(Db);
                         return;
                     }
@@ -96,7 +99,7 @@ namespace SqlServerStandIn
                 DataRow row = tb.Rows.Count > 0 ? tb.Rows[0] : null;
                 if (row == null) { row = NewRow(tb); if (tb.Columns.Contains(Pk(tb)) && row[Pk(tb)] is DBNull) row[Pk(tb)] = NextId(tb, tb.Columns[Pk(tb)]); tb.Rows.Add(row); }
                 foreach (var x in ps) { string c = x.Name.TrimStart('@').Trim(); if (tb.Columns.Contains(c) && !x.Output) Set(row, tb.Columns[c], x.Value); }
-                s.Store.Changed(Db);
+                s.Store.Changed(Db); t.Done(done, 0x11, 1, 0xC5);
                 return;
             }
             throw new SqlError(2812, "Could not find stored procedure '" + n + "'. The SQL Server stand-in serves procedures by their name pattern (...AddUpd, ...GetAll, ...Delete, uspGetList, ...) and not this one.");
@@ -194,7 +197,7 @@ namespace SqlServerStandIn
             var x = new DataSet();
             x.ReadXml(new StringReader(xml), XmlReadMode.InferSchema);
             long id = arg.ContainsKey("OutParam") && !(arg["OutParam"].Value is DBNull) ? Convert.ToInt64(arg["OutParam"].Value) : 0, mainId = 0;
-            var names = new List<string>(); DataTable main = null;
+            var names = new List<string>(); DataTable main = null; int written = 0;
             for (int i = 0; i < x.Tables.Count; i++)
             {
                 var xt = x.Tables[i];
@@ -231,12 +234,13 @@ namespace SqlServerStandIn
                     if (fk != null) row[fk] = mainId;
                     if (tb.Columns.Contains("DATE_MODIFIED")) row["DATE_MODIFIED"] = DateTime.Now;
                     if (i == 0 && mainId == 0) mainId = Convert.ToInt64(row[pk]);
+                    written++;
                 }
             }
             Db.ExtendedProperties["fam:" + f] = string.Join(",", names);
             SetOut(arg, "OutParam", mainId);
             SetOut(arg, "ErrMsg", "");
-            s.Store.Changed(Db);
+            s.Store.Changed(Db); t.Done(done, 0x11, written, 0xC3);
         }
 
         /// <summary>The key named by the parameters: the family's key column, MainID/PKID/ID, or another column of the main table.</summary>
@@ -265,7 +269,7 @@ namespace SqlServerStandIn
                 tables[0].Rows.Remove(r);
             }
             foreach (var x in arg.Values.Where(v => v.Output)) x.Value = rows.Length;
-            s.Store.Changed(Db);
+            s.Store.Changed(Db); t.Done(done, 0x11, rows.Length, 0xC4);
         }
 
         void DeleteChk(string f, Dictionary<string, Param> arg)

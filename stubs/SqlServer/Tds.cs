@@ -266,9 +266,10 @@ namespace SqlServerStandIn
             Token(0xAA, t);
         }
 
-        public void Done(byte token, ushort status, long count)
+        /// <summary>DONE / DONEPROC / DONEINPROC; SqlClient counts the rows of a statement other than SELECT (0xC1).</summary>
+        public void Done(byte token, ushort status, long count, ushort curCmd = 0xC1)
         {
-            W.Write(token); W.Write(status); W.Write((ushort)0xC1); W.Write(count);
+            W.Write(token); W.Write(status); W.Write(curCmd); W.Write(count);
         }
 
         public void Table(DataTable table)
