@@ -86,12 +86,10 @@ namespace ZenroLor
             this.Size = new System.Drawing.Size(width, height);
             this.Name = Name;
             this.TabIndex = TabIndex;
-            // IsNumeric reads DecimalPlace, so its text here uses the previous value, not
-            // Decimals; with the default 2 it gives "0.00".
-            this.IsNumeric = IsNumeric;
-            // Set after IsNumeric, so the text written above keeps the old number of decimals
-            // until the next edit or Leave.
+            // DecimalPlace is set first, because IsNumeric reads it: with no decimals the box
+            // falls back to integer mode.
             this.DecimalPlace = Decimals;
+            this.IsNumeric = IsNumeric;
             this.TabStop = TabStop;
 
             if (IsNumeric)
@@ -263,9 +261,8 @@ namespace ZenroLor
 					}
                     if (varIsNumeric)
                     {
-                        // Rounds with the default banker's rounding, unlike TextChanged1 which
-                        // rounds away from zero: 2.345 becomes 2.34 here.
-                        this.Text = Math.Round(Convert.ToDecimal(this.Text), varDecimalPlace).ToString();
+                        // Rounds away from zero, as TextChanged1 does: 2.345 becomes 2.35.
+                        this.Text = Math.Round(Convert.ToDecimal(this.Text), varDecimalPlace, MidpointRounding.AwayFromZero).ToString();
                     }
 				}
 				catch

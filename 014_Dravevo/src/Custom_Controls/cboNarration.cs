@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using ZenroLor.UI.Class;
 using SessionData;
 using SystemClass;
 using GeneralClass;

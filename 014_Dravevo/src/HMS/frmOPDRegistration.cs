@@ -11,7 +11,6 @@ using C1.C1Report;
 using VelveMex;
 using VelveMex.DataSets;
 using ZenroLor;
-using ZenroLor.SwilFunction;
 
 using SystemClass;
 using SystemClass.General;

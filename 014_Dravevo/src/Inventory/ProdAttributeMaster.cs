@@ -4,7 +4,6 @@ using ZenroLor;
 using VelveMex;
 using VelveMex.DataSets;
 using C1.Win.C1List;
-using ZenroLor.Helper;
 using System.Data;
 using wsTrekkerWinServices;
 

@@ -12,7 +12,6 @@ namespace Dravevo.Purchase
     using Dravevo.Reports;
     using C1.Win.C1TrueDBGrid;
 
-    using SwilMessageBox = ZenroLor.Win.MessageBox;
     using PrintDocument = Dravevo.SystemClass.CodeList.PrintDocument;
 
     public partial class frmOrderBook : Dravevo.Custom_Controls.BrironexForm

@@ -9,7 +9,6 @@ using C1.Win.C1TrueDBGrid;
 using C1.Win.C1FlexGrid.Util;
 using C1.Win.C1List;
 using C1.C1Preview;
-using ZenroLor.BaseClasses;
 using Microsoft.Win32;
 using System.Management;
 using ExportToExcel;

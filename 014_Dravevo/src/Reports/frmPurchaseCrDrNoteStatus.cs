@@ -11,10 +11,6 @@ using ZenroLor;
 using C1.Win.C1FlexGrid;
 using GeneralClass;
 using C1.Win.C1Ribbon;
-using RibbonButton = ZenroLor.RibbonButtonHost;
-using RibbonCheckBox = ZenroLor.RibbonCheckBoxHost;
-using RibbonCombobox = ZenroLor.RibbonComboBoxHost;
-using RibbonTexBox = ZenroLor.RibbonTextBoxHost;
 using Microsoft.CSharp;
 
 using wsTrekkerWinServices = wsTrekkerWinServices.Reports;

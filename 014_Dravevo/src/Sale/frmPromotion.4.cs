@@ -11,7 +11,6 @@ using GeneralClass.Arguments;
 using GeneralClass.Static_Classes;
 using MasterBase;
 using ZenroLor;
-using ZenroLor.Enum;
 using WebSocketServer;
 using wsTrekkerWinServices.WSError;
 using JoiMoneyDLL;

@@ -1,0 +1,280 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using C1.Win.C1TrueDBGrid;
+
+namespace ZenroLor
+{
+    /// <summary>
+    /// Entry grid of the data screens. It passes the grid's edit events on under its own names,
+    /// asks the screen before a reference column is updated (CheckRefrence) and before a row is
+    /// deleted (DeleteCheck), and moves on Enter as EnterKeyAction says.
+    /// </summary>
+    public class BrironexTrueDbGridNew : C1.Win.C1TrueDBGrid.C1TrueDBGrid
+    {
+        public enum EnterKeyEnum
+        {
+            ActionNextCell,
+            CellAction,
+            FieldExit,
+            GoToNextCell,
+            GoToNextWithTab,
+            GoToNextWitnEnter,
+            LeftMovement,
+            MoveToNextCell,
+            MoveToNextField,
+            NextCell,
+            StopAtLastColumn,
+            row
+        }
+
+        public delegate void MyEventHandlerOnAfterColUpdate(ColEventArgs e);
+        public event MyEventHandlerOnAfterColUpdate AfterColumnUpdate;
+        public delegate void MyEventHandlerOnBeforeColEdit(object sender, BeforeColEditEventArgs e);
+        public event MyEventHandlerOnBeforeColEdit BeforeColumnEdit;
+        public delegate void MyEventHandlerOnBeforeColUpdate(object sender, BeforeColUpdateEventArgs e);
+        public event MyEventHandlerOnBeforeColUpdate BeforeColumnUpdate;
+        public delegate void MyEventHandlerOnRowColChange(object sender, RowColChangeEventArgs e);
+        public event MyEventHandlerOnRowColChange RowColumnChange;
+        public delegate void MyEventHandlerOnAddNew(object sender, EventArgs e);
+        public event MyEventHandlerOnAddNew OnAddNewRow;
+        /// <summary>
+        /// Answers whether the value chosen in the RefField column is a valid reference; false
+        /// cancels the update.
+        /// </summary>
+        public delegate bool MyEventHandlerOnCheckRefrence();
+        public event MyEventHandlerOnCheckRefrence CheckRefrence;
+        /// <summary>
+        /// Answers whether the current row may be deleted; false cancels the delete.
+        /// </summary>
+        public delegate bool MyEventHandlerOnDeleteCheck(object sender, C1.Win.C1TrueDBGrid.CancelEventArgs e);
+        public event MyEventHandlerOnDeleteCheck DeleteCheck;
+        public delegate void MyEventHandlerSetFooter();
+        public event MyEventHandlerSetFooter SetFooter;
+        public delegate void MyEventHandlerBeforeFillDropDown();
+        public event MyEventHandlerBeforeFillDropDown BeforeFillDropDown;
+        public delegate void MyEventHandlerAutoCompleteFilter(object sender, EventArgs e, string FilterText, int RecordCount);
+        public event MyEventHandlerAutoCompleteFilter AutoCompleteFilter;
+
+        public EnterKeyEnum EnterKeyAction = EnterKeyEnum.MoveToNextCell;
+        /// <summary>
+        /// The column whose updates are checked through CheckRefrence.
+        /// </summary>
+        public string RefField = "";
+        public bool IsExtraFeature = true;
+        public bool IsFilter = true;
+        public bool IsProductMendatory = false;
+        public bool IsSaveLayout = true;
+        public bool IsUpdateBarcode = true;
+        public bool OverrideDelete = false;
+        public bool AllowEditActive = true;
+        /// <summary>
+        /// Context menu of the grid; screens add their own items to it.
+        /// </summary>
+        public System.Windows.Forms.ContextMenuStrip CTMSGrid;
+
+        private System.ComponentModel.IContainer components = null;
+
+        public BrironexTrueDbGridNew()
+        {
+            InitializeComponent();
+        }
+
+        public BrironexTrueDbGridNew(int x, int y, int width, int height, string Name, string Caption, int TabIndex, bool TabStop)
+        {
+            InitializeComponent();
+            this.Location = new Point(x, y);
+            this.Size = new Size(width, height);
+            this.Name = Name;
+            this.Caption = Caption;
+            this.TabIndex = TabIndex;
+            this.TabStop = TabStop;
+        }
+
+        /// <summary>
+        /// Binds to DataMember of the data set, keeping the columns already laid out when
+        /// HoldFields is set.
+        /// </summary>
+        public virtual void SetBinding(object DataSource, string DataMember, bool HoldFields)
+        {
+            this.SetDataBinding(DataSource, DataMember, HoldFields);
+        }
+
+        /// <summary>
+        /// Opens DropDown as the list of the column named ColumnName.
+        /// </summary>
+        public void SetDropDown(C1TrueDBDropdown DropDown, string ColumnName)
+        {
+            this.Columns[ColumnName].DropDown = DropDown;
+        }
+
+        public bool ContainsColumn(string ColumnName)
+        {
+            foreach (C1DataColumn col in this.Columns)
+            {
+                if (col.DataField == ColumnName)
+                    return true;
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// Empties every column's filter text and turns the filter off.
+        /// </summary>
+        public void ClearFilter()
+        {
+            foreach (C1DataColumn col in this.Columns)
+            {
+                col.FilterText = "";
+            }
+            this.FilterActive = false;
+        }
+
+        /// <summary>
+        /// Writes the total of each numeric column into its footer, then lets the screen add its
+        /// own figures through SetFooter.
+        /// </summary>
+        public void SetFooterText()
+        {
+            if (this.ColumnFooters)
+            {
+                for (int c = 0; c < this.Columns.Count; c++)
+                {
+                    Type t = this.Columns[c].DataType;
+                    if (t == typeof(decimal) || t == typeof(double) || t == typeof(int) || t == typeof(long))
+                    {
+                        decimal Total = 0;
+                        for (int r = 0; r < this.RowCount; r++)
+                        {
+                            object Value = this.Columns[c].CellValue(r);
+                            if (Value != null && Value != DBNull.Value)
+                                Total += Convert.ToDecimal(Value);
+                        }
+                        this.Columns[c].FooterText = Total.ToString();
+                    }
+                }
+            }
+            if (SetFooter != null)
+                SetFooter();
+        }
+
+        /// <summary>
+        /// Raised by screens that filter the rows of the grid as the user types.
+        /// </summary>
+        public void OnAutoCompleteFilter(string FilterText, int RecordCount)
+        {
+            if (AutoCompleteFilter != null)
+                AutoCompleteFilter(this, EventArgs.Empty, FilterText, RecordCount);
+        }
+
+        private void BrironexTrueDbGridNew_AfterColUpdate(object sender, ColEventArgs e)
+        {
+            if (AfterColumnUpdate != null)
+                AfterColumnUpdate(e);
+            if (this.ColumnFooters)
+                SetFooterText();
+        }
+
+        /// <summary>
+        /// A column with a drop-down lets the screen fill the list for the current row first.
+        /// </summary>
+        private void BrironexTrueDbGridNew_BeforeColEdit(object sender, BeforeColEditEventArgs e)
+        {
+            if (BeforeFillDropDown != null && e.ColIndex >= 0 && e.ColIndex < this.Columns.Count && this.Columns[e.ColIndex].DropDown != null)
+                BeforeFillDropDown();
+            if (BeforeColumnEdit != null)
+                BeforeColumnEdit(sender, e);
+        }
+
+        private void BrironexTrueDbGridNew_BeforeColUpdate(object sender, BeforeColUpdateEventArgs e)
+        {
+            if (CheckRefrence != null && RefField != "" && e.Column != null && e.Column.DataColumn.DataField == RefField)
+            {
+                if (!CheckRefrence())
+                {
+                    e.Cancel = true;
+                    return;
+                }
+            }
+            if (BeforeColumnUpdate != null)
+                BeforeColumnUpdate(sender, e);
+        }
+
+        private void BrironexTrueDbGridNew_RowColChange(object sender, RowColChangeEventArgs e)
+        {
+            if (RowColumnChange != null)
+                RowColumnChange(sender, e);
+        }
+
+        private void BrironexTrueDbGridNew_OnAddNew(object sender, EventArgs e)
+        {
+            if (OnAddNewRow != null)
+                OnAddNewRow(sender, e);
+        }
+
+        private void BrironexTrueDbGridNew_BeforeDelete(object sender, C1.Win.C1TrueDBGrid.CancelEventArgs e)
+        {
+            if (DeleteCheck != null && !DeleteCheck(sender, e))
+                e.Cancel = true;
+        }
+
+        /// <summary>
+        /// Enter moves to the next visible column, wrapping to the next row, or, for the field
+        /// actions, leaves the grid for the next control.
+        /// </summary>
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            if (keyData == Keys.Enter && this.Columns.Count > 0)
+            {
+                if (EnterKeyAction == EnterKeyEnum.MoveToNextField || EnterKeyAction == EnterKeyEnum.FieldExit || EnterKeyAction == EnterKeyEnum.GoToNextWithTab)
+                {
+                    Form frm = this.FindForm();
+                    if (frm != null)
+                        frm.SelectNextControl(this, true, true, true, true);
+                    return true;
+                }
+                int Col = this.Col + 1;
+                while (Col < this.Columns.Count && !this.Splits[0].DisplayColumns[Col].Visible)
+                    Col++;
+                if (Col < this.Columns.Count)
+                {
+                    this.Col = Col;
+                    return true;
+                }
+                if (EnterKeyAction != EnterKeyEnum.StopAtLastColumn && this.Row + 1 < this.Rows.Count)
+                {
+                    Col = 0;
+                    while (Col < this.Columns.Count - 1 && !this.Splits[0].DisplayColumns[Col].Visible)
+                        Col++;
+                    this.Row = this.Row + 1;
+                    this.Col = Col;
+                }
+                return true;
+            }
+            return base.ProcessDialogKey(keyData);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.CTMSGrid = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.ContextMenuStrip = this.CTMSGrid;
+            this.AfterColUpdate += new ColEventHandler(this.BrironexTrueDbGridNew_AfterColUpdate);
+            this.BeforeColEdit += new BeforeColEditEventHandler(this.BrironexTrueDbGridNew_BeforeColEdit);
+            this.BeforeColUpdate += new BeforeColUpdateEventHandler(this.BrironexTrueDbGridNew_BeforeColUpdate);
+            this.RowColChange += new RowColChangeEventHandler(this.BrironexTrueDbGridNew_RowColChange);
+            this.OnAddNew += new EventHandler(this.BrironexTrueDbGridNew_OnAddNew);
+            this.BeforeDelete += new C1.Win.C1TrueDBGrid.CancelEventHandler(this.BrironexTrueDbGridNew_BeforeDelete);
+        }
+    }
+}
