@@ -90,7 +90,7 @@ namespace ZenroLor
 
         private void SetProperties()
         {
-            this.TextImageRelation = TextImageRelation.ImageAboveText;
+            this.TextImageRelation = C1.Win.C1Ribbon.TextImageRelation.ImageAboveText;
             this.FontPadding = FontPadding.ExtraLarge;
             AllowSelection = true;
         }
