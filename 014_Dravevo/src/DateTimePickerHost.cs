@@ -2,7 +2,6 @@ using System.Windows.Forms;
 
 using Dravevo;
 using Dravevo.Base;
-using Dravevo.Accounting;
 
 namespace Dravevo
 {

@@ -7,11 +7,9 @@ using C1.Win.C1TrueDBGrid;
 using System.Data.SqlClient;
 
 using Dravevo.Custom_Controls;
-using Dravevo.Logistics;
 using Dravevo.Utilities;
 using Dravevo.CommonUI;
 using Dravevo.Inventory;
-using Dravevo.Inventory.FormPrinting;
 using SystemClass;
 using SystemClass.GlobalPrinting;
 

@@ -15,7 +15,7 @@ namespace Dravevo
     /// pressed. Each Show or show overload fills in the text and button captions, then opens the
     /// form modally. Layout and button visibility are applied later, in SwilMessageBox_Shown.
     /// </summary>
-    public class SwilMessageBox : BrironexForm
+    public class SwilMessageBox : Dravevo.Custom_Controls.BrironexForm
     {
         /// <summary>
         /// Values are cast-compatible with the start of System.Windows.Forms.MessageBoxButtons (OK,

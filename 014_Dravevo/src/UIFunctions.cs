@@ -12,7 +12,6 @@ using Dravevo.Inventory;
 using Dravevo.Purchase;
 using Dravevo.Reports;
 using Dravevo.Account;
-using Dravevo.MIS;
 using Dravevo.Sale;
 using wsTrekkerWinServices;
 

@@ -10,7 +10,6 @@ using GeneralClass;
 using System.Web.Services.Protocols;
 using Dravevo.Base;
 using wsTrekkerWinServices;
-using Dravevo.AllReports;
 
 namespace Dravevo
 {

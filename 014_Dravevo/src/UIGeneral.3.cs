@@ -12,7 +12,6 @@ using ZenroLor;
 using System.Linq;
 using Dravevo.Base;
 using SystemClass;
-using Dravevo.MIS;
 using Dravevo.Reports;
 
 namespace Dravevo

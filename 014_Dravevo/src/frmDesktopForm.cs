@@ -22,7 +22,7 @@ using wsTrekkerWinServices;
 
 namespace Dravevo
 {
-    public class frmDesktopForm : BrironexForm
+    public class frmDesktopForm : Dravevo.Custom_Controls.BrironexForm
     {
         frmChangeIcon objChangeIcon;
         wsGeneralService objwsGeneral = new wsGeneralService();

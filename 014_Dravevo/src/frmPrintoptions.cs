@@ -5,7 +5,6 @@ using VelveMex;
 using VelveMex.DataSets;
 using SystemClass;
 using Dravevo.Custom_Controls;
-using Dravevo.wsTrekkerWinServices;
 
 namespace Dravevo {
 	public partial class frmPrintoptions : BrironexForm {

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Data;
 using System.IO;
 using Dravevo.Base;
-using Dravevo.Classes;
 using C1.Win.C1Chart;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1Ribbon;

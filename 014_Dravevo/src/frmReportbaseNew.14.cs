@@ -10,10 +10,6 @@ namespace Dravevo
 {
     public partial class frmReportbaseNew : Dravevo.Base.frmBaseC1Form
     {
-        public bool IsAnalysis;
-        protected DataTable dtGraph;
-        protected string XAxisColumn;
-        protected string YAxisColumn;
         #region Chart Methods
 
 
@@ -532,10 +528,6 @@ namespace Dravevo
 
 
 
-        private void tsmNormal_Click(object sender, EventArgs e)
-        {
-            CloseGraph();
-        }
 
         private void btnShowZeros_Click(object sender, EventArgs e)
         {

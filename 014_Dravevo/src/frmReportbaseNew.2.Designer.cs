@@ -5,9 +5,7 @@ namespace Dravevo
         /// <summary>
         /// Required designer variable.
         /// </summary>
-        private System.ComponentModel.IContainer components = null;
 
-        protected C1.Win.C1Chart.C1Chart chtBase;
         /// <summary>
         /// Clean up any resources being used.
         /// </summary>
@@ -134,48 +132,6 @@ namespace Dravevo
 
         #endregion
 
-        protected C1.Win.C1Ribbon.RibbonSplitButton tsbPalette;
-        protected ZenroLor.BrironexRibbonToggleButton btnStanderd;
-        protected ZenroLor.BrironexRibbonToggleButton btnOffice;
-        protected ZenroLor.BrironexRibbonToggleButton btnGrayScale;
-        protected ZenroLor.BrironexRibbonToggleButton btnApex;
-        protected ZenroLor.BrironexRibbonToggleButton btnAspect;
-        protected ZenroLor.BrironexRibbonToggleButton btnCivic;
-        protected ZenroLor.BrironexRibbonToggleButton btnConcourse;
-        protected ZenroLor.BrironexRibbonToggleButton btnEquity;
-        protected ZenroLor.BrironexRibbonToggleButton btnFlow;
-        protected ZenroLor.BrironexRibbonToggleButton btnFoundry;
-        protected ZenroLor.BrironexRibbonToggleButton btnMedian;
-        protected ZenroLor.BrironexRibbonToggleButton btnMetro;
-        protected ZenroLor.BrironexRibbonToggleButton btnModule;
-        protected ZenroLor.BrironexRibbonToggleButton btnOpulent;
-        protected ZenroLor.BrironexRibbonToggleButton btnOriel;
-        protected ZenroLor.BrironexRibbonToggleButton btnOrigin;
-        protected ZenroLor.BrironexRibbonToggleButton btnPaper;
-        protected ZenroLor.BrironexRibbonToggleButton btnSolstice;
-        protected ZenroLor.BrironexRibbonToggleButton btnTechnic;
-        protected ZenroLor.BrironexRibbonToggleButton btnTrek;
-        protected ZenroLor.BrironexRibbonToggleButton btnUrban;
-        protected ZenroLor.BrironexRibbonToggleButton btnVerve;
-        protected ZenroLor.BrironexOLAPPage olapRpt;
-        private C1.Win.C1Ribbon.RibbonTextBox txtSave;
-        private ZenroLor.BrironexComboBoxHost cboOpen;
-        private C1.Win.C1Ribbon.RibbonSplitButton tsbTotalRows;
-        private C1.Win.C1Ribbon.RibbonSplitButton tsbTotalCols;
-        private ZenroLor.BrironexRibbonToggleButton btnShowZeros;
-        private ZenroLor.BrironexRibbonToggleButton btnRowGrandTotals;
-        private ZenroLor.BrironexRibbonToggleButton btnRowSubtotals;
-        private ZenroLor.BrironexRibbonToggleButton btnRowNoTotals;
-        private ZenroLor.BrironexRibbonToggleButton btnColGrandTotals;
-        private ZenroLor.BrironexRibbonToggleButton btnColSubtotals;
-        private ZenroLor.BrironexRibbonToggleButton btnColNoTotals;
 
-        private System.Windows.Forms.GroupBox gbGenerate;
-        private System.Windows.Forms.Button btnCancelReport;
-        private System.Windows.Forms.Label lblGenerating;
-        private System.Windows.Forms.ProgressBar pbGenerate;
-        public string Message;
-        public string RptName;
-        internal wsTrekkerWinServices.wsGeneralService objwsGeneral;
     }
 }

@@ -14,25 +14,10 @@ namespace Dravevo
 {
     public partial class frmReportbaseNew : frmBaseC1Form
     {
-        public bool IsfdgRptVisible;
-        public string Path;
-        private dsParameter dsParameter;
-        public bool IsFromUpload;
 
-        protected System.Data.DataTable dtGraph;
-        protected string XAxisColumn;
-        protected string YAxisColumn;
 
-        public BrironexToolStripMenuItem CTMSItemGraph;
-        public BrironexFlexGrid fdgRpt;
 
-        protected C1.Win.C1Chart.ChartDataSeries seriesForBar;
-        protected C1.Win.C1Chart.C1Chart chtBase;
 
-        public string Message;
-        public string ReportName;
-        public bool IsValidDate;
-        public bool GraphPressed;
 
         #region Graph methods
 

@@ -13,7 +13,6 @@ using GeneralClass;
 using SpreedSheet;
 using ReportDesigner;
 using C1.Win.C1FlexGrid;
-using TrekkerWSService;
 using System.Data.SqlClient;
 using System.Drawing.Printing;
 using System.Linq;

@@ -717,116 +717,49 @@ namespace Dravevo
         #region ZenroLor
         #region Normal ZenroLor
         #region ToolStripMenuItem
-        private ZenroLor.BrironexToolStripMenuItem CTMSItemPreview;
-        private ZenroLor.BrironexToolStripMenuItem CTMSItemPrint;
-        private ZenroLor.BrironexToolStripMenuItem CTMSItemPrintTemplate;
-        private ZenroLor.BrironexToolStripMenuItem CTMSItemSetColumn;
-        private ZenroLor.BrironexToolStripMenuItem CTMSItemEmail;
-        private ZenroLor.BrironexToolStripMenuItem CTMSItemExport;
-        private ZenroLor.BrironexToolStripMenuItem CTMSItemExcel;
-        private ZenroLor.BrironexToolStripMenuItem CTMSItemPdf;
-        private ZenroLor.BrironexToolStripMenuItem CTMSItemHTML;
-        private ZenroLor.BrironexToolStripMenuItem CTMSItemXML;
-        private ZenroLor.BrironexToolStripMenuItem CTMSItemRTF;
-        private ZenroLor.BrironexToolStripMenuItem CTMSItemAdvanceOption;
-        private ZenroLor.BrironexToolStripMenuItem CTMSItemGraph;
-        private ZenroLor.BrironexToolStripMenuItem CTMSItemLayout;
-        private ZenroLor.BrironexToolStripMenuItem CTMSItemExit;
-        private ZenroLor.BrironexToolStripMenuItem CTMSItemFind;
-        private ZenroLor.BrironexToolStripMenuItem CTMSItemRemove;
         #endregion
 
         #region SeparartorControl
-        private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
-        private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
         #endregion
 
         #region CheckBoxControl
         protected ZenroLor.BrironexCheckBox chkToDate;
         protected ZenroLor.BrironexCheckBox chkReset;
-        private ZenroLor.BrironexCheckBoxHost chkShowVirtual;
         #endregion
 
         #region BaseControl
 
-        private ZenroLor.BrironexLabel lblFooter;
-        private ZenroLor.BrironexStatusBar sbRptBase;
         #endregion
 
         #region ratingControl
         #endregion
 
         #region C1Ribbonprogressbar
-        private C1.Win.C1Ribbon.RibbonProgressBar rbnpbRptBase;
         #endregion
 
         #region RibbonGroup
-        private ZenroLor.BrironexRibbonGroup rgbDateRange;
-        private ZenroLor.BrironexRibbonGroup rgb5;
-        private ZenroLor.BrironexRibbonGroup rgb6;
-        private ZenroLor.BrironexRibbonGroup rgbQuery;
-        private ZenroLor.BrironexRibbonGroup rgb1;
-        private ZenroLor.BrironexRibbonGroup rgb2;
-        private ZenroLor.BrironexRibbonGroup rgb3;
-        private ZenroLor.BrironexRibbonGroup rgb4;
-        private ZenroLor.BrironexRibbonGroup rgbButtons;
         
-        private ZenroLor.BrironexRibbonGroup rgbView;
+
 
         #endregion rgb1;
 
         #region C1RibbonDatePicker
-        private C1.Win.C1Ribbon.RibbonDatePicker dtpFromDate;
-        private C1.Win.C1Ribbon.RibbonDatePicker dtpToDate;
         #endregion
 
         #region RibbonLabel
-        private ZenroLor.BrironexRibbonLabel ribbonLabel1;
-        private ZenroLor.BrironexRibbonLabel ribbonLabel2;
         #endregion
 
         #region ButtonControl
         #region BrironexButton Host
-        private Dravevo.Custom_Controls.btnSeriesFilterNew btnSeries;
-        private Dravevo.Custom_Controls.btnSalesPersonFilterNew btnSalesPerson;
-        protected ZenroLor.BrironexButtonHost btnProduct;
-        protected ZenroLor.BrironexButtonHost btnManufacturer;
-        protected ZenroLor.BrironexButtonHost btnReferBy;
-
-        protected ZenroLor.BrironexButtonHost btnCustomer;
-        protected ZenroLor.BrironexButtonHost btnAccounts;
-        protected ZenroLor.BrironexButtonHost btnVendor;
-
-        protected ZenroLor.BrironexRibbonButton btnInfo;
-        protected ZenroLor.BrironexRibbonButton btnExit;
-
-        private ZenroLor.BrironexRibbonButton tsbPrint;
-        private ZenroLor.BrironexRibbonButton tsbPrintTemplate;
-        private ZenroLor.BrironexRibbonButton tsbPreview;
-        private ZenroLor.BrironexRibbonButton tsbSaveColumn;
-        private ZenroLor.BrironexRibbonButton tsbSetGridLayout;
-        private ZenroLor.BrironexRibbonButton tsbPrintOption;
-        private ZenroLor.BrironexRibbonButton tsbEmail;
-
-        private C1.Win.C1Ribbon.RibbonSplitButton tsbExport;
-        private ZenroLor.BrironexRibbonButton tsbExportExcel;
-        private ZenroLor.BrironexRibbonButton tsbExportPDF;
-        private ZenroLor.BrironexRibbonButton tsbExportHTML;
-        private ZenroLor.BrironexRibbonButton tsbExportXML;
-        private ZenroLor.BrironexRibbonButton tsbExportRTF;
-        private ZenroLor.BrironexRibbonButton tsbExportAdvanceOptions;
-
-
-        private ZenroLor.BrironexRibbonButton rbtnFind;
 
 
 
-        private C1.Win.C1Ribbon.RibbonSplitButton rsbUpload;
-        private ZenroLor.BrironexRibbonButton rbtnUploadExcel;
-        private ZenroLor.BrironexRibbonButton rbtnUploadXML;
-        private ZenroLor.BrironexRibbonButton rbtnUploadRTF;
-        private ZenroLor.BrironexRibbonButton rbtnUploadPDF;
-        private ZenroLor.BrironexRibbonButton rbtnUploadHTML;
+
+
+
+
+
+
         #region CheckBoxHost
         #endregion
         #endregion
@@ -834,15 +767,11 @@ namespace Dravevo
 
         #region RibbonTab
         private ZenroLor.BrironexRibbonTab rtabView;
-        private ZenroLor.BrironexRibbonGroup rgbFormat;
-        private ZenroLor.BrironexRibbonGroup tsRptBase;
         #endregion
 
         #region RibbonPosting CopyToDate
         #endregion
 
-        private System.Windows.Forms.ContextMenuStrip cmsChart;
-        private System.Windows.Forms.ToolStripMenuItem tsmNormal;
 
         #endregion
 
@@ -869,8 +798,6 @@ namespace Dravevo
         public new frmRptColumnChooser RptColumn = new frmRptColumnChooser();
         #endregion
 
-        public new PrintDialog dlgPrint;
-        public new SaveFileDialog dlgSave;
 
         #endregion
 
@@ -878,61 +805,15 @@ namespace Dravevo
 
         #endregion
         #region Ribbon Picture Box Support
-        C1.Win.C1Ribbon.RibbonButton btnShowTitle;
-        C1.Win.C1Ribbon.RibbonButton btnShowGridLines;
-        C1.Win.C1Ribbon.RibbonButton btnStacked;
-        C1.Win.C1Ribbon.RibbonButton btnTotalOnly;
 
-        C1.Win.C1Ribbon.RibbonSplitButton tsbChart;
-        C1.Win.C1Ribbon.RibbonSplitButton tsbChartType;
 
-        C1.Win.C1Ribbon.RibbonButton btnChartBar;
-        C1.Win.C1Ribbon.RibbonButton btnChartColumn;
-        C1.Win.C1Ribbon.RibbonButton btnChartArea;
-        C1.Win.C1Ribbon.RibbonButton btnChartLine;
-        C1.Win.C1Ribbon.RibbonButton btnChartScatter;
-        C1.Win.C1Ribbon.RibbonButton btnChartPie;
 
-        C1.Win.C1Ribbon.RibbonSplitButton tsbPalette;
 
-        C1.Win.C1Ribbon.RibbonButton btnStanderd;
-        C1.Win.C1Ribbon.RibbonButton btnOffice;
-        C1.Win.C1Ribbon.RibbonButton btnGrayScale;
-        C1.Win.C1Ribbon.RibbonButton btnApex;
-        C1.Win.C1Ribbon.RibbonButton btnAspect;
-        C1.Win.C1Ribbon.RibbonButton btnCivic;
-        C1.Win.C1Ribbon.RibbonButton btnConcourse;
-        C1.Win.C1Ribbon.RibbonButton btnEquity;
-        C1.Win.C1Ribbon.RibbonButton btnFlow;
-        C1.Win.C1Ribbon.RibbonButton btnFoundry;
-        C1.Win.C1Ribbon.RibbonButton btnMedian;
-        C1.Win.C1Ribbon.RibbonButton btnMetro;
-        C1.Win.C1Ribbon.RibbonButton btnModule;
-        C1.Win.C1Ribbon.RibbonButton btnOpulent;
-        C1.Win.C1Ribbon.RibbonButton btnOriel;
-        C1.Win.C1Ribbon.RibbonButton btnOrigin;
-        C1.Win.C1Ribbon.RibbonButton btnPaper;
-        C1.Win.C1Ribbon.RibbonButton btnSolstice;
-        C1.Win.C1Ribbon.RibbonButton btnTechnic;
-        C1.Win.C1Ribbon.RibbonButton btnTrek;
-        C1.Win.C1Ribbon.RibbonButton btnUrban;
-        C1.Win.C1Ribbon.RibbonButton btnVerve;
      
 
        #endregion
         #endregion
 
-        private Custom_Controls.cboLocationHost cboLocation;
-        private ZenroLor.BrironexComboBoxHost cboReportType;
 
-        public ZenroLor.BrironexRibbonButton btnView;
-        public ZenroLor.BrironexRibbonButton btnFind;
-        private Custom_Controls.cboPrintFormatHost cboFormat;
-        private ZenroLor.BrironexRibbonButton rbtnPrintFormat;
-        protected ZenroLor.BrironexContextMenuStrip CTMSRptBase;
-        public ZenroLor.BrironexProgressBar pbRpt;
-        private ZenroLor.BrironexRibbonTextBox txtSeries2;
-        private ZenroLor.BrironexRibbonTextBox txtEntry2;
-        private C1.Win.C1Ribbon.RibbonDatePicker dtpDateModified1;
     }
 }

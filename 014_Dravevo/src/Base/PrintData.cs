@@ -10,7 +10,6 @@ using C1.Win.C1TrueDBGrid;
 using C1.Win.Olap;
 using GeneralClass;
 using wsTrekkerWinServices;
-using Dravevo.UserInterface.UI;
 using SystemClass;
 
 namespace Dravevo.Base

@@ -637,7 +637,7 @@ namespace Dravevo.Base
                 {
                     SaveGridColProperties(concol.Controls);
                 }
-                else if (concol is SwilUserControl)
+                else if (concol is Custom_Controls.BrironexUserControl)
                 {
                     SaveGridColProperties(concol.Controls);
                 }

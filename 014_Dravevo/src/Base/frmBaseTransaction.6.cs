@@ -2,16 +2,11 @@ using System;
 using System.Windows.Forms;
 using C1.Win.C1Ribbon;
 using C1.Win.C1TrueDBGrid;
-using GeneralII;
-using Reports;
+using Dravevo.Reports;
 using ZenroLor;
 using VelveMex;
-using Configurator.BIZ;
 using Dravevo;
 using Dravevo.Base;
-using Dravevo.Controls;
-using Dravevo.DataSet;
-using Dravevo.Main;
 
 
 namespace Dravevo.Base

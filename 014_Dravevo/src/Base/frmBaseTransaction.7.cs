@@ -770,7 +770,7 @@ namespace Dravevo.Base
             {
                 // User controls and group boxes are searched recursively. Only enabled, visible
                 // controls that are not labels become layout rows.
-                if (ctl.GetType().BaseType == typeof(SwilUserControl))
+                if (ctl.GetType().BaseType == typeof(Custom_Controls.BrironexUserControl))
                 {
                     SetHeaderLayoutTable(dsLayout, ctl.Controls);
                 }

@@ -10,7 +10,6 @@ using VelveMex.DataSets;
 using System.Xaml;
 using System.Windows.Media.TextFormatting;
 using Dravevo.Custom_Controls;
-using Dravevo.Voucher;
 using System.Windows.Automation.Peers;
 using System.Windows.Forms.VisualStyles;
 using System.Net;
@@ -43,7 +42,6 @@ namespace Dravevo.Base
         private wsSendRalbeto objSendRALBETO;
         string AttachmentFile;
 
-        public string TranAlias;    //For Transaction
         public char TranType;       //For Voucher
         #endregion
 

@@ -2,9 +2,6 @@ using System;
 using System.Windows.Forms;
 using SystemClass;
 using GeneralClass;
-using GridBaseControls;
-using GeneralEvent;
-using Dravevo.Sales;
 using VelveMex.DataSets;
 
 namespace Dravevo.Base

@@ -11,7 +11,7 @@ namespace Dravevo.Base
     using Dravevo.Custom_Controls;
     using wsTrekkerWinServices;
 
-    public class frmWeeklyBkng : BrironexForm
+    public class frmWeeklyBkng : Dravevo.Custom_Controls.BrironexForm
     {
         private IContainer components;
         private BrironexTrueDbGridNew dgBaseList;

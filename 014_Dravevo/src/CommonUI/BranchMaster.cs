@@ -6,7 +6,6 @@ using C1.Win.C1Input;
 using C1.Win.C1FlexGrid;
 using VelveMex.Utility;
 using VelveMex.DataSets;
-using Dravevo.Utility;
 using wsTrekkerWinServices;
 using ZenroLor;
 using Dravevo.Base;

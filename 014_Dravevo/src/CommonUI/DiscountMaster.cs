@@ -8,7 +8,6 @@ using GeneralClass;
 
 using SystemClass;
 using Dravevo.Base;
-using Dravevo.Base.GeneralClasses;
 using Dravevo.Custom_Controls;
 
 

@@ -6,19 +6,13 @@ using C1.Win.C1FlexGrid;
 using C1.Win.C1SuperTooltip;
 using GeneralClass;
 using C1.Win.C1TrueDBGrid;
-using Dravevo.XmlCommunicator;
 using ZenroLor;
 using System.ComponentModel.Design;
 using C1.Win.C1Ribbon;
 using C1.C1Zip;
-using Dravevo.Print;
-using Dravevo.Export;
-using ChiliPlantProject;
 using wsTrekkerWinServices.TrekkerWinServices;
-using Dravevo.RptViewer;
 using C1.Win.Olap;
 using C1.Win.C1PivotGrid;
-using InfoClass;
 using Infoclass = InfoClass.Infoclass;
 
 namespace Dravevo.CommonUI

@@ -6,7 +6,6 @@ using System.Text;
 using SystemClass;
 using Dravevo.Base;
 using GeneralClass;
-using StaticData7;
 using C1.Win.C1TrueDBGrid;
 using System.ComponentModel;
 

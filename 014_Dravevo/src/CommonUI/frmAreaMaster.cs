@@ -12,7 +12,6 @@ using GeneralClass;
 using wsTrekkerWinServices;
 using VelveMex.DataSets;
 
-using Dravevo.Classes;
 
 
 namespace Dravevo.CommonUI

@@ -5,7 +5,6 @@ using ZenroLor;
 using wsTrekkerWinServices;
 using GeneralClass;
 using VelveMex.DataSets;
-using Dravevo.SearchControls;
 using Dravevo.Custom_Controls;
 using C1.Win.C1TrueDBGrid;
 namespace Dravevo.CommonUI

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using ZenroLor;
 using C1.Win.C1Input;
 using SystemClass;
-using Dravevo.UIEditControls;
 using VelveMex;
 
 namespace Dravevo.CommonUI

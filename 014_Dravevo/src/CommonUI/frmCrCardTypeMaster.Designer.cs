@@ -5,12 +5,10 @@ using System.Text;
 using System.Windows.Forms;
 using System.Data;
 using System.Data.SqlClient;
-using Base;
+using Dravevo.Base;
 using ZenroLor;
 using VelveMex.DataSets;
 
-using BaseClass.Controls;
-using BaseClass;
 using C1.Win.C1TrueDBGrid;
 using C1.Win.C1List;
 

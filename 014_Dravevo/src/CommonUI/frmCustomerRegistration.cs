@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using SwilMessageBox;
 using VelveMex;
 using SystemClass;
 using BL;

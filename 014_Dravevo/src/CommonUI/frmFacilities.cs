@@ -16,7 +16,7 @@ using Dravevo.Reports;
 using C1.Win.C1List;
 namespace Dravevo.CommonUI
 {
-	public class frmFacilities : BrironexForm
+	public class frmFacilities : Dravevo.Custom_Controls.BrironexForm
 	{
 		private wsTrekkerWinServices.wsSetProdMerge objSetProdMerge = new wsTrekkerWinServices.wsSetProdMerge();
 		private wsTrekkerWinServices.wsStkTransfer objStockTran = new wsTrekkerWinServices.wsStkTransfer();

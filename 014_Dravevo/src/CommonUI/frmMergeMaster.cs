@@ -10,7 +10,7 @@ using wsTrekkerWinServices;
 
 namespace Dravevo.CommonUI
 {
-    public class frmMergeMaster : BrironexForm
+    public class frmMergeMaster : Dravevo.Custom_Controls.BrironexForm
     {
         private System.ComponentModel.IContainer components;
         private BrironexComboBox cboMaster;

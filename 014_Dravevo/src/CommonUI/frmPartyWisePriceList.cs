@@ -8,7 +8,7 @@ using C1.Win.C1TrueDBGrid;
 using C1.Win.C1List;
 
 using VelveMex.DataSets;
-using Base;
+using Dravevo.Base;
 using ZenroLor;
 
 namespace Dravevo.CommonUI

@@ -11,12 +11,11 @@ using SystemClass;
 using Dravevo.Custom_Controls;
 using ZenroLor;
 using C1.Win.C1FlexGrid;
-using Dravevo.Masters;
 using Dravevo;
 
 namespace Dravevo.CommonUI
 {
-    public partial class frmRecalculateProdBalance : BrironexForm
+    public partial class frmRecalculateProdBalance : Dravevo.Custom_Controls.BrironexForm
     {
         private System.Data.DataSet dsProdVal;
         wsTrekkerWinServices.wsGeneralService objwsGeneral = new wsTrekkerWinServices.wsGeneralService();

@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Data;
-using Dravevo.Master_Setting;
-using Dravevo.Master_Setting.Customer;
 using ErrorClass;
 
 namespace Dravevo.CommonUI

@@ -3,10 +3,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using ZenroLor;
-using Dravevo.StartUp;
 using GeneralClass;
 using wsTrekkerWinServices;
-using Dravevo.UIAction;
 
 
 namespace Dravevo.CommonUI

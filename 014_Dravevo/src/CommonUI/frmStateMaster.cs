@@ -15,9 +15,6 @@ using ErrorClass;
 using VelveMex;
 using VelveMex.DataSets;
 
-using Dravevo.Revenue;
-using Dravevo.UIAction.Reports;
-using Dravevo.UIAction;
 using Dravevo.Base;
 
 namespace Dravevo.CommonUI

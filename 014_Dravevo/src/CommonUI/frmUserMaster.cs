@@ -8,7 +8,6 @@ using System.Data;
 using GeneralClass;
 using SystemClass;
 
-using Dravevo.Masters;
 using Dravevo.Custom_Controls;
 using Dravevo.Base;
 

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Dravevo.Interface;
 using SystemClass;
 
 namespace Dravevo.Custom_Controls

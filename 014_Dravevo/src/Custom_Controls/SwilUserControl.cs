@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using ZenroLor.Classes;
 
 namespace Dravevo.Custom_Controls
 {

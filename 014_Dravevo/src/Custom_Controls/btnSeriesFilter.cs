@@ -4,11 +4,9 @@ using System.Linq;
 using ZenroLor;
 using System.Windows.Forms;
 using Dravevo.VATForms;
-using WssControl;
 using wsTrekkerWinServices;
 using System.Data;
 using System.Drawing;
-using WssControl.MultiChains;
 
 namespace Dravevo.Custom_Controls
 {

@@ -1,10 +1,6 @@
 using System.ComponentModel;
 using System.Windows.Forms;
-using SessionData;
 using SystemClass;
-using sliteDatabase;
-using sliteResourceHelper;
-using rrr;
 
 namespace Dravevo.Custom_Controls
 {

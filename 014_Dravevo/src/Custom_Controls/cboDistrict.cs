@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using WssControl;
 using System.ComponentModel;
 using wsTrekkerWinServices;
 

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using WssControl;
 using GeneralClass;
 using System.Drawing;
 using System.Data;

@@ -8,7 +8,6 @@ using C1.Win.C1Input;
 
 using wsTrekkerWinServices;
 
-using Dravevo.Classlibrary;
 
 namespace Dravevo.Custom_Controls
 {

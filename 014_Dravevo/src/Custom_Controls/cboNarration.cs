@@ -1,11 +1,8 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using ZenroLor.UI.Class;
-using SessionData;
 using SystemClass;
 using GeneralClass;
-using rrr;
 
 namespace Dravevo.Custom_Controls
 {

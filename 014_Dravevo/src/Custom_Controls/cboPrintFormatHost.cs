@@ -3,10 +3,8 @@ using System.Data;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 
-using SionTrans;
 
 using wsTrekkerWinServices;
-using SessionData;
 
 using System.Data.SqlClient;
 

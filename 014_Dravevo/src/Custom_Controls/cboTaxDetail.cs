@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using C1.Win.C1List;
 using C1.Win.C1List.ListBase;
 using GeneralClass;
-using rrr;
 
 namespace Dravevo.Custom_Controls
 {

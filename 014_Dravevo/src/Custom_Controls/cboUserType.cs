@@ -1,11 +1,7 @@
 using System.Data;
 using System.Windows.Forms;
 using System.ComponentModel;
-using SessionData;
 using SystemClass;
-using sliteDatabase;
-using sliteResourceHelper;
-using rrr;
 
 namespace Dravevo.Custom_Controls
 {

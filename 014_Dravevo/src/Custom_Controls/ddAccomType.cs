@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using ZenroLor;
 using wsTrekkerWinServices;
 using SystemClass;
-using UIGrid;
-using UIPageSizeSetup;
 
 
 namespace Dravevo.Custom_Controls

@@ -6,8 +6,6 @@ using ZenroLor;
 using System.Data;
 using wsTrekkerWinServices;
 using SystemClass;
-using UIGrid;
-using UIPageSizeSetup;
 using VelveMex;
 
 namespace Dravevo.Custom_Controls

@@ -5,8 +5,6 @@ using ZenroLor;
 using System.Data;
 using wsTrekkerWinServices;
 using SystemClass;
-using UIGrid;
-using UIPageSizeSetup;
 
 namespace Dravevo.Custom_Controls
 {

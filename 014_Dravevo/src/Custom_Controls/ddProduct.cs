@@ -7,7 +7,6 @@ using C1.Win.C1TrueDBGrid;
 using System.Data.SqlClient;
 using C1.Win.C1Sizer;
 using SystemClass;
-using Dravevo.UI.Transaction;
 using wsTrekkerWinServices;
 using VelveMex;
 

@@ -8,8 +8,6 @@ using C1.Win.C1List;
 using C1.Win.C1TrueDBGrid;
 using System.Data;
 using SystemClass;
-using UIGrid;
-using UIPageSizeSetup;
 using wsTrekkerWinServices;
 
 namespace Dravevo.Custom_Controls

@@ -1,5 +1,4 @@
 using System;
-using setMessage;
 using VelveMex.DataSets;
 using ErrorClass;
 using System.Data;

@@ -9,8 +9,6 @@ using System.ComponentModel;
 using System.Drawing;
 using Dravevo.Inventory;
 using SystemClass;
-using BrironexScreens;
-using THEMES;
 
 
 namespace Dravevo.Custom_Controls

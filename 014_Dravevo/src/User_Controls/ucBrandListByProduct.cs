@@ -6,16 +6,9 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using Dravevo.ConnectionString.DAL;
 using Dravevo.Custom_Controls;
-using Dravevo.Custom_Forms;
-using Dravevo.Deliver_Assign;
 using Dravevo.Reports;
-using Dravevo.Reports.DataSet;
-using Dravevo.RestInvoice;
-using Dravevo.Retail_Graph;
 using Dravevo.Sale;
-using Dravevo.Validate_Expiry;
 using wsTrekkerWinServices;
 namespace Dravevo.User_Controls
 {
@@ -24,7 +17,7 @@ namespace Dravevo.User_Controls
     /// accommodation bills (IsAccom true). TableName, plus ParentT or ParentA, must be set before
     /// SetFormLoad or a button click.
     /// </summary>
-    public class ucBrandListByProduct : Dravevo.Custom_Controls.SwilUserControl
+    public class ucBrandListByProduct : Dravevo.Custom_Controls.BrironexUserControl
     {
         private ZenroLor.BrironexPanel pnlGrid;
         private ZenroLor.BrironexTrueDbGridNew dgRest;

@@ -10,7 +10,7 @@ using VelveMex;
 
 namespace Dravevo.User_Controls
 {
-    public partial class ucDetail : Custom_Controls.SwilUserControl
+    public partial class ucDetail : Custom_Controls.BrironexUserControl
     {
         #region Form Methods
 

@@ -1,15 +1,12 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Dravevo.Siteform;
 using C1.Win.C1TrueDBGrid;
 using System.Drawing;
 using wsTrekkerWinServices;
 using VelveMex.DataSets;
 using GeneralClass;
-using Dravevo.Transaction;
 using Dravevo.Custom_Controls;
-using Dropdowns;
 
 namespace Dravevo.User_Controls
 {

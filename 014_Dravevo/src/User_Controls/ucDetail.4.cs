@@ -14,7 +14,7 @@ using System.Data.SqlClient;
 
 namespace Dravevo.User_Controls
 {
-    public partial class ucDetail : Dravevo.Custom_Controls.SwilUserControl
+    public partial class ucDetail : Dravevo.Custom_Controls.BrironexUserControl
     {
         #region Events
 

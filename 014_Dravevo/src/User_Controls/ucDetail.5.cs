@@ -6,11 +6,10 @@ using GeneralClass;
 using C1.Win.C1TrueDBGrid;
 using wsTrekkerWinServices;
 using Dravevo.Custom_Controls;
-using Dravevo.AdditionalControls;
 using VelveMex;
 namespace Dravevo.User_Controls
 {
-    public partial class ucDetail : Dravevo.Custom_Controls.SwilUserControl
+    public partial class ucDetail : Dravevo.Custom_Controls.BrironexUserControl
     {
         #region dgVoucherDtl
         private void dgVoucherDtl_BeforeColumnEdit(object sender, C1.Win.C1TrueDBGrid.BeforeColEditEventArgs e)

@@ -19,7 +19,7 @@ using wsTrekkerWinServices;
 #endregion
 namespace Dravevo.User_Controls
 {
-    public partial class ucDetail : SwilUserControl
+    public partial class ucDetail : Custom_Controls.BrironexUserControl
     {
         #region Functions
         //This function opens Size Editor Form when user press alt+s key in Sizes Col of Purchase(Quantity) Grid

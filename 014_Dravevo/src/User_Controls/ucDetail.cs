@@ -7,22 +7,17 @@ using VelveMex;
 using VelveMex.DataSets;
 using wsTrekkerWinServices;
 using System.Data;
-using Dravevo.Control_Methods;
 using Dravevo.Custom_Controls;
 using System.Drawing;
-using Dravevo.Grid_Serialization;
 using GeneralClass;
 using ErrorClass;
 using System.Xaml;
 using System.Xml.Serialization;
 using Dravevo.Base;
-using RetailGraph.Properties;
-using Dravevo.LookupKey.BLookupFill;
-using Dravevo.BLL;
 
 namespace Dravevo.User_Controls
 {
-    public partial class ucDetail : SwilUserControl
+    public partial class ucDetail : Custom_Controls.BrironexUserControl
     {
         wsProductService objwsProduct;
         wsUnitDef objwsUnitdef;

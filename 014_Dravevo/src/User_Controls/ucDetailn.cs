@@ -19,7 +19,7 @@ using System.Drawing.Drawing2D;
 
 namespace Dravevo.User_Controls
 {
-    public partial class ucDetail : Dravevo.Custom_Controls.SwilUserControl
+    public partial class ucDetail : Dravevo.Custom_Controls.BrironexUserControl
     {
         #region Control Events
 

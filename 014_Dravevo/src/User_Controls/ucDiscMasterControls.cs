@@ -11,7 +11,7 @@ using wsTrekkerWinServices;
 
 namespace Dravevo.User_Controls
 {
-    public partial class ucDiscMasterControls : BrironexUserControl
+    public partial class ucDiscMasterControls : Dravevo.Custom_Controls.BrironexUserControl
     {
         #region Form E v e n t s
 

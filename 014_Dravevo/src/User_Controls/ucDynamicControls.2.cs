@@ -14,7 +14,7 @@ using ErrorClass;
 
 namespace Dravevo.User_Controls
 {
-    public partial class ucDynamicControls : SwilUserControl
+    public partial class ucDynamicControls : Custom_Controls.BrironexUserControl
     {
         /// <summary>
         /// Resets every field built from the definition to its empty state, and then resets ID to

@@ -9,17 +9,15 @@ using System.Windows.Forms;
 using GeneralClass;
 using C1.Win.C1Report;
 using Dravevo.Utilities;
-using Dravevo.Bases;
 using wsTrekkerWinServices;
 using VelveMex.DataSets;
 using Dravevo.Custom_Controls;
-using Dravevo.Popups;
 using System.Management;
 
 
 namespace Dravevo.User_Controls
 {
-    public partial class ucDynamicControls : SwilUserControl
+    public partial class ucDynamicControls : Custom_Controls.BrironexUserControl
     {
         #region Grid Events
 

@@ -18,7 +18,7 @@ using Dravevo.Purchase;
 
 namespace Dravevo.User_Controls
 {
-    public partial class ucDynamicControls : SwilUserControl
+    public partial class ucDynamicControls : Custom_Controls.BrironexUserControl
     {
         #region Form Event
         private void ucDynamicControls_DoubleClick(object sender, EventArgs e)

@@ -10,7 +10,6 @@ using Dravevo.Base;
 using Dravevo.Utilities;
 using System.Globalization;
 using System.Reflection;
-using Dravevo.Forms;
 using C1.Win.C1List;
 using Dravevo.Custom_Controls;
 using wsTrekkerWinServices;
@@ -25,7 +24,7 @@ using C1.Win.C1Input;
 
 namespace Dravevo.User_Controls
 {
-    public partial class ucDynamicControls : SwilUserControl
+    public partial class ucDynamicControls : Custom_Controls.BrironexUserControl
     {
         #region Method DataSetHasValues
         private bool DataSetHasValue(DataSet ds)

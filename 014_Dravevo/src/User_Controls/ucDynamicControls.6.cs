@@ -16,7 +16,7 @@ using SystemClass;
 
 namespace Dravevo.User_Controls
 {
-    public partial class ucDynamicControls : BrironexUserControl
+    public partial class ucDynamicControls : Custom_Controls.BrironexUserControl
     {
 
         #region Methods

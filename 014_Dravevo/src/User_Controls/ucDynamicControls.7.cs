@@ -1,6 +1,6 @@
 namespace Dravevo.User_Controls
 {
-    using Reports;
+    using Dravevo.Reports;
     using System;
     using System.ComponentModel;
     using System.Data;
@@ -13,7 +13,7 @@ namespace Dravevo.User_Controls
     using wsTrekkerWinServices;
     using GeneralClass;
 
-    public partial class ucDynamicControls : ZenroLor.BrironexUserControl
+    public partial class ucDynamicControls : Custom_Controls.BrironexUserControl
     {
         private void btnAccount_Click(object sender, EventArgs e)
         {

@@ -25,7 +25,7 @@ using wsTrekkerWinServices;
 
 namespace Dravevo.User_Controls
 {
-    public partial class ucDynamicControls : SwilUserControl
+    public partial class ucDynamicControls : Custom_Controls.BrironexUserControl
     {
         private string[] PtNewVal;
 

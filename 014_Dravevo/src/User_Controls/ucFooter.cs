@@ -12,7 +12,7 @@ using General = Dravevo.SystemClass.General;
 
 namespace Dravevo.User_Controls
 {
-    public class ucFooter : SwilUserControl
+    public class ucFooter : Custom_Controls.BrironexUserControl
     {
         #region Declaration and Initialization
         private System.ComponentModel.IContainer components = null;

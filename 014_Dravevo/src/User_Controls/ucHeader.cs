@@ -12,8 +12,6 @@ using C1.Win.C1List;
 using C1.Win.C1Input;
 using C1.Win.C1FlexGrid;
 using C1.C1Report;
-using wsTrekker;
-using InvsEntity;
 using Dravevo.Custom_Controls;
 using Dravevo.Base;
 using VelveMex;
@@ -21,7 +19,7 @@ using VelveMex.DataSets;
 
 namespace Dravevo.User_Controls
 {
-    public class ucHeader : Dravevo.Custom_Controls.SwilUserControl
+    public class ucHeader : Dravevo.Custom_Controls.BrironexUserControl
     {
         public char TranType;
         public string TranAlias;

@@ -8,7 +8,7 @@ using Dravevo.Custom_Controls;
 
 namespace Dravevo.User_Controls
 {
-	public partial class ucLocTax : SwilUserControl
+	public partial class ucLocTax : Custom_Controls.BrironexUserControl
 	{
 		private wsTrekkerWinServices.wsStockLocation objwsStockLocation;
 		public BrironexTrueDbGridNew dgTax;

@@ -12,7 +12,7 @@ using ZenroLor;
 
 namespace Dravevo.User_Controls
 {
-    public class ucNumPad : SwilUserControl
+    public class ucNumPad : Custom_Controls.BrironexUserControl
     {
         #region Fields
 

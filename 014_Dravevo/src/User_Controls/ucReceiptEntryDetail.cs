@@ -9,7 +9,6 @@ using C1.Win.C1TrueDBGrid;
 
 using SystemClass;
 using GeneralClass;
-using Dravevo.DataAccess;
 
 namespace Dravevo.User_Controls
 {

@@ -21,7 +21,7 @@ namespace Dravevo.User_Controls
     /// and any other value uses RecipeReturn. dsProduct holds the product last fetched, and the
     /// unit, batch and quantity handlers read it.
     /// </summary>
-    public class ucRecipe : Dravevo.Custom_Controls.SwilUserControl
+    public class ucRecipe : Dravevo.Custom_Controls.BrironexUserControl
     {
         #region  Variables 
 

@@ -11,7 +11,7 @@ namespace Dravevo.User_Controls
     /// Keeps SKUDefinition as a slash-separated list of the ticked checkbox captions and shows it
     /// live in lblCheckedSKU.
     /// </summary>
-    public class ucSKUDefinition : SwilUserControl
+    public class ucSKUDefinition : Custom_Controls.BrironexUserControl
     {
         public string SKUDefinition = "";
         

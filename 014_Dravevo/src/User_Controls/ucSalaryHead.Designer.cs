@@ -1,13 +1,11 @@
 using System;
 using System.Windows.Forms;
 using System.Data;
-using Dravevo.DataSetSturcture.AccountSturDataSetTableAdapters;
 using GeneralClass;
 using Dravevo.Custom_Controls;
 using ZenroLor;
 using VelveMex;
 using SystemClass;
-using wsSwil;
 using System.Drawing;
 using C1.Win.C1FlexGrid;
 

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using Dravevo.Custom_Controls;
 using SystemClass;
-using Dravevo.Interface;
 
 namespace Dravevo.User_Controls
 {
