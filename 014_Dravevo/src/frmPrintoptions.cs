@@ -5,6 +5,10 @@ using VelveMex;
 using VelveMex.DataSets;
 using SystemClass;
 using Dravevo.Custom_Controls;
+<<<<<<< HEAD
+=======
+using wsTrekkerWinServices;
+>>>>>>> main
 
 namespace Dravevo {
 	public partial class frmPrintoptions : BrironexForm {

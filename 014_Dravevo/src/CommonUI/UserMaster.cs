@@ -13,7 +13,6 @@ using ZenroLor;
 
 
 using VelveMex.DataSets; 
-using VelveMex.DropDowns;
 namespace Dravevo.CommonUI
 {
     /// <summary>
