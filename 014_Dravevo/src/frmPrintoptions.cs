@@ -5,10 +5,7 @@ using VelveMex;
 using VelveMex.DataSets;
 using SystemClass;
 using Dravevo.Custom_Controls;
-<<<<<<< HEAD
-=======
 using wsTrekkerWinServices;
->>>>>>> main
 
 namespace Dravevo {
 	public partial class frmPrintoptions : BrironexForm {
