@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using C1.Win.C1TrueDBGrid;
 using GeneralClass;
 using C1.Win.C1Ribbon;
-using DynamicForms;
+using Dravevo.Utilities;
 using ZenroLor;
 using VelveMex.DataSets;
 

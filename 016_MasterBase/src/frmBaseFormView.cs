@@ -25,7 +25,7 @@ namespace MasterBase
         public Control FirstControlToFocused;
         DataTable dt = new DataTable();
         public bool IsFromMasterLog = false;
-        public DynamicForms.frmDynamicpopUp objDynamic;
+        public Dravevo.Utilities.frmDynamicpopUp objDynamic;
         private System.ComponentModel.IContainer components = null;
 
        
@@ -639,7 +639,7 @@ namespace MasterBase
                             {
                                 // The user-defined popup is rebuilt for this record ID, padded
                                 // right to 12 characters, so that its values are deleted as well.
-                                objDynamic = new DynamicForms.frmDynamicpopUp(UserDefinedFormID, nUID > 0 ? nUID.ToString().PadRight(12) : "0", "", objwsBase);
+                                objDynamic = new Dravevo.Utilities.frmDynamicpopUp(UserDefinedFormID, nUID > 0 ? nUID.ToString().PadRight(12) : "0", "", objwsBase);
                                 objDynamic.control.DeleteData();
                             }
                             // A modal form closes after delete; otherwise the screen moves on to a
@@ -752,7 +752,7 @@ namespace MasterBase
             // the next record gets a new popup.
             if (objDynamic == null)
             {
-                objDynamic = new DynamicForms.frmDynamicpopUp(UserDefinedFormID, nUID > 0 ? nUID.ToString().PadRight(12) : "0", "", objwsBase);
+                objDynamic = new Dravevo.Utilities.frmDynamicpopUp(UserDefinedFormID, nUID > 0 ? nUID.ToString().PadRight(12) : "0", "", objwsBase);
             }
             objDynamic.ShowDialog(this);
         }

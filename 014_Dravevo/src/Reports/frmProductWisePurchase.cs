@@ -9,7 +9,7 @@ using wsTrekkerWinServices.Reports;
 using Dravevo.Party_SalesReports;
 using norvonix.Reports;
 using DBAccess;
-using DynamicForms;
+using Dravevo.Utilities;
 using Dravevo.ERP_Master_Forms;
 
 namespace Dravevo.Reports

@@ -10,7 +10,7 @@ using C1.Win.C1FlexGrid;
 using Dravevo;
 using Dravevo;
 using ZenroLor;
-using DynamicForms;
+using Dravevo.Utilities;
 using SystemClass;
 using GeneralClass;
 using EditTable;

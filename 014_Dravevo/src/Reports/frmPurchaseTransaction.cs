@@ -13,7 +13,7 @@ using C1.Win.C1Chart;
 using Dravevo;
 using UtilFunctions;
 using Dravevo;
-using DynamicForms;
+using Dravevo.Utilities;
 using EditTable;
 using GeneralClass;
 using ZenroLor;

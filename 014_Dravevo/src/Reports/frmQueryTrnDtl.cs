@@ -11,7 +11,7 @@ using Dravevo;
 using wsTrekkerWinServices;
 using wsTrekkerWinServices.Reports;
 
-using DynamicForms;
+using Dravevo.Utilities;
 
 using MasterStatics=MasterBase.Statics;
 

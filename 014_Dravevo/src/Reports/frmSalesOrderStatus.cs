@@ -12,7 +12,7 @@ using wsTrekkerWinServices.Reports;
 using ZenroLor;
 using GeneralClass;
 using SystemClass;
-using DynamicForms;
+using Dravevo.Utilities;
 using Dravevo;
 using Dravevo;
 #endregion

@@ -5,6 +5,7 @@ using C1.Win.C1TrueDBGrid;
 using ZenroLor;
 using VelveMex;
 using VelveMex.DataSets;
+using DataSets = VelveMex.DataSets;
 using wsTrekkerWinServices;
 using System.Data;
 using Dravevo.Custom_Controls;

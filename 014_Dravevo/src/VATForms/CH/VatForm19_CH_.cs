@@ -6,7 +6,7 @@ using C1.Win.C1FlexGrid;
 using C1.C1Preview;
 using C1.Win.C1Ribbon;
 using ZenroLor;
-using DynamicForms;
+using Dravevo.Utilities;
 using SwilConvert = GeneralClass.SwilConvert;
 
 //Add Namespace of Web Services
