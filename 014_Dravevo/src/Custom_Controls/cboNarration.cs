@@ -1,10 +1,8 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using SessionData;
 using SystemClass;
 using GeneralClass;
-using rrr;
 
 namespace Dravevo.Custom_Controls
 {
