@@ -219,5 +219,37 @@ namespace VelveMex.DataSets
         /// </summary>
         public char BestBeforeUnit { get { try { return (Char)this[tableProduct.BestBeforeUnitColumn]; } catch { return ' '; } } set { this[tableProduct.BestBeforeUnitColumn] = value; } }
         public string SKUDefinition { get { try { return (String)this[tableProduct.SKUDefinitionColumn]; } catch { return ""; } } set { this[tableProduct.SKUDefinitionColumn] = value; } }
+
+        public string CatgSKU
+        {
+            get
+            {
+                try
+                {
+                    return (string)this[tableProduct.CatgSKUColumn];
+                }
+                catch
+                {
+                    return "";
+                }
+            }
+            set { this[tableProduct.CatgSKUColumn] = value; }
+        }
+
+        public string MRPSaleRateUnitDesc
+        {
+            get
+            {
+                try
+                {
+                    return (string)this[tableProduct.MRPSaleRateUnitDescColumn];
+                }
+                catch
+                {
+                    return "";
+                }
+            }
+            set { this[tableProduct.MRPSaleRateUnitDescColumn] = value; }
+        }
     }
 }

@@ -560,6 +560,38 @@ namespace VelveMex.DataSets {
                 this[this.tablePromotions.SeriesColumn] = value;
             }
         }
+
+        public long FKLotID
+        {
+            get
+            {
+                try
+                {
+                    return (long)this[tablePromotions.FKLotIDColumn];
+                }
+                catch
+                {
+                    return 0;
+                }
+            }
+            set { this[tablePromotions.FKLotIDColumn] = value; }
+        }
+
+        public char PromotionApplyUnit
+        {
+            get
+            {
+                try
+                {
+                    return (char)this[tablePromotions.PromotionApplyUnitColumn];
+                }
+                catch
+                {
+                    return ' ';
+                }
+            }
+            set { this[tablePromotions.PromotionApplyUnitColumn] = value; }
+        }
     }
 }
 

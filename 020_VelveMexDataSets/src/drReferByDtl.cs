@@ -208,5 +208,37 @@ namespace VelveMex.DataSets
 				this[tableReferByDtl.PrevModeFormColumn] = value; 
 			}
 		}
+
+        public string GroupName
+        {
+            get
+            {
+                try
+                {
+                    return (string)this[tableReferByDtl.GroupNameColumn];
+                }
+                catch
+                {
+                    return "";
+                }
+            }
+            set { this[tableReferByDtl.GroupNameColumn] = value; }
+        }
+
+        public string Category
+        {
+            get
+            {
+                try
+                {
+                    return (string)this[tableReferByDtl.CategoryColumn];
+                }
+                catch
+                {
+                    return "";
+                }
+            }
+            set { this[tableReferByDtl.CategoryColumn] = value; }
+        }
 	}
 }

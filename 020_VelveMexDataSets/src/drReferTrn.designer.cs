@@ -429,5 +429,21 @@ namespace VelveMex.DataSets {
                 this[tableReferTrn.WebsiteColumn] = value;
             }
         }
+
+        public long FKPartyID
+        {
+            get
+            {
+                try
+                {
+                    return (long)this[tableReferTrn.FKPartyIDColumn];
+                }
+                catch
+                {
+                    return 0;
+                }
+            }
+            set { this[tableReferTrn.FKPartyIDColumn] = value; }
+        }
     }
 }

@@ -615,6 +615,22 @@ namespace VelveMex.DataSets
                 this[tableStockLoc.StateColumn] = value;
             }
         }
+
+        public bool IsAllCustomer
+        {
+            get
+            {
+                try
+                {
+                    return (bool)this[tableStockLoc.IsAllCustomerColumn];
+                }
+                catch
+                {
+                    return false;
+                }
+            }
+            set { this[tableStockLoc.IsAllCustomerColumn] = value; }
+        }
     }
 
 }

@@ -548,5 +548,53 @@ namespace VelveMex.DataSets
 				this[this.tableVoucherDtl.ApplyCostCenterColumn] = value;
 			}
 		}
+
+        public long FKPartyID
+        {
+            get
+            {
+                try
+                {
+                    return (long)this[tableVoucherDtl.FKPartyIDColumn];
+                }
+                catch
+                {
+                    return 0;
+                }
+            }
+            set { this[tableVoucherDtl.FKPartyIDColumn] = value; }
+        }
+
+        public char PartyFlag
+        {
+            get
+            {
+                try
+                {
+                    return (char)this[tableVoucherDtl.PartyFlagColumn];
+                }
+                catch
+                {
+                    return ' ';
+                }
+            }
+            set { this[tableVoucherDtl.PartyFlagColumn] = value; }
+        }
+
+        public string Party
+        {
+            get
+            {
+                try
+                {
+                    return (string)this[tableVoucherDtl.PartyColumn];
+                }
+                catch
+                {
+                    return "";
+                }
+            }
+            set { this[tableVoucherDtl.PartyColumn] = value; }
+        }
 	}
 }

@@ -13,6 +13,11 @@ namespace VelveMex.DataSets
         public dtReferTrn Transaction { get { return dtReferTrn; } }
         public dtReferByDtl Detail { get { return dtReferByDtl; } }
         public dtTargetDtl Target_Dtl { get { return dtTargetDtl; } }
+        /// <summary>
+        /// The product categories this refer-by is restricted to.
+        /// </summary>
+        public BrironexDataTable ProdCatgFilter { get { return dtProdCatgFilter; } }
+        private BrironexDataTable dtProdCatgFilter;
         [System.Diagnostics.DebuggerNonUserCode()]
         public dsReferBy()
         {
@@ -45,6 +50,7 @@ namespace VelveMex.DataSets
                 dtTargetDtl.InitVars();
                 dtTargetDtl.InitExpressions();
             }
+            dtProdCatgFilter = ((BrironexDataTable)(this.Tables["ProdCatgFilter"]));
         }
 
         internal override void InitClass()
@@ -55,6 +61,9 @@ namespace VelveMex.DataSets
             Tables.Add(dtReferByDtl);
             dtTargetDtl = new dtTargetDtl();
             Tables.Add(dtTargetDtl);
+            dtProdCatgFilter = new BrironexDataTable();
+            dtProdCatgFilter.TableName = "ProdCatgFilter";
+            Tables.Add(dtProdCatgFilter);
         }
     }
 }

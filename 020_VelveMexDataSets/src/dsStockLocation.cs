@@ -8,6 +8,8 @@ namespace VelveMex.DataSets
         private dtStockLoc dtStockLoc;
         private dtProdLoc_Lnk dtProdLoc_Lnk;
         private dtLocTax_Lnk dtLocTax_Lnk;
+        private BrironexDataTable dtCustLoc;
+        private BrironexDataTable dtUserLoc;
 
         public dtStockLoc Loc_Mas
         {
@@ -22,6 +24,20 @@ namespace VelveMex.DataSets
         public dtLocTax_Lnk TaxLoc_Lnk
         {
             get { return this.dtLocTax_Lnk; }
+        }
+
+        /// <summary>
+        /// The customers the location serves, and the users who may work in it, as the location
+        /// screen lists them (uspLocUserGet and the like fill them).
+        /// </summary>
+        public BrironexDataTable CustLoc
+        {
+            get { return this.dtCustLoc; }
+        }
+
+        public BrironexDataTable UserLoc
+        {
+            get { return this.dtUserLoc; }
         }
         [System.Diagnostics.DebuggerNonUserCode()]
         public dsStockLocation()
@@ -54,6 +70,8 @@ namespace VelveMex.DataSets
                 this.dtLocTax_Lnk.InitVars();
                 this.dtLocTax_Lnk.InitExpressions();
             }
+            this.dtCustLoc = (BrironexDataTable)Tables["CustLoc"];
+            this.dtUserLoc = (BrironexDataTable)Tables["UserLoc"];
         }
 
         /// <summary>
@@ -67,6 +85,12 @@ namespace VelveMex.DataSets
             this.Tables.Add(dtProdLoc_Lnk);
             this.dtLocTax_Lnk = new dtLocTax_Lnk();
             this.Tables.Add(dtLocTax_Lnk);
+            this.dtCustLoc = new BrironexDataTable();
+            this.dtCustLoc.TableName = "CustLoc";
+            this.Tables.Add(dtCustLoc);
+            this.dtUserLoc = new BrironexDataTable();
+            this.dtUserLoc.TableName = "UserLoc";
+            this.Tables.Add(dtUserLoc);
         }
     }
 }

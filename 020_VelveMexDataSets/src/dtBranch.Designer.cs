@@ -24,6 +24,9 @@ namespace VelveMex.DataSets {
         public BrironexDataColumn UserNameColumn;
         public BrironexDataColumn FKUserIDColumn;
         public BrironexDataColumn DATE_MODIFIEDColumn;
+        public BrironexDataColumn PwdColumn;
+        public BrironexDataColumn FKNonSaleableIDColumn;
+        public BrironexDataColumn FKHoldLocationIDColumn;
         public dtBranch() {
             this.TableName = "Branch_Mas";
             BrironexDataColumn[] PK = { PKIDColumn };
@@ -53,6 +56,9 @@ namespace VelveMex.DataSets {
             UserNameColumn = AddDataColumn("UserName", typeof(string), 100, "UserName/L");
             FKUserIDColumn = AddDataColumn("FKUserID", typeof(long), "FKUserID/N");
             DATE_MODIFIEDColumn = AddDataColumn("DATE_MODIFIED", typeof(System.DateTime), "DATE_MODIFIED/L");
+            PwdColumn = AddDataColumn("Pwd", typeof(string), "Pwd/N");
+            FKNonSaleableIDColumn = AddDataColumn("FKNonSaleableID", typeof(long), "FKNonSaleableID/N");
+            FKHoldLocationIDColumn = AddDataColumn("FKHoldLocationID", typeof(long), "FKHoldLocationID/N");
         }
         internal override void InitVars() {
             PKIDColumn = ((BrironexDataColumn)(this.Columns["PKID"]));
@@ -77,6 +83,9 @@ namespace VelveMex.DataSets {
             UserNameColumn = ((BrironexDataColumn)(this.Columns["UserName"]));
             FKUserIDColumn = ((BrironexDataColumn)(this.Columns["FKUserID"]));
             DATE_MODIFIEDColumn = ((BrironexDataColumn)(this.Columns["DATE_MODIFIED"]));
+            PwdColumn = (BrironexDataColumn)Columns["Pwd"];
+            FKNonSaleableIDColumn = (BrironexDataColumn)Columns["FKNonSaleableID"];
+            FKHoldLocationIDColumn = (BrironexDataColumn)Columns["FKHoldLocationID"];
         }
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public drBranch Find(object Key) {
@@ -416,6 +425,54 @@ namespace VelveMex.DataSets {
                 this[tableBranch.DATE_MODIFIEDColumn] = value;
             }
         }
+
+        public string Pwd
+        {
+            get
+            {
+                try
+                {
+                    return (string)this[tableBranch.PwdColumn];
+                }
+                catch
+                {
+                    return "";
+                }
+            }
+            set { this[tableBranch.PwdColumn] = value; }
+        }
+
+        public long FKNonSaleableID
+        {
+            get
+            {
+                try
+                {
+                    return (long)this[tableBranch.FKNonSaleableIDColumn];
+                }
+                catch
+                {
+                    return 0;
+                }
+            }
+            set { this[tableBranch.FKNonSaleableIDColumn] = value; }
+        }
+
+        public long FKHoldLocationID
+        {
+            get
+            {
+                try
+                {
+                    return (long)this[tableBranch.FKHoldLocationIDColumn];
+                }
+                catch
+                {
+                    return 0;
+                }
+            }
+            set { this[tableBranch.FKHoldLocationIDColumn] = value; }
+        }
     }
     public class drAccountMas : BrironexDataRow {
         private dtAccountMas tableAccountMas;
@@ -734,6 +791,102 @@ namespace VelveMex.DataSets {
             set {
                 this[tableAccountMas.ApplyCostCenterColumn] = value;
             }
+        }
+
+        public long FKMasterAccGrpID1
+        {
+            get
+            {
+                try
+                {
+                    return (long)this[tableAccountMas.FKMasterAccGrpID1Column];
+                }
+                catch
+                {
+                    return 0;
+                }
+            }
+            set { this[tableAccountMas.FKMasterAccGrpID1Column] = value; }
+        }
+
+        public long FKMasterAccGrpID2
+        {
+            get
+            {
+                try
+                {
+                    return (long)this[tableAccountMas.FKMasterAccGrpID2Column];
+                }
+                catch
+                {
+                    return 0;
+                }
+            }
+            set { this[tableAccountMas.FKMasterAccGrpID2Column] = value; }
+        }
+
+        public long FKMasterAccGrpID3
+        {
+            get
+            {
+                try
+                {
+                    return (long)this[tableAccountMas.FKMasterAccGrpID3Column];
+                }
+                catch
+                {
+                    return 0;
+                }
+            }
+            set { this[tableAccountMas.FKMasterAccGrpID3Column] = value; }
+        }
+
+        public string MasterGroup1
+        {
+            get
+            {
+                try
+                {
+                    return (string)this[tableAccountMas.MasterGroup1Column];
+                }
+                catch
+                {
+                    return "";
+                }
+            }
+            set { this[tableAccountMas.MasterGroup1Column] = value; }
+        }
+
+        public string MasterGroup2
+        {
+            get
+            {
+                try
+                {
+                    return (string)this[tableAccountMas.MasterGroup2Column];
+                }
+                catch
+                {
+                    return "";
+                }
+            }
+            set { this[tableAccountMas.MasterGroup2Column] = value; }
+        }
+
+        public string MasterGroup3
+        {
+            get
+            {
+                try
+                {
+                    return (string)this[tableAccountMas.MasterGroup3Column];
+                }
+                catch
+                {
+                    return "";
+                }
+            }
+            set { this[tableAccountMas.MasterGroup3Column] = value; }
         }
     }
 }

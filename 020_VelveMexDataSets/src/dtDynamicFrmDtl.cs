@@ -159,6 +159,14 @@ namespace VelveMex.DataSets
             return new drDynamicFrmDtl(builder);
         }
 
+        /// <summary>
+        /// The rows matching Filter (a DataTable.Select expression), as typed rows.
+        /// </summary>
+        public drDynamicFrmDtl[] GetSelectedRows(string Filter)
+        {
+            return (drDynamicFrmDtl[])this.Select(Filter);
+        }
+
         [System.Diagnostics.DebuggerNonUserCode]
         protected override global::System.Type GetRowType()
         {

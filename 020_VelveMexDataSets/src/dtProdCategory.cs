@@ -73,6 +73,7 @@ namespace VelveMex.DataSets
         public BrironexDataColumn SKUDefinitionColumn;
         public BrironexDataColumn BestBeforeColumn;
         public BrironexDataColumn BestBeforeUnitColumn;
+        public BrironexDataColumn DeductVATColumn;
 
         #endregion
 
@@ -156,6 +157,7 @@ namespace VelveMex.DataSets
             this.SKUDefinitionColumn =  AddDataColumn("SKUDefinition", typeof(string), "SKUDefinition/L");
             this.BestBeforeColumn = AddDataColumn("BestBefore", typeof(System.Int32), "BestBefore/L", 0);
             this.BestBeforeUnitColumn = AddDataColumn("BestBeforeUnit", typeof(System.Char), "BestBeforeUnit/L");
+            this.DeductVATColumn = AddDataColumn("DeductVAT", typeof(bool), "DeductVAT/N");
         }
 
         /// <summary>
@@ -227,6 +229,7 @@ namespace VelveMex.DataSets
             SKUDefinitionColumn = (BrironexDataColumn)Columns["SKUDefinition"];
             BestBeforeColumn = (BrironexDataColumn)Columns["BestBefore"];
             BestBeforeUnitColumn = (BrironexDataColumn)Columns["BestBeforeUnit"];
+            DeductVATColumn = (BrironexDataColumn)Columns["DeductVAT"];
         } 
 
         [System.Diagnostics.DebuggerNonUserCode()]

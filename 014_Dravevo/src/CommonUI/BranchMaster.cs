@@ -5,7 +5,6 @@ using System.Drawing;
 using C1.Win.C1Input;
 using C1.Win.C1FlexGrid;
 using VelveMex.DataSets;
-using Dravevo.Utility;
 using wsTrekkerWinServices;
 using ZenroLor;
 using Dravevo.Base;
