@@ -7,6 +7,8 @@ using GeneralClass;
 using VelveMex;
 using ZenroLor;
 using VelveMex.DataSets;
+using EDE2.wsInvoices;
+using EDE2.wsCrDrNote;
 
 namespace Dravevo.Base
 {
