@@ -721,7 +721,7 @@ namespace BL.Inventory
         {
             string[] Param = { "ProdID" };
             object[] ParamValue = { ProdId };
-            return GlobalConnection.GetDataSet("uspGetLinkActualProduct", Param, ParamValue);
+            return (BrironexDataSet)GlobalConnection.GetDataSet(new BrironexDataSet(), "uspGetLinkActualProduct", Param, ParamValue);
         }
         public void blGetUniqueIDOfTran(dsProdUnique dsUniqueID, long FKSeriesID, long TranID, long TranSrNo, long RefFKSeriesID, long RefTranID, long RefTranSrNo, bool InOutFlag)
         {
@@ -757,7 +757,7 @@ namespace BL.Inventory
                     object[] paramValue = { drInvLot.FKProdID, drInvLot.FKLotID, drInvLot.FKLocationID, pQty, Qty };
                     // The stored procedure decides. Its result is converted to bool, with false
                     // passed as the fallback.
-                    blReturn = SwilConvert.ToBoolean(GlobalConnection.ExecuteSPReturn("uspIsLotDeletableByQty", param, paramValue, blReturn));
+                    blReturn = SwilConvert.ToBoolean(GlobalConnection.ExecuteSPReturnId("uspIsLotDeletableByQty", param, paramValue, blReturn));
                     if (blReturn == false)
                     {
                         outMsg = outMsg + "\r\n Product:" + drInvLot.NameToDisplay + " Lot No:" + drInvLot.FKLotID + "\r\n";
@@ -877,7 +877,7 @@ namespace BL.Inventory
             }
             string[] param = { "ProdId", "LotId", "LocationId", "pQty", "Qty" };
             object[] paramValue = { drInvLot.FKProdID, drInvLot.FKLotID, FKLocationID, pQty, Qty };
-            outParam = SwilConvert.ToBoolean(GlobalConnection.ExecuteSPReturn("uspIsLotDeletableByQty", param, paramValue, outParam));
+            outParam = SwilConvert.ToBoolean(GlobalConnection.ExecuteSPReturnId("uspIsLotDeletableByQty", param, paramValue, outParam));
             if (outParam == false)
             {
                 msg = msg + "\r\n Product:" + drInvLot.NameToDisplay + " Lot No:" + drInvLot.FKLotID + "\r\n";

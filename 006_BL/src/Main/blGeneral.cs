@@ -1315,7 +1315,7 @@ namespace BL.Main
             string[] paramName = { "tblName", "IDColumn", "SeriesID", "EntryNo", "EntryDate" };
             object[] paramValue = { TableName, Column, SeriesID, EntryNo, EntryDate };
             // Returns 0 when no match exists or the alias is unknown.
-            ID = GlobalConnection.ExecuteSPReturn("uspGetnUIDIfExist", paramName, paramValue, ID);
+            ID = GlobalConnection.ExecuteSPReturnId("uspGetnUIDIfExist", paramName, paramValue, ID);
             return SwilConvert.ToInt64(ID);
         }
 
@@ -1330,7 +1330,7 @@ namespace BL.Main
             blGetTableNColByTranAlias(TranAlias, ref TableName, ref Column);
             string[] paramName = { "tblName", "IDColumn", "SeriesID", "ID" };
             object[] paramValue = { TableName, Column, SeriesID.ToString(), ID.ToString() };
-            nrt = GlobalConnection.ExecuteSPReturn("uspIsIDExist", paramName, paramValue, nrt);
+            nrt = GlobalConnection.ExecuteSPReturnId("uspIsIDExist", paramName, paramValue, nrt);
             if (SwilConvert.ToInt64(nrt) > 0)
                 return true;
             else

@@ -537,7 +537,7 @@ namespace BL.Main
             object OutValue = new object();
             string[] Params = { "FKSeriesID", "PKID", "SrNo", "QtyDiff" };
             object[] ParamsValue = { FKSeriesID, FKInvID, SrNo, QtyDiff };
-            OutValue = SystemClass.GlobalConnection.ExecuteSPReturn(GetReturnQtySP, Params, ParamsValue, OutValue);
+            OutValue = SystemClass.GlobalConnection.ExecuteSPReturnId(GetReturnQtySP, Params, ParamsValue, OutValue);
             return SwilConvert.ToBoolean(OutValue);
         }
 

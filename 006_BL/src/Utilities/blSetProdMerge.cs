@@ -75,7 +75,7 @@ namespace BL.Utilities
             object[] paramValue = new object[] { ProdID, OldLotID, NewLotID,LocationID };
             // The output parameter receives the procedure's result. Values above 0 mean at least
             // one stock lot was moved. 0, a negative value or null gives false.
-            paramOutValue = SystemClass.GlobalConnection.ExecuteSPReturn("uspChangeLot", paramName, paramValue, paramOutValue);
+            paramOutValue = SystemClass.GlobalConnection.ExecuteSPReturnId("uspChangeLot", paramName, paramValue, paramOutValue);
             if (SwilConvert.ToInt16(paramOutValue) > 0)
                 return true;
             else
