@@ -49,15 +49,6 @@ namespace ZallatroServices
     public delegate void StocksFromSupplierCompletedEventHandler(object sender, StocksFromSupplierCompletedEventArgs e);
 
     /// <remarks/>
-        public None Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((None)(this.results[0]));
-            }
-        }
-    }
-
-    /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.17929")]
     public partial class CompareSuppliersCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
