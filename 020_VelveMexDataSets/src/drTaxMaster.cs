@@ -1068,5 +1068,53 @@ namespace VelveMex.DataSets
 				base[tableTaxMaster.FKTaxIDWithoutCFormColumn] = value;
 			}
 		}
+
+        public long FKAdSCPostAccID1
+        {
+            get
+            {
+                try
+                {
+                    return (long)this[tableTaxMaster.FKAdSCPostAccID1Column];
+                }
+                catch
+                {
+                    return 0;
+                }
+            }
+            set { this[tableTaxMaster.FKAdSCPostAccID1Column] = value; }
+        }
+
+        public long FKAdSCPostAccID2
+        {
+            get
+            {
+                try
+                {
+                    return (long)this[tableTaxMaster.FKAdSCPostAccID2Column];
+                }
+                catch
+                {
+                    return 0;
+                }
+            }
+            set { this[tableTaxMaster.FKAdSCPostAccID2Column] = value; }
+        }
+
+        public long FKAdSCPostAccID3
+        {
+            get
+            {
+                try
+                {
+                    return (long)this[tableTaxMaster.FKAdSCPostAccID3Column];
+                }
+                catch
+                {
+                    return 0;
+                }
+            }
+            set { this[tableTaxMaster.FKAdSCPostAccID3Column] = value; }
+        }
 	}
 }

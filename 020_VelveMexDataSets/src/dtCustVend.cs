@@ -52,6 +52,8 @@ namespace VelveMex.DataSets {
 		public BrironexDataColumn OverDueDaysColumn;
 		public BrironexDataColumn PriceListCountColumn;
 		public BrironexDataColumn FKStateIDColumn;
+		public BrironexDataColumn FKReferByIDPDColumn;
+		public BrironexDataColumn FKReferByIDColumn;
 
 		public dtCustVend() {
 		// Name lookups and XML use "Transaction", not the class name.
@@ -112,6 +114,8 @@ namespace VelveMex.DataSets {
 		OverDueDaysColumn = base.AddDataColumn ("OverDueDays", typeof (int), "OverDueDays");
 		PriceListCountColumn = base.AddDataColumn ("PriceListCount", typeof (int), "PriceListCount");
 		FKStateIDColumn = base.AddDataColumn ("FKStateID", typeof (long), "FKStateID/N");
+		FKReferByIDPDColumn = AddDataColumn("FKReferByIDPD", typeof(long), "FKReferByIDPD/N");
+		FKReferByIDColumn = AddDataColumn("FKReferByID", typeof(long), "FKReferByID/N");
 		}
 
 		/// <summary>
@@ -949,5 +953,37 @@ namespace VelveMex.DataSets {
 				this[this.tableCustVend.FKStateIDColumn] = value;
 			}
 		}
+
+        public long FKReferByIDPD
+        {
+            get
+            {
+                try
+                {
+                    return (long)this[tableCustVend.FKReferByIDPDColumn];
+                }
+                catch
+                {
+                    return 0;
+                }
+            }
+            set { this[tableCustVend.FKReferByIDPDColumn] = value; }
+        }
+
+        public long FKReferByID
+        {
+            get
+            {
+                try
+                {
+                    return (long)this[tableCustVend.FKReferByIDColumn];
+                }
+                catch
+                {
+                    return 0;
+                }
+            }
+            set { this[tableCustVend.FKReferByIDColumn] = value; }
+        }
   }
 }

@@ -36,6 +36,9 @@ namespace VelveMex.DataSets {
         public BrironexDataColumn EReferByForColumn;
         public BrironexDataColumn EmailColumn;
         public BrironexDataColumn WebsiteColumn;
+        public BrironexDataColumn FKPartyIDColumn;
+        public BrironexDataColumn MasterReferByColumn;
+        public BrironexDataColumn AliasButtonColumn;
             
         public dtReferTrn() {
             TableName = "Transaction";
@@ -74,6 +77,9 @@ namespace VelveMex.DataSets {
             EReferByForColumn = AddDataColumn("EReferByFor", typeof(string), "EReferByFor", (string)"Customer");
             EmailColumn = AddDataColumn("Email", typeof(string), "Email");
             WebsiteColumn = AddDataColumn("Website", typeof(string), "Website");
+            FKPartyIDColumn = AddDataColumn("FKPartyID", typeof(long), "FKPartyID/N");
+            MasterReferByColumn = AddDataColumn("MasterReferBy", typeof(string), "MasterReferBy/N");
+            AliasButtonColumn = AddDataColumn("AliasButton", typeof(string), "AliasButton/N");
         }
 
         internal override void InitVars() {
@@ -107,6 +113,9 @@ namespace VelveMex.DataSets {
             EReferByForColumn = (BrironexDataColumn)Columns["EReferByFor"];
             EmailColumn = (BrironexDataColumn)Columns["Email"];
             WebsiteColumn = (BrironexDataColumn)Columns["Website"];
+            FKPartyIDColumn = (BrironexDataColumn)Columns["FKPartyID"];
+            MasterReferByColumn = (BrironexDataColumn)Columns["MasterReferBy"];
+            AliasButtonColumn = (BrironexDataColumn)Columns["AliasButton"];
         }
 
         [DebuggerNonUserCode()]

@@ -369,6 +369,12 @@ namespace VelveMex.DataSets
         /// NoOfDays and Frequency are int columns with no default, so they start as DBNull.
         /// </summary>
         public BrironexDataColumn FrequencyColumn;
+        public BrironexDataColumn ProdCatgFilterColumn;
+        public BrironexDataColumn RateHikeByColumn;
+        public BrironexDataColumn FKNonSaleableIDColumn;
+        public BrironexDataColumn SCAmtColumn;
+        public BrironexDataColumn FKSeriesReferByIDColumn;
+        public BrironexDataColumn AdSCAmtColumn;
         /// <summary>
         /// Creates the table under the name "Transaction", with a two-part key of series and
         /// invoice id. The same invoice id may appear under different series, but the pair must be
@@ -909,6 +915,12 @@ namespace VelveMex.DataSets
             this.DraftModeColumn = AddDataColumn("DraftMode", typeof(bool), false);
             // TrnStatus is a string column with 1 as its extra argument.
             this.TrnStatusColumn = AddDataColumn("TrnStatus", typeof(string), 1);
+            this.ProdCatgFilterColumn = AddDataColumn("ProdCatgFilter", typeof(string), "ProdCatgFilter/N");
+            this.RateHikeByColumn = AddDataColumn("RateHikeBy", typeof(decimal), "RateHikeBy/N");
+            this.FKNonSaleableIDColumn = AddDataColumn("FKNonSaleableID", typeof(long), "FKNonSaleableID/N");
+            this.SCAmtColumn = AddDataColumn("SCAmt", typeof(decimal), "SCAmt/N");
+            this.FKSeriesReferByIDColumn = AddDataColumn("FKSeriesReferByID", typeof(long), "FKSeriesReferByID/N");
+            this.AdSCAmtColumn = AddDataColumn("AdSCAmt", typeof(decimal), "AdSCAmt/N");
             this.FKLocationID = AddDataColumn("FKLocationID", typeof(long));
         }
 
@@ -931,6 +943,12 @@ namespace VelveMex.DataSets
             this.RemarksColumn = (BrironexDataColumn)Columns["Remarks"];
             this.DraftModeColumn = (BrironexDataColumn)Columns["DraftMode"];
             this.TrnStatusColumn = (BrironexDataColumn)Columns["TrnStatus"];
+            this.ProdCatgFilterColumn = (BrironexDataColumn)Columns["ProdCatgFilter"];
+            this.RateHikeByColumn = (BrironexDataColumn)Columns["RateHikeBy"];
+            this.FKNonSaleableIDColumn = (BrironexDataColumn)Columns["FKNonSaleableID"];
+            this.SCAmtColumn = (BrironexDataColumn)Columns["SCAmt"];
+            this.FKSeriesReferByIDColumn = (BrironexDataColumn)Columns["FKSeriesReferByID"];
+            this.AdSCAmtColumn = (BrironexDataColumn)Columns["AdSCAmt"];
             this.FKLocationID = (BrironexDataColumn)Columns["FKLocationID"];
 
         }
