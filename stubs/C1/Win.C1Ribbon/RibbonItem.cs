@@ -27,7 +27,20 @@ namespace C1.Win.C1Ribbon
         string toolTip;
 
         public RibbonItem() : this(new ItemButton()) { }
-        public RibbonItem(Control control) : base(control) { }
+        public RibbonItem(Control control) : base(control) { if (!HostRaisesClick) control.Click += delegate { OnClick(EventArgs.Empty); }; }
+
+        /// <summary>Whether the runtime's ToolStripControlHost raises Click when its control is clicked
+        /// (.NET does, Mono does not); where it does not, the item raises it itself.</summary>
+        static readonly bool HostRaisesClick = Probe();
+        static bool Probe()
+        {
+            Button b = new Button();
+            bool raised = false;
+            ToolStripControlHost h = new ToolStripControlHost(b);
+            h.Click += delegate { raised = true; };
+            typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(b, new object[] { EventArgs.Empty });
+            return raised;
+        }
 
         public FontPadding FontPadding { get; set; }
         public SupportedGroupSizing SupportedGroupSizing { get; set; }
@@ -182,10 +195,16 @@ namespace C1.Win.C1Ribbon
         public RibbonControlHost(Control control) : base(control) { }
     }
 
-    /// <summary>An editor with its label before it; the item takes the editor's events and text.</summary>
+    /// <summary>An editor with its label before it; the item raises the editor's key and text events, and takes its text.</summary>
     public abstract class RibbonEditItem : RibbonItem
     {
-        protected RibbonEditItem(Control editor) : base(Pair(editor)) { }
+        protected RibbonEditItem(Control editor) : base(Pair(editor))
+        {
+            editor.KeyDown += (s, e) => OnKeyDown(e);
+            editor.KeyPress += (s, e) => OnKeyPress(e);
+            editor.KeyUp += (s, e) => OnKeyUp(e);
+            editor.TextChanged += (s, e) => OnTextChanged(e);
+        }
 
         static Control Pair(Control editor)
         {
@@ -194,9 +213,6 @@ namespace C1.Win.C1Ribbon
             p.Controls.Add(editor);
             return p;
         }
-
-        protected override void OnSubscribeControlEvents(Control control) { base.OnSubscribeControlEvents(control.Controls[1]); }
-        protected override void OnUnsubscribeControlEvents(Control control) { base.OnUnsubscribeControlEvents(control.Controls[1]); }
 
         internal Control Editor { get { return Control.Controls[1]; } }
         Label LabelControl { get { return (Label)Control.Controls[0]; } }
