@@ -277,5 +277,37 @@ namespace VelveMex.DataSets
 
         #endregion
         #endregion
+
+        public long FKZoneID
+        {
+            get
+            {
+                try
+                {
+                    return (long)this[tableAreaAllocation.FKZoneIDColumn];
+                }
+                catch
+                {
+                    return 0;
+                }
+            }
+            set { this[tableAreaAllocation.FKZoneIDColumn] = value; }
+        }
+
+        public string Zone
+        {
+            get
+            {
+                try
+                {
+                    return (string)this[tableAreaAllocation.ZoneColumn];
+                }
+                catch
+                {
+                    return "";
+                }
+            }
+            set { this[tableAreaAllocation.ZoneColumn] = value; }
+        }
     }
 }

@@ -31,6 +31,12 @@ namespace VelveMex.DataSets
         public BrironexDataColumn StateColumn;
         public BrironexDataColumn PKAccountIDColumn;
         public BrironexDataColumn ApplyCostCenterColumn;
+        public BrironexDataColumn FKMasterAccGrpID1Column;
+        public BrironexDataColumn FKMasterAccGrpID2Column;
+        public BrironexDataColumn FKMasterAccGrpID3Column;
+        public BrironexDataColumn MasterGroup1Column;
+        public BrironexDataColumn MasterGroup2Column;
+        public BrironexDataColumn MasterGroup3Column;
 
         [System.Diagnostics.DebuggerNonUserCode]
         public dtAccountMas()
@@ -67,6 +73,12 @@ namespace VelveMex.DataSets
             StateColumn = AddDataColumn("State", typeof(string));
             PKAccountIDColumn = AddDataColumn("PKAccountID", typeof(long));
             ApplyCostCenterColumn = AddDataColumn("ApplyCostCenter", typeof(bool));
+            FKMasterAccGrpID1Column = AddDataColumn("FKMasterAccGrpID1", typeof(long), "FKMasterAccGrpID1/N");
+            FKMasterAccGrpID2Column = AddDataColumn("FKMasterAccGrpID2", typeof(long), "FKMasterAccGrpID2/N");
+            FKMasterAccGrpID3Column = AddDataColumn("FKMasterAccGrpID3", typeof(long), "FKMasterAccGrpID3/N");
+            MasterGroup1Column = AddDataColumn("MasterGroup1", typeof(string), "MasterGroup1/N");
+            MasterGroup2Column = AddDataColumn("MasterGroup2", typeof(string), "MasterGroup2/N");
+            MasterGroup3Column = AddDataColumn("MasterGroup3", typeof(string), "MasterGroup3/N");
         }
 
         internal override void InitVars()
@@ -95,6 +107,12 @@ namespace VelveMex.DataSets
             StateColumn = (BrironexDataColumn)this.Columns["State"];
             PKAccountIDColumn = (BrironexDataColumn)this.Columns["PKAccountID"];
             ApplyCostCenterColumn = (BrironexDataColumn)this.Columns["ApplyCostCenter"];
+            FKMasterAccGrpID1Column = (BrironexDataColumn)Columns["FKMasterAccGrpID1"];
+            FKMasterAccGrpID2Column = (BrironexDataColumn)Columns["FKMasterAccGrpID2"];
+            FKMasterAccGrpID3Column = (BrironexDataColumn)Columns["FKMasterAccGrpID3"];
+            MasterGroup1Column = (BrironexDataColumn)Columns["MasterGroup1"];
+            MasterGroup2Column = (BrironexDataColumn)Columns["MasterGroup2"];
+            MasterGroup3Column = (BrironexDataColumn)Columns["MasterGroup3"];
         }
 
         [System.Diagnostics.DebuggerNonUserCode]

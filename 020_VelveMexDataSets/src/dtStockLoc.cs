@@ -75,6 +75,7 @@ namespace VelveMex.DataSets
 		public BrironexDataColumn PrevModeFormColumn;
 		
 		public BrironexDataColumn StateColumn;
+		public BrironexDataColumn IsAllCustomerColumn;
         #endregion Variables
 		
 		public dtStockLoc()
@@ -120,6 +121,7 @@ namespace VelveMex.DataSets
 			ModeFormColumn = AddDataColumn("ModeForm", typeof(System.Int32), "ModeForm/N",0L);
 			PrevModeFormColumn = AddDataColumn("PrevModeForm", typeof(System.Int32), "PrevModeForm/N",0L);
 			StateColumn = AddDataColumn("State", typeof(System.String), "State/N");
+			IsAllCustomerColumn = AddDataColumn("IsAllCustomer", typeof(bool), "IsAllCustomer/N");
 		}
 		
 		/// <summary>
@@ -161,6 +163,7 @@ namespace VelveMex.DataSets
 			ModeFormColumn = ((BrironexDataColumn)(this.Columns["ModeForm"]));
 			PrevModeFormColumn = ((BrironexDataColumn)(this.Columns["PrevModeForm"]));
 			StateColumn = ((BrironexDataColumn)(this.Columns["State"]));
+			IsAllCustomerColumn = (BrironexDataColumn)Columns["IsAllCustomer"];
 		}
 
 		
