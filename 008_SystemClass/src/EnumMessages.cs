@@ -30,4 +30,13 @@ namespace SystemClass
     {
         public const string Exception = "Exception";
     }
+
+    /// <summary>
+    /// Field names that the messages name (the strMsg of "Empty" and "Unique").
+    /// </summary>
+    public static class EnumGeneralities
+    {
+        public const string Designation = "Designation";
+        public const string Name = "Name";
+    }
 }

@@ -46,4 +46,24 @@ namespace SystemClass
         public const string uspProductGetForAutoComplete = "uspProductGetForAutoComplete";
         public const string uspPurLotUpdate = "uspPurLotUpdate";
     }
+
+    /// <summary>
+    /// Names of further stored procedures of the masters and lists (GetUniqueDataSP, duplicate
+    /// checks, exports).
+    /// </summary>
+    public static class TempSPNames
+    {
+        public const string UspLotLocAttForExport = "UspLotLocAttForExport";
+        public const string uspDiscountMasDupCheck = "uspDiscountMasDupCheck";
+        public const string uspInputVATCreditUniqueGet = "uspInputVATCreditUniqueGet";
+    }
+
+    /// <summary>
+    /// Transaction aliases of the vouchers (TranAlias), as GetTranName knows them.
+    /// </summary>
+    public static class EnumVouchers
+    {
+        public const string PINV = "PINV";
+        public const string SCRN = "SCRN";
+    }
 }

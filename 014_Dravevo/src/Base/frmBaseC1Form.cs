@@ -4,7 +4,7 @@ using System.Data;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using Dravevo.SystemClass;
+using SystemClass;
 using C1.Win.C1Ribbon;
 using Dravevo.CommonUI;
 using System.IO;

@@ -29,7 +29,7 @@ namespace Dravevo.Payroll
         private Label label2;
         private wsAdvanceDtl objwsAdvDtl = new wsAdvanceDtl();
         private wsGeneralService objwsGeneral = new wsGeneralService();
-        public string FileName = Dravevo.Payroll.SystemClass.General.gblstrFormatFileAdd;
+        public string FileName = SystemClass.General.gblstrFormatFileAdd;
 
         public frmAdvanceDtl()
         {
@@ -92,8 +92,8 @@ namespace Dravevo.Payroll
                 this.dgName.Splits[0].DisplayColumns["AdvDt"].DataColumn.Caption = "Advance Date";
                 this.dgName.Splits[0].DisplayColumns["AdvAmount"].DataColumn.Caption = "Amount";
                 this.dgName.Splits[0].DisplayColumns["SalHeadName"].DataColumn.Caption = "Head Name";
-                this.dgName.Columns["DATE_MODIFIED"].NumberFormat = Dravevo.Payroll.SystemClass.General.gblstrDateFormat;
-                this.dgName.Columns["AdvDt"].NumberFormat = Dravevo.Payroll.SystemClass.General.gblstrDateFormat;
+                this.dgName.Columns["DATE_MODIFIED"].NumberFormat = SystemClass.General.gblstrDateFormat;
+                this.dgName.Columns["AdvDt"].NumberFormat = SystemClass.General.gblstrDateFormat;
                 this.Headername = "Advance Entry";
                 // FormID comes from Tag. The designer sets Tag to "1006", and the Tag constructor
                 // overwrites it afterwards.
@@ -102,7 +102,7 @@ namespace Dravevo.Payroll
             }
             catch (Exception exception)
             {
-                Dravevo.Payroll.SystemClass.GlobalError.ErrorHandling(100L, exception, true, exception.Message, "frmBankMaster_ReadData");
+                SystemClass.GlobalError.ErrorHandling(100L, exception, true, exception.Message, "frmBankMaster_ReadData");
             }
         }
 
@@ -140,7 +140,7 @@ namespace Dravevo.Payroll
             }
             catch (Exception exception)
             {
-                Dravevo.Payroll.SystemClass.GlobalError.ErrorHandling(0x65L, exception, true, exception.ToString(), "frmAdvanceDtlSaveData");
+                SystemClass.GlobalError.ErrorHandling(0x65L, exception, true, exception.ToString(), "frmAdvanceDtlSaveData");
             }
         }
 
@@ -171,7 +171,7 @@ namespace Dravevo.Payroll
                 // Text such as "1500.00" is stored as is; the DataRow column's type decides the
                 // conversion, and a failure is reported by the catch below.
                 row["AdvAmount"] = this.txtAdvAmt.Text;
-                row["FKUserID"] = Dravevo.Payroll.SystemClass.General.gblstrUserID;
+                row["FKUserID"] = SystemClass.General.gblstrUserID;
                 row["AdvDt"] = SwilConvert.ToDateTime(this.dtpAdvDt.Value);
                 // FKEmpAttnID is always 0 for entries made on this screen.
                 row["FKEmpAttnID"] = 0;
@@ -220,7 +220,7 @@ namespace Dravevo.Payroll
             }
             catch (Exception exception)
             {
-                Dravevo.Payroll.SystemClass.GlobalError.ErrorHandling(100L, exception, true, exception.Message, "frmAdvanceDtl_cboEmpName_ValueChange");
+                SystemClass.GlobalError.ErrorHandling(100L, exception, true, exception.Message, "frmAdvanceDtl_cboEmpName_ValueChange");
             }
         }
 
@@ -252,7 +252,7 @@ namespace Dravevo.Payroll
             }
             catch (Exception exception)
             {
-                Dravevo.Payroll.SystemClass.GlobalError.ErrorHandling(0x65L, exception, true, exception.ToString(), "frmAdvanceDtl_DeleteData");
+                SystemClass.GlobalError.ErrorHandling(0x65L, exception, true, exception.ToString(), "frmAdvanceDtl_DeleteData");
                 // Any exception counts as a failed delete.
                 flag = false;
             }
@@ -294,7 +294,7 @@ namespace Dravevo.Payroll
             }
             catch (Exception exception)
             {
-                Dravevo.Payroll.SystemClass.GlobalError.ErrorHandling(0x65L, exception, true, exception.Message, "frmAdvanceDtl_ValidData");
+                SystemClass.GlobalError.ErrorHandling(0x65L, exception, true, exception.Message, "frmAdvanceDtl_ValidData");
                 return false;
             }
         }
@@ -324,7 +324,7 @@ namespace Dravevo.Payroll
             }
             catch (Exception exception)
             {
-                Dravevo.Payroll.SystemClass.GlobalError.ErrorHandling(100L, exception, true, exception.Message, "frmAdvanceDtl_CallNewAccount()");
+                SystemClass.GlobalError.ErrorHandling(100L, exception, true, exception.Message, "frmAdvanceDtl_CallNewAccount()");
             }
         }
 

@@ -149,7 +149,7 @@ namespace Dravevo.Reports
         public override void PostViewData()
         {
             ReportName = ReportName;            
-            fdgRpt.Cols["DATE_MODIFIED"].Format = Dravevo.SystemClass.General.gblstrDateFormat;
+            fdgRpt.Cols["DATE_MODIFIED"].Format = SystemClass.General.gblstrDateFormat;
             GroupOn = new string[] { "UserName","TranName" };
             string[] paraname = new string[] { "IsDotMatrix" };
             object[] paraValue = new object[] { GeneralClass.SwilConvert.ToString(IsDotMatrix) };

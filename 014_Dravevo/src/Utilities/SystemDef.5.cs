@@ -3,7 +3,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using RetailGraph.SystemClass;
+using SystemClass;
 using GeneralClass;
 
 using C1.Win.C1Input;

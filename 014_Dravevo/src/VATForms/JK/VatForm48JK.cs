@@ -127,7 +127,7 @@ namespace Dravevo.VATForms.JK
 
             // The end date gets one day added, so bills dated on the last day itself are still
             // taken in.
-            dt = objwsVatForms.wsGetBillDetails("PurchaseInvoice/PurchaseCrNote", SystemClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, SystemClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, SystemClass.General.gblstrDateFormat, SystemClass.General._EXPURCH_VAT + SystemClass.General._PURCH_VAT).Tables[0];
+            dt = objwsVatForms.wsGetBillDetails("PurchaseInvoice/PurchaseCrNote", GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, SystemClass.General.gblstrDateFormat, SystemClass.General._EXPURCH_VAT + SystemClass.General._PURCH_VAT).Tables[0];
 
             if (dt.Rows.Count > 0)
             {
@@ -147,53 +147,53 @@ namespace Dravevo.VATForms.JK
                     // a code shorter than three characters throws here.
                     if (SystemClass.General._PURCH_V1.ToString().Contains(TaxCode.Substring(0, 3)))
                     {
-                        TotOnePerAmt = TotOnePerAmt + SystemClass.SwilConvert.ToDecimal(EntryAmt);
-                        GTotOnePerAmt = GTotOnePerAmt + SystemClass.SwilConvert.ToDecimal(EntryAmt);
+                        TotOnePerAmt = TotOnePerAmt + GeneralClass.SwilConvert.ToDecimal(EntryAmt);
+                        GTotOnePerAmt = GTotOnePerAmt + GeneralClass.SwilConvert.ToDecimal(EntryAmt);
 
-                        TotOnePerTax = TotOnePerTax + SystemClass.SwilConvert.ToDecimal(TaxAmt);
+                        TotOnePerTax = TotOnePerTax + GeneralClass.SwilConvert.ToDecimal(TaxAmt);
 
-                        TotAmt = TotAmt + SystemClass.SwilConvert.ToDecimal(EntryAmt);
-                        TotTax = TotTax + SystemClass.SwilConvert.ToDecimal(TaxAmt);
+                        TotAmt = TotAmt + GeneralClass.SwilConvert.ToDecimal(EntryAmt);
+                        TotTax = TotTax + GeneralClass.SwilConvert.ToDecimal(TaxAmt);
 
-                        GTotAmt = GTotAmt + SystemClass.SwilConvert.ToDecimal(EntryAmt);
-                        GTotTax = GTotTax + SystemClass.SwilConvert.ToDecimal(TaxAmt);
+                        GTotAmt = GTotAmt + GeneralClass.SwilConvert.ToDecimal(EntryAmt);
+                        GTotTax = GTotTax + GeneralClass.SwilConvert.ToDecimal(TaxAmt);
                     }
                     else if (SystemClass.General._PURCH_V4.ToString().Contains(TaxCode.Substring(0, 3)))
                     {
-                        TotFourPerAmt = TotFourPerAmt + SystemClass.SwilConvert.ToDecimal(EntryAmt);
-                        GTotFourPerAmt = GTotFourPerAmt + SystemClass.SwilConvert.ToDecimal(EntryAmt);
+                        TotFourPerAmt = TotFourPerAmt + GeneralClass.SwilConvert.ToDecimal(EntryAmt);
+                        GTotFourPerAmt = GTotFourPerAmt + GeneralClass.SwilConvert.ToDecimal(EntryAmt);
 
-                        TotFourPerTax = TotFourPerTax + SystemClass.SwilConvert.ToDecimal(TaxAmt);
+                        TotFourPerTax = TotFourPerTax + GeneralClass.SwilConvert.ToDecimal(TaxAmt);
 
-                        TotAmt = TotAmt + SystemClass.SwilConvert.ToDecimal(EntryAmt);
-                        TotTax = TotTax + SystemClass.SwilConvert.ToDecimal(TaxAmt);
+                        TotAmt = TotAmt + GeneralClass.SwilConvert.ToDecimal(EntryAmt);
+                        TotTax = TotTax + GeneralClass.SwilConvert.ToDecimal(TaxAmt);
 
-                        GTotAmt = GTotAmt + SystemClass.SwilConvert.ToDecimal(EntryAmt);
-                        GTotTax = GTotTax + SystemClass.SwilConvert.ToDecimal(TaxAmt);
+                        GTotAmt = GTotAmt + GeneralClass.SwilConvert.ToDecimal(EntryAmt);
+                        GTotTax = GTotTax + GeneralClass.SwilConvert.ToDecimal(TaxAmt);
                     }
                     else if (SystemClass.General._PURCH_V125.ToString().Contains(TaxCode.Substring(0, 3)))
                     {
-                        TotTwelvePerAmt = TotTwelvePerAmt + SystemClass.SwilConvert.ToDecimal(EntryAmt);
-                        GTotTwelvePerAmt = GTotTwelvePerAmt + SystemClass.SwilConvert.ToDecimal(EntryAmt);
+                        TotTwelvePerAmt = TotTwelvePerAmt + GeneralClass.SwilConvert.ToDecimal(EntryAmt);
+                        GTotTwelvePerAmt = GTotTwelvePerAmt + GeneralClass.SwilConvert.ToDecimal(EntryAmt);
 
-                        TotTwelvePerTax = TotTwelvePerTax + SystemClass.SwilConvert.ToDecimal(TaxAmt);
+                        TotTwelvePerTax = TotTwelvePerTax + GeneralClass.SwilConvert.ToDecimal(TaxAmt);
 
-                        TotAmt = TotAmt + SystemClass.SwilConvert.ToDecimal(EntryAmt);
-                        TotTax = TotTax + SystemClass.SwilConvert.ToDecimal(TaxAmt);
+                        TotAmt = TotAmt + GeneralClass.SwilConvert.ToDecimal(EntryAmt);
+                        TotTax = TotTax + GeneralClass.SwilConvert.ToDecimal(TaxAmt);
 
-                        GTotAmt = GTotAmt + SystemClass.SwilConvert.ToDecimal(EntryAmt);
-                        GTotTax = GTotTax + SystemClass.SwilConvert.ToDecimal(TaxAmt);
+                        GTotAmt = GTotAmt + GeneralClass.SwilConvert.ToDecimal(EntryAmt);
+                        GTotTax = GTotTax + GeneralClass.SwilConvert.ToDecimal(TaxAmt);
                     }
                     else if (SystemClass.General._EXPURCH_VAT.ToString().Contains(TaxCode.Substring(0, 3)))
                     {
-                        TotExemptedAmt = TotExemptedAmt + SystemClass.SwilConvert.ToDecimal(EntryAmt);
-                        GTotExemptedAmt = GTotExemptedAmt + SystemClass.SwilConvert.ToDecimal(EntryAmt);
+                        TotExemptedAmt = TotExemptedAmt + GeneralClass.SwilConvert.ToDecimal(EntryAmt);
+                        GTotExemptedAmt = GTotExemptedAmt + GeneralClass.SwilConvert.ToDecimal(EntryAmt);
 
-                        TotAmt = TotAmt + SystemClass.SwilConvert.ToDecimal(EntryAmt);
-                        TotTax = TotTax + SystemClass.SwilConvert.ToDecimal(TaxAmt);
+                        TotAmt = TotAmt + GeneralClass.SwilConvert.ToDecimal(EntryAmt);
+                        TotTax = TotTax + GeneralClass.SwilConvert.ToDecimal(TaxAmt);
 
-                        GTotAmt = GTotAmt + SystemClass.SwilConvert.ToDecimal(EntryAmt);
-                        GTotTax = GTotTax + SystemClass.SwilConvert.ToDecimal(TaxAmt);
+                        GTotAmt = GTotAmt + GeneralClass.SwilConvert.ToDecimal(EntryAmt);
+                        GTotTax = GTotTax + GeneralClass.SwilConvert.ToDecimal(TaxAmt);
                     }
 
                     // Bills whose lines add up to zero value are never printed, and their serial
@@ -208,7 +208,7 @@ namespace Dravevo.VATForms.JK
                                 (dt.Rows[i + 1]["FKSeriesID"].ToString() + dt.Rows[i + 1]["ID"].ToString() + dt.Rows[i + 1]["TranName"].ToString()))
                             {
                                 SystemClass.PrintReports.GenerateRow(rtDetail, k + 3, new string[] {
-                            SystemClass.SwilConvert.ToString(j) + ".",
+                            GeneralClass.SwilConvert.ToString(j) + ".",
                             PartyNameStr,
                             BillNo + ", " + BillDate,
                             TotExemptedAmt.ToString(),
@@ -236,7 +236,7 @@ namespace Dravevo.VATForms.JK
                         else
                         {
                             SystemClass.PrintReports.GenerateRow(rtDetail, k + 3, new string[] {
-                            SystemClass.SwilConvert.ToString(j) + ".",
+                            GeneralClass.SwilConvert.ToString(j) + ".",
                             PartyNameStr,
                             BillNo + ", " + BillDate,
                             TotExemptedAmt.ToString(),

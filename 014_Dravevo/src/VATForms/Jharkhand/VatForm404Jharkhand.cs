@@ -149,7 +149,7 @@ namespace Dravevo.VATForms.Jharkhand
             {
                 for (int i = 0; i < frmMultiSelectionBase.dsList.Tables["Transaction"].Rows.Count; i++)
                 {
-                    if (SystemClass.SwilConvert.ToBoolean(frmMultiSelectionBase.dsList.Tables["Transaction"].Rows[i]["CheckIt"]))
+                    if (GeneralClass.SwilConvert.ToBoolean(frmMultiSelectionBase.dsList.Tables["Transaction"].Rows[i]["CheckIt"]))
                     {
                         // k picks the copy heading: 0 gives COUNTERFOIL, 1 ORIGINAL, 2 DUPLICATE.
                         for (int k = 0; k < 3; k++)
@@ -207,7 +207,7 @@ namespace Dravevo.VATForms.Jharkhand
                             // Filled after the object is stored in the array; the array holds the
                             // same object, so the text still shows in the preview.
                             rtxtOnepointOne.Text = "1." + "I/We " + SystemClass.General.gblstrCompanyName + " (name and style of Business), VAT Registration TIN " + SystemClass.General.gblstrLIC1 + " do hereby declare that We have sold taxable goods listed in Part-A,A,C and D of Schedule-II for Rs...................(value) to M/s "
-                                                                   + CustName + " TIN " + CustLICNo + " through our 'Tax Invoices', for the period from " + SystemClass.SwilConvert.ToDateTime(dtpFromDate.Value).GetDateTimeFormats()[6].ToString() + " to " + SystemClass.SwilConvert.ToDateTime(dtpToDate.Value).GetDateTimeFormats()[6].ToString()
+                                                                   + CustName + " TIN " + CustLICNo + " through our 'Tax Invoices', for the period from " + GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).GetDateTimeFormats()[6].ToString() + " to " + GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).GetDateTimeFormats()[6].ToString()
                                                                    + "\r" + "\r" +
                                                                    "2.I/We further declare that, the goods were subjected to Output Tax, at the point of sale by us in the State of Jharkhand and we declare to have deposited the Output Tax charged into the Government Treasury." + "\r" +
          "TIN...................................................................................being Importer/manufacturer/seller/reseller/selling agent M/s................................................................................................................................................(full address)" + "\r" + "+Registration no...................................................................................";
