@@ -248,5 +248,21 @@ namespace VelveMex.DataSets
             set
             { this[tableDynamicFrmTrn.GridColorExpColumn] = value; }
         }
+
+        public int RefreshTime
+        {
+            get
+            {
+                try
+                {
+                    return (int)this[tableDynamicFrmTrn.RefreshTimeColumn];
+                }
+                catch
+                {
+                    return 0;
+                }
+            }
+            set { this[tableDynamicFrmTrn.RefreshTimeColumn] = value; }
+        }
 	}
 }

@@ -591,5 +591,37 @@ namespace VelveMex.DataSets
     }
 
 		#endregion
+
+        public bool ToGiveMailID
+        {
+            get
+            {
+                try
+                {
+                    return (bool)this[tableMailRALBETOSchedule.ToGiveMailIDColumn];
+                }
+                catch
+                {
+                    return false;
+                }
+            }
+            set { this[tableMailRALBETOSchedule.ToGiveMailIDColumn] = value; }
+        }
+
+        public char PartyFlag
+        {
+            get
+            {
+                try
+                {
+                    return (char)this[tableMailRALBETOSchedule.PartyFlagColumn];
+                }
+                catch
+                {
+                    return ' ';
+                }
+            }
+            set { this[tableMailRALBETOSchedule.PartyFlagColumn] = value; }
+        }
 	}
 }

@@ -538,6 +538,22 @@ namespace VelveMex.DataSets
         public BrironexDataColumn SKUDefinitionColumn;
 
         public BrironexDataColumn BarcodeScanedColumn;
+        public BrironexDataColumn DiscDtlColumn;
+        public BrironexDataColumn SaleFreeColumn;
+        public BrironexDataColumn SaleChargedColumn;
+        public BrironexDataColumn HdrInvoiceNoColumn;
+        public BrironexDataColumn STaxCodeColumn;
+        public BrironexDataColumn AutoAlreadyPurchasedColumn;
+        public BrironexDataColumn FKPurchaseTaxIDColumn;
+
+        /// <summary>
+        /// The ModeForm a line carries once it is deleted: deleted lines stay in the table with
+        /// ModeForm 2 and are left out of totals and saves ("ModeForm &lt;&gt; 2").
+        /// </summary>
+        public enum RowState
+        {
+            Delete = 2
+        }
 
         public dtDetail()
         {
@@ -602,9 +618,9 @@ namespace VelveMex.DataSets
 
             this.BarcodeColumn = (BrironexDataColumn)this.AddDataColumn("Barcode", typeof(Int64));
 
-            this.FKProdCatgIDColumn = (BrironexDataColumn)this.AddDataColumn("FKProdCatgID", typeof(Int64), "FKProdCatgID/N"); 
+            this.FKProdCatgIDColumn = (BrironexDataColumn)this.AddDataColumn("FKProdCatgID", typeof(long), "FKProdCatgID/N"); 
 
-            this.FKMktGroupIDColumn = (BrironexDataColumn)this.AddDataColumn("FKMktGroupID", typeof(Int64), "FKMktGroupID/N");
+            this.FKMktGroupIDColumn = (BrironexDataColumn)this.AddDataColumn("FKMktGroupID", typeof(long), "FKMktGroupID/N");
 
             this.CategoryColumn = (BrironexDataColumn)this.AddDataColumn("Category", typeof(string), "Product Category");
 
@@ -745,9 +761,9 @@ namespace VelveMex.DataSets
 
             this.ChallanDateColumn = (BrironexDataColumn)this.AddDataColumn("ChallanDate", typeof(DateTime), "ChallanDate/L");
 
-            this.FKChallanIDColumn = (BrironexDataColumn)this.AddDataColumn("FKChallanID", typeof(Int64), "FKChallanID/N");
+            this.FKChallanIDColumn = (BrironexDataColumn)this.AddDataColumn("FKChallanID", typeof(long), "FKChallanID/N");
 
-            this.FKChallanSrIDColumn = (BrironexDataColumn)this.AddDataColumn("FKChallanSrID", typeof(Int64), "FKChallanSrID/N");
+            this.FKChallanSrIDColumn = (BrironexDataColumn)this.AddDataColumn("FKChallanSrID", typeof(long), "FKChallanSrID/N");
 
             this.ChallanSrNoColumn = (BrironexDataColumn)this.AddDataColumn("ChallanSrNo", typeof(Int64), "ChallanSrNo/L");
 
@@ -795,11 +811,11 @@ namespace VelveMex.DataSets
 
             this.ProdDescColumn = (BrironexDataColumn)this.AddDataColumn("ProdDesc", typeof(string), "Prod.Desc/N");
 
-            this.FKSaleTaxIDColumn = (BrironexDataColumn)this.AddDataColumn("FKSaleTaxID", typeof(Int64), "FKSaleTaxID/N");
+            this.FKSaleTaxIDColumn = (BrironexDataColumn)this.AddDataColumn("FKSaleTaxID", typeof(long), "FKSaleTaxID/N");
 
             this.MarginPerColumn = (BrironexDataColumn)this.AddDataColumn("MarginPer", typeof(decimal), "ProdCatgMargin/N");
 
-            this.FKMfgGroupIDColumn = (BrironexDataColumn)this.AddDataColumn("FKMfgGroupID", typeof(Int64), "FKMfgGroupID/N");
+            this.FKMfgGroupIDColumn = (BrironexDataColumn)this.AddDataColumn("FKMfgGroupID", typeof(long), "FKMfgGroupID/N");
 
             this.CaseLotColumn = (BrironexDataColumn)this.AddDataColumn("CaseLot", typeof(string), "CaseLot/L");
 
@@ -931,11 +947,11 @@ namespace VelveMex.DataSets
 
             this.ColorToPrintColumn = (BrironexDataColumn)this.AddDataColumn("ColorToPrint", typeof(string), "Color To Print");
 
-            this.FKReturnTypeIDColumn = (BrironexDataColumn)this.AddDataColumn("ReturnTypeID", typeof(Int64), "FKReturnTypeID/N");            
+            this.FKReturnTypeIDColumn = (BrironexDataColumn)this.AddDataColumn("ReturnTypeID", typeof(long), "FKReturnTypeID/N");            
             
             this.InvoiceNoColumn = (BrironexDataColumn)this.AddDataColumn("InvoiceNo", typeof(string), "InvoiceNo/N");
 
-            this.InvoiceSrNoColumn = (BrironexDataColumn)this.AddDataColumn("InvoiceSrNo", typeof(Int64), "InvoiceSrNo/N");
+            this.InvoiceSrNoColumn = (BrironexDataColumn)this.AddDataColumn("InvoiceSrNo", typeof(long), "InvoiceSrNo/N");
 
             this.InvoiceDateColumn = (BrironexDataColumn)this.AddDataColumn("InvoiceDate", typeof(DateTime), "InvoiceDate/N");
 
@@ -943,13 +959,13 @@ namespace VelveMex.DataSets
 
             this.ReturnQtyColumn = (BrironexDataColumn)this.AddDataColumn("ReturnQty", typeof(decimal), "ReturnQty/N", (long)0);
 
-            this.FKInvoiceIDColumn = (BrironexDataColumn)this.AddDataColumn("FKInvoiceID", typeof(Int64), "FKInvoiceID/N");
+            this.FKInvoiceIDColumn = (BrironexDataColumn)this.AddDataColumn("FKInvoiceID", typeof(long), "FKInvoiceID/N");
 
-            this.FKInvoiceSrIDColumn = (BrironexDataColumn)this.AddDataColumn("FKInvoiceSrID", typeof(Int64), "FKInvoiceSrID/N");
+            this.FKInvoiceSrIDColumn = (BrironexDataColumn)this.AddDataColumn("FKInvoiceSrID", typeof(long), "FKInvoiceSrID/N");
 
-            this.FKReplIDColumn = (BrironexDataColumn)this.AddDataColumn("FKReplID", typeof(Int64), "FKReplID/N");
+            this.FKReplIDColumn = (BrironexDataColumn)this.AddDataColumn("FKReplID", typeof(long), "FKReplID/N");
 
-            this.FKReplSrIDColumn = (BrironexDataColumn)this.AddDataColumn("FKReplSrID", typeof(Int64), "FKReplSrID/N");
+            this.FKReplSrIDColumn = (BrironexDataColumn)this.AddDataColumn("FKReplSrID", typeof(long), "FKReplSrID/N");
 
             this.TaxCalcMethodColumn = (BrironexDataColumn)this.AddDataColumn("TaxCalcMethod", typeof(char), "Tax Calc. Method", 'T');
 
@@ -1022,22 +1038,22 @@ namespace VelveMex.DataSets
             this.AmountColumn = (BrironexDataColumn)this.AddDataColumn("Amount", typeof(decimal), "Amount/N");
             this.SeriesNoColumn = (BrironexDataColumn)this.AddDataColumn("SeriesNo", typeof(string), "SeriesNo/N");
 
-            this.FKPartyIDColumn = (BrironexDataColumn)this.AddDataColumn("FKPartyID", typeof(Int64), "FKPartyID/N");
+            this.FKPartyIDColumn = (BrironexDataColumn)this.AddDataColumn("FKPartyID", typeof(long), "FKPartyID/N");
             this.NetAmtColumn = (BrironexDataColumn)this.AddDataColumn("NetAmt", typeof(decimal), "Net Amount/N");
             this.CreditAmtColumn = (BrironexDataColumn)this.AddDataColumn("CreditAmt", typeof(decimal), "CreditAmt/N");
 
-            this.FKAccountIDColumn = (BrironexDataColumn)this.AddDataColumn("FKAccountID", typeof(Int64), "FKAccountID/N");
+            this.FKAccountIDColumn = (BrironexDataColumn)this.AddDataColumn("FKAccountID", typeof(long), "FKAccountID/N");
             this.AccountColumn = (BrironexDataColumn)this.AddDataColumn("Account", typeof(string), "Account/N");
 
             this.ChequeNoColumn = (BrironexDataColumn)this.AddDataColumn("ChequeNo", typeof(string), "ChequeNo/N");
             this.ChequeDateColumn = (BrironexDataColumn)this.AddDataColumn("ChequeDate", typeof(DateTime), "ChequeDate/N");
             this.ChequeAmtColumn = (BrironexDataColumn)this.AddDataColumn("ChequeAmt", typeof(decimal), "ChequeAmt/N");
-            this.FKBankChequeIDColumn = (BrironexDataColumn)this.AddDataColumn("FKBankChequeID", typeof(Int64), "FKBankChequeID/N");
+            this.FKBankChequeIDColumn = (BrironexDataColumn)this.AddDataColumn("FKBankChequeID", typeof(long), "FKBankChequeID/N");
             this.ChequeBankColumn = (BrironexDataColumn)this.AddDataColumn("ChequeBank", typeof(string), "ChequeBank/N");
-            this.FKChequeDepositIDColumn = (BrironexDataColumn)this.AddDataColumn("FKChequeDepositID", typeof(Int64), "FKChequeDepositID/N");
+            this.FKChequeDepositIDColumn = (BrironexDataColumn)this.AddDataColumn("FKChequeDepositID", typeof(long), "FKChequeDepositID/N");
 
-            this.RefFKIDColumn = (BrironexDataColumn)this.AddDataColumn("RefFKID", typeof(Int64), "RefFKID/N");
-            this.RefFKSeriesIDColumn = (BrironexDataColumn)this.AddDataColumn("RefFKSeriesID", typeof(Int64), "RefFKSeriesID/N");
+            this.RefFKIDColumn = (BrironexDataColumn)this.AddDataColumn("RefFKID", typeof(long), "RefFKID/N");
+            this.RefFKSeriesIDColumn = (BrironexDataColumn)this.AddDataColumn("RefFKSeriesID", typeof(long), "RefFKSeriesID/N");
             this.TranAliasColumn = (BrironexDataColumn)this.AddDataColumn("TranAlias", typeof(string), "TranAlias/N");
 
             this.OrderStatusColumn = (BrironexDataColumn)this.AddDataColumn("OrderStatus", typeof(char), "OrderStatus/N");
@@ -1054,12 +1070,19 @@ namespace VelveMex.DataSets
 
             this.VendorProdAliasColumn = (BrironexDataColumn)this.AddDataColumn("VendorProdAlias", typeof(string), "VendorProdAlias/N");
             this.WeightColumn = (BrironexDataColumn)this.AddDataColumn("Weight", typeof(decimal), "Weight/N");
-            this.AllowDecimalColumn = (BrironexDataColumn)this.AddDataColumn("AllowDecimal", typeof(Boolean), "AllowDecimal/N");
+            this.AllowDecimalColumn = (BrironexDataColumn)this.AddDataColumn("AllowDecimal", typeof(bool), "AllowDecimal/N");
             this.MaxDiscountColumn = (BrironexDataColumn)this.AddDataColumn("MaxDiscount", typeof(Decimal), "MaxDiscount/L", (long)0);
             this.BestBeforeColumn = (BrironexDataColumn)this.AddDataColumn("BestBefore", typeof(Int32), "BestBefore/L", (long)0);
             this.BestBeforeUnitColumn = (BrironexDataColumn)this.AddDataColumn("BestBeforeUnit", typeof(String), "BestBeforeUnit/L");
             this.SKUDefinitionColumn = (BrironexDataColumn)this.AddDataColumn("SKUDefinition", typeof(String), "SKUDefinition/L");
             this.BarcodeScanedColumn = (BrironexDataColumn)this.AddDataColumn("BarcodeScaned", typeof(Boolean), "BarcodeScaned/N", false);
+            this.DiscDtlColumn = (BrironexDataColumn)AddDataColumn("DiscDtl", typeof(string), "DiscDtl/N");
+            this.SaleFreeColumn = (BrironexDataColumn)AddDataColumn("SaleFree", typeof(decimal), "SaleFree/N");
+            this.SaleChargedColumn = (BrironexDataColumn)AddDataColumn("SaleCharged", typeof(decimal), "SaleCharged/N");
+            this.HdrInvoiceNoColumn = (BrironexDataColumn)AddDataColumn("HdrInvoiceNo", typeof(string), "HdrInvoiceNo/N");
+            this.STaxCodeColumn = (BrironexDataColumn)AddDataColumn("STaxCode", typeof(string), "STaxCode/N");
+            this.AutoAlreadyPurchasedColumn = (BrironexDataColumn)AddDataColumn("AutoAlreadyPurchased", typeof(bool), "AutoAlreadyPurchased/N");
+            this.FKPurchaseTaxIDColumn = (BrironexDataColumn)AddDataColumn("FKPurchaseTaxID", typeof(long), "FKPurchaseTaxID/N");
         }
 
         /// <summary>
@@ -1541,6 +1564,13 @@ namespace VelveMex.DataSets
             this.BestBeforeUnitColumn = (BrironexDataColumn)this.Columns["BestBeforeUnit"];
             this.SKUDefinitionColumn = (BrironexDataColumn)this.Columns["SKUDefinition"];
             this.BarcodeScanedColumn = (BrironexDataColumn)this.Columns["BarcodeScaned"];
+            this.DiscDtlColumn = (BrironexDataColumn)Columns["DiscDtl"];
+            this.SaleFreeColumn = (BrironexDataColumn)Columns["SaleFree"];
+            this.SaleChargedColumn = (BrironexDataColumn)Columns["SaleCharged"];
+            this.HdrInvoiceNoColumn = (BrironexDataColumn)Columns["HdrInvoiceNo"];
+            this.STaxCodeColumn = (BrironexDataColumn)Columns["STaxCode"];
+            this.AutoAlreadyPurchasedColumn = (BrironexDataColumn)Columns["AutoAlreadyPurchased"];
+            this.FKPurchaseTaxIDColumn = (BrironexDataColumn)Columns["FKPurchaseTaxID"];
         }        
 
     

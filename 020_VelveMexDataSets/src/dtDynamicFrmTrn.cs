@@ -46,6 +46,7 @@ namespace VelveMex.DataSets
 		public BrironexDataColumn IsMainFormColumn;
 		public BrironexDataColumn FormTypeColumn;
 		public BrironexDataColumn GridColorExpColumn;
+		public BrironexDataColumn RefreshTimeColumn;
 
 		
 		public dtDynamicFrmTrn()
@@ -88,6 +89,7 @@ namespace VelveMex.DataSets
 			IsMainFormColumn		= AddDataColumn("IsMainForm",		typeof(bool),	"IsMainForm"	);
 			FormTypeColumn		= AddDataColumn("FormType",		typeof(char),	"FormType"	);
 			GridColorExpColumn		= AddDataColumn("GridColorExp",		typeof(string),	"GridColorExp"	);
+			RefreshTimeColumn = AddDataColumn("RefreshTime", typeof(int), "RefreshTime/N");
 		}
 
         /// <summary>
@@ -124,6 +126,7 @@ namespace VelveMex.DataSets
             IsMainFormColumn		= (BrironexDataColumn)this.Columns["IsMainForm"];
             FormTypeColumn		= (BrironexDataColumn)this.Columns["FormType"];
             GridColorExpColumn		= (BrironexDataColumn)this.Columns["GridColorExp"];
+            RefreshTimeColumn = (BrironexDataColumn)Columns["RefreshTime"];
 
         }
 		

@@ -61,6 +61,8 @@ namespace VelveMex.DataSets
 		public BrironexDataColumn	ApplyColumn;
 		public BrironexDataColumn  BatchColumn;
 		public BrironexDataColumn SeriesColumn;
+		public BrironexDataColumn FKLotIDColumn;
+		public BrironexDataColumn PromotionApplyUnitColumn;
 		
 		public dtPromotions ()
 	        {
@@ -123,6 +125,8 @@ namespace VelveMex.DataSets
 		
 		// Uses this. only as style; it binds the same way as the lines above.
 		this.SeriesColumn = (BrironexDataColumn)this.Columns["Series"];
+		this.FKLotIDColumn = (BrironexDataColumn)Columns["FKLotID"];
+		this.PromotionApplyUnitColumn = (BrironexDataColumn)Columns["PromotionApplyUnit"];
 		}
 
         	/// <summary>
@@ -186,6 +190,8 @@ namespace VelveMex.DataSets
 		ApplyColumn  = (BrironexDataColumn) AddDataColumn ("Apply", typeof ( bool ) ,"Apply/N" , true);
 		BatchColumn=(BrironexDataColumn) AddDataColumn("Batch",typeof(string));
 		SeriesColumn = (BrironexDataColumn) AddDataColumn("Series", typeof(string));
+		FKLotIDColumn = (BrironexDataColumn)AddDataColumn("FKLotID", typeof(long), "FKLotID/N");
+		PromotionApplyUnitColumn = (BrironexDataColumn)AddDataColumn("PromotionApplyUnit", typeof(char), "PromotionApplyUnit/N");
 		}
 
 

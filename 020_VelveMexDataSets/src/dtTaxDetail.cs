@@ -60,6 +60,8 @@ namespace VelveMex.DataSets {
         public BrironexDataColumn SCOnAmtColumn;
 
         public BrironexDataColumn AdSCOnAmtColumn;
+        public BrironexDataColumn SCRateColumn;
+        public BrironexDataColumn AdSCRateColumn;
 
 
         /// <summary>
@@ -108,6 +110,8 @@ namespace VelveMex.DataSets {
             this.FKAdSCPostAccIDColumn = ((BrironexDataColumn)(base.Columns["FKAdSCPostAccID"]));
             this.SCOnAmtColumn = ((BrironexDataColumn)(base.Columns["SCOnAmt"]));
             this.AdSCOnAmtColumn = ((BrironexDataColumn)(base.Columns["AdSCOnAmt"]));
+            this.SCRateColumn = (BrironexDataColumn)Columns["SCRate"];
+            this.AdSCRateColumn = (BrironexDataColumn)Columns["AdSCRate"];
         }
 
         /// <summary>
@@ -145,6 +149,8 @@ namespace VelveMex.DataSets {
             // row getter's fallback to read as 0.
             this.SCOnAmtColumn = ((BrironexDataColumn)(this.AddDataColumn("SCOnAmt", typeof(decimal), "SC On Amount/N")));
             this.AdSCOnAmtColumn = ((BrironexDataColumn)(this.AddDataColumn("AdSCOnAmt", typeof(decimal), "Ad. SC On Amount/N")));
+            this.SCRateColumn = (BrironexDataColumn)AddDataColumn("SCRate", typeof(decimal), "SCRate/N");
+            this.AdSCRateColumn = (BrironexDataColumn)AddDataColumn("AdSCRate", typeof(decimal), "AdSCRate/N");
         }
 
         /// <summary>
