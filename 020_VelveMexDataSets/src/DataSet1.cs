@@ -116,6 +116,14 @@ namespace VelveMex.DataSets {
 		public void RemoveRow(drPaymentDtl row) {
 			this.Rows.Remove(row);
 		}
+		
+		/// <summary>
+		/// The payment lines matching Expr (DataTable.Select filter syntax); Select builds the array
+		/// with GetRowType, so it casts to drPaymentDtl[].
+		/// </summary>
+		public drPaymentDtl[] GetSelectedRows(string Expr) {
+			return (drPaymentDtl[])this.Select(Expr);
+		}
   }
 
   public class drPaymentDtl : BrironexDataRow {

@@ -14,5 +14,21 @@ namespace VelveMex.DataSets
         {
             tableHSN = (dtHSN)this.Table;
         }
+
+        public long FKGSTID
+        {
+            get
+            {
+                try
+                {
+                    return (long)this[tableHSN.FKGSTIDColumn];
+                }
+                catch
+                {
+                    return 0;
+                }
+            }
+            set { this[tableHSN.FKGSTIDColumn] = value; }
+        }
     }
 }

@@ -2607,5 +2607,21 @@ namespace VelveMex.DataSets {
             }
             set { this[tableTransaction.AdSCAmtColumn] = value; }
         }
+
+        public bool AllowPartScheme
+        {
+            get
+            {
+                try
+                {
+                    return (bool)this[tableTransaction.AllowPartSchemeColumn];
+                }
+                catch
+                {
+                    return false;
+                }
+            }
+            set { this[tableTransaction.AllowPartSchemeColumn] = value; }
+        }
     }
 }

@@ -8,7 +8,7 @@ namespace VelveMex.DataSets
         private dtStockLoc dtStockLoc;
         private dtProdLoc_Lnk dtProdLoc_Lnk;
         private dtLocTax_Lnk dtLocTax_Lnk;
-        private BrironexDataTable dtCustLoc;
+        private dtCustomerLOCDtl dtCustLoc;
         private BrironexDataTable dtUserLoc;
 
         public dtStockLoc Loc_Mas
@@ -30,7 +30,7 @@ namespace VelveMex.DataSets
         /// The customers the location serves, and the users who may work in it, as the location
         /// screen lists them (uspLocUserGet and the like fill them).
         /// </summary>
-        public BrironexDataTable CustLoc
+        public dtCustomerLOCDtl CustLoc
         {
             get { return this.dtCustLoc; }
         }
@@ -70,7 +70,11 @@ namespace VelveMex.DataSets
                 this.dtLocTax_Lnk.InitVars();
                 this.dtLocTax_Lnk.InitExpressions();
             }
-            this.dtCustLoc = (BrironexDataTable)Tables["CustLoc"];
+            this.dtCustLoc = (dtCustomerLOCDtl)Tables["CustLoc"];
+            if ((initTable && (this.dtCustLoc != null)))
+            {
+                this.dtCustLoc.InitVars();
+            }
             this.dtUserLoc = (BrironexDataTable)Tables["UserLoc"];
         }
 
@@ -85,7 +89,7 @@ namespace VelveMex.DataSets
             this.Tables.Add(dtProdLoc_Lnk);
             this.dtLocTax_Lnk = new dtLocTax_Lnk();
             this.Tables.Add(dtLocTax_Lnk);
-            this.dtCustLoc = new BrironexDataTable();
+            this.dtCustLoc = new dtCustomerLOCDtl();
             this.dtCustLoc.TableName = "CustLoc";
             this.Tables.Add(dtCustLoc);
             this.dtUserLoc = new BrironexDataTable();

@@ -33,6 +33,12 @@ namespace VelveMex.DataSets
         }
 
         [System.Diagnostics.DebuggerNonUserCode()]
+        public new drBatch GetNewRow()
+        {
+            return (drBatch)(this.NewRow());
+        }
+
+        [System.Diagnostics.DebuggerNonUserCode()]
         protected override DataTable CreateInstance()
         {
             return new dtBatch();

@@ -54,6 +54,10 @@ namespace VelveMex.DataSets {
 		public BrironexDataColumn FKStateIDColumn;
 		public BrironexDataColumn FKReferByIDPDColumn;
 		public BrironexDataColumn FKReferByIDColumn;
+		public BrironexDataColumn ReferByPDColumn;
+		public BrironexDataColumn ReferByColumn;
+		public BrironexDataColumn RateHikeByColumn;
+		public BrironexDataColumn ProdCatgFilterColumn;
 
 		public dtCustVend() {
 		// Name lookups and XML use "Transaction", not the class name.
@@ -116,6 +120,10 @@ namespace VelveMex.DataSets {
 		FKStateIDColumn = base.AddDataColumn ("FKStateID", typeof (long), "FKStateID/N");
 		FKReferByIDPDColumn = AddDataColumn("FKReferByIDPD", typeof(long), "FKReferByIDPD/N");
 		FKReferByIDColumn = AddDataColumn("FKReferByID", typeof(long), "FKReferByID/N");
+		ReferByPDColumn = AddDataColumn("ReferByPD", typeof(string), "ReferByPD/N");
+		ReferByColumn = AddDataColumn("ReferBy", typeof(string), "ReferBy/N");
+		RateHikeByColumn = AddDataColumn("RateHikeBy", typeof(decimal), "RateHikeBy/N");
+		ProdCatgFilterColumn = AddDataColumn("ProdCatgFilter", typeof(string), "ProdCatgFilter/N");
 		}
 
 		/// <summary>
@@ -984,6 +992,70 @@ namespace VelveMex.DataSets {
                 }
             }
             set { this[tableCustVend.FKReferByIDColumn] = value; }
+        }
+
+        public string ReferByPD
+        {
+            get
+            {
+                try
+                {
+                    return (string)this[tableCustVend.ReferByPDColumn];
+                }
+                catch
+                {
+                    return "";
+                }
+            }
+            set { this[tableCustVend.ReferByPDColumn] = value; }
+        }
+
+        public string ReferBy
+        {
+            get
+            {
+                try
+                {
+                    return (string)this[tableCustVend.ReferByColumn];
+                }
+                catch
+                {
+                    return "";
+                }
+            }
+            set { this[tableCustVend.ReferByColumn] = value; }
+        }
+
+        public decimal RateHikeBy
+        {
+            get
+            {
+                try
+                {
+                    return (decimal)this[tableCustVend.RateHikeByColumn];
+                }
+                catch
+                {
+                    return 0;
+                }
+            }
+            set { this[tableCustVend.RateHikeByColumn] = value; }
+        }
+
+        public string ProdCatgFilter
+        {
+            get
+            {
+                try
+                {
+                    return (string)this[tableCustVend.ProdCatgFilterColumn];
+                }
+                catch
+                {
+                    return "";
+                }
+            }
+            set { this[tableCustVend.ProdCatgFilterColumn] = value; }
         }
   }
 }

@@ -375,6 +375,7 @@ namespace VelveMex.DataSets
         public BrironexDataColumn SCAmtColumn;
         public BrironexDataColumn FKSeriesReferByIDColumn;
         public BrironexDataColumn AdSCAmtColumn;
+        public BrironexDataColumn AllowPartSchemeColumn;
         /// <summary>
         /// Creates the table under the name "Transaction", with a two-part key of series and
         /// invoice id. The same invoice id may appear under different series, but the pair must be
@@ -921,6 +922,7 @@ namespace VelveMex.DataSets
             this.SCAmtColumn = AddDataColumn("SCAmt", typeof(decimal), "SCAmt/N");
             this.FKSeriesReferByIDColumn = AddDataColumn("FKSeriesReferByID", typeof(long), "FKSeriesReferByID/N");
             this.AdSCAmtColumn = AddDataColumn("AdSCAmt", typeof(decimal), "AdSCAmt/N");
+            this.AllowPartSchemeColumn = AddDataColumn("AllowPartScheme", typeof(bool), "AllowPartScheme/N");
             this.FKLocationID = AddDataColumn("FKLocationID", typeof(long));
         }
 
@@ -949,6 +951,7 @@ namespace VelveMex.DataSets
             this.SCAmtColumn = (BrironexDataColumn)Columns["SCAmt"];
             this.FKSeriesReferByIDColumn = (BrironexDataColumn)Columns["FKSeriesReferByID"];
             this.AdSCAmtColumn = (BrironexDataColumn)Columns["AdSCAmt"];
+            this.AllowPartSchemeColumn = (BrironexDataColumn)Columns["AllowPartScheme"];
             this.FKLocationID = (BrironexDataColumn)Columns["FKLocationID"];
 
         }

@@ -334,7 +334,7 @@ namespace WebSocketServer
         {
             int intCustCount = 0;
             string strCustCount = "";
-            dsCustVend DS = new dsCustVend('c');
+            dsCustVend DS = new dsCustVend();
             SystemClass.GlobalConnection.GetDataSet(DS, "uspCustomerGetAll", new string[] { "Prefix", "RecordCount" ,"FKUserID"}, new object[] { "", 0, SystemClass.General.gblstrUserID });
             intCustCount = DS.Tables[0].Rows.Count;
             strCustCount = "<CustCount>" + intCustCount + "</CustCount>"; ;
@@ -439,7 +439,7 @@ namespace WebSocketServer
             string xml;
             string LastCustomerCode = "";
             int RecCount;
-            dsCustVend DSCustomer = new dsCustVend('c');
+            dsCustVend DSCustomer = new dsCustVend();
             if (message.Contains('<'))
             {
                 xml = message.Substring(message.IndexOf('<'));

@@ -179,8 +179,8 @@ namespace BL.Purchase
             {
                 // A form mode of 1 is sent as 'A' (add), and every other mode as 'E' (edit).
                 char chrMode=(nDevMode==1?'A':'E');
-                nMasterId = VelveMex.SwilConvert.ToInt64(dsProduct.Tables["Transaction"].Rows[0]["PKPurchaseOrdID"]);
-                long FKSeriesID = VelveMex.SwilConvert.ToInt64(dsProduct.Tables["Transaction"].Rows[0]["FKSeriesID"]);
+                nMasterId = GeneralClass.SwilConvert.ToInt64(dsProduct.Tables["Transaction"].Rows[0]["PKPurchaseOrdID"]);
+                long FKSeriesID = GeneralClass.SwilConvert.ToInt64(dsProduct.Tables["Transaction"].Rows[0]["FKSeriesID"]);
 
                 objGenreal.blSetVirtualProdLot(dsProduct);
 
@@ -191,9 +191,9 @@ namespace BL.Purchase
                 // When a new order already carries an entry number, that number is kept. Otherwise
                 // the number is read back from the database and written into the first row,
                 // together with the new key.
-                if (nDevMode == VelveMex.SwilConvert.ToInt16(SystemClass.General.FormMode.Add) && VelveMex.SwilConvert.ToInt64(dsProduct.Tables[0].Rows[0]["EntryNo"]) > 0)
+                if (nDevMode == GeneralClass.SwilConvert.ToInt16(SystemClass.General.FormMode.Add) && GeneralClass.SwilConvert.ToInt64(dsProduct.Tables[0].Rows[0]["EntryNo"]) > 0)
                 {
-                    EntryNo = VelveMex.SwilConvert.ToInt64(dsProduct.Tables[0].Rows[0]["EntryNo"]);
+                    EntryNo = GeneralClass.SwilConvert.ToInt64(dsProduct.Tables[0].Rows[0]["EntryNo"]);
                 }
                 else
                 {
@@ -266,7 +266,7 @@ namespace BL.Purchase
                 obj = 0;
 
                 obj = SystemClass.GlobalConnection.ExecuteSPReturnId("uspOrderBookGetID", ParamName, ParamValues,  obj);
-                _ord_id = VelveMex.SwilConvert.ToInt64(obj);
+                _ord_id = GeneralClass.SwilConvert.ToInt64(obj);
                 return _ord_id;
             }
             catch (Exception Ex)
@@ -318,7 +318,7 @@ namespace BL.Purchase
             string[] ParamName = new string[] { "FKSeriesID", "MainID" };
             object[] ParamValues = new object[] { FKSeriesID, orderId };
 
-           return VelveMex.SwilConvert.ToInt32(SystemClass.GlobalConnection.ExecuteSPReturnId("uspMaxSrNoGet", ParamName, ParamValues, obj));
+           return GeneralClass.SwilConvert.ToInt32(SystemClass.GlobalConnection.ExecuteSPReturnId("uspMaxSrNoGet", ParamName, ParamValues, obj));
         }
 
         public long blOrderBookAddUpd(DataSet dsOrderBook)
@@ -337,7 +337,7 @@ namespace BL.Purchase
                     SystemClass.GlobalConnection.SetAddDataXML("uspOrderBookAddUpd", dsOrderBook);
                     // The returned ID comes from the first detail row's ID column, not from the
                     // stored procedure.
-                    _ord_id = VelveMex.SwilConvert.ToInt64(dsOrderBook.Tables[1].Rows[0]["ID"]);
+                    _ord_id = GeneralClass.SwilConvert.ToInt64(dsOrderBook.Tables[1].Rows[0]["ID"]);
                 }
 
                 return _ord_id;
@@ -490,13 +490,13 @@ namespace BL.Purchase
                 // Serial numbers continue from the stored maximum. With a maximum of 4, the first
                 // qualifying line gets 5, the next 6, and so on. A merged line still consumes a
                 // number.
-                long srNo = VelveMex.SwilConvert.ToInt64(blGetOrderBookMaxSrNo(0, _ord_id));
+                long srNo = GeneralClass.SwilConvert.ToInt64(blGetOrderBookMaxSrNo(0, _ord_id));
                 Int16 i=1;
                 foreach (DataRow dr in dsSales.Tables[1].Rows)
                 {
                     // Lines with ModeForm "2" or no positive OrderBookQty are skipped. After the
                     // first failed SetOrderBook, all remaining lines are skipped too.
-                    if (returnValue && VelveMex.SwilConvert.ToDecimal(dr["OrderBookQty"])>0 && dr["ModeForm"].ToString() !="2")
+                    if (returnValue && GeneralClass.SwilConvert.ToDecimal(dr["OrderBookQty"])>0 && dr["ModeForm"].ToString() !="2")
                     {
                         returnValue = SetOrderBook(dsOrderBook, dr, (srNo + i) );
                         i++;
@@ -515,13 +515,13 @@ namespace BL.Purchase
                 // repeated invoice lines merge into one row. Single quotes are doubled so a batch
                 // or colour containing a quote does not break the filter. Batch is wrapped in
                 // IsNull but Color is not, so a null Color never matches and produces a new row.
-                dtrow = dsOrderBook.Tables[1].Select("FKProdID = " + VelveMex.SwilConvert.ToInt64(dr["FKProdID"]) + " And IsNull(Batch,'') = '" + VelveMex.SwilConvert.ToString(dr["Batch"]).Replace("'", "''") + "' And Color = '" + VelveMex.SwilConvert.ToString(dr["Color"]).Replace("'", "''") + "'");
+                dtrow = dsOrderBook.Tables[1].Select("FKProdID = " + GeneralClass.SwilConvert.ToInt64(dr["FKProdID"]) + " And IsNull(Batch,'') = '" + GeneralClass.SwilConvert.ToString(dr["Batch"]).Replace("'", "''") + "' And Color = '" + GeneralClass.SwilConvert.ToString(dr["Color"]).Replace("'", "''") + "'");
                 if (dtrow.Length > 0)
                 {
                     // Merging adds the invoice's OrderBookQty to the existing Qty and copies that
                     // total into pQty and DueQty as well. For example, a row at 5 merged with a
                     // line of 3 leaves all three columns at 8.
-                    dtrow[0]["DueQty"] = dtrow[0]["pQty"] = dtrow[0]["Qty"] = VelveMex.SwilConvert.ToDecimal(dtrow[0]["Qty"]) + VelveMex.SwilConvert.ToDecimal(dr["OrderBookQty"]);
+                    dtrow[0]["DueQty"] = dtrow[0]["pQty"] = dtrow[0]["Qty"] = GeneralClass.SwilConvert.ToDecimal(dtrow[0]["Qty"]) + GeneralClass.SwilConvert.ToDecimal(dr["OrderBookQty"]);
                 }
                 else
                 {
@@ -529,19 +529,19 @@ namespace BL.Purchase
                     BL.Inventory.blProdCategory objProdGrp = new BL.Inventory.blProdCategory();
 
 
-                    DataSet dsProd = objProd.blGetProduct(VelveMex.SwilConvert.ToInt64(dr["FKProdID"]), VelveMex.SwilConvert.ToInt64(dr["FKLocationID"]));
+                    DataSet dsProd = objProd.blGetProduct(GeneralClass.SwilConvert.ToInt64(dr["FKProdID"]), GeneralClass.SwilConvert.ToInt64(dr["FKLocationID"]));
                     // Takes the first product row without checking the count, so an unknown
                     // product or location raises here and the catch reports it and returns false.
                     DataRow drProd = dsProd.Tables[0].Rows[0];
 
                     DataRow drItem = dsOrderBook.Tables[1].NewRow();
-                    Int64 Barcode = VelveMex.SwilConvert.ToInt64(drProd["Barcode"]);
+                    Int64 Barcode = GeneralClass.SwilConvert.ToInt64(drProd["Barcode"]);
 
 
-                    drItem["FKProdID"] = VelveMex.SwilConvert.ToInt64(dr["FKProdID"]);
+                    drItem["FKProdID"] = GeneralClass.SwilConvert.ToInt64(dr["FKProdID"]);
                     drItem["NameToDisplay"] = dr["NameToDisplay"];
-                    drItem["FKProdCatgID"] = VelveMex.SwilConvert.ToInt64(dr["FKProdCatgID"]);
-                    drItem["FKMktGroupID"] = VelveMex.SwilConvert.ToInt64(dr["FKMktGroupID"]);
+                    drItem["FKProdCatgID"] = GeneralClass.SwilConvert.ToInt64(dr["FKProdCatgID"]);
+                    drItem["FKMktGroupID"] = GeneralClass.SwilConvert.ToInt64(dr["FKMktGroupID"]);
 
                     drItem["IsBatchApplied"] = dr["IsBatchApplied"];
                     drItem["IsColorApplied"] = dr["IsColorApplied"];
@@ -556,15 +556,15 @@ namespace BL.Purchase
 
                     // A new row starts with Qty, pQty and DueQty all equal to the invoice's
                     // OrderBookQty.
-                    drItem["DueQty"] = drItem["pQty"] = drItem["Qty"] = VelveMex.SwilConvert.ToDecimal(dr["OrderBookQty"]);
+                    drItem["DueQty"] = drItem["pQty"] = drItem["Qty"] = GeneralClass.SwilConvert.ToDecimal(dr["OrderBookQty"]);
                     // Quantity units are always set to unit 1 here. The unit descriptions below
                     // still follow the invoice's own unit choice.
                     drItem["pQtyUnit"] = drItem["QtyUnit"] = '1';
-                    drItem["QtyUnitDesc"] = VelveMex.SwilConvert.ToChar(dr["QtyUnit"]) == '2' ? drProd["Unit2"] : drProd["Unit1"];
+                    drItem["QtyUnitDesc"] = GeneralClass.SwilConvert.ToChar(dr["QtyUnit"]) == '2' ? drProd["Unit2"] : drProd["Unit1"];
 
                     drItem["pFreeQty"] = drItem["FreeQty"] = 0;
                     drItem["pFreeQtyUnit"] = drItem["FreeQtyUnit"] = '1';
-                    drItem["FreeQtyUnitDesc"] = VelveMex.SwilConvert.ToChar(dr["FreeQtyUnit"]) == '2' ? drProd["Unit2"] : drProd["Unit1"];
+                    drItem["FreeQtyUnitDesc"] = GeneralClass.SwilConvert.ToChar(dr["FreeQtyUnit"]) == '2' ? drProd["Unit2"] : drProd["Unit1"];
 
                     drItem["pProdConv1"] = drItem["ProdConv1"] = dr["ProdConv1"];
 
@@ -574,7 +574,7 @@ namespace BL.Purchase
                     drItem["LotDisc"] = dr["LotDisc"];
 
                     drItem["FKTaxID"] = 0;
-                    DataSet dsTax = objProdGrp.blGetProdCatgTaxType(VelveMex.SwilConvert.ToInt64(drItem["FKProdCatgID"]), VelveMex.SwilConvert.ToInt64(dr["FKLocationID"]));
+                    DataSet dsTax = objProdGrp.blGetProdCatgTaxType(GeneralClass.SwilConvert.ToInt64(drItem["FKProdCatgID"]), GeneralClass.SwilConvert.ToInt64(dr["FKLocationID"]));
                     if (dsTax.Tables[0].Rows.Count > 0)
                     {
                         drItem["FKTaxID"] = dsTax.Tables[0].Rows[0]["PTaxID"];
@@ -585,7 +585,7 @@ namespace BL.Purchase
 
                     drItem["Remarks"] = dr["Remarks"];
 
-                    drItem["FKLinkedProdID"] = VelveMex.SwilConvert.ToInt64(dr["FKLinkedProdID"]);
+                    drItem["FKLinkedProdID"] = GeneralClass.SwilConvert.ToInt64(dr["FKLinkedProdID"]);
                     drItem["SchemeDiscType"] = dr["SchemeDiscType"];
 
                     drItem["ICRate"] = dr["ICRate"];

@@ -178,7 +178,7 @@ namespace BL.Sale
                 object[] ObjValue = { nUID };
                 Result = SystemClass.GlobalConnection.ExecuteSPReturnString("uspCustomerDeleteChk", strParametersName, ObjValue, "OutParam");
 
-                return VelveMex.SwilConvert.ToString(Result);
+                return GeneralClass.SwilConvert.ToString(Result);
             }
             catch
             {
@@ -300,7 +300,7 @@ namespace BL.Sale
                 {
                     if (String.IsNullOrEmpty(result) || result == "0")
                     { result = "100000000000"; }
-                    result = VelveMex.SwilConvert.ToString(VelveMex.SwilConvert.ToInt64(result) + 1);
+                    result = GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToInt64(result) + 1);
                 }
                 else
                 { result = ""; }

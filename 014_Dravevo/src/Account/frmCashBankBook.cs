@@ -124,19 +124,19 @@ namespace Dravevo.Account
             // later does not reset its field to 0, so the last chosen account is still sent.
             if (cboOne.SelectedIndex != -1)
             {
-                cboOneAccountId = VelveMex.SwilConvert.ToInt64(cboOne.SelectedValue);
+                cboOneAccountId = GeneralClass.SwilConvert.ToInt64(cboOne.SelectedValue);
             }
             if (cboTwo.SelectedIndex != -1)
             {
-                cboTwoAccountId = VelveMex.SwilConvert.ToInt64(cboTwo.SelectedValue);
+                cboTwoAccountId = GeneralClass.SwilConvert.ToInt64(cboTwo.SelectedValue);
             }
             if (cboThree.SelectedIndex != -1)
             {
-                cboThreeAccountId = VelveMex.SwilConvert.ToInt64(cboThree.SelectedValue);
+                cboThreeAccountId = GeneralClass.SwilConvert.ToInt64(cboThree.SelectedValue);
             }
             if (cboFour.SelectedIndex != -1)
             {
-                cboFourAccountId = VelveMex.SwilConvert.ToInt64(cboFour.SelectedValue);
+                cboFourAccountId = GeneralClass.SwilConvert.ToInt64(cboFour.SelectedValue);
             }
 
             FillData(strFrmDate, strToDate, cboOneAccountId, cboTwoAccountId, cboThreeAccountId, cboFourAccountId);

@@ -75,16 +75,16 @@ namespace Dravevo.CommonUI
         /// </summary>
         private void cboTransaction_ValueChange(object sender, EventArgs e)
         {
-            TableName = VelveMex.SwilConvert.ToString(cboTransaction.Columns[1].Value);
-            ColName = VelveMex.SwilConvert.ToString(cboTransaction.Columns[2].Value);
-            PostingTableName = VelveMex.SwilConvert.ToString(cboTransaction.Columns[3].Value);   
+            TableName = GeneralClass.SwilConvert.ToString(cboTransaction.Columns[1].Value);
+            ColName = GeneralClass.SwilConvert.ToString(cboTransaction.Columns[2].Value);
+            PostingTableName = GeneralClass.SwilConvert.ToString(cboTransaction.Columns[3].Value);   
         }
 
         private void cboTransaction_SelectionChangeCommitted(object sender, EventArgs e)
         {
-            TableName = VelveMex.SwilConvert.ToString(cboTransaction.Columns[1].Value);
-            ColName = VelveMex.SwilConvert.ToString(cboTransaction.Columns[2].Value);
-            PostingTableName = VelveMex.SwilConvert.ToString(cboTransaction.Columns[3].Value);
+            TableName = GeneralClass.SwilConvert.ToString(cboTransaction.Columns[1].Value);
+            ColName = GeneralClass.SwilConvert.ToString(cboTransaction.Columns[2].Value);
+            PostingTableName = GeneralClass.SwilConvert.ToString(cboTransaction.Columns[3].Value);
             // This matches the visible caption text, so renaming a caption above changes this
             // rule. Hiding the checkbox does not change Checked, and that value is still sent.
             if (cboTransaction.SelectedText == "Make Payment" || cboTransaction.SelectedText == "Shortage Surplus")

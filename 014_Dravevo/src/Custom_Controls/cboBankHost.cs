@@ -41,9 +41,9 @@ namespace Dravevo.Custom_Controls
                 }
             }
 
-            dsAccCount = VelveMex. SwilConvert.ToInt64(SystemClass.GlobalConnection.GetScallerValue("uspGetExtendedProperty", new string[] { "TableName", "PropertyName" }, new object[] { "tblBank_Mas", "LastUpdate" }));
+            dsAccCount = GeneralClass.SwilConvert.ToInt64(SystemClass.GlobalConnection.GetScallerValue("uspGetExtendedProperty", new string[] { "TableName", "PropertyName" }, new object[] { "tblBank_Mas", "LastUpdate" }));
 
-            if (dsAccCount != VelveMex. SwilConvert.ToInt64(SystemClass.General.gbldsBank.ExtendedProperties["LastUpdate"]))
+            if (dsAccCount != GeneralClass.SwilConvert.ToInt64(SystemClass.General.gbldsBank.ExtendedProperties["LastUpdate"]))
             {
                 isRefresh = true;
             }

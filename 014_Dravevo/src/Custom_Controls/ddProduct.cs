@@ -151,8 +151,8 @@ namespace Dravevo.Custom_Controls
                 // Compares the database "LastUpdate" property on tblProd_Mas with the one stored
                 // on the cached dataset, so the shared product list is refetched only when the
                 // table has changed.
-                ProdMasterDSLastUpdateInDB = VelveMex.SwilConvert.ToInt64(SystemClass.GlobalConnection.GetScallerValue("uspGetExtendedProperty", stParaName, stParaValue));
-                ProdMasterDSLastUpdateInDS = VelveMex.SwilConvert.ToInt64(SystemClass.General.gbldsProduct.ExtendedProperties["LastUpdate"]);
+                ProdMasterDSLastUpdateInDB = GeneralClass.SwilConvert.ToInt64(SystemClass.GlobalConnection.GetScallerValue("uspGetExtendedProperty", stParaName, stParaValue));
+                ProdMasterDSLastUpdateInDS = GeneralClass.SwilConvert.ToInt64(SystemClass.General.gbldsProduct.ExtendedProperties["LastUpdate"]);
             }
             if (SystemClass.General.gbldsProduct == null || ProdMasterDSLastUpdateInDB!=ProdMasterDSLastUpdateInDS || this.FirstTime)
             {

@@ -175,8 +175,8 @@ namespace Dravevo.Inventory
                 dr["Alias"] = txtAlias.Text;
                 dr["Address"] = txtAddress.Text;
                 dr["Pincode"] = txtPincode.Text;
-                dr["FKStationID"] = VelveMex.SwilConvert.ToInt64(cboStation.SelectedValue);
-                dr["FKLocalityID"] = VelveMex.SwilConvert.ToInt64(cboLocality.SelectedValue);
+                dr["FKStationID"] = GeneralClass.SwilConvert.ToInt64(cboStation.SelectedValue);
+                dr["FKLocalityID"] = GeneralClass.SwilConvert.ToInt64(cboLocality.SelectedValue);
                 dr["Phone1"] = txtPhone1.Text;
                 dr["Phone2"] = txtPhone2.Text;
                 dr["Fax"] = txtFax.Text;

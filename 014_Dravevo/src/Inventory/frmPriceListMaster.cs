@@ -50,17 +50,17 @@ namespace Dravevo.Inventory
             {
                 if (e.Column.DataColumn.DataField.ToString() == "PKID")
                 {
-                    long lPKID = VelveMex.SwilConvert.ToInt64(dgPriceList.Columns["PKID"].Value);
+                    long lPKID = GeneralClass.SwilConvert.ToInt64(dgPriceList.Columns["PKID"].Value);
                     dsProduct = (DataSet)objwsProduct.wsGetProduct(lPKID, 0L);
                     if (dsProduct.Tables.Count > 0 && dsProduct.Tables[0].Rows.Count > 0)
                     {
                         DataRow dr = dsProduct.Tables[0].Rows[0];
                         dgPriceList.Columns["NameToDisplay"].Value = dr["NameToDisplay"].ToString();
-                        dgPriceList.Columns["MRP"].Value = VelveMex.SwilConvert.ToDecimal(dr["MRP"]);
-                        dgPriceList.Columns["SaleRate"].Value = VelveMex.SwilConvert.ToDecimal(dr["SaleRate"]);
-                        dgPriceList.Columns["TradeRate"].Value = VelveMex.SwilConvert.ToDecimal(dr["TradeRate"]);
-                        dgPriceList.Columns["DistributionRate"].Value = VelveMex.SwilConvert.ToDecimal(dr["DistributionRate"]);
-                        dgPriceList.Columns["MRPSaleRateUnit"].Value = VelveMex.SwilConvert.ToDecimal(dr["MRPSaleRateUnit"]);
+                        dgPriceList.Columns["MRP"].Value = GeneralClass.SwilConvert.ToDecimal(dr["MRP"]);
+                        dgPriceList.Columns["SaleRate"].Value = GeneralClass.SwilConvert.ToDecimal(dr["SaleRate"]);
+                        dgPriceList.Columns["TradeRate"].Value = GeneralClass.SwilConvert.ToDecimal(dr["TradeRate"]);
+                        dgPriceList.Columns["DistributionRate"].Value = GeneralClass.SwilConvert.ToDecimal(dr["DistributionRate"]);
+                        dgPriceList.Columns["MRPSaleRateUnit"].Value = GeneralClass.SwilConvert.ToDecimal(dr["MRPSaleRateUnit"]);
                         dgPriceList.Columns["ProdCatgColor"].Value = dr["ProdCatgColor"];
                         dgPriceList.Columns["ShelfID"].Value = dr["ShelfID"].ToString();
                         
@@ -182,7 +182,7 @@ namespace Dravevo.Inventory
                 {
                     // The filter text is built from the converted number, so a non-numeric cell
                     // value becomes a number before it is used in Select.
-                    DataRow[] dTempRow = dsPriceList.Tables[0].Select("PKID = " + VelveMex.SwilConvert.ToInt64(dgPriceList.Columns["PKID"].Value));
+                    DataRow[] dTempRow = dsPriceList.Tables[0].Select("PKID = " + GeneralClass.SwilConvert.ToInt64(dgPriceList.Columns["PKID"].Value));
                     if (dTempRow.Length > 0)
                     {
                         objMsgbox.Show(objMessage.GetMessage(856), "");

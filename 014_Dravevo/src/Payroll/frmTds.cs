@@ -40,7 +40,7 @@ namespace Dravevo.Payroll
             // Counts down from the current year and stops above 2007, so no year is listed twice.
             // In 2010 the list ends 2007, 2010, 2009, 2008. If the clock reads 2007 or earlier,
             // nothing is added here.
-            for (int I = VelveMex.SwilConvert.ToInt16(DateTime.Today.Year); I > 2007; I--)
+            for (int I = GeneralClass.SwilConvert.ToInt16(DateTime.Today.Year); I > 2007; I--)
             {
                 cboYear.AddItem(I.ToString());
             }

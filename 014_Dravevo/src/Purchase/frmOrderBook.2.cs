@@ -26,7 +26,7 @@ namespace Dravevo.Purchase
             #region Barcode
             if (e.Column.DataColumn.DataField.ToUpper() == "Barcode")
             {
-                long lngBarcode = VelveMex.SwilConvert.ToInt64(((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["Barcode"].Value);
+                long lngBarcode = GeneralClass.SwilConvert.ToInt64(((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["Barcode"].Value);
                 if (!BarcodeScan(lngBarcode, dgPOOrd))
                 {
                     if (IsSetBarcode)
@@ -40,7 +40,7 @@ namespace Dravevo.Purchase
                 // With no barcode, the picked product fills the row directly. With a barcode, the
                 // barcode lookup runs instead so the barcode's batch and colour details take
                 // priority.
-                if (VelveMex.SwilConvert.ToInt64(((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["Barcode"].Value) == (0))
+                if (GeneralClass.SwilConvert.ToInt64(((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["Barcode"].Value) == (0))
                 {
                     ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).UpdateData();
                     // UpdateData commits the edit first, so the DataRow at the grid's current Row
@@ -49,17 +49,17 @@ namespace Dravevo.Purchase
                 }
                 else
                 {
-                    if (!BarcodeScan(VelveMex.SwilConvert.ToInt64(((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["Barcode"].Value), dgPOOrd))
+                    if (!BarcodeScan(GeneralClass.SwilConvert.ToInt64(((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["Barcode"].Value), dgPOOrd))
                      {
                          if (IsSetBarcode)
-                             SetProductFromBarcode(VelveMex.SwilConvert.ToInt64(((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["Barcode"].Value));
+                             SetProductFromBarcode(GeneralClass.SwilConvert.ToInt64(((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["Barcode"].Value));
                      }
                 }
                 // The last purchase details panel is filled only when earlier invoice data was
                 // loaded. A product with no earlier invoice clears the panel.
                 if (dsLastPurInvDtl != null&&dsLastPurInvDtl.Tables.Count>0 && dsLastPurInvDtl.Tables[0].Rows.Count > 0)
                 {
-                    DataRow[] drProd = dsLastPurInvDtl.Tables[0].Select("FKProdID = " + VelveMex.SwilConvert.ToInt64(((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["FKProdID"].Value));
+                    DataRow[] drProd = dsLastPurInvDtl.Tables[0].Select("FKProdID = " + GeneralClass.SwilConvert.ToInt64(((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["FKProdID"].Value));
                     if (drProd.Length > 0)
                     {
                         DataRow dr = drProd[0];
@@ -87,26 +87,26 @@ namespace Dravevo.Purchase
             // description is chosen, so the code and the description stay matched.
             if (e.Column.DataColumn.DataField == "QtyUnitDesc")
             {
-                ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["QtyUnit"].Value = VelveMex.SwilConvert.ToChar(((C1.Win.C1TrueDBGrid.C1TrueDBDropdown)cmbUnit).Columns[0].Value);
+                ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["QtyUnit"].Value = GeneralClass.SwilConvert.ToChar(((C1.Win.C1TrueDBGrid.C1TrueDBDropdown)cmbUnit).Columns[0].Value);
             }
             #endregion
             #region FreeQtyUnit
             if (e.Column.DataColumn.DataField == "FreeQtyUnitDesc")
             {
-                ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["FreeQtyUnit"].Value = VelveMex.SwilConvert.ToChar(((C1.Win.C1TrueDBGrid.C1TrueDBDropdown)cmbUnit).Columns[0].Value);
+                ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["FreeQtyUnit"].Value = GeneralClass.SwilConvert.ToChar(((C1.Win.C1TrueDBGrid.C1TrueDBDropdown)cmbUnit).Columns[0].Value);
             }
             #endregion
             #region Select
             if (e.Column.DataColumn.DataField.ToUpper() == "SELECT")
             {
-                if (VelveMex.SwilConvert.ToBoolean(((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["Select"].Value))
+                if (GeneralClass.SwilConvert.ToBoolean(((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["Select"].Value))
                 {
                     ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["Status"].Value = 'O';
                     // A selected row takes the vendor picked in the combo only when one is chosen
                     // (value greater than 0). Otherwise it keeps its current FKVendorID.
-                    if (VelveMex.SwilConvert.ToInt64(cboPOVendorName.SelectedValue) > 0)
+                    if (GeneralClass.SwilConvert.ToInt64(cboPOVendorName.SelectedValue) > 0)
                     {
-                        ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["FKVendorID"].Value = VelveMex.SwilConvert.ToInt64(cboPOVendorName.SelectedValue);
+                        ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["FKVendorID"].Value = GeneralClass.SwilConvert.ToInt64(cboPOVendorName.SelectedValue);
                     }
                 }
                 else
@@ -128,7 +128,7 @@ namespace Dravevo.Purchase
                     // and batch but a different SrNo, so the row being edited never matches
                     // itself. Single quotes in Color and Batch are doubled so the filter string
                     // stays valid.
-                    drProdCopy = dtProdCopy.Select("FKProdID =  " + VelveMex.SwilConvert.ToInt64(((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["FKProdID"].Value) + " And Color = '" + ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["Color"].Value.ToString().Replace("'", "''") + "' And Batch = '" + ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["Batch"].Value.ToString().Replace("'", "''") + "' And ModeForm <> 2 And SrNo <> " + VelveMex.SwilConvert.ToInt32(((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["SrNo"].Value) + "");
+                    drProdCopy = dtProdCopy.Select("FKProdID =  " + GeneralClass.SwilConvert.ToInt64(((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["FKProdID"].Value) + " And Color = '" + ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["Color"].Value.ToString().Replace("'", "''") + "' And Batch = '" + ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["Batch"].Value.ToString().Replace("'", "''") + "' And ModeForm <> 2 And SrNo <> " + GeneralClass.SwilConvert.ToInt32(((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["SrNo"].Value) + "");
                     if (drProdCopy.Length > 0)
                     {
                         // On Yes the quantities are merged into the existing row and the edited
@@ -137,8 +137,8 @@ namespace Dravevo.Purchase
                         if (SwilMessageBox.SwilDialogResult.Yes == objMsgbox.show(objMessage.GetMessage(705, ""), "Order Book", SwilMessageBox.SwilMessageBoxButtons.YesNo))
                         {
                             ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).UpdateData();
-                            drProdCopy[0]["Qty"] = VelveMex.SwilConvert.ToDecimal(((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["Qty"].Value);
-                            drProdCopy[0]["FreeQty"] = VelveMex.SwilConvert.ToDecimal(((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["FreeQty"].Value);
+                            drProdCopy[0]["Qty"] = GeneralClass.SwilConvert.ToDecimal(((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["Qty"].Value);
+                            drProdCopy[0]["FreeQty"] = GeneralClass.SwilConvert.ToDecimal(((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["FreeQty"].Value);
                             // AcceptChanges is called between the copy and the delete so the
                             // copied quantities stay as current values once the edited row is
                             // gone.
@@ -164,14 +164,14 @@ namespace Dravevo.Purchase
                     DataRow[] drProdCopy1;
                     // Same match against Tables[2] without the SrNo check, since rows there are
                     // separate from the row being edited.
-                    drProdCopy1 = dtProdCopy1.Select("FKProdID =  " + VelveMex.SwilConvert.ToInt64(((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["FKProdID"].Value) + " And Color = '" + ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["Color"].Value.ToString().Replace("'", "''") + "' And Batch = '" + ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["Batch"].Value.ToString().Replace("'", "''") + "' And ModeForm <> 2");
+                    drProdCopy1 = dtProdCopy1.Select("FKProdID =  " + GeneralClass.SwilConvert.ToInt64(((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["FKProdID"].Value) + " And Color = '" + ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["Color"].Value.ToString().Replace("'", "''") + "' And Batch = '" + ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["Batch"].Value.ToString().Replace("'", "''") + "' And ModeForm <> 2");
                     if (drProdCopy1.Length > 0)
                     {
                         if (SwilMessageBox.SwilDialogResult.Yes == objMsgbox.show(objMessage.GetMessage(706, ""), "Order Book", SwilMessageBox.SwilMessageBoxButtons.YesNo))
                         {
                             ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).UpdateData();
-                            drProdCopy1[0]["Qty"] = VelveMex.SwilConvert.ToDecimal(((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["Qty"].Value);
-                            drProdCopy1[0]["FreeQty"] = VelveMex.SwilConvert.ToDecimal(((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["FreeQty"].Value);
+                            drProdCopy1[0]["Qty"] = GeneralClass.SwilConvert.ToDecimal(((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["Qty"].Value);
+                            drProdCopy1[0]["FreeQty"] = GeneralClass.SwilConvert.ToDecimal(((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["FreeQty"].Value);
                             #region Remove From Order Details
 
                             ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Delete();
@@ -300,9 +300,9 @@ namespace Dravevo.Purchase
                     #region UnitConversion
                     // The unit list is built for this product before the rate unit is looked up,
                     // so the description comes from the right product's units.
-                    cmbUnit.SetDropDown(VelveMex.SwilConvert.ToInt64(drInv["FKProdID"]), true);
-                    cmbUnit.SetRow(VelveMex.SwilConvert.ToChar(drInv["RateUnit"]));
-                    drInv["RateUnitDesc"] = VelveMex.SwilConvert.ToString(((C1.Win.C1TrueDBGrid.C1TrueDBDropdown)cmbUnit).Columns["UnitDesc"].Value);
+                    cmbUnit.SetDropDown(GeneralClass.SwilConvert.ToInt64(drInv["FKProdID"]), true);
+                    cmbUnit.SetRow(GeneralClass.SwilConvert.ToChar(drInv["RateUnit"]));
+                    drInv["RateUnitDesc"] = GeneralClass.SwilConvert.ToString(((C1.Win.C1TrueDBGrid.C1TrueDBDropdown)cmbUnit).Columns["UnitDesc"].Value);
                     #endregion
 
                     #region VendorRate
@@ -310,14 +310,14 @@ namespace Dravevo.Purchase
                     DataTable dt = new DataTable();
                     // The first best-vendor row becomes the default vendor. With no rows,
                     // FKVendorID stays as it was.
-                    dt = objWsPurOrd.wsGetBestVendors(VelveMex.SwilConvert.ToInt64(drInv["FKProdID"])).Tables[0];
+                    dt = objWsPurOrd.wsGetBestVendors(GeneralClass.SwilConvert.ToInt64(drInv["FKProdID"])).Tables[0];
                     if (dt.Rows.Count > 0)
-                        drInv["FKVendorID"] = VelveMex.SwilConvert.ToInt64(dt.Rows[0]["FKVendorID"]);
+                        drInv["FKVendorID"] = GeneralClass.SwilConvert.ToInt64(dt.Rows[0]["FKVendorID"]);
                     #endregion
                     SetEditControls();
                     // Runs last because SetBatchDropDown reads IsBatchApplied from the grid, which
                     // the product lookup has just filled.
-                    SetBatchDropDown(VelveMex.SwilConvert.ToInt64(drInv["FKProdID"]));
+                    SetBatchDropDown(GeneralClass.SwilConvert.ToInt64(drInv["FKProdID"]));
                 }
             }
             catch (Exception ex)
@@ -337,7 +337,7 @@ namespace Dravevo.Purchase
             {
                 // The batch list is loaded only for products with batches. Other products keep
                 // whatever list was loaded before.
-                if (VelveMex.SwilConvert.ToBoolean(((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["IsBatchApplied"].Value))
+                if (GeneralClass.SwilConvert.ToBoolean(((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["IsBatchApplied"].Value))
                 {
                     DataSet dsBatch = new DataSet();
                     //Get Batch From Database
@@ -394,7 +394,7 @@ namespace Dravevo.Purchase
                     // For products without unique IDs a blank row is appended straight away so
                     // scanning can go on. Its SrNo is one above the current maximum, for example 7
                     // after rows 1 to 7.
-                    if (!VelveMex.SwilConvert.ToBoolean(((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["IsUniqueIDApplied"].Value))
+                    if (!GeneralClass.SwilConvert.ToBoolean(((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["IsUniqueIDApplied"].Value))
                     {
                         MoveToNext = true;
                         DataRow drPO = dsPurOrd.Tables[1].NewRow();
@@ -441,7 +441,7 @@ namespace Dravevo.Purchase
                         long l = 0;
                         if (cboPOVendorName.SelectedIndex != -1)
                         {
-                            l = VelveMex.SwilConvert.ToInt64(cboPOVendorName.SelectedValue);
+                            l = GeneralClass.SwilConvert.ToInt64(cboPOVendorName.SelectedValue);
                         }
                         dsProdVendorWise = objWsPurOrd.wsGetProdVendorWise(l);
                         long lgntProdId = 0;
@@ -454,12 +454,12 @@ namespace Dravevo.Purchase
 
                             // CellText and CellValue read by display row, so the index follows the
                             // grid rather than the DataTable.
-                            if (VelveMex.SwilConvert.ToInt64(((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["ModeForm"].CellText(i)) != 2)
+                            if (GeneralClass.SwilConvert.ToInt64(((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["ModeForm"].CellText(i)) != 2)
                             {
 
-                                lgntProdId = VelveMex.SwilConvert.ToInt64(((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["FKProdID"].CellValue(i));
+                                lgntProdId = GeneralClass.SwilConvert.ToInt64(((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["FKProdID"].CellValue(i));
                                 DataRow[] dr = dsProdVendorWise.Tables[0].Select("FKProdID=" + lgntProdId);
-                                if (dr.Length > 0 || VelveMex.SwilConvert.ToInt64(((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["FKVendorID"].CellValue(i)) == l)
+                                if (dr.Length > 0 || GeneralClass.SwilConvert.ToInt64(((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["FKVendorID"].CellValue(i)) == l)
                                 {
                                     ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Splits[0].Rows[i].Visible = true;
                                 }
@@ -532,12 +532,12 @@ namespace Dravevo.Purchase
                         // every tip request.
                         if (((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).FocusedSplit.DisplayColumns[DataField].DataColumn.DataField.ToString() == "FKProdID")
                         {
-                            dt = objWsPurOrd.wsGetBestVendors(VelveMex.SwilConvert.ToInt64(((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["FKProdID"].CellValue(Row))).Tables[0];
+                            dt = objWsPurOrd.wsGetBestVendors(GeneralClass.SwilConvert.ToInt64(((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["FKProdID"].CellValue(Row))).Tables[0];
                             if (dt != null)
                             {
                                 // The currency label falls back to "RUPEES" when no home currency
                                 // name is set.
-                                if (VelveMex.SwilConvert.ToString(General.gblstrHomeCurrencyName).Length == 0)
+                                if (GeneralClass.SwilConvert.ToString(General.gblstrHomeCurrencyName).Length == 0)
                                     result = "RUPEES";
                                 else
                                     result = General.gblstrHomeCurrencyName.ToString();
@@ -603,14 +603,14 @@ namespace Dravevo.Purchase
                 // Numbering starts after the highest SrNo already stored for this series and ID.
                 // New rows (ModeForm "0") get the following numbers in table order. For example,
                 // with a stored maximum of 12, two new rows become 13 and 14.
-                int intPONo = objWsPurOrd.wsGetOrderBookMaxSrNo(VelveMex.SwilConvert.ToInt64(cboOrderNo.SelectedValue), nUID);
+                int intPONo = objWsPurOrd.wsGetOrderBookMaxSrNo(GeneralClass.SwilConvert.ToInt64(cboOrderNo.SelectedValue), nUID);
                 foreach (DataRow dr in dsPurOrd.Tables[1].Rows)
                 {
                     dr["ID"] = nUID;
-                    dr["FKSeriesID"] = VelveMex.SwilConvert.ToInt64(cboOrderNo.SelectedValue);
+                    dr["FKSeriesID"] = GeneralClass.SwilConvert.ToInt64(cboOrderNo.SelectedValue);
                     // Rows with no product are marked deleted so they are not saved as blank
                     // lines.
-                    if (VelveMex.SwilConvert.ToInt64(dr["FKProdID"]) == 0) dr["ModeForm"] = 2;
+                    if (GeneralClass.SwilConvert.ToInt64(dr["FKProdID"]) == 0) dr["ModeForm"] = 2;
                 }
                 for (int i = 0; i < dsPurOrd.Tables[1].Rows.Count; i++)
                 {

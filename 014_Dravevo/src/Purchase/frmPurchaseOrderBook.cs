@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using ZenroLor;
 using VelveMex.DataSets;
+using VelveMex;
 using GeneralClass;
 using SystemClass;
 using C1.C1Report;

@@ -37,7 +37,7 @@ namespace Dravevo.Sale
                     // row is cancelled.
                     if (e.LastRow < ((C1TrueDBGrid)dgInvDetail).Row && ((C1TrueDBGrid)dgInvDetail).Columns["FKProdID"].CellText(e.LastRow) != "")
                     {
-                        IsSaveAllow = Utilities.UIGeneral.IsdetailGrid(dgInvDetail, dsInvoice, dgInvDetail.DataMember, intSerLocID, e.LastRow, false, 'O', VelveMex.SwilConvert.ToDateTime(dtpDate.Value));
+                        IsSaveAllow = Utilities.UIGeneral.IsdetailGrid(dgInvDetail, dsInvoice, dgInvDetail.DataMember, intSerLocID, e.LastRow, false, 'O', GeneralClass.SwilConvert.ToDateTime(dtpDate.Value));
                         if (!IsSaveAllow)
                         {
                             MoveToNext = false;
@@ -89,14 +89,14 @@ namespace Dravevo.Sale
                     // cursor has just moved into Qty.
                     if (dsInvoice.Tables["Detail"].Rows.Count < dgInvDetail.RowCount && SystemClass.General.gblboolUseUnitDefination && e.LastCol != ((C1TrueDBGrid)dgInvDetail).Col &&
                         ((C1TrueDBGrid)dgInvDetail).Columns["FKProdID"].Value.ToString().Trim() != "" && ((C1TrueDBGrid)dgInvDetail).Col == ((C1TrueDBGrid)dgInvDetail).Splits[0].DisplayColumns.IndexOf(((C1TrueDBGrid)dgInvDetail).Splits[0].DisplayColumns["Qty"])
-                        && VelveMex.SwilConvert.ToInt32(dsInvoice.Tables["Detail"].Rows[((C1TrueDBGrid)dgInvDetail).Row]["ModeForm"]) == 0
-                        && VelveMex.SwilConvert.ToInt64(dsInvoice.Tables["Detail"].Rows[((C1TrueDBGrid)dgInvDetail).Row]["FKSalesOrdID"]) == 0)
+                        && GeneralClass.SwilConvert.ToInt32(dsInvoice.Tables["Detail"].Rows[((C1TrueDBGrid)dgInvDetail).Row]["ModeForm"]) == 0
+                        && GeneralClass.SwilConvert.ToInt64(dsInvoice.Tables["Detail"].Rows[((C1TrueDBGrid)dgInvDetail).Row]["FKSalesOrdID"]) == 0)
                         SetUnitDefEditor("Qty", "QtyUnitDesc");
 
                     if (dsInvoice.Tables["Detail"].Rows.Count < dgInvDetail.RowCount && SystemClass.General.gblboolUseUnitDefination && e.LastCol != ((C1TrueDBGrid)dgInvDetail).Col &&
                         ((C1TrueDBGrid)dgInvDetail).Columns["FKProdID"].Value.ToString().Trim() != "" && ((C1TrueDBGrid)dgInvDetail).Col == ((C1TrueDBGrid)dgInvDetail).Splits[0].DisplayColumns.IndexOf(((C1TrueDBGrid)dgInvDetail).Splits[0].DisplayColumns["FreeQty"])
-                        && VelveMex.SwilConvert.ToInt32(dsInvoice.Tables["Detail"].Rows[((C1TrueDBGrid)dgInvDetail).Row]["ModeForm"]) == 0
-                        && VelveMex.SwilConvert.ToInt64(dsInvoice.Tables["Detail"].Rows[((C1TrueDBGrid)dgInvDetail).Row]["FKSalesOrdID"]) == 0)
+                        && GeneralClass.SwilConvert.ToInt32(dsInvoice.Tables["Detail"].Rows[((C1TrueDBGrid)dgInvDetail).Row]["ModeForm"]) == 0
+                        && GeneralClass.SwilConvert.ToInt64(dsInvoice.Tables["Detail"].Rows[((C1TrueDBGrid)dgInvDetail).Row]["FKSalesOrdID"]) == 0)
                         SetUnitDefEditor("FreeQty", "FreeQtyUnitDesc");
 
                     if (MoveToNext)
@@ -104,7 +104,7 @@ namespace Dravevo.Sale
                         MoveToNext = false;
                         ((C1TrueDBGrid)dgInvDetail).Row = dgInvDetail.RowCount - 1;
                         ((C1TrueDBGrid)dgInvDetail).Col = ((C1TrueDBGrid)dgInvDetail).Splits[0].DisplayColumns.IndexOf(((C1TrueDBGrid)dgInvDetail).Splits[0].DisplayColumns["FKProdID"]);
-                        ((C1TrueDBGrid)dgInvDetail).EditActive = VelveMex.SwilConvert.ToInt64(dsInvoice.Tables["Detail"].Rows[e.LastRow]["ModeForm"]) == 2 ? false : true;
+                        ((C1TrueDBGrid)dgInvDetail).EditActive = GeneralClass.SwilConvert.ToInt64(dsInvoice.Tables["Detail"].Rows[e.LastRow]["ModeForm"]) == 2 ? false : true;
                     }
 
                     // Set by SetBarcodeProduct during product validation. It returns the cursor to
@@ -112,7 +112,7 @@ namespace Dravevo.Sale
                     if (RemainSameCol)
                     {
                         ((C1TrueDBGrid)dgInvDetail).Col = ((C1TrueDBGrid)dgInvDetail).Splits[0].DisplayColumns.IndexOf(((C1TrueDBGrid)dgInvDetail).Splits[0].DisplayColumns["FKProdID"]);
-                        ((C1TrueDBGrid)dgInvDetail).EditActive = VelveMex.SwilConvert.ToInt64(dsInvoice.Tables["Detail"].Rows[((C1TrueDBGrid)dgInvDetail).Row]["ModeForm"]) == 2 ? false : true;
+                        ((C1TrueDBGrid)dgInvDetail).EditActive = GeneralClass.SwilConvert.ToInt64(dsInvoice.Tables["Detail"].Rows[((C1TrueDBGrid)dgInvDetail).Row]["ModeForm"]) == 2 ? false : true;
                         RemainSameCol = false;
                     }
                 }
@@ -128,10 +128,10 @@ namespace Dravevo.Sale
             {
                     // The barcode is handled as a number. If BarcodeScan does not handle it,
                     // product details are filled from the barcode.
-                    long intEntryBarcode = VelveMex.SwilConvert.ToInt64(dsInvoice.Tables["Detail"].Rows[((C1TrueDBGrid)dgInvDetail).Row]["Barcode"]);
+                    long intEntryBarcode = GeneralClass.SwilConvert.ToInt64(dsInvoice.Tables["Detail"].Rows[((C1TrueDBGrid)dgInvDetail).Row]["Barcode"]);
                     if (!BarcodeScan(intEntryBarcode, dgInvDetail))
                     {
-                        SetProductDetailsFromBarcode(VelveMex.SwilConvert.ToInt64(dsInvoice.Tables["Detail"].Rows[((C1TrueDBGrid)dgInvDetail).Row]["Barcode"]), ((C1TrueDBGrid)dgInvDetail).Row);
+                        SetProductDetailsFromBarcode(GeneralClass.SwilConvert.ToInt64(dsInvoice.Tables["Detail"].Rows[((C1TrueDBGrid)dgInvDetail).Row]["Barcode"]), ((C1TrueDBGrid)dgInvDetail).Row);
                     }
             }
 
@@ -139,7 +139,7 @@ namespace Dravevo.Sale
             if (e.Column.DataColumn.DataField == "Select")
             {
                 int intClickItemChk = ((C1TrueDBGrid)dgInvDetail).Row;
-                if (VelveMex.SwilConvert.ToBoolean(dsInvoice.Tables["Detail"].Rows[intClickItemChk]["Select"]))
+                if (GeneralClass.SwilConvert.ToBoolean(dsInvoice.Tables["Detail"].Rows[intClickItemChk]["Select"]))
                 {
                     // Ticking a line also ticks every line below it. Unticking changes only the
                     // clicked line.
@@ -158,12 +158,12 @@ namespace Dravevo.Sale
                 decimal pDecSelectItemTotal = 0.0M;
                 foreach (DataRow row in dsInvoice.Tables["Detail"].Rows)
                 {
-                    if (VelveMex.SwilConvert.ToBoolean(row["Select"]))
-                        pDecSelectItemTotal += VelveMex.SwilConvert.ToDecimal(row["FinalAmt"]);
+                    if (GeneralClass.SwilConvert.ToBoolean(row["Select"]))
+                        pDecSelectItemTotal += GeneralClass.SwilConvert.ToDecimal(row["FinalAmt"]);
                 }
                 // The cash discount is taken off the selected total. For example, selected lines
                 // of 300 and 200 with a discount of 50 show 450.
-                pDecSelectItemTotal = pDecSelectItemTotal - VelveMex.SwilConvert.ToDecimal(txtCashDiscAmt.Text);
+                pDecSelectItemTotal = pDecSelectItemTotal - GeneralClass.SwilConvert.ToDecimal(txtCashDiscAmt.Text);
                 lblTotal.Text = "Total Amount of Selected Items : " + pDecSelectItemTotal.ToString();
 
             }
@@ -178,19 +178,19 @@ namespace Dravevo.Sale
                 dsInvoice.Tables["Detail"].Rows[((C1TrueDBGrid)dgInvDetail).Row]["OrderSrNo"] = 0;
                 // A zero barcode means the product was picked by ID. Otherwise the barcode path
                 // fills the line, and only when IsSetBarcode is set.
-                if (VelveMex.SwilConvert.ToInt64(dsInvoice.Tables["Detail"].Rows[((C1TrueDBGrid)dgInvDetail).Row]["Barcode"]) == 0)
+                if (GeneralClass.SwilConvert.ToInt64(dsInvoice.Tables["Detail"].Rows[((C1TrueDBGrid)dgInvDetail).Row]["Barcode"]) == 0)
                 {
                     if (dsInvoice.Tables["Detail"].Rows.Count > ((C1TrueDBGrid)dgInvDetail).Row)
                         SetProductDetails(dsInvoice.Tables["Detail"].Rows[((C1TrueDBGrid)dgInvDetail).Row], false, ((C1TrueDBGrid)dgInvDetail).Row);
                 }
-                else if (!BarcodeScan(VelveMex.SwilConvert.ToInt64(dsInvoice.Tables["Detail"].Rows[((C1TrueDBGrid)dgInvDetail).Row]["Barcode"]), dgInvDetail) && IsSetBarcode)
+                else if (!BarcodeScan(GeneralClass.SwilConvert.ToInt64(dsInvoice.Tables["Detail"].Rows[((C1TrueDBGrid)dgInvDetail).Row]["Barcode"]), dgInvDetail) && IsSetBarcode)
                 {
-                    SetProductDetailsFromBarcode(VelveMex.SwilConvert.ToInt64(dsInvoice.Tables["Detail"].Rows[((C1TrueDBGrid)dgInvDetail).Row]["Barcode"]), ((C1TrueDBGrid)dgInvDetail).Row);
+                    SetProductDetailsFromBarcode(GeneralClass.SwilConvert.ToInt64(dsInvoice.Tables["Detail"].Rows[((C1TrueDBGrid)dgInvDetail).Row]["Barcode"]), ((C1TrueDBGrid)dgInvDetail).Row);
                 }
 
                 // With no lot chosen yet, the user is warned when the batch list holds other
                 // barcoded lots whose MRP differs from the selected one.
-                if (VelveMex.SwilConvert.ToInt64(dsInvoice.Tables["Detail"].Rows[((C1TrueDBGrid)dgInvDetail).Row]["FKLotID"]) == 0)
+                if (GeneralClass.SwilConvert.ToInt64(dsInvoice.Tables["Detail"].Rows[((C1TrueDBGrid)dgInvDetail).Row]["FKLotID"]) == 0)
                 {
                     DataSet dsBatch = (DataSet)((C1TrueDBDropdown)ddBatch).DataSource;
                     if (dsBatch != null && dsBatch.Tables.Count > 0 && dsBatch.Tables[0].Rows.Count > 1 &&
@@ -212,7 +212,7 @@ namespace Dravevo.Sale
                     // MRPToPrint. pMrp must be above 0.
                     if (SystemClass.General.gblboolReCalcSalRate == true && pMrp > 0)
                     {
-                        dsInvoice.Tables["Detail"].Rows[((C1TrueDBGrid)dgInvDetail).Row]["Rate"] = UIGeneral.GetCaculatedSaleRate(pMrp, pSaleRate, VelveMex.SwilConvert.ToDecimal(dsInvoice.Tables["Detail"].Rows[((C1TrueDBGrid)dgInvDetail).Row]["MRPToPrint"]));
+                        dsInvoice.Tables["Detail"].Rows[((C1TrueDBGrid)dgInvDetail).Row]["Rate"] = UIGeneral.GetCaculatedSaleRate(pMrp, pSaleRate, GeneralClass.SwilConvert.ToDecimal(dsInvoice.Tables["Detail"].Rows[((C1TrueDBGrid)dgInvDetail).Row]["MRPToPrint"]));
                         // Cleared so the same old values are not applied again on a later edit.
                         pMrp = 0;
                         pSaleRate = 0;
@@ -222,7 +222,7 @@ namespace Dravevo.Sale
 
             if (e.Column.DataColumn.DataField == "UniqueID")
             {
-                fillDtlByUniqueID(VelveMex.SwilConvert.ToInt64(dsInvoice.Tables["Detail"].Rows[((C1TrueDBGrid)dgInvDetail).Row]["UniqueID"]));
+                fillDtlByUniqueID(GeneralClass.SwilConvert.ToInt64(dsInvoice.Tables["Detail"].Rows[((C1TrueDBGrid)dgInvDetail).Row]["UniqueID"]));
             }
 
 
@@ -233,19 +233,19 @@ namespace Dravevo.Sale
             {
                 // The rate unit is taken from the unit dropdown's current selection, so this must
                 // run while that selection is still current.
-                dsInvoice.Tables["Detail"].Rows[((C1TrueDBGrid)dgInvDetail).Row]["RateUnit"] = VelveMex.SwilConvert.ToChar(((C1TrueDBDropdown)cmbUnit).Columns["Unit"].Value);
+                dsInvoice.Tables["Detail"].Rows[((C1TrueDBGrid)dgInvDetail).Row]["RateUnit"] = GeneralClass.SwilConvert.ToChar(((C1TrueDBDropdown)cmbUnit).Columns["Unit"].Value);
                 // For rate based on colour basis
                 if (SystemClass.General.gblboolRateOnColourBasis)
                 {
-                    dsInvoice.Tables["Detail"].Rows[((C1TrueDBGrid)dgInvDetail).Row]["Color"] = VelveMex.SwilConvert.ToString(((C1TrueDBDropdown)cmbUnit).Columns["RateFactor"].Value);
-                    dsInvoice.Tables["Detail"].Rows[((C1TrueDBGrid)dgInvDetail).Row]["ColorToPrint"] = VelveMex.SwilConvert.ToString(((C1TrueDBDropdown)cmbUnit).Columns["RateFactor"].Value);
+                    dsInvoice.Tables["Detail"].Rows[((C1TrueDBGrid)dgInvDetail).Row]["Color"] = GeneralClass.SwilConvert.ToString(((C1TrueDBDropdown)cmbUnit).Columns["RateFactor"].Value);
+                    dsInvoice.Tables["Detail"].Rows[((C1TrueDBGrid)dgInvDetail).Row]["ColorToPrint"] = GeneralClass.SwilConvert.ToString(((C1TrueDBDropdown)cmbUnit).Columns["RateFactor"].Value);
 
                 }
 
                 // If the chosen unit has no rate unit of its own, the form's BillingRate is used
                 // instead.
-                if (VelveMex.SwilConvert.ToString(((C1TrueDBDropdown)cmbUnit).Columns["RateUnit"].Value) != "")
-                    dsInvoice.Tables["Detail"].Rows[((C1TrueDBGrid)dgInvDetail).Row]["Rate"] = GetRate(((C1TrueDBGrid)dgInvDetail).Row, VelveMex.SwilConvert.ToString(((C1TrueDBDropdown)cmbUnit).Columns["RateUnit"].Value));
+                if (GeneralClass.SwilConvert.ToString(((C1TrueDBDropdown)cmbUnit).Columns["RateUnit"].Value) != "")
+                    dsInvoice.Tables["Detail"].Rows[((C1TrueDBGrid)dgInvDetail).Row]["Rate"] = GetRate(((C1TrueDBGrid)dgInvDetail).Row, GeneralClass.SwilConvert.ToString(((C1TrueDBDropdown)cmbUnit).Columns["RateUnit"].Value));
                 else
                     dsInvoice.Tables["Detail"].Rows[((C1TrueDBGrid)dgInvDetail).Row]["Rate"] = GetRate(((C1TrueDBGrid)dgInvDetail).Row, BillingRate);
             }
@@ -254,29 +254,29 @@ namespace Dravevo.Sale
 
             if (e.Column.DataColumn.DataField == "Qty" || e.Column.DataColumn.DataField == "QtyUnitDesc")
             {
-                UIGeneral.SetVProdQty(dgInvDetail, 'S', intSerLocID, dsInvoice, FKSeriesID, nUID, VelveMex.SwilConvert.ToInt64(null), cmbUnit, "Detail", false, BillingRate);
+                UIGeneral.SetVProdQty(dgInvDetail, 'S', intSerLocID, dsInvoice, FKSeriesID, nUID, GeneralClass.SwilConvert.ToInt64(null), cmbUnit, "Detail", false, BillingRate);
             }
 
             if (e.Column.DataColumn.DataField == "FreeQty" || e.Column.DataColumn.DataField == "FreeQtyUnitDesc")
             {
-                UIGeneral.SetVProdFreeQty(dgInvDetail, 'S', intSerLocID, dsInvoice, FKSeriesID, nUID, VelveMex.SwilConvert.ToInt64(null), cmbUnit, "Detail", false, BillingRate);
+                UIGeneral.SetVProdFreeQty(dgInvDetail, 'S', intSerLocID, dsInvoice, FKSeriesID, nUID, GeneralClass.SwilConvert.ToInt64(null), cmbUnit, "Detail", false, BillingRate);
             }
 
             if (e.Column.DataColumn.DataField == "Rate" || e.Column.DataColumn.DataField == "RateUnitDesc")
             {
                 // The same routine as for Qty, but the true argument is passed for rate edits.
-                UIGeneral.SetVProdQty(dgInvDetail, 'S', intSerLocID, dsInvoice, FKSeriesID, nUID, VelveMex.SwilConvert.ToInt64(null), cmbUnit, "Detail", true, BillingRate);
+                UIGeneral.SetVProdQty(dgInvDetail, 'S', intSerLocID, dsInvoice, FKSeriesID, nUID, GeneralClass.SwilConvert.ToInt64(null), cmbUnit, "Detail", true, BillingRate);
             }
 
             if (e.Column.DataColumn.DataField == "TradeDisc")
             {
                 // Kept so later code can compare against the discount last entered.
-                prevTradeDisc = VelveMex.SwilConvert.ToDecimal(dsInvoice.Tables["Detail"].Rows[((C1TrueDBGrid)dgInvDetail).Row]["TradeDisc"]);
+                prevTradeDisc = GeneralClass.SwilConvert.ToDecimal(dsInvoice.Tables["Detail"].Rows[((C1TrueDBGrid)dgInvDetail).Row]["TradeDisc"]);
             }
 
             if (e.Column.DataColumn.DataField == "SchemeDiscType")
             {
-                pSchemeDiscType = VelveMex.SwilConvert.ToChar(dsInvoice.Tables["Detail"].Rows[((C1TrueDBGrid)dgInvDetail).Row]["SchemeDiscType"]);
+                pSchemeDiscType = GeneralClass.SwilConvert.ToChar(dsInvoice.Tables["Detail"].Rows[((C1TrueDBGrid)dgInvDetail).Row]["SchemeDiscType"]);
             }
 
             // The order matters. The edit is committed first, then the line's expressions are
@@ -326,7 +326,7 @@ namespace Dravevo.Sale
             ApplyTaxOnGrid();
             bool IsDraftMode = false;
             if (dsInvoice.Tables[0].Rows.Count > 0)
-                IsDraftMode = VelveMex.SwilConvert.ToBoolean(dsInvoice.Tables[0].Rows[0]["DraftMode"]);
+                IsDraftMode = GeneralClass.SwilConvert.ToBoolean(dsInvoice.Tables[0].Rows[0]["DraftMode"]);
             if (SystemClass.General.gblboolAutoApplyPromotion == true)
             {
                 // Promotions are applied automatically only when entering a new invoice or editing
@@ -344,15 +344,15 @@ namespace Dravevo.Sale
             if (e.Cancel == false)
             {
                 decimal decStock;
-                if (e.Column.DataColumn.DataField == "FKProdID" && VelveMex.SwilConvert.ToInt64(((C1TrueDBGrid)dgInvDetail).Columns["FKProdID"].Value) != 0)
+                if (e.Column.DataColumn.DataField == "FKProdID" && GeneralClass.SwilConvert.ToInt64(((C1TrueDBGrid)dgInvDetail).Columns["FKProdID"].Value) != 0)
                 {
                     // The location ID is padded to 12 characters before stock is looked up for the
                     // invoice date.
-                    decStock = objProdSrv.wsGetProdStock(VelveMex.SwilConvert.ToInt64(((C1TrueDBDropdown)ddProduct).Columns["ProdID"].Value), VelveMex.SwilConvert.ToString(intSerLocID).PadRight(12), VelveMex.SwilConvert.ToDateTime(dtpDate.Value).Date, 'S');
+                    decStock = objProdSrv.wsGetProdStock(GeneralClass.SwilConvert.ToInt64(((C1TrueDBDropdown)ddProduct).Columns["ProdID"].Value), GeneralClass.SwilConvert.ToString(intSerLocID).PadRight(12), GeneralClass.SwilConvert.ToDateTime(dtpDate.Value).Date, 'S');
                     // A zero-stock product is refused only when the setting is on and the product
                     // is not virtual.
-                    if (VelveMex.SwilConvert.ToInt64(((C1TrueDBDropdown)ddProduct).Columns["ProdID"].Value) > 0 && SystemClass.General.gblboolShowMsgForAlreadyPurchased &&
-                        decStock == 0 && !VelveMex.SwilConvert.ToBoolean(((C1TrueDBDropdown)ddProduct).Columns["IsVirtual"].Value))
+                    if (GeneralClass.SwilConvert.ToInt64(((C1TrueDBDropdown)ddProduct).Columns["ProdID"].Value) > 0 && SystemClass.General.gblboolShowMsgForAlreadyPurchased &&
+                        decStock == 0 && !GeneralClass.SwilConvert.ToBoolean(((C1TrueDBDropdown)ddProduct).Columns["IsVirtual"].Value))
                     {
                         e.Cancel = true;
                         //Stock Not Available
@@ -371,7 +371,7 @@ namespace Dravevo.Sale
                         // if set barcode i.e product has changed and passed barcode is not zero
                         // that is in case when some product exist by passed product then autoset to that barcodeproduct
 
-                        bool blnEnter = UIGeneral.SetBarcodeProduct(dgInvDetail, dsInvoice, VelveMex.SwilConvert.ToInt64(e.OldValue), intSerLocID, ref ProductID, ref IsSetBarcode, ref RemainSameCol, 'S');
+                        bool blnEnter = UIGeneral.SetBarcodeProduct(dgInvDetail, dsInvoice, GeneralClass.SwilConvert.ToInt64(e.OldValue), intSerLocID, ref ProductID, ref IsSetBarcode, ref RemainSameCol, 'S');
                         // SetBarcodeProduct may switch the line to a matching barcode product. A
                         // false result keeps the old product.
                         e.Cancel = !blnEnter;
@@ -394,20 +394,20 @@ namespace Dravevo.Sale
                     {
                         decEntryQty = 0.0m;
                         decEntryFreeQty = 0.0m;
-                        if (VelveMex.SwilConvert.ToBoolean(dsInvoice.Tables["Detail"].Rows[((C1TrueDBGrid)dgInvDetail).Row]["IsUniqueIDApplied"]))
+                        if (GeneralClass.SwilConvert.ToBoolean(dsInvoice.Tables["Detail"].Rows[((C1TrueDBGrid)dgInvDetail).Row]["IsUniqueIDApplied"]))
                         {
                             if (e.Column.DataColumn.DataField == "Qty")
                             {
                                 // The column being edited is read from the grid because its new
                                 // value is not yet in the DataRow. The other quantity is read from
                                 // the row.
-                                decEntryQty = VelveMex.SwilConvert.ToDecimal(((C1TrueDBGrid)dgInvDetail).Columns["Qty"].Value);
-                                decEntryFreeQty = VelveMex.SwilConvert.ToDecimal(dsInvoice.Tables[dgInvDetail.DataMember].Rows[((C1TrueDBGrid)dgInvDetail).Row]["FreeQty"]);
+                                decEntryQty = GeneralClass.SwilConvert.ToDecimal(((C1TrueDBGrid)dgInvDetail).Columns["Qty"].Value);
+                                decEntryFreeQty = GeneralClass.SwilConvert.ToDecimal(dsInvoice.Tables[dgInvDetail.DataMember].Rows[((C1TrueDBGrid)dgInvDetail).Row]["FreeQty"]);
                             }
                             else if (e.Column.DataColumn.DataField == "FreeQty")
                             {
-                                decEntryQty = VelveMex.SwilConvert.ToDecimal(dsInvoice.Tables[dgInvDetail.DataMember].Rows[((C1TrueDBGrid)dgInvDetail).Row]["Qty"]);
-                                decEntryFreeQty = VelveMex.SwilConvert.ToDecimal(((C1TrueDBGrid)dgInvDetail).Columns["FreeQty"].Value);
+                                decEntryQty = GeneralClass.SwilConvert.ToDecimal(dsInvoice.Tables[dgInvDetail.DataMember].Rows[((C1TrueDBGrid)dgInvDetail).Row]["Qty"]);
+                                decEntryFreeQty = GeneralClass.SwilConvert.ToDecimal(((C1TrueDBGrid)dgInvDetail).Columns["FreeQty"].Value);
                             }
                         }
                         // The limit applies only to lines with IsUniqueIDApplied set. For other
@@ -432,7 +432,7 @@ namespace Dravevo.Sale
                     // Lines marked deleted (ModeForm 2) are left out, so a deleted line does not
                     // block picking the same lot again. The lot comes from the batch dropdown's
                     // current selection.
-                    DataRow[] drowsSameBatch = dsInvoice.Tables["Detail"].Select("ModeForm <> 2 And FKProdID=" + VelveMex.SwilConvert.ToInt64(dsInvoice.Tables["Detail"].Rows[((C1TrueDBGrid)dgInvDetail).Row]["FKProdID"]) + " And FKLotID=" + VelveMex.SwilConvert.ToInt64(((C1TrueDBDropdown)ddBatch).Columns["PKLotID"].Value));
+                    DataRow[] drowsSameBatch = dsInvoice.Tables["Detail"].Select("ModeForm <> 2 And FKProdID=" + GeneralClass.SwilConvert.ToInt64(dsInvoice.Tables["Detail"].Rows[((C1TrueDBGrid)dgInvDetail).Row]["FKProdID"]) + " And FKLotID=" + GeneralClass.SwilConvert.ToInt64(((C1TrueDBDropdown)ddBatch).Columns["PKLotID"].Value));
                     // Any matching line cancels the change, so each product and lot pair can
                     // appear on only one live line.
                     if (drowsSameBatch.Length >= 1)

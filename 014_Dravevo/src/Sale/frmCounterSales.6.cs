@@ -69,7 +69,7 @@ namespace Dravevo.Sale
                 this.objMsgbox.Show(objMessage.GetMessage(756), "");
                 return;
             }
-            FrmListReports objHistory = new FrmListReports(true, "Product History", 0, VelveMex.SwilConvert.ToInt64(this.dgInvDetail.Columns["FKProdID"].CellValue(this.dgInvDetail.Row)), "PI");
+            FrmListReports objHistory = new FrmListReports(true, "Product History", 0, GeneralClass.SwilConvert.ToInt64(this.dgInvDetail.Columns["FKProdID"].CellValue(this.dgInvDetail.Row)), "PI");
             objHistory.Text = "Purchase/Product History (" + this.dgInvDetail.Columns["FKProdID"].CellText(this.dgInvDetail.Row).ToString().Trim() + ")";
             objHistory.ColumnsName[0] = "Product";
             objHistory.SalePurchaseFlag = 'P';
@@ -88,7 +88,7 @@ namespace Dravevo.Sale
                 this.objMsgbox.Show(objMessage.GetMessage(756), "");
                 return;
             }
-            FrmListReports objHistory = new FrmListReports(true, "Product History", 0, VelveMex.SwilConvert.ToInt64(this.dgInvDetail.Columns["FKProdID"].CellValue(this.dgInvDetail.Row)), "SI");
+            FrmListReports objHistory = new FrmListReports(true, "Product History", 0, GeneralClass.SwilConvert.ToInt64(this.dgInvDetail.Columns["FKProdID"].CellValue(this.dgInvDetail.Row)), "SI");
             objHistory.Text = "Sales/Product History (" + this.dgInvDetail.Columns["FKProdID"].CellText(this.dgInvDetail.Row).ToString().Trim() + ")";
             objHistory.ColumnsName[0] = "Product";
             objHistory.SalePurchaseFlag = 'S';
@@ -114,7 +114,7 @@ namespace Dravevo.Sale
         private void ProdInfo()
         {
             Dravevo.Reports.frmRateAndLotStockRpt objIn =
-           new Dravevo.Reports.frmRateAndLotStockRpt(VelveMex.SwilConvert.ToInt64(this.dgInvDetail.Columns["FKProdID"].CellValue(this.dgInvDetail.Row).ToString()));
+           new Dravevo.Reports.frmRateAndLotStockRpt(GeneralClass.SwilConvert.ToInt64(this.dgInvDetail.Columns["FKProdID"].CellValue(this.dgInvDetail.Row).ToString()));
             objIn.Show();
         }
 
@@ -126,12 +126,12 @@ namespace Dravevo.Sale
         private void GenericSerch()
         {
             long intFKProdID = 0;
-            intFKProdID = VelveMex.SwilConvert.ToInt64(this.dgInvDetail.Columns["FKProdID"].Value);
+            intFKProdID = GeneralClass.SwilConvert.ToInt64(this.dgInvDetail.Columns["FKProdID"].Value);
             DataSet objResult;
             objResult = objWsProduct.wsGetProdDesc(intFKProdID);
             string strCode;
             if (objResult.Tables[0].Rows.Count > 0)
-                strCode = VelveMex.SwilConvert.ToString(objResult.Tables[0].Rows[0].ItemArray[0]);
+                strCode = GeneralClass.SwilConvert.ToString(objResult.Tables[0].Rows[0].ItemArray[0]);
             // DescProdID above zero means a product was chosen; it is placed in a new row at the
             // end of the grid, and the product details are filled only when that row exists in the
             // Detail table.
@@ -166,7 +166,7 @@ namespace Dravevo.Sale
             // Promotions are loaded only when the grid is about to open, not when it closes.
             if (dgPromotion.Visible == false)
             {
-                dgPromotion.SetPromotionsGrid(ref dsPromotions, dsInvoice, VelveMex.SwilConvert.ToInt64((object)null), 'R', VelveMex.SwilConvert.ToDateTime(dtpDate.Value));
+                dgPromotion.SetPromotionsGrid(ref dsPromotions, dsInvoice, GeneralClass.SwilConvert.ToInt64((object)null), 'R', GeneralClass.SwilConvert.ToDateTime(dtpDate.Value));
             }
             // The detail grid is turned on or off before the visibility flip, so it is disabled
             // while the promotion grid is shown and enabled again once it is hidden.
@@ -189,13 +189,13 @@ namespace Dravevo.Sale
 
         private void ApplyPromotions()
         {
-            dgPromotion.SetPromotionsGrid(ref dsPromotions, dsInvoice, VelveMex.SwilConvert.ToInt64((object)null), 'R', VelveMex.SwilConvert.ToDateTime(dtpDate.Value));
+            dgPromotion.SetPromotionsGrid(ref dsPromotions, dsInvoice, GeneralClass.SwilConvert.ToInt64((object)null), 'R', GeneralClass.SwilConvert.ToDateTime(dtpDate.Value));
 
             // Promotions are worked out only when there are invoice rows and promotion data. Tax
             // and totals follow, in that order, so the totals include the promotion changes.
             if (dgInvDetail.RowCount > 0 && dsPromotions.Tables.Count > 0)
             {
-                objWsPromotion.wsCalcSalesPromotions(dsInvoice, dsPromotions, VelveMex.SwilConvert.ToDecimal(txtNetAmt), true, "R", intSerLocID, ref PointsGain);
+                objWsPromotion.wsCalcSalesPromotions(dsInvoice, dsPromotions, GeneralClass.SwilConvert.ToDecimal(txtNetAmt), true, "R", intSerLocID, ref PointsGain);
                 ApplyTaxOnGrid();
                 CalculateGridTotals();
                 SetTotalForGrid();
@@ -269,7 +269,7 @@ namespace Dravevo.Sale
             // The save prompt runs before the invoice list opens, and the form is reset for the
             // same series once that dialog closes.
             SaveMsg();
-            frmCreateInvoice objfrmCreateInvoice = new frmCreateInvoice(VelveMex.SwilConvert.ToDateTime(dtpDate.Value), VelveMex.SwilConvert.ToInt64(FKSeriesID));
+            frmCreateInvoice objfrmCreateInvoice = new frmCreateInvoice(GeneralClass.SwilConvert.ToDateTime(dtpDate.Value), GeneralClass.SwilConvert.ToInt64(FKSeriesID));
             objfrmCreateInvoice.ShowDialog();
             SetForm(0, FKSeriesID);
 
@@ -281,9 +281,9 @@ namespace Dravevo.Sale
             // and location are kept.
             if (cboInvNo.SelectedIndex != -1)
             {
-                FKSeriesID = VelveMex.SwilConvert.ToInt64(cboInvNo.SelectedValue);
+                FKSeriesID = GeneralClass.SwilConvert.ToInt64(cboInvNo.SelectedValue);
                 BillingRate = cboInvNo.Columns["BillingRate"].Value.ToString();
-                intSerLocID = VelveMex.SwilConvert.ToInt64(cboInvNo.Columns["FKLocationID"].Value);
+                intSerLocID = GeneralClass.SwilConvert.ToInt64(cboInvNo.Columns["FKLocationID"].Value);
                 cboEntryNo.Text = Dravevo.CommonUI.UIGeneral.GetSeriesNo(FKSeriesID, 'I').ToString();
             }
         }
@@ -341,14 +341,14 @@ namespace Dravevo.Sale
             dsInvoice.Tables["Detail"].Rows[dgInvDetail.Row]["SuggestedRate"] = ddBatch.Columns["SuggestedRate"].Value;
             // Expiry date is copied only when expiry tracking is on globally and the row's product
             // has expiry applied.
-            if (SystemClass.General.gblboolProdExpiryDt && VelveMex.SwilConvert.ToBoolean(dsInvoice.Tables["Detail"].Rows[dgInvDetail.Row]["IsExpiryApplied"]))
+            if (SystemClass.General.gblboolProdExpiryDt && GeneralClass.SwilConvert.ToBoolean(dsInvoice.Tables["Detail"].Rows[dgInvDetail.Row]["IsExpiryApplied"]))
             {
                 dsInvoice.Tables["Detail"].Rows[dgInvDetail.Row]["ExpiryDate"] = ddBatch.Columns["ExpiryDate"].Value;
             }
             // The grid is committed before the rate lookup so GetRate reads the rates just copied
             // from the batch row.
             dgInvDetail.UpdateData();
-            string strRateFlag = UIGeneral.GetRateFlag(VelveMex.SwilConvert.ToChar(dsInvoice.Tables["Detail"].Rows[dgInvDetail.Row]["RateUnit"]));
+            string strRateFlag = UIGeneral.GetRateFlag(GeneralClass.SwilConvert.ToChar(dsInvoice.Tables["Detail"].Rows[dgInvDetail.Row]["RateUnit"]));
             // If the row's rate unit maps to no rate flag, the series' billing rate is used
             // instead.
             if (strRateFlag == "")
@@ -417,14 +417,14 @@ namespace Dravevo.Sale
             // Balance due is net amount minus cash received, credit, cheque and card amounts, with
             // the cheque amount read before this toggle changes it. Example: net 1000, received
             // 300, credit 0, cheque 0, card 200 gives 500.
-            txtBalAmt = VelveMex.SwilConvert.ToDecimal(VelveMex.SwilConvert.ToDecimal(txtNetAmt) - (VelveMex.SwilConvert.ToDecimal(txtReceiveAmt) + VelveMex.SwilConvert.ToDecimal(txtCreditAmt) + VelveMex.SwilConvert.ToDecimal(txtChequeAmt.Text) + VelveMex.SwilConvert.ToDecimal(txtCreditCardAmt.Text)));
+            txtBalAmt = GeneralClass.SwilConvert.ToDecimal(GeneralClass.SwilConvert.ToDecimal(txtNetAmt) - (GeneralClass.SwilConvert.ToDecimal(txtReceiveAmt) + GeneralClass.SwilConvert.ToDecimal(txtCreditAmt) + GeneralClass.SwilConvert.ToDecimal(txtChequeAmt.Text) + GeneralClass.SwilConvert.ToDecimal(txtCreditCardAmt.Text)));
             txtChequeAmt.Enabled = chkCheque.Checked;
             // When checked, the cheque amount is prefilled with the whole outstanding balance;
             // when unchecked it is reset to "0.00" so it no longer counts toward payment.
-            txtChequeAmt.Text = chkCheque.Checked ? VelveMex.SwilConvert.ToString(txtBalAmt) : "0.00";
+            txtChequeAmt.Text = chkCheque.Checked ? GeneralClass.SwilConvert.ToString(txtBalAmt) : "0.00";
             // The balance is worked out again after the cheque amount changes. With the figures
             // above and the cheque box checked, cheque becomes 500 and the balance drops to 0.
-            txtBalAmt = VelveMex.SwilConvert.ToDecimal(txtNetAmt) - (VelveMex.SwilConvert.ToDecimal(txtReceiveAmt) + VelveMex.SwilConvert.ToDecimal(txtCreditAmt) + VelveMex.SwilConvert.ToDecimal(txtChequeAmt.Text) + VelveMex.SwilConvert.ToDecimal(txtCreditCardAmt.Text));
+            txtBalAmt = GeneralClass.SwilConvert.ToDecimal(txtNetAmt) - (GeneralClass.SwilConvert.ToDecimal(txtReceiveAmt) + GeneralClass.SwilConvert.ToDecimal(txtCreditAmt) + GeneralClass.SwilConvert.ToDecimal(txtChequeAmt.Text) + GeneralClass.SwilConvert.ToDecimal(txtCreditCardAmt.Text));
             dtpChequeDt.Enabled = chkCheque.Checked;
             txtChequeNo.Enabled = chkCheque.Checked;
             cboChequeBank.Enabled = chkCheque.Checked;
@@ -434,13 +434,13 @@ namespace Dravevo.Sale
         {
             // Same balance rule as the cheque toggle: net minus received, credit, cheque and card,
             // taken before the card amount is reset.
-            txtBalAmt = VelveMex.SwilConvert.ToDecimal(VelveMex.SwilConvert.ToDecimal(txtNetAmt) - (VelveMex.SwilConvert.ToDecimal(txtReceiveAmt) + VelveMex.SwilConvert.ToDecimal(txtCreditAmt) + VelveMex.SwilConvert.ToDecimal(txtChequeAmt.Text) + VelveMex.SwilConvert.ToDecimal(txtCreditCardAmt.Text)));
+            txtBalAmt = GeneralClass.SwilConvert.ToDecimal(GeneralClass.SwilConvert.ToDecimal(txtNetAmt) - (GeneralClass.SwilConvert.ToDecimal(txtReceiveAmt) + GeneralClass.SwilConvert.ToDecimal(txtCreditAmt) + GeneralClass.SwilConvert.ToDecimal(txtChequeAmt.Text) + GeneralClass.SwilConvert.ToDecimal(txtCreditCardAmt.Text)));
             txtCreditCardAmt.Enabled = chkCrCard.Checked;
             // A checked card box takes up whatever balance is left, so checking cheque first and
             // then card leaves card at zero when the cheque already covers the total.
-            txtCreditCardAmt.Text = chkCrCard.Checked ? VelveMex.SwilConvert.ToString(txtBalAmt) : "0.00";
+            txtCreditCardAmt.Text = chkCrCard.Checked ? GeneralClass.SwilConvert.ToString(txtBalAmt) : "0.00";
             // The balance is worked out again so it reflects the new card amount.
-            txtBalAmt = VelveMex.SwilConvert.ToDecimal(txtNetAmt) - (VelveMex.SwilConvert.ToDecimal(txtReceiveAmt) + VelveMex.SwilConvert.ToDecimal(txtCreditAmt) + VelveMex.SwilConvert.ToDecimal(txtChequeAmt.Text) + VelveMex.SwilConvert.ToDecimal(txtCreditCardAmt.Text));
+            txtBalAmt = GeneralClass.SwilConvert.ToDecimal(txtNetAmt) - (GeneralClass.SwilConvert.ToDecimal(txtReceiveAmt) + GeneralClass.SwilConvert.ToDecimal(txtCreditAmt) + GeneralClass.SwilConvert.ToDecimal(txtChequeAmt.Text) + GeneralClass.SwilConvert.ToDecimal(txtCreditCardAmt.Text));
             dtpCrCardDt.Enabled = chkCrCard.Checked;
             txtCrCardNo.Enabled = chkCrCard.Checked;
             cboCrCardBank.Enabled = chkCrCard.Checked;
@@ -464,16 +464,16 @@ namespace Dravevo.Sale
                 // The selected billing head is the loyalty redemption head when its ID matches the
                 // configured redemption head ID; only then is the row filled from the customer's
                 // points.
-                if (VelveMex.SwilConvert.ToInt64(dsBHead.Tables[0].Rows[ddAccountAdj.Row]["PKBillingHeadID"]) == VelveMex.SwilConvert.ToInt64(SystemClass.General.gblstrBillingHeadRedemption))
+                if (GeneralClass.SwilConvert.ToInt64(dsBHead.Tables[0].Rows[ddAccountAdj.Row]["PKBillingHeadID"]) == GeneralClass.SwilConvert.ToInt64(SystemClass.General.gblstrBillingHeadRedemption))
                 {
                     
                     // Get Customer points
-                    CustPoints = (decimal)objwsSalesInvoice.wsGetCustPoints(VelveMex.SwilConvert.ToInt64((object)null));
+                    CustPoints = (decimal)objwsSalesInvoice.wsGetCustPoints(GeneralClass.SwilConvert.ToInt64((object)null));
                     // The customer's points are written into the adjustment row as its amount.
                     dsInvoice.Tables[dgBillingHead.DataMember].Rows[dgBillingHead.Row]["Amount"] = CustPoints;
                     // GrossAmt takes the sign of the row's add/less flag: "L" stores the points as
                     // negative, so 250 points give -250, while any other flag keeps 250.
-                    dsInvoice.Tables[dgBillingHead.DataMember].Rows[dgBillingHead.Row]["GrossAmt"] = VelveMex.SwilConvert.ToString(dsInvoice.Tables[dgBillingHead.DataMember].Rows[dgBillingHead.Row]["AddLess"]) == "L" ? CustPoints * -1 : CustPoints;
+                    dsInvoice.Tables[dgBillingHead.DataMember].Rows[dgBillingHead.Row]["GrossAmt"] = GeneralClass.SwilConvert.ToString(dsInvoice.Tables[dgBillingHead.DataMember].Rows[dgBillingHead.Row]["AddLess"]) == "L" ? CustPoints * -1 : CustPoints;
                     // TotalAftDisc and FinalAmt hold the unsigned points value; only GrossAmt
                     // carries the sign.
                     dsInvoice.Tables[dgBillingHead.DataMember].Rows[dgBillingHead.Row]["TotalAftDisc"] = CustPoints;
@@ -482,19 +482,19 @@ namespace Dravevo.Sale
             }
             // An amount typed by hand on the redemption row replaces the stored points, so later
             // totals use the edited value rather than the fetched balance.
-            if (e.Column.DataColumn.DataField == "Amount" && VelveMex.SwilConvert.ToInt64(dsBHead.Tables[0].Rows[ddAccountAdj.Row]["PKBillingHeadID"]) == VelveMex.SwilConvert.ToInt64(SystemClass.General.gblstrBillingHeadRedemption))
+            if (e.Column.DataColumn.DataField == "Amount" && GeneralClass.SwilConvert.ToInt64(dsBHead.Tables[0].Rows[ddAccountAdj.Row]["PKBillingHeadID"]) == GeneralClass.SwilConvert.ToInt64(SystemClass.General.gblstrBillingHeadRedemption))
             {
-                CustPoints = VelveMex.SwilConvert.ToDecimal(dsInvoice.Tables[dgBillingHead.DataMember].Rows[dgBillingHead.Row]["Amount"]);
+                CustPoints = GeneralClass.SwilConvert.ToDecimal(dsInvoice.Tables[dgBillingHead.DataMember].Rows[dgBillingHead.Row]["Amount"]);
             }
             SetTotalForGrid();
 
             // Heads with a percentage rate above zero get their round-off setting copied over and
             // their amount worked out from the current net amount. Totals are then worked out
             // again, because the earlier total ran before this amount was known.
-            if (e.Column.DataColumn.DataField == "ValID" && VelveMex.SwilConvert.ToDecimal(dgBillingHead.Columns["PerRate"].Value) > 0)
+            if (e.Column.DataColumn.DataField == "ValID" && GeneralClass.SwilConvert.ToDecimal(dgBillingHead.Columns["PerRate"].Value) > 0)
             {
                 dsInvoice.Tables["BillingHead_Dtl"].Rows[dgBillingHead.Row]["RoundOff"] = ddAccountAdj.Columns["RoundOff"].Value;
-                UIGeneral.CalcBillingHeadAmt(dsInvoice.Tables["BillingHead_Dtl"], dgBillingHead.Row, VelveMex.SwilConvert.ToDecimal(txtNetAmt));
+                UIGeneral.CalcBillingHeadAmt(dsInvoice.Tables["BillingHead_Dtl"], dgBillingHead.Row, GeneralClass.SwilConvert.ToDecimal(txtNetAmt));
                 SetTotalForGrid();
             }
         }

@@ -98,7 +98,7 @@ namespace Dravevo.Utilities
                             // Row li fills the button named with li + 1, so row 0 goes to
                             // brironexDesktopButton1 and row 29 to brironexDesktopButton30. Rows
                             // past the thirtieth match no button and are ignored.
-                            if (control is BrironexDesktopButton && ((BrironexDesktopButton)(control)).Name == "brironexDesktopButton" + VelveMex.SwilConvert.ToString(li + 1))
+                            if (control is BrironexDesktopButton && ((BrironexDesktopButton)(control)).Name == "brironexDesktopButton" + GeneralClass.SwilConvert.ToString(li + 1))
                             {
                                 ((BrironexDesktopButton)(control)).Text = dt.Rows[li]["RightDesc"].ToString();
                                 ((BrironexDesktopButton)(control)).Visible = true;

@@ -79,14 +79,14 @@ namespace Dravevo.Utilities
         public override void ViewData()
         {
 
-            DateTime tmpPreBegDate = VelveMex.SwilConvert.ToDateTime(dtpFromDate.Value);
+            DateTime tmpPreBegDate = GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value);
             if (tmpPreBegDate.ToString() == "")
             {
                 MessageBox.Show("Please Select From Date");
                 IsValidDate = false;
                 return;
             }
-            DateTime tmpPreEndDate = VelveMex.SwilConvert.ToDateTime(dtpToDate.Value);
+            DateTime tmpPreEndDate = GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value);
             if (tmpPreEndDate.ToString() == "")
             {
                 MessageBox.Show("Please Select To Date");
@@ -95,7 +95,7 @@ namespace Dravevo.Utilities
             }
             // Only a From date later than To is rejected; equal dates pass and give a one-day
             // range.
-            if (VelveMex.SwilConvert.ToDateTime(dtpFromDate.Value) > VelveMex.SwilConvert.ToDateTime(dtpToDate.Value))
+            if (GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value) > GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value))
             {
                 MessageBox.Show("Invalid Date Range, To Date Should Be Greater Than From Date");
                 IsValidDate = false;
@@ -103,7 +103,7 @@ namespace Dravevo.Utilities
             }
             // ToShortDateString drops the time of day, so each bound reaches the service as a
             // whole date, e.g. 14:35 on a date becomes that date's midnight.
-            dsHistory = objUpdBranch.wsGetHistory(VelveMex.SwilConvert.ToDateTime(VelveMex.SwilConvert.ToDateTime(dtpFromDate.Value).ToShortDateString()), VelveMex.SwilConvert.ToDateTime(VelveMex.SwilConvert.ToDateTime(dtpToDate.Value).ToShortDateString()));
+            dsHistory = objUpdBranch.wsGetHistory(GeneralClass.SwilConvert.ToDateTime(GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).ToShortDateString()), GeneralClass.SwilConvert.ToDateTime(GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).ToShortDateString()));
             // Set only after the fetch; every early return above leaves it false.
             this.IsValidDate = true;
         }

@@ -316,7 +316,7 @@ namespace Dravevo.Utilities
 
         private void ImportDynamicForm(long PKClientFormatID)
         {
-            DataSet myTable;
+            VelveMex.DataSets.dsDynamicFrmExport myTable;
             wsTrekkerWinServices.wsDynamic wsObj = new wsTrekkerWinServices.wsDynamic();
 
             DataRow[] drUpdate = dsUpdate.Tables[0].Select("FormatType='Y' And PKClientFormatID=" + PKClientFormatID);
@@ -325,7 +325,7 @@ namespace Dravevo.Utilities
                 DataSet dsTemp = objwsGeneral.wsGetList("tblDynamicForm_Mas", "PKFormID", "AttrFormName");
                 DataRow[] drTemp = dsTemp.Tables[0].Select("AttrFormName='" + GeneralClass.SwilConvert.ToString(dr["DocumentName"]).Replace("'", "''") + "'");
 
-                myTable = new DataSet();
+                myTable = new VelveMex.DataSets.dsDynamicFrmExport();
                 myTable.EnforceConstraints = false;
                 MemoryStream xmlReader = new MemoryStream(System.Text.Encoding.ASCII.GetBytes(GeneralClass.SwilConvert.ToString(dr["FormatXML"])));
 

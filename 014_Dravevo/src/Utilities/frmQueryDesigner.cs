@@ -162,14 +162,14 @@ namespace Dravevo.Utilities
             {
                 // Only the first header row is read. An empty table throws, and the handler below
                 // reports the error.
-                txtQueryName.Text = VelveMex.SwilConvert.ToString(dsQueryDesigner.Tables[0].Rows[0]["QueryName"].ToString());
-                chkDateForm.Checked = VelveMex.SwilConvert.ToBoolean(dsQueryDesigner.Tables[0].Rows[0]["DateFrom"]);
-                chkDateUpTo.Checked = VelveMex.SwilConvert.ToBoolean(dsQueryDesigner.Tables[0].Rows[0]["DateUpto"]);
-                chkProductFilter.Checked = VelveMex.SwilConvert.ToBoolean(dsQueryDesigner.Tables[0].Rows[0]["ProductFilter"]);
-                chkCustomerFilter.Checked = VelveMex.SwilConvert.ToBoolean(dsQueryDesigner.Tables[0].Rows[0]["CustomerFilter"]);
-                chkVendorFilter.Checked = VelveMex.SwilConvert.ToBoolean(dsQueryDesigner.Tables[0].Rows[0]["VendorFilter"]);
-                chkAccountFilter.Checked = VelveMex.SwilConvert.ToBoolean(dsQueryDesigner.Tables[0].Rows[0]["AccountFilter"]);
-                cboParameterForm.SelectedValue = VelveMex.SwilConvert.ToInt64(dsQueryDesigner.Tables[0].Rows[0]["FormParamID"]);
+                txtQueryName.Text = GeneralClass.SwilConvert.ToString(dsQueryDesigner.Tables[0].Rows[0]["QueryName"].ToString());
+                chkDateForm.Checked = GeneralClass.SwilConvert.ToBoolean(dsQueryDesigner.Tables[0].Rows[0]["DateFrom"]);
+                chkDateUpTo.Checked = GeneralClass.SwilConvert.ToBoolean(dsQueryDesigner.Tables[0].Rows[0]["DateUpto"]);
+                chkProductFilter.Checked = GeneralClass.SwilConvert.ToBoolean(dsQueryDesigner.Tables[0].Rows[0]["ProductFilter"]);
+                chkCustomerFilter.Checked = GeneralClass.SwilConvert.ToBoolean(dsQueryDesigner.Tables[0].Rows[0]["CustomerFilter"]);
+                chkVendorFilter.Checked = GeneralClass.SwilConvert.ToBoolean(dsQueryDesigner.Tables[0].Rows[0]["VendorFilter"]);
+                chkAccountFilter.Checked = GeneralClass.SwilConvert.ToBoolean(dsQueryDesigner.Tables[0].Rows[0]["AccountFilter"]);
+                cboParameterForm.SelectedValue = GeneralClass.SwilConvert.ToInt64(dsQueryDesigner.Tables[0].Rows[0]["FormParamID"]);
 
                 
             }
