@@ -165,7 +165,11 @@ namespace SqlServerStandIn
                     var c = ColumnFor(tb, tables[0], x.Name.TrimStart('@'));
                     if (c != null) filter.Add(Col(c.ColumnName) + " = " + Literal(x.Value, c));
                 }
-                Result(tb, tb.Select(string.Join(" AND ", filter)));
+                var r = tb.Clone();
+                foreach (var x in tb.Select(string.Join(" AND ", filter))) r.ImportRow(x);
+                // The program's typed DataSets hold a table's key as PKID.
+                if (!r.Columns.Contains("PKID") && r.Columns.Contains(Pk(tb))) r.Columns.Add("PKID", r.Columns[Pk(tb)].DataType, Col(Pk(tb)));
+                t.Table(r); t.Done(done, 0x11, r.Rows.Count);
             }
         }
 

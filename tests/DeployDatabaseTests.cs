@@ -1,0 +1,148 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using SystemClass;
+using Xunit;
+
+namespace Dravevo.Tests
+{
+    /// <summary>
+    /// A new database made by the program's own deployment (DeployDatabase.DeployDb and its
+    /// scripts) on the SQL Server stand-in, then used through GlobalConnection as the screens use it.
+    /// </summary>
+    [Collection("SqlServer")]
+    public class DeployDatabaseTests
+    {
+        readonly SqlServerFixture sql;
+        public DeployDatabaseTests(SqlServerFixture sql) { this.sql = sql; }
+
+        /// <summary>
+        /// Points the program at the stand-in through its settings file db.sys (server, database,
+        /// user, password, each line in the form General.Encrypt gives), read by GlobalConnection.
+        /// The server setting turns SqlClient's pooling off: a pool that has just failed to open the
+        /// missing database (CheckConnection) refuses every open for some seconds, also the ones
+        /// right after the database is created.
+        /// </summary>
+        void PointProgramAt(string db)
+        {
+            string dir = Path.Combine(sql.DataDir, "program-" + db);
+            Directory.CreateDirectory(dir);
+            File.WriteAllLines(Path.Combine(dir, "db.sys"),
+                new[] { sql.Server + ";Pooling=false", db, SqlServerFixture.User, SqlServerFixture.Password }.Select(General.Encrypt));
+            General.gblstrExecutableDir = dir;
+            General.gblboolFirstTime = true;
+            GlobalConnection.GlobalConnectionString = null;
+            GlobalConnection.GetConnectionString();
+        }
+
+        /// <summary>
+        /// Runs action, closing any dialog the program opens meanwhile (nobody is there to answer
+        /// it), and gives back what GlobalError.ErrorHandling logged (errorlog.log) during it.
+        /// </summary>
+        static string ErrorsLogged(Action action)
+        {
+            string log = Path.Combine(General.gblstrExecutableDir, "errorlog.log");
+            File.Delete(log);
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) => { foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) f.Close(); };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            return File.Exists(log) ? File.ReadAllText(log) : "";
+        }
+
+        string Deploy()
+        {
+            string db = "Shop" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            PointProgramAt(db);
+            bool deployed = true;
+            string errors = ErrorsLogged(() => deployed = DeployDatabase.DeployDb.RunUpdateVersion(""));
+            // Every step ran. Only the last one fails here: it reads the consolidation script that
+            // ships encrypted beside the program (DBSchema\EncRGConsolidation.sql), not in this tree.
+            Assert.False(deployed);
+            Assert.Single(Regex.Matches(errors, "Exception Message"));
+            Assert.Contains("EncRGConsolidation.sql", errors);
+            return db;
+        }
+
+        [Fact]
+        public void A_new_database_from_DeployDb_saves_lists_and_deletes_through_GlobalConnection()
+        {
+            Deploy();
+            string errors = ErrorsLogged(() =>
+            {
+                Assert.True(GlobalConnection.CheckConnection(false));
+
+                var ds = new VelveMex.DataSets.dsCountry();
+                var row = ds.Country_Mas.NewRow();
+                row["Country"] = "Bhutan";
+                row["Capital"] = "Thimphu";
+                ds.Country_Mas.Rows.Add(row);
+                long id = GlobalConnection.SetAddDataXML("uspCountryAddUpd", ds, 0, "tblCountry_Mas");
+                Assert.True(id > 0);
+
+                var all = GlobalConnection.GetDataSet("uspCountryGetAll");
+                Assert.Equal("Thimphu", all.Tables[0].Select("PKCountryID = " + id).Single()["Capital"]);
+                var list = GlobalConnection.GetList("tblCountry_Mas", "PKCountryID", "Country");
+                Assert.Equal("Bhutan", list.Tables[0].Select("PKCountryID = " + id).Single()["Country"]);
+
+                Assert.True(GlobalConnection.ExecuteSPReturn("uspCountryDelete", "tblCountry_Mas", new[] { "PKCountryID" }, new object[] { id }));
+                Assert.Equal(0, GlobalConnection.GetDataSet("uspCountryGetAll").Tables[0].Rows.Count);
+            });
+            Assert.Equal("", errors);
+        }
+
+        /// <summary>
+        /// The credentials check of BL.Main.blLogin.ExecuteSpWithParamaters: uspValidateLogin with
+        /// the password in the form General.Encrypt gives, the user's id back in @Validate (0 when
+        /// refused) and the role in @RoleID.
+        /// </summary>
+        static long ValidateLogin(string userName, string password, out long roleId)
+        {
+            var cmd = GlobalConnection.GetCommand("uspValidateLogin", null, null);
+            cmd.Parameters.AddWithValue("@UserName", userName);
+            cmd.Parameters.AddWithValue("@Password", General.Encrypt(password));
+            cmd.Parameters.AddWithValue("@MachineID", Environment.MachineName).Direction = ParameterDirection.InputOutput;
+            cmd.Parameters["@MachineID"].Size = 10000;
+            cmd.Parameters.AddWithValue("@RoleID", 0L).Direction = ParameterDirection.Output;
+            cmd.Parameters.Add("@Validate", SqlDbType.BigInt).Direction = ParameterDirection.Output;
+            cmd.Parameters.AddWithValue("@IsFromMasterDB", false);
+            try
+            {
+                cmd.Connection.Open();
+                cmd.ExecuteNonQuery();
+                roleId = Convert.ToInt64(cmd.Parameters["@RoleID"].Value);
+                return Convert.ToInt64(cmd.Parameters["@Validate"].Value);
+            }
+            finally { cmd.Connection.Close(); }
+        }
+
+        [Fact]
+        public void The_deployed_administrator_logs_in_with_its_password_only_and_gets_its_program_tree()
+        {
+            Deploy();
+            long roleId;
+            long userId = ValidateLogin("admin", "admin", out roleId);
+            Assert.Equal(1L, userId);
+            Assert.Equal(1L, roleId);
+            Assert.Equal(0L, ValidateLogin("admin", "Admin", out roleId));
+            Assert.Equal(0L, ValidateLogin("nobody", "admin", out roleId));
+
+            // frmMainPage.SetMenu builds the program tree from these rows: masters before the forms under them.
+            var tree = GlobalConnection.GetDataSet("uspAuthorizeLogin", "@userID", userId).Tables[0];
+            var seen = new HashSet<long>();
+            foreach (DataRow dr in tree.Rows)
+            {
+                Assert.True(dr["FKMasterFormID"] is DBNull || seen.Contains(Convert.ToInt64(dr["FKMasterFormID"])));
+                seen.Add(Convert.ToInt64(dr["FKFormID"]));
+            }
+            Assert.Contains(tree.Rows.Cast<DataRow>(), dr => (string)dr["FormName"] == "Dravevo.CommonUI.frmCountryMaster");
+            // More than the 33 built-in messages, so blGetMsgDtl keeps the deployed ones.
+            Assert.True(GlobalConnection.GetDataSet("uspGetMsgDtl", false).Tables[0].Rows.Count > 33);
+        }
+    }
+}
