@@ -92,7 +92,7 @@ namespace ZenroLor
         /// </summary>
         private void SetProperties()
         {
-            this.TextImageRelation = TextImageRelation.ImageAboveText;
+            this.TextImageRelation = C1.Win.C1Ribbon.TextImageRelation.ImageAboveText;
             this.FontPadding = FontPadding.ExtraLarge;
             AllowSelection = true;
         }

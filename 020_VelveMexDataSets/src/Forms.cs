@@ -98,6 +98,7 @@ namespace VelveMex.DataSets {
         public BrironexDataColumn DATE_MODIFIEDColumn;
 
         public BrironexDataColumn EmpNameColumn;
+        public BrironexDataColumn FKBranchIDColumn;
 
         public dtEmployeeMas()
         {
@@ -157,6 +158,7 @@ namespace VelveMex.DataSets {
             this.UserNameColumn = AddDataColumn("UserName", typeof(string),"UserName/L");
             this.EmpNameColumn = AddDataColumn("EmpName", typeof(string),"EmpName/L");
             this.DATE_MODIFIEDColumn = AddDataColumn("DATE_MODIFIED", typeof(System.DateTime),"DATE_MODIFIED/L");
+            this.FKBranchIDColumn = AddDataColumn("FKBranchID", typeof(long), "FKBranchID/N");
         }
         
         internal override void InitVars()
@@ -207,6 +209,7 @@ namespace VelveMex.DataSets {
             this.UserNameColumn = (BrironexDataColumn)Columns["UserName"];
             this.EmpNameColumn = (BrironexDataColumn)Columns["EmpName"];
             this.DATE_MODIFIEDColumn = (BrironexDataColumn)Columns["DATE_MODIFIED"];
+            this.FKBranchIDColumn = (BrironexDataColumn)Columns["FKBranchID"];
         }
 
         [DebuggerNonUserCode()]
@@ -1048,6 +1051,22 @@ namespace VelveMex.DataSets {
                 this[this.tableEmployee.DATE_MODIFIEDColumn] = value;
             }
         }
+
+        public long FKBranchID
+        {
+            get
+            {
+                try
+                {
+                    return (long)this[tableEmployee.FKBranchIDColumn];
+                }
+                catch
+                {
+                    return 0;
+                }
+            }
+            set { this[tableEmployee.FKBranchIDColumn] = value; }
+        }
     }
 
     /// <summary>
@@ -1060,6 +1079,19 @@ namespace VelveMex.DataSets {
         /// Holds the same table as Tables["Promotion_Mas"] so callers need no lookup or cast.
         /// </summary>
         private dtPromotions dtPromotions;
+
+        private dtPromotionsDtl dtPromotionsDtl;
+
+        /// <summary>
+        /// The lines of the promotion: what it applies on.
+        /// </summary>
+        public dtPromotionsDtl Promotion_Dtl
+        {
+            get
+            {
+                return dtPromotionsDtl;
+            }
+        }
 
         public dtPromotions Promotion_Mas
         {
@@ -1092,6 +1124,11 @@ namespace VelveMex.DataSets {
                 this.dtPromotions.InitVars();
                 this.dtPromotions.InitExpressions();
             }
+            this.dtPromotionsDtl = ((dtPromotionsDtl)(this.Tables["Promotion_Dtl"]));
+            if ((initTable && (this.dtPromotionsDtl != null)))
+            {
+                this.dtPromotionsDtl.InitVars();
+            }
         }
         
         internal override void InitClass()
@@ -1101,6 +1138,8 @@ namespace VelveMex.DataSets {
             // InitVars finds this table again only through the name "Promotion_Mas", so the table
             // added here must carry that name.
             this.Tables.Add(this.dtPromotions);
+            this.dtPromotionsDtl = new dtPromotionsDtl();
+            this.Tables.Add(this.dtPromotionsDtl);
             // With constraints off, unique and foreign-key rules are not checked as rows change in
             // this set. They are checked only when EnforceConstraints is set back to true, and any
             // violation then raises a ConstraintException.

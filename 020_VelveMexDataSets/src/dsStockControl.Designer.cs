@@ -25,6 +25,7 @@ namespace VelveMex.DataSets
         public BrironexDataColumn ToDateColumn;
         public BrironexDataColumn RateUnitColumn;
         public BrironexDataColumn DATE_MODIFIEDColumn;
+        public BrironexDataColumn FKReferByIDColumn;
         
         public dtPriceList()
         {
@@ -57,6 +58,7 @@ namespace VelveMex.DataSets
             this.ToDateColumn = AddDataColumn("ToDate", typeof(System.DateTime));
             this.RateUnitColumn = AddDataColumn("RateUnit", typeof(System.String), "RateUnit/L");
             this.DATE_MODIFIEDColumn = AddDataColumn("DATE_MODIFIED", typeof(System.DateTime), "DATE_MODIFIED/L");
+            this.FKReferByIDColumn = AddDataColumn("FKReferByID", typeof(long), "FKReferByID/N");
         }
 
         internal override void InitVars()
@@ -81,6 +83,7 @@ namespace VelveMex.DataSets
             this.ToDateColumn = (BrironexDataColumn)(this.Columns["ToDate"]);
             this.RateUnitColumn = (BrironexDataColumn)(this.Columns["RateUnit"]);
             this.DATE_MODIFIEDColumn = (BrironexDataColumn)(this.Columns["DATE_MODIFIED"]);
+            this.FKReferByIDColumn = (BrironexDataColumn)Columns["FKReferByID"];
         }
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -550,6 +553,22 @@ namespace VelveMex.DataSets
             {
                 this[this.tablePriceList.DATE_MODIFIEDColumn] = value;
             }
+        }
+
+        public long FKReferByID
+        {
+            get
+            {
+                try
+                {
+                    return (long)this[tablePriceList.FKReferByIDColumn];
+                }
+                catch
+                {
+                    return 0;
+                }
+            }
+            set { this[tablePriceList.FKReferByIDColumn] = value; }
         }
     }
 }

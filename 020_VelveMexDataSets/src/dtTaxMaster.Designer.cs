@@ -114,6 +114,9 @@ namespace VelveMex.DataSets {
         public BrironexDataColumn FKTaxIDWithCFormColumn;
 
         public BrironexDataColumn FKTaxIDWithoutCFormColumn;
+        public BrironexDataColumn FKAdSCPostAccID1Column;
+        public BrironexDataColumn FKAdSCPostAccID2Column;
+        public BrironexDataColumn FKAdSCPostAccID3Column;
 
         public dtTaxMaster() {
             this.TableName = "Tax_Mas";
@@ -177,6 +180,9 @@ namespace VelveMex.DataSets {
             this.DATE_MODIFIEDColumn = base.AddDataColumn("DATE_MODIFIED", typeof(System.DateTime), "DATE_MODIFIED/L");
             this.FKTaxIDWithCFormColumn = base.AddDataColumn("FKTaxIDWithCForm", typeof(long), "FKTaxIDWithCForm/N");
             this.FKTaxIDWithoutCFormColumn = base.AddDataColumn("FKTaxIDWithoutCForm", typeof(long), "FKTaxIDWithoutCForm/N");
+            this.FKAdSCPostAccID1Column = AddDataColumn("FKAdSCPostAccID1", typeof(long), "FKAdSCPostAccID1/N");
+            this.FKAdSCPostAccID2Column = AddDataColumn("FKAdSCPostAccID2", typeof(long), "FKAdSCPostAccID2/N");
+            this.FKAdSCPostAccID3Column = AddDataColumn("FKAdSCPostAccID3", typeof(long), "FKAdSCPostAccID3/N");
         }
 
         internal override void InitVars() {
@@ -234,6 +240,9 @@ namespace VelveMex.DataSets {
             this.DATE_MODIFIEDColumn = ((BrironexDataColumn)(this.Columns["DATE_MODIFIED"]));
             this.FKTaxIDWithCFormColumn = ((BrironexDataColumn)(this.Columns["FKTaxIDWithCForm"]));
             this.FKTaxIDWithoutCFormColumn = ((BrironexDataColumn)(this.Columns["FKTaxIDWithoutCForm"]));
+            this.FKAdSCPostAccID1Column = (BrironexDataColumn)Columns["FKAdSCPostAccID1"];
+            this.FKAdSCPostAccID2Column = (BrironexDataColumn)Columns["FKAdSCPostAccID2"];
+            this.FKAdSCPostAccID3Column = (BrironexDataColumn)Columns["FKAdSCPostAccID3"];
         }
 
         [global::System.Diagnostics.DebuggerNonUserCode()]

@@ -1161,5 +1161,21 @@ namespace VelveMex.DataSets
             }
         }
   #endregion Variables
+
+        public bool DeductVAT
+        {
+            get
+            {
+                try
+                {
+                    return (bool)this[tableProdCategory.DeductVATColumn];
+                }
+                catch
+                {
+                    return false;
+                }
+            }
+            set { this[tableProdCategory.DeductVATColumn] = value; }
+        }
 	}
 }

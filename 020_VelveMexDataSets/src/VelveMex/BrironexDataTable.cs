@@ -314,6 +314,17 @@ namespace VelveMex {
         }
 
         /// <summary>
+        /// Adds a new row whose values are those of dr, column by column in order (dr.ItemArray), as
+        /// when a row of an exported copy of this table is brought back.
+        /// </summary>
+        public void AddNewRowByItemArray(System.Data.DataRow dr)
+        {
+            System.Data.DataRow row = NewRow();
+            row.ItemArray = dr.ItemArray;
+            Rows.Add(row);
+        }
+
+        /// <summary>
         /// Hooks for derived tables. InitClass creates the columns, and InitVars re-binds the
         /// column fields to columns that already exist, after deserialization or Clone.
         /// InitExpressions runs after both paths.
