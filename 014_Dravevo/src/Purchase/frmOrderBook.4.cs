@@ -288,7 +288,7 @@ public partial class frmOrderBook : Dravevo.Custom_Controls.BrironexForm
 
    private void tsbPrintOption_Click(object sender, System.EventArgs e)
    {
-      ZenroLor.frmPrintoptions objOption = new frmPrintoptions();
+      frmPrintoptions objOption = new frmPrintoptions();
       IsDotMatrix = objOption.ShowOption();
    }
 

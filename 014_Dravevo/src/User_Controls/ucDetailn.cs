@@ -239,7 +239,7 @@ namespace Dravevo.User_Controls
             #region Editactive or not
             // In navigate-only mode the editor is not opened by the grid, so it is activated here
             // whenever the name column is reached.
-            if (dgInvDtl.SelectionMode == ZenroLor.SelectionMode.NavigateOnly && dgInvDtl.AllowEditActive && ((C1TrueDBGrid)dgInvDtl).Col == ((C1TrueDBGrid)dgInvDtl).Splits[0].DisplayColumns.IndexOf(((C1TrueDBGrid)dgInvDtl).Splits[0].DisplayColumns["NameToDisplay"]))
+            if (dgInvDtl.SelectionMode == System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect && dgInvDtl.AllowEditActive && ((C1TrueDBGrid)dgInvDtl).Col == ((C1TrueDBGrid)dgInvDtl).Splits[0].DisplayColumns.IndexOf(((C1TrueDBGrid)dgInvDtl).Splits[0].DisplayColumns["NameToDisplay"]))
             {
                 // A cursor on the blank add-new row, beyond the table's rows, always gets an
                 // editor.
