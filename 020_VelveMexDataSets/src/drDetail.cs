@@ -680,5 +680,148 @@ namespace VelveMex.DataSets
 
         #endregion
 
+        public string DiscDtl
+        {
+            get
+            {
+                try
+                {
+                    return (string)this[dtDetail.DiscDtlColumn];
+                }
+                catch
+                {
+                    return "";
+                }
+            }
+            set { this[dtDetail.DiscDtlColumn] = value; }
+        }
+
+        public string Scheme
+        {
+            get
+            {
+                try
+                {
+                    return (string)this[dtDetail.SchemeColumn];
+                }
+                catch
+                {
+                    return "";
+                }
+            }
+            set { this[dtDetail.SchemeColumn] = value; }
+        }
+
+        public decimal SaleFree
+        {
+            get
+            {
+                try
+                {
+                    return (decimal)this[dtDetail.SaleFreeColumn];
+                }
+                catch
+                {
+                    return 0;
+                }
+            }
+            set { this[dtDetail.SaleFreeColumn] = value; }
+        }
+
+        public decimal SaleCharged
+        {
+            get
+            {
+                try
+                {
+                    return (decimal)this[dtDetail.SaleChargedColumn];
+                }
+                catch
+                {
+                    return 0;
+                }
+            }
+            set { this[dtDetail.SaleChargedColumn] = value; }
+        }
+
+        public decimal OrderedQty
+        {
+            get
+            {
+                try
+                {
+                    return (decimal)this[dtDetail.OrderedQtyColumn];
+                }
+                catch
+                {
+                    return 0;
+                }
+            }
+            set { this[dtDetail.OrderedQtyColumn] = value; }
+        }
+
+        public string HdrInvoiceNo
+        {
+            get
+            {
+                try
+                {
+                    return (string)this[dtDetail.HdrInvoiceNoColumn];
+                }
+                catch
+                {
+                    return "";
+                }
+            }
+            set { this[dtDetail.HdrInvoiceNoColumn] = value; }
+        }
+
+        public string STaxCode
+        {
+            get
+            {
+                try
+                {
+                    return (string)this[dtDetail.STaxCodeColumn];
+                }
+                catch
+                {
+                    return "";
+                }
+            }
+            set { this[dtDetail.STaxCodeColumn] = value; }
+        }
+
+        public bool AutoAlreadyPurchased
+        {
+            get
+            {
+                try
+                {
+                    return (bool)this[dtDetail.AutoAlreadyPurchasedColumn];
+                }
+                catch
+                {
+                    return false;
+                }
+            }
+            set { this[dtDetail.AutoAlreadyPurchasedColumn] = value; }
+        }
+
+        public long FKPurchaseTaxID
+        {
+            get
+            {
+                try
+                {
+                    return (long)this[dtDetail.FKPurchaseTaxIDColumn];
+                }
+                catch
+                {
+                    return 0;
+                }
+            }
+            set { this[dtDetail.FKPurchaseTaxIDColumn] = value; }
+        }
     }
 }

@@ -30,6 +30,8 @@ namespace VelveMex.DataSets {
 		public BrironexDataColumn NatureOfGroupColumn;
 
 		public BrironexDataColumn NetCrDrBalanceForRptColumn;
+		public BrironexDataColumn GroupTypeColumn;
+		public BrironexDataColumn NatureDescColumn;
 
 		#endregion
 
@@ -56,6 +58,8 @@ namespace VelveMex.DataSets {
 			MasterGroupNameColumn = AddDataColumn("MasterGroupName", typeof(string));
 			NatureOfGroupColumn = AddDataColumn("NatureOfGroup", typeof(char));
 			NetCrDrBalanceForRptColumn = AddDataColumn("NetCrDrBalanceForRpt", typeof(bool), "NetCrDrBalanceForRpt", false);
+			GroupTypeColumn = AddDataColumn("GroupType", typeof(string), "GroupType/N");
+			NatureDescColumn = AddDataColumn("NatureDesc", typeof(string), "NatureDesc/N");
 		}
 
 		internal override void InitVars()
@@ -71,6 +75,8 @@ namespace VelveMex.DataSets {
 			MasterGroupNameColumn = (BrironexDataColumn)(Columns["MasterGroupName"]);
 			NatureOfGroupColumn = (BrironexDataColumn)(Columns["NatureOfGroup"]);
 			NetCrDrBalanceForRptColumn = (BrironexDataColumn)(Columns["NetCrDrBalanceForRpt"]);
+			GroupTypeColumn = (BrironexDataColumn)Columns["GroupType"];
+			NatureDescColumn = (BrironexDataColumn)Columns["NatureDesc"];
 		}
 
 		#endregion
@@ -302,6 +308,38 @@ namespace VelveMex.DataSets {
 
 			set { this[tableAccountGrpMas.NetCrDrBalanceForRptColumn] = value; }
 		}
+
+        public string GroupType
+        {
+            get
+            {
+                try
+                {
+                    return (string)this[tableAccountGrpMas.GroupTypeColumn];
+                }
+                catch
+                {
+                    return "";
+                }
+            }
+            set { this[tableAccountGrpMas.GroupTypeColumn] = value; }
+        }
+
+        public string NatureDesc
+        {
+            get
+            {
+                try
+                {
+                    return (string)this[tableAccountGrpMas.NatureDescColumn];
+                }
+                catch
+                {
+                    return "";
+                }
+            }
+            set { this[tableAccountGrpMas.NatureDescColumn] = value; }
+        }
 	}
 
 }

@@ -66,6 +66,8 @@ namespace VelveMex.DataSets {
         public BrironexDataColumn DATE_MODIFIEDColumn;
 
         public BrironexDataColumn DeactiveteColumn;
+        public BrironexDataColumn ToGiveMailIDColumn;
+        public BrironexDataColumn PartyFlagColumn;
 
         #region Constructor
 
@@ -114,6 +116,8 @@ namespace VelveMex.DataSets {
             this.DeactiveteColumn = AddDataColumn("Deactivate", typeof(bool));
             this.FKUserIDColumn = AddDataColumn("FKUserID", typeof(long));
             this.DATE_MODIFIEDColumn = AddDataColumn("DATE_MODIFIED", typeof(System.DateTime));
+            this.ToGiveMailIDColumn = AddDataColumn("ToGiveMailID", typeof(bool), "ToGiveMailID/N");
+            this.PartyFlagColumn = AddDataColumn("PartyFlag", typeof(char), "PartyFlag/N");
         }
         
         /// <summary>
@@ -149,6 +153,8 @@ namespace VelveMex.DataSets {
             this.DeactiveteColumn = ((BrironexDataColumn)(this.Columns["Deactivate"]));
             this.FKUserIDColumn = ((BrironexDataColumn)(this.Columns["FKUserID"]));
             this.DATE_MODIFIEDColumn = ((BrironexDataColumn)(this.Columns["DATE_MODIFIED"]));
+            this.ToGiveMailIDColumn = (BrironexDataColumn)Columns["ToGiveMailID"];
+            this.PartyFlagColumn = (BrironexDataColumn)Columns["PartyFlag"];
         }
 
         [System.Diagnostics.DebuggerNonUserCode()]

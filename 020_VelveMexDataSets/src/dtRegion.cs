@@ -15,6 +15,7 @@ using System;
 			public BrironexDataColumn DescriptionColumn;
 			public BrironexDataColumn FKUserIDColumn;
 			public BrironexDataColumn DATE_MODIFIEDColumn;
+			public BrironexDataColumn FKZoneIDColumn;
 			
 		#region Constructor -------------------------------------------	
 				
@@ -43,6 +44,7 @@ using System;
             UserNameColumn = AddDataColumn("UserName", typeof(string), 100, "UserName/L");
             FKUserIDColumn = AddDataColumn("FKUserID", typeof(long), "FKUserID/N");
             DATE_MODIFIEDColumn = AddDataColumn("DATE_MODIFIED", typeof(DateTime), "DATE_MODIFIED/L");
+            FKZoneIDColumn = AddDataColumn("FKZoneID", typeof(long), "FKZoneID/N");
 		}
 			
 			internal override void InitVars()
@@ -54,6 +56,7 @@ using System;
                 UserNameColumn = (BrironexDataColumn)this.Columns["UserName"];
                 FKUserIDColumn = (BrironexDataColumn)this.Columns["FKUserID"];
                 DATE_MODIFIEDColumn = (BrironexDataColumn)this.Columns["DATE_MODIFIED"];
+                FKZoneIDColumn = (BrironexDataColumn)Columns["FKZoneID"];
 			}
 			#endregion
 

@@ -40,6 +40,9 @@ namespace VelveMex.DataSets
         public BrironexDataColumn ChequeNoColumn;
         public BrironexDataColumn ChequeDateColumn;
         public BrironexDataColumn ApplyCostCenterColumn;
+        public BrironexDataColumn FKPartyIDColumn;
+        public BrironexDataColumn PartyFlagColumn;
+        public BrironexDataColumn PartyColumn;
         public dtVoucherDtl()
         {
             this.TableName = "Voucher_Dtl";
@@ -83,6 +86,9 @@ namespace VelveMex.DataSets
             ChequeNoColumn = ((BrironexDataColumn)(this.Columns["ChequeNo"]));
             ChequeDateColumn = ((BrironexDataColumn)(this.Columns["ChequeDate"]));
             ApplyCostCenterColumn = ((BrironexDataColumn)(this.Columns["ApplyCostCenter"]));
+            FKPartyIDColumn = (BrironexDataColumn)Columns["FKPartyID"];
+            PartyFlagColumn = (BrironexDataColumn)Columns["PartyFlag"];
+            PartyColumn = (BrironexDataColumn)Columns["Party"];
         }
 
         /// <summary>
@@ -120,6 +126,9 @@ namespace VelveMex.DataSets
             ChequeNoColumn = AddDataColumn("ChequeNo", typeof(string), "ChequeNo");
             ChequeDateColumn = AddDataColumn("ChequeDate", typeof(System.DateTime), "ChequeDate");
             ApplyCostCenterColumn = AddDataColumn("ApplyCostCenter", typeof(bool), "ApplyCostCenter/N");
+            FKPartyIDColumn = AddDataColumn("FKPartyID", typeof(long), "FKPartyID/N");
+            PartyFlagColumn = AddDataColumn("PartyFlag", typeof(char), "PartyFlag/N");
+            PartyColumn = AddDataColumn("Party", typeof(string), "Party/N");
 
         }
 
