@@ -367,5 +367,21 @@ namespace VelveMex.DataSets {
                 this[this.tableEmpUserMas.PrintCountColumn] = value;
             }
         }
+
+        public long FKBranchID
+        {
+            get
+            {
+                try
+                {
+                    return (long)this[tableEmpUserMas.FKBranchIDColumn];
+                }
+                catch
+                {
+                    return 0;
+                }
+            }
+            set { this[tableEmpUserMas.FKBranchIDColumn] = value; }
+        }
     }
 }

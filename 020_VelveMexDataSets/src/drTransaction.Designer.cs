@@ -2511,5 +2511,101 @@ namespace VelveMex.DataSets {
                 this[this.tableTransaction.AllowZeroRateColumn] = value;
             }
         }
+
+        public string ProdCatgFilter
+        {
+            get
+            {
+                try
+                {
+                    return (string)this[tableTransaction.ProdCatgFilterColumn];
+                }
+                catch
+                {
+                    return "";
+                }
+            }
+            set { this[tableTransaction.ProdCatgFilterColumn] = value; }
+        }
+
+        public decimal RateHikeBy
+        {
+            get
+            {
+                try
+                {
+                    return (decimal)this[tableTransaction.RateHikeByColumn];
+                }
+                catch
+                {
+                    return 0;
+                }
+            }
+            set { this[tableTransaction.RateHikeByColumn] = value; }
+        }
+
+        public long FKNonSaleableID
+        {
+            get
+            {
+                try
+                {
+                    return (long)this[tableTransaction.FKNonSaleableIDColumn];
+                }
+                catch
+                {
+                    return 0;
+                }
+            }
+            set { this[tableTransaction.FKNonSaleableIDColumn] = value; }
+        }
+
+        public decimal SCAmt
+        {
+            get
+            {
+                try
+                {
+                    return (decimal)this[tableTransaction.SCAmtColumn];
+                }
+                catch
+                {
+                    return 0;
+                }
+            }
+            set { this[tableTransaction.SCAmtColumn] = value; }
+        }
+
+        public long FKSeriesReferByID
+        {
+            get
+            {
+                try
+                {
+                    return (long)this[tableTransaction.FKSeriesReferByIDColumn];
+                }
+                catch
+                {
+                    return 0;
+                }
+            }
+            set { this[tableTransaction.FKSeriesReferByIDColumn] = value; }
+        }
+
+        public decimal AdSCAmt
+        {
+            get
+            {
+                try
+                {
+                    return (decimal)this[tableTransaction.AdSCAmtColumn];
+                }
+                catch
+                {
+                    return 0;
+                }
+            }
+            set { this[tableTransaction.AdSCAmtColumn] = value; }
+        }
     }
 }
