@@ -1,0 +1,150 @@
+using System;
+using System.Data;
+using BL.Account;
+using BL.CommonUI;
+using BL.Purchase;
+using VelveMex.DataSets;
+using wsTrekkerWinServices;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The rules 006_BL computes itself (a master's required fields, a transaction's totals and
+    /// the tax they carry, a voucher's balance) and one master service (007) run through its BL
+    /// class. None of them reaches the database: the settings a BL object copies are the
+    /// program's defaults, the rights table is given so no rights are read, and the message
+    /// table holds the texts the checks name.
+    /// </summary>
+    public class BLTests
+    {
+        static BLTests()
+        {
+            // The program's built-in messages plus the two the master checks use.
+            SystemClass.GlobalError.gbldsMsgDtl = new DataSet();
+            SystemClass.GlobalError.AddDefaultData();
+            DataTable msg = SystemClass.GlobalError.gbldsMsgDtl.Tables[0];
+            if (msg.Rows.Find("Empty") == null) msg.Rows.Add("Empty", "&&strMsg cannot be empty");
+            if (msg.Rows.Find("Unique") == null) msg.Rows.Add("Unique", "&&strMsg should be unique");
+
+            // A transaction reads the rights of its form only when none are loaded yet.
+            DataSet rights = new DataSet();
+            DataTable dt = rights.Tables.Add();
+            dt.Columns.Add("FKFormID", typeof(long));
+            dt.Columns.Add("SPName", typeof(string));
+            dt.Columns.Add("Connection", typeof(string));
+            dt.PrimaryKey = new[] { dt.Columns["FKFormID"] };
+            dt.Rows.Add(0L, "", "");
+            SystemClass.General.gbldsRights = rights;
+            // Set at login from the company settings (0.00 when none is given).
+            SystemClass.General.gblstrMinMargin = "0.00";
+        }
+
+        [Fact]
+        public void CountryServiceRefusesAnEmptyNameThroughItsBLClass()
+        {
+            wsCountry ws = new wsCountry();
+            drCountry dr = ws.dsCountry.Country_Mas.GetNewRow();
+            dr.Country = "   ";
+            ws.dsCountry.Country_Mas.AddRow(dr);
+
+            dsMessage msgs = ws.wsValidData();
+
+            Assert.Equal(1, msgs.Messages.Count);
+            Assert.Equal("Country Name cannot be empty", msgs.Messages[0].Message);
+            Assert.Equal("Country Name", msgs.Messages[0].MessageCenter);
+        }
+
+        [Fact]
+        public void StateMasterReportsEveryMissingFieldAtOnce()
+        {
+            blState bl = new blState();
+            drState dr = bl.dsState.State_Mas.GetNewRow();
+            dr.State = "";
+            dr.FKCountryID = 0;
+            bl.dsState.State_Mas.AddRow(dr);
+
+            dsMessage msgs = bl.blValidData();
+
+            Assert.Equal(2, msgs.Messages.Count);
+            Assert.Equal("State Name", msgs.Messages[0].MessageCenter);
+            Assert.Equal("Country Name", msgs.Messages[1].MessageCenter);
+        }
+
+        static blPurchaseInvoice NewInvoice()
+        {
+            blPurchaseInvoice bl = new blPurchaseInvoice();
+            bl.dsInvoice.Transaction.AddRow(bl.dsInvoice.Transaction.GetNewRow());
+            return bl;
+        }
+
+        static drDetail AddLine(dsPurchase ds, decimal gross, decimal tradeDisc, decimal taxAmt, char taxCalcMethod, int modeForm)
+        {
+            drDetail dr = ds.Detail.GetNewRow();
+            dr.GrossAmt = gross;
+            dr.TradeDiscAmt = tradeDisc;
+            dr.TotalAftDisc = gross - tradeDisc;
+            dr.TaxAmt = taxAmt;
+            dr.TaxCalcMethod = taxCalcMethod;
+            dr.FinalAmt = gross - tradeDisc + taxAmt;
+            dr.ModeForm = modeForm;
+            ds.Detail.AddRow(dr);
+            return dr;
+        }
+
+        [Fact]
+        public void TransactionTotalsLeaveOutDeletedLinesAndRoundTheNetAmount()
+        {
+            blPurchaseInvoice bl = NewInvoice();
+            AddLine(bl.dsInvoice, 1000m, 100m, 0m, 'N', 0);
+            AddLine(bl.dsInvoice, 250.40m, 0m, 0m, 'N', 1);
+            AddLine(bl.dsInvoice, 500m, 0m, 0m, 'N', (int)SystemClass.General.DetailMode.Delete);
+            bl.dsInvoice.Transaction[0].RoundOff = true;
+
+            bl.blSetTotalForGrid(bl.dsInvoice);
+
+            drTransaction t = bl.dsInvoice.Transaction[0];
+            Assert.Equal(1250.40m, t.GrossAmt);
+            Assert.Equal(100m, t.TradeDisc);
+            Assert.Equal(1150.40m, t.TotalAmt);
+            Assert.Equal(1150m, t.NetAmt);
+            Assert.Equal(-0.40m, t.RoundOfDiff);
+        }
+
+        [Fact]
+        public void TransactionTotalCountsEachLinesTaxOnce()
+        {
+            // Tax added to the line ('R') is in the line total; tax kept apart ('T') is added
+            // once at the foot and is the transaction's tax amount.
+            blPurchaseInvoice bl = NewInvoice();
+            AddLine(bl.dsInvoice, 1000m, 0m, 50m, 'R', 0);
+            AddLine(bl.dsInvoice, 200m, 0m, 10m, 'T', 0);
+
+            bl.blSetTotalForGrid(bl.dsInvoice);
+
+            drTransaction t = bl.dsInvoice.Transaction[0];
+            Assert.Equal(10m, t.TaxAmt);
+            Assert.Equal(1260m, t.TotalAmt);
+            Assert.Equal(1260m, t.NetAmt);
+        }
+
+        [Fact]
+        public void VoucherRoundingDifferenceGoesToTheFirstAccount()
+        {
+            blVouchers bl = new blVouchers();
+            dsPurchase ds = new dsPurchase();
+            foreach (decimal amt in new[] { 500.004m, -300m, -199.98m })
+            {
+                drVoucherDtl dr = ds.VoucherDtl.GetNewRow();
+                dr.VoucherAmt = amt;
+                dr.IsFirstAc = amt > 0;
+                ds.VoucherDtl.AddRow(dr);
+            }
+
+            bl.CheckVoucherAmt(ds);
+
+            Assert.Equal(499.98m, ds.VoucherDtl[0].VoucherAmt);
+            Assert.Equal(0m, ds.VoucherDtl.ComputeSum("VoucherAmt", ""));
+        }
+    }
+}
