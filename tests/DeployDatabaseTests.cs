@@ -93,7 +93,7 @@ namespace Dravevo.Tests
                 Assert.True(GlobalConnection.ExecuteSPReturn("uspCountryDelete", "tblCountry_Mas", new[] { "PKCountryID" }, new object[] { id }));
                 Assert.Equal(0, GlobalConnection.GetDataSet("uspCountryGetAll").Tables[0].Rows.Count);
             });
-            Assert.Equal("", errors);
+            Assert.True(errors == "", errors);
         }
 
         /// <summary>
