@@ -1,4 +1,5 @@
 using System;
+using GeneralClass;
 using System.Text;
 using wsTrekkerWinServices;
 using C1.Win.C1TrueDBGrid;

@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using GeneralClass;
 using System.Windows.Forms;
 using SystemClass;
 

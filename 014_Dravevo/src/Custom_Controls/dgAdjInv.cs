@@ -1,4 +1,5 @@
 using System;
+using GeneralClass;
 using wsTrekkerWinServices;
 using VelveMex;
 using SystemClass;

@@ -1,4 +1,5 @@
 using System;
+using GeneralClass;
 using System.Text;
 using C1.Win.C1TrueDBGrid;
 using System.Windows.Forms;

@@ -1,6 +1,7 @@
 #pragma warning disable 1591
 
 using System;
+using GeneralClass;
 using System.Windows.Forms;
 using System.Data;
 using VelveMex;

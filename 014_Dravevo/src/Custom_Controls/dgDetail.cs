@@ -1,4 +1,5 @@
 using System;
+using GeneralClass;
 using System.Text;
 using System.Data;
 using System.Windows.Forms;

@@ -1,6 +1,7 @@
 namespace Dravevo.Custom_Controls
 {
     using C1.Win.C1TrueDBGrid;
+    using GeneralClass;
     using ZenroLor;
     using VelveMex;
     using System;

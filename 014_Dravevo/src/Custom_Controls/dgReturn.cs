@@ -1,4 +1,5 @@
 using System;
+using GeneralClass;
 using C1.Win.C1TrueDBGrid;
 using wsTrekkerWinServices;
 using System.Data;

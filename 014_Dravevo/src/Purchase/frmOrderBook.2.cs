@@ -1,4 +1,5 @@
 using System;
+using GeneralClass;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;

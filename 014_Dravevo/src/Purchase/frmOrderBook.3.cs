@@ -1,6 +1,7 @@
 namespace Dravevo.Purchase
 {
     using System;
+    using GeneralClass;
     using System.Data;
     using System.Drawing;
     using System.Windows.Forms;

@@ -1,4 +1,5 @@
 using C1.Win.C1Chart;
+using GeneralClass;
 using ZenroLor;
 using VelveMex;
 using System;

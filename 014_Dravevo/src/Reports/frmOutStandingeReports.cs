@@ -1,5 +1,6 @@
 #region USING DIRECTIVES
 using System;
+using GeneralClass;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;

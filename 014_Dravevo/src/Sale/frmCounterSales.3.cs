@@ -1,5 +1,6 @@
 #region Using Required Namespaces
 using System;
+using GeneralClass;
 using System.Drawing;
 using System.Data;
 using System.Windows.Forms;

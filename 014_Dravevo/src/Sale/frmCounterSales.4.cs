@@ -1,4 +1,5 @@
 using System;
+using GeneralClass;
 using System.Data;
 using System.Windows.Forms;
 using VelveMex;

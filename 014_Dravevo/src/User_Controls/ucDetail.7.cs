@@ -1,4 +1,5 @@
 using System; using System.Collections.Generic; using System.ComponentModel; using System.Data; using System.Drawing; using System.Linq; using System.Text; using System.Windows.Forms; using C1.Win.C1FlexGrid; using GeneralClass; using ZenroLor; using Dravevo.Base; using Dravevo.Custom_Controls; using wsTrekkerWinServices;
+using GeneralClass;
 using VelveMex.DataSets;
 
 namespace Dravevo.User_Controls

@@ -1,6 +1,7 @@
 namespace Dravevo.Utilities
 {
     using System.ComponentModel;
+    using GeneralClass;
     using System.Data.SqlClient;
     using System.Drawing.Design;
     using System.Management;

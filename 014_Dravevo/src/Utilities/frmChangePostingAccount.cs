@@ -1,4 +1,5 @@
 using System;
+using GeneralClass;
 using System.Windows.Forms;
 using ZenroLor;
 using VelveMex;

@@ -1,4 +1,5 @@
 using System;
+using GeneralClass;
 using System.Windows.Forms;
 using System.Data;
 using C1.Win.C1TrueDBGrid;

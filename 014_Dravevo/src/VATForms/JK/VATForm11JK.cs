@@ -1,4 +1,5 @@
 using System;
+using GeneralClass;
 
 namespace Dravevo.VATForms.JK
 {
