@@ -16,13 +16,14 @@ namespace SystemClass
         #region Commands
 
         /// <summary>
-        /// A text command (plain SQL) on its own connection. The caller opens and closes it.
+        /// A command on its own connection: plain SQL as text, a bare procedure name as a stored
+        /// procedure the caller adds parameters to. The caller opens and closes it.
         /// </summary>
         public static SqlCommand GetCommand(string sStr)
         {
             SetConnectionString();
             SqlCommand cmd = new SqlCommand(sStr, new SqlConnection(GlobalConnectionString));
-            cmd.CommandType = CommandType.Text;
+            cmd.CommandType = sStr.Trim().IndexOf(' ') < 0 ? CommandType.StoredProcedure : CommandType.Text;
             cmd.CommandTimeout = 1200;
             return cmd;
         }
@@ -407,22 +408,11 @@ namespace SystemClass
         #region Deploy, Backup and Restore
 
         /// <summary>
-        /// Builds a new database from the scripts beside the program, in the order the steps
-        /// depend on each other.
+        /// Builds a new database: DeployDatabase.DeployDb creates it and runs its scripts.
         /// </summary>
         private static void DeployDB()
         {
-            if (RunCreateDb())
-            {
-                GlobalConnectionString = null;
-                GetConnectionString();
-                RunCreateTbl();
-                RunAlterTbl();
-                RunAlterConstraints();
-                RunCreateSp();
-                RunCreateDefaultData();
-                RunGetVersion();
-            }
+            DeployDatabase.DeployDb.RunUpdateVersion("");
         }
 
         /// <summary>
