@@ -60,6 +60,60 @@ namespace Tests
         }
 
         [Fact]
+        public void ExportedRowComesBackIntoTheTypedTableByItsValues()
+        {
+            dsCountry export = new dsCountry();
+            drCountry exported = export.Country_Mas.GetNewRow();
+            exported.PKID = 9;
+            exported.Country = "India";
+            exported.Capital = "New Delhi";
+            export.Country_Mas.AddRow(exported);
+            DataTable plain = export.Country_Mas.Copy();
+
+            dsCountry ds = new dsCountry();
+            ds.Country_Mas.AddNewRowByItemArray(plain.Rows[0]);
+
+            Assert.Equal(1, ds.Country_Mas.Count);
+            Assert.Equal("India", ds.Country_Mas[0].Country);
+            Assert.Equal("New Delhi", ds.Country_Mas[0].Capital);
+        }
+
+        [Fact]
+        public void ProductLookupFindsItsLotsAsTypedBatchRows()
+        {
+            dsProduct ds = new dsProduct();
+            foreach (long lot in new long[] { 4, 5 })
+            {
+                drBatch dr = ds.Batch.GetNewRow();
+                dr.PKLotID = lot;
+                dr.Rate = lot * 10;
+                dr.STaxCode = "V" + lot;
+                ds.Batch.AddRow(dr);
+            }
+
+            drBatch[] found = ds.Batch.GetSelectedRows("PKLotID=5");
+            Assert.Single(found);
+            Assert.Equal(50m, found[0].Rate);
+            Assert.Equal("V5", found[0].STaxCode);
+            Assert.Same(ds.Batch, ds.Tables[1]);
+        }
+
+        [Fact]
+        public void GeneratedTableRaisesItsTypedRowEvents()
+        {
+            dsPurInv ds = new dsPurInv();
+            int changing = 0, changed = 0;
+            ds.Transaction.TransactionRowChanging += (s, e) => changing++;
+            ds.Transaction.TransactionRowChanged += (s, e) => { changed++; Assert.Equal(DataRowAction.Add, e.Action); Assert.NotNull(e.Row); };
+
+            ds.Transaction.AddTransactionRow(ds.Transaction.NewTransactionRow());
+
+            Assert.Equal(1, changing);
+            Assert.Equal(1, changed);
+            Assert.Same(ds.Tables["Transaction"], ds.Transaction);
+        }
+
+        [Fact]
         public void PurchaseOrderDetailShowsSchemeAsChargedPlusFree()
         {
             dsPurOrd ds = new dsPurOrd();

@@ -48,6 +48,7 @@ namespace VelveMex.DataSets
         public BrironexDataColumn SKUStockColumn;
         public BrironexDataColumn FKSaleTaxIDColumn;
         public BrironexDataColumn STaxCodeColumn;
+        public BrironexDataColumn FKPurchaseTaxIDColumn;
 
         public dtLot() { TableName = "ProdLot_Dtl"; }
 
@@ -101,6 +102,7 @@ namespace VelveMex.DataSets
             SrNoColumn = AddDataColumn("SrNo", typeof(Int64), "SrNo/L", 0L);
             FKSaleTaxIDColumn = AddDataColumn("FKSaleTaxID", typeof(long), "FKSaleTaxID/N");
             STaxCodeColumn = AddDataColumn("STaxCode", typeof(string), "STaxCode/N");
+            FKPurchaseTaxIDColumn = AddDataColumn("FKPurchaseTaxID", typeof(Int64), "FKPurchaseTaxID/N");
             SKUStockColumn = AddDataColumn("SKUStock", typeof(Decimal), "SKU Stock/N");
         }
 
@@ -877,6 +879,25 @@ namespace VelveMex.DataSets
                 }
             }
             set { this[tableLot.STaxCodeColumn] = value; }
+        }
+
+        /// <summary>
+        /// The purchase tax of the lot.
+        /// </summary>
+        public Int64 FKPurchaseTaxID
+        {
+            get
+            {
+                try
+                {
+                    return (Int64)this[tableLot.FKPurchaseTaxIDColumn];
+                }
+                catch
+                {
+                    return Convert.ToInt64(0);
+                }
+            }
+            set { this[tableLot.FKPurchaseTaxIDColumn] = value; }
         }
     }
 }
