@@ -37,10 +37,10 @@ namespace C1.Win.Olap
         public bool ChartTotals { get; set; }
     }
 
-    public class C1OlapGrid : DataGridView
+    /// <summary>A FlexGrid; sorting is switched on and off as a whole.</summary>
+    public class C1OlapGrid : C1.Win.C1FlexGrid.C1FlexGrid
     {
-        public bool AllowSorting { get; set; }
-        public bool AllowDragging { get; set; }
+        public new bool AllowSorting { get { return base.AllowSorting != C1.Win.C1FlexGrid.AllowSortingEnum.None; } set { base.AllowSorting = value ? C1.Win.C1FlexGrid.AllowSortingEnum.SingleColumn : C1.Win.C1FlexGrid.AllowSortingEnum.None; } }
     }
 
     /// <summary>The page: a toolbar over tabs for the (empty) pivot grid, the chart and the raw data.</summary>
