@@ -16,9 +16,13 @@ namespace Tests
     /// program's defaults, the rights table is given so no rights are read, and the message
     /// table holds the texts the checks name.
     /// </summary>
-    public class BLTests
+    public class BLTests : IDisposable
     {
-        static BLTests()
+        readonly DataSet oldMsgDtl = SystemClass.GlobalError.gbldsMsgDtl;
+        readonly DataSet oldRights = SystemClass.General.gbldsRights;
+        readonly string oldMinMargin = SystemClass.General.gblstrMinMargin;
+
+        public BLTests()
         {
             // The program's built-in messages plus the two the master checks use.
             SystemClass.GlobalError.gbldsMsgDtl = new DataSet();
@@ -38,6 +42,14 @@ namespace Tests
             SystemClass.General.gbldsRights = rights;
             // Set at login from the company settings (0.00 when none is given).
             SystemClass.General.gblstrMinMargin = "0.00";
+        }
+
+        /// <summary>The settings are the program's globals: the other tests get theirs back.</summary>
+        public void Dispose()
+        {
+            SystemClass.GlobalError.gbldsMsgDtl = oldMsgDtl;
+            SystemClass.General.gbldsRights = oldRights;
+            SystemClass.General.gblstrMinMargin = oldMinMargin;
         }
 
         [Fact]

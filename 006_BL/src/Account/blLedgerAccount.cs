@@ -127,7 +127,7 @@ namespace BL.Account
                         // location.
                         if (dr.FKLocationID <= 0)
                         {
-                            dr.ModeForm = (long)VelveMex.DataSets.DataRowMode.Add;
+                            dr.ModeForm = (int)VelveMex.DataSets.DataRowMode.Add;
                         }
                     }
 

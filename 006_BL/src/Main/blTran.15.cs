@@ -194,7 +194,7 @@ namespace BL.Main
                         // Delete() on an Added row detaches it at once, so the rows are collected
                         // first and then deleted; AcceptChanges then clears the remaining Deleted
                         // rows.
-                        drDelRows = dt.Select("ModeForm=" + (int)BrironexDataRow.RowMode.DeleteForm);
+                        drDelRows = dt.Select("ModeForm=" + (int)SystemClass.General.DetailMode.Delete);
                         foreach (DataRow dr in drDelRows)
                         {
                             dt.Rows[dt.Rows.IndexOf(dr)].Delete();

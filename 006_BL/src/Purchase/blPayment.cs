@@ -335,7 +335,7 @@ namespace BL.Purchase
                 {
                     blPayment objPayment = new blPayment();
                     objPayment.blGetData(FKSeriesID, nUID);
-                    string EntryNo = dsPayment.Transaction[0].EntryNo;
+                    string EntryNo = SwilConvert.ToString(dsPayment.Transaction[0].EntryNo);
                 }
                 strNarration = "Paid To " + dsPayment.Transaction[0].PostingAccount + " Against Vendor Receipt No. " + dsPayment.Transaction[0].RefNo
                     + " Dated " + SwilConvert.ToDateTime(dsPayment.Transaction[0].RefDate).GetDateTimeFormats()[6].ToString().Replace("-", " ") +

@@ -1,0 +1,17 @@
+namespace GeneralClass
+{
+    /// <summary>
+    /// Values the ModeForm column of a row is set to and compared with. 2 is a deleted row: every
+    /// filter of the program leaves out "ModeForm &lt;&gt; 2". A payment line or billing head with
+    /// no bill behind it is marked InsertSingleRow, where the receipt side marks the same rows
+    /// deleted, so the two share the value. NotValid marks a unique ID released from its line;
+    /// View a row that is only shown.
+    /// </summary>
+    public enum ModeForm
+    {
+        Deleted = 2,
+        InsertSingleRow = 2,
+        NotValid = 3,
+        View = 4
+    }
+}
