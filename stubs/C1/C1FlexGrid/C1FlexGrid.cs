@@ -58,9 +58,13 @@ namespace C1.Win.C1FlexGrid
             base.ColumnHeaderMouseClick += (s, e) =>
             {
                 if (AllowSorting == AllowSortingEnum.None) return;
-                var a = new SortColEventArgs(e.ColumnIndex + Cols.Fixed, SortFlags.Ascending);
+                var col = Cols[e.ColumnIndex + Cols.Fixed];
+                var a = new SortColEventArgs(col.Index, col.Sort == SortFlags.Ascending ? SortFlags.Descending : SortFlags.Ascending);
                 BeforeSort?.Invoke(this, a);
-                if (!a.Cancel) AfterSort?.Invoke(this, a);
+                if (a.Cancel) return;
+                col.Sort = a.Order;
+                SortColumn = col;
+                AfterSort?.Invoke(this, a);
             };
             base.CellPainting += (s, e) =>
             {
@@ -213,6 +217,15 @@ namespace C1.Win.C1FlexGrid
         public Image CreateImage(CellRange range) => CreateImage();
         public Image CreateImage(int top, int left, int bottom, int right) => CreateImage();
 
+        // The grid cell under the mouse (-1 outside the cells).
+        public int MouseRow => HitTest().Row;
+        public int MouseCol => HitTest().Column;
+        public Column SortColumn { get; private set; }
+        public GridPrinter PrintParameters { get; } = new GridPrinter();
+
+        public void RemoveItem(int index) { Rows.Remove(index); }
+        public void RemoveItem() { Rows.Remove(Rows.Count - 1); }
+
         public void AutoSizeCols() { AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells); }
         public void AutoSizeCol(int col) { if (col >= Cols.Fixed && col - Cols.Fixed < base.Columns.Count) AutoResizeColumn(col - Cols.Fixed); }
         public void AutoSizeRows() { AutoResizeRows(); }
@@ -270,6 +283,16 @@ namespace C1.Win.C1FlexGrid
     }
 
     public class C1FlexGrid : C1FlexGridBase { }
+
+    // Print settings of the grid; the document is kept for the screens to set up, no pages are drawn.
+    public class GridPrinter
+    {
+        public System.Drawing.Printing.PrintDocument PrintDocument { get; } = new System.Drawing.Printing.PrintDocument();
+        public Font HeaderFont { get; set; }
+        public Font FooterFont { get; set; }
+        public string Header { get; set; }
+        public string Footer { get; set; }
+    }
 
     public class GridTree
     {

@@ -52,7 +52,8 @@ namespace C1.Win.C1FlexGrid
         public new TextAlignEnum TextAlign { get { return base.TextAlign; } set { base.TextAlign = value; if (col != null) col.DefaultCellStyle.Alignment = CellStyle.ToAlignment(value); } }
         public new bool AllowEditing { get { return base.AllowEditing; } set { base.AllowEditing = value; if (col != null) col.ReadOnly = !value; } }
         public new Type DataType { get { return base.DataType ?? col?.ValueType; } set { base.DataType = value; if (col != null) col.ValueType = value; } }
-        public int Sort { get; set; }
+        public SortFlags Sort { get; set; }
+        public bool AllowSorting { get; set; } = true;
         public bool IsCollapsed => false;
         // Moves the column to the given grid index.
         public void Move(int index) { if (col != null) col.DisplayIndex = Math.Max(0, Math.Min(index - grid.Cols.Fixed, grid.BaseColumns.Count - 1)); }

@@ -12,7 +12,7 @@ namespace C1.Win.C1List
     public enum DataModeEnum { Normal, AddItem, Storage, DataSource = Normal }
     public enum ScrollBarStyleEnum { None, Always, Automatic }
     public enum SortDirEnum { Ascending, Descending }
-    public enum DropdownPositionEnum { UseMaxSize, BelowLeft, BelowRight, AboveLeft, AboveRight, RightDown, LeftDown }
+    public enum DropdownPositionEnum { AutomaticPositioning, UseMaxSize, BelowLeft, BelowRight, AboveLeft, AboveRight, RightDown, LeftDown }
     public enum MatchEntryEnum { None, Standard, Extended }
     public enum MatchColEnum { DisplayMember, LeftVisibleCol, RightVisibleCol, AllCols, CurrentSelectedCol, SpecifiedCol }
     public enum VisualStyle { Custom, System, Office2007Blue, Office2007Silver, Office2007Black, Office2010Blue, Office2010Silver, Office2010Black }

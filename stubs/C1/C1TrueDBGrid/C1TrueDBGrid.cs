@@ -46,7 +46,7 @@ namespace C1.Win.C1TrueDBGrid
                 var d = DisplayOf(e.ColumnIndex);
                 if (d != null && !d.AllowFocus) { e.Cancel = true; return; }
                 var a = new BeforeColEditEventArgs(e.ColumnIndex, d, '\0');
-                BeforeColEdit?.Invoke(this, a);
+                OnBeforeColEdit(a);
                 e.Cancel = a.Cancel;
                 var dd = Columns[e.ColumnIndex].DropDown;
                 if (!e.Cancel && dd != null) { dd.Open(this, e.RowIndex, e.ColumnIndex); e.Cancel = true; }
@@ -59,7 +59,7 @@ namespace C1.Win.C1TrueDBGrid
                 if (rc.Cancel) { e.Cancel = true; return; }
                 if (!IsCurrentCellDirty) return;
                 var a = new BeforeColUpdateEventArgs(e.ColumnIndex, DisplayOf(e.ColumnIndex), Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
-                BeforeColUpdate?.Invoke(this, a);
+                OnBeforeColUpdate(a);
                 if (a.Cancel) { e.Cancel = true; return; }
                 dirty = true;
             };
@@ -67,7 +67,7 @@ namespace C1.Win.C1TrueDBGrid
             {
                 if (!dirty) return;
                 dirty = false;
-                AfterColUpdate?.Invoke(this, new ColEventArgs(e.ColumnIndex, DisplayOf(e.ColumnIndex)));
+                OnAfterColUpdate(new ColEventArgs(e.ColumnIndex, DisplayOf(e.ColumnIndex)));
             };
             base.CellMouseClick += (s, e) =>
             {
@@ -89,7 +89,7 @@ namespace C1.Win.C1TrueDBGrid
             base.UserDeletingRow += (s, e) =>
             {
                 var a = new CancelEventArgs();
-                BeforeDelete?.Invoke(this, a);
+                OnBeforeDelete(a);
                 e.Cancel = a.Cancel;
             };
             base.UserDeletedRow += (s, e) => AfterDelete?.Invoke(this, EventArgs.Empty);
@@ -137,6 +137,11 @@ namespace C1.Win.C1TrueDBGrid
                 e.Control.TextChanged += EditorTextChanged;
             };
         }
+
+        protected virtual void OnBeforeColEdit(BeforeColEditEventArgs e) { BeforeColEdit?.Invoke(this, e); }
+        protected virtual void OnBeforeColUpdate(BeforeColUpdateEventArgs e) { BeforeColUpdate?.Invoke(this, e); }
+        protected virtual void OnAfterColUpdate(ColEventArgs e) { AfterColUpdate?.Invoke(this, e); }
+        protected virtual void OnBeforeDelete(CancelEventArgs e) { BeforeDelete?.Invoke(this, e); }
 
         void EditorTextChanged(object sender, EventArgs e) { if (IsCurrentCellInEditMode) Change?.Invoke(this, e); }
 

@@ -208,5 +208,7 @@ namespace C1.Win.C1TrueDBGrid.BaseGrid
                 if (d.ShowDialog(FindForm()) == DialogResult.OK) { if (d.FilterIndex == 2) ExportToHTML(d.FileName); else ExportToDelimitedFile(d.FileName); }
         }
         public void SaveLayout(string path) { }
+        public void LoadLayout(string path) { }
+        public int LeftCol { get { return Splits[0].LeftCol; } set { Splits[0].LeftCol = value; } }
     }
 }
