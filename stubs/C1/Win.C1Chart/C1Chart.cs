@@ -89,6 +89,7 @@ namespace C1.Win.C1Chart
     {
         public ChartData ChartData { get; } = new ChartData();
         public Chart2DTypeEnum ChartType { get; set; }
+        public bool Stacked { get; set; }
     }
 
     public class GridLines

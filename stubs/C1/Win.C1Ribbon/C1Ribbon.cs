@@ -38,12 +38,15 @@ namespace C1.Win.C1Ribbon
         internal readonly ToolStrip Strip = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.None, AutoSize = true, CanOverflow = false };
         public RibbonItemCollection Items = new RibbonItemCollection();
         bool visible = true;
-        public RibbonGroup() { Items.changed = () => RibbonItem.Sync(Strip.Items, Items); }
+        public RibbonGroup() { Items.changed = () => { foreach (RibbonItem i in Items) i.Group = this; RibbonItem.Sync(Strip.Items, Items); }; }
         public string Name { get; set; }
         public string ID { get { return Name; } }
         public string Text { get { return Strip.Text; } set { Strip.Text = value; } }
         public bool Visible { get { return visible; } set { visible = value; Strip.Visible = value; } }
         public bool Enabled { get { return Strip.Enabled; } set { Strip.Enabled = value; } }
+        public Font Font { get { return Strip.Font; } set { Strip.Font = value; } }
+        /// <summary>The tab that holds the group.</summary>
+        public RibbonTab Tab { get; internal set; }
         public object Tag { get; set; }
         public Image Image { get; set; }
         public bool HasLauncherButton { get; set; }
@@ -65,7 +68,7 @@ namespace C1.Win.C1Ribbon
         public RibbonTab()
         {
             Page.Controls.Add(flow);
-            Groups.changed = () => { flow.Controls.Clear(); foreach (RibbonGroup g in Groups) flow.Controls.Add(g.Strip); };
+            Groups.changed = () => { flow.Controls.Clear(); foreach (RibbonGroup g in Groups) { g.Tab = this; flow.Controls.Add(g.Strip); } };
         }
         public string Name { get { return Page.Name; } set { Page.Name = value; } }
         public string Text { get { return Page.Text; } set { Page.Text = value; } }
@@ -163,6 +166,9 @@ namespace C1.Win.C1Ribbon
         public RibbonQat QatHolder { get { return qat; } set { qat = value; if (value != null) value.Ribbon = this; ShowBar(); } }
         public FontPadding FontPadding { get; set; }
         public VisualStyle VisualStyle { get; set; }
+        public bool Selectable { get; set; }
+        public bool SupportsKeyTips { get; set; }
+        public ToolTipSettings ToolTipSettings { get; } = new ToolTipSettings();
 
         public RibbonTab SelectedTab
         {
@@ -209,6 +215,15 @@ namespace C1.Win.C1Ribbon
         }
     }
 
+    /// <summary>How the ribbon shows its tool tips (kept, not applied).</summary>
+    public class ToolTipSettings
+    {
+        public bool IsBalloon { get; set; }
+        public bool Active { get; set; } = true;
+        public int MaximumWidth { get; set; }
+        public ImageList Images { get; } = new ImageList();
+    }
+
     public class C1StatusBar : Control, ISupportInitialize
     {
         readonly ToolStrip strip = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.Fill };
@@ -234,6 +249,10 @@ namespace C1.Win.C1Ribbon
     public class C1RibbonForm : Form
     {
         public VisualStyle VisualStyleHolder { get; set; }
+        public VisualStyle VisualStyle { get; set; }
+        public Font CaptionFont { get; set; }
+        /// <summary>The colour behind the form's controls.</summary>
+        public Color BackgroundColor { get { return BackColor; } set { BackColor = value; } }
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {

@@ -10,6 +10,7 @@ namespace C1.Win.C1Ribbon
 {
     public enum TextImageRelation { Automatic, ImageAboveText, ImageBeforeText, TextAboveImage, TextBeforeImage, Overlay }
     public enum FontPadding { System, Normal, Small, XSmall, Big, Large, ExtraLarge, Padded, BetweenIcons, LargeImage, Office12 }
+    public enum RibbonComboBoxStyle { DropDown, DropDownList }
     public enum ColoredButton { Default, Red, Blue, Green }
     public enum VisualStyle { Custom, Office2007Blue, Office2007Black, Office2007Silver, Office2010Blue, Office2010Black, Office2010Silver, Windows7 }
     [Flags] public enum SupportedGroupSizing { Default = 0, TextAlwaysVisible = 1, GroupNameHidden = 2, TextOnly = 4, MediumMediumGroup = 8, LargeImageOnly = 16, LargeDropDown = 32, Medium = 64, MediumNoImage = 128, GroupSizingLargeWithMenu = 256 }
@@ -45,6 +46,9 @@ namespace C1.Win.C1Ribbon
         public FontPadding FontPadding { get; set; }
         public SupportedGroupSizing SupportedGroupSizing { get; set; }
         public string ID { get { return Name; } }
+
+        /// <summary>The group that holds the item.</summary>
+        public RibbonGroup Group { get; internal set; }
         public bool AllowSelection { get; set; }
         public bool SupportsKeyTips { get; set; }
         public bool Selectable { get; set; }
@@ -113,6 +117,11 @@ namespace C1.Win.C1Ribbon
         protected override void ClearItems() { base.ClearItems(); changed(); }
         public void AddRange(RibbonItem[] items) { foreach (RibbonItem i in items) Add(i); }
         public RibbonItem this[string name] { get { return this.FirstOrDefault(i => i.Name == name); } }
+        public bool Contains(string name) { return this[name] != null; }
+        public int IndexOf(string name) { return IndexOf(this[name]); }
+
+        /// <summary>Adds a button named and captioned with the text (a combo box's list entry).</summary>
+        public RibbonItem Add(string text) { RibbonItem i = new RibbonButton(text) { Name = text }; Add(i); return i; }
     }
 
     public class RibbonButton : RibbonItem
@@ -130,6 +139,16 @@ namespace C1.Win.C1Ribbon
         public bool Pressed { get { return ((CheckBox)Control).Checked; } set { ((CheckBox)Control).Checked = value; } }
         public event EventHandler PressedChanged;
         protected virtual void OnPressedChanged(EventArgs e) { if (PressedChanged != null) PressedChanged(this, e); }
+    }
+
+    public class RibbonCheckBox : RibbonItem
+    {
+        public RibbonCheckBox() : base(new CheckBox { AutoSize = true, TabStop = false, BackColor = Color.Transparent })
+        {
+            ((CheckBox)Control).CheckedChanged += delegate { if (CheckedChanged != null) CheckedChanged(this, EventArgs.Empty); };
+        }
+        public bool Checked { get { return ((CheckBox)Control).Checked; } set { ((CheckBox)Control).Checked = value; } }
+        public event EventHandler CheckedChanged;
     }
 
     public class RibbonLabel : RibbonItem
@@ -185,6 +204,11 @@ namespace C1.Win.C1Ribbon
             arrow.Click += delegate { RibbonItem.Sync(dropDown.Items, Items); dropDown.Show(Control, new Point(0, Control.Height)); };
         }
         public RibbonSplitButton(string text) : this() { Text = text; }
+        public bool DroppedDown
+        {
+            get { return dropDown.Visible; }
+            set { if (value) { RibbonItem.Sync(dropDown.Items, Items); dropDown.Show(Control, new Point(0, Control.Height)); } else dropDown.Close(); }
+        }
         public RibbonSplitButton(string text, Image image) : this(text) { SmallImage = image; }
         public override string Text { get { return Control.Controls[0].Text; } set { Control.Controls[0].Text = value; } }
     }
@@ -227,6 +251,7 @@ namespace C1.Win.C1Ribbon
         public RibbonTextBox() : base(new TextBox { Width = 100 }) { }
         public TextBox TextBox { get { return (TextBox)Editor; } }
         public bool ReadOnly { get { return TextBox.ReadOnly; } set { TextBox.ReadOnly = value; } }
+        public int MaxLength { get { return TextBox.MaxLength; } set { TextBox.MaxLength = value; } }
     }
 
     public class RibbonComboBox : RibbonEditItem
@@ -236,7 +261,15 @@ namespace C1.Win.C1Ribbon
         {
             Items.changed = () => { ComboBox.Items.Clear(); foreach (RibbonItem i in Items) ComboBox.Items.Add(i.Text); };
             ComboBox.SelectedIndexChanged += delegate { if (SelectedIndexChanged != null) SelectedIndexChanged(this, EventArgs.Empty); };
+            ComboBox.SelectionChangeCommitted += delegate { if (ChangeCommitted != null) ChangeCommitted(this, EventArgs.Empty); };
         }
+        public RibbonComboBoxStyle DropDownStyle
+        {
+            get { return ComboBox.DropDownStyle == ComboBoxStyle.DropDownList ? RibbonComboBoxStyle.DropDownList : RibbonComboBoxStyle.DropDown; }
+            set { ComboBox.DropDownStyle = value == RibbonComboBoxStyle.DropDownList ? ComboBoxStyle.DropDownList : ComboBoxStyle.DropDown; }
+        }
+        /// <summary>Raised when the user picks an entry from the list.</summary>
+        public event EventHandler ChangeCommitted;
         public ComboBox ComboBox { get { return (ComboBox)Editor; } }
         public int SelectedIndex { get { return ComboBox.SelectedIndex; } set { ComboBox.SelectedIndex = value; } }
         public RibbonItem SelectedItem { get { return SelectedIndex < 0 ? null : Items[SelectedIndex]; } set { SelectedIndex = Items.IndexOf(value); } }
