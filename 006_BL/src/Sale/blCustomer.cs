@@ -1,4 +1,5 @@
 using System;
+using GeneralClass;
 using System.Collections.Generic;
 using BL.Main;
 using System.Data;
@@ -178,7 +179,7 @@ namespace BL.Sale
                 object[] ObjValue = { nUID };
                 Result = SystemClass.GlobalConnection.ExecuteSPReturnString("uspCustomerDeleteChk", strParametersName, ObjValue, "OutParam");
 
-                return VelveMex.SwilConvert.ToString(Result);
+                return GeneralClass.SwilConvert.ToString(Result);
             }
             catch
             {
@@ -300,7 +301,7 @@ namespace BL.Sale
                 {
                     if (String.IsNullOrEmpty(result) || result == "0")
                     { result = "100000000000"; }
-                    result = VelveMex.SwilConvert.ToString(VelveMex.SwilConvert.ToInt64(result) + 1);
+                    result = GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToInt64(result) + 1);
                 }
                 else
                 { result = ""; }
