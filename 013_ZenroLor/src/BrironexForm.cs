@@ -51,7 +51,7 @@ namespace ZenroLor
 
         }
         #endregion
-        private System.ComponentModel.IContainer components = null;
+        protected System.ComponentModel.IContainer components = null;
         public BrironexForm()
         {
             InitializeComponent();
@@ -150,6 +150,18 @@ namespace ZenroLor
 
         }
         public virtual void ExportToExcel(BrironexTrueDbGridNew dg)
+        {
+
+        }
+        public virtual void UpdateBarcode(BrironexTrueDbGrid dg)
+        {
+
+        }
+        public virtual void ExportToExcel(BrironexTrueDbGrid dg)
+        {
+
+        }
+        public virtual void DeductTaxFromRate(BrironexTrueDbGrid dg, bool DeductTaxFromRateAllItem)
         {
 
         }

@@ -60,6 +60,21 @@ namespace ZenroLor
             this.Tag = Tag;
             SetBaseProperties(x, y, width, height, Name, TabIndex, IsNumeric, Decimals,TabStop);
         }
+        public BrironexTextBox(int x, int y, int width, int height, string Name, int TabIndex)
+        {
+            // This call is required by the Windows.Forms Designer.
+            InitializeComponent();
+
+            SetBaseProperties(x, y, width, height, Name, TabIndex, false, 2, true);
+        }
+        public BrironexTextBox(int x, int y, int width, int height, string Name, int TabIndex, bool Enabled, bool IsNumeric, int Decimals)
+        {
+            // This call is required by the Windows.Forms Designer.
+            InitializeComponent();
+
+            this.Enabled = Enabled;
+            SetBaseProperties(x, y, width, height, Name, TabIndex, IsNumeric, Decimals, true);
+        }
         public BrironexTextBox(int x, int y, int width, int height, string Name, int TabIndex, bool IsNumeric)
         {
             // This call is required by the Windows.Forms Designer.

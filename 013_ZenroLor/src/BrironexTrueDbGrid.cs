@@ -24,6 +24,7 @@ namespace ZenroLor
         public event MyEventHandlerOnAddNew OnAddNewRow;
 
         public bool IsFilter = true;
+        public bool IsProductMendatory = false;
         public bool AllowEditActive = true;
 
         private System.ComponentModel.IContainer components = null;

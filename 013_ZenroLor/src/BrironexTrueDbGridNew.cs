@@ -65,6 +65,7 @@ namespace ZenroLor
         public bool IsExtraFeature = true;
         public bool IsFilter = true;
         public bool IsProductMendatory = false;
+        public bool IsDeductFromTax = false;
         public bool IsSaveLayout = true;
         public bool IsUpdateBarcode = true;
         public bool OverrideDelete = false;

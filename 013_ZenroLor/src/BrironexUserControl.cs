@@ -10,7 +10,7 @@ namespace ZenroLor
 {
     public class BrironexUserControl : UserControl
     {
-        private System.ComponentModel.IContainer components = null;
+        protected System.ComponentModel.IContainer components = null;
 
         public BrironexUserControl()
         {
