@@ -163,8 +163,9 @@ namespace ZenroLor
 
         private void BrironexFlexGrid_DoubleClick(object sender, EventArgs e)
         {
-            // A double click on the fixed header rows sorts or sizes; only data rows count.
-            if (CallDoubleClick != null && this.MouseRow >= this.Rows.Fixed)
+            // A double click on the fixed header rows sorts or sizes; only data rows count (the
+            // clicked row is the current row by then).
+            if (CallDoubleClick != null && this.Row >= this.Rows.Fixed)
                 CallDoubleClick(sender, e);
         }
 
