@@ -18,7 +18,7 @@ using VelveMex;
 using ZenroLor;
 using wsTrekkerWinServices;
 using System.Xml;
-using Report = Dravevo.CommonUI.Report;
+using Report = Dravevo.Report;
 
 
 namespace Dravevo

@@ -403,7 +403,7 @@ namespace Dravevo
         /// Replays a saved column order and width on a drop-down, keyed by its Text. All errors are
         /// ignored.
         /// </summary>
-        public static void SetColumnSequence(SwilDropDown ddDtl)
+        public static void SetColumnSequence(Custom_Controls.SwilDropDown ddDtl)
         {
             try
             {

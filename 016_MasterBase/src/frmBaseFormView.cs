@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using Dravevo;
+using Dravevo.Base;
 using GeneralClass;
 using ZenroLor;
 using SystemClass;

@@ -120,10 +120,10 @@ namespace Dravevo.CommonUI
 		private ZenroLor.BrironexTextBox txtNewValue;
 		private ZenroLor.BrironexTextBox txtOldValue;
 		private ZenroLor.BrironexLabel lblProduct;
-		private BrironexComboBox cboProduct;
+		private Dravevo.Custom_Controls.BrironexComboBox cboProduct;
 		
-		private BrironexComboBox cboOldValue;
-		private BrironexComboBox cboNewValue;
+		private Dravevo.Custom_Controls.BrironexComboBox cboOldValue;
+		private Dravevo.Custom_Controls.BrironexComboBox cboNewValue;
 		private BrironexLabel lblOldValue;
 		private BrironexLabel lblNewValue;
 		private BrironexButton BtnChange;

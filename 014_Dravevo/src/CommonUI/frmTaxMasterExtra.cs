@@ -7,7 +7,7 @@ using Dravevo.Custom_Controls;
 
 namespace Dravevo.CommonUI
 {
-    public partial class frmTaxMasterExtra : Dravevo.frmPopupBase
+    public partial class frmTaxMasterExtra : Dravevo.Base.frmPopupBase
     {
         #region Variable
         #endregion

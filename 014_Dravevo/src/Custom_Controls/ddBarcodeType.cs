@@ -11,7 +11,7 @@ namespace Dravevo.Custom_Controls
 	/// <summary>
 	/// Fixed list of barcode types. Value 0, "None", stands for no barcode.
 	/// </summary>
-	public class ddBarcodeType : BrironexDropDown
+	public class ddBarcodeType : SwilDropDown
 	{
 		private System.ComponentModel.IContainer components;
 		public ddBarcodeType()

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace Dravevo.Custom_Controls
 {
-    public class ddCategoryGroup :BrironexDropDown
+    public class ddCategoryGroup :SwilDropDown
     {
         private System.ComponentModel.IContainer components;
 

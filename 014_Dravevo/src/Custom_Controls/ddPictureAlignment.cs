@@ -10,7 +10,7 @@ namespace Dravevo.Custom_Controls
 	/// <summary>
 	/// Fixed list of nine picture alignments, built in code rather than loaded from a service.
 	/// </summary>
-	public class ddPictureAlignment : BrironexDropDown
+	public class ddPictureAlignment : SwilDropDown
 	{
 		private System.ComponentModel.IContainer components;
 		protected override void Dispose( bool disposing )

@@ -1,6 +1,6 @@
 namespace Dravevo.Custom_Controls
 {
-    public class ddShowPages : BrironexDropDown
+    public class ddShowPages : SwilDropDown
     {
         /// <summary>
         /// Required designer variable.

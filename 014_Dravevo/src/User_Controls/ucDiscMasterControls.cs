@@ -11,7 +11,7 @@ using wsTrekkerWinServices;
 
 namespace Dravevo.User_Controls
 {
-    public partial class ucDiscMasterControls : Dravevo.Custom_Controls.BrironexUserControl
+    public partial class ucDiscMasterControls : ZenroLor.BrironexUserControl
     {
         #region Form E v e n t s
 
@@ -32,7 +32,7 @@ namespace Dravevo.User_Controls
         private cboProductCategory cboProdCatg;
         public cboProduct cboProduct;
         private BrironexGroupBox gbQualiCriteria;
-        private BrironexComboBox cboUnit;
+        private Dravevo.Custom_Controls.BrironexComboBox cboUnit;
         private BrironexLabel lblToTime;
         private BrironexLabel lblToDate;
         private BrironexLabel lblQualAmt;

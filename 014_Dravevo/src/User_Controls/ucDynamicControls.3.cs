@@ -598,7 +598,7 @@ namespace Dravevo.User_Controls
             }
         }
 
-        private void AddDataToSwilComboBox(string column, DataRow drDetail, BrironexComboBox ComboCtrl, string ValSeq)
+        private void AddDataToSwilComboBox(string column, DataRow drDetail, Dravevo.Custom_Controls.BrironexComboBox ComboCtrl, string ValSeq)
         {
             DataSet dsCtrl = null;
             string DataTextField = "";

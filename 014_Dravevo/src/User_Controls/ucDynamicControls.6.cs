@@ -29,7 +29,7 @@ namespace Dravevo.User_Controls
         /// through ControlVal. The combo outputs are set only for DropDownList and stay null for
         /// every other control type.
         /// </summary>
-        private void GetValueOfDependentControl(string AttrSeq, drDynamicFrmDtl drSeq, out BrironexComboBox ddlParentControl, out BrironexComboBox ddlChildControl)
+        private void GetValueOfDependentControl(string AttrSeq, drDynamicFrmDtl drSeq, out Dravevo.Custom_Controls.BrironexComboBox ddlParentControl, out Dravevo.Custom_Controls.BrironexComboBox ddlChildControl)
         {
             string strSql = AddExtraParams(drSeq["FillCmbQuery"].ToString(), true, this.getIDValue, this.getIDText);
             Boolean boolVisiblePassword = SwilConvert.ToBoolean(drSeq["IsPassword"]);
@@ -192,7 +192,7 @@ namespace Dravevo.User_Controls
         /// DataRow, so the table name comes from the row's "TableName" column. It is used to
         /// recompute expression-driven fields.
         /// </summary>
-        private void GetValueOfExpressionControl(string AttrSeq, DataRow drSeq, out BrironexComboBox ddlParentControl, out BrironexComboBox ddlChildControl)
+        private void GetValueOfExpressionControl(string AttrSeq, DataRow drSeq, out Dravevo.Custom_Controls.BrironexComboBox ddlParentControl, out Dravevo.Custom_Controls.BrironexComboBox ddlChildControl)
         {
             string strSql = AddExtraParams(drSeq["FillCmbQuery"].ToString(), true, this.getIDValue, this.getIDText);
             Boolean boolVisiblePassword = SwilConvert.ToBoolean(drSeq["IsPassword"]);

@@ -8,7 +8,7 @@ using System.Data.SqlClient;
 using Dravevo.Custom_Controls;
 using Dravevo.Base;
 using VelveMex.DataSets;
-using General = Dravevo.SystemClass.General;
+using General = SystemClass.General;
 
 namespace Dravevo.User_Controls
 {
