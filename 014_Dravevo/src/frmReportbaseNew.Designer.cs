@@ -63,7 +63,7 @@ namespace Dravevo
             this.btnAccounts.Width = 70;
             this.btnReferBy = new ZenroLor.BrironexButtonHost("btnReferBy", "Refer By", false);
             this.btnReferBy.Width = 70;
-            this.btnSeries = new Dravevo.Custom_Controls.btnSeriesFilterNew("btnSeries", "Series", false);
+            this.btnSeries = new Dravevo.Custom_Controls.rbtnSeriesFilter("btnSeries", "Series", false);
             this.btnSeries.Width = 70;
             this.btnSalesPerson = new Dravevo.Custom_Controls.btnSalesPersonFilterNew("btnSalesPerson", "Sales Person", false);
             this.btnSalesPerson.Width = 78;

@@ -374,7 +374,7 @@ namespace Dravevo
         public ZenroLor.BrironexButtonHost btnAccounts;
         public ZenroLor.BrironexButtonHost btnReferBy;
         public ZenroLor.BrironexButtonHost btnBatch;
-        public Dravevo.Custom_Controls.btnSeriesFilterNew btnSeries;
+        public Dravevo.Custom_Controls.rbtnSeriesFilter btnSeries;
         public Dravevo.Custom_Controls.btnSalesPersonFilterNew btnSalesPerson;
         public ZenroLor.BrironexButtonHost btnVendor;
         public ZenroLor.BrironexRibbonGroup rgbQuery;
