@@ -4,7 +4,7 @@ using System;
 namespace C1.Win.C1FlexGrid
 {
     public enum AllowSortingEnum { None, SingleColumn, MultiColumn, Single, Multiple, Free }
-    public enum BorderStyleEnum { None, FixedSingle, Fixed3D, Flat, Raised, Light3D, XpThemes }
+    public enum BorderStyleEnum { None, FixedSingle, Fixed3D, Flat, Raised, Light3D, XpThemes, Double }
     public enum TextAlignEnum { LeftTop, LeftCenter, LeftBottom, CenterTop, CenterCenter, CenterBottom, RightTop, RightCenter, RightBottom, GeneralTop, GeneralCenter, GeneralBottom }
     public enum DrawModeEnum { Normal, OwnerDraw }
     public enum HitTestTypeEnum { None, Cell, ColumnHeader, RowHeader, ColumnResize, RowResize, ColumnFreeze, RowFreeze, Checkbox, OutlineBar, OutlineTree, EditButton, FilterIcon }

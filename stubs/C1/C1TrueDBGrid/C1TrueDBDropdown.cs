@@ -1,5 +1,6 @@
 // Stands in for ComponentOne C1.Win.C1TrueDBGrid.C1TrueDBDropdown: a list grid shown under a grid cell whose column names it as DropDown.
 using System;
+using System.Data;
 using System.Windows.Forms;
 using C1.Win.C1TrueDBGrid.BaseGrid;
 
@@ -42,16 +43,26 @@ namespace C1.Win.C1TrueDBGrid
             pick = () =>
             {
                 if (RowCount > 0 && !string.IsNullOrEmpty(ValueMember) && Columns.Contains(ValueMember))
-                {
-                    grid.Row = row;
-                    grid.Rows[row].Cells[col].Value = Columns[ValueMember].CellValue(Row);
-                }
+                    grid.Pick(row, col, Columns[ValueMember].CellValue(Row));
                 Close();
                 grid.Focus();
             };
         }
 
         Action pick;
+
+        // The DisplayMember text of the list row whose ValueMember equals the value, or null.
+        internal object Translate(object value)
+        {
+            if (value == null || value is DBNull || string.IsNullOrEmpty(DisplayMember) || string.IsNullOrEmpty(ValueMember)) return null;
+            var ds = DataSource;
+            var t = ds as DataTable ?? (ds as DataView)?.Table ?? (ds is DataSet && ((DataSet)ds).Tables.Count > 0 ? (string.IsNullOrEmpty(DataMember) ? ((DataSet)ds).Tables[0] : ((DataSet)ds).Tables[DataMember]) : null);
+            if (t == null || !t.Columns.Contains(ValueMember) || !t.Columns.Contains(DisplayMember)) return null;
+            string key = Convert.ToString(value);
+            foreach (DataRow r in t.Rows)
+                if (r.RowState != DataRowState.Deleted && Convert.ToString(r[ValueMember]) == key) return r[DisplayMember];
+            return null;
+        }
 
         void Close()
         {

@@ -9,7 +9,7 @@ namespace C1.Win.C1TrueDBGrid
     public class C1TrueDBGrid : Frame
     {
         int lastRow = -1, lastCol = -1;
-        bool dirty;
+        bool dirty, rowDirty;
 
         public event RowColChangeEventHandler RowColChange;
         public event BeforeColEditEventHandler BeforeColEdit;
@@ -31,6 +31,7 @@ namespace C1.Win.C1TrueDBGrid
         public event FetchCellTipsEventHandler FetchCellTips;
         public event ErrorEventHandler Error;
         public event EventHandler Change;
+        public event EventHandler AfterUpdate;
 
         public C1TrueDBGrid()
         {
@@ -51,23 +52,27 @@ namespace C1.Win.C1TrueDBGrid
                 var dd = Columns[e.ColumnIndex].DropDown;
                 if (!e.Cancel && dd != null) { dd.Open(this, e.RowIndex, e.ColumnIndex); e.Cancel = true; }
             };
-            base.CellEndEdit += (s, e) => AfterColEdit?.Invoke(this, new ColEventArgs(e.ColumnIndex, DisplayOf(e.ColumnIndex)));
+            // After the edited value is in the cell: AfterColUpdate when it changed, then AfterColEdit.
+            base.CellEndEdit += (s, e) =>
+            {
+                if (dirty)
+                {
+                    dirty = false;
+                    OnAfterColUpdate(new ColEventArgs(e.ColumnIndex, DisplayOf(e.ColumnIndex)));
+                }
+                AfterColEdit?.Invoke(this, new ColEventArgs(e.ColumnIndex, DisplayOf(e.ColumnIndex)));
+            };
             base.CellValidating += (s, e) =>
             {
                 var rc = new CancelEventArgs();
                 BeforeRowColChange?.Invoke(this, rc);
                 if (rc.Cancel) { e.Cancel = true; return; }
-                if (!IsCurrentCellDirty) return;
+                bool changed = IsCurrentCellDirty || IsCurrentCellInEditMode && Convert.ToString(e.FormattedValue) != Convert.ToString(Rows[e.RowIndex].Cells[e.ColumnIndex].FormattedValue);
+                if (!changed) return;
                 var a = new BeforeColUpdateEventArgs(e.ColumnIndex, DisplayOf(e.ColumnIndex), Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
                 OnBeforeColUpdate(a);
                 if (a.Cancel) { e.Cancel = true; return; }
-                dirty = true;
-            };
-            base.CellValidated += (s, e) =>
-            {
-                if (!dirty) return;
-                dirty = false;
-                OnAfterColUpdate(new ColEventArgs(e.ColumnIndex, DisplayOf(e.ColumnIndex)));
+                dirty = rowDirty = true;
             };
             base.CellMouseClick += (s, e) =>
             {
@@ -92,17 +97,21 @@ namespace C1.Win.C1TrueDBGrid
                 OnBeforeDelete(a);
                 e.Cancel = a.Cancel;
             };
-            base.UserDeletedRow += (s, e) => AfterDelete?.Invoke(this, EventArgs.Empty);
-            base.UserAddedRow += (s, e) =>
+            base.RowValidated += (s, e) =>
             {
-                BeforeInsert?.Invoke(this, new CancelEventArgs());
-                OnAddNew?.Invoke(this, EventArgs.Empty);
-                AfterInsert?.Invoke(this, EventArgs.Empty);
+                if (!rowDirty) return;
+                rowDirty = false;
+                AfterUpdate?.Invoke(this, EventArgs.Empty);
             };
+            base.UserDeletedRow += (s, e) => AfterDelete?.Invoke(this, EventArgs.Empty);
+            base.UserAddedRow += (s, e) => RaiseAddNew();
             base.SelectionChanged += (s, e) => SelChange?.Invoke(this, new CancelEventArgs());
             base.CellFormatting += (s, e) =>
             {
                 if (e.RowIndex < 0) return;
+                var dc = e.ColumnIndex < Columns.Count ? Columns[e.ColumnIndex] : null;
+                object shown = dc == null ? null : dc.DropDown != null && dc.DropDown.ValueTranslate ? dc.DropDown.Translate(e.Value) : dc.ValueItems.Translate ? dc.ValueItems.TranslateValue(e.Value) : null;
+                if (shown != null) { e.Value = shown; e.FormattingApplied = true; }
                 if (FetchRowStyles && FetchRowStyle != null)
                 {
                     var a = new FetchRowStyleEventArgs(e.RowIndex, new Style());
@@ -143,6 +152,34 @@ namespace C1.Win.C1TrueDBGrid
         protected virtual void OnAfterColUpdate(ColEventArgs e) { AfterColUpdate?.Invoke(this, e); }
         protected virtual void OnBeforeDelete(CancelEventArgs e) { BeforeDelete?.Invoke(this, e); }
 
+        void RaiseAddNew()
+        {
+            BeforeInsert?.Invoke(this, new CancelEventArgs());
+            OnAddNew?.Invoke(this, EventArgs.Empty);
+            AfterInsert?.Invoke(this, EventArgs.Empty);
+        }
+
+        // A value picked from a column's drop-down: written to the cell (a new data row when picked on the adding row) between BeforeColUpdate and AfterColUpdate.
+        internal void Pick(int row, int col, object value)
+        {
+            if (row < 0 || row >= Rows.Count) return;
+            if (Rows[row].IsNewRow)
+            {
+                var cm = DataSource == null || BindingContext == null ? null : BindingContext[DataSource, DataMember];
+                if (cm == null) return;
+                cm.AddNew();
+                row = cm.Position;
+                RaiseAddNew();
+            }
+            var a = new BeforeColUpdateEventArgs(col, DisplayOf(col), Rows[row].Cells[col].Value);
+            OnBeforeColUpdate(a);
+            if (a.Cancel) return;
+            Row = row;
+            Rows[row].Cells[col].Value = value ?? DBNull.Value;
+            rowDirty = true;
+            OnAfterColUpdate(new ColEventArgs(col, DisplayOf(col)));
+        }
+
         void EditorTextChanged(object sender, EventArgs e) { if (IsCurrentCellInEditMode) Change?.Invoke(this, e); }
 
         C1DisplayColumn DisplayOf(int index) => index >= 0 && index < Columns.Count ? Columns[index].display : null;
@@ -168,6 +205,7 @@ namespace C1.Win.C1TrueDBGrid
         public bool AllowDelete { get { return AllowUserToDeleteRows; } set { AllowUserToDeleteRows = value; } }
         public bool AllowUpdate { get { return !ReadOnly; } set { ReadOnly = !value; } }
         public bool AllowFilter { get; set; } = true;
+        public bool AllowDrag { get; set; }
         public bool FilterBar { get; set; }
         public bool FilterActive { get; set; }
         public bool WrapCellPointer { get; set; }

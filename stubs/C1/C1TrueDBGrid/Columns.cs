@@ -24,6 +24,17 @@ namespace C1.Win.C1TrueDBGrid
         }
         internal C1DataColumn(Frame g, DataGridViewColumn c) { grid = g; col = c; DataType = c.ValueType ?? typeof(string); }
 
+        // Takes over a new DataGridView column for the same field, keeping caption, visibility, width, lock and format.
+        internal void Rebind(DataGridViewColumn c)
+        {
+            c.HeaderText = col.HeaderText;
+            c.Visible = col.Visible;
+            c.Width = col.Width;
+            c.ReadOnly = col.ReadOnly;
+            c.DefaultCellStyle = col.DefaultCellStyle;
+            col = c;
+        }
+
         public string Caption { get { return col.HeaderText; } set { col.HeaderText = value; } }
         public string DataField { get { return col.DataPropertyName; } set { col.DataPropertyName = value; if (string.IsNullOrEmpty(col.Name)) col.Name = value; } }
         public Type DataType { get; set; }
@@ -218,6 +229,13 @@ namespace C1.Win.C1TrueDBGrid
         public bool Validate { get; set; }
         public bool AnnotatePicture { get; set; }
         public ValueItemCollection Values { get; set; } = new ValueItemCollection();
+
+        // The DisplayValue of the item whose Value matches, or null.
+        internal object TranslateValue(object value)
+        {
+            foreach (ValueItem v in Values) if (Convert.ToString(v.Value) == Convert.ToString(value)) return v.DisplayValue;
+            return null;
+        }
     }
 
     public class SelectedRowCollection : CollectionBase

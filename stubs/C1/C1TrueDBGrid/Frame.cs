@@ -13,6 +13,7 @@ namespace C1.Win.C1TrueDBGrid.BaseGrid
     {
         internal readonly List<C1DataColumn> dataColumns = new List<C1DataColumn>();
         internal C1DataColumn pending;
+        readonly Dictionary<string, C1DataColumn> retired = new Dictionary<string, C1DataColumn>(StringComparer.OrdinalIgnoreCase);
         Style style = new Style(), headingStyle = new Style(), evenRowStyle = new Style(), oddRowStyle = new Style(), highLightRowStyle = new Style();
 
         public Frame()
@@ -22,14 +23,23 @@ namespace C1.Win.C1TrueDBGrid.BaseGrid
             Splits = new SplitCollection(this);
             base.ColumnAdded += (s, e) =>
             {
-                var c = pending != null && pending.col == e.Column ? pending : new C1DataColumn(this, e.Column);
+                C1DataColumn c;
+                if (pending != null && pending.col == e.Column) c = pending;
+                else if (retired.TryGetValue(e.Column.DataPropertyName ?? "", out c)) c.Rebind(e.Column);
+                else c = new C1DataColumn(this, e.Column);
                 pending = null;
+                retired.Remove(e.Column.DataPropertyName ?? "");
                 c.grid = this;
                 c.display = c.display ?? new C1DisplayColumn(c);
                 if (string.IsNullOrEmpty(c.Caption)) c.Caption = c.DataField;
                 dataColumns.Insert(Math.Min(e.Column.Index, dataColumns.Count), c);
             };
-            base.ColumnRemoved += (s, e) => dataColumns.RemoveAll(c => c.col == e.Column);
+            // A column the DataGridView drops when it binds again comes back under the same data field with the settings it had.
+            base.ColumnRemoved += (s, e) =>
+            {
+                foreach (var c in dataColumns.FindAll(x => x.col == e.Column)) if (!string.IsNullOrEmpty(c.DataField)) retired[c.DataField] = c;
+                dataColumns.RemoveAll(c => c.col == e.Column);
+            };
         }
 
         internal DataGridViewColumnCollection BaseColumns => base.Columns;
