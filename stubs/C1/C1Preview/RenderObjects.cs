@@ -15,10 +15,6 @@ namespace C1.C1Preview
         public BreakEnum BreakAfter { get; set; }
         public VisibilityEnum Visibility { get; set; }
         public Unit Width { get; set; }
-        public Unit Height { get; set; }
-        public Unit X { get; set; }
-        public Unit Y { get; set; }
-        public string Name { get; set; }
         public RenderObjectCollection Children = new RenderObjectCollection();
 
         /// <summary>A copy of the object (its styles and children shared).</summary>
@@ -31,10 +27,7 @@ namespace C1.C1Preview
         }
     }
 
-    public class RenderObjectCollection : Collection<RenderObject>
-    {
-        public void AddRange(IEnumerable<RenderObject> objects) { foreach (RenderObject o in objects) Add(o); }
-    }
+    public class RenderObjectCollection : Collection<RenderObject> { }
 
     public class RenderEmpty : RenderObject
     {

@@ -6,24 +6,12 @@ using System.Windows.Media;
 
 namespace C1.WPF
 {
-    public class PropertyChangedEventArgs<T> : EventArgs
-    {
-        public T OldValue { get; set; }
-        public T NewValue { get; set; }
-    }
+    public class PropertyChangedEventArgs<T> : EventArgs { }
 
-    /// <summary>A combo box; LimitToList keeps the text to the list's items.</summary>
     public class C1ComboBox : ComboBox
     {
         public bool LimitToList { get; set; }
         public bool AutoComplete { get { return IsEditable; } set { IsEditable = value; } }
-        public event EventHandler<PropertyChangedEventArgs<object>> SelectionCommitted;
-
-        protected override void OnSelectionChanged(SelectionChangedEventArgs e)
-        {
-            base.OnSelectionChanged(e);
-            if (SelectionCommitted != null) SelectionCommitted(this, new PropertyChangedEventArgs<object> { OldValue = e.RemovedItems.Count > 0 ? e.RemovedItems[0] : null, NewValue = SelectedItem });
-        }
     }
 
     public class C1TabControl : TabControl { }

@@ -47,13 +47,9 @@ namespace C1.Win.C1Ribbon
         public Font Font { get { return Strip.Font; } set { Strip.Font = value; } }
         /// <summary>The tab that holds the group.</summary>
         public RibbonTab Tab { get; internal set; }
-        public object Tag { get; set; }
-        public Image Image { get; set; }
         public bool HasLauncherButton { get; set; }
         public string LauncherToolTip { get; set; }
-        public SupportedGroupSizing SupportedGroupSizing { get; set; }
         public FontPadding FontPadding { get; set; }
-        public event EventHandler DialogLauncherClick;
         public override string ToString() { return Name; }
     }
 
@@ -74,9 +70,7 @@ namespace C1.Win.C1Ribbon
         public string Text { get { return Page.Text; } set { Page.Text = value; } }
         public bool Visible { get { return visible; } set { visible = value; if (Ribbon != null) Ribbon.ShowTabs(); } }
         public bool Enabled { get { return Page.Enabled; } set { Page.Enabled = value; } }
-        public object Tag { get; set; }
         public string ID { get { return Name; } }
-        public bool Selected { get { return Ribbon != null && Ribbon.SelectedTab == this; } set { if (value && Ribbon != null) Ribbon.SelectedTab = this; } }
         public override string ToString() { return Name; }
     }
 
@@ -101,7 +95,6 @@ namespace C1.Win.C1Ribbon
         /// <summary>The ribbon the bar belongs to.</summary>
         public C1Ribbon Ribbon { get; internal set; }
         public RibbonItemCollection ItemLinks = new RibbonItemCollection();
-        public RibbonItemCollection MenuItems = new RibbonItemCollection();
     }
 
     /// <summary>The application button: its panes drop down as one menu.</summary>
@@ -165,7 +158,6 @@ namespace C1.Win.C1Ribbon
         public RibbonConfigToolBar ConfigToolBarHolder { get { return configToolBar; } set { configToolBar = value; ShowBar(); } }
         public RibbonQat QatHolder { get { return qat; } set { qat = value; if (value != null) value.Ribbon = this; ShowBar(); } }
         public FontPadding FontPadding { get; set; }
-        public VisualStyle VisualStyle { get; set; }
         public bool Selectable { get; set; }
         public bool SupportsKeyTips { get; set; }
         public ToolTipSettings ToolTipSettings { get; } = new ToolTipSettings();
