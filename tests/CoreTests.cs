@@ -26,7 +26,7 @@ namespace Tests
         public void SettingsFile_IsReadBackThroughEncrypt()
         {
             string dir = NewDir();
-            string[] plain = { "127.0.0.1,1433", "Shop", "sa", "Pw#9z", "", "", "", "", "", "ftp://folder", "ftpuser", "ftppw", "True", "False", "", "", "60000" };
+            string[] plain = { "127.0.0.1,1433", "Shop", "sa", "Pw#9z", "", "", "", "", "", "ftp://folder", "ftpuser", "ftppw", "False", "True", "", "", "60000" };
             using (StreamWriter sw = File.CreateText(dir + "\\db.sys"))
             {
                 foreach (string line in plain)
@@ -44,8 +44,8 @@ namespace Tests
             Assert.Equal("sa", General.gblstrUID);
             Assert.Equal("Pw#9z", General.gblstrPassword);
             Assert.Equal("ftpuser", General.gblstrWebFTPUserName);
-            Assert.True(General.gblflagIsWebLogMaintain);
-            Assert.False(General.gblflagIsTranLogMaintain);
+            Assert.False(General.gblflagIsWebLogMaintain);
+            Assert.True(General.gblflagIsTranLogMaintain);
             Assert.Equal(60000, General.gblintWebTimeInterval);
         }
 

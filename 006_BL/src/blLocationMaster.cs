@@ -83,7 +83,7 @@ namespace BL
                 long nUID = 0;
                 try
                 {
-                    nUID = SystemClass.GlobalConnection.SetMappedDataSet(procedureName, ds, tableName);
+                    nUID = SystemClass.GlobalConnection.SetMappedDataSet(procedureName, ds, tableName, 0);
                 }
                 catch (Exception ex)
                 {
@@ -98,7 +98,7 @@ namespace BL
                 long nUID = 0;
                 try
                 {
-                    nUID = SystemClass.GlobalConnection.SetMappedDataSet("uspStateAddUpd", dsState, "tblState_Mas");
+                    nUID = SystemClass.GlobalConnection.SetMappedDataSet("uspStateAddUpd", dsState, "tblState_Mas", 0);
                 }
                 catch (Exception ex)
                 {
@@ -135,7 +135,7 @@ namespace BL
                 long nUID = 0;
                 try
                 {
-                    nUID = SystemClass.GlobalConnection.SetMappedDataSet("uspCountryAddUpd", dsCountry, "tblCountry_Mas");
+                    nUID = SystemClass.GlobalConnection.SetMappedDataSet("uspCountryAddUpd", dsCountry, "tblCountry_Mas", 0);
                 }
                 catch (Exception ex)
                 {

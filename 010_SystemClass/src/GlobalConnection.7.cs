@@ -176,12 +176,16 @@ namespace SystemClass
         }
 
         /// <summary>
-        /// Count gets the number of rows read into the first table.
+        /// Also hands back the procedure's output parameter @OutParam (bigint).
         /// </summary>
-        public static DataSet GetDataSet(string uspName, string[] ParamArr, object[] ValueArr, ref object Count)
+        public static DataSet GetDataSet(string uspName, string[] ParamArr, object[] ValueArr, out object OutParam)
         {
-            DataSet ds = GetDataSet(new DataSet(), uspName, ParamArr, ValueArr, false);
-            Count = ds.Tables.Count > 0 ? ds.Tables[0].Rows.Count : 0;
+            DataSet ds = new DataSet();
+            SqlDataAdapter da = GetDataAdapter(uspName, ParamArr, ValueArr);
+            SqlParameter objParam = da.SelectCommand.Parameters.Add("@OutParam", SqlDbType.BigInt);
+            objParam.Direction = ParameterDirection.Output;
+            FillDataSet(da, ds, false, true, null);
+            OutParam = objParam.Value;
             return ds;
         }
 
@@ -386,6 +390,41 @@ namespace SystemClass
         public static long ExecuteSPReturn(string uspName, long OutParam)
         {
             return ExecuteSPReturnId(uspName, OutParam);
+        }
+
+        /// <summary>
+        /// A procedure that hands back @OutParam of the type of the value passed in (an id, a
+        /// flag, a text); on failure OutParam is returned unchanged.
+        /// </summary>
+        public static object ExecuteSPReturn(string uspName, string[] ParamArr, object[] ValueArr, object OutParam)
+        {
+            SqlCommand objCmd = GetCommand(uspName, ParamArr, ValueArr);
+            SqlParameter objParam = objCmd.Parameters.AddWithValue("@OutParam", OutParam == null ? (object)System.DBNull.Value : OutParam);
+            objParam.Direction = ParameterDirection.InputOutput;
+            if (OutParam == null || OutParam is string)
+            {
+                objParam.SqlDbType = SqlDbType.VarChar;
+                objParam.Size = 8000;
+            }
+            try
+            {
+                objCmd.Connection.Open();
+                objCmd.ExecuteNonQuery();
+                OutParam = objParam.Value;
+            }
+            catch (Exception ex)
+            {
+                GlobalError.ErrorHandling("Exception", ex, true, ex.Message, "Problem occurred during execution.");
+            }
+            finally
+            {
+                if (objCmd.Connection.State == ConnectionState.Open)
+                {
+                    objCmd.Connection.Close();
+                }
+                objCmd.Dispose();
+            }
+            return OutParam;
         }
 
         /// <summary>

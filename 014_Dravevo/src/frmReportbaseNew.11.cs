@@ -9,7 +9,6 @@ using C1.Win.C1Editor;
 using System.IO;
 using Dravevo.Base;
 using ZenroLor;
-using SystemClass = GeneralClass.SystemClass;
 using GeneralClass;
 using VelveMex.DataSets;
 using VelveMex;

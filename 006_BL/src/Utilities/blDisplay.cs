@@ -12,7 +12,7 @@ namespace BL.Utilities
             string[] strParamName = { "RecordID" };
             object[] objParamValue = { nUID};
             DataSet ds;
-            ds = SystemClass.GlobalConnection.GetDataSet("uspGetDataToDisplay", strParamName, objParamValue,ref  Count);
+            ds = SystemClass.GlobalConnection.GetDataSet("uspGetDataToDisplay", strParamName, objParamValue, out Count);
             return ds;
         }
 

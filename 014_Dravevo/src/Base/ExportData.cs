@@ -7,7 +7,6 @@ using ZenroLor;
 using Excel = Microsoft.Office.Interop.Excel;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1TrueDBGrid;
-using GeneralCls = GeneralClass.GeneralClass;
 using System.Data.OleDb;
 using System.Drawing;
 namespace Dravevo.Base

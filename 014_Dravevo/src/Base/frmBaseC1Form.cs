@@ -10,6 +10,7 @@ using System.IO;
 using wsTrekkerWinServices;
 using C1.Win.C1TrueDBGrid;
 using GeneralClass;
+using SystemClass;
 
 namespace Dravevo.Base
 {

@@ -24,7 +24,7 @@ namespace Dravevo.CommonUI
 
 			// With no argument, the form is tagged with the caption-master option. The other
 			// constructor takes its tag from the caller.
-			Tag = Dravevo.SystemClass.General.Options.CaptionMaster;
+			Tag = SystemClass.General.Options.CaptionMaster;
 			CreateControls();
 		}
 
@@ -64,7 +64,7 @@ namespace Dravevo.CommonUI
 			dgName.AllowDelete = false;
 			dgName.Splits[0].DisplayColumns["DefaultName"].Locked = true;
 			dgName.Splits[0].DisplayColumns["AlternateName"].Style.Font = new Font(
-				Dravevo.SystemClass.General.gblstrLBLFont, 10, FontStyle.Regular, GraphicsUnit.Point, ((System.Byte)(0)));
+				SystemClass.General.gblstrLBLFont, 10, FontStyle.Regular, GraphicsUnit.Point, ((System.Byte)(0)));
 		}
 		#endregion
 

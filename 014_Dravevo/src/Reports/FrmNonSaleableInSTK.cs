@@ -12,7 +12,7 @@ using C1.Win.C1Ribbon;
 
 
 using GeneralClass;
-using SystemClass.General;
+using static SystemClass.General;
 using ZenroLor;
 using Dravevo;
 using wsTrekkerWinServices.Dashboard;

@@ -12,7 +12,7 @@ using C1.Win.C1Ribbon;
 using C1.Win.C1FlexGrid;
 
 using GeneralClass;
-using SystemClass.General;
+using static SystemClass.General;
 using ZenroLor;
 using Dravevo.Custom_Controls;
 using System.Data ;

@@ -5,6 +5,7 @@ using System.Data;
 using System.Windows.Forms;
 using C1.Win.C1Ribbon;
 using GeneralClass;
+using SystemClass;
 using ZenroLor;
 using VelveMex;
 using System.Xml.Serialization;

@@ -8,8 +8,6 @@ using System.Windows.Forms;
 using ZenroLor;
 using GeneralClass;
 using UIGeneral = Dravevo.CommonUI.GeneralUI;
-using SystemClass = Dravevo.Utilities.GeneralClass;
-using DesignClass = Dravevo.CommonUI.GeneralClass;
 
 namespace Dravevo.Utilities
 {

@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using Dravevo.Custom_Controls;
-using Dravevo.SystemClass;
+using SystemClass;
 namespace Dravevo.Utilities
 {
     public partial class frmChangeFinYear : BrironexForm 
