@@ -1,6 +1,7 @@
 namespace Dravevo.Purchase
 {
     using System;
+    using GeneralClass;
     using System.Data;
     using System.Windows.Forms;
     using ZenroLor;
@@ -288,7 +289,7 @@ public partial class frmOrderBook : Dravevo.Custom_Controls.BrironexForm
 
    private void tsbPrintOption_Click(object sender, System.EventArgs e)
    {
-      ZenroLor.frmPrintoptions objOption = new frmPrintoptions();
+      frmPrintoptions objOption = new frmPrintoptions();
       IsDotMatrix = objOption.ShowOption();
    }
 
