@@ -878,7 +878,7 @@ namespace VelveMex.DataSets {
                     this.tableBillingHead_Dtl.InitVars();
                 }
             }
-            this.tablePrice_Difference = ((Price_DifferenceDataTable)(base.Tables["Price_Difference"]));
+            this.tablePrice_Difference = ((Price_DifferenceDataTable)(base.Tables["Price Difference"]));
             if ((initTable == true)) {
                 if ((this.tablePrice_Difference != null)) {
                     this.tablePrice_Difference.InitVars();
