@@ -65,5 +65,50 @@ namespace Dravevo
                 dgDtl.LoadLayout(m);
             }
         }
+            /// <summary>
+        /// Set Grid Layout: the user ticks which columns of the grid are shown, and the layout is
+        /// then saved for the form (SaveGridLayout, the layout LoadLayout and SetColumnSequence
+        /// read back).
+        /// </summary>
+        public static void SetGridLayout(ZenroLor.BrironexTrueDbGridNew dgDtl, Form frmOwner, string FormName)
+        {
+            SetGridLayout(dgDtl, frmOwner, FormName, false);
+        }
+
+        /// <summary>
+        /// As above; SetAsDefault saves the layout as the default of the form and grid.
+        /// </summary>
+        public static void SetGridLayout(ZenroLor.BrironexTrueDbGridNew dgDtl, Form frmOwner, string FormName, bool SetAsDefault)
+        {
+            using (Form frmLayout = new Form())
+            {
+                CheckedListBox lstColumns = new CheckedListBox();
+                lstColumns.Dock = DockStyle.Fill;
+                lstColumns.CheckOnClick = true;
+                for (int iCol = 0; iCol < dgDtl.Splits[0].DisplayColumns.Count; iCol++)
+                {
+                    C1DisplayColumn dc = dgDtl.Splits[0].DisplayColumns[iCol];
+                    lstColumns.Items.Add(dc.DataColumn.Caption, dc.Visible);
+                }
+                Button btnOk = new Button();
+                btnOk.Text = "OK";
+                btnOk.Dock = DockStyle.Bottom;
+                btnOk.DialogResult = DialogResult.OK;
+                frmLayout.Text = "Set Grid Layout";
+                frmLayout.StartPosition = FormStartPosition.CenterParent;
+                frmLayout.ClientSize = new System.Drawing.Size(260, 320);
+                frmLayout.Controls.Add(lstColumns);
+                frmLayout.Controls.Add(btnOk);
+                frmLayout.AcceptButton = btnOk;
+                if (frmLayout.ShowDialog(frmOwner) == DialogResult.OK)
+                {
+                    for (int iCol = 0; iCol < lstColumns.Items.Count; iCol++)
+                    {
+                        dgDtl.Splits[0].DisplayColumns[iCol].Visible = lstColumns.GetItemChecked(iCol);
+                    }
+                    SaveGridLayout(dgDtl, FormName, SetAsDefault);
+                }
+            }
+        }
     }
 }

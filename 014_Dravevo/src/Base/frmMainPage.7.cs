@@ -23,6 +23,9 @@ namespace Dravevo.Base
             {
                 components = new System.ComponentModel.Container();
             }
+            // The other forms reach the main page (FormInfo, GetFormInstance, SetLogOff, ...)
+            // through General.gblMainForm.
+            General.gblMainForm = this;
             scrWid = Screen.PrimaryScreen.WorkingArea.Width;
             scrHei = Screen.PrimaryScreen.WorkingArea.Height;
             DictionaryWindowState = new Dictionary<IntPtr, FormWindowState>();
@@ -534,7 +537,7 @@ namespace Dravevo.Base
         }
 
         // Change user / change location: log off and return to the login panel.
-        private void SetLogOff()
+        public void SetLogOff()
         {
             CloseApp = false;
             LogOff();

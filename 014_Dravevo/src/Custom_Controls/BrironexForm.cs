@@ -91,7 +91,7 @@ namespace Dravevo.Custom_Controls
         public override void SaveLayout(Control.ControlCollection conCollection)
         {
             base.SaveLayout(conCollection);
-            UIGeneral.SaveGridColProperties(Controls);
+            frmBaseMaster.SaveGridColProperties(Controls);
             SetFormPosition();
             SwilMessageBox smt = new SwilMessageBox();
             smt.Show(SystemClass.GlobalError.GetMessage("LaySave"), "Save Layout", true);
