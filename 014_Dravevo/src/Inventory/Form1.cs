@@ -19,7 +19,6 @@ using Dravevo;
 using wsTrekkerWinServices;
 using C1.C1Zip;
 using C1.C1Preview;
-using Dravevo.Sales;
 
 namespace Dravevo.Inventory
 {

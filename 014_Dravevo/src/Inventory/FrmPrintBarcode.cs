@@ -9,7 +9,6 @@ using Dravevo.Custom_Controls;
 using System.Diagnostics;
 using System.IO;
 using System.Xml;
-using Commoninterface;
 using GeneralClass;
 
 namespace Dravevo.Inventory

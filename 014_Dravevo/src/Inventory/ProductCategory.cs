@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Dravevo.SystemClass;
 using Dravevo.Base;
 using Dravevo.Custom_Controls;
 using C1.Win.C1TrueDBGrid;

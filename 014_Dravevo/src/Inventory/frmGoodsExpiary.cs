@@ -4,12 +4,10 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using C1.Win.C1Ribbon;
-using Dravevo.Class;
 using ZenroLor;
 using Dravevo.Reports;
 using C1.Win.C1FlexGrid;
 using Dravevo.Inventory;
-using Dravevo.Setup;
 namespace Dravevo.Inventory
 {
     public class frmGoodsExpiary : frmReportGroups

@@ -29,7 +29,7 @@ namespace Dravevo.Inventory
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmMkgMktMaster));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmMktCompany));
             this.lblGroupName = new ZenroLor.BrironexLabel(this.components);
             this.lblAlias = new ZenroLor.BrironexLabel(this.components);
             this.cboStation = new ZenroLor.BrironexComboBox(this.components);

@@ -6,7 +6,6 @@ using ZenroLor;
 using VelveMex;
 using C1.Win.C1TrueDBGrid;
 using Dravevo.Custom_Controls;
-using Dravevo.DAL;
 using System.Data.SqlClient;
 
 namespace Dravevo.Inventory

@@ -9,7 +9,6 @@ using SystemClass;
 using ZenroLor;
 using VelveMex;
 using VelveMex.DataSets;
-using Dravevo.UserControlList;
 using wsTrekkerWinServices;
 
 namespace Dravevo.Purchase

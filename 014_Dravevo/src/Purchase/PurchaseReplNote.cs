@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using GeneralClass;
 using SystemClass;
 using VelveMex.DataSets;
-using Dravevo.Non_Ribbon_Classes;
 using Dravevo.Utilities;
 using C1.Win.C1TrueDBGrid;
 using Dravevo.Inventory;

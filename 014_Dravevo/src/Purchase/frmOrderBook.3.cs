@@ -7,13 +7,11 @@ namespace Dravevo.Purchase
     using System.Windows.Forms;
     using ZenroLor;
     using VelveMex;
-    using WSTrekkerPurOrd;
     using C1.Win.C1List;
     using C1.Win.C1Input;
     using Dravevo.Reports;
     using C1.Win.C1TrueDBGrid;
 
-    using PrintDocument = Dravevo.SystemClass.CodeList.PrintDocument;
 
     public partial class frmOrderBook : Dravevo.Custom_Controls.BrironexForm
     {

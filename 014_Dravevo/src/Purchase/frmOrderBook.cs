@@ -8,7 +8,6 @@ using SystemClass;
 using VelveMex;
 using ZenroLor;
 using wsTrekkerWinServices;
-using Dravevo.Administration;
 using Dravevo.Purchase;
 
 namespace Dravevo.Purchase

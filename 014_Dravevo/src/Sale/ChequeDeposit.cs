@@ -3,8 +3,6 @@ using GeneralClass;
 using C1.Win.C1TrueDBGrid;
 using C1.Win.C1Ribbon;
 using C1.Win.C1List;
-using GlobalErrorClass;
-using UpdateClass;
 using SystemClass;
 using wsTrekkerWinServices;
 using Dravevo.Base;

@@ -5,7 +5,6 @@ using ZenroLor;
 using VelveMex.DataSets;
 using C1.C1Report;
 using C1.Win.C1FlexGrid;
-using ErrorInterface;
 using GeneralClass;
 using Dravevo;
 using Dravevo.Base;

@@ -10,7 +10,6 @@ using VelveMex.DataSets;
 using Dravevo;
 using Dravevo.Base;
 using wsTrekkerWinServices;
-using CommonClass;
 using C1.Win.C1Ribbon;
 using C1.Win.C1TrueDBGrid;
 

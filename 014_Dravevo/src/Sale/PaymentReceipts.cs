@@ -7,10 +7,7 @@ using SystemClass;
 using Dravevo.User_Controls;
 using Dravevo.Properties;
 using VelveMex;
-using SwilStatus;
-using Dravevo.ReportScheduler;
 using Dravevo.Base;
-using Dravevo.Master;
 namespace Dravevo.Sale
 {
     /// <summary>

@@ -2,9 +2,6 @@ using System.Drawing;
 using System.Drawing.Printing;
 
 using ZenroLor;
-using SwilReports;
-using SystemAnalysis.Data;
-using SystemTran;
 using Dravevo.User_Controls;
 using Dravevo.Reports;
 using System.Windows.Forms;

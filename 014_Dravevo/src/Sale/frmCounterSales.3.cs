@@ -14,7 +14,6 @@ using VelveMex;
 #region NameSpace Reference
 
 using SystemClass;
-using ManageBase;
 using wsTrekkerWinServices;
 
 #endregion

@@ -10,27 +10,6 @@ namespace Dravevo.Sale
 {
     public partial class frmCounterSales : FrmBase
     {
-        #region "ComboBox created in detail"
-
-        private SwilDropDown ddUniqueID;
-        private Dravevo.Custom_Controls.ddBatchColorMRP ddBatch;
-        private BrironexTrueDbGrid dgInvDetail;
-        private System.Windows.Forms.ToolStripSplitButton tsbHistory;
-
-        #endregion
-
-        /// <summary>
-        /// product against which the unique ID is searched
-        /// </summary>
-        private long ProductID;
-        private string getPreviousValue;
-
-        //values that are required to calculate all the values in detail grid
-        private DataSet dsInvoice;//dataset containing all data
-        private char pSchemeDiscType;
-        private decimal pMrp;//MRP
-        private decimal pSaleRate;//Sale Rate
-        private bool AssignBatch;
         /// <summary>
         /// Opens on the product column in edit mode so the cashier can start scanning or typing a
         /// product at once.

@@ -10,7 +10,6 @@ namespace Dravevo.Sale
     using System.Management;
     using Dravevo.Custom_Controls;   
     using C1.Win.C1TrueDBGrid;
-    using Dravevo.RetailTrek_New.Sales;
     using Dravevo.Utilities;
 
 	public partial class frmCounterSales : FrmBase

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using ZenroLor;
 using VelveMex;
 using Dravevo.Custom_Controls;
-using Dravevo.UFSearch;
 using wsTrekkerWinServices;
 
 namespace Dravevo.Sale

@@ -4,7 +4,6 @@ namespace Dravevo.Sale
     {
         #region Member fields
 
-        private System.ComponentModel.IContainer components = null;
         private Dravevo.Custom_Controls.cboSeries cboInvNo;
         private ZenroLor.BrironexLabel lblInvDate;
         private ZenroLor.BrironexLabel lblInvoiveNo;

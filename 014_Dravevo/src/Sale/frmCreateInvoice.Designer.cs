@@ -6,13 +6,9 @@ using System.Windows.Forms;
 using System.Data;
 using System.Data.SqlClient;
 using GeneralClass;
-using EBTrekker.BLL;
-using EBTrekker.DAL;
 using C1.Win.C1TrueDBGrid;
 using C1.Win.C1List;
-using G_Command;
 using SystemClass;
-using DateLibrary;
 using System.Globalization;
 namespace Dravevo.Sale
 {

@@ -7,13 +7,9 @@ using Dravevo;
 using Dravevo.Custom_Controls;
 using ErrorClass;
 using GeneralClass;
-using GeneralClass.Arguments;
-using GeneralClass.Static_Classes;
 using MasterBase;
 using ZenroLor;
 using WebSocketServer;
-using wsTrekkerWinServices.WSError;
-using JoiMoneyDLL;
 
 #endregion
 

@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using MasterBase;
 using ZenroLor;
 using Dravevo;
-using JoiMoneyDLL;
 
 namespace Dravevo.Sale
 {

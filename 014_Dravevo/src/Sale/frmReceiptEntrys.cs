@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using ZenroLor;
 using Dravevo.Custom_Controls;
 using SystemClass;
-using Dravevo.Dialog_Boxes;
 
 
 namespace Dravevo.Sale
