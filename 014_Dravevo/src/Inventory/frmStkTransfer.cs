@@ -4,6 +4,7 @@ using System.Data;
 using System.Windows.Forms;
 using Dravevo.Base;
 using VelveMex.DataSets;
+using SystemClass;
 using Dravevo.Purchase;
 using Dravevo.VATForms;
 using Dravevo.CommonUI;
