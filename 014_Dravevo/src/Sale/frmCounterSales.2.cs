@@ -10,7 +10,7 @@ using SystemClass;
 
 namespace Dravevo.Sale
 {
-    public partial class frmCounterSales : Dravevo.CommonUI.FrmBase
+    public partial class frmCounterSales : Dravevo.FrmBase
     {
         #region Common Functions
 

@@ -16,7 +16,7 @@ using wsTrekkerWinServices;
 
 namespace Dravevo.Sale
 {
-    public partial class frmCounterSales : Dravevo.CommonUI.FrmBase
+    public partial class frmCounterSales : Dravevo.FrmBase
     {
         #region codeinfo
 
