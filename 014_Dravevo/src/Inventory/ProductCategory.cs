@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Dravevo.SystemClass;
+using SystemClass;
 using Dravevo.Base;
 using Dravevo.Custom_Controls;
 using C1.Win.C1TrueDBGrid;

@@ -19,7 +19,7 @@ namespace Dravevo.Sale
         /// <summary>
         /// Used only to create missing stations, localities and referrers during import.
         /// </summary>
-        frmExportImport objExportImport = new frmExportImport();
+        Dravevo.Utilities.ExportImportTranMaster objExportImport = new Dravevo.Utilities.ExportImportTranMaster();
 
         DataSet dsCustomer;
         SwilMessageBox objMsgbox = new SwilMessageBox();
