@@ -16,7 +16,7 @@ using System.ComponentModel.Design;
 
 namespace Dravevo.Inventory
 {
-	public partial class frmShortSurpAdjusDtlList :Dravevo.Inventory.frmReportbaseNew
+	public partial class frmShortSurpAdjusDtlList :Dravevo.frmReportbaseNew
 	{
 		public frmShortSurpAdjusDtlList():base()
 		{

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using System.Data;
 using System.Data.SqlClient;
 using Dravevo;
+using Dravevo.Base;
 using C1.Win.C1TrueDBGrid;
 using wsTrekkerWinServices;
 using SystemClass;
