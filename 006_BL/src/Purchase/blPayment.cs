@@ -455,7 +455,7 @@ namespace BL.Purchase
             object returnValue = null;
             string[] strNames = { "ToDate","LocationID","strFilterSeries","FKPartyID" };
             object[] objValues = { AsOnDate, LocationID,strFilterSeries,FKPartyID };
-            SystemClass.GlobalConnection.GetDataSet("uspPaymentAdjustDtl", strNames, objValues, ref returnValue);
+            SystemClass.GlobalConnection.GetDataSet("uspPaymentAdjustDtl", strNames, objValues, out returnValue);
             // The result comes from the stored procedure's return value, converted to bool.
             return SwilConvert.ToBoolean(returnValue);
         }

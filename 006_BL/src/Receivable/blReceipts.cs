@@ -461,7 +461,7 @@ namespace BL.Receivable
             object[] ParamValues;
             ParamName = new string[] { "ToDate", "LocationID", "strFilterSeries", "FKPartyID" };
             ParamValues = new object[] { AsOnDate, LocationID, strFilterSeries, FKPartyID };
-            GlobalConnection.GetDataSet("uspRecieptAdjustDtl", ParamName, ParamValues, ref lostrRetvalue);
+            GlobalConnection.GetDataSet("uspRecieptAdjustDtl", ParamName, ParamValues, out lostrRetvalue);
             return SwilConvert.ToBoolean(lostrRetvalue);
         }
         /// <summary>

@@ -460,7 +460,7 @@ namespace BL.Reports
                 // Any SalePurchase other than "S" runs the purchase procedure.
                 dt = SystemClass.GlobalConnection.GetDataSet(SalePurchase == "S" ?
                                          "uspStationWiseOutStandingReportAging" : "uspStationWisePurOutStandingReportAging",
-	                                    ParameterName, Parametervalue, ref OutAdvanceAmt);
+	                                    ParameterName, Parametervalue, out OutAdvanceAmt);
                 // Only the first id column found, in the order Region, Area, Station, Locality,
                 // Refer, is moved to the last position.
                 if (dt.Tables[0].Columns.Contains("RegionID"))
@@ -494,7 +494,7 @@ namespace BL.Reports
                                                      RptType, ReportName, IncCrNote, IsAsOn,LocationID,ShowCrNote,ReferByBasisOf };
                 dt = SystemClass.GlobalConnection.GetDataSet(SalePurchase == "S" ?
                                              "uspStationWiseOutStandingReport" : "uspStationWisePurOutStandingReport",
-                                        ParameterName, Parametervalue, ref OutAdvanceAmt);
+                                        ParameterName, Parametervalue, out OutAdvanceAmt);
             }
             // The advance amount comes back through the procedure's output value.
             AdvanceAmt = SwilConvert.ToDecimal(OutAdvanceAmt);
@@ -518,13 +518,13 @@ namespace BL.Reports
             {
                 dt = SystemClass.GlobalConnection.GetDataSet(SalePurchase == "S" ?
                                           "uspStationWiseOutStandingReportAgingDueDateIncBills" : "uspStationWisePurOutStandingReportAgingDueDateIncBills",
-                                     ParameterName, Parametervalue, ref OutAdvanceAmt);
+                                     ParameterName, Parametervalue, out OutAdvanceAmt);
             }
             else
             {
                 dt = SystemClass.GlobalConnection.GetDataSet(SalePurchase == "S" ?
                                           "uspStationWiseOutStandingReportAgingDueDate" : "uspStationWisePurOutStandingReportAgingDueDate",
-                                     ParameterName, Parametervalue, ref OutAdvanceAmt);
+                                     ParameterName, Parametervalue, out OutAdvanceAmt);
             }
             if (dt.Tables[0].Columns.Contains("RegionID"))
             {
@@ -566,7 +566,7 @@ namespace BL.Reports
                                                      RptType, ColName, OrderColumn, Age, IncCrNote, IsAsOn,LocationID,ShowCrNote,ReferByBasisOf,
                                                      strFilterReferBy,AutoAdjust,strFilterParty,strFilterSeries,FKAccID,FKPartyID};
                 dt = SystemClass.GlobalConnection.GetDataSet("uspOutstandingReportAging",
-                          ParameterName, Parametervalue, ref OutAdvanceAmt);
+                          ParameterName, Parametervalue, out OutAdvanceAmt);
                 if (dt.Tables[0].Columns.Contains("RegionID"))
                 {
                     dt.Tables[0].Columns["RegionID"].SetOrdinal(dt.Tables[0].Columns.Count - 1);
@@ -596,7 +596,7 @@ namespace BL.Reports
                                             RptType,ColName, OrderColumn, IncCrNote, IsAsOn,LocationID,ShowCrNote,ReferByBasisOf,OverDueByNDays,
                                             strFilterReferBy,AutoAdjust,strFilterParty,strFilterSeries,FKAccID,FKPartyID};
                 dt = SystemClass.GlobalConnection.GetDataSet("uspOutstandingReport",
-                                        ParameterName, Parametervalue, ref OutAdvanceAmt);
+                                        ParameterName, Parametervalue, out OutAdvanceAmt);
             }
             AdvanceAmt = SwilConvert.ToDecimal(OutAdvanceAmt);
             return dt;
