@@ -37,6 +37,7 @@ namespace Dravevo.Tests
             General.gblboolFirstTime = true;
             GlobalConnection.GlobalConnectionString = null;
             GlobalConnection.GetConnectionString();
+            GlobalConnection.IsWebNeeded = false;
         }
 
         /// <summary>
