@@ -1,4 +1,5 @@
 using System;
+using GeneralClass;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
@@ -18,7 +19,7 @@ using VelveMex;
 using ZenroLor;
 using wsTrekkerWinServices;
 using System.Xml;
-using Report = Dravevo.CommonUI.Report;
+using Report = Dravevo.Report;
 
 
 namespace Dravevo
