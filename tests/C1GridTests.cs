@@ -1,0 +1,104 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using Xunit;
+using ZenroLor;
+
+namespace Tests
+{
+    /// <summary>
+    /// The entry grid of the data screens (BrironexTrueDbGridNew, on the ComponentOne grid
+    /// stand-in): a product picked from a column's drop-down, or a quantity typed into a cell,
+    /// reaches the screen through AfterColumnUpdate with the new value already in the row.
+    /// Runs under Xvfb (tests/run.sh).
+    /// </summary>
+    public class C1GridTests
+    {
+        // Reaches the drop-down's own key handling, as the keyboard would.
+        class DropDownProbe : BrironexDropDown
+        {
+            public void Press(Keys key) { OnKeyDown(new KeyEventArgs(key)); }
+        }
+
+        static DataSet Invoice()
+        {
+            DataSet ds = new DataSet();
+            DataTable dt = ds.Tables.Add("Detail");
+            dt.Columns.Add("FKProdID", typeof(long));
+            dt.Columns.Add("Qty", typeof(decimal));
+            dt.Rows.Add(1L, 2m);
+            dt.Rows.Add(1L, 3m);
+            ds.AcceptChanges();
+            return ds;
+        }
+
+        static DataTable Products()
+        {
+            DataTable dt = new DataTable("Product");
+            dt.Columns.Add("PKID", typeof(long));
+            dt.Columns.Add("Name");
+            dt.Rows.Add(1L, "Soap");
+            dt.Rows.Add(2L, "Rice");
+            return dt;
+        }
+
+        [Fact]
+        public void ProductPickedFromTheDropDownReachesTheScreenAndShowsItsName()
+        {
+            DataSet ds = Invoice();
+            using (Form frm = new Form())
+            {
+                BrironexTrueDbGridNew dg = new BrironexTrueDbGridNew();
+                frm.Controls.Add(dg);
+                DropDownProbe dd = new DropDownProbe { DataSource = Products(), ValueMember = "PKID", DisplayMember = "Name", ValueTranslate = true };
+                dg.SetBinding(ds, "Detail", true);
+                dg.SetDropDown(dd, "FKProdID");
+                object seen = null;
+                dg.AfterColumnUpdate += e => seen = dg.Columns["FKProdID"].Value;
+                frm.Show();
+                Application.DoEvents();
+
+                dg.Row = 0;
+                dg.Col = dg.Columns.IndexOf("FKProdID");
+                dg.BeginEdit(true);
+                Application.DoEvents();
+                Assert.True(dd.DroppedDown);
+
+                dd.Row = 1;
+                dd.Press(Keys.Enter);
+
+                Assert.False(dd.DroppedDown);
+                Assert.Equal(2L, seen);
+                Assert.Equal(2L, ds.Tables["Detail"].Rows[0]["FKProdID"]);
+                Assert.Equal("Rice", dg.Columns["FKProdID"].CellText(0));
+            }
+        }
+
+        [Fact]
+        public void QuantityTypedInACellIsInTheRowAndTheFooterTotalWhenTheScreenHearsOfIt()
+        {
+            DataSet ds = Invoice();
+            using (Form frm = new Form())
+            {
+                BrironexTrueDbGridNew dg = new BrironexTrueDbGridNew();
+                frm.Controls.Add(dg);
+                dg.SetBinding(ds, "Detail", true);
+                dg.ColumnFooters = true;
+                object seen = null;
+                dg.AfterColumnUpdate += e => seen = dg.Columns["Qty"].Value;
+                frm.Show();
+                Application.DoEvents();
+
+                dg.Row = 0;
+                dg.Col = dg.Columns.IndexOf("Qty");
+                dg.BeginEdit(true);
+                dg.EditingControl.Text = "9";
+                dg.Col = dg.Columns.IndexOf("FKProdID");
+                Application.DoEvents();
+
+                Assert.Equal(9m, seen);
+                Assert.Equal("12", dg.Columns["Qty"].FooterText);
+            }
+        }
+    }
+}
