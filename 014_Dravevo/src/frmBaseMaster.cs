@@ -305,7 +305,7 @@ namespace Dravevo
                 }
                 // A non-modal form, or one that was adding a new record, resets to a blank new
                 // record. A modal form that was editing closes after the save.
-                if (Modal == false || DevMode == SystemClass.General.FormMode.New)
+                if (Modal == false || DevMode == SystemClass.General.FormMode.Add)
                 {
                     SetForm(0);
                 }
@@ -352,7 +352,7 @@ namespace Dravevo
                             objRemarks.wsDeleteRemark(FormID, nUID, FormID);
                         }
 
-                        if (Modal == false || DevMode == SystemClass.General.FormMode.New)
+                        if (Modal == false || DevMode == SystemClass.General.FormMode.Add)
                         {
                             SetForm(0);
                         }
@@ -502,7 +502,7 @@ namespace Dravevo
                     this.IsDeleteButton = false;
                     this.tsbDelete.Enabled = false;
                 }
-                DevMode = SystemClass.General.FormMode.New;
+                DevMode = SystemClass.General.FormMode.Add;
             }
             else
             {
@@ -522,7 +522,7 @@ namespace Dravevo
             {
                 EmptyAllControls(this.Controls);
                 errRemark.Clear();
-                if (DevMode == SystemClass.General.FormMode.New)
+                if (DevMode == SystemClass.General.FormMode.Add)
                 {
                     // The grid is rebound only for a new record, so a blank form does not show
                     // stale rows.

@@ -647,7 +647,7 @@ namespace BL.Sale
 
             // An edit keeps its existing entry number. Otherwise a new number is read from the
             // database and written back with the new ID.
-            if (nDevMode == SwilConvert.ToInt16(SystemClass.General.FormMode.EditMode) && SwilConvert.ToInt64(dsSales.Tables[0].Rows[0]["EntryNo"]) > 0)
+            if (nDevMode == SwilConvert.ToInt16(SystemClass.General.FormMode.Edit) && SwilConvert.ToInt64(dsSales.Tables[0].Rows[0]["EntryNo"]) > 0)
             {
                 EntryNo = SwilConvert.ToInt64(dsSales.Tables[0].Rows[0]["EntryNo"]);
             }

@@ -21,7 +21,7 @@ namespace Dravevo.Account
         public frmCostCenterMaster()
         {
             InitializeComponent();
-            Tag = SystemClass.General.Master.COSTCENTER;
+            Tag = SystemClass.General.Master.CostCenterMaster;
             CreateControls();
         }
         /// <summary>

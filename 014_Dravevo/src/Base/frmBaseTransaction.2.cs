@@ -391,7 +391,7 @@ namespace Dravevo.Base
                 //Validation for entryno and duplicated entry no
                 //----------------------------------------------
 
-                if (DevMode == SystemClass.General.FormMode.Create)
+                if (DevMode == SystemClass.General.FormMode.Add)
                 {
                     // The duplicate check only runs for a new document with a positive EntryNo; an
                     // EntryNo of zero skips it.
@@ -553,7 +553,7 @@ namespace Dravevo.Base
 
                         //Refill header date globally is using key in header, required in printing document   
                         if (ucHeader != null && ucHeader.dtpEntryDate != null
-                            && DevMode == SystemClass.General.FormMode.Create)
+                            && DevMode == SystemClass.General.FormMode.Add)
                         {
                             // Only a new document updates LastEntryDate, which is later used for
                             // printing and the tran log.
@@ -573,7 +573,7 @@ namespace Dravevo.Base
                         {
                             // An edit of an existing document is logged as 'E', anything else as
                             // 'A'.
-                            char chrMode = DevMode == SystemClass.General.FormMode.Modify ? 'E' : 'A';
+                            char chrMode = DevMode == SystemClass.General.FormMode.Edit ? 'E' : 'A';
                             SaveDataInActLog(chrMode);
                             SaveRecentDocument('A');
                             SaveSeries();
@@ -660,7 +660,7 @@ namespace Dravevo.Base
             //Last Entry No In Caption After Save
             string ser = "";
             string name="";
-            if (DevMode == SystemClass.General.FormMode.Create)
+            if (DevMode == SystemClass.General.FormMode.Add)
             {
                 ser = ((VelveMex.DataSets.dsPurchase)dsBase).Transaction[0].Series;
                 name = ((VelveMex.DataSets.dsPurchase)dsBase).Transaction[0].Party;
@@ -766,7 +766,7 @@ namespace Dravevo.Base
         {
             // Delete is offered only for a stored document in modify mode and after the user
             // confirms.
-            if ((DevMode == SystemClass.General.FormMode.Modify &&
+            if ((DevMode == SystemClass.General.FormMode.Edit &&
                             System.Windows.Forms.DialogResult.Yes == SystemClass.GlobalError.Show("WntToDel",
                             "Confirm Delete", System.Windows.Forms.MessageBoxButtons.YesNo)))
             {

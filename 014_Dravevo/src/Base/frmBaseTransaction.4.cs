@@ -31,7 +31,7 @@ namespace Dravevo.Base
         {
             // Jumping to a product line is offered only while modifying, and only when
             // ShowProductDetail is on.
-            if (DevMode == SystemClass.General.FormMode.Modify && ShowProductDetail)
+            if (DevMode == SystemClass.General.FormMode.Edit && ShowProductDetail)
             {
                 Dravevo.CommonUI.frmProdWiseDtl objfrm = new CommonUI.frmProdWiseDtl(SwilConvert.ToInt64(this.Tag), nUID, SwilConvert.ToInt64(dsBase.Tables[0].Rows[0]["FKSeriesID"]));
 

@@ -300,7 +300,7 @@ namespace Dravevo.CommonUI
         {
             base.ReadData(nMode);
 
-            if (nMode == SystemClass.General.FormMode.fmModify)
+            if (nMode == SystemClass.General.FormMode.Edit)
             {
                 cboArea.FKRegionID = dsAreaAllocation.AreaAllocation_Mas[0].FKRegionID;
                 cboLocality.FKAreaID = dsAreaAllocation.AreaAllocation_Mas[0].FKAreaID;

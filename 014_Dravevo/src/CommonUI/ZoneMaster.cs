@@ -40,7 +40,7 @@ namespace Dravevo.CommonUI
             InitializeComponent();
             // The parameterless form uses the zone master tag; the other overload keeps whatever
             // tag the caller passes.
-            Tag = SystemClass.General.Master.frmZoneMaster;
+            Tag = SystemClass.General.Master.Zone;
             FormInfo = "Dravevo.CommonUI.frmZoneMaster";
             CreateControls();
         }

@@ -13,7 +13,7 @@ namespace Dravevo.CommonUI
         public frmAddressBook()
         {
             InitializeComponent();
-            this.Tag = SystemClass.General.Master.AddressBookMaster;
+            this.Tag = SystemClass.General.Master.AddressBook;
             CreateControls();
         }
 

@@ -13,7 +13,7 @@ namespace Dravevo.CommonUI
         public frmBillingHeadMaster()
         {
             InitializeComponent();
-            Tag = SystemClass.General.Master.BillingHeadMaster;
+            Tag = SystemClass.General.Master.BillingHead;
             CreateControls();
         }
         public frmBillingHeadMaster(Object Tag)

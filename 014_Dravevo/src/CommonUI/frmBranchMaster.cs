@@ -24,7 +24,7 @@ namespace Dravevo.CommonUI
         public frmBranchMaster()
         {
             InitializeComponent();
-            this.Tag = SystemClass.General.Master.BranchMaster;
+            this.Tag = SystemClass.General.Master.Branch;
             CreateControls();
         }
         public frmBranchMaster(object Tag)

@@ -69,7 +69,7 @@ namespace Dravevo.CommonUI
         {
             try
             {
-                if (nMode == General.FormMode.NormalView)
+                if (nMode == General.FormMode.View)
                 {
                     FillDataInControls();
                 }

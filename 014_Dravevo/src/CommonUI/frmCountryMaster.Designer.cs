@@ -35,7 +35,7 @@ namespace Dravevo.CommonUI
         public frmCountryMaster()
         {
             InitializeComponent();
-            this.Tag = SystemClass.General.Master.CountryMaster;
+            this.Tag = SystemClass.General.Master.Country;
             CreateControls();
         }
 

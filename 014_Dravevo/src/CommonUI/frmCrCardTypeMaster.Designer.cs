@@ -36,7 +36,7 @@ namespace Dravevo.CommonUI
         public frmCrCardTypeMaster()
         {
             InitializeComponent();
-            this.Tag = SystemClass.General.Master.CreditCardTypeMaster;
+            this.Tag = SystemClass.General.Master.CreditCardType;
             CreateControls();
         }
 

@@ -2230,7 +2230,7 @@ namespace Dravevo.CommonUI
         {
             try
             {
-                if (this.DevMode == SystemClass.General.FormMode.New)
+                if (this.DevMode == SystemClass.General.FormMode.Add)
                 {
                     if (cboFormType.SelectedIndex != -1)
                     {

@@ -212,7 +212,7 @@ namespace Dravevo.CommonUI
         public override void ReadData(General.FormMode nMode)
         {
             this.IsDeleteButton = false;
-            if (this.DevMode == General.FormMode.AddNew)
+            if (this.DevMode == General.FormMode.Add)
             {
                 cboType.SelectedValue = "E";
                 cboEmployee.IsEmp = true;
@@ -237,8 +237,8 @@ namespace Dravevo.CommonUI
             FillDataInControls();
             // Type and linked person can only be chosen when adding. The duplicate check in
             // SaveData only runs in AddNew mode.
-            this.cboType.Enabled = this.DevMode == General.FormMode.AddNew;
-            this.cboEmployee.Enabled = this.DevMode == General.FormMode.AddNew;
+            this.cboType.Enabled = this.DevMode == General.FormMode.Add;
+            this.cboEmployee.Enabled = this.DevMode == General.FormMode.Add;
             this.dgUserLoc.SetDataBinding(this.dsEmpUser, this.dsEmpUser.UserLoc.TableName, true);
 
             //To set batch wise and color checkbox visible
@@ -397,7 +397,7 @@ namespace Dravevo.CommonUI
             try
             {
                 //For AddMode to check assignment of the same role twice
-                if (DevMode == SystemClass.General.FormMode.AddNew && CheckDuplicate())
+                if (DevMode == SystemClass.General.FormMode.Add && CheckDuplicate())
                 {
                     SystemClass.GlobalError.Show("RoleAssign");
                     return false;

@@ -78,7 +78,7 @@ namespace Dravevo.Custom_Controls
 			}
 
 			if (this.cboSeries != null) {
-				if (DevMode == General.FormMode.New) {
+				if (DevMode == General.FormMode.Add) {
 					long PKCustomerID = SwilConvert.ToInt64(this.SelectedValue);
 					// In New mode, an unmatched value of 0 on a customer picker that accepts free
 					// text falls back to the walk-in customer ID.

@@ -105,7 +105,7 @@ namespace Dravevo.Custom_Controls
             Size = new System.Drawing.Size(124, 118);
             Visible = false;
 			SetDropDown();
-			Tag=SystemClass.General.Master.LocationMaster;
+			Tag=SystemClass.General.Master.Locations;
            
             objwsLocation = new wsTrekkerWinServices.wsStockLocation();
             objwsBase = objwsLocation;

@@ -132,7 +132,7 @@ namespace Dravevo.HMS
             base.ReadData(nMode);
 
             // FillDataTable writes to Transaction[0], so in AddNew a blank row is added first.
-            if (nMode == SystemClass.General.FormMode.AddNew)
+            if (nMode == SystemClass.General.FormMode.Add)
             {
                 VelveMex.DataSets.drTransaction dr = dsInvoice.Transaction.GetNewRow();
                 dsInvoice.Transaction.Rows.Add(dr);

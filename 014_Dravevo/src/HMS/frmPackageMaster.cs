@@ -62,7 +62,7 @@ namespace Dravevo.HMS
                 base.ReadData(nMode);
 
                 // A new package starts with no availability. Existing ones fill from stored data.
-                if (nMode == General.FormMode.New)
+                if (nMode == General.FormMode.Add)
                 {
                     chkIPD.Checked = false;
                     chkOPD.Checked = false;

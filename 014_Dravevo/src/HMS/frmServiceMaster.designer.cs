@@ -238,7 +238,7 @@ namespace Dravevo.HMS
             SetServiceCatgTaxValues();
             FillUnit();
 
-            if (nMode == General.FormMode.AddNew)
+            if (nMode == General.FormMode.Add)
             {
                 this.chkOPD.Checked = false;
                 this.chkIPD.Checked = false;

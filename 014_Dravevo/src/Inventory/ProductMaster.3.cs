@@ -238,7 +238,7 @@ namespace Dravevo.Inventory
                 btnPrintBarcode.Visible = (DevMode == SystemClass.General.FormMode.View);
                 // A new record carries over the market group, manufacturer, brand and category
                 // saved from the last record, so that similar products can be entered in a row.
-                if (DevMode == General.FormMode.AddNew)
+                if (DevMode == General.FormMode.Add)
                 {
                     dsProduct.Product[0].FKMktGroupID = PrevMktId;
                     dsProduct.Product[0].FKMfgGroupID = PrevMfg;
@@ -334,7 +334,7 @@ namespace Dravevo.Inventory
                     IsNewButton = IsDeleteButton = rbtnLock.Visible = false;
                     // In stock-only mode, a new entry has nothing to save or cancel until a
                     // product is picked from cboProduct.
-                    if (DevMode == General.FormMode.AddNew)
+                    if (DevMode == General.FormMode.Add)
                     {
                         rbtnCancelChanges.Enabled = rbtnSave.Enabled = false;
                         cboProduct.SelectedValue = DBNull.Value;

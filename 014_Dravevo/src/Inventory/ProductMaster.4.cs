@@ -410,7 +410,7 @@ namespace Dravevo.Inventory
         {
             try
             {
-                if (this.DevMode == SystemClass.General.FormMode.AddNew)
+                if (this.DevMode == SystemClass.General.FormMode.Add)
                 {
                     // In add mode, changing the marketing group clears the manufacturing group.
                     // The category and brand are then copied from that group's last product only

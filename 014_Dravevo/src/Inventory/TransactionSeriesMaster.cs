@@ -32,7 +32,7 @@ namespace Dravevo.Inventory
             InitializeComponent();
             // The default constructor tags the form as the series master. The other overload takes
             // the tag from the caller.
-            Tag = SystemClass.General.Master.SERIES;
+            Tag = SystemClass.General.Master.Series;
             CreateControls();
         }
 

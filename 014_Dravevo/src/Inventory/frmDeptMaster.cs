@@ -25,7 +25,7 @@ namespace Dravevo.Inventory
             InitializeComponent();
             // Set after InitializeComponent so that it replaces the "162" the designer assigns to
             // Tag.
-            Tag = SystemClass.General.Master.frmDeptMaster;
+            Tag = SystemClass.General.Master.Department;
             this.CreateControls();
         }
         public frmDeptMaster(object Tag)

@@ -24,7 +24,7 @@ namespace Dravevo.Inventory
 
             // In Update mode only the record is loaded into the controls. In every other mode the
             // record is fetched and the list grid is bound and laid out as well.
-            if (nMode == SystemClass.General.FormMode.Update)
+            if (nMode == SystemClass.General.FormMode.Edit)
             {
                 dsMfgMkt = objWsMfgMkt.wsGetSingleMfgMkt(nUID);
                 FillDataInControls();

@@ -4,7 +4,7 @@ namespace Dravevo.Inventory {
 
         public frmProdAttribute() {
             InitializeComponent();
-            this.Tag = SystemClass.General.Master.ProdAttribute;
+            this.Tag = SystemClass.General.Master.ProductAttribute;
             CreateControls();
         }
 

@@ -196,7 +196,7 @@ namespace Dravevo.Inventory
                         // nUID 0 together with AddNew makes the copy a new record, not the source
                         // recipe.
                         objfrmProd.nUID = 0;
-                        objfrmProd.DevMode = SystemClass.General.FormMode.AddNew;
+                        objfrmProd.DevMode = SystemClass.General.FormMode.Add;
                         // Clear runs before Merge, otherwise rows loaded by the new form would be
                         // mixed with the copied ones.
                         objfrmProd.dsRecipe.Clear();

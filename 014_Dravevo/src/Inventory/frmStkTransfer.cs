@@ -130,7 +130,7 @@ namespace Dravevo.Inventory
             this.ucDetail.dgInvDtl.Splits[0].DisplayColumns["Amount"].Locked = true;
             // The rights check runs only when an already received transfer is opened for
             // modification. New transfers and unreceived ones keep the buttons the base form set.
-            if (DevMode == General.FormMode.Modify && dsPurchase.Transaction[0].IsReceived)
+            if (DevMode == General.FormMode.Edit && dsPurchase.Transaction[0].IsReceived)
             {
                 // A received transfer can never be cancelled from this screen, whatever the user's
                 // rights.
@@ -197,7 +197,7 @@ namespace Dravevo.Inventory
                         // Rows whose ModeForm is Modify are left out of the duplicate check. So a
                         // product and lot already on a saved line of this transfer does not block
                         // adding it again from expired stock.
-                        DataRow[] drRows = dsPurchase.Detail.GetSelectedRows("FKProdID = " + SwilConvert.ToInt64(drTemp["FKProdID"]) + " And FKLotID = " + SwilConvert.ToInt64(drTemp["LotNo"]) + " And ModeForm<>" + (int)General.FormMode.Modify + "");
+                        DataRow[] drRows = dsPurchase.Detail.GetSelectedRows("FKProdID = " + SwilConvert.ToInt64(drTemp["FKProdID"]) + " And FKLotID = " + SwilConvert.ToInt64(drTemp["LotNo"]) + " And ModeForm<>" + (int)General.FormMode.Edit + "");
                         // Lots with zero or negative unit-1 stock are skipped, so only quantities
                         // that can actually move are added.
                         if (drRows.Length == 0 && SwilConvert.ToDecimal(drTemp["Stock(Unit1)"]) > 0)

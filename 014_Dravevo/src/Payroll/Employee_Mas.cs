@@ -31,7 +31,7 @@ namespace Dravevo.Payroll
             InitializeComponent();
             // The parameterless constructor falls back to the EmployeeMaster tag. The other
             // constructor takes its tag from the caller and also sets FormInfo.
-            Tag = SystemClass.General.Master.EmployeeMaster;
+            Tag = SystemClass.General.Master.Employee;
             // CreateControls runs after InitializeComponent because it adds ddBranch to gbBase,
             // which the designer code creates.
             CreateControls();

@@ -121,7 +121,7 @@ namespace Dravevo.Payroll
                     this.txtLeaveBalance.ReadOnly = false;
                     this.dgAddSalHead.SetDataBinding(dsAttendence, dsAttendence.Tables[1].TableName, true);
                 }
-                if (DevMode == SystemClass.General.FormMode.EditMode)
+                if (DevMode == SystemClass.General.FormMode.Edit)
                 {
                     // MonthId and Salyear are set only by the three-argument constructor; the
                     // other constructors leave them 0.
@@ -657,7 +657,7 @@ namespace Dravevo.Payroll
                         // Editing is refused for a year before the employee's latest recorded
                         // year, or for a month before the latest recorded month. For example, with
                         // month 8 on file, month 7 cannot be edited.
-                        if (DevMode == SystemClass.General.FormMode.EditMode)
+                        if (DevMode == SystemClass.General.FormMode.Edit)
                         {
                             DataSet dsMaxMonth = new DataSet();
                             long MaxMonth = ObjwsAttendence.wsGetMaxMonth(SwilConvert.ToInt64(cboEmployee.SelectedValue), SwilConvert.ToInt64(cboYear.SelectedItem));

@@ -141,7 +141,7 @@ namespace Dravevo.Purchase
             // returned result.
             if (blnReturn)
             {
-                if (DevMode == SystemClass.General.FormMode.Modify)
+                if (DevMode == SystemClass.General.FormMode.Edit)
                     UIGeneral.CheckRateDifference(dsPurInv, "Detail");
 
                 // With the packing-master setting on, the net amount of the first transaction row

@@ -429,7 +429,7 @@ namespace Dravevo.User_Controls
 
                 // Rows can be added, changed or deleted only on a draft or a new document; a
                 // saved, non-draft record stays read-only.
-                bool AllowTranUpdation = dsInvoice.Transaction[0].DraftMode || nMode == SystemClass.General.FormMode.New;
+                bool AllowTranUpdation = dsInvoice.Transaction[0].DraftMode || nMode == SystemClass.General.FormMode.Add;
 
                 // -1 leaves no row selected after the reload.
                 dgVoucherDtl.RowIndex = -1;

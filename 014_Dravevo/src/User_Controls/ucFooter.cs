@@ -424,11 +424,11 @@ namespace Dravevo.User_Controls
                 // draft or the form is creating a new record. Otherwise it is read-only. This
                 // reads row 0 of the Transaction table, so that table must hold a row before
                 // ReadData runs.
-                txtVoucherNarration.Enabled = dsInvoice.Transaction[0].DraftMode || nMode == SystemClass.General.FormMode.Create;
+                txtVoucherNarration.Enabled = dsInvoice.Transaction[0].DraftMode || nMode == SystemClass.General.FormMode.Add;
             }
             else
             {
-                if (nMode == SystemClass.General.FormMode.Create)
+                if (nMode == SystemClass.General.FormMode.Add)
                 {
                     // Each new purchase or sales bill starts with the first cash discount type in
                     // the list. SetDropDown in SetFormLoad fills that list, so SetFormLoad must

@@ -698,7 +698,7 @@ namespace Dravevo.User_Controls
             }
             // Inventory and job-work documents load the series list as 'B'.
             cboSeries.DocType = (DocType == 'I' || DocType == 'J') ? 'B' : DocType;
-            if (nMode == SystemClass.General.FormMode.New)
+            if (nMode == SystemClass.General.FormMode.Add)
             {
                 cboEntryNo.Enabled = cboSeries.Enabled = true;
                 // Makes sure there is exactly one transaction row at position 0 before editing it.
@@ -825,7 +825,7 @@ namespace Dravevo.User_Controls
             }
             if (DocType != 'I' && TranType != 'A' && TranType != 'R')
             {
-                if (nMode == SystemClass.General.FormMode.New && dsInvoice.Transaction[0].AllowWalkIn)
+                if (nMode == SystemClass.General.FormMode.Add && dsInvoice.Transaction[0].AllowWalkIn)
                 {
                     // A new walk-in entry starts on the walk-in customer with the address open for
                     // editing.
@@ -848,7 +848,7 @@ namespace Dravevo.User_Controls
                 {
                     txtAddress.ReadOnly = true;
                 }
-                if (nMode == SystemClass.General.FormMode.New && DocType != 'J')
+                if (nMode == SystemClass.General.FormMode.Add && DocType != 'J')
                 {
                     cboExciseType.SetDropDown();
                 }
@@ -1197,7 +1197,7 @@ namespace Dravevo.User_Controls
             if (cboSeries.SelectedIndex != -1)
             {
                 dsInvoice.Transaction[0].FKSeriesID = SwilConvert.ToInt64(cboSeries.SelectedValue);
-                if (ParentTran.DevMode == SystemClass.General.FormMode.New)
+                if (ParentTran.DevMode == SystemClass.General.FormMode.Add)
                 {
                     // A new entry gets its number only when it is saved, so switching series
                     // clears any number already shown.
@@ -1512,7 +1512,7 @@ namespace Dravevo.User_Controls
             // Payment flags are reset on a new entry. On an existing entry they are reset only
             // when the series pay mode is not 'B', so a 'B' series keeps the saved flags while
             // editing.
-            if (ParentTran.DevMode == SystemClass.General.FormMode.New || dsInvoice.Transaction[0].SeriesPayMode != 'B')
+            if (ParentTran.DevMode == SystemClass.General.FormMode.Add || dsInvoice.Transaction[0].SeriesPayMode != 'B')
             {
                     dsInvoice.Transaction[0].Cash = false;
                     dsInvoice.Transaction[0].Cheque = false;

@@ -92,7 +92,7 @@ namespace Dravevo.User_Controls
         /// </summary>
         public override void ReadData(SystemClass.General.FormMode nMode)
         {
-            if (nMode == FormMode.Views)
+            if (nMode == FormMode.View)
             {
                 SetData();
             }

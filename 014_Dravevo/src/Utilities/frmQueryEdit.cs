@@ -193,7 +193,7 @@ namespace Dravevo.Utilities {
             // The base read runs first so the data is in place before the combo is set up.
             base.ReadData(nMode);
 
-            if (nMode == General.FormMode.New) {
+            if (nMode == General.FormMode.Add) {
                 // The parameter form list is only filled here for a new query; every other mode
                 // depends on what base.ReadData loads.
                 cboParameterForm.SetDropDown();

@@ -64,7 +64,7 @@ namespace Dravevo.Utilities
                 dsQueryDesigner=objQueries.wsUniqueGetMas(nUID);
                 // Only Update mode copies the loaded row into the controls. Add mode leaves them
                 // blank.
-                if (nMode == SystemClass.General.FormMode.Update) { FillDataInControls(); }
+                if (nMode == SystemClass.General.FormMode.Edit) { FillDataInControls(); }
             }
             catch (Exception ex) { SystemClass.GlobalError.ErrorHandling((long)100, ex, true, ex.Message, "frmQueryDesigner_ReadData"); }
         }
