@@ -9,7 +9,6 @@ using C1.C1Report;
 using C1.Win.C1Report.Export;
 using C1.Win.C1Report;
 using C1.Win.C1Ribbon;
-using C1.Util;
 using C1.Win.C1ReportDesigner;
 using C1.Win.C1ReportDesigner.Designers;
 using GeneralClass;

@@ -4,7 +4,6 @@ using System.IO;
 using System.Windows.Forms;
 using C1.Win.C1Ribbon;
 using C1.C1Report;
-using Microsoft.VisualBasic.PowerPacks;
 using GeneralClass;
 using ErrorClass;
 using wsTrekkerWinServices;

@@ -617,7 +617,7 @@ namespace SetPrintFormat
             Field fld = s.Fields.Add("Hline" + SwilConvert.ToString(i), "", 0, Top, s.ParentReport.Layout.Width, 10);
             fld.Anchor = AnchorEnum.Top;
             fld.LineSlant = LineSlantEnum.Right;
-            fld.BorderStyle = BorderStyleEnum.Solid;
+            fld.BorderStyle = C1.C1Report.BorderStyleEnum.Solid;
             fld.BorderColor = Color.Black;
         }
         /// <summary>
@@ -628,7 +628,7 @@ namespace SetPrintFormat
             Field fld = s.Fields.Add("Vline" + SwilConvert.ToString(i), "", left, 0, 10, 300);
             fld.Anchor = AnchorEnum.Left;
             fld.LineSlant = LineSlantEnum.Right;
-            fld.BorderStyle = BorderStyleEnum.Solid;
+            fld.BorderStyle = C1.C1Report.BorderStyleEnum.Solid;
             fld.BorderColor = Color.Black;
         }
         #endregion

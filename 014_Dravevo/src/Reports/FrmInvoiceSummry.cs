@@ -24,7 +24,7 @@ namespace Dravevo.Reports
     /// summary), each backed by its own grid. The tables in dsReport are always kept at fixed
     /// positions: 0 = "Summary", 1 = "Detail", 2 = "Print".
     /// </summary>
-    public class FrmInvoiceSummry : Dravevo.Reports.frmReportbaseNew
+    public class FrmInvoiceSummry : Dravevo.frmReportbaseNew
     {
         private System.ComponentModel.IContainer components;
         private TabPage tcpPrintSummary;

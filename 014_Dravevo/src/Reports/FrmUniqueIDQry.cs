@@ -6,11 +6,8 @@ using C1.Win.C1Chart;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1Input;
 using C1.Win.C1Ribbon;
-using Dravevo.CustomControls;
 using GeneralClass;
 using ZenroLor;
-using Dravevo.Configuration;
-using IniSettings;
 using Dravevo.Custom_Controls;
 using C1.Win.C1List;
  

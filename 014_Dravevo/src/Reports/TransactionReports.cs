@@ -15,7 +15,6 @@ using C1.Win.C1FlexGridPrintable;
 using Dravevo.Custom_Controls;
 using System.Xml.Serialization;
 using ReportDesigner;
-using Dravevo.Prints;
 
 namespace Dravevo.Reports
 {

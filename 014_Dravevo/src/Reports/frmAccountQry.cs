@@ -15,7 +15,7 @@ namespace Dravevo.Reports
     /// ViewData passes those fields to the web service, and PostViewData binds the result and
     /// builds the grouped subtotals.
     /// </summary>
-    public class frmAccountQry : Dravevo.Reports.frmReportbaseNew
+    public class frmAccountQry : Dravevo.frmReportbaseNew
     {
     wsTrekkerWinServices.wsCustomerQry objCustQry = new wsTrekkerWinServices.wsCustomerQry();
     wsTrekkerWinServices.wsGeneralService objGeneral = new wsTrekkerWinServices.wsGeneralService();

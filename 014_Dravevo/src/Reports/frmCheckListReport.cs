@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data;
-using Dravevo.Main_Page;
-using Dravevo.Setting;
 using wsTrekkerWinServices;
 using System.Drawing;
 using Dravevo.Custom_Controls;

@@ -4,7 +4,7 @@ using Dravevo.Custom_Controls;
 
 namespace Dravevo.Reports
 {
-    public partial class frmCheckListRptUserWiseDetail : Dravevo.Reports.frmReportbaseNew
+    public partial class frmCheckListRptUserWiseDetail : Dravevo.frmReportbaseNew
     {
         private bool View = true;
         private System.Data.DataSet dsTranName;

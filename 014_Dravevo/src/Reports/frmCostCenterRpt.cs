@@ -11,7 +11,6 @@ using C1.Win.C1List;
 using C1.C1Preview;
 using Microsoft.Win32;
 using System.Management;
-using ExportToExcel;
 using SpreedSheet;
 using C1.C1Zip;
 

@@ -11,7 +11,7 @@ using Dravevo;
 
 namespace Dravevo.Reports
 {
-	public class frmDailyCheckList : Dravevo.Reports.frmReportbaseNew
+	public class frmDailyCheckList : Dravevo.frmReportbaseNew
 	{
 		#region ------------------- Windows Generated Code ------------------
 

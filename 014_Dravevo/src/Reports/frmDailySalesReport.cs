@@ -5,16 +5,11 @@ using System.Drawing;
 using GeneralClass;
 using ZenroLor;
 using wsTrekkerWinServices.Reports;
-using WebServices;
-using Dravevo.DataAccess.Common;
 using VelveMex;
 using System.Drawing.Printing;
-using WebServices.BI;
 using ErrorClass;
 using Dravevo;
 using System.Data.OleDb;
-using Dravevo.BusinessObjects.Base;
-using Dravevo.Services.Dravevo;
 namespace Dravevo.Reports
 {
     public class frmDailySalesReport : Dravevo.frmReportbaseNew

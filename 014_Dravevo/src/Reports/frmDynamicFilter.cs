@@ -3,7 +3,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using GeneralClass;
-using Dravevo.Class;
 using wsTrekkerWinServices;
 #endregion
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using BrironexPosERP;
 using GeneralClass;
 using wsTrekkerWinServices;
 using System.Data;

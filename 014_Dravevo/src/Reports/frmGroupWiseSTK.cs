@@ -2,8 +2,6 @@ using System.Windows.Forms;
 using C1.C1Preview;
 using GeneralClass;
 using SystemClass;
-using JoiMoneyDLL;
-using EDE.BusinessRules;
 using System.Drawing.Drawing2D;
 using Dravevo;
 

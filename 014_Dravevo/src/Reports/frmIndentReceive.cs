@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using SystemClass;
 using GeneralClass;
 using Dravevo;
-using UIFunctions;
 using wsTrekkerWinServices.Reports;
 using wsTrekkerWinServices;
 

@@ -31,7 +31,7 @@ namespace Dravevo.Reports
 	/// Outstanding receivables for one marketing group over a date range, optionally narrowed by a
 	/// customer filter.
 	/// </summary>
-	public class frmMktgGrpOutstanding : Dravevo.Reports.frmReportbaseNew
+	public class frmMktgGrpOutstanding : Dravevo.frmReportbaseNew
 	{
         private System.ComponentModel.IContainer components;
         private Custom_Controls.cboMktGrpHost cboMktGrpHost;

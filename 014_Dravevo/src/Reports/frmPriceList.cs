@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Web.Services;
 
 using Dravevo;
-using WinLib;
 using MasterBase;
 using ZenroLor;
 using C1.Win.C1FlexGrid;

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Controls;
 using System.Windows.Forms;
 using Dravevo.Base;
-using Dravevo.Menu;
 using Dravevo.Properties;
 using ZenroLor;
 using wsTrekkerWinServices;

@@ -3,16 +3,11 @@ using System.Windows.Forms;
 using System.Web.Services;
 using System.ComponentModel;
 
-using WinLib;
 using MasterBase;
 using ZenroLor;
 using C1.Win.C1FlexGrid;
 using wsTrekkerWinServices = wsTrekkerWinServices.Reports;
 using C1.Win.C1Ribbon;
-using RibbonButton = ZenroLor.RibbonButtonHost;
-using RibbonCheckBox = ZenroLor.RibbonCheckBoxHost;
-using RibbonCombobox = ZenroLor.RibbonComboBoxHost;
-using RibbonTexBox = ZenroLor.RibbonTextBoxHost;
 using GeneralClass;
 
 using System.Windows.Threading;

@@ -6,11 +6,7 @@ using GeneralClass;
 using SystemClass;
 using C1.Win.C1Report;
 using wsTrekkerWinServices.Reports;
-using Dravevo.Party_SalesReports;
-using norvonix.Reports;
-using DBAccess;
 using Dravevo.Utilities;
-using Dravevo.ERP_Master_Forms;
 
 namespace Dravevo.Reports
 {

@@ -13,7 +13,6 @@ using ZenroLor;
 using Dravevo.Utilities;
 using SystemClass;
 using GeneralClass;
-using EditTable;
 using wsTrekkerWinServices.Reports;
 
 namespace Dravevo.Reports

@@ -5,7 +5,6 @@ using System.Data;
 using System.Windows.Threading;
 using System.Windows.Automation;
 
-using WinLib;
 using MasterBase;
 using ZenroLor;
 using C1.Win.C1FlexGrid;

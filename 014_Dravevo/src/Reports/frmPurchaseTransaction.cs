@@ -11,10 +11,8 @@ using C1.Win.C1FlexGrid;
 using C1.Win.C1Chart;
 
 using Dravevo;
-using UtilFunctions;
 using Dravevo;
 using Dravevo.Utilities;
-using EditTable;
 using GeneralClass;
 using ZenroLor;
 using SystemClass;

@@ -4,12 +4,11 @@ using System.Drawing;
 using System.Windows.Forms;
 using GeneralClass;
 using SystemClass;
-using Dravevo.Main_Page;
 using RetailGraph;
 
 namespace Dravevo.Reports
 {
-    public partial class frmQryTrnDtl : Reports.frmReportbaseNew
+    public partial class frmQryTrnDtl : Dravevo.frmReportbaseNew
     {
         wsTrekkerWinServices.wsProductMaster objWsProduct = new wsTrekkerWinServices.wsProductMaster();
         bool IsProd;

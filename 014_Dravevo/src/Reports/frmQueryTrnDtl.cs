@@ -13,7 +13,6 @@ using wsTrekkerWinServices.Reports;
 
 using Dravevo.Utilities;
 
-using MasterStatics=MasterBase.Statics;
 
 namespace Dravevo.Reports
 {

@@ -1,12 +1,7 @@
 using System;
 using System.Windows.Forms;
-using SysModelClass = ModelClass;
-using SysControlsClass = CustomControls;
-using SysDataClass = DataLayer;
-using SysReportClass= ReportClasses;
 using GeneralClassDll = GeneralClass;
 using SysErrorMessageClass = SystemClass;
-using SysReportMaster = ReportClasses;
 using Dravevo.Custom_Controls;
 using C1.Win.C1Ribbon;
 using C1.Win.C1FlexGrid;

@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using GeneralClass;
-using GeneralFunction;
 using wsTrekkerWinServices.Reports;
 using ZenroLor;
 namespace Dravevo.Reports

@@ -7,11 +7,8 @@ using C1.Win.C1List;
 using C1.Win.C1Ribbon;
 using C1.Win.C1Chart;
 using GeneralClass;
-using RetailGraph.Reporting;
-using RetailGraph.Reports;
 using ZenroLor;
 using SystemClass;
-using UIconnection;
 
 namespace Dravevo.Reports
 {

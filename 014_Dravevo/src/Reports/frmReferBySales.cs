@@ -9,7 +9,6 @@ using Dravevo;
 using C1.C1Preview;
 using C1.Win.C1Ribbon;
 using SystemClass;
-using UIFunctions;
 using Dravevo.Reports;
 using C1.Win.C1FlexGrid;
 

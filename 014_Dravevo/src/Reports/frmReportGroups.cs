@@ -11,7 +11,7 @@ using GeneralClass;
 
 namespace Dravevo.Reports
 {
-    public class frmReportGroups : Dravevo.Reports.frmReportbaseNew
+    public class frmReportGroups : Dravevo.frmReportbaseNew
     {
         #region generated form Ribbon tab group
 

@@ -8,7 +8,7 @@ using C1.Win.C1FlexGrid;
 
 namespace Dravevo.Reports
 {
-    public partial class frmSalesBillRpt : Dravevo.Main.frmReportbaseNew
+    public partial class frmSalesBillRpt : Dravevo.frmReportbaseNew
     {
         private DateTime purchFrmDate, purchToDate;
         private bool IsFrmMIS;

@@ -8,14 +8,11 @@ using System.Windows.Forms;
 using Dravevo;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1Ribbon;
-using DBInterface;
 using GeneralClass;
 using Dravevo;
 using ZenroLor;
 using SystemClass;
-using Dravevo.Control_Validations;
 using Dravevo.Custom_Controls;
-using Dravevo.UserForms;
 using wsTrekkerWinServices.Reports;
 using Control = System.Windows.Forms.Control;
 

@@ -5,8 +5,6 @@ using ZenroLor;
 using GeneralClass;
 using C1.Win.C1Input;
 using C1.Win.C1List;
-using TrekkerWinApplication.Dal;
-using TrekkerWinApplication.WebReference;
 using System.Data.SqlClient;
 
 namespace Dravevo.Reports

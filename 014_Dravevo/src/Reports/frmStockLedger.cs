@@ -8,8 +8,6 @@ using C1.Win.C1FlexGrid;
 using System.Windows.Forms.Integration;
 using SystemClass;
 using GeneralClass;
-using TrekkerClass;
-using UIGeneral;
 using System.Management;
 using FolderBrowserDll;
 using wsTrekkerWinServices;

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using ZenroLor;
 using SystemClass;
 using Dravevo;
-using Dravevo.Misc;
 using C1.Win.C1FlexGrid;
 using GeneralClass;
 

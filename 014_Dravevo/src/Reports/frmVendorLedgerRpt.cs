@@ -3,15 +3,11 @@ using System.Data;
 using System.Windows;
 using System.Windows.Forms;
 using Dravevo;
-using Common;
 using C1.Win.C1FlexGrid;
-using GeneralClass.Master;
 using GeneralClass;
-using Help;
 using ZenroLor;
 using VelveMex;
 using Dravevo;
-using JoiMoney;
 using wsTrekkerWinServices.Reports;
 
 

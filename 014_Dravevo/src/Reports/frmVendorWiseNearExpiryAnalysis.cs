@@ -6,14 +6,12 @@ using GeneralClass;
 using SystemClass;
 using ZenroLor;
 using wsTrekkerWinServices;
-using wsPosClientInterface;
 using System.Data;
 using ErrorClass;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1Ribbon;
 using C1.Win.C1Schedule;
 using C1.Win.C1SuperTooltip;
-using ConfigClass;
 using ReportDesigner;
 
 namespace Dravevo.Reports

@@ -10,8 +10,6 @@ using GeneralClass;
 using ZenroLor;
 using SystemClass;
 using C1.Win.C1FlexGrid;
-using DynamicFormControls;
-using Dravevo.MasterForm;
 using VelveMex.DataSets;
 using Dravevo.Custom_Controls;
 using Dravevo.Account;
