@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Web.Services;
 using System.ComponentModel;
 
-using WinLib;
 using MasterBase;
 using ZenroLor;
 using C1.Win.C1FlexGrid;
