@@ -61,8 +61,10 @@ namespace Dravevo
             DataSet dsLayout = objService.wsGetGridLayouts(FormName, dgDtl.Name);
             if (dsLayout != null && dsLayout.Tables.Count > 0 && dsLayout.Tables[0].Rows.Count > 0 && SwilConvert.ToString(dsLayout.Tables[0].Rows[0]["XMLFile"]) != "")
             {
-                System.IO.MemoryStream m = new System.IO.MemoryStream(System.Text.Encoding.UTF8.GetBytes(SwilConvert.ToString(dsLayout.Tables[0].Rows[0]["XMLFile"])));
-                dgDtl.LoadLayout(m);
+                string strFile = System.IO.Path.GetTempFileName();
+                System.IO.File.WriteAllText(strFile, SwilConvert.ToString(dsLayout.Tables[0].Rows[0]["XMLFile"]));
+                dgDtl.LoadLayout(strFile);
+                System.IO.File.Delete(strFile);
             }
         }
             /// <summary>
