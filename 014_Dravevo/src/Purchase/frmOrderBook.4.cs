@@ -72,7 +72,7 @@ public partial class frmOrderBook : Dravevo.Custom_Controls.BrironexForm
     /// </summary>
     private void tsbPrintPreview_Click(object sender, System.EventArgs e)
    {
-      Reports.Report objReport = new Reports.Report(SwilConvert.ToString(cboOrderNo.Columns["TranAlias"].Value), objwsGeneral.SetPrintFormatFileName("Order Book", SwilConvert.ToInt64(cboOrderNo.SelectedValue), out IsDotMatrix, out  NoOfCopies, out Pagewidth), true, true);
+      Dravevo.Report objReport = new Dravevo.Report(SwilConvert.ToString(cboOrderNo.Columns["TranAlias"].Value), objwsGeneral.SetPrintFormatFileName("Order Book", SwilConvert.ToInt64(cboOrderNo.SelectedValue), out IsDotMatrix, out  NoOfCopies, out Pagewidth), true, true);
       if(ValidData())
       {
          try
@@ -104,7 +104,7 @@ public partial class frmOrderBook : Dravevo.Custom_Controls.BrironexForm
    /// </summary>
    private void tsbPrint_Click(object sender, System.EventArgs e)
    {
-      Reports.Report objReport = new Reports.Report(SwilConvert.ToString(cboOrderNo.Columns["TranAlias"].Value), objwsGeneral.SetPrintFormatFileName("Order Book", SwilConvert.ToInt64(cboOrderNo.SelectedValue), out IsDotMatrix, out  NoOfCopies, out Pagewidth), true, false);
+      Dravevo.Report objReport = new Dravevo.Report(SwilConvert.ToString(cboOrderNo.Columns["TranAlias"].Value), objwsGeneral.SetPrintFormatFileName("Order Book", SwilConvert.ToInt64(cboOrderNo.SelectedValue), out IsDotMatrix, out  NoOfCopies, out Pagewidth), true, false);
       if(ValidData())
       {
          try
@@ -131,7 +131,7 @@ public partial class frmOrderBook : Dravevo.Custom_Controls.BrironexForm
    /// ordered-to-vendor. Returns false only when there are no rows to print. An exception is logged
    /// and the report closed, but the method still returns true.
    /// </summary>
-   private bool setPrintDoc(Dravevo.Reports.Report objReport)
+   private bool setPrintDoc(Dravevo.Report objReport)
    {
       // Clone copies only the schema, so dsprint starts with empty tables. It is filled only when
       // a vendor filter is set.
