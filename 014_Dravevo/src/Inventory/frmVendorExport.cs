@@ -21,7 +21,7 @@ namespace Dravevo.Inventory
         wsLedgerAccount objWsLedger = new wsLedgerAccount();
 
         DataSet dsVendor = new DataSet();
-        Payroll.frmExportImport objExportImport = new Payroll.frmExportImport();
+        Utilities.ExportImportTranMaster objExportImport = new Utilities.ExportImportTranMaster();
 
         public frmVendorExport()
         {
