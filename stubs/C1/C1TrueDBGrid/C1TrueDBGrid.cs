@@ -235,7 +235,7 @@ namespace C1.Win.C1TrueDBGrid
         public GridLinesEnum GridLines { get; set; }
         public FillEmptyEnum FillAreaWidth { get; set; }
         public System.Drawing.Printing.PageSettings PageSettings { get; set; }
-        public float ZoomFactor { get; set; } = 1;
+        public double ZoomFactor { get; set; } = 1;
         public Size Size { get; set; }
         public Point Location { get; set; }
         public string Caption { get; set; }
