@@ -98,28 +98,15 @@ namespace Dravevo.Tests
         }
 
         /// <summary>
-        /// The credentials check of BL.Main.blLogin.ExecuteSpWithParamaters: uspValidateLogin with
-        /// the password in the form General.Encrypt gives, the user's id back in @Validate (0 when
-        /// refused) and the role in @RoleID.
+        /// The program's own credentials check, BL.Main.blLogin.ExecuteSpWithParamaters: the user's
+        /// id (0 when refused), and the role it stores globally.
         /// </summary>
         static long ValidateLogin(string userName, string password, out long roleId)
         {
-            var cmd = GlobalConnection.GetCommand("uspValidateLogin", null, null);
-            cmd.Parameters.AddWithValue("@UserName", userName);
-            cmd.Parameters.AddWithValue("@Password", General.Encrypt(password));
-            cmd.Parameters.AddWithValue("@MachineID", Environment.MachineName).Direction = ParameterDirection.InputOutput;
-            cmd.Parameters["@MachineID"].Size = 10000;
-            cmd.Parameters.AddWithValue("@RoleID", 0L).Direction = ParameterDirection.Output;
-            cmd.Parameters.Add("@Validate", SqlDbType.BigInt).Direction = ParameterDirection.Output;
-            cmd.Parameters.AddWithValue("@IsFromMasterDB", false);
-            try
-            {
-                cmd.Connection.Open();
-                cmd.ExecuteNonQuery();
-                roleId = Convert.ToInt64(cmd.Parameters["@RoleID"].Value);
-                return Convert.ToInt64(cmd.Parameters["@Validate"].Value);
-            }
-            finally { cmd.Connection.Close(); }
+            string machineId = "";
+            long userId = new BL.Main.blLogin().ExecuteSpWithParamaters(userName, password, ref machineId);
+            roleId = General.gblintFKRoleID;
+            return userId;
         }
 
         [Fact]

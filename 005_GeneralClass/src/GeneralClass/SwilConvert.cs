@@ -95,7 +95,7 @@ namespace GeneralClass
         /// </returns>
         public static decimal ToDecimal(object value)
         {
-            if (value == DBNull) { return 0.0M; }
+            if (value == null || value == DBNull) { return 0.0M; }
 
             if (value.ToString() == "") { return 0.0M; }
 
