@@ -7,7 +7,7 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 using ZenroLor;
 using GeneralClass;
-using UIGeneral = Dravevo.CommonUI.GeneralUI;
+using UIGeneral = Dravevo.UIGeneral;
 
 namespace Dravevo.Utilities
 {

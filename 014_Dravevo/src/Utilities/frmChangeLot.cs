@@ -6,8 +6,6 @@ using GeneralClass;
 using SystemClass;
 using Dravevo.Properties;
 using System.ComponentModel;
-using Dravevo.Trans;
-using Dravevo.ChemUtilities;
 using System.Data;
 using Dravevo.Utilities;
 

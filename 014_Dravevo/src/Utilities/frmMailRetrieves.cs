@@ -8,6 +8,7 @@ using System.Text;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1Ribbon;
+using TextImageRelation = C1.Win.C1Ribbon.TextImageRelation;
 using ZenroLor;
 using System.IO.Ports;
 using System.Net.Sockets;
@@ -175,7 +176,7 @@ namespace Dravevo.Utilities
             this.dgMails.AllowFiltering = true;
             this.dgMails.ExtendLastCol = true;
             this.dgMails.SelectionMode = SelectionModeEnum.Row;
-            this.dgMails.VisualStyle = VisualStyle.Office2007Silver;
+            this.dgMails.VisualStyle = C1.Win.C1FlexGrid.VisualStyle.Office2007Silver;
             this.dgMails.ShowCellLabels = true;
             this.dgMails.CallDoubleClick += new ZenroLor.BrironexFlexGrid.MyEventHandlerOnDoubliCkick(this.dgMails_CallDoubleClick);
             this.rgMail = new BrironexRibbonGroup("rgMail", "", true);

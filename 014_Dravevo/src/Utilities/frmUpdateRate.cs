@@ -5,8 +5,6 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using System.Web.Services.Protocols;
-using Dravevo.UIControls;
-using Dravevo.UserClasses;
 
 namespace Dravevo.Utilities
 {
