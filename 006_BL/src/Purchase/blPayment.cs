@@ -335,7 +335,7 @@ namespace BL.Purchase
                 {
                     blPayment objPayment = new blPayment();
                     objPayment.blGetData(FKSeriesID, nUID);
-                    string EntryNo = dsPayment.Transaction[0].EntryNo;
+                    string EntryNo = SwilConvert.ToString(dsPayment.Transaction[0].EntryNo);
                 }
                 strNarration = "Paid To " + dsPayment.Transaction[0].PostingAccount + " Against Vendor Receipt No. " + dsPayment.Transaction[0].RefNo
                     + " Dated " + SwilConvert.ToDateTime(dsPayment.Transaction[0].RefDate).GetDateTimeFormats()[6].ToString().Replace("-", " ") +
@@ -455,7 +455,7 @@ namespace BL.Purchase
             object returnValue = null;
             string[] strNames = { "ToDate","LocationID","strFilterSeries","FKPartyID" };
             object[] objValues = { AsOnDate, LocationID,strFilterSeries,FKPartyID };
-            SystemClass.GlobalConnection.GetDataSet("uspPaymentAdjustDtl", strNames, objValues, ref returnValue);
+            SystemClass.GlobalConnection.GetDataSet("uspPaymentAdjustDtl", strNames, objValues, out returnValue);
             // The result comes from the stored procedure's return value, converted to bool.
             return SwilConvert.ToBoolean(returnValue);
         }
