@@ -4,7 +4,6 @@ using System.Resources;
 using System.Windows.Forms;
 using C1.Win.C1Chart;
 using C1.Win.C1FlexGrid;
-using C1.C1Pdf;
 using C1.Win.C1Editor;
 using System.IO;
 using Dravevo.Base;

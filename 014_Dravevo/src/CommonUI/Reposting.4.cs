@@ -12,7 +12,6 @@ using C1.Win.C1Ribbon;
 using C1.C1Zip;
 using wsTrekkerWinServices.TrekkerWinServices;
 using C1.Win.Olap;
-using C1.Win.C1PivotGrid;
 using Infoclass = InfoClass.Infoclass;
 
 namespace Dravevo.CommonUI

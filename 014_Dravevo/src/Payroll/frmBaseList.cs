@@ -119,7 +119,7 @@ namespace Dravevo.Payroll
         /// therefore sees the previous file name in Path, which is why each export also checks the
         /// dialog result.
         /// </summary>
-        private void dlgSave_FileOk(object sender, CancelEventArgs e)
+        private void dlgSave_FileOk(object sender, System.ComponentModel.CancelEventArgs e)
         {
             Path = dlgSave.FileName.ToString();
         }

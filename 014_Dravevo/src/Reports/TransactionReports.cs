@@ -11,7 +11,6 @@ using SpreedSheet;
 using C1.Win.C1FlexGrid;
 using FolderBrowserDll;
 using C1.C1Report;
-using C1.Win.C1FlexGridPrintable;
 using Dravevo.Custom_Controls;
 using System.Xml.Serialization;
 using ReportDesigner;

@@ -7,21 +7,17 @@ namespace Dravevo.Reports
     using global::ErrorClass;
     using global::GeneralClass;
     using global::C1.Win.C1BarCode;
-    using global::C1.SpreadSheet;
     using global::C1.Win.C1Ribbon;
     using global::C1.Win.C1SuperTooltip;
     using global::C1.Win.C1Editor;
     using global::C1.Win.C1Gauge;
-    using global::C1.Win.C1SpellChecker;
     using global::C1.Win.C1Input;
     using global::C1.Win.C1Sizer;
     using global::C1.Win.C1FlexGrid;
-    using global::C1.Win.C1FlexGridPrintable;
     using global::C1.Win.C1DynamicHelp;
     using global::C1.Win.C1List;
     using global::C1.Win.C1Schedule;
     using global::C1.C1Zip;
-    using global::C1.C1Pdf;
     using global::wsTrekkerWinServices;
 
     public partial class frmFilterAccount : frmFilter

@@ -12,7 +12,6 @@ using C1.Win.C1FlexGrid;
 using VelveMex;
 using System.Data.SqlTypes;
 using ZenroLor;
-using C1.Win.C1SpellChecker;
 using C1.Win.C1TrueDBGrid;
 using GeneralClass;
 using SystemClass;

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using C1Controls;
 using GeneralClass;
 using C1.Win.C1TrueDBGrid;
 using ZenroLor;

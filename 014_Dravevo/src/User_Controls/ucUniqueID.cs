@@ -10,7 +10,6 @@ using Excel = Microsoft.Office.Interop.Excel;
 using VelveMex.DataSets;
 using SystemClass;
 using wsTrekkerWinServices;
-using DataColumn = C1.Win.C1TrueDBGrid.DataColumn;
 
 namespace Dravevo.User_Controls
 {

@@ -14,7 +14,6 @@ using VelveMex.DataSets;
 using wsTrekkerWinServices;
 using Dravevo.Custom_Controls;
 using System.Collections.Generic;
-using C1.Win.C1FlexGridPrintable;
 using C1.Win.C1Report;
 using C1.Win.C1Input.Localization;
 

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using C1.C1Zip;
 using ReportManager;
-using C1.C1Excel;
 using ZenroLor;
 using C1.C1Preview;
 using C1.C1Preview.Util;

@@ -13,6 +13,7 @@ using System.Drawing;
 using ZenroLor;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1TrueDBGrid;
+using AlignHorzEnum = C1.C1Preview.AlignHorzEnum;
 
 namespace Dravevo.VATForms.Punjab
 {

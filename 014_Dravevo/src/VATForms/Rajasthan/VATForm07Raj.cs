@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using C1.Win.C1Input;
 using C1.Win.C1FlexGrid;
-using C1.C1Pdf;
 using GeneralClass;
 namespace Dravevo.VATForms.Rajasthan
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using GeneralClass;
 using ZenroLor;
 using ReportDesigner;
-using C1.C1Pdf;
 using DataClass;
 using System.Data.SqlClient;
 using BarcodeClass;

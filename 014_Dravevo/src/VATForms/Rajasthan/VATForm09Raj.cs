@@ -20,6 +20,7 @@ using C1.Win.C1Input;
 
 using GeneralClass;
 using wsTrekkerWinServices;
+using AlignHorzEnum = C1.C1Preview.AlignHorzEnum;
 #endregion
 namespace Dravevo.VATForms.Rajasthan
 {

@@ -8,6 +8,7 @@ using System.Data;
 using C1.C1Preview;
 using System.Drawing;
 using C1.Win.C1List;
+using AlignHorzEnum = C1.C1Preview.AlignHorzEnum;
 
 namespace Dravevo.VATForms.UP
 {
