@@ -114,7 +114,7 @@ namespace C1.Win.C1TrueDBGrid
         public bool FetchStyle { get; set; }
         public ColumnMergeEnum Merge { get; set; }
         public GridLines ColumnDivider { get; } = new GridLines();
-        public GridLines HeaderDivider { get; } = new GridLines();
+        public bool HeaderDivider { get; set; } = true;
         public Style Style { get; } = new Style();
         public Style HeadingStyle { get; } = new Style();
         public Style FooterStyle { get; } = new Style();
@@ -194,6 +194,7 @@ namespace C1.Win.C1TrueDBGrid
         readonly Frame grid;
         internal SplitRowCollection(Frame g) { grid = g; }
         public int Count => grid.RowCount;
+        public DataGridViewRow this[int row] => grid.Rows[row];
         public void Clear() { }
     }
 
