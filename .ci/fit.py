@@ -1,7 +1,7 @@
 #!/usr/bin/env python3
 """Regenerates the <Compile Remove> region of Dravevo.csproj: builds with every file, drops the
 files that have errors (with the first error as the reason), rebuilds, until the build is clean.
-Run from the root of a checkout: python3 /work/notes/fit.py [--quiet]
+Run from the root of a checkout: python3 .ci/fit.py [--seed BRANCH|WORK ...]
 Leaves the last build's errors in obj/fit-errors.txt."""
 import collections, os, re, subprocess, sys
 
