@@ -22,7 +22,8 @@ namespace Dravevo.Tests
 
         /// <summary>
         /// Points the program at the stand-in through its settings file db.sys (server, database,
-        /// user, password, each line in the form General.Encrypt gives), read by GlobalConnection.
+        /// user, password, web-log settings, each line in the form General.Encrypt gives), read by
+        /// GlobalConnection.
         /// The server setting turns SqlClient's pooling off: a pool that has just failed to open the
         /// missing database (CheckConnection) refuses every open for some seconds, also the ones
         /// right after the database is created.
@@ -32,7 +33,8 @@ namespace Dravevo.Tests
             string dir = Path.Combine(sql.DataDir, "program-" + db);
             Directory.CreateDirectory(dir);
             File.WriteAllLines(Path.Combine(dir, "db.sys"),
-                new[] { sql.Server + ";Pooling=false", db, SqlServerFixture.User, SqlServerFixture.Password }.Select(General.Encrypt));
+                new[] { sql.Server + ";Pooling=false", db, SqlServerFixture.User, SqlServerFixture.Password,
+                        "", "", "", "", "", "", "", "", "False", "False", "", "", "0" }.Select(General.Encrypt)); // no web log
             General.gblstrExecutableDir = dir;
             General.gblboolFirstTime = true;
             GlobalConnection.GlobalConnectionString = null;
@@ -93,7 +95,7 @@ namespace Dravevo.Tests
                 Assert.True(GlobalConnection.ExecuteSPReturn("uspCountryDelete", "tblCountry_Mas", new[] { "PKCountryID" }, new object[] { id }));
                 Assert.Equal(0, GlobalConnection.GetDataSet("uspCountryGetAll").Tables[0].Rows.Count);
             });
-            Assert.Equal("", errors);
+            Assert.True(errors == "", errors);
         }
 
         /// <summary>
