@@ -209,7 +209,7 @@ namespace SqlServerStandIn
                     if (Accept("("))
                     {
                         var args = new List<string>();
-                        while (!Accept(")")) { if (!Accept(",")) args.Add(k[p++].S); }
+                        while (!Accept(")")) { if (!Accept(",")) { args.Add(Cur.S); Next(); } }
                         if (args.Count == 2) scale = args[1];
                     }
                     var dc = tb.Columns.Add(col, ClrType(type));
@@ -238,7 +238,9 @@ namespace SqlServerStandIn
             Db.Tables.Add(tb); s.Store.Changed(Db);
         }
 
-        void SkipItem() { for (int depth = 0; !(depth == 0 && (Is(",") || Is(")"))); p++) { if (Is("(")) depth++; if (Is(")")) depth--; } }
+        void SkipItem() { for (int depth = 0; !(depth == 0 && (Is(",") || Is(")"))); Next()) { if (Is("(")) depth++; if (Is(")")) depth--; } }
+
+        void Next() { if (++p > k.Count) throw Unsupported(k.Count, "unfinished statement"); }
 
         // ---- values -------------------------------------------------------------------------
 
@@ -298,13 +300,13 @@ namespace SqlServerStandIn
                             }
                         case "CONVERT":
                             {
-                                string type = Name(); if (Accept("(")) { while (!Accept(")")) p++; }
+                                string type = Name(); if (Accept("(")) { while (!Accept(")")) Next(); }
                                 Expect(","); var v = Expr(); if (Accept(",")) Expr(); Expect(")");
                                 return Cast(v, ClrType(type));
                             }
                         case "CAST":
                             {
-                                var v = Expr(); Expect("AS"); string type = Name(); if (Accept("(")) { while (!Accept(")")) p++; }
+                                var v = Expr(); Expect("AS"); string type = Name(); if (Accept("(")) { while (!Accept(")")) Next(); }
                                 Expect(")"); return Cast(v, ClrType(type));
                             }
                         case "ISNULL":
@@ -390,7 +392,7 @@ namespace SqlServerStandIn
                     if (u == "AND" || u == "OR" || u == "NOT" || u == "LIKE" || u == "IN" || u == "IS" || u == "NULL") { sb.Append(' ').Append(u); p++; continue; }
                     if (u == "CONVERT" && p + 1 < k.Count && k[p + 1].S == "(")
                     {
-                        p += 2; Name(); if (Accept("(")) { while (!Accept(")")) p++; }
+                        p += 2; Name(); if (Accept("(")) { while (!Accept(")")) Next(); }
                         Expect(","); sb.Append(" ("); depth++; continue;
                     }
                     if (!(p + 1 < k.Count && k[p + 1].S == "("))
@@ -428,7 +430,7 @@ namespace SqlServerStandIn
             var cur = new List<Tok>();
             for (int depth = 0; ; p++)
             {
-                if (AtEnd(depth) && depth == 0 || depth == 0 && (Is("FROM") || Is("WHERE") || Is("ORDER")) || depth == 0 && Is(","))
+                if (p >= k.Count || AtEnd(depth) && depth == 0 || depth == 0 && (Is("FROM") || Is("WHERE") || Is("ORDER")) || depth == 0 && Is(","))
                 {
                     string alias = null;
                     if (cur.Count >= 2 && cur[cur.Count - 2].S.Equals("AS", StringComparison.OrdinalIgnoreCase)) { alias = cur[cur.Count - 1].S; cur.RemoveRange(cur.Count - 2, 2); }
@@ -453,7 +455,7 @@ namespace SqlServerStandIn
                 }
                 else src = Table(name);
                 if (Cur.K == 'w' && !Starts.Contains(Cur.S) && !Is("WHERE") && !Is("ORDER") && !Is("WITH")) p++;
-                if (Accept("WITH")) { Expect("("); while (!Accept(")")) p++; }
+                if (Accept("WITH")) { Expect("("); while (!Accept(")")) Next(); }
                 if (Is("JOIN") || Is("INNER") || Is("LEFT") || Is("GROUP") || Is(",")) throw Unsupported(p, "only one table");
                 string filter = Where(src), sort = OrderBy(src);
                 DataRow[] rows;
