@@ -182,6 +182,7 @@ namespace C1.Win.C1Command
         public VisualStyle VisualStyle { get; set; }
         public VisualStyle VisualStyleBase { get; set; }
         public new C1DockingTabPages TabPages => new C1DockingTabPages(base.TabPages);
+        public bool MultiLine { get { return Multiline; } set { Multiline = value; } }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -203,6 +204,7 @@ namespace C1.Win.C1Command
     {
         public bool CaptionVisible { get; set; }
         public string TabText { get { return Text; } set { Text = value; } }
+        public string CaptionText { get; set; }
     }
 
     public class C1CommandDock : Panel
@@ -211,5 +213,6 @@ namespace C1.Win.C1Command
         public bool AutoDockLeft { get; set; }
         public bool AutoDockRight { get; set; }
         public bool AutoDockTop { get; set; }
+        public int Id { get; set; }
     }
 }

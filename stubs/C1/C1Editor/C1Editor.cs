@@ -9,5 +9,8 @@ namespace C1.Win.C1Editor
         public string Xml { get { return Text; } set { Text = value ?? ""; } }
         public void LoadXml(string xml, System.Uri baseUri) { Xml = xml; }
         public void LoadXml(string xml, string path) { Xml = xml; }
+        /// <summary>Printing is a renderer's job: kept without effect.</summary>
+        public void Print() { }
+        public void PrintPreview() { }
     }
 }

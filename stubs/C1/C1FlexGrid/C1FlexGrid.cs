@@ -166,6 +166,7 @@ namespace C1.Win.C1FlexGrid
         public CellRange GetCellRange(int row, int col) => new CellRange(this, row, col, row, col);
         public CellRange GetCellRange(int r1, int c1, int r2, int c2) => new CellRange(this, r1, c1, r2, c2);
         public CellRange GetMergedRange(int row, int col) => new CellRange(this, row, col, row, col);
+        public CellRange GetMergedRange(int row, int col, bool clip) => GetMergedRange(row, col);
         public CellRange Selection => new CellRange(this, Row, Col, Row, Col);
 
         public new C1.Win.C1FlexGrid.HitTestInfo HitTest(int x, int y)
@@ -205,6 +206,8 @@ namespace C1.Win.C1FlexGrid
         }
         public void SaveGrid(string fileName, FileFormatEnum format) { SaveGrid(fileName, format, FileFlags.IncludeFixedCells); }
         public void SaveExcel(string fileName, FileFlags flags) { SaveGrid(fileName, FileFormatEnum.Excel, flags); }
+        /// <summary>The sheet name has no place in the tab-separated text written.</summary>
+        public void SaveExcel(string fileName, string sheetName, FileFlags flags) { SaveExcel(fileName, flags); }
         public void SaveExcel(string fileName) { SaveGrid(fileName, FileFormatEnum.Excel, FileFlags.IncludeFixedCells); }
 
         // A picture of the grid as shown.
@@ -227,6 +230,8 @@ namespace C1.Win.C1FlexGrid
         public void RemoveItem() { Rows.Remove(Rows.Count - 1); }
 
         public void AutoSizeCols() { AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells); }
+        /// <summary>Sizes the columns from col1 to col2 to their contents; the extra space is not added.</summary>
+        public void AutoSizeCols(int col1, int col2, int extraSpace) { for (int c = col1; c <= col2; c++) AutoSizeCol(c); }
         public void AutoSizeCol(int col) { if (col >= Cols.Fixed && col - Cols.Fixed < base.Columns.Count) AutoResizeColumn(col - Cols.Fixed); }
         public void AutoSizeRows() { AutoResizeRows(); }
         public void BeginUpdate() { SuspendLayout(); }
@@ -244,6 +249,9 @@ namespace C1.Win.C1FlexGrid
             if (c >= 0 && c < base.Columns.Count && DataSource == null || c >= 0 && c < base.Columns.Count && base.Columns[c].SortMode != DataGridViewColumnSortMode.NotSortable)
                 Sort(base.Columns[c], (order & SortFlags.Descending) != 0 ? ListSortDirection.Descending : ListSortDirection.Ascending);
         }
+
+        /// <summary>Sorts on col1 (a DataGridView sorts on one column; col2 is not used).</summary>
+        public void Sort(SortFlags order, int col1, int col2) { Sort(order, col1); }
 
         public bool PrintGrid(string docName) => true;
         public bool PrintGrid(string docName, PrintGridFlags flags) => true;
@@ -274,7 +282,6 @@ namespace C1.Win.C1FlexGrid
         public bool ShowCursor { get { return RowHeadersVisible; } set { RowHeadersVisible = value; } }
         public int LeftCol { get { return FirstDisplayedScrollingColumnIndex + Cols.Fixed; } set { int c = value - Cols.Fixed; if (c >= 0 && c < base.Columns.Count && base.Columns[c].Visible) FirstDisplayedScrollingColumnIndex = c; } }
         public int TopRow { get { return FirstDisplayedScrollingRowIndex + Rows.Fixed; } set { int r = value - Rows.Fixed; if (r >= 0 && r < base.Rows.Count) FirstDisplayedScrollingRowIndex = r; } }
-        public bool SubTotalOnStringValue { get; set; }
         public bool AllowFiltering { get; set; }
         public bool AllowFreezing { get; set; }
         public bool ShowCellLabels { get; set; }

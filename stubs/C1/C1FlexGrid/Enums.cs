@@ -11,7 +11,7 @@ namespace C1.Win.C1FlexGrid
     public enum AllowMergingEnum { None, Free, RestrictRows, RestrictCols, RestrictAll, Fixed, FixedOnly, Spill, Nodes, Custom }
     public enum AggregateEnum { None, Clear, Sum, Percent, Count, Average, Max, Min, Std, Var, StdPop, VarPop }
     public enum SelectionModeEnum { Default, Cell, CellRange, Row, RowRange, Column, ColumnRange, ListBox, MultiRange }
-    public enum ShowButtonsEnum { WithFocus, Always, WhenEditing }
+    public enum ShowButtonsEnum { WithFocus, Always, WhenEditing, AsNeeded }
     public enum SubtotalPositionEnum { AboveData, BelowData }
     public enum AllowDraggingEnum { None, Columns, Rows, Both }
     public enum AllowResizingEnum { None, Columns, Rows, Both, ColumnsUniform, RowsUniform, BothUniform }

@@ -53,6 +53,8 @@ namespace C1.Win.C1FlexGrid
         public new bool AllowEditing { get { return base.AllowEditing; } set { base.AllowEditing = value; if (col != null) col.ReadOnly = !value; } }
         public new Type DataType { get { return base.DataType ?? col?.ValueType; } set { base.DataType = value; if (col != null) col.ValueType = value; } }
         public SortFlags Sort { get; set; }
+        /// <summary>The column's value in a row.</summary>
+        public object this[int row] { get { return grid.GetData(row, Index); } set { grid.SetData(row, Index, value); } }
         public bool AllowSorting { get; set; } = true;
         public bool IsCollapsed => false;
         // Moves the column to the given grid index.

@@ -78,7 +78,8 @@ namespace C1.Win.C1Input
             }
         }
 
-        public bool ValueIsDbNull => value == null || value is DBNull;
+        /// <summary>Whether the box holds no value; setting it true clears the Value.</summary>
+        public bool ValueIsDbNull { get { return value == null || value is DBNull; } set { if (value) Value = DBNull.Value; } }
 
         protected virtual void OnValueChanged(EventArgs e) { ValueChanged?.Invoke(this, e); }
 

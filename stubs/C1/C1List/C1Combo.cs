@@ -214,6 +214,11 @@ namespace C1.Win.C1List
     {
         public void BeginInit() { }
         public void EndInit() { }
+
+        /// <summary>The drop-down list, as the combos' designer code sets it up: here the list is the combo's own.</summary>
+        protected C1Combo _dropDownList => this;
+
+        public ComboStyleEnum ComboStyle { get { return DropDownStyle; } set { DropDownStyle = value; } }
     }
 
     // The text editor of the combo (named by screens that check the active control's type).

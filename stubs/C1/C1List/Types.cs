@@ -51,7 +51,7 @@ namespace C1.Win.C1List
     public class ListDataColumn
     {
         internal readonly ComboBoxContainer owner;
-        internal ListDataColumn(ComboBoxContainer o, string field) { owner = o; DataField = field; Caption = field; Display = new ListDisplayColumn(this); }
+        internal ListDataColumn(ComboBoxContainer o, string field) { owner = o; DataField = field; Caption = field; Display = new C1DisplayColumn(this); }
         public string Caption { get; set; }
         public string DataField { get; set; }
         public string NumberFormat { get; set; }
@@ -59,13 +59,13 @@ namespace C1.Win.C1List
         public string Text { get { return Convert.ToString(Value); } set { Value = value; } }
         public object CellValue(int row) => owner.CellValue(row, DataField);
         public string CellText(int row) => Convert.ToString(owner.CellValue(row, DataField));
-        internal ListDisplayColumn Display;
+        internal C1DisplayColumn Display;
         public override string ToString() => Caption;
     }
 
-    public class ListDisplayColumn
+    public class C1DisplayColumn
     {
-        internal ListDisplayColumn(ListDataColumn d) { DataColumn = d; }
+        internal C1DisplayColumn(ListDataColumn d) { DataColumn = d; }
         public ListDataColumn DataColumn { get; }
         public string Name => DataColumn.Caption;
         public bool Visible { get; set; } = true;
@@ -101,8 +101,8 @@ namespace C1.Win.C1List
         readonly C1DataColumnCollection cols;
         internal C1DisplayColumnCollection(C1DataColumnCollection c) { cols = c; }
         public int Count => cols.Count;
-        public ListDisplayColumn this[int i] => cols[i].Display;
-        public ListDisplayColumn this[string name] => cols[name].Display;
+        public C1DisplayColumn this[int i] => cols[i].Display;
+        public C1DisplayColumn this[string name] => cols[name].Display;
         public IEnumerator GetEnumerator() { foreach (ListDataColumn c in cols) yield return c.Display; }
     }
 

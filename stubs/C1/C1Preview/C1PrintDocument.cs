@@ -45,7 +45,8 @@ namespace C1.C1Preview
         public PageLayouts PageLayouts = new PageLayouts();
         public DocumentInfo DocumentInfo = new DocumentInfo();
         public bool IsGenerating { get; private set; }
-        public PageLayout PageLayout { get { return PageLayouts.Default; } }
+        PageLayout pageLayout;
+        public PageLayout PageLayout { get { return pageLayout ?? PageLayouts.Default; } set { pageLayout = value; } }
 
         /// <summary>Raised after Generate, so a preview showing this document can refresh.</summary>
         public event EventHandler DocumentGenerated;

@@ -39,8 +39,25 @@ namespace C1.C1Preview
         public string Text { get; set; }
         public RenderText() : this("") { }
         public RenderText(string text) { Text = text; }
+        public RenderText(string text, Font font) : this(text) { Style.Font = font; }
+        public RenderText(string text, AlignHorzEnum align) : this(text) { Style.TextAlignHorz = align; }
         public RenderText(string text, Font font, AlignHorzEnum align) : this(text) { Style.Font = font; Style.TextAlignHorz = align; }
         public override string GetText() { return (Text ?? "").Replace("\r\n", "\n").Replace('\r', '\n').Replace("\n", Environment.NewLine); }
+    }
+
+    /// <summary>A horizontal rule, shown as a line of dashes.</summary>
+    public class RenderLine : RenderObject
+    {
+        public override string GetText() { return new string('-', 80); }
+    }
+
+    /// <summary>A picture; the text view shows a placeholder.</summary>
+    public class RenderImage : RenderObject
+    {
+        public Image Image { get; set; }
+        public RenderImage() { }
+        public RenderImage(Image image) { Image = image; }
+        public override string GetText() { return "[image]"; }
     }
 
     public class RenderInputCheckBox : RenderObject
@@ -96,6 +113,8 @@ namespace C1.C1Preview
         public int Count { get { return items.Count; } set { while (items.Count < value) items.Add(make()); while (items.Count > value) Delete(items.Count - 1); } }
         internal TableVector Get(int index) { if (Count <= index) Count = index + 1; return items[index]; }
         public void Delete(int index) { items.RemoveAt(index); deleted(index); }
+        /// <summary>Deletes count rows or columns from index on.</summary>
+        public void Delete(int index, int count) { for (int i = 0; i < count && index < items.Count; i++) Delete(index); }
     }
 
     public class TableRowCollection : TableVectorCollection

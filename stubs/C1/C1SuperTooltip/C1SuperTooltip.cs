@@ -20,6 +20,7 @@ namespace C1.Win.C1SuperTooltip
     public class ImageEntryCollection : Collection<ImageEntry>
     {
         public ImageEntry this[string key] { get { foreach (var e in this) if (e.Key == key) return e; return null; } }
+        public ImageEntry Add(string key, Image image) { var e = new ImageEntry(key, image); Add(e); return e; }
         public int IndexOf(string key) { for (int i = 0; i < Count; i++) if (this[i].Key == key) return i; return -1; }
     }
 
@@ -84,6 +85,7 @@ namespace C1.Win.C1SuperTooltip
             timer.Tick += (s, e) => Hide();
             timer.Start();
         }
+        public void Show(string html, Control control, Point p, int duration) { Show(html, control, p.X, p.Y, duration); }
         public void Show(string html, Control control, Point p) { Show(html, control, p.X, p.Y, 5000); }
         public void Show(string html, Control control) { Show(html, control, 0, control.Height, 5000); }
 

@@ -16,7 +16,7 @@ namespace C1.Win.C1TrueDBGrid
             ReadOnly = true;
             AllowUserToAddRows = false;
             AllowUserToDeleteRows = false;
-            SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            ((DataGridView)this).SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             RowHeadersVisible = false;
             Visible = false;
         }

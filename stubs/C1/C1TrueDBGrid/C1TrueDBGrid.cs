@@ -213,8 +213,8 @@ namespace C1.Win.C1TrueDBGrid
         public DirectionAfterEnterEnum DirectionAfterEnter { get; set; }
         public MarqueeEnum MarqueeStyle
         {
-            get { return SelectionMode == DataGridViewSelectionMode.FullRowSelect ? MarqueeEnum.HighlightRow : MarqueeEnum.DottedCellBorder; }
-            set { SelectionMode = value == MarqueeEnum.HighlightRow || value == MarqueeEnum.HighlightRowRaiseCell ? DataGridViewSelectionMode.FullRowSelect : DataGridViewSelectionMode.RowHeaderSelect; }
+            get { return ((DataGridView)this).SelectionMode == DataGridViewSelectionMode.FullRowSelect ? MarqueeEnum.HighlightRow : MarqueeEnum.DottedCellBorder; }
+            set { base.SelectionMode = value == MarqueeEnum.HighlightRow || value == MarqueeEnum.HighlightRowRaiseCell ? DataGridViewSelectionMode.FullRowSelect : DataGridViewSelectionMode.RowHeaderSelect; }
         }
         public new MultiSelectEnum MultiSelect { get { return base.MultiSelect ? MultiSelectEnum.Extended : MultiSelectEnum.None; } set { base.MultiSelect = value != MultiSelectEnum.None; } }
         public string GroupByCaption { get; set; }
@@ -223,6 +223,36 @@ namespace C1.Win.C1TrueDBGrid
         public int RowBookmark(int row) => row;
         public int DestinationRow { get; set; }
         public int VisibleCols { get { int n = 0; foreach (DataGridViewColumn c in BaseColumns) if (c.Visible) n++; return n; } }
+        /// <summary>Rows shown (not hidden), the adding row included.</summary>
+        public int VisibleRows => Rows.GetRowCount(DataGridViewElementStates.Visible);
+        public Split FocusedSplit => Splits[0];
+        /// <summary>The DataGridView's selection mode, which the screens set as such and compare with SelectionModeEnum.</summary>
+        public new GridSelectionMode SelectionMode { get { return ((DataGridView)this).SelectionMode; } set { ((DataGridView)this).SelectionMode = value.Mode; } }
+
+        /// <summary>Deletes the current row from the bound data (or the grid's own rows).</summary>
+        public void Delete()
+        {
+            if (Row < 0 || Row >= Rows.Count || Rows[Row].IsNewRow) return;
+            var cm = DataSource == null || BindingContext == null ? null : BindingContext[DataSource, DataMember];
+            if (cm != null) cm.RemoveAt(Row); else Rows.RemoveAt(Row);
+        }
+    }
+
+    /// <summary>A selection mode given either as a DataGridView mode or as a SelectionModeEnum: full-row selection
+    /// is RowRange, full-column selection ColumnRange, any other mode Default. Two DataGridView modes compare as such.</summary>
+    public struct GridSelectionMode
+    {
+        readonly DataGridViewSelectionMode? mode;
+        readonly SelectionModeEnum kind;
+        GridSelectionMode(DataGridViewSelectionMode? m, SelectionModeEnum k) { mode = m; kind = k; }
+        internal DataGridViewSelectionMode Mode => mode ?? (kind == SelectionModeEnum.RowRange ? DataGridViewSelectionMode.FullRowSelect : kind == SelectionModeEnum.ColumnRange ? DataGridViewSelectionMode.FullColumnSelect : DataGridViewSelectionMode.CellSelect);
+        public static implicit operator GridSelectionMode(DataGridViewSelectionMode m) =>
+            new GridSelectionMode(m, m == DataGridViewSelectionMode.FullRowSelect ? SelectionModeEnum.RowRange : m == DataGridViewSelectionMode.FullColumnSelect ? SelectionModeEnum.ColumnRange : SelectionModeEnum.Default);
+        public static implicit operator GridSelectionMode(SelectionModeEnum k) => new GridSelectionMode(null, k);
+        public static bool operator ==(GridSelectionMode a, GridSelectionMode b) => a.mode.HasValue && b.mode.HasValue ? a.mode == b.mode : a.kind == b.kind;
+        public static bool operator !=(GridSelectionMode a, GridSelectionMode b) => !(a == b);
+        public override bool Equals(object o) => o is GridSelectionMode && this == (GridSelectionMode)o;
+        public override int GetHashCode() => (int)kind;
     }
 
     // Print settings; printing a grid is not done here.

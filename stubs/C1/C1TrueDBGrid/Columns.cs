@@ -16,6 +16,7 @@ namespace C1.Win.C1TrueDBGrid
         internal C1DisplayColumn display;
 
         public C1DataColumn() : this("", "", typeof(string)) { }
+        public C1DataColumn(string caption, string dataField) : this(caption, dataField, typeof(string)) { }
         public C1DataColumn(string caption, string dataField, Type dataType)
         {
             col = dataType == typeof(bool) ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();

@@ -14,7 +14,7 @@ namespace C1.Win.C1TrueDBGrid
     public enum SelectionModeEnum { Default, CellRange, RowRange, ColumnRange }
     public enum MultiSelectEnum { None, Simple, Extended }
     public enum ForeGroundPicturePositionEnum { Near, Far, LeftOfText, RightOfText, TopOfText, BottomOfText, PictureOnly }
-    public enum BackgroundPictureDrawModeEnum { Center, Tile, Stretch, KeepAspectRatioCropToFit, UnscaledShift }
+    public enum BackgroundPictureDrawModeEnum { Center, Tile, Stretch, KeepAspectRatioCropToFit, UnscaledShift, Zoom }
     public enum DropdownWidthEnum { Default, Column, Editor }
     public enum DirectionAfterEnterEnum { MoveNone, MoveRight, MoveDown, MoveLeft, MoveUp }
     public enum DataViewEnum { Normal, Hierarchical, GroupBy }

@@ -107,6 +107,9 @@ namespace C1.Win.C1TrueDBGrid.BaseGrid
         public void MoveNext() { Row = Row + 1; }
         public void MovePrevious() { Row = Row - 1; }
 
+        /// <summary>The data item (a DataRowView) a row shows.</summary>
+        public object this[int row] => row >= 0 && row < Rows.Count ? Rows[row].DataBoundItem : null;
+
         public object this[int row, int col]
         {
             get { return Columns[col].CellValue(row); }

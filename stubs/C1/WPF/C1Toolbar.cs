@@ -37,6 +37,20 @@ namespace C1.WPF.Toolbar
         public event EventHandler HelpClick;
     }
 
+    /// <summary>A tab of the toolbar: its groups side by side.</summary>
+    public class C1ToolbarTabItem : TabItem
+    {
+        readonly ItemsControl groups = new ItemsControl();
+        public C1ToolbarTabItem()
+        {
+            var panel = new System.Windows.FrameworkElementFactory(typeof(StackPanel));
+            panel.SetValue(StackPanel.OrientationProperty, Orientation.Horizontal);
+            groups.ItemsPanel = new ItemsPanelTemplate(panel);
+            Content = groups;
+        }
+        public ItemCollection Groups { get { return groups.Items; } }
+    }
+
     public class C1ToolbarGroup : HeaderedItemsControl
     {
         public Collection<C1ToolbarGroupSizeDefinition> GroupSizeDefinitions { get; } = new Collection<C1ToolbarGroupSizeDefinition>();

@@ -118,6 +118,7 @@ namespace C1.Win.C1Preview
             public ToolStripButton GoFirst = new ToolStripButton(), GoLast = new ToolStripButton(), GoNext = new ToolStripButton(), GoPrev = new ToolStripButton(), HistoryNext = new ToolStripButton(), HistoryPrev = new ToolStripButton();
             public ToolStripLabel LblOfPages = new ToolStripLabel(), LblPage = new ToolStripLabel();
             public ToolStripTextBox PageNo = new ToolStripTextBox();
+            public ToolTip ToolTipPageNo { get; set; }
         }
         public class PageBar { public ToolStripButton Continuous = new ToolStripButton(), Facing = new ToolStripButton(), FacingContinuous = new ToolStripButton(), Single = new ToolStripButton(); }
         public class TextBar { public ToolStripButton Find = new ToolStripButton(), Hand = new ToolStripButton(), SelectText = new ToolStripButton(); }
@@ -126,6 +127,8 @@ namespace C1.Win.C1Preview
             public ToolStripDropDownButton DropZoomFactor = new ToolStripDropDownButton(), ZoomTool = new ToolStripDropDownButton();
             public ToolStripTextBox ZoomFactor = new ToolStripTextBox();
             public ToolStripButton ZoomIn = new ToolStripButton(), ZoomOut = new ToolStripButton();
+            public ToolStripMenuItem ZoomInTool = new ToolStripMenuItem(), ZoomOutTool = new ToolStripMenuItem();
+            public ToolTip ToolTipZoomFactor { get; set; }
         }
         public FileBar File = new FileBar();
         public NavigationBar Navigation = new NavigationBar();
@@ -134,11 +137,18 @@ namespace C1.Win.C1Preview
         public ZoomBar Zoom = new ZoomBar();
     }
 
+    /// <summary>The list of page thumbnails (kept hidden: pages are shown as text).</summary>
+    public class PreviewThumbnailView : ListView
+    {
+        public System.Drawing.Size ThumbnailSize { get; set; }
+        public bool UseImageAsThumbnail { get; set; }
+    }
+
     public class C1PrintPreviewControl : UserControl, ISupportInitialize
     {
         public C1PreviewPane PreviewPane { get; } = new C1PreviewPane { Dock = DockStyle.Fill };
         public TreeView PreviewOutlineView { get; } = new TreeView();
-        public ListView PreviewThumbnailView { get; } = new ListView();
+        public PreviewThumbnailView PreviewThumbnailView { get; } = new PreviewThumbnailView();
         public Panel PreviewTextSearchPanel { get; } = new Panel { Visible = false };
         public PreviewToolBars ToolBars { get; } = new PreviewToolBars();
         public C1PreviewActionFlags AvailablePreviewActions { get; set; }

@@ -39,6 +39,9 @@ namespace C1.Win.C1ReportDesigner
     public class UndoStack
     {
         public void SaveState() { }
+        /// <summary>No edit is recorded, so there is nothing to undo or redo.</summary>
+        public bool CanUndo { get { return false; } }
+        public bool CanRedo { get { return false; } }
     }
 
     public class C1ReportDesigner : Control

@@ -40,7 +40,7 @@ namespace C1.Win.C1Ribbon
         bool visible = true;
         public RibbonGroup() { Items.changed = () => { foreach (RibbonItem i in Items) i.Group = this; RibbonItem.Sync(Strip.Items, Items); }; }
         public string Name { get; set; }
-        public string ID { get { return Name; } }
+        public string ID { get { return Name; } set { Name = value; } }
         public string Text { get { return Strip.Text; } set { Strip.Text = value; } }
         public bool Visible { get { return visible; } set { visible = value; Strip.Visible = value; } }
         public bool Enabled { get { return Strip.Enabled; } set { Strip.Enabled = value; } }
@@ -60,7 +60,8 @@ namespace C1.Win.C1Ribbon
         readonly FlowLayoutPanel flow = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false, AutoScroll = true };
         public RibbonGroupCollection Groups = new RibbonGroupCollection();
         bool visible = true;
-        internal C1Ribbon Ribbon;
+        /// <summary>The ribbon that shows the tab.</summary>
+        public C1Ribbon Ribbon { get; internal set; }
         public RibbonTab()
         {
             Page.Controls.Add(flow);
@@ -70,8 +71,18 @@ namespace C1.Win.C1Ribbon
         public string Text { get { return Page.Text; } set { Page.Text = value; } }
         public bool Visible { get { return visible; } set { visible = value; if (Ribbon != null) Ribbon.ShowTabs(); } }
         public bool Enabled { get { return Page.Enabled; } set { Page.Enabled = value; } }
-        public string ID { get { return Name; } }
+        public string ID { get { return Name; } set { Name = value; } }
         public override string ToString() { return Name; }
+    }
+
+    public enum RibbonEventType { Click, DropDown, ChangeCommitted, SelectedIndexChanged, PressedChanged }
+
+    /// <summary>An item's event, as a ribbon hands it to its handlers.</summary>
+    public class RibbonEventArgs : EventArgs
+    {
+        public RibbonEventArgs(object item, RibbonEventType eventType) { Item = item; EventType = eventType; }
+        public object Item { get; }
+        public RibbonEventType EventType { get; }
     }
 
     /// <summary>A bar of items (the config toolbar, the quick access toolbar, a toolbar in a group).</summary>

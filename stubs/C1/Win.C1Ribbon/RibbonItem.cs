@@ -183,9 +183,13 @@ namespace C1.Win.C1Ribbon
     {
         public RibbonItemCollection Items = new RibbonItemCollection();
         readonly ToolStripDropDown dropDown = new ToolStripDropDown();
-        public RibbonMenu() { Control.Click += delegate { DropDown(); }; }
-        public void DropDown()
+        public RibbonMenu() { Control.Click += delegate { ShowDropDown(); }; }
+
+        /// <summary>Raised before the items drop down, so the handler can fill them.</summary>
+        public event EventHandler DropDown;
+        void ShowDropDown()
         {
+            if (DropDown != null) DropDown(this, EventArgs.Empty);
             RibbonItem.Sync(dropDown.Items, Items);
             dropDown.Show(Control, new Point(0, Control.Height));
         }
@@ -262,7 +266,10 @@ namespace C1.Win.C1Ribbon
             Items.changed = () => { ComboBox.Items.Clear(); foreach (RibbonItem i in Items) ComboBox.Items.Add(i.Text); };
             ComboBox.SelectedIndexChanged += delegate { if (SelectedIndexChanged != null) SelectedIndexChanged(this, EventArgs.Empty); };
             ComboBox.SelectionChangeCommitted += delegate { if (ChangeCommitted != null) ChangeCommitted(this, EventArgs.Empty); };
+            ComboBox.DropDown += delegate { if (DropDown != null) DropDown(this, EventArgs.Empty); };
         }
+        /// <summary>Raised as the list opens, so the handler can fill Items.</summary>
+        public event EventHandler DropDown;
         public RibbonComboBoxStyle DropDownStyle
         {
             get { return ComboBox.DropDownStyle == ComboBoxStyle.DropDownList ? RibbonComboBoxStyle.DropDownList : RibbonComboBoxStyle.DropDown; }
@@ -286,6 +293,8 @@ namespace C1.Win.C1Ribbon
         string format;
         bool isNull;
         public DateTime Value { get { return Picker.Value; } set { Picker.Value = value; ValueIsNull = false; } }
+        /// <summary>The picked date, as the report screens read it.</summary>
+        public DateTime ToDateTime() { return Value; }
         /// <summary>A custom date format, as in "dd/MM/yyyy".</summary>
         public string Format { get { return format; } set { format = value; ValueIsNull = isNull; } }
         /// <summary>No date: the box shows blank until a value is set.</summary>

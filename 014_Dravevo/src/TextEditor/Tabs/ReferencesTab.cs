@@ -3,7 +3,6 @@ using ZenroLor;
 using Dravevo.Properties;
 using C1.Win.C1Ribbon;
 using SpreedSheet;
-using Dravevo.SpreedSheet;
 
 namespace Dravevo.TextEditor.Tabs
 {
