@@ -12,7 +12,6 @@ using Dravevo.Utilities;
 using Dravevo.CommonUI;
 using Dravevo.Inventory;
 using SystemClass;
-using SystemClass.GlobalPrinting;
 
 
 using VelveMex;
@@ -20,6 +19,7 @@ using ZenroLor;
 using wsTrekkerWinServices;
 using System.Xml;
 using Report = Dravevo.Report;
+using BrironexComboBox = ZenroLor.BrironexComboBox;
 
 
 namespace Dravevo
@@ -966,7 +966,7 @@ namespace Dravevo
                 {
                     if (!IsTranVoucher)
                     {
-                        PrintFileName = objwsGeneral.SetPrintFormatFileName(TranName, FKSeriesID, ref IsDotMatrix, ref NoOfCopies, ref PageLength);
+                        PrintFileName = objwsGeneral.SetPrintFormatFileName(TranName, FKSeriesID, ref IsDotMatrix, ref NoOfCopies, ref PageLength, ref IsThermal);
                     }
                     else
                     {
@@ -989,7 +989,7 @@ namespace Dravevo
                 {
                     if (!IsTranVoucher)
                     {
-                        PrintFileName = objwsGeneral.SetPrintFormatFileName(TranName, FKSeriesID, ref IsDotMatrix, ref NoOfCopies, ref PageLength);
+                        PrintFileName = objwsGeneral.SetPrintFormatFileName(TranName, FKSeriesID, ref IsDotMatrix, ref NoOfCopies, ref PageLength, ref IsThermal);
                     }
                     else
                     {
@@ -1463,12 +1463,13 @@ namespace Dravevo
 
         private void BasePrintOption(object sender, EventArgs e)
         {
-            frmPrintoptions objPrintOption = new frmPrintoptions(IsDotMatrix, PageLength, NoOfCopies);
+            frmPrintoptions objPrintOption = new frmPrintoptions(IsDotMatrix, PageLength, NoOfCopies, IsThermal);
             // The options dialog returns the dot-matrix flag; page length and copies are read from
             // it afterwards. All three are then stored per transaction name.
             IsDotMatrix = objPrintOption.ShowOption();
             PageLength = objPrintOption.PageLength;
             NoOfCopies = objPrintOption.NoOfCopies;
+            IsThermal = objPrintOption.IsThermal;
             string[] ParamNames = new string[] { "UseDotMatrix", "PageLength", "NoOfCopies" };
             string[] ParamValues = new string[] { IsDotMatrix.ToString(), PageLength.ToString(), NoOfCopies.ToString() };
             UIGeneral.RptParameterSet(ParamNames, ParamValues, TranName);
@@ -2126,7 +2127,7 @@ namespace Dravevo
                 ReadData(DevMode, ref IsError);
                 if (!IsTranVoucher)
                 {
-                    PrintFileName = objwsGeneral.SetPrintFormatFileName(TranName, FKSeriesID, ref IsDotMatrix, ref NoOfCopies, ref PageLength);
+                    PrintFileName = objwsGeneral.SetPrintFormatFileName(TranName, FKSeriesID, ref IsDotMatrix, ref NoOfCopies, ref PageLength, ref IsThermal);
                 }
                 else
                 {
@@ -3074,7 +3075,7 @@ namespace Dravevo
             {
                 if (objReport == null || IsPrintPreview)
                 {
-                    objReport = new Report(IsTranVoucher ? "V_JR" : TranAlias, TransactionPrintFileName, IsPrintPreview, IsDotMatrix, PageLength);
+                    objReport = new Report(IsTranVoucher ? "V_JR" : TranAlias, TransactionPrintFileName, IsPrintPreview, IsDotMatrix, PageLength, IsThermal);
                     // The report gets its data from the dataset passed to SetDoc, not from a
                     // database connection of its own.
                     objReport.c1Report1.DataSource.ConnectionString = null;

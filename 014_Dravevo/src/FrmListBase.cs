@@ -1114,7 +1114,7 @@ namespace Dravevo
                 // The saved view type overrides the constructor's default. It comes before the
                 // Normal check below, which still forces Normal off every other flag whenever
                 // Normal is set.
-                dsRptpara = wsTrekkerWinServices.wsGeneralService.GetRptParameter(this.TranAliasGetParameter + "ListBase");
+                dsRptpara = objwsGeneral.GetRptParameter(this.TranAliasGetParameter + "ListBase");
                 if (dsRptpara.Tables[0].Rows.Count > 0)
                 {
                     for (int i = 0; i <= dsRptpara.Tables[0].Rows.Count - 1; i++)

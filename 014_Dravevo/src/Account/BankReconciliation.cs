@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using SystemClass;
 using GeneralClass;
 using System.Collections.Generic;
-using Dravevo.UserInterface.Classes;
 using ZenroLor;
 #endregion
 

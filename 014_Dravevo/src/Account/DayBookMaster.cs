@@ -1,10 +1,8 @@
 using SystemClass;
 using System.Windows.Forms;
-using GridBaseControls;
 using GeneralClass;
 using Dravevo.Base;
 using VelveMex.DataSets;
-using GeneralEvent;
 using wsTrekkerWinServices;
 
 namespace Dravevo.Account

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Dravevo.Base;
 using System.Data;
-using Dravevo.Classes;
 using VelveMex.DataSets;
 using Dravevo.User_Controls;
 

@@ -4,6 +4,7 @@ using GeneralClass;
 using ZenroLor;
 using System.Data;
 using Dravevo.Custom_Controls;
+using BrironexForm = Dravevo.Custom_Controls.BrironexForm;
 using wsTrekkerWinServices;
 
 namespace Dravevo.Account

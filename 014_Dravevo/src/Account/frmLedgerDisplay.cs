@@ -8,11 +8,8 @@ using ZenroLor;
 using VelveMex;
 using wsTrekkerWinServices;
 using SystemClass;
-using UIControls;
 using GeneralClass;
-using Dravevo.Ledger;
 using Dravevo.Custom_Controls;
-using EX_POSClient;
 
 
 namespace Dravevo.Account

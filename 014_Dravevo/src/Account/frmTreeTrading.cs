@@ -6,9 +6,7 @@ using System.Windows.Forms;
 using ZenroLor;
 using VelveMex;
 using SystemClass;
-using UIGeneralClass;
 using GeneralClass;
-using UploadExcel;
 
 namespace Dravevo.Account
 {

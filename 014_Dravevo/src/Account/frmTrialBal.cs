@@ -6,7 +6,6 @@ using C1.C1Report;
 using System.Data;
 using SystemClass;
 using GeneralClass;
-using SendEmail;
 using Dravevo.Custom_Controls;
 
 using Dravevo;

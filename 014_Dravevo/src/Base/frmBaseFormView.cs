@@ -7,6 +7,7 @@ using GeneralClass;
 using ZenroLor;
 using wsTrekkerWinServices;
 using SystemClass;
+using SwilDropDown = Dravevo.Custom_Controls.SwilDropDown;
 
 
 namespace Dravevo.Base
@@ -17,6 +18,7 @@ namespace Dravevo.Base
         {
             InitializeComponent();
             CreateBaseControls();
+            CreateListGrid();
             slBase.SetAutoResize(this, false);
             CreateRibbonTabs();
         }
@@ -309,7 +311,7 @@ namespace Dravevo.Base
                 {
                     frmMsg = new frmDetailGridmsg();
                     if (dsMessages.Warnings.Rows.Count > 0)
-                        frmMsg.Show(dsMessages.Warnings, "Message", frmDetailGridmsg.SwilMessageBoxButtons.OK);
+                        frmMsg.Show(dsMessages.Warnings, "Message", frmDetailGridmsg.BrironexMessageBoxButtons.OK);
                 }
                 if (SaveData())
                 {
@@ -486,6 +488,7 @@ namespace Dravevo.Base
             FillDataInControls();
             ReadRemarks();    
             SetControls();
+            ReadList();
           
 
             if (bsBase != null) bsBase.ResumeBinding();
@@ -699,7 +702,7 @@ namespace Dravevo.Base
             if (dsMessages != null && dsMessages.Tables[0].Rows.Count > 0)
             {
                 frmMsg = new frmDetailGridmsg();
-                frmMsg.Show(dsMessages.Messages, GlobalError.GetMessage("SaveNtAllow"), frmDetailGridmsg.SwilMessageBoxButtons.OK);
+                frmMsg.Show(dsMessages.Messages, GlobalError.GetMessage("SaveNtAllow"), frmDetailGridmsg.BrironexMessageBoxButtons.OK);
 
                 return false;
             }

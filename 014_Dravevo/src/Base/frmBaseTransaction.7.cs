@@ -222,13 +222,13 @@ namespace Dravevo.Base
             if (dsMessages.Messages.Count > 0)
             {
                 frmMsg = new frmDetailGridmsg();
-                frmMsg.Show(dsMessages.Messages, SystemClass.GlobalError.GetMessage("SaveNtAllow"),frmDetailGridmsg.SwilMessageBoxButtons.OK);
+                frmMsg.Show(dsMessages.Messages, SystemClass.GlobalError.GetMessage("SaveNtAllow"),frmDetailGridmsg.BrironexMessageBoxButtons.OK);
                 return false;
             }
             if (dsMessages.Warnings.Count > 0)
             {
                 frmMsg = new frmDetailGridmsg();
-                bool IsYes = frmMsg.Show(dsMessages.Warnings, SystemClass.GlobalError.GetMessage("SelToSave"), "Warnings",frmDetailGridmsg.SwilMessageBoxButtons.YesNo);
+                bool IsYes = frmMsg.Show(dsMessages.Warnings, SystemClass.GlobalError.GetMessage("SelToSave"), "Warnings",frmDetailGridmsg.BrironexMessageBoxButtons.YesNo);
                 // A Yes answer here returns false, so Yes stops the save and No lets it continue.
                 if (IsYes == true)
                     return false;

@@ -279,7 +279,7 @@ namespace Dravevo.CommonUI
                     if (dsDuplicate.Tables[0].Rows.Count != 0)
                     {
                         frmDetailGridmsg objfrmDetailGridmsg = new frmDetailGridmsg();
-                        objfrmDetailGridmsg.Show(dsDuplicate, "Series Already Exist For Following Transaction, Please Deselect Them From Transaction List to Continue", frmDetailGridmsg.SwilMessageBoxButtons.OK);
+                        objfrmDetailGridmsg.Show(dsDuplicate, "Series Already Exist For Following Transaction, Please Deselect Them From Transaction List to Continue", frmDetailGridmsg.BrironexMessageBoxButtons.OK);
                     }
                 }
                 else

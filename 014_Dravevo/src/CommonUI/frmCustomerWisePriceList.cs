@@ -131,7 +131,7 @@ namespace Dravevo.CommonUI
             if (this.dsMessages != null && this.dsMessages.Tables[0].Rows.Count > 0)
             {
                 frmDetailGridmsg objfrmDetailGridmsg = new frmDetailGridmsg();
-                objfrmDetailGridmsg.Show(this.dsMessages.Messages, GlobalError.GetMessage("SaveNtAllow"), frmDetailGridmsg.SwilMessageBoxButtons.OK);
+                objfrmDetailGridmsg.Show(this.dsMessages.Messages, GlobalError.GetMessage("SaveNtAllow"), frmDetailGridmsg.BrironexMessageBoxButtons.OK);
                 return false;
             }
             return true;

@@ -7,7 +7,6 @@ using GeneralClass;
 using Dravevo.Custom_Controls;
 using Dravevo.Base;
 using Dravevo.Reports;
-using Printing;
 using MasterBase;
 
 namespace Dravevo.HMS

@@ -13,7 +13,6 @@ using VelveMex.DataSets;
 
 using wsTrekkerWinServices;
 
-using MasterGlobal;
 using ZenroLor;
 using Dravevo.Custom_Controls;
 

@@ -12,7 +12,6 @@ using VelveMex;
 using VelveMex.DataSets;
 
 using wsTrekkerWinServices;
-using MasterGlobal;
 using ZenroLor;
 using Dravevo.Custom_Controls;
 

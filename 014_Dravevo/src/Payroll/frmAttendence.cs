@@ -7,10 +7,8 @@ using System.IO;
 using C1.Win.C1Report;
 using C1.Win.C1FlexGrid;
 using VelveMex;
-using MsgBox;
 using SpreedSheet;
 using ZenroLor;
-using ExportToExcel;
 
 namespace Dravevo.Payroll
 {

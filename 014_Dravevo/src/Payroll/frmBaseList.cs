@@ -8,8 +8,8 @@ using SystemClass;
 using C1.Win.C1TrueDBGrid;
 using C1.Win.C1FlexGrid;
 using Dravevo.Utilities;
-using Dravevo.Supply;
 using Dravevo.Custom_Controls;
+using BrironexForm = Dravevo.Custom_Controls.BrironexForm;
 using ZenroLor;
 using Dravevo.Purchase;
 namespace Dravevo.Payroll

@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using SystemClass;
 using Dravevo.Custom_Controls;
+using BrironexForm = Dravevo.Custom_Controls.BrironexForm;
 using System.Data.SqlClient;
 using ZenroLor;
 using System.IO;

@@ -5,6 +5,7 @@ using SystemClass;
 using VelveMex;
 using ZenroLor;
 using Dravevo.Custom_Controls;
+using BrironexForm = Dravevo.Custom_Controls.BrironexForm;
 
 namespace Dravevo.Purchase
 {

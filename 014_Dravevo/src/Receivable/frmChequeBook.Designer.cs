@@ -245,13 +245,13 @@ namespace Dravevo.Receivable
             if (dsMessages.Messages.Count > 0)
             {
                 frmMsg = new frmDetailGridmsg();
-                frmMsg.Show(dsMessages.Messages, SystemClass.GlobalError.GetMessage("SaveNtAllow"), frmDetailGridmsg.SwilMessageBoxButtons.OK);
+                frmMsg.Show(dsMessages.Messages, SystemClass.GlobalError.GetMessage("SaveNtAllow"), frmDetailGridmsg.BrironexMessageBoxButtons.OK);
                 return false;
             }
             if (dsMessages.Warnings.Count > 0)
             {
                 frmMsg = new frmDetailGridmsg();
-                if (frmMsg.Show(dsMessages.Warnings, SystemClass.GlobalError.GetMessage("SelToSave"), "Warnings", frmDetailGridmsg.SwilMessageBoxButtons.YesNo))
+                if (frmMsg.Show(dsMessages.Warnings, SystemClass.GlobalError.GetMessage("SelToSave"), "Warnings", frmDetailGridmsg.BrironexMessageBoxButtons.YesNo))
                 {
                     return false;
                 }

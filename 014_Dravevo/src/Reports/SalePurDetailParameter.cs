@@ -7,6 +7,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Dravevo;
 using Dravevo.Custom_Controls;
+using BrironexForm = Dravevo.Custom_Controls.BrironexForm;
 using wsTrekkerWinServices;
 
 namespace Dravevo.Reports

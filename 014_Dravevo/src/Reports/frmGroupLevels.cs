@@ -2,6 +2,7 @@ namespace Dravevo.Reports
 {
     using C1.Win.C1List;
     using Custom_Controls;
+    using BrironexForm = Dravevo.Custom_Controls.BrironexForm;
     using GeneralClass;
     using ZenroLor;
     using VelveMex;

@@ -136,7 +136,7 @@ namespace Dravevo.Reports
             int i = 0;
             if (dsReport.Tables[0].Rows.Count > 0)
             {
-                Dravevo.frmRemarks fRemarks = new Dravevo.frmRemarks();
+                Dravevo.CommonUI.frmRemarks fRemarks = new Dravevo.CommonUI.frmRemarks();
                 fRemarks.ShowDialog(this);
                 // Converts the grid row to a data row index by removing the fixed header rows;
                 // this assumes the grid rows map one-to-one and in order onto the table rows.

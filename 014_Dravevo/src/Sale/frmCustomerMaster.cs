@@ -378,7 +378,7 @@ namespace Dravevo.Sale
            dsMessage dsMsg = ((wsTrekkerWinServices.wsCustomerService)objwsBase).wsValidData();
             if (dsMsg != null && dsMsg.Tables[0].Rows.Count > 0) {
                 frmMsg = new frmDetailGridmsg();
-                frmMsg.Show(dsMsg.Messages, SystemClass.GlobalError.GetMessage("SaveNtAllow"), frmDetailGridmsg.SwilMessageBoxButtons.OK);
+                frmMsg.Show(dsMsg.Messages, SystemClass.GlobalError.GetMessage("SaveNtAllow"), frmDetailGridmsg.BrironexMessageBoxButtons.OK);
             } else {
                 FillDataTable();
                 // The card is printed from the saved record, which is reloaded by nUID. If saving

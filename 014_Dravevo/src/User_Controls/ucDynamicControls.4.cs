@@ -926,7 +926,7 @@ namespace Dravevo.User_Controls
                                 // Answering Yes in the warnings box returns true here, which stops
                                 // the save.
                                 if (msgBox.Show(this.dsMessages.Warnings, GlobalError.GetMessage("SelToSave"), "Warnings",
-                                    frmDetailGridmsg.SwilMessageBoxButtons.YesNo))
+                                    frmDetailGridmsg.BrironexMessageBoxButtons.YesNo))
                                 {
                                     return false;
                                 }

@@ -983,7 +983,7 @@ namespace Dravevo.User_Controls
                                         if (dsParty.PendingTran.Count>0)
                                         {
                                             frmDetailGridmsg FrmGrid1=new frmDetailGridmsg();
-                                            FrmGrid1.Show(dsParty.PendingTran, "Pending Orders , Challans And Dr/Cr Note:", frmDetailGridmsg.SwilMessageBoxButtons.OK);
+                                            FrmGrid1.Show(dsParty.PendingTran, "Pending Orders , Challans And Dr/Cr Note:", frmDetailGridmsg.BrironexMessageBoxButtons.OK);
                                         }
                                     }
                                 }

@@ -128,7 +128,7 @@ namespace Dravevo.Utilities
                     if (dsMessages.Warnings.Count > 0)
                     {
                         frmMsg = new frmDetailGridmsg();
-                        frmMsg.Show(dsMessages.Warnings, "Message", frmDetailGridmsg.SwilMessageBoxButtons.OK);
+                        frmMsg.Show(dsMessages.Warnings, "Message", frmDetailGridmsg.BrironexMessageBoxButtons.OK);
                     }
                     if (SaveData())
                     {
@@ -158,7 +158,7 @@ namespace Dravevo.Utilities
                 else
                 {
                     frmMsg = new frmDetailGridmsg();
-                    frmMsg.Show(dsMessages.Messages, SystemClass.GlobalError.GetMessage("SaveNtAllow"), frmDetailGridmsg.SwilMessageBoxButtons.OK);
+                    frmMsg.Show(dsMessages.Messages, SystemClass.GlobalError.GetMessage("SaveNtAllow"), frmDetailGridmsg.BrironexMessageBoxButtons.OK);
                     BaseSaveRes = false;
                 }
             }

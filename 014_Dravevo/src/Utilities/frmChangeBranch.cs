@@ -13,7 +13,7 @@ using C1.Win.C1FlexGrid ;
 
 namespace Dravevo.Utilities
 {
-    public class frmChangeBranch : Dravevo.BrironexForm
+    public class frmChangeBranch : Dravevo.Custom_Controls.BrironexForm
     {
         private System.ComponentModel.IContainer components;
         private Custom_Controls.cboBranch cboBranch;

@@ -5,6 +5,7 @@ using ZenroLor;
 using VelveMex;
 
 using Dravevo.Custom_Controls;
+using BrironexForm = Dravevo.Custom_Controls.BrironexForm;
 
 namespace Dravevo.Utilities
 {

@@ -5,7 +5,7 @@ using GeneralClass;
 using System.Windows.Forms;
 namespace Dravevo.Utilities
 {
-    public partial class frmDBHealth : Dravevo.BrironexForm
+    public partial class frmDBHealth : Dravevo.Custom_Controls.BrironexForm
     {
         wsTrekkerWinServices.wsDBHealth objwsDBHealth;
         DataSet dsDBLocks;

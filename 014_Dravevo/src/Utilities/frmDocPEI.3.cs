@@ -442,7 +442,7 @@ namespace Dravevo.Utilities
                                         {
                                             frmDetailGridmsg objFrmMsg = new frmDetailGridmsg();
                                             objFrmMsg.Show(objdsMsg.Messages, SystemClass.GlobalError.GetMessage("SaveNtAllow"),
-                                                frmDetailGridmsg.SwilMessageBoxButtons.OK);
+                                                frmDetailGridmsg.BrironexMessageBoxButtons.OK);
                                         }
                                     }
                                 }

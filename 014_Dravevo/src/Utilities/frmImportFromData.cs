@@ -139,7 +139,7 @@ namespace Dravevo.Utilities
             int r = 0;
             if (dsReport != null && dsReport.Tables[0].Rows.Count > 0)
             {
-                Dravevo.frmRemarks objfrmRemarks = new Dravevo.frmRemarks();
+                Dravevo.CommonUI.frmRemarks objfrmRemarks = new Dravevo.CommonUI.frmRemarks();
                 objfrmRemarks.ShowDialog(this);
                 // The grid row is converted to a data row index by subtracting the fixed header
                 // rows.

@@ -582,12 +582,12 @@ namespace Dravevo.Utilities
             frmDetailGridmsg frmdetail = new frmDetailGridmsg();
             if (dsMsg.Messages.Count > 0)
             {
-                frmdetail.Show(dsMsg, SystemClass.GlobalError.GetMessage("AllowLogin"), frmDetailGridmsg.SwilMessageBoxButtons.OK);
+                frmdetail.Show(dsMsg, SystemClass.GlobalError.GetMessage("AllowLogin"), frmDetailGridmsg.BrironexMessageBoxButtons.OK);
                 return false;
             }
             else if (dsMsg.Warnings.Count > 0)
             {
-                frmdetail.Show(dsMsg, SystemClass.GlobalError.GetMessage("SelToSave"), "Warnings", frmDetailGridmsg.SwilMessageBoxButtons.YesNo);
+                frmdetail.Show(dsMsg, SystemClass.GlobalError.GetMessage("SelToSave"), "Warnings", frmDetailGridmsg.BrironexMessageBoxButtons.YesNo);
                 return false;
             }
             return true;

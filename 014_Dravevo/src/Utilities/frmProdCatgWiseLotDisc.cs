@@ -11,6 +11,7 @@ using UI;
 using System.Data.SqlClient;
 using VelveMex;
 using Dravevo.Custom_Controls;
+using BrironexForm = Dravevo.Custom_Controls.BrironexForm;
 using SystemClass;
 namespace Dravevo.Utilities
 {

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using ZenroLor;
 using Dravevo.Custom_Controls;
+using BrironexForm = Dravevo.Custom_Controls.BrironexForm;
 
 
 

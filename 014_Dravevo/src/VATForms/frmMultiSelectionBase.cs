@@ -8,6 +8,7 @@ using SystemClass;
 using GeneralClass;
 using C1.Win.C1TrueDBGrid;
 using Dravevo.Custom_Controls;
+using BrironexForm = Dravevo.Custom_Controls.BrironexForm;
 using VelveMex;
 using ZenroLor;
 
