@@ -6,6 +6,7 @@ using SystemClass;
 using GeneralClass;
 using System.Collections.Generic;
 using ZenroLor;
+using SwilDropDown = Dravevo.Custom_Controls.SwilDropDown;
 #endregion
 
 namespace Dravevo.Account

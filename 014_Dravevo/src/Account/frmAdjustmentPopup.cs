@@ -102,7 +102,7 @@ namespace Dravevo.Account
 
                 foreach (drDetail dr in (dspurchase.Detail as DataTable).Rows)
                 {
-                    if (dr.ModeForm != (System.Byte)GeneralFunctions.DataRowMode.Delete)
+                    if (dr.ModeForm != (System.Byte)VelveMex.DataSets.DataRowMode.Delete)
                     {
                         decInvAmt = GeneralClass.SwilConvert.ToDecimal(dr.CreditAmt);
                         // This row's adjustment is paid plus rebate; if the earlier state's
@@ -163,7 +163,7 @@ namespace Dravevo.Account
             string _strRowFilter = "";
             // The filter leaves out deleted rows, counts a null ModeForm as 0, and keeps only the
             // invoice rows of the selected voucher line.
-            _strRowFilter = @"Isnull(ModeForm,0) <>" + (System.Byte)GeneralFunctions.DataRowMode.Delete + " And InvoiceSrNo=" + dspurchase.VoucherDtl[RowNo].SrNo;
+            _strRowFilter = @"Isnull(ModeForm,0) <>" + (System.Byte)VelveMex.DataSets.DataRowMode.Delete + " And InvoiceSrNo=" + dspurchase.VoucherDtl[RowNo].SrNo;
 
             if (ucReceiptdtl.dgInvDtl.ContainsColumn("DueAmt"))
             {

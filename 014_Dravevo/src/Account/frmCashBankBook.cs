@@ -13,7 +13,7 @@ namespace Dravevo.Account
     /// Cash and Bank Books report. It shows receipts and payments for up to four picked accounts
     /// over a date range, grouped by entry date.
     /// </summary>
-    public class frmCashBankBook : Dravevo.Custom_Controls.frmReportbaseNew
+    public class frmCashBankBook : Dravevo.frmReportbaseNew
     {
        #region Constructors
         public frmCashBankBook()

@@ -16,7 +16,7 @@ namespace Dravevo.Account
     /// Lists the current user's draft stock vouchers for a date range inside the financial year.
     /// From here the user can post the drafts, edit a voucher or open its transaction.
     /// </summary>
-    public class frmInvVoucherList : Dravevo.Account.frmReportbaseNew
+    public class frmInvVoucherList : Dravevo.frmReportbaseNew
     {
         private System.ComponentModel.IContainer components = null;
         private wsTrekkerWinServices.wsJournalVoucher objWsVoucher = new wsTrekkerWinServices.wsJournalVoucher();

@@ -233,7 +233,7 @@ namespace Dravevo.Account
             if (dsTrading != null && dsTrading.Tables.Count > 0)
             {
                 string RPTName = (chkLastYearComp.Checked ? "Last Year Trading A/c" : "Trading A/c");
-                Dravevo.Account.Report frmRpt = new Report("REPT", RPTName, false, IsDotMatrix);
+                Dravevo.Report frmRpt = new Report("REPT", RPTName, false, IsDotMatrix);
                 frmRpt.Show();
                 // A cancelled report dialog closes the report form without printing.
                 if (frmRpt.c1Report1.Cancel == false)

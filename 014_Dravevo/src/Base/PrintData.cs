@@ -379,14 +379,14 @@ namespace Dravevo.Base
         private static void SetDataForTran(Report objReport, string TranAlias, bool CheckAmt, wsTran objTran, out bool IsValidDataSet, out DataSet dsPrintData)
         {
             IsValidDataSet = true;
-            dsPrintData = objTran.CreatePrintDataset(TranAlias, CheckAmt, out IsValidDataSet);
+            dsPrintData = objTran.CreatePrintDataset(TranAlias, CheckAmt, ref IsValidDataSet);
             AddMultiQtyColToPrint(objReport, TranAlias, dsPrintData);
         }
 
         private static void SetDataForTran(Report objReport,DataSet dsCommon, string TranAlias, bool CheckAmt, wsTran objTran, out bool IsValidDataSet, out DataSet dsPrintData)
         {
             IsValidDataSet = true;
-            dsPrintData = objTran.CreatePrintDataset(dsCommon, TranAlias, CheckAmt, out IsValidDataSet);
+            dsPrintData = objTran.CreatePrintDataset(dsCommon, TranAlias, CheckAmt, ref IsValidDataSet);
             AddMultiQtyColToPrint(objReport, TranAlias, dsPrintData);
         }
 

@@ -193,7 +193,7 @@ namespace Dravevo.Base
                         dr.Message = Name1.Substring(2);
                         dsMessages.Messages.AddRow(dr);
                     }
-                    Dravevo.Base.frmDetailGridmsg objMessages = new Dravevo.Base.frmDetailGridmsg();
+                    Dravevo.frmDetailGridmsg objMessages = new Dravevo.frmDetailGridmsg();
                     objMessages.Show(dsMessages.Messages, SystemClass.GlobalError.GetMessage("SaveNtAllow"), frmDetailGridmsg.BrironexMessageBoxButtons.OK);
                 }
             }

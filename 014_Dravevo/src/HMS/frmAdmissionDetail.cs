@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using ZenroLor;
 using GeneralClass;
 using Dravevo.Custom_Controls;
+using BrironexComboBox = ZenroLor.BrironexComboBox;
 using Dravevo.Base;
 using Dravevo.Reports;
 using MasterBase;

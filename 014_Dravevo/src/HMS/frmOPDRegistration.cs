@@ -13,6 +13,7 @@ using VelveMex.DataSets;
 using ZenroLor;
 
 using SystemClass;
+using static SystemClass.General;
 using FolderBrowserDll;
 using C1.Win.C1TrueDBGrid;
 using Dravevo.Base;

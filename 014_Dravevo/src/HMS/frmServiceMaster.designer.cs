@@ -14,7 +14,7 @@ using System.Data;
 
 namespace Dravevo.HMS
 {
-    public class frmServiceMaster : MasterBase.frmBaseFormView
+    public class frmServiceMaster : Dravevo.Base.frmBaseFormView
     {
 
 

@@ -13,7 +13,7 @@ using VelveMex.DataSets;
 #endregion
 namespace Dravevo.Sale
 {
-    public partial class frmPromotion : MasterBase.frmBaseFormView
+    public partial class frmPromotion : Dravevo.Base.frmBaseFormView
     {
         wsTrekkerWinServices.wsProductMaster objProduct = new wsTrekkerWinServices.wsProductMaster();
 

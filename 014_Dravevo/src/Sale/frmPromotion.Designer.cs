@@ -9,7 +9,7 @@ using Dravevo;
 
 namespace Dravevo.Sale
 {
-    public partial class frmPromotion : MasterBase.frmBaseFormView
+    public partial class frmPromotion : Dravevo.Base.frmBaseFormView
     {
 
         #region DesignerCode
