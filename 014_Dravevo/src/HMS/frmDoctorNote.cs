@@ -25,6 +25,7 @@ using SystemClass;
 using wsTrekkerWinServices;
 
 using Dravevo.Custom_Controls;
+using BrironexComboBox = ZenroLor.BrironexComboBox;
 
 using Dravevo.Base;
 

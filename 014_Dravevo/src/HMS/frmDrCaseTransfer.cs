@@ -15,6 +15,7 @@ using wsTrekkerWinServices;
 
 using ZenroLor;
 using Dravevo.Custom_Controls;
+using BrironexComboBox = ZenroLor.BrironexComboBox;
 
 namespace Dravevo.HMS
 {

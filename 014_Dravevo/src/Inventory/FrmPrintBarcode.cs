@@ -152,7 +152,7 @@ namespace Dravevo.Inventory
                 if (NoOfLable > 0)
                 {
                     FormatFileName = cboFormatName.Text.Trim() != "" ? cboFormatName.Text : "Print Barcode";
-                    Dravevo.Base.Report r = new Report("PRBC", FormatFileName, false, false);
+                    Dravevo.Report r = new Report("PRBC", FormatFileName, false, false);
                     r.c1Report1.DataSource.ConnectionString = null;
                     #region Set Layout
 
@@ -1007,7 +1007,7 @@ namespace Dravevo.Inventory
                 if (NoOfLable > 0)
                 {
                     FormatFileName = cboFormatName.Text.Trim() != "" ? cboFormatName.Text : "Print Barcode";
-                    Dravevo.Base.Report r = new Report("PRBC", FormatFileName,true,false);
+                    Dravevo.Report r = new Report("PRBC", FormatFileName,true,false);
                     r.c1Report1.DataSource.ConnectionString = null;
 
                     #region Set Layout

@@ -122,18 +122,18 @@ namespace Dravevo.Reports
                     // dsList is static and shared, so it is emptied on first use to keep another
                     // form's selection out of this filter.
                     dsSeriesFilter = dsSeries;
-                    if (Dravevo.frmMultiSelectionBase.dsList != null && Dravevo.frmMultiSelectionBase.dsList.Tables.Count > 0 && Dravevo.frmMultiSelectionBase.dsList.Tables.Count > 0)
+                    if (Dravevo.VATForms.frmMultiSelectionBase.dsList != null && Dravevo.VATForms.frmMultiSelectionBase.dsList.Tables.Count > 0 && Dravevo.VATForms.frmMultiSelectionBase.dsList.Tables.Count > 0)
                     {
-                        Dravevo.frmMultiSelectionBase.dsList.Tables[0].Rows.Clear();
+                        Dravevo.VATForms.frmMultiSelectionBase.dsList.Tables[0].Rows.Clear();
                     }
                 }
                 // The selection comes back through the static dsList, not through the created
                 // instance.
-                new Dravevo.frmMultiSelectionBase(dsSeriesFilter, myStringArray, "Series", 350, 300, new Point(115, 130));
+                new Dravevo.VATForms.frmMultiSelectionBase(dsSeriesFilter, myStringArray, "Series", 350, 300, new Point(115, 130));
                 // An empty selection keeps the previous filter.
-                if (Dravevo.frmMultiSelectionBase.dsList.Tables.Count > 0 && Dravevo.frmMultiSelectionBase.dsList.Tables[0].Rows.Count > 0)
+                if (Dravevo.VATForms.frmMultiSelectionBase.dsList.Tables.Count > 0 && Dravevo.VATForms.frmMultiSelectionBase.dsList.Tables[0].Rows.Count > 0)
                 {
-                    dsSeriesFilter = Dravevo.frmMultiSelectionBase.dsList;
+                    dsSeriesFilter = Dravevo.VATForms.frmMultiSelectionBase.dsList;
                 }
             }
             FirstTime = false;
