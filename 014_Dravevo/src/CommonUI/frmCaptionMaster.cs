@@ -152,7 +152,7 @@ namespace Dravevo.CommonUI
                 if (nUID == 0)
                 {
                     // The message box title is the form text cut to at most 30 characters.
-                    SwilMsgBox.show(objMessage.GetMessage(217), this.Text.Substring(0, Math.Min(this.Text.Length, 30)), SwilMessageBox.SwilMessageBoxButtons.OK);
+                    BrironexMsgBox.show(objMessage.GetMessage(217), this.Text.Substring(0, Math.Min(this.Text.Length, 30)), SwilMessageBox.SwilMessageBoxButtons.OK);
                     dgName.Focus();
                     return false;
                 }
@@ -160,13 +160,13 @@ namespace Dravevo.CommonUI
                 // Trim means text of only spaces counts as empty.
                 if (txtEnglish.Text.Trim().Length == 0)
                 {
-                    SwilMsgBox.show(objMessage.GetMessage(218), this.Text.Substring(0, Math.Min(this.Text.Length, 30)), SwilMessageBox.SwilMessageBoxButtons.OK);
+                    BrironexMsgBox.show(objMessage.GetMessage(218), this.Text.Substring(0, Math.Min(this.Text.Length, 30)), SwilMessageBox.SwilMessageBoxButtons.OK);
                     txtEnglish.Focus();
                     return false;
                 }
                 if (txtAlternate.Text.Trim().Length == 0)
                 {
-                    SwilMsgBox.show(objMessage.GetMessage(219), this.Text.Substring(0, Math.Min(this.Text.Length, 30)), SwilMessageBox.SwilMessageBoxButtons.OK);
+                    BrironexMsgBox.show(objMessage.GetMessage(219), this.Text.Substring(0, Math.Min(this.Text.Length, 30)), SwilMessageBox.SwilMessageBoxButtons.OK);
                     txtAlternate.Focus();
                     return false;
                 }

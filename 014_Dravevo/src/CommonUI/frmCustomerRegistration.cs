@@ -111,7 +111,7 @@ namespace Dravevo.CommonUI
             {
                 // The message title is cut to at most 30 characters of the form caption. For
                 // example, a 40-character caption shows its first 30.
-                SwilMsgBox.show(ex.Message, this.Text.Substring(0, Math.Min(this.Text.Length, 30)), SwilMessageBoxButtons.OK);
+                BrironexMsgBox.show(ex.Message, this.Text.Substring(0, Math.Min(this.Text.Length, 30)), SwilMessageBox.SwilMessageBoxButtons.OK);
             }
         }
 
@@ -133,7 +133,7 @@ namespace Dravevo.CommonUI
             }
             catch (Exception ex)
             {
-                SwilMsgBox.show(ex.Message, this.Text.Substring(0, Math.Min(this.Text.Length, 30)), SwilMessageBoxButtons.OK);
+                BrironexMsgBox.show(ex.Message, this.Text.Substring(0, Math.Min(this.Text.Length, 30)), SwilMessageBox.SwilMessageBoxButtons.OK);
             }
         }
 
@@ -247,7 +247,7 @@ namespace Dravevo.CommonUI
             }
             catch (Exception ex)
             {
-                SwilMsgBox.show(ex.Message, this.Text.Substring(0, Math.Min(this.Text.Length, 30)), SwilMessageBoxButtons.OK);
+                BrironexMsgBox.show(ex.Message, this.Text.Substring(0, Math.Min(this.Text.Length, 30)), SwilMessageBox.SwilMessageBoxButtons.OK);
             }
         }
 
@@ -308,7 +308,7 @@ namespace Dravevo.CommonUI
             }
             catch (Exception ex)
             {
-                SwilMsgBox.show(ex.Message, this.Text.Substring(0, Math.Min(this.Text.Length, 30)), SwilMessageBoxButtons.OK);
+                BrironexMsgBox.show(ex.Message, this.Text.Substring(0, Math.Min(this.Text.Length, 30)), SwilMessageBox.SwilMessageBoxButtons.OK);
             }
         }
 
@@ -321,7 +321,7 @@ namespace Dravevo.CommonUI
             }
             catch (Exception ex)
             {
-                SwilMsgBox.show(ex.Message, this.Text.Substring(0, Math.Min(this.Text.Length, 30)), SwilMessageBoxButtons.OK);
+                BrironexMsgBox.show(ex.Message, this.Text.Substring(0, Math.Min(this.Text.Length, 30)), SwilMessageBox.SwilMessageBoxButtons.OK);
                 blnReturn = false;
             }
             return blnReturn;
@@ -335,7 +335,7 @@ namespace Dravevo.CommonUI
             }
             catch (Exception ex)
             {
-                SwilMsgBox.show(ex.Message, this.Text.Substring(0, Math.Min(this.Text.Length, 30)), SwilMessageBoxButtons.OK);
+                BrironexMsgBox.show(ex.Message, this.Text.Substring(0, Math.Min(this.Text.Length, 30)), SwilMessageBox.SwilMessageBoxButtons.OK);
             }
         } 
         #endregion
