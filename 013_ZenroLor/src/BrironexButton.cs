@@ -46,6 +46,20 @@ namespace ZenroLor
             this.Name = Name;
         }
 
+        /// <summary>
+        /// Same layout as the nine-argument constructor, for a button already created.
+        /// </summary>
+        public void SetButtonProperty(System.ComponentModel.IContainer container, int x, int y, int width, int height, int TabIndex, bool TabStop, string Text, string Name)
+        {
+            container.Add(this);
+            this.Location = new System.Drawing.Point(x, y);
+            this.Size = new System.Drawing.Size(width, height);
+            this.TabIndex = TabIndex;
+            this.TabStop = TabStop;
+            this.Text = Text;
+            this.Name = Name;
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))

@@ -47,6 +47,13 @@ namespace ZenroLor
         /// <summary>
         /// Writes the total of each numeric column into its footer.
         /// </summary>
+        /// <summary>
+        /// Column defaults of the grid; the project's grids fill it in.
+        /// </summary>
+        public virtual void SetDefaultSettings()
+        {
+        }
+
         public void SetFooterText()
         {
             if (!this.ColumnFooters)

@@ -136,6 +136,19 @@ namespace ZenroLor
         /// Writes the total of each numeric column into its footer, then lets the screen add its
         /// own figures through SetFooter.
         /// </summary>
+        /// <summary>
+        /// The table the grid is bound to: DataMember of the bound data set, or the bound table.
+        /// </summary>
+        public DataTable dtGrid
+        {
+            get
+            {
+                DataSet ds = this.DataSource as DataSet;
+                if (ds != null) return ds.Tables[this.DataMember];
+                return this.DataSource as DataTable;
+            }
+        }
+
         public void SetFooterText()
         {
             if (this.ColumnFooters)

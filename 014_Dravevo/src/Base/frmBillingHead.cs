@@ -19,7 +19,7 @@ namespace Dravevo.Base
         private System.ComponentModel.Container components = null;
         private ZenroLor.BrironexGroupBox gbMain;
         public ZenroLor.BrironexTrueDbGridNew dgBillingHead;
-        Dravevo.Custom_Controls.ddBillingHeadNew ddBillingHead;
+        Dravevo.Custom_Controls.ddBillingHead ddBillingHead;
         private ZenroLor.BrironexButton btnOk;
         private wsTrekkerWinServices.wsTran objwsTran;
         #endregion
@@ -63,14 +63,14 @@ namespace Dravevo.Base
             dgBillingHead.CheckRefrence += new ZenroLor.BrironexTrueDbGridNew.MyEventHandlerOnCheckRefrence(dgBillingHead_CheckRefrence);
             dgBillingHead.BeforeDelete+= new CancelEventHandler(dgBillingHead_BeforeDelete);
 
-            ddBillingHead = new Dravevo.Custom_Controls.ddBillingHeadNew();
+            ddBillingHead = new Dravevo.Custom_Controls.ddBillingHead();
             ddBillingHead.LimitToList = true;
             ddBillingHead.Location = new System.Drawing.Point(43, 82);
             ddBillingHead.MinimumSize = new System.Drawing.Size(0, 100);
             ddBillingHead.Name = "ddBillingHead";
             ddBillingHead.Size = new System.Drawing.Size(200, 150);
             ddBillingHead.Visible = false;
-            ddBillingHead.TransactionType = TranType;
+            ddBillingHead.TransactionType = TranType.ToString();
 
             this.gbMain.Controls.Add(ddBillingHead);
             this.gbMain.Controls.Add(dgBillingHead);

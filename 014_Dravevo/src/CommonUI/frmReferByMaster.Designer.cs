@@ -22,7 +22,7 @@ namespace Dravevo.CommonUI
         private System.Windows.Forms.TabPage tpTargetsheet;
         private Dravevo.Custom_Controls.ddProductList ddProduct;
         private ZenroLor.BrironexDropDown ddMktGroup;
-        private Dravevo.Custom_Controls.ddProductCatg ddProductCatg;
+        private Dravevo.Custom_Controls.ddProductCategory ddProductCatg;
         private Dravevo.Custom_Controls.ddProductCategory ddRestrictedProdCatg;
         private ZenroLor.BrironexButton btnTargetSheet;
         private ZenroLor.BrironexGroupBox gbTargetSheet;

@@ -91,7 +91,7 @@ namespace Dravevo.CommonUI
             this.tabReferBy = new ZenroLor.BrironexTabControl(this.components);
             this.tpReferBy = new System.Windows.Forms.TabPage();
             this.ddMktGroup = new ZenroLor.BrironexDropDown();
-            this.ddProductCatg = new Dravevo.Custom_Controls.ddProductCatg();
+            this.ddProductCatg = new Dravevo.Custom_Controls.ddProductCategory();
             this.ddProduct = new Dravevo.Custom_Controls.ddProductList();
             this.tpTarget = new System.Windows.Forms.TabPage();
             this.cboUnit = new Dravevo.Custom_Controls.cboUnit();

@@ -156,7 +156,7 @@ namespace Dravevo.CommonUI
             this.ddStation = new Dravevo.Custom_Controls.ddStation();
             this.dgStation = new ZenroLor.BrironexTrueDbGridNew();
             this.tcpBillingHead = new System.Windows.Forms.TabPage();
-            this.ddBillingHead = new Dravevo.Custom_Controls.ddBillingHeadNew();
+            this.ddBillingHead = new Dravevo.Custom_Controls.ddBillingHead();
             this.dgBillingHead = new ZenroLor.BrironexTrueDbGridNew();
             this.tcpEmployee = new System.Windows.Forms.TabPage();
             this.ddEmployee = new Dravevo.Custom_Controls.ddEmployee();

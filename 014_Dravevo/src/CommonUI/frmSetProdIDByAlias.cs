@@ -44,7 +44,7 @@ namespace Dravevo.CommonUI
         private ddTaxCode ddTaxCode;
         private ddProductCategory ddCategory;
         private ddAccounts ddAccount;
-        private ddBillingHeadNew ddBillingHead;
+        private ddBillingHead ddBillingHead;
         private ddProductList ddProduct;
         private System.Windows.Forms.TabPage tcpEmployee;
         private ddEmployee ddEmployee;

@@ -44,6 +44,17 @@ namespace Dravevo.Custom_Controls
         }
         #endregion
 
+        #region SetProperties
+        /// <summary>
+        /// Position, size, name and tab order as the seven-argument form, plus the Tag.
+        /// </summary>
+        public void SetProperties(int x, int y, int width, int height, string Name, int TabIndex, bool TabStop, object Tag)
+        {
+            base.SetProperties(x, y, width, height, Name, TabIndex, TabStop);
+            this.Tag = Tag;
+        }
+        #endregion
+
         #region OnPaint
         protected override void OnPaint(PaintEventArgs pe)
         {

@@ -49,6 +49,18 @@ namespace Dravevo.Custom_Controls
             this.DropDownOpen += new EventHandler(SwilDropDown_DropDownOpen);
         }
 
+        /// <summary>
+        /// Sized and named as given, shown or hidden as IsVisible says.
+        /// </summary>
+        public SwilDropDown(int width, int height, string Name, bool IsVisible)
+            : base(width, height, Name, IsVisible)
+        {
+            this.InitializeComponent();
+
+            SetddProperties();
+            this.DropDownOpen += new EventHandler(SwilDropDown_DropDownOpen);
+        }
+
         public override void OpenMasterForm()
         {
             base.OpenMasterForm();

@@ -8,7 +8,7 @@ namespace Dravevo.Custom_Controls
    /// types. Any other value loads the ledger list, limited by IsBankAccounts or by the Allow
    /// flags.
    /// </summary>
-   public  class cboAccount : ZenroLor.BrironexComboBox
+   public  class cboAccount : BrironexComboBox
     {
        wsTrekkerWinServices.wsLedgerAccount objwsLedger;
        public bool AllowCash = true,AllowBank=true,AllowBankOD=true,AllowSundryDebtors=true,AllowSundryCreditors=true;

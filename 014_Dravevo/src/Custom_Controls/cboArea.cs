@@ -5,7 +5,7 @@ namespace Dravevo.Custom_Controls
     /// <summary>
     /// Area picker. When FKRegionID is above zero, the list is loaded for that region only.
     /// </summary>
-    public class cboArea : ZenroLor.BrironexComboBox
+    public class cboArea : BrironexComboBox
     {
         System.ComponentModel.IContainer components;
         wsTrekkerWinServices.wsArea objwsArea;

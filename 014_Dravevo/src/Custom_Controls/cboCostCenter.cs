@@ -5,7 +5,7 @@ using wsTrekkerWinServices;
 
 namespace Dravevo.Custom_Controls
 {
-	public class cboCostCenter : ZenroLor.BrironexComboBox
+	public class cboCostCenter : BrironexComboBox
 	{
 		#region variable Declaration
 

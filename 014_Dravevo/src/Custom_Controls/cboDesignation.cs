@@ -4,7 +4,7 @@ using wsTrekkerWinServices;
 
 namespace Dravevo.Custom_Controls
 {
-	public class cboDesignation : ZenroLor.BrironexComboBox
+	public class cboDesignation : BrironexComboBox
 	{
 		private System.ComponentModel.IContainer components;
 		private wsDesignation objwsDesignation;

@@ -7,7 +7,7 @@ namespace Dravevo.Custom_Controls
     /// <summary>
     /// cboDistrict - control
     /// </summary>
-    public class cboDistrict : ZenroLor.BrironexComboBox
+    public class cboDistrict : BrironexComboBox
     {
         #region user defined constructor declaration
         public cboDistrict(int x, int y, int width, int height, string Name,

@@ -10,7 +10,7 @@ using wsTrekkerWinServices;
 
 namespace Dravevo.Custom_Controls
 {
-	public class cboParty : ZenroLor.BrironexComboBox
+	public class cboParty : BrironexComboBox
 	{
 		public delegate void MyEventHandlerOnPartyChange();
 		public event MyEventHandlerOnPartyChange PartyChange;

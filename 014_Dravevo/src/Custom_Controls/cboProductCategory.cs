@@ -6,7 +6,7 @@ using wsTrekkerWinServices;
 
 namespace Dravevo.Custom_Controls
 {
-	public class cboProductCategory : ZenroLor.BrironexComboBox
+	public class cboProductCategory : BrironexComboBox
 	{
 		private wsProdCategoryServices objwsProductCatg;
 		private System.ComponentModel.IContainer components;

@@ -3,7 +3,7 @@ using wsTrekkerWinServices;
 
 namespace Dravevo.Custom_Controls
 {
-	public class cboRegion : ZenroLor.BrironexComboBox
+	public class cboRegion : BrironexComboBox
 	{
 		private System.ComponentModel.IContainer components;
 		private wsRegion objwsRegion;

@@ -194,6 +194,46 @@ namespace Dravevo.Custom_Controls
         }
 
         /// <summary>
+        /// The units of a detail line whose product's units are already at hand: Unit1 and
+        /// Unit2 as given (an empty one is left out), and in the rate unit column the extra rate
+        /// units, as SetDropDown(ProdID, true) lists them, with CaseLot as the case-lot factor.
+        /// </summary>
+        public void SetDropDown(string Unit1, string Unit2, string CaseLot, C1.Win.C1TrueDBGrid.C1TrueDBGrid ParentGrid)
+        {
+            bool ExtraUnits = ParentGrid.Splits[0].DisplayColumns[ParentGrid.Col].DataColumn.DataField == "RateUnitDesc";
+            this.Text = "";
+            DataTable dt = new DataTable();
+            dt.Columns.Add("Unit", typeof(System.Char));
+            dt.Columns.Add("UnitDesc", typeof(System.String));
+            dt.Columns.Add("RateFactor", typeof(System.String));
+            dt.Columns.Add("RateUnit", typeof(String));
+            if (SwilConvert.ToString(Unit1) != "") dt.Rows.Add('1', Unit1, "RateFactor:1", null);
+            if (SwilConvert.ToString(Unit2) != "") dt.Rows.Add('2', Unit2, "RateFactor:1", null);
+            if (ExtraUnits == true && SystemClass.General.gblboolRateOnColourBasis == true)
+            {
+                decimal decCaseLot = SwilConvert.ToDecimal(CaseLot);
+                if (SystemClass.General.gblboolUseCaseLotForExtRate == true && SystemClass.General.gblstrUnitCaseLot != "" && decCaseLot > 0)
+                    dt.Rows.Add('3', SystemClass.General.gblstrUnitCaseLot, "RateFactor:" + SwilConvert.ToString(decCaseLot), SystemClass.General.gblstrRateFlagRateUnitCaseLot);
+                string[] Units = { SystemClass.General.gblstrUnit4, SystemClass.General.gblstrUnit5, SystemClass.General.gblstrUnit6, SystemClass.General.gblstrUnit7, SystemClass.General.gblstrUnit8, SystemClass.General.gblstrUnit9 };
+                int[] Factors = { SystemClass.General.gblintUnit4RateFactor, SystemClass.General.gblintUnit5RateFactor, SystemClass.General.gblintUnit6RateFactor, SystemClass.General.gblintUnit7RateFactor, SystemClass.General.gblintUnit8RateFactor, SystemClass.General.gblintUnit9RateFactor };
+                string[] Flags = { SystemClass.General.gblstrRateFlagRateUnit4, SystemClass.General.gblstrRateFlagRateUnit5, SystemClass.General.gblstrRateFlagRateUnit6, SystemClass.General.gblstrRateFlagRateUnit7, SystemClass.General.gblstrRateFlagRateUnit8, SystemClass.General.gblstrRateFlagRateUnit9 };
+                for (int i = 0; i < Units.Length; i++)
+                {
+                    if (Units[i] != "") dt.Rows.Add((char)('4' + i), Units[i], "RateFactor:" + SwilConvert.ToString(Factors[i]), Flags[i]);
+                }
+            }
+            this.SetDataBinding(dt, dt.TableName);
+            this.DisplayMember = "UnitDesc";
+            this.ValueMember = "UnitDesc";
+            this.MinimumSize = new Size(50, 50);
+            this.DisplayColumns["UnitDesc"].AutoSize();
+            this.DisplayColumns["Unit"].Visible = false;
+            this.DisplayColumns["UnitDesc"].Visible = true;
+            this.DisplayColumns["RateFactor"].Visible = false;
+            this.DisplayColumns["RateUnit"].Visible = false;
+        }
+
+        /// <summary>
         /// The list is rebuilt for each detail row in turn, so after the loop it holds only the
         /// last row's product units.
         /// </summary>

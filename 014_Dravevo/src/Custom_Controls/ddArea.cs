@@ -8,7 +8,7 @@ namespace Dravevo.Custom_Controls
     /// <summary>
     /// Area DropDown
     /// </summary>
-    public partial class ddArea : BrironexDropDown
+    public partial class ddArea : SwilDropDown
     {
         #region Private Variable
 

@@ -4,7 +4,7 @@ using wsTrekkerWinServices;
 
 namespace Dravevo.Custom_Controls
 {
-	public class ddCheques : ZenroLor.BrironexDropDown
+	public class ddCheques : SwilDropDown
 	{
 		private wsChequeBook objwsChqBook;
 		/// <summary>

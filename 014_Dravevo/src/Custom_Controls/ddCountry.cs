@@ -3,7 +3,7 @@ using ZenroLor;
 
 namespace Dravevo.Custom_Controls
 {
-	public class ddCountry : BrironexDropDown
+	public class ddCountry : SwilDropDown
 	{
 		System.ComponentModel.IContainer components = null;
 

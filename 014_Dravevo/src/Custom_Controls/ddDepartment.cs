@@ -7,7 +7,7 @@ using System.ComponentModel;
 
 namespace Dravevo.Custom_Controls
 {
-    public class ddDepartment : BrironexDropDown
+    public class ddDepartment : SwilDropDown
     {
         wsTrekkerWinServices.wsDeptMaster objwsDepartment;
 

@@ -7,7 +7,7 @@ namespace Dravevo.Custom_Controls
     /// <summary>
     /// District DropDown
     /// </summary>
-    public partial class ddDistrict : BrironexDropDown
+    public partial class ddDistrict : SwilDropDown
     {
         #region Private Variable
 

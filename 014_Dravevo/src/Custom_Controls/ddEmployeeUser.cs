@@ -13,7 +13,7 @@ namespace Dravevo.Custom_Controls
     /// Drop-down of employee user accounts. Its list table and key column come from the user master
     /// web service.
     /// </summary>
-    public class ddEmployeeUser : BrironexDropDown
+    public class ddEmployeeUser : SwilDropDown
     {
         #region "Member Variables"
         wsUserMaster objwsUserMaster;

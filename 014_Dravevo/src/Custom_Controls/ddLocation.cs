@@ -9,7 +9,7 @@ namespace Dravevo.Custom_Controls
 	/// <summary>
 	/// Stock location picker that puts a "--New--" entry, with PKID -1, at the top of its list.
 	/// </summary>
-	public class ddLocation : ZenroLor.BrironexDropDown
+	public class ddLocation : SwilDropDown
 	{
 		private System.ComponentModel.IContainer components;
 

@@ -8,7 +8,7 @@ namespace Dravevo.Custom_Controls
     /// <summary>
     /// Region DropDown
     /// </summary>
-    public partial class ddRegion : BrironexDropDown
+    public partial class ddRegion : SwilDropDown
     {
         #region Private Variable
 

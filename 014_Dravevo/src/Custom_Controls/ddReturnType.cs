@@ -4,7 +4,7 @@ using System.ComponentModel;
 
 namespace Dravevo.Custom_Controls
 {
-    public class ddReturnType : ZenroLor.BrironexDropDown
+    public class ddReturnType : SwilDropDown
     {
         private System.ComponentModel.IContainer components;
         wsTrekkerWinServices.wsGeneralService objwsGeneral;

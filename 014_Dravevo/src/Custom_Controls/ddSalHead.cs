@@ -12,7 +12,7 @@ namespace Dravevo.Custom_Controls
     /// Drop-down of salary heads. The rows are fetched from the salary head service each time
     /// SetDropDown runs.
     /// </summary>
-    public class ddSalHead : BrironexDropDown
+    public class ddSalHead : SwilDropDown
     {
 
         #region "Member Variables"

@@ -5,7 +5,7 @@ using wsTrekkerWinServices;
 
 namespace Dravevo.Custom_Controls
 {
-    public class ddSelectQueryName : ZenroLor.BrironexDropDown
+    public class ddSelectQueryName : SwilDropDown
     {
         wsQueryDesigner objwsQuery;
         private System.ComponentModel.IContainer components;

@@ -3,7 +3,7 @@ using ZenroLor;
 
 namespace Dravevo.Custom_Controls
 {
-	public class ddStation : BrironexDropDown
+	public class ddStation : SwilDropDown
 	{
 		System.ComponentModel.IContainer components = null;
 

@@ -30,7 +30,7 @@ namespace Dravevo.Inventory
            
             // The unit dropdown is made here, not in the designer file, and is placed in gbBase
             // alongside ddProduct.
-            this.ddUnit = new Dravevo.Custom_Controls.ddUnit();
+            this.ddUnit = new Dravevo.Custom_Controls.cboUnit();
             this.gbBase.Controls.Add(this.ddUnit);
             this.ddUnit.DropDownOpen += new System.EventHandler(this.ddUnit_DropDownOpen);
             
@@ -87,7 +87,7 @@ namespace Dravevo.Inventory
             UIGeneral.FillCombo(cboVirtualItem, "tblProd_Mas", "PKProdId", "NameToDisplay", "IsVirtual", "IsVirtual =1", true);
         }
 
-        private Dravevo.Custom_Controls.ddUnit ddUnit;
+        private Dravevo.Custom_Controls.cboUnit ddUnit;
 
         private void SetGridControls()
         {

@@ -74,7 +74,7 @@ namespace Dravevo.Purchase
             this.lblPOOrderDt = new ZenroLor.BrironexLabel(this.components);
             this.tabOrderBook = new ZenroLor.BrironexTabControl(this.components);
             this.tcpOrderDetail = new System.Windows.Forms.TabPage();
-            this.ddProductCatg = new Dravevo.Custom_Controls.ddProductCatg();
+            this.ddProductCatg = new Dravevo.Custom_Controls.ddProductCategory();
             this.ddColor = new Dravevo.Custom_Controls.ddColor();
             this.ddVendor = new Dravevo.Custom_Controls.ddVendor();
             this.cmbUnit = new Dravevo.Custom_Controls.cboUnit();

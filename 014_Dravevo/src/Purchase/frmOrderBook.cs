@@ -79,7 +79,7 @@ namespace Dravevo.Purchase
         private ZenroLor.BrironexButton btnVendorList;
         private Dravevo.Custom_Controls.ddVendor ddVendor;
         private Dravevo.Custom_Controls.ddColor ddColor;
-        private Dravevo.Custom_Controls.ddProductCatg ddProductCatg;
+        private Dravevo.Custom_Controls.ddProductCategory ddProductCatg;
 
         #endregion Controls
 

@@ -1,6 +1,7 @@
 namespace Dravevo.Reports
 {
     #region USE NAMESPACE
+    using BrironexComboBox = Dravevo.Custom_Controls.BrironexComboBox;
     using System;
     using System.Windows.Forms;
     using Custom_Controls;

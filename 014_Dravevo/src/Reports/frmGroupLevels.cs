@@ -1,5 +1,6 @@
 namespace Dravevo.Reports
 {
+    using BrironexComboBox = Dravevo.Custom_Controls.BrironexComboBox;
     using C1.Win.C1List;
     using Custom_Controls;
     using GeneralClass;

@@ -1,3 +1,4 @@
+using BrironexComboBox = ZenroLor.BrironexComboBox;
 using System;
 using System.ComponentModel;
 using System.Data;

@@ -9,13 +9,13 @@ namespace Dravevo.Sale
 
         private VelveMex.DataSets.dsPromotions dsPromotionList;
         private VelveMex.DataSets.dsPromotions dsPromotion;
-        private Custom_Controls.ddUnit ddUnit;
+        private Custom_Controls.cboUnit ddUnit;
         private Custom_Controls.ddProductList ddProduct;
         private Custom_Controls.ddProductList ddPromoProd;
         private Custom_Controls.ddPromoApplyOn ddPromoApplyOn;
         private Custom_Controls.ddMktMfgGroup ddMktMfgGroup;
         private Custom_Controls.ddStockLoc ddStockLoc;
-        private Custom_Controls.ddBillingHeadNew ddBillingHeadNew;
+        private Custom_Controls.ddBillingHead ddBillingHeadNew;
         private Custom_Controls.ddCustomer ddCustomer;
         private Custom_Controls.ddVendor ddVendor;
         private Custom_Controls.ddApplyFor ddApplyFor;

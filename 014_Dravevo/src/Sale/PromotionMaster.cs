@@ -38,7 +38,7 @@ namespace Dravevo.Sale
             UniqueColumn = ((wsSalesPromotion)objwsBase).UniqueColumn;
 
 
-            ddUnit = new Custom_Controls.ddUnit();
+            ddUnit = new Custom_Controls.cboUnit();
             ddProduct = new Custom_Controls.ddProductList();
             // This is a second ddProductList bound to PromotionProdDisplay. Its own Row is what
             // the free-product lookup reads, separate from ddProduct's.
@@ -47,7 +47,7 @@ namespace Dravevo.Sale
 
             ddPromoApplyOn = new Custom_Controls.ddPromoApplyOn();
             ddStockLoc = new Custom_Controls.ddStockLoc();
-            ddBillingHeadNew = new Custom_Controls.ddBillingHeadNew();
+            ddBillingHeadNew = new Custom_Controls.ddBillingHead();
             ddCustomer = new Custom_Controls.ddCustomer();
             ddVendor = new Custom_Controls.ddVendor();
             ddMktMfgGroup = new Custom_Controls.ddMktMfgGroup();

@@ -73,7 +73,7 @@ namespace Dravevo.Sale
             this.dtpDate = new ZenroLor.BrironexDateTimePicker();
             this.txtCustName = new ZenroLor.BrironexTextBox();
             this.ddUniqueID = new ZenroLor.BrironexDropDown();
-            this.ddProductCatg = new Dravevo.Custom_Controls.ddProductCatg();
+            this.ddProductCatg = new Dravevo.Custom_Controls.ddProductCategory();
             this.ddBatch = new Dravevo.Custom_Controls.ddBatchColorMRP();
             this.cmbUnit = new Dravevo.Custom_Controls.cboUnit();
             this.ddProduct = new Dravevo.Custom_Controls.ddProduct();

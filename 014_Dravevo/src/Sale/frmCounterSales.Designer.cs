@@ -11,7 +11,7 @@ namespace Dravevo.Sale
         private ZenroLor.BrironexDateTimePicker dtpDate;
         private ZenroLor.BrironexTextBox txtCustName;
         private ZenroLor.BrironexDropDown ddUniqueID;
-        private Dravevo.Custom_Controls.ddProductCatg ddProductCatg;
+        private Dravevo.Custom_Controls.ddProductCategory ddProductCatg;
         private Dravevo.Custom_Controls.ddBatchColorMRP ddBatch;
         private Dravevo.Custom_Controls.cboUnit cmbUnit;
         private Dravevo.Custom_Controls.ddProduct ddProduct;

@@ -73,7 +73,7 @@ namespace Dravevo.User_Controls
         private object PrevInvoiceDate;
         public BrironexTrueDbGridNew dgInvDtl;
         public ddProductList ddProductList;
-        public ddUnit ddUnit;
+        public cboUnit ddUnit;
         public ddProductCategory ddProductCategory;
         public ddBrand ddBrand;
         public ddTaxCode ddTaxCode;
@@ -200,7 +200,7 @@ namespace Dravevo.User_Controls
             this.dgInvDtl = new BrironexTrueDbGridNew();
             this.dgInvDtl.Name = "dgInvDtl";
             this.ddProductList = new ddProductList();
-            this.ddUnit = new ddUnit();
+            this.ddUnit = new cboUnit();
             this.ddProductCategory = new ddProductCategory();
             this.ddBrand = new ddBrand();
             this.ddTaxCode = new ddTaxCode();

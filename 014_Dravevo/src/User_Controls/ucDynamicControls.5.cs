@@ -1,4 +1,5 @@
 #region namespace
+using BrironexComboBox = Dravevo.Custom_Controls.BrironexComboBox;
 using System;
 using System.Collections.Generic;
 using System.Data;

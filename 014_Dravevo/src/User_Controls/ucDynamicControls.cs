@@ -1,3 +1,4 @@
+using BrironexComboBox = Dravevo.Custom_Controls.BrironexComboBox;
 using C1.Win.C1Chart;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1Input;

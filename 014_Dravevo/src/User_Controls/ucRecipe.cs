@@ -39,7 +39,7 @@ namespace Dravevo.User_Controls
         private Custom_Controls.ddProductList ddProduct;
         private Custom_Controls.ddBatch ddBatchNo;
         private Custom_Controls.ddColor ddColor;
-        private Custom_Controls.ddUnit ddUnit;
+        private Custom_Controls.cboUnit ddUnit;
         private System.ComponentModel.IContainer components;
 
         #region constructor
@@ -99,7 +99,7 @@ namespace Dravevo.User_Controls
             ddColor = new Custom_Controls.ddColor();
             ddColor.DropDownOpen += new EventHandler(ddColor_DropDownOpen);
 
-            ddUnit = new Custom_Controls.ddUnit();
+            ddUnit = new Custom_Controls.cboUnit();
             ddUnit.DropDownOpen += new EventHandler(ddUnit_DropDownOpen);
             ddBatchNo.DropDownOpen += new EventHandler(ddBatchNo_DropDownOpen);
             //Add in form.

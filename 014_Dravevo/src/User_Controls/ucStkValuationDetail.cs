@@ -37,7 +37,7 @@ namespace Dravevo.User_Controls
             this.SuspendLayout();
             // The grids and the drop-down are created here rather than in the designer, so
             // handlers are attached once per construction.
-            ddUnit = new ddUnit();
+            ddUnit = new cboUnit();
             ddUnit.DropDownOpen += ddUnit_DropDownOpen;
             dgStkSummary = new ZenroLor.BrironexTrueDbGridNew();
             this.dgStkSummary.Name = "dgStkSummary";

@@ -214,6 +214,9 @@ namespace C1.Win.C1List
     {
         public void BeginInit() { }
         public void EndInit() { }
+        // The designer code of the project's combos styles the list part through this field; in
+        // the stand-in the list is the combo itself.
+        protected internal C1Combo _dropDownList { get { return this; } }
     }
 
     // The text editor of the combo (named by screens that check the active control's type).
