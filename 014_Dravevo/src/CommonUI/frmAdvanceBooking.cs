@@ -32,7 +32,7 @@ namespace Dravevo.CommonUI
         private ZenroLor.BrironexLabel lblContactNo;
         private ZenroLor.BrironexTextBox txtContactNo;
         private ZenroLor.BrironexLabel lblBookedBy;
-        private Dravevo.Custom_Controls.cboEmployee cboSalesPerson;
+        private Dravevo.Custom_Controls.cboNewEmployee cboSalesPerson;
         private ZenroLor.BrironexTextBox txtAdvAmount;
         private ZenroLor.BrironexLabel lblAdvAmount;
         private ZenroLor.BrironexRichTextBox rtxtRemarks;
@@ -113,7 +113,7 @@ namespace Dravevo.CommonUI
             lblContactNo = new ZenroLor.BrironexLabel(this.components, 19, 387, 77, 16, "Contact No.", "lblContactNo");
             txtContactNo = new ZenroLor.BrironexTextBox(160, 387, 294, 22, "txtContactNo", 5, false);
             lblBookedBy = new ZenroLor.BrironexLabel(this.components, 19, 420, 75, 16, "Booked By", "lblBookedBy");
-            cboSalesPerson = new Custom_Controls.cboEmployee(160, 421, 294, 23,"cboSalesPerson", 6,true);
+            cboSalesPerson = new Custom_Controls.cboNewEmployee(160, 421, 294, 23,"cboSalesPerson", 6,true);
             lblAdvAmount = new ZenroLor.BrironexLabel(this.components, 19, 455, 110, 16, "Advance Amount", "lblAdvAmount");
             // The advance amount box rounds using the global amount rounding factor.
             txtAdvAmount = new ZenroLor.BrironexTextBox(160, 455, 294,22,"txtAdvAmount", 7, true, true, SystemClass.General.gblintAmountRoundOfFactor, true);

@@ -33,7 +33,7 @@ namespace Dravevo.Custom_Controls
         #region Constructor
         public cboFormTypeHost(string Name, string Label, int LabelWidth, int ComboBoxWidth, bool Visible)
         {
-            ((ComboBoxRibbon)Control).Controls.Add(new cboFormType());
+            ((ComboBoxRibbon)Control).Controls.Add(new cboDecFormType());
             // The combo is added to the ribbon before SetProperties applies the name, label and
             // widths.
             base.SetProperties(Name, Label, LabelWidth, ComboBoxWidth, Visible);

@@ -18,7 +18,7 @@ namespace Dravevo.Reports
         BrironexCheckBoxHost chkBillWise;
         BrironexCheckBoxHost chkPrintSummaryBillWise;
         Custom_Controls.cboLRNoHost cboLRNo;
-        Custom_Controls.cboNewEmployeeHost cboNewEmployee;
+        Custom_Controls.cboEmployeeHost cboNewEmployee;
         Custom_Controls.cboCarrierHost cboCarrier;
         BrironexButtonHost btnLoadVoucher;
         Custom_Controls.btnInvoiceFilter btnInvoiceFilter;

@@ -128,7 +128,7 @@ namespace Dravevo.Reports
 
             ////cbo belows
             cboGroupOn = (Custom_Controls.cboGroupOnHost)rbnBase.Tabs["rtabHome"].Groups["rgb1"].Items["GroupOn"]; ;
-            chkNilStock = (Custom_Controls.CheckBoxHost)rbnBase.Tabs["rtabHome"].Groups["rgb1"].Items["NilStock"];
+            chkNilStock = (BrironexCheckBoxHost)rbnBase.Tabs["rtabHome"].Groups["rgb1"].Items["NilStock"];
 
             ISGraphBtn = false;
             ReportName = this.Text;

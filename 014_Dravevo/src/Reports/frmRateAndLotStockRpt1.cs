@@ -54,7 +54,7 @@ namespace Dravevo.Reports
         public ZenroLor.BrironexRibbonLabel lblDistributionRate;
         public ZenroLor.BrironexRibbonLabel lblTradeRate;
         public ZenroLor.BrironexRibbonLabel lblCurrentStock;
-        public CheckBoxHost chkLocRateWise;
+        public BrironexCheckBoxHost chkLocRateWise;
         public cboLocationHost cboLocation;
         public ZenroLor.BrironexRibbonGroup rgb2;
         public ZenroLor.BrironexRibbonGroup rgb5;
@@ -450,7 +450,7 @@ namespace Dravevo.Reports
             this.rtabAnalysis.Visible = false;
             //************ Accessing Objects in Ribbon ************************
             cboProduct = (cboProductHost)rbnBase.SelectedTab.Groups["rgb1"].Items["Product"];
-            chkLocRateWise = (CheckBoxHost)rbnBase.SelectedTab.Groups["rgb1"].Items["chkLotRateWise"];
+            chkLocRateWise = (BrironexCheckBoxHost)rbnBase.SelectedTab.Groups["rgb1"].Items["chkLotRateWise"];
             ((BrironexComboBox) ( (ZenroLor.ComboBoxRibbon) cboProduct.Control).Controls[1]).ValueChange += new BrironexComboBox.MyEventHandlerOnValueChange(cboProduct_ValueChange);
             btnSetNoOfLable = new BrironexButtonHost();
             btnPrintBarcode = new BrironexButtonHost();

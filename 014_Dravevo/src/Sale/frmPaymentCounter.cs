@@ -245,7 +245,7 @@ namespace Dravevo.Sale
             this.chkCheque.UseVisualStyleBackColor = true;
             this.chkCheque.CheckedChanged += new System.EventHandler(this.chkCheque_CheckedChanged);
             //cboSalesPerson
-            this.cboSalesPerson = new Dravevo.Custom_Controls.cboEmployee(120, 166, 110, 21, "cboSalesPerson", 1, true);//cboEmployee
+            this.cboSalesPerson = new Dravevo.Custom_Controls.cboNewEmployee(120, 166, 110, 21, "cboSalesPerson", 1, true);//cboEmployee
             this.cboSalesPerson.SelectedItem = "";
             //txtBarcode
             this.txtBarcode = new ZenroLor.BrironexTextBox(4, 168, 47, 22, "txtBarcode", 0, true, false, 2, true);//BrironexTextBox
@@ -413,7 +413,7 @@ namespace Dravevo.Sale
         private ZenroLor.BrironexTextBox txtChequeNo;
         private ZenroLor.BrironexLabel lblChequeNo;
         private ZenroLor.BrironexCheckBox chkCheque;
-        private Dravevo.Custom_Controls.cboEmployee cboSalesPerson;
+        private Dravevo.Custom_Controls.cboNewEmployee cboSalesPerson;
         private ZenroLor.BrironexTextBox txtBarcode;
         private ZenroLor.BrironexLabel lblUpdate;
         private ZenroLor.BrironexFlexGrid flexGrid;
