@@ -1,5 +1,6 @@
 using System.Windows.Forms;
 using System.ComponentModel;
+using System.Threading;
 
 namespace ZenroLor
 {
@@ -32,6 +33,43 @@ namespace ZenroLor
                 components.Dispose();
             }
             base.Dispose(disposing);
+        }
+
+        /// <summary>
+        /// The thread running DoWork, while it runs.
+        /// </summary>
+        private Thread workerThread;
+
+        protected override void OnDoWork(DoWorkEventArgs e)
+        {
+            workerThread = Thread.CurrentThread;
+            try
+            {
+                base.OnDoWork(e);
+            }
+            catch (ThreadAbortException)
+            {
+                // Stopped by AbortWorker: the run ends as cancelled and the pool thread goes on.
+                e.Cancel = true;
+                Thread.ResetAbort();
+            }
+            finally
+            {
+                workerThread = null;
+            }
+        }
+
+        /// <summary>
+        /// Stops DoWork at once, where CancelAsync only asks it to stop; RunWorkerCompleted then
+        /// reports the run as cancelled.
+        /// </summary>
+        public void AbortWorker()
+        {
+            Thread thread = workerThread;
+            if (thread != null)
+            {
+                thread.Abort();
+            }
         }
 
         private void InitializeComponent()

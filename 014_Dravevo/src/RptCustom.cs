@@ -1,7 +1,8 @@
 namespace Dravevo
 {
     // The report layout holders frmReportbaseNew declares (rpt, rptCustom, rptCustomDataNew,
-    // RptCustomControl); nothing reads or fills them, so they carry no members.
+    // RptCustomControl, StrReportColumn, DefReportLayout, DefNewReportLayout); nothing reads or
+    // fills them, so they carry no members.
     public class Rpt
     {
     }
@@ -15,6 +16,18 @@ namespace Dravevo
     }
 
     public class CustomControl
+    {
+    }
+
+    public class StoreReportColumn
+    {
+    }
+
+    public class DefinedReportLayout
+    {
+    }
+
+    public class ReportNewDefinitionLayout
     {
     }
 }

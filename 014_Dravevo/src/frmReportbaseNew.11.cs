@@ -277,7 +277,7 @@ namespace Dravevo
             objwsGeneral.wsSetRptParameter(dsParameter);
         }
 
-        private void SetParameterRow(string rgbItemName, string rgbItemValue)
+        protected void SetParameterRow(string rgbItemName, string rgbItemValue)
         {
             DataRow drParameter = dsParameter.Tables[0].NewRow();
             // Saved rows are keyed by RptName, with "Schedule" added only when ToScheduleReport is

@@ -4,6 +4,7 @@ namespace Dravevo
     using System.Windows.Forms;
     using C1.Win.C1Chart;
     using C1.Win.C1FlexGrid;
+    using BorderStyleEnum = C1.Win.C1FlexGrid.BorderStyleEnum;
     using C1.Win.C1Ribbon;
     using Dravevo.Base;
     using Dravevo.CommonUI;

@@ -223,7 +223,7 @@ namespace Dravevo
             }
         }
 
-        private void fdgRpt_BeforeDoubleClick(object sender, C1.Win.C1FlexGrid.BeforeMouseDownEventArgs e)
+        protected void fdgRpt_BeforeDoubleClick(object sender, C1.Win.C1FlexGrid.BeforeMouseDownEventArgs e)
         {
             C1.Win.C1FlexGrid.HitTestInfo hitTestInfo = fdgRpt.HitTest(e.X, e.Y);
 
@@ -241,24 +241,24 @@ namespace Dravevo
             OnDoubleClick();
         }
 
-        private void fdgRpt_MouseUp(object sender, MouseEventArgs e)
+        protected void fdgRpt_MouseUp(object sender, MouseEventArgs e)
         {
             frmReportbaseNew_MouseUp(sender, e);
         }
 
-        private void fdgRpt_OwnerDrawCell(object sender, C1.Win.C1FlexGrid.OwnerDrawCellEventArgs e)
+        protected void fdgRpt_OwnerDrawCell(object sender, C1.Win.C1FlexGrid.OwnerDrawCellEventArgs e)
         {
             OwnerDrawCell(sender, e);
         }
 
-        private void fdgRpt_MouseDown(object sender, MouseEventArgs e)
+        protected void fdgRpt_MouseDown(object sender, MouseEventArgs e)
         {
             // The row under the pointer is selected on mouse down, so later mouse up and double
             // click handlers act on the row that was clicked.
             fdgRpt.Row = fdgRpt.MouseRow;
         }
 
-        private void fdgRpt_BeforeSort(object sender, C1.Win.C1FlexGrid.SortColEventArgs e)
+        protected void fdgRpt_BeforeSort(object sender, C1.Win.C1FlexGrid.SortColEventArgs e)
         {
             // Sorting is blocked on editable columns; sorting would reorder the rows while values
             // are being entered.
@@ -320,7 +320,7 @@ namespace Dravevo
             }
         }
 
-        public void PrintData(ZenroLor.BrironexFlexGrid dg, bool IsPreview)
+        public virtual void PrintData(ZenroLor.BrironexFlexGrid dg, bool IsPreview)
         {
             try
             {

@@ -245,7 +245,7 @@ namespace Dravevo
         /// visible column after the fixed one, and adds a Sum row below the data for every listed
         /// column that exists.
         /// </summary>
-        public void GroupData(C1.Win.C1FlexGrid.C1FlexGrid fdg, string[] GrandtotalOn)
+        public void GroupData(C1.Win.C1FlexGrid.C1FlexGrid fdg, params string[] GrandtotalOn)
         {
             fdg.Tag = null;
             fdg.Tree.Clear();

@@ -534,12 +534,12 @@ namespace Dravevo.Account
         #region Grid Mouse Up
         private void dgLiabilities_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            base.frmReportBase_MouseUp(sender, e);
+            base.frmReportbaseNew_MouseUp(sender, e);
         }
 
         private void dgAssets_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            base.frmReportBase_MouseUp(sender, e);
+            base.frmReportbaseNew_MouseUp(sender, e);
         }
         #endregion
 

@@ -100,12 +100,12 @@ namespace Dravevo.Payroll
 
         private void dgSalDetail_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            frmReportBase_MouseUp(sender, e);
+            frmReportbaseNew_MouseUp(sender, e);
         }
 
         private void dgSalary_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            frmReportBase_MouseUp(sender, e);
+            frmReportbaseNew_MouseUp(sender, e);
         }
 
 

@@ -15,7 +15,6 @@ using GeneralClass;
 using static SystemClass.General;
 using ZenroLor;
 using Dravevo;
-using wsTrekkerWinServices.Dashboard;
 
 namespace Dravevo.Reports
 {

@@ -85,10 +85,10 @@ namespace Dravevo.Reports
             btnSave = new BrironexRibbonButton();
             this.btnSave.AllowSelection = true;
             this.btnSave.FontPadding = C1.Win.C1Ribbon.FontPadding.BetweenIcons;
-            this.btnSave.LargeImage = Retail_Graph.Properties.Resources.Save1;
+            this.btnSave.LargeImage = Dravevo.Properties.Resources.Save1;
             this.btnSave.Name = "btnSave";
             this.btnSave.ShortcutKeyDisplayString = "Alt+S";
-            this.btnSave.SmallImage = Retail_Graph.Properties.Resources.Save1;
+            this.btnSave.SmallImage = Dravevo.Properties.Resources.Save1;
             this.btnSave.Text = "Post";
             this.btnSave.ToolTip = "Post (<i><u>Alt+S</u></i>)";
             this.btnSave.TextImageRelation = C1.Win.C1Ribbon.TextImageRelation.ImageBeforeText;

@@ -871,24 +871,24 @@ namespace Dravevo.Reports
         {
             // The mouse-up is passed to the base form so its shared grid handling runs for this
             // grid too.
-            base.frmReportBase_MouseUp(sender, e);
+            base.frmReportbaseNew_MouseUp(sender, e);
         }
 
         private void dgProd_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            base.frmReportBase_MouseUp(sender, e);
+            base.frmReportbaseNew_MouseUp(sender, e);
 
         }
 
         private void dgFinancialData_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            base.frmReportBase_MouseUp(sender, e);
+            base.frmReportbaseNew_MouseUp(sender, e);
 
         }
 
         private void dgTransaction_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            base.frmReportBase_MouseUp(sender, e);
+            base.frmReportbaseNew_MouseUp(sender, e);
 
         }
 

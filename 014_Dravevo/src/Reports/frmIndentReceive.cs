@@ -41,10 +41,10 @@ namespace Dravevo.Reports
             ReportName = "Receive Indent";
 
             btnEdit = new ZenroLor.BrironexRibbonButton();
-            this.btnEdit.LargeImage = global::Retail_Graph.Properties.Resources.EntryWiselist;
+            this.btnEdit.LargeImage = global::Dravevo.Properties.Resources.EntryWiselist;
             this.btnEdit.Name = "btnEdit";
             this.btnEdit.ShortcutKeyDisplayString="Alt+E";            
-            this.btnEdit.SmallImage = global::Retail_Graph.Properties.Resources.EntryWiselist;
+            this.btnEdit.SmallImage = global::Dravevo.Properties.Resources.EntryWiselist;
             this.btnEdit.Text = "Edit";
             this.btnEdit.ToolTip = "Edit (<i><u>Alt+E</u></i>)";
             this.btnEdit.TextImageRelation = C1.Win.C1Ribbon.TextImageRelation.ImageAboveText;
@@ -53,10 +53,10 @@ namespace Dravevo.Reports
             btnSave = new ZenroLor.BrironexRibbonButton();
             this.btnSave.AllowSelection = true;
             this.btnSave.FontPadding = C1.Win.C1Ribbon.FontPadding.Padded;
-            this.btnSave.LargeImage = global::Retail_Graph.Properties.Resources.Save1;
+            this.btnSave.LargeImage = global::Dravevo.Properties.Resources.Save1;
             this.btnSave.Name = "btnSave";
             this.btnSave.ShortcutKeyDisplayString="Alt+S";
-            this.btnSave.SmallImage = global::Retail_Graph.Properties.Resources.Save1;
+            this.btnSave.SmallImage = global::Dravevo.Properties.Resources.Save1;
             this.btnSave.Text = "Save";
             this.btnSave.ToolTip = "Save (<i><u>Alt+S</u></i>)";
             this.btnSave.TextImageRelation = C1.Win.C1Ribbon.TextImageRelation.ImageAboveText;

@@ -97,7 +97,7 @@ namespace Dravevo.Reports
             this.cboUser.SetDropDown();
 
             this.btnClearLog = new BrironexRibbonButton("btnClearLog", "Clear Log",
-                "", "Clear Log", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText, Retail_Graph.Properties.Resources.Ctrl_Alt_C_16_, Retail_Graph.Properties.Resources.Ctrl_Alt_C_16_);
+                "", "Clear Log", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText, Dravevo.Properties.Resources.Ctrl_Alt_C_16_, Dravevo.Properties.Resources.Ctrl_Alt_C_16_);
 
             this.ReportName = this.Text;
             // Sorting is limited to one column at a time.

@@ -5,12 +5,12 @@ using System.Linq;
 using C1.Win.C1FlexGrid;
 using Dravevo;
 using ZenroLor;
-using SystemClass = GeneralClass;
 using C1.Win.C1Ribbon;
 using C1.Win.C1Input;
 
 namespace Dravevo.Reports
 {
+    using SystemClass = GeneralClass;
     public partial class frmPartyProductHistory : Dravevo.frmReportbaseNew
     {
         wsTrekkerWinServices.Reports.wsPartyProductHistory objwsPartyProductHistory;

@@ -190,7 +190,7 @@ namespace Dravevo.Reports
                             {
                                 frm.c1Report1.DataSource.Recordset = dsR.Tables[0];                                
                                                                 
-                                PrintData.SetHeaderData(frm, dsHeader, "__Hdr");
+                                Dravevo.Base.PrintData.SetHeaderData(frm, dsHeader, "__Hdr");
                                 // Only pay slips bind subreports Field1 and Field2, to tables 1
                                 // and 2. Formats without those fields still print.
                                 if (frmType == 1)

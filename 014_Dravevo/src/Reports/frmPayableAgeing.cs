@@ -8,7 +8,6 @@ using ZenroLor;
 using SystemClass;
 using Dravevo;
 using wsTrekkerWinServices.Reports;
-using wsTrekkerWinServices.Masters;
 using System.Windows.Forms;
 
 using C1.Win.C1Ribbon;

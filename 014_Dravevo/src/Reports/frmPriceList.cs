@@ -7,12 +7,12 @@ using Dravevo;
 using MasterBase;
 using ZenroLor;
 using C1.Win.C1FlexGrid;
-using wsTrekkerWinServices = wsTrekkerWinServices.Reports;
 using C1.Win.C1Ribbon;
 using GeneralClass;
 
 namespace Dravevo.Reports
 {
+    using wsTrekkerWinServices = wsTrekkerWinServices.Reports;
     public partial class frmPriceList : Dravevo.frmReportbaseNew
     {
         #region Variable Declaration

@@ -351,8 +351,8 @@ namespace Dravevo.Reports
                     DataRow newRowdt = dtbprint.NewRow();
                     dtbprint.Rows.Add(newRowdt);
                     dsPrint.Tables.Add(dsReport.Tables[0].Copy());
-                    Dravevo.Reports.Report rpt = new Reports.Report("PRLT", ReportName, false, IsDotMatrix);//call form format with required paramiter
-                    PrintData.Print(rpt, false, "PRLT", 1, 0, false, null, "", dsPrint, null);// print functionality
+                    Dravevo.Report rpt = new Dravevo.Report("PRLT", ReportName, false, IsDotMatrix);//call form format with required paramiter
+                    Dravevo.Base.PrintData.Print(rpt, false, "PRLT", 1, 0, false, null, "", dsPrint, null);// print functionality
                     dsPrint = null;
                     dtbprint = null;
                 }

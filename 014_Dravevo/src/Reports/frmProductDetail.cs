@@ -277,7 +277,7 @@ namespace Dravevo.Reports
 
         private void dgProdLot_MouseUp(object sender, MouseEventArgs e)
         {
-            base.frmReportBase_MouseUp(sender, e);
+            base.frmReportbaseNew_MouseUp(sender, e);
         }
 
         private void SetProductGrid()

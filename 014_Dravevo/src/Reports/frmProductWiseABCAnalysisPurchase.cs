@@ -6,7 +6,6 @@ using System.ComponentModel;
 using MasterBase;
 using ZenroLor;
 using C1.Win.C1FlexGrid;
-using wsTrekkerWinServices = wsTrekkerWinServices.Reports;
 using C1.Win.C1Ribbon;
 using GeneralClass;
 
@@ -16,6 +15,7 @@ using System.Windows.Automation;
 
 namespace Dravevo.Reports   
 {
+    using wsTrekkerWinServices = wsTrekkerWinServices.Reports;
     public partial class frmProductWiseABCAnalysisPurchase : Dravevo.frmReportbaseNew
     {
         #region Variable Declaration

@@ -70,7 +70,7 @@ namespace Dravevo.Reports
                 // Previous-year comparison only applies on tabs other than Home, Analysis and
                 // View, and only when its checkbox is both visible and checked.
                 bolProductChk = (!object.ReferenceEquals(rbnBase.SelectedTab, rtabHome)
-                   && !object.ReferenceEquals(rbnBase.SelectedTab, rtabAnalysis) && !object.ReferenceEquals(rbnBase.SelectedTab, ((Dravevo.frmBaseC1Form)this).rtabView)
+                   && !object.ReferenceEquals(rbnBase.SelectedTab, rtabAnalysis) && !object.ReferenceEquals(rbnBase.SelectedTab, ((Dravevo.frmReportbaseNew)this).rtabView)
                    && chkPrevyearComp.Checked == true && chkPrevyearComp.Visible == true);
                 // ValueArray slots 8 to 11 hold the product, location, party and salesperson
                 // filter tables. A null slot clears the filter so an earlier selection does not

@@ -12,10 +12,10 @@ using GeneralClass;
 using C1.Win.C1Ribbon;
 using Microsoft.CSharp;
 
-using wsTrekkerWinServices = wsTrekkerWinServices.Reports;
 
 namespace Dravevo.Reports
 {
+    using wsTrekkerWinServices = wsTrekkerWinServices.Reports;
     public partial class frmPurchaseCrDrNoteStatus : Dravevo.frmReportbaseNew
     {
         #region Variable Declaration

@@ -863,22 +863,22 @@ namespace Dravevo.Reports
         /// </summary>
         private void dgLotWsStock_MouseUp(object sender, MouseEventArgs e)
         {
-            base.frmReportBase_MouseUp(sender, e);
+            base.frmReportbaseNew_MouseUp(sender, e);
         }
 
         private void dgVendorWsStock_MouseUp(object sender, MouseEventArgs e)
         {
-            base.frmReportBase_MouseUp(sender, e);
+            base.frmReportbaseNew_MouseUp(sender, e);
         }
 
         private void dgSchemeWsStock_MouseUp(object sender, MouseEventArgs e)
         {
-            base.frmReportBase_MouseUp(sender, e);
+            base.frmReportbaseNew_MouseUp(sender, e);
         }
 
         private void dgRateWsStock_MouseUp(object sender, MouseEventArgs e)
         {
-            base.frmReportBase_MouseUp(sender, e);
+            base.frmReportbaseNew_MouseUp(sender, e);
         }
         #endregion
 

@@ -11,10 +11,10 @@ using C1.Win.C1FlexGrid;
 using GeneralClass;
 using C1.Win.C1Ribbon;
 
-using wsTrekkerWinServices = wsTrekkerWinServices.Reports;
 
 namespace Dravevo.Reports
 {
+    using wsTrekkerWinServices = wsTrekkerWinServices.Reports;
     public partial class frmSalesReturnStatus : Dravevo.frmReportbaseNew
     {
         #region Variable Declaration

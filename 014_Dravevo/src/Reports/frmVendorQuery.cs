@@ -639,17 +639,17 @@ namespace Dravevo.Reports
         
         private void dgProd_MouseUp(object sender, MouseEventArgs e)
         {
-            base.frmReportBase_MouseUp(sender, e);
+            base.frmReportbaseNew_MouseUp(sender, e);
         }
 
         private void dgFinancialData_MouseUp(object sender, MouseEventArgs e)
         {
-            base.frmReportBase_MouseUp(sender, e);
+            base.frmReportbaseNew_MouseUp(sender, e);
         }
 
         private void dgTransaction_MouseUp(object sender, MouseEventArgs e)
         {
-            base.frmReportBase_MouseUp(sender, e);
+            base.frmReportbaseNew_MouseUp(sender, e);
         }
 
         #region Windows Form Designer generated code

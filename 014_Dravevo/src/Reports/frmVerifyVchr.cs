@@ -76,16 +76,16 @@ namespace Dravevo.Reports
             this.tsbPrintTemplate.Visible = false;
 
             this.btnEdit = new BrironexRibbonButton("btnEdit", "Edit", "Alt+E", "Edit (<i><u>Alt+E</u></i>)", C1.Win.C1Ribbon.TextImageRelation.ImageBeforeText);
-            this.btnEdit.LargeImage = Retail_Graph.Properties.Resources.EntryWiselist;
-            this.btnEdit.SmallImage = Retail_Graph.Properties.Resources.EntryWiselist;
+            this.btnEdit.LargeImage = Dravevo.Properties.Resources.EntryWiselist;
+            this.btnEdit.SmallImage = Dravevo.Properties.Resources.EntryWiselist;
             this.btnPost = new BrironexRibbonButton("btnPost", "Post", "Alt+S", "Post (<i><u>Alt+S</u></i>)", C1.Win.C1Ribbon.TextImageRelation.ImageBeforeText);
             this.btnPost.AllowSelection = true;
             this.btnPost.FontPadding = C1.Win.C1Ribbon.FontPadding.Normal;
-            this.btnPost.LargeImage = Retail_Graph.Properties.Resources.Save1;
-            this.btnPost.SmallImage = Retail_Graph.Properties.Resources.Save1;
+            this.btnPost.LargeImage = Dravevo.Properties.Resources.Save1;
+            this.btnPost.SmallImage = Dravevo.Properties.Resources.Save1;
             this.btnOpenTransaction = new BrironexRibbonButton("btnOpenTransaction", "Open Transaction", "Alt+N", "Open Transaction (<i><u>Alt+N</u></i>)", C1.Win.C1Ribbon.TextImageRelation.ImageBeforeText);
-            this.btnOpenTransaction.LargeImage = Retail_Graph.Properties.Resources.New21;
-            this.btnOpenTransaction.SmallImage = Retail_Graph.Properties.Resources.New21;
+            this.btnOpenTransaction.LargeImage = Dravevo.Properties.Resources.New21;
+            this.btnOpenTransaction.SmallImage = Dravevo.Properties.Resources.New21;
             
             rgbPost = new BrironexRibbonGroup();
             rgbPost.Name = "rgbPost";

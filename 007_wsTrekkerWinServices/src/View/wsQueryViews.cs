@@ -1,0 +1,54 @@
+using System;
+using System.Data;
+using BL.Reports;
+using wsTrekkerWinServices.Reports;
+
+namespace wsTrekkerWinServices.View
+{
+    /// <summary>
+    /// Vendor query: the product lines of one purchase transaction type, from blVendorQry.
+    /// </summary>
+    class wsVendorQuery : wsReports
+    {
+        private blVendorQry objVendor;
+
+        public wsVendorQuery()
+        {
+            objVendor = new blVendorQry();
+        }
+
+        public DataSet wsGetVendorProdQryTrnDtl(string TranName, long VendorID, DateTime FrmDate, DateTime ToDate, string ProdID)
+        {
+            return objVendor.blGetVendorProdQryTrnDtl(TranName, VendorID, FrmDate, ToDate, ProdID);
+        }
+    }
+
+    /// <summary>
+    /// Unique ID query: the unique IDs (serial numbers) of a product, from blUniqueIDQry.
+    /// </summary>
+    class wsUniqueIDQuery : wsReports
+    {
+        private blUniqueIDQry objUniqueID;
+
+        public wsUniqueIDQuery()
+        {
+            objUniqueID = new blUniqueIDQry();
+        }
+
+        public DataSet wsGetUniqueIDs(long ProdID)
+        {
+            return objUniqueID.blGetUniqueIDs(ProdID);
+        }
+    }
+
+    /// <summary>
+    /// The refer-by query and the stock query fetch through the calls every report shares.
+    /// </summary>
+    class wsReferByQuery : wsReports
+    {
+    }
+
+    class wsStockQry : wsReports
+    {
+    }
+}
