@@ -39,8 +39,8 @@ namespace Dravevo.Base
             C1.C1Schedule.Printing.PrintStyle printStyle4 = new C1.C1Schedule.Printing.PrintStyle();
             C1.C1Schedule.Printing.PrintStyle printStyle5 = new C1.C1Schedule.Printing.PrintStyle();
             this.spContainerSch = new System.Windows.Forms.SplitContainer();
-            SchAppointment = new SwilSchedule(components);
-            this.AppointmentCalender = new SwilCalander(components);
+            SchAppointment = new BrironexSchedule(components);
+            this.AppointmentCalender = new BrironexCalander(components);
             ((System.ComponentModel.ISupportInitialize)(this.SchAppointment)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.spContainerSch)).BeginInit();
             this.spContainerSch.Panel1.SuspendLayout();

@@ -29,10 +29,10 @@ namespace Dravevo.Base
             private DateTime ToDate;
             private long PKID;
         #endregion
-            SwilSchedule SchAppointment;
+            BrironexSchedule SchAppointment;
             SplitContainer spContainerSch;
 
-            SwilCalander AppointmentCalender;
+            BrironexCalander AppointmentCalender;
             BrironexButton btnMailRALBETOSchedule;
         #region Constructors
             public frmAppointment()

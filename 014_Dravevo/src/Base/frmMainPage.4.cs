@@ -471,7 +471,7 @@ namespace Dravevo.Base
                                 // series "PO" with entry 105 gives "PO105". The pack text is
                                 // ProdConv1, a space and Unit2, for example "10 TAB".
                                 objOrders.OrdersFromUser(General.AWACSDevID, General.AWACSUserID, General.AWACSPWD, objwsPurOrd.dsInvoice.Transaction[0].Series + objwsPurOrd.dsInvoice.Transaction[0].EntryNo, objwsPurOrd.dsInvoice.Transaction[0].EntryDate, objwsPurOrd.dsInvoice.Transaction[0].PartyAlias,
-                                    dr1.VendorProdAlias, dr1.UPCCode, dr1.ProdAlias, dr1.NameToDisplay, dr1.ProdConv1 + " " + dr1.Unit2, dr1.TotQty, dr1.TotFreeQty, dr1.Remarks);
+                                    dr1.VendorProdAlias, dr1.UPCCode, dr1.ProdAlias, dr1.NameToDisplay, dr1.ProdConv1 + " " + dr1.Unit2, (double)dr1.TotQty, (double)dr1.TotFreeQty, dr1.Remarks);
                             }
                         }
                     }
@@ -491,13 +491,13 @@ namespace Dravevo.Base
                                 // TaxForVat true is sent as "Valuation", otherwise as "MRP". The
                                 // two SC amounts are added together into one field.
                                 objInvoice.InvoicesFromUser(General.AWACSDevID, General.AWACSUserID, General.AWACSPWD, objwsSalInv.dsInvoice.Transaction[0].Series + objwsSalInv.dsInvoice.Transaction[0].EntryNo, objwsSalInv.dsInvoice.Transaction[0].EntryDate, dr1.ChallanNo, SwilConvert.ToDateTime(dr1.ChallanDate), objwsSalInv.dsInvoice.Transaction[0].PartyAlias, "S", dr1.VendorProdAlias, dr1.UPCCode, dr1.ProdAlias, dr1.NameToDisplay, dr1.ProdConv1 + " " + dr1.Unit2,
-                                    dr1.MRP, dr1.Batch, SwilConvert.ToDateTime(dr1.ExpiryDate), dr1.TotQty, dr1.TotFreeQty, dr1.Rate, dr1.TotalAftDisc, dr1.TradeDisc, dr1.TradeDiscAmt, dr1.SchemeDisc, dr1.SchemeDiscAmt, 0.00f, dr1.LotDisc, 0.00, General.gblboolRateInclusiveTax, dr1.TaxForVat == true ? "Valuation" : "MRP", dr1.TaxAmt, (dr1.SCAmt + dr1.AdSCAmt), 0.00f, 0.00f, 0.00f, 0.00f, dr1.Charged, dr1.Free, objwsSalInv.dsInvoice.Transaction[0].CreditDate, dr1.Remarks);
+                                    (double)dr1.MRP, dr1.Batch, SwilConvert.ToDateTime(dr1.ExpiryDate), (double)dr1.TotQty, (double)dr1.TotFreeQty, (double)dr1.Rate, (double)dr1.TotalAftDisc, (float)dr1.TradeDisc, (double)dr1.TradeDiscAmt, (float)dr1.SchemeDisc, (double)dr1.SchemeDiscAmt, 0.00f, (double)dr1.LotDisc, 0.00, General.gblboolRateInclusiveTax, dr1.TaxForVat == true ? "Valuation" : "MRP", (float)dr1.TaxAmt, (float)(dr1.SCAmt + dr1.AdSCAmt), 0.00f, 0.00f, 0.00f, 0.00f, (double)dr1.Charged, (double)dr1.Free, objwsSalInv.dsInvoice.Transaction[0].CreditDate, dr1.Remarks);
                             }
                             foreach (drDetail dr1 in objwsSalInv.dsInvoice.Return.Rows)
                             {
                                 strReturnType = GetReturnType(dr1.FKReturnTypeID);
                                 objInvoice.InvoicesFromUser(General.AWACSDevID, General.AWACSUserID, General.AWACSPWD, objwsSalInv.dsInvoice.Transaction[0].Series + objwsSalInv.dsInvoice.Transaction[0].EntryNo, objwsSalInv.dsInvoice.Transaction[0].EntryDate, dr1.ChallanNo, SwilConvert.ToDateTime(dr1.ChallanDate), objwsSalInv.dsInvoice.Transaction[0].PartyAlias, strReturnType, dr1.VendorProdAlias, dr1.UPCCode, dr1.ProdAlias, dr1.NameToDisplay, dr1.ProdConv1 + " " + dr1.Unit2,
-                                    dr1.MRP, dr1.Batch, SwilConvert.ToDateTime(dr1.ExpiryDate), dr1.TotQty, dr1.TotFreeQty, dr1.Rate, dr1.TotalAftDisc, dr1.TradeDisc, dr1.TradeDiscAmt, dr1.SchemeDisc, dr1.SchemeDiscAmt, 0.00f, dr1.LotDisc, 0.00, General.gblboolRateInclusiveTax, dr1.TaxForVat == true ? "Valuation" : "MRP", dr1.TaxAmt, (dr1.SCAmt + dr1.AdSCAmt), 0.00f, 0.00f, 0.00f, 0.00f, dr1.Charged, dr1.Free, objwsSalInv.dsInvoice.Transaction[0].CreditDate, dr1.Remarks);
+                                    (double)dr1.MRP, dr1.Batch, SwilConvert.ToDateTime(dr1.ExpiryDate), (double)dr1.TotQty, (double)dr1.TotFreeQty, (double)dr1.Rate, (double)dr1.TotalAftDisc, (float)dr1.TradeDisc, (double)dr1.TradeDiscAmt, (float)dr1.SchemeDisc, (double)dr1.SchemeDiscAmt, 0.00f, (double)dr1.LotDisc, 0.00, General.gblboolRateInclusiveTax, dr1.TaxForVat == true ? "Valuation" : "MRP", (float)dr1.TaxAmt, (float)(dr1.SCAmt + dr1.AdSCAmt), 0.00f, 0.00f, 0.00f, 0.00f, (double)dr1.Charged, (double)dr1.Free, objwsSalInv.dsInvoice.Transaction[0].CreditDate, dr1.Remarks);
                             }
                         
                     }
@@ -519,8 +519,8 @@ namespace Dravevo.Base
                                 objCrDr.DebitNotesFromUser(General.AWACSDevID, General.AWACSUserID, General.AWACSPWD,
                                     objwsPurRtn.dsInvoice.Transaction[0].Series + objwsPurRtn.dsInvoice.Transaction[0].EntryNo,
                                     objwsPurRtn.dsInvoice.Transaction[0].EntryDate, objwsPurRtn.dsInvoice.Transaction[0].PartyAlias, strReturnType, dr1.VendorProdAlias, dr1.UPCCode,
-                                    dr1.ProdAlias, dr1.NameToDisplay, dr1.ProdConv1 + " " + dr1.Unit2, dr1.MRP, dr1.Batch, (DateTime)dr1.ExpiryDate,
-                                    (int)dr1.ProdConv1, dr1.TotQtyUnit2, dr1.TotFreeQtyUnit2, dr1.Rate, dr1.TotalAftDisc, dr1.TradeDisc, dr1.TradeDiscAmt, dr1.SchemeDisc, dr1.SchemeDiscAmt, 0.00f, dr1.LotDisc, dr1.TaxForVat == true ? "Valuation" : "MRP", dr1.TaxAmt, (dr1.SCAmt + dr1.AdSCAmt), 0.00f, 0.00f, 0.00f, 0.00f, dr1.Remarks);
+                                    dr1.ProdAlias, dr1.NameToDisplay, dr1.ProdConv1 + " " + dr1.Unit2, (double)dr1.MRP, dr1.Batch, (DateTime)dr1.ExpiryDate,
+                                    (int)dr1.ProdConv1, (double)dr1.TotQtyUnit2, (double)dr1.TotFreeQtyUnit2, (double)dr1.Rate, (double)dr1.TotalAftDisc, (float)dr1.TradeDisc, (double)dr1.TradeDiscAmt, (float)dr1.SchemeDisc, (double)dr1.SchemeDiscAmt, 0.00f, (double)dr1.LotDisc, dr1.TaxForVat == true ? "Valuation" : "MRP", (float)dr1.TaxAmt, (float)(dr1.SCAmt + dr1.AdSCAmt), 0.00f, 0.00f, 0.00f, 0.00f, dr1.Remarks, 0.00, (double)dr1.Charged, (double)dr1.Free);
                             }
                         }
                     }
@@ -539,8 +539,8 @@ namespace Dravevo.Base
                                 objCrDr.CreditNotesFromUser(General.AWACSDevID, General.AWACSUserID, General.AWACSPWD,
                                     objwsSalCrNote.dsInvoice.Transaction[0].Series + objwsSalCrNote.dsInvoice.Transaction[0].EntryNo,
                                     objwsSalCrNote.dsInvoice.Transaction[0].EntryDate, objwsSalCrNote.dsInvoice.Transaction[0].PartyAlias, strReturnType, dr1.VendorProdAlias, dr1.UPCCode,
-                                    dr1.ProdAlias, dr1.NameToDisplay, dr1.ProdConv1 + " " + dr1.Unit2, dr1.MRP, dr1.Batch, (DateTime)dr1.ExpiryDate,
-                                    (int)dr1.ProdConv1, dr1.TotQtyUnit2, dr1.TotFreeQtyUnit2, dr1.Rate, dr1.TotalAftDisc, dr1.TradeDisc, dr1.TradeDiscAmt, dr1.SchemeDisc, dr1.SchemeDiscAmt, 0.00f, dr1.LotDisc, dr1.TaxForVat == true ? "Valuation" : "MRP", dr1.TaxAmt, (dr1.SCAmt + dr1.AdSCAmt), 0.00f, 0.00f, 0.00f, 0.00f, dr1.Remarks);
+                                    dr1.ProdAlias, dr1.NameToDisplay, dr1.ProdConv1 + " " + dr1.Unit2, (double)dr1.MRP, dr1.Batch, (DateTime)dr1.ExpiryDate,
+                                    (int)dr1.ProdConv1, (double)dr1.TotQtyUnit2, (double)dr1.TotFreeQtyUnit2, (double)dr1.Rate, (double)dr1.TotalAftDisc, (float)dr1.TradeDisc, (double)dr1.TradeDiscAmt, (float)dr1.SchemeDisc, (double)dr1.SchemeDiscAmt, 0.00f, (double)dr1.LotDisc, dr1.TaxForVat == true ? "Valuation" : "MRP", (float)dr1.TaxAmt, (float)(dr1.SCAmt + dr1.AdSCAmt), 0.00f, 0.00f, 0.00f, 0.00f, dr1.Remarks, 0.00, (double)dr1.Charged, (double)dr1.Free);
                             }
                         }
                     }

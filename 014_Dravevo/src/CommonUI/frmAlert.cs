@@ -207,7 +207,7 @@ namespace Dravevo.CommonUI
         {
             if (lnlblReceiveIndent.Text.ToString().Trim().Length > 0)
             {
-                Inventory.IndentReceive frm = new Inventory.IndentReceive(SystemClass.General.Transactions.INVENTORY_INDENT);
+                Inventory.StkTransferIndent frm = new Inventory.StkTransferIndent(SystemClass.General.Transactions.StockIndent);
                 frm.MdiParent = General.gblMainForm;
                 frm.Show();
             }
@@ -217,7 +217,7 @@ namespace Dravevo.CommonUI
         {
             if (lnlblReceiveLocation.Text.ToString().Trim().Length > 0)
             {
-                Inventory.StockReceive frm = new Inventory.StockReceive(SystemClass.General.Transactions.INVENTORY_LOCATION_TRANSFER);
+                Inventory.frmStkTransfer frm = new Inventory.frmStkTransfer(SystemClass.General.Transactions.StockTransfer);
                 frm.MdiParent = General.gblMainForm;
                 frm.Show();
             }

@@ -93,6 +93,8 @@ namespace C1.Win.C1SuperTooltip
             popup?.Close(); popup?.Dispose(); popup = null;
         }
         public void Hide(Control control) { Hide(); }
+        // A tool strip item (the task bar's buttons): the point is relative to the item on its strip.
+        public void Show(string html, ToolStripItem item, int x, int y, int duration) { Show(html, item.Owner, item.Bounds.X + x, item.Bounds.Y + y, duration); }
 
         protected override void Dispose(bool disposing) { if (disposing) Hide(); base.Dispose(disposing); }
     }
