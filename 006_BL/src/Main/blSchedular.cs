@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using VelveMex.DataSets;
 using VelveMex;
+using FormMode = GeneralClass.ModeForm;
 
 namespace BL.Main
 {

@@ -89,7 +89,7 @@ namespace Dravevo.Base
             }
 
             // A new user asks for a user name and password by email (btnGetUPass).
-            lblNewUser = new BrironexLabel(components, 0, 0, 260, 18, "New user? Get your user name and password by email.", "lblNewUser");
+            lblNewUser = new BrironexLabel(components, 0, 0, 330, 18, "New user? Get your user name and password by email.", "lblNewUser");
             lblemail = new BrironexLabel(components, 0, 0, 155, 18, "Email ID", "lblemail");
             lblemail.TextAlign = ContentAlignment.MiddleRight;
             txtEmpEmailId = new BrironexTextBox();
