@@ -27,6 +27,15 @@ namespace wsTrekkerWinServices
         }
 
 
+        /// <summary>
+        /// The pending order of an invoice's lines with OrderBookQty (the invoice's "Transfer To
+        /// Sales Order"): loads the party's order for this invoice or starts a new one.
+        /// </summary>
+        public void wsSetSalesOrderByInvoice(dsPurchase dsInvoice)
+        {
+            objblSales.blSetSalesOrderByInvoice(dsInvoice);
+        }
+
         public void wsSetOrdFromIndent(Int32 FKFormID, string IndentNo, long FKOrdSeriesID, long FKLocationID)
         {
             objblSales.blSetOrdFromIndent(FKFormID, IndentNo, FKOrdSeriesID, FKLocationID);

@@ -71,6 +71,31 @@ namespace ZenroLor
         public bool OverrideDelete = false;
         public bool AllowEditActive = true;
         /// <summary>
+        /// The row a screen last placed the grid on (for example the searched product); -1 when none.
+        /// </summary>
+        public int RowIndex = -1;
+        /// <summary>Whether the grid offers printing the barcodes of its lines (off for grids without products).</summary>
+        public bool IsPrintBarcode = true;
+        /// <summary>The product list setting (General.gblcharProdListOptOn) the product drop-down of the grid follows.</summary>
+        public char ProdListOptOn;
+        /// <summary>The column that keys a parent grid's rows for its child grid (dynamic forms).</summary>
+        public string DataKeyField = "";
+
+        /// <summary>
+        /// The table the grid shows: DataMember of a DataSet source, or a DataTable source.
+        /// </summary>
+        public System.Data.DataTable dtGrid
+        {
+            get
+            {
+                if (DataSource is System.Data.DataSet)
+                {
+                    return ((System.Data.DataSet)DataSource).Tables[DataMember];
+                }
+                return DataSource as System.Data.DataTable;
+            }
+        }
+        /// <summary>
         /// Context menu of the grid; screens add their own items to it.
         /// </summary>
         public System.Windows.Forms.ContextMenuStrip CTMSGrid;

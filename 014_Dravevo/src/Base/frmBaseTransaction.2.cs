@@ -789,7 +789,7 @@ namespace Dravevo.Base
                             objDynamic.control.DeleteData();
                         }
                         //delete for detail userdefined controls
-                        if (MainGrid != null && MainGrid.ContainsColumn("UserDefined") && SwilConvert.ToString(UserDefinedDetailFormID) != "" && nUID > 0 && dsBase.Tables.Contains("Detail"))
+                        if (MainGrid != null && ((BrironexTrueDbGridNew)MainGrid).ContainsColumn("UserDefined") && SwilConvert.ToString(UserDefinedDetailFormID) != "" && nUID > 0 && dsBase.Tables.Contains("Detail"))
                         {
                             foreach (DataRow rD in dsBase.Tables["Detail"].Rows)
                             {

@@ -611,7 +611,7 @@ namespace Dravevo.Base
                     objwsBase.wsGetShelfDetail(dsShelfDetail);                    
                     // The shelf settings are read into separate fields. The report itself is still
                     // built with IsDotMatrix and PageLength from the main print.
-                    objwsGeneral.SetParametrs(TranAlias, out ShelfPrintIsDotMatrix, out ShelPrintNoOfCopies, out ShelfPrintPageLength, out ShelfPrintFileName,ref IsThermal);
+                    objwsGeneral.SetParametrs(TranAlias, ref ShelfPrintIsDotMatrix, ref ShelPrintNoOfCopies, ref ShelfPrintPageLength, ref ShelfPrintFileName,ref IsThermal);
                     objShelfReport = new Report(TranAlias, "Shelf Wise Packing Slip", false, IsDotMatrix, PageLength, IsThermal);
                     objShelfReport.c1Report1.DataSource.ConnectionString = null;
                 }

@@ -29,6 +29,14 @@ namespace Dravevo.Inventory
         public long DescProdID;
         public string Description;
         public bool IsFromGenericSearch = false;
+        /// <summary>
+        /// The ways the product list is opened from elsewhere; the value is the form id (Tag) it
+        /// opens with, so the user's rights on the product master apply.
+        /// </summary>
+        public enum torForm
+        {
+            GenericSearch = 127
+        }
         private ddProductCategory ddProdCatg;
         private ddMktMfgGroup ddMktGroup;
         private System.ComponentModel.IContainer components;

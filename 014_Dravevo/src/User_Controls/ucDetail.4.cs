@@ -11,6 +11,7 @@ using VelveMex;
 using GeneralClass;
 using Dravevo.Custom_Controls;
 using System.Data.SqlClient;
+using DataSets = VelveMex.DataSets;
 
 namespace Dravevo.User_Controls
 {

@@ -439,7 +439,7 @@ namespace Dravevo.User_Controls
         {
             // The editor opens only when unit definition is enabled and the current grid row has a
             // data row. Otherwise it returns false and nothing changes.
-            if (GeneralClass.SystemClass.General.gblboolUseUnitDefination && (dtDetail.Count > dgInvDtl.Row))
+            if (SystemClass.General.gblboolUseUnitDefination && (dtDetail.Count > dgInvDtl.Row))
             {
                 long lngUnitDefID = 0;
                 //Get the Unit Difination form selected Combo text
