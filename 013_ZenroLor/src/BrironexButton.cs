@@ -30,6 +30,13 @@ namespace ZenroLor
             InitializeComponent();
         }
 
+        /// <summary>Tag holds the caption the layouts list the button under.</summary>
+        public BrironexButton(System.ComponentModel.IContainer container, int x, int y, int width, int height, int TabIndex, bool TabStop, string Text, string Name, object Tag)
+            : this(container, x, y, width, height, TabIndex, TabStop, Text, Name)
+        {
+            this.Tag = Tag;
+        }
+
         /// <summary>
         /// Registers with the container before layout so the owner disposes it even if later setup
         /// fails.

@@ -29,6 +29,26 @@ namespace ZenroLor
             SetProperties(x, y, width, height, Name, Text, TabIndex, TabStop);
         }
 
+        /// <summary>A tab stop.</summary>
+        public BrironexCheckBox(int x, int y, int width, int height, string Name, string Text, int TabIndex)
+            : this(x, y, width, height, Name, Text, TabIndex, true)
+        {
+        }
+
+        /// <summary>Tag holds the caption the header layout lists the box under.</summary>
+        public BrironexCheckBox(System.ComponentModel.IContainer container, int x, int y, int width, int height, string Name, string Text, int TabIndex, bool TabStop, object Tag)
+            : this(container, x, y, width, height, Name, Text, TabIndex, TabStop)
+        {
+            this.Tag = Tag;
+        }
+
+        public BrironexCheckBox(System.ComponentModel.IContainer container, int x, int y, int width, int height, string Name, string Text, int TabIndex, bool TabStop, bool Checked, object Tag)
+            : this(container, x, y, width, height, Name, Text, TabIndex, TabStop)
+        {
+            this.Checked = Checked;
+            this.Tag = Tag;
+        }
+
         public BrironexCheckBox(System.ComponentModel.IContainer container, int x, int y, int width, int height, string Name, string Text, int TabIndex)
         {
             container.Add(this);

@@ -68,6 +68,12 @@ namespace ZenroLor
             this.CustomFormat = SystemClass.General.gblstrDateFormat;
         }
 
+        /// <summary>A tab stop.</summary>
+        public BrironexDateTimePicker(int x, int y, int width, int height, String Name, int TabIndex)
+            : this(x, y, width, height, Name, TabIndex, true)
+        {
+        }
+
         public BrironexDateTimePicker(int x, int y, int width, int height, String Name, int TabIndex, bool TabStop)
         {
             InitializeComponent();

@@ -25,6 +25,12 @@ namespace ZenroLor
         /// Registers with the container before layout so the owner disposes it even if later setup
         /// fails.
         /// </summary>
+        /// <summary>A group box out of the tab order.</summary>
+        public BrironexGroupBox(System.ComponentModel.IContainer container, int x, int y, int width, int height, string Text, string Name, int TabIndex)
+            : this(container, x, y, width, height, Text, Name, TabIndex, false)
+        {
+        }
+
         public BrironexGroupBox(System.ComponentModel.IContainer container, int x, int y, int width, int height, string Text, string Name, int TabIndex, bool TabStop)
         {
             container.Add(this);

@@ -25,6 +25,11 @@ namespace ZenroLor
             container.Add(this);
             InitializeComponent();
         }
+        /// <summary>A tab stop, not checked.</summary>
+        public BrironexRadioButton(System.ComponentModel.IContainer container, int x, int y, int width, int height, string Text, string Name, int TabIndex)
+            : this(container, x, y, width, height, Text, Name, TabIndex, true, false)
+        {
+        }
         public BrironexRadioButton(System.ComponentModel.IContainer container, int x, int y, int width, int height, string Text,
           string Name, int TabIndex, bool TabStop,bool IsChecked)
         {
@@ -112,6 +117,13 @@ namespace ZenroLor
             : base(new BrironexRadioButton())
         {
             this.SetProperties(Name, Text, Visible);
+        }
+
+        public BrironexRadioButtonHost(string Name, string Text, int Width, bool Visible)
+            : base(new BrironexRadioButton())
+        {
+            this.SetProperties(Name, Text, Visible);
+            this.Width = Width;
         }
 
         public BrironexRadioButtonHost(string Name, string Text)

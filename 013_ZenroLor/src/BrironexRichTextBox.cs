@@ -15,6 +15,12 @@ namespace ZenroLor
             InitializeComponent();
         }
 
+        /// <summary>Enabled and a tab stop.</summary>
+        public BrironexRichTextBox(int x, int y, int width, int height, string Name, int TabIndex)
+            : this(x, y, width, height, Name, TabIndex, true, true)
+        {
+        }
+
         public BrironexRichTextBox(int x, int y, int width, int height, string Name, int TabIndex,bool Enabled, bool TabStop)
         {
             InitializeComponent();

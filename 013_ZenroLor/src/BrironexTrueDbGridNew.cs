@@ -76,6 +76,8 @@ namespace ZenroLor
         public int RowIndex = -1;
         /// <summary>Whether the grid offers printing the barcodes of its lines (off for grids without products).</summary>
         public bool IsPrintBarcode = true;
+        /// <summary>Whether the rate of a line may be changed from the grid (Change Rate).</summary>
+        public bool IsChangeRate;
         /// <summary>The product list setting (General.gblcharProdListOptOn) the product drop-down of the grid follows.</summary>
         public char ProdListOptOn;
         /// <summary>The column that keys a parent grid's rows for its child grid (dynamic forms).</summary>

@@ -46,6 +46,13 @@ namespace Dravevo.Base
         public bool IsSaveButtonClick;
         public bool IsFromTranLog;
         public bool IsFromCopyToNew;
+        /// <summary>The touch-screen layout of the sales screens (set before CreateControls).</summary>
+        public bool IsTouchScreen;
+        /// <summary>
+        /// Whether a change to a locked or printed document is written to the tran log; a screen
+        /// whose documents are not logged turns it off.
+        /// </summary>
+        public bool ReqTranLog = true;
         public long SearchProductID;
         public long SearchLotID;
         public DateTime LastEntryDate = DateTime.Now;
@@ -331,6 +338,7 @@ namespace Dravevo.Base
             {
                 SetUserEditRights();
             }
+            IsTranLog = IsTranLog && ReqTranLog;
             if (IsFromViewButton)
             {
                 IsSaveButton = IsSaveAsDraftButton = IsDeleteButton = IsConvertToDraftButton = IsCancelButton = false;

@@ -8,6 +8,7 @@ using wsTrekkerWinServices;
 using Dravevo.Base;
 using VelveMex.DataSets;
 using Dravevo.User_Controls;
+using ZenroLor;
  
 namespace Dravevo.Sale
 {

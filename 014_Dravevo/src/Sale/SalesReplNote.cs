@@ -291,7 +291,7 @@ namespace Dravevo.Sale
             // base layout, which uses the main grid.
             if (ActiveControl.Name == ucReturn.Name)
             {
-                GridLayout.C1GridDesign.UIGeneral.SetGridLayout(ucReturn.dgInvDtl, this, Name);
+                UIGeneral.SetGridLayout(ucReturn.dgInvDtl, this, Name);
 
             }
             else
