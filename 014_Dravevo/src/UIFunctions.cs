@@ -246,7 +246,7 @@ namespace Dravevo
                 {
                     TranCaption = UIGeneral.GetLangCaptions(SwilConvert.ToString(dr["RightDesc"]));
                 }
-                ((frmMainPage)SystemClass.General.gblMainForm).FormInfo(FormID.ToString(), TransactionID, FKSeriesID,false, RecoverFileName, TranCaption, ProdID);
+                ((frmMainPage)SystemClass.General.gblMainForm).FormInfo(FormID.ToString(), TransactionID, FKSeriesID,false, RecoverFileName, TranCaption, ProdID, 0);
             }
         }
 
@@ -483,7 +483,7 @@ namespace Dravevo
                     BRRpt.Dispose();
                     break;
                 case "MIS View":
-                    MISView_N MISViewRpt = new MISView_N();
+                    MISView MISViewRpt = new MISView();
                     MISViewRpt.ShowDialog();
                     MISViewRpt.Dispose();
                     break;
@@ -548,12 +548,12 @@ namespace Dravevo
                     MarginRpt.Dispose();
                     break;
                 case "Transaction Query":
-                    frmTranQry TransDispRpt = new frmTranQry();
+                    frmTranQuery TransDispRpt = new frmTranQuery();
                     TransDispRpt.ShowDialog();
                     TransDispRpt.Dispose();
                     break;
                 case "Day Books":
-                    frmDayBook DayBookRpt = new frmDayBook();
+                    ListReports.frmDayBookReport DayBookRpt = new ListReports.frmDayBookReport();
                     DayBookRpt.ShowDialog();
                     DayBookRpt.Dispose();
                     break;

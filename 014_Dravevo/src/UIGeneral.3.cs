@@ -455,7 +455,7 @@ foreach (C1.Win.C1TrueDBGrid.C1DisplayColumn c in dgDtl.Splits[0].DisplayColumns
           break;
         case "RateAndLotStock":
           {
-            Dravevo.Reports.frmRateAndLotStockRpt rpt = new Dravevo.Reports.frmRateAndLotStockRpt();
+            Dravevo.Reports.frmRateAndLotStockRpt1 rpt = new Dravevo.Reports.frmRateAndLotStockRpt1();
             rpt.ShowDialog();
           }
           break;
@@ -553,7 +553,7 @@ foreach (C1.Win.C1TrueDBGrid.C1DisplayColumn c in dgDtl.Splits[0].DisplayColumns
           break;
         case "AccountBalances":
           {
-            Dravevo.Reports.FrmAccBalance accbal = new FrmAccBalance();
+            Dravevo.Reports.frmAccountBal accbal = new frmAccountBal();
             accbal.ShowDialog();
           }
           break;

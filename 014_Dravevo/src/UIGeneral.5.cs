@@ -157,7 +157,7 @@ namespace Dravevo
                 // same rule applies to every section below except returns.
                 foreach (DataRow dr in dsMain.Tables[1].Rows)
                 {
-                    if (SwilConvert.ToInt32(dr["ModeForm"]) != ((int)SysFenaceModes.Deleted))
+                    if (SwilConvert.ToInt32(dr["ModeForm"]) != ((int)ModeForm.Deleted))
                     {
                         DataRow drNew;
                         drNew = dsCommon.Tables[1].NewRow();
@@ -175,7 +175,7 @@ namespace Dravevo
             {
                 foreach (DataRow dr in dsMain.Tables["BillingHead_Dtl"].Rows)
                 {
-                    if (SwilConvert.ToInt16(dr["ModeForm"]) != (int)SysFenaceModes.Deleted)
+                    if (SwilConvert.ToInt16(dr["ModeForm"]) != (int)ModeForm.Deleted)
                     {
                         DataRow drNew = dsCommon.Tables["BillingHead_Dtl"].NewRow();
 
@@ -223,7 +223,7 @@ namespace Dravevo
             {
                 foreach (DataRow dr in dsMain.Tables["ProdUniqueMas"].Rows)
                 {
-                    if (SwilConvert.ToInt16(dr["ModeForm"]) != (int)SysFenaceModes.Deleted)
+                    if (SwilConvert.ToInt16(dr["ModeForm"]) != (int)ModeForm.Deleted)
                     {
                         // The source table name has no underscore but the target name does. The
                         // copy's ModeForm is reset to 0 whatever the source mode was.
@@ -278,7 +278,7 @@ namespace Dravevo
                 }
                 foreach (DataRow dr in dsMain.Tables["SalesInvAdj_Dtl"].Rows)
                 {
-                    if (SwilConvert.ToInt32(dr["ModeForm"]) != ((int)SysFenaceModes.Deleted))
+                    if (SwilConvert.ToInt32(dr["ModeForm"]) != ((int)ModeForm.Deleted))
                     {
                         // Sales and purchase adjustments both land in InvAdj_Dtl. The source rows
                         // must have FKCreditSlipID, FKCreditSlipSrID, FKAccountID, CreditAmt,
@@ -332,7 +332,7 @@ namespace Dravevo
                 }
                 foreach (DataRow dr in dsMain.Tables["PurchaseInvAdj_Dtl"].Rows)
                 {
-                    if (SwilConvert.ToInt16(dr["ModeForm"]) != (int)SysFenaceModes.Deleted)
+                    if (SwilConvert.ToInt16(dr["ModeForm"]) != (int)ModeForm.Deleted)
                     {
 
                         // Unlike the sales branch, the table is created inside the loop, so it
@@ -375,7 +375,7 @@ namespace Dravevo
             {
                 foreach (DataRow dr in dsMain.Tables["ServSalesInv_Dtl"].Rows)
                 {
-                    if (SwilConvert.ToInt32(dr["ModeForm"]) != ((int)SysFenaceModes.Deleted))
+                    if (SwilConvert.ToInt32(dr["ModeForm"]) != ((int)ModeForm.Deleted))
                     {
                         DataRow drNew = dsCommon.Tables["ServInv_Dtl"].NewRow();
                         drNew["FKServInvID"] = dr["FKServSalesInvID"];
@@ -415,7 +415,7 @@ namespace Dravevo
             {
                 foreach (DataRow dr in dsMain.Tables["ServPurchaseInv_Dtl"].Rows)
                 {
-                    if (SwilConvert.ToInt32(dr["ModeForm"]) != ((int)SysFenaceModes.Deleted))
+                    if (SwilConvert.ToInt32(dr["ModeForm"]) != ((int)ModeForm.Deleted))
                     {
                         // Purchase service lines share ServInv_Dtl with sales ones. ServType is
                         // optional here but required on the sales side.

@@ -22,6 +22,36 @@ namespace SystemClass
             Delete = 3,
             View = 4,
             Excel = 5,
+
+            // The names the screens give the modes above. ReadData and PostReadData are called with
+            // Add for a new entry and Edit for a saved one (FrmBase, frmBaseMaster), so each name
+            // stands for the one of the two its screen means.
+            AddMode = Add,
+            AddNormal = Add,
+            Append = Add,
+            Blank = Add,
+            ClearEnvt = Add,
+            DevAdd = Add,
+            Enter = Add,
+            fmNew = Add,
+            FrmDataEntry = Add,
+            Insert = Add,
+            NewMode = Add,
+            ApproveEdit = Edit,
+            Change = Edit,
+            CopyEdit = Edit,
+            ModificationMode = Edit,
+            ModifyForm = Edit,
+            Normal = Edit,
+            ReadRecord = Edit,
+            ViewMode = Edit,
+            DeleteMode = Delete,
+            Locked = View,
+
+            // Marks of a linked row (BillingHeadPopUp): None a row that takes no part, Noaction a
+            // row saved as it stands.
+            None = 0,
+            Noaction = 6,
         }
 
         public enum FreightType
@@ -30,6 +60,10 @@ namespace SystemClass
             FOB_Paid = 1,
             FOR_To_Pay = 2,
             FOR_Paid = 3
+            ,
+            // The freight sides the old sales invoice posts (blSalesInvOld), matched by name
+            Credit = 4,
+            Debit = 5
         }
 
         public enum TrialBalance
@@ -116,6 +150,27 @@ namespace SystemClass
             VendorPriceList = 9021,
             AccomType = 6819,
             Accom = 6818
+            ,
+
+            // The names the screens give the masters above
+            UserMaster = User,
+            ProductMaster = Product,
+            ProductDetail = Product,
+            grpProductMaster = Product,
+            View = Product,
+            StockLocationSecAdd = Branch,
+            Sales = Tax,
+            MasterParty = Customer,
+            PatientDetail = Customer,
+            frmCategoryGroupLevelMaster = CategoryGroup,
+            AreaLevel2 = AreaAllocation,
+            ProdLocStockDetailMaster = LocWsMinMaxStock,
+
+            // Masters the list above has no number for
+            eHSNMaster = 6830,
+            frmPackageMaster = 6831,
+            IssueForm = 6832,
+            ReferBy = 6833
         }
 
         public enum PayrollMenu
@@ -230,6 +285,36 @@ namespace SystemClass
             ReceiveJobWork = 354,
             JobWork = 355,
 
+            // The names the screens give the transactions above (the form IDs UIFunctions
+            // opens them by)
+            PurOrder = PurchOrder,
+            PurchaseOrder = PurchOrder,
+            PurInvoice = PurchInvoice,
+            PurchaseInvoice = PurchInvoice,
+            PurchaseRepalacement = PurchReplacement,
+            PurchaseDebitNote = PurchDebitNote,
+            C314_PCreditNote = PurchCreditNote,
+            PurchaseOrderBook = OrderBook,
+            SalesChallanNew = SalesChallan,
+            SalesChallanTouchScr = SalesChallanTouch,
+            SalesInvoiceTouchScr = SalesInvoiceTouch,
+            StockTransfer = InvStockTransfer,
+            Issue_Slip = InvStockTransfer,
+            StockIndent = InvStockTransferIndent,
+            LocalTransferIssue = InvStockTransferIndent,
+            INVENTORY_LOCATION_TRANSFER = InvStockToReceive,
+            INVENTORY_INDENT = InvStockIndentToReceive,
+            PaymentVoucher = AccPaymentVoucher,
+            ReceiptVoucher = AccReceiptVoucher,
+            JournalVoucher = AccJournalVoucher,
+            ContraVoucher = 368,
+            DepositCheque = AccChequeDeposit,
+
+            // Forms the list above has no number for
+            SaleDetail = 6840,
+            Sales_Rate_Calc_Rep = 6841,
+            Fa_DeviceImages = 6842,
+
         }
 
         public enum Reports
@@ -259,6 +344,20 @@ namespace SystemClass
             CustomerLedger = 6228,
             VendorQuery = 433,
             VendorLedger = 739,
+
+            // The names the screens give the reports above
+            ProdExpiry = ExpiryDetail,
+            IMReports = RateAndLotStock,
+            TrialBalance = TBAsOnDt,
+            AccInfo2 = TBAsOnDt,
+            Outstanding_Report = Receivables,
+            TodayCheque = Receivables,
+            Outstanding_Report_Payable = Payables,
+            TodayPurchaseCheque = Payables,
+            Mail__RALBETO_Scheduler = ScheduleRALBETO,
+            CrSchedular = ScheduleRALBETO,
+            MAIL_RALBETO_SCHEDULE_REPORT = ScheduleRpt,
+            ScheduleProgramReminder = ScheduleRpt,
         }
 
         public enum Options

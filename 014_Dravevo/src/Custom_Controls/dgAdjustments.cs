@@ -143,7 +143,7 @@ namespace Dravevo.Custom_Controls
         {
             // The layout is loaded first, so the EntryNo column's dropdown exists when it is cast
             // to ddInvNoPur.
-            ZenroLor.UIGeneral.LoadLayout(this, "");
+            UIGeneral.LoadLayout(this, "");
             this.ddInvNoPur = (ddInvNoPur)this.Columns["EntryNo"].DropDown;
             base.SetBinding(DataSource, DataMember, HoldFields);
         }
