@@ -9,7 +9,7 @@ using System.Data.SqlClient;
 
 namespace Dravevo.VATForms.CH
 {
-    public class VatForm24_CH_ : Dravevo.BaseVATFormNew
+    public class VatForm24_CH_ : Dravevo.VATForms.BaseVATFormNew
     {
         private System.ComponentModel.IContainer components = null;
         wsTrekkerWinServices.wsVatForms objwsVatForms = new wsTrekkerWinServices.wsVatForms();

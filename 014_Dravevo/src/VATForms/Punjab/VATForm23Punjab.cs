@@ -15,7 +15,7 @@ namespace Dravevo.VATForms.Punjab
     /// Form 23 "list of sales" return: one row per registered customer with within-state sales,
     /// followed by a separate tax type legend.
     /// </summary>
-    public class VATForm23Punjab : Dravevo.BaseVATFormNew
+    public class VATForm23Punjab : Dravevo.VATForms.BaseVATFormNew
     {
         private System.ComponentModel.IContainer components;
 

@@ -15,7 +15,7 @@ using System.Data.SqlClient;
 
 namespace Dravevo.VATForms.Punjab
 {
-    public partial class VATForm24Punjab :  Dravevo.VATForms.Punjab.BaseVATFormNew
+    public partial class VATForm24Punjab :  Dravevo.VATForms.BaseVATFormNew
     {
         #region Vat Forms Variables 
         wsTrekkerWinServices.wsVatForms objwsVatForms = new wsTrekkerWinServices.wsVatForms();

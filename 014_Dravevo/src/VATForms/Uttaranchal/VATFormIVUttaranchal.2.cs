@@ -7,7 +7,7 @@ using GeneralClass;
 
 namespace Dravevo.VATForms.Uttaranchal
 {
-    public class VATFormIVUttaranchal : BaseVATFormNew
+    public partial class VATFormIVUttaranchal : BaseVATFormNew
     {
         /// <summary>
         /// Fills every table of the form from web-service totals for the range picked in

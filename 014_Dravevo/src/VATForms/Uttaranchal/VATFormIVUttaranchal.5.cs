@@ -11,67 +11,8 @@ namespace Dravevo.VATForms.Uttaranchal
 {
     #region Class VATFormIVUP
 
-    public class VATFormIVUttaranchal : BaseVATFormNew
+    public partial class VATFormIVUttaranchal : BaseVATFormNew
     {
-        #region Variable Declaration
-
-        string GrossSales;
-        string NonMRPTurnover;
-        string ISFormCTurnover;
-        string ISFormETurnover;
-        string ISWithoutFormTurnover;
-        string TransFormFTurnover;
-        string ExportTurnover;
-        string ExemptedTurnover;
-        string MRPTurnover;
-        string MRPOnePerTurnover;
-        string MRPFourPerTurnover;
-        string MRPTwelvePerTurnover;
-        string MRPOtherTurnover;
-        string MRPOnePerTax;
-        string MRPFourPerTax;
-        string MRPTwelvePerTax;
-        string MRPOtherTax;
-        string OnePerTurnover;
-        string FourPerTurnover;
-        string TwelvePerTurnover;
-        string OtherTurnover;
-        string OnePerTax;
-        string FourPerTax;
-        string TwelvePerTax;
-        string OtherTax;        
-
-        string GrossPurchase;
-        string VatOnePerPurchase;
-        string VatFourPerPurchase;
-        string VatTwelvePerPurchase;
-        string VatOtherPurchase;
-        string VatOnePerPurchTax;
-        string VatFourPerPurchTax;
-        string VatTwelvePerPurchTax;
-        string VatOtherPurchTax;
-        string OutsidePurchase;
-        string InTheStatePurchase;
-        string ISTransPurchase;
-        string InTheStateTransPurchase;
-        string MRPOnePerPurchase;
-        string MRPFourPerPurchase;
-        string MRPTwelvePerPurchase;
-        string MRPOtherPurchase;
-        string MRPOnePerPurchTax;
-        string MRPFourPerPurchTax;
-        string MRPTwelvePerPurchTax;
-        string MRPOtherPurchTax;
-        string NonMRPPurchase;
-        string ExemptedPurchase;
-
-        RenderTable rtPartIIDetail;
-        RenderTable rt4Ai;
-        RenderTable rt4Aii;
-        RenderTable rt4Bi;
-        RenderTable rt4Bii;
-        RenderTable rtPartIII102;
-        #endregion
 
         #region Standard Function
 

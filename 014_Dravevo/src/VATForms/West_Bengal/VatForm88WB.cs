@@ -9,7 +9,7 @@ using C1.C1Preview;
 
 namespace Dravevo.VATForms.West_Bengal
 {
-    public class VatForm88WB : Dravevo.BaseVATFormNew
+    public class VatForm88WB : Dravevo.VATForms.BaseVATFormNew
     {
         public VatForm88WB()
         {
