@@ -7,7 +7,6 @@ using GeneralClass;
 using ZenroLor;
 using VelveMex.DataSets;
 using Dravevo.VATForms;
-using Integration.Miscellaneous;
 using C1.Win.C1Sizer;
 using C1.Win.C1List;
 using Dravevo.CommonUI;
@@ -15,7 +14,7 @@ using wsTrekkerWinServices;
 
 namespace Dravevo.Utilities
 {
-    public partial class FrmDocPEI : SwilUserControl
+    public partial class FrmDocPEI : ZenroLor.BrironexUserControl
     {
         private void SalesImport(wsTrekkerWinServices.wsSalesCrNote objWsDistCrNote)
         {

@@ -15,7 +15,7 @@ using wsTrekkerWinServices;
 
 namespace Dravevo.Utilities
 {
-    public partial class FrmDocPEI : SwilUserControl
+    public partial class FrmDocPEI : ZenroLor.BrironexUserControl
     {
         #region User Functions
 

@@ -2,14 +2,13 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
-using Dravevo.Class_Library;
 using ZenroLor;
 using VelveMex;
 using FolderBrowserDll;
 
 namespace Dravevo.Utilities
 {
-    public  partial class FrmDocPEI : SwilUserControl
+    public  partial class FrmDocPEI : ZenroLor.BrironexUserControl
     {
         /// <summary>
         /// Container for non-control components; it is released in Dispose rather than by the

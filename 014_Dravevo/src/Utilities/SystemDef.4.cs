@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using C1.Win.C1List;
 using System.Xml;
-using Dravevo.Utilities.ManagingCredentials;
 using System.Data.SqlClient;
 using Dravevo.Base;
 using GeneralClass;
@@ -12,7 +11,6 @@ using System.Reflection;
 using System.Security.Cryptography;
 using Dravevo.Utilities;
 
-using Dravevo.Utilities.ErrorViewClass;
 
 namespace Dravevo.Utilities
 {

@@ -12,7 +12,7 @@ using C1.Win.C1TrueDBGrid;
 
 namespace Dravevo.Utilities
 {
-    public partial class frmCSVFormatDef : SwilUserControl 
+    public partial class frmCSVFormatDef : ZenroLor.BrironexUserControl 
     {
         #region Class Declarations
         private System.Data.DataSet dsFormDef = new System.Data.DataSet();

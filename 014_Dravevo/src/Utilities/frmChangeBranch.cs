@@ -7,7 +7,6 @@ using wsTrekkerWinServices;
 using ZenroLor;
 using C1.Win.C1Report;
 using Dravevo.Custom_Controls;
-using Dravevo.Utilities.Printing;
 using C1.Win.C1FlexGrid ;
  
 

@@ -7,7 +7,6 @@ using wsTrekkerWinServices;
 using Dravevo.VATForms;
 using Dravevo.Custom_Controls;
 using SpreedSheet;
-using WriteX;
 using SystemClass;
 
 namespace Dravevo.Utilities
@@ -145,7 +144,7 @@ namespace Dravevo.Utilities
             try
             {
                 this.Cursor = Cursors.WaitCursor;
-                frmWriteX obj = new frmWriteX();
+                Dravevo.TextEditor.frmTextEditor obj = new Dravevo.TextEditor.frmTextEditor();
                 obj.Show();
                 this.Cursor = Cursors.Default;
             }

@@ -13,7 +13,7 @@ namespace Dravevo.Utilities
     /// Impport and Export Data.
     /// This Window Have function Like Export invoice,Challan,Order as well as Import Invoice,Challan,Order
     /// </summary>
-    public partial class FrmDocPEI : SwilUserControl
+    public partial class FrmDocPEI : ZenroLor.BrironexUserControl
 	{
 		/// <summary>
 		/// Imports each checked header row of dsExport.Tables[0] as a separate sales document

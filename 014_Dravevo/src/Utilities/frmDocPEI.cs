@@ -3,7 +3,6 @@ using System.Web;
 using System.Net.Mail;
 using System.Windows.Forms;
 using System.Data;
-using Dravevo.UI;
 using Dravevo.CommonUI;
 
 namespace Dravevo.Utilities

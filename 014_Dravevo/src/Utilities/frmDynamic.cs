@@ -594,9 +594,9 @@ namespace Dravevo.Utilities
                     this.Name = this.control.Name;
                     UIGeneral.SetGridLayout(dg, this, this.control.Name);
                     }
-                else if (c is SwilDropDown)
+                else if (c is Custom_Controls.SwilDropDown)
                     {
-                    SwilDropDown dd = (SwilDropDown)c;
+                    Custom_Controls.SwilDropDown dd = (Custom_Controls.SwilDropDown)c;
                     UIGeneral.SaveGridColProperties(dd);
                     }
                 else if ((c is BrironexGroupBox)) //updated for top group box display
@@ -613,7 +613,7 @@ namespace Dravevo.Utilities
                     SetGridLayout(c.Controls); //Function called here if control is pnl or gpb.
 
                     }
-                else if (c is SwilUserControl)
+                else if (c is ZenroLor.BrironexUserControl)
                     {
                     SetGridLayout(c.Controls); //Function called here if control is pnl or gpb.
                     }

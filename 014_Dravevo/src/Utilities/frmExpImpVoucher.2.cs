@@ -22,7 +22,7 @@ using VelveMex;
 
 namespace Dravevo.Utilities
 {
-    public partial class frmExpImpVoucher : SwilUserControl
+    public partial class frmExpImpVoucher : ZenroLor.BrironexUserControl
     {
         #region Get Xml Receipt
         //-----------------------------------------------------------------XML PART----------------------------

@@ -12,7 +12,7 @@ using VelveMex;
 
 namespace Dravevo.Utilities
 {
-    public partial class frmExpImpVoucher : SwilUserControl
+    public partial class frmExpImpVoucher : ZenroLor.BrironexUserControl
     {
         /// <summary>
         /// Appends one Credit Note voucher message to the shared InnerXmlVoucher builder and

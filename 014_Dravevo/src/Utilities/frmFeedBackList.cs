@@ -16,7 +16,7 @@ namespace Dravevo.Utilities
         /// Replaced by the caller's form in the data constructor. The parameterless constructor
         /// keeps this fresh instance, so New opens a blank entry.
         /// </summary>
-        private frmfeedback formtoOpen = new frmfeedback();
+        private frmFeedback formtoOpen = new frmFeedback();
 
         public frmFeedBackList()
         {
@@ -67,7 +67,7 @@ namespace Dravevo.Utilities
         /// Requires at least one table, whose columns include PKFeedbackID, SenderName,
         /// FeedbckTransaction and UserFeedbck.
         /// </summary>
-        public frmFeedBackList(DataSet dsFeedBackList, frmfeedback form)
+        public frmFeedBackList(DataSet dsFeedBackList, frmFeedback form)
         {
             InitializeComponent();
             DataSet dsFeedBackListTemp = new DataSet();

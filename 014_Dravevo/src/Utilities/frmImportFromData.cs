@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using Dravevo;
-using Printing;
 using ZenroLor;
 using Dravevo;
 using GeneralClass;
@@ -12,7 +11,6 @@ using VelveMex.DataSets;
 using Dravevo.Custom_Controls;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1List;
-using Retail_Graph.Properties;
 using C1.Win.C1Ribbon;
 
 namespace Dravevo.Utilities

@@ -7,7 +7,6 @@ using System.Linq;
 using System.Windows.Forms;
 using ZenroLor;
 using C1.Win.C1TrueDBGrid;
-using UI;
 using System.Data.SqlClient;
 using VelveMex;
 using Dravevo.Custom_Controls;

@@ -19,7 +19,7 @@ namespace Dravevo.Utilities
     /// Report form that runs a saved query by QueryID, shows it with column sums, and drills into
     /// the query's next step on double-click.
     /// </summary>
-    public class frmQuery : Dravevo.BrironexBase.frmReportbaseNew
+    public class frmQuery : Dravevo.frmReportbaseNew
     {
         /// <summary>
         /// Zero means no query. ViewData refuses to run without one.

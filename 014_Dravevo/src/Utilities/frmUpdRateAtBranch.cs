@@ -8,7 +8,7 @@ using Dravevo.Custom_Controls;
 
 namespace Dravevo.Utilities
 {
-    public  partial class frmUpdRateAtBranch : SwilUserControl    
+    public  partial class frmUpdRateAtBranch : ZenroLor.BrironexUserControl    
     {
         /// <summary>
         /// Product of the row last touched, shared by the barcode check, AfterColumnUpdate and the

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using C1.C1Preview;
 using GeneralClass;
 using VelveMex;
-using DataAccess;
 using SpreedSheet;
 
 namespace Dravevo.VATForms

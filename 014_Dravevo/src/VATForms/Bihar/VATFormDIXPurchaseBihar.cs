@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using C1.C1Zip;
-using ReportManager;
 using ZenroLor;
 using C1.C1Preview;
 using C1.C1Preview.Util;

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using C1.C1Preview;
 using GeneralClass;
 using SystemClass;
-using Dravevo.VATForms.Actions;
 
 namespace Dravevo.VATForms.CH
 {

@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using BaseClass;
-using MasterClass;
 using C1.C1Report;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1FlexGrid.Util;

@@ -3,10 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using TaxManagement;
-using TaxProgram;
-using StarlingBusiness.Reports.BaseReport;
-using StarlingBusiness.StarTax;
 
 namespace Dravevo.VATForms.Chattisgarh
 {

@@ -3,9 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using WSGenerateLed;
 
-using WSMaster.Parameter.AL;
 using C1.C1Schedule;
 using C1.Win.C1Report;
 using C1.Win.C1FlexGrid;

@@ -7,9 +7,7 @@ using System.Management;
 using System.Windows.Forms;
 using C1.C1Preview;
 using SystemClass;
-using StdPrinting;
 using GeneralClass;
-using Dravevo.VATForms.SpreadSheet;
 using wsTrekkerWinServices;
 
 namespace Dravevo.VATForms.Hariyana

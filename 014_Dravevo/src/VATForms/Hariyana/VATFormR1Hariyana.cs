@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using SAERP;
 using System.Drawing;
 using GeneralClass;
 using System.Data;

@@ -3,8 +3,6 @@
 
 using System;
 using System.Windows.Forms;
-using SwilTextbox;
-using SwilTools;
 using C1.Win.C1SuperTooltip;
 using GeneralClass;
 

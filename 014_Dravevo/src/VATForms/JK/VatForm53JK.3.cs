@@ -1,7 +1,5 @@
 #region USING DIRECTIVES
 using C1.C1Preview;
-using SwiftLib.VATForms.Interfaces;
-using SwiftLib;
 using System.Windows.Forms;
 using System.Management;
 using Dravevo.VATForms;

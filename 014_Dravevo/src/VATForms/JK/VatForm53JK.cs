@@ -14,7 +14,7 @@ namespace Dravevo.VATForms.JK
     /// fields so that each section keeps one object for the life of the form, and the figures are
     /// held as fields for the parts of the statement to share.
     /// </summary>
-    public class VatForm53JK : BaseVATFormNew
+    public partial class VatForm53JK : BaseVATFormNew
     {
         private System.ComponentModel.IContainer components;
 

@@ -293,7 +293,7 @@ namespace Dravevo.VATForms.Jharkhand
                 rt3.Cols[3].Style.TextAlignHorz = AlignHorzEnum.Right;
                 rt3.Cols[4].Style.TextAlignHorz = AlignHorzEnum.Right;
                 rt3.Cols[5].Style.TextAlignHorz = AlignHorzEnum.Right;
-                GenerateRow(rt3, 0, new string[] { "Invoice No.", "Date", "Vatable Amount @" + Dravevo.SystemClass.General.gbldecimalTaxRateFor4.ToString("0.00") + "%", "Vat Amount", "Vatable Amount @" + Dravevo.SystemClass.General.gbldecimalTaxRateFor12.ToString("0.00") + "%", "Vat Amount" });
+                GenerateRow(rt3, 0, new string[] { "Invoice No.", "Date", "Vatable Amount @" + SystemClass.General.gbldecimalTaxRateFor4.ToString("0.00") + "%", "Vat Amount", "Vatable Amount @" + SystemClass.General.gbldecimalTaxRateFor12.ToString("0.00") + "%", "Vat Amount" });
                 // The upper date passed is the day after the to date, at midnight, so the range
                 // reaches the end of the last chosen day. Only rows whose tax code is in the
                 // joined sales code string are asked for.

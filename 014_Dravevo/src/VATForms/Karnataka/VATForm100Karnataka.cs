@@ -6,7 +6,6 @@ using C1.Win.C1FlexGrid;
 using GeneralClass;
 using SystemClass;
 using C1.C1Preview;
-using RptSystems;
 
 
 namespace Dravevo.VATForms.Karnataka

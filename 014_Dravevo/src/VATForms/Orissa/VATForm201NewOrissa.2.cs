@@ -8,7 +8,6 @@ using C1.C1Preview;
 using GeneralClass;
 using wsTrekkerWinServices;
 using SystemClass;
-using UIClass;
 #endregion
 
 namespace Dravevo.VATForms.Orissa

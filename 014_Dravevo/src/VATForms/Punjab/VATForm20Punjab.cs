@@ -12,7 +12,6 @@ using C1.C1Report;
 using SpreedSheet;
 using GeneralClass;
 using SystemClass;
-using ResourceClass;
 
 namespace Dravevo.VATForms.Punjab
 {

@@ -3,9 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Dravevo.SystemClass;
-using Dravevo.VATClass;
-
+using SystemClass;
 namespace Dravevo.VATForms.Punjab
 {
     /// <summary>

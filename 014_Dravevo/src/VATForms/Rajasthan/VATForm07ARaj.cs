@@ -5,7 +5,6 @@ using System.Windows.Forms.Integration;
 using System;
 using GeneralClass;
 using SystemClass;
-using Intimation;
 using System.IO;
 using C1.Win.C1Ribbon;
 using Dravevo.Custom_Controls;

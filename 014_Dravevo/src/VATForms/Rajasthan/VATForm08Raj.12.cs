@@ -5,10 +5,7 @@ using System.Windows.Forms;
 using GeneralClass;
 using ZenroLor;
 using ReportDesigner;
-using DataClass;
 using System.Data.SqlClient;
-using BarcodeClass;
-using Dravevo.Base_StockNet;
 using RetailGraph;
 
 namespace Dravevo.VATForms.Rajasthan

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using ZenroLor;
 using C1.C1Preview;
-using BusinessLayer;
 using GeneralClass;
 using SystemClass;
 using ReportDesigner;

@@ -1,11 +1,6 @@
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using C1.C1Preview;
-using SwilErrCls;
-using SwilCommonCls;
-using SwilDataCls;
-using SwilDataGridViewCls;
-using SwilGlblCnst;
 using SystemClass;
 
 namespace Dravevo.VATForms.Rajasthan

@@ -6,9 +6,6 @@ using System.Windows.Forms;
 using C1.C1Preview;
 using C1.Win.C1FlexGrid;
 using GeneralClass;
-using Dravevo.Classes;
-using Dravevo.SetUp;
-using SystemClass = GeneralClass.SwilSystem;
 using System.Linq;
 
 namespace Dravevo.VATForms.Rajasthan

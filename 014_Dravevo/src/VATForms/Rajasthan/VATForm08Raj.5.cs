@@ -8,7 +8,6 @@ using System.Drawing;
 using System.Drawing.Printing;
 
 
-using Dravevo.VATForms.CommonWindow;
 
 using Dravevo.VATForms.Rajasthan;
 using ZenroLor;

@@ -1,17 +1,13 @@
 using System;
 using System.Linq;
-using SwilReports_C1;
 using C1.C1Preview;
 using C1.Win.C1FlexGrid;
 using SystemClass;
 using GeneralClass;
 using System.Data;
-using SwilReportClass;
 using System.Windows.Forms;
 using System.Drawing;
-using WholeSaleDB;
 using Dravevo;
-using WinTrekker;
 
 namespace Dravevo.VATForms.Rajasthan
 {

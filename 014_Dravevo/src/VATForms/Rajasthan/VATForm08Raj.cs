@@ -6,7 +6,6 @@ using System.Web.Services.Protocols;
 using GeneralClass;
 using SystemClass;
 using ZenroLor;
-using Dravevo.VATForms.Class;
 using ErrorClass;
 using FolderBrowserDll;
 

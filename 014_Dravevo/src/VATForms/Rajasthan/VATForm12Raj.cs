@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
-using DataControl;
 using ZenroLor;
 using C1.C1Report;
 using C1.C1Preview;

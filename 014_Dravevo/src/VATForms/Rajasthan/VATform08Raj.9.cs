@@ -5,15 +5,11 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 using C1.C1Preview;
-using ResolveLibrary;
 using C1.Win.C1FlexGrid.Util;
 using GeneralClass;
-using ErrorHandling;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1List;
 using SystemClass;
-using Brironex.Ins;
-using Brironex.Ins.Rsl07;
 using C1.C1Report;
 using DataRow = System.Data.DataRow;
 

@@ -105,7 +105,7 @@ namespace Dravevo.VATForms.UP
             for (int i = 1; i <= 10; i++)
             {
 
-                GenerateRow(rt1, 1, new string[] { SystemClass.General.gblstrLIC1,
+                GenerateRow(rt1, i, new string[] { SystemClass.General.gblstrLIC1,
                 Convert.ToDateTime(SystemClass.General.gbldtCurrFRDate, SystemClass.General.objGl).Year.ToString() + "-" + Convert.ToDateTime(SystemClass.General.gbldtCurrTODate, SystemClass.General.objGl).Year.ToString(),
                 dtpFromDate.Text + "-" + dtpToDate.Text,UIGeneral.GetMonths(dtpFromDate.Value,dtpToDate.Value),
                 qtr, "","","","","" });

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using wsTrekkerWinServices;
 using C1.Win.C1TrueDBGrid;
 using GeneralClass;
-using UIGeneralMethods;
 using System.Data;
 using C1.C1Preview;
 using System.Drawing;

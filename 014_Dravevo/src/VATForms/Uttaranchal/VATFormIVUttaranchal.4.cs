@@ -3,7 +3,6 @@
     using VelveMex;
     using C1.C1Preview;
     using SystemClass;
-    using TrekkerPOS;
     using GeneralClass;
 namespace Dravevo.VATForms.Uttaranchal
 {

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using C1.Win.C1Input;
 using C1.Win.Olap;
 using ZenroLor;
-using DBase;
 
 namespace Dravevo.VATForms.West_Bengal
 {

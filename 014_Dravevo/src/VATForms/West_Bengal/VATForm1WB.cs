@@ -5,8 +5,6 @@ using System.Drawing;
 
 using C1.C1Preview;
 
-using BLL;
-using BLL.PropertySetting;
 
 namespace Dravevo.VATForms.West_Bengal
 {   public class VATForm1WB : BaseVATFormNew
