@@ -84,20 +84,6 @@ namespace ZenroLor
         public string DataKeyField = "";
 
         /// <summary>
-        /// The table the grid shows: DataMember of a DataSet source, or a DataTable source.
-        /// </summary>
-        public System.Data.DataTable dtGrid
-        {
-            get
-            {
-                if (DataSource is System.Data.DataSet)
-                {
-                    return ((System.Data.DataSet)DataSource).Tables[DataMember];
-                }
-                return DataSource as System.Data.DataTable;
-            }
-        }
-        /// <summary>
         /// Context menu of the grid; screens add their own items to it.
         /// </summary>
         public System.Windows.Forms.ContextMenuStrip CTMSGrid;
