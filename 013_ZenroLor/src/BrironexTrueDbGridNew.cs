@@ -71,6 +71,19 @@ namespace ZenroLor
         public bool OverrideDelete = false;
         public bool AllowEditActive = true;
         /// <summary>
+        /// The row a screen last placed the grid on (for example the searched product); -1 when none.
+        /// </summary>
+        public int RowIndex = -1;
+        /// <summary>Whether the grid offers printing the barcodes of its lines (off for grids without products).</summary>
+        public bool IsPrintBarcode = true;
+        /// <summary>Whether the rate of a line may be changed from the grid (Change Rate).</summary>
+        public bool IsChangeRate;
+        /// <summary>The product list setting (General.gblcharProdListOptOn) the product drop-down of the grid follows.</summary>
+        public char ProdListOptOn;
+        /// <summary>The column that keys a parent grid's rows for its child grid (dynamic forms).</summary>
+        public string DataKeyField = "";
+
+        /// <summary>
         /// Context menu of the grid; screens add their own items to it.
         /// </summary>
         public System.Windows.Forms.ContextMenuStrip CTMSGrid;
@@ -136,6 +149,19 @@ namespace ZenroLor
         /// Writes the total of each numeric column into its footer, then lets the screen add its
         /// own figures through SetFooter.
         /// </summary>
+        /// <summary>
+        /// The table the grid is bound to: DataMember of the bound data set, or the bound table.
+        /// </summary>
+        public DataTable dtGrid
+        {
+            get
+            {
+                DataSet ds = this.DataSource as DataSet;
+                if (ds != null) return ds.Tables[this.DataMember];
+                return this.DataSource as DataTable;
+            }
+        }
+
         public void SetFooterText()
         {
             if (this.ColumnFooters)

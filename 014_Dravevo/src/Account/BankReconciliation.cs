@@ -5,8 +5,8 @@ using System.Windows.Forms;
 using SystemClass;
 using GeneralClass;
 using System.Collections.Generic;
-using Dravevo.UserInterface.Classes;
 using ZenroLor;
+using SwilDropDown = Dravevo.Custom_Controls.SwilDropDown;
 #endregion
 
 namespace Dravevo.Account

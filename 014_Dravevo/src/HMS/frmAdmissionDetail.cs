@@ -1,3 +1,4 @@
+using BrironexComboBox = Dravevo.Custom_Controls.BrironexComboBox;
 using System;
 using System.Drawing;
 using System.ComponentModel;
@@ -5,9 +6,9 @@ using System.Windows.Forms;
 using ZenroLor;
 using GeneralClass;
 using Dravevo.Custom_Controls;
+using BrironexComboBox = ZenroLor.BrironexComboBox;
 using Dravevo.Base;
 using Dravevo.Reports;
-using Printing;
 using MasterBase;
 
 namespace Dravevo.HMS

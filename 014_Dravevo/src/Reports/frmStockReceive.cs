@@ -62,10 +62,10 @@ namespace Dravevo.Reports
             // 
             // btnEdit
             // 
-            this.btnEdit.LargeImage = global::Retail_Graph.Properties.Resources.EntryWiselist;
+            this.btnEdit.LargeImage = global::Dravevo.Properties.Resources.EntryWiselist;
             this.btnEdit.Name = "btnEdit";
             this.btnEdit.ShortcutKeyDisplayString = "Alt+E";
-            this.btnEdit.SmallImage = global::Retail_Graph.Properties.Resources.EntryWiselist;
+            this.btnEdit.SmallImage = global::Dravevo.Properties.Resources.EntryWiselist;
             this.btnEdit.Text = "Edit";
             this.btnEdit.ToolTip = "Edit (<i><u>Alt+E</u></i>)";
             this.btnEdit.TextImageRelation = C1.Win.C1Ribbon.TextImageRelation.ImageBeforeText;
@@ -77,10 +77,10 @@ namespace Dravevo.Reports
             // 
             this.btnSave.AllowSelection = true;
             this.btnSave.FontPadding = C1.Win.C1Ribbon.FontPadding.LargeImage;
-            this.btnSave.LargeImage = global::Retail_Graph.Properties.Resources.Save1;
+            this.btnSave.LargeImage = global::Dravevo.Properties.Resources.Save1;
             this.btnSave.Name = "btnSave";
             this.btnSave.ShortcutKeyDisplayString = "Alt+S";
-            this.btnSave.SmallImage = global::Retail_Graph.Properties.Resources.Save1;
+            this.btnSave.SmallImage = global::Dravevo.Properties.Resources.Save1;
             this.btnSave.Text = "Save";
             this.btnSave.ToolTip = "Save (<i><u>Alt+S</u></i>)";
             this.btnSave.TextImageRelation = C1.Win.C1Ribbon.TextImageRelation.ImageBeforeText;
@@ -136,7 +136,7 @@ namespace Dravevo.Reports
             int i = 0;
             if (dsReport.Tables[0].Rows.Count > 0)
             {
-                Dravevo.frmRemarks fRemarks = new Dravevo.frmRemarks();
+                Dravevo.CommonUI.frmRemarks fRemarks = new Dravevo.CommonUI.frmRemarks();
                 fRemarks.ShowDialog(this);
                 // Converts the grid row to a data row index by removing the fixed header rows;
                 // this assumes the grid rows map one-to-one and in order onto the table rows.

@@ -214,9 +214,9 @@ namespace C1.Win.C1List
     {
         public void BeginInit() { }
         public void EndInit() { }
-
-        /// <summary>The drop-down list, as the combos' designer code sets it up: here the list is the combo's own.</summary>
-        protected C1Combo _dropDownList => this;
+        // The designer code of the project's combos styles the list part through this field; in
+        // the stand-in the list is the combo itself.
+        protected internal C1Combo _dropDownList { get { return this; } }
 
         public ComboStyleEnum ComboStyle { get { return DropDownStyle; } set { DropDownStyle = value; } }
     }
