@@ -26,6 +26,8 @@ namespace Dravevo.Custom_Controls
 
         private void SetWs()
         {
+            this.FormTag = 142;
+            this.FormInfo = "Dravevo.Account.LedgerGroupMaster";
             objws = new wsAccGroupService();
             this.objwsBase = objws;
             this.dtList = objws.dsAccountGrpList.AccGrp_Mas;

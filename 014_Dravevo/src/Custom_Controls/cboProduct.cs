@@ -171,7 +171,7 @@ namespace Dravevo.Custom_Controls
                 long BarcodeProdID = 0;
                 // Returns the matched product ID and gives a barcode match through the out value.
                 // When both are zero, nothing matched.
-                long SelectedProdID = UIGeneral.ValidateProduct(SwilConvert.ToInt64(SelectedValue).ToString(), this.Text, out BarcodeProdID);
+                long SelectedProdID = UIGeneral.ValidateProduct(SwilConvert.ToInt64(SelectedValue).ToString(), this.Text, ref BarcodeProdID);
 
                 if (SelectedProdID == 0 && BarcodeProdID == 0)
                 {

@@ -4,7 +4,7 @@ namespace Dravevo.Custom_Controls
 {
     /// <summary>
     /// Drop-down list of the account groups, read page by page through wsAccGroupService. Display and value are the
-    /// master's unique column. No master form is opened from it, so it has no "--New--" row.
+    /// master's unique column; "--New--" opens LedgerGroupMaster.
     /// </summary>
     public class ddAccountGroups : SwilDropDown
     {
@@ -23,7 +23,8 @@ namespace Dravevo.Custom_Controls
 
         public override void SetddProperties()
         {
-            this.IsNewRequired = false;
+            this.Tag = 142;
+            this.FormInfo = "Dravevo.Account.LedgerGroupMaster";
             this.objwsAccGroup = new wsTrekkerWinServices.wsAccGroupService();
             this.objwsBase = this.objwsAccGroup;
             this.dtList = this.objwsAccGroup.dsAccountGrpList.AccGrp_Mas;

@@ -280,7 +280,7 @@ namespace Dravevo.Custom_Controls
 
         public override void SetddProperties()
         {
-            Tag = (int)UserRightsType.LocalityMaster;
+            Tag = (int)SystemClass.General.Master.Locality;
 
             FormInfo = "Dravevo.CommonUI.LocalityMaster";
 
@@ -434,7 +434,7 @@ namespace Dravevo.Custom_Controls
 
         public override void SetddProperties()
         {
-            Tag = (int)Dravevo.UserRightsType.GuestUserMaster;
+            Tag = (int)SystemClass.General.Master.GuestUser;
 
             FormInfo = "Dravevo.Payroll.GuestUserMaster";
 

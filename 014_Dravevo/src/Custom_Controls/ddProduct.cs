@@ -98,7 +98,7 @@ namespace Dravevo.Custom_Controls
             // master, then reselects the saved product. Zero or other values do nothing.
             if (nUID > 0)
             {
-                Inventory.ProductMaster frmMast = new Dravevo.Inventory.ProductMaster(SwilConvert.ToString(nUID));
+                Inventory.ProductMaster frmMast = new Dravevo.Inventory.ProductMaster(127, nUID);
                 frmMast.ShowDialog();
             }
             else if (nUID == -1)

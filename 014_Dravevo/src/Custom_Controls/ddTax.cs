@@ -158,7 +158,7 @@ namespace Dravevo.Custom_Controls
             // just closes the list.
             if (((C1.Win.C1TrueDBGrid.C1DataColumn)this.Columns["PKID"]).Value.ToString() == "-1" && ((C1.Win.C1TrueDBGrid.C1DataColumn)this.Columns["Rate"]).Value.ToString() == "--New--")
             {
-                CommonUI.frmTaxMaster objfrmTaxMaster = new Dravevo.CommonUI.frmTaxMaster(SystemClass.General.Master.Tax);
+                CommonUI.frmTaxMaster objfrmTaxMaster = new Dravevo.CommonUI.frmTaxMaster(SystemClass.General.Master.Tax, 0);
                 objfrmTaxMaster.ShowDialog();
                 // Reloads the list after the dialog closes so the newly saved code is present
                 // before the lookup. SetDropDown moves the selection to the last row first.
