@@ -14,9 +14,9 @@ using VelveMex.DataSets;
 
 using wsTrekkerWinServices;
 
-using MasterGlobal;
 using ZenroLor;
 using Dravevo.Custom_Controls;
+using BrironexComboBox = ZenroLor.BrironexComboBox;
 
 namespace Dravevo.HMS
 {

@@ -13,9 +13,9 @@ using VelveMex;
 using VelveMex.DataSets;
 
 using wsTrekkerWinServices;
-using MasterGlobal;
 using ZenroLor;
 using Dravevo.Custom_Controls;
+using BrironexComboBox = ZenroLor.BrironexComboBox;
 
 namespace Dravevo.HMS
 {
