@@ -1,0 +1,47 @@
+using System;
+using System.Windows.Forms;
+using Xunit;
+using GeneralClass;
+using Dravevo.Custom_Controls;
+
+namespace Tests
+{
+    /// <summary>
+    /// The ribbon combos of the report screens (Dravevo.Custom_Controls): each gives the report
+    /// the code it branches on for the text the user picks. Runs under Xvfb (tests/run.sh).
+    /// </summary>
+    public class CustomControlsTests
+    {
+        [Fact]
+        public void ReportTypeComboStartsOnSummaryAndGivesTheDetailCodeL()
+        {
+            using (Form frm = new Form())
+            {
+                cboReportTypeHost RptType = new cboReportTypeHost("ReportType", "Report Type", 70, 100, true);
+                frm.Controls.Add(RptType.Control);
+                frm.Show();
+                Application.DoEvents();
+                Assert.Equal("S", SwilConvert.ToString(RptType.SelectedValue));
+                RptType.SelectedIndex = 3;
+                Assert.Equal("L", SwilConvert.ToString(RptType.SelectedValue));
+                Assert.Equal("Detail", RptType.SelectedItem);
+            }
+        }
+
+        [Fact]
+        public void SalesTransactionTypeComboListsTheSalesDocumentCodes()
+        {
+            using (Form frm = new Form())
+            {
+                cboTranTypeSalesHost TrnType = new cboTranTypeSalesHost("TranType", "Transaction", 70, 150, true);
+                frm.Controls.Add(TrnType.Control);
+                frm.Show();
+                TrnType.SetDropDown();
+                Application.DoEvents();
+                TrnType.SelectedIndex = 1;
+                Assert.Equal("SORD", SwilConvert.ToString(TrnType.SelectedValue));
+                Assert.Equal("Sales Order", TrnType.SelectedItem);
+            }
+        }
+    }
+}
