@@ -233,7 +233,7 @@ namespace SystemClass
 
         }
     }
-    public static class GlobalError
+    public static partial class GlobalError
     {
         public static string exMessage;
         public static string exMssg;

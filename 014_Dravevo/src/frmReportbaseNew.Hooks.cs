@@ -62,6 +62,12 @@ namespace Dravevo
         public string ViewDataMethod = "wsViewData";
 
         /// <summary>
+        /// The transaction alias a screen is working on (the check list sets it per transaction
+        /// tab it builds).
+        /// </summary>
+        public string TranAlias = "";
+
+        /// <summary>
         /// The print-format button of screens whose format print differs between preview and
         /// print; the base prints its format as PrintFormat() does.
         /// </summary>

@@ -86,5 +86,100 @@ namespace Dravevo
                 }
             }
         }
+    
+        // The tool bar of the list screens (FrmListBase) hands its true DB grid to a report base
+        // for the same jobs the report screens do on their flex grids.
+
+        public void SetColumnData(BrironexTrueDbGrid dg)
+        {
+            SetColumnData(dg, false);
+        }
+
+        public void FindData(BrironexTrueDbGrid dg)
+        {
+            Dravevo.Utilities.frmFind objFind = new Dravevo.Utilities.frmFind(dg);
+            objFind.ShowDialog();
+        }
+
+        public void SendData(BrironexTrueDbGrid dg, string FileName)
+        {
+            UIGeneral.SendData(dg, FileName);
+        }
+
+        /// <summary>
+        /// The print options (printer, margins, header ...) used by the next print.
+        /// </summary>
+        public virtual void PrintSetupData(object sender, System.EventArgs e)
+        {
+            SetPrintOption();
+        }
+
+        public void PrintData(BrironexTrueDbGrid dg, string Header, string Caption)
+        {
+            Dravevo.Base.PrintData.Print(dg, Header, Caption, true);
+        }
+
+        public void PrintPreviewData(BrironexTrueDbGrid dg, string Header, string Caption)
+        {
+            Dravevo.Base.PrintData.PrintPreview(dg, Header, Caption, true);
+        }
+
+        public void ExportExcelData(BrironexTrueDbGrid dg)
+        {
+            ExportTrueDbGrid(dg, ".xls");
+        }
+
+        public void ExportPdfData(BrironexTrueDbGrid dg)
+        {
+            ExportTrueDbGrid(dg, ".pdf");
+        }
+
+        public void ExportHtmlData(BrironexTrueDbGrid dg)
+        {
+            ExportTrueDbGrid(dg, ".htm");
+        }
+
+        public void ExportRtfData(BrironexTrueDbGrid dg)
+        {
+            ExportTrueDbGrid(dg, ".rtf");
+        }
+
+        /// <summary>
+        /// Writes the grid under the report's name into BRIRONEXTemp and opens the file, as the
+        /// flex grid exports do; a grid without rows shows the no-data message instead.
+        /// </summary>
+        private void ExportTrueDbGrid(BrironexTrueDbGrid dg, string Extension)
+        {
+            try
+            {
+                if (dg.DataSource == null || dg.RowCount == 0)
+                {
+                    SystemClass.GlobalError.Show("NoDataExp", this.Text.Substring(0, System.Math.Min(this.Text.Length, 30)), System.Windows.Forms.MessageBoxButtons.OK);
+                    return;
+                }
+                if (ReportName == "")
+                {
+                    ReportName = this.Text;
+                }
+                ReportName = ReportName.Replace("/", " ").Replace(":", " ").Replace(".", " ");
+                if (!System.IO.Directory.Exists(SystemClass.General.gblstrExecutableDir + "\\BRIRONEXTemp"))
+                {
+                    System.IO.Directory.CreateDirectory(SystemClass.General.gblstrExecutableDir + "\\BRIRONEXTemp");
+                }
+                Path = SystemClass.General.gblstrExecutableDir + "\\BRIRONEXTemp\\" + ReportName + Extension;
+                switch (Extension)
+                {
+                    case ".xls": dg.ExportToExcel(Path); break;
+                    case ".pdf": dg.ExportToPDF(Path); break;
+                    case ".htm": dg.ExportToHTML(Path); break;
+                    default: dg.ExportToRTF(Path); break;
+                }
+                System.Diagnostics.Process.Start(Path);
+            }
+            catch (System.Exception ex)
+            {
+                SystemClass.GlobalError.ErrorHandling("NtValid", ex, true, ex.Message, "frmReportbase_ExportTrueDbGrid");
+            }
+        }
     }
 }

@@ -787,7 +787,7 @@ namespace Dravevo.Reports
                 // The outstanding form opens even when PostingID is 0. It uses only the to-date,
                 // and it is shown without an MDI parent.
                 this.PostingID = GeneralClass.SwilConvert.ToInt64(this.cboCustomer.Columns["FKPostingID"].Value);
-                frmReceivable frm = new frmReceivable(this.Tag, "Summary", "S", PostingID, GeneralClass.SwilConvert.ToInt64(this.cboCustomer.SelectedValue), GeneralClass.SwilConvert.ToDateTime(this.dtpToDate.Value).Date, false, true, "",true,false,false);
+                frmReceivable frm = new frmReceivable(this.Tag, "Summary", "S", PostingID, GeneralClass.SwilConvert.ToInt64(this.cboCustomer.SelectedValue), GeneralClass.SwilConvert.ToDateTime(this.dtpToDate.Value).Date, false, true, "",true,false,false,false,0,false,' ');
                 frm.Show();
             }
         }

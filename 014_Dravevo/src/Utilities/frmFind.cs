@@ -7,12 +7,12 @@ namespace Dravevo.Utilities
     /// <summary>
     /// Find in a grid: looks for the typed text in the grid's cells as shown, from the cell after
     /// the current one, row by row, and makes the first cell that holds it current. The report
-    /// screens open it on their flex grid, the list and entry screens on their true DB grid.
+    /// screens open it on their flex grid, the list and entry screens on their true DB grids.
     /// </summary>
     public class frmFind : Form
     {
         private ZenroLor.BrironexFlexGrid fdg;
-        private ZenroLor.BrironexTrueDbGridNew tdg;
+        private C1.Win.C1TrueDBGrid.C1TrueDBGrid tdg;
         private TextBox txtFind;
         private CheckBox chkMatchCase;
         private Button btnFindNext;
@@ -25,7 +25,7 @@ namespace Dravevo.Utilities
             fdg = dg;
         }
 
-        public frmFind(ZenroLor.BrironexTrueDbGridNew dg)
+        public frmFind(C1.Win.C1TrueDBGrid.C1TrueDBGrid dg)
         {
             InitializeComponent();
             tdg = dg;
