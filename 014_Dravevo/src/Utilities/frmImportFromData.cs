@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using Dravevo;
-using Printing;
 using ZenroLor;
 using Dravevo;
 using GeneralClass;
@@ -12,7 +11,6 @@ using VelveMex.DataSets;
 using Dravevo.Custom_Controls;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1List;
-using Retail_Graph.Properties;
 using C1.Win.C1Ribbon;
 
 namespace Dravevo.Utilities
@@ -139,7 +137,7 @@ namespace Dravevo.Utilities
             int r = 0;
             if (dsReport != null && dsReport.Tables[0].Rows.Count > 0)
             {
-                Dravevo.frmRemarks objfrmRemarks = new Dravevo.frmRemarks();
+                Dravevo.CommonUI.frmRemarks objfrmRemarks = new Dravevo.CommonUI.frmRemarks();
                 objfrmRemarks.ShowDialog(this);
                 // The grid row is converted to a data row index by subtracting the fixed header
                 // rows.

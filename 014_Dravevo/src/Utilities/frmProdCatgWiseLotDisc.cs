@@ -7,10 +7,10 @@ using System.Linq;
 using System.Windows.Forms;
 using ZenroLor;
 using C1.Win.C1TrueDBGrid;
-using UI;
 using System.Data.SqlClient;
 using VelveMex;
 using Dravevo.Custom_Controls;
+using BrironexForm = Dravevo.Custom_Controls.BrironexForm;
 using SystemClass;
 namespace Dravevo.Utilities
 {
