@@ -81,6 +81,27 @@ namespace Dravevo
             PrintData(false);
         }
 
+        // The one-grid forms of the print and export calls that older report screens make on
+        // their own flex grids.
+
+        public void PrintData(ZenroLor.BrironexFlexGrid dg)
+        {
+            PrintData(dg, false);
+        }
+
+        public void PrintPreviewData(ZenroLor.BrironexFlexGrid dg)
+        {
+            PrintData(dg, true);
+        }
+
+        /// <summary>
+        /// Exports the grid to a sheet named after the report and opens it.
+        /// </summary>
+        public void ExportExcelData(ZenroLor.BrironexFlexGrid dg)
+        {
+            ExportExcelData(dg, ReportName == "" ? this.Text : ReportName, true);
+        }
+
         public virtual void PrintPreviewData()
         {
             PrintData(true);

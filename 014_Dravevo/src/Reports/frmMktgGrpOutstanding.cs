@@ -2,9 +2,7 @@ namespace Dravevo.Reports
 {
 	using System;
 	using System.Drawing;
-    using Dravevo.Controller;
     using ZenroLor;
-	using BrironexCommand;
 
     using VelveMex.DataSets;
     using C1.Win.C1Ribbon;
@@ -17,13 +15,8 @@ namespace Dravevo.Reports
     using Dravevo.User_Controls;
     using Dravevo.Purchase;
     using Dravevo.Utilities;
-    using Dravevo.Utilities.Account;
     using Dravevo.TextEditor;
-    using Dravevo.Utilities.Maintenance;
     using Dravevo.Payroll;
-    using Dravevo.Tally_Jobwork;
-    using Dravevo.Permissions;
-    using Dravevo.Payroll.NewShift;
     using wsTrekkerWinServices;
     using GeneralClass;
 

@@ -3,8 +3,6 @@ namespace Dravevo.Reports
     using Dravevo;
     using C1.Win.C1FlexGrid;
     using C1.Win.C1Ribbon;
-    using Core.Billing;
-    using DataControl;
     using GeneralClass;
     using Dravevo;
     using VelveMex.DataSets;
@@ -14,9 +12,6 @@ namespace Dravevo.Reports
     using System.Data;
     using System.Drawing;
     using System.Windows.Forms;
-    using Dravevo.Customer;
-    using Dravevo.Items.Items;
-    using Dravevo.ListForms;
     using wsTrekkerWinServices;
     using wsTrekkerWinServices.Reports;
 

@@ -352,7 +352,7 @@ namespace Dravevo.Reports
                     dtbprint.Rows.Add(newRowdt);
                     dsPrint.Tables.Add(dsReport.Tables[0].Copy());
                     Dravevo.Report rpt = new Dravevo.Report("PRLT", ReportName, false, IsDotMatrix);//call form format with required paramiter
-                    PrintData.Print(rpt, false, "PRLT", 1, 0, false, null, "", dsPrint, null);// print functionality
+                    Dravevo.Base.PrintData.Print(rpt, false, "PRLT", 1, 0, false, null, "", dsPrint, null);// print functionality
                     dsPrint = null;
                     dtbprint = null;
                 }
