@@ -1,5 +1,8 @@
+using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using SystemClass;
 using Xunit;
 
 namespace Dravevo.Tests
@@ -7,10 +10,15 @@ namespace Dravevo.Tests
     /// <summary>
     /// The start: the program's first form, frmMainPage, opens on its login panel (user name,
     /// password and the Login button), with the task bar and the program tree hidden until a
-    /// user logs in. Runs under Xvfb (tests/run.sh).
+    /// user logs in; the login goes to the database named by the settings beside the program
+    /// (db.sys), and the licence check stays in force. Runs under Xvfb (tests/run.sh).
     /// </summary>
+    [Collection("SqlServer")]
     public class StartTests
     {
+        readonly SqlServerFixture sql;
+        public StartTests(SqlServerFixture sql) { this.sql = sql; }
+
         private static Control Find(Control parent, string name)
         {
             return parent.Controls.Find(name, true).FirstOrDefault();
@@ -39,6 +47,67 @@ namespace Dravevo.Tests
                 Assert.False(Find(frm, "tsMainBar").Visible);
                 Assert.False(Find(frm, "pnlMainList").Visible);
                 Assert.Equal('*', ((TextBox)Find(pnlLogin, "txtPassword")).PasswordChar);
+            }
+        }
+
+        /// <summary>
+        /// The program started in a folder whose db.sys points at a database the program deployed
+        /// itself: the Login button takes the first user's name and password to that database,
+        /// where the licence check (uspValidateLock, which nothing here serves) refuses them. The
+        /// login panel stays and no menu opens.
+        /// </summary>
+        [Fact]
+        public void LoginReachesTheDatabaseAndIsRefusedWithoutALicence()
+        {
+            string db = "Start" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            string dir = Path.Combine(sql.DataDir, "program-" + db);
+            Directory.CreateDirectory(dir);
+            File.WriteAllLines(Path.Combine(dir, "db.sys"),
+                new[] { sql.Server + ";Pooling=false", db, SqlServerFixture.User, SqlServerFixture.Password }.Select(General.Encrypt));
+            string oldDir = Directory.GetCurrentDirectory();
+            System.Data.DataSet oldMsgDtl = GlobalError.gbldsMsgDtl;
+            // Nobody is there to answer the dialogs the program opens meanwhile.
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) f.Close(); };
+            try
+            {
+                // The program's own deployment fills the new database (its first user is admin).
+                General.gblstrExecutableDir = dir;
+                General.gblboolFirstTime = true;
+                GlobalConnection.GlobalConnectionString = null;
+                GlobalConnection.GetConnectionString();
+                GlobalConnection.IsWebNeeded = false;
+                timer.Start();
+                DeployDatabase.DeployDb.RunUpdateVersion("");
+
+                // frmMainPage reads its settings from the folder it is started in.
+                Directory.SetCurrentDirectory(dir);
+                using (Form frm = new Dravevo.Base.frmMainPage())
+                {
+                    frm.WindowState = FormWindowState.Normal;
+                    frm.Show();
+                    Application.DoEvents();
+                    Find(frm, "txtUserName").Text = "admin";
+                    Find(frm, "txtPassword").Text = "admin";
+                    string log = Path.Combine(dir, "errorlog.log");
+                    File.Delete(log);
+                    ((Button)Find(frm, "btnLogin")).PerformClick();
+                    Application.DoEvents();
+
+                    // What the program logged (GlobalError.ErrorHandling): the licence procedure
+                    // was asked for on the database of db.sys and is not there.
+                    Assert.Contains("uspValidateLock", File.ReadAllText(log));
+                    Assert.True(Find(frm, "pnlLogin").Visible);
+                    Assert.False(Find(frm, "tsMainBar").Visible);
+                    Assert.Equal(0L, Dravevo.Base.frmMainPage.UserId);
+                }
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+                Directory.SetCurrentDirectory(oldDir);
+                GlobalError.gbldsMsgDtl = oldMsgDtl;
             }
         }
     }
