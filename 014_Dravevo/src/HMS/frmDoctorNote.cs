@@ -1,3 +1,4 @@
+using BrironexComboBox = Dravevo.Custom_Controls.BrironexComboBox;
 using System;
 
 
@@ -25,6 +26,7 @@ using SystemClass;
 using wsTrekkerWinServices;
 
 using Dravevo.Custom_Controls;
+using BrironexComboBox = ZenroLor.BrironexComboBox;
 
 using Dravevo.Base;
 

@@ -1,3 +1,4 @@
+using BrironexComboBox = Dravevo.Custom_Controls.BrironexComboBox;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -13,9 +14,9 @@ using VelveMex.DataSets;
 
 using wsTrekkerWinServices;
 
-using MasterGlobal;
 using ZenroLor;
 using Dravevo.Custom_Controls;
+using BrironexComboBox = ZenroLor.BrironexComboBox;
 
 namespace Dravevo.HMS
 {
