@@ -21,6 +21,12 @@ namespace Dravevo.User_Controls
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
         }
 
+        /// <summary>A control with its button beside it (a grid and its ".." detail button).</summary>
+        public ucAddMultipleControls(Control control, Control button)
+            : this(new Control[] { control, button })
+        {
+        }
+
         /// <summary>
         /// Places the given controls left to right at the top edge. The width is the sum of their
         /// widths and the height is the tallest one, so 100 and 150 wide give x = 0 and 100 and a

@@ -262,7 +262,7 @@ namespace Dravevo.User_Controls
 
                     int ControlHeight = drAttr.AttrControlHeight;
                     string ServiceName = drAttr.ServiceName;
-                    string ConnectFormID = drAttr.ConnectFormID;
+                    string ConnectFormID = drAttr.ConnectFormID.ToString();
 
                     string labelText = drAttr.LabelText;
 

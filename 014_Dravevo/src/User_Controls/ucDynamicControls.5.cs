@@ -182,7 +182,7 @@ namespace Dravevo.User_Controls
                 // Rows with an empty or "0" EnableQuery take no part in rule-based enabling.
                 if (drDetail.EnableQuery != "" && drDetail.EnableQuery != "0")
                 {
-                    string strResult = GeneralClass.SwilConvert.ToString(wsObjfrm.ExecuteClientQueryReturnObject(drDetail.EnableQuery,new string[]{"AttrValue"}, ControlValue));
+                    string strResult = GeneralClass.SwilConvert.ToString(wsObjfrm.ExecuteClientQueryReturnObject(drDetail.EnableQuery,new string[]{"AttrValue"}, new object[]{ControlValue}));
                     
                     bool boolValue = (strResult == "1") ? true : false;
                     // The target control is found by its sequence number. The query result "1"

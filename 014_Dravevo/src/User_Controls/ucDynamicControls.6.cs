@@ -432,7 +432,7 @@ namespace Dravevo.User_Controls
                                 cmbTemp = (BrironexComboBox)FindControl(this.tblControls, strAttrSeqNo);
                                 // The combo list is filled before the stored value is selected,
                                 // because a value can be selected only from a loaded list.
-                                this.AddDataToBrironexComboBox(strAttrColumn, drAttr, cmbTemp, strValueSeq);
+                                this.AddDataToSwilComboBox(strAttrColumn, drAttr, cmbTemp, strValueSeq);
                                 string strAttrParentValue = drAttr.ValueSeq;
                                 // When ValueSeq names a child, the stored value is pushed into
                                 // every combo whose ValueSeq is that same child, keyed by each

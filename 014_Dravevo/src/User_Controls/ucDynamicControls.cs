@@ -75,7 +75,7 @@ namespace Dravevo.User_Controls
 
         public string strFilterParty = "";
 
-        public SwilTableLayoutPanel tblControls;
+        public BrironexTableLayoutPanel tblControls;
 
         public BrironexTrueDbGridNew gvParentgrid;
 
@@ -327,7 +327,7 @@ namespace Dravevo.User_Controls
             objwsService = new wsGeneralService();
             wsObjfrm = new wsDynamic();
             dsFormDetails = wsObjfrm.dsFrmDef;
-            tblControls = new SwilTableLayoutPanel();
+            tblControls = new BrironexTableLayoutPanel();
             // The right padding reserves the width of a vertical scroll bar. Without it, a scroll
             // bar would cover the rightmost column of fields.
             int verticalScrollBarWidth = SystemInformation.VerticalScrollBarWidth;
@@ -439,7 +439,7 @@ namespace Dravevo.User_Controls
                     {
                         // GetQuery is run with the original id and text as the "id" and "IDText"
                         // parameters. InitQuery gets its values through AddExtraParams instead.
-                        _Query = AddExtraParams(dsFormDetails.DynamicFrmTrn[0].GetQuery, IsGet: false, "", "");
+                        _Query = AddExtraParams(dsFormDetails.DynamicFrmTrn[0].GetQuery, false, "", "");
                         dsGetData = wsObjfrm.GetDataSetByQuery(_Query, new string[2]
                         {
                     "id",
@@ -453,7 +453,7 @@ namespace Dravevo.User_Controls
                 }
                 else
                 {
-                    dsGetData = wsObjfrm.GetDataSetByQuery(AddExtraParams(dsFormDetails.DynamicFrmTrn[0].InitQuery, IsGet: true, getIDValue, getIDText));
+                    dsGetData = wsObjfrm.GetDataSetByQuery(AddExtraParams(dsFormDetails.DynamicFrmTrn[0].InitQuery, true, getIDValue, getIDText));
                 }
             }
 
@@ -831,7 +831,7 @@ namespace Dravevo.User_Controls
                                     string[] _Param = new string[0];
                                     object[] _Val = new object[0];
                                     string _Query = drFrmDtl.IDQuery;
-                                    _Query = AddExtraParams(_Query, IsGet: true, getIDValue, getIDText);
+                                    _Query = AddExtraParams(_Query, true, getIDValue, getIDText);
                                     string _Value = SwilConvert.ToString(wsObjfrm.ExecuteClientQueryReturnObject(_Query, _Param, _Val));
                                     if (_Value != "")
                                     {

@@ -34,7 +34,7 @@ namespace Dravevo.Utilities
         public BrironexRibbonButton rbtnSaveLayout;
         public BrironexRibbonButton rbtnPrintOptions;
         long FormID;
-        private SwilTableLayoutPanel tblControls;
+        private BrironexTableLayoutPanel tblControls;
         private bool IsNew = true;
         private bool IsSave = true;
         private bool IsPrint = true;
@@ -84,7 +84,7 @@ namespace Dravevo.Utilities
         void SetForm(object FormID)
             {
             gbBase.Controls.Clear();
-            tblControls = new SwilTableLayoutPanel();
+            tblControls = new BrironexTableLayoutPanel();
             this.FormID = SwilConvert.ToInt64(FormID);
             control = new User_Controls.ucDynamicControls(FormID, 150, false, getIDValue, getIDText);
             control.Dock = DockStyle.Fill;
@@ -621,7 +621,7 @@ namespace Dravevo.Utilities
                     {
                     SetGridLayout(c.Controls); //Function called here if control is pnl or gpb.
                     }
-                else if (c is SwilTableLayoutPanel)
+                else if (c is BrironexTableLayoutPanel)
                     {
                     SetGridLayout(c.Controls); //Function called here if control is pnl or gpb.
                     }
