@@ -84,20 +84,6 @@ namespace ZenroLor
         public string DataKeyField = "";
 
         /// <summary>
-        /// The table the grid shows: DataMember of a DataSet source, or a DataTable source.
-        /// </summary>
-        public System.Data.DataTable dtGrid
-        {
-            get
-            {
-                if (DataSource is System.Data.DataSet)
-                {
-                    return ((System.Data.DataSet)DataSource).Tables[DataMember];
-                }
-                return DataSource as System.Data.DataTable;
-            }
-        }
-        /// <summary>
         /// Context menu of the grid; screens add their own items to it.
         /// </summary>
         public System.Windows.Forms.ContextMenuStrip CTMSGrid;
@@ -163,6 +149,19 @@ namespace ZenroLor
         /// Writes the total of each numeric column into its footer, then lets the screen add its
         /// own figures through SetFooter.
         /// </summary>
+        /// <summary>
+        /// The table the grid is bound to: DataMember of the bound data set, or the bound table.
+        /// </summary>
+        public DataTable dtGrid
+        {
+            get
+            {
+                DataSet ds = this.DataSource as DataSet;
+                if (ds != null) return ds.Tables[this.DataMember];
+                return this.DataSource as DataTable;
+            }
+        }
+
         public void SetFooterText()
         {
             if (this.ColumnFooters)
