@@ -28,6 +28,34 @@ namespace Dravevo
         }
 
         /// <summary>
+        /// The discount the entry's refer-by persons give on the line's product (their discount
+        /// for the product, its market group or its category, uspGetReferByDiscount over the
+        /// entry's ReferBy table) becomes the line's trade discount, and their scheme discount its
+        /// scheme discount. A line with no refer-by discount keeps its own.
+        /// </summary>
+        public static void SetReferByTradeDisc(DataSet ds, DataRow drInv)
+        {
+            if (!ds.Tables.Contains("ReferBy") || ds.Tables["ReferBy"].Rows.Count == 0)
+            {
+                return;
+            }
+            DataColumnCollection cols = drInv.Table.Columns;
+            decimal SchemeDisc = cols.Contains("SchemeDisc") ? SwilConvert.ToDecimal(drInv["SchemeDisc"]) : 0;
+            wsReferBy objReferBy = new wsReferBy();
+            decimal Discount = objReferBy.wsGetReferByDiscount(ds, SwilConvert.ToInt64(drInv["FKProdID"]),
+                cols.Contains("FKMktGroupID") ? SwilConvert.ToInt64(drInv["FKMktGroupID"]) : 0,
+                cols.Contains("FKProdCatgID") ? SwilConvert.ToInt64(drInv["FKProdCatgID"]) : 0, ref SchemeDisc);
+            if (Discount > 0 && cols.Contains("TradeDisc"))
+            {
+                drInv["TradeDisc"] = Discount;
+            }
+            if (cols.Contains("SchemeDisc"))
+            {
+                drInv["SchemeDisc"] = SchemeDisc;
+            }
+        }
+
+        /// <summary>
         /// The sale rate for a new MRP, in proportion to the old: MRP 100, sale rate 80 and new
         /// MRP 120 give 96. With no old MRP the sale rate stays.
         /// </summary>

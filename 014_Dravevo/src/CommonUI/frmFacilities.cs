@@ -837,7 +837,7 @@ namespace Dravevo.CommonUI
 				{
 					frmStockLocation SelProd = new frmStockLocation();
 					SelProd.ShowDialog();
-					CommonUI.UIGeneral.FillCombo(cboNewValue, "tblLoc_Mas", "PKLocationID", "StockLocation", true);
+					UIGeneral.FillCombo(cboNewValue, "tblLoc_Mas", "PKLocationID", "StockLocation", true);
 					cboNewValue.SelectedValue = SelProd.nUID;
 				}
 			}

@@ -137,7 +137,7 @@ namespace Dravevo.Custom_Controls
 
                 // Selects the last row. An empty list leaves Row unchanged.
                 if (this.RowCount > 0) this.Row = this.RowCount - 1;
-                Base.UIGeneral.SetColumnSequence(this);
+                UIGeneral.SetColumnSequence(this);
             }
         }
     }

@@ -123,7 +123,7 @@ namespace Dravevo.Custom_Controls
             if (!SystemClass.General.gblboolDelRowVisible)
             {
                 this.Splits[0].Rows[this.Row].Visible = false;
-                SystemClass.UIGeneral.SetGridRows(this);
+                UIGeneral.SetGridRows(this);
             }
 
         }

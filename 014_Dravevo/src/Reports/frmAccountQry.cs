@@ -503,7 +503,7 @@ namespace Dravevo.Reports
       fdgRpt.Cols["Entry Date"].Caption = "Date";
       fdgRpt.Cols["Entry Date"].Format = SystemClass.General.gblstrDateFormat;
       fdgRpt.AutoSizeCols();
-      SystemClass.UIGeneral.SetLangCaptions(this);
+      UIGeneral.SetLangCaptions(this);
     }
 
     /// <summary>

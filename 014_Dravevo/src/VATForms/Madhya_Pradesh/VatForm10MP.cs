@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using C1.C1Preview;
 using SystemClass;
 using GeneralClass;
-using UIGeneral;
 using System.Drawing.Printing;
 using C1.Win.C1FlexGrid;
 using System.Data.OleDb;

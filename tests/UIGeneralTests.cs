@@ -1,0 +1,113 @@
+using System;
+using System.Data;
+using Dravevo;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The rules UIGeneral applies to the lines of an entry for the screens that call it: copy
+    /// to new, the lines of a virtual item kept with their master when one is deleted or brought
+    /// back, the sale rate for a new MRP. None of them reaches the database.
+    /// </summary>
+    public class UIGeneralTests : IDisposable
+    {
+        readonly bool oldVirtualItem = SystemClass.General.gblboolVirtualItem;
+
+        public void Dispose()
+        {
+            SystemClass.General.gblboolVirtualItem = oldVirtualItem;
+        }
+
+        /// <summary>An entry's lines: ID, product, link to a virtual item's master, modes.</summary>
+        static DataSet Entry()
+        {
+            DataSet ds = new DataSet();
+            DataTable trn = ds.Tables.Add("Transaction");
+            trn.Columns.Add("ID", typeof(long));
+            trn.Rows.Add(7L);
+            DataTable dtl = ds.Tables.Add("Detail");
+            dtl.Columns.Add("ID", typeof(long));
+            dtl.Columns.Add("FKProdID", typeof(long));
+            dtl.Columns.Add("FKLinkedProdID", typeof(long));
+            dtl.Columns.Add("ModeForm", typeof(int));
+            dtl.Columns.Add("PrevModeForm", typeof(int));
+            dtl.Columns.Add("pQty", typeof(decimal));
+            dtl.Columns.Add("FKLotID", typeof(long));
+            dtl.Columns.Add("FKOrderID", typeof(long));
+            dtl.Columns.Add("OrderNo", typeof(string));
+            return ds;
+        }
+
+        [Fact]
+        public void CopyToNew_MakesNewLinesAndKeepsDeletedOnesDeleted()
+        {
+            DataSet ds = Entry();
+            ds.Tables["Detail"].Rows.Add(7L, 11L, 0L, 1, 1, 5m, 31L, 41L, "PO/1");
+            ds.Tables["Detail"].Rows.Add(7L, 12L, 0L, 2, 1, 3m, 32L, 0L, "");
+
+            DataSet copy = UIGeneral.CopyToNew(ds);
+
+            DataRow kept = copy.Tables["Detail"].Rows[0];
+            Assert.Equal(0L, kept["ID"]);
+            Assert.Equal(0, kept["ModeForm"]);
+            Assert.Equal(0m, kept["pQty"]);
+            Assert.Equal(0L, kept["FKLotID"]);
+            Assert.Equal(0L, kept["FKOrderID"]);
+            Assert.Equal("", kept["OrderNo"]);
+            Assert.Equal(11L, kept["FKProdID"]);
+            Assert.Equal(2, copy.Tables["Detail"].Rows[1]["ModeForm"]);
+            // The entry copied from is left as it was.
+            Assert.Equal(7L, ds.Tables["Detail"].Rows[0]["ID"]);
+            Assert.Equal(31L, ds.Tables["Detail"].Rows[0]["FKLotID"]);
+        }
+
+        [Fact]
+        public void VirtualItem_DeletingTheMasterDeletesItsLinesAndRevertBringsThemBack()
+        {
+            SystemClass.General.gblboolVirtualItem = true;
+            DataSet ds = Entry();
+            DataTable dtl = ds.Tables["Detail"];
+            dtl.Rows.Add(0L, 100L, -1L, 2, 1, 0m, 0L, 0L, "");   // the master, just deleted
+            dtl.Rows.Add(0L, 101L, 100L, 1, 1, 0m, 0L, 0L, "");  // its lines
+            dtl.Rows.Add(0L, 102L, 100L, 0, 0, 0m, 0L, 0L, "");
+            dtl.Rows.Add(0L, 200L, 0L, 1, 1, 0m, 0L, 0L, "");    // another product
+
+            UIGeneral.SetVProdDelete(ds, "Detail", 0, 'S');
+
+            Assert.Equal(2, dtl.Rows[1]["ModeForm"]);
+            Assert.Equal(2, dtl.Rows[2]["ModeForm"]);
+            Assert.Equal(1, dtl.Rows[3]["ModeForm"]);
+
+            UIGeneral.RevertProduct(ds, "Detail", 0, 'S');
+
+            Assert.Equal(1, dtl.Rows[0]["ModeForm"]);
+            Assert.Equal(1, dtl.Rows[1]["ModeForm"]);
+            Assert.Equal(0, dtl.Rows[2]["ModeForm"]);
+        }
+
+        [Fact]
+        public void VirtualItem_ALineComesBackOnlyWhileItsMasterStands()
+        {
+            SystemClass.General.gblboolVirtualItem = true;
+            DataSet ds = Entry();
+            DataTable dtl = ds.Tables["Detail"];
+            dtl.Rows.Add(0L, 100L, -1L, 2, 1, 0m, 0L, 0L, "");
+            dtl.Rows.Add(0L, 101L, 100L, 2, 1, 0m, 0L, 0L, "");
+            dtl.Rows.Add(0L, 200L, 0L, 2, 0, 0m, 0L, 0L, "");
+
+            UIGeneral.RevertProduct(ds, "Detail", 1, 'S');
+            UIGeneral.RevertProduct(ds, "Detail", 2, 'S');
+
+            Assert.Equal(2, dtl.Rows[1]["ModeForm"]);
+            Assert.Equal(0, dtl.Rows[2]["ModeForm"]);
+        }
+
+        [Fact]
+        public void SaleRateFollowsANewMRPInProportion()
+        {
+            Assert.Equal(96m, UIGeneral.GetCaculatedSaleRate(100m, 80m, 120m));
+            Assert.Equal(80m, UIGeneral.GetCaculatedSaleRate(0m, 80m, 120m));
+        }
+    }
+}
