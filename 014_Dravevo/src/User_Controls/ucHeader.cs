@@ -1,3 +1,4 @@
+using BrironexComboBox = Dravevo.Custom_Controls.BrironexComboBox;
 using System;
 using System.Data;
 using System.Drawing;
@@ -5,9 +6,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using ZenroLor;
 using SystemClass;
-using RGBankingAPI;
 using GeneralClass;
-using GeneralClass.CrystalReport;
 using C1.Win.C1List;
 using C1.Win.C1Input;
 using C1.Win.C1FlexGrid;
@@ -983,7 +982,7 @@ namespace Dravevo.User_Controls
                                         if (dsParty.PendingTran.Count>0)
                                         {
                                             frmDetailGridmsg FrmGrid1=new frmDetailGridmsg();
-                                            FrmGrid1.Show(dsParty.PendingTran, "Pending Orders , Challans And Dr/Cr Note:", frmDetailGridmsg.SwilMessageBoxButtons.OK);
+                                            FrmGrid1.Show(dsParty.PendingTran, "Pending Orders , Challans And Dr/Cr Note:", frmDetailGridmsg.BrironexMessageBoxButtons.OK);
                                         }
                                     }
                                 }
