@@ -9,7 +9,7 @@ namespace wsTrekkerWinServices
     /// trailing filters such as TinFlag, GroupByRate, PartyID, DIXFlag or PriceDiffID. Each passes
     /// exactly its own arguments to the blVatForms overload of the same shape.
     /// </summary>
-    class wsVatForms:wsBase
+    partial class wsVatForms:wsBase
     {
         blVatForms objVatForms;
 

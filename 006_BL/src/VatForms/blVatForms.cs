@@ -14,7 +14,7 @@ namespace BL.VatForms
     /// by name, so the ColumnNames entries must line up one for one, in the same order, with the
     /// objParam values.
     /// </summary>
-    class blVatForms : blBase
+    partial class blVatForms : blBase
     {
         /// <summary>
         /// Shared field that every DataSet-returning method except blGetTaxAndTurnover reassigns on

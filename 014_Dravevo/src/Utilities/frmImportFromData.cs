@@ -11,6 +11,7 @@ using VelveMex.DataSets;
 using Dravevo.Custom_Controls;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1List;
+using Dravevo.Properties;
 using C1.Win.C1Ribbon;
 
 namespace Dravevo.Utilities

@@ -90,7 +90,7 @@ namespace Dravevo.Utilities
                     {
                         // Gateway failures are reported to the user and the form stays open for
                         // another try.
-                        SendRALBETO.SenRALBETO(txtMobileNo.Text, rtxtMessage.Text);
+                        Dravevo.Base.SendRALBETO.SenRALBETO(txtMobileNo.Text, rtxtMessage.Text);
                     }
                     catch (Exception e1)
                     {
@@ -136,7 +136,7 @@ namespace Dravevo.Utilities
         {
             try
             {
-                SendRALBETO.GetBalance();
+                Dravevo.Base.SendRALBETO.GetBalance();
             }
             catch (Exception e1)
             {
