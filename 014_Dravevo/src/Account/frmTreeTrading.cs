@@ -6,9 +6,7 @@ using System.Windows.Forms;
 using ZenroLor;
 using VelveMex;
 using SystemClass;
-using UIGeneralClass;
 using GeneralClass;
-using UploadExcel;
 
 namespace Dravevo.Account
 {
@@ -235,7 +233,7 @@ namespace Dravevo.Account
             if (dsTrading != null && dsTrading.Tables.Count > 0)
             {
                 string RPTName = (chkLastYearComp.Checked ? "Last Year Trading A/c" : "Trading A/c");
-                Dravevo.Account.Report frmRpt = new Report("REPT", RPTName, false, IsDotMatrix);
+                Dravevo.Report frmRpt = new Report("REPT", RPTName, false, IsDotMatrix);
                 frmRpt.Show();
                 // A cancelled report dialog closes the report form without printing.
                 if (frmRpt.c1Report1.Cancel == false)

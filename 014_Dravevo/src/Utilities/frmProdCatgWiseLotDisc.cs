@@ -10,6 +10,7 @@ using C1.Win.C1TrueDBGrid;
 using System.Data.SqlClient;
 using VelveMex;
 using Dravevo.Custom_Controls;
+using BrironexForm = Dravevo.Custom_Controls.BrironexForm;
 using SystemClass;
 namespace Dravevo.Utilities
 {
