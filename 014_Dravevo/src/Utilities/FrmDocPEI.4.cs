@@ -11,7 +11,7 @@ namespace Dravevo.Utilities
     using System.Drawing;
     using System.Windows.Forms;
 
-    public partial class FrmDocPEI : BrironexUserControl
+    public partial class FrmDocPEI : ZenroLor.BrironexUserControl
     {
         /// <summary>
         /// Imports every checked row of the export "Transaction" table as a new purchase credit

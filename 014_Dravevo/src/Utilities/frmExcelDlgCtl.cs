@@ -20,7 +20,6 @@ namespace Dravevo.Utilities
         wsTrekkerWinServices.wsProduct objwsProduct = new wsTrekkerWinServices.wsProduct();
         wsTrekkerWinServices.wsProductMaster objwsProdMas = new wsTrekkerWinServices.wsProductMaster();
         wsTrekkerWinServices.wsGeneralService objGeneral = new wsTrekkerWinServices.wsGeneralService();
-        Dravevo.Payroll.frmExportImport objExpImp = new Payroll.frmExportImport();
         DataSet dsProduct = new DataSet();
         DataTable dtList = new DataTable();
         /// <summary>

@@ -16,7 +16,7 @@ namespace Dravevo.Utilities
         /// Replaced by the caller's form in the data constructor. The parameterless constructor
         /// keeps this fresh instance, so New opens a blank entry.
         /// </summary>
-        private frmFeedback formtoOpen = new frmFeedback();
+        private frmFeedback formtoOpen = new frmFeedback(null);
 
         public frmFeedBackList()
         {

@@ -44,12 +44,12 @@ namespace Dravevo.Utilities
         /// items whose ModeForm is not "2". The "p" columns carry the current values and the
         /// editable columns start as DBNull.
         /// </summary>
-        public frmProdCatgWiseLotDisc(ref DataSet dsInvoice, char CatgDiscHikeType,string BillingRate)
+        public frmProdCatgWiseLotDisc(ref DataSet dsInvoice, char CatgDiscHikeType,string DefBillingRate)
         {
             InitializeComponent();
 
             DiscHikeType = CatgDiscHikeType;
-            strBillingRate = BillingRate;
+            strBillingRate = DefBillingRate;
 
             if (DiscHikeType == 'L')
             {

@@ -88,7 +88,7 @@ namespace Dravevo.Utilities
             // timer1
             // 
             this.timer1.Enabled = true;
-            this.timer1.Interval = ((long)(300000));
+            this.timer1.Interval = 300000;
             // 
             // dispHelp
             // 
