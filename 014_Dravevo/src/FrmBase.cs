@@ -20,7 +20,6 @@ using ZenroLor;
 using wsTrekkerWinServices;
 using System.Xml;
 using Report = Dravevo.Report;
-using BrironexComboBox = ZenroLor.BrironexComboBox;
 
 
 namespace Dravevo

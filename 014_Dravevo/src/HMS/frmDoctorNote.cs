@@ -26,7 +26,6 @@ using SystemClass;
 using wsTrekkerWinServices;
 
 using Dravevo.Custom_Controls;
-using BrironexComboBox = ZenroLor.BrironexComboBox;
 
 using Dravevo.Base;
 

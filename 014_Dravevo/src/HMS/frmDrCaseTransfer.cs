@@ -16,7 +16,6 @@ using wsTrekkerWinServices;
 
 using ZenroLor;
 using Dravevo.Custom_Controls;
-using BrironexComboBox = ZenroLor.BrironexComboBox;
 
 namespace Dravevo.HMS
 {

@@ -15,7 +15,6 @@ using VelveMex.DataSets;
 using wsTrekkerWinServices;
 using ZenroLor;
 using Dravevo.Custom_Controls;
-using BrironexComboBox = ZenroLor.BrironexComboBox;
 
 namespace Dravevo.HMS
 {

@@ -25,9 +25,10 @@ namespace C1.Win.C1DynamicHelp
         public void SetHelpTopic(object component, MapItem item) { if (component == null) return; if (item == null) topics.Remove(component); else topics[component] = item; }
         public MapItem GetHelpTopic(object component) { MapItem m; return component != null && topics.TryGetValue(component, out m) ? m : null; }
 
-        // Opens the help file at the given tab and topic.
-        public void ShowExternalHelp(HelpTab tab, string topic)
+        // Opens the help file at the given tab and topic (the callers pass the topic as an object, as C1's own signature takes it).
+        public void ShowExternalHelp(HelpTab tab, object parameter)
         {
+            string topic = parameter == null ? null : parameter.ToString();
             var nav = tab == HelpTab.Index ? HelpNavigator.Index : tab == HelpTab.Search ? HelpNavigator.Find : tab == HelpTab.Contents ? HelpNavigator.TableOfContents : HelpNavigator.Topic;
             Help.ShowHelp(this, HelpSource ?? topic, nav, topic);
         }
