@@ -7,5 +7,11 @@ namespace ReportDesigner
         /// The selected field's sub-report name ("(none)" without one), shown by subreportconverter.
         /// </summary>
         public static string subReportNm = "";
+
+        /// <summary>
+        /// The recent report files, newest first, shared with frmPreview and kept through
+        /// AppSettings.
+        /// </summary>
+        public static System.Collections.ArrayList recentFiles = new System.Collections.ArrayList();
     }
 }

@@ -10,17 +10,17 @@ namespace C1.C1Preview
     {
         public bool Landscape { get; set; }
         public PaperKind PaperKind { get; set; }
-        public float LeftMargin { get; set; }
-        public float RightMargin { get; set; }
-        public float TopMargin { get; set; }
-        public float BottomMargin { get; set; }
+        /// <summary>Margins as the screens give them: a number (inches) or a length such as "1in".</summary>
+        public Unit LeftMargin { get; set; }
+        public Unit RightMargin { get; set; }
+        public Unit TopMargin { get; set; }
+        public Unit BottomMargin { get; set; }
         public C1PageSettings() { }
         public C1PageSettings(bool color, PaperKind paperKind, bool landscape, string leftMargin, string topMargin, string rightMargin, string bottomMargin)
         {
             PaperKind = paperKind; Landscape = landscape;
-            LeftMargin = Inches(leftMargin); TopMargin = Inches(topMargin); RightMargin = Inches(rightMargin); BottomMargin = Inches(bottomMargin);
+            LeftMargin = new Unit(leftMargin); TopMargin = new Unit(topMargin); RightMargin = new Unit(rightMargin); BottomMargin = new Unit(bottomMargin);
         }
-        static float Inches(string s) { float f; return float.TryParse(s.Replace("in", ""), out f) ? f : 0; }
     }
 
     public class PageLayout

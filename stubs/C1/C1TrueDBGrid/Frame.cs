@@ -220,8 +220,32 @@ namespace C1.Win.C1TrueDBGrid.BaseGrid
             using (var d = new SaveFileDialog { Filter = "Text (*.txt)|*.txt|HTML (*.htm)|*.htm" })
                 if (d.ShowDialog(FindForm()) == DialogResult.OK) { if (d.FilterIndex == 2) ExportToHTML(d.FileName); else ExportToDelimitedFile(d.FileName); }
         }
-        public void SaveLayout(string path) { }
-        public void LoadLayout(string path) { }
+        // The layout: each column's field, caption, visibility, width and place, as XML.
+        public void SaveLayout(Stream stream)
+        {
+            var x = new System.Xml.Linq.XElement("Layout");
+            foreach (var c in dataColumns)
+                x.Add(new System.Xml.Linq.XElement("Column", new System.Xml.Linq.XAttribute("DataField", c.DataField ?? ""), new System.Xml.Linq.XAttribute("Caption", c.Caption ?? ""),
+                    new System.Xml.Linq.XAttribute("Visible", c.col.Visible), new System.Xml.Linq.XAttribute("Width", c.col.Width), new System.Xml.Linq.XAttribute("DisplayIndex", c.col.DisplayIndex)));
+            x.Save(stream);
+        }
+        public void SaveLayout(string path) { using (var f = File.Create(path)) SaveLayout(f); }
+        // Puts back a saved layout on the columns of the same fields; other columns stay as they are.
+        public void LoadLayout(string path)
+        {
+            System.Xml.Linq.XElement x;
+            try { x = System.Xml.Linq.XElement.Load(path); } catch (System.Xml.XmlException) { return; }
+            foreach (var e in x.Elements("Column"))
+            {
+                var c = dataColumns.Find(d => string.Equals(d.DataField, (string)e.Attribute("DataField"), StringComparison.OrdinalIgnoreCase));
+                if (c == null) continue;
+                c.Caption = (string)e.Attribute("Caption") ?? c.Caption;
+                c.col.Visible = (bool?)e.Attribute("Visible") ?? c.col.Visible;
+                if ((int?)e.Attribute("Width") > 0) c.col.Width = (int)e.Attribute("Width");
+                int? at = (int?)e.Attribute("DisplayIndex");
+                if (at >= 0 && at < BaseColumns.Count) c.col.DisplayIndex = at.Value;
+            }
+        }
         public int LeftCol { get { return Splits[0].LeftCol; } set { Splits[0].LeftCol = value; } }
     }
 }

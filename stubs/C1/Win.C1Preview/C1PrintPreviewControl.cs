@@ -153,9 +153,18 @@ namespace C1.Win.C1Preview
         public PreviewToolBars ToolBars { get; } = new PreviewToolBars();
         public C1PreviewActionFlags AvailablePreviewActions { get; set; }
         public bool NavigationPanelVisible { get; set; }
-        public bool StatusBarVisible { get; set; }
+        public bool StatusBarVisible { get { return PreviewStatusBar.Visible; } set { PreviewStatusBar.Visible = value; } }
+        /// <summary>The status bar under the pane: a status text and a progress bar.</summary>
+        public StatusStrip PreviewStatusBar { get; } = new StatusStrip { Dock = DockStyle.Bottom };
+        public ToolStripStatusLabel PreviewStatusText { get; } = new ToolStripStatusLabel { Spring = true, TextAlign = System.Drawing.ContentAlignment.MiddleLeft };
+        public ToolStripProgressBar PreviewProgressBar { get; } = new ToolStripProgressBar();
 
-        public C1PrintPreviewControl() { Controls.Add(PreviewPane); Controls.Add(PreviewTextSearchPanel); PreviewTextSearchPanel.Dock = DockStyle.Right; }
+        public C1PrintPreviewControl()
+        {
+            Controls.Add(PreviewPane); Controls.Add(PreviewTextSearchPanel); PreviewTextSearchPanel.Dock = DockStyle.Right;
+            PreviewStatusBar.Items.Add(PreviewStatusText); PreviewStatusBar.Items.Add(PreviewProgressBar);
+            Controls.Add(PreviewStatusBar);
+        }
 
         public object Document { get { return PreviewPane.Document; } set { PreviewPane.Document = value; } }
 

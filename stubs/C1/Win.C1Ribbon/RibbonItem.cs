@@ -256,6 +256,7 @@ namespace C1.Win.C1Ribbon
         public TextBox TextBox { get { return (TextBox)Editor; } }
         public bool ReadOnly { get { return TextBox.ReadOnly; } set { TextBox.ReadOnly = value; } }
         public int MaxLength { get { return TextBox.MaxLength; } set { TextBox.MaxLength = value; } }
+        public new HorizontalAlignment TextAlign { get { return TextBox.TextAlign; } set { TextBox.TextAlign = value; } }
     }
 
     public class RibbonComboBox : RibbonEditItem
