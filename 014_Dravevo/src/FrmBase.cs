@@ -1,4 +1,3 @@
-using BrironexComboBox = ZenroLor.BrironexComboBox;
 using System;
 using GeneralClass;
 using System.Data;

@@ -20,6 +20,10 @@ namespace Dravevo.Custom_Controls
         /// ,17          ".
         /// </summary>
         public string strFilterLocation = "";
+        /// <summary>
+        /// The chosen locations as a table of PKID rows; empty when none is chosen.
+        /// </summary>
+        public DataTable dtFilter = new DataTable();
         public DataSet dsLocation;
 
         public btnLocationFilter()
@@ -105,10 +109,15 @@ namespace Dravevo.Custom_Controls
             if (dsLocation != null && dsLocation.Tables.Count > 0)
             {
                 strFilterLocation = "";
+                dtFilter = new DataTable();
+                dtFilter.Columns.Add("PKID", typeof(long));
                 for (int i = 0; i < dsLocation.Tables[0].Rows.Count; i++)
                 {
                     if (GeneralClass.SwilConvert.ToBoolean(dsLocation.Tables[0].Rows[i]["CheckIt"]) || IsAll)
+                    {
                         strFilterLocation += "," + Convert.ToString(dsLocation.Tables[0].Rows[i]["PKID"]).PadRight(12, ' ');
+                        dtFilter.Rows.Add(GeneralClass.SwilConvert.ToInt64(dsLocation.Tables[0].Rows[i]["PKID"]));
+                    }
                 }
             }
 

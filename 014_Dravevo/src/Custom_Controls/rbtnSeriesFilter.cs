@@ -27,6 +27,15 @@ namespace Dravevo.Custom_Controls
         public DataSet dsSeries = new DataSet();
         private string TempstrFilterTransaction = "";
         public char DocType = 'B';
+        /// <summary>
+        /// The ticked series as a table of PKID rows, as strFilterSeries holds them in XML; null
+        /// when nothing is ticked.
+        /// </summary>
+        public DataTable dtFilter;
+        /// <summary>
+        /// Place of the button in the ribbon's tab order.
+        /// </summary>
+        public int TabIndex { get; set; }
         private System.ComponentModel.IContainer components;
 
         public rbtnSeriesFilter()
@@ -319,6 +328,7 @@ namespace Dravevo.Custom_Controls
             // Reset first, so that when no row is ticked the result is null rather than the
             // previous XML.
             this.strFilterSeries = null;
+            this.dtFilter = null;
 
 
             dsSeries.AcceptChanges();
@@ -340,6 +350,7 @@ namespace Dravevo.Custom_Controls
                     dsSeriestemp.Tables[0].Rows.Add(DRSeriesXML);
                 }
                 this.strFilterSeries = dsSeriestemp.GetXml();
+                this.dtFilter = dsSeriestemp.Tables[0];
             }
         }
         /// <summary> 

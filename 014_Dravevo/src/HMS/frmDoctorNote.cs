@@ -1,4 +1,3 @@
-using BrironexComboBox = Dravevo.Custom_Controls.BrironexComboBox;
 using System;
 
 

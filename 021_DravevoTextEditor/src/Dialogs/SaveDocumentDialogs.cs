@@ -11,7 +11,7 @@ namespace Dravevo.TextEditor.Dialogs
 	{
         private ZenroLor.BrironexGroupBox gbSave;
         private ZenroLor.BrironexLabel lblUserDefineForm;
-		public Dravevo.cboUserDefineForm cboUserDefineForm;
+		public Dravevo.Custom_Controls.cboUserDefineForm cboUserDefineForm;
         private ZenroLor.BrironexLabel lblFileName;
         public ZenroLor.BrironexTextBox   txtFileName;
 		public ZenroLor.BrironexButton btnSave;
@@ -68,7 +68,7 @@ namespace Dravevo.TextEditor.Dialogs
             this.txtFileName = new ZenroLor.BrironexTextBox(97, 32, 170, 20, "txtFileName", 1,false);
             this.btnSave = new ZenroLor.BrironexButton(components, 80, 80, 55, 20, 2, true, "Save", "btnSave");
             this.btnCacel = new ZenroLor.BrironexButton(components, 140, 80, 55, 20, 3, true, "Cancel", "btnCacel");
-            this.cboUserDefineForm    = new Dravevo.cboUserDefineForm();
+            this.cboUserDefineForm    = new Dravevo.Custom_Controls.cboUserDefineForm();
 
             this.btnCacel.Click    += new System.EventHandler(btnCacel_Click);
             this.btnSave.Click += new System.EventHandler(btnSave_Click);
