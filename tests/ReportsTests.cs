@@ -100,4 +100,40 @@ namespace Tests
             Assert.Null(result.Error);
         }
     }
+
+    /// <summary>
+    /// The HSN master's service (written with the report services) checks its code through its BL
+    /// class as the other masters do, before anything reaches the database.
+    /// </summary>
+    public class HsnMasterTests : IDisposable
+    {
+        readonly DataSet oldMsgDtl = SystemClass.GlobalError.gbldsMsgDtl;
+
+        public HsnMasterTests()
+        {
+            SystemClass.GlobalError.gbldsMsgDtl = new DataSet();
+            SystemClass.GlobalError.AddDefaultData();
+            DataTable msg = SystemClass.GlobalError.gbldsMsgDtl.Tables[0];
+            if (msg.Rows.Find("Empty") == null) msg.Rows.Add("Empty", "&&strMsg cannot be empty");
+        }
+
+        public void Dispose()
+        {
+            SystemClass.GlobalError.gbldsMsgDtl = oldMsgDtl;
+        }
+
+        [Fact]
+        public void HsnServiceRefusesABlankCode()
+        {
+            wsTrekkerWinServices.wsHsn ws = new wsTrekkerWinServices.wsHsn();
+            DataRow dr = ws.dsHSN.HSN_Mas.NewRow();
+            dr["HSNCODE"] = "  ";
+            ws.dsHSN.HSN_Mas.Rows.Add(dr);
+
+            VelveMex.DataSets.dsMessage msgs = ws.wsValidData();
+
+            Assert.Equal(1, msgs.Messages.Count);
+            Assert.Equal("HSN Code cannot be empty", msgs.Messages[0].Message);
+        }
+    }
 }

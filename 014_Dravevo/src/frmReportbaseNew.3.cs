@@ -48,7 +48,7 @@ namespace Dravevo
                         // with the printer type, so a dot matrix flag picks the matching layout
                         // handling.
                         Report myReport = new Report("REPT", cboFormat.SelectedItem, false, IsDotMatrix);
-                        Dravevo.Base.PrintData.Print(myReport, false, "REPT", 1, 0, false, null, "", dsReportTemp);
+                        Dravevo.Base.PrintData.Print(myReport, false, "REPT", 1, 0, false, null, "", dsReportTemp, null);
                     }
                     else
                         SystemClass.GlobalError.Show("Empty", "Format File", "Print Format");

@@ -1254,7 +1254,7 @@ namespace Dravevo.Base
         /// </summary>
         public virtual void BaseOptionsClick(String Tag)
         {
-            Dravevo.frmMainPage FrmMainPage = (Dravevo.frmMainPage)SystemClass.General.gblMainForm;
+            Dravevo.Base.frmMainPage FrmMainPage = (Dravevo.Base.frmMainPage)SystemClass.General.gblMainForm;
             FrmMainPage.FormInfo(Tag);
         }
         public virtual void DisposeObjects()
