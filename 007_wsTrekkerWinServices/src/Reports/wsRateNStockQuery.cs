@@ -9,10 +9,10 @@ namespace wsTrekkerWinServices.Reports
     /// </summary>
     class wsRateNStockQuery : wsReports
     {
-        public DataSet wsViewData(long ProdId, long LocationID, bool LocationWise, DataTable dtFilterLocation)
+        public DataSet wsViewData(long ProdId, string LocationID, bool LocationWise, DataTable dtFilterLocation)
         {
             string Location = ReportFilter.ToXml(dtFilterLocation);
-            return wsRateAndLotStock(ProdId, Location ?? LocationID.ToString(), LocationWise);
+            return wsRateAndLotStock(ProdId, Location ?? LocationID, LocationWise);
         }
     }
 }

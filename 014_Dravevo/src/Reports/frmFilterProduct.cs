@@ -30,6 +30,7 @@ namespace Dravevo.Reports
         public string strFilterProduct;
         public string strFilterLocationIDs = "";
         public string strFilterLocations = "";
+        public DataSet dsFilterLoc;
         public long VendorID;
         public ZenroLor.BrironexLabel LblFilterLoacation = new BrironexLabel();
         public frmFilterProduct()
@@ -557,9 +558,9 @@ namespace Dravevo.Reports
             //Location String
             strFilterLocationIDs = null;
             strFilterLocations = "";
-            dsFilterXml = new DataSet();
-            dsFilterXml.Tables.Add();
-            dsFilterXml.Tables[0].Columns.Add("PKID", typeof(long));
+            dsFilterLoc = new DataSet();
+            dsFilterLoc.Tables.Add();
+            dsFilterLoc.Tables[0].Columns.Add("PKID", typeof(long));
             DataRow dr;
             // Row i of dsLocation is updated from tree child i, so the tree must have been built
             // from this same table in the same order.
@@ -567,11 +568,11 @@ namespace Dravevo.Reports
             {
                 if (tvLocation.Nodes[0].Nodes[i].Checked == true)
                 {
-                    dr = dsFilterXml.Tables[0].NewRow();
+                    dr = dsFilterLoc.Tables[0].NewRow();
                     // Tags are ID strings. The long-typed PKID column converts them on assignment,
                     // and a non-numeric tag would throw here.
                     dr["PKID"] = tvLocation.Nodes[0].Nodes[i].Tag;
-                    dsFilterXml.Tables[0].Rows.Add(dr);
+                    dsFilterLoc.Tables[0].Rows.Add(dr);
                     strFilterLocations = strFilterLocations + "," + tvLocation.Nodes[0].Nodes[i].Text;
                     dsLocation.Tables[0].Rows[i]["Selected"] = true;
 
@@ -588,7 +589,7 @@ namespace Dravevo.Reports
             {
                 if (strFilterLocations.Substring(0, 1).ToString() == ",")
                 {
-                    strFilterLocationIDs = dsFilterXml.GetXml();
+                    strFilterLocationIDs = dsFilterLoc.GetXml();
                     strFilterLocations = strFilterLocations.Remove(0, 1);
                 }
             }

@@ -129,7 +129,7 @@ namespace Dravevo.Reports
 
         private void btnProduct_Click(object sender, EventArgs e)
         {
-            Dravevo.frmFilterProduct objFilter = new Dravevo.frmFilterProduct();
+            Dravevo.Reports.frmFilterProduct objFilter = new Dravevo.Reports.frmFilterProduct();
             objFilter.ShowDialog(this);
             if (objFilter.dsFilterXml != null && objFilter.dsFilterXml.Tables.Count > 0)
             {
