@@ -511,6 +511,14 @@ namespace wsTrekkerWinServices
             return objBlGeneral.blGetSysCaptions();
         }
 
+        /// <summary>
+        /// Saves the English and alternate text of one system caption (the caption master).
+        /// </summary>
+        public void wsSetSysCaptions(string EnglishName, string AlternateName, long PKID)
+        {
+            objBlGeneral.blSetSysCaptions(EnglishName, AlternateName, PKID);
+        }
+
         public long wsIsTranExist()
         {
             return objBlGeneral.blIsTranExist();

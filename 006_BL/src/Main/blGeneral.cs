@@ -204,6 +204,17 @@ namespace BL.Main
             return dsSysCaptions;
         }
 
+        /// <summary>
+        /// Through the caption master's save procedure (blCaptionMaster), the values named as the
+        /// columns of the captions table.
+        /// </summary>
+        public void blSetSysCaptions(string EnglishName, string AlternateName, long PKID)
+        {
+            string[] strParameter = { "PKID", "EnglishName", "AlternateName" };
+            object[] objValue = { PKID, EnglishName, AlternateName };
+            GlobalConnection.ExecuteSP("uspCaptionUpdate", strParameter, objValue);
+        }
+
         public DataSet blGetById(Int64 objectID, string uspName, string tableName)
         {
 

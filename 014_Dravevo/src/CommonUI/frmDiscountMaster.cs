@@ -5,7 +5,6 @@ using Dravevo.Base;
 using Dravevo.User_Controls;
 using wsTrekkerWinServices;
 using SystemClass;
-using SystemClass.Filter;
 using ZenroLor;
 using VelveMex.DataSets;
 using C1.Win.C1List;
