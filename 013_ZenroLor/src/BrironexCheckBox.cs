@@ -36,6 +36,13 @@ namespace ZenroLor
         }
 
         /// <summary>Tag holds the caption the header layout lists the box under.</summary>
+        public BrironexCheckBox(int x, int y, int width, int height, string Name, string Text, int TabIndex, bool TabStop, object Tag)
+            : this(x, y, width, height, Name, Text, TabIndex, TabStop)
+        {
+            this.Tag = Tag;
+        }
+
+        /// <summary>Tag holds the caption the header layout lists the box under.</summary>
         public BrironexCheckBox(System.ComponentModel.IContainer container, int x, int y, int width, int height, string Name, string Text, int TabIndex, bool TabStop, object Tag)
             : this(container, x, y, width, height, Name, Text, TabIndex, TabStop)
         {

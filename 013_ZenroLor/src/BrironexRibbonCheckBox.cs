@@ -26,6 +26,13 @@ namespace ZenroLor
             this.Text = Text;
         }
 
+        /// <summary>The colour of the check box's caption.</summary>
+        public System.Drawing.Color ForeColorInner
+        {
+            get { return this.ForeColor; }
+            set { this.ForeColor = value; }
+        }
+
         public bool IsSave
         {
             get { return varIsSave; }

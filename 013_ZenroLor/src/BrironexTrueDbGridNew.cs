@@ -78,6 +78,8 @@ namespace ZenroLor
         public bool IsPrintBarcode = true;
         /// <summary>Whether the rate of a line may be changed from the grid (Change Rate).</summary>
         public bool IsChangeRate;
+        /// <summary>Whether typing in the grid's filter row narrows the list as it is typed (AutoCompleteFilter).</summary>
+        public bool IsAutoComplete;
         /// <summary>The product list setting (General.gblcharProdListOptOn) the product drop-down of the grid follows.</summary>
         public char ProdListOptOn;
         /// <summary>The column that keys a parent grid's rows for its child grid (dynamic forms).</summary>
@@ -282,6 +284,144 @@ namespace ZenroLor
             return base.ProcessDialogKey(keyData);
         }
 
+        /// <summary>
+        /// The grid's own menu (right click): find, delete row, layouts, Excel and clipboard,
+        /// barcodes, rate and tax changes. Each item calls the form's hook of that name (the
+        /// screens override them); the grid's flags enable them when the menu opens. Screens add
+        /// items of their own or hide these by name (mnuItemFind, mnuItemDelete, ...).
+        /// </summary>
+        private void CreateContextMenu()
+        {
+            string[,] Items = {
+                { "mnuItemFind", "Find" },
+                { "mnuItemDelete", "Delete Row" },
+                { "mnuItemSetGridLayout", "Set Grid Layout" },
+                { "mnuItemSaveLayout", "Save Layout" },
+                { "mnuItemExportToExcel", "Export To Excel" },
+                { "mnuItemImportFromExcel", "Import From Excel" },
+                { "mnuItemExportToClipboard", "Export To Clipboard" },
+                { "mnuItemImportFromClipboard", "Import From Clipboard" },
+                { "mnuItemUpdateBarcode", "Update Barcode" },
+                { "mnuItemPrintBarcode", "Print Barcode" },
+                { "mnuItemChangeRate", "Change Rate" },
+                { "mnuItemDeductTax", "Deduct Tax From Rate" },
+                { "mnuItemDeductTaxAll", "Deduct Tax From Rate (All Items)" } };
+            for (int i = 0; i < Items.GetLength(0); i++)
+            {
+                ToolStripMenuItem mnuItem = new ToolStripMenuItem(Items[i, 1]);
+                mnuItem.Name = Items[i, 0];
+                this.CTMSGrid.Items.Add(mnuItem);
+            }
+            this.CTMSGrid.Opening += new System.ComponentModel.CancelEventHandler(this.CTMSGrid_Opening);
+            this.CTMSGrid.ItemClicked += new ToolStripItemClickedEventHandler(this.CTMSGrid_ItemClicked);
+        }
+
+        private void CTMSGrid_Opening(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            SetMenuEnabled("mnuItemFind", IsFilter);
+            SetMenuEnabled("mnuItemDelete", AllowDelete && this.RowCount > this.Row);
+            SetMenuEnabled("mnuItemSetGridLayout", IsSaveLayout);
+            SetMenuEnabled("mnuItemSaveLayout", IsSaveLayout);
+            SetMenuEnabled("mnuItemExportToExcel", IsExtraFeature);
+            SetMenuEnabled("mnuItemImportFromExcel", IsExtraFeature && AllowAddNew);
+            SetMenuEnabled("mnuItemExportToClipboard", IsExtraFeature);
+            SetMenuEnabled("mnuItemImportFromClipboard", IsExtraFeature && AllowAddNew);
+            SetMenuEnabled("mnuItemUpdateBarcode", IsUpdateBarcode);
+            SetMenuEnabled("mnuItemPrintBarcode", IsPrintBarcode);
+            SetMenuEnabled("mnuItemChangeRate", IsChangeRate);
+            SetMenuEnabled("mnuItemDeductTax", IsDeductFromTax);
+            SetMenuEnabled("mnuItemDeductTaxAll", IsDeductFromTax);
+        }
+
+        private void SetMenuEnabled(string ItemName, bool Enabled)
+        {
+            ToolStripItem mnuItem = this.CTMSGrid.Items[ItemName];
+            if (mnuItem != null)
+            {
+                mnuItem.Enabled = Enabled;
+            }
+        }
+
+        private void CTMSGrid_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
+        {
+            Form frm = this.FindForm();
+            BrironexC1Form frmC1 = frm as BrironexC1Form;
+            BrironexForm frmBase = frm as BrironexForm;
+            switch (e.ClickedItem.Name)
+            {
+                case "mnuItemFind":
+                    if (frmC1 != null) frmC1.FindData(this);
+                    else if (frmBase != null) frmBase.FindData(this);
+                    break;
+                case "mnuItemDelete":
+                    // With OverrideDelete the screen deletes the row itself (its own ItemClicked).
+                    if (!OverrideDelete)
+                    {
+                        DeleteCurrentRow();
+                    }
+                    break;
+                case "mnuItemSetGridLayout":
+                    if (frmC1 != null) frmC1.SetGridLayout(this);
+                    else if (frmBase != null) frmBase.SetGridLayout(this);
+                    break;
+                case "mnuItemSaveLayout":
+                    if (frmC1 != null) frmC1.SaveLayout(frmC1.Controls);
+                    else if (frmBase != null) frmBase.SaveLayout(frmBase.Controls);
+                    break;
+                case "mnuItemExportToExcel":
+                    if (frmC1 != null) frmC1.ExportToExcel();
+                    else if (frmBase != null) frmBase.ExportToExcel(this);
+                    break;
+                case "mnuItemImportFromExcel":
+                    if (frmC1 != null) frmC1.ImportFromExcel();
+                    else if (frmBase != null) frmBase.ImportFromExcel();
+                    break;
+                case "mnuItemExportToClipboard":
+                    if (frmC1 != null) frmC1.ExportToClipboard();
+                    else if (frmBase != null) frmBase.ExportToClipboard();
+                    break;
+                case "mnuItemImportFromClipboard":
+                    if (frmC1 != null) frmC1.ImportFromClipboard();
+                    else if (frmBase != null) frmBase.ImportFromClipboard();
+                    break;
+                case "mnuItemUpdateBarcode":
+                    if (frmC1 != null) frmC1.UpdateBarcode();
+                    else if (frmBase != null) frmBase.UpdateBarcode(this);
+                    break;
+                case "mnuItemPrintBarcode":
+                    if (frmC1 != null) frmC1.PrintBarcode();
+                    else if (frmBase != null) frmBase.PrintBarcode();
+                    break;
+                case "mnuItemChangeRate":
+                    if (frmC1 != null) frmC1.ChangeRate();
+                    break;
+                case "mnuItemDeductTax":
+                case "mnuItemDeductTaxAll":
+                    bool AllItems = e.ClickedItem.Name == "mnuItemDeductTaxAll";
+                    if (frmC1 != null) frmC1.DeductTaxFromRate(AllItems);
+                    else if (frmBase != null) frmBase.DeductTaxFromRate(this, AllItems);
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// Deletes the current row as the Delete key does: the BeforeDelete handlers (DeleteCheck)
+        /// may refuse it.
+        /// </summary>
+        private void DeleteCurrentRow()
+        {
+            if (!AllowDelete || this.CurrentCell == null || this.CurrentCell.RowIndex >= this.RowCount)
+            {
+                return;
+            }
+            C1.Win.C1TrueDBGrid.CancelEventArgs a = new C1.Win.C1TrueDBGrid.CancelEventArgs();
+            OnBeforeDelete(a);
+            if (!a.Cancel && !this.Rows[this.CurrentCell.RowIndex].IsNewRow)
+            {
+                this.Rows.RemoveAt(this.CurrentCell.RowIndex);
+            }
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -302,6 +442,7 @@ namespace ZenroLor
             this.RowColChange += new RowColChangeEventHandler(this.BrironexTrueDbGridNew_RowColChange);
             this.OnAddNew += new EventHandler(this.BrironexTrueDbGridNew_OnAddNew);
             this.BeforeDelete += new C1.Win.C1TrueDBGrid.CancelEventHandler(this.BrironexTrueDbGridNew_BeforeDelete);
+            this.CreateContextMenu();
         }
     }
 }

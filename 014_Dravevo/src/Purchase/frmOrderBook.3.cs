@@ -171,7 +171,7 @@ namespace Dravevo.Purchase
             {
                 // Errors are reported, not rethrown. Callers that run ReadData afterwards will
                 // still reload even if the save failed.
-                Dravevo.SystemClass.GlobalError.ErrorHandling(100, ex, true, ex.Message, "frmOrderBook_SaveData()");
+                SystemClass.GlobalError.ErrorHandling(100, ex, true, ex.Message, "frmOrderBook_SaveData()");
             }
         }
 
@@ -218,7 +218,7 @@ namespace Dravevo.Purchase
             }
             catch (Exception ex)
             {
-                Dravevo.SystemClass.GlobalError.ErrorHandling(100, ex, true, ex.Message, "frmOrderBook_FillDataTable()");
+                SystemClass.GlobalError.ErrorHandling(100, ex, true, ex.Message, "frmOrderBook_FillDataTable()");
             }
         }
 
@@ -276,7 +276,7 @@ namespace Dravevo.Purchase
             }
             catch (Exception ex)
             {
-                Dravevo.SystemClass.GlobalError.ErrorHandling(100, ex, true, ex.Message, "frmOrderBook_BarcodeScan()");
+                SystemClass.GlobalError.ErrorHandling(100, ex, true, ex.Message, "frmOrderBook_BarcodeScan()");
                 return false;
             }
         }
@@ -457,7 +457,7 @@ namespace Dravevo.Purchase
             }
             catch (Exception ex)
             {
-                Dravevo.SystemClass.GlobalError.ErrorHandling(100, ex, true, ex.Message, "frmOrderBook_SetProductDetailsByDataset");
+                SystemClass.GlobalError.ErrorHandling(100, ex, true, ex.Message, "frmOrderBook_SetProductDetailsByDataset");
             }
         }
 
@@ -541,7 +541,7 @@ namespace Dravevo.Purchase
             }
             catch (Exception ex)
             {
-                Dravevo.SystemClass.GlobalError.ErrorHandling(100, ex, true, ex.Message, "frmOrderBook_btnAutoGenerate_Click");
+                SystemClass.GlobalError.ErrorHandling(100, ex, true, ex.Message, "frmOrderBook_btnAutoGenerate_Click");
             }
         }
         /// <summary>
@@ -697,7 +697,7 @@ namespace Dravevo.Purchase
             }
             catch (Exception ex)
             {
-                Dravevo.SystemClass.GlobalError.ErrorHandling(100, ex, true, ex.Message, "frmOrderBook_FillDateInGroupBox");
+                SystemClass.GlobalError.ErrorHandling(100, ex, true, ex.Message, "frmOrderBook_FillDateInGroupBox");
             }
         }
 
@@ -726,7 +726,7 @@ namespace Dravevo.Purchase
             }
             catch (Exception ex)
             {
-                Dravevo.SystemClass.GlobalError.ErrorHandling(100, ex, true, ex.Message, "frmOrderBook_RefreshGroupBoxControl");
+                SystemClass.GlobalError.ErrorHandling(100, ex, true, ex.Message, "frmOrderBook_RefreshGroupBoxControl");
             }
         }
         #endregion
