@@ -60,6 +60,11 @@ namespace GeneralClass
             return SwilConvert.ToString(value);
         }
 
+        public static string ToStringCustom(this object value)
+        {
+            return SwilConvert.ToString(value);
+        }
+
         /// <summary>
         /// True when the text is made of digits only (SystemClass.General.IsDigit): a barcode
         /// typed where a product name is expected.

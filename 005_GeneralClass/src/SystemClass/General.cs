@@ -375,6 +375,10 @@ namespace SystemClass
             ChangeLocation = 6196,
             ReportDesigner = 711,
             BarcodeDesigner = 713
+            ,
+            // Options the list above has no number for
+            CaptionMaster = 6845,
+            BranchTransfer = 6846
 
         }
 

@@ -799,7 +799,7 @@ namespace Dravevo.Base
         #region Product Search
         private void BaseProductSearch()
         {
-            Inventory.ProdMasterGrid objProdMaster = new Inventory.ProdMasterGrid(General.Masters.ProdMaster);
+            Inventory.ProdMasterGrid objProdMaster = new Inventory.ProdMasterGrid(General.Master.Product);
             objProdMaster.Show();
         }
         #endregion
