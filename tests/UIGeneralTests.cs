@@ -109,5 +109,38 @@ namespace Tests
             Assert.Equal(96m, UIGeneral.GetCaculatedSaleRate(100m, 80m, 120m));
             Assert.Equal(80m, UIGeneral.GetCaculatedSaleRate(0m, 80m, 120m));
         }
+
+        [Fact]
+        public void BillingHeadAtARate_IsAPercentOfTheNetAmountAndADeductionGoesInNegative()
+        {
+            int oldRound = SystemClass.General.gblintAmountRoundOfFactor;
+            try
+            {
+                SystemClass.General.gblintAmountRoundOfFactor = 2;
+                DataTable bh = new DataTable("BillingHead_Dtl");
+                bh.Columns.Add("PerRate", typeof(decimal));
+                bh.Columns.Add("PerRateOn", typeof(string));
+                bh.Columns.Add("RoundOff", typeof(bool));
+                bh.Columns.Add("AddLess", typeof(string));
+                bh.Columns.Add("Amount", typeof(decimal));
+                bh.Columns.Add("FinalAmt", typeof(decimal));
+                bh.Rows.Add(2m, "N", false, "A", 0m, 0m);
+                bh.Rows.Add(2.5m, "N", true, "L", 0m, 0m);
+                bh.Rows.Add(30m, "R", false, "A", 0m, 0m);
+
+                for (int i = 0; i < bh.Rows.Count; i++)
+                    UIGeneral.CalcBillingHeadAmt(bh, i, 2510m);
+
+                Assert.Equal(50.20m, bh.Rows[0]["Amount"]);
+                Assert.Equal(50.20m, bh.Rows[0]["FinalAmt"]);
+                Assert.Equal(63m, bh.Rows[1]["Amount"]);      // 62.75 rounded off, away from zero
+                Assert.Equal(-63m, bh.Rows[1]["FinalAmt"]);
+                Assert.Equal(30m, bh.Rows[2]["Amount"]);
+            }
+            finally
+            {
+                SystemClass.General.gblintAmountRoundOfFactor = oldRound;
+            }
+        }
     }
 }
