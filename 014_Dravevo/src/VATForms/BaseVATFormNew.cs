@@ -46,8 +46,9 @@ namespace Dravevo.VATForms
         }
 
         /// <summary>
-        /// Adds the VAT buttons to the report's button group once the base has built its ribbon.
-        /// The customer list is hidden unless a form shows it.
+        /// Adds the VAT buttons to the report's button group once the base has built its ribbon,
+        /// and shows the group (a form hides what it does not use). The customer list is hidden
+        /// unless a form shows it.
         /// </summary>
         public override void CreateControls()
         {
@@ -64,11 +65,11 @@ namespace Dravevo.VATForms
             this.rgbButtons.Items.Add(this.tsbTaxDetail);
             this.rgbButtons.Items.Add(this.btnCustomerList);
             this.rgbButtons.Items.Add(this.btnLocationFilterHost);
+            this.rgbButtons.Visible = true;
         }
 
         /// <summary>
-        /// The form shows its preview instead of the report grid; the grid filters of the report
-        /// base are hidden, and only the date range and the VAT buttons stay.
+        /// The form shows its preview instead of the report grid.
         /// </summary>
         public override void SetFormLoad()
         {
@@ -76,11 +77,6 @@ namespace Dravevo.VATForms
             this.fdgRpt.Visible = false;
             this.IsfdgRptVisible = false;
             this.c1PPCtrlVatForms.BringToFront();
-            this.btnProduct.Visible = this.btnCustomer.Visible = this.btnManufacturer.Visible = false;
-            this.btnAccounts.Visible = this.btnReferBy.Visible = this.btnVendor.Visible = false;
-            this.btnSeries.Visible = this.btnSalesPerson.Visible = false;
-            this.rgbButtons.Visible = true;
-            this.rgbDateRange.Visible = true;
         }
 
         #region Preview
