@@ -217,6 +217,8 @@ namespace C1.Win.C1List
         // The designer code of the project's combos styles the list part through this field; in
         // the stand-in the list is the combo itself.
         protected internal C1Combo _dropDownList { get { return this; } }
+
+        public ComboStyleEnum ComboStyle { get { return DropDownStyle; } set { DropDownStyle = value; } }
     }
 
     // The text editor of the combo (named by screens that check the active control's type).
