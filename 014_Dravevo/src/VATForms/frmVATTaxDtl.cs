@@ -74,9 +74,9 @@ namespace Dravevo.VATForms
             cboReportType.LabelWidth = 80;
             cboReportType.ComboBoxWidth = 60;
             cboReportType.Label = "Report Type";
-            cboReportType.Control.ComboBox.DataMode = C1.Win.C1List.DataModeEnum.AddItem;
-            cboReportType.Control.ComboBox.HScrollBar.Style = C1.Win.C1List.ScrollBarStyleEnum.None;
-            cboReportType.Control.ComboBox.DropDownStyle = C1.Win.C1List.ComboStyleEnum.DropdownList;
+            ((ZenroLor.ComboBoxRibbon)cboReportType.Control).ComboBox.DataMode = C1.Win.C1List.DataModeEnum.AddItem;
+            ((ZenroLor.ComboBoxRibbon)cboReportType.Control).ComboBox.HScrollBar.Style = C1.Win.C1List.ScrollBarStyleEnum.None;
+            ((ZenroLor.ComboBoxRibbon)cboReportType.Control).ComboBox.DropDownStyle = C1.Win.C1List.ComboStyleEnum.DropdownList;
             cboReportType.AddItem("Quarterly;Q");
             cboReportType.AddItem("Monthly  ;M");
             cboReportType.AddItem("Yearly   ;Y");
