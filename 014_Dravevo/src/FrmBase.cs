@@ -19,6 +19,7 @@ using ZenroLor;
 using wsTrekkerWinServices;
 using System.Xml;
 using Report = Dravevo.Report;
+using BrironexComboBox = ZenroLor.BrironexComboBox;
 
 
 namespace Dravevo
