@@ -8,6 +8,15 @@ namespace wsTrekkerWinServices
         public wsBase() { }
 
         /// <summary>
+        /// The remark of one record (series or form, record id, form), as the master screens read
+        /// it through their own service; it is kept by the remarks business class.
+        /// </summary>
+        public string wsGetRemark(long FKSeriesID, long FKID, long FKFormID)
+        {
+            return new BL.CommonUI.blRemarks().blGetRemark(FKSeriesID, FKID, FKFormID);
+        }
+
+        /// <summary>
         /// objblBase is not assigned in this class. Until a subclass constructor or GetSerialPort
         /// sets it, calling this throws NullReferenceException.
         /// </summary>
