@@ -9,7 +9,7 @@ using GeneralClass;
 
 namespace Dravevo.HMS
 {
-    public class frmDoctorMaster : MasterBase.frmBaseFormView
+    public class frmDoctorMaster : Dravevo.Base.frmBaseFormView
     {
         #region Controls
 

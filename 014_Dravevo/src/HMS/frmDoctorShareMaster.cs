@@ -6,7 +6,7 @@ namespace Dravevo.HMS
     /// Master form for one referring doctor's share percentage per service, bound to the refer-by
     /// dataset supplied by the web service object.
     /// </summary>
-    public class frmDoctorShareMaster : MasterBase.frmBaseFormView
+    public class frmDoctorShareMaster : Dravevo.Base.frmBaseFormView
     {
         #region vDeclaration
 
@@ -245,7 +245,7 @@ namespace Dravevo.HMS
 
         private void btnServiceFilter_Click(object sender, EventArgs e)
         {
-            Dravevo.frmFilterProduct objFilterProduct = new Dravevo.frmFilterProduct();
+            Dravevo.Reports.frmFilterProduct objFilterProduct = new Dravevo.Reports.frmFilterProduct();
             objFilterProduct.ShowDialog(this);
             // The filter result is kept until Update uses it, and cleared there or on the next
             // fill.

@@ -1,5 +1,5 @@
 namespace Dravevo.Inventory {
-    public class HSNMaster : MasterBase.frmBaseFormView {
+    public class HSNMaster : Dravevo.Base.frmBaseFormView {
         private VelveMex.DataSets.dsHSN dsHsn;
 
         #region Controls
