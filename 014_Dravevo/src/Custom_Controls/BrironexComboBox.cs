@@ -44,6 +44,17 @@ namespace Dravevo.Custom_Controls
         }
         #endregion
 
+        #region IsNumeric
+        /// <summary>
+        /// Whether the values compare as numbers; off, they compare as text.
+        /// </summary>
+        public bool IsNumeric
+        {
+            get { return this.SelectedValueIsInt; }
+            set { this.SelectedValueIsInt = value; }
+        }
+        #endregion
+
         #region SetProperties
         /// <summary>
         /// Position, size, name and tab order as the seven-argument form, plus the Tag.

@@ -41,6 +41,20 @@ namespace Dravevo.Custom_Controls
 			this.Control.Controls.Add(new Dravevo.Custom_Controls.cboSeries());
 			SetProperties(Name,Label,LabelWidth,ComboBoxWidth, Visible);
 		}
+
+		/// <summary>
+		/// Transaction alias whose series SetDropDown lists.
+		/// </summary>
+		public string TranAlias = "";
+
+		/// <summary>
+		/// Lists every series of TranAlias (cboSeries' edit mode, without the location filter of a
+		/// new entry).
+		/// </summary>
+		public new void SetDropDown()
+		{
+			((cboSeries)((ZenroLor.ComboBoxRibbon)this.Control).Controls[1]).SetDropDown("", 2, TranAlias);
+		}
 		
 	}
 }

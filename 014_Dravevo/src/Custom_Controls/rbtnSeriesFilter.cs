@@ -36,6 +36,14 @@ namespace Dravevo.Custom_Controls
         /// Place of the button in the ribbon's tab order.
         /// </summary>
         public int TabIndex { get; set; }
+        /// <summary>
+        /// Lists only the series posted in accounts, as btnSeriesFilter's IsPostInAcc does.
+        /// </summary>
+        public bool IsPostInAcc = false;
+        /// <summary>
+        /// Every series of the list starts ticked.
+        /// </summary>
+        public bool AllSelected = false;
         private System.ComponentModel.IContainer components;
 
         public rbtnSeriesFilter()
@@ -142,6 +150,9 @@ namespace Dravevo.Custom_Controls
 
                 if (dsSeries == null || dsSeries.Tables.Count == 0 || dsSeries.Tables[0].Rows.Count == 0 || TempstrFilterTransaction != TranAlias)
                 {
+                    if (this.IsPostInAcc)
+                        dsSeries = objws.wsGetAllSeries(this.strFilterLocation, TranAlias, true, SystemClass.General.gblstrRestrictedSeries, this.DocType);
+                    else
                     dsSeries = objws.wsGetAllSeries(this.strFilterLocation, TranAlias, this.DocType, SystemClass.General.gblstrRestrictedSeries);
 
                     //Filter series according to IsVisible Property
@@ -166,6 +177,7 @@ namespace Dravevo.Custom_Controls
                         // On a fresh load, each series starts ticked according to its PostInAc. On
                         // a cached reload, the user's earlier ticks stay.
                         dsSeries.Tables[0].Rows[i][0] = dsSeries.Tables[0].Rows[i]["PostInAc"];
+                        if (this.AllSelected) dsSeries.Tables[0].Rows[i][0] = true;
                     }
 
                     TempstrFilterTransaction = TranAlias;
@@ -255,6 +267,9 @@ namespace Dravevo.Custom_Controls
 
                 if (dsSeries == null || dsSeries.Tables.Count == 0 || dsSeries.Tables[0].Rows.Count == 0 || TempstrFilterTransaction != TranAlias)
                 {
+                    if (this.IsPostInAcc)
+                        dsSeries = objws.wsGetAllSeries(this.strFilterLocation, TranAlias, true, SystemClass.General.gblstrRestrictedSeries, this.DocType);
+                    else
                     dsSeries = objws.wsGetAllSeries(this.strFilterLocation, TranAlias,  SystemClass.General.gblstrRestrictedSeries);
 
 
