@@ -245,7 +245,7 @@ namespace Dravevo.HMS
 
         private void btnServiceFilter_Click(object sender, EventArgs e)
         {
-            Dravevo.frmFilterProduct objFilterProduct = new Dravevo.frmFilterProduct();
+            Dravevo.Reports.frmFilterProduct objFilterProduct = new Dravevo.Reports.frmFilterProduct();
             objFilterProduct.ShowDialog(this);
             // The filter result is kept until Update uses it, and cleared there or on the next
             // fill.
