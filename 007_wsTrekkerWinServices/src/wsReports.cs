@@ -469,6 +469,14 @@ namespace wsTrekkerWinServices
             // and whether cancelled entries are removed is decided below this layer.
             return objRpt.blReSequence(TranName, TableName, ColoumnName, DeleteCancelEntry);
         }
+
+        /// <summary>
+        /// The resequencing screen's form: PostingTableName goes to the procedure with the rest.
+        /// </summary>
+        public bool wsReSequence(string TranName, string TableName, string ColoumnName, bool DeleteCancelEntry, string PostingTableName)
+        {
+            return objRpt.blReSequence(TranName, TableName, ColoumnName, DeleteCancelEntry, PostingTableName);
+        }
         #endregion
 
         #region wsGetDailyReport

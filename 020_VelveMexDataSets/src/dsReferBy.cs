@@ -14,10 +14,10 @@ namespace VelveMex.DataSets
         public dtReferByDtl Detail { get { return dtReferByDtl; } }
         public dtTargetDtl Target_Dtl { get { return dtTargetDtl; } }
         /// <summary>
-        /// The product categories this refer-by is restricted to.
+        /// The product categories this refer-by is restricted to: a filter table (PKID, Description).
         /// </summary>
-        public BrironexDataTable ProdCatgFilter { get { return dtProdCatgFilter; } }
-        private BrironexDataTable dtProdCatgFilter;
+        public dtFilter ProdCatgFilter { get { return dtProdCatgFilter; } }
+        private dtFilter dtProdCatgFilter;
         [System.Diagnostics.DebuggerNonUserCode()]
         public dsReferBy()
         {
@@ -50,7 +50,11 @@ namespace VelveMex.DataSets
                 dtTargetDtl.InitVars();
                 dtTargetDtl.InitExpressions();
             }
-            dtProdCatgFilter = ((BrironexDataTable)(this.Tables["ProdCatgFilter"]));
+            dtProdCatgFilter = ((dtFilter)(this.Tables["ProdCatgFilter"]));
+            if ((initTable && (dtProdCatgFilter != null)))
+            {
+                dtProdCatgFilter.InitVars();
+            }
         }
 
         internal override void InitClass()
@@ -61,7 +65,7 @@ namespace VelveMex.DataSets
             Tables.Add(dtReferByDtl);
             dtTargetDtl = new dtTargetDtl();
             Tables.Add(dtTargetDtl);
-            dtProdCatgFilter = new BrironexDataTable();
+            dtProdCatgFilter = new dtFilter();
             dtProdCatgFilter.TableName = "ProdCatgFilter";
             Tables.Add(dtProdCatgFilter);
         }

@@ -697,6 +697,12 @@ namespace BL.Reports
             object[] Parametervalue = { TranName, TableName, ColoumnName, DeleteCancelEntry, SystemClass.General.gblstrUserID };
             return SystemClass.GlobalConnection.ExecuteSPReturn("uspReSequenceTrasaction", ParameterName, Parametervalue);
         }
+        public Boolean blReSequence(string TranName, string TableName, string ColoumnName, Boolean DeleteCancelEntry, string PostingTableName)
+        {
+            string[] ParameterName = { "TranName", "TableName", "ColoumnName", "DelCancelEntry", "UserID", "PostingTableName" };
+            object[] Parametervalue = { TranName, TableName, ColoumnName, DeleteCancelEntry, SystemClass.General.gblstrUserID, PostingTableName };
+            return SystemClass.GlobalConnection.ExecuteSPReturn("uspReSequenceTrasaction", ParameterName, Parametervalue);
+        }
         public DataSet blGetDailyReport(DateTime FromDate, DateTime ToDate, string SeriesFilter, char TranType)
         {
             DataSet dt = new DataSet();

@@ -41,7 +41,7 @@ namespace Dravevo.CommonUI
             InitializeComponent();
             // The menu tag decides the mode: DiscountSales gives 'S', every other tag gives 'P'.
             // The parameterless constructor leaves During at its default char, which is neither.
-            During = (int)Tag == (int)wsTrekkerWinServices.wsCreateMasterMenuCollection.MtrMasters.DiscountSales ? 'S' : 'P';
+            During = (int)Tag == (int)SystemClass.General.Master.SalesDiscount ? 'S' : 'P';
             CreateControls();
             // Tag is set after CreateControls, so CreateControls must not depend on it.
             this.Tag = Tag;

@@ -13,7 +13,7 @@ namespace Dravevo.CommonUI
     public class frmMergeMaster : Dravevo.Custom_Controls.BrironexForm
     {
         private System.ComponentModel.IContainer components;
-        private Dravevo.Custom_Controls.BrironexComboBox cboMaster;
+        private ZenroLor.BrironexComboBox cboMaster;
         private BrironexLabel lblMaster;
         private BrironexButton btnMerge;
         private BrironexButton btnCancel;
