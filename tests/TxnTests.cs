@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Windows.Forms;
 using Dravevo.User_Controls;
 using VelveMex.DataSets;
 using Xunit;
@@ -10,6 +11,7 @@ namespace Tests
     /// The licence panel the customer, vendor, branch and ledger masters save through: the five
     /// licences go into the master's LicDetail rows (one per "License n"), keyed by the party,
     /// or by the account for a ledger account, and come back into the panel when a record is read.
+    /// And the entry grid's own menu, through which a line is deleted only when the screen agrees.
     /// </summary>
     public class TxnTests
     {
@@ -73,6 +75,38 @@ namespace Tests
             DataRow l5 = lic.Select("Description = 'License 5'")[0];
             Assert.Equal("CARD-9", l5["No"]);
             Assert.Equal(42L, l5["FKAccountID"]);
+        }
+
+        [Fact]
+        public void DeleteRowOnTheGridsMenuAsksTheScreenFirst()
+        {
+            DataSet ds = new DataSet();
+            DataTable dt = ds.Tables.Add("Detail");
+            dt.Columns.Add("Qty", typeof(decimal));
+            dt.Rows.Add(1m);
+            dt.Rows.Add(2m);
+            using (Form frm = new Form())
+            {
+                ZenroLor.BrironexTrueDbGridNew dg = new ZenroLor.BrironexTrueDbGridNew();
+                frm.Controls.Add(dg);
+                dg.SetBinding(ds, "Detail", true);
+                dg.AllowDelete = true;
+                bool allow = false;
+                dg.DeleteCheck += (s, e) => allow;
+                frm.Show();
+                Application.DoEvents();
+                dg.Row = 0;
+                ToolStripItem mnuDelete = dg.CTMSGrid.Items["mnuItemDelete"];
+
+                // The screen refuses (a line still referenced): the row stays.
+                mnuDelete.PerformClick();
+                Assert.Equal(2, dt.Rows.Count);
+
+                allow = true;
+                mnuDelete.PerformClick();
+                Assert.Equal(1, dt.Rows.Count);
+                Assert.Equal(2m, dt.Rows[0]["Qty"]);
+            }
         }
     }
 }

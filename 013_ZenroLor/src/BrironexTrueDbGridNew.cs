@@ -310,10 +310,10 @@ namespace ZenroLor
             {
                 ToolStripMenuItem mnuItem = new ToolStripMenuItem(Items[i, 1]);
                 mnuItem.Name = Items[i, 0];
+                mnuItem.Click += new EventHandler(this.mnuItem_Click);
                 this.CTMSGrid.Items.Add(mnuItem);
             }
             this.CTMSGrid.Opening += new System.ComponentModel.CancelEventHandler(this.CTMSGrid_Opening);
-            this.CTMSGrid.ItemClicked += new ToolStripItemClickedEventHandler(this.CTMSGrid_ItemClicked);
         }
 
         private void CTMSGrid_Opening(object sender, System.ComponentModel.CancelEventArgs e)
@@ -342,12 +342,13 @@ namespace ZenroLor
             }
         }
 
-        private void CTMSGrid_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
+        private void mnuItem_Click(object sender, EventArgs e)
         {
+            string ItemName = ((ToolStripItem)sender).Name;
             Form frm = this.FindForm();
             BrironexC1Form frmC1 = frm as BrironexC1Form;
             BrironexForm frmBase = frm as BrironexForm;
-            switch (e.ClickedItem.Name)
+            switch (ItemName)
             {
                 case "mnuItemFind":
                     if (frmC1 != null) frmC1.FindData(this);
@@ -397,7 +398,7 @@ namespace ZenroLor
                     break;
                 case "mnuItemDeductTax":
                 case "mnuItemDeductTaxAll":
-                    bool AllItems = e.ClickedItem.Name == "mnuItemDeductTaxAll";
+                    bool AllItems = ItemName == "mnuItemDeductTaxAll";
                     if (frmC1 != null) frmC1.DeductTaxFromRate(AllItems);
                     else if (frmBase != null) frmBase.DeductTaxFromRate(this, AllItems);
                     break;
@@ -410,15 +411,25 @@ namespace ZenroLor
         /// </summary>
         private void DeleteCurrentRow()
         {
-            if (!AllowDelete || this.CurrentCell == null || this.CurrentCell.RowIndex >= this.RowCount)
+            int DeleteRow = this.Row;
+            if (!AllowDelete || DeleteRow < 0 || DeleteRow >= this.Rows.Count || this.Rows[DeleteRow].IsNewRow)
             {
                 return;
             }
             C1.Win.C1TrueDBGrid.CancelEventArgs a = new C1.Win.C1TrueDBGrid.CancelEventArgs();
             OnBeforeDelete(a);
-            if (!a.Cancel && !this.Rows[this.CurrentCell.RowIndex].IsNewRow)
+            if (!a.Cancel)
             {
-                this.Rows.RemoveAt(this.CurrentCell.RowIndex);
+                // A bound line is deleted in its table; an unbound one from the grid.
+                System.Data.DataRowView drv = this.Rows[DeleteRow].DataBoundItem as System.Data.DataRowView;
+                if (drv != null)
+                {
+                    drv.Delete();
+                }
+                else
+                {
+                    this.Rows.RemoveAt(DeleteRow);
+                }
             }
         }
 

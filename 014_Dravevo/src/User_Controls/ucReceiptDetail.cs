@@ -7,6 +7,7 @@ using VelveMex;
 using VelveMex.DataSets;
 using SystemClass;
 using wsTrekkerWinServices;
+using SwilDropDown = Dravevo.Custom_Controls.SwilDropDown;
 
 namespace Dravevo.User_Controls
 {
