@@ -1,4 +1,3 @@
-using BrironexComboBox = ZenroLor.BrironexComboBox;
 using System;
 using GeneralClass;
 using System.Data;
@@ -20,7 +19,6 @@ using ZenroLor;
 using wsTrekkerWinServices;
 using System.Xml;
 using Report = Dravevo.Report;
-using BrironexComboBox = ZenroLor.BrironexComboBox;
 
 
 namespace Dravevo
