@@ -790,7 +790,7 @@ namespace Dravevo.Base
                         return;
                     }
 
-                    Reports.frmRateAndLotStockRpt objList = new Reports.frmRateAndLotStockRpt(General.Reports.IMReports, SwilConvert.ToInt64(dsBase.Tables["Detail"].Rows[dg.Row]["FKProdID"]));
+                    Reports.frmRateAndLotStockRpt1 objList = new Reports.frmRateAndLotStockRpt1(General.Reports.IMReports, SwilConvert.ToInt64(dsBase.Tables["Detail"].Rows[dg.Row]["FKProdID"]));
                     objList.ShowDialog();
                 }
             }
