@@ -62,6 +62,12 @@ namespace Dravevo
         public string ViewDataMethod = "wsViewData";
 
         /// <summary>
+        /// The transaction alias a screen is working on (the check list sets it per transaction
+        /// tab it builds).
+        /// </summary>
+        public string TranAlias = "";
+
+        /// <summary>
         /// The print-format button of screens whose format print differs between preview and
         /// print; the base prints its format as PrintFormat() does.
         /// </summary>
@@ -73,6 +79,27 @@ namespace Dravevo
         public virtual void PrintData()
         {
             PrintData(false);
+        }
+
+        // The one-grid forms of the print and export calls that older report screens make on
+        // their own flex grids.
+
+        public void PrintData(ZenroLor.BrironexFlexGrid dg)
+        {
+            PrintData(dg, false);
+        }
+
+        public void PrintPreviewData(ZenroLor.BrironexFlexGrid dg)
+        {
+            PrintData(dg, true);
+        }
+
+        /// <summary>
+        /// Exports the grid to a sheet named after the report and opens it.
+        /// </summary>
+        public void ExportExcelData(ZenroLor.BrironexFlexGrid dg)
+        {
+            ExportExcelData(dg, ReportName == "" ? this.Text : ReportName, true);
         }
 
         public virtual void PrintPreviewData()
