@@ -142,5 +142,42 @@ namespace Tests
                 SystemClass.General.gblintAmountRoundOfFactor = oldRound;
             }
         }
+
+        [Fact]
+        public void ASaleBeyondTheLicenceGraceIsRefusedAndNoValidityDateMeansNoLimit()
+        {
+            DateTime oldValidTill = SystemClass.General.gbldtValidTill;
+            try
+            {
+                SystemClass.General.gbldtValidTill = new DateTime(2024, 3, 31);
+                Assert.False(UIGeneral.ValidateSalInvDate(new DateTime(2024, 5, 30)));
+                Assert.True(UIGeneral.ValidateSalInvDate(new DateTime(2024, 5, 31)));
+                SystemClass.General.gbldtValidTill = DateTime.MinValue;
+                Assert.False(UIGeneral.ValidateSalInvDate(new DateTime(2099, 1, 1)));
+            }
+            finally
+            {
+                SystemClass.General.gbldtValidTill = oldValidTill;
+            }
+        }
+
+        [Fact]
+        public void ALineSoldAboveItsMRPIsListedAndOneWithNoMRPIsNot()
+        {
+            DataTable dtl = new DataTable("Detail");
+            dtl.Columns.Add("NameToDisplay", typeof(string));
+            dtl.Columns.Add("Rate", typeof(decimal));
+            dtl.Columns.Add("MRP", typeof(decimal));
+            dtl.Rows.Add("Soap", 45m, 40m);
+            dtl.Rows.Add("Oil", 40m, 40m);
+            dtl.Rows.Add("Loose rice", 60m, 0m);
+            DataSet list = UIGeneral.GetStructureOfRateComp();
+
+            foreach (DataRow dr in dtl.Rows)
+                UIGeneral.IsRateGreaterThanMRP(list, dr);
+
+            Assert.Equal(1, list.Tables[0].Rows.Count);
+            Assert.Equal("Soap", list.Tables[0].Rows[0]["Product"]);
+        }
     }
 }

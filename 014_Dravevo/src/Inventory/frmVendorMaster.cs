@@ -593,7 +593,7 @@ namespace Dravevo.Inventory
             {
                 if (SwilConvert.ToString(e.Column.DataColumn.Value) != "")
                 {
-                    this.ProdID = Dravevo.Base.UIGeneral.ValidateProduct(SwilConvert.ToString(ddProdDtl.Columns["PKProdID"].Value), SwilConvert.ToString(e.Column.DataColumn.Value), ref this.Barcode);
+                    this.ProdID = UIGeneral.ValidateProduct(SwilConvert.ToString(ddProdDtl.Columns["PKProdID"].Value), SwilConvert.ToString(e.Column.DataColumn.Value), ref this.Barcode);
                     // ValidateProduct returns the product id and also sets Barcode through the ref
                     // parameter. The entry is rejected only when both come back as 0.
                     if (this.ProdID == 0 && Barcode == 0)

@@ -1047,17 +1047,17 @@ namespace Dravevo.Reports
 		{
 			// Opens the document under the current row using its hidden TranNameID, FKSeriesID and
 			// ID columns, which must therefore be present in the bound result.
-			SystemClass.UIGeneral.OpenFormFromMainPage(this.fdgInvoiceDetail.Rows[this.fdgInvoiceDetail.Row]["TranNameID"].ToString(),SwilConvert.ToInt64(this.fdgInvoiceDetail.Rows[this.fdgInvoiceDetail.Row]["FKSeriesID"]),SwilConvert.ToInt64(this.fdgInvoiceDetail.Rows[this.fdgInvoiceDetail.Row]["ID"]),0,false);
+			UIGeneral.OpenFormFromMainPage(this.fdgInvoiceDetail.Rows[this.fdgInvoiceDetail.Row]["TranNameID"].ToString(),SwilConvert.ToInt64(this.fdgInvoiceDetail.Rows[this.fdgInvoiceDetail.Row]["FKSeriesID"]),SwilConvert.ToInt64(this.fdgInvoiceDetail.Rows[this.fdgInvoiceDetail.Row]["ID"]),0,false);
 		}
 
 		private void fdgReturnDetail_CallDoubleClick(object sender, EventArgs e)
 		{
-			SystemClass.UIGeneral.OpenFormFromMainPage(this.fdgReturnDetail.Rows[this.fdgReturnDetail.Row]["TranNameID"].ToString(),SwilConvert.ToInt64(this.fdgReturnDetail.Rows[this.fdgReturnDetail.Row]["FKSeriesID"]),SwilConvert.ToInt64(this.fdgReturnDetail.Rows[this.fdgReturnDetail.Row]["ID"]),0,false);
+			UIGeneral.OpenFormFromMainPage(this.fdgReturnDetail.Rows[this.fdgReturnDetail.Row]["TranNameID"].ToString(),SwilConvert.ToInt64(this.fdgReturnDetail.Rows[this.fdgReturnDetail.Row]["FKSeriesID"]),SwilConvert.ToInt64(this.fdgReturnDetail.Rows[this.fdgReturnDetail.Row]["ID"]),0,false);
 		}
 
 		private void fdgCancelDetail_CallDoubleClick(object sender, EventArgs e)
 		{
-			SystemClass.UIGeneral.OpenFormFromMainPage(this.fdgCancelDetail.Rows[this.fdgCancelDetail.Row]["TranNameID"].ToString(),SwilConvert.ToInt64(this.fdgCancelDetail.Rows[this.fdgCancelDetail.Row]["FKSeriesID"]),SwilConvert.ToInt64(this.fdgCancelDetail.Rows[this.fdgCancelDetail.Row]["ID"]),0,false);
+			UIGeneral.OpenFormFromMainPage(this.fdgCancelDetail.Rows[this.fdgCancelDetail.Row]["TranNameID"].ToString(),SwilConvert.ToInt64(this.fdgCancelDetail.Rows[this.fdgCancelDetail.Row]["FKSeriesID"]),SwilConvert.ToInt64(this.fdgCancelDetail.Rows[this.fdgCancelDetail.Row]["ID"]),0,false);
 		}
 
 		private void frmDailyCheckList_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)

@@ -36,7 +36,7 @@ namespace Dravevo.Sale
                     // row is cancelled.
                     if (e.LastRow < ((C1TrueDBGrid)dgInvDetail).Row && ((C1TrueDBGrid)dgInvDetail).Columns["FKProdID"].CellText(e.LastRow) != "")
                     {
-                        IsSaveAllow = Utilities.UIGeneral.IsdetailGrid(dgInvDetail, dsInvoice, dgInvDetail.DataMember, intSerLocID, e.LastRow, false, 'O', GeneralClass.SwilConvert.ToDateTime(dtpDate.Value));
+                        IsSaveAllow = UIGeneral.IsdetailGrid(dgInvDetail, dsInvoice, dgInvDetail.DataMember, intSerLocID, e.LastRow, false, 'O', GeneralClass.SwilConvert.ToDateTime(dtpDate.Value));
                         if (!IsSaveAllow)
                         {
                             MoveToNext = false;

@@ -284,7 +284,7 @@ namespace Dravevo.Sale
                 FKSeriesID = GeneralClass.SwilConvert.ToInt64(cboInvNo.SelectedValue);
                 BillingRate = cboInvNo.Columns["BillingRate"].Value.ToString();
                 intSerLocID = GeneralClass.SwilConvert.ToInt64(cboInvNo.Columns["FKLocationID"].Value);
-                cboEntryNo.Text = Dravevo.CommonUI.UIGeneral.GetSeriesNo(FKSeriesID, 'I').ToString();
+                cboEntryNo.Text = UIGeneral.GetSeriesNo(FKSeriesID, 'I').ToString();
             }
         }
 
