@@ -7,7 +7,7 @@ using wsTrekkerWinServices;
 namespace Dravevo
 {
     /// <summary>
-    /// The Excel export of the masters and grids (ExportData).
+    /// The Excel export of the masters and grids (ExportData), and the product sheet read back.
     /// </summary>
     public static partial class UIGeneral
     {
@@ -34,6 +34,33 @@ namespace Dravevo
                 return false;
             }
             return Base.ExportData.ExportToExcel(dtExport);
+        }
+
+        /// <summary>
+        /// Exports the products (those of the filter; all with none) with the columns chosen
+        /// ("field As [caption]", ...) to Excel, on a sheet named as given, "Product" when no
+        /// name is given; DSImportFromExcelProduct reads that sheet back.
+        /// </summary>
+        public static bool GetProductExcel(string strColumns, string SheetName, string ProductFilter)
+        {
+            wsProduct objProduct = new wsProduct();
+            DataSet dsProduct = objProduct.wsGetProductExcel(strColumns, ProductFilter);
+            if (dsProduct == null || dsProduct.Tables.Count == 0)
+            {
+                return false;
+            }
+            dsProduct.Tables[0].TableName = SheetName == "" ? "Product" : SheetName;
+            return Base.ExportData.ExportToExcel(dsProduct);
+        }
+
+        /// <summary>
+        /// The products of an Excel file written by GetProductExcel: its "Product" sheet, the
+        /// column captions as the headers (the caller turns them back into field names).
+        /// </summary>
+        public static DataSet DSImportFromExcelProduct(string FileName)
+        {
+            wsGeneralService objService = new wsGeneralService();
+            return objService.wsExecuteExcelQuery(FileName, "Product");
         }
     }
 }

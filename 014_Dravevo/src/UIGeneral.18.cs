@@ -67,5 +67,58 @@ namespace Dravevo
             }
             return false;
         }
+
+        /// <summary>
+        /// The sale line's product when it sells below its cost plus the minimum margin of the
+        /// settings (General.gblstrMinMargin), as the transactions' own check does (blTran): the
+        /// net sale rate of a unit (TotalAftDisc over TotalQty) is compared, or its taxable amount
+        /// (FinalAmt over TotalQty) when tax is added into the purchase rate and the purchase
+        /// tax of the product's category is not a VAT. Given as a new line with the product's
+        /// name; empty when the line passes, when the warning is off or the line has no
+        /// quantity. lShowMsg shows the warning at once; lPurchaseFlag is for a purchase line,
+        /// whose check the purchase forms make themselves.
+        /// </summary>
+        public static string SetCostRateMessage(DataRow drDetail, bool lShowMsg, bool lPurchaseFlag)
+        {
+            if (lPurchaseFlag || !SystemClass.General.gblboolWarningOfCostRate)
+            {
+                return "";
+            }
+            decimal TotalQty = SwilConvert.ToDecimal(drDetail["TotalQty"]);
+            if (TotalQty <= 0)
+            {
+                return "";
+            }
+            decimal nCostRate = SwilConvert.ToDecimal(drDetail["CostRate"]);
+            decimal nNetSaleRate = SwilConvert.ToDecimal(drDetail["TotalAftDisc"]) / TotalQty;
+            decimal nTaxableAmt = SwilConvert.ToDecimal(drDetail["FinalAmt"]) / TotalQty;
+            if (nNetSaleRate == 0)
+            {
+                return "";
+            }
+            bool ForVAT = false;
+            if (SystemClass.General.gblboolAddTaxInPurRate)
+            {
+                wsProdCategoryServices objProdCatg = new wsProdCategoryServices();
+                objProdCatg.wsGetData();
+                DataRow drCatg = ((DataSet)objProdCatg.dsProdCategoryList).Tables[0].Rows.Find(SwilConvert.ToInt64(drDetail["FKProdCatgID"]));
+                long FKTaxID = drCatg == null ? 0 : SwilConvert.ToInt64(drCatg["FKPurchaseTaxID"]);
+                wsTaxMaster objTax = new wsTaxMaster();
+                objTax.wsGetAllTaxForList();
+                DataRow drTax = SystemClass.General.gbldsTax.Tables[0].Rows.Find(FKTaxID);
+                ForVAT = drTax != null && SwilConvert.ToBoolean(drTax["ForVAT"]);
+            }
+            decimal nCompare = SystemClass.General.gblboolAddTaxInPurRate && !ForVAT ? nTaxableAmt : nNetSaleRate;
+            if (nCostRate + nCostRate * (SwilConvert.ToDecimal(SystemClass.General.gblstrMinMargin) / 100) > nCompare)
+            {
+                string strProduct = SwilConvert.ToString(drDetail["NameToDisplay"]);
+                if (lShowMsg)
+                {
+                    SystemClass.GlobalError.ErrorHandling("Exception", null, true, " Sale Rate Below Cost Rate For : " + strProduct, "UIGeneral_SetCostRateMessage", true);
+                }
+                return "\r\n" + strProduct;
+            }
+            return "";
+        }
     }
 }
