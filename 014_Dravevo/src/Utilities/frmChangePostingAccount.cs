@@ -142,7 +142,7 @@ namespace Dravevo.Utilities
                     // The account change goes first so that the repost after it runs against the
                     // new posting account. The customer ID is sent with PartyName 'C', which was
                     // set in Load.
-                    objChangePostingAccount.blChangePostingAccUpd(ChkBoxFlag,
+                    objChangePostingAccount.wsChangePostingAccUpd(ChkBoxFlag,
                                                                 PartyName,
                                                                 SwilConvert.ToInt64(cboCustomer.SelectedValue),
                                                                 SwilConvert.ToInt64(cboNewAccount.SelectedValue));
@@ -155,7 +155,7 @@ namespace Dravevo.Utilities
 
                 if ((formName == "Vendor") && (cboVendor.SelectedValue != null))
                 {
-                    objChangePostingAccount.blChangePostingAccUpd(ChkBoxFlag,
+                    objChangePostingAccount.wsChangePostingAccUpd(ChkBoxFlag,
                                                                 PartyName,
                                                                 SwilConvert.ToInt64(cboVendor.SelectedValue),
                                                                 SwilConvert.ToInt64(cboNewAccount.SelectedValue));
