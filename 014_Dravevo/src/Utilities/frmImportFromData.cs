@@ -26,7 +26,7 @@ namespace Dravevo.Utilities
         private ZenroLor.BrironexDateTimePicker dtpImpDate;
         private BrironexRibbonGroup rgbSave;
         private bool CancelFlag;
-        private Dravevo.BrironexComboBox cboImportSaleRateAs;
+        private Dravevo.Custom_Controls.BrironexComboBox cboImportSaleRateAs;
 
         public frmImportFromData()
         {
@@ -252,7 +252,7 @@ namespace Dravevo.Utilities
 
         private void SetRateCombo()
         {
-            this.cboImportSaleRateAs = new Dravevo.BrironexComboBox();
+            this.cboImportSaleRateAs = new Dravevo.Custom_Controls.BrironexComboBox();
             this.cboImportSaleRateAs.AddItemSeparator = ';';
             this.cboImportSaleRateAs.AutoCompletion = true;
             this.cboImportSaleRateAs.AutoDropDown = true;
