@@ -13,7 +13,7 @@ namespace wsTrekkerWinServices
     /// therefore comes from blGeneral, and since nothing here catches exceptions, BL errors reach
     /// the caller directly.
     /// </summary>
-    class wsGeneralService : wsBase
+    partial class wsGeneralService : wsBase
     {
         /// <summary>
         /// Created once per service object and shared by every call on it. Void members such as

@@ -7,7 +7,7 @@ namespace wsTrekkerWinServices
     /// <summary>
     /// Forwards audit-log writes, reads and date-range deletions to one blLog instance.
     /// </summary>
-    class wsLog:wsBase
+    partial class wsLog:wsBase
     {
         blLog objblLog;
 

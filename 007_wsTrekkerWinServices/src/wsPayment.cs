@@ -5,7 +5,7 @@ using BL.Purchase;
 
 namespace wsTrekkerWinServices
 {
-    class wsPayment : wsTran
+    partial class wsPayment : wsTran
     {
         private blPayment objPay;
 

@@ -4,7 +4,7 @@ using VelveMex.DataSets;
 
 namespace wsTrekkerWinServices
 {
-    class wsProdCategoryServices:wsMaster
+    partial class wsProdCategoryServices:wsMaster
     {
         public dsProdCategory dsProdCategoryList;
         public dsProdCategory dsProdCategory;

@@ -8,7 +8,7 @@ namespace wsTrekkerWinServices
     /// Product lookup service on wsBase. It sets no DataSets or UniqueColumn, and every method
     /// forwards to one blProduct.
     /// </summary>
-    class wsProduct : wsBase
+    partial class wsProduct : wsBase
     {
         private blProduct objProduct;
         public wsProduct()

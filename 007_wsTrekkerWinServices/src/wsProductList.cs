@@ -7,7 +7,7 @@ using VelveMex.DataSets;
 
 namespace wsTrekkerWinServices
 {
-    internal class wsProductList : wsBase
+    internal partial class wsProductList : wsBase
     {
         #region Declaration Part
         private blProductList objBLProductList = new blProductList();

@@ -9,7 +9,7 @@ namespace wsTrekkerWinServices
   /// Keeps a typed reference for order-book calls alongside the base-class references to the same
   /// instance.
   /// </summary>
-  class wsPurchaseOrderBook:wsPurchaseOrd
+  partial class wsPurchaseOrderBook:wsPurchaseOrd
     {
       blPurchaseOrderBook objPurchaseOrderBook;
 

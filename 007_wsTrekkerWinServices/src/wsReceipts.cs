@@ -6,7 +6,7 @@ using VelveMex;
 
 namespace wsTrekkerWinServices
 {
-    class wsReceipts : wsTran
+    partial class wsReceipts : wsTran
     {
         private blReceipts objRcpt;
 

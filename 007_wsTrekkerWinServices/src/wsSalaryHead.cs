@@ -8,7 +8,7 @@ using VelveMex.DataSets;
 
 namespace wsTrekkerWinServices
 {
-    internal class wsSalaryHead : wsMaster
+    internal partial class wsSalaryHead : wsMaster
     {
         #region Declarations
 

@@ -2,7 +2,7 @@ using System.Data.SqlTypes;
 
 namespace wsTrekkerWinServices
 {
-    class wsSalesPromotion : wsMaster
+    partial class wsSalesPromotion : wsMaster
     {
         #region "Variable Declaration"
         public VelveMex.DataSets.dsPromotions dsPromotionList = null;

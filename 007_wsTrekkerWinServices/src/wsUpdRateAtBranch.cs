@@ -3,7 +3,7 @@ using BL.Utilities;
 
 namespace wsTrekkerWinServices
 {
-    internal class wsUpdRateAtBranch : wsBase
+    internal partial class wsUpdRateAtBranch : wsBase
     {
         private blUpdRateAtBranch objProdRate;
 

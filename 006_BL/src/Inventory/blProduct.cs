@@ -8,7 +8,7 @@ using VelveMex;
 
 namespace BL.Inventory
 {
-    class blProduct : blBase
+    partial class blProduct : blBase
     {
         #region Get Data for Product
 

@@ -11,7 +11,7 @@ namespace BL.Inventory
     /// Product lookups for lists, autocomplete, export and lot details, mostly limited to the
     /// user's locations.
     /// </summary>
-    class blProductList : blBase
+    partial class blProductList : blBase
     {
         public DataSet blGetAllProduct(string strFilterProduct)
         {

@@ -22,7 +22,7 @@ using BL.Account;
 
 namespace BL.Main
 {
-    internal class blGeneral : blBase
+    internal partial class blGeneral : blBase
     {
 
         #region [Common functions for List 

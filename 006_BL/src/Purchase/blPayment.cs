@@ -12,7 +12,7 @@ namespace BL.Purchase
     /// Vendor payment: cash, cheque, card or bank amounts set against purchase invoices, posted to
     /// accounts as a voucher.
     /// </summary>
-    class blPayment : blTran
+    partial class blPayment : blTran
     {
 
         public blPayment()

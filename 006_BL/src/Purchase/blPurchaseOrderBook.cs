@@ -12,7 +12,7 @@ namespace BL.Purchase
     /// Purchase order book: records orders with no stock and no accounts posting, and cancels
     /// selected ordered lines.
     /// </summary>
-    class blPurchaseOrderBook : blPurchaseOrd
+    partial class blPurchaseOrderBook : blPurchaseOrd
     {
         bool IsNecessaryVendor = false;
         BL.Main.blGeneral objGenreal = new BL.Main.blGeneral();

@@ -15,7 +15,7 @@ namespace BL.Receivable
     /// Receipt business object; the constructor sets the transaction identity before
     /// blSetProperties, which presumably reads these extended properties.
     /// </summary>
-    class blReceipts : blTran
+    partial class blReceipts : blTran
     {
         public blReceipts()
         {

@@ -11,7 +11,7 @@ namespace BL.Sale
     /// Sales promotion master. Uniqueness covers product, lot and promotion type together, not one
     /// column.
     /// </summary>
-    internal  class blSalesPromotion : blMaster
+    internal  partial class blSalesPromotion : blMaster
     {
         /// <summary>
         /// this is for PromotionMaster

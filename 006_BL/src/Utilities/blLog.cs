@@ -11,7 +11,7 @@ namespace BL.Utilities
     /// Logging errors are reported to GlobalError and never thrown, so a failed log does not stop
     /// the caller.
     /// </summary>
-    class blLog : blBase
+    partial class blLog : blBase
     {
         public void blSetTranLog(DataSet dsTranLog, bool IsTranDelete)
         {

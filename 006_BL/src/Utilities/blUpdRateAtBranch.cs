@@ -3,7 +3,7 @@ using System.Data;
 
 namespace BL.Utilities
 {
-    internal class blUpdRateAtBranch : blBase
+    internal partial class blUpdRateAtBranch : blBase
     {
         public bool SetProdRate(object[] ValArr)
         {

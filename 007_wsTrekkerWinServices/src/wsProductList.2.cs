@@ -1,0 +1,13 @@
+namespace wsTrekkerWinServices
+{
+    internal partial class wsProductList
+    {
+        /// <summary>
+        /// Refills SystemClass.General.gbldsProduct.
+        /// </summary>
+        public void wsGetAllProductForList()
+        {
+            objBLProductList.blGetAllProductForList();
+        }
+    }
+}

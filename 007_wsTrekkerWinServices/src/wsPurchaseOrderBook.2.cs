@@ -1,0 +1,9 @@
+using System.Data;
+
+namespace wsTrekkerWinServices
+{
+  partial class wsPurchaseOrderBook
+  {
+      public DataSet wsAWACSVendor(string SupplierID)  {  return objPurchaseOrderBook.blAWACSVendor(SupplierID);  }
+  }
+}

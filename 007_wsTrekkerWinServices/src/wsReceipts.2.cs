@@ -1,0 +1,10 @@
+namespace wsTrekkerWinServices
+{
+    partial class wsReceipts
+    {
+        public bool wsRepostReceipt(long FKPartyID)
+        {
+            return objRcpt.blRepostReceipt(FKPartyID);
+        }
+    }
+}
