@@ -28,6 +28,14 @@ namespace wsTrekkerWinServices
             return objProduct.blIsProdLotDeletable(ProdID, LotID, trnForm);
         }
 
+        /// <summary>
+        /// The unique IDs of a product at a location for one invoice line, over all its lots.
+        /// </summary>
+        public DataSet wsGetUniqueID(long FKSeriesID, long FKProdID, long FKLocID, long InvID, long InvSrNo)
+        {
+            return objProduct.blGetUniqueID(FKSeriesID, FKProdID, 0, FKLocID, InvID, InvSrNo);
+        }
+
         #endregion
 
         #region Product Master

@@ -9,7 +9,7 @@ namespace wsTrekkerWinServices {
     /// The constructor leaves the business object null. Every method throws NullReferenceException
     /// until wsSetPurchaseInvProperties has run.
     /// </summary>
-    class wsPurchase:wsTran {
+    partial class wsPurchase:wsTran {
         blPurchase objblPurchase;
         public wsPurchase() {
         }

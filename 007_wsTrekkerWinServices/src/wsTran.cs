@@ -17,7 +17,7 @@ namespace wsTrekkerWinServices
     /// Service wrapper that picks one transaction business object by alias and forwards every call
     /// to it, so every ws method here runs against the objblTran chosen at construction.
     /// </summary>
-    class wsTran : wsBase
+    partial class wsTran : wsBase
     {
         public dsProdUnique dsUniqueID;
         public dsPurchase dsInvoice;
