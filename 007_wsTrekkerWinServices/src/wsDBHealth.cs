@@ -22,6 +22,8 @@ namespace wsTrekkerWinServices
 
         public DataSet DBCheckLocks() { return objDBHealth.blDBCheckLocks(); }
 
+        public bool DBKillSession(int SessionID) { return objDBHealth.blDBKillSession(SessionID); }
+
         public DataSet DBCheck() { return objDBHealth.blDBCheck(); }
 
         public bool SetDB(string Action) { return objDBHealth.blSetDB(Action); }

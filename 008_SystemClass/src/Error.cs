@@ -454,10 +454,9 @@ namespace SystemClass
             return Message;
         }
         /// <summary>
-        /// Kept private. Outside callers reach it only through the Show overloads with three and
-        /// four values.
+        /// Three values; the Show overloads with three and four values use it too.
         /// </summary>
-        private static string GetMessage(string MessageKey, string strMsg, string strMsg1,string strMsg2)
+        public static string GetMessage(string MessageKey, string strMsg, string strMsg1,string strMsg2)
         {
             string Message = GetMessage(MessageKey);
             Message = Message.Replace("&&strMsg2", strMsg2);

@@ -31,6 +31,16 @@ namespace BL.Utilities
             return SystemClass.GlobalConnection.GetDataSet("uspDBCheckLocks");
         }
 
+        /// <summary>
+        /// Ends one session that holds a lock.
+        /// </summary>
+        public bool blDBKillSession(int SessionID)
+        {
+            string[] strPar = { "SessionID" };
+            object[] objValue = { SessionID };
+            return SystemClass.GlobalConnection.ExecuteSPReturn("uspDBKillSession", strPar, objValue);
+        }
+
         public DataSet blDBCheck()
         {
             return SystemClass.GlobalConnection.GetDataSet("uspDBCheck");
