@@ -4,7 +4,7 @@ namespace Dravevo.Inventory
     {
         #region Variables
         private System.ComponentModel.IContainer components;
-        private Dravevo.Custom_Controls.ddGST ddGSTCode;
+        private Dravevo.Custom_Controls.ddTaxCode ddGSTCode;
         VelveMex.DataSets.dsHSN dsTaxList;
         VelveMex.DataSets.dsHSN dsTax;
         #endregion
@@ -30,7 +30,7 @@ namespace Dravevo.Inventory
             C1.Win.C1TrueDBGrid.Style style6 = new C1.Win.C1TrueDBGrid.Style();
             C1.Win.C1TrueDBGrid.Style style7 = new C1.Win.C1TrueDBGrid.Style();
             C1.Win.C1TrueDBGrid.Style style8 = new C1.Win.C1TrueDBGrid.Style();
-            this.ddGSTCode = new Dravevo.Custom_Controls.ddGST();
+            this.ddGSTCode = new Dravevo.Custom_Controls.ddTaxCode();
             ((System.ComponentModel.ISupportInitialize)(this.dgName)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.rbnBase)).BeginInit();
             this.gbBase.SuspendLayout();
