@@ -37,6 +37,13 @@ namespace Dravevo.Custom_Controls
             InitializeComponent();
             SetProperties(x, y, width, height, Name, TabIndex, TabStop);
         }
+        /// <summary>
+        /// Without TabStop the combo is a tab stop.
+        /// </summary>
+        public cboScheduleRpt(int x, int y, int width, int height, string Name, int TabIndex)
+            : this(x, y, width, height, Name, TabIndex, true)
+        {
+        }
         protected override void OnPaint(PaintEventArgs pe)
         {
             base.OnPaint(pe);
