@@ -542,6 +542,43 @@ namespace Dravevo.Base
             CloseApp = false;
             LogOff();
         }
+
+        // @section SetTiileText
+        // The title the login gives the main page: product and machine, then company, branch,
+        // financial years, user and locations. Set again when the user changes branch
+        // (frmChangeBranch).
+        // @EndSection
+        public void SetTiileText()
+        {
+            this.Text = General.gblstrRGProductName + " (" + System.Environment.MachineName + ")";
+            string strCurrLoc = SwilConvert.ToString(General.gblstrCompanyName).Trim();
+            if (General.gblstrBranchName != "")
+            {
+                strCurrLoc = strCurrLoc + " - " + SwilConvert.ToString(General.gblstrBranchName);
+            }
+            strCurrLoc = strCurrLoc + "  " + General.gbldtFRDate.Year + " - " + General.gbldtTODate.Year;
+            if (General.gblstrUserName != "")
+            {
+                strCurrLoc = strCurrLoc + " (" + SwilConvert.ToString(General.gblstrUserName) + ")";
+            }
+            if (General.gblstrUserLocation != "")
+            {
+                strCurrLoc = strCurrLoc + " (" + General.gblstrUserDefLocation;
+                if (General.gblIntUserLocationCount > 1)
+                {
+                    strCurrLoc = strCurrLoc + " + " + SwilConvert.ToString(General.gblIntUserLocationCount - 1) + " Locations";
+                }
+                strCurrLoc = strCurrLoc + ") ";
+            }
+            this.Text = this.Text + " - " + strCurrLoc;
+        }
+
+        // A form opened by another screen (SystemDef from frmDBSysPswdCheck): shown as an MDI
+        // child with nothing to recover, as the menu shows it.
+        public void ShowForm(object objInstance, long nUID, long FKSeriesID)
+        {
+            ShowForm(objInstance, nUID, FKSeriesID, false, "", "", 0, 0);
+        }
         #endregion
     }
 }
