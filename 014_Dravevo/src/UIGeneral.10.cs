@@ -210,6 +210,10 @@ namespace Dravevo
                 {
                     continue;
                 }
+                catch (DataException)
+                {
+                    continue;
+                }
                 // A grid's own saved layout (SaveGridLayout) lies under the same names; only a
                 // column list is taken here.
                 if (dsRead.Tables.Count > 0 && dsRead.Tables[0].Columns.Contains("FieldName"))
