@@ -1,4 +1,3 @@
-using BrironexComboBox = Dravevo.Custom_Controls.BrironexComboBox;
 using System;
 
 
@@ -26,7 +25,6 @@ using SystemClass;
 using wsTrekkerWinServices;
 
 using Dravevo.Custom_Controls;
-using BrironexComboBox = ZenroLor.BrironexComboBox;
 
 using Dravevo.Base;
 
