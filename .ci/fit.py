@@ -125,6 +125,10 @@ for it in range(40):
         if other and rc:
             print('\n'.join(sorted(set(other))[:20]))
         break
+    # A type declared twice makes its callers' names ambiguous: drop the second copies first, alone.
+    dups = {f: e for f, e in new.items() if any(c in ('CS0101', 'CS0102', 'CS0111', 'CS0260', 'CS0263') for c, _ in e)}
+    if dups:
+        new = {f: [x for x in e if x[0] in ('CS0101', 'CS0102', 'CS0111', 'CS0260', 'CS0263')] for f, e in dups.items()}
     with open('obj/fit-passes.txt', 'a' if it else 'w') as log:
         for f, e in new.items():
             removed[f] = reason(*e[0])
