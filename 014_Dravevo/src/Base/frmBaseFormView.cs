@@ -745,7 +745,7 @@ namespace Dravevo.Base
         public override void SaveLayout(Control.ControlCollection conCollection)
         {
             base.SaveLayout(conCollection);
-            UIGeneral.SaveGridColProperties(this.Controls);
+            SaveGridColProperties(this.Controls);
             SwilMessageBox objSwilMessageBox = new SwilMessageBox();
             objSwilMessageBox.Show(GlobalError.GetMessage("LaySave"), "Save Layout", true);
         }
