@@ -45,6 +45,8 @@ namespace C1.Win.C1Ribbon
 
         public FontPadding FontPadding { get; set; }
         public SupportedGroupSizing SupportedGroupSizing { get; set; }
+        /// <summary>The hosted control's place in the tab order.</summary>
+        public int TabIndex { get { return Control.TabIndex; } set { Control.TabIndex = value; } }
         public string ID { get { return Name; } }
 
         /// <summary>The group that holds the item.</summary>
