@@ -790,7 +790,7 @@ namespace Dravevo.Base
                         return;
                     }
 
-                    Reports.frmRateAndLotStockRpt objList = new Reports.frmRateAndLotStockRpt(General.Reports.IMReports, SwilConvert.ToInt64(dsBase.Tables["Detail"].Rows[dg.Row]["FKProdID"]));
+                    Reports.frmRateAndLotStockRpt1 objList = new Reports.frmRateAndLotStockRpt1(General.Reports.IMReports, SwilConvert.ToInt64(dsBase.Tables["Detail"].Rows[dg.Row]["FKProdID"]));
                     objList.ShowDialog();
                 }
             }
@@ -799,7 +799,7 @@ namespace Dravevo.Base
         #region Product Search
         private void BaseProductSearch()
         {
-            Inventory.ProdMasterGrid objProdMaster = new Inventory.ProdMasterGrid(General.Masters.ProdMaster);
+            Inventory.ProdMasterGrid objProdMaster = new Inventory.ProdMasterGrid(General.Master.Product);
             objProdMaster.Show();
         }
         #endregion

@@ -27,6 +27,23 @@ namespace Dravevo.Custom_Controls
         public DataSet dsSeries = new DataSet();
         private string TempstrFilterTransaction = "";
         public char DocType = 'B';
+        /// <summary>
+        /// The ticked series as a table of PKID rows, as strFilterSeries holds them in XML; null
+        /// when nothing is ticked.
+        /// </summary>
+        public DataTable dtFilter;
+        /// <summary>
+        /// Place of the button in the ribbon's tab order.
+        /// </summary>
+        public int TabIndex { get; set; }
+        /// <summary>
+        /// Lists only the series posted in accounts, as btnSeriesFilter's IsPostInAcc does.
+        /// </summary>
+        public bool IsPostInAcc = false;
+        /// <summary>
+        /// Every series of the list starts ticked.
+        /// </summary>
+        public bool AllSelected = false;
         private System.ComponentModel.IContainer components;
 
         public rbtnSeriesFilter()
@@ -133,6 +150,9 @@ namespace Dravevo.Custom_Controls
 
                 if (dsSeries == null || dsSeries.Tables.Count == 0 || dsSeries.Tables[0].Rows.Count == 0 || TempstrFilterTransaction != TranAlias)
                 {
+                    if (this.IsPostInAcc)
+                        dsSeries = objws.wsGetAllSeries(this.strFilterLocation, TranAlias, true, SystemClass.General.gblstrRestrictedSeries, this.DocType);
+                    else
                     dsSeries = objws.wsGetAllSeries(this.strFilterLocation, TranAlias, this.DocType, SystemClass.General.gblstrRestrictedSeries);
 
                     //Filter series according to IsVisible Property
@@ -157,6 +177,7 @@ namespace Dravevo.Custom_Controls
                         // On a fresh load, each series starts ticked according to its PostInAc. On
                         // a cached reload, the user's earlier ticks stay.
                         dsSeries.Tables[0].Rows[i][0] = dsSeries.Tables[0].Rows[i]["PostInAc"];
+                        if (this.AllSelected) dsSeries.Tables[0].Rows[i][0] = true;
                     }
 
                     TempstrFilterTransaction = TranAlias;
@@ -246,6 +267,9 @@ namespace Dravevo.Custom_Controls
 
                 if (dsSeries == null || dsSeries.Tables.Count == 0 || dsSeries.Tables[0].Rows.Count == 0 || TempstrFilterTransaction != TranAlias)
                 {
+                    if (this.IsPostInAcc)
+                        dsSeries = objws.wsGetAllSeries(this.strFilterLocation, TranAlias, true, SystemClass.General.gblstrRestrictedSeries, this.DocType);
+                    else
                     dsSeries = objws.wsGetAllSeries(this.strFilterLocation, TranAlias,  SystemClass.General.gblstrRestrictedSeries);
 
 
@@ -319,6 +343,7 @@ namespace Dravevo.Custom_Controls
             // Reset first, so that when no row is ticked the result is null rather than the
             // previous XML.
             this.strFilterSeries = null;
+            this.dtFilter = null;
 
 
             dsSeries.AcceptChanges();
@@ -340,6 +365,7 @@ namespace Dravevo.Custom_Controls
                     dsSeriestemp.Tables[0].Rows.Add(DRSeriesXML);
                 }
                 this.strFilterSeries = dsSeriestemp.GetXml();
+                this.dtFilter = dsSeriestemp.Tables[0];
             }
         }
         /// <summary> 

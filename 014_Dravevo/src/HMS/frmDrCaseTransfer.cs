@@ -1,4 +1,3 @@
-using BrironexComboBox = Dravevo.Custom_Controls.BrironexComboBox;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -16,7 +15,6 @@ using wsTrekkerWinServices;
 
 using ZenroLor;
 using Dravevo.Custom_Controls;
-using BrironexComboBox = ZenroLor.BrironexComboBox;
 
 namespace Dravevo.HMS
 {
