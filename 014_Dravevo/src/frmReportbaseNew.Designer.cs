@@ -703,6 +703,7 @@ namespace Dravevo
 
             this.rbnBase.Font = new System.Drawing.Font("Microsoft Sans Serif", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 
+            this.rbnBase.SelectedTabChanged += new EventHandler(this.rbnBase_SelectedTabChanged);
             this.ResumeLayout(); this.PerformLayout();
         }
 

@@ -358,7 +358,7 @@ namespace Dravevo.Account
                                         lngStation = objGeneral.wsGetFKID("uspStationGetID", "Station", drRow["Station Name"].ToString());
                                         if (lngStation == 0)
                                         {
-                                            Payroll.frmExportImport obj = new Payroll.frmExportImport();
+                                            Dravevo.Utilities.ExportImportTranMaster obj = new Dravevo.Utilities.ExportImportTranMaster();
                                             lngStation = obj.SetNewStation(drRow["Station Name"].ToString());
                                         }
                                         drRow["FKStationID"] = lngStation;

@@ -348,7 +348,7 @@ namespace Dravevo.Base
         /// restores the Save button to IsSaveButton so the form is never left frozen or with Save
         /// disabled.
         /// </summary>
-        public override bool BaseSave(bool FromDraft, bool SetNewForm, bool ShowSchedule)
+        public virtual bool BaseSave(bool FromDraft, bool SetNewForm, bool ShowSchedule, bool IsFromPrint)
         {
             //for immediately changing the focus to header control on form --
             rbnBase.Focus();

@@ -16,6 +16,8 @@ namespace Dravevo.Base
         public BrironexTrueDbGridNew dgBills;
         public Dravevo.Custom_Controls.ddTransaction ddTransaction;
         public string TranType = "";
+        // The screen's service data set (the same object as dsBase once CreateControls has run).
+        public VelveMex.DataSets.dsPendingBills dsPendingBills;
 
         public frmPendingBillBase()
         {

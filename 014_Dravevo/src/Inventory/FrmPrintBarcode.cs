@@ -18,7 +18,7 @@ namespace Dravevo.Inventory
     /// sends the result to a C1Report preview, a Windows printer, or a text file for a dot-matrix
     /// printer. The layout settings are stored under the "Print Barcode" report parameters.
     /// </summary>
-    public class FrmPrintBarcode : BrironexForm
+    public partial class FrmPrintBarcode : BrironexForm
     {
 
         #region Variables

@@ -113,8 +113,8 @@ namespace Dravevo.Sale
 
         private void ProdInfo()
         {
-            Dravevo.Reports.frmRateAndLotStockRpt objIn =
-           new Dravevo.Reports.frmRateAndLotStockRpt(GeneralClass.SwilConvert.ToInt64(this.dgInvDetail.Columns["FKProdID"].CellValue(this.dgInvDetail.Row).ToString()));
+            Dravevo.Reports.frmRateAndLotStockRpt1 objIn =
+           new Dravevo.Reports.frmRateAndLotStockRpt1(SystemClass.General.Reports.IMReports, GeneralClass.SwilConvert.ToInt64(this.dgInvDetail.Columns["FKProdID"].CellValue(this.dgInvDetail.Row).ToString()));
             objIn.Show();
         }
 
