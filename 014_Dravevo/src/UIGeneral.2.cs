@@ -571,7 +571,7 @@ namespace Dravevo
         /// Writes the current widths and order back into the server layout rows. When no rows
         /// exist, it saves the property string instead. Errors are ignored.
         /// </summary>
-        public static void SaveGridColProperties(BrironexTrueDbGridNew dgDtl)
+        public static void SaveGridColProperties(C1TrueDBGrid dgDtl)
         {
             try
             {

@@ -22,7 +22,7 @@ namespace Dravevo
     /// Saves the drop-down's column order and widths through the web service, keyed by the
     /// drop-down's Text. Any failure is swallowed, so a layout that fails to save gives no message.
     /// </summary>
-    public static void SaveGridColProperties(Custom_Controls.SwilDropDown ddDtl)
+    public static void SaveGridColProperties(BrironexDropDown ddDtl)
     {
       try
       {

@@ -14,7 +14,7 @@ namespace Dravevo.Base
     public class frmPendingBillBase : frmBaseFormView
     {
         public BrironexTrueDbGridNew dgBills;
-        public Dravevo.Custom_Controls.ddTransaction ddTransaction;
+        public Dravevo.Custom_Controls.ddTrans ddTransaction;
         public string TranType = "";
 
         public frmPendingBillBase()
@@ -24,7 +24,7 @@ namespace Dravevo.Base
             dgBills.Dock = DockStyle.Fill;
             dgBills.AllowAddNew = true;
             dgBills.AllowDelete = true;
-            ddTransaction = new Dravevo.Custom_Controls.ddTransaction();
+            ddTransaction = new Dravevo.Custom_Controls.ddTrans();
             ddTransaction.Name = "ddTransaction";
             ddTransaction.Visible = false;
             gbBase.Controls.Add(ddTransaction);

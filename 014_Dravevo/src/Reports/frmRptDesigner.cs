@@ -822,7 +822,7 @@ namespace Dravevo.Reports
                 UIGeneral.SetGridLayout(fdgDatasource, this, this.Name);
             }
         }
-        public override void SaveLayout(ControlCollection conCollection)
+        public override void SaveLayout(Control.ControlCollection conCollection)
         {
             UIGeneral.SaveGridColProperties(this.Controls);
             SwilMessageBox objBrironexMsgBox = new SwilMessageBox();

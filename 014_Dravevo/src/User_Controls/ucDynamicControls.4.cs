@@ -5,6 +5,7 @@ using System.Data;
 using System.Drawing;
 using C1.Win.C1List;
 using C1.Win.C1TrueDBGrid;
+using BaseGrid = C1.Win.C1TrueDBGrid.BaseGrid;
 using System.IO;
 using ZenroLor;
 using VelveMex.DataSets;

@@ -1282,7 +1282,7 @@ namespace Dravevo.User_Controls
                         // reset to "0" and the user is told it cannot be used.
                         if (SwilConvert.ToBoolean(cboSeries.Columns["LockEntryNo"].Value))
                         {
-                            string strmessage = cboSeries.SelectedItem + cboEntryNo.SelectedItem;
+                            string strmessage = cboSeries.Text + cboEntryNo.Text;
                             cboEntryNo.SelectedItem = "0";
                             SwilMessageBox smbMsg = new SwilMessageBox();
                             smbMsg.Show(GlobalError.GetMessage("EntryNoExist", strmessage), SwilConvert.ToString(cboSeries.Columns["Description"].Value), true);

@@ -6,7 +6,7 @@ using C1.Win.C1TrueDBGrid.BaseGrid;
 
 namespace C1.Win.C1TrueDBGrid
 {
-    public class C1TrueDBDropdown : C1TrueDBGrid
+    public partial class C1TrueDBDropdown : C1TrueDBGrid
     {
         public event EventHandler DropDownOpen;
         public event EventHandler DropDownClose;
