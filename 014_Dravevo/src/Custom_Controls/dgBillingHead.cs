@@ -202,7 +202,7 @@ namespace Dravevo.Custom_Controls
 
             if (dr.Length > 0)
             {
-                BrironexMsgBox.show("Already Exist", Text.Substring(0, Math.Min(this.Text.Length, 30)));
+                BrironexMsgBox.Show("Already Exist", Text.Substring(0, Math.Min(this.Text.Length, 30)));
                 return true;
             }
             else
@@ -233,7 +233,7 @@ namespace Dravevo.Custom_Controls
             // naming the current column is shown instead.
             e.Handled = true;
 
-            BrironexMsgBox.show(e.Exception.Message + "Please Enter Valid Data For " + this.Splits[0].DisplayColumns[this.Col].DataColumn.Caption.ToString(), "Billing Head");
+            BrironexMsgBox.Show(e.Exception.Message + "Please Enter Valid Data For " + this.Splits[0].DisplayColumns[this.Col].DataColumn.Caption.ToString(), "Billing Head");
         }
         #region RowColumnChange
         private void dgBillingHead_RowColumnChange(object sender, C1.Win.C1TrueDBGrid.RowColChangeEventArgs e)
@@ -251,7 +251,7 @@ namespace Dravevo.Custom_Controls
                         && SwilConvert.ToBoolean(((DataSet)this.DataSource).Tables[DataMember].Rows[e.LastRow]["IsDefault"]) == false)
                     {
 
-                        BrironexMsgBox.show("Amount Is Not Valid", "Warnings");
+                        BrironexMsgBox.Show("Amount Is Not Valid", "Warnings");
                         this.Row = e.LastRow;
 
                     }
