@@ -12,7 +12,7 @@ namespace Dravevo
         /// Saves the grid's layout for the form named (the hosting form when empty) as the
         /// user's own, not as the default.
         /// </summary>
-        public static void SaveGridLayout(BrironexTrueDbGridNew dgDtl, string FormName)
+        public static void SaveGridLayout(C1TrueDBGrid dgDtl, string FormName)
         {
             SaveGridLayout(dgDtl, FormName, false);
         }

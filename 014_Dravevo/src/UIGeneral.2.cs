@@ -493,7 +493,7 @@ namespace Dravevo
         /// stream. All others save the colon and comma property string under the form, parent and
         /// grid key that SetColumnSequence reads. Errors are ignored.
         /// </summary>
-        public static void SaveGridLayout(BrironexTrueDbGridNew dgDtl, string FormName, bool SetAsDefault)
+        public static void SaveGridLayout(C1TrueDBGrid dgDtl, string FormName, bool SetAsDefault)
         {
             try
             {
