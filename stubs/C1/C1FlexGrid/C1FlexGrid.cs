@@ -9,7 +9,7 @@ using System.Windows.Forms;
 
 namespace C1.Win.C1FlexGrid
 {
-    public class C1FlexGridBase : DataGridView
+    public partial class C1FlexGridBase : DataGridView
     {
         public event BeforeMouseDownEventHandler BeforeDoubleClick;
         public event BeforeMouseDownEventHandler BeforeMouseDown;

@@ -31,7 +31,7 @@ namespace C1.Win.C1Chart
         public Font Font { get; set; }
         public Color BackColor { get; set; }
         public Border Border { get; } = new Border();
-        public int Rotation { get; set; }
+        public RotationEnum Rotation { get; set; }
         public bool Autowrap { get; set; }
     }
 
