@@ -493,7 +493,7 @@ namespace Dravevo
         /// stream. All others save the colon and comma property string under the form, parent and
         /// grid key that SetColumnSequence reads. Errors are ignored.
         /// </summary>
-        public static void SaveGridLayout(BrironexTrueDbGridNew dgDtl, string FormName, bool SetAsDefault)
+        public static void SaveGridLayout(C1TrueDBGrid dgDtl, string FormName, bool SetAsDefault)
         {
             try
             {
@@ -571,7 +571,7 @@ namespace Dravevo
         /// Writes the current widths and order back into the server layout rows. When no rows
         /// exist, it saves the property string instead. Errors are ignored.
         /// </summary>
-        public static void SaveGridColProperties(BrironexTrueDbGridNew dgDtl)
+        public static void SaveGridColProperties(C1TrueDBGrid dgDtl)
         {
             try
             {
