@@ -47,6 +47,16 @@ namespace Dravevo.Custom_Controls
         }
 
         /// <summary>
+        /// Puts the choice back to None: the list is filled when empty and "N" is selected.
+        /// </summary>
+        public void SetExciseType()
+        {
+            if (this.ListCount == 0)
+                SetDropDown();
+            this.SelectedValue = "N";
+        }
+
+        /// <summary>
         /// Code of the chosen excise type, "N" when none is chosen.
         /// </summary>
         public string GetExciseType()

@@ -50,6 +50,13 @@ namespace Dravevo.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
+        internal static System.Drawing.Bitmap Brironex1 {
+            get {
+                object obj = ResourceManager.GetObject("Brironex1", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
         internal static System.Drawing.Bitmap _1000 {
             get {
                 object obj = ResourceManager.GetObject("_1000", resourceCulture);

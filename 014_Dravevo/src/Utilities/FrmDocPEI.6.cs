@@ -351,7 +351,7 @@ namespace Dravevo.Utilities
 
                                         objWsRemark.wsInserRemark(SwilConvert.ToInt64(cboSeries.SelectedValue), MaxID2, tag, Remark);
                                     }
-                                    DialogResult dlgRes = SystemClass.GlobalError.Show("ImportSuc", Transaction, "");
+                                    SystemClass.GlobalError.Show("ImportSuc", Transaction, "");
                                 }
                             }
                         }

@@ -218,7 +218,7 @@ namespace Dravevo.Utilities
             // then selected.
             if (GeneralClass.SwilConvert.ToInt64(cboTaxType.SelectedValue) == -1)
             {                
-                frmTaxMaster objTax = new frmTaxMaster(SystemClass.General.Master.Sales);
+                frmTaxMaster objTax = new frmTaxMaster(SystemClass.General.Master.Sales, 0);
                 objTax.ShowDialog();
                 cboTaxType.SelectedValue = objTax.nUID;
             } 

@@ -1249,7 +1249,7 @@ namespace Dravevo.Utilities
                 // For transactions, the recipient list is vendors when the chosen item's text
                 // starts with "Purchase" or contains "(In)", and customers otherwise. Renaming
                 // those entries changes who can be picked.
-                if (this.cboScheduleRpt.SelectedItem.StartsWith("Purchase") || this.cboScheduleRpt.SelectedItem.Contains("(In)"))
+                if (Convert.ToString(this.cboScheduleRpt.SelectedItem).StartsWith("Purchase") || Convert.ToString(this.cboScheduleRpt.SelectedItem).Contains("(In)"))
                 {
                     objfilter.VendorContacts = true;
                     objfilter.CustomerContacts = false;

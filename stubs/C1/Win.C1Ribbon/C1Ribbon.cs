@@ -168,6 +168,8 @@ namespace C1.Win.C1Ribbon
         public RibbonApplicationMenu ApplicationMenuHolder { get { return applicationMenu; } set { applicationMenu = value; ShowBar(); } }
         public RibbonConfigToolBar ConfigToolBarHolder { get { return configToolBar; } set { configToolBar = value; ShowBar(); } }
         public RibbonQat QatHolder { get { return qat; } set { qat = value; if (value != null) value.Ribbon = this; ShowBar(); } }
+        /// <summary>The quick access toolbar; the ribbon always has one.</summary>
+        public RibbonQat Qat { get { if (qat == null) QatHolder = new RibbonQat(); return qat; } }
         public FontPadding FontPadding { get; set; }
         public bool Selectable { get; set; }
         public bool SupportsKeyTips { get; set; }
