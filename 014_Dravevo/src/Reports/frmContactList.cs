@@ -24,6 +24,15 @@ namespace Dravevo.Reports
         public DataSet dsContact = new DataSet();
         /// <summary>The contacts ticked when OK was pressed (Tables[0]).</summary>
         public DataSet dsParty = new DataSet();
+        /// <summary>
+        /// The ticked contacts of each category as a key list (",key,key", each key padded to 12,
+        /// the leading comma dropped), as the location filter writes it.
+        /// </summary>
+        public string strFilterCustomer = "";
+        public string strFilterVendor = "";
+        public string strFilterReferBy = "";
+        public string strFilterAccount = "";
+        public string strFilterAddressBook = "";
 
         private DataGridView dgContact;
         private Button btnOk;
@@ -93,6 +102,33 @@ namespace Dravevo.Reports
             return dt.Columns.Count > 1 ? dt.Columns[1].ColumnName : null;
         }
 
+        /// <summary>
+        /// Sorts the ticked contacts into the category filters by their Type: C customer,
+        /// V vendor, R refer-by, A account, anything else the address book.
+        /// </summary>
+        private void SetFilters(DataTable dtParty)
+        {
+            strFilterCustomer = strFilterVendor = strFilterReferBy = strFilterAccount = strFilterAddressBook = "";
+            string Key = KeyColumn(dtContacts);
+            if (Key == null || !dtParty.Columns.Contains(Key))
+                return;
+            foreach (DataRow dr in dtParty.Rows)
+            {
+                string Item = "," + SwilConvert.ToString(dr[Key]).PadRight(12, ' ');
+                string Type = dtParty.Columns.Contains("Type") ? SwilConvert.ToString(dr["Type"]) : "";
+                if (Type == "C") strFilterCustomer += Item;
+                else if (Type == "V") strFilterVendor += Item;
+                else if (Type == "R") strFilterReferBy += Item;
+                else if (Type == "A") strFilterAccount += Item;
+                else strFilterAddressBook += Item;
+            }
+            strFilterCustomer = strFilterCustomer.TrimStart(',');
+            strFilterVendor = strFilterVendor.TrimStart(',');
+            strFilterReferBy = strFilterReferBy.TrimStart(',');
+            strFilterAccount = strFilterAccount.TrimStart(',');
+            strFilterAddressBook = strFilterAddressBook.TrimStart(',');
+        }
+
         private void btnOk_Click(object sender, EventArgs e)
         {
             dgContact.EndEdit();
@@ -104,6 +140,7 @@ namespace Dravevo.Reports
                         dtParty.ImportRow(dr);
             if (dtParty.Columns.Contains("Select"))
                 dtParty.Columns.Remove("Select");
+            SetFilters(dtParty);
             dsParty.Tables.Add(dtParty);
             this.DialogResult = DialogResult.OK;
             this.Close();
