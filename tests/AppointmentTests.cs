@@ -32,15 +32,7 @@ namespace Dravevo.Tests
                 c.Open();
                 using (var cmd = new SqlCommand("Create Database [" + db + "]", c)) cmd.ExecuteNonQuery();
             }
-            string dir = Path.Combine(sql.DataDir, "program-" + db);
-            Directory.CreateDirectory(dir);
-            File.WriteAllLines(Path.Combine(dir, "db.sys"),
-                new[] { sql.Server + ";Pooling=false", db, SqlServerFixture.User, SqlServerFixture.Password }.Select(General.Encrypt));
-            General.gblstrExecutableDir = dir;
-            General.gblboolFirstTime = true;
-            GlobalConnection.GlobalConnectionString = null;
-            GlobalConnection.GetConnectionString();
-            GlobalConnection.IsWebNeeded = false;
+            DeployDatabaseTests.PointProgramAt(sql, db);
 
             wsSchedular ws = new wsSchedular();
             drAppointments dr = ws.dsAppointment.Appointments_Mas.GetNewRow();

@@ -27,7 +27,7 @@ namespace Dravevo.Tests
         /// missing database (CheckConnection) refuses every open for some seconds, also the ones
         /// right after the database is created.
         /// </summary>
-        void PointProgramAt(string db)
+        internal static void PointProgramAt(SqlServerFixture sql, string db)
         {
             string dir = Path.Combine(sql.DataDir, "program-" + db);
             Directory.CreateDirectory(dir);
@@ -59,7 +59,7 @@ namespace Dravevo.Tests
         string Deploy()
         {
             string db = "Shop" + Guid.NewGuid().ToString("N").Substring(0, 6);
-            PointProgramAt(db);
+            PointProgramAt(sql, db);
             bool deployed = true;
             string errors = ErrorsLogged(() => deployed = DeployDatabase.DeployDb.RunUpdateVersion(""));
             // Every step ran. Only the last one fails here: it reads the consolidation script that

@@ -240,31 +240,7 @@ namespace Dravevo.Base
                                 SetFormLoad();
                             }
 
-                            this.Text = General.gblstrRGProductName + " (" + System.Environment.MachineName + ")";
-                            string strCurrLoc = SwilConvert.ToString(General.gblstrCompanyName).Trim();
-                            if (General.gblstrBranchName != "")
-                            {
-                                strCurrLoc = strCurrLoc + " - " + SwilConvert.ToString(General.gblstrBranchName);
-                            }
-
-                            strCurrLoc = strCurrLoc + "  " + General.gbldtFRDate.Year + " - " + General.gbldtTODate.Year;
-                            if (General.gblstrUserName != "")
-                            {
-                                strCurrLoc = strCurrLoc + " (" + SwilConvert.ToString(General.gblstrUserName) + ")";
-                            }
-
-                            if (General.gblstrUserLocation != "")
-                            {
-                                strCurrLoc = strCurrLoc + " (" + General.gblstrUserDefLocation;
-                                // The title shows the default location plus a count of the others.
-                                // For example, three locations give " (Main + 2 Locations) ".
-                                if (General.gblIntUserLocationCount > 1)
-                                {
-                                   strCurrLoc =strCurrLoc  + " + " + SwilConvert.ToString(General.gblIntUserLocationCount - 1) + " Locations";
-                                }
-                                strCurrLoc = strCurrLoc + ") ";
-                            }
-                            this.Text = this.Text + " - " + strCurrLoc;
+                            SetTiileText();
                         }
                         else if (UserId == -1)
                         {
