@@ -13,7 +13,7 @@ namespace wsTrekkerWinServices
     /// Service for the report query designer. It holds a list and a single-step DataSet of query
     /// steps, plus a query master DataSet.
     /// </summary>
-    class wsQueryDesigner : wsMaster
+    partial class wsQueryDesigner : wsMaster
     {
         public dsQueryStepMas dsQueryList;
         public dsQueryStepMas dsQuery;

@@ -11,7 +11,7 @@ namespace wsTrekkerWinServices
     /// Passes unique product ID queries straight to blUniqueIDQry and returns whatever data set
     /// that object builds.
     /// </summary>
-    internal class wsUniqueIDQry : wsBase
+    internal partial class wsUniqueIDQry : wsBase
     {
         private blUniqueIDQry objUniqueId;
 

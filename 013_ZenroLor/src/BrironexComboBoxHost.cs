@@ -9,7 +9,7 @@ namespace ZenroLor
     /// <summary>
     /// Ribbon host wrapping a ComboBoxRibbon whose second child control is the BrironexComboBox.
     /// </summary>
-    public class BrironexComboBoxHost : C1.Win.C1Ribbon.RibbonControlHost
+    public partial class BrironexComboBoxHost : C1.Win.C1Ribbon.RibbonControlHost
     {
         /// <summary>
         /// Exposed through IsSave; nothing in this class reads it.

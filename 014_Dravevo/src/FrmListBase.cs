@@ -17,7 +17,7 @@ using Dravevo.Utilities;
 
 namespace Dravevo
 {
-    public class FrmListBase : Dravevo.Custom_Controls.BrironexForm
+    public partial class FrmListBase : Dravevo.Custom_Controls.BrironexForm
     {
         #region Designer
         private System.ComponentModel.IContainer components;

@@ -11,7 +11,7 @@ using VelveMex.DataSets;
 
 namespace MasterBase
 {
-    public partial class QueryCreate : frmBaseFormView
+    public partial class QueryCreate : Dravevo.Base.frmBaseFormView
     {
         dsQueryStepMas dsQueryList;
         dsQueryStepMas dsQuery;
@@ -45,14 +45,14 @@ namespace MasterBase
         public QueryCreate()
         {
             InitializeComponent();
-            FormInfo = "MasterBase.frmQueryCreate";
+            FormInfo = "Dravevo.Utilities.frmQueryCreate";
             CreateControls();
         }
         public QueryCreate(object Tag)
         {
             InitializeComponent();
             this.Tag = Tag;
-            FormInfo = "MasterBase.frmQueryCreate";
+            FormInfo = "Dravevo.Utilities.frmQueryCreate";
             CreateControls();
         }
         public override void CreateControls()
@@ -78,8 +78,8 @@ namespace MasterBase
             // press.
             rbtnQueryPinToMenu = new ZenroLor.BrironexRibbonButton("rbtnOption7", "Pin To Menu", "Ctrl+Alt+P",
                         "Detail Search (Ctrl+Alt+P)", C1.Win.C1Ribbon.TextImageRelation.Overlay);
-            this.rbtnQueryPinToMenu.LargeImage = Properties.Resources.Ctrl_Alt_P_16_;
-            this.rbtnQueryPinToMenu.SmallImage = Properties.Resources.Ctrl_Alt_P_16_;
+            this.rbtnQueryPinToMenu.LargeImage = Dravevo.Properties.Resources.Ctrl_Alt_P_16_;
+            this.rbtnQueryPinToMenu.SmallImage = Dravevo.Properties.Resources.Ctrl_Alt_P_16_;
             this.rbtnQueryPinToMenu.Click += new System.EventHandler(this.rbtnOption7_Click);
             this.rgbOptionsDef.Items.Add(this.rbtnQueryPinToMenu);
 
@@ -99,7 +99,7 @@ namespace MasterBase
                 string QueryStepName = SwilConvert.ToString(((DataRowView)dgName[dgName.Row]).Row["QueryStepName"]);
                 // A false result from the service is reported as a duplicate form name, so the
                 // message always assumes that cause.
-                if (objwsBase.wsQueryPinToMenu(PKID, QueryStepName))
+                if (((wsTrekkerWinServices.wsQueryDesigner)objwsBase).wsQueryPinToMenu(PKID, QueryStepName))
                 {
                     SystemClass.GlobalError.Show("Saved", "Pin to Menu", MessageBoxButtons.OK);
                 }

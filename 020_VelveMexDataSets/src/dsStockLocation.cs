@@ -9,7 +9,7 @@ namespace VelveMex.DataSets
         private dtProdLoc_Lnk dtProdLoc_Lnk;
         private dtLocTax_Lnk dtLocTax_Lnk;
         private dtCustomerLOCDtl dtCustLoc;
-        private BrironexDataTable dtUserLoc;
+        private dtUserLoc dtUserLoc;
 
         public dtStockLoc Loc_Mas
         {
@@ -35,7 +35,7 @@ namespace VelveMex.DataSets
             get { return this.dtCustLoc; }
         }
 
-        public BrironexDataTable UserLoc
+        public dtUserLoc UserLoc
         {
             get { return this.dtUserLoc; }
         }
@@ -75,7 +75,12 @@ namespace VelveMex.DataSets
             {
                 this.dtCustLoc.InitVars();
             }
-            this.dtUserLoc = (BrironexDataTable)Tables["UserLoc"];
+            this.dtUserLoc = (dtUserLoc)Tables["UserLoc"];
+            if ((initTable && (this.dtUserLoc != null)))
+            {
+                this.dtUserLoc.InitVars();
+                this.dtUserLoc.InitExpressions();
+            }
         }
 
         /// <summary>
@@ -92,8 +97,7 @@ namespace VelveMex.DataSets
             this.dtCustLoc = new dtCustomerLOCDtl();
             this.dtCustLoc.TableName = "CustLoc";
             this.Tables.Add(dtCustLoc);
-            this.dtUserLoc = new BrironexDataTable();
-            this.dtUserLoc.TableName = "UserLoc";
+            this.dtUserLoc = new dtUserLoc();
             this.Tables.Add(dtUserLoc);
         }
     }

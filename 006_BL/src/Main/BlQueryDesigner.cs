@@ -11,7 +11,7 @@ namespace BL.Main
     /// through the procedure names set in the constructor, while the methods below also work on a
     /// separate query designer data set.
     /// </summary>
-    class blQueryDesigner : BL.Main.blMaster
+    partial class blQueryDesigner : BL.Main.blMaster
     {
 
         public dsQueryMas dsQueryDesigner = new dsQueryMas();

@@ -26,6 +26,18 @@ namespace Dravevo.Base
         private System.ComponentModel.IContainer components;
         #endregion Components
 
+        /// <summary>
+        /// The marks btnSave_Click compares and sets on the tax link rows (an int ModeForm column),
+        /// as BillingHeadPopUp marks its link rows with SystemClass.General.FormMode: Create a row
+        /// added here, Update a row changed here, None a row that takes no part.
+        /// </summary>
+        private static class FormMode
+        {
+            public const int Create = (int)SystemClass.General.FormMode.Add;
+            public const int Update = (int)SystemClass.General.FormMode.Edit;
+            public const int None = (int)SystemClass.General.FormMode.None;
+        }
+
         #region Declaration
         public dsStockLocation dsStockLocationList;
         private int RowNo;

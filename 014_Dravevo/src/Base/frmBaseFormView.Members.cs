@@ -35,6 +35,12 @@ namespace Dravevo.Base
         /// </summary>
         public bool IsAllowEdit = true;
         /// <summary>
+        /// Whether the screen offers to upload images for its record; on by default, as
+        /// MasterBase's copy of this view sets it, and turned off by screens with no images
+        /// (QueryCreate).
+        /// </summary>
+        public bool IsUploadImage = true;
+        /// <summary>
         /// Set by the lists of pending bills (opening balances), whose rows are the bills.
         /// </summary>
         public bool PendingBills;

@@ -41,7 +41,7 @@ namespace Dravevo.CommonUI
             // The dealer date stays empty until a serial is chosen and its invoice is looked up.
             dtpDealerInvDate.ValueIsDbNull = true;
 
-            comboProduct.SetCombo();
+            comboProduct.SetDropDown();
             cboDealer.SetDropDown();
             cboCustomer.SetDropDown();
         }

@@ -197,6 +197,16 @@ namespace Dravevo.Custom_Controls
             }
         }
         #endregion
+        #region Constructor (container)
+        /// <summary>
+        /// The designer's form: the combo is added to the form's component container.
+        /// </summary>
+        public BrironexComboBox(System.ComponentModel.IContainer container)
+            : this()
+        {
+            container.Add(this);
+        }
+        #endregion
         #region Destructor
         /// <summary>
         /// Destructor

@@ -12,7 +12,7 @@ namespace Dravevo.Custom_Controls
     /// Room dropdown for advance booking. The list is limited by the typed prefix and by
     /// FKAccomTypeID.
     /// </summary>
-    public class cboAccommodation : BrironexComboBox
+    public partial class cboAccommodation : BrironexComboBox
     {
 
         private wsAccommodation objwsAccom;
@@ -68,6 +68,10 @@ namespace Dravevo.Custom_Controls
             DataSet ds = new DataSet();
             ds = objwsAccom.wsGetDataForAdvBooking(this.Prefix, FKAccomTypeID);
             dtList = ds.Tables[0];
+            if (IsVacant)
+            {
+                dtList.DefaultView.RowFilter = "Status = 'V'";
+            }
 
             this.DataSource = dtList;
             UniqueColumn = objwsAccom.UniqueColumn;

@@ -25,7 +25,7 @@ namespace Dravevo.Custom_Controls
     /// Customer picker built on cboParty. It loads customers from wsCustomerService and, when focus
     /// leaves, matches typed text against name, alias or phone.
     /// </summary>
-    public class cboCustomer : Dravevo.Custom_Controls.cboParty
+    public partial class cboCustomer : Dravevo.Custom_Controls.cboParty
     {
 
         public delegate void MyEventHandlerOnCustomerChange(object sender, EventArgs e);

@@ -14,7 +14,7 @@ namespace Dravevo.Custom_Controls
     /// Lists recently opened entries for one form, newest first; rows with Status "I" are drawn red
     /// with strike-through.
     /// </summary>
-    public class cboEntryNo : BrironexComboBox
+    public partial class cboEntryNo : BrironexComboBox
     {
         private System.ComponentModel.IContainer components = null;
         private BrironexToolTip ttEntryNo;

@@ -6,7 +6,7 @@ using wsTrekkerWinServices;
 
 namespace Dravevo.Custom_Controls
 {
-    public class cboReferBy : BrironexComboBox
+    public partial class cboReferBy : BrironexComboBox
     {
         wsReferBy objwsReferby;
         public DataSet dsParent;

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace Dravevo.Custom_Controls
 {
-    public class cboSeries : BrironexComboBox
+    public partial class cboSeries : BrironexComboBox
     {
 
         private System.ComponentModel.IContainer components;

@@ -311,9 +311,9 @@ namespace Dravevo.HMS
             }
         }
 
-        public override long SaveData()
+        public override bool SaveData()
         {
-            long nRefID = base.SaveData();
+            long nRefID = base.SaveData() ? nUID : 0;
             // Recent-document and series updates run only after a save that returned a positive
             // reference ID.
             if (nRefID > 0)
@@ -322,7 +322,7 @@ namespace Dravevo.HMS
                 this.SaveSeries();
             }
 
-            return nRefID;
+            return nRefID > 0;
         }
         public override void BaseDelete()
         {

@@ -171,11 +171,11 @@ namespace Dravevo.HMS
 
         }
 
-        public override long SaveData()
+        public override bool SaveData()
         {
-            // This returns 1 whatever the service call does; only an exception signals a failure.
+            // This returns true whatever the service call does; only an exception signals a failure.
             SaveMethod();
-            return 1;
+            return true;
         }
 
         private void cboIPDNo_ValueChange(object sender, System.EventArgs e)

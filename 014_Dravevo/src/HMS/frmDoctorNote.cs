@@ -1,3 +1,4 @@
+using BrironexComboBox = Dravevo.Custom_Controls.BrironexComboBox;
 using System;
 
 

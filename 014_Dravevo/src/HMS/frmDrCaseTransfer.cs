@@ -1,3 +1,4 @@
+using BrironexComboBox = Dravevo.Custom_Controls.BrironexComboBox;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

@@ -221,10 +221,10 @@ namespace Dravevo.Inventory
         }
         #endregion
 
-        private ZenroLor.BrironexTrueDbGridNew dgVirtualItmDtl;
+        protected ZenroLor.BrironexTrueDbGridNew dgVirtualItmDtl;
         private Dravevo.Custom_Controls.ddProductList ddProduct;
         private ZenroLor.BrironexComboBox cboVirtualItem;
         private ZenroLor.BrironexLabel lblSymbol;
-        private ZenroLor.BrironexLabel lblVirtualItem;
+        protected ZenroLor.BrironexLabel lblVirtualItem;
     }
 }

@@ -193,7 +193,7 @@ namespace Dravevo.Utilities
             objwsBase = new wsQueryDesigner();
 
             //specify a datset which have same scema to the tables which is used in this application
-            dsBase = dsQuery = objwsBase.dsQuery;
+            dsBase = dsQuery = ((wsQueryDesigner)objwsBase).dsQuery;
 
             // specify a unique column of master table 
             UniqueColumn = objwsBase.UniqueColumn;
