@@ -88,7 +88,7 @@ namespace Dravevo.VATForms.Rajasthan
             ExemptedPurchase = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("PurchaseInvoice/PurchaseCrNote",
-                    SystemClass.General._EXPURCH_VAT + SystemClass.General._EXPURCH_REM + SystemClass.General._PURCH_REM,
+                    SystemClass.General._PURCH_IS_EX + SystemClass.General._PURCH_IS_V1 + SystemClass.General._PURCH_IS_V4 + SystemClass.General._PURCH_IS_V125 + SystemClass.General._PURCH_IS_VOTH,
                       GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             ISPurchase = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
@@ -108,8 +108,8 @@ namespace Dravevo.VATForms.Rajasthan
             PurchaseReturnPurchase = GeneralClass.SwilConvert.ToString(Math.Round(GeneralClass.SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
 
             // Net purchases are gross purchases less the excluded categories and purchase returns.
-            // For example, gross 800.00, exempt 100.00, the same 100.00 counted again as
-            // ISPurchase, and 50.00 returns gives 550.00.
+            // For example, gross 800.00, exempt 100.00, inter-state 100.00 and 50.00 returns
+            // gives 550.00.
             NetPurchaseTurnover = GeneralClass.SwilConvert.ToString(
                  GeneralClass.SwilConvert.ToDecimal(GrossPurchase)
                  - (GeneralClass.SwilConvert.ToDecimal(ExemptedPurchase)

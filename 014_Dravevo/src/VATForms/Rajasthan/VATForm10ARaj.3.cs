@@ -28,7 +28,7 @@ namespace Dravevo.VATForms.Rajasthan
             GrossPurchase = SystemClass.General._GROSS_PURCH;
             ExemptedPurchase = SystemClass.General._EXPURCH_VAT + SystemClass.General._EXPURCH_REM + SystemClass.General._PURCH_REM;
 
-            ISPurchase = SystemClass.General._EXPURCH_VAT + SystemClass.General._EXPURCH_REM + SystemClass.General._PURCH_REM;
+            ISPurchase = SystemClass.General._PURCH_IS_EX + SystemClass.General._PURCH_IS_V1 + SystemClass.General._PURCH_IS_V4 + SystemClass.General._PURCH_IS_V125 + SystemClass.General._PURCH_IS_VOTH;
             ExportPurchase = SystemClass.General._PIE_IS;
             CompPurchase = SystemClass.General._EXPURCH_COM + SystemClass.General._PURCH_COM;
             PurchaseReturnPurchase = SystemClass.General._GROSS_PURCH;
