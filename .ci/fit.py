@@ -50,7 +50,7 @@ def write_region(removed):
     for e in sorted(emitted_dirs):
         fs = [f for f in files if f.startswith(e + '/')]
         why = collections.Counter(removed[f] for f in fs).most_common(2)
-        reason = '; '.join(w for w, _ in why)
+        reason = '; '.join(re.sub(r'^(\d+ files; )+', '', w) for w, _ in why)
         lines.append(f'    <Compile Remove="{e}/**" /> <!-- {len(fs)} files; {esc(reason)} -->')
         done.update(fs)
     for f in sorted(removed):
