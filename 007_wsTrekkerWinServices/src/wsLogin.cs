@@ -9,7 +9,7 @@ namespace wsTrekkerWinServices
     /// Wraps one blLogin per instance for lock, login and location checks, counter balances, and
     /// server and database setup. Void methods report no outcome to the caller.
     /// </summary>
-    class wsLogin:wsBase
+    partial class wsLogin:wsBase
     {
         blLogin  objBlLogin;
 

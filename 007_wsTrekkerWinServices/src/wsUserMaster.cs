@@ -6,7 +6,7 @@ using BL.Main;
 
 namespace wsTrekkerWinServices
 {
-    class wsUserMaster : wsMaster
+    partial class wsUserMaster : wsMaster
     {
         private blUserMaster objEmpUserMas;
         /// <summary>

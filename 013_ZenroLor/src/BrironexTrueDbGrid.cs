@@ -26,6 +26,14 @@ namespace ZenroLor
         public bool IsFilter = true;
         public bool IsProductMendatory = false;
         public bool AllowEditActive = true;
+        /// <summary>
+        /// The switches BrironexTrueDbGridNew reads for its context menu (export and import, tax
+        /// deduction, barcode printing), taken by the screens that set them on either grid; this
+        /// grid has no such menu.
+        /// </summary>
+        public bool IsExtraFeature = true;
+        public bool IsDeductFromTax = false;
+        public bool IsPrintBarcode = true;
 
         private System.ComponentModel.IContainer components = null;
 

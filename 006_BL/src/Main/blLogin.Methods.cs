@@ -10,7 +10,7 @@ namespace BL.Main
     /// <summary>
     /// Business Layer for Login
     /// </summary>
-    internal class blLogin : blBase
+    internal partial class blLogin : blBase
     {
         #region Variables
         /// <summary>

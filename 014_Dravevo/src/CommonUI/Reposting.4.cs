@@ -10,9 +10,7 @@ using ZenroLor;
 using System.ComponentModel.Design;
 using C1.Win.C1Ribbon;
 using C1.C1Zip;
-using wsTrekkerWinServices.TrekkerWinServices;
 using C1.Win.Olap;
-using Infoclass = InfoClass.Infoclass;
 
 namespace Dravevo.CommonUI
 {

@@ -8,7 +8,7 @@ namespace Dravevo.Custom_Controls
     /// <summary>
     /// Branch picker backed by the branch service.
     /// </summary>
-    public class cboBranch:BrironexComboBox
+    public partial class cboBranch:BrironexComboBox
     {
         private wsBranch objwsBranch;
         private IContainer components;

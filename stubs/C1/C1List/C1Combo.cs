@@ -99,6 +99,8 @@ namespace C1.Win.C1List
         }
 
         public char AddItemSeparator { get; set; } = ';';
+        // The column count AddItem rows are given; AddItem adds the columns its text needs anyway.
+        public int AddItemCols { get; set; }
 
         // Adds one list row; the text holds the columns' values split by AddItemSeparator.
         public void AddItem(string text)
