@@ -7,7 +7,6 @@ namespace ReportDesigner
     using C1.Win.C1Ribbon;
     using C1.Win.C1ReportDesigner;
     using GeneralClass;
-    using Microsoft.VisualBasic.PowerPacks.Printing.Compatibility.VB6;
     using ZenroLor;
     using VelveMex;
     using System;

@@ -8,6 +8,7 @@ using GeneralClass;
 using ErrorClass;
 using wsTrekkerWinServices;
 using ZenroLor;
+using Dravevo.Custom_Controls;
 using System.Linq;
 
 namespace ReportDesigner

@@ -16,6 +16,7 @@ namespace ReportDesigner
         public frmReportDesigner(bool IsBarcode)
         {
             InitializeComponent();
+            CreateFormatControls();
             this.IsBarcode = IsBarcode;
         }
     }

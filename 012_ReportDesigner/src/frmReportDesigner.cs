@@ -11,7 +11,6 @@ using C1.Win.C1Command;
 using C1.Win.C1TrueDBGrid;
 using ZenroLor;
 using VelveMex;
-using VE;
 using Microsoft.VisualBasic;
 using System.Threading;
 using ErrorClass;

@@ -230,11 +230,14 @@ namespace C1.Win.C1TrueDBGrid
         public new GridSelectionMode SelectionMode { get { return ((DataGridView)this).SelectionMode; } set { ((DataGridView)this).SelectionMode = value.Mode; } }
 
         /// <summary>Deletes the current row from the bound data (or the grid's own rows).</summary>
-        public void Delete()
+        public void Delete() { Delete(Row); }
+
+        /// <summary>Deletes the given row from the bound data (or the grid's own rows).</summary>
+        public void Delete(int row)
         {
-            if (Row < 0 || Row >= Rows.Count || Rows[Row].IsNewRow) return;
+            if (row < 0 || row >= Rows.Count || Rows[row].IsNewRow) return;
             var cm = DataSource == null || BindingContext == null ? null : BindingContext[DataSource, DataMember];
-            if (cm != null) cm.RemoveAt(Row); else Rows.RemoveAt(Row);
+            if (cm != null) cm.RemoveAt(row); else Rows.RemoveAt(row);
         }
     }
 

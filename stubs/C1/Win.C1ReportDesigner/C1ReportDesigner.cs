@@ -29,10 +29,47 @@ namespace C1.Win.C1ReportDesigner
         public bool Visible { get; set; }
     }
 
-    /// <summary>Fields copied by the designer; none are copied here.</summary>
+    /// <summary>Fields copied by the designer: copies of the selected fields, pasted into the selected section.</summary>
     public class ClipboardHandler
     {
-        public bool CanPaste { get { return false; } }
+        readonly C1ReportDesigner designer;
+        List<Field> copies = new List<Field>();
+        internal ClipboardHandler(C1ReportDesigner designer) { this.designer = designer; }
+
+        public bool CanPaste { get { return copies.Count > 0; } }
+
+        public void Copy() { copies = designer.SelectedFields.Select(f => f.Clone()).ToList(); }
+
+        public void Cut() { Copy(); Delete(); }
+
+        /// <summary>Removes the selected fields from their sections.</summary>
+        public void Delete()
+        {
+            foreach (Field f in designer.SelectedFields) if (f.Section != null) f.Section.Fields.Remove(f);
+            designer.SelectedFields = null;
+            designer.Changed();
+        }
+
+        /// <summary>Adds copies of the copied fields to the selected section (the detail section without one);
+        /// a name the report already holds gets a number.</summary>
+        public void Paste()
+        {
+            var report = designer.Report;
+            if (report == null || copies.Count == 0) return;
+            Section s = designer.SelectedSection ?? report.Sections.Detail;
+            var added = new List<Field>();
+            foreach (Field c in copies)
+            {
+                Field f = c.Clone();
+                string name = f.Name;
+                for (int i = 1; report.Fields.Contains(f.Name); i++) f.Name = name + i;
+                s.Fields.Add(f);
+                added.Add(f);
+            }
+            designer.SelectedSection = s;
+            designer.SelectedFields = added.ToArray();
+            designer.Changed();
+        }
     }
 
     /// <summary>Undo states are not kept.</summary>
@@ -42,6 +79,8 @@ namespace C1.Win.C1ReportDesigner
         /// <summary>No edit is recorded, so there is nothing to undo or redo.</summary>
         public bool CanUndo { get { return false; } }
         public bool CanRedo { get { return false; } }
+        public void Undo() { }
+        public void Redo() { }
     }
 
     public class C1ReportDesigner : Control
@@ -57,7 +96,7 @@ namespace C1.Win.C1ReportDesigner
         public float ZoomFactor { get; set; } = 1;
         public bool Locked { get; set; }
         public DesignerGrid Grid { get; } = new DesignerGrid();
-        public ClipboardHandler ClipboardHandler { get; } = new ClipboardHandler();
+        public ClipboardHandler ClipboardHandler { get; }
         public UndoStack UndoStack { get; } = new UndoStack();
         public Border3DStyle BorderStyleSection { get; set; }
         public Color ForeColorGroup { get; set; }
@@ -67,6 +106,7 @@ namespace C1.Win.C1ReportDesigner
 
         public C1ReportDesigner()
         {
+            ClipboardHandler = new ClipboardHandler(this);
             Controls.Add(surface);
             surface.MouseUp += (s, e) => OnSurfaceClick(e.Location);
             surface.DoubleClick += (s, e) => OnDoubleClick(e);
@@ -115,6 +155,13 @@ namespace C1.Win.C1ReportDesigner
             Field f = HitTest(p.X, p.Y).Field;
             if (f != null) SelectedSection = f.Section;
             SelectedFields = f == null ? new Field[0] : new[] { f };
+        }
+
+        /// <summary>Shows the report again and tells the listeners its values changed.</summary>
+        internal void Changed()
+        {
+            Refresh();
+            if (ValuesChanged != null) ValuesChanged(this, EventArgs.Empty);
         }
 
         /// <summary>Lines up, sizes, spaces or reorders the selected fields against the first one.</summary>
