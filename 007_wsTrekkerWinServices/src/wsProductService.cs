@@ -10,7 +10,7 @@ namespace wsTrekkerWinServices
     /// Thin layer over blProductService. Most methods forward their arguments unchanged, but the
     /// six-argument wsGetUniqueID overload fills in the lot itself.
     /// </summary>
-    internal class wsProductService:wsBase
+    internal partial class wsProductService:wsBase
     {
         /// <summary>
         /// Created by the field initialiser, so it exists before any constructor body runs. Every

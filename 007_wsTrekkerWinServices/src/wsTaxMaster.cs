@@ -4,7 +4,7 @@ using System.Data;
 
 namespace wsTrekkerWinServices
 {
-    internal class wsTaxMaster : wsMaster
+    internal partial class wsTaxMaster : wsMaster
     {
         public dsTaxMaster dsTaxList;
         public dsTaxMaster dsTax;

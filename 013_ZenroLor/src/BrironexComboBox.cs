@@ -12,7 +12,7 @@ namespace ZenroLor
     /// the last one reported; project subclasses fill the list through the SetDropDown hooks.
     /// </summary>
     [System.ComponentModel.DefaultEvent("ValueChange")]
-    public class BrironexComboBox : C1.Win.C1List.C1Combo
+    public partial class BrironexComboBox : C1.Win.C1List.C1Combo
     {
         /// <summary>
         /// OldValue and strOldValue hold the last value reported through ValueChange; an unchanged

@@ -191,7 +191,7 @@ namespace Dravevo
         public DataSet dsSeriesFilter = new DataSet();
         public DataSet dsSeries = new DataSet();
 
-        private VelveMex.DataSets.dsParameter dsParameter;
+        protected VelveMex.DataSets.dsParameter dsParameter;
         private VelveMex.DataSets.dsTextEditor dsText;
         public DataSet dsReportData, dsReport;
         public DataTable dtReportData;

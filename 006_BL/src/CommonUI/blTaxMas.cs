@@ -18,7 +18,7 @@ namespace BL.CommonUI
     /// Business object for the tax master table. It validates a tax row, creates any missing
     /// posting ledger accounts for it, keeps the cached tax lists and computes line tax.
     /// </summary>
-    class blTaxMas : blMaster
+    partial class blTaxMas : blMaster
     {
         public dsTaxMaster dsTaxList;
         public dsTaxMaster dsTax;

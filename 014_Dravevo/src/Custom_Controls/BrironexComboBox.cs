@@ -42,6 +42,14 @@ namespace Dravevo.Custom_Controls
             BeforeDropDown += new ZenroLor.BrironexComboBox.MyEventHandlerBeforeDropDown(BrironexComboBox_BeforeDropDown);
             ValueChange += new ZenroLor.BrironexComboBox.MyEventHandlerOnValueChange(BrironexComboBox_ValueChange);
         }
+        /// <summary>
+        /// Constructor that also places the combo: position, size, name and tab order.
+        /// </summary>
+        public BrironexComboBox(int x, int y, int width, int height, string Name, int TabIndex, bool TabStop)
+            : this()
+        {
+            base.SetProperties(x, y, width, height, Name, TabIndex, TabStop);
+        }
         #endregion
 
         #region IsNumeric

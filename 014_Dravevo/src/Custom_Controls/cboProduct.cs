@@ -9,7 +9,7 @@ using VelveMex.DataSets;
 
 namespace Dravevo.Custom_Controls
 {
-    public class cboProduct : BrironexComboBox
+    public partial class cboProduct : BrironexComboBox
     {
         wsTrekkerWinServices.wsGeneralService objwsGeneral;
         wsTrekkerWinServices.wsProductMaster objwsProduct;

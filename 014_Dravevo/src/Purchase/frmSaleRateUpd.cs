@@ -55,7 +55,7 @@ namespace Dravevo.Purchase
             dtpDate.Value = System.DateTime.Now;
             IsAutoSizeColumn = false;
             fdgRpt.AllowSorting = C1.Win.C1FlexGrid.AllowSortingEnum.MultiColumn;
-            base.ReportbaseSetColumn(fdgRpt.Name);
+            base.ReportbaseSetColumn(fdgRpt);
         }
         public override void PreViewData()
         {
