@@ -8,7 +8,7 @@ namespace wsTrekkerWinServices
     /// This class adds no checks. Dates, location IDs and flags go to blAccReports unchanged, so a
     /// fromDate after toDate is not caught here.
     /// </summary>
-    class wsAccReports : wsBase
+    partial class wsAccReports : wsBase
     {
         blAccReports objRpt;
         public wsAccReports()

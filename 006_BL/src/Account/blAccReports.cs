@@ -7,7 +7,7 @@ using GeneralClass;
 
 namespace BL.Account
 {
-    class blAccReports : blBase
+    partial class blAccReports : blBase
     {
         #region Ledger
 

@@ -411,7 +411,7 @@ namespace Dravevo.Account
                 // profit and loss form for the financial year up to the to-date.
                 if (drAccBal["GrpAccName"].ToString().Trim() == "P&L Profit:" || drAccBal["GrpAccName"].ToString().Trim() == "P&L Loss:")
                 {
-                    frmTProfitLoss objfrmProfitLoss = new frmTProfitLoss(SwilConvert.ToDateTime(FYSDate), SwilConvert.ToDateTime(dtpToDate.Value).Date, FYSDate, SwilConvert.ToInt64(cboLocation.SelectedValue));
+                    frmTreeProfitLoss objfrmProfitLoss = new frmTreeProfitLoss(SwilConvert.ToDateTime(FYSDate), SwilConvert.ToDateTime(dtpToDate.Value).Date, FYSDate, SwilConvert.ToInt64(cboLocation.SelectedValue));
                     objfrmProfitLoss.LastYearComparision = LastYearComp;
                     objfrmProfitLoss.MdiParent = this.MdiParent;
                     objfrmProfitLoss.IsOnDoubleClick = true;
@@ -463,7 +463,7 @@ namespace Dravevo.Account
                 DataRow drAccBal = ((DataRowView)dgAssets.Rows[dgAssets.Row].DataSource).Row;
                 if (drAccBal["GrpAccName"].ToString().Trim() == "P&L Profit:" || drAccBal["GrpAccName"].ToString().Trim() == "P&L Loss:")
                 {
-                    frmTProfitLoss objfrmProfitLoss = new frmTProfitLoss(SwilConvert.ToDateTime(FYSDate), SwilConvert.ToDateTime(dtpToDate.Value).Date, FYSDate, SwilConvert.ToInt64(cboLocation.SelectedValue));
+                    frmTreeProfitLoss objfrmProfitLoss = new frmTreeProfitLoss(SwilConvert.ToDateTime(FYSDate), SwilConvert.ToDateTime(dtpToDate.Value).Date, FYSDate, SwilConvert.ToInt64(cboLocation.SelectedValue));
                     objfrmProfitLoss.LastYearComparision = LastYearComp;
                     objfrmProfitLoss.MdiParent = this.MdiParent;
                     objfrmProfitLoss.IsOnDoubleClick = true;
@@ -506,7 +506,7 @@ namespace Dravevo.Account
         private void btnCloseingStock_Click(object sender, EventArgs e)
         {
             bool Flag=false;
-            Inventory.frmCurrentStockDtl objfrm = new Inventory.frmCurrentStockDtl();
+            Inventory.frmCurStockDtl objfrm = new Inventory.frmCurStockDtl();
             Flag = objfrm.CurStockDtlShow(SwilConvert.ToDateTime(FYSDate), SwilConvert.ToDateTime(dtpToDate.Value).Date, SwilConvert.ToInt64(cboLocation.SelectedValue));
             if (Flag == true)
             {

@@ -204,7 +204,7 @@ namespace Dravevo.Account
                 // whatever the row holds.
                 if (cboAccGroup.SelectedValue != null)
                 {
-                    dsLedgerAccount.AccountMas[0].AccountGroup = cboAccGroup.SelectedItem;
+                    dsLedgerAccount.AccountMas[0].AccountGroup = GeneralClass.SwilConvert.ToString(cboAccGroup.SelectedItem);
                     dsLedgerAccount.AccountMas[0].FKMasterAccGrpID1 = GeneralClass.SwilConvert.ToInt64(cboAccGroup.Columns["FKMasterAccGrpID1"].Value);
                     dsLedgerAccount.AccountMas[0].FKMasterAccGrpID2 = GeneralClass.SwilConvert.ToInt64(cboAccGroup.Columns["FKMasterAccGrpID2"].Value);
                     dsLedgerAccount.AccountMas[0].FKMasterAccGrpID3 = GeneralClass.SwilConvert.ToInt64(cboAccGroup.Columns["FKMasterAccGrpID3"].Value);

@@ -886,7 +886,7 @@ namespace Dravevo.Account
             ReportName = "Trial Balance";
             cboReportType.SelectedValue = "S";
             if (frmType == 1)
-                ((ZenroLor.ComboBoxRibbon)cboReportType.Control).Controls[1].SelectionChangeCommit += new ZenroLor.BrironexComboBox.MyEventHandlerSelectedValueChanged(cboReportType_SelectedValueChange);
+                ((ZenroLor.BrironexComboBox)((ZenroLor.ComboBoxRibbon)cboReportType.Control).Controls[1]).SelectionChangeCommit += new ZenroLor.BrironexComboBox.MyEventHandlerSelectedValueChanged(cboReportType_SelectedValueChange);
 
             try
             {
