@@ -9,7 +9,7 @@ namespace ZenroLor
     /// Ribbon item that hosts a BrironexCheckBox. Checked and TabIndex read and write the hosted
     /// check box.
     /// </summary>
-    public class BrironexCheckBoxHost : C1.Win.C1Ribbon.RibbonControlHost
+    public partial class BrironexCheckBoxHost : C1.Win.C1Ribbon.RibbonControlHost
     {
         protected override void Dispose(bool disposing)
         {

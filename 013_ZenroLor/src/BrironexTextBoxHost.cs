@@ -13,7 +13,7 @@ namespace ZenroLor
     /// Ribbon item that hosts a TextBoxRibbon. The Label, LabelWidth, TextBoxWidth, TabIndex and
     /// Text properties read and write that hosted control.
     /// </summary>
-    public class BrironexTextBoxHost : C1.Win.C1Ribbon.RibbonControlHost
+    public partial class BrironexTextBoxHost : C1.Win.C1Ribbon.RibbonControlHost
     {
         protected override void Dispose(bool disposing)
         {

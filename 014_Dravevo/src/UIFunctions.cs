@@ -17,7 +17,7 @@ using wsTrekkerWinServices;
 
 namespace Dravevo
 {
-    public static class UIFunctions
+    public static partial class UIFunctions
     {
         /// <summary>
         /// get the product id and barcode if lcoal record not exists

@@ -852,7 +852,7 @@ namespace Dravevo.Reports
             {
                 // After the voucher is created, all grids are cleared and the LR list is reloaded,
                 // so the new LR No can be chosen.
-                Int64 intResult = objRpt.wsCreateLoadVoucher(dsReport, cboLRNo.SelectedItem, SwilConvert.ToInt64(cboCarrier.SelectedValue));
+                objRpt.wsCreateLoadVoucher(dsReport, cboLRNo.SelectedItem, SwilConvert.ToInt64(cboCarrier.SelectedValue));
                 fdgProductSummaryRpt.DataSource = null;
                 fdgBillWiseRpt.DataSource = null;
                 fdgPrintSummaryRpt.DataSource = null;

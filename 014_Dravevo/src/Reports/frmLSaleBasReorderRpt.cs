@@ -458,7 +458,7 @@ namespace Dravevo.Reports
             // The Product Master flags are passed in Max, Min order, the reverse of the date
             // arguments. A null date pair means that level is not taken from sales days or a sales
             // date range.
-            dsSalesRpt = objRpt.wsReorderRpt(MinFromDate, MinToDate, MaxFromDate, MaxToDate, cboMaxLevel.Text == "Product Master", cboMinLevel.Text == "Product Master", strFilterProductNew, strFilterLocation, strFilterParty, chkConsiderSales.Checked, chkConsiderSalesOrder.Checked, chkConsiderIndent.Checked, this.chkDisplayProduct.Checked);
+            dsSalesRpt = objRpt.wsReorderRpt(MinFromDate, MinToDate, MaxFromDate, MaxToDate, cboMaxLevel.Text == "Product Master", cboMinLevel.Text == "Product Master", strFilterProductNew, strFilterLocation, strFilterParty, chkConsiderSales.Checked, chkConsiderSalesOrder.Checked, chkConsiderIndent.Checked, this.chkDisplayProduct.Checked, SwilConvert.ToInt32(txtMinNoOfDays.Text), SwilConvert.ToInt32(txtMaxNoOfDays.Text));
             IsValidDate = true;
         }
         private void SetGridColumn()

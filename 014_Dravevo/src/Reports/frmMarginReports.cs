@@ -211,7 +211,7 @@ namespace Dravevo.Reports
             chkDeductReturn = new BrironexCheckBoxHost("chkDeductReturn", "Deduct Return", true);
             rgbQuery.Items.Insert(0, chkDeductReturn);
 
-            chkDeductReturn.Control.CheckedChanged += new EventHandler(chkDeductReturn_CheckedChanged);
+            ((CheckBox)chkDeductReturn.Control).CheckedChanged += new EventHandler(chkDeductReturn_CheckedChanged);
 
             if (RptName == "Customer Wise Profit")
             {

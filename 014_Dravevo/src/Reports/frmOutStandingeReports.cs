@@ -12,7 +12,7 @@ using VelveMex;
 namespace Dravevo.Reports
 {
 
-    public class frmOutStandingeReports : frmReportbaseNew
+    public partial class frmOutStandingeReports : frmReportbaseNew
     {
         private IContainer components;
         private string strFilterRegion = "";
@@ -324,7 +324,7 @@ namespace Dravevo.Reports
             cboOutReports.LabelWidth = 70;
             chkIncludeBillNotDue.Visible = chkDueDate.Checked;
             chkDueDate.Visible = IsAgeing;
-            cboLocation.SetDropDown(false);
+            cboLocation.SetDropDown();
             // LocationID is 0 on a fresh form unless it is set from the combo. A drill-down form
             // restores the location from the parent's value.
             cboLocation.SelectedValue = LocationID;

@@ -10,7 +10,6 @@ using C1.Win.C1Input;
 
 namespace Dravevo.Reports
 {
-    using SystemClass = GeneralClass;
     public partial class frmPartyProductHistory : Dravevo.frmReportbaseNew
     {
         wsTrekkerWinServices.Reports.wsPartyProductHistory objwsPartyProductHistory;

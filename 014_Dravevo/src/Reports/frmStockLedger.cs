@@ -255,10 +255,10 @@ namespace Dravevo.Reports
             else
             {
                 SystemClass.GlobalError.Show(
-                                            messageCode: "NtGrethen"
-                                            , firstString: "From Date"
-                                            , secondString: "To Date"
-                                            , caption: "Error"
+                                            "NtGrethen"
+                                            , "From Date"
+                                            , "To Date"
+                                            , "Error"
                                             );
                 return false;
             }

@@ -315,7 +315,8 @@ namespace C1.Win.C1Ribbon
         {
             ((DateTimePicker)Editor).ValueChanged += delegate { if (ValueChanged != null) ValueChanged(this, EventArgs.Empty); };
         }
-        public DateTime Value { get { return ((DateTimePicker)Editor).Value; } set { ((DateTimePicker)Editor).Value = value; } }
+        /// <summary>The time of day picked, a TimeSpan as in C1's RibbonTimePicker.</summary>
+        public TimeSpan Value { get { return ((DateTimePicker)Editor).Value.TimeOfDay; } set { ((DateTimePicker)Editor).Value = DateTime.Today + value; } }
         /// <summary>A custom time format, as in "HH:mm".</summary>
         public string Format { get { return ((DateTimePicker)Editor).CustomFormat; } set { ((DateTimePicker)Editor).CustomFormat = value; ((DateTimePicker)Editor).Format = DateTimePickerFormat.Custom; } }
         public event EventHandler ValueChanged;
