@@ -1,7 +1,7 @@
 using System.IO.Ports;
 namespace wsTrekkerWinServices
 {
-    public class wsBase
+    public class wsBase : System.ServiceProcess.ServiceBase
     {
         public BL.blBase objblBase;
         public VelveMex.BrironexDataSet dsMain;

@@ -11,7 +11,7 @@ namespace wsTrekkerWinServices
     /// checked, defaulted or reordered here, so filters, flags and dates reach the business layer
     /// exactly as the caller built them. That includes null strings and null objects.
     /// </summary>
-    class wsReports:wsBase
+    partial class wsReports:wsBase
     {
         /// <summary>
         /// Created once in the constructor and never reassigned, so every call on one wsReports

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using GeneralClass;
 namespace BL.Reports
 {
-    class blReports : blBase
+    partial class blReports : blBase
     {
         //Purchase and Sales Register
         public DataSet blMisSalesBillRpt(DateTime fromDate, DateTime toDate, Boolean IsDateWise, Boolean SeriesWiseTotal, string strFilterSeries)

@@ -26,7 +26,7 @@ namespace Dravevo.Custom_Controls
         public string strFilterLocation = SystemClass.General.gblboolIsAdmin ? "" : SystemClass.General.gblstrUserLocationID;
         public DataSet dsSeries = new DataSet();
         private string TempstrFilterTransaction = "";
-        public char DocType = 'B';
+        public string DocType = "B";
         /// <summary>
         /// The ticked series as a table of PKID rows, as strFilterSeries holds them in XML; null
         /// when nothing is ticked.

@@ -573,7 +573,7 @@ namespace Dravevo.Reports
 				this.cboReferBy.TabIndex = 3;
 			}
 			this.btnSeries.IsPostInAcc = true;
-			this.btnSeries.DocType = SwilConvert.ToChar("");
+			this.btnSeries.DocType = "";
 			// Limits the series filter to sale-side or purchase-side document types plus journal,
 			// receipt and payment vouchers.
 			this.btnSeries.TranAlias = ((this.flagSalepurchase == "S") ? "'SINV','SDRN','SCRN','RCPT','V_JR','V_RC','V_PY'" : "'PINV','PCRN','PDRN','PYMT','V_JR','V_RC','V_PY'");

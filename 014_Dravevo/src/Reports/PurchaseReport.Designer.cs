@@ -845,7 +845,7 @@ namespace Dravevo.Reports
             
             btnSeries.strFilterSeries = "";
             btnSeries.dsSeries = null;
-            btnSeries.DocType = 'B';
+            btnSeries.DocType = "B";
 
             if (cboTranType.SelectedItem.Contains("Purchase Order"))
             {
@@ -887,25 +887,25 @@ namespace Dravevo.Reports
             else if (GeneralClass.SwilConvert.ToString(cboTranType.SelectedValue) == "SBTR")
             {
                 btnSeries.TranAlias = "'SINV'";
-                btnSeries.DocType = 'T';
+                btnSeries.DocType = "T";
                 TranAlias = "SINV";
             }
             else if (GeneralClass.SwilConvert.ToString(cboTranType.SelectedValue) == "SSMP")
             {
                 btnSeries.TranAlias = "'SINV'";
-                btnSeries.DocType = 'M';
+                btnSeries.DocType = "M";
                 TranAlias = "SINV";
             }
             else if (GeneralClass.SwilConvert.ToString(cboTranType.SelectedValue) == "PBTR")
             {
                 btnSeries.TranAlias = "'PINV'";
-                btnSeries.DocType = 'T';
+                btnSeries.DocType = "T";
                 TranAlias = "PINV";
             }
             else if (GeneralClass.SwilConvert.ToString(cboTranType.SelectedValue) == "PSMP")
             {
                 btnSeries.TranAlias = "'PINV'";
-                btnSeries.DocType = 'M';
+                btnSeries.DocType = "M";
                 TranAlias = "PINV";
             }
             else if (cboTranType.SelectedItem.Contains("Sales Order"))

@@ -516,7 +516,7 @@ namespace Dravevo.Reports
             // the previous transaction type are not carried over.
             btnSeries.strFilterSeries = "";
             btnSeries.dsSeries = null;
-            btnSeries.DocType = 'B';
+            btnSeries.DocType = "B";
             // The checks are ordered from most specific to least specific. Every sales item
             // contains "Sales", so the plain "Sales" test must come after Order, Return, Challan
             // and the note types, and the same holds for "Purchase".
@@ -556,22 +556,22 @@ namespace Dravevo.Reports
             }
             else if (SwilConvert.ToString(cboTranType.SelectedValue) == "SBTR")
             {
-                btnSeries.DocType = 'T';
+                btnSeries.DocType = "T";
                 TranAlias = "SINV";
             }
             else if (SwilConvert.ToString(cboTranType.SelectedValue) == "SSMP")
             {
-                btnSeries.DocType = 'M';
+                btnSeries.DocType = "M";
                 TranAlias = "SINV";
             }
             else if (SwilConvert.ToString(cboTranType.SelectedValue) == "PBTR")
             {
-                btnSeries.DocType = 'T';
+                btnSeries.DocType = "T";
                 TranAlias = "PINV";
             }
             else if (SwilConvert.ToString(cboTranType.SelectedValue) == "PSMP")
             {
-                btnSeries.DocType = 'M';
+                btnSeries.DocType = "M";
                 TranAlias = "PINV";
             }
             else if (cboTranType.SelectedItem.Contains("Purchase Order"))

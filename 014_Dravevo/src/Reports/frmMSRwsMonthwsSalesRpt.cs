@@ -481,7 +481,7 @@ namespace Dravevo.Reports
             this.ChlnTranAlias = "";
             this.btnSeries.strFilterSeries = "";
             this.btnSeries.dsSeries = null;
-            this.btnSeries.DocType = 'B';
+            this.btnSeries.DocType = "B";
             // The branches test text with Contains and stop at the first match, so order matters.
             // "Purchase Order", "Debit Note", "Return" and "Challan" must come before the generic
             // "Purchase", because that text matches them too. The same holds for "Sales" below.
@@ -529,13 +529,13 @@ namespace Dravevo.Reports
                 else if (SwilConvert.ToString(cboTranType.SelectedValue) == "PBTR")
                 {
                     btnSeries.TranAlias = "'PINV'";
-                    btnSeries.DocType = 'T';
+                    btnSeries.DocType = "T";
                     this.TranAlias = "PINV";
                 }
                 else if (SwilConvert.ToString(cboTranType.SelectedValue) == "PSMP")
                 {
                     btnSeries.TranAlias = "'PINV'";
-                    btnSeries.DocType = 'M';
+                    btnSeries.DocType = "M";
                     this.TranAlias = "PINV";
                 }
             }
@@ -585,13 +585,13 @@ namespace Dravevo.Reports
                 else if (SwilConvert.ToString(cboTranType.SelectedValue) == "SBTR")
                 {
                     btnSeries.TranAlias = "'SINV'";
-                    btnSeries.DocType = 'T';
+                    btnSeries.DocType = "T";
                     this.TranAlias = "SINV";
                 }
                 else if (SwilConvert.ToString(cboTranType.SelectedValue) == "SSMP")
                 {
                     btnSeries.TranAlias = "'SINV'";
-                    btnSeries.DocType = 'M';
+                    btnSeries.DocType = "M";
                     this.TranAlias = "SINV";
                 }
             }

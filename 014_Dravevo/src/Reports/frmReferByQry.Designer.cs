@@ -203,7 +203,7 @@ namespace Dravevo.Reports
             TranAlias = "";
             btnSeries.strFilterSeries = "";
             btnSeries.dsSeries = null;
-            btnSeries.DocType = 'B';
+            btnSeries.DocType = "B";
             if (cboTranType.SelectedItem.Contains("Purchase Order"))
             {
                 btnSeries.TranAlias = "'PORD'";
@@ -247,14 +247,14 @@ namespace Dravevo.Reports
             else if (GeneralClass.SwilConvert.ToString(cboTranType.SelectedValue) == "PBTR")
             {
                 btnSeries.TranAlias = "'PINV'";
-                btnSeries.DocType = 'T';
+                btnSeries.DocType = "T";
                 TranAlias = "PINV";
                 return;
             }
             else if (GeneralClass.SwilConvert.ToString(cboTranType.SelectedValue) == "PSMP")
             {
                 btnSeries.TranAlias = "'PINV'";
-                btnSeries.DocType = 'M';
+                btnSeries.DocType = "M";
                 TranAlias = "PINV";
                 return;
             }
@@ -301,14 +301,14 @@ namespace Dravevo.Reports
             else if (GeneralClass.SwilConvert.ToString(cboTranType.SelectedValue) == "SBTR")
             {
                 btnSeries.TranAlias = "'SINV'";
-                btnSeries.DocType = 'T';
+                btnSeries.DocType = "T";
                 TranAlias = "SINV";
                 return;
             }
             else if (GeneralClass.SwilConvert.ToString(cboTranType.SelectedValue) == "SSMP")
             {
                 btnSeries.TranAlias = "'SINV'";
-                btnSeries.DocType = 'M';
+                btnSeries.DocType = "M";
                 TranAlias = "SINV";
                 return;
             }

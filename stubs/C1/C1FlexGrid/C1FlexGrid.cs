@@ -283,7 +283,7 @@ namespace C1.Win.C1FlexGrid
         public int LeftCol { get { return FirstDisplayedScrollingColumnIndex + Cols.Fixed; } set { int c = value - Cols.Fixed; if (c >= 0 && c < base.Columns.Count && base.Columns[c].Visible) FirstDisplayedScrollingColumnIndex = c; } }
         public int TopRow { get { return FirstDisplayedScrollingRowIndex + Rows.Fixed; } set { int r = value - Rows.Fixed; if (r >= 0 && r < base.Rows.Count) FirstDisplayedScrollingRowIndex = r; } }
         public bool AllowFiltering { get; set; }
-        public bool AllowFreezing { get; set; }
+        public AllowFreezingEnum AllowFreezing { get; set; }
         public bool ShowCellLabels { get; set; }
         public List<Image> Images { get; } = new List<Image>();
         public string PropBag { get; set; }

@@ -3,6 +3,7 @@ using System;
 
 namespace C1.Win.C1FlexGrid
 {
+    public enum AllowFreezingEnum { None, Columns, Rows, Both }
     public enum AllowSortingEnum { None, SingleColumn, MultiColumn, Single, Multiple, Free }
     public enum BorderStyleEnum { None, FixedSingle, Fixed3D, Flat, Raised, Light3D, XpThemes, Double }
     public enum TextAlignEnum { LeftTop, LeftCenter, LeftBottom, CenterTop, CenterCenter, CenterBottom, RightTop, RightCenter, RightBottom, GeneralTop, GeneralCenter, GeneralBottom }
