@@ -15,7 +15,7 @@ namespace BL
     /// stock settings from SystemClass.General when it is built. It also provides shared helpers to
     /// record messages, update a lot's cost rate and create a serial port.
     /// </summary>
-    public class blBase : IDisposable
+    public partial class blBase : IDisposable
     {
         internal static bool IsWSAllow=true;
         #region Extra Variable for Sales

@@ -186,7 +186,7 @@ namespace Dravevo
       /// only after Discard and false after Continue. It keeps whatever value was last stored for
       /// any other button, false on a new instance.
       /// </summary>
-      public bool Show(BrironexTrueDbGridNew dg, int i, string text, string caption, SwilMessageBoxButtons buttons)
+      public bool Show(C1TrueDBGrid dg, int i, string text, string caption, SwilMessageBoxButtons buttons)
         {
             // The selection is cleared first so that only the row in question is highlighted.
             dg.SelectedRows.Clear();
@@ -316,7 +316,7 @@ namespace Dravevo
         /// here only affects a grid stored by an earlier call on this instance. The icon argument
         /// is not used.
         /// </summary>
-        public bool Show(BrironexTrueDbGridNew dg, int RowNo, string text, string caption, SwilMessageBoxButtons buttons, SwilMessageBox.SwilMessageBoxIcon Icon)
+        public bool Show(C1TrueDBGrid dg, int RowNo, string text, string caption, SwilMessageBoxButtons buttons, SwilMessageBox.SwilMessageBoxIcon Icon)
         {
             dg.SelectedRows.Clear();
             dg.SelectedRows.Add(RowNo);
@@ -433,7 +433,7 @@ namespace Dravevo
         /// grid's row order must match the table's row order, or a different row is highlighted. ds
         /// supplies the DraftMode flag consulted on Discard.
         /// </summary>
-        public SwilDialogResult show(BrironexTrueDbGridNew dg, ref  DataRow dr, string text, string caption, SwilMessageBoxButtons buttons, DataSet ds)
+        public SwilDialogResult show(C1TrueDBGrid dg, ref  DataRow dr, string text, string caption, SwilMessageBoxButtons buttons, DataSet ds)
         {
             int RowNo = dr.Table.Rows.IndexOf(dr);
 
@@ -773,7 +773,7 @@ namespace Dravevo
         /// OK-only message that also highlights row RowNo in the grid. The grid is not stored, so
         /// it is not changed on close.
         /// </summary>
-        public SwilDialogResult Show(string text, string caption, BrironexTrueDbGridNew dg, int RowNo)
+        public SwilDialogResult Show(string text, string caption, C1TrueDBGrid dg, int RowNo)
         {
 
             if (text.Length == 0)
@@ -1004,7 +1004,7 @@ namespace Dravevo
         /// Applies the same Discard handling as the Discard button without showing the dialog. It
         /// stores the grid, row and data set on this instance.
         /// </summary>
-        public void DiscardButtonClick(BrironexTrueDbGridNew dg, ref  DataRow dr, DataSet dsInvoice)
+        public void DiscardButtonClick(C1TrueDBGrid dg, ref  DataRow dr, DataSet dsInvoice)
         {
             try
             {
@@ -1381,7 +1381,7 @@ namespace Dravevo
         private PictureBox pictureBox1;
         private BrironexRichTextBox txtMsgBoxText;
         private System.Windows.Forms.Timer Timer;
-        private BrironexTrueDbGridNew dataGrid;
+        private C1TrueDBGrid dataGrid;
         /// <summary>
         /// Result of the bool Show overloads. Only Continue and Discard change it.
         /// </summary>

@@ -655,6 +655,13 @@ namespace SystemClass
         public static long gblstrAccOtherAdjSale = 0;
         public static long gblstrAccCustomer = 0;
         public static long gblstrAccOpBalDiff = 0;
+        /// <summary>
+        /// Accounts the service tax, education cess and higher education cess of a service invoice
+        /// post to (system defaults AccServTaxin, AccEduTaxin, AccHigherEduTaxin); 0 when not declared.
+        /// </summary>
+        public static long gblstrAccServTaxin = 0;
+        public static long gblstrAccEduTaxin = 0;
+        public static long gblstrAccHigherEduTaxin = 0;
         public static long gblintExpenseAccount = 0;
         public static long gblstrAccBranchNo = 0;
         public static string gblstrBranchName;
@@ -1306,6 +1313,12 @@ namespace SystemClass
             gblstrAccCustomer = (tmp == "") ? 0 : SwilConvert.ToInt64(tmp);
             tmp = GetSysDefValue("AccOpBalDiff", SysDef);
             gblstrAccOpBalDiff = (tmp == "") ? 0 : SwilConvert.ToInt64(tmp);
+            tmp = GetSysDefValue("AccServTaxin", SysDef);
+            gblstrAccServTaxin = (tmp == "") ? 0 : SwilConvert.ToInt64(tmp);
+            tmp = GetSysDefValue("AccEduTaxin", SysDef);
+            gblstrAccEduTaxin = (tmp == "") ? 0 : SwilConvert.ToInt64(tmp);
+            tmp = GetSysDefValue("AccHigherEduTaxin", SysDef);
+            gblstrAccHigherEduTaxin = (tmp == "") ? 0 : SwilConvert.ToInt64(tmp);
             tmp = GetSysDefValue("BankOverdraft", SysDef);
             gblintBankOverdraft = (tmp == "") ? 0 : SwilConvert.ToInt64(tmp);
 

@@ -12,7 +12,7 @@ namespace BL.Inventory
     /// Stock and lot helpers that call stored procedures directly rather than through the master
     /// base class.
     /// </summary>
-    class blProdStock : blBase
+    partial class blProdStock : blBase
     {
         /// <summary>
         /// Returns the new lot ID, or 0 when the call fails, so callers must treat 0 as no lot

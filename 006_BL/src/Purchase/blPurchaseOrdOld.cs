@@ -17,12 +17,12 @@ namespace BL.Purchase
 
             if (gblboolMultiColumnQtyEditor)
             {
-                BL.Main.blGeneral.AddMultiColumnQtyColumn(dsPurchaseOrd, "Detail");
+                objGenreal.AddMultiColumnQtyColumn(dsPurchaseOrd, "Detail");
             }
             
             if (gblboolUseUnitDefination)
             {
-                BL.Main.blGeneral.AddUnitDefColumn(dsPurchaseOrd);
+                objGenreal.AddUnitDefColumn(dsPurchaseOrd);
             }
         }
 
@@ -58,7 +58,7 @@ namespace BL.Purchase
                 // is 'A'.
                 if (dsPurchaseOrd.Tables["Detail"].Rows.Count > 1 && gblCharSortPurchGridDetail != 'A')
                 {
-                    objGenreal.SetSortedProdDetailInTransaction(dsPurchaseOrd.Tables["Detail"], 'P');
+                    objGenreal.SetSortedProdDetailInTransaction(dsPurchaseOrd.Tables["Detail"], 'P', 'I');
                 }
 
                 // This runs after any re-sort, so CauseOfVirtual is set against the final row
@@ -103,7 +103,7 @@ namespace BL.Purchase
             if (dsPurOrd.Tables["Detail"].Rows.Count > 1 && SystemClass.General.gblCharSortPurchGridDetail != 'A')
             {
                 BL.Main.blGeneral objGenreal = new BL.Main.blGeneral();
-                objGenreal.SetSortedProdDetailInTransaction(dsPurOrd.Tables["Detail"], 'P');
+                objGenreal.SetSortedProdDetailInTransaction(dsPurOrd.Tables["Detail"], 'P', 'I');
             }
 
             if(isNewTable){
@@ -133,11 +133,11 @@ namespace BL.Purchase
 
                 if (gblboolMultiColumnQtyEditor)
                 {
-                    BL.Main.blGeneral.AddMultiColumnQtyColumn(dsPurOrd, "Detail");
+                    objGenreal.AddMultiColumnQtyColumn(dsPurOrd, "Detail");
                 }
                 // Unit-definition columns are added here whatever the setting, whereas the
                 // constructor adds them only when gblboolUseUnitDefination is on.
-                BL.Main.blGeneral.AddUnitDefColumn(dsPurOrd);
+                objGenreal.AddUnitDefColumn(dsPurOrd);
 
                 // ModeForm, PrevModeForm, pProdConv1, pQty and the other unit columns are not
                 // added above, so they must already come from uspPurOrdDtlGet. Otherwise these
@@ -197,7 +197,7 @@ namespace BL.Purchase
                 }
                 else
                 {
-                    EntryNo = BL.Main.blGeneral.blGetEntryNo("tblPurchaseOrd_Trn", "PKPurchaseOrdID", FKSeriesID, nMasterId);
+                    EntryNo = objGenreal.blGetEntryNo("tblPurchaseOrd_Trn", "PKPurchaseOrdID", FKSeriesID, nMasterId);
                     dsProduct.Tables[0].Rows[0]["EntryNo"] = EntryNo;
                     dsProduct.Tables[0].Rows[0]["PKPurchaseOrdID"] = nMasterId;
                 }

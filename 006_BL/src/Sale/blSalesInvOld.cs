@@ -24,9 +24,9 @@ namespace BL.Sale
             dsSalesInv.DataSetName = "NewDataSet";
 
             //Add custom column to dataset
-            if (gblboolMultiColumnQtyEditor) BL.Main.blGeneral.AddMultiColumnQtyColumn(dsSalesInv, "Detail");
+            if (gblboolMultiColumnQtyEditor) objGenreal.AddMultiColumnQtyColumn(dsSalesInv, "Detail");
 
-            BL.Main.blGeneral.AddUnitDefColumn(dsSalesInv);
+            objGenreal.AddUnitDefColumn(dsSalesInv);
         }
 
         public DataSet SalesInvDataset
@@ -63,7 +63,7 @@ namespace BL.Sale
                 // Only sorts when there are two or more lines and the sort setting is not 'A'.
                 if (dsSalesInv.Tables["Detail"].Rows.Count > 1 && SystemClass.General.gblCharSortGridDetail != 'A')
                 {
-                    objGenreal.SetSortedProdDetailInTransaction(dsSalesInv.Tables["Detail"], 'S');
+                    objGenreal.SetSortedProdDetailInTransaction(dsSalesInv.Tables["Detail"], 'S', 'O');
                 }
                 //Assign value for causeofvirtual
                 objGenreal.blSetCauseOfVirtual(dsSalesInv, "Detail");
@@ -192,7 +192,7 @@ namespace BL.Sale
             if (dsSalesInv.Tables["Detail"].Rows.Count > 1 && SystemClass.General.gblCharSortGridDetail != 'A')
             {
                 BL.Main.blGeneral objGenreal = new BL.Main.blGeneral();
-                objGenreal.SetSortedProdDetailInTransaction(dsSalesInv.Tables["Detail"], 'S');
+                objGenreal.SetSortedProdDetailInTransaction(dsSalesInv.Tables["Detail"], 'S', 'O');
             }
 
             if (boolAddColumn)
@@ -228,10 +228,10 @@ namespace BL.Sale
                 dsSalesInv.Tables["Detail"].Columns.Add("QtyInNos", typeof(decimal));
 
                 //Add custom column to dataset
-                if (gblboolMultiColumnQtyEditor) BL.Main.blGeneral.AddMultiColumnQtyColumn(dsSalesInv, "Detail");
+                if (gblboolMultiColumnQtyEditor) objGenreal.AddMultiColumnQtyColumn(dsSalesInv, "Detail");
 
                 //Add column to dataset
-                BL.Main.blGeneral.AddUnitDefColumn(dsSalesInv);
+                objGenreal.AddUnitDefColumn(dsSalesInv);
 
                 // These defaults let new rows compute before the user fills them. The expression
                 // columns derive scheme text, cost value and margin.
@@ -653,7 +653,7 @@ namespace BL.Sale
             }
             else
             {
-                EntryNo = BL.Main.blGeneral.blGetEntryNo("tblSalesInv_Trn", "PKSalesInvID", FKSeriesID, nUID);
+                EntryNo = objGenreal.blGetEntryNo("tblSalesInv_Trn", "PKSalesInvID", FKSeriesID, nUID);
                 dsSales.Tables[0].Rows[0]["EntryNo"] = EntryNo;
                 dsSales.Tables[0].Rows[0]["PKSalesInvID"] = nUID;
             }
@@ -811,7 +811,7 @@ namespace BL.Sale
                     }
 
                     DataSet dsSeriesDtl;
-                    dsSeriesDtl = BL.Main.blGeneral.blGetSeriesDtl(FKSeriesID);
+                    dsSeriesDtl = objGenreal.blGetSeriesDtl(FKSeriesID);
                     long SerLocationID = SwilConvert.ToInt64(dsSeriesDtl.Tables[0].Rows[0]["FKLocationID"]);
                     bool SerAutoVerify = SwilConvert.ToBoolean(dsSeriesDtl.Tables[0].Rows[0]["AutoVerify"]);
                     dsSalesInv.Tables["Voucher_Dtl"].Columns["FKLocationID"].DefaultValue = SerLocationID;
@@ -1333,7 +1333,7 @@ namespace BL.Sale
                                 RateFlag = GetRateFlag(SwilConvert.ToChar(dr1["RateUnit"]));
                                 if (RateFlag == "")
                                     RateFlag = BillingRate;
-                                RateDynamic = BL.Main.blGeneral.GetBillingRate(dr1, BillingRate);
+                                RateDynamic = objGenreal.GetBillingRate(dr1, BillingRate);
                             }
                             else
                             {
@@ -1509,7 +1509,7 @@ namespace BL.Sale
                                         // rate of 100 with RateHike 5 becomes 105.
                                         if (!drSalesInv.Table.Columns.Contains("FKInvoiceID") || SwilConvert.ToInt64(drSalesInv["FKInvoiceID"]) == 0)
                                         {
-                                            TmpRate = BL.Main.blGeneral.GetBillingRate(drSalesInv, BillingRate);
+                                            TmpRate = objGenreal.GetBillingRate(drSalesInv, BillingRate);
                                             TmpRate = TmpRate + ((TmpRate * RateHike) / 100);
                                             drSalesInv["Rate"] = TmpRate;
                                         }
@@ -1886,7 +1886,7 @@ namespace BL.Sale
                                 if (RateFlag == "")
                                     RateFlag = BillingRate;
 
-                                RateDynamic = BL.Main.blGeneral.GetBillingRate(dr2, BillingRate);
+                                RateDynamic = objGenreal.GetBillingRate(dr2, BillingRate);
                             }
                             else
                             {
@@ -2044,7 +2044,7 @@ namespace BL.Sale
                                         RateFlag = BillingRate;
                                     if (!drSalesInv.Table.Columns.Contains("FKInvoiceID") || SwilConvert.ToInt64(drSalesInv["FKInvoiceID"]) == 0)
                                     {
-                                        TmpRate = BL.Main.blGeneral.GetBillingRate(drSalesInv, BillingRate);
+                                        TmpRate = objGenreal.GetBillingRate(drSalesInv, BillingRate);
                                         TmpRate = TmpRate + ((TmpRate * RateHike) / 100);
                                         drSalesInv["Rate"] = TmpRate;
                                     }
@@ -2850,7 +2850,7 @@ namespace BL.Sale
 
             Int64 nUID = SwilConvert.ToInt64(dr["PKSalesInvID"]);
             Int64 FKSeriesID = SwilConvert.ToInt64(dr["FKSeriesID"]);
-            DataSet dsSeries = BL.Main.blGeneral.blGetSeriesDtl(FKSeriesID);
+            DataSet dsSeries = objGenreal.blGetSeriesDtl(FKSeriesID);
             DataRow drSeries = dsSeries.Tables[0].Rows[0];
             string TranAlias = SwilConvert.ToString(drSeries["TranAlias"]);
             bool PostInAc = SwilConvert.ToBoolean(drSeries["PostInAc"]);

@@ -1,6 +1,6 @@
 namespace Dravevo.Custom_Controls
 {
-    public class cboBank : BrironexComboBox
+    public partial class cboBank : BrironexComboBox
     {
         /// <summary>
         /// Required designer variable.

@@ -66,7 +66,7 @@ namespace Dravevo.Custom_Controls
         }
 
 
-        public void SetDropDown(Int64 ProdID, ZenroLor.BrironexTrueDbGridNew ParentGrid)
+        public void SetDropDown(Int64 ProdID, C1.Win.C1TrueDBGrid.C1TrueDBGrid ParentGrid)
         {
             bool blnShowExtraUnits = false;
             // Extra rate units are offered only when the grid's current column is RateUnitDesc.

@@ -15,7 +15,7 @@ using VelveMex.DataSets;
 using GeneralClass;
 using SystemClass;
 
-using MasterBase;
+using Dravevo.Base;
 using ZenroLor;
 using VelveMex;
 using System.Data.SqlClient;

@@ -7,7 +7,7 @@ using Dravevo;
 using Dravevo.Custom_Controls;
 using ErrorClass;
 using GeneralClass;
-using MasterBase;
+using Dravevo.Base;
 using ZenroLor;
 using WebSocketServer;
 

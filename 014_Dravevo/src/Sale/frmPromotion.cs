@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-using MasterBase;
+using Dravevo.Base;
 using ZenroLor;
 using Dravevo;
 

@@ -91,8 +91,8 @@ namespace Dravevo.Sale
 
         private void frmReadIndent_Load(object sender, EventArgs e)
         {
-            cboOrderSeries.SetDropDown(((int)TableName.SalesOrder).ToString(), 0, "SORD");
-            cboInvoiceSeries.SetDropDown(((int)TableName.SalesInvoice).ToString(), 0, "SINV");
+            cboOrderSeries.SetDropDown(((int)SystemClass.General.Transactions.SalesOrder).ToString(), 0, "SORD");
+            cboInvoiceSeries.SetDropDown(((int)SystemClass.General.Transactions.SalesInvoice).ToString(), 0, "SINV");
 
 
             dsParameter dsRptParameter = objwsGeneral.GetRptParameter(this.Text);
