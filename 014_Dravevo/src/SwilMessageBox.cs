@@ -773,7 +773,7 @@ namespace Dravevo
         /// OK-only message that also highlights row RowNo in the grid. The grid is not stored, so
         /// it is not changed on close.
         /// </summary>
-        public SwilDialogResult Show(string text, string caption, C1TrueDBGrid dg, int RowNo)
+        public SwilDialogResult Show(string text, string caption, C1.Win.C1TrueDBGrid.C1TrueDBGrid dg, int RowNo)
         {
 
             if (text.Length == 0)
