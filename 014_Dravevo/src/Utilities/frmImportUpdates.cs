@@ -293,7 +293,7 @@ namespace Dravevo.Utilities
                         drRole["FKUserID"] = SystemClass.General.gblstrUserID;
                         drRole["PKID"] = 0;
                         dsRoleTemp.RoleMas.AddNewRowByItemArray(drRole);
-                        objRoleMaster.wsSaveData( true );
+                        objRoleMaster.wsSaveData();
                         objwsGeneral.wsUpdateProcessed(GeneralClass.SwilConvert.ToInt64(dr["PKClientFormatID"]));
                     }
                     else
@@ -303,7 +303,7 @@ namespace Dravevo.Utilities
                             drRole["FKUserID"] = SystemClass.General.gblstrUserID;
                             drRole["PKID"] = PKID;
                             dsRoleTemp.RoleMas.AddNewRowByItemArray(drRole);
-                            objRoleMaster.wsSaveData( true );
+                            objRoleMaster.wsSaveData();
                             objwsGeneral.wsUpdateProcessed(GeneralClass.SwilConvert.ToInt64(dr["PKClientFormatID"]));
                         }
                     }
