@@ -1,7 +1,7 @@
 #!/usr/bin/env python3
 """Regenerates the <Compile Remove> region of Dravevo.csproj: builds with every file, drops the
 files that have errors (with the first error as the reason), rebuilds, until the build is clean.
-Run from the root of a checkout: python3 .ci/fit.py [--seed BRANCH|WORK ...]
+Run from the root of a checkout: python3 .ci/fit.py [--diag LOG] [--seed BRANCH|WORK ...]
 Leaves the last build's errors in obj/fit-errors.txt."""
 import collections, os, re, subprocess, sys
 
@@ -113,6 +113,15 @@ if '--seed' in sys.argv:
     keys = set(all_files())
     for r in sets: keys &= set(r)
     removed = {k: sets[0][k] for k in keys}
+# --diag LOG: start from the files that a full error list (every file's declaration and body errors,
+# as `path(line,col): error CSxxxx: message [..]` lines) names, so that files mended since come back.
+if '--diag' in sys.argv:
+    for line in open(sys.argv[sys.argv.index('--diag') + 1]):
+        m = ERR.match(line)
+        if m:
+            f = os.path.relpath(m.group(1), ROOT)
+            if f.startswith('0') and f not in removed:
+                removed[f] = reason(m.group(4), m.group(5))
 write_region(removed)
 for it in range(40):
     errs, other, rc = build()

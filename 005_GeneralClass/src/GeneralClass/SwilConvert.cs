@@ -212,7 +212,7 @@ namespace GeneralClass
         /// </returns>
         public static Int64 ToInt64(object value)
         {
-            if (value == DBNull) { return 0; }
+            if (value == null || value == DBNull) { return 0; }
 
             if (value.ToString() == "") { return 0; }
 
