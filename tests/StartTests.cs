@@ -51,6 +51,52 @@ namespace Dravevo.Tests
         }
 
         /// <summary>
+        /// The program tree opens a screen by the class its rights row names, handing the node to
+        /// its constructor with the row's parameters after it; a row marked RightNoAccess opens
+        /// nothing.
+        /// </summary>
+        [Fact]
+        public void ProgramTreeOpensTheScreenItsRightsRowNames()
+        {
+            System.Data.DataSet oldRights = General.gbldsRights;
+            var rights = new System.Data.DataSet();
+            System.Data.DataTable dt = rights.Tables.Add();
+            dt.Columns.Add("FKFormID", typeof(int));
+            dt.Columns.Add("FormName", typeof(string));
+            dt.Columns.Add("Parameters", typeof(string));
+            dt.Columns.Add("RightNoAccess", typeof(bool));
+            dt.PrimaryKey = new[] { dt.Columns["FKFormID"] };
+            dt.Rows.Add(9001, "Dravevo.CommonUI.frmCountryMaster", "", false);
+            dt.Rows.Add(9002, "Dravevo.CommonUI.frmCountryMaster", "", true);
+            // Nobody is there to answer the dialogs the program opens meanwhile.
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) f.Close(); };
+            try
+            {
+                // The screens read their layouts from the program's database.
+                DeployDatabaseTests.PointProgramAt(sql, "Menu" + Guid.NewGuid().ToString("N").Substring(0, 6));
+                timer.Start();
+                DeployDatabase.DeployDb.RunUpdateVersion("");
+                General.gbldsRights = rights;
+                using (var frm = new Dravevo.Base.frmMainPage())
+                {
+                    object screen = frm.GetFormInstance("9001", false);
+                    Assert.IsType<Dravevo.CommonUI.frmCountryMaster>(screen);
+                    Assert.Equal(9001, ((Form)screen).Tag);
+                    ((Form)screen).Dispose();
+                    Assert.Null(frm.GetFormInstance("9002", false));
+                    Assert.Equal(new object[] { 7, true, 15L, "ABC" }, frm.GetArrayOfArgs("7", "true,15,ABC"));
+                }
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+                General.gbldsRights = oldRights;
+            }
+        }
+
+        /// <summary>
         /// The program started in a folder whose db.sys points at a database the program deployed
         /// itself: the Login button takes the first user's name and password to that database,
         /// where the licence check (uspValidateLock, which nothing here serves) refuses them. The

@@ -10,7 +10,9 @@
 //   uspGetList...              the value and display columns of the named table;
 //   uspValidateLogin, uspAuthorizeLogin, uspUpdateLogin   as their callers in BL.Main.blLogin say,
 //                              against the users table (tblUser_Mas) and their rights (tblUserRightAccess);
-//   uspGetPrimaryKeyColumn, uspUpdateExtendedProperty     as GlobalConnection uses them.
+//   uspGetPrimaryKeyColumn, uspUpdateExtendedProperty     as GlobalConnection uses them;
+//   uspGridLayoutsAddUpd, uspGetGridLayouts, uspGridLayoutsDelete   the saved grid and ribbon layouts
+//                              (@XMLFile as GridXMLFile) per form, grid, role and user, as BL.Main.blGeneral keeps them.
 // Any other procedure gets error 2812 naming it.
 using System;
 using System.Collections.Generic;
@@ -69,6 +71,27 @@ namespace SqlServerStandIn
                         t.Table(r); t.Done(done, 0x11, 1);
                         return;
                     }
+                case "uspgridlayoutsaddupd":
+                    {
+                        // A grid's or ribbon's layout (@XMLFile) kept per form, grid, role and user.
+                        var tb = GridLayouts();
+                        var row = LayoutRows(tb, arg).FirstOrDefault();
+                        if (row == null) { row = NewRow(tb); tb.Rows.Add(row); }
+                        foreach (var x in ps) { string c = x.Name.TrimStart('@').Trim(); if (tb.Columns.Contains(c)) Set(row, tb.Columns[c], x.Value); }
+                        Set(row, tb.Columns["GridXMLFile"], val("XMLFile"));
+                        s.Store.Changed(Db); t.Done(done, 0x11, 1, 0xC5);
+                        return;
+                    }
+                case "uspgetgridlayouts":
+                    Result(GridLayouts(), LayoutRows(GridLayouts(), arg));
+                    return;
+                case "uspgridlayoutsdelete":
+                    {
+                        var tb = GridLayouts();
+                        foreach (var r in LayoutRows(tb, arg).ToList()) tb.Rows.Remove(r);
+                        s.Store.Changed(Db); t.Done(done, 0x11, 1, 0xC5);
+                        return;
+                    }
                 case "uspupdateextendedproperty":
                     Table(TypeInfo.Text(ps[0].Value)).ExtendedProperties[ps.Count > 1 ? TypeInfo.Text(ps[1].Value) : "LastUpdate"] = TypeInfo.Text(DateTime.Now);
                     s.Store.Changed(Db);
@@ -103,6 +126,25 @@ namespace SqlServerStandIn
                 return;
             }
             throw new SqlError(2812, "Could not find stored procedure '" + n + "'. The SQL Server stand-in serves procedures by their name pattern (...AddUpd, ...GetAll, ...Delete, uspGetList, ...) and not this one.");
+        }
+
+        DataTable GridLayouts()
+        {
+            if (Db.Tables.Contains("tblGridLayouts")) return Db.Tables["tblGridLayouts"];
+            var tb = Db.Tables.Add("tblGridLayouts");
+            tb.Columns.Add("PKGridLayoutID", typeof(long)).ExtendedProperties["Identity"] = "1";
+            tb.ExtendedProperties["PK"] = "PKGridLayoutID";
+            foreach (var c in new[] { "FormName", "GridName", "GridXMLFile", "UDFName" }) tb.Columns.Add(c, typeof(string));
+            tb.Columns.Add("FKRoleID", typeof(long));
+            tb.Columns.Add("FKUserID", typeof(long));
+            return tb;
+        }
+
+        /// <summary>The layouts of the form, grid, role and user the parameters name.</summary>
+        static IEnumerable<DataRow> LayoutRows(DataTable tb, Dictionary<string, Param> arg)
+        {
+            var keys = new[] { "FormName", "GridName", "FKRoleID", "FKUserID" }.Where(arg.ContainsKey).ToList();
+            return tb.Rows.Cast<DataRow>().Where(r => keys.All(k => string.Equals(TypeInfo.Text(r[k]), TypeInfo.Text(arg[k].Value), StringComparison.OrdinalIgnoreCase)));
         }
 
         static void SetOut(Dictionary<string, Param> arg, string name, object v)
