@@ -228,7 +228,7 @@ namespace ReportDesigner
             this.cDeleteReport.Enabled = false;
             this.cMoveReportUp.Enabled = false;
             this.cMoveReportDown.Enabled = false;
-            this.cPasteReport.Enabled = GetReportDataPresent(Clipboard.GetDataObject());
+            this.cPasteReport.Enabled = false;
             saveUpdate = false;
             this.Text = AppName;
         }
@@ -331,7 +331,9 @@ namespace ReportDesigner
         }
 
         /// <summary>
-        /// The reports of the list as one definitions document (a Reports root, a Report each).
+        /// The reports of the list as one definitions document (a Reports root, a Report each),
+        /// without an XML declaration, as the text is written to files and the service in other
+        /// encodings.
         /// </summary>
         private string GetReportsXml()
         {
@@ -339,7 +341,6 @@ namespace ReportDesigner
             XmlTextWriter wr = new XmlTextWriter(sw);
             wr.Formatting = Formatting.Indented;
             wr.Indentation = 2;
-            wr.WriteStartDocument();
             wr.WriteStartElement("Reports");
             foreach (ReportHolder holder in this.lstReports.Items)
             {

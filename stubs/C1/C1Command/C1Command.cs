@@ -207,8 +207,10 @@ namespace C1.Win.C1Command
         public string CaptionText { get; set; }
     }
 
-    public class C1CommandDock : Panel
+    public class C1CommandDock : Panel, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public bool AutoDockBottom { get; set; }
         public bool AutoDockLeft { get; set; }
         public bool AutoDockRight { get; set; }
