@@ -9,7 +9,9 @@ namespace BL.Account
     /// frmAccGrpDetail). The procedures these reports run take a location and no branch, so a
     /// consolidated report is the report of every location (the screens clear the location for
     /// it); the rows carry the branch columns the screens read, PKBranchID (and Branch on the
-    /// account list), which stay empty: a drill-down from them opens the ledger for branch 0.
+    /// account lists), which stay empty: a drill-down from them opens the ledger for branch 0.
+    /// The columns go after the report's own, where the screens that show "the last n columns"
+    /// expect them.
     /// </summary>
     partial class blAccReports
     {
@@ -21,15 +23,17 @@ namespace BL.Account
         /// <summary>
         /// The trial balance by groups, with each detail balance also split into a debit column
         /// (GrpAccDtlBalDr) and a credit column (GrpAccDtlBalCr) for the Credit/Debit detail view.
+        /// The screen shows the last six columns and the names it sets, so PKBranchID goes first.
         /// </summary>
         public DataSet blAccGroup(Int64 GroupID, object FromDate, DateTime AsOnDate, char Type, DateTime FYSDate, Int64 FKLocationID, bool IsConsolidated)
         {
-            DataSet ds = blAccGroup(GroupID, FromDate, AsOnDate, Type, FYSDate, FKLocationID);
+            DataSet ds = AddBranchColumns(blAccGroup(GroupID, FromDate, AsOnDate, Type, FYSDate, FKLocationID), false);
             if (ds.Tables.Count > 0)
             {
+                ds.Tables[0].Columns["PKBranchID"].SetOrdinal(0);
                 SplitDrCr(ds.Tables[0], "GrpAccDtlBal", "GrpAccBalType", "GrpAccDtlBalDr", "GrpAccDtlBalCr");
             }
-            return AddBranchColumns(ds, false);
+            return ds;
         }
 
         public DataSet blAccTrialBalDtl(object FromDate, DateTime AsOnDate, DateTime FYSDate, Int64 FKLocationID, bool IsConsolidated)
@@ -39,7 +43,7 @@ namespace BL.Account
 
         public DataSet blAccTrialBalFrmToDt(DateTime fromDate, DateTime toDate, Int64 FKLocationID, bool IsConsolidated)
         {
-            return AddBranchColumns(blAccTrialBalFrmToDt(fromDate, toDate, FKLocationID), false);
+            return AddBranchColumns(blAccTrialBalFrmToDt(fromDate, toDate, FKLocationID), true);
         }
 
         public DataSet blAccTranSummaryDetail(DateTime fromDate, DateTime toDate, Int64 FKLocationID, bool IsConsolidated)
