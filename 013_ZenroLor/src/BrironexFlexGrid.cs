@@ -12,7 +12,7 @@ namespace ZenroLor
     /// Report grid: bound to one table of a data set, and raising CallDoubleClick when a data row
     /// is double-clicked or Enter is pressed on it, so a screen can open the row's details.
     /// </summary>
-    public class BrironexFlexGrid : C1.Win.C1FlexGrid.C1FlexGrid
+    public partial class BrironexFlexGrid : C1.Win.C1FlexGrid.C1FlexGrid
     {
         public delegate void MyEventHandlerOnDoubliCkick(object sender, EventArgs e);
         public event MyEventHandlerOnDoubliCkick CallDoubleClick;
