@@ -42,6 +42,14 @@ namespace Dravevo.Custom_Controls
             BeforeDropDown += new ZenroLor.BrironexComboBox.MyEventHandlerBeforeDropDown(BrironexComboBox_BeforeDropDown);
             ValueChange += new ZenroLor.BrironexComboBox.MyEventHandlerOnValueChange(BrironexComboBox_ValueChange);
         }
+        /// <summary>
+        /// Constructor that also places the combo: position, size, name and tab order.
+        /// </summary>
+        public BrironexComboBox(int x, int y, int width, int height, string Name, int TabIndex, bool TabStop)
+            : this()
+        {
+            base.SetProperties(x, y, width, height, Name, TabIndex, TabStop);
+        }
         #endregion
 
         #region IsNumeric
@@ -195,6 +203,16 @@ namespace Dravevo.Custom_Controls
                 objwsBase.wsGetData(PKID);
                 GetddList();
             }
+        }
+        #endregion
+        #region Constructor (container)
+        /// <summary>
+        /// The designer's form: the combo is added to the form's component container.
+        /// </summary>
+        public BrironexComboBox(System.ComponentModel.IContainer container)
+            : this()
+        {
+            container.Add(this);
         }
         #endregion
         #region Destructor
