@@ -717,7 +717,7 @@ namespace Dravevo.Base
         /// The report header table feeds "__Hdr" in every section, plus the fixed header fields in
         /// detail, page footer and report footer.
         /// </summary>
-        private static void SetHeaderData(Report objReport, DataSet dsPrint, string FieldName)
+        internal static void SetHeaderData(Report objReport, DataSet dsPrint, string FieldName)
         {
             //set datasource in header and footer
             foreach (C1.C1Report.Section sec in objReport.c1Report1.Sections)
