@@ -375,13 +375,15 @@ namespace BL.Purchase
                     }
                     if (drGroupSup.Length > 0)
                     {
-                        // The entries run once per detail row, but each sums its whole series, so
-                        // two rows from the same series post that series total twice.
+                        // Each entry sums a whole series, so it is posted once per series, at the
+                        // first row of that series.
+                        System.Collections.Generic.List<string> PostedSeries = new System.Collections.Generic.List<string>();
                         foreach (drDetail dr in dsPayment.Detail.Rows)
                         {
                             PostingAccID = dr.FKLocationID;
-                            if (PostingAccID != FKLocationID)
+                            if (PostingAccID != FKLocationID && !PostedSeries.Contains(dr["SeriesNo"].ToString()))
                             {
+                                PostedSeries.Add(dr["SeriesNo"].ToString());
                                 // The series number is put inside quotes in the filter text, so a
                                 // series number that contains a quote breaks the filter.
                                 RecAmt = SwilConvert.ToDecimal(dsPayment.Detail.Compute(" Sum(PayRcptAmt)", "SeriesNo = '" + dr["SeriesNo"].ToString() + "' And ModeForm <> 2 "));

@@ -513,9 +513,9 @@ namespace BL.Purchase
             {
                 // Finds an existing order-book row for the same product, batch and colour, so
                 // repeated invoice lines merge into one row. Single quotes are doubled so a batch
-                // or colour containing a quote does not break the filter. Batch is wrapped in
-                // IsNull but Color is not, so a null Color never matches and produces a new row.
-                dtrow = dsOrderBook.Tables[1].Select("FKProdID = " + GeneralClass.SwilConvert.ToInt64(dr["FKProdID"]) + " And IsNull(Batch,'') = '" + GeneralClass.SwilConvert.ToString(dr["Batch"]).Replace("'", "''") + "' And Color = '" + GeneralClass.SwilConvert.ToString(dr["Color"]).Replace("'", "''") + "'");
+                // or colour containing a quote does not break the filter. Batch and Color are
+                // wrapped in IsNull, so a line without a colour merges with one without a colour.
+                dtrow = dsOrderBook.Tables[1].Select("FKProdID = " + GeneralClass.SwilConvert.ToInt64(dr["FKProdID"]) + " And IsNull(Batch,'') = '" + GeneralClass.SwilConvert.ToString(dr["Batch"]).Replace("'", "''") + "' And IsNull(Color,'') = '" + GeneralClass.SwilConvert.ToString(dr["Color"]).Replace("'", "''") + "'");
                 if (dtrow.Length > 0)
                 {
                     // Merging adds the invoice's OrderBookQty to the existing Qty and copies that
