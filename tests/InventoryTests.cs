@@ -105,4 +105,53 @@ namespace Tests
             }
         }
     }
+
+    /// <summary>
+    /// The sales and stock statements' settings, on the SQL Server stand-in: what the parameter
+    /// window (frmSalesandStkStmtParams) saves is what the statement then values its sides at and
+    /// what the window shows when it is opened again.
+    /// </summary>
+    [Collection("SqlServer")]
+    public class InventoryDbTests
+    {
+        readonly Dravevo.Tests.SqlServerFixture sql;
+        public InventoryDbTests(Dravevo.Tests.SqlServerFixture sql) { this.sql = sql; }
+
+        [Fact]
+        public void StatementSettingsSavedInTheParameterWindowAreTheOnesTheStatementUses()
+        {
+            string db = "Inv" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            using (var c = new System.Data.SqlClient.SqlConnection(sql.ConnectionString("master")))
+            {
+                c.Open();
+                using (var cmd = new System.Data.SqlClient.SqlCommand("Create Database [" + db + "]", c)) cmd.ExecuteNonQuery();
+            }
+            Dravevo.Tests.DeployDatabaseTests.PointProgramAt(sql, db);
+
+            using (var f = new Dravevo.Reports.frmSalesandStkStmtParams())
+            {
+                f.Show();
+                ((CheckBox)f.Controls["chkDispReturns"]).Checked = true;
+                ((ComboBox)f.Controls["cboSalesValuationOn"]).SelectedItem = "M.R.P";
+                ((ComboBox)f.Controls["cboPurchaseValuationOn"]).SelectedItem = "Cost Rate";
+                ((IButtonControl)f.AcceptButton).PerformClick();
+            }
+
+            var statement = new Dravevo.Reports.frmSalesAndStkStatement();
+            statement.RestoreParameterWindow();
+            Assert.Equal("M.R.P", statement.SalesValuationOn);
+            Assert.Equal('M', statement.SalesValuationOnFlag);
+            Assert.Equal('C', statement.PurchaseValuationOnFlag);
+            statement.Dispose();
+
+            using (var f = new Dravevo.Reports.frmSalesandStkStmtParams())
+            {
+                f.Show();
+                Assert.True(((CheckBox)f.Controls["chkDispReturns"]).Checked);
+                Assert.False(((CheckBox)f.Controls["chkDispExpiry"]).Checked);
+                Assert.Equal("Cost Rate", ((ComboBox)f.Controls["cboPurchaseValuationOn"]).SelectedItem);
+                f.Close();
+            }
+        }
+    }
 }
