@@ -276,11 +276,17 @@ namespace ReportDesigner
         }
 
         /// <summary>
-        /// Saves the reports: a stored format back through the service, otherwise to the open file
-        /// (asking for a file name while openFlag is 0).
+        /// Saves what is open: the DOS grid into its stored format; the reports of a stored format
+        /// back through the service; otherwise the reports to the open file (asking for a file
+        /// name while openFlag is 0).
         /// </summary>
         private void DoSave()
         {
+            if (type == "DOS" && dsDOS != null)
+            {
+                Save();
+                return;
+            }
             if (IsDBFormat)
             {
                 SaveFormat();
