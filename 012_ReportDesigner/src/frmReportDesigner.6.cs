@@ -223,11 +223,11 @@ namespace ReportDesigner
                  MaxFields_Id = Fields_IDs.Max();
 
                 this.dsDOS.Tables[0].Rows[RowIndex]["Field_Id"] = MaxFields_Id + 1;
-                // The new row takes the Fields_Id and Top of the row it was inserted above, which
-                // InsertAt moved to the next index.
-                int FInd = GeneralClass.SwilConvert.ToInt32(this.dsDOS.Tables[0].Rows[RowIndex + 1]["Fields_Id"]);
+                // After InsertAt, dgDOS.Row is assumed to point at the new row, so its Fields_Id
+                // and Top are read back from that same row.
+                int FInd = GeneralClass.SwilConvert.ToInt32(this.dsDOS.Tables[0].Rows[dgDOS.Row]["Fields_Id"]);
                 this.dsDOS.Tables[0].Rows[RowIndex]["Fields_Id"] = FInd;
-                this.dsDOS.Tables[0].Rows[RowIndex]["Top"] = this.dsDOS.Tables[0].Rows[RowIndex + 1]["Top"];
+                this.dsDOS.Tables[0].Rows[RowIndex]["Top"] = this.dsDOS.Tables[0].Rows[dgDOS.Row]["Top"];
                 // Default size in twips: 270 high, 9300 wide, 180 from the left.
                 this.dsDOS.Tables[0].Rows[RowIndex]["Height"] = 270;
                 this.dsDOS.Tables[0].Rows[RowIndex]["Width"] = 9300;
@@ -248,11 +248,11 @@ namespace ReportDesigner
                 this.dsTemp.Tables["Field"].Rows.Add(dr);
                 this.dsTemp.AcceptChanges();
 
-                // Restacks every row below the inserted one. Each Top is the previous row's
+                // Restacks every row from the inserted one down. Each Top is the previous row's
                 // Top plus its Height plus a 50-twip gap. For example, Top 500 and Height 270 give
                 // a next Top of 820. Only dsDOS is restacked; the Top values in dsTemp's Field
                 // rows keep their values.
-                for (int ii = RowIndex + 1; ii < this.dsDOS.Tables[0].Rows.Count; ii++)
+                for (int ii = dgDOS.Row; ii < this.dsDOS.Tables[0].Rows.Count; ii++)
                 {
                     this.dsDOS.Tables[0].Rows[ii]["Top"] = GeneralClass.SwilConvert.ToDouble(this.dsDOS.Tables[0].Rows[ii - 1]["Top"]) + GeneralClass.SwilConvert.ToDouble(this.dsDOS.Tables[0].Rows[ii - 1]["Height"]) + 50;
                 }
