@@ -72,7 +72,7 @@ namespace ReportDesigner
                                 rtxtWidth.Text = SwilConvert.ToString(drLayout[0]["Width"]);
                             }
                         }
-                        System.Data.DataRow[] drSections = dsTemp.Tables["Sections"].Select("Report_Id=" + Report_Id);
+                        System.Data.DataRow[] drSections = dsTemp.Tables["Sections"].Select("Sections_Id=" + Report_Id);
                         System.Data.DataRow[] drSection = null;
                         if ((drSections.Length > 0))
                         {
