@@ -9,7 +9,7 @@ namespace wsTrekkerWinServices
     /// Service for the refer-by master. Every base reference and every public DataSet here comes
     /// from the single blReferBy instance created with the field.
     /// </summary>
-    class wsReferBy : wsMaster
+    partial class wsReferBy : wsMaster
     {
         public dsReferBy dsRefferByList;
         public dsReferBy dsRefferBy;

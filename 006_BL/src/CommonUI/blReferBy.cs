@@ -10,7 +10,7 @@ using System.Windows.Forms;
 
 namespace BL.CommonUI
 {
-    class blReferBy : Main.blMaster
+    partial class blReferBy : Main.blMaster
     {
 
         #region Variables
