@@ -221,7 +221,7 @@ namespace Dravevo.HMS
                 // Empty text skips the lookup, so an emptied cell leaves dsService as it was.
                 if (GeneralClass.SwilConvert.ToString(e.Column.DataColumn.Value) != "")
                 {
-                    objService.wsSetProductByBarcode(dsService, GeneralClass.SwilConvert.ToString(e.Column.DataColumn.Value), 0, true, 0, 0, DBNull.Value);
+                    objService.wsSetProductByBarcode(dsService, GeneralClass.SwilConvert.ToString(e.Column.DataColumn.Value), 0, true, 0, 0, DBNull.Value, 0, false, "");
                 }
             }
         }
