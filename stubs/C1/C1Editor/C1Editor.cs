@@ -1,9 +1,10 @@
 // Stands in for ComponentOne C1.Win.C1Editor.C1Editor: an XHTML editor on a TextBox that keeps the document as XML text.
+using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace C1.Win.C1Editor
 {
-    public class C1Editor : TextBox
+    public class C1Editor : TextBox, ISupportInitialize
     {
         public C1Editor() { Multiline = true; ScrollBars = ScrollBars.Both; }
         public string Xml { get { return Text; } set { Text = value ?? ""; } }
@@ -12,5 +13,7 @@ namespace C1.Win.C1Editor
         /// <summary>Printing is a renderer's job: kept without effect.</summary>
         public void Print() { }
         public void PrintPreview() { }
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 }
