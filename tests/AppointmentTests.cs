@@ -42,7 +42,8 @@ namespace Dravevo.Tests
             ws.dsAppointment.Appointments_Mas.AddRow(dr);
             Assert.Equal(0, dr.ModeForm);
 
-            ws.wsAppointmentAddUpdate();
+            // Nobody is there to answer the dialogs the program opens meanwhile.
+            DeployDatabaseTests.ErrorsLogged(() => ws.wsAppointmentAddUpdate());
 
             Assert.Equal(1, dr.ModeForm);
             using (var c = new SqlConnection(sql.ConnectionString(db)))
