@@ -44,7 +44,7 @@ namespace Dravevo.Tests
         /// Runs action, closing any dialog the program opens meanwhile (nobody is there to answer
         /// it), and gives back what GlobalError.ErrorHandling logged (errorlog.log) during it.
         /// </summary>
-        static string ErrorsLogged(Action action)
+        internal static string ErrorsLogged(Action action)
         {
             string log = Path.Combine(General.gblstrExecutableDir, "errorlog.log");
             File.Delete(log);
