@@ -10,8 +10,19 @@ namespace Tests
     /// The System Maintenance screen (Dravevo.CommonUI.Reposting): a task button marks only its
     /// own task and builds its panel, which the panel's run button reads.
     /// </summary>
+    [Collection("SqlServer")]
     public class RepostingTests
     {
+        readonly Dravevo.Tests.SqlServerFixture sql;
+        public RepostingTests(Dravevo.Tests.SqlServerFixture sql) { this.sql = sql; }
+
+        /// <summary>The screen reads its lists from the program's database; nobody answers its dialogs.</summary>
+        void OnDeployedDatabase(Action body)
+        {
+            Dravevo.Tests.DeployDatabaseTests.PointProgramAt(sql, "Repost" + Guid.NewGuid().ToString("N").Substring(0, 6));
+            Dravevo.Tests.DeployDatabaseTests.ErrorsLogged(() => { DeployDatabase.DeployDb.RunUpdateVersion(""); body(); });
+        }
+
         static T Field<T>(object o, string name)
         {
             return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
@@ -25,6 +36,8 @@ namespace Tests
         [Fact]
         public void NetPurchaseRateTaskOpensTheDateRangeRunPanelWithOnlyItsButtonPressed()
         {
+            OnDeployedDatabase(() =>
+            {
             using (Dravevo.CommonUI.Reposting frm = new Dravevo.CommonUI.Reposting())
             {
                 frm.Show();
@@ -40,11 +53,14 @@ namespace Tests
                 Assert.True(gb.Controls.Contains(Field<BrironexGroupBox>(frm, "gbDateRange")));
                 Assert.True(gb.Controls.Contains(Field<BrironexButton>(frm, "btnRunReposting")));
             }
+            });
         }
 
         [Fact]
         public void ResequenceTaskListsEachTransactionWithItsTableAndKey()
         {
+            OnDeployedDatabase(() =>
+            {
             using (Dravevo.CommonUI.Reposting frm = new Dravevo.CommonUI.Reposting())
             {
                 frm.Show();
@@ -61,6 +77,7 @@ namespace Tests
                 Assert.Equal("tblPurCrNote_trn", cbo1.Columns[1].Value.ToString());
                 Assert.Equal("PKPurCrNoteID", cbo1.Columns[2].Value.ToString());
             }
+            });
         }
     }
 }
