@@ -128,30 +128,34 @@ namespace Tests
             }
             Dravevo.Tests.DeployDatabaseTests.PointProgramAt(sql, db);
 
-            using (var f = new Dravevo.Reports.frmSalesandStkStmtParams())
+            // The program's error dialogs (a read of a table the new database lacks) are closed as they open.
+            Dravevo.Tests.DeployDatabaseTests.ErrorsLogged(() =>
             {
-                f.Show();
-                ((CheckBox)f.Controls["chkDispReturns"]).Checked = true;
-                ((ComboBox)f.Controls["cboSalesValuationOn"]).SelectedItem = "M.R.P";
-                ((ComboBox)f.Controls["cboPurchaseValuationOn"]).SelectedItem = "Cost Rate";
-                ((IButtonControl)f.AcceptButton).PerformClick();
-            }
+                using (var f = new Dravevo.Reports.frmSalesandStkStmtParams())
+                {
+                    f.Show();
+                    ((CheckBox)f.Controls["chkDispReturns"]).Checked = true;
+                    ((ComboBox)f.Controls["cboSalesValuationOn"]).SelectedItem = "M.R.P";
+                    ((ComboBox)f.Controls["cboPurchaseValuationOn"]).SelectedItem = "Cost Rate";
+                    ((IButtonControl)f.AcceptButton).PerformClick();
+                }
 
-            var statement = new Dravevo.Reports.frmSalesAndStkStatement();
-            statement.RestoreParameterWindow();
-            Assert.Equal("M.R.P", statement.SalesValuationOn);
-            Assert.Equal('M', statement.SalesValuationOnFlag);
-            Assert.Equal('C', statement.PurchaseValuationOnFlag);
-            statement.Dispose();
+                var statement = new Dravevo.Reports.frmSalesAndStkStatement();
+                statement.RestoreParameterWindow();
+                Assert.Equal("M.R.P", statement.SalesValuationOn);
+                Assert.Equal('M', statement.SalesValuationOnFlag);
+                Assert.Equal('C', statement.PurchaseValuationOnFlag);
+                statement.Dispose();
 
-            using (var f = new Dravevo.Reports.frmSalesandStkStmtParams())
-            {
-                f.Show();
-                Assert.True(((CheckBox)f.Controls["chkDispReturns"]).Checked);
-                Assert.False(((CheckBox)f.Controls["chkDispExpiry"]).Checked);
-                Assert.Equal("Cost Rate", ((ComboBox)f.Controls["cboPurchaseValuationOn"]).SelectedItem);
-                f.Close();
-            }
+                using (var f = new Dravevo.Reports.frmSalesandStkStmtParams())
+                {
+                    f.Show();
+                    Assert.True(((CheckBox)f.Controls["chkDispReturns"]).Checked);
+                    Assert.False(((CheckBox)f.Controls["chkDispExpiry"]).Checked);
+                    Assert.Equal("Cost Rate", ((ComboBox)f.Controls["cboPurchaseValuationOn"]).SelectedItem);
+                    f.Close();
+                }
+            });
         }
     }
 }
