@@ -97,6 +97,8 @@ namespace SqlServerStandIn
                     s.Store.Changed(Db);
                     return;
             }
+            // The procedures served by what their callers imply, before the name patterns below.
+            if (ServeDeploy(n, arg, ps) || ServeMasters(n, arg, ps) || ServeTransactions(n, arg, ps)) return;
             if (n.StartsWith("uspGet", StringComparison.OrdinalIgnoreCase) && n.IndexOf("List", StringComparison.OrdinalIgnoreCase) > 0 && arg.ContainsKey("TableName"))
             {
                 GetList(n, val);
