@@ -1,16 +1,583 @@
 // Stands in for Microsoft SQL Server: the procedures that read and write the rows of one transaction (next numbers, series, lookups, checks),
 // with the behaviour their callers in the program imply.
+//   A transaction family (Trans: a BL.Main.blTran subclass's TranTableName, UniqueColumn, aliases and procedure names)
+//   keeps its entry in its entry table (tblSalesInv_Trn, key PKSalesInvID) and each other table of the program's
+//   dsPurchase in a table of its own (Detail in tblSalesInv_Dtl, ReturnDtl in tblSalesInv_ReturnDtl, ...), tied to the
+//   entry by FKSalesInvID (and a line's ID). Its ...Get gives dsPurchase's tables in order, one result set each;
+//   its save takes @AddData, gives a new entry the next id and the next entry number of its series; its delete,
+//   convert-to-draft/cancel, ID list and reference check work on those rows.
+//   The procedures that name their table (uspGetLastEntryNo, uspIsSeriesNoExist, uspGetnUIDIfExist, uspIsIDExist,
+//   uspGetIDForNavigation, uspGetLastEntryDate) read it; the series of an entry screen (uspSeriesGet, uspSeriesSelect,
+//   uspGetDeleteRight, uspGetSeriesLocked) come from tblSeries_Mas.
 using System;
 using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
 
 namespace SqlServerStandIn
 {
     partial class Engine
     {
+        /// <summary>A transaction family as its BL names it: entry table, key, aliases, and procedure by job.</summary>
+        class Tran
+        {
+            public string Main, Key; public string[] Aliases; public Dictionary<string, string> Procs = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+            /// <summary>Columns the program computes itself (DataColumn.Expression), never given back: Table.Column.</summary>
+            public string[] Computed = new string[0];
+            public string Stem { get { return Main.EndsWith("_Trn") ? Main.Substring(0, Main.Length - 4) : Main; } }
+            /// <summary>The column that ties a line to its entry: PKSalesInvID -> FKSalesInvID.</summary>
+            public string Link { get { return "FK" + Key.Substring(2); } }
+        }
+
+        static Tran T(string main, string key, string aliases, string procs, params string[] computed)
+        {
+            var tr = new Tran { Main = main, Key = key, Aliases = aliases.Split(' '), Computed = computed };
+            foreach (var p in procs.Split(' ')) tr.Procs[p.Split(':')[1]] = p.Split(':')[0];
+            return tr;
+        }
+
+        // From the BL classes (GetDataSP, SaveDataSP, DeleteDataSP, GetIDListSP, CancelDataSP, CheckRefrencesSP,
+        // TranTableName, UniqueColumn) and blGeneral.blGetTableNColByTranAlias / blGetIDList (the aliases).
+        static readonly Tran[] Trans = {
+            T("tblSalesInv_Trn", "PKSalesInvID", "SINV SPSL SGRN SI_R", "Get:uspSalesInvGet Save:uspSalesInvAddUpd Delete:uspSalesInvDelete IDs:uspSalesInvGetIDList Draft:uspSalesInvConvertToDraft Refs:uspSalesInvIsExist"),
+            T("tblSalesOrd_Trn", "PKSalesOrdID", "SORD SO_R", "Get:uspSalesOrdGet Save:uspSalesOrdAddUpd Delete:uspSalesOrdDelete IDs:uspSalesOrdGetIDList Draft:uspSalesOrdConvertToDraft"),
+            T("tblSalesCrNote_Trn", "PKSalesCrNoteID", "SRTN SR_R SDRN SCRN", "Get:uspDistCrNoteGet Save:uspSalesCrNoteAddUpd Delete:uspSalesCrNoteDelete IDs:uspSalesCrNoteGetIDList Draft:uspSalesCrNoteConvertToDraft"),
+            T("tblPurchaseInv_Trn", "PKPurchaseInvID", "PINV PPSL PGRN", "Get:uspPurInvGet Save:uspPurInvAddUpd Delete:uspPurInvDelete IDs:uspPurInvGetIDList Draft:uspPurInvConvertToDraft Refs:uspPurchaseInvIsExist"),
+            T("tblPurchaseOrd_Trn", "PKPurchaseOrdID", "PORD POBK", "Get:uspPurOrdGet Save:uspPurOrdAddUpd Delete:uspPurOrdDelete IDs:uspPurOrdGetIDList Draft:uspPurOrdConvertToDraft Get:uspPurchaseOrderBookGet Save:uspOrderBookAddUpd"),
+            T("tblPurCrNote_Trn", "PKPurCrNoteID", "PRTN PDRN PCRN", "Get:uspPurCrNoteGet Save:uspPurCrNoteAddUpd Delete:uspPurCrNoteDelete IDs:uspPurCrNoteGetIDList Draft:uspPurCrNoteConvertToDraft"),
+            T("tblStockTransfer_Trn", "PKSTID", "LTRN", "Get:uspStockTransferGet Save:uspStockTransferAddUpd Delete:uspStockTransferDelete IDs:uspStockTransferIDListGet Draft:uspStockTransferConvertToDraft"),
+            T("tblTransferIndent_Trn", "PKTIID", "LTRI", "Get:uspStockTransferIndentGet Save:uspStockTransferIndentAddUpd Delete:uspStockTransferIndentDelete IDs:uspStockTransferIndentIDListGet Draft:uspIndentConvertToDraft"),
+            T("tblShrtSurp_Trn", "PKShrtSurpID", "ADJS ROPS", "Get:uspShortSurpAdjusGet Save:uspShrtSurpAddUpdate Delete:uspShrtSurpDelete IDs:uspShrtSurpGetIDList Draft:uspShrtSurpConvertToDraft"),
+            T("tblProdConv_Trn", "PKProdConvID", "CONV", "Get:uspProdConvGet Save:uspProdConvAddUpd Delete:uspProdConvDelete IDs:uspProdConvGetIDList Draft:uspProdConvConvertToDraft"),
+            T("tblStkValuation_Trn", "PKStockValID", "CSTK", "Get:uspStkValuationGet Save:uspStkValuationAddUpd Delete:uspStkValuationDelete"),
+            T("tblVoucher_Trn", "PKVoucherID", "V_JR V_RC V_AC V_PY", "Get:uspVoucherGet Save:uspVoucherInsertUpdate Delete:uspVoucherMasDelete IDs:uspVoucherGetIDsList Draft:uspVoucherConvertToDraft Refs:uspVoucherIsExist",
+                "Detail.Amount", "Detail.AmountCrDr"),
+            T("tblPay_Trn", "PKPayID", "PYMT", "Get:uspPayGet Save:uspPayAddUpd Delete:uspPayDelete IDs:uspPayGetIDList Draft:uspPayConvertToDraft"),
+            T("tblRcpt_Trn", "PKRcptID", "RCPT", "Get:uspRcptGet Save:uspRcptAddUpd Delete:uspRcptDelete IDs:uspRcptGetIDList Draft:uspRcptConvertToDraft",
+                "Detail.Amount", "Detail.AmountCrDr"),
+            T("tblRcptHdr_Trn", "PKRcptHdrID", "RCPH", "Get:uspRcptHdrGet Save:uspRcptHdrAddUpd Delete:uspRcptHdrDelete IDs:uspRcptHdrGetIDList Draft:uspRcptHdrConvertToDraft"),
+            T("tblChequesDeposit_Trn", "PKChequeDepositID", "CHDP", "Get:uspChequeDepositGet Save:uspChequesDepositAddUpd Delete:uspChequesDepositDelete IDs:uspChequesDepositIDList Draft:uspChequesDepositConvertToDraft"),
+            T("tblChequesDishounourd_Trn", "PKChequeDishounourdID", "CHDH", "Get:uspDishonourChqGet Save:uspDishonourChqAddUpd Delete:uspDishonourChqDelete"),
+            T("tblChequesReturn_Trn", "PKChequeReturnID", "CHRT", "Get:uspChequeReturnGet Save:uspChequeReturnAddUpd Delete:uspChequeReturnDelete IDs:uspChequeReturnIDList"),
+            T("tblJobWork_Trn", "PKJobID", "PJ_O", "Get:uspJobWorkGet Save:uspJobWorkAddUpd Delete:uspJobWorkDelete IDs:uspJobWorkGetIDList Draft:uspJobWorkConvertToDraft"),
+            T("tblJobWorkIssue_Trn", "PKJobWorkID", "PJ_I PJ_R", "Get:uspJobWorkIssueGet Save:uspJobWorkIssueAddUpd Delete:uspJobWorkIssueDelete IDs:uspJobWorkIssueGetIDList Draft:uspJobWorkIssueConvertToDraft Get:uspJobWorkReceiveGet Delete:uspJobWorkReceiveDelete"),
+            T("tblPREmpAttn_Dtl", "PKEmpAttnID", "PRLF", "Get:uspPRAttendenceGet Save:uspPRAttendenceAddUpd Delete:uspPRAttendenceDelete IDs:uspPRAttendenceGetList"),
+            T("tblAdmissionDtl_Trn", "PKAdmissionID", "ADDL", "Get:uspAdmissionDtlGet Save:uspAdmissionDtlAddUpd Delete:uspAdmissionDtlDelete IDs:uspAdmissionDtlIDListGet"),
+        };
+
+        /// <summary>VelveMex.DataSets.dsPurchase's tables in order (every blTran reads into one): a Get's result sets.</summary>
+        static readonly string[] TranTables = "Transaction Detail ReferBy AdjustmentsHdr ReturnDtl AdvanceAdj BillingHead_Dtl ProdUniqueMas ProdUniqueMasReturn Voucher_Trn Voucher_Dtl AdvanceAdjList TaxDtl PriceList PaymentDtl Promotion_Mas ITC_Dtl CostCenter_Dtl SaleHead".Split(' ');
+
+        /// <summary>Columns dsPurchase computes for every family.</summary>
+        static readonly string[] TranComputed = { "AdjustmentsHdr.AmountCrDr" };
+
         /// <summary>Serves procedure n when it is one of these; false leaves it to the name patterns.</summary>
         bool ServeTransactions(string n, Dictionary<string, Param> arg, List<Param> ps)
         {
+            Func<string, object> val = key => arg.ContainsKey(key) ? arg[key].Value : null;
+            foreach (var tr in Trans)
+            {
+                string op;
+                if (!tr.Procs.TryGetValue(n, out op)) continue;
+                switch (op)
+                {
+                    case "Get": TranGet(tr, arg); break;
+                    case "Save": TranSave(tr, arg); break;
+                    case "Delete": TranDelete(tr, arg); break;
+                    case "IDs": TranIDs(tr, arg); break;
+                    case "Draft": TranDraft(tr, arg); break;
+                    case "Refs": SetOut(arg, "OutParam", TranRefs(tr, ToLong(val("FKSeriesID")), ToLong(val("PKID")))); break;
+                }
+                return true;
+            }
+            switch (n.ToLowerInvariant())
+            {
+                case "uspgetlastentryno":
+                    // (@FKSeriesID, @EntryDate, @TableName -> @OutParam): the last entry number of the series up to the date.
+                    SetOut(arg, "OutParam", LastEntryNo(Named(val("TableName")), ToLong(val("FKSeriesID")), DateOf(val("EntryDate"))));
+                    return true;
+                case "uspgetlastentrynoofseries":
+                    {
+                        // (@FkSeriesID, @CurrFrDate, @CurrToDate): the last entry number of the series in the period, in its family's table.
+                        long series = ToLong(val("FkSeriesID"));
+                        var tb = EntryTable(series);
+                        DateTime from = DateOf(val("CurrFrDate")), to = DateOf(val("CurrToDate"));
+                        Scalar("EntryNo", tb == null ? 0 : tb.Rows.Cast<DataRow>().Where(r => ToLong(r["FKSeriesID"]) == series && InPeriod(r, from, to)).Select(r => ToLong(r["EntryNo"])).DefaultIfEmpty(0).Max());
+                        return true;
+                    }
+                case "uspisseriesnoexist":
+                    {
+                        // (@TableName, @SeriesNo, @FKSeriesID, @EntryDate): the id of the entry with that number in the series' numbering period, else 0.
+                        var tb = Named(val("TableName"));
+                        var row = EntryByNo(tb, ToLong(val("FKSeriesID")), ToLong(val("SeriesNo")), DateOf(val("EntryDate")));
+                        Scalar("ID", row == null ? 0 : ToLong(row[Pk(tb)]));
+                        return true;
+                    }
+                case "uspgetnuidifexist":
+                    {
+                        // (@tblName, @IDColumn, @SeriesID, @EntryNo, @EntryDate -> @OutParam): the id of that entry, else 0.
+                        var tb = Named(val("tblName"));
+                        var row = EntryByNo(tb, ToLong(val("SeriesID")), ToLong(val("EntryNo")), DateOf(val("EntryDate")));
+                        string col = TypeInfo.Text(val("IDColumn"));
+                        SetOut(arg, "OutParam", row == null ? 0 : ToLong(row[tb.Columns.Contains(col) ? col : Pk(tb)]));
+                        return true;
+                    }
+                case "uspisidexist":
+                    {
+                        // (@tblName, @IDColumn, @SeriesID, @ID -> @OutParam): the id when the series holds it, else 0.
+                        var tb = Named(val("tblName"));
+                        string col = TypeInfo.Text(val("IDColumn"));
+                        long id = ToLong(val("ID")), series = ToLong(val("SeriesID"));
+                        bool found = tb != null && tb.Columns.Contains(col) && tb.Rows.Cast<DataRow>().Any(r => ToLong(r[col]) == id && (!tb.Columns.Contains("FKSeriesID") || ToLong(r["FKSeriesID"]) == series));
+                        SetOut(arg, "OutParam", found ? id : 0);
+                        return true;
+                    }
+                case "uspgetidfornavigation":
+                    {
+                        // (@FKSeriesID, @EntryNo, @IsNext, @TableName, @ColumnName, @FKUserID): the id of the next (or previous) entry of the series by number.
+                        var tb = Named(val("TableName"));
+                        string col = TypeInfo.Text(val("ColumnName"));
+                        long series = ToLong(val("FKSeriesID")), no = ToLong(val("EntryNo"));
+                        bool next = TypeInfo.ToBool(val("IsNext"));
+                        var rows = tb == null || !tb.Columns.Contains("EntryNo") ? new List<DataRow>() : tb.Rows.Cast<DataRow>().Where(r => ToLong(r["FKSeriesID"]) == series && (next ? ToLong(r["EntryNo"]) > no : no <= 0 || ToLong(r["EntryNo"]) < no)).ToList();
+                        var hit = next ? rows.OrderBy(r => ToLong(r["EntryNo"])).FirstOrDefault() : rows.OrderByDescending(r => ToLong(r["EntryNo"])).FirstOrDefault();
+                        Scalar(col, hit == null ? 0 : ToLong(hit[tb.Columns.Contains(col) ? col : Pk(tb)]));
+                        return true;
+                    }
+                case "uspgetlastentrydate":
+                    {
+                        // (@TableName, @ColName, @ColValue, @FKseriesID, @EntryDate): the dates of the entries before and after this
+                        // one in its series (a new one: the last entry's date), and whether this one is a draft.
+                        var tb = Named(val("TableName"));
+                        string col = TypeInfo.Text(val("ColName"));
+                        long id = ToLong(val("ColValue")), series = ToLong(val("FKseriesID"));
+                        var r = new DataTable("Table");
+                        r.Columns.Add("DraftMode", typeof(bool)); r.Columns.Add("prevEntryDate", typeof(DateTime)); r.Columns.Add("NextEntryDate", typeof(DateTime));
+                        if (tb != null && tb.Columns.Contains("EntryNo") && tb.Columns.Contains("EntryDate"))
+                        {
+                            var rows = tb.Rows.Cast<DataRow>().Where(x => ToLong(x["FKSeriesID"]) == series).ToList();
+                            var self = id > 0 && tb.Columns.Contains(col) ? rows.FirstOrDefault(x => ToLong(x[col]) == id) : null;
+                            long no = self == null ? long.MaxValue : ToLong(self["EntryNo"]);
+                            var prev = rows.Where(x => x != self && ToLong(x["EntryNo"]) < no).Select(x => DateOf(x["EntryDate"])).DefaultIfEmpty(DateTime.MinValue).Max();
+                            var next = rows.Where(x => x != self && ToLong(x["EntryNo"]) > no).Select(x => DateOf(x["EntryDate"])).DefaultIfEmpty(DateTime.MaxValue).Min();
+                            r.Rows.Add(self != null && tb.Columns.Contains("DraftMode") && TypeInfo.ToBool(self["DraftMode"]),
+                                prev == DateTime.MinValue ? (object)DBNull.Value : prev, next == DateTime.MaxValue ? (object)DBNull.Value : next);
+                        }
+                        t.Table(r); t.Done(done, 0x11, r.Rows.Count);
+                        return true;
+                    }
+                case "uspcheckduplicaterefno":
+                    {
+                        // (@VendorInvNo, @VendorID, @FKSeriesID, @MainID, @TranAlias, @FKUserID): the other entries of the
+                        // alias's family with this reference number for this party.
+                        var tr = Trans.FirstOrDefault(x => x.Aliases.Contains(TypeInfo.Text(val("TranAlias")).Trim()));
+                        var tb = tr == null ? null : TranTable(tr, "Transaction", false);
+                        var r = new DataTable("Table"); r.Columns.Add("ID", typeof(long)); r.Columns.Add("FKSeriesID", typeof(long));
+                        if (tb != null && tb.Columns.Contains("RefNo") && tb.Columns.Contains("FKPartyID"))
+                            foreach (var x in tb.Rows.Cast<DataRow>().Where(x => TypeInfo.Text(x["RefNo"]).Trim().Equals(TypeInfo.Text(val("VendorInvNo")).Trim(), StringComparison.OrdinalIgnoreCase)
+                                && ToLong(x["FKPartyID"]) == ToLong(val("VendorID")) && ToLong(x[tr.Key]) != ToLong(val("MainID"))))
+                                r.Rows.Add(ToLong(x[tr.Key]), ToLong(x["FKSeriesID"]));
+                        t.Table(r); t.Done(done, 0x11, r.Rows.Count);
+                        return true;
+                    }
+                case "uspgetdeleteright":
+                    {
+                        // (@FKSeriesID, @EntryDate): IsLocked, when the date falls outside the period the series is open for (FromDate..ToDate).
+                        var sr = SeriesRow(ToLong(val("FKSeriesID")));
+                        DateTime date = DateOf(val("EntryDate"));
+                        bool locked = sr != null && (sr.Table.Columns.Contains("FromDate") && sr["FromDate"] is DateTime && date.Date < ((DateTime)sr["FromDate"]).Date
+                            || sr.Table.Columns.Contains("ToDate") && sr["ToDate"] is DateTime && date.Date > ((DateTime)sr["ToDate"]).Date);
+                        Scalar("IsLocked", locked);
+                        return true;
+                    }
+                case "uspseriesget":
+                    SeriesGet(arg);
+                    return true;
+                case "uspseriesselect":
+                    {
+                        // (@PKSeriesID): the series.
+                        var sr = SeriesRow(ToLong(val("PKSeriesID")));
+                        Result(sr == null ? Table("tblSeries_Mas") : sr.Table, sr == null ? new DataRow[0] : new[] { sr });
+                        return true;
+                    }
+                case "uspgetseriesLocked":
+                case "uspgetserieslocked":
+                    {
+                        // The series, each with Selected and CreateForNextYear unticked, for closing the financial year.
+                        var tb = Table("tblSeries_Mas");
+                        var r = tb.Clone();
+                        foreach (DataColumn c in r.Columns) { c.AutoIncrement = false; c.ReadOnly = false; }
+                        r.Columns.Add("Selected", typeof(bool)).SetOrdinal(0); r.Columns.Add("CreateForNextYear", typeof(bool)).SetOrdinal(1);
+                        foreach (DataRow x in tb.Rows) { var row = r.NewRow(); foreach (DataColumn c in tb.Columns) row[c.ColumnName] = x[c]; row["Selected"] = row["CreateForNextYear"] = false; r.Rows.Add(row); }
+                        t.Table(r); t.Done(done, 0x11, r.Rows.Count);
+                        return true;
+                    }
+                case "uspgettransactions":
+                    {
+                        // The transactions of the transaction master (tblTran_Mas).
+                        var tb = Table("tblTran_Mas");
+                        Result(tb, tb.Select("", Col(Pk(tb))));
+                        return true;
+                    }
+                case "uspdaybooklist":
+                    // The day books (the master's list, or with @MainID its entry and lines).
+                    Get("DayBook", arg);
+                    return true;
+                case "uspprodbatchno":
+                    {
+                        // (@MainID): the batches of the product's lots (0: of every product), Batch first.
+                        var tb = Table("tblProdLot_Dtl");
+                        long prod = ToLong(val("MainID"));
+                        var r = new DataTable("Table");
+                        var cols = new[] { "Batch", Pk(tb) }.Concat(tb.Columns.Cast<DataColumn>().Select(c => c.ColumnName).Where(c => c != "Batch" && c != Pk(tb))).Where(tb.Columns.Contains).ToList();
+                        foreach (var c in cols) r.Columns.Add(c, tb.Columns[c].DataType);
+                        foreach (DataRow x in tb.Rows)
+                            if ((prod == 0 || ToLong(x["FKProdID"]) == prod) && TypeInfo.Text(x["Batch"]).Trim() != "") r.Rows.Add(cols.Select(c => x[c]).ToArray());
+                        t.Table(r); t.Done(done, 0x11, r.Rows.Count);
+                        return true;
+                    }
+                case "uspgetlotrates":
+                    {
+                        // (@ProdID, @IsStock): the product's lots with their rates; with IsStock those holding stock.
+                        var tb = Table("tblProdLot_Dtl");
+                        long prod = ToLong(val("ProdID"));
+                        bool inStock = TypeInfo.ToBool(val("IsStock"));
+                        Result(tb, tb.Rows.Cast<DataRow>().Where(x => ToLong(x["FKProdID"]) == prod && (!inStock || LotStock(ToLong(x[Pk(tb)]), 0, "TotalQty") > 0)));
+                        return true;
+                    }
+                case "uspgetalluniqueids":
+                    {
+                        // (@ProdID): the product's unique ids (serial numbers), 0 for every product's.
+                        var tb = Table("tblProdUnique_Mas");
+                        long prod = ToLong(val("ProdID"));
+                        Result(tb, tb.Rows.Cast<DataRow>().Where(x => prod == 0 || ToLong(x["FKProdID"]) == prod));
+                        return true;
+                    }
+            }
             return false;
+        }
+
+        /// <summary>The stock of a lot (at a location, 0: all) from the lines the entries keep: inward lines add, outward take.</summary>
+        decimal LotStock(long lot, long location, string qty)
+        {
+            decimal sum = 0;
+            foreach (var tr in Trans)
+                foreach (var element in new[] { "Detail", "ReturnDtl" })
+                {
+                    var tb = TranTable(tr, element, false);
+                    if (tb == null || !tb.Columns.Contains("FKLotID") || !tb.Columns.Contains("StockFlag") || !tb.Columns.Contains(qty)) continue;
+                    foreach (DataRow r in tb.Rows)
+                    {
+                        if (ToLong(r["FKLotID"]) != lot || location > 0 && tb.Columns.Contains("FKLocationID") && ToLong(r["FKLocationID"]) != location) continue;
+                        string flag = TypeInfo.Text(r["StockFlag"]).Trim();
+                        decimal q = r[qty] is DBNull ? 0 : Convert.ToDecimal(Cast(r[qty], typeof(decimal)), Inv);
+                        sum += flag == "I" ? q : flag == "O" ? -q : 0;
+                    }
+                }
+            return sum;
+        }
+
+        /// <summary>
+        /// uspSeriesGet: the series an entry screen offers. (@TranAlias, @FKLocationID, @FilterGenerateNo, @FKCustomerID,
+        /// @CurrFRDate, @CurrTODate, @DocType, @RestrictedSeries): of the alias, at the user's locations (a list of ids,
+        /// "0" for all), numbered by the program or not when asked, of the document type ('B' the plain one), named with
+        /// the user's series prefix, open in the period. (@PostingInAcc, @CurrFRDate, @CurrTODate): those posting or not.
+        /// </summary>
+        void SeriesGet(Dictionary<string, Param> arg)
+        {
+            Func<string, object> val = key => arg.ContainsKey(key) ? arg[key].Value : null;
+            var tb = Table("tblSeries_Mas");
+            Func<DataRow, string, string> text = (r, c) => tb.Columns.Contains(c) ? TypeInfo.Text(r[c]).Trim() : "";
+            string alias = TypeInfo.Text(val("TranAlias")).Trim(), doc = TypeInfo.Text(val("DocType")).Trim(), prefix = TypeInfo.Text(val("RestrictedSeries")).Trim();
+            var locations = TypeInfo.Text(val("FKLocationID")).Split(',').Select(x => ToLong(x)).Where(x => x > 0).ToList();
+            object gen = val("FilterGenerateNo"), posting = val("PostingInAcc");
+            DateTime from = DateOf(val("CurrFRDate")), to = DateOf(val("CurrTODate"));
+            var rows = tb.Rows.Cast<DataRow>().Where(r =>
+                (alias == "" || text(r, "TranAlias") == alias)
+                && (locations.Count == 0 || !tb.Columns.Contains("FKLocationID") || ToLong(r["FKLocationID"]) == 0 || locations.Contains(ToLong(r["FKLocationID"])))
+                && (gen == null || gen is DBNull || !tb.Columns.Contains("GenerateNo") || TypeInfo.ToBool(r["GenerateNo"]) == TypeInfo.ToBool(gen))
+                && (posting == null || posting is DBNull || !tb.Columns.Contains("PostInAc") || TypeInfo.ToBool(r["PostInAc"]) == TypeInfo.ToBool(posting))
+                && (doc == "" || text(r, "DocType") == "" || text(r, "DocType") == doc)
+                && (prefix == "" || text(r, "Series").StartsWith(prefix, StringComparison.OrdinalIgnoreCase))
+                && (from == DateTime.MinValue || !tb.Columns.Contains("ToDate") || !(r["ToDate"] is DateTime) || ((DateTime)r["ToDate"]).Date >= from.Date)
+                && (to == DateTime.MinValue || !tb.Columns.Contains("FromDate") || !(r["FromDate"] is DateTime) || ((DateTime)r["FromDate"]).Date <= to.Date));
+            Result(tb, rows.OrderBy(r => ToLong(r[Pk(tb)])));
+        }
+
+        /// <summary>A table a procedure names (@TableName), null when the database has none of that name yet.</summary>
+        DataTable Named(object name)
+        {
+            string n = TypeInfo.Text(name).Trim().Trim('[', ']');
+            if (n.StartsWith("dbo.", StringComparison.OrdinalIgnoreCase)) n = n.Substring(4);
+            return Db.Tables.Contains(n) ? Db.Tables[n] : null;
+        }
+
+        /// <summary>The entry table of the family a series belongs to (by the series' alias).</summary>
+        DataTable EntryTable(long series)
+        {
+            var sr = SeriesRow(series);
+            string alias = sr == null || !sr.Table.Columns.Contains("TranAlias") ? "" : TypeInfo.Text(sr["TranAlias"]).Trim();
+            var tr = Trans.FirstOrDefault(x => x.Aliases.Contains(alias));
+            var tb = tr == null ? null : TranTable(tr, "Transaction", false);
+            return tb != null && tb.Columns.Contains("EntryNo") && tb.Columns.Contains("FKSeriesID") ? tb : null;
+        }
+
+        static bool InPeriod(DataRow r, DateTime from, DateTime to)
+        {
+            if (!r.Table.Columns.Contains("EntryDate")) return true;
+            var d = DateOf(r["EntryDate"]).Date;
+            return (from == DateTime.MinValue || d >= from.Date) && (to == DateTime.MinValue || d <= to.Date);
+        }
+
+        /// <summary>The entry of a series with this number (a series numbers its entries once: a new year gets new series).</summary>
+        static DataRow EntryByNo(DataTable tb, long series, long no, DateTime date)
+        {
+            if (tb == null || !tb.Columns.Contains("EntryNo") || !tb.Columns.Contains("FKSeriesID")) return null;
+            return tb.Rows.Cast<DataRow>().FirstOrDefault(r => ToLong(r["FKSeriesID"]) == series && ToLong(r["EntryNo"]) == no);
+        }
+
+        void Scalar(string name, object v)
+        {
+            var r = new DataTable("Table"); r.Columns.Add(name, v.GetType()); r.Rows.Add(v);
+            t.Table(r); t.Done(done, 0x11, 1);
+        }
+
+        static long ToLong(object v)
+        {
+            if (v == null || v is DBNull) return 0;
+            decimal d; return decimal.TryParse(TypeInfo.Text(v).Trim(), System.Globalization.NumberStyles.Float, Inv, out d) ? (long)d : 0;
+        }
+
+        /// <summary>The table that keeps dsPurchase's table element for family tr, made when missing.</summary>
+        DataTable TranTable(Tran tr, string element, bool create)
+        {
+            string name = element == "Transaction" ? tr.Main : element == "Detail" && tr.Stem != tr.Main ? tr.Stem + "_Dtl" : tr.Stem + "_" + element;
+            if (Db.Tables.Contains(name)) return Db.Tables[name];
+            if (!create) return null;
+            var tb = Db.Tables.Add(name);
+            var key = tb.Columns.Add(element == "Transaction" ? tr.Key : tr.Link, typeof(long));
+            if (element == "Transaction") { tb.ExtendedProperties["PK"] = tr.Key; key.ExtendedProperties["Identity"] = "1"; tb.Columns.Add("DATE_MODIFIED", typeof(DateTime)); }
+            return tb;
+        }
+
+        /// <summary>A column's type when the save brings a column the table lacks: keys, numbers and SrNo as bigint, flags, dates, else text.</summary>
+        static Type TranType(string column, DataTable xt)
+        {
+            if (Regex.IsMatch(column, "^((PK|FK).*ID|ID|EntryNo|SrNo)$", RegexOptions.IgnoreCase)) return typeof(long);
+            var vals = xt.Rows.Cast<DataRow>().Select(r => r[column]).Where(v => !(v is DBNull)).Select(v => v.ToString()).ToList();
+            if (vals.Count > 0 && vals.All(v => v == "true" || v == "false")) return typeof(bool);
+            if (vals.Count > 0 && vals.All(v => Regex.IsMatch(v, @"^\d{4}-\d\d-\d\dT"))) return typeof(DateTime);
+            return typeof(string);
+        }
+
+        /// <summary>The entry rows of tr with this series and id (the key, or PKInvID as the program's data sets hold it).</summary>
+        static DataRow[] EntryRows(Tran tr, DataTable main, long series, long id)
+        {
+            return main.Rows.Cast<DataRow>().Where(r => ToLong(r[tr.Key]) == id && (series == 0 || !main.Columns.Contains("FKSeriesID") || ToLong(r["FKSeriesID"]) == series)).ToArray();
+        }
+
+        /// <summary>uspXGet (@FKSeriesID, @PKID): the entry, then each other table of dsPurchase its lines, one result set each in order.</summary>
+        void TranGet(Tran tr, Dictionary<string, Param> arg)
+        {
+            long series = ToLong(arg.ContainsKey("FKSeriesID") ? arg["FKSeriesID"].Value : null), id = ToLong(arg.ContainsKey("PKID") ? arg["PKID"].Value : null);
+            foreach (var element in TranTables)
+            {
+                var tb = TranTable(tr, element, false);
+                var skip = tr.Computed.Concat(TranComputed).Where(c => c.StartsWith(element + ".")).Select(c => c.Substring(element.Length + 1)).ToList();
+                var r = new DataTable(element);
+                if (tb == null) { r.Columns.Add(element == "Transaction" ? tr.Key : tr.Link, typeof(long)); t.Table(r); t.Done(done, 0x11, 0); continue; }
+                var cols = tb.Columns.Cast<DataColumn>().Where(c => !skip.Contains(c.ColumnName)).ToList();
+                foreach (var c in cols) r.Columns.Add(c.ColumnName, c.DataType);
+                var rows = element == "Transaction" ? EntryRows(tr, tb, series, id)
+                    : tb.Rows.Cast<DataRow>().Where(x => ToLong(x[tr.Link]) == id).ToArray();
+                foreach (var x in rows) r.Rows.Add(cols.Select(c => x[c]).ToArray());
+                t.Table(r); t.Done(done, 0x11, r.Rows.Count);
+            }
+        }
+
+        /// <summary>
+        /// uspXAddUpd (@AddData, @ModeForm, @OutParam, @ErrMsg): the entry (a new one gets the next id, and entry
+        /// number 0 the next of its series) and its lines (those of the entry are replaced; ModeForm 2, a deleted
+        /// line, is not kept). @OutParam gives the id, @AddData the data as stored.
+        /// </summary>
+        void TranSave(Tran tr, Dictionary<string, Param> arg)
+        {
+            string xml = arg.ContainsKey("AddData") ? TypeInfo.Text(arg["AddData"].Value) : "";
+            if (xml == "") throw new SqlError(201, "Procedure or function expects parameter '@AddData', which was not supplied.");
+            var x = new DataSet();
+            x.ReadXml(new StringReader(xml), XmlReadMode.InferSchema);
+            if (!x.Tables.Contains("Transaction") || x.Tables["Transaction"].Rows.Count == 0) throw new SqlError(50000, "The data given has no Transaction row.");
+            var xh = x.Tables["Transaction"].Rows[0];
+            var main = TranTable(tr, "Transaction", true);
+            long id = ToLong(arg.ContainsKey("OutParam") ? arg["OutParam"].Value : null);
+            if (id <= 0 && x.Tables["Transaction"].Columns.Contains("PKInvID")) id = ToLong(xh["PKInvID"]);
+            DataRow entry = id > 0 ? main.Rows.Cast<DataRow>().FirstOrDefault(r => ToLong(r[tr.Key]) == id) : null;
+            if (entry == null)
+            {
+                entry = NewRow(main);
+                if (id <= 0) id = Convert.ToInt64(NextId(main, main.Columns[tr.Key]));
+                entry[tr.Key] = id;
+                main.Rows.Add(entry);
+            }
+            long series = x.Tables["Transaction"].Columns.Contains("FKSeriesID") ? ToLong(xh["FKSeriesID"]) : 0;
+            var seriesRow = SeriesRow(series);
+            // The entry number: the one given, else the next of the series.
+            if (x.Tables["Transaction"].Columns.Contains("EntryNo") || main.Columns.Contains("EntryNo"))
+            {
+                if (!x.Tables["Transaction"].Columns.Contains("EntryNo")) x.Tables["Transaction"].Columns.Add("EntryNo");
+                if (ToLong(xh["EntryNo"]) <= 0)
+                    xh["EntryNo"] = (entry.Table.Columns.Contains("EntryNo") && ToLong(entry["EntryNo"]) > 0 ? ToLong(entry["EntryNo"]) : LastEntryNo(main, series, DateTime.MaxValue) + 1).ToString();
+            }
+            // An entry screen does not always set its alias: the series gives it.
+            if (seriesRow != null && seriesRow.Table.Columns.Contains("TranAlias") && (!x.Tables["Transaction"].Columns.Contains("TranAlias") || TypeInfo.Text(xh["TranAlias"]).Trim() == ""))
+            {
+                if (!x.Tables["Transaction"].Columns.Contains("TranAlias")) x.Tables["Transaction"].Columns.Add("TranAlias");
+                xh["TranAlias"] = TypeInfo.Text(seriesRow["TranAlias"]);
+            }
+            foreach (DataTable xt in x.Tables)
+            {
+                var tb = xt.TableName == "Transaction" ? main : TranTable(tr, xt.TableName, true);
+                string own = xt.TableName == "Transaction" ? "PKInvID" : xt.TableName == "Detail" || xt.TableName == "ReturnDtl" ? "ID" : null;
+                if (own != null && xt.Columns.Contains(own)) foreach (DataRow xr in xt.Rows) xr[own] = id.ToString();
+                foreach (DataColumn xc in xt.Columns)
+                    if (!tb.Columns.Contains(xc.ColumnName)) tb.Columns.Add(xc.ColumnName, TranType(xc.ColumnName, xt));
+                if (tb != main)
+                {
+                    if (!tb.Columns.Contains(tr.Link)) tb.Columns.Add(tr.Link, typeof(long));
+                    foreach (var old in tb.Rows.Cast<DataRow>().Where(r => ToLong(r[tr.Link]) == id).ToList()) tb.Rows.Remove(old);
+                }
+                foreach (DataRow xr in xt.Rows)
+                {
+                    if (tb != main && xt.Columns.Contains("ModeForm") && ToLong(xr["ModeForm"]) == 2) continue;
+                    var row = tb == main ? entry : NewRow(tb);
+                    foreach (DataColumn xc in xt.Columns)
+                        if (xc.ColumnName != tr.Key || tb != main) Set(row, tb.Columns[xc.ColumnName], xr[xc]);
+                    if (tb != main) { row[tr.Link] = id; tb.Rows.Add(row); }
+                }
+            }
+            if (main.Columns.Contains("DATE_MODIFIED")) entry["DATE_MODIFIED"] = DateTime.Now;
+            SetOut(arg, "OutParam", id);
+            SetOut(arg, "ErrMsg", "");
+            if (arg.ContainsKey("AddData") && arg["AddData"].Output) arg["AddData"].Value = x.GetXml();
+            s.Store.Changed(Db); t.Done(done, 0x11, 1, 0xC3);
+        }
+
+        /// <summary>uspXDelete (@FKSeriesID, @PKID): the entry and its lines; the count of entries removed.</summary>
+        void TranDelete(Tran tr, Dictionary<string, Param> arg)
+        {
+            long series = ToLong(arg.ContainsKey("FKSeriesID") ? arg["FKSeriesID"].Value : null), id = ToLong(arg.ContainsKey("PKID") ? arg["PKID"].Value : null);
+            var main = TranTable(tr, "Transaction", false);
+            var rows = main == null ? new DataRow[0] : EntryRows(tr, main, series, id);
+            if (rows.Length > 0)
+                foreach (var element in TranTables.Skip(1))
+                {
+                    var tb = TranTable(tr, element, false);
+                    if (tb != null) foreach (var r in tb.Rows.Cast<DataRow>().Where(r => ToLong(r[tr.Link]) == id).ToList()) tb.Rows.Remove(r);
+                }
+            foreach (var r in rows) main.Rows.Remove(r);
+            s.Store.Changed(Db); t.Done(done, 0x11, rows.Length, 0xC4);
+        }
+
+        /// <summary>uspXConvertToDraft (@FKSeriesID, @PKID, @TranAlias, @IsCancel): a draft again, or cancelled (TrnStatus I).</summary>
+        void TranDraft(Tran tr, Dictionary<string, Param> arg)
+        {
+            var main = TranTable(tr, "Transaction", true);
+            var rows = EntryRows(tr, main, ToLong(arg["FKSeriesID"].Value), ToLong(arg["PKID"].Value));
+            bool cancel = arg.ContainsKey("IsCancel") && TypeInfo.ToBool(arg["IsCancel"].Value);
+            string col = cancel ? "TrnStatus" : "DraftMode";
+            if (!main.Columns.Contains(col)) main.Columns.Add(col, cancel ? typeof(string) : typeof(bool));
+            foreach (var r in rows) Set(r, main.Columns[col], cancel ? (object)"I" : true);
+            s.Store.Changed(Db); t.Done(done, 0x11, rows.Length, 0xC5);
+        }
+
+        /// <summary>
+        /// The entries of the family in the list screens' filters (blGeneral.blGetIDList): alias, date range, party,
+        /// posting account, series, entry number range; as ID (and PKID), FKSeriesID, Series, InvoiceNo, EntryDate, Party.
+        /// </summary>
+        void TranIDs(Tran tr, Dictionary<string, Param> arg)
+        {
+            Func<string, object> val = key => arg.ContainsKey(key) ? arg[key].Value : null;
+            var main = TranTable(tr, "Transaction", true);
+            Func<string, object> col = c => null;
+            var r = new DataTable("Table");
+            r.Columns.Add("ID", typeof(long)); r.Columns.Add("PKID", typeof(long)); r.Columns.Add("FKSeriesID", typeof(long));
+            r.Columns.Add("Series", typeof(string)); r.Columns.Add("InvoiceNo", typeof(string)); r.Columns.Add("EntryNo", typeof(long)); r.Columns.Add("EntryDate", typeof(DateTime));
+            bool party = main.Columns.Contains("FKPartyID");
+            if (party) r.Columns.Add("Party", typeof(string));
+            string alias = TypeInfo.Text(val("TranAlias")).Trim();
+            DateTime from = DateOf(val("FromDate") ?? val("DateFrom")), to = DateOf(val("ToDate") ?? val("DateTo"));
+            long partyId = ToLong(val("PartyID")), account = ToLong(val("AccountID")), series = ToLong(val("SeriesID") ?? val("FKSeriesID")), fromNo = ToLong(val("FromNo")), toNo = ToLong(val("ToNo"));
+            Func<DataRow, string, object> get = (x, c) => main.Columns.Contains(c) ? x[c] : null;
+            foreach (var x in main.Rows.Cast<DataRow>().OrderBy(x => DateOf(get(x, "EntryDate"))).ThenBy(x => ToLong(get(x, "EntryNo"))))
+            {
+                long no = ToLong(get(x, "EntryNo")); DateTime date = DateOf(get(x, "EntryDate"));
+                if (alias != "" && main.Columns.Contains("TranAlias") && TypeInfo.Text(x["TranAlias"]).Trim() != "" && TypeInfo.Text(x["TranAlias"]).Trim() != alias) continue;
+                if (from != DateTime.MinValue && date.Date < from.Date || to != DateTime.MinValue && date.Date > to.Date) continue;
+                if (partyId > 0 && ToLong(get(x, "FKPartyID")) != partyId || account > 0 && ToLong(get(x, "FKPostAccID")) != account) continue;
+                if (series > 0 && ToLong(get(x, "FKSeriesID")) != series || fromNo > 0 && no < fromNo || toNo > 0 && no > toNo) continue;
+                string seriesName = TypeInfo.Text(get(x, "Series"));
+                if (seriesName == "") { var sr = SeriesRow(ToLong(get(x, "FKSeriesID"))); if (sr != null && sr.Table.Columns.Contains("Series")) seriesName = TypeInfo.Text(sr["Series"]); }
+                var row = r.NewRow();
+                row["ID"] = row["PKID"] = ToLong(x[tr.Key]); row["FKSeriesID"] = ToLong(get(x, "FKSeriesID"));
+                row["Series"] = seriesName; row["InvoiceNo"] = seriesName + no; row["EntryNo"] = no;
+                if (date != DateTime.MinValue) row["EntryDate"] = date;
+                if (party) row["Party"] = TypeInfo.Text(get(x, "Party"));
+                r.Rows.Add(row);
+            }
+            t.Table(r); t.Done(done, 0x11, r.Rows.Count);
+        }
+
+        static DateTime DateOf(object v)
+        {
+            if (v is DateTime) return (DateTime)v;
+            DateTime d; return v != null && !(v is DBNull) && DateTime.TryParse(TypeInfo.Text(v), Inv, System.Globalization.DateTimeStyles.None, out d) ? d : DateTime.MinValue;
+        }
+
+        /// <summary>
+        /// uspXIsExist (@FKSeriesID, @PKID -> @OutParam): the entries whose lines take this one's (an order, challan
+        /// or invoice a line was brought from), as "Series EntryNo" separated by commas; "" when none.
+        /// </summary>
+        string TranRefs(Tran tr, long series, long id)
+        {
+            var found = new List<string>();
+            foreach (var other in Trans)
+                foreach (var element in new[] { "Detail", "ReturnDtl" })
+                {
+                    var tb = TranTable(other, element, false);
+                    var main = TranTable(other, "Transaction", false);
+                    if (tb == null || main == null) continue;
+                    foreach (var pair in new[] { "Order", "Challan", "Invoice" })
+                    {
+                        string fk = "FK" + pair + "ID", fks = "FK" + pair + "SrID";
+                        if (!tb.Columns.Contains(fk)) continue;
+                        foreach (var line in tb.Rows.Cast<DataRow>().Where(l => ToLong(l[fk]) == id && (!tb.Columns.Contains(fks) || ToLong(l[fks]) == series)))
+                        {
+                            if (other == tr && ToLong(line[other.Link]) == id) continue;
+                            var e = main.Rows.Cast<DataRow>().FirstOrDefault(m => ToLong(m[other.Key]) == ToLong(line[other.Link]));
+                            string name = e == null ? other.Main : TypeInfo.Text(main.Columns.Contains("Series") ? e["Series"] : "") + TypeInfo.Text(main.Columns.Contains("EntryNo") ? e["EntryNo"] : "");
+                            if (!found.Contains(name)) found.Add(name);
+                        }
+                    }
+                }
+            return string.Join(", ", found);
+        }
+
+        DataRow SeriesRow(long id)
+        {
+            if (id <= 0 || !Db.Tables.Contains("tblSeries_Mas")) return null;
+            var tb = Db.Tables["tblSeries_Mas"];
+            return tb.Rows.Cast<DataRow>().FirstOrDefault(r => ToLong(r[Pk(tb)]) == id);
+        }
+
+        /// <summary>The last entry number of a series in table tb, of the entries dated up to the given date.</summary>
+        static long LastEntryNo(DataTable tb, long series, DateTime upto)
+        {
+            if (!tb.Columns.Contains("EntryNo")) return 0;
+            return tb.Rows.Cast<DataRow>().Where(r => (!tb.Columns.Contains("FKSeriesID") || ToLong(r["FKSeriesID"]) == series)
+                && (!tb.Columns.Contains("EntryDate") || upto == DateTime.MaxValue || DateOf(r["EntryDate"]).Date <= upto.Date))
+                .Select(r => ToLong(r["EntryNo"])).DefaultIfEmpty(0).Max();
         }
     }
 }
