@@ -184,12 +184,18 @@ namespace SqlServerStandIn
                     }
                 case "uspgetdeleteright":
                     {
-                        // (@FKSeriesID, @EntryDate): IsLocked, when the date falls outside the period the series is open for (FromDate..ToDate).
-                        var sr = SeriesRow(ToLong(val("FKSeriesID")));
+                        // (@FKSeriesID, @EntryDate): IsLocked, when the date falls outside the period the series is open for
+                        // (FromDate..ToDate); SeriesNo, the series' last entry number (only that one may go); PKSeriesLnkID, the series.
+                        long series = ToLong(val("FKSeriesID"));
+                        var sr = SeriesRow(series);
                         DateTime date = DateOf(val("EntryDate"));
                         bool locked = sr != null && (sr.Table.Columns.Contains("FromDate") && sr["FromDate"] is DateTime && date.Date < ((DateTime)sr["FromDate"]).Date
                             || sr.Table.Columns.Contains("ToDate") && sr["ToDate"] is DateTime && date.Date > ((DateTime)sr["ToDate"]).Date);
-                        Scalar("IsLocked", locked);
+                        var r = new DataTable("Table");
+                        r.Columns.Add("IsLocked", typeof(bool)); r.Columns.Add("SeriesNo", typeof(long)); r.Columns.Add("PKSeriesLnkID", typeof(long));
+                        var tb = EntryTable(series);
+                        if (sr != null) r.Rows.Add(locked, tb == null ? 0 : LastEntryNo(tb, series, DateTime.MaxValue), series);
+                        t.Table(r); t.Done(done, 0x11, r.Rows.Count);
                         return true;
                     }
                 case "uspseriesget":
@@ -247,6 +253,76 @@ namespace SqlServerStandIn
                         Result(tb, tb.Rows.Cast<DataRow>().Where(x => ToLong(x["FKProdID"]) == prod && (!inStock || LotStock(ToLong(x[Pk(tb)]), 0, "TotalQty") > 0)));
                         return true;
                     }
+                case "uspdistinvgetlot":
+                    {
+                        // (@ProdID, @Barcode, @TranQty, @LocationID, @PKLotID, @InvoiceDate, @ExcludeLots): the lots a line may take,
+                        // oldest first, with their stock at the location (CurStock, CurStockUnit2, LotCurQty); a sale (an
+                        // invoice date given) sees those holding stock and the line's own lot; the lots listed in ExcludeLots not.
+                        var tb = Table("tblProdLot_Dtl");
+                        long prod = ToLong(val("ProdID")), location = ToLong(val("LocationID")), own = ToLong(val("PKLotID"));
+                        string barcode = TypeInfo.Text(val("Barcode")).Trim();
+                        bool sale = val("InvoiceDate") != null && !(val("InvoiceDate") is DBNull);
+                        var exclude = TypeInfo.Text(val("ExcludeLots")).Split(',', '\'').Select(x => ToLong(x)).Where(x => x > 0).ToList();
+                        var r = tb.Clone();
+                        foreach (DataColumn c in r.Columns) { c.AutoIncrement = false; c.ReadOnly = false; }
+                        foreach (var c in new[] { "CurStock", "CurStockUnit2", "LotCurQty" }) if (!r.Columns.Contains(c)) r.Columns.Add(c, typeof(decimal));
+                        foreach (DataRow x in tb.Rows.Cast<DataRow>().OrderBy(x => ToLong(x[Pk(tb)])))
+                        {
+                            long lot = ToLong(x[Pk(tb)]);
+                            if (prod > 0 ? ToLong(x["FKProdID"]) != prod : barcode == "" || !tb.Columns.Contains("Barcode") || TypeInfo.Text(x["Barcode"]).Trim() != barcode) continue;
+                            if (exclude.Contains(lot)) continue;
+                            decimal stock = LotStock(lot, location, "TotalQty");
+                            if (sale && stock <= 0 && lot != own) continue;
+                            var row = r.NewRow();
+                            foreach (DataColumn c in tb.Columns) row[c.ColumnName] = x[c];
+                            row["CurStock"] = row["LotCurQty"] = stock; row["CurStockUnit2"] = LotStock(lot, location, "TotalQtyUnit2");
+                            r.Rows.Add(row);
+                        }
+                        t.Table(r); t.Done(done, 0x11, r.Rows.Count);
+                        return true;
+                    }
+                case "uspgetfinyears":
+                    {
+                        // The financial years: the one the system defaults name (FRDate..TODate) and those the series are
+                        // open for (FromDate..ToDate), as DateFrom, DateUpto, earliest first.
+                        var years = new List<Tuple<DateTime, DateTime>>();
+                        if (Db.Tables.Contains("tblSysDefault"))
+                        {
+                            var sd = Db.Tables["tblSysDefault"].Rows.Cast<DataRow>();
+                            Func<string, DateTime> def = k => sd.Where(x => TypeInfo.Text(x["SysDefKey"]) == k).Select(x => DateOf(x["SysDefValue"])).DefaultIfEmpty(DateTime.MinValue).First();
+                            if (def("FRDate") != DateTime.MinValue && def("TODate") != DateTime.MinValue) years.Add(Tuple.Create(def("FRDate").Date, def("TODate").Date));
+                        }
+                        if (Db.Tables.Contains("tblSeries_Mas") && Db.Tables["tblSeries_Mas"].Columns.Contains("FromDate") && Db.Tables["tblSeries_Mas"].Columns.Contains("ToDate"))
+                            foreach (DataRow x in Db.Tables["tblSeries_Mas"].Rows)
+                                if (x["FromDate"] is DateTime && x["ToDate"] is DateTime) years.Add(Tuple.Create(((DateTime)x["FromDate"]).Date, ((DateTime)x["ToDate"]).Date));
+                        var r = new DataTable("Table"); r.Columns.Add("DateFrom", typeof(DateTime)); r.Columns.Add("DateUpto", typeof(DateTime));
+                        foreach (var y in years.Distinct().OrderBy(y => y.Item1)) r.Rows.Add(y.Item1, y.Item2);
+                        t.Table(r); t.Done(done, 0x11, r.Rows.Count);
+                        return true;
+                    }
+                case "uspgetdatatoschedule":
+                    {
+                        // (@ScheduleType, @FKRoleID): the screens the role's users may open that can be scheduled, those under
+                        // the program tree's Reports (R) or Transactions (T): PKFormID, Description, FormName, FKMasterFormID, Parameters.
+                        var rights = Table("tblUserRightAccess");
+                        var users = Db.Tables.Contains("tblUser_Mas") ? Db.Tables["tblUser_Mas"] : null;
+                        long role = ToLong(val("FKRoleID")), root = TypeInfo.Text(val("ScheduleType")).Trim() == "R" ? 400 : 300;
+                        var ids = users == null ? new List<long>() : users.Rows.Cast<DataRow>().Where(u => ToLong(u["FKRoleID"]) == role).Select(u => ToLong(u[Pk(users)])).ToList();
+                        var byForm = new Dictionary<long, DataRow>();
+                        foreach (DataRow x in rights.Rows) if (!byForm.ContainsKey(ToLong(x["FKFormID"]))) byForm[ToLong(x["FKFormID"])] = x;
+                        Func<DataRow, bool> under = x => { for (int i = 0; x != null && i < 20; i++) { long m = ToLong(x["FKMasterFormID"]); if (m == root) return true; x = byForm.ContainsKey(m) && m != ToLong(x["FKFormID"]) ? byForm[m] : null; } return false; };
+                        var r = new DataTable("Table");
+                        r.Columns.Add("PKFormID", typeof(long)); r.Columns.Add("Description", typeof(string)); r.Columns.Add("FormName", typeof(string)); r.Columns.Add("FKMasterFormID", typeof(long)); r.Columns.Add("Parameters", typeof(string));
+                        var seen = new HashSet<long>();
+                        foreach (DataRow x in rights.Rows)
+                        {
+                            long form = ToLong(x["FKFormID"]);
+                            if (!ids.Contains(ToLong(x["FKUserID"])) || TypeInfo.Text(x["FormName"]).Trim() == "" || rights.Columns.Contains("RightNoAccess") && TypeInfo.ToBool(x["RightNoAccess"]) || !under(x) || !seen.Add(form)) continue;
+                            r.Rows.Add(form, TypeInfo.Text(x["RightDesc"]), TypeInfo.Text(x["FormName"]), ToLong(x["FKMasterFormID"]), rights.Columns.Contains("Parameters") ? TypeInfo.Text(x["Parameters"]) : "");
+                        }
+                        t.Table(r); t.Done(done, 0x11, r.Rows.Count);
+                        return true;
+                    }
                 case "uspgetalluniqueids":
                     {
                         // (@ProdID): the product's unique ids (serial numbers), 0 for every product's.
@@ -257,6 +333,29 @@ namespace SqlServerStandIn
                     }
             }
             return false;
+        }
+
+        /// <summary>A lot for an inward line that brings none (a purchase's new batch): the line's product, batch, dates and rates.</summary>
+        long NewLot(DataRow line)
+        {
+            DataTable tb;
+            if (Db.Tables.Contains("tblProdLot_Dtl")) tb = Db.Tables["tblProdLot_Dtl"];
+            else
+            {
+                tb = Db.Tables.Add("tblProdLot_Dtl");
+                tb.Columns.Add("PKLotID", typeof(long)).ExtendedProperties["Identity"] = "1"; tb.ExtendedProperties["PK"] = "PKLotID";
+                tb.Columns.Add("FKProdID", typeof(long));
+                foreach (var c in new[] { "Batch", "Color", "Barcode" }) tb.Columns.Add(c, typeof(string));
+                foreach (var c in new[] { "MfgDate", "ExpiryDate" }) tb.Columns.Add(c, typeof(DateTime));
+                foreach (var c in new[] { "MRP", "SaleRate", "TradeRate", "DistributionRate", "SuggestedRate", "PurchaseRate", "CostRate", "ProdConv1" }) tb.Columns.Add(c, typeof(decimal));
+            }
+            var lot = NewRow(tb);
+            if (lot[Pk(tb)] is DBNull) lot[Pk(tb)] = NextId(tb, tb.Columns[Pk(tb)]);
+            foreach (DataColumn c in line.Table.Columns)
+                if (tb.Columns.Contains(c.ColumnName) && c.ColumnName != Pk(tb) && !(line[c] is DBNull) && TypeInfo.Text(line[c]) != "") Set(lot, tb.Columns[c.ColumnName], line[c]);
+            if (tb.Columns.Contains("PurchaseRate") && line.Table.Columns.Contains("Rate") && (lot["PurchaseRate"] is DBNull || ToLong(lot["PurchaseRate"]) == 0)) Set(lot, tb.Columns["PurchaseRate"], line["Rate"]);
+            tb.Rows.Add(lot);
+            return ToLong(lot[Pk(tb)]);
         }
 
         /// <summary>The stock of a lot (at a location, 0: all) from the lines the entries keep: inward lines add, outward take.</summary>
@@ -451,6 +550,9 @@ namespace SqlServerStandIn
                 foreach (DataRow xr in xt.Rows)
                 {
                     if (tb != main && xt.Columns.Contains("ModeForm") && ToLong(xr["ModeForm"]) == 2) continue;
+                    if ((xt.TableName == "Detail" || xt.TableName == "ReturnDtl") && xt.Columns.Contains("FKLotID") && xt.Columns.Contains("StockFlag")
+                        && TypeInfo.Text(xr["StockFlag"]).Trim() == "I" && ToLong(xr["FKLotID"]) == 0 && xt.Columns.Contains("FKProdID") && ToLong(xr["FKProdID"]) > 0)
+                        xr["FKLotID"] = NewLot(xr).ToString();
                     var row = tb == main ? entry : NewRow(tb);
                     foreach (DataColumn xc in xt.Columns)
                         if (xc.ColumnName != tr.Key || tb != main) Set(row, tb.Columns[xc.ColumnName], xr[xc]);
