@@ -26,14 +26,17 @@ namespace SqlServerStandIn
             public string Main, Key; public string[] Aliases; public Dictionary<string, string> Procs = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
             /// <summary>Columns the program computes itself (DataColumn.Expression), never given back: Table.Column.</summary>
             public string[] Computed = new string[0];
+            /// <summary>The tables of its data set after dsPurchase's (dsMonthlySalary's EmpAdvanceDtl).</summary>
+            public string[] Extra = new string[0];
+            public IEnumerable<string> Tables { get { return TranTables.Concat(Extra); } }
             public string Stem { get { return Main.EndsWith("_Trn") ? Main.Substring(0, Main.Length - 4) : Main; } }
             /// <summary>The column that ties a line to its entry: PKSalesInvID -> FKSalesInvID.</summary>
             public string Link { get { return "FK" + Key.Substring(2); } }
         }
 
-        static Tran T(string main, string key, string aliases, string procs, params string[] computed)
+        static Tran T(string main, string key, string aliases, string procs, string computed = "", string extra = "")
         {
-            var tr = new Tran { Main = main, Key = key, Aliases = aliases.Split(' '), Computed = computed };
+            var tr = new Tran { Main = main, Key = key, Aliases = aliases.Split(' '), Computed = computed.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries), Extra = extra.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries) };
             foreach (var p in procs.Split(' ')) tr.Procs[p.Split(':')[1]] = p.Split(':')[0];
             return tr;
         }
@@ -53,17 +56,17 @@ namespace SqlServerStandIn
             T("tblProdConv_Trn", "PKProdConvID", "CONV", "Get:uspProdConvGet Save:uspProdConvAddUpd Delete:uspProdConvDelete IDs:uspProdConvGetIDList Draft:uspProdConvConvertToDraft"),
             T("tblStkValuation_Trn", "PKStockValID", "CSTK", "Get:uspStkValuationGet Save:uspStkValuationAddUpd Delete:uspStkValuationDelete"),
             T("tblVoucher_Trn", "PKVoucherID", "V_JR V_RC V_AC V_PY", "Get:uspVoucherGet Save:uspVoucherInsertUpdate Delete:uspVoucherMasDelete IDs:uspVoucherGetIDsList Draft:uspVoucherConvertToDraft Refs:uspVoucherIsExist",
-                "Detail.Amount", "Detail.AmountCrDr"),
+                "Detail.Amount Detail.AmountCrDr"),
             T("tblPay_Trn", "PKPayID", "PYMT", "Get:uspPayGet Save:uspPayAddUpd Delete:uspPayDelete IDs:uspPayGetIDList Draft:uspPayConvertToDraft"),
             T("tblRcpt_Trn", "PKRcptID", "RCPT", "Get:uspRcptGet Save:uspRcptAddUpd Delete:uspRcptDelete IDs:uspRcptGetIDList Draft:uspRcptConvertToDraft",
-                "Detail.Amount", "Detail.AmountCrDr"),
+                "Detail.Amount Detail.AmountCrDr"),
             T("tblRcptHdr_Trn", "PKRcptHdrID", "RCPH", "Get:uspRcptHdrGet Save:uspRcptHdrAddUpd Delete:uspRcptHdrDelete IDs:uspRcptHdrGetIDList Draft:uspRcptHdrConvertToDraft"),
             T("tblChequesDeposit_Trn", "PKChequeDepositID", "CHDP", "Get:uspChequeDepositGet Save:uspChequesDepositAddUpd Delete:uspChequesDepositDelete IDs:uspChequesDepositIDList Draft:uspChequesDepositConvertToDraft"),
             T("tblChequesDishounourd_Trn", "PKChequeDishounourdID", "CHDH", "Get:uspDishonourChqGet Save:uspDishonourChqAddUpd Delete:uspDishonourChqDelete"),
             T("tblChequesReturn_Trn", "PKChequeReturnID", "CHRT", "Get:uspChequeReturnGet Save:uspChequeReturnAddUpd Delete:uspChequeReturnDelete IDs:uspChequeReturnIDList"),
             T("tblJobWork_Trn", "PKJobID", "PJ_O", "Get:uspJobWorkGet Save:uspJobWorkAddUpd Delete:uspJobWorkDelete IDs:uspJobWorkGetIDList Draft:uspJobWorkConvertToDraft"),
             T("tblJobWorkIssue_Trn", "PKJobWorkID", "PJ_I PJ_R", "Get:uspJobWorkIssueGet Save:uspJobWorkIssueAddUpd Delete:uspJobWorkIssueDelete IDs:uspJobWorkIssueGetIDList Draft:uspJobWorkIssueConvertToDraft Get:uspJobWorkReceiveGet Delete:uspJobWorkReceiveDelete"),
-            T("tblPREmpAttn_Dtl", "PKEmpAttnID", "PRLF", "Get:uspPRAttendenceGet Save:uspPRAttendenceAddUpd Delete:uspPRAttendenceDelete IDs:uspPRAttendenceGetList"),
+            T("tblPREmpAttn_Dtl", "PKEmpAttnID", "PRLF", "Get:uspPRAttendenceGet Save:uspPRAttendenceAddUpd Delete:uspPRAttendenceDelete IDs:uspPRAttendenceGetList", "", "EmpAdvanceDtl"),
             T("tblAdmissionDtl_Trn", "PKAdmissionID", "ADDL", "Get:uspAdmissionDtlGet Save:uspAdmissionDtlAddUpd Delete:uspAdmissionDtlDelete IDs:uspAdmissionDtlIDListGet"),
         };
 
@@ -481,7 +484,7 @@ namespace SqlServerStandIn
         void TranGet(Tran tr, Dictionary<string, Param> arg)
         {
             long series = ToLong(arg.ContainsKey("FKSeriesID") ? arg["FKSeriesID"].Value : null), id = ToLong(arg.ContainsKey("PKID") ? arg["PKID"].Value : null);
-            foreach (var element in TranTables)
+            foreach (var element in tr.Tables)
             {
                 var tb = TranTable(tr, element, false);
                 var skip = tr.Computed.Concat(TranComputed).Where(c => c.StartsWith(element + ".")).Select(c => c.Substring(element.Length + 1)).ToList();
@@ -573,7 +576,7 @@ namespace SqlServerStandIn
             var main = TranTable(tr, "Transaction", false);
             var rows = main == null ? new DataRow[0] : EntryRows(tr, main, series, id);
             if (rows.Length > 0)
-                foreach (var element in TranTables.Skip(1))
+                foreach (var element in tr.Tables.Skip(1))
                 {
                     var tb = TranTable(tr, element, false);
                     if (tb != null) foreach (var r in tb.Rows.Cast<DataRow>().Where(r => ToLong(r[tr.Link]) == id).ToList()) tb.Rows.Remove(r);
