@@ -107,7 +107,7 @@ namespace SqlServerStandIn
                         long series = ToLong(val("FkSeriesID"));
                         var tb = EntryTable(series);
                         DateTime from = DateOf(val("CurrFrDate")), to = DateOf(val("CurrToDate"));
-                        Scalar("EntryNo", tb == null ? 0 : tb.Rows.Cast<DataRow>().Where(r => ToLong(r["FKSeriesID"]) == series && InPeriod(r, from, to)).Select(r => ToLong(r["EntryNo"])).DefaultIfEmpty(0).Max());
+                        TranScalar("EntryNo", tb == null ? 0 : tb.Rows.Cast<DataRow>().Where(r => ToLong(r["FKSeriesID"]) == series && InPeriod(r, from, to)).Select(r => ToLong(r["EntryNo"])).DefaultIfEmpty(0).Max());
                         return true;
                     }
                 case "uspisseriesnoexist":
@@ -115,7 +115,7 @@ namespace SqlServerStandIn
                         // (@TableName, @SeriesNo, @FKSeriesID, @EntryDate): the id of the entry with that number in the series' numbering period, else 0.
                         var tb = Named(val("TableName"));
                         var row = EntryByNo(tb, ToLong(val("FKSeriesID")), ToLong(val("SeriesNo")), DateOf(val("EntryDate")));
-                        Scalar("ID", row == null ? 0 : ToLong(row[Pk(tb)]));
+                        TranScalar("ID", row == null ? 0 : ToLong(row[Pk(tb)]));
                         return true;
                     }
                 case "uspgetnuidifexist":
@@ -146,7 +146,7 @@ namespace SqlServerStandIn
                         bool next = TypeInfo.ToBool(val("IsNext"));
                         var rows = tb == null || !tb.Columns.Contains("EntryNo") ? new List<DataRow>() : tb.Rows.Cast<DataRow>().Where(r => ToLong(r["FKSeriesID"]) == series && (next ? ToLong(r["EntryNo"]) > no : no <= 0 || ToLong(r["EntryNo"]) < no)).ToList();
                         var hit = next ? rows.OrderBy(r => ToLong(r["EntryNo"])).FirstOrDefault() : rows.OrderByDescending(r => ToLong(r["EntryNo"])).FirstOrDefault();
-                        Scalar(col, hit == null ? 0 : ToLong(hit[tb.Columns.Contains(col) ? col : Pk(tb)]));
+                        TranScalar(col, hit == null ? 0 : ToLong(hit[tb.Columns.Contains(col) ? col : Pk(tb)]));
                         return true;
                     }
                 case "uspgetlastentrydate":
@@ -326,6 +326,18 @@ namespace SqlServerStandIn
                         t.Table(r); t.Done(done, 0x11, r.Rows.Count);
                         return true;
                     }
+                case "uspproductstockget":
+                    {
+                        // (@MainID, @LocationID, [@InvoiceDate, @FKLotID, @QtyUnit]): the stock of the product (or of one of its
+                        // lots) at the locations listed (all when none), from the lines the entries keep, in unit 1 or 2.
+                        var lots = Db.Tables.Contains("tblProdLot_Dtl") ? Db.Tables["tblProdLot_Dtl"] : null;
+                        long prod = ToLong(val("MainID")), lot = ToLong(val("FKLotID"));
+                        var locations = TypeInfo.Text(val("LocationID")).Split(',').Select(x => ToLong(x)).Where(x => x > 0).DefaultIfEmpty(0).ToList();
+                        string qty = TypeInfo.Text(val("QtyUnit")).Trim() == "2" ? "TotalQtyUnit2" : "TotalQty";
+                        var ids = lot > 0 ? new List<long> { lot } : lots == null ? new List<long>() : lots.Rows.Cast<DataRow>().Where(x => ToLong(x["FKProdID"]) == prod).Select(x => ToLong(x[Pk(lots)])).ToList();
+                        TranScalar("Stock", ids.Sum(l => locations.Sum(loc => LotStock(l, loc, qty))));
+                        return true;
+                    }
                 case "uspgetalluniqueids":
                     {
                         // (@ProdID): the product's unique ids (serial numbers), 0 for every product's.
@@ -440,7 +452,7 @@ namespace SqlServerStandIn
             return tb.Rows.Cast<DataRow>().FirstOrDefault(r => ToLong(r["FKSeriesID"]) == series && ToLong(r["EntryNo"]) == no);
         }
 
-        void Scalar(string name, object v)
+        void TranScalar(string name, object v)
         {
             var r = new DataTable("Table"); r.Columns.Add(name, v.GetType()); r.Rows.Add(v);
             t.Table(r); t.Done(done, 0x11, 1);
