@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using SystemClass;
 using Xunit;
@@ -40,6 +39,9 @@ namespace Dravevo.Tests
             GlobalConnection.IsWebNeeded = false;
         }
 
+        /// <summary>The dialogs ErrorsLogged closed during its last action.</summary>
+        internal static int DialogsClosed;
+
         /// <summary>
         /// Runs action, closing any dialog the program opens meanwhile (nobody is there to answer
         /// it), and gives back what GlobalError.ErrorHandling logged (errorlog.log) during it.
@@ -48,8 +50,9 @@ namespace Dravevo.Tests
         {
             string log = Path.Combine(General.gblstrExecutableDir, "errorlog.log");
             File.Delete(log);
+            DialogsClosed = 0;
             var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) => { foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) f.Close(); };
+            timer.Tick += (s, e) => { foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) { f.Close(); DialogsClosed++; } };
             timer.Start();
             try { action(); }
             finally { timer.Stop(); timer.Dispose(); }
@@ -62,12 +65,31 @@ namespace Dravevo.Tests
             PointProgramAt(sql, db);
             bool deployed = true;
             string errors = ErrorsLogged(() => deployed = DeployDatabase.DeployDb.RunUpdateVersion(""));
-            // Every step ran. Only the last one fails here: it reads the consolidation script that
-            // ships encrypted beside the program (DBSchema\EncRGConsolidation.sql), not in this tree.
-            Assert.False(deployed);
-            Assert.Single(Regex.Matches(errors, "Exception Message"));
-            Assert.Contains("EncRGConsolidation.sql", errors);
+            // Every step ran, up to the consolidation script read from the program's folder
+            // (DBSchema\EncRGConsolidation.sql, shipped empty), with no error and no dialog.
+            Assert.True(deployed, errors);
+            Assert.True(errors == "" && DialogsClosed == 0, errors);
             return db;
+        }
+
+        /// <summary>
+        /// A master's entry screen reads its lists (the cheque book's bank accounts: uspLedgerGetAll,
+        /// the ledger's tblAccount_Mas) and its window position (uspFormPositionGet) as it opens:
+        /// a newly deployed database holds the tables of them all.
+        /// </summary>
+        [Fact]
+        public void A_master_screen_opens_on_a_newly_deployed_database_with_nothing_logged()
+        {
+            Deploy();
+            string errors = ErrorsLogged(() =>
+            {
+                using (var frm = new Dravevo.Receivable.frmChequeBook(9201))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                }
+            });
+            Assert.True(errors == "" && DialogsClosed == 0, DialogsClosed + " dialogs; " + errors);
         }
 
         [Fact]

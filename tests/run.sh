@@ -4,5 +4,8 @@ set -euo pipefail
 cd "$(dirname "$0")/.."
 export MONO_IOMAP=all
 dotnet build tests/tests.csproj -c Release -v:q -nologo -clp:ErrorsOnly
-runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
-xvfb-run -a mono "$runner" tests/bin/Release/net48/tests.dll -parallel none "$@"
+runner=$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472)
+# The runner starts from the tests' folder, which holds the program as its own folder does
+# (Application.StartupPath: the DBSchema scripts the deployment reads).
+cp "$runner"/xunit.console.exe* "$runner"/xunit.runner.*.dll tests/bin/Release/net48/
+xvfb-run -a mono tests/bin/Release/net48/xunit.console.exe tests/bin/Release/net48/tests.dll -parallel none "$@"

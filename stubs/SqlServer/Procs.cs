@@ -1,10 +1,13 @@
 // Stands in for Microsoft SQL Server: serves the program's stored procedures by their name
 // pattern instead of their (unavailable) bodies:
 //   usp<X>AddUpd / usp<X>Add   store the rows of @AddData (a DataSet's XML) in the tables its
-//                              elements name (Country_Mas -> tblCountry_Mas), new rows getting the
+//                              elements name (Country_Mas -> tblCountry_Mas; the first, when it names
+//                              no table, the family's own table), new rows getting the
 //                              next id of their PK...ID column, returned in @OutParam;
-//   usp<X>GetAll / Get / UniqueGet, uspGet<X>   the rows of the tables family X stores, filtered by
-//                              the parameters that name their columns (@MainID / @PKID: the key);
+//   usp<X>GetAll / Get / UniqueGet, uspGet<X>   the rows of the tables family X stores (those its
+//                              saves wrote, those ProcsTables.cs names, else tbl<X>_Mas, tbl<X> or <X>),
+//                              filtered by the parameters that name their columns (@MainID / @PKID: the key);
+//                              a family no table holds is not a procedure the stand-in has (error 2812);
 //   usp<X>Delete               removes by id; usp<X>DeleteChk reports the tables that refer to it;
 //   uspUpdate<X>               writes the parameters that name columns into table X's row;
 //   uspGetList...              the value and display columns of the named table;
@@ -179,6 +182,7 @@ namespace SqlServerStandIn
         {
             var known = Db.ExtendedProperties["fam:" + f] as string;
             if (known != null) return known.Split(',').Where(x => Db.Tables.Contains(x)).Select(x => Db.Tables[x]).ToList();
+            if (ProcTables.TryGetValue(f, out known)) return known.Split(',').Where(x => Db.Tables.Contains(x)).Select(x => Db.Tables[x]).ToList();
             foreach (var c in new[] { "tbl" + f + "_Mas", "tbl" + f, f })
                 if (Db.Tables.Contains(c)) return new List<DataTable> { Db.Tables[c] };
             return Db.Tables.Cast<DataTable>().Where(x => Norm(x.TableName) == Norm(f)).Take(1).ToList();
@@ -199,7 +203,7 @@ namespace SqlServerStandIn
         void Get(string f, Dictionary<string, Param> arg)
         {
             var tables = FamilyTables(f);
-            if (tables.Count == 0) throw new SqlError(208, "Invalid object name: no table for the procedures of " + f + " (the SQL Server stand-in looks for tbl" + f + "_Mas, tbl" + f + " or " + f + ").");
+            if (tables.Count == 0) throw new SqlError(2812, "Could not find stored procedure of " + f + ": no table of the database holds its rows (the SQL Server stand-in reads tbl" + f + "_Mas, tbl" + f + " or " + f + " for it).");
             foreach (var tb in tables)
             {
                 var filter = new List<string>();
@@ -221,6 +225,7 @@ namespace SqlServerStandIn
         {
             var tb = new[] { element, "tbl" + element }.Where(x => Db.Tables.Contains(x)).Select(x => Db.Tables[x]).FirstOrDefault();
             if (tb != null) return tb;
+            if (main && FamilyTables(family).Count > 0) return FamilyTables(family)[0];
             tb = Db.Tables.Add("tbl" + element);
             string pk = "PK" + (main ? family : Norm(element)) + "ID";
             tb.Columns.Add(pk, typeof(long)).ExtendedProperties["Identity"] = "1";
@@ -305,7 +310,7 @@ namespace SqlServerStandIn
         void DeleteById(string f, Dictionary<string, Param> arg)
         {
             var tables = FamilyTables(f);
-            if (tables.Count == 0) throw new SqlError(208, "Invalid object name: no table for usp" + f + "Delete.");
+            if (tables.Count == 0) throw new SqlError(2812, "Could not find stored procedure 'usp" + f + "Delete': no table of the database holds its rows.");
             var key = Key(tables[0], arg);
             var rows = tables[0].Select(Col(key.Key.ColumnName) + " = " + Literal(key.Value, key.Key));
             string fk = "FK" + Base(Pk(tables[0])) + "ID";
