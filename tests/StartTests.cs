@@ -156,5 +156,51 @@ namespace Dravevo.Tests
                 GlobalError.gbldsMsgDtl = oldMsgDtl;
             }
         }
+
+        /// <summary>
+        /// On a fresh start (no message table read yet, no database needed), Login with an empty
+        /// user name shows the login panel's own message and the panel stays for another try.
+        /// </summary>
+        [Fact]
+        public void LoginWithAnEmptyUserNameShowsTheMessageAndKeepsThePanel()
+        {
+            System.Data.DataSet oldMsgDtl = GlobalError.gbldsMsgDtl;
+            GlobalError.gbldsMsgDtl = null;
+            var shown = new System.Collections.Generic.List<string>();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    var text = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                    shown.Add(text != null ? text.GetValue(f) as string : f.Text);
+                    f.Close();
+                }
+            };
+            try
+            {
+                using (Form frm = new Dravevo.Base.frmMainPage())
+                {
+                    frm.WindowState = FormWindowState.Normal;
+                    frm.Show();
+                    Application.DoEvents();
+                    timer.Start();
+                    Find(frm, "txtPassword").Text = "admin";
+                    ((Button)Find(frm, "btnLogin")).PerformClick();
+                    Application.DoEvents();
+
+                    Assert.Equal("Please Enter The User Name And Password", Assert.Single(shown).Trim());
+                    Assert.True(Find(frm, "pnlLogin").Visible);
+                    Assert.True(Find(frm, "btnLogin").Enabled);
+                    Assert.False(Find(frm, "tsMainBar").Visible);
+                }
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+                GlobalError.gbldsMsgDtl = oldMsgDtl;
+            }
+        }
     }
 }

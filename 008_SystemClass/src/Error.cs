@@ -643,6 +643,10 @@ namespace SystemClass
             dr["Message"] = " Invalid Password";
             dt.Rows.Add(dr);
             dr = dt.NewRow();
+            dr["PKMsgKey"] = "CompleteInfo";
+            dr["Message"] = " Please Enter The User Name And Password";
+            dt.Rows.Add(dr);
+            dr = dt.NewRow();
             dr["PKMsgKey"] = "NtDisConnUser";
             dr["Message"] = " Cannot Disconnect As There Are Some Other Users Working";
             dt.Rows.Add(dr);

@@ -448,6 +448,10 @@ namespace Dravevo.Base
         /// <returns>This procedure returns nothing</returns>
         private void frmMainPage_Load(object sender, System.EventArgs e)
         {
+            // The login panel's messages: the built-in table, until blGetMsgDtl reads the database's
+            // after the login (the database need not exist yet).
+            SystemClass.GlobalError.gbldsMsgDtl = new DataSet();
+            SystemClass.GlobalError.AddDefaultData();
             SetFormLoad();
         }
 
