@@ -29,14 +29,17 @@ namespace SqlServerStandIn
             /// <summary>The tables of its data set after dsPurchase's (dsMonthlySalary's EmpAdvanceDtl).</summary>
             public string[] Extra = new string[0];
             public IEnumerable<string> Tables { get { return TranTables.Concat(Extra); } }
+            /// <summary>Tables a data-set table is kept in where the database names it otherwise (monthly salary's heads).</summary>
+            public Dictionary<string, string> Named = new Dictionary<string, string>();
             public string Stem { get { return Main.EndsWith("_Trn") ? Main.Substring(0, Main.Length - 4) : Main; } }
             /// <summary>The column that ties a line to its entry: PKSalesInvID -> FKSalesInvID.</summary>
             public string Link { get { return "FK" + Key.Substring(2); } }
         }
 
-        static Tran T(string main, string key, string aliases, string procs, string computed = "", string extra = "")
+        static Tran T(string main, string key, string aliases, string procs, string computed = "", string extra = "", string named = "")
         {
             var tr = new Tran { Main = main, Key = key, Aliases = aliases.Split(' '), Computed = computed.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries), Extra = extra.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries) };
+            foreach (var n in named.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries)) tr.Named[n.Split('=')[0]] = n.Split('=')[1];
             foreach (var p in procs.Split(' ')) tr.Procs[p.Split(':')[1]] = p.Split(':')[0];
             return tr;
         }
@@ -66,7 +69,8 @@ namespace SqlServerStandIn
             T("tblChequesReturn_Trn", "PKChequeReturnID", "CHRT", "Get:uspChequeReturnGet Save:uspChequeReturnAddUpd Delete:uspChequeReturnDelete IDs:uspChequeReturnIDList"),
             T("tblJobWork_Trn", "PKJobID", "PJ_O", "Get:uspJobWorkGet Save:uspJobWorkAddUpd Delete:uspJobWorkDelete IDs:uspJobWorkGetIDList Draft:uspJobWorkConvertToDraft"),
             T("tblJobWorkIssue_Trn", "PKJobWorkID", "PJ_I PJ_R", "Get:uspJobWorkIssueGet Save:uspJobWorkIssueAddUpd Delete:uspJobWorkIssueDelete IDs:uspJobWorkIssueGetIDList Draft:uspJobWorkIssueConvertToDraft Get:uspJobWorkReceiveGet Delete:uspJobWorkReceiveDelete"),
-            T("tblPREmpAttn_Dtl", "PKEmpAttnID", "PRLF", "Get:uspPRAttendenceGet Save:uspPRAttendenceAddUpd Delete:uspPRAttendenceDelete IDs:uspPRAttendenceGetList", "", "EmpAdvanceDtl"),
+            T("tblPREmpAttn_Dtl", "PKEmpAttnID", "PRLF", "Get:uspPRAttendenceGet Save:uspPRAttendenceAddUpd Delete:uspPRAttendenceDelete IDs:uspPRAttendenceGetList", "", "EmpAdvanceDtl",
+                "SaleHead=tblPREmpAttnHead_Dtl"),
             T("tblAdmissionDtl_Trn", "PKAdmissionID", "ADDL", "Get:uspAdmissionDtlGet Save:uspAdmissionDtlAddUpd Delete:uspAdmissionDtlDelete IDs:uspAdmissionDtlIDListGet"),
         };
 
@@ -467,7 +471,7 @@ namespace SqlServerStandIn
         /// <summary>The table that keeps dsPurchase's table element for family tr, made when missing.</summary>
         DataTable TranTable(Tran tr, string element, bool create)
         {
-            string name = element == "Transaction" ? tr.Main : element == "Detail" && tr.Stem != tr.Main ? tr.Stem + "_Dtl" : tr.Stem + "_" + element;
+            string name = element == "Transaction" ? tr.Main : tr.Named.ContainsKey(element) ? tr.Named[element] : element == "Detail" && tr.Stem != tr.Main ? tr.Stem + "_Dtl" : tr.Stem + "_" + element;
             if (Db.Tables.Contains(name)) return Db.Tables[name];
             if (!create) return null;
             var tb = Db.Tables.Add(name);
