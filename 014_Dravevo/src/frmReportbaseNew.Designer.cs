@@ -700,6 +700,7 @@ namespace Dravevo
                 CreateReportControls();
             else
                 CreateAnalysisControls();
+            CreateRibbonControls();
 
             this.rbnBase.Font = new System.Drawing.Font("Microsoft Sans Serif", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 

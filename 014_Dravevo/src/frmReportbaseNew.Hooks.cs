@@ -6,7 +6,7 @@ namespace Dravevo
 {
     // Members of frmReportbaseNew that the report screens override or call and that no other
     // piece declares: the one-argument grouping with its hook, and the hooks of the print,
-    // parameter and ribbon steps.
+    // and parameter steps (the ribbon's is in frmReportbaseNew.RibbonLayout.cs).
     public partial class frmReportbaseNew
     {
         /// <summary>
@@ -112,10 +112,6 @@ namespace Dravevo
         }
 
         public virtual void PostSaveParameters()
-        {
-        }
-
-        public virtual void CreateRibbonControls()
         {
         }
 
