@@ -768,7 +768,6 @@ namespace Dravevo
         #endregion
 
         #region RibbonTab
-        private ZenroLor.BrironexRibbonTab rtabView;
         #endregion
 
         #region RibbonPosting CopyToDate

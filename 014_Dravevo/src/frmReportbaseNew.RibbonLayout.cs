@@ -10,7 +10,8 @@ namespace Dravevo
         /// <summary>
         /// The ribbon items of the report screens that look theirs up by group and name
         /// (rbnBase.SelectedTab.Groups["rgb1"].Items["ReportType"]):
-        /// "Screen[, Screen]: [tab/]group[=GroupClass] [Name Type Caption]; ...". A Type that is a
+        /// "Screen[, Screen]: [tab/]group[=GroupClass] [Name Type Caption]; ...", where "tab/" alone
+        /// makes the tab of that member of this base (rtabAnalysis). A Type that is a
         /// member of this base (cboReportType, cboLocation, btnManufacturer, btnVendor,
         /// chkShowVirtual, btnProductFilter) puts that item there under the Name; any other is the
         /// class (ZenroLor, Custom_Controls or C1 ribbon) of a new item. A group the tab does not
@@ -42,26 +43,26 @@ namespace Dravevo
             "frmNonSaleableInSTK: rgb1 ReportType cboReportType Report Type; rgb1 InclNilStock BrironexCheckBoxHost Include Nil Stock; rgb2 Manufacturer btnManufacturer Manufacturer",
             "frmOrderVerificationCustomer, frmOrderVerificationVendor: rgb1 EqualToOrder BrironexCheckBoxHost Equal To Order; rgb1 LessThanOrder BrironexCheckBoxHost Less Than Order; rgb1 MoreThanOrder BrironexCheckBoxHost More Than Order; rgb1 PendingOrder BrironexCheckBoxHost Pending Order",
             "frmOutStandingReport: rgb1 ReportType cboReportType Report Type; rgb1 Location cboLocation Location; rgb3 AutoAdjustment BrironexCheckBoxHost Auto Adjustment; rgb3 PrintPreview BrironexCheckBoxHost Print Preview; rgb3 OverDueBy BrironexTextBoxHost Over Due By; rgb4 CredtitNote BrironexComboBoxHost Credit Note; rgb4 Reports BrironexComboBoxHost Reports; rgb4 ReferBy cboReferByForBasisHost Refer By",
-            "frmPayable: rgb1 ReportType cboReportType Report Type; rgb1 Date BrironexRibbonDatePicker As On; rgb1 Location cboLocation Location; rgb2 DebitNote BrironexComboBoxHost Debit Note; rgb2 Reports BrironexComboBoxHost Reports; rgb2 ReferBy cboReferByForBasisHost Refer By; rgb3 AutoAdjustment BrironexCheckBoxHost Auto Adjustment; rgb3 PrintPreview BrironexCheckBoxHost Print Preview; rgb3 OverDueBy BrironexTextBoxHost Over Due By",
-            "frmReceivable: rgb1 ReportType cboReportType Report Type; rgb1 Date BrironexRibbonDatePicker As On; rgb1 Location cboLocation Location; rgb2 CreditNote BrironexComboBoxHost Credit Note; rgb2 Reports BrironexComboBoxHost Reports; rgb2 ReferBy cboReferByForBasisHost Refer By; rgb3 AutoAdjustment BrironexCheckBoxHost Auto Adjustment; rgb3 PrintPreview BrironexCheckBoxHost Print Preview; rgb3 OverDueBy BrironexTextBoxHost Over Due By",
-            "frmPayableAgeing: rgb1 ReportType cboReportType Report Type; rgb1 Date BrironexRibbonDatePicker As On; rgb1 Location cboLocation Location; rgb2 DebitNote BrironexComboBoxHost Debit Note; rgb2 Reports BrironexComboBoxHost Reports; rgb2 ReferBy cboReferByForBasisHost Refer By; rgb2 AutoAdjustment BrironexCheckBoxHost Auto Adjustment; rgb2 Ageing BrironexTextBoxHost Ageing; rgb3 ConsiderDueDt BrironexCheckBoxHost Consider Due Date; rgb3 IncBillNotDue BrironexCheckBoxHost Include Bills Not Due; rgb3 PrintPreview BrironexCheckBoxHost Print Preview",
-            "frmReceivableAgeing: rgb1 ReportType cboReportType Report Type; rgb1 Date BrironexRibbonDatePicker As On; rgb1 Location cboLocation Location; rgb2 CreditNote BrironexComboBoxHost Credit Note; rgb2 Reports BrironexComboBoxHost Reports; rgb2 ReferBy cboReferByForBasisHost Refer By; rgb2 AutoAdjustment BrironexCheckBoxHost Auto Adjustment; rgb2 Ageing BrironexTextBoxHost Ageing; rgb3 ConsiderDueDt BrironexCheckBoxHost Consider Due Date; rgb3 IncBillNotDue BrironexCheckBoxHost Include Bills Not Due; rgb3 PrintPreview BrironexCheckBoxHost Print Preview",
+            "frmPayable: rtabAnalysis/; rgb1 ReportType cboReportType Report Type; rgb1 Date BrironexRibbonDatePicker As On; rgb1 Location cboLocation Location; rgb2 DebitNote BrironexComboBoxHost Debit Note; rgb2 Reports BrironexComboBoxHost Reports; rgb2 ReferBy cboReferByForBasisHost Refer By; rgb3 AutoAdjustment BrironexCheckBoxHost Auto Adjustment; rgb3 PrintPreview BrironexCheckBoxHost Print Preview; rgb3 OverDueBy BrironexTextBoxHost Over Due By",
+            "frmReceivable: rtabAnalysis/; rgb1 ReportType cboReportType Report Type; rgb1 Date BrironexRibbonDatePicker As On; rgb1 Location cboLocation Location; rgb2 CreditNote BrironexComboBoxHost Credit Note; rgb2 Reports BrironexComboBoxHost Reports; rgb2 ReferBy cboReferByForBasisHost Refer By; rgb3 AutoAdjustment BrironexCheckBoxHost Auto Adjustment; rgb3 PrintPreview BrironexCheckBoxHost Print Preview; rgb3 OverDueBy BrironexTextBoxHost Over Due By",
+            "frmPayableAgeing: rtabAnalysis/; rgb1 ReportType cboReportType Report Type; rgb1 Date BrironexRibbonDatePicker As On; rgb1 Location cboLocation Location; rgb2 DebitNote BrironexComboBoxHost Debit Note; rgb2 Reports BrironexComboBoxHost Reports; rgb2 ReferBy cboReferByForBasisHost Refer By; rgb2 AutoAdjustment BrironexCheckBoxHost Auto Adjustment; rgb2 Ageing BrironexTextBoxHost Ageing; rgb3 ConsiderDueDt BrironexCheckBoxHost Consider Due Date; rgb3 IncBillNotDue BrironexCheckBoxHost Include Bills Not Due; rgb3 PrintPreview BrironexCheckBoxHost Print Preview",
+            "frmReceivableAgeing: rtabAnalysis/; rgb1 ReportType cboReportType Report Type; rgb1 Date BrironexRibbonDatePicker As On; rgb1 Location cboLocation Location; rgb2 CreditNote BrironexComboBoxHost Credit Note; rgb2 Reports BrironexComboBoxHost Reports; rgb2 ReferBy cboReferByForBasisHost Refer By; rgb2 AutoAdjustment BrironexCheckBoxHost Auto Adjustment; rgb2 Ageing BrironexTextBoxHost Ageing; rgb3 ConsiderDueDt BrironexCheckBoxHost Consider Due Date; rgb3 IncBillNotDue BrironexCheckBoxHost Include Bills Not Due; rgb3 PrintPreview BrironexCheckBoxHost Print Preview",
             "frmPDCDepositReport: rgb1 ShowOnlyPending BrironexCheckBoxHost Show Only Pending",
             "frmPartyProductHistory: rgb1 chkOrder BrironexCheckBoxHost Order; rgb1 chkInvoice BrironexCheckBoxHost Invoice; rgb1 chkReturn BrironexCheckBoxHost Return; rgb2 chkProducts BrironexCheckBoxHost Products; rgb2 chkCustomers BrironexCheckBoxHost Customers",
             "frmPaySlips: rgb1 Emp cboEmployeeHost Employee; rgb1 Year cboYearHost Year; rgb1 Month cboMonthHost Month; rgbPayroll",
             "frmSalaryRegEP: rgb1 ESI cboSalRegTypeHost Register; rgb1 Year cboYearHost Year; rgb1 Month cboMonthHost Month; rgbPayroll",
             "frmAdvanceDtl: rgbPayroll",
-            "frmPaymentRpt: rgb1 ReportType cboReportTypeHost Report Type; rgb1 Location cboLocation Location; rgb1 GenerateBasis cboReferByForBasisHost Generate Basis",
+            "frmPaymentRpt: rtabAnalysis/; rgb1 ReportType cboReportTypeHost Report Type; rgb1 Location cboLocation Location; rgb1 GenerateBasis cboReferByForBasisHost Generate Basis",
             "frmPriceList: rgb1 OptAll BrironexRadioButtonHost All; rgb1 OptCurrent BrironexRadioButtonHost Current; rgb1 OptDifferent BrironexRadioButtonHost Different; rgb2 IsIncludeVirtualProduct BrironexCheckBoxHost Include Virtual Product; rgbProduct=rgbProduct",
             "frmProductDetail: rgb1 GroupOn cboGroupOnHost Group On; rgb1 NilStock BrironexCheckBoxHost Nil Stock",
             "frmProductQry: rgb1 Product cboProductHost Product; rgb1 Barcode cboSKUListHost Barcode; rgb1 LotWise BrironexCheckBoxHost Lot Wise; rgb3 Location btnLocationFilterHost Location",
             "frmProductWiseABCAnalysisPurchase, frmProductWiseABCAnalysisSale: rgb2 CategoryA BrironexTextBoxHost Category A; rgb2 CategoryB BrironexTextBoxHost Category B; rgb2 CategoryC BrironexTextBoxHost Category C",
-            "frmProductWiseProfit: rgb1 ReportType cboReportTypeHost Report Type; rgb1 DeductRet BrironexCheckBoxHost Deduct Return; rgb2 btnProductFilter btnProductFilter Product; rgbProduct=rgbProduct",
+            "frmProductWiseProfit: rtabAnalysis/; rgb1 ReportType cboReportTypeHost Report Type; rgb1 DeductRet BrironexCheckBoxHost Deduct Return; rgb2 btnProductFilter btnProductFilter Product; rgbProduct=rgbProduct",
             "frmProductWiseStkTfr: rgb1 ReportType cboReportType Report Type; rgb2 Manufacturer btnManufacturer Manufacturer",
             "frmSalesOrderStatus, frmPurchaseOrderStatus, frmSalesChallanStatus, frmPurchaseChallanStatus, frmSalesReturnStatus, frmPurchaseReturnStatus, frmSalesCrDrNoteStatus, frmPurchaseCrDrNoteStatus: rgb1 ReportType cboReportType Report Type; rgb2 OptAll BrironexRadioButtonHost All; rgb2 OptAdjusted BrironexRadioButtonHost Adjusted; rgb2 OptPending BrironexRadioButtonHost Pending; rgb3 PartiallyAdjusted BrironexCheckBoxHost Partially Adjusted",
             "frmReturnStatusRpt: rgb1 OptAdjusted BrironexRadioButtonHost Adjusted; rgb1 OptPending BrironexRadioButtonHost Pending",
             "frmSalesDetailReport, frmPurchaseDetailReport: rgb1 OptDayWise BrironexRadioButtonHost Day Wise; rgb2 IncludeReturn BrironexCheckBoxHost Include Return; rgb2 SeriesWise BrironexCheckBoxHost Series Wise",
-            "frmRateAndLotStockRpt1: rgb1 Location cboLocation Location; rgb1 Product cboProductHost Product; rgb1 chkLotRateWise BrironexCheckBoxHost Lot Rate Wise",
+            "frmRateAndLotStockRpt1: rtabAnalysis/; rgb1 Location cboLocation Location; rgb1 Product cboProductHost Product; rgb1 chkLotRateWise BrironexCheckBoxHost Lot Rate Wise",
             "frmRegisterReport: rgb1 FormType BrironexComboBoxHost Form Type; rgb2 FormNoFilter btnFormNoHost Form No",
             "frmSalesAndStkStatement: rgb1 ReportType cboSumDtlHost Report Type; rgbProduct=rgbProduct",
             "frmScheduleReport: rgb1 Sent BrironexCheckBoxHost Sent; rgb1 Pending BrironexCheckBoxHost Pending; rgb1 Cancelled BrironexCheckBoxHost Cancelled; rgb2 ReportFor cboReportForHost Report For; rgb3 ContactList btnContactListHost Contact List",
@@ -89,6 +90,15 @@ namespace Dravevo
                     string[] place = part[0].Split('/');
                     string[] group = place[place.Length - 1].Split('=');
                     RibbonTab tab = place.Length > 1 ? rbnBase.Tabs[place[0]] : rtabHome;
+                    if (tab == null)
+                    {
+                        // A tab of this base the screen names (rtabAnalysis), before the View tab.
+                        tab = new ZenroLor.BrironexRibbonTab(place[0], "");
+                        rbnBase.Tabs.Insert(rbnBase.Tabs.IndexOf(rtabView), tab);
+                        typeof(frmReportbaseNew).GetField(place[0]).SetValue(this, tab);
+                    }
+                    if (group[0] == "")
+                        continue;
                     RibbonGroup rgb = tab.Groups[group[0]];
                     if (rgb == null)
                     {

@@ -45,11 +45,11 @@ namespace GeneralClass
         /// </returns>
         public static char ToChar(object value)
         {
-            // '\0' is the result for empty input, DBNull, and text that is not exactly one
+            // '\0' is the result for empty input, null, DBNull, and text that is not exactly one
             // character long.
             char result = '\0';//-->Default Value
 
-            if (value == DBNull) { return result; }
+            if (value == null || value == DBNull) { return result; }
 
             if (value.ToString() == "") { return result; }
 
@@ -234,7 +234,7 @@ namespace GeneralClass
         /// </returns>
         public static string ToString(object value)
         {
-            if (value == DBNull) { return ""; }
+            if (value == null || value == DBNull) { return ""; }
 
             // Any object whose ToString gives "" is mapped to "" here, before the conversion.
             if (value.ToString() == "") { return ""; }

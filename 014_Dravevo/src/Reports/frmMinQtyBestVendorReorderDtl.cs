@@ -1,6 +1,6 @@
 #region Reorder and Hold Stock Reports
 
-using BrironexComboBox = Dravevo.Custom_Controls.BrironexComboBox;
+using BrironexComboBox = ZenroLor.BrironexComboBox;
 using System;
 using System.Windows.Forms;
 using System.Data;

@@ -183,7 +183,20 @@ namespace C1.Win.C1FlexGrid
         public C1.Win.C1FlexGrid.HitTestInfo HitTest() { var p = PointToClient(MousePosition); return HitTest(p.X, p.Y); }
 
         public void SetDataBinding(object dataSource, string dataMember) { SetDataBinding(dataSource, dataMember, false); }
-        public void SetDataBinding(object dataSource, string dataMember, bool holdFields) { base.DataMember = dataMember ?? ""; base.DataSource = dataSource; }
+        public void SetDataBinding(object dataSource, string dataMember, bool holdFields) { base.DataMember = dataMember ?? ""; DataSource = dataSource; }
+
+        /// <summary>The bound source. The table named by DataMember beforehand stays the one shown, as in
+        /// C1's grid (Mono's DataGridView drops the member when a source is set after its handle exists).</summary>
+        public new object DataSource
+        {
+            get { return base.DataSource; }
+            set
+            {
+                string member = base.DataMember;
+                base.DataSource = value;
+                if (base.DataMember != member && value is System.Data.DataSet && ((System.Data.DataSet)value).Tables.Contains(member)) base.DataMember = member;
+            }
+        }
 
         // Empties an unbound grid; a bound one keeps its data.
         public void Clear() { if (DataSource == null) base.Rows.Clear(); }

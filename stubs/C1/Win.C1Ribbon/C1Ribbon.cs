@@ -146,16 +146,22 @@ namespace C1.Win.C1Ribbon
             Controls.Add(tabs);
             Controls.Add(bar);
             Tabs.changed = ShowTabs;
-            tabs.SelectedIndexChanged += delegate { OnSelectedTabChanged(EventArgs.Empty); };
+            tabs.SelectedIndexChanged += delegate { if (!showingTabs) OnSelectedTabChanged(EventArgs.Empty); };
         }
 
+        /// <summary>Lays the visible tabs out again; SelectedTabChanged is raised only when that
+        /// changes the selected tab (adding, removing or hiding another tab does not).</summary>
         internal void ShowTabs()
         {
             RibbonTab selected = SelectedTab;
+            showingTabs = true;
             tabs.TabPages.Clear();
             foreach (RibbonTab t in Tabs) { t.Ribbon = this; if (t.Visible) tabs.TabPages.Add(t.Page); }
             if (selected != null && selected.Visible && Tabs.Contains(selected)) tabs.SelectedTab = selected.Page;
+            showingTabs = false;
+            if (SelectedTab != selected) OnSelectedTabChanged(EventArgs.Empty);
         }
+        bool showingTabs;
 
         void ShowBar()
         {
