@@ -290,12 +290,26 @@ namespace C1.Win.C1Ribbon
     {
         public RibbonDatePicker() : base(new DateTimePicker { Format = DateTimePickerFormat.Short, Width = 100 })
         {
-            Picker.ValueChanged += delegate { if (ValueChanged != null) ValueChanged(this, EventArgs.Empty); };
+            Picker.ValueChanged += delegate { outside = null; if (ValueChanged != null) ValueChanged(this, EventArgs.Empty); };
         }
         DateTimePicker Picker { get { return (DateTimePicker)Editor; } }
         string format;
         bool isNull;
-        public DateTime Value { get { return Picker.Value; } set { Picker.Value = value; ValueIsNull = false; } }
+        DateTime? outside;
+        /// <summary>The date. One the Windows Forms picker cannot show (DateTime.MinValue, which the
+        /// screens set for "no date") is kept as set and shown blank, as C1's picker takes any date.</summary>
+        public DateTime Value
+        {
+            get { return outside ?? Picker.Value; }
+            set
+            {
+                if (value < Picker.MinDate || value > Picker.MaxDate) { outside = value; ValueIsNull = true; return; }
+                Picker.Value = value; outside = null; ValueIsNull = false;
+            }
+        }
+        /// <summary>An empty text blanks the box and keeps the value (the screens blank a picker so
+        /// after setting DateTime.MinValue, and read MinValue back).</summary>
+        public override string Text { get { return isNull ? "" : base.Text; } set { if (string.IsNullOrEmpty(value)) ValueIsNull = true; else base.Text = value; } }
         /// <summary>The picked date, as the report screens read it.</summary>
         public DateTime ToDateTime() { return Value; }
         /// <summary>A custom date format, as in "dd/MM/yyyy".</summary>
