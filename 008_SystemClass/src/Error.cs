@@ -297,7 +297,7 @@ namespace SystemClass
                     // IsMessage turns the dialog into a plain notice. The "Message" caption hides
                     // the detail link and the mail button.
                     BrironexDetailMsgBox frm = new BrironexDetailMsgBox(IsMessage ? "Message" : "Error", strMess, sMessage);
-                    frm.ShowDialog();
+                    ShowOnUIThread(frm);
                     frm.Dispose();
                 }
             }
@@ -307,6 +307,20 @@ namespace SystemClass
         }
         
         
+        /// <summary>
+        /// Shows the dialog on the thread of the program's windows, also when the error comes from
+        /// a background worker (a report's data is fetched on one): a second thread's dialog locks
+        /// Mono's display.
+        /// </summary>
+        static void ShowOnUIThread(Form frm)
+        {
+            Form main = Application.OpenForms.Count > 0 ? Application.OpenForms[0] : null;
+            if (main != null && main.InvokeRequired)
+                main.Invoke(new MethodInvoker(delegate { frm.ShowDialog(); }));
+            else
+                frm.ShowDialog();
+        }
+
         public static void ErrorHandling(string MessageKey, Exception Exception, bool ExpceptionShow, string ExceptionMessage, string ModuleName)
         {
             ErrorHandling(MessageKey, Exception, ExpceptionShow, ExceptionMessage, ModuleName,false);
@@ -353,7 +367,7 @@ namespace SystemClass
                     else
                         strMess = GetMessage(MessageKey);
                     BrironexDetailMsgBox frm = new BrironexDetailMsgBox(IsMessage ? "Message" : "Error", strMess, sMessage);
-                    frm.ShowDialog();
+                    ShowOnUIThread(frm);
                     frm.Dispose();
                 }
             }

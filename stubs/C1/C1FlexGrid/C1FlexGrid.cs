@@ -69,7 +69,8 @@ namespace C1.Win.C1FlexGrid
             base.CellPainting += (s, e) =>
             {
                 if (DrawMode != DrawModeEnum.OwnerDraw || OwnerDrawCell == null) return;
-                var a = new OwnerDrawCellEventArgs(e.Graphics, e.RowIndex + Rows.Fixed, e.ColumnIndex + Cols.Fixed, e.CellBounds, null, Convert.ToString(e.FormattedValue));
+                // The cell's style, for the handler to change or replace, as C1's grid hands it.
+                var a = new OwnerDrawCellEventArgs(e.Graphics, e.RowIndex + Rows.Fixed, e.ColumnIndex + Cols.Fixed, e.CellBounds, new CellStyle(), Convert.ToString(e.FormattedValue));
                 OwnerDrawCell(this, a);
                 if (a.Style != null) a.Style.Apply(e.CellStyle);
                 if (a.Handled) { e.Paint(e.ClipBounds, DataGridViewPaintParts.All); e.Handled = true; }
