@@ -102,6 +102,88 @@ namespace Tests
     }
 
     /// <summary>
+    /// Report screens opened as the program tree opens them (frmMainPage.GetFormInstance with a
+    /// rights row naming the class, then shown), on a new database of the SQL Server stand-in.
+    /// </summary>
+    [Collection("SqlServer")]
+    public class ReportScreenTests
+    {
+        readonly Dravevo.Tests.SqlServerFixture sql;
+        public ReportScreenTests(Dravevo.Tests.SqlServerFixture sql) { this.sql = sql; }
+
+        /// <summary>
+        /// Opens the screen of the class and hands it to test; the program's error dialogs (the
+        /// report tables and procedures a new database lacks) are closed as they open.
+        /// </summary>
+        void Open(string FormName, Action<Dravevo.frmReportbaseNew> test)
+        {
+            DataSet oldRights = SystemClass.General.gbldsRights;
+            DataSet rights = new DataSet();
+            DataTable dt = rights.Tables.Add();
+            dt.Columns.Add("FKFormID", typeof(long));
+            dt.Columns.Add("FormName", typeof(string));
+            dt.Columns.Add("Parameters", typeof(string));
+            dt.Columns.Add("RightNoAccess", typeof(bool));
+            dt.Columns.Add("RightLockPrint", typeof(bool));
+            dt.PrimaryKey = new[] { dt.Columns["FKFormID"] };
+            dt.Rows.Add(9101L, FormName, "", false, false);
+            Dravevo.Tests.DeployDatabaseTests.PointProgramAt(sql, "Rpt" + Guid.NewGuid().ToString("N").Substring(0, 6));
+            try
+            {
+                Dravevo.Tests.DeployDatabaseTests.ErrorsLogged(() =>
+                {
+                    DeployDatabase.DeployDb.RunUpdateVersion("");
+                    SystemClass.General.gbldsRights = rights;
+                    using (var main = new Dravevo.Base.frmMainPage())
+                    using (var screen = (Dravevo.frmReportbaseNew)main.GetFormInstance("9101", false))
+                    {
+                        screen.Show();
+                        Application.DoEvents();
+                        test(screen);
+                    }
+                });
+            }
+            finally
+            {
+                SystemClass.General.gbldsRights = oldRights;
+            }
+        }
+
+        /// <summary>
+        /// A status report finds its options by group and name (rgb2's OptAll, rgb3's
+        /// PartiallyAdjusted, rgb1's ReportType): the report base lays them out for it, the report
+        /// type being the base's own, and the screen's rule holds (All chosen, so Partially Adjusted
+        /// is off).
+        /// </summary>
+        [Fact]
+        public void ReportScreenFindsTheRibbonItemsItLooksUpByName()
+        {
+            Open("Dravevo.Reports.frmSalesOrderStatus", screen =>
+            {
+                var home = ((C1.Win.C1Ribbon.C1Ribbon)screen.rbnBase).SelectedTab;
+                Assert.True(((BrironexRadioButtonHost)home.Groups["rgb2"].Items["OptAll"]).Checked);
+                Assert.False(((BrironexCheckBoxHost)home.Groups["rgb3"].Items["PartiallyAdjusted"]).Enabled);
+                Assert.Same(screen.cboReportType, home.Groups["rgb1"].Items["ReportType"]);
+                Assert.True(home.Groups["rgb1"].Visible);
+            });
+        }
+
+        /// <summary>
+        /// A report with no start date: the expiry screen sets its from date to DateTime.MinValue,
+        /// which its ViewData reads back as "no lower bound"; the box shows blank.
+        /// </summary>
+        [Fact]
+        public void NoFromDateIsKeptAsMinValueAndShownBlank()
+        {
+            Open("Dravevo.Inventory.frmGoodsExpiary", screen =>
+            {
+                Assert.Equal(DateTime.MinValue, screen.dtpFromDate.Value);
+                Assert.Equal("", screen.dtpFromDate.Text);
+            });
+        }
+    }
+
+    /// <summary>
     /// The HSN master's service (written with the report services) checks its code through its BL
     /// class as the other masters do, before anything reaches the database.
     /// </summary>
