@@ -45,11 +45,11 @@ namespace GeneralClass
         /// </returns>
         public static char ToChar(object value)
         {
-            // '\0' is the result for empty input, DBNull, and text that is not exactly one
+            // '\0' is the result for empty input, null, DBNull, and text that is not exactly one
             // character long.
             char result = '\0';//-->Default Value
 
-            if (value == DBNull) { return result; }
+            if (value == null || value == DBNull) { return result; }
 
             if (value.ToString() == "") { return result; }
 
@@ -73,7 +73,7 @@ namespace GeneralClass
         {
             // Empty and bad input give today's date at midnight, not DateTime.MinValue, so a
             // caller cannot tell a missing date apart from a real entry made today.
-            if (value == DBNull) { return DateTime.Today.Date; }
+            if (value == null || value == DBNull) { return DateTime.Today.Date; }
 
             if (value.ToString() == "") { return DateTime.Today.Date; }
 
@@ -234,7 +234,7 @@ namespace GeneralClass
         /// </returns>
         public static string ToString(object value)
         {
-            if (value == DBNull) { return ""; }
+            if (value == null || value == DBNull) { return ""; }
 
             // Any object whose ToString gives "" is mapped to "" here, before the conversion.
             if (value.ToString() == "") { return ""; }
