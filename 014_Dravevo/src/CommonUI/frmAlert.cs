@@ -313,13 +313,14 @@ namespace Dravevo.CommonUI
 
         /// <summary>
         /// With no alert raised, the form closes as soon as it has been shown, so it never stays
-        /// open empty.
+        /// open empty. The close is posted, as Show has not returned yet where Shown is raised
+        /// inside it (Mono), and the caller still uses the form after Show.
         /// </summary>
         private void frmAlert_Shown(object sender, EventArgs e)
         {
             if (Flag1)
             {
-                this.Close();
+                this.BeginInvoke(new MethodInvoker(this.Close));
             }
         }
     }

@@ -310,8 +310,10 @@ namespace Dravevo.Utilities
         private void frmDisplay_Shown(object sender, EventArgs e)
         {
             // Removing the MDI parent after the form is shown lets the borderless form stand alone
-            // rather than stay inside the parent window.
-            this.MdiParent = null;
+            // rather than stay inside the parent window. Posted, so it runs after Show where Shown
+            // is raised inside it (Mono), and done hidden: Mono never maps a shown MDI child's
+            // window recreated as a top-level one.
+            this.BeginInvoke(new MethodInvoker(delegate { this.Hide(); this.MdiParent = null; this.Show(); }));
         }
     }
 }
