@@ -56,12 +56,14 @@ namespace Dravevo.Sale
 
         #region Constructor
 
+        /// <summary>
+        /// Builds no controls, as SalesChallan(): the screens built on this one (CounterSales,
+        /// frmSalesInvoiceRetail) call their own CreateControls once their components exist.
+        /// </summary>
         public SalesInvoice()
         {
             InitializeComponent();
             this.Tag = SystemClass.General.Transactions.SalesInvoice;
-
-            this.CreateControls();
         }
 
         public SalesInvoice(object Tag)

@@ -43,7 +43,7 @@ namespace Dravevo.Sale
             if (dsPurOrder != null && dsPurOrder.Tables.Count > 0 && dsPurOrder.Tables[0].Rows.Count > 0)
             {
 
-                objSalesInvoice = new SalesInvoice();
+                objSalesInvoice = new SalesInvoice(SystemClass.General.Transactions.SalesInvoice);
                 objSalesInvoice.IsFromCopyToNew = true;
                 // The form is shown before its header fields are filled, so the header values are
                 // set on a live form.
