@@ -177,8 +177,9 @@ namespace Dravevo.Utilities
         {
             int iconCount,i;
             System.Drawing.Icon Icon;
-            // A file with no icons gives a count of 0, so the arrays and the list stay empty.
-            iconCount = ExtractIconEx(Filename, -1, null, null, 0);
+            // A file with no icons gives a count of 0, so the arrays and the list stay empty; a
+            // system without the Windows shell library (Mono) gives the empty list as well.
+            try { iconCount = ExtractIconEx(Filename, -1, null, null, 0); } catch (DllNotFoundException) { return new System.Drawing.Icon[0]; }
                 nint[] IconPtr = new nint[iconCount];
             
                 // Only the array matching Size is filled; the other stays null.

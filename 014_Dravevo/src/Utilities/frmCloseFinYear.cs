@@ -23,6 +23,8 @@ namespace Dravevo.Utilities
         {
 
             dsCloseSeries = objwsGeneral.wsGetSeriesLocked();
+            // Bound first: the check columns are the list's own.
+            dgTransactions.SetDataBinding(dsCloseSeries, dsCloseSeries.Tables[0].TableName, true);
             // The check columns are unlocked so the user can toggle them. Every other column keeps
             // the lock the grid gives it.
             dgTransactions.Splits[0].DisplayColumns["Selected"].Locked = false;
@@ -34,7 +36,6 @@ namespace Dravevo.Utilities
 
             // Row add and delete are turned off after binding, overriding the designer defaults,
             // so the series list can only be ticked, not edited.
-            dgTransactions.SetDataBinding(dsCloseSeries, dsCloseSeries.Tables[0].TableName, true);
             dgTransactions.AllowAddNew = false;
             dgTransactions.AllowDelete = false;
             
