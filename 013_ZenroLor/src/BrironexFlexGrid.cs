@@ -38,8 +38,11 @@ namespace ZenroLor
         /// </summary>
         public void BindData(DataSet DataSource, string TableName)
         {
-            this.DataMember = TableName;
+            // The source first, then the table: Mono's grid makes no columns for an empty table
+            // named before its source.
+            this.DataMember = "";
             this.DataSource = DataSource;
+            this.DataMember = TableName;
         }
 
         /// <summary>

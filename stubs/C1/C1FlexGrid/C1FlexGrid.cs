@@ -183,7 +183,8 @@ namespace C1.Win.C1FlexGrid
         public C1.Win.C1FlexGrid.HitTestInfo HitTest() { var p = PointToClient(MousePosition); return HitTest(p.X, p.Y); }
 
         public void SetDataBinding(object dataSource, string dataMember) { SetDataBinding(dataSource, dataMember, false); }
-        public void SetDataBinding(object dataSource, string dataMember, bool holdFields) { base.DataMember = dataMember ?? ""; base.DataSource = dataSource; }
+        // The source first, then the member: Mono's grid makes no columns for an empty table named before its source.
+        public void SetDataBinding(object dataSource, string dataMember, bool holdFields) { base.DataMember = ""; base.DataSource = dataSource; base.DataMember = dataMember ?? ""; }
 
         // Empties an unbound grid; a bound one keeps its data.
         public void Clear() { if (DataSource == null) base.Rows.Clear(); }

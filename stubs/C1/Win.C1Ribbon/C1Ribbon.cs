@@ -226,7 +226,7 @@ namespace C1.Win.C1Ribbon
         public bool IsBalloon { get; set; }
         public bool Active { get; set; } = true;
         public int MaximumWidth { get; set; }
-        public ImageList Images { get; } = new ImageList();
+        public C1.Win.C1SuperTooltip.ImageEntryCollection Images { get; } = new C1.Win.C1SuperTooltip.ImageEntryCollection();
     }
 
     public class C1StatusBar : Control, ISupportInitialize
