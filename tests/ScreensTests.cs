@@ -1,0 +1,99 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using GeneralClass;
+using Xunit;
+
+namespace Dravevo.Tests
+{
+    /// <summary>
+    /// What the screens the program tree opens take as given: SwilConvert's defaults for null,
+    /// a Shown handler that runs after Show (Mono raises Shown inside it), a grid bound to an
+    /// empty table showing its columns, the icon picker without the Windows shell library, and
+    /// the retail invoice built on the sales invoice. Runs under Xvfb (tests/run.sh).
+    /// </summary>
+    [Collection("SqlServer")]
+    public class ScreensTests
+    {
+        readonly SqlServerFixture sql;
+        public ScreensTests(SqlServerFixture sql) { this.sql = sql; }
+
+        /// <summary>
+        /// Each conversion gives for null what its comment says it gives for "Null value passed"
+        /// (blTran reads a data set's missing TranAlias and TranType through them, cboSeries a
+        /// blank user location, the date picker a value never entered).
+        /// </summary>
+        [Fact]
+        public void SwilConvertGivesItsDefaultForNull()
+        {
+            Assert.Equal("", SwilConvert.ToString(null));
+            Assert.Equal('\0', SwilConvert.ToChar(null));
+            Assert.Equal(DateTime.Today, SwilConvert.ToDateTime(null));
+        }
+
+        /// <summary>
+        /// The alert with nothing pending closes itself once shown, after the main page's
+        /// ShowForm has done with it (it reads the form's handle after Show).
+        /// </summary>
+        [Fact]
+        public void AnAlertWithNothingPendingClosesAfterTheMainPageShowedIt()
+        {
+            using (var main = new Dravevo.Base.frmMainPage())
+            {
+                main.WindowState = FormWindowState.Normal;
+                main.Show();
+                Application.DoEvents();
+                var alert = new Dravevo.CommonUI.frmAlert(new bool[11]);
+                main.ShowForm(alert, 0, 0);
+                for (int i = 0; i < 10 && !alert.IsDisposed; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+                Assert.True(alert.IsDisposed);
+            }
+        }
+
+        /// <summary>
+        /// A grid bound to a table with no rows shows the table's columns, which the screens
+        /// then set up by name (the payment counter's unclear bills on a new database).
+        /// </summary>
+        [Fact]
+        public void AFlexGridBoundToAnEmptyTableHasItsColumns()
+        {
+            using (var frm = new Form())
+            {
+                var grid = new ZenroLor.BrironexFlexGrid();
+                frm.Controls.Add(grid);
+                frm.Show();
+                var ds = new VelveMex.DataSets.dsPaymentCounter();
+                grid.BindData(ds, ds.Transaction.TableName);
+                Assert.True(grid.Cols.Contains("TranAlias"));
+            }
+        }
+
+        /// <summary>
+        /// Without the Windows shell library there are no icons to list, as for a file with none.
+        /// </summary>
+        [Fact]
+        public void TheIconPickerListsNothingWithoutTheShellLibrary()
+        {
+            Assert.Empty(Dravevo.Utilities.frmChangeIcon.IconsFromFile(@"C:/Windows/System32/shell32.dll", Dravevo.Utilities.frmChangeIcon.IconSize.Large));
+        }
+
+        /// <summary>
+        /// The retail invoice builds the sales invoice's controls and its own once, after its
+        /// own components exist (the sales invoice's constructor without a tag builds nothing).
+        /// </summary>
+        [Fact]
+        public void TheRetailInvoiceBuildsItsControlsOnce()
+        {
+            DeployDatabaseTests.PointProgramAt(sql, "Retail" + Guid.NewGuid().ToString("N").Substring(0, 6));
+            DeployDatabaseTests.ErrorsLogged(() =>
+            {
+                DeployDatabase.DeployDb.RunUpdateVersion("");
+                using (var frm = new Dravevo.Sale.frmSalesInvoiceRetail(383))
+                {
+                    Assert.Single(frm.Controls.Find("btnCrCardDetail", true));
+                    Assert.NotNull(frm.ucHeader);
+                }
+            });
+        }
+    }
+}
