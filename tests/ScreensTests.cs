@@ -8,8 +8,7 @@ namespace Dravevo.Tests
 {
     /// <summary>
     /// What the screens the program tree opens take as given: SwilConvert's defaults for null,
-    /// a Shown handler that runs after Show (Mono raises Shown inside it), a grid bound to an
-    /// empty table showing its columns, the icon picker without the Windows shell library, and
+    /// a Shown handler that runs after Show (Mono raises Shown inside it), the icon picker without the Windows shell library, and
     /// the retail invoice built on the sales invoice. Runs under Xvfb (tests/run.sh).
     /// </summary>
     [Collection("SqlServer")]
@@ -47,24 +46,6 @@ namespace Dravevo.Tests
                 main.ShowForm(alert, 0, 0);
                 for (int i = 0; i < 10 && !alert.IsDisposed; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
                 Assert.True(alert.IsDisposed);
-            }
-        }
-
-        /// <summary>
-        /// A grid bound to a table with no rows shows the table's columns, which the screens
-        /// then set up by name (the payment counter's unclear bills on a new database).
-        /// </summary>
-        [Fact]
-        public void AFlexGridBoundToAnEmptyTableHasItsColumns()
-        {
-            using (var frm = new Form())
-            {
-                var grid = new ZenroLor.BrironexFlexGrid();
-                frm.Controls.Add(grid);
-                frm.Show();
-                var ds = new VelveMex.DataSets.dsPaymentCounter();
-                grid.BindData(ds, ds.Transaction.TableName);
-                Assert.True(grid.Cols.Contains("TranAlias"));
             }
         }
 

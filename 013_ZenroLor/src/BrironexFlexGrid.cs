@@ -38,11 +38,8 @@ namespace ZenroLor
         /// </summary>
         public void BindData(DataSet DataSource, string TableName)
         {
-            // The source first, then the table: Mono's grid makes no columns for an empty table
-            // named before its source.
-            this.DataMember = "";
-            this.DataSource = DataSource;
             this.DataMember = TableName;
+            this.DataSource = DataSource;
         }
 
         /// <summary>
