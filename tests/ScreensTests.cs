@@ -8,8 +8,9 @@ namespace Dravevo.Tests
 {
     /// <summary>
     /// What the screens the program tree opens take as given: SwilConvert's defaults for null,
-    /// a Shown handler that runs after Show (Mono raises Shown inside it), the icon picker without the Windows shell library, and
-    /// the retail invoice built on the sales invoice. Runs under Xvfb (tests/run.sh).
+    /// a Shown handler that runs after Show (Mono raises Shown inside it), the icon picker
+    /// without the Windows shell library, and the retail invoice built on the sales invoice.
+    /// Runs under Xvfb (tests/run.sh).
     /// </summary>
     [Collection("SqlServer")]
     public class ScreensTests
