@@ -93,9 +93,15 @@ namespace SqlServerStandIn
                         return;
                     }
                 case "uspupdateextendedproperty":
-                    Table(TypeInfo.Text(ps[0].Value)).ExtendedProperties[ps.Count > 1 ? TypeInfo.Text(ps[1].Value) : "LastUpdate"] = TypeInfo.Text(DateTime.Now);
-                    s.Store.Changed(Db);
-                    return;
+                    {
+                        // Counted up at each save: the callers' caches (uspGetExtendedProperty) reload when it differs from theirs.
+                        var props = Table(TypeInfo.Text(ps[0].Value)).ExtendedProperties;
+                        string key = ps.Count > 1 ? TypeInfo.Text(ps[1].Value) : "LastUpdate";
+                        long was; long.TryParse(props[key] as string, out was);
+                        props[key] = (was + 1).ToString();
+                        s.Store.Changed(Db);
+                        return;
+                    }
             }
             // The procedures served by what their callers imply, before the name patterns below.
             if (ServeDeploy(n, arg, ps) || ServeMasters(n, arg, ps) || ServeTransactions(n, arg, ps)) return;
@@ -209,12 +215,49 @@ namespace SqlServerStandIn
                     var c = ColumnFor(tb, tables[0], x.Name.TrimStart('@'));
                     if (c != null) filter.Add(Col(c.ColumnName) + " = " + Literal(x.Value, c));
                 }
-                var r = tb.Clone();
-                foreach (var x in tb.Select(string.Join(" AND ", filter))) r.ImportRow(x);
-                // The program's typed DataSets hold a table's key as PKID.
-                if (!r.Columns.Contains("PKID") && r.Columns.Contains(Pk(tb))) r.Columns.Add("PKID", r.Columns[Pk(tb)].DataType, Col(Pk(tb)));
-                t.Table(r); t.Done(done, 0x11, r.Rows.Count);
+                Emit(tb, tb.Select(string.Join(" AND ", filter)));
             }
+        }
+
+        /// <summary>Sends rows of tb as a result: with the key also as PKID (as the program's typed DataSets hold it) and the names of the rows they refer to.</summary>
+        void Emit(DataTable tb, IEnumerable<DataRow> rows)
+        {
+            var r = tb.Clone();
+            foreach (var x in rows) r.ImportRow(x);
+            if (!r.Columns.Contains("PKID") && r.Columns.Contains(Pk(tb))) r.Columns.Add("PKID", r.Columns[Pk(tb)].DataType, Col(Pk(tb)));
+            Names(r, tb);
+            t.Table(r); t.Done(done, 0x11, r.Rows.Count);
+        }
+
+        /// <summary>
+        /// The joins of a master's list: for each FK<X>ID column of r, the name of the row it refers to, in a column
+        /// named as the name column of family X's table (FKCountryID: Country, FKAccGrpID: AccountGroup, FKUserID: UserName).
+        /// </summary>
+        void Names(DataTable r, DataTable own)
+        {
+            foreach (var fk in r.Columns.Cast<DataColumn>().Where(c => Regex.IsMatch(c.ColumnName, "^FK.+ID$", RegexOptions.IgnoreCase)).ToList())
+            {
+                var refd = FamilyTables(Base(fk.ColumnName)).FirstOrDefault();
+                if (refd == null || refd == own || !refd.Columns.Contains(Pk(refd))) continue;
+                var name = NameColumn(refd);
+                if (name == null) continue;
+                if (!r.Columns.Contains(name)) r.Columns.Add(name, typeof(string));
+                if (r.Columns[name].Expression != "" || r.Columns[name].DataType != typeof(string)) continue;
+                foreach (DataRow row in r.Rows)
+                {
+                    if (row[fk] is DBNull) continue;
+                    var hit = refd.Select(Col(Pk(refd)) + " = " + Literal(row[fk], refd.Columns[Pk(refd)])).FirstOrDefault();
+                    if (hit != null) row[name] = hit[name];
+                }
+            }
+        }
+
+        /// <summary>A table's name column: the one named after the table (tblStation_Mas: Station), else its first text column.</summary>
+        static string NameColumn(DataTable tb)
+        {
+            var cols = tb.Columns.Cast<DataColumn>().Where(c => c.DataType == typeof(string) && !Regex.IsMatch(c.ColumnName, "^(PK|FK)", RegexOptions.IgnoreCase)).ToList();
+            var c1 = cols.FirstOrDefault(c => c.ColumnName.ToLowerInvariant() == Norm(tb.TableName)) ?? cols.FirstOrDefault();
+            return c1 == null ? null : c1.ColumnName;
         }
 
         DataTable TableFor(string element, string family, bool main)
@@ -258,8 +301,9 @@ namespace SqlServerStandIn
                     string c = xc.ColumnName.Equals("PKID", StringComparison.OrdinalIgnoreCase) ? pk : xc.ColumnName;
                     if (!tb.Columns.Contains(c)) tb.Columns.Add(c, Infer(xc.ColumnName, xt));
                 }
+                // A line refers to its entry by the entry's key (FKCustomerID), in a column of its own where its data set has none.
                 string fk = i == 0 ? null : "FK" + Base(Pk(main)) + "ID";
-                if (fk != null && !tb.Columns.Contains(fk)) fk = null;
+                if (fk != null && !tb.Columns.Contains(fk)) tb.Columns.Add(fk, typeof(long));
                 if (fk != null && mainId > 0) foreach (var old in tb.Select(Col(fk) + " = " + mainId)) tb.Rows.Remove(old);
                 for (int ri = 0; ri < xt.Rows.Count; ri++)
                 {
@@ -347,12 +391,18 @@ namespace SqlServerStandIn
             {
                 if (!tb.Columns.Contains(fc)) throw new SqlError(207, "Invalid column name '" + fc + "'.");
                 string fe = TypeInfo.Text(val("FilterExp")).Trim();
-                filter = Col(fc) + (Regex.IsMatch(fe, @"^(=|<|>|!|in\b|like\b|is\b|not\b)", RegexOptions.IgnoreCase) ? " " + fe.Replace("!=", "<>") : " = " + Literal(fe, tb.Columns[fc]));
+                // A condition of its own ("ReferByFor='C'", "IsNull(IsVirtual,0) = 0 And Status='C'", "1=1"), the rest of one
+                // on the column ("= 5", "in (1,2)"), or a value of the column.
+                filter = Regex.IsMatch(fe, @"^(=|<|>|!|in\b|like\b|is\b|not\b)", RegexOptions.IgnoreCase) ? Col(fc) + " " + fe.Replace("!=", "<>")
+                    : Regex.IsMatch(fe, @"=|<|>|\b(like|in|is)\b", RegexOptions.IgnoreCase) ? fe.Replace("!=", "<>") : Col(fc) + " = " + Literal(fe, tb.Columns[fc]);
             }
             var r = new DataTable("Table");
             foreach (var c in cols) r.Columns.Add(c, tb.Columns[c].DataType);
             if (n.IndexOf("Blank", StringComparison.OrdinalIgnoreCase) >= 0) r.Rows.Add(cols.Select(c => (object)DBNull.Value).ToArray());
-            foreach (var row in tb.Select(filter, Col(cols[cols.Count > 1 ? 1 : 0])))
+            DataRow[] rows;
+            try { rows = tb.Select(filter, Col(cols[cols.Count > 1 ? 1 : 0])); }
+            catch (Exception ex) { throw new SqlError(102, "The SQL Server stand-in cannot filter with: " + filter + " (" + ex.Message + ")"); }
+            foreach (var row in rows)
                 r.Rows.Add(cols.Select(c => row[c]).ToArray());
             t.Table(r); t.Done(done, 0x11, r.Rows.Count);
         }

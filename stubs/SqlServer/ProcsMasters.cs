@@ -1,7 +1,17 @@
 // Stands in for Microsoft SQL Server: the procedures that list, look up and check the rows of one master (customer, vendor, product pickers, remarks, ...),
-// with the behaviour their callers in the program imply.
+// with the behaviour their callers in the program imply:
+//   uspInsertRemarks, uspGetRemarks, uspISRemarkExist, uspDeleteRemark   a document's remark in tblRemarks_Dtl, keyed by
+//                              series, record and form (BL.CommonUI.blRemarks); uspGetRemarks gives '' where there is none;
+//   uspCheckDuplicate, uspCheckVoucherDup, uspCheckDupByFourColumn       the rows of @TableName whose columns hold the given
+//                              values (SQL's case-insensitive match, the value's doubled quotes undone), other than the row
+//                              whose @MainID column is @MainValue (BL.Main.blGeneral.blCheckDuplicate);
+//   uspGetExtendedProperty     a table's property, as uspUpdateExtendedProperty counts it up (the callers' caches compare it).
 using System;
 using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
 
 namespace SqlServerStandIn
 {
@@ -10,7 +20,285 @@ namespace SqlServerStandIn
         /// <summary>Serves procedure n when it is one of these; false leaves it to the name patterns.</summary>
         bool ServeMasters(string n, Dictionary<string, Param> arg, List<Param> ps)
         {
+            Func<string, object> val = key => arg.ContainsKey(key) ? arg[key].Value : null;
+            switch (n.ToLowerInvariant())
+            {
+                case "uspinsertremarks":
+                    {
+                        var tb = Remarks();
+                        var row = RemarkRows(tb, arg).FirstOrDefault();
+                        if (row == null) { row = NewRow(tb); row[Pk(tb)] = NextId(tb, tb.Columns[Pk(tb)]); tb.Rows.Add(row); }
+                        foreach (var c in new[] { "FKSeriesID", "FKID", "FKFormID", "Remarks" }) Set(row, tb.Columns[c], val(c));
+                        SetOut(arg, "OutParam", row[Pk(tb)]);
+                        s.Store.Changed(Db); t.Done(done, 0x11, 1, 0xC3);
+                        return true;
+                    }
+                case "uspgetremarks":
+                    // Always a value ('' for none): the caller converts it with SwilConvert.ToString, which takes no null.
+                    Scalar("Remarks", RemarkRows(Remarks(), arg).Select(r => r["Remarks"]).FirstOrDefault() ?? "");
+                    return true;
+                case "uspisremarkexist":
+                    {
+                        var tb = Remarks();
+                        SetOut(arg, "OutParam", RemarkRows(tb, arg).Select(r => r[Pk(tb)]).FirstOrDefault() ?? 0L);
+                    }
+                    return true;
+                case "uspdeleteremark":
+                    {
+                        var tb = Remarks();
+                        var rows = RemarkRows(tb, arg).ToList();
+                        foreach (var r in rows) tb.Rows.Remove(r);
+                        s.Store.Changed(Db); t.Done(done, 0x11, rows.Count, 0xC4);
+                        return true;
+                    }
+                case "uspcheckduplicate":
+                case "uspcheckvoucherdup":
+                case "uspcheckdupbyfourcolumn":
+                    {
+                        string name = TypeInfo.Text(val("TableName"));
+                        var tb = Db.Tables.Contains(name) ? Db.Tables[name] : null;
+                        var rows = new List<DataRow>();
+                        if (tb != null)
+                        {
+                            var cols = new[] { "", "1", "2", "3" }.Where(i => arg.ContainsKey("ColumnName" + i))
+                                .Select(i => new KeyValuePair<string, string>(TypeInfo.Text(val("ColumnName" + i)), TypeInfo.Text(val("ColumnValue" + i)).Replace("''", "'"))).ToList();
+                            string key = TypeInfo.Text(val("MainID")), other = TypeInfo.Text(val("MainValue"));
+                            rows = tb.Rows.Cast<DataRow>().Where(r =>
+                                cols.All(c => tb.Columns.Contains(c.Key) && string.Equals(TypeInfo.Text(r[c.Key]).Trim(), c.Value.Trim(), StringComparison.OrdinalIgnoreCase))
+                                && !(tb.Columns.Contains(key) && TypeInfo.Text(r[key]) == other)).ToList();
+                        }
+                        Result(tb ?? new DataTable(name), rows);
+                        return true;
+                    }
+                case "uspcustomeraddupd":
+                case "uspvendoraddupd":
+                    {
+                        // The party's name (Party) is the customer's or vendor's name (Customer, Vendor), which the pickers show
+                        // and the duplicate check reads (blCustomer, blVendorMaster: UniqueColInTable beside UniqueColumn "Party").
+                        string f = n.Substring(3, n.Length - 9), xml = TypeInfo.Text(val("AddData"));
+                        var x = new DataSet();
+                        x.ReadXml(new StringReader(xml), XmlReadMode.InferSchema);
+                        if (x.Tables.Count > 0 && x.Tables[0].Columns.Contains("Party"))
+                        {
+                            if (!x.Tables[0].Columns.Contains(f)) x.Tables[0].Columns.Add(f);
+                            foreach (DataRow r in x.Tables[0].Rows) r[f] = r["Party"];
+                            arg["AddData"].Value = x.GetXml();
+                        }
+                        AddUpd(f, arg);
+                        return true;
+                    }
+                case "uspgetcustomerlist": Pick(Master("Customer"), arg); return true;
+                case "uspgetvendorlist": Pick(Master("Vendor"), arg); return true;
+                case "uspgetaccountlist": Pick(Master("Ledger"), arg); return true;
+                case "uspgetproductlist": Pick(Master("Product"), arg); return true;
+                case "uspgetallreferby": Pick(Master("ReferBy"), arg); return true;
+                case "uspgetstocklocationconditionally": Pick(Master("StockLoc"), arg); return true;
+                case "uspgetuserlocation":
+                    {
+                        // The locations of the user's list of ids ("1,2"); all of them for '' (the administrator).
+                        var tb = Master("StockLoc");
+                        var ids = TypeInfo.Text(val("UserLocation")).Split(',').Select(x => x.Trim()).Where(x => x != "").ToList();
+                        Emit(tb, tb.Rows.Cast<DataRow>().Where(r => ids.Count == 0 || ids.Contains(TypeInfo.Text(r[Pk(tb)]))));
+                        return true;
+                    }
+                case "uspstocklocgetallwithdatabase":
+                    {
+                        // The stock locations the user is linked to (tblUserLoc; all of them for a user with no links), with
+                        // the database each one keeps, if any (DataBaseName, ServerName, ServerUser, Password, FKDefaultUserID).
+                        var tb = Master("StockLoc");
+                        var links = Db.Tables.Contains("tblUserLoc") ? Db.Tables["tblUserLoc"].Rows.Cast<DataRow>().Where(r => TypeInfo.Text(r["FKUserID"]) == TypeInfo.Text(val("FKUserID"))).Select(r => TypeInfo.Text(r["FKLocationID"])).ToList() : new List<string>();
+                        var r1 = tb.Clone();
+                        foreach (var row in tb.Rows.Cast<DataRow>().Where(r => links.Count == 0 || links.Contains(TypeInfo.Text(r[Pk(tb)])))) r1.ImportRow(row);
+                        foreach (var c in new[] { "DataBaseName", "ServerName", "ServerUser", "Password" }) if (!r1.Columns.Contains(c)) r1.Columns.Add(c, typeof(string));
+                        if (!r1.Columns.Contains("FKDefaultUserID")) r1.Columns.Add("FKDefaultUserID", typeof(long));
+                        Emit(r1, r1.Rows.Cast<DataRow>());
+                        return true;
+                    }
+                case "uspgetvenddtlbyid":
+                    {
+                        // A vendor's refer-by lines, as its save stores them (the ReferBy element of uspVendorAddUpd).
+                        var tb = FamilyTables("Vendor").Skip(1).FirstOrDefault(x => x.Columns.Contains("FKReferByID"));
+                        if (tb == null)
+                        {
+                            tb = new DataTable("ReferBy");
+                            foreach (var c in new[] { "FKReferByID", "FKPartyID", "FKVendorID", "SrNo", "ModeForm", "PrevModeForm" }) tb.Columns.Add(c, typeof(long));
+                            tb.Columns.Add("ReferBy", typeof(string)); tb.Columns.Add("RateHikeBy", typeof(decimal));
+                        }
+                        Emit(tb, tb.Columns.Contains("FKVendorID") ? tb.Select("[FKVendorID] = " + Literal(val("MainID"), tb.Columns["FKVendorID"])) : new DataRow[0]);
+                        return true;
+                    }
+                case "uspgetallbrand":
+                    {
+                        // The values the products hold in @Column (Unit: Unit1 to Unit3), each once, in order; narrowed by
+                        // @Prefix, @FKProdCatgID and @RecordCount. Asked with @Column alone, the product master's other
+                        // lists (Brand, Unit, Product, Strength, ShelfID) follow it, as its data set reads them in one call.
+                        var tb = Master("Product");
+                        string col = TypeInfo.Text(val("Column"));
+                        var lists = new List<string> { col };
+                        if (arg.Count == 1) lists.AddRange(new[] { "Brand", "Unit", "Product", "Strength", "ShelfID" }.Where(x => !x.Equals(col, StringComparison.OrdinalIgnoreCase)));
+                        foreach (var l in lists)
+                        {
+                            var src = tb.Columns.Contains(l) ? new[] { l } : new[] { "1", "2", "3" }.Select(i => l + i).Where(tb.Columns.Contains).ToArray();
+                            string prefix = TypeInfo.Text(val("Prefix")); long catg = Convert.ToInt64(val("FKProdCatgID") ?? 0L); int top = Convert.ToInt32(val("RecordCount") ?? 0);
+                            var vals = tb.Rows.Cast<DataRow>().Where(r => catg <= 0 || TypeInfo.Text(r["FKProdCatgID"]) == catg.ToString())
+                                .SelectMany(r => src.Select(c => TypeInfo.Text(r[c]).Trim())).Where(v => v != "" && v.StartsWith(prefix, StringComparison.OrdinalIgnoreCase))
+                                .Distinct(StringComparer.OrdinalIgnoreCase).OrderBy(v => v, StringComparer.OrdinalIgnoreCase);
+                            var r1 = new DataTable(l); r1.Columns.Add(l, typeof(string));
+                            foreach (var v in top > 0 ? vals.Take(top) : vals) r1.Rows.Add(v);
+                            t.Table(r1); t.Done(done, 0x11, r1.Rows.Count);
+                        }
+                        return true;
+                    }
+                case "uspcustomerexluniqueget":
+                case "uspvendorexluniqueget":
+                    // A customer or vendor with its lines, as its save stored them: the entry screens load it with this (blCustomer.GetUniqueDataSP).
+                    Get(n.Substring(3, n.Length - 15), arg);
+                    return true;
+                case "uspgetallattrcategory":
+                    Distinct(Master("ProdAttr"), "AttrCategory");
+                    return true;
+                case "uspgetaccgroupbygrpmaster":
+                    {
+                        // The account groups under group @MainID (0: the top ones), as the ledger groups' tree walks them.
+                        var tb = Master("AccGroup");
+                        string main = TypeInfo.Text(val("MainID"));
+                        Emit(tb, tb.Rows.Cast<DataRow>().Where(r => TypeInfo.Text(r["AccountGroupMaster"]) == main || main == "0" && TypeInfo.Text(r["AccountGroupMaster"]) == "")
+                            .OrderBy(r => TypeInfo.Text(r["AccountGroup"]), StringComparer.OrdinalIgnoreCase));
+                        return true;
+                    }
+                case "uspgetallmailids":
+                    {
+                        // The e-mail addresses the masters hold (their Email columns), each once, for the mail screens' word list.
+                        var r1 = new DataTable("Table"); r1.Columns.Add("Email", typeof(string));
+                        foreach (var v in Db.Tables.Cast<DataTable>().Where(x => x.TableName.EndsWith("_Mas", StringComparison.OrdinalIgnoreCase))
+                            .SelectMany(x => x.Columns.Cast<DataColumn>().Where(c => c.ColumnName.Equals("Email", StringComparison.OrdinalIgnoreCase)).SelectMany(c => x.Rows.Cast<DataRow>().Select(r => TypeInfo.Text(r[c]).Trim())))
+                            .Where(v => v != "").Distinct(StringComparer.OrdinalIgnoreCase).OrderBy(v => v, StringComparer.OrdinalIgnoreCase)) r1.Rows.Add(v);
+                        t.Table(r1); t.Done(done, 0x11, r1.Rows.Count);
+                        return true;
+                    }
+                case "uspgetformatfilename":
+                    {
+                        // The print format a series names ('' for none: the caller then takes the report parameter's or the transaction's).
+                        var tb = Master("Series");
+                        Scalar("FormatName", tb.Columns.Contains("FormatName") ? tb.Select(Col(Pk(tb)) + " = " + Literal(val("SeriesID"), tb.Columns[Pk(tb)])).Select(r => r["FormatName"]).FirstOrDefault() ?? "" : "");
+                        return true;
+                    }
+                case "uspgetallmaster":
+                    {
+                        // The masters whose rows can be merged: each master table (tbl<X>_Mas) with its key and name columns.
+                        var r1 = new DataTable("Table");
+                        foreach (var c in new[] { "ID", "Master", "Table", "PrimaryKey", "Display" }) r1.Columns.Add(c, typeof(string));
+                        foreach (var tb in Db.Tables.Cast<DataTable>().Where(x => Regex.IsMatch(x.TableName, "^tbl.+_Mas$", RegexOptions.IgnoreCase) && x.Columns.Contains(Pk(x)) && NameColumn(x) != null).OrderBy(x => x.TableName))
+                            r1.Rows.Add(tb.TableName, Regex.Replace(tb.TableName, "^tbl|_Mas$", ""), tb.TableName, Pk(tb), NameColumn(tb));
+                        t.Table(r1); t.Done(done, 0x11, r1.Rows.Count);
+                        return true;
+                    }
+                case "uspgetalltaxforlist":
+                    {
+                        // The taxes applied on sales ('S') or purchases ('P'), all of them for null, each also under the names the
+                        // tax pickers read (PKTaxID, TaxCode: its Code).
+                        var tb = Master("Tax");
+                        string on = TypeInfo.Text(val("AppliedOn"));
+                        var r1 = tb.Clone();
+                        foreach (var r in tb.Rows.Cast<DataRow>().Where(r => on == "" || TypeInfo.Text(r["AppliedOn"]) == on)) r1.ImportRow(r);
+                        if (!r1.Columns.Contains("TaxCode")) r1.Columns.Add("TaxCode", typeof(string), "Code");
+                        Emit(r1, r1.Rows.Cast<DataRow>());
+                        return true;
+                    }
+                case "uspgetextendedproperty":
+                    {
+                        string name = TypeInfo.Text(val("TableName"));
+                        Scalar("Value", Db.Tables.Contains(name) ? Db.Tables[name].ExtendedProperties[TypeInfo.Text(val("PropertyName"))] : null);
+                        return true;
+                    }
+            }
+            // uspGetAll<X>: the list of master X (uspGetAllQuery: the query steps), as usp<X>GetAll gives it.
+            if (n.StartsWith("uspGetAll", StringComparison.OrdinalIgnoreCase) && FamilyTables(n.Substring(9)).Count > 0)
+            {
+                Get(n.Substring(9), arg);
+                return true;
+            }
             return false;
+        }
+
+        /// <summary>The values column holds in tb, each once, in order, as a one-column result named after it.</summary>
+        void Distinct(DataTable tb, string column)
+        {
+            var r = new DataTable("Table"); r.Columns.Add(column, typeof(string));
+            foreach (var v in tb.Rows.Cast<DataRow>().Select(x => TypeInfo.Text(x[column]).Trim()).Where(v => v != "").Distinct(StringComparer.OrdinalIgnoreCase).OrderBy(v => v, StringComparer.OrdinalIgnoreCase)) r.Rows.Add(v);
+            t.Table(r); t.Done(done, 0x11, r.Rows.Count);
+        }
+
+        /// <summary>The table of a master, by the family of its procedures (uspCustomerAddUpd: Customer).</summary>
+        DataTable Master(string family)
+        {
+            var tb = FamilyTables(family).FirstOrDefault();
+            if (tb == null) throw new SqlError(208, "Invalid object name: no table for the procedures of " + family + ".");
+            return tb;
+        }
+
+        /// <summary>
+        /// A picker's rows of a master: the one whose key is @PKID, else those whose name (or alias, with @IncludeAlias)
+        /// starts with @Prefix and whose columns hold the values of the other parameters that name them (an FK...ID may
+        /// be a list "1,2"; 0 or '' leaves its column free; @Exclude<X> true leaves out the rows marked X), by name, the
+        /// first @RecordCount or @ProductCount of them.
+        /// </summary>
+        void Pick(DataTable tb, Dictionary<string, Param> arg)
+        {
+            string name = NameColumn(tb), key = Pk(tb);
+            Func<string, string> text = k => arg.ContainsKey(k) ? TypeInfo.Text(arg[k].Value).Trim() : "";
+            IEnumerable<DataRow> rows = tb.Rows.Cast<DataRow>();
+            if (text("PKID") != "") rows = rows.Where(r => TypeInfo.Text(r[key]) == text("PKID"));
+            else
+            {
+                string prefix = text("Prefix");
+                bool alias = TypeInfo.ToBool(arg.ContainsKey("IncludeAlias") ? arg["IncludeAlias"].Value : false) && tb.Columns.Contains("Alias");
+                rows = rows.Where(r => TypeInfo.Text(r[name]).StartsWith(prefix, StringComparison.OrdinalIgnoreCase) || alias && TypeInfo.Text(r["Alias"]).StartsWith(prefix, StringComparison.OrdinalIgnoreCase));
+                foreach (var x in arg.Values.Where(v => !v.Output))
+                {
+                    string p = x.Name.TrimStart('@'), v = TypeInfo.Text(x.Value).Trim();
+                    if (p.StartsWith("Exclude", StringComparison.OrdinalIgnoreCase) && TypeInfo.ToBool(x.Value))
+                    {
+                        var mark = new[] { p.Substring(7), "Is" + p.Substring(7) }.FirstOrDefault(tb.Columns.Contains);
+                        if (mark != null) rows = rows.Where(r => !TypeInfo.ToBool(r[mark]));
+                    }
+                    if (!tb.Columns.Contains(p) || p == key || v == "" || v == "0" || x.Value is bool) continue;
+                    var list = v.Split(',').Select(i => i.Trim()).ToList();
+                    rows = rows.Where(r => list.Any(i => string.Equals(TypeInfo.Text(r[p]).Trim(), i, StringComparison.OrdinalIgnoreCase)));
+                }
+                rows = rows.OrderBy(r => TypeInfo.Text(r[name]), StringComparer.OrdinalIgnoreCase);
+                int top = Convert.ToInt32(arg.ContainsKey("RecordCount") ? arg["RecordCount"].Value : arg.ContainsKey("ProductCount") ? arg["ProductCount"].Value : 0);
+                if (top > 0) rows = rows.Take(top);
+            }
+            Emit(tb, rows);
+        }
+
+        /// <summary>One row, one column: what a procedure that SELECTs a single value gives (ExecuteScalar's answer); no row for null.</summary>
+        void Scalar(string column, object v)
+        {
+            var r = new DataTable("Table");
+            r.Columns.Add(column, v == null || v is DBNull ? typeof(string) : v.GetType());
+            if (v != null) r.Rows.Add(v);
+            t.Table(r); t.Done(done, 0x11, r.Rows.Count);
+        }
+
+        /// <summary>The remarks table, made as the first remark is saved.</summary>
+        DataTable Remarks()
+        {
+            if (Db.Tables.Contains("tblRemarks_Dtl")) return Db.Tables["tblRemarks_Dtl"];
+            var tb = Db.Tables.Add("tblRemarks_Dtl");
+            tb.Columns.Add("PKRemarksID", typeof(long)).ExtendedProperties["Identity"] = "1";
+            tb.ExtendedProperties["PK"] = "PKRemarksID";
+            foreach (var c in new[] { "FKSeriesID", "FKID", "FKFormID" }) tb.Columns.Add(c, typeof(long));
+            tb.Columns.Add("Remarks", typeof(string));
+            return tb;
+        }
+
+        /// <summary>The remark of the series, record and form the parameters name (the form as @FKFormID or @FormID).</summary>
+        static IEnumerable<DataRow> RemarkRows(DataTable tb, Dictionary<string, Param> arg)
+        {
+            Func<string, string> v = k => arg.ContainsKey(k) ? TypeInfo.Text(arg[k].Value) : arg.ContainsKey(k.Substring(2)) ? TypeInfo.Text(arg[k.Substring(2)].Value) : "";
+            return tb.Rows.Cast<DataRow>().Where(r => new[] { "FKSeriesID", "FKID", "FKFormID" }.All(c => TypeInfo.Text(r[c]) == v(c)));
         }
     }
 }

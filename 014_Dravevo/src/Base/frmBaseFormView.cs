@@ -657,8 +657,14 @@ namespace Dravevo.Base
         public virtual void InitData()
         { }
 
+        /// <summary>
+        /// A list screen's grid takes the columns of its list here, so that the screens' own
+        /// SetFormLoad (after this base) finds them to hang their drop-downs on.
+        /// </summary>
         public virtual void SetFormLoad()
-        { }
+        {
+            if (dsBaseList != null) dgName.SetDataBinding(dsBaseList, dsBaseList.Tables[0].TableName, true);
+        }
 
         public virtual void ReadData(SystemClass.General.FormMode nMode)
         {

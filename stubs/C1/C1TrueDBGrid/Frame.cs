@@ -62,8 +62,9 @@ namespace C1.Win.C1TrueDBGrid.BaseGrid
         public void SetDataBinding(object dataSource, string dataMember) { SetDataBinding(dataSource, dataMember, false); }
         public void SetDataBinding(object dataSource, string dataMember, bool holdFields)
         {
+            // The source first, then the member: Mono's grid, once shown, makes no columns for a member set before its source.
+            if (base.DataSource != dataSource) { base.DataMember = ""; base.DataSource = dataSource; }
             base.DataMember = dataMember ?? "";
-            base.DataSource = dataSource;
         }
         public void SetDataBinding() { var d = DataSource; base.DataSource = null; base.DataSource = d; }
         public void Rebind() { SetDataBinding(); }
