@@ -25,7 +25,7 @@ namespace SqlServerStandIn
 {
     partial class Engine
     {
-        static readonly Regex Family = new Regex(@"^usp(?<f>\w+?)(?<op>AddUpd|Add|GetAll|UniqueGet|Get|DeleteChk|Delete)$", RegexOptions.IgnoreCase);
+        static readonly Regex Family = new Regex(@"^usp(?<f>\w+?)(?<op>AddUpd|Add|GetAll|UniqueGet|GetSingle|GetByID|GetUnique|Get|DeleteChk|Delete)$", RegexOptions.IgnoreCase);
 
         public void Call(string name, List<Param> ps)
         {
@@ -202,7 +202,7 @@ namespace SqlServerStandIn
             return null;
         }
 
-        void Get(string f, Dictionary<string, Param> arg)
+        void Get(string f, Dictionary<string, Param> arg, Action<DataTable> more = null)
         {
             var tables = FamilyTables(f);
             if (tables.Count == 0) throw new SqlError(208, "Invalid object name: no table for the procedures of " + f + " (the SQL Server stand-in looks for tbl" + f + "_Mas, tbl" + f + " or " + f + ").");
@@ -215,17 +215,18 @@ namespace SqlServerStandIn
                     var c = ColumnFor(tb, tables[0], x.Name.TrimStart('@'));
                     if (c != null) filter.Add(Col(c.ColumnName) + " = " + Literal(x.Value, c));
                 }
-                Emit(tb, tb.Select(string.Join(" AND ", filter)));
+                Emit(tb, tb.Select(string.Join(" AND ", filter)), tb == tables[0] ? more : null);
             }
         }
 
         /// <summary>Sends rows of tb as a result: with the key also as PKID (as the program's typed DataSets hold it) and the names of the rows they refer to.</summary>
-        void Emit(DataTable tb, IEnumerable<DataRow> rows)
+        void Emit(DataTable tb, IEnumerable<DataRow> rows, Action<DataTable> more = null)
         {
             var r = tb.Clone();
             foreach (var x in rows) r.ImportRow(x);
             if (!r.Columns.Contains("PKID") && r.Columns.Contains(Pk(tb))) r.Columns.Add("PKID", r.Columns[Pk(tb)].DataType, Col(Pk(tb)));
             Names(r, tb);
+            if (more != null) more(r);
             t.Table(r); t.Done(done, 0x11, r.Rows.Count);
         }
 
@@ -252,11 +253,17 @@ namespace SqlServerStandIn
             }
         }
 
-        /// <summary>A table's name column: the one named after the table (tblStation_Mas: Station), else its first text column.</summary>
-        static string NameColumn(DataTable tb)
+        /// <summary>
+        /// A table's name column: the one named after the table (tblStation_Mas: Station), else one that begins with its
+        /// name and names no other master (tblEmp_Mas: Employee; tblLoc_Mas: not Locality), else its first text column.
+        /// </summary>
+        string NameColumn(DataTable tb)
         {
+            string b = Norm(tb.TableName);
             var cols = tb.Columns.Cast<DataColumn>().Where(c => c.DataType == typeof(string) && !Regex.IsMatch(c.ColumnName, "^(PK|FK)", RegexOptions.IgnoreCase)).ToList();
-            var c1 = cols.FirstOrDefault(c => c.ColumnName.ToLowerInvariant() == Norm(tb.TableName)) ?? cols.FirstOrDefault();
+            var c1 = cols.FirstOrDefault(c => c.ColumnName.ToLowerInvariant() == b)
+                ?? cols.FirstOrDefault(c => b.Length >= 3 && c.ColumnName.StartsWith(b, StringComparison.OrdinalIgnoreCase) && !FamilyTables(c.ColumnName).Any(x => x != tb))
+                ?? cols.FirstOrDefault();
             return c1 == null ? null : c1.ColumnName;
         }
 
@@ -285,8 +292,7 @@ namespace SqlServerStandIn
         {
             string xml = arg.ContainsKey("AddData") ? TypeInfo.Text(arg["AddData"].Value) : null;
             if (string.IsNullOrEmpty(xml)) throw new SqlError(201, "Procedure or function 'usp" + f + "AddUpd' expects parameter '@AddData', which was not supplied.");
-            var x = new DataSet();
-            x.ReadXml(new StringReader(xml), XmlReadMode.InferSchema);
+            var x = ReadRows(xml);
             long id = arg.ContainsKey("OutParam") && !(arg["OutParam"].Value is DBNull) ? Convert.ToInt64(arg["OutParam"].Value) : 0, mainId = 0;
             var names = new List<string>(); DataTable main = null; int written = 0;
             for (int i = 0; i < x.Tables.Count; i++)
@@ -333,6 +339,34 @@ namespace SqlServerStandIn
             SetOut(arg, "OutParam", mainId);
             SetOut(arg, "ErrMsg", "");
             s.Store.Changed(Db); t.Done(done, 0x11, written, 0xC3);
+        }
+
+        /// <summary>
+        /// The rows of a DataSet's XML (GetXml): each element under the root a row of the table it names, each of its
+        /// elements that holds text a column. Read by hand, as a table may hold a column of its own name
+        /// (&lt;Product&gt;&lt;Product&gt;Soap&lt;/Product&gt;...), which XML schema inference takes for a nested table.
+        /// </summary>
+        static DataSet ReadRows(string xml)
+        {
+            var x = new DataSet();
+            foreach (var row in System.Xml.Linq.XElement.Parse(xml).Elements()) ReadRow(x, row);
+            return x;
+        }
+
+        static void ReadRow(DataSet x, System.Xml.Linq.XElement row)
+        {
+            string name = row.Name.LocalName;
+            var tb = x.Tables.Contains(name) ? x.Tables[name] : x.Tables.Add(name);
+            var vals = new List<KeyValuePair<string, string>>();
+            foreach (var c in row.Elements())
+            {
+                if (c.HasElements) { ReadRow(x, c); continue; }
+                if (!tb.Columns.Contains(c.Name.LocalName)) tb.Columns.Add(c.Name.LocalName, typeof(string));
+                vals.Add(new KeyValuePair<string, string>(c.Name.LocalName, c.Value));
+            }
+            var r = tb.NewRow();
+            foreach (var v in vals) r[v.Key] = v.Value;
+            tb.Rows.Add(r);
         }
 
         /// <summary>The key named by the parameters: the family's key column, MainID/PKID/ID, or another column of the main table.</summary>
@@ -384,7 +418,9 @@ namespace SqlServerStandIn
         void GetList(string n, Func<string, object> val)
         {
             var tb = Table(TypeInfo.Text(val("TableName")));
-            var cols = new[] { "ValueMemberName", "DisplayMemberName", "AliasMemberName" }.Select(x => TypeInfo.Text(val(x))).Where(x => x != "").ToList();
+            // The filtered lists give their filter column third, as the drop-downs that hide it read them (UIGeneral.FillDropDown).
+            var cols = new[] { "ValueMemberName", "DisplayMemberName", n.IndexOf("Filter", StringComparison.OrdinalIgnoreCase) > 0 ? "FilterColName" : "", "AliasMemberName" }
+                .Select(x => x == "" ? "" : TypeInfo.Text(val(x))).Where(x => x != "").ToList();
             foreach (var c in cols) if (!tb.Columns.Contains(c)) throw new SqlError(207, "Invalid column name '" + c + "'.");
             string filter = null, fc = TypeInfo.Text(val("FilterColName"));
             if (fc != "")
@@ -397,7 +433,7 @@ namespace SqlServerStandIn
                     : Regex.IsMatch(fe, @"=|<|>|\b(like|in|is)\b", RegexOptions.IgnoreCase) ? fe.Replace("!=", "<>") : Col(fc) + " = " + Literal(fe, tb.Columns[fc]);
             }
             var r = new DataTable("Table");
-            foreach (var c in cols) r.Columns.Add(c, tb.Columns[c].DataType);
+            foreach (var c in cols) AddColumn(r, c, tb.Columns[c].DataType, null);
             if (n.IndexOf("Blank", StringComparison.OrdinalIgnoreCase) >= 0) r.Rows.Add(cols.Select(c => (object)DBNull.Value).ToArray());
             DataRow[] rows;
             try { rows = tb.Select(filter, Col(cols[cols.Count > 1 ? 1 : 0])); }

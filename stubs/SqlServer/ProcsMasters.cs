@@ -9,7 +9,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 
@@ -76,8 +75,7 @@ namespace SqlServerStandIn
                         // The party's name (Party) is the customer's or vendor's name (Customer, Vendor), which the pickers show
                         // and the duplicate check reads (blCustomer, blVendorMaster: UniqueColInTable beside UniqueColumn "Party").
                         string f = n.Substring(3, n.Length - 9), xml = TypeInfo.Text(val("AddData"));
-                        var x = new DataSet();
-                        x.ReadXml(new StringReader(xml), XmlReadMode.InferSchema);
+                        var x = ReadRows(xml);
                         if (x.Tables.Count > 0 && x.Tables[0].Columns.Contains("Party"))
                         {
                             if (!x.Tables[0].Columns.Contains(f)) x.Tables[0].Columns.Add(f);
@@ -149,6 +147,69 @@ namespace SqlServerStandIn
                         }
                         return true;
                     }
+                case "uspproductgetall":
+                    // The products as the master's list and the product pickers (ddProduct: General.gbldsProduct) read them:
+                    // also under ProdID and "M.R.P.", with the tax types of their sale and purchase taxes and the list of the
+                    // stock locations each is linked to (tblProdLoc_Lnk), each id padded to 12 characters as the pickers match it.
+                    Get("Product", arg, r =>
+                    {
+                        if (!r.Columns.Contains("ProdID")) r.Columns.Add("ProdID", typeof(long), "PKProdID");
+                        if (!r.Columns.Contains("M.R.P.") && r.Columns.Contains("MRP")) r.Columns.Add("M.R.P.", r.Columns["MRP"].DataType, "[MRP]");
+                        var tax = FamilyTables("Tax").FirstOrDefault();
+                        var links = Db.Tables.Contains("tblProdLoc_Lnk") ? Db.Tables["tblProdLoc_Lnk"] : null;
+                        foreach (var c in new[] { "SalesTaxType", "PurchaseTaxType", "FKLocationID" }) if (!r.Columns.Contains(c)) r.Columns.Add(c, typeof(string));
+                        foreach (DataRow row in r.Rows)
+                        {
+                            foreach (var c in new[] { "Sale", "Purchase" })
+                            {
+                                var id = r.Columns.Contains("FK" + c + "TaxID") ? row["FK" + c + "TaxID"] : DBNull.Value;
+                                var hit = tax == null || id is DBNull ? null : tax.Select(Col(Pk(tax)) + " = " + Literal(id, tax.Columns[Pk(tax)])).FirstOrDefault();
+                                if (hit != null && tax.Columns.Contains("TaxType")) row[(c == "Sale" ? "Sales" : c) + "TaxType"] = hit["TaxType"];
+                            }
+                            if (links != null)
+                                row["FKLocationID"] = string.Join(",", links.Rows.Cast<DataRow>().Where(l => TypeInfo.Text(l["FKProdID"]) == TypeInfo.Text(row["PKProdID"])).Select(l => TypeInfo.Text(l["FKLocationID"]).PadRight(12, ' ')));
+                        }
+                    });
+                    return true;
+                case "uspprodcatggettaxtype":
+                    {
+                        // A category with its taxes as its callers show and take them: "Sales Tax" and "Purchase Tax" (the
+                        // taxes' codes, STaxCode and PTaxCode), STaxID and PTaxID (FKSaleTaxID, FKPurchaseTaxID).
+                        var tb = Master("ProdCatg");
+                        Emit(tb, tb.Select(Col(Pk(tb)) + " = " + Literal(val("PkProdCatgID"), tb.Columns[Pk(tb)])), r =>
+                        {
+                            foreach (var c in new[] { "Sales Tax:STaxCode", "Purchase Tax:PTaxCode", "STaxID:FKSaleTaxID", "PTaxID:FKPurchaseTaxID" }.Select(x => x.Split(':')))
+                                if (!r.Columns.Contains(c[0]) && r.Columns.Contains(c[1])) r.Columns.Add(c[0], r.Columns[c[1]].DataType, Col(c[1]));
+                        });
+                        return true;
+                    }
+                case "uspaccgroupgetall":
+                    // The account groups with the groups above each (AccountGroupMaster): its parent's name (MasterGroupName),
+                    // and the ids and names of the three groups above it (FKMasterAccGrpID1..3, MasterGroup1..3: parent first),
+                    // which the ledger account reads to tell a debtor or creditor account.
+                    Get("AccGroup", arg, r =>
+                    {
+                        var grp = Master("AccGroup");
+                        for (int i = 1; i <= 3; i++) { if (!r.Columns.Contains("FKMasterAccGrpID" + i)) r.Columns.Add("FKMasterAccGrpID" + i, typeof(long)); if (!r.Columns.Contains("MasterGroup" + i)) r.Columns.Add("MasterGroup" + i, typeof(string)); }
+                        if (!r.Columns.Contains("MasterGroupName")) r.Columns.Add("MasterGroupName", typeof(string));
+                        foreach (DataRow row in r.Rows)
+                        {
+                            object up = row["AccountGroupMaster"];
+                            for (int i = 1; i <= 3; i++)
+                            {
+                                var hit = up is DBNull ? null : grp.Select(Col(Pk(grp)) + " = " + Literal(up, grp.Columns[Pk(grp)])).FirstOrDefault();
+                                if (hit == null) break;
+                                row["FKMasterAccGrpID" + i] = hit[Pk(grp)]; row["MasterGroup" + i] = hit["AccountGroup"];
+                                if (i == 1) row["MasterGroupName"] = hit["AccountGroup"];
+                                up = hit["AccountGroupMaster"];
+                            }
+                        }
+                    });
+                    return true;
+                case "uspprsalsturgetempname":
+                    // The salary structures, with their employees' names (the list blSalStructure reads).
+                    Get("PRSalStur", arg);
+                    return true;
                 case "uspcustomerexluniqueget":
                 case "uspvendorexluniqueget":
                     // A customer or vendor with its lines, as its save stored them: the entry screens load it with this (blCustomer.GetUniqueDataSP).

@@ -658,12 +658,18 @@ namespace Dravevo.Base
         { }
 
         /// <summary>
-        /// A list screen's grid takes the columns of its list here, so that the screens' own
-        /// SetFormLoad (after this base) finds them to hang their drop-downs on.
+        /// A list screen's grid takes the columns of its list here (those of its data set and the
+        /// names the list gives beside its keys), so that the screens' own SetFormLoad, after this
+        /// base, finds them to hang their drop-downs on.
         /// </summary>
         public virtual void SetFormLoad()
         {
-            if (dsBaseList != null) dgName.SetDataBinding(dsBaseList, dsBaseList.Tables[0].TableName, true);
+            if (dsBaseList == null)
+            {
+                return;
+            }
+            objwsBase.wsGetData();
+            dgName.SetDataBinding(dsBaseList, dsBaseList.Tables[0].TableName, true);
         }
 
         public virtual void ReadData(SystemClass.General.FormMode nMode)

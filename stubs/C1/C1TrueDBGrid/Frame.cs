@@ -1,5 +1,6 @@
 // Stands in for ComponentOne C1.Win.C1TrueDBGrid.BaseGrid.Frame, the base of the grid and the drop-down: a DataGridView bound to the screens' DataSet/DataTable.
 using System;
+using System.Data;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
@@ -66,6 +67,8 @@ namespace C1.Win.C1TrueDBGrid.BaseGrid
             if (base.DataSource != dataSource) { base.DataMember = ""; base.DataSource = dataSource; }
             base.DataMember = dataMember ?? "";
         }
+        // A table has no members: its DataMember is dropped as it becomes the source (as C1 takes it).
+        public new object DataSource { get { return base.DataSource; } set { if (value is DataTable || value is DataView) base.DataMember = ""; base.DataSource = value; } }
         public void SetDataBinding() { var d = DataSource; base.DataSource = null; base.DataSource = d; }
         public void Rebind() { SetDataBinding(); }
         public void Rebind(bool holdFields) { SetDataBinding(); }
