@@ -4,13 +4,16 @@
 //                              elements name (Country_Mas -> tblCountry_Mas; the first, when it names
 //                              no table, the family's own table), new rows getting the
 //                              next id of their PK...ID column, returned in @OutParam;
-//   usp<X>GetAll / Get / UniqueGet, uspGet<X>   the rows of the tables family X stores (those its
-//                              saves wrote, those ProcsTables.cs names, else tbl<X>_Mas, tbl<X> or <X>),
-//                              filtered by the parameters that name their columns (@MainID / @PKID: the key);
-//                              a family no table holds is not a procedure the stand-in has (error 2812);
+//   usp<X>GetAll / Get / UniqueGet / GetSingle / GetByID / GetUnique, uspGet<X>   the rows of the tables
+//                              family X stores (those its saves wrote, those ProcsTables.cs names, else tbl<X>_Mas,
+//                              tbl<X> or <X>), filtered by the parameters that name their columns (@MainID / @PKID:
+//                              the key); a family no table holds is not a procedure the stand-in has (error 2812);
+//                              a list's one join: for each FK<X>ID column, the name of the row it refers to, in a
+//                              column named as the name column of family X's table (FKCountryID: Country);
 //   usp<X>Delete               removes by id; usp<X>DeleteChk reports the tables that refer to it;
 //   uspUpdate<X>               writes the parameters that name columns into table X's row;
-//   uspGetList...              the value and display columns of the named table;
+//   uspGetList...              the value and display columns of the named table (uspGetFilterList...: and the
+//                              filter column, @FilterExp a condition of its own);
 //   uspValidateLogin, uspAuthorizeLogin, uspUpdateLogin   as their callers in BL.Main.blLogin say,
 //                              against the users table (tblUser_Mas) and their rights (tblUserRightAccess);
 //   uspGetPrimaryKeyColumn, uspUpdateExtendedProperty     as GlobalConnection uses them;

@@ -1,11 +1,23 @@
-// Stands in for Microsoft SQL Server: the procedures that list, look up and check the rows of one master (customer, vendor, product pickers, remarks, ...),
-// with the behaviour their callers in the program imply:
-//   uspInsertRemarks, uspGetRemarks, uspISRemarkExist, uspDeleteRemark   a document's remark in tblRemarks_Dtl, keyed by
-//                              series, record and form (BL.CommonUI.blRemarks); uspGetRemarks gives '' where there is none;
-//   uspCheckDuplicate, uspCheckVoucherDup, uspCheckDupByFourColumn       the rows of @TableName whose columns hold the given
-//                              values (SQL's case-insensitive match, the value's doubled quotes undone), other than the row
-//                              whose @MainID column is @MainValue (BL.Main.blGeneral.blCheckDuplicate);
-//   uspGetExtendedProperty     a table's property, as uspUpdateExtendedProperty counts it up (the callers' caches compare it).
+// Stands in for Microsoft SQL Server: the procedures that list, look up and check the rows of one master, with the behaviour
+// their callers in the program imply (the name patterns of Procs.cs serve the rest of a master's procedures):
+//   pickers: uspGetCustomerList, uspGetVendorList, uspGetAccountList, uspGetProductList, uspGetAllReferBy,
+//                              uspGetStockLocationConditionally   the master's row of @PKID, else those whose name starts
+//                              with @Prefix (Pick); uspGetUserLocation, uspStockLocGetAllWithDataBase   the stock locations
+//                              of a user; uspProductGetAll, uspGetAllTaxForList, uspAccGroupGetAll, uspPRSalSturGetEmpName
+//                              a master's list with the columns its pickers read besides its own; uspGetAllBrand,
+//                              uspGetAllAttrCategory   the values the products (attributes) hold in a column, each once;
+//                              uspGetAll<X>   the list of master X (uspGetAllQuery: the query steps);
+//   lookups: uspInsertRemarks, uspGetRemarks, uspISRemarkExist, uspDeleteRemark   a document's remark in tblRemarks_Dtl,
+//                              keyed by series, record and form (BL.CommonUI.blRemarks; '' where there is none);
+//                              uspCustomerExlUniqueGet, uspVendorExlUniqueGet   a customer or vendor with its lines;
+//                              uspGetVendDtlByID   a vendor's refer-by lines; uspProdCatgGetTaxType   a category with its
+//                              taxes; uspGetAccGroupbyGrpMaster   the account groups under a group; uspGetFormatFileName
+//                              a series' print format; uspGetAllMailIds, uspGetAllMAster; uspGetExtendedProperty   a
+//                              table's property, as uspUpdateExtendedProperty counts it up (the callers' caches compare it);
+//   checks: uspCheckDuplicate, uspCheckVoucherDup, uspCheckDupByFourColumn   the rows of @TableName whose columns hold the
+//                              given values (SQL's case-insensitive match, the value's doubled quotes undone), other than
+//                              the row whose @MainID column is @MainValue (BL.Main.blGeneral.blCheckDuplicate);
+//   saves: uspCustomerAddUpd, uspVendorAddUpd   as usp<X>AddUpd, the party's name (Party) kept as its Customer or Vendor.
 using System;
 using System.Collections.Generic;
 using System.Data;
