@@ -17,7 +17,8 @@
 //   checks: uspCheckDuplicate, uspCheckVoucherDup, uspCheckDupByFourColumn   the rows of @TableName whose columns hold the
 //                              given values (SQL's case-insensitive match, the value's doubled quotes undone), other than
 //                              the row whose @MainID column is @MainValue (BL.Main.blGeneral.blCheckDuplicate);
-//   saves: uspCustomerAddUpd, uspVendorAddUpd   as usp<X>AddUpd, the party's name (Party) kept as its Customer or Vendor.
+//   saves: uspCustomerAddUpd, uspVendorAddUpd   as usp<X>AddUpd, the party's name (Party) kept as its Customer or Vendor;
+//                              uspMasterLogAddUpd   the log of a master's edit or delete (a row of tblMasterLog_Dtl).
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -95,6 +96,31 @@ namespace SqlServerStandIn
                             arg["AddData"].Value = x.GetXml();
                         }
                         AddUpd(f, arg);
+                        return true;
+                    }
+                case "uspmasterlogaddupd":
+                    {
+                        // The log of a master's edit or delete (blMaster.MasterLog: @AddData the master's data, @FKID its key,
+                        // @IsMasterDelete, @EntryDate), a row of tblMasterLog_Dtl; with @FromDate and @ToDate alone, the log
+                        // rows of those days are cleared (blLog.blDeleteMasterLog). Not a save of the data it logs.
+                        var tb = Master("MasterLog");
+                        if (!arg.ContainsKey("AddData"))
+                        {
+                            DateTime from = Convert.ToDateTime(val("FromDate")).Date, to = Convert.ToDateTime(val("ToDate")).Date.AddDays(1);
+                            var old = tb.Rows.Cast<DataRow>().Where(r => !(r["DATE_MODIFIED"] is DBNull) && (DateTime)r["DATE_MODIFIED"] >= from && (DateTime)r["DATE_MODIFIED"] < to).ToList();
+                            foreach (var r in old) tb.Rows.Remove(r);
+                            s.Store.Changed(Db); t.Done(done, 0x11, old.Count, 0xC4);
+                            return true;
+                        }
+                        var row = NewRow(tb);
+                        var data = ReadRows(TypeInfo.Text(val("AddData")));
+                        Set(row, tb.Columns["TableName"], data.Tables.Count > 0 ? data.Tables[0].TableName : "");
+                        Set(row, tb.Columns["FKID"], val("FKID"));
+                        Set(row, tb.Columns["Action"], TypeInfo.ToBool(val("IsMasterDelete")) ? "Delete" : "Edit");
+                        Set(row, tb.Columns["FKUserID"], val("FKUserID"));
+                        Set(row, tb.Columns["DATE_MODIFIED"], val("EntryDate"));
+                        tb.Rows.Add(row);
+                        s.Store.Changed(Db); t.Done(done, 0x11, 1, 0xC3);
                         return true;
                     }
                 case "uspgetcustomerlist": Pick(Master("Customer"), arg); return true;
