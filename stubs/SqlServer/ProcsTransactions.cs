@@ -342,6 +342,123 @@ namespace SqlServerStandIn
                         TranScalar("Stock", ids.Sum(l => locations.Sum(loc => LotStock(l, loc, qty))));
                         return true;
                     }
+                case "uspgetproductbybarcode":
+                    {
+                        // (@Barcode, @FKLocationID, @FKProdID, @FKLotID, @ZeroQty, @InvoiceDate, @NameToDisplay, @ProdOptOn, @ProdCatgFilter):
+                        // the product a line names (by id, else by barcode, a lot's barcode or a unique id, else by name or, with
+                        // ProdOptOn A, alias), with its stock at the location; its lots with their stock (those holding stock
+                        // unless ZeroQty; the line's own lot only when given), as Batch and ProdLot_Dtl; the unique id scanned.
+                        var prods = Table("tblProd_Mas");
+                        var lots = Db.Tables.Contains("tblProdLot_Dtl") ? Db.Tables["tblProdLot_Dtl"] : null;
+                        var uniques = Db.Tables.Contains("tblProdUnique_Mas") ? Db.Tables["tblProdUnique_Mas"] : null;
+                        long prodId = ToLong(val("FKProdID")), location = ToLong(val("FKLocationID")), lotId = ToLong(val("FKLotID"));
+                        string code = TypeInfo.Text(val("Barcode")).Trim(), name = TypeInfo.Text(val("NameToDisplay")).Trim();
+                        bool zero = TypeInfo.ToBool(val("ZeroQty")), alias = TypeInfo.Text(val("ProdOptOn")).Trim() == "A";
+                        Func<DataTable, DataRow, string, string> text = (tb, r, c) => tb.Columns.Contains(c) ? TypeInfo.Text(r[c]).Trim() : "";
+                        DataRow unique = null;
+                        if (prodId <= 0 && code != "" && code != "0")
+                        {
+                            var byCode = prods.Rows.Cast<DataRow>().FirstOrDefault(r => text(prods, r, "Barcode") == code);
+                            var lotByCode = byCode != null || lots == null ? null : lots.Rows.Cast<DataRow>().FirstOrDefault(r => text(lots, r, "Barcode") == code);
+                            unique = byCode != null || lotByCode != null || uniques == null ? null : uniques.Rows.Cast<DataRow>().FirstOrDefault(r => text(uniques, r, "UniqueID") == code && !TypeInfo.ToBool(r["Sold"]));
+                            prodId = byCode != null ? ToLong(byCode[Pk(prods)]) : lotByCode != null ? ToLong(lotByCode["FKProdID"]) : unique != null ? ToLong(unique["FKProdID"]) : 0;
+                            if (lotByCode != null) lotId = ToLong(lotByCode[Pk(lots)]);
+                            if (unique != null) lotId = ToLong(unique["FKLotID"]);
+                        }
+                        if (prodId <= 0 && name != "")
+                        {
+                            var byName = prods.Rows.Cast<DataRow>().FirstOrDefault(r => (alias ? text(prods, r, "Alias") : text(prods, r, "NameToDisplay")).Equals(name, StringComparison.OrdinalIgnoreCase))
+                                ?? prods.Rows.Cast<DataRow>().FirstOrDefault(r => text(prods, r, "NameToDisplay").Equals(name, StringComparison.OrdinalIgnoreCase) || text(prods, r, "Alias").Equals(name, StringComparison.OrdinalIgnoreCase));
+                            if (byName != null) prodId = ToLong(byName[Pk(prods)]);
+                        }
+                        var prod = prods.Rows.Cast<DataRow>().FirstOrDefault(r => prodId > 0 && ToLong(r[Pk(prods)]) == prodId);
+                        var lotRows = prod == null || lots == null ? new List<DataRow>() : lots.Rows.Cast<DataRow>().Where(r => ToLong(r["FKProdID"]) == prodId && (lotId <= 0 || ToLong(r[Pk(lots)]) == lotId)).OrderBy(r => ToLong(r[Pk(lots)])).ToList();
+                        var stock = lotRows.ToDictionary(r => ToLong(r[Pk(lots)]), r => LotStock(ToLong(r[Pk(lots)]), location, "TotalQty"));
+                        if (!zero) lotRows = lotRows.Where(r => stock[ToLong(r[Pk(lots)])] > 0 || ToLong(r[Pk(lots)]) == lotId).ToList();
+                        decimal total = prod == null || lots == null ? 0 : lots.Rows.Cast<DataRow>().Where(r => ToLong(r["FKProdID"]) == prodId).Sum(r => LotStock(ToLong(r[Pk(lots)]), location, "TotalQty"));
+                        var p = prods.Clone();
+                        foreach (DataColumn c in p.Columns) { c.AutoIncrement = false; c.ReadOnly = false; }
+                        foreach (var c in new[] { "PKID", "CurrQty", "Stock" }) if (!p.Columns.Contains(c)) p.Columns.Add(c, c == "PKID" ? typeof(long) : typeof(decimal));
+                        if (prod != null) { var row = p.NewRow(); foreach (DataColumn c in prods.Columns) row[c.ColumnName] = prod[c]; row["PKID"] = prodId; row["CurrQty"] = row["Stock"] = total; p.Rows.Add(row); }
+                        t.Table(p); t.Done(done, 0x11, p.Rows.Count);
+                        foreach (var element in new[] { "Batch", "ProdLot_Dtl" })
+                        {
+                            var r = lots == null ? new DataTable(element) : lots.Clone();
+                            if (lots == null) r.Columns.Add("PKLotID", typeof(long));
+                            foreach (DataColumn c in r.Columns) { c.AutoIncrement = false; c.ReadOnly = false; }
+                            foreach (var c in new[] { "CurStock", "CurStockUnit2", "LotCurQty", "Stock", "CurrQty" }) if (!r.Columns.Contains(c)) r.Columns.Add(c, typeof(decimal));
+                            foreach (var x in lotRows)
+                            {
+                                var row = r.NewRow(); foreach (DataColumn c in lots.Columns) row[c.ColumnName] = x[c];
+                                long id = ToLong(x[Pk(lots)]);
+                                row["CurStock"] = row["LotCurQty"] = row["Stock"] = row["CurrQty"] = stock[id]; row["CurStockUnit2"] = LotStock(id, location, "TotalQtyUnit2");
+                                r.Rows.Add(row);
+                            }
+                            t.Table(r); t.Done(done, 0x11, r.Rows.Count);
+                        }
+                        if (uniques == null) { uniques = new DataTable("ProdUnique_Mas"); uniques.Columns.Add("PKProdUniqueID", typeof(long)); }
+                        Result(uniques, unique == null ? new DataRow[0] : new[] { unique });
+                        return true;
+                    }
+                case "uspgetcustomerinfo":
+                case "uspgetvendorinfo":
+                    {
+                        // (@FKPartyID, @TranAlias, @FKLocationID): the party of an entry as dsParty reads it: its master row (key
+                        // also as PKID), its balance as the master keeps it (CurrentBal), its five licences (License 1..5, from
+                        // the licence rows kept with the master), and no pending orders, points or pending entries.
+                        bool vendor = n.ToLowerInvariant() == "uspgetvendorinfo";
+                        var tb = Table(vendor ? "tblVendor_Mas" : "tblCustomer_Mas");
+                        long party = ToLong(val("FKPartyID"));
+                        var row = tb.Rows.Cast<DataRow>().FirstOrDefault(x => ToLong(x[Pk(tb)]) == party);
+                        var r = tb.Clone();
+                        foreach (DataColumn c in r.Columns) { c.AutoIncrement = false; c.ReadOnly = false; }
+                        if (!r.Columns.Contains("PKID")) r.Columns.Add("PKID", typeof(long));
+                        if (row != null) { var x = r.NewRow(); foreach (DataColumn c in tb.Columns) x[c.ColumnName] = row[c]; x["PKID"] = party; r.Rows.Add(x); }
+                        t.Table(r); t.Done(done, 0x11, r.Rows.Count);
+                        var bal = new DataTable("Balance"); bal.Columns.Add("CurrentBal", typeof(decimal));
+                        if (row != null) bal.Rows.Add(tb.Columns.Contains("CurrentBal") && !(row["CurrentBal"] is DBNull) ? Cast(row["CurrentBal"], typeof(decimal)) : 0m);
+                        t.Table(bal); t.Done(done, 0x11, bal.Rows.Count);
+                        var lic = new DataTable("LicDtl");
+                        lic.Columns.Add("FKPartyID", typeof(long)); lic.Columns.Add("Description", typeof(string)); lic.Columns.Add("No", typeof(string));
+                        lic.Columns.Add("IssueDate", typeof(DateTime)); lic.Columns.Add("ValidTill", typeof(DateTime)); lic.Columns.Add("ModeForm", typeof(int));
+                        string licName = vendor ? "tblVendorLic_Mas" : "tblCustomerLic_Mas";
+                        var kept = Db.Tables.Contains(licName) ? Db.Tables[licName] : null;
+                        for (int i = 1; row != null && i <= 5; i++)
+                        {
+                            var l = kept == null ? null : kept.Rows.Cast<DataRow>().FirstOrDefault(x => TypeInfo.Text(x["Description"]) == "License " + i
+                                && (kept.Columns.Contains("FKPartyID") && ToLong(x["FKPartyID"]) == party || kept.Columns.Contains(vendor ? "FKVendorID" : "FKCustomerID") && ToLong(x[vendor ? "FKVendorID" : "FKCustomerID"]) == party));
+                            lic.Rows.Add(party, "License " + i, l == null ? "" : TypeInfo.Text(l["No"]), l == null || !(l["IssueDate"] is DateTime) ? (object)DBNull.Value : l["IssueDate"],
+                                l == null || !(l["ValidTill"] is DateTime) ? (object)DBNull.Value : l["ValidTill"], 1);
+                        }
+                        t.Table(lic); t.Done(done, 0x11, lic.Rows.Count);
+                        foreach (var element in new[] { "PendingOrd", "Points", "PendingTran" })
+                        {
+                            var e = new DataTable(element); e.Columns.Add(element == "Points" ? "Points" : "ID", typeof(long));
+                            t.Table(e); t.Done(done, 0x11, 0);
+                        }
+                        return true;
+                    }
+                case "uspaccountadjdtlgetbyseriesid":
+                    {
+                        // (@SeriesID): the billing heads (add/less) set up for the series (tblSeriesBH_Lnk), each with its master's
+                        // columns, as an entry's BillingHead_Dtl rows.
+                        var links = Table("tblSeriesBH_Lnk");
+                        var heads = Table("tblBillingHead_Mas");
+                        long series = ToLong(val("SeriesID"));
+                        var r = new DataTable("BillingHead_Dtl");
+                        r.Columns.Add("FKSeriesID", typeof(long)); r.Columns.Add("FKBillingHeadID", typeof(long));
+                        foreach (DataColumn c in heads.Columns) if (!r.Columns.Contains(c.ColumnName) && c.ColumnName != Pk(heads)) r.Columns.Add(c.ColumnName, c.DataType);
+                        foreach (DataRow l in links.Rows.Cast<DataRow>().Where(x => ToLong(x["FKSeriesID"]) == series))
+                        {
+                            var h = heads.Rows.Cast<DataRow>().FirstOrDefault(x => ToLong(x[Pk(heads)]) == ToLong(l["FKBillingHeadID"]));
+                            if (h == null) continue;
+                            var row = r.NewRow(); row["FKSeriesID"] = series; row["FKBillingHeadID"] = ToLong(l["FKBillingHeadID"]);
+                            foreach (DataColumn c in heads.Columns) if (c.ColumnName != Pk(heads)) row[c.ColumnName] = h[c];
+                            r.Rows.Add(row);
+                        }
+                        t.Table(r); t.Done(done, 0x11, r.Rows.Count);
+                        return true;
+                    }
                 case "uspgetalluniqueids":
                     {
                         // (@ProdID): the product's unique ids (serial numbers), 0 for every product's.
