@@ -208,6 +208,15 @@ namespace SqlServerStandIn
                 case "uspseriesget":
                     SeriesGet(arg);
                     return true;
+                case "uspseriesnameget":
+                    {
+                        // (@SeriesID): the series' name (Series).
+                        var sr = SeriesRow(ToLong(val("SeriesID")));
+                        var r = new DataTable("Table"); r.Columns.Add("Series", typeof(string));
+                        if (sr != null) r.Rows.Add(TypeInfo.Text(sr["Series"]));
+                        t.Table(r); t.Done(done, 0x11, r.Rows.Count);
+                        return true;
+                    }
                 case "uspseriesselect":
                     {
                         // (@PKSeriesID): the series.
@@ -387,11 +396,15 @@ namespace SqlServerStandIn
                             if (lots == null) r.Columns.Add("PKLotID", typeof(long));
                             foreach (DataColumn c in r.Columns) { c.AutoIncrement = false; c.ReadOnly = false; }
                             foreach (var c in new[] { "CurStock", "CurStockUnit2", "LotCurQty", "Stock", "CurrQty" }) if (!r.Columns.Contains(c)) r.Columns.Add(c, typeof(decimal));
+                            if (!r.Columns.Contains("TranAlias")) r.Columns.Add("TranAlias", typeof(string));
                             foreach (var x in lotRows)
                             {
                                 var row = r.NewRow(); foreach (DataColumn c in lots.Columns) row[c.ColumnName] = x[c];
                                 long id = ToLong(x[Pk(lots)]);
                                 row["CurStock"] = row["LotCurQty"] = row["Stock"] = row["CurrQty"] = stock[id]; row["CurStockUnit2"] = LotStock(id, location, "TotalQtyUnit2");
+                                // The alias of the entry that brought the lot in (its series').
+                                var inSeries = lots.Columns.Contains("InTrnFKSeriesID") ? SeriesRow(ToLong(x["InTrnFKSeriesID"])) : null;
+                                row["TranAlias"] = inSeries == null || !inSeries.Table.Columns.Contains("TranAlias") ? "" : TypeInfo.Text(inSeries["TranAlias"]);
                                 r.Rows.Add(row);
                             }
                             t.Table(r); t.Done(done, 0x11, r.Rows.Count);
@@ -459,6 +472,90 @@ namespace SqlServerStandIn
                         t.Table(r); t.Done(done, 0x11, r.Rows.Count);
                         return true;
                     }
+                case "uspgetdistpromotions":
+                    {
+                        // (@productIds, @LocationID, @partyId, @mktIds, @salePur, @InvDate, @PromotionID, @InvTime): the promotions
+                        // (tblPromotion_Mas) of the lines' products or their groups, running on the entry's date, at its location
+                        // and for its party (or for any), not yet on the entry (PromotionID, the ones it holds).
+                        var tb = Table("tblPromotion_Mas");
+                        Func<string, List<long>> ids = k => TypeInfo.Text(val(k)).Split(',').Select(x => ToLong(x)).Where(x => x > 0).ToList();
+                        var prods = ids("productIds"); var groups = ids("mktIds"); var held = ids("PromotionID");
+                        long location = ToLong(val("LocationID")), party = ToLong(val("partyId"));
+                        DateTime date = DateOf(val("InvDate")).Date;
+                        string partyCol = TypeInfo.Text(val("salePur")).Trim() == "P" ? "FKVendorID" : "FKCustomerID";
+                        Func<DataRow, string, long> id = (x, c) => tb.Columns.Contains(c) ? ToLong(x[c]) : 0;
+                        Result(tb, tb.Rows.Cast<DataRow>().Where(x => (prods.Contains(id(x, "FKProdID")) || id(x, "FKProdID") == 0 && groups.Contains(id(x, "FKMktGroupID")))
+                            && !held.Contains(ToLong(x[Pk(tb)])) && (id(x, "FKLocationID") == 0 || id(x, "FKLocationID") == location) && (id(x, partyCol) == 0 || id(x, partyCol) == party)
+                            && (!tb.Columns.Contains("PromotionFromDt") || !(x["PromotionFromDt"] is DateTime) || ((DateTime)x["PromotionFromDt"]).Date <= date)
+                            && (!tb.Columns.Contains("PromotionToDt") || !(x["PromotionToDt"] is DateTime) || ((DateTime)x["PromotionToDt"]).Date >= date)));
+                        return true;
+                    }
+                case "usppricelistidget":
+                case "uspvendorpricelistidget":
+                    {
+                        // (@FKPartyID, @ProdID, @Batch, @Color, @MRP, @TranDate, @FKReferByID): the rate the price list
+                        // (tblPriceList_Mas) gives the party (or its refer-by) for the product, batch and colour where the list
+                        // applies them, and the MRP, on the date; nothing when it gives none.
+                        var tb = Table("tblPriceList_Mas");
+                        long party = ToLong(val("FKPartyID")), prod = ToLong(val("ProdID")), refer = ToLong(val("FKReferByID"));
+                        DateTime date = DateOf(val("TranDate")).Date;
+                        decimal mrp = Convert.ToDecimal(Cast(val("MRP") ?? 0m, typeof(decimal)), Inv);
+                        Func<DataRow, string, string> text = (x, c) => tb.Columns.Contains(c) ? TypeInfo.Text(x[c]).Trim() : "";
+                        var hit = tb.Rows.Cast<DataRow>().FirstOrDefault(x => ToLong(x["FKProdID"]) == prod
+                            && (ToLong(x["FKPartyID"]) == party && party > 0 || tb.Columns.Contains("FKReferByID") && refer > 0 && ToLong(x["FKReferByID"]) == refer)
+                            && (!tb.Columns.Contains("IsBatchApplied") || !TypeInfo.ToBool(x["IsBatchApplied"]) || text(x, "Batch") == TypeInfo.Text(val("Batch")).Trim())
+                            && (!tb.Columns.Contains("IsColorApplied") || !TypeInfo.ToBool(x["IsColorApplied"]) || text(x, "Color") == TypeInfo.Text(val("Color")).Trim())
+                            && (!tb.Columns.Contains("MRP") || x["MRP"] is DBNull || Convert.ToDecimal(x["MRP"], Inv) == 0 || Convert.ToDecimal(x["MRP"], Inv) == mrp)
+                            && (!tb.Columns.Contains("FromDate") || !(x["FromDate"] is DateTime) || ((DateTime)x["FromDate"]).Date <= date)
+                            && (!tb.Columns.Contains("ToDate") || !(x["ToDate"] is DateTime) || ((DateTime)x["ToDate"]).Date >= date));
+                        var r = new DataTable("Table"); r.Columns.Add("Rate", typeof(decimal));
+                        if (hit != null) r.Rows.Add(Cast(hit["Rate"], typeof(decimal)));
+                        t.Table(r); t.Done(done, 0x11, r.Rows.Count);
+                        return true;
+                    }
+                case "uspgetdiscounts":
+                    {
+                        // (@FKPartyID, @FKReferByID, @FKMktGroupID, @FKProdCatgID, @FKProdID, @SalePur, @InvDate): the discounts
+                        // (tblDiscount_Mas) for the party (or its refer-by, or anyone) on the product, its category or its group
+                        // (or on all), running on the date; the most particular first.
+                        var tb = Table("tblDiscount_Mas");
+                        DateTime date = DateOf(val("InvDate")).Date;
+                        Func<DataRow, string, long> id = (x, c) => tb.Columns.Contains(c) ? ToLong(x[c]) : 0;
+                        Func<DataRow, string, bool> fits = (x, c) => id(x, c) == 0 || id(x, c) == ToLong(val(c));
+                        Result(tb, tb.Rows.Cast<DataRow>().Where(x => fits(x, "FKPartyID") && fits(x, "FKReferByID") && fits(x, "FKProdID") && fits(x, "FKProdCatgID") && fits(x, "FKMktGroupID")
+                            && (!tb.Columns.Contains("FromDate") || !(x["FromDate"] is DateTime) || ((DateTime)x["FromDate"]).Date <= date)
+                            && (!tb.Columns.Contains("ToDate") || !(x["ToDate"] is DateTime) || ((DateTime)x["ToDate"]).Date >= date))
+                            .OrderByDescending(x => (id(x, "FKProdID") > 0 ? 4 : 0) + (id(x, "FKProdCatgID") > 0 ? 2 : 0) + (id(x, "FKMktGroupID") > 0 ? 1 : 0) + (id(x, "FKPartyID") > 0 ? 8 : 0)));
+                        return true;
+                    }
+                case "uspsetactlogadd":
+                    {
+                        // (@FKUserID, @FKSeriesID, @FKID, @ActType, @Remark): a line of the activity log of an entry's save,
+                        // delete or print, kept in tblActLog.
+                        DataTable tb;
+                        if (Db.Tables.Contains("tblActLog")) tb = Db.Tables["tblActLog"];
+                        else
+                        {
+                            tb = Db.Tables.Add("tblActLog");
+                            tb.Columns.Add("PKActLogID", typeof(long)).ExtendedProperties["Identity"] = "1"; tb.ExtendedProperties["PK"] = "PKActLogID";
+                            foreach (var c in new[] { "FKUserID", "FKSeriesID", "FKID" }) tb.Columns.Add(c, typeof(long));
+                            tb.Columns.Add("ActType", typeof(string)); tb.Columns.Add("Remark", typeof(string)); tb.Columns.Add("DATE_MODIFIED", typeof(DateTime));
+                        }
+                        var row = NewRow(tb);
+                        foreach (var x in ps) { string c = x.Name.TrimStart('@'); if (tb.Columns.Contains(c)) Set(row, tb.Columns[c], x.Value); }
+                        row["DATE_MODIFIED"] = DateTime.Now;
+                        tb.Rows.Add(row);
+                        s.Store.Changed(Db); t.Done(done, 0x11, 1, 0xC3);
+                        return true;
+                    }
+                case "uspislotdeletablebyqty":
+                    {
+                        // (@ProdId, @LotId, @LocationId, @pQty, @Qty -> @OutParam): 1 when the lot's stock at the location can give
+                        // back what an inward line took (pQty) less what it keeps (Qty) without going below nothing.
+                        decimal pq = Convert.ToDecimal(Cast(val("pQty") ?? 0m, typeof(decimal)), Inv), q = Convert.ToDecimal(Cast(val("Qty") ?? 0m, typeof(decimal)), Inv);
+                        SetOut(arg, "OutParam", LotStock(ToLong(val("LotId")), ToLong(val("LocationId")), "TotalQty") - pq + q >= 0 ? 1L : 0L);
+                        return true;
+                    }
                 case "uspgetalluniqueids":
                     {
                         // (@ProdID): the product's unique ids (serial numbers), 0 for every product's.
@@ -490,6 +587,13 @@ namespace SqlServerStandIn
             foreach (DataColumn c in line.Table.Columns)
                 if (tb.Columns.Contains(c.ColumnName) && c.ColumnName != Pk(tb) && !(line[c] is DBNull) && TypeInfo.Text(line[c]) != "") Set(lot, tb.Columns[c.ColumnName], line[c]);
             if (tb.Columns.Contains("PurchaseRate") && line.Table.Columns.Contains("Rate") && (lot["PurchaseRate"] is DBNull || ToLong(lot["PurchaseRate"]) == 0)) Set(lot, tb.Columns["PurchaseRate"], line["Rate"]);
+            // The entry that brought the lot in, and the units of its rates as the line gives them.
+            foreach (var c in new[] { "InTrnID:ID", "InTrnFKSeriesID:FKSeriesID", "MRPSaleRateUnit:MRPUnit", "MRPSaleRateUnitDesc:MRPUnitDesc", "PurRateUnitDesc:PurchaseRateUnitDesc" })
+            {
+                string to = c.Split(':')[0], from = c.Split(':')[1];
+                if (!tb.Columns.Contains(to)) tb.Columns.Add(to, to.StartsWith("InTrn") ? typeof(long) : typeof(string));
+                if (line.Table.Columns.Contains(from) && !(line[from] is DBNull)) Set(lot, tb.Columns[to], line[from]);
+            }
             tb.Rows.Add(lot);
             return ToLong(lot[Pk(tb)]);
         }
@@ -503,12 +607,20 @@ namespace SqlServerStandIn
                 {
                     var tb = TranTable(tr, element, false);
                     if (tb == null || !tb.Columns.Contains("FKLotID") || !tb.Columns.Contains("StockFlag") || !tb.Columns.Contains(qty)) continue;
+                    var main = tr.Main == "tblStockTransfer_Trn" ? TranTable(tr, "Transaction", false) : null;
                     foreach (DataRow r in tb.Rows)
                     {
-                        if (ToLong(r["FKLotID"]) != lot || location > 0 && tb.Columns.Contains("FKLocationID") && ToLong(r["FKLocationID"]) != location) continue;
+                        if (ToLong(r["FKLotID"]) != lot) continue;
                         string flag = TypeInfo.Text(r["StockFlag"]).Trim();
                         decimal q = r[qty] is DBNull ? 0 : Convert.ToDecimal(Cast(r[qty], typeof(decimal)), Inv);
-                        sum += flag == "I" ? q : flag == "O" ? -q : 0;
+                        if (location <= 0 || !tb.Columns.Contains("FKLocationID") || ToLong(r["FKLocationID"]) == location) sum += flag == "I" ? q : flag == "O" ? -q : 0;
+                        // A stock transfer's line leaves its location for the in-transit one (TempLocationID), or, once received,
+                        // for the location it was sent to (ToLocationID).
+                        var entry = main == null || flag != "O" ? null : main.Rows.Cast<DataRow>().FirstOrDefault(e => ToLong(e[tr.Key]) == ToLong(r[tr.Link]));
+                        if (entry == null) continue;
+                        bool received = main.Columns.Contains("IsReceived") && TypeInfo.ToBool(entry["IsReceived"]);
+                        string to = received ? "ToLocationID" : "TempLocationID";
+                        if (location <= 0 || main.Columns.Contains(to) && ToLong(entry[to]) == location) sum += q;
                     }
                 }
             return sum;
@@ -538,7 +650,19 @@ namespace SqlServerStandIn
                 && (prefix == "" || text(r, "Series").StartsWith(prefix, StringComparison.OrdinalIgnoreCase))
                 && (from == DateTime.MinValue || !tb.Columns.Contains("ToDate") || !(r["ToDate"] is DateTime) || ((DateTime)r["ToDate"]).Date >= from.Date)
                 && (to == DateTime.MinValue || !tb.Columns.Contains("FromDate") || !(r["FromDate"] is DateTime) || ((DateTime)r["FromDate"]).Date <= to.Date));
-            Result(tb, rows.OrderBy(r => ToLong(r[Pk(tb)])));
+            // With the name of the series' transaction (TranName), as the entry screens read it (the transaction master's, else the series' own).
+            var r2 = tb.Clone();
+            foreach (DataColumn c in r2.Columns) { c.AutoIncrement = false; c.ReadOnly = false; }
+            if (!r2.Columns.Contains("TranName")) r2.Columns.Add("TranName", typeof(string));
+            var trans = Db.Tables.Contains("tblTran_Mas") ? Db.Tables["tblTran_Mas"] : null;
+            foreach (var x in rows.OrderBy(r => ToLong(r[Pk(tb)])))
+            {
+                var row = r2.NewRow(); foreach (DataColumn c in tb.Columns) row[c.ColumnName] = x[c];
+                var tran = trans == null ? null : trans.Rows.Cast<DataRow>().FirstOrDefault(y => TypeInfo.Text(y["TranAlias"]).Trim() == text(x, "TranAlias"));
+                if (!tb.Columns.Contains("TranName") || text(x, "TranName") == "") row["TranName"] = tran != null ? TypeInfo.Text(tran["TranName"]) : text(x, "TransactionName");
+                r2.Rows.Add(row);
+            }
+            t.Table(r2); t.Done(done, 0x11, r2.Rows.Count);
         }
 
         /// <summary>A table a procedure names (@TableName), null when the database has none of that name yet.</summary>
@@ -628,6 +752,14 @@ namespace SqlServerStandIn
                 var rows = element == "Transaction" ? EntryRows(tr, tb, series, id)
                     : tb.Rows.Cast<DataRow>().Where(x => ToLong(x[tr.Link]) == id).ToArray();
                 foreach (var x in rows) r.Rows.Add(cols.Select(c => x[c]).ToArray());
+                // A stored row comes back as one to edit (ModeForm 1), its p<X> columns holding X as stored: what the
+                // entry took before, which the screen credits back (a line's pQty, pFKLotID; the entry's pDraftMode).
+                var prev = r.Columns.Cast<DataColumn>().Where(c => c.ColumnName.Length > 1 && c.ColumnName[0] == 'p' && char.IsUpper(c.ColumnName[1]) && r.Columns.Contains(c.ColumnName.Substring(1))).ToList();
+                foreach (DataRow x in r.Rows)
+                {
+                    foreach (var c in prev) x[c] = Cast(x[c.ColumnName.Substring(1)], c.DataType);
+                    if (element != "Transaction" && r.Columns.Contains("ModeForm")) x["ModeForm"] = Cast(1, r.Columns["ModeForm"].DataType);
+                }
                 t.Table(r); t.Done(done, 0x11, r.Rows.Count);
             }
         }
