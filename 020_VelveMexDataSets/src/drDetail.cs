@@ -96,7 +96,7 @@ namespace VelveMex.DataSets
 
         public string Brand { get { try { return (string)this["Brand"]; } catch { return ""; } } set { this["Brand"] = value; } }
 
-        public string Product { get { try { return (string)this["Product"]; } catch { return ""; } } set { this["Product"] = value; } }
+        public string Product { get { try { return (string)this["ProdProduct"]; } catch { return ""; } } set { this["ProdProduct"] = value; } }
 
         public string Batch { get { try { return (string)this["Batch"]; } catch { return ""; } } set { this["Batch"] = value; } }
 
