@@ -556,6 +556,65 @@ namespace SqlServerStandIn
                         SetOut(arg, "OutParam", LotStock(ToLong(val("LotId")), ToLong(val("LocationId")), "TotalQty") - pq + q >= 0 ? 1L : 0L);
                         return true;
                     }
+                case "uspprattendencegetctc":
+                    {
+                        // (@EmpID): a monthly salary entry as the employee's salary structure starts it (dsMonthlySalary's tables
+                        // in order): the entry with the employee, CTC and basic, in this year; the structure's salary heads as its
+                        // SaleHead rows.
+                        var tr = Trans.First(x => x.Aliases.Contains("PRLF"));
+                        var stur = Table("tblPRSalStur_Mas");
+                        var heads = Db.Tables.Contains("tblPRSalStur_Dtl") ? Db.Tables["tblPRSalStur_Dtl"] : null;
+                        var emps = Db.Tables.Contains("tblEmp_Mas") ? Db.Tables["tblEmp_Mas"] : null;
+                        long emp = ToLong(val("EmpID"));
+                        var st = stur.Rows.Cast<DataRow>().FirstOrDefault(x => ToLong(x["FKEmpID"]) == emp);
+                        var e = emps == null ? null : emps.Rows.Cast<DataRow>().FirstOrDefault(x => ToLong(x[Pk(emps)]) == emp);
+                        foreach (var element in tr.Tables)
+                        {
+                            var r = new DataTable(element);
+                            if (element == "Transaction")
+                            {
+                                foreach (var c in new[] { "FKSalesPerID", "FKEmpID" }) r.Columns.Add(c, typeof(long));
+                                r.Columns.Add("SalesPerson", typeof(string));
+                                foreach (var c in new[] { "SalCTC", "SalBasic", "BasicSal" }) r.Columns.Add(c, typeof(decimal));
+                                r.Columns.Add("SalYear", typeof(long));
+                                if (st != null)
+                                    r.Rows.Add(emp, emp, e == null ? TypeInfo.Text(st["Employee"]) : TypeInfo.Text(e["Employee"]), Cast(st["SalCTC"], typeof(decimal)), Cast(st["SalBasic"], typeof(decimal)), Cast(st["SalBasic"], typeof(decimal)), (long)DateTime.Today.Year);
+                            }
+                            else if (element == "SaleHead" && heads != null)
+                            {
+                                foreach (DataColumn c in heads.Columns) if (c.ColumnName != Pk(heads)) r.Columns.Add(c.ColumnName, c.DataType);
+                                long sid = st == null ? -1 : ToLong(st[Pk(stur)]);
+                                foreach (DataRow h in heads.Rows.Cast<DataRow>().Where(h => heads.Columns.Contains("FKSalSturID") && ToLong(h["FKSalSturID"]) == sid || heads.Columns.Contains("FKID") && ToLong(h["FKID"]) == sid))
+                                {
+                                    var row = r.NewRow(); foreach (DataColumn c in r.Columns) row[c.ColumnName] = h[c.ColumnName];
+                                    if (r.Columns.Contains("ModeForm")) row["ModeForm"] = 0;
+                                    r.Rows.Add(row);
+                                }
+                            }
+                            else r.Columns.Add("ID", typeof(long));
+                            t.Table(r); t.Done(done, 0x11, r.Rows.Count);
+                        }
+                        return true;
+                    }
+                case "uspprgetmonthyear":
+                case "uspprattendencegetmaxmonth":
+                case "uspprattendenceleavebaldtl":
+                    {
+                        // The employee's monthly salary entries (@EmpID; @SalYear): the year of the latest (uspPRGetMonthYear), the
+                        // last month entered in the year (uspPRAttendenceGetMaxMonth), the leave balance the latest one left
+                        // (uspPRAttendenceLeaveBalDtl); 0 when there is none. Through @OutParam.
+                        var tr = Trans.First(x => x.Aliases.Contains("PRLF"));
+                        var tb = TranTable(tr, "Transaction", false);
+                        long emp = ToLong(val("EmpID")), year = ToLong(val("SalYear"));
+                        Func<DataRow, string, long> num = (x, c) => tb.Columns.Contains(c) ? ToLong(x[c]) : 0;
+                        var rows = tb == null ? new List<DataRow>() : tb.Rows.Cast<DataRow>().Where(x => num(x, "FKSalesPerID") == emp).OrderBy(x => num(x, "SalYear")).ThenBy(x => num(x, "FKMonthID")).ThenBy(x => ToLong(x[tr.Key])).ToList();
+                        string op = n.ToLowerInvariant();
+                        object v = op == "uspprgetmonthyear" ? (object)rows.Select(x => num(x, "SalYear")).DefaultIfEmpty(0).Max()
+                            : op == "uspprattendencegetmaxmonth" ? (object)rows.Where(x => num(x, "SalYear") == year).Select(x => num(x, "FKMonthID")).DefaultIfEmpty(0).Max()
+                            : rows.Count == 0 || !tb.Columns.Contains("EmpLeaveBal") || rows.Last()["EmpLeaveBal"] is DBNull ? 0m : Cast(rows.Last()["EmpLeaveBal"], typeof(decimal));
+                        SetOut(arg, "OutParam", v);
+                        return true;
+                    }
                 case "uspgetalluniqueids":
                     {
                         // (@ProdID): the product's unique ids (serial numbers), 0 for every product's.
@@ -807,6 +866,7 @@ namespace SqlServerStandIn
             {
                 var tb = xt.TableName == "Transaction" ? main : TranTable(tr, xt.TableName, true);
                 string own = xt.TableName == "Transaction" ? "PKInvID" : xt.TableName == "Detail" || xt.TableName == "ReturnDtl" ? "ID" : null;
+                if (own == "PKInvID" && !xt.Columns.Contains(own)) xt.Columns.Add(own);
                 if (own != null && xt.Columns.Contains(own)) foreach (DataRow xr in xt.Rows) xr[own] = id.ToString();
                 foreach (DataColumn xc in xt.Columns)
                     if (!tb.Columns.Contains(xc.ColumnName)) tb.Columns.Add(xc.ColumnName, TranType(xc.ColumnName, xt));
@@ -823,7 +883,12 @@ namespace SqlServerStandIn
                         xr["FKLotID"] = NewLot(xr).ToString();
                     var row = tb == main ? entry : NewRow(tb);
                     foreach (DataColumn xc in xt.Columns)
-                        if (xc.ColumnName != tr.Key || tb != main) Set(row, tb.Columns[xc.ColumnName], xr[xc]);
+                        if (xc.ColumnName != tr.Key || tb != main)
+                        {
+                            // A date before SQL Server's first (a data set's DateTime.MinValue: no date) is kept as none.
+                            var c = tb.Columns[xc.ColumnName];
+                            Set(row, c, c.DataType == typeof(DateTime) && DateOf(xr[xc]) < new DateTime(1753, 1, 1) ? DBNull.Value : xr[xc]);
+                        }
                     if (tb != main) { row[tr.Link] = id; tb.Rows.Add(row); }
                 }
             }
