@@ -57,6 +57,8 @@ namespace BL.Payroll
             GetIDListSP = "uspPRAttendenceGetList";
             TranTableName = "tblPREmpAttn_Dtl";
             UniqueColumn = "PKEmpAttnID";
+            // A salary entry's lines are its salary heads (SalHeadAttn), not products.
+            CheckDetailCount = false;
         }
 
 
