@@ -182,8 +182,10 @@ namespace SqlServerStandIn
                         var tr = Trans.FirstOrDefault(x => x.Aliases.Contains(TypeInfo.Text(val("TranAlias")).Trim()));
                         var tb = tr == null ? null : TranTable(tr, "Transaction", false);
                         var r = new DataTable("Table"); r.Columns.Add("ID", typeof(long)); r.Columns.Add("FKSeriesID", typeof(long));
-                        if (tb != null && tb.Columns.Contains("RefNo") && tb.Columns.Contains("FKPartyID"))
-                            foreach (var x in tb.Rows.Cast<DataRow>().Where(x => TypeInfo.Text(x["RefNo"]).Trim().Equals(TypeInfo.Text(val("VendorInvNo")).Trim(), StringComparison.OrdinalIgnoreCase)
+                        // The reference number is the entry's RefNo, which the data set keeps in its GRNo column.
+                        string refCol = tb == null ? null : new[] { "GRNo", "RefNo" }.FirstOrDefault(tb.Columns.Contains);
+                        if (refCol != null && tb.Columns.Contains("FKPartyID"))
+                            foreach (var x in tb.Rows.Cast<DataRow>().Where(x => TypeInfo.Text(x[refCol]).Trim().Equals(TypeInfo.Text(val("VendorInvNo")).Trim(), StringComparison.OrdinalIgnoreCase)
                                 && ToLong(x["FKPartyID"]) == ToLong(val("VendorID")) && ToLong(x[tr.Key]) != ToLong(val("MainID"))))
                                 r.Rows.Add(ToLong(x[tr.Key]), ToLong(x["FKSeriesID"]));
                         t.Table(r); t.Done(done, 0x11, r.Rows.Count);
