@@ -617,6 +617,60 @@ namespace SqlServerStandIn
                         SetOut(arg, "OutParam", v);
                         return true;
                     }
+                case "uspdistinctrecentget":
+                    {
+                        // (@FKUserID): the screens of the user's recent entries (tblRecentDocument), each once: FKFormID, TransactionName.
+                        var tb = Table("tblRecentDocument");
+                        var r = new DataTable("DistinctRecent"); r.Columns.Add("FKFormID", typeof(long)); r.Columns.Add("TransactionName", typeof(string));
+                        foreach (var g in tb.Rows.Cast<DataRow>().Where(x => ToLong(x["FKUserID"]) == ToLong(val("FKUserID"))).GroupBy(x => ToLong(x["FKFormID"])))
+                            r.Rows.Add(g.Key, TypeInfo.Text(g.First()["TransactionName"]));
+                        t.Table(r); t.Done(done, 0x11, r.Rows.Count);
+                        return true;
+                    }
+                case "uspmaxsrnoget":
+                    {
+                        // (@FKSeriesID, @MainID, @TableName, @IDColumnName, @TranAlias -> @OutParam): the last line number (SrNo) of
+                        // the entry's lines in the table named.
+                        var tb = Named(val("TableName"));
+                        string col = TypeInfo.Text(val("IDColumnName"));
+                        long id = ToLong(val("MainID")), series = ToLong(val("FKSeriesID"));
+                        SetOut(arg, "OutParam", tb == null || !tb.Columns.Contains("SrNo") || !tb.Columns.Contains(col) ? 0L
+                            : tb.Rows.Cast<DataRow>().Where(x => ToLong(x[col]) == id && (!tb.Columns.Contains("FKSeriesID") || ToLong(x["FKSeriesID"]) == series)).Select(x => ToLong(x["SrNo"])).DefaultIfEmpty(0).Max());
+                        return true;
+                    }
+                case "uspstockvaluationgetmaxentryno":
+                    {
+                        // The last number of the stock valuations (0 before the first).
+                        var tr = Trans.First(x => x.Aliases.Contains("CSTK"));
+                        var tb = TranTable(tr, "Transaction", false);
+                        TranScalar("EntryNo", tb == null || !tb.Columns.Contains("EntryNo") ? 0L : tb.Rows.Cast<DataRow>().Select(x => ToLong(x["EntryNo"])).DefaultIfEmpty(0).Max());
+                        return true;
+                    }
+                case "uspstocktransferindentlistget":
+                    {
+                        // (@FromDate, @ToDate, @SeriesFilter, @OnlyIsReceivedData, @FKUserID): the indents dated in the range (either
+                        // end may be open), of the series listed, only the received ones when asked; with the names of their keys.
+                        var tr = Trans.First(x => x.Aliases.Contains("LTRI"));
+                        var tb = TranTable(tr, "Transaction", true);
+                        DateTime from = DateOf(val("FromDate")), to = DateOf(val("ToDate"));
+                        var series = TypeInfo.Text(val("SeriesFilter")).Split(',').Select(x => ToLong(x)).Where(x => x > 0).ToList();
+                        bool received = TypeInfo.ToBool(val("OnlyIsReceivedData"));
+                        Emit(tb, tb.Rows.Cast<DataRow>().Where(x => InPeriod(x, from, to) && (series.Count == 0 || series.Contains(ToLong(x["FKSeriesID"])))
+                            && (!received || tb.Columns.Contains("IsReceived") && TypeInfo.ToBool(x["IsReceived"]))));
+                        return true;
+                    }
+                case "usppurorddtlget":
+                    {
+                        // (@Status, @FKLocationID): the purchase orders' lines of that status (OrderStatus; O: still open) at the
+                        // locations listed (all when none).
+                        var tr = Trans.First(x => x.Aliases.Contains("PORD"));
+                        var tb = TranTable(tr, "Detail", true);
+                        string status = TypeInfo.Text(val("Status")).Trim();
+                        var locations = TypeInfo.Text(val("FKLocationID")).Split(',').Select(x => ToLong(x)).Where(x => x > 0).ToList();
+                        Result(tb, tb.Rows.Cast<DataRow>().Where(x => (status == "" || !tb.Columns.Contains("OrderStatus") || TypeInfo.Text(x["OrderStatus"]).Trim() == status)
+                            && (locations.Count == 0 || !tb.Columns.Contains("FKLocationID") || locations.Contains(ToLong(x["FKLocationID"])))));
+                        return true;
+                    }
                 case "uspgetalluniqueids":
                     {
                         // (@ProdID): the product's unique ids (serial numbers), 0 for every product's.
