@@ -7,8 +7,15 @@
 //   its save takes @AddData, gives a new entry the next id and the next entry number of its series; its delete,
 //   convert-to-draft/cancel, ID list and reference check work on those rows.
 //   The procedures that name their table (uspGetLastEntryNo, uspIsSeriesNoExist, uspGetnUIDIfExist, uspIsIDExist,
-//   uspGetIDForNavigation, uspGetLastEntryDate) read it; the series of an entry screen (uspSeriesGet, uspSeriesSelect,
-//   uspGetDeleteRight, uspGetSeriesLocked) come from tblSeries_Mas.
+//   uspGetIDForNavigation, uspGetLastEntryDate, uspMaxSrNoGet) read it; the series of an entry screen (uspSeriesGet,
+//   uspSeriesSelect, uspSeriesNameGet, uspGetDeleteRight, uspGetSeriesLocked) come from tblSeries_Mas.
+//   What an entry's header and lines look up: its party (uspGetCustomerInfo/uspGetVendorInfo), a line's product, lots
+//   and stock (uspGetProductByBarcode, uspDistInvGetLot, uspProductStockGet, uspIsLotDeletableByQty; a lot's stock is
+//   summed from the lines the entries keep), price lists, discounts, promotions, the series' billing heads, a monthly
+//   salary's structure and last entries. And the lists of the transactions, batches, lot rates, unique ids, financial
+//   years, day books and schedulable screens.
+//   Not served, as reports the database computes across transactions: uspGetBankStatement, uspGetUniqueIdDiff,
+//   uspRecalAccBalance, uspGetVoucherAmtDifff, uspGetMaxSeqNo.
 using System;
 using System.Collections.Generic;
 using System.Data;
