@@ -15,7 +15,7 @@
 //   salary's structure and last entries. And the lists of the transactions, batches, lot rates, unique ids, financial
 //   years, day books and schedulable screens.
 //   Not served, as reports the database computes across transactions: uspGetBankStatement, uspGetUniqueIdDiff,
-//   uspRecalAccBalance, uspGetVoucherAmtDifff, uspGetMaxSeqNo.
+//   uspRecalAccBalance, uspGetVoucherAmtDifff, uspGetMaxSeqNo, uspPDCPaymentGetAll, uspPDCDepositGetAll.
 using System;
 using System.Collections.Generic;
 using System.Data;
