@@ -74,6 +74,20 @@ namespace Dravevo.Sale
             this.CreateControls();
         }
 
+        /// <summary>
+        /// An invoice of a series, as frmMainPage.FormInfo and the transaction logs open node 383
+        /// with a series: (node, series, false).
+        /// </summary>
+        public SalesInvoice(object Tag, long FKSeriesID, bool IsCounterSales)
+        {
+            InitializeComponent();
+            this.Tag = Tag;
+            this.FKSeriesID = FKSeriesID;
+            this.IsCounterSales = IsCounterSales;
+
+            this.CreateControls();
+        }
+
         public SalesInvoice(bool IsCounterSales, VelveMex.DataSets.dsPurchase dsCounterSales)
         {
             InitializeComponent();

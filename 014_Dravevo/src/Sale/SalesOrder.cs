@@ -55,6 +55,19 @@ namespace Dravevo.Sale
             SearchProductID = ProductID;
         }
 
+        /// <summary>
+        /// An order of a series, as frmMainPage.FormInfo and the transaction logs open node 382
+        /// with a series: (node, series, false).
+        /// </summary>
+        public SalesOrder(object Tag, long FKSeriesID, bool IsFromInvoice)
+        {
+            InitializeComponent();
+            this.Tag = Tag;
+            this.FKSeriesID = FKSeriesID;
+            this.IsFromInvoice = IsFromInvoice;
+            CreateControls();
+        }
+
         public SalesOrder(object Tag, bool IsFromInvoice, dsPurchase dsInvoice)
         {
             InitializeComponent();
