@@ -59,10 +59,10 @@ namespace Dravevo
                 FormName = dgDtl.FindForm().Name;
             }
             DataSet dsLayout = objService.wsGetGridLayouts(FormName, dgDtl.Name);
-            if (dsLayout != null && dsLayout.Tables.Count > 0 && dsLayout.Tables[0].Rows.Count > 0 && SwilConvert.ToString(dsLayout.Tables[0].Rows[0]["XMLFile"]) != "")
+            if (dsLayout != null && dsLayout.Tables.Count > 0 && dsLayout.Tables[0].Rows.Count > 0 && SwilConvert.ToString(dsLayout.Tables[0].Rows[0]["GridXMLFile"]) != "")
             {
                 string strFile = System.IO.Path.GetTempFileName();
-                System.IO.File.WriteAllText(strFile, SwilConvert.ToString(dsLayout.Tables[0].Rows[0]["XMLFile"]));
+                System.IO.File.WriteAllText(strFile, SwilConvert.ToString(dsLayout.Tables[0].Rows[0]["GridXMLFile"]));
                 dgDtl.LoadLayout(strFile);
                 System.IO.File.Delete(strFile);
             }

@@ -83,13 +83,32 @@ namespace SqlServerStandIn
                         return;
                     }
                 case "uspgetgridlayouts":
-                    Result(GridLayouts(), LayoutRows(GridLayouts(), arg));
-                    return;
+                    {
+                        // The layout of the role (or user), else the one saved as the default of the form's grid.
+                        var rows = LayoutRows(GridLayouts(), arg).ToList();
+                        if (rows.Count == 0) rows = GridLayouts().Rows.Cast<DataRow>().Where(r => TypeInfo.ToBool(r["SetAsDefault"])
+                            && new[] { "FormName", "GridName" }.All(k => !arg.ContainsKey(k) || string.Equals(TypeInfo.Text(r[k]), TypeInfo.Text(arg[k].Value), StringComparison.OrdinalIgnoreCase))).ToList();
+                        Result(GridLayouts(), rows);
+                        return;
+                    }
                 case "uspgridlayoutsdelete":
                     {
                         var tb = GridLayouts();
                         foreach (var r in LayoutRows(tb, arg).ToList()) tb.Rows.Remove(r);
                         s.Store.Changed(Db); t.Done(done, 0x11, 1, 0xC5);
+                        return;
+                    }
+                case "uspfillreturntype":
+                    {
+                        // (@IsExpiry, @IncludeMRPToMRP): the return types (id, name, MRP-to-MRP mark), the expiry ones only
+                        // when products carry expiry dates, the MRP to MRP ones only when asked for.
+                        var tb = Table("tblReturnType_Mas");
+                        var r = new DataTable("Table");
+                        foreach (var c in new[] { "PKReturnTypeID", "ReturnTypeDesc", "IsMRPToMRP" }) r.Columns.Add(c, tb.Columns[c].DataType);
+                        foreach (DataRow x in tb.Select("", "PKReturnTypeID"))
+                            if ((TypeInfo.ToBool(val("IsExpiry")) || !TypeInfo.ToBool(x["IsExpiry"])) && (TypeInfo.ToBool(val("IncludeMRPToMRP")) || !TypeInfo.ToBool(x["IsMRPToMRP"])))
+                                r.Rows.Add(x["PKReturnTypeID"], x["ReturnTypeDesc"], x["IsMRPToMRP"]);
+                        t.Table(r); t.Done(done, 0x11, r.Rows.Count);
                         return;
                     }
                 case "uspupdateextendedproperty":
@@ -139,6 +158,7 @@ namespace SqlServerStandIn
             foreach (var c in new[] { "FormName", "GridName", "GridXMLFile", "UDFName" }) tb.Columns.Add(c, typeof(string));
             tb.Columns.Add("FKRoleID", typeof(long));
             tb.Columns.Add("FKUserID", typeof(long));
+            tb.Columns.Add("SetAsDefault", typeof(bool));
             return tb;
         }
 

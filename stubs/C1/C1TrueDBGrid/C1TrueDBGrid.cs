@@ -40,7 +40,7 @@ namespace C1.Win.C1TrueDBGrid
                 if (CurrentCellAddress.Y == lastRow && CurrentCellAddress.X == lastCol) return;
                 var a = new RowColChangeEventArgs(lastRow, lastCol);
                 lastRow = CurrentCellAddress.Y; lastCol = CurrentCellAddress.X;
-                RowColChange?.Invoke(this, a);
+                if (!binding) RowColChange?.Invoke(this, a);
             };
             base.CellBeginEdit += (s, e) =>
             {

@@ -59,11 +59,26 @@ namespace C1.Win.C1TrueDBGrid.BaseGrid
         public SplitCollection Splits { get; }
         public C1DisplayColumnCollection DisplayColumns => Splits[0].DisplayColumns;
 
+        // A DataMember naming the DataTable that is the DataSource names the table itself (the screens' drop-downs set both).
+        public new string DataMember
+        {
+            get { return base.DataMember; }
+            set { base.DataMember = DataSource is System.Data.DataTable && ((System.Data.DataTable)DataSource).TableName == value ? "" : value; }
+        }
+
         public void SetDataBinding(object dataSource, string dataMember) { SetDataBinding(dataSource, dataMember, false); }
+        // While the grid binds, its first current cell is no move of the user's (no RowColChange).
+        internal bool binding;
         public void SetDataBinding(object dataSource, string dataMember, bool holdFields)
         {
-            base.DataMember = dataMember ?? "";
-            base.DataSource = dataSource;
+            binding = true;
+            try
+            {
+                // The source first, then the member: Mono's grid, once shown, makes no columns for a member set before its source.
+                if (base.DataSource != dataSource) { base.DataMember = ""; base.DataSource = dataSource; }
+                base.DataMember = dataMember ?? "";
+            }
+            finally { binding = false; }
         }
         public void SetDataBinding() { var d = DataSource; base.DataSource = null; base.DataSource = d; }
         public void Rebind() { SetDataBinding(); }
@@ -163,7 +178,13 @@ namespace C1.Win.C1TrueDBGrid.BaseGrid
         public bool ScrollTrack { get; set; }
         public VisualStyle VisualStyle { get; set; }
         public FlatModeEnum FlatStyle { get; set; }
-        public string PropBag { get; set; }
+        // The design-time layout: a drop-down's columns before it is bound (the layout XML LoadLayout reads).
+        string propBag;
+        public string PropBag
+        {
+            get { return propBag; }
+            set { propBag = value; if (value != null && value.TrimStart().StartsWith("<Layout")) LoadLayout(System.Xml.Linq.XElement.Parse(value)); }
+        }
         public List<Image> Images { get; } = new List<Image>();
         public GridLines RowDivider { get; } = new GridLines();
         public Color RowSubDividerColor { get; set; }
@@ -230,15 +251,19 @@ namespace C1.Win.C1TrueDBGrid.BaseGrid
             x.Save(stream);
         }
         public void SaveLayout(string path) { using (var f = File.Create(path)) SaveLayout(f); }
-        // Puts back a saved layout on the columns of the same fields; other columns stay as they are.
+        // Puts back a saved layout on the columns of the same fields, adding the layout's columns the grid lacks; other columns stay as they are.
         public void LoadLayout(string path)
         {
             System.Xml.Linq.XElement x;
             try { x = System.Xml.Linq.XElement.Load(path); } catch (System.Xml.XmlException) { return; }
+            LoadLayout(x);
+        }
+        void LoadLayout(System.Xml.Linq.XElement x)
+        {
             foreach (var e in x.Elements("Column"))
             {
                 var c = dataColumns.Find(d => string.Equals(d.DataField, (string)e.Attribute("DataField"), StringComparison.OrdinalIgnoreCase));
-                if (c == null) continue;
+                if (c == null) Columns.Add(c = new C1DataColumn((string)e.Attribute("Caption") ?? "", (string)e.Attribute("DataField") ?? ""));
                 c.Caption = (string)e.Attribute("Caption") ?? c.Caption;
                 c.col.Visible = (bool?)e.Attribute("Visible") ?? c.col.Visible;
                 if ((int?)e.Attribute("Width") > 0) c.col.Width = (int)e.Attribute("Width");
