@@ -15,7 +15,10 @@
 //                              against the users table (tblUser_Mas) and their rights (tblUserRightAccess);
 //   uspGetPrimaryKeyColumn, uspUpdateExtendedProperty     as GlobalConnection uses them;
 //   uspGridLayoutsAddUpd, uspGetGridLayouts, uspGridLayoutsDelete   the saved grid and ribbon layouts
-//                              (@XMLFile as GridXMLFile) per form, grid, role and user, as BL.Main.blGeneral keeps them.
+//                              (@XMLFile as GridXMLFile) per form, grid, role and user, as BL.Main.blGeneral keeps them,
+//                              a role with none of its own getting the form's default one (SetAsDefault);
+//   uspUserLocationGet, uspFillReturnType   a user's locations (tblUserLoc) and the return types (tblReturnType_Mas),
+//                              as the login (BL.Main.blLogin) and the lines' drop-downs read them.
 // Any other procedure gets error 2812 naming it.
 using System;
 using System.Collections.Generic;
@@ -99,6 +102,23 @@ namespace SqlServerStandIn
                         var tb = GridLayouts();
                         foreach (var r in LayoutRows(tb, arg).ToList()) tb.Rows.Remove(r);
                         s.Store.Changed(Db); t.Done(done, 0x11, 1, 0xC5);
+                        return;
+                    }
+                case "uspuserlocationget":
+                    {
+                        // (@MainID: the user): the locations ticked for the user, with each one's branch (name, address,
+                        // station and key, which the login checks for a branch's locations).
+                        var ul = Table("tblUserLoc");
+                        var r = new DataTable("Table");
+                        foreach (var c in new[] { "FKUserID", "FKLocationID", "FKBranchID" }) r.Columns.Add(c, typeof(long));
+                        foreach (var c in new[] { "StockLocation", "BranchName", "BranchAddress", "BranchStation", "BranchPassword" }) r.Columns.Add(c, typeof(string));
+                        foreach (DataRow x in ul.Rows)
+                        {
+                            if (TypeInfo.Text(x["FKUserID"]) != TypeInfo.Text(val("MainID")) || x["Select"] is bool && !(bool)x["Select"]) continue;
+                            DataRow b = Db.Tables.Contains("tblBranch_Mas") ? Db.Tables["tblBranch_Mas"].Rows.Cast<DataRow>().FirstOrDefault(y => TypeInfo.Text(y["PKBranchID"]) == TypeInfo.Text(x["FKBranchID"])) : null;
+                            r.Rows.Add(x["FKUserID"], x["FKLocationID"], x["FKBranchID"], x["StockLocation"], b == null ? null : b["Branch"], b == null ? null : b["Address"], b == null ? null : b["Station"], b == null ? null : b["Pwd"]);
+                        }
+                        t.Table(r); t.Done(done, 0x11, r.Rows.Count);
                         return;
                     }
                 case "uspfillreturntype":

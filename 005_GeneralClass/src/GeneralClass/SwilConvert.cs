@@ -73,7 +73,7 @@ namespace GeneralClass
         {
             // Empty and bad input give today's date at midnight, not DateTime.MinValue, so a
             // caller cannot tell a missing date apart from a real entry made today.
-            if (value == DBNull) { return DateTime.Today.Date; }
+            if (value == null || value == DBNull) { return DateTime.Today.Date; }
 
             if (value.ToString() == "") { return DateTime.Today.Date; }
 
