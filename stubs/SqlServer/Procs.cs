@@ -4,13 +4,16 @@
 //                              elements name (Country_Mas -> tblCountry_Mas; the first, when it names
 //                              no table, the family's own table), new rows getting the
 //                              next id of their PK...ID column, returned in @OutParam;
-//   usp<X>GetAll / Get / UniqueGet, uspGet<X>   the rows of the tables family X stores (those its
-//                              saves wrote, those ProcsTables.cs names, else tbl<X>_Mas, tbl<X> or <X>),
-//                              filtered by the parameters that name their columns (@MainID / @PKID: the key);
-//                              a family no table holds is not a procedure the stand-in has (error 2812);
+//   usp<X>GetAll / Get / UniqueGet / GetSingle / GetByID / GetUnique, uspGet<X>   the rows of the tables
+//                              family X stores (those its saves wrote, those ProcsTables.cs names, else tbl<X>_Mas,
+//                              tbl<X> or <X>), filtered by the parameters that name their columns (@MainID / @PKID:
+//                              the key); a family no table holds is not a procedure the stand-in has (error 2812);
+//                              a list's one join: for each FK<X>ID column, the name of the row it refers to, in a
+//                              column named as the name column of family X's table (FKCountryID: Country);
 //   usp<X>Delete               removes by id; usp<X>DeleteChk reports the tables that refer to it;
 //   uspUpdate<X>               writes the parameters that name columns into table X's row;
-//   uspGetList...              the value and display columns of the named table;
+//   uspGetList...              the value and display columns of the named table (uspGetFilterList...: and the
+//                              filter column, @FilterExp a condition of its own);
 //   uspValidateLogin, uspAuthorizeLogin, uspUpdateLogin   as their callers in BL.Main.blLogin say,
 //                              against the users table (tblUser_Mas) and their rights (tblUserRightAccess);
 //   uspGetPrimaryKeyColumn, uspUpdateExtendedProperty     as GlobalConnection uses them;
@@ -31,7 +34,7 @@ namespace SqlServerStandIn
 {
     partial class Engine
     {
-        static readonly Regex Family = new Regex(@"^usp(?<f>\w+?)(?<op>AddUpd|Add|GetAll|UniqueGet|Get|DeleteChk|Delete)$", RegexOptions.IgnoreCase);
+        static readonly Regex Family = new Regex(@"^usp(?<f>\w+?)(?<op>AddUpd|Add|GetAll|UniqueGet|GetSingle|GetByID|GetUnique|Get|DeleteChk|Delete)$", RegexOptions.IgnoreCase);
 
         public void Call(string name, List<Param> ps)
         {
@@ -135,9 +138,15 @@ namespace SqlServerStandIn
                         return;
                     }
                 case "uspupdateextendedproperty":
-                    Table(TypeInfo.Text(ps[0].Value)).ExtendedProperties[ps.Count > 1 ? TypeInfo.Text(ps[1].Value) : "LastUpdate"] = TypeInfo.Text(DateTime.Now);
-                    s.Store.Changed(Db);
-                    return;
+                    {
+                        // Counted up at each save: the callers' caches (uspGetExtendedProperty) reload when it differs from theirs.
+                        var props = Table(TypeInfo.Text(ps[0].Value)).ExtendedProperties;
+                        string key = ps.Count > 1 ? TypeInfo.Text(ps[1].Value) : "LastUpdate";
+                        long was; long.TryParse(props[key] as string, out was);
+                        props[key] = (was + 1).ToString();
+                        s.Store.Changed(Db);
+                        return;
+                    }
             }
             // The procedures served by what their callers imply, before the name patterns below.
             if (ServeDeploy(n, arg, ps) || ServeMasters(n, arg, ps) || ServeTransactions(n, arg, ps)) return;
@@ -240,7 +249,7 @@ namespace SqlServerStandIn
             return null;
         }
 
-        void Get(string f, Dictionary<string, Param> arg)
+        void Get(string f, Dictionary<string, Param> arg, Action<DataTable> more = null)
         {
             var tables = FamilyTables(f);
             if (tables.Count == 0) throw new SqlError(2812, "Could not find stored procedure of " + f + ": no table of the database holds its rows (the SQL Server stand-in reads tbl" + f + "_Mas, tbl" + f + " or " + f + " for it).");
@@ -253,12 +262,56 @@ namespace SqlServerStandIn
                     var c = ColumnFor(tb, tables[0], x.Name.TrimStart('@'));
                     if (c != null) filter.Add(Col(c.ColumnName) + " = " + Literal(x.Value, c));
                 }
-                var r = tb.Clone();
-                foreach (var x in tb.Select(string.Join(" AND ", filter))) r.ImportRow(x);
-                // The program's typed DataSets hold a table's key as PKID.
-                if (!r.Columns.Contains("PKID") && r.Columns.Contains(Pk(tb))) r.Columns.Add("PKID", r.Columns[Pk(tb)].DataType, Col(Pk(tb)));
-                t.Table(r); t.Done(done, 0x11, r.Rows.Count);
+                Emit(tb, tb.Select(string.Join(" AND ", filter)), tb == tables[0] ? more : null);
             }
+        }
+
+        /// <summary>Sends rows of tb as a result: with the key also as PKID (as the program's typed DataSets hold it) and the names of the rows they refer to.</summary>
+        void Emit(DataTable tb, IEnumerable<DataRow> rows, Action<DataTable> more = null)
+        {
+            var r = tb.Clone();
+            foreach (var x in rows) r.ImportRow(x);
+            if (!r.Columns.Contains("PKID") && r.Columns.Contains(Pk(tb))) r.Columns.Add("PKID", r.Columns[Pk(tb)].DataType, Col(Pk(tb)));
+            Names(r, tb);
+            if (more != null) more(r);
+            t.Table(r); t.Done(done, 0x11, r.Rows.Count);
+        }
+
+        /// <summary>
+        /// The joins of a master's list: for each FK<X>ID column of r, the name of the row it refers to, in a column
+        /// named as the name column of family X's table (FKCountryID: Country, FKAccGrpID: AccountGroup, FKUserID: UserName).
+        /// </summary>
+        void Names(DataTable r, DataTable own)
+        {
+            foreach (var fk in r.Columns.Cast<DataColumn>().Where(c => Regex.IsMatch(c.ColumnName, "^FK.+ID$", RegexOptions.IgnoreCase)).ToList())
+            {
+                var refd = FamilyTables(Base(fk.ColumnName)).FirstOrDefault();
+                if (refd == null || refd == own || !refd.Columns.Contains(Pk(refd))) continue;
+                var name = NameColumn(refd);
+                if (name == null) continue;
+                if (!r.Columns.Contains(name)) r.Columns.Add(name, typeof(string));
+                if (r.Columns[name].Expression != "" || r.Columns[name].DataType != typeof(string)) continue;
+                foreach (DataRow row in r.Rows)
+                {
+                    if (row[fk] is DBNull) continue;
+                    var hit = refd.Select(Col(Pk(refd)) + " = " + Literal(row[fk], refd.Columns[Pk(refd)])).FirstOrDefault();
+                    if (hit != null) row[name] = hit[name];
+                }
+            }
+        }
+
+        /// <summary>
+        /// A table's name column: the one named after the table (tblStation_Mas: Station), else one that begins with its
+        /// name and names no other master (tblEmp_Mas: Employee; tblLoc_Mas: not Locality), else its first text column.
+        /// </summary>
+        string NameColumn(DataTable tb)
+        {
+            string b = Norm(tb.TableName);
+            var cols = tb.Columns.Cast<DataColumn>().Where(c => c.DataType == typeof(string) && !Regex.IsMatch(c.ColumnName, "^(PK|FK)", RegexOptions.IgnoreCase)).ToList();
+            var c1 = cols.FirstOrDefault(c => c.ColumnName.ToLowerInvariant() == b)
+                ?? cols.FirstOrDefault(c => b.Length >= 3 && c.ColumnName.StartsWith(b, StringComparison.OrdinalIgnoreCase) && !FamilyTables(c.ColumnName).Any(x => x != tb))
+                ?? cols.FirstOrDefault();
+            return c1 == null ? null : c1.ColumnName;
         }
 
         DataTable TableFor(string element, string family, bool main)
@@ -287,8 +340,7 @@ namespace SqlServerStandIn
         {
             string xml = arg.ContainsKey("AddData") ? TypeInfo.Text(arg["AddData"].Value) : null;
             if (string.IsNullOrEmpty(xml)) throw new SqlError(201, "Procedure or function 'usp" + f + "AddUpd' expects parameter '@AddData', which was not supplied.");
-            var x = new DataSet();
-            x.ReadXml(new StringReader(xml), XmlReadMode.InferSchema);
+            var x = ReadRows(xml);
             long id = arg.ContainsKey("OutParam") && !(arg["OutParam"].Value is DBNull) ? Convert.ToInt64(arg["OutParam"].Value) : 0, mainId = 0;
             var names = new List<string>(); DataTable main = null; int written = 0;
             for (int i = 0; i < x.Tables.Count; i++)
@@ -303,8 +355,9 @@ namespace SqlServerStandIn
                     string c = xc.ColumnName.Equals("PKID", StringComparison.OrdinalIgnoreCase) ? pk : xc.ColumnName;
                     if (!tb.Columns.Contains(c)) tb.Columns.Add(c, Infer(xc.ColumnName, xt));
                 }
+                // A line refers to its entry by the entry's key (FKCustomerID), in a column of its own where its data set has none.
                 string fk = i == 0 ? null : "FK" + Base(Pk(main)) + "ID";
-                if (fk != null && !tb.Columns.Contains(fk)) fk = null;
+                if (fk != null && !tb.Columns.Contains(fk)) tb.Columns.Add(fk, typeof(long));
                 if (fk != null && mainId > 0) foreach (var old in tb.Select(Col(fk) + " = " + mainId)) tb.Rows.Remove(old);
                 for (int ri = 0; ri < xt.Rows.Count; ri++)
                 {
@@ -334,6 +387,34 @@ namespace SqlServerStandIn
             SetOut(arg, "OutParam", mainId);
             SetOut(arg, "ErrMsg", "");
             s.Store.Changed(Db); t.Done(done, 0x11, written, 0xC3);
+        }
+
+        /// <summary>
+        /// The rows of a DataSet's XML (GetXml): each element under the root a row of the table it names, each of its
+        /// elements that holds text a column. Read by hand, as a table may hold a column of its own name
+        /// (&lt;Product&gt;&lt;Product&gt;Soap&lt;/Product&gt;...), which XML schema inference takes for a nested table.
+        /// </summary>
+        static DataSet ReadRows(string xml)
+        {
+            var x = new DataSet();
+            foreach (var row in System.Xml.Linq.XElement.Parse(xml).Elements()) ReadRow(x, row);
+            return x;
+        }
+
+        static void ReadRow(DataSet x, System.Xml.Linq.XElement row)
+        {
+            string name = row.Name.LocalName;
+            var tb = x.Tables.Contains(name) ? x.Tables[name] : x.Tables.Add(name);
+            var vals = new List<KeyValuePair<string, string>>();
+            foreach (var c in row.Elements())
+            {
+                if (c.HasElements) { ReadRow(x, c); continue; }
+                if (!tb.Columns.Contains(c.Name.LocalName)) tb.Columns.Add(c.Name.LocalName, typeof(string));
+                vals.Add(new KeyValuePair<string, string>(c.Name.LocalName, c.Value));
+            }
+            var r = tb.NewRow();
+            foreach (var v in vals) r[v.Key] = v.Value;
+            tb.Rows.Add(r);
         }
 
         /// <summary>The key named by the parameters: the family's key column, MainID/PKID/ID, or another column of the main table.</summary>
@@ -385,19 +466,27 @@ namespace SqlServerStandIn
         void GetList(string n, Func<string, object> val)
         {
             var tb = Table(TypeInfo.Text(val("TableName")));
-            var cols = new[] { "ValueMemberName", "DisplayMemberName", "AliasMemberName" }.Select(x => TypeInfo.Text(val(x))).Where(x => x != "").ToList();
+            // The filtered lists give their filter column third, as the drop-downs that hide it read them (UIGeneral.FillDropDown).
+            var cols = new[] { "ValueMemberName", "DisplayMemberName", n.IndexOf("Filter", StringComparison.OrdinalIgnoreCase) > 0 ? "FilterColName" : "", "AliasMemberName" }
+                .Select(x => x == "" ? "" : TypeInfo.Text(val(x))).Where(x => x != "").ToList();
             foreach (var c in cols) if (!tb.Columns.Contains(c)) throw new SqlError(207, "Invalid column name '" + c + "'.");
             string filter = null, fc = TypeInfo.Text(val("FilterColName"));
             if (fc != "")
             {
                 if (!tb.Columns.Contains(fc)) throw new SqlError(207, "Invalid column name '" + fc + "'.");
                 string fe = TypeInfo.Text(val("FilterExp")).Trim();
-                filter = Col(fc) + (Regex.IsMatch(fe, @"^(=|<|>|!|in\b|like\b|is\b|not\b)", RegexOptions.IgnoreCase) ? " " + fe.Replace("!=", "<>") : " = " + Literal(fe, tb.Columns[fc]));
+                // A condition of its own ("ReferByFor='C'", "IsNull(IsVirtual,0) = 0 And Status='C'", "1=1"), the rest of one
+                // on the column ("= 5", "in (1,2)"), or a value of the column.
+                filter = Regex.IsMatch(fe, @"^(=|<|>|!|in\b|like\b|is\b|not\b)", RegexOptions.IgnoreCase) ? Col(fc) + " " + fe.Replace("!=", "<>")
+                    : Regex.IsMatch(fe, @"=|<|>|\b(like|in|is)\b", RegexOptions.IgnoreCase) ? fe.Replace("!=", "<>") : Col(fc) + " = " + Literal(fe, tb.Columns[fc]);
             }
             var r = new DataTable("Table");
-            foreach (var c in cols) r.Columns.Add(c, tb.Columns[c].DataType);
+            foreach (var c in cols) AddColumn(r, c, tb.Columns[c].DataType, null);
             if (n.IndexOf("Blank", StringComparison.OrdinalIgnoreCase) >= 0) r.Rows.Add(cols.Select(c => (object)DBNull.Value).ToArray());
-            foreach (var row in tb.Select(filter, Col(cols[cols.Count > 1 ? 1 : 0])))
+            DataRow[] rows;
+            try { rows = tb.Select(filter, Col(cols[cols.Count > 1 ? 1 : 0])); }
+            catch (Exception ex) { throw new SqlError(102, "The SQL Server stand-in cannot filter with: " + filter + " (" + ex.Message + ")"); }
+            foreach (var row in rows)
                 r.Rows.Add(cols.Select(c => row[c]).ToArray());
             t.Table(r); t.Done(done, 0x11, r.Rows.Count);
         }
