@@ -221,7 +221,7 @@ namespace Dravevo.Sale
             rbtnRateList.Visible = false;
             rbtnOpenVoucher.Visible = false;
             rbtnResetOrderReferences.Visible = false;
-            rgbOptions.Visible = false;
+            if (rgbOptions != null) rgbOptions.Visible = false;
             rbtnBrowseDateWise.Visible = false;
             rbtnBrowseMonthWise.Visible = false;
             rbtnBrowsePartyWise.Visible = false;

@@ -110,7 +110,8 @@ namespace C1.Win.C1TrueDBGrid.BaseGrid
 
         void MoveTo(int row, int col)
         {
-            if (row < 0 || row >= Rows.Count || base.Columns.Count == 0) return;
+            // The row kept for adding becomes a data row only as the user types in it (C1's AddNew row), so code moves no cell onto it.
+            if (row < 0 || row >= Rows.Count || base.Columns.Count == 0 || Rows[row].IsNewRow && CurrentCellAddress.Y != row) return;
             if (col < 0 || col >= base.Columns.Count || !base.Columns[col].Visible)
             {
                 var first = base.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
