@@ -107,5 +107,36 @@ namespace Dravevo.Tests
             Assert.Contains("Already Exists", second);
             Assert.Equal("", again);
         }
+
+        /// <summary>
+        /// One users table: the user the user master saves logs in with its password through the
+        /// login's own check (uspValidateLogin), as the deployed administrator does, and a wrong
+        /// password gives no user.
+        /// </summary>
+        [Fact]
+        public void A_user_the_user_master_saves_logs_in_with_its_password()
+        {
+            Deploy();
+            long clerk = 0, admin = -1, wrong = -1, again = -1;
+            string errors = DeployDatabaseTests.ErrorsLogged(() =>
+            {
+                var ws = new wsTrekkerWinServices.wsUserMaster();
+                ws.wsGetUniqueData(0);
+                var row = ws.dsEmpUser.Transaction.NewRow();
+                row["UserName"] = "clerk"; row["Pwd"] = General.Encrypt("till42x"); row["Type"] = 'O'; row["Status"] = 'A';
+                row["FKEmpID"] = 1; row["ExpiryDate"] = DateTime.Today.AddYears(1); row["FKRoleID"] = 1; row["FKBranchID"] = 1;
+                ws.dsEmpUser.Transaction.Rows.Add(row);
+                clerk = ws.wsSaveData();
+                string machine = "";
+                var login = new BL.Main.blLogin();
+                admin = login.ExecuteSpWithParamaters("admin", "admin", ref machine);
+                again = login.ExecuteSpWithParamaters("clerk", "till42x", ref machine);
+                wrong = login.ExecuteSpWithParamaters("clerk", "admin", ref machine);
+            });
+            Assert.True(errors == "" && clerk > 1, errors);
+            Assert.Equal(1, admin);
+            Assert.Equal(clerk, again);
+            Assert.Equal(0, wrong);
+        }
     }
 }

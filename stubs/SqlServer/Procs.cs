@@ -15,7 +15,7 @@
 //   uspGetList...              the value and display columns of the named table (uspGetFilterList...: and the
 //                              filter column, @FilterExp a condition of its own);
 //   uspValidateLogin, uspAuthorizeLogin, uspUpdateLogin   as their callers in BL.Main.blLogin say,
-//                              against the users table (tblUser_Mas) and their rights (tblUserRightAccess);
+//                              against the users table (tblEmpUser_Mas, its password in Pwd) and their rights (tblUserRightAccess);
 //   uspGetPrimaryKeyColumn, uspUpdateExtendedProperty     as GlobalConnection uses them;
 //   uspGridLayoutsAddUpd, uspGetGridLayouts, uspGridLayoutsDelete   the saved grid and ribbon layouts
 //                              (@XMLFile as GridXMLFile) per form, grid, role and user, as BL.Main.blGeneral keeps them,
@@ -47,10 +47,10 @@ namespace SqlServerStandIn
             {
                 case "uspvalidatelogin":
                     {
-                        var users = FamilyTables("User").FirstOrDefault() ?? Table("tblUser_Mas");
+                        var users = FamilyTables("User").FirstOrDefault() ?? Table("tblEmpUser_Mas");
                         var row = users.Rows.Cast<DataRow>().FirstOrDefault(r =>
                             string.Equals(TypeInfo.Text(r["UserName"]), TypeInfo.Text(val("UserName")), StringComparison.OrdinalIgnoreCase)
-                            && TypeInfo.Text(r["Password"]) == TypeInfo.Text(val("Password")));
+                            && TypeInfo.Text(r["Pwd"]) == TypeInfo.Text(val("Password")));
                         SetOut(arg, "Validate", row == null ? 0L : row[Pk(users)]);
                         SetOut(arg, "RoleID", row == null || !users.Columns.Contains("FKRoleID") ? 0L : row["FKRoleID"]);
                         return;
@@ -64,7 +64,7 @@ namespace SqlServerStandIn
                     }
                 case "uspupdatelogin":
                     {
-                        var users = FamilyTables("User").FirstOrDefault() ?? Table("tblUser_Mas");
+                        var users = FamilyTables("User").FirstOrDefault() ?? Table("tblEmpUser_Mas");
                         foreach (var r in users.Select(Col(Pk(users)) + " = " + Literal(val("UserID"), null)))
                         {
                             foreach (var x in ps) { string c = x.Name.TrimStart('@').Trim(); if (users.Columns.Contains(c) && c != Pk(users)) Set(r, users.Columns[c], x.Value); }
