@@ -23,6 +23,7 @@ namespace Dravevo.Tests
             DeployDatabaseTests.PointProgramAt(sql, "First" + Guid.NewGuid().ToString("N").Substring(0, 6));
             DataRow header = null;
             string series = null;
+            Form bySeries = null;
             DeployDatabaseTests.ErrorsLogged(() =>
             {
                 DeployDatabase.DeployDb.RunUpdateVersion("");
@@ -49,6 +50,11 @@ namespace Dravevo.Tests
                     header = invoice.dsBase.Tables["Transaction"].Copy().Rows[0];
                     series = invoice.ucHeader.cboSeries.Text;
                     invoice.Close();
+                    // Opened by its series, as other screens and the transaction logs open it (node, series, false).
+                    main.FormInfo("383", 0, Convert.ToInt64(header["FKSeriesID"]), false, "", "", 0, 0);
+                    Application.DoEvents();
+                    bySeries = Application.OpenForms.OfType<Dravevo.Sale.SalesInvoice>().SingleOrDefault();
+                    if (bySeries != null) bySeries.Close();
                 }
             });
             // A new entry in the deployed sales invoice series, at the main location, billed at the sale rate; its
@@ -58,6 +64,7 @@ namespace Dravevo.Tests
             Assert.Equal(1L, header["FKLocationID"]);
             Assert.Equal("S", header["BillingRate"]);
             Assert.Equal(DBNull.Value, header["EntryNo"]);
+            Assert.Equal(383, bySeries.Tag);
         }
     }
 }
