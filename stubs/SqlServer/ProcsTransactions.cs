@@ -330,9 +330,9 @@ namespace SqlServerStandIn
                         // (@ScheduleType, @FKRoleID): the screens the role's users may open that can be scheduled, those under
                         // the program tree's Reports (R) or Transactions (T): PKFormID, Description, FormName, FKMasterFormID, Parameters.
                         var rights = Table("tblUserRightAccess");
-                        var users = Db.Tables.Contains("tblUser_Mas") ? Db.Tables["tblUser_Mas"] : null;
+                        var users = FamilyTables("User").FirstOrDefault() ?? Table("tblEmpUser_Mas");
                         long role = ToLong(val("FKRoleID")), root = TypeInfo.Text(val("ScheduleType")).Trim() == "R" ? 400 : 300;
-                        var ids = users == null ? new List<long>() : users.Rows.Cast<DataRow>().Where(u => ToLong(u["FKRoleID"]) == role).Select(u => ToLong(u[Pk(users)])).ToList();
+                        var ids = users.Rows.Cast<DataRow>().Where(u => ToLong(u["FKRoleID"]) == role).Select(u => ToLong(u[Pk(users)])).ToList();
                         var byForm = new Dictionary<long, DataRow>();
                         foreach (DataRow x in rights.Rows) if (!byForm.ContainsKey(ToLong(x["FKFormID"]))) byForm[ToLong(x["FKFormID"])] = x;
                         Func<DataRow, bool> under = x => { for (int i = 0; x != null && i < 20; i++) { long m = ToLong(x["FKMasterFormID"]); if (m == root) return true; x = byForm.ContainsKey(m) && m != ToLong(x["FKFormID"]) ? byForm[m] : null; } return false; };
