@@ -159,7 +159,7 @@ namespace C1.Win.C1TrueDBGrid
             AfterInsert?.Invoke(this, EventArgs.Empty);
         }
 
-        // A value picked from a column's drop-down: written to the cell (a new data row when picked on the adding row) between BeforeColUpdate and AfterColUpdate.
+        // A value picked from a column's drop-down: written to the cell (a new data row when picked on the adding row) before BeforeColUpdate, put back when it cancels.
         internal void Pick(int row, int col, object value)
         {
             if (row < 0 || row >= Rows.Count) return;
@@ -171,11 +171,13 @@ namespace C1.Win.C1TrueDBGrid
                 row = cm.Position;
                 RaiseAddNew();
             }
-            var a = new BeforeColUpdateEventArgs(col, DisplayOf(col), Rows[row].Cells[col].Value);
-            OnBeforeColUpdate(a);
-            if (a.Cancel) return;
+            // As C1 has it, the column's Value is the new value while BeforeColUpdate runs (OldValue the old one).
+            object old = Rows[row].Cells[col].Value;
             Row = row;
             Rows[row].Cells[col].Value = value ?? DBNull.Value;
+            var a = new BeforeColUpdateEventArgs(col, DisplayOf(col), old);
+            OnBeforeColUpdate(a);
+            if (a.Cancel) { Rows[row].Cells[col].Value = old; return; }
             rowDirty = true;
             OnAfterColUpdate(new ColEventArgs(col, DisplayOf(col)));
         }
