@@ -183,9 +183,12 @@ namespace SqlServerStandIn
                         return true;
                     }
                 case "uspcheckduplicaterefno":
+                case "uspgetidbyrefno":
                     {
                         // (@VendorInvNo, @VendorID, @FKSeriesID, @MainID, @TranAlias, @FKUserID): the other entries of the
-                        // alias's family with this reference number for this party.
+                        // alias's family with this reference number for this party; uspGetIDByRefNo (@FKPartyID, @RefNo,
+                        // @TranAlias, @FKUserID): the entries with it (the entry screen opens the first).
+                        if (n.ToLowerInvariant() == "uspgetidbyrefno") { arg["VendorInvNo"] = arg["RefNo"]; arg["VendorID"] = arg["FKPartyID"]; }
                         var tr = Trans.FirstOrDefault(x => x.Aliases.Contains(TypeInfo.Text(val("TranAlias")).Trim()));
                         var tb = tr == null ? null : TranTable(tr, "Transaction", false);
                         var r = new DataTable("Table"); r.Columns.Add("ID", typeof(long)); r.Columns.Add("FKSeriesID", typeof(long));
