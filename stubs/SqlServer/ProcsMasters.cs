@@ -12,7 +12,8 @@
 //                              uspCustomerExlUniqueGet, uspVendorExlUniqueGet   a customer or vendor with its lines;
 //                              uspGetVendDtlByID   a vendor's refer-by lines; uspProdCatgGetTaxType   a category with its
 //                              taxes; uspGetAccGroupbyGrpMaster   the account groups under a group; uspGetFormatFileName
-//                              a series' print format; uspGetAllMailIds, uspGetAllMAster; uspGetExtendedProperty   a
+//                              a series' print format; uspGetFormatByTranName   a transaction's print formats;
+//                              uspGetAllMailIds, uspGetAllMAster; uspGetExtendedProperty   a
 //                              table's property, as uspUpdateExtendedProperty counts it up (the callers' caches compare it);
 //   checks: uspCheckDuplicate, uspCheckVoucherDup, uspCheckDupByFourColumn   the rows of @TableName whose columns hold the
 //                              given values (SQL's case-insensitive match, the value's doubled quotes undone), other than
@@ -280,6 +281,18 @@ namespace SqlServerStandIn
                         // The print format a series names ('' for none: the caller then takes the report parameter's or the transaction's).
                         var tb = Master("Series");
                         Scalar("FormatName", tb.Columns.Contains("FormatName") ? tb.Select(Col(Pk(tb)) + " = " + Literal(val("SeriesID"), tb.Columns[Pk(tb)])).Select(r => r["FormatName"]).FirstOrDefault() ?? "" : "");
+                        return true;
+                    }
+                case "uspgetformatbytranname":
+                    {
+                        // (@TranAlias, @FormatName): the print formats kept for a transaction (the format master's rows whose Alias is
+                        // its alias), the one of that name where a name is given.
+                        var tb = Master("Format");
+                        string alias = TypeInfo.Text(val("TranAlias")).Trim(), name = TypeInfo.Text(val("FormatName")).Trim();
+                        var r1 = tb.Clone(); r1.TableName = "Table";
+                        foreach (DataRow r in tb.Rows.Cast<DataRow>().Where(r => TypeInfo.Text(r["Alias"]).Trim().Equals(alias, StringComparison.OrdinalIgnoreCase)
+                            && (name == "" || TypeInfo.Text(r["FormatName"]).Trim().Equals(name, StringComparison.OrdinalIgnoreCase)))) r1.ImportRow(r);
+                        t.Table(r1); t.Done(done, 0x11, r1.Rows.Count);
                         return true;
                     }
                 case "uspgetallmaster":

@@ -97,7 +97,7 @@ namespace SqlServerStandIn
                 if (!tr.Procs.TryGetValue(n, out op)) continue;
                 switch (op)
                 {
-                    case "Get": TranGet(tr, arg); break;
+                    case "Get": TranGet(tr, arg, n.Equals("uspPurchaseOrderBookGet", StringComparison.OrdinalIgnoreCase)); break;
                     case "Save": TranSave(tr, arg); break;
                     case "Delete": TranDelete(tr, arg); break;
                     case "IDs": TranIDs(tr, arg); break;
@@ -862,8 +862,10 @@ namespace SqlServerStandIn
             return main.Rows.Cast<DataRow>().Where(r => ToLong(r[tr.Key]) == id && (series == 0 || !main.Columns.Contains("FKSeriesID") || ToLong(r["FKSeriesID"]) == series)).ToArray();
         }
 
-        /// <summary>uspXGet (@FKSeriesID, @PKID): the entry, then each other table of dsPurchase its lines, one result set each in order.</summary>
-        void TranGet(Tran tr, Dictionary<string, Param> arg)
+        /// <summary>uspXGet (@FKSeriesID, @PKID): the entry, then each other table of dsPurchase its lines, one result set each in order.
+        /// The purchase order book is one standing entry its screen reads by a fixed id: before its first save, an empty
+        /// book of the series (standing).</summary>
+        void TranGet(Tran tr, Dictionary<string, Param> arg, bool standing = false)
         {
             long series = ToLong(arg.ContainsKey("FKSeriesID") ? arg["FKSeriesID"].Value : null), id = ToLong(arg.ContainsKey("PKID") ? arg["PKID"].Value : null);
             foreach (var element in tr.Tables)
@@ -877,6 +879,12 @@ namespace SqlServerStandIn
                 var rows = element == "Transaction" ? EntryRows(tr, tb, series, id)
                     : tb.Rows.Cast<DataRow>().Where(x => ToLong(x[tr.Link]) == id).ToArray();
                 foreach (var x in rows) r.Rows.Add(cols.Select(c => x[c]).ToArray());
+                if (standing && element == "Transaction" && rows.Length == 0 && id > 0)
+                {
+                    var book = r.NewRow(); book[tr.Key] = id;
+                    if (r.Columns.Contains("FKSeriesID")) book["FKSeriesID"] = series;
+                    r.Rows.Add(book);
+                }
                 // A stored row comes back as one to edit (ModeForm 1), its p<X> columns holding X as stored: what the
                 // entry took before, which the screen credits back (a line's pQty, pFKLotID; the entry's pDraftMode).
                 var prev = r.Columns.Cast<DataColumn>().Where(c => c.ColumnName.Length > 1 && c.ColumnName[0] == 'p' && char.IsUpper(c.ColumnName[1]) && r.Columns.Contains(c.ColumnName.Substring(1))).ToList();
