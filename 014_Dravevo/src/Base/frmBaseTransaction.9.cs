@@ -259,6 +259,9 @@ namespace Dravevo.Base
                 }
                 RecoverFileName = Path.Combine(SystemClass.General.Backupdir, RecoverFileName);
 
+                // The screens' own controls beyond the header, detail and footer (a replacement note's return
+                // grid, a job work's issue grid) are set up before the first document is read, which reads them.
+                PostSetFormLoad();
                 SetForm(nUID, FKSeriesID);
 
                 if (IsRecover && File.Exists(RecoverFileName))
@@ -271,7 +274,6 @@ namespace Dravevo.Base
                     FillDataInControls();
                 }
                 SetSearchCondition();
-                PostSetFormLoad();
                 tmBase.Enabled = true;
             }
             catch (Exception ex)

@@ -105,11 +105,12 @@ namespace Dravevo.Inventory
         }
 
         /// <summary>
-        /// The handed-over products go into the new adjustment: its location is theirs, and each
-        /// product row gives a line, its values going to the line's columns of the same name.
+        /// The handed-over products go into the new adjustment, once it is read: its location is theirs,
+        /// and each product row gives a line, its values going to the line's columns of the same name.
         /// </summary>
-        public override void PostSetFormLoad()
+        public override void PostReadData(SystemClass.General.FormMode nMode)
         {
+            base.PostReadData(nMode);
             if (dsProducts == null || dsProducts.Tables.Count == 0 || dsProducts.Tables[0].Rows.Count == 0)
             {
                 return;
