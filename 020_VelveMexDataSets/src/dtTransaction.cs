@@ -463,9 +463,8 @@ namespace VelveMex.DataSets
             this.OtherAdjAmtColumn = AddDataColumn("OtherAdjAmt", typeof(decimal), "OtherAdjAmt", 0.00M);
             this.TaxAmtColumn = AddDataColumn("TaxAmt", typeof(decimal), "TaxAmt", 0.00M);
             this.TaxCodeColumn = AddDataColumn("TaxCode", typeof(string));
-            this.CashDiscColumn = AddDataColumn("CashDisc", typeof(decimal));
-            // Cash discount type starts as "U". CashDisc itself has no default and starts as
-            // DBNull.
+            this.CashDiscColumn = AddDataColumn("CashDisc", typeof(decimal), "CashDisc", 0.00M);
+            // Cash discount type starts as "U".
             this.CashDiscTypeColumn = AddDataColumn("CashDiscType", typeof(string), "CashDiscType", "U");
             this.CashDiscAmtColumn = AddDataColumn("CashDiscAmt", typeof(decimal), "CashDiscAmt", 0.00M);
             this.NetAmtColumn = AddDataColumn("NetAmt", typeof(decimal), "NetAmt", 0.00M);
@@ -474,7 +473,7 @@ namespace VelveMex.DataSets
             this.TotalDiscColumn = AddDataColumn("TotalDisc", typeof(decimal), "TotalDisc", 0.00M);
             this.VendorInvNoColumn = AddDataColumn("VendorInvNo", typeof(string), 100);
             this.VendorInvDateColumn = AddDataColumn("VendorInvDate", typeof(System.DateTime));
-            this.VendorInvAmtColumn = AddDataColumn("VendorInvAmt", typeof(decimal));
+            this.VendorInvAmtColumn = AddDataColumn("VendorInvAmt", typeof(decimal), "VendorInvAmt", 0.00M);
             // pDraftMode is a separate column from DraftMode, which is added with the shared
             // columns; both start false.
             this.pDraftModeColumn = AddDataColumn("pDraftMode", typeof(bool), false);
