@@ -54,11 +54,11 @@ namespace C1.Win.C1TrueDBGrid
 
         int RowOf() => grid == null ? -1 : grid.Row;
 
-        // The value of this column in the current row; setting it writes the cell.
+        // The value of this column in the current row; setting it writes the cell (the adding row of a bound grid has no data row to write to).
         public object Value
         {
             get { return CellValue(RowOf()); }
-            set { int r = RowOf(); if (grid != null && r >= 0 && r < grid.Rows.Count) grid.Rows[r].Cells[col.Index].Value = value ?? DBNull.Value; }
+            set { int r = RowOf(); if (grid != null && r >= 0 && r < grid.Rows.Count && !(grid.Rows[r].IsNewRow && grid.DataSource != null)) grid.Rows[r].Cells[col.Index].Value = value ?? DBNull.Value; }
         }
 
         // The text shown for the current row (the editor's text while the cell is edited).
