@@ -71,6 +71,7 @@ namespace C1.Win.C1Input
             set
             {
                 object v = value ?? DBNull.Value;
+                if (EmptyAsNull && "".Equals(v)) v = DBNull.Value;
                 if (Equals(v, this.value)) { ShowValue(); return; }
                 this.value = v;
                 ShowValue();
@@ -148,6 +149,8 @@ namespace C1.Win.C1Input
             DataType = typeof(DateTime);
             Controls.Add(button);
             button.Click += (s, e) => OpenCalendar();
+            // Bound to a list with no rows, the box holds no date (.NET's binding clears its control; Mono's leaves it).
+            DataBindings.CollectionChanged += (s, e) => { var b = e.Element as Binding; if (e.Action == CollectionChangeAction.Add && b != null && b.BindingManagerBase != null && b.BindingManagerBase.Count == 0) Value = DBNull.Value; };
         }
 
         public DateEditMonthCalendar Calendar { get; } = new DateEditMonthCalendar();

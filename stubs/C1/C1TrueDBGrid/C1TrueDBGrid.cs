@@ -159,6 +159,15 @@ namespace C1.Win.C1TrueDBGrid
             AfterInsert?.Invoke(this, EventArgs.Empty);
         }
 
+        // Mono's grid adds a data row as soon as its current cell reaches the row kept for adding; where the list's position moves
+        // it there before the grid has a row for the list's item at that index (a list read anew), no row is added (C1's AddNew row).
+        protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
+        {
+            var cm = DataSource == null || BindingContext == null ? null : BindingContext[DataSource, DataMember];
+            if (cm != null && cm.Count > NewRowIndex) return;
+            base.OnUserAddedRow(e);
+        }
+
         // A value picked from a column's drop-down: written to the cell (a new data row when picked on the adding row) between BeforeColUpdate and AfterColUpdate.
         internal void Pick(int row, int col, object value)
         {
