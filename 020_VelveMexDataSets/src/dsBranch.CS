@@ -32,6 +32,7 @@ namespace VelveMex.DataSets{
 			base.InitClass();
 			dtBranch = new dtBranch();
 			Tables.Add(dtBranch);
+			Tables.Add(new dtLicDtl());
 			EnforceConstraints = false;
 		}
 	}

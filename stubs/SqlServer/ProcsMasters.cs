@@ -4,7 +4,8 @@
 //                              uspGetStockLocationConditionally   the master's row of @PKID, else those whose name starts
 //                              with @Prefix (Pick); uspGetUserLocation, uspStockLocGetAllWithDataBase   the stock locations
 //                              of a user; uspProductGetAll, uspGetAllTaxForList, uspAccGroupGetAll, uspPRSalSturGetEmpName
-//                              a master's list with the columns its pickers read besides its own; uspGetAllBrand,
+//                              a master's list with the columns its pickers read besides its own; uspBranchGetAll, uspHSNGetAll
+//                              a master's list with the names of the rows it refers to, under the columns its screen names; uspGetAllBrand,
 //                              uspGetAllAttrCategory   the values the products (attributes) hold in a column, each once;
 //                              uspGetAll<X>   the list of master X (uspGetAllQuery: the query steps);
 //   lookups: uspInsertRemarks, uspGetRemarks, uspISRemarkExist, uspDeleteRemark   a document's remark in tblRemarks_Dtl,
@@ -244,6 +245,15 @@ namespace SqlServerStandIn
                         }
                     });
                     return true;
+                case "uspbranchgetall":
+                    // The branches with the names of their non-salable and hold stock locations, under the captions the
+                    // branch master's grid binds its location pickers to (frmBranchMaster).
+                    Get("Branch", arg, r => { Lookup(r, "FKNonSaleableID", Master("StockLoc"), "StockLocation", "Non Salable Location"); Lookup(r, "FKHoldLocationID", Master("StockLoc"), "StockLocation", "Hold Location"); });
+                    return true;
+                case "usphsngetall":
+                    // The HSN codes with the code of their GST tax (FKGSTID), as GSTCode (frmHSNMaster's tax picker column).
+                    Get("HSN", arg, r => Lookup(r, "FKGSTID", Master("Tax"), "Code", "GSTCode"));
+                    return true;
                 case "uspprsalsturgetempname":
                     // The salary structures, with their employees' names (the list blSalStructure reads).
                     Get("PRSalStur", arg);
@@ -370,6 +380,18 @@ namespace SqlServerStandIn
                 if (top > 0) rows = rows.Take(top);
             }
             Emit(tb, rows);
+        }
+
+        /// <summary>Adds to r the columns named in `to` (comma-separated), with the values of the columns `from` of the row of refd that r's column fk refers to.</summary>
+        void Lookup(DataTable r, string fk, DataTable refd, string from, string to)
+        {
+            string[] f = from.Split(','), o = to.Split(',');
+            for (int i = 0; i < o.Length; i++) if (!r.Columns.Contains(o[i])) r.Columns.Add(o[i], refd.Columns[f[i]].DataType);
+            foreach (DataRow row in r.Rows)
+            {
+                var hit = !r.Columns.Contains(fk) || row[fk] is DBNull ? null : refd.Select(Col(Pk(refd)) + " = " + Literal(row[fk], refd.Columns[Pk(refd)])).FirstOrDefault();
+                if (hit != null) for (int i = 0; i < o.Length; i++) row[o[i]] = hit[f[i]];
+            }
         }
 
         /// <summary>One row, one column: what a procedure that SELECTs a single value gives (ExecuteScalar's answer); no row for null.</summary>

@@ -680,10 +680,13 @@ namespace SqlServerStandIn
                     }
                 case "uspgetalluniqueids":
                     {
-                        // (@ProdID): the product's unique ids (serial numbers), 0 for every product's.
+                        // (@ProdID): the product's unique ids (serial numbers), 0 for every product's, with the product's prompt names.
                         var tb = Table("tblProdUnique_Mas");
                         long prod = ToLong(val("ProdID"));
-                        Result(tb, tb.Rows.Cast<DataRow>().Where(x => prod == 0 || ToLong(x["FKProdID"]) == prod));
+                        var r = tb.Clone();
+                        foreach (var x in tb.Rows.Cast<DataRow>().Where(x => prod == 0 || ToLong(x["FKProdID"]) == prod)) r.ImportRow(x);
+                        Lookup(r, "FKProdID", Master("Product"), "Prompt1,Prompt2,Prompt3", "Prompt1,Prompt2,Prompt3");
+                        t.Table(r); t.Done(done, 0x11, r.Rows.Count);
                         return true;
                     }
             }

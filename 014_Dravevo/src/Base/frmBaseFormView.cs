@@ -491,7 +491,9 @@ namespace Dravevo.Base
             ReadList();
           
 
-            if (bsBase != null) bsBase.ResumeBinding();
+            // Resumed, the bound controls are given the record just read (Mono's ResumeBinding, unlike
+            // .NET's, does not push it to them).
+            if (bsBase != null) { bsBase.ResumeBinding(); bsBase.ResetBindings(false); }
             // Runs after binding resumes. It assumes dsBase was created by the derived form, or it
             // throws.
             dsBase.ExtendedProperties["Tag"] = this.FormId;

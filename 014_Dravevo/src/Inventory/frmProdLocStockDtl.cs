@@ -251,9 +251,9 @@ namespace Dravevo.Inventory
 
         private void BindDropDown()
         {
-            // Each dropdown is bound to a grid column by its caption, and must be filled before
+            // Each dropdown is bound to a grid column by its data field, and must be filled before
             // binding.
-            dgName.SetDropDown(ddLocation, "Location");
+            dgName.SetDropDown(ddLocation, "StockLocation");
             dgName.SetDropDown(ddProduct, "Product");
         }
 

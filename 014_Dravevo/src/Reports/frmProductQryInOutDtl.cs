@@ -138,8 +138,9 @@ namespace Dravevo.Reports
 
         public override void PostViewData()
         {
-            // With no tables, nothing is filtered or restyled.
-            if (dsReport.Tables.Count > 0)
+            // With no data set (opened from the program tree, without the caller's) or no tables,
+            // nothing is filtered or restyled.
+            if (dsReport != null && dsReport.Tables.Count > 0)
             {
                 
                 int n=dsReport.Tables[0].Rows.Count;

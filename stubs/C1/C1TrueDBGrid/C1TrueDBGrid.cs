@@ -105,7 +105,8 @@ namespace C1.Win.C1TrueDBGrid
             };
             base.UserDeletedRow += (s, e) => AfterDelete?.Invoke(this, EventArgs.Empty);
             base.UserAddedRow += (s, e) => RaiseAddNew();
-            base.SelectionChanged += (s, e) => SelChange?.Invoke(this, new CancelEventArgs());
+            // As C1's: when the user selects, not as binding or disposing the grid moves its selection.
+            base.SelectionChanged += (s, e) => { if (ContainsFocus) SelChange?.Invoke(this, new CancelEventArgs()); };
             base.CellFormatting += (s, e) =>
             {
                 if (e.RowIndex < 0) return;
