@@ -1,0 +1,95 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using SystemClass;
+using Xunit;
+
+namespace Dravevo.Tests
+{
+    /// <summary>
+    /// A master's cycle through its screens on a newly deployed database: the country list opened from the program
+    /// tree, its entry form opened as the list opens it (New, Form View), filled as a user fills it and saved and
+    /// deleted by its own keys (Alt+S, Alt+D, the delete confirmed).
+    /// </summary>
+    [Collection("SqlServer")]
+    public class MastersScreenTests
+    {
+        readonly SqlServerFixture sql;
+        public MastersScreenTests(SqlServerFixture sql) { this.sql = sql; }
+
+        [Fact]
+        public void A_country_entered_through_its_screen_is_found_again_edited_and_deleted()
+        {
+            DeployDatabaseTests.PointProgramAt(sql, "Masters" + Guid.NewGuid().ToString("N").Substring(0, 6));
+            Assert.Equal("", DeployDatabaseTests.ErrorsLogged(() => DeployDatabase.DeployDb.RunUpdateVersion("")));
+
+            var dialogs = new List<string>();
+            var shown = new List<string>();
+            Action<Form> onEntry = null;
+            Func<Form, string, Control> ctl = (f, n) => f.Controls.Find(n, true)[0];
+            Action<Form, Keys> key = (f, k) => typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { new KeyEventArgs(k) });
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    if (f is CommonUI.CountryMaster)
+                    {
+                        var a = onEntry; onEntry = null;
+                        // From the entry form's own loop, so that the dialogs it opens are answered here.
+                        if (a != null) f.BeginInvoke(new Action(() => { a(f); f.Close(); }));
+                        continue;
+                    }
+                    dialogs.Add(f.Text);
+                    var yes = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes");
+                    if (yes != null) yes.PerformClick(); else f.Close();
+                }
+            };
+            timer.Start();
+            string saved, edited, deleted;
+            try
+            {
+                using (var main = new Dravevo.Base.frmMainPage())
+                {
+                    main.Show();
+                    // Behind the licence check, what the login reads for the user (as FirstRunTests).
+                    string machine = "";
+                    long user = new BL.Main.blLogin().ExecuteSpWithParamaters("admin", "admin", ref machine);
+                    General.gblstrUserID = user;
+                    new wsTrekkerWinServices.wsGeneralService().wsGetMsgDtl();
+                    new BL.Main.blLogin().blUserRightAccessGet(user);
+                    new BL.Main.blGeneral().blGetSystemDefault(user);
+                    General.SetSysDefToGeneral(General.dsSysDefault, user);
+                    Func<CommonUI.frmCountryMaster> open = () => { main.FormInfo("102"); Application.DoEvents(); return Application.OpenForms.OfType<CommonUI.frmCountryMaster>().Single(); };
+                    Func<CommonUI.frmCountryMaster, string> rows = l => string.Join("; ", l.dsBaseList.Tables[0].Select("PKID > 0").Select(r => r["Country"] + "/" + r["Capital"]));
+                    Action<CommonUI.frmCountryMaster> pick = l => l.BindingContext[l.dsBaseList, l.dsBaseList.Tables[0].TableName].Position = 0;
+                    var list = open();
+                    onEntry = f => { ctl(f, "txtCountry").Text = "Wonderland"; ctl(f, "txtCapital").Text = "Looking Glass"; key(f, Keys.Alt | Keys.S); };
+                    list.OpenForm(list.FormInfo, true, false);
+                    saved = rows(list);
+                    pick(list);
+                    onEntry = f => { shown.Add(ctl(f, "txtCountry").Text + "/" + ctl(f, "txtCapital").Text); ctl(f, "txtCapital").Text = "Tulgey Wood"; key(f, Keys.Alt | Keys.S); };
+                    list.OpenForm(list.FormInfo, false, true);
+                    list.Close();
+                    list = open();
+                    edited = rows(list);
+                    pick(list);
+                    onEntry = f => { shown.Add(ctl(f, "txtCountry").Text + "/" + ctl(f, "txtCapital").Text); key(f, Keys.Alt | Keys.D); };
+                    list.OpenForm(list.FormInfo, false, true);
+                    deleted = rows(list);
+                    list.Close();
+                }
+            }
+            finally { timer.Stop(); timer.Dispose(); }
+            Assert.Equal("Wonderland/Looking Glass", saved);
+            // Found again, the entry form shows the record it read.
+            Assert.Equal(new[] { "Wonderland/Looking Glass", "Wonderland/Tulgey Wood" }, shown);
+            Assert.Equal("Wonderland/Tulgey Wood", edited);
+            Assert.Equal("", deleted);
+            Assert.Equal(new[] { "Alert", "Confirm Delete", "Alert" }, dialogs);
+        }
+    }
+}
