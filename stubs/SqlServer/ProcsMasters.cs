@@ -6,11 +6,13 @@
 //                              of a user; uspProductGetAll, uspGetAllTaxForList, uspAccGroupGetAll, uspPRSalSturGetEmpName
 //                              a master's list with the columns its pickers read besides its own; uspGetAllBrand,
 //                              uspGetAllAttrCategory   the values the products (attributes) hold in a column, each once;
-//                              uspGetAll<X>   the list of master X (uspGetAllQuery: the query steps);
+//                              uspGetAll<X>   the list of master X (uspGetAllQuery: the query steps); uspGetListOFCheques
+//                              the cheques of a bank account's cheque book;
 //   lookups: uspInsertRemarks, uspGetRemarks, uspISRemarkExist, uspDeleteRemark   a document's remark in tblRemarks_Dtl,
 //                              keyed by series, record and form (BL.CommonUI.blRemarks; '' where there is none);
 //                              uspCustomerExlUniqueGet, uspVendorExlUniqueGet   a customer or vendor with its lines;
-//                              uspGetVendDtlByID   a vendor's refer-by lines; uspProdCatgGetTaxType   a category with its
+//                              uspGetVendDtlByID   a vendor's refer-by lines; uspAccDtlGet   a ledger account's rows by location;
+//                              uspGetAccountPartyList   the customers and vendors posted to an account; uspProdCatgGetTaxType   a category with its
 //                              taxes; uspGetAccGroupbyGrpMaster   the account groups under a group; uspGetFormatFileName
 //                              a series' print format; uspGetAllMailIds, uspGetAllMAster; uspGetExtendedProperty   a
 //                              table's property, as uspUpdateExtendedProperty counts it up (the callers' caches compare it);
@@ -129,6 +131,42 @@ namespace SqlServerStandIn
                 case "uspgetproductlist": Pick(Master("Product"), arg); return true;
                 case "uspgetallreferby": Pick(Master("ReferBy"), arg); return true;
                 case "uspgetstocklocationconditionally": Pick(Master("StockLoc"), arg); return true;
+                case "uspgetlistofcheques":
+                    {
+                        // The cheques of a bank account's cheque book, as its save stores them (blChequeBook: uspChequeReceivedBookAddUpD),
+                        // for the cheque pickers (ddCheques, cboCheques, btnCheque): those of bank account @PKBankAccountID (FKBankID;
+                        // 0: all) whose number starts with @Prefix ('%': any), by number.
+                        var tb = Master("ChequeReceivedBook");
+                        string prefix = TypeInfo.Text(val("Prefix")).TrimEnd('%'), bank = TypeInfo.Text(val("PKBankAccountID"));
+                        Emit(tb, tb.Rows.Cast<DataRow>().Where(r => (bank == "" || bank == "0" || TypeInfo.Text(r["FKBankID"]) == bank) && TypeInfo.Text(r["ChequeNo"]).StartsWith(prefix, StringComparison.OrdinalIgnoreCase))
+                            .OrderBy(r => TypeInfo.Text(r["ChequeNo"]), StringComparer.OrdinalIgnoreCase));
+                        return true;
+                    }
+                case "uspaccdtlget":
+                    {
+                        // A ledger account's rows by location (its opening and current balances, tblAccount_Dtl): those of account
+                        // @MainID at location @LocationID (0: all), as the ledger master and the vouchers' lines read them.
+                        var tb = Master("Account_Dtl");
+                        string acc = TypeInfo.Text(val("MainID")), loc = TypeInfo.Text(val("LocationID"));
+                        Emit(tb, tb.Rows.Cast<DataRow>().Where(r => TypeInfo.Text(r["FKAccountID"]) == acc && (loc == "" || loc == "0" || TypeInfo.Text(r["FKLocationID"]) == loc)));
+                        return true;
+                    }
+                case "uspgetaccountpartylist":
+                    {
+                        // The customers ('C') and vendors ('V') posted to ledger account @AccountID (their FKPostingID), for the
+                        // vouchers' party drop-down (ddAccountParty: PKID, Party, Partyflag).
+                        var r1 = new DataTable("Table");
+                        r1.Columns.Add("PKID", typeof(long)); r1.Columns.Add("Party", typeof(string)); r1.Columns.Add("Partyflag", typeof(string));
+                        foreach (var f in new[] { "Customer:C", "Vendor:V" }.Select(x => x.Split(':')))
+                        {
+                            var tb = Master(f[0]);
+                            if (!tb.Columns.Contains("FKPostingID")) continue;
+                            foreach (var r in tb.Rows.Cast<DataRow>().Where(r => TypeInfo.Text(r["FKPostingID"]) == TypeInfo.Text(val("AccountID"))))
+                                r1.Rows.Add(r[Pk(tb)], r[tb.Columns.Contains("Party") ? "Party" : NameColumn(tb)], f[1]);
+                        }
+                        t.Table(r1); t.Done(done, 0x11, r1.Rows.Count);
+                        return true;
+                    }
                 case "uspgetuserlocation":
                     {
                         // The locations of the user's list of ids ("1,2"); all of them for '' (the administrator).

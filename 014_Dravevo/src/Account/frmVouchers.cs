@@ -207,21 +207,23 @@ namespace Dravevo.Account
                 this.IsCancelButton = false;
                 this.IsRecallButton = false;
             }
-            if (nMode == SystemClass.General.FormMode.View)
+            // A new voucher takes this branch too: the screen was written for a base that read a new
+            // document in View mode (as ucReceiptDetail does), where this base reads it in Add mode.
+            if (nMode == SystemClass.General.FormMode.View || nMode == SystemClass.General.FormMode.Add)
             {
                 if (this.IsTranVoucher)
                 {
                     this.IsSaveAsDraftButton = false;
                 }
                 // These self-assignments leave the button states from base.ReadData and the
-                // system-voucher block unchanged in view mode; only the save-as-draft button is
-                // cleared, and only for system-posted vouchers.
+                // system-voucher block unchanged for a new voucher or in view mode; only the
+                // save-as-draft button is cleared, and only for system-posted vouchers.
                 this.IsSaveButton = this.IsSaveButton;
                 this.IsDeleteButton = this.IsDeleteButton;
             }
             else
             {
-                // Outside view mode, save, save-as-draft and delete stay enabled only while the
+                // For a saved voucher, save, save-as-draft and delete stay enabled only while the
                 // loaded voucher is a draft; a posted voucher must be converted to draft before it
                 // can be changed.
                 this.IsSaveAsDraftButton = this.IsSaveAsDraftButton && this.dsPurchase.Transaction[0].DraftMode;

@@ -213,6 +213,9 @@ namespace Dravevo.User_Controls
         private void dgVoucherDtl_RowColumnChange(object sender, C1.Win.C1TrueDBGrid.RowColChangeEventArgs e)
         {
             dgVoucherDtl.UpdateData();
+            // The grid's row kept for adding has no line yet (as dgVoucherDtl_BeforeFillDropDown and _ButtonClick check).
+            if (dsInvoice.VoucherDtl.Count <= dgVoucherDtl.Row || e.LastCol < 0)
+                return;
             VelveMex.DataSets.drVoucherDtl drVoucher = dsInvoice.VoucherDtl[((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgVoucherDtl).Row];
             ddParty.AccountID = drVoucher.FKAccountID;            
             // The cost-center dialog opens on leaving a Credit or Debit cell that holds a positive
