@@ -1,0 +1,138 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using SystemClass;
+using Xunit;
+
+namespace Dravevo.Tests
+{
+    /// <summary>
+    /// Accounts through the voucher screen (Account.frmVouchers, the journal voucher of the program tree) on a new
+    /// database: a voucher of two account lines is entered, saved, found again by its number, converted to draft and
+    /// deleted with the screen's own keys.
+    /// </summary>
+    [Collection("SqlServer")]
+    public class AccountsScreenTests
+    {
+        readonly SqlServerFixture sql;
+        public AccountsScreenTests(SqlServerFixture sql) { this.sql = sql; }
+
+        static long Save(wsTrekkerWinServices.wsMaster ws, DataSet ds, Dictionary<string, object> values)
+        {
+            ws.wsGetUniqueData(0);
+            DataTable tb = ds.Tables[0];
+            DataRow r = tb.Rows.Count > 0 ? tb.Rows[0] : tb.NewRow();
+            foreach (var v in values) r[v.Key] = v.Value;
+            if (r.RowState == DataRowState.Detached) tb.Rows.Add(r);
+            return ws.wsSaveData();
+        }
+
+        // A user clicks the cell (on the row kept for adding, which code cannot move onto) and picks or types its value.
+        static void Cell(ZenroLor.BrironexTrueDbGridNew dg, int row, string col, string text)
+        {
+            var grid = (DataGridView)dg;
+            for (int i = 0; i < 2 && dg.CurrentCellAddress != new System.Drawing.Point(dg.Columns.IndexOf(col), row); i++)
+            {
+                grid.CurrentCell = grid.Rows[row].Cells[dg.Columns.IndexOf(col)];
+                Application.DoEvents();
+            }
+            dg.BeginEdit(true);
+            var dd = dg.Columns[col].DropDown;
+            if (dd != null)
+            {
+                for (int i = 0; i < dd.RowCount; i++) if (Convert.ToString(dd.Columns[col].CellValue(i)) == text) dd.Row = i;
+                typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(dd, new object[] { new KeyEventArgs(Keys.Enter) });
+            }
+            else
+            {
+                dg.EditingControl.Text = text;
+                grid.CurrentCell = grid.Rows[row].Cells[dg.Columns.IndexOf("Account")];
+            }
+            Application.DoEvents();
+        }
+
+        static void Find(Dravevo.Base.frmBaseTransaction f, string no)
+        {
+            f.ucHeader.cboEntryNo.Focus();
+            f.ucHeader.cboEntryNo.Text = no;
+            f.ucDetail.dgVoucherDtl.Focus();
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void AJournalVoucherIsEnteredSavedFoundAgainAndDeletedThroughItsScreen()
+        {
+            DeployDatabaseTests.PointProgramAt(sql, "Vch" + Guid.NewGuid().ToString("N").Substring(0, 6));
+            string found = null, afterDelete = null, title = null;
+            Dravevo.Base.frmMainPage main = null;
+            Dravevo.Account.frmVouchers f = null;
+            string errors = DeployDatabaseTests.ErrorsLogged(() =>
+            {
+                DeployDatabase.DeployDb.RunUpdateVersion("");
+                // Behind the licence check, what the login reads for the user (BL.Main.blLogin.blValidateLogin).
+                string machine = "";
+                long user = new BL.Main.blLogin().ExecuteSpWithParamaters("admin", "admin", ref machine);
+                General.gblstrUserID = user;
+                new BL.Main.blLogin().blUserRightAccessGet(user);
+                var general = new BL.Main.blGeneral();
+                general.blGetSystemDefault(user);
+                General.SetSysDefToGeneral(General.dsSysDefault, user);
+                new BL.Main.blLogin().blSetUserBranchDetail(user);
+                General.gblstrUserLocationID = string.Join(",", General.gbldsUserLocation.Tables[0].Rows.Cast<DataRow>().Select(r => r["FKLocationID"].ToString().PadRight(12, ' ')));
+                General.gblIntUserDefLocationID = 1;
+                General.gblstrUserDefLocation = "Main Location";
+                general.blRecentDocumentGet();
+                general.blDistinctRecentGet();
+                general.blTranLastSeriesGet();
+                var grp = new wsTrekkerWinServices.wsAccGroupService();
+                long group = Save(grp, grp.dsAccountGrp, new Dictionary<string, object> { { "AccountGroup", "Expenses" } });
+                foreach (var name in new[] { "Rent", "Cash" })
+                {
+                    var ledger = new wsTrekkerWinServices.wsLedgerAccount();
+                    Save(ledger, ledger.dsLedgerAccount, new Dictionary<string, object> { { "Account", name }, { "FKAccGrpID", group } });
+                }
+
+                main = new Dravevo.Base.frmMainPage();
+                main.Show();
+                GlobalError.gbldsMsgDtl = null;
+                new wsTrekkerWinServices.wsGeneralService().wsGetMsgDtl();
+                main.FormInfo("367");
+                Application.DoEvents();
+                f = Application.OpenForms.OfType<Dravevo.Account.frmVouchers>().Single();
+                var dg = f.ucDetail.dgVoucherDtl;
+                title = f.Text;
+                Cell(dg, 0, "Account", "Rent");
+                Cell(dg, 0, "Debit", "100");
+                Cell(dg, 1, "Account", "Cash");
+                Cell(dg, 1, "Credit", "100");
+                f.SetKeyDown(Keys.Alt | Keys.S);
+                Find(f, "1");
+                found = string.Join("; ", f.dsBase.Tables["Voucher_Dtl"].Rows.Cast<DataRow>().Select(r => r["Account"] + " " + r["VoucherAmtCrDr"] + " " + Convert.ToDecimal(r["VoucherAmt"]).ToString("0")));
+            });
+            // Convert to draft and delete, each confirmed with Yes (the dialogs the program opens meanwhile are closed so).
+            var yes = new Timer { Interval = 50 };
+            yes.Tick += (s, e) => { foreach (var d in Application.OpenForms.Cast<Form>().Where(x => x.Modal).ToList()) d.DialogResult = DialogResult.Yes; };
+            yes.Start();
+            try
+            {
+                f.SetKeyDown(Keys.Alt | Keys.R);
+                f.SetKeyDown(Keys.Alt | Keys.D);
+            }
+            finally { yes.Stop(); yes.Dispose(); }
+            errors += DeployDatabaseTests.ErrorsLogged(() =>
+            {
+                Find(f, "1");
+                afterDelete = Convert.ToString(f.dsBase.Tables[0].Rows[0]["PKInvID"]) + " lines " + f.dsBase.Tables["Voucher_Dtl"].Rows.Count;
+                f.Close();
+                main.Dispose();
+            });
+            // A new voucher may be saved (no "Not Editable" caption), comes back as entered, and is gone once deleted.
+            Assert.DoesNotContain("Not Editable", title);
+            Assert.Equal("Rent Dr -100; Cash Cr 100", found);
+            Assert.Equal("0 lines 0", afterDelete);
+            Assert.True(errors == "", errors);
+        }
+    }
+}
