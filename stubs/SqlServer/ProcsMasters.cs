@@ -5,7 +5,8 @@
 //                              with @Prefix (Pick); uspGetUserLocation, uspStockLocGetAllWithDataBase   the stock locations
 //                              of a user; uspProductGetAll, uspGetAllTaxForList, uspAccGroupGetAll, uspPRSalSturGetEmpName
 //                              a master's list with the columns its pickers read besides its own; uspBranchGetAll, uspHSNGetAll
-//                              a master's list with the names of the rows it refers to, under the columns its screen names; uspGetAllBrand,
+//                              a master's list with the names of the rows it refers to, under the columns its screen names;
+//                              uspGetLastProdOfMkt   a marketing group's last product; uspGetAllBrand,
 //                              uspGetAllAttrCategory   the values the products (attributes) hold in a column, each once;
 //                              uspGetAll<X>   the list of master X (uspGetAllQuery: the query steps);
 //   lookups: uspInsertRemarks, uspGetRemarks, uspISRemarkExist, uspDeleteRemark   a document's remark in tblRemarks_Dtl,
@@ -254,6 +255,14 @@ namespace SqlServerStandIn
                     // The HSN codes with the code of their GST tax (FKGSTID), as GSTCode (frmHSNMaster's tax picker column).
                     Get("HSN", arg, r => Lookup(r, "FKGSTID", Master("Tax"), "Code", "GSTCode"));
                     return true;
+                case "uspgetlastprodofmkt":
+                    {
+                        // (@FKMktGroupID): the marketing group's last product, whose category and brand a new product of
+                        // the group takes (ProductMaster's marketing group picker).
+                        var tb = Master("Product");
+                        Emit(tb, tb.Select("[FKMktGroupID] = " + Literal(val("FKMktGroupID"), tb.Columns["FKMktGroupID"]), Col(Pk(tb)) + " DESC").Take(1));
+                        return true;
+                    }
                 case "uspprsalsturgetempname":
                     // The salary structures, with their employees' names (the list blSalStructure reads).
                     Get("PRSalStur", arg);
