@@ -179,8 +179,8 @@ namespace VelveMex.DataSets
             this.ShelfIDColumn = AddDataColumn("ShelfID", typeof(string));
             // MinStock and MaxStock are Int32, while CurrQty and Stock are decimal. A stock level
             // can therefore be fractional, but a stock limit cannot.
-            this.MinStockColumn = AddDataColumn("MinStock", typeof(Int32));
-            this.MaxStockColumn = AddDataColumn("MaxStock", typeof(Int32));
+            this.MinStockColumn = AddDataColumn("MinStock", typeof(Int32), "MinStock", 0L);
+            this.MaxStockColumn = AddDataColumn("MaxStock", typeof(Int32), "MaxStock", 0L);
             this.SaleRateColumn = AddDataColumn("SaleRate", typeof(decimal), "SaleRate", 0L);
             this.PurchaseRateColumn = AddDataColumn("PurchaseRate", typeof(decimal), "PurchaseRate", 0L);
             this.CostRateColumn = AddDataColumn("CostRate", typeof(decimal), "CostRate", 0L);
@@ -211,15 +211,15 @@ namespace VelveMex.DataSets
             this.FKUserIDColumn = AddDataColumn("FKUserID", typeof(long), "FKUserID/N");
             this.UserNameColumn = AddDataColumn("UserName", typeof(string));
             this.DATE_MODIFIEDColumn = AddDataColumn("DATE_MODIFIED", typeof(DateTime));
-            this.TradeRateColumn = AddDataColumn("TradeRate", typeof(decimal));
-            this.DistributionRateColumn = AddDataColumn("DistributionRate", typeof(decimal));
+            this.TradeRateColumn = AddDataColumn("TradeRate", typeof(decimal), "TradeRate", 0L);
+            this.DistributionRateColumn = AddDataColumn("DistributionRate", typeof(decimal), "DistributionRate", 0L);
             this.SuggestedRateColumn = AddDataColumn("SuggestedRate", typeof(decimal));
             this.FKSaleTaxIDColumn = AddDataColumn("FKSaleTaxID", typeof(long), "FKSaleTaxID/N");
             this.FKPurchaseTaxIDColumn = AddDataColumn("FKPurchaseTaxID", typeof(long), "FKPurchaseTaxID/N");
             this.SalesTaxColumn = AddDataColumn("SalesTax", typeof(string));
             this.PurchaseTaxColumn = AddDataColumn("PurchaseTax", typeof(string));
             this.IsVirtualColumn = AddDataColumn("IsVirtual", typeof(bool), "IsVirtual", 0L);
-            this.IncreaseSaleRateByColumn = AddDataColumn("IncreaseSaleRateBy", typeof(decimal));
+            this.IncreaseSaleRateByColumn = AddDataColumn("IncreaseSaleRateBy", typeof(decimal), "IncreaseSaleRateBy", 0L);
             this.ProdCatgColorColumn = AddDataColumn("ProdCatgColor", typeof(string));
             this.CategoryGroupColumn = AddDataColumn("CategoryGroup", typeof(string));
             this.KeepStockColumn = AddDataColumn("KeepStock",typeof(bool), "KeepStock", 0L);

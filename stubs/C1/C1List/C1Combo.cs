@@ -157,6 +157,8 @@ namespace C1.Win.C1List
             Open?.Invoke(this, e);
         }
         protected override void OnDropDownClosed(EventArgs e) { base.OnDropDownClosed(e); Close?.Invoke(this, e); }
+        // As C1's (and .NET's ListControl): a new row is a new SelectedValue, which a binding of it writes to its source (Mono's ComboBox does not say so).
+        protected override void OnSelectedIndexChanged(EventArgs e) { base.OnSelectedIndexChanged(e); OnSelectedValueChanged(e); }
 
         public bool AutoCompletion { get; set; }
         public bool AutoDropDown { get; set; }
