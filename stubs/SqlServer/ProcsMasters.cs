@@ -12,7 +12,8 @@
 //                              keyed by series, record and form (BL.CommonUI.blRemarks; '' where there is none);
 //                              uspCustomerExlUniqueGet, uspVendorExlUniqueGet   a customer or vendor with its lines;
 //                              uspGetVendDtlByID   a vendor's refer-by lines; uspAccDtlGet   a ledger account's rows by location;
-//                              uspGetAccountPartyList   the customers and vendors posted to an account; uspProdCatgGetTaxType   a category with its
+//                              uspGetAccountPartyList   the customers and vendors posted to an account; uspLedgerGetSingle
+//                              an account with its rows by location; uspProdCatgGetTaxType   a category with its
 //                              taxes; uspGetAccGroupbyGrpMaster   the account groups under a group; uspGetFormatFileName
 //                              a series' print format; uspGetAllMailIds, uspGetAllMAster; uspGetExtendedProperty   a
 //                              table's property, as uspUpdateExtendedProperty counts it up (the callers' caches compare it);
@@ -149,6 +150,21 @@ namespace SqlServerStandIn
                         var tb = Master("Account_Dtl");
                         string acc = TypeInfo.Text(val("MainID")), loc = TypeInfo.Text(val("LocationID"));
                         Emit(tb, tb.Rows.Cast<DataRow>().Where(r => TypeInfo.Text(r["FKAccountID"]) == acc && (loc == "" || loc == "0" || TypeInfo.Text(r["FKLocationID"]) == loc)));
+                        return true;
+                    }
+                case "uspledgergetsingle":
+                    {
+                        // A ledger account, then its rows by location (blLedgerAccount.blGetSingleLedger names them Transaction
+                        // and Detail); its balance's side (CurrBalCrDr) also as AmountCrDr, as the account picker reads it
+                        // (cboAccount.currbal).
+                        var tb = Master("Ledger");
+                        var dtl = Master("Account_Dtl");
+                        string id = TypeInfo.Text(val("MainID"));
+                        Emit(tb, tb.Rows.Cast<DataRow>().Where(r => TypeInfo.Text(r[Pk(tb)]) == id), r =>
+                        {
+                            if (!r.Columns.Contains("AmountCrDr") && r.Columns.Contains("CurrBalCrDr")) r.Columns.Add("AmountCrDr", typeof(string), "CurrBalCrDr");
+                        });
+                        Emit(dtl, dtl.Rows.Cast<DataRow>().Where(r => TypeInfo.Text(r["FKAccountID"]) == id));
                         return true;
                     }
                 case "uspgetaccountpartylist":
