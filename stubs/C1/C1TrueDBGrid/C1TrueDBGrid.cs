@@ -105,7 +105,8 @@ namespace C1.Win.C1TrueDBGrid
             };
             base.UserDeletedRow += (s, e) => AfterDelete?.Invoke(this, EventArgs.Empty);
             base.UserAddedRow += (s, e) => RaiseAddNew();
-            base.SelectionChanged += (s, e) => SelChange?.Invoke(this, new CancelEventArgs());
+            // As C1's: when the user selects, not as binding or disposing the grid moves its selection.
+            base.SelectionChanged += (s, e) => { if (ContainsFocus) SelChange?.Invoke(this, new CancelEventArgs()); };
             base.CellFormatting += (s, e) =>
             {
                 if (e.RowIndex < 0) return;
@@ -157,6 +158,15 @@ namespace C1.Win.C1TrueDBGrid
             BeforeInsert?.Invoke(this, new CancelEventArgs());
             OnAddNew?.Invoke(this, EventArgs.Empty);
             AfterInsert?.Invoke(this, EventArgs.Empty);
+        }
+
+        // Mono's grid adds a data row as soon as its current cell reaches the row kept for adding; where the list's position moves
+        // it there before the grid has a row for the list's item at that index (a list read anew), no row is added (C1's AddNew row).
+        protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
+        {
+            var cm = DataSource == null || BindingContext == null ? null : BindingContext[DataSource, DataMember];
+            if (cm != null && cm.Count > NewRowIndex) return;
+            base.OnUserAddedRow(e);
         }
 
         // A value picked from a column's drop-down: written to the cell (a new data row when picked on the adding row) before BeforeColUpdate, put back when it cancels.
