@@ -214,7 +214,7 @@ namespace Dravevo.User_Controls
         {
             dgVoucherDtl.UpdateData();
             // The grid's row kept for adding has no line yet (as dgVoucherDtl_BeforeFillDropDown and _ButtonClick check).
-            if (dsInvoice.VoucherDtl.Count <= dgVoucherDtl.Row || e.LastCol < 0)
+            if (dsInvoice.VoucherDtl.Count <= dgVoucherDtl.Row)
                 return;
             VelveMex.DataSets.drVoucherDtl drVoucher = dsInvoice.VoucherDtl[((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgVoucherDtl).Row];
             ddParty.AccountID = drVoucher.FKAccountID;            

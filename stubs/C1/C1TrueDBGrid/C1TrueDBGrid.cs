@@ -38,7 +38,8 @@ namespace C1.Win.C1TrueDBGrid
             base.CurrentCellChanged += (s, e) =>
             {
                 if (CurrentCellAddress.Y == lastRow && CurrentCellAddress.X == lastCol) return;
-                var a = new RowColChangeEventArgs(lastRow, lastCol);
+                // C1's grid always has a current column (the first, before any other), so LastCol is never -1.
+                var a = new RowColChangeEventArgs(lastRow, Math.Max(lastCol, 0));
                 lastRow = CurrentCellAddress.Y; lastCol = CurrentCellAddress.X;
                 if (!binding) RowColChange?.Invoke(this, a);
             };
