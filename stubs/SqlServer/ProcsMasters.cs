@@ -4,13 +4,16 @@
 //                              uspGetStockLocationConditionally   the master's row of @PKID, else those whose name starts
 //                              with @Prefix (Pick); uspGetUserLocation, uspStockLocGetAllWithDataBase   the stock locations
 //                              of a user; uspProductGetAll, uspGetAllTaxForList, uspAccGroupGetAll, uspPRSalSturGetEmpName
-//                              a master's list with the columns its pickers read besides its own; uspGetAllBrand,
+//                              a master's list with the columns its pickers read besides its own; uspBranchGetAll, uspHSNGetAll
+//                              a master's list with the names of the rows it refers to, under the columns its screen names; uspGetAllBrand,
 //                              uspGetAllAttrCategory   the values the products (attributes) hold in a column, each once;
-//                              uspGetAll<X>   the list of master X (uspGetAllQuery: the query steps);
+//                              uspGetAll<X>   the list of master X (uspGetAllQuery: the query steps); uspGetListOFCheques
+//                              the cheques of a bank account's cheque book;
 //   lookups: uspInsertRemarks, uspGetRemarks, uspISRemarkExist, uspDeleteRemark   a document's remark in tblRemarks_Dtl,
 //                              keyed by series, record and form (BL.CommonUI.blRemarks; '' where there is none);
 //                              uspCustomerExlUniqueGet, uspVendorExlUniqueGet   a customer or vendor with its lines;
-//                              uspGetVendDtlByID   a vendor's refer-by lines; uspProdCatgGetTaxType   a category with its
+//                              uspGetVendDtlByID   a vendor's refer-by lines; uspAccDtlGet   a ledger account's rows by location;
+//                              uspGetAccountPartyList   the customers and vendors posted to an account; uspProdCatgGetTaxType   a category with its
 //                              taxes; uspGetAccGroupbyGrpMaster   the account groups under a group; uspGetFormatFileName
 //                              a series' print format; uspGetAllMailIds, uspGetAllMAster; uspGetExtendedProperty   a
 //                              table's property, as uspUpdateExtendedProperty counts it up (the callers' caches compare it);
@@ -129,6 +132,42 @@ namespace SqlServerStandIn
                 case "uspgetproductlist": Pick(Master("Product"), arg); return true;
                 case "uspgetallreferby": Pick(Master("ReferBy"), arg); return true;
                 case "uspgetstocklocationconditionally": Pick(Master("StockLoc"), arg); return true;
+                case "uspgetlistofcheques":
+                    {
+                        // The cheques of a bank account's cheque book, as its save stores them (blChequeBook: uspChequeReceivedBookAddUpD),
+                        // for the cheque pickers (ddCheques, cboCheques, btnCheque): those of bank account @PKBankAccountID (FKBankID;
+                        // 0: all) whose number starts with @Prefix ('%': any), by number.
+                        var tb = Master("ChequeReceivedBook");
+                        string prefix = TypeInfo.Text(val("Prefix")).TrimEnd('%'), bank = TypeInfo.Text(val("PKBankAccountID"));
+                        Emit(tb, tb.Rows.Cast<DataRow>().Where(r => (bank == "" || bank == "0" || TypeInfo.Text(r["FKBankID"]) == bank) && TypeInfo.Text(r["ChequeNo"]).StartsWith(prefix, StringComparison.OrdinalIgnoreCase))
+                            .OrderBy(r => TypeInfo.Text(r["ChequeNo"]), StringComparer.OrdinalIgnoreCase));
+                        return true;
+                    }
+                case "uspaccdtlget":
+                    {
+                        // A ledger account's rows by location (its opening and current balances, tblAccount_Dtl): those of account
+                        // @MainID at location @LocationID (0: all), as the ledger master and the vouchers' lines read them.
+                        var tb = Master("Account_Dtl");
+                        string acc = TypeInfo.Text(val("MainID")), loc = TypeInfo.Text(val("LocationID"));
+                        Emit(tb, tb.Rows.Cast<DataRow>().Where(r => TypeInfo.Text(r["FKAccountID"]) == acc && (loc == "" || loc == "0" || TypeInfo.Text(r["FKLocationID"]) == loc)));
+                        return true;
+                    }
+                case "uspgetaccountpartylist":
+                    {
+                        // The customers ('C') and vendors ('V') posted to ledger account @AccountID (their FKPostingID), for the
+                        // vouchers' party drop-down (ddAccountParty: PKID, Party, Partyflag).
+                        var r1 = new DataTable("Table");
+                        r1.Columns.Add("PKID", typeof(long)); r1.Columns.Add("Party", typeof(string)); r1.Columns.Add("Partyflag", typeof(string));
+                        foreach (var f in new[] { "Customer:C", "Vendor:V" }.Select(x => x.Split(':')))
+                        {
+                            var tb = Master(f[0]);
+                            if (!tb.Columns.Contains("FKPostingID")) continue;
+                            foreach (var r in tb.Rows.Cast<DataRow>().Where(r => TypeInfo.Text(r["FKPostingID"]) == TypeInfo.Text(val("AccountID"))))
+                                r1.Rows.Add(r[Pk(tb)], r[tb.Columns.Contains("Party") ? "Party" : NameColumn(tb)], f[1]);
+                        }
+                        t.Table(r1); t.Done(done, 0x11, r1.Rows.Count);
+                        return true;
+                    }
                 case "uspgetuserlocation":
                     {
                         // The locations of the user's list of ids ("1,2"); all of them for '' (the administrator).
@@ -243,6 +282,15 @@ namespace SqlServerStandIn
                             }
                         }
                     });
+                    return true;
+                case "uspbranchgetall":
+                    // The branches with the names of their non-salable and hold stock locations, under the captions the
+                    // branch master's grid binds its location pickers to (frmBranchMaster).
+                    Get("Branch", arg, r => { Lookup(r, "FKNonSaleableID", Master("StockLoc"), "StockLocation", "Non Salable Location"); Lookup(r, "FKHoldLocationID", Master("StockLoc"), "StockLocation", "Hold Location"); });
+                    return true;
+                case "usphsngetall":
+                    // The HSN codes with the code of their GST tax (FKGSTID), as GSTCode (frmHSNMaster's tax picker column).
+                    Get("HSN", arg, r => Lookup(r, "FKGSTID", Master("Tax"), "Code", "GSTCode"));
                     return true;
                 case "uspprsalsturgetempname":
                     // The salary structures, with their employees' names (the list blSalStructure reads).
@@ -370,6 +418,18 @@ namespace SqlServerStandIn
                 if (top > 0) rows = rows.Take(top);
             }
             Emit(tb, rows);
+        }
+
+        /// <summary>Adds to r the columns named in `to` (comma-separated), with the values of the columns `from` of the row of refd that r's column fk refers to.</summary>
+        void Lookup(DataTable r, string fk, DataTable refd, string from, string to)
+        {
+            string[] f = from.Split(','), o = to.Split(',');
+            for (int i = 0; i < o.Length; i++) if (!r.Columns.Contains(o[i])) r.Columns.Add(o[i], refd.Columns[f[i]].DataType);
+            foreach (DataRow row in r.Rows)
+            {
+                var hit = !r.Columns.Contains(fk) || row[fk] is DBNull ? null : refd.Select(Col(Pk(refd)) + " = " + Literal(row[fk], refd.Columns[Pk(refd)])).FirstOrDefault();
+                if (hit != null) for (int i = 0; i < o.Length; i++) row[o[i]] = hit[f[i]];
+            }
         }
 
         /// <summary>One row, one column: what a procedure that SELECTs a single value gives (ExecuteScalar's answer); no row for null.</summary>

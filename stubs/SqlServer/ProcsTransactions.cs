@@ -183,9 +183,12 @@ namespace SqlServerStandIn
                         return true;
                     }
                 case "uspcheckduplicaterefno":
+                case "uspgetidbyrefno":
                     {
                         // (@VendorInvNo, @VendorID, @FKSeriesID, @MainID, @TranAlias, @FKUserID): the other entries of the
-                        // alias's family with this reference number for this party.
+                        // alias's family with this reference number for this party; uspGetIDByRefNo (@FKPartyID, @RefNo,
+                        // @TranAlias, @FKUserID): the entries with it (the entry screen opens the first).
+                        if (n.ToLowerInvariant() == "uspgetidbyrefno") { arg["VendorInvNo"] = arg["RefNo"]; arg["VendorID"] = arg["FKPartyID"]; }
                         var tr = Trans.FirstOrDefault(x => x.Aliases.Contains(TypeInfo.Text(val("TranAlias")).Trim()));
                         var tb = tr == null ? null : TranTable(tr, "Transaction", false);
                         var r = new DataTable("Table"); r.Columns.Add("ID", typeof(long)); r.Columns.Add("FKSeriesID", typeof(long));
@@ -680,10 +683,13 @@ namespace SqlServerStandIn
                     }
                 case "uspgetalluniqueids":
                     {
-                        // (@ProdID): the product's unique ids (serial numbers), 0 for every product's.
+                        // (@ProdID): the product's unique ids (serial numbers), 0 for every product's, with the product's prompt names.
                         var tb = Table("tblProdUnique_Mas");
                         long prod = ToLong(val("ProdID"));
-                        Result(tb, tb.Rows.Cast<DataRow>().Where(x => prod == 0 || ToLong(x["FKProdID"]) == prod));
+                        var r = tb.Clone();
+                        foreach (var x in tb.Rows.Cast<DataRow>().Where(x => prod == 0 || ToLong(x["FKProdID"]) == prod)) r.ImportRow(x);
+                        Lookup(r, "FKProdID", Master("Product"), "Prompt1,Prompt2,Prompt3", "Prompt1,Prompt2,Prompt3");
+                        t.Table(r); t.Done(done, 0x11, r.Rows.Count);
                         return true;
                     }
             }
