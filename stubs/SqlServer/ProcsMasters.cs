@@ -5,7 +5,8 @@
 //                              with @Prefix (Pick); uspGetUserLocation, uspStockLocGetAllWithDataBase   the stock locations
 //                              of a user; uspProductGetAll, uspGetAllTaxForList, uspAccGroupGetAll, uspPRSalSturGetEmpName
 //                              a master's list with the columns its pickers read besides its own; uspBranchGetAll, uspHSNGetAll
-//                              a master's list with the names of the rows it refers to, under the columns its screen names; uspGetAllBrand,
+//                              a master's list with the names of the rows it refers to, under the columns its screen names;
+//                              uspGetLastProdOfMkt   a marketing group's last product; uspGetAllBrand,
 //                              uspGetAllAttrCategory   the values the products (attributes) hold in a column, each once;
 //                              uspGetAll<X>   the list of master X (uspGetAllQuery: the query steps); uspGetListOFCheques
 //                              the cheques of a bank account's cheque book;
@@ -13,7 +14,8 @@
 //                              keyed by series, record and form (BL.CommonUI.blRemarks; '' where there is none);
 //                              uspCustomerExlUniqueGet, uspVendorExlUniqueGet   a customer or vendor with its lines;
 //                              uspGetVendDtlByID   a vendor's refer-by lines; uspAccDtlGet   a ledger account's rows by location;
-//                              uspGetAccountPartyList   the customers and vendors posted to an account; uspProdCatgGetTaxType   a category with its
+//                              uspGetAccountPartyList   the customers and vendors posted to an account; uspLedgerGetSingle
+//                              an account with its rows by location; uspProdCatgGetTaxType   a category with its
 //                              taxes; uspGetAccGroupbyGrpMaster   the account groups under a group; uspGetFormatFileName
 //                              a series' print format; uspGetAllMailIds, uspGetAllMAster; uspGetExtendedProperty   a
 //                              table's property, as uspUpdateExtendedProperty counts it up (the callers' caches compare it);
@@ -150,6 +152,21 @@ namespace SqlServerStandIn
                         var tb = Master("Account_Dtl");
                         string acc = TypeInfo.Text(val("MainID")), loc = TypeInfo.Text(val("LocationID"));
                         Emit(tb, tb.Rows.Cast<DataRow>().Where(r => TypeInfo.Text(r["FKAccountID"]) == acc && (loc == "" || loc == "0" || TypeInfo.Text(r["FKLocationID"]) == loc)));
+                        return true;
+                    }
+                case "uspledgergetsingle":
+                    {
+                        // A ledger account, then its rows by location (blLedgerAccount.blGetSingleLedger names them Transaction
+                        // and Detail); its balance's side (CurrBalCrDr) also as AmountCrDr, as the account picker reads it
+                        // (cboAccount.currbal).
+                        var tb = Master("Ledger");
+                        var dtl = Master("Account_Dtl");
+                        string id = TypeInfo.Text(val("MainID"));
+                        Emit(tb, tb.Rows.Cast<DataRow>().Where(r => TypeInfo.Text(r[Pk(tb)]) == id), r =>
+                        {
+                            if (!r.Columns.Contains("AmountCrDr") && r.Columns.Contains("CurrBalCrDr")) r.Columns.Add("AmountCrDr", typeof(string), "CurrBalCrDr");
+                        });
+                        Emit(dtl, dtl.Rows.Cast<DataRow>().Where(r => TypeInfo.Text(r["FKAccountID"]) == id));
                         return true;
                     }
                 case "uspgetaccountpartylist":
@@ -292,6 +309,14 @@ namespace SqlServerStandIn
                     // The HSN codes with the code of their GST tax (FKGSTID), as GSTCode (frmHSNMaster's tax picker column).
                     Get("HSN", arg, r => Lookup(r, "FKGSTID", Master("Tax"), "Code", "GSTCode"));
                     return true;
+                case "uspgetlastprodofmkt":
+                    {
+                        // (@FKMktGroupID): the marketing group's last product, whose category and brand a new product of
+                        // the group takes (ProductMaster's marketing group picker).
+                        var tb = Master("Product");
+                        Emit(tb, tb.Select("[FKMktGroupID] = " + Literal(val("FKMktGroupID"), tb.Columns["FKMktGroupID"]), Col(Pk(tb)) + " DESC").Take(1));
+                        return true;
+                    }
                 case "uspprsalsturgetempname":
                     // The salary structures, with their employees' names (the list blSalStructure reads).
                     Get("PRSalStur", arg);
