@@ -1,4 +1,4 @@
-using BrironexComboBox = Dravevo.Custom_Controls.BrironexComboBox;
+using BrironexComboBox = ZenroLor.BrironexComboBox;
 using System;
 using System.Collections;
 using System.Data;
