@@ -91,5 +91,78 @@ namespace Dravevo.Tests
             Assert.Equal("", deleted);
             Assert.Equal(new[] { "Alert", "Confirm Delete", "Alert" }, dialogs);
         }
+
+        // The product master (list from the program tree, entry form by New, Alt+S) on a new database: its empty date box
+        // keeps the discontinue date empty, so the list reads the product back.
+        [Fact]
+        public void A_product_entered_through_its_screen_is_found_again_in_its_list()
+        {
+            DeployDatabaseTests.PointProgramAt(sql, "Product" + Guid.NewGuid().ToString("N").Substring(0, 6));
+            Assert.Equal("", DeployDatabaseTests.ErrorsLogged(() => DeployDatabase.DeployDb.RunUpdateVersion("")));
+            var dialogs = new List<string>();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !(f is Inventory.ProductMaster)).ToList())
+                {
+                    dialogs.Add(f.Text);
+                    var yes = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes");
+                    if (yes != null) yes.PerformClick(); else f.Close();
+                }
+            };
+            timer.Start();
+            string saved, found;
+            try
+            {
+                using (var main = new Dravevo.Base.frmMainPage())
+                {
+                    main.Show();
+                    string machine = "";
+                    long user = new BL.Main.blLogin().ExecuteSpWithParamaters("admin", "admin", ref machine);
+                    General.gblstrUserID = user;
+                    new wsTrekkerWinServices.wsGeneralService().wsGetMsgDtl();
+                    new BL.Main.blLogin().blUserRightAccessGet(user);
+                    new BL.Main.blGeneral().blGetSystemDefault(user);
+                    General.SetSysDefToGeneral(General.dsSysDefault, user);
+                    new BL.Main.blLogin().blSetUserBranchDetail(user);
+                    General.gblstrUserLocationID = string.Join(",", General.gbldsUserLocation.Tables[0].Rows.Cast<DataRow>().Select(r => r["FKLocationID"].ToString().PadRight(12, ' ')));
+                    // Its category and marketing group, made through their services.
+                    var catg = new wsTrekkerWinServices.wsProdCategoryServices();
+                    catg.dsProdCategory.Tables[0].Rows.Add(catg.dsProdCategory.Tables[0].NewRow()); catg.dsProdCategory.Tables[0].Rows[0]["Category"] = "General"; catg.wsSaveData();
+                    var mkt = new wsTrekkerWinServices.wsMktGroup();
+                    mkt.dsMkgMktMaster.Tables[0].Rows.Add(mkt.dsMkgMktMaster.Tables[0].NewRow()); mkt.dsMkgMktMaster.Tables[0].Rows[0]["GroupName"] = "House"; mkt.wsSaveData();
+                    Func<Inventory.ProdMasterGrid> open = () => { main.FormInfo("127"); Application.DoEvents(); return Application.OpenForms.OfType<Inventory.ProdMasterGrid>().Single(); };
+                    Func<Inventory.ProdMasterGrid, string> rows = l => string.Join("; ", l.dsBaseList.Tables[0].Select("PKID > 0").Select(r => r["Product"] + "/" + Convert.ToDecimal(r["MRP"]).ToString("0")));
+                    var list = open();
+                    var entry = new Timer { Interval = 100 };
+                    entry.Tick += (s, e) =>
+                    {
+                        var f = Application.OpenForms.OfType<Inventory.ProductMaster>().FirstOrDefault(x => x.Modal);
+                        if (f == null) return;
+                        entry.Stop();
+                        f.BeginInvoke(new Action(() =>
+                        {
+                            Func<string, Control> ctl = n => f.Controls.Find(n, true)[0];
+                            ctl("txtProdName").Text = "Tea"; ((ComboBox)ctl("cboCategory")).SelectedIndex = 0; ((ComboBox)ctl("cboProdMktGroup")).SelectedIndex = 0;
+                            ctl("txtUnit1").Text = "Pkt"; ctl("txtProdConv1").Text = "1"; ctl("txtProdMRP").Text = "50";
+                            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { new KeyEventArgs(Keys.Alt | Keys.S) });
+                            f.Close();
+                        }));
+                    };
+                    entry.Start();
+                    list.OpenForm(list.FormInfo, true, false);
+                    entry.Dispose();
+                    saved = rows(list);
+                    list.Close();
+                    list = open();
+                    found = rows(list);
+                    list.Close();
+                }
+            }
+            finally { timer.Stop(); timer.Dispose(); }
+            Assert.Equal("Tea/50", saved);
+            Assert.Equal("Tea/50", found);
+            Assert.Equal(new[] { "Alert", "Alert" }, dialogs);
+        }
     }
 }
