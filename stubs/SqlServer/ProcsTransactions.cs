@@ -13,7 +13,7 @@
 //   and stock (uspGetProductByBarcode, uspDistInvGetLot, uspProductStockGet, uspIsLotDeletableByQty; a lot's stock is
 //   summed from the lines the entries keep), price lists, discounts, promotions, the series' billing heads, a monthly
 //   salary's structure and last entries. And the lists of the transactions, batches, lot rates, unique ids, financial
-//   years, day books and schedulable screens.
+//   years, day books and schedulable screens. A product's last purchase (uspProdLastPurDtlGet): its latest invoice line.
 //   Not served, as reports the database computes across transactions: uspGetBankStatement, uspGetUniqueIdDiff,
 //   uspRecalAccBalance, uspGetVoucherAmtDifff, uspGetMaxSeqNo, uspPDCPaymentGetAll, uspPDCDepositGetAll.
 using System;
@@ -58,7 +58,7 @@ namespace SqlServerStandIn
             T("tblSalesOrd_Trn", "PKSalesOrdID", "SORD SO_R", "Get:uspSalesOrdGet Save:uspSalesOrdAddUpd Delete:uspSalesOrdDelete IDs:uspSalesOrdGetIDList Draft:uspSalesOrdConvertToDraft"),
             T("tblSalesCrNote_Trn", "PKSalesCrNoteID", "SRTN SR_R SDRN SCRN", "Get:uspDistCrNoteGet Save:uspSalesCrNoteAddUpd Delete:uspSalesCrNoteDelete IDs:uspSalesCrNoteGetIDList Draft:uspSalesCrNoteConvertToDraft"),
             T("tblPurchaseInv_Trn", "PKPurchaseInvID", "PINV PPSL PGRN", "Get:uspPurInvGet Save:uspPurInvAddUpd Delete:uspPurInvDelete IDs:uspPurInvGetIDList Draft:uspPurInvConvertToDraft Refs:uspPurchaseInvIsExist"),
-            T("tblPurchaseOrd_Trn", "PKPurchaseOrdID", "PORD POBK", "Get:uspPurOrdGet Save:uspPurOrdAddUpd Delete:uspPurOrdDelete IDs:uspPurOrdGetIDList Draft:uspPurOrdConvertToDraft Get:uspPurchaseOrderBookGet Save:uspOrderBookAddUpd"),
+            T("tblPurchaseOrd_Trn", "PKPurchaseOrdID", "PORD POBK", "Get:uspPurOrdGet Save:uspPurOrdAddUpd Delete:uspPurOrdDelete IDs:uspPurOrdGetIDList Draft:uspPurOrdConvertToDraft Get:uspPurchaseOrderBookGet Save:uspOrderBookAddUpd Get:uspPurOrdTrnGet Get:uspPurOrdDtlGet"),
             T("tblPurCrNote_Trn", "PKPurCrNoteID", "PRTN PDRN PCRN", "Get:uspPurCrNoteGet Save:uspPurCrNoteAddUpd Delete:uspPurCrNoteDelete IDs:uspPurCrNoteGetIDList Draft:uspPurCrNoteConvertToDraft"),
             T("tblStockTransfer_Trn", "PKSTID", "LTRN", "Get:uspStockTransferGet Save:uspStockTransferAddUpd Delete:uspStockTransferDelete IDs:uspStockTransferIDListGet Draft:uspStockTransferConvertToDraft"),
             T("tblTransferIndent_Trn", "PKTIID", "LTRI", "Get:uspStockTransferIndentGet Save:uspStockTransferIndentAddUpd Delete:uspStockTransferIndentDelete IDs:uspStockTransferIndentIDListGet Draft:uspIndentConvertToDraft"),
@@ -97,7 +97,8 @@ namespace SqlServerStandIn
                 if (!tr.Procs.TryGetValue(n, out op)) continue;
                 switch (op)
                 {
-                    case "Get": TranGet(tr, arg, n.Equals("uspPurchaseOrderBookGet", StringComparison.OrdinalIgnoreCase)); break;
+                    case "Get": TranGet(tr, arg, n.Equals("uspPurchaseOrderBookGet", StringComparison.OrdinalIgnoreCase), n.Equals("uspPurOrdTrnGet", StringComparison.OrdinalIgnoreCase) ? "Transaction"
+                        : n.Equals("uspPurOrdDtlGet", StringComparison.OrdinalIgnoreCase) ? "Detail" : null); break;
                     case "Save": TranSave(tr, arg); break;
                     case "Delete": TranDelete(tr, arg); break;
                     case "IDs": TranIDs(tr, arg); break;
@@ -423,6 +424,24 @@ namespace SqlServerStandIn
                         }
                         if (uniques == null) { uniques = new DataTable("ProdUnique_Mas"); uniques.Columns.Add("PKProdUniqueID", typeof(long)); }
                         Result(uniques, unique == null ? new DataRow[0] : new[] { unique });
+                        return true;
+                    }
+                case "uspprodlastpurdtlget":
+                    {
+                        // (@ProdID): the product's last purchase (the order book's group box, the reorder report): its line of
+                        // the latest purchase invoice, with that invoice's date, number, vendor and series.
+                        var tr = Trans.First(x => x.Main == "tblPurchaseInv_Trn");
+                        DataTable main = TranTable(tr, "Transaction", false), dtl = TranTable(tr, "Detail", false);
+                        var head = new[] { "EntryDate", "GRNo", "Vendor", "FKVendorID", "FKSeriesID", tr.Key }.Where(c => main != null && main.Columns.Contains(c)).ToList();
+                        var r = new DataTable("Table");
+                        if (dtl != null) foreach (DataColumn c in dtl.Columns) r.Columns.Add(c.ColumnName, c.DataType);
+                        foreach (var c in head) if (!r.Columns.Contains(c)) r.Columns.Add(c, main.Columns[c].DataType);
+                        long prod = ToLong(val("ProdID"));
+                        var last = main == null || dtl == null ? null : dtl.Rows.Cast<DataRow>().Where(l => ToLong(l["FKProdID"]) == prod)
+                            .Select(l => new { l, e = main.Rows.Cast<DataRow>().FirstOrDefault(x => ToLong(x[tr.Key]) == ToLong(l[tr.Link])) }).Where(x => x.e != null)
+                            .OrderByDescending(x => DateOf(x.e["EntryDate"])).ThenByDescending(x => ToLong(x.e[tr.Key])).FirstOrDefault();
+                        if (last != null) r.Rows.Add(r.Columns.Cast<DataColumn>().Select(c => Cast(head.Contains(c.ColumnName) ? last.e[c.ColumnName] : last.l[c.ColumnName], c.DataType)).ToArray());
+                        t.Table(r); t.Done(done, 0x11, r.Rows.Count);
                         return true;
                     }
                 case "uspgetcustomerinfo":
@@ -865,22 +884,27 @@ namespace SqlServerStandIn
             return main.Rows.Cast<DataRow>().Where(r => ToLong(r[tr.Key]) == id && (series == 0 || !main.Columns.Contains("FKSeriesID") || ToLong(r["FKSeriesID"]) == series)).ToArray();
         }
 
+        /// <summary>The columns blPurchaseOrdOld.blGetPurOrdDtl adds to the order book's lines itself (and AddUnitDefColumn's).</summary>
+        static readonly string[] BookAdded = ("OrderedQty TradeDiscAmt IsFreeProduct FinalAmt TotQty TotFreeQty TotQtyUnit2 TotFreeQtyUnit2 SchemeDiscAmt ICAmt ExciseAmt TotalQty pTotalQty "
+            + "TotalQtyUnit2 pTotalQtyUnit2 SchemeAmt Scheme FKLotID FKLocationID CauseOfVirtual QtyInNos SCAmt AdSCAmt QtyInput1 QtyInput2 QtyInput3 FreeQtyInput1 FreeQtyInput2 FreeQtyInput3").Split(' ');
+
         /// <summary>uspXGet (@FKSeriesID, @PKID): the entry, then each other table of dsPurchase its lines, one result set each in order.
         /// The purchase order book is one standing entry its screen reads by a fixed id: before its first save, an empty
-        /// book of the series (standing).</summary>
-        void TranGet(Tran tr, Dictionary<string, Param> arg, bool standing = false)
+        /// book of the series (standing). The order book screen reads its entry and its lines of a status (@MainID, @Status:
+        /// P to order, O ordered) one table at a time (only), its lines without the columns it adds itself (BookAdded).</summary>
+        void TranGet(Tran tr, Dictionary<string, Param> arg, bool standing = false, string only = null)
         {
-            long series = ToLong(arg.ContainsKey("FKSeriesID") ? arg["FKSeriesID"].Value : null), id = ToLong(arg.ContainsKey("PKID") ? arg["PKID"].Value : null);
-            foreach (var element in tr.Tables)
+            long series = ToLong(arg.ContainsKey("FKSeriesID") ? arg["FKSeriesID"].Value : null), id = ToLong(arg.ContainsKey("PKID") ? arg["PKID"].Value : arg.ContainsKey("MainID") ? arg["MainID"].Value : null);
+            foreach (var element in tr.Tables.Where(e => only == null || e == only))
             {
                 var tb = TranTable(tr, element, false);
-                var skip = tr.Computed.Concat(TranComputed).Where(c => c.StartsWith(element + ".")).Select(c => c.Substring(element.Length + 1)).ToList();
+                var skip = tr.Computed.Concat(TranComputed).Where(c => c.StartsWith(element + ".")).Select(c => c.Substring(element.Length + 1)).Concat(only == "Detail" ? BookAdded : new string[0]).ToList();
                 var r = new DataTable(element);
                 if (tb == null) { r.Columns.Add(element == "Transaction" ? tr.Key : tr.Link, typeof(long)); t.Table(r); t.Done(done, 0x11, 0); continue; }
                 var cols = tb.Columns.Cast<DataColumn>().Where(c => !skip.Contains(c.ColumnName)).ToList();
                 foreach (var c in cols) r.Columns.Add(c.ColumnName, c.DataType);
                 var rows = element == "Transaction" ? EntryRows(tr, tb, series, id)
-                    : tb.Rows.Cast<DataRow>().Where(x => ToLong(x[tr.Link]) == id).ToArray();
+                    : tb.Rows.Cast<DataRow>().Where(x => ToLong(x[tr.Link]) == id && (!arg.ContainsKey("Status") || TypeInfo.Text(x["Status"]).Trim() == TypeInfo.Text(arg["Status"].Value).Trim())).ToArray();
                 foreach (var x in rows) r.Rows.Add(cols.Select(c => x[c]).ToArray());
                 if (standing && element == "Transaction" && rows.Length == 0 && id > 0)
                 {
