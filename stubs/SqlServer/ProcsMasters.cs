@@ -13,6 +13,7 @@
 //   lookups: uspInsertRemarks, uspGetRemarks, uspISRemarkExist, uspDeleteRemark   a document's remark in tblRemarks_Dtl,
 //                              keyed by series, record and form (BL.CommonUI.blRemarks; '' where there is none);
 //                              uspCustomerExlUniqueGet, uspVendorExlUniqueGet   a customer or vendor with its lines;
+//                              uspProductGet   a product with its lines, dsProductMaster's tables in order;
 //                              uspGetVendDtlByID   a vendor's refer-by lines; uspAccDtlGet   a ledger account's rows by location;
 //                              uspGetAccountPartyList   the customers and vendors posted to an account; uspLedgerGetSingle
 //                              an account with its rows by location; uspProdCatgGetTaxType   a category with its
@@ -327,6 +328,23 @@ namespace SqlServerStandIn
                     // A customer or vendor with its lines, as its save stored them: the entry screens load it with this (blCustomer.GetUniqueDataSP).
                     Get(n.Substring(3, n.Length - 15), arg);
                     return true;
+                case "uspproductget":
+                    {
+                        // (@MainID, @LocationID; 0: every location): the product master's tables in dsProductMaster's order,
+                        // one result set each: the product, its attributes, lots, stock by lot and location (dtProdStock_Dtl's
+                        // columns, the stock entry's grid; no table of the database keeps it), unique ids and locations.
+                        long id = ToLong(val("MainID")), loc = ToLong(val("LocationID"));
+                        var tb = Master("Product");
+                        Emit(tb, tb.Select(Col(Pk(tb)) + " = " + id));
+                        foreach (var name in new[] { "tblProdAttr_Mas", "tblProdLot_Dtl", "", "tblProdUnique_Mas", "tblProdLoc_Lnk" })
+                        {
+                            var x = name == "" ? new DataTable("ProdStock_Dtl") : Table(name);
+                            if (name == "") foreach (var c in "PKStockID FKProdID FKLotID FKLocationID StockDate LocOpQty Unit LocCurQty ModeForm PrevModeForm InStock OutStock pOpQty tmpOpQty".Split(' '))
+                                    x.Columns.Add(c, c.EndsWith("ID") ? typeof(long) : c == "StockDate" ? typeof(DateTime) : c == "Unit" ? typeof(string) : c.EndsWith("ModeForm") ? typeof(int) : typeof(decimal));
+                            Result(x, x.Rows.Cast<DataRow>().Where(r => ToLong(r["FKProdID"]) == id && (loc == 0 || !x.Columns.Contains("FKLocationID") || ToLong(r["FKLocationID"]) == loc)));
+                        }
+                        return true;
+                    }
                 case "uspgetallattrcategory":
                     Distinct(Master("ProdAttr"), "AttrCategory");
                     return true;

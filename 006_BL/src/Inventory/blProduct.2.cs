@@ -16,7 +16,10 @@ namespace BL.Inventory
         {
             string[] lstrField = { "MainID", "LocationID" };
             object[] lobjValue = { ProdId, LocationID };
-            return SystemClass.GlobalConnection.GetDataSet("uspProductGet", lstrField, lobjValue);
+            DataSet ds = SystemClass.GlobalConnection.GetDataSet("uspProductGet", lstrField, lobjValue);
+            // The stock entry binds its unique ids (the fifth table) by this name (frmStockEntryDtl.SetUniqueIdEditor).
+            ds.Tables[4].TableName = "ProdUnique_Mas";
+            return ds;
         }
 
         /// <summary>
