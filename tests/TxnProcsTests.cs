@@ -150,5 +150,29 @@ namespace Dravevo.Tests
                 Assert.Equal(0m, stock.blGetProdStock(1, "2".PadRight(12), DateTime.Today, 'S', "SINV", 0, '1'));
             });
         }
+
+        [Fact]
+        public void The_payment_counters_other_payment_is_saved_read_back_edited_and_deleted()
+        {
+            OnDeployedDatabase(() =>
+            {
+                var ws = new wsTrekkerWinServices.wsPaymentCounter();
+                Assert.True(ws.wsSetOtherPayments("Tea", -40m, 'A', 0, 1));
+                ws.wsGetAllSavedOtherTran(1);
+                var row = ws.dsSavedTran.SavedTran.Rows.Cast<DataRow>().Single();
+                Assert.Equal("P", row["TranType"]);
+                Assert.Equal(40m, row["Amount"]);
+                Assert.Equal(-40m, row["PrevAmount"]);
+                long id = Convert.ToInt64(row["FKID"]);
+                Assert.True(ws.wsSetOtherPayments("Tea", 50m, 'E', id, 1));
+                ws.wsGetAllSavedOtherTran(1);
+                Assert.Equal("R", ws.dsSavedTran.SavedTran.Rows.Cast<DataRow>().Single()["TranType"]);
+                ws.wsGetAllSavedOtherTran(2);
+                Assert.Equal(0, ws.dsSavedTran.SavedTran.Rows.Count);
+                Assert.True(ws.wsDeleteOtherTran(id));
+                ws.wsGetAllSavedOtherTran(1);
+                Assert.Equal(0, ws.dsSavedTran.SavedTran.Rows.Count);
+            });
+        }
     }
 }

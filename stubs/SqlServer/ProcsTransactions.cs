@@ -14,6 +14,7 @@
 //   summed from the lines the entries keep), price lists, discounts, promotions, the series' billing heads, a monthly
 //   salary's structure and last entries. And the lists of the transactions, batches, lot rates, unique ids, financial
 //   years, day books and schedulable screens.
+//   The payment counter's other payments (uspOtherPaymentsAddUpd, uspGetSavedOtherTran, uspDeleteOtherTran), in tblOtherPayments_Trn.
 //   Not served, as reports the database computes across transactions: uspGetBankStatement, uspGetUniqueIdDiff,
 //   uspRecalAccBalance, uspGetVoucherAmtDifff, uspGetMaxSeqNo, uspPDCPaymentGetAll, uspPDCDepositGetAll.
 using System;
@@ -690,6 +691,42 @@ namespace SqlServerStandIn
                         foreach (var x in tb.Rows.Cast<DataRow>().Where(x => prod == 0 || ToLong(x["FKProdID"]) == prod)) r.ImportRow(x);
                         Lookup(r, "FKProdID", Master("Product"), "Prompt1,Prompt2,Prompt3", "Prompt1,Prompt2,Prompt3");
                         t.Table(r); t.Done(done, 0x11, r.Rows.Count);
+                        return true;
+                    }
+                case "uspotherpaymentsaddupd":
+                    {
+                        // (@Remarks, @ReceivedAmt, @EditMode, @TranID, @FKUserID): the payment counter's other payment (signed:
+                        // paid out below nothing), kept in tblOtherPayments_Trn; a new one (A) or the one TranID names (E).
+                        var tb = Table("tblOtherPayments_Trn");
+                        var row = TypeInfo.Text(val("EditMode")) == "E" ? tb.Rows.Cast<DataRow>().FirstOrDefault(x => ToLong(x["PKOtherPaymentID"]) == ToLong(val("TranID"))) : null;
+                        if (row == null) { row = NewRow(tb); tb.Rows.Add(row); }
+                        foreach (var c in new[] { "Remarks", "ReceivedAmt", "FKUserID" }) Set(row, tb.Columns[c], val(c));
+                        s.Store.Changed(Db); t.Done(done, 0x11, 1, 0xC3);
+                        return true;
+                    }
+                case "uspgetsavedothertran":
+                    {
+                        // (@FKUserID): the user's other payments as the counter's SavedTran lists them: P (paid) or R (received),
+                        // the remarks, the amount without its sign, the signed amount it stored (PrevAmount) and its id (FKID).
+                        var tb = Table("tblOtherPayments_Trn");
+                        var r = new DataTable("SavedTran");
+                        r.Columns.Add("TranType", typeof(string)); r.Columns.Add("Description", typeof(string));
+                        r.Columns.Add("Amount", typeof(decimal)); r.Columns.Add("PrevAmount", typeof(decimal)); r.Columns.Add("FKID", typeof(long));
+                        foreach (var x in tb.Rows.Cast<DataRow>().Where(x => ToLong(x["FKUserID"]) == ToLong(val("FKUserID"))).OrderBy(x => ToLong(x["PKOtherPaymentID"])))
+                        {
+                            decimal amt = (decimal)Cast(x["ReceivedAmt"] is DBNull ? 0m : x["ReceivedAmt"], typeof(decimal));
+                            r.Rows.Add(amt < 0 ? "P" : "R", TypeInfo.Text(x["Remarks"]), Math.Abs(amt), amt, ToLong(x["PKOtherPaymentID"]));
+                        }
+                        t.Table(r); t.Done(done, 0x11, r.Rows.Count);
+                        return true;
+                    }
+                case "uspdeleteothertran":
+                    {
+                        // (@FKID): removes that other payment.
+                        var tb = Table("tblOtherPayments_Trn");
+                        var rows = tb.Rows.Cast<DataRow>().Where(x => ToLong(x["PKOtherPaymentID"]) == ToLong(val("FKID"))).ToArray();
+                        foreach (var x in rows) tb.Rows.Remove(x);
+                        s.Store.Changed(Db); t.Done(done, 0x11, rows.Length, 0xC4);
                         return true;
                     }
             }
