@@ -109,7 +109,7 @@ namespace Dravevo.Tests
                 Cell(dg, 1, "Credit", "100");
                 f.SetKeyDown(Keys.Alt | Keys.S);
                 Find(f, "1");
-                found = string.Join("; ", f.dsBase.Tables["Voucher_Dtl"].Rows.Cast<DataRow>().Select(r => r["Account"] + " " + r["VoucherAmtCrDr"] + " " + Convert.ToDecimal(r["VoucherAmt"]).ToString("0")));
+                found = string.Join("; ", f.dsBase.Tables["Voucher_Dtl"].Rows.Cast<DataRow>().Select(r => r["Account"] + " " + r["VoucherAmtCrDr"] + " " + Convert.ToDecimal(r["VoucherAmt"]).ToString("0"))) + " net " + Convert.ToDecimal(f.dsBase.Tables[0].Rows[0]["NetAmt"]).ToString("0");
             });
             // Convert to draft and delete, each confirmed with Yes (the dialogs the program opens meanwhile are closed so).
             var yes = new Timer { Interval = 50 };
@@ -128,9 +128,9 @@ namespace Dravevo.Tests
                 f.Close();
                 main.Dispose();
             });
-            // A new voucher may be saved (no "Not Editable" caption), comes back as entered, and is gone once deleted.
+            // A new voucher may be saved (no "Not Editable" caption), comes back as entered with its total, and is gone once deleted.
             Assert.DoesNotContain("Not Editable", title);
-            Assert.Equal("Rent Dr -100; Cash Cr 100", found);
+            Assert.Equal("Rent Dr -100; Cash Cr 100 net 100", found);
             Assert.Equal("0 lines 0", afterDelete);
             Assert.True(errors == "", errors);
         }

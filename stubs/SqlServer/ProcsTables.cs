@@ -16,7 +16,7 @@ namespace SqlServerStandIn
             { "RptParameter", "tblRptParameter_Dtl" }, { "SetVisibleColumn", "tblRptParameter_Dtl" }, { "SysCaption", "tblSysCaptions" },
             { "AccGroup", "tblAccGrp_Mas" }, { "LedgerGroup", "tblAccGrp_Mas" }, { "Ledger", "tblAccount_Mas" },
             { "LedgerExl", "tblAccount_Mas" }, { "Appointments", "tblAppointment_Mas" }, { "CategoryGroup", "tblCatgGroup_Mas" },
-            { "ChequeNo", "tblChequeBook" }, { "CrCard", "tblCrCardType_Mas" }, { "CustomerExl", "tblCustomerLic_Mas" },
+            { "ChequeNo", "tblChequeBook" }, { "ChequeReceivedBook", "tblChequeBook" }, { "CrCard", "tblCrCardType_Mas" }, { "CustomerExl", "tblCustomerLic_Mas" },
             { "ExpImpCustomer", "tblCustomerLic_Mas" }, { "RegInfo", "tblCustomerReg_Mas" }, { "IssueForm", "tblDeclare_Mas" },
             { "ReceiveForm", "tblDeclare_Mas" }, { "Department", "tblDept_Mas" }, { "Designation", "tblDesg_Mas" },
             { "DynamicFeatures", "tblDynamic_Mas" }, { "DynamicFeature", "tblDynamic_Mas" }, { "DynamicFrm", "tblDynamicFrm_Trn" },

@@ -87,6 +87,8 @@ namespace BL.Account
         public override void blGetData(long FKSeriesID, long nUID)
         {
             base.blGetData(FKSeriesID, nUID);
+            // The base read totals the item lines a voucher has none of; its total is its credit side, as the screen saves it.
+            if (dsInvoice.Transaction.Count > 0) dsInvoice.Transaction[0].NetAmt = dsInvoice.VoucherDtl.ComputeSum("Credit", " ModeForm <> 2");
             if (TranAlias == "V_JR" || TranAlias == "V_PY")
             {
                 if (dsInvoice.Transaction.Count > 0)
