@@ -126,32 +126,9 @@ namespace Dravevo.Tests
                     General.SetSysDefToGeneral(General.dsSysDefault, user);
                     new BL.Main.blLogin().blSetUserBranchDetail(user);
                     General.gblstrUserLocationID = string.Join(",", General.gbldsUserLocation.Tables[0].Rows.Cast<DataRow>().Select(r => r["FKLocationID"].ToString().PadRight(12, ' ')));
-                    // Its category and marketing group, made through their services.
-                    var catg = new wsTrekkerWinServices.wsProdCategoryServices();
-                    catg.dsProdCategory.Tables[0].Rows.Add(catg.dsProdCategory.Tables[0].NewRow()); catg.dsProdCategory.Tables[0].Rows[0]["Category"] = "General"; catg.wsSaveData();
-                    var mkt = new wsTrekkerWinServices.wsMktGroup();
-                    mkt.dsMkgMktMaster.Tables[0].Rows.Add(mkt.dsMkgMktMaster.Tables[0].NewRow()); mkt.dsMkgMktMaster.Tables[0].Rows[0]["GroupName"] = "House"; mkt.wsSaveData();
+                    var list = EnterProduct(main);
                     Func<Inventory.ProdMasterGrid> open = () => { main.FormInfo("127"); Application.DoEvents(); return Application.OpenForms.OfType<Inventory.ProdMasterGrid>().Single(); };
                     Func<Inventory.ProdMasterGrid, string> rows = l => string.Join("; ", l.dsBaseList.Tables[0].Select("PKID > 0").Select(r => r["Product"] + "/" + Convert.ToDecimal(r["MRP"]).ToString("0")));
-                    var list = open();
-                    var entry = new Timer { Interval = 100 };
-                    entry.Tick += (s, e) =>
-                    {
-                        var f = Application.OpenForms.OfType<Inventory.ProductMaster>().FirstOrDefault(x => x.Modal);
-                        if (f == null) return;
-                        entry.Stop();
-                        f.BeginInvoke(new Action(() =>
-                        {
-                            Func<string, Control> ctl = n => f.Controls.Find(n, true)[0];
-                            ctl("txtProdName").Text = "Tea"; ((ComboBox)ctl("cboCategory")).SelectedIndex = 0; ((ComboBox)ctl("cboProdMktGroup")).SelectedIndex = 0;
-                            ctl("txtUnit1").Text = "Pkt"; ctl("txtProdConv1").Text = "1"; ctl("txtProdMRP").Text = "50";
-                            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { new KeyEventArgs(Keys.Alt | Keys.S) });
-                            f.Close();
-                        }));
-                    };
-                    entry.Start();
-                    list.OpenForm(list.FormInfo, true, false);
-                    entry.Dispose();
                     saved = rows(list);
                     list.Close();
                     list = open();
@@ -163,6 +140,38 @@ namespace Dravevo.Tests
             Assert.Equal("Tea/50", saved);
             Assert.Equal("Tea/50", found);
             Assert.Equal(new[] { "Alert", "Alert" }, dialogs);
+        }
+
+        /// <summary>The product Tea (MRP 50) entered through the product master's list and entry form (New, Alt+S), with its
+        /// category and marketing group made through their services; gives back the list, still open.</summary>
+        internal static Inventory.ProdMasterGrid EnterProduct(Dravevo.Base.frmMainPage main)
+        {
+            // Its category and marketing group, made through their services.
+            var catg = new wsTrekkerWinServices.wsProdCategoryServices();
+            catg.dsProdCategory.Tables[0].Rows.Add(catg.dsProdCategory.Tables[0].NewRow()); catg.dsProdCategory.Tables[0].Rows[0]["Category"] = "General"; catg.wsSaveData();
+            var mkt = new wsTrekkerWinServices.wsMktGroup();
+            mkt.dsMkgMktMaster.Tables[0].Rows.Add(mkt.dsMkgMktMaster.Tables[0].NewRow()); mkt.dsMkgMktMaster.Tables[0].Rows[0]["GroupName"] = "House"; mkt.wsSaveData();
+            Func<Inventory.ProdMasterGrid> open = () => { main.FormInfo("127"); Application.DoEvents(); return Application.OpenForms.OfType<Inventory.ProdMasterGrid>().Single(); };
+            var list = open();
+            var entry = new Timer { Interval = 100 };
+            entry.Tick += (s, e) =>
+            {
+                var f = Application.OpenForms.OfType<Inventory.ProductMaster>().FirstOrDefault(x => x.Modal);
+                if (f == null) return;
+                entry.Stop();
+                f.BeginInvoke(new Action(() =>
+                {
+                    Func<string, Control> ctl = n => f.Controls.Find(n, true)[0];
+                    ctl("txtProdName").Text = "Tea"; ((ComboBox)ctl("cboCategory")).SelectedIndex = 0; ((ComboBox)ctl("cboProdMktGroup")).SelectedIndex = 0;
+                    ctl("txtUnit1").Text = "Pkt"; ctl("txtProdConv1").Text = "1"; ctl("txtProdMRP").Text = "50";
+                    typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { new KeyEventArgs(Keys.Alt | Keys.S) });
+                    f.Close();
+                }));
+            };
+            entry.Start();
+            list.OpenForm(list.FormInfo, true, false);
+            entry.Dispose();
+            return list;
         }
     }
 }

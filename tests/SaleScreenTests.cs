@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using SystemClass;
 using Xunit;
@@ -8,8 +9,9 @@ using Xunit;
 namespace Dravevo.Tests
 {
     /// <summary>
-    /// A sales invoice through its own screen on a new database, behind the licence check: found again
-    /// by the screen's navigation, edited and saved, then deleted with its own keys (Alt+Up, Alt+S, Alt+D).
+    /// A sales invoice through its own screen on a new database, behind the licence check: entered (the header's
+    /// customer list, the lines grid's product list, a typed quantity) and saved, found again by the screen's navigation,
+    /// edited and saved, then deleted with its own keys (Alt+S, Alt+Up, Alt+D).
     /// </summary>
     [Collection("SqlServer")]
     public class SaleScreenTests
@@ -18,7 +20,7 @@ namespace Dravevo.Tests
         public SaleScreenTests(SqlServerFixture sql) { this.sql = sql; }
 
         [Fact]
-        public void An_invoice_is_found_by_navigation_edited_saved_and_deleted_through_its_screen()
+        public void An_invoice_is_entered_found_by_navigation_edited_saved_and_deleted_through_its_screen()
         {
             DeployDatabaseTests.PointProgramAt(sql, "SaleScr" + Guid.NewGuid().ToString("N").Substring(0, 6));
             var ws = new wsTrekkerWinServices.wsSalesInvoice();
@@ -26,12 +28,12 @@ namespace Dravevo.Tests
             bool saveOffered = false;
             string found = null, refAfterEdit = null;
             int left = -1;
-            // The delete's confirmation is answered Yes; any other dialog is closed.
+            // The delete's confirmation and the product entry's question as it closes are answered Yes; any other dialog is closed.
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                    if (f.Text == "Confirm Delete") f.DialogResult = DialogResult.Yes; else f.Close();
+                foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !(f is Inventory.ProductMaster)).ToList())
+                    if (f.Text == "Confirm Delete" || f.Text == "Alert") f.DialogResult = DialogResult.Yes; else f.Close();
             };
             timer.Start();
             try
@@ -55,31 +57,55 @@ namespace Dravevo.Tests
                     general.blTranLastSeriesGet();
                     general.blDistinctRecentGet();
 
-                    main.FormInfo(((int)General.Transactions.SalesInvoice).ToString());
-                    Application.DoEvents();
-                    var invoice = Application.OpenForms.OfType<Dravevo.Sale.SalesInvoice>().Single();
-                    saveOffered = invoice.rbtnSave.Enabled;
-                    // A customer, as its master saves one, and an invoice of one line to it in the screen's series, as
-                    // the screen's service saves one.
+                    // A customer, as its master saves one; the product, through its screen; five of it brought in by a
+                    // purchase, as the purchase screen's service saves one.
                     var customers = new wsTrekkerWinServices.wsCustomerService();
                     customers.wsGetUniqueData(0);
                     var c = customers.dsParty.Transaction.NewRow();
                     c["Customer"] = c["Party"] = "Ram Traders"; c["Status"] = 'A';
                     customers.dsParty.Transaction.Rows.Add(c);
                     long customer = customers.wsSaveData();
+                    MastersScreenTests.EnterProduct(main).Close();
+                    var purchase = new wsTrekkerWinServices.wsTran("PINV");
+                    purchase.wsGetData(0, 0);
+                    var h = purchase.dsInvoice.Transaction.GetNewRow();
+                    h.FKSeriesID = Convert.ToInt64(new wsTrekkerWinServices.wsGeneralService().wsGetSeriesList("PINV", "0", DBNull.Value, 0, 'B', "").Tables[0].Rows[0]["PKSeriesID"]);
+                    h.EntryDate = DateTime.Now; h.FKPartyID = 7; h.RefNo = "V-1"; h.PostInAc = false;
+                    purchase.dsInvoice.Transaction.AddRow(h);
+                    var d = purchase.dsInvoice.Detail.GetNewRow();
+                    d.FKSeriesID = h.FKSeriesID; d.SrNo = 1; d.FKProdID = 1; d.NameToDisplay = "Tea"; d.Batch = "B1"; d.MRP = 50; d.Rate = 40; d.SaleRate = 45;
+                    d.Qty = d.TotalQty = 5; d.StockFlag = 'I'; d.FKLocationID = 1;
+                    purchase.dsInvoice.Detail.AddRow(d);
+                    purchase.wsSaveData(true);
+
+                    // The invoice, as a user enters it: the customer from the header's list, the product from the lines
+                    // grid's list (its line then takes one), the quantity typed over that, Alt+S.
+                    main.FormInfo(((int)General.Transactions.SalesInvoice).ToString());
+                    Application.DoEvents();
+                    var invoice = Application.OpenForms.OfType<Dravevo.Sale.SalesInvoice>().Single();
+                    saveOffered = invoice.rbtnSave.Enabled;
+                    invoice.ucHeader.cboParty.Focus();
+                    invoice.ucHeader.cboParty.SelectedValue = customer;
+                    var grid = (DataGridView)invoice.ucDetail.dgInvDtl;
+                    Action<string, string> type = (column, text) =>
+                    {
+                        grid.Focus();
+                        grid.CurrentCell = grid[grid.Columns.Cast<DataGridViewColumn>().First(x => x.DataPropertyName == column).Index, 0];
+                        Application.DoEvents();
+                        grid.BeginEdit(true);
+                        if (text != null) { grid.EditingControl.Text = text; grid.NotifyCurrentCellDirty(true); grid.EndEdit(); }
+                    };
+                    type("NameToDisplay", null);
+                    var products = invoice.ucDetail.ddProductList;
+                    products.CurrentCell = products.Rows[1].Cells.Cast<DataGridViewCell>().First(x => x.Visible);
+                    typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(products, new object[] { new KeyEventArgs(Keys.Enter) });
+                    type("Qty", "2");
+                    invoice.SetKeyDown(Keys.Alt | Keys.S);
                     series = Convert.ToInt64(invoice.dsBase.Tables[0].Rows[0]["FKSeriesID"]);
-                    ws.wsGetData(0, 0);
-                    var h = ws.dsInvoice.Transaction.GetNewRow();
-                    h.FKSeriesID = series; h.EntryDate = DateTime.Now; h.FKPartyID = customer; h.Party = "Ram Traders"; h.RefNo = "R-1"; h.PostInAc = false; h.Cash = true; h.CashAmt = 20;
-                    ws.dsInvoice.Transaction.AddRow(h);
-                    var d = ws.dsInvoice.Detail.GetNewRow();
-                    d.FKSeriesID = series; d.SrNo = 1; d.FKProdID = 1; d.NameToDisplay = "Soap"; d.Batch = "B1"; d.MRP = 12; d.Rate = 10;
-                    d.Qty = d.TotalQty = 2; d.StockFlag = 'O'; d.FKLocationID = 1;
-                    ws.dsInvoice.Detail.AddRow(d);
-                    id = ws.wsSaveData(true);
 
                     invoice.SetKeyDown(Keys.Alt | Keys.Up);
-                    found = invoice.dsBase.Tables[0].Rows[0]["EntryNo"] + " " + invoice.dsBase.Tables["Detail"].Rows[0]["NameToDisplay"];
+                    id = Convert.ToInt64(invoice.dsBase.Tables[0].Rows[0]["PKInvID"]);
+                    found = invoice.dsBase.Tables[0].Rows[0]["EntryNo"] + " " + string.Join(", ", invoice.dsBase.Tables["Detail"].Rows.Cast<DataRow>().Select(r => r["NameToDisplay"].ToString().Trim() + " " + Convert.ToDecimal(r["Qty"]).ToString("0"))) + " net " + Convert.ToDecimal(invoice.dsBase.Tables[0].Rows[0]["NetAmt"]).ToString("0");
                     invoice.ucHeader.txtRefNo.Focus();
                     invoice.ucHeader.txtRefNo.Text = "R-2";
                     invoice.ucDetail.dgInvDtl.Focus();
@@ -97,7 +123,7 @@ namespace Dravevo.Tests
             finally { timer.Stop(); timer.Dispose(); }
             Assert.True(saveOffered);
             Assert.True(id > 0);
-            Assert.Equal("1 Soap", found);
+            Assert.Equal("1 Tea 2 net 90", found);
             Assert.Equal("R-2", refAfterEdit);
             Assert.Equal(0, left);
         }

@@ -39,17 +39,20 @@ namespace C1.Win.C1TrueDBGrid
             DropDownOpen?.Invoke(this, EventArgs.Empty);
             Visible = true;
             BringToFront();
+            this.grid = grid;
+            grid.DroppedDown = this;
             Focus();
             pick = () =>
             {
                 if (RowCount > 0 && !string.IsNullOrEmpty(ValueMember) && Columns.Contains(ValueMember))
                     grid.Pick(row, col, Columns[ValueMember].CellValue(Row));
-                Close();
                 grid.Focus();
+                Close();
             };
         }
 
         Action pick;
+        C1TrueDBGrid grid;
 
         // The DisplayMember text of the list row whose ValueMember equals the value, or null.
         internal object Translate(object value)
@@ -68,13 +71,14 @@ namespace C1.Win.C1TrueDBGrid
         {
             if (!Visible) return;
             Visible = false;
+            if (grid != null) { grid.DroppedDown = null; grid.LeaveGrid(); }
             DropDownClose?.Invoke(this, EventArgs.Empty);
         }
 
         protected override void OnKeyDown(KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Enter && pick != null) { e.Handled = true; pick(); return; }
-            if (e.KeyCode == Keys.Escape) { e.Handled = true; Close(); return; }
+            if (e.KeyCode == Keys.Escape) { e.Handled = true; grid?.Focus(); Close(); return; }
             base.OnKeyDown(e);
         }
 

@@ -47,6 +47,9 @@ namespace C1.Win.C1TrueDBGrid
             {
                 var d = DisplayOf(e.ColumnIndex);
                 if (d != null && !d.AllowFocus) { e.Cancel = true; return; }
+                // C1's AddNew row is a row of the bound list as soon as its editing begins.
+                var cm = DataSource == null || BindingContext == null ? null : BindingContext[DataSource, DataMember] as CurrencyManager;
+                if (cm != null && e.RowIndex < cm.Count && (cm.List[e.RowIndex] as System.Data.DataRowView)?.IsNew == true) cm.EndCurrentEdit();
                 var a = new BeforeColEditEventArgs(e.ColumnIndex, d, '\0');
                 OnBeforeColEdit(a);
                 e.Cancel = a.Cancel;
@@ -167,7 +170,21 @@ namespace C1.Win.C1TrueDBGrid
         {
             var cm = DataSource == null || BindingContext == null ? null : BindingContext[DataSource, DataMember];
             if (cm != null && cm.Count > NewRowIndex) return;
+            added = true;
             base.OnUserAddedRow(e);
+        }
+
+        // As it adds that row Mono's grid moves to its first column: the current cell keeps the column it was moved to.
+        bool added; int moving;
+        protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
+        {
+            if (moving++ == 0) added = false;
+            bool moved;
+            try { moved = base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick); }
+            finally { moving--; }
+            if (moving > 0 || !added || rowIndex < 0 || columnIndex < 0 || CurrentCellAddress.X == columnIndex) return moved;
+            added = false;
+            return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
         }
 
         // A value picked from a column's drop-down: written to the cell (a new data row when picked on the adding row) before BeforeColUpdate, put back when it cancels.
@@ -192,6 +209,14 @@ namespace C1.Win.C1TrueDBGrid
             rowDirty = true;
             OnAfterColUpdate(new ColEventArgs(col, DisplayOf(col)));
         }
+
+        // Mono raises Enter again each time the grid's own editing control takes the focus: Enter is raised once, as focus comes in,
+        // and focus that goes to a drop-down list the grid opened stays in the grid, as it does in C1's.
+        bool entered;
+        internal C1TrueDBDropdown DroppedDown;
+        protected override void OnEnter(EventArgs e) { if (entered) return; entered = true; base.OnEnter(e); }
+        protected override void OnLeave(EventArgs e) { if (DroppedDown == null) LeaveGrid(); }
+        internal void LeaveGrid() { if (!entered || ContainsFocus) return; entered = false; base.OnLeave(EventArgs.Empty); }
 
         void EditorTextChanged(object sender, EventArgs e) { if (IsCurrentCellInEditMode) Change?.Invoke(this, e); }
 
