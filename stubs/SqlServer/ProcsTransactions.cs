@@ -10,7 +10,7 @@
 //   uspGetIDForNavigation, uspGetLastEntryDate, uspMaxSrNoGet) read it; the series of an entry screen (uspSeriesGet,
 //   uspSeriesSelect, uspSeriesNameGet, uspGetDeleteRight, uspGetSeriesLocked) come from tblSeries_Mas.
 //   What an entry's header and lines look up: its party (uspGetCustomerInfo/uspGetVendorInfo), a line's product, lots
-//   and stock (uspGetProductByBarcode, uspDistInvGetLot, uspProductStockGet, uspIsLotDeletableByQty; a lot's stock is
+//   and stock (uspGetProductByBarcode, uspDistInvGetLot, uspShrtSurpGetProdDtl, uspProductStockGet, uspIsLotDeletableByQty; a lot's stock is
 //   summed from the lines the entries keep), price lists, discounts, promotions, the series' billing heads, a monthly
 //   salary's structure and last entries. And the lists of the transactions, batches, lot rates, unique ids, financial
 //   years, day books and schedulable screens. A product's last purchase (uspProdLastPurDtlGet): its latest invoice line.
@@ -306,6 +306,43 @@ namespace SqlServerStandIn
                             var row = r.NewRow();
                             foreach (DataColumn c in tb.Columns) row[c.ColumnName] = x[c];
                             row["CurStock"] = row["LotCurQty"] = stock; row["CurStockUnit2"] = LotStock(lot, location, "TotalQtyUnit2");
+                            r.Rows.Add(row);
+                        }
+                        t.Table(r); t.Done(done, 0x11, r.Rows.Count);
+                        return true;
+                    }
+                case "uspshrtsurpgetproddtl":
+                    {
+                        // (@ProdID, @LocationID, @IsShortage, [@Barcode]): the lots a shortage/surplus line may take, oldest first
+                        // (a shortage: those holding stock at the location), each with its product's names, category and units,
+                        // FKLotID, the location (FKLocationID, StockLocation) and its stock there (CurStock, Stock, CurStockUnit2).
+                        var tb = Table("tblProdLot_Dtl");
+                        var prods = Table("tblProd_Mas");
+                        long prod = ToLong(val("ProdID")), location = ToLong(val("LocationID"));
+                        string barcode = TypeInfo.Text(val("Barcode")).Trim();
+                        bool shortage = TypeInfo.ToBool(val("IsShortage"));
+                        var p = prods.Rows.Cast<DataRow>().FirstOrDefault(x => ToLong(x[Pk(prods)]) == prod);
+                        var loc = Db.Tables.Contains("tblLoc_Mas") ? Db.Tables["tblLoc_Mas"].Rows.Cast<DataRow>().FirstOrDefault(x => ToLong(x["PKLocationID"]) == location) : null;
+                        var r = tb.Clone();
+                        foreach (DataColumn c in r.Columns) { c.AutoIncrement = false; c.ReadOnly = false; }
+                        foreach (var c in new[] { "NameToDisplay", "NameToPrint", "Brand", "FKProdCatgID", "Category", "Unit1", "Unit2", "SellLoose" }) if (!r.Columns.Contains(c)) r.Columns.Add(c, prods.Columns[c].DataType);
+                        foreach (var c in new[] { "FKLotID", "FKLocationID" }) r.Columns.Add(c, typeof(long));
+                        foreach (var c in new[] { "StockLocation", "CurStockUnitDesc" }) r.Columns.Add(c, typeof(string));
+                        foreach (var c in new[] { "CurStock", "CurStockUnit2", "Stock" }) if (!r.Columns.Contains(c)) r.Columns.Add(c, typeof(decimal));
+                        foreach (DataRow x in tb.Rows.Cast<DataRow>().Where(x => p != null && ToLong(x["FKProdID"]) == prod).OrderBy(x => ToLong(x[Pk(tb)])))
+                        {
+                            long lot = ToLong(x[Pk(tb)]);
+                            if (barcode != "" && barcode != "0" && TypeInfo.Text(x["Barcode"]).Trim() != barcode && TypeInfo.Text(p["Barcode"]).Trim() != barcode) continue;
+                            decimal stock = LotStock(lot, location, "TotalQty");
+                            if (shortage && stock <= 0) continue;
+                            var row = r.NewRow();
+                            foreach (DataColumn c in tb.Columns) row[c.ColumnName] = x[c];
+                            foreach (var c in new[] { "NameToDisplay", "NameToPrint", "Brand", "FKProdCatgID", "Category", "Unit1", "Unit2", "SellLoose" }) row[c] = p[c];
+                            if (x["ProdConv1"] is DBNull) row["ProdConv1"] = p["ProdConv1"];
+                            if (x["ShelfID"] is DBNull) row["ShelfID"] = p["ShelfID"];
+                            row["FKLotID"] = lot; row["FKLocationID"] = location; row["StockLocation"] = loc == null ? "" : TypeInfo.Text(loc["StockLocation"]);
+                            row["CurStockUnitDesc"] = p["Unit1"];
+                            row["CurStock"] = row["Stock"] = row["LotCurQty"] = stock; row["CurStockUnit2"] = LotStock(lot, location, "TotalQtyUnit2");
                             r.Rows.Add(row);
                         }
                         t.Table(r); t.Done(done, 0x11, r.Rows.Count);

@@ -1,0 +1,120 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using SystemClass;
+using Xunit;
+
+namespace Dravevo.Tests
+{
+    /// <summary>
+    /// A shortage/surplus adjustment (Inventory.ShortageSurplus) through its own screen on a new database, behind the
+    /// licence check: a shortage of a product that a purchase brought in is saved (Alt+S), its lot found by the screen's
+    /// save; found again by navigation (Alt+Up), its date changed and saved, read back through its service, and deleted
+    /// (Alt+D).
+    /// </summary>
+    [Collection("SqlServer")]
+    public class InventoryScreenTests
+    {
+        readonly SqlServerFixture sql;
+        public InventoryScreenTests(SqlServerFixture sql) { this.sql = sql; }
+
+        [Fact]
+        public void A_shortage_is_saved_found_by_navigation_edited_and_deleted_through_its_screen()
+        {
+            DeployDatabaseTests.PointProgramAt(sql, "InvScr" + Guid.NewGuid().ToString("N").Substring(0, 6));
+            var ws = new wsTrekkerWinServices.wsReconcileCurStock();
+            long series = 0, id = 0;
+            string saved = null, found = null;
+            DateTime dateAfterEdit = DateTime.MinValue, newDate = DateTime.Today.AddDays(-1);
+            int left = -1;
+            // The delete's confirmation is answered Yes; any other dialog is closed.
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    if (f.Text == "Confirm Delete") f.DialogResult = DialogResult.Yes; else f.Close();
+            };
+            timer.Start();
+            try
+            {
+                using (var main = new Dravevo.Base.frmMainPage())
+                {
+                    main.Show();
+                    DeployDatabase.DeployDb.RunUpdateVersion("");
+                    // What the login loads for a matched user (BL.Main.blLogin.blValidateLogin).
+                    string machine = "";
+                    long user = new BL.Main.blLogin().ExecuteSpWithParamaters("admin", "admin", ref machine);
+                    General.gblstrUserID = user;
+                    new wsTrekkerWinServices.wsGeneralService().wsGetMsgDtl();
+                    new BL.Main.blLogin().blUserRightAccessGet(user);
+                    var general = new BL.Main.blGeneral();
+                    general.blGetSystemDefault(user);
+                    General.SetSysDefToGeneral(General.dsSysDefault, user);
+                    new BL.Main.blLogin().blSetUserBranchDetail(user);
+                    General.gblstrUserLocationID = string.Join(",", General.gbldsUserLocation.Tables[0].Rows.Cast<DataRow>().Select(r => r["FKLocationID"].ToString().PadRight(12, ' ')));
+                    general.blRecentDocumentGet();
+                    general.blTranLastSeriesGet();
+                    general.blDistinctRecentGet();
+                    // A product, as its master saves one, and a purchase of 10 of it at the main location, whose line brings its lot.
+                    var products = new wsTrekkerWinServices.wsProductMaster();
+                    products.wsGetUniqueData(0);
+                    var p = products.dsProduct.Tables[0].Rows.Count > 0 ? products.dsProduct.Tables[0].Rows[0] : products.dsProduct.Tables[0].NewRow();
+                    p["NameToDisplay"] = p["Product"] = "Tea"; p["Unit1"] = "Pkt"; p["ProdConv1"] = 1; p["Status"] = 'A';
+                    if (p.RowState == DataRowState.Detached) products.dsProduct.Tables[0].Rows.Add(p);
+                    long prod = products.wsSaveData();
+                    var purchase = new wsTrekkerWinServices.wsTran("PINV");
+                    purchase.wsGetData(0, 0);
+                    var h = purchase.dsInvoice.Transaction.GetNewRow();
+                    h.FKSeriesID = Convert.ToInt64(new wsTrekkerWinServices.wsGeneralService().wsGetSeriesList("PINV", "0", DBNull.Value, 0, 'B', "").Tables[0].Rows[0]["PKSeriesID"]);
+                    h.EntryDate = DateTime.Now; h.FKPartyID = 7; h.Party = "Vendor"; h.RefNo = "V-1"; h.PostInAc = false;
+                    purchase.dsInvoice.Transaction.AddRow(h);
+                    var d = purchase.dsInvoice.Detail.GetNewRow();
+                    d.FKSeriesID = h.FKSeriesID; d.SrNo = 1; d.FKProdID = prod; d.NameToDisplay = "Tea"; d.Batch = "B1"; d.MRP = 12; d.Rate = 10; d.ProdConv1 = 1;
+                    d.Qty = d.TotalQty = d.TotalQtyUnit2 = 10; d.StockFlag = 'I'; d.FKLocationID = 1;
+                    purchase.dsInvoice.Detail.AddRow(d);
+                    purchase.wsSaveData(true);
+
+                    main.FormInfo(((int)General.Transactions.InvShortSurplus).ToString());
+                    Application.DoEvents();
+                    var adj = Application.OpenForms.OfType<Dravevo.Inventory.ShortageSurplus>().Single();
+                    var lines = ((VelveMex.DataSets.dsPurchase)adj.dsBase).Detail;
+                    series = Convert.ToInt64(adj.dsBase.Tables[0].Rows[0]["FKSeriesID"]);
+                    // The line as the screen's product picker puts one in (ucDetail: wsGetSetProductDtails), short by 2: typing
+                    // into the lines grid's adding row is refused (its BeforeColumnEdit cancels the edit there).
+                    var line = lines.GetNewRow();
+                    line.FKProdID = prod;
+                    adj.objwsBase.wsGetSetProductDtails(line, false);
+                    lines.AddRow(line);
+                    line.Qty = -2;
+                    new wsTrekkerWinServices.wsGeneralService().wsCalculateExpression(line, 'I');
+                    adj.ucDetail.dgInvDtl.Focus();
+                    adj.SetKeyDown(Keys.Alt | Keys.S);
+                    ws.wsGetData(series, 1);
+                    saved = string.Join("; ", ws.dsInvoice.Detail.Rows.Cast<DataRow>().Select(r => r["NameToDisplay"] + " " + Convert.ToDecimal(r["Qty"]).ToString("0") + " lot " + r["FKLotID"]));
+
+                    adj.SetKeyDown(Keys.Alt | Keys.Up);
+                    id = Convert.ToInt64(adj.dsBase.Tables[0].Rows[0]["PKInvID"]);
+                    found = adj.dsBase.Tables[0].Rows[0]["EntryNo"] + " " + string.Join("; ", lines.Rows.Cast<DataRow>().Select(r => r["NameToDisplay"] + " " + Convert.ToDecimal(r["Qty"]).ToString("0")));
+                    adj.ucHeader.dtpEntryDate.Focus();
+                    adj.ucHeader.dtpEntryDate.Value = newDate;
+                    adj.ucDetail.dgInvDtl.Focus();
+                    adj.SetKeyDown(Keys.Alt | Keys.S);
+                    ws.wsGetData(series, id);
+                    dateAfterEdit = ws.dsInvoice.Transaction[0].EntryDate.Date;
+
+                    adj.SetKeyDown(Keys.Alt | Keys.Up);
+                    adj.SetKeyDown(Keys.Alt | Keys.D);
+                    ws.wsGetData(series, id);
+                    left = ws.dsInvoice.Transaction.Count;
+                    adj.Close();
+                }
+            }
+            finally { timer.Stop(); timer.Dispose(); }
+            Assert.Equal("Tea -2 lot 1", saved);
+            Assert.Equal("1 Tea -2", found);
+            Assert.Equal(newDate, dateAfterEdit);
+            Assert.Equal(0, left);
+        }
+    }
+}
