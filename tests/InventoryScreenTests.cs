@@ -60,7 +60,7 @@ namespace Dravevo.Tests
                     var products = new wsTrekkerWinServices.wsProductMaster();
                     products.wsGetUniqueData(0);
                     var p = products.dsProduct.Tables[0].Rows.Count > 0 ? products.dsProduct.Tables[0].Rows[0] : products.dsProduct.Tables[0].NewRow();
-                    p["NameToDisplay"] = p["Product"] = "Tea"; p["Unit1"] = "Pkt"; p["ProdConv1"] = 1; p["Status"] = 'A';
+                    p["NameToDisplay"] = p["Product"] = "Tea"; p["Unit1"] = "Pkt"; p["ProdConv1"] = 1; p["Status"] = "C";
                     if (p.RowState == DataRowState.Detached) products.dsProduct.Tables[0].Rows.Add(p);
                     long prod = products.wsSaveData();
                     var purchase = new wsTrekkerWinServices.wsTran("PINV");
