@@ -9,7 +9,8 @@ namespace Dravevo.Tests
 {
     /// <summary>
     /// A shortage/surplus adjustment (Inventory.ShortageSurplus) through its own screen on a new database, behind the
-    /// licence check: a shortage of a product that a purchase brought in is saved (Alt+S), its lot found by the screen's
+    /// licence check: a shortage of a product that a purchase brought in, entered in the lines grid (its product list, a typed
+    /// quantity), is saved (Alt+S), its lot found by the screen's
     /// save; found again by navigation (Alt+Up), its date changed and saved, read back through its service, and deleted
     /// (Alt+D).
     /// </summary>
@@ -80,14 +81,21 @@ namespace Dravevo.Tests
                     var adj = Application.OpenForms.OfType<Dravevo.Inventory.ShortageSurplus>().Single();
                     var lines = ((VelveMex.DataSets.dsPurchase)adj.dsBase).Detail;
                     series = Convert.ToInt64(adj.dsBase.Tables[0].Rows[0]["FKSeriesID"]);
-                    // The line as the screen's product picker puts one in (ucDetail: wsGetSetProductDtails), short by 2: typing
-                    // into the lines grid's adding row is refused (its BeforeColumnEdit cancels the edit there).
-                    var line = lines.GetNewRow();
-                    line.FKProdID = prod;
-                    adj.objwsBase.wsGetSetProductDtails(line, false);
-                    lines.AddRow(line);
-                    line.Qty = -2;
-                    new wsTrekkerWinServices.wsGeneralService().wsCalculateExpression(line, 'I');
+                    // The line as a user enters it: the product from the lines grid's list, the quantity short (-2) typed.
+                    var grid = (DataGridView)adj.ucDetail.dgInvDtl;
+                    Action<string, string> type = (column, text) =>
+                    {
+                        grid.Focus();
+                        grid.CurrentCell = grid[grid.Columns.Cast<DataGridViewColumn>().First(x => x.DataPropertyName == column).Index, 0];
+                        Application.DoEvents();
+                        grid.BeginEdit(true);
+                        if (text != null) { grid.EditingControl.Text = text; grid.NotifyCurrentCellDirty(true); grid.EndEdit(); }
+                    };
+                    type("NameToDisplay", null);
+                    var list = adj.ucDetail.ddProductList;
+                    list.CurrentCell = list.Rows.Cast<DataGridViewRow>().First(r => r.Cells["NameToDisplay"].Value.ToString().Trim() == "Tea").Cells.Cast<DataGridViewCell>().First(x => x.Visible);
+                    typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(list, new object[] { new KeyEventArgs(Keys.Enter) });
+                    type("Qty", "-2");
                     adj.ucDetail.dgInvDtl.Focus();
                     adj.SetKeyDown(Keys.Alt | Keys.S);
                     ws.wsGetData(series, 1);
