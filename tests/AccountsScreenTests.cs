@@ -105,8 +105,8 @@ namespace Dravevo.Tests
                 title = f.Text;
                 Cell(dg, 0, "Account", "Rent");
                 Cell(dg, 0, "Debit", "100");
+                // The second line's account takes the amount that balances the first (the Debit and Credit footers).
                 Cell(dg, 1, "Account", "Cash");
-                Cell(dg, 1, "Credit", "100");
                 f.SetKeyDown(Keys.Alt | Keys.S);
                 Find(f, "1");
                 found = string.Join("; ", f.dsBase.Tables["Voucher_Dtl"].Rows.Cast<DataRow>().Select(r => r["Account"] + " " + r["VoucherAmtCrDr"] + " " + Convert.ToDecimal(r["VoucherAmt"]).ToString("0"))) + " net " + Convert.ToDecimal(f.dsBase.Tables[0].Rows[0]["NetAmt"]).ToString("0");

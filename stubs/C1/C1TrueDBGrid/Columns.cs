@@ -38,7 +38,17 @@ namespace C1.Win.C1TrueDBGrid
 
         public string Caption { get { return col.HeaderText; } set { col.HeaderText = value; } }
         public string DataField { get { return col.DataPropertyName; } set { col.DataPropertyName = value; if (string.IsNullOrEmpty(col.Name)) col.Name = value; } }
-        public Type DataType { get; set; }
+        // Bound, the column's type is its field's in the list, as C1's takes it from the data source.
+        Type dataType;
+        public Type DataType
+        {
+            get
+            {
+                var cm = grid?.DataSource == null || grid.BindingContext == null || string.IsNullOrEmpty(DataField) ? null : grid.BindingContext[grid.DataSource, grid.DataMember] as CurrencyManager;
+                return cm?.GetItemProperties().Find(DataField, true)?.PropertyType ?? dataType;
+            }
+            set { dataType = value; }
+        }
         public string NumberFormat { get { return col.DefaultCellStyle.Format; } set { col.DefaultCellStyle.Format = value == "Edit Mask" ? "" : value; } }
         public object DefaultValue { get; set; }
         public int DataWidth { get; set; }

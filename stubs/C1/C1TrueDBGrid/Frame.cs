@@ -245,10 +245,10 @@ namespace C1.Win.C1TrueDBGrid.BaseGrid
             using (var d = new SaveFileDialog { Filter = "Text (*.txt)|*.txt|HTML (*.htm)|*.htm" })
                 if (d.ShowDialog(FindForm()) == DialogResult.OK) { if (d.FilterIndex == 2) ExportToHTML(d.FileName); else ExportToDelimitedFile(d.FileName); }
         }
-        // The layout: each column's field, caption, visibility, width and place, as XML.
+        // The layout: whether the grid shows column footers, each column's field, caption, visibility, width and place, as XML.
         public void SaveLayout(Stream stream)
         {
-            var x = new System.Xml.Linq.XElement("Layout");
+            var x = new System.Xml.Linq.XElement("Layout", new System.Xml.Linq.XAttribute("ColumnFooters", ColumnFooters));
             foreach (var c in dataColumns)
                 x.Add(new System.Xml.Linq.XElement("Column", new System.Xml.Linq.XAttribute("DataField", c.DataField ?? ""), new System.Xml.Linq.XAttribute("Caption", c.Caption ?? ""),
                     new System.Xml.Linq.XAttribute("Visible", c.col.Visible), new System.Xml.Linq.XAttribute("Width", c.col.Width), new System.Xml.Linq.XAttribute("DisplayIndex", c.col.DisplayIndex)));
@@ -264,6 +264,7 @@ namespace C1.Win.C1TrueDBGrid.BaseGrid
         }
         void LoadLayout(System.Xml.Linq.XElement x)
         {
+            ColumnFooters = (bool?)x.Attribute("ColumnFooters") ?? ColumnFooters;
             foreach (var e in x.Elements("Column"))
             {
                 var c = dataColumns.Find(d => string.Equals(d.DataField, (string)e.Attribute("DataField"), StringComparison.OrdinalIgnoreCase));
