@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using SystemClass;
 using Xunit;
@@ -8,8 +9,9 @@ using Xunit;
 namespace Dravevo.Tests
 {
     /// <summary>
-    /// A purchase invoice through its own screen on a new database, behind the licence check: its vendor picked in the
-    /// header, saved (Alt+S), found again (Alt+Up), its quantity edited and saved, then deleted (Alt+D).
+    /// A purchase invoice through its own screen on a new database, behind the licence check: entered (the header's vendor
+    /// list, the lines grid's product list, a typed quantity) and saved, found again by the screen's navigation, its
+    /// quantity typed anew and saved, then deleted with its own keys (Alt+S, Alt+Up, Alt+D).
     /// </summary>
     [Collection("SqlServer")]
     public class PurchaseScreenTests
@@ -60,7 +62,7 @@ namespace Dravevo.Tests
                     var v = vendors.dsParty.Transaction.NewRow();
                     v["Vendor"] = v["Party"] = "Sita Suppliers"; v["Status"] = 'A';
                     vendors.dsParty.Transaction.Rows.Add(v);
-                    vendors.wsSaveData();
+                    long vendor = vendors.wsSaveData();
                     var products = new wsTrekkerWinServices.wsProductMaster();
                     products.wsGetUniqueData(0);
                     var p = products.dsProduct.Tables[0].NewRow();
@@ -71,43 +73,42 @@ namespace Dravevo.Tests
                     products.dsProduct.Tables[2].Rows.Add(lot);
                     long product = products.wsSaveData();
 
+                    // The invoice, as a user enters it: the vendor from the header's list, the product from the lines grid's
+                    // list, the quantity typed, Alt+S.
                     main.FormInfo(((int)General.Transactions.PurchaseInvoice).ToString());
                     Application.DoEvents();
                     var invoice = Application.OpenForms.OfType<Dravevo.Purchase.PurchaseInvoice>().Single();
-                    series = Convert.ToInt64(invoice.dsBase.Tables[0].Rows[0]["FKSeriesID"]);
-                    var party = invoice.ucHeader.cboParty;
-                    party.Focus();
-                    for (int i = 0; i < party.Items.Count; i++) if (party.GetItemText(party.Items[i]) == "Sita Suppliers") party.SelectedIndex = i;
+                    invoice.ucHeader.cboParty.Focus();
+                    invoice.ucHeader.cboParty.SelectedValue = vendor;
                     invoice.ucHeader.txtRefNo.Focus();
                     invoice.ucHeader.txtRefNo.Text = "P-1";
-                    var dg = invoice.ucDetail.dgInvDtl;
-                    // The line through the screen's service, as its product search adds one and its grid's quantity cell
-                    // updates it (the grid stand-in does not yet let a cell of the grid be typed in).
-                    var d = ((VelveMex.DataSets.dsPurchase)invoice.dsBase).Detail.GetNewRow();
-                    d.FKProdID = product;
-                    invoice.objwsBase.wsGetSetProductDtails(d, false);
-                    ((VelveMex.DataSets.dsPurchase)invoice.dsBase).Detail.AddRow(d);
-                    d.Qty = 2;
-                    invoice.objwsBase.wsDetailColumnChanged(d, "Qty", d.Qty, false);
-                    invoice.SetTotalForGrid();
-                    dg.Focus();
+                    var grid = (DataGridView)invoice.ucDetail.dgInvDtl;
+                    Action<string, string> type = (column, text) =>
+                    {
+                        grid.Focus();
+                        grid.CurrentCell = grid[grid.Columns.Cast<DataGridViewColumn>().First(x => x.DataPropertyName == column).Index, 0];
+                        Application.DoEvents();
+                        grid.BeginEdit(true);
+                        if (text != null) { grid.EditingControl.Text = text; grid.NotifyCurrentCellDirty(true); grid.EndEdit(); }
+                    };
+                    type("NameToDisplay", null);
+                    var list = invoice.ucDetail.ddProductList;
+                    list.CurrentCell = list.Rows[1].Cells.Cast<DataGridViewCell>().First(x => x.Visible);
+                    typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { new KeyEventArgs(Keys.Enter) });
+                    type("Qty", "2");
                     invoice.SetKeyDown(Keys.Alt | Keys.S);
+                    series = Convert.ToInt64(invoice.dsBase.Tables[0].Rows[0]["FKSeriesID"]);
 
+                    // Found again, its quantity typed anew (the cursor leaves the product cell for it, so the product history
+                    // panel asks for uspVendorHistory in the background; its error dialog does not stop the save), Alt+S.
                     invoice.SetKeyDown(Keys.Alt | Keys.Up);
                     id = Convert.ToInt64(invoice.dsBase.Tables[0].Rows[0]["PKInvID"]);
-                    found = string.Join("; ", invoice.dsBase.Tables["Detail"].Rows.Cast<DataRow>().Select(r => r["NameToDisplay"] + " " + Convert.ToDecimal(r["Qty"]).ToString("0")));
-                    // The cursor leaves the line's product for its quantity: the product history panel asks for the product's
-                    // past entries (uspVendorHistory) in the background, and its error dialog does not stop the save.
-                    dg.Focus();
-                    ((DataGridView)dg).CurrentCell = ((DataGridView)dg).Rows[0].Cells[dg.Columns.IndexOf("NameToDisplay")];
-                    ((DataGridView)dg).CurrentCell = ((DataGridView)dg).Rows[0].Cells[dg.Columns.IndexOf("Qty")];
-                    Application.DoEvents();
-                    invoice.ucHeader.txtRefNo.Focus();
-                    invoice.ucHeader.txtRefNo.Text = "P-2";
-                    dg.Focus();
+                    found = string.Join(", ", invoice.dsBase.Tables["Detail"].Rows.Cast<DataRow>().Select(r => r["NameToDisplay"].ToString().Trim() + " " + Convert.ToDecimal(r["Qty"]).ToString("0"))) + " net " + Convert.ToDecimal(invoice.dsBase.Tables[0].Rows[0]["NetAmt"]).ToString("0");
+                    type("NameToDisplay", null);
+                    type("Qty", "3");
                     invoice.SetKeyDown(Keys.Alt | Keys.S);
                     ws.wsGetData(series, id);
-                    afterEdit = ws.dsInvoice.Transaction.Count == 0 ? null : ws.dsInvoice.Transaction[0].Party + " " + ws.dsInvoice.Transaction[0].RefNo;
+                    afterEdit = ws.dsInvoice.Transaction.Count == 0 ? null : ws.dsInvoice.Transaction[0].Party + " " + ws.dsInvoice.Transaction[0].RefNo + " " + string.Join(", ", ws.dsInvoice.Detail.Rows.Cast<DataRow>().Select(r => r["NameToDisplay"].ToString().Trim() + " " + Convert.ToDecimal(r["Qty"]).ToString("0")));
 
                     invoice.SetKeyDown(Keys.Alt | Keys.Up);
                     invoice.SetKeyDown(Keys.Alt | Keys.D);
@@ -118,8 +119,8 @@ namespace Dravevo.Tests
             }
             finally { timer.Stop(); timer.Dispose(); }
             Assert.True(id > 0);
-            Assert.Equal("Soap 2", found);
-            Assert.Equal("Sita Suppliers P-2", afterEdit);
+            Assert.Equal("Soap 2 net 20", found);
+            Assert.Equal("Sita Suppliers P-1 Soap 3", afterEdit);
             Assert.Equal(0, left);
         }
     }
