@@ -72,5 +72,72 @@ namespace Dravevo.Tests
             Assert.Equal("9833334444", lists[1].Rows.Cast<DataRow>().Single()["Phone2"]);
             Assert.Empty(lists[2].Rows);
         }
+
+        /// <summary>Runs the list's Form View three times, each showing of the entry form T doing the next step; the delete's question answered Yes.</summary>
+        static List<DataTable> ThroughTheEntryForm<T>(Func<Dravevo.Base.frmMainPage, Form> open, params Action<Form>[] steps) where T : Form
+        {
+            var queue = new Queue<Action<Form>>(steps);
+            var lists = new List<DataTable>();
+            var timer = new Timer { Interval = 50 };
+            var driven = new HashSet<Form>();
+            timer.Tick += (s, e) =>
+            {
+                foreach (var d in Application.OpenForms.Cast<Form>().Where(d => d.Modal && !driven.Contains(d)).ToList())
+                {
+                    if (d is T && queue.Count > 0)
+                    {
+                        driven.Add(d);
+                        var step = queue.Dequeue();
+                        d.BeginInvoke((Action)(() => { step(d); if (!d.IsDisposed && d.Visible) d.Close(); }));
+                    }
+                    else if (d.Text == "Confirm Delete") d.DialogResult = DialogResult.Yes;
+                    else d.Close();
+                }
+            };
+            timer.Start();
+            try
+            {
+                using (var main = new Dravevo.Base.frmMainPage())
+                {
+                    main.Show();
+                    new wsTrekkerWinServices.wsGeneralService().wsGetMsgDtl();
+                    var list = (Dravevo.Base.frmBaseFormView)open(main);
+                    for (int i = 0; i < steps.Length; i++)
+                    {
+                        PayrollScreenTests.Field<ToolStripItem>(list, "rbtnFormView").PerformClick();
+                        Application.DoEvents();
+                        lists.Add(list.dsBaseList.Tables[0].Copy());
+                    }
+                    list.Close();
+                }
+            }
+            finally { timer.Stop(); timer.Dispose(); }
+            return lists;
+        }
+
+        [Fact]
+        public void AServiceIsEnteredFoundAgainEditedAndDeletedThroughTheServiceList()
+        {
+            var seen = new List<string>();
+            Func<Form, string, Control> c = (f, n) => PayrollScreenTests.Field<Control>(f, n);
+            Action<Form, string> click = (f, b) => { PayrollScreenTests.Field<ToolStripItem>(f, b).PerformClick(); Application.DoEvents(); };
+            var onLeave = typeof(Control).GetMethod("OnLeave", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            PayrollScreenTests.NewDatabaseAndLogin(sql, "Svc");
+            SystemClass.GlobalConnection.ExecuteSQLQuery("INSERT INTO tblProdCatg_Mas (Category, Alias) VALUES (N'Consultation', N'CON')");
+            var lists = ThroughTheEntryForm<Dravevo.HMS.frmServiceMaster>(main => { main.FormInfo("7011"); Application.DoEvents(); return Application.OpenForms.OfType<Dravevo.HMS.ServiceMaster>().Single(); },
+                f =>
+                {
+                    var catg = PayrollScreenTests.Field<ZenroLor.BrironexComboBox>(f, "cboSerCatg");
+                    catg.Focus(); catg.SelectedValue = 1L; onLeave.Invoke(catg, new object[] { EventArgs.Empty });
+                    c(f, "txtServiceName").Text = "X-Ray Chest"; c(f, "txtStdCharges").Text = "350"; click(f, "rbtnSave");
+                },
+                f => { seen.Add(c(f, "txtServiceName").Text + " " + c(f, "txtStdCharges").Text); c(f, "txtStdCharges").Text = "400"; click(f, "rbtnSave"); },
+                f => { seen.Add(c(f, "txtServiceName").Text + " " + c(f, "txtStdCharges").Text); click(f, "rbtnDelete"); });
+            // Saved and listed; opened from the list with what was saved, then with the edit; deleted.
+            Assert.Equal("X-Ray Chest", lists[0].Rows.Cast<DataRow>().Single()["NameToDisplay"]);
+            Assert.Equal(new[] { "X-Ray Chest 350.00", "X-Ray Chest 400.00" }, seen);
+            Assert.Equal(400m, Convert.ToDecimal(lists[1].Rows.Cast<DataRow>().Single()["SaleRate"]));
+            Assert.Empty(lists[2].Rows);
+        }
     }
 }

@@ -591,8 +591,8 @@ namespace SqlServerStandIn
                 case "uspprattendencegetctc":
                     {
                         // (@EmpID): a monthly salary entry as the employee's salary structure starts it (dsMonthlySalary's tables
-                        // in order): the entry with the employee, CTC and basic, in this year; the structure's salary heads as its
-                        // SaleHead rows.
+                        // in order): the entry with the employee, CTC and basic, in this year, nothing advanced or deducted yet;
+                        // the structure's salary heads as its SaleHead rows.
                         var tr = Trans.First(x => x.Aliases.Contains("PRLF"));
                         var stur = Table("tblPRSalStur_Mas");
                         var heads = Db.Tables.Contains("tblPRSalStur_Dtl") ? Db.Tables["tblPRSalStur_Dtl"] : null;
@@ -608,9 +608,9 @@ namespace SqlServerStandIn
                                 foreach (var c in new[] { "FKSalesPerID", "FKEmpID" }) r.Columns.Add(c, typeof(long));
                                 r.Columns.Add("SalesPerson", typeof(string));
                                 foreach (var c in new[] { "SalCTC", "SalBasic", "BasicSal" }) r.Columns.Add(c, typeof(decimal));
-                                r.Columns.Add("SalYear", typeof(long));
+                                r.Columns.Add("SalYear", typeof(long)); r.Columns.Add("EmpAdvance", typeof(decimal)); r.Columns.Add("DeductAmount", typeof(decimal));
                                 if (st != null)
-                                    r.Rows.Add(emp, emp, e == null ? TypeInfo.Text(st["Employee"]) : TypeInfo.Text(e["Employee"]), Cast(st["SalCTC"], typeof(decimal)), Cast(st["SalBasic"], typeof(decimal)), Cast(st["SalBasic"], typeof(decimal)), (long)DateTime.Today.Year);
+                                    r.Rows.Add(emp, emp, e == null ? TypeInfo.Text(st["Employee"]) : TypeInfo.Text(e["Employee"]), Cast(st["SalCTC"], typeof(decimal)), Cast(st["SalBasic"], typeof(decimal)), Cast(st["SalBasic"], typeof(decimal)), (long)DateTime.Today.Year, 0m, 0m);
                             }
                             else if (element == "SaleHead" && heads != null)
                             {

@@ -162,6 +162,11 @@ namespace Dravevo.Base
             foreach (long SeriesID in SeriesIDs)
             {
                 DataSet dsSeriesEntries = objwsGeneral.wsGetIDList(TranAlias, FromDate, ToDate, 0, 0, 0, SeriesID);
+                // An alias the general list names no procedure for (monthly salary): the screen's own entry list.
+                if (dsSeriesEntries == null && ParentTran.objwsBase != null)
+                {
+                    dsSeriesEntries = ParentTran.objwsBase.wsGetIDList(new string[] { }, new object[] { });
+                }
                 if (dsSeriesEntries == null || dsSeriesEntries.Tables.Count == 0)
                 {
                     continue;
