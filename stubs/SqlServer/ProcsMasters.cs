@@ -345,6 +345,24 @@ namespace SqlServerStandIn
                         }
                         return true;
                     }
+                case "uspproductlastlotno":
+                    {
+                        // (-> @OutParam): the last lot number given (tblProdLot_Dtl's key); the stock entry numbers its new lots after it.
+                        var tb = Table("tblProdLot_Dtl");
+                        SetOut(arg, "OutParam", tb.Rows.Cast<DataRow>().Select(r => ToLong(r[Pk(tb)])).DefaultIfEmpty(0).Max());
+                    }
+                    return true;
+                case "uspduplicatebarcodechk":
+                    {
+                        // (@ProdID, @Barcode -> @OutParam): another product whose own barcode or a lot's is @Barcode (0: none, or no barcode).
+                        long prod = ToLong(val("ProdID"));
+                        string code = TypeInfo.Text(val("Barcode")).Trim();
+                        var tb = Master("Product");
+                        var lots = Table("tblProdLot_Dtl");
+                        SetOut(arg, "OutParam", code == "" || code == "0" ? 0L : tb.Rows.Cast<DataRow>().Where(r => tb.Columns.Contains("Barcode") && TypeInfo.Text(r["Barcode"]).Trim() == code).Select(r => ToLong(r[Pk(tb)]))
+                            .Concat(lots.Rows.Cast<DataRow>().Where(r => TypeInfo.Text(r["Barcode"]).Trim() == code).Select(r => ToLong(r["FKProdID"]))).FirstOrDefault(x => x != prod));
+                    }
+                    return true;
                 case "uspgetallattrcategory":
                     Distinct(Master("ProdAttr"), "AttrCategory");
                     return true;

@@ -17,7 +17,9 @@ namespace BL.Inventory
             string[] lstrField = { "MainID", "LocationID" };
             object[] lobjValue = { ProdId, LocationID };
             DataSet ds = SystemClass.GlobalConnection.GetDataSet("uspProductGet", lstrField, lobjValue);
-            // The stock entry binds its unique ids (the fifth table) by this name (frmStockEntryDtl.SetUniqueIdEditor).
+            // The stock entry reads its lots (the third table) and binds its unique ids (the fifth) by these names
+            // (frmStockEntryDtl.dgLot_OnAddNewRow, SetUniqueIdEditor).
+            ds.Tables[2].TableName = "ProdLot_Dtl";
             ds.Tables[4].TableName = "ProdUnique_Mas";
             return ds;
         }

@@ -54,11 +54,13 @@ namespace C1.Win.C1TrueDBGrid
 
         int RowOf() => grid == null ? -1 : grid.Row;
 
-        // The value of this column in the current row; setting it writes the cell (the adding row of a bound grid has no data row to write to).
+        // The value of this column in the current row; setting it writes the cell (the adding row of a bound grid has no data row to write to
+        // until the user's typing adds it: Mono's grid counts that row as its adding row while it raises UserAddedRow, C1's OnAddNew).
+        // As C1's, an empty text empties a column of another type.
         public object Value
         {
             get { return CellValue(RowOf()); }
-            set { int r = RowOf(); if (grid != null && r >= 0 && r < grid.Rows.Count && !(grid.Rows[r].IsNewRow && grid.DataSource != null)) grid.Rows[r].Cells[col.Index].Value = value ?? DBNull.Value; }
+            set { int r = RowOf(); if (grid != null && r >= 0 && r < grid.Rows.Count && !(grid.Rows[r].IsNewRow && grid.DataSource != null && grid.Rows[r].DataBoundItem == null)) grid.Rows[r].Cells[col.Index].Value = value == null || value as string == "" && col.ValueType != null && col.ValueType != typeof(string) ? DBNull.Value : value; }
         }
 
         // The text shown for the current row (the editor's text while the cell is edited).
@@ -76,14 +78,25 @@ namespace C1.Win.C1TrueDBGrid
         public object CellValue(int row)
         {
             if (grid == null || col.Index < 0 || row < 0 || row >= grid.Rows.Count) return DBNull.Value;
-            return grid.Rows[row].Cells[col.Index].Value ?? DBNull.Value;
+            return ItemValue(row) ?? grid.Rows[row].Cells[col.Index].Value ?? DBNull.Value;
         }
 
         public string CellText(int row)
         {
             if (grid == null || col.Index < 0 || row < 0 || row >= grid.Rows.Count) return "";
-            object v = grid.Rows[row].Cells[col.Index].FormattedValue;
+            object item = ItemValue(row);
+            object v = item == null ? grid.Rows[row].Cells[col.Index].FormattedValue : item is IFormattable ? ((IFormattable)item).ToString(col.DefaultCellStyle.Format, null) : item;
             return v == null ? "" : v.ToString();
+        }
+
+        // Mono's grid shows its adding row's defaults while that row is already the list's new item (as it raises UserAddedRow, C1's
+        // OnAddNew): the row's values are read from the item.
+        object ItemValue(int row)
+        {
+            var r = grid.Rows[row];
+            if (!r.IsNewRow || r.DataBoundItem == null || string.IsNullOrEmpty(col.DataPropertyName)) return null;
+            var p = System.ComponentModel.TypeDescriptor.GetProperties(r.DataBoundItem)[col.DataPropertyName];
+            return p == null ? null : p.GetValue(r.DataBoundItem) ?? DBNull.Value;
         }
 
         public override string ToString() => Caption;
@@ -195,8 +208,42 @@ namespace C1.Win.C1TrueDBGrid
         readonly Frame grid;
         internal SplitRowCollection(Frame g) { grid = g; }
         public int Count => grid.RowCount;
-        public DataGridViewRow this[int row] => grid.Rows[row];
+        public SplitRow this[int row] => new SplitRow(grid, grid.Rows[row]);
         public void Clear() { }
+    }
+
+    // A row of a split. C1's split rows can be hidden, the current one too; a bound DataGridView refuses to hide the row at its
+    // list's position (Mono's even with the binding suspended), so that row is hidden as DataGridViewBand hides a band.
+    public class SplitRow
+    {
+        static readonly Action<DataGridViewBand, bool> setBandVisible = BandVisibleSetter();
+        readonly Frame grid;
+        readonly DataGridViewRow row;
+        internal SplitRow(Frame g, DataGridViewRow r) { grid = g; row = r; }
+
+        public bool Visible
+        {
+            get { return row.Visible; }
+            set
+            {
+                var cm = value || grid.DataSource == null || grid.BindingContext == null ? null : grid.BindingContext[grid.DataSource, grid.DataMember];
+                if (cm == null || cm.Position != row.Index) { row.Visible = value; return; }
+                setBandVisible(row, false);
+                grid.Invalidate();
+            }
+        }
+
+        // DataGridViewBand's own Visible setter, called past DataGridViewRow's override.
+        static Action<DataGridViewBand, bool> BandVisibleSetter()
+        {
+            var m = new System.Reflection.Emit.DynamicMethod("SetBandVisible", null, new[] { typeof(DataGridViewBand), typeof(bool) }, typeof(SplitRow), true);
+            var il = m.GetILGenerator();
+            il.Emit(System.Reflection.Emit.OpCodes.Ldarg_0);
+            il.Emit(System.Reflection.Emit.OpCodes.Ldarg_1);
+            il.Emit(System.Reflection.Emit.OpCodes.Call, typeof(DataGridViewBand).GetProperty("Visible").GetSetMethod());
+            il.Emit(System.Reflection.Emit.OpCodes.Ret);
+            return (Action<DataGridViewBand, bool>)m.CreateDelegate(typeof(Action<DataGridViewBand, bool>));
+        }
     }
 
     public class SplitCollection : IEnumerable
