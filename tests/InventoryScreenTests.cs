@@ -124,5 +124,97 @@ namespace Dravevo.Tests
             Assert.Equal(newDate, dateAfterEdit);
             Assert.Equal(0, left);
         }
+
+        /// <summary>The stock entry (form 345): a product picked, a lot entered with its opening quantity (10, which its home location's
+        /// row takes), that row's quantity typed (8, the lot's then) and saved (its Save button); the screen opened again and the product picked
+        /// finds the lot, its quantity changed and saved, then the lot deleted (Delete on its row) and saved.</summary>
+        [Fact]
+        public void A_lot_is_entered_found_again_edited_and_deleted_through_the_stock_entry()
+        {
+            DeployDatabaseTests.PointProgramAt(sql, "StkEnt" + Guid.NewGuid().ToString("N").Substring(0, 6));
+            var ws = new wsTrekkerWinServices.wsProduct();
+            string home = null, saved = null, found = null, edited = null, left = null;
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !(f is Inventory.ProductMaster)).ToList())
+                    if (f.Text == "Alert") f.DialogResult = DialogResult.Yes; else f.Close();
+            };
+            timer.Start();
+            try
+            {
+                using (var main = new Dravevo.Base.frmMainPage())
+                {
+                    main.Show();
+                    DeployDatabase.DeployDb.RunUpdateVersion("");
+                    // What the login loads for a matched user (BL.Main.blLogin.blValidateLogin).
+                    string machine = "";
+                    long user = new BL.Main.blLogin().ExecuteSpWithParamaters("admin", "admin", ref machine);
+                    General.gblstrUserID = user;
+                    new wsTrekkerWinServices.wsGeneralService().wsGetMsgDtl();
+                    new BL.Main.blLogin().blUserRightAccessGet(user);
+                    var general = new BL.Main.blGeneral();
+                    general.blGetSystemDefault(user);
+                    General.SetSysDefToGeneral(General.dsSysDefault, user);
+                    new BL.Main.blLogin().blSetUserBranchDetail(user);
+                    General.gblstrUserLocationID = string.Join(",", General.gbldsUserLocation.Tables[0].Rows.Cast<DataRow>().Select(r => r["FKLocationID"].ToString().PadRight(12, ' ')));
+                    general.blRecentDocumentGet();
+                    general.blTranLastSeriesGet();
+                    general.blDistinctRecentGet();
+                    MastersScreenTests.EnterProduct(main).Close();
+
+                    // The screen opened and the product picked from its list, as a user finds the product's lots again.
+                    Inventory.frmStockEntryDtl stock = null;
+                    DataGridView lots = null, locs = null;
+                    Func<string, object> field = n => typeof(Inventory.frmStockEntryDtl).GetField(n, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(stock);
+                    Action open = () =>
+                    {
+                        if (stock != null) stock.Close();
+                        main.FormInfo("345");
+                        Application.DoEvents();
+                        stock = Application.OpenForms.OfType<Inventory.frmStockEntryDtl>().Single();
+                        lots = (DataGridView)field("dgLot"); locs = (DataGridView)field("dgLoc");
+                        var product = (ComboBox)field("cboProduct");
+                        product.Focus(); product.SelectedValue = 1L; lots.Focus(); Application.DoEvents();
+                    };
+                    Action<DataGridView, string, string> type = (grid, column, text) =>
+                    {
+                        grid.Focus();
+                        grid.CurrentCell = grid[grid.Columns.Cast<DataGridViewColumn>().First(x => x.DataPropertyName == column).Index, 0];
+                        Application.DoEvents();
+                        grid.BeginEdit(true);
+                        grid.EditingControl.Text = text; grid.NotifyCurrentCellDirty(true); grid.EndEdit();
+                    };
+                    Action save = () => { stock.tsbSave.PerformClick(); Application.DoEvents(); };
+                    Func<DataTable, string> lotsOf = t => string.Join("; ", t.Rows.Cast<DataRow>().Select(r => "lot " + r["PKLotID"] + " " + Convert.ToDecimal(r["LotOpQty"]).ToString("0")));
+
+                    open();
+                    type(lots, "LotOpQty", "10");
+                    home = locs.Rows.Cast<DataGridViewRow>().Where(r => r.Visible && !r.IsNewRow).Select(r => r.Cells["FKLotID"].Value + " at " + r.Cells["FKLocationID"].Value + ": " + Convert.ToDecimal(r.Cells["LocOpQty"].Value).ToString("0")).FirstOrDefault();
+                    type(locs, "LocOpQty", "8");
+                    save();
+                    saved = lotsOf(ws.wsGetProduct(1, 0).Tables[2]);
+                    open();
+                    found = lotsOf(((DataSet)lots.DataSource).Tables[lots.DataMember]);
+                    type(lots, "LotOpQty", "12");
+                    save();
+                    edited = lotsOf(ws.wsGetProduct(1, 0).Tables[2]);
+                    open();
+                    lots.Focus();
+                    lots.CurrentCell = lots[lots.Columns.Cast<DataGridViewColumn>().First(x => x.Visible).Index, 0];
+                    lots.Rows[0].Selected = true;
+                    typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(lots, new object[] { new KeyEventArgs(Keys.Delete) });
+                    save();
+                    left = lotsOf(ws.wsGetProduct(1, 0).Tables[2]);
+                    stock.Close();
+                }
+            }
+            finally { timer.Stop(); timer.Dispose(); }
+            Assert.Equal("1 at 1: 10", home);
+            Assert.Equal("lot 1 8", saved);
+            Assert.Equal("lot 1 8", found);
+            Assert.Equal("lot 1 12", edited);
+            Assert.Equal("", left);
+        }
     }
 }

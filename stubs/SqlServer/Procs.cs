@@ -362,6 +362,8 @@ namespace SqlServerStandIn
                 for (int ri = 0; ri < xt.Rows.Count; ri++)
                 {
                     var xr = xt.Rows[ri];
+                    // A line the screen marked deleted (ModeForm 2) is not stored again.
+                    if (i > 0 && xt.Columns.Contains("ModeForm") && xr["ModeForm"].ToString() == "2") continue;
                     string keyCol = xt.Columns.Contains(pk) ? pk : xt.Columns.Contains("PKID") ? "PKID" : null;
                     long rid = keyCol != null && !(xr[keyCol] is DBNull) && xr[keyCol].ToString() != "" ? (long)Convert.ToDecimal(xr[keyCol], Inv) : 0;
                     if (i == 0 && ri == 0 && rid <= 0) rid = id;

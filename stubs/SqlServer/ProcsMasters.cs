@@ -363,6 +363,16 @@ namespace SqlServerStandIn
                             .Concat(lots.Rows.Cast<DataRow>().Where(r => TypeInfo.Text(r["Barcode"]).Trim() == code).Select(r => ToLong(r["FKProdID"]))).FirstOrDefault(x => x != prod));
                     }
                     return true;
+                case "usplotdelete":
+                    {
+                        // (@ProdId, @LotId, @trnForm -> @OutParam): '' when no row outside the product's own tables (those uspProductGet
+                        // reads, and the stock by lot and location its save writes) refers to the lot (FKLotID), else the table of one that does.
+                        long lot = ToLong(val("LotId"));
+                        var own = new[] { "tblProd_Mas", "tblProdAttr_Mas", "tblProdLot_Dtl", "tblProdStock_Dtl", "tblProdUnique_Mas", "tblProdLoc_Lnk" };
+                        var used = Db.Tables.Cast<DataTable>().FirstOrDefault(x => !own.Contains(x.TableName) && x.Columns.Contains("FKLotID") && x.Select(Col("FKLotID") + " = " + lot).Length > 0);
+                        SetOut(arg, "OutParam", used == null ? "" : used.TableName);
+                    }
+                    return true;
                 case "uspgetallattrcategory":
                     Distinct(Master("ProdAttr"), "AttrCategory");
                     return true;

@@ -18,8 +18,9 @@ namespace BL.Inventory
             object[] lobjValue = { ProdId, LocationID };
             DataSet ds = SystemClass.GlobalConnection.GetDataSet("uspProductGet", lstrField, lobjValue);
             // The stock entry reads its lots (the third table) and binds its unique ids (the fifth) by these names
-            // (frmStockEntryDtl.dgLot_OnAddNewRow, SetUniqueIdEditor).
+            // (frmStockEntryDtl.dgLot_OnAddNewRow, SetUniqueIdEditor); its save stores each table under its name.
             ds.Tables[2].TableName = "ProdLot_Dtl";
+            ds.Tables[3].TableName = "ProdStock_Dtl";
             ds.Tables[4].TableName = "ProdUnique_Mas";
             return ds;
         }

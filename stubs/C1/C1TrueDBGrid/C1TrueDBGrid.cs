@@ -187,6 +187,20 @@ namespace C1.Win.C1TrueDBGrid
             return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
         }
 
+        // As C1's, the Delete key asks BeforeDelete for the selected rows; Mono's grid deletes them without UserDeletingRow.
+        protected override bool ProcessDataGridViewKey(KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Delete && AllowUserToDeleteRows && !IsCurrentCellInEditMode)
+                foreach (DataGridViewRow r in ((DataGridView)this).SelectedRows)
+                {
+                    if (r.IsNewRow) continue;
+                    var a = new DataGridViewRowCancelEventArgs(r);
+                    OnUserDeletingRow(a);
+                    if (a.Cancel) return true;
+                }
+            return base.ProcessDataGridViewKey(e);
+        }
+
         // A value picked from a column's drop-down: written to the cell (a new data row when picked on the adding row) before BeforeColUpdate, put back when it cancels.
         internal void Pick(int row, int col, object value)
         {
