@@ -139,5 +139,71 @@ namespace Dravevo.Tests
             Assert.Equal(400m, Convert.ToDecimal(lists[1].Rows.Cast<DataRow>().Single()["SaleRate"]));
             Assert.Empty(lists[2].Rows);
         }
+    
+        // An OPD visit as a user enters it: the patient from the header's list, a service (made through the service master) from
+        // the lines grid's list and its quantity typed, Alt+S; read back through its service, opened again from the screen's
+        // browse list (Alt+E), then deleted (Alt+D).
+        [Fact]
+        public void AnOpdVisitIsEnteredFoundAgainAndDeletedThroughItsScreen()
+        {
+            Func<Form, string, Control> c = (f, n) => PayrollScreenTests.Field<Control>(f, n);
+            var onLeave = typeof(Control).GetMethod("OnLeave", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            PayrollScreenTests.NewDatabaseAndLogin(sql, "Opd");
+            SystemClass.GlobalConnection.ExecuteSQLQuery("INSERT INTO tblProdCatg_Mas (Category, Alias) VALUES (N'Consultation', N'CON')");
+            ThroughTheEntryForm<Dravevo.HMS.frmServiceMaster>(main => { main.FormInfo("7011"); Application.DoEvents(); return Application.OpenForms.OfType<Dravevo.HMS.ServiceMaster>().Single(); },
+                f =>
+                {
+                    var catg = PayrollScreenTests.Field<ZenroLor.BrironexComboBox>(f, "cboSerCatg");
+                    catg.Focus(); catg.SelectedValue = 1L; onLeave.Invoke(catg, new object[] { EventArgs.Empty });
+                    c(f, "txtServiceName").Text = "X-Ray Chest"; c(f, "txtStdCharges").Text = "350"; PayrollScreenTests.Field<ToolStripItem>(f, "rbtnSave").PerformClick();
+                });
+            var patients = new wsTrekkerWinServices.wsCustomerService();
+            patients.wsGetUniqueData(0);
+            var p = patients.dsParty.Transaction.NewRow();
+            p["Customer"] = p["Party"] = "Ram Patient"; p["Status"] = 'A';
+            patients.dsParty.Transaction.Rows.Add(p);
+            long patient = patients.wsSaveData();
+            var ws = new wsTrekkerWinServices.wsSalesInvoice();
+            string saved = null, found = null; int left = -1;
+            PayrollScreenTests.OpeningTheFirstBrowsedEntry(() =>
+            {
+                using (var main = new Dravevo.Base.frmMainPage())
+                {
+                    main.Show();
+                    new wsTrekkerWinServices.wsGeneralService().wsGetMsgDtl();
+                    main.FormInfo("7001"); Application.DoEvents();
+                    var opd = Application.OpenForms.OfType<Dravevo.HMS.frmOPDRegistration>().Single();
+                    long series = Convert.ToInt64(opd.dsBase.Tables[0].Rows[0]["FKSeriesID"]);
+                    opd.ucHeader.cboParty.Focus();
+                    opd.ucHeader.cboParty.SelectedValue = patient;
+                    var grid = (DataGridView)opd.ucDetail.dgInvDtl;
+                    Action<string> at = column =>
+                    {
+                        grid.Focus();
+                        grid.CurrentCell = grid[grid.Columns.Cast<DataGridViewColumn>().First(x => x.DataPropertyName == column).Index, 0];
+                        Application.DoEvents();
+                        grid.BeginEdit(true);
+                    };
+                    at("NameToDisplay");
+                    var services = opd.ucDetail.ddProductList;
+                    services.CurrentCell = services.Rows.Cast<DataGridViewRow>().First(r => r.Cells["NameToDisplay"].Value.ToString().Trim() == "X-Ray Chest").Cells.Cast<DataGridViewCell>().First(x => x.Visible);
+                    typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(services, new object[] { new KeyEventArgs(Keys.Enter) });
+                    at("Qty");
+                    grid.EditingControl.Text = "1"; grid.NotifyCurrentCellDirty(true); grid.EndEdit();
+                    opd.SetKeyDown(Keys.Alt | Keys.S);
+                    ws.wsGetData(series, 1);
+                    saved = string.Join(", ", ws.dsInvoice.Detail.Rows.Cast<DataRow>().Select(r => r["NameToDisplay"].ToString().Trim() + " " + Convert.ToDecimal(r["Rate"]).ToString("0"))) + " party " + ws.dsInvoice.Transaction[0].FKPartyID;
+                    opd.SetKeyDown(Keys.Alt | Keys.E);
+                    found = opd.dsBase.Tables[0].Rows[0]["EntryNo"] + " " + string.Join(", ", opd.dsBase.Tables["Detail"].Rows.Cast<DataRow>().Select(r => r["NameToDisplay"].ToString().Trim()));
+                    opd.SetKeyDown(Keys.Alt | Keys.D);
+                    ws.wsGetData(series, 1);
+                    left = ws.dsInvoice.Transaction.Count;
+                    opd.Close();
+                }
+            });
+            Assert.Equal("X-Ray Chest 350 party " + patient, saved);
+            Assert.Equal("1 X-Ray Chest", found);
+            Assert.Equal(0, left);
+        }
     }
 }

@@ -42,7 +42,7 @@ namespace Dravevo.User_Controls
                         // product.
                         if (((TranAlias == "SINV" || TranAlias == "SPSL")
                             && dsProduct.Product.Count > 0 && SystemClass.General.gblboolShowMsgForAlreadyPurchased
-                            && dsProduct.Product[0].CurrQty == 0) && (drInvoice.IsVirtual==false))
+                            && dsProduct.Product[0].CurrQty == 0) && (dsProduct.Product[0].IsVirtual==false))
                         {
                             e.Cancel = true;
                             SystemClass.GlobalError.Show("NtStkAvail");
