@@ -74,7 +74,7 @@ namespace Dravevo.Tests
         }
 
         /// <summary>Runs the list's Form View three times, each showing of the entry form T doing the next step; the delete's question answered Yes.</summary>
-        static List<DataTable> ThroughTheEntryForm<T>(Func<Dravevo.Base.frmMainPage, Form> open, params Action<Form>[] steps) where T : Form
+        internal static List<DataTable> ThroughTheEntryForm<T>(Func<Dravevo.Base.frmMainPage, Form> open, params Action<Form>[] steps) where T : Form
         {
             var queue = new Queue<Action<Form>>(steps);
             var lists = new List<DataTable>();
