@@ -48,7 +48,7 @@ namespace C1.Win.C1TrueDBGrid
                 var d = DisplayOf(e.ColumnIndex);
                 if (d != null && !d.AllowFocus) { e.Cancel = true; return; }
                 // C1's AddNew row is a row of the bound list as soon as its editing begins.
-                var cm = DataSource == null || BindingContext == null ? null : BindingContext[DataSource, DataMember] as CurrencyManager;
+                var cm = ListManager;
                 if (cm != null && e.RowIndex < cm.Count && (cm.List[e.RowIndex] as System.Data.DataRowView)?.IsNew == true) cm.EndCurrentEdit();
                 var a = new BeforeColEditEventArgs(e.ColumnIndex, d, '\0');
                 OnBeforeColEdit(a);
@@ -168,7 +168,7 @@ namespace C1.Win.C1TrueDBGrid
         // it there before the grid has a row for the list's item at that index (a list read anew), no row is added (C1's AddNew row).
         protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
         {
-            var cm = DataSource == null || BindingContext == null ? null : BindingContext[DataSource, DataMember];
+            var cm = ListManager;
             if (cm != null && cm.Count > NewRowIndex) return;
             added = true;
             base.OnUserAddedRow(e);
@@ -207,7 +207,7 @@ namespace C1.Win.C1TrueDBGrid
             if (row < 0 || row >= Rows.Count) return;
             if (Rows[row].IsNewRow)
             {
-                var cm = DataSource == null || BindingContext == null ? null : BindingContext[DataSource, DataMember];
+                var cm = ListManager;
                 if (cm == null) return;
                 cm.AddNew();
                 row = cm.Position;
@@ -240,7 +240,7 @@ namespace C1.Win.C1TrueDBGrid
         public void UpdateData()
         {
             if (IsCurrentCellInEditMode) EndEdit();
-            var cm = DataSource == null || BindingContext == null ? null : BindingContext[DataSource, DataMember];
+            var cm = ListManager;
             cm?.EndCurrentEdit();
         }
 
@@ -288,7 +288,7 @@ namespace C1.Win.C1TrueDBGrid
         public void Delete(int row)
         {
             if (row < 0 || row >= Rows.Count || Rows[row].IsNewRow) return;
-            var cm = DataSource == null || BindingContext == null ? null : BindingContext[DataSource, DataMember];
+            var cm = ListManager;
             if (cm != null) cm.RemoveAt(row); else Rows.RemoveAt(row);
         }
     }

@@ -44,7 +44,7 @@ namespace C1.Win.C1TrueDBGrid
         {
             get
             {
-                var cm = grid?.DataSource == null || grid.BindingContext == null || string.IsNullOrEmpty(DataField) ? null : grid.BindingContext[grid.DataSource, grid.DataMember] as CurrencyManager;
+                var cm = grid == null || string.IsNullOrEmpty(DataField) ? null : grid.ListManager;
                 return cm?.GetItemProperties().Find(DataField, true)?.PropertyType ?? dataType;
             }
             set { dataType = value; }
@@ -236,7 +236,7 @@ namespace C1.Win.C1TrueDBGrid
             get { return row.Visible; }
             set
             {
-                var cm = value || grid.DataSource == null || grid.BindingContext == null ? null : grid.BindingContext[grid.DataSource, grid.DataMember];
+                var cm = value ? null : grid.ListManager;
                 if (cm == null || cm.Position != row.Index) { row.Visible = value; return; }
                 setBandVisible(row, false);
                 grid.Invalidate();

@@ -84,6 +84,8 @@ namespace C1.Win.C1TrueDBGrid.BaseGrid
         // A table has no members: its DataMember is dropped as it becomes the source (as C1 takes it).
         public new object DataSource { get { return base.DataSource; } set { if (value is DataTable || value is DataView) base.DataMember = ""; base.DataSource = value; } }
         public void SetDataBinding() { var d = DataSource; base.DataSource = null; base.DataSource = d; }
+        // The bound list's manager (none while the grid is unbound).
+        internal CurrencyManager ListManager => DataSource == null || BindingContext == null ? null : BindingContext[DataSource, DataMember] as CurrencyManager;
         public void Rebind() { SetDataBinding(); }
         public void Rebind(bool holdFields) { SetDataBinding(); }
 
