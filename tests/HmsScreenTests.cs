@@ -9,7 +9,7 @@ namespace Dravevo.Tests
 {
     /// <summary>
     /// An HMS master through its screen on a new database: a doctor entered in the entry form the doctor list
-    /// opens (Form View), saved, found again in the list, edited and deleted (HMS.DoctorMaster, node 7009).
+    /// opens (New), saved, found again in the list, edited and deleted (HMS.DoctorMaster, node 7009).
     /// </summary>
     [Collection("SqlServer")]
     public class HmsScreenTests
@@ -59,7 +59,7 @@ namespace Dravevo.Tests
                     var list = Application.OpenForms.OfType<Dravevo.HMS.DoctorMaster>().Single();
                     for (int i = 0; i < 3; i++)
                     {
-                        click(list, "rbtnFormView");
+                        click(list, i == 0 ? "rbtnNew" : "rbtnFormView");
                         lists.Add(list.dsBaseList.Tables[0].Copy());
                     }
                     list.Close();
@@ -73,7 +73,7 @@ namespace Dravevo.Tests
             Assert.Empty(lists[2].Rows);
         }
 
-        /// <summary>Runs the list's Form View three times, each showing of the entry form T doing the next step; the delete's question answered Yes.</summary>
+        /// <summary>Runs the list's New, then its Form View, each showing of the entry form T doing the next step; the delete's question answered Yes.</summary>
         internal static List<DataTable> ThroughTheEntryForm<T>(Func<Dravevo.Base.frmMainPage, Form> open, params Action<Form>[] steps) where T : Form
         {
             var queue = new Queue<Action<Form>>(steps);
@@ -104,7 +104,7 @@ namespace Dravevo.Tests
                     var list = (Dravevo.Base.frmBaseFormView)open(main);
                     for (int i = 0; i < steps.Length; i++)
                     {
-                        PayrollScreenTests.Field<ToolStripItem>(list, "rbtnFormView").PerformClick();
+                        PayrollScreenTests.Field<ToolStripItem>(list, i == 0 ? "rbtnNew" : "rbtnFormView").PerformClick();
                         Application.DoEvents();
                         lists.Add(list.dsBaseList.Tables[0].Copy());
                     }

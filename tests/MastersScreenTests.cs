@@ -68,7 +68,7 @@ namespace Dravevo.Tests
                     Action<CommonUI.frmCountryMaster> pick = l => l.BindingContext[l.dsBaseList, l.dsBaseList.Tables[0].TableName].Position = 0;
                     var list = open();
                     onEntry = f => { ctl(f, "txtCountry").Text = "Wonderland"; ctl(f, "txtCapital").Text = "Looking Glass"; key(f, Keys.Alt | Keys.S); };
-                    list.OpenForm(list.FormInfo, true, false);
+                    PayrollScreenTests.Field<ToolStripItem>(list, "rbtnNew").PerformClick();
                     saved = rows(list);
                     pick(list);
                     onEntry = f => { shown.Add(ctl(f, "txtCountry").Text + "/" + ctl(f, "txtCapital").Text); ctl(f, "txtCapital").Text = "Tulgey Wood"; key(f, Keys.Alt | Keys.S); };
@@ -142,7 +142,7 @@ namespace Dravevo.Tests
             Assert.Equal(new[] { "Alert", "Alert" }, dialogs);
         }
 
-        /// <summary>The product Tea (MRP 50) entered through the product master's list and entry form (New, Alt+S), with its
+        /// <summary>The product Tea (MRP 50) entered through the product master's list and entry form (Alt+N, Alt+S), with its
         /// category and marketing group made through their services; gives back the list, still open.</summary>
         internal static Inventory.ProdMasterGrid EnterProduct(Dravevo.Base.frmMainPage main)
         {
@@ -169,7 +169,7 @@ namespace Dravevo.Tests
                 }));
             };
             entry.Start();
-            list.OpenForm(list.FormInfo, true, false);
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { new KeyEventArgs(Keys.Alt | Keys.N) });
             entry.Dispose();
             return list;
         }

@@ -287,6 +287,12 @@ namespace Dravevo.Base
 
         public override void BaseNew()
         {
+            // A list screen's New opens its entry form for a new record.
+            if (rbtnNew.Visible == true && dsBaseList != null && FormInfo != "")
+            {
+                OpenForm(FormInfo, true, false);
+                return;
+            }
             if (rbtnNew.Visible == true)
             {
                 Remarks = "";
