@@ -77,5 +77,21 @@ namespace Dravevo.Tests
                 }
             });
         }
+
+        /// <summary>
+        /// The mail schedule opens on a new schedule without a dialog: its "To Given Mail ID(s)"
+        /// option is bound to the new row's ToGiveMailID, which must hold a value.
+        /// </summary>
+        [Fact]
+        public void TheMailScheduleOpensOnANewScheduleWithoutADialog()
+        {
+            DeployDatabaseTests.PointProgramAt(sql, "Mail" + Guid.NewGuid().ToString("N").Substring(0, 6));
+            DeployDatabase.DeployDb.RunUpdateVersion("");
+            DeployDatabaseTests.ErrorsLogged(() =>
+            {
+                using (var frm = new Dravevo.Utilities.frmMailRALBETOSchedule(6197)) { frm.Show(); Application.DoEvents(); }
+            });
+            Assert.Equal(0, DeployDatabaseTests.DialogsClosed);
+        }
     }
 }

@@ -707,6 +707,7 @@ namespace Dravevo.Utilities
                 dsMailRALBETOSchedule.MailRALBETOSchedule_Mas[0].Message = "Happy Birth Day  ";
                 dsMailRALBETOSchedule.MailRALBETOSchedule_Mas[0].SendToList = false;
                 dsMailRALBETOSchedule.MailRALBETOSchedule_Mas[0].Deactivete = false;
+                dsMailRALBETOSchedule.MailRALBETOSchedule_Mas[0].ToGiveMailID = false;
                 dsMailRALBETOSchedule.MailRALBETOSchedule_Mas[0].RecurEveryDay = 1;
                 dsMailRALBETOSchedule.MailRALBETOSchedule_Mas[0].RepeatEvery = "D";
                 dsMailRALBETOSchedule.MailRALBETOSchedule_Mas[0].StartDate = SwilConvert.ToDateTime(this.dtpDate.Value);
