@@ -21,9 +21,11 @@
 //                              a series' print format; uspGetFormatByTranName   a transaction's print formats;
 //                              uspGetAllMailIds, uspGetAllMAster; uspGetExtendedProperty   a
 //                              table's property, as uspUpdateExtendedProperty counts it up (the callers' caches compare it);
+//                              uspGetWalkInDetail   the walk-in customer the system defaults name, with its posting account;
 //   checks: uspCheckDuplicate, uspCheckVoucherDup, uspCheckDupByFourColumn   the rows of @TableName whose columns hold the
 //                              given values (SQL's case-insensitive match, the value's doubled quotes undone), other than
 //                              the row whose @MainID column is @MainValue (BL.Main.blGeneral.blCheckDuplicate);
+//                              uspCheckUserByID   whether the user holds the role of that name;
 //   saves: uspCustomerAddUpd, uspVendorAddUpd   as usp<X>AddUpd, the party's name (Party) kept as its Customer or Vendor;
 //                              uspMasterLogAddUpd   the log of a master's edit or delete (a row of tblMasterLog_Dtl).
 using System;
@@ -87,6 +89,27 @@ namespace SqlServerStandIn
                                 && !(tb.Columns.Contains(key) && TypeInfo.Text(r[key]) == other)).ToList();
                         }
                         Result(tb ?? new DataTable(name), rows);
+                        return true;
+                    }
+                case "uspcheckuserbyid":
+                    {
+                        // (@UserID, @RoleName): 1 when the user holds the role of that name (its own role, FKRoleID, or one of its
+                        // tblUserRole rows), else 0: the login's Store Head and Purchase Manager checks (BL.Main.blGeneral.blCheckUserByID).
+                        var users = Master("User");
+                        var roles = Master("Roles");
+                        string user = TypeInfo.Text(val("UserID"));
+                        var held = users.Rows.Cast<DataRow>().Where(r => TypeInfo.Text(r[Pk(users)]) == user).Select(r => TypeInfo.Text(r["FKRoleID"]))
+                            .Concat(Table("tblUserRole").Rows.Cast<DataRow>().Where(r => TypeInfo.Text(r["FKUserID"]) == user).Select(r => TypeInfo.Text(r["FKRoleID"]))).ToList();
+                        Scalar("Held", roles.Rows.Cast<DataRow>().Any(r => held.Contains(TypeInfo.Text(r[Pk(roles)])) && string.Equals(TypeInfo.Text(r["Role"]).Trim(), TypeInfo.Text(val("RoleName")).Trim(), StringComparison.OrdinalIgnoreCase)) ? 1 : 0);
+                        return true;
+                    }
+                case "uspgetwalkindetail":
+                    {
+                        // The walk-in customer the system defaults name (WalkInCustomer), with its posting account (FKPostingID, its name
+                        // as Account), which the login keeps for the entries made without a party; no row where none is named.
+                        var tb = Master("Customer");
+                        var walkIn = Table("tblSysDefault").Rows.Cast<DataRow>().Where(r => TypeInfo.Text(r["SysDefKey"]) == "WalkInCustomer").Select(r => TypeInfo.Text(r["SysDefValue"])).FirstOrDefault();
+                        Emit(tb, tb.Rows.Cast<DataRow>().Where(r => TypeInfo.Text(r[Pk(tb)]) == walkIn), r => Lookup(r, "FKPostingID", Master("Ledger"), "Account", "Account"));
                         return true;
                     }
                 case "uspcustomeraddupd":

@@ -12,7 +12,7 @@ namespace SqlServerStandIn
     {
         static readonly Dictionary<string, string> ProcTables = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
         {
-            { "Roles", "tblRole_Mas" }, { "RoleTrn", "tblRole_Mas" }, { "EmpUser", "tblEmpUser_Mas,tblUserLoc" }, { "User", "tblEmpUser_Mas,tblUserLoc" }, { "LocUser", "tblUserLoc" },
+            { "Roles", "tblRole_Mas" }, { "RoleTrn", "tblRole_Mas" }, { "EmpUser", "tblEmpUser_Mas,tblUserRole,tblUserRightAccess,tblSysDefault,tblUserLoc" }, { "User", "tblEmpUser_Mas,tblUserLoc" }, { "LocUser", "tblUserLoc" },
             { "RptParameter", "tblRptParameter_Dtl" }, { "SetVisibleColumn", "tblRptParameter_Dtl" }, { "SysCaption", "tblSysCaptions" },
             { "AccGroup", "tblAccGrp_Mas" }, { "LedgerGroup", "tblAccGrp_Mas" }, { "Ledger", "tblAccount_Mas" },
             { "LedgerExl", "tblAccount_Mas" }, { "Appointments", "tblAppointment_Mas" }, { "CategoryGroup", "tblCatgGroup_Mas" },
