@@ -318,49 +318,7 @@ namespace BL.Main
                         DataTable dtUser;
                         objUserMaster.blGetUniqueData(userID);
                         dtUser = dsUser.Tables[0];
-                        // Multi-location stays false unless the user's selected locations span
-                        // more than one branch.
-                        SystemClass.General.gblboolMultiLocation = false;
-                        if (dsUser != null && dsUser.Tables["UserLoc"].Rows.Count > 0)
-                        {
-                            SystemClass.General.gblIntUserDefLocationID = 0;
-                            SystemClass.General.gblstrUserDefLocation = "";
-                            SystemClass.General.gblstrUserLocation = null;
-                            SystemClass.General.gblstrUserLocationID = null;
-                            // Only rows marked Select=true count as the user's locations.
-                            DataRow[] dr = dsUser.Tables["UserLoc"].Select("Select=true");
-                            // The count leaves out the non-saleable, hold and in-transit stock
-                            // locations.
-                            SystemClass.General.gblIntUserLocationCount = SwilConvert.ToInt32(dsUser.Tables["UserLoc"].Compute("Count(FKLocationID)", "Select=true  And FKLocationID <> " + General.gblstrNonSalableStockLoc + "And FKLocationID <> " + General.gblstrHoldStockLoc + "And FKLocationID <> " + General.gblstrInTransitStockLoc));
-                            for (int ctr = 0; ctr < dr.Length; ctr++)
-                            {
-                                // Each name and ID gets a leading comma, stripped after the loop.
-                                // ",A,B" becomes "A,B".
-                                SystemClass.General.gblstrUserLocation += "," + SwilConvert.ToString(dr[ctr]["StockLocation"]);
-                                // Each ID is padded to 12 characters, so every entry in the ID
-                                // list has a fixed width.
-                                SystemClass.General.gblstrUserLocationID += "," + SwilConvert.ToString(dr[ctr]["FKLocationID"]).PadRight(12, ' ');
-                                // The default location is the first selected one that is not one
-                                // of the three special stock locations. If every selected location
-                                // is special, the default stays 0 and "".
-                                if(General.gblIntUserDefLocationID == 0 && SwilConvert.ToInt64(dr[ctr]["FKLocationID"])  !=  General.gblstrNonSalableStockLoc
-                                    && SwilConvert.ToInt64(dr[ctr]["FKLocationID"]) != General.gblstrHoldStockLoc && SwilConvert.ToInt64(dr[ctr]["FKLocationID"]) != General.gblstrInTransitStockLoc)
-                                {
-                                    SystemClass.General.gblIntUserDefLocationID = SwilConvert.ToInt64(dr[ctr]["FKLocationID"]);
-                                    SystemClass.General.gblstrUserDefLocation = SwilConvert.ToString(dr[ctr]["StockLocation"]);
-                                }
-                            }
-                            if (SystemClass.General.gblstrUserLocation != null)
-                            {
-                                // Substring(1) drops the leading comma. The ID list is trimmed in
-                                // the same block because both lists are built in step.
-                                SystemClass.General.gblstrUserLocation = SystemClass.General.gblstrUserLocation.Substring(1, SystemClass.General.gblstrUserLocation.Length - 1);
-                                SystemClass.General.gblstrUserLocationID = SystemClass.General.gblstrUserLocationID.Substring(1, SystemClass.General.gblstrUserLocationID.Length - 1);
-                            }
-                            // The first location row's branch is the reference. Any row with a
-                            // different branch makes the user multi-location.
-                            SystemClass.General.gblboolMultiLocation = dsUser.Tables["UserLoc"].Select("FKBranchID<>" + dsUser.Tables["UserLoc"].Rows[0]["FKBranchID"]).Length > 0;
-                        }
+                        this.blSetUserLocation(dsUser);
                         objGeneral.blRecentDocumentGet();
                         objGeneral.blTranLastSeriesGet();
                         objGeneral.blDistinctRecentGet();
@@ -420,6 +378,58 @@ namespace BL.Main
                 userID = 0;
             }
             return userID;
+        }
+
+        /// <summary>
+        /// The user's locations, as the login sets them from the user master's location rows
+        /// (blUserMaster.blGetUniqueData): their names and padded IDs, their count, the default
+        /// location and whether they span branches.
+        /// </summary>
+        public void blSetUserLocation(DataSet dsUser)
+        {
+            // Multi-location stays false unless the user's selected locations span
+            // more than one branch.
+            SystemClass.General.gblboolMultiLocation = false;
+            if (dsUser != null && dsUser.Tables["UserLoc"].Rows.Count > 0)
+            {
+                SystemClass.General.gblIntUserDefLocationID = 0;
+                SystemClass.General.gblstrUserDefLocation = "";
+                SystemClass.General.gblstrUserLocation = null;
+                SystemClass.General.gblstrUserLocationID = null;
+                // Only rows marked Select=true count as the user's locations.
+                DataRow[] dr = dsUser.Tables["UserLoc"].Select("Select=true");
+                // The count leaves out the non-saleable, hold and in-transit stock
+                // locations.
+                SystemClass.General.gblIntUserLocationCount = SwilConvert.ToInt32(dsUser.Tables["UserLoc"].Compute("Count(FKLocationID)", "Select=true  And FKLocationID <> " + General.gblstrNonSalableStockLoc + "And FKLocationID <> " + General.gblstrHoldStockLoc + "And FKLocationID <> " + General.gblstrInTransitStockLoc));
+                for (int ctr = 0; ctr < dr.Length; ctr++)
+                {
+                    // Each name and ID gets a leading comma, stripped after the loop.
+                    // ",A,B" becomes "A,B".
+                    SystemClass.General.gblstrUserLocation += "," + SwilConvert.ToString(dr[ctr]["StockLocation"]);
+                    // Each ID is padded to 12 characters, so every entry in the ID
+                    // list has a fixed width.
+                    SystemClass.General.gblstrUserLocationID += "," + SwilConvert.ToString(dr[ctr]["FKLocationID"]).PadRight(12, ' ');
+                    // The default location is the first selected one that is not one
+                    // of the three special stock locations. If every selected location
+                    // is special, the default stays 0 and "".
+                    if(General.gblIntUserDefLocationID == 0 && SwilConvert.ToInt64(dr[ctr]["FKLocationID"])  !=  General.gblstrNonSalableStockLoc
+                        && SwilConvert.ToInt64(dr[ctr]["FKLocationID"]) != General.gblstrHoldStockLoc && SwilConvert.ToInt64(dr[ctr]["FKLocationID"]) != General.gblstrInTransitStockLoc)
+                    {
+                        SystemClass.General.gblIntUserDefLocationID = SwilConvert.ToInt64(dr[ctr]["FKLocationID"]);
+                        SystemClass.General.gblstrUserDefLocation = SwilConvert.ToString(dr[ctr]["StockLocation"]);
+                    }
+                }
+                if (SystemClass.General.gblstrUserLocation != null)
+                {
+                    // Substring(1) drops the leading comma. The ID list is trimmed in
+                    // the same block because both lists are built in step.
+                    SystemClass.General.gblstrUserLocation = SystemClass.General.gblstrUserLocation.Substring(1, SystemClass.General.gblstrUserLocation.Length - 1);
+                    SystemClass.General.gblstrUserLocationID = SystemClass.General.gblstrUserLocationID.Substring(1, SystemClass.General.gblstrUserLocationID.Length - 1);
+                }
+                // The first location row's branch is the reference. Any row with a
+                // different branch makes the user multi-location.
+                SystemClass.General.gblboolMultiLocation = dsUser.Tables["UserLoc"].Select("FKBranchID<>" + dsUser.Tables["UserLoc"].Rows[0]["FKBranchID"]).Length > 0;
+            }
         }
 
         /// <summary>
