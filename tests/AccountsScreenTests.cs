@@ -71,21 +71,7 @@ namespace Dravevo.Tests
             string errors = DeployDatabaseTests.ErrorsLogged(() =>
             {
                 DeployDatabase.DeployDb.RunUpdateVersion("");
-                // Behind the licence check, what the login reads for the user (BL.Main.blLogin.blValidateLogin).
-                string machine = "";
-                long user = new BL.Main.blLogin().ExecuteSpWithParamaters("admin", "admin", ref machine);
-                General.gblstrUserID = user;
-                new BL.Main.blLogin().blUserRightAccessGet(user);
-                var general = new BL.Main.blGeneral();
-                general.blGetSystemDefault(user);
-                General.SetSysDefToGeneral(General.dsSysDefault, user);
-                new BL.Main.blLogin().blSetUserBranchDetail(user);
-                General.gblstrUserLocationID = string.Join(",", General.gbldsUserLocation.Tables[0].Rows.Cast<DataRow>().Select(r => r["FKLocationID"].ToString().PadRight(12, ' ')));
-                General.gblIntUserDefLocationID = 1;
-                General.gblstrUserDefLocation = "Main Location";
-                general.blRecentDocumentGet();
-                general.blDistinctRecentGet();
-                general.blTranLastSeriesGet();
+                FirstRunTests.Login();
                 var grp = new wsTrekkerWinServices.wsAccGroupService();
                 long group = Save(grp, grp.dsAccountGrp, new Dictionary<string, object> { { "AccountGroup", "Expenses" } });
                 foreach (var name in new[] { "Rent", "Cash" })

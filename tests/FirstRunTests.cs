@@ -17,6 +17,44 @@ namespace Dravevo.Tests
         readonly SqlServerFixture sql;
         public FirstRunTests(SqlServerFixture sql) { this.sql = sql; }
 
+        /// <summary>
+        /// Behind the licence and version checks (the user count, uspReadClientInfo, uspGetVersion, the branch keys, the
+        /// re-registration check uspChkDiscUpd), the login's reads for the user admin in its order, through its own calls:
+        /// BL.Main.blLogin.blValidateLogin's, then frmMainPage.Login's up to SetMenu. A global the login sets from a read is
+        /// set as the login sets it.
+        /// </summary>
+        internal static void Login()
+        {
+            var login = new BL.Main.blLogin();
+            var general = new BL.Main.blGeneral();
+            string machine = "";
+            general.blGetMsgDtl();
+            long user = login.ExecuteSpWithParamaters("admin", "admin", ref machine);
+            General.gbldsCaptions = general.blGetSysCaptions();
+            login.blUserRightAccessGet(user);
+            general.blGetSystemDefault(user);
+            General.SetSysDefToGeneral(General.dsSysDefault, user);
+            General.GetSystemDefault(Application.StartupPath);
+            new BL.CommonUI.blCurrency().blGetUniqueData(GeneralClass.SwilConvert.ToInt64(General.gblstrHomeCurrency));
+            // The user's locations (uspUserLocationGet, read by the login before the defaults) and the branch.
+            login.blSetUserBranchDetail(user);
+            typeof(BL.Main.blLogin).GetMethod("SetReturnType", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(login, null);
+            General.gblstrUserID = user;
+            General.gblboolIsAdmin = general.blCheckUserByID("Store Head");
+            General.gblboolIsPurchaseManager = general.blCheckUserByID("Purchase Manager");
+            var users = new BL.Main.blUserMaster();
+            users.blGetUniqueData(user);
+            login.blSetUserLocation(users.dsEmpUser);
+            general.blRecentDocumentGet();
+            general.blTranLastSeriesGet();
+            general.blDistinctRecentGet();
+            general.blGetWalkInDetail();
+            General.gbldtWordList = general.blGetWordList().Tables[0];
+            new wsTrekkerWinServices.wsGeneralService().wsGetMsgDtl();
+            new wsTrekkerWinServices.wsStockLocation().wsGetAllStockLocWithDataBase(user);
+            new wsTrekkerWinServices.wsUserMaster().wsGetUniqueData(user);
+        }
+
         [Fact]
         public void TheSalesInvoiceOpensOnANewDatabaseInItsDeployedSeriesAtTheMainLocation()
         {
@@ -24,22 +62,10 @@ namespace Dravevo.Tests
             DataRow header = null;
             string series = null;
             Form bySeries = null;
-            DeployDatabaseTests.ErrorsLogged(() =>
+            string errors = DeployDatabaseTests.ErrorsLogged(() =>
             {
                 DeployDatabase.DeployDb.RunUpdateVersion("");
-                // Behind the licence check, what the login reads for the user (BL.Main.blLogin.blValidateLogin):
-                // rights, system defaults, the user's locations and branch, the recent documents and last series.
-                string machine = "";
-                long user = new BL.Main.blLogin().ExecuteSpWithParamaters("admin", "admin", ref machine);
-                General.gblstrUserID = user;
-                new BL.Main.blLogin().blUserRightAccessGet(user);
-                var general = new BL.Main.blGeneral();
-                general.blGetSystemDefault(user);
-                General.SetSysDefToGeneral(General.dsSysDefault, user);
-                new BL.Main.blLogin().blSetUserBranchDetail(user);
-                General.gblstrUserLocationID = string.Join(",", General.gbldsUserLocation.Tables[0].Rows.Cast<DataRow>().Select(r => r["FKLocationID"].ToString().PadRight(12, ' ')));
-                general.blRecentDocumentGet();
-                general.blTranLastSeriesGet();
+                Login();
 
                 using (var main = new Dravevo.Base.frmMainPage())
                 {
@@ -57,11 +83,14 @@ namespace Dravevo.Tests
                     if (bySeries != null) bySeries.Close();
                 }
             });
-            // A new entry in the deployed sales invoice series, at the main location, billed at the sale rate; its
-            // number is given when it is saved.
+            // The login gives the user the main location as default; a new entry in the deployed sales invoice series,
+            // at that location, billed at the sale rate; its number is given when it is saved.
+            Assert.True(errors == "" && DeployDatabaseTests.DialogsClosed == 0, errors + DeployDatabaseTests.DialogsClosed);
+            Assert.Equal(1L, General.gblIntUserDefLocationID);
+            Assert.Equal("Main Location", General.gblstrUserDefLocation);
             Assert.Equal("SINV", series);
             Assert.Equal("SINV", header["Series"]);
-            Assert.Equal(1L, header["FKLocationID"]);
+            Assert.Equal(General.gblIntUserDefLocationID, header["FKLocationID"]);
             Assert.Equal("S", header["BillingRate"]);
             Assert.Equal(DBNull.Value, header["EntryNo"]);
             Assert.Equal(383, bySeries.Tag);

@@ -43,20 +43,7 @@ namespace Dravevo.Tests
                 {
                     main.Show();
                     DeployDatabase.DeployDb.RunUpdateVersion("");
-                    // What the login loads for a matched user (BL.Main.blLogin.blValidateLogin).
-                    string machine = "";
-                    long user = new BL.Main.blLogin().ExecuteSpWithParamaters("admin", "admin", ref machine);
-                    General.gblstrUserID = user;
-                    new wsTrekkerWinServices.wsGeneralService().wsGetMsgDtl();
-                    new BL.Main.blLogin().blUserRightAccessGet(user);
-                    var general = new BL.Main.blGeneral();
-                    general.blGetSystemDefault(user);
-                    General.SetSysDefToGeneral(General.dsSysDefault, user);
-                    new BL.Main.blLogin().blSetUserBranchDetail(user);
-                    General.gblstrUserLocationID = string.Join(",", General.gbldsUserLocation.Tables[0].Rows.Cast<DataRow>().Select(r => r["FKLocationID"].ToString().PadRight(12, ' ')));
-                    general.blRecentDocumentGet();
-                    general.blTranLastSeriesGet();
-                    general.blDistinctRecentGet();
+                    FirstRunTests.Login();
                     // A product, as its master saves one, and a purchase of 10 of it at the main location, whose line brings its lot.
                     var products = new wsTrekkerWinServices.wsProductMaster();
                     products.wsGetUniqueData(0);
@@ -147,20 +134,7 @@ namespace Dravevo.Tests
                 {
                     main.Show();
                     DeployDatabase.DeployDb.RunUpdateVersion("");
-                    // What the login loads for a matched user (BL.Main.blLogin.blValidateLogin).
-                    string machine = "";
-                    long user = new BL.Main.blLogin().ExecuteSpWithParamaters("admin", "admin", ref machine);
-                    General.gblstrUserID = user;
-                    new wsTrekkerWinServices.wsGeneralService().wsGetMsgDtl();
-                    new BL.Main.blLogin().blUserRightAccessGet(user);
-                    var general = new BL.Main.blGeneral();
-                    general.blGetSystemDefault(user);
-                    General.SetSysDefToGeneral(General.dsSysDefault, user);
-                    new BL.Main.blLogin().blSetUserBranchDetail(user);
-                    General.gblstrUserLocationID = string.Join(",", General.gbldsUserLocation.Tables[0].Rows.Cast<DataRow>().Select(r => r["FKLocationID"].ToString().PadRight(12, ' ')));
-                    general.blRecentDocumentGet();
-                    general.blTranLastSeriesGet();
-                    general.blDistinctRecentGet();
+                    FirstRunTests.Login();
                     MastersScreenTests.EnterProduct(main).Close();
 
                     // The screen opened and the product picked from its list, as a user finds the product's lots again.

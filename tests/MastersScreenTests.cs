@@ -55,14 +55,7 @@ namespace Dravevo.Tests
                 using (var main = new Dravevo.Base.frmMainPage())
                 {
                     main.Show();
-                    // Behind the licence check, what the login reads for the user (as FirstRunTests).
-                    string machine = "";
-                    long user = new BL.Main.blLogin().ExecuteSpWithParamaters("admin", "admin", ref machine);
-                    General.gblstrUserID = user;
-                    new wsTrekkerWinServices.wsGeneralService().wsGetMsgDtl();
-                    new BL.Main.blLogin().blUserRightAccessGet(user);
-                    new BL.Main.blGeneral().blGetSystemDefault(user);
-                    General.SetSysDefToGeneral(General.dsSysDefault, user);
+                    FirstRunTests.Login();
                     Func<CommonUI.frmCountryMaster> open = () => { main.FormInfo("102"); Application.DoEvents(); return Application.OpenForms.OfType<CommonUI.frmCountryMaster>().Single(); };
                     Func<CommonUI.frmCountryMaster, string> rows = l => string.Join("; ", l.dsBaseList.Tables[0].Select("PKID > 0").Select(r => r["Country"] + "/" + r["Capital"]));
                     Action<CommonUI.frmCountryMaster> pick = l => l.BindingContext[l.dsBaseList, l.dsBaseList.Tables[0].TableName].Position = 0;
@@ -117,15 +110,7 @@ namespace Dravevo.Tests
                 using (var main = new Dravevo.Base.frmMainPage())
                 {
                     main.Show();
-                    string machine = "";
-                    long user = new BL.Main.blLogin().ExecuteSpWithParamaters("admin", "admin", ref machine);
-                    General.gblstrUserID = user;
-                    new wsTrekkerWinServices.wsGeneralService().wsGetMsgDtl();
-                    new BL.Main.blLogin().blUserRightAccessGet(user);
-                    new BL.Main.blGeneral().blGetSystemDefault(user);
-                    General.SetSysDefToGeneral(General.dsSysDefault, user);
-                    new BL.Main.blLogin().blSetUserBranchDetail(user);
-                    General.gblstrUserLocationID = string.Join(",", General.gbldsUserLocation.Tables[0].Rows.Cast<DataRow>().Select(r => r["FKLocationID"].ToString().PadRight(12, ' ')));
+                    FirstRunTests.Login();
                     var list = EnterProduct(main);
                     Func<Inventory.ProdMasterGrid> open = () => { main.FormInfo("127"); Application.DoEvents(); return Application.OpenForms.OfType<Inventory.ProdMasterGrid>().Single(); };
                     Func<Inventory.ProdMasterGrid, string> rows = l => string.Join("; ", l.dsBaseList.Tables[0].Select("PKID > 0").Select(r => r["Product"] + "/" + Convert.ToDecimal(r["MRP"]).ToString("0")));

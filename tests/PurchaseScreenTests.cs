@@ -42,20 +42,7 @@ namespace Dravevo.Tests
                 {
                     main.Show();
                     DeployDatabase.DeployDb.RunUpdateVersion("");
-                    // What the login loads for a matched user (BL.Main.blLogin.blValidateLogin).
-                    string machine = "";
-                    long user = new BL.Main.blLogin().ExecuteSpWithParamaters("admin", "admin", ref machine);
-                    General.gblstrUserID = user;
-                    new wsTrekkerWinServices.wsGeneralService().wsGetMsgDtl();
-                    new BL.Main.blLogin().blUserRightAccessGet(user);
-                    var general = new BL.Main.blGeneral();
-                    general.blGetSystemDefault(user);
-                    General.SetSysDefToGeneral(General.dsSysDefault, user);
-                    new BL.Main.blLogin().blSetUserBranchDetail(user);
-                    General.gblstrUserLocationID = string.Join(",", General.gbldsUserLocation.Tables[0].Rows.Cast<DataRow>().Select(r => r["FKLocationID"].ToString().PadRight(12, ' ')));
-                    general.blRecentDocumentGet();
-                    general.blTranLastSeriesGet();
-                    general.blDistinctRecentGet();
+                    FirstRunTests.Login();
                     // A vendor and a product with its lot, as their masters' services save them.
                     var vendors = new wsTrekkerWinServices.wsVendorServices();
                     vendors.wsGetUniqueData(0);
