@@ -72,7 +72,7 @@ namespace VelveMex.DataSets
             DATE_MODIFIEDColumn = AddDataColumn("DATE_MODIFIED", typeof(DateTime));
             StateColumn = AddDataColumn("State", typeof(string));
             PKAccountIDColumn = AddDataColumn("PKAccountID", typeof(long));
-            ApplyCostCenterColumn = AddDataColumn("ApplyCostCenter", typeof(bool));
+            ApplyCostCenterColumn = AddDataColumn("ApplyCostCenter", typeof(bool), "ApplyCostCenter", false);
             FKMasterAccGrpID1Column = AddDataColumn("FKMasterAccGrpID1", typeof(long), "FKMasterAccGrpID1/N");
             FKMasterAccGrpID2Column = AddDataColumn("FKMasterAccGrpID2", typeof(long), "FKMasterAccGrpID2/N");
             FKMasterAccGrpID3Column = AddDataColumn("FKMasterAccGrpID3", typeof(long), "FKMasterAccGrpID3/N");
