@@ -10,8 +10,8 @@ namespace Dravevo.Tests
 {
     /// <summary>
     /// Accounts through the voucher screen (Account.frmVouchers, the journal voucher of the program tree) on a new
-    /// database: a voucher of two account lines is entered, saved, found again by its number, converted to draft and
-    /// deleted with the screen's own keys.
+    /// database: a voucher of two account lines (the first's account made from its "--New--") is entered, saved, found
+    /// again by its number, converted to draft and deleted with the screen's own keys.
     /// </summary>
     [Collection("SqlServer")]
     public class AccountsScreenTests
@@ -66,8 +66,22 @@ namespace Dravevo.Tests
         {
             DeployDatabaseTests.PointProgramAt(sql, "Vch" + Guid.NewGuid().ToString("N").Substring(0, 6));
             string found = null, afterDelete = null, title = null;
+            long group = 0;
             Dravevo.Base.frmMainPage main = null;
             Dravevo.Account.frmVouchers f = null;
+            // Rent is made from the first line's Account "--New--", in the ledger account master it opens: its name typed, its group
+            // put in its row, Alt+S. This timer, started before ErrorsLogged's (which closes the dialogs), finds the master first.
+            var master = new Timer { Interval = 10 };
+            master.Tick += (s, e) =>
+            {
+                var m = Application.OpenForms.OfType<Dravevo.Account.frmLedgerAccount>().FirstOrDefault(x => x.Modal);
+                if (m == null) return;
+                master.Stop();
+                m.Controls.Find("txtAccName", true)[0].Text = "Rent";
+                m.dsBase.Tables[0].Rows[0]["FKAccGrpID"] = group; m.dsBase.Tables[0].Rows[0]["AccountGroup"] = "Expenses";
+                typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(m, new object[] { new KeyEventArgs(Keys.Alt | Keys.S) });
+            };
+            master.Start();
             string errors = DeployDatabaseTests.ErrorsLogged(() =>
             {
                 DeployDatabase.DeployDb.RunUpdateVersion("");
@@ -87,12 +101,9 @@ namespace Dravevo.Tests
                 general.blDistinctRecentGet();
                 general.blTranLastSeriesGet();
                 var grp = new wsTrekkerWinServices.wsAccGroupService();
-                long group = Save(grp, grp.dsAccountGrp, new Dictionary<string, object> { { "AccountGroup", "Expenses" } });
-                foreach (var name in new[] { "Rent", "Cash" })
-                {
-                    var ledger = new wsTrekkerWinServices.wsLedgerAccount();
-                    Save(ledger, ledger.dsLedgerAccount, new Dictionary<string, object> { { "Account", name }, { "FKAccGrpID", group } });
-                }
+                group = Save(grp, grp.dsAccountGrp, new Dictionary<string, object> { { "AccountGroup", "Expenses" } });
+                var ledger = new wsTrekkerWinServices.wsLedgerAccount();
+                Save(ledger, ledger.dsLedgerAccount, new Dictionary<string, object> { { "Account", "Cash" }, { "FKAccGrpID", group } });
 
                 main = new Dravevo.Base.frmMainPage();
                 main.Show();
@@ -103,14 +114,15 @@ namespace Dravevo.Tests
                 f = Application.OpenForms.OfType<Dravevo.Account.frmVouchers>().Single();
                 var dg = f.ucDetail.dgVoucherDtl;
                 title = f.Text;
-                Cell(dg, 0, "Account", "Rent");
+                Cell(dg, 0, "Account", "--New--");
                 Cell(dg, 0, "Debit", "100");
                 // The second line's account takes the amount that balances the first (the Debit and Credit footers).
                 Cell(dg, 1, "Account", "Cash");
                 f.SetKeyDown(Keys.Alt | Keys.S);
                 Find(f, "1");
-                found = string.Join("; ", f.dsBase.Tables["Voucher_Dtl"].Rows.Cast<DataRow>().Select(r => r["Account"] + " " + r["VoucherAmtCrDr"] + " " + Convert.ToDecimal(r["VoucherAmt"]).ToString("0"))) + " net " + Convert.ToDecimal(f.dsBase.Tables[0].Rows[0]["NetAmt"]).ToString("0");
+                found = string.Join("; ", f.dsBase.Tables["Voucher_Dtl"].Rows.Cast<DataRow>().Select(r => r["Account"] + "/" + r["FKAccountID"] + " " + r["VoucherAmtCrDr"] + " " + Convert.ToDecimal(r["VoucherAmt"]).ToString("0"))) + " net " + Convert.ToDecimal(f.dsBase.Tables[0].Rows[0]["NetAmt"]).ToString("0");
             });
+            master.Dispose();
             // Convert to draft and delete, each confirmed with Yes (the dialogs the program opens meanwhile are closed so).
             var yes = new Timer { Interval = 50 };
             yes.Tick += (s, e) => { foreach (var d in Application.OpenForms.Cast<Form>().Where(x => x.Modal).ToList()) d.DialogResult = DialogResult.Yes; };
@@ -128,9 +140,10 @@ namespace Dravevo.Tests
                 f.Close();
                 main.Dispose();
             });
-            // A new voucher may be saved (no "Not Editable" caption), comes back as entered with its total, and is gone once deleted.
+            // A new voucher may be saved (no "Not Editable" caption), comes back as entered with its total (Rent, account 2, the one made
+            // from "--New--"), and is gone once deleted.
             Assert.DoesNotContain("Not Editable", title);
-            Assert.Equal("Rent Dr -100; Cash Cr 100 net 100", found);
+            Assert.Equal("Rent/2 Dr -100; Cash/1 Cr 100 net 100", found);
             Assert.Equal("0 lines 0", afterDelete);
             Assert.True(errors == "", errors);
         }

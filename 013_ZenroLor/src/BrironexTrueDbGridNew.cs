@@ -218,6 +218,20 @@ namespace ZenroLor
 
         private void BrironexTrueDbGridNew_BeforeColUpdate(object sender, BeforeColUpdateEventArgs e)
         {
+            // The "--New--" row (ID -1) picked in a drop-down with a master form opens that master, as a combo's "--New--" does:
+            // the cell takes the record saved there (the list read anew and placed on it), or is left empty.
+            BrironexDropDown dd = e.Column == null ? null : e.Column.DataColumn.DropDown as BrironexDropDown;
+            if (dd != null && dd.OpenMasterOnNew && dd.FormInfo != "" && Convert.ToString(dd.Columns[dd.IDColumn].Value) == "-1")
+            {
+                dd.NewValue = "";
+                dd.OpenMasterForm();
+                e.Column.DataColumn.Value = dd.NewValue;
+                if (dd.NewValue != "")
+                {
+                    dd.SetDropDown();
+                    for (int r = 0; r < dd.RowCount; r++) if (Convert.ToString(dd.Columns[dd.ValueMember].CellValue(r)) == dd.NewValue) dd.Row = r;
+                }
+            }
             if (CheckRefrence != null && RefField != "" && e.Column != null && e.Column.DataColumn.DataField == RefField)
             {
                 if (!CheckRefrence())
