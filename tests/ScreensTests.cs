@@ -80,18 +80,21 @@ namespace Dravevo.Tests
 
         /// <summary>
         /// The mail schedule opens on a new schedule without a dialog: its "To Given Mail ID(s)"
-        /// option is bound to the new row's ToGiveMailID, which must hold a value.
+        /// option is bound to the new row's ToGiveMailID, which must hold a value. Its Schedule For
+        /// shows the new row's birthday code 'B' (a char; the list's values are text).
         /// </summary>
         [Fact]
         public void TheMailScheduleOpensOnANewScheduleWithoutADialog()
         {
             DeployDatabaseTests.PointProgramAt(sql, "Mail" + Guid.NewGuid().ToString("N").Substring(0, 6));
             DeployDatabase.DeployDb.RunUpdateVersion("");
+            string shown = "";
             DeployDatabaseTests.ErrorsLogged(() =>
             {
-                using (var frm = new Dravevo.Utilities.frmMailRALBETOSchedule(6197)) { frm.Show(); Application.DoEvents(); }
+                using (var frm = new Dravevo.Utilities.frmMailRALBETOSchedule(6197)) { frm.Show(); Application.DoEvents(); shown = frm.Controls.Find("cboScheduleFor", true)[0].Text; }
             });
             Assert.Equal(0, DeployDatabaseTests.DialogsClosed);
+            Assert.Equal("Birthday", shown);
         }
     }
 }

@@ -83,6 +83,12 @@ namespace C1.Win.C1List
         public string DataMember { get; set; } = "";
         public new string DisplayMember { get { return displayMember; } set { displayMember = value ?? ""; if (base.DataSource != null) Rebuild(); } }
         public new string ValueMember { get { return valueMember; } set { valueMember = value ?? ""; if (base.DataSource != null) Rebuild(); } }
+        // As .NET's ListControl (a DataView's Find): a value column of text finds a value by its text, so a bound char 'B' picks the item "B" (Mono's compares by Equals alone).
+        public new object SelectedValue
+        {
+            get { return base.SelectedValue; }
+            set { base.SelectedValue = value != null && !(value is DBNull) && Table != null && Table.Columns.Contains(base.ValueMember) && Table.Columns[base.ValueMember].DataType == typeof(string) ? value.ToString() : value; }
+        }
 
         public DataModeEnum DataMode
         {
