@@ -149,8 +149,13 @@ namespace C1.Win.C1List
         public void OpenCombo() { DroppedDown = true; }
         public void CloseCombo() { DroppedDown = false; }
 
+        // As C1's: the button and F4 (or Alt+Down) open the list, raising BeforeOpen first, even while it is empty (Mono's
+        // ComboBox opens none on F4, and for an empty one's button raises DropDown only).
+        bool opening;
+        protected override void OnKeyDown(KeyEventArgs e) { base.OnKeyDown(e); if ((e.KeyCode == Keys.F4 || e.KeyData == (Keys.Alt | Keys.Down)) && !DroppedDown) DroppedDown = true; }
         protected override void OnDropDown(EventArgs e)
         {
+            if (Items.Count == 0 && !opening) { opening = true; DroppedDown = true; opening = false; return; }
             var a = new System.ComponentModel.CancelEventArgs();
             BeforeOpen?.Invoke(this, a);
             base.OnDropDown(e);
