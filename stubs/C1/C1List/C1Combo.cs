@@ -124,6 +124,9 @@ namespace C1.Win.C1List
         public void ClearItems() { items?.Rows.Clear(); }
         public void ClearFields() { Columns.Clear(); items?.Columns.Clear(); }
         public int ListCount => Items.Count;
+        // As C1's, whose editor shows the selected row: a text that is no row's leaves no row selected (Mono's ComboBox keeps its
+        // row, so a list refilled and given back its empty text kept the row it had bound to, which the text no longer showed).
+        public override string Text { get { return base.Text; } set { if (SelectedIndex >= 0 && FindStringExact(value ?? "") < 0) SelectedIndex = -1; base.Text = value; } }
 
         // Sorts the list on a field.
         public void Sort(string field, SortDirEnum dir)
@@ -142,6 +145,10 @@ namespace C1.Win.C1List
             set { base.DropDownStyle = value == ComboStyleEnum.DropdownList ? ComboBoxStyle.DropDownList : value == ComboStyleEnum.SimpleCombo ? ComboBoxStyle.Simple : ComboBoxStyle.DropDown; }
         }
         public new short MaxDropDownItems { get { return (short)base.MaxDropDownItems; } set { if (value > 0) base.MaxDropDownItems = Math.Min((int)value, 100); } }
+        // No row (-1) stays so, as in .NET, whose list leaves its data's position alone for it: Mono's moves the position to -1,
+        // which the data keeps at row 0, and follows it back there.
+        bool none;
+        public override int SelectedIndex { get { return base.SelectedIndex; } set { if (none) return; none = value == -1; try { base.SelectedIndex = value; } finally { none = false; } } }
         public int Row { get { return SelectedIndex; } set { if (value >= -1 && value < Items.Count) SelectedIndex = value; } }
         public int Bookmark { get { return SelectedIndex; } set { Row = value; } }
         public int ListIndex => SelectedIndex;
