@@ -128,7 +128,8 @@ namespace Dravevo.Tests
         }
 
         /// <summary>The product Tea (MRP 50) entered through the product master's list and entry form (Alt+N, Alt+S), with its
-        /// category and marketing group made through their services; gives back the list, still open.</summary>
+        /// category and marketing group made through their services and picked from their lists (row 1, past "--New--"); gives back
+        /// the list, still open.</summary>
         internal static Inventory.ProdMasterGrid EnterProduct(Dravevo.Base.frmMainPage main)
         {
             // Its category and marketing group, made through their services.
@@ -147,7 +148,7 @@ namespace Dravevo.Tests
                 f.BeginInvoke(new Action(() =>
                 {
                     Func<string, Control> ctl = n => f.Controls.Find(n, true)[0];
-                    ctl("txtProdName").Text = "Tea"; ((ComboBox)ctl("cboCategory")).SelectedIndex = 0; ((ComboBox)ctl("cboProdMktGroup")).SelectedIndex = 0;
+                    ctl("txtProdName").Text = "Tea"; ((ComboBox)ctl("cboCategory")).SelectedIndex = 1; ((ComboBox)ctl("cboProdMktGroup")).SelectedIndex = 1;
                     ctl("txtUnit1").Text = "Pkt"; ctl("txtProdConv1").Text = "1"; ctl("txtProdMRP").Text = "50";
                     typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { new KeyEventArgs(Keys.Alt | Keys.S) });
                     f.Close();

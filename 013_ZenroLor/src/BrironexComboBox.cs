@@ -428,12 +428,22 @@ namespace ZenroLor
         }
 
         /// <summary>
-        /// Rebinds to dtList with DisplayMem and ValueMem; does nothing while dtList is null.
+        /// Rebinds to dtList with DisplayMem and ValueMem; does nothing while dtList is null. With
+        /// IsNewRequired the list starts with a "--New--" row of value -1 (its ValueChange opens the master),
+        /// put in once, as SwilDropDown.GetddList does.
         /// </summary>
         public void GetddList()
         {
             if (dtList != null)
             {
+                if (IsNewRequired && dtList.Select(DisplayMem + "='--New--'").Length == 0)
+                {
+                    DataRow drNew = dtList.NewRow();
+                    drNew[ValueMem] = -1;
+                    drNew[DisplayMem] = "--New--";
+                    dtList.Rows.InsertAt(drNew, 0);
+                    dtList.AcceptChanges();
+                }
                 this.DataSource = dtList;
                 this.DisplayMember = DisplayMem;
                 this.ValueMember = ValueMem;
