@@ -23,7 +23,7 @@
 //                              table's property, as uspUpdateExtendedProperty counts it up (the callers' caches compare it);
 //                              uspGetWalkInDetail   the walk-in customer the system defaults name, with its posting account;
 //   checks: uspCheckDuplicate, uspCheckVoucherDup, uspCheckDupByFourColumn   the rows of @TableName whose columns hold the
-//                              given values (SQL's case-insensitive match, the value's doubled quotes undone), other than
+//                              given values (SQL's case-insensitive match, which no NULL meets, the value's doubled quotes undone), other than
 //                              the row whose @MainID column is @MainValue (BL.Main.blGeneral.blCheckDuplicate);
 //                              uspCheckUserByID   whether the user holds the role of that name;
 //   saves: uspCustomerAddUpd, uspVendorAddUpd   as usp<X>AddUpd, the party's name (Party) kept as its Customer or Vendor;
@@ -85,7 +85,7 @@ namespace SqlServerStandIn
                                 .Select(i => new KeyValuePair<string, string>(TypeInfo.Text(val("ColumnName" + i)), TypeInfo.Text(val("ColumnValue" + i)).Replace("''", "'"))).ToList();
                             string key = TypeInfo.Text(val("MainID")), other = TypeInfo.Text(val("MainValue"));
                             rows = tb.Rows.Cast<DataRow>().Where(r =>
-                                cols.All(c => tb.Columns.Contains(c.Key) && string.Equals(TypeInfo.Text(r[c.Key]).Trim(), c.Value.Trim(), StringComparison.OrdinalIgnoreCase))
+                                cols.All(c => tb.Columns.Contains(c.Key) && !(r[c.Key] is DBNull) && string.Equals(TypeInfo.Text(r[c.Key]).Trim(), c.Value.Trim(), StringComparison.OrdinalIgnoreCase))
                                 && !(tb.Columns.Contains(key) && TypeInfo.Text(r[key]) == other)).ToList();
                         }
                         Result(tb ?? new DataTable(name), rows);
