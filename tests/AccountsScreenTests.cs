@@ -10,8 +10,9 @@ namespace Dravevo.Tests
 {
     /// <summary>
     /// Accounts through the voucher screen (Account.frmVouchers, the journal voucher of the program tree) on a new
-    /// database: a voucher of two account lines (the first's account made from its "--New--") is entered, saved, found
-    /// again by its number, converted to draft and deleted with the screen's own keys.
+    /// database: a voucher of two account lines (the first's account made from its "--New--", its group from the account
+    /// master's own group "--New--") is entered, saved, found again by its number, converted to draft and deleted with the
+    /// screen's own keys.
     /// </summary>
     [Collection("SqlServer")]
     public class AccountsScreenTests
@@ -65,21 +66,37 @@ namespace Dravevo.Tests
         public void AJournalVoucherIsEnteredSavedFoundAgainAndDeletedThroughItsScreen()
         {
             DeployDatabaseTests.PointProgramAt(sql, "Vch" + Guid.NewGuid().ToString("N").Substring(0, 6));
-            string found = null, afterDelete = null, title = null;
+            string found = null, afterDelete = null, title = null, rentGroup = null;
             long group = 0;
             Dravevo.Base.frmMainPage main = null;
             Dravevo.Account.frmVouchers f = null;
-            // Rent is made from the first line's Account "--New--", in the ledger account master it opens: its name typed, its group
-            // put in its row, Alt+S. This timer, started before ErrorsLogged's (which closes the dialogs), finds the master first.
+            // Rent is made from the first line's Account "--New--", in the ledger account master it opens: its group made from its group
+            // combo's "--New--" (F4 opens the list, a click picks the row), in the group master that opens (its name typed, Alt+S), then
+            // its name typed, Alt+S. These timers, started before ErrorsLogged's (which closes the dialogs), find the masters first.
+            var keyDown = typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            var groupMaster = new Timer { Interval = 10 };
+            groupMaster.Tick += (s, e) =>
+            {
+                var g = Application.OpenForms.OfType<Dravevo.Account.LedgerGroupMaster>().FirstOrDefault(x => x.Modal);
+                if (g == null) return;
+                groupMaster.Stop();
+                g.Controls.Find("txtGrpName", true)[0].Text = "Expenses";
+                keyDown.Invoke(g, new object[] { new KeyEventArgs(Keys.Alt | Keys.S) });
+            };
+            groupMaster.Start();
             var master = new Timer { Interval = 10 };
             master.Tick += (s, e) =>
             {
                 var m = Application.OpenForms.OfType<Dravevo.Account.frmLedgerAccount>().FirstOrDefault(x => x.Modal);
                 if (m == null) return;
                 master.Stop();
+                var cbo = (ComboBox)m.Controls.Find("cboAccGroup", true)[0];
+                cbo.Focus();
+                keyDown.Invoke(cbo, new object[] { new KeyEventArgs(Keys.F4) });
+                cbo.SelectedIndex = cbo.FindStringExact("--New--");
+                typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(cbo, new object[] { EventArgs.Empty });
                 m.Controls.Find("txtAccName", true)[0].Text = "Rent";
-                m.dsBase.Tables[0].Rows[0]["FKAccGrpID"] = group; m.dsBase.Tables[0].Rows[0]["AccountGroup"] = "Expenses";
-                typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(m, new object[] { new KeyEventArgs(Keys.Alt | Keys.S) });
+                keyDown.Invoke(m, new object[] { new KeyEventArgs(Keys.Alt | Keys.S) });
             };
             master.Start();
             string errors = DeployDatabaseTests.ErrorsLogged(() =>
@@ -87,7 +104,7 @@ namespace Dravevo.Tests
                 DeployDatabase.DeployDb.RunUpdateVersion("");
                 FirstRunTests.Login();
                 var grp = new wsTrekkerWinServices.wsAccGroupService();
-                group = Save(grp, grp.dsAccountGrp, new Dictionary<string, object> { { "AccountGroup", "Expenses" } });
+                group = Save(grp, grp.dsAccountGrp, new Dictionary<string, object> { { "AccountGroup", "Cash-in-hand" } });
                 var ledger = new wsTrekkerWinServices.wsLedgerAccount();
                 Save(ledger, ledger.dsLedgerAccount, new Dictionary<string, object> { { "Account", "Cash" }, { "FKAccGrpID", group } });
 
@@ -107,8 +124,10 @@ namespace Dravevo.Tests
                 f.SetKeyDown(Keys.Alt | Keys.S);
                 Find(f, "1");
                 found = string.Join("; ", f.dsBase.Tables["Voucher_Dtl"].Rows.Cast<DataRow>().Select(r => r["Account"] + "/" + r["FKAccountID"] + " " + r["VoucherAmtCrDr"] + " " + Convert.ToDecimal(r["VoucherAmt"]).ToString("0"))) + " net " + Convert.ToDecimal(f.dsBase.Tables[0].Rows[0]["NetAmt"]).ToString("0");
+                ledger.wsGetUniqueData(2);
+                rentGroup = ledger.dsLedgerAccount.Tables[0].Rows[0]["AccountGroup"] + "/" + ledger.dsLedgerAccount.Tables[0].Rows[0]["FKAccGrpID"];
             });
-            master.Dispose();
+            master.Dispose(); groupMaster.Dispose();
             // Convert to draft and delete, each confirmed with Yes (the dialogs the program opens meanwhile are closed so).
             var yes = new Timer { Interval = 50 };
             yes.Tick += (s, e) => { foreach (var d in Application.OpenForms.Cast<Form>().Where(x => x.Modal).ToList()) d.DialogResult = DialogResult.Yes; };
@@ -127,9 +146,10 @@ namespace Dravevo.Tests
                 main.Dispose();
             });
             // A new voucher may be saved (no "Not Editable" caption), comes back as entered with its total (Rent, account 2, the one made
-            // from "--New--"), and is gone once deleted.
+            // from "--New--", in group 2, Expenses, made from its master's group "--New--"), and is gone once deleted.
             Assert.DoesNotContain("Not Editable", title);
             Assert.Equal("Rent/2 Dr -100; Cash/1 Cr 100 net 100", found);
+            Assert.Equal("Expenses/2", rentGroup);
             Assert.Equal("0 lines 0", afterDelete);
             Assert.True(errors == "", errors);
         }
