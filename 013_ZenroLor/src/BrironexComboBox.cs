@@ -430,13 +430,13 @@ namespace ZenroLor
         /// <summary>
         /// Rebinds to dtList with DisplayMem and ValueMem; does nothing while dtList is null. With
         /// IsNewRequired the list starts with a "--New--" row of value -1 (its ValueChange opens the master),
-        /// put in once, as SwilDropDown.GetddList does.
+        /// put in once, as SwilDropDown.GetddList does, where the shown column holds text (not a number: cboIPDNo's EntryNo).
         /// </summary>
         public void GetddList()
         {
             if (dtList != null)
             {
-                if (IsNewRequired && dtList.Select(DisplayMem + "='--New--'").Length == 0)
+                if (IsNewRequired && dtList.Columns[DisplayMem].DataType == typeof(string) && dtList.Select(DisplayMem + "='--New--'").Length == 0)
                 {
                     DataRow drNew = dtList.NewRow();
                     drNew[ValueMem] = -1;
