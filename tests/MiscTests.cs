@@ -47,7 +47,7 @@ namespace Dravevo.Tests
                 cboWard.SetDropDown();
 
                 Assert.Equal(new[] { "Bed 1", "Bed 4" }, cboNewWard.dtList.DefaultView.Cast<DataRowView>().Select(r => (string)r["Description"]).ToArray());
-                Assert.Equal(4, cboWard.dtList.DefaultView.Count);
+                Assert.Equal(5, cboWard.dtList.DefaultView.Count); // the four rooms and the list's "--New--"
             }
         }
     }
