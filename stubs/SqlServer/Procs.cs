@@ -2,7 +2,7 @@
 // pattern instead of their (unavailable) bodies:
 //   usp<X>AddUpd / usp<X>Add   store the rows of @AddData (a DataSet's XML) in the tables its
 //                              elements name (Country_Mas -> tblCountry_Mas; the first, when it names
-//                              no table, the family's own table), new rows getting the
+//                              no table, the family's own table; ProcsTables.cs: those named otherwise), new rows getting the
 //                              next id of their PK...ID column, returned in @OutParam;
 //   usp<X>GetAll / Get / UniqueGet / GetSingle / GetByID / GetUnique, uspGet<X>   the rows of the tables
 //                              family X stores (those its saves wrote, those ProcsTables.cs names, else tbl<X>_Mas,
@@ -316,7 +316,8 @@ namespace SqlServerStandIn
 
         DataTable TableFor(string element, string family, bool main)
         {
-            var tb = new[] { element, "tbl" + element }.Where(x => Db.Tables.Contains(x)).Select(x => Db.Tables[x]).FirstOrDefault();
+            string named;
+            var tb = new[] { AddDataTables.TryGetValue(element, out named) ? named : element, "tbl" + element }.Where(x => Db.Tables.Contains(x)).Select(x => Db.Tables[x]).FirstOrDefault();
             if (tb != null) return tb;
             if (main && FamilyTables(family).Count > 0) return FamilyTables(family)[0];
             tb = Db.Tables.Add("tbl" + element);

@@ -53,5 +53,9 @@ namespace SqlServerStandIn
             { "CounterBal", "tblCounterBal_Dtl" }, { "TranLog", "tblTranLog_Dtl" }, { "PrintBarcodeLog", "tblPrintBarcodeLog_Dtl" },
             { "ProblemEntry", "tblProblemEntry_Trn,tblProblemActions_Dtl" }, { "ProblemActions", "tblProblemActions_Dtl" }
         };
+
+        // A save's table (an element of @AddData) named otherwise than the table the reads take its rows from: the user
+        // master's rights (dsEmployeeUserMas.UserRightDetail), read by it and by the login from tblUserRightAccess.
+        static readonly Dictionary<string, string> AddDataTables = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase) { { "UserRightDetail", "tblUserRightAccess" } };
     }
 }
