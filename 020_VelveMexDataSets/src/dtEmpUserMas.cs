@@ -60,7 +60,7 @@ namespace VelveMex.DataSets
             StatusDescColumn = AddDataColumn("StatusDesc", typeof(string), "Active");
             ExpiryDateColumn = AddDataColumn("ExpiryDate", typeof(DateTime), "ExpiryDate");
             LockDateColumn = AddDataColumn("LockDate", typeof(DateTime), "LockDate");
-            LockDaysColumn = AddDataColumn("LockDays", typeof(long), "LockDays");
+            LockDaysColumn = AddDataColumn("LockDays", typeof(long), "LockDays", 1L);
             AllowSalCrLimitColumn = AddDataColumn("AllowSalCrLimit", typeof(bool), "AllowSalCrLimit", false);
             FKFormIDColumn = AddDataColumn("FKFormID", typeof(long), "FKFormID/N");
             FKUserIDColumn = AddDataColumn("FKUserID", typeof(long), "FKUserID/L");
@@ -73,6 +73,7 @@ namespace VelveMex.DataSets
             RoleNameColumn = AddDataColumn("RoleName", typeof(string), "Role Name");
             PrintCountColumn = AddDataColumn("PrintCount", typeof(int), "Print Count", 1L);
             FKBranchIDColumn = AddDataColumn("FKBranchID", typeof(long), "FKBranchID/N");
+            AddDataColumn("RestrictedSeries", typeof(string), "RestrictedSeries");
         }
 
         /// <summary>
