@@ -187,7 +187,7 @@ namespace GeneralClass
         /// </returns>
         public static Int32 ToInt32(object value)
         {
-            if (value == DBNull) { return 0; }
+            if (value == null || value == DBNull) { return 0; }
 
             if (value.ToString() == "") { return 0; }
 
