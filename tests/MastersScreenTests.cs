@@ -127,6 +127,81 @@ namespace Dravevo.Tests
             Assert.Equal(new[] { "Alert", "Alert" }, dialogs);
         }
 
+        // The user master on a new database (list from the program tree, Form View, New): the admin's form and a new user's
+        // open with their values; a user with a right (it and its guest user made through their services, as the copy of
+        // rights saves them) edited through it (Alt+S) is read back with its print count and Edit MRP right, the login's
+        // read gives it its right, and the admin's login still reads its own rights.
+        [Fact]
+        public void A_user_edited_through_the_user_master_is_read_back_and_the_admin_logs_in_with_its_rights()
+        {
+            DeployDatabaseTests.PointProgramAt(sql, "Users" + Guid.NewGuid().ToString("N").Substring(0, 6));
+            Assert.Equal("", DeployDatabaseTests.ErrorsLogged(() => DeployDatabase.DeployDb.RunUpdateVersion("")));
+            var dialogs = new List<string>();
+            var shown = new List<string>();
+            Action<Form> onEntry = null;
+            Func<Form, string, Control> ctl = (f, n) => f.Controls.Find(n, true)[0];
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    if (f is CommonUI.frmUserMaster)
+                    {
+                        var a = onEntry; onEntry = null;
+                        if (a != null) f.BeginInvoke(new Action(() => { a(f); f.Close(); }));
+                        continue;
+                    }
+                    var mb = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    dialogs.Add(f.Text + ": " + (mb != null ? mb.GetValue(f) : ""));
+                    var yes = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes");
+                    if (yes != null) yes.PerformClick(); else f.Close();
+                }
+            };
+            timer.Start();
+            try
+            {
+                using (var main = new Dravevo.Base.frmMainPage())
+                {
+                    main.Show();
+                    FirstRunTests.Login();
+                    var guest = new wsTrekkerWinServices.wsGuestUser();
+                    guest.dsGuestUser.Tables[0].Rows.Add(guest.dsGuestUser.Tables[0].NewRow()); guest.dsGuestUser.Tables[0].Rows[0]["GuestUser"] = "Ann"; guest.wsSaveData();
+                    var user = new wsTrekkerWinServices.wsUserMaster();
+                    var u = user.dsEmpUser.Transaction.GetNewRow(); user.dsEmpUser.Transaction.AddRow(u);
+                    u.UserName = "ann"; u.Pwd = General.Encrypt("ann1"); u.Type = 'O'; u.FKEmpID = 1; u.FKRoleID = 1; u.FKBranchID = 1; u.ExpiryDate = DateTime.Today.AddYears(1);
+                    user.dsEmpUser.UserLoc.Rows.Add(user.dsEmpUser.UserLoc.NewRow()); user.dsEmpUser.UserLoc.Rows[0]["FKLocationID"] = 1; user.dsEmpUser.UserLoc.Rows[0]["Select"] = true;
+                    user.dsEmpUser.UserRightDetail.Rows.Add(user.dsEmpUser.UserRightDetail.NewRow()); user.dsEmpUser.UserRightDetail.Rows[0]["FKFormID"] = 165; user.dsEmpUser.UserRightDetail.Rows[0]["RightEdit"] = true;
+                    user.wsSaveData();
+                    main.FormInfo("165"); Application.DoEvents();
+                    var list = Application.OpenForms.OfType<CommonUI.UserMaster>().Single();
+                    Action<int> pick = i => list.BindingContext[list.dsBaseList, list.dsBaseList.Tables[0].TableName].Position = i;
+                    Action<Form> read = f => shown.Add(ctl(f, "txtLoginId").Text + " " + ctl(f, "txtPrintCount").Text + "/" + ((CheckBox)ctl(f, "chkEditMRP")).Checked);
+                    onEntry = read;
+                    list.OpenForm(list.FormInfo, false, true);
+                    onEntry = read;
+                    PayrollScreenTests.Field<ToolStripItem>(list, "rbtnNew").PerformClick();
+                    pick(1);
+                    onEntry = f =>
+                    {
+                        ctl(f, "txtPrintCount").Text = "3"; ((CheckBox)ctl(f, "chkEditMRP")).Checked = true;
+                        typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { new KeyEventArgs(Keys.Alt | Keys.S) });
+                    };
+                    list.OpenForm(list.FormInfo, false, true);
+                    pick(1);
+                    onEntry = read;
+                    list.OpenForm(list.FormInfo, false, true);
+                    list.Close();
+                }
+            }
+            finally { timer.Stop(); timer.Dispose(); }
+            Assert.Equal(new[] { "admin 1/False", " 1/False", "ann 3/True" }, shown);
+            Assert.Equal(new[] { "Alert: Do You Want To Quit" }, dialogs);
+            new BL.Main.blLogin().blUserRightAccessGet(2);
+            Assert.Equal(true, General.gbldsRights.Tables[0].Rows.Cast<DataRow>().Single()["RightEdit"]);
+            FirstRunTests.Login();
+            Assert.Equal(473, General.gbldsRights.Tables[0].Rows.Count);
+        }
+
         /// <summary>The product Tea (MRP 50) entered through the product master's list and entry form (Alt+N, Alt+S), with its
         /// category and marketing group made through their services; gives back the list, still open.</summary>
         internal static Inventory.ProdMasterGrid EnterProduct(Dravevo.Base.frmMainPage main)
