@@ -52,7 +52,10 @@ namespace Dravevo.Tests
             General.gbldtWordList = general.blGetWordList().Tables[0];
             new wsTrekkerWinServices.wsGeneralService().wsGetMsgDtl();
             new wsTrekkerWinServices.wsStockLocation().wsGetAllStockLocWithDataBase(user);
-            new wsTrekkerWinServices.wsUserMaster().wsGetUniqueData(user);
+            var me = new wsTrekkerWinServices.wsUserMaster();
+            me.wsGetUniqueData(user);
+            // The schedules the user may run, as frmMainPage.Login reads them.
+            foreach (string c in new[] { "RunSchBirthday", "RunSchTransaction", "RunSchReports", "RunSchUserDefForm" }) GeneralClass.SwilConvert.ToBoolean(me.dsEmpUser.Transaction.Rows[0][c]);
         }
 
         [Fact]

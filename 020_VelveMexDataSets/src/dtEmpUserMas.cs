@@ -44,8 +44,8 @@ namespace VelveMex.DataSets
         {
             base.InitClass();
 
-            // New accounts default to PKID 0, FKEmpID 0, Type 'E', Status 'A' and AllowSalCrLimit
-            // false.
+            // New accounts default to PKID 0, FKEmpID 0, Type 'E', Status 'A', LockDays 1, PrintCount 1
+            // and AllowSalCrLimit false.
             PKIDColumn = AddDataColumn("PKID", typeof(long), "PKID/L", 0L);
             UserNameColumn = AddDataColumn("UserName", typeof(string), "UserName");
             PwdColumn = AddDataColumn("Pwd", typeof(string), "Password");
@@ -74,6 +74,11 @@ namespace VelveMex.DataSets
             PrintCountColumn = AddDataColumn("PrintCount", typeof(int), "Print Count", 1L);
             FKBranchIDColumn = AddDataColumn("FKBranchID", typeof(long), "FKBranchID/N");
             AddDataColumn("RestrictedSeries", typeof(string), "RestrictedSeries");
+            // The schedules the login lets the user run (frmMainPage.Login, the user master's check boxes).
+            AddDataColumn("RunSchBirthday", typeof(bool), "RunSchBirthday", false);
+            AddDataColumn("RunSchTransaction", typeof(bool), "RunSchTransaction", false);
+            AddDataColumn("RunSchReports", typeof(bool), "RunSchReports", false);
+            AddDataColumn("RunSchUserDefForm", typeof(bool), "RunSchUserDefForm", false);
         }
 
         /// <summary>
