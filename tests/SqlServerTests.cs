@@ -7,6 +7,8 @@ using System.Net;
 using System.Net.Sockets;
 using Xunit;
 
+[assembly: Dravevo.Tests.FinalizersBeforeEachTest]
+
 namespace Dravevo.Tests
 {
     /// <summary>
@@ -180,5 +182,15 @@ namespace Dravevo.Tests
                 Assert.Contains("MERGE", e.Message);
             }
         }
+    }
+
+    /// <summary>
+    /// Runs the finalizers before each test, while no form draws. Mono's libgdiplus frees a font on the finalizer
+    /// thread (GdipDeleteFont, GdipDeleteFontFamily) while the forms' thread makes others; the two met once in a
+    /// while ("free(): invalid next size", "corrupted double-linked list") and the run ended there.
+    /// </summary>
+    public sealed class FinalizersBeforeEachTestAttribute : Xunit.Sdk.BeforeAfterTestAttribute
+    {
+        public override void Before(System.Reflection.MethodInfo methodUnderTest) { GC.Collect(); GC.WaitForPendingFinalizers(); }
     }
 }

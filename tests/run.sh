@@ -3,6 +3,9 @@
 set -euo pipefail
 cd "$(dirname "$0")/.."
 export MONO_IOMAP=all
+# Fewer collections, so that fonts are mostly finalized between tests (FinalizersBeforeEachTest, SqlServerTests.cs)
+# rather than while a form draws.
+export MONO_GC_PARAMS=nursery-size=256m
 dotnet build tests/tests.csproj -c Release -v:q -nologo -clp:ErrorsOnly
 runner=$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472)
 # The runner starts from the tests' folder, which holds the program as its own folder does
