@@ -1,0 +1,22 @@
+// Stands in for Microsoft SQL Server: the procedures that the report services (006_BL Reports): the report screens' pickers and filters calls,
+// with the behaviour their callers imply.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+
+namespace SqlServerStandIn
+{
+    partial class Engine
+    {
+        /// <summary>Serves procedure n when it is one of these; false leaves it to the name patterns.</summary>
+        bool ServeReports(string n, Dictionary<string, Param> arg, List<Param> ps)
+        {
+            Func<string, object> val = key => arg.ContainsKey(key) ? arg[key].Value : null;
+            switch (n.ToLowerInvariant())
+            {
+            }
+            return false;
+        }
+    }
+}
