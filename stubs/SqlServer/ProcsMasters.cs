@@ -27,7 +27,8 @@
 //                              the row whose @MainID column is @MainValue (BL.Main.blGeneral.blCheckDuplicate);
 //                              uspCheckUserByID   whether the user holds the role of that name;
 //   saves: uspCustomerAddUpd, uspVendorAddUpd   as usp<X>AddUpd, the party's name (Party) kept as its Customer or Vendor;
-//                              uspMasterLogAddUpd   the log of a master's edit or delete (a row of tblMasterLog_Dtl).
+//                              uspMasterLogAddUpd   the log of a master's edit or delete (a row of tblMasterLog_Dtl);
+//                              uspGuestInsert   the guest user of an e-mail address (the login panel's Send).
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -70,6 +71,18 @@ namespace SqlServerStandIn
                         var rows = RemarkRows(tb, arg).ToList();
                         foreach (var r in rows) tb.Rows.Remove(r);
                         s.Store.Changed(Db); t.Done(done, 0x11, rows.Count, 0xC4);
+                        return true;
+                    }
+                case "uspguestinsert":
+                    {
+                        // A new user's request by mail from the login panel (BL.Main.blLogin.blGuestInsert, once the mail is sent): the
+                        // guest user of that address (@Guestemail, its Email; a new one where none has it), its key in @OutParam.
+                        var tb = Master("GuestUser");
+                        string mail = TypeInfo.Text(val("Guestemail"));
+                        var row = tb.Rows.Cast<DataRow>().FirstOrDefault(r => string.Equals(TypeInfo.Text(r["Email"]), mail, StringComparison.OrdinalIgnoreCase));
+                        if (row == null) { row = NewRow(tb); Set(row, tb.Columns["Email"], mail); tb.Rows.Add(row); }
+                        SetOut(arg, "OutParam", row[Pk(tb)]);
+                        s.Store.Changed(Db); t.Done(done, 0x11, 1, 0xC3);
                         return true;
                     }
                 case "uspcheckduplicate":

@@ -234,6 +234,7 @@ namespace Dravevo.Base
 
         private void btnGetUPass_Click(object sender, EventArgs e)
         {
+            objwsGeneral.wsGetMsgDtl();
             if(CheckMailId())
             {
                 // The guest record is created by email; on success a message is shown and the
@@ -250,7 +251,7 @@ namespace Dravevo.Base
             }
             else
             {
-                GlobalError.Show("ValMailID");
+                GlobalError.Show("ValMailAdd");
             }
 
         }
