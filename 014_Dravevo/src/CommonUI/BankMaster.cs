@@ -77,7 +77,7 @@ namespace Dravevo.CommonUI
 
             // The number after the control name is its tab order, running 0 to 9 down the form
             // from Name to WebSite; keep the sequence when adding a field.
-            txtName = new ZenroLor.BrironexTextBox(110, 40, 320, 22, "txtName", 0, true);
+            txtName = new ZenroLor.BrironexTextBox(110, 40, 320, 22, "txtName", 0, false);
             // MaxLength caps typing only, so each limit here should match the width of its column
             // in Bank_Mas.
             this.txtName.MaxLength = 50;
@@ -99,32 +99,32 @@ namespace Dravevo.CommonUI
 
             lblPincode = new ZenroLor.BrironexLabel(components, 15, 155, 80, 25, "Pincode", "lblPincode");
 
-            txtPincode = new ZenroLor.BrironexTextBox(110, 155, 116, 22, "txtPincode", 4, true);
+            txtPincode = new ZenroLor.BrironexTextBox(110, 155, 116, 22, "txtPincode", 4, false);
             this.txtPincode.MaxLength = 20;
 
             lblFax = new ZenroLor.BrironexLabel(components, 235, 155, 60, 25, "Fax", "lblFax");
 
-            txtFax = new ZenroLor.BrironexTextBox(315, 155, 116, 22, "txtFax", 5, true);
+            txtFax = new ZenroLor.BrironexTextBox(315, 155, 116, 22, "txtFax", 5, false);
             this.txtFax.MaxLength = 20;
 
             lblPhone = new ZenroLor.BrironexLabel(components, 15, 182, 80, 25, "Phone", "lblPhone");
 
-            txtPhone = new ZenroLor.BrironexTextBox(110, 182, 116, 22, "txtPhone", 6, true);
+            txtPhone = new ZenroLor.BrironexTextBox(110, 182, 116, 22, "txtPhone", 6, false);
             this.txtPhone.MaxLength = 20;
 
             lblMobile = new ZenroLor.BrironexLabel(components, 235, 182, 60, 25, "Mobile", "lblMobile");
 
-            txtMobile = new ZenroLor.BrironexTextBox(315, 182, 116, 22, "txtMobile", 7, true);
+            txtMobile = new ZenroLor.BrironexTextBox(315, 182, 116, 22, "txtMobile", 7, false);
             this.txtMobile.MaxLength = 20;
 
             lblMail = new ZenroLor.BrironexLabel(components, 15, 209, 80, 25, "EMail", "lblMail");
 
-            txtMail = new ZenroLor.BrironexTextBox(110, 209, 320, 22, "txtMail", 8, true);
+            txtMail = new ZenroLor.BrironexTextBox(110, 209, 320, 22, "txtMail", 8, false);
             this.txtMail.MaxLength = 50;
 
             lblWeb = new ZenroLor.BrironexLabel(components, 15, 236, 80, 25, "WebSite", "lblWeb");
 
-            txtWeb = new ZenroLor.BrironexTextBox(110, 236, 320, 22, "txtWeb", 9, true);
+            txtWeb = new ZenroLor.BrironexTextBox(110, 236, 320, 22, "txtWeb", 9, false);
             this.txtWeb.MaxLength = 50;
 
             // The order of the Add calls affects only z-order among siblings, not tab order, which

@@ -61,19 +61,19 @@ namespace Dravevo.CommonUI
             // The integer after the control name is the tab order. It runs 0 to 23 down the left
             // column and then the right one, and ucLicence takes 17 by hand to keep the sequence
             // unbroken. A new control needs a free number, or the ones after it must be shifted.
-            this.txtBranch = new ZenroLor.BrironexTextBox(105, 21, 330, 22, "txtBranch", 0, true);
+            this.txtBranch = new ZenroLor.BrironexTextBox(105, 21, 330, 22, "txtBranch", 0, false);
             this.txtBranch.MaxLength = 50;
             this.lblNoMan = new ZenroLor.BrironexLabel(this.components, 5, 46, "lblNoMan", true);
             this.lblNo = new ZenroLor.BrironexLabel(this.components, 15, 46, 80, 25, "No", "lblNo");
-            this.txtNo = new ZenroLor.BrironexTextBox(105, 46, 106, 22, "txtNo", 1, true);
+            this.txtNo = new ZenroLor.BrironexTextBox(105, 46, 106, 22, "txtNo", 1, false);
             this.lblAlias = new ZenroLor.BrironexLabel(this.components, 218, 47, 42, 20, "Alias", "lblAlias");
-            this.txtAlias = new ZenroLor.BrironexTextBox(259, 47, 141, 20, "txtAlias", 2, true);
+            this.txtAlias = new ZenroLor.BrironexTextBox(259, 47, 141, 20, "txtAlias", 2, false);
             this.txtAlias.MaxLength = 30;
             this.btnAlias = new ZenroLor.BrironexButton(this.components, 404, 46, 29, 27, 3, true, "...", "btnAlias");
             this.btnAlias.Click += new System.EventHandler(this.btnAlias_Click);
             this.lblPasswordMan = new ZenroLor.BrironexLabel(this.components, 5, 72, "lblPasswordMan", true);
             this.lblPassword = new ZenroLor.BrironexLabel(this.components, 15, 73, 80, 25, "Password", "lblPassword");
-            this.txtPassword = new ZenroLor.BrironexTextBox(105, 71, 106, 20, "txtPassword", 4, true);
+            this.txtPassword = new ZenroLor.BrironexTextBox(105, 71, 106, 20, "txtPassword", 4, false);
             // The password is capped at 8 characters, so a stored value any longer cannot be
             // entered again from this screen.
             this.txtPassword.MaxLength = 8;
@@ -88,20 +88,20 @@ namespace Dravevo.CommonUI
             this.txtPincode = new ZenroLor.BrironexTextBox(105, 187, 130, 22, "txtPincode", 8, true, true, 0, true);
             this.txtPincode.MaxLength = 20;
             this.lblPhone = new ZenroLor.BrironexLabel(this.components, 240, 187, 54, 25, "Phone", "lblPhone");
-            this.txtPhone = new ZenroLor.BrironexTextBox(295, 187, 138, 22, "txtPhone", 9, true);
+            this.txtPhone = new ZenroLor.BrironexTextBox(295, 187, 138, 22, "txtPhone", 9, false);
             this.txtPhone.MaxLength = 20;
             this.lblMobile = new ZenroLor.BrironexLabel(this.components, 10, 212, 80, 25, "Mobile", "lblMobile");
-            this.txtMobile = new ZenroLor.BrironexTextBox(105, 212, 130, 22, "txtmobile", 10, true);
+            this.txtMobile = new ZenroLor.BrironexTextBox(105, 212, 130, 22, "txtmobile", 10, false);
             this.txtMobile.MaxLength = 20;
             this.lblFax = new ZenroLor.BrironexLabel(this.components, 240, 212, 54, 25, "Fax", "lblFax");
-            this.txtFax = new ZenroLor.BrironexTextBox(295, 212, 138, 22, "txtFax", 11, true);
+            this.txtFax = new ZenroLor.BrironexTextBox(295, 212, 138, 22, "txtFax", 11, false);
             this.txtFax.MaxLength = 20;
             this.lblEmail = new ZenroLor.BrironexLabel(this.components, 10, 240, 90, 25, "Email", "lblEmail");
-            this.txtEmail = new ZenroLor.BrironexTextBox(105, 239, 330, 22, "txtEmail", 12, true);
+            this.txtEmail = new ZenroLor.BrironexTextBox(105, 239, 330, 22, "txtEmail", 12, false);
             this.lblWebSite = new ZenroLor.BrironexLabel(this.components, 10, 266, 90, 25, "WebSite", "lblWebSite");
-            this.txtWebSite = new ZenroLor.BrironexTextBox(105, 265, 330, 22, "txtWebSite", 13, true);
+            this.txtWebSite = new ZenroLor.BrironexTextBox(105, 265, 330, 22, "txtWebSite", 13, false);
             this.lblContactPerson = new ZenroLor.BrironexLabel(this.components, 7, 292, 100, 25, "Contact Person", "lblContactPerson");
-            this.txtContactPerson = new ZenroLor.BrironexTextBox(105, 292, 330, 22, "txtContactPerson", 14, true);
+            this.txtContactPerson = new ZenroLor.BrironexTextBox(105, 292, 330, 22, "txtContactPerson", 14, false);
             this.lblSupp = new ZenroLor.BrironexLabel(this.components, 10, 320, 80, 25, "Supplier", "lblSupp");
             this.cboSupplier = new Custom_Controls.cboVendor(105, 320, 330, 22, "cboSupp", 15, true);
             this.lblCust = new ZenroLor.BrironexLabel(this.components, 10, 349, 80, 25, "Customer", "lblCust");
@@ -127,7 +127,7 @@ namespace Dravevo.CommonUI
             this.btnEDILOC1 = new ZenroLor.BrironexButton(this.components, 786, 276, 50, 27, 21, true, "...", "btnEDILOC1");
             this.btnEDILOC1.Click += new System.EventHandler(this.btnEDILOC1_Click);
             this.lblEDILOC2 = new ZenroLor.BrironexLabel(this.components, 463, 320, 140, 40, "EDI Location (Local)", "lblEDILOC2");
-            this.txtEDILOC2 = new ZenroLor.BrironexTextBox(603, 320, 180, 22, "txtEDILOC2", 22, true);
+            this.txtEDILOC2 = new ZenroLor.BrironexTextBox(603, 320, 180, 22, "txtEDILOC2", 22, false);
             this.btnEDILOC2 = new ZenroLor.BrironexButton(this.components, 786, 318, 50, 27, 23, true, "...", "btnEDILOC2");
             this.btnEDILOC2.Click += new System.EventHandler(this.btnEDILOC2_Click);
 
