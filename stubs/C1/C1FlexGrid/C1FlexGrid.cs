@@ -193,11 +193,26 @@ namespace C1.Win.C1FlexGrid
             get { return base.DataSource; }
             set
             {
-                string member = base.DataMember;
+                string member = pendingMember ?? base.DataMember;
+                pendingMember = null;
                 base.DataSource = value;
                 if (base.DataMember != member && value is System.Data.DataSet && ((System.Data.DataSet)value).Tables.Contains(member)) base.DataMember = member;
             }
         }
+
+        /// <summary>The bound table's name. A name the present source has no table of (that of a source set next, as
+        /// BrironexFlexGrid.BindData sets them) waits for the next source, as in C1's grid, where DataGridView refuses it.</summary>
+        public new string DataMember
+        {
+            get { return pendingMember ?? base.DataMember; }
+            set
+            {
+                var ds = base.DataSource as System.Data.DataSet;
+                if (ds != null && !ds.Tables.Contains(value ?? "")) pendingMember = value;
+                else { pendingMember = null; base.DataMember = value ?? ""; }
+            }
+        }
+        string pendingMember;
 
         // Empties an unbound grid; a bound one keeps its data.
         public void Clear() { if (DataSource == null) base.Rows.Clear(); }
