@@ -31,7 +31,7 @@ namespace Dravevo.Tests
         }
 
         // A user clicks the cell (on the row kept for adding, which code cannot move onto) and picks or types its value.
-        static void Cell(ZenroLor.BrironexTrueDbGridNew dg, int row, string col, string text)
+        internal static void Cell(ZenroLor.BrironexTrueDbGridNew dg, int row, string col, string text)
         {
             var grid = (DataGridView)dg;
             for (int i = 0; i < 2 && dg.CurrentCellAddress != new System.Drawing.Point(dg.Columns.IndexOf(col), row); i++)
@@ -54,7 +54,7 @@ namespace Dravevo.Tests
             Application.DoEvents();
         }
 
-        static void Find(Dravevo.Base.frmBaseTransaction f, string no)
+        internal static void Find(Dravevo.Base.frmBaseTransaction f, string no)
         {
             f.ucHeader.cboEntryNo.Focus();
             f.ucHeader.cboEntryNo.Text = no;

@@ -278,8 +278,8 @@ namespace SqlServerStandIn
                             foreach (var tr in Trans.Where(x => (vendor ? new[] { "Purchase", "PurCrNote", "Pay_" } : new[] { "Sales", "Rcpt" }).Any(x.Main.Contains)))
                             {
                                 var main = TranTable(tr, "Transaction", false);
-                                if (main != null && main.Columns.Contains("FKPartyID") && main.Columns.Contains("FKPostAccID"))
-                                    foreach (DataRow r in main.Rows) if (ToLong(r["FKPartyID"]) == party) Set(r, main.Columns["FKPostAccID"], val("PostingAccID"));
+                                if (main != null && main.Columns.Contains("FKPostAccID"))
+                                    foreach (DataRow r in main.Rows) if (OfParty(r, party, vendor)) Set(r, main.Columns["FKPostAccID"], val("PostingAccID"));
                             }
                         SetOut(arg, "OutParam", rows.Count > 0 ? 1L : 0L);
                         s.Store.Changed(Db);
@@ -295,7 +295,7 @@ namespace SqlServerStandIn
                         var r1 = Table("tblDeclare_Dtl").Clone(); r1.TableName = "Declare_Dtl";
                         foreach (DataColumn c in r1.Columns) { c.AutoIncrement = false; c.ReadOnly = false; }
                         Func<DataRow, string, object> get = (r, c) => main.Columns.Contains(c) ? r[c] : DBNull.Value;
-                        foreach (DataRow e in main.Rows.Cast<DataRow>().Where(e => ToLong(get(e, "FKPartyID")) == ToLong(val("PartyID")) && InPeriod(e, DateOf(val("FromDate")), DateOf(val("ToDate")))).OrderBy(e => DateOf(get(e, "EntryDate"))))
+                        foreach (DataRow e in main.Rows.Cast<DataRow>().Where(e => OfParty(e, ToLong(val("PartyID")), text("TrnType") == "P") && InPeriod(e, DateOf(val("FromDate")), DateOf(val("ToDate")))).OrderBy(e => DateOf(get(e, "EntryDate"))))
                         {
                             var k = kept.FirstOrDefault(r => ToLong(r["FKID"]) == ToLong(e[tr.Key]) && ToLong(r["FKSeriesID"]) == ToLong(get(e, "FKSeriesID")));
                             var sr = SeriesRow(ToLong(get(e, "FKSeriesID")));
@@ -393,6 +393,12 @@ namespace SqlServerStandIn
                 return true;
             }
             return false;
+        }
+
+        /// <summary>Whether an entry is the party's: its FKPartyID (as the entry screens save it) or its FKCustomerID / FKVendorID.</summary>
+        static bool OfParty(DataRow r, long party, bool vendor)
+        {
+            return new[] { "FKPartyID", vendor ? "FKVendorID" : "FKCustomerID" }.Any(c => r.Table.Columns.Contains(c) && ToLong(r[c]) == party);
         }
 
         class Advance { public long Id; public DateTime Date; public decimal Amount, Before, Left; public DataRow Own; }
