@@ -143,7 +143,7 @@ namespace Dravevo.Tests
         }
 
         [Fact]
-        public void A_stock_transfer_moves_stock_to_the_other_location_once_received()
+        public void A_stock_transfer_moves_stock_to_the_other_location_once_received_and_back_when_cancelled()
         {
             OnDeployedDatabase(() =>
             {
@@ -172,6 +172,14 @@ namespace Dravevo.Tests
                 Assert.Equal(6m, stock(1));
                 Assert.Equal(4m, stock(2));
                 Assert.Equal(0m, stock(3));
+
+                // Cancel Received Goods (the facilities screen): the transfer is not received any more, its stock back in transit.
+                transfers.wsGetData(Series("LTRN"), id);
+                transfers.dsInvoice.Transaction[0].IsReceived = false; transfers.dsInvoice.Transaction[0].TempLocationID = 3;
+                transfers.dsInvoice.AcceptChanges();
+                Assert.True(transfers.wsSTCancelRcvd(transfers.dsInvoice) > 0);
+                Assert.Equal(0m, stock(2));
+                Assert.Equal(4m, stock(3));
             });
         }
     }
