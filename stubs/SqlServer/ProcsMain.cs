@@ -3,6 +3,7 @@
 //   usp<X>GetID, uspGet<X>IDByName   the key of master X's row whose column the parameter names holds its value (its name
 //                              column when none), case-insensitive, 0 for none: in @OutParam and as a scalar;
 //   usp<X>Import...            an imported row of master X, stored as usp<X>AddUpd stores it (its key the file's);
+//   uspGetAlias                the highest numeric value of a master's alias column (@TableName, @ColumnName), 0 for none;
 //   uspGetNewTaxCode           the tax code the tax master makes (@Code: applied on, type, rate), with the first number
 //                              that makes it one no tax holds when the code itself is taken;
 //   uspTaxIsEditable           the tables whose FK...TaxID columns refer to the tax ('' when none);
@@ -28,6 +29,15 @@ namespace SqlServerStandIn
             Match m;
             switch (n.ToLowerInvariant())
             {
+                case "uspgetalias":
+                    {
+                        // (@TableName, @ColumnName): the highest numeric value the column holds (0 for none); the masters' Auto Generate adds one.
+                        var tb = Table(TypeInfo.Text(val("TableName")));
+                        string col = TypeInfo.Text(val("ColumnName"));
+                        Scalar(col, tb.Rows.Cast<DataRow>().Select(r => TypeInfo.Text(r[col]).Trim()).Where(v => Regex.IsMatch(v, @"^\d{1,18}$"))
+                            .Select(long.Parse).DefaultIfEmpty(0).Max().ToString());
+                        return true;
+                    }
                 case "uspgetnewtaxcode":
                     {
                         var codes = new HashSet<string>(Master("Tax").Rows.Cast<DataRow>().Select(r => TypeInfo.Text(r["Code"]).Trim()), StringComparer.OrdinalIgnoreCase);
