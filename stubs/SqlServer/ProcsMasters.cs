@@ -493,7 +493,7 @@ namespace SqlServerStandIn
 
         /// <summary>
         /// A picker's rows of a master: the one whose key is @PKID, else those whose name (or alias, with @IncludeAlias)
-        /// starts with @Prefix and whose columns hold the values of the other parameters that name them (an FK...ID may
+        /// starts with @Prefix (its trailing % the LIKE wildcard the combos add) and whose columns hold the values of the other parameters that name them (an FK...ID may
         /// be a list "1,2"; 0 or '' leaves its column free; @Exclude<X> true leaves out the rows marked X), by name, the
         /// first @RecordCount or @ProductCount of them.
         /// </summary>
@@ -505,7 +505,7 @@ namespace SqlServerStandIn
             if (text("PKID") != "") rows = rows.Where(r => TypeInfo.Text(r[key]) == text("PKID"));
             else
             {
-                string prefix = text("Prefix");
+                string prefix = text("Prefix").TrimEnd('%');
                 bool alias = TypeInfo.ToBool(arg.ContainsKey("IncludeAlias") ? arg["IncludeAlias"].Value : false) && tb.Columns.Contains("Alias");
                 rows = rows.Where(r => TypeInfo.Text(r[name]).StartsWith(prefix, StringComparison.OrdinalIgnoreCase) || alias && TypeInfo.Text(r["Alias"]).StartsWith(prefix, StringComparison.OrdinalIgnoreCase));
                 foreach (var x in arg.Values.Where(v => !v.Output))
