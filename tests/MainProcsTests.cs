@@ -33,12 +33,12 @@ namespace Dravevo.Tests
             return ws.wsSaveData();
         }
 
-        /// <summary>A user picks the row of that text from a combo's list (F4 opens it; the pick commits the change).</summary>
-        static void Pick(ComboBox cbo, string text)
+        /// <summary>A user picks the row of that text (or value) from a combo's list (F4 opens it; the pick commits the change).</summary>
+        static void Pick(ComboBox cbo, object item)
         {
             cbo.Focus();
             KeyDown.Invoke(cbo, new object[] { new KeyEventArgs(Keys.F4) });
-            cbo.SelectedIndex = cbo.FindStringExact(text);
+            if (item is string) cbo.SelectedIndex = cbo.FindStringExact((string)item); else cbo.SelectedValue = item;
             typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(cbo, new object[] { EventArgs.Empty });
             Application.DoEvents();
         }
@@ -140,6 +140,169 @@ namespace Dravevo.Tests
             Assert.Equal(sales, Convert.ToInt64(tax["FKSPPostAccID"]));
             Assert.Equal(sales, again);
             Assert.Contains("Sales Return Within State On VAT Rate 5%", shown.First());
+        }
+
+        /// <summary>
+        /// The user master (node 165, New) on a new database: a user of an employee, with the role, branch and expiry date the
+        /// form gives, is refused until a location is ticked, its locations to tick being the administrator's billing ones
+        /// (uspUserBillingLocGet); ticked, it saves. A second user of that employee is refused (uspUserCheck). The login's
+        /// reads for the new user, as blValidateLogin makes them past the licence check, give its location and role.
+        /// </summary>
+        [Fact]
+        public void A_user_made_in_the_user_master_with_a_location_ticked_logs_in_to_its_location()
+        {
+            var shown = new List<string>();
+            string offered = null, location = null, locations = null;
+            long emp = 0, clerk = -1, users = -1, rights = -1;
+            bool storeHead = false;
+            PayrollScreenTests.NewDatabaseAndLogin(sql, "User");
+            Action<Form> onEntry = null;
+            string errors = Dialogs(shown, d =>
+            {
+                if (!(d is CommonUI.frmUserMaster)) return false;
+                var a = onEntry; onEntry = null;
+                if (a != null) d.BeginInvoke(new Action(() => { a(d); d.Close(); }));
+                return true;
+            }, () =>
+            {
+                var ws = new wsTrekkerWinServices.wsEmployee();
+                emp = Save(ws, ws.dsEmployee, "Employee", "Ravi Kumar", "Code", "E1", "Prefix", "Mr.", "DOJ", DateTime.Today);
+                using (var main = new Dravevo.Base.frmMainPage())
+                {
+                    main.Show();
+                    GlobalError.gbldsMsgDtl = null;
+                    new wsTrekkerWinServices.wsGeneralService().wsGetMsgDtl();
+                    main.FormInfo("165");
+                    Application.DoEvents();
+                    var list = Application.OpenForms.OfType<CommonUI.UserMaster>().Single();
+                    Action<Form, string> enter = (f, name) =>
+                    {
+                        Ctl<TextBox>(f, "txtLoginId").Text = name;
+                        Ctl<TextBox>(f, "txtLoginPass").Text = Ctl<TextBox>(f, "txtConfirmPWD").Text = "till42x";
+                        Pick(Ctl<ComboBox>(f, "cboEmployee"), emp);
+                        Pick(Ctl<ComboBox>(f, "cboRole"), "Store Head");
+                        Pick(Ctl<ComboBox>(f, "cboBranch"), "Main Branch");
+                        KeyDown.Invoke(f, new object[] { new KeyEventArgs(Keys.Alt | Keys.S) });
+                        // The first save offers the locations to tick and is refused; one ticked, the save goes on.
+                        var locs = ((CommonUI.frmUserMaster)f).dsBase.Tables["UserLoc"];
+                        offered = string.Join(", ", locs.Rows.Cast<DataRow>().Select(r => r["StockLocation"] + " " + r["Select"]));
+                        locs.Rows[0]["Select"] = true;
+                        KeyDown.Invoke(f, new object[] { new KeyEventArgs(Keys.Alt | Keys.S) });
+                    };
+                    onEntry = f => enter(f, "clerk");
+                    PayrollScreenTests.Field<ToolStripItem>(list, "rbtnNew").PerformClick();
+                    onEntry = f => enter(f, "clerk2");
+                    PayrollScreenTests.Field<ToolStripItem>(list, "rbtnNew").PerformClick();
+                    list.Close();
+                }
+                var all = new wsTrekkerWinServices.wsUserMaster();
+                all.wsGetData();
+                users = all.dsEmpUserList.Tables[0].Rows.Count;
+                // The login's reads for the user, past the licence check (blValidateLogin).
+                string machine = "";
+                var login = new BL.Main.blLogin();
+                clerk = login.ExecuteSpWithParamaters("clerk", "till42x", ref machine);
+                login.blUserRightAccessGet(clerk);
+                rights = General.gbldsRights.Tables[0].Rows.Count;
+                var um = new BL.Main.blUserMaster();
+                locations = string.Join(", ", um.blGetUserLocation(clerk).Tables[0].Rows.Cast<DataRow>().Select(r => r["StockLocation"] + "/" + r["FKLocationID"]));
+                General.gblstrUserID = clerk;
+                storeHead = new BL.Main.blGeneral().blCheckUserByID("Store Head");
+                um.blGetUniqueData(clerk);
+                login.blSetUserLocation(um.dsEmpUser);
+                location = General.gblstrUserLocation + "/" + General.gblIntUserDefLocationID;
+            });
+            Assert.True(errors == "", errors);
+            Assert.Equal("Main Location False", offered);
+            Assert.Equal(new[] { "Alert: User Master Please Select At Least One Billing Location", "Alert: User Master Please Select At Least One Billing Location",
+                "Retail Graph: A User Already Exists For This Employee", "Save Data: Problem In Saving Data", "Alert: Do You Want To Quit" }, shown);
+            Assert.Equal(2, users);
+            Assert.Equal(2, clerk);
+            Assert.Equal(0, rights);
+            Assert.Equal("Main Location/1", locations);
+            Assert.True(storeHead);
+            Assert.Equal("Main Location/1", location);
+        }
+
+        /// <summary>A tax as the tax master saves it (its code made by uspGetNewTaxCode, its posting accounts by its check).</summary>
+        static long SaveTax(char appliedOn, long postAcc)
+        {
+            var ws = new wsTrekkerWinServices.wsTaxMaster();
+            ws.wsGetUniqueData(0);
+            var r = ws.dsTax.Tax_Mas.NewRow();
+            r["AppliedOn"] = appliedOn; r["InterState"] = 'S'; r["TaxType"] = "VAT"; r["Rate"] = "5%"; r["TaxRate"] = 5m; r["FKTPostAccID"] = postAcc;
+            r["Description"] = (appliedOn == 'S' ? "Sales" : "Purchase") + " Within State On VAT Rate 5%";
+            r["Code"] = ws.wsGetNewTaxCode(appliedOn + "V1");
+            ws.dsTax.Tax_Mas.Rows.Add(r);
+            ws.wsValidData();
+            return ws.wsSaveData();
+        }
+
+        /// <summary>
+        /// From the product list's New (node 127), the category's "--New--" opens the category master, where the alias is
+        /// generated (uspGetAlias) and the sales tax SV1 and purchase tax PV1 are picked; saved, it is the product's
+        /// category, and the product saves and shows in the product list with it.
+        /// </summary>
+        [Fact]
+        public void A_category_made_from_the_product_entry_takes_its_taxes_and_the_product_is_listed()
+        {
+            var shown = new List<string>();
+            DataRow catg = null;
+            string listed = null;
+            long sale = 0, purchase = 0;
+            PayrollScreenTests.NewDatabaseAndLogin(sql, "Catg");
+            Action<Form> onEntry = null, onCatg = null;
+            string errors = Dialogs(shown, d =>
+            {
+                var a = d is Inventory.ProductMaster ? onEntry : d is Inventory.frmProdCategory ? onCatg : null;
+                if (!(d is Inventory.ProductMaster || d is Inventory.frmProdCategory)) return false;
+                if (d is Inventory.ProductMaster) onEntry = null; else onCatg = null;
+                if (a != null) d.BeginInvoke(new Action(() => { a(d); d.Close(); }));
+                return true;
+            }, () =>
+            {
+                var grp = new wsTrekkerWinServices.wsAccGroupService();
+                long duties = Save(grp, grp.dsAccountGrp, "AccountGroup", "Duties And Taxes");
+                var ledger = new wsTrekkerWinServices.wsLedgerAccount();
+                sale = SaveTax('S', Save(ledger, ledger.dsLedgerAccount, "Account", "Output VAT 5%", "FKAccGrpID", duties));
+                purchase = SaveTax('P', Save(ledger, ledger.dsLedgerAccount, "Account", "Input VAT 5%", "FKAccGrpID", duties));
+                var mkt = new wsTrekkerWinServices.wsMktGroup();
+                Save(mkt, mkt.dsMkgMktMaster, "GroupName", "House");
+                using (var main = new Dravevo.Base.frmMainPage())
+                {
+                    main.Show();
+                    GlobalError.gbldsMsgDtl = null;
+                    new wsTrekkerWinServices.wsGeneralService().wsGetMsgDtl();
+                    main.FormInfo("127");
+                    Application.DoEvents();
+                    var list = Application.OpenForms.OfType<Inventory.ProdMasterGrid>().Single();
+                    onCatg = f =>
+                    {
+                        Ctl<TextBox>(f, "txtCatgName").Text = "Beverages";
+                        Ctl<Button>(f, "btnAutoGenerate").PerformClick();
+                        Pick(Ctl<ComboBox>(f, "cboSalesTax"), "SV1");
+                        Pick(Ctl<ComboBox>(f, "cboPurchaseTax"), "PV1");
+                        KeyDown.Invoke(f, new object[] { new KeyEventArgs(Keys.Alt | Keys.S) });
+                    };
+                    onEntry = f =>
+                    {
+                        Pick(Ctl<ComboBox>(f, "cboProdMktGroup"), "House");
+                        Pick(Ctl<ComboBox>(f, "cboCategory"), "--New--");
+                        Ctl<TextBox>(f, "txtProdName").Text = "Tea";
+                        Ctl<TextBox>(f, "txtUnit1").Text = "Pkt"; Ctl<TextBox>(f, "txtProdConv1").Text = "1"; Ctl<TextBox>(f, "txtProdMRP").Text = "50";
+                        KeyDown.Invoke(f, new object[] { new KeyEventArgs(Keys.Alt | Keys.S) });
+                    };
+                    KeyDown.Invoke(list, new object[] { new KeyEventArgs(Keys.Alt | Keys.N) });
+                    listed = string.Join("; ", list.dsBaseList.Tables[0].Rows.Cast<DataRow>().Select(r => r["Product"] + " " + r["FKProdCatgID"]));
+                    list.Close();
+                }
+                var catgs = new wsTrekkerWinServices.wsProdCategoryServices();
+                catgs.wsGetData();
+                catg = catgs.dsProdCategoryList.Tables[0].Rows.Cast<DataRow>().Single();
+            });
+            Assert.True(errors == "", errors);
+            Assert.Equal("Beverages 100000000001 " + sale + " " + purchase, catg["Category"] + " " + catg["Alias"] + " " + catg["FKSaleTaxID"] + " " + catg["FKPurchaseTaxID"]);
+            Assert.Equal("Tea " + catg["PKProdCatgID"], listed);
         }
     }
 }
