@@ -29,6 +29,272 @@ namespace SqlServerStandIn
             Match m;
             switch (n.ToLowerInvariant())
             {
+                case "uspcaptionupdate":
+                    {
+                        // The caption master's save (@AddData), else one caption's names (@PKID, @EnglishName, @AlternateName).
+                        if (arg.ContainsKey("AddData")) { AddUpd("SysCaption", arg); return true; }
+                        var tb = Master("SysCaption");
+                        var rows = tb.Rows.Cast<DataRow>().Where(r => TypeInfo.Text(r[Pk(tb)]) == TypeInfo.Text(val("PKID"))).ToList();
+                        foreach (var r in rows) foreach (var c in new[] { "EnglishName", "AlternateName" }) Set(r, tb.Columns[c], val(c));
+                        s.Store.Changed(Db); t.Done(done, 0x11, rows.Count, 0xC5);
+                        return true;
+                    }
+                case "uspdiscountmasdupcheck":
+                    {
+                        // The other discount rules of the same party, product, category, marketing group and kind (@During) whose
+                        // days overlap @FromDate..@ToDate (the discount master's check before a save).
+                        var tb = Master("Discount");
+                        DateTime from = DateOf(val("FromDate")).Date, to = DateOf(val("ToDate")).Date;
+                        Scalar("Count", tb.Rows.Cast<DataRow>().Count(r => new[] { "FKPartyID", "FKProdID", "FKProdCatgID", "FKMktGroupID" }.All(c => ToLong(r[c]) == ToLong(val(c)))
+                            && TypeInfo.Text(r["During"]) == TypeInfo.Text(val("During")) && TypeInfo.Text(r[Pk(tb)]) != TypeInfo.Text(val("PKDiscID"))
+                            && (r["FromDate"] is DBNull || DateOf(r["FromDate"]).Date <= to) && (r["ToDate"] is DBNull || DateOf(r["ToDate"]).Date >= from)));
+                        return true;
+                    }
+                case "uspgetallusertables":
+                    {
+                        var r1 = new DataTable("Table"); r1.Columns.Add("TableName", typeof(string));
+                        foreach (var name in Db.Tables.Cast<DataTable>().Select(x => x.TableName).OrderBy(x => x, StringComparer.OrdinalIgnoreCase)) r1.Rows.Add(name);
+                        t.Table(r1); t.Done(done, 0x11, r1.Rows.Count);
+                        return true;
+                    }
+                case "uspgetallcolumnsandtype":
+                    {
+                        // (@TableName): its columns, each with its SQL type.
+                        var r1 = new DataTable("Table"); r1.Columns.Add("ColumnsName", typeof(string)); r1.Columns.Add("ColumnType", typeof(string));
+                        var types = new Dictionary<Type, string> { { typeof(long), "bigint" }, { typeof(int), "int" }, { typeof(decimal), "decimal" }, { typeof(bool), "bit" }, { typeof(DateTime), "datetime" }, { typeof(string), "nvarchar" } };
+                        foreach (DataColumn c in Table(TypeInfo.Text(val("TableName"))).Columns) r1.Rows.Add(c.ColumnName, types.ContainsKey(c.DataType) ? types[c.DataType] : c.DataType.Name);
+                        t.Table(r1); t.Done(done, 0x11, r1.Rows.Count);
+                        return true;
+                    }
+                case "uspgetqueryresult":
+                    // (@Query and its values @DateFrom, @UpToDate, @MainID, ...): the query run, its parameters the values given.
+                    Batch(TypeInfo.Text(val("Query")));
+                    return true;
+                case "uspgetmergemasdddata":
+                    {
+                        // (@table, @Valumem, @Displaymem): the rows of a master to merge, its key and name columns, by name.
+                        var tb = Table(TypeInfo.Text(val("table")));
+                        string key = TypeInfo.Text(val("Valumem")), name = TypeInfo.Text(val("Displaymem"));
+                        var r1 = new DataTable("Table"); r1.Columns.Add(key, tb.Columns[key].DataType); r1.Columns.Add(name, tb.Columns[name].DataType);
+                        foreach (var r in tb.Select("", Col(name))) r1.Rows.Add(r[key], r[name]);
+                        t.Table(r1); t.Done(done, 0x11, r1.Rows.Count);
+                        return true;
+                    }
+                case "uspupdatemastermerge":
+                    {
+                        // (@FKID: the master's key named FK<X>, @AddData: OldValue and NewValue pairs): every row that refers to an old
+                        // value (FK<X>ID) takes the new one, and the old master row goes.
+                        string fk = TypeInfo.Text(val("FKID")) + "ID", pk = "P" + fk.Substring(1);
+                        var pairs = ReadRows(TypeInfo.Text(val("AddData")));
+                        int n1 = 0;
+                        foreach (DataRow pair in pairs.Tables.Count > 0 ? pairs.Tables[0].Rows.Cast<DataRow>() : new DataRow[0])
+                        {
+                            string from = TypeInfo.Text(pair["OldValue"]), to = TypeInfo.Text(pair["NewValue"]);
+                            foreach (DataTable tb in Db.Tables)
+                            {
+                                if (tb.Columns.Contains(fk)) foreach (var r in tb.Rows.Cast<DataRow>().Where(r => TypeInfo.Text(r[fk]) == from)) { Set(r, tb.Columns[fk], to); n1++; }
+                                if (Pk(tb).Equals(pk, StringComparison.OrdinalIgnoreCase) && tb.Columns.Contains(pk)) foreach (var r in tb.Rows.Cast<DataRow>().Where(r => TypeInfo.Text(r[pk]) == from).ToList()) tb.Rows.Remove(r);
+                            }
+                        }
+                        s.Store.Changed(Db); t.Done(done, 0x11, n1, 0xC5);
+                        return true;
+                    }
+                case "uspgetseriesbytran":
+                    {
+                        // (@TranAlias, @LocationID: a list of ids, '' for all, @CheckGenerateNo): the transaction's series.
+                        var tb = Master("Series");
+                        var locs = TypeInfo.Text(val("LocationID")).Split(',').Select(x => x.Trim()).Where(x => x != "").ToList();
+                        Emit(tb, tb.Rows.Cast<DataRow>().Where(r => TypeInfo.Text(r["TranAlias"]).Trim() == TypeInfo.Text(val("TranAlias")).Trim()
+                            && (locs.Count == 0 || locs.Contains(TypeInfo.Text(r["FKLocationID"]))) && (!TypeInfo.ToBool(val("CheckGenerateNo")) || TypeInfo.ToBool(r["GenerateNo"]))));
+                        return true;
+                    }
+                case "uspgettransaction":
+                    {
+                        // (@TranName, @SeriesID, @FromDate, @ToDate): the entries of the series in those days, their key first.
+                        long series = ToLong(val("SeriesID"));
+                        var tb = EntryTable(series) ?? new DataTable("Table");
+                        Emit(tb, tb.Rows.Cast<DataRow>().Where(r => ToLong(r["FKSeriesID"]) == series && InPeriod(r, DateOf(val("FromDate")), DateOf(val("ToDate")))));
+                        return true;
+                    }
+                case "uspchangeseries":
+                    {
+                        // (@TableName, @ColumnName: its key, @OldFKSeriesID, @NewFKSeriesID, @strOldTransactionID: the keys, each padded,
+                        // comma-separated, @NewDate): those entries move to the new series, dated @NewDate, each numbered next in it.
+                        var tb = Table(TypeInfo.Text(val("TableName")));
+                        string key = TypeInfo.Text(val("ColumnName"));
+                        long to = ToLong(val("NewFKSeriesID"));
+                        var ids = TypeInfo.Text(val("strOldTransactionID")).Split(',').Select(x => x.Trim()).ToList();
+                        var rows = tb.Rows.Cast<DataRow>().Where(r => ids.Contains(TypeInfo.Text(r[key])) && ToLong(r["FKSeriesID"]) == ToLong(val("OldFKSeriesID"))).ToList();
+                        foreach (var r in rows)
+                        {
+                            Set(r, tb.Columns["EntryNo"], LastEntryNo(tb, to, DateTime.MaxValue) + 1);
+                            Set(r, tb.Columns["FKSeriesID"], to);
+                            Set(r, tb.Columns["EntryDate"], val("NewDate"));
+                        }
+                        s.Store.Changed(Db); t.Done(done, 0x11, rows.Count, 0xC5);
+                        return true;
+                    }
+                case "uspgetprodbycatg":
+                    {
+                        // (@CatgID): the category's products, unticked, for moving to another category.
+                        var tb = Master("Product");
+                        var r1 = new DataTable("Table"); r1.Columns.Add("Select", typeof(bool)); r1.Columns.Add("PKProdID", typeof(long)); r1.Columns.Add("NameToDisplay", typeof(string));
+                        foreach (var r in tb.Rows.Cast<DataRow>().Where(r => TypeInfo.Text(r["FKProdCatgID"]) == TypeInfo.Text(val("CatgID")))) r1.Rows.Add(false, r[Pk(tb)], r["NameToDisplay"]);
+                        t.Table(r1); t.Done(done, 0x11, r1.Rows.Count);
+                        return true;
+                    }
+                case "uspupdatecagchange":
+                    {
+                        // (@CatgId, @strProduct: the products' keys, padded, comma-separated, @UpdateTran): the products take the category,
+                        // and with @UpdateTran so do the lines of the entries that hold them (FKProdCatgID beside FKProdID).
+                        var ids = TypeInfo.Text(val("strProduct")).Split(',').Select(x => x.Trim()).Where(x => x != "").ToList();
+                        var prod = Master("Product");
+                        int n1 = 0;
+                        foreach (DataTable tb in Db.Tables)
+                        {
+                            if (tb != prod && !TypeInfo.ToBool(val("UpdateTran")) || !tb.Columns.Contains("FKProdCatgID")) continue;
+                            string key = tb == prod ? Pk(tb) : "FKProdID";
+                            if (!tb.Columns.Contains(key)) continue;
+                            foreach (var r in tb.Rows.Cast<DataRow>().Where(r => ids.Contains(TypeInfo.Text(r[key])))) { Set(r, tb.Columns["FKProdCatgID"], val("CatgId")); n1++; }
+                        }
+                        s.Store.Changed(Db); t.Done(done, 0x11, n1, 0xC5);
+                        return true;
+                    }
+                case "usppackingdtlget":
+                    {
+                        // (@AddData: an invoice): the packing master's rows whose packed product (PKProdID) is on one of the invoice's
+                        // lines, by packing product (FKProdID), as blTran.blApplyPackingMas adds their packing.
+                        var inv = ReadRows(TypeInfo.Text(val("AddData")));
+                        var prods = inv.Tables.Contains("Detail") ? inv.Tables["Detail"].Rows.Cast<DataRow>().Where(r => !inv.Tables["Detail"].Columns.Contains("ModeForm") || TypeInfo.Text(r["ModeForm"]) != "2")
+                            .Select(r => TypeInfo.Text(r["FKProdID"])).ToList() : new List<string>();
+                        var tb = Master("Packing");
+                        Emit(tb, tb.Rows.Cast<DataRow>().Where(r => tb.Columns.Contains("PKProdID") && prods.Contains(TypeInfo.Text(r["PKProdID"]))).OrderBy(r => ToLong(r["FKProdID"])));
+                        return true;
+                    }
+                case "uspgetvoucheridbytran":
+                    {
+                        // (@FKSeriesID, @TranID): the voucher an entry's save posted (its Voucher_Trn row: PKVoucherID, FKSeriesID).
+                        var main = EntryTable(ToLong(val("FKSeriesID")));
+                        var tr = main == null ? null : Trans.First(x => TranTable(x, "Transaction", false) == main);
+                        var tb = tr == null ? null : TranTable(tr, "Voucher_Trn", false);
+                        if (tb == null) { Scalar("PKVoucherID", null); return true; }
+                        Emit(tb, tb.Rows.Cast<DataRow>().Where(r => ToLong(r[tr.Link]) == ToLong(val("TranID"))));
+                        return true;
+                    }
+                case "uspgetwalkindetailbyalias":
+                    {
+                        // (@Alias): the last entry made for a walk-in customer typed as that alias (PartyAlias), with its name as Customer
+                        // and its address, as the entry's header keeps them.
+                        var hit = Db.Tables.Cast<DataTable>().Where(tb => tb.Columns.Contains("PartyAlias") && tb.Columns.Contains("Party") && tb.Columns.Contains("Address"))
+                            .SelectMany(tb => tb.Rows.Cast<DataRow>()).Where(r => TypeInfo.Text(r["PartyAlias"]).Trim() != "" && string.Equals(TypeInfo.Text(r["PartyAlias"]).Trim(), TypeInfo.Text(val("Alias")).Trim(), StringComparison.OrdinalIgnoreCase))
+                            .OrderByDescending(r => r.Table.Columns.Contains("DATE_MODIFIED") ? DateOf(r["DATE_MODIFIED"]) : DateTime.MinValue).FirstOrDefault();
+                        var r1 = new DataTable("Table"); r1.Columns.Add("Customer", typeof(string)); r1.Columns.Add("Address", typeof(string));
+                        if (hit != null) r1.Rows.Add(hit["Party"], hit["Address"]);
+                        t.Table(r1); t.Done(done, 0x11, r1.Rows.Count);
+                        return true;
+                    }
+                case "uspgetpartybyinvoice":
+                    {
+                        // (@InvoiceNo: series and number, or the number, @TranType S or P, @InvoiceDate): that sales or purchase invoice's
+                        // date and party (EntryDate, FKPartyID, Party), the latest on or before the date.
+                        var tr = Trans.First(x => x.Aliases.Contains(TypeInfo.Text(val("TranType")) == "P" ? "PINV" : "SINV"));
+                        var tb = TranTable(tr, "Transaction", false) ?? new DataTable("Table");
+                        string no = TypeInfo.Text(val("InvoiceNo")).Trim();
+                        Emit(tb, tb.Rows.Cast<DataRow>().Where(r => (TypeInfo.Text(r["Series"]).Trim() + TypeInfo.Text(r["EntryNo"]) == no || TypeInfo.Text(r["EntryNo"]) == no)
+                            && DateOf(r["EntryDate"]).Date <= DateOf(val("InvoiceDate")).Date).OrderByDescending(r => DateOf(r["EntryDate"])).Take(1));
+                        return true;
+                    }
+                case "uspgetvendorcurrbal":
+                    {
+                        var tb = Master("Vendor");
+                        Scalar("CurrentBal", tb.Columns.Contains("CurrentBal") ? tb.Rows.Cast<DataRow>().Where(r => TypeInfo.Text(r[Pk(tb)]) == TypeInfo.Text(val("VendorID"))).Select(r => r["CurrentBal"]).FirstOrDefault() : null);
+                        return true;
+                    }
+                case "uspvendorprodrelation":
+                case "uspprodvenddtl":
+                    {
+                        // The vendors' products (the vendor master's lines, tblVendorProd_Dtl), with their names; of vendor @MainID alone.
+                        var tb = Table("tblVendorProd_Dtl");
+                        Emit(tb, tb.Rows.Cast<DataRow>().Where(r => !arg.ContainsKey("MainID") || TypeInfo.Text(r["FKVendorID"]) == TypeInfo.Text(val("MainID"))).OrderBy(r => ToLong(r["FKVendorID"])));
+                        return true;
+                    }
+                case "uspaddwordlist":
+                    {
+                        // (@AddData: the session's word list as Detail): the words not kept yet, kept in tblWordList.
+                        var tb = Table("tblWordList");
+                        var words = ReadRows(TypeInfo.Text(val("AddData")));
+                        int n1 = 0;
+                        foreach (DataRow w in words.Tables.Count > 0 ? words.Tables[0].Rows.Cast<DataRow>() : new DataRow[0])
+                        {
+                            string word = TypeInfo.Text(w["Word"]).Trim();
+                            if (word == "" || tb.Rows.Cast<DataRow>().Any(r => string.Equals(TypeInfo.Text(r["Word"]), word, StringComparison.OrdinalIgnoreCase))) continue;
+                            var nr = NewRow(tb); nr["Word"] = word; nr["ModeForm"] = 0; tb.Rows.Add(nr); n1++;
+                        }
+                        s.Store.Changed(Db); t.Done(done, 0x11, n1, 0xC3);
+                        return true;
+                    }
+                case "uspprintcountset":
+                    {
+                        // (@TableName, @FilterColName, @MainID, @FKSeriesID, @NoOfCopies): the entry's prints counted up (PrintCount).
+                        var tb = Table(TypeInfo.Text(val("TableName")));
+                        var rows = tb.Columns.Contains("PrintCount") ? tb.Rows.Cast<DataRow>().Where(r => TypeInfo.Text(r[TypeInfo.Text(val("FilterColName"))]) == TypeInfo.Text(val("MainID"))
+                            && (!tb.Columns.Contains("FKSeriesID") || ToLong(r["FKSeriesID"]) == ToLong(val("FKSeriesID")))).ToList() : new List<DataRow>();
+                        foreach (var r in rows) Set(r, tb.Columns["PrintCount"], ToLong(r["PrintCount"]) + ToLong(val("NoOfCopies")));
+                        s.Store.Changed(Db); t.Done(done, 0x11, rows.Count, 0xC5);
+                        return true;
+                    }
+                case "usproleisexist":
+                    {
+                        var tb = Master("Roles");
+                        Scalar("PKRoleID", tb.Rows.Cast<DataRow>().Where(r => new[] { "RoleName", "Role" }.Any(c => string.Equals(TypeInfo.Text(r[c]).Trim(), TypeInfo.Text(val("RoleName")).Trim(), StringComparison.OrdinalIgnoreCase)))
+                            .Select(r => ToLong(r[Pk(tb)])).FirstOrDefault());
+                        return true;
+                    }
+                case "uspseriesdaterangeisexist":
+                    {
+                        // (@FKSeriesID, @EntryDate): the series when the date is in its period (FromDate..ToDate, open where empty).
+                        var tb = Master("Series");
+                        var d = DateOf(val("EntryDate")).Date;
+                        Emit(tb, tb.Rows.Cast<DataRow>().Where(r => ToLong(r[Pk(tb)]) == ToLong(val("FKSeriesID"))
+                            && (r["FromDate"] is DBNull || DateOf(r["FromDate"]).Date <= d) && (r["ToDate"] is DBNull || DateOf(r["ToDate"]).Date >= d)));
+                        return true;
+                    }
+                case "uspupdatebranchchanged":
+                    {
+                        // The mark of a branch change (system default BranchChanged, of no user), set as frmChangeBranch saves the user's branch.
+                        var tb = Table("tblSysDefault");
+                        var row = tb.Rows.Cast<DataRow>().FirstOrDefault(r => TypeInfo.Text(r["SysDefKey"]) == "BranchChanged" && r["FKUserID"] is DBNull);
+                        if (row == null) { row = NewRow(tb); row["SysDefKey"] = "BranchChanged"; tb.Rows.Add(row); }
+                        row["SysDefValue"] = "True";
+                        s.Store.Changed(Db); t.Done(done, 0x11, 1, 0xC5);
+                        return true;
+                    }
+                case "uspupdateserieslocked":
+                    {
+                        // (@AddData: the series, Selected to close, CreateForNextYear to open again; @DateFrom, @DateUpto: the next year;
+                        // @ChngFinYrForAllUsers): a closed series ends the day before @DateFrom; one made again for the next year is a copy
+                        // of it numbered from 0 in @DateFrom..@DateUpto; with @ChngFinYrForAllUsers every user's FRDate and TODate are those.
+                        var tb = Master("Series");
+                        var x = ReadRows(TypeInfo.Text(val("AddData")));
+                        DateTime from = DateOf(val("DateFrom")).Date, upto = DateOf(val("DateUpto")).Date;
+                        foreach (DataRow sr in x.Tables.Count > 0 ? x.Tables[0].Rows.Cast<DataRow>() : new DataRow[0])
+                        {
+                            var row = tb.Rows.Cast<DataRow>().FirstOrDefault(r => TypeInfo.Text(r[Pk(tb)]) == TypeInfo.Text(sr["PKSeriesID"]));
+                            if (row == null || !TypeInfo.ToBool(sr["Selected"])) continue;
+                            row["ToDate"] = from.AddDays(-1);
+                            if (!x.Tables[0].Columns.Contains("CreateForNextYear") || !TypeInfo.ToBool(sr["CreateForNextYear"])) continue;
+                            var copy = NewRow(tb);
+                            foreach (DataColumn c in tb.Columns) if (c.ColumnName != Pk(tb)) copy[c] = row[c];
+                            copy["SeriesNo"] = 0L; copy["FromDate"] = from; copy["ToDate"] = upto;
+                            tb.Rows.Add(copy);
+                        }
+                        if (TypeInfo.ToBool(val("ChngFinYrForAllUsers")))
+                            foreach (var r in Table("tblSysDefault").Rows.Cast<DataRow>())
+                                if (TypeInfo.Text(r["SysDefKey"]) == "FRDate" || TypeInfo.Text(r["SysDefKey"]) == "TODate") r["SysDefValue"] = (TypeInfo.Text(r["SysDefKey"]) == "FRDate" ? from : upto).ToString("yyyy-MM-dd");
+                        SetOut(arg, "OutParam", 1L);
+                        s.Store.Changed(Db); t.Done(done, 0x11, 1, 0xC5);
+                        return true;
+                    }
                 case "uspgetalias":
                     {
                         // (@TableName, @ColumnName): the highest numeric value the column holds (0 for none); the masters' Auto Generate adds one.
@@ -93,6 +359,29 @@ namespace SqlServerStandIn
                         return true;
                     }
             }
+            if ((m = Regex.Match(n, @"^uspUpdate(?<s>Pur|Sales)(?<k>Order|Challn|Return)DueQty$", RegexOptions.IgnoreCase)).Success)
+            {
+                // (@FromDate, @ToDate): each line of the orders, challans or returns of those days is due its quantity less the
+                // quantities of the lines that were brought from it (their FK<Order|Challan|Invoice>ID, ...SrID and ...SrNo).
+                string alias = (m.Groups["s"].Value.Equals("Pur", StringComparison.OrdinalIgnoreCase) ? "P" : "S")
+                    + new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase) { { "Order", "ORD" }, { "Challn", "PSL" }, { "Return", "RTN" } }[m.Groups["k"].Value];
+                var tr = Trans.First(x => x.Aliases.Contains(alias));
+                DataTable main = TranTable(tr, "Transaction", false), lines = TranTable(tr, "Detail", false);
+                var taken = Trans.Select(x => TranTable(x, "Detail", false)).Where(x => x != null).Distinct().SelectMany(x => x.Rows.Cast<DataRow>()).ToList();
+                int n1 = 0;
+                foreach (var e in main == null || lines == null || !lines.Columns.Contains("DueQty") ? new DataRow[0] : main.Rows.Cast<DataRow>().Where(r => InPeriod(r, DateOf(val("FromDate")), DateOf(val("ToDate")))
+                    && SeriesRow(ToLong(r["FKSeriesID"])) != null && TypeInfo.Text(SeriesRow(ToLong(r["FKSeriesID"]))["TranAlias"]).Trim() == alias).ToArray())
+                    foreach (var line in lines.Rows.Cast<DataRow>().Where(l => ToLong(l[tr.Link]) == ToLong(e[tr.Key])))
+                    {
+                        Func<DataRow, string, bool> from = (l, k) => l.Table.Columns.Contains("FK" + k + "ID") && l.Table.Columns.Contains("FK" + k + "SrID") && l.Table.Columns.Contains(k + "SrNo")
+                            && ToLong(l["FK" + k + "ID"]) == ToLong(e[tr.Key]) && ToLong(l["FK" + k + "SrID"]) == ToLong(e["FKSeriesID"]) && ToLong(l[k + "SrNo"]) == ToLong(line["SrNo"]);
+                        line["DueQty"] = Convert.ToDecimal(line["Qty"] is DBNull ? 0 : line["Qty"]) - taken.Where(l => new[] { "Order", "Challan", "Invoice" }.Any(k => from(l, k)))
+                            .Sum(l => Convert.ToDecimal(l["Qty"] is DBNull ? 0 : l["Qty"]));
+                        n1++;
+                    }
+                s.Store.Changed(Db); t.Done(done, 0x11, n1, 0xC5);
+                return true;
+            }
             if ((m = Regex.Match(n, @"^usp(Get)?(?<f>\w+?)(GetID|IDByName)$", RegexOptions.IgnoreCase)).Success && FamilyTables(m.Groups["f"].Value).Count > 0)
             {
                 // The key of the master's row whose column (the one the parameter names, else the name column) holds the value.
@@ -104,7 +393,7 @@ namespace SqlServerStandIn
                 Scalar("ID", id);
                 return true;
             }
-            if ((m = Regex.Match(n, @"^usp(?<f>\w+?)Import", RegexOptions.IgnoreCase)).Success && arg.ContainsKey("AddData"))
+            if ((m = Regex.Match(n, @"^usp(?<f>\w+?)Import", RegexOptions.IgnoreCase)).Success && FamilyTables(m.Groups["f"].Value).Count > 0)
             {
                 AddUpd(m.Groups["f"].Value, arg);
                 return true;
