@@ -205,16 +205,18 @@ namespace SqlServerStandIn
                 else if (Is("FOREIGN") || Is("UNIQUE") || Is("CHECK") || Is("INDEX")) SkipItem();
                 else
                 {
-                    string col = Name(), type = Name(), scale = null;
+                    string col = Name(), type = Name(), scale = null, length = null;
                     if (Accept("("))
                     {
                         var args = new List<string>();
                         while (!Accept(")")) { if (!Accept(",")) { args.Add(Cur.S); Next(); } }
                         if (args.Count == 2) scale = args[1];
+                        if (args.Count == 1) length = args[0];
                     }
                     var dc = tb.Columns.Add(col, ClrType(type));
                     dc.ExtendedProperties["SqlType"] = type;
                     if (scale != null) dc.ExtendedProperties["Scale"] = scale;
+                    if (length != null) dc.ExtendedProperties["Length"] = length;
                     for (int depth = 0; !(depth == 0 && (Is(",") || Is(")"))); )
                     {
                         if (Accept("IDENTITY")) { dc.ExtendedProperties["Identity"] = "1"; continue; }

@@ -22,6 +22,17 @@ namespace SqlServerStandIn
 {
     partial class Engine
     {
+        /// <summary>A refer-by's commission and discount lines as its save keeps them (its Detail element), none before the first.</summary>
+        DataTable ReferByLines()
+        {
+            var tb = FamilyTables("ReferBy").Skip(1).FirstOrDefault(x => x.Columns.Contains("FKReferId"));
+            if (tb != null) return tb;
+            tb = new DataTable("Detail");
+            foreach (var c in "FKReferId FKProdID FKMktGroupID FKProdCatgID ModeForm".Split(' ')) tb.Columns.Add(c, typeof(long));
+            foreach (var c in "Commission SchemeDisc Discount".Split(' ')) tb.Columns.Add(c, typeof(decimal));
+            return tb;
+        }
+
         /// <summary>Serves procedure n when it is one of these; false leaves it to the name patterns.</summary>
         bool ServeMain(string n, Dictionary<string, Param> arg, List<Param> ps)
         {
@@ -29,6 +40,181 @@ namespace SqlServerStandIn
             Match m;
             switch (n.ToLowerInvariant())
             {
+                case "uspgetedilocations":
+                    {
+                        // (@BranchId) a branch's upload locations (EDILoc1, EDILoc2); (@PartyID, @TranType) those of the branch that
+                        // is that customer (S) or supplier (P).
+                        var tb = Master("Branch");
+                        string col = !arg.ContainsKey("PartyID") ? Pk(tb) : TypeInfo.Text(val("TranType")) == "P" ? "FKSupplierID" : "FKCustomerID";
+                        Emit(tb, tb.Rows.Cast<DataRow>().Where(r => TypeInfo.Text(r[col]) == TypeInfo.Text(val(arg.ContainsKey("PartyID") ? "PartyID" : "BranchId"))));
+                        return true;
+                    }
+                case "uspgetcolumndtl":
+                    {
+                        // (@TableName, @ColumnName): the column's SQL type and length (-1 for max), as INFORMATION_SCHEMA.COLUMNS names them.
+                        var c = Table(TypeInfo.Text(val("TableName"))).Columns[TypeInfo.Text(val("ColumnName"))];
+                        var r1 = new DataTable("Table");
+                        foreach (var x in new[] { "COLUMN_NAME", "DATA_TYPE" }) r1.Columns.Add(x, typeof(string));
+                        r1.Columns.Add("CHARACTER_MAXIMUM_LENGTH", typeof(int));
+                        if (c != null) { var len = c.ExtendedProperties["Length"] as string; r1.Rows.Add(c.ColumnName, c.ExtendedProperties["SqlType"] ?? c.DataType.Name, len == null ? (object)DBNull.Value : len.Equals("max", StringComparison.OrdinalIgnoreCase) ? -1 : int.Parse(len)); }
+                        t.Table(r1); t.Done(done, 0x11, r1.Rows.Count);
+                        return true;
+                    }
+                case "uspappointmentgetlist":
+                    {
+                        // (@FromDate, @ToDate): the appointments that fall in those days.
+                        var tb = Master("Appointments");
+                        DateTime from = DateOf(val("FromDate")), to = DateOf(val("ToDate"));
+                        Emit(tb, tb.Rows.Cast<DataRow>().Where(r => (r["EndDate"] is DBNull ? DateOf(r["StartDate"]) : DateOf(r["EndDate"])) >= from && DateOf(r["StartDate"]) <= to));
+                        return true;
+                    }
+                case "uspcategorygetlist": Emit(Master("Category"), Master("Category").Rows.Cast<DataRow>()); return true;
+                case "uspresourcegetlist": Emit(Master("Resource"), Master("Resource").Rows.Cast<DataRow>()); return true;
+                case "uspgetcontacts":
+                    {
+                        // The people of the masters asked for (@Customer C, @Vendor V, @ReferBy R, @Account A, @AddressBook B), each with
+                        // its mobile (Phone2), e-mail and days (DOB, DOW), unticked; for a mail (@MailFlag M) those with an e-mail, for an
+                        // SMS (S) those with a mobile.
+                        var r1 = new DataTable("Contact_Mas");
+                        r1.Columns.Add("FKPartyID", typeof(long)); r1.Columns.Add("Flag", typeof(string)); r1.Columns.Add("Selected", typeof(bool)); r1.Columns.Add("Party", typeof(string));
+                        r1.Columns.Add("DOB", typeof(DateTime)); r1.Columns.Add("DOW", typeof(DateTime)); r1.Columns.Add("MobileNo", typeof(string)); r1.Columns.Add("Email", typeof(string));
+                        foreach (var f in new[] { "Customer:C:Customer", "Vendor:V:Vendor", "ReferBy:R:ReferBy", "Account:A:Ledger", "AddressBook:B:AddressBook" }.Select(x => x.Split(':')))
+                        {
+                            if (!TypeInfo.ToBool(val(f[0]))) continue;
+                            var tb = Master(f[2]);
+                            Func<DataRow, string, object> get = (r, c) => tb.Columns.Contains(c) ? r[c] : DBNull.Value;
+                            foreach (DataRow r in tb.Rows)
+                            {
+                                string mobile = TypeInfo.Text(get(r, "Phone2")).Trim(), mail = TypeInfo.Text(get(r, "Email")).Trim();
+                                if (TypeInfo.Text(val("MailFlag")) == "M" && mail == "" || TypeInfo.Text(val("MailFlag")) == "S" && mobile == "") continue;
+                                r1.Rows.Add(r[Pk(tb)], f[1], false, r[NameColumn(tb)], get(r, "DOB"), get(r, "DOW"), mobile, mail);
+                            }
+                        }
+                        t.Table(r1); t.Done(done, 0x11, r1.Rows.Count);
+                        return true;
+                    }
+                case "uspgetrptdef":
+                    {
+                        // (@RptName): the parameter sets saved for the report (tblRptParameter_Dtl), which its Open lists.
+                        var tb = Master("RptParameter");
+                        Emit(tb, tb.Rows.Cast<DataRow>().Where(r => string.Equals(TypeInfo.Text(r["ReptName"]), TypeInfo.Text(val("RptName")), StringComparison.OrdinalIgnoreCase)));
+                        return true;
+                    }
+                case "uspgetshelfdetail": Emit(Master("Shelf"), Master("Shelf").Rows.Cast<DataRow>()); return true;
+                case "uspgetrightsfordesktopwindow":
+                    {
+                        // (@FKUserID): the user's rights rows of the screens (those naming a form), for the desktop's shortcuts.
+                        var tb = Table("tblUserRightAccess");
+                        Emit(tb, tb.Rows.Cast<DataRow>().Where(r => TypeInfo.Text(r["FKUserID"]) == TypeInfo.Text(val("FKUserID")) && TypeInfo.Text(r["FormName"]) != ""));
+                        return true;
+                    }
+                case "uspgetvirtualprodlot":
+                    {
+                        // (@ProdID): the lot of a virtual product (its latest), which its sale lines take.
+                        var tb = Table("tblProdLot_Dtl");
+                        Scalar("FKLotID", tb.Rows.Cast<DataRow>().Where(r => TypeInfo.Text(r["FKProdID"]) == TypeInfo.Text(val("ProdID"))).Select(r => ToLong(r[Pk(tb)])).DefaultIfEmpty(0).Max());
+                        return true;
+                    }
+                case "uspgetdetailrefrences":
+                    {
+                        // (@FKSeriesID, @PKID, @SrNo): the entries whose lines were brought from that line, as "Series EntryNo" with commas.
+                        long series = ToLong(val("FKSeriesID")), id = ToLong(val("PKID")), srNo = ToLong(val("SrNo"));
+                        var found = new List<string>();
+                        foreach (var tr in Trans)
+                        {
+                            DataTable lines = TranTable(tr, "Detail", false), main = TranTable(tr, "Transaction", false);
+                            if (lines == null || main == null) continue;
+                            foreach (var l in lines.Rows.Cast<DataRow>().Where(l => new[] { "Order", "Challan", "Invoice" }.Any(k => lines.Columns.Contains(k + "SrNo") && ToLong(l["FK" + k + "ID"]) == id
+                                && ToLong(l["FK" + k + "SrID"]) == series && ToLong(l[k + "SrNo"]) == srNo)))
+                            {
+                                var e = main.Rows.Cast<DataRow>().FirstOrDefault(x => ToLong(x[tr.Key]) == ToLong(l[tr.Link]));
+                                string name = e == null ? "" : TypeInfo.Text(main.Columns.Contains("Series") ? e["Series"] : "") + TypeInfo.Text(e["EntryNo"]);
+                                if (e != null && !found.Contains(name)) found.Add(name);
+                            }
+                        }
+                        SetOut(arg, "OutParam", string.Join(", ", found));
+                        return true;
+                    }
+                case "uspgetsolduniqueidbyprodid":
+                    {
+                        // (@FKProdID): the product's unique ids that were sold, for the customer registration's pick.
+                        var tb = Table("tblProdUnique_Mas");
+                        Emit(tb, tb.Rows.Cast<DataRow>().Where(r => TypeInfo.Text(r["FKProdID"]) == TypeInfo.Text(val("FKProdID")) && TypeInfo.ToBool(r["Sold"])));
+                        return true;
+                    }
+                case "uspgetinvoicedetailbyuniqueid":
+                    {
+                        // (@UniqueID, @FKProdID): the entry that sold it (its OutTrn series and id): Series, EntryNo, EntryDate, and its
+                        // party as FKCustomerID.
+                        var u = Table("tblProdUnique_Mas").Rows.Cast<DataRow>().FirstOrDefault(r => TypeInfo.Text(r["UniqueID"]) == TypeInfo.Text(val("UniqueID")) && TypeInfo.Text(r["FKProdID"]) == TypeInfo.Text(val("FKProdID")));
+                        var tb = u == null ? null : EntryTable(ToLong(u["OutTrnFKSeriesID"]));
+                        var tr = tb == null ? null : Trans.First(x => TranTable(x, "Transaction", false) == tb);
+                        Emit(tb ?? new DataTable("Table"), tb == null ? new DataRow[0] : tb.Rows.Cast<DataRow>().Where(r => ToLong(r[tr.Key]) == ToLong(u["OutTrnID"])),
+                            r => { if (!r.Columns.Contains("FKCustomerID") && r.Columns.Contains("FKPartyID")) r.Columns.Add("FKCustomerID", typeof(long), "FKPartyID"); });
+                        return true;
+                    }
+                case "uspgetalreadypurchedid":
+                    {
+                        // (@FKVendorID, @EntryDate, @FKLocationID): the purchase of that vendor, day and location (PKPurchaseInvID, EntryNo).
+                        var tr = Trans.First(x => x.Aliases.Contains("PINV"));
+                        var tb = TranTable(tr, "Transaction", false) ?? new DataTable("Table");
+                        Emit(tb, tb.Rows.Cast<DataRow>().Where(r => ToLong(r["FKPartyID"]) == ToLong(val("FKVendorID")) && DateOf(r["EntryDate"]).Date == DateOf(val("EntryDate")).Date
+                            && (!tb.Columns.Contains("FKLocationID") || ToLong(r["FKLocationID"]) == ToLong(val("FKLocationID")))));
+                        return true;
+                    }
+                case "uspisadvancebookingentryexist":
+                    {
+                        // (@AccomID, @FromDate, @ToDate: none for open, @PKID): the other bookings of the accommodation whose days overlap.
+                        var tb = Master("AdvanceBooking");
+                        DateTime from = DateOf(val("FromDate")).Date, to = val("ToDate") == null || val("ToDate") is DBNull ? DateTime.MaxValue : DateOf(val("ToDate")).Date;
+                        Emit(tb, tb.Rows.Cast<DataRow>().Where(r => TypeInfo.Text(r["FKAccomID"]) == TypeInfo.Text(val("AccomID")) && TypeInfo.Text(r[Pk(tb)]) != TypeInfo.Text(val("PKID"))
+                            && DateOf(r["FromDate"]).Date <= to && (r["ToDate"] is DBNull || DateOf(r["ToDate"]).Date >= from)));
+                        return true;
+                    }
+                case "usprolegetforexport":
+                    {
+                        // (@strFilter: role keys, comma-separated, '' for all): the roles, then their users' role rows, for export.
+                        var ids = TypeInfo.Text(val("strFilter")).Split(',').Select(x => x.Trim()).Where(x => x != "").ToList();
+                        var roles = Master("Roles");
+                        Emit(roles, roles.Rows.Cast<DataRow>().Where(r => ids.Count == 0 || ids.Contains(TypeInfo.Text(r[Pk(roles)]))));
+                        var ur = Table("tblUserRole");
+                        Emit(ur, ur.Rows.Cast<DataRow>().Where(r => ids.Count == 0 || ids.Contains(TypeInfo.Text(r["FKRoleID"]))));
+                        return true;
+                    }
+                case "uspgetratesofallproduct":
+                    // The products, with their rates, for the party's price list (@FilterProduct and @RateFlag left unapplied: no stored row says how).
+                    Emit(Master("Product"), Master("Product").Rows.Cast<DataRow>());
+                    return true;
+                case "uspgetreferbyallcatg":
+                    Distinct(Master("ReferBy"), "Category");
+                    return true;
+                case "uspreferbydtlget":
+                    // (@MainID): a refer-by's commission and discount lines, as its save stored them (its Detail element).
+                    Emit(ReferByLines(), ReferByLines().Rows.Cast<DataRow>().Where(r => TypeInfo.Text(r["FKReferId"]) == TypeInfo.Text(val("MainID"))));
+                    return true;
+                case "uspgetreferbydiscount":
+                    {
+                        // (@AddData: the entry's refer-bys, @FKProdID, @FKMktGroupID, @FKProdCatgID): the Discount and SchemeDisc of the first of
+                        // their lines for the product, else for its marketing group, else for its category.
+                        var refs = ReadRows(TypeInfo.Text(val("AddData")));
+                        var ids = refs.Tables.Count > 0 && refs.Tables[0].Columns.Contains("FKReferByID") ? refs.Tables[0].Rows.Cast<DataRow>().Select(r => TypeInfo.Text(r["FKReferByID"])).ToList() : new List<string>();
+                        var tb = ReferByLines();
+                        var mine = tb.Rows.Cast<DataRow>().Where(r => ids.Contains(TypeInfo.Text(r["FKReferId"])) && !(TypeInfo.Text(r["ModeForm"]) == "2" && !TypeInfo.ToBool(val("ConsiderDeleted")))).ToList();
+                        var hit = new[] { "FKProdID", "FKMktGroupID", "FKProdCatgID" }.Select(c => mine.FirstOrDefault(r => ToLong(val(c)) > 0 && ToLong(r[c]) == ToLong(val(c)))).FirstOrDefault(r => r != null);
+                        Result(tb, hit == null ? new DataRow[0] : new[] { hit });
+                        return true;
+                    }
+                case "uspgetvendorapprovedmktco":
+                    {
+                        // (@VendorID): the marketing companies of the marketing groups of the products the vendor supplies (its product lines).
+                        var groups = Master("Product").Rows.Cast<DataRow>().Where(p => Table("tblVendorProd_Dtl").Rows.Cast<DataRow>().Any(v => TypeInfo.Text(v["FKVendorID"]) == TypeInfo.Text(val("VendorID"))
+                            && TypeInfo.Text(v["FKProdID"]) == TypeInfo.Text(p["PKProdID"]))).Select(p => TypeInfo.Text(p["FKMktGroupID"])).ToList();
+                        var cos = Master("Mkt").Rows.Cast<DataRow>().Where(g => groups.Contains(TypeInfo.Text(g[Pk(g.Table)]))).Select(g => TypeInfo.Text(g["FKMktCompanyID"])).ToList();
+                        var tb = Master("MktCompany");
+                        Emit(tb, tb.Rows.Cast<DataRow>().Where(r => cos.Contains(TypeInfo.Text(r[Pk(tb)]))));
+                        return true;
+                    }
+
                 case "uspcaptionupdate":
                     {
                         // The caption master's save (@AddData), else one caption's names (@PKID, @EnglishName, @AlternateName).
@@ -61,8 +247,7 @@ namespace SqlServerStandIn
                     {
                         // (@TableName): its columns, each with its SQL type.
                         var r1 = new DataTable("Table"); r1.Columns.Add("ColumnsName", typeof(string)); r1.Columns.Add("ColumnType", typeof(string));
-                        var types = new Dictionary<Type, string> { { typeof(long), "bigint" }, { typeof(int), "int" }, { typeof(decimal), "decimal" }, { typeof(bool), "bit" }, { typeof(DateTime), "datetime" }, { typeof(string), "nvarchar" } };
-                        foreach (DataColumn c in Table(TypeInfo.Text(val("TableName"))).Columns) r1.Rows.Add(c.ColumnName, types.ContainsKey(c.DataType) ? types[c.DataType] : c.DataType.Name);
+                        foreach (DataColumn c in Table(TypeInfo.Text(val("TableName"))).Columns) r1.Rows.Add(c.ColumnName, c.ExtendedProperties["SqlType"] ?? c.DataType.Name);
                         t.Table(r1); t.Done(done, 0x11, r1.Rows.Count);
                         return true;
                     }
