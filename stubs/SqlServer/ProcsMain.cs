@@ -40,6 +40,108 @@ namespace SqlServerStandIn
             Match m;
             switch (n.ToLowerInvariant())
             {
+                case "uspschedulegetlist": Emit(Master("MailRALBETOSchedule"), Master("MailRALBETOSchedule").Rows.Cast<DataRow>()); return true;
+                case "uspreportschedulegetall":
+                case "uspuserdefschedulegetall":
+                    {
+                        // The schedules due (StartDate come, not deactivated) of reports (TranFlag R) or of user-defined forms (F).
+                        var tb = Master("MailRALBETOSchedule");
+                        string flag = n.ToLowerInvariant() == "uspreportschedulegetall" ? "R" : "F";
+                        Emit(tb, tb.Rows.Cast<DataRow>().Where(r => TypeInfo.Text(r["TranFlag"]) == flag && !TypeInfo.ToBool(r["Deactivate"]) && !(r["StartDate"] is DBNull) && DateOf(r["StartDate"]) <= DateTime.Now),
+                            r => { if (!r.Columns.Contains("PKID")) r.Columns.Add("PKID", typeof(long), Col(Pk(tb))); });
+                        return true;
+                    }
+                case "uspupdatenextscheduledate":
+                    {
+                        // (@ScheduleID, @StartDate): the schedule's next start, one repeat after @StartDate: RecurEveryWeek weeks for a weekly
+                        // report (Report W), a month for a monthly one (M), else RecurEveryDay days, or minutes (RepeatEvery M).
+                        var tb = Master("MailRALBETOSchedule");
+                        foreach (var r in tb.Rows.Cast<DataRow>().Where(r => ToLong(r[Pk(tb)]) == ToLong(val("ScheduleID"))))
+                        {
+                            DateTime d = DateOf(val("StartDate")); long every = Math.Max(1, ToLong(r["RecurEveryDay"]));
+                            string report = TypeInfo.Text(r["Report"]);
+                            r["StartDate"] = report == "W" ? d.AddDays(7 * Math.Max(1, ToLong(r["RecurEveryWeek"]))) : report == "M" ? d.AddMonths(1)
+                                : TypeInfo.Text(r["RepeatEvery"]) == "M" ? d.AddMinutes(every) : d.AddDays(every);
+                        }
+                        s.Store.Changed(Db); t.Done(done, 0x11, 1, 0xC5);
+                        return true;
+                    }
+                case "uspmailcancelstatusupdate":
+                    {
+                        // (@StrMailSchedule, @StrRALBETOSchedule: schedule keys, comma-separated): those schedules deactivated.
+                        var ids = (TypeInfo.Text(val("StrMailSchedule")) + "," + TypeInfo.Text(val("StrRALBETOSchedule"))).Split(',').Select(x => x.Trim()).Where(x => x != "").ToList();
+                        var tb = Master("MailRALBETOSchedule");
+                        var rows = tb.Rows.Cast<DataRow>().Where(r => ids.Contains(TypeInfo.Text(r[Pk(tb)]))).ToList();
+                        foreach (var r in rows) r["Deactivate"] = true;
+                        s.Store.Changed(Db); t.Done(done, 0x11, rows.Count, 0xC5);
+                        return true;
+                    }
+                case "uspmaildtlscheduletran":
+                case "uspmailscheduleforrpt":
+                case "uspralbetodtlscheduletran":
+                    {
+                        // A mail (its receiver, subject, message, attachment) or an SMS (mobile, message) queued for sending, unsent, in
+                        // tblMailDtl_Mas or tblRALBETODtl_Mas, as the program's mail and SMS timers read them.
+                        bool sms = n.ToLowerInvariant() == "uspralbetodtlscheduletran";
+                        var tb = Table(sms ? "tblRALBETODtl_Mas" : "tblMailDtl_Mas");
+                        var row = NewRow(tb);
+                        foreach (var c in new[] { "FKMailRALBETOScheduleID:ScheduleID", "ReciverTo:Receiver", "ReciverTo:EMailID", "ReciverCC:CCTo", "ReciverBCC:BCCTo", "Subject:Subject",
+                            "MessageDetail:MessageDetail", "MessageDetail:Message", "Attachment:Attachment", "MobileNo:MobileNo", "FKPartyID:FKPartyID", "PartyFlag:PartyFlag", "FKUserID:FKUserID" }.Select(x => x.Split(':')))
+                            if (tb.Columns.Contains(c[0]) && arg.ContainsKey(c[1])) Set(row, tb.Columns[c[0]], val(c[1]));
+                        row["Sent"] = false;
+                        tb.Rows.Add(row);
+                        s.Store.Changed(Db); t.Done(done, 0x11, 1, 0xC3);
+                        return true;
+                    }
+                case "uspralbetodtlgetall":
+                    {
+                        // (@FKUserID): the user's SMS not sent yet, with their key as PKID.
+                        var tb = Table("tblRALBETODtl_Mas");
+                        Emit(tb, tb.Rows.Cast<DataRow>().Where(r => TypeInfo.Text(r["FKUserID"]) == TypeInfo.Text(val("FKUserID")) && !TypeInfo.ToBool(r["Sent"])));
+                        return true;
+                    }
+                case "uspgetreminderscheduledata":
+                    {
+                        // (@IsFirstTime, @FKUserID): the people whose birthday (TranFlag B) or wedding day (A) is today, on the first call,
+                        // then the user's message schedules (M) not deactivated: Party, MobileNo (Phone2), Email, Message, StartDate, StartTime.
+                        var r1 = new DataTable("Table");
+                        foreach (var c in "TranFlag Party MobileNo Email Message StartTime".Split(' ')) r1.Columns.Add(c, typeof(string));
+                        r1.Columns.Add("StartDate", typeof(DateTime)); r1.Columns.Add("PKMailRALBETOScheduleID", typeof(long));
+                        if (TypeInfo.ToBool(val("IsFirstTime")))
+                            foreach (var f in new[] { "Customer", "Vendor", "ReferBy", "AddressBook" })
+                            {
+                                var tb = Master(f);
+                                foreach (DataRow r in tb.Rows)
+                                    foreach (var d in new[] { "DOB:B", "DOW:A" }.Select(x => x.Split(':')))
+                                        if (tb.Columns.Contains(d[0]) && !(r[d[0]] is DBNull) && DateOf(r[d[0]]).Month == DateTime.Today.Month && DateOf(r[d[0]]).Day == DateTime.Today.Day)
+                                            r1.Rows.Add(d[1], r[NameColumn(tb)], tb.Columns.Contains("Phone2") ? r["Phone2"] : "", tb.Columns.Contains("Email") ? r["Email"] : "", "", "", DBNull.Value, DBNull.Value);
+                            }
+                        var sch = Master("MailRALBETOSchedule");
+                        foreach (var r in sch.Rows.Cast<DataRow>().Where(r => TypeInfo.Text(r["TranFlag"]) == "M" && !TypeInfo.ToBool(r["Deactivate"]) && TypeInfo.Text(r["FKUserID"]) == TypeInfo.Text(val("FKUserID"))))
+                            r1.Rows.Add("M", "", r["MobileNo"], r["EMailID"], r["Message"], r["StartTime"], r["StartDate"], r[Pk(sch)]);
+                        t.Table(r1); t.Done(done, 0x11, r1.Rows.Count);
+                        return true;
+                    }
+                case "uspwebloginsert":
+                    {
+                        // (@Logexec, @Outputxml, @sp, @PKMainID, @ModeForm): the web log's row of a save (tblWebLog), not yet sent.
+                        var tb = Table("tblWebLog");
+                        var row = NewRow(tb);
+                        Set(row, tb.Columns["SPName"], val("sp")); Set(row, tb.Columns["XMLData"], TypeInfo.Text(val("Outputxml")) != "" ? val("Outputxml") : val("Logexec"));
+                        row["LogDate"] = DateTime.Now; row["LogStatus"] = false;
+                        tb.Rows.Add(row);
+                        s.Store.Changed(Db); t.Done(done, 0x11, 1, 0xC3);
+                        return true;
+                    }
+                case "uspaccommodationcheckduplicate":
+                    {
+                        // (@FKAccomTypeID, @Description): the accommodations of that type and description (the type master's check).
+                        var tb = Master("Accommodation");
+                        Emit(tb, tb.Rows.Cast<DataRow>().Where(r => TypeInfo.Text(r["FKAccomTypeID"]) == TypeInfo.Text(val("FKAccomTypeID"))
+                            && string.Equals(TypeInfo.Text(r["Description"]).Trim(), TypeInfo.Text(val("Description")).Trim(), StringComparison.OrdinalIgnoreCase)));
+                        return true;
+                    }
+
                 case "uspgetedilocations":
                     {
                         // (@BranchId) a branch's upload locations (EDILoc1, EDILoc2); (@PartyID, @TranType) those of the branch that
