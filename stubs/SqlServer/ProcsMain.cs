@@ -40,6 +40,103 @@ namespace SqlServerStandIn
             Match m;
             switch (n.ToLowerInvariant())
             {
+                case "usppurlotupdate":
+                    {
+                        // (@AddData: the line's data set, @StockDate): a new lot for the line's product (its batch, dates and rates), in @OutParam.
+                        var x = ReadRows(TypeInfo.Text(val("AddData")));
+                        var line = x.Tables.Contains("Detail") && x.Tables["Detail"].Rows.Count > 0 ? x.Tables["Detail"].Rows[0] : x.Tables.Count > 0 && x.Tables[0].Rows.Count > 0 ? x.Tables[0].Rows[0] : null;
+                        SetOut(arg, "OutParam", line == null ? 0L : NewLot(line));
+                        s.Store.Changed(Db); t.Done(done, 0x11, line == null ? 0 : 1, 0xC3);
+                        return true;
+                    }
+                case "uspgeneratenewstock":
+                    // (@FKProdID, @FKLocationID, @FKLotID, @EntryDate): a lot's stock at a location is summed from the entries' lines
+                    // (LotStock), so a new lot's stock, none yet, needs no row of its own.
+                    t.Done(done, 0x11, 0, 0xC3);
+                    return true;
+                case "uspgetentryno":
+                    {
+                        // (@tblName, @IDColumn, @FKSeriesID, @nUID): the entry's number.
+                        var tb = Table(TypeInfo.Text(val("tblName")));
+                        Scalar("EntryNo", tb.Rows.Cast<DataRow>().Where(r => TypeInfo.Text(r[TypeInfo.Text(val("IDColumn"))]) == TypeInfo.Text(val("nUID")) && ToLong(r["FKSeriesID"]) == ToLong(val("FKSeriesID")))
+                            .Select(r => ToLong(r["EntryNo"])).FirstOrDefault());
+                        return true;
+                    }
+                case "uspproduniquegetbyname":
+                    {
+                        // (@UniqueIDName, @FKProdID, @FKLocationID): the product's unique id of that name (at the location, 0: any).
+                        var tb = Table("tblProdUnique_Mas");
+                        Emit(tb, tb.Rows.Cast<DataRow>().Where(r => TypeInfo.Text(r["UniqueID"]) == TypeInfo.Text(val("UniqueIDName")) && TypeInfo.Text(r["FKProdID"]) == TypeInfo.Text(val("FKProdID"))
+                            && (ToLong(val("FKLocationID")) == 0 || ToLong(r["FKLocationID"]) == ToLong(val("FKLocationID")))));
+                        return true;
+                    }
+                case "usppurcrnotegetbyvendcrno":
+                    {
+                        // (@VendorCrNo): the purchase credit notes of that vendor's credit note number.
+                        var tb = TranTable(Trans.First(x => x.Aliases.Contains("PCRN")), "Transaction", false) ?? new DataTable("Table");
+                        Emit(tb, tb.Rows.Cast<DataRow>().Where(r => tb.Columns.Contains("VendorCrNoteNo") && TypeInfo.Text(r["VendorCrNoteNo"]).Trim() == TypeInfo.Text(val("VendorCrNo")).Trim()));
+                        return true;
+                    }
+                case "uspisbarcodechanged":
+                    {
+                        // 0 when the product's lot of that barcode (@FKLotID its key or its SrNo) still holds the values given (batch, colour,
+                        // MRP, dates, manufacturer, sale rate), else 1: a changed SKU, whose barcode the caller clears.
+                        var tb = Table("tblProdLot_Dtl");
+                        Func<object, string> norm = v => v is DateTime ? ((DateTime)v).Date.ToString("yyyyMMdd") : v is decimal || v is double ? Convert.ToDecimal(v).ToString("0.####", Inv) : TypeInfo.Text(v).Trim();
+                        bool same = tb.Rows.Cast<DataRow>().Any(r => TypeInfo.Text(r["FKProdID"]) == TypeInfo.Text(val("FKProdID")) && TypeInfo.Text(r["Barcode"]).Trim() == TypeInfo.Text(val("Barcode")).Trim()
+                            && new[] { "Batch", "Color", "MRP", "ExpiryDate", "MfgDate", "FKMfgGroupID", "SaleRate" }.All(c => !tb.Columns.Contains(c) || norm(r[c] is DBNull ? (object)"" : r[c]) == norm(val(c) == null || val(c) is DBNull ? (object)"" : val(c))));
+                        Scalar("Changed", same ? 0 : 1);
+                        return true;
+                    }
+                case "uspgetpartyidbyalias":
+                    {
+                        // (@PartyAlias, @PartyType C or V): the customer's or vendor's key of that alias, 0 for none.
+                        var tb = Master(TypeInfo.Text(val("PartyType")) == "V" ? "Vendor" : "Customer");
+                        Scalar("ID", tb.Rows.Cast<DataRow>().Where(r => string.Equals(TypeInfo.Text(r["Alias"]).Trim(), TypeInfo.Text(val("PartyAlias")).Trim(), StringComparison.OrdinalIgnoreCase)).Select(r => ToLong(r[Pk(tb)])).FirstOrDefault());
+                        return true;
+                    }
+                case "uspgetprodidbyupccode":
+                    {
+                        // (@UPCCode, @ProdAlias, ...): the product whose barcode is the UPC code, else whose alias is given, 0 for none.
+                        var tb = Master("Product");
+                        string upc = TypeInfo.Text(val("UPCCode")).Trim(), alias = TypeInfo.Text(val("ProdAlias")).Trim();
+                        Scalar("ID", tb.Rows.Cast<DataRow>().Where(r => upc != "" && tb.Columns.Contains("Barcode") && TypeInfo.Text(r["Barcode"]).Trim() == upc)
+                            .Concat(tb.Rows.Cast<DataRow>().Where(r => alias != "" && string.Equals(TypeInfo.Text(r["Alias"]).Trim(), alias, StringComparison.OrdinalIgnoreCase))).Select(r => ToLong(r[Pk(tb)])).FirstOrDefault());
+                        return true;
+                    }
+                case "usplinkedidget":
+                    {
+                        // (@AddData: an exported document's masters, @useAlias): for each master of it, a table (MasterType) of its rows:
+                        // their exported key (PKID, PartyMasterID), name and alias, and the local row they stand for (FKLinkedID): the one
+                        // an earlier import linked (tblImportIDs_Lnk), else the one of that alias (with @useAlias) or of that name; -1 for none.
+                        var x = ReadRows(TypeInfo.Text(val("AddData")));
+                        var families = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase) { { "Account", "Ledger" }, { "AccountGroup", "AccGroup" }, { "Attribute", "ProdAttr" },
+                            { "BillingHead", "BillingHead" }, { "Carrier", "Carrier" }, { "Category", "ProdCatg" }, { "CategoryGroup", "CategoryGroup" }, { "Color", "Color" }, { "Employee", "Employee" },
+                            { "Locality", "Locality" }, { "MktGroup", "Mkt" }, { "Product", "Product" }, { "Station", "Station" }, { "Tax", "Tax" } };
+                        var links = Table("tblImportIDs_Lnk");
+                        foreach (DataTable xt in x.Tables)
+                        {
+                            if (!families.ContainsKey(xt.TableName) || FamilyTables(families[xt.TableName]).Count == 0) continue;
+                            var tb = Master(families[xt.TableName]);
+                            string name = NameColumn(tb);
+                            var r1 = new DataTable(xt.TableName);
+                            foreach (var c in new[] { "MasterType", "PartyMasterName", "PartyMasterAlias" }) r1.Columns.Add(c, typeof(string));
+                            foreach (var c in new[] { "PKID", "PartyMasterID", "FKLinkedID" }) r1.Columns.Add(c, typeof(long));
+                            Func<DataRow, string, string> get = (r, c) => xt.Columns.Contains(c) ? TypeInfo.Text(r[c]).Trim() : "";
+                            foreach (DataRow r in xt.Rows)
+                            {
+                                long id = ToLong(get(r, "PKID") != "" ? get(r, "PKID") : get(r, Pk(tb)));
+                                string nm = get(r, name) != "" ? get(r, name) : get(r, "NameToDisplay"), alias = get(r, "Alias");
+                                long linked = links.Rows.Cast<DataRow>().Where(l => TypeInfo.Text(l["TableName"]) == xt.TableName && ToLong(l["FKID"]) == id).Select(l => ToLong(l["FKLinkedID"])).FirstOrDefault();
+                                if (linked == 0) linked = tb.Rows.Cast<DataRow>().Where(l => TypeInfo.ToBool(val("useAlias")) ? alias != "" && tb.Columns.Contains("Alias") && string.Equals(TypeInfo.Text(l["Alias"]).Trim(), alias, StringComparison.OrdinalIgnoreCase)
+                                    : nm != "" && string.Equals(TypeInfo.Text(l[name]).Trim(), nm, StringComparison.OrdinalIgnoreCase)).Select(l => ToLong(l[Pk(tb)])).DefaultIfEmpty(-1).First();
+                                r1.Rows.Add(xt.TableName, nm, alias, id, id, linked);
+                            }
+                            t.Table(r1); t.Done(done, 0x11, r1.Rows.Count);
+                        }
+                        return true;
+                    }
+
                 case "uspschedulegetlist": Emit(Master("MailRALBETOSchedule"), Master("MailRALBETOSchedule").Rows.Cast<DataRow>()); return true;
                 case "uspreportschedulegetall":
                 case "uspuserdefschedulegetall":
