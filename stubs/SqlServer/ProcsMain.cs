@@ -40,6 +40,34 @@ namespace SqlServerStandIn
             Match m;
             switch (n.ToLowerInvariant())
             {
+                case "uspupdatecostrate":
+                    {
+                        // (@ProdId, @LotId, @CostRate), or (@AddData: rows of FKProdID, FKLotID, CostRate): the lots' cost rates.
+                        var tb = Table("tblProdLot_Dtl");
+                        var given = arg.ContainsKey("AddData") ? ReadRows(TypeInfo.Text(val("AddData"))).Tables.Cast<DataTable>().Take(1).SelectMany(x => x.Rows.Cast<DataRow>())
+                            .Select(r => new[] { r["FKLotID"], r["CostRate"] }).ToList() : new List<object[]> { new[] { val("LotId"), val("CostRate") } };
+                        int n1 = 0;
+                        foreach (var g in given) foreach (var r in tb.Rows.Cast<DataRow>().Where(r => ToLong(r[Pk(tb)]) == ToLong(g[0]))) { Set(r, tb.Columns["CostRate"], g[1]); n1++; }
+                        s.Store.Changed(Db); t.Done(done, 0x11, n1, 0xC5);
+                        return true;
+                    }
+                case "uspgetlastlotofmrp":
+                    {
+                        // (@ProdID, @MRP, @MRPUnit, @StockDate): the product's last lot of that MRP, the stock date's or earlier.
+                        var tb = Table("tblProdLot_Dtl");
+                        Emit(tb, tb.Rows.Cast<DataRow>().Where(r => TypeInfo.Text(r["FKProdID"]) == TypeInfo.Text(val("ProdID")) && Convert.ToDecimal(r["MRP"] is DBNull ? 0 : r["MRP"]) == Convert.ToDecimal(val("MRP") ?? 0)
+                            && (!tb.Columns.Contains("StockDate") || r["StockDate"] is DBNull || DateOf(r["StockDate"]).Date <= DateOf(val("StockDate")).Date)).OrderByDescending(r => ToLong(r[Pk(tb)])).Take(1));
+                        return true;
+                    }
+                case "uspgetprodcoldtl":
+                    {
+                        // (@tableName, @ColName, @IDFieldName, @ID, @FKSeriesID): the entry's rows of that table (its product column beside them).
+                        var tb = Table(TypeInfo.Text(val("tableName")));
+                        Emit(tb, tb.Rows.Cast<DataRow>().Where(r => TypeInfo.Text(r[TypeInfo.Text(val("IDFieldName"))]) == TypeInfo.Text(val("ID"))
+                            && (!tb.Columns.Contains("FKSeriesID") || ToLong(r["FKSeriesID"]) == ToLong(val("FKSeriesID")))));
+                        return true;
+                    }
+
                 case "usppurlotupdate":
                     {
                         // (@AddData: the line's data set, @StockDate): a new lot for the line's product (its batch, dates and rates), in @OutParam.
