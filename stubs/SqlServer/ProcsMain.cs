@@ -1,17 +1,16 @@
 // Stands in for Microsoft SQL Server: the procedures that the main, common-master and system code (006_BL Main, CommonUI, the BL root; 010_SystemClass; 014_Dravevo; 004; 023) calls,
-// with the behaviour their callers imply.
-//   usp<X>GetID, uspGet<X>IDByName   the key of master X's row whose column the parameter names holds its value (its name
-//                              column when none), case-insensitive, 0 for none: in @OutParam and as a scalar;
-//   usp<X>Import...            an imported row of master X, stored as usp<X>AddUpd stores it (its key the file's);
-//   uspGetAlias                the highest numeric value of a master's alias column (@TableName, @ColumnName), 0 for none;
-//   uspGetNewTaxCode           the tax code the tax master makes (@Code: applied on, type, rate), with the first number
-//                              that makes it one no tax holds when the code itself is taken;
-//   uspTaxIsEditable           the tables whose FK...TaxID columns refer to the tax ('' when none);
-//   uspUserBillingLocGet       the billing locations user @MainID works at (tblUserLoc), for a new user to tick (Select false);
-//   uspUserCheck               the user of employee (or other person) @FKEmpID of @Type, 0 for none;
-//   uspChangeUserPassword      a user's password (Pwd);
-//   uspUpdateSysDef            the registered company's name, address and station as the system defaults CompanyName,
-//                              CompanyAdd and Station (of no user).
+// with the behaviour their callers imply (each case says what it gives):
+//   families: usp<X>GetID, uspGet<X>IDByName   the key of master X's row whose column the parameter names holds its value
+//                              (its name column when none), case-insensitive, 0 for none: in @OutParam and as a scalar;
+//                              usp<X>Import...   an imported row of master X, stored as usp<X>AddUpd stores it (its key the file's);
+//                              uspUpdate<Pur|Sales><Order|Challn|Return>DueQty   each line of a period's entries due its quantity
+//                              less that of the lines brought from it;
+//   the masters' saves and checks (a new tax code, a tax's references, aliases, duplicates, captions, discounts, series periods,
+//   bookings, roles), the user master and the login's reads of a user (its billing locations, its employee's user, password,
+//   company defaults), the system maintenance jobs (change series, category, merge masters, close the year), the query
+//   screen (tables, columns, a query run), the mail and SMS schedules and queues (tblMailDtl_Mas, tblRALBETODtl_Mas), and
+//   the lookups of the entries' lines and imports (lots, unique ids, barcodes, packing, vouchers, links of imported masters).
+// Not served (README, "Procedures left unserved"): those computed across transactions, those of the licence, those nothing reaches.
 using System;
 using System.Collections.Generic;
 using System.Data;
