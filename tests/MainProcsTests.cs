@@ -304,5 +304,90 @@ namespace Dravevo.Tests
             Assert.Equal("Beverages 100000000001 " + sale + " " + purchase, catg["Category"] + " " + catg["Alias"] + " " + catg["FKSaleTaxID"] + " " + catg["FKPurchaseTaxID"]);
             Assert.Equal("Tea " + catg["PKProdCatgID"], listed);
         }
+
+        /// <summary>
+        /// System maintenance's Change Category (frmChangeCatg's calls): the old category's products are listed unticked
+        /// (uspGetProdByCatg); the one ticked moves to the new category (uspUpdateCagchange), the other stays.
+        /// </summary>
+        [Fact]
+        public void Change_category_moves_the_ticked_products_of_a_category()
+        {
+            string listed = null, after = null;
+            PayrollScreenTests.NewDatabaseAndLogin(sql, "ChCatg");
+            string errors = DeployDatabaseTests.ErrorsLogged(() =>
+            {
+                var catg = new wsTrekkerWinServices.wsProdCategoryServices();
+                long oldCatg = Save(catg, catg.dsProdCategory, "Category", "Tea"), newCatg = Save(catg, catg.dsProdCategory, "Category", "Coffee");
+                var prod = new wsTrekkerWinServices.wsProductMaster();
+                foreach (var name in new[] { "Assam", "Mocha" }) Save(prod, prod.dsProduct, "Product", name, "NameToDisplay", name, "FKProdCatgID", oldCatg);
+                var change = new wsTrekkerWinServices.wsCatgChange();
+                var list = change.wsGetProdbyCatg(oldCatg).Tables[0];
+                listed = string.Join(", ", list.Rows.Cast<DataRow>().Select(r => r["NameToDisplay"] + " " + r["Select"]));
+                change.wsUpdateCatgInTran(newCatg, list.Rows[1]["PKProdID"].ToString().PadRight(12, ' '), false);
+                prod.wsGetData();
+                after = string.Join(", ", prod.dsProductList.Tables[0].Rows.Cast<DataRow>().Select(r => r["NameToDisplay"] + " " + r["FKProdCatgID"]));
+            });
+            Assert.True(errors == "", errors);
+            Assert.Equal("Assam False, Mocha False", listed);
+            Assert.Equal("Assam 1, Mocha 2", after);
+        }
+
+        /// <summary>
+        /// Merge Masters (frmMergeMaster's calls): the country master's names for the value lists (uspGetMergeMasDDData);
+        /// merging India into Bharat moves India's state to Bharat and India goes (uspUpdateMasterMerge).
+        /// </summary>
+        [Fact]
+        public void Merging_a_master_into_another_moves_its_references_and_drops_it()
+        {
+            string values = null, states = null, countries = null;
+            PayrollScreenTests.NewDatabaseAndLogin(sql, "Merge");
+            string errors = DeployDatabaseTests.ErrorsLogged(() =>
+            {
+                var country = new wsTrekkerWinServices.wsCountry();
+                long india = Save(country, country.dsCountry, "Country", "India"), bharat = Save(country, country.dsCountry, "Country", "Bharat");
+                var state = new wsTrekkerWinServices.wsState();
+                Save(state, state.dsState, "State", "Kerala", "FKCountryID", india);
+                var merge = new wsTrekkerWinServices.wsmergeMaster();
+                values = string.Join(", ", merge.wsGetDropDownData("tblCountry_Mas", "PKCountryID", "Country").Tables[0].Rows.Cast<DataRow>().Select(r => r["Country"] + " " + r["PKCountryID"]));
+                var pairs = new DataSet(); pairs.Tables.Add("Table1"); pairs.Tables[0].Columns.Add("OldValue"); pairs.Tables[0].Columns.Add("NewValue");
+                pairs.Tables[0].Rows.Add(india, bharat);
+                // The key the merge screen makes of the master's key column: PKCountryID gives FKCountry.
+                merge.wsSetMasterMerge("FKCountry", pairs);
+                state.wsGetData();
+                states = string.Join(", ", state.dsStateList.State_Mas.Rows.Cast<DataRow>().Select(r => r["State"] + " " + r["FKCountryID"]));
+                countries = string.Join(", ", merge.wsGetDropDownData("tblCountry_Mas", "PKCountryID", "Country").Tables[0].Rows.Cast<DataRow>().Select(r => r["Country"]));
+            });
+            Assert.True(errors == "", errors);
+            Assert.Equal("Bharat 2, India 1", values);
+            Assert.Equal("Kerala 2", states);
+            Assert.Equal("Bharat", countries);
+        }
+
+        /// <summary>
+        /// The query screen (frmQueryCreate's Execute): its query runs on the database with the screen's values as its
+        /// parameters (uspGetQueryResult), and its table list and a table's columns come from the database (uspGetAllUserTables,
+        /// uspGetAllColumnsAndType).
+        /// </summary>
+        [Fact]
+        public void The_query_screens_query_runs_with_its_values_and_lists_the_databases_tables()
+        {
+            string result = null, columns = null;
+            bool listed = false;
+            PayrollScreenTests.NewDatabaseAndLogin(sql, "Query");
+            string errors = DeployDatabaseTests.ErrorsLogged(() =>
+            {
+                var country = new wsTrekkerWinServices.wsCountry();
+                foreach (var c in new[] { "India", "Nepal" }) Save(country, country.dsCountry, "Country", c);
+                var q = new wsTrekkerWinServices.wsQueryDesigner();
+                result = string.Join(", ", q.WsGetQueryResult("Select Country From tblCountry_Mas Where PKCountryID = @MainID", "", "", "", "", "", "", "2", DateTime.Today, DateTime.Today, "")
+                    .Tables[0].Rows.Cast<DataRow>().Select(r => r[0]));
+                listed = q.wsGetAllUserTables().Tables[0].Rows.Cast<DataRow>().Any(r => (string)r["TableName"] == "tblCountry_Mas");
+                columns = string.Join(", ", q.WsGetAllRelatedColumnsAndTypes("tblCountry_Mas").Tables[0].Rows.Cast<DataRow>().Take(2).Select(r => r["ColumnsName"] + " " + r["ColumnType"]));
+            });
+            Assert.True(errors == "", errors);
+            Assert.Equal("Nepal", result);
+            Assert.True(listed);
+            Assert.Equal("PKCountryID bigint, Country nvarchar", columns);
+        }
     }
 }
