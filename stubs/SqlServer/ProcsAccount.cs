@@ -1,8 +1,7 @@
 // Stands in for Microsoft SQL Server: the procedures that the accounts, payroll, VAT forms and utilities code (006_BL Account, Payroll, VatForms, VAT_Forms, Utilities; 014_Dravevo Utilities) calls,
 // with the behaviour their callers imply:
-//   usp<X>GetID (@<Column> -> @OutParam)   the id of the row of master X whose column holds the name (the export and import
-//                              screen's references, found by name; 0 for none); usp<X>ImportRowNew   a branch's master row
-//                              saved under its own key (frmSetProdIDByAlias); uspGetExportProdCatg   the categories as their
+//   usp<X>ImportRowNew         a branch's master row saved under its own key (frmSetProdIDByAlias), the accounts' (Acc) the
+//                              ledger's (the import's usp<X>GetID, the other imports: ProcsMain.cs); uspGetExportProdCatg   the categories as their
 //                              import lays them out; uspDynamicFormsImport, uspDynamicFrmMenuGet   the dynamic forms;
 //   uspVoucherFinalUpdate      a draft voucher made final (the voucher list's Post);
 //   payroll: uspPRGetEmpAdvance, uspPRGetLoanBalByID   an employee's advances (tblPRAdv_Dtl) less what salary entries
@@ -375,16 +374,6 @@ namespace SqlServerStandIn
                     return true;
             }
             Match m;
-            if ((m = Regex.Match(n, @"^usp(?<f>\w+)GetID$", RegexOptions.IgnoreCase)).Success && FamilyTables(m.Groups["f"].Value).Count > 0)
-            {
-                // usp<X>GetID (@<Column> -> @OutParam): the id of master X's row whose column (the one the parameter names, else the
-                // table's name column) holds the name, as SQL matches it; 0 for none (the import then makes the row).
-                var tb = FamilyTables(m.Groups["f"].Value)[0];
-                var p = arg.Values.FirstOrDefault(x => !x.Output);
-                string col = p != null && tb.Columns.Contains(p.Name.TrimStart('@')) ? p.Name.TrimStart('@') : NameColumn(tb), name = p == null ? "" : TypeInfo.Text(p.Value).Trim();
-                SetOut(arg, "OutParam", tb.Rows.Cast<DataRow>().Where(r => string.Equals(TypeInfo.Text(r[col]).Trim(), name, StringComparison.OrdinalIgnoreCase)).Select(r => ToLong(r[Pk(tb)])).FirstOrDefault());
-                return true;
-            }
             if ((m = Regex.Match(n, @"^usp(?<f>\w+)ImportRowNew$", RegexOptions.IgnoreCase)).Success)
             {
                 // usp<X>ImportRowNew (@AddData): another branch's master row saved under its own key, as usp<X>AddUpd keeps a
