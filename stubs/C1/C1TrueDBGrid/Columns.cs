@@ -66,19 +66,21 @@ namespace C1.Win.C1TrueDBGrid
 
         // The value of this column in the current row; setting it writes the cell (the adding row of a bound grid has no data row to write to
         // until the user's typing adds it: Mono's grid counts that row as its adding row while it raises UserAddedRow, C1's OnAddNew).
-        // As C1's, an empty text empties a column of another type.
+        // As C1's, an empty text empties a column of another type. The current cell, while edited, holds the editor's value (so BeforeColUpdate reads the typed one).
         public object Value
         {
-            get { return CellValue(RowOf()); }
-            set { int r = RowOf(); if (grid != null && r >= 0 && r < grid.Rows.Count && !(grid.Rows[r].IsNewRow && grid.DataSource != null && grid.Rows[r].DataBoundItem == null)) grid.Rows[r].Cells[col.Index].Value = value == null || value as string == "" && col.ValueType != null && col.ValueType != typeof(string) ? DBNull.Value : value; }
+            get { var c = Edited(); if (c == null) return CellValue(RowOf()); try { return c.ParseFormattedValue(grid.EditingControl.Text, c.InheritedStyle, null, null) ?? DBNull.Value; } catch (FormatException) { return grid.EditingControl.Text; } }
+            set { if (Edited() != null) grid.EditingControl.Text = Convert.ToString(value); int r = RowOf(); if (grid != null && r >= 0 && r < grid.Rows.Count && !(grid.Rows[r].IsNewRow && grid.DataSource != null && grid.Rows[r].DataBoundItem == null)) grid.Rows[r].Cells[col.Index].Value = value == null || value as string == "" && col.ValueType != null && col.ValueType != typeof(string) ? DBNull.Value : value; }
         }
+
+        DataGridViewCell Edited() => grid != null && grid.IsCurrentCellInEditMode && grid.CurrentCell != null && grid.CurrentCell.ColumnIndex == col.Index && grid.EditingControl != null ? grid.CurrentCell : null;
 
         // The text shown for the current row (the editor's text while the cell is edited).
         public string Text
         {
             get
             {
-                if (grid != null && grid.IsCurrentCellInEditMode && grid.CurrentCell != null && grid.CurrentCell.ColumnIndex == col.Index && grid.EditingControl != null)
+                if (Edited() != null)
                     return grid.EditingControl.Text;
                 return CellText(RowOf());
             }
