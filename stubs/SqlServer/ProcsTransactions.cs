@@ -407,7 +407,7 @@ namespace SqlServerStandIn
                         // (@Barcode, @FKLocationID, @FKProdID, @FKLotID, @ZeroQty, @InvoiceDate, @NameToDisplay, @ProdOptOn, @ProdCatgFilter):
                         // the product a line names (by id, else by barcode, a lot's barcode or a unique id, else by name or, with
                         // ProdOptOn A, alias), with its stock at the location; its lots with their stock (those holding stock
-                        // unless ZeroQty; the line's own lot only when given; ProdBarcode the product's), as Batch and ProdLot_Dtl; the unique id scanned.
+                        // unless ZeroQty; the line's own lot only when given; ProdBarcode the product's, Rate its sale rate), as Batch and ProdLot_Dtl; the unique id scanned.
                         var prods = Table("tblProd_Mas");
                         var lots = Db.Tables.Contains("tblProdLot_Dtl") ? Db.Tables["tblProdLot_Dtl"] : null;
                         var uniques = Db.Tables.Contains("tblProdUnique_Mas") ? Db.Tables["tblProdUnique_Mas"] : null;
@@ -449,11 +449,14 @@ namespace SqlServerStandIn
                             foreach (var c in new[] { "CurStock", "CurStockUnit2", "LotCurQty", "Stock", "CurrQty" }) if (!r.Columns.Contains(c)) r.Columns.Add(c, typeof(decimal));
                             if (!r.Columns.Contains("TranAlias")) r.Columns.Add("TranAlias", typeof(string));
                             if (!r.Columns.Contains("ProdBarcode")) r.Columns.Add("ProdBarcode", typeof(long));
+                            if (!r.Columns.Contains("Rate")) r.Columns.Add("Rate", typeof(decimal));
                             foreach (var x in lotRows)
                             {
                                 var row = r.NewRow(); foreach (DataColumn c in lots.Columns) row[c.ColumnName] = x[c];
                                 long id = ToLong(x[Pk(lots)]);
                                 row["CurStock"] = row["LotCurQty"] = row["Stock"] = row["CurrQty"] = stock[id]; row["CurStockUnit2"] = LotStock(id, location, "TotalQtyUnit2");
+                                // The lot's sale rate, which a line taking the lot is given as its SaleRate (blTran.blSetLotInfo).
+                                if (lots.Columns.Contains("SaleRate")) row["Rate"] = x["SaleRate"];
                                 // The alias of the entry that brought the lot in (its series').
                                 var inSeries = lots.Columns.Contains("InTrnFKSeriesID") ? SeriesRow(ToLong(x["InTrnFKSeriesID"])) : null;
                                 row["TranAlias"] = inSeries == null || !inSeries.Table.Columns.Contains("TranAlias") ? "" : TypeInfo.Text(inSeries["TranAlias"]);
