@@ -365,7 +365,7 @@ namespace VelveMex.DataSets
 
         public decimal pDistributionRate { get { try { return (decimal)this["pDistributionRate"]; } catch { return 0; } } set { this["pDistributionRate"] = (decimal)value; } }
 
-        public long FKReturnTypeID { get { try { return (long)this["FKReturnTypeID"]; } catch { return 0; } } set { this["FKReturnTypeID"] = (long)value; } }
+        public long FKReturnTypeID { get { try { return (long)this["ReturnTypeID"]; } catch { return 0; } } set { this["ReturnTypeID"] = (long)value; } }
 
         public string InvoiceNo { get { try { return (string)this["InvoiceNo"]; } catch { return ""; } } set { this["InvoiceNo"] = value; } }
 
