@@ -213,13 +213,15 @@ namespace C1.Win.C1TrueDBGrid
                 row = cm.Position;
                 RaiseAddNew();
             }
-            // As C1 has it, the column's Value is the new value while BeforeColUpdate runs (OldValue the old one).
+            // As C1 has it, the column's Value is the new value while BeforeColUpdate runs (OldValue the old one), the row's data
+            // still the old one until the update.
             object old = Rows[row].Cells[col].Value;
             Row = row;
-            Rows[row].Cells[col].Value = value ?? DBNull.Value;
             var a = new BeforeColUpdateEventArgs(col, DisplayOf(col), old);
-            OnBeforeColUpdate(a);
-            if (a.Cancel) { Rows[row].Cells[col].Value = old; return; }
+            pickRow = row; pickCol = col; picked = value ?? DBNull.Value;
+            try { OnBeforeColUpdate(a); } finally { pickRow = pickCol = -1; }
+            if (a.Cancel) return;
+            Rows[row].Cells[col].Value = value ?? DBNull.Value;
             rowDirty = true;
             OnAfterColUpdate(new ColEventArgs(col, DisplayOf(col)));
         }

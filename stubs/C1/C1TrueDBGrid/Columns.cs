@@ -88,13 +88,14 @@ namespace C1.Win.C1TrueDBGrid
         public object CellValue(int row)
         {
             if (grid == null || col.Index < 0 || row < 0 || row >= grid.Rows.Count) return DBNull.Value;
+            if (grid.pickCol == col.Index && grid.pickRow == row) return grid.picked;
             return ItemValue(row) ?? grid.Rows[row].Cells[col.Index].Value ?? DBNull.Value;
         }
 
         public string CellText(int row)
         {
             if (grid == null || col.Index < 0 || row < 0 || row >= grid.Rows.Count) return "";
-            object item = ItemValue(row);
+            object item = grid.pickCol == col.Index && grid.pickRow == row ? grid.picked : ItemValue(row);
             object v = item == null ? grid.Rows[row].Cells[col.Index].FormattedValue : item is IFormattable ? ((IFormattable)item).ToString(col.DefaultCellStyle.Format, null) : item;
             return v == null ? "" : v.ToString();
         }

@@ -14,6 +14,8 @@ namespace C1.Win.C1TrueDBGrid.BaseGrid
     {
         internal readonly List<C1DataColumn> dataColumns = new List<C1DataColumn>();
         internal C1DataColumn pending;
+        // The cell a drop-down's pick is going to, and its value, while BeforeColUpdate runs (C1TrueDBGrid.Pick).
+        internal int pickRow = -1, pickCol = -1; internal object picked;
         readonly Dictionary<string, C1DataColumn> retired = new Dictionary<string, C1DataColumn>(StringComparer.OrdinalIgnoreCase);
         Style style = new Style(), headingStyle = new Style(), evenRowStyle = new Style(), oddRowStyle = new Style(), highLightRowStyle = new Style();
 
