@@ -838,6 +838,8 @@ namespace SqlServerStandIn
                     foreach (DataRow r in tb.Rows)
                     {
                         if (ToLong(r["FKLotID"]) != lot) continue;
+                        // A line taking a challan's line (an invoice of a delivered challan) moves no stock of its own: the challan moved it.
+                        if (tb.Columns.Contains("FKChallanID") && ToLong(r["FKChallanID"]) > 0 && new[] { "SPSL", "PPSL" }.Contains(SeriesAlias(ToLong(r["FKChallanSrID"])))) continue;
                         string flag = TypeInfo.Text(r["StockFlag"]).Trim();
                         decimal q = r[qty] is DBNull ? 0 : Convert.ToDecimal(Cast(r[qty], typeof(decimal)), Inv);
                         if (location <= 0 || !tb.Columns.Contains("FKLocationID") || ToLong(r["FKLocationID"]) == location) sum += flag == "I" ? q : flag == "O" ? -q : 0;
@@ -1048,7 +1050,8 @@ namespace SqlServerStandIn
                 var tb = xt.TableName == "Transaction" ? main : TranTable(tr, xt.TableName, true);
                 string own = xt.TableName == "Transaction" ? "PKInvID" : xt.TableName == "Detail" || xt.TableName == "ReturnDtl" ? "ID" : null;
                 if (own == "PKInvID" && !xt.Columns.Contains(own)) xt.Columns.Add(own);
-                if (own != null && xt.Columns.Contains(own)) foreach (DataRow xr in xt.Rows) xr[own] = id.ToString();
+                // A line's ID is its entry's, unless it names another entry (a cheque deposit's line: the receipt of the cheque).
+                if (own != null && xt.Columns.Contains(own)) foreach (DataRow xr in xt.Rows) if (own == "PKInvID" || ToLong(xr[own]) <= 0) xr[own] = id.ToString();
                 foreach (DataColumn xc in xt.Columns)
                     if (!tb.Columns.Contains(xc.ColumnName)) tb.Columns.Add(xc.ColumnName, TranType(xc.ColumnName, xt));
                 if (tb != main)
@@ -1178,6 +1181,12 @@ namespace SqlServerStandIn
                     }
                 }
             return string.Join(", ", found);
+        }
+
+        string SeriesAlias(long id)
+        {
+            var sr = SeriesRow(id);
+            return sr == null || !sr.Table.Columns.Contains("TranAlias") ? "" : TypeInfo.Text(sr["TranAlias"]).Trim();
         }
 
         DataRow SeriesRow(long id)
