@@ -74,6 +74,7 @@ namespace Dravevo.Tests
             d.FKSeriesID = h.FKSeriesID; d.SrNo = 1; d.FKProdID = 1; d.NameToDisplay = "Tea"; d.Batch = "B1"; d.MRP = 50; d.Rate = alias == "PINV" ? 40 : 45; d.SaleRate = 45;
             d.Qty = d.TotalQty = qty; d.StockFlag = stockFlag; d.FKLocationID = 1; d.FKLotID = lot;
             ws.dsInvoice.Detail.AddRow(d);
+            h.NetAmt = h.TotalAmt = qty * d.Rate;
             return ws.wsSaveData(true);
         }
 
@@ -234,6 +235,108 @@ namespace Dravevo.Tests
             Assert.True(challanDue);
             Assert.False(returnMore);
             Assert.True(returnDue);
+        }
+
+        [Fact]
+        public void The_orders_and_the_challans_of_a_customer_are_converted_into_invoices_of_their_lines_still_due()
+        {
+            int ordersBefore = -1, ordersAfter = -1, challansBefore = -1, challansAfter = -1; bool converted = false; string lines = null; long order = 0, challan = 0;
+            InShop((main, customer) =>
+            {
+                order = Entry(new wsTrekkerWinServices.wsSalesOrder(), "SORD", customer, 5, 'N', 0);
+                challan = Entry(new wsTrekkerWinServices.wsSalesChallan(), "SPSL", customer, 3, 'O', 1);
+                var ws = new wsTrekkerWinServices.wsSalesInvoice();
+                // Sales order to invoice (Utilities.frmSalesOrdToInv): the customer's orders listed, one ticked, converted.
+                var orders = ws.wsSalesOrdNoGet(customer).Tables[0];
+                ordersBefore = orders.Rows.Count;
+                converted = ws.wsConvertSalesOrdToInv(order.ToString().PadRight(20, ' ') + ":" + Series("SORD").ToString().PadRight(20, ' '), Series("SINV"), DateTime.Now, customer, false, 0, "Distribution Invoice", "", "", "", "", "");
+                ordersAfter = ws.wsSalesOrdNoGet(customer).Tables[0].Rows.Count;
+                // Challans to invoice (Sale.frmConvertChallanToInvoice): the challans of the period listed, one ticked, converted.
+                var challans = ws.wsGetChallanList(DateTime.Now.AddDays(-1), DateTime.Now, null, Series("SINV")).Tables[0];
+                challansBefore = challans.Rows.Count;
+                ws.wsConvertChallanList(challan.ToString().PadRight(20, ' ') + Series("SPSL").ToString().PadRight(20, ' '), "", DateTime.Now, 1, 0);
+                challansAfter = ws.wsGetChallanList(DateTime.Now.AddDays(-1), DateTime.Now, null, Series("SINV")).Tables[0].Rows.Count;
+                lines = string.Join(", ", ws.wsGetIDList(new[] { "TranAlias" }, new object[] { "SINV" }).Tables[0].Rows.Cast<DataRow>().Select(r =>
+                {
+                    ws.wsGetData(Convert.ToInt64(r["FKSeriesID"]), Convert.ToInt64(r["ID"]));
+                    var d = ws.dsInvoice.Detail[0];
+                    return r["InvoiceNo"] + " " + (d.FKOrderID > 0 ? "order " + d.FKOrderID : "challan " + d.FKChallanID) + " " + d.Qty.ToString("0") + " lot " + d.FKLotID;
+                }));
+            });
+            Assert.Equal(1, ordersBefore);
+            Assert.True(converted);
+            Assert.Equal(0, ordersAfter);
+            Assert.Equal(1, challansBefore);
+            Assert.Equal(0, challansAfter);
+            Assert.Equal("SINV1 order " + order + " 5 lot 1, SINV2 challan " + challan + " 3 lot 1", lines);
+        }
+
+        [Fact]
+        public void A_receipt_on_account_is_an_advance_until_the_auto_adjustment_settles_the_customers_invoice_with_it()
+        {
+            int advances = -1, advancesAfter = -1; decimal dueBefore = -1, dueAfter = -1; bool adjusted = false;
+            InShop((main, customer) =>
+            {
+                var sales = new wsTrekkerWinServices.wsSalesInvoice();
+                long sale = Entry(sales, "SINV", customer, 4, 'O', 1);
+                sales.wsGetData(Series("SINV"), sale);
+                var receipts = new wsTrekkerWinServices.wsReceipts();
+                receipts.wsGetData(0, 0);
+                var h = receipts.dsInvoice.Transaction.GetNewRow();
+                h.FKSeriesID = Series("RCPT"); h.EntryDate = DateTime.Now; h.FKPartyID = customer; h.FKLocationID = 1; h.PostInAc = false; h.CashAmt = h.TotalAmt = 100;
+                receipts.dsInvoice.Transaction.AddRow(h);
+                receipts.wsSaveData(true);
+                dueBefore = receipts.wsGetDueAmount(sale, Series("SINV"), false);
+                // The invoice's payment details list the customer's advances (Base.frmPaymentDetails).
+                sales.wsGetAdvanceDtl(0, customer, false);
+                advances = sales.dsInvoice.AdvanceAdjList.Count;
+                // Auto adjust (Receivable.frmAutoAdjust), as on today.
+                adjusted = receipts.wsAdjustRecieptDtl(DateTime.Now, 0, "", customer);
+                dueAfter = receipts.wsGetDueAmount(sale, Series("SINV"), false);
+                sales.wsGetAdvanceDtl(0, customer, false);
+                advancesAfter = sales.dsInvoice.AdvanceAdjList.Count;
+            });
+            Assert.Equal(1, advances);
+            Assert.True(adjusted);
+            Assert.Equal(0, advancesAfter);
+            Assert.Equal("180 80", dueBefore.ToString("0") + " " + dueAfter.ToString("0"));
+        }
+
+        [Fact]
+        public void A_counter_sale_of_the_day_ticked_in_Create_Invoice_becomes_a_sales_invoice()
+        {
+            int sales = -1, left = -1; string invoice = null;
+            InShop((main, customer) =>
+            {
+                var counter = new wsTrekkerWinServices.wsSalesInvoice();
+                long cs = Convert.ToInt64(new wsTrekkerWinServices.wsGeneralService().wsGetSeriesList("SINV", "0", DBNull.Value, 0, 'B', "").Tables[0].Rows.Cast<DataRow>().First(r => r["Series"].ToString() == "CS")["PKSeriesID"]);
+                foreach (var q in new[] { 2m, 1m })
+                {
+                    counter.wsGetData(0, 0);
+                    var h = counter.dsInvoice.Transaction.GetNewRow();
+                    h.FKSeriesID = cs; h.EntryDate = DateTime.Now; h.FKPartyID = customer; h.FKLocationID = 1; h.PostInAc = false;
+                    counter.dsInvoice.Transaction.AddRow(h);
+                    var d = counter.dsInvoice.Detail.GetNewRow();
+                    d.FKSeriesID = cs; d.SrNo = 1; d.FKProdID = 1; d.NameToDisplay = "Tea"; d.Rate = 45; d.Qty = d.TotalQty = q; d.StockFlag = 'O'; d.FKLocationID = 1; d.FKLotID = 1;
+                    counter.dsInvoice.Detail.AddRow(d);
+                    counter.wsSaveData(true);
+                }
+                // Counter Sales' Create Invoice (Sale.frmCreateInvoice): the day's sales listed, the first ticked.
+                var ws = new wsTrekkerWinServices.wsSalesInvoice();
+                var ds = new dsPurchase();
+                ws.wsGetCounterSalesTrnDtl(ds, DateTime.Now.Date, cs);
+                sales = ds.Transaction.Count;
+                ds.Transaction.Rows[0]["Select"] = true;
+                ws.wsCounterSalesToInv(ds, Series("SINV"), DateTime.Now.Date, 1, cs);
+                ws.wsGetCounterSalesTrnDtl(ds, DateTime.Now.Date, cs);
+                left = ds.Transaction.Count;
+                var made = ws.wsGetIDList(new[] { "TranAlias" }, new object[] { "SINV" }).Tables[0].Rows.Cast<DataRow>().Single(r => Convert.ToInt64(r["FKSeriesID"]) == Series("SINV"));
+                ws.wsGetData(Series("SINV"), Convert.ToInt64(made["ID"]));
+                invoice = made["InvoiceNo"] + " " + ws.dsInvoice.Detail[0].Qty.ToString("0");
+            });
+            Assert.Equal(2, sales);
+            Assert.Equal(1, left);
+            Assert.Equal("SINV1 2", invoice);
         }
     }
 }
