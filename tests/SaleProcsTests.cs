@@ -338,5 +338,25 @@ namespace Dravevo.Tests
             Assert.Equal(1, left);
             Assert.Equal("SINV1 2", invoice);
         }
+
+        [Fact]
+        public void The_system_maintenances_reposting_of_sales_orders_keeps_each_order_lines_due_quantity()
+        {
+            bool reposted = false; decimal due = -1;
+            InShop((main, customer) =>
+            {
+                long order = Entry(new wsTrekkerWinServices.wsSalesOrder(), "SORD", customer, 5, 'N', 0);
+                var invoice = new wsTrekkerWinServices.wsSalesInvoice();
+                var line = Taking(invoice, "SINV", "Order", order, "SORD", 2);
+                line.StockFlag = 'O';
+                invoice.wsSaveData(true);
+                reposted = new wsTrekkerWinServices.wsTranIntegiety().wsRePostSalesOrder(DateTime.Now.AddDays(-1), DateTime.Now);
+                var orders = new wsTrekkerWinServices.wsSalesOrder();
+                orders.wsGetData(Series("SORD"), order);
+                due = Convert.ToDecimal(orders.dsInvoice.Detail.Rows[0]["DueQty"]);
+            });
+            Assert.True(reposted);
+            Assert.Equal(3m, due);
+        }
     }
 }

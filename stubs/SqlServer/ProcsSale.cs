@@ -6,7 +6,14 @@
 //   kept by ProcsTransactions.cs). uspSalesInvGetOrd, uspSalesInvGetChallan, uspSalesCrNoteGetInv: the lines of a party's
 //   entries still due (as dsInvoiceList's InvList); uspGetDueQtyforDistChln, uspGetDueQtyforSalesRtn: a line's due quantity;
 //   uspCheckRtnQtyAccInv: whether an invoice line is due the quantity a return adds; uspUpdateSalesOrderDueQty: the sales
-//   orders' lines' DueQty written as so computed. uspSalesOrdIsExist, uspSalesCrNoteIsExist: the entries that took lines of one.
+//   orders' lines' DueQty written as so computed. The reference checks (uspSalesOrdIsExist, uspSalesCrNoteIsExist, the cheque
+//   entries', uspChequeNoDeleteCheck): the entries that took lines of one, or name it.
+//   Amounts: an invoice's due (uspGetRcptDueAmt), a party's advances (uspSalesInvGetReceipt), the receipts' auto adjustment
+//   (uspRecieptAdjustDtl), a customer's balance and points, the cheques to deposit (uspChequesGetAll).
+//   Conversions into sales invoices: orders (uspSalesOrdNoGet, uspSalesOrdToInv), challans (uspGetChallanList,
+//   uspConvertChallanList), counter sales (uspGetCounterSalesTrnDtl, uspCounterSalesToInv). And the payment counter's history
+//   and undo, the opening pending bills (tblReceivables_Trn, tblPayables_Trn), a customer's price list, the cheque book's
+//   cheque, a promotion's duplicate check, the dynamic forms' auto-complete.
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1113,7 +1113,7 @@ namespace SqlServerStandIn
 
         /// <summary>
         /// The entries of the family in the list screens' filters (blGeneral.blGetIDList): alias, date range, party,
-        /// posting account, series, entry number range; as ID (and PKID), FKSeriesID, Series, InvoiceNo, EntryDate, Party.
+        /// posting account, series, entry number range; as ID (and PKID and its key, PKSalesOrdID), FKSeriesID, Series, InvoiceNo, EntryDate, Party.
         /// </summary>
         void TranIDs(Tran tr, Dictionary<string, Param> arg)
         {
@@ -1121,7 +1121,7 @@ namespace SqlServerStandIn
             var main = TranTable(tr, "Transaction", true);
             Func<string, object> col = c => null;
             var r = new DataTable("Table");
-            r.Columns.Add("ID", typeof(long)); r.Columns.Add("PKID", typeof(long)); r.Columns.Add("FKSeriesID", typeof(long));
+            r.Columns.Add("ID", typeof(long)); r.Columns.Add("PKID", typeof(long)); r.Columns.Add("FKSeriesID", typeof(long)); r.Columns.Add(tr.Key, typeof(long));
             r.Columns.Add("Series", typeof(string)); r.Columns.Add("InvoiceNo", typeof(string)); r.Columns.Add("EntryNo", typeof(long)); r.Columns.Add("EntryDate", typeof(DateTime));
             bool party = main.Columns.Contains("FKPartyID");
             if (party) r.Columns.Add("Party", typeof(string));
@@ -1139,7 +1139,7 @@ namespace SqlServerStandIn
                 string seriesName = TypeInfo.Text(get(x, "Series"));
                 if (seriesName == "") { var sr = SeriesRow(ToLong(get(x, "FKSeriesID"))); if (sr != null && sr.Table.Columns.Contains("Series")) seriesName = TypeInfo.Text(sr["Series"]); }
                 var row = r.NewRow();
-                row["ID"] = row["PKID"] = ToLong(x[tr.Key]); row["FKSeriesID"] = ToLong(get(x, "FKSeriesID"));
+                row["ID"] = row["PKID"] = row[tr.Key] = ToLong(x[tr.Key]); row["FKSeriesID"] = ToLong(get(x, "FKSeriesID"));
                 row["Series"] = seriesName; row["InvoiceNo"] = seriesName + no; row["EntryNo"] = no;
                 if (date != DateTime.MinValue) row["EntryDate"] = date;
                 if (party) row["Party"] = TypeInfo.Text(get(x, "Party"));
