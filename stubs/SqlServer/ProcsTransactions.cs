@@ -407,7 +407,7 @@ namespace SqlServerStandIn
                         // (@Barcode, @FKLocationID, @FKProdID, @FKLotID, @ZeroQty, @InvoiceDate, @NameToDisplay, @ProdOptOn, @ProdCatgFilter):
                         // the product a line names (by id, else by barcode, a lot's barcode or a unique id, else by name or, with
                         // ProdOptOn A, alias), with its stock at the location; its lots with their stock (those holding stock
-                        // unless ZeroQty; the line's own lot only when given; ProdBarcode the product's), as Batch and ProdLot_Dtl; the unique id scanned.
+                        // unless ZeroQty; the line's own lot only when given; ProdBarcode the product's, Rate its sale rate), as Batch and ProdLot_Dtl; the unique id scanned.
                         var prods = Table("tblProd_Mas");
                         var lots = Db.Tables.Contains("tblProdLot_Dtl") ? Db.Tables["tblProdLot_Dtl"] : null;
                         var uniques = Db.Tables.Contains("tblProdUnique_Mas") ? Db.Tables["tblProdUnique_Mas"] : null;
@@ -449,11 +449,14 @@ namespace SqlServerStandIn
                             foreach (var c in new[] { "CurStock", "CurStockUnit2", "LotCurQty", "Stock", "CurrQty" }) if (!r.Columns.Contains(c)) r.Columns.Add(c, typeof(decimal));
                             if (!r.Columns.Contains("TranAlias")) r.Columns.Add("TranAlias", typeof(string));
                             if (!r.Columns.Contains("ProdBarcode")) r.Columns.Add("ProdBarcode", typeof(long));
+                            if (!r.Columns.Contains("Rate")) r.Columns.Add("Rate", typeof(decimal));
                             foreach (var x in lotRows)
                             {
                                 var row = r.NewRow(); foreach (DataColumn c in lots.Columns) row[c.ColumnName] = x[c];
                                 long id = ToLong(x[Pk(lots)]);
                                 row["CurStock"] = row["LotCurQty"] = row["Stock"] = row["CurrQty"] = stock[id]; row["CurStockUnit2"] = LotStock(id, location, "TotalQtyUnit2");
+                                // The lot's sale rate, which a line taking the lot is given as its SaleRate (blTran.blSetLotInfo).
+                                if (lots.Columns.Contains("SaleRate")) row["Rate"] = x["SaleRate"];
                                 // The alias of the entry that brought the lot in (its series').
                                 var inSeries = lots.Columns.Contains("InTrnFKSeriesID") ? SeriesRow(ToLong(x["InTrnFKSeriesID"])) : null;
                                 row["TranAlias"] = inSeries == null || !inSeries.Table.Columns.Contains("TranAlias") ? "" : TypeInfo.Text(inSeries["TranAlias"]);
@@ -835,6 +838,8 @@ namespace SqlServerStandIn
                     foreach (DataRow r in tb.Rows)
                     {
                         if (ToLong(r["FKLotID"]) != lot) continue;
+                        // A line taking a challan's line (an invoice of a delivered challan) moves no stock of its own: the challan moved it.
+                        if (tb.Columns.Contains("FKChallanID") && ToLong(r["FKChallanID"]) > 0 && new[] { "SPSL", "PPSL" }.Contains(SeriesAlias(ToLong(r["FKChallanSrID"])))) continue;
                         string flag = TypeInfo.Text(r["StockFlag"]).Trim();
                         decimal q = r[qty] is DBNull ? 0 : Convert.ToDecimal(Cast(r[qty], typeof(decimal)), Inv);
                         if (location <= 0 || !tb.Columns.Contains("FKLocationID") || ToLong(r["FKLocationID"]) == location) sum += flag == "I" ? q : flag == "O" ? -q : 0;
@@ -1045,7 +1050,8 @@ namespace SqlServerStandIn
                 var tb = xt.TableName == "Transaction" ? main : TranTable(tr, xt.TableName, true);
                 string own = xt.TableName == "Transaction" ? "PKInvID" : xt.TableName == "Detail" || xt.TableName == "ReturnDtl" ? "ID" : null;
                 if (own == "PKInvID" && !xt.Columns.Contains(own)) xt.Columns.Add(own);
-                if (own != null && xt.Columns.Contains(own)) foreach (DataRow xr in xt.Rows) xr[own] = id.ToString();
+                // A line's ID is its entry's, unless it names another entry (a cheque deposit's line: the receipt of the cheque).
+                if (own != null && xt.Columns.Contains(own)) foreach (DataRow xr in xt.Rows) if (own == "PKInvID" || ToLong(xr[own]) <= 0) xr[own] = id.ToString();
                 foreach (DataColumn xc in xt.Columns)
                     if (!tb.Columns.Contains(xc.ColumnName)) tb.Columns.Add(xc.ColumnName, TranType(xc.ColumnName, xt));
                 if (tb != main)
@@ -1107,7 +1113,7 @@ namespace SqlServerStandIn
 
         /// <summary>
         /// The entries of the family in the list screens' filters (blGeneral.blGetIDList): alias, date range, party,
-        /// posting account, series, entry number range; as ID (and PKID), FKSeriesID, Series, InvoiceNo, EntryDate, Party.
+        /// posting account, series, entry number range; as ID (and PKID and its key, PKSalesOrdID), FKSeriesID, Series, InvoiceNo, EntryDate, Party.
         /// </summary>
         void TranIDs(Tran tr, Dictionary<string, Param> arg)
         {
@@ -1115,7 +1121,7 @@ namespace SqlServerStandIn
             var main = TranTable(tr, "Transaction", true);
             Func<string, object> col = c => null;
             var r = new DataTable("Table");
-            r.Columns.Add("ID", typeof(long)); r.Columns.Add("PKID", typeof(long)); r.Columns.Add("FKSeriesID", typeof(long));
+            r.Columns.Add("ID", typeof(long)); r.Columns.Add("PKID", typeof(long)); r.Columns.Add("FKSeriesID", typeof(long)); r.Columns.Add(tr.Key, typeof(long));
             r.Columns.Add("Series", typeof(string)); r.Columns.Add("InvoiceNo", typeof(string)); r.Columns.Add("EntryNo", typeof(long)); r.Columns.Add("EntryDate", typeof(DateTime));
             bool party = main.Columns.Contains("FKPartyID");
             if (party) r.Columns.Add("Party", typeof(string));
@@ -1133,7 +1139,7 @@ namespace SqlServerStandIn
                 string seriesName = TypeInfo.Text(get(x, "Series"));
                 if (seriesName == "") { var sr = SeriesRow(ToLong(get(x, "FKSeriesID"))); if (sr != null && sr.Table.Columns.Contains("Series")) seriesName = TypeInfo.Text(sr["Series"]); }
                 var row = r.NewRow();
-                row["ID"] = row["PKID"] = ToLong(x[tr.Key]); row["FKSeriesID"] = ToLong(get(x, "FKSeriesID"));
+                row["ID"] = row["PKID"] = row[tr.Key] = ToLong(x[tr.Key]); row["FKSeriesID"] = ToLong(get(x, "FKSeriesID"));
                 row["Series"] = seriesName; row["InvoiceNo"] = seriesName + no; row["EntryNo"] = no;
                 if (date != DateTime.MinValue) row["EntryDate"] = date;
                 if (party) row["Party"] = TypeInfo.Text(get(x, "Party"));
@@ -1175,6 +1181,12 @@ namespace SqlServerStandIn
                     }
                 }
             return string.Join(", ", found);
+        }
+
+        string SeriesAlias(long id)
+        {
+            var sr = SeriesRow(id);
+            return sr == null || !sr.Table.Columns.Contains("TranAlias") ? "" : TypeInfo.Text(sr["TranAlias"]).Trim();
         }
 
         DataRow SeriesRow(long id)
