@@ -223,13 +223,6 @@ namespace SqlServerStandIn
             t.Table(r); t.Done(done, 0x11, r.Rows.Count);
         }
 
-        /// <summary>The transaction alias of a series ('' for none).</summary>
-        string SeriesAlias(long series)
-        {
-            var sr = SeriesRow(series);
-            return sr == null ? "" : TypeInfo.Text(sr["TranAlias"]).Trim();
-        }
-
         /// <summary>The name of a series' transaction: the series' own, else the transaction master's for its alias ('' for none).</summary>
         string SeriesTranName(long series)
         {

@@ -421,14 +421,6 @@ namespace SqlServerStandIn
                 && !TypeInfo.ToBool(Field(e, "DraftMode")) && TypeInfo.Text(Field(e, "TrnStatus")).Trim() != "I").ToList();
         }
 
-        /// <summary>An entry's series name and number (SINV1).</summary>
-        string EntryName(DataRow e)
-        {
-            string series = TypeInfo.Text(Field(e, "Series"));
-            if (series == "") { var sr = SeriesRow(ToLong(Field(e, "FKSeriesID"))); if (sr != null) series = TypeInfo.Text(sr["Series"]); }
-            return series + ToLong(Field(e, "EntryNo"));
-        }
-
         /// <summary>The entries of other families whose lines name entry id of a series by their FKSeriesID and ID.</summary>
         IEnumerable<DataRow> Naming(long series, long id)
         {
@@ -448,12 +440,6 @@ namespace SqlServerStandIn
         static decimal ToDecimal(object v)
         {
             decimal d; return v != null && !(v is DBNull) && decimal.TryParse(TypeInfo.Text(v).Trim(), System.Globalization.NumberStyles.Float, Inv, out d) ? d : 0;
-        }
-
-        /// <summary>A line's quantity in the first unit, free quantity included (TotalQty, else Qty).</summary>
-        static decimal LineQty(DataRow l)
-        {
-            return ToDecimal(l.Table.Columns.Contains("TotalQty") && !(l["TotalQty"] is DBNull) ? l["TotalQty"] : l.Table.Columns.Contains("Qty") ? l["Qty"] : null);
         }
 
         /// <summary>What the lines of the entries took from line SrNo of entry id of a series: those naming it as their order, challan or invoice (kind).</summary>
