@@ -3,8 +3,8 @@
 //   pickers: uspGetCustomerList, uspGetVendorList, uspGetAccountList, uspGetProductList, uspGetAllReferBy,
 //                              uspGetStockLocationConditionally   the master's row of @PKID, else those whose name starts
 //                              with @Prefix (Pick); uspGetUserLocation, uspStockLocGetAllWithDataBase   the stock locations
-//                              of a user; uspProductGetAll, uspGetAllTaxForList, uspAccGroupGetAll, uspPRSalSturGetEmpName
-//                              a master's list with the columns its pickers read besides its own; uspBranchGetAll, uspHSNGetAll
+//                              of a user; uspProductGetAll, uspGetAllTaxForList, uspAccGroupGetAll, uspPRSalSturGetEmpName,
+//                              uspEmployeeGetAll   a master's list with the columns its pickers read besides its own; uspBranchGetAll, uspHSNGetAll
 //                              a master's list with the names of the rows it refers to, under the columns its screen names;
 //                              uspGetLastProdOfMkt   a marketing group's last product; uspGetAllBrand,
 //                              uspGetAllAttrCategory   the values the products (attributes) hold in a column, each once;
@@ -355,6 +355,11 @@ namespace SqlServerStandIn
                         Emit(tb, tb.Select("[FKMktGroupID] = " + Literal(val("FKMktGroupID"), tb.Columns["FKMktGroupID"]), Col(Pk(tb)) + " DESC").Take(1));
                         return true;
                     }
+                case "uspemployeegetall":
+                    // The employees with their names (Employee, as the employee master saves them) also as EmpName, the
+                    // column the employee pickers show (cboNewEmployee, ddEmployee).
+                    Get("Employee", arg, r => { foreach (DataRow row in r.Rows) row["EmpName"] = row["Employee"]; });
+                    return true;
                 case "uspprsalsturgetempname":
                     // The salary structures, with their employees' names (the list blSalStructure reads).
                     Get("PRSalStur", arg);
