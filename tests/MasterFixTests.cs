@@ -9,13 +9,79 @@ using Xunit;
 namespace Dravevo.Tests
 {
     /// <summary>
-    /// Masters used by hand on a new database behind the licence check: the user master's employee combo (node 165).
+    /// Masters used by hand on a new database behind the licence check: the series master's grid (node 209) and the
+    /// user master's employee combo (node 165).
     /// </summary>
     [Collection("SqlServer")]
     public class MasterFixTests
     {
         readonly SqlServerFixture sql;
         public MasterFixTests(SqlServerFixture sql) { this.sql = sql; }
+
+        /// <summary>
+        /// A new row typed in the series master's grid (its transaction and location) and saved with its series left empty
+        /// is refused with the master's own message; with its series typed (and saved while that cell is still being edited)
+        /// it is saved and found again in the list, as the screen opened anew reads it.
+        /// </summary>
+        [Fact]
+        public void A_series_typed_in_the_series_masters_grid_is_saved_and_found_again_in_its_list()
+        {
+            PayrollScreenTests.NewDatabaseAndLogin(sql, "Ser");
+            var refused = new List<string>();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    if (f is frmDetailGridmsg)
+                        refused.Add(string.Join("; ", PayrollScreenTests.Field<DataSet>(f, "dsGrid").Tables[0].Rows.Cast<DataRow>().Select(r => r["Message"])));
+                    // The screen's question as it closes ("Do You Want To Quit") answered Yes.
+                    var yes = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes");
+                    if (yes != null) yes.PerformClick(); else f.Close();
+                }
+            };
+            timer.Start();
+            string found;
+            try
+            {
+                using (var main = new Dravevo.Base.frmMainPage())
+                {
+                    main.Show();
+                    new wsTrekkerWinServices.wsGeneralService().wsGetMsgDtl();
+                    main.FormInfo("209");
+                    Application.DoEvents();
+                    var list = Application.OpenForms.OfType<Inventory.TransactionSeriesMaster>().Single();
+                    var grid = (DataGridView)list.dgName;
+                    Action save = () => { PayrollScreenTests.Field<ToolStripItem>(list, "rbtnSave").PerformClick(); Application.DoEvents(); };
+                    Func<string, int> column = n => grid.Columns.Cast<DataGridViewColumn>().First(x => x.DataPropertyName == n).Index;
+                    // Text typed in a cell of the row being added; the next cell taken commits it.
+                    int added = grid.NewRowIndex;
+                    Action<string, string> type = (field, text) =>
+                    {
+                        grid.Focus();
+                        grid.CurrentCell = grid[column(field), added];
+                        Application.DoEvents();
+                        grid.BeginEdit(true);
+                        grid.EditingControl.Text = text;
+                        grid.NotifyCurrentCellDirty(true);
+                    };
+                    type("TransactionName", "Sales Invoice");
+                    type("Location", "Main Location");
+                    save();
+                    type("Series", "SI2");
+                    save();
+                    list.Close();
+                    main.FormInfo("209");
+                    Application.DoEvents();
+                    list = Application.OpenForms.OfType<Inventory.TransactionSeriesMaster>().Single();
+                    found = string.Join("; ", list.dsBaseList.Tables[0].Select("Series = 'SI2'").Select(r => r["Series"] + " " + r["TranAlias"] + " " + r["Location"]));
+                    list.Close();
+                }
+            }
+            finally { timer.Stop(); timer.Dispose(); }
+            Assert.Equal(new[] { "Series Cannot Be Empty" }, refused);
+            Assert.Equal("SI2 SINV Main Location", found);
+        }
 
         /// <summary>
         /// An employee saved through the employee master's service is offered by the user master's employee combo (its

@@ -701,6 +701,13 @@ namespace Dravevo.Base
 
         public virtual void FillDataTable()
         {
+            // A list edited in its grid saves the row under the grid's cursor, as typed there.
+            if (dsBaseList != null && dgName.AllowUpdate && dgName[dgName.Row] is DataRowView)
+            {
+                dgName.UpdateData();
+                dsBase.Tables[0].Clear();
+                dsBase.Tables[0].ImportRow(((DataRowView)dgName[dgName.Row]).Row);
+            }
             // The user id is stamped only when the table has an FKUserID column.
             if(dsBase.Tables[0].Columns.Contains("FKUserID"))
             dsBase.Tables[0].Rows[0]["FKUserID"] = SystemClass.General.gblstrUserID;
