@@ -359,7 +359,9 @@ namespace Dravevo.Base
                 ucFooter.ReadData(DevMode);
             }
             ReadData(DevMode);
-            bsBase.ResumeBinding();
+            // Resumed, the bound controls are given the document just read (Mono's ResumeBinding, unlike
+            // .NET's, does not push it to them).
+            bsBase.ResumeBinding(); bsBase.ResetBindings(false);
             SetButtons();
 
             if (IsTranLog && dsBase.Tables.Count > 0 && dsBase.Tables[0].Rows.Count > 0)
