@@ -285,9 +285,10 @@ namespace SqlServerStandIn
                     }
                 case "uspdistinvgetlot":
                     {
-                        // (@ProdID, @Barcode, @TranQty, @LocationID, @PKLotID, @InvoiceDate, @ExcludeLots): the lots a line may take,
-                        // oldest first, with their stock at the location (CurStock, CurStockUnit2, LotCurQty); a sale (an
-                        // invoice date given) sees those holding stock and the line's own lot; the lots listed in ExcludeLots not.
+                        // (@ProdID, @Barcode, @TranQty, @LocationID, @PKLotID, @InvoiceDate, @ExcludeLots): the lots a line may take, its
+                        // own (PKLotID) first, as the stock transfer's check reads it, then oldest first, with their stock at the location
+                        // (CurStock, CurStockUnit2, LotCurQty); a sale (an invoice date given) sees those holding stock and the line's own
+                        // lot; the lots listed in ExcludeLots not.
                         var tb = Table("tblProdLot_Dtl");
                         long prod = ToLong(val("ProdID")), location = ToLong(val("LocationID")), own = ToLong(val("PKLotID"));
                         string barcode = TypeInfo.Text(val("Barcode")).Trim();
@@ -296,7 +297,7 @@ namespace SqlServerStandIn
                         var r = tb.Clone();
                         foreach (DataColumn c in r.Columns) { c.AutoIncrement = false; c.ReadOnly = false; }
                         foreach (var c in new[] { "CurStock", "CurStockUnit2", "LotCurQty" }) if (!r.Columns.Contains(c)) r.Columns.Add(c, typeof(decimal));
-                        foreach (DataRow x in tb.Rows.Cast<DataRow>().OrderBy(x => ToLong(x[Pk(tb)])))
+                        foreach (DataRow x in tb.Rows.Cast<DataRow>().OrderBy(x => ToLong(x[Pk(tb)]) != own).ThenBy(x => ToLong(x[Pk(tb)])))
                         {
                             long lot = ToLong(x[Pk(tb)]);
                             if (prod > 0 ? ToLong(x["FKProdID"]) != prod : barcode == "" || !tb.Columns.Contains("Barcode") || TypeInfo.Text(x["Barcode"]).Trim() != barcode) continue;
@@ -716,17 +717,19 @@ namespace SqlServerStandIn
                         TranScalar("EntryNo", tb == null || !tb.Columns.Contains("EntryNo") ? 0L : tb.Rows.Cast<DataRow>().Select(x => ToLong(x["EntryNo"])).DefaultIfEmpty(0).Max());
                         return true;
                     }
+                case "uspstocktransferlistget":
                 case "uspstocktransferindentlistget":
                     {
-                        // (@FromDate, @ToDate, @SeriesFilter, @OnlyIsReceivedData, @FKUserID): the indents dated in the range (either
-                        // end may be open), of the series listed, only the received ones when asked; with the names of their keys.
-                        var tr = Trans.First(x => x.Aliases.Contains("LTRI"));
+                        // (@FromDate, @ToDate, @SeriesFilter, @OnlyIsReceivedData, @FKUserID): the stock transfers (indents) dated in the range
+                        // (either end may be open), of the series listed, only the received ones when asked; with the names of their keys
+                        // and of their location (StockLocation, which the facilities' lists show).
+                        var tr = Trans.First(x => x.Aliases.Contains(n.ToLowerInvariant() == "uspstocktransferlistget" ? "LTRN" : "LTRI"));
                         var tb = TranTable(tr, "Transaction", true);
                         DateTime from = DateOf(val("FromDate")), to = DateOf(val("ToDate"));
                         var series = TypeInfo.Text(val("SeriesFilter")).Split(',').Select(x => ToLong(x)).Where(x => x > 0).ToList();
                         bool received = TypeInfo.ToBool(val("OnlyIsReceivedData"));
                         Emit(tb, tb.Rows.Cast<DataRow>().Where(x => InPeriod(x, from, to) && (series.Count == 0 || series.Contains(ToLong(x["FKSeriesID"])))
-                            && (!received || tb.Columns.Contains("IsReceived") && TypeInfo.ToBool(x["IsReceived"]))));
+                            && (!received || tb.Columns.Contains("IsReceived") && TypeInfo.ToBool(x["IsReceived"]))), r => Lookup(r, "FKLocationID", Master("StockLoc"), "StockLocation", "StockLocation"));
                         return true;
                     }
                 case "usppurorddtlget":
