@@ -839,7 +839,8 @@ namespace SqlServerStandIn
                     {
                         if (ToLong(r["FKLotID"]) != lot) continue;
                         string flag = TypeInfo.Text(r["StockFlag"]).Trim();
-                        decimal q = r[qty] is DBNull ? 0 : Convert.ToDecimal(Cast(r[qty], typeof(decimal)), Inv);
+                        // A line kept without its total (blGeneral leaves it empty when the lot has no pack size, ProdConv1) counts its quantity.
+                        decimal q = !(r[qty] is DBNull) ? Convert.ToDecimal(Cast(r[qty], typeof(decimal)), Inv) : qty == "TotalQty" ? LineQty(r) : 0;
                         if (location <= 0 || !tb.Columns.Contains("FKLocationID") || ToLong(r["FKLocationID"]) == location) sum += flag == "I" ? q : flag == "O" ? -q : 0;
                         // A stock transfer's line leaves its location for the in-transit one (TempLocationID), or, once received,
                         // for the location it was sent to (ToLocationID).
