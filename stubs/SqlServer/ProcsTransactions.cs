@@ -722,14 +722,20 @@ namespace SqlServerStandIn
                     {
                         // (@FromDate, @ToDate, @SeriesFilter, @OnlyIsReceivedData, @FKUserID): the stock transfers (indents) dated in the range
                         // (either end may be open), of the series listed, only the received ones when asked; with the names of their keys
-                        // and of their location (StockLocation, which the facilities' lists show).
-                        var tr = Trans.First(x => x.Aliases.Contains(n.ToLowerInvariant() == "uspstocktransferlistget" ? "LTRN" : "LTRI"));
+                        // and of their location (StockLocation, which the facilities' lists show): a transfer's is the one it was sent to
+                        // (ToLocationID), where Cancel Received Goods checks that its stock is still there.
+                        bool transfers = n.ToLowerInvariant() == "uspstocktransferlistget";
+                        var tr = Trans.First(x => x.Aliases.Contains(transfers ? "LTRN" : "LTRI"));
                         var tb = TranTable(tr, "Transaction", true);
                         DateTime from = DateOf(val("FromDate")), to = DateOf(val("ToDate"));
                         var series = TypeInfo.Text(val("SeriesFilter")).Split(',').Select(x => ToLong(x)).Where(x => x > 0).ToList();
                         bool received = TypeInfo.ToBool(val("OnlyIsReceivedData"));
                         Emit(tb, tb.Rows.Cast<DataRow>().Where(x => InPeriod(x, from, to) && (series.Count == 0 || series.Contains(ToLong(x["FKSeriesID"])))
-                            && (!received || tb.Columns.Contains("IsReceived") && TypeInfo.ToBool(x["IsReceived"]))), r => Lookup(r, "FKLocationID", Master("StockLoc"), "StockLocation", "StockLocation"));
+                            && (!received || tb.Columns.Contains("IsReceived") && TypeInfo.ToBool(x["IsReceived"]))), r =>
+                            {
+                                if (transfers && r.Columns.Contains("ToLocationID")) foreach (DataRow x in r.Rows) x["FKLocationID"] = x["ToLocationID"];
+                                Lookup(r, "FKLocationID", Master("StockLoc"), "StockLocation", "StockLocation");
+                            });
                         return true;
                     }
                 case "usppurorddtlget":
@@ -833,14 +839,14 @@ namespace SqlServerStandIn
                 foreach (var element in new[] { "Detail", "ReturnDtl" })
                 {
                     var tb = TranTable(tr, element, false);
-                    if (tb == null || !tb.Columns.Contains("FKLotID") || !tb.Columns.Contains("StockFlag") || !tb.Columns.Contains(qty)) continue;
+                    if (tb == null || !tb.Columns.Contains("FKLotID") || !tb.Columns.Contains("StockFlag") || !tb.Columns.Contains(qty) && qty != "TotalQty") continue;
                     var main = tr.Main == "tblStockTransfer_Trn" ? TranTable(tr, "Transaction", false) : null;
                     foreach (DataRow r in tb.Rows)
                     {
                         if (ToLong(r["FKLotID"]) != lot) continue;
                         string flag = TypeInfo.Text(r["StockFlag"]).Trim();
-                        // A line kept without its total (blGeneral leaves it empty when the lot has no pack size, ProdConv1) counts its quantity.
-                        decimal q = !(r[qty] is DBNull) ? Convert.ToDecimal(Cast(r[qty], typeof(decimal)), Inv) : qty == "TotalQty" ? LineQty(r) : 0;
+                        // A line kept without its total (blGeneral leaves it out when the lot has no pack size, ProdConv1) counts its quantity.
+                        decimal q = tb.Columns.Contains(qty) && !(r[qty] is DBNull) ? Convert.ToDecimal(Cast(r[qty], typeof(decimal)), Inv) : qty == "TotalQty" ? LineQty(r) : 0;
                         if (location <= 0 || !tb.Columns.Contains("FKLocationID") || ToLong(r["FKLocationID"]) == location) sum += flag == "I" ? q : flag == "O" ? -q : 0;
                         // A stock transfer's line leaves its location for the in-transit one (TempLocationID), or, once received,
                         // for the location it was sent to (ToLocationID).
