@@ -359,9 +359,7 @@ namespace Dravevo.Base
                 ucFooter.ReadData(DevMode);
             }
             ReadData(DevMode);
-            // Resumed, the bound controls are given the document just read (Mono's ResumeBinding, unlike
-            // .NET's, does not push it to them).
-            bsBase.ResumeBinding(); bsBase.ResetBindings(false);
+            bsBase.ResumeBinding();
             SetButtons();
 
             if (IsTranLog && dsBase.Tables.Count > 0 && dsBase.Tables[0].Rows.Count > 0)
