@@ -285,9 +285,10 @@ namespace SqlServerStandIn
                     }
                 case "uspdistinvgetlot":
                     {
-                        // (@ProdID, @Barcode, @TranQty, @LocationID, @PKLotID, @InvoiceDate, @ExcludeLots): the lots a line may take,
-                        // oldest first, with their stock at the location (CurStock, CurStockUnit2, LotCurQty); a sale (an
-                        // invoice date given) sees those holding stock and the line's own lot; the lots listed in ExcludeLots not.
+                        // (@ProdID, @Barcode, @TranQty, @LocationID, @PKLotID, @InvoiceDate, @ExcludeLots): the lots a line may take, its
+                        // own (PKLotID) first, as the stock transfer's check reads it, then oldest first, with their stock at the location
+                        // (CurStock, CurStockUnit2, LotCurQty); a sale (an invoice date given) sees those holding stock and the line's own
+                        // lot; the lots listed in ExcludeLots not.
                         var tb = Table("tblProdLot_Dtl");
                         long prod = ToLong(val("ProdID")), location = ToLong(val("LocationID")), own = ToLong(val("PKLotID"));
                         string barcode = TypeInfo.Text(val("Barcode")).Trim();
@@ -296,7 +297,7 @@ namespace SqlServerStandIn
                         var r = tb.Clone();
                         foreach (DataColumn c in r.Columns) { c.AutoIncrement = false; c.ReadOnly = false; }
                         foreach (var c in new[] { "CurStock", "CurStockUnit2", "LotCurQty" }) if (!r.Columns.Contains(c)) r.Columns.Add(c, typeof(decimal));
-                        foreach (DataRow x in tb.Rows.Cast<DataRow>().OrderBy(x => ToLong(x[Pk(tb)])))
+                        foreach (DataRow x in tb.Rows.Cast<DataRow>().OrderBy(x => ToLong(x[Pk(tb)]) != own).ThenBy(x => ToLong(x[Pk(tb)])))
                         {
                             long lot = ToLong(x[Pk(tb)]);
                             if (prod > 0 ? ToLong(x["FKProdID"]) != prod : barcode == "" || !tb.Columns.Contains("Barcode") || TypeInfo.Text(x["Barcode"]).Trim() != barcode) continue;
@@ -719,17 +720,25 @@ namespace SqlServerStandIn
                         TranScalar("EntryNo", tb == null || !tb.Columns.Contains("EntryNo") ? 0L : tb.Rows.Cast<DataRow>().Select(x => ToLong(x["EntryNo"])).DefaultIfEmpty(0).Max());
                         return true;
                     }
+                case "uspstocktransferlistget":
                 case "uspstocktransferindentlistget":
                     {
-                        // (@FromDate, @ToDate, @SeriesFilter, @OnlyIsReceivedData, @FKUserID): the indents dated in the range (either
-                        // end may be open), of the series listed, only the received ones when asked; with the names of their keys.
-                        var tr = Trans.First(x => x.Aliases.Contains("LTRI"));
+                        // (@FromDate, @ToDate, @SeriesFilter, @OnlyIsReceivedData, @FKUserID): the stock transfers (indents) dated in the range
+                        // (either end may be open), of the series listed, only the received ones when asked; with the names of their keys
+                        // and of their location (StockLocation, which the facilities' lists show): a transfer's is the one it was sent to
+                        // (ToLocationID), where Cancel Received Goods checks that its stock is still there.
+                        bool transfers = n.ToLowerInvariant() == "uspstocktransferlistget";
+                        var tr = Trans.First(x => x.Aliases.Contains(transfers ? "LTRN" : "LTRI"));
                         var tb = TranTable(tr, "Transaction", true);
                         DateTime from = DateOf(val("FromDate")), to = DateOf(val("ToDate"));
                         var series = TypeInfo.Text(val("SeriesFilter")).Split(',').Select(x => ToLong(x)).Where(x => x > 0).ToList();
                         bool received = TypeInfo.ToBool(val("OnlyIsReceivedData"));
                         Emit(tb, tb.Rows.Cast<DataRow>().Where(x => InPeriod(x, from, to) && (series.Count == 0 || series.Contains(ToLong(x["FKSeriesID"])))
-                            && (!received || tb.Columns.Contains("IsReceived") && TypeInfo.ToBool(x["IsReceived"]))));
+                            && (!received || tb.Columns.Contains("IsReceived") && TypeInfo.ToBool(x["IsReceived"]))), r =>
+                            {
+                                if (transfers && r.Columns.Contains("ToLocationID")) foreach (DataRow x in r.Rows) x["FKLocationID"] = x["ToLocationID"];
+                                Lookup(r, "FKLocationID", Master("StockLoc"), "StockLocation", "StockLocation");
+                            });
                         return true;
                     }
                 case "usppurorddtlget":
@@ -833,7 +842,7 @@ namespace SqlServerStandIn
                 foreach (var element in new[] { "Detail", "ReturnDtl" })
                 {
                     var tb = TranTable(tr, element, false);
-                    if (tb == null || !tb.Columns.Contains("FKLotID") || !tb.Columns.Contains("StockFlag") || !tb.Columns.Contains(qty)) continue;
+                    if (tb == null || !tb.Columns.Contains("FKLotID") || !tb.Columns.Contains("StockFlag") || !tb.Columns.Contains(qty) && qty != "TotalQty") continue;
                     var main = tr.Main == "tblStockTransfer_Trn" ? TranTable(tr, "Transaction", false) : null;
                     foreach (DataRow r in tb.Rows)
                     {
@@ -841,7 +850,8 @@ namespace SqlServerStandIn
                         // A line taking a challan's line (an invoice of a delivered challan) moves no stock of its own: the challan moved it.
                         if (tb.Columns.Contains("FKChallanID") && ToLong(r["FKChallanID"]) > 0 && new[] { "SPSL", "PPSL" }.Contains(SeriesAlias(ToLong(r["FKChallanSrID"])))) continue;
                         string flag = TypeInfo.Text(r["StockFlag"]).Trim();
-                        decimal q = r[qty] is DBNull ? 0 : Convert.ToDecimal(Cast(r[qty], typeof(decimal)), Inv);
+                        // A line kept without its total (blGeneral leaves it out when the lot has no pack size, ProdConv1) counts its quantity.
+                        decimal q = tb.Columns.Contains(qty) && !(r[qty] is DBNull) ? Convert.ToDecimal(Cast(r[qty], typeof(decimal)), Inv) : qty == "TotalQty" ? LineQty(r) : 0;
                         if (location <= 0 || !tb.Columns.Contains("FKLocationID") || ToLong(r["FKLocationID"]) == location) sum += flag == "I" ? q : flag == "O" ? -q : 0;
                         // A stock transfer's line leaves its location for the in-transit one (TempLocationID), or, once received,
                         // for the location it was sent to (ToLocationID).
