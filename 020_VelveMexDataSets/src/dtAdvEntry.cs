@@ -59,7 +59,7 @@ namespace VelveMex.DataSets
             this.EmployeeColumn = base.AddDataColumn("Employee" , typeof(string) , "Employee" );
             this.CheckedColumn = base.AddDataColumn("Checked" , typeof(bool) , "Checked" , default(Int64)  );
             this.AdvDtColumn = base.AddDataColumn("AdvDt" , typeof(DateTime) , "AdvanceDate" );
-            this.AdvAmountColumn = base.AddDataColumn("AdvAmount" , typeof(decimal) , "AdvanceAmount" );
+            this.AdvAmountColumn = base.AddDataColumn("AdvAmount" , typeof(decimal) , "AdvanceAmount", 0L);
             this.FKEmpAttnIDColumn = base.AddDataColumn("FKEmpAttnID" , typeof(Int64) , "FKEmpAttnID/N" );
             this.DeductAmountColumn = base.AddDataColumn("DeductAmount" , typeof(decimal) , "DeductAmount" );
             this.PreviousAmountColumn = base.AddDataColumn("PreviousAmount" , typeof(decimal) , "PreviousAmount" );

@@ -115,7 +115,7 @@ namespace VelveMex.DataSets {
 		BankColumn = base.AddDataColumn ("Bank", typeof (string), "Bank");
 		NoColumn = base.AddDataColumn ("No", typeof (string), "No");
 		StatusDescColumn = base.AddDataColumn ("StatusDesc", typeof (string), "StatusDesc", "Active");
-		OverDueDaysColumn = base.AddDataColumn ("OverDueDays", typeof (int), "OverDueDays");
+		OverDueDaysColumn = base.AddDataColumn ("OverDueDays", typeof (int), "OverDueDays", 0L);
 		PriceListCountColumn = base.AddDataColumn ("PriceListCount", typeof (int), "PriceListCount");
 		FKStateIDColumn = base.AddDataColumn ("FKStateID", typeof (long), "FKStateID/N");
 		FKReferByIDPDColumn = AddDataColumn("FKReferByIDPD", typeof(long), "FKReferByIDPD/N");

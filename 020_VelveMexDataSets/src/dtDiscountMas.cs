@@ -82,16 +82,16 @@ namespace VelveMex.DataSets
             this.GroupNameColumn = this.AddDataColumn("GroupName", typeof(string), "Mkt Group");
             this.FKProdCatgIDColumn = this.AddDataColumn("FKProdCatgID", typeof(Int64), "FKProdCatgID/N");
             this.ProductCategoryColumn = this.AddDataColumn("ProductCategory", typeof(string), "Product Category");
-            this.ApplyQtyColumn = this.AddDataColumn("ApplyQty", typeof(decimal), "Apply Qty");
+            this.ApplyQtyColumn = this.AddDataColumn("ApplyQty", typeof(decimal), "Apply Qty", 0L);
             this.ApplyQtyUnitColumn = this.AddDataColumn("ApplyQtyUnit", typeof(char), "Unit");
-            this.ApplyAmtColumn = this.AddDataColumn("ApplyAmt", typeof(decimal), "Apply Amt");
+            this.ApplyAmtColumn = this.AddDataColumn("ApplyAmt", typeof(decimal), "Apply Amt", 0L);
             this.FKUserIDColumn = this.AddDataColumn("FKUserID", typeof(Int64), "FKUserID/N");
             this.UserNameColumn = this.AddDataColumn("UserName", typeof(string), 100, "UserName/L");
             this.DATE_MODIFIEDColumn = this.AddDataColumn("DATE_MODIFIED", typeof(DateTime), "DATE_MODIFIED/L");
-            this.TradeDiscColumn = this.AddDataColumn("TradeDisc", typeof(decimal), "Trade Disc./N");
+            this.TradeDiscColumn = this.AddDataColumn("TradeDisc", typeof(decimal), "Trade Disc./N", 0L);
             // SchemeDisc holds a percentage, while SchemeDiscRs holds an amount in rupees.
-            this.SchemeDiscColumn = this.AddDataColumn("SchemeDisc", typeof(decimal), "Scheme Disc(%)/N");
-            this.SchemeDiscRsColumn = this.AddDataColumn("SchemeDiscRs", typeof(decimal), "Scheme Disc(Rs.)/N");
+            this.SchemeDiscColumn = this.AddDataColumn("SchemeDisc", typeof(decimal), "Scheme Disc(%)/N", 0L);
+            this.SchemeDiscRsColumn = this.AddDataColumn("SchemeDiscRs", typeof(decimal), "Scheme Disc(Rs.)/N", 0L);
             this.LotDiscColumn = this.AddDataColumn("LotDisc", typeof(decimal), "Lot Disc./N");
             this.FreePointsColumn = this.AddDataColumn("FreePoints", typeof(decimal), "Free Points/N");
             this.FKBillingHeadIDColumn = this.AddDataColumn("FKBillingHeadID", typeof(Int64), "FKBillingHeadID/N");

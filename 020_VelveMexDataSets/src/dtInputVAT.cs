@@ -54,7 +54,7 @@ namespace VelveMex.DataSets {
             TypeColumn = AddDataColumn("Type", typeof(string), 2, "Type");
             DescriptionColumn = AddDataColumn("Description", typeof(string), 100, "Description");
             TotalAmtColumn = AddDataColumn("TotalAmt", typeof(decimal), "TotalAmt", "0.00");
-            MonthsColumn = AddDataColumn("Months", typeof(int), "Months");
+            MonthsColumn = AddDataColumn("Months", typeof(int), "Months", 0L);
             MonthlyAmtColumn = AddDataColumn("MonthlyAmt", typeof(decimal), "MonthlyAmt", "0.00");
             DateFromColumn = AddDataColumn("DateFrom", typeof(DateTime), "DateFrom");
             DateUptoColumn = AddDataColumn("DateUpto", typeof(DateTime), "DateUpto");

@@ -129,7 +129,7 @@ namespace VelveMex.DataSets
             this.UserNameColumn = this.AddDataColumn("UserName", typeof(string), 100, "UserName/L");
             this.FKUserIDColumn = this.AddDataColumn("FKUserID", typeof(System.Int64), "FKUserID/N");
             this.DATE_MODIFIEDColumn = this.AddDataColumn("DATE_MODIFIED", typeof(System.DateTime), "DATE_MODIFIED/L");
-            this.NoOfPromptColumn = this.AddDataColumn("NoOfPrompt", typeof(System.Int64), "NoOfPrompt");
+            this.NoOfPromptColumn = this.AddDataColumn("NoOfPrompt", typeof(System.Int64), "NoOfPrompt", 0L);
             this.Prompt1Column = this.AddDataColumn("Prompt1", typeof(string), "Prompt1");
             this.Prompt2Column = this.AddDataColumn("Prompt2", typeof(string), "Prompt2");
             this.Prompt3Column = this.AddDataColumn("Prompt3", typeof(string), "Prompt3");
@@ -137,8 +137,8 @@ namespace VelveMex.DataSets
             this.WidthPrompt2Column = this.AddDataColumn("WidthPrompt2", typeof(System.Int32), "WidthPrompt2", "0");
             this.WidthPrompt3Column = this.AddDataColumn("WidthPrompt3", typeof(System.Int32), "WidthPrompt3", "0");
             this.ProdCatgColorColumn = this.AddDataColumn("ProdCatgColor", typeof(string), "ProdCatgColor");
-            this.MRPCalcFactorColumn = this.AddDataColumn("MRPCalcFactor", typeof(decimal), "MRPCalcFactor");
-            this.MRPCalcRoundColumn = this.AddDataColumn("MRPCalcRound", typeof(System.Decimal));
+            this.MRPCalcFactorColumn = this.AddDataColumn("MRPCalcFactor", typeof(decimal), "MRPCalcFactor", 0L);
+            this.MRPCalcRoundColumn = this.AddDataColumn("MRPCalcRound", typeof(System.Decimal), "MRPCalcRound", 0L);
             this.SaleRateCalcRoundColumn = this.AddDataColumn("SaleRateCalcRound", typeof(System.Decimal));
             this.FKCatgGroupIDColumn = this.AddDataColumn("FKCatgGroupID", typeof(System.Int64), "FKCatgGroupID/N");
             this.DiscOnSaleColumn = this.AddDataColumn("DiscOnSale", typeof(System.Boolean), "DiscOnSale/N", false);
@@ -157,7 +157,7 @@ namespace VelveMex.DataSets
             this.SKUDefinitionColumn =  AddDataColumn("SKUDefinition", typeof(string), "SKUDefinition/L");
             this.BestBeforeColumn = AddDataColumn("BestBefore", typeof(System.Int32), "BestBefore/L", 0);
             this.BestBeforeUnitColumn = AddDataColumn("BestBeforeUnit", typeof(System.Char), "BestBeforeUnit/L");
-            this.DeductVATColumn = AddDataColumn("DeductVAT", typeof(bool), "DeductVAT/N");
+            this.DeductVATColumn = AddDataColumn("DeductVAT", typeof(bool), "DeductVAT/N", false);
         }
 
         /// <summary>

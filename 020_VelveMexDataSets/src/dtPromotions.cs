@@ -158,15 +158,15 @@ namespace VelveMex.DataSets
 		FKProdIDColumn = (BrironexDataColumn) AddDataColumn ("FKProdID" , typeof ( long ),  "FKProdID/N");
 		GroupNameColumn = (BrironexDataColumn) AddDataColumn ("GroupName" , typeof ( string ));
 		FKMktGroupIDColumn = (BrironexDataColumn) AddDataColumn ("FKMktGroupID" , typeof ( long ),  "FKMktGroupID/N");
-		PromotionApplyQtyColumn = (BrironexDataColumn) AddDataColumn ("PromotionApplyQty" , typeof ( decimal ));
-		PromotionApplyAmtColumn = (BrironexDataColumn) AddDataColumn ("PromotionApplyAmt" , typeof ( decimal ));
+		PromotionApplyQtyColumn = (BrironexDataColumn) AddDataColumn ("PromotionApplyQty" , typeof ( decimal ), "PromotionApplyQty", 0L);
+		PromotionApplyAmtColumn = (BrironexDataColumn) AddDataColumn ("PromotionApplyAmt" , typeof ( decimal ), "PromotionApplyAmt", 0L);
 		PromotionColumn  = (BrironexDataColumn) AddDataColumn("Promotion", typeof(string));
 		PromotionToDisplayColumn  = (BrironexDataColumn) AddDataColumn("PromotionToDisplay", typeof(string));
 		// PromotionQty is int, unlike the decimal quantity and amount columns, so fractional free
 		// quantities do not fit here.
-		PromotionQtyColumn  = (BrironexDataColumn) AddDataColumn ("PromotionQty",typeof ( int ));
-		PromotionAmtColumn  = (BrironexDataColumn) AddDataColumn ("PromotionAmt",typeof ( decimal ));
-		PromotionCashPerColumn  = (BrironexDataColumn) AddDataColumn ("PromotionCashPer",typeof ( decimal ));
+		PromotionQtyColumn  = (BrironexDataColumn) AddDataColumn ("PromotionQty",typeof ( int ), "PromotionQty", 0L);
+		PromotionAmtColumn  = (BrironexDataColumn) AddDataColumn ("PromotionAmt",typeof ( decimal ), "PromotionAmt", 0L);
+		PromotionCashPerColumn  = (BrironexDataColumn) AddDataColumn ("PromotionCashPer",typeof ( decimal ), "PromotionCashPer", 0L);
 		PromotionProdDisplayColumn  = (BrironexDataColumn) AddDataColumn ("PromotionProdDisplay" , typeof ( string ));
 		FKPromotionProdIDColumn = (BrironexDataColumn) AddDataColumn ("FKPromotionProdID" , typeof ( long ),  "FKPromotionProdID/N");
 		// ProdUnitApply defaults to an empty string, so a new row never starts with a null there.
@@ -174,7 +174,7 @@ namespace VelveMex.DataSets
 		PromotionUnitColumn  = (BrironexDataColumn) AddDataColumn("PromotionUnit", typeof(char));
 		StockLocationColumn = (BrironexDataColumn) AddDataColumn("StockLocation", typeof(string));
 		FKLocationIDColumn = (BrironexDataColumn) AddDataColumn("FKLocationID", typeof(long), "FKLocationID/N");
-		FreeQtyValueColumn  = (BrironexDataColumn) AddDataColumn("FreeQtyValue", typeof(decimal));
+		FreeQtyValueColumn  = (BrironexDataColumn) AddDataColumn("FreeQtyValue", typeof(decimal), "FreeQtyValue", 0L);
 
 		FKBillingHeadIDColumn = (BrironexDataColumn) AddDataColumn("FKBillingHeadID", typeof(long), "FKBillingHeadID/N");
 		BillingHeadColumn  = (BrironexDataColumn) AddDataColumn("BillingHead", typeof(string));

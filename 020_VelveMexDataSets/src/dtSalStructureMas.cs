@@ -31,8 +31,8 @@ namespace VelveMex.DataSets
 			// before a second one is added, or the unique key rejects it.
 			PKIDColumn = AddDataColumn("PKID", typeof(long), "PKID/L", 0L);
 			FKEmpIDColumn = AddDataColumn("FKEmpID", typeof(long));
-			SalBasicColumn = AddDataColumn("SalBasic", typeof(decimal));
-			SalCTCColumn = AddDataColumn("SalCTC", typeof(decimal));
+			SalBasicColumn = AddDataColumn("SalBasic", typeof(decimal), "SalBasic", 0L);
+			SalCTCColumn = AddDataColumn("SalCTC", typeof(decimal), "SalCTC", 0L);
 			EmployeeColumn = AddDataColumn("Employee", typeof(string));
 			FKUserIDColumn = AddDataColumn("FKUserID", typeof(long), "FKUserID/N");
 			DATE_MODIFIEDColumn = AddDataColumn("DATE_MODIFIED", typeof(System.DateTime), "DATE_MODIFIED/L");

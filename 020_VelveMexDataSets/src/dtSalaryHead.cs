@@ -81,7 +81,7 @@ namespace VelveMex.DataSets {
             this.CriteriaDescColumn = AddDataColumn("CriteriaDesc", typeof(string), "CriteriaDesc");
             this.SalHeadCriteriaColumn = AddDataColumn("SalHeadCriteria", typeof(string), "SalHeadCriteria/L");
             this.CriteriaValueColumn = AddDataColumn("CriteriaValue", typeof(decimal), "CriteriaValue", @"0.00");
-            this.RoundOfFactorColumn = AddDataColumn("RoundOfFactor", typeof(decimal), "RoundOfFactor");
+            this.RoundOfFactorColumn = AddDataColumn("RoundOfFactor", typeof(decimal), "RoundOfFactor", @"0.00");
             this.RoundOfToNextColumn = AddDataColumn("RoundOfToNext", typeof(bool), "RoundOfToNext", false);
             this.RoundOfToPrevColumn = AddDataColumn("RoundOfToPrev", typeof(bool), "RoundOfToPrev", false);
             this.FKUserIDColumn = AddDataColumn("FKUserID", typeof(long), "FKUserID/L");
