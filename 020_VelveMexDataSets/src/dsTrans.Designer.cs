@@ -743,6 +743,7 @@ namespace VelveMex.DataSets {
             base.InitClass();
             PKIDColumn = AddDataColumn("PKID", typeof(Int64), "PKID/L", 0L);
             LocalityColumn = AddDataColumn("Locality", typeof(string), 100, "Locality");
+            AddDataColumn("Description", typeof(string), "Description");
             UserNameColumn = AddDataColumn("UserName", typeof(string), 100, "UserName/L");
             AreaColumn = AddDataColumn("Area", typeof(string), 100, "Area");
             FKAreaIDColumn = AddDataColumn("FKAreaID", typeof(Int64), "FKAreaID/N");

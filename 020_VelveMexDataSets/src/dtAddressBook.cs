@@ -48,6 +48,8 @@ namespace VelveMex.DataSets
             Phone1Column = AddDataColumn("Phone1", typeof(string));
             Phone2Column = AddDataColumn("Phone2", typeof(string));
             FaxColumn = AddDataColumn("Fax", typeof(string));
+            AddDataColumn("Email", typeof(string));
+            AddDataColumn("Web", typeof(string));
             DOBColumn = AddDataColumn("DOB", typeof(DateTime));
             DOWColumn = AddDataColumn("DOW", typeof(DateTime));
             UserNameColumn = AddDataColumn("UserName", typeof(string));

@@ -57,6 +57,8 @@ namespace VelveMex.DataSets
             this.DATE_MODIFIEDColumn = this.AddDataColumn("DATE_MODIFIED", typeof(System.DateTime), "DATE_MODIFIED/L");
             this.FKZoneIDColumn = AddDataColumn("FKZoneID", typeof(long), "FKZoneID/N");
             this.ZoneColumn = AddDataColumn("Zone", typeof(string), "Zone/N");
+            AddDataColumn("DateFrom", typeof(System.DateTime), "DateFrom");
+            AddDataColumn("DateUpto", typeof(System.DateTime), "DateUpto");
         }
 
         internal override void InitVars()

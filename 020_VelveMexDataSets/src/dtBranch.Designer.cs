@@ -53,6 +53,9 @@ namespace VelveMex.DataSets {
             FKCustomerIDColumn = AddDataColumn("FKCustomerID", typeof(long), "FKCustomerID/N");
             EDILoc1Column = AddDataColumn("EDILoc1", typeof(string), 100, "EDILoc1");
             EDILoc2Column = AddDataColumn("EDILoc2", typeof(string), 100, "EDILoc2");
+            AddDataColumn("Email", typeof(string), 100, "Email");
+            AddDataColumn("Website", typeof(string), 100, "Website");
+            AddDataColumn("Contact", typeof(string), 100, "Contact");
             UserNameColumn = AddDataColumn("UserName", typeof(string), 100, "UserName/L");
             FKUserIDColumn = AddDataColumn("FKUserID", typeof(long), "FKUserID/N");
             DATE_MODIFIEDColumn = AddDataColumn("DATE_MODIFIED", typeof(System.DateTime), "DATE_MODIFIED/L");
