@@ -7,7 +7,8 @@
 //                              a master's list with the columns its pickers read besides its own; uspBranchGetAll, uspHSNGetAll
 //                              a master's list with the names of the rows it refers to, under the columns its screen names;
 //                              uspGetLastProdOfMkt   a marketing group's last product; uspGetAllBrand,
-//                              uspGetAllAttrCategory   the values the products (attributes) hold in a column, each once;
+//                              uspGetAllAttrCategory, uspGetReferByAllCatg   the values the products (attributes, refer-bys)
+//                              hold in a column, each once; uspRegionGetAll with @FKZoneID 0: every region;
 //                              uspGetAll<X>   the list of master X (uspGetAllQuery: the query steps); uspGetListOFCheques
 //                              the cheques of a bank account's cheque book;
 //   lookups: uspInsertRemarks, uspGetRemarks, uspISRemarkExist, uspDeleteRemark   a document's remark in tblRemarks_Dtl,
@@ -398,6 +399,15 @@ namespace SqlServerStandIn
                     return true;
                 case "uspgetallattrcategory":
                     Distinct(Master("ProdAttr"), "AttrCategory");
+                    return true;
+                case "uspregiongetall":
+                    // The region picker (cboRegion) gives @FKZoneID 0 where no zone is chosen (the area master): every
+                    // region then, as the area picker takes a region of 0 for none.
+                    if (TypeInfo.Text(val("FKZoneID")) == "0") arg.Remove("FKZoneID");
+                    return false;
+                case "uspgetreferbyallcatg":
+                    // The refer-bys' categories, each once: the refer-by master's suggestions for its Category box.
+                    Distinct(Master("ReferBy"), "Category");
                     return true;
                 case "uspgetaccgroupbygrpmaster":
                     {
