@@ -27,8 +27,7 @@ namespace Dravevo.Tests
             long series = 0, id = 0;
             string found = null, afterEdit = null;
             int left = -1;
-            // The delete's confirmation is answered Yes; any other dialog is closed (the product history panel's
-            // uspVendorHistory, a report the SQL stand-in leaves unserved, shows its error as the cursor leaves a product).
+            // The delete's confirmation is answered Yes; any other dialog is closed.
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
@@ -87,7 +86,7 @@ namespace Dravevo.Tests
                     series = Convert.ToInt64(invoice.dsBase.Tables[0].Rows[0]["FKSeriesID"]);
 
                     // Found again, its quantity typed anew (the cursor leaves the product cell for it, so the product history
-                    // panel asks for uspVendorHistory in the background; its error dialog does not stop the save), Alt+S.
+                    // panel asks for uspVendorHistory in the background), Alt+S.
                     invoice.SetKeyDown(Keys.Alt | Keys.Up);
                     id = Convert.ToInt64(invoice.dsBase.Tables[0].Rows[0]["PKInvID"]);
                     found = string.Join(", ", invoice.dsBase.Tables["Detail"].Rows.Cast<DataRow>().Select(r => r["NameToDisplay"].ToString().Trim() + " " + Convert.ToDecimal(r["Qty"]).ToString("0"))) + " net " + Convert.ToDecimal(invoice.dsBase.Tables[0].Rows[0]["NetAmt"]).ToString("0");

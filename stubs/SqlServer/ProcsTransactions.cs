@@ -14,6 +14,7 @@
 //   summed from the lines the entries keep), price lists, discounts, promotions, the series' billing heads, a monthly
 //   salary's structure and last entries. And the lists of the transactions, batches, lot rates, unique ids, financial
 //   years, day books and schedulable screens. A product's last purchase (uspProdLastPurDtlGet): its latest invoice line.
+//   A party's history of a product (uspCustomerHistory, uspVendorHistory): its order, invoice and return lines.
 //   The payment counter's other payments (uspOtherPaymentsAddUpd, uspGetSavedOtherTran, uspDeleteOtherTran), in tblOtherPayments_Trn.
 //   Not served, as reports the database computes across transactions: uspGetBankStatement, uspGetUniqueIdDiff,
 //   uspRecalAccBalance, uspGetVoucherAmtDifff, uspGetMaxSeqNo, uspPDCPaymentGetAll, uspPDCDepositGetAll.
@@ -469,6 +470,51 @@ namespace SqlServerStandIn
                         }
                         if (uniques == null) { uniques = new DataTable("ProdUnique_Mas"); uniques.Columns.Add("PKProdUniqueID", typeof(long)); }
                         Result(uniques, unique == null ? new DataRow[0] : new[] { unique });
+                        return true;
+                    }
+                case "uspcustomerhistory":
+                case "uspvendorhistory":
+                    {
+                        // (@CustomerID | @VendorID, @ProdID, @InclOrder, @InclInvoice, @InclReturn, @StrFilterProductLocation, [@IsAuto]):
+                        // the party's (0: every party's) lines of the product (0: of every product) in its orders, invoices
+                        // (challans, replacements) and returns, as asked, at the user's locations, cancelled entries left out,
+                        // latest first, in the columns the history screens and an entry's previous-info panel read (Transaction:
+                        // the entry's transaction name, by which their totals tell the returns). @IsAuto is not applied.
+                        bool vendor = n.ToLowerInvariant() == "uspvendorhistory";
+                        long party = ToLong(val(vendor ? "VendorID" : "CustomerID")), prod = ToLong(val("ProdID"));
+                        var locations = TypeInfo.Text(val("StrFilterProductLocation")).Split(',').Select(x => ToLong(x)).Where(x => x > 0).ToList();
+                        var cols = ("Product=NameToDisplay|Batch=Batch|Color=Color|MRP=MRP|" + (vendor ? "Purchase Rate=Rate|Net Purchase Rate=NetPurchaseRate|Cost Rate=CostRate" : "Rate=Rate")
+                            + "|Qty=Qty|FreeQty=FreeQty|Scheme Charged=Charged|Scheme Free=Free|Trade Disc.=TradeDisc|Scheme Disc.=SchemeDisc|Lot Disc.=LotDisc|Excise Rate=ExciseRate|Amount=TotalAftDisc")
+                            .Split('|').Select(c => c.Split('=')).ToList();
+                        var r = new DataTable("Table");
+                        r.Columns.Add("Transaction", typeof(string)); r.Columns.Add("Date", typeof(DateTime)); r.Columns.Add("Invoice No", typeof(string)); r.Columns.Add(vendor ? "Vendor Name" : "Customer Name", typeof(string));
+                        foreach (var c in cols) r.Columns.Add(c[0], new[] { "Product", "Batch", "Color" }.Contains(c[0]) ? typeof(string) : typeof(decimal));
+                        var trans = Table("tblTran_Mas");
+                        Func<DataRow, string, object> get = (x, c) => x.Table.Columns.Contains(c) ? x[c] : DBNull.Value;
+                        var found = new List<DataRow>();
+                        foreach (var kind in new[] { "InclOrder:ORD", "InclInvoice:INV", "InclReturn:RTN" }.Where(k => TypeInfo.ToBool(val(k.Split(':')[0]))))
+                        {
+                            var tr = Trans.First(x => x.Aliases.Contains((vendor ? "P" : "S") + kind.Split(':')[1]));
+                            DataTable main = TranTable(tr, "Transaction", false), dtl = TranTable(tr, "Detail", false);
+                            if (main == null || dtl == null) continue;
+                            foreach (DataRow l in dtl.Rows)
+                            {
+                                var e = main.Rows.Cast<DataRow>().FirstOrDefault(x => ToLong(x[tr.Key]) == ToLong(l[tr.Link]));
+                                if (e == null || party > 0 && ToLong(get(e, "FKPartyID")) != party || prod > 0 && ToLong(get(l, "FKProdID")) != prod
+                                    || TypeInfo.Text(get(e, "TrnStatus")).Trim() == "I" || locations.Count > 0 && !locations.Contains(ToLong(get(l, "FKLocationID")))) continue;
+                                string alias = SeriesAlias(ToLong(get(e, "FKSeriesID")));
+                                var tran = trans.Rows.Cast<DataRow>().FirstOrDefault(x => TypeInfo.Text(x["TranAlias"]).Trim() == (alias == "" ? TypeInfo.Text(get(e, "TranAlias")).Trim() : alias));
+                                var row = r.NewRow();
+                                row["Transaction"] = tran == null ? alias : TypeInfo.Text(tran["TranName"]);
+                                row["Date"] = Cast(get(e, "EntryDate"), typeof(DateTime));
+                                row["Invoice No"] = TypeInfo.Text(get(e, "Series")) + ToLong(get(e, "EntryNo"));
+                                row[3] = TypeInfo.Text(get(e, "Party"));
+                                foreach (var c in cols) row[c[0]] = Cast(get(l, c[1]), r.Columns[c[0]].DataType);
+                                found.Add(row);
+                            }
+                        }
+                        foreach (var x in found.OrderByDescending(x => DateOf(x["Date"]))) r.Rows.Add(x);
+                        t.Table(r); t.Done(done, 0x11, r.Rows.Count);
                         return true;
                     }
                 case "uspprodlastpurdtlget":
