@@ -125,11 +125,11 @@ namespace Dravevo.Tests
                 invoice.SetKeyDown(Keys.F9);
                 Application.DoEvents();
                 var history = Application.OpenForms.OfType<Dravevo.ListReports.FrmListReports>().Single();
-                listed = string.Join("; ", history.dsReport.Tables[0].Rows.Cast<DataRow>().Select(r => r["Transaction"] + " " + r["Customer Name"] + " " + Convert.ToDecimal(r["Qty"]).ToString("0")));
+                listed = string.Join("; ", history.dsReport.Tables[0].Rows.Cast<DataRow>().Select(r => r["Transaction"] + " " + r["Invoice No"] + " " + r["Customer Name"] + " " + Convert.ToDecimal(r["Qty"]).ToString("0")));
                 issued = history.Controls.Find("txtRcvdIssued", true)[0].Text;
                 history.Close();
             });
-            Assert.Equal("Sales Invoice Ram Traders 4", listed);
+            Assert.Equal("Sales Invoice SINV1 Ram Traders 4", listed);
             Assert.Equal("4", Convert.ToDecimal(issued).ToString("0"));
             Assert.Empty(dialogs);
         }

@@ -507,7 +507,9 @@ namespace SqlServerStandIn
                                 var row = r.NewRow();
                                 row["Transaction"] = tran == null ? alias : TypeInfo.Text(tran["TranName"]);
                                 row["Date"] = Cast(get(e, "EntryDate"), typeof(DateTime));
-                                row["Invoice No"] = TypeInfo.Text(get(e, "Series")) + ToLong(get(e, "EntryNo"));
+                                string series = TypeInfo.Text(get(e, "Series"));
+                                if (series == "") { var sr = SeriesRow(ToLong(get(e, "FKSeriesID"))); if (sr != null) series = TypeInfo.Text(sr["Series"]); }
+                                row["Invoice No"] = series + ToLong(get(e, "EntryNo"));
                                 row[3] = TypeInfo.Text(get(e, "Party"));
                                 foreach (var c in cols) row[c[0]] = Cast(get(l, c[1]), r.Columns[c[0]].DataType);
                                 found.Add(row);
