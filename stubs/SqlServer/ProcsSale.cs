@@ -456,6 +456,14 @@ namespace SqlServerStandIn
             return sum;
         }
 
+        /// <summary>What the replacement notes' returns took from line srNo of return id of a series (family own): those naming it by their
+        /// ID, FKSeriesID and SrNo, as the note copies them from the return (blTran.AssignReturnDetails).</summary>
+        decimal Replaced(Tran own, long series, long id, long srNo)
+        {
+            return Trans.Where(tr => tr != own).Select(tr => TranTable(tr, "ReturnDtl", false)).Where(tb => tb != null && new[] { "ID", "FKSeriesID", "SrNo" }.All(tb.Columns.Contains))
+                .Sum(tb => tb.Rows.Cast<DataRow>().Where(l => ToLong(l["ID"]) == id && ToLong(l["FKSeriesID"]) == series && ToLong(l["SrNo"]) == srNo).Sum(l => LineQty(l)));
+        }
+
         /// <summary>What line SrNo of entry id of a series (of the family its alias names) is still due, as the lines that take it as kind name it.</summary>
         decimal DueQty(long series, long id, long srNo, string kind)
         {
@@ -467,8 +475,8 @@ namespace SqlServerStandIn
         }
 
         /// <summary>The lines of the entries of an alias (its family's) still due what later entries take of them as kind: entry, line, due
-        /// (a standing order's line, DocType S, is due all it holds each time).</summary>
-        IEnumerable<Tuple<DataRow, DataRow, decimal>> DueLines(string alias, string kind)
+        /// (a standing order's line, DocType S, is due all it holds each time); a return's, also less what replacement notes took (Replaced).</summary>
+        IEnumerable<Tuple<DataRow, DataRow, decimal>> DueLines(string alias, string kind, bool replaced = false)
         {
             var tr = Trans.First(x => x.Aliases.Contains(alias));
             var lines = TranTable(tr, "Detail", false);
@@ -478,7 +486,8 @@ namespace SqlServerStandIn
                 bool standing = TypeInfo.Text(Field(e, "DocType")).Trim() == "S";
                 foreach (var l in lines.Rows.Cast<DataRow>().Where(x => ToLong(x[tr.Link]) == ToLong(e[tr.Key])).OrderBy(x => ToLong(x["SrNo"])))
                 {
-                    decimal due = LineQty(l) - Taken(kind, ToLong(Field(e, "FKSeriesID")), ToLong(e[tr.Key]), ToLong(l["SrNo"]));
+                    decimal due = LineQty(l) - Taken(kind, ToLong(Field(e, "FKSeriesID")), ToLong(e[tr.Key]), ToLong(l["SrNo"]))
+                        - (replaced ? Replaced(tr, ToLong(Field(e, "FKSeriesID")), ToLong(e[tr.Key]), ToLong(l["SrNo"])) : 0);
                     if (due > 0 || standing) yield return Tuple.Create(e, l, standing ? LineQty(l) : due);
                 }
             }
@@ -488,9 +497,10 @@ namespace SqlServerStandIn
         /// The lines of a party's entries of an alias (SORD, SPSL, SINV) still due, as dsInvoiceList's InvList reads them: the line's
         /// own columns, the entry (ID, FKSeriesID, its number as <Kind>No, its date as <Kind>Date, DocType) and DueQty. Entries at the
         /// locations listed (@FKLocationID, all when none); @InvoiceDate, @FKProdID, @InvoiceNo, @FKSeriesID and @EntryNo, where
-        /// given, keep the entries of that date, number or entry and the lines of that product.
+        /// given, keep the entries of that date, number or entry and the lines of that product. A return's lines (name: Return) those
+        /// keep takes, their number also as ReturnNo, their date as ReturnDate.
         /// </summary>
-        void Pending(string alias, string kind, Dictionary<string, Param> arg)
+        void Pending(string alias, string kind, Dictionary<string, Param> arg, string name = null, Func<DataRow, bool> keep = null)
         {
             Func<string, object> val = key => arg.ContainsKey(key) ? arg[key].Value : null;
             var tr = Trans.First(x => x.Aliases.Contains(alias));
@@ -498,24 +508,25 @@ namespace SqlServerStandIn
             var r = new DataTable("InvList");
             if (lines != null) foreach (DataColumn c in lines.Columns) r.Columns.Add(c.ColumnName, c.DataType);
             foreach (var c in new[] { "ID", "FKSeriesID", "SrNo" }) if (!r.Columns.Contains(c)) r.Columns.Add(c, typeof(long));
-            foreach (var c in new[] { kind + "No", "DocType" }) if (!r.Columns.Contains(c)) r.Columns.Add(c, typeof(string));
-            if (!r.Columns.Contains(kind + "Date")) r.Columns.Add(kind + "Date", typeof(DateTime));
+            foreach (var c in new[] { kind + "No", (name ?? kind) + "No", "DocType" }) if (!r.Columns.Contains(c)) r.Columns.Add(c, typeof(string));
+            foreach (var c in new[] { kind + "Date", (name ?? kind) + "Date" }) if (!r.Columns.Contains(c)) r.Columns.Add(c, typeof(DateTime));
             if (!r.Columns.Contains("DueQty")) r.Columns.Add("DueQty", typeof(decimal));
             long party = ToLong(val("FKPartyID")), prod = ToLong(val("FKProdID")), series = ToLong(val("FKSeriesID")), no = ToLong(val("EntryNo"));
             var locations = TypeInfo.Text(val("FKLocationID")).Split(',').Select(x => ToLong(x)).Where(x => x > 0).ToList();
             DateTime date = DateOf(val("InvoiceDate"));
             string number = TypeInfo.Text(val("InvoiceNo")).Trim();
-            foreach (var x in DueLines(alias, kind))
+            foreach (var x in DueLines(alias, kind, name == "Return"))
             {
                 DataRow e = x.Item1, l = x.Item2;
+                if (keep != null && !keep(l)) continue;
                 if (party > 0 && ToLong(Field(e, "FKPartyID")) != party || locations.Count > 0 && !locations.Contains(ToLong(Field(e, "FKLocationID"))) || prod > 0 && ToLong(l["FKProdID"]) != prod) continue;
                 if (series > 0 && (ToLong(e["FKSeriesID"]) != series || ToLong(Field(e, "EntryNo")) != no) || number != "" && !string.Equals(EntryName(e), number, StringComparison.OrdinalIgnoreCase)) continue;
                 if (date != DateTime.MinValue && DateOf(Field(e, "EntryDate")).Date != date.Date) continue;
                 var row = r.NewRow();
                 foreach (DataColumn c in lines.Columns) row[c.ColumnName] = l[c];
                 row["ID"] = ToLong(e[tr.Key]); row["FKSeriesID"] = ToLong(e["FKSeriesID"]);
-                row[kind + "No"] = EntryName(e); row["DocType"] = TypeInfo.Text(Field(e, "DocType"));
-                if (Field(e, "EntryDate") is DateTime) row[kind + "Date"] = e["EntryDate"];
+                row[kind + "No"] = row[(name ?? kind) + "No"] = EntryName(e); row["DocType"] = TypeInfo.Text(Field(e, "DocType"));
+                if (Field(e, "EntryDate") is DateTime) row[kind + "Date"] = row[(name ?? kind) + "Date"] = e["EntryDate"];
                 row["DueQty"] = x.Item3;
                 r.Rows.Add(row);
             }

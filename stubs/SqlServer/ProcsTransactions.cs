@@ -14,6 +14,7 @@
 //   summed from the lines the entries keep), price lists, discounts, promotions, the series' billing heads, a monthly
 //   salary's structure and last entries. And the lists of the transactions, batches, lot rates, unique ids, financial
 //   years, day books and schedulable screens. A product's last purchase (uspProdLastPurDtlGet): its latest invoice line.
+//   A party's returns still to be cleared or replaced (uspSalesInvGetReturn, uspPurInvGetReturn), as ProcsSale.cs's Pending lists them.
 //   The payment counter's other payments (uspOtherPaymentsAddUpd, uspGetSavedOtherTran, uspDeleteOtherTran), in tblOtherPayments_Trn.
 //   Not served, as reports the database computes across transactions: uspGetBankStatement, uspGetUniqueIdDiff,
 //   uspRecalAccBalance, uspGetVoucherAmtDifff, uspGetMaxSeqNo, uspPDCPaymentGetAll, uspPDCDepositGetAll.
@@ -789,6 +790,19 @@ namespace SqlServerStandIn
                             r.Rows.Add(amt < 0 ? "P" : "R", TypeInfo.Text(x["Remarks"]), Math.Abs(amt), amt, ToLong(x["PKOtherPaymentID"]));
                         }
                         t.Table(r); t.Done(done, 0x11, r.Rows.Count);
+                        return true;
+                    }
+                case "uspsalesinvgetreturn":
+                case "usppurinvgetreturn":
+                    {
+                        // (@FKPartyID, @ForReplacement, @TranAlias, @FKLocationID): the party's returns' lines (SRTN; a purchase's, PRTN) still
+                        // due, as a credit (debit) note's or an invoice's Clear Return takes them by FKChallanID, FKChallanSrID, ChallanSrNo and
+                        // a replacement note's return grid by their ID, FKSeriesID, SrNo: with ForReplacement those of the replacement return
+                        // types (ReturnTypeID, of tblReturnType_Mas: Replacement, MRP To MRP Replacement), else the others.
+                        var types = Table("tblReturnType_Mas");
+                        var repl = types.Rows.Cast<DataRow>().Where(x => TypeInfo.Text(x["ReturnTypeDesc"]).Trim().EndsWith("Replacement")).Select(x => ToLong(x["PKReturnTypeID"])).ToList();
+                        bool forRepl = TypeInfo.ToBool(val("ForReplacement"));
+                        Pending(n.ToLowerInvariant() == "usppurinvgetreturn" ? "PRTN" : "SRTN", "Challan", arg, "Return", l => repl.Contains(ToLong(Field(l, "ReturnTypeID"))) == forRepl);
                         return true;
                     }
                 case "uspdeleteothertran":

@@ -1,0 +1,153 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using SystemClass;
+using VelveMex.DataSets;
+using Xunit;
+
+namespace Dravevo.Tests
+{
+    /// <summary>
+    /// The rows an entry form or its picker fetches of what is still pending, through the screens on a new database behind the
+    /// licence check: a party's returns still to be cleared (a credit note's Clear Return) or replaced (a replacement note's return grid).
+    /// </summary>
+    [Collection("SqlServer")]
+    public class EntryPickerTests
+    {
+        readonly SqlServerFixture sql;
+        public EntryPickerTests(SqlServerFixture sql) { this.sql = sql; }
+
+        /// <summary>
+        /// A new database logged into, the customer Ram Traders (its id), the product Tea (through its screen) and 20 of it bought
+        /// (lot 1). Runs body with the main page open, closing the dialogs nobody answers (the pickers' are the body's).
+        /// </summary>
+        void InShop(Action<Dravevo.Base.frmMainPage, long> body)
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !(f is Inventory.ProductMaster) && !(f is Dravevo.Base.frmClearChallan)).ToList())
+                    if (f.Text == "Alert") f.DialogResult = DialogResult.Yes; else f.Close();
+            };
+            timer.Start();
+            try
+            {
+                using (var main = new Dravevo.Base.frmMainPage())
+                {
+                    main.Show();
+                    PayrollScreenTests.NewDatabaseAndLogin(sql, "Pick");
+                    var customers = new wsTrekkerWinServices.wsCustomerService();
+                    customers.wsGetUniqueData(0);
+                    var c = customers.dsParty.Transaction.NewRow();
+                    c["Customer"] = c["Party"] = "Ram Traders"; c["Status"] = 'A';
+                    customers.dsParty.Transaction.Rows.Add(c);
+                    long customer = customers.wsSaveData();
+                    MastersScreenTests.EnterProduct(main).Close();
+                    Entry(new wsTrekkerWinServices.wsTran("PINV"), "PINV", 7, 20, 'I', 0);
+                    body(main, customer);
+                }
+            }
+            finally { timer.Stop(); timer.Dispose(); }
+        }
+
+        static long Series(string alias)
+        {
+            return Convert.ToInt64(new wsTrekkerWinServices.wsGeneralService().wsGetSeriesList(alias, "0", DBNull.Value, 0, 'B', "").Tables[0].Rows[0]["PKSeriesID"]);
+        }
+
+        /// <summary>An entry of one line of Tea (rate 45) for the party through its screen's service, as the screen fills it; its id.</summary>
+        static long Entry(wsTrekkerWinServices.wsTran ws, string alias, long party, decimal qty, char stockFlag, long lot, long returnType = 0)
+        {
+            ws.wsGetData(0, 0);
+            var h = ws.dsInvoice.Transaction.GetNewRow();
+            h.FKSeriesID = Series(alias); h.EntryDate = DateTime.Now; h.FKPartyID = party; h.Party = "Ram Traders"; h.PostInAc = false; h.FKLocationID = 1;
+            ws.dsInvoice.Transaction.AddRow(h);
+            var d = ws.dsInvoice.Detail.GetNewRow();
+            d.FKSeriesID = h.FKSeriesID; d.SrNo = 1; d.FKProdID = 1; d.NameToDisplay = "Tea"; d.Batch = "B1"; d.MRP = 50; d.Rate = alias == "PINV" ? 40 : 45; d.SaleRate = 45;
+            d.Qty = d.TotalQty = qty; d.StockFlag = stockFlag; d.FKLocationID = 1; d.FKLotID = lot; d.FKReturnTypeID = returnType;
+            ws.dsInvoice.Detail.AddRow(d);
+            h.NetAmt = h.TotalAmt = qty * d.Rate;
+            return ws.wsSaveData(true);
+        }
+
+        [Fact]
+        public void A_sales_credit_note_clears_a_saved_return_through_its_Clear_Return_and_the_return_is_then_pending_no_more()
+        {
+            long ret = 0; int listed = -1, after = -1; drDetail line = null;
+            InShop((main, customer) =>
+            {
+                ret = Entry(new wsTrekkerWinServices.wsTran("SRTN"), "SRTN", customer, 2, 'I', 1, General.gblstrDamagedID);
+                // A return to be replaced is the replacement note's, not the credit note's.
+                Entry(new wsTrekkerWinServices.wsTran("SRTN"), "SRTN", customer, 1, 'I', 1, General.gblstrReplID);
+                main.FormInfo(((int)General.Transactions.SalesCreditNote).ToString());
+                Application.DoEvents();
+                var note = Application.OpenForms.OfType<Dravevo.Sale.SalesCreditNote>().Single();
+                note.ucHeader.cboParty.Focus();
+                note.ucHeader.cboParty.SelectedValue = customer;
+                note.ucDetail.dgInvDtl.Focus();
+                Application.DoEvents();
+                var pick = new Timer { Interval = 100 };
+                pick.Tick += (s, e) =>
+                {
+                    var dialog = Application.OpenForms.OfType<Dravevo.Base.frmClearChallan>().FirstOrDefault();
+                    if (dialog == null) return;
+                    pick.Stop();
+                    listed = dialog.dsList.InvList.Count;
+                    foreach (DataRow r in dialog.dsList.InvList.Rows) r["Status"] = true;
+                    ((Button)typeof(Dravevo.Base.frmClearChallan).GetField("btnOk", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
+                };
+                pick.Start();
+                note.rbtnClearChallan.PerformClick();
+                pick.Dispose();
+                note.SetKeyDown(Keys.Alt | Keys.S);
+                var ws = new wsTrekkerWinServices.wsSalesCreditNote();
+                var saved = ws.wsGetIDList(new[] { "TranAlias" }, new object[] { "SCRN" }).Tables[0].Rows.Cast<DataRow>().LastOrDefault();
+                ws.wsGetData(Series("SCRN"), saved == null ? 0 : Convert.ToInt64(saved["ID"]));
+                line = ws.dsInvoice.Detail.Rows.Cast<drDetail>().SingleOrDefault();
+                note.Close();
+                var list = new dsInvoiceList();
+                new wsTrekkerWinServices.wsSalesCreditNote().wsGetReturn(list, customer, false);
+                after = list.InvList.Count;
+            });
+            Assert.Equal(1, listed);
+            Assert.NotNull(line);
+            Assert.Equal(ret + " 1 2", line.FKChallanID + " " + line.ChallanSrNo + " " + line.Qty.ToString("0"));
+            Assert.Equal(0, after);
+        }
+        [Fact]
+        public void A_sales_replacement_note_lists_a_return_to_be_replaced_in_its_return_grid_and_once_replaced_no_more()
+        {
+            long ret = 0; int listed = -1, after = -1; string taken = null;
+            InShop((main, customer) =>
+            {
+                Entry(new wsTrekkerWinServices.wsTran("SRTN"), "SRTN", customer, 2, 'I', 1, General.gblstrDamagedID);
+                ret = Entry(new wsTrekkerWinServices.wsTran("SRTN"), "SRTN", customer, 3, 'I', 1, General.gblstrReplID);
+                var ws = new wsTrekkerWinServices.wsSalesReplacement();
+                ws.wsGetData(0, 0);
+                var h = ws.dsInvoice.Transaction.GetNewRow();
+                h.FKSeriesID = Series("SGRN"); h.EntryDate = DateTime.Now; h.FKPartyID = customer; h.Party = "Ram Traders"; h.FKLocationID = 1;
+                ws.dsInvoice.Transaction.AddRow(h);
+                // The return grid's drop-down (ucDetail.SetReturnDropDown), then a return number picked in it.
+                ws.wsGetReturn(ws.dsReturnList, customer, true);
+                listed = ws.dsReturnList.InvList.Count;
+                var r = ws.dsInvoice.Return.GetNewRow();
+                ws.dsInvoice.Return.AddRow(r);
+                ws.wsSetReturnDetails(true, ws.dsReturnList.InvList[0].ReturnNo, r);
+                taken = r.ID + " " + r.SrNo + " " + r.Qty.ToString("0");
+                var d = ws.dsInvoice.Detail.GetNewRow();
+                d.FKSeriesID = h.FKSeriesID; d.SrNo = 1; d.FKProdID = 1; d.NameToDisplay = "Tea"; d.Batch = "B1"; d.MRP = 50; d.Rate = 45;
+                d.Qty = d.TotalQty = 3; d.StockFlag = 'O'; d.FKLocationID = 1; d.FKLotID = 1;
+                ws.dsInvoice.Detail.AddRow(d);
+                ws.wsSaveData(true);
+                var list = new dsInvoiceList();
+                new wsTrekkerWinServices.wsSalesReplacement().wsGetReturn(list, customer, true);
+                after = list.InvList.Count;
+            });
+            Assert.Equal(1, listed);
+            Assert.Equal(ret + " 1 3", taken);
+            Assert.Equal(0, after);
+        }
+    }
+}
