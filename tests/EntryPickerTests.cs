@@ -11,7 +11,8 @@ namespace Dravevo.Tests
 {
     /// <summary>
     /// The rows an entry form or its picker fetches of what is still pending, through the screens on a new database behind the
-    /// licence check: a party's returns still to be cleared (a credit note's Clear Return) or replaced (a replacement note's return grid).
+    /// licence check: a party's returns still to be cleared (a credit note's Clear Return) or replaced (a replacement note's return grid),
+    /// the job works still to be received (Job Work Issue's picker).
     /// </summary>
     [Collection("SqlServer")]
     public class EntryPickerTests
@@ -148,6 +149,32 @@ namespace Dravevo.Tests
             Assert.Equal(1, listed);
             Assert.Equal(ret + " 1 3", taken);
             Assert.Equal(0, after);
+        }
+        [Fact]
+        public void Job_Work_Issues_job_work_picker_lists_the_job_works_still_to_be_received_and_the_one_picked_is_the_issues()
+        {
+            long job = 0, done = 0; string listed = null; long picked = -1;
+            InShop((main, customer) =>
+            {
+                job = Entry(new wsTrekkerWinServices.wsJobWork(), "PJ_O", 7, 5, 'N', 0);
+                var complete = new wsTrekkerWinServices.wsJobWork();
+                done = Entry(complete, "PJ_O", 7, 2, 'N', 0);
+                complete.wsGetData(Series("PJ_O"), done);
+                complete.dsInvoice.Transaction[0].IsReceived = true;
+                complete.wsSaveData(true);
+                main.FormInfo(((int)General.Transactions.IssueJobWork).ToString());
+                Application.DoEvents();
+                var issue = Application.OpenForms.OfType<Dravevo.Job_Work.JobWorkIssue>().Single();
+                var jobs = issue.ucHeader.cboJobWork;
+                listed = string.Join(", ", jobs.dtList.Rows.Cast<DataRow>().Select(r => r["PKInvID"] + " " + r["JobStatus"] + " " + r["Party"]));
+                jobs.Focus();
+                jobs.SelectedValue = job;
+                Application.DoEvents();
+                picked = ((dsPurchase)issue.dsBase).Transaction[0].FKRcptID;
+                issue.Close();
+            });
+            Assert.Equal(job + " I Ram Traders", listed);
+            Assert.Equal(job, picked);
         }
     }
 }

@@ -15,6 +15,7 @@
 //   salary's structure and last entries. And the lists of the transactions, batches, lot rates, unique ids, financial
 //   years, day books and schedulable screens. A product's last purchase (uspProdLastPurDtlGet): its latest invoice line.
 //   A party's returns still to be cleared or replaced (uspSalesInvGetReturn, uspPurInvGetReturn), as ProcsSale.cs's Pending lists them.
+//   The job works still to be received (uspGetJobWorkData: not ticked IsReceived, by themselves or a receipt naming them).
 //   The payment counter's other payments (uspOtherPaymentsAddUpd, uspGetSavedOtherTran, uspDeleteOtherTran), in tblOtherPayments_Trn.
 //   Not served, as reports the database computes across transactions: uspGetBankStatement, uspGetUniqueIdDiff,
 //   uspRecalAccBalance, uspGetVoucherAmtDifff, uspGetMaxSeqNo, uspPDCPaymentGetAll, uspPDCDepositGetAll.
@@ -803,6 +804,31 @@ namespace SqlServerStandIn
                         var repl = types.Rows.Cast<DataRow>().Where(x => TypeInfo.Text(x["ReturnTypeDesc"]).Trim().EndsWith("Replacement")).Select(x => ToLong(x["PKReturnTypeID"])).ToList();
                         bool forRepl = TypeInfo.ToBool(val("ForReplacement"));
                         Pending(n.ToLowerInvariant() == "usppurinvgetreturn" ? "PRTN" : "SRTN", "Challan", arg, "Return", l => repl.Contains(ToLong(Field(l, "ReturnTypeID"))) == forRepl);
+                        return true;
+                    }
+                case "uspgetjobworkdata":
+                    {
+                        // (@PartyID, @FKLocationID, @JobStatus, @FKID, @FKSeriesID): the job works (PJ_O) of the party (0: any) at the
+                        // user's locations, as Job Work Issue's picker reads them (PKInvID, EntryNo, FKSeriesID, FKPartyID, Party,
+                        // JobStatus, FKJobDescription: its FKCrNoteID): JobStatus R once received (its own Complete JobWork,
+                        // IsReceived, ticked, or a receipt's, PJ_R, naming it by FKRcptID, FKRcptSrID), else I; those of the status
+                        // asked (any when none), and the one the entry names (@FKID, @FKSeriesID).
+                        var tr = Trans.First(x => x.Aliases.Contains("PJ_O"));
+                        var receipts = Entries(Trans.First(x => x.Aliases.Contains("PJ_R")), "PJ_R").Where(x => TypeInfo.ToBool(Field(x, "IsReceived"))).ToList();
+                        var locations = TypeInfo.Text(val("FKLocationID")).Split(',').Select(x => ToLong(x)).Where(x => x > 0).ToList();
+                        long party = ToLong(val("PartyID")), own = ToLong(val("FKID")), ownSeries = ToLong(val("FKSeriesID"));
+                        string status = TypeInfo.Text(val("JobStatus")).Trim();
+                        var r = new DataTable("Table");
+                        foreach (var c in new[] { "PKInvID", "FKSeriesID", "FKPartyID", "FKJobDescription" }) r.Columns.Add(c, typeof(long));
+                        foreach (var c in new[] { "EntryNo", "Party", "JobStatus" }) r.Columns.Add(c, typeof(string));
+                        foreach (var e in Entries(tr, "PJ_O").OrderBy(x => ToLong(x[tr.Key])))
+                        {
+                            long id = ToLong(e[tr.Key]), series = ToLong(Field(e, "FKSeriesID"));
+                            string job = TypeInfo.ToBool(Field(e, "IsReceived")) || receipts.Any(x => ToLong(Field(x, "FKRcptID")) == id && ToLong(Field(x, "FKRcptSrID")) == series) ? "R" : "I";
+                            if (!(id == own && series == ownSeries) && (party > 0 && ToLong(Field(e, "FKPartyID")) != party || locations.Count > 0 && !locations.Contains(ToLong(Field(e, "FKLocationID"))) || status != "" && job != status)) continue;
+                            r.Rows.Add(id, series, ToLong(Field(e, "FKPartyID")), ToLong(Field(e, "FKCrNoteID")), EntryName(e), TypeInfo.Text(Field(e, "Party")), job);
+                        }
+                        t.Table(r); t.Done(done, 0x11, r.Rows.Count);
                         return true;
                     }
                 case "uspdeleteothertran":
