@@ -12,7 +12,7 @@ namespace Dravevo.Tests
     /// <summary>
     /// The rows an entry form or its picker fetches of what is still pending, through the screens on a new database behind the
     /// licence check: a party's returns still to be cleared (a credit note's Clear Return) or replaced (a replacement note's return grid),
-    /// the job works still to be received (Job Work Issue's picker).
+    /// the job works still to be received (Job Work Issue's picker), the post-dated cheques still to post (PDC Posting) or deposit.
     /// </summary>
     [Collection("SqlServer")]
     public class EntryPickerTests
@@ -175,6 +175,72 @@ namespace Dravevo.Tests
             });
             Assert.Equal(job + " I Ram Traders", listed);
             Assert.Equal(job, picked);
+        }
+        /// <summary>A payment (PYMT) or receipt (RCPT) of 500 by cheque 100200 dated today through its screen's service, the PDC ticked or not; its id.</summary>
+        static long ByCheque(wsTrekkerWinServices.wsTran ws, string alias, long party, bool pdc)
+        {
+            ws.wsGetData(0, 0);
+            var h = ws.dsInvoice.Transaction.GetNewRow();
+            h.FKSeriesID = Series(alias); h.EntryDate = DateTime.Now; h.FKPartyID = party; h.Party = "Ram Traders"; h.FKLocationID = 1;
+            h.Cheque = true; h.ChequeAmt = h.NetAmt = h.TotalAmt = 500; h.ChequeNo = "100200"; h.ChequeDate = DateTime.Today; h.ThroughBank = pdc;
+            ws.dsInvoice.Transaction.AddRow(h);
+            return ws.wsSaveData(false);
+        }
+
+        [Fact]
+        public void PDC_Posting_lists_the_payments_by_post_dated_cheque_and_posts_the_one_verified()
+        {
+            long pdc = 0; int listed = -1, after = -1; bool stillPdc = true;
+            InShop((main, customer) =>
+            {
+                pdc = ByCheque(new wsTrekkerWinServices.wsPayment(), "PYMT", 7, true);
+                ByCheque(new wsTrekkerWinServices.wsPayment(), "PYMT", 7, false);
+                main.FormInfo("373");
+                Application.DoEvents();
+                var posting = Application.OpenForms.OfType<Dravevo.Purchase.frmPDCPosting>().Single();
+                // The list is fetched by the report base's background worker: its table, once there.
+                Func<DataSet, DataTable> fetched = was =>
+                {
+                    for (int i = 0; i < 200 && (posting.dsReport == was || posting.dsReport == null); i++) { System.Threading.Thread.Sleep(50); Application.DoEvents(); }
+                    return posting.dsReport.Tables[0];
+                };
+                var list = fetched(null);
+                listed = list.Rows.Count;
+                list.Rows[0]["ThroughBank"] = true;
+                ((ZenroLor.BrironexRibbonButton)typeof(Dravevo.Purchase.frmPDCPosting).GetField("btnSave", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(posting)).PerformClick();
+                after = fetched(list.DataSet).Rows.Count;
+                posting.Close();
+                var pay = new wsTrekkerWinServices.wsPayment();
+                pay.wsGetData(Series("PYMT"), pdc);
+                stillPdc = pay.dsInvoice.Transaction[0].ThroughBank;
+            });
+            Assert.Equal(1, listed);
+            Assert.Equal(0, after);
+            Assert.False(stillPdc);
+        }
+        [Fact]
+        public void The_alerts_cheques_to_deposit_hold_a_post_dated_cheque_received_today_until_a_deposit_takes_it()
+        {
+            int before = -1, after = -1;
+            InShop((main, customer) =>
+            {
+                long receipt = ByCheque(new wsTrekkerWinServices.wsReceipts(), "RCPT", customer, true);
+                // As the main page's alert asks (AlertMsg: Cheques To Be Deposit); the alert itself stops earlier, at the goods expiring.
+                Func<int> pending = () => new wsTrekkerWinServices.wsChequeDeposit().wsPDCDepositGetAll(DateTime.Today, DateTime.Today, true).Tables[0].Rows.Count;
+                before = pending();
+                var deposit = new wsTrekkerWinServices.wsChequeDeposit();
+                deposit.wsGetData(0, 0);
+                var h = deposit.dsInvoice.Transaction.GetNewRow();
+                h.FKSeriesID = Series("CHDP"); h.EntryDate = DateTime.Now; h.FKLocationID = 1;
+                deposit.dsInvoice.Transaction.AddRow(h);
+                var d = deposit.dsInvoice.Detail.GetNewRow();
+                d.ID = receipt; d.FKSeriesID = Series("RCPT"); d.SrNo = 1;
+                deposit.dsInvoice.Detail.AddRow(d);
+                deposit.wsSaveData(false);
+                after = pending();
+            });
+            Assert.Equal(1, before);
+            Assert.Equal(0, after);
         }
     }
 }

@@ -17,8 +17,9 @@
 //   A party's returns still to be cleared or replaced (uspSalesInvGetReturn, uspPurInvGetReturn), as ProcsSale.cs's Pending lists them.
 //   The job works still to be received (uspGetJobWorkData: not ticked IsReceived, by themselves or a receipt naming them).
 //   The payment counter's other payments (uspOtherPaymentsAddUpd, uspGetSavedOtherTran, uspDeleteOtherTran), in tblOtherPayments_Trn.
+//   The post-dated cheques still pending: paid, to post (uspPDCPaymentGetAll), received, to deposit (uspPDCDepositGetAll).
 //   Not served, as reports the database computes across transactions: uspGetBankStatement, uspGetUniqueIdDiff,
-//   uspRecalAccBalance, uspGetVoucherAmtDifff, uspGetMaxSeqNo, uspPDCPaymentGetAll, uspPDCDepositGetAll.
+//   uspRecalAccBalance, uspGetVoucherAmtDifff, uspGetMaxSeqNo.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -828,6 +829,49 @@ namespace SqlServerStandIn
                             if (!(id == own && series == ownSeries) && (party > 0 && ToLong(Field(e, "FKPartyID")) != party || locations.Count > 0 && !locations.Contains(ToLong(Field(e, "FKLocationID"))) || status != "" && job != status)) continue;
                             r.Rows.Add(id, series, ToLong(Field(e, "FKPartyID")), ToLong(Field(e, "FKCrNoteID")), EntryName(e), TypeInfo.Text(Field(e, "Party")), job);
                         }
+                        t.Table(r); t.Done(done, 0x11, r.Rows.Count);
+                        return true;
+                    }
+                case "usppdcpaymentgetall":
+                    {
+                        // ([@FromDate, @ToDate]): the payments by post-dated cheque (PDC ticked: ThroughBank) not yet posted, of cheques dated
+                        // in the range where given, as PDC Posting lists them: the entry's columns, PKInvID, PostingAccount (its FKPostAccID's
+                        // name) and ThroughBank as the Verify tick, unticked; posting one unticks its PDC.
+                        var tr = Trans.First(x => x.Aliases.Contains("PYMT"));
+                        var tb = TranTable(tr, "Transaction", true);
+                        DateTime from = DateOf(val("FromDate")), to = DateOf(val("ToDate"));
+                        Emit(tb, tb.Rows.Cast<DataRow>().Where(e => TypeInfo.ToBool(Field(e, "ThroughBank")) && TypeInfo.Text(Field(e, "TrnStatus")).Trim() != "I"
+                            && (from == DateTime.MinValue || DateOf(Field(e, "ChequeDate")).Date >= from.Date) && (to == DateTime.MinValue || DateOf(Field(e, "ChequeDate")).Date <= to.Date)).OrderBy(e => DateOf(Field(e, "ChequeDate"))), r =>
+                        {
+                            foreach (var c in new[] { "PKInvID", "FKSeriesID", "FKPostAccID", "FKBankThroughBankID", "EntryNo" }) if (!r.Columns.Contains(c)) r.Columns.Add(c, typeof(long));
+                            foreach (var c in new[] { "EntryDate", "ChequeDate", "DATE_MODIFIED", "VendorInvDate" }) if (!r.Columns.Contains(c)) r.Columns.Add(c, typeof(DateTime));
+                            foreach (var c in new[] { "UserName", "VendorInvNo" }) if (!r.Columns.Contains(c)) r.Columns.Add(c, typeof(string));
+                            foreach (var c in new[] { "DraftMode", "ThroughBank" }) if (!r.Columns.Contains(c)) r.Columns.Add(c, typeof(bool));
+                            foreach (DataRow x in r.Rows) { x["PKInvID"] = x[tr.Key]; x["ThroughBank"] = false; }
+                            Lookup(r, "FKPostAccID", Master("Ledger"), "Account", "PostingAccount");
+                        });
+                        return true;
+                    }
+                case "usppdcdepositgetall":
+                    {
+                        // (@FromDate, @ToDate, @ShowOnlyPending): the cheques received post-dated (receipts with PDC ticked), dated in the range:
+                        // FKSeriesID, FKID (the receipt), its account, cheque number, bank, amount; Deposit and FKChequeDepositID, the deposit
+                        // whose line names it; with ShowOnlyPending those no deposit holds.
+                        var r = new DataTable("Table");
+                        foreach (var c in new[] { "FKSeriesID", "FKID", "FKAccountID", "FKBankChequeID", "FKChequeDepositID" }) r.Columns.Add(c, typeof(long));
+                        foreach (var c in new[] { "Party", "Account", "ChequeNo", "ChequeBank" }) r.Columns.Add(c, typeof(string));
+                        r.Columns.Add("ChequeDate", typeof(DateTime)); r.Columns.Add("ChequeAmt", typeof(decimal)); r.Columns.Add("Deposit", typeof(bool));
+                        DateTime from = DateOf(val("FromDate")), to = DateOf(val("ToDate"));
+                        foreach (var tr in Trans.Where(x => x.Aliases.Contains("RCPT") || x.Aliases.Contains("RCPH")))
+                            foreach (var e in TranTable(tr, "Transaction", true).Rows.Cast<DataRow>().Where(e => TypeInfo.ToBool(Field(e, "ThroughBank")) && ToDecimal(Field(e, "ChequeAmt")) > 0 && TypeInfo.Text(Field(e, "TrnStatus")).Trim() != "I"
+                                && DateOf(Field(e, "ChequeDate")).Date >= from.Date && (to == DateTime.MinValue || DateOf(Field(e, "ChequeDate")).Date <= to.Date)))
+                            {
+                                long id = ToLong(e[tr.Key]), series = ToLong(Field(e, "FKSeriesID"));
+                                var deposit = Naming(series, id).FirstOrDefault(d => d.Table.Columns.Contains("PKChequeDepositID"));
+                                if (deposit != null && TypeInfo.ToBool(val("ShowOnlyPending"))) continue;
+                                r.Rows.Add(series, id, ToLong(Field(e, "FKPostAccID")), ToLong(Field(e, "FKBankChequeID")), deposit == null ? 0 : ToLong(deposit["PKChequeDepositID"]), TypeInfo.Text(Field(e, "Party")),
+                                    TypeInfo.Text(Field(e, "Account")), TypeInfo.Text(Field(e, "ChequeNo")), TypeInfo.Text(Field(e, "ChequeBank")), Field(e, "ChequeDate") ?? DBNull.Value, ToDecimal(Field(e, "ChequeAmt")), deposit != null);
+                            }
                         t.Table(r); t.Done(done, 0x11, r.Rows.Count);
                         return true;
                     }
