@@ -12,7 +12,8 @@ namespace Dravevo.Tests
     /// <summary>
     /// The rows an entry form or its picker fetches of what is still pending, through the screens on a new database behind the
     /// licence check: a party's returns still to be cleared (a credit note's Clear Return) or replaced (a replacement note's return grid),
-    /// the job works still to be received (Job Work Issue's picker), the post-dated cheques still to post (PDC Posting) or deposit.
+    /// the job works still to be received (Job Work Issue's picker), the post-dated cheques still to post (PDC Posting) or deposit,
+    /// the cash taken since login (the counter's opening after a session left open).
     /// </summary>
     [Collection("SqlServer")]
     public class EntryPickerTests
@@ -58,8 +59,8 @@ namespace Dravevo.Tests
             return Convert.ToInt64(new wsTrekkerWinServices.wsGeneralService().wsGetSeriesList(alias, "0", DBNull.Value, 0, 'B', "").Tables[0].Rows[0]["PKSeriesID"]);
         }
 
-        /// <summary>An entry of one line of Tea (rate 45) for the party through its screen's service, as the screen fills it; its id.</summary>
-        static long Entry(wsTrekkerWinServices.wsTran ws, string alias, long party, decimal qty, char stockFlag, long lot, long returnType = 0)
+        /// <summary>An entry of one line of Tea (rate 45) for the party through its screen's service, as the screen fills it (its user), paid in cash or not; its id.</summary>
+        static long Entry(wsTrekkerWinServices.wsTran ws, string alias, long party, decimal qty, char stockFlag, long lot, long returnType = 0, bool cash = false)
         {
             ws.wsGetData(0, 0);
             var h = ws.dsInvoice.Transaction.GetNewRow();
@@ -69,7 +70,8 @@ namespace Dravevo.Tests
             d.FKSeriesID = h.FKSeriesID; d.SrNo = 1; d.FKProdID = 1; d.NameToDisplay = "Tea"; d.Batch = "B1"; d.MRP = 50; d.Rate = alias == "PINV" ? 40 : 45; d.SaleRate = 45;
             d.Qty = d.TotalQty = qty; d.StockFlag = stockFlag; d.FKLocationID = 1; d.FKLotID = lot; d.FKReturnTypeID = returnType;
             ws.dsInvoice.Detail.AddRow(d);
-            h.NetAmt = h.TotalAmt = qty * d.Rate;
+            h.NetAmt = h.TotalAmt = qty * d.Rate; h.FKUserID = General.gblstrUserID;
+            if (cash) { h.Cash = true; h.CashAmt = h.NetAmt; }
             return ws.wsSaveData(true);
         }
 
@@ -241,6 +243,33 @@ namespace Dravevo.Tests
             });
             Assert.Equal(1, before);
             Assert.Equal(0, after);
+        }
+        [Fact]
+        public void After_a_session_left_without_closing_the_counters_opening_takes_its_closing_balance_from_the_cash_taken_since_its_login()
+        {
+            string closing = null;
+            InShop((main, customer) =>
+            {
+                // The counter opened with 500 at login (Counter Opening Balance: OK), its session then left without a log-off.
+                var open = new Dravevo.Account.frmCounterOpBal();
+                open.Show();
+                PayrollScreenTests.Field<ZenroLor.BrironexTextBox>(open, "txtOpBal").Text = "500";
+                PayrollScreenTests.Field<ZenroLor.BrironexButton>(open, "btnOK").PerformClick();
+                // The user's cash sale of 450 and cash payment of 100, as the entry screens save them (their FKUserID).
+                Entry(new wsTrekkerWinServices.wsTran("SINV"), "SINV", customer, 10, 'O', 1, 0, true);
+                var pay = new wsTrekkerWinServices.wsPayment();
+                pay.wsGetData(0, 0);
+                var h = pay.dsInvoice.Transaction.GetNewRow();
+                h.FKSeriesID = Series("PYMT"); h.EntryDate = DateTime.Now; h.FKPartyID = 7; h.FKLocationID = 1; h.FKUserID = General.gblstrUserID;
+                h.Cash = true; h.CashAmt = h.NetAmt = h.TotalAmt = 100;
+                pay.dsInvoice.Transaction.AddRow(h);
+                pay.wsSaveData(false);
+                var next = new Dravevo.Account.frmCounterOpBal();
+                next.Show();
+                closing = PayrollScreenTests.Field<ZenroLor.BrironexTextBox>(next, "txtClosingBal").Text;
+                next.Close();
+            });
+            Assert.Equal(850m, decimal.Parse(closing));
         }
     }
 }

@@ -16,6 +16,8 @@
 //   years, day books and schedulable screens. A product's last purchase (uspProdLastPurDtlGet): its latest invoice line.
 //   A party's returns still to be cleared or replaced (uspSalesInvGetReturn, uspPurInvGetReturn), as ProcsSale.cs's Pending lists them.
 //   The job works still to be received (uspGetJobWorkData: not ticked IsReceived, by themselves or a receipt naming them).
+//   A user's counter sessions, the last first (uspCounterBalDtlGet), and the cash, cheques and cards the user's entries took
+//   since login (uspCounterClBalGet: the counter's closing balance).
 //   The payment counter's other payments (uspOtherPaymentsAddUpd, uspGetSavedOtherTran, uspDeleteOtherTran), in tblOtherPayments_Trn.
 //   The post-dated cheques still pending: paid, to post (uspPDCPaymentGetAll), received, to deposit (uspPDCDepositGetAll).
 //   Not served, as reports the database computes across transactions: uspGetBankStatement, uspGetUniqueIdDiff,
@@ -873,6 +875,30 @@ namespace SqlServerStandIn
                                     TypeInfo.Text(Field(e, "Account")), TypeInfo.Text(Field(e, "ChequeNo")), TypeInfo.Text(Field(e, "ChequeBank")), Field(e, "ChequeDate") ?? DBNull.Value, ToDecimal(Field(e, "ChequeAmt")), deposit != null);
                             }
                         t.Table(r); t.Done(done, 0x11, r.Rows.Count);
+                        return true;
+                    }
+                case "uspcounterbaldtlget":
+                    {
+                        // (@MachineID, @FKUserID): the user's counter sessions on the machine, the last first (the counter's opening reads it).
+                        var tb = Table("tblCounterBal_Dtl");
+                        Emit(tb, tb.Rows.Cast<DataRow>().Where(x => TypeInfo.Text(x["MachineID"]) == TypeInfo.Text(val("MachineID")) && ToLong(x["FKUserID"]) == ToLong(val("FKUserID"))).OrderByDescending(x => ToLong(x[Pk(tb)])));
+                        return true;
+                    }
+                case "uspcounterclbalget":
+                    {
+                        // (@FKUserID, @FromDate): the cash, cheques and cards the user's entries took since login (saved since FromDate,
+                        // DATE_MODIFIED): the sales invoices' and receipts' CashAmt, ChequeAmt, CreditCardAmt less the payments' and
+                        // the sales credit notes'; the counter's closing balance is its opening balance and this cash.
+                        DateTime from = DateOf(val("FromDate"));
+                        var r = new DataTable("Table");
+                        foreach (var c in new[] { "CashAmt", "ChequeAmt", "CreditCardAmt" }) r.Columns.Add(c, typeof(decimal));
+                        var row = r.NewRow();
+                        foreach (var c in new[] { "CashAmt", "ChequeAmt", "CreditCardAmt" })
+                            row[c] = new[] { "SINV", "RCPT", "RCPH", "PYMT", "SCRN", "SRTN" }.Sum(a => (new[] { "PYMT", "SCRN", "SRTN" }.Contains(a) ? -1 : 1)
+                                * Entries(Trans.First(x => x.Aliases.Contains(a)), a).Where(e => TypeInfo.Text(Field(e, "TranAlias")).Trim() == a && ToLong(Field(e, "FKUserID")) == ToLong(val("FKUserID"))
+                                    && DateOf(Field(e, "DATE_MODIFIED")) >= from).Sum(e => ToDecimal(Field(e, c))));
+                        r.Rows.Add(row);
+                        t.Table(r); t.Done(done, 0x11, 1);
                         return true;
                     }
                 case "uspdeleteothertran":
