@@ -497,8 +497,8 @@ namespace SqlServerStandIn
         /// The lines of a party's entries of an alias (SORD, SPSL, SINV) still due, as dsInvoiceList's InvList reads them: the line's
         /// own columns, the entry (ID, FKSeriesID, its number as <Kind>No, its date as <Kind>Date, DocType) and DueQty. Entries at the
         /// locations listed (@FKLocationID, all when none); @InvoiceDate, @FKProdID, @InvoiceNo, @FKSeriesID and @EntryNo, where
-        /// given, keep the entries of that date, number or entry and the lines of that product. A return's lines (name: Return) those
-        /// keep takes, their number also as ReturnNo, their date as ReturnDate.
+        /// given, keep the entries of that date, number or entry and the lines of that product. With name (Return): the lines keep lets
+        /// through, less what replacement notes took, their number also as <name>No, their date as <name>Date.
         /// </summary>
         void Pending(string alias, string kind, Dictionary<string, Param> arg, string name = null, Func<DataRow, bool> keep = null)
         {
