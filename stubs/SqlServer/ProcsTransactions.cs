@@ -15,9 +15,14 @@
 //   salary's structure and last entries. And the lists of the transactions, batches, lot rates, unique ids, financial
 //   years, day books and schedulable screens. A product's last purchase (uspProdLastPurDtlGet): its latest invoice line.
 //   A party's history of a product (uspCustomerHistory, uspVendorHistory): its order, invoice and return lines.
+//   A party's returns still to be cleared or replaced (uspSalesInvGetReturn, uspPurInvGetReturn), as ProcsSale.cs's Pending lists them.
+//   The job works still to be received (uspGetJobWorkData: not ticked IsReceived, by themselves or a receipt naming them).
+//   A user's counter sessions, the last first (uspCounterBalDtlGet), and the cash, cheques and cards the user's entries took
+//   since login (uspCounterClBalGet: the counter's closing balance).
 //   The payment counter's other payments (uspOtherPaymentsAddUpd, uspGetSavedOtherTran, uspDeleteOtherTran), in tblOtherPayments_Trn.
+//   The post-dated cheques still pending: paid, to post (uspPDCPaymentGetAll), received, to deposit (uspPDCDepositGetAll).
 //   Not served, as reports the database computes across transactions: uspGetBankStatement, uspGetUniqueIdDiff,
-//   uspRecalAccBalance, uspGetVoucherAmtDifff, uspGetMaxSeqNo, uspPDCPaymentGetAll, uspPDCDepositGetAll.
+//   uspRecalAccBalance, uspGetVoucherAmtDifff, uspGetMaxSeqNo.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -837,6 +842,111 @@ namespace SqlServerStandIn
                             r.Rows.Add(amt < 0 ? "P" : "R", TypeInfo.Text(x["Remarks"]), Math.Abs(amt), amt, ToLong(x["PKOtherPaymentID"]));
                         }
                         t.Table(r); t.Done(done, 0x11, r.Rows.Count);
+                        return true;
+                    }
+                case "uspsalesinvgetreturn":
+                case "usppurinvgetreturn":
+                    {
+                        // (@FKPartyID, @ForReplacement, @TranAlias, @FKLocationID): the party's returns' lines (SRTN; a purchase's, PRTN) still
+                        // due, as a credit (debit) note's or an invoice's Clear Return takes them by FKChallanID, FKChallanSrID, ChallanSrNo and
+                        // a replacement note's return grid by their ID, FKSeriesID, SrNo: with ForReplacement those of the replacement return
+                        // types (ReturnTypeID, of tblReturnType_Mas: Replacement, MRP To MRP Replacement), else the others.
+                        var types = Table("tblReturnType_Mas");
+                        var repl = types.Rows.Cast<DataRow>().Where(x => TypeInfo.Text(x["ReturnTypeDesc"]).Trim().EndsWith("Replacement")).Select(x => ToLong(x["PKReturnTypeID"])).ToList();
+                        bool forRepl = TypeInfo.ToBool(val("ForReplacement"));
+                        Pending(n.ToLowerInvariant() == "usppurinvgetreturn" ? "PRTN" : "SRTN", "Challan", arg, "Return", l => repl.Contains(ToLong(Field(l, "ReturnTypeID"))) == forRepl);
+                        return true;
+                    }
+                case "uspgetjobworkdata":
+                    {
+                        // (@PartyID, @FKLocationID, @JobStatus, @FKID, @FKSeriesID): the job works (PJ_O) of the party (0: any) at the
+                        // user's locations, as Job Work Issue's picker reads them (PKInvID, EntryNo, FKSeriesID, FKPartyID, Party,
+                        // JobStatus, FKJobDescription: its FKCrNoteID): JobStatus R once received (its own Complete JobWork,
+                        // IsReceived, ticked, or a receipt's, PJ_R, naming it by FKRcptID, FKRcptSrID), else I; those of the status
+                        // asked (any when none), and the one the entry names (@FKID, @FKSeriesID).
+                        var tr = Trans.First(x => x.Aliases.Contains("PJ_O"));
+                        var receipts = Entries(Trans.First(x => x.Aliases.Contains("PJ_R")), "PJ_R").Where(x => TypeInfo.ToBool(Field(x, "IsReceived"))).ToList();
+                        var locations = TypeInfo.Text(val("FKLocationID")).Split(',').Select(x => ToLong(x)).Where(x => x > 0).ToList();
+                        long party = ToLong(val("PartyID")), own = ToLong(val("FKID")), ownSeries = ToLong(val("FKSeriesID"));
+                        string status = TypeInfo.Text(val("JobStatus")).Trim();
+                        var r = new DataTable("Table");
+                        foreach (var c in new[] { "PKInvID", "FKSeriesID", "FKPartyID", "FKJobDescription" }) r.Columns.Add(c, typeof(long));
+                        foreach (var c in new[] { "EntryNo", "Party", "JobStatus" }) r.Columns.Add(c, typeof(string));
+                        foreach (var e in Entries(tr, "PJ_O").OrderBy(x => ToLong(x[tr.Key])))
+                        {
+                            long id = ToLong(e[tr.Key]), series = ToLong(Field(e, "FKSeriesID"));
+                            string job = TypeInfo.ToBool(Field(e, "IsReceived")) || receipts.Any(x => ToLong(Field(x, "FKRcptID")) == id && ToLong(Field(x, "FKRcptSrID")) == series) ? "R" : "I";
+                            if (!(id == own && series == ownSeries) && (party > 0 && ToLong(Field(e, "FKPartyID")) != party || locations.Count > 0 && !locations.Contains(ToLong(Field(e, "FKLocationID"))) || status != "" && job != status)) continue;
+                            r.Rows.Add(id, series, ToLong(Field(e, "FKPartyID")), ToLong(Field(e, "FKCrNoteID")), EntryName(e), TypeInfo.Text(Field(e, "Party")), job);
+                        }
+                        t.Table(r); t.Done(done, 0x11, r.Rows.Count);
+                        return true;
+                    }
+                case "usppdcpaymentgetall":
+                    {
+                        // ([@FromDate, @ToDate]): the payments by post-dated cheque (PDC ticked: ThroughBank) not yet posted, of cheques dated
+                        // in the range where given, as PDC Posting lists them: the entry's columns, PKInvID, PostingAccount (its FKPostAccID's
+                        // name) and ThroughBank as the Verify tick, unticked; posting one unticks its PDC.
+                        var tr = Trans.First(x => x.Aliases.Contains("PYMT"));
+                        var tb = TranTable(tr, "Transaction", true);
+                        DateTime from = DateOf(val("FromDate")), to = DateOf(val("ToDate"));
+                        Emit(tb, tb.Rows.Cast<DataRow>().Where(e => TypeInfo.ToBool(Field(e, "ThroughBank")) && TypeInfo.Text(Field(e, "TrnStatus")).Trim() != "I"
+                            && (from == DateTime.MinValue || DateOf(Field(e, "ChequeDate")).Date >= from.Date) && (to == DateTime.MinValue || DateOf(Field(e, "ChequeDate")).Date <= to.Date)).OrderBy(e => DateOf(Field(e, "ChequeDate"))), r =>
+                        {
+                            foreach (var c in new[] { "PKInvID", "FKSeriesID", "FKPostAccID", "FKBankThroughBankID", "EntryNo" }) if (!r.Columns.Contains(c)) r.Columns.Add(c, typeof(long));
+                            foreach (var c in new[] { "EntryDate", "ChequeDate", "DATE_MODIFIED", "VendorInvDate" }) if (!r.Columns.Contains(c)) r.Columns.Add(c, typeof(DateTime));
+                            foreach (var c in new[] { "UserName", "VendorInvNo" }) if (!r.Columns.Contains(c)) r.Columns.Add(c, typeof(string));
+                            foreach (var c in new[] { "DraftMode", "ThroughBank" }) if (!r.Columns.Contains(c)) r.Columns.Add(c, typeof(bool));
+                            foreach (DataRow x in r.Rows) { x["PKInvID"] = x[tr.Key]; x["ThroughBank"] = false; }
+                            Lookup(r, "FKPostAccID", Master("Ledger"), "Account", "PostingAccount");
+                        });
+                        return true;
+                    }
+                case "usppdcdepositgetall":
+                    {
+                        // (@FromDate, @ToDate, @ShowOnlyPending): the cheques received post-dated (receipts with PDC ticked), dated in the range:
+                        // FKSeriesID, FKID (the receipt), its account, cheque number, bank, amount; Deposit and FKChequeDepositID, the deposit
+                        // whose line names it; with ShowOnlyPending those no deposit holds.
+                        var r = new DataTable("Table");
+                        foreach (var c in new[] { "FKSeriesID", "FKID", "FKAccountID", "FKBankChequeID", "FKChequeDepositID" }) r.Columns.Add(c, typeof(long));
+                        foreach (var c in new[] { "Party", "Account", "ChequeNo", "ChequeBank" }) r.Columns.Add(c, typeof(string));
+                        r.Columns.Add("ChequeDate", typeof(DateTime)); r.Columns.Add("ChequeAmt", typeof(decimal)); r.Columns.Add("Deposit", typeof(bool));
+                        DateTime from = DateOf(val("FromDate")), to = DateOf(val("ToDate"));
+                        foreach (var tr in Trans.Where(x => x.Aliases.Contains("RCPT") || x.Aliases.Contains("RCPH")))
+                            foreach (var e in TranTable(tr, "Transaction", true).Rows.Cast<DataRow>().Where(e => TypeInfo.ToBool(Field(e, "ThroughBank")) && ToDecimal(Field(e, "ChequeAmt")) > 0 && TypeInfo.Text(Field(e, "TrnStatus")).Trim() != "I"
+                                && DateOf(Field(e, "ChequeDate")).Date >= from.Date && (to == DateTime.MinValue || DateOf(Field(e, "ChequeDate")).Date <= to.Date)))
+                            {
+                                long id = ToLong(e[tr.Key]), series = ToLong(Field(e, "FKSeriesID"));
+                                var deposit = Naming(series, id).FirstOrDefault(d => d.Table.Columns.Contains("PKChequeDepositID"));
+                                if (deposit != null && TypeInfo.ToBool(val("ShowOnlyPending"))) continue;
+                                r.Rows.Add(series, id, ToLong(Field(e, "FKPostAccID")), ToLong(Field(e, "FKBankChequeID")), deposit == null ? 0 : ToLong(deposit["PKChequeDepositID"]), TypeInfo.Text(Field(e, "Party")),
+                                    TypeInfo.Text(Field(e, "Account")), TypeInfo.Text(Field(e, "ChequeNo")), TypeInfo.Text(Field(e, "ChequeBank")), Field(e, "ChequeDate") ?? DBNull.Value, ToDecimal(Field(e, "ChequeAmt")), deposit != null);
+                            }
+                        t.Table(r); t.Done(done, 0x11, r.Rows.Count);
+                        return true;
+                    }
+                case "uspcounterbaldtlget":
+                    {
+                        // (@MachineID, @FKUserID): the user's counter sessions on the machine, the last first (the counter's opening reads it).
+                        var tb = Table("tblCounterBal_Dtl");
+                        Emit(tb, tb.Rows.Cast<DataRow>().Where(x => TypeInfo.Text(x["MachineID"]) == TypeInfo.Text(val("MachineID")) && ToLong(x["FKUserID"]) == ToLong(val("FKUserID"))).OrderByDescending(x => ToLong(x[Pk(tb)])));
+                        return true;
+                    }
+                case "uspcounterclbalget":
+                    {
+                        // (@FKUserID, @FromDate): the cash, cheques and cards the user's entries took since login (saved since FromDate,
+                        // DATE_MODIFIED): the sales invoices' and receipts' CashAmt, ChequeAmt, CreditCardAmt less the payments' and
+                        // the sales credit notes'; the counter's closing balance is its opening balance and this cash.
+                        DateTime from = DateOf(val("FromDate"));
+                        var r = new DataTable("Table");
+                        foreach (var c in new[] { "CashAmt", "ChequeAmt", "CreditCardAmt" }) r.Columns.Add(c, typeof(decimal));
+                        var row = r.NewRow();
+                        foreach (var c in new[] { "CashAmt", "ChequeAmt", "CreditCardAmt" })
+                            row[c] = new[] { "SINV", "RCPT", "RCPH", "PYMT", "SCRN", "SRTN" }.Sum(a => (new[] { "PYMT", "SCRN", "SRTN" }.Contains(a) ? -1 : 1)
+                                * Entries(Trans.First(x => x.Aliases.Contains(a)), a).Where(e => TypeInfo.Text(Field(e, "TranAlias")).Trim() == a && ToLong(Field(e, "FKUserID")) == ToLong(val("FKUserID"))
+                                    && DateOf(Field(e, "DATE_MODIFIED")) >= from).Sum(e => ToDecimal(Field(e, c))));
+                        r.Rows.Add(row);
+                        t.Table(r); t.Done(done, 0x11, 1);
                         return true;
                     }
                 case "uspdeleteothertran":
