@@ -58,7 +58,7 @@ namespace VelveMex.DataSets
             this.ContactNoColumn = this.AddDataColumn("ContactNo", typeof(string), "Contact No.");
 			this.FKSalesPersonIDColumn = this.AddDataColumn("FKSalesPersonID", typeof(Int64), "FKSalesPersonID/N");
 			this.BookedByColumn = this.AddDataColumn("BookedBy", typeof(string), "Booked By");
-			this.AdvAmountColumn = this.AddDataColumn("AdvAmount", typeof(decimal), "Advance Amount");
+			this.AdvAmountColumn = this.AddDataColumn("AdvAmount", typeof(decimal), "Advance Amount", 0L);
 			this.RemarksColumn = this.AddDataColumn("Remarks", typeof(string), "Remarks");
             this.FKUserIDColumn = this.AddDataColumn("FKUserID", typeof(Int64), "FKUserID/N");
 			// UserName is capped at 100 characters.

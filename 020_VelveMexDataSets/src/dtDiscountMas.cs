@@ -96,8 +96,8 @@ namespace VelveMex.DataSets
             this.FreePointsColumn = this.AddDataColumn("FreePoints", typeof(decimal), "Free Points/N");
             this.FKBillingHeadIDColumn = this.AddDataColumn("FKBillingHeadID", typeof(Int64), "FKBillingHeadID/N");
             this.BillingHeadColumn = this.AddDataColumn("BillingHead", typeof(string), "Billing Head/N");
-            this.FreeQtyColumn = this.AddDataColumn("FreeQty", typeof(decimal), "Free Qty/N");
-            this.FreeValueColumn = this.AddDataColumn("FreeValue", typeof(decimal), "Free Value/N");
+            this.FreeQtyColumn = this.AddDataColumn("FreeQty", typeof(decimal), "Free Qty/N", 0L);
+            this.FreeValueColumn = this.AddDataColumn("FreeValue", typeof(decimal), "Free Value/N", 0L);
             // FKFreeProdID is typed decimal, where the other ID columns are Int64; values read
             // from it come back as decimal.
             this.FKFreeProdIDColumn = this.AddDataColumn("FKFreeProdID", typeof(decimal), "FKFreeProdID/N");
