@@ -159,5 +159,23 @@ namespace Dravevo.Tests
             Assert.Equal(new[] { "ddProduct", SystemClass.General.gblstrHomeCurrencyName + "/Qty" }, seen);
             Assert.Empty(dialogs);
         }
+
+        // The stock location master's alias box was bound to a column its data set and table lacked ("Object reference not
+        // set to an instance of an object" as the form opened), its All Customer box to a flag left empty. Its check counts
+        // the billing locations through the licence's uspBillingLocationCount, left unserved: the program shows its error
+        // (a detail box) and saves on.
+        [Fact]
+        public void A_stock_location_entered_through_the_lists_New_is_found_in_the_list_with_its_alias()
+        {
+            var dialogs = new List<string>();
+            string rows;
+            using (var main = Login("StockLoc"))
+                rows = NewThroughList(main, "126", f =>
+                {
+                    Box(f, "txtName").Text = "Godown"; Box(f, "txtAlias").Text = "GD"; ((ComboBox)Box(f, "cboBranch")).SelectedValue = 1L; Save(f);
+                }, dialogs, "StockLocation", "Alias");
+            Assert.Equal("Main Location/; Godown/GD", rows);
+            Assert.Equal(new[] { "Error: " }, dialogs);
+        }
     }
 }

@@ -91,6 +91,7 @@ namespace VelveMex.DataSets
             base.InitClass();
 			PKIDColumn = AddDataColumn("PKID", typeof(System.Int64), "PKID/L",0L);
 			StockLocationColumn = AddDataColumn("StockLocation", typeof(System.String), "StockLocation");
+			AddDataColumn("Alias", typeof(System.String), 100, "Alias");
 			AddressColumn = AddDataColumn("Address", typeof(System.String), "Address");
 			FKStationIDColumn = AddDataColumn("FKStationID", typeof(System.Int64), "FKStationID/N");
 			StationColumn = AddDataColumn("Station", typeof(System.String), "Station");
@@ -121,7 +122,7 @@ namespace VelveMex.DataSets
 			ModeFormColumn = AddDataColumn("ModeForm", typeof(System.Int32), "ModeForm/N",0L);
 			PrevModeFormColumn = AddDataColumn("PrevModeForm", typeof(System.Int32), "PrevModeForm/N",0L);
 			StateColumn = AddDataColumn("State", typeof(System.String), "State/N");
-			IsAllCustomerColumn = AddDataColumn("IsAllCustomer", typeof(bool), "IsAllCustomer/N");
+			IsAllCustomerColumn = AddDataColumn("IsAllCustomer", typeof(bool), "IsAllCustomer/N", false);
 		}
 		
 		/// <summary>
