@@ -25,7 +25,7 @@ namespace Dravevo.Tests
         /// it bought (lot 1, batch B1, sale rate 45), and the sales invoice series taking orders and challans, as its series
         /// master ticks them. Runs body with the main page open, closing the dialogs nobody answers.
         /// </summary>
-        void InShop(Action<Dravevo.Base.frmMainPage, long> body)
+        internal void InShop(Action<Dravevo.Base.frmMainPage, long> body)
         {
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
@@ -58,13 +58,13 @@ namespace Dravevo.Tests
             finally { timer.Stop(); timer.Dispose(); }
         }
 
-        static long Series(string alias)
+        internal static long Series(string alias)
         {
             return Convert.ToInt64(new wsTrekkerWinServices.wsGeneralService().wsGetSeriesList(alias, "0", DBNull.Value, 0, 'B', "").Tables[0].Rows[0]["PKSeriesID"]);
         }
 
         /// <summary>An entry of one line of Tea (batch B1, rate 45) for the party through its screen's service, as the screen fills it; its id.</summary>
-        static long Entry(wsTrekkerWinServices.wsTran ws, string alias, long party, decimal qty, char stockFlag, long lot)
+        internal static long Entry(wsTrekkerWinServices.wsTran ws, string alias, long party, decimal qty, char stockFlag, long lot)
         {
             ws.wsGetData(0, 0);
             var h = ws.dsInvoice.Transaction.GetNewRow();

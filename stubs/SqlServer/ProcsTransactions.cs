@@ -15,6 +15,7 @@
 //   salary's structure and last entries. And the lists of the transactions, batches, lot rates, unique ids, financial
 //   years, day books and schedulable screens. A product's last purchase (uspProdLastPurDtlGet): its latest invoice line.
 //   The payment counter's other payments (uspOtherPaymentsAddUpd, uspGetSavedOtherTran, uspDeleteOtherTran), in tblOtherPayments_Trn.
+//   A receipt's or payment's invoices still due, its drop-down and lines (uspSInvGetListRcptDtlGet, uspRcptCreditCardDtlGet, uspPInvGetListPayDtlGet).
 //   Not served, as reports the database computes across transactions: uspGetBankStatement, uspGetUniqueIdDiff,
 //   uspRecalAccBalance, uspGetVoucherAmtDifff, uspGetMaxSeqNo, uspPDCPaymentGetAll, uspPDCDepositGetAll.
 using System;
@@ -798,6 +799,40 @@ namespace SqlServerStandIn
                         var rows = tb.Rows.Cast<DataRow>().Where(x => ToLong(x["PKOtherPaymentID"]) == ToLong(val("FKID"))).ToArray();
                         foreach (var x in rows) tb.Rows.Remove(x);
                         s.Store.Changed(Db); t.Done(done, 0x11, rows.Length, 0xC4);
+                        return true;
+                    }
+                case "uspsinvgetlistrcptdtlget":
+                case "usprcptcreditcarddtlget":
+                case "usppinvgetlistpaydtlget":
+                    {
+                        // A receipt's (payment's) invoice drop-down and lines (ucReceiptDetail): (@AccountID, @FKCustomerID, @FKSeriesID,
+                        // @RcptID, @PostInAc | @FKAccountID, @FKVendorID, @FKSeriesID, @PayID, @PostInAc) the party's (without one, the
+                        // account's) sales (purchase) invoices, posting in accounts or not as the entry, still due (RcptDue) before the
+                        // entry's own lines paid them; a receipt by credit card (@AccountID, @FKSeriesID, @RcptID, @PostInAc): the sales
+                        // invoices whose card amount went through that account, for what of it is still due. CreditAmt the due, CrDr 1.
+                        bool pay = n.ToLowerInvariant() == "usppinvgetlistpaydtlget", card = n.ToLowerInvariant() == "usprcptcreditcarddtlget";
+                        Tran inv = Trans.First(x => x.Aliases.Contains(pay ? "PINV" : "SINV")), own = Trans.First(x => x.Aliases.Contains(pay ? "PYMT" : "RCPT"));
+                        long party = ToLong(val(pay ? "FKVendorID" : "FKCustomerID")), account = ToLong(val(pay ? "FKAccountID" : "AccountID")), self = ToLong(val(pay ? "PayID" : "RcptID"));
+                        var lines = TranTable(own, "Detail", false);
+                        var r = new DataTable("Table");
+                        foreach (var c in new[] { "SeriesNo", "Party", "RefNo" }) r.Columns.Add(c, typeof(string));
+                        foreach (var c in new[] { "EntryDate", "DueDate", "RefDate" }) r.Columns.Add(c, typeof(DateTime));
+                        foreach (var c in new[] { "NetAmt", "CreditAmt" }) r.Columns.Add(c, typeof(decimal));
+                        r.Columns.Add("CrDr", typeof(int));
+                        foreach (var c in new[] { "FKInvID", "FKInvSrID", "FKPartyID", "FKAccountID", "FKLocationID" }) r.Columns.Add(c, typeof(long));
+                        foreach (var e in Entries(inv, pay ? "PINV" : "SINV").Where(e => (card ? ToDecimal(Field(e, "CreditCardAmt")) > 0 && ToLong(Field(e, "FKBankCreditCardID")) == account
+                            : party > 0 ? ToLong(Field(e, "FKPartyID")) == party : ToLong(Field(e, "FKPostAccID")) == account) && TypeInfo.ToBool(Field(e, "PostInAc")) == TypeInfo.ToBool(val("PostInAc")))
+                            .OrderBy(e => DateOf(Field(e, "EntryDate"))).ThenBy(e => ToLong(e[inv.Key])))
+                        {
+                            long id = ToLong(e[inv.Key]), series = ToLong(Field(e, "FKSeriesID"));
+                            decimal due = RcptDue(id, series) + (lines == null || self == 0 ? 0 : lines.Rows.Cast<DataRow>().Where(l => ToLong(l[own.Link]) == self && ToLong(Field(l, "FKInvoiceID")) == id
+                                && ToLong(Field(l, "FKInvoiceSrID")) == series).Sum(l => ToDecimal(Field(l, "PayRcptAmt")) + ToDecimal(Field(l, "Rebate"))));
+                            if (card) due -= ToDecimal(Field(e, "NetAmt")) - ToDecimal(Field(e, "CreditCardAmt"));
+                            if (due <= 0) continue;
+                            r.Rows.Add(EntryName(e), TypeInfo.Text(Field(e, "Party")), TypeInfo.Text(Field(e, "RefNo")), Field(e, "EntryDate") ?? DBNull.Value, Field(e, "CreditDate") is DateTime ? e["CreditDate"] : Field(e, "EntryDate") ?? DBNull.Value,
+                                Field(e, "RefDate") ?? DBNull.Value, ToDecimal(Field(e, "NetAmt")), due, 1, id, series, ToLong(Field(e, "FKPartyID")), ToLong(Field(e, "FKPostAccID")), ToLong(Field(e, "FKLocationID")));
+                        }
+                        t.Table(r); t.Done(done, 0x11, r.Rows.Count);
                         return true;
                     }
             }
