@@ -360,6 +360,9 @@ namespace Dravevo.Base
             }
             ReadData(DevMode);
             bsBase.ResumeBinding();
+            // Mono's ResumeBinding, unlike .NET's, does not give the shown bound controls the document just read: each is given
+            // it here, its own change not pulled back as it is given (as in .NET; an empty amount would not parse back).
+            foreach (Binding b in bsBase.CurrencyManager.Bindings) if (b.Control.Visible) { DataSourceUpdateMode m = b.DataSourceUpdateMode; b.DataSourceUpdateMode = DataSourceUpdateMode.Never; b.ReadValue(); b.DataSourceUpdateMode = m; }
             SetButtons();
 
             if (IsTranLog && dsBase.Tables.Count > 0 && dsBase.Tables[0].Rows.Count > 0)

@@ -156,13 +156,6 @@ namespace Dravevo.Inventory
                 }
             }
         }
-        public override void PostReadData(General.FormMode nMode)
-        {
-            base.PostReadData(nMode);
-            // The header is given the transfer just read (its date, destination and Receive): Mono's ResumeBinding, unlike
-            // .NET's, does not push it to the bound controls.
-            bsBase.ResetBindings(false);
-        }
         public override void FillDataTable()
         {
             base.FillDataTable();
