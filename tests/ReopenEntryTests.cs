@@ -10,7 +10,7 @@ namespace Dravevo.Tests
 {
     /// <summary>
     /// An entry screen opening a saved entry again (Alt+Up) shows it in its header and footer, on a new database behind the
-    /// licence check: a sales invoice entered and saved through its screen.
+    /// licence check: a sales invoice entered and saved through its screen, and a cash payment (its other amounts empty).
     /// </summary>
     [Collection("SqlServer")]
     public class ReopenEntryTests
@@ -90,6 +90,50 @@ namespace Dravevo.Tests
             finally { timer.Stop(); timer.Dispose(); }
             Assert.Equal(customer + " Ram Traders | 1 | " + DateTime.Now.ToString("yyyy-MM-dd") + " | 90.00 90.00", shown);
             Assert.EndsWith("Last Entry No was : SINV 1   (Ram Traders) ", caption);
+        }
+
+        [Fact]
+        public void A_saved_payment_opened_again_by_its_screen_shows_its_number_and_cash_amount_without_a_dialog()
+        {
+            DeployDatabaseTests.PointProgramAt(sql, "ReopPay" + Guid.NewGuid().ToString("N").Substring(0, 6));
+            string shown = null;
+            var dialogs = new System.Collections.Generic.List<string>();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    dialogs.Add(string.Join(" ", f.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(x.Controls.Cast<Control>())).Select(x => x.Text)));
+                    f.Close();
+                }
+            };
+            timer.Start();
+            try
+            {
+                using (var main = new Dravevo.Base.frmMainPage())
+                {
+                    main.Show();
+                    DeployDatabase.DeployDb.RunUpdateVersion("");
+                    FirstRunTests.Login();
+                    // A cash payment of 250 (its cheque and card amounts left empty), as the payment screen's service saves one.
+                    var ws = new wsTrekkerWinServices.wsPayment();
+                    ws.wsGetData(0, 0);
+                    var h = ws.dsInvoice.Transaction.GetNewRow();
+                    h.FKSeriesID = Convert.ToInt64(new wsTrekkerWinServices.wsGeneralService().wsGetSeriesList("PYMT", "0", DBNull.Value, 0, 'B', "").Tables[0].Rows[0]["PKSeriesID"]);
+                    h.EntryDate = DateTime.Now; h.FKPartyID = 7; h.PostInAc = false; h.Cash = true; h.CashAmt = h.NetAmt = 250;
+                    ws.dsInvoice.Transaction.AddRow(h);
+                    ws.wsSaveData(true);
+                    main.FormInfo("310");
+                    Application.DoEvents();
+                    var payment = Application.OpenForms.OfType<Dravevo.Purchase.frmPayment>().Single();
+                    payment.SetKeyDown(Keys.Alt | Keys.Up);
+                    shown = payment.ucHeader.cboEntryNo.Text + " " + ((User_Controls.ucReceipt)payment.ucHeader).ucPaymentMode.txtCashAmt.Text;
+                    payment.Close();
+                }
+            }
+            finally { timer.Stop(); timer.Dispose(); }
+            Assert.Equal("1 250", shown);
+            Assert.DoesNotContain(dialogs, t => t.Contains("Not Valid Data"));
         }
     }
 }
