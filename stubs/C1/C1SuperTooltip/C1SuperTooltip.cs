@@ -80,7 +80,10 @@ namespace C1.Win.C1SuperTooltip
             }
             popup = new ToolStripDropDown { Padding = Padding.Empty, AutoClose = false };
             popup.Items.Add(new ToolStripControlHost(flow) { Padding = Padding.Empty, Margin = Padding.Empty });
-            popup.Show(control, new Point(x, y));
+            // Shown as a plain pop-up, not through Show: Mono's Show makes a drop-down the keyboard's capture, kept after it is
+            // closed and disposed (the next key then reached the disposed pop-up and ended the program); a tooltip takes no keys.
+            popup.Location = control.PointToScreen(new Point(x, y));
+            popup.Visible = true;
             timer = new Timer { Interval = Math.Max(1, duration) };
             timer.Tick += (s, e) => Hide();
             timer.Start();

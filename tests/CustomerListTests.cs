@@ -1,0 +1,77 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Dravevo.Tests
+{
+    /// <summary>
+    /// The customer list (tree node 205) on a new database, its New pressed as a user presses it: the entry form takes the
+    /// customer by its own keys (Alt+S) and is closed; the list's grid shows the customer.
+    /// </summary>
+    [Collection("SqlServer")]
+    public class CustomerListTests
+    {
+        readonly SqlServerFixture sql;
+        public CustomerListTests(SqlServerFixture sql) { this.sql = sql; }
+
+        // The save shows the new posting account's notice (BrironexSuperToolTip) for three seconds. Mono's drop-down, which
+        // the tooltip's stand-in showed it on, kept the keyboard (Application.KeyboardCapture) once closed and disposed: the
+        // next key (Escape, closing the entry form) reached the disposed pop-up and ended the program.
+        [Fact]
+        public void A_customer_saved_through_the_lists_New_shows_in_its_grid_and_leaves_the_keyboard_free()
+        {
+            var dialogs = new List<string>();
+            string shown;
+            object keyboard;
+            bool entered = false, listing = true;
+            PayrollScreenTests.NewDatabaseAndLogin(sql, "CustList");
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    if (f is Sale.frmCustomerMaster)
+                    {
+                        if (entered) continue;
+                        entered = true;
+                        f.BeginInvoke(new Action(() =>
+                        {
+                            f.Controls.Find("txtCustomerName", true)[0].Text = "Asha Traders";
+                            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { new KeyEventArgs(Keys.Alt | Keys.S) });
+                            f.Close();
+                        }));
+                        continue;
+                    }
+                    if (listing) dialogs.Add(f.Text);
+                    var yes = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes");
+                    if (yes != null) yes.PerformClick(); else f.Close();
+                }
+            };
+            try
+            {
+                using (var main = new Dravevo.Base.frmMainPage())
+                {
+                    main.Show();
+                    new wsTrekkerWinServices.wsGeneralService().wsGetMsgDtl();
+                    main.FormInfo("205");
+                    Application.DoEvents();
+                    var list = Application.OpenForms.OfType<Sale.CustomerMaster>().Single();
+                    timer.Start();
+                    PayrollScreenTests.Field<ToolStripItem>(list, "rbtnNew").PerformClick();
+                    keyboard = typeof(Application).GetProperty("KeyboardCapture", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null, null);
+                    Application.DoEvents();
+                    shown = string.Join("; ", Enumerable.Range(0, list.dgName.RowCount).Select(r => Convert.ToString(list.dgName.Columns["Party"].CellValue(r))).Where(v => v != ""));
+                    listing = false;
+                    list.Close();
+                }
+            }
+            finally { timer.Stop(); timer.Dispose(); }
+            Assert.Equal("Asha Traders", shown);
+            Assert.Null(keyboard);
+            Assert.Empty(dialogs);
+        }
+    }
+}
