@@ -281,8 +281,9 @@ namespace SqlServerStandIn
         /// <summary>
         /// The joins of a master's list: for each FK<X>ID column of r, the name of the row it refers to, in a column
         /// named as the name column of family X's table (FKCountryID: Country, FKAccGrpID: AccountGroup, FKUserID: UserName).
+        /// blank: an entry's read, which joins only the name columns its table has and its save left empty (a salary's SalMonthName).
         /// </summary>
-        void Names(DataTable r, DataTable own)
+        void Names(DataTable r, DataTable own, bool blank = false)
         {
             foreach (var fk in r.Columns.Cast<DataColumn>().Where(c => Regex.IsMatch(c.ColumnName, "^FK.+ID$", RegexOptions.IgnoreCase)).ToList())
             {
@@ -290,11 +291,11 @@ namespace SqlServerStandIn
                 if (refd == null || refd == own || !refd.Columns.Contains(Pk(refd))) continue;
                 var name = NameColumn(refd);
                 if (name == null) continue;
-                if (!r.Columns.Contains(name)) r.Columns.Add(name, typeof(string));
+                if (!r.Columns.Contains(name)) { if (blank) continue; r.Columns.Add(name, typeof(string)); }
                 if (r.Columns[name].Expression != "" || r.Columns[name].DataType != typeof(string)) continue;
                 foreach (DataRow row in r.Rows)
                 {
-                    if (row[fk] is DBNull) continue;
+                    if (row[fk] is DBNull || blank && TypeInfo.Text(row[name]) != "") continue;
                     var hit = refd.Select(Col(Pk(refd)) + " = " + Literal(row[fk], refd.Columns[Pk(refd)])).FirstOrDefault();
                     if (hit != null) row[name] = hit[name];
                 }

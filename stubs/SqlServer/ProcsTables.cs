@@ -24,7 +24,7 @@ namespace SqlServerStandIn
             { "LetterLog", "tblLetterLog_dtl" }, { "StockLoc", "tblLoc_Mas" }, { "Mail", "tblMailQueue" },
             { "MasterLog", "tblMasterLog_Dtl" }, { "MfgMkt", "tblMktGroup_Mas" }, { "Mfg", "tblMktGroup_Mas" }, { "Mkt", "tblMktGroup_Mas" },
             { "NonClient", "tblNonClientEntry_Mas" }, { "Product", "tblProd_Mas" }, { "ProdLocStock", "tblProdLocStock_Dtl" },
-            { "ProdLot", "tblProdLot_Dtl" }, { "Lot", "tblProdLot_Dtl" }, { "SalStur", "tblPRSalStur_Mas" }, { "SalHead", "tblPRSalHead_Mas" },
+            { "ProdLot", "tblProdLot_Dtl" }, { "Lot", "tblProdLot_Dtl" }, { "SalStur", "tblPRSalStur_Mas" }, { "SalHead", "tblPRSalHead_Mas" }, { "Month", "tblPRMonth_Mas" },
             { "QueryDesigner", "tblQuery_Mas" }, { "Query", "tblQueryStep_Mas" }, { "ReferByTrn", "tblReferBy_Mas" },
             { "SeriesBH", "tblSeriesBH_Lnk" }, { "Shelf", "tblShelf_Dtl" }, { "TaxLoc", "tblTaxLoc_Lnk" },
             { "VendorExl", "tblVendorLic_Mas" }, { "VochT", "tblVoucherType_Mas" }, { "SalesInv", "tblSalesInv_Trn,tblSalesInv_Dtl" },

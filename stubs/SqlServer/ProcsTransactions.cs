@@ -1205,6 +1205,7 @@ namespace SqlServerStandIn
                     foreach (var c in prev) x[c] = Cast(x[c.ColumnName.Substring(1)], c.DataType);
                     if (element != "Transaction" && r.Columns.Contains("ModeForm")) x["ModeForm"] = Cast(1, r.Columns["ModeForm"].DataType);
                 }
+                if (element == "Transaction") Names(r, tb, true);
                 t.Table(r); t.Done(done, 0x11, r.Rows.Count);
             }
         }
