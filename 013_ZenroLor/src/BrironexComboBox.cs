@@ -375,11 +375,15 @@ namespace ZenroLor
         }
 
         /// <summary>
-        /// Uses the default page size of 15 rows.
+        /// Uses the default page size of 15 rows. A combo that fills its list in its own SetDropDown(), not in the prefix
+        /// form (cboRegion: its zone's regions), is filled through that, so its list is read anew (a master's new record).
         /// </summary>
         public virtual void SetDropDown(string Prefix)
         {
-            SetDropDown(Prefix, Count);
+            if (GetType().GetMethod("SetDropDown", Type.EmptyTypes).DeclaringType.IsSubclassOf(GetType().GetMethod("SetDropDown", new[] { typeof(string), typeof(int) }).DeclaringType))
+                SetDropDown();
+            else
+                SetDropDown(Prefix, Count);
         }
 
         public virtual void SetDropDownByID(long PKID)

@@ -1,0 +1,76 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Dravevo.Tests
+{
+    /// <summary>
+    /// A combo's "--New--" as an entry form offers it: the master it opens saves a record, which the combo then holds.
+    /// </summary>
+    [Collection("SqlServer")]
+    public class ComboNewTests
+    {
+        readonly SqlServerFixture sql;
+        public ComboNewTests(SqlServerFixture sql) { this.sql = sql; }
+
+        static readonly MethodInfo KeyDown = typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance);
+        static T Box<T>(Form f, string name) where T : Control { return (T)f.Controls.Find(name, true)[0]; }
+
+        /// <summary>A user picks the row of that text from a combo's list (F4 opens it; the pick commits the change).</summary>
+        static void Pick(ComboBox cbo, string text)
+        {
+            cbo.Focus();
+            KeyDown.Invoke(cbo, new object[] { new KeyEventArgs(Keys.F4) });
+            cbo.SelectedIndex = cbo.FindStringExact(text);
+            typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(cbo, new object[] { EventArgs.Empty });
+        }
+
+        // The region combo fills its list in its own SetDropDown (the regions of its zone); its master's record was looked
+        // up by the prefix in the list the combo no longer shows, so the new region was not selected ("Region Name Cannot Be
+        // Empty" as the area was saved).
+        [Fact]
+        public void A_region_made_through_the_area_masters_New_is_the_areas_region_and_the_locality_saves()
+        {
+            var dialogs = new List<string>();
+            string localities;
+            object regionPicked = null;
+            using (var main = Login("ComboNew"))
+            {
+                var zone = new wsTrekkerWinServices.wsZoneMaster();
+                zone.dsZone.Tables[0].Rows.Add(zone.dsZone.Tables[0].NewRow()); zone.dsZone.Tables[0].Rows[0]["Zone"] = "West Zone"; zone.wsSaveData();
+                localities = NewEntryFormTests.NewThroughList(main, "108", f =>
+                {
+                    if (f is CommonUI.RegionMaster)
+                    {
+                        Box<TextBox>(f, "txtRegion").Text = "Maharashtra"; Box<ComboBox>(f, "cboZone").SelectedValue = 1L;
+                    }
+                    else if (f is CommonUI.AreaMaster)
+                    {
+                        Box<TextBox>(f, "txtArea").Text = "West"; Pick(Box<ComboBox>(f, "cboRegion"), "--New--");
+                        regionPicked = Box<ComboBox>(f, "cboRegion").SelectedValue;
+                    }
+                    else
+                    {
+                        Box<TextBox>(f, "txtLocality").Text = "Kothrud"; Pick(Box<ComboBox>(f, "cboArea"), "--New--");
+                    }
+                    KeyDown.Invoke(f, new object[] { new KeyEventArgs(Keys.Alt | Keys.S) });
+                }, dialogs, "Locality", "Area");
+            }
+            Assert.Equal(1L, regionPicked);
+            Assert.Equal("Kothrud/West", localities);
+            Assert.Empty(dialogs);
+        }
+
+        Dravevo.Base.frmMainPage Login(string db)
+        {
+            PayrollScreenTests.NewDatabaseAndLogin(sql, db);
+            var main = new Dravevo.Base.frmMainPage();
+            main.Show();
+            new wsTrekkerWinServices.wsGeneralService().wsGetMsgDtl();
+            return main;
+        }
+    }
+}
