@@ -64,6 +64,28 @@ namespace Dravevo.Tests
             Assert.Empty(dialogs);
         }
 
+        // The advance booking list shows a booking's accommodation type by the name the type master keeps (Description), in its
+        // Accom Type column: the list's join named it as that table's name column, which the booking's list does not show.
+        [Fact]
+        public void An_advance_booking_entered_through_its_lists_New_shows_its_accommodation_type()
+        {
+            var dialogs = new List<string>();
+            string rows;
+            using (var main = Login("AdvBook"))
+            {
+                var type = new wsTrekkerWinServices.wsAccomType();
+                type.dsAccomType.Tables[0].Rows.Add(type.dsAccomType.Tables[0].NewRow()); type.dsAccomType.Tables[0].Rows[0]["Description"] = "Deluxe"; type.wsSaveData();
+                rows = NewEntryFormTests.NewThroughList(main, "6821", f =>
+                {
+                    Box<ComboBox>(f, "cboAccomType").SelectedValue = 1L; Box<Control>(f, "rtxtReference").Text = "Mr Rao";
+                    ((ZenroLor.BrironexTimePicker)f.Controls.Find("tpFromTime", true)[0]).Value = DateTime.Today.AddHours(10);
+                    KeyDown.Invoke(f, new object[] { new KeyEventArgs(Keys.Alt | Keys.S) });
+                }, dialogs, "AccomType", "Reference");
+            }
+            Assert.Equal("Deluxe/Mr Rao", rows);
+            Assert.Empty(dialogs);
+        }
+
         Dravevo.Base.frmMainPage Login(string db)
         {
             PayrollScreenTests.NewDatabaseAndLogin(sql, db);

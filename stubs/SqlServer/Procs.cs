@@ -280,7 +280,8 @@ namespace SqlServerStandIn
 
         /// <summary>
         /// The joins of a master's list: for each FK<X>ID column of r, the name of the row it refers to, in a column
-        /// named as the name column of family X's table (FKCountryID: Country, FKAccGrpID: AccountGroup, FKUserID: UserName).
+        /// named as the name column of family X's table (FKCountryID: Country, FKAccGrpID: AccountGroup, FKUserID: UserName);
+        /// one not named after its table (tblAccomType_Mas: Description) in r's own X column where r has one (AccomType).
         /// </summary>
         void Names(DataTable r, DataTable own)
         {
@@ -290,13 +291,14 @@ namespace SqlServerStandIn
                 if (refd == null || refd == own || !refd.Columns.Contains(Pk(refd))) continue;
                 var name = NameColumn(refd);
                 if (name == null) continue;
-                if (!r.Columns.Contains(name)) r.Columns.Add(name, typeof(string));
-                if (r.Columns[name].Expression != "" || r.Columns[name].DataType != typeof(string)) continue;
+                string into = !name.StartsWith(Norm(refd.TableName), StringComparison.OrdinalIgnoreCase) && r.Columns.Contains(Base(fk.ColumnName)) ? Base(fk.ColumnName) : name;
+                if (!r.Columns.Contains(into)) r.Columns.Add(into, typeof(string));
+                if (r.Columns[into].Expression != "" || r.Columns[into].DataType != typeof(string)) continue;
                 foreach (DataRow row in r.Rows)
                 {
                     if (row[fk] is DBNull) continue;
                     var hit = refd.Select(Col(Pk(refd)) + " = " + Literal(row[fk], refd.Columns[Pk(refd)])).FirstOrDefault();
-                    if (hit != null) row[name] = hit[name];
+                    if (hit != null) row[into] = hit[name];
                 }
             }
         }
