@@ -86,6 +86,30 @@ namespace Dravevo.Tests
             Assert.Empty(dialogs);
         }
 
+        // The date box's calendar was shown through Mono's ToolStripDropDown.Show, which made it the keyboard's capture and kept it
+        // once closed: after a date was picked the screen took no keys (Tab, Escape) until a click.
+        [Fact]
+        public void A_date_picked_from_an_entry_screens_calendar_leaves_the_keyboard_to_the_screen()
+        {
+            var dialogs = new List<string>();
+            object keyboard = "", picked = null;
+            using (var main = Login("Calendar"))
+                NewEntryFormTests.NewThroughList(main, "6821", f =>
+                {
+                    var date = (C1.Win.C1Input.C1DateEdit)f.Controls.Find("dtpBookingDate", true)[0];
+                    date.OpenCalendar();
+                    var popup = (ToolStripDropDown)typeof(C1.Win.C1Input.C1DateEdit).GetField("popup", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(date);
+                    var cal = ((ToolStripControlHost)popup.Items[0]).Control;
+                    typeof(MonthCalendar).GetMethod("OnDateSelected", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(cal, new object[] { new DateRangeEventArgs(new DateTime(2026, 5, 3), new DateTime(2026, 5, 3)) });
+                    Application.DoEvents();
+                    picked = date.Value;
+                    keyboard = typeof(Application).GetProperty("KeyboardCapture", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null, null);
+                }, dialogs);
+            Assert.Equal(new DateTime(2026, 5, 3), ((DateTime)picked).Date);
+            Assert.Null(keyboard);
+            Assert.Empty(dialogs);
+        }
+
         Dravevo.Base.frmMainPage Login(string db)
         {
             PayrollScreenTests.NewDatabaseAndLogin(sql, db);

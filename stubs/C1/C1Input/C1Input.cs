@@ -148,7 +148,8 @@ namespace C1.Win.C1Input
         {
             DataType = typeof(DateTime);
             Controls.Add(button);
-            button.Click += (s, e) => OpenCalendar();
+            button.Click += (s, e) => { OpenCalendar(); Focus(); };
+            Leave += (s, e) => { if (popup != null) popup.Close(); };
             // Bound to a list with no rows, the box holds no date (.NET's binding clears its control; Mono's leaves it).
             DataBindings.CollectionChanged += (s, e) => { var b = e.Element as Binding; if (e.Action == CollectionChangeAction.Add && b != null && b.BindingManagerBase != null && b.BindingManagerBase.Count == 0) Value = DBNull.Value; };
         }
@@ -160,6 +161,7 @@ namespace C1.Win.C1Input
         public void OpenCalendar()
         {
             ParseText();
+            if (popup != null) popup.Close();
             var cal = new MonthCalendar { MaxSelectionCount = 1, MinDate = Calendar.MinDate, MaxDate = Calendar.MaxDate };
             if (Value is DateTime) cal.SetDate((DateTime)Value);
             popup = new ToolStripDropDown { Padding = Padding.Empty };
@@ -171,12 +173,18 @@ namespace C1.Win.C1Input
                 popup.Close();
                 Focus();
             };
-            popup.Show(this, new Point(0, Height));
+            // Shown as a plain pop-up, not through Show: Mono's Show makes a drop-down the keyboard's capture, kept after it is
+            // closed (the keys after a date was picked reached the hidden calendar, not the screen); the box keeps the keys, and the
+            // calendar closes as it is left or on Escape.
+            popup.PerformLayout();
+            popup.Location = PointToScreen(new Point(0, Height));
+            popup.Visible = true;
         }
 
         protected override void OnKeyDown(KeyEventArgs e)
         {
             if (e.Alt && e.KeyCode == Keys.Down || e.KeyCode == Keys.F4) { OpenCalendar(); e.Handled = true; return; }
+            if (e.KeyCode == Keys.Escape && DroppedDown) { popup.Close(); e.Handled = true; return; }
             base.OnKeyDown(e);
         }
     }
