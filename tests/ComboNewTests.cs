@@ -1,0 +1,122 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Dravevo.Tests
+{
+    /// <summary>
+    /// A combo's "--New--" as an entry form offers it: the master it opens saves a record, which the combo then holds.
+    /// </summary>
+    [Collection("SqlServer")]
+    public class ComboNewTests
+    {
+        readonly SqlServerFixture sql;
+        public ComboNewTests(SqlServerFixture sql) { this.sql = sql; }
+
+        static readonly MethodInfo KeyDown = typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance);
+        static T Box<T>(Form f, string name) where T : Control { return (T)f.Controls.Find(name, true)[0]; }
+
+        /// <summary>A user picks the row of that text from a combo's list (F4 opens it; the pick commits the change).</summary>
+        static void Pick(ComboBox cbo, string text)
+        {
+            cbo.Focus();
+            KeyDown.Invoke(cbo, new object[] { new KeyEventArgs(Keys.F4) });
+            cbo.SelectedIndex = cbo.FindStringExact(text);
+            typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(cbo, new object[] { EventArgs.Empty });
+        }
+
+        // The region combo fills its list in its own SetDropDown (the regions of its zone); its master's record was looked
+        // up by the prefix in the list the combo no longer shows, so the new region was not selected ("Region Name Cannot Be
+        // Empty" as the area was saved).
+        [Fact]
+        public void A_region_made_through_the_area_masters_New_is_the_areas_region_and_the_locality_saves()
+        {
+            var dialogs = new List<string>();
+            string localities;
+            object regionPicked = null;
+            using (var main = Login("ComboNew"))
+            {
+                var zone = new wsTrekkerWinServices.wsZoneMaster();
+                zone.dsZone.Tables[0].Rows.Add(zone.dsZone.Tables[0].NewRow()); zone.dsZone.Tables[0].Rows[0]["Zone"] = "West Zone"; zone.wsSaveData();
+                localities = NewEntryFormTests.NewThroughList(main, "108", f =>
+                {
+                    if (f is CommonUI.RegionMaster)
+                    {
+                        Box<TextBox>(f, "txtRegion").Text = "Maharashtra"; Box<ComboBox>(f, "cboZone").SelectedValue = 1L;
+                    }
+                    else if (f is CommonUI.AreaMaster)
+                    {
+                        Box<TextBox>(f, "txtArea").Text = "West"; Pick(Box<ComboBox>(f, "cboRegion"), "--New--");
+                        regionPicked = Box<ComboBox>(f, "cboRegion").SelectedValue;
+                    }
+                    else
+                    {
+                        Box<TextBox>(f, "txtLocality").Text = "Kothrud"; Pick(Box<ComboBox>(f, "cboArea"), "--New--");
+                    }
+                    KeyDown.Invoke(f, new object[] { new KeyEventArgs(Keys.Alt | Keys.S) });
+                }, dialogs, "Locality", "Area");
+            }
+            Assert.Equal(1L, regionPicked);
+            Assert.Equal("Kothrud/West", localities);
+            Assert.Empty(dialogs);
+        }
+
+        // The advance booking list shows a booking's accommodation type by the name the type master keeps (Description), in its
+        // Accom Type column: the list's join named it as that table's name column, which the booking's list does not show.
+        [Fact]
+        public void An_advance_booking_entered_through_its_lists_New_shows_its_accommodation_type()
+        {
+            var dialogs = new List<string>();
+            string rows;
+            using (var main = Login("AdvBook"))
+            {
+                var type = new wsTrekkerWinServices.wsAccomType();
+                type.dsAccomType.Tables[0].Rows.Add(type.dsAccomType.Tables[0].NewRow()); type.dsAccomType.Tables[0].Rows[0]["Description"] = "Deluxe"; type.wsSaveData();
+                rows = NewEntryFormTests.NewThroughList(main, "6821", f =>
+                {
+                    Box<ComboBox>(f, "cboAccomType").SelectedValue = 1L; Box<Control>(f, "rtxtReference").Text = "Mr Rao";
+                    ((ZenroLor.BrironexTimePicker)f.Controls.Find("tpFromTime", true)[0]).Value = DateTime.Today.AddHours(10);
+                    KeyDown.Invoke(f, new object[] { new KeyEventArgs(Keys.Alt | Keys.S) });
+                }, dialogs, "AccomType", "Reference");
+            }
+            Assert.Equal("Deluxe/Mr Rao", rows);
+            Assert.Empty(dialogs);
+        }
+
+        // The date box's calendar was shown through Mono's ToolStripDropDown.Show, which made it the keyboard's capture and kept it
+        // once closed: after a date was picked the screen took no keys (Tab, Escape) until a click.
+        [Fact]
+        public void A_date_picked_from_an_entry_screens_calendar_leaves_the_keyboard_to_the_screen()
+        {
+            var dialogs = new List<string>();
+            object keyboard = "", picked = null;
+            using (var main = Login("Calendar"))
+                NewEntryFormTests.NewThroughList(main, "6821", f =>
+                {
+                    var date = (C1.Win.C1Input.C1DateEdit)f.Controls.Find("dtpBookingDate", true)[0];
+                    date.OpenCalendar();
+                    var popup = (ToolStripDropDown)typeof(C1.Win.C1Input.C1DateEdit).GetField("popup", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(date);
+                    var cal = ((ToolStripControlHost)popup.Items[0]).Control;
+                    typeof(MonthCalendar).GetMethod("OnDateSelected", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(cal, new object[] { new DateRangeEventArgs(new DateTime(2026, 5, 3), new DateTime(2026, 5, 3)) });
+                    Application.DoEvents();
+                    picked = date.Value;
+                    keyboard = typeof(Application).GetProperty("KeyboardCapture", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null, null);
+                }, dialogs);
+            Assert.Equal(new DateTime(2026, 5, 3), ((DateTime)picked).Date);
+            Assert.Null(keyboard);
+            Assert.Empty(dialogs);
+        }
+
+        Dravevo.Base.frmMainPage Login(string db)
+        {
+            PayrollScreenTests.NewDatabaseAndLogin(sql, db);
+            var main = new Dravevo.Base.frmMainPage();
+            main.Show();
+            new wsTrekkerWinServices.wsGeneralService().wsGetMsgDtl();
+            return main;
+        }
+    }
+}
