@@ -203,7 +203,7 @@ namespace Dravevo.Tests
                 // The list is fetched by the report base's background worker: its table, once there.
                 Func<DataSet, DataTable> fetched = was =>
                 {
-                    for (int i = 0; i < 200 && (posting.dsReport == was || posting.dsReport == null); i++) { System.Threading.Thread.Sleep(50); Application.DoEvents(); }
+                    for (int i = 0; i < 600 && (posting.dsReport == was || posting.dsReport == null); i++) { System.Threading.Thread.Sleep(50); Application.DoEvents(); }
                     return posting.dsReport.Tables[0];
                 };
                 var list = fetched(null);

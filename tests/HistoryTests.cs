@@ -125,8 +125,11 @@ namespace Dravevo.Tests
                 invoice.SetKeyDown(Keys.F9);
                 Application.DoEvents();
                 var history = Application.OpenForms.OfType<Dravevo.ListReports.FrmListReports>().Single();
+                // The report base fetches on its worker and sets the totals once it shows the rows.
+                var total = history.Controls.Find("txtRcvdIssued", true)[0];
+                for (var until = DateTime.Now.AddSeconds(30); total.Text == "0.00" && DateTime.Now < until; ) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
                 listed = string.Join("; ", history.dsReport.Tables[0].Rows.Cast<DataRow>().Select(r => r["Transaction"] + " " + r["Invoice No"] + " " + r["Customer Name"] + " " + Convert.ToDecimal(r["Qty"]).ToString("0")));
-                issued = history.Controls.Find("txtRcvdIssued", true)[0].Text;
+                issued = total.Text;
                 history.Close();
             });
             Assert.Equal("Sales Invoice SINV1 Ram Traders 4", listed);
