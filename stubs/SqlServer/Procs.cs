@@ -150,7 +150,8 @@ namespace SqlServerStandIn
             }
             // The procedures served by what their callers imply, before the name patterns below.
             if (ServeDeploy(n, arg, ps) || ServeMasters(n, arg, ps) || ServeTransactions(n, arg, ps)
-                || ServeMain(n, arg, ps) || ServeInventory(n, arg, ps) || ServeSale(n, arg, ps) || ServeAccount(n, arg, ps) || ServeReports(n, arg, ps)) return;
+                || ServeMain(n, arg, ps) || ServeInventory(n, arg, ps) || ServeSale(n, arg, ps) || ServeAccount(n, arg, ps) || ServeReports(n, arg, ps)
+                || ServeStock(n, arg, ps) || ServeStatus(n, arg, ps) || ServeAnalysis(n, arg, ps) || ServeParties(n, arg, ps) || ServeBooks(n, arg, ps) || ServeReturns(n, arg, ps)) return;
             if (n.StartsWith("uspGet", StringComparison.OrdinalIgnoreCase) && n.IndexOf("List", StringComparison.OrdinalIgnoreCase) > 0 && arg.ContainsKey("TableName"))
             {
                 GetList(n, val);

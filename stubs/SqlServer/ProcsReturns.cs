@@ -1,0 +1,20 @@
+// Stands in for Microsoft SQL Server: the procedures of the VAT returns, the payroll registers and the utilities (mail, dynamic forms, display), with the behaviour their callers imply.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+
+namespace SqlServerStandIn
+{
+    partial class Engine
+    {
+        /// <summary>Serves procedure n when it is one of these; false leaves it to the name patterns.</summary>
+        bool ServeReturns(string n, Dictionary<string, Param> arg, List<Param> ps)
+        {
+            switch (n.ToLowerInvariant())
+            {
+            }
+            return false;
+        }
+    }
+}
