@@ -1,0 +1,139 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using SystemClass;
+using Xunit;
+
+namespace Dravevo.Tests
+{
+    /// <summary>
+    /// A party's dues on one new database behind the licence check (one login for the class): a customer's opening bill and
+    /// credit sales invoices, one partly received; a vendor's purchase invoices and a payment on account; each family of the
+    /// procedures that report and settle them (the outstanding and its ageing, the ledger, the queries, the pending bills, Auto
+    /// Adjust Payments, the balances recalculated) reads them as the screens and services ask.
+    /// </summary>
+    [Collection("SqlServer")]
+    public class PartyDuesTests
+    {
+        readonly SqlServerFixture sql;
+        public PartyDuesTests(SqlServerFixture sql) { this.sql = sql; }
+
+        static Dravevo.Base.frmMainPage main;
+        static long ram, sita, sale1, sale2, purchase1, purchase2;
+        static readonly DateTime today = DateTime.Today;
+
+        /// <summary>
+        /// The shop, made once: Ram Traders (30 days' credit) and Sita Suppliers (15 days'), Tea; Ram's opening bill OB-1 of 50
+        /// (70 days ago), sales invoices of 180 (40 days ago) and 90 (5 days ago), a receipt of 100 against the first (3 days ago);
+        /// Sita's purchase invoices of 800 (20 days ago) and 200 (5 days ago) and a payment of 300 on account (2 days ago). Runs
+        /// body with the main page open, closing the dialogs nobody answers (their titles given back).
+        /// </summary>
+        string[] InShop(Action body)
+        {
+            var shown = new System.Collections.Generic.List<string>();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) => { foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !(f is Inventory.ProductMaster)).ToList()) { shown.Add(f.Text); f.Close(); } };
+            timer.Start();
+            try
+            {
+                if (main == null)
+                {
+                    main = new Dravevo.Base.frmMainPage();
+                    main.Show();
+                    PayrollScreenTests.NewDatabaseAndLogin(sql, "Dues");
+                    ram = Party(new wsTrekkerWinServices.wsCustomerService(), "Customer", "Ram Traders", 30);
+                    sita = Party(new wsTrekkerWinServices.wsVendorServices(), "Vendor", "Sita Suppliers", 15);
+                    MastersScreenTests.EnterProduct(main).Close();
+                    var bills = new wsTrekkerWinServices.wsPendingBill();
+                    var b = (VelveMex.DataSets.drPendingBills)bills.dsPendingBills.PendingBills.NewRow();
+                    b.FKPartyID = ram; b.Party = "Ram Traders"; b.FKLocationID = 1; b.InvNo = "OB-1"; b.FKInvSrID = -1; b.InvDate = today.AddDays(-70); b.DueDate = today.AddDays(-70); b.NetAmt = b.DueAmt = 50;
+                    bills.dsPendingBills.PendingBills.Rows.Add(b);
+                    bills.wsSaveData();
+                    purchase1 = Entry(new wsTrekkerWinServices.wsTran("PINV"), "PINV", sita, "Sita Suppliers", 20, 40, -20);
+                    purchase2 = Entry(new wsTrekkerWinServices.wsTran("PINV"), "PINV", sita, "Sita Suppliers", 5, 40, -5);
+                    sale1 = Entry(new wsTrekkerWinServices.wsSalesInvoice(), "SINV", ram, "Ram Traders", 4, 45, -40);
+                    sale2 = Entry(new wsTrekkerWinServices.wsSalesInvoice(), "SINV", ram, "Ram Traders", 2, 45, -5);
+                    Settle(new wsTrekkerWinServices.wsReceipts(), "RCPT", ram, 100, sale1, "SINV", -3);
+                    Settle(new wsTrekkerWinServices.wsPayment(), "PYMT", sita, 300, 0, null, -2);
+                }
+                shown.Clear();
+                body();
+            }
+            finally { timer.Stop(); timer.Dispose(); }
+            return shown.ToArray();
+        }
+
+        /// <summary>A customer or vendor saved through its master's service, with its credit days; its id.</summary>
+        static long Party(wsTrekkerWinServices.wsParty ws, string kind, string name, int creditDays)
+        {
+            ws.wsGetUniqueData(0);
+            var table = ws.dsParty.Transaction;
+            var c = table.NewRow();
+            c[kind] = c["Party"] = name; c["Status"] = 'A'; c["CreditDays"] = creditDays;
+            table.Rows.Add(c);
+            return ws.wsSaveData();
+        }
+
+        /// <summary>An entry of one line of Tea (lot 1 once bought) for the party, dated days from today, through its screen's service; its id.</summary>
+        static long Entry(wsTrekkerWinServices.wsTran ws, string alias, long party, string name, decimal qty, decimal rate, int days)
+        {
+            ws.wsGetData(0, 0);
+            var h = ws.dsInvoice.Transaction.GetNewRow();
+            h.FKSeriesID = SaleProcsTests.Series(alias); h.EntryDate = today.AddDays(days); h.FKPartyID = party; h.Party = name; h.RefNo = "R-" + alias + days; h.PostInAc = false; h.FKLocationID = 1;
+            ws.dsInvoice.Transaction.AddRow(h);
+            var d = ws.dsInvoice.Detail.GetNewRow();
+            d.FKSeriesID = h.FKSeriesID; d.SrNo = 1; d.FKProdID = 1; d.NameToDisplay = "Tea"; d.Batch = "B1"; d.MRP = 50; d.Rate = rate; d.SaleRate = 45;
+            d.Qty = d.TotalQty = qty; d.StockFlag = alias == "PINV" ? 'I' : 'O'; d.FKLocationID = 1; d.FKLotID = alias == "PINV" ? 0 : 1;
+            ws.dsInvoice.Detail.AddRow(d);
+            h.NetAmt = h.TotalAmt = qty * rate;
+            return ws.wsSaveData(true);
+        }
+
+        /// <summary>A receipt (payment) of an amount in cash, dated days from today, with a line paying it all of a bill (none: on account); its id.</summary>
+        static long Settle(wsTrekkerWinServices.wsTran ws, string alias, long party, decimal amount, long bill, string billAlias, int days)
+        {
+            ws.wsGetData(0, 0);
+            var h = ws.dsInvoice.Transaction.GetNewRow();
+            h.FKSeriesID = SaleProcsTests.Series(alias); h.EntryDate = today.AddDays(days); h.FKPartyID = party; h.FKLocationID = 1; h.PostInAc = false; h.Cash = true; h.CashAmt = h.TotalAmt = amount;
+            ws.dsInvoice.Transaction.AddRow(h);
+            if (bill > 0)
+            {
+                var d = ws.dsInvoice.Detail.GetNewRow();
+                d.FKSeriesID = h.FKSeriesID; d.SrNo = 1; d.FKInvoiceID = bill; d.FKInvoiceSrID = SaleProcsTests.Series(billAlias); d.FKPartyID = party; d.PayRcptAmt = amount; d.CrDr = 1;
+                ws.dsInvoice.Detail.AddRow(d);
+            }
+            return ws.wsSaveData(true);
+        }
+
+        static string Rows(DataTable t, params string[] cols)
+        {
+            return string.Join("; ", t.Rows.Cast<DataRow>().Select(r => string.Join(" ", cols.Select(c => r[c] is decimal ? ((decimal)r[c]).ToString("0") : r[c] is DateTime ? ((DateTime)r[c]).ToString("dd") : Convert.ToString(r[c])))));
+        }
+
+        [Fact]
+        public void The_receivables_and_payables_and_their_ageing_give_each_bill_less_what_settled_it()
+        {
+            DataSet detail = null, summary = null, ageing = null, payables = null, adjusted = null; decimal advance = -1;
+            var dialogs = InShop(() =>
+            {
+                var ws = new wsTrekkerWinServices.wsReports();
+                decimal adv = 0;
+                // As the outstanding screens ask: the detail's default columns and order, the summary's, the ageing's periods.
+                detail = ws.wsGetOutStandingDtlNew(today, "", false, false, "S", "L", ",EntryNo,EntryDate,DueDate,NetAmt,NoofDays,OverdueDays,Account,DueAmt,PDCAmt,", "Account,EntryDate,FKSeriesID,PKID",
+                    "", false, true, true, ref adv, 0, false, 'A', 0, "", false, "", "", 0, 0);
+                summary = ws.wsGetOutStandingDtlNew(today, "", false, false, "S", "S", ",NetAmt,Account,DueAmt,PDCAmt,", "Account", "", false, true, true, ref adv, 0, false, 'A', 0, "", false, "", "", 0, 0);
+                ageing = ws.wsGetOutStandingDtlNew(today, "", false, false, "S", "L", ",EntryNo,NetAmt,Account,DueAmt,PDCAmt,", "Account,EntryDate,FKSeriesID,PKID", "0,30,60,90,120", true, true, true, ref adv, 0, false, 'A', 0, "", false, "", "", 0, 0);
+                payables = ws.wsGetOutStandingDtlNew(today, "", false, false, "P", "L", "", "Account", "", false, true, true, ref advance, 0, false, 'A', 0, "", false, "", "", 0, 0);
+                adjusted = ws.wsGetOutStandingDtlNew(today, "", false, false, "P", "L", "", "Account", "", false, true, true, ref adv, 0, false, 'A', 0, "", true, "", "", 0, 0);
+            });
+            Assert.Equal("OB-1 50 50 70 70; SINV1 180 80 40 10; SINV2 90 90 5 0", Rows(detail.Tables[0], "EntryNo", "NetAmt", "DueAmt", "NoofDays", "OverdueDays"));
+            Assert.Equal("320 220 0", Rows(summary.Tables[0], "NetAmt", "DueAmt", "PDCAmt"));
+            Assert.Equal("OB-1 0 0 50 0 0; SINV1 0 80 0 0 0; SINV2 90 0 0 0 0", Rows(ageing.Tables[0], "EntryNo", "0-30", "31-60", "61-90", "91-120", ">120"));
+            Assert.Equal("PINV1 800; PINV2 200", Rows(payables.Tables[0], "EntryNo", "DueAmt"));
+            Assert.Equal(300, advance);
+            Assert.Equal("PINV1 500; PINV2 200", Rows(adjusted.Tables[0], "EntryNo", "DueAmt"));
+            Assert.Empty(dialogs);
+        }
+    }
+}
