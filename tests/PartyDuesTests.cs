@@ -27,13 +27,21 @@ namespace Dravevo.Tests
         /// The shop, made once: Ram Traders (30 days' credit) and Sita Suppliers (15 days'), Tea; Ram's opening bill OB-1 of 50
         /// (70 days ago), sales invoices of 180 (40 days ago) and 90 (5 days ago), a receipt of 100 against the first (3 days ago);
         /// Sita's purchase invoices of 800 (20 days ago) and 200 (5 days ago) and a payment of 300 on account (2 days ago). Runs
-        /// body with the main page open, closing the dialogs nobody answers (their titles given back).
+        /// body with the main page open, closing the dialogs nobody answers (their messages, a window's title, given back).
         /// </summary>
         string[] InShop(Action body)
         {
             var shown = new System.Collections.Generic.List<string>();
             var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) => { foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !(f is Inventory.ProductMaster)).ToList()) { shown.Add(f.Text); f.Close(); } };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !(f is Inventory.ProductMaster)).ToList())
+                {
+                    var text = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                    shown.Add(text == null ? f.Text : Convert.ToString(text.GetValue(f)));
+                    f.Close();
+                }
+            };
             timer.Start();
             try
             {
@@ -108,7 +116,7 @@ namespace Dravevo.Tests
 
         static string Rows(DataTable t, params string[] cols)
         {
-            return string.Join("; ", t.Rows.Cast<DataRow>().Select(r => string.Join(" ", cols.Select(c => r[c] is decimal ? ((decimal)r[c]).ToString("0") : r[c] is DateTime ? ((DateTime)r[c]).ToString("dd") : Convert.ToString(r[c])))));
+            return string.Join("; ", t.Rows.Cast<DataRow>().Select(r => string.Join(" ", cols.Select(c => r[c] is decimal ? ((decimal)r[c]).ToString("0") : r[c] is DateTime ? ((DateTime)r[c]).ToString("dd") : Convert.ToString(r[c]).Trim()))));
         }
 
         [Fact]
@@ -124,8 +132,8 @@ namespace Dravevo.Tests
                     "", false, true, true, ref adv, 0, false, 'A', 0, "", false, "", "", 0, 0);
                 summary = ws.wsGetOutStandingDtlNew(today, "", false, false, "S", "S", ",NetAmt,Account,DueAmt,PDCAmt,", "Account", "", false, true, true, ref adv, 0, false, 'A', 0, "", false, "", "", 0, 0);
                 ageing = ws.wsGetOutStandingDtlNew(today, "", false, false, "S", "L", ",EntryNo,NetAmt,Account,DueAmt,PDCAmt,", "Account,EntryDate,FKSeriesID,PKID", "0,30,60,90,120", true, true, true, ref adv, 0, false, 'A', 0, "", false, "", "", 0, 0);
-                payables = ws.wsGetOutStandingDtlNew(today, "", false, false, "P", "L", "", "Account", "", false, true, true, ref advance, 0, false, 'A', 0, "", false, "", "", 0, 0);
-                adjusted = ws.wsGetOutStandingDtlNew(today, "", false, false, "P", "L", "", "Account", "", false, true, true, ref adv, 0, false, 'A', 0, "", true, "", "", 0, 0);
+                payables = ws.wsGetOutStandingDtlNew(today, "", false, false, "P", "L", "", "Account", "", false, true, true, ref advance, 0, false, 'A', 0, "", false, "", "", 0, sita);
+                adjusted = ws.wsGetOutStandingDtlNew(today, "", false, false, "P", "L", "", "Account", "", false, true, true, ref adv, 0, false, 'A', 0, "", true, "", "", 0, sita);
             });
             Assert.Equal("OB-1 50 50 70 70; SINV1 180 80 40 10; SINV2 90 90 5 0", Rows(detail.Tables[0], "EntryNo", "NetAmt", "DueAmt", "NoofDays", "OverdueDays"));
             Assert.Equal("320 220 0", Rows(summary.Tables[0], "NetAmt", "DueAmt", "PDCAmt"));
@@ -133,6 +141,118 @@ namespace Dravevo.Tests
             Assert.Equal("PINV1 800; PINV2 200", Rows(payables.Tables[0], "EntryNo", "DueAmt"));
             Assert.Equal(300, advance);
             Assert.Equal("PINV1 500; PINV2 200", Rows(adjusted.Tables[0], "EntryNo", "DueAmt"));
+            Assert.Empty(dialogs);
+        }
+
+        [Fact]
+        public void The_customer_ledger_gives_each_bill_with_what_settled_it_and_the_running_balances()
+        {
+            DataSet ledger = null, summary = null;
+            var dialogs = InShop(() =>
+            {
+                var ws = new wsTrekkerWinServices.wsReports();
+                ledger = ws.wsGetCustomerLedger(today.AddDays(-100), today, "", 'L', false, 0, ram, 0);
+                summary = ws.wsGetCustomerLedger(today.AddDays(-100), today, "", 'S', false, 0, ram, 0);
+            });
+            // The BL blanks a bill's repeated columns and works out its Balance and the customer's DueBalance from the rows given.
+            Assert.Equal("OB-1 50  50 50; SINV1 180 100 80 130; SINV2 90  90 220", Rows(ledger.Tables[0], "SalesInvNo", "DueAmt", "RcptAmt", "Balance", "DueBalance"));
+            Assert.Equal("Ram Traders 320 320 100", Rows(summary.Tables[0], "Customer", "NetAmt", "DueAmt", "RcptAmt"));
+            Assert.Empty(dialogs);
+        }
+
+        [Fact]
+        public void The_customer_and_vendor_queries_give_their_entries_products_and_financial_summary()
+        {
+            DataSet customer = null, vendor = null, sales = null, receipts = null;
+            var dialogs = InShop(() =>
+            {
+                var q = new wsTrekkerWinServices.wsCustomerQry();
+                customer = q.wsGetCustomerQryDtl(ram, today.AddDays(-50), today, "Ram Traders", "", "");
+                sales = q.wsGetCustomerQryTrnDtl("SINV", ram, today.AddDays(-50), today, "");
+                receipts = q.wsGetSaleCustomerDetailWise(ram, "R", today.AddDays(-50), today);
+                vendor = new wsTrekkerWinServices.wsVendorQry().wsGetVendorQryDtl(sita, today.AddDays(-50), today, "", "");
+            });
+            Assert.Equal("Sales Invoice SINV 2 270; Receipt RCPT 1 100", Rows(customer.Tables[0], "Transaction", "TranAlias", "Bills", "NetAmt"));
+            Assert.Equal("Tea 6 270", Rows(customer.Tables[1], "NameToDisplay", "SalesInvQty", "SalesInvAmt"));
+            Assert.Equal("Opening Balance 50 0; Sales 270 0; Debit Note 0 0; Credit Note 0 0; Receipt 0 100; Payment 0 0; Total 320 100; Closing Balance 220 0", Rows(customer.Tables[2], "Tran", "Debit", "Credit"));
+            Assert.Equal("SINV1 180; SINV2 90", Rows(sales.Tables[0], "EntryNo", "NetAmt"));
+            Assert.Equal("RCPT RCPT1 0 100", Rows(receipts.Tables[0], "Transaction", "EntryNo", "Debit", "Credit"));
+            Assert.Equal("Purchase Invoice PINV 2 1000; Make Payment PYMT 1 300", Rows(vendor.Tables[0], "Transaction", "TranAlias", "Bills", "NetAmt"));
+            Assert.Equal("Tea 25 1000", Rows(vendor.Tables[1], "NameToDisplay", "PurchaseInvQty", "PurchaseInvAmt"));
+            Assert.Equal("Closing Balance 0 700", Rows(vendor.Tables[2].Select("Tran = 'Closing Balance'").CopyToDataTable(), "Tran", "Debit", "Credit"));
+            Assert.Empty(dialogs);
+        }
+
+        [Fact]
+        public void Adjust_Pending_Bills_lists_the_partys_bills_still_due_and_the_opening_bills_master_what_was_received()
+        {
+            string customer = null, vendor = null, opening = null;
+            var dialogs = InShop(() =>
+            {
+                Func<string, long, string> listed = (node, party) =>
+                {
+                    main.FormInfo(node);
+                    Application.DoEvents();
+                    var f = Application.OpenForms.OfType<Dravevo.Utilities.frmAdjustPendingBills>().Single();
+                    var combo = PayrollScreenTests.Field<Dravevo.Custom_Controls.cboParty>(f, "cboParty");
+                    combo.SetDropDownByID(party); combo.SelectedValue = party;
+                    f.GetType().GetMethod("ViewData", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(f, null);
+                    var bills = f.dsPendingBills.PendingBills;
+                    f.Close();
+                    return Rows(bills, "InvNo", "DueAmt", "CrDrFlag");
+                };
+                customer = listed("7306", ram);
+                vendor = listed("7307", sita);
+                var master = new wsTrekkerWinServices.wsPendingBill();
+                master.wsGetData();
+                opening = Rows(master.dsPendingBillsList.PendingBills, "InvNo", "Party", "DueAmt", "ReceivedAmt");
+            });
+            Assert.Equal("OB-1 50 1; SINV1 80 1; SINV2 90 1", customer);
+            Assert.Equal("PINV1 800 1; PINV2 200 1", vendor);
+            Assert.Equal("OB-1 Ram Traders 50 0", opening);
+            Assert.Empty(dialogs);
+        }
+
+        [Fact]
+        public void Auto_Adjust_Payments_settles_a_vendors_payment_on_its_oldest_bill_which_is_then_due_no_more()
+        {
+            string before = null, after = null; string[] shown = null;
+            var dialogs = InShop(() =>
+            {
+                long gita = Party(new wsTrekkerWinServices.wsVendorServices(), "Vendor", "Gita Traders", 15);
+                Entry(new wsTrekkerWinServices.wsTran("PINV"), "PINV", gita, "Gita Traders", 3, 40, -9);
+                Entry(new wsTrekkerWinServices.wsTran("PINV"), "PINV", gita, "Gita Traders", 2, 40, -4);
+                Settle(new wsTrekkerWinServices.wsPayment(), "PYMT", gita, 150, 0, null, -1);
+                Func<string> due = () => Rows(new wsTrekkerWinServices.wsJournalVoucher().wsGetPendingBills(gita, today, 'V', 0).PendingBills, "InvNo", "DueAmt");
+                before = due();
+                main.FormInfo("7309");
+                Application.DoEvents();
+                var f = Application.OpenForms.OfType<Dravevo.Receivable.frmAutoAdjust>().Single();
+                var combo = PayrollScreenTests.Field<Dravevo.Custom_Controls.cboParty>(f, "cboParty");
+                combo.SetDropDownByID(gita); combo.SelectedValue = gita;
+                PayrollScreenTests.Field<Button>(f, "btnAutoAdjust").PerformClick();
+                f.Close();
+                after = due();
+            });
+            Assert.Equal("PINV3 120; PINV4 80", before);
+            Assert.Equal("PINV4 50", after);
+            Assert.Equal(new[] { "Done" }, dialogs);
+        }
+
+        [Fact]
+        public void The_parties_balances_recalculated_are_what_their_entries_give()
+        {
+            decimal customer = -1, vendor = -1;
+            var dialogs = InShop(() =>
+            {
+                var general = new wsTrekkerWinServices.wsGeneralService();
+                Assert.True(general.wsReCalCustomerCurrBal());
+                Assert.True(general.wsReCalVendorCurrBal());
+                customer = new wsTrekkerWinServices.wsCustomerService().wsGetCostomerCurrBal(ram);
+                vendor = new wsTrekkerWinServices.wsVendorServices().wsGetVendorCurrBal(sita);
+            });
+            Assert.Equal(220, customer);
+            Assert.Equal(700, vendor);
             Assert.Empty(dialogs);
         }
     }

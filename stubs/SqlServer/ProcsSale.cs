@@ -344,14 +344,16 @@ namespace SqlServerStandIn
             return false;
         }
 
-        /// <summary>What a sales invoice is still due: its net amount less what the lines of receipts and vouchers paid of it (PayRcptAmt
-        /// and Rebate of the lines naming it by FKInvoiceID and FKInvoiceSrID).</summary>
+        /// <summary>What an invoice is still due, as ProcsParties.cs' party dues have it: what it put on the party's account (its net amount
+        /// less what it took itself in cash, cheque, card or through bank) less what the lines of receipts, payments and vouchers paid of it
+        /// (PayRcptAmt and Rebate of the lines naming it by FKInvoiceID and FKInvoiceSrID) and the adjustments took (DueTakings).</summary>
         decimal RcptDue(long id, long series)
         {
-            var e = Trans.SelectMany(tr => Entries(tr).Where(x => ToLong(x[tr.Key]) == id && ToLong(Field(x, "FKSeriesID")) == series)).FirstOrDefault();
-            decimal paid = Trans.Select(tr => TranTable(tr, "Detail", false)).Where(tb => tb != null && tb.Columns.Contains("FKInvoiceID") && tb.Columns.Contains("PayRcptAmt"))
-                .Sum(tb => tb.Rows.Cast<DataRow>().Where(l => ToLong(l["FKInvoiceID"]) == id && ToLong(Field(l, "FKInvoiceSrID")) == series).Sum(l => ToDecimal(l["PayRcptAmt"]) + ToDecimal(Field(l, "Rebate"))));
-            return e == null ? 0 : ToDecimal(Field(e, "NetAmt")) - paid;
+            var tr = Trans.FirstOrDefault(x => Entries(x).Any(e => ToLong(e[x.Key]) == id && ToLong(Field(e, "FKSeriesID")) == series));
+            if (tr == null) return 0;
+            var d = new PartyDue { Id = id, Series = series };
+            DueSettle(d, DueTakings(), DateTime.MaxValue, ' ');
+            return DueOwed(Entries(tr).First(e => ToLong(e[tr.Key]) == id && ToLong(Field(e, "FKSeriesID")) == series), tr) - d.Settled - d.Pdc;
         }
 
         /// <summary>The (id, series) pairs a list names: "id series,..." with each padded to 20, or "id:series,...".</summary>
