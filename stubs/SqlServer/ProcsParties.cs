@@ -168,7 +168,8 @@ namespace SqlServerStandIn
                 case "uspgetpurpendingbills":
                     {
                         // (@MainID | @PKID: one, @FKAccountID: the account's, else @RecordCount: all): the opening bills of the customers (vendors) as their
-                        // master keeps them (tblReceivables_Trn, tblPayables_Trn: dsPendingBills' PendingBills), with the names of party, account and
+                        // master keeps them (tblReceivables_Trn, tblPayables_Trn: dsPendingBills' PendingBills), with the names of party (also as
+                        // Customer, Vendor: the name column of its master, as the lists give it, where the screens hang their drop-down), account and
                         // location, and what receipts (payments) and vouchers have since paid of each (ReceivedAmt).
                         bool vendor = lower == "uspgetpurpendingbills";
                         var tb = Table(vendor ? "tblPayables_Trn" : "tblReceivables_Trn");
@@ -176,9 +177,10 @@ namespace SqlServerStandIn
                         var paid = PartyDues(vendor, DateTime.MaxValue, DateTime.MaxValue).Where(d => d.Alias == "").ToDictionary(d => d.Id);
                         var r = Copy(tb, tb.Rows.Cast<DataRow>().Where(b => (id <= 0 || ToLong(b[Pk(tb)]) == id) && (account <= 0 || ToLong(b["FKAccountID"]) == account)).OrderBy(b => DateOf(b["InvDate"])));
                         r.TableName = "PendingBills";
+                        r.Columns.Add(vendor ? "Vendor" : "Customer", typeof(string));
                         foreach (DataRow b in r.Rows)
                         {
-                            b["Party"] = DueName(vendor ? "Vendor" : "Customer", ToLong(b["FKPartyID"])); b["Account"] = DueName("Ledger", ToLong(b["FKAccountID"]));
+                            b["Party"] = b[vendor ? "Vendor" : "Customer"] = DueName(vendor ? "Vendor" : "Customer", ToLong(b["FKPartyID"])); b["Account"] = DueName("Ledger", ToLong(b["FKAccountID"]));
                             var loc = Row(Table("tblLoc_Mas"), b["FKLocationID"]); b["StockLocation"] = loc == null ? "" : loc["StockLocation"];
                             b["ReceivedAmt"] = paid.ContainsKey(ToLong(b["PKID"])) ? paid[ToLong(b["PKID"])].Settled : 0m;
                         }
