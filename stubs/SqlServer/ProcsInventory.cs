@@ -8,7 +8,7 @@
 //   uspProdLotGetDtl), a product or lot by barcode (uspGetProdInfoByBarcode, uspBatchLastLotDtlGet), the purchases that brought
 //   stock in (uspGetLocationWisePurchase, ...Detail, uspPurInvDtlGet), the transfers and indents still to be received.
 //   A product's master rows: barcodes, alias, image, category, price list, names, unique ids, virtual items, vendors, imports.
-//   Not served, as computations across transactions the database does: the stock valuation reports, uspGetMissingEntryNo,
+//   Not served, as computations across transactions the database does: the stock valuation reports,
 //   uspPaymentAdjustDtl, uspTransferAlPurToOpStock, uspPurInvAdjTrnGet (README, "Procedures left unserved").
 using System;
 using System.Collections.Generic;
@@ -578,7 +578,7 @@ namespace SqlServerStandIn
         }
 
         /// <summary>
-        /// The lines of the party's entries of an alias (neither drafts nor cancelled) still due, at the locations listed (all when none)
+        /// The lines of the party's entries of an alias (neither drafts nor cancelled) still due (not cleared, ClearFlag), at the locations listed (all when none)
         /// and kept by `keep`: each as stored, ID and FKSeriesID its entry's, DueQty what is left, &lt;pair&gt;No its series and number,
         /// &lt;pair&gt;Date its date, and its entry's Party, EntryDate, DocType and NoOfDays (a standing order's, which the invoice may rescale).
         /// </summary>
@@ -599,7 +599,7 @@ namespace SqlServerStandIn
                 foreach (var l in dtl.Rows.Cast<DataRow>().Where(x => ToLong(x[tr.Link]) == id && keep(e, x) && (locations.Count == 0 || locations.Contains(ToLong(Get(x, "FKLocationID")) > 0 ? ToLong(Get(x, "FKLocationID")) : ToLong(Get(e, "FKLocationID"))))))
                 {
                     decimal due = LineQty(l) - Taking(pair, series, id, ToLong(Get(l, "SrNo"))).Sum(x => LineQty(x.Value));
-                    if (due <= 0) continue;
+                    if (due <= 0 || TypeInfo.Text(Get(l, "ClearFlag")).Trim() != "") continue;
                     var row = r.NewRow();
                     foreach (DataColumn c in dtl.Columns) row[c.ColumnName] = l[c];
                     row["ID"] = id; row["FKSeriesID"] = series; row["DueQty"] = due; row[pair + "No"] = EntryName(e); row[pair + "Date"] = Get(e, "EntryDate");

@@ -475,7 +475,8 @@ namespace SqlServerStandIn
         }
 
         /// <summary>The lines of the entries of an alias (its family's) still due what later entries take of them as kind: entry, line, due
-        /// (a standing order's line, DocType S, is due all it holds each time); a return's, also less what replacement notes took (Replaced).</summary>
+        /// (a standing order's line, DocType S, is due all it holds each time); a return's, also less what replacement notes took (Replaced);
+        /// an order's line the order verification cleared (ClearFlag) is due no more.</summary>
         IEnumerable<Tuple<DataRow, DataRow, decimal>> DueLines(string alias, string kind, bool replaced = false)
         {
             var tr = Trans.First(x => x.Aliases.Contains(alias));
@@ -488,7 +489,7 @@ namespace SqlServerStandIn
                 {
                     decimal due = LineQty(l) - Taken(kind, ToLong(Field(e, "FKSeriesID")), ToLong(e[tr.Key]), ToLong(l["SrNo"]))
                         - (replaced ? Replaced(tr, ToLong(Field(e, "FKSeriesID")), ToLong(e[tr.Key]), ToLong(l["SrNo"])) : 0);
-                    if (due > 0 || standing) yield return Tuple.Create(e, l, standing ? LineQty(l) : due);
+                    if ((due > 0 || standing) && TypeInfo.Text(Field(l, "ClearFlag")).Trim() == "") yield return Tuple.Create(e, l, standing ? LineQty(l) : due);
                 }
             }
         }
