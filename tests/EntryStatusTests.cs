@@ -1,0 +1,253 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using SystemClass;
+using Xunit;
+
+namespace Dravevo.Tests
+{
+    /// <summary>
+    /// The reports of the entries (ProcsStatus.cs), on one new database behind the licence check, each fact with entries of its own
+    /// day saved through the program's services: the status of orders and notes against what later entries took of them (and the
+    /// order verification's clear), the daily check list, the lists' day, month and party views, the missing numbers of a series,
+    /// and a customer's points and a refer-by's target achieved.
+    /// </summary>
+    [Collection("SqlServer")]
+    public class EntryStatusTests
+    {
+        readonly SqlServerFixture sql;
+        public EntryStatusTests(SqlServerFixture sql) { this.sql = sql; }
+
+        /// <summary>The shop every fact uses: one database, logged into once; the product Tea and its stock (20 bought).</summary>
+        static bool shop;
+
+        void Shop()
+        {
+            if (shop) return;
+            PayrollScreenTests.NewDatabaseAndLogin(sql, "Stat");
+            GlobalConnection.ExecuteSQLQuery("INSERT INTO tblProd_Mas (NameToDisplay, Product, Unit1, ProdConv1, MRP, SaleRate) VALUES (N'Tea', N'Tea', N'Pkt', 1, 50, 45)");
+            Entry("PINV", Customer("Sita Suppliers"), "Sita Suppliers", 20, DateTime.Today.AddDays(-60));
+            shop = true;
+        }
+
+        static long Customer(string name)
+        {
+            var customers = new wsTrekkerWinServices.wsCustomerService();
+            customers.wsGetUniqueData(0);
+            var c = customers.dsParty.Transaction.NewRow();
+            c["Customer"] = c["Party"] = name; c["Status"] = 'A';
+            customers.dsParty.Transaction.Rows.Add(c);
+            return customers.wsSaveData();
+        }
+
+        /// <summary>
+        /// An entry of the alias of one line of Tea (rate 45; a purchase's 40) for the party, dated, by the user logged in, through its
+        /// screen's service, as the screen fills it: taking line 1 of entry source of sourceAlias as kind (Order) when given, its header set further by
+        /// more; its id.
+        /// </summary>
+        static long Entry(string alias, long party, string name, decimal qty, DateTime date, string kind = null, long source = 0, string sourceAlias = null, Action<VelveMex.DataSets.dsPurchase> more = null)
+        {
+            var ws = new wsTrekkerWinServices.wsTran(alias);
+            ws.wsGetData(0, 0);
+            var h = ws.dsInvoice.Transaction.GetNewRow();
+            h.FKSeriesID = SaleProcsTests.Series(alias); h.EntryDate = date; h.FKPartyID = party; h.Party = name; h.PostInAc = false; h.FKLocationID = 1; h.FKUserID = General.gblstrUserID;
+            ws.dsInvoice.Transaction.AddRow(h);
+            var d = ws.dsInvoice.Detail.GetNewRow();
+            d.FKSeriesID = h.FKSeriesID; d.SrNo = 1; d.FKProdID = 1; d.NameToDisplay = "Tea"; d.Batch = "B1"; d.MRP = 50; d.Rate = alias == "PINV" ? 40 : 45; d.SaleRate = 45;
+            d.Qty = d.TotalQty = qty; d.GrossAmt = qty * d.Rate; d.FKLocationID = 1;
+            d.StockFlag = alias == "PINV" ? 'I' : alias == "SINV" ? 'O' : 'N'; d.FKLotID = alias == "PINV" ? 0 : 1;
+            if (kind != null) { d["FK" + kind + "ID"] = source; d["FK" + kind + "SrID"] = SaleProcsTests.Series(sourceAlias); d[kind + "SrNo"] = 1L; }
+            ws.dsInvoice.Detail.AddRow(d);
+            h.NetAmt = h.TotalAmt = qty * d.Rate;
+            if (more != null) more(ws.dsInvoice);
+            return ws.wsSaveData(true);
+        }
+
+        /// <summary>The screen of a tree node opened from the main page, its View pressed and waited for; gives back its report.</summary>
+        static DataSet View(Dravevo.Base.frmMainPage main, string node, Action<frmReportbaseNew> set = null, string report = null)
+        {
+            main.FormInfo(node);
+            Application.DoEvents();
+            var f = Application.OpenForms.OfType<frmReportbaseNew>().Last();
+            if (set != null) set(f);
+            f.BaseViewData();
+            var worker = PayrollScreenTests.Field<System.ComponentModel.BackgroundWorker>(f, "bgWorker");
+            for (int i = 0; i < 300 && (worker.IsBusy || i < 5); i++) { System.Threading.Thread.Sleep(20); Application.DoEvents(); }
+            var ds = report == null ? f.dsReport : PayrollScreenTests.Field<DataSet>(f, report);
+            f.Close();
+            return ds;
+        }
+
+        /// <summary>Runs body with the main page open, behind the shop; gives back the errors the program logged and the dialogs it showed.</summary>
+        string OnMainPage(Action<Dravevo.Base.frmMainPage> body)
+        {
+            Shop();
+            var shown = new System.Collections.Generic.List<string>();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) => { foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) { shown.Add(f.Text + ": " + string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text))); f.Close(); } };
+            timer.Start();
+            string errors;
+            try
+            {
+                errors = DeployDatabaseTests.ErrorsLogged(() =>
+                {
+                    using (var main = new Dravevo.Base.frmMainPage())
+                    {
+                        main.Show();
+                        body(main);
+                    }
+                });
+            }
+            finally { timer.Stop(); timer.Dispose(); }
+            return errors + string.Join("; ", shown);
+        }
+
+        static string Rows(DataTable t, params string[] columns)
+        {
+            return string.Join("; ", t.Rows.Cast<DataRow>().Select(r => string.Join(" ", columns.Select(c => r[c] is decimal ? ((decimal)r[c]).ToString("0.##") : Convert.ToString(r[c])))));
+        }
+
+        [Fact]
+        public void An_order_is_pending_till_an_invoice_takes_it_and_a_note_till_an_invoice_adjusts_it_and_a_cleared_order_is_due_no_more()
+        {
+            DataTable summary = null, detail = null, received = null, notes = null, invoices = null; int ordersAfter = -1;
+            DateTime day = DateTime.Today.AddDays(-20);
+            string problems = OnMainPage(main =>
+            {
+                long ram = Customer("Ram Traders"), shyam = Customer("Shyam Stores");
+                long first = Entry("SORD", ram, "Ram Traders", 5, day), second = Entry("SORD", shyam, "Shyam Stores", 3, day);
+                Entry("SINV", ram, "Ram Traders", 2, day, "Order", first, "SORD");
+                var reports = new wsTrekkerWinServices.wsReports();
+                summary = reports.WsGetTransactionStatus(day, day, true, true, false, false, false, "SORD", null, null).Tables[0];
+                detail = reports.WsGetTransactionStatus(day, day, false, false, true, false, true, "SORD", null, null).Tables[0];
+                // The order verification clears Shyam's order, which nothing took: due no more, then adjusted.
+                var verify = reports.wsOrderReciveInfo(day, day, "S", null, null, null, false, false, false, false);
+                received = verify.Tables[0].Copy();
+                foreach (DataRow r in verify.Tables[0].Rows) r["Select"] = Convert.ToInt64(r["FKSalesOrdID"]) == second;
+                reports.wsClearOrder(verify, "S", 'P');
+                var list = new VelveMex.DataSets.dsInvoiceList();
+                new wsTrekkerWinServices.wsSalesInvoice().wsGetOrder(list, shyam, 1);
+                ordersAfter = list.InvList.Count;
+                summary.Merge(reports.WsGetTransactionStatus(day, day, true, false, false, true, false, "SORD", null, null).Tables[0]);
+                // A credit note of 100 for Ram, 40 of which an invoice adjusts: pending sales credit/debit notes (node 7549).
+                long note = Entry("SCRN", ram, "Ram Traders", 1, day, more: ds => ds.Transaction[0].NetAmt = 100);
+                Entry("SINV", ram, "Ram Traders", 1, day, more: ds =>
+                {
+                    var a = ds.AdjustmentsHdr.NewRow();
+                    a["FKLinkedID"] = note; a["FKLinkedSrID"] = SaleProcsTests.Series("SCRN"); a["AdjAmt"] = 40m; a["ModeForm"] = 0;
+                    ds.AdjustmentsHdr.Rows.Add(a);
+                });
+                notes = View(main, "7549", f => { f.dtpFromDate.Value = day; f.dtpToDate.Value = day; }).Tables[0];
+                invoices = reports.wsPendingInvoiceDtlGet(day, day, 'S', null).Tables[0];
+            });
+            Assert.Equal("SORD1 Ram Traders 225 90 135 Partially Adjusted; SORD2 Shyam Stores 135 0 135 Pending; SORD2 Shyam Stores 135 135 0 Adjusted",
+                Rows(summary, "EntryNo", "Customer", "NetAmt", "Amount", "PendingAmt", "Status"));
+            Assert.Equal("SORD1 Ram Traders Tea 5 2 3 Sales Invoice 90; SORD2 Shyam Stores Tea 3 0 3  0", Rows(detail, "OrdEntryNo", "Customer", "Product", "Qty", "AdjQty", "PendingQty", "TranName", "Amount"));
+            Assert.Equal("SORD1 5 2 3; SORD2 3 0 3", Rows(received, "EntryNo", "OrderQty1", "RecievedQty1", "AddLess"));
+            Assert.Equal(0, ordersAfter);
+            Assert.Equal("Sales Credit Note Ram Traders 100 40 60 Partially Adjusted", Rows(notes, "TranName", "Customer", "NetAmt", "Amount", "PendingAmt", "Status"));
+            Assert.Equal("Ram Traders 90 90; Ram Traders 45 45", Rows(invoices, "Customer", "NetAmt", "DueAmt"));
+            Assert.True(problems == "", problems);
+        }
+
+        [Fact]
+        public void The_daily_check_list_lists_the_days_invoices_and_returns_with_their_totals_and_the_users_count_them()
+        {
+            DataTable invoices = null, dayWise = null, returns = null, cancelled = null, users = null;
+            DateTime day = DateTime.Today.AddDays(-10);
+            string problems = OnMainPage(main =>
+            {
+                long gita = Customer("Gita Stores");
+                Entry("SINV", gita, "Gita Stores", 2, day);
+                Entry("SINV", gita, "Gita Stores", 4, day, more: ds => { ds.Transaction[0].CreditAmt = 180; ds.Transaction[0].Credit = true; });
+                long gone = Entry("SINV", gita, "Gita Stores", 1, day);
+                new wsTrekkerWinServices.wsSalesInvoice().wsCancelData(SaleProcsTests.Series("SINV"), gone);
+                Entry("SCRN", gita, "Gita Stores", 1, day);
+                // Daily Sales Check List (node 7535) of that day, then day-wise.
+                Action<frmReportbaseNew> dated = f => { f.dtpFromDate.Value = day; f.dtpToDate.Value = day; };
+                invoices = View(main, "7535", dated, "dsInvoiceDetail").Tables[0];
+                dayWise = View(main, "7535", f => { dated(f); PayrollScreenTests.Field<ZenroLor.BrironexCheckBoxHost>(f, "chkDayWise").Checked = true; }, "dsInvoiceDetail").Tables[0];
+                var reports = new wsTrekkerWinServices.wsReports();
+                returns = reports.wsGetCheckListReturnDetail(day, day, "00:00:00", "23:59:00", 0, 0, null, 'A', 'S', null).Tables[0];
+                cancelled = reports.wsGetCheckListCancelDetail(day, day, "00:00:00", "23:59:00", 0, 0, 0, 0, null, 'S', null).Tables[0];
+                users = reports.wsGetNoOfTranUserWise(null, day, day).Tables[0];
+            });
+            string[] shown = { "SeqID", "EntryNo", "Customer", "NetAmt", "CashAmt", "CreditAmt" };
+            Assert.Equal("4  Gita Stores 90 0 0; 4  Gita Stores 180 0 180; 1 Cash  90 0 0; 2 Credit  180 0 180; 3 Total  270 0 180; 5 Cash Returns  45 0 0; "
+                + "6 Credit Returns  0 0 0; 7 Total Returns  45 0 0; 8 Net  225 0 180", System.Text.RegularExpressions.Regex.Replace(Rows(invoices, shown), @"SINV\d+ ", " "));
+            Assert.Equal("8 Net 225; 4 2 Entries 270; 3 Total 270", Rows(dayWise.Select("SeqID in (3, 4, 8)", "SeqID DESC").CopyToDataTable(), "SeqID", "EntryNo", "Customer", "NetAmt").Replace("  ", " "));
+            Assert.Equal("4 Gita Stores 45; 3  45", Rows(returns.Select("SeqID in (3, 4)", "SeqID DESC").CopyToDataTable(), "SeqID", "Customer", "NetAmt"));
+            Assert.Equal("Sales Invoice Gita Stores 45", Rows(cancelled, "TranNameID", "Customer", "NetAmt"));
+            Assert.Equal("admin 2 0 1 0", Rows(users, "UserName", "Sales Invoice.Created", "Sales Invoice.Modified", "Sales Credit Note.Created", "Sales Credit Note.Modified"));
+            Assert.True(problems == "", problems);
+        }
+
+        [Fact]
+        public void The_invoice_lists_day_month_and_party_views_count_and_sum_the_invoices_and_missing_numbers_show_a_deleted_one()
+        {
+            DataTable daily = null, monthly = null, parties = null, missing = null;
+            DateTime day = DateTime.Today.AddDays(-5), before = day.AddDays(-1);
+            long deletedNo = 0;
+            string problems = OnMainPage(main =>
+            {
+                long hari = Customer("Hari Mart"), mohan = Customer("Mohan Mart");
+                Entry("SINV", hari, "Hari Mart", 1, before);
+                long two = Entry("SINV", mohan, "Mohan Mart", 2, day);
+                Entry("SINV", hari, "Hari Mart", 3, day);
+                var ws = new wsTrekkerWinServices.wsSalesInvoice();
+                ws.wsGetData(SaleProcsTests.Series("SINV"), two);
+                deletedNo = Convert.ToInt64(ws.dsInvoice.Transaction[0].EntryNo);
+                ws.wsDeleteData(SaleProcsTests.Series("SINV"), two, "SINV");
+                // As the sales invoice's list asks for its views (FrmListBase), over those two days.
+                var view = new wsTrekkerWinServices.wsView();
+                daily = view.wsGetTrnListDaily(new object[] { "tblSalesInv_Trn", "SINV", "", "", before, day, "0" }).Tables[0];
+                monthly = view.wsGetTrnListMonthly(new object[] { "tblSalesInv_Trn", "SINV", before, day, "0" }).Tables[0];
+                parties = view.wsGetTrnListCustWise(new object[] { "tblSalesInv_Trn", "SINV", "PKSalesInvID", before, day, "0" }).Tables[0];
+                // Missing Numbers (node 7617) of every series.
+                missing = View(main, "7617").Tables[0];
+            });
+            Assert.Equal(before.ToShortDateString() + " 1 45; " + day.ToShortDateString() + " 1 135", Rows(daily, "Date", "NoOfEntries", "NetAmt").Replace(" 00:00:00", "").Replace(" 12:00:00 AM", ""));
+            Assert.Equal(before.Month == day.Month ? "2 180" : "1 45; 1 135", Rows(monthly, "NoOfEntries", "NetAmt"));
+            Assert.EndsWith(" " + day.Year, Convert.ToString(monthly.Rows[monthly.Rows.Count - 1]["MonthName"]));
+            Assert.Equal("Hari Mart 2 180", Rows(parties, "Customer", "NoOfEntries", "NetAmt"));
+            Assert.Equal("SINV " + deletedNo, Rows(missing, "TranAlias", "EntryNo"));
+            Assert.True(problems == "", problems);
+        }
+
+        [Fact]
+        public void A_sales_invoices_print_reads_its_customers_points_and_a_refer_bys_target_counts_the_invoices_naming_it()
+        {
+            DataTable points = null; decimal actualQty = -1, actualValue = -1;
+            DateTime day = DateTime.Today.AddDays(-15);
+            string problems = OnMainPage(main =>
+            {
+                long lata = Customer("Lata Stores");
+                var refer = new wsTrekkerWinServices.wsReferBy();
+                refer.wsGetUniqueData(0);
+                var agent = refer.dsRefferBy.Transaction.NewRow();
+                agent["ReferBy"] = "Agent One"; agent["ReferByFor"] = "C";
+                refer.dsRefferBy.Transaction.Rows.Add(agent);
+                long agentID = refer.wsSaveData();
+                Entry("SINV", lata, "Lata Stores", 2, day, more: ds => { ds.Transaction[0].Points = 10; ds.Transaction[0].FKReferByID1 = agentID; });
+                long second = Entry("SINV", lata, "Lata Stores", 1, day, more: ds => { ds.Transaction[0].Points = 5; ds.Transaction[0].RedumpPoints = 4; });
+                // The second invoice's print (blTran.SetPoints): the customer's points ledger.
+                points = new wsTrekkerWinServices.wsGeneralService().wsGetPoints(second, SaleProcsTests.Series("SINV"), lata).Tables[0];
+                // The refer-by's target of Tea over that day, achieved by the invoices naming it, as its master validates it.
+                refer = new wsTrekkerWinServices.wsReferBy();
+                refer.wsGetUniqueData(agentID);
+                var target = refer.dsRefferBy.Target_Dtl.NewRow();
+                target["SrNo"] = 1; target["Basis"] = "N"; target["FKProdID"] = 1L; target["ID"] = "Tea"; target["NameToDisplay"] = "Tea"; target["Description"] = "Tea";
+                target["TargetFromDate"] = day; target["TargetToDate"] = day; target["TargetQty"] = 10m; target["TargetQtyUnit"] = "1"; target["ModeForm"] = 0;
+                refer.dsRefferBy.Target_Dtl.Rows.Add(target);
+                refer.dsRefferBy.ExtendedProperties["TranType"] = "S"; refer.dsRefferBy.ExtendedProperties["StockFlag"] = "S"; refer.dsRefferBy.ExtendedProperties["PostInAc"] = true;
+                refer.wsValidData();
+                actualQty = Convert.ToDecimal(target["ActualQty"]); actualValue = Convert.ToDecimal(target["ActualValue"]);
+            });
+            Assert.Equal("Opening 0 0 10; This Invoice 5 4 11; Closing 5 4 11", Rows(points, "Particulars", "Earned", "Redeemed", "Balance"));
+            Assert.Equal(2, actualQty);
+            Assert.Equal(90, actualValue);
+            Assert.True(problems == "", problems);
+        }
+    }
+}
