@@ -13,8 +13,9 @@
 //   lists:     uspDateWiseListGet, uspMonthWiseListGet, uspCustWiseListGet   a transaction's entries by day, month or party
 //              (FrmListBase); uspGetMissingEntryNo   the numbers missing in each series; uspGetDtlNotInTrn, uspGetTrnNotInDtl
 //              lines without their entry, entries without lines; uspGetPointsOfID   a customer's points ledger up to an
-//              invoice; uspGetShortcutKeys   a screen's shortcut keys (tblShortcutKey_Mas); uspTargetGetSalesInvDtl,
-//              uspTargetGetCustomerDtl, uspTargetGetAreaAllocationDtl   the sales lines a refer-by's target counts.
+//              invoice (and UspGetSysDefCompValues, the report header its print reads first); uspGetShortcutKeys   a screen's
+//              shortcut keys (tblShortcutKey_Mas); uspTargetGetSalesInvDtl, uspTargetGetCustomerDtl, uspTargetGetAreaAllocationDtl
+//              the sales lines a refer-by's target counts.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -259,6 +260,24 @@ namespace SqlServerStandIn
                         foreach (var x in tb.Rows.Cast<DataRow>().Where(x => fits(x, "FormType") && fits(x, "TrnType") && fits(x, "Tag")).OrderBy(x => ToLong(x["SrNo"])).ThenBy(x => ToLong(x[Pk(tb)])))
                             r.Rows.Add(x["Name"], x["ShortcutKey"]);
                         t.Table(r); t.Done(done, 0x11, r.Rows.Count);
+                        return true;
+                    }
+                case "uspgetsysdefcompvalues":
+                    {
+                        // ([@FKLocationID]): a print's report header (blGeneral.blGetReportsHeader, which every entry's print reads
+                        // before it, and the points ledger, are printed): one row, the system defaults' values by their key
+                        // (tblSysDefault's SysDefKey, SysDefValue), and the columns of the location printed at (tblLoc_Mas) where none
+                        // of that name is there already.
+                        var r = new DataTable("Table");
+                        var row = new List<object>();
+                        foreach (var d in Table("tblSysDefault").Rows.Cast<DataRow>().GroupBy(d => TypeInfo.Text(d["SysDefKey"]).Trim()).Where(g => g.Key != ""))
+                        { r.Columns.Add(d.Key, typeof(string)); row.Add(TypeInfo.Text(d.First()["SysDefValue"])); }
+                        var loc = Row(Table("tblLoc_Mas"), val("FKLocationID"));
+                        if (loc != null)
+                            foreach (DataColumn c in loc.Table.Columns.Cast<DataColumn>().Where(c => !r.Columns.Contains(c.ColumnName)))
+                            { r.Columns.Add(c.ColumnName, c.DataType); row.Add(loc[c]); }
+                        r.Rows.Add(row.ToArray());
+                        t.Table(r); t.Done(done, 0x11, 1);
                         return true;
                     }
                 case "usptargetgetsalesinvdtl":
