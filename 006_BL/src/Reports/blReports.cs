@@ -1518,7 +1518,7 @@ namespace BL.Reports
                      MergingCommonRowsForDtlReport(dt, TranAlias, 'P');
                  }
              }
-             else if (TranAlias == "PCRN" || TranAlias == "PDRN")
+             else if (TranAlias == "PCRN")
              {
                  if (Summry)
                  {
@@ -1597,7 +1597,7 @@ namespace BL.Reports
                  TranSr = "ReturnSrID";
                  SrStr = "ReturnTranName";
              }
-             else if (TranAlias == "SCRN" || TranAlias == "PCRN" || TranAlias == "PDRN")
+             else if (TranAlias == "SCRN" || TranAlias == "PCRN")
              {
                  EntryStr = "CrDrEntryNo";
                  EntryStrDt = "CrDrEntryDate";
