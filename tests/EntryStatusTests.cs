@@ -231,8 +231,11 @@ namespace Dravevo.Tests
                 long agentID = refer.wsSaveData();
                 Entry("SINV", lata, "Lata Stores", 2, day, more: ds => { ds.Transaction[0].Points = 10; ds.Transaction[0].FKReferByID1 = agentID; });
                 long second = Entry("SINV", lata, "Lata Stores", 1, day, more: ds => { ds.Transaction[0].Points = 5; ds.Transaction[0].RedumpPoints = 4; });
-                // The second invoice's print (blTran.SetPoints): the customer's points ledger.
-                points = new wsTrekkerWinServices.wsGeneralService().wsGetPoints(second, SaleProcsTests.Series("SINV"), lata).Tables[0];
+                // The second invoice's print data set (PrintData: CreatePrintDataset, with blTran.SetPoints): the customer's points ledger.
+                var invoice = new wsTrekkerWinServices.wsSalesInvoice();
+                invoice.wsGetData(SaleProcsTests.Series("SINV"), second);
+                bool valid = true;
+                points = invoice.CreatePrintDataset("SINV", false, ref valid).Tables["PointsLedger"];
                 // The refer-by's target of Tea over that day, achieved by the invoices naming it, as its master validates it.
                 refer = new wsTrekkerWinServices.wsReferBy();
                 refer.wsGetUniqueData(agentID);
