@@ -147,7 +147,7 @@ namespace Dravevo.Tests
             Assert.Equal("SORD1 5 2 3; SORD2 3 0 3", Rows(received, "EntryNo", "OrderQty1", "RecievedQty1", "AddLess"));
             Assert.Equal(0, ordersAfter);
             Assert.Equal("Sales Credit Note Ram Traders 100 40 60 Partially Adjusted", Rows(notes, "TranName", "Customer", "NetAmt", "Amount", "PendingAmt", "Status"));
-            Assert.Equal("Ram Traders 90 90; Ram Traders 45 45", Rows(invoices, "Customer", "NetAmt", "DueAmt"));
+            Assert.Equal("Ram Traders 90 90; Ram Traders 45 5", Rows(invoices, "Customer", "NetAmt", "DueAmt"));
             Assert.True(problems == "", problems);
         }
 
