@@ -197,7 +197,23 @@ namespace C1.Win.C1FlexGrid
                 pendingMember = null;
                 base.DataSource = value;
                 if (base.DataMember != member && value is System.Data.DataSet && ((System.Data.DataSet)value).Tables.Contains(member)) base.DataMember = member;
+                var ds = value as System.Data.DataSet;
+                var table = value as System.Data.DataTable ?? (ds != null && ds.Tables.Contains(base.DataMember) ? ds.Tables[base.DataMember] : null);
+                if (table != null && watched.Add(table)) table.Columns.CollectionChanged += ColumnAdded;
             }
+        }
+        readonly HashSet<System.Data.DataTable> watched = new HashSet<System.Data.DataTable>();
+
+        // A column added to the bound table joins the grid, as in C1's grid (Mono's DataGridView leaves it out until bound again).
+        void ColumnAdded(object sender, CollectionChangeEventArgs e)
+        {
+            var dc = e.Element as System.Data.DataColumn;
+            var ds = base.DataSource as System.Data.DataSet;
+            if (e.Action != CollectionChangeAction.Add || dc == null || dc.Table != (base.DataSource as System.Data.DataTable ?? (ds != null && ds.Tables.Contains(base.DataMember) ? ds.Tables[base.DataMember] : null))) return;
+            foreach (DataGridViewColumn c in base.Columns) if (c.DataPropertyName == dc.ColumnName) return;
+            DataGridViewColumn col = dc.DataType == typeof(bool) ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
+            col.Name = col.DataPropertyName = col.HeaderText = dc.ColumnName;
+            base.Columns.Add(col);
         }
 
         /// <summary>The bound table's name. A name the present source has no table of (that of a source set next, as
