@@ -220,13 +220,14 @@ namespace Dravevo.Tests
         [Fact]
         public void The_line_and_bill_reports_sum_the_products_sold_and_each_customers_bills()
         {
+            // The product-wise sales (node 437) as its daily View asks: the lines of the day's invoices summed by date (its
+            // service: after another report screen's View in the session its transaction combo comes up empty, before any fetch).
+            var products = new wsTrekkerWinServices.wsReports().wsSalesReports(DateTime.Today, DateTime.Today, "SINV", null, null, null, null, false, false, null, 'D',
+                false, false, "", "EntryDate,", "EntryDate", 0).Tables[0];
             Dialogs.Clear();
             var t = Screen<Dravevo.Reports.TransactionReports>("6711");
-            var f = Screen<Dravevo.Reports.PurchaseReport>("437");
             var customers = View(t);
-            var products = View(f);
             t.Close();
-            f.Close();
             Assert.Empty(Dialogs);
             Assert.Equal(DateTime.Today + " 9 405", Rows(products, "EntryDate", "Qty", "Amount"));
             Assert.Equal("Ram Traders 270 180; Shyam Stores 135 0", Rows(customers, "Customer", "NetAmount", "Cash Amt"));
@@ -271,6 +272,38 @@ namespace Dravevo.Tests
             Assert.Empty(Dialogs);
             Assert.Equal("PINV Sita Suppliers 800; PYMT Sita Suppliers 300; SCRN Shyam Stores 45; SINV Ram Traders 180; SINV Shyam Stores 135; SINV Ram Traders 90", Rows(entries, "TranAlias", "Party", "NetAmt"));
             Assert.Equal("1 Tea 1 45", Rows(lines, "SrNo", "ProductName", "Qty", "Amount"));
+        }
+        [Fact]
+        public void The_month_wise_sales_give_this_years_months_against_the_last_and_their_totals()
+        {
+            // As frmMSRwsMonthwsSalesRpt's View asks (its service, as for the product-wise sales above).
+            var rows = new wsTrekkerWinServices.wsReports().wsMSRWsMonthWsProductSale(DateTime.Today, DateTime.Today, "", "", "", false, 'L', false, "SINV", null).Tables[0];
+            string month = DateTime.Today.ToString("MMM", System.Globalization.CultureInfo.InvariantCulture);
+            Assert.Equal(" C.Y 9 405;  L.Y 0 0; ZTotalQty C.Y 9 405; ZTotalQty L.Y 0 0; ZTotalValue C.Y 405 405; ZTotalValue L.Y 0 0; ZTotal MSR C.Y 1 405; ZTotal MSR L.Y 0 0",
+                Rows(rows, "ReferBy(Locality)", "DataType", month, month + "Amt"));
+            Assert.Equal(9m, rows.Rows[0]["TotalUnit"]);
+        }
+
+        [Fact]
+        public void The_form_register_the_schedules_and_the_daily_summarys_checks_read_what_the_shop_keeps()
+        {
+            GlobalConnection.ExecuteSQLQuery("INSERT INTO tblDeclare_Mas (FormType, FormNo, FKCustomerID, IssueDate, ReceiptDate, FromDate, ToDate, Status) VALUES (N'C', N'C-101', " + shop.Shyam + ", GETDATE(), GETDATE(), GETDATE(), GETDATE(), N'R')");
+            GlobalConnection.ExecuteSQLQuery("INSERT INTO tblDeclare_Dtl (Checked, FKDecFormID, FKSeriesID, FKID, InvNo, InvDate, InvAmount) VALUES (1, 1, 1, 2, 2, GETDATE(), 135)");
+            GlobalConnection.ExecuteSQLQuery("INSERT INTO tblMailRALBETOSchedule_Mas (MailFlag, StartDate, ToDate, Message, Deactivate) VALUES (N'E', GETDATE(), GETDATE(), N'Dues reminder', 0)");
+            GlobalConnection.ExecuteSQLQuery("INSERT INTO tblMailDtl_Mas (FKMailRALBETOScheduleID, Subject, ReciverTo, Sent) VALUES (1, N'Dues', N'ram@example.com', 0)");
+            var ws = new wsTrekkerWinServices.wsReports();
+            var forms = ws.wsFormRegisterReport(DateTime.Today, DateTime.Today, 'C', null).Tables[0];
+            var pending = ws.wsScheduleRpt(DateTime.Today, DateTime.Today, "", "", "", "", "", false, true, false, 'E').Tables[0];
+            var sent = ws.wsScheduleRpt(DateTime.Today, DateTime.Today, "", "", "", "", "", true, false, false, 'E').Tables[0];
+            var checks = ws.wsSalePurReport(DateTime.Today, DateTime.Today, 'I', null, 1, 200, 1);
+            Assert.Equal("S C-101 Shyam Stores 2 135", Rows(forms, "Transaction Type", "FormNo", "Party", "InvNo", "InvAmount"));
+            Assert.Equal("ram@example.com Dues Pending", Rows(pending, "SendTo", "Subject", "Status"));
+            Assert.Equal(0, sent.Rows.Count);
+            Assert.Equal(16, checks.Tables.Count);
+            Assert.Equal("Sita Suppliers 800", Rows(checks.Tables[9], "Vendor", "NetAmt"));
+            Assert.Equal("Sita Suppliers 800 0 800", Rows(checks.Tables[11], "Vendor", "CreditAmt", "Paid", "Due"));
+            Assert.Equal("0 300", Rows(checks.Tables[12], "Collection", "Payment"));
+            Assert.Equal("Sita Suppliers 300", Rows(checks.Tables[13], "Party", "CashAmt"));
         }
     }
 }

@@ -108,7 +108,7 @@ namespace SqlServerStandIn
                         var prods = list("ProductFilter");
                         var locs = (list("LocationFilter") ?? new List<string> { "0" }).Select(x => ToLong(x)).ToList();
                         var sold = AnFacts(AnEntries(AnSales.Concat(AnSalesRtn), date("fromDate"), date("toDate"), null), true, 'I', AnM("Qty", (x, l) => x.Sign * LineQty(l)), AnM("Amount", (x, l) => x.Sign * AnValue(l)));
-                        var before = AnFacts(AnEntries(AnSales, DateTime.MinValue, date("fromDate").AddDays(-1), null), true, 'I');
+                        var before = AnFacts(AnEntries(AnSales, DateTime.MinValue, date("fromDate") == DateTime.MinValue ? DateTime.MinValue : date("fromDate").AddDays(-1), null), true, 'I');
                         var r = new DataTable("Table");
                         var pm = Master("Product");
                         var rows = new List<object[]>();
@@ -264,7 +264,7 @@ namespace SqlServerStandIn
                         // take the LR number, today as its date and the carrier (FKCarrierID, Carrier); @OutParam how many.
                         var tr = Trans.First(x => x.Main == "tblSalesInv_Trn");
                         var main = TranTable(tr, "Transaction", true);
-                        var x0 = ReadRows(TypeInfo.Text(val("AddData")));
+                        var x0 = text("AddData") == "" ? new DataSet() : ReadRows(TypeInfo.Text(val("AddData")));
                         int done1 = 0;
                         if (x0.Tables.Contains("Detail"))
                             foreach (DataRow d in x0.Tables["Detail"].Rows)
@@ -317,7 +317,8 @@ namespace SqlServerStandIn
                             r0.Columns.Add("ReferBy(Locality)", typeof(string)); r0.Columns.Add("DataType", typeof(string));
                             foreach (var m in months) r0.Columns.Add(m, typeof(decimal));
                             foreach (var m in months) r0.Columns.Add(m + "Amt", typeof(decimal));
-                            var years = new[] { facts(from, to), facts(from.AddYears(-1), to.AddYears(-1)) };
+                            Func<DateTime, DateTime> ago = d => d == DateTime.MinValue ? d : d.AddYears(-1);
+                            var years = new[] { facts(from, to), facts(ago(from), ago(to)) };
                             Func<DataRow, string> month = x => DateOf(x["EntryDate"]).ToString("MMM", Inv);
                             var managers = years.SelectMany(y => y.Rows.Cast<DataRow>()).Select(x => TypeInfo.Text(x["ReferBy(Locality)"])).Distinct().OrderBy(x => x).ToList();
                             foreach (var who in managers)
@@ -418,6 +419,7 @@ namespace SqlServerStandIn
                         // EntryDate (D), or a row a line (L, with its lot, FKLotID).
                         bool byProduct = n.Equals("uspproductwiseprofit", StringComparison.OrdinalIgnoreCase);
                         char type = text("RptType").FirstOrDefault();
+                        if (!byProduct && !"MDI".Contains(type)) type = 'C';
                         var aliases = TypeInfo.ToBool(val("DeductRet")) ? AnSales.Concat(new[] { "SCRN", "SRTN" }) : AnSales;
                         var picked = list("strFilter");
                         var locs = list("LocationFilter");

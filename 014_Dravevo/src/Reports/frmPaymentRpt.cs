@@ -24,8 +24,7 @@ namespace Dravevo.Reports
         public string PreReportTab = "rtabHome";
         private System.Collections.ArrayList MergeArrayList;
         /// <summary>
-        /// Only compared in OnDoubleClick. Since it is never changed here, double-click always
-        /// opens the Payment form.
+        /// The payments (P) the report asks for; double-click opens the Payment form. Never changed here.
         /// </summary>
         char TranType = 'P';
 
@@ -253,13 +252,12 @@ namespace Dravevo.Reports
                         }
                     }
                 }
-                // Only the date part of each picker is sent. The 'S' argument is passed as a
-                // constant.
+                // Only the date part of each picker is sent; TranType 'P' asks for the payments.
                 dsReport = objwsPaymentRpt.wsViewData(SwilConvert.ToDateTime(dtpFromDate.Value).Date,
                                                             SwilConvert.ToDateTime(dtpToDate.Value).Date, SwilConvert.ToChar(RfrBy.SelectedValue),
                                                             SwilConvert.ToInt64(cboLocation.SelectedValue)
                                                             , SwilConvert.ToChar(RptType.SelectedValue), dtFilterAcc, dtFilterReferBy,
-                                                             btnSeries.dtFilter, dtFilterSalesPerson, 'S', strGroupOn);
+                                                             btnSeries.dtFilter, dtFilterSalesPerson, TranType, strGroupOn);
         }
 
         public override void PostViewData()
