@@ -977,7 +977,8 @@ namespace SqlServerStandIn
         /// <summary>
         /// The line reports' lines (uspSalesReports' parameters): of @TranAlias (its invoices' family), with @DeductRtn the returns
         /// against, with @IncPendingChallan the @ChlnTranAlias entries; a challan's or, with @OnlyPending, an order's line counted by
-        /// what is still due of it; of the series, parties, sales persons, series' locations and products listed; a row a line.
+        /// what is still due of it; of the series, parties, sales persons, series' locations and products listed; a row a line,
+        /// its EntryNo the entry's series and number.
         /// </summary>
         DataTable AnLineReport(Dictionary<string, Param> arg, DateTime from, DateTime to)
         {
@@ -1009,6 +1010,8 @@ namespace SqlServerStandIn
                 AnM("FreeQty(Unit1)", m(l => unit(l, "FreeQty", 1))), AnM("Qty(Unit2)", m(l => unit(l, "Qty", 2))), AnM("FreeQty(Unit2)", m(l => unit(l, "FreeQty", 2))), AnM("Amount", m(AnValue)),
                 AnM("TaxAmt", m(l => Num(Get(l, "TaxAmt")))), AnM("NetAmt", m(l => AnValue(l) + Num(Get(l, "TaxAmt")))), AnM("TradeDisc", m(l => Num(Get(l, "TradeDiscAmt")))),
                 AnM("SchemeDisc", m(l => Num(Get(l, "SchemeDiscAmt")))), AnM("LotDisc", m(l => Num(Get(l, "LotDisc")))), AnM("ValRateAmount", m(AnValue)));
+            // EntryNo as dtProdWiseReport gives it: text, the entry's series and number (entries of two series apart).
+            facts.Columns.Remove("EntryNo"); facts.Columns["Invoice"].ColumnName = "EntryNo";
             return prods == null ? facts : Copy(facts, facts.Rows.Cast<DataRow>().Where(x => In(prods, x["FKProdID"])));
         }
 
