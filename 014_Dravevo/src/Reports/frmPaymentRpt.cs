@@ -24,7 +24,8 @@ namespace Dravevo.Reports
         public string PreReportTab = "rtabHome";
         private System.Collections.ArrayList MergeArrayList;
         /// <summary>
-        /// The payments (P) the report asks for; double-click opens the Payment form. Never changed here.
+        /// Only compared in OnDoubleClick. Since it is never changed here, double-click always
+        /// opens the Payment form.
         /// </summary>
         char TranType = 'P';
 
@@ -252,12 +253,13 @@ namespace Dravevo.Reports
                         }
                     }
                 }
-                // Only the date part of each picker is sent; TranType 'P' asks for the payments.
+                // Only the date part of each picker is sent. The 'S' argument is passed as a
+                // constant.
                 dsReport = objwsPaymentRpt.wsViewData(SwilConvert.ToDateTime(dtpFromDate.Value).Date,
                                                             SwilConvert.ToDateTime(dtpToDate.Value).Date, SwilConvert.ToChar(RfrBy.SelectedValue),
                                                             SwilConvert.ToInt64(cboLocation.SelectedValue)
                                                             , SwilConvert.ToChar(RptType.SelectedValue), dtFilterAcc, dtFilterReferBy,
-                                                             btnSeries.dtFilter, dtFilterSalesPerson, TranType, strGroupOn);
+                                                             btnSeries.dtFilter, dtFilterSalesPerson, 'S', strGroupOn);
         }
 
         public override void PostViewData()
