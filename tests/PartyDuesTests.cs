@@ -14,10 +14,13 @@ namespace Dravevo.Tests
     /// Adjust Payments, the balances recalculated) reads them as the screens and services ask.
     /// </summary>
     [Collection("SqlServer")]
-    public class PartyDuesTests
+    public class PartyDuesTests : IClassFixture<PartyDuesTests.Shop>
     {
         readonly SqlServerFixture sql;
-        public PartyDuesTests(SqlServerFixture sql) { this.sql = sql; }
+        public PartyDuesTests(SqlServerFixture sql, Shop shop) { this.sql = sql; }
+
+        /// <summary>Closes the shop's main page, with the screens it holds, as the class ends.</summary>
+        public sealed class Shop : IDisposable { public void Dispose() { if (main != null) main.Dispose(); main = null; } }
 
         static Dravevo.Base.frmMainPage main;
         static long ram, sita, sale1, sale2, purchase1, purchase2;
