@@ -30,8 +30,8 @@ namespace Dravevo.Tests
 
         static T Field<T>(object o, string name) { return PayrollScreenTests.Field<T>(o, name); }
 
-        /// <summary>Runs action, closing (and noting) each dialog the program opens meanwhile.</summary>
-        static List<string> Closing(Action action)
+        /// <summary>Runs action, closing (and noting) each dialog the program opens meanwhile; quitting, with `quit`, when a screen asks as it closes.</summary>
+        static List<string> Closing(Action action, bool quit = false)
         {
             var shown = new List<string>();
             var timer = new Timer { Interval = 50 };
@@ -40,7 +40,9 @@ namespace Dravevo.Tests
                 foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                 {
                     var mb = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    shown.Add(f.Text + ": " + (mb != null ? mb.GetValue(f) as string : "")); f.Close();
+                    string text = mb != null ? mb.GetValue(f) as string : "";
+                    if (quit && text == "Do You Want To Quit") { f.DialogResult = DialogResult.Yes; continue; }
+                    shown.Add(f.Text + ": " + text); f.Close();
                 }
             };
             timer.Start();
@@ -75,14 +77,34 @@ namespace Dravevo.Tests
                     return customers.wsSaveData();
                 };
                 long ram = customer("Ram Traders"), shyam = customer("Shyam Stores");
-                MastersScreenTests.EnterProduct(main).Close();
+                var products = MastersScreenTests.EnterProduct(main);
+                Closing(products.Close, true);
                 Entry(new wsTrekkerWinServices.wsTran("PINV"), "PINV", 7, "Sita Suppliers", 20, 40, 2, "PV1");
                 Entry(new wsTrekkerWinServices.wsSalesInvoice(), "SINV", ram, "Ram Traders", 4, 45, 1, "SV1");
                 Entry(new wsTrekkerWinServices.wsSalesInvoice(), "SINV", shyam, "Shyam Stores", 3, 45, 1, "SV1");
+                Salary();
             });
         }
 
-        /// <summary>An entry of one line of Tea (batch B1) for the party through its screen's service, taxed at 5% (tax tax, code code).</summary>
+        /// <summary>Ravi Kumar (ESI number E-77) with a salary structure of 10000 basic, 40% of it house rent and a fixed 175 ESI; his April salary through its screen.</summary>
+        static void Salary()
+        {
+            GlobalConnection.ExecuteSQLQuery("INSERT INTO tblEmp_Mas (Prefix, Employee, Code, ESIAccNo) VALUES (N'Mr.', N'Ravi Kumar', N'E001', N'E-77')");
+            GlobalConnection.ExecuteSQLQuery("INSERT INTO tblPRSalHead_Mas (SalHeadName, SalHeadFormula, SalHeadValue, SalHeadType) VALUES (N'HRA', 0, 40, 1)");
+            GlobalConnection.ExecuteSQLQuery("INSERT INTO tblPRSalHead_Mas (SalHeadName, SalHeadFormula, SalHeadValue, SalHeadType) VALUES (N'ESI', 1, 175, 2)");
+            GlobalConnection.ExecuteSQLQuery("INSERT INTO tblPRSalStur_Mas (FKEmpID, SalBasic, SalCTC, Employee) VALUES (1, 10000, 15000, N'Ravi Kumar')");
+            GlobalConnection.ExecuteSQLQuery("INSERT INTO tblPRSalStur_Dtl (FKID, FKSalSturID, SrNo, FKSalHeadID, SalHeadName, SalHeadFormula, SalHeadFormulaDef, SalHeadValue, SalHeadType, SalHeadTypeDef, ModeForm) VALUES (1, 1, 1, 1, N'HRA', 0, N'Basic Salary', 40, 1, N'Earnings', 0)");
+            GlobalConnection.ExecuteSQLQuery("INSERT INTO tblPRSalStur_Dtl (FKID, FKSalSturID, SrNo, FKSalHeadID, SalHeadName, SalHeadFormula, SalHeadFormulaDef, SalHeadValue, SalHeadType, SalHeadTypeDef, ModeForm) VALUES (1, 1, 2, 2, N'ESI', 1, N'Fixed', 175, 2, N'Deduction', 0)");
+            var f = Open<Dravevo.Payroll.frmMonthlySalary>(((int)General.PayrollMenu.MonthlySalary).ToString());
+            MethodInfo onLeave = typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic);
+            Action<string, object> pick = (n, v) => { var c = Field<ZenroLor.BrironexComboBox>(f, n); c.Focus(); c.SelectedValue = v; onLeave.Invoke(c, new object[] { EventArgs.Empty }); };
+            pick("cboEmployee", 1L);
+            pick("cboMonth", 4L);
+            f.SetKeyDown(Keys.Alt | Keys.S);
+            f.Close();
+        }
+
+        /// <summary>An entry of one line of Tea (batch B1) for the party through its screen's service, taxed at 5% (tax tax, code code; none for "").</summary>
         static void Entry(wsTrekkerWinServices.wsTran ws, string alias, long party, string name, decimal qty, decimal rate, long tax, string code)
         {
             ws.wsGetData(0, 0);
@@ -93,7 +115,7 @@ namespace Dravevo.Tests
             var d = ws.dsInvoice.Detail.GetNewRow();
             d.FKSeriesID = h.FKSeriesID; d.SrNo = 1; d.FKProdID = 1; d.NameToDisplay = "Tea"; d.Batch = "B1"; d.MRP = 50; d.Rate = rate; d.SaleRate = 45;
             d.Qty = d.TotalQty = qty; d.StockFlag = alias == "PINV" ? 'I' : 'O'; d.FKLocationID = 1; d.FKLotID = alias == "PINV" ? 0 : 1;
-            d.FKTaxID = tax; d.TaxCode = code; d.TaxRate = 5; d.TaxableAmt = qty * rate; d.TaxAmt = qty * rate * 5 / 100;
+            d.FKTaxID = tax; d.TaxCode = code; d.TaxRate = code == "" ? 0 : 5; d.TaxableAmt = qty * rate; d.TaxAmt = qty * rate * d.TaxRate / 100;
             ws.dsInvoice.Detail.AddRow(d);
             h.NetAmt = h.TotalAmt = d.TaxableAmt + d.TaxAmt;
             ws.wsSaveData(true);
@@ -145,6 +167,109 @@ namespace Dravevo.Tests
             var bills = new wsTrekkerWinServices.wsVatForms().wsGetBillDetails("SalesInvoice/SalesDrNote", DateTime.Today, DateTime.Today.AddDays(1), "dd/MM/yyyy", "SV1/").Tables[0];
             Assert.Equal(new[] { "SINV1 Ram Traders SV1 180 9 " + DateTime.Today.ToString("dd/MM/yyyy"), "SINV2 Shyam Stores SV1 135 6.75 " + DateTime.Today.ToString("dd/MM/yyyy") },
                 bills.Rows.Cast<DataRow>().Select(r => r["Series"] + "" + r["InvNo"] + " " + r["Party"] + " " + r["TaxCode"] + " " + Convert.ToDecimal(r["VoucherAmt"]).ToString("0.##") + " " + Convert.ToDecimal(r["TaxAmt"]).ToString("0.##") + " " + r["EntryDate"]));
+            Assert.Empty(dialogs);
+        }
+
+        [Fact]
+        public void The_salary_and_ESI_registers_give_the_monthly_salarys_heads_gross_and_net()
+        {
+            DataTable register = null, esi = null, totals = null;
+            // The register of the salary's month and year, as the screens' year and month boxes pick them.
+            var salary = new wsTrekkerWinServices.wsMonthlySalary();
+            salary.wsGetData(0, 1);
+            string year = ((VelveMex.DataSets.drSalaryHeadTrn)salary.dsInvoice.Transaction[0]).SalYear.ToString();
+            var dialogs = Closing(() =>
+            {
+                var f = Open<Dravevo.Payroll.frmSalaryReg>("7404");
+                f.cboYr.SelectedValue = year; f.cboMnth.SelectedValue = "4";
+                View(f, () => f.dsReport != null && f.dsReport.Tables.Count > 0);
+                register = f.dsReport.Tables[0].Copy();
+                f.Close();
+                var e = Open<Dravevo.Payroll.frmSalaryRegESI>("7406");
+                e.cboYr.SelectedValue = year; e.cboMnth.SelectedValue = "4";
+                View(e, () => e.dsReport != null && e.dsReport.Tables.Count > 1);
+                esi = e.dsReport.Tables[0].Copy(); totals = e.dsReport.Tables[1].Copy();
+                e.Close();
+            });
+            // April: 10000 basic, 4000 house rent (40%), a gross of 14000, 175 ESI, 13825 net.
+            Assert.Equal(new[] { "Ravi Kumar April 10000 4000 14000 175 13825" }, register.Rows.Cast<DataRow>().Select(r => r["Employee"] + " " + r["SalMonthName"] + " "
+                + string.Join(" ", new[] { "BasicPayable", "HRA", "GrossSalary", "ESI", "NetSalary" }.Select(c => Convert.ToDecimal(r[c]).ToString("0.##")))));
+            Assert.Equal(new[] { "1 Ravi Kumar E-77 14000 175 175" }, esi.Rows.Cast<DataRow>().Select(r => r["Sr.No"] + " " + r["Employee"] + " " + r["ESIAccNo"] + " "
+                + string.Join(" ", new[] { "GrossSalary", "ESI", "Total" }.Select(c => Convert.ToDecimal(r[c]).ToString("0.##")))));
+            Assert.Equal(new[] { "Employees 1", "Wages 14000", "ESI 175", "Total 175" }, totals.Rows.Cast<DataRow>().Select(r => r["Field"] + " " + Convert.ToDecimal(r["Amount"]).ToString("0.##")));
+            Assert.Empty(dialogs);
+            // The pay slip's data (its print format's): the salary, its earnings and its deductions.
+            var slip = salary.wsGetReport(0, 4, long.Parse(year));
+            Assert.Equal("Ravi Kumar E001 13825", slip.Tables[0].Rows.Cast<DataRow>().Select(r => r["Employee"] + " " + r["Code"] + " " + Convert.ToDecimal(r["NetSalary"]).ToString("0.##")).Single());
+            Assert.Equal("HRA 4000", slip.Tables[1].Rows.Cast<DataRow>().Select(r => r["SalHeadName"] + " " + Convert.ToDecimal(r["SaleHeadAmount"]).ToString("0.##")).Single());
+            Assert.Equal("ESI 175", slip.Tables[2].Rows.Cast<DataRow>().Select(r => r["SalHeadName"] + " " + Convert.ToDecimal(r["SaleHeadAmount"]).ToString("0.##")).Single());
+        }
+
+        [Fact]
+        public void A_mail_account_kept_with_its_mails_is_read_back_on_the_mail_screen_and_deactivated()
+        {
+            // The account and a mail as the screen keeps them once downloaded (no mail server is reached here), its password encrypted.
+            var ws = new wsTrekkerWinServices.wsMailRetrival();
+            var a = ws.dsMailRetrive.Mail_Account.GetNewRow();
+            a.ServerName = "pop.dravevo.test"; a.UserName = "ravi"; a.Password = General.Encrypt("secret"); a.Protocol = "POP";
+            ws.dsMailRetrive.Mail_Account.AddRow(a);
+            ws.dsMailRetrive.Mail_Detail.Rows.Add(0L, 0L, "sita@suppliers.test", "Order 12", DateTime.Today, "Please send 20 Tea", "", 7L);
+            long account = ws.wsSaveData();
+            string[] listed = null; string body = null;
+            var dialogs = Closing(() =>
+            {
+                var f = Open<Dravevo.Utilities.frmMailRetrieves>("7713");
+                Field<Control>(f, "txtUserName").Text = "ravi"; Field<Control>(f, "txtPassword").Text = "secret";
+                f.GetType().GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { new KeyEventArgs(Keys.Alt | Keys.W) });
+                var grid = Field<C1.Win.C1FlexGrid.C1FlexGrid>(f, "dgMails");
+                listed = Enumerable.Range(grid.Rows.Fixed, grid.Rows.Count - grid.Rows.Fixed).Select(r => grid[r, "From"] + " " + grid[r, "Subject"]).ToArray();
+                body = ws.wsGetMailBody(7, (int)account);
+                f.Close();
+            });
+            Assert.Equal(new[] { "sita@suppliers.test Order 12" }, listed);
+            Assert.Equal("Please send 20 Tea", body);
+            Assert.Empty(dialogs);
+            // Deactivated, the account shows no mails but the screen's request to activate it.
+            ws.wsChangeAccountStatus("ravi", General.Encrypt("secret"), false);
+            dialogs = Closing(() =>
+            {
+                var f = Open<Dravevo.Utilities.frmMailRetrieves>("7713");
+                Field<Control>(f, "txtUserName").Text = "ravi"; Field<Control>(f, "txtPassword").Text = "secret";
+                f.GetType().GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { new KeyEventArgs(Keys.Alt | Keys.W) });
+                f.Close();
+            });
+            Assert.Equal(new[] { "Account Information: Please Activate The Account To See Mails" }, dialogs);
+        }
+
+        [Fact]
+        public void The_display_board_shows_the_days_sales_invoices_those_made_since_marked_new()
+        {
+            DataTable first = null, next = null;
+            Dravevo.Utilities.frmDisplay f = null;
+            var thrown = new List<string>();
+            System.Threading.ThreadExceptionEventHandler caught = (s, e) => thrown.Add(e.Exception.GetType().Name + ": " + e.Exception.Message);
+            Application.ThreadException += caught;
+            var dialogs = Closing(() =>
+            {
+                // The board stands alone: the tree opens it in the main page, and it shows itself as a window of its own.
+                Open<Dravevo.Utilities.frmDisplay>("7711");
+                for (var until = DateTime.Now.AddSeconds(10); f == null && DateTime.Now < until; System.Threading.Thread.Sleep(20))
+                {
+                    Application.DoEvents();
+                    f = Application.OpenForms.OfType<Dravevo.Utilities.frmDisplay>().FirstOrDefault(x => x.MdiParent == null && x.Visible);
+                }
+                for (int i = 0; i < 10; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+                first = Field<DataSet>(f, "dsDisplay").Tables[0].Copy();
+                Entry(new wsTrekkerWinServices.wsSalesInvoice(), "SINV", 1, "Ram Traders", 2, 45, 0, "");
+                f.GetType().GetMethod("GetData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
+                next = Field<DataSet>(f, "dsDisplay").Tables[0].Copy();
+            });
+            Closing(f.Close, true);
+            Application.ThreadException -= caught;
+            Assert.Empty(thrown);
+            Func<DataTable, string[]> rows = t => t.Rows.Cast<DataRow>().Select(r => r["Bill No"] + " " + r["Customer"] + " " + Convert.ToDecimal(r["Amount"]).ToString("0.##") + " " + r["IsNew"]).ToArray();
+            Assert.Equal(new[] { "SINV1 Ram Traders 189 0", "SINV2 Shyam Stores 141.75 0" }, rows(first));
+            Assert.Equal(new[] { "SINV1 Ram Traders 189 0", "SINV2 Shyam Stores 141.75 0", "SINV3 Ram Traders 90 1" }, rows(next));
             Assert.Empty(dialogs);
         }
     }

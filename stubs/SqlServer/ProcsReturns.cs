@@ -15,7 +15,7 @@
 //                              the mail accounts (tblMailAccount_dtl) and the mails downloaded for them (tblMailMsg_dtl);
 //   utilities:                 uspDynamicFormsImport (a dynamic form's definition), uspQueryGetFilterNodes, uspQueryGetMasterFilter
 //                              (a query's filters, tblQueryFilter_Mas and tblQueryFilterNode_Mas), uspFormatUpdate (a print format's
-//                              text), uspGetDataToDisplay (the display board's sales invoices since the last it showed).
+//                              text), uspGetDataToDisplay (the display board: the day's sales invoices, those since the last it showed marked new).
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -696,18 +696,19 @@ namespace SqlServerStandIn
                     }
                 case "uspgetdatatodisplay":
                     {
-                        // (@RecordID: the key after the last the display showed, 0 at first; @OutParam): the display board's sales invoices
-                        // (neither drafts nor cancelled) from that key on: their key (the first column, hidden), bill, date, customer and
-                        // amount, IsNew when the board showed others before; @OutParam the last key given (the one before @RecordID when none).
+                        // (@RecordID: the key after the last the display showed, 0 at first; @OutParam): the display board: the day's sales
+                        // invoices (neither drafts nor cancelled): their key (the first column, hidden), bill, date, customer and amount,
+                        // IsNew those from @RecordID on once the board showed others; @OutParam the last key (as it was, when none).
                         var tr = Trans.First(x => x.Aliases.Contains("SINV"));
                         var tb = TranTable(tr, "Transaction", true);
                         long from = ToLong(val("RecordID"));
                         var r = new DataTable("Table");
                         r.Columns.Add(tr.Key, typeof(long)); r.Columns.Add("Bill No", typeof(string)); r.Columns.Add("Date", typeof(DateTime));
                         r.Columns.Add("Customer", typeof(string)); r.Columns.Add("Amount", typeof(decimal)); r.Columns.Add("IsNew", typeof(int));
-                        foreach (var e in tb.Rows.Cast<DataRow>().Where(e => ToLong(e[tr.Key]) >= from && Open(e) && Alias(e) == "SINV").OrderBy(e => ToLong(e[tr.Key])))
-                            r.Rows.Add(e[tr.Key], EntryName(e), Get(e, "EntryDate"), new[] { Get(e, "Party"), Get(e, "Customer") }.Select(v => TypeInfo.Text(v)).FirstOrDefault(v => v.Trim() != "") ?? "", Num(Get(e, "NetAmt")), from > 0 ? 1 : 0);
-                        SetOut(arg, "OutParam", r.Rows.Count > 0 ? ToLong(r.Rows[r.Rows.Count - 1][0]) : Math.Max(0, from - 1));
+                        foreach (var e in tb.Rows.Cast<DataRow>().Where(e => DateOf(Get(e, "EntryDate")).Date == DateTime.Today && Open(e) && Alias(e) == "SINV").OrderBy(e => ToLong(e[tr.Key])))
+                            r.Rows.Add(e[tr.Key], EntryName(e), Get(e, "EntryDate"), new[] { Get(e, "Party"), Get(e, "Customer") }.Select(v => TypeInfo.Text(v)).FirstOrDefault(v => v.Trim() != "") ?? "",
+                                Num(Get(e, "NetAmt")), from > 0 && ToLong(e[tr.Key]) >= from ? 1 : 0);
+                        SetOut(arg, "OutParam", r.Rows.Count > 0 ? Math.Max(from - 1, ToLong(r.Rows[r.Rows.Count - 1][0])) : Math.Max(0, from - 1));
                         t.Table(r); t.Done(done, 0x11, r.Rows.Count);
                         return true;
                     }

@@ -309,11 +309,12 @@ namespace Dravevo.Utilities
 
         private void frmDisplay_Shown(object sender, EventArgs e)
         {
-            // Removing the MDI parent after the form is shown lets the borderless form stand alone
-            // rather than stay inside the parent window. Posted, so it runs after Show where Shown
-            // is raised inside it (Mono), and done hidden: Mono never maps a shown MDI child's
-            // window recreated as a top-level one.
-            this.BeginInvoke(new MethodInvoker(delegate { this.Hide(); this.MdiParent = null; this.Show(); }));
+            // The board stands alone, borderless, rather than inside the parent window: opened as an
+            // MDI child, it shows itself again as a window of its own and closes. Posted, so it runs
+            // after Show where Shown is raised inside it (Mono); a new window, as Mono keeps an MDI
+            // child's handlers once its MdiParent is cleared (its next move throws).
+            if (this.MdiParent != null)
+                this.BeginInvoke(new MethodInvoker(delegate { new frmDisplay(this.Tag).Show(); this.Close(); }));
         }
     }
 }

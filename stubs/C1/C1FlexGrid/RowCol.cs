@@ -51,7 +51,8 @@ namespace C1.Win.C1FlexGrid
         public new string Format { get { return col?.DefaultCellStyle.Format; } set { if (col != null) col.DefaultCellStyle.Format = value; } }
         public new TextAlignEnum TextAlign { get { return base.TextAlign; } set { base.TextAlign = value; if (col != null) col.DefaultCellStyle.Alignment = CellStyle.ToAlignment(value); } }
         public new bool AllowEditing { get { return base.AllowEditing; } set { base.AllowEditing = value; if (col != null) col.ReadOnly = !value; } }
-        public new Type DataType { get { return base.DataType ?? col?.ValueType; } set { base.DataType = value; if (col != null) col.ValueType = value; } }
+        // Kept in the column's own style too, as C1's grid keeps it (so the style exists once the type is set).
+        public new Type DataType { get { return base.DataType ?? col?.ValueType; } set { base.DataType = StyleNew.DataType = value; if (col != null) col.ValueType = value; } }
         public SortFlags Sort { get; set; }
         /// <summary>The column's value in a row.</summary>
         public object this[int row] { get { return grid.GetData(row, Index); } set { grid.SetData(row, Index, value); } }
