@@ -526,10 +526,10 @@ namespace SqlServerStandIn
                 x["Department"] = em == null ? null : TypeInfo.Text(em["Department"]).Trim() != "" ? em["Department"] : name("Dept", ToLong(em["FKDeptID"]));
                 x["FKMonthID"] = e["FKMonthID"]; x["SalYear"] = e["SalYear"];
                 x["SalMonthName"] = TypeInfo.Text(Get(e, "SalMonthName")).Trim() != "" ? Get(e, "SalMonthName") : name("PRMonth", ToLong(e["FKMonthID"]));
-                foreach (var c in fixedCols.Concat(tail.SelectMany(c => c)).Where(c => c != "Total")) x[c] = Num(Get(e, c));
+                foreach (var c in fixedCols.Concat(tail.SelectMany(c => c)).Where(c => c != "Total")) x[c] = Math.Round(Num(Get(e, c)), 4);
                 foreach (DataColumn c in r.Columns) if (c.DataType == typeof(decimal) && x[c] is DBNull) x[c] = 0m;
                 foreach (var h in SalaryHeads(tr, e).Where(h => headCol.ContainsKey(TypeInfo.Text(h["SalHeadName"]).Trim())))
-                    x[headCol[TypeInfo.Text(h["SalHeadName"]).Trim()]] = Num(x[headCol[TypeInfo.Text(h["SalHeadName"]).Trim()]]) + Num(h["SaleHeadAmount"]);
+                    x[headCol[TypeInfo.Text(h["SalHeadName"]).Trim()]] = Num(x[headCol[TypeInfo.Text(h["SalHeadName"]).Trim()]]) + Math.Round(Num(h["SaleHeadAmount"]), 4);
                 if (only != null) x["Total"] = headCol.Values.Sum(c => Num(x[c]));
                 r.Rows.Add(x);
             }

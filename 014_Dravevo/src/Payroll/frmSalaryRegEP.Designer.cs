@@ -147,6 +147,11 @@ namespace Dravevo.Payroll
 
                 IsValidDate = true;
             }
+            else
+            {
+                // No salary head, nothing to show: the grids are left as they are.
+                IsValidDate = false;
+            }
         }
 
         #endregion

@@ -164,8 +164,8 @@ namespace Dravevo.Payroll
             // same dataset object.
             dsSalaryHead objdsSalaryHead = objwsSalaryHead.dsSalaryHeadList;
             objwsSalaryHead.wsGetData();
-            // The register is fetched only when at least one salary head exists; otherwise
-            // dsReport and IsValidDate are left unchanged.
+            // The register is fetched only when at least one salary head exists; otherwise there
+            // is nothing to show (IsValidDate false: the grids are left as they are).
             if(objdsSalaryHead.SalaryHead.Rows.Count>0)
             {
                 // Grouping and OrderString must be set before the service call, because the call
@@ -183,6 +183,10 @@ namespace Dravevo.Payroll
                     dsReport = objSalRegESI.wsSalRegESI(SwilConvert.ToInt64(cboMnth.SelectedValue), SwilConvert.ToInt64(cboYr.SelectedItem), 1, strFilterEmployee, OrderString);
                 }
                 this.IsValidDate = true;
+            }
+            else
+            {
+                this.IsValidDate = false;
             }
         }
         #endregion
