@@ -377,7 +377,7 @@ namespace SqlServerStandIn
                     var sl = of.Where(l => Math.Max(1, slot(l.Code)) == s).ToList();
                     Func<bool, Func<VatLine, decimal>, decimal> sum = (ret, x) => sl.Where(l => (l.Sign < 0) == ret).Sum(x);
                     decimal basic = sum(false, l => l.Taxable), tax = s == 6 ? 0 : sum(false, l => l.TaxAmt), cst = s == 6 ? sum(false, l => l.TaxAmt) : 0, basicR = sum(true, l => l.Taxable), taxR = sum(true, l => l.TaxAmt);
-                    r.Rows.Add(fy + (fy == 1 ? "ST" : fy == 2 ? "ND" : fy == 3 ? "RD" : "TH") + " QUARTER", monthly ? a.ToString("MMMM''yy", Inv).ToUpperInvariant() : a.ToString("MMM''yy", Inv).ToUpperInvariant() + " TO " + b.AddDays(-1).ToString("MMM''yy", Inv).ToUpperInvariant(),
+                    r.Rows.Add(fy + (fy == 1 ? "ST" : fy == 2 ? "ND" : fy == 3 ? "RD" : "TH") + " QUARTER", monthly ? a.ToString("MMMM\\'yy", Inv).ToUpperInvariant() : a.ToString("MMM\\'yy", Inv).ToUpperInvariant() + " TO " + b.AddDays(-1).ToString("MMM\\'yy", Inv).ToUpperInvariant(),
                         rows[s - 1], basic, tax, cst, basic + tax + cst, basicR, taxR, basicR + taxR, basic - basicR, tax + cst - taxR, basic + tax + cst - basicR - taxR, s);
                 }
                 if (!monthly) break;
