@@ -272,5 +272,29 @@ namespace Dravevo.Tests
             Assert.Equal(new[] { "SINV1 Ram Traders 189 0", "SINV2 Shyam Stores 141.75 0", "SINV3 Ram Traders 90 1" }, rows(next));
             Assert.Empty(dialogs);
         }
+
+        [Fact]
+        public void A_dynamic_form_imported_gets_a_key_of_its_own_its_rights_naming_its_fields_new_keys()
+        {
+            // A form exported from another shop (key 10007): two fields (keys 31, 32) and a user's right to the second.
+            var ds = new VelveMex.DataSets.dsDynamicFrmExport();
+            ds.DynamicFrmTrn.Rows.Add(ds.DynamicFrmTrn.NewRow()); ds.DynamicFrmTrn.Rows[0]["PKFormId"] = 10007L; ds.DynamicFrmTrn.Rows[0]["AttrFormName"] = "Visitors";
+            foreach (var f in new[] { new object[] { 31L, "Name" }, new object[] { 32L, "Phone" } })
+            {
+                var r = ds.DynamicFrmDtl.NewRow(); r["PkAttrID"] = f[0]; r["FKFormID"] = 10007L; r["AttrLabel"] = f[1]; ds.DynamicFrmDtl.Rows.Add(r);
+            }
+            var right = ds.FormAttrUser_Rights.NewRow(); right["FKFormID"] = 10007L; right["FKAttrID"] = 32L; right["FKUserID"] = 1L; ds.FormAttrUser_Rights.Rows.Add(right);
+            var menu = ds.FormDtl.NewRow(); menu["PKFormID"] = 10007L; menu["FormDesc"] = "Visitors"; ds.FormDtl.Rows.Add(menu);
+            var ws = new wsTrekkerWinServices.wsDynamic();
+            long id = ws.wsImportDynamicForm(ds), again = ws.wsImportDynamicForm(ds);
+            // The form is in the menu of dynamic forms under its key (above the dynamic forms' 10000); imported again, it is replaced.
+            Assert.True(id > 10000);
+            Assert.Equal(id, again);
+            Assert.Equal(new[] { id + " Visitors" }, ws.wsDynamicFrmGet().Tables[0].Rows.Cast<DataRow>().Select(r => r["PKFormID"] + " " + r["FormDesc"]));
+            // Its user's right names the Phone field by the key the import gave it.
+            var rights = ws.wsGetControlRights(id).Tables[0];
+            Assert.Equal(1, rights.Rows.Count);
+            Assert.Equal("Phone", GlobalConnection.ExecuteQuery("SELECT AttrLabel FROM tblDynamicFrm_Dtl WHERE PKDynamicFrmDtlID = " + Convert.ToInt64(rights.Rows[0]["FKAttrID"])).Tables[0].Rows[0][0]);
+        }
     }
 }

@@ -13,7 +13,7 @@
 //                              (tblPREmpAttn_Dtl) and their heads (tblPREmpAttnHead_Dtl);
 //   mail:                      uspInsertAccount, uspGetMailAccount, uspGetMail_Dtl, uspGetMailBody, uspDeleteMail, uspChangeAccountStatus:
 //                              the mail accounts (tblMailAccount_dtl) and the mails downloaded for them (tblMailMsg_dtl);
-//   utilities:                 uspDynamicFormsImport (a dynamic form's definition), uspQueryGetFilterNodes, uspQueryGetMasterFilter
+//   utilities:                 uspDynamicFormsImport (a dynamic form's definition; uspGetFormAttrUser_Rights its users' rights), uspQueryGetFilterNodes, uspQueryGetMasterFilter
 //                              (a query's filters, tblQueryFilter_Mas and tblQueryFilterNode_Mas), uspFormatUpdate (a print format's
 //                              text), uspGetDataToDisplay (the display board: the day's sales invoices, those since the last it showed marked new).
 using System;
@@ -655,6 +655,14 @@ namespace SqlServerStandIn
                         foreach (var f in rows("FormDtl").Take(1)) { var r = NewRow(menu); copy(menu, r, f); r[Pk(menu)] = id; if (name != "" && r["AttrFormName"] is DBNull) r["AttrFormName"] = name; menu.Rows.Add(r); }
                         SetOut(arg, "OutParam", id);
                         s.Store.Changed(Db); t.Done(done, 0x11, 1, 0xC3);
+                        return true;
+                    }
+                case "uspgetformattruser_rights":
+                    {
+                        // (@FKFormID, @FKAttrID, @FKUserID: 0 for all): a dynamic form's users' rights to its fields, as its import keeps them.
+                        var rights = Table("tblFormAttrUser_Rights");
+                        Result(rights, rights.Rows.Cast<DataRow>().Where(r => ToLong(r["FKFormID"]) == ToLong(val("FKFormID"))
+                            && new[] { "FKAttrID", "FKUserID" }.All(c => ToLong(val(c)) == 0 || ToLong(r[c]) == ToLong(val(c)))));
                         return true;
                     }
                 case "uspquerygetfilternodes":
