@@ -72,7 +72,7 @@ namespace Dravevo.Tests
         }
 
         /// <summary>An entry of one line of Tea (batch B1, lot 1 once bought) for the party through its screen's service.</summary>
-        static void Entry(wsTrekkerWinServices.wsTran ws, string alias, long party, string name, decimal qty, char stockFlag)
+        internal static void Entry(wsTrekkerWinServices.wsTran ws, string alias, long party, string name, decimal qty, char stockFlag)
         {
             ws.wsGetData(0, 0);
             var h = ws.dsInvoice.Transaction.GetNewRow();

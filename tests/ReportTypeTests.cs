@@ -7,8 +7,10 @@ using Xunit;
 namespace Dravevo.Tests
 {
     /// <summary>
-    /// The report screens' Report Type (the base's cboReportType, laid into the screen's ribbon): it lists the types the
-    /// screen reads from it, and View reports through the type picked. One database, logged in once, for the class.
+    /// Report screens' View as the program tree opens them: the Report Type (the base's cboReportType, laid into the screen's
+    /// ribbon) lists the types the screen reads from it and View reports through the type picked; the product group detail
+    /// shows the products with their lots summed by MRP; the voucher list shows its grid. One database, logged in once, with
+    /// Tea (through its screen) of which 20 were bought (through the purchase invoice's service), for the class.
     /// </summary>
     [Collection("SqlServer")]
     public class ReportTypeTests
@@ -21,12 +23,11 @@ namespace Dravevo.Tests
         /// <summary>Opens the screen of the tree's node on the class's database and runs body on it; gives back the dialogs shown meanwhile (all closed).</summary>
         string[] OnScreen(string node, Action<frmReportbaseNew> body)
         {
-            if (!shop) { PayrollScreenTests.NewDatabaseAndLogin(sql, "RptType"); shop = true; }
             var shown = new List<string>();
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) { shown.Add(f.Text); f.Close(); }
+                foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !(f is Inventory.ProductMaster)).ToList()) { shown.Add((f.Text + " " + f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(f)).Trim()); f.Close(); }
             };
             timer.Start();
             try
@@ -34,6 +35,14 @@ namespace Dravevo.Tests
                 using (var main = new Dravevo.Base.frmMainPage())
                 {
                     main.Show();
+                    if (!shop)
+                    {
+                        PayrollScreenTests.NewDatabaseAndLogin(sql, "RptType");
+                        MastersScreenTests.EnterProduct(main).Close();
+                        HistoryTests.Entry(new wsTrekkerWinServices.wsTran("PINV"), "PINV", 7, "Sita Suppliers", 20, 'I');
+                        shop = true;
+                        shown.Clear();
+                    }
                     main.FormInfo(node);
                     Application.DoEvents();
                     var screen = Application.OpenForms.OfType<frmReportbaseNew>().Single();
@@ -72,6 +81,36 @@ namespace Dravevo.Tests
             Assert.Equal("Summary, Detail", listed);
             Assert.StartsWith("L L (Detail)", detail);
             Assert.StartsWith("S S (Summary)", summary);
+            Assert.Empty(dialogs);
+        }
+
+        [Fact]
+        public void The_product_group_detail_shows_the_products_with_their_lots_stock_summed_by_MRP()
+        {
+            string products = null, lots = null;
+            var dialogs = OnScreen("7563", screen =>
+            {
+                View(screen);
+                // The product grid and the lot grid show the two tables of the screen's fetch.
+                var shown = PayrollScreenTests.Field<System.Data.DataSet>(screen, "dsProd");
+                products = string.Join("; ", shown.Tables[0].Rows.Cast<System.Data.DataRow>().Select(r => r["NameToDisplay"].ToString().Trim() + " " + r["PKID"]));
+                lots = string.Join("; ", shown.Tables[1].Rows.Cast<System.Data.DataRow>().Select(r => r["FKProdID"] + " at " + r["FKLocationID"] + ": MRP " + Convert.ToDecimal(r["MRP"]).ToString("0") + ", " + Convert.ToDecimal(r["CurrStock"]).ToString("0")));
+            });
+            Assert.Equal("Tea 1", products);
+            Assert.Equal("1 at 1: MRP 50, 20", lots);
+            Assert.Empty(dialogs);
+        }
+
+        [Fact]
+        public void The_voucher_list_shows_the_vouchers_under_the_key_its_grid_reads()
+        {
+            bool key = false;
+            var dialogs = OnScreen("362", screen =>
+            {
+                View(screen);
+                key = screen.fdgRpt.Cols.Contains("PKInvID");
+            });
+            Assert.True(key);
             Assert.Empty(dialogs);
         }
     }

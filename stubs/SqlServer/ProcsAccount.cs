@@ -45,15 +45,20 @@ namespace SqlServerStandIn
                     {
                         // (@TranAlias: aliases ticked, "" for all; @FromDate, @ToDate; @ShowOnlyDraft; @SeriesFilter: series ids, "0" for
                         // all): the vouchers dated in the range, drafts only when asked, with the names of their series and users (the
-                        // voucher list, whose Post makes its drafts final, and the vouchers' list by entry); @FKUserID, @PartyName,
-                        // @FilterOnLastDate and @IsNext unapplied.
+                        // voucher list, whose Post makes its drafts final, and the vouchers' list by entry), each one's key also as PKInvID
+                        // (the list's typed data set's, which its grid and Edit read); @FKUserID, @PartyName, @FilterOnLastDate and @IsNext unapplied.
                         var tr = Trans.First(x => x.Main == "tblVoucher_Trn");
                         var main = TranTable(tr, "Transaction", true);
                         var aliases = text("TranAlias").Split(',').Select(x => x.Trim().Trim('\'')).Where(x => x != "").ToList();
                         var series = text("SeriesFilter").Split(',').Select(x => ToLong(x)).Where(x => x > 0).ToList();
                         Emit(main, main.Rows.Cast<DataRow>().Where(r => (aliases.Count == 0 || aliases.Contains(TypeInfo.Text(r["TranAlias"]).Trim())) && InPeriod(r, DateOf(val("FromDate")), DateOf(val("ToDate")))
                             && (!TypeInfo.ToBool(val("ShowOnlyDraft")) || TypeInfo.ToBool(r["DraftMode"])) && (series.Count == 0 || series.Contains(ToLong(r["FKSeriesID"]))))
-                            .OrderBy(r => DateOf(r["EntryDate"])).ThenBy(r => ToLong(r["EntryNo"])), r => Lookup(r, "FKSeriesID", Table("tblSeries_Mas"), "Series", "Series"));
+                            .OrderBy(r => DateOf(r["EntryDate"])).ThenBy(r => ToLong(r["EntryNo"])), r =>
+                            {
+                                Lookup(r, "FKSeriesID", Table("tblSeries_Mas"), "Series", "Series");
+                                if (!r.Columns.Contains("PKInvID")) r.Columns.Add("PKInvID", typeof(long));
+                                foreach (DataRow x in r.Rows) x["PKInvID"] = x[tr.Key];
+                            });
                         return true;
                     }
                 case "uspprgetempadvance":

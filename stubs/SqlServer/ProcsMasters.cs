@@ -9,7 +9,8 @@
 //                              uspGetLastProdOfMkt   a marketing group's last product; uspGetAllBrand,
 //                              uspGetAllAttrCategory, uspGetReferByAllCatg   the values the products (attributes, refer-bys)
 //                              hold in a column, each once; uspRegionGetAll with @FKZoneID 0: every region;
-//                              uspGetAll<X>   the list of master X (uspGetAllQuery: the query steps); uspGetListOFCheques
+//                              uspGetAll<X>   the list of master X (uspGetAllQuery: the query steps); uspGetAllProdLotDtl   the
+//                              products' lots summed by batch, colour, MRP or lot at each location; uspGetListOFCheques
 //                              the cheques of a bank account's cheque book;
 //   lookups: uspInsertRemarks, uspGetRemarks, uspISRemarkExist, uspDeleteRemark   a document's remark in tblRemarks_Dtl,
 //                              keyed by series, record and form (BL.CommonUI.blRemarks; '' where there is none);
@@ -485,6 +486,33 @@ namespace SqlServerStandIn
                         foreach (var r in tb.Rows.Cast<DataRow>().Where(r => on == "" || TypeInfo.Text(r["AppliedOn"]) == on)) r1.ImportRow(r);
                         if (!r1.Columns.Contains("TaxCode")) r1.Columns.Add("TaxCode", typeof(string), "Code");
                         Emit(r1, r1.Rows.Cast<DataRow>());
+                        return true;
+                    }
+                case "uspgetallprodlotdtl":
+                    {
+                        // (@GrpByField: Batch, Color, MRP or PKLotID; @strProductFilter, @strLocationFilter: the ticked products' and
+                        // locations' PKID elements, none for all; @NilStockLots): the products' lots summed by that field at each location,
+                        // as Product Group Detail's lot grid reads them (FKProdID, FKLocationID, the field, the earliest ExpiryDate, its
+                        // CurrStock), those holding no stock only with @NilStockLots; @StrFilterProductLocation unapplied.
+                        var lots = Lots();
+                        string by = lots.Columns.Contains(TypeInfo.Text(val("GrpByField"))) ? lots.Columns[TypeInfo.Text(val("GrpByField"))].ColumnName : Pk(lots);
+                        var prods = XmlIds(val("strProductFilter"));
+                        var locs = XmlIds(val("strLocationFilter"));
+                        var places = Table("tblLoc_Mas");
+                        if (locs.Count == 0) locs = places.Rows.Cast<DataRow>().Select(x => ToLong(x[Pk(places)])).ToList();
+                        var r = new DataTable("Table");
+                        foreach (var c in new[] { "FKProdID", "FKLocationID" }) r.Columns.Add(c, typeof(long));
+                        r.Columns.Add(by, lots.Columns[by].DataType); r.Columns.Add("ExpiryDate", typeof(DateTime)); r.Columns.Add("CurrStock", typeof(decimal));
+                        foreach (long loc in locs)
+                            foreach (var g in lots.Rows.Cast<DataRow>().Where(x => prods.Count == 0 || prods.Contains(ToLong(x["FKProdID"])))
+                                .GroupBy(x => new { Prod = ToLong(x["FKProdID"]), Key = TypeInfo.Text(x[by]).Trim() }).OrderBy(x => x.Key.Prod).ThenBy(x => x.Key.Key))
+                            {
+                                decimal stock = g.Sum(x => LotStock(ToLong(x[Pk(lots)]), loc, "TotalQty"));
+                                var expiry = g.Where(x => !(x["ExpiryDate"] is DBNull)).Select(x => (DateTime?)DateOf(x["ExpiryDate"])).Min();
+                                if (stock != 0 || TypeInfo.ToBool(val("NilStockLots")))
+                                    r.Rows.Add(g.Key.Prod, loc, g.First()[by], (object)expiry ?? DBNull.Value, stock);
+                            }
+                        t.Table(r); t.Done(done, 0x11, r.Rows.Count);
                         return true;
                     }
                 case "uspgetextendedproperty":

@@ -1518,7 +1518,8 @@ namespace BL.Reports
                      MergingCommonRowsForDtlReport(dt, TranAlias, 'P');
                  }
              }
-             else if (TranAlias == "PCRN")
+             // The pending purchase notes screen names them by the debit note's alias (PDRN), as the sales one by SCRN.
+             else if (TranAlias == "PCRN" || TranAlias == "PDRN")
              {
                  if (Summry)
                  {
@@ -1597,7 +1598,7 @@ namespace BL.Reports
                  TranSr = "ReturnSrID";
                  SrStr = "ReturnTranName";
              }
-             else if (TranAlias == "SCRN" || TranAlias == "PCRN")
+             else if (TranAlias == "SCRN" || TranAlias == "PCRN" || TranAlias == "PDRN")
              {
                  EntryStr = "CrDrEntryNo";
                  EntryStrDt = "CrDrEntryDate";

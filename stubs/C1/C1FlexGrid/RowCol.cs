@@ -51,7 +51,8 @@ namespace C1.Win.C1FlexGrid
         public new string Format { get { return col?.DefaultCellStyle.Format; } set { if (col != null) col.DefaultCellStyle.Format = value; } }
         public new TextAlignEnum TextAlign { get { return base.TextAlign; } set { base.TextAlign = value; if (col != null) col.DefaultCellStyle.Alignment = CellStyle.ToAlignment(value); } }
         public new bool AllowEditing { get { return base.AllowEditing; } set { base.AllowEditing = value; if (col != null) col.ReadOnly = !value; } }
-        public new Type DataType { get { return base.DataType ?? col?.ValueType; } set { base.DataType = value; if (col != null) col.ValueType = value; } }
+        // As C1's, whose column keeps its data type in its own style: a column given a type has a Style.
+        public new Type DataType { get { return base.DataType ?? col?.ValueType; } set { base.DataType = StyleNew.DataType = value; if (col != null) col.ValueType = value; } }
         public SortFlags Sort { get; set; }
         /// <summary>The column's value in a row.</summary>
         public object this[int row] { get { return grid.GetData(row, Index); } set { grid.SetData(row, Index, value); } }
@@ -135,10 +136,12 @@ namespace C1.Win.C1FlexGrid
             set { if (grid.DataSource == null) grid.ColumnCount = Math.Max(0, value - Fixed); }
         }
         public Column this[int i] => i < Fixed ? header : Wrap(grid.BaseColumns[i - Fixed]);
+        // As C1's, whose search starts at the fixed column, which has no name: the empty name is that column.
         public Column this[string name]
         {
             get
             {
+                if (Fixed > 0 && string.IsNullOrEmpty(name)) return header;
                 foreach (DataGridViewColumn c in grid.BaseColumns) if (string.Equals(Wrap(c).Name, name, StringComparison.OrdinalIgnoreCase)) return Wrap(c);
                 foreach (DataGridViewColumn c in grid.BaseColumns) if (string.Equals(c.HeaderText, name, StringComparison.OrdinalIgnoreCase)) return Wrap(c);
                 throw new ArgumentException("Column not found: " + name);
