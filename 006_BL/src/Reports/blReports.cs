@@ -1518,8 +1518,7 @@ namespace BL.Reports
                      MergingCommonRowsForDtlReport(dt, TranAlias, 'P');
                  }
              }
-             // The pending purchase notes screen names them by the debit note's alias (PDRN), as the sales one by SCRN.
-             else if (TranAlias == "PCRN" || TranAlias == "PDRN")
+             else if (TranAlias == "PCRN")
              {
                  if (Summry)
                  {
@@ -1598,7 +1597,7 @@ namespace BL.Reports
                  TranSr = "ReturnSrID";
                  SrStr = "ReturnTranName";
              }
-             else if (TranAlias == "SCRN" || TranAlias == "PCRN" || TranAlias == "PDRN")
+             else if (TranAlias == "SCRN" || TranAlias == "PCRN")
              {
                  EntryStr = "CrDrEntryNo";
                  EntryStrDt = "CrDrEntryDate";
