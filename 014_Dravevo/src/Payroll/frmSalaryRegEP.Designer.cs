@@ -147,6 +147,8 @@ namespace Dravevo.Payroll
 
                 IsValidDate = true;
             }
+            else
+                IsValidDate = false;
         }
 
         #endregion

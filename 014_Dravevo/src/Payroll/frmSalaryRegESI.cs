@@ -164,8 +164,8 @@ namespace Dravevo.Payroll
             // same dataset object.
             dsSalaryHead objdsSalaryHead = objwsSalaryHead.dsSalaryHeadList;
             objwsSalaryHead.wsGetData();
-            // The register is fetched only when at least one salary head exists; otherwise
-            // dsReport and IsValidDate are left unchanged.
+            // The register is fetched only when at least one salary head exists; otherwise there
+            // is nothing to show (IsValidDate false: the post-view steps, which read dsReport, skip).
             if(objdsSalaryHead.SalaryHead.Rows.Count>0)
             {
                 // Grouping and OrderString must be set before the service call, because the call
@@ -184,6 +184,8 @@ namespace Dravevo.Payroll
                 }
                 this.IsValidDate = true;
             }
+            else
+                this.IsValidDate = false;
         }
         #endregion
         #region PostViewData
