@@ -165,7 +165,7 @@ namespace Dravevo.Payroll
             dsSalaryHead objdsSalaryHead = objwsSalaryHead.dsSalaryHeadList;
             objwsSalaryHead.wsGetData();
             // The register is fetched only when at least one salary head exists; otherwise there
-            // is nothing to show (IsValidDate false: the grids are left as they are).
+            // is nothing to show (IsValidDate false: the post-view steps, which read dsReport, skip).
             if(objdsSalaryHead.SalaryHead.Rows.Count>0)
             {
                 // Grouping and OrderString must be set before the service call, because the call
@@ -185,9 +185,7 @@ namespace Dravevo.Payroll
                 this.IsValidDate = true;
             }
             else
-            {
                 this.IsValidDate = false;
-            }
         }
         #endregion
         #region PostViewData
