@@ -653,6 +653,7 @@ namespace Dravevo
             this.dtpFromDate.Name = "dtpFromDate";
             this.dtpFromDate.SupportedGroupSizing = C1.Win.C1Ribbon.SupportedGroupSizing.TextOnly;
             this.dtpFromDate.TextAreaWidth = 75;
+            this.dtpFromDate.ValueChanged += new System.EventHandler(this.dtpFromDate_ValueChanged);
             // 
             // dtpToDate
             // 
@@ -661,6 +662,7 @@ namespace Dravevo
             this.dtpToDate.Name = "dtpToDate";
             this.dtpToDate.SupportedGroupSizing = C1.Win.C1Ribbon.SupportedGroupSizing.TextOnly;
             this.dtpToDate.TextAreaWidth = 75;
+            this.dtpToDate.ValueChanged += new System.EventHandler(this.dtpToDate_ValueChanged);
             // 
             // btnView
             // 
