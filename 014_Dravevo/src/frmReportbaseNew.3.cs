@@ -682,7 +682,7 @@ namespace Dravevo
         }
         public virtual void PreViewData()
         {
-
+            SetValueArray();
         }
 
         public virtual void GraphData()

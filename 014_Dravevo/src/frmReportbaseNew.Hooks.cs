@@ -1,12 +1,14 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
 using C1.Win.C1FlexGrid;
 
 namespace Dravevo
 {
     // Members of frmReportbaseNew that the report screens override or call and that no other
-    // piece declares: the one-argument grouping with its hook, and the hooks of the print,
-    // and parameter steps (the ribbon's is in frmReportbaseNew.RibbonLayout.cs).
+    // piece declares: the one-argument grouping with its hook, the view's arguments (ValueArray),
+    // and the hooks of the print and parameter steps (the ribbon's is in frmReportbaseNew.RibbonLayout.cs).
     public partial class frmReportbaseNew
     {
         /// <summary>
@@ -60,6 +62,42 @@ namespace Dravevo
         /// same report is fetched another way (frmGoodsExpiry from a transaction).
         /// </summary>
         public string ViewDataMethod = "wsViewData";
+
+        /// <summary>
+        /// ValueArray, as the screens read it after base.PreViewData(): the arguments of their report
+        /// service's view method (objRpt's method named ViewDataMethod, of its overloads the one with
+        /// the most parameters), one a parameter in order, each the screen's public field of the
+        /// parameter's name (its own, else the base's: ToDate, dtFilterParty, cboReportType,
+        /// cboLocation, PrintSeqNo, ...). A control gives its value (a filter's table, a combo's
+        /// selected value, a check box's Checked, a date, a text), as the parameter's type; none, or
+        /// its type's empty one ("", 0, no date), gives the parameter's empty value: DBNull for a date
+        /// (the screens test for it), else null.
+        /// </summary>
+        void SetValueArray()
+        {
+            MethodInfo view = objRpt.GetType().GetMethods().Where(m => m.Name == ViewDataMethod).OrderByDescending(m => m.GetParameters().Length).FirstOrDefault();
+            ParameterInfo[] parameters = view == null ? new ParameterInfo[0] : view.GetParameters();
+            ValueArray = new object[parameters.Length];
+            for (int i = 0; i < parameters.Length; i++)
+            {
+                FieldInfo field = null;
+                for (Type t = GetType(); field == null && t != null; t = t.BaseType)
+                {
+                    field = t.GetField(parameters[i].Name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                }
+                object value = field == null ? null : field.GetValue(this);
+                PropertyInfo shown = value is System.Windows.Forms.Control || value is C1.Win.C1Ribbon.RibbonItem ? new[] { "dtFilter", "SelectedValue", "Checked", "Value", "Text" }.Select(p => value.GetType().GetProperty(p)).FirstOrDefault(p => p != null) : null;
+                value = shown == null ? value : shown.GetValue(value, null);
+                Type type = parameters[i].ParameterType;
+                if (value is IConvertible && typeof(IConvertible).IsAssignableFrom(type))
+                {
+                    try { value = Convert.ChangeType(value, type); }
+                    catch (SystemException) { value = null; }
+                }
+                bool empty = value == null || value is DBNull || "".Equals(value) || (value.GetType().IsValueType && value.Equals(Activator.CreateInstance(value.GetType())));
+                ValueArray[i] = !empty ? value : type == typeof(DateTime) ? DBNull.Value : null;
+            }
+        }
 
         /// <summary>
         /// The transaction alias a screen is working on (the check list sets it per transaction

@@ -128,7 +128,7 @@ namespace Dravevo.Payroll
             VelveMex.DataSets.dsSalaryHead ds = objwsSalaryHead.dsSalaryHeadList;
             objwsSalaryHead.wsGetData();
 
-            if (ValueArray != null && ((object[])ValueArray)[4] != null)
+            if (((object[])ValueArray)[4] != null)
             {
                 OrderString = GeneralClass.SwilConvert.ToString(((object[])ValueArray)[4]);
             }
