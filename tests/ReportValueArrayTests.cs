@@ -1,0 +1,104 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Dravevo.Tests
+{
+    /// <summary>
+    /// The report base's ValueArray (the arguments of the screen's report service's view method, taken from the screen by
+    /// their names) as the receivables read it: the Receivables screen, opened as the program tree opens it, views the credit
+    /// sales invoices' dues through the report type picked in its combo. One database, logged in once, for the class.
+    /// </summary>
+    [Collection("SqlServer")]
+    public class ReportValueArrayTests
+    {
+        readonly SqlServerFixture sql;
+        public ReportValueArrayTests(SqlServerFixture sql) { this.sql = sql; }
+
+        static bool shop;
+
+        /// <summary>
+        /// The shop, made once: Tea (through its screen), 20 bought, and Ram Traders' credit sales invoices of 4 and 2 Tea at 45
+        /// (through the sales invoice's service); then the tree's node open and body run on its screen. Gives back the dialogs
+        /// shown meanwhile (all closed).
+        /// </summary>
+        string[] OnScreen(string node, Action<frmReportbaseNew> body)
+        {
+            var shown = new List<string>();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !(f is Inventory.ProductMaster)).ToList()) { shown.Add((f.Text + " " + f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(f)).Trim()); f.Close(); }
+            };
+            timer.Start();
+            try
+            {
+                using (var main = new Dravevo.Base.frmMainPage())
+                {
+                    main.Show();
+                    if (!shop)
+                    {
+                        PayrollScreenTests.NewDatabaseAndLogin(sql, "ValArr");
+                        var customers = new wsTrekkerWinServices.wsCustomerService();
+                        customers.wsGetUniqueData(0);
+                        var c = customers.dsParty.Transaction.NewRow();
+                        c["Customer"] = c["Party"] = "Ram Traders"; c["Status"] = 'A'; c["CreditDays"] = 30;
+                        customers.dsParty.Transaction.Rows.Add(c);
+                        long ram = customers.wsSaveData();
+                        MastersScreenTests.EnterProduct(main).Close();
+                        SaleProcsTests.Entry(new wsTrekkerWinServices.wsTran("PINV"), "PINV", 7, 20, 'I', 0);
+                        SaleProcsTests.Entry(new wsTrekkerWinServices.wsSalesInvoice(), "SINV", ram, 4, 'O', 1);
+                        SaleProcsTests.Entry(new wsTrekkerWinServices.wsSalesInvoice(), "SINV", ram, 2, 'O', 1);
+                        shop = true;
+                        shown.Clear();
+                    }
+                    main.FormInfo(node);
+                    Application.DoEvents();
+                    var screen = Application.OpenForms.OfType<frmReportbaseNew>().Single();
+                    body(screen);
+                    screen.Close();
+                }
+            }
+            finally { timer.Stop(); timer.Dispose(); }
+            return shown.ToArray();
+        }
+
+        /// <summary>The report type of that code picked in the screen's combo, then View as its button runs it, waited for.</summary>
+        static void View(frmReportbaseNew f, string type)
+        {
+            var combo = ((ZenroLor.ComboBoxRibbon)f.cboReportType.Control).ComboBox;
+            combo.SelectedIndex = Enumerable.Range(0, combo.ListCount).First(i => Convert.ToString(combo.GetItemText(combo.Items[i])) == (type == "L" ? "Detail" : "Summary"));
+            f.BaseViewData();
+            var worker = PayrollScreenTests.Field<System.ComponentModel.BackgroundWorker>(f, "bgWorker");
+            for (int i = 0; i < 200 && (worker.IsBusy || i < 5); i++) { System.Threading.Thread.Sleep(20); Application.DoEvents(); }
+        }
+
+        static string Rows(DataSet ds, params string[] cols)
+        {
+            return string.Join("; ", ds.Tables[0].Rows.Cast<DataRow>().Select(r => string.Join(" ", cols.Select(c => r[c] is decimal ? ((decimal)r[c]).ToString("0") : Convert.ToString(r[c]).Trim()))));
+        }
+
+        [Fact]
+        public void The_receivables_view_the_credit_invoices_dues_through_the_report_type_picked()
+        {
+            string detail = null, summary = null, detailTitle = null, summaryTitle = null;
+            var dialogs = OnScreen("7514", screen =>
+            {
+                View(screen, "L");
+                detailTitle = screen.Text;
+                detail = Rows(screen.dsReport, "EntryNo", "NetAmt", "DueAmt");
+                View(screen, "S");
+                summaryTitle = screen.Text;
+                summary = Rows(screen.dsReport, "NetAmt", "DueAmt");
+            });
+            Assert.Contains("(Detail)", detailTitle);
+            Assert.Equal("SINV1 180 180; SINV2 90 90", detail);
+            Assert.Contains("(Summary)", summaryTitle);
+            Assert.Equal("270 270", summary);
+            Assert.Empty(dialogs);
+        }
+    }
+}
