@@ -402,14 +402,21 @@ namespace SqlServerStandIn
                 case "uspgetbestvendors":
                     {
                         // (@FKProdID): the vendors the product was bought from (purchase invoices), each with its lowest cost rate
-                        // (CostRate, else Rate) and that line's rate unit, cheapest first.
+                        // (CostRate, else Rate) and that line's rate unit, cheapest first; with the vendor's alias, address, station,
+                        // pincode and locality, and the area and region of the locality (the reports' vendor columns, SetVendorDetail).
                         var tr = Trans.First(x => x.Aliases.Contains("PINV"));
                         DataTable main = TranTable(tr, "Transaction", true), dtl = TranTable(tr, "Detail", true);
                         var r = new DataTable("Table");
                         r.Columns.Add("FKVendorID", typeof(long)); r.Columns.Add("Vendor", typeof(string)); r.Columns.Add("CostRate", typeof(decimal)); r.Columns.Add("CostRateUnit", typeof(string));
+                        foreach (var c in new[] { "Alias", "Address", "Station", "Pincode", "Locality", "Area", "Region" }) r.Columns.Add(c, typeof(string));
                         foreach (var g in dtl.Rows.Cast<DataRow>().Where(l => ToLong(l["FKProdID"]) == ToLong(val("FKProdID"))).Select(l => new { l, e = Row(main, l[tr.Link]), rate = Num(Get(l, "CostRate")) > 0 ? Num(Get(l, "CostRate")) : Num(Get(l, "Rate")) })
                             .Where(x => x.e != null && ToLong(Get(x.e, "FKPartyID")) > 0).GroupBy(x => ToLong(x.e["FKPartyID"])).Select(g => g.OrderBy(x => x.rate).First()).OrderBy(x => x.rate))
-                            r.Rows.Add(ToLong(g.e["FKPartyID"]), Get(g.e, "Party"), g.rate, Get(g.l, "RateUnitDesc"));
+                        {
+                            var v = Row(Master("Vendor"), g.e["FKPartyID"]); var place = Place(v);
+                            r.Rows.Add(ToLong(g.e["FKPartyID"]), Get(g.e, "Party"), g.rate, Get(g.l, "RateUnitDesc"), v == null ? null : Get(v, "Alias"), v == null ? null : Get(v, "Address"), v == null ? null : Get(v, "Station"),
+                                v == null ? null : Get(v, "Pincode"), v == null ? null : Get(v, "Locality"), Master("Area").Rows.Cast<DataRow>().Where(a => TypeInfo.Text(a[Pk(a.Table)]) == place[1]).Select(a => a["Area"]).FirstOrDefault(),
+                                Master("Region").Rows.Cast<DataRow>().Where(a => TypeInfo.Text(a[Pk(a.Table)]) == place[0]).Select(a => a["Region"]).FirstOrDefault());
+                        }
                         t.Table(r); t.Done(done, 0x11, r.Rows.Count);
                         return true;
                     }

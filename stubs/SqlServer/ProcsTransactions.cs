@@ -11,7 +11,7 @@
 //   uspSeriesSelect, uspSeriesNameGet, uspGetDeleteRight, uspGetSeriesLocked) come from tblSeries_Mas.
 //   What an entry's header and lines look up: its party (uspGetCustomerInfo/uspGetVendorInfo), a line's product, lots
 //   and stock (uspGetProductByBarcode, uspDistInvGetLot, uspShrtSurpGetProdDtl, uspProductStockGet, uspIsLotDeletableByQty; a lot's stock is
-//   summed from the lines the entries keep), price lists, discounts, promotions, the series' billing heads, a monthly
+//   its opening stock and the lines the entries keep), price lists, discounts, promotions, the series' billing heads, a monthly
 //   salary's structure and last entries. And the lists of the transactions, batches, lot rates, unique ids, financial
 //   years, day books and schedulable screens. A product's last purchase (uspProdLastPurDtlGet): its latest invoice line.
 //   A party's history of a product (uspCustomerHistory, uspVendorHistory): its order, invoice and return lines.
@@ -1027,10 +1027,10 @@ namespace SqlServerStandIn
             return ToLong(lot[Pk(tb)]);
         }
 
-        /// <summary>The stock of a lot (at a location, 0: all) from the lines the entries keep: inward lines add, outward take.</summary>
+        /// <summary>The stock of a lot (at a location, 0: all): its opening stock there (the stock entry's), then the lines the entries keep: inward lines add, outward take.</summary>
         decimal LotStock(long lot, long location, string qty)
         {
-            decimal sum = 0;
+            decimal sum = StkOpening(lot, location, qty);
             foreach (var tr in Trans)
                 foreach (var element in new[] { "Detail", "ReturnDtl" })
                 {
