@@ -124,5 +124,102 @@ namespace Dravevo.Tests
             });
             Assert.Equal("Tea 6 = 120; Coffee 10 = 200; Sugar 3 = 45", valued);
         }
+
+        [Fact]
+        public void The_reorder_reports_order_up_to_the_maximum_what_is_at_or_below_its_minimum_and_keep_each_run()
+        {
+            string reorder = null, red = null, run = null, kept = null;
+            long last = -1;
+            Shop(main =>
+            {
+                var ws = new wsTrekkerWinServices.wsReports();
+                var ds = ws.wsReorderRptNew(null, null, null, null, true, true, "", "", "", false, false, false, false, false, false, false, "", false, false, 0, 0);
+                reorder = Rows(ds.Tables[0], r => r["NameToDisplay"].ToString().Trim() + " stock " + N(r["Stock"]) + " min " + N(r["MinStock"]) + " max " + N(r["MaxStock"]) + " order " + N(r["Qty"]) + " last from " + r["Vendor"].ToString().Trim() + " " + r["InvoiceNo"].ToString().Trim());
+                red = Rows(ws.wsNotOrderedRpt(null, null, null, null, true, true, "", "", "", false, false, false, false, false, false, false, "ActionRed", "", 0, 0).Tables[0], r => r["NameToDisplay"].ToString().Trim());
+                run = Rows(ws.wsMinQtyBestVendorReOrdRpt(Today, false, null, null, 1, true, null).Tables[0], r => r["Vendor"] + ": " + r["NameToDisplay"].ToString().Trim() + " " + N(r["Order Qty(Unit1)"]) + " at " + N(r["Rate"]));
+                last = Convert.ToInt64(ws.wsGetMaxSeqNo().Tables[0].Rows[0]["MaxSeqNo"]);
+                kept = Rows(ws.wsMinQtyBestVendorReOrdRptOld(last, false, null, null, null).Tables[0], r => r["Vendor"] + ": " + r["NameToDisplay"].ToString().Trim() + " " + N(r["Order Qty(Unit1)"]) + " run " + r["SeqNo"]);
+            });
+            Assert.Equal("Tea stock 6 min 8 max 20 order 14 last from Sita Suppliers PINV1", reorder);
+            Assert.Equal("Tea", red);
+            Assert.Equal("Sita Suppliers: Tea 14 at 20", run);
+            Assert.True(last >= 1);
+            Assert.Equal("Sita Suppliers: Tea 14 run " + last, kept);
+        }
+
+        [Fact]
+        public void The_goods_expiry_lists_the_lot_expiring_within_the_near_expiry_days_with_its_stock_and_vendor()
+        {
+            string lots = null, products = null;
+            Shop(main =>
+            {
+                var f = View<Inventory.frmGoodsExpiary>(main, "7564", x => { x.dtpToDate.Value = Today; PayrollScreenTests.Field<ZenroLor.BrironexCheckBoxHost>(x, "chkPrintLot").Checked = true; });
+                lots = Rows(f.dsReport.Tables[0], r => r["NameToDisplay"].ToString().Trim() + " lot " + r["Lot No"] + " expires " + Convert.ToDateTime(r["Expiry Date"]).ToString("yyyy-MM-dd") + " stock " + N(r["Stock"]) + " worth " + N(r["Stock Value"]) + " expired " + r["ExpiredFlag"] + " from " + r["Vendor"].ToString().Trim());
+                f.Close();
+                products = Rows(new wsTrekkerWinServices.wsReports().wsProdExpiry(DBNull.Value, Today.AddDays(15), "", "", "", "C", 0, false, "", "", false).Tables[0], r => r["NameToDisplay"].ToString().Trim() + " " + N(r["Stock"]) + " expired " + r["ExpiredFlag"]);
+            });
+            Assert.Equal("Coffee lot 2 expires " + Today.AddDays(10).ToString("yyyy-MM-dd") + " stock 10 worth 200 expired 0 from Sita Suppliers", lots);
+            Assert.Equal("Coffee 10 expired 1", products);
+        }
+
+        [Fact]
+        public void The_closing_stock_values_the_stock_and_its_account_keeps_the_value_written_back()
+        {
+            string stock = null, before = null, after = null;
+            bool updated = false;
+            Shop(main =>
+            {
+                if (Convert.ToInt64(GlobalConnection.ExecuteQuery("SELECT FKAccountID FROM tblLoc_Mas WHERE PKLocationID = 1").Tables[0].Rows[0][0] is DBNull ? 0 : GlobalConnection.ExecuteQuery("SELECT FKAccountID FROM tblLoc_Mas WHERE PKLocationID = 1").Tables[0].Rows[0][0]) == 0)
+                {
+                    GlobalConnection.ExecuteSQLQuery("INSERT INTO tblAccount_Mas (Account) VALUES (N'Stock In Hand')");
+                    GlobalConnection.ExecuteSQLQuery("UPDATE tblLoc_Mas SET FKAccountID = " + GlobalConnection.ExecuteQuery("SELECT PKAccountID FROM tblAccount_Mas WHERE Account = N'Stock In Hand'").Tables[0].Rows[0][0] + " WHERE PKLocationID = 1");
+                }
+                // The closing stock detail (as the balance sheet opens it): its products valued, its stock account, Update Stock.
+                var f = new Inventory.frmCurStockDtl();
+                f.CurStockDtlShow(Today.AddDays(-30), Today, 0);
+                Application.DoEvents();
+                stock = Rows(PayrollScreenTests.Field<DataSet>(f, "dsCloseingStock").Tables[0], r => r["NameToDisplay"].ToString().Trim() + " " + N(r["Stock As On"]) + " = " + N(r["Stock Value"]));
+                var acc = PayrollScreenTests.Field<DataSet>(f, "dsCloseStockAc");
+                before = Rows(acc.Tables[0], r => r["Account"] + " (" + r["StockLocation"] + ") " + N(r["OpStockVal"]) + " to " + N(r["ClStockVal"]));
+                acc.Tables[0].Rows[0]["ClStockVal"] = 350m;
+                typeof(Inventory.frmCurStockDtl).GetMethod("btnUpdate_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty });
+                updated = PayrollScreenTests.Field<bool>(f, "Status");
+                after = Rows(new wsTrekkerWinServices.wsAccReports().wsGetOpClStockDtl(Today.AddDays(-30), Today, 0).Tables[0], r => r["Account"] + " " + N(r["ClStockVal"]));
+            });
+            Assert.Equal("Coffee 10 = 200; Sugar 3 = 45; Tea 6 = 120", stock);
+            Assert.Equal("Stock In Hand (Main Location) 0 to 365", before);
+            Assert.True(updated);
+            Assert.Equal("Stock In Hand 350", after);
+        }
+
+        [Fact]
+        public void Recalculating_sets_the_products_balances_to_their_stock_and_the_unidentified_vendors_challan_becomes_opening_stock()
+        {
+            string differing = null, left = null, again = null, listed = null, virtualStock = null;
+            long challans = -1;
+            Shop(main =>
+            {
+                var g = new wsTrekkerWinServices.wsGeneralService();
+                differing = Rows(g.wsReCalculateProductValue(1).Tables[0], r => r["NameToDisplay"].ToString().Trim() + " lot " + r["FKLotID"] + " stock " + N(r["CurStock"]) + " kept " + N(r["ActualStock"]) + ": " + r["StockFlag"] + " " + N(r["Qty"]));
+                left = Rows(g.wsFinallyReCalculateProductValue().Tables[0], r => r["NameToDisplay"].ToString());
+                again = Rows(g.wsReCalculateProductValue(1).Tables[0], r => r["NameToDisplay"].ToString());
+                // Update Opening Stock From Challans: the unidentified vendor's challans listed, the one of Sugar ticked.
+                var ws = new wsTrekkerWinServices.wsPurchaseChallan();
+                var list = new VelveMex.DataSets.dsInvoiceList();
+                ws.wsGetChallan(list, General.gblUnIdentifyVendorID, false);
+                listed = Rows(list.InvList, r => r["NameToDisplay"] + " " + N(r["DueQty"]));
+                foreach (DataRow r in list.InvList.Rows) r["Status"] = true;
+                list.AcceptChanges();
+                Assert.True(ws.wsTransferAlPurToOpStock(list));
+                challans = GlobalConnection.ExecuteQuery("SELECT COUNT(*) FROM tblPurchaseInv_Trn WHERE TranAlias = N'PPSL'").Tables[0].Rows[0][0] is DBNull ? 0 : Convert.ToInt64(GlobalConnection.ExecuteQuery("SELECT COUNT(*) FROM tblPurchaseInv_Trn WHERE TranAlias = N'PPSL'").Tables[0].Rows[0][0]);
+                virtualStock = Rows(new wsTrekkerWinServices.wsChangeVirtualToActual().wsGetVirtualStockAsOn(3).Tables["StockDetail"], r => r["StockLocation"] + ": opening " + N(r["OpeningStock"]) + " in " + N(r["InStock"]) + " out " + N(r["OutStock"]) + " = " + N(r["CurStock"]));
+            });
+            Assert.Equal("Tea lot 1 stock 6 kept 0: O 6", differing);
+            Assert.Equal("", left);
+            Assert.Equal("", again);
+            Assert.Equal("Sugar 3", listed);
+            Assert.Equal(0, challans);
+            Assert.Equal("Main Location: opening 3 in 0 out 0 = 3", virtualStock);
+        }
     }
 }
