@@ -169,7 +169,9 @@ namespace Dravevo.Tests
             bool updated = false;
             Shop(main =>
             {
-                if (Convert.ToInt64(GlobalConnection.ExecuteQuery("SELECT FKAccountID FROM tblLoc_Mas WHERE PKLocationID = 1").Tables[0].Rows[0][0] is DBNull ? 0 : GlobalConnection.ExecuteQuery("SELECT FKAccountID FROM tblLoc_Mas WHERE PKLocationID = 1").Tables[0].Rows[0][0]) == 0)
+                // The main location's stock account (the location master's Account).
+                var account = GlobalConnection.ExecuteQuery("SELECT FKAccountID FROM tblLoc_Mas WHERE PKLocationID = 1").Tables[0].Rows[0][0];
+                if (account is DBNull || Convert.ToInt64(account) == 0)
                 {
                     GlobalConnection.ExecuteSQLQuery("INSERT INTO tblAccount_Mas (Account) VALUES (N'Stock In Hand')");
                     GlobalConnection.ExecuteSQLQuery("UPDATE tblLoc_Mas SET FKAccountID = " + GlobalConnection.ExecuteQuery("SELECT PKAccountID FROM tblAccount_Mas WHERE Account = N'Stock In Hand'").Tables[0].Rows[0][0] + " WHERE PKLocationID = 1");
@@ -211,7 +213,7 @@ namespace Dravevo.Tests
                 foreach (DataRow r in list.InvList.Rows) r["Status"] = true;
                 list.AcceptChanges();
                 Assert.True(ws.wsTransferAlPurToOpStock(list));
-                challans = GlobalConnection.ExecuteQuery("SELECT COUNT(*) FROM tblPurchaseInv_Trn WHERE TranAlias = N'PPSL'").Tables[0].Rows[0][0] is DBNull ? 0 : Convert.ToInt64(GlobalConnection.ExecuteQuery("SELECT COUNT(*) FROM tblPurchaseInv_Trn WHERE TranAlias = N'PPSL'").Tables[0].Rows[0][0]);
+                challans = Convert.ToInt64(GlobalConnection.ExecuteQuery("SELECT COUNT(*) FROM tblPurchaseInv_Trn WHERE TranAlias = N'PPSL'").Tables[0].Rows[0][0]);
                 virtualStock = Rows(new wsTrekkerWinServices.wsChangeVirtualToActual().wsGetVirtualStockAsOn(3).Tables["StockDetail"], r => r["StockLocation"] + ": opening " + N(r["OpeningStock"]) + " in " + N(r["InStock"]) + " out " + N(r["OutStock"]) + " = " + N(r["CurStock"]));
             });
             Assert.Equal("Tea lot 1 stock 6 kept 0: O 6", differing);

@@ -120,7 +120,7 @@ namespace SqlServerStandIn
                         {
                             DataRow lot; lots.TryGetValue(g.Key.Lot, out lot);
                             var row = r.NewRow();
-                            foreach (DataColumn c in r.Columns) if (c.DataType == typeof(decimal)) row[c] = 0m;
+                            StkZero(row);
                             row["Check"] = true; row["LotStr"] = g.Key.Lot.ToString(); row["FKLocationID"] = g.Key.Loc; row["StockLocation"] = StkLocName(g.Key.Loc);
                             foreach (var m in g)
                             {
@@ -294,7 +294,7 @@ namespace SqlServerStandIn
                             if (!rows.TryGetValue(key, out row))
                             {
                                 row = rows[key] = r.NewRow();
-                                foreach (DataColumn c in r.Columns) if (c.DataType == typeof(decimal)) row[c] = 0m;
+                                StkZero(row);
                                 if (byTax) { row["FKTaxID"] = key; row["Code"] = tx == null ? "" : Get(tx, "Code"); row["Description"] = tx == null ? "" : Get(tx, "Description"); }
                                 else StkFill(row, p, null);
                                 r.Rows.Add(row);
@@ -626,7 +626,7 @@ namespace SqlServerStandIn
                             decimal stock = moves.Where(x => x.Lot == m.Lot && StkIn(lf, x.Loc)).Sum(x => x.Qty);
                             if (stock == 0 && !TypeInfo.ToBool(val("NilQtyFlag"))) continue;
                             var row = r.NewRow();
-                            foreach (DataColumn c in r.Columns) if (c.DataType == typeof(decimal)) row[c] = 0m;
+                            StkZero(row);
                             row["TranName"] = SeriesTranName(m.Series); row["ID"] = m.Id; row["FKSeriesID"] = m.Series; row["EntryDate"] = m.Date; row["InvoiceNo"] = EntryName(m.Entry); row["Vendor"] = StkParty(m.Entry);
                             row["VendorInvDate"] = Get(m.Entry, "GRDate") is DateTime ? Get(m.Entry, "GRDate") : m.Date;
                             decimal free = m.Line.Table.Columns.Contains("FreeQty") ? Num(m.Line["FreeQty"]) : 0;
@@ -665,13 +665,13 @@ namespace SqlServerStandIn
                         // (@OrderString, @ProductFilter, @LocationFilter, @RateFlag, @IsSummry: "True" by product, @NilQtyFlag, @Value1,
                         // @Value2: the stock value's range, @Rate1, @Rate2: the rate's (0: none), @FilterVendor, @AsOnDate, null for now):
                         // the stock as on the date by product or lot, with each rate and the stock valued at each (MRP Value, ...), Stock
-                        // Value at the flag's rate.
+                        // Value at the flag's rate; IsVirtual 1 for a virtual product, ProdConv1 its pack size (the virtual items' stock).
                         bool summary = TypeInfo.Text(val("IsSummry")).Trim().Equals("True", StringComparison.OrdinalIgnoreCase);
                         DateTime on = DateOf(val("AsOnDate")).Date;
                         List<long> pf = StkIds(val("ProductFilter")), lf = StkIds(val("LocationFilter")), vf = StkIds(val("FilterVendor"));
                         decimal v1 = Num(val("Value1")), v2 = Num(val("Value2")), r1 = Num(val("Rate1")), r2 = Num(val("Rate2"));
                         var lots = StkRows("tblProdLot_Dtl"); var prods = StkRows("tblProd_Mas");
-                        var r = StkStateRows("FKProdID:l|NameToDisplay|Product|ProdAlias|Strength|Shelf No.|" + (summary ? "" : "FKLotID:l|Batch|Color|") + "MRP:d|SaleRate:d|TradeRate:d|DistributionRate:d|PurchaseRate:d|CostRate:d|SuggestedRate:d|Stock:d|Stock Value:d|"
+                        var r = StkStateRows("FKProdID:l|NameToDisplay|Product|ProdAlias|Strength|Shelf No.|" + (summary ? "" : "FKLotID:l|Batch|Color|") + "MRP:d|SaleRate:d|TradeRate:d|DistributionRate:d|PurchaseRate:d|CostRate:d|SuggestedRate:d|Stock:d|Stock(Unit1):d|ProdConv1:d|IsVirtual:i|Stock Value:d|"
                             + "MRP Value:d|Sale Rate Value:d|Trade Rate Value:d|Dist.Rate Value:d|Purchase Rate Value:d|Cost Rate Value:d|Extra Column", !summary,
                             StkMoves().Where(m => StkIn(lf, m.Loc) && (on == DateTime.MinValue || m.Date <= on)).ToList(), p => StkProdIn(p, pf, vf), val("RateFlag"), TypeInfo.ToBool(val("NilQtyFlag")), "I", (row, g) =>
                             {
@@ -917,7 +917,7 @@ namespace SqlServerStandIn
                         object flag = summaryRpt ? StkValFlag() : val("RateFlag");
                         var kinds = new[] { "Purchase:PI", "PurchaseReturn:PR", "Sales:SI", "SalesReturn:SR" };
                         var spec = "FKProdID:l|NameToDisplay|Product|ProdAlias|Category|MarketingCo|Brand|Strength|Shelf No.|" + (lotWise ? "LotStr|Batch|Color|" : "") + "ProdMRP:d|ProdProdConv:d|Unit1|Unit2|ProdConv1:d|OpStock:d|OpStock(Unit1):d|OpStock(Unit2):d|OpValue:d";
-                        if (summaryRpt) spec = "FKProdID:l|NameToDisplay|Unit1|OpStock:d|PurchaseQty:d|PurchaseReturnQty:d|SalesQty:d|SalesReturnQty:d|Other Receipts:d|Other Issues:d|Closing Stock:d|ClValue:d";
+                        if (summaryRpt) spec = "FKProdID:l|NameToDisplay|Unit1|OpStock:d|OpValue:d|PurchaseQty:d|PurchaseFreeQty:d|PurchaseReturnQty:d|PurchaseReturnFreeQty:d|SalesQty:d|SalesFreeQty:d|SalesReturnQty:d|SalesReturnFreeQty:d|Other Receipts:d|Other Issues:d|Closing Stock:d|ClValue:d";
                         else
                         {
                             foreach (var k in new[] { "PurchaseQty", "PurchaseFreeQty", "PurchaseReturnQty", "PurchaseReturnFreeQty", "SalesQty", "SalesFreeQty", "SalesReturnQty", "SalesReturnFreeQty", "SurplusStock", "ShortageStock",
@@ -939,14 +939,15 @@ namespace SqlServerStandIn
                             Func<IEnumerable<StkMove>, decimal> value = ms => ms.GroupBy(m => m.Lot).Sum(x => { DataRow l; lots.TryGetValue(x.Key, out l); return x.Sum(m => m.Qty) * StkRate(l, p, flag); });
                             Func<StkMove, decimal> free = m => m.Line == null || !m.Line.Table.Columns.Contains("FreeQty") ? 0 : Math.Sign(m.Qty) * Num(m.Line["FreeQty"]);
                             var row = r.NewRow();
-                            foreach (DataColumn c in r.Columns) if (c.DataType == typeof(decimal)) row[c] = 0m;
+                            StkZero(row);
                             Action<string, IEnumerable<StkMove>, bool> put = (k, ms, withFree) =>
                             {
                                 var l = ms.ToList(); decimal q = Math.Abs(l.Sum(m => m.Qty)), f = Math.Abs(l.Sum(free)), q2 = Math.Abs(l.Sum(m => m.Qty2));
                                 foreach (var c in new[] { k, k + "(Unit1)" }) if (r.Columns.Contains(c)) row[c] = withFree ? q - f : q;
                                 if (r.Columns.Contains(k + "(Unit2)")) row[k + "(Unit2)"] = q == 0 ? 0 : q2 * (withFree ? (q - f) / q : 1);
                                 string fk = k.Replace("Qty", "FreeQty");
-                                if (withFree && r.Columns.Contains(fk)) { row[fk] = f; row[fk + "(Unit1)"] = f; row[fk + "(Unit2)"] = q == 0 ? 0 : q2 * f / q; }
+                                if (withFree && r.Columns.Contains(fk)) row[fk] = f;
+                                if (withFree && r.Columns.Contains(fk + "(Unit1)")) { row[fk + "(Unit1)"] = f; row[fk + "(Unit2)"] = q == 0 ? 0 : q2 * f / q; }
                             };
                             put("OpStock", before, false); row["OpValue"] = value(before);
                             foreach (var k in kinds) put(k.Split(':')[0] + "Qty", within.Where(m => m.Kind == k.Split(':')[1] && !(m.Alias == "SI_R" || m.Alias == "SR_R")), true);
@@ -1031,7 +1032,7 @@ namespace SqlServerStandIn
                         row = rows[key] = r.NewRow();
                         row["FKStockValID"] = e == null ? 0 : ToLong(e[tr.Key]); row["EntryNo"] = e == null ? 0 : ToLong(e["EntryNo"]); row["EntryDate"] = on;
                         row["FKLocationID"] = g.Key.Loc; row["StockLocation"] = StkLocName(g.Key.Loc);
-                        foreach (DataColumn c in r.Columns) if (c.DataType == typeof(decimal)) row[c] = 0m;
+                        StkZero(row);
                         if (r.Columns.Contains("FKTaxID")) { row["FKTaxID"] = tx == null ? 0 : ToLong(tx[Pk(tax)]); row["Code"] = tx == null ? "" : Get(tx, "Code"); row["Description"] = tx == null ? "" : Get(tx, "Description"); }
                         if (r.Columns.Contains("PKMktGroupID")) row["PKMktGroupID"] = ToLong(p["FKMktGroupID"]);
                         if (r.Columns.Contains("Tax Category")) row["Tax Category"] = catg == null ? "" : Get(catg, "STaxCode");
@@ -1123,7 +1124,7 @@ namespace SqlServerStandIn
                 decimal q = g.Sum(m => m.Qty);
                 if (q == 0 && !nil) continue;
                 var row = r.NewRow();
-                foreach (DataColumn c in r.Columns) if (c.DataType == typeof(decimal)) row[c] = 0m;
+                StkZero(row);
                 foreach (var c in new[] { "Stock", "Stock(Unit1)" }) if (r.Columns.Contains(c)) row[c] = q;
                 if (r.Columns.Contains("Stock(Unit2)")) row["Stock(Unit2)"] = g.Sum(m => m.Qty2);
                 if (r.Columns.Contains("Stock Value")) row["Stock Value"] = g.GroupBy(m => m.Lot).Sum(x => { DataRow l; lots.TryGetValue(x.Key, out l); return x.Sum(m => m.Qty) * StkRate(l, p, flag); });
@@ -1173,7 +1174,7 @@ namespace SqlServerStandIn
         /// maximum (less the purchase orders pending with @ReducePendingPurOrd), Sales Qty, Sales Order Qty, Indent Qty, OrderBook Qty,
         /// Pending Order Qty, PurchaseDtl the last purchase. uspReorderRpt the products at or below their minimum; the "not ordered"
         /// checks: OK those between their levels, OKCheck (Action green) above their maximum, Fresh never bought, ActionRed at or below
-        /// their minimum with no order pending, CheckRed out of stock, CheckYellow short with orders pending for all that is short,
+        /// their minimum with no order pending (OK and OKCheck only the products with levels), CheckRed out of stock, CheckYellow short with orders pending for all that is short,
         /// CheckGreen short with orders pending for part of it.
         /// </summary>
         void StkReorder(string variant, Dictionary<string, Param> arg)
@@ -1212,7 +1213,7 @@ namespace SqlServerStandIn
             {
                 decimal stock = (decimal)x["Stock"], min = (decimal)x["MinStock"], max = (decimal)x["MaxStock"], pending = (decimal)x["Pending Order Qty"], shortBy = max - stock;
                 bool keep = variant == "rpt" ? stock <= min && ((decimal)x["Qty"] > 0 || TypeInfo.ToBool(val("InclNilQtyProduct")))
-                    : variant == "ok" ? stock > min && stock <= max : variant == "okcheck" ? stock > max : variant == "fresh" ? !bought.Contains(ToLong(x["FKProdID"]))
+                    : variant == "ok" ? max > 0 && stock > min && stock <= max : variant == "okcheck" ? max > 0 && stock > max : variant == "fresh" ? !bought.Contains(ToLong(x["FKProdID"]))
                     : variant == "actionred" ? stock <= min && pending <= 0 : variant == "checkred" ? stock <= 0
                     : variant == "checkyellow" ? stock <= min && pending > 0 && pending >= shortBy : stock <= min && pending > 0 && pending < shortBy;
                 if (!keep) r.Rows.Remove(x);
@@ -1373,6 +1374,16 @@ namespace SqlServerStandIn
             { "Size/Strength", "Strength" }, { "ProdId", "PKProdID" }, { "FKProdID", "PKProdID" }, { "Lot No.", "PKLotID" }, { "Lot No", "PKLotID" },
             { "FKLotID", "PKLotID" }, { "LotNo", "PKLotID" }, { "Product Name", "NameToDisplay" }, { "MfgCo", "MfgGroupName" }
         };
+
+        /// <summary>Sets to 0 the figures of a report row that no product's or lot's column fills (StkFill fills those).</summary>
+        void StkZero(DataRow row)
+        {
+            foreach (DataColumn c in row.Table.Columns)
+            {
+                string from; if (!StkNames.TryGetValue(c.ColumnName, out from)) from = c.ColumnName;
+                if (c.DataType == typeof(decimal) && row[c] is DBNull && !Table("tblProd_Mas").Columns.Contains(from) && !(Db.Tables.Contains("tblProdLot_Dtl") && Lots().Columns.Contains(from))) row[c] = 0m;
+            }
+        }
 
         /// <summary>Fills the columns of a report row that its product's and lot's columns give (same name, or as StkNames names them; the
         /// lot's where it holds one), only where still empty.</summary>
