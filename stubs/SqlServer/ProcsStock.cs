@@ -36,7 +36,7 @@ namespace SqlServerStandIn
                     {
                         // (@fromDate, @toDate, @IncPendingChallan, @FilterProduct, @FilterLocation, @FilterVendor: the filters' ids): for each
                         // product moved (by name), an Opening Balance row (what moved before the period, its opening stock too), then each
-                        // movement in the period by date: the entry (TranName, InvoiceNo, ID, FKSeriesID, TranAlias, Party), its lot (Batch,
+                        // movement in the period by its entry's date and time: the entry (TranName, InvoiceNo, ID, FKSeriesID, TranAlias, Party), its lot (Batch,
                         // ExpiryDate), InQty/OutQty in the first unit (also as (Unit1)) and the second ((Unit2)), Balance the running stock
                         // (blStockLedgerRpt sums it again); Product the product's name, by which the screen groups.
                         DateTime from = DateOf(val("fromDate")).Date, to = DateOf(val("toDate")).Date;
@@ -67,7 +67,7 @@ namespace SqlServerStandIn
                             };
                             var before = g.Where(m => m.Date < from).ToList();
                             add("Opening Balance", from, null, before.Sum(m => m.Qty), before.Sum(m => m.Qty2));
-                            foreach (var m in g.Where(m => m.Date >= from).OrderBy(m => m.Date).ThenBy(m => m.Series).ThenBy(m => m.Id).ThenBy(m => -m.Qty))
+                            foreach (var m in g.Where(m => m.Date >= from).OrderBy(m => m.At).ThenBy(m => -m.Qty))
                                 add(SeriesTranName(m.Series), m.Date, m, m.Qty, m.Qty2);
                         }
                         t.Table(r); t.Done(done, 0x11, r.Rows.Count);
@@ -1225,7 +1225,8 @@ namespace SqlServerStandIn
         sealed class StkMove
         {
             public long Prod, Lot, Loc, Series, Id;
-            public DateTime Date;
+            /// <summary>The entry's day, and its date and time (At), by which a day's movements follow one another.</summary>
+            public DateTime Date, At;
             public decimal Qty, Qty2, Rate;
             /// <summary>OP opening; PI purchase, SI sale, SR sales return, SD sales note, PR purchase return, PD purchase note, STR/STI
             /// transfer received/issued, ShrtSurpR/ShrtSurpI surplus/shortage, PCO/PCI conversion's output/input, JWR/JWI job work.</summary>
@@ -1270,13 +1271,13 @@ namespace SqlServerStandIn
                         decimal q2 = tb.Columns.Contains("TotalQtyUnit2") && !(l["TotalQtyUnit2"] is DBNull) ? Num(l["TotalQtyUnit2"]) : q * StkConv(lot);
                         string alias = e == null ? SeriesAlias(ToLong(Get(l, "FKSeriesID"))) : Alias(e);
                         var m = new StkMove { Prod = ToLong(Get(l, "FKProdID")), Lot = ToLong(l["FKLotID"]), Loc = ToLong(Get(l, "FKLocationID")), Series = ToLong(e == null ? Get(l, "FKSeriesID") : Get(e, "FKSeriesID")),
-                            Id = ToLong(l[tr.Link]), Date = e == null ? DateTime.MinValue : DateOf(Get(e, "EntryDate")).Date, Qty = flag == "I" ? q : -q, Qty2 = flag == "I" ? q2 : -q2, Rate = Num(Get(l, "Rate")),
+                            Id = ToLong(l[tr.Link]), Date = e == null ? DateTime.MinValue : DateOf(Get(e, "EntryDate")).Date, At = e == null ? DateTime.MinValue : DateOf(Get(e, "EntryDate")), Qty = flag == "I" ? q : -q, Qty2 = flag == "I" ? q2 : -q2, Rate = Num(Get(l, "Rate")),
                             Alias = alias, Kind = StkKind(alias, flag == "I"), Entry = e, Line = l };
                         if (m.Prod == 0 && lot != null) m.Prod = ToLong(lot["FKProdID"]);
                         r.Add(m);
                         if (tr.Main != "tblStockTransfer_Trn" || flag != "O" || e == null) continue;
                         bool received = TypeInfo.ToBool(Get(e, "IsReceived"));
-                        r.Add(new StkMove { Prod = m.Prod, Lot = m.Lot, Loc = ToLong(Get(e, received ? "ToLocationID" : "TempLocationID")), Series = m.Series, Id = m.Id, Date = m.Date,
+                        r.Add(new StkMove { Prod = m.Prod, Lot = m.Lot, Loc = ToLong(Get(e, received ? "ToLocationID" : "TempLocationID")), Series = m.Series, Id = m.Id, Date = m.Date, At = m.At,
                             Qty = q, Qty2 = q2, Rate = m.Rate, Alias = alias, Kind = "STR", Entry = e, Line = l });
                     }
                 }
