@@ -1238,7 +1238,7 @@ namespace SqlServerStandIn
         /// <summary>
         /// Every movement of stock, as a lot's stock (LotStock) sums them: the opening stock of each lot at each location (the stock
         /// entry's tblProdStock_Dtl, before any entry), then each line of the entries' Detail and ReturnDtl that moves stock
-        /// (StockFlag I in, O out; an invoice's line taking a challan's moves none), a transfer's line also arriving at the location it
+        /// (StockFlag I in, O out; an invoice's line taking a challan's moves none; a line naming no location at its entry's), a transfer's line also arriving at the location it
         /// was sent to (or in transit until received); in the first unit, free quantity too, and in the second (TotalQtyUnit2).
         /// </summary>
         List<StkMove> StkMoves()
@@ -1270,7 +1270,7 @@ namespace SqlServerStandIn
                         decimal q = tb.Columns.Contains("TotalQty") && !(l["TotalQty"] is DBNull) ? Num(l["TotalQty"]) : LineQty(l);
                         decimal q2 = tb.Columns.Contains("TotalQtyUnit2") && !(l["TotalQtyUnit2"] is DBNull) ? Num(l["TotalQtyUnit2"]) : q * StkConv(lot);
                         string alias = e == null ? SeriesAlias(ToLong(Get(l, "FKSeriesID"))) : Alias(e);
-                        var m = new StkMove { Prod = ToLong(Get(l, "FKProdID")), Lot = ToLong(l["FKLotID"]), Loc = ToLong(Get(l, "FKLocationID")), Series = ToLong(e == null ? Get(l, "FKSeriesID") : Get(e, "FKSeriesID")),
+                        var m = new StkMove { Prod = ToLong(Get(l, "FKProdID")), Lot = ToLong(l["FKLotID"]), Loc = ToLong(Get(l, "FKLocationID")) > 0 || e == null ? ToLong(Get(l, "FKLocationID")) : ToLong(Get(e, "FKLocationID")), Series = ToLong(e == null ? Get(l, "FKSeriesID") : Get(e, "FKSeriesID")),
                             Id = ToLong(l[tr.Link]), Date = e == null ? DateTime.MinValue : DateOf(Get(e, "EntryDate")).Date, At = e == null ? DateTime.MinValue : DateOf(Get(e, "EntryDate")), Qty = flag == "I" ? q : -q, Qty2 = flag == "I" ? q2 : -q2, Rate = Num(Get(l, "Rate")),
                             Alias = alias, Kind = StkKind(alias, flag == "I"), Entry = e, Line = l };
                         if (m.Prod == 0 && lot != null) m.Prod = ToLong(lot["FKProdID"]);
@@ -1282,6 +1282,15 @@ namespace SqlServerStandIn
                     }
                 }
             return r;
+        }
+
+        /// <summary>The location a line moves stock at (LotStock): its own, else (the line names none) its entry's.</summary>
+        long StkLineLoc(Tran tr, DataRow line)
+        {
+            long loc = ToLong(Get(line, "FKLocationID"));
+            var main = loc > 0 ? null : TranTable(tr, "Transaction", false);
+            var e = main == null ? null : Row(main, line[tr.Link]);
+            return e == null ? loc : ToLong(Get(e, "FKLocationID"));
         }
 
         /// <summary>The kind of a line's movement by its entry's alias (StkMove.Kind).</summary>

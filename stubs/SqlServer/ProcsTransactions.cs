@@ -1027,7 +1027,8 @@ namespace SqlServerStandIn
             return ToLong(lot[Pk(tb)]);
         }
 
-        /// <summary>The stock of a lot (at a location, 0: all): its opening stock there (the stock entry's), then the lines the entries keep: inward lines add, outward take.</summary>
+        /// <summary>The stock of a lot (at a location, 0: all): its opening stock there (the stock entry's), then the lines the entries keep (at their
+        /// own location, else at their entry's): inward lines add, outward take.</summary>
         decimal LotStock(long lot, long location, string qty)
         {
             decimal sum = StkOpening(lot, location, qty);
@@ -1045,7 +1046,7 @@ namespace SqlServerStandIn
                         string flag = TypeInfo.Text(r["StockFlag"]).Trim();
                         // A line kept without its total (blGeneral leaves it out when the lot has no pack size, ProdConv1) counts its quantity.
                         decimal q = tb.Columns.Contains(qty) && !(r[qty] is DBNull) ? Convert.ToDecimal(Cast(r[qty], typeof(decimal)), Inv) : qty == "TotalQty" ? LineQty(r) : 0;
-                        if (location <= 0 || !tb.Columns.Contains("FKLocationID") || ToLong(r["FKLocationID"]) == location) sum += flag == "I" ? q : flag == "O" ? -q : 0;
+                        if (location <= 0 || !tb.Columns.Contains("FKLocationID") || StkLineLoc(tr, r) == location) sum += flag == "I" ? q : flag == "O" ? -q : 0;
                         // A stock transfer's line leaves its location for the in-transit one (TempLocationID), or, once received,
                         // for the location it was sent to (ToLocationID).
                         var entry = main == null || flag != "O" ? null : main.Rows.Cast<DataRow>().FirstOrDefault(e => ToLong(e[tr.Key]) == ToLong(r[tr.Link]));
