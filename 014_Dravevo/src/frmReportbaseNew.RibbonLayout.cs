@@ -25,6 +25,7 @@ namespace Dravevo
         {
             "frmAccountBal: rgb1 CompareFrom BrironexComboBoxHost Compare; rgb1 CompareTo BrironexComboBoxHost Compare; rgb2 FromOpDebitAmt BrironexTextBoxHost From; rgb2 ToOpDebitAmt BrironexTextBoxHost To; rgb2 FromOpCreditAmt BrironexTextBoxHost From; rgb2 ToOpCreditAmt BrironexTextBoxHost To; rgb3 FromCurDebitAmt BrironexTextBoxHost From; rgb3 ToCurDebitAmt BrironexTextBoxHost To; rgb3 FromCurCreditAmt BrironexTextBoxHost From; rgb3 ToCurCreditAmt BrironexTextBoxHost To; rgb4 Location cboLocation Location",
             "frmAccountTransaction: rgb1 GroupOn cboReportTypeAccHost Group On; rgb1 Account cboAccountHost Account; rgb1 Location cboLocation Location; rgb4 ShowNarration BrironexCheckBoxHost Show Narration; rgb4 Narration BrironexTextBoxHost Narration",
+            "frmSalesBillRpt: DetailReport DatewiseReport",
             "frmAdjustment: SummaryReport DetailReport; rgb1 ReportType cboReportType Report Type; rgbProduct=rgbProduct",
             "frmProductWiseSTK: SummaryReport DetailReport; rgb1 ReportType cboReportType Report Type; rgb2 SeriesID cboSeriesHost Series; rgbProduct=rgbProduct",
             "frmTaxWiseSTK, frmGroupWiseSTK: SummaryReport DetailReport; rgb1 ReportType cboReportType Report Type; rgb2 SeriesID cboSeriesHost Series",
