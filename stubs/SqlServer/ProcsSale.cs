@@ -344,14 +344,16 @@ namespace SqlServerStandIn
             return false;
         }
 
-        /// <summary>What a sales invoice is still due: its net amount less what the lines of receipts and vouchers paid of it (PayRcptAmt
-        /// and Rebate of the lines naming it by FKInvoiceID and FKInvoiceSrID).</summary>
+        /// <summary>What an invoice is still due, as ProcsParties.cs' party dues have it: what it put on the party's account (its net amount
+        /// less what it took itself in cash, cheque, card or through bank) less what the lines of receipts, payments and vouchers paid of it
+        /// (PayRcptAmt and Rebate of the lines naming it by FKInvoiceID and FKInvoiceSrID) and the adjustments took (DueTakings).</summary>
         decimal RcptDue(long id, long series)
         {
-            var e = Trans.SelectMany(tr => Entries(tr).Where(x => ToLong(x[tr.Key]) == id && ToLong(Field(x, "FKSeriesID")) == series)).FirstOrDefault();
-            decimal paid = Trans.Select(tr => TranTable(tr, "Detail", false)).Where(tb => tb != null && tb.Columns.Contains("FKInvoiceID") && tb.Columns.Contains("PayRcptAmt"))
-                .Sum(tb => tb.Rows.Cast<DataRow>().Where(l => ToLong(l["FKInvoiceID"]) == id && ToLong(Field(l, "FKInvoiceSrID")) == series).Sum(l => ToDecimal(l["PayRcptAmt"]) + ToDecimal(Field(l, "Rebate"))));
-            return e == null ? 0 : ToDecimal(Field(e, "NetAmt")) - paid;
+            var tr = Trans.FirstOrDefault(x => Entries(x).Any(e => ToLong(e[x.Key]) == id && ToLong(Field(e, "FKSeriesID")) == series));
+            if (tr == null) return 0;
+            var d = new PartyDue { Id = id, Series = series };
+            DueSettle(d, DueTakings(), DateTime.MaxValue, ' ');
+            return DueOwed(Entries(tr).First(e => ToLong(e[tr.Key]) == id && ToLong(Field(e, "FKSeriesID")) == series), tr) - d.Settled - d.Pdc;
         }
 
         /// <summary>The (id, series) pairs a list names: "id series,..." with each padded to 20, or "id:series,...".</summary>
@@ -475,7 +477,8 @@ namespace SqlServerStandIn
         }
 
         /// <summary>The lines of the entries of an alias (its family's) still due what later entries take of them as kind: entry, line, due
-        /// (a standing order's line, DocType S, is due all it holds each time); a return's, also less what replacement notes took (Replaced).</summary>
+        /// (a standing order's line, DocType S, is due all it holds each time); a return's, also less what replacement notes took (Replaced);
+        /// an order's line the order verification cleared (ClearFlag) is due no more.</summary>
         IEnumerable<Tuple<DataRow, DataRow, decimal>> DueLines(string alias, string kind, bool replaced = false)
         {
             var tr = Trans.First(x => x.Aliases.Contains(alias));
@@ -488,7 +491,7 @@ namespace SqlServerStandIn
                 {
                     decimal due = LineQty(l) - Taken(kind, ToLong(Field(e, "FKSeriesID")), ToLong(e[tr.Key]), ToLong(l["SrNo"]))
                         - (replaced ? Replaced(tr, ToLong(Field(e, "FKSeriesID")), ToLong(e[tr.Key]), ToLong(l["SrNo"])) : 0);
-                    if (due > 0 || standing) yield return Tuple.Create(e, l, standing ? LineQty(l) : due);
+                    if ((due > 0 || standing) && TypeInfo.Text(Field(l, "ClearFlag")).Trim() == "") yield return Tuple.Create(e, l, standing ? LineQty(l) : due);
                 }
             }
         }

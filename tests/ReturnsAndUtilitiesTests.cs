@@ -1,0 +1,300 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using SystemClass;
+using Xunit;
+
+namespace Dravevo.Tests
+{
+    /// <summary>
+    /// The VAT returns, the payroll registers, the mail screen and the display board (ProcsReturns.cs) on one shop: a database
+    /// deployed and logged into once for the class, with Tea bought and sold at 5% VAT (through the entries' services), a
+    /// monthly salary (through its screen) and the main page the screens open from.
+    /// </summary>
+    [Collection("SqlServer")]
+    public class ReturnsAndUtilitiesTests : IDisposable
+    {
+        readonly SqlServerFixture sql;
+        static Dravevo.Base.frmMainPage main;
+        static int left = typeof(ReturnsAndUtilitiesTests).GetMethods().Count(m => m.GetCustomAttributes(typeof(FactAttribute), false).Length > 0);
+        public ReturnsAndUtilitiesTests(SqlServerFixture sql) { this.sql = sql; if (main == null) Shop(); }
+
+        public void Dispose()
+        {
+            // The main page goes with the class's last fact.
+            if (--left == 0 && main != null) { main.Dispose(); main = null; }
+        }
+
+        static T Field<T>(object o, string name) { return PayrollScreenTests.Field<T>(o, name); }
+
+        /// <summary>Runs action, closing (and noting) each dialog the program opens meanwhile; quitting, with `quit`, when a screen asks as it closes.</summary>
+        static List<string> Closing(Action action, bool quit = false)
+        {
+            var shown = new List<string>();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    var mb = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    string text = mb != null ? mb.GetValue(f) as string : "";
+                    if (quit && text == "Do You Want To Quit") { f.DialogResult = DialogResult.Yes; continue; }
+                    shown.Add(f.Text + ": " + text); f.Close();
+                }
+            };
+            timer.Start();
+            try { action(); } finally { timer.Stop(); timer.Dispose(); }
+            return shown;
+        }
+
+        /// <summary>
+        /// The shop: VAT 5% on sales (SV1) and purchases (PV1); Tea (its screen); 20 bought from Sita Suppliers at 40, 4 sold to Ram
+        /// Traders and 3 to Shyam Stores at 45 (the entries' services); Ravi Kumar's April salary: 10000 basic, 40% house rent, a
+        /// 175 ESI deduction (the monthly salary screen).
+        /// </summary>
+        void Shop()
+        {
+            main = new Dravevo.Base.frmMainPage();
+            main.Show();
+            PayrollScreenTests.NewDatabaseAndLogin(sql, "Rtn");
+            new wsTrekkerWinServices.wsGeneralService().wsGetMsgDtl();
+            // The company as the licence's registration names it (the login behind the licence check leaves it unread).
+            General.gblstrCompanyName = "Dravevo Stores"; General.gblstrCompanyAdd = "1 Mall Road"; General.gblstrStation = "Jaipur"; General.gblstrLIC1 = "TIN-1";
+            GlobalConnection.ExecuteSQLQuery("INSERT INTO tblTax_Mas (Rate, Code, Description, TaxDescription, AppliedOn, TaxType, TaxRate) VALUES (N'5', N'SV1', N'Output VAT @ 5', N'Output VAT @ 5', N'S', N'VAT', 5)");
+            GlobalConnection.ExecuteSQLQuery("INSERT INTO tblTax_Mas (Rate, Code, Description, TaxDescription, AppliedOn, TaxType, TaxRate) VALUES (N'5', N'PV1', N'Input VAT @ 5', N'Input VAT @ 5', N'P', N'VAT', 5)");
+            Closing(() =>
+            {
+                Func<string, long> customer = name =>
+                {
+                    var customers = new wsTrekkerWinServices.wsCustomerService();
+                    customers.wsGetUniqueData(0);
+                    var c = customers.dsParty.Transaction.NewRow();
+                    c["Customer"] = c["Party"] = name; c["Status"] = 'A';
+                    customers.dsParty.Transaction.Rows.Add(c);
+                    return customers.wsSaveData();
+                };
+                long ram = customer("Ram Traders"), shyam = customer("Shyam Stores");
+                var products = MastersScreenTests.EnterProduct(main);
+                Closing(products.Close, true);
+                Entry(new wsTrekkerWinServices.wsTran("PINV"), "PINV", 7, "Sita Suppliers", 20, 40, 2, "PV1");
+                Entry(new wsTrekkerWinServices.wsSalesInvoice(), "SINV", ram, "Ram Traders", 4, 45, 1, "SV1");
+                Entry(new wsTrekkerWinServices.wsSalesInvoice(), "SINV", shyam, "Shyam Stores", 3, 45, 1, "SV1");
+                Salary();
+            });
+        }
+
+        /// <summary>Ravi Kumar (ESI number E-77) with a salary structure of 10000 basic, 40% of it house rent and a fixed 175 ESI; his April salary through its screen.</summary>
+        static void Salary()
+        {
+            GlobalConnection.ExecuteSQLQuery("INSERT INTO tblEmp_Mas (Prefix, Employee, Code, ESIAccNo) VALUES (N'Mr.', N'Ravi Kumar', N'E001', N'E-77')");
+            GlobalConnection.ExecuteSQLQuery("INSERT INTO tblPRSalHead_Mas (SalHeadName, SalHeadFormula, SalHeadValue, SalHeadType) VALUES (N'HRA', 0, 40, 1)");
+            GlobalConnection.ExecuteSQLQuery("INSERT INTO tblPRSalHead_Mas (SalHeadName, SalHeadFormula, SalHeadValue, SalHeadType) VALUES (N'ESI', 1, 175, 2)");
+            GlobalConnection.ExecuteSQLQuery("INSERT INTO tblPRSalStur_Mas (FKEmpID, SalBasic, SalCTC, Employee) VALUES (1, 10000, 15000, N'Ravi Kumar')");
+            GlobalConnection.ExecuteSQLQuery("INSERT INTO tblPRSalStur_Dtl (FKID, FKSalSturID, SrNo, FKSalHeadID, SalHeadName, SalHeadFormula, SalHeadFormulaDef, SalHeadValue, SalHeadType, SalHeadTypeDef, ModeForm) VALUES (1, 1, 1, 1, N'HRA', 0, N'Basic Salary', 40, 1, N'Earnings', 0)");
+            GlobalConnection.ExecuteSQLQuery("INSERT INTO tblPRSalStur_Dtl (FKID, FKSalSturID, SrNo, FKSalHeadID, SalHeadName, SalHeadFormula, SalHeadFormulaDef, SalHeadValue, SalHeadType, SalHeadTypeDef, ModeForm) VALUES (1, 1, 2, 2, N'ESI', 1, N'Fixed', 175, 2, N'Deduction', 0)");
+            var f = Open<Dravevo.Payroll.frmMonthlySalary>(((int)General.PayrollMenu.MonthlySalary).ToString());
+            MethodInfo onLeave = typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic);
+            Action<string, object> pick = (n, v) => { var c = Field<ZenroLor.BrironexComboBox>(f, n); c.Focus(); c.SelectedValue = v; onLeave.Invoke(c, new object[] { EventArgs.Empty }); };
+            pick("cboEmployee", 1L);
+            pick("cboMonth", 4L);
+            f.SetKeyDown(Keys.Alt | Keys.S);
+            f.Close();
+        }
+
+        /// <summary>An entry of one line of Tea (batch B1) for the party through its screen's service, taxed at 5% (tax tax, code code; none for "").</summary>
+        static void Entry(wsTrekkerWinServices.wsTran ws, string alias, long party, string name, decimal qty, decimal rate, long tax, string code)
+        {
+            ws.wsGetData(0, 0);
+            var h = ws.dsInvoice.Transaction.GetNewRow();
+            h.FKSeriesID = Convert.ToInt64(new wsTrekkerWinServices.wsGeneralService().wsGetSeriesList(alias, "0", DBNull.Value, 0, 'B', "").Tables[0].Rows[0]["PKSeriesID"]);
+            h.EntryDate = DateTime.Today; h.FKPartyID = party; h.Party = name; h.RefNo = "R-" + alias; h.PostInAc = false; h.FKLocationID = 1;
+            ws.dsInvoice.Transaction.AddRow(h);
+            var d = ws.dsInvoice.Detail.GetNewRow();
+            d.FKSeriesID = h.FKSeriesID; d.SrNo = 1; d.FKProdID = 1; d.NameToDisplay = "Tea"; d.Batch = "B1"; d.MRP = 50; d.Rate = rate; d.SaleRate = 45;
+            d.Qty = d.TotalQty = qty; d.StockFlag = alias == "PINV" ? 'I' : 'O'; d.FKLocationID = 1; d.FKLotID = alias == "PINV" ? 0 : 1;
+            d.FKTaxID = tax; d.TaxCode = code; d.TaxRate = code == "" ? 0 : 5; d.TaxableAmt = qty * rate; d.TaxAmt = qty * rate * d.TaxRate / 100;
+            ws.dsInvoice.Detail.AddRow(d);
+            h.NetAmt = h.TotalAmt = d.TaxableAmt + d.TaxAmt;
+            ws.wsSaveData(true);
+        }
+
+        /// <summary>Presses a report screen's View and waits for its worker to give the report (until done says so, at most 60s).</summary>
+        static void View(frmReportbaseNew f, Func<bool> done)
+        {
+            f.BaseViewData();
+            for (var until = DateTime.Now.AddSeconds(60); !done() && DateTime.Now < until; ) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+            Application.DoEvents();
+        }
+
+        static T Open<T>(string node) where T : Form
+        {
+            var before = Application.OpenForms.OfType<T>().ToList();
+            main.FormInfo(node);
+            Application.DoEvents();
+            return Application.OpenForms.OfType<T>().Single(x => !before.Contains(x));
+        }
+
+        /// <summary>The amounts of the last row of a VAT form's table whose text has `label`, as the form prints them.</summary>
+        static decimal[] Amounts(string table, string label)
+        {
+            var line = table.Split('\n').Last(l => l.Contains(label));
+            return line.Split('|').Select(x => x.Trim()).Where(x => System.Text.RegularExpressions.Regex.IsMatch(x, @"^-?\d+(\.\d+)?$")).Select(x => decimal.Parse(x, System.Globalization.CultureInfo.InvariantCulture)).ToArray();
+        }
+
+        [Fact]
+        public void The_VAT_tax_account_and_bill_details_give_the_sales_and_purchases_taxable_amounts_and_tax()
+        {
+            string sales = null, purchases = null;
+            var dialogs = Closing(() =>
+            {
+                foreach (var node in new[] { "7023", "7024" })
+                {
+                    var f = Open<Dravevo.VATForms.frmVATTaxDtl>(node);
+                    var rt = Field<C1.C1Preview.RenderTable>(f, "rt");
+                    View(f, () => rt.GetText().Contains("TOTAL"));
+                    if (node == "7023") sales = rt.GetText(); else purchases = rt.GetText();
+                    f.Close();
+                }
+            });
+            // This month's sales at 5% (SV1, the first rate): 4 and 3 Tea at 45, 315 and their 15.75 tax; the purchase: 20 at 40.
+            Assert.Equal(new[] { 315m, 15.75m, 0m, 330.75m, 0m, 0m, 0m, 315m, 15.75m, 330.75m, 0m }, Amounts(sales, "TOTAL"));
+            Assert.Equal(new[] { 800m, 40m, 0m, 840m, 0m, 0m, 0m, 800m, 40m, 840m, 0m }, Amounts(purchases, "TOTAL"));
+            Assert.Equal(new[] { 315m, 15.75m }, Amounts(sales, "VAT @ RATE 1").Take(2));
+            // The bills of a VAT return: one row a bill and code, with its party and number.
+            var bills = new wsTrekkerWinServices.wsVatForms().wsGetBillDetails("SalesInvoice/SalesDrNote", DateTime.Today, DateTime.Today.AddDays(1), "dd/MM/yyyy", "SV1/").Tables[0];
+            Assert.Equal(new[] { "SINV1 Ram Traders SV1 180 9 " + DateTime.Today.ToString("dd/MM/yyyy"), "SINV2 Shyam Stores SV1 135 6.75 " + DateTime.Today.ToString("dd/MM/yyyy") },
+                bills.Rows.Cast<DataRow>().Select(r => r["Series"] + "" + r["InvNo"] + " " + r["Party"] + " " + r["TaxCode"] + " " + Convert.ToDecimal(r["VoucherAmt"]).ToString("0.##") + " " + Convert.ToDecimal(r["TaxAmt"]).ToString("0.##") + " " + r["EntryDate"]));
+            Assert.Empty(dialogs);
+        }
+
+        [Fact]
+        public void The_salary_and_ESI_registers_give_the_monthly_salarys_heads_gross_and_net()
+        {
+            DataTable register = null, esi = null, totals = null;
+            // The register of the salary's month and year, as the screens' year and month boxes pick them.
+            var salary = new wsTrekkerWinServices.wsMonthlySalary();
+            salary.wsGetData(0, 1);
+            string year = ((VelveMex.DataSets.drSalaryHeadTrn)salary.dsInvoice.Transaction[0]).SalYear.ToString();
+            var dialogs = Closing(() =>
+            {
+                var f = Open<Dravevo.Payroll.frmSalaryReg>("7404");
+                f.cboYr.SelectedValue = year; f.cboMnth.SelectedValue = "4";
+                View(f, () => f.dsReport != null && f.dsReport.Tables.Count > 0);
+                register = f.dsReport.Tables[0].Copy();
+                f.Close();
+                var e = Open<Dravevo.Payroll.frmSalaryRegESI>("7406");
+                e.cboYr.SelectedValue = year; e.cboMnth.SelectedValue = "4";
+                View(e, () => e.dsReport != null && e.dsReport.Tables.Count > 1);
+                esi = e.dsReport.Tables[0].Copy(); totals = e.dsReport.Tables[1].Copy();
+                e.Close();
+            });
+            // April: 10000 basic, 4000 house rent (40%), a gross of 14000, 175 ESI, 13825 net.
+            Assert.Equal(new[] { "Ravi Kumar April 10000 4000 14000 175 13825" }, register.Rows.Cast<DataRow>().Select(r => r["Employee"] + " " + r["SalMonthName"] + " "
+                + string.Join(" ", new[] { "BasicPayable", "HRA", "GrossSalary", "ESI", "NetSalary" }.Select(c => Convert.ToDecimal(r[c]).ToString("0.##")))));
+            Assert.Equal(new[] { "1 Ravi Kumar E-77 14000 175 175" }, esi.Rows.Cast<DataRow>().Select(r => r["Sr.No"] + " " + r["Employee"] + " " + r["ESIAccNo"] + " "
+                + string.Join(" ", new[] { "GrossSalary", "ESI", "Total" }.Select(c => Convert.ToDecimal(r[c]).ToString("0.##")))));
+            Assert.Equal(new[] { "Employees 1", "Wages 14000", "ESI 175", "Total 175" }, totals.Rows.Cast<DataRow>().Select(r => r["Field"] + " " + Convert.ToDecimal(r["Amount"]).ToString("0.##")));
+            Assert.Empty(dialogs);
+            // The pay slip's data (its print format's): the salary, its earnings and its deductions.
+            var slip = salary.wsGetReport(0, 4, long.Parse(year));
+            Assert.Equal("Ravi Kumar E001 13825", slip.Tables[0].Rows.Cast<DataRow>().Select(r => r["Employee"] + " " + r["Code"] + " " + Convert.ToDecimal(r["NetSalary"]).ToString("0.##")).Single());
+            Assert.Equal("HRA 4000", slip.Tables[1].Rows.Cast<DataRow>().Select(r => r["SalHeadName"] + " " + Convert.ToDecimal(r["SaleHeadAmount"]).ToString("0.##")).Single());
+            Assert.Equal("ESI 175", slip.Tables[2].Rows.Cast<DataRow>().Select(r => r["SalHeadName"] + " " + Convert.ToDecimal(r["SaleHeadAmount"]).ToString("0.##")).Single());
+        }
+
+        [Fact]
+        public void A_mail_account_kept_with_its_mails_is_read_back_on_the_mail_screen_and_deactivated()
+        {
+            // The account and a mail as the screen keeps them once downloaded (no mail server is reached here), its password encrypted.
+            var ws = new wsTrekkerWinServices.wsMailRetrival();
+            var a = ws.dsMailRetrive.Mail_Account.GetNewRow();
+            a.ServerName = "pop.dravevo.test"; a.UserName = "ravi"; a.Password = General.Encrypt("secret"); a.Protocol = "POP";
+            ws.dsMailRetrive.Mail_Account.AddRow(a);
+            ws.dsMailRetrive.Mail_Detail.Rows.Add(0L, 0L, "sita@suppliers.test", "Order 12", DateTime.Today, "Please send 20 Tea", "", 7L);
+            long account = ws.wsSaveData();
+            string[] listed = null; string body = null;
+            var dialogs = Closing(() =>
+            {
+                var f = Open<Dravevo.Utilities.frmMailRetrieves>("7713");
+                Field<Control>(f, "txtUserName").Text = "ravi"; Field<Control>(f, "txtPassword").Text = "secret";
+                f.GetType().GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { new KeyEventArgs(Keys.Alt | Keys.W) });
+                var grid = Field<C1.Win.C1FlexGrid.C1FlexGrid>(f, "dgMails");
+                listed = Enumerable.Range(grid.Rows.Fixed, grid.Rows.Count - grid.Rows.Fixed).Select(r => grid[r, "From"] + " " + grid[r, "Subject"]).ToArray();
+                body = ws.wsGetMailBody(7, (int)account);
+                f.Close();
+            });
+            Assert.Equal(new[] { "sita@suppliers.test Order 12" }, listed);
+            Assert.Equal("Please send 20 Tea", body);
+            Assert.Empty(dialogs);
+            // Deactivated, the account shows no mails but the screen's request to activate it.
+            ws.wsChangeAccountStatus("ravi", General.Encrypt("secret"), false);
+            dialogs = Closing(() =>
+            {
+                var f = Open<Dravevo.Utilities.frmMailRetrieves>("7713");
+                Field<Control>(f, "txtUserName").Text = "ravi"; Field<Control>(f, "txtPassword").Text = "secret";
+                f.GetType().GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { new KeyEventArgs(Keys.Alt | Keys.W) });
+                f.Close();
+            });
+            Assert.Equal(new[] { "Account Information: Please Activate The Account To See Mails" }, dialogs);
+        }
+
+        [Fact]
+        public void The_display_board_shows_the_days_sales_invoices_those_made_since_marked_new()
+        {
+            DataTable first = null, next = null;
+            Dravevo.Utilities.frmDisplay f = null;
+            var thrown = new List<string>();
+            System.Threading.ThreadExceptionEventHandler caught = (s, e) => thrown.Add(e.Exception.GetType().Name + ": " + e.Exception.Message);
+            Application.ThreadException += caught;
+            var dialogs = Closing(() =>
+            {
+                // The board stands alone: the tree opens it in the main page, and it shows itself as a window of its own.
+                Open<Dravevo.Utilities.frmDisplay>("7711");
+                for (var until = DateTime.Now.AddSeconds(10); f == null && DateTime.Now < until; System.Threading.Thread.Sleep(20))
+                {
+                    Application.DoEvents();
+                    f = Application.OpenForms.OfType<Dravevo.Utilities.frmDisplay>().FirstOrDefault(x => x.MdiParent == null && x.Visible);
+                }
+                for (int i = 0; i < 10; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+                first = Field<DataSet>(f, "dsDisplay").Tables[0].Copy();
+                Entry(new wsTrekkerWinServices.wsSalesInvoice(), "SINV", 1, "Ram Traders", 2, 45, 0, "");
+                f.GetType().GetMethod("GetData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
+                next = Field<DataSet>(f, "dsDisplay").Tables[0].Copy();
+            });
+            Closing(f.Close, true);
+            Application.ThreadException -= caught;
+            Assert.Empty(thrown);
+            Func<DataTable, string[]> rows = t => t.Rows.Cast<DataRow>().Select(r => r["Bill No"] + " " + r["Customer"] + " " + Convert.ToDecimal(r["Amount"]).ToString("0.##") + " " + r["IsNew"]).ToArray();
+            Assert.Equal(new[] { "SINV1 Ram Traders 189 0", "SINV2 Shyam Stores 141.75 0" }, rows(first));
+            Assert.Equal(new[] { "SINV1 Ram Traders 189 0", "SINV2 Shyam Stores 141.75 0", "SINV3 Ram Traders 90 1" }, rows(next));
+            Assert.Empty(dialogs);
+        }
+
+        [Fact]
+        public void A_dynamic_form_imported_gets_a_key_of_its_own_its_rights_naming_its_fields_new_keys()
+        {
+            // A form exported from another shop (key 10007): two fields (keys 31, 32) and a user's right to the second.
+            var ds = new VelveMex.DataSets.dsDynamicFrmExport();
+            ds.DynamicFrmTrn.Rows.Add(ds.DynamicFrmTrn.NewRow()); ds.DynamicFrmTrn.Rows[0]["PKFormId"] = 10007L; ds.DynamicFrmTrn.Rows[0]["AttrFormName"] = "Visitors";
+            foreach (var f in new[] { new object[] { 31L, "Name" }, new object[] { 32L, "Phone" } })
+            {
+                var r = ds.DynamicFrmDtl.NewRow(); r["PkAttrID"] = f[0]; r["FKFormID"] = 10007L; r["AttrLabel"] = f[1]; ds.DynamicFrmDtl.Rows.Add(r);
+            }
+            var right = ds.FormAttrUser_Rights.NewRow(); right["FKFormID"] = 10007L; right["FKAttrID"] = 32L; right["FKUserID"] = 1L; ds.FormAttrUser_Rights.Rows.Add(right);
+            var menu = ds.FormDtl.NewRow(); menu["PKFormID"] = 10007L; menu["FormDesc"] = "Visitors"; ds.FormDtl.Rows.Add(menu);
+            var ws = new wsTrekkerWinServices.wsDynamic();
+            long id = ws.wsImportDynamicForm(ds), again = ws.wsImportDynamicForm(ds);
+            // The form is in the menu of dynamic forms under its key (above the dynamic forms' 10000); imported again, it is replaced.
+            Assert.True(id > 10000);
+            Assert.Equal(id, again);
+            Assert.Equal(new[] { id + " Visitors" }, ws.wsDynamicFrmGet().Tables[0].Rows.Cast<DataRow>().Select(r => r["PKFormID"] + " " + r["FormDesc"]));
+            // Its user's right names the Phone field by the key the import gave it.
+            var rights = ws.wsGetControlRights(id).Tables[0];
+            Assert.Equal(1, rights.Rows.Count);
+            Assert.Equal("Phone", GlobalConnection.ExecuteQuery("SELECT AttrLabel FROM tblDynamicFrm_Dtl WHERE PKDynamicFrmDtlID = " + Convert.ToInt64(rights.Rows[0]["FKAttrID"])).Tables[0].Rows[0][0]);
+        }
+    }
+}
