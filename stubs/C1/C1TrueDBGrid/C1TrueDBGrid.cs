@@ -1,5 +1,6 @@
 // Stands in for ComponentOne C1.Win.C1TrueDBGrid.C1TrueDBGrid: the editing grid, raising its events from the DataGridView's.
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using C1.Win.C1TrueDBGrid.BaseGrid;
@@ -37,11 +38,13 @@ namespace C1.Win.C1TrueDBGrid
         {
             base.CurrentCellChanged += (s, e) =>
             {
-                if (CurrentCellAddress.Y == lastRow && CurrentCellAddress.X == lastCol) return;
+                // A list read anew (a reset, as DataTable.AcceptChanges gives) takes the current cell away while Mono's grid makes its rows
+                // again, then puts it back: C1's current row stays, no RowColChange (a handler that accepts the changes would loop).
+                if (CurrentCellAddress.Y < 0 || CurrentCellAddress.Y == lastRow && CurrentCellAddress.X == lastCol) return;
                 // C1's grid always has a current column (the first, before any other), so LastCol is never -1.
                 var a = new RowColChangeEventArgs(lastRow, Math.Max(lastCol, 0));
                 lastRow = CurrentCellAddress.Y; lastCol = CurrentCellAddress.X;
-                if (!binding) RowColChange?.Invoke(this, a);
+                if (!binding) AfterMove(() => RowColChange?.Invoke(this, a));
             };
             base.CellBeginEdit += (s, e) =>
             {
@@ -175,16 +178,30 @@ namespace C1.Win.C1TrueDBGrid
         }
 
         // As it adds that row Mono's grid moves to its first column: the current cell keeps the column it was moved to.
+        // A handler of the edited cell's AfterColUpdate, or of RowColChange, may read the list anew (DataTable.AcceptChanges), which
+        // rebuilds the rows: Mono's move takes the cell it goes to before it ends the edit, and raises CurrentCellChanged midway, then
+        // goes on with cells no longer in the grid. As C1's, the edit ends before the move, and RowColChange is raised once it is done.
         bool added; int moving;
+        readonly List<Action> afterMove = new List<Action>();
+        void AfterMove(Action raise) { if (moving > 0) afterMove.Add(raise); else raise(); }
         protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
         {
+            if (moving == 0 && IsCurrentCellInEditMode && (columnIndex != CurrentCellAddress.X || rowIndex != CurrentCellAddress.Y) && !EndEdit()) return false;
             if (moving++ == 0) added = false;
             bool moved;
-            try { moved = base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick); }
-            finally { moving--; }
-            if (moving > 0 || !added || rowIndex < 0 || columnIndex < 0 || CurrentCellAddress.X == columnIndex) return moved;
-            added = false;
-            return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+            Action[] raise = null;
+            try
+            {
+                moved = base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+                if (moving == 1 && added && rowIndex >= 0 && columnIndex >= 0 && CurrentCellAddress.X != columnIndex)
+                {
+                    added = false;
+                    moved = base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+                }
+            }
+            finally { if (--moving == 0) { raise = afterMove.ToArray(); afterMove.Clear(); } }
+            if (raise != null) foreach (var r in raise) r();
+            return moved;
         }
 
         // As C1's, the Delete key asks BeforeDelete for the selected rows; Mono's grid deletes them without UserDeletingRow.
