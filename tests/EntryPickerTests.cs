@@ -122,7 +122,7 @@ namespace Dravevo.Tests
         [Fact]
         public void A_sales_replacement_note_lists_a_return_to_be_replaced_in_its_return_grid_and_once_replaced_no_more()
         {
-            long ret = 0; int listed = -1, after = -1; string taken = null;
+            long ret = 0, ret2 = 0; int listed = -1, after = -1; string taken = null, shown = null, saved = null;
             InShop((main, customer) =>
             {
                 Entry(new wsTrekkerWinServices.wsTran("SRTN"), "SRTN", customer, 2, 'I', 1, General.gblstrDamagedID);
@@ -147,10 +147,48 @@ namespace Dravevo.Tests
                 var list = new dsInvoiceList();
                 new wsTrekkerWinServices.wsSalesReplacement().wsGetReturn(list, customer, true);
                 after = list.InvList.Count;
+                // Another return of 2 Tea to be replaced, and the note through its screen (Sale.SalesReplNote, node 387): the return
+                // picked in the Return Detail grid's Return No drop-down, 1 Tea picked in the Replacement Detail grid's product
+                // drop-down (Enter on its row), Ctrl+Z (the grid's total) and Save (Alt+S), its warning that the return amount
+                // differs from the replacement's answered.
+                ret2 = Entry(new wsTrekkerWinServices.wsTran("SRTN"), "SRTN", customer, 2, 'I', 1, General.gblstrReplID);
+                main.FormInfo("387");
+                Application.DoEvents();
+                var f = Application.OpenForms.OfType<Dravevo.Sale.SalesReplNote>().Single();
+                f.ucHeader.cboParty.Focus();
+                f.ucHeader.cboParty.SelectedValue = customer;
+                var returns = (Dravevo.User_Controls.ucDetail)typeof(Dravevo.Sale.SalesReplNote).GetField("ucReturn", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                Action<Dravevo.User_Controls.ucDetail, string, ZenroLor.BrironexDropDown, int> pick = (uc, column, dd, row) =>
+                {
+                    var grid = uc.dgInvDtl;
+                    grid.Focus();
+                    grid.CurrentCell = grid.Rows[0].Cells[grid.Columns.IndexOf(column)];
+                    grid.BeginEdit(true);
+                    Application.DoEvents();
+                    dd.Row = row;
+                    typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dd, new object[] { new KeyEventArgs(Keys.Enter) });
+                    Application.DoEvents();
+                };
+                pick(returns, "ReturnNo", returns.ddReturn, 0);
+                pick(f.ucDetail, "NameToDisplay", f.ucDetail.ddProductList, 1);
+                typeof(Control).GetMethod("OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f.ucDetail.dgInvDtl, new object[] { new KeyEventArgs(Keys.Control | Keys.Z) });
+                // Both grids shown (their rows in sight), captioned, and the amounts under them.
+                shown = string.Join(", ", new[] { returns, f.ucDetail }.Select(uc => uc.dgInvDtl.Caption + " " + uc.dgInvDtl.DisplayedRowCount(false)))
+                    + "; " + f.Controls.Find("txtReturnAmt", true)[0].Text + " " + f.Controls.Find("txtReplamt", true)[0].Text;
+                f.SetKeyDown(Keys.Alt | Keys.S);
+                f.Close();
+                var note = new wsTrekkerWinServices.wsSalesReplacement();
+                var id = note.wsGetIDList(new[] { "TranAlias" }, new object[] { "SGRN" }).Tables[0].Rows.Cast<DataRow>().Select(x => Convert.ToInt64(x["ID"])).Max();
+                note.wsGetData(Series("SGRN"), id);
+                saved = string.Join(", ", note.dsInvoice.Return.Rows.Cast<drDetail>().Select(x => "return " + x.ReturnNo + " " + x.ID + " " + x.NameToDisplay + " " + x.Qty.ToString("0")))
+                    + "; " + string.Join(", ", note.dsInvoice.Detail.Rows.Cast<drDetail>().Select(x => "replacement " + x.NameToDisplay.Trim() + " " + x.Qty.ToString("0") + " at " + x.Rate.ToString("0")))
+                    + "; " + note.dsInvoice.Transaction[0].InvTotalAmt.ToString("0");
             });
             Assert.Equal(1, listed);
             Assert.Equal(ret + " 1 3", taken);
             Assert.Equal(0, after);
+            Assert.Equal("Return Detail 2, Replacement Detail 3; 0 45.00", shown);
+            Assert.Equal("return SRTN3 " + ret2 + " Tea 2; replacement Tea 1 at 45; 45", saved);
         }
         [Fact]
         public void Job_Work_Issues_job_work_picker_lists_the_job_works_still_to_be_received_and_the_one_picked_is_the_issues()

@@ -162,9 +162,34 @@ namespace C1.Win.C1TrueDBGrid.BaseGrid
         public Style GroupStyle { get; set; } = new Style();
 
         public bool AlternatingRows { get; set; }
-        public string Caption { get; set; }
+        // C1's caption: a bar across the top of the grid, above the column headers, which are made as much taller, their texts below it.
+        string caption;
+        public string Caption
+        {
+            get { return caption; }
+            set { int band = CaptionBand; caption = value; ColumnHeadersHeight = Math.Max(4, ColumnHeadersHeight + CaptionBand - band); Invalidate(); }
+        }
+        int CaptionBand => string.IsNullOrEmpty(caption) ? 0 : Font.Height + 4;
         public int CaptionHeight { get; set; }
-        public int ColumnCaptionHeight { get { return ColumnHeadersHeight; } set { if (value > 0) ColumnHeadersHeight = Math.Max(4, value); } }
+        public int ColumnCaptionHeight { get { return ColumnHeadersHeight - CaptionBand; } set { if (value > 0) ColumnHeadersHeight = Math.Max(4, value) + CaptionBand; } }
+        protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
+        {
+            base.OnCellPainting(e);
+            if (e.Handled || e.RowIndex != -1 || CaptionBand == 0) return;
+            e.PaintBackground(e.CellBounds, false);
+            var r = Rectangle.FromLTRB(e.CellBounds.Left + 2, e.CellBounds.Top + CaptionBand, e.CellBounds.Right - 2, e.CellBounds.Bottom);
+            TextRenderer.DrawText(e.Graphics, Convert.ToString(e.FormattedValue), e.CellStyle.Font, r, e.CellStyle.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix);
+            e.Handled = true;
+        }
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (CaptionBand == 0 || !ColumnHeadersVisible) return;
+            var r = new Rectangle(0, 0, ClientSize.Width, CaptionBand);
+            e.Graphics.FillRectangle(SystemBrushes.InactiveCaption, r);
+            using (var bold = new Font(Font, FontStyle.Bold))
+                TextRenderer.DrawText(e.Graphics, caption, bold, r, SystemColors.InactiveCaptionText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPrefix);
+        }
         public int ColumnFooterHeight { get; set; }
         public bool ColumnFooters { get; set; }
         public bool ColumnHeaders { get { return ColumnHeadersVisible; } set { ColumnHeadersVisible = value; } }

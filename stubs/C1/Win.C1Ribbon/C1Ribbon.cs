@@ -205,6 +205,19 @@ namespace C1.Win.C1Ribbon
         public void BeginInit() { }
         public void EndInit() { }
 
+        // As C1's, the ribbon docks at the top of its parent above every other docked control: it stays at the back of the
+        // parent's z-order (docked first) as controls are added after it, so a control filling the form (the entry screens' gbBase)
+        // has the space under it, not the whole form, when the screens anchor and size their groups in it.
+        Control host;
+        protected override void OnParentChanged(EventArgs e)
+        {
+            base.OnParentChanged(e);
+            if (host != null) host.ControlAdded -= KeepBack;
+            host = Parent;
+            if (host != null) { host.ControlAdded += KeepBack; KeepBack(host, null); }
+        }
+        void KeepBack(object sender, ControlEventArgs e) { if (host.Controls.GetChildIndex(this) != host.Controls.Count - 1) host.Controls.SetChildIndex(this, host.Controls.Count - 1); }
+
         /// <summary>Every item of the ribbon: tabs' groups, the application menu and the toolbars.</summary>
         internal IEnumerable<RibbonItem> AllItems()
         {
