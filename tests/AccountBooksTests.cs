@@ -1,0 +1,185 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using SystemClass;
+using Xunit;
+
+namespace Dravevo.Tests
+{
+    /// <summary>
+    /// The account books of the SQL stand-in (stubs/SqlServer/ProcsBooks.cs) through the program's screens, on one shop: opening
+    /// balances (Cash 1000 Dr, State Bank 5000 Dr, Capital 6000 Cr), a credit sale of 450 to Ram Traders (the sales invoice's
+    /// service, its voucher posted by the program's own posting code), a cash payment of 500 and a cheque payment of 300 for rent
+    /// (the payment voucher screen). The trial balance, the ledger display, the bank reconciliation, System Maintenance's re-post
+    /// and the recalculation of the accounts' balances read them.
+    /// </summary>
+    [Collection("SqlServer")]
+    public class AccountBooksTests
+    {
+        readonly SqlServerFixture sql;
+        public AccountBooksTests(SqlServerFixture sql) { this.sql = sql; }
+
+        static readonly MethodInfo KeyDown = typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic);
+
+        // Accounts by their keys, as the shop inserts them.
+        const long Cash = 1, Bank = 2, Ram = 3, Sales = 4, Rent = 5, Capital = 6;
+
+        class Shop { public Dravevo.Base.frmMainPage Main; public string Db, Errors; public long SaleSeries, SaleId; }
+        static Shop shop;
+
+        /// <summary>The shop, made once for the class: a new database the program deploys, the admin logged in, the main page shown.</summary>
+        Shop Open()
+        {
+            if (shop != null) { DeployDatabaseTests.PointProgramAt(sql, shop.Db); return shop; }
+            var s = new Shop { Db = "Books" + Guid.NewGuid().ToString("N").Substring(0, 6) };
+            DeployDatabaseTests.PointProgramAt(sql, s.Db);
+            s.Errors = DeployDatabaseTests.ErrorsLogged(() =>
+            {
+                DeployDatabase.DeployDb.RunUpdateVersion("");
+                FirstRunTests.Login();
+                foreach (var q in new[] {
+                    "INSERT INTO tblAccGrp_Mas (AccountGroup, AccountGroupMaster, Type, PrintDtl) VALUES (N'Current Assets', 0, N'B', 1)",
+                    "INSERT INTO tblAccGrp_Mas (AccountGroup, AccountGroupMaster, PrintDtl) VALUES (N'Cash-in-hand', 1, 1)",
+                    "INSERT INTO tblAccGrp_Mas (AccountGroup, AccountGroupMaster, PrintDtl) VALUES (N'Bank Accounts', 1, 1)",
+                    "INSERT INTO tblAccGrp_Mas (AccountGroup, AccountGroupMaster, PrintDtl) VALUES (N'Sundry Debtors', 1, 1)",
+                    "INSERT INTO tblAccGrp_Mas (AccountGroup, AccountGroupMaster, Type, PrintDtl) VALUES (N'Sales Accounts', 0, N'T', 1)",
+                    "INSERT INTO tblAccGrp_Mas (AccountGroup, AccountGroupMaster, Type, PrintDtl) VALUES (N'Indirect Expenses', 0, N'P', 1)",
+                    "INSERT INTO tblAccGrp_Mas (AccountGroup, AccountGroupMaster, Type, PrintDtl) VALUES (N'Capital Account', 0, N'B', 1)",
+                    "INSERT INTO tblAccount_Mas (Account, FKAccGrpID, AccountGroup) VALUES (N'Cash', 2, N'Cash-in-hand')",
+                    "INSERT INTO tblAccount_Mas (Account, FKAccGrpID, AccountGroup) VALUES (N'State Bank', 3, N'Bank Accounts')",
+                    "INSERT INTO tblAccount_Mas (Account, FKAccGrpID, AccountGroup) VALUES (N'Ram Traders', 4, N'Sundry Debtors')",
+                    "INSERT INTO tblAccount_Mas (Account, FKAccGrpID, AccountGroup) VALUES (N'Sales', 5, N'Sales Accounts')",
+                    "INSERT INTO tblAccount_Mas (Account, FKAccGrpID, AccountGroup) VALUES (N'Rent', 6, N'Indirect Expenses')",
+                    "INSERT INTO tblAccount_Mas (Account, FKAccGrpID, AccountGroup) VALUES (N'Capital', 7, N'Capital Account')",
+                    "INSERT INTO tblAccount_Dtl (FKAccountID, FKLocationID, OpBal, OpCrDr) VALUES (1, 1, 1000, N'Dr')",
+                    "INSERT INTO tblAccount_Dtl (FKAccountID, FKLocationID, OpBal, OpCrDr) VALUES (2, 1, 5000, N'Dr')",
+                    "INSERT INTO tblAccount_Dtl (FKAccountID, FKLocationID, OpBal, OpCrDr) VALUES (6, 1, 6000, N'Cr')",
+                    "INSERT INTO tblTax_Mas (Code, Rate, TaxRate, FKSPPostAccID, FKTPostAccID) VALUES (N'T0', N'0', 0, 4, 4)",
+                    "INSERT INTO tblSysDefault (SysDefKey, SysDefValue, FKUserID) VALUES (N'AccCashInHand', N'1', 1)",
+                    "UPDATE tblSeries_Mas SET PostInAc = 1 WHERE TranAlias = N'SINV'" })
+                    GlobalConnection.ExecuteSQLQuery(q);
+                General.gblstrAccCashInHand = Cash;
+                s.Main = new Dravevo.Base.frmMainPage();
+                s.Main.Show();
+                new wsTrekkerWinServices.wsGeneralService().wsGetMsgDtl();
+                MastersScreenTests.EnterProduct(s.Main).Close();
+                // Twenty of Tea bought (posted nowhere), ten sold on credit to Ram Traders at 45, posting as its series does.
+                Func<string, long> series = alias => Convert.ToInt64(new wsTrekkerWinServices.wsGeneralService().wsGetSeriesList(alias, "0", DBNull.Value, 0, 'B', "").Tables[0].Rows[0]["PKSeriesID"]);
+                var purchase = new wsTrekkerWinServices.wsTran("PINV");
+                purchase.wsGetData(0, 0);
+                var h = purchase.dsInvoice.Transaction.GetNewRow();
+                h.FKSeriesID = series("PINV"); h.EntryDate = DateTime.Today; h.FKPartyID = 7; h.RefNo = "V-1"; h.PostInAc = false; h.FKLocationID = 1;
+                purchase.dsInvoice.Transaction.AddRow(h);
+                var d = purchase.dsInvoice.Detail.GetNewRow();
+                d.FKSeriesID = h.FKSeriesID; d.SrNo = 1; d.FKProdID = 1; d.NameToDisplay = "Tea"; d.Batch = "B1"; d.MRP = 50; d.Rate = 40; d.SaleRate = 45;
+                d.Qty = d.TotalQty = 20; d.StockFlag = 'I'; d.FKLocationID = 1;
+                purchase.dsInvoice.Detail.AddRow(d);
+                purchase.wsSaveData(true);
+                var sale = new wsTrekkerWinServices.wsSalesInvoice();
+                sale.wsGetData(0, 0);
+                h = sale.dsInvoice.Transaction.GetNewRow();
+                h.FKSeriesID = s.SaleSeries = series("SINV"); h.EntryDate = DateTime.Today; h.FKPartyID = 1; h.Party = "Ram Traders"; h.FKLocationID = 1;
+                h.PostInAc = true; h.AutoVerify = true; h.FKPostAccID = Ram; h.CreditAmt = 450;
+                sale.dsInvoice.Transaction.AddRow(h);
+                d = sale.dsInvoice.Detail.GetNewRow();
+                d.FKSeriesID = h.FKSeriesID; d.SrNo = 1; d.FKProdID = 1; d.NameToDisplay = "Tea"; d.Batch = "B1"; d.MRP = 50; d.Rate = 45; d.SaleRate = 45;
+                d.Qty = d.TotalQty = 10; d.StockFlag = 'O'; d.FKLocationID = 1; d.FKLotID = 1; d.FKTaxID = 1; d.TaxCalcMethod = 'T'; d.TotalAftDisc = d.TaxableAmt = 450;
+                sale.dsInvoice.Detail.AddRow(d);
+                h.NetAmt = h.TotalAmt = 450;
+                s.SaleId = sale.wsSaveData(true);
+                // The payment voucher screen (node 365): rent paid, 500 in cash, then 300 by a cheque on State Bank.
+                Payment("Cash", 500, null);
+                Payment("State Bank", 300, "123456");
+            });
+            return shop = s;
+        }
+
+        void Payment(string from, decimal amount, string cheque)
+        {
+            var main = Application.OpenForms.OfType<Dravevo.Base.frmMainPage>().First();
+            main.FormInfo("365");
+            Application.DoEvents();
+            var v = Application.OpenForms.OfType<Dravevo.Account.frmVouchers>().Single();
+            AccountsScreenTests.Cell(v.ucDetail.dgVoucherDtl, 0, "Account", "Rent");
+            AccountsScreenTests.Cell(v.ucDetail.dgVoucherDtl, 0, "Debit", amount.ToString());
+            AccountsScreenTests.Cell(v.ucDetail.dgVoucherDtl, 1, "Account", from);
+            if (cheque != null) AccountsScreenTests.Cell(v.ucDetail.dgVoucherDtl, 1, "ChequeNo", cheque);
+            v.SetKeyDown(Keys.Alt | Keys.S);
+            v.Close();
+        }
+
+        /// <summary>A report screen's View, as its button runs it, waited for until its background fetch is bound.</summary>
+        static void View(Dravevo.frmReportbaseNew f)
+        {
+            f.BaseViewData();
+            var worker = PayrollScreenTests.Field<System.ComponentModel.BackgroundWorker>(f, "bgWorker");
+            for (int i = 0; i < 500 && (worker.IsBusy || i < 5); i++) { System.Threading.Thread.Sleep(20); Application.DoEvents(); }
+        }
+
+        static T OpenNode<T>(string node) where T : Form
+        {
+            Application.OpenForms.OfType<Dravevo.Base.frmMainPage>().First().FormInfo(node);
+            Application.DoEvents();
+            return Application.OpenForms.OfType<T>().Last();
+        }
+
+        static string Money(object v) { return Convert.ToDecimal(v is DBNull ? 0m : v).ToString("0"); }
+
+        DataTable Select(string query)
+        {
+            using (var c = new SqlConnection(sql.ConnectionString(shop.Db)))
+            {
+                var tb = new DataTable();
+                new SqlDataAdapter(query, c).Fill(tb);
+                return tb;
+            }
+        }
+
+        [Fact]
+        public void The_trial_balance_shows_each_groups_balance_and_its_debits_agree_with_its_credits()
+        {
+            Open();
+            DataTable rows = null;
+            string errors = DeployDatabaseTests.ErrorsLogged(() =>
+            {
+                var f = OpenNode<Dravevo.Account.frmTrialBal>("425");
+                View(f);
+                rows = f.dsReport.Tables[0].Copy();
+                f.Close();
+            });
+            Func<string, string> group = name => rows.Rows.Cast<DataRow>().Where(r => r["AccountGroup"].ToString() == name).Select(r => Money(r["GrpAccDebit"]) + " Dr " + Money(r["GrpAccCredit"]) + " Cr").FirstOrDefault();
+            Assert.True(shop.Errors == "" && errors == "", shop.Errors + errors);
+            Assert.Equal("5650 Dr 0 Cr", group("Current Assets"));
+            Assert.Equal("0 Dr 450 Cr", group("Sales Accounts"));
+            Assert.Equal("800 Dr 0 Cr", group("Indirect Expenses"));
+            Assert.Equal("0 Dr 6000 Cr", group("Capital Account"));
+            Assert.Equal("6450 6450", Money(rows.Compute("Sum(GrpAccDebit)", "")) + " " + Money(rows.Compute("Sum(GrpAccCredit)", "")));
+        }
+
+        [Fact]
+        public void The_ledger_display_shows_each_voucher_of_an_account_with_the_running_balance()
+        {
+            Open();
+            string listed = null;
+            string errors = DeployDatabaseTests.ErrorsLogged(() =>
+            {
+                var f = OpenNode<Dravevo.Reports.frmLedgerDisplayRpt>("423");
+                var account = PayrollScreenTests.Field<Dravevo.Custom_Controls.cboAccountHost>(f, "cboAccount");
+                // The account picked from its list, as a user commits a pick.
+                var combo = (ComboBox)((Control)account.Control).Controls[1];
+                account.SetDropDownByID(Cash);
+                account.SelectedValue = Cash;
+                typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(combo, new object[] { EventArgs.Empty });
+                f.dtpFromDate.Value = DateTime.Today.AddDays(-7);
+                View(f);
+                listed = string.Join("; ", f.dsReport.Tables[0].Rows.Cast<DataRow>().Select(r => r["Vch Type"] + " " + Money(r["Debit"]) + "/" + Money(r["Credit"]) + " = " + Money(r["Bal"]) + " " + r["BalanceType"]));
+                f.Close();
+            });
+            Assert.True(errors == "", errors);
+            Assert.Equal("Opening Balance 1000/0 = 1000 Dr; Rent 0/500 = 500 Dr", listed);
+        }
+    }
+}
