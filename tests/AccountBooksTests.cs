@@ -59,9 +59,10 @@ namespace Dravevo.Tests
                     "INSERT INTO tblAccount_Dtl (FKAccountID, FKLocationID, OpBal, OpCrDr) VALUES (6, 1, 6000, N'Cr')",
                     "INSERT INTO tblTax_Mas (Code, Rate, TaxRate, FKSPPostAccID, FKTPostAccID) VALUES (N'T0', N'0', 0, 4, 4)",
                     "INSERT INTO tblSysDefault (SysDefKey, SysDefValue, FKUserID) VALUES (N'AccCashInHand', N'1', 1)",
+                    "INSERT INTO tblSysDefault (SysDefKey, SysDefValue, FKUserID) VALUES (N'BankGroup', N'3', 1)",
                     "UPDATE tblSeries_Mas SET PostInAc = 1 WHERE TranAlias = N'SINV'" })
                     GlobalConnection.ExecuteSQLQuery(q);
-                General.gblstrAccCashInHand = Cash;
+                General.gblstrAccCashInHand = Cash; General.gblintBankGroup = 3;
                 s.Main = new Dravevo.Base.frmMainPage();
                 s.Main.Show();
                 new wsTrekkerWinServices.wsGeneralService().wsGetMsgDtl();
@@ -106,7 +107,8 @@ namespace Dravevo.Tests
             AccountsScreenTests.Cell(v.ucDetail.dgVoucherDtl, 0, "Account", "Rent");
             AccountsScreenTests.Cell(v.ucDetail.dgVoucherDtl, 0, "Debit", amount.ToString());
             AccountsScreenTests.Cell(v.ucDetail.dgVoucherDtl, 1, "Account", from);
-            if (cheque != null) AccountsScreenTests.Cell(v.ucDetail.dgVoucherDtl, 1, "ChequeNo", cheque);
+            // The cheque's number on the bank's line, as the cheque picker of that cell gives it (its list shows no cheque here).
+            if (cheque != null) { v.dsBase.Tables["Voucher_Dtl"].Rows[1]["ChequeNo"] = cheque; v.dsBase.Tables["Voucher_Dtl"].Rows[1]["ChequeDate"] = DateTime.Today; }
             v.SetKeyDown(Keys.Alt | Keys.S);
             v.Close();
         }
@@ -180,6 +182,107 @@ namespace Dravevo.Tests
             });
             Assert.True(errors == "", errors);
             Assert.Equal("Opening Balance 1000/0 = 1000 Dr; Rent 0/500 = 500 Dr", listed);
+        }
+            static void Key(Form f, Keys k) { KeyDown.Invoke(f, new object[] { new KeyEventArgs(k) }); Application.DoEvents(); }
+
+        [Fact]
+        public void The_bank_reconciliation_links_the_cheque_payment_to_its_statement_line_which_takes_it_off_the_unreconciled_list()
+        {
+            Open();
+            string before = null, after = null, statement = null, reportBefore = null, reportAfter = null;
+            var ws = new wsTrekkerWinServices.wsBankReconciliation();
+            Func<string> report = () => string.Join("; ", ws.wsReconciliationReport(Bank, DateTime.Today.AddDays(-7), DateTime.Today).Tables[0].Rows.Cast<DataRow>()
+                .Select(r => r["SeqNo"] + " " + Money(r["Amount"]) + (Convert.ToInt32(r["SeqNo"]) == 2 ? " " + r["Narration"].ToString().Split(' ')[0] : "")));
+            string errors = DeployDatabaseTests.ErrorsLogged(() =>
+            {
+                reportBefore = report();
+                var f = OpenNode<Dravevo.Account.BankReconciliation>("374");
+                var bank = PayrollScreenTests.Field<Dravevo.Custom_Controls.cboAccount>(f, "cboBank");
+                bank.SetDropDownByID(Bank);
+                bank.SelectedValue = Bank;
+                PayrollScreenTests.Field<ZenroLor.BrironexDateTimePicker>(f, "dtpFromDate").Value = DateTime.Today.AddDays(-7);
+                Key(f, Keys.Alt | Keys.W);
+                // The statement's line, as the bank shows it and a user types it: 300 drawn today; selected, then linked (Alt+A) to
+                // the voucher picked from those not yet reconciled, with the screen's Link (Alt+W), and saved (Alt+S).
+                var lines = PayrollScreenTests.Field<DataSet>(f, "dsBankstmt").Tables[0];
+                var line = lines.NewRow();
+                line["BankDate"] = DateTime.Today; line["DebitAmt"] = 300m; line["CreditAmt"] = 0m; line["FKAccountID"] = Bank; line["ModeForm"] = 0;
+                lines.Rows.Add(line);
+                PayrollScreenTests.Field<ZenroLor.BrironexTrueDbGridNew>(f, "dgReconciliation").SelectedRows.Add(lines.Rows.IndexOf(line));
+                Key(f, Keys.Alt | Keys.A);
+                var open = PayrollScreenTests.Field<DataSet>(f, "dsVoucher").Tables[0];
+                before = string.Join("; ", open.Rows.Cast<DataRow>().Select(r => r["EntryNo"] + " " + Money(r["VoucherAmt"]) + " cheque " + r["ChequeNo"]));
+                PayrollScreenTests.Field<ZenroLor.BrironexComboBox>(f, "cboVoucher").SelectedValue = open.Rows[0]["PKVoucherID"];
+                Key(f, Keys.Alt | Keys.W);
+                Key(f, Keys.Alt | Keys.S);
+                f.Close();
+                after = string.Join("; ", ws.wsGetVoucher(Bank).Tables[0].Rows.Cast<DataRow>().Select(r => r["EntryNo"].ToString()));
+                statement = string.Join("; ", ws.wsGetBankStmt(Bank, DateTime.Today.AddDays(-7), DateTime.Today).Tables[0].Rows.Cast<DataRow>()
+                    .Select(r => r["ModeForm"] + ":" + r["Voucher"] + " " + Money(r["DebitAmt"]) + " voucher " + r["FKVoucherID"] + " cheque " + r["ChequeNo"] + " bal " + Money(r["Balance"]) + r["BalanceCrDr"]));
+                reportAfter = report();
+            });
+            Assert.True(errors == "", errors);
+            Assert.Equal("V_PY2 300 cheque 123456", before);
+            Assert.Equal("", after);
+            Assert.Equal("9:Balance As Per Account Books 0 voucher  cheque  bal 5000Cr; 1: 300 voucher 2 cheque 123456 bal 4700Cr; 10:Bank Opening Balance 0 voucher  cheque  bal 5000Cr", statement);
+            // The books hold 4700; until the statement clears the cheque, the bank holds 300 more.
+            Assert.Equal("1 4700; 2 300 V_PY2; 9 5000", reportBefore);
+            Assert.Equal("1 4700; 9 4700", reportAfter);
+        }
+
+        [Fact]
+        public void Re_posting_the_sales_invoices_of_a_period_makes_the_invoices_voucher_again_from_the_invoice()
+        {
+            Open();
+            Func<string> voucher = () => string.Join("; ", Select("SELECT FKAccountID, VoucherAmt FROM tblSalesInv_Voucher_Dtl").Rows.Cast<DataRow>()
+                .Select(r => r["FKAccountID"] + ":" + Money(r["VoucherAmt"])));
+            string saved = voucher(), lost = null;
+            string errors = DeployDatabaseTests.ErrorsLogged(() =>
+            {
+                // The voucher's lines lost, then System Maintenance's Re-Post Vouchers (it opens on Sales Invoice) over the week.
+                GlobalConnection.ExecuteSQLQuery("DELETE FROM tblSalesInv_Voucher_Dtl");
+                lost = voucher();
+                var f = OpenNode<Dravevo.CommonUI.Reposting>("6802");
+                PayrollScreenTests.Field<ZenroLor.BrironexDateTimePicker>(f, "dtpFromDate").Value = DateTime.Today.AddDays(-7);
+                PayrollScreenTests.Field<ZenroLor.BrironexDateTimePicker>(f, "dtpToDate").Value = DateTime.Today;
+                PayrollScreenTests.Field<ZenroLor.BrironexButton>(f, "btnRunReposting").PerformClick();
+                f.Close();
+            });
+            Assert.True(errors == "", errors);
+            Assert.Equal("3:-450; 4:450", saved);
+            Assert.Equal("", lost);
+            Assert.Equal(saved, voucher());
+        }
+
+        [Fact]
+        public void Recalculating_makes_a_voucher_whose_sides_differ_a_draft_and_gives_each_account_its_balance()
+        {
+            Open();
+            string listed = null;
+            long series = Convert.ToInt64(Select("SELECT PKSeriesID FROM tblSeries_Mas WHERE TranAlias = 'V_JR'").Rows[0][0]);
+            // A journal voucher kept with one side only (100 to Rent), as no screen would save it.
+            GlobalConnection.ExecuteSQLQuery("INSERT INTO tblVoucher_Trn (FKSeriesID, EntryNo, EntryDate, DraftMode, TranAlias) VALUES (" + series + ", 9, '" + DateTime.Today.ToString("yyyy-MM-dd") + "', 0, N'V_JR')");
+            long id = Select("SELECT PKVoucherID FROM tblVoucher_Trn").Rows.Cast<DataRow>().Max(r => Convert.ToInt64(r[0]));
+            GlobalConnection.ExecuteSQLQuery("INSERT INTO tblVoucher_Dtl (FKVoucherID, FKAccountID, VoucherAmt, FKLocationID) VALUES (" + id + ", 5, -100, 1)");
+            var grab = new Timer { Interval = 10 };
+            grab.Tick += (s, e) =>
+            {
+                var d = Application.OpenForms.OfType<Dravevo.Account.frmDiffInTrailBal>().FirstOrDefault(x => x.Modal);
+                if (d == null) return;
+                grab.Stop();
+                listed = string.Join("; ", PayrollScreenTests.Field<DataSet>(d, "dsDiffInTrailBal").Tables[0].Rows.Cast<DataRow>()
+                    .Select(r => r["Voucher"] + " Dr " + Money(r["Debit Amt"]) + " Cr " + Money(r["Credit Amt"])));
+                d.Close();
+            };
+            grab.Start();
+            // Difference In Trial Balance (node 7510): the vouchers whose sides differ, then the balances recalculated.
+            string errors = DeployDatabaseTests.ErrorsLogged(() => OpenNode<Dravevo.Account.frmDiffInTrailBal>("7510").Close());
+            grab.Dispose();
+            Assert.Equal("V_JR9 Dr 100 Cr 0", listed);
+            Assert.Equal("True", Select("SELECT DraftMode FROM tblVoucher_Trn WHERE PKVoucherID = " + id).Rows[0][0].ToString());
+            Assert.Equal("Cash 500 Dr; State Bank 4700 Dr; Ram Traders 450 Dr; Sales 450 Cr; Rent 800 Dr; Capital 6000 Cr",
+                string.Join("; ", Select("SELECT Account, CurrBal, CurrBalCrDr FROM tblAccount_Mas").Rows.Cast<DataRow>().Select(r => r[0] + " " + Money(r[1]) + " " + r[2])));
+            Assert.True(errors == "", errors);
         }
     }
 }
