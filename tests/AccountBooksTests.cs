@@ -165,7 +165,7 @@ namespace Dravevo.Tests
         public void The_ledger_display_shows_each_voucher_of_an_account_with_the_running_balance()
         {
             Open();
-            string listed = null;
+            string listed = null, summary = null;
             string errors = DeployDatabaseTests.ErrorsLogged(() =>
             {
                 var f = OpenNode<Dravevo.Reports.frmLedgerDisplayRpt>("423");
@@ -179,9 +179,16 @@ namespace Dravevo.Tests
                 View(f);
                 listed = string.Join("; ", f.dsReport.Tables[0].Rows.Cast<DataRow>().Select(r => r["Vch Type"] + " " + Money(r["Debit"]) + "/" + Money(r["Credit"]) + " = " + Money(r["Bal"]) + " " + r["BalanceType"]));
                 f.Close();
+                // The accounts' ledger (node 7511): each account's balance on its side, in its grid.
+                var all = OpenNode<Dravevo.Account.frmLedgerDisplay>("7511");
+                View(all);
+                var grid = (DataTable)all.fdgRpt.DataSource;
+                summary = string.Join("; ", grid.Rows.Cast<DataRow>().Select(r => r["Account"] + " " + Money(r["Debit"]) + "/" + Money(r["Credit"])));
+                all.Close();
             });
-            Assert.True(errors == "", errors);
+            Assert.True(errors == "" && DeployDatabaseTests.DialogsClosed == 0, errors + DeployDatabaseTests.DialogsClosed + " dialogs");
             Assert.Equal("Opening Balance 1000/0 = 1000 Dr; Rent 0/500 = 500 Dr", listed);
+            Assert.Equal("Capital 0/6000; Cash 500/0; Ram Traders 450/0; Rent 800/0; Sales 0/450; State Bank 4700/0", summary);
         }
             static void Key(Form f, Keys k) { KeyDown.Invoke(f, new object[] { new KeyEventArgs(k) }); Application.DoEvents(); }
 

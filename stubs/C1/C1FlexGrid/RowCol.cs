@@ -51,7 +51,8 @@ namespace C1.Win.C1FlexGrid
         public new string Format { get { return col?.DefaultCellStyle.Format; } set { if (col != null) col.DefaultCellStyle.Format = value; } }
         public new TextAlignEnum TextAlign { get { return base.TextAlign; } set { base.TextAlign = value; if (col != null) col.DefaultCellStyle.Alignment = CellStyle.ToAlignment(value); } }
         public new bool AllowEditing { get { return base.AllowEditing; } set { base.AllowEditing = value; if (col != null) col.ReadOnly = !value; } }
-        public new Type DataType { get { return base.DataType ?? col?.ValueType; } set { base.DataType = value; if (col != null) col.ValueType = value; } }
+        // As C1's, a column's DataType is kept in its own style, made as it is set (DrawGridLines then sets that style's border).
+        public new Type DataType { get { return base.DataType ?? col?.ValueType; } set { base.DataType = value; StyleNew.DataType = value; if (col != null) col.ValueType = value; } }
         public SortFlags Sort { get; set; }
         /// <summary>The column's value in a row.</summary>
         public object this[int row] { get { return grid.GetData(row, Index); } set { grid.SetData(row, Index, value); } }
