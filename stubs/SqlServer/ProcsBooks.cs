@@ -243,6 +243,7 @@ namespace SqlServerStandIn
                     {
                         // (@AddData: the statement's lines, @AccID, @FrmDt, @ToDt): the bank account's lines the period's statement shows
                         // replaced by those given, but for the deleted (ModeForm 2) and the balances (9, 10).
+                        if (TypeInfo.Text(val("AddData")) == "") throw new SqlError(201, "Procedure or function 'uspInsertBankStatement' expects parameter '@AddData', which was not supplied.");
                         var tb = Table("tblBankStatement");
                         long bank = ToLong(val("AccID"));
                         foreach (var old in tb.Rows.Cast<DataRow>().Where(x => ToLong(x["FKAccountID"]) == bank && Shown(x, date("FrmDt"), date("ToDt"))).ToList()) tb.Rows.Remove(old);
