@@ -82,6 +82,13 @@ namespace C1.Win.C1TrueDBGrid
             base.OnKeyDown(e);
         }
 
+        // Enter on the list's last row reaches the grid's own dialog key handling (which ends the edit there) and no KeyDown follows: it picks the row there too.
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            if (keyData == Keys.Enter && pick != null) { pick(); return true; }
+            return base.ProcessDialogKey(keyData);
+        }
+
         protected override void OnCellDoubleClick(DataGridViewCellEventArgs e)
         {
             base.OnCellDoubleClick(e);

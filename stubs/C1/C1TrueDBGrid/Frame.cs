@@ -78,7 +78,9 @@ namespace C1.Win.C1TrueDBGrid.BaseGrid
             try
             {
                 // The source first, then the member: Mono's grid, once shown, makes no columns for a member set before its source.
-                if (base.DataSource != dataSource) { base.DataMember = ""; base.DataSource = dataSource; }
+                // A new source leaves no current cell of the rows bound before (Mono's grid left it, and the next click, leaving
+                // that cell, ended the program: the bank reconciliation's View, then a click on its grid).
+                if (base.DataSource != dataSource) { CurrentCell = null; base.DataMember = ""; base.DataSource = dataSource; }
                 base.DataMember = dataMember ?? "";
             }
             finally { binding = false; }
