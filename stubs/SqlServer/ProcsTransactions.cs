@@ -22,8 +22,8 @@
 //   The payment counter's other payments (uspOtherPaymentsAddUpd, uspGetSavedOtherTran, uspDeleteOtherTran), in tblOtherPayments_Trn.
 //   The post-dated cheques still pending: paid, to post (uspPDCPaymentGetAll), received, to deposit (uspPDCDepositGetAll).
 //   A receipt's or payment's invoices still due, its drop-down and lines (uspSInvGetListRcptDtlGet, uspRcptCreditCardDtlGet, uspPInvGetListPayDtlGet).
-//   Not served, as reports the database computes across transactions: uspGetBankStatement, uspGetUniqueIdDiff,
-//   uspRecalAccBalance, uspGetVoucherAmtDifff, uspGetMaxSeqNo.
+//   Not served, as reports the database computes across transactions: uspGetUniqueIdDiff, uspGetMaxSeqNo (the bank statement,
+//   the vouchers whose sides differ and the accounts' balances recalculated: ProcsBooks.cs).
 using System;
 using System.Collections.Generic;
 using System.Data;
