@@ -17,10 +17,13 @@ namespace Dravevo.Tests
     /// and the recalculation of the accounts' balances read them.
     /// </summary>
     [Collection("SqlServer")]
-    public class AccountBooksTests
+    public class AccountBooksTests : IClassFixture<AccountBooksTests.Closer>
     {
         readonly SqlServerFixture sql;
-        public AccountBooksTests(SqlServerFixture sql) { this.sql = sql; }
+        public AccountBooksTests(SqlServerFixture sql, Closer closer) { this.sql = sql; }
+
+        /// <summary>Closes the shop's main page, with the screens it holds, as the class ends.</summary>
+        public sealed class Closer : IDisposable { public void Dispose() { if (shop != null) shop.Main.Dispose(); shop = null; } }
 
         static readonly MethodInfo KeyDown = typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic);
 
