@@ -160,19 +160,42 @@ namespace Dravevo.Tests
                 Rows(rows, "EntryDate", "Series", "NoOfBills", "CashSales", "CashSalesRet", "CashSalesNet", "CreditSales", "CreditSalesRet", "CreditSalesNet", "NetSales", "NoOfReturns"));
             Assert.Equal("1 0 800 800", Rows(bought, "NoOfBills", "CashPurchase", "CreditPurchase", "NetPurchase"));
         }
+        /// <summary>MISView's view i, as its Show runs it: the grid's rows.</summary>
+        static DataTable Mis(Dravevo.Reports.MISView mis, int i)
+        {
+            PayrollScreenTests.Field<ComboBox>(mis, "cboView").SelectedIndex = i;
+            PayrollScreenTests.Field<Button>(mis, "btnShow").PerformClick();
+            Application.DoEvents();
+            return (DataTable)PayrollScreenTests.Field<DataGridView>(mis, "dgView").DataSource;
+        }
+
+        [Fact]
+        public void The_MIS_views_sum_the_purchases_lines_by_category_brand_and_tax_and_the_sales_by_sales_person_and_tax()
+        {
+            GlobalConnection.ExecuteSQLQuery("UPDATE tblProd_Mas SET Brand = N'Leafy' WHERE PKProdID = 1");
+            Dialogs.Clear();
+            var mis = new Dravevo.Reports.MISView();
+            mis.Show();
+            string lines = "Qty Amount TaxAmt NetAmt";
+            string category = Rows(Mis(mis, 2), ("Category " + lines).Split(' ')), brand = Rows(Mis(mis, 3), ("Brand " + lines).Split(' '));
+            string tax = Rows(Mis(mis, 4), ("TaxCode TaxRate " + lines).Split(' ')), salesTax = Rows(Mis(mis, 6), ("TaxCode TaxRate " + lines).Split(' '));
+            string persons = Rows(Mis(mis, 5), "SalesPerson", "Bills", "CashAmt", "CreditAmt", "NetAmt");
+            mis.Close();
+            Assert.Empty(Dialogs);
+            Assert.Equal("General 20 800 0 800", category);
+            Assert.Equal("Leafy 20 800 0 800", brand);
+            Assert.Equal(" 0 20 800 0 800", tax);
+            Assert.Equal(" 3 180 135 405", persons);
+            Assert.Equal(" 0 9 405 0 405", salesTax);
+        }
+
         [Fact]
         public void The_MIS_views_sum_the_bills_by_vendor_date_and_user_and_the_items_by_category_with_their_stock()
         {
             Dialogs.Clear();
             var mis = new Dravevo.Reports.MISView();
             mis.Show();
-            Func<int, DataTable> show = i =>
-            {
-                PayrollScreenTests.Field<ComboBox>(mis, "cboView").SelectedIndex = i;
-                PayrollScreenTests.Field<Button>(mis, "btnShow").PerformClick();
-                Application.DoEvents();
-                return (DataTable)PayrollScreenTests.Field<DataGridView>(mis, "dgView").DataSource;
-            };
+            Func<int, DataTable> show = i => Mis(mis, i);
             string vendors = Rows(show(0), "Vendor", "Bills", "CreditAmt", "NetAmt"), bills = Rows(show(7), "Bills", "CashAmt", "CreditAmt", "NetAmt");
             string returns = Rows(show(8), "Bills", "NetAmt"), items = Rows(show(10), "Category", "Products", "SoldQty", "SaleValue", "StockQty", "StockValue");
             int notSold = show(11).Rows.Count;

@@ -4,7 +4,10 @@
 //   daily:    uspDailySalesReport, uspDailyPurchaseReport   a row a day and series of the invoices and returns, their amounts by
 //                              payment mode (Cash, Credit, Cheque, CreditCard: bills, returns, net) and discounts and tax (frmDailyRpt);
 //   MIS:      uspMisPurchVendWise, uspMisPurchDateWise, uspMisUserDateWiseCash, uspMisSalesReturnDateWise,
-//                              uspMisPurchReturnDateWise   the bills of a kind summed by vendor, date, or user and date (one rule);
+//                              uspMisPurchReturnDateWise, UspMisSalesSalesPerWise   the bills of a kind summed by vendor, date, user
+//                              and date, or sales person (one rule);
+//                              UspMisPurchCateWise, UspMisPurchBrandWise, UspMisPurchTaxWise, UspMisSalesTaxWise   the purchases'
+//                              (sales') lines summed by category, brand or tax (one rule);
 //                              uspMisItemCatgWise, uspMisItemNotSold   the products by category, those not sold, with their stock;
 //                              uspMisAccVoucherDtl   the vouchers' lines (MISView);
 //   bills:    uspMisSalesBillRpt, uspMisSalesBillRptIncSalesRtn, uspMisPurchaseBillRpt, uspMisPurchaseBillRptIncPurchaseRtn
@@ -79,13 +82,14 @@ namespace SqlServerStandIn
                 case "uspmisuserdatewisecash":
                 case "uspmissalesreturndatewise":
                 case "uspmispurchreturndatewise":
+                case "uspmissalessalesperwise":
                     {
                         // (@fromDate, @toDate, @SeriesFilter, @ProductFilter: the products' XML, entries holding a line of one): the bills of a
-                        // kind (purchases by vendor or date, sales by user and date, sales or purchase returns by date) summed on those columns:
-                        // Bills, GrossAmt, Discount (trade, scheme, lot and cash), TaxAmt, CashAmt, CreditAmt, ChequeAmt, CardAmt, NetAmt.
+                        // kind (purchases by vendor or date, sales by user and date or by sales person, sales or purchase returns by date) summed
+                        // on those columns: Bills, GrossAmt, Discount (trade, scheme, lot and cash), TaxAmt, CashAmt, CreditAmt, ChequeAmt, CardAmt, NetAmt.
                         string m = n.ToLowerInvariant();
-                        var aliases = m.Contains("salesreturn") ? AnSalesRtn : m.Contains("purchreturn") ? AnPurchaseRtn : m.Contains("userdate") ? AnSales : AnPurchase;
-                        var keys = m.EndsWith("vendwise") ? new[] { "Vendor" } : m.Contains("userdate") ? new[] { "User", "EntryDate" } : new[] { "EntryDate" };
+                        var aliases = m.Contains("salesreturn") ? AnSalesRtn : m.Contains("purchreturn") ? AnPurchaseRtn : m.Contains("userdate") || m.Contains("salesper") ? AnSales : AnPurchase;
+                        var keys = m.EndsWith("vendwise") ? new[] { "Vendor" } : m.Contains("userdate") ? new[] { "User", "EntryDate" } : m.Contains("salesper") ? new[] { "SalesPerson" } : new[] { "EntryDate" };
                         var prods = list("ProductFilter");
                         var entries = AnEntries(aliases, date("fromDate"), date("toDate"), list("SeriesFilter")).Where(x => prods == null || AnLines(x).Any(l => In(prods, l["FKProdID"])));
                         var f = AnFacts(entries, false, 'I', AnM("Bills", (x, l) => 1), AnM("GrossAmt", (x, l) => Num(Get(x.E, "GrossAmt"))),
@@ -94,6 +98,26 @@ namespace SqlServerStandIn
                             AnM("CardAmt", (x, l) => Num(Get(x.E, "CreditCardAmt"))), AnM("NetAmt", (x, l) => Num(Get(x.E, "NetAmt"))));
                         f.Columns["Party"].ColumnName = "Vendor";
                         var sums = new[] { "Bills", "GrossAmt", "Discount", "TaxAmt", "CashAmt", "CreditAmt", "ChequeAmt", "CardAmt", "NetAmt" };
+                        AnSend(AnPick(AnGroup(f, keys, sums), keys.Concat(sums)), string.Join(", ", keys.Select(Col)));
+                        return true;
+                    }
+                case "uspmispurchcatewise":
+                case "uspmispurchbrandwise":
+                case "uspmispurchtaxwise":
+                case "uspmissalestaxwise":
+                    {
+                        // (@fromDate, @toDate, @ProductFilter, @LocationFilter: XML, the lines' products and locations, @SeriesFilter): the
+                        // purchases' (sales') lines summed by their product's Category, its Brand, or their tax (TaxCode: the tax master's code,
+                        // TaxRate: the line's rate): Qty, FreeQty, Amount (after discounts), TaxAmt, NetAmt (the amount with its tax).
+                        string m = n.ToLowerInvariant();
+                        var keys = m.EndsWith("catewise") ? new[] { "Category" } : m.EndsWith("brandwise") ? new[] { "Brand" } : new[] { "TaxCode", "TaxRate" };
+                        var prods = list("ProductFilter"); var locs = list("LocationFilter");
+                        var f = AnFacts(AnEntries(m.Contains("sales") ? AnSales : AnPurchase, date("fromDate"), date("toDate"), list("SeriesFilter")), true, 'I',
+                            AnM("TaxRate", (x, l) => Num(Get(l, "TaxRate")) != 0 ? Num(Get(l, "TaxRate")) : ToDecimal(AnName("Tax", Get(l, "FKTaxID"), "TaxRate"))),
+                            AnM("Qty", (x, l) => Num(Get(l, "Qty"))), AnM("FreeQty", (x, l) => Num(Get(l, "FreeQty"))), AnM("Amount", (x, l) => AnValue(l)),
+                            AnM("TaxAmt", (x, l) => Num(Get(l, "TaxAmt"))), AnM("NetAmt", (x, l) => AnValue(l) + Num(Get(l, "TaxAmt"))));
+                        f = Copy(f, f.Rows.Cast<DataRow>().Where(x => In(prods, x["FKProdID"]) && In(locs, x["FKLocationID"])));
+                        var sums = new[] { "Qty", "FreeQty", "Amount", "TaxAmt", "NetAmt" };
                         AnSend(AnPick(AnGroup(f, keys, sums), keys.Concat(sums)), string.Join(", ", keys.Select(Col)));
                         return true;
                     }
@@ -924,7 +948,7 @@ namespace SqlServerStandIn
                         var lineCols = new Dictionary<string, object> { { "SrNo", ToLong(Get(l, "SrNo")) }, { "PKID", l[Pk(l.Table)] }, { "FKProdID", ToLong(Get(l, "FKProdID")) },
                             { "NameToDisplay", AnText(Get(l, "NameToDisplay"), p == null ? null : p["NameToDisplay"]) }, { "Batch", Get(l, "Batch") }, { "Color", Get(l, "Color") },
                             { "MRP", Num(Get(l, "MRP")) }, { "ExpiryDate", Get(l, "ExpiryDate") }, { "FKLotID", ToLong(Get(l, "FKLotID")) }, { "FKLocationID", ToLong(Get(l, "FKLocationID")) },
-                            { "Rate", Num(Get(l, "Rate")) }, { "RateUnitDesc", Get(l, "RateUnitDesc") }, { "QtyUnitDesc", Get(l, "QtyUnitDesc") }, { "TaxCode", Get(l, "Code") }, { "CostRate", AnCost(l) } };
+                            { "Rate", Num(Get(l, "Rate")) }, { "RateUnitDesc", Get(l, "RateUnitDesc") }, { "QtyUnitDesc", Get(l, "QtyUnitDesc") }, { "TaxCode", AnText(Get(l, "Code"), AnName("Tax", Get(l, "FKTaxID"), "Code")) }, { "CostRate", AnCost(l) } };
                         if (p != null)
                         {
                             lineCols["Product"] = p["Product"]; lineCols["ProdAlias"] = p["Alias"]; lineCols["Brand"] = p["Brand"]; lineCols["Strength"] = p["Strength"]; lineCols["ShelfID"] = p["ShelfID"];
