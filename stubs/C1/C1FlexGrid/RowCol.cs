@@ -136,10 +136,12 @@ namespace C1.Win.C1FlexGrid
             set { if (grid.DataSource == null) grid.ColumnCount = Math.Max(0, value - Fixed); }
         }
         public Column this[int i] => i < Fixed ? header : Wrap(grid.BaseColumns[i - Fixed]);
+        // As C1's, whose search starts at the fixed column, which has no name: the empty name is that column.
         public Column this[string name]
         {
             get
             {
+                if (Fixed > 0 && string.IsNullOrEmpty(name)) return header;
                 foreach (DataGridViewColumn c in grid.BaseColumns) if (string.Equals(Wrap(c).Name, name, StringComparison.OrdinalIgnoreCase)) return Wrap(c);
                 foreach (DataGridViewColumn c in grid.BaseColumns) if (string.Equals(c.HeaderText, name, StringComparison.OrdinalIgnoreCase)) return Wrap(c);
                 throw new ArgumentException("Column not found: " + name);
