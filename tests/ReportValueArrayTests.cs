@@ -100,5 +100,34 @@ namespace Dravevo.Tests
             Assert.Equal("270 270", summary);
             Assert.Empty(dialogs);
         }
+
+        /// <summary>
+        /// JioMoney Notification (7633) lists the card transactions kept (none is written here: the reader is a stand-in) of its
+        /// period, yesterday to today, of the state it starts with (Success), then of all (All).
+        /// </summary>
+        [Fact]
+        public void The_JioMoney_notifications_list_the_transactions_of_the_period_of_the_state_picked()
+        {
+            string all = null, success = null;
+            var dialogs = OnScreen("7633", screen =>
+            {
+                Func<int, string> day = n => "'" + DateTime.Today.AddDays(-n).ToString("yyyy-MM-dd") + "'";
+                foreach (var row in new[] { "N'R1', " + day(0) + ", N'Success', 50", "N'R2', " + day(1) + ", N'Fail', 60", "N'R3', " + day(5) + ", N'Success', 70" })
+                    SystemClass.GlobalConnection.ExecuteSQLQuery("INSERT INTO tblJioMoneyNotification (Rrefno, TransDate, TransState, TransactionAmount) VALUES (" + row + ")");
+                Func<string> view = () =>
+                {
+                    screen.BaseViewData();
+                    var worker = PayrollScreenTests.Field<System.ComponentModel.BackgroundWorker>(screen, "bgWorker");
+                    for (int i = 0; i < 200 && (worker.IsBusy || i < 5); i++) { System.Threading.Thread.Sleep(20); Application.DoEvents(); }
+                    return Rows(screen.dsReport, "Rrefno", "TransState", "TransactionAmount");
+                };
+                success = view();
+                ((ZenroLor.ComboBoxRibbon)((Dravevo.Reports.frmJioMoneyNotification)screen).cboTransState.Control).ComboBox.SelectedIndex = 2;
+                all = view();
+            });
+            Assert.Equal("R2 Fail 60; R1 Success 50", all);
+            Assert.Equal("R1 Success 50", success);
+            Assert.Empty(dialogs);
+        }
     }
 }

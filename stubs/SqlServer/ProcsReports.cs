@@ -6,6 +6,8 @@
 //                              uspGetCustomerPostAccList, uspGetVendorPostAccList   the accounts the parties post to, for their Account node;
 //   pickers: uspInvoiceSeries   the invoices of the invoice summary's picker; uspGetUniqeIDQry   a product's unique ids with the
 //                              transactions they came in and went out by (the unique id query, the facilities' old unique ids);
+//   JioMoney: uspJioMoneyNotificationGet, uspJioMoneyRefNoGet   the card transactions kept in tblJioMoneyNotification
+//                              (none is written here: the card reader is a stand-in) of a period, state and reference;
 //   others:  uspGetQueryConnection   a saved query's step (frmQuery); uspReSequenceTrasaction   a transaction's entries numbered
 //                              again (frmResequence, the System Maintenance's Resequence Entry No.).
 // The reports computed across transactions are not served (README, "Procedures left unserved").
@@ -126,6 +128,26 @@ namespace SqlServerStandIn
                         });
                         return true;
                     }
+                case "uspjiomoneynotificationget":
+                    {
+                        // (@FromDate, @ToDate; @TransState: Success, Fail, All or none; @RefNo: none for all): the JioMoney card
+                        // transactions of tblJioMoneyNotification dated in the period, of that state and reference, by date.
+                        var tb = Table("tblJioMoneyNotification");
+                        string state = TypeInfo.Text(val("TransState")).Trim(), refNo = TypeInfo.Text(val("RefNo")).Trim();
+                        Emit(tb, tb.Rows.Cast<DataRow>().Where(r => JioInPeriod(r, val)
+                            && (state == "" || state == "All" || TypeInfo.Text(r["TransState"]).Trim() == state) && (refNo == "" || TypeInfo.Text(r["Rrefno"]).Trim() == refNo))
+                            .OrderBy(r => DateOf(r["TransDate"])));
+                        return true;
+                    }
+                case "uspjiomoneyrefnoget":
+                    {
+                        // (@EntryNo, @FromDate, @ToDate): the JioMoney reference of the transaction of that entry number in the period.
+                        var tb = Table("tblJioMoneyNotification");
+                        var r = tb.Rows.Cast<DataRow>().FirstOrDefault(x => TypeInfo.Text(x["EntryNo"]).Trim() == TypeInfo.Text(val("EntryNo")).Trim()
+                            && JioInPeriod(x, val));
+                        Scalar("Rrefno", r == null ? null : r["Rrefno"]);
+                        return true;
+                    }
                 case "uspgetqueryconnection":
                     {
                         // (@QueryID, @StepID): the query's line of that step, as the query designer saves it, with its Connection and
@@ -162,6 +184,13 @@ namespace SqlServerStandIn
                     }
             }
             return false;
+        }
+
+        /// <summary>Whether a JioMoney transaction is dated within @FromDate and @ToDate (their days).</summary>
+        static bool JioInPeriod(DataRow r, Func<string, object> val)
+        {
+            var d = DateOf(r["TransDate"]).Date;
+            return d >= DateOf(val("FromDate")).Date && d <= DateOf(val("ToDate")).Date;
         }
 
         /// <summary>The values a filter gives: a comma list ("1,2", "'Soap','Oil'") or the filter buttons' XML of PKID rows; null for none.</summary>
