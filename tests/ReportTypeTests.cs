@@ -8,7 +8,8 @@ namespace Dravevo.Tests
 {
     /// <summary>
     /// Report screens' View as the program tree opens them: the Report Type (the base's cboReportType, laid into the screen's
-    /// ribbon) lists the types the screen reads from it and View reports through the type picked; the product group detail
+    /// ribbon) lists the types the screen reads from it and View reports through the type picked, and the screen opens on the
+    /// type last viewed in it, never on another report's; the product group detail
     /// shows the products with their lots summed by MRP; the voucher list shows its grid. One database, logged in once, with
     /// Tea (through its screen) of which 20 were bought (through the purchase invoice's service), for the class.
     /// </summary>
@@ -82,6 +83,25 @@ namespace Dravevo.Tests
             Assert.StartsWith("L L (Detail)", detail);
             Assert.StartsWith("S S (Summary)", summary);
             Assert.Empty(dialogs);
+        }
+
+        [Fact]
+        public void A_report_screen_opens_on_the_report_type_last_viewed_in_it_and_not_on_another_reports()
+        {
+            object again = null, vat = null;
+            OnScreen("438", screen =>
+            {
+                var combo = ((ZenroLor.ComboBoxRibbon)screen.cboReportType.Control).ComboBox;
+                combo.SelectedIndex = 1;
+                View(screen);
+                combo.SelectedIndex = 0;
+                View(screen);
+            });
+            OnScreen("438", screen => again = screen.cboReportType.SelectedValue);
+            // The VAT tax detail lists Quarterly, Monthly, Yearly: the purchase report's Summary is no type of its.
+            OnScreen("7023", screen => vat = screen.cboReportType.SelectedValue);
+            Assert.Equal("S", again);
+            Assert.Equal("M", vat);
         }
 
         [Fact]

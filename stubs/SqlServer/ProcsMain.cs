@@ -6,7 +6,8 @@
 //                              uspUpdate<Pur|Sales><Order|Challn|Return>DueQty   each line of a period's entries due its quantity
 //                              less that of the lines brought from it;
 //   the masters' saves and checks (a new tax code, a tax's references, aliases, duplicates, captions, discounts, series periods,
-//   bookings, roles), the user master and the login's reads of a user (its billing locations, its employee's user, password,
+//   bookings, roles), the reports' saved filter values (one a report, parameter and user), the user master and the login's
+//   reads of a user (its billing locations, its employee's user, password,
 //   company defaults), the system maintenance jobs (change series, category, merge masters, close the year), the query
 //   screen (tables, columns, a query run), the mail and SMS schedules and queues (tblMailDtl_Mas, tblRALBETODtl_Mas), and
 //   the lookups of the entries' lines and imports (lots, unique ids, barcodes, packing, vouchers, links of imported masters).
@@ -325,6 +326,26 @@ namespace SqlServerStandIn
                         var tb = Master("RptParameter");
                         Emit(tb, tb.Rows.Cast<DataRow>().Where(r => string.Equals(TypeInfo.Text(r["ReptName"]), TypeInfo.Text(val("RptName")), StringComparison.OrdinalIgnoreCase)));
                         return true;
+                    }
+                case "usprptparameterget":
+                    {
+                        // (@RptName, @UserID): the values the user saved for the report's filters (tblRptParameter_Dtl), which its Load
+                        // restores; another report's (a report type its list lacks) are not its.
+                        var tb = Master("RptParameter");
+                        Emit(tb, tb.Rows.Cast<DataRow>().Where(r => string.Equals(TypeInfo.Text(r["ReptName"]), TypeInfo.Text(val("RptName")), StringComparison.OrdinalIgnoreCase)
+                            && TypeInfo.Text(r["FKUserID"]) == TypeInfo.Text(val("UserID"))));
+                        return true;
+                    }
+                case "usprptparameteraddupd":
+                    {
+                        // (@AddData: rows of ReptName, ParameterName, ParameterValue, FKUserID): each takes the place of the user's saved
+                        // value of that parameter of the report, then is stored as the family's AddUpd stores rows (false: the name patterns).
+                        var tb = Master("RptParameter");
+                        foreach (DataTable xt in ReadRows(TypeInfo.Text(val("AddData"))).Tables)
+                            foreach (DataRow x in xt.Rows)
+                                foreach (var old in tb.Rows.Cast<DataRow>().Where(r => new[] { "ReptName", "ParameterName", "FKUserID" }.All(c => string.Equals(TypeInfo.Text(r[c]), TypeInfo.Text(x[c]), StringComparison.OrdinalIgnoreCase))).ToList())
+                                    tb.Rows.Remove(old);
+                        return false;
                     }
                 case "uspgetshelfdetail": Emit(Master("Shelf"), Master("Shelf").Rows.Cast<DataRow>()); return true;
                 case "uspgetrightsfordesktopwindow":
