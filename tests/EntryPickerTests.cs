@@ -82,7 +82,7 @@ namespace Dravevo.Tests
             InShop((main, customer) =>
             {
                 ret = Entry(new wsTrekkerWinServices.wsTran("SRTN"), "SRTN", customer, 2, 'I', 1, General.gblstrDamagedID);
-                // A return to be replaced is the replacement note's, not the credit note's.
+                // A Replacement line is goods given (the notes' ReplAmt), no return to clear.
                 Entry(new wsTrekkerWinServices.wsTran("SRTN"), "SRTN", customer, 1, 'I', 1, General.gblstrReplID);
                 main.FormInfo(((int)General.Transactions.SalesCreditNote).ToString());
                 Application.DoEvents();
@@ -125,8 +125,9 @@ namespace Dravevo.Tests
             long ret = 0, ret2 = 0; int listed = -1, after = -1; string taken = null, shown = null, saved = null;
             InShop((main, customer) =>
             {
-                Entry(new wsTrekkerWinServices.wsTran("SRTN"), "SRTN", customer, 2, 'I', 1, General.gblstrDamagedID);
-                ret = Entry(new wsTrekkerWinServices.wsTran("SRTN"), "SRTN", customer, 3, 'I', 1, General.gblstrReplID);
+                // A Replacement line is goods given (the notes' ReplAmt), no return to replace.
+                Entry(new wsTrekkerWinServices.wsTran("SRTN"), "SRTN", customer, 2, 'I', 1, General.gblstrReplID);
+                ret = Entry(new wsTrekkerWinServices.wsTran("SRTN"), "SRTN", customer, 3, 'I', 1, General.gblstrDamagedID);
                 var ws = new wsTrekkerWinServices.wsSalesReplacement();
                 ws.wsGetData(0, 0);
                 var h = ws.dsInvoice.Transaction.GetNewRow();
@@ -147,11 +148,10 @@ namespace Dravevo.Tests
                 var list = new dsInvoiceList();
                 new wsTrekkerWinServices.wsSalesReplacement().wsGetReturn(list, customer, true);
                 after = list.InvList.Count;
-                // Another return of 2 Tea to be replaced, and the note through its screen (Sale.SalesReplNote, node 387): the return
-                // picked in the Return Detail grid's Return No drop-down, 1 Tea picked in the Replacement Detail grid's product
-                // drop-down (Enter on its row), Ctrl+Z (the grid's total) and Save (Alt+S), its warning that the return amount
-                // differs from the replacement's answered.
-                ret2 = Entry(new wsTrekkerWinServices.wsTran("SRTN"), "SRTN", customer, 2, 'I', 1, General.gblstrReplID);
+                // Another return, of 1 damaged Tea, and the note through its screen (Sale.SalesReplNote, node 387): the return picked in
+                // the Return Detail grid's Return No drop-down, 1 Tea picked in the Replacement Detail grid's product drop-down (Enter on
+                // its row), the amounts shown as the lines are entered, and Save (Alt+S).
+                ret2 = Entry(new wsTrekkerWinServices.wsTran("SRTN"), "SRTN", customer, 1, 'I', 1, General.gblstrDamagedID);
                 main.FormInfo("387");
                 Application.DoEvents();
                 var f = Application.OpenForms.OfType<Dravevo.Sale.SalesReplNote>().Single();
@@ -171,7 +171,6 @@ namespace Dravevo.Tests
                 };
                 pick(returns, "ReturnNo", returns.ddReturn, 0);
                 pick(f.ucDetail, "NameToDisplay", f.ucDetail.ddProductList, 1);
-                typeof(Control).GetMethod("OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f.ucDetail.dgInvDtl, new object[] { new KeyEventArgs(Keys.Control | Keys.Z) });
                 // Both grids shown (their rows in sight), captioned, and the amounts under them.
                 shown = string.Join(", ", new[] { returns, f.ucDetail }.Select(uc => uc.dgInvDtl.Caption + " " + uc.dgInvDtl.DisplayedRowCount(false)))
                     + "; " + f.Controls.Find("txtReturnAmt", true)[0].Text + " " + f.Controls.Find("txtReplamt", true)[0].Text;
@@ -187,8 +186,8 @@ namespace Dravevo.Tests
             Assert.Equal(1, listed);
             Assert.Equal(ret + " 1 3", taken);
             Assert.Equal(0, after);
-            Assert.Equal("Return Detail 2, Replacement Detail 3; 0 45.00", shown);
-            Assert.Equal("return SRTN3 " + ret2 + " Tea 2; replacement Tea 1 at 45; 45", saved);
+            Assert.Equal("Return Detail 2, Replacement Detail 3; 45.00 45.00", shown);
+            Assert.Equal("return SRTN3 " + ret2 + " Tea 1; replacement Tea 1 at 45; 45", saved);
         }
         [Fact]
         public void Job_Work_Issues_job_work_picker_lists_the_job_works_still_to_be_received_and_the_one_picked_is_the_issues()

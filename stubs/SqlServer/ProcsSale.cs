@@ -509,7 +509,7 @@ namespace SqlServerStandIn
             var tr = Trans.First(x => x.Aliases.Contains(alias));
             var lines = TranTable(tr, "Detail", false);
             var r = new DataTable("InvList");
-            if (lines != null) foreach (DataColumn c in lines.Columns) r.Columns.Add(c.ColumnName, c.DataType);
+            if (lines != null) foreach (DataColumn c in lines.Columns) r.Columns.Add(c.ColumnName, c.DataType).ExtendedProperties["Scale"] = c.ExtendedProperties["Scale"];
             foreach (var c in new[] { "ID", "FKSeriesID", "SrNo" }) if (!r.Columns.Contains(c)) r.Columns.Add(c, typeof(long));
             foreach (var c in new[] { kind + "No", (name ?? kind) + "No", "DocType" }) if (!r.Columns.Contains(c)) r.Columns.Add(c, typeof(string));
             foreach (var c in new[] { kind + "Date", (name ?? kind) + "Date" }) if (!r.Columns.Contains(c)) r.Columns.Add(c, typeof(DateTime));

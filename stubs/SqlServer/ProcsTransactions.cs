@@ -850,12 +850,12 @@ namespace SqlServerStandIn
                     {
                         // (@FKPartyID, @ForReplacement, @TranAlias, @FKLocationID): the party's returns' lines (SRTN; a purchase's, PRTN) still
                         // due, as a credit (debit) note's or an invoice's Clear Return takes them by FKChallanID, FKChallanSrID, ChallanSrNo and
-                        // a replacement note's return grid by their ID, FKSeriesID, SrNo: with ForReplacement those of the replacement return
-                        // types (ReturnTypeID, of tblReturnType_Mas: Replacement, MRP To MRP Replacement), else the others.
+                        // a replacement note's return grid (@ForReplacement) by their ID, FKSeriesID, SrNo: in either the lines of the return
+                        // types other than the replacement ones (ReturnTypeID, of tblReturnType_Mas: Replacement, MRP To MRP Replacement), the
+                        // goods returned, as the notes count them (ReturnAmt; a Replacement line is goods given, their ReplAmt).
                         var types = Table("tblReturnType_Mas");
                         var repl = types.Rows.Cast<DataRow>().Where(x => TypeInfo.Text(x["ReturnTypeDesc"]).Trim().EndsWith("Replacement")).Select(x => ToLong(x["PKReturnTypeID"])).ToList();
-                        bool forRepl = TypeInfo.ToBool(val("ForReplacement"));
-                        Pending(n.ToLowerInvariant() == "usppurinvgetreturn" ? "PRTN" : "SRTN", "Challan", arg, "Return", l => repl.Contains(ToLong(Field(l, "ReturnTypeID"))) == forRepl);
+                        Pending(n.ToLowerInvariant() == "usppurinvgetreturn" ? "PRTN" : "SRTN", "Challan", arg, "Return", l => !repl.Contains(ToLong(Field(l, "ReturnTypeID"))));
                         return true;
                     }
                 case "uspgetjobworkdata":
