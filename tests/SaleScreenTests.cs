@@ -11,24 +11,29 @@ namespace Dravevo.Tests
     /// <summary>
     /// A sales invoice through its own screen on a new database, behind the licence check: entered (the header's
     /// customer list, the lines grid's product list, a typed quantity) and saved, found again by the screen's navigation,
-    /// edited and saved, then deleted with its own keys (Alt+S, Alt+Up, Alt+D).
+    /// edited and saved, then deleted with its own keys (Alt+S, Alt+Up, Alt+D); a credit customer's invoice after New
+    /// (Alt+N) and a blank line left for the adding row below it.
     /// </summary>
     [Collection("SqlServer")]
-    public class SaleScreenTests
+    public class SaleScreenTests : IClassFixture<SaleScreenTests.Shop>
     {
         readonly SqlServerFixture sql;
-        public SaleScreenTests(SqlServerFixture sql) { this.sql = sql; }
+        public SaleScreenTests(SqlServerFixture sql, Shop shop) { this.sql = sql; }
 
-        [Fact]
-        public void An_invoice_is_entered_found_by_navigation_edited_saved_and_deleted_through_its_screen()
+        /// <summary>Closes the shop's main page, with the screens it holds, as the class ends.</summary>
+        public sealed class Shop : IDisposable { public void Dispose() { if (main != null) main.Dispose(); main = null; } }
+
+        static Dravevo.Base.frmMainPage main;
+        static long customer, credit;
+
+        /// <summary>
+        /// The shop, made once: Ram Traders (cash) and Sham Stores (30 days' credit), as the customer master saves them; the
+        /// product, through its screen; five of it brought in by a purchase, as the purchase screen's service saves one. Runs
+        /// body with the sales invoice's screen open (its node in the tree), closing it after; the delete's confirmation and
+        /// the product entry's question as it closes are answered Yes, any other dialog closed.
+        /// </summary>
+        void OnInvoice(Action<Dravevo.Sale.SalesInvoice> body)
         {
-            DeployDatabaseTests.PointProgramAt(sql, "SaleScr" + Guid.NewGuid().ToString("N").Substring(0, 6));
-            var ws = new wsTrekkerWinServices.wsSalesInvoice();
-            long series = 0, id = 0;
-            bool saveOffered = false;
-            string found = null, refAfterEdit = null;
-            int left = -1;
-            // The delete's confirmation and the product entry's question as it closes are answered Yes; any other dialog is closed.
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
@@ -38,20 +43,24 @@ namespace Dravevo.Tests
             timer.Start();
             try
             {
-                using (var main = new Dravevo.Base.frmMainPage())
+                if (main == null)
                 {
+                    main = new Dravevo.Base.frmMainPage();
                     main.Show();
+                    DeployDatabaseTests.PointProgramAt(sql, "SaleScr" + Guid.NewGuid().ToString("N").Substring(0, 6));
                     DeployDatabase.DeployDb.RunUpdateVersion("");
                     FirstRunTests.Login();
-
-                    // A customer, as its master saves one; the product, through its screen; five of it brought in by a
-                    // purchase, as the purchase screen's service saves one.
-                    var customers = new wsTrekkerWinServices.wsCustomerService();
-                    customers.wsGetUniqueData(0);
-                    var c = customers.dsParty.Transaction.NewRow();
-                    c["Customer"] = c["Party"] = "Ram Traders"; c["Status"] = 'A';
-                    customers.dsParty.Transaction.Rows.Add(c);
-                    long customer = customers.wsSaveData();
+                    Func<string, int, long> party = (name, days) =>
+                    {
+                        var customers = new wsTrekkerWinServices.wsCustomerService();
+                        customers.wsGetUniqueData(0);
+                        var c = customers.dsParty.Transaction.NewRow();
+                        c["Customer"] = c["Party"] = name; c["Status"] = 'A'; c["CreditDays"] = days;
+                        customers.dsParty.Transaction.Rows.Add(c);
+                        return customers.wsSaveData();
+                    };
+                    customer = party("Ram Traders", 0);
+                    credit = party("Sham Stores", 30);
                     MastersScreenTests.EnterProduct(main).Close();
                     var purchase = new wsTrekkerWinServices.wsTran("PINV");
                     purchase.wsGetData(0, 0);
@@ -64,55 +73,116 @@ namespace Dravevo.Tests
                     d.Qty = d.TotalQty = 5; d.StockFlag = 'I'; d.FKLocationID = 1;
                     purchase.dsInvoice.Detail.AddRow(d);
                     purchase.wsSaveData(true);
-
-                    // The invoice, as a user enters it: the customer from the header's list, the product from the lines
-                    // grid's list (its line then takes one), the quantity typed over that, Alt+S.
-                    main.FormInfo(((int)General.Transactions.SalesInvoice).ToString());
-                    Application.DoEvents();
-                    var invoice = Application.OpenForms.OfType<Dravevo.Sale.SalesInvoice>().Single();
-                    saveOffered = invoice.rbtnSave.Enabled;
-                    invoice.ucHeader.cboParty.Focus();
-                    invoice.ucHeader.cboParty.SelectedValue = customer;
-                    var grid = (DataGridView)invoice.ucDetail.dgInvDtl;
-                    Action<string, string> type = (column, text) =>
-                    {
-                        grid.Focus();
-                        grid.CurrentCell = grid[grid.Columns.Cast<DataGridViewColumn>().First(x => x.DataPropertyName == column).Index, 0];
-                        Application.DoEvents();
-                        grid.BeginEdit(true);
-                        if (text != null) { grid.EditingControl.Text = text; grid.NotifyCurrentCellDirty(true); grid.EndEdit(); }
-                    };
-                    type("NameToDisplay", null);
-                    var products = invoice.ucDetail.ddProductList;
-                    products.CurrentCell = products.Rows[1].Cells.Cast<DataGridViewCell>().First(x => x.Visible);
-                    typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(products, new object[] { new KeyEventArgs(Keys.Enter) });
-                    type("Qty", "2");
-                    invoice.SetKeyDown(Keys.Alt | Keys.S);
-                    series = Convert.ToInt64(invoice.dsBase.Tables[0].Rows[0]["FKSeriesID"]);
-
-                    invoice.SetKeyDown(Keys.Alt | Keys.Up);
-                    id = Convert.ToInt64(invoice.dsBase.Tables[0].Rows[0]["PKInvID"]);
-                    found = invoice.dsBase.Tables[0].Rows[0]["EntryNo"] + " " + string.Join(", ", invoice.dsBase.Tables["Detail"].Rows.Cast<DataRow>().Select(r => r["NameToDisplay"].ToString().Trim() + " " + Convert.ToDecimal(r["Qty"]).ToString("0"))) + " net " + Convert.ToDecimal(invoice.dsBase.Tables[0].Rows[0]["NetAmt"]).ToString("0");
-                    invoice.ucHeader.txtRefNo.Focus();
-                    invoice.ucHeader.txtRefNo.Text = "R-2";
-                    invoice.ucDetail.dgInvDtl.Focus();
-                    invoice.SetKeyDown(Keys.Alt | Keys.S);
-                    ws.wsGetData(series, id);
-                    refAfterEdit = ws.dsInvoice.Transaction[0].RefNo;
-
-                    invoice.SetKeyDown(Keys.Alt | Keys.Up);
-                    invoice.SetKeyDown(Keys.Alt | Keys.D);
-                    ws.wsGetData(series, id);
-                    left = ws.dsInvoice.Transaction.Count;
-                    invoice.Close();
                 }
+                main.FormInfo(((int)General.Transactions.SalesInvoice).ToString());
+                Application.DoEvents();
+                var invoice = Application.OpenForms.OfType<Dravevo.Sale.SalesInvoice>().Single();
+                try { body(invoice); }
+                finally { invoice.Close(); }
             }
             finally { timer.Stop(); timer.Dispose(); }
+        }
+
+        /// <summary>The customer picked in the header's list, the product in the lines grid's list (its line then takes one), the quantity typed over that.</summary>
+        static void Enter(Dravevo.Sale.SalesInvoice invoice, long party, string qty)
+        {
+            invoice.ucHeader.cboParty.Focus();
+            invoice.ucHeader.cboParty.SelectedValue = party;
+            var grid = (DataGridView)invoice.ucDetail.dgInvDtl;
+            Action<string, string> type = (column, text) =>
+            {
+                grid.Focus();
+                grid.CurrentCell = grid[grid.Columns.Cast<DataGridViewColumn>().First(x => x.DataPropertyName == column).Index, 0];
+                Application.DoEvents();
+                grid.BeginEdit(true);
+                if (text != null) { grid.EditingControl.Text = text; grid.NotifyCurrentCellDirty(true); grid.EndEdit(); }
+            };
+            type("NameToDisplay", null);
+            var products = invoice.ucDetail.ddProductList;
+            products.CurrentCell = products.Rows[1].Cells.Cast<DataGridViewCell>().First(x => x.Visible);
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(products, new object[] { new KeyEventArgs(Keys.Enter) });
+            type("Qty", qty);
+        }
+
+        [Fact]
+        public void An_invoice_is_entered_found_by_navigation_edited_saved_and_deleted_through_its_screen()
+        {
+            long series = 0, id = 0;
+            bool saveOffered = false;
+            string found = null, refAfterEdit = null;
+            int left = -1;
+            OnInvoice(invoice =>
+            {
+                var ws = new wsTrekkerWinServices.wsSalesInvoice();
+                saveOffered = invoice.rbtnSave.Enabled;
+                Enter(invoice, customer, "2");
+                invoice.SetKeyDown(Keys.Alt | Keys.S);
+                series = Convert.ToInt64(invoice.dsBase.Tables[0].Rows[0]["FKSeriesID"]);
+
+                invoice.SetKeyDown(Keys.Alt | Keys.Up);
+                id = Convert.ToInt64(invoice.dsBase.Tables[0].Rows[0]["PKInvID"]);
+                found = string.Join(", ", invoice.dsBase.Tables["Detail"].Rows.Cast<DataRow>().Select(r => r["NameToDisplay"].ToString().Trim() + " " + Convert.ToDecimal(r["Qty"]).ToString("0"))) + " net " + Convert.ToDecimal(invoice.dsBase.Tables[0].Rows[0]["NetAmt"]).ToString("0");
+                invoice.ucHeader.txtRefNo.Focus();
+                invoice.ucHeader.txtRefNo.Text = "R-2";
+                invoice.ucDetail.dgInvDtl.Focus();
+                invoice.SetKeyDown(Keys.Alt | Keys.S);
+                ws.wsGetData(series, id);
+                refAfterEdit = ws.dsInvoice.Transaction[0].RefNo;
+
+                invoice.SetKeyDown(Keys.Alt | Keys.Up);
+                invoice.SetKeyDown(Keys.Alt | Keys.D);
+                ws.wsGetData(series, id);
+                left = ws.dsInvoice.Transaction.Count;
+            });
             Assert.True(saveOffered);
             Assert.True(id > 0);
-            Assert.Equal("1 Tea 2 net 90", found);
+            Assert.Equal("Tea 2 net 90", found);
             Assert.Equal("R-2", refAfterEdit);
             Assert.Equal(0, left);
+        }
+
+        [Fact]
+        public void The_credit_customer_of_the_last_invoice_picked_again_after_New_is_saved_on_credit()
+        {
+            string shown = null, saved = null;
+            OnInvoice(invoice =>
+            {
+                Enter(invoice, credit, "1");
+                invoice.SetKeyDown(Keys.Alt | Keys.S);
+                invoice.SetKeyDown(Keys.Alt | Keys.N);
+                Enter(invoice, credit, "1");
+                shown = invoice.ucHeader.txtCreditDays.Text;
+                invoice.SetKeyDown(Keys.Alt | Keys.S);
+                var ws = new wsTrekkerWinServices.wsSalesInvoice();
+                var last = ws.wsGetIDList(new[] { "TranAlias" }, new object[] { "SINV" }).Tables[0].Rows.Cast<DataRow>().Select(x => Convert.ToInt64(x["ID"])).Max();
+                ws.wsGetData(Convert.ToInt64(invoice.dsBase.Tables[0].Rows[0]["FKSeriesID"]), last);
+                var t = ws.dsInvoice.Transaction[0];
+                saved = (t.Credit ? "credit " + t.CreditAmt.ToString("0") : "") + (t.Cash ? "cash " + t.CashAmt.ToString("0") : "");
+            });
+            Assert.Equal("30", shown);
+            Assert.Equal("credit 45", saved);
+        }
+
+        [Fact]
+        public void Moving_from_a_blank_line_down_to_the_new_row_is_no_fault()
+        {
+            int lines = -1;
+            Exception moved = null;
+            OnInvoice(invoice =>
+            {
+                // The line begun on the adding row and left without a product, then the cell below it (Down, or Tab past its last column).
+                var grid = (DataGridView)invoice.ucDetail.dgInvDtl;
+                int name = grid.Columns.Cast<DataGridViewColumn>().First(x => x.DataPropertyName == "NameToDisplay").Index;
+                grid.Focus();
+                grid.CurrentCell = grid[name, 0];
+                Application.DoEvents();
+                grid.BeginEdit(true);
+                lines = invoice.dsBase.Tables["Detail"].Rows.Count;
+                try { grid.CurrentCell = grid[name, 1]; }
+                catch (Exception ex) { moved = ex; }
+            });
+            Assert.Equal(1, lines);
+            Assert.Null(moved);
         }
     }
 }

@@ -110,7 +110,7 @@ namespace Dravevo.User_Controls
                     {
                         // A row without a product has no batch or color to pick, so the picker
                         // buttons on those cells are turned off instead.
-                        if (dtDetail[((C1TrueDBGrid)dgInvDtl).Row].FKProdID > 0)
+                        if (((C1TrueDBGrid)dgInvDtl).Row < dtDetail.Count && dtDetail[((C1TrueDBGrid)dgInvDtl).Row].FKProdID > 0)
                         {
                             SetEditControls();
                             ((ToolStrip)ParentTran.stbarBase).Items[0].Text = "Vendor Margin : " + SwilConvert.ToString(dtDetail[((C1TrueDBGrid)dgInvDtl).Row].VendorMargin) + "Customer Margin : " + SwilConvert.ToString(dtDetail[((C1TrueDBGrid)dgInvDtl).Row].CustomerMargin) + "Gross Margin : " + SwilConvert.ToString(dtDetail[((C1TrueDBGrid)dgInvDtl).Row].MRPMargin);

@@ -727,6 +727,8 @@ namespace Dravevo.User_Controls
                     if (DocType != 'M')
                     {
                         cboParty.Enabled = true;
+                        // A new entry's party is a change even when it is the last entry's (its credit days), as the receipt's header has it.
+                        cboParty.OldValue = 0;
                     }
 
                     if (DocType == 'S')
