@@ -53,7 +53,7 @@ namespace Dravevo.Tests
                         continue;
                     }
                     if (f is frmDetailGridmsg)
-                        refused.Add(ctl(f, "lblMessege").Text.Trim() + ": " + string.Join("; ", PayrollScreenTests.Field<DataSet>(f, "dsGrid").Tables[0].Rows.Cast<DataRow>().Select(r => r["Message"])));
+                        refused.Add(ctl(f, "lblMessege").Text.Trim() + ": " + string.Join("; ", PayrollScreenTests.Field<DataSet>(f, "dsGrid").Tables[0].Rows.Cast<DataRow>().Select(r => r["Message"].ToString().Trim())));
                     f.Close();
                 }
             };

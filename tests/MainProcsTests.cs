@@ -61,7 +61,7 @@ namespace Dravevo.Tests
                     if (entry(f)) continue;
                     var mb = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                     var grid = Controls(f).OfType<DataGridView>().FirstOrDefault();
-                    shown.Add(f.Text + ": " + (mb != null ? mb.GetValue(f) : grid == null ? "" : string.Join("; ", grid.Rows.Cast<DataGridViewRow>()
+                    shown.Add(f.Text + ": " + (mb != null ? Convert.ToString(mb.GetValue(f)).Trim() : grid == null ? "" : string.Join("; ", grid.Rows.Cast<DataGridViewRow>()
                         .Select(r => string.Join(" ", r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value).Trim()).Where(x => x != ""))).Where(x => x != ""))));
                     f.Close();
                 }

@@ -34,7 +34,7 @@ namespace Dravevo.Tests
                 foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                 {
                     if (f is frmDetailGridmsg)
-                        refused.Add(string.Join("; ", PayrollScreenTests.Field<DataSet>(f, "dsGrid").Tables[0].Rows.Cast<DataRow>().Select(r => r["Message"])));
+                        refused.Add(string.Join("; ", PayrollScreenTests.Field<DataSet>(f, "dsGrid").Tables[0].Rows.Cast<DataRow>().Select(r => r["Message"].ToString().Trim())));
                     // The screen's question as it closes ("Do You Want To Quit") answered Yes.
                     var yes = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes");
                     if (yes != null) yes.PerformClick(); else f.Close();

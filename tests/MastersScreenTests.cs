@@ -152,7 +152,7 @@ namespace Dravevo.Tests
                         continue;
                     }
                     var mb = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    dialogs.Add(f.Text + ": " + (mb != null ? mb.GetValue(f) : ""));
+                    dialogs.Add(f.Text + ": " + (mb != null ? Convert.ToString(mb.GetValue(f)).Trim() : ""));
                     var yes = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes");
                     if (yes != null) yes.PerformClick(); else f.Close();
                 }

@@ -90,7 +90,9 @@ namespace Dravevo.Tests
                 Assert.True(keys.Count > 700, keys.Count + " keys found");
                 var missing = keys.Where(k => GlobalError.gbldsMsgDtl.Tables[0].Rows.Find(k) == null).ToList();
                 Assert.True(missing.Count == 0, "no row for: " + string.Join(", ", missing));
-                Assert.Equal("Account Balances Recalculated Successfully", GlobalError.GetMessage("RecalSuc"));
+                Assert.Equal(" Account Balances Recalculated Successfully", GlobalError.GetMessage("RecalSuc"));
+                // Each text begins with a space, as the built-in ones do: the callers join them as "," + text and drop two characters.
+                Assert.Empty(GlobalError.gbldsMsgDtl.Tables[0].Rows.Cast<System.Data.DataRow>().Where(r => !r["Message"].ToString().StartsWith(" ")).Select(r => r["PKMsgKey"]));
             }
             finally { GlobalError.gbldsMsgDtl = oldMsgDtl; }
         }

@@ -41,8 +41,8 @@ namespace Dravevo.Tests
                     var mb = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                     var grid = f.GetType().GetField("dsGrid", BindingFlags.NonPublic | BindingFlags.Instance);
                     if (listing)
-                        dialogs.Add(f.Text + ": " + (mb != null ? mb.GetValue(f) : grid != null ? string.Join(", ", ((DataSet)grid.GetValue(f)).Tables.Cast<DataTable>()
-                            .Where(t => t.Columns.Contains("Message")).SelectMany(t => t.Rows.Cast<DataRow>()).Select(r => r["Message"])) : ""));
+                        dialogs.Add(f.Text + ": " + Convert.ToString(mb != null ? mb.GetValue(f) : grid != null ? string.Join(", ", ((DataSet)grid.GetValue(f)).Tables.Cast<DataTable>()
+                            .Where(t => t.Columns.Contains("Message")).SelectMany(t => t.Rows.Cast<DataRow>()).Select(r => r["Message"].ToString().Trim())) : "").Trim());
                     var yes = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes");
                     if (yes != null) yes.PerformClick(); else f.Close();
                 }

@@ -41,7 +41,7 @@ namespace Dravevo.Tests
                 foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !(f is Inventory.ProductMaster)).ToList())
                 {
                     var text = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-                    shown.Add(text == null ? f.Text : Convert.ToString(text.GetValue(f)));
+                    shown.Add(text == null ? f.Text : Convert.ToString(text.GetValue(f)).Trim());
                     f.Close();
                 }
             };

@@ -40,7 +40,7 @@ namespace Dravevo.Tests
                 foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                 {
                     var mb = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    string text = mb != null ? mb.GetValue(f) as string : "";
+                    string text = mb != null ? Convert.ToString(mb.GetValue(f)).Trim() : "";
                     if (quit && text == "Do You Want To Quit") { f.DialogResult = DialogResult.Yes; continue; }
                     shown.Add(f.Text + ": " + text); f.Close();
                 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Reflection;
@@ -12,7 +13,7 @@ namespace Dravevo.Tests
     /// A sales invoice through its own screen on a new database, behind the licence check: entered (the header's
     /// customer list, the lines grid's product list, a typed quantity) and saved, found again by the screen's navigation,
     /// edited and saved, then deleted with its own keys (Alt+S, Alt+Up, Alt+D); a credit customer's invoice after New
-    /// (Alt+N) and a blank line left for the adding row below it.
+    /// (Alt+N) and a blank line left for the adding row below it; a save with no customer refused.
     /// </summary>
     [Collection("SqlServer")]
     public class SaleScreenTests : IClassFixture<SaleScreenTests.Shop>
@@ -25,12 +26,14 @@ namespace Dravevo.Tests
 
         static Dravevo.Base.frmMainPage main;
         static long customer, credit;
+        static readonly List<string> refused = new List<string>();
 
         /// <summary>
         /// The shop, made once: Ram Traders (cash) and Sham Stores (30 days' credit), as the customer master saves them; the
         /// product, through its screen; five of it brought in by a purchase, as the purchase screen's service saves one. Runs
         /// body with the sales invoice's screen open (its node in the tree), closing it after; the delete's confirmation and
-        /// the product entry's question as it closes are answered Yes, any other dialog closed.
+        /// the product entry's question as it closes are answered Yes, any other dialog closed (a refused save's list of
+        /// messages kept in refused).
         /// </summary>
         void OnInvoice(Action<Dravevo.Sale.SalesInvoice> body)
         {
@@ -38,7 +41,10 @@ namespace Dravevo.Tests
             timer.Tick += (s, e) =>
             {
                 foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !(f is Inventory.ProductMaster)).ToList())
+                {
+                    if (f is frmDetailGridmsg) refused.Add(string.Join("; ", PayrollScreenTests.Field<DataSet>(f, "dsGrid").Tables[0].Rows.Cast<DataRow>().Select(r => r["Message"])));
                     if (f.Text == "Confirm Delete" || f.Text == "Alert") f.DialogResult = DialogResult.Yes; else f.Close();
+                }
             };
             timer.Start();
             try
@@ -183,6 +189,21 @@ namespace Dravevo.Tests
             });
             Assert.Equal(1, lines);
             Assert.Null(moved);
+        }
+
+        [Fact]
+        public void A_save_with_no_customer_is_refused_with_its_messages_whole()
+        {
+            OnInvoice(invoice =>
+            {
+                // A line entered, then the header's customer cleared.
+                Enter(invoice, 0, "1");
+                invoice.ucHeader.cboParty.Focus();
+                invoice.ucHeader.cboParty.SelectedIndex = -1;
+                refused.Clear();
+                invoice.SetKeyDown(Keys.Alt | Keys.S);
+            });
+            Assert.Equal(new[] { "Customer Cannot Be Empty" }, refused);
         }
     }
 }
