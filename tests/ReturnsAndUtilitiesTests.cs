@@ -65,6 +65,8 @@ namespace Dravevo.Tests
             General.gblstrCompanyName = "Dravevo Stores"; General.gblstrCompanyAdd = "1 Mall Road"; General.gblstrStation = "Jaipur"; General.gblstrLIC1 = "TIN-1";
             GlobalConnection.ExecuteSQLQuery("INSERT INTO tblTax_Mas (Rate, Code, Description, TaxDescription, AppliedOn, TaxType, TaxRate) VALUES (N'5', N'SV1', N'Output VAT @ 5', N'Output VAT @ 5', N'S', N'VAT', 5)");
             GlobalConnection.ExecuteSQLQuery("INSERT INTO tblTax_Mas (Rate, Code, Description, TaxDescription, AppliedOn, TaxType, TaxRate) VALUES (N'5', N'PV1', N'Input VAT @ 5', N'Input VAT @ 5', N'P', N'VAT', 5)");
+            // The taxes cached from an earlier class's database go (its count of the list's updates may equal this one's).
+            General.gbldsTax = null;
             Closing(() =>
             {
                 Func<string, long> customer = name =>
