@@ -26,6 +26,8 @@ namespace Dravevo.Tests
         public sealed class Closer : IDisposable { public void Dispose() { if (shop != null) shop.Main.Dispose(); shop = null; } }
 
         static readonly MethodInfo KeyDown = typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic);
+        // A key the grid's editing box passes up to the grid, as Tab.
+        static readonly MethodInfo DialogKey = typeof(DataGridView).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic);
 
         // Accounts by their keys, as the shop inserts them.
         const long Cash = 1, Bank = 2, Ram = 3, Sales = 4, Rent = 5, Capital = 6;
@@ -199,7 +201,7 @@ namespace Dravevo.Tests
         public void The_bank_reconciliation_links_the_cheque_payment_to_its_statement_line_which_takes_it_off_the_unreconciled_list()
         {
             Open();
-            string before = null, after = null, statement = null, reportBefore = null, reportAfter = null;
+            string before = null, typed = null, after = null, statement = null, reportBefore = null, reportAfter = null;
             var ws = new wsTrekkerWinServices.wsBankReconciliation();
             Func<string> report = () => string.Join("; ", ws.wsReconciliationReport(Bank, DateTime.Today.AddDays(-7), DateTime.Today).Tables[0].Rows.Cast<DataRow>()
                 .Select(r => r["SeqNo"] + " " + Money(r["Amount"]) + (Convert.ToInt32(r["SeqNo"]) == 2 ? " " + r["Narration"].ToString().Split(' ')[0] : "")));
@@ -212,18 +214,26 @@ namespace Dravevo.Tests
                 bank.SelectedValue = Bank;
                 PayrollScreenTests.Field<ZenroLor.BrironexDateTimePicker>(f, "dtpFromDate").Value = DateTime.Today.AddDays(-7);
                 Key(f, Keys.Alt | Keys.W);
-                // The statement's line, as the bank shows it and a user types it: 300 drawn today; selected, then linked (Alt+A) to
-                // the voucher picked from those not yet reconciled, with the screen's Link (Alt+W), and saved (Alt+S).
+                // ReImport (Alt+T) lists the account's vouchers as statement lines; those not yet reconciled, as Link With Account
+                // (Alt+A) offers them (Alt+F leaves it). The cheque's line reconciled as a user does: its bank date typed in the
+                // program's date format (dd/MM/yyyy) in its cell, then Tab, then saved (Alt+S).
+                Key(f, Keys.Alt | Keys.T);
                 var lines = PayrollScreenTests.Field<DataSet>(f, "dsBankstmt").Tables[0];
-                var line = lines.NewRow();
-                line["BankDate"] = DateTime.Today; line["DebitAmt"] = 300m; line["CreditAmt"] = 0m; line["FKAccountID"] = Bank; line["ModeForm"] = 0;
-                lines.Rows.Add(line);
-                PayrollScreenTests.Field<ZenroLor.BrironexTrueDbGridNew>(f, "dgReconciliation").SelectedRows.Add(lines.Rows.IndexOf(line));
+                var dg = PayrollScreenTests.Field<ZenroLor.BrironexTrueDbGridNew>(f, "dgReconciliation");
+                int row = lines.Rows.IndexOf(lines.Select("Voucher = 'V_PY2'")[0]);
+                dg.SelectedRows.Add(row);
                 Key(f, Keys.Alt | Keys.A);
                 var open = PayrollScreenTests.Field<DataSet>(f, "dsVoucher").Tables[0];
                 before = string.Join("; ", open.Rows.Cast<DataRow>().Select(r => r["EntryNo"] + " " + Money(r["VoucherAmt"]) + " cheque " + r["ChequeNo"]));
-                PayrollScreenTests.Field<ZenroLor.BrironexComboBox>(f, "cboVoucher").SelectedValue = open.Rows[0]["PKVoucherID"];
-                Key(f, Keys.Alt | Keys.W);
+                Key(f, Keys.Alt | Keys.F);
+                var grid = (DataGridView)dg;
+                grid.CurrentCell = grid.Rows[row].Cells[dg.Columns.IndexOf("BankDate")];
+                Application.DoEvents();
+                dg.BeginEdit(true);
+                dg.EditingControl.Text = DateTime.Today.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
+                DialogKey.Invoke(grid, new object[] { Keys.Tab });
+                Application.DoEvents();
+                typed = lines.Rows[row]["BankDate"] + " " + dg.Columns[dg.Col].DataField;
                 Key(f, Keys.Alt | Keys.S);
                 f.Close();
                 after = string.Join("; ", ws.wsGetVoucher(Bank).Tables[0].Rows.Cast<DataRow>().Select(r => r["EntryNo"].ToString()));
@@ -233,8 +243,9 @@ namespace Dravevo.Tests
             });
             Assert.True(errors == "", errors);
             Assert.Equal("V_PY2 300 cheque 123456", before);
+            Assert.Equal(DateTime.Today + " DebitAmt", typed);
             Assert.Equal("", after);
-            Assert.Equal("9:Balance As Per Account Books 0 voucher  cheque  bal 5000Cr; 1: 300 voucher 2 cheque 123456 bal 4700Cr; 10:Bank Opening Balance 0 voucher  cheque  bal 5000Cr", statement);
+            Assert.Equal("9:Balance As Per Account Books 0 voucher  cheque  bal 5000Cr; 1:V_PY2 300 voucher 2 cheque 123456 bal 4700Cr; 10:Bank Opening Balance 0 voucher  cheque  bal 5000Cr", statement);
             // The books hold 4700; until the statement clears the cheque, the bank holds 300 more.
             Assert.Equal("1 4700; 2 300 V_PY2; 9 5000", reportBefore);
             Assert.Equal("1 4700; 9 4700", reportAfter);

@@ -57,7 +57,9 @@ namespace C1.Win.C1TrueDBGrid
         public string FilterText { get; set; }
         public bool FilterDropdown { get; set; }
         public object Tag { get; set; }
-        public C1TrueDBDropdown DropDown { get; set; }
+        // As C1's, a drop-down a column names shows only as it opens under the column's cell (one made visible stayed over the form).
+        C1TrueDBDropdown dropDown;
+        public C1TrueDBDropdown DropDown { get { return dropDown; } set { dropDown = value; if (value != null) value.Visible = false; } }
         public Control Editor { get; set; }
         public ValueItems ValueItems { get; } = new ValueItems();
         public int Level { get; set; }

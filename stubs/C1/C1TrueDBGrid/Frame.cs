@@ -26,6 +26,7 @@ namespace C1.Win.C1TrueDBGrid.BaseGrid
             Splits = new SplitCollection(this);
             base.ColumnAdded += (s, e) =>
             {
+                if (e.Column.CellTemplate?.GetType() == typeof(DataGridViewTextBoxCell)) e.Column.CellTemplate = new FormatCell();
                 C1DataColumn c;
                 if (pending != null && pending.col == e.Column) c = pending;
                 else if (retired.TryGetValue(e.Column.DataPropertyName ?? "", out c)) c.Rebind(e.Column);
@@ -43,6 +44,18 @@ namespace C1.Win.C1TrueDBGrid.BaseGrid
                 foreach (var c in dataColumns.FindAll(x => x.col == e.Column)) if (!string.IsNullOrEmpty(c.DataField)) retired[c.DataField] = c;
                 dataColumns.RemoveAll(c => c.col == e.Column);
             };
+        }
+
+        // As C1's, a date typed in a column shown in a date format (its NumberFormat, the program's date format that the screens'
+        // date editors take) is read in that format; Mono's cell read it in the culture's only ("not a valid value for DateTime").
+        class FormatCell : DataGridViewTextBoxCell
+        {
+            public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+            {
+                DateTime d;
+                if ((DataGridView as Frame)?.Find(OwningColumn.DataPropertyName)?.DataType == typeof(DateTime) && !string.IsNullOrEmpty(cellStyle.Format) && DateTime.TryParseExact(formattedValue as string, cellStyle.Format, cellStyle.FormatProvider, System.Globalization.DateTimeStyles.None, out d)) return d;
+                return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+            }
         }
 
         internal DataGridViewColumnCollection BaseColumns => base.Columns;
