@@ -170,19 +170,29 @@ namespace Dravevo.Tests
         public void The_ledger_display_shows_each_voucher_of_an_account_with_the_running_balance()
         {
             Open();
-            string listed = null, summary = null;
+            string listed = null, second = null, summary = null;
             string errors = DeployDatabaseTests.ErrorsLogged(() =>
             {
                 var f = OpenNode<Dravevo.Reports.frmLedgerDisplayRpt>("423");
                 var account = PayrollScreenTests.Field<Dravevo.Custom_Controls.cboAccountHost>(f, "cboAccount");
                 // The account picked from its list, as a user commits a pick.
                 var combo = (ComboBox)((Control)account.Control).Controls[1];
-                account.SetDropDownByID(Cash);
-                account.SelectedValue = Cash;
-                typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(combo, new object[] { EventArgs.Empty });
-                f.dtpFromDate.Value = DateTime.Today.AddDays(-7);
-                View(f);
-                listed = string.Join("; ", f.dsReport.Tables[0].Rows.Cast<DataRow>().Select(r => r["Vch Type"] + " " + Money(r["Debit"]) + "/" + Money(r["Credit"]) + " = " + Money(r["Bal"]) + " " + r["BalanceType"]));
+                Func<string> vouchers = () => string.Join("; ", f.dsReport.Tables[0].Rows.Cast<DataRow>().Select(r => r["Vch Type"] + " " + Money(r["Debit"]) + "/" + Money(r["Credit"]) + " = " + Money(r["Bal"]) + " " + r["BalanceType"]));
+                foreach (var id in new[] { Cash, Bank })
+                {
+                    account.SetDropDownByID(id);
+                    account.SelectedValue = id;
+                    typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(combo, new object[] { EventArgs.Empty });
+                    f.dtpFromDate.Value = DateTime.Today.AddDays(-7);
+                    View(f);
+                    if (listed != null) { second = vouchers(); break; }
+                    listed = vouchers();
+                    // The grid scrolled to its last columns (the balance), as a user drags its scroll bar, before the next account's View.
+                    var bar = (ScrollBar)typeof(DataGridView).GetProperty("HorizontalScrollBar", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f.fdgRpt);
+                    bar.Value = bar.Maximum - bar.LargeChange;
+                    typeof(ScrollBar).GetMethod("OnScroll", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(bar, new object[] { new ScrollEventArgs(ScrollEventType.ThumbPosition, bar.Value) });
+                    Application.DoEvents();
+                }
                 f.Close();
                 // The accounts' ledger (node 7511): each account's balance on its side, in its grid.
                 var all = OpenNode<Dravevo.Account.frmLedgerDisplay>("7511");
@@ -193,6 +203,7 @@ namespace Dravevo.Tests
             });
             Assert.True(errors == "" && DeployDatabaseTests.DialogsClosed == 0, errors + DeployDatabaseTests.DialogsClosed + " dialogs");
             Assert.Equal("Opening Balance 1000/0 = 1000 Dr; Rent 0/500 = 500 Dr", listed);
+            Assert.Equal("Opening Balance 5000/0 = 5000 Dr; Rent 0/300 = 4700 Dr", second);
             Assert.Equal("Capital 0/6000; Cash 500/0; Ram Traders 450/0; Rent 800/0; Sales 0/450; State Bank 4700/0", summary);
         }
             static void Key(Form f, Keys k) { KeyDown.Invoke(f, new object[] { new KeyEventArgs(k) }); Application.DoEvents(); }

@@ -195,6 +195,9 @@ namespace C1.Win.C1FlexGrid
             {
                 string member = pendingMember ?? base.DataMember;
                 pendingMember = null;
+                // A new source shows from its first column and row: Mono's grid kept the column it was scrolled to while it bound
+                // the new source, and a paint between met fewer columns than that ("Index was out of range": a red cross).
+                if (HorizontalScrollBar.Value > 0 || VerticalScrollBar.Value > 0) { HorizontalScrollBar.Value = VerticalScrollBar.Value = 0; OnResize(EventArgs.Empty); }
                 base.DataSource = value;
                 if (base.DataMember != member && value is System.Data.DataSet && ((System.Data.DataSet)value).Tables.Contains(member)) base.DataMember = member;
                 var ds = value as System.Data.DataSet;
