@@ -170,7 +170,10 @@ namespace Dravevo.Tests
         public void The_ledger_display_shows_each_voucher_of_an_account_with_the_running_balance()
         {
             Open();
-            string listed = null, second = null, summary = null;
+            string listed = null, second = null, summary = null, shown = "";
+            // The grid's columns a screen shows, and whether the filter boxes lie over its captions.
+            Func<ZenroLor.BrironexFlexGrid, string> columns = g => string.Join(",", g.Cols.Cast<C1.Win.C1FlexGrid.Column>().Where(c => c.Visible && c.Index >= g.Cols.Fixed && c.Name != "").Select(c => c.Name))
+                + (g.Parent.Controls.Cast<Control>().Any(c => c.Name == "pnlFilter" + g.Name && c.Bounds.IntersectsWith(new System.Drawing.Rectangle(g.Left, g.Top, g.Width, g.ColumnHeadersHeight))) ? " (captions covered)" : "");
             string errors = DeployDatabaseTests.ErrorsLogged(() =>
             {
                 var f = OpenNode<Dravevo.Reports.frmLedgerDisplayRpt>("423");
@@ -187,6 +190,7 @@ namespace Dravevo.Tests
                     View(f);
                     if (listed != null) { second = vouchers(); break; }
                     listed = vouchers();
+                    shown = columns(f.fdgRpt).EndsWith("(captions covered)") ? "423 (captions covered); " : "";
                     // The grid scrolled to its last columns (the balance), as a user drags its scroll bar, before the next account's View.
                     var bar = (ScrollBar)typeof(DataGridView).GetProperty("HorizontalScrollBar", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f.fdgRpt);
                     bar.Value = bar.Maximum - bar.LargeChange;
@@ -199,12 +203,14 @@ namespace Dravevo.Tests
                 View(all);
                 var grid = (DataTable)all.fdgRpt.DataSource;
                 summary = string.Join("; ", grid.Rows.Cast<DataRow>().Select(r => r["Account"] + " " + Money(r["Debit"]) + "/" + Money(r["Credit"])));
+                shown += columns(all.fdgRpt);
                 all.Close();
             });
             Assert.True(errors == "" && DeployDatabaseTests.DialogsClosed == 0, errors + DeployDatabaseTests.DialogsClosed + " dialogs");
             Assert.Equal("Opening Balance 1000/0 = 1000 Dr; Rent 0/500 = 500 Dr", listed);
             Assert.Equal("Opening Balance 5000/0 = 5000 Dr; Rent 0/300 = 4700 Dr", second);
             Assert.Equal("Capital 0/6000; Cash 500/0; Ram Traders 450/0; Rent 800/0; Sales 0/450; State Bank 4700/0", summary);
+            Assert.Equal("Account,Debit,Credit", shown);
         }
             static void Key(Form f, Keys k) { KeyDown.Invoke(f, new object[] { new KeyEventArgs(k) }); Application.DoEvents(); }
 

@@ -40,13 +40,15 @@ namespace ZenroLor
                 }
                 x += Grid.Cols[c].Width;
             }
-            // The grid moves down under the row of boxes and keeps its bottom edge.
+            // The grid moves down under the row of boxes and keeps its bottom edge; a grid that fills its parent
+            // gets the row docked above it, laid out first (the last in order), so it covers none of the captions.
             Grid.Top = Grid.Top + pnlFilter.Height;
             Grid.Height = Math.Max(0, Grid.Height - pnlFilter.Height);
             if (Grid.Parent != null)
             {
                 Grid.Parent.Controls.Add(pnlFilter);
-                pnlFilter.BringToFront();
+                if (Grid.Dock == DockStyle.Fill) { pnlFilter.Dock = DockStyle.Top; pnlFilter.SendToBack(); }
+                else pnlFilter.BringToFront();
             }
         }
 
