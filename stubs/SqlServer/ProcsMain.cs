@@ -330,8 +330,9 @@ namespace SqlServerStandIn
                 case "usprptparameterget":
                     {
                         // (@RptName, @UserID): the values the user saved for the report's filters (tblRptParameter_Dtl), which its Load
-                        // restores; another report's (a report type its list lacks) are not its.
-                        var tb = Master("RptParameter");
+                        // restores; another report's (a report type its list lacks) are not its. A database with no such table: the name patterns.
+                        var tb = FamilyTables("RptParameter").FirstOrDefault();
+                        if (tb == null) return false;
                         Emit(tb, tb.Rows.Cast<DataRow>().Where(r => string.Equals(TypeInfo.Text(r["ReptName"]), TypeInfo.Text(val("RptName")), StringComparison.OrdinalIgnoreCase)
                             && TypeInfo.Text(r["FKUserID"]) == TypeInfo.Text(val("UserID"))));
                         return true;
@@ -340,7 +341,8 @@ namespace SqlServerStandIn
                     {
                         // (@AddData: rows of ReptName, ParameterName, ParameterValue, FKUserID): each takes the place of the user's saved
                         // value of that parameter of the report, then is stored as the family's AddUpd stores rows (false: the name patterns).
-                        var tb = Master("RptParameter");
+                        var tb = FamilyTables("RptParameter").FirstOrDefault();
+                        if (tb == null) return false;
                         foreach (DataTable xt in ReadRows(TypeInfo.Text(val("AddData"))).Tables)
                             foreach (DataRow x in xt.Rows)
                                 foreach (var old in tb.Rows.Cast<DataRow>().Where(r => new[] { "ReptName", "ParameterName", "FKUserID" }.All(c => string.Equals(TypeInfo.Text(r[c]), TypeInfo.Text(x[c]), StringComparison.OrdinalIgnoreCase))).ToList())
