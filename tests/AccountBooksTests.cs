@@ -172,7 +172,7 @@ namespace Dravevo.Tests
             Open();
             string listed = null, second = null, summary = null, shown = "";
             // The grid's columns a screen shows, and whether the filter boxes lie over its captions.
-            Func<ZenroLor.BrironexFlexGrid, string> columns = g => string.Join(",", g.Cols.Cast<C1.Win.C1FlexGrid.Column>().Where(c => c.Visible && c.Index >= g.Cols.Fixed && c.Name != "").Select(c => c.Name))
+            Func<ZenroLor.BrironexFlexGrid, string> columns = g => string.Join(",", g.Cols.Cast<C1.Win.C1FlexGrid.Column>().Where(c => c.Visible && c.Index >= g.Cols.Fixed).Select(c => c.Name))
                 + (g.Parent.Controls.Cast<Control>().Any(c => c.Name == "pnlFilter" + g.Name && c.Bounds.IntersectsWith(new System.Drawing.Rectangle(g.Left, g.Top, g.Width, g.ColumnHeadersHeight))) ? " (captions covered)" : "");
             string errors = DeployDatabaseTests.ErrorsLogged(() =>
             {

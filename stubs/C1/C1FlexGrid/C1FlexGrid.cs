@@ -200,6 +200,8 @@ namespace C1.Win.C1FlexGrid
                 if (HorizontalScrollBar.Value > 0 || VerticalScrollBar.Value > 0) { HorizontalScrollBar.Value = VerticalScrollBar.Value = 0; OnResize(EventArgs.Empty); }
                 base.DataSource = value;
                 if (base.DataMember != member && value is System.Data.DataSet && ((System.Data.DataSet)value).Tables.Contains(member)) base.DataMember = member;
+                // The source's columns only, as in C1's grid: the nameless column DataGridView made to hold rows set before any column goes.
+                if (value != null) for (int i = base.Columns.Count - 1; i >= 0; i--) if (base.Columns[i].DataPropertyName == "" && base.Columns[i].Name == "") base.Columns.RemoveAt(i);
                 var ds = value as System.Data.DataSet;
                 var table = value as System.Data.DataTable ?? (ds != null && ds.Tables.Contains(base.DataMember) ? ds.Tables[base.DataMember] : null);
                 if (table != null && watched.Add(table)) table.Columns.CollectionChanged += ColumnAdded;
