@@ -90,7 +90,13 @@ namespace Tests
                 while (true) Thread.Sleep(10);
             };
             worker.RunWorkerCompleted += (s, e) => { result = e; finished = true; done.Set(); };
-            worker.RunWorkerAsync();
+            // Under a plain context the run's end comes on a pool thread, as the waits below need. Under xunit's own the
+            // run would be an operation xunit waits for after the test, then going on with the next tests on the pool
+            // thread that ended it, away from the forms' thread (their report workers' ends were then never delivered).
+            var context = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(new SynchronizationContext());
+            try { worker.RunWorkerAsync(); }
+            finally { SynchronizationContext.SetSynchronizationContext(context); }
             Assert.True(started.WaitOne(5000));
             worker.CancelAsync();
             worker.AbortWorker();
