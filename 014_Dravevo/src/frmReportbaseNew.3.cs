@@ -668,7 +668,7 @@ namespace Dravevo
 
         public virtual void ViewData()
         {
-
+            FetchReport();
         }
 
         public virtual void PostViewData()

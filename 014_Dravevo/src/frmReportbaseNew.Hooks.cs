@@ -100,6 +100,21 @@ namespace Dravevo
         }
 
         /// <summary>
+        /// The report's fetch, which the screens leave to the base: objRpt's view method (named
+        /// ViewDataMethod, the overload taking as many arguments as ValueArray holds) called with
+        /// ValueArray, its data set the report's. A service with no such method fetches nothing.
+        /// </summary>
+        void FetchReport()
+        {
+            MethodInfo view = ValueArray == null ? null : objRpt.GetType().GetMethods().FirstOrDefault(m => m.Name == ViewDataMethod && m.GetParameters().Length == ValueArray.Length);
+            if (view != null)
+            {
+                try { dsReport = (System.Data.DataSet)view.Invoke(objRpt, ValueArray); }
+                catch (TargetInvocationException ex) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw(); }
+            }
+        }
+
+        /// <summary>
         /// The transaction alias a screen is working on (the check list sets it per transaction
         /// tab it builds).
         /// </summary>
