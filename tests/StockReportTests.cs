@@ -223,5 +223,27 @@ namespace Dravevo.Tests
             Assert.Equal(0, challans);
             Assert.Equal("Main Location: opening 3 in 0 out 0 = 3", virtualStock);
         }
+
+        [Fact]
+        public void The_stock_ageing_shows_each_purchased_products_stock_in_its_age_band_and_the_group_and_product_wise_stock_value_it()
+        {
+            string ageing = null, groups = null, products = null;
+            Shop(main =>
+            {
+                // Bands 0-7, 7-30 and 30-Above days: Tea came in 10 days ago, Coffee 8.
+                var f = View<Reports.frmStockAgeing>(main, "7578", x => x.Ageing.Text = "0,7,30");
+                ageing = Rows(f.dsReport.Tables[0].Select("NameToDisplay IN ('Tea', 'Coffee')").CopyToDataTable(), r => r["NameToDisplay"].ToString().Trim() + ": " + N(r["0-7"]) + " / " + N(r["7-30"]) + " worth " + N(r["7-30(StockValue)"]) + " / " + N(r["30-Above"]));
+                f.Close();
+                var g = View<Reports.frmGroupWiseSTK>(main, "7589");
+                groups = Rows(g.dsReport.Tables[0], r => r["Marketing Co."] + " at " + r["StockLocation"] + ": " + N(r["GrossAmt"]));
+                g.Close();
+                var p = View<Reports.frmProductWiseSTK>(main, "7590", x => x.cboReportType.SelectedValue = "L");
+                products = Rows(p.dsReport.Tables[0], r => r["NameToDisplay"].ToString().Trim() + " " + N(r["Qty"]) + " x " + N(r["Rate"]) + " = " + N(r["GrossAmt"]));
+                p.Close();
+            });
+            Assert.Equal("Coffee: 0 / 10 worth 200 / 0; Tea: 0 / 6 worth 120 / 0", ageing);
+            Assert.Equal("House at Main Location: 365", groups);
+            Assert.Equal("Tea 6 x 20 = 120; Coffee 10 x 20 = 200; Sugar 3 x 15 = 45", products);
+        }
     }
 }

@@ -16,6 +16,7 @@
 //                              stock; uspGetLotIDZeroRecord, uspGetLotNotInStock   lines without a lot, lots no movement knows;
 //                              uspTransferAlPurToOpStock   the challans ticked moved into their lots' opening stock;
 //                              uspGetUniqueIdDiff   the lines whose unique ids differ from their quantity.
+//   the stock detail: uspStockDetailRpt   the stock as on a date by product or by lot and location, of the signs of stock asked.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -262,10 +263,10 @@ namespace SqlServerStandIn
                 case "uspstkvaluationgroupwisesummary":
                 case "uspstkvaluationgroupwisedetail":
                     // (@EntryNoFrom, @EntryNoUpTo, @SeriesID): the stock valuations (CSTK) of the series numbered in the range, each the
-                    // stock as of its date at its location (0: all); before the first is made (the range 0 to 0), one as of today. Each
+                    // stock as of its date at its location (0: all); none in the range (before the first is made), one as of today. Each
                     // the stock by product (Summary) or by lot (Detail) and location, valued (GrossAmt) at the valuation setting's rate;
                     // the tax-wise ones by the sale tax of the product's category (FKTaxID, Code, Description; TaxAmt, TaxAmount), the
-                    // group-wise ones by marketing group (PKMktGroupID, Marketing Co.).
+                    // group-wise ones by marketing group (PKMktGroupID, Marketing Co. the group master's name).
                     StkValuation(op.Contains("taxwise") ? "T" : op.Contains("groupwise") ? "G" : "P", op.EndsWith("detail"), ToLong(val("EntryNoFrom")), ToLong(val("EntryNoUpTo")), ToLong(val("SeriesID")));
                     return true;
                 case "uspcloseingstockdtl":
@@ -991,6 +992,9 @@ namespace SqlServerStandIn
                         t.Table(r); t.Done(done, 0x11, r.Rows.Count);
                         return true;
                     }
+                case "uspstockdetailrpt":
+                    StkDetailRpt(val);
+                    return true;
             }
             return false;
         }
@@ -1034,7 +1038,7 @@ namespace SqlServerStandIn
                         row["FKLocationID"] = g.Key.Loc; row["StockLocation"] = StkLocName(g.Key.Loc);
                         StkZero(row);
                         if (r.Columns.Contains("FKTaxID")) { row["FKTaxID"] = tx == null ? 0 : ToLong(tx[Pk(tax)]); row["Code"] = tx == null ? "" : Get(tx, "Code"); row["Description"] = tx == null ? "" : Get(tx, "Description"); }
-                        if (r.Columns.Contains("PKMktGroupID")) row["PKMktGroupID"] = ToLong(p["FKMktGroupID"]);
+                        if (r.Columns.Contains("PKMktGroupID")) { row["PKMktGroupID"] = ToLong(p["FKMktGroupID"]); var mkt = Db.Tables.Contains("tblMktGroup_Mas") ? Row(Table("tblMktGroup_Mas"), p["FKMktGroupID"]) : null; if (mkt != null) row["Marketing Co."] = mkt["GroupName"]; }
                         if (r.Columns.Contains("Tax Category")) row["Tax Category"] = catg == null ? "" : Get(catg, "STaxCode");
                         if (r.Columns.Contains("Batch/Color")) { row["Batch/Color"] = (TypeInfo.Text(lot["Batch"]) + " " + TypeInfo.Text(lot["Color"])).Trim(); row["MRP/Lot"] = Num(lot["MRP"]).ToString("0.00") + "/" + g.Key.Lot; }
                         if (detail || kind == "P") StkFill(row, p, detail ? lot : null);
@@ -1441,6 +1445,34 @@ namespace SqlServerStandIn
         static string StkParty(DataRow e)
         {
             return e == null ? "" : new[] { "Party", "Customer", "Vendor" }.Select(c => TypeInfo.Text(Get(e, c))).FirstOrDefault(x => x.Trim() != "") ?? "";
+        }
+
+        /// <summary>
+        /// uspStockDetailRpt (@ColumnString: the columns the screen asks for, which the rows hold among their own, @RptType S by product,
+        /// else by lot and location, @AsOnDate, @LocationFilter, @MfgFilter, @PositiveStock, @NegativeStock, @ZeroStock, @RateFlag):
+        /// the stock as on the date of the products whose stock is of a sign asked (none asked: each holding stock), in the first unit
+        /// (StockUnit1) and as sold (Stock: in the second unit when sold loose), its value, the product's levels, conversion
+        /// (ProdProdConv1), SellLoose, ProdIsVirtual and Status.
+        /// </summary>
+        void StkDetailRpt(Func<string, object> val)
+        {
+            DateTime on = DateOf(val("AsOnDate")).Date; if (on == DateTime.MinValue) on = DateTime.Today;
+            bool lotWise = TypeInfo.Text(val("RptType")).Trim() != "S", pos = TypeInfo.ToBool(val("PositiveStock")), neg = TypeInfo.ToBool(val("NegativeStock")), zero = TypeInfo.ToBool(val("ZeroStock"));
+            List<long> lf = StkIds(val("LocationFilter")), mf = StkIds(val("MfgFilter"));
+            var prods = StkRows("tblProd_Mas");
+            var r = StkStateRows("PKProdID:l|" + StkProdSpec + (lotWise ? "|" + StkLotSpec : "") + "|Stock:d|StockUnit1:d|Stock(Unit2):d|Stock Value:d|MinStock:d|MaxStock:d|ProdProdConv1:d|SellLoose:b|ProdIsVirtual:b|Status",
+                lotWise, StkMoves().Where(m => m.Date <= on && StkIn(lf, m.Loc)).ToList(), p => StkProdIn(p, null, mf), val("RateFlag"), zero, "I", (row, g) =>
+                {
+                    var p = prods[g[0].Prod];
+                    row["StockUnit1"] = row["Stock"]; row["ProdProdConv1"] = Num(p["ProdConv1"]); row["ProdIsVirtual"] = TypeInfo.ToBool(p["IsVirtual"]);
+                    if (TypeInfo.ToBool(p["SellLoose"])) row["Stock"] = row["Stock(Unit2)"];
+                });
+            foreach (var row in r.Rows.Cast<DataRow>().ToList())
+            {
+                decimal q = (decimal)row["StockUnit1"];
+                if ((pos || neg || zero) && !(q > 0 ? pos : q < 0 ? neg : zero)) r.Rows.Remove(row);
+            }
+            StkSend(r, "", "NameToDisplay", "Lot No");
         }
     }
 }

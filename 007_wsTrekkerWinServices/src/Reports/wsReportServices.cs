@@ -52,8 +52,17 @@ namespace wsTrekkerWinServices.Reports
     {
     }
 
+    /// <summary>
+    /// Expiry detail: the lots (PrintLot) or products expiring up to the To date and the near-expiry
+    /// days after it, the location filter fifth, where the screen's transaction mode puts its own.
+    /// </summary>
     class wsExpiryDtl : wsReports
     {
+        public DataSet wsViewData(object dtpFromDate, DateTime dtpToDate, bool PrintLot, string strFilterProduct, string strFilterLocation, bool NilStock, string strFilterParty)
+        {
+            return wsProdExpiry(dtpFromDate, dtpToDate, "", strFilterProduct, strFilterLocation, SystemClass.General.gblstrStockValCalcOn,
+                SystemClass.General.gblintNoOfDaysNearExp, NilStock, strFilterParty, null, PrintLot);
+        }
     }
 
     class wsFormRegister : wsReports
@@ -62,18 +71,38 @@ namespace wsTrekkerWinServices.Reports
 
     class wsFormStockPosition : wsReports
     {
+        public DataSet wsViewData(DateTime dtpFromDate, DateTime dtpToDate)
+        {
+            return wsFormStockPositionGet(dtpFromDate, dtpToDate);
+        }
     }
 
     class wsGetDailyPurchReport : wsReports
     {
     }
 
+    /// <summary>
+    /// The stock valuation reports of the Calculate Stock Value entries (every entry of the chosen
+    /// series), summary (S) or detail: by marketing group here, by product and by tax below.
+    /// </summary>
     class wsGroupWiseSTK : wsReports
     {
+        public DataSet wsViewData(char ReportFlag, long Series)
+        {
+            return ReportFlag == 'S' ? new wsStkValuation().wsGroupWiseSummaryRpt(0, long.MaxValue, Series) : new wsStkValuation().wsGroupWiseDetailRpt(0, long.MaxValue, Series);
+        }
     }
 
+    /// <summary>
+    /// The stock at the branches' hold (here) and non-salable (wsNonSaleableInSTK) locations, by
+    /// product (S) or lot.
+    /// </summary>
     class wsHoldStock : wsReports
     {
+        public DataSet wsViewData(char ReportFlag, string strFilterManufacturer)
+        {
+            return wsNonSalableGoodsInStk(null, ReportFlag == 'S', "HoldStockLoc", strFilterManufacturer, false);
+        }
     }
 
     class wsIndentReceive : wsReports
@@ -98,14 +127,29 @@ namespace wsTrekkerWinServices.Reports
 
     class wsNonMovingItems : wsReports
     {
+        public DataSet wsViewData(DateTime dtpFromDate, DateTime dtpToDate, string strFilterLocation, bool NilStock, char ReportFlag, string strFilterParty)
+        {
+            return wsNonMovingItemsRpt(dtpFromDate, dtpToDate, null, strFilterLocation, NilStock, ReportFlag == 'S', strFilterParty);
+        }
     }
 
     class wsNonSaleableInSTK : wsReports
     {
+        public DataSet wsViewData(char ReportFlag, string strFilterManufacturer, bool NilStock)
+        {
+            return wsNonSalableGoodsInStk(null, ReportFlag == 'S', "NonSalableStockLoc", strFilterManufacturer, NilStock);
+        }
     }
 
+    /// <summary>
+    /// The purchases of the period of lots expiring by the near-expiry days after its end.
+    /// </summary>
     class wsNrExpiryGoodsPurchase : wsReports
     {
+        public DataSet wsViewData(DateTime dtpFromDate, DateTime dtpToDate, string strFilterLocation)
+        {
+            return wsNearExpiryGoodsPurchase(new object[] { dtpFromDate, dtpToDate, false, false, dtpToDate.AddDays(SystemClass.General.gblintNoOfDaysNearExp), null, "", null, strFilterLocation });
+        }
     }
 
     /// <summary>
@@ -160,6 +204,10 @@ namespace wsTrekkerWinServices.Reports
 
     class wsProductWiseSTK : wsReports
     {
+        public DataSet wsViewData(char ReportFlag, long Series)
+        {
+            return ReportFlag == 'S' ? new wsStkValuation().wsProductWiseSummaryRpt(0, long.MaxValue, Series) : new wsStkValuation().wsProductWiseDetailRpt(0, long.MaxValue, Series);
+        }
     }
 
     class wsProductWiseStkTfr : wsReports
@@ -218,12 +266,28 @@ namespace wsTrekkerWinServices.Reports
     {
     }
 
+    /// <summary>
+    /// Stock ageing: the stock as on the date by the age bands of the ageing text ("0,30,60"), by
+    /// product (S) or lot.
+    /// </summary>
     class wsStockAging : wsReports
     {
+        public DataSet wsViewData(string Ageing, char ReportFlag, string strFilterLocation, DateTime AsOnDate)
+        {
+            return wsStockAging(Ageing, ReportFlag, null, strFilterLocation, "", AsOnDate);
+        }
     }
 
+    /// <summary>
+    /// Stock detail: the column list first, as the screen reads it (ColumnStrPos 0).
+    /// </summary>
     class wsStockDetail : wsReports
     {
+        public DataSet wsViewData(string ColumnString, char ReportFlag, DateTime Date, string strFilterLocation, string strFilterManufacturer,
+            bool PositiveStock, bool NegativeStock, bool ZeroStock)
+        {
+            return new BL.Reports.blReports().blStockDetailRpt(ColumnString, ReportFlag, Date, strFilterLocation, strFilterManufacturer, PositiveStock, NegativeStock, ZeroStock);
+        }
     }
 
     class wsStockReceive : wsReports
@@ -236,6 +300,10 @@ namespace wsTrekkerWinServices.Reports
 
     class wsTaxWiseSTK : wsReports
     {
+        public DataSet wsViewData(char ReportFlag, long Series)
+        {
+            return ReportFlag == 'S' ? new wsStkValuation().wsTaxWiseSummaryRpt(0, long.MaxValue, Series) : new wsStkValuation().wsTaxWiseDetailRpt(0, long.MaxValue, Series);
+        }
     }
 
     class wsTrialBal : wsReports

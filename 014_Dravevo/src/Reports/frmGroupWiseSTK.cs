@@ -10,7 +10,7 @@ namespace Dravevo.Reports
     public partial class frmGroupWiseSTK : Dravevo.frmReportbaseNew
     {
         wsTrekkerWinServices.Reports.wsGroupWiseSTK objwsGroupWiseSTK;
-        Dravevo.Custom_Controls.cboSeriesHost Series;
+        public Dravevo.Custom_Controls.cboSeriesHost Series;
         ZenroLor.BrironexComboBoxHost RptType;
         #region Constructor
         public frmGroupWiseSTK()

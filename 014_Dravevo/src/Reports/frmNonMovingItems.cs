@@ -62,6 +62,7 @@ namespace Dravevo.Reports
             // groups exist only after the base load.
             RptType = (BrironexComboBoxHost)rbnBase.SelectedTab.Groups["rgb1"].Items["ReportType"];
             btnVendor = (BrironexButtonHost)rbnBase.SelectedTab.Groups["rgb2"].Items["FilterVendor"];
+            this.NilStock = (BrironexCheckBoxHost)rbnBase.SelectedTab.Groups["rgb1"].Items["InclNilStock"];
             ((BrironexComboBox)((ComboBoxRibbon)(this.cboReportType.Control)).Controls[1]).SelectionChangeCommit += new BrironexComboBox.MyEventHandlerSelectedValueChanged(ReportType_SelectionChangeCommitted);
             // The header double-click toggle is wired only for the 'R' view, which is the view
             // that shows fdgRpt.
@@ -76,7 +77,6 @@ namespace Dravevo.Reports
                 btnUpdateToReturn.Width = 70;
                 btnUpdateToReturn.Click += new EventHandler(btnUpdateToReturn_Click);
                 rbnBase.SelectedTab.Groups["rgb2"].Items.Add(btnUpdateToReturn);
-                this.NilStock = (BrironexCheckBoxHost)rbnBase.SelectedTab.Groups["rgb1"].Items["InclNilStock"];
                 this.NilStock.Visible = false;
                 this.RptType = (BrironexComboBoxHost)rbnBase.SelectedTab.Groups["rgb1"].Items["ReportType"];
                 // The purchase return flow needs row-level data with a Select column, so it is

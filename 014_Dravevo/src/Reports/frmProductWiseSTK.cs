@@ -15,7 +15,7 @@ namespace Dravevo.Reports
         private wsProductWiseSTK objwsProductWiseSTK;
         private ZenroLor.BrironexComboBoxHost RptType;
         public ZenroLor.BrironexRibbonGroup rgbProduct;
-        private Dravevo.Custom_Controls.cboSeriesHost Series;
+        public Dravevo.Custom_Controls.cboSeriesHost Series;
         private System.ComponentModel.IContainer components;
         #endregion
 

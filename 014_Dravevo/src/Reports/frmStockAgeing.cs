@@ -25,6 +25,9 @@ namespace Dravevo.Reports
         private string txtAgeing;
         private wsStockAging objwsStockAgeing;
         public BrironexRibbonGroup rgbProduct;
+        // The ageing text and the date, which the report service's view method takes.
+        public BrironexTextBoxHost Ageing;
+        public BrironexRibbonDatePicker AsOnDate;
         protected override void Dispose(bool disposing)
         {
             if (disposing && components != null)
@@ -75,6 +78,8 @@ namespace Dravevo.Reports
         {
             base.SetFormLoad();
             this.ReportName = "Stock Ageing";
+            Ageing = (BrironexTextBoxHost)rbnBase.SelectedTab.Groups["rgb1"].Items["Ageing"];
+            AsOnDate = (BrironexRibbonDatePicker)rbnBase.SelectedTab.Groups["rgb1"].Items["AsOnDate"];
             SwilConvert.ToDateTime(((RibbonDatePicker)((BrironexRibbonDatePicker)rbnBase.SelectedTab.Groups["rgb1"].Items["AsOnDate"])).ValueIsNull);
             if (this.ViewType == 'R' && (fdgRpt != null))
             {

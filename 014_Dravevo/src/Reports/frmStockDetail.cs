@@ -20,6 +20,9 @@ namespace Dravevo.Reports
         private wsTrekkerWinServices.wsProduct objWsProduct;
         bool ShowVirtual = false;
         private BrironexRibbonDatePicker Dt1;
+        // The date and the signs of stock ticked, which the report service's view method takes.
+        public BrironexRibbonDatePicker Date;
+        public BrironexCheckBoxHost PositiveStock, NegativeStock, ZeroStock;
 
         //Post Constructing 
         public frmStockDetail()
@@ -54,6 +57,10 @@ namespace Dravevo.Reports
             ReportName = ("Stock Detail");
 
             cboReportType = (ZenroLor.BrironexComboBoxHost)this.rbnBase.SelectedTab.Groups["rgb1"].Items["ReportType"];
+            Date = (BrironexRibbonDatePicker)rbnBase.SelectedTab.Groups["rgb1"].Items["Date"];
+            PositiveStock = (BrironexCheckBoxHost)rbnBase.SelectedTab.Groups["rgb3"].Items["PositiveStock"];
+            NegativeStock = (BrironexCheckBoxHost)rbnBase.SelectedTab.Groups["rgb3"].Items["NegativeStock"];
+            ZeroStock = (BrironexCheckBoxHost)rbnBase.SelectedTab.Groups["rgb3"].Items["ZeroStock"];
 
             //Vendor Wise 
             btnVendor = (ZenroLor.BrironexButtonHost)this.rbnBase.SelectedTab.Groups["rgb4"].Items["Manufacturer"];

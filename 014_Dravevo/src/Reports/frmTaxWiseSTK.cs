@@ -18,7 +18,7 @@ namespace Dravevo.Reports
         /// report and this form share one instance.
         /// </summary>
         wsTaxWiseSTK objwsTaxWiseSTK;
-        private Dravevo.Custom_Controls.cboSeriesHost Series;
+        public Dravevo.Custom_Controls.cboSeriesHost Series;
         private ZenroLor.BrironexComboBoxHost RptType;
         private System.ComponentModel.IContainer components = null;
 
