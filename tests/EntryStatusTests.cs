@@ -124,7 +124,7 @@ namespace Dravevo.Tests
                 // The order verification clears Shyam's order, which nothing took: due no more, then adjusted.
                 var verify = reports.wsOrderReciveInfo(day, day, "S", null, null, null, false, false, false, false);
                 received = verify.Tables[0].Copy();
-                foreach (DataRow r in verify.Tables[0].Rows) r["Select"] = Convert.ToInt64(r["FKSalesOrdID"]) == second;
+                foreach (DataRow r in verify.Tables[0].Rows) r["Select"] = Convert.ToInt64(r["FKID"]) == second;
                 reports.wsClearOrder(verify, "S", 'P');
                 var list = new VelveMex.DataSets.dsInvoiceList();
                 new wsTrekkerWinServices.wsSalesInvoice().wsGetOrder(list, shyam, 1);

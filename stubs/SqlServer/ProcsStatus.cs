@@ -5,6 +5,7 @@
 //              a credit or debit note's amount against what later entries settled of it: pending, partially adjusted or
 //              adjusted (FrmPendingReports); uspPendingInvoiceDtlGet   the invoices still due (RcptDue); uspOrdReciveInfo,
 //              uspSalesOrdReciveInfo, uspPurOrdClear, uspSalesOrdClear   the order lines against what was received, and their clear;
+//              uspReturnStatusReport   the sales returns' lines against what later entries took of them, by the same rule;
 //   check list: uspGetCheckList<Invoice|Return|Receipt|Payment|Cancel>Detail[DayWise], uspGetCheckListSeriesWiseTotal and
 //              their uspGetPurchaseCheckList... twins   the entries of a period, time, number range, series, users and payment
 //              mode, with their totals (frmDailyCheckList); uspSalesInvGetList, uspSalesCrNoteGetList, uspSalesOrdGetList   the
@@ -365,7 +366,8 @@ namespace SqlServerStandIn
                         // products, series and parties, not cleared, against what the entries that took them received (delivered):
                         // OrderQty1, RecievedQty1, AddLess (what is still to come, less than 0 for more received) and Add/Less, those of
                         // the kinds ticked (equal, more, less, nothing yet; every line when none is), with Select for the clear, the
-                        // order (FK<Purchase|Sales>OrdID, FKSeriesID, SrNo, EntryNo, its date, the party) and the product's names.
+                        // order (FKID, as the screens' double-click reads it, FKSeriesID, SrNo, EntryNo, its date, the party) and the
+                        // product's names.
                         bool sale = op == "uspsalesordreciveinfo";
                         var tr = Trans.First(x => x.Aliases.Contains(sale ? "SORD" : "PORD"));
                         DataTable main = TranTable(tr, "Transaction", false), lines = TranTable(tr, "Detail", false);
@@ -374,7 +376,7 @@ namespace SqlServerStandIn
                         var kinds = new[] { "IsEqualOrder", "IsMoreReceive", "IsLessReceive", "IsPendingOrder" }.Select(k => TypeInfo.ToBool(val(k))).ToArray();
                         var r = new DataTable("Table");
                         r.Columns.Add("Select", typeof(bool));
-                        foreach (var c in new[] { sale ? "FKSalesOrdID" : "FKPurchaseOrdID", "FKSeriesID", "SrNo", "FKProdID" }) r.Columns.Add(c, typeof(long));
+                        foreach (var c in new[] { "FKID", "FKSeriesID", "SrNo", "FKProdID" }) r.Columns.Add(c, typeof(long));
                         r.Columns.Add("EntryNo", typeof(string)); r.Columns.Add(sale ? "Sales Order Date" : "Purchase Order Date", typeof(DateTime)); r.Columns.Add(sale ? "Customer" : "Vendor", typeof(string));
                         foreach (var c in new[] { "NameToDisplay", "Batch", "Color", "Category", "GroupName", "MfgGroupName", "GroupAlias", "MfgGroupAlias", "Brand", "Product", "Strength" }) r.Columns.Add(c, typeof(string));
                         r.Columns.Add("IsVirtual", typeof(bool));
@@ -412,7 +414,7 @@ namespace SqlServerStandIn
                         int cleared = 0;
                         foreach (DataRow o in x.Tables.Count == 0 ? new DataRow[0] : x.Tables[0].Rows.Cast<DataRow>().Where(o => TypeInfo.ToBool(Get(o, "Select"))).ToArray())
                         {
-                            long id = ToLong(Get(o, sale ? "FKSalesOrdID" : "FKPurchaseOrdID")), sr = ToLong(Get(o, "FKSeriesID")), srNo = ToLong(Get(o, "SrNo"));
+                            long id = ToLong(Get(o, "FKID")), sr = ToLong(Get(o, "FKSeriesID")), srNo = ToLong(Get(o, "SrNo"));
                             decimal received = Taking("Order", sr, id, srNo).Sum(y => LineQty(y.Value));
                             foreach (var l in lines.Rows.Cast<DataRow>().Where(l => ToLong(l[tr.Link]) == id && ToLong(Get(l, "SrNo")) == srNo && LineQty(l) > received && (flag == "P" ? received == 0 : received > 0)))
                             { Set(l, lines.Columns["ClearFlag"], flag); cleared++; }
@@ -420,6 +422,9 @@ namespace SqlServerStandIn
                         s.Store.Changed(Db); t.Done(done, 0x11, cleared, 0xC5);
                         return true;
                     }
+                case "uspreturnstatusreport":
+                    ReturnStatus(arg);
+                    return true;
             }
             return false;
         }
@@ -620,16 +625,7 @@ namespace SqlServerStandIn
                     foreach (var l in own)
                     {
                         decimal qty = LineQty(l), worth = gross != 0 ? net * Num(Get(l, "GrossAmt")) / gross : qtys != 0 ? net * qty / qtys : 0;
-                        var takes = Taking(kind == "ord" ? "Order" : "Challan", sr, eid, ToLong(Get(l, "SrNo"))).Select(x => LineTake(x.Value, LineQty(x.Value))).ToList();
-                        if (kind == "rtn")
-                            foreach (var other in Trans.Where(x => x != tr))
-                            {
-                                var rtn = TranTable(other, "ReturnDtl", false);
-                                if (rtn != null && new[] { "ID", "FKSeriesID", "SrNo" }.All(rtn.Columns.Contains))
-                                    takes.AddRange(rtn.Rows.Cast<DataRow>().Where(x => ToLong(x["ID"]) == eid && ToLong(x["FKSeriesID"]) == sr && ToLong(x["SrNo"]) == ToLong(Get(l, "SrNo"))).Select(x => LineTake(x, LineQty(x))));
-                            }
-                        decimal left = qty - takes.Sum(x => x.Qty);
-                        if (TypeInfo.Text(Get(l, "ClearFlag")).Trim() != "" && left > 0) takes.Add(new StatusTake { Qty = left });
+                        var takes = LineTakes(kind, tr, sr, eid, l);
                         foreach (var x in takes) x.Amount = qty == 0 ? 0 : Math.Round(worth * x.Qty / qty, 2);
                         held.Add(Tuple.Create(l, qty, worth, takes));
                     }
@@ -675,6 +671,26 @@ namespace SqlServerStandIn
             t.Table(r); t.Done(done, 0x11, r.Rows.Count);
         }
 
+        /// <summary>
+        /// What later entries took of line l of entry eid of a series (family tr; kind ord, challan or rtn): the lines naming it as their
+        /// order (else challan); a return's, also the lines of other families' returns copying it (ID, FKSeriesID, SrNo: the replacements
+        /// and notes); a cleared line (ClearFlag), all the rest of it.
+        /// </summary>
+        List<StatusTake> LineTakes(string kind, Tran tr, long sr, long eid, DataRow l)
+        {
+            var takes = Taking(kind == "ord" ? "Order" : "Challan", sr, eid, ToLong(Get(l, "SrNo"))).Select(x => LineTake(x.Value, LineQty(x.Value))).ToList();
+            if (kind == "rtn")
+                foreach (var other in Trans.Where(x => x != tr))
+                {
+                    var rtn = TranTable(other, "ReturnDtl", false);
+                    if (rtn != null && new[] { "ID", "FKSeriesID", "SrNo" }.All(rtn.Columns.Contains))
+                        takes.AddRange(rtn.Rows.Cast<DataRow>().Where(x => ToLong(x["ID"]) == eid && ToLong(x["FKSeriesID"]) == sr && ToLong(x["SrNo"]) == ToLong(Get(l, "SrNo"))).Select(x => LineTake(x, LineQty(x))));
+                }
+            decimal left = LineQty(l) - takes.Sum(x => x.Qty);
+            if (TypeInfo.Text(Get(l, "ClearFlag")).Trim() != "" && left > 0) takes.Add(new StatusTake { Qty = left });
+            return takes;
+        }
+
         /// <summary>A line that took of another (a line of a family's Detail or ReturnDtl): its entry and family, and the quantity.</summary>
         StatusTake LineTake(DataRow l, decimal qty)
         {
@@ -716,6 +732,47 @@ namespace SqlServerStandIn
                 if (p != null && tb.Columns.Contains(f) && Alias(e).StartsWith(f == "Customer" ? "S" : "P")) return TypeInfo.Text(p[f]);
             }
             return "";
+        }
+
+        /// <summary>
+        /// uspReturnStatusReport (@FromDate, @ToDate, @StrReportType: A the lines taken in full, P those not (in part too), R all,
+        /// @ProductFilter, @PartyFilter, @ReturnType: the ticked ids): the sales returns' lines dated in the period, of those products,
+        /// customers and return types, against what later entries took of them (LineTakes, as the sales return status counts them): a
+        /// row a line and entry that took of it (RowNo, EntryNo: the return's number, SeriesNo: its series and number, EntryDate,
+        /// Customer, Product, ReturnType, Qty, AdjQty, PendingQty, Status; the taking entry's TranName, CrEntryNo: its number,
+        /// CrSeriesNo: its series and number, CrEntryDate).
+        /// </summary>
+        void ReturnStatus(Dictionary<string, Param> arg)
+        {
+            Func<string, object> val = key => arg.ContainsKey(key) ? arg[key].Value : null;
+            var tr = Trans.First(x => x.Aliases.Contains("SRTN"));
+            DataTable main = TranTable(tr, "Transaction", false), lines = TranTable(tr, "Detail", false);
+            List<string> products = Listed(val("ProductFilter")), parties = Listed(val("PartyFilter")), types = Listed(val("ReturnType"));
+            string flag = TypeInfo.Text(val("StrReportType")).Trim();
+            var r = new DataTable("Table");
+            foreach (var c in "RowNo EntryNo SeriesNo EntryDate Customer Product ReturnType Qty AdjQty PendingQty Status TranName CrEntryNo CrSeriesNo CrEntryDate".Split(' '))
+                r.Columns.Add(c, c == "RowNo" || c.EndsWith("EntryNo") ? typeof(long) : c.EndsWith("Date") ? typeof(DateTime) : c.EndsWith("Qty") ? typeof(decimal) : typeof(string));
+            foreach (var e in main == null || lines == null ? new DataRow[0] : main.Rows.Cast<DataRow>().Where(e => Alias(e) == "SRTN" && Open(e) && InPeriod(e, DateOf(val("FromDate")), DateOf(val("ToDate")))
+                && In(parties, Get(e, "FKPartyID"))).OrderBy(e => DateOf(Get(e, "EntryDate"))).ThenBy(e => ToLong(Get(e, "EntryNo"))).ToArray())
+            {
+                long eid = ToLong(e[tr.Key]), sr = ToLong(Get(e, "FKSeriesID"));
+                foreach (var l in lines.Rows.Cast<DataRow>().Where(l => ToLong(l[tr.Link]) == eid && In(products, Get(l, "FKProdID")) && In(types, Get(l, "ReturnTypeID"))).OrderBy(l => ToLong(Get(l, "SrNo"))))
+                {
+                    var takes = LineTakes("rtn", tr, sr, eid, l);
+                    decimal qty = LineQty(l), taken = takes.Sum(x => x.Qty);
+                    string state = taken <= 0 ? "Pending" : taken >= qty ? "Adjusted" : "Partially Adjusted";
+                    if (flag == "A" && state != "Adjusted" || flag == "P" && state == "Adjusted") continue;
+                    var type = Row(Table("tblReturnType_Mas"), Get(l, "ReturnTypeID"));
+                    foreach (var x in takes.Count == 0 ? new List<StatusTake> { null } : takes)
+                    {
+                        var c = x == null ? null : x.Entry;
+                        r.Rows.Add(r.Rows.Count + 1, ToLong(Get(e, "EntryNo")), EntryName(e), Get(e, "EntryDate"), StatusParty(e), Get(l, "NameToDisplay"), type == null ? "" : type["ReturnTypeDesc"],
+                            qty, x == null ? 0 : x.Qty, Math.Max(0, qty - taken), state, c != null ? SeriesTranName(ToLong(Get(c, "FKSeriesID"))) : x != null ? "Cleared" : "",
+                            c == null ? (object)DBNull.Value : ToLong(Get(c, "EntryNo")), c == null ? "" : EntryName(c), c == null ? DBNull.Value : Get(c, "EntryDate"));
+                    }
+                }
+            }
+            t.Table(r); t.Done(done, 0x11, r.Rows.Count);
         }
     }
 }

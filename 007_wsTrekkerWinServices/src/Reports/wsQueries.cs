@@ -168,5 +168,13 @@ namespace wsTrekkerWinServices.Reports
         {
             return objSeries.blGetSeriesForMissingNo();
         }
+
+        /// <summary>
+        /// The numbers missing in the series picked (the screen's dsSeriesFilter, its rows ticked CheckIt).
+        /// </summary>
+        public DataSet wsViewData(DataSet dsSeriesFilter)
+        {
+            return objSeries.blGetMissingEntryNo(dsSeriesFilter);
+        }
     }
 }

@@ -16,8 +16,15 @@ namespace wsTrekkerWinServices.Reports
     {
     }
 
+    /// <summary>
+    /// The shortages and surpluses entered (wsReports.wsAdjustment) by product (ReportFlag S) or by lot (D).
+    /// </summary>
     class wsAdjustment : wsReports
     {
+        public DataSet wsViewData(DateTime dtpFromDate, DateTime dtpToDate, char ReportFlag, string strFilterProduct, string strFilterLocation)
+        {
+            return wsAdjustment(dtpFromDate, dtpToDate, ReportFlag, null, strFilterProduct, strFilterLocation);
+        }
     }
 
     class wsBankReconciliationRpt : wsReports
@@ -113,6 +120,15 @@ namespace wsTrekkerWinServices.Reports
     /// </summary>
     class wsOrderVerificationCustomer : wsReports
     {
+        /// <summary>
+        /// The order lines against what was received of them (wsReports.wsOrderReciveInfo), of the kinds ticked (none: all).
+        /// </summary>
+        public DataSet wsViewData(DateTime dtpFromDate, DateTime dtpToDate, string strFilterProduct, string strFilterParty, bool chkEqualOrder,
+            bool chkMoreReceive, bool chkLessReceive, bool chkPendingOrder)
+        {
+            return wsOrderReciveInfo(dtpFromDate, dtpToDate, "S", strFilterProduct, null, strFilterParty, chkEqualOrder, chkMoreReceive, chkLessReceive, chkPendingOrder);
+        }
+
         public bool wsClearOrder(DataSet dsReport, char ClearFlag)
         {
             return wsClearOrder(dsReport, "S", ClearFlag);
@@ -124,6 +140,15 @@ namespace wsTrekkerWinServices.Reports
     /// </summary>
     class wsOrderVerificationVendor : wsReports
     {
+        /// <summary>
+        /// The order lines against what was received of them (wsReports.wsOrderReciveInfo), of the kinds ticked (none: all).
+        /// </summary>
+        public DataSet wsViewData(DateTime dtpFromDate, DateTime dtpToDate, string strFilterProduct, string strFilterParty, bool chkEqualOrder,
+            bool chkMoreReceive, bool chkLessReceive, bool chkPendingOrder)
+        {
+            return wsOrderReciveInfo(dtpFromDate, dtpToDate, "P", strFilterProduct, null, strFilterParty, chkEqualOrder, chkMoreReceive, chkLessReceive, chkPendingOrder);
+        }
+
         public bool wsClearOrder(DataSet dsReport, char ClearFlag)
         {
             return wsClearOrder(dsReport, "P", ClearFlag);
@@ -166,52 +191,88 @@ namespace wsTrekkerWinServices.Reports
     {
     }
 
-    class wsPurchaseChallanStatus : wsReports
+    /// <summary>
+    /// The status screens' view: a transaction's entries (TranAlias, as wsReports.WsGetTransactionStatus takes it) against
+    /// what later entries took of them, summary (ReportFlag S) or line-wise, All or those Pending or Adjusted (the partly
+    /// adjusted too with PartiallyAdjusted); the screens show no party or series filter.
+    /// </summary>
+    class wsTranStatus : wsReports
     {
+        readonly string TranAlias;
+
+        protected wsTranStatus(string TranAlias)
+        {
+            this.TranAlias = TranAlias;
+        }
+
+        public DataSet wsViewData(DateTime dtpFromDate, DateTime dtpToDate, string ReportFlag, bool optAll, bool optPending, bool optAdjusted, bool PartiallyAdjusted)
+        {
+            return WsGetTransactionStatus(dtpFromDate, dtpToDate, ReportFlag == "S", optAll, optPending, optAdjusted, PartiallyAdjusted, TranAlias, null, null);
+        }
     }
 
-    class wsPurchaseCrDrNoteStatus : wsReports
+    class wsPurchaseChallanStatus : wsTranStatus
     {
+        public wsPurchaseChallanStatus() : base("PPSL") { }
+    }
+
+    class wsPurchaseCrDrNoteStatus : wsTranStatus
+    {
+        public wsPurchaseCrDrNoteStatus() : base("PCRN") { }
     }
 
     class wsPurchaseDetailReport : wsReports
     {
     }
 
-    class wsPurchaseOrderStatus : wsReports
+    class wsPurchaseOrderStatus : wsTranStatus
     {
+        public wsPurchaseOrderStatus() : base("PORD") { }
     }
 
-    class wsPurchaseReturnStatus : wsReports
+    class wsPurchaseReturnStatus : wsTranStatus
     {
+        public wsPurchaseReturnStatus() : base("PRTN") { }
     }
 
     class wsReferByPurchaseQuery : wsReports
     {
     }
 
+    /// <summary>
+    /// The sales returns' lines credited (ReportFlag A), not yet (P) or all (R), through wsReports.wsReturnStatusRpt; the
+    /// screen has no return type filter.
+    /// </summary>
     class wsReturnStatusRpt : wsReports
     {
+        public DataSet wsViewData(DateTime dtpFromDate, DateTime dtpToDate, char ReportFlag, string strFilterProduct, string strFilterParty)
+        {
+            return wsReturnStatusRpt(dtpFromDate, dtpToDate, ReportFlag, strFilterProduct, strFilterParty, null);
+        }
     }
 
-    class wsSalesChallanStatus : wsReports
+    class wsSalesChallanStatus : wsTranStatus
     {
+        public wsSalesChallanStatus() : base("SPSL") { }
     }
 
-    class wsSalesCrDrNoteStatus : wsReports
+    class wsSalesCrDrNoteStatus : wsTranStatus
     {
+        public wsSalesCrDrNoteStatus() : base("SCRN") { }
     }
 
     class wsSalesDetailReport : wsReports
     {
     }
 
-    class wsSalesOrderStatus : wsReports
+    class wsSalesOrderStatus : wsTranStatus
     {
+        public wsSalesOrderStatus() : base("SORD") { }
     }
 
-    class wsSalesReturnStatus : wsReports
+    class wsSalesReturnStatus : wsTranStatus
     {
+        public wsSalesReturnStatus() : base("SRTN") { }
     }
 
     class wsScheduleReport : wsReports
@@ -242,8 +303,15 @@ namespace wsTrekkerWinServices.Reports
     {
     }
 
+    /// <summary>
+    /// The entries each user made and changed in the period (wsReports.wsGetNoOfTranUserWise), of every user.
+    /// </summary>
     class wsUserCheckList : wsReports
     {
+        public DataSet wsViewData(DateTime dtpFromDate, DateTime dtpToDate)
+        {
+            return wsGetNoOfTranUserWise(null, dtpFromDate, dtpToDate);
+        }
     }
 
     class wsVendorLedger : wsReports

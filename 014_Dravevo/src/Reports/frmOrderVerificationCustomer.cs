@@ -15,10 +15,10 @@ namespace Dravevo.Reports
     public class frmOrderVerificationCustomer : frmReportbaseNew
     {
         private wsOrderVerificationCustomer objwsOVCustomer;
-        private BrironexCheckBoxHost chkEqualOrder;
-        private BrironexCheckBoxHost chkMoreReceive;
-        private BrironexCheckBoxHost chkLessReceive;
-        private BrironexCheckBoxHost chkPendingOrder;
+        public BrironexCheckBoxHost chkEqualOrder;
+        public BrironexCheckBoxHost chkMoreReceive;
+        public BrironexCheckBoxHost chkLessReceive;
+        public BrironexCheckBoxHost chkPendingOrder;
         private BrironexRibbonLabel ribbonLabel9;
         private BrironexButtonHost btnPartiallyOrder;
         private BrironexButtonHost btnPendingOrder;

@@ -16,10 +16,10 @@ namespace Dravevo.Reports
     public class frmOrderVerificationVendor : frmReportbaseNew
     {
         private System.ComponentModel.IContainer components = null;
-        private BrironexCheckBoxHost chkEqualOrder;
-        private BrironexCheckBoxHost chkMoreReceive;
-        private BrironexCheckBoxHost chkLessReceive;
-        private BrironexCheckBoxHost chkPendingOrder;
+        public BrironexCheckBoxHost chkEqualOrder;
+        public BrironexCheckBoxHost chkMoreReceive;
+        public BrironexCheckBoxHost chkLessReceive;
+        public BrironexCheckBoxHost chkPendingOrder;
         private BrironexRibbonLabel ribbonLabel9;
         BrironexButtonHost btnPartiallyOrder;
         BrironexButtonHost btnPendingOrder;

@@ -22,9 +22,9 @@ namespace Dravevo.Reports
         private System.ComponentModel.IContainer components;
         wsPurchaseChallanStatus objwsPurchaseChallanStatus;
         public ZenroLor.BrironexCheckBoxHost PartiallyAdjusted;
-        private BrironexRadioButtonHost optAll;
-        private BrironexRadioButtonHost optAdjusted;
-        private BrironexRadioButtonHost optPending;
+        public BrironexRadioButtonHost optAll;
+        public BrironexRadioButtonHost optAdjusted;
+        public BrironexRadioButtonHost optPending;
         private BrironexComboBoxHost RptType;
 
         protected override void Dispose(bool disposing)

@@ -21,7 +21,7 @@ namespace Dravevo.Reports
         #region Variable Declaration
 
         public ZenroLor.BrironexCheckBoxHost PartiallyAdjusted;
-        private ZenroLor.BrironexRadioButtonHost optAll, optAdjusted, optPending;
+        public ZenroLor.BrironexRadioButtonHost optAll, optAdjusted, optPending;
         private ZenroLor.BrironexComboBoxHost RptType;
 
         #endregion

@@ -18,9 +18,9 @@ namespace Dravevo.Reports
         #region Declarations
         private System.ComponentModel.IContainer components;
         public BrironexCheckBoxHost PartiallyAdjusted;
-        private BrironexRadioButtonHost optAll;
-        private BrironexRadioButtonHost optAdjusted;
-        private BrironexRadioButtonHost optPending;
+        public BrironexRadioButtonHost optAll;
+        public BrironexRadioButtonHost optAdjusted;
+        public BrironexRadioButtonHost optPending;
         private BrironexComboBoxHost RptType;
         private wsPurchaseOrderStatus objwsPurchaseOrderStatus;
         #endregion

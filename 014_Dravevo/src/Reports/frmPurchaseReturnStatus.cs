@@ -15,9 +15,9 @@ namespace Dravevo.Reports
     {
 
         public BrironexCheckBoxHost PartiallyAdjusted;
-        private BrironexRadioButtonHost optAll;
-        private BrironexRadioButtonHost optAdjusted;
-        private BrironexRadioButtonHost optPending;
+        public BrironexRadioButtonHost optAll;
+        public BrironexRadioButtonHost optAdjusted;
+        public BrironexRadioButtonHost optPending;
         private BrironexComboBoxHost RptType;
         private wsTrekkerWinServices.Reports.wsPurchaseReturnStatus objwsPurchaseReturnStatus;
 

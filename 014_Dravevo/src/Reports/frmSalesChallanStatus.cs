@@ -15,9 +15,9 @@ namespace Dravevo.Reports
         private System.ComponentModel.IContainer components;
         public ZenroLor.BrironexCheckBoxHost PartiallyAdjusted;
 
-        private ZenroLor.BrironexRadioButtonHost optAll;
-        private ZenroLor.BrironexRadioButtonHost optAdjusted;
-        private ZenroLor.BrironexRadioButtonHost optPending;
+        public ZenroLor.BrironexRadioButtonHost optAll;
+        public ZenroLor.BrironexRadioButtonHost optAdjusted;
+        public ZenroLor.BrironexRadioButtonHost optPending;
         private ZenroLor.BrironexComboBoxHost RptType;
         wsTrekkerWinServices.Reports.wsSalesChallanStatus objwsSalesChallanStatus;
 

@@ -15,9 +15,9 @@ namespace Dravevo.Reports
 
         #region Controls
         private wsTrekkerWinServices.Reports.wsSalesCrDrNoteStatus objwsSalesCrDrNoteStatus;
-        private BrironexRadioButtonHost optAll;
-        private BrironexRadioButtonHost optAdjusted;
-        private BrironexRadioButtonHost optPending;
+        public BrironexRadioButtonHost optAll;
+        public BrironexRadioButtonHost optAdjusted;
+        public BrironexRadioButtonHost optPending;
         private BrironexComboBoxHost RptType;
         #endregion
 

@@ -26,7 +26,7 @@ namespace Dravevo.Reports
     public class frmSalesOrderStatus : frmReportbaseNew
     {
         public BrironexCheckBoxHost PartiallyAdjusted;
-        private BrironexRadioButtonHost optAll, optAdjusted, optPending;
+        public BrironexRadioButtonHost optAll, optAdjusted, optPending;
         private BrironexComboBoxHost RptType;
         wsSalesOrderStatus objwsSalesOrderStatus;
         private System.ComponentModel.IContainer components;
