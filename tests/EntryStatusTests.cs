@@ -9,9 +9,9 @@ namespace Dravevo.Tests
 {
     /// <summary>
     /// The reports of the entries (ProcsStatus.cs), on one new database behind the licence check, each fact with entries of its own
-    /// day saved through the program's services: the status of orders and notes against what later entries took of them (and the
-    /// order verification's clear), the daily check list, the lists' day, month and party views, the missing numbers of a series,
-    /// and a customer's points and a refer-by's target achieved.
+    /// day saved through the program's services: the status of orders, returns and notes against what later entries took of them (the
+    /// status screens through View, and the order verification's clear), the daily check list, the lists' day, month and party views,
+    /// the missing numbers of a series, and a customer's points and a refer-by's target achieved.
     /// </summary>
     [Collection("SqlServer")]
     public class EntryStatusTests
@@ -141,13 +141,54 @@ namespace Dravevo.Tests
                 notes = View(main, "7549", f => { f.dtpFromDate.Value = day; f.dtpToDate.Value = day; }).Tables[0];
                 invoices = reports.wsPendingInvoiceDtlGet(day, day, 'S', null).Tables[0];
             });
-            Assert.Equal("SORD1 Ram Traders 225 90 135 Partially Adjusted; SORD2 Shyam Stores 135 0 135 Pending; SORD2 Shyam Stores 135 135 0 Adjusted",
-                Rows(summary, "EntryNo", "Customer", "NetAmt", "Amount", "PendingAmt", "Status"));
-            Assert.Equal("SORD1 Ram Traders Tea 5 2 3 Sales Invoice 90; SORD2 Shyam Stores Tea 3 0 3  0", Rows(detail, "OrdEntryNo", "Customer", "Product", "Qty", "AdjQty", "PendingQty", "TranName", "Amount"));
-            Assert.Equal("SORD1 5 2 3; SORD2 3 0 3", Rows(received, "EntryNo", "OrderQty1", "RecievedQty1", "AddLess"));
+            // (The orders' numbers are left out: the class's other facts make orders too, in any order.)
+            Assert.Equal("Ram Traders 225 90 135 Partially Adjusted; Shyam Stores 135 0 135 Pending; Shyam Stores 135 135 0 Adjusted",
+                Rows(summary, "Customer", "NetAmt", "Amount", "PendingAmt", "Status"));
+            Assert.Equal("Ram Traders Tea 5 2 3 Sales Invoice 90; Shyam Stores Tea 3 0 3  0", Rows(detail, "Customer", "Product", "Qty", "AdjQty", "PendingQty", "TranName", "Amount"));
+            Assert.Equal("Ram Traders 5 2 3; Shyam Stores 3 0 3", Rows(received, "Customer", "OrderQty1", "RecievedQty1", "AddLess"));
             Assert.Equal(0, ordersAfter);
             Assert.Equal("Sales Credit Note Ram Traders 100 40 60 Partially Adjusted", Rows(notes, "TranName", "Customer", "NetAmt", "Amount", "PendingAmt", "Status"));
             Assert.Equal("Ram Traders 90 90; Ram Traders 45 5", Rows(invoices, "Customer", "NetAmt", "DueAmt"));
+            Assert.True(problems == "", problems);
+        }
+
+        [Fact]
+        public void The_status_screens_show_an_order_partly_invoiced_with_its_pending_quantity_the_purchase_orders_adjusted_and_a_return_nothing_took()
+        {
+            DataTable sales = null, salesLines = null, purchases = null, returns = null;
+            DateTime day = DateTime.Today.AddDays(-25);
+            string problems = OnMainPage(main =>
+            {
+                long gopal = Customer("Gopal Stores"), hari = Customer("Hari Suppliers");
+                long order = Entry("SORD", gopal, "Gopal Stores", 5, day);
+                Entry("SINV", gopal, "Gopal Stores", 2, day, "Order", order, "SORD");
+                long taken = Entry("PORD", hari, "Hari Suppliers", 10, day);
+                Entry("PORD", hari, "Hari Suppliers", 4, day);
+                Entry("PINV", hari, "Hari Suppliers", 10, day, "Order", taken, "PORD");
+                Entry("SRTN", gopal, "Gopal Stores", 1, day);
+                // As the tree opens them, over that day (each view sets all its filters: the screens restore the last ones saved): Sales
+                // Order Status (7541) in summary, then line-wise; Purchase Order Status (7545) line-wise, the adjusted ones; Return
+                // Status (6224), the pending ones.
+                Action<frmReportbaseNew, int, string> asked = (f, type, option) =>
+                {
+                    f.dtpFromDate.Value = day; f.dtpToDate.Value = day;
+                    ((ZenroLor.ComboBoxRibbon)f.cboReportType.Control).ComboBox.SelectedIndex = type;
+                    foreach (var o in new[] { "optAll", "optPending", "optAdjusted" }) ((ZenroLor.BrironexRadioButtonHost)f.GetType().GetField(o).GetValue(f)).Checked = o == option;
+                };
+                sales = View(main, "7541", f => asked(f, 0, "optAll")).Tables[0];
+                salesLines = View(main, "7541", f => asked(f, 1, "optAll")).Tables[0];
+                purchases = View(main, "7545", f => asked(f, 1, "optAdjusted")).Tables[0];
+                returns = View(main, "6224", f =>
+                {
+                    f.dtpFromDate.Value = day; f.dtpToDate.Value = day;
+                    PayrollScreenTests.Field<ZenroLor.BrironexRadioButtonHost>(f, "Adjusted").Checked = false;
+                    PayrollScreenTests.Field<ZenroLor.BrironexRadioButtonHost>(f, "Pending").Checked = true;
+                }).Tables[0];
+            });
+            Assert.Equal("Gopal Stores 225 90 135 Partially Adjusted", Rows(sales, "Customer", "NetAmt", "Amount", "PendingAmt", "Status"));
+            Assert.Equal("Gopal Stores Tea 5 2 3 Sales Invoice 90", Rows(salesLines, "Customer", "Product", "Qty", "AdjQty", "PendingQty", "TranName", "Amount"));
+            Assert.Equal("Hari Suppliers Tea 10 10 0 Adjusted Purchase Invoice", Rows(purchases, "Vendor", "Product", "Qty", "AdjQty", "PendingQty", "Status", "TranName"));
+            Assert.Equal("Gopal Stores Tea 1 0 1 Pending", Rows(returns, "Customer", "Product", "Qty", "AdjQty", "PendingQty", "Status"));
             Assert.True(problems == "", problems);
         }
 
