@@ -6,7 +6,8 @@ namespace wsTrekkerWinServices.Reports
     /// <summary>
     /// The services of the report screens that fetch through the calls every report shares. Each
     /// screen sets its own service as frmReportbaseNew.objRpt and reads its data through the wsReports
-    /// calls, so these add nothing of their own.
+    /// calls, so these add nothing of their own but, for a screen that leaves the fetch to the report
+    /// base, the view method (wsViewData) the base calls with the screen's ValueArray.
     /// </summary>
     class wsAccountBal : wsReports
     {
