@@ -160,6 +160,63 @@ namespace Dravevo.Tests
                 Rows(rows, "EntryDate", "Series", "NoOfBills", "CashSales", "CashSalesRet", "CashSalesNet", "CreditSales", "CreditSalesRet", "CreditSalesNet", "NetSales", "NoOfReturns"));
             Assert.Equal("1 0 800 800", Rows(bought, "NoOfBills", "CashPurchase", "CreditPurchase", "NetPurchase"));
         }
+        /// <summary>The report a day row's double-click opens (the daily report's first data row of the series), its fetch waited for.</summary>
+        static T DayDetail<T>(Dravevo.frmReportbaseNew daily, string series) where T : Dravevo.frmReportbaseNew
+        {
+            var g = daily.fdgRpt;
+            g.Row = Enumerable.Range(g.Rows.Fixed, g.Rows.Count - g.Rows.Fixed).First(i => g.Rows[i].DataSource is DataRowView && Convert.ToString(g[i, "Series"]).Trim() == series);
+            daily.OnDoubleClick();
+            var detail = Application.OpenForms.OfType<T>().Last();
+            var worker = PayrollScreenTests.Field<System.ComponentModel.BackgroundWorker>(detail, "bgWorker");
+            for (int i = 0; i < 300 && (worker.IsBusy || i < 5); i++) { System.Threading.Thread.Sleep(20); Application.DoEvents(); }
+            return detail;
+        }
+
+        [Fact]
+        public void Daily_sales_and_purchases_list_the_days_bills_by_series_and_a_days_double_click_lists_its_bills_with_those_left_unsettled()
+        {
+            Dialogs.Clear();
+            var sales = Screen<Dravevo.Reports.frmDailySalesReport>("7531");
+            var days = View(sales);
+            var detail = DayDetail<Dravevo.Reports.frmSalesDetailReport>(sales, "SINV");
+            var bills = detail.dsReport.Tables[0];
+            string footer = detail.lblFooter.Text;
+            detail.Close(); sales.Close();
+            var purchases = Screen<Dravevo.Reports.frmDailyPurchaseReport>("7532");
+            var bought = View(purchases);
+            var pdetail = DayDetail<Dravevo.Reports.frmPurchaseDetailReport>(purchases, "PINV");
+            var pbills = pdetail.dsReport.Tables[0];
+            string pfooter = pdetail.lblFooter.Text;
+            pdetail.Close(); purchases.Close();
+            Assert.Empty(Dialogs);
+            Assert.Equal("SCRN 0 0 0 0 45 -45 -45 1; SINV 3 180 0 135 0 135 405 0", Rows(days, "Series", "NoOfBills", "CashSales", "CashSalesRet", "CreditSales", "CreditSalesRet", "CreditSalesNet", "NetSales", "NoOfReturns"));
+            Assert.Equal("Ram Traders 180 0 180 0; Shyam Stores 0 135 135 0; Ram Traders 0 0 90 90", Rows(bills, "Customer", "Received Amount", "Credit Amount", "Net Amount", "Balance"));
+            Assert.Equal("Remaining Invoices:1     Remaining Returns:0", footer.Trim());
+            Assert.Equal("PINV 1 0 800 800", Rows(bought, "Series", "NoOfBills", "CashPurchase", "CreditPurchase", "NetPurchase"));
+            Assert.Equal("Sita Suppliers 0 800 800 0", Rows(pbills, "Vendor", "Cash Amount", "Credit Amount", "Net Amount", "Balance"));
+            Assert.Equal("Remaining Invoices:0     Remaining Returns:0", pfooter.Trim());
+        }
+
+        [Fact]
+        public void The_ABC_analysis_puts_each_products_sales_and_purchases_under_the_category_its_value_reaches()
+        {
+            Func<string, string, DataTable> abc = (node, amounts) =>
+            {
+                var f = Screen<Dravevo.frmReportbaseNew>(node);
+                var cat = amounts.Split(' ');
+                for (int i = 0; i < 3; i++) ((ZenroLor.BrironexTextBoxHost)f.rbnBase.SelectedTab.Groups["rgb2"].Items["Category" + "ABC"[i]]).Text = cat[i];
+                var t = View(f);
+                f.Close();
+                return t;
+            };
+            Dialogs.Clear();
+            var sold = abc("7602", "500 400 100");
+            var bought = abc("7603", "500 400 100");
+            Assert.Empty(Dialogs);
+            Assert.Equal("Tea 9  405 ", Rows(sold, "NameToDisplay", "Qty", "CatAAmt", "CatBAmt", "CatCAmt"));
+            Assert.Equal("Tea 20 800  ", Rows(bought, "NameToDisplay", "Qty", "CatAAmt", "CatBAmt", "CatCAmt"));
+        }
+
         /// <summary>MISView's view i, as its Show runs it: the grid's rows.</summary>
         static DataTable Mis(Dravevo.Reports.MISView mis, int i)
         {

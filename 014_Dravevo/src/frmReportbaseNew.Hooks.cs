@@ -87,7 +87,9 @@ namespace Dravevo
                 }
                 object value = field == null ? null : field.GetValue(this);
                 PropertyInfo shown = value is System.Windows.Forms.Control || value is C1.Win.C1Ribbon.RibbonItem ? new[] { "dtFilter", "SelectedValue", "Checked", "Value", "Text" }.Select(p => value.GetType().GetProperty(p)).FirstOrDefault(p => p != null) : null;
-                value = shown == null ? value : shown.GetValue(value, null);
+                // A filter button that keeps its table in a field (the series filter's dtFilter) gives that table.
+                FieldInfo filter = shown == null || shown.Name == "dtFilter" ? null : value.GetType().GetField("dtFilter");
+                value = filter != null ? filter.GetValue(value) : shown == null ? value : shown.GetValue(value, null);
                 Type type = parameters[i].ParameterType;
                 if (value is IConvertible && typeof(IConvertible).IsAssignableFrom(type))
                 {

@@ -25,7 +25,9 @@
 //             uspFormRegisterReport   the declaration forms' bills (FormRegisterReport); uspReferByRpt, uspGetReferByQry   the sales
 //                              by refer-by, as the invoice, the customer or the area allocation names it (frmReferByRpt, frmReferByQry);
 //             uspScheduleRpt   the scheduled mails and messages (frmMailRALBETOScheduleRpt, the login's alert);
-//             uspGetSalesPurchaseDetailRpt   the daily summary's checks, a table each (frmSalePurchaseReport).
+//             uspGetSalesPurchaseDetailRpt   the daily summary's checks, a table each (frmSalePurchaseReport);
+//   ABC:      uspProductWiseABCAnalysis   each product's sales (purchases) of the period under the category its value reaches
+//                              (frmProductWiseABCAnalysisSale, frmProductWiseABCAnalysisPurchase).
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -534,7 +536,7 @@ namespace SqlServerStandIn
             {
                 case "uspformregisterreport":
                     {
-                        // (@FromDate, @ToDate, @FormType, @FormNoFilter: the form numbers' XML): the declaration forms of the type (tblDeclare_Mas)
+                        // (@FromDate, @ToDate, @FormType: none, every type, @FormNoFilter: the form numbers' XML): the declaration forms of the type (tblDeclare_Mas)
                         // whose period (else issue or receipt date) meets the dates, of the numbers listed, a row a bill each keeps ticked
                         // (tblDeclare_Dtl; one blank where none): Transaction Type (S a customer's, P a vendor's), SrNo, FormType, FormNo, Party,
                         // IssueDate, ReceiptDate, FromDate, ToDate, Status, Series, InvNo, InvDate, InvAmount.
@@ -549,7 +551,7 @@ namespace SqlServerStandIn
                         foreach (DataRow fm in forms.Rows.Cast<DataRow>().OrderBy(x => TypeInfo.Text(x["FormNo"])))
                         {
                             DateTime a = d(fm, "FromDate") > DateTime.MinValue ? d(fm, "FromDate") : new[] { d(fm, "IssueDate"), d(fm, "ReceiptDate") }.Max(), b = d(fm, "ToDate") > DateTime.MinValue ? d(fm, "ToDate") : a;
-                            if (TypeInfo.Text(fm["FormType"]).Trim() != text("FormType") || a > to || b < from || numbers.Count > 0 && !numbers.Contains(TypeInfo.Text(fm["FormNo"]).Trim())) continue;
+                            if (text("FormType").Trim('\0') != "" && TypeInfo.Text(fm["FormType"]).Trim() != text("FormType") || a > to || b < from || numbers.Count > 0 && !numbers.Contains(TypeInfo.Text(fm["FormNo"]).Trim())) continue;
                             bool vendor = ToLong(Get(fm, "FKVendorID")) > 0;
                             string party = vendor ? AnName("Vendor", fm["FKVendorID"]) : AnName("Customer", fm["FKCustomerID"]);
                             var own = bills.Rows.Cast<DataRow>().Where(x => ToLong(x["FKDecFormID"]) == ToLong(fm[Pk(forms)]) && TypeInfo.ToBool(x["Checked"])).OrderBy(x => DateOf(x["InvDate"])).ToList();
@@ -652,7 +654,7 @@ namespace SqlServerStandIn
         /// <summary>The daily summary's checks (uspGetSalesPurchaseDetailRpt).</summary>
         bool ServeAnalysis4(string n, Dictionary<string, Param> arg, Func<string, object> val, Func<string, List<string>> list, Func<string, string> text, Func<string, DateTime> date)
         {
-            if (!n.Equals("uspGetSalesPurchaseDetailRpt", StringComparison.OrdinalIgnoreCase)) return false;
+            if (!n.Equals("uspGetSalesPurchaseDetailRpt", StringComparison.OrdinalIgnoreCase)) return ServeAnalysisABC(n, arg, val, text);
             // (@fromdate, @Todate, @LocationFilter: the user's locations, XML, entries of series there; @Amount; @BasisOf, @pUserID and
             // @FKLocationID unapplied): sixteen tables, in the order of the screen's checks: 0 the sales lines sold off their lot's sale
             // rate, 1 those discounted past their product's DiscountPer, 2 the sales with other adjustments, 3 the sales by station,
@@ -1066,6 +1068,41 @@ namespace SqlServerStandIn
         {
             if (sort != null) r = Copy(r, r.Select("", sort));
             t.Table(r); t.Done(done, 0x11, r.Rows.Count);
+        }
+
+        /// <summary>The ABC analysis (uspProductWiseABCAnalysis).</summary>
+        bool ServeAnalysisABC(string n, Dictionary<string, Param> arg, Func<string, object> val, Func<string, string> text)
+        {
+            if (!n.Equals("uspProductWiseABCAnalysis", StringComparison.OrdinalIgnoreCase)) return false;
+            // (@FromDate, @ToDate, @CatAAmt, @CatBAmt, @CatCAmt, @ValuationRate: the transaction's own rate, S on sales, P on purchases,
+            // the only ones the screens send, @IncludeChallan: the challans' lines still due, @DeductRet: returns and notes against,
+            // @IncNilTranProd: the products with none, @TranType: S sales, else purchases, @ProductFilter, @LocationFilter: series'
+            // locations): the lines of the period as the line reports read them (AnLineReport), a row a product, its value (Amount)
+            // under CatAAmt when it reaches @CatAAmt, else CatBAmt when it reaches @CatBAmt, else CatCAmt when it reaches @CatCAmt
+            // (none below); by value, the highest first.
+            bool sale = text("TranType") == "S";
+            var lineArg = new Dictionary<string, Param>(arg, StringComparer.OrdinalIgnoreCase);
+            foreach (var kv in new Dictionary<string, object> { { "TranAlias", sale ? "SINV" : "PINV" }, { "DeductRtn", val("DeductRet") }, { "IncPendingChallan", val("IncludeChallan") }, { "ChlnTranAlias", sale ? "SPSL" : "PPSL" } })
+                lineArg[kv.Key] = new Param { Name = "@" + kv.Key, Value = kv.Value };
+            var lines = AnLineReport(lineArg, DateOf(val("FromDate")), DateOf(val("ToDate")));
+            var value = lines.Rows.Cast<DataRow>().GroupBy(x => ToLong(x["FKProdID"])).ToDictionary(g => g.Key, g => new { Name = TypeInfo.Text(g.First()["NameToDisplay"]), Qty = g.Sum(x => Num(x["Qty"])), Amount = g.Sum(x => Num(x["Amount"])) });
+            var prods = Listed(val("ProductFilter"));
+            if (TypeInfo.ToBool(val("IncNilTranProd")))
+                foreach (DataRow p in Master("Product").Rows.Cast<DataRow>().Where(p => In(prods, p[Pk(p.Table)]) && !value.ContainsKey(ToLong(p[Pk(p.Table)]))))
+                    value[ToLong(p[Pk(p.Table)])] = new { Name = TypeInfo.Text(p["NameToDisplay"]), Qty = 0m, Amount = 0m };
+            var r = new DataTable("Table");
+            r.Columns.Add("FKProdID", typeof(long)); r.Columns.Add("NameToDisplay", typeof(string)); r.Columns.Add("Qty", typeof(decimal));
+            foreach (var c in new[] { "CatAAmt", "CatBAmt", "CatCAmt" }) r.Columns.Add(c, typeof(decimal));
+            foreach (var kv in value.OrderByDescending(x => x.Value.Amount).ThenBy(x => x.Value.Name))
+            {
+                var row = r.NewRow();
+                row["FKProdID"] = kv.Key; row["NameToDisplay"] = kv.Value.Name; row["Qty"] = kv.Value.Qty;
+                string cat = new[] { "CatAAmt", "CatBAmt", "CatCAmt" }.FirstOrDefault(c => kv.Value.Amount >= Num(val(c)));
+                if (cat != null) row[cat] = kv.Value.Amount;
+                r.Rows.Add(row);
+            }
+            AnSend(r, null);
+            return true;
         }
     }
 }

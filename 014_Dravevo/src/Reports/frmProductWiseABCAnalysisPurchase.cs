@@ -20,7 +20,7 @@ namespace Dravevo.Reports
     {
         #region Variable Declaration
 
-        private ZenroLor.BrironexTextBoxHost txtCatAAmt, txtCatBAmt, txtCatCAmt;
+        public ZenroLor.BrironexTextBoxHost txtCatAAmt, txtCatBAmt, txtCatCAmt;
         #endregion
 
         #region Class Object
@@ -57,12 +57,12 @@ namespace Dravevo.Reports
 
         public override void PreViewData()
         {
-            base.PreViewData();
             // The band text boxes are fetched on each preview because PostViewData reads them for
-            // the header captions.
+            // the header captions, and before base.PreViewData, which reads their amounts into ValueArray.
             txtCatAAmt = (ZenroLor.BrironexTextBoxHost)rbnBase.SelectedTab.Groups["rgb2"].Items["CategoryA"];
             txtCatBAmt = (ZenroLor.BrironexTextBoxHost)rbnBase.SelectedTab.Groups["rgb2"].Items["CategoryB"];
             txtCatCAmt = (ZenroLor.BrironexTextBoxHost)rbnBase.SelectedTab.Groups["rgb2"].Items["CategoryC"];
+            base.PreViewData();
             // Unbinding the grid before the base view reloads it avoids keeping the old layout and
             // the extra header row.
             fdgRpt.DataSource = null;

@@ -13,9 +13,9 @@ namespace Dravevo.Reports
     public partial class frmProductWiseABCAnalysisSale : Dravevo.frmReportbaseNew
     {
         private wsTrekkerWinServices.Reports.wsProductWiseABCAnalysisSale objwsProductWiseABCAnalysisSale;
-        private BrironexTextBoxHost txtCatAAmt;
-        private BrironexTextBoxHost txtCatBAmt;
-        private BrironexTextBoxHost txtCatCAmt;
+        public BrironexTextBoxHost txtCatAAmt;
+        public BrironexTextBoxHost txtCatBAmt;
+        public BrironexTextBoxHost txtCatCAmt;
 
 
         //Post Constructing 
@@ -45,11 +45,11 @@ namespace Dravevo.Reports
 
         public override void PreViewData()
         {
-            base.PreViewData();
-            //Category A,B,C
+            //Category A,B,C: looked up before base.PreViewData, which reads their amounts into ValueArray
             txtCatAAmt = (ZenroLor.BrironexTextBoxHost)this.rbnBase.SelectedTab.Groups["rgb2"].Items["CategoryA"];
             txtCatBAmt = (ZenroLor.BrironexTextBoxHost)this.rbnBase.SelectedTab.Groups["rgb2"].Items["CategoryB"];
             txtCatCAmt = (ZenroLor.BrironexTextBoxHost)this.rbnBase.SelectedTab.Groups["rgb2"].Items["CategoryC"];
+            base.PreViewData();
             // The grid is unbound before the new data arrives, so the two-row header set up later
             // is not mixed with the old layout.
             fdgRpt.DataSource = null;

@@ -27,7 +27,7 @@ namespace Dravevo.Reports
         /// </summary>
         wsFormRegister objwsFormRegister;
 
-        ZenroLor.BrironexComboBoxHost cboFormTypeHost;
+        public ZenroLor.BrironexComboBoxHost cboFormTypeHost;
         Dravevo.Custom_Controls.btnFormNoHost btnFormNoHost;
 	
 

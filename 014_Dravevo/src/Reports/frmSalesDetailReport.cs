@@ -17,8 +17,8 @@ namespace Dravevo.Reports
         private wsSalesDetailReport objwsSalesDetailReport;
         private bool IsFrmDailySalesRpt = false;
         public ZenroLor.BrironexCheckBoxHost chkIncRet;
-        private ZenroLor.BrironexRadioButtonHost DayWise;
-        private ZenroLor.BrironexCheckBoxHost SeriesWise;
+        public ZenroLor.BrironexRadioButtonHost DayWise;
+        public ZenroLor.BrironexCheckBoxHost SeriesWise;
         private char RptType;
 
         System.DateTime purchFrmDate;
@@ -279,8 +279,7 @@ namespace Dravevo.Reports
                     fdgRpt.Cols["User"].Visible = false;
                 }
             }
-            // This passes the checkbox control itself, not chkIncRet.Checked.
-            bool IsDeductRtn = SwilConvert.ToBoolean(chkIncRet);
+            bool IsDeductRtn = SwilConvert.ToBoolean(chkIncRet.Checked);
 
 
             // Expects a second result table holding one row with the "Remaning Invoices" and

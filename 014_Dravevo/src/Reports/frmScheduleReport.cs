@@ -18,14 +18,14 @@ namespace Dravevo.Reports
         /// the report at once.
         /// </summary>
         public bool IsAlert = false;
-        private ZenroLor.BrironexCheckBoxHost optSent;
-        private ZenroLor.BrironexCheckBoxHost optPending;
-        private ZenroLor.BrironexCheckBoxHost optCancel;
+        public ZenroLor.BrironexCheckBoxHost optSent;
+        public ZenroLor.BrironexCheckBoxHost optPending;
+        public ZenroLor.BrironexCheckBoxHost optCancel;
 
         private System.ComponentModel.IContainer components = null;
         #region Web service and controls
         wsTrekkerWinServices.Reports.wsScheduleReport objwsScheduleReport;
-        private cboReportForHost cboReportFor;
+        public cboReportForHost cboReportFor;
         private btnContactListHost btnContactList;
         #endregion
 

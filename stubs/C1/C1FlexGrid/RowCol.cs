@@ -232,7 +232,8 @@ namespace C1.Win.C1FlexGrid
         readonly Dictionary<string, CellStyle> styles = new Dictionary<string, CellStyle>(StringComparer.OrdinalIgnoreCase);
         public CellStyle this[string name] { get { CellStyle s; return styles.TryGetValue(name, out s) ? s : Add(name); } }
         public CellStyle this[CellStyleEnum style] => this[style.ToString()];
-        public CellStyle Add(string name) { var s = new CellStyle(name); styles[name] = s; return s; }
+        // As C1's, the Normal style draws in the window's text colour (the daily reports tell their data rows by it).
+        public CellStyle Add(string name) { var s = new CellStyle(name); if (name == "Normal") s.ForeColor = SystemColors.WindowText; styles[name] = s; return s; }
         public CellStyle Add(string name, CellStyle basedOn) => Add(name);
         public bool Contains(string name) => styles.ContainsKey(name);
         public void Remove(string name) { styles.Remove(name); }
