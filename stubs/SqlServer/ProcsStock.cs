@@ -106,14 +106,17 @@ namespace SqlServerStandIn
                         // (@ProdID, @frmDt, @ToDt, @StrFilterLocation, @FKLocationID: 0 all): the product's stock by lot and location: its
                         // opening stock (OpeningStock), what each kind of entry brought in or took out before the period (<Kind>BeforeQty)
                         // and in it (<Kind>BetweenQty; transfers StockTransferRecieved/Issued[Before]), CurrentStock now; the lot's batch,
-                        // colour, expiry and rates, LotStr its id, Check ticked; Opening, Recieved, Issued and StockAsOn, which the screen
-                        // computes from them.
+                        // colour, expiry and rates, LotStr its id, Check ticked; Opening (before the period), Received (also as Recieved), Issued
+                        // (in it), StockAsOn (at its end) and CurStock (now) in the first unit (also as ...Unit1, and CurStockSellLoose) and
+                        // the second (...Unit2), as the product query reads them (the product query form computes the first four again from
+                        // the kinds).
                         long prod = ToLong(val("ProdID")), loc = ToLong(val("FKLocationID"));
                         DateTime from = DateOf(val("frmDt")).Date, to = DateOf(val("ToDt")).Date;
                         var lf = StkIds(val("StrFilterLocation"));
                         var p = Row(Table("tblProd_Mas"), prod); var lots = StkRows("tblProdLot_Dtl");
                         var kinds = new[] { "PI", "SR", "SD", "PCO", "ShrtSurpR", "ShrtSurpI", "PR", "PD", "SI", "PCI", "JWR", "JWI" };
-                        var r = StkTable("Check:b|LotStr|FKProdID:l|FKLotID:l|FKLocationID:l|StockLocation|Batch|Color|ExpiryDate:t|MRP:d|SaleRate:d|PurchaseRate:d|CostRate:d|UniqueID|Opening:d|Recieved:d|Issued:d|StockAsOn:d|CurrentStock:d|CurrentStockUnit|OpeningStock:d|"
+                        var r = StkTable("Check:b|LotStr|FKProdID:l|FKLotID:l|FKLocationID:l|StockLocation|Batch|Color|ExpiryDate:t|MRP:d|SaleRate:d|PurchaseRate:d|CostRate:d|UniqueID|Opening:d|Recieved:d|Received:d|Issued:d|StockAsOn:d|CurStockSellLoose:d|CurrentStock:d|CurrentStockUnit|OpeningStock:d|"
+                            + "OpeningUnit1:d|ReceivedUnit1:d|IssuedUnit1:d|StockAsOnUnit1:d|CurStockUnit1:d|OpeningUnit2:d|ReceivedUnit2:d|IssuedUnit2:d|StockAsOnUnit2:d|CurStockUnit2:d|"
                             + string.Join("|", kinds.SelectMany(k => k == "SI" ? new[] { "SIBeforeRQty:d", "SIBetweenRQty:d" } : new[] { k + "BeforeQty:d", k + "BetweenQty:d" }))
                             + "|StockTransferRecievedBefore:d|StockTransferRecieved:d|StockTransferIssuedBefore:d|StockTransferIssued:d|IsBatchApplied:b|IsColorApplied:b|IsUniqueIDApplied:b");
                         foreach (var g in StkMoves().Where(m => m.Prod == prod && m.Date <= (to == DateTime.MinValue ? DateTime.MaxValue : to) && StkIn(lf, m.Loc) && (loc <= 0 || m.Loc == loc)).GroupBy(m => new { m.Lot, m.Loc }).OrderBy(g => g.Key.Lot).ThenBy(g => g.Key.Loc))
@@ -128,7 +131,15 @@ namespace SqlServerStandIn
                                 string c = k == "OpeningStock" ? k : k.StartsWith("StockTransfer") ? k + (m.Date < from ? "Before" : "") : k + (m.Date < from ? "Before" : "Between") + (k == "SI" ? "RQty" : "Qty");
                                 row[c] = (decimal)row[c] + Math.Abs(m.Qty);
                             }
-                            row["CurrentStock"] = StkMoves().Where(m => m.Lot == g.Key.Lot && m.Loc == g.Key.Loc).Sum(m => m.Qty);
+                            var now = StkMoves().Where(m => m.Lot == g.Key.Lot && m.Loc == g.Key.Loc).ToList();
+                            foreach (var u in new[] { "Unit1", "Unit2" })
+                            {
+                                Func<StkMove, decimal> q = m => u == "Unit1" ? m.Qty : m.Qty2;
+                                decimal open = g.Where(m => m.Date < from).Sum(q), got = g.Where(m => m.Date >= from && m.In).Sum(q), gave = -g.Where(m => m.Date >= from && !m.In).Sum(q);
+                                row["Opening" + u] = open; row["Received" + u] = got; row["Issued" + u] = gave; row["StockAsOn" + u] = open + got - gave; row["CurStock" + u] = now.Sum(q);
+                            }
+                            row["Opening"] = row["OpeningUnit1"]; row["Recieved"] = row["Received"] = row["ReceivedUnit1"]; row["Issued"] = row["IssuedUnit1"];
+                            row["StockAsOn"] = row["StockAsOnUnit1"]; row["CurrentStock"] = row["CurStockSellLoose"] = row["CurStockUnit1"];
                             row["CurrentStockUnit"] = p == null ? "" : p["Unit1"];
                             StkFill(row, p, lot);
                             r.Rows.Add(row);
@@ -816,7 +827,7 @@ namespace SqlServerStandIn
                 case "uspindentreport":
                     {
                         // (@FromDate, @ToDate, @PendingOnly): the stock transfers (indents) dated in the period, neither drafts nor cancelled,
-                        // line by line: the entry (ID, FKSeriesID, InvoiceNo, EntryDate), from and to which location, the product and lot, Qty,
+                        // line by line: the entry (ID, FKSeriesID, its Series, InvoiceNo, EntryDate), from and to which location, the product and lot, Qty,
                         // and what is still pending: a transfer's whole quantity until received, an indent's what no transfer took yet
                         // (Pending Qty); with @PendingOnly only the lines still pending.
                         bool transfers = op == "uspstocktransferreport";
@@ -824,7 +835,7 @@ namespace SqlServerStandIn
                         DataTable main = TranTable(tr, "Transaction", false), dtl = TranTable(tr, "Detail", false);
                         DateTime from = DateOf(val("FromDate")).Date, to = DateOf(val("ToDate")).Date;
                         var prods = StkRows("tblProd_Mas"); var lots = StkRows("tblProdLot_Dtl");
-                        var r = StkTable("ID:l|FKSeriesID:l|InvoiceNo|EntryDate:t|From Location|To Location|FKProdID:l|NameToDisplay|Batch|MRP:d|Qty:d|Received:b|Pending Qty:d|Remarks");
+                        var r = StkTable("ID:l|FKSeriesID:l|Series|InvoiceNo|EntryDate:t|From Location|To Location|FKProdID:l|NameToDisplay|Batch|MRP:d|Qty:d|Received:b|Pending Qty:d|Remarks");
                         foreach (var e in main == null || dtl == null ? new DataRow[0] : main.Rows.Cast<DataRow>().Where(x => Open(x) && InPeriod(x, from, to)).OrderBy(x => DateOf(x["EntryDate"])).ThenBy(x => ToLong(Get(x, "EntryNo"))).ToArray())
                             foreach (var l in dtl.Rows.Cast<DataRow>().Where(x => ToLong(x[tr.Link]) == ToLong(e[tr.Key])).OrderBy(x => ToLong(Get(x, "SrNo"))))
                             {
@@ -834,6 +845,7 @@ namespace SqlServerStandIn
                                 DataRow p, lot; prods.TryGetValue(ToLong(Get(l, "FKProdID")), out p); lots.TryGetValue(ToLong(Get(l, "FKLotID")), out lot);
                                 var row = r.NewRow();
                                 row["ID"] = ToLong(e[tr.Key]); row["FKSeriesID"] = ToLong(Get(e, "FKSeriesID")); row["InvoiceNo"] = EntryName(e); row["EntryDate"] = DateOf(e["EntryDate"]);
+                                var sr = SeriesRow(ToLong(Get(e, "FKSeriesID"))); row["Series"] = sr == null ? "" : TypeInfo.Text(sr["Series"]);
                                 row["From Location"] = StkLocName(ToLong(Get(e, "FKLocationID"))); row["To Location"] = StkLocName(ToLong(Get(e, "ToLocationID")));
                                 row["Qty"] = q; row["Received"] = received; row["Pending Qty"] = pending; row["Remarks"] = TypeInfo.Text(Get(e, "Remarks"));
                                 StkFill(row, p, lot);
@@ -848,12 +860,12 @@ namespace SqlServerStandIn
                         // (@fromDate, @toDate, @IsLotWise, @strProductFilter, @strLocationFilter, @FilterVendor): what each location issued by
                         // stock transfers in the period and what it received, by product (lot): in the first unit, the second and loose
                         // (Issued/Received Qty(Unit1), (Unit2), (SellLoose), with the units), Amount the issued lines' value; Rate, which
-                        // blProdLocWsStkTransferRpt computes.
+                        // blProdLocWsStkTransferRpt computes; NameToDisplay, on which the product-wise transfer freezes its columns.
                         DateTime from = DateOf(val("fromDate")).Date, to = DateOf(val("toDate")).Date;
                         bool lotWise = TypeInfo.ToBool(val("IsLotWise"));
                         List<long> pf = StkIds(val("strProductFilter")), lf = StkIds(val("strLocationFilter")), vf = StkIds(val("FilterVendor"));
                         var prods = StkRows("tblProd_Mas"); var lots = StkRows("tblProdLot_Dtl");
-                        var r = StkTable("FKProdID:l|Product|'Product'|Category|MarketingCo|ManufacturingCo|Brand|Strength|ShelfID|Unit1|Unit2|" + (lotWise ? "FKLotID:l|Batch|MRP:d|" : "") + "ExpiryDate:t|FKLocationID:l|StockLocation|"
+                        var r = StkTable("FKProdID:l|Product|NameToDisplay|'Product'|Category|MarketingCo|ManufacturingCo|Brand|Strength|ShelfID|Unit1|Unit2|" + (lotWise ? "FKLotID:l|Batch|MRP:d|" : "") + "ExpiryDate:t|FKLocationID:l|StockLocation|"
                             + "Issued Qty(Unit1):d|Issued Unit1|Issued Qty(Unit2):d|Issued Unit2|Issued Qty(SellLoose):d|Issued Unit(SellLoose)|Received Qty(Unit1):d|Received Unit1|Received Qty(Unit2):d|Received Unit2|Received Qty(SellLoose):d|Received Unit(SellLoose)|Amount:d|Rate:d");
                         foreach (var g in StkMoves().Where(m => (m.Kind == "STI" || m.Kind == "STR") && m.Date >= from && m.Date <= to && StkIn(lf, m.Loc) && prods.ContainsKey(m.Prod) && StkProdIn(prods[m.Prod], pf, vf))
                             .GroupBy(m => m.Prod + "/" + (lotWise ? m.Lot : 0) + "/" + m.Loc))

@@ -77,8 +77,9 @@ namespace wsTrekkerWinServices.Reports
     }
 
     /// <summary>
-    /// Product query: the received and issued stock of a product (from the start when no from
-    /// date is given) over the picked locations, and both together for printing.
+    /// Product query: a product's stock by lot and location in the period over the picked
+    /// locations, the received and issued stock (from the start when no from date is given), and
+    /// both together for printing.
     /// </summary>
     class wsProductQry : wsReports
     {
@@ -87,6 +88,11 @@ namespace wsTrekkerWinServices.Reports
         public wsProductQry()
         {
             objProductQry = new blProductQry();
+        }
+
+        public DataSet wsViewData(long cboProduct, DateTime dtpFromDate, DateTime dtpToDate, DataTable btnLocation)
+        {
+            return wsProdQry(cboProduct, dtpFromDate, dtpToDate, ReportFilter.ToXml(btnLocation), 0);
         }
 
         public DataSet wsProductQryInStock(long ProdID, string LotStr, object FrmDt, DateTime ToDt, DataTable dtFilterLocation)

@@ -76,12 +76,26 @@ namespace wsTrekkerWinServices.Reports
     {
     }
 
+    /// <summary>
+    /// The indents sent to the user's location and not yet received.
+    /// </summary>
     class wsIndentReceive : wsReports
     {
+        public DataSet wsViewData()
+        {
+            return new wsStkTransferIndent().wsGetStockIndentToRcvList();
+        }
     }
 
+    /// <summary>
+    /// The indents of the period, line by line, pending or not.
+    /// </summary>
     class wsIndentReport : wsReports
     {
+        public DataSet wsViewData(DateTime dtpFromDate, DateTime dtpToDate)
+        {
+            return wsIndentReport(new object[] { dtpFromDate, dtpToDate, false });
+        }
     }
 
     class wsInvoiceSummary : wsReports
@@ -138,12 +152,32 @@ namespace wsTrekkerWinServices.Reports
     {
     }
 
+    /// <summary>
+    /// The products' prices as their lots hold them: every lot, each product's current lot, or the
+    /// lots of products whose prices differ (All when no option is ticked, as the price list
+    /// report opens); nil stock as the screen's Show Nil, none where it has no such box.
+    /// </summary>
     class wsPriceList : wsReports
     {
+        public DataSet wsViewData(bool OptCurrent, bool OptDifferent, bool chkShowNil, bool IsIncVirtualProduct, string strFilterProduct, string strFilterLocation)
+        {
+            return wsPriceListReport(OptCurrent ? 'C' : OptDifferent ? 'D' : 'A', chkShowNil, IsIncVirtualProduct, strFilterProduct, strFilterLocation, "");
+        }
     }
 
+    /// <summary>
+    /// The products (Tables[0]) and their lots grouped on the screen's Group On (Tables[1]: L lot,
+    /// B batch, C colour, else MRP), as the product group detail fetches them.
+    /// </summary>
     class wsProductDetail : wsReports
     {
+        public DataSet wsViewData(string ReportFlag, string strFilterProduct, string strFilterLocation, bool chkNilStock)
+        {
+            wsProductList objProdList = new wsProductList();
+            DataSet dsProd = objProdList.wsGetAllProduct(strFilterProduct);
+            dsProd.Tables.Add(objProdList.wsGetAllProdLotDtl(ReportFlag == "L" ? "PKLotID" : ReportFlag == "B" ? "Batch" : ReportFlag == "C" ? "Color" : "MRP", strFilterProduct, strFilterLocation, chkNilStock));
+            return dsProd;
+        }
     }
 
     class wsProductWiseABCAnalysisPurchase : wsReports
@@ -162,8 +196,16 @@ namespace wsTrekkerWinServices.Reports
     {
     }
 
+    /// <summary>
+    /// What each location issued and received by stock transfers in the period, by product (L: by
+    /// lot too).
+    /// </summary>
     class wsProductWiseStkTfr : wsReports
     {
+        public DataSet wsViewData(DateTime dtpFromDate, DateTime dtpToDate, string ReportFlag, string strFilterProduct, string strFilterLocation, string strFilterManufacturer)
+        {
+            return wsProdLocWsStkTransferRpt(dtpFromDate, dtpToDate, ReportFlag == "L", strFilterProduct, strFilterLocation, strFilterManufacturer);
+        }
     }
 
     class wsPurchaseChallanStatus : wsReports
@@ -226,12 +268,26 @@ namespace wsTrekkerWinServices.Reports
     {
     }
 
+    /// <summary>
+    /// The stock transfers sent to the user's location and not yet received.
+    /// </summary>
     class wsStockReceive : wsReports
     {
+        public DataSet wsViewData()
+        {
+            return new wsStkTransfer().wsGetStockToRcvList();
+        }
     }
 
+    /// <summary>
+    /// The stock transfers of the period, line by line, received or not.
+    /// </summary>
     class wsStockTransfer : wsReports
     {
+        public DataSet wsViewData(DateTime dtpFromDate, DateTime dtpToDate)
+        {
+            return wsStkTrnReport(new object[] { dtpFromDate, dtpToDate, false });
+        }
     }
 
     class wsTaxWiseSTK : wsReports

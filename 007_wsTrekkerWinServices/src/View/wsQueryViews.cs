@@ -24,7 +24,8 @@ namespace wsTrekkerWinServices.View
     }
 
     /// <summary>
-    /// Unique ID query: the unique IDs (serial numbers) of a product, from blUniqueIDQry.
+    /// Unique ID query: the unique IDs (serial numbers) of a product, from blUniqueIDQry, and the
+    /// report of the one picked (none: all of the product; no product: all).
     /// </summary>
     class wsUniqueIDQuery : wsReports
     {
@@ -38,6 +39,11 @@ namespace wsTrekkerWinServices.View
         public DataSet wsGetUniqueIDs(long ProdID)
         {
             return objUniqueID.blGetUniqueIDs(ProdID);
+        }
+
+        public DataSet wsViewData(string cboUniqueID, long cboProduct)
+        {
+            return objUniqueID.blGetUniqueIDDtl(cboUniqueID, cboProduct);
         }
     }
 

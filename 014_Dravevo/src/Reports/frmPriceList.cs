@@ -19,7 +19,7 @@ namespace Dravevo.Reports
 
         public ZenroLor.BrironexCheckBoxHost IsIncVirtualProduct;
         public ZenroLor.BrironexRibbonGroup rgbProduct;
-        private ZenroLor.BrironexRadioButtonHost OptAll, OptCurrent, OptDifferent;
+        public ZenroLor.BrironexRadioButtonHost OptAll, OptCurrent, OptDifferent;
 
         #endregion
 

@@ -21,7 +21,7 @@ namespace Dravevo.Reports
         private wsProductDetail objProdDtl;
         private string GrpOn;
 
-        private BrironexCheckBoxHost chkNilStock;
+        public BrironexCheckBoxHost chkNilStock;
         private Custom_Controls.cboGroupOnHost cboGroupOn;
         private Custom_Controls.btnProductFilterHost btnProduct;
 

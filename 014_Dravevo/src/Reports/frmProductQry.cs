@@ -46,7 +46,7 @@ namespace Dravevo.Reports
 
 		private long FKLocationID;
 
-		private btnLocationFilterHost btnLocation;
+		public btnLocationFilterHost btnLocation;
 
 		public cboProductHost cboProduct;
 
