@@ -12,7 +12,8 @@ namespace Dravevo.Tests
     /// <summary>
     /// A stock transfer on a new database, behind the licence check, from the main location (1) to Shop Two (2), in transit
     /// (3) until received: opened again on its screen and received there, its receipt cancelled by Cancel Received Goods,
-    /// and a lot bought on a line with no pack size moved.
+    /// a lot bought on a line with no pack size moved; the stock reports that show it through their View (the transfer
+    /// reports, the product query and detail, the price list), and one sent back received on Receive Location Transfer.
     /// </summary>
     [Collection("SqlServer")]
     public class StockTransferFixTests
@@ -174,6 +175,94 @@ namespace Dravevo.Tests
             Assert.False(Transfers.dsInvoice.Transaction[0].IsReceived);
             Assert.Equal(0m, Stock(2, prod));
             Assert.Equal(8m, Stock(3, prod));
+        }
+
+        /// <summary>A report screen opened from the program tree, its filters set, its View pressed and its background fetch awaited.</summary>
+        static T View<T>(Dravevo.Base.frmMainPage main, string node, Action<T> before) where T : frmReportbaseNew
+        {
+            main.FormInfo(node);
+            Application.DoEvents();
+            var f = Application.OpenForms.OfType<T>().Last();
+            before(f);
+            f.BaseViewData();
+            Fetched(f);
+            return f;
+        }
+
+        /// <summary>Awaits a report's background fetch.</summary>
+        static void Fetched(frmReportbaseNew f)
+        {
+            var worker = PayrollScreenTests.Field<System.ComponentModel.BackgroundWorker>(f, "bgWorker");
+            for (int i = 0; i < 500 && (worker.IsBusy || i < 5); i++) { System.Threading.Thread.Sleep(20); Application.DoEvents(); }
+        }
+
+        [Fact]
+        public void A_transfer_shows_in_the_transfer_reports_the_product_query_and_detail_and_the_price_list_lists_the_lot_through_their_View()
+        {
+            DeployDatabaseTests.PointProgramAt(sql, "StkRpt" + Guid.NewGuid().ToString("N").Substring(0, 6));
+            string transfers = null, productWise = null, query = null, detail = null, prices = null, errors = null;
+            OnMainPage(new List<string>(), main =>
+            {
+                var bought = Bought(1);
+                Sent(bought, false);
+                Action<frmReportbaseNew> today = f => { f.dtpFromDate.Value = DateTime.Today; f.dtpToDate.Value = DateTime.Today; };
+                errors = DeployDatabaseTests.ErrorsLogged(() =>
+                {
+                    var f1 = View<Reports.frmStockTransfer>(main, "7585", today);
+                    transfers = string.Join("; ", f1.dsReport.Tables[0].Rows.Cast<DataRow>().Select(r => r["Series"] + " " + r["InvoiceNo"] + " " + r["From Location"] + " to " + r["To Location"] + ": " + r["NameToDisplay"] + " " + N(r["Qty"]) + " pending " + N(r["Pending Qty"])));
+                    f1.Close();
+                    var f2 = View<Reports.frmProductWiseStkTfr>(main, "7587", today);
+                    productWise = string.Join("; ", f2.dsReport.Tables[0].Rows.Cast<DataRow>().Select(r => r["NameToDisplay"] + " at " + r["StockLocation"] + ": issued " + N(r["Issued Qty(Unit1)"]) + " received " + N(r["Received Qty(Unit1)"])));
+                    f2.Close();
+                    var f3 = View<Reports.frmProductQry>(main, "409", f => { f.cboProduct.SetDropDownByID(bought[0]); f.cboProduct.SelectedValue = bought[0]; today(f); });
+                    query = string.Join("; ", f3.dsReport.Tables[0].Rows.Cast<DataRow>().Select(r => "lot " + r["LotStr"] + " at " + r["FKLocationID"] + ": " + N(r["Opening"]) + " + " + N(r["Received"]) + " - " + N(r["Issued"]) + " = " + N(r["StockAsOn"]) + ", now " + N(r["CurStockUnit1"])));
+                    f3.Close();
+                    // The product detail: the product, and in the lot grid its lots' stock at each location.
+                    var f4 = View<Reports.frmProductDetail>(main, "7560", f => { });
+                    var lots = PayrollScreenTests.Field<ZenroLor.BrironexFlexGrid>(f4, "dgProdLot");
+                    detail = f4.fdgRpt.Rows[1]["NameToDisplay"] + ": " + string.Join("; ", Enumerable.Range(lots.Rows.Fixed, lots.Rows.Count - lots.Rows.Fixed).Select(i => "lot " + lots.Rows[i]["PKLotID"] + " at " + lots.Rows[i]["FKLocationID"] + " " + N(lots.Rows[i]["CurrStock"])));
+                    f4.Close();
+                    var f5 = View<Reports.frmPriceList>(main, "7606", f => { });
+                    prices = string.Join("; ", f5.dsReport.Tables[0].Rows.Cast<DataRow>().Select(r => r["NameToDisplay"] + " " + r["Batch"] + " MRP " + N(r["MRP"]) + " purchase " + N(r["PurchaseRate"]) + " stock " + N(r["CurStock"])));
+                    f5.Close();
+                });
+            });
+            Assert.Equal("", errors);
+            Assert.Equal("LTRN LTRN1 Main Location to Shop Two: Soap 4 pending 4", transfers);
+            Assert.Equal("Soap at In Transit: issued 0 received 4; Soap at Main Location: issued 4 received 0", productWise);
+            Assert.Equal("lot 2 at 1: 0 + 10 - 4 = 6, now 6; lot 2 at 3: 0 + 4 - 0 = 4, now 4", query);
+            Assert.Equal("Soap: lot 2 at 1 6; lot 2 at 3 4", detail);
+            Assert.Equal("Soap B1 MRP 12 purchase 10 stock 10", prices);
+        }
+
+        static string N(object v) { return Convert.ToDecimal(v).ToString("0.##"); }
+
+        [Fact]
+        public void A_transfer_sent_to_the_users_location_is_listed_on_Receive_Location_Transfer_received_there_and_leaves_the_list()
+        {
+            DeployDatabaseTests.PointProgramAt(sql, "StkRcv" + Guid.NewGuid().ToString("N").Substring(0, 6));
+            string listed = null, left = null;
+            long prod = 0;
+            OnMainPage(new List<string>(), main =>
+            {
+                var bought = Bought(1);
+                prod = bought[0];
+                Sent(bought, true);
+                // 3 of the 4 received at Shop Two sent back to the main location, the user's, in transit.
+                Save(Transfers, "LTRN", h => { h.FKLocationID = 2; h.ToLocationID = 1; h.TempLocationID = 3; h.IsReceived = false; }, d => { d.FKProdID = prod; d.FKLotID = bought[1]; d.Qty = 3; d.StockFlag = 'O'; d.ProdConv1 = 1; d.FKLocationID = 2; });
+                var f = View<Reports.frmStockReceive>(main, "7584", x => { });
+                Func<string> rows = () => string.Join("; ", f.dsReport.Tables[0].Rows.Cast<DataRow>().Select(r => r["PKInvID"] + " from " + r["FKLocationID"] + " to " + r["ToLocationID"]));
+                listed = rows();
+                f.fdgRpt.Rows[1]["IsReceived"] = true;
+                PayrollScreenTests.Field<ZenroLor.BrironexRibbonButton>(f, "btnSave").PerformClick();
+                Fetched(f);
+                left = rows();
+                f.Close();
+            });
+            Assert.Equal("2 from 2 to 1", listed);
+            Assert.Equal("", left);
+            Assert.Equal(9m, Stock(1, prod));
+            Assert.Equal(0m, Stock(3, prod));
         }
 
         [Fact]

@@ -284,8 +284,10 @@ namespace SqlServerStandIn
                 case "uspproductgetall":
                     // The products as the master's list and the product pickers (ddProduct: General.gbldsProduct) read them:
                     // also under ProdID and "M.R.P.", with the tax types of their sale and purchase taxes and the list of the
-                    // stock locations each is linked to (tblProdLoc_Lnk), each id padded to 12 characters as the pickers match it.
-                    Get("Product", arg, r =>
+                    // stock locations each is linked to (tblProdLoc_Lnk), each id padded to 12 characters as the pickers match it;
+                    // the product list's (blProductList: @StrFilterProduct, the ticked products' PKID elements, none for all) the
+                    // products of the filter alone, to which the product group detail adds their lots as its second table.
+                    Action<DataTable> more = r =>
                     {
                         if (!r.Columns.Contains("ProdID")) r.Columns.Add("ProdID", typeof(long), "PKProdID");
                         if (!r.Columns.Contains("M.R.P.") && r.Columns.Contains("MRP")) r.Columns.Add("M.R.P.", r.Columns["MRP"].DataType, "[MRP]");
@@ -303,7 +305,13 @@ namespace SqlServerStandIn
                             if (links != null)
                                 row["FKLocationID"] = string.Join(",", links.Rows.Cast<DataRow>().Where(l => TypeInfo.Text(l["FKProdID"]) == TypeInfo.Text(row["PKProdID"])).Select(l => TypeInfo.Text(l["FKLocationID"]).PadRight(12, ' ')));
                         }
-                    });
+                    };
+                    if (arg.ContainsKey("StrFilterProduct") && FamilyTables("Product").Count > 0)
+                    {
+                        var tb = FamilyTables("Product")[0]; var ids = XmlIds(val("StrFilterProduct"));
+                        Emit(tb, tb.Rows.Cast<DataRow>().Where(x => ids.Count == 0 || ids.Contains(ToLong(x[Pk(tb)]))), more);
+                    }
+                    else Get("Product", arg, more);
                     return true;
                 case "uspprodcatggettaxtype":
                     {

@@ -282,6 +282,8 @@ namespace Dravevo.Reports
 
         private void SetProductGrid()
         {
+            // The lot grid shows the lot table itself, whose DefaultView the product's row filters.
+            dgProdLot.DataSource = dsReport.Tables[1];
             fdgRpt.Row = 1;
             fdgRpt.ShowCursor = true;
         }
@@ -301,8 +303,8 @@ namespace Dravevo.Reports
             if (iRow >= 0)
             {
                 // Narrows the lot table to the lots of the selected product; the grid row is read
-                // through the grid's DataView, so its Table must be the product table.
-                dsReport.Tables[1].DefaultView.RowFilter = "FKProdID = '" + (fdgRpt.DataSource as DataView).Table.Rows[iRow]["PKID"] + "'";
+                // from the product table of the data set the grid is bound to.
+                dsReport.Tables[1].DefaultView.RowFilter = "FKProdID = '" + (fdgRpt.DataSource as DataSet).Tables[0].Rows[iRow]["PKID"] + "'";
 
                 // Batch and colour columns are shown or hidden per product only when lots are
                 // listed one by one; other groupings keep their columns as they are.
