@@ -235,7 +235,6 @@ namespace Dravevo.Reports
 
 		public override void PreViewData()
 		{
-			base.PreViewData();
 			fdgRpt.DataSource = null;
 			// A typed barcode with no product chosen is resolved to its product before the checks
 			// below. The product check that follows then sees that result.
@@ -255,6 +254,9 @@ namespace Dravevo.Reports
 				GlobalError.Show("SelProd", base.Text, MessageBoxButtons.OK);
 				IsValidDate = false;
 			}
+			// Last, so that the view's arguments the base takes from the screen's fields (ValueArray)
+			// hold the product a typed barcode gave.
+			base.PreViewData();
 		}
 
 		public override void ViewData()
