@@ -163,6 +163,45 @@ namespace Dravevo.Tests
             Assert.Empty(dialogs);
         }
 
+        /// <summary>
+        /// The Customer Ledger (6228) as an entry's Options open it for the entry's customer (frmBaseTransaction.ShowReportByNode:
+        /// the node's screen made with the customer's id), which views that customer's bills at once; then its summary, through View.
+        /// </summary>
+        [Fact]
+        public void The_customer_ledger_an_entrys_options_open_views_the_customers_bills_with_their_receipts_and_balances_then_the_summary()
+        {
+            string detail = null, summary = null, other = null;
+            var dialogs = InShop(() =>
+            {
+                long hari = Party(new wsTrekkerWinServices.wsCustomerService(), "Customer", "Hari Stores", 30);
+                Func<long, Dravevo.Reports.frmCustomerLedger> open = party =>
+                {
+                    var f = (Dravevo.Reports.frmCustomerLedger)main.CreateInstance("Dravevo.Reports.frmCustomerLedger", main.GetArrayOfArgs("6228", party.ToString()), true);
+                    main.ShowForm(f, 0, 0, false, "", "", 0, 0);
+                    return f;
+                };
+                Func<Dravevo.Reports.frmCustomerLedger, string[], string> rows = (f, cols) =>
+                {
+                    var worker = PayrollScreenTests.Field<System.ComponentModel.BackgroundWorker>(f, "bgWorker");
+                    for (int i = 0; i < 500 && (worker.IsBusy || i < 5); i++) { System.Threading.Thread.Sleep(20); Application.DoEvents(); }
+                    return Rows(f.dsReport.Tables[0], cols);
+                };
+                var ledger = open(ram);
+                detail = rows(ledger, new[] { "SalesInvNo", "DueAmt", "RcptAmt", "Balance", "DueBalance" });
+                ledger.cboReportType.SelectedValue = "S";
+                ledger.BaseViewData();
+                summary = rows(ledger, new[] { "Customer", "NetAmt", "DueAmt", "RcptAmt" });
+                ledger.Close();
+                var none = open(hari);
+                other = rows(none, new[] { "SalesInvNo" });
+                none.Close();
+            });
+            Assert.Equal("OB-1 50  50 50; SINV1 180 100 80 130; SINV2 90  90 220", detail);
+            Assert.Equal("Ram Traders 320 320 100", summary);
+            Assert.Equal("", other);
+            Assert.Empty(dialogs);
+        }
+
         [Fact]
         public void The_customer_and_vendor_queries_give_their_entries_products_and_financial_summary()
         {

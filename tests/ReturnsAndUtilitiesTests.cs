@@ -207,6 +207,27 @@ namespace Dravevo.Tests
             Assert.Equal("ESI 175", slip.Tables[2].Rows.Cast<DataRow>().Select(r => r["SalHeadName"] + " " + Convert.ToDecimal(r["SaleHeadAmount"]).ToString("0.##")).Single());
         }
 
+        /// <summary>The Pay Slips (7407) of the salary's month and year, as its year and month boxes pick them, through View: a row a salary.</summary>
+        [Fact]
+        public void The_pay_slips_view_the_months_salaries_with_their_heads()
+        {
+            DataTable slips = null;
+            var salary = new wsTrekkerWinServices.wsMonthlySalary();
+            salary.wsGetData(0, 1);
+            string year = ((VelveMex.DataSets.drSalaryHeadTrn)salary.dsInvoice.Transaction[0]).SalYear.ToString();
+            var dialogs = Closing(() =>
+            {
+                var f = Open<Dravevo.Reports.frmPaySlips>("7407");
+                f.cboYr.SelectedValue = year; f.cboMonthList.SelectedValue = "4";
+                View(f, () => f.dsReport != null && f.dsReport.Tables.Count > 0);
+                slips = f.dsReport.Tables[0].Copy();
+                f.Close();
+            });
+            Assert.Equal(new[] { "1 Ravi Kumar April 14000 175 13825" }, slips.Rows.Cast<DataRow>().Select(r => r["Sr.No"] + " " + r["Employee"] + " " + r["SalMonthName"] + " "
+                + string.Join(" ", new[] { "GrossSalary", "ESI", "NetSalary" }.Select(c => Convert.ToDecimal(r[c]).ToString("0.##")))));
+            Assert.Empty(dialogs);
+        }
+
         [Fact]
         public void A_mail_account_kept_with_its_mails_is_read_back_on_the_mail_screen_and_deactivated()
         {

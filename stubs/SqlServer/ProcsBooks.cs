@@ -14,6 +14,7 @@
 //   the bank reconciliation: uspGetBankStatement, uspReimportBankStatement, uspInsertBankStatement, uspGetReconVoucher,
 //                              uspGetReconReport (a bank account's statement lines in tblBankStatement and its vouchers);
 //   uspGetVoucherAmtDifff (the vouchers whose sides differ, made drafts), uspRecalAccBalance (the accounts' current balances);
+//   uspGetAccBalanceDtl        the accounts' opening and current balances, within the amounts asked (the account balances);
 //   uspRepostSalesInvoice, uspRepostPurchaseInvoice, uspRepostSalesCrDrNote, uspRepostPurchaseCrDrNote, uspRepostReceipt,
 //                              uspRepostReceiptHdr, uspRepostPayment, uspRepostChqDishonoured   a period's vouchers made again
 //                              from its entries, as the program's posting code (blVouchers, blReceipts, blPayment,
@@ -320,7 +321,7 @@ namespace SqlServerStandIn
                     Repost(TypeInfo.Text(val("TranAlias")).Trim(), date("FromDate"), date("ToDate"));
                     return true;
             }
-            return false;
+            return ServeAccountBalances(n, arg);
         }
 
         /// <summary>One line of a posted voucher: its account, location, date and amount (credit positive), its voucher (the entry's id and
@@ -886,6 +887,38 @@ namespace SqlServerStandIn
             if (amt("RoundOfDiff") != 0) v.Add(SysDefault("RoundoffPostAcc"), -sign * amt("RoundOfDiff"), loc);
             v.Balance();
             return v;
+        }
+
+        /// <summary>
+        /// uspGetAccBalanceDtl (@AccID: the accounts' ids, listed or as a filter's XML, all for none; @FrmFilter, @ToFilter: how an amount
+        /// compares with its lower and upper bound, &gt;= and &lt;= when none given; @FrmOpDebitAmt, @ToOpDebitAmt, @FrmOpCreditAmt,
+        /// @ToOpCreditAmt, @FrmCurDebitAmt, @ToCurDebitAmt, @FrmCurCreditAmt, @ToCurCreditAmt: the bounds of the opening and current
+        /// balances on each side, 0 none; @FKLocationID, 0 all): each account that has an opening balance or a posting, by name, with its
+        /// group (PKAccountID, Account, AccountGroup), its opening balance on its side (DrOpBal, CrOpBal), what its vouchers posted (Debit,
+        /// Credit) and its current balance (DrCurrBal, CrCurrBal); those whose balances lie within the bounds.
+        /// </summary>
+        bool ServeAccountBalances(string n, Dictionary<string, Param> arg)
+        {
+            if (n.Trim().ToLowerInvariant() != "uspgetaccbalancedtl") return false;
+            Func<string, object> val = key => arg.ContainsKey(key) ? arg[key].Value : null;
+            Func<string, string, string> how = (key, none) => TypeInfo.Text(val(key)).Trim() == "" ? none : TypeInfo.Text(val(key)).Trim();
+            Func<decimal, string, decimal, bool> holds = (v, op, bound) => bound == 0 || (op == ">" ? v > bound : op == "<" ? v < bound : op == "=" ? v == bound
+                : op == "<>" ? v != bound : op == "<=" ? v <= bound : v >= bound);
+            Func<decimal, string, bool> within = (v, side) => holds(v, how("FrmFilter", ">="), Num(val("Frm" + side + "Amt"))) && holds(v, how("ToFilter", "<="), Num(val("To" + side + "Amt")));
+            var ids = Listed(val("AccID"));
+            var sums = Sums(BookLines(), DateTime.MinValue, DateTime.MaxValue, ToLong(val("FKLocationID")));
+            var r = Shape("PKAccountID:l|Account:s|AccountGroup:s|DrOpBal:d|CrOpBal:d|Debit:d|Credit:d|DrCurrBal:d|CrCurrBal:d");
+            foreach (DataRow a in Accounts().Rows.Cast<DataRow>().Where(a => In(ids, a["PKAccountID"])).OrderBy(a => TypeInfo.Text(a["Account"])))
+            {
+                var s = sums[ToLong(a["PKAccountID"])];
+                decimal cur = s[0] + s[2] - s[1];
+                if ((s[0] == 0 && s[1] == 0 && s[2] == 0) || !within(Math.Max(-s[0], 0), "OpDebit") || !within(Math.Max(s[0], 0), "OpCredit")
+                    || !within(Math.Max(-cur, 0), "CurDebit") || !within(Math.Max(cur, 0), "CurCredit")) continue;
+                var g = Row(Groups(), a["FKAccGrpID"]);
+                r.Rows.Add(a["PKAccountID"], a["Account"], g == null ? "" : g["AccountGroup"], Math.Max(-s[0], 0), Math.Max(s[0], 0), s[1], s[2], Math.Max(-cur, 0), Math.Max(cur, 0));
+            }
+            Send(r);
+            return true;
         }
     }
 }

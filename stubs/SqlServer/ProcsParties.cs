@@ -970,7 +970,8 @@ namespace SqlServerStandIn
 
         /// <summary>
         /// An account's voucher lines (@AccID, all for 0; @FrmDate, @ToDate; @FKLocationID; @FKSeriesID: the series ticked; @FrmVoucherNo, @ToVoucherNo;
-        /// @FrmDebitAmt..@ToCreditAmt where a To is given; @Narration, @NarFilter: words the narration holds; @OrderBy V voucher, A account, D date,
+        /// @FrmDebitAmt..@ToCreditAmt where a To is given; @Narration: words the narration holds (@NarFilter: how, Like, as the account query
+        /// and the account transactions send it); @OrderBy V voucher, A account, D date,
         /// G group, M month): each line of the vouchers and the entries' postings (their Voucher_Dtl) neither drafts nor cancelled, with its voucher
         /// (FKVoucherID, FKSeriesID, Entry No, Entry Date, Voucher Type, TranAlias), account and group, Amount Dr / Amount Cr, Datetime its month;
         /// the account's opening (before FrmDate) and current (to ToDate) balance on its first line (DrOpBal, CrOpBal, DrCurrBal, CrCurrBal).
@@ -1000,7 +1001,7 @@ namespace SqlServerStandIn
                 }
             }
             Func<decimal, decimal, object, bool> within = (v, lo, hi) => ToDecimal(hi) <= 0 || v >= lo && v <= ToDecimal(hi);
-            string words = (text("Narration") + " " + text("NarFilter")).Trim();
+            string words = text("Narration");
             var kept = lines.Where(x => (to == DateTime.MinValue || DateOf(Get(x.Item1, "EntryDate")).Date <= to.Date) && (from == DateTime.MinValue || DateOf(Get(x.Item1, "EntryDate")).Date >= from.Date)
                 && In(series, Get(x.Item1, "FKSeriesID")) && (text("FrmVoucherNo") == "" || ToLong(Get(x.Item1, "EntryNo")) >= ToLong(val("FrmVoucherNo"))) && (text("ToVoucherNo") == "" || ToLong(val("ToVoucherNo")) <= 0 || ToLong(Get(x.Item1, "EntryNo")) <= ToLong(val("ToVoucherNo")))
                 && within(x.Item3, ToDecimal(val("FrmDebitAmt")), val("ToDebitAmt")) && within(x.Item4, ToDecimal(val("FrmCreditAmt")), val("ToCreditAmt"))

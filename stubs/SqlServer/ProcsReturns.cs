@@ -11,6 +11,7 @@
 //   payroll:                   the salary register (uspPRGetSalaryReg), the ESI and PF registers (uspPRSalRegEP) and the pay slips
 //                              (uspPRSalSlipEmpAllMain, uspPRSalSlipEmpAllAdd, uspPRSalSlipEmpAllSub), from the monthly salary entries
 //                              (tblPREmpAttn_Dtl) and their heads (tblPREmpAttnHead_Dtl);
+//                              the advances given and what the salaries deducted of them (uspPRAdvAmountRpt);
 //   mail:                      uspInsertAccount, uspGetMailAccount, uspGetMail_Dtl, uspGetMailBody, uspDeleteMail, uspChangeAccountStatus:
 //                              the mail accounts (tblMailAccount_dtl) and the mails downloaded for them (tblMailMsg_dtl);
 //   utilities:                 uspDynamicFormsImport (a dynamic form's definition; uspGetFormAttrUser_Rights its users' rights), uspQueryGetFilterNodes, uspQueryGetMasterFilter
@@ -393,7 +394,8 @@ namespace SqlServerStandIn
             {
                 case "uspprgetsalaryreg":
                     // (@EmployeeID, @MonthID, @SalYear: 0 for all; @strFilterEmployee: the employee filter's PKID XML; @OrderString: the
-                    // grouping columns, comma-separated): a row a monthly salary: the employee (PkEmpID, Employee, Code) and where
+                    // grouping columns, comma-separated): a row a monthly salary, numbered (Sr.No: the pay slips and salary statement
+                    // screens read it): the employee (PkEmpID, Employee, Code) and where
                     // and in what department he works, the month (FKMonthID, SalMonthName, SalYear), the days paid and basic, then
                     // each earning head, the gross, each deduction head, the advance deducted, the net, each head of the employer's
                     // cost, in the order of @OrderString, then the employee's name.
@@ -450,7 +452,7 @@ namespace SqlServerStandIn
                         return true;
                     }
             }
-            return false;
+            return ServeAdvanceReport(n, arg);
         }
 
         /// <summary>The monthly salaries (neither drafts nor cancelled) of an employee, month and year (0: any), of the employees a filter's XML lists (all when none).</summary>
@@ -479,7 +481,7 @@ namespace SqlServerStandIn
         }
 
         /// <summary>
-        /// Sends a register row a monthly salary (Sr.No with `number`: the employee's ESI or PF number): the employee (key), his region,
+        /// Sends a register row a monthly salary, numbered (Sr.No; with `number` the employee's ESI or PF number): the employee (key), his region,
         /// area, station, locality, country, state, district and department, the month, the days paid, the basic, the heads (those of
         /// `only`, with their Total; else the earnings, gross, deductions, advance, net and the employer's costs), ordered by `order`.
         /// </summary>
@@ -487,7 +489,7 @@ namespace SqlServerStandIn
         {
             var emp = Master("Employee");
             var r = new DataTable("Table");
-            if (only != null) r.Columns.Add("Sr.No", typeof(long));
+            r.Columns.Add("Sr.No", typeof(long));
             r.Columns.Add(key, typeof(long));
             foreach (var c in new[] { "Employee", "Code", number, "Region", "Area", "Station", "Locality", "Country", "State", "District", "Department" }.Where(c => c != null)) r.Columns.Add(c, typeof(string));
             r.Columns.Add("FKMonthID", typeof(long)); r.Columns.Add("SalMonthName", typeof(string)); r.Columns.Add("SalYear", typeof(long));
@@ -536,9 +538,48 @@ namespace SqlServerStandIn
             var by = order.Split(',').Select(c => c.Trim()).Where(r.Columns.Contains).Concat(new[] { "Employee", "SalYear", "FKMonthID" }).ToList();
             var sorted = r.Rows.Cast<DataRow>().OrderBy(x => string.Join("\u0001", by.Select(c => x[c] is long ? ((long)x[c]).ToString("D12") : TypeInfo.Text(x[c]))), StringComparer.OrdinalIgnoreCase).ToList();
             var res = r.Clone();
-            foreach (var x in sorted) { res.ImportRow(x); if (only != null) res.Rows[res.Rows.Count - 1]["Sr.No"] = (long)res.Rows.Count; }
+            foreach (var x in sorted) { res.ImportRow(x); res.Rows[res.Rows.Count - 1]["Sr.No"] = (long)res.Rows.Count; }
             t.Table(res); t.Done(done, 0x11, res.Rows.Count);
             return res;
+        }
+
+        /// <summary>
+        /// uspPRAdvAmountRpt ([@EmpID: 0 for all; @FilterEmployee: the employee filter's PKID XML; @OrderString: the grouping columns,
+        /// comma-separated]): the advances given to the employees (tblPRAdv_Dtl, as the monthly salary reads them: Advances), a row an
+        /// advance, numbered (Sr.No): its employee (PKEmpID, Employee, Code, Department), date (AdvDt) and head (SalHeadName), its amount (AdvAmount), what
+        /// the monthly salaries deducted of it (DeductAmount) and what is left for the next (Balance); in the order of @OrderString, then
+        /// the employee's name and the date.
+        /// </summary>
+        bool ServeAdvanceReport(string n, Dictionary<string, Param> arg)
+        {
+            if (!n.Equals("uspPRAdvAmountRpt", StringComparison.OrdinalIgnoreCase)) return false;
+            Func<string, object> val = key => arg.ContainsKey(key) ? arg[key].Value : null;
+            var emp = Master("Employee");
+            var ids = XmlIds(val("FilterEmployee"));
+            var r = new DataTable("Table");
+            r.Columns.Add("Sr.No", typeof(long)); r.Columns.Add("PKEmpID", typeof(long));
+            foreach (var c in new[] { "Employee", "Code", "Department" }) r.Columns.Add(c, typeof(string));
+            r.Columns.Add("AdvDt", typeof(DateTime)); r.Columns.Add("SalHeadName", typeof(string));
+            foreach (var c in new[] { "AdvAmount", "DeductAmount", "Balance" }) r.Columns.Add(c, typeof(decimal));
+            foreach (DataRow e in emp.Rows.Cast<DataRow>().Where(e => (ToLong(val("EmpID")) <= 0 || ToLong(e[Pk(emp)]) == ToLong(val("EmpID"))) && (ids.Count == 0 || ids.Contains(ToLong(e[Pk(emp)])))))
+            {
+                var depts = FamilyTables("Dept").FirstOrDefault();
+                var dept = TypeInfo.Text(e["Department"]).Trim() != "" || depts == null ? null : Row(depts, e["FKDeptID"]);
+                foreach (var a in Advances(ToLong(e[Pk(emp)]), DateTime.MaxValue, 0))
+                {
+                    var given = Row(Master("AdvEntry"), a.Id);
+                    var head = given == null ? null : Row(Master("PRSalHead"), given["FKSalHeadID"]);
+                    r.Rows.Add(null, e[Pk(emp)], e["Employee"], e["Code"], dept == null ? e["Department"] : dept[NameColumn(dept.Table)], a.Date, head == null ? "" : head["SalHeadName"], a.Amount, a.Before, a.Left);
+                }
+            }
+            var by = TypeInfo.Text(val("OrderString")).Split(',').Select(c => c.Trim()).Where(r.Columns.Contains).Concat(new[] { "Employee" }).ToList();
+            var res = r.Clone();
+            foreach (var x in r.Rows.Cast<DataRow>().OrderBy(x => string.Join("\u0001", by.Select(c => TypeInfo.Text(x[c]))), StringComparer.OrdinalIgnoreCase).ThenBy(x => DateOf(x["AdvDt"])))
+            {
+                res.ImportRow(x); res.Rows[res.Rows.Count - 1]["Sr.No"] = (long)res.Rows.Count;
+            }
+            t.Table(res); t.Done(done, 0x11, res.Rows.Count);
+            return true;
         }
 
         bool ServeUtilities(string n, Dictionary<string, Param> arg)

@@ -25,6 +25,15 @@ namespace wsTrekkerWinServices.Reports
             return objCustomer.blGetWalkCustomerDtl(CustID, CustName);
         }
 
+        /// <summary>
+        /// The customer's entries of the period by transaction, the products of their lines and the financial summary
+        /// (blGetCustomerQryDtl): of the customer picked, its name (CustName) the screen gives itself.
+        /// </summary>
+        public DataSet wsViewData(long cboCustomer, DateTime dtpFromDate, DateTime dtpToDate, string CustName, string strFilterProduct, string strFilterLocation)
+        {
+            return objCustomer.blGetCustomerQryDtl(cboCustomer, dtpFromDate, dtpToDate, CustName, strFilterProduct, strFilterLocation);
+        }
+
         public DataSet wsGetCustomerProdQryTrnDtl(string TranAlias, long CustID, DateTime FrmDate, DateTime ToDate, string ProdID, string CustName)
         {
             return objCustomer.blGetCustomerProdQryTrnDtl(TranAlias, CustID, FrmDate, ToDate, ProdID, CustName);

@@ -21,6 +21,14 @@ namespace wsTrekkerWinServices.View
         {
             return objVendor.blGetVendorProdQryTrnDtl(TranName, VendorID, FrmDate, ToDate, ProdID);
         }
+
+        /// <summary>
+        /// The vendor's entries of the period by transaction, the products of their lines and the financial summary (blGetVendorQryDtl).
+        /// </summary>
+        public DataSet wsViewData(long VendorID, DateTime dtpFromDate, DateTime dtpToDate, string strFilterProduct, string strFilterLocation)
+        {
+            return objVendor.blGetVendorQryDtl(VendorID, dtpFromDate, dtpToDate, strFilterProduct, strFilterLocation);
+        }
     }
 
     /// <summary>

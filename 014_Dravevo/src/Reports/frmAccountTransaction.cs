@@ -23,7 +23,7 @@ namespace Dravevo.Reports
         long AccID;
         bool IsFrmAccBal = false;
         long FKLocationID;
-        Custom_Controls.cboAccountHost cboAccount;
+        public Custom_Controls.cboAccountHost cboAccount;
         Custom_Controls.cboLocationHost cboLocation;
         bool IsDefaultFormOpen;
         #endregion

@@ -15,7 +15,7 @@ namespace Dravevo.Reports
     {
         #region "Declarations"
         wsTrekkerWinServices.Reports.wsBankReconciliationRpt objwsBankReconciliationRpt;
-        private cboAccountHost cboBank;
+        public cboAccountHost cboBank;
         private System.ComponentModel.IContainer components;
         #endregion
 

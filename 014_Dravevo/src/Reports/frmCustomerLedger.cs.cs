@@ -37,15 +37,15 @@ namespace Dravevo.Reports
         private long PartyID = 0;
         private long AccountID = 0;
 
-        private ZenroLor.BrironexComboBoxHost cboParty;
-        private ZenroLor.BrironexComboBoxHost cboAccount;
+        public ZenroLor.BrironexComboBoxHost cboParty;
+        public ZenroLor.BrironexComboBoxHost cboAccount;
         public BrironexComboBoxHost RptType;
 
         private char ReportType;
         private bool OnlyAdjustInAccount;
 
         public string strFormName = "";
-        bool chkAccTransactions;
+        public BrironexCheckBoxHost chkAccTransactions;
 
         DateTime FromDate1;
         DateTime ToDate1;
@@ -105,6 +105,7 @@ namespace Dravevo.Reports
             cboAccount = (ZenroLor.BrironexComboBoxHost)((C1Ribbon)this.rbnBase).SelectedTab.Groups["rgb2"].Items["PostingAcc"];
 
             RptType = (ZenroLor.BrironexComboBoxHost)((C1Ribbon)this.rbnBase).SelectedTab.Groups["rgb1"].Items["ReportType"];
+            chkAccTransactions = (BrironexCheckBoxHost)((C1Ribbon)this.rbnBase).SelectedTab.Groups["rgb1"].Items["ShowOnAccTrn"];
 
             ((BrironexComboBox)((ComboBoxRibbon)cboParty.Control).Controls[1]).SelectionChangeCommit += new BrironexComboBox.MyEventHandlerSelectedValueChanged(this.cboParty_SelectionChangeCommitted);
             ((BrironexComboBox)((ComboBoxRibbon)cboAccount.Control).Controls[1]).SelectionChangeCommit += new BrironexComboBox.MyEventHandlerSelectedValueChanged(this.cboAccount_SelectionChangeCommitted);

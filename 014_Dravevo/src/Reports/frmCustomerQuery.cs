@@ -45,7 +45,7 @@ namespace Dravevo.Reports
 
         public DataTable dtColList = new DataTable();
         
-        Dravevo.Custom_Controls.cboCustomerHost cboCustomer;
+        public Dravevo.Custom_Controls.cboCustomerHost cboCustomer;
 
         ZenroLor.BrironexTabControl tabDetail;
         System.Windows.Forms.TabPage tcpTransactionDetail;
@@ -274,6 +274,12 @@ namespace Dravevo.Reports
 
         public override void PostViewData()
         {
+            // The base binds only its own grid: each tab's grid shows its table of the query, the walk-in customers' the one ViewData
+            // read (SetCustomerString reads their ticks there).
+            this.dgTransaction.DataSource = dsReport.Tables[0];
+            this.dgProd.DataSource = dsReport.Tables[1];
+            this.dgFinancialData.DataSource = dsReport.Tables[2];
+            this.dgWalkCust.DataSource = dsWalkCustDtl.Tables[0];
             // The financial grid's Tran column exists only after data is bound. SetFinancialGrid
             // checks for null to cover an empty result.
             SetFinancialGrid();

@@ -16,7 +16,7 @@ namespace Dravevo.Reports
     {
         private System.ComponentModel.IContainer components = null;
         WIN.wsMktGroupOutstandingRpt objwsMktGroupOutstandingRpt;
-        cboMktGrpHost cboMktGrp;
+        public cboMktGrpHost cboMktGrp;
 
         protected override void Dispose(bool disposing)
         {

@@ -21,7 +21,7 @@ namespace Dravevo.Reports
         private System.ComponentModel.IContainer components = null;
         private wsTrekkerWinServices.Reports.wsPaySlips objwsPaySlips;
         public cboEmployeeHost cboEmp;
-        private cboMonthHost cboMonthList;
+        public cboMonthHost cboMonthList;
         public cboYearHost cboYr;              
         int frmType;
         public System.Data.DataSet dsFilterXml;

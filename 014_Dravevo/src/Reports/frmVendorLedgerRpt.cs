@@ -18,12 +18,12 @@ namespace Dravevo.Reports
         private wsVendorLedger objwsVendorLedger;
         private long PartyID;
         private long AccountID;
-        private ZenroLor.BrironexComboBoxHost cboParty;
-        private ZenroLor.BrironexComboBoxHost cboAccount;
+        public ZenroLor.BrironexComboBoxHost cboParty;
+        public ZenroLor.BrironexComboBoxHost cboAccount;
         private ZenroLor.BrironexComboBoxHost RptType;
         private char ReportType;
         private bool OnlyAdjustInAccount;
-        private bool chkAccTransactions;
+        public BrironexCheckBoxHost chkAccTransactions;
         private DateTime FromDate1;
         private DateTime ToDate1;
         private string strFilterParty;
@@ -82,6 +82,7 @@ namespace Dravevo.Reports
             cboParty = (ZenroLor.BrironexComboBoxHost)((C1.Win.C1Ribbon.C1Ribbon)this.rbnBase).SelectedTab.Groups["rgb2"].Items["Vendor"];
             cboAccount = (ZenroLor.BrironexComboBoxHost)((C1.Win.C1Ribbon.C1Ribbon)this.rbnBase).SelectedTab.Groups["rgb2"].Items["PostingAcc"];
             RptType = (ZenroLor.BrironexComboBoxHost)((C1.Win.C1Ribbon.C1Ribbon)this.rbnBase).SelectedTab.Groups["rgb1"].Items["ReportType"];
+            chkAccTransactions = (ZenroLor.BrironexCheckBoxHost)((C1.Win.C1Ribbon.C1Ribbon)this.rbnBase).SelectedTab.Groups["rgb1"].Items["ShowOnAccTrn"];
 
             ((ZenroLor.BrironexComboBox)((ZenroLor.ComboBoxRibbon)cboParty.Control).Controls[1]).SelectionChangeCommit += new ZenroLor.BrironexComboBox.MyEventHandlerSelectedValueChanged(cboParty_SelectionChangeCommitted);
             ((ZenroLor.BrironexComboBox)((ZenroLor.ComboBoxRibbon)cboAccount.Control).Controls[1]).SelectionChangeCommit += new ZenroLor.BrironexComboBox.MyEventHandlerSelectedValueChanged(cboAccount_SelectionChangeCommitted);

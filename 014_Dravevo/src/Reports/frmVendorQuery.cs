@@ -55,6 +55,8 @@ namespace Dravevo.Reports
             this.Tag = Tag;
             objRpt = objVendorQuery = new wsVendorQuery();
             IsAnalysisTab = false;
+            // SetForm picks this vendor and views its query (an entry's Options open it so).
+            VendorID = FKVendorID;
         }
 		
 		#endregion
@@ -163,6 +165,10 @@ namespace Dravevo.Reports
 
         public override void PostViewData()
         {
+            // The base binds only its own grid: each tab's grid shows its table of the query.
+            dgTransaction.DataSource = dsReport.Tables[0];
+            dgProd.DataSource = dsReport.Tables[1];
+            dgFinancialData.DataSource = dsReport.Tables[2];
             SetFinancialGrid();
 
             base.PostViewData();

@@ -121,6 +121,8 @@ namespace Dravevo.Reports
         public override void ViewData()
         {
             base.ViewData();
+            // The base's fetch is the list the grid shows and Post reads (SetGrid binds dsVoucherList).
+            dsVoucherList = dsReport;
         }
 
         public override void PostViewData()
