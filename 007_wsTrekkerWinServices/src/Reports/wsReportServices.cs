@@ -30,9 +30,9 @@ namespace wsTrekkerWinServices.Reports
         /// says (A account, D date, G group, M month; none: voucher), from the account query's fetch (uspGetAccQryDtl), as the account
         /// query asks it with no voucher number, amount or narration bound.
         /// </summary>
-        public DataSet wsViewData(long cboAccount, DateTime FromDate, DateTime ToDate, string ReportFlag, long cboLocation)
+        public DataSet wsViewData(long cboAccount, DateTime dtpFromDate, DateTime dtpToDate, string ReportFlag, long cboLocation)
         {
-            return new wsCustomerQry().wsGetAccQryDtl(cboAccount, "Like", "", "", "", FromDate.Date, ToDate.Date, 0, 0, 0, 0, "", (ReportFlag + "V")[0], cboLocation, "");
+            return new wsCustomerQry().wsGetAccQryDtl(cboAccount, "Like", "", "", "", dtpFromDate.Date, dtpToDate.Date, 0, 0, 0, 0, "", (ReportFlag + "V")[0], cboLocation, "");
         }
     }
 
@@ -45,9 +45,9 @@ namespace wsTrekkerWinServices.Reports
         /// <summary>
         /// The bank account's reconciliation as on the range's end (uspGetReconReport).
         /// </summary>
-        public DataSet wsViewData(long cboBank, DateTime FromDate, DateTime ToDate)
+        public DataSet wsViewData(long cboBank, DateTime dtpFromDate, DateTime dtpToDate)
         {
-            return new wsBankReconciliation().wsReconciliationReport(cboBank, FromDate, ToDate);
+            return new wsBankReconciliation().wsReconciliationReport(cboBank, dtpFromDate, dtpToDate);
         }
     }
 
@@ -77,9 +77,9 @@ namespace wsTrekkerWinServices.Reports
         /// the report flag's level (S summary, M month, D day, L each bill with what settled it), with their receipts on account when
         /// the screen's Show On Account Transaction is ticked.
         /// </summary>
-        public DataSet wsViewData(DateTime FromDate, DateTime ToDate, string strFilterParty, char ReportFlag, bool chkAccTransactions, long cboLocation, long cboParty, long cboAccount)
+        public DataSet wsViewData(DateTime dtpFromDate, DateTime dtpToDate, string strFilterParty, char ReportFlag, bool chkAccTransactions, long cboLocation, long cboParty, long cboAccount)
         {
-            return wsGetCustomerLedger(FromDate, ToDate, strFilterParty, ReportFlag, chkAccTransactions, cboLocation, cboParty, cboAccount);
+            return wsGetCustomerLedger(dtpFromDate, dtpToDate, strFilterParty, ReportFlag, chkAccTransactions, cboLocation, cboParty, cboAccount);
         }
     }
 
@@ -178,9 +178,9 @@ namespace wsTrekkerWinServices.Reports
         /// <summary>
         /// The payments by post-dated cheque not yet cleared, of cheques dated in the range (uspPDCPaymentGetAll), as the PDC report lists them.
         /// </summary>
-        public DataSet wsViewData(DateTime FromDate, DateTime ToDate)
+        public DataSet wsViewData(DateTime dtpFromDate, DateTime dtpToDate)
         {
-            return new wsPayment().wsGetAllPDCPay(FromDate, ToDate);
+            return new wsPayment().wsGetAllPDCPay(dtpFromDate, dtpToDate);
         }
     }
 
@@ -309,9 +309,9 @@ namespace wsTrekkerWinServices.Reports
         /// <summary>
         /// The vendors' ledger, as the customer ledger's (wsCustomerLedger) for the vendor or posting account picked.
         /// </summary>
-        public DataSet wsViewData(DateTime FromDate, DateTime ToDate, string strFilterParty, char ReportFlag, bool chkAccTransactions, long cboLocation, long cboParty, long cboAccount)
+        public DataSet wsViewData(DateTime dtpFromDate, DateTime dtpToDate, string strFilterParty, char ReportFlag, bool chkAccTransactions, long cboLocation, long cboParty, long cboAccount)
         {
-            return wsGetVendorLedger(FromDate, ToDate, strFilterParty, ReportFlag, chkAccTransactions, cboLocation, cboParty, cboAccount);
+            return wsGetVendorLedger(dtpFromDate, dtpToDate, strFilterParty, ReportFlag, chkAccTransactions, cboLocation, cboParty, cboAccount);
         }
     }
 
@@ -320,10 +320,10 @@ namespace wsTrekkerWinServices.Reports
         /// <summary>
         /// The vouchers dated in the range still drafts, to verify and post, as the voucher list asks them (uspVoucherTrnGetAll).
         /// </summary>
-        public DataSet wsViewData(DateTime FromDate, DateTime ToDate)
+        public DataSet wsViewData(DateTime dtpFromDate, DateTime dtpToDate)
         {
             return new wsJournalVoucher().wsGetList(new[] { "TranAlias", "FromDate", "ToDate", "ShowOnlyDraft", "FKUserID" },
-                new object[] { "", FromDate.Date, ToDate.Date, true, SystemClass.General.gblstrUserID });
+                new object[] { "", dtpFromDate.Date, dtpToDate.Date, true, SystemClass.General.gblstrUserID });
         }
     }
 
@@ -345,9 +345,9 @@ namespace wsTrekkerWinServices.Reports
         /// The cheques received post-dated, dated in the range (uspPDCDepositGetAll): those no deposit holds yet unless the screen's
         /// report flag is P (its Show Only Pending unticked).
         /// </summary>
-        public DataSet wsViewData(DateTime FromDate, DateTime ToDate, string ReportFlag)
+        public DataSet wsViewData(DateTime dtpFromDate, DateTime dtpToDate, string ReportFlag)
         {
-            return new wsChequeDeposit().wsPDCDepositGetAll(FromDate, ToDate, ReportFlag != "P");
+            return new wsChequeDeposit().wsPDCDepositGetAll(dtpFromDate, dtpToDate, ReportFlag != "P");
         }
     }
 
@@ -357,9 +357,9 @@ namespace wsTrekkerWinServices.Reports
         /// The customers' bills of the period still due with lines of the marketing group picked (uspMktWiseOutstanding), of the
         /// customers filtered.
         /// </summary>
-        public DataSet wsViewData(DateTime FromDate, DateTime ToDate, long cboMktGrp, string strFilterParty)
+        public DataSet wsViewData(DateTime dtpFromDate, DateTime dtpToDate, long cboMktGrp, string strFilterParty)
         {
-            return wsMktGrpOutstanding(FromDate, ToDate, cboMktGrp, strFilterParty);
+            return wsMktGrpOutstanding(dtpFromDate, dtpToDate, cboMktGrp, strFilterParty);
         }
     }
 }
