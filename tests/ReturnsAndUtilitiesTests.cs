@@ -207,7 +207,8 @@ namespace Dravevo.Tests
             Assert.Equal("ESI 175", slip.Tables[2].Rows.Cast<DataRow>().Select(r => r["SalHeadName"] + " " + Convert.ToDecimal(r["SaleHeadAmount"]).ToString("0.##")).Single());
         }
 
-        /// <summary>The Pay Slips (7407) of the salary's month and year, as its year and month boxes pick them, through View: a row a salary.</summary>
+        /// <summary>The Pay Slips (7407) of the salary's month and year, as its year and month boxes pick them (the year's list filled as
+        /// it drops down), through View: a row a salary, numbered.</summary>
         [Fact]
         public void The_pay_slips_view_the_months_salaries_with_their_heads()
         {
@@ -218,7 +219,7 @@ namespace Dravevo.Tests
             var dialogs = Closing(() =>
             {
                 var f = Open<Dravevo.Reports.frmPaySlips>("7407");
-                f.cboYr.SelectedValue = year; f.cboMonthList.SelectedValue = "4";
+                f.cboYr.SetDropDown(); f.cboYr.SelectedValue = year; f.cboMonthList.SelectedValue = "4";
                 View(f, () => f.dsReport != null && f.dsReport.Tables.Count > 0);
                 slips = f.dsReport.Tables[0].Copy();
                 f.Close();

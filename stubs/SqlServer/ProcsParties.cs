@@ -974,7 +974,8 @@ namespace SqlServerStandIn
         /// and the account transactions send it); @OrderBy V voucher, A account, D date,
         /// G group, M month): each line of the vouchers and the entries' postings (their Voucher_Dtl) neither drafts nor cancelled, with its voucher
         /// (FKVoucherID, FKSeriesID, Entry No, Entry Date, Voucher Type, TranAlias), account and group, Amount Dr / Amount Cr, Datetime its month;
-        /// the account's opening (before FrmDate) and current (to ToDate) balance on its first line (DrOpBal, CrOpBal, DrCurrBal, CrCurrBal).
+        /// the account's opening (its opening balance at the location, with what it posted before FrmDate) and current (to ToDate) balance on
+        /// its first line (DrOpBal, CrOpBal, DrCurrBal, CrCurrBal).
         /// </summary>
         void DueAccountLines(Dictionary<string, Param> arg)
         {
@@ -1027,7 +1028,7 @@ namespace SqlServerStandIn
                 row["Narration"] = TypeInfo.Text(Get(x.Item2, "VoucherNarration")) != "" ? TypeInfo.Text(x.Item2["VoucherNarration"]) : TypeInfo.Text(Get(x.Item1, "VoucherNarration"));
                 row["TranAlias"] = Alias(x.Item1); row["Datetime"] = date.ToString("MMM yyyy", Inv); row["Entry Date"] = date; row["Amount Dr"] = x.Item3; row["Amount Cr"] = x.Item4;
                 row["FKVoucherID"] = ToLong(x.Item1[x.Item1.Table.Columns.Contains("PKVoucherID") ? "PKVoucherID" : Pk(x.Item1.Table)]); row["FKSeriesID"] = ToLong(Get(x.Item1, "FKSeriesID")); row["FKAccountID"] = id;
-                decimal op = lines.Where(y => ToLong(y.Item2["FKAccountID"]) == id && DateOf(Get(y.Item1, "EntryDate")).Date < from.Date).Sum(y => y.Item3 - y.Item4), cur = op + kept.Where(y => ToLong(y.Item2["FKAccountID"]) == id).Sum(y => y.Item3 - y.Item4);
+                decimal op = (a == null ? 0 : -OpeningOf(a, location)) + lines.Where(y => ToLong(y.Item2["FKAccountID"]) == id && DateOf(Get(y.Item1, "EntryDate")).Date < from.Date).Sum(y => y.Item3 - y.Item4), cur = op + kept.Where(y => ToLong(y.Item2["FKAccountID"]) == id).Sum(y => y.Item3 - y.Item4);
                 bool first = seen.Add(id);
                 row["DrOpBal"] = first ? Math.Max(op, 0) : 0; row["CrOpBal"] = first ? Math.Max(-op, 0) : 0; row["DrCurrBal"] = first ? Math.Max(cur, 0) : 0; row["CrCurrBal"] = first ? Math.Max(-cur, 0) : 0;
                 r.Rows.Add(row);

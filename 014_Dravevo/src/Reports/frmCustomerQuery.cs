@@ -276,10 +276,10 @@ namespace Dravevo.Reports
         {
             // The base binds only its own grid: each tab's grid shows its table of the query, the walk-in customers' the one ViewData
             // read (SetCustomerString reads their ticks there).
-            this.dgTransaction.DataSource = dsReport.Tables[0];
-            this.dgProd.DataSource = dsReport.Tables[1];
-            this.dgFinancialData.DataSource = dsReport.Tables[2];
-            this.dgWalkCust.DataSource = dsWalkCustDtl.Tables[0];
+            this.dgTransaction.BindData(dsReport, dsReport.Tables[0].TableName);
+            this.dgProd.BindData(dsReport, dsReport.Tables[1].TableName);
+            this.dgFinancialData.BindData(dsReport, dsReport.Tables[2].TableName);
+            this.dgWalkCust.BindData(dsWalkCustDtl, dsWalkCustDtl.Tables[0].TableName);
             // The financial grid's Tran column exists only after data is bound. SetFinancialGrid
             // checks for null to cover an empty result.
             SetFinancialGrid();

@@ -166,9 +166,9 @@ namespace Dravevo.Reports
         public override void PostViewData()
         {
             // The base binds only its own grid: each tab's grid shows its table of the query.
-            dgTransaction.DataSource = dsReport.Tables[0];
-            dgProd.DataSource = dsReport.Tables[1];
-            dgFinancialData.DataSource = dsReport.Tables[2];
+            dgTransaction.BindData(dsReport, dsReport.Tables[0].TableName);
+            dgProd.BindData(dsReport, dsReport.Tables[1].TableName);
+            dgFinancialData.BindData(dsReport, dsReport.Tables[2].TableName);
             SetFinancialGrid();
 
             base.PostViewData();

@@ -205,6 +205,8 @@ namespace C1.Win.C1FlexGrid
                 var ds = value as System.Data.DataSet;
                 var table = value as System.Data.DataTable ?? (ds != null && ds.Tables.Contains(base.DataMember) ? ds.Tables[base.DataMember] : null);
                 if (table != null && watched.Add(table)) table.Columns.CollectionChanged += ColumnAdded;
+                // As in C1's grid, a bound column has a style, which keeps its source column's data type (a screen then sets its font: the queries' financial grids).
+                if (table != null) foreach (DataGridViewColumn c in base.Columns) if (table.Columns.Contains(c.DataPropertyName)) Cols[c.Index + Cols.Fixed].StyleNew.DataType = table.Columns[c.DataPropertyName].DataType;
             }
         }
         readonly HashSet<System.Data.DataTable> watched = new HashSet<System.Data.DataTable>();
