@@ -970,10 +970,12 @@ namespace SqlServerStandIn
 
         /// <summary>
         /// An account's voucher lines (@AccID, all for 0; @FrmDate, @ToDate; @FKLocationID; @FKSeriesID: the series ticked; @FrmVoucherNo, @ToVoucherNo;
-        /// @FrmDebitAmt..@ToCreditAmt where a To is given; @Narration, @NarFilter: words the narration holds; @OrderBy V voucher, A account, D date,
+        /// @FrmDebitAmt..@ToCreditAmt where a To is given; @Narration: words the narration holds (@NarFilter: how, Like, as the account query
+        /// and the account transactions send it); @OrderBy V voucher, A account, D date,
         /// G group, M month): each line of the vouchers and the entries' postings (their Voucher_Dtl) neither drafts nor cancelled, with its voucher
         /// (FKVoucherID, FKSeriesID, Entry No, Entry Date, Voucher Type, TranAlias), account and group, Amount Dr / Amount Cr, Datetime its month;
-        /// the account's opening (before FrmDate) and current (to ToDate) balance on its first line (DrOpBal, CrOpBal, DrCurrBal, CrCurrBal).
+        /// the account's opening (its opening balance at the location, with what it posted before FrmDate) and current (to ToDate) balance on
+        /// its first line (DrOpBal, CrOpBal, DrCurrBal, CrCurrBal).
         /// </summary>
         void DueAccountLines(Dictionary<string, Param> arg)
         {
@@ -1000,7 +1002,7 @@ namespace SqlServerStandIn
                 }
             }
             Func<decimal, decimal, object, bool> within = (v, lo, hi) => ToDecimal(hi) <= 0 || v >= lo && v <= ToDecimal(hi);
-            string words = (text("Narration") + " " + text("NarFilter")).Trim();
+            string words = text("Narration");
             var kept = lines.Where(x => (to == DateTime.MinValue || DateOf(Get(x.Item1, "EntryDate")).Date <= to.Date) && (from == DateTime.MinValue || DateOf(Get(x.Item1, "EntryDate")).Date >= from.Date)
                 && In(series, Get(x.Item1, "FKSeriesID")) && (text("FrmVoucherNo") == "" || ToLong(Get(x.Item1, "EntryNo")) >= ToLong(val("FrmVoucherNo"))) && (text("ToVoucherNo") == "" || ToLong(val("ToVoucherNo")) <= 0 || ToLong(Get(x.Item1, "EntryNo")) <= ToLong(val("ToVoucherNo")))
                 && within(x.Item3, ToDecimal(val("FrmDebitAmt")), val("ToDebitAmt")) && within(x.Item4, ToDecimal(val("FrmCreditAmt")), val("ToCreditAmt"))
@@ -1026,7 +1028,7 @@ namespace SqlServerStandIn
                 row["Narration"] = TypeInfo.Text(Get(x.Item2, "VoucherNarration")) != "" ? TypeInfo.Text(x.Item2["VoucherNarration"]) : TypeInfo.Text(Get(x.Item1, "VoucherNarration"));
                 row["TranAlias"] = Alias(x.Item1); row["Datetime"] = date.ToString("MMM yyyy", Inv); row["Entry Date"] = date; row["Amount Dr"] = x.Item3; row["Amount Cr"] = x.Item4;
                 row["FKVoucherID"] = ToLong(x.Item1[x.Item1.Table.Columns.Contains("PKVoucherID") ? "PKVoucherID" : Pk(x.Item1.Table)]); row["FKSeriesID"] = ToLong(Get(x.Item1, "FKSeriesID")); row["FKAccountID"] = id;
-                decimal op = lines.Where(y => ToLong(y.Item2["FKAccountID"]) == id && DateOf(Get(y.Item1, "EntryDate")).Date < from.Date).Sum(y => y.Item3 - y.Item4), cur = op + kept.Where(y => ToLong(y.Item2["FKAccountID"]) == id).Sum(y => y.Item3 - y.Item4);
+                decimal op = (a == null ? 0 : -OpeningOf(a, location)) + lines.Where(y => ToLong(y.Item2["FKAccountID"]) == id && DateOf(Get(y.Item1, "EntryDate")).Date < from.Date).Sum(y => y.Item3 - y.Item4), cur = op + kept.Where(y => ToLong(y.Item2["FKAccountID"]) == id).Sum(y => y.Item3 - y.Item4);
                 bool first = seen.Add(id);
                 row["DrOpBal"] = first ? Math.Max(op, 0) : 0; row["CrOpBal"] = first ? Math.Max(-op, 0) : 0; row["DrCurrBal"] = first ? Math.Max(cur, 0) : 0; row["CrCurrBal"] = first ? Math.Max(-cur, 0) : 0;
                 r.Rows.Add(row);

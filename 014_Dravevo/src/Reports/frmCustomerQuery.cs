@@ -45,7 +45,7 @@ namespace Dravevo.Reports
 
         public DataTable dtColList = new DataTable();
         
-        Dravevo.Custom_Controls.cboCustomerHost cboCustomer;
+        public Dravevo.Custom_Controls.cboCustomerHost cboCustomer;
 
         ZenroLor.BrironexTabControl tabDetail;
         System.Windows.Forms.TabPage tcpTransactionDetail;
@@ -274,6 +274,12 @@ namespace Dravevo.Reports
 
         public override void PostViewData()
         {
+            // The base binds only its own grid: each tab's grid shows its table of the query, the walk-in customers' the one ViewData
+            // read (SetCustomerString reads their ticks there).
+            this.dgTransaction.BindData(dsReport, dsReport.Tables[0].TableName);
+            this.dgProd.BindData(dsReport, dsReport.Tables[1].TableName);
+            this.dgFinancialData.BindData(dsReport, dsReport.Tables[2].TableName);
+            this.dgWalkCust.BindData(dsWalkCustDtl, dsWalkCustDtl.Tables[0].TableName);
             // The financial grid's Tran column exists only after data is bound. SetFinancialGrid
             // checks for null to cover an empty result.
             SetFinancialGrid();
