@@ -10,11 +10,13 @@ using Xunit;
 namespace Dravevo.Tests
 {
     /// <summary>
-    /// The account books of the SQL stand-in (stubs/SqlServer/ProcsBooks.cs) through the program's screens, on one shop: opening
-    /// balances (Cash 1000 Dr, State Bank 5000 Dr, Capital 6000 Cr), a credit sale of 450 to Ram Traders (the sales invoice's
-    /// service, its voucher posted by the program's own posting code), a cash payment of 500 and a cheque payment of 300 for rent
-    /// (the payment voucher screen). The trial balance, the ledger display, the bank reconciliation, System Maintenance's re-post
-    /// and the recalculation of the accounts' balances read them.
+    /// The account books of the SQL stand-in (stubs/SqlServer/ProcsBooks.cs) through the program's screens, on one shop whose
+    /// groups, Cash and account defaults are the deployment's (DefaultData) and whose other accounts are made in those groups:
+    /// opening balances (Cash 1000 Dr, State Bank 5000 Dr, Capital 6000 Cr), a credit sale of 450 to Ram Traders (the sales
+    /// invoice's service, its voucher posted by the program's own posting code as its deployed series posts), a cash payment of
+    /// 500 and a cheque payment of 300 for rent (the payment voucher screen). The trial balance, the ledger display, the bank
+    /// reconciliation, System Maintenance's re-post and the recalculation of the accounts' balances read them; a cash sale
+    /// posts to the deployed Cash.
     /// </summary>
     [Collection("SqlServer")]
     public class AccountBooksTests : IClassFixture<AccountBooksTests.Closer>
@@ -29,11 +31,33 @@ namespace Dravevo.Tests
         // A key the grid's editing box passes up to the grid, as Tab.
         static readonly MethodInfo DialogKey = typeof(DataGridView).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic);
 
-        // Accounts by their keys, as the shop inserts them.
-        const long Cash = 1, Bank = 2, Ram = 3, Sales = 4, Rent = 5, Capital = 6;
+        // The accounts by their keys: Cash the deployment's (system default AccCashInHand), the others the shop's own.
+        static long Cash, Bank, Ram, Sales, Rent, Capital;
 
         class Shop { public Dravevo.Base.frmMainPage Main; public string Db, Errors; public long SaleSeries, SaleId; }
         static Shop shop;
+
+        /// <summary>A master saved through its service, as its screen saves a new one; its key.</summary>
+        internal static long Save(wsTrekkerWinServices.wsMaster ws, DataSet ds, params object[] values)
+        {
+            ws.wsGetUniqueData(0);
+            DataRow r = ds.Tables[0].Rows.Count > 0 ? ds.Tables[0].Rows[0] : ds.Tables[0].NewRow();
+            for (int i = 0; i < values.Length; i += 2) r[(string)values[i]] = values[i + 1];
+            if (r.RowState == DataRowState.Detached) ds.Tables[0].Rows.Add(r);
+            return ws.wsSaveData();
+        }
+
+        /// <summary>Runs a statement on the program's database, its values as its parameters @p0, @p1, ...</summary>
+        internal static void Exec(string query, params object[] values)
+        {
+            using (var c = new SqlConnection(GlobalConnection.GlobalConnectionString))
+            {
+                c.Open();
+                var cmd = new SqlCommand(query, c);
+                for (int i = 0; i < values.Length; i++) cmd.Parameters.AddWithValue("@p" + i, values[i]);
+                cmd.ExecuteNonQuery();
+            }
+        }
 
         /// <summary>The shop, made once for the class: a new database the program deploys, the admin logged in, the main page shown.</summary>
         Shop Open()
@@ -45,62 +69,74 @@ namespace Dravevo.Tests
             {
                 DeployDatabase.DeployDb.RunUpdateVersion("");
                 FirstRunTests.Login();
-                foreach (var q in new[] {
-                    "INSERT INTO tblAccGrp_Mas (AccountGroup, AccountGroupMaster, Type, PrintDtl) VALUES (N'Current Assets', 0, N'B', 1)",
-                    "INSERT INTO tblAccGrp_Mas (AccountGroup, AccountGroupMaster, PrintDtl) VALUES (N'Cash-in-hand', 1, 1)",
-                    "INSERT INTO tblAccGrp_Mas (AccountGroup, AccountGroupMaster, PrintDtl) VALUES (N'Bank Accounts', 1, 1)",
-                    "INSERT INTO tblAccGrp_Mas (AccountGroup, AccountGroupMaster, PrintDtl) VALUES (N'Sundry Debtors', 1, 1)",
-                    "INSERT INTO tblAccGrp_Mas (AccountGroup, AccountGroupMaster, Type, PrintDtl) VALUES (N'Sales Accounts', 0, N'T', 1)",
-                    "INSERT INTO tblAccGrp_Mas (AccountGroup, AccountGroupMaster, Type, PrintDtl) VALUES (N'Indirect Expenses', 0, N'P', 1)",
-                    "INSERT INTO tblAccGrp_Mas (AccountGroup, AccountGroupMaster, Type, PrintDtl) VALUES (N'Capital Account', 0, N'B', 1)",
-                    "INSERT INTO tblAccount_Mas (Account, FKAccGrpID, AccountGroup) VALUES (N'Cash', 2, N'Cash-in-hand')",
-                    "INSERT INTO tblAccount_Mas (Account, FKAccGrpID, AccountGroup) VALUES (N'State Bank', 3, N'Bank Accounts')",
-                    "INSERT INTO tblAccount_Mas (Account, FKAccGrpID, AccountGroup) VALUES (N'Ram Traders', 4, N'Sundry Debtors')",
-                    "INSERT INTO tblAccount_Mas (Account, FKAccGrpID, AccountGroup) VALUES (N'Sales', 5, N'Sales Accounts')",
-                    "INSERT INTO tblAccount_Mas (Account, FKAccGrpID, AccountGroup) VALUES (N'Rent', 6, N'Indirect Expenses')",
-                    "INSERT INTO tblAccount_Mas (Account, FKAccGrpID, AccountGroup) VALUES (N'Capital', 7, N'Capital Account')",
-                    "INSERT INTO tblAccount_Dtl (FKAccountID, FKLocationID, OpBal, OpCrDr) VALUES (1, 1, 1000, N'Dr')",
-                    "INSERT INTO tblAccount_Dtl (FKAccountID, FKLocationID, OpBal, OpCrDr) VALUES (2, 1, 5000, N'Dr')",
-                    "INSERT INTO tblAccount_Dtl (FKAccountID, FKLocationID, OpBal, OpCrDr) VALUES (6, 1, 6000, N'Cr')",
-                    "INSERT INTO tblTax_Mas (Code, Rate, TaxRate, FKSPPostAccID, FKTPostAccID) VALUES (N'T0', N'0', 0, 4, 4)",
-                    "INSERT INTO tblSysDefault (SysDefKey, SysDefValue, FKUserID) VALUES (N'AccCashInHand', N'1', 1)",
-                    "INSERT INTO tblSysDefault (SysDefKey, SysDefValue, FKUserID) VALUES (N'BankGroup', N'3', 1)",
-                    "UPDATE tblSeries_Mas SET PostInAc = 1 WHERE TranAlias = N'SINV'" })
-                    GlobalConnection.ExecuteSQLQuery(q);
-                General.gblstrAccCashInHand = Cash; General.gblintBankGroup = 3;
+                // The deployed groups and Cash, found by their names; the shop's accounts made in them through the ledger's
+                // service (and the Capital Account group, which the deployment does not hold, through the group master's).
+                var general = new wsTrekkerWinServices.wsGeneralService();
+                Func<string, long> group = name => general.wsGetFKID("uspAccGrpGetID", "AccountGroup", name);
+                Cash = general.wsGetFKID("uspAccountGetID", "Account", "Cash");
+                var groups = new wsTrekkerWinServices.wsAccGroupService();
+                long capital = Save(groups, groups.dsAccountGrp, "AccountGroup", "Capital Account", "AccountGroupMaster", 0L, "Type", 'B', "PrintDtl", true);
+                var ledger = new wsTrekkerWinServices.wsLedgerAccount();
+                Func<string, long, long> account = (name, grp) => Save(ledger, ledger.dsLedgerAccount, "Account", name, "FKAccGrpID", grp);
+                Bank = account("State Bank", group("Bank Accounts"));
+                Ram = account("Ram Traders", group("Sundry Debtors"));
+                Sales = account("Sales", group("Sales Accounts"));
+                Rent = account("Rent", group("Indirect Expenses"));
+                Capital = account("Capital", capital);
+                Exec("INSERT INTO tblAccount_Dtl (FKAccountID, FKLocationID, OpBal, OpCrDr) VALUES (@p0, 1, 1000, N'Dr')", Cash);
+                Exec("INSERT INTO tblAccount_Dtl (FKAccountID, FKLocationID, OpBal, OpCrDr) VALUES (@p0, 1, 5000, N'Dr')", Bank);
+                Exec("INSERT INTO tblAccount_Dtl (FKAccountID, FKLocationID, OpBal, OpCrDr) VALUES (@p0, 1, 6000, N'Cr')", Capital);
+                Exec("INSERT INTO tblTax_Mas (Code, Rate, TaxRate, FKSPPostAccID, FKTPostAccID) VALUES (N'T0', N'0', 0, @p0, @p0)", Sales);
                 s.Main = new Dravevo.Base.frmMainPage();
                 s.Main.Show();
                 new wsTrekkerWinServices.wsGeneralService().wsGetMsgDtl();
                 MastersScreenTests.EnterProduct(s.Main).Close();
                 // Twenty of Tea bought (posted nowhere), ten sold on credit to Ram Traders at 45, posting as its series does.
-                Func<string, long> series = alias => Convert.ToInt64(new wsTrekkerWinServices.wsGeneralService().wsGetSeriesList(alias, "0", DBNull.Value, 0, 'B', "").Tables[0].Rows[0]["PKSeriesID"]);
                 var purchase = new wsTrekkerWinServices.wsTran("PINV");
                 purchase.wsGetData(0, 0);
                 var h = purchase.dsInvoice.Transaction.GetNewRow();
-                h.FKSeriesID = series("PINV"); h.EntryDate = DateTime.Today; h.FKPartyID = 7; h.RefNo = "V-1"; h.PostInAc = false; h.FKLocationID = 1;
+                h.FKSeriesID = SeriesOf("PINV"); h.EntryDate = DateTime.Today; h.FKPartyID = 7; h.RefNo = "V-1"; h.PostInAc = false; h.FKLocationID = 1;
                 purchase.dsInvoice.Transaction.AddRow(h);
                 var d = purchase.dsInvoice.Detail.GetNewRow();
                 d.FKSeriesID = h.FKSeriesID; d.SrNo = 1; d.FKProdID = 1; d.NameToDisplay = "Tea"; d.Batch = "B1"; d.MRP = 50; d.Rate = 40; d.SaleRate = 45;
                 d.Qty = d.TotalQty = 20; d.StockFlag = 'I'; d.FKLocationID = 1;
                 purchase.dsInvoice.Detail.AddRow(d);
                 purchase.wsSaveData(true);
-                var sale = new wsTrekkerWinServices.wsSalesInvoice();
-                sale.wsGetData(0, 0);
-                h = sale.dsInvoice.Transaction.GetNewRow();
-                h.FKSeriesID = s.SaleSeries = series("SINV"); h.EntryDate = DateTime.Today; h.FKPartyID = 1; h.Party = "Ram Traders"; h.FKLocationID = 1;
-                h.PostInAc = true; h.AutoVerify = true; h.FKPostAccID = Ram; h.CreditAmt = 450;
-                sale.dsInvoice.Transaction.AddRow(h);
-                d = sale.dsInvoice.Detail.GetNewRow();
-                d.FKSeriesID = h.FKSeriesID; d.SrNo = 1; d.FKProdID = 1; d.NameToDisplay = "Tea"; d.Batch = "B1"; d.MRP = 50; d.Rate = 45; d.SaleRate = 45;
-                d.Qty = d.TotalQty = 10; d.StockFlag = 'O'; d.FKLocationID = 1; d.FKLotID = 1; d.FKTaxID = 1; d.TaxCalcMethod = 'T'; d.TotalAftDisc = d.TaxableAmt = 450;
-                sale.dsInvoice.Detail.AddRow(d);
-                h.NetAmt = h.TotalAmt = 450;
-                s.SaleId = sale.wsSaveData(true);
+                s.SaleId = Sale(s.SaleSeries = SeriesOf("SINV"), 10, false);
                 // The payment voucher screen (node 365): rent paid, 500 in cash, then 300 by a cheque on State Bank.
                 Payment("Cash", 500, null);
                 Payment("State Bank", 300, "123456");
             });
             return shop = s;
+        }
+
+        /// <summary>The first series of a transaction, as an entry screen's series list gives it.</summary>
+        static long SeriesOf(string alias)
+        {
+            return Convert.ToInt64(new wsTrekkerWinServices.wsGeneralService().wsGetSeriesList(alias, "0", DBNull.Value, 0, 'B', "").Tables[0].Rows[0]["PKSeriesID"]);
+        }
+
+        /// <summary>
+        /// A sales invoice of Tea at 45 saved through the sales invoice's service, posting in accounts as its series does (the
+        /// entry screen takes PostInAc from the series it picks), by cash or on credit to Ram Traders; its key.
+        /// </summary>
+        static long Sale(long series, int qty, bool cash)
+        {
+            var post = new wsTrekkerWinServices.wsGeneralService().wsGetSeriesList("SINV", "0", DBNull.Value, 0, 'B', "").Tables[0].Rows.Cast<DataRow>()
+                .Where(r => Convert.ToInt64(r["PKSeriesID"]) == series).Select(r => Convert.ToBoolean(r["PostInAc"])).First();
+            var sale = new wsTrekkerWinServices.wsSalesInvoice();
+            sale.wsGetData(0, 0);
+            var h = sale.dsInvoice.Transaction.GetNewRow();
+            h.FKSeriesID = series; h.EntryDate = DateTime.Today; h.FKLocationID = 1; h.PostInAc = post; h.AutoVerify = true;
+            if (cash) { h.Cash = true; h.CashAmt = 45 * qty; }
+            else { h.FKPartyID = 1; h.Party = "Ram Traders"; h.FKPostAccID = Ram; h.CreditAmt = 45 * qty; }
+            sale.dsInvoice.Transaction.AddRow(h);
+            var d = sale.dsInvoice.Detail.GetNewRow();
+            d.FKSeriesID = h.FKSeriesID; d.SrNo = 1; d.FKProdID = 1; d.NameToDisplay = "Tea"; d.Batch = "B1"; d.MRP = 50; d.Rate = 45; d.SaleRate = 45;
+            d.Qty = d.TotalQty = qty; d.StockFlag = 'O'; d.FKLocationID = 1; d.FKLotID = 1; d.FKTaxID = 1; d.TaxCalcMethod = 'T'; d.TotalAftDisc = d.TaxableAmt = 45 * qty;
+            sale.dsInvoice.Detail.AddRow(d);
+            h.NetAmt = h.TotalAmt = 45 * qty;
+            return sale.wsSaveData(true);
         }
 
         void Payment(string from, decimal amount, string cheque)
@@ -287,7 +323,7 @@ namespace Dravevo.Tests
                 f.Close();
             });
             Assert.True(errors == "", errors);
-            Assert.Equal("3:-450; 4:450", saved);
+            Assert.Equal(Ram + ":-450; " + Sales + ":450", saved);
             Assert.Equal("", lost);
             Assert.Equal(saved, voucher());
         }
@@ -301,7 +337,7 @@ namespace Dravevo.Tests
             // A journal voucher kept with one side only (100 to Rent), as no screen would save it.
             GlobalConnection.ExecuteSQLQuery("INSERT INTO tblVoucher_Trn (FKSeriesID, EntryNo, EntryDate, DraftMode, TranAlias) VALUES (" + series + ", 9, '" + DateTime.Today.ToString("yyyy-MM-dd") + "', 0, N'V_JR')");
             long id = Select("SELECT PKVoucherID FROM tblVoucher_Trn").Rows.Cast<DataRow>().Max(r => Convert.ToInt64(r[0]));
-            GlobalConnection.ExecuteSQLQuery("INSERT INTO tblVoucher_Dtl (FKVoucherID, FKAccountID, VoucherAmt, FKLocationID) VALUES (" + id + ", 5, -100, 1)");
+            Exec("INSERT INTO tblVoucher_Dtl (FKVoucherID, FKAccountID, VoucherAmt, FKLocationID) VALUES (@p0, @p1, -100, 1)", id, Rent);
             var grab = new Timer { Interval = 10 };
             grab.Tick += (s, e) =>
             {
@@ -318,9 +354,35 @@ namespace Dravevo.Tests
             grab.Dispose();
             Assert.Equal("V_JR9 Dr 100 Cr 0", listed);
             Assert.Equal("True", Select("SELECT DraftMode FROM tblVoucher_Trn WHERE PKVoucherID = " + id).Rows[0][0].ToString());
+            // The accounts that hold a balance (the deployment's others hold none).
             Assert.Equal("Cash 500 Dr; State Bank 4700 Dr; Ram Traders 450 Dr; Sales 450 Cr; Rent 800 Dr; Capital 6000 Cr",
-                string.Join("; ", Select("SELECT Account, CurrBal, CurrBalCrDr FROM tblAccount_Mas").Rows.Cast<DataRow>().Select(r => r[0] + " " + Money(r[1]) + " " + r[2])));
+                string.Join("; ", Select("SELECT Account, CurrBal, CurrBalCrDr FROM tblAccount_Mas").Rows.Cast<DataRow>().Where(r => Money(r[1]) != "0").Select(r => r[0] + " " + Money(r[1]) + " " + r[2])));
             Assert.True(errors == "", errors);
+        }
+
+        [Fact]
+        public void A_cash_sale_on_the_new_database_posts_to_the_deployed_Cash_and_shows_in_its_balance()
+        {
+            Open();
+            string before = null, after = null, voucher = null;
+            // Cash's balance in the accounts' ledger (the ledger display's all-accounts view, node 7511's service).
+            Func<string> cash = () => string.Join("; ", new wsTrekkerWinServices.wsAccReports().wsAccLedgerDisplay(0, DateTime.Today.AddDays(-7), DateTime.Today, null, false, 0, false, 'A')
+                .Tables[0].Rows.Cast<DataRow>().Where(r => r["Account"].ToString() == "Cash").Select(r => Money(r["Debit"]) + "/" + Money(r["Credit"])));
+            string errors = DeployDatabaseTests.ErrorsLogged(() =>
+            {
+                before = cash();
+                // Two of Tea sold for cash, its series' posting as deployed; taken away again after, so the shop stays as the other tests read it.
+                long id = Sale(shop.SaleSeries, 2, true);
+                voucher = string.Join("; ", Select("SELECT FKSalesInvID, FKAccountID, VoucherAmt FROM tblSalesInv_Voucher_Dtl").Rows.Cast<DataRow>()
+                    .Where(r => Convert.ToInt64(r[0]) == id).Select(r => new object[] { r[1], r[2] }).Select(r => (Convert.ToInt64(r[0]) == Cash ? "Cash" : Convert.ToInt64(r[0]) == Sales ? "Sales" : r[0].ToString()) + ":" + Money(r[1])));
+                after = cash();
+                new wsTrekkerWinServices.wsSalesInvoice().wsDeleteData(shop.SaleSeries, id, "SINV");
+            });
+            Assert.True(errors == "", errors);
+            Assert.Equal("Cash:-90; Sales:90", voucher);
+            Assert.Equal("500/0", before);
+            Assert.Equal("590/0", after);
+            Assert.Equal(before, cash());
         }
     }
 }

@@ -39,9 +39,9 @@ namespace Dravevo.Tests
             PayrollScreenTests.NewDatabaseAndLogin(sql, "Post");
             string errors = DeployDatabaseTests.ErrorsLogged(() =>
             {
-                GlobalConnection.ExecuteSQLQuery("INSERT INTO tblAccGrp_Mas (AccountGroup) VALUES (N'Expenses')");
-                GlobalConnection.ExecuteSQLQuery("INSERT INTO tblAccount_Mas (Account, FKAccGrpID, AccountGroup) VALUES (N'Rent', 1, N'Expenses')");
-                GlobalConnection.ExecuteSQLQuery("INSERT INTO tblAccount_Mas (Account, FKAccGrpID, AccountGroup) VALUES (N'Cash', 1, N'Expenses')");
+                // Rent made in the deployed Indirect Expenses through the ledger's service; Cash is the deployment's.
+                var ledger = new wsTrekkerWinServices.wsLedgerAccount();
+                AccountBooksTests.Save(ledger, ledger.dsLedgerAccount, "Account", "Rent", "FKAccGrpID", new wsTrekkerWinServices.wsGeneralService().wsGetFKID("uspAccGrpGetID", "AccountGroup", "Indirect Expenses"));
                 using (var main = new Dravevo.Base.frmMainPage())
                 {
                     main.Show();
@@ -177,25 +177,29 @@ namespace Dravevo.Tests
         public void APartysPostingAccountIsChangedWithItsEntriesWhenAsked()
         {
             string before = null, after = null, entries = null;
+            long first = 0, north = 0;
             PayrollScreenTests.NewDatabaseAndLogin(sql, "Chg");
             string errors = DeployDatabaseTests.ErrorsLogged(() =>
             {
-                GlobalConnection.ExecuteSQLQuery("INSERT INTO tblAccount_Mas (Account) VALUES (N'Debtors')");
-                GlobalConnection.ExecuteSQLQuery("INSERT INTO tblAccount_Mas (Account) VALUES (N'Debtors North')");
-                GlobalConnection.ExecuteSQLQuery("INSERT INTO tblCustomer_Mas (Customer, Party, FKPostingID) VALUES (N'Asha', N'Asha', 1)");
-                GlobalConnection.ExecuteSQLQuery("INSERT INTO tblCustomer_Mas (Customer, Party, FKPostingID) VALUES (N'Bina', N'Bina', 1)");
-                GlobalConnection.ExecuteSQLQuery("INSERT INTO tblSalesInv_Trn (FKSeriesID, EntryNo, FKCustomerID, FKPostAccID) VALUES (1, 1, 1, 1)");
-                GlobalConnection.ExecuteSQLQuery("INSERT INTO tblSalesInv_Trn (FKSeriesID, EntryNo, FKCustomerID, FKPostAccID) VALUES (1, 2, 2, 1)");
+                // The two posting accounts made in the deployed Sundry Debtors through the ledger's service.
+                var ledger = new wsTrekkerWinServices.wsLedgerAccount();
+                long debtors = new wsTrekkerWinServices.wsGeneralService().wsGetFKID("uspAccGrpGetID", "AccountGroup", "Sundry Debtors");
+                first = AccountBooksTests.Save(ledger, ledger.dsLedgerAccount, "Account", "Debtors", "FKAccGrpID", debtors);
+                north = AccountBooksTests.Save(ledger, ledger.dsLedgerAccount, "Account", "Debtors North", "FKAccGrpID", debtors);
+                AccountBooksTests.Exec("INSERT INTO tblCustomer_Mas (Customer, Party, FKPostingID) VALUES (N'Asha', N'Asha', @p0)", first);
+                AccountBooksTests.Exec("INSERT INTO tblCustomer_Mas (Customer, Party, FKPostingID) VALUES (N'Bina', N'Bina', @p0)", first);
+                AccountBooksTests.Exec("INSERT INTO tblSalesInv_Trn (FKSeriesID, EntryNo, FKCustomerID, FKPostAccID) VALUES (1, 1, 1, @p0)", first);
+                AccountBooksTests.Exec("INSERT INTO tblSalesInv_Trn (FKSeriesID, EntryNo, FKCustomerID, FKPostAccID) VALUES (1, 2, 2, @p0)", first);
                 var ws = new wsTrekkerWinServices.wsChangePostingAccount();
                 before = Convert.ToString(ws.wsGetCustVendAccID('C', 1).Tables[0].Rows[0]["Account"]);
-                ws.wsChangePostingAccUpd(1, 'C', 1, 2);
+                ws.wsChangePostingAccUpd(1, 'C', 1, north);
                 after = Convert.ToString(ws.wsGetCustVendAccID('C', 1).Tables[0].Rows[0]["Account"]);
                 entries = string.Join(",", GlobalConnection.ExecuteQuery("SELECT FKPostAccID FROM tblSalesInv_Trn").Tables[0].Rows.Cast<DataRow>().Select(r => r[0].ToString()));
             });
             Assert.Equal("Debtors", before);
             Assert.Equal("Debtors North", after);
             // Asha's invoice moves to the new account; Bina's stays.
-            Assert.Equal("2,1", entries);
+            Assert.Equal(north + "," + first, entries);
             Assert.True(errors == "", errors);
         }
 

@@ -20,16 +20,6 @@ namespace Dravevo.Tests
         readonly SqlServerFixture sql;
         public AccountsScreenTests(SqlServerFixture sql) { this.sql = sql; }
 
-        static long Save(wsTrekkerWinServices.wsMaster ws, DataSet ds, Dictionary<string, object> values)
-        {
-            ws.wsGetUniqueData(0);
-            DataTable tb = ds.Tables[0];
-            DataRow r = tb.Rows.Count > 0 ? tb.Rows[0] : tb.NewRow();
-            foreach (var v in values) r[v.Key] = v.Value;
-            if (r.RowState == DataRowState.Detached) tb.Rows.Add(r);
-            return ws.wsSaveData();
-        }
-
         // A user clicks the cell (on the row kept for adding, which code cannot move onto) and picks or types its value.
         internal static void Cell(ZenroLor.BrironexTrueDbGridNew dg, int row, string col, string text)
         {
@@ -43,6 +33,15 @@ namespace Dravevo.Tests
             var dd = dg.Columns[col].DropDown;
             if (dd != null)
             {
+                // A name past the list's first page (its Count rows, by name) is found as typing it fills the list: by that prefix.
+                var paged = dd as ZenroLor.BrironexDropDown;
+                if (paged != null && !Enumerable.Range(0, dd.RowCount).Any(i => Convert.ToString(dd.Columns[col].CellValue(i)) == text))
+                {
+                    string prefix = paged.Prefix;
+                    paged.Prefix = text;
+                    paged.SetDropDown();
+                    paged.Prefix = prefix;
+                }
                 for (int i = 0; i < dd.RowCount; i++) if (Convert.ToString(dd.Columns[col].CellValue(i)) == text) dd.Row = i;
                 typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(dd, new object[] { new KeyEventArgs(Keys.Enter) });
             }
@@ -67,7 +66,7 @@ namespace Dravevo.Tests
         {
             DeployDatabaseTests.PointProgramAt(sql, "Vch" + Guid.NewGuid().ToString("N").Substring(0, 6));
             string found = null, afterDelete = null, title = null, rentGroup = null;
-            long group = 0;
+            long group = 0, cash = 0, rent = 0;
             Dravevo.Base.frmMainPage main = null;
             Dravevo.Account.frmVouchers f = null;
             // Rent is made from the first line's Account "--New--", in the ledger account master it opens: its group made from its group
@@ -103,10 +102,8 @@ namespace Dravevo.Tests
             {
                 DeployDatabase.DeployDb.RunUpdateVersion("");
                 FirstRunTests.Login();
-                var grp = new wsTrekkerWinServices.wsAccGroupService();
-                group = Save(grp, grp.dsAccountGrp, new Dictionary<string, object> { { "AccountGroup", "Cash-in-hand" } });
+                // Cash (in Cash-In-Hand) is the deployment's.
                 var ledger = new wsTrekkerWinServices.wsLedgerAccount();
-                Save(ledger, ledger.dsLedgerAccount, new Dictionary<string, object> { { "Account", "Cash" }, { "FKAccGrpID", group } });
 
                 main = new Dravevo.Base.frmMainPage();
                 main.Show();
@@ -124,7 +121,11 @@ namespace Dravevo.Tests
                 f.SetKeyDown(Keys.Alt | Keys.S);
                 Find(f, "1");
                 found = string.Join("; ", f.dsBase.Tables["Voucher_Dtl"].Rows.Cast<DataRow>().Select(r => r["Account"] + "/" + r["FKAccountID"] + " " + r["VoucherAmtCrDr"] + " " + Convert.ToDecimal(r["VoucherAmt"]).ToString("0"))) + " net " + Convert.ToDecimal(f.dsBase.Tables[0].Rows[0]["NetAmt"]).ToString("0");
-                ledger.wsGetUniqueData(2);
+                var general = new wsTrekkerWinServices.wsGeneralService();
+                cash = general.wsGetFKID("uspAccountGetID", "Account", "Cash");
+                rent = general.wsGetFKID("uspAccountGetID", "Account", "Rent");
+                group = general.wsGetFKID("uspAccGrpGetID", "AccountGroup", "Expenses");
+                ledger.wsGetUniqueData(rent);
                 rentGroup = ledger.dsLedgerAccount.Tables[0].Rows[0]["AccountGroup"] + "/" + ledger.dsLedgerAccount.Tables[0].Rows[0]["FKAccGrpID"];
             });
             master.Dispose(); groupMaster.Dispose();
@@ -145,11 +146,12 @@ namespace Dravevo.Tests
                 f.Close();
                 main.Dispose();
             });
-            // A new voucher may be saved (no "Not Editable" caption), comes back as entered with its total (Rent, account 2, the one made
-            // from "--New--", in group 2, Expenses, made from its master's group "--New--"), and is gone once deleted.
+            // A new voucher may be saved (no "Not Editable" caption), comes back as entered with its total (Rent, the account made
+            // from "--New--", in Expenses, the group made from its master's group "--New--"; Cash the deployment's), and is gone
+            // once deleted.
             Assert.DoesNotContain("Not Editable", title);
-            Assert.Equal("Rent/2 Dr -100; Cash/1 Cr 100 net 100", found);
-            Assert.Equal("Expenses/2", rentGroup);
+            Assert.Equal("Rent/" + rent + " Dr -100; Cash/" + cash + " Cr 100 net 100", found);
+            Assert.Equal("Expenses/" + group, rentGroup);
             Assert.Equal("0 lines 0", afterDelete);
             Assert.True(errors == "", errors);
         }

@@ -126,13 +126,18 @@ namespace Dravevo.Tests
             DataTable list = null;
             string errors = OnNewDatabase("RepAcc", () =>
             {
-                Sql("INSERT INTO tblAccount_Mas (Account, FKAccGrpID) VALUES (N'Cash In Hand', 7)",
-                    "INSERT INTO tblAccount_Mas (Account, FKAccGrpID, FKMasterAccGrpID1) VALUES (N'State Bank', 9, 7)",
-                    "INSERT INTO tblAccount_Mas (Account, FKAccGrpID) VALUES (N'Rent', 12)");
-                list = new wsTrekkerWinServices.wsReports().wsGetFilterAccount("", "", "", "7", "").Tables[0];
+                // Current Assets ticked: the deployed Cash (in Cash-In-Hand under it) and State Bank made in Bank Accounts under it,
+                // as the ledger account saves one (its group and the group above); Rent, made in Indirect Expenses, not.
+                var general = new wsTrekkerWinServices.wsGeneralService();
+                Func<string, long> group = name => general.wsGetFKID("uspAccGrpGetID", "AccountGroup", name);
+                long assets = group("Current Assets");
+                var ledger = new wsTrekkerWinServices.wsLedgerAccount();
+                AccountBooksTests.Save(ledger, ledger.dsLedgerAccount, "Account", "State Bank", "FKAccGrpID", group("Bank Accounts"), "FKMasterAccGrpID1", assets);
+                AccountBooksTests.Save(ledger, ledger.dsLedgerAccount, "Account", "Rent", "FKAccGrpID", group("Indirect Expenses"));
+                list = new wsTrekkerWinServices.wsReports().wsGetFilterAccount("", "", "", assets.ToString(), "").Tables[0];
             });
             Assert.True(errors == "", errors);
-            Assert.Equal(new[] { "Cash In Hand", "State Bank" }, Column(list, "Account"));
+            Assert.Equal(new[] { "Cash", "State Bank" }, Column(list, "Account"));
         }
 
         /// <summary>
@@ -164,9 +169,14 @@ namespace Dravevo.Tests
             DataTable list = null;
             string errors = OnNewDatabase("RepPost", () =>
             {
-                Sql("INSERT INTO tblAccount_Mas (Account) VALUES (N'Sundry Debtors')", "INSERT INTO tblAccount_Mas (Account) VALUES (N'Sundry Creditors')",
-                    "INSERT INTO tblCustomer_Mas (Customer, FKPostingID) VALUES (N'Hill Stores', 1)", "INSERT INTO tblCustomer_Mas (Customer, FKPostingID) VALUES (N'Sea Traders', 1)",
-                    "INSERT INTO tblVendor_Mas (Vendor, FKPostingID) VALUES (N'Hill Pharma', 2)");
+                // The posting accounts made in the deployed groups through the ledger's service.
+                var general = new wsTrekkerWinServices.wsGeneralService();
+                var ledger = new wsTrekkerWinServices.wsLedgerAccount();
+                long debtors = AccountBooksTests.Save(ledger, ledger.dsLedgerAccount, "Account", "Sundry Debtors", "FKAccGrpID", general.wsGetFKID("uspAccGrpGetID", "AccountGroup", "Sundry Debtors"));
+                long creditors = AccountBooksTests.Save(ledger, ledger.dsLedgerAccount, "Account", "Sundry Creditors", "FKAccGrpID", general.wsGetFKID("uspAccGrpGetID", "AccountGroup", "Sundry Creditors"));
+                AccountBooksTests.Exec("INSERT INTO tblCustomer_Mas (Customer, FKPostingID) VALUES (N'Hill Stores', @p0)", debtors);
+                AccountBooksTests.Exec("INSERT INTO tblCustomer_Mas (Customer, FKPostingID) VALUES (N'Sea Traders', @p0)", debtors);
+                AccountBooksTests.Exec("INSERT INTO tblVendor_Mas (Vendor, FKPostingID) VALUES (N'Hill Pharma', @p0)", creditors);
                 list = new wsTrekkerWinServices.wsReports().wsGetCustPostAccList().Tables[0];
             });
             Assert.True(errors == "", errors);

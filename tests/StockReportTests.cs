@@ -173,8 +173,10 @@ namespace Dravevo.Tests
                 var account = GlobalConnection.ExecuteQuery("SELECT FKAccountID FROM tblLoc_Mas WHERE PKLocationID = 1").Tables[0].Rows[0][0];
                 if (account is DBNull || Convert.ToInt64(account) == 0)
                 {
-                    GlobalConnection.ExecuteSQLQuery("INSERT INTO tblAccount_Mas (Account) VALUES (N'Stock In Hand')");
-                    GlobalConnection.ExecuteSQLQuery("UPDATE tblLoc_Mas SET FKAccountID = " + GlobalConnection.ExecuteQuery("SELECT PKAccountID FROM tblAccount_Mas WHERE Account = N'Stock In Hand'").Tables[0].Rows[0][0] + " WHERE PKLocationID = 1");
+                    // The stock account made in the deployed Current Assets through the ledger's service.
+                    var ledger = new wsTrekkerWinServices.wsLedgerAccount();
+                    long stockAccount = AccountBooksTests.Save(ledger, ledger.dsLedgerAccount, "Account", "Stock In Hand", "FKAccGrpID", new wsTrekkerWinServices.wsGeneralService().wsGetFKID("uspAccGrpGetID", "AccountGroup", "Current Assets"));
+                    AccountBooksTests.Exec("UPDATE tblLoc_Mas SET FKAccountID = @p0 WHERE PKLocationID = 1", stockAccount);
                 }
                 // The closing stock detail (as the balance sheet opens it): its products valued, its stock account, Update Stock.
                 var f = new Inventory.frmCurStockDtl();
