@@ -63,12 +63,16 @@ namespace Dravevo.Tests
             return Convert.ToInt64(new wsTrekkerWinServices.wsGeneralService().wsGetSeriesList(alias, "0", DBNull.Value, 0, 'B', "").Tables[0].Rows[0]["PKSeriesID"]);
         }
 
-        /// <summary>An entry of one line of Tea (batch B1, rate 45) for the party through its screen's service, as the screen fills it; its id.</summary>
+        /// <summary>
+        /// An entry of one line of Tea (batch B1, rate 45) for the party through its screen's service, as the screen fills it (posting in
+        /// accounts as its series does); its id.
+        /// </summary>
         internal static long Entry(wsTrekkerWinServices.wsTran ws, string alias, long party, decimal qty, char stockFlag, long lot)
         {
             ws.wsGetData(0, 0);
             var h = ws.dsInvoice.Transaction.GetNewRow();
-            h.FKSeriesID = Series(alias); h.EntryDate = DateTime.Now; h.FKPartyID = party; h.Party = "Ram Traders"; h.RefNo = "R-" + alias; h.PostInAc = false; h.FKLocationID = 1;
+            h.FKSeriesID = Series(alias); h.EntryDate = DateTime.Now; h.FKPartyID = party; h.Party = "Ram Traders"; h.RefNo = "R-" + alias; h.FKLocationID = 1;
+            h.PostInAc = Convert.ToBoolean(new wsTrekkerWinServices.wsGeneralService().wsGetSeriesList(alias, "0", DBNull.Value, 0, 'B', "").Tables[0].Rows[0]["PostInAc"]);
             ws.dsInvoice.Transaction.AddRow(h);
             var d = ws.dsInvoice.Detail.GetNewRow();
             d.FKSeriesID = h.FKSeriesID; d.SrNo = 1; d.FKProdID = 1; d.NameToDisplay = "Tea"; d.Batch = "B1"; d.MRP = 50; d.Rate = alias == "PINV" ? 40 : 45; d.SaleRate = 45;

@@ -414,7 +414,7 @@ namespace SqlServerStandIn
                     {
                         // (@Barcode, @FKLocationID, @FKProdID, @FKLotID, @ZeroQty, @InvoiceDate, @NameToDisplay, @ProdOptOn, @ProdCatgFilter):
                         // the product a line names (by id, else by barcode, a lot's barcode or a unique id, else by name or, with
-                        // ProdOptOn A, alias), with its stock at the location; its lots with their stock (those holding stock
+                        // ProdOptOn A, alias), with its stock at the location (and its category's taxes where it holds none); its lots with their stock (those holding stock
                         // unless ZeroQty; the line's own lot only when given; ProdBarcode the product's, Rate its sale rate), as Batch and ProdLot_Dtl; the unique id scanned.
                         var prods = Table("tblProd_Mas");
                         var lots = Db.Tables.Contains("tblProdLot_Dtl") ? Db.Tables["tblProdLot_Dtl"] : null;
@@ -448,6 +448,17 @@ namespace SqlServerStandIn
                         foreach (DataColumn c in p.Columns) { c.AutoIncrement = false; c.ReadOnly = false; }
                         foreach (var c in new[] { "PKID", "CurrQty", "Stock" }) if (!p.Columns.Contains(c)) p.Columns.Add(c, c == "PKID" ? typeof(long) : typeof(decimal));
                         if (prod != null) { var row = p.NewRow(); foreach (DataColumn c in prods.Columns) row[c.ColumnName] = prod[c]; row["PKID"] = prodId; row["CurrQty"] = row["Stock"] = total; p.Rows.Add(row); }
+                        // A product holding no tax of its own has its category's (FKSaleTaxID, FKPurchaseTaxID and their codes, as the
+                        // product master shows them: uspProdCatgGetTaxType), which a line takes as its tax (blProductService.blSetProductDetails).
+                        var catg = prod == null || !Db.Tables.Contains("tblProdCatg_Mas") || !prods.Columns.Contains("FKProdCatgID") ? null : Row(Db.Tables["tblProdCatg_Mas"], prod["FKProdCatgID"]);
+                        var taxes = FamilyTables("Tax").FirstOrDefault();
+                        foreach (var c in new[] { "FKSaleTaxID:SalesTax", "FKPurchaseTaxID:PurchaseTax" }.Select(x => x.Split(':')))
+                            if (catg != null && p.Rows.Count > 0 && p.Columns.Contains(c[0]) && ToLong(p.Rows[0][c[0]]) == 0 && catg.Table.Columns.Contains(c[0]) && ToLong(catg[c[0]]) > 0)
+                            {
+                                p.Rows[0][c[0]] = catg[c[0]];
+                                var tax = taxes == null ? null : Row(taxes, catg[c[0]]);
+                                if (tax != null && p.Columns.Contains(c[1]) && taxes.Columns.Contains("Code")) p.Rows[0][c[1]] = tax["Code"];
+                            }
                         t.Table(p); t.Done(done, 0x11, p.Rows.Count);
                         foreach (var element in new[] { "Batch", "ProdLot_Dtl" })
                         {
