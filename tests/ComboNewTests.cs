@@ -110,6 +110,55 @@ namespace Dravevo.Tests
             Assert.Empty(dialogs);
         }
 
+        // A picker lists its first page of rows by name (15, the combo's page), and the keys typed in it reached no fetch of the
+        // rows starting with the text typed: an account past that page (Wages, the 16th by name with the deployed 11) could not
+        // be picked, here as the credit card type's posting account (an entry form: a screen of the main page hands its keys to
+        // the main page's KeyPreview handler, which under Mono fails to load the WPF desktop form).
+        [Fact]
+        public void An_account_past_a_pickers_first_page_is_picked_by_typing_its_start()
+        {
+            var dialogs = new List<string>();
+            long wages = 0;
+            object picked = null;
+            string rows;
+            using (var main = Login("Picker"))
+            {
+                var ledger = new wsTrekkerWinServices.wsLedgerAccount();
+                long expenses = new wsTrekkerWinServices.wsGeneralService().wsGetFKID("uspAccGrpGetID", "AccountGroup", "Indirect Expenses");
+                foreach (var name in new[] { "Rent", "Salary", "Telephone", "Travel", "Wages" })
+                    wages = AccountBooksTests.Save(ledger, ledger.dsLedgerAccount, "Account", name, "FKAccGrpID", expenses);
+                rows = NewEntryFormTests.NewThroughList(main, "202", f =>
+                {
+                    Box<Control>(f, "txtCreditCard").Text = "Visa";
+                    var cbo = Box<ComboBox>(f, "cboAccount");
+                    cbo.Focus();
+                    Type(cbo, "Wa");
+                    Pick(cbo, "Wages");
+                    picked = cbo.SelectedValue;
+                    KeyDown.Invoke(f, new object[] { new KeyEventArgs(Keys.Alt | Keys.S) });
+                }, dialogs, "CreditCardType", "FKPostingID");
+            }
+            Assert.Equal(wages, Convert.ToInt64(picked));
+            Assert.Equal("Visa/" + wages, rows);
+            Assert.Empty(dialogs);
+        }
+
+        /// <summary>Types the text into the control as the keyboard does: each key's down, character and up messages.</summary>
+        static void Type(Control c, string text)
+        {
+            var xplat = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI");
+            var msg = typeof(Control).Assembly.GetType("System.Windows.Forms.Msg");
+            var send = xplat.GetMethods(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).First(m => m.Name == "SendMessage" && m.GetParameters().Length == 4 && m.GetParameters()[1].ParameterType == msg);
+            foreach (char ch in text)
+            {
+                var key = (IntPtr)(int)char.ToUpper(ch);
+                send.Invoke(null, new object[] { c.Handle, Enum.ToObject(msg, 0x100), key, (IntPtr)1 });
+                send.Invoke(null, new object[] { c.Handle, Enum.ToObject(msg, 0x102), (IntPtr)(int)ch, (IntPtr)1 });
+                send.Invoke(null, new object[] { c.Handle, Enum.ToObject(msg, 0x101), key, (IntPtr)unchecked((int)0xC0000001) });
+                Application.DoEvents();
+            }
+        }
+
         Dravevo.Base.frmMainPage Login(string db)
         {
             PayrollScreenTests.NewDatabaseAndLogin(sql, db);

@@ -272,7 +272,8 @@ namespace ZenroLor
         }
 
         /// <summary>
-        /// Enter moves to the next tab stop unless a BeforeKeyUp handler answers false.
+        /// Enter moves to the next tab stop unless a BeforeKeyUp handler answers false; a key that types (a letter, digit,
+        /// space or Backspace) fetches the rows starting with the text typed, with FilterOnKeyPress.
         /// </summary>
         private void BrironexComboBox_KeyUp(object sender, KeyEventArgs e)
         {
@@ -284,6 +285,8 @@ namespace ZenroLor
                 if (frm != null)
                     frm.SelectNextControl(this, true, true, true, true);
             }
+            else if (FilterOnKeyPress && !e.Control && !e.Alt && (e.KeyCode == Keys.Back || e.KeyCode == Keys.Space || e.KeyCode >= Keys.D0 && e.KeyCode <= Keys.Z || e.KeyCode >= Keys.NumPad0 && e.KeyCode <= Keys.NumPad9))
+                SetPrefixText(DBNull.Value, ResetRecordCount);
         }
 
         private void BrironexComboBox_TextChanged(object sender, EventArgs e)
@@ -398,8 +401,14 @@ namespace ZenroLor
         {
             string CurText = Text;
             string Suffix;
+            // The text typed (before the caret; the rest is what completion filled in) is the prefix.
+            int StartStr = SelectionStart;
+            if (Text != string.Empty && StartStr > 0)
+            {
+                pPrefix = Suffix = CurText.Substring(0, StartStr);
+            }
             // A reset starts the prefix empty; otherwise it continues from pPrefix.
-            if (ResetRecordCount)
+            else if (ResetRecordCount)
             {
                 pPrefix = Suffix = "";
             }
@@ -427,8 +436,9 @@ namespace ZenroLor
             if (!ResetRecordCount) RecordCount = RecordCount + Count;
             else RecordCount = Count;
             SetDropDown(Suffix, RecordCount);
-            // Puts back the text captured on entry after the list has been reloaded.
+            // Puts back the text captured on entry after the list has been reloaded, and the caret after what was typed.
             Text = CurText;
+            SelectionStart = StartStr;
         }
 
         /// <summary>
