@@ -225,7 +225,7 @@ namespace Dravevo.Tests
         }
 
         /// <summary>A tax as the tax master saves it (its code made by uspGetNewTaxCode, its posting accounts by its check).</summary>
-        static long SaveTax(char appliedOn, long postAcc)
+        internal static long SaveTax(char appliedOn, long postAcc)
         {
             var ws = new wsTrekkerWinServices.wsTaxMaster();
             ws.wsGetUniqueData(0);

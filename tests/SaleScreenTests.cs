@@ -89,8 +89,11 @@ namespace Dravevo.Tests
             finally { timer.Stop(); timer.Dispose(); }
         }
 
-        /// <summary>The customer picked in the header's list, the product in the lines grid's list (its line then takes one), the quantity typed over that.</summary>
-        static void Enter(Dravevo.Sale.SalesInvoice invoice, long party, string qty)
+        /// <summary>
+        /// The party picked in the header's list, the product (the list's first, else the one named) in the lines grid's list (its
+        /// line then takes one), the quantity typed over that.
+        /// </summary>
+        static void Enter(Dravevo.Base.frmBaseTransaction invoice, long party, string qty, string product = null)
         {
             invoice.ucHeader.cboParty.Focus();
             invoice.ucHeader.cboParty.SelectedValue = party;
@@ -105,7 +108,8 @@ namespace Dravevo.Tests
             };
             type("NameToDisplay", null);
             var products = invoice.ucDetail.ddProductList;
-            products.CurrentCell = products.Rows[1].Cells.Cast<DataGridViewCell>().First(x => x.Visible);
+            products.CurrentCell = products.Rows.Cast<DataGridViewRow>().First(r => product == null ? r.Index == 1 : r.Cells.Cast<DataGridViewCell>().Any(c => Convert.ToString(c.Value).Trim() == product))
+                .Cells.Cast<DataGridViewCell>().First(x => x.Visible);
             typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(products, new object[] { new KeyEventArgs(Keys.Enter) });
             type("Qty", qty);
         }
@@ -204,6 +208,53 @@ namespace Dravevo.Tests
                 invoice.SetKeyDown(Keys.Alt | Keys.S);
             });
             Assert.Equal(new[] { "Customer Cannot Be Empty" }, refused);
+        }
+
+        /// <summary>
+        /// A product of a taxed category (Beverages: VAT 5%, SV1 on sales and PV1 on purchases, both posted to VAT Output, saved
+        /// as the tax master saves them), bought through the purchase screen (its new lot takes the line's sale tax) and sold
+        /// through this screen at 45, the rate including the tax (the system default): the line is taxed, and its voucher posts
+        /// the tax to VAT Output, the rest to the tax's sales account.
+        /// </summary>
+        [Fact]
+        public void A_taxed_products_sale_through_the_screen_posts_its_tax_to_the_taxs_posting_account()
+        {
+            string line = null, voucher = null;
+            OnInvoice(invoice =>
+            {
+                var ledger = new wsTrekkerWinServices.wsLedgerAccount();
+                long output = AccountBooksTests.Save(ledger, ledger.dsLedgerAccount, "Account", "VAT Output", "FKAccGrpID", new wsTrekkerWinServices.wsGeneralService().wsGetFKID("uspAccGrpGetID", "AccountGroup", "Current Liabilities"));
+                var catg = new wsTrekkerWinServices.wsProdCategoryServices();
+                long beverages = AccountBooksTests.Save(catg, catg.dsProdCategory, "Category", "Beverages", "FKSaleTaxID", MainProcsTests.SaveTax('S', output), "FKPurchaseTaxID", MainProcsTests.SaveTax('P', output));
+                var products = new wsTrekkerWinServices.wsProductMaster();
+                AccountBooksTests.Save(products, products.dsProduct, "Product", "Toffee", "NameToDisplay", "Toffee", "Unit1", "Pkt", "ProdConv1", 1m, "FKProdCatgID", beverages, "MRP", 50m, "SaleRate", 45m, "PurchaseRate", 40m);
+                var vendors = new wsTrekkerWinServices.wsVendorServices();
+                long vendor = AccountBooksTests.Save(vendors, vendors.dsParty, "Vendor", "Sita Suppliers", "Party", "Sita Suppliers", "Status", 'A');
+                main.FormInfo(((int)General.Transactions.PurchaseInvoice).ToString());
+                Application.DoEvents();
+                var purchase = Application.OpenForms.OfType<Dravevo.Purchase.PurchaseInvoice>().Single();
+                Enter(purchase, vendor, "5", "Toffee");
+                purchase.ucHeader.txtRefNo.Focus();
+                purchase.ucHeader.txtRefNo.Text = "P-1";
+                purchase.SetKeyDown(Keys.Alt | Keys.S);
+                purchase.Close();
+                Enter(invoice, customer, "1", "Toffee");
+                var d = invoice.dsBase.Tables["Detail"].Rows[0];
+                line = d["TaxCode"] + " " + Convert.ToDecimal(d["TaxableAmt"]).ToString("0.00") + " " + Convert.ToDecimal(d["TaxAmt"]).ToString("0.00");
+                invoice.SetKeyDown(Keys.Alt | Keys.S);
+                invoice.SetKeyDown(Keys.Alt | Keys.Up);
+                long id = Convert.ToInt64(invoice.dsBase.Tables[0].Rows[0]["PKInvID"]);
+                using (var c = new System.Data.SqlClient.SqlConnection(GlobalConnection.GlobalConnectionString))
+                {
+                    DataTable lines = new DataTable(), accounts = new DataTable();
+                    new System.Data.SqlClient.SqlDataAdapter("SELECT FKSalesInvID, FKAccountID, VoucherAmt FROM tblSalesInv_Voucher_Dtl", c).Fill(lines);
+                    new System.Data.SqlClient.SqlDataAdapter("SELECT PKAccountID, Account FROM tblAccount_Mas", c).Fill(accounts);
+                    voucher = string.Join("; ", lines.Rows.Cast<DataRow>().Where(r => Convert.ToInt64(r[0]) == id)
+                        .Select(r => accounts.Select("PKAccountID = " + r[1])[0]["Account"] + " " + Convert.ToDecimal(r[2]).ToString("0.00")));
+                }
+            });
+            Assert.Equal("SV1 42.86 2.14", line);
+            Assert.Equal("Cash -45.00; Sales Within State On VAT Rate 5% 42.86; VAT Output 2.14", voucher);
         }
     }
 }

@@ -449,7 +449,8 @@ namespace SqlServerStandIn
                         foreach (var c in new[] { "PKID", "CurrQty", "Stock" }) if (!p.Columns.Contains(c)) p.Columns.Add(c, c == "PKID" ? typeof(long) : typeof(decimal));
                         if (prod != null) { var row = p.NewRow(); foreach (DataColumn c in prods.Columns) row[c.ColumnName] = prod[c]; row["PKID"] = prodId; row["CurrQty"] = row["Stock"] = total; p.Rows.Add(row); }
                         // A product holding no tax of its own has its category's (FKSaleTaxID, FKPurchaseTaxID and their codes, as the
-                        // product master shows them: uspProdCatgGetTaxType), which a line takes as its tax (blProductService.blSetProductDetails).
+                        // product master shows them: uspProdCatgGetTaxType), which a line takes as its tax (blProductService.blSetProductDetails):
+                        // a purchase line its purchase tax, keeping the sale tax for the lot it brings in (NewLot); a sale line taking a lot that lot's sale tax.
                         var catg = prod == null || !Db.Tables.Contains("tblProdCatg_Mas") || !prods.Columns.Contains("FKProdCatgID") ? null : Row(Db.Tables["tblProdCatg_Mas"], prod["FKProdCatgID"]);
                         var taxes = FamilyTables("Tax").FirstOrDefault();
                         foreach (var c in new[] { "FKSaleTaxID:SalesTax", "FKPurchaseTaxID:PurchaseTax" }.Select(x => x.Split(':')))
