@@ -338,20 +338,14 @@ namespace Dravevo.Tests
             GlobalConnection.ExecuteSQLQuery("INSERT INTO tblVoucher_Trn (FKSeriesID, EntryNo, EntryDate, DraftMode, TranAlias) VALUES (" + series + ", 9, '" + DateTime.Today.ToString("yyyy-MM-dd") + "', 0, N'V_JR')");
             long id = Select("SELECT PKVoucherID FROM tblVoucher_Trn").Rows.Cast<DataRow>().Max(r => Convert.ToInt64(r[0]));
             Exec("INSERT INTO tblVoucher_Dtl (FKVoucherID, FKAccountID, VoucherAmt, FKLocationID) VALUES (@p0, @p1, -100, 1)", id, Rent);
-            var grab = new Timer { Interval = 10 };
-            grab.Tick += (s, e) =>
+            // Difference In Trial Balance (node 7510): the vouchers whose sides differ, then the balances recalculated;
+            // its modal list is read as the closer comes to close it.
+            string errors = DeployDatabaseTests.ErrorsLogged(() => OpenNode<Dravevo.Account.frmDiffInTrailBal>("7510").Close(), d =>
             {
-                var d = Application.OpenForms.OfType<Dravevo.Account.frmDiffInTrailBal>().FirstOrDefault(x => x.Modal);
-                if (d == null) return;
-                grab.Stop();
-                listed = string.Join("; ", PayrollScreenTests.Field<DataSet>(d, "dsDiffInTrailBal").Tables[0].Rows.Cast<DataRow>()
-                    .Select(r => r["Voucher"] + " Dr " + Money(r["Debit Amt"]) + " Cr " + Money(r["Credit Amt"])));
-                d.Close();
-            };
-            grab.Start();
-            // Difference In Trial Balance (node 7510): the vouchers whose sides differ, then the balances recalculated.
-            string errors = DeployDatabaseTests.ErrorsLogged(() => OpenNode<Dravevo.Account.frmDiffInTrailBal>("7510").Close());
-            grab.Dispose();
+                if (d is Dravevo.Account.frmDiffInTrailBal && listed == null)
+                    listed = string.Join("; ", PayrollScreenTests.Field<DataSet>(d, "dsDiffInTrailBal").Tables[0].Rows.Cast<DataRow>()
+                        .Select(r => r["Voucher"] + " Dr " + Money(r["Debit Amt"]) + " Cr " + Money(r["Credit Amt"])));
+            });
             Assert.Equal("V_JR9 Dr 100 Cr 0", listed);
             Assert.Equal("True", Select("SELECT DraftMode FROM tblVoucher_Trn WHERE PKVoucherID = " + id).Rows[0][0].ToString());
             // The accounts that hold a balance (the deployment's others hold none).

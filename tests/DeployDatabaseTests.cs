@@ -46,13 +46,13 @@ namespace Dravevo.Tests
         /// Runs action, closing any dialog the program opens meanwhile (nobody is there to answer
         /// it), and gives back what GlobalError.ErrorHandling logged (errorlog.log) during it.
         /// </summary>
-        internal static string ErrorsLogged(Action action)
+        internal static string ErrorsLogged(Action action, Action<Form> read = null)
         {
             string log = Path.Combine(General.gblstrExecutableDir, "errorlog.log");
             File.Delete(log);
             DialogsClosed = 0;
             var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) => { foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) { f.Close(); DialogsClosed++; } };
+            timer.Tick += (s, e) => { foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) { read?.Invoke(f); f.Close(); DialogsClosed++; } };
             timer.Start();
             try { action(); }
             finally { timer.Stop(); timer.Dispose(); }
