@@ -143,6 +143,50 @@ namespace Dravevo.Tests
         }
 
         /// <summary>
+        /// The tax master (node 208): SV1 saved, then the screen's New (Alt+N) and Purchase, VAT, 5% with its posting
+        /// account save PV1 on the same screen, its choices kept as the next are made.
+        /// </summary>
+        [Fact]
+        public void After_a_tax_is_saved_New_gives_a_purchase_tax_that_saves()
+        {
+            string taxes = null;
+            var shown = new List<string>();
+            PayrollScreenTests.NewDatabaseAndLogin(sql, "Tax2");
+            string errors = Dialogs(shown, d => false, () =>
+            {
+                var ledger = new wsTrekkerWinServices.wsLedgerAccount();
+                Save(ledger, ledger.dsLedgerAccount, "Account", "VAT Output", "FKAccGrpID", new wsTrekkerWinServices.wsGeneralService().wsGetFKID("uspAccGrpGetID", "AccountGroup", "Current Liabilities"));
+                using (var main = new Dravevo.Base.frmMainPage())
+                {
+                    main.Show();
+                    GlobalError.gbldsMsgDtl = null;
+                    new wsTrekkerWinServices.wsGeneralService().wsGetMsgDtl();
+                    main.FormInfo("208");
+                    Application.DoEvents();
+                    var f = Application.OpenForms.OfType<CommonUI.frmTaxMaster>().Single();
+                    Action enter = () =>
+                    {
+                        Pick(Ctl<ComboBox>(f, "cboTaxType"), "VAT");
+                        Pick(Ctl<ComboBox>(f, "cboTaxRate"), "5%");
+                        Ctl<TextBox>(f, "txtTaxCode").Focus(); Application.DoEvents();
+                        Pick(Ctl<ComboBox>(f, "cboTTaxAcc"), "VAT Output");
+                        KeyDown.Invoke(f, new object[] { new KeyEventArgs(Keys.Alt | Keys.S) });
+                    };
+                    enter();
+                    KeyDown.Invoke(f, new object[] { new KeyEventArgs(Keys.Alt | Keys.N) });
+                    Ctl<RadioButton>(f, "optPurchase").PerformClick(); Application.DoEvents();
+                    enter();
+                    f.Close();
+                }
+                var ws = new wsTrekkerWinServices.wsTaxMaster();
+                ws.wsGetData();
+                taxes = string.Join("; ", ws.dsTaxList.Tax_Mas.Rows.Cast<DataRow>().Select(r => r["Code"] + " " + r["AppliedOn"] + " " + r["TaxType"] + " " + r["Rate"]).OrderBy(x => x));
+            });
+            Assert.True(errors == "", errors);
+            Assert.Equal("PV1 P VAT 5%; SV1 S VAT 5%", taxes);
+        }
+
+        /// <summary>
         /// The user master (node 165, New) on a new database: a user of an employee, with the role, branch and expiry date the
         /// form gives, is refused until a location is ticked, its locations to tick being the administrator's billing ones
         /// (uspUserBillingLocGet); ticked, it saves. A second user of that employee is refused (uspUserCheck). The login's

@@ -175,8 +175,12 @@ namespace C1.Win.C1List
             Open?.Invoke(this, e);
         }
         protected override void OnDropDownClosed(EventArgs e) { base.OnDropDownClosed(e); Close?.Invoke(this, e); }
-        // As C1's (and .NET's ListControl): a new row is a new SelectedValue, which a binding of it writes to its source (Mono's ComboBox does not say so).
-        protected override void OnSelectedIndexChanged(EventArgs e) { base.OnSelectedIndexChanged(e); OnSelectedValueChanged(e); }
+        // As C1's (and .NET's ListControl): a new row is a new SelectedValue, which a binding of it writes to its source (Mono's ComboBox does not say so);
+        // and its text a new Text, said before the row's own handlers run (Mono's, having said "" for a cleared row without keeping it, says nothing when
+        // the row it last kept is picked again, so a binding of Text kept "" and gave it back to the combo at the row's next change).
+        string textSaid = "";
+        protected override void OnTextChanged(EventArgs e) { textSaid = Text; base.OnTextChanged(e); }
+        protected override void OnSelectedIndexChanged(EventArgs e) { if (Text != textSaid) OnTextChanged(e); base.OnSelectedIndexChanged(e); OnSelectedValueChanged(e); }
 
         public bool AutoCompletion { get; set; }
         public bool AutoDropDown { get; set; }
