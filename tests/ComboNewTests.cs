@@ -143,6 +143,37 @@ namespace Dravevo.Tests
             Assert.Empty(dialogs);
         }
 
+        // A name typed in a combo was refused on Tab ("Please Select A Valid Account", the field emptied): the combo stand-in kept
+        // AutoCompletion without completing the text to the first row starting with it. "VAT" typed in the credit card type's
+        // posting account (an entry form, as above) is VAT Output, kept on Tab and saved.
+        [Fact]
+        public void An_account_typed_by_its_start_is_kept_on_Tab()
+        {
+            var dialogs = new List<string>();
+            long vat = 0;
+            object kept = null;
+            string rows;
+            using (var main = Login("Typed"))
+            {
+                var ledger = new wsTrekkerWinServices.wsLedgerAccount();
+                vat = AccountBooksTests.Save(ledger, ledger.dsLedgerAccount, "Account", "VAT Output", "FKAccGrpID", new wsTrekkerWinServices.wsGeneralService().wsGetFKID("uspAccGrpGetID", "AccountGroup", "Current Liabilities"));
+                rows = NewEntryFormTests.NewThroughList(main, "202", f =>
+                {
+                    Box<Control>(f, "txtCreditCard").Text = "Visa";
+                    var cbo = Box<ComboBox>(f, "cboAccount");
+                    cbo.Focus();
+                    Type(cbo, "VAT");
+                    typeof(Control).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(cbo, new object[] { Keys.Tab });
+                    Application.DoEvents();
+                    kept = cbo.SelectedValue;
+                    KeyDown.Invoke(f, new object[] { new KeyEventArgs(Keys.Alt | Keys.S) });
+                }, dialogs, "CreditCardType", "FKPostingID");
+            }
+            Assert.Empty(dialogs);
+            Assert.Equal(vat, Convert.ToInt64(kept));
+            Assert.Equal("Visa/" + vat, rows);
+        }
+
         /// <summary>Types the text into the control as the keyboard does: each key's down, character and up messages.</summary>
         static void Type(Control c, string text)
         {

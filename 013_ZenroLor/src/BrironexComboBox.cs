@@ -401,8 +401,8 @@ namespace ZenroLor
         {
             string CurText = Text;
             string Suffix;
-            // The text typed (before the caret; the rest is what completion filled in) is the prefix.
-            int StartStr = SelectionStart;
+            // The text typed (before the caret; the rest is what completion filled in, selected) is the prefix.
+            int StartStr = SelectionStart, Filled = SelectionLength;
             if (Text != string.Empty && StartStr > 0)
             {
                 pPrefix = Suffix = CurText.Substring(0, StartStr);
@@ -436,9 +436,10 @@ namespace ZenroLor
             if (!ResetRecordCount) RecordCount = RecordCount + Count;
             else RecordCount = Count;
             SetDropDown(Suffix, RecordCount);
-            // Puts back the text captured on entry after the list has been reloaded, and the caret after what was typed.
+            // Puts back the text captured on entry after the list has been reloaded, and the caret after what was typed (what
+            // completion filled in still selected, so the next key types over it).
             Text = CurText;
-            SelectionStart = StartStr;
+            Select(StartStr, Filled);
         }
 
         /// <summary>

@@ -179,6 +179,21 @@ namespace C1.Win.C1List
         protected override void OnSelectedIndexChanged(EventArgs e) { base.OnSelectedIndexChanged(e); OnSelectedValueChanged(e); }
 
         public bool AutoCompletion { get; set; }
+        // As C1's with AutoCompletion: a character typed makes the text before the caret the start of the first row whose
+        // display text starts with it; that row is selected and its text shown, the rest selected (typed over by the next key),
+        // so Tab or Enter keeps it.
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            base.OnKeyPress(e);
+            if (!AutoCompletion || e.Handled || char.IsControl(e.KeyChar) || base.DropDownStyle == ComboBoxStyle.DropDownList) return;
+            string typed = Text.Substring(0, SelectionStart) + e.KeyChar;
+            int row = FindString(typed);
+            if (row < 0) return;
+            SelectedIndex = row;
+            base.Text = GetItemText(Items[row]);
+            Select(typed.Length, base.Text.Length - typed.Length);
+            e.Handled = true;
+        }
         public bool AutoDropDown { get; set; }
         public bool AutoSelect { get; set; }
         public string Caption { get; set; }
