@@ -33,17 +33,9 @@ namespace Dravevo.Tests
             var dd = dg.Columns[col].DropDown;
             if (dd != null)
             {
-                // A name past the list's first page (its Count rows, by name) is found as typing it fills the list: by that prefix.
-                var paged = dd as ZenroLor.BrironexDropDown;
-                if (paged != null && !Enumerable.Range(0, dd.RowCount).Any(i => Convert.ToString(dd.Columns[col].CellValue(i)) == text))
-                {
-                    string prefix = paged.Prefix;
-                    paged.Prefix = text;
-                    paged.SetDropDown();
-                    paged.Prefix = prefix;
-                }
-                for (int i = 0; i < dd.RowCount; i++) if (Convert.ToString(dd.Columns[col].CellValue(i)) == text) dd.Row = i;
-                typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(dd, new object[] { new KeyEventArgs(Keys.Enter) });
+                // The name typed in the cell, whose list opened (and has the keyboard), then Enter on the row the list found.
+                Type(dd, text);
+                Key(dd, "OnKeyDown", new KeyEventArgs(Keys.Enter));
             }
             else
             {
@@ -52,6 +44,19 @@ namespace Dravevo.Tests
             }
             Application.DoEvents();
         }
+
+        /// <summary>Types the text as the keyboard does: each key's character, then its release (a name's letters, digits, spaces, dashes).</summary>
+        internal static void Type(Control c, string text)
+        {
+            foreach (char ch in text)
+            {
+                Key(c, "OnKeyPress", new KeyPressEventArgs(ch));
+                Key(c, "OnKeyUp", new KeyEventArgs(char.IsLetterOrDigit(ch) ? (Keys)char.ToUpper(ch) : ch == ' ' ? Keys.Space : Keys.OemMinus));
+            }
+        }
+
+        static void Key(Control c, string on, EventArgs e) =>
+            typeof(Control).GetMethod(on, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(c, new object[] { e });
 
         internal static void Find(Dravevo.Base.frmBaseTransaction f, string no)
         {

@@ -90,8 +90,8 @@ namespace Dravevo.Tests
         }
 
         /// <summary>
-        /// The party picked in the header's list, the product (the list's first, else the one named) in the lines grid's list (its
-        /// line then takes one), the quantity typed over that.
+        /// The party picked in the header's list, the product (the list's first, else the one whose name's start is typed in the
+        /// cell) in the lines grid's list (its line then takes one), the quantity typed over that.
         /// </summary>
         static void Enter(Dravevo.Base.frmBaseTransaction invoice, long party, string qty, string product = null)
         {
@@ -108,10 +108,25 @@ namespace Dravevo.Tests
             };
             type("NameToDisplay", null);
             var products = invoice.ucDetail.ddProductList;
-            products.CurrentCell = products.Rows.Cast<DataGridViewRow>().First(r => product == null ? r.Index == 1 : r.Cells.Cast<DataGridViewCell>().Any(c => Convert.ToString(c.Value).Trim() == product))
-                .Cells.Cast<DataGridViewCell>().First(x => x.Visible);
+            if (product == null) products.CurrentCell = products.Rows[1].Cells.Cast<DataGridViewCell>().First(x => x.Visible);
+            else AccountsScreenTests.Type(products, product);
             typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(products, new object[] { new KeyEventArgs(Keys.Enter) });
             type("Qty", qty);
+        }
+
+        /// <summary>Five of the product (the one whose name's start is typed) bought from a new vendor through the purchase screen.</summary>
+        static void Buy(string vendorName, string product, string refNo)
+        {
+            var vendors = new wsTrekkerWinServices.wsVendorServices();
+            long vendor = AccountBooksTests.Save(vendors, vendors.dsParty, "Vendor", vendorName, "Party", vendorName, "Status", 'A');
+            main.FormInfo(((int)General.Transactions.PurchaseInvoice).ToString());
+            Application.DoEvents();
+            var purchase = Application.OpenForms.OfType<Dravevo.Purchase.PurchaseInvoice>().Single();
+            Enter(purchase, vendor, "5", product);
+            purchase.ucHeader.txtRefNo.Focus();
+            purchase.ucHeader.txtRefNo.Text = refNo;
+            purchase.SetKeyDown(Keys.Alt | Keys.S);
+            purchase.Close();
         }
 
         [Fact]
@@ -173,6 +188,31 @@ namespace Dravevo.Tests
             Assert.Equal("credit 45", saved);
         }
 
+        /// <summary>
+        /// A product past the product list's first page (15 by name), one of 16 saved through the product master's service, is
+        /// picked by typing its name's start in the line's cell (the list reads the products starting with it), on the purchase
+        /// screen that brings it in, then on the sales invoice, which saves it.
+        /// </summary>
+        [Fact]
+        public void A_product_past_the_lists_first_page_is_sold_by_typing_its_start_in_the_line()
+        {
+            long zucchini = 0;
+            string line = null;
+            OnInvoice(invoice =>
+            {
+                var products = new wsTrekkerWinServices.wsProductMaster();
+                foreach (var name in Enumerable.Range(1, 15).Select(i => "Zest " + i.ToString("00")).Concat(new[] { "Zucchini Chips" }))
+                    zucchini = AccountBooksTests.Save(products, products.dsProduct, "Product", name, "NameToDisplay", name, "Unit1", "Pkt", "ProdConv1", 1m, "MRP", 50m, "SaleRate", 45m, "PurchaseRate", 40m);
+                Buy("Gita Suppliers", "Zu", "P-2");
+                Enter(invoice, customer, "1", "Zu");
+                invoice.SetKeyDown(Keys.Alt | Keys.S);
+                invoice.SetKeyDown(Keys.Alt | Keys.Up);
+                var d = invoice.dsBase.Tables["Detail"].Rows[0];
+                line = d["FKProdID"] + " " + d["NameToDisplay"].ToString().Trim();
+            });
+            Assert.Equal(zucchini + " Zucchini Chips", line);
+        }
+
         [Fact]
         public void Moving_from_a_blank_line_down_to_the_new_row_is_no_fault()
         {
@@ -228,16 +268,7 @@ namespace Dravevo.Tests
                 long beverages = AccountBooksTests.Save(catg, catg.dsProdCategory, "Category", "Beverages", "FKSaleTaxID", MainProcsTests.SaveTax('S', output), "FKPurchaseTaxID", MainProcsTests.SaveTax('P', output));
                 var products = new wsTrekkerWinServices.wsProductMaster();
                 AccountBooksTests.Save(products, products.dsProduct, "Product", "Toffee", "NameToDisplay", "Toffee", "Unit1", "Pkt", "ProdConv1", 1m, "FKProdCatgID", beverages, "MRP", 50m, "SaleRate", 45m, "PurchaseRate", 40m);
-                var vendors = new wsTrekkerWinServices.wsVendorServices();
-                long vendor = AccountBooksTests.Save(vendors, vendors.dsParty, "Vendor", "Sita Suppliers", "Party", "Sita Suppliers", "Status", 'A');
-                main.FormInfo(((int)General.Transactions.PurchaseInvoice).ToString());
-                Application.DoEvents();
-                var purchase = Application.OpenForms.OfType<Dravevo.Purchase.PurchaseInvoice>().Single();
-                Enter(purchase, vendor, "5", "Toffee");
-                purchase.ucHeader.txtRefNo.Focus();
-                purchase.ucHeader.txtRefNo.Text = "P-1";
-                purchase.SetKeyDown(Keys.Alt | Keys.S);
-                purchase.Close();
+                Buy("Sita Suppliers", "Toffee", "P-1");
                 Enter(invoice, customer, "1", "Toffee");
                 var d = invoice.dsBase.Tables["Detail"].Rows[0];
                 line = d["TaxCode"] + " " + Convert.ToDecimal(d["TaxableAmt"]).ToString("0.00") + " " + Convert.ToDecimal(d["TaxAmt"]).ToString("0.00");

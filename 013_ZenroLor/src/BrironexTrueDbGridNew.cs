@@ -216,6 +216,20 @@ namespace ZenroLor
                 BeforeColumnEdit(sender, e);
         }
 
+        /// <summary>
+        /// A key that types (a letter, digit, space or Backspace) in a cell whose column's open drop-down fills on key press
+        /// reads its list anew: the rows starting with the cell's text (its Prefix).
+        /// </summary>
+        private void BrironexTrueDbGridNew_KeyUp(object sender, KeyEventArgs e)
+        {
+            BrironexDropDown dd = this.Col < this.Columns.Count ? this.Columns[this.Col].DropDown as BrironexDropDown : null;
+            if (dd != null && dd.FillOnKeyPress && dd.DroppedDown && !e.Control && !e.Alt && (e.KeyCode == Keys.Back || e.KeyCode == Keys.Space || e.KeyCode >= Keys.D0 && e.KeyCode <= Keys.Z || e.KeyCode >= Keys.NumPad0 && e.KeyCode <= Keys.NumPad9))
+            {
+                dd.Prefix = this.Columns[this.Col].Text + "%";
+                dd.SetDropDown();
+            }
+        }
+
         private void BrironexTrueDbGridNew_BeforeColUpdate(object sender, BeforeColUpdateEventArgs e)
         {
             // The "--New--" row (ID -1) picked in a drop-down with a master form opens that master, as a combo's "--New--" does:
@@ -464,6 +478,7 @@ namespace ZenroLor
             this.AfterColUpdate += new ColEventHandler(this.BrironexTrueDbGridNew_AfterColUpdate);
             this.BeforeColEdit += new BeforeColEditEventHandler(this.BrironexTrueDbGridNew_BeforeColEdit);
             this.BeforeColUpdate += new BeforeColUpdateEventHandler(this.BrironexTrueDbGridNew_BeforeColUpdate);
+            this.KeyUp += new KeyEventHandler(this.BrironexTrueDbGridNew_KeyUp);
             this.RowColChange += new RowColChangeEventHandler(this.BrironexTrueDbGridNew_RowColChange);
             this.OnAddNew += new EventHandler(this.BrironexTrueDbGridNew_OnAddNew);
             this.BeforeDelete += new C1.Win.C1TrueDBGrid.CancelEventHandler(this.BrironexTrueDbGridNew_BeforeDelete);

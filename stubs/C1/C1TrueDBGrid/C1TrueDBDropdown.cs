@@ -71,8 +71,38 @@ namespace C1.Win.C1TrueDBGrid
         {
             if (!Visible) return;
             Visible = false;
-            if (grid != null) { grid.DroppedDown = null; grid.LeaveGrid(); }
+            if (grid != null) { grid.DroppedDown = null; if (Typed != null) grid.Invalidate(); grid.LeaveGrid(); }
+            Typed = null;
             DropDownClose?.Invoke(this, EventArgs.Empty);
+        }
+
+        // The text typed while the list is open (null: none yet), which is the cell's text as in C1's, whose cell keeps the keyboard:
+        // the cell shows it, its column's Text gives it, and the key's release is the grid's (its KeyUp handlers may read the list anew);
+        // then the first row whose DisplayMember starts with it becomes current (C1's incremental search).
+        internal string Typed;
+        bool typing;
+
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            if (grid != null && Visible && (e.KeyChar >= ' ' || e.KeyChar == '\b'))
+            {
+                Typed = e.KeyChar != '\b' ? Typed + e.KeyChar : string.IsNullOrEmpty(Typed) ? "" : Typed.Substring(0, Typed.Length - 1);
+                typing = e.Handled = true;
+                grid.InvalidateCell(Owner.Index, grid.CurrentCellAddress.Y);
+            }
+            base.OnKeyPress(e);
+        }
+
+        protected override void OnKeyUp(KeyEventArgs e)
+        {
+            base.OnKeyUp(e);
+            if (grid == null || !Visible) return;
+            grid.ListKeyUp(e);
+            bool typed = typing;
+            typing = false;
+            if (!typed || Typed == null || string.IsNullOrEmpty(DisplayMember) || !Columns.Contains(DisplayMember)) return;
+            for (int i = 0; i < RowCount; i++)
+                if (Columns[DisplayMember].CellText(i).StartsWith(Typed, StringComparison.OrdinalIgnoreCase)) { Row = i; return; }
         }
 
         protected override void OnKeyDown(KeyEventArgs e)

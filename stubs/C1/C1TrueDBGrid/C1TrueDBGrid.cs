@@ -120,6 +120,7 @@ namespace C1.Win.C1TrueDBGrid
                 var dc = e.ColumnIndex < Columns.Count ? Columns[e.ColumnIndex] : null;
                 object shown = dc == null ? null : dc.DropDown != null && dc.DropDown.ValueTranslate ? dc.DropDown.Translate(e.Value) : dc.ValueItems.Translate ? dc.ValueItems.TranslateValue(e.Value) : null;
                 if (shown != null) { e.Value = shown; e.FormattingApplied = true; }
+                if (DroppedDown?.Typed != null && dc != null && DroppedDown.Owner == dc.col && e.RowIndex == CurrentCellAddress.Y) { e.Value = DroppedDown.Typed; e.FormattingApplied = true; }
                 if (FetchRowStyles && FetchRowStyle != null)
                 {
                     var a = new FetchRowStyleEventArgs(e.RowIndex, new Style());
@@ -252,6 +253,9 @@ namespace C1.Win.C1TrueDBGrid
         internal void LeaveGrid() { if (!entered || ContainsFocus) return; entered = false; base.OnLeave(EventArgs.Empty); }
 
         void EditorTextChanged(object sender, EventArgs e) { if (IsCurrentCellInEditMode) Change?.Invoke(this, e); }
+
+        // A key released in a column's open drop-down list is the grid's, as the cell's keys are in C1's (C1TrueDBDropdown.OnKeyUp).
+        internal void ListKeyUp(KeyEventArgs e) { OnKeyUp(e); }
 
         C1DisplayColumn DisplayOf(int index) => index >= 0 && index < Columns.Count ? Columns[index].display : null;
 

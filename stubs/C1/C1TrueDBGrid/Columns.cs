@@ -77,11 +77,14 @@ namespace C1.Win.C1TrueDBGrid
 
         DataGridViewCell Edited() => grid != null && grid.IsCurrentCellInEditMode && grid.CurrentCell != null && grid.CurrentCell.ColumnIndex == col.Index && grid.EditingControl != null ? grid.CurrentCell : null;
 
-        // The text shown for the current row (the editor's text while the cell is edited).
+        // The text shown for the current row (the editor's text while the cell is edited, the text typed while its drop-down is open).
         public string Text
         {
             get
             {
+                var dd = (grid as C1TrueDBGrid)?.DroppedDown;
+                if (dd != null && dd.Owner == col && dd.Typed != null)
+                    return dd.Typed;
                 if (Edited() != null)
                     return grid.EditingControl.Text;
                 return CellText(RowOf());
