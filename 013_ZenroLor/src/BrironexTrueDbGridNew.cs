@@ -206,10 +206,14 @@ namespace ZenroLor
         }
 
         /// <summary>
-        /// A column with a drop-down lets the screen fill the list for the current row first.
+        /// A column with a drop-down lets the screen fill the list for the current row first; one that fills on key press opens
+        /// with no text typed yet (the prefix of all its rows).
         /// </summary>
         private void BrironexTrueDbGridNew_BeforeColEdit(object sender, BeforeColEditEventArgs e)
         {
+            BrironexDropDown dd = e.ColIndex >= 0 && e.ColIndex < this.Columns.Count ? this.Columns[e.ColIndex].DropDown as BrironexDropDown : null;
+            if (dd != null && dd.FillOnKeyPress && !dd.DroppedDown)
+                dd.Prefix = "%";
             if (BeforeFillDropDown != null && e.ColIndex >= 0 && e.ColIndex < this.Columns.Count && this.Columns[e.ColIndex].DropDown != null)
                 BeforeFillDropDown();
             if (BeforeColumnEdit != null)
@@ -233,7 +237,7 @@ namespace ZenroLor
         private void BrironexTrueDbGridNew_BeforeColUpdate(object sender, BeforeColUpdateEventArgs e)
         {
             // The "--New--" row (ID -1) picked in a drop-down with a master form opens that master, as a combo's "--New--" does:
-            // the cell takes the record saved there (the list read anew and placed on it), or is left empty.
+            // the cell takes the record saved there (the list read anew, its rows starting with the record's name, and placed on it), or is left empty.
             BrironexDropDown dd = e.Column == null ? null : e.Column.DataColumn.DropDown as BrironexDropDown;
             if (dd != null && dd.OpenMasterOnNew && dd.FormInfo != "" && Convert.ToString(dd.Columns[dd.IDColumn].Value) == "-1")
             {
@@ -242,6 +246,7 @@ namespace ZenroLor
                 e.Column.DataColumn.Value = dd.NewValue;
                 if (dd.NewValue != "")
                 {
+                    dd.Prefix = dd.NewValue + "%";
                     dd.SetDropDown();
                     for (int r = 0; r < dd.RowCount; r++) if (Convert.ToString(dd.Columns[dd.ValueMember].CellValue(r)) == dd.NewValue) dd.Row = r;
                 }

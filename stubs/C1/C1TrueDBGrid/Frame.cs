@@ -137,7 +137,9 @@ namespace C1.Win.C1TrueDBGrid.BaseGrid
                 if (first == null) return;
                 col = first.Index;
             }
-            try { CurrentCell = Rows[row].Cells[col]; } catch (InvalidOperationException) { }
+            // Mono's grid, scrolling to the row a list shown with no whole row visible (a drop-down read anew while open), reads a row
+            // before the first: the cell is current all the same.
+            try { CurrentCell = Rows[row].Cells[col]; } catch (InvalidOperationException) { } catch (ArgumentOutOfRangeException) { }
         }
 
         public void MoveFirst() { Row = 0; }
