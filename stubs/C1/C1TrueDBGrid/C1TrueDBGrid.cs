@@ -257,6 +257,13 @@ namespace C1.Win.C1TrueDBGrid
         // A key released in a column's open drop-down list is the grid's, as the cell's keys are in C1's (C1TrueDBDropdown.OnKeyUp).
         internal void ListKeyUp(KeyEventArgs e) { OnKeyUp(e); }
 
+        // The character whose key opened a column's drop-down list (which then has the keyboard) is typed in it.
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            base.OnKeyPress(e);
+            if (DroppedDown != null && !e.Handled) DroppedDown.OnKeyPress(e);
+        }
+
         C1DisplayColumn DisplayOf(int index) => index >= 0 && index < Columns.Count ? Columns[index].display : null;
 
         // Commits the cell being edited to the data row.
