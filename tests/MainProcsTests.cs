@@ -94,13 +94,7 @@ namespace Dravevo.Tests
                 output = Save(ledger, ledger.dsLedgerAccount, "Account", "Output VAT 5%", "FKAccGrpID", duties);
                 using (var main = new Dravevo.Base.frmMainPage())
                 {
-                    main.Show();
-                    // The messages, as the login loads them (the main page's making clears them).
-                    GlobalError.gbldsMsgDtl = null;
-                    new wsTrekkerWinServices.wsGeneralService().wsGetMsgDtl();
-                    main.FormInfo("208");
-                    Application.DoEvents();
-                    var f = Application.OpenForms.OfType<CommonUI.frmTaxMaster>().Single();
+                    var f = OpenTaxMaster(main);
                     Application.DoEvents();
                     Action choose = () =>
                     {
@@ -142,6 +136,18 @@ namespace Dravevo.Tests
             Assert.Contains("Sales Return Within State On VAT Rate 5%", shown.First());
         }
 
+        /// <summary>The tax master, opened as its tree node (208) opens it on the main page shown.</summary>
+        static CommonUI.frmTaxMaster OpenTaxMaster(Dravevo.Base.frmMainPage main)
+        {
+            main.Show();
+            // The messages, as the login loads them (the main page's making clears them).
+            GlobalError.gbldsMsgDtl = null;
+            new wsTrekkerWinServices.wsGeneralService().wsGetMsgDtl();
+            main.FormInfo("208");
+            Application.DoEvents();
+            return Application.OpenForms.OfType<CommonUI.frmTaxMaster>().Single();
+        }
+
         /// <summary>
         /// The tax master (node 208): SV1 saved, then the screen's New (Alt+N) and Purchase, VAT, 5% with its posting
         /// account save PV1 on the same screen, its choices kept as the next are made.
@@ -158,12 +164,7 @@ namespace Dravevo.Tests
                 Save(ledger, ledger.dsLedgerAccount, "Account", "VAT Output", "FKAccGrpID", new wsTrekkerWinServices.wsGeneralService().wsGetFKID("uspAccGrpGetID", "AccountGroup", "Current Liabilities"));
                 using (var main = new Dravevo.Base.frmMainPage())
                 {
-                    main.Show();
-                    GlobalError.gbldsMsgDtl = null;
-                    new wsTrekkerWinServices.wsGeneralService().wsGetMsgDtl();
-                    main.FormInfo("208");
-                    Application.DoEvents();
-                    var f = Application.OpenForms.OfType<CommonUI.frmTaxMaster>().Single();
+                    var f = OpenTaxMaster(main);
                     Action enter = () =>
                     {
                         Pick(Ctl<ComboBox>(f, "cboTaxType"), "VAT");
