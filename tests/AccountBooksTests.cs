@@ -120,7 +120,7 @@ namespace Dravevo.Tests
         /// A sales invoice of Tea at 45 saved through the sales invoice's service, posting in accounts as its series does (the
         /// entry screen takes PostInAc from the series it picks), by cash or on credit to Ram Traders; its key.
         /// </summary>
-        static long Sale(long series, int qty, bool cash)
+        static long Sale(long series, int qty, bool cash, long party = 1, long account = 0)
         {
             var post = new wsTrekkerWinServices.wsGeneralService().wsGetSeriesList("SINV", "0", DBNull.Value, 0, 'B', "").Tables[0].Rows.Cast<DataRow>()
                 .Where(r => Convert.ToInt64(r["PKSeriesID"]) == series).Select(r => Convert.ToBoolean(r["PostInAc"])).First();
@@ -129,7 +129,7 @@ namespace Dravevo.Tests
             var h = sale.dsInvoice.Transaction.GetNewRow();
             h.FKSeriesID = series; h.EntryDate = DateTime.Today; h.FKLocationID = 1; h.PostInAc = post; h.AutoVerify = true;
             if (cash) { h.Cash = true; h.CashAmt = 45 * qty; }
-            else { h.FKPartyID = 1; h.Party = "Ram Traders"; h.FKPostAccID = Ram; h.CreditAmt = 45 * qty; }
+            else { h.FKPartyID = party; h.Party = "Ram Traders"; h.FKPostAccID = account == 0 ? Ram : account; h.CreditAmt = 45 * qty; }
             sale.dsInvoice.Transaction.AddRow(h);
             var d = sale.dsInvoice.Detail.GetNewRow();
             d.FKSeriesID = h.FKSeriesID; d.SrNo = 1; d.FKProdID = 1; d.NameToDisplay = "Tea"; d.Batch = "B1"; d.MRP = 50; d.Rate = 45; d.SaleRate = 45;
@@ -377,6 +377,78 @@ namespace Dravevo.Tests
             Assert.Equal("500/0", before);
             Assert.Equal("590/0", after);
             Assert.Equal(before, cash());
+        }
+
+        /// <summary>
+        /// A receipt from a customer (node 328: 50 in cash against its credit sale of 90) and a payment to a vendor (node 310: 100 in
+        /// cash on account), each as its screen saves it, their series posting as deployed, reach the trial balance (node 425) through
+        /// their own posting; the receipt opened again and saved with 60 replaces its voucher. All deleted again after (their vouchers
+        /// with them), so the shop stays as the other tests read it.
+        /// </summary>
+        [Fact]
+        public void A_receipt_and_a_payment_saved_by_their_screens_post_to_the_trial_balance()
+        {
+            Open();
+            string before = null, saved = null, resaved = null, after = null;
+            Func<string> trial = () =>
+            {
+                var f = OpenNode<Dravevo.Account.frmTrialBal>("425");
+                View(f);
+                var t = f.dsReport.Tables[0];
+                f.Close();
+                return string.Join("; ", t.Rows.Cast<DataRow>().Where(r => r["GrpAccFlag"].ToString().StartsWith("Acc") && Money(r["GrpAccDtlBal"]) != "0")
+                    .Select(r => r["GrpAccName"].ToString().Trim() + " " + Money(r["GrpAccDtlBal"]) + " " + r["GrpAccBalType"])) + " = " + Money(t.Compute("Sum(GrpAccDebit)", "")) + "/" + Money(t.Compute("Sum(GrpAccCredit)", ""));
+            };
+            // The entry screen of a node (an entry opened again: its last, Alt+Up), the party picked in its header, the cash typed; a
+            // receipt's line picks the party's invoice from its drop-down; saved with Alt+S.
+            Action<string, long, decimal, bool, bool> enter = (node, party, cash, again, line) =>
+            {
+                var f = OpenNode<Dravevo.Base.frmBaseTransaction>(node);
+                if (again) f.SetKeyDown(Keys.Alt | Keys.Up);
+                else { f.ucHeader.cboParty.Focus(); f.ucHeader.cboParty.SelectedValue = party; }
+                var box = ((Dravevo.User_Controls.ucReceipt)f.ucHeader).ucPaymentMode.txtCashAmt;
+                box.Focus();
+                box.Text = cash.ToString();
+                if (line)
+                {
+                    var grid = ((Dravevo.User_Controls.ucReceiptDetail)f.ucDetail).dgInvDtl;
+                    grid.Focus();
+                    grid.CurrentCell = grid.Rows[0].Cells[grid.Columns.IndexOf("SeriesNo")];
+                    grid.BeginEdit(true);
+                    Application.DoEvents();
+                    KeyDown.Invoke(typeof(Dravevo.User_Controls.ucReceiptDetail).GetField("ddInvoiceNo", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f.ucDetail), new object[] { new KeyEventArgs(Keys.Enter) });
+                    Application.DoEvents();
+                }
+                f.SetKeyDown(Keys.Alt | Keys.S);
+                f.Close();
+            };
+            string errors = DeployDatabaseTests.ErrorsLogged(() =>
+            {
+                before = trial();
+                // Ann Traders and Sita Suppliers as their masters save them (each with its posting account); Ann's credit sale of 2 Tea.
+                var customers = new wsTrekkerWinServices.wsCustomerService();
+                var vendors = new wsTrekkerWinServices.wsVendorServices();
+                long ann = Save(customers, customers.dsParty, "Customer", "Ann Traders", "Party", "Ann Traders", "Status", 'A'), sita = Save(vendors, vendors.dsParty, "Vendor", "Sita Suppliers", "Party", "Sita Suppliers", "Status", 'A');
+                foreach (var p in new[] { Tuple.Create((wsTrekkerWinServices.wsParty)customers, ann), Tuple.Create((wsTrekkerWinServices.wsParty)vendors, sita) }) { p.Item1.wsGetUniqueData(p.Item2); p.Item1.wsValidData(); p.Item1.wsSaveData(); }
+                customers.wsGetUniqueData(ann);
+                long sale = Sale(shop.SaleSeries, 2, false, ann, customers.dsParty.Transaction[0].FKPostingID);
+                enter("328", ann, 50, false, true);
+                enter("310", sita, 100, false, false);
+                saved = trial();
+                enter("328", ann, 60, true, false);
+                resaved = trial();
+                new wsTrekkerWinServices.wsSalesInvoice().wsDeleteData(shop.SaleSeries, sale, "SINV");
+                foreach (var alias in new[] { "RCPT", "PYMT" })
+                {
+                    var ws = new wsTrekkerWinServices.wsTran(alias);
+                    ws.wsDeleteData(SeriesOf(alias), Convert.ToInt64(ws.wsGetIDList(new[] { "TranAlias" }, new object[] { alias }).Tables[0].Rows.Cast<DataRow>().Last()["ID"]), alias);
+                }
+                after = trial();
+            });
+            Assert.True(errors == "", errors);
+            Assert.Equal("Capital 6000 Cr; State Bank 4700 Dr; Ann Traders 40 Dr; Ram Traders 450 Dr; Cash 450 Dr; Sita Suppliers 100 Dr; Rent 800 Dr; Sales 540 Cr = 6540/6540", saved);
+            Assert.Equal("Capital 6000 Cr; State Bank 4700 Dr; Ann Traders 30 Dr; Ram Traders 450 Dr; Cash 460 Dr; Sita Suppliers 100 Dr; Rent 800 Dr; Sales 540 Cr = 6540/6540", resaved);
+            Assert.Equal(before, after);
         }
     }
 }

@@ -51,13 +51,13 @@ namespace Dravevo.Tests
                     grid.BeginEdit(true);
                     Application.DoEvents();
                     var dd = (ZenroLor.BrironexDropDown)typeof(Dravevo.User_Controls.ucReceiptDetail).GetField("ddInvoiceNo", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(detail);
-                    string listed = (dd.DroppedDown ? "" : "closed ") + string.Join(", ", Enumerable.Range(0, dd.RowCount).Select(r => dd.Columns["SeriesNo"].CellValue(r) + " " + Convert.ToDecimal(dd.Columns["NetAmt"].CellValue(r)).ToString("0")
+                    string listed = (dd.DroppedDown ? "" : "closed ") + string.Join(", ", Enumerable.Range(0, dd.RowCount).Select(r => dd.Columns["SeriesNo"].CellValue(r).ToString().Trim() + " " + Convert.ToDecimal(dd.Columns["NetAmt"].CellValue(r)).ToString("0")
                         + " due " + Convert.ToDecimal(dd.Columns["CreditAmt"].CellValue(r)).ToString("0") + (Convert.ToInt64(dd.Columns["FKInvID"].CellValue(r)) == sale && Convert.ToInt64(dd.Columns["FKInvSrID"].CellValue(r)) == SaleProcsTests.Series("SINV") ? "" : " other")));
                     if (pick)
                     {
                         typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dd, new object[] { new KeyEventArgs(Keys.Enter) });
                         Application.DoEvents();
-                        line = string.Join(", ", f.dsBase.Tables["Detail"].Rows.Cast<DataRow>().Select(r => r["SeriesNo"] + " " + Convert.ToDecimal(r["NetAmt"]).ToString("0")
+                        line = string.Join(", ", f.dsBase.Tables["Detail"].Rows.Cast<DataRow>().Select(r => r["SeriesNo"].ToString().Trim() + " " + Convert.ToDecimal(r["NetAmt"]).ToString("0")
                             + " due " + Convert.ToDecimal(r["CreditAmt"]).ToString("0") + " received " + Convert.ToDecimal(r["PayRcptAmt"]).ToString("0")));
                         f.SetKeyDown(Keys.Alt | Keys.S);
                     }

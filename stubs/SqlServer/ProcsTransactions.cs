@@ -979,7 +979,8 @@ namespace SqlServerStandIn
                         // @RcptID, @PostInAc | @FKAccountID, @FKVendorID, @FKSeriesID, @PayID, @PostInAc) the party's (without one, the
                         // account's) sales (purchase) invoices, posting in accounts or not as the entry, still due (RcptDue) before the
                         // entry's own lines paid them; a receipt by credit card (@AccountID, @FKSeriesID, @RcptID, @PostInAc): the sales
-                        // invoices whose card amount went through that account, for what of it is still due. CreditAmt the due, CrDr 1.
+                        // invoices whose card amount went through that account, for what of it is still due. CreditAmt the due, CrDr 1;
+                        // SeriesNo the invoice's series and number in 20 characters (a char(20): the receipt's posting takes its first 20).
                         bool pay = n.ToLowerInvariant() == "usppinvgetlistpaydtlget", card = n.ToLowerInvariant() == "usprcptcreditcarddtlget";
                         Tran inv = Trans.First(x => x.Aliases.Contains(pay ? "PINV" : "SINV")), own = Trans.First(x => x.Aliases.Contains(pay ? "PYMT" : "RCPT"));
                         long party = ToLong(val(pay ? "FKVendorID" : "FKCustomerID")), account = ToLong(val(pay ? "FKAccountID" : "AccountID")), self = ToLong(val(pay ? "PayID" : "RcptID"));
@@ -999,7 +1000,7 @@ namespace SqlServerStandIn
                                 && ToLong(Field(l, "FKInvoiceSrID")) == series).Sum(l => ToDecimal(Field(l, "PayRcptAmt")) + ToDecimal(Field(l, "Rebate"))));
                             if (card) due -= ToDecimal(Field(e, "NetAmt")) - ToDecimal(Field(e, "CreditCardAmt"));
                             if (due <= 0) continue;
-                            r.Rows.Add(EntryName(e), TypeInfo.Text(Field(e, "Party")), TypeInfo.Text(Field(e, "RefNo")), Field(e, "EntryDate") ?? DBNull.Value, Field(e, "CreditDate") is DateTime ? e["CreditDate"] : Field(e, "EntryDate") ?? DBNull.Value,
+                            r.Rows.Add(EntryName(e).PadRight(20), TypeInfo.Text(Field(e, "Party")), TypeInfo.Text(Field(e, "RefNo")), Field(e, "EntryDate") ?? DBNull.Value, Field(e, "CreditDate") is DateTime ? e["CreditDate"] : Field(e, "EntryDate") ?? DBNull.Value,
                                 Field(e, "RefDate") ?? DBNull.Value, ToDecimal(Field(e, "NetAmt")), due, 1, id, series, ToLong(Field(e, "FKPartyID")), ToLong(Field(e, "FKPostAccID")), ToLong(Field(e, "FKLocationID")));
                         }
                         t.Table(r); t.Done(done, 0x11, r.Rows.Count);

@@ -287,7 +287,7 @@ namespace BL.Purchase
 
         public override bool blPostingAccount()
         {
-            return true;
+            return blPostingAccount(dsInvoice, dsInvoice.Transaction[0].FKPostAccID, dsInvoice.Transaction[0].FKSeriesID, dsInvoice.Transaction[0].PKInvID, false);
         }
         /// <summary>
         /// Builds the voucher for a payment. Amounts paid go to AccountID as negative entries, and

@@ -271,12 +271,13 @@ namespace BL.Receivable
            
         }
         /// <summary>
-        /// The base posting hook is a no-op that reports success; the real posting is the overload
-        /// below.
+        /// The base posting hook: the overload below, Post false, builds the voucher lines of the
+        /// entry being saved, which go with it.
         /// </summary>
         public override bool blPostingAccount()
         {
-            return true;
+            objBlVoucher = new blVouchers();
+            return blPostingAccount(dsInvoice, dsInvoice.Transaction[0].FKPostAccID, dsInvoice.Transaction[0].FKSeriesID, dsInvoice.Transaction[0].PKInvID, false);
         }
         /// <summary>
         /// Builds the voucher for a receipt. The party line gets cash + cheque + card + rebate -
