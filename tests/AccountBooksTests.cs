@@ -379,6 +379,24 @@ namespace Dravevo.Tests
             Assert.Equal(before, cash());
         }
 
+        /// <summary>The deployed Cash, picked in the ledger accounts' list (node 143), opens in its entry form (Form View) with no message.</summary>
+        [Fact]
+        public void The_deployed_Cash_opens_in_the_ledger_account_form_from_its_list()
+        {
+            Open();
+            string opened = null, shown = "";
+            var list = OpenNode<Dravevo.Account.LedgerAccount>("143");
+            string errors = DeployDatabaseTests.ErrorsLogged(() => PayrollScreenTests.Field<ToolStripItem>(list, "rbtnFormView").PerformClick(), f =>
+            {
+                if (f is Dravevo.Account.frmLedgerAccount) opened = f.Controls.Find("txtAccName", true)[0].Text;
+                else shown += f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f);
+            });
+            list.Dispose();
+            Assert.True(errors == "", errors);
+            Assert.Equal("", shown);
+            Assert.Equal("Cash", opened);
+        }
+
         /// <summary>
         /// A receipt from a customer (node 328: 50 in cash against its credit sale of 90) and a payment to a vendor (node 310: 100 in
         /// cash on account), each as its screen saves it, their series posting as deployed, reach the trial balance (node 425) through
@@ -389,7 +407,7 @@ namespace Dravevo.Tests
         public void A_receipt_and_a_payment_saved_by_their_screens_post_to_the_trial_balance()
         {
             Open();
-            string before = null, saved = null, resaved = null, after = null;
+            string before = null, saved = null, resaved = null, after = null, account = null;
             Func<string> trial = () =>
             {
                 var f = OpenNode<Dravevo.Account.frmTrialBal>("425");
@@ -399,12 +417,12 @@ namespace Dravevo.Tests
                 return string.Join("; ", t.Rows.Cast<DataRow>().Where(r => r["GrpAccFlag"].ToString().StartsWith("Acc") && Money(r["GrpAccDtlBal"]) != "0")
                     .Select(r => r["GrpAccName"].ToString().Trim() + " " + Money(r["GrpAccDtlBal"]) + " " + r["GrpAccBalType"])) + " = " + Money(t.Compute("Sum(GrpAccDebit)", "")) + "/" + Money(t.Compute("Sum(GrpAccCredit)", ""));
             };
-            // The entry screen of a node (an entry opened again: its last, Alt+Up), the party picked in its header, the cash typed; a
+            // The entry screen of a node (an entry opened again: its last, Alt+Up, showing its account), the party picked in its header, the cash typed; a
             // receipt's line picks the party's invoice from its drop-down; saved with Alt+S.
             Action<string, long, decimal, bool, bool> enter = (node, party, cash, again, line) =>
             {
                 var f = OpenNode<Dravevo.Base.frmBaseTransaction>(node);
-                if (again) f.SetKeyDown(Keys.Alt | Keys.Up);
+                if (again) { f.SetKeyDown(Keys.Alt | Keys.Up); account = ((Dravevo.User_Controls.ucReceipt)f.ucHeader).cboAccount.Text; }
                 else { f.ucHeader.cboParty.Focus(); f.ucHeader.cboParty.SelectedValue = party; }
                 var box = ((Dravevo.User_Controls.ucReceipt)f.ucHeader).ucPaymentMode.txtCashAmt;
                 box.Focus();
@@ -448,6 +466,7 @@ namespace Dravevo.Tests
             Assert.True(errors == "", errors);
             Assert.Equal("Capital 6000 Cr; State Bank 4700 Dr; Ann Traders 40 Dr; Ram Traders 450 Dr; Cash 450 Dr; Sita Suppliers 100 Dr; Rent 800 Dr; Sales 540 Cr = 6540/6540", saved);
             Assert.Equal("Capital 6000 Cr; State Bank 4700 Dr; Ann Traders 30 Dr; Ram Traders 450 Dr; Cash 460 Dr; Sita Suppliers 100 Dr; Rent 800 Dr; Sales 540 Cr = 6540/6540", resaved);
+            Assert.Equal("Ann Traders", account);
             Assert.Equal(before, after);
         }
     }

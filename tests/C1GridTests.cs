@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Drawing;
 using System.Windows.Forms;
 using Xunit;
 using ZenroLor;
@@ -98,6 +99,30 @@ namespace Tests
 
                 Assert.Equal(9m, seen);
                 Assert.Equal("12", dg.Columns["Qty"].FooterText);
+            }
+        }
+
+        [Fact]
+        public void ARowOfTheDesignersHeight15ShowsItsCellsText()
+        {
+            using (Form frm = new Form())
+            {
+                BrironexTrueDbGridNew dg = new BrironexTrueDbGridNew { RowHeight = 15, Dock = DockStyle.Fill };
+                frm.Controls.Add(dg);
+                dg.SetBinding(Invoice(), "Detail", true);
+                frm.Show();
+                Application.DoEvents();
+
+                // The second row's quantity (not the current row, which is drawn in the selection's colours): ink in its cell.
+                Rectangle r = dg.GetCellDisplayRectangle(dg.Columns.IndexOf("Qty"), 1, false);
+                using (Bitmap b = new Bitmap(dg.Width, dg.Height))
+                {
+                    dg.DrawToBitmap(b, new Rectangle(Point.Empty, dg.Size));
+                    int ink = 0;
+                    for (int x = r.Left; x < r.Right - 1; x++) for (int y = r.Top; y < r.Bottom - 1; y++) if (b.GetPixel(x, y).GetBrightness() < 0.4f) ink++;
+                    Assert.Equal(15, r.Height);
+                    Assert.True(ink > 0);
+                }
             }
         }
     }

@@ -120,6 +120,36 @@ namespace Dravevo.Tests
         }
 
         /// <summary>
+        /// The backup each Quit takes (GlobalConnection.RunBackupDb: BACKUP DATABASE on a master connection) and the
+        /// restore of a backup file as the demo data screen runs it (frmDBBackUpFiles: wsRestoreDb(false, path)):
+        /// a country deleted after the backup is back once the file is restored.
+        /// </summary>
+        [Fact]
+        public void A_backup_restored_gives_back_what_the_database_held_at_the_backup()
+        {
+            string db = Deploy();
+            string errors = ErrorsLogged(() =>
+            {
+                var ds = new VelveMex.DataSets.dsCountry();
+                var row = ds.Country_Mas.NewRow();
+                row["Country"] = "Bhutan";
+                row["Capital"] = "Thimphu";
+                ds.Country_Mas.Rows.Add(row);
+                long id = GlobalConnection.SetAddDataXML("uspCountryAddUpd", ds, 0, "tblCountry_Mas");
+
+                GlobalConnection.RunBackupDb(false);
+                string file = Directory.GetFiles(Path.Combine(General.Backupdir, "Database"), db + "*.bak").Single();
+                Assert.True(GlobalConnection.ExecuteSPReturn("uspCountryDelete", "tblCountry_Mas", new[] { "PKCountryID" }, new object[] { id }));
+                Assert.Equal(0, GlobalConnection.GetDataSet("uspCountryGetAll").Tables[0].Rows.Count);
+
+                try { Assert.True(new wsTrekkerWinServices.wsGeneralService().wsRestoreDb(false, file)); }
+                finally { File.Delete(file); }
+                Assert.Equal("Thimphu", GlobalConnection.GetDataSet("uspCountryGetAll").Tables[0].Select("PKCountryID = " + id).Single()["Capital"]);
+            });
+            Assert.True(errors == "" && DialogsClosed == 0, DialogsClosed + " dialogs; " + errors);
+        }
+
+        /// <summary>
         /// The program's own credentials check, BL.Main.blLogin.ExecuteSpWithParamaters: the user's
         /// id (0 when refused), and the role it stores globally.
         /// </summary>

@@ -168,7 +168,7 @@ namespace Dravevo.Tests
                     guest.dsGuestUser.Tables[0].Rows.Add(guest.dsGuestUser.Tables[0].NewRow()); guest.dsGuestUser.Tables[0].Rows[0]["GuestUser"] = "Ann"; guest.wsSaveData();
                     var user = new wsTrekkerWinServices.wsUserMaster();
                     var u = user.dsEmpUser.Transaction.GetNewRow(); user.dsEmpUser.Transaction.AddRow(u);
-                    u.UserName = "ann"; u.Pwd = General.Encrypt("ann1"); u.Type = 'O'; u.FKEmpID = 1; u.FKRoleID = 1; u.FKBranchID = 1; u.ExpiryDate = DateTime.Today.AddYears(1);
+                    u.UserName = "ann"; u.Pwd = General.Encrypt("ann1"); u.Type = 'O'; u.FKEmpID = 2; u.FKRoleID = 1; u.FKBranchID = 1; u.ExpiryDate = DateTime.Today.AddYears(1);
                     user.dsEmpUser.UserLoc.Rows.Add(user.dsEmpUser.UserLoc.NewRow()); user.dsEmpUser.UserLoc.Rows[0]["FKLocationID"] = 1; user.dsEmpUser.UserLoc.Rows[0]["Select"] = true;
                     user.dsEmpUser.UserRightDetail.Rows.Add(user.dsEmpUser.UserRightDetail.NewRow()); user.dsEmpUser.UserRightDetail.Rows[0]["FKFormID"] = 165; user.dsEmpUser.UserRightDetail.Rows[0]["RightEdit"] = true;
                     user.wsSaveData();
@@ -200,6 +200,59 @@ namespace Dravevo.Tests
             Assert.Equal(true, General.gbldsRights.Tables[0].Rows.Cast<DataRow>().Single()["RightEdit"]);
             FirstRunTests.Login();
             Assert.Equal(473, General.gbldsRights.Tables[0].Rows.Count);
+        }
+
+        // The deployed admin (its guest user and expiry date from the default data) saved in the user master (list from the
+        // program tree, Form View) with the purchase Edit Rate right ticked (Alt+S): the next login reads the right, as the
+        // purchase lines' Rate column takes it (ucDetail).
+        [Fact]
+        public void The_deployed_admin_saved_with_the_purchase_edit_rate_right_has_it_at_the_next_login()
+        {
+            DeployDatabaseTests.PointProgramAt(sql, "Admin" + Guid.NewGuid().ToString("N").Substring(0, 6));
+            Assert.Equal("", DeployDatabaseTests.ErrorsLogged(() => DeployDatabase.DeployDb.RunUpdateVersion("")));
+            var dialogs = new List<string>();
+            bool ticked = false;
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    if (f is CommonUI.frmUserMaster)
+                    {
+                        if (!ticked) f.BeginInvoke(new Action(() =>
+                        {
+                            ((CheckBox)f.Controls.Find("chkEditPurRate", true)[0]).Checked = true;
+                            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { new KeyEventArgs(Keys.Alt | Keys.S) });
+                            f.Close();
+                        }));
+                        ticked = true;
+                        continue;
+                    }
+                    var mb = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    dialogs.Add(f.Text + ": " + (mb != null ? Convert.ToString(mb.GetValue(f)).Trim() : ""));
+                    var yes = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes");
+                    if (yes != null) yes.PerformClick(); else f.Close();
+                }
+            };
+            timer.Start();
+            try
+            {
+                using (var main = new Dravevo.Base.frmMainPage())
+                {
+                    main.Show();
+                    FirstRunTests.Login();
+                    Assert.False(General.gblboolEditPurRateForPur);
+                    main.FormInfo("165"); Application.DoEvents();
+                    var list = Application.OpenForms.OfType<CommonUI.UserMaster>().Single();
+                    list.OpenForm(list.FormInfo, false, true);
+                    list.Close();
+                }
+            }
+            finally { timer.Stop(); timer.Dispose(); }
+            Assert.Equal(new[] { "Alert: Do You Want To Quit" }, dialogs);
+            General.gblboolEditPurRateForPur = false;
+            FirstRunTests.Login();
+            Assert.True(General.gblboolEditPurRateForPur);
         }
 
         /// <summary>The product Tea (MRP 50) entered through the product master's list and entry form (Alt+N, Alt+S), with its

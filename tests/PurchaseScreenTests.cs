@@ -10,8 +10,9 @@ namespace Dravevo.Tests
 {
     /// <summary>
     /// A purchase invoice through its own screen on a new database, behind the licence check: entered (the header's vendor
-    /// list, the lines grid's product list, a typed quantity) and saved, found again by the screen's navigation, its
-    /// quantity typed anew and saved, then deleted with its own keys (Alt+S, Alt+Up, Alt+D).
+    /// list, the lines grid's product list read by the typed start of the product's name, a typed quantity) and saved, found
+    /// again by the screen's navigation, its quantity typed anew and saved, then deleted with its own keys (Alt+S, Alt+Up,
+    /// Alt+D).
     /// </summary>
     [Collection("SqlServer")]
     public class PurchaseScreenTests
@@ -59,8 +60,8 @@ namespace Dravevo.Tests
                     products.dsProduct.Tables[2].Rows.Add(lot);
                     long product = products.wsSaveData();
 
-                    // The invoice, as a user enters it: the vendor from the header's list, the product from the lines grid's
-                    // list, the quantity typed, Alt+S.
+                    // The invoice, as a user enters it: the vendor from the header's list, the product by its start typed in
+                    // the lines grid's list (a product saved with its lot), the quantity typed, Alt+S.
                     main.FormInfo(((int)General.Transactions.PurchaseInvoice).ToString());
                     Application.DoEvents();
                     var invoice = Application.OpenForms.OfType<Dravevo.Purchase.PurchaseInvoice>().Single();
@@ -79,7 +80,7 @@ namespace Dravevo.Tests
                     };
                     type("NameToDisplay", null);
                     var list = invoice.ucDetail.ddProductList;
-                    list.CurrentCell = list.Rows[1].Cells.Cast<DataGridViewCell>().First(x => x.Visible);
+                    AccountsScreenTests.Type(list, "So");
                     typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { new KeyEventArgs(Keys.Enter) });
                     type("Qty", "2");
                     invoice.SetKeyDown(Keys.Alt | Keys.S);

@@ -13,7 +13,8 @@ namespace Dravevo.Tests
     /// A sales invoice through its own screen on a new database, behind the licence check: entered (the header's
     /// customer list, the lines grid's product list, a typed quantity) and saved, found again by the screen's navigation,
     /// edited and saved, then deleted with its own keys (Alt+S, Alt+Up, Alt+D); a credit customer's invoice after New
-    /// (Alt+N) and a blank line left for the adding row below it; a save with no customer refused.
+    /// (Alt+N) and a blank line left for the adding row below it; a save with no customer refused; a new invoice's customer
+    /// box empty; the last invoice and its series read at the next login.
     /// </summary>
     [Collection("SqlServer")]
     public class SaleScreenTests : IClassFixture<SaleScreenTests.Shop>
@@ -189,6 +190,30 @@ namespace Dravevo.Tests
         }
 
         /// <summary>
+        /// The credit customer's balance as the screen's customer list reads it (uspGetCustomerCurrBal), picked again after New once
+        /// a credit invoice to it is saved, is what the recalculation of the customers' balances (System Maintenance's) then gives.
+        /// </summary>
+        [Fact]
+        public void The_customers_balance_after_a_credit_sale_is_what_recalculating_it_gives()
+        {
+            string before = null, after = null, recalculated = null;
+            OnInvoice(invoice =>
+            {
+                Enter(invoice, credit, "1");
+                before = invoice.ucHeader.cboParty.currbal();
+                invoice.SetKeyDown(Keys.Alt | Keys.S);
+                invoice.SetKeyDown(Keys.Alt | Keys.N);
+                invoice.ucHeader.cboParty.Focus();
+                invoice.ucHeader.cboParty.SelectedValue = credit;
+                after = invoice.ucHeader.cboParty.currbal();
+                Assert.True(new wsTrekkerWinServices.wsGeneralService().wsReCalCustomerCurrBal());
+                recalculated = invoice.ucHeader.cboParty.currbal();
+            });
+            Assert.NotEqual(before, after);
+            Assert.Equal(recalculated, after);
+        }
+
+        /// <summary>
         /// A product past the product list's first page (15 by name), one of 16 saved through the product master's service, is
         /// picked by typing its name's start in the line's cell (the list reads the products starting with it), on the purchase
         /// screen that brings it in, then on the sales invoice, which saves it.
@@ -211,6 +236,21 @@ namespace Dravevo.Tests
                 line = d["FKProdID"] + " " + d["NameToDisplay"].ToString().Trim();
             });
             Assert.Equal(zucchini + " Zucchini Chips", line);
+        }
+
+        /// <summary>A new invoice's customer box, with customers saved, shows none and takes none.</summary>
+        [Fact]
+        public void A_new_invoices_customer_box_is_empty()
+        {
+            string shown = null;
+            long party = -1;
+            OnInvoice(invoice =>
+            {
+                shown = invoice.ucHeader.cboParty.Text;
+                party = invoice.ucHeader.dsInvoice.Transaction[0].FKPartyID;
+            });
+            Assert.Equal("", shown);
+            Assert.Equal(0, party);
         }
 
         [Fact]
@@ -286,6 +326,26 @@ namespace Dravevo.Tests
             });
             Assert.Equal("SV1 42.86 2.14", line);
             Assert.Equal("Cash -45.00; Sales Within State On VAT Rate 5% 42.86; VAT Output 2.14", voucher);
+        }
+        /// <summary>
+        /// What the logout saves of the user's entries (blSaveRecentSeries: the recent entries and each screen's last series)
+        /// is what the next login reads: the invoice just saved and its series.
+        /// </summary>
+        [Fact]
+        public void The_last_invoice_and_its_series_are_what_the_next_login_reads()
+        {
+            long series = 0;
+            OnInvoice(invoice =>
+            {
+                Enter(invoice, customer, "1");
+                invoice.SetKeyDown(Keys.Alt | Keys.S);
+                series = Convert.ToInt64(invoice.dsBase.Tables[0].Rows[0]["FKSeriesID"]);
+            });
+            new BL.Main.blGeneral().blSaveRecentSeries();
+            FirstRunTests.Login();
+            var recent = General.gbldsRecentDocument;
+            Assert.Contains(recent.Tables["Recents"].Rows.Cast<DataRow>(), r => Convert.ToInt64(r["FKSeriesID"]) == series && Convert.ToInt64(r["FKFormID"]) == (int)General.Transactions.SalesInvoice);
+            Assert.Equal(series, Convert.ToInt64(recent.Tables["LastSeries"].Rows.Find(((int)General.Transactions.SalesInvoice).ToString())["FKSeriesID"]));
         }
     }
 }

@@ -554,14 +554,16 @@ namespace SystemClass
         }
 
         /// <summary>
-        /// Backs the database up into the Backups folder beside the program (or the scheduled
-        /// backup path), one file per run named by date and time. IsOpen tells the user when done.
+        /// Backs the database up into the Database folder of the Backups folder beside the program
+        /// (or the scheduled backup path), one file per run named by date and time. IsOpen tells the
+        /// user when done. Not into Backups itself: each file there is offered at the next login as
+        /// an entry to recover (frmMainPage, frmRecoverData).
         /// </summary>
         public static void RunBackupDb(bool IsOpen, bool FromSchedule)
         {
             try
             {
-                string strDir = (FromSchedule && SwilConvert.ToString(General.gblstrBackupPath) != "") ? General.gblstrBackupPath : General.Backupdir;
+                string strDir = (FromSchedule && SwilConvert.ToString(General.gblstrBackupPath) != "") ? General.gblstrBackupPath : Path.Combine(General.Backupdir, "Database");
                 if (!Directory.Exists(strDir))
                 {
                     Directory.CreateDirectory(strDir);

@@ -1,6 +1,7 @@
 // Stands in for Microsoft SQL Server: runs the plain statements the program's scripts and queries
 // send (CREATE DATABASE, USE, CREATE/DROP TABLE, INSERT ... VALUES, SELECT of columns from one
-// table with a simple WHERE and ORDER BY, UPDATE, DELETE, EXEC) against the tables of the store.
+// table with a simple WHERE and ORDER BY, UPDATE, DELETE, EXEC, BACKUP/RESTORE DATABASE ... DISK,
+// ALTER DATABASE ... SET SINGLE_USER/MULTI_USER) against the tables of the store.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -21,7 +22,7 @@ namespace SqlServerStandIn
         static readonly CultureInfo Inv = CultureInfo.InvariantCulture;
         static readonly HashSet<string> Starts = new HashSet<string>(StringComparer.OrdinalIgnoreCase) {
             "SELECT", "INSERT", "UPDATE", "DELETE", "CREATE", "DROP", "USE", "EXEC", "EXECUTE", "SET", "PRINT",
-            "ALTER", "IF", "DECLARE", "BEGIN", "END", "TRUNCATE", "GO" };
+            "ALTER", "IF", "DECLARE", "BEGIN", "END", "TRUNCATE", "GO", "BACKUP", "RESTORE" };
 
         public Engine(Session s, Tokens t, byte done, List<Param> ps)
         {
@@ -151,6 +152,26 @@ namespace SqlServerStandIn
                         if (Db.Tables.Contains(n)) Db.Tables.Remove(n);
                         else if (!ifExists) throw new SqlError(3701, "Cannot drop the table '" + n + "', because it does not exist or you do not have permission.");
                         s.Store.Changed(Db); t.Done(done, 0x01, 0); return;
+                    }
+                    break;
+                case "BACKUP":
+                case "RESTORE":
+                    {
+                        // BACKUP DATABASE [db] TO DISK = path / RESTORE DATABASE [db] FROM DISK = path; the WITH options
+                        // (INIT, REPLACE, ...) change nothing here: a backup file holds one database, the restore replaces it.
+                        Expect("DATABASE"); string db = Name(); Expect(w == "BACKUP" ? "TO" : "FROM"); Expect("DISK"); Expect("=");
+                        string path = TypeInfo.Text(Expr()); SkipToEnd();
+                        if (w == "BACKUP") s.Store.Backup(db, path); else s.Store.Restore(db, path);
+                        t.Done(done, 0x01, 0); return;
+                    }
+                case "ALTER":
+                    if (Accept("DATABASE"))
+                    {
+                        // SET SINGLE_USER [WITH ROLLBACK IMMEDIATE] / SET MULTI_USER: there are no other connections to put out.
+                        string db = Name(); Expect("SET");
+                        if (!s.Store.Exists(db)) throw new SqlError(5011, "User does not have permission to alter database '" + db + "', the database does not exist, or the database is not in a state that allows access checks.");
+                        if (!Accept("SINGLE_USER") && !Accept("MULTI_USER")) throw Unsupported(p, "ALTER DATABASE option");
+                        SkipToEnd(); t.Done(done, 0x01, 0); return;
                     }
                     break;
                 case "INSERT": Insert(); return;
@@ -287,6 +308,13 @@ namespace SqlServerStandIn
                     switch (f)
                     {
                         case "GETDATE": case "GETUTCDATE": case "SYSDATETIME": Expect(")"); return f == "GETUTCDATE" ? DateTime.UtcNow : DateTime.Now;
+                        case "DATEADD":
+                            {
+                                // DATEADD(year, n, date), as the deployment's default data gives the administrator's expiry date.
+                                string part = Name().ToLowerInvariant(); Expect(","); var n = Convert.ToInt32(Expr(), Inv); Expect(","); var d = Cast(Expr(), typeof(DateTime)); Expect(")");
+                                if (part != "year" && part != "yy" && part != "yyyy") throw Unsupported(p, "DATEADD of " + part);
+                                return d is DBNull ? d : ((DateTime)d).AddYears(n);
+                            }
                         case "DB_NAME": Expect(")"); return s.Db;
                         case "SERVERPROPERTY":
                             {

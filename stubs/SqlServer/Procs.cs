@@ -314,7 +314,7 @@ namespace SqlServerStandIn
             string b = Norm(tb.TableName);
             var cols = tb.Columns.Cast<DataColumn>().Where(c => c.DataType == typeof(string) && !Regex.IsMatch(c.ColumnName, "^(PK|FK)", RegexOptions.IgnoreCase)).ToList();
             var c1 = cols.FirstOrDefault(c => c.ColumnName.ToLowerInvariant() == b)
-                ?? cols.FirstOrDefault(c => b.Length >= 3 && c.ColumnName.StartsWith(b, StringComparison.OrdinalIgnoreCase) && !FamilyTables(c.ColumnName).Any(x => x != tb))
+                ?? cols.FirstOrDefault(c => b.Length >= 3 && c.ColumnName.StartsWith(b, StringComparison.OrdinalIgnoreCase) && (FamilyTables(c.ColumnName).FirstOrDefault() ?? tb) == tb)
                 ?? cols.FirstOrDefault();
             return c1 == null ? null : c1.ColumnName;
         }
@@ -465,7 +465,9 @@ namespace SqlServerStandIn
             foreach (DataTable tb in Db.Tables)
             {
                 if (tables.Contains(tb) || !tb.Columns.Contains(refCol)) continue;
-                int n = tb.Select(Col(refCol) + " = " + Literal(given.Value, tb.Columns[refCol])).Length;
+                // A user's FKEmpID names an employee only for its type 'E'; any other type's names a guest user (frmUserMaster).
+                string other = refCol.Equals("FKEmpID", StringComparison.OrdinalIgnoreCase) && tb.TableName.Equals("tblEmpUser_Mas", StringComparison.OrdinalIgnoreCase) ? " AND [Type] = 'E'" : "";
+                int n = tb.Select(Col(refCol) + " = " + Literal(given.Value, tb.Columns[refCol]) + other).Length;
                 if (n > 0) found.Add(tb.TableName);
             }
             foreach (var x in arg.Values.Where(v => v.Output)) x.Value = string.Join(", ", found);

@@ -38,7 +38,7 @@ namespace SqlServerStandIn
                         var main = TranTable(tr, "Transaction", true);
                         var rows = EntryRows(tr, main, ToLong(val("FKSeriesID")), ToLong(val("PKVoucherID")));
                         foreach (var r in rows) { Set(r, main.Columns["DraftMode"], false); Set(r, main.Columns["FKUserID"], val("FKUserID")); r["DATE_MODIFIED"] = DateTime.Now; }
-                        s.Store.Changed(Db); t.Done(done, 0x11, rows.Length, 0xC5);
+                        KeepBalances(); t.Done(done, 0x11, rows.Length, 0xC5);
                         return true;
                     }
                 case "uspvouchertrngetall":

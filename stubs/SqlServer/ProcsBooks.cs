@@ -13,7 +13,8 @@
 //   uspGetBalanceSheetAcc, uspOpBalVoucherNoGet   the balance sheet accounts as a journal's lines, its number;
 //   the bank reconciliation: uspGetBankStatement, uspReimportBankStatement, uspInsertBankStatement, uspGetReconVoucher,
 //                              uspGetReconReport (a bank account's statement lines in tblBankStatement and its vouchers);
-//   uspGetVoucherAmtDifff (the vouchers whose sides differ, made drafts), uspRecalAccBalance (the accounts' current balances);
+//   uspGetVoucherAmtDifff (the vouchers whose sides differ, made drafts), uspRecalAccBalance (the accounts' current balances; also at each
+//                              entry's save, delete and draft, and a ledger account's save);
 //   uspGetAccBalanceDtl        the accounts' opening and current balances, within the amounts asked (the account balances);
 //   uspRepostSalesInvoice, uspRepostPurchaseInvoice, uspRepostSalesCrDrNote, uspRepostPurchaseCrDrNote, uspRepostReceipt,
 //                              uspRepostReceiptHdr, uspRepostPayment, uspRepostChqDishonoured   a period's vouchers made again
@@ -294,21 +295,8 @@ namespace SqlServerStandIn
                         return true;
                     }
                 case "usprecalaccbalance":
-                    {
-                        // Each account's current balance (CurrBal, CurrBalCrDr) recalculated from its opening balance and all its
-                        // postings: in all (tblAccount_Mas) and at each location it keeps a row for (tblAccount_Dtl).
-                        var lines = BookLines();
-                        var all = Sums(lines, DateTime.MinValue, DateTime.MaxValue, 0);
-                        Action<DataRow, decimal> put = (x, b) => { Set(x, x.Table.Columns["CurrBal"], Math.Abs(b)); Set(x, x.Table.Columns["CurrBalCrDr"], b < 0 ? "Dr" : "Cr"); };
-                        foreach (DataRow a in Accounts().Rows) { var x = all[ToLong(a["PKAccountID"])]; put(a, x[0] + x[2] - x[1]); }
-                        foreach (var byPlace in AccountDetails().GroupBy(d => ToLong(d["FKLocationID"])))
-                        {
-                            var at = Sums(lines, DateTime.MinValue, DateTime.MaxValue, byPlace.Key);
-                            foreach (var d in byPlace) { var x = at.ContainsKey(ToLong(d["FKAccountID"])) ? at[ToLong(d["FKAccountID"])] : new decimal[3]; put(d, x[0] + x[2] - x[1]); }
-                        }
-                        s.Store.Changed(Db); t.Done(done, 0x11, Accounts().Rows.Count, 0xC5);
-                        return true;
-                    }
+                    t.Done(done, 0x11, RecalAccBalance(), 0xC5);
+                    return true;
                 case "usprepostsalesinvoice":
                 case "usprepostpurchaseinvoice":
                 case "usprepostsalescrdrnote":
@@ -383,6 +371,27 @@ namespace SqlServerStandIn
                 .Select(l => new BookLine { Account = -1, Location = location, Amount = l.Amount, SrNo = l.SrNo, Date = l.Date, Voucher = l.Voucher, Series = l.Series,
                     Alias = l.Alias, Name = l.Name, Narration = l.Narration, Tran = l.Tran, Entry = l.Entry, Head = l.Head, Line = l.Line }).ToList();
         }
+
+        /// <summary>Each account's current balance (CurrBal, CurrBalCrDr) recalculated from its opening balance and all its postings: in all
+        /// (tblAccount_Mas) and at each location it keeps a row for (tblAccount_Dtl); the count of accounts.</summary>
+        int RecalAccBalance()
+        {
+            var lines = BookLines();
+            var all = Sums(lines, DateTime.MinValue, DateTime.MaxValue, 0);
+            Action<DataRow, decimal> put = (x, b) => { Set(x, x.Table.Columns["CurrBal"], Math.Abs(b)); Set(x, x.Table.Columns["CurrBalCrDr"], b < 0 ? "Dr" : "Cr"); };
+            foreach (DataRow a in Accounts().Rows) { var x = all[ToLong(a["PKAccountID"])]; put(a, x[0] + x[2] - x[1]); }
+            foreach (var byPlace in AccountDetails().GroupBy(d => ToLong(d["FKLocationID"])))
+            {
+                var at = Sums(lines, DateTime.MinValue, DateTime.MaxValue, byPlace.Key);
+                foreach (var d in byPlace) { var x = at.ContainsKey(ToLong(d["FKAccountID"])) ? at[ToLong(d["FKAccountID"])] : new decimal[3]; put(d, x[0] + x[2] - x[1]); }
+            }
+            s.Store.Changed(Db);
+            return Accounts().Rows.Count;
+        }
+
+        /// <summary>The balances a database keeps as an entry is saved, deleted or made a draft (or final): the parties' (CurrentBal) and the
+        /// accounts' (CurrBal, CurrBalCrDr), as their recalculations make them.</summary>
+        void KeepBalances() { RecalPartyBal(false); RecalPartyBal(true); RecalAccBalance(); }
 
         DataTable Accounts() { return Table("tblAccount_Mas"); }
 

@@ -1,5 +1,6 @@
 // Stands in for Microsoft SQL Server: the procedures that list, look up and check the rows of one master, with the behaviour
-// their callers in the program imply (the name patterns of Procs.cs serve the rest of a master's procedures):
+// their callers in the program imply (the name patterns of Procs.cs serve the rest of a master's procedures; uspLedgerAddUpd
+// theirs, then the accounts' balances as uspRecalAccBalance makes them):
 //   pickers: uspGetCustomerList, uspGetVendorList, uspGetAccountList, uspGetProductList, uspGetAllReferBy,
 //                              uspGetStockLocationConditionally   the master's row of @PKID, else those whose name starts
 //                              with @Prefix (Pick); uspGetUserLocation, uspStockLocGetAllWithDataBase   the stock locations
@@ -143,6 +144,10 @@ namespace SqlServerStandIn
                         AddUpd(f, arg);
                         return true;
                     }
+                case "uspledgeraddupd":
+                    // A ledger account, its opening balance with it: the accounts' balances then as uspRecalAccBalance makes them.
+                    AddUpd("Ledger", arg); RecalAccBalance();
+                    return true;
                 case "uspmasterlogaddupd":
                     {
                         // The log of a master's edit or delete (blMaster.MasterLog: @AddData the master's data, @FKID its key,

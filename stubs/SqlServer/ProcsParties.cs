@@ -20,7 +20,8 @@
 //   vendor's notes still to adjust (uspPurInvAdjTrnGet); the voucher export's adjustments (uspAdjInvInRcptGet,
 //   uspAdjInvInPaymentGet, uspAdjCrNoteInSInvoiceGet, uspAdjCrNoteInInvoiceGet).
 //   Postings: a vendor's payments adjusted against its oldest bills (uspPaymentAdjustDtl), the parties' balances
-//   (CurrentBal) recalculated from their dues (uspRecalCustomerCurrBal, uspRecalVendorCurrBal).
+//   (CurrentBal) recalculated from their dues (uspRecalCustomerCurrBal, uspRecalVendorCurrBal; also at each entry's save, delete
+//   and draft, and at a party's opening bills' save and delete).
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -268,16 +269,8 @@ namespace SqlServerStandIn
                     }
                 case "usprecalcustomercurrbal":
                 case "usprecalvendorcurrbal":
-                    {
-                        // Each customer's (vendor's) balance (CurrentBal) in its master recalculated from its dues: its bills less its credit notes and
-                        // advances, as they stand (what the customer owes; what is owed the vendor).
-                        bool vendor = lower == "usprecalvendorcurrbal";
-                        var tb = Master(vendor ? "Vendor" : "Customer");
-                        var bal = PartyDues(vendor, DateTime.MaxValue, DateTime.MaxValue).GroupBy(d => d.Party).ToDictionary(g => g.Key, g => g.Sum(d => d.Sign * d.Left));
-                        foreach (DataRow x in tb.Rows) { decimal v; Set(x, tb.Columns["CurrentBal"], bal.TryGetValue(ToLong(x[Pk(tb)]), out v) ? v : 0m); }
-                        s.Store.Changed(Db); t.Done(done, 0x11, tb.Rows.Count, 0xC5);
-                        return true;
-                    }
+                    t.Done(done, 0x11, RecalPartyBal(lower == "usprecalvendorcurrbal"), 0xC5);
+                    return true;
                 case "uspadjinvinrcptget":
                 case "uspadjinvinpaymentget":
                 case "uspadjcrnoteinsinvoiceget":
@@ -501,6 +494,17 @@ namespace SqlServerStandIn
                 r.Add(d);
             }
             return r;
+        }
+
+        /// <summary>Each customer's (vendor's) balance (CurrentBal) in its master recalculated from its dues: its bills less its credit notes and
+        /// advances, as they stand (what the customer owes; what is owed the vendor); the count of parties.</summary>
+        int RecalPartyBal(bool vendor)
+        {
+            var tb = Master(vendor ? "Vendor" : "Customer");
+            var bal = PartyDues(vendor, DateTime.MaxValue, DateTime.MaxValue).GroupBy(d => d.Party).ToDictionary(g => g.Key, g => g.Sum(d => d.Sign * d.Left));
+            foreach (DataRow x in tb.Rows) { decimal v; Set(x, tb.Columns["CurrentBal"], bal.TryGetValue(ToLong(x[Pk(tb)]), out v) ? v : 0m); }
+            s.Store.Changed(Db);
+            return tb.Rows.Count;
         }
 
         /// <summary>An outstanding report as its screen asks for it.</summary>

@@ -325,7 +325,7 @@ namespace SqlServerStandIn
                             last = ToLong(row[Pk(tb)]);
                         }
                         SetOut(arg, "OutParam", last);
-                        s.Store.Changed(Db); t.Done(done, 0x11, 1, 0xC3);
+                        RecalPartyBal(tb.TableName == "tblPayables_Trn"); t.Done(done, 0x11, 1, 0xC3);
                         return true;
                     }
                 case "uspdeletependingbillssales":
@@ -337,7 +337,7 @@ namespace SqlServerStandIn
                         var rows = tb.Rows.Cast<DataRow>().Where(r => id > 0 ? ToLong(r[Pk(tb)]) == id : ToLong(r["FKPartyID"]) == party && (account <= 0 || ToLong(r["FKAccountID"]) == account)).ToList();
                         foreach (var r in rows) tb.Rows.Remove(r);
                         SetOut(arg, "OutParam", (long)rows.Count);
-                        s.Store.Changed(Db); t.Done(done, 0x11, rows.Count, 0xC4);
+                        RecalPartyBal(tb.TableName == "tblPayables_Trn"); t.Done(done, 0x11, rows.Count, 0xC4);
                         return true;
                     }
             }

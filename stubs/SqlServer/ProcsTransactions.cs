@@ -5,7 +5,8 @@
 //   dsPurchase in a table of its own (Detail in tblSalesInv_Dtl, ReturnDtl in tblSalesInv_ReturnDtl, ...), tied to the
 //   entry by FKSalesInvID (and a line's ID). Its ...Get gives dsPurchase's tables in order, one result set each;
 //   its save takes @AddData, gives a new entry the next id and the next entry number of its series; its delete,
-//   convert-to-draft/cancel, ID list and reference check work on those rows.
+//   convert-to-draft/cancel, ID list and reference check work on those rows. A save, delete or draft leaves the parties' balances
+//   (CurrentBal) and the accounts' (CurrBal, CurrBalCrDr) as their recalculations make them (KeepBalances), as a database keeps them.
 //   The procedures that name their table (uspGetLastEntryNo, uspIsSeriesNoExist, uspGetnUIDIfExist, uspIsIDExist,
 //   uspGetIDForNavigation, uspGetLastEntryDate, uspMaxSrNoGet) read it; the series of an entry screen (uspSeriesGet,
 //   uspSeriesSelect, uspSeriesNameGet, uspGetDeleteRight, uspGetSeriesLocked) come from tblSeries_Mas.
@@ -113,6 +114,7 @@ namespace SqlServerStandIn
                     case "Draft": TranDraft(tr, arg); break;
                     case "Refs": SetOut(arg, "OutParam", TranRefs(tr, ToLong(val("FKSeriesID")), ToLong(val("PKID")))); break;
                 }
+                if (op == "Save" || op == "Delete" || op == "Draft") KeepBalances();
                 return true;
             }
             switch (n.ToLowerInvariant())
@@ -765,6 +767,25 @@ namespace SqlServerStandIn
                         foreach (var g in tb.Rows.Cast<DataRow>().Where(x => ToLong(x["FKUserID"]) == ToLong(val("FKUserID"))).GroupBy(x => ToLong(x["FKFormID"])))
                             r.Rows.Add(g.Key, TypeInfo.Text(g.First()["TransactionName"]));
                         t.Table(r); t.Done(done, 0x11, r.Rows.Count);
+                        return true;
+                    }
+                case "usptranlastseriesaddupd":
+                    {
+                        // (@AddData: the user's recent documents as the program saves them on quitting, @FKUserID): its recent
+                        // entries (Recents) and the series each screen last used (LastSeries) replace those kept for the user.
+                        var x = ReadRows(TypeInfo.Text(val("AddData")));
+                        foreach (var p in new[] { new[] { "Recents", "tblRecentDocument" }, new[] { "LastSeries", "tblTranLastSeries" } })
+                        {
+                            var tb = Table(p[1]);
+                            foreach (var old in tb.Select("FKUserID = " + ToLong(val("FKUserID")))) tb.Rows.Remove(old);
+                            foreach (DataRow xr in x.Tables.Contains(p[0]) ? x.Tables[p[0]].Rows : new DataTable().Rows)
+                            {
+                                var row = NewRow(tb);
+                                foreach (DataColumn xc in xr.Table.Columns) if (tb.Columns.Contains(xc.ColumnName) && xc.ColumnName != Pk(tb)) Set(row, tb.Columns[xc.ColumnName], xr[xc]);
+                                row["FKUserID"] = ToLong(val("FKUserID")); tb.Rows.Add(row);
+                            }
+                        }
+                        s.Store.Changed(Db); t.Done(done, 0x11, 0, 0xC3);
                         return true;
                     }
                 case "uspmaxsrnoget":

@@ -78,6 +78,25 @@ namespace SqlServerStandIn
             Changed(open[db]);
         }
 
+        /// <summary>BACKUP DATABASE: the database written to the file at path as its own file keeps it, over what the file held.</summary>
+        public void Backup(string db, string path)
+        {
+            var ds = Get(db);
+            try { ds.WriteXml(path, XmlWriteMode.WriteSchema); }
+            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException) { throw new SqlError(3201, "Cannot open backup device '" + path + "'. Operating system error (" + ex.Message + ")."); }
+        }
+
+        /// <summary>RESTORE DATABASE: db replaced (or created) by the database in the backup file at path.</summary>
+        public void Restore(string db, string path)
+        {
+            if (!File.Exists(path)) throw new SqlError(3201, "Cannot open backup device '" + path + "'. Operating system error 2(The system cannot find the file specified.).");
+            var ds = new DataSet(db);
+            try { ds.ReadXml(path, XmlReadMode.ReadSchema); }
+            catch (System.Xml.XmlException) { throw new SqlError(3241, "The media family on device '" + path + "' is incorrectly formed. SQL Server cannot process this media family."); }
+            ds.DataSetName = db;
+            open[db] = ds; Changed(ds);
+        }
+
         public void Changed(DataSet ds) { dirty.Add(ds); }
 
         /// <summary>Writes every changed database to its file (after each request outside a transaction).</summary>

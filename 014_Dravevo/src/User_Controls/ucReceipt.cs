@@ -238,14 +238,15 @@ namespace Dravevo.User_Controls
                     ucPaymentMode.cboChequeNo.SetDropDown();
                 }
             }
-            if (nMode == General.FormMode.View)
+            // A saved entry (read in Edit, or in View from the view button) shows its account, party and balances.
+            if (nMode != General.FormMode.Add)
             {
                 txtNarration.Text = dsInvoice.Transaction[0].Remarks;
                 if (TranAlias == "PYMT" || TranAlias == "RCPT")
                 {
                     cboSalesPerson.SetDropDown(dsInvoice.Transaction[0].SalesPerson);
                     cboAccount.SetDropDownByID(dsInvoice.Transaction[0].FKPostAccID);
-                    // Account and party stay editable in View mode only while no detail rows
+                    // Account and party stay editable on a saved entry only while no detail rows
                     // exist, because detail rows depend on them.
                     cboAccount.Enabled = (dsInvoice.Detail.Count == 0);
                     cboParty.Enabled = (dsInvoice.Detail.Count == 0);

@@ -155,6 +155,11 @@ namespace C1.Win.C1List
         // which the data keeps at row 0, and follows it back there.
         bool none;
         public override int SelectedIndex { get { return base.SelectedIndex; } set { if (none) return; none = value == -1; try { base.SelectedIndex = value; } finally { none = false; } } }
+        // A list read anew (not one filled by AddItem, which shows no row until one is picked) keeps the row the combo had at its
+        // data's position, as .NET's and C1's (which follow that position):
+        // Mono's refills its items with no row, saying nothing and keeping the row's text, so a caller's SelectedIndex = -1
+        // after it changed nothing and the text stayed (a new entry's party box showed the first party).
+        protected override void SetItemsCore(System.Collections.IList value) { int row = SelectedIndex; base.SetItemsCore(value); if (row >= 0 && SelectedIndex < 0 && DataManager != null && dataMode != DataModeEnum.AddItem) SelectedIndex = DataManager.Position; }
         public int Row { get { return SelectedIndex; } set { if (value >= -1 && value < Items.Count) SelectedIndex = value; } }
         public int Bookmark { get { return SelectedIndex; } set { Row = value; } }
         public int ListIndex => SelectedIndex;

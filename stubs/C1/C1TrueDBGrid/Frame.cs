@@ -56,6 +56,21 @@ namespace C1.Win.C1TrueDBGrid.BaseGrid
                 if ((DataGridView as Frame)?.Find(OwningColumn.DataPropertyName)?.DataType == typeof(DateTime) && !string.IsNullOrEmpty(cellStyle.Format) && DateTime.TryParseExact(formattedValue as string, cellStyle.Format, cellStyle.FormatProvider, System.Globalization.DateTimeStyles.None, out d)) return d;
                 return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
             }
+            // As C1's, a row lower than the font's line (the designers' RowHeight 15) shows its text, centred and cut at the cell's edges:
+            // Mono's cell lays its text out only in whole lines, 4 px inside the row, and drew none there. Its text is laid out in a
+            // band of a whole line about the row, kept to the cell, between the cell's background and its border.
+            protected override void Paint(Graphics graphics, Rectangle clipBounds, Rectangle cellBounds, int rowIndex, DataGridViewElementStates cellState, object value, object formattedValue, string errorText, DataGridViewCellStyle cellStyle, DataGridViewAdvancedBorderStyle advancedBorderStyle, DataGridViewPaintParts paintParts)
+            {
+                int lack = cellStyle.Font.Height + 6 - cellBounds.Height;
+                var back = lack > 0 ? DataGridViewPaintParts.Background | DataGridViewPaintParts.SelectionBackground : DataGridViewPaintParts.All;
+                base.Paint(graphics, clipBounds, cellBounds, rowIndex, cellState, value, formattedValue, errorText, cellStyle, advancedBorderStyle, paintParts & back);
+                if (lack <= 0) return;
+                var clip = graphics.Clip;
+                graphics.SetClip(cellBounds, System.Drawing.Drawing2D.CombineMode.Intersect);
+                base.Paint(graphics, clipBounds, Rectangle.Inflate(cellBounds, 0, (lack + 1) / 2), rowIndex, cellState, value, formattedValue, errorText, cellStyle, advancedBorderStyle, paintParts & DataGridViewPaintParts.ContentForeground);
+                graphics.Clip = clip;
+                base.Paint(graphics, clipBounds, cellBounds, rowIndex, cellState, value, formattedValue, errorText, cellStyle, advancedBorderStyle, paintParts & ~back & ~DataGridViewPaintParts.ContentForeground);
+            }
         }
 
         internal DataGridViewColumnCollection BaseColumns => base.Columns;
