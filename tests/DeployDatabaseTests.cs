@@ -100,12 +100,7 @@ namespace Dravevo.Tests
             {
                 Assert.True(GlobalConnection.CheckConnection(false));
 
-                var ds = new VelveMex.DataSets.dsCountry();
-                var row = ds.Country_Mas.NewRow();
-                row["Country"] = "Bhutan";
-                row["Capital"] = "Thimphu";
-                ds.Country_Mas.Rows.Add(row);
-                long id = GlobalConnection.SetAddDataXML("uspCountryAddUpd", ds, 0, "tblCountry_Mas");
+                long id = SaveBhutan();
                 Assert.True(id > 0);
 
                 var all = GlobalConnection.GetDataSet("uspCountryGetAll");
@@ -119,6 +114,17 @@ namespace Dravevo.Tests
             Assert.True(errors == "", errors);
         }
 
+        /// <summary>The country Bhutan (capital Thimphu) saved as its master saves it; its id.</summary>
+        static long SaveBhutan()
+        {
+            var ds = new VelveMex.DataSets.dsCountry();
+            var row = ds.Country_Mas.NewRow();
+            row["Country"] = "Bhutan";
+            row["Capital"] = "Thimphu";
+            ds.Country_Mas.Rows.Add(row);
+            return GlobalConnection.SetAddDataXML("uspCountryAddUpd", ds, 0, "tblCountry_Mas");
+        }
+
         /// <summary>
         /// The backup each Quit takes (GlobalConnection.RunBackupDb: BACKUP DATABASE on a master connection) and the
         /// restore of a backup file as the demo data screen runs it (frmDBBackUpFiles: wsRestoreDb(false, path)):
@@ -130,12 +136,7 @@ namespace Dravevo.Tests
             string db = Deploy();
             string errors = ErrorsLogged(() =>
             {
-                var ds = new VelveMex.DataSets.dsCountry();
-                var row = ds.Country_Mas.NewRow();
-                row["Country"] = "Bhutan";
-                row["Capital"] = "Thimphu";
-                ds.Country_Mas.Rows.Add(row);
-                long id = GlobalConnection.SetAddDataXML("uspCountryAddUpd", ds, 0, "tblCountry_Mas");
+                long id = SaveBhutan();
 
                 GlobalConnection.RunBackupDb(false);
                 string file = Directory.GetFiles(Path.Combine(General.Backupdir, "Database"), db + "*.bak").Single();

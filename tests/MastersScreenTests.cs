@@ -127,6 +127,31 @@ namespace Dravevo.Tests
             Assert.Equal(new[] { "Alert", "Alert" }, dialogs);
         }
 
+        /// <summary>A started timer: the user master's entry form, as it opens, gets the action next() gives (none: left as it is)
+        /// and is closed after it; every other dialog is kept in dialogs (title: message) and answered Yes, else closed.</summary>
+        static Timer OnUserMaster(List<string> dialogs, Func<Action<Form>> next)
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    if (f is CommonUI.frmUserMaster)
+                    {
+                        var a = next();
+                        if (a != null) f.BeginInvoke(new Action(() => { a(f); f.Close(); }));
+                        continue;
+                    }
+                    var mb = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    dialogs.Add(f.Text + ": " + (mb != null ? Convert.ToString(mb.GetValue(f)).Trim() : ""));
+                    var yes = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes");
+                    if (yes != null) yes.PerformClick(); else f.Close();
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
         // The user master on a new database (list from the program tree, Form View, New): the admin's form and a new user's
         // open with their values; a user with a right (it and its guest user made through their services, as the copy of
         // rights saves them) edited through it (Alt+S) is read back with its print count and Edit MRP right, the login's
@@ -140,24 +165,7 @@ namespace Dravevo.Tests
             var shown = new List<string>();
             Action<Form> onEntry = null;
             Func<Form, string, Control> ctl = (f, n) => f.Controls.Find(n, true)[0];
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                {
-                    if (f is CommonUI.frmUserMaster)
-                    {
-                        var a = onEntry; onEntry = null;
-                        if (a != null) f.BeginInvoke(new Action(() => { a(f); f.Close(); }));
-                        continue;
-                    }
-                    var mb = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    dialogs.Add(f.Text + ": " + (mb != null ? Convert.ToString(mb.GetValue(f)).Trim() : ""));
-                    var yes = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes");
-                    if (yes != null) yes.PerformClick(); else f.Close();
-                }
-            };
-            timer.Start();
+            var timer = OnUserMaster(dialogs, () => { var a = onEntry; onEntry = null; return a; });
             try
             {
                 using (var main = new Dravevo.Base.frmMainPage())
@@ -211,30 +219,12 @@ namespace Dravevo.Tests
             DeployDatabaseTests.PointProgramAt(sql, "Admin" + Guid.NewGuid().ToString("N").Substring(0, 6));
             Assert.Equal("", DeployDatabaseTests.ErrorsLogged(() => DeployDatabase.DeployDb.RunUpdateVersion("")));
             var dialogs = new List<string>();
-            bool ticked = false;
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
+            Action<Form> tick = f =>
             {
-                foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                {
-                    if (f is CommonUI.frmUserMaster)
-                    {
-                        if (!ticked) f.BeginInvoke(new Action(() =>
-                        {
-                            ((CheckBox)f.Controls.Find("chkEditPurRate", true)[0]).Checked = true;
-                            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { new KeyEventArgs(Keys.Alt | Keys.S) });
-                            f.Close();
-                        }));
-                        ticked = true;
-                        continue;
-                    }
-                    var mb = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    dialogs.Add(f.Text + ": " + (mb != null ? Convert.ToString(mb.GetValue(f)).Trim() : ""));
-                    var yes = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes");
-                    if (yes != null) yes.PerformClick(); else f.Close();
-                }
+                ((CheckBox)f.Controls.Find("chkEditPurRate", true)[0]).Checked = true;
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { new KeyEventArgs(Keys.Alt | Keys.S) });
             };
-            timer.Start();
+            var timer = OnUserMaster(dialogs, () => { var a = tick; tick = null; return a; });
             try
             {
                 using (var main = new Dravevo.Base.frmMainPage())
