@@ -347,5 +347,50 @@ namespace Dravevo.Tests
             Assert.Contains(recent.Tables["Recents"].Rows.Cast<DataRow>(), r => Convert.ToInt64(r["FKSeriesID"]) == series && Convert.ToInt64(r["FKFormID"]) == (int)General.Transactions.SalesInvoice);
             Assert.Equal(series, Convert.ToInt64(recent.Tables["LastSeries"].Rows.Find(((int)General.Transactions.SalesInvoice).ToString())["FKSeriesID"]));
         }
+
+        /// <summary>
+        /// On a maximized invoice (for which Mono's main page shows a menu bar), after Alt+S one click in the customer box, sent
+        /// to its text box through the X server as a mouse's is, gives the box the keyboard (issue 66).
+        /// </summary>
+        [Fact]
+        public void After_Alt_S_on_a_maximized_invoice_one_click_in_the_customer_box_takes_the_keyboard()
+        {
+            bool focused = false;
+            OnInvoice(invoice =>
+            {
+                invoice.WindowState = FormWindowState.Maximized;
+                Enter(invoice, customer, "1");
+                // Alt's press as the message loop hands it to the focused control, then S's as the form takes it.
+                var grid = invoice.ucDetail.dgInvDtl;
+                typeof(Control).GetMethod("PreProcessControlMessageInternal", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { Message.Create(grid.Handle, 0x104, (IntPtr)(int)Keys.Menu, IntPtr.Zero) });
+                invoice.SetKeyDown(Keys.Alt | Keys.S);
+                var box = (Control)typeof(ComboBox).GetField("textbox_ctrl", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(invoice.ucHeader.cboParty);
+                foreach (int type in new[] { 4, 5 }) SendButton(box, type);
+                focused = invoice.ucHeader.cboParty.Focused;
+                invoice.WindowState = FormWindowState.Normal;
+                invoice.SetKeyDown(Keys.Alt | Keys.Up);
+                invoice.SetKeyDown(Keys.Alt | Keys.D); // its stock back, for the class's other sales
+            });
+            Assert.True(focused);
+        }
+
+        /// <summary>The left button's press (type 4) or release (5) at (5, 5) of the control's window, sent through the X server.</summary>
+        static void SendButton(Control c, int type)
+        {
+            var swf = typeof(Control).Assembly;
+            var x11 = swf.GetType("System.Windows.Forms.XplatUIX11");
+            var all = BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.Instance;
+            object display = x11.GetField("DisplayHandle", all).GetValue(null);
+            object hwnd = swf.GetType("System.Windows.Forms.Hwnd").GetMethod("ObjectFromHandle").Invoke(null, new object[] { c.Handle });
+            object window = hwnd.GetType().GetProperty("ClientWindow").GetValue(hwnd);
+            object e = Activator.CreateInstance(swf.GetType("System.Windows.Forms.XEvent"));
+            object button = e.GetType().GetField("ButtonEvent", all).GetValue(e);
+            Action<string, object> set = (name, value) => { var f = button.GetType().GetField(name, all); f.SetValue(button, f.FieldType.IsEnum ? Enum.ToObject(f.FieldType, value) : value); };
+            set("type", type); set("display", display); set("window", window); set("x", 5); set("y", 5); set("button", 1);
+            e.GetType().GetField("ButtonEvent", all).SetValue(e, button);
+            x11.GetMethod("XSendEvent", all).Invoke(null, new[] { display, window, false, IntPtr.Zero, e });
+            x11.GetMethod("XFlush", all).Invoke(null, new[] { display });
+            for (int i = 0; i < 20; i++) { System.Threading.Thread.Sleep(10); Application.DoEvents(); }
+        }
     }
 }

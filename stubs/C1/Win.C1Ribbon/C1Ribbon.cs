@@ -280,6 +280,9 @@ namespace C1.Win.C1Ribbon
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
+            // As C1's, whose ribbon takes the Alt key (its key tips): Mono hands it on to the MDI parent, whose menu bar for a
+            // maximized child then holds the mouse until a click, so the first click after Alt+S (Save) went to the main form.
+            if ((keyData & Keys.KeyCode) == Keys.Menu) return true;
             foreach (C1Ribbon ribbon in Controls.OfType<C1Ribbon>())
                 foreach (RibbonItem item in ribbon.AllItems())
                     if (item.ShortcutKeys != Keys.None && item.ShortcutKeys == keyData && item.Enabled && item.Visible)
