@@ -188,9 +188,15 @@ namespace Dravevo.Tests
     /// Runs the finalizers before each test, while no form draws. Mono's libgdiplus frees a font on the finalizer
     /// thread (GdipDeleteFont, GdipDeleteFontFamily) while the forms' thread makes others; the two met once in a
     /// while ("free(): invalid next size", "corrupted double-linked list") and the run ended there.
+    /// As the process ends, Mono also finalizes every object still alive, forms, buffers and fonts, in no order; libgdiplus
+    /// ("double free or corruption") or the X driver (DestroyOffscreenDrawable) crashed there, and at times Mono's crash
+    /// reporter never returned. So once the runner has returned (its verdict in Environment.ExitCode), the process ends
+    /// at once (_exit), before that sweep.
     /// </summary>
     public sealed class FinalizersBeforeEachTestAttribute : Xunit.Sdk.BeforeAfterTestAttribute
     {
+        static FinalizersBeforeEachTestAttribute() { AppDomain.CurrentDomain.ProcessExit += (s, e) => { Console.Out.Flush(); _exit(Environment.ExitCode); }; }
+        [System.Runtime.InteropServices.DllImport("libc")] static extern void _exit(int status);
         public override void Before(System.Reflection.MethodInfo methodUnderTest) { GC.Collect(); GC.WaitForPendingFinalizers(); }
     }
 }

@@ -11,11 +11,6 @@ runner=$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472)
 # The runner starts from the tests' folder, which holds the program as its own folder does
 # (Application.StartupPath: the DBSchema scripts the deployment reads).
 cp "$runner"/xunit.console.exe* "$runner"/xunit.runner.*.dll tests/bin/Release/net48/
-# Mono's WinForms may crash as the process ends, after the run (a finalizer, Control.DoubleBuffer.Finalize, meeting
-# X11 gone: "FATAL UNHANDLED EXCEPTION ... DestroyOffscreenDrawable"); the results the runner wrote before it decide then.
-xml=tests/bin/Release/net48/results.xml; rm -f "$xml"
-rc=0; xvfb-run -a mono tests/bin/Release/net48/xunit.console.exe tests/bin/Release/net48/tests.dll -parallel none -noappdomain -xml "$xml" "$@" || rc=$?
-if [ $rc -ne 0 ] && grep -q '<assembly [^>]* failed="0" [^>]*errors="0"' "$xml" 2>/dev/null && ! grep -q 'total="0"' "$xml"; then
-  echo "(the runner ended with $rc after the run; its results: no test failed)"; rc=0
-fi
-exit $rc
+# The tests end the process once the runner has returned (FinalizersBeforeEachTest, SqlServerTests.cs), so its exit
+# code is the verdict.
+xvfb-run -a mono tests/bin/Release/net48/xunit.console.exe tests/bin/Release/net48/tests.dll -parallel none -noappdomain "$@"
