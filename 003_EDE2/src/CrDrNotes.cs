@@ -413,7 +413,7 @@ namespace EDE2
                 // return no bytes.
                 memStream.Seek(0, SeekOrigin.Begin);
                 memStream.Read(bb, 0, (int)memStream.Length);
-                return System.Text.Encoding.ASCII.GetString(bb);
+                return System.Text.Encoding.UTF8.GetString(bb);
             }
             finally
             {
@@ -446,7 +446,7 @@ namespace EDE2
                 byte[] bb = new byte[memStream.Length];
                 memStream.Seek(0, SeekOrigin.Begin);
                 memStream.Read(bb, 0, (int)memStream.Length);
-                return System.Text.Encoding.ASCII.GetString(bb);
+                return System.Text.Encoding.UTF8.GetString(bb);
             }
             finally
             {
@@ -817,7 +817,7 @@ namespace EDE2
                 byte[] bb = new byte[memStream.Length];
                 memStream.Seek(0, SeekOrigin.Begin);
                 memStream.Read(bb, 0, (int)memStream.Length);
-                return System.Text.Encoding.ASCII.GetString(bb);
+                return System.Text.Encoding.UTF8.GetString(bb);
             }
             finally
             {
@@ -850,7 +850,7 @@ namespace EDE2
                 byte[] bb = new byte[memStream.Length];
                 memStream.Seek(0, SeekOrigin.Begin);
                 memStream.Read(bb, 0, (int)memStream.Length);
-                return System.Text.Encoding.ASCII.GetString(bb);
+                return System.Text.Encoding.UTF8.GetString(bb);
             }
             finally
             {
