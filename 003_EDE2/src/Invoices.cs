@@ -505,7 +505,7 @@ namespace EDE2
 
         /// <summary>
         /// Only the BatchID of the first row is confirmed, so rows of any other batch in the same
-        /// table stay unconfirmed. Confirmation is sent before the XML is written. An empty result
+        /// table stay unconfirmed. Confirmation is sent after the XML is written. An empty result
         /// confirms nothing and returns an empty string.
         /// </summary>
         public string InvoicesToUserXMLNConfirm(string DeveloperID, string UserID, string Password, string FileWithPath)
@@ -513,15 +513,16 @@ namespace EDE2
             DataTable dt = InvoicesToUser(DeveloperID, UserID, Password);
             if (dt.Rows.Count > 0)
             {
+                string result = Common.DataTableToXML(dt, FileWithPath);
                 ConfirmDownload(dt.Rows[0]["BatchID"].ToString());
-                return Common.DataTableToXML(dt, FileWithPath);
+                return result;
             }
             else
                 return string.Empty;
         }
         /// <summary>
         /// As in InvoicesToUserXMLNConfirm, only the first row's BatchID is confirmed, and
-        /// confirmation comes before the CSV is written. An empty result writes no file, confirms
+        /// confirmation comes after the CSV is written. An empty result writes no file, confirms
         /// nothing and gives the caller no sign of it.
         /// </summary>
         public void InvoicesToUserCSVNConfirm(string DeveloperID, string UserID, string Password, string FileWithPath)
@@ -529,8 +530,8 @@ namespace EDE2
             DataTable dt = InvoicesToUser(DeveloperID, UserID, Password);
             if (dt.Rows.Count > 0)
             {
-                ConfirmDownload(dt.Rows[0]["BatchID"].ToString());
                 Common.WriteCSV(dt, FileWithPath);
+                ConfirmDownload(dt.Rows[0]["BatchID"].ToString());
             }
 
         }
