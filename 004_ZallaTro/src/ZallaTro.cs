@@ -37,7 +37,8 @@ namespace ZallaTro
                 DataTable dtProd = new DataTable("UPCProductDetail");
                 SystemClass.GlobalConnection.GetDataTable(dtProd, "uspUploadsForUPCMapping");
 
-                StreamWriter sw = new StreamWriter(strSourceFileName, false);
+                using (StreamWriter sw = new StreamWriter(strSourceFileName, false))
+                {
                 if (dtProd.Rows.Count > 0)
                 {
                     sw.WriteLine("UPC|ProductCode|ProductName|ProductPack|CompanyName|PTS|PTR|MRP|GenericName");
@@ -46,6 +47,7 @@ namespace ZallaTro
                         sw.WriteLine(row[0]);
                     }
                     sw.Close();
+                }
                 }
                 objUPC.UploadsforUPCMapping(SystemClass.General.AWACSDevID, SystemClass.General.AWACSUserID, SystemClass.General.AWACSPWD, strSourceFileName);
                 dtProd.WriteXml(SystemClass.General.gblstrExecutableDir + "\\BrironexTemp\\XMLUpload.xml");
