@@ -1186,7 +1186,17 @@ namespace SystemClass
                     tmpReader.Close();
                 }
             }
-            catch { }
+            catch
+            {
+                if (SwilConvert.ToString(gblstrServerName) == "")
+                {
+                    gblstrServerName = ".\\SQLEXPRESS";
+                }
+                if (SwilConvert.ToString(gblstrDBName) == "")
+                {
+                    gblstrDBName = "RetailGraph";
+                }
+            }
         }
 
         public static void SetSysDefToGeneral(DataSet SysDef, long UserID)
@@ -2173,10 +2183,11 @@ namespace SystemClass
         {
             string strField = "";
             string strInt = "";
+            int iPos = 0;
 
-            while (Expression.Contains("&"))
+            while (Expression.IndexOf('&', iPos) >= 0)
             {
-                int iStart = Expression.IndexOf('&') + 1;
+                int iStart = Expression.IndexOf('&', iPos) + 1;
                 int iEnd = Expression.IndexOf('&', iStart);
                 int iLength = iEnd - iStart;
                 strField = Expression.Substring(iStart, iLength).Replace('&',' ').Trim();
@@ -2190,7 +2201,8 @@ namespace SystemClass
                     strInt = "0";
                 }
 
-                Expression = Expression.Replace("&" + strField + "&", strInt);
+                Expression = Expression.Substring(0, iStart - 1) + strInt + Expression.Substring(iEnd + 1);
+                iPos = iStart - 1 + strInt.Length;
             }
 
             return Expression;
