@@ -1278,11 +1278,10 @@ namespace BL.Account
                             if (intMasterGroupID != 0)
                             {
                                 DataRow[] drCurMasterGrp;
-                                // For every group except the last at this level, the row right
-                                // after the group in table order is checked. A following account
-                                // id means the group has accounts and is kept. The last group at
-                                // the level always counts as having no account below.
-                                if (j + 1 != drMaxLvlGrp.Length)
+                                // For every group at this level, the row right after the group in
+                                // table order is checked. A following account id means the group
+                                // has accounts and is kept.
+                                if (j < drMaxLvlGrp.Length)
                                 {
                                     drCurMasterGrp = aa.Select("PKAccGrpID = " + intMasterGroupID + " And MasterGrpID = " + SwilConvert.ToInt64(drMaxLvlGrp[j]["MasterGrpID"]));
 
@@ -1565,6 +1564,7 @@ namespace BL.Account
             decimal decclStockAmt = SwilConvert.ToDecimal(dtStock.Compute("Sum(LastOpStockVal)", "").ToString());
 
             int intTableCtr = 0;
+            int intStockRowPos = 0;
             // The opening stock header goes in at index 0 of the debit side, above everything from
             // the group query.
             if (dtStock.Rows.Count > 0)
@@ -1578,6 +1578,7 @@ namespace BL.Account
                     drMain["AccGrpBalance"] = opcl;
                     drMain["LastAccGrpBalance"] = dclcl1;
                     dsTradingDt.Tables[intTableCtr].Rows.InsertAt(drMain, 0);
+                    intStockRowPos = 1;
                 }
             }
 
@@ -1594,9 +1595,10 @@ namespace BL.Account
                     dr["Account"] = dtStock.Rows[i]["Account"].ToString() + " ( " + dtStock.Rows[i]["StockLocation"].ToString() + " ) ";
                     dr["Balance"] = dec;
                     dr["LastBalance"] = dec1;
-                    // Each stock account row goes in at i + 1, just below the header, using the
-                    // stock row's index. Skipped zero rows leave that index unused.
-                    dsTradingDt.Tables[intTableCtr].Rows.InsertAt(dr, i + 1);
+                    // Each stock account row goes in just below the header and the stock rows
+                    // already placed, so skipped zero rows leave no gap.
+                    dsTradingDt.Tables[intTableCtr].Rows.InsertAt(dr, intStockRowPos);
+                    intStockRowPos++;
                 }
             }
 
@@ -1854,6 +1856,7 @@ namespace BL.Account
             // Starts as the closing stock amount and is replaced only when the opening stock sum
             // exists.
             decimal decOpStockAmt = decopst1;
+            int intOpStockRowPos = 0;
             // Opening stock is shown only for a between-dates balance sheet. Its header and
             // account rows go at the top of the first side.
             if (BetweenDate)
@@ -1878,6 +1881,7 @@ namespace BL.Account
                         drOpStock["AccGrpBalance"] = decOpStockAmt;
                         drOpStock["LastAccGrpBalance"] = decclstk1;
                         dsBalanceSheetDt.Tables[0].Rows.InsertAt(drOpStock, 0);
+                        intOpStockRowPos = 1;
                     }
                 }
 
@@ -1893,7 +1897,8 @@ namespace BL.Account
                         dr["Account"] = dtOpStock.Rows[i]["Account"].ToString() + " ( " + dtOpStock.Rows[i]["StockLocation"].ToString() + " ) ";
                         dr["Balance"] = SwilConvert.ToDecimal(dtOpStock.Rows[i]["OpStockVal"]);
                         dr["LastBalance"] = SwilConvert.ToDecimal(dtOpStock.Rows[i]["LastOpStockVal"]);
-                        dsBalanceSheetDt.Tables[0].Rows.InsertAt(dr, i + 1);
+                        dsBalanceSheetDt.Tables[0].Rows.InsertAt(dr, intOpStockRowPos);
+                        intOpStockRowPos++;
                     }
                 }
             }
