@@ -399,7 +399,7 @@ namespace BL.Account
                     //Outstanding Amount Calculation
                     totCrPaym = SwilConvert.ToDecimal(dt.Compute("sum(DrReciept)", "DrVDate = '" + dtVDt + "'"));
                     totDrPaym = SwilConvert.ToDecimal(dt.Compute("sum(CrPayment)", "CrVDate = '" + dtVDt + "'"));
-                    if (Math.Abs(totCrPaym) > totDrPaym)
+                    if (Math.Abs(totCrPaym) > Math.Abs(totDrPaym))
                     {
                         drOS["CrVDate"] = dtVDt;
                         drOS["CrParticulars"] = "By Balance c/f";
@@ -427,7 +427,7 @@ namespace BL.Account
                     // date from the next row and goes on the opposite side from the c/f row.
                     if (i < dt.Rows.Count)
                     {
-                        if (Math.Abs(totCrPaym) > totDrPaym)
+                        if (Math.Abs(totCrPaym) > Math.Abs(totDrPaym))
                         {
                             if (dt.Rows[i]["DrVDate"].ToString() != DBNull.Value.ToString())
                             {
@@ -562,7 +562,7 @@ namespace BL.Account
                         // numbers.
                         string[] voucherName = SwilConvert.ToString(dtbl.Rows[i]["Particulars"]).Split(':');
                         string vchname = voucherName[0].ToString().Trim();
-                        string vch = SwilConvert.ToString(dtbl.Rows[i]["Particulars"]).Trim().Substring(vchname.Length, SwilConvert.ToString(dtbl.Rows[i]["Particulars"]).Length - vchname.Length);
+                        string vch = SwilConvert.ToString(dtbl.Rows[i]["Particulars"]).Trim().Substring(vchname.Length, SwilConvert.ToString(dtbl.Rows[i]["Particulars"]).Trim().Length - vchname.Length);
                         vch = vch.Replace(":", "");
                         string[] voucherNo = vch.Split(',');
                         string vchno = "";
@@ -583,15 +583,15 @@ namespace BL.Account
                                 // The prefix is the text up to the first space of each entry. A
                                 // change of prefix starts a new range, with par1 holding its first
                                 // number.
-                                if (strPrefix != voucherNo[j1].Trim().Substring(0, voucherNo[j1].IndexOf(" ") + 1))
+                                if (strPrefix != voucherNo[j1].Trim().Substring(0, voucherNo[j1].Trim().IndexOf(" ") + 1))
                                 {
-                                    strPrefix = voucherNo[j1].Trim().Substring(0, voucherNo[j1].IndexOf(" ") + 1);
+                                    strPrefix = voucherNo[j1].Trim().Substring(0, voucherNo[j1].Trim().IndexOf(" ") + 1);
                                     par1 = voucherNo[j1].Replace(strPrefix, "").Trim();
                                 }
                                 par5 = voucherNo[j1].Replace(strPrefix, "").Trim();
                                 if ((j1 + 1) < voucherNo.Length)
                                 {
-                                    par3 = voucherNo[j1 + 1].Trim().Substring(0, voucherNo[j1 + 1].IndexOf(" ") + 1);
+                                    par3 = voucherNo[j1 + 1].Trim().Substring(0, voucherNo[j1 + 1].Trim().IndexOf(" ") + 1);
                                     if (strPrefix == par3)
                                     {
                                         par4 = voucherNo[j1 + 1].Replace(par3, "").Trim();
@@ -739,7 +739,7 @@ namespace BL.Account
                     //Outstanding Amount Calculation
                     totCrPaym = SwilConvert.ToDecimal(dt.Compute("sum(DrReciept)", "DrVDate = '" + dtVDt + "'"));
                     totDrPaym = SwilConvert.ToDecimal(dt.Compute("sum(CrPayment)", "CrVDate = '" + dtVDt + "'"));
-                    if (Math.Abs(totCrPaym) > totDrPaym)
+                    if (Math.Abs(totCrPaym) > Math.Abs(totDrPaym))
                     {
                         drOS["CrVDate"] = dtVDt;
                         drOS["CrParticulars"] = "By Balance c/f";
@@ -763,7 +763,7 @@ namespace BL.Account
 
                     if (i < dt.Rows.Count)
                     {
-                        if (Math.Abs(totCrPaym) > totDrPaym)
+                        if (Math.Abs(totCrPaym) > Math.Abs(totDrPaym))
                         {
                             if (dt.Rows[i]["DrVDate"].ToString() != DBNull.Value.ToString())
                             {
