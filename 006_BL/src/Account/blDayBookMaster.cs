@@ -76,9 +76,10 @@ namespace BL.Account
             }
             catch (Exception Ex)
             {
-                // An exception is reported and the messages gathered so far are still returned, so
-                // the caller may see no errors even though checking stopped early.
+                // An exception is reported and added to the messages gathered so far, so the
+                // caller sees an error when checking stopped early.
                 SystemClass.GlobalError.ErrorHandling("Exception", Ex, true, Ex.Message, "DayBook_ValidData()");
+                blSetErrorMessage(dsMessages, Ex.Message, "Day Book");
             }
 
             return dsMessages;
