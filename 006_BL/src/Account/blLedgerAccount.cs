@@ -136,10 +136,10 @@ namespace BL.Account
             }
             catch (Exception ex)
             {
-                // Exceptions are logged and not rethrown. The caller gets whatever messages were
-                // collected up to that point, and may get none even though validation did not
-                // finish.
+                // Exceptions are logged and not rethrown. An error message is added so the caller
+                // does not treat unfinished validation as valid.
                 GlobalError.ErrorHandling("Exception", ex, true, ex.Message, "bledgerAccount_ValidData()");
+                blSetErrorMessage(dsMessages, ex.Message, "Account");
             }
             return dsMessages;
         }
@@ -181,10 +181,9 @@ namespace BL.Account
                     // opening is added and the previous opening removed. Example: CurrBal 500 Cr,
                     // pOpBal 100 Cr, OpBal 300 Dr gives 500 - 100 + (-300) = 100.
                     dr.CurrBal = cbal - pop + op;
-                    // The side is taken from the balance before the adjustment (cbal), not from
-                    // the new CurrBal, so the sign written to CurrBal and this Dr/Cr flag can
-                    // disagree.
-                    dr.CurrBalCrDr = (cbal < 0 ? "Dr" : "Cr");
+                    // The side is taken from the new CurrBal, so it matches the sign written
+                    // above.
+                    dr.CurrBalCrDr = (dr.CurrBal < 0 ? "Dr" : "Cr");
                 }
             }
             // Accepting changes clears every row's RowState to Unchanged. Any later save that
@@ -370,16 +369,16 @@ namespace BL.Account
             {
                 long nUID = 0;
                 // The import sheet carries the id in a column named "Account ID", with a space. A
-                // sheet with no rows throws and returns true.
+                // sheet with no rows throws and returns false.
                 nUID = GeneralClass.SwilConvert.ToInt64(dsLedgerExp.Tables[0].Rows[0]["Account ID"]);
                 rtVal = (SystemClass.GlobalConnection.SetMappedDataSet("uspLedgerAddUpd", dsLedgerExp, "tblAccount_Mas", nUID, ' ', "tblAccount_Mas") > 0);
             }
             catch (Exception ex)
             {
                 GlobalError.ErrorHandling("NtSaveProper", ex, true, ex.Message, "blLedgerAccount_ blLedgerAdUpExl");
+                rtVal = false;
             }
-            // rtVal starts as true and is left unchanged if an exception occurs, so a failed save
-            // can still report success.
+            // rtVal is set to false if an exception occurs.
             return rtVal;
         }
 
@@ -543,15 +542,15 @@ namespace BL.Account
         {
             bool bDuplicate = false;
 
-            // Replaces dsLedger with the full ledger list. Any single ledger loaded earlier is
-            // lost, so reload it before calling blSetLedgerAcc.
-            dsLedger = blGetAllLedger();
+            // Uses the full ledger list in a local set, so any single ledger loaded into
+            // dsLedger is kept.
+            DataSet dsAllLedger = blGetAllLedger();
 
             DataRow drNewRow = dsLedgerNew.Tables[0].Rows[0];
 
             // Single quotes are doubled because DataTable.Select uses quoted string literals. The
             // match is exact, with no trimming.
-            DataRow[] drExistingRow = dsLedger.Tables[0].Select("Account = '" + drNewRow["Account"].ToString().Replace("'", "''") + "'");
+            DataRow[] drExistingRow = dsAllLedger.Tables[0].Select("Account = '" + drNewRow["Account"].ToString().Replace("'", "''") + "'");
             if (drExistingRow.Length > 0)
             {
                 bDuplicate = true;
@@ -709,10 +708,8 @@ namespace BL.Account
         /// <returns></returns>
         public bool blAccImportRowNew(DataSet dsAcc)
         {            
-            // The result of the procedure is ignored. This method always returns true unless the
-            // call throws.
-            SystemClass.GlobalConnection.SetAddDataXML("uspAccImportRowNew", dsAcc, 0);            
-            return true;
+            // Returns false when the procedure reports failure with -1.
+            return SystemClass.GlobalConnection.SetAddDataXML("uspAccImportRowNew", dsAcc, 0) != -1;
         }
         /// <summary>
         /// Get Bank Accounts for Cheque Printing
