@@ -289,7 +289,7 @@ namespace BL.Account
 
                     // The same account may repeat only if every repeat has a party. The error is
                     // raised once per validation.
-                    DataRow[] drTemp = dsInvoice.VoucherDtl.Select("Account='" + drVoucherDtl.Account + "' And ModeForm<>2");
+                    DataRow[] drTemp = dsInvoice.VoucherDtl.Select("Account='" + drVoucherDtl.Account.Replace("'", "''") + "' And ModeForm<>2");
                     if (drTemp.Length > 1)
                     {
                         if (ChkSameAcc)
@@ -309,7 +309,7 @@ namespace BL.Account
 
                     // A party with the same flag may appear only once. Rows with a blank party are
                     // exempt.
-                    drTemp = dsInvoice.VoucherDtl.Select("Party<>'' And Party='" + drVoucherDtl.Party + "' And PartyFlag='" + drVoucherDtl.PartyFlag + "' And ModeForm<>2");
+                    drTemp = dsInvoice.VoucherDtl.Select("Party<>'' And Party='" + drVoucherDtl.Party.Replace("'", "''") + "' And PartyFlag='" + drVoucherDtl.PartyFlag + "' And ModeForm<>2");
                     if (drTemp.Length > 1)
                     {
                         if (ChkSameParty)
@@ -1419,6 +1419,7 @@ namespace BL.Account
                                 taxName = taxName + taxDesc;
                                 long accId = SPAccount;
                                 long taxId = TAccount;
+                                sign = 1;
                                 if (TranAlias == "PINV" || TranAlias == "SR_R" || TranAlias == "PCRN" || TranAlias == "SCRN")
                                 {
                                     sign = -1;
