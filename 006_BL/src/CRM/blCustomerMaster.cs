@@ -75,10 +75,9 @@ namespace BL.CRM
             }
             catch (Exception ex)
             {
-                // If the read succeeded but the save failed, the ID read beforehand is returned,
-                // not 0.
+                // If the read or the save failed, 0 is returned.
                 GlobalError.ErrorHandling(2004, ex, true, ex.Message, "blCustomerMaster__blSetCustomer");
-                return iRetVal;
+                return 0;
             }
             return iRetVal;
         }
