@@ -61,6 +61,7 @@ namespace BL.CRM
             catch (Exception ex)
             {
                 SystemClass.GlobalError.ErrorHandling(2004, ex, true, ex.Message, "blNonClientEntry__blSetNonClientEntry");
+                ID = 0;
             }
             return ID;
         }
