@@ -175,9 +175,10 @@ namespace BL.CommonUI
             catch (Exception e)
             {
                 GlobalError.ErrorHandling("Exception", e, true, e.Message, "CustomerMaster_ValidData()");
+                blSetErrorMessage(dsMessages, e.Message, "Customer");
             }
-            // An exception is logged and then the messages gathered so far are returned, so the
-            // caller can get an empty message set after a failure.
+            // An exception is logged and added to the messages gathered so far, so the caller
+            // never gets an empty message set after a failure.
             return dsMessages;
         }
 
