@@ -86,6 +86,7 @@ namespace BL.CommonUI
             catch (Exception exp)
             {
                 SystemClass.GlobalError.ErrorHandling(EnumErrorSource.Exception, exp, true, exp.Message, "blDiscountMaster_ValidData()");
+                blSetErrorMessage(dsMessages, exp.Message, "");
                 return dsMessages;
             }
             return dsMessages;
