@@ -63,9 +63,10 @@ namespace BL.CommonUI
             }
             catch (Exception ex)
             {
-                // Errors are logged here rather than thrown, so the caller gets whatever messages
-                // were added before the failure.
+                // Errors are logged here rather than thrown, and an error message is added so the
+                // caller does not treat the data as valid.
                 SystemClass.GlobalError.ErrorHandling("Exception", ex, true, ex.Message, "blRegionMaster_ValidData()");
+                blSetErrorMessage(dsMessages, ex.Message, "Region Name");
             }
             return dsMessages;
         }
