@@ -16,8 +16,8 @@ namespace BL.CommonUI
 
         public bool blInsertRemark(long FKSeriesID, long FKID, long FormID, string Remarks)
         {
-            // This starts as true, so an exception reports success; the same holds for delete.
-            bool IsSaved = true;
+            // This starts as false, so an exception reports failure; the same holds for delete.
+            bool IsSaved = false;
             try
             {
                 string[] FieldNames = { "FKSeriesID", "FKID", "FKFormID", "Remarks" };
@@ -66,7 +66,7 @@ namespace BL.CommonUI
         }
         public bool blDeleteRemark(long FKSeriesID, long FKID, long FormID)
         {
-            bool IsDeleted = true;
+            bool IsDeleted = false;
             try
             {
                 string[] FieldNames = { "FKSeriesID", "FKID", "FKFormID" };
