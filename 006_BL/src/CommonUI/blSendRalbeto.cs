@@ -334,8 +334,8 @@ namespace BL.CommonUI
         public long blAddUpdateBulletinBoardPos(string FKFormID, int X, int Y, int Height, int Width, long FKUserID)
         {
             string[] strParameters = { "FKFormID", "X", "Y", "Height", "Width", "FKUserID" };            
-            // Width and Height are passed in swapped order against the parameter names.
-            object[] objValues = { FKFormID, X, Y, Width, Height, FKUserID };
+            // Height and Width are passed in the same order as the parameter names.
+            object[] objValues = { FKFormID, X, Y, Height, Width, FKUserID };
             object objID = new object();
             // The ID returned by the procedure is not passed back; the method always returns 0.
             objID = SystemClass.GlobalConnection.ExecuteSPReturnId("uspBulletainBoardPosAddUpd", strParameters, objValues, objID);
