@@ -625,8 +625,8 @@ namespace BL.CommonUI
             ref decimal SCRate, ref decimal AdSCRate,
             ref decimal SCAmt, ref decimal AdSCAmt, ref decimal SCOnAmt, ref decimal AdSCOnAmt)
         {
-            // ICAmt, TaxAmt and the rates are not reset here. A missing tax row or a zero rate
-            // leaves the caller's earlier values in place.
+            // TaxAmt and the rates are not reset here, and ICAmt is kept when the tax row is
+            // missing. A missing tax row or a zero tax rate leaves the caller's earlier values in place.
             SCAmt = 0;
             AdSCAmt = 0;
             SCOnAmt = 0;
@@ -639,6 +639,10 @@ namespace BL.CommonUI
                 if (ICRate > 0)
                 {
                     ICAmt = SwilConvert.Round(TaxableAmt * (ICRate / 100));
+                }
+                else
+                {
+                    ICAmt = 0;
                 }
 
                 TaxPer = SwilConvert.ToDecimal(dsTax.Tables[0].Rows[0]["TaxRate"]);
@@ -746,8 +750,8 @@ namespace BL.CommonUI
                             {
                                 GrossAmt = SwilConvert.ToDecimal(dr["GrossAmt"]);
                                 // ICAmt and the other ref locals carry over from earlier rows. A
-                                // tax with an ICRate of 0 can therefore reuse the previous row's
-                                // ICAmt.
+                                // tax with an ICRate of 0 sets ICAmt to 0 rather than reusing the
+                                // previous row's value.
                                 TaxAmt = blCalculateTaxAmt(iTaxID, ref ICAmt, ref TaxAmt, ref TaxCode, ref TaxRate, GrossAmt, ref ICRate, ref SCRate, ref AdSCRate, ref SCAmt, ref AdSCAmt, ref SCOnAmt, ref AdSCOnAmt);
                                 dr["TaxAmt"] = TaxAmt;
                                 dr["SCAmt"] = SCAmt;
