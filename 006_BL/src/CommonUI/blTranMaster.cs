@@ -53,7 +53,7 @@ namespace BL.CommonUI
         {
             Int64 nIDReturn = 0;
             
-               nIDReturn = SystemClass.GlobalConnection.SetMappedDataSet("uspTranMasAddUpd", dsTranMas, "tblTranMas_Mas",0);
+               nIDReturn = SystemClass.GlobalConnection.SetMappedDataSet("uspTranMasAddUpd", dsTranMas, "tblTran_Mas",0);
 
             
             return nIDReturn;
