@@ -147,6 +147,7 @@ namespace BL.CommonUI
             catch (Exception objExp)
             {
                 GlobalError.ErrorHandling("Exception", objExp, true, objExp.Message, "VendorMaster_ValidData()");
+                this.blSetErrorMessage(dsMessages, objExp.Message, "Vendor");
             }
 
             return dsMessages;
