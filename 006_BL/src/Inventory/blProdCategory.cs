@@ -191,6 +191,7 @@ namespace BL.Inventory
             catch (Exception ex)
             {
                 SystemClass.GlobalError.ErrorHandling("Exception", ex, true, ex.Message, "blProductCategory_ValidData()");
+                blSetErrorMessage(dsMessages, ex.Message, "Category Name");
             }
             return dsMessages;
         }
