@@ -55,9 +55,10 @@ namespace BL.Inventory
             }
             catch (Exception e)
             {
-                // An exception is logged, and only messages added before it are returned, so a
-                // failure here does not block the save by itself.
+                // An exception is logged and also returned as a message, so a failure here
+                // blocks the save.
                 GlobalError.ErrorHandling("Exception", e, true, e.Message, "blProdLocStockDtl_ValidData()");
+                blSetErrorMessage(dsMessages, e.Message, "Product");
             }
             return dsMessages;
         }
