@@ -150,12 +150,13 @@ namespace BL.Inventory
             
             foreach (drDetail dr in dsProdConv.Detail.Rows)
             {
+                RateFactor = 1;
                 // Color can hold "RateFactor:" followed by up to 9 characters for the factor; for
                 // outputs, anything past position 31 gives ProdConv2.
                 if (dr.Color.Length > 11 && dr.Color.Substring(0, 11) == "RateFactor:")
                 {
-                    // RateFactor is not reset per input row, so a row with no prefix reuses the
-                    // factor of the previous tagged row.
+                    // RateFactor is reset per input row, so a row with no prefix uses a factor
+                    // of 1.
                     RateFactor = SwilConvert.ToInt32(SwilConvert.ToDecimal(dr.Color.Substring(11, Math.Min(dr.Color.Length - 11, 9))));
                 }
                 NetPurchCost = NetPurchCost + objGenreal.blGetGrossAmt(dr.PurchaseRateUnit, dr.QtyUnit, dr.Qty, dr.PurchaseRate, dr.ProdConv1, RateFactor);
@@ -163,6 +164,8 @@ namespace BL.Inventory
             }
             foreach (drDetail dr in dsProdConv.Return.Rows)
             {
+                RateFactor = 1;
+                ProdConv2 = 1;
                 if (dr.Color.Length > 11 && dr.Color.Substring(0, 11) == "RateFactor:")
                 {
                     RateFactor = SwilConvert.ToInt32(SwilConvert.ToDecimal(dr.Color.Substring(11, Math.Min(dr.Color.Length - 11, 9))));
@@ -187,6 +190,8 @@ namespace BL.Inventory
                     CostRate = ((NetPurchCost / SaleCost) * dr.SaleRate);
                     Cost1Rate = ((NetCost / SaleCost) * dr.SaleRate);
 
+                    RateFactor = 1;
+                    ProdConv2 = 1;
                     if (dr.Color.Length > 11 && dr.Color.Substring(0, 11) == "RateFactor:")
                     {
                         RateFactor = SwilConvert.ToInt32(SwilConvert.ToDecimal(dr.Color.Substring(11, Math.Min(dr.Color.Length - 11, 9))));
@@ -211,7 +216,7 @@ namespace BL.Inventory
             }
             foreach (drDetail dr in dsProdConv.Return.Rows)
             {
-                // The factor is reset here, unlike in the earlier loops, so an untagged row uses
+                // The factor is reset here, as in the earlier loops, so an untagged row uses
                 // 1.
                 RateFactor = 1;
                 if (dr.Color.Length > 11 && dr.Color.Substring(0, 11) == "RateFactor:")
