@@ -85,7 +85,7 @@ namespace BL.Inventory
       
         /// <summary>
         /// Collects every header error instead of stopping at the first. Exceptions are logged and
-        /// whatever messages were gathered so far are still returned.
+        /// added as an error to whatever messages were gathered so far.
         /// </summary>
         public override dsMessage blValidData()
         {
@@ -198,6 +198,7 @@ namespace BL.Inventory
             catch (Exception ex)
             {
                 SystemClass.GlobalError.ErrorHandling("Exception", ex, true, ex.Message, "blProuctdMaster_ValidData()");
+                blSetErrorMessage(dsMessages, ex.Message, "Exception");
             }
             return dsMessages;
         }
@@ -1427,6 +1428,13 @@ namespace BL.Inventory
             string strNameToPrint = "";
             char[] sep = { '+' };
             string strUnit = "";
+
+            if (ProdConv1 != 0 && ProdConv1 != 1)
+            {
+                strUnit = "(" + SwilConvert.ToString(ProdConv1).Trim() + " " + Unit2.Trim() + ")";
+                if (ProdConv2 > 0 && Unit3.Trim() != "")
+                    strUnit = "(" + SwilConvert.ToString(ProdConv1).Trim() + " " + Unit2.Trim() + " * " + SwilConvert.ToString(ProdConv2).Trim() + " " + Unit3.Trim() + ")";
+            }
 
             string[] sProdNameStyle = SystemClass.General.gblstrProdNameStyle.ToString().Split(sep, System.StringSplitOptions.RemoveEmptyEntries);
             if (sProdNameStyle.Length == 0 || sProdNameStyle[0].Trim() == "")
