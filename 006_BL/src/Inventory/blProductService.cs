@@ -124,6 +124,7 @@ namespace BL.Inventory
                         if (drinvoicerows[0].StockFlag == 'O' || drinvoicerows[0].StockFlag == 'A')
                         {
                             blSetQtyOnScan(TranType, ref Qty, drinvoicerows[0]);
+                            Qty = 0;
                             RemainSameCol = true;
                             dsProduct.ProdUniqueMas[0].OutTrnSrNo = drinvoicerows[0].SrNo;
                             dsProduct.ProdUniqueMas[0].OutTrnID = drinvoicerows[0].ID;
@@ -165,7 +166,7 @@ namespace BL.Inventory
                             Qty = Qty / drProduct.ProdConv1;
                         }
                     }
-                    // This writes the current row even when the scan was merged into another line.
+                    // This writes the current row even when the scan was merged into another line by barcode or alias.
                     // In that case Qty has already been divided once in blSetQtyOnScan.
                     drInvoice.Qty = Qty;
                 }
