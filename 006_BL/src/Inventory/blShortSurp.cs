@@ -293,10 +293,12 @@ namespace BL.Inventory
 
 						foreach (drProdUnique drTemp in drsUniId)
 						{
+							int uniIdx = Array.IndexOf(drsUniId, drTemp);
+							if (uniIdx > 0 && drsUniId[uniIdx - 1].FKLotID == drTemp.FKLotID) continue;
 							// uniCount is how many sold IDs of this lot belong to this line.
 							uniCount = this.dsInvoice.ProdUniqueMas.GetSelectedRows("Sold = True And OutTrnSrNo = " + dr.SrNo + "And FKLotID = " + drTemp.FKLotID).Length;
 
-							if (drTemp.Table.Rows.IndexOf(dr) == 0)
+							if (uniIdx == 0)
 							{
 								drNew = dr;
 							}
@@ -353,7 +355,7 @@ namespace BL.Inventory
 								}
 							}
 
-							if (drTemp.Table.Rows.IndexOf(drTemp) != 0)
+							if (uniIdx != 0)
 							{
 								drDetail[] drsDetail = this.dsInvoice.Detail.GetSelectedRows("SrNo=Max(SrNo)");
 
@@ -369,7 +371,7 @@ namespace BL.Inventory
 								}
 								this.dsInvoice.Detail.AddRow(drNew);
 
-								for (int i = drTemp.Table.Rows.IndexOf(drTemp); i < drTemp.Table.Rows.IndexOf(drTemp) + uniCount; i++)
+								for (int i = uniIdx; i < uniIdx + uniCount; i++)
 								{
 									drsUniId[i].OutTrnSrNo = drNew.SrNo;
 								}
@@ -534,9 +536,9 @@ namespace BL.Inventory
 									LotQty = 0;
 									dr.ModeForm = 2;
 
-									// When IncludeAllLots is true, the walk stops here. Otherwise
+									// When IncludeAllLots is false, the walk stops here. Otherwise
 									// it goes on to the remaining lots with LotQty at 0.
-									if (IncludeAllLots) break;
+									if (!IncludeAllLots) break;
 									i++;
 								}
 								else
