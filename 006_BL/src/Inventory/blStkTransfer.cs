@@ -276,7 +276,7 @@ namespace BL.Inventory
                     }
                     StartDate = StartDate.AddDays(1);
                 }
-                return true;
+                return boolSave;
             }
             catch (Exception e)
             {
