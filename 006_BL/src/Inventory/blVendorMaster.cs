@@ -213,8 +213,8 @@ namespace BL.Inventory
             {
                 dsVendor1.Tables.Add("Detail");
             }
-            SystemClass.GlobalConnection.GetDataTable(dsVendor1.Tables["Detail"], "uspGetCustDtlByID", "MainID", VendorID);
-            dsVendor1.Tables["Detail"].Columns["FKCustomerID"].DefaultValue = 0;
+            SystemClass.GlobalConnection.GetDataTable(dsVendor1.Tables["Detail"], "uspGetVendDtlByID", "MainID", VendorID);
+            dsVendor1.Tables["Detail"].Columns["FKPartyID"].DefaultValue = 0;
             dsVendor1.Tables["Detail"].Columns["ModeForm"].DefaultValue = 0;
             return dsVendor1;
         }
