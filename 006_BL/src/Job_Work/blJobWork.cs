@@ -154,8 +154,8 @@ namespace BL.Job_Work
             decimal Costrate = 0.0M;
             decimal Rate = 0.0M;
             decimal MRPrate = 0.0M;
-            // mFactor and mFactorUnit are not reset for each row, so a row whose Color has no
-            // "RateFactor:" prefix uses the factor of the last row that had one.
+            // mFactor and mFactorUnit are reset for each row, so a row whose Color has no
+            // "RateFactor:" prefix uses a factor of 1.
             int mFactor = 1;
             int mFactorUnit = 1;
             NetPurchCost = 0.0M;
@@ -164,6 +164,7 @@ namespace BL.Job_Work
 
             foreach (drDetail drReturn in dsJobWork.Return.Rows)
             {
+                mFactor = 1;
                 // Color may carry "RateFactor:" followed by up to 9 characters holding the factor;
                 // the unit factor, when present, starts at offset 32.
                 if (drReturn.Color.Length > 11 && drReturn.Color.Substring(0, 11) == "RateFactor:")
@@ -178,6 +179,8 @@ namespace BL.Job_Work
 
             foreach (drDetail dr in dsJobWork.Detail.Rows)
             {
+                mFactor = 1;
+                mFactorUnit = 1;
                 if (dr.Color.Length > 11 && dr.Color.Substring(0, 11) == "RateFactor:")
                 {
                     mFactor = SwilConvert.ToInt32(SwilConvert.ToDecimal(dr.Color.Substring(11, Math.Min(dr.Color.Length - 11, 9))));
@@ -202,6 +205,8 @@ namespace BL.Job_Work
                     // MRPrate is converted but never stored; only Rate is written to CostRate and
                     // to the lot.
                     MRPrate = Costrate / SaleCost * drTran.SaleRate;
+                    mFactor = 1;
+                    mFactorUnit = 1;
                     if (drTran.Color.Length > 11 && drTran.Color.Substring(0, 11) == "RateFactor:")
                     {
                         mFactor = SwilConvert.ToInt32(SwilConvert.ToDecimal(drTran.Color.Substring(11, Math.Min(drTran.Color.Length - 11, 9))));
