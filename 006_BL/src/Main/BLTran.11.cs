@@ -116,7 +116,7 @@ namespace BL.Main
                                         // so the row is not counted against itself.
                                         if (drDetail.ModeForm == 1 && drDetail.FKLotID == drDetail.pFKLotID)// It means Edit Row
                                         {
-                                            if (drCurrent.PromotionUnit == 1)
+                                            if (drCurrent.PromotionUnit == '1')
                                             {
                                                 TotProdStockQty = TotProdStockQty + drDetail.pTotalQty;
                                             }
@@ -133,7 +133,7 @@ namespace BL.Main
                                         // quantity for any edited row, whatever its lot.
                                         if (drDetail.ModeForm == 1)// It means Edit Row
                                         {
-                                            if (drCurrent.PromotionUnit == 1)
+                                            if (drCurrent.PromotionUnit == '1')
                                             {
                                                 TotProdStockQty = TotProdStockQty + drDetail.pTotalQty;
                                             }
@@ -196,7 +196,7 @@ namespace BL.Main
                                                     // stock. The free units are then taken out of the
                                                     // stock quantity so that Qty + FreeQty equals the
                                                     // stock.
-                                                    FreeQty = Math.Round((int)(DQty / drCurrent.PromotionApplyQty) * drCurrent.PromotionApplyQty * (drCurrent.PromotionApplyQty / QtyMul), 4, MidpointRounding.AwayFromZero);
+                                                    FreeQty = Math.Round((int)(DQty / QtyMul) * drCurrent.PromotionApplyQty, 4, MidpointRounding.AwayFromZero);
 
                                                     DQty = TotProdStockQty;
                                                     drDetail.FreeQty = Math.Round((FreeQty / drCurrent.PromotionApplyQty) * drCurrent.PromotionQty, 4, MidpointRounding.AwayFromZero);
@@ -490,8 +490,8 @@ namespace BL.Main
                                     {
                                         // Free units scale with whole multiples of the slab,
                                         // truncated. With PromotionQty 1, slab 10 and quantity 25:
-                                        // int(1 * 2.5) = 2.
-                                        drFreeRow[0].Qty = (int)(drCurrent.PromotionQty * (QtyMul / TotSchemeQty));
+                                        // 1 * int(2.5) = 2.
+                                        drFreeRow[0].Qty = drCurrent.PromotionQty * (int)(QtyMul / TotSchemeQty);
                                     }
                                     else
                                     {
@@ -505,8 +505,8 @@ namespace BL.Main
                                     {
                                         // Same scaling as for the charged quantity, applied to the
                                         // free quantity. With PromotionQty 2, slab 5 and quantity
-                                        // 12: int(2 * 2.4) = 4.
-                                        drFreeRow[0].FreeQty = (int)(drCurrent.PromotionQty * (QtyMul / TotSchemeQty));
+                                        // 12: 2 * int(2.4) = 4.
+                                        drFreeRow[0].FreeQty = drCurrent.PromotionQty * (int)(QtyMul / TotSchemeQty);
                                     }
                                     else
                                     {
