@@ -611,7 +611,7 @@ namespace BL.Main
                             // Each packed product's quantity is rounded to 4 decimals, away from
                             // zero, before summing, so the sum does not pick up more precision
                             // than that.
-                            CurSum += Math.Round((decimal)dsInvoice.Detail.ComputeSum("TotQty", "FKProdID = " + drRow.PKProdID), 4, MidpointRounding.AwayFromZero);
+                            CurSum += Math.Round((decimal)dsInvoice.Detail.ComputeSum("TotQty", "FKProdID = " + drRow.PKProdID + " And ModeForm <>2"), 4, MidpointRounding.AwayFromZero);
 
                         }
                         foreach (drPacking drRow in drArray)
