@@ -41,18 +41,17 @@ namespace BL.Main
             GetUniqueDataSP = "uspQueryGet";
         }
         /// <summary>
-        /// Loads one query step by key and then replaces its Connection value with the result of
-        /// SystemClass.General.Encrypt, so after loading, Connection holds the encrypted form
-        /// rather than the stored value.
+        /// Loads one query step by key and then fills EncConnection with the result of
+        /// SystemClass.General.Encrypt, so after loading, Connection keeps the stored value.
         /// </summary>
         public override void blGetUniqueData(long nUID)
         {
             base.blGetUniqueData(nUID);
-            // Skips the replacement when the key matched no row, so an unknown key leaves the
+            // Skips the fill when the key matched no row, so an unknown key leaves the
             // table empty and raises no error.
             if (dsQuery.QueryStep_Mas.Count > 0)
             {
-                dsQuery.QueryStep_Mas[0].Connection = SystemClass.General.Encrypt(dsQuery.QueryStep_Mas[0].Connection);
+                dsQuery.QueryStep_Mas[0].EncConnection = SystemClass.General.Encrypt(dsQuery.QueryStep_Mas[0].Connection);
             }
         }
 
