@@ -310,7 +310,7 @@ namespace BL.Main
         }
         public DataSet blGetSeriesList(string Transaction, string FKLocationID, object FilterGenerateNo,long FKCustomerID)
         {
-            return blGetSeriesList(Transaction, FKLocationID, FilterGenerateNo, 0, 'B', "");
+            return blGetSeriesList(Transaction, FKLocationID, FilterGenerateNo, FKCustomerID, 'B', "");
         }
         public DataSet blGetSeriesList(string Transaction, string FKLocationID, object FilterGenerateNo, long FKCustomerID,char DocType,string RestrictedSeries)
         {
@@ -3302,7 +3302,8 @@ namespace BL.Main
                 swUnint.WriteLine("Net Use " + Port + ": /Delete");
                 swUnint.Close();
 
-                System.Diagnostics.Process.Start(SystemClass.General.gblstrExecutableDir + "\\NetUseDelete.Bat");
+                Process procDelete = System.Diagnostics.Process.Start(SystemClass.General.gblstrExecutableDir + "\\NetUseDelete.Bat");
+                if (procDelete != null) procDelete.WaitForExit();
 
                 string PrinterHost = dt.Rows[0][0].ToString();
                 string PrinterShare = dt.Rows[1][0].ToString();
