@@ -315,7 +315,7 @@ namespace BL.Main
                     SwilConvert.ToString(dsMaster.Tables[0].Rows[0]["Alias"]),PKIDColumn, SwilConvert.ToString(dsMaster.Tables[0].Rows[0]["PKID"])  };
                 if (objblGeneral.blCheckDuplicate(colNames).Length > 0)
                 {
-                    blSetErrorMessage(dsMessages, SystemClass.GlobalError.GetMessage("Unique", "Alias"),
+                    blSetErrorMessage(dsMessage, SystemClass.GlobalError.GetMessage("Unique", "Alias"),
                                             SwilConvert.ToString(dsMaster.Tables[0].Rows[0]["Alias"]));
                     Flag = 0;
                 }
