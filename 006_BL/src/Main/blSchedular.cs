@@ -75,13 +75,13 @@ namespace BL.Main
         {
             Char CoFlag = '0';
             long lnPkID = 0;
-            // Count is taken before the save and only the last row is examined afterwards; with an
-            // empty table, count - 1 is -1 and the indexer throws.
+            // Count is taken before the save and only the last row is examined afterwards; an
+            // empty table has no last row to examine.
             int count = dsAppointment.Appointments_Mas.Count;
 
             lnPkID = SystemClass.GlobalConnection.SetAddDataXML("uspAppointmentAddUpd", dsAppointment, lnPkID, CoFlag, "tblAppointment_Mas", false);
 
-            if (dsAppointment.Appointments_Mas[count - 1].ModeForm == (int)FormMode.Insert && dsAppointment.Appointments_Mas[count - 1].RowState != DataRowState.Deleted)
+            if (count > 0 && dsAppointment.Appointments_Mas[count - 1].RowState != DataRowState.Deleted && dsAppointment.Appointments_Mas[count - 1].ModeForm == (int)FormMode.Insert)
             {
                 dsAppointment.Appointments_Mas[count - 1].ModeForm = (int)FormMode.Update;
             }
@@ -99,7 +99,7 @@ namespace BL.Main
                 string[] strParameter = { "PKScheduleID" };
                 object[] objValue = { PKScheduleID };
 
-                SystemClass.GlobalConnection.ExecuteSPReturn("uspAppointmentDelete", "tblAppointment_Mas", strParameter, objValue);
+                bDel = SystemClass.GlobalConnection.ExecuteSPReturn("uspAppointmentDelete", "tblAppointment_Mas", strParameter, objValue);
             }
             catch (Exception ex)
             {
