@@ -202,7 +202,7 @@ namespace BL.Main
                                    // The remaining shortage fits in this lot, so the lot takes all
                                    // of it and the shortage is finished. For example, with a
                                    // shortage of 3 and 10 in the lot, the lot is left with 7.
-                                   if (System.Math.Abs(TotalQty) <= drLot.CurStockUnit2)
+                                   if (TotalQty < 0.0m && System.Math.Abs(TotalQty) <= drLot.CurStockUnit2)
                                    {
                                        drsalesInvoice.Qty = drsalesInvoice.QtyUnit == '2' ? TotalQty : TotalQty / drsalesInvoice.ProdConv1;
                                        CurrentStock = drLot.CurStockUnit2 - System.Math.Abs(TotalQty);
@@ -218,8 +218,8 @@ namespace BL.Main
                                        // covers the rest. If every lot is used up before then, the
                                        // source line stays as it is.
                                        drDetail.ModeForm = (int)SystemClass.General.DetailMode.Delete;
-                                       // After this, every later lot fails the check below because
-                                       // a zero total cannot be negative, so no more rows are
+                                       // After this, every later lot fails both checks because
+                                       // the total is no longer negative, so no more rows are
                                        // added.
                                        TotalQty = 0;
                                    }
@@ -386,11 +386,11 @@ namespace BL.Main
                         {
                             drUniqueId.Qty = Qty;
                             drUniqueId.FreeQty = count-Qty;
-                            // Both the free and paid remainders are cut by the full lot count
-                            // here, so later lots see Qty and FreeQty already reduced by this
+                            // The free remainder is cut by the units beyond Qty, and the paid
+                            // remainder is used up, so later lots see both reduced by this
                             // lot's units.
-                            FreeQty = FreeQty - count - Qty;
-                            Qty -= count;
+                            FreeQty = FreeQty - (count - Qty);
+                            Qty = 0;
                         }
                     }
                     
@@ -670,9 +670,9 @@ namespace BL.Main
 
                                     }
                                     else if (drPromotion.FreeQtyValue > 0)
-                                        drDetailsFooter[0].Qty = (int)(drPromotion.PromotionQty * (salesPromotionBillAmount / drPromotion.PromotionApplyAmt));
+                                        drDetailsFooter[0].Qty = (int)(drPromotion.PromotionQty * (salesPromotionGrpBillAmount / drPromotion.PromotionApplyAmt));
                                     else
-                                        drDetailsFooter[0].FreeQty = (int)(drPromotion.PromotionQty * (salesPromotionBillAmount / drPromotion.PromotionApplyAmt));
+                                        drDetailsFooter[0].FreeQty = (int)(drPromotion.PromotionQty * (salesPromotionGrpBillAmount / drPromotion.PromotionApplyAmt));
                                     break;
 
                                 case "Trade Discount (%)":
