@@ -389,10 +389,10 @@ namespace BL.Main
         }
 
         /// <summary>
-        /// Merges a sale line into the order-book lines. It first adds to a matching row in the
-        /// loaded order book, then to a matching row already in the target, and only then adds a
-        /// new row. The match is on location and product, plus batch and colour when order
-        /// generation is batch-wise.
+        /// Merges a sale line into the order-book lines. It copies a matching row from the loaded
+        /// order book when the target has none, else adds to a matching row already in the target,
+        /// and only then adds a new row. The match is on location and product, plus batch and
+        /// colour when order generation is batch-wise.
         /// </summary>
         bool SetOrderBook(drDetail dr, long SrNo, dsPurchase dsOrderBook, dsPurchase dsPurOrdBook)
         {
@@ -411,7 +411,7 @@ namespace BL.Main
                         drInvr = dsPurOrdBook.Detail.GetSelectedRows("FKLocationID= " + dr.FKLocationID + " And FKProdID = " + dr.FKProdID);
                     }
 
-                    if (drInvr.Length > 0)
+                    if (drInvr.Length > 0 && dsOrderBook.Detail.GetSelectedRows("FKLocationID = " + dr.FKLocationID + " And FKProdID = " + dr.FKProdID + (SystemClass.General.gblboolOrderGenBatchWise == true ? " And Batch = '" + dr.Batch + "' And Color = '" + dr.Color + "'" : "")).Length == 0)
                     {
                         drinv = drInvr[0];
                         // Only the first match is used. The copy added below carries the
