@@ -182,7 +182,7 @@ namespace BL.Main
                                 // three characters after it; the nine-character read has the same
                                 // length rule as the trade discount.
                                 decimal prevDiscount = SwilConvert.ToDecimal(drInvoice.DiscDtl.Substring(drInvoice.DiscDtl.IndexOf("SDR") + 3, 9));
-                                if (drInvoice.TradeDisc != prevDiscount) drInvoice.DiscDtl += "SRDM";
+                                if (drInvoice.SchemeDisc != prevDiscount) drInvoice.DiscDtl += "SRDM";
                             }
                         }
                         else
@@ -192,7 +192,7 @@ namespace BL.Main
                                 // This checks for "SD" after the "SDR" case is handled in the
                                 // other branch, because "SD" is also a substring of "SDR".
                                 decimal prevDiscount = SwilConvert.ToDecimal(drInvoice.DiscDtl.Substring(drInvoice.DiscDtl.IndexOf("SD") + 2, 9));
-                                if (drInvoice.TradeDisc != prevDiscount) drInvoice.DiscDtl += "SDM";
+                                if (drInvoice.SchemeDisc != prevDiscount) drInvoice.DiscDtl += "SDM";
                             }
                         }
 
@@ -203,7 +203,7 @@ namespace BL.Main
                             // This reads the nine characters after the "LD" marker the same way; a
                             // mismatch appends "LDM".
                             decimal prevDiscount = SwilConvert.ToDecimal(drInvoice.DiscDtl.Substring(drInvoice.DiscDtl.IndexOf("LD") + 2, 9));
-                            if (drInvoice.TradeDisc != prevDiscount) drInvoice.DiscDtl += "LDM";
+                            if (drInvoice.LotDisc != prevDiscount) drInvoice.DiscDtl += "LDM";
                         }
                         break;
                     case "SchemeDiscType":
