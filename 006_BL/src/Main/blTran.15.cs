@@ -108,7 +108,7 @@ namespace BL.Main
                 drTransPrint["DocumentNo"] = drTransPrint.Series + drTransPrint.EntryNo;
                 drTransPrint["TotalQty"] = SwilConvert.ToInt64(dsPrintData.Detail.Compute("Sum(TotalQty)", strFilterExpression));
                 drTransPrint["TotalItem"] = SwilConvert.ToInt64(dsPrintData.Detail.Compute("Count(SrNo)", strFilterExpression));
-                drTransPrint["TotalMRP"] = SwilConvert.ToInt64(dsPrintData.Detail.Compute("Sum(MRPAmount)", strFilterExpression));
+                drTransPrint["TotalMRP"] = SwilConvert.ToDecimal(dsPrintData.Detail.Compute("Sum(MRPAmount)", strFilterExpression));
                 drTransPrint["DATE_MODIFIED"] = DateTime.Now;
                 drTransPrint["TradeDiscAmt"] = drTransPrint.TradeDisc;
                 drTransPrint["SchemeDiscAmt"] = drTransPrint.SchemeDisc;
