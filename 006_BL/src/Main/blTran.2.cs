@@ -253,7 +253,7 @@ namespace BL.Main
                         if (dr.FKChallanID > 0)
                         {
                             drProdUnique.InTrnID = dr.FKChallanID;
-                            drProdUnique.InTrnSrNo = dr.SrNo;
+                            drProdUnique.InTrnSrNo = dr.ChallanSrNo;
 
                             drProdUnique.RefInTrnID = dr.ID;
                             drProdUnique.RefInTrnSrNo = dr.SrNo;
