@@ -108,11 +108,12 @@ namespace BL.Main
                 Object[] Values = { FKSeriesID, nUID };
                 result = SystemClass.GlobalConnection.ExecuteSPReturn(DeleteDataSP, TranTableName, Params, Values);
 
-                // The remark delete runs even when the procedure reported failure. The remark
+                // The remark delete runs only when the procedure reported success. The remark
                 // category comes from the "Tag" extended property on dsInvoice. If this call
                 // throws, the error is logged, but result keeps the value already returned by the
                 // delete.
-                objblRemarks.blDeleteRemark(FKSeriesID, nUID, SwilConvert.ToInt32(dsInvoice.ExtendedProperties["Tag"]));
+                if (result)
+                    objblRemarks.blDeleteRemark(FKSeriesID, nUID, SwilConvert.ToInt32(dsInvoice.ExtendedProperties["Tag"]));
 
 
             }
