@@ -651,7 +651,7 @@ namespace BL.Main
                     // auto-issue lookup returns only lots not offered yet.
                     if (filter != "")
                     {
-                        filter = filter + "'";
+                        filter = filter + ",";
                     }
                     foreach (drLot lotRow in dsLot.Tables[0].Rows)
                     {
