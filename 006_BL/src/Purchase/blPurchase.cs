@@ -608,7 +608,7 @@ namespace BL.Purchase
                 if (!gblboolRateInclusiveTax && temPSaleRate > SaleRateOnMRP)
                     temPSaleRate = SaleRateOnMRP;
                 else if (gblboolRateInclusiveTax && temPSaleRate > SaleRateOnMRP + VATAmt)
-                    temPSaleRate = SaleRateOnMRP;
+                    temPSaleRate = SaleRateOnMRP + VATAmt;
             }
 
             drInvoice.SaleTaxRate = SaleTaxRate;
@@ -1017,8 +1017,8 @@ namespace BL.Purchase
                     foreach (drDetail Row in dsInvoice.Detail.Rows)
                     {
                         blCalculateFreeProductAmt(Row);
-                        // The GRN pass reads CashDisc, while the invoice pass reads CashDiscAmt.
-                        decimal RealNetRate = blCalculateNetPurRate(Row, dsInvoice.Transaction[0].CashDisc, FreightAmt);
+                        // The GRN pass reads CashDiscAmt, as the invoice pass does.
+                        decimal RealNetRate = blCalculateNetPurRate(Row, dsInvoice.Transaction[0].CashDiscAmt, FreightAmt);
                         DataRow drNew = dtCostRate.NewRow();
                         drNew["FKProdID"] = Row.FKProdID;
                         drNew["FKLotID"] = Row.FKLotID;
@@ -1222,10 +1222,12 @@ namespace BL.Purchase
             decimal SalesTaxAmt = 0;
             decimal CostWithoutTaxAmt = 0;
             decimal TotalQty = 0;
-            // RateFactor and MRPFactor are not reset between rows, so a row without a factor
-            // prefix keeps the previous row's values.
+            // RateFactor and MRPFactor are reset for each row, so a row without a factor
+            // prefix uses 1 for both.
             foreach (drDetail dr in dsSalesRateUpd.Detail.Rows)
             {
+                RateFactor = 1;
+                MRPFactor = 1;
                 if (dr.Color.Length > 11 && dr.Color.Substring(0, 11) == "RateFactor:")
                 {
                     RateFactor = GeneralClass.SwilConvert.ToInt32(dr.Color.Substring(11, Math.Min(dr.Color.Length - 11, 9)));
