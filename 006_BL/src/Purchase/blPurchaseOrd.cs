@@ -362,6 +362,7 @@ namespace BL.Purchase
                 // Saves the last vendor's order, which the loop does not save.
                 if (((DataTable)dsInvoice.Detail).Rows.Count > 0 && (IsVandorWise == true) && lngOldVendor > 0)
                 {
+                    objblGeneral.blCalculateExpression(dsInvoice, "Detail",'P');
                     blSaveData(true);
                     blnNewInv = true;                    
                 }
