@@ -136,6 +136,10 @@ namespace  BL.Receivable
                 {
                     nTmp = GlobalConnection.SetAddDataXML("uspRcptHdrAddUpd", dsRcptHdr, nTmp, "tblRcptHdr_Trn");
                 }
+                else
+                {
+                    return 0;
+                }
                 
                 if ((nDevMode == SwilConvert.ToInt16(General.FormMode.View)) && SwilConvert.ToInt64(dsRcptHdr.Tables[0].Rows[0]["EntryNo"]) > 0)
                 {
@@ -340,6 +344,10 @@ namespace  BL.Receivable
                         if (nCashAmt > 0)
                         {
                             objblVoucher.VoucherEntry(ref dsRcpt, CashInHand, nCashAmt * -1, strNarr, FKLocationID);
+                        }
+                        if (nChequePostAmt > 0)
+                        {
+                            objblVoucher.VoucherEntry(ref dsRcpt, PostBankID, nChequePostAmt * -1, strNarr, FKLocationID);
                         }
                    
                     }
