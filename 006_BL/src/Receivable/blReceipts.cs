@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using GeneralClass;
 using SystemClass;
 using BL.CommonUI;
@@ -387,13 +388,16 @@ namespace BL.Receivable
                 }
                 if (drVouTotCheck.Length > 0)
                 {
-                    // Each row of another location posts the sums for its whole SeriesNo, so two
-                    // rows sharing a series post that series twice.
+                    // The first live row of another location for each SeriesNo posts the sums for
+                    // that whole series; later rows of the same series are skipped.
+                    List<string> lstPostedSeries = new List<string>();
                     foreach (drDetail drDetailTot in dsPayment.Detail.Rows)
                     {
                         long inLocationIDNew = drDetailTot.FKLocationID; 
-                        if (inLocationIDNew != inLocationID)
+                        if (inLocationIDNew != inLocationID && drDetailTot.ModeForm != (char)SystemClass.General.DetailMode.Delete &&
+                            !lstPostedSeries.Contains(drDetailTot["SeriesNo"].ToString()))
                         {
+                            lstPostedSeries.Add(drDetailTot["SeriesNo"].ToString());
                             PayRcptAmt = SwilConvert.ToDecimal(dsPayment.Detail.Compute(" Sum(PayRcptAmt)", "SeriesNo = '" + drDetailTot["SeriesNo"].ToString() + "' And ModeForm <> 2 "));
                             InterestAmt1 = SwilConvert.ToDecimal(dsPayment.Detail.Compute(" Sum(Interest)", "SeriesNo = '" + drDetailTot["SeriesNo"].ToString() + "' And ModeForm <> 2 "));
                             RebateAmt1 = SwilConvert.ToDecimal(dsPayment.Detail.Compute(" Sum(Rebate)", "SeriesNo = '" + drDetailTot["SeriesNo"].ToString() + "' And ModeForm <> 2 "));
