@@ -179,10 +179,11 @@ namespace BL.Sale
                 {
                     // This walks all rows but skips those at the receipt's location. Amounts are
                     // summed by SeriesNo, not by location.
+                    System.Collections.Generic.HashSet<string> hsPostedSeries = new System.Collections.Generic.HashSet<string>();
                     foreach (drDetail dr in dsTransactions.Detail.Rows)
                     {
                         lngRowLocationID = dr.FKLocationID;
-                        if (lngRowLocationID != lngLocationID)
+                        if (lngRowLocationID != lngLocationID && hsPostedSeries.Add(dr["SeriesNo"].ToString()))
                         {
                             dcOldDRAmt = GeneralClass.SwilConvert.ToDecimal(dsTransactions.Detail.Compute(" Sum(PayRcptAmt)",
                                                 "SeriesNo = '" + dr["SeriesNo"].ToString() + "' And ModeForm <> 2 "));
