@@ -249,7 +249,7 @@ namespace BL.Sale
                         }
                     }
                 }
-                else if (objblSalesOrder.dsInvoice.Detail.Rows.Count > 0)
+                else if (PKID > 0 && objblSalesOrder.dsInvoice.Detail.Rows.Count > 0)
                 {
                     if (PKID > 0)
                     {
@@ -314,7 +314,7 @@ namespace BL.Sale
                     if (gblboolRateInclusiveTax == false)
                         TaxBasedOn1 = BAmt - dr.SchemeDiscAmt - dr.TradeDiscAmt - dr.LotDisc;
                     else
-                        TaxBasedOn1 = BAmt - dr.SchemeDiscAmt - dr.TradeDiscAmt - dr.LotDisc * (100 / (100 + SwilConvert.ToDecimal(dr["TaxRate"])));
+                        TaxBasedOn1 = (BAmt - dr.SchemeDiscAmt - dr.TradeDiscAmt - dr.LotDisc) * (100 / (100 + SwilConvert.ToDecimal(dr["TaxRate"])));
 
                     TaxBasedOn1 -= dr.ICAmt;
                     if (dr.ExciseType != 'I')
