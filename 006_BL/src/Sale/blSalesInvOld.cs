@@ -1824,13 +1824,12 @@ namespace BL.Sale
                         {
                             foreach (DataRow drProd in drProdRows)
                             {
-                                drProd["ModeForm"] = 2;
                                 if (IsOrderBook && drProd.Table.Columns.Contains("OrderBookQty"))
                                 {
                                     decimal OrderQty = SwilConvert.ToDecimal(drProd["TotalQty"]);
                                     if (OrderQty > 0) drProd["OrderBookQty"] = SwilConvert.ToDecimal(drProd["TotalQty"]);
                                 }
-                                if (SwilConvert.ToInt32(dr0["ModeForm"]) == 0)
+                                if (SwilConvert.ToInt32(drProd["ModeForm"]) == 0)
                                 {
                                     drProd["ModeForm"] = 2;
                                 }
@@ -2286,7 +2285,7 @@ namespace BL.Sale
                 if (dsLot != null && dsLot.Tables.Count > 0)
                 {
 
-                    if (ExcludeLots != "") ExcludeLots = ExcludeLots + "'";
+                    if (ExcludeLots != "") ExcludeLots = ExcludeLots + ",";
 
                     foreach (DataRow dr in dsLot.Tables[0].Rows)
                     {
