@@ -70,6 +70,7 @@ namespace BL.Serv
             }
             catch (System.Exception ex)
             {
+                RetValue = 0;
                 SystemClass.GlobalError.ErrorHandling(3004, ex, true, ex.Message, "blAddUpdModelBasket");
             };
             return RetValue;
