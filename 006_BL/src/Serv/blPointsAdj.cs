@@ -45,13 +45,14 @@ namespace BL.Serv
             Int64 nReturnID = 0;
             try
             {
-                // The ID is read from the first Master row before saving. If the save throws, that
-                // ID is returned rather than 0. If the read itself fails, 0 is returned.
+                // The ID is read from the first Master row before saving. If the save throws, 0 is
+                // returned. If the read itself fails, 0 is returned.
                 nReturnID = SwilConvert.ToInt64(dsPointsAdj.Tables["Master"].Rows[0]["PKPointsAdjID"]);
                 nReturnID = SystemClass.GlobalConnection.SetAddDataXML("uspPointsAdjAddUpd", dsPointsAdj, nReturnID, "tblPointsAdj_Mas");
             }
             catch (Exception ex)
             {
+                nReturnID = 0;
                 SystemClass.GlobalError.ErrorHandling("NtSaveProper", ex, true, ex.Message, "blPointsAdj");
             }
             return nReturnID;
