@@ -66,7 +66,8 @@ namespace BL.Serv
             }
             catch(Exception ex)
             {
-                // Returns 0 on failure, or the key read before the save if only the save failed.
+                // Returns 0 on failure.
+                lintMainID = 0;
                 SystemClass.GlobalError.ErrorHandling(3004, ex, true, ex.Message, "blPriceUpdate");
             }
             return lintMainID;
