@@ -38,7 +38,7 @@ namespace BL.Utilities
         /// </summary>
         public bool blChangePostingAccUpd(int ChkBoxFlag, Char PartyName, Int64 PartyNameID, Int64 PostingAccID)
         {
-            bool blPostingAccUpd = true;
+            bool blPostingAccUpd = false;
             try
             {
                 string[] sParameterName = { "ChkBoxFlag","PartyName", "PartyNameID","PostingAccID" };
