@@ -48,9 +48,9 @@ namespace BL.Utilities
                 return false;
             }
             string Date = GeneralClass.SwilConvert.ToString(Response[4].ToString().Replace('\\', ' ').Replace("\"", ""));
-            // The first two digits are used as the year as they stand. For example "2512" gives
-            // year 25, month 12, and the date becomes 31 Dec of year 25.
-            Int16 Year = GeneralClass.SwilConvert.ToInt16(Date.Substring(0, 2));
+            // The first two digits are the year within the 2000s. For example "2512" gives
+            // year 2025, month 12, and the date becomes 31 Dec 2025.
+            Int16 Year = (Int16)(2000 + GeneralClass.SwilConvert.ToInt16(Date.Substring(0, 2)));
             Int16 Month = GeneralClass.SwilConvert.ToInt16(Date.Substring(2));
             // The card date is set to the last day of its month.
             int Dayofmonth = DateTime.DaysInMonth(Year, Month);
