@@ -47,8 +47,8 @@ namespace BL.Utilities
             return tempGet;
         }
         /// <summary>
-        /// The flag starts true and stays true if an exception is logged, so a failed call still
-        /// returns true.
+        /// The flag starts true and is set to false if an exception is logged, so a failed call
+        /// returns false.
         /// </summary>
         public bool blUpdateStatus(DataSet dsUpdate)
         {
@@ -60,11 +60,12 @@ namespace BL.Utilities
             catch (Exception ex)
             {
                 SystemClass.GlobalError.ErrorHandling("DataNtUpd", ex, true, ex.Message, "blUpdRateAtBranch__blUpdateStatus");
+                boolUpd = false;
             }
             return boolUpd;
         }
         /// <summary>
-        /// Like blUpdateStatus, this returns true after a logged exception.
+        /// Like blUpdateStatus, this returns false after a logged exception.
         /// </summary>
         public bool blUpdateLotRateAtBranch(DataSet dsUpdate)
         {
@@ -76,6 +77,7 @@ namespace BL.Utilities
             catch (Exception ex)
             {
                 SystemClass.GlobalError.ErrorHandling("DataNtUpd", ex, true, ex.Message, "blUpdRateAtBranch__blUpdateLotRateAtBranch");
+                boolUpd = false;
             }
             return boolUpd;
         }
