@@ -89,6 +89,7 @@ namespace BL.VAT_Forms
             {
                 SystemClass.GlobalError.ErrorHandling(SystemClass.EnumErrorSource.Exception, exp, true,
                     exp.Message, "blInputVATCredit_ValidData()");
+                blSetErrorMessage(dsMessages, exp.Message, "Input VAT Credit");
                 return dsMessages;
             }
             return dsMessages;
