@@ -168,7 +168,7 @@ namespace wsTrekkerWinServices
 		//*********************************************************************************************************
 		public string wsSalesCreditCheck(DataSet dsInvoice)
 		{
-			// An empty string is returned when the check throws, which callers cannot tell from a
+			// Exceptions from the check reach the caller, so an empty string always comes from a
 			// check that returned an empty string.
 			string EditableCriticals = "";
 			try
@@ -177,6 +177,7 @@ namespace wsTrekkerWinServices
 			}
 			catch
 			{
+				throw;
 			}
 			return EditableCriticals;
 		}
@@ -207,11 +208,12 @@ namespace wsTrekkerWinServices
 			string EditableCriticals = "";
 			try
 			{
-				// Same rule as the credit check: an exception leaves the empty string.
+				// Same rule as the credit check: an exception reaches the caller.
 				EditableCriticals = objSalesInv.blAdvanceAdjCheck(dsInvoice);
 			}
 			catch
 			{
+				throw;
 			}
 			return EditableCriticals;
 		}
