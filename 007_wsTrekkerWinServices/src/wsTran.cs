@@ -491,7 +491,8 @@ namespace wsTrekkerWinServices
 
         public string SetPrintFormatFileName(string TransactionName, long SeriesID, ref bool IsDotMatrix, ref Int16 NoOfCopies, ref Int16 PageLength)
         {
-            return SetPrintFormatFileName(TransactionName, SeriesID, ref IsDotMatrix, ref NoOfCopies, ref PageLength);
+            bool IsThermal = false;
+            return new blGeneral().SetPrintFormatFileName(TransactionName, SeriesID, ref IsDotMatrix, ref NoOfCopies, ref PageLength, ref IsThermal);
         }
 
         public void wsSetOrderData(DataTable dtOrder)
