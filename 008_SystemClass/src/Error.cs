@@ -266,14 +266,10 @@ namespace SystemClass
                 );
             
             sFilePath = General.gblstrExecutableDir + "\\errorlog.log";
-            // The log write and the dialog share one try. If the file cannot be appended, no
-            // dialog is shown. Any failure is swallowed, so this method never throws to its
-            // caller.
+            // The log write has its own try, so the dialog is still shown if the file cannot be
+            // appended. Any failure is swallowed, so this method never throws to its caller.
             try
             {
-                // AppendText creates errorlog.log in the executable directory if it is missing.
-                // Each call adds one block.
-                sw = System.IO.File.AppendText(sFilePath);
                 // This same text is both the log entry and the detail shown behind "View
                 // Detail..." and sent by "Send Error Report".
                 sMessage = "Date Time         :" + System.DateTime.Now + "\r\n" +
@@ -286,8 +282,17 @@ namespace SystemClass
                 // exMessage. Here that is the exception text, or ExceptionMessage when no
                 // exception was given.
                 exMessage = SException;
-                sw.WriteLine(sMessage);
-                sw.Close();
+                try
+                {
+                    // AppendText creates errorlog.log in the executable directory if it is missing.
+                    // Each call adds one block.
+                    sw = System.IO.File.AppendText(sFilePath);
+                    sw.WriteLine(sMessage);
+                    sw.Close();
+                }
+                catch
+                {
+                }
                 
                 if (ExpceptionShow == true)
                 {
@@ -345,7 +350,6 @@ namespace SystemClass
             sFilePath = General.gblstrExecutableDir + "\\errorlog.log";
             try
             {
-                sw = System.IO.File.AppendText(sFilePath);
                 sMessage = "Date Time         :" + System.DateTime.Now + "\r\n" +
                            "Exception         :" + SException + "\r\n" +
                            "Exception Message :" + ExceptionMessage + "\r\n" +
@@ -354,8 +358,15 @@ namespace SystemClass
                 exMessage = SException;
 
 
-                sw.WriteLine(sMessage);
-                sw.Close();
+                try
+                {
+                    sw = System.IO.File.AppendText(sFilePath);
+                    sw.WriteLine(sMessage);
+                    sw.Close();
+                }
+                catch
+                {
+                }
                 
                 if (ExpceptionShow == true)
                 {
