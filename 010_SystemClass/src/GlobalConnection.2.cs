@@ -73,7 +73,8 @@ namespace SystemClass
                 strValue = "";
                 OutParam = 0;
                 GlobalError.ErrorHandling("Exception", ex, true, ex.Message, "Problem occurred during execution.");
-                objTrans.Rollback();
+                if (objTrans != null)
+                    objTrans.Rollback();
             }
             finally
             {
@@ -142,7 +143,8 @@ namespace SystemClass
                 strValue = "";
                 OutParam = "";
                 GlobalError.ErrorHandling("Exception", ex, true, ex.Message, "Problem occurred during execution.");
-                objTrans.Rollback();
+                if (objTrans != null)
+                    objTrans.Rollback();
             }
             finally
             {
@@ -509,7 +511,8 @@ namespace SystemClass
                 catch (Exception ex)
                 {
                     GlobalError.ErrorHandling("NtSaveProper", ex, true, ex.Message, "Problem occurred during execution.");
-                    objTrans.Rollback();
+                    if (objTrans != null)
+                        objTrans.Rollback();
                     Result = false;
                 }
                 finally
@@ -521,7 +524,8 @@ namespace SystemClass
                     da.Dispose();
                 }
 
-                objTrans.Dispose();
+                if (objTrans != null)
+                    objTrans.Dispose();
 
                 // The web log here runs after both success and failure, with the same XML.
                 SetAddUpdateDataWeb(uspName, strXMLValue);
@@ -803,8 +807,8 @@ namespace SystemClass
                             // column and DATE_MODIFIED, with a non-null value in row 0, supplies
                             // the timestamp the form loaded. If no table qualifies, the stored
                             // value is compared with itself and the check passes. A qualifying
-                            // table with no rows throws here, and the outer catch then returns 0.
-                            if (dt.Columns.Contains(PriColName) && dt.Columns.Contains("DATE_MODIFIED") && dt.Rows[0]["DATE_MODIFIED"] != System.DBNull.Value)
+                            // table with no rows is skipped.
+                            if (dt.Columns.Contains(PriColName) && dt.Columns.Contains("DATE_MODIFIED") && dt.Rows.Count > 0 && dt.Rows[0]["DATE_MODIFIED"] != System.DBNull.Value)
                             {
                                 dtCurDate_Modified = SwilConvert.ToDateTime(dt.Rows[0]["DATE_MODIFIED"]);
                                 break;
@@ -943,7 +947,7 @@ namespace SystemClass
                         //For Checking By Multiuser
                         foreach (System.Data.DataTable dt in ds.Tables)
                         {
-                            if (dt.Columns.Contains(PriColName) && dt.Columns.Contains("DATE_MODIFIED") && dt.Rows[0]["DATE_MODIFIED"] != System.DBNull.Value)
+                            if (dt.Columns.Contains(PriColName) && dt.Columns.Contains("DATE_MODIFIED") && dt.Rows.Count > 0 && dt.Rows[0]["DATE_MODIFIED"] != System.DBNull.Value)
                             {
                                 dtCurDate_Modified = SwilConvert.ToDateTime(dt.Rows[0]["DATE_MODIFIED"]);
                                 break;
