@@ -232,6 +232,7 @@ namespace SystemClass
                     objRequest.Credentials = new NetworkCredential(gblDownloadSourceUserName, gblDownloadSourcePassword);
                     objRequest.Method = WebRequestMethods.Ftp.DeleteFile;
                     FtpWebResponse response = (FtpWebResponse)objRequest.GetResponse();
+                    response.Close();
                 }
             }
         }
@@ -300,6 +301,7 @@ namespace SystemClass
                 }
 
                 DateTime fileCreateDateCheck = response.LastModified;
+                response.Close();
 
                 if (fileCreateDateCheck < fileCreateDate)
                 {
@@ -891,7 +893,6 @@ namespace SystemClass
                 objOleDBCommand.Connection = objConn;
                 objConn.Open();
                 string s = dsExport.GetXml();
-                dsExport.WriteXml(Path);
                 objOleDBCommand.CommandText = "CREATE TABLE " + WorkSheetName + " ( [District ID] Varchar(50) , [District] Varchar(50), [State Name] Varchar(50))";
                 objOleDBCommand.ExecuteNonQuery();
                 foreach (DataRow dr in dsExport.Tables[0].Rows)
