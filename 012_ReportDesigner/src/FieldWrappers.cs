@@ -551,9 +551,9 @@ namespace ReportDesigner
         	}
         	set
         	{
-                // Setting None is ignored, so once a running sum is chosen it can only be switched
-                // to another mode here, not cleared.
-                if (value != RunningSumEnum.None) feld.RunningSum = value;
+                // Every mode, None included, is written through, so a running sum can be switched
+                // to another mode here or cleared.
+                feld.RunningSum = value;
         	}
 		}
 
