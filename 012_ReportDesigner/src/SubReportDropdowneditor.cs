@@ -77,8 +77,9 @@ namespace ReportDesigner
     }
 
     /// <summary>
-    /// Shows sub-report values as text: subReportNm while subReportFalg is 1 or nothing is
-    /// selected, otherwise the selected item's text.
+    /// Shows a sub-report value as its report name, and no sub-report as "(none)". Any other
+    /// value shows subReportNm while subReportFalg is 1 or nothing is selected, otherwise the
+    /// selected item's text.
     /// </summary>
     public class subreportconverter : StringConverter
     {
@@ -94,6 +95,14 @@ namespace ReportDesigner
 
         public override object ConvertTo(ITypeDescriptorContext ctx, System.Globalization.CultureInfo ci, object value, Type type)
         {
+            if (value == null)
+            {
+                return "(none)";
+            }
+            if (value is C1Report)
+            {
+                return ((C1Report)value).ReportName;
+            }
             if (SubReportDropdowneditor.Box.SelectedItem == null || frmReportDesigner.subReportFalg == 1)
             {
                 return frmReportDesigner.subReportNm;
