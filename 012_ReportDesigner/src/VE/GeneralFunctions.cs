@@ -91,7 +91,7 @@ namespace VE
                 dtrFld = GetDataTable(strQry);
 
                 if(blnRepo == true)
-                    dtrFld.Select("Visible = 'N'", "Category ASC");
+                    dtrFld = new DataView(dtrFld, "Visible = 'N'", "Category ASC", DataViewRowState.CurrentRows).ToTable();
 
                 if (BookingReport == "Y" && MainSHTableName == "MobileUsers" && blnRepo == false)
                 {
@@ -300,7 +300,8 @@ namespace VE
                 else
                     return "2011 - 12";
 
-            return null;
+            int intYear = (Today.Month >= 4) ? Today.Year : Today.Year - 1;
+            return intYear + " - " + ((intYear + 1) % 100).ToString("00");
 
         }
 
@@ -1039,8 +1040,8 @@ namespace VE
                    + "(SELECT REPLACE(BSYUT.stvehicle,'!2f','/')"
                    + "	FROM BSYUT WITH(NOLOCK)"
                    + "	WHERE"
-                   + "	BSYUT.Timestamp >= DATEADD(DD,-10, ('" + fnSqlEscape(stcolumn2) + "'))"
-                   + "	AND BSYUT.Timestamp <= '" + fnSqlEscape(stcolumn2) + "')"
+                   + "	BSYUT.Timestamp >= DATEADD(DD,-10, GETDATE())"
+                   + "	AND BSYUT.Timestamp <= GETDATE())"
 
                    + " AND (SELECT REPLACE(Jes_Jobno,'!2f','/') FROM Jesip WITH(NOLOCK) WHERE Jes_Code = st.stcode) IN "
                    + "	(SELECT REPLACE(Jes_Jobno,'!2f','/')"
