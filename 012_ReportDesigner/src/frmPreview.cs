@@ -72,6 +72,7 @@ namespace ReportDesigner
             this.rbntbtnShowgrid = rbntbtnShowgrid;
             this.rbnbtnTablerow = rbnbtnTablerow;
             this.fieldNames = fieldNames;
+            this.cboReportfields = cboReportfields;
             this.rbntbtnpotrait = rbntbtnpotrait;
             this.rbntbtnlandscape = rbntbtnlandscape;
             this.cCutReport = cCutReport;
@@ -383,10 +384,10 @@ namespace ReportDesigner
         void RecentFileClick(object sender, EventArgs e)
         {
             var mru = (string)((C1.Win.C1Ribbon.RibbonListItem)sender).Tag;
-            // openFlag is set before DiscardChangesOK, so a Yes answer saves to the current
-            // fileName without asking for a name. DoNew then resets openFlag to 0, and openfile
-            // sets it back to 1.
-            openFlag = 1;
+            // openFlag is set from fileName before DiscardChangesOK, so a Yes answer saves to the
+            // current fileName without asking, or asks for a name when there is none. DoNew then
+            // resets openFlag to 0, and openfile sets it back to 1.
+            openFlag = string.IsNullOrEmpty(fileName) ? 0 : 1;
             if (DiscardChangesOK())
             {
                 DoNew();
@@ -1166,7 +1167,7 @@ namespace ReportDesigner
                     // The preview opens at 100% with one continuous page, the hand tool, and no
                     // history to step through.
                     previewPane.PreviewPane.ZoomFactor = 1.0;
-                    rbntrbZoom.Value = 47;
+                    rbntrbZoom.Value = 100;
                     Zoomupdate(false);
                     rbntbtnZoom100.Pressed = true;
                     rbntbtnOnePage.Pressed = true;
