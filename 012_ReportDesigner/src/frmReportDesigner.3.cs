@@ -275,7 +275,7 @@ namespace ReportDesigner
                 }
                 else if (flag == "Date Created")
                 {
-                    field2.Calculated = true;
+                    field2.Calculated = false;
                     // The creation date is stored as literal text at design time, so it does not
                     // change when the report is printed later.
                     field2.Text = DateTime.Now.ToShortDateString();
@@ -288,7 +288,7 @@ namespace ReportDesigner
                 }
                 else if (flag == "Time Created")
                 {
-                    field2.Calculated = true;
+                    field2.Calculated = false;
                     // As with Date Created, the time is fixed at design time and not evaluated
                     // when the report prints.
                     field2.Text = DateTime.Now.ToShortTimeString();
