@@ -98,9 +98,9 @@ namespace ReportDesigner
                 // The file is named after the selected format, so opening the same format again
                 // overwrites the earlier temporary copy.
                 string path = SystemClass.General.gblstrExecutableDir + @"\SWILTemp\" + this.cboFormat.SelectedItem + ".xml";
-                // Written as ASCII, so characters outside that range are not kept in the temporary
+                // Written as UTF-8, so every character of the layout is kept in the temporary
                 // file.
-                File.WriteAllText(path, str, Encoding.ASCII);
+                File.WriteAllText(path, str, Encoding.UTF8);
                 this.OpenFile(path);
                 this.IsDBFormat = true;
                 // A freshly loaded layout starts with no unsaved changes.
@@ -267,7 +267,10 @@ namespace ReportDesigner
 
         private void listBox1_MouseDown(object sender, MouseEventArgs e)
         {
-            this.listBox1.DoDragDrop(this.listBox1.SelectedItem, DragDropEffects.Move);
+            if (this.listBox1.SelectedItem != null)
+            {
+                this.listBox1.DoDragDrop(this.listBox1.SelectedItem, DragDropEffects.Move);
+            }
         }
 
         /// <summary>
