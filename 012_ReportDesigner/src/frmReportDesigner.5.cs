@@ -409,18 +409,18 @@ namespace ReportDesigner
                             {
                                 strPrefix = "\"" + dr["Prefix"].ToString().Trim().Replace(SystemClass.General.QUOTESTR, Convert.ToString(SystemClass.General.gblcharSeprator)).Replace(Convert.ToString(General.gblcharSeprator), Convert.ToString(General.gblcharSeprator) + Convert.ToString(General.gblcharSeprator)).Replace(Convert.ToString(General.gblcharSeprator), General.QUOTESTR) + "\"+";
                                 strSuffix = "+" + "\"" + dr["Sufix"].ToString().Trim().Replace(SystemClass.General.QUOTESTR, Convert.ToString(SystemClass.General.gblcharSeprator)).Replace(Convert.ToString(General.gblcharSeprator), Convert.ToString(General.gblcharSeprator) + Convert.ToString(General.gblcharSeprator)).Replace(Convert.ToString(General.gblcharSeprator), General.QUOTESTR) + "\"";
-                                // With no variable, Text is the quoted prefix joined to the quoted
-                                // suffix. Calculated is cleared, so the loader shows the whole
-                                // Text as Prefix.
-                                drinsert["Text"] = strPrefix + strSuffix;
-                                drinsert["Calculated"] = "";
+                                // With no variable, Text is the quoted prefix, an empty quoted
+                                // variable and the quoted suffix, so the loader reads three parts.
+                                drinsert["Text"] = strPrefix + "\"\"" + strSuffix;
+                                drinsert["Calculated"] = "-1";
                             }
                             else if ((dr["Sufix"].ToString().Trim() != "" && dr["Prefix"].ToString().Trim() == "" && dr["Variables"].ToString().Trim() == ""))
                             {
-                                // A Text made only of a suffix is stored with no quoting and is
-                                // not calculated.
-                                drinsert["Text"] = " + + " + dr["Sufix"].ToString().Trim();
-                                drinsert["Calculated"] = "";
+                                // A Text made only of a suffix is stored with an empty quoted
+                                // prefix and variable, so the loader reads three parts.
+                                strSuffix = "+" + "\"" + dr["Sufix"].ToString().Trim().Replace(SystemClass.General.QUOTESTR, Convert.ToString(SystemClass.General.gblcharSeprator)).Replace(Convert.ToString(General.gblcharSeprator), Convert.ToString(General.gblcharSeprator) + Convert.ToString(General.gblcharSeprator)).Replace(Convert.ToString(General.gblcharSeprator), General.QUOTESTR) + "\"";
+                                drinsert["Text"] = "\"\"+\"\"" + strSuffix;
+                                drinsert["Calculated"] = "-1";
                             }
                             else if ((dr["Prefix"].ToString().Trim() != "" && dr["Sufix"].ToString().Trim() == "" && dr["Variables"].ToString().Trim() == ""))
                             {
@@ -475,6 +475,7 @@ namespace ReportDesigner
         #region Events
         private void dgDOS_BeforeDelete(object sender, C1.Win.C1TrueDBGrid.CancelEventArgs e)
         {
+            e.Cancel = true;
             GridRowDelete();
         }
 
