@@ -22,8 +22,8 @@ namespace ReportDesigner
         public static ListBox subreportName = new ListBox();
         public static bool saveUpdate = false;
         /// <summary>
-        /// Set to 0 when a sub-report is picked from the drop-down. subreportconverter shows
-        /// subReportNm while this is 1.
+        /// Set to 0 when a sub-report is picked from the drop-down. subreportconverter shows a
+        /// report's own name, and subReportNm only for another value while this is 1.
         /// </summary>
         public static int subReportFalg = 0;
 
@@ -223,11 +223,11 @@ namespace ReportDesigner
                  MaxFields_Id = Fields_IDs.Max();
 
                 this.dsDOS.Tables[0].Rows[RowIndex]["Field_Id"] = MaxFields_Id + 1;
-                // After InsertAt, dgDOS.Row is assumed to point at the new row, so its Fields_Id
-                // and Top are read back from that same row.
-                int FInd = GeneralClass.SwilConvert.ToInt32(this.dsDOS.Tables[0].Rows[dgDOS.Row]["Fields_Id"]);
+                // After InsertAt, the row that was current sits just below the new row, so its
+                // Fields_Id and Top are copied into the new row.
+                int FInd = GeneralClass.SwilConvert.ToInt32(this.dsDOS.Tables[0].Rows[RowIndex + 1]["Fields_Id"]);
                 this.dsDOS.Tables[0].Rows[RowIndex]["Fields_Id"] = FInd;
-                this.dsDOS.Tables[0].Rows[RowIndex]["Top"] = this.dsDOS.Tables[0].Rows[dgDOS.Row]["Top"];
+                this.dsDOS.Tables[0].Rows[RowIndex]["Top"] = this.dsDOS.Tables[0].Rows[RowIndex + 1]["Top"];
                 // Default size in twips: 270 high, 9300 wide, 180 from the left.
                 this.dsDOS.Tables[0].Rows[RowIndex]["Height"] = 270;
                 this.dsDOS.Tables[0].Rows[RowIndex]["Width"] = 9300;
@@ -252,7 +252,7 @@ namespace ReportDesigner
                 // Top plus its Height plus a 50-twip gap. For example, Top 500 and Height 270 give
                 // a next Top of 820. Only dsDOS is restacked; the Top values in dsTemp's Field
                 // rows keep their values.
-                for (int ii = dgDOS.Row; ii < this.dsDOS.Tables[0].Rows.Count; ii++)
+                for (int ii = Math.Max(dgDOS.Row, 1); ii < this.dsDOS.Tables[0].Rows.Count; ii++)
                 {
                     this.dsDOS.Tables[0].Rows[ii]["Top"] = GeneralClass.SwilConvert.ToDouble(this.dsDOS.Tables[0].Rows[ii - 1]["Top"]) + GeneralClass.SwilConvert.ToDouble(this.dsDOS.Tables[0].Rows[ii - 1]["Height"]) + 50;
                 }
