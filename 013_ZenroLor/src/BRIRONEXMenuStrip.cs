@@ -36,9 +36,9 @@ namespace ZenroLor
             this.TabIndex = TabIndex;
             this.ShowItemToolTips = true;
 
-            // Marks the strip as a top-level control so it can show on its own; this must come
+            // Keeps the strip a child control so it can sit on a form; this must come
             // after sizing and placement.
-            this.SetTopLevel(true);
+            this.SetTopLevel(false);
             this.KeyUp += new KeyEventHandler(BrironexMenuStrip_KeyUp);
 
         }
