@@ -48,20 +48,20 @@ namespace ZenroLor
             : base(new BrironexCheckBox())
         {
             BackColor = System.Drawing.Color.Transparent;
-            CheckedChanged += new MyEventHandlerCheckedChanged(BrironexCheckBoxHost_CheckedChanged);
+            ((BrironexCheckBox)Control).CheckedChanged += BrironexCheckBoxHost_CheckedChanged;
         }
 
         public BrironexCheckBoxHost(string Name, string Text, bool Visible, int TabIndex)
             : base(new BrironexCheckBox())
         {
             SetProperties(Name, Text, Visible, TabIndex);
-            CheckedChanged += new MyEventHandlerCheckedChanged(BrironexCheckBoxHost_CheckedChanged);
+            ((BrironexCheckBox)Control).CheckedChanged += BrironexCheckBoxHost_CheckedChanged;
         }
 
         public BrironexCheckBoxHost(string Name, string Text, bool Visible)
             : base(new BrironexCheckBox())
         {
-            CheckedChanged += new MyEventHandlerCheckedChanged(BrironexCheckBoxHost_CheckedChanged);
+            ((BrironexCheckBox)Control).CheckedChanged += BrironexCheckBoxHost_CheckedChanged;
             SetProperties(Name, Text, Visible, 0);
         }
 
@@ -74,13 +74,13 @@ namespace ZenroLor
         }
 
         /// <summary>
-        /// Always visible. Unlike the other constructors, this one adds no handler to
-        /// CheckedChanged.
+        /// Always visible.
         /// </summary>
         public BrironexCheckBoxHost(string Name, string Text, int TabIndex)
             : base(new BrironexCheckBox())
         {
             SetProperties(Name, Text, true, TabIndex);
+            ((BrironexCheckBox)Control).CheckedChanged += BrironexCheckBoxHost_CheckedChanged;
         }
 
         /// <summary>
