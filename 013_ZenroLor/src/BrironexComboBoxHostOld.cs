@@ -55,6 +55,8 @@ namespace ZenroLor
             {
                 ((ComboBoxRibbon)Control).CreateComboControl();
             }
+            ((ComboBoxRibbon)Control).ComboBox.BeforeOpen -= new CancelEventHandler(BrironexComboBox_BeforeOpen);
+            ((ComboBoxRibbon)Control).ComboBox.BeforeOpen += new CancelEventHandler(BrironexComboBox_BeforeOpen);
             this.Name = Name;
             this.Label = Label;
             this.LabelWidth = LabelWidth;
