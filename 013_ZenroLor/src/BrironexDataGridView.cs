@@ -239,7 +239,7 @@ namespace ZenroLor
                          Rows[ActiveRow].Selected = true;
                          this.CurrentCell = this.Rows[this.ActiveRow].Cells[varFieldName1];
                      }
-                     else
+                     else if (MasterID != 0)
                      {
                          // Falls back to the last row; with MasterID 0 this recursion selects the
                          // last row or stops.
