@@ -55,7 +55,7 @@ namespace ZenroLor
         }
                 
         /// <summary>
-        /// Pads day and month to two digits and prefixes the year with the first digit of the
+        /// Pads day and month to two digits and prefixes a short year with the first digit of the
         /// current year.
         /// </summary>
         private void Leave1(EventArgs e)
@@ -94,7 +94,7 @@ namespace ZenroLor
                     if (this.Text.Substring(6).Trim().Length < 4)
                         varYY = varTempYear + this.Text.Substring(6).Trim().PadLeft(3, '0');
                     else
-                        varYY = varTempYear + this.Text.Substring(7);
+                        varYY = this.Text.Substring(6).Trim();
                 }
 
                 this.Text = varDD + "/" + varMM + "/" + varYY;
@@ -146,7 +146,7 @@ namespace ZenroLor
                     if (this.Text.Substring(6).Trim().Length < 4)
                         varYY = varTempYear + this.Text.Substring(6).Trim().PadLeft(3, '0');
                     else
-                        varYY = varTempYear + this.Text.Substring(7);
+                        varYY = this.Text.Substring(6).Trim();
                 }
 
                 this.Text = varDD + "/" + varMM + "/" + varYY;
