@@ -74,7 +74,7 @@ namespace ZenroLor
                         }
                         else
                         {
-                            if (this.SelectionStart < this.Text.IndexOf('+') && Left > 1)
+                            if (this.SelectionStart <= this.Text.IndexOf('+') && Left > 1)
                             {
                                 return true;
                             }
