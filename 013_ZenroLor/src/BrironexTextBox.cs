@@ -393,6 +393,7 @@ namespace ZenroLor
                         {
                             this.Text = "0" + (DecimalPlace > 0 ? ".0".PadRight(DecimalPlace + 1, '0') : "");
                         }
+                        this.SelectAll();
                     }
                     // Rounding is only applied while the box lacks focus, so a value being typed
                     // is not rewritten under the caret.
@@ -461,11 +462,10 @@ namespace ZenroLor
 
         /// <summary>
         /// The source's DataSource must be a DataTable holding BindingColumn, or the cast or lookup
-        /// below throws after the binding is already added.
+        /// below throws before the binding is added.
         /// </summary>
         public void SetDataBinding(System.Windows.Forms.BindingSource BindingSource, string BindingColumn)
         {
-            this.DataBindings.Add(new System.Windows.Forms.Binding("Text", BindingSource, BindingColumn, false, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, ""));
             if (((DataTable)BindingSource.DataSource).Columns[BindingColumn].DataType == typeof(decimal))
             {
                 // IsNumeric runs before DecimalPlace is set, so its placeholder text uses the
@@ -473,6 +473,7 @@ namespace ZenroLor
                 IsNumeric = true;
                 DecimalPlace = 2;
             }
+            this.DataBindings.Add(new System.Windows.Forms.Binding("Text", BindingSource, BindingColumn, false, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, ""));
         }
 
         private System.ComponentModel.IContainer components = null;
