@@ -140,9 +140,8 @@ namespace Dravevo.Account
             // 950 add a 50 Dr row to assets.
             if (Math.Abs(TotLiabilitiesAmt) != Math.Abs(TotAssetsAmt))
             {
-                // The side is picked by comparing the signed totals, while the test above compares
-                // absolute values.
-                if (TotLiabilitiesAmt > TotAssetsAmt)
+                // The side is picked by comparing absolute values, like the test above.
+                if (Math.Abs(TotLiabilitiesAmt) > Math.Abs(TotAssetsAmt))
                 {
                     // The row only gets the columns assigned here. Every other column of the new
                     // row keeps its DataTable default.
@@ -150,21 +149,21 @@ namespace Dravevo.Account
 
                     drAssets["GroupLevel"] = 0;
                     drAssets["AccountGroup"] = "Difference in Last Year Balances";
-                    drAssets["AccGrpBalance"] = Math.Abs(TotLiabilitiesAmt - Math.Abs(TotAssetsAmt));
+                    drAssets["AccGrpBalance"] = Math.Abs(Math.Abs(TotLiabilitiesAmt) - Math.Abs(TotAssetsAmt));
                     drAssets["GrpAccFlag"] = "Grp0";
 
                     drAssets["GroupLevel"] = 0;
                     drAssets["AccountGroup"] = "Difference in Last Year Balances";
-                    drAssets["AccGrpBalance"] = Math.Abs(TotLiabilitiesAmt - Math.Abs(TotAssetsAmt));
+                    drAssets["AccGrpBalance"] = Math.Abs(Math.Abs(TotLiabilitiesAmt) - Math.Abs(TotAssetsAmt));
                     drAssets["GrpAccFlag"] = "Grp0";
 
                     drAssets["GrpAccName"] = "Difference in Last Year Balances";
-                    drAssets["GrpAccBalance"] = Math.Abs(TotLiabilitiesAmt - Math.Abs(TotAssetsAmt));
+                    drAssets["GrpAccBalance"] = Math.Abs(Math.Abs(TotLiabilitiesAmt) - Math.Abs(TotAssetsAmt));
                     drAssets["GrpAccBalType"] = "Dr";
                     dsBalSheet.Tables[1].Rows.Add(drAssets);
                     // Keeps the local running total in step with the added row. For example, 950 +
                     // |1000 - 950| = 1000.
-                    TotAssetsAmt = TotAssetsAmt + Math.Abs(TotLiabilitiesAmt - Math.Abs(TotAssetsAmt));
+                    TotAssetsAmt = TotAssetsAmt + Math.Abs(Math.Abs(TotLiabilitiesAmt) - Math.Abs(TotAssetsAmt));
                 }
                 else
                 {
@@ -172,16 +171,16 @@ namespace Dravevo.Account
 
                     drLiabilitiesDr["GroupLevel"] = 0;
                     drLiabilitiesDr["AccountGroup"] = "Difference in Last Year Balances";
-                    drLiabilitiesDr["AccGrpBalance"] = Math.Abs(TotLiabilitiesAmt - Math.Abs(TotAssetsAmt));
+                    drLiabilitiesDr["AccGrpBalance"] = Math.Abs(Math.Abs(TotLiabilitiesAmt) - Math.Abs(TotAssetsAmt));
                     drLiabilitiesDr["GrpAccFlag"] = "Grp0";
 
                     drLiabilitiesDr["GrpAccName"] = "Difference in Last Year Balances";
-                    drLiabilitiesDr["GrpAccBalance"] = Math.Abs(TotLiabilitiesAmt - Math.Abs(TotAssetsAmt));
+                    drLiabilitiesDr["GrpAccBalance"] = Math.Abs(Math.Abs(TotLiabilitiesAmt) - Math.Abs(TotAssetsAmt));
                     drLiabilitiesDr["GrpAccBalType"] = "Cr";
                     dsBalSheet.Tables[0].Rows.Add(drLiabilitiesDr);
                     // Mirror of the asset branch. Assets of 1000 against liabilities of 950 add a
                     // 50 Cr row, and the liability total becomes 1000.
-                    TotLiabilitiesAmt = TotLiabilitiesAmt + Math.Abs(TotLiabilitiesAmt - Math.Abs(TotAssetsAmt));
+                    TotLiabilitiesAmt = TotLiabilitiesAmt + Math.Abs(Math.Abs(TotLiabilitiesAmt) - Math.Abs(TotAssetsAmt));
                 }
                 // Runs only when the sides were unequal, after the difference row has already been
                 // added to the data.
@@ -500,8 +499,8 @@ namespace Dravevo.Account
 
         /// <summary>
         /// Opens the closing stock detail. Data is fetched again only when that dialog returns
-        /// true. Setdata only refills dsBalSheet and does not rebind the grids. The local Flag
-        /// hides the field of the same name.
+        /// true, and the grids are then bound to it again. The local Flag hides the field of the
+        /// same name.
         /// </summary>
         private void btnCloseingStock_Click(object sender, EventArgs e)
         {
@@ -511,6 +510,7 @@ namespace Dravevo.Account
             if (Flag == true)
             {
                 Setdata();
+                PostViewData();
             }
 
             // Enables double-click only when one location or none is registered.
@@ -1033,8 +1033,9 @@ namespace Dravevo.Account
                 dg.RemoveItem(i);
                 while (true)
                 {
-                    // No bounds check is made, so a group that ends at the last row runs off the
-                    // grid.
+                    // The loop also stops when it reaches the end of the grid.
+                    if (i >= dg.Rows.Count)
+                        break;
                     if (SwilConvert.ToInt32(dg.Rows[i]["GroupLevel"]) <= intGrpLevel && SwilConvert.ToInt32(dg.Rows[i]["GroupLevel"]) != -1)
                         break;
                     dg.RemoveItem(i);
