@@ -125,22 +125,22 @@ namespace Dravevo.Account
 
                     newRow["GroupLevel"] = 0;
                     newRow["AccountGroup"] = "Difference in Last Year Balances";
-                    newRow["AccGrpBalance"] = Math.Abs(TotalAmtAFL - Math.Abs(TotalAmtOFL));
+                    newRow["AccGrpBalance"] = Math.Abs(Math.Abs(TotalAmtAFL) - Math.Abs(TotalAmtOFL));
                     newRow["GrpAccFlag"] = "Grp0";
 
                     // These four assignments repeat the ones just above with the same values. Only
                     // the three columns that follow are new.
                     newRow["GroupLevel"] = 0;
                     newRow["AccountGroup"] = "Difference in Last Year Balances";
-                    newRow["AccGrpBalance"] = Math.Abs(TotalAmtAFL - Math.Abs(TotalAmtOFL));
+                    newRow["AccGrpBalance"] = Math.Abs(Math.Abs(TotalAmtAFL) - Math.Abs(TotalAmtOFL));
                     newRow["GrpAccFlag"] = "Grp0";
                     newRow["GrpAccName"] = "Difference in Last Year Balances";
-                    newRow["GrpAccBalance"] = Math.Abs(TotalAmtAFL - Math.Abs(TotalAmtOFL));
+                    newRow["GrpAccBalance"] = Math.Abs(Math.Abs(TotalAmtAFL) - Math.Abs(TotalAmtOFL));
                     newRow["GrpAccBalType"] = "Dr";
                     dsBalSheet.Tables[1].Rows.Add(newRow);
                     // The running total is brought level with the other side so that both totals
                     // match from here on.
-                    TotalAmtOFL = TotalAmtOFL + Math.Abs(TotalAmtAFL - Math.Abs(TotalAmtOFL));
+                    TotalAmtOFL = TotalAmtOFL + Math.Abs(Math.Abs(TotalAmtAFL) - Math.Abs(TotalAmtOFL));
                 }
                 else
                 {
@@ -150,13 +150,13 @@ namespace Dravevo.Account
 
                     newRow["GroupLevel"] = 0;
                     newRow["AccountGroup"] = "Difference in Last Year Balances";
-                    newRow["AccGrpBalance"] = Math.Abs(TotalAmtAFL - Math.Abs(TotalAmtOFL));
+                    newRow["AccGrpBalance"] = Math.Abs(Math.Abs(TotalAmtAFL) - Math.Abs(TotalAmtOFL));
                     newRow["GrpAccFlag"] = "Grp0";
                     newRow["GrpAccName"] = "Difference in Last Year Balances";
-                    newRow["GrpAccBalance"] = Math.Abs(TotalAmtAFL - Math.Abs(TotalAmtOFL));
+                    newRow["GrpAccBalance"] = Math.Abs(Math.Abs(TotalAmtAFL) - Math.Abs(TotalAmtOFL));
                     newRow["GrpAccBalType"] = "Cr";
                     dsBalSheet.Tables[0].Rows.Add(newRow);
-                    TotalAmtAFL = TotalAmtAFL + Math.Abs(TotalAmtAFL - Math.Abs(TotalAmtOFL));
+                    TotalAmtAFL = TotalAmtAFL + Math.Abs(Math.Abs(TotalAmtAFL) - Math.Abs(TotalAmtOFL));
                 }
 
                 // The difference dialog is shown only when a balancing row was added.
@@ -566,6 +566,7 @@ namespace Dravevo.Account
             if (value)
             {
                 Setdata();
+                PostViewData();
             }
             setGridColProperties(dgAssets, ReportName);
             setGridColProperties(dgLiabilities, ReportName);
