@@ -120,8 +120,12 @@ namespace Dravevo.Account
             strFrmDate = dtpFromDate.Value.ToString();
             strToDate = dtpToDate.Value.ToString();
 
-            // An account ID is only overwritten when a combo has a selection. Clearing a combo
-            // later does not reset its field to 0, so the last chosen account is still sent.
+            // Each account ID starts at 0 and is only overwritten when a combo has a selection,
+            // so a cleared combo sends no account.
+            cboOneAccountId = 0;
+            cboTwoAccountId = 0;
+            cboThreeAccountId = 0;
+            cboFourAccountId = 0;
             if (cboOne.SelectedIndex != -1)
             {
                 cboOneAccountId = GeneralClass.SwilConvert.ToInt64(cboOne.SelectedValue);
@@ -153,8 +157,7 @@ namespace Dravevo.Account
 
             dsRptData = objReport.wsGetVoucherAmt(strFrmDate, strToDate, cboOneAccountId, cboTwoAccountId, cboThreeAccountId, cboFourAccountId);
 
-            // When no rows come back the grid is left untouched, so it still shows the previous
-            // result.
+            // When no rows come back the grid is cleared.
             if (dsRptData.Tables.Count > 0 && dsRptData.Tables[0].Rows.Count > 0)
             {
                 fdgRpt.DataSource = dsRptData.Tables[0];
@@ -251,6 +254,10 @@ namespace Dravevo.Account
                 // Groups by EntryDate, using the same column list for both of the last two
                 // arguments.
                 GroupData(fdgRpt, strAggregate, "EntryDate", strColName, strColName, true);
+            }
+            else
+            {
+                fdgRpt.DataSource = null;
             }
         }
         #endregion
