@@ -165,7 +165,7 @@ namespace Dravevo.Account
             dgCostCenterDtl.UpdateData();
             // Stamp the line's SrNo so the row falls inside the footer and save filters.
             dgCostCenterDtl.Columns["SrNo"].Value = (drVoucher == null ? 1 : drVoucher.SrNo);
-            drCostCenterDtl drCostCenterDetail = dsVoucher.CostCenterDtl[dgCostCenterDtl.Row];
+            drCostCenterDtl drCostCenterDetail = (drCostCenterDtl)((DataRowView)((CurrencyManager)dgCostCenterDtl.BindingContext[dsVoucher, dsVoucher.CostCenterDtl.TableName]).List[dgCostCenterDtl.Row]).Row;
             Decimal Multiple = (GeneralClass.SwilConvert.ToString(dsVoucher.ExtendedProperties["TranAlias"]) == "PYMT" ? -1 : GeneralClass.SwilConvert.ToString(dsVoucher.ExtendedProperties["TranAlias"]) == "RCPT" ? 1 : (drVoucher == null ? 1 : (drVoucher.VoucherAmtCrDr == "Dr" ? -1 : 1)));
 
             switch (e.Column.DataColumn.DataField)
