@@ -12,8 +12,8 @@ namespace Dravevo.Account
     public partial class frmCounterClBal : BrironexForm
     {
         /// <summary>
-        /// Set to true by OK and to false by Cancel, so the caller can tell whether the closing
-        /// balance was submitted.
+        /// Set by OK to whether the save succeeded and to false by Cancel, so the caller can tell
+        /// whether the closing balance was submitted.
         /// </summary>
         public bool IsOK;
         wsLogin objwsLogin = new wsLogin();
@@ -50,15 +50,14 @@ namespace Dravevo.Account
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            IsOK = true;
             // Only the cash closing and collected amounts are saved; the cheque and card figures
             // are shown but not written back.
             SystemClass.General.gbldsCounterBal.Tables[0].Rows[0]["ClosingBal"] = SwilConvert.ToDecimal(txtClCash.Text);
             SystemClass.General.gbldsCounterBal.Tables[0].Rows[0]["CollectedAmt"] = SwilConvert.ToDecimal(txtSubCash.Text);
             SystemClass.General.gbldsCounterBal.AcceptChanges();
-            // The form stays open when the service returns zero or less, and IsOK is still true at
-            // that point.
+            // The form stays open when the service returns zero or less, and IsOK is then false.
             Int64 intRes = objwsLogin.wsSetCounterBalDtl(SystemClass.General.gbldsCounterBal);
+            IsOK = intRes > 0;
             if (intRes > 0)
             {
                 Close();
