@@ -7,7 +7,7 @@ namespace Dravevo.Account
     public partial class frmCounterOpBal : Dravevo.Custom_Controls.BrironexForm
     {
         wsTrekkerWinServices.wsLogin objwsLogin = new wsTrekkerWinServices.wsLogin();
-        public bool IsOK = true;
+        public bool IsOK = false;
         bool IsNormal = true;
         DataSet dsCounterOpBal = new DataSet();
         decimal ClBal = 0.0M;
@@ -82,7 +82,10 @@ namespace Dravevo.Account
                 dr["CollectedAmt"] = GeneralClass.SwilConvert.ToDecimal(txtSubmitAmt.Text);
                 SystemClass.General.gbldsCounterBal.AcceptChanges();
                 retValue = objwsLogin.wsSetCounterBalDtl(SystemClass.General.gbldsCounterBal);
-                retValue = SetOpBal(GeneralClass.SwilConvert.ToDecimal(txtClosingBal.Text));
+                if (retValue > 0)
+                {
+                    retValue = SetOpBal(GeneralClass.SwilConvert.ToDecimal(txtClosingBal.Text));
+                }
             }
             // If the service returns zero or less, the dialog stays open.
             if (retValue > 0)
