@@ -191,7 +191,7 @@ namespace Dravevo.Account
             {
                 if (fdgRpt.Cols[i].Name != "DraftMode")
                 {
-                    fdgRpt.Cols[i].AllowEditing = true;
+                    fdgRpt.Cols[i].AllowEditing = false;
                 }
             }
 
@@ -356,15 +356,22 @@ namespace Dravevo.Account
         private void OpenTransaction()
         {
             btnOpenTransaction.Enabled = false;
-            // This also guards a missing dataset or table.
-            if (fdgRpt.Row > fdgRpt.Rows.Fixed - 1 && dsVoucherList != null && dsVoucherList.Tables.Count > 0 && dsVoucherList.Tables[0].Rows.Count > 0)
+            try
             {
-                // Row - 1 maps grid row to table row. That holds only with one fixed row and the
-                // grid in table order.
-                UIGeneral.OpenFormFromMainPage(
-                       SwilConvert.ToString(dsVoucherList.Tables[0].Rows[fdgRpt.Row - 1]["TranAlias"])
-                     , SwilConvert.ToInt64(dsVoucherList.Tables[0].Rows[fdgRpt.Row - 1]["FKSeriesID"])
-                     , SwilConvert.ToInt64(dsVoucherList.Tables[0].Rows[fdgRpt.Row - 1]["PKVoucherID"]), 0, false);
+                // This also guards a missing dataset or table.
+                if (fdgRpt.Row > fdgRpt.Rows.Fixed - 1 && dsVoucherList != null && dsVoucherList.Tables.Count > 0 && dsVoucherList.Tables[0].Rows.Count > 0)
+                {
+                    // Keys are read from the grid columns, so they follow the row as shown even
+                    // after sorting.
+                    UIGeneral.OpenFormFromMainPage(
+                           SwilConvert.ToString(fdgRpt.Cols["TranAlias"][fdgRpt.Row])
+                         , SwilConvert.ToInt64(fdgRpt.Cols["FKSeriesID"][fdgRpt.Row])
+                         , SwilConvert.ToInt64(fdgRpt.Cols["PKVoucherID"][fdgRpt.Row]), 0, false);
+                }
+            }
+            catch (Exception ex)
+            {
+                SystemClass.GlobalError.ErrorHandling("Exception", ex, true, ex.Message, "frmInvVoucherList_OpenTransaction");
             }
             btnOpenTransaction.Enabled = true;
         }
