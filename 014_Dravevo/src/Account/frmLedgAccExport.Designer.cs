@@ -395,6 +395,7 @@ namespace Dravevo.Account
                             LicTable.Columns.Add("IssueDate",typeof(DateTime));
                             LicTable.Columns.Add("ValidTill",typeof(DateTime));
                             LicTable.Columns.Add("ModeForm",typeof(long));
+                            bool blnAllSaved = true;
 
                             foreach (System.Data.DataRow drRow in dsLedger.Tables[0].Rows)
                             {   
@@ -437,6 +438,7 @@ namespace Dravevo.Account
                                     }
                                      dsExport.AcceptChanges();
                                     blnSuccess = objLedger.wsSetAdUpLedgerExl(dsExport);
+                                    if (!blnSuccess) { blnAllSaved = false; }
                                 }
                                 else
                                 {
@@ -444,7 +446,7 @@ namespace Dravevo.Account
                                 }
                             }
 
-                            if (blnSuccess)
+                            if (blnSuccess && blnAllSaved)
                             {
                                 SystemClass.GlobalError.Show("ImpSucc", "Ledger Account Export ", MessageBoxButtons.OK);
                             }
