@@ -309,22 +309,22 @@ namespace Dravevo.Account
                 //Account Detail
                 if (GeneralClass.SwilConvert.ToInt64(cboAccount.SelectedValue) == 0)
                 {
-                    // No account is chosen, so the filter is cleared and mode 'A' asks for every
-                    // account's totals. PKAccountID is passed as it stands and is zero unless a
+                    // No account is chosen, so mode 'A' asks for the totals of the accounts picked
+                    // through Select Account. PKAccountID is passed as it stands and is zero unless a
                     // constructor set it.
-                    FilterAccount = null;
                     dsLedgerDisplay = objReport.wsAccLedgerDisplay(PKAccountID, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Date,
                                                             FilterAccount, BetweenDate, GeneralClass.SwilConvert.ToInt64(cboLocation.SelectedValue), chkZeroBalance.Checked, 'A');
                 }
                 else
                 {
-                    // With a specific account chosen, the filter is rebuilt from the combo's value
-                    // and the request is sent with mode 'V', so the summary screen returns that
-                    // account's voucher lines rather than the all-accounts list.
-                    FilterAccount = "<NewDataSet> <Table1> <PKID>" + cboAccount.SelectedValue + "</PKID>  </Table1></NewDataSet>";
+                    // With a specific account chosen, the filter is built from the combo's value,
+                    // leaving the Select Account choice in FilterAccount, and the request is sent
+                    // with mode 'V', so the summary screen returns that account's voucher lines
+                    // rather than the all-accounts list.
+                    string AccountFilter = "<NewDataSet> <Table1> <PKID>" + cboAccount.SelectedValue + "</PKID>  </Table1></NewDataSet>";
 
                     dsLedgerDisplay = objReport.wsAccLedgerDisplay(GeneralClass.SwilConvert.ToInt64(cboAccount.SelectedValue), GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, 
-                        GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Date, FilterAccount, BetweenDate, GeneralClass.SwilConvert.ToInt64(cboLocation.SelectedValue), chkZeroBalance.Checked, 'V');
+                        GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Date, AccountFilter, BetweenDate, GeneralClass.SwilConvert.ToInt64(cboLocation.SelectedValue), chkZeroBalance.Checked, 'V');
 
                 }
                 
@@ -383,7 +383,10 @@ namespace Dravevo.Account
         {
             // The clicked row is read through its bound DataRowView, so this relies on the grid
             // still being bound to dsLedgerDisplay's first table.
-            DataRow dr = (this.fdgRpt.Rows[this.fdgRpt.Row].DataSource as DataRowView).Row;
+            DataRowView drv = this.fdgRpt.Rows[this.fdgRpt.Row].DataSource as DataRowView;
+            if (drv == null)
+                return;
+            DataRow dr = drv.Row;
 
             if (this.cboDetail.SelectedIndex == cboDetail.Items.IndexOf("Month Wise"))
             {
