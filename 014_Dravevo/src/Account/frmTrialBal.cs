@@ -1173,7 +1173,7 @@ namespace Dravevo.Account
                                     if (ds.Tables[0].Columns.Contains("GrpAccID") && curRow["GrpAccID"] != DBNull.Value) //* KpSwilAccount form
                                     {
                                         //LedgerDisplay form---*
-                                        Dravevo.Reports.frmLedgerDisplayRpt objLReport = new Dravevo.Reports.frmLedgerDisplayRpt(Convert.ToInt64(curRow["GrpAccID"]), curRow["Account"].ToString(), Convert.ToDateTime(this.dtpFromDate.Value), Convert.ToDateTime(this.dtpToDate.Value), true, true, SwilConvert.ToInt64(cboLocation.SelectedValue), null, SwilConvert.ToInt64(curRow["PKAccGrpID"]), IsConsolidated);
+                                        Dravevo.Reports.frmLedgerDisplayRpt objLReport = new Dravevo.Reports.frmLedgerDisplayRpt(Convert.ToInt64(curRow["GrpAccID"]), curRow["Account"].ToString(), Convert.ToDateTime(this.dtpFromDate.Value), Convert.ToDateTime(this.dtpToDate.Value), true, true, SwilConvert.ToInt64(cboLocation.SelectedValue), null, SwilConvert.ToInt64(curRow["PKBranchID"]), IsConsolidated);
                                         objLReport.MdiParent = this.MdiParent;
                                         objLReport.Show();
                                         fdgRpt.Row = -1;
