@@ -450,10 +450,9 @@ namespace Dravevo.Base
             DataSet dsExport = new DataSet();
             try
             {
-                // IsSubclassOf is false for a plain DataSet, so only derived (typed) DataSets take
-                // this branch. A plain DataSet source falls to the DataTable cast and throws into
-                // the catch.
-                if (dgToExport.DataSource.GetType().IsSubclassOf(typeof(DataSet)) == true)
+                // Both plain and derived (typed) DataSets take this branch. Any other source is
+                // cast to DataTable.
+                if (dgToExport.DataSource is DataSet)
                 {
                     // The DataSet branch takes the table named by DataMember. Copy is used so the
                     // export holds a snapshot and not the live table the grid is bound to.
@@ -939,9 +938,9 @@ namespace Dravevo.Base
                     {
                         strText = fil.FileName;
 
-                        // The same subclass test as the export, so the same rule applies here: a
-                        // plain DataSet source is cast to DataTable and fails.
-                        if (dgToImport.DataSource.GetType().IsSubclassOf(typeof(DataSet)) == true)
+                        // The same DataSet test as the export, so plain and typed DataSet sources
+                        // both take the DataSet branch.
+                        if (dgToImport.DataSource is DataSet)
                         {
                             // Clone copies only the schema, with no rows, so the file's rows land
                             // in an empty table shaped like the grid's data.
@@ -959,7 +958,7 @@ namespace Dravevo.Base
                         {
                             // Merge has the same key rule as the clipboard import: keyed rows are
                             // replaced and unkeyed rows are appended.
-                            if (dgToImport.DataSource.GetType().IsSubclassOf(typeof(DataSet)) == true)
+                            if (dgToImport.DataSource is DataSet)
                             {
                                 ((DataSet)dgToImport.DataSource).Tables[dgToImport.DataMember].Merge(dsTemp.Tables[0]);
                             }
@@ -998,7 +997,7 @@ namespace Dravevo.Base
                 DataSet dsTemp = new DataSet();
                 try
                 {
-                    if (dgToImport.DataSource.GetType().IsSubclassOf(typeof(DataSet)) == true)
+                    if (dgToImport.DataSource is DataSet)
                     {
                         dsTemp.Tables.Add(((DataSet)dgToImport.DataSource).Tables[dgToImport.DataMember].Clone());
                     }
@@ -1018,7 +1017,7 @@ namespace Dravevo.Base
                     // Merge matches rows on the primary key when the target has one, so rows
                     // already present are overwritten and the rest are appended. With no key every
                     // row is appended, and pasting twice adds the rows twice.
-                    if (dgToImport.DataSource.GetType().IsSubclassOf(typeof(DataSet)) == true)
+                    if (dgToImport.DataSource is DataSet)
                     {
                         ((DataSet)dgToImport.DataSource).Tables[dgToImport.DataMember].Merge(dsTemp.Tables[0]);
                     }
