@@ -867,9 +867,9 @@ namespace Dravevo.Base
 
                 // The company and branch header is added only once, so repeat prints reuse the
                 // table already added. dsGetData must not be null on this path.
+                dsHeader.Tables[0].TableName = "ReportHeader";
                 if (!dsGetData.Tables.Contains("ReportHeader"))
                 {
-                    dsHeader.Tables[0].TableName = "ReportHeader";
                     //add ReportHeader datatable for set Common Company and Branch Details
                     dsGetData.Tables.Add(dsHeader.Tables[0].Copy());
                 }
