@@ -17,6 +17,7 @@ namespace Dravevo.Base
 
         private int RowNo;
         private Int64 PKID;
+        private bool OrigIsAllProduct;
         private wsTrekkerWinServices.wsStockLocation wsobjStLoc;
         private Dravevo.Inventory.frmStockLocation ParentTran;
         private Dravevo.User_Controls.ucLocProduct ucLocProduct;
@@ -130,6 +131,7 @@ namespace Dravevo.Base
             this.CreateControls();
             this.ucLocProduct.ParentTran = this;
             this.ucLocProduct.SetFormLoad();
+            this.OrigIsAllProduct = this.dsStockLocationList.Loc_Mas[this.RowNo].IsAllProduct;
             this.chkAllProduct.Checked = this.dsStockLocationList.Loc_Mas[this.RowNo].IsAllProduct;
             this.btnProduct.Enabled = !(this.chkAllProduct.Checked);
         }
@@ -164,10 +166,8 @@ namespace Dravevo.Base
                             drNewProdLoc_Lnk.FKLocationID = this.PKID;
                             drNewProdLoc_Lnk.ModeForm = 0;
                             this.dsStockLocationList.ProdLoc_Lnk.Rows.Add(drNewProdLoc_Lnk);
-                            // AcceptChanges here makes the new row part of the baseline, so
-                            // Cancel's RejectChanges does not remove products added from the
-                            // filter.
-                            this.dsStockLocationList.ProdLoc_Lnk.AcceptChanges();
+                            // The new row stays pending, so Cancel's RejectChanges removes
+                            // products added from the filter.
                         }
                     }
                 }
@@ -206,9 +206,10 @@ namespace Dravevo.Base
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
-            // Only ProdLoc_Lnk is rolled back; the IsAllProduct flag set on Loc_Mas by the check
-            // box stays as changed.
+            // ProdLoc_Lnk is rolled back and the IsAllProduct flag on Loc_Mas is restored to the
+            // value it had when the dialog opened.
             this.dsStockLocationList.ProdLoc_Lnk.RejectChanges();
+            this.dsStockLocationList.Loc_Mas[this.RowNo].IsAllProduct = this.OrigIsAllProduct;
             this.Close();
         }
 
