@@ -325,9 +325,9 @@ namespace Dravevo.Base
             }
             catch (Exception exc)
             {
-                // An exception is reported, and Valid is then returned with whatever value it had
-                // reached.
+                // An exception is reported, and the check then fails so Save does not go ahead.
                 SystemClass.GlobalError.ErrorHandling("NtValid", exc, true, exc.Message, "frmSalaryStructure_IsDuplicateHead");
+                Valid = false;
                 return Valid;
             }
         }
