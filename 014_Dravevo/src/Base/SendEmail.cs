@@ -108,6 +108,10 @@ namespace Dravevo.Base
 
         public static void ClearAttachment()
         {
+            foreach (Attachment oAttach in objMail.Attachments)
+            {
+                oAttach.Dispose();
+            }
             objMail.Attachments.Clear();
         }
     }
