@@ -62,11 +62,11 @@ namespace Dravevo.Base
 
             // GetResponse throws WebException on error status codes, so a refused request shows no
             // message box.
-            System.Net.HttpWebResponse webResp =
-                        (System.Net.HttpWebResponse)webReq.GetResponse();
+            using (System.Net.HttpWebResponse webResp =
+                        (System.Net.HttpWebResponse)webReq.GetResponse())
 
-            System.IO.StreamReader reader =
-                    new System.IO.StreamReader(webResp.GetResponseStream());
+            using (System.IO.StreamReader reader =
+                    new System.IO.StreamReader(webResp.GetResponseStream()))
             SystemClass.GlobalError.Show(reader.ReadToEnd(), "Send RALBETO");
         }
         
@@ -80,11 +80,11 @@ namespace Dravevo.Base
             System.Net.HttpWebRequest webReq =
                 (System.Net.HttpWebRequest)System.Net.WebRequest.Create(x);
 
-            System.Net.HttpWebResponse webResp =
-                        (System.Net.HttpWebResponse)webReq.GetResponse();
+            using (System.Net.HttpWebResponse webResp =
+                        (System.Net.HttpWebResponse)webReq.GetResponse())
 
-            System.IO.StreamReader reader =
-                    new System.IO.StreamReader(webResp.GetResponseStream());
+            using (System.IO.StreamReader reader =
+                    new System.IO.StreamReader(webResp.GetResponseStream()))
             SystemClass.GlobalError.Show(reader.ReadToEnd(), "Send RALBETO");
 
         }
