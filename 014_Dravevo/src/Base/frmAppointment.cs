@@ -104,7 +104,7 @@ namespace Dravevo.Base
                 // Round-tripping through the short date string drops the time of day, so the range
                 // starts at midnight.
                 FromDate = SwilConvert.ToDateTime(DateTime.Now.ToShortDateString());
-                ToDate =SwilConvert.ToDateTime(FromDate).AddDays(6);
+                ToDate =SwilConvert.ToDateTime(FromDate).AddDays(7);
             }                                   
             SetLoad(FromDate, ToDate);
         }
@@ -123,9 +123,9 @@ namespace Dravevo.Base
         }
         private void frmAppointment_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Closing while the form holds focus only minimizes it. The close goes through only
-            // when focus is elsewhere.
-            if (this.ContainsFocus)
+            // A user close while the form holds focus only minimizes it. Other closes, and user
+            // closes when focus is elsewhere, go through.
+            if (this.ContainsFocus && e.CloseReason == CloseReason.UserClosing)
             {
                 e.Cancel = true;
                 this.WindowState = FormWindowState.Minimized;
