@@ -313,7 +313,7 @@ namespace Dravevo.Base
             if (ValidData())
             {
                 // Warnings do not block the save. They are shown, and the save continues.
-                if (dsMessages.Warnings.Count > 0)
+                if (dsMessages != null && dsMessages.Warnings.Count > 0)
                 {
                     frmMsg = new frmDetailGridmsg();
                     if (dsMessages.Warnings.Rows.Count > 0)
