@@ -468,7 +468,6 @@ namespace Dravevo.Base
         {
             Dravevo.CommonUI.frmHelp frmhlp = new Dravevo.CommonUI.frmHelp();
             frmhlp.Show();
-            frmhlp.Dispose();
         }
         #endregion
 
