@@ -204,7 +204,7 @@ namespace Dravevo.Base
                                 BasePrintOption();
                                 e.Handled = true;
                             }
-                            else if (!e.Shift && e.Alt && e.Control && e.KeyCode == Keys.P && this.rbtnPrintOptions != null && this.rbtnPrintUnSave.Enabled && this.rbtnPrintUnSave.Visible)
+                            else if (!e.Shift && e.Alt && e.Control && e.KeyCode == Keys.P && this.rbtnPrintUnSave != null && this.rbtnPrintUnSave.Enabled && this.rbtnPrintUnSave.Visible)
                             {
                                 PrintUnSaveData();
                                 e.Handled = true;
