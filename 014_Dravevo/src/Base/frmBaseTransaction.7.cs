@@ -581,9 +581,10 @@ namespace Dravevo.Base
             catch(Exception ex)
             {
                 SystemClass.GlobalError.ErrorHandling("NtConReqField", ex, true, "Format not Contain Required Fields", "SetPrint");
-                // Closing here assumes objReport was created. An exception from the constructor
-                // would leave it null, and this call would then throw.
-                objReport.Close();
+                // Closing is skipped when objReport was never created, as when the constructor
+                // throws and leaves it null.
+                if (objReport != null)
+                    objReport.Close();
             }
         }
         public virtual void SetPrintData(bool IsPrintPreview,string AttachmentType)
