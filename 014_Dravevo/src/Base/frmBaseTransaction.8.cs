@@ -625,6 +625,7 @@ namespace Dravevo.Base
 
                         // The exported file is deleted after either upload path.
                         File.Delete(AttachmentFile);
+                        AttachmentFile = "";
                     }
                 }
             }
@@ -721,6 +722,7 @@ namespace Dravevo.Base
                             // The mail address is chosen in this order: the schedule's own
                             // EmailID, then the list receiver's Email, then the document's EMail
                             // when the schedule does not use a list.
+                            mailID = "";
                             if (GeneralClass.SwilConvert.ToBoolean(drSchedule["ToGiveMailID"]) && GeneralClass.SwilConvert.ToString(drSchedule["EmailID"]) != "")
                             {
                                 mailID = GeneralClass.SwilConvert.ToString(drSchedule["EmailID"]);
@@ -760,7 +762,7 @@ namespace Dravevo.Base
                             string partymobileNo;
                             if (sendToList)
                             {
-                                partymobileNo = GeneralClass.SwilConvert.ToString(drReceiver[0]["Phone2"]);
+                                partymobileNo = drReceiver.Length > 0 ? GeneralClass.SwilConvert.ToString(drReceiver[0]["Phone2"]) : "";
                             }
                             else
                             {
@@ -781,7 +783,7 @@ namespace Dravevo.Base
         {
             frmMail objMail;
             // Whether AttachmentFile is set decides whether the mail form gets an attachment.
-            if (AttachmentFile != "")
+            if (!string.IsNullOrEmpty(AttachmentFile))
             {
                 objMail = new frmMail(ScheduleID, reciverTo, messageDetail, AttachmentFile, true, PartyID, PartyFlag);
             }
