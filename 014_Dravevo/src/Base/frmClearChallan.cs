@@ -282,7 +282,7 @@ namespace Dravevo.Base
 
                             long lProdID = GeneralClass.SwilConvert.ToInt64(dsList.InvList[dgChallanDtl.Row]["FKProdID"]);
                             long lLotID = GeneralClass.SwilConvert.ToInt64(dsList.InvList[dgChallanDtl.Row]["FKLotID"]);
-                            long lFinTypeID = objwsGeneral.wsSeriesSelect(GeneralClass.SwilConvert.ToInt64(dsList.InvList[dgChallanDtl.Row]["SrNo"]));
+                            long lFinTypeID = objwsGeneral.wsSeriesSelect(GeneralClass.SwilConvert.ToInt64(dsList.InvList[dgChallanDtl.Row]["FKSeriesID"]));
                             int lQty = GeneralClass.SwilConvert.ToInt32(dsList.InvList[dgChallanDtl.Row]["TotQty"]) + GeneralClass.SwilConvert.ToInt32(dsList.InvList[dgChallanDtl.Row]["FreeQty"]);
                             int lSrNo = GeneralClass.SwilConvert.ToInt32(dsList.InvList[dgChallanDtl.Row]["SrNo"]);
                             long lTranID = GeneralClass.SwilConvert.ToInt64(dsList.InvList[dgChallanDtl.Row]["ID"]);
@@ -487,11 +487,11 @@ namespace Dravevo.Base
                                 else if (drForDetailList[0].StockFlag == 'O') //Challan is Selected for Out Stock
                                 {
                                     dsProdUniqueID = objWsProduct.wsGetUniqueIDOfTran(drChallanRow.FKSeriesID, drChallanRow.ID, SeriesID, InvID, false);
-                                    // Unlike the stock-in lookup above, this filter has no
-                                    // OutTrnSrNo condition, so every stock-out serial of the
-                                    // product and lot on that challan is picked up. Each existing
-                                    // one is matched again on OutTrnSrNo below.
-                                    DataRow[] drRow1 = dsProdUniqueID.Tables[0].Select("FKProdID = " + drChallanRow.FKProdID + " And FKLotID = " + drChallanRow.FKLotID + " And OutTrnID = " + drChallanRow.ID + " And OutTrnFKSeriesID = " + drChallanRow.FKSeriesID);
+                                    // Like the stock-in lookup above, this filter has an
+                                    // OutTrnSrNo condition, so only the stock-out serials of this
+                                    // challan row are picked up. Each existing one is matched
+                                    // again on OutTrnSrNo below.
+                                    DataRow[] drRow1 = dsProdUniqueID.Tables[0].Select("FKProdID = " + drChallanRow.FKProdID + " And FKLotID = " + drChallanRow.FKLotID + " And OutTrnID = " + drChallanRow.ID + " And OutTrnFKSeriesID = " + drChallanRow.FKSeriesID + " And OutTrnSrNo = " + drChallanRow.SrNo);
                                     foreach (DataRow drRow in drRow1)
                                     {
                                         drProdUnique[] drUniqueMasRow = drUniqueMas.GetSelectedRows("PKProdUniqueID = " + drRow["PKProdUniqueID"].ToString() + " And OutTrnSrNo=" + drChallanRow.SrNo);
@@ -517,9 +517,9 @@ namespace Dravevo.Base
                                 drUniqueMas.AcceptChanges();
                             }
 
-                            // The receipt columns are optional in the list. Whatever is read from
-                            // FKRcptID is passed as the series id, and whatever is read from
-                            // FKRcptSrID as the transaction id.
+                            // The receipt columns are optional in the list. FKRcptID is read into
+                            // pTranFKSeriesID and FKRcptSrID into pTranID; wsAssignAdvAdj takes the
+                            // series id first, so the receipt and its series reach it in place.
                             if (drChallanRow.Table.Columns.Contains("FKRcptID") == true)
                             {
                                 pTranFKSeriesID = GeneralClass.SwilConvert.ToInt64(drChallanRow["FKRcptID"]);
