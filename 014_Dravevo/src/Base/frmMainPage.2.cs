@@ -722,7 +722,10 @@ namespace Dravevo.Base
                 {
                     CurrWin.Focus();
                     CurrWin.Close();
-                    i--;
+                    if (i >= fc.Count || fc[i] != CurrWin)
+                    {
+                        i--;
+                    }
                 }
             }
             mnuOptions.Visible = false;
