@@ -256,10 +256,9 @@ namespace Dravevo.Base
                     {
                         ((frmReportbaseNew)obj).RptName = dr.SchReportName;
                         ((frmReportbaseNew)obj).ScheduleReport = true;
-                        // RptParam must be at least two characters long, because Substring(2)
-                        // throws on shorter values. Only the text after the first two characters
-                        // is searched for the filter keywords.
-                        if (dr.RptParam.Substring(2).Contains("ReferBy") && dr.FKPartyID > 0)
+                        // A RptParam shorter than two characters matches no keyword. Only the text
+                        // after the first two characters is searched for the filter keywords.
+                        if (dr.RptParam.Length >= 2 && dr.RptParam.Substring(2).Contains("ReferBy") && dr.FKPartyID > 0)
                         {
                             ((frmReportbaseNew)obj).MarketingTree = SwilConvert.ToString(dr.FKMktGroupID);
                         }
@@ -280,20 +279,20 @@ namespace Dravevo.Base
                         // the party filter. The filter is a one-row DataSet XML; FKPartyID 42
                         // gives "<NewDataSet><Table1> <PKID>42</PKID></Table1></NewDataSet>". No
                         // filter is set when FKPartyID is 0 or below.
-                        if (dr.RptParam.Substring(2).Contains("Customer") && dr.FKPartyID > 0)
+                        if (dr.RptParam.Length >= 2 && dr.RptParam.Substring(2).Contains("Customer") && dr.FKPartyID > 0)
                         {
                             ((frmReportbaseNew)obj).strFilterParty = "<NewDataSet><Table1> <PKID>" + SwilConvert.ToString(dr.FKPartyID) + "</PKID></Table1></NewDataSet>";
                         }
-                        else if (dr.RptParam.Substring(2).Contains("Vendor") && dr.FKPartyID > 0)
+                        else if (dr.RptParam.Length >= 2 && dr.RptParam.Substring(2).Contains("Vendor") && dr.FKPartyID > 0)
                         {
                             ((frmReportbaseNew)obj).strFilterParty = "<NewDataSet><Table1> <PKID>" + SwilConvert.ToString(dr.FKPartyID) + "</PKID></Table1></NewDataSet>";
                         }
-                        else if (dr.RptParam.Substring(2).Contains("Account") && dr.FKPartyID > 0)
+                        else if (dr.RptParam.Length >= 2 && dr.RptParam.Substring(2).Contains("Account") && dr.FKPartyID > 0)
                         {
                             ((frmReportbaseNew)obj).btnAccFltr = true;
                             ((frmReportbaseNew)obj).strFilterAcc = "<NewDataSet><Table1> <PKID>" + SwilConvert.ToString(dr.FKPartyID) + "</PKID></Table1></NewDataSet>";
                         }
-                        else if (dr.RptParam.Substring(2).Contains("ReferBy") && dr.FKPartyID > 0)
+                        else if (dr.RptParam.Length >= 2 && dr.RptParam.Substring(2).Contains("ReferBy") && dr.FKPartyID > 0)
                         {
                             ((frmReportbaseNew)obj).strFilterReferBy = "<NewDataSet><Table1> <PKID>" + SwilConvert.ToString(dr.FKPartyID) + "</PKID></Table1></NewDataSet>";
                             ((frmReportbaseNew)obj).MarketingTree = SwilConvert.ToString(dr.FKMktGroupID);
@@ -602,7 +601,7 @@ namespace Dravevo.Base
                             // first series returned is used; when none is returned the series
                             // fields stay unset.
                             dsSeries = objGen.wsGetSeriesList("SORD", SwilConvert.ToString(General.gblstrUserDefLocation).PadRight(12, ' '), DBNull.Value, lngPartyId);
-                            if (dsSeries.Tables.Count > 0)
+                            if (dsSeries.Tables.Count > 0 && dsSeries.Tables[0].Rows.Count > 0)
                             {
                                 dr.FKSeriesID = SwilConvert.ToInt64(dsSeries.Tables[0].Rows[0]["PKSeriesID"]);
                                 dr.Series = SwilConvert.ToString(dsSeries.Tables[0].Rows[0]["Series"]);
