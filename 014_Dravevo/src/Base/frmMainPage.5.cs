@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
@@ -44,11 +45,6 @@ namespace Dravevo.Base
 
                 if (dt.Rows.Count > 0)
                 {
-                    // The download is confirmed using the BatchID of the first row only, before
-                    // any bill is saved. This assumes every row in the table belongs to that one
-                    // batch.
-                    objInvoices.ConfirmDownload((Guid)dt.Rows[0]["BatchID"]);
-
                     foreach (DataRow dr in dt.Rows)
                     {
                         // Rows for one bill are expected to arrive next to each other. A change of
@@ -60,7 +56,7 @@ namespace Dravevo.Base
                             // The first time the bill number changes, nothing has been built yet,
                             // so this flush is skipped. After that, the finished bill is totalled
                             // and saved before the same dataset is reused.
-                            if (objPurInv.dsInvoice.Detail.Count > 0)
+                            if (objPurInv.dsInvoice.Detail.Count > 0 || objPurInv.dsInvoice.Return.Rows.Count > 0)
                             {
                                 objGeneralService.wsCalculateExpression(objPurInv.dsInvoice, objPurInv.dsInvoice.Detail.TableName, 'P');
                                 objGeneralService.wsCalculateExpression(objPurInv.dsInvoice, objPurInv.dsInvoice.Return.TableName, 'P');
@@ -86,10 +82,10 @@ namespace Dravevo.Base
                             
                             lngPartyID = objGeneralService.wsGetPartyIDByAlias(GeneralClass.SwilConvert.ToString(dr["SellerID"]), 'V');
                             // The location is padded to 12 characters, which wsGetSeriesList
-                            // appears to expect. When a table comes back, its first row gives the
+                            // appears to expect. When a row comes back, the first row gives the
                             // series, otherwise the entry keeps the series defaults of a new row.
                             dsSeriesList = objGeneralService.wsGetSeriesList("PINV", GeneralClass.SwilConvert.ToString(SystemClass.General.gblstrUserDefLocation).PadRight(12, ' '), DBNull.Value, lngPartyID);
-                            if (dsSeriesList.Tables.Count > 0)
+                            if (dsSeriesList.Tables.Count > 0 && dsSeriesList.Tables[0].Rows.Count > 0)
                             {
                                 drInvNote.FKSeriesID = GeneralClass.SwilConvert.ToInt64(dsSeriesList.Tables[0].Rows[0]["PKSeriesID"]);
                                 drInvNote.Series = GeneralClass.SwilConvert.ToString(dsSeriesList.Tables[0].Rows[0]["Series"]);
@@ -147,9 +143,10 @@ namespace Dravevo.Base
                         drRow.FreeQtyUnit = '1';
                         drRow.MRP = GeneralClass.SwilConvert.ToDecimal(dr["MRP"]);
                         drRow.Batch = GeneralClass.SwilConvert.ToString(dr["Batch"]);
-                        // This is a direct cast, so an Expiry value that is DBNull or not a
-                        // DateTime throws here.
-                        drRow.ExpiryDate = (DateTime)dr["Expiry"];
+                        // A DBNull Expiry leaves the date as filled above. Any other value that
+                        // is not a DateTime throws here.
+                        if (dr["Expiry"] != DBNull.Value)
+                            drRow.ExpiryDate = (DateTime)dr["Expiry"];
                         drRow.Rate = GeneralClass.SwilConvert.ToDecimal(dr["Rate"]);
                         drRow.TradeDisc = GeneralClass.SwilConvert.ToDecimal(dr["Discount"]);
                         drRow.SchemeDisc = GeneralClass.SwilConvert.ToDecimal(dr["AddlScheme"]);
@@ -225,7 +222,7 @@ namespace Dravevo.Base
                     }
                     // The last bill has no following bill number to trigger its flush, so it is
                     // totalled and saved here after the loop.
-                    if (objPurInv.dsInvoice.Detail.Count > 0)
+                    if (objPurInv.dsInvoice.Detail.Count > 0 || objPurInv.dsInvoice.Return.Rows.Count > 0)
                     {
                         objGeneralService.wsCalculateExpression(objPurInv.dsInvoice, objPurInv.dsInvoice.Detail.TableName, 'P');
                         objGeneralService.wsCalculateExpression(objPurInv.dsInvoice, objPurInv.dsInvoice.Return.TableName, 'P');
@@ -240,6 +237,19 @@ namespace Dravevo.Base
                             objPurInv.wsSaveData(true);
                         }
                         objPurInv.dsInvoice.Clear();
+                    }
+
+                    // The download is confirmed once all bills are processed, for every distinct
+                    // BatchID found in the table.
+                    List<Guid> lstBatchIDs = new List<Guid>();
+                    foreach (DataRow drBatch in dt.Rows)
+                    {
+                        Guid gBatchID = (Guid)drBatch["BatchID"];
+                        if (!lstBatchIDs.Contains(gBatchID))
+                        {
+                            lstBatchIDs.Add(gBatchID);
+                            objInvoices.ConfirmDownload(gBatchID);
+                        }
                     }
                 }
             }
@@ -292,7 +302,7 @@ namespace Dravevo.Base
                             drInvNote = objSales.dsInvoice.Transaction.GetNewRow();
                             objSales.dsInvoice.Transaction.AddRow(drInvNote);
                             dsSeriesList = objGeneralService.wsGetSeriesList("SRTN", GeneralClass.SwilConvert.ToString(SystemClass.General.gblstrUserDefLocation).PadRight(12, ' '), DBNull.Value, lngPartyID);
-                            if (dsSeriesList.Tables.Count > 0)
+                            if (dsSeriesList.Tables.Count > 0 && dsSeriesList.Tables[0].Rows.Count > 0)
                             {
                                 drInvNote.FKSeriesID = GeneralClass.SwilConvert.ToInt64(dsSeriesList.Tables[0].Rows[0]["PKSeriesID"]);
                                 drInvNote.Series = GeneralClass.SwilConvert.ToString(dsSeriesList.Tables[0].Rows[0]["Series"]);
@@ -324,7 +334,8 @@ namespace Dravevo.Base
                         drRow.FreeQtyUnit = '1';
                         drRow.MRP = GeneralClass.SwilConvert.ToDecimal(dr["MRP"]);
                         drRow.Batch = GeneralClass.SwilConvert.ToString(dr["Batch"]);
-                        drRow.ExpiryDate = (DateTime)dr["Expiry"];
+                        if (dr["Expiry"] != DBNull.Value)
+                            drRow.ExpiryDate = (DateTime)dr["Expiry"];
                         drRow.Rate = GeneralClass.SwilConvert.ToDecimal(dr["Rate"]);
                         drRow.TradeDisc = GeneralClass.SwilConvert.ToDecimal(dr["Discount"]);
                         drRow.SchemeDisc = GeneralClass.SwilConvert.ToDecimal(dr["AddlScheme"]);
@@ -460,7 +471,7 @@ namespace Dravevo.Base
                             drInvNote = objPurInv.dsInvoice.Transaction.GetNewRow();
                             objPurInv.dsInvoice.Transaction.AddRow(drInvNote);
                             dsSeriesList = objGeneralService.wsGetSeriesList("PDRN", GeneralClass.SwilConvert.ToString(SystemClass.General.gblstrUserDefLocation).PadRight(12, ' '), DBNull.Value, lngPartyID);
-                            if (dsSeriesList.Tables.Count > 0)
+                            if (dsSeriesList.Tables.Count > 0 && dsSeriesList.Tables[0].Rows.Count > 0)
                             {
                                 drInvNote.FKSeriesID = GeneralClass.SwilConvert.ToInt64(dsSeriesList.Tables[0].Rows[0]["PKSeriesID"]);
                                 drInvNote.Series = GeneralClass.SwilConvert.ToString(dsSeriesList.Tables[0].Rows[0]["Series"]);
@@ -492,7 +503,8 @@ namespace Dravevo.Base
                         drRow.FreeQtyUnit = '1';
                         drRow.MRP = GeneralClass.SwilConvert.ToDecimal(dr["MRP"]);
                         drRow.Batch = GeneralClass.SwilConvert.ToString(dr["Batch"]);
-                        drRow.ExpiryDate = (DateTime)dr["Expiry"];
+                        if (dr["Expiry"] != DBNull.Value)
+                            drRow.ExpiryDate = (DateTime)dr["Expiry"];
                         drRow.Rate = GeneralClass.SwilConvert.ToDecimal(dr["Rate"]);
                         drRow.TradeDisc = GeneralClass.SwilConvert.ToDecimal(dr["Discount"]);
                         drRow.SchemeDisc = GeneralClass.SwilConvert.ToDecimal(dr["AddlScheme"]);
