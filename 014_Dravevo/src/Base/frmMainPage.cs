@@ -416,9 +416,9 @@ namespace Dravevo.Base
             InitializeComponent();
             CreateControls();
             SystemClass.General.gblstrExecutableDir = System.IO.Directory.GetCurrentDirectory();
-            // Arguments are read as user name, then password. Once any argument is given, the
-            // second one is also read and the login panel is hidden.
-            if (strArguments.Length > 0)
+            // Arguments are read as user name, then password. Once both arguments are given,
+            // they are read and the login panel is hidden.
+            if (strArguments.Length > 1)
             {
                 txtUserName.Text = strArguments[0];
                 txtPassword.Text = strArguments[1];
@@ -499,6 +499,10 @@ namespace Dravevo.Base
                 try
                 {
                     Form objUser = ActiveMdiChild;
+                    if (objUser == null)
+                    {
+                        return true;
+                    }
                     int iPosOfForm = Array.IndexOf(MdiChildren, objUser);
 
                     if (objUser.WindowState != System.Windows.Forms.FormWindowState.Minimized)
