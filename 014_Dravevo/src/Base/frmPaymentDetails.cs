@@ -293,8 +293,8 @@ namespace Dravevo.Base
             this.dgPaymentDetail.Focus();
 
             // Focus goes to the first selected payment row, checked in order: credit, card, then
-            // cheque. If none of these is selected, row 3 gets the focus. For SCRN there are only
-            // three rows, so row 2 is cash and row 3 does not exist.
+            // cheque. If none of these is selected, the last row (cash) gets the focus. For SCRN
+            // there are only three rows, so row 2 is cash.
             if (dsInvoice.PaymentDtl[0].Selected)
             {
                 this.dgPaymentDetail.Bookmark = 0;
@@ -309,7 +309,7 @@ namespace Dravevo.Base
             }
             else
             {
-                this.dgPaymentDetail.Bookmark = 3;
+                this.dgPaymentDetail.Bookmark = this.dgPaymentDetail.RowCount - 1;
             }
 
             this.dgPaymentDetail.Col = 2;
