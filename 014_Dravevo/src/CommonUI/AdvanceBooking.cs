@@ -101,6 +101,7 @@ namespace Dravevo.CommonUI
                     this.ddAccom.FKAccomTypeID = SwilConvert.ToInt64(((DataSet)this.ddAccomType.DataSource).Tables[0].Rows[this.ddAccomType.Row]["PKID"]);
                     this.ddAccom.SetDropDown();
                     base.dgName.Columns["Accommodation"].Value = "";
+                    row.FKAccomID = 0L;
                 }
                 else
                 {
@@ -139,7 +140,10 @@ namespace Dravevo.CommonUI
                         // The time is folded into FromDate. The date part is kept and any earlier
                         // time of day is replaced, so a date at 00:00 plus "09:05" becomes the
                         // same day at 09:05.
-                        row.FromDate = row.FromDate.Date.Add(TimeSpan.Parse(row.FromTime));
+                        if (row.FromDate != DateTime.MinValue)
+                        {
+                            row.FromDate = row.FromDate.Date.Add(TimeSpan.Parse(row.FromTime));
+                        }
                     }
                 }
             }
@@ -191,6 +195,7 @@ namespace Dravevo.CommonUI
                     // The accommodation dropdown is shared by all rows, so it is re-filtered to
                     // this row's type before the cell opens.
                     this.ddAccom.FKAccomTypeID = row.FKAccomTypeID;
+                    this.ddAccom.SetDropDown();
                 }
             }
             catch
