@@ -54,9 +54,9 @@ namespace Dravevo.CommonUI
 
         private void dgName_AfterColumnUpdate(ColEventArgs e)
         {
-            // The grid's current row index is used directly as the index into Region_Mas, so the
-            // grid row order must match the list table.
-            drRegion dr = dsRegionList.Region_Mas[dgName.Row];
+            // The grid's current row is taken from its binding, so sorting or filtering the grid
+            // still yields the matching Region_Mas row.
+            drRegion dr = (drRegion)((System.Data.DataRowView)dgName.BindingContext[dgName.DataSource, dgName.DataMember].Current).Row;
             // Only a non-empty Zone edit sets the key; clearing the cell leaves the previous
             // FKZoneID in the row.
             if (e.Column.DataColumn.DataField == "Zone" && SwilConvert.ToString(dgName.Columns["Zone"].Value) != "")
