@@ -353,7 +353,7 @@ namespace Dravevo.CommonUI
         /// <summary>
         /// On success the bar advances 30 more steps of 2, from about 40 toward 100, before the
         /// message. The ProgressBar clamps values at its maximum. On failure it counts down by 3
-        /// until Value reaches 0. The same "RepostDone" message is shown in both branches.
+        /// until Value reaches 0. "RepostDone" is shown on success and "ProbRepost" on failure.
         /// </summary>
         private void PostProgress()
         {
@@ -387,7 +387,7 @@ namespace Dravevo.CommonUI
                         i = 0;
                     }
                 }
-                GlobalError.Show("RepostDone", "Re Post Voucher", MessageBoxButtons.OK);
+                GlobalError.Show("ProbRepost", "Re Post Voucher", MessageBoxButtons.OK);
             }
             this.prgRepostVoucher.Visible = false;
         }
