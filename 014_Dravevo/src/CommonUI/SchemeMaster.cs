@@ -205,7 +205,7 @@ namespace Dravevo.CommonUI
 
         void dgName_BeforeColumnUpdate(object sender, C1.Win.C1TrueDBGrid.BeforeColUpdateEventArgs e)
         {
-            VelveMex.DataSets.drDiscountMas dr = (VelveMex.DataSets.drDiscountMas)dsSchemeMasList.Discount_Mas[dgName.Row];
+            VelveMex.DataSets.drDiscountMas dr = dsSchemeMasList.Discount_Mas.Rows.Count > dgName.Row ? (VelveMex.DataSets.drDiscountMas)dsSchemeMasList.Discount_Mas[dgName.Row] : null;
             // The product lookup table is cleared on every cell commit, so an old lookup result
             // never stays in place for a later product or quantity check.
             dsProduct.Clear();
@@ -214,7 +214,7 @@ namespace Dravevo.CommonUI
             // edit on a row that already has a product, by that product's id. The result feeds the
             // whole-number check in the after-update handler.
             if ((e.Column.DataColumn.DataField == "NameToDisplay" && GeneralClass.SwilConvert.ToString(e.Column.DataColumn.Value) != "")
-                || (e.Column.DataColumn.DataField == "ApplyQty" && dr.FKProdID > 0))
+                || ((e.Column.DataColumn.DataField == "ApplyQty" || e.Column.DataColumn.DataField == "FreeQty") && dr != null && dr.FKProdID > 0))
             {
                 objProduct.wsSetProductByBarcode(dsProduct, GeneralClass.SwilConvert.ToString(e.Column.DataColumn.Value),
                     e.Column.DataColumn.DataField == "NameToDisplay" ? 0 : dr.FKProdID, true, 0, 0, DBNull.Value);
