@@ -80,7 +80,7 @@ namespace Dravevo.CommonUI
             base.SetFormLoad();
             // Each dropdown is bound to a grid column by field name. The DataField checks in the
             // edit handlers must use the same names to take effect.
-            dgName.SetDropDown(ddRole, "Role");
+            dgName.SetDropDown(ddRole, "RoleName");
             dgName.SetDropDown(ddEmployee, "Employee");
             dgName.SetDropDown(ddUserStatus, "Status");
             dgName.SetDropDown(ddUserType, "TypeDesc");
