@@ -117,12 +117,14 @@ namespace Dravevo.CommonUI
                 if(dsAddressBookList.tblAddressBook_Mas.Rows.Count > dgName.Row)
                 {
                     drAddressBook dr = (drAddressBook)((DataRowView)dgName[dgName.Row]).Row;
-                    // Position of the clicked row within tblAddressBook_Mas, used to pick what is
-                    // passed to the label form.
+                    // Position of the clicked row within tblAddressBook_Mas, used by the alias
+                    // check below; the label form gets a copy of the clicked row alone.
                     int FoundedRow = dsAddressBookList.tblAddressBook_Mas.Rows.IndexOf(((DataRowView)dgName[dgName.Row]).Row);
                     if (e.Column.DataColumn.DataField == "Print Label")
                     {                    
-                        frmAddressPrintingSetting frmAddress = new frmAddressPrintingSetting(dsAddressBookList.Tables[FoundedRow]);
+                        DataTable dtLabel = dsAddressBookList.tblAddressBook_Mas.Clone();
+                        dtLabel.ImportRow(dr);
+                        frmAddressPrintingSetting frmAddress = new frmAddressPrintingSetting(dtLabel);
                         frmAddress.ShowDialog();
                     }
                     else if (e.Column.DataColumn.DataField == "AliasButton")
