@@ -108,8 +108,8 @@ namespace Dravevo.CommonUI
                     {
                         StreamWriter objStreamWriter;
                         // This writes a batch file that copies BarFormat.PRN to the printer port,
-                        // falling back to LPT1 when no port is set. The batch file is only written
-                        // here and is not run.
+                        // falling back to LPT1 when no port is set. The batch file is run once
+                        // BarFormat.PRN has been written.
                         objStreamWriter = new StreamWriter(General.gblstrExecutableDir + "\\Print.Bat");
 
                         objStreamWriter.WriteLine("Type " + General.gblstrExecutableDir + "\\BarFormat.PRN >" + (General.gblstrBarcodePort == "" ? "LPT1" : General.gblstrBarcodePort));
@@ -168,6 +168,7 @@ namespace Dravevo.CommonUI
                         objStreamReader.Close();
                         objStreamWriter.Write(strTemp);
                         objStreamWriter.Close();
+                        System.Diagnostics.Process.Start(General.gblstrExecutableDir + "\\Print.Bat");
                         
                     }
                     catch { }
