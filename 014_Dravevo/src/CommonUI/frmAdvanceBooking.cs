@@ -249,16 +249,20 @@ namespace Dravevo.CommonUI
             // new row clears both pickers, so times from the previous record never carry over.
             if (dsAdvBooking.AdvBooking[0].PKID > 0)
             {
-                // An empty time string leaves the picker as it is. Assigning "" would hand the
+                // An empty time string clears the picker instead. Assigning "" would hand the
                 // picker text that is not a time.
                 if (dsAdvBooking.AdvBooking[0].FromTime != "")
                 {
                     tpFromTime.Value = dsAdvBooking.AdvBooking[0].FromTime;
                 }
+                else
+                    tpFromTime.Value = null;
                 if (dsAdvBooking.AdvBooking[0].ToTime != "")
                 {
                     tpToTime.Value = dsAdvBooking.AdvBooking[0].ToTime;
                 }
+                else
+                    tpToTime.Value = null;
             }
             else
             {
