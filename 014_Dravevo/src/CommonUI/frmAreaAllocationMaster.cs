@@ -291,16 +291,17 @@ namespace Dravevo.CommonUI
 		{
             // Before any cell edit, the area and locality lists are filtered by the current row's
             // region and area so each row offers only its own children.
-            ddArea.FKRegionID = dsAreaAllocationList.AreaAllocation_Mas[dgName.Row].FKRegionID;
-            ddLocality.FKAreaID = dsAreaAllocationList.AreaAllocation_Mas[dgName.Row].FKAreaID;
 			try
 			{
+				drAreaAllocation dr = (drAreaAllocation)((System.Data.DataRowView)dgName[dgName.Row]).Row;
+				ddArea.FKRegionID = dr.FKRegionID;
+				ddLocality.FKAreaID = dr.FKAreaID;
 				// Only the region list gets the zone filter here; an exception while reading the
 				// row cancels the edit.
 				if (e.Column.DataColumn.DataField == "Region")
 				{
 					
-					ddRegion.FKZoneID = dsAreaAllocationList.AreaAllocation_Mas[dgName.Row].FKZoneID;
+					ddRegion.FKZoneID = dr.FKZoneID;
 				}
 			}
 			catch 
