@@ -237,6 +237,12 @@ namespace Dravevo.CommonUI
             this.ddAddLess.Visible = false;
             this.ddAddLess.PropBag = resources.GetString("ddAddLess.PropBag");
             // 
+            // ddRateAppliedOn
+            // 
+            this.ddRateAppliedOn.Name = "ddRateAppliedOn";
+            this.ddRateAppliedOn.TabStop = false;
+            this.ddRateAppliedOn.Visible = false;
+            // 
             // frmBillingHeadMaster
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(9F, 16F);
@@ -253,6 +259,7 @@ namespace Dravevo.CommonUI
             ((System.ComponentModel.ISupportInitialize)(this.ddAccount)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ddTaxCalcMethod)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ddAddLess)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ddRateAppliedOn)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
 
