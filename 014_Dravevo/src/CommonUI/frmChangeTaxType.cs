@@ -75,6 +75,8 @@ namespace Dravevo.CommonUI
                 this.dgTaxDetail.Splits[0].DisplayColumns[i].Locked = true;
             }
             this.dgTaxDetail.Columns["NewTaxCode"].DropDown = ddTax;            
+            this.dgTaxDetail.Splits[0].DisplayColumns["NewTaxCode"].Visible = true;
+            this.dgTaxDetail.Splits[0].DisplayColumns["NewTaxCode"].Locked = false;
             this.dgTaxDetail.Splits[0].DisplayColumns["CatgName"].Visible = true;
             this.dgTaxDetail.Splits[0].DisplayColumns["InvoiceAmt"].Visible = true;
             this.dgTaxDetail.Splits[0].DisplayColumns["TaxableAmt"].Visible = true;
