@@ -15,6 +15,7 @@ namespace Dravevo.CommonUI
         DataSet dsInvoiceDetail = new DataSet();
         DataSet dsCustomerReg;
         DataSet dsCustomerRegList;
+        private bool blnFillFailed = false;
 
         public frmCustomerRegistration()
         {
@@ -240,6 +241,10 @@ namespace Dravevo.CommonUI
             try
             {
                 FillDataTable();
+                if (blnFillFailed)
+                {
+                    return;
+                }
 
                 // The key returned by the service becomes the current record, so later undo or
                 // reload uses it.
@@ -253,6 +258,7 @@ namespace Dravevo.CommonUI
 
         public override void FillDataTable()
         {
+            blnFillFailed = false;
             try
             {
                 Int64 ResID = 0;
@@ -308,6 +314,7 @@ namespace Dravevo.CommonUI
             }
             catch (Exception ex)
             {
+                blnFillFailed = true;
                 BrironexMsgBox.show(ex.Message, this.Text.Substring(0, Math.Min(this.Text.Length, 30)), SwilMessageBox.SwilMessageBoxButtons.OK);
             }
         }
