@@ -161,9 +161,9 @@ namespace Dravevo.CommonUI
                     }
                     else
                     {
-                        // Declining restores the previous customer in the record key and the
+                        // Declining restores the previous customer in FKStateID and the
                         // combo, so the loaded prices stay tied to the party they belong to.
-                        this.dsParty.Transaction[0].PKID = this.cboParty.pValue;
+                        this.dsParty.Transaction[0].FKStateID = this.cboParty.pValue;
                         this.cboParty.SelectedValue = this.cboParty.pValue;
                         return;
                     }
