@@ -73,6 +73,7 @@ namespace Dravevo.CommonUI
                 OleDbConnection cn = new OleDbConnection("Provider=vfpoledb.1;Data Source=" + strFolderName + ";Collating Sequence=general");
                 this.prgMain.Minimum = 0;
                 this.prgMain.Maximum = this.strFilesName.Length;
+                this.prgMain.Value = 0;
                 try
                 {
                     cn.Open();
