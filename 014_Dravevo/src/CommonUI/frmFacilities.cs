@@ -498,6 +498,8 @@ namespace Dravevo.CommonUI
 								// result.
 								IsDone = objStockTran.wsSTChangeLocation(DS) > 0 ? true : false;
 								SetStockTransfer();
+								DS.Detail.pTotalQtyColumn.Expression = null;
+								DS.Detail.pTotalQtyColumn.ReadOnly = false;
 							}
 						}
 					}
