@@ -116,7 +116,12 @@ namespace Dravevo.CommonUI
             dgGrid.UpdateData();
             if (validData() == true)
             {
-                string PrimaryKey = cboMaster.Columns["PrimaryKey"].Value.ToString();
+                string PrimaryKey = Convert.ToString(cboMaster.Columns["PrimaryKey"].Value);
+                if (PrimaryKey.Length < 3)
+                {
+                    SystemClass.GlobalError.Show("SelMaster", this.Text.Substring(0, Math.Min(this.Text.Length, 30)), MessageBoxButtons.OK);
+                    return;
+                }
                 // Worked example: a 7-character key "Xabcdyz" becomes "Fabcd", dropping the first
                 // character and the last two. The key needs at least 3 characters, or Substring
                 // throws.
