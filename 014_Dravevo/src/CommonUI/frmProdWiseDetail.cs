@@ -140,7 +140,7 @@ namespace Dravevo.CommonUI
             {
                 // Sized to the table's column count; slots below 3 stay null because the loop
                 // starts at 3.
-                string[] arrColName = new string[dsReport.Tables[0].Columns.Count];
+                string[] arrColName = new string[dsReport.Tables.Count > 0 ? dsReport.Tables[0].Columns.Count : 0];
                 if (dsReport.Tables.Count > 0 && dsReport.Tables[0].Rows.Count > 0)
                 {
                     // The first three grid columns are left unformatted; later ones are shown with
