@@ -63,6 +63,10 @@ namespace Dravevo.CommonUI
             {
                 ConstructorLike(Tag, TranAlias);
             }
+            else
+            {
+                btnOK.Enabled = false;
+            }
         }
         private void ConstructorLike(object Tag,string TranAlias)
         {
