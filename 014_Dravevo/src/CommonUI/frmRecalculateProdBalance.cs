@@ -245,9 +245,9 @@ namespace Dravevo.CommonUI
 
         public override void PostViewData()
         {
-            string[] name = new string[dsReport.Tables[0].Columns.Count];
-            // The array is sized from Tables[0] before Tables.Count is checked, so the check does
-            // not guard against a dataset with no tables.
+            string[] name = new string[dsReport.Tables.Count > 0 ? dsReport.Tables[0].Columns.Count : 0];
+            // The array is sized from Tables[0] when the dataset has a table, and is empty
+            // otherwise.
             if (dsReport.Tables.Count > 0 && dsReport.Tables[0].Rows.Count > 0)
             {
                 // Columns from index 3 on are formatted as values with two decimals; the first
