@@ -437,7 +437,7 @@ namespace Dravevo.CommonUI
             cboTargetValueBasis.DataSource = currDt;
             cboTargetValueBasis.DisplayMember = "Rate";
             cboTargetValueBasis.ValueMember = "RateFlag";
-            // The first column (Rate) is hidden, so only one column shows, without a divider.
+            // The first column (RateFlag) is hidden, so only Rate shows, without a divider.
             cboTargetValueBasis.Splits[0].DisplayColumns[0].Visible = false;
             cboTargetValueBasis.Splits[0].DisplayColumns[1].ColumnDivider.Style = C1.Win.C1List.LineStyleEnum.None;
         }
