@@ -86,10 +86,11 @@ namespace Dravevo.CommonUI
             ColName = GeneralClass.SwilConvert.ToString(cboTransaction.Columns[2].Value);
             PostingTableName = GeneralClass.SwilConvert.ToString(cboTransaction.Columns[3].Value);
             // This matches the visible caption text, so renaming a caption above changes this
-            // rule. Hiding the checkbox does not change Checked, and that value is still sent.
+            // rule. Hiding the checkbox also clears Checked, so false is sent.
             if (cboTransaction.SelectedText == "Make Payment" || cboTransaction.SelectedText == "Shortage Surplus")
             {
                 chkDelCancelEntry.Visible = false;
+                chkDelCancelEntry.Checked = false;
                 return;
             }
             else
