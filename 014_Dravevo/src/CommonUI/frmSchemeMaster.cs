@@ -45,8 +45,8 @@ namespace Dravevo.CommonUI
         public override void CreateControls()
         {
             // Tag 226 opens the screen for sales schemes ('S'); any other tag opens purchase
-            // schemes ('P'). Tag must be a boxed int, or the unboxing cast throws.
-            During = (int)this.Tag == 226 ? 'S' : 'P';
+            // schemes ('P'), as does a null Tag. A non-null Tag must be a boxed int, or the unboxing cast throws.
+            During = this.Tag != null && (int)this.Tag == 226 ? 'S' : 'P';
             // The service is built first because the dataset and the unique column both come from
             // it.
             objwsBase = new wsSchemetMaster(During);
