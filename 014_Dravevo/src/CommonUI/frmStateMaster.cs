@@ -295,6 +295,8 @@ namespace Dravevo.CommonUI
 
             ddType.ExtendRightColumn = true;
 
+            dgName.SetDropDown(ddType, "Type");
+
         }
         #endregion
 
