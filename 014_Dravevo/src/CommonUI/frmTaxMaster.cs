@@ -1941,7 +1941,9 @@ namespace Dravevo.CommonUI
                     }
                     if (dsTax.Tax_Mas[0].InterState == 'I')
                     {
+                        chkInterState.CheckedChanged -= chkInterState_CheckedChanged;
                         chkInterState.Checked = true;
+                        chkInterState.CheckedChanged += chkInterState_CheckedChanged;
                     }
                     setInInterState();
 
