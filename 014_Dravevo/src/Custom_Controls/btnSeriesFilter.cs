@@ -96,15 +96,15 @@ namespace Dravevo.Custom_Controls
                 //If Anything is saved
                 if (!string.IsNullOrEmpty(strFilterSeries))
                 {
-                    string[] strArrayFilter = strFilterSeries.Split(',');
+                    string[] strArrayFilter = strFilterSeries.TrimStart().StartsWith("<") ? GetSeriesFromXML(strFilterSeries) : strFilterSeries.Split(',');
                     // Every row is unchecked first, so only series named in strFilterSeries end up
                     // checked.
                     foreach (DataRow dr in dsSeries.Tables[0].Rows)
                         dr["CheckIt"] = false;
                     for (int i = 0; i < strArrayFilter.Length; i++)
                     {
-                        // Each comma-separated entry is matched against PKSeriesID; empty entries,
-                        // such as from a trailing comma, are skipped.
+                        // Each entry (comma list or saved XML) is matched against PKSeriesID; empty
+                        // entries, such as from a trailing comma, are skipped.
                         if (strArrayFilter[i] != string.Empty)
                         {
                             DataRow[] dr = dsSeries.Tables[0].Select("PKSeriesID='" + strArrayFilter[i] + "'");
@@ -294,6 +294,21 @@ namespace Dravevo.Custom_Controls
                 }
                 strFilterSeries = XMLds.GetXml();
             }
+        }
+
+        /// <summary>
+        /// Reads the PKID values from XML written by GetXMLFromFilter.
+        /// </summary>
+        private string[] GetSeriesFromXML(string strXML)
+        {
+            DataSet dsXML = new DataSet();
+            dsXML.ReadXml(new System.IO.StringReader(strXML));
+            if (dsXML.Tables.Count == 0 || !dsXML.Tables[0].Columns.Contains("PKID"))
+                return new string[0];
+            string[] strIDs = new string[dsXML.Tables[0].Rows.Count];
+            for (int i = 0; i < strIDs.Length; i++)
+                strIDs[i] = Convert.ToString(dsXML.Tables[0].Rows[i]["PKID"]);
+            return strIDs;
         }
         #region Component Designer generated code
 
