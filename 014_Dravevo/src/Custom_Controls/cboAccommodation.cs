@@ -29,6 +29,7 @@ namespace Dravevo.Custom_Controls
         public cboAccommodation()
         {
             InitializeComponent();
+            SetWs();
 
         }
 
@@ -46,7 +47,7 @@ namespace Dravevo.Custom_Controls
         {
             InitializeComponent();
             SetProperties(x, y, width, height, Name, TabIndex, TabStop);
-            // Only this constructor creates objwsAccom. SetDropDown depends on it.
+            // Both constructors create objwsAccom. SetDropDown depends on it.
             SetWs();
 
         }
