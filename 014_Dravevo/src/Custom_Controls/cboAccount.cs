@@ -100,6 +100,7 @@ namespace Dravevo.Custom_Controls
                 {
                     // Each excluded group ID is padded to 12 characters and followed by a comma.
                     // For example, group 5 adds "5", eleven spaces and ",".
+                    NAFKAccGrpID = "";
                     if (!AllowCash)
                         NAFKAccGrpID = NAFKAccGrpID + GeneralClass.SwilConvert.ToString(SystemClass.General.gblintCashGroup).PadRight(12, ' ') + ",";
                     if (!AllowBank)
