@@ -61,13 +61,19 @@ namespace Dravevo.Custom_Controls
 
             // The first column holds the bank ID and the second the bank name, so value and
             // display members are taken by position.
+            object previousValue = SelectedIndex != -1 ? SelectedValue : null;
+
             Control.ComboBox.DataSource = dsBank.Tables[0];
 
             DisplayMember = dsBank.Tables[0].Columns[1].ToString();
             ValueMember = dsBank.Tables[0].Columns[0].ToString();
 
-            // Rebinding clears the selection so no row is picked until the user chooses one.
+            // Rebinding clears the selection; a bank chosen before the rebind is selected again.
             SelectedIndex = -1;
+            if (previousValue != null)
+            {
+                SelectedValue = previousValue;
+            }
 
             Splits[0].DisplayColumns[0].Visible = false;
             Splits[0].DisplayColumns[1].AutoSize();
@@ -97,6 +103,11 @@ namespace Dravevo.Custom_Controls
 
                 // Reloading here updates the shared cache but leaves its stored marker unchanged.
                 SystemClass.General.gbldsBank = dsBank = objwsGeneral.wsGetList("tblBank_Mas", "PKBankID", "Bank", true);
+
+                Control.ComboBox.DataSource = dsBank.Tables[0];
+                DisplayMember = dsBank.Tables[0].Columns[1].ToString();
+                ValueMember = dsBank.Tables[0].Columns[0].ToString();
+                Splits[0].DisplayColumns[0].Visible = false;
 
                 this.SelectedValue = ObjBank.nUID;
             }
