@@ -128,8 +128,11 @@ namespace Dravevo.Custom_Controls
             {
                 this.Text = TransactionPrintFileName;
             }
-            this.Splits[0].DisplayColumns["FormatName"].AutoSize();
-            this.Splits[0].DisplayColumns["FormatName"].ColumnDivider.Style = LineStyleEnum.None;
+            if (dsTransactionFormat.Tables.Count > 0 && dsTransactionFormat.Tables[0].Columns.Contains("FormatName"))
+            {
+                this.Splits[0].DisplayColumns["FormatName"].AutoSize();
+                this.Splits[0].DisplayColumns["FormatName"].ColumnDivider.Style = LineStyleEnum.None;
+            }
             AfterSetDropDown();
         }
         #endregion
