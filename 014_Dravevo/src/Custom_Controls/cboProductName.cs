@@ -21,12 +21,14 @@ namespace Dravevo.Custom_Controls
         #region Standard
 
         /// <summary>
-        /// SetDropDown needs objwsProduct, which only SetWS creates, and only the positioned
-        /// constructor calls SetWS.
+        /// SetDropDown needs objwsProduct, which only SetWS creates, and both constructors
+        /// call SetWS.
         /// </summary>
         public cboProductName()
         {
             InitializeComponent();
+
+            SetWS();
         }
 
         public cboProductName(int x, int y, int width, int height, string Name, int TabIndex, bool TabStop)
