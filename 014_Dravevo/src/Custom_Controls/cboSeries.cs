@@ -57,6 +57,7 @@ namespace Dravevo.Custom_Controls
         public string refTran = "";
         private string TagName = "";
         private string TranAlias = "";
+        private string FilterLocation = "";
         public char DocType = 'B';
         /// <summary>
         /// Keeps the arguments of the last SetDropDown so BeforeOpen can reload the list with them.
@@ -85,7 +86,7 @@ namespace Dravevo.Custom_Controls
         {
             // Refills the list every time it opens, using the arguments stored by the last
             // SetDropDown call.
-            SetDropDown(GeneralClass.SwilConvert.ToString(this.FormTag), Transaction, DevMode, refTran, FKCustomerID, TranAlias);
+            SetDropDown(GeneralClass.SwilConvert.ToString(this.FormTag), Transaction, DevMode, refTran, FKCustomerID, FilterLocation, TranAlias);
         }
         public void SetDropDown(string TagName, string Transaction, int nDevMode, long FKCustomerID, string TranAlias)
         {
@@ -119,6 +120,7 @@ namespace Dravevo.Custom_Controls
             this.TranAlias = TranAlias;
             this.refTran = refTran;
             this.FKCustomerID = FKCustomerID;
+            this.FilterLocation = strFilterLocation;
             this.TagName = TagName;
             System.Data.DataSet dsSeries = new System.Data.DataSet();
             // Only DevMode 1 applies the location, customer and restricted-series filters. Other
