@@ -86,7 +86,7 @@ namespace Dravevo.Custom_Controls
                 }
                 else
                 {
-                    dsTran.ProdUniqueMas.Clear();
+                    ds.ProdUniqueMas.Clear();
                 }
                 // The serial text is both display and value, so the selected value is not treated
                 // as an integer.
