@@ -122,9 +122,9 @@ namespace Dravevo.Custom_Controls
         /// </summary>
         public override void OpenMasterForm()
         {
-            string strCellValue = this.Columns[this.Col].CellValue(Row).ToString();
+            string strCellValue = Convert.ToString(this.Columns[this.Col].CellValue(Row));
             long nUID = 0;
-            if (strCellValue.Substring(0, 1) == "~")
+            if (strCellValue.StartsWith("~"))
             {
                 nUID = SwilConvert.ToInt64(strCellValue.Substring(1));
             }
@@ -220,11 +220,14 @@ namespace Dravevo.Custom_Controls
             DataTable dt = ds.Tables[0];
             // Handles only values starting with "~" and moves Row to the matching record; other
             // values leave Row unchanged.
-            if (dt.Rows.Count > 0 && this.Columns[this.ValueMember].Value.ToString().Substring(0, 1) == "~")
+            if (dt.Rows.Count > 0 && this.Columns[this.ValueMember].Value.ToString().StartsWith("~"))
             {
-                // The value after "~" goes into a filter string, and dr[0] assumes a match exists.
-                DataRow[] dr = dt.Select(ValueMember.ToString() + " = '" + this.Columns[this.ValueMember].Value.ToString().Substring(1) + "'");
-                this.Row = dt.Rows.IndexOf(dr[0]);
+                // The value after "~" goes into a filter string, and Row moves only when a match exists.
+                DataRow[] dr = dt.Select(ValueMember.ToString() + " = '" + this.Columns[this.ValueMember].Value.ToString().Substring(1).Replace("'", "''") + "'");
+                if (dr.Length > 0)
+                {
+                    this.Row = dt.Rows.IndexOf(dr[0]);
+                }
             }
         }
     }
