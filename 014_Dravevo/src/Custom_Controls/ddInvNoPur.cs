@@ -103,7 +103,10 @@ namespace Dravevo.Custom_Controls
                 C1DataColumn colTranName = new C1DataColumn("Transaction", "TranName", typeof(string));
                 this.Columns.Add(colTranName);
                 this.DisplayColumns["TranName"].Visible = true;
-                SetDataBinding(dsInvDtl, dsInvDtl.Tables[0].TableName, true);
+                if (dsInvDtl.Tables.Count > 0)
+                {
+                    SetDataBinding(dsInvDtl, dsInvDtl.Tables[0].TableName, true);
+                }
             }
         }
         #endregion
