@@ -158,9 +158,10 @@ namespace Dravevo.Custom_Controls
 			// column, and the selection moves to that row.
 			if(dtList.Rows.Count>0 && Columns[ValueMember].Value.ToString().Substring(0,1)=="~")
 			{
-				strExpression=ValueMember + " = '" + Columns[ValueMember].Value.ToString().Substring(1) + "'";
+				strExpression=ValueMember + " = '" + Columns[ValueMember].Value.ToString().Substring(1).Replace("'", "''") + "'";
 				drTemp=dtList.Select(strExpression);
-				this.Row=dtList.Rows.IndexOf(drTemp[0]);
+				if(drTemp.Length>0)
+					this.Row=dtList.Rows.IndexOf(drTemp[0]);
                 
 			}
             
