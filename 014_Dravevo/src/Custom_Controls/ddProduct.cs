@@ -112,10 +112,12 @@ namespace Dravevo.Custom_Controls
                 DataRow[] drN = SystemClass.General.gbldsProduct.Tables[0].Select("ProdID = '" + frmMast.nUID + "'");
                 if (drN.Length > 0)
                 {
-                    // The index comes from the shared product table but is applied to the bound,
-                    // filtered table. It matches only when both hold the same rows in the same
-                    // order.
-                    this.Row = SystemClass.General.gbldsProduct.Tables[0].Rows.IndexOf(drN[0]);
+                    // The index is taken from the bound, filtered table, whose rows and order may
+                    // differ from the shared product table.
+                    DataTable dtBound = ((DataSet)this.DataSource).Tables[0];
+                    DataRow[] drB = dtBound.Select("ProdID = '" + frmMast.nUID + "'");
+                    if (drB.Length > 0)
+                        this.Row = dtBound.Rows.IndexOf(drB[0]);
                 }
             }
         }
@@ -166,10 +168,10 @@ namespace Dravevo.Custom_Controls
 
             if (SystemClass.General.gbldsProduct.Tables.Count > 0 )
             {
-                // Location and category filtering runs only when either value differs from the
-                // last pass. Otherwise dsTemp may still be empty here, and later steps fall back
-                // to a fresh copy.
-                if (pLocationID != this.SerLocationID || FKProdCatgID != pFKProdCatgID)
+                // Location and category filtering runs when either value differs from the last
+                // pass, or when the list was reloaded or the transaction date changed. Otherwise
+                // dsTemp may still be empty here, and later steps fall back to a fresh copy.
+                if (pLocationID != this.SerLocationID || FKProdCatgID != pFKProdCatgID || boolDataChanged || pTrnDate.Date != this.TrnDate.Date)
                 {
                     pLocationID = this.SerLocationID;
                     pFKProdCatgID = FKProdCatgID;
@@ -328,7 +330,7 @@ namespace Dravevo.Custom_Controls
             DataTable dt = dsTemp12.Tables[0];
             // Reselects the row whose ValueMember equals the text after "~". This expects at least
             // one match.
-            if (dt.Rows.Count > 0 && this.Columns[this.ValueMember].Value.ToString().Substring(0, 1) == "~")
+            if (dt.Rows.Count > 0 && this.Columns[this.ValueMember].Value.ToString().StartsWith("~"))
             {
                 DataRow[] drN = dt.Select(this.ValueMember + " = '" + ((C1DataColumn)this.Columns[this.ValueMember]).Value.ToString().Substring(1) + "'");
                 this.Row = dt.Rows.IndexOf(drN[0]);
