@@ -179,9 +179,9 @@ namespace Dravevo.Custom_Controls
                 {
                     DataSet ds = (DataSet)DataSource;
                     // Ctrl+Z restores the current row only if it is marked deleted (ModeForm 2)
-                    // and no other live row already holds the credit note picked in the drop-down;
+                    // and no other live row already holds the credit note stored in this row;
                     // otherwise undoing would create a duplicate entry.
-                    if (ds != null && ds.Tables.Count > 0 && ds.Tables[DataMember].Rows.Count > Row && ds.Tables[DataMember].Rows[Row]["ModeForm"].ToString().Trim() == "2" && IsInvExist() == false)
+                    if (ds != null && ds.Tables.Count > 0 && ds.Tables[DataMember].Rows.Count > Row && ds.Tables[DataMember].Rows[Row]["ModeForm"].ToString().Trim() == "2" && IsRowInvExist(ds.Tables[DataMember].Rows[Row]) == false)
                     {
                         // The row goes back to the mode stored in PrevModeForm rather than a fixed
                         // value, so a restored row keeps whatever mode it had before deletion.
@@ -194,6 +194,22 @@ namespace Dravevo.Custom_Controls
             {
                 GlobalError.ErrorHandling(100, ex, true, ex.Message, "dgAdjInv_KeyUp");
             }
+        }
+
+        private bool IsRowInvExist(DataRow row)
+        {
+            long id = SwilConvert.ToInt64(row["FKCreditSlipID"]);
+            if (id == 0)
+            {
+                return false;
+            }
+            DataRow[] DR = row.Table.Select("FKCreditSlipID = " + id + " And FKCreditSlipSrID=" + SwilConvert.ToInt64(row["FKCreditSlipSrID"]) + " And ModeForm <> 2 ");
+            if (DR.Length > 0)
+            {
+                objMsgbox.show("Already Exist", "Adjustments ", SwilMessageBox.SwilMessageBoxButtons.OK);
+                return true;
+            }
+            return false;
         }
 
         private bool IsInvExist()
@@ -215,8 +231,8 @@ namespace Dravevo.Custom_Controls
             catch (Exception ex)
             {
                 GlobalError.ErrorHandling(100, ex, true, ex.Message, "dgAdjInv_IsInvExist");
-                // If the lookup throws, the entry is treated as not existing, so the update or
-                // restore goes ahead.
+                // If the lookup throws, the entry is treated as not existing, so the update goes
+                // ahead.
                 return false;
             }
         }
