@@ -87,6 +87,12 @@ namespace Dravevo.Custom_Controls
             {
                 if (this.FilterActive == false)
                 {
+                    if (this.Row >= dtGrid.Rows.Count)
+                    {
+                        string field = e.Column.DataColumn.DataField;
+                        if (field == "CreditAmt" || field == "AdjAmt" || field == "Remark") e.Cancel = true;
+                        return;
+                    }
                     // ModeForm 2 cancels the edit, but the later checks still run and may show a
                     // message.
                     if (SwilConvert.ToInt32(dtGrid.Rows[this.Row]["ModeForm"]) == 2) e.Cancel = true;
