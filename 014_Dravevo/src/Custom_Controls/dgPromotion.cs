@@ -52,6 +52,7 @@ namespace Dravevo.Custom_Controls
             }
             catch
             {
+                throw;
             }
         }
 
