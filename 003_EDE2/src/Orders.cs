@@ -347,8 +347,8 @@ namespace EDE2
         }
 
         /// <summary>
-        /// When rows come back, the batch named by the first row's BatchID is confirmed and the
-        /// file is written. An empty result makes no confirm call, writes no file and returns an
+        /// When rows come back, the file is written and the batch named by the first row's BatchID
+        /// is confirmed. An empty result makes no confirm call, writes no file and returns an
         /// empty string.
         /// </summary>
         public string OrdersToUserXMLNConfirm(
@@ -359,9 +359,10 @@ namespace EDE2
             if (dt.Rows.Count > 0)
             {
                 // BatchID must be a column of the returned table and hold a GUID string, or this
-                // throws before the file is written.
+                // throws after the file is written, before the batch is confirmed.
+                string result = Common.DataTableToXML(dt, FileWithPath);
                 ConfirmDownload(dt.Rows[0]["BatchID"].ToString());
-                return Common.DataTableToXML(dt, FileWithPath);
+                return result;
             }
             else return string.Empty;
         }
@@ -376,8 +377,8 @@ namespace EDE2
 
             if (dt.Rows.Count > 0)
             {
-                ConfirmDownload(dt.Rows[0]["BatchID"].ToString());
                 Common.WriteCSV(dt, FileWithPath);
+                ConfirmDownload(dt.Rows[0]["BatchID"].ToString());
             }
         }
 
