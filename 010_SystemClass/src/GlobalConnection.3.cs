@@ -49,7 +49,7 @@ namespace SystemClass
                             // Only a table that has both the key column and DATE_MODIFIED is used.
                             // The first such table with a non-null stamp in its first row wins. A
                             // null stamp moves on to the next table.
-                            if (dt.Columns.Contains(PrimaryColumn) && dt.Columns.Contains("DATE_MODIFIED"))
+                            if (dt.Columns.Contains(PrimaryColumn) && dt.Columns.Contains("DATE_MODIFIED") && dt.Rows.Count > 0)
                             {
                                 if (dt.Rows[0]["DATE_MODIFIED"] != DBNull.Value)
                                 {
