@@ -657,8 +657,8 @@ namespace ReportDesigner
             {
                 // DoNew clears the designer before the temp file is written and opened.
                 DoNew();
-                // ASCII encoding turns any non-ASCII character in the definition into '?'.
-                File.WriteAllText(fileName, xmlPath, Encoding.ASCII);
+                // Written as UTF-8, so every character of the definition is kept.
+                File.WriteAllText(fileName, xmlPath, Encoding.UTF8);
                 OpenFile(fileName);
                 // The layout is marked as coming from the central service and starts clean,
                 // because loading it is not an edit.
