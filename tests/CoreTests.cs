@@ -2,6 +2,8 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using Dravevo.Tests;
 using GeneralClass;
 using SystemClass;
@@ -148,6 +150,18 @@ namespace Tests
             Assert.Equal("Oil", back.Rows[1]["Name"]);
             Assert.Equal(DBNull.Value, back.Rows[1]["Note"]);
         }
+
+        [Fact]
+        public void Expression_FieldNameWithSpacesIsReplacedByItsValue()
+        {
+            DataTable dt = new DataTable();
+            dt.Columns.Add("NetAmt", typeof(string));
+            DataRow row = dt.Rows.Add("125.50");
+            // Before the mend the loop never ended on this expression.
+            var run = System.Threading.Tasks.Task.Run(() => General.EvaluateExpression("Rs. & NetAmt &", row));
+            Assert.True(run.Wait(5000));
+            Assert.Equal("Rs. 125.50", run.Result);
+        }
     }
 
     /// <summary>
@@ -197,6 +211,53 @@ namespace Tests
             Assert.Equal(1L, id);
             Assert.Equal("Thimphu", all.Tables[0].Rows[0]["Capital"]);
             Assert.Equal("Bhutan", list.Tables["Country_Mas"].Rows[0]["Country"]);
+        }
+
+        [Fact]
+        public void An_edit_whose_data_set_holds_an_empty_detail_table_is_saved()
+        {
+            string db = "C" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            using (var c = new SqlConnection(sql.ConnectionString("master")))
+            {
+                c.Open();
+                new SqlCommand("Create Database [" + db + "]", c).ExecuteNonQuery();
+            }
+            using (var c = new SqlConnection(sql.ConnectionString(db)))
+            {
+                c.Open();
+                new SqlCommand("CREATE TABLE tblCountry_Mas (PKCountryID bigint IDENTITY(1,1) PRIMARY KEY, Country nvarchar(100) NULL, Capital nvarchar(100) NULL, DATE_MODIFIED datetime NULL)", c).ExecuteNonQuery();
+            }
+            General.gblboolFirstTime = false;
+            General.gblstrServerName = sql.Server;
+            General.gblstrDBName = db;
+            General.gblstrUID = SqlServerFixture.User;
+            General.gblstrPassword = SqlServerFixture.Password;
+            GlobalConnection.IsWebNeeded = false;
+            GlobalConnection.GetConnectionString();
+
+            DataSet ds = new DataSet("NewDataSet");
+            DataTable dt = ds.Tables.Add("Country_Mas");
+            dt.Columns.Add("PKID", typeof(long));
+            dt.Columns.Add("Country", typeof(string));
+            dt.Columns.Add("Capital", typeof(string));
+            dt.Rows.Add(0L, "Bhutan", "Thimphu");
+            long id = GlobalConnection.SetAddDataXML("uspCountryAddUpd", ds, 0, "tblCountry_Mas");
+            // The edit carries a detail table with the key and DATE_MODIFIED but no rows.
+            DataTable lines = ds.Tables.Add("Country_Dtl");
+            lines.Columns.Add("PKCountryID", typeof(long));
+            lines.Columns.Add("DATE_MODIFIED", typeof(DateTime));
+            dt.Rows[0]["PKID"] = id;
+            dt.Rows[0]["Capital"] = "Paro";
+            // A failed save shows its error as a dialog; it is taken down so the result is seen.
+            var close = new Timer { Interval = 100 };
+            close.Tick += (s, e) => { foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) f.Close(); };
+            close.Start();
+            long edited;
+            try { edited = GlobalConnection.SetAddDataXML("uspCountryAddUpd", ds, id, "tblCountry_Mas"); }
+            finally { close.Stop(); close.Dispose(); }
+
+            Assert.Equal(id, edited);
+            Assert.Equal("Paro", GlobalConnection.GetDataSet("uspCountryGetAll").Tables[0].Rows[0]["Capital"]);
         }
     }
 }
