@@ -94,6 +94,7 @@ namespace BL.CRM
                 // "not saved".
                 SystemClass.GlobalError.ErrorHandling(2004L,
                                      ex, true, ex.Message,"blProblemEntry__blSetProblemEntry");
+                PKProblemEntryID = 0;
             }
             return PKProblemEntryID;
         }
