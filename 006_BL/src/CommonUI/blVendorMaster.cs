@@ -236,10 +236,8 @@ namespace BL.CommonUI
                 dsVendor1.Tables.Add("Detail");
             }
 
-            // The detail rows come from the customer procedure, and FKCustomerID gets the default.
-            // This differs from the ReferBy/FKVendorID setup in blGetSingleVendor.
-            GlobalConnection.GetDataTable(dsVendor1.Tables["Detail"], "uspGetCustDtlByID", "MainID", VendorID);
-            dsVendor1.Tables["Detail"].Columns["FKCustomerID"].DefaultValue = 0;
+            GlobalConnection.GetDataTable(dsVendor1.Tables["Detail"], "uspGetVendDtlByID", "MainID", VendorID);
+            dsVendor1.Tables["Detail"].Columns["FKPartyID"].DefaultValue = 0;
             dsVendor1.Tables["Detail"].Columns["ModeForm"].DefaultValue = 0;
 
             return dsVendor1;
