@@ -89,6 +89,7 @@ namespace BL.Account
             catch (Exception ex)
             {
                 SystemClass.GlobalError.ErrorHandling("Exception", ex, true, ex.Message, "blAccountGroup_ValidData()");
+                blSetErrorMessage(dsMessages, ex.Message, "Account Group");
             }
             return dsMessages;
         }
