@@ -101,6 +101,7 @@ namespace BL.Account
             catch (Exception Ex)
             {
                 SystemClass.GlobalError.ErrorHandling("Exception", Ex, true, Ex.Message, "blCostCenterMaster_ValidData()");
+                blSetErrorMessage(dsMessages, Ex.Message, " CostCenter ");
             }
 
             return dsMessages;
