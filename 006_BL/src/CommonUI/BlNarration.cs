@@ -55,6 +55,7 @@ namespace BL.CommonUI
             catch (Exception eX)
             {
                 SystemClass.GlobalError.ErrorHandling("Exception", eX, true, eX.Message, "blNarrationMaster_ValidData()");
+                blSetErrorMessage(dsMessages, eX.Message, "Narration");
             }
             return dsMessages;
         }
