@@ -71,6 +71,7 @@ namespace BL.CommonUI
             catch (System.Exception exc)
             {
                 SystemClass.GlobalError.ErrorHandling("Exception", exc, true, exc.Message, "blAccomTypeMaster_ValidData()");
+                blSetErrorMessage(dsMessages, exc.Message, "Accommodation Type");
             }
             return dsMessages;
         }
