@@ -51,6 +51,7 @@ namespace BL.CommonUI
             catch (System.Exception ex)
             {
                 SystemClass.GlobalError.ErrorHandling("Exception", ex, true, ex.Message, "blAccommodationMaster_ValidData()");
+                blSetErrorMessage(dsMessages, ex.Message, "Accommodation Type");
             }
             return dsMessages;
         }
