@@ -62,6 +62,7 @@ namespace BL.CommonUI
             catch (Exception e)
             {
                 SystemClass.GlobalError.ErrorHandling("Exception", e, true, e.Message, "blAddressBook_ValidData()");
+                blSetErrorMessage(dsMessages, e.Message, "Name");
             }
             return dsMessages;
         }
