@@ -97,6 +97,7 @@ namespace BL.CommonUI
             catch (Exception ex)
             {
                 SystemClass.GlobalError.ErrorHandling("Exception", ex, true, ex.Message, "blAreaMaster_ValidData()");
+                this.blSetErrorMessage(dsMessages, ex.Message, "Booking Date");
             }
             return this.dsMessages;
         }
