@@ -69,6 +69,7 @@ namespace BL.CommonUI
            catch (Exception ex)
            {
                SystemClass.GlobalError.ErrorHandling("Exception", ex, true, ex.Message, "blAreaMaster_ValidData()");
+               blSetErrorMessage(dsMessages, ex.Message, "Area");
            }
            return dsMessages;
        }
