@@ -54,6 +54,7 @@ namespace BL.CommonUI
             catch (Exception ex)
             {
                 SystemClass.GlobalError.ErrorHandling("Exception", ex, true, ex.Message, "blAreaAllocationMaster_ValidData()");
+                blSetErrorMessage(dsMessages, ex.Message, "Refer By");
             }
             return dsMessages;
         }
