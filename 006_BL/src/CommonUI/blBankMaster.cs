@@ -57,6 +57,7 @@ namespace BL.CommonUI
             catch (Exception ex)
             {
                 SystemClass.GlobalError.ErrorHandling("Exception", ex, true, ex.Message, "blBankMaster_ValidData()");
+                blSetErrorMessage(dsMessages, ex.Message, "Bank");
             }
             return dsMessages;
         }
