@@ -68,6 +68,7 @@ namespace BL.CommonUI
             catch (Exception ex)
             {
                 GlobalError.ErrorHandling("Exception", ex, true, ex.Message, "blBillingHeadMaster_ValidData()");
+                blSetErrorMessage(dsMessages, ex.Message, "Billing Head");
             }
             return dsMessages;
         }
