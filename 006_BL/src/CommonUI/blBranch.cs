@@ -103,6 +103,7 @@ namespace BL.CommonUI
             catch (Exception ex)
             {
                 SystemClass.GlobalError.ErrorHandling("Exception", ex, true, ex.Message, "blBranchMaster_ValidData()");
+                this.blSetErrorMessage(this.dsMessages, ex.Message, "Branch");
             }
             return this.dsMessages;
         }
