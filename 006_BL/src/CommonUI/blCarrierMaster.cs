@@ -45,7 +45,7 @@ namespace BL.CommonUI
 
             try
             {
-                // Trim throws if Carrier is null; the catch then logs the error and returns
+                // Trim throws if Carrier is null; the catch then logs the error and adds it to
                 // whatever messages exist so far.
                 if (dsCarrier.Carrier_Mas[0].Carrier.Trim().Length == 0)
                 {
@@ -60,6 +60,7 @@ namespace BL.CommonUI
             catch (Exception ex)
             {
                 SystemClass.GlobalError.ErrorHandling("Exception", ex, true, ex.Message, "blCarrierMaster_ValidData()");
+                blSetErrorMessage(dsMessages, ex.Message, "Carrier Name");
             }
             return dsMessages;
         }
