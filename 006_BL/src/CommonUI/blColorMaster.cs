@@ -62,6 +62,7 @@ namespace BL.CommonUI
             catch (Exception ex)
             {
                 SystemClass.GlobalError.ErrorHandling("Exception", ex, true, ex.Message, "blColorMaster_ValidData()");
+                blSetErrorMessage(dsMessages, ex.Message, "Color");
             }
 
             return dsMessages;
