@@ -53,6 +53,7 @@ namespace BL.CommonUI
             catch (Exception ex)
             {
                 GlobalError.ErrorHandling("Exception", ex, true, ex.Message, "FrmPackingMaster_ValidData()");
+                blSetErrorMessage(dsMessages, ex.Message, "Product Name");
             }
             return dsMessages;
         }
