@@ -38,8 +38,8 @@ namespace BL.CommonUI
             int Flag = 1;
             try
             {
-                // Reads the first row only; with no rows the exception is caught and the messages
-                // so far are returned.
+                // Reads the first row only; with no rows the exception is caught and added to the
+                // messages so far.
                 if (dsCountry.Country_Mas[0].Country.Trim().Length == 0)
                 {
                     blSetErrorMessage(dsMessages, SystemClass.GlobalError.GetMessage(SystemClass.EnumMessages.Empty, "Country Name"), "Country Name");
@@ -56,6 +56,7 @@ namespace BL.CommonUI
             catch (Exception exp)
             {
                 SystemClass.GlobalError.ErrorHandling(SystemClass.EnumErrorSource.Exception, exp, true, exp.Message, "blCountryMaster_ValidData()");
+                blSetErrorMessage(dsMessages, exp.Message, "Country Name");
                 return dsMessages;
             }
             return dsMessages;
