@@ -42,7 +42,7 @@ namespace BL.CommonUI
             try
             {
                 // Reads the first Coupon_Mas row, so one must exist. A missing row or a null name
-                // is caught below, and only the messages gathered so far are returned.
+                // is caught below and added to the messages gathered so far.
                 if (dsCoupon.Coupon_Mas[0].Coupon.Trim().Length == 0)
                 {
                     blSetErrorMessage(dsMessages, SystemClass.GlobalError.GetMessage("Empty", "Coupon Name"), "Coupon Name");
@@ -57,6 +57,7 @@ namespace BL.CommonUI
             catch (Exception ex)
             {
                 SystemClass.GlobalError.ErrorHandling("Exception", ex, true, ex.Message, "blCouponMaster_ValidData()");
+                blSetErrorMessage(dsMessages, ex.Message, "Coupon Name");
             }
             return dsMessages;
         }
