@@ -70,6 +70,7 @@ namespace BL.CommonUI
             catch (Exception ex)
             {
                 GlobalError.ErrorHandling("Exception", ex, true, ex.Message, "blCreditCardMaster_ValidData()");
+                blSetErrorMessage(dsMessages, ex.Message, "Credit Card Name");
             }
             return dsMessages;
         }
