@@ -50,6 +50,7 @@ namespace BL.CommonUI
             catch (Exception e)
             {
                 GlobalError.ErrorHandling("Exception", e, true, e.Message, "blCurrencyMaster_ValidData()");
+                blSetErrorMessage(dsMessages, e.Message, "Currency Name");
             }
             return dsMessages;
         }
