@@ -66,6 +66,7 @@ namespace BL.CommonUI
             catch (Exception ex)
             {
                 SystemClass.GlobalError.ErrorHandling("Exception", ex, true, ex.Message, "blDistrictMaster_ValidData()");
+                blSetErrorMessage(dsMessages, ex.Message, "District Name");
             }
             return dsMessages;
         }
