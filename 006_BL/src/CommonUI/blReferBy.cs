@@ -166,6 +166,7 @@ namespace BL.CommonUI
             catch (Exception Ex)
             {
                 GlobalError.ErrorHandling("Exception", Ex, true, Ex.Message, "CustomerMaster_ValidData()");
+                blSetErrorMessage(dsMessages, Ex.Message, "ReferBy Name");
 
             }
             return dsMessages;
