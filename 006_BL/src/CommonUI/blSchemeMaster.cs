@@ -87,6 +87,7 @@ namespace BL.CommonUI
             {
                 SystemClass.GlobalError.ErrorHandling(
                     "Exception", Ex, true, Ex.Message, "blDiscountMaster_ValidData()");
+                blSetErrorMessage(dsMessages, Ex.Message, "");
             }
 
             // Every failed check adds its own message, so an empty set means the row passed.
