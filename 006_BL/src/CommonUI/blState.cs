@@ -53,6 +53,7 @@ namespace BL.CommonUI
             catch (Exception e)
             {
                 GlobalError.ErrorHandling("Exception", e, true, e.Message, "blStateMaster_ValidData()");
+                blSetErrorMessage(dsMessages, e.Message, "State Name");
             }
             return dsMessages;
          }
