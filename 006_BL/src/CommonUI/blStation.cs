@@ -74,6 +74,7 @@ namespace BL.CommonUI
             catch (Exception Ex)
             {
                 GlobalError.ErrorHandling("Exception", Ex, true, Ex.Message, "FrmAreaMaster_ValidData()");
+                blSetErrorMessage(dsMessages, Ex.Message, "Station Name");
             }
             return dsMessages;
         }
