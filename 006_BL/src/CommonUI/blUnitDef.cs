@@ -88,6 +88,7 @@ namespace BL.CommonUI
             catch (Exception ex)
             {
                 SystemClass.GlobalError.ErrorHandling("Exception", ex, true, ex.Message, "blUnitDef_ValidData()");
+                blSetErrorMessage(dsMessages, ex.Message, "Unit");
             }
             return dsMessages;
         }
