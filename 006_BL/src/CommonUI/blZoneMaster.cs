@@ -57,6 +57,7 @@ namespace BL.CommonUI
             catch (Exception ex)
             {
                 SystemClass.GlobalError.ErrorHandling("Exception", ex, true, ex.Message, "blZoneMaster_ValidData()");
+                blSetErrorMessage(dsMessages, ex.Message, "Zone Name");
             }
             return dsMessages;
         }
