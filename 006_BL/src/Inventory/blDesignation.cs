@@ -55,6 +55,7 @@ namespace BL.Inventory
             catch (Exception exp)
             {
                 SystemClass.GlobalError.ErrorHandling(SystemClass.EnumErrorSource.Exception, exp, true, exp.Message, "blDesignation_ValidData()");
+                blSetErrorMessage(dsMessages, exp.Message, SystemClass.EnumGeneralities.Designation);
                 return dsMessages;
             }
             return dsMessages;
