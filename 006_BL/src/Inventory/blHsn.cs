@@ -47,6 +47,7 @@ namespace BL.Inventory
             catch (Exception exp)
             {
                 SystemClass.GlobalError.ErrorHandling(SystemClass.EnumErrorSource.Exception, exp, true, exp.Message, "blHsn_ValidData()");
+                blSetErrorMessage(dsMessages, exp.Message, "HSN Code");
             }
             return dsMessages;
         }
