@@ -53,6 +53,7 @@ namespace BL.Inventory
             catch (Exception e)
             {
                 GlobalError.ErrorHandling("Exception", e, true, e.Message, "blMktCompany_ValidData()");
+                blSetErrorMessage(dsMessages, e.Message, "Company Name");
             }
             return dsMessages;
         }
