@@ -77,6 +77,7 @@ namespace BL.Inventory
             catch (Exception ex)
             {
                 SystemClass.GlobalError.ErrorHandling("Exception", ex, true, ex.Message, "blMktGroup_ValidData()");
+                this.blSetErrorMessage(this.dsMessages, ex.Message, "Group Name");
             }
 
             return this.dsMessages;
