@@ -61,6 +61,7 @@ namespace BL.Inventory
             catch (Exception e)
             {
                 SystemClass.GlobalError.ErrorHandling("Exception", e, true, e.Message, "blProdAttribute_ValidData()");
+                blSetErrorMessage(dsMessages, e.Message, "Attribute");
             }
             return dsMessages;
         }
