@@ -90,6 +90,7 @@ namespace BL.Inventory
             catch (Exception exp)
             {
                 SystemClass.GlobalError.ErrorHandling(SystemClass.EnumErrorSource.Exception, exp, true, exp.Message, "blRecipe_ValidData()");
+                blSetErrorMessage(dsMessages, exp.Message, "Recipe");
                 return dsMessages;
             }
             return dsMessages;
