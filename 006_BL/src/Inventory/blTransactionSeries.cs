@@ -100,9 +100,10 @@ namespace BL.Inventory
            }
            catch (Exception ex)
            {
-               // Exceptions are logged and the messages gathered so far are returned, so a failed
-               // check can still leave an empty message list.
+               // Exceptions are logged and added to the messages gathered so far, so a failed
+               // check never leaves an empty message list.
                SystemClass.GlobalError.ErrorHandling("Exception", ex, true, ex.Message, "blTransactionSeries_ValidData()");
+               blSetErrorMessage(dsMessages, ex.Message, "Series");
            }
            return dsMessages;
        }
