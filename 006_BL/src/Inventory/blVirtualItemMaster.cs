@@ -76,8 +76,9 @@ namespace BL.Inventory
             }
             catch (Exception ec)
             {
-                // Exceptions are logged and the messages gathered so far are still returned.
+                // Exceptions are logged and added to the messages gathered so far.
                 SystemClass.GlobalError.ErrorHandling("Exception", ec, true, ec.Message, "FrmVirtualItemMaster_ValidData()");
+                blSetErrorMessage(dsMessages, ec.Message, "VirtualItem Master");
             }
             return dsMessages;
         }
