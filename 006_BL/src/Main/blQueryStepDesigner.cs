@@ -60,8 +60,9 @@ namespace BL.Main
             }
             catch (Exception e)
             {
-                // Exceptions are logged, and any messages gathered so far are returned.
+                // Exceptions are logged and added to any messages gathered so far.
                 SystemClass.GlobalError.ErrorHandling("Exception", e, true, e.Message, "blAreaMaster_ValidData()");
+                blSetErrorMessage(dsMessages, e.Message, "Query");
             }
 
             return dsMessages;
