@@ -68,6 +68,7 @@ namespace BL.Main
             catch (Exception ex)
             {
                 SystemClass.GlobalError.ErrorHandling("Exception", ex, true, ex.Message, "FrmRoleMaster_ValidData()");
+                blSetErrorMessage(dsMessages, ex.Message, "Role Name");
             }
             return dsMessages;
         }
