@@ -99,6 +99,7 @@ namespace BL.Payroll
             catch (Exception ex)
             {
                 SystemClass.GlobalError.ErrorHandling("Exception",ex, true, ex.Message, "FrmEmployeeMaster_ValidData()");
+                this.blSetErrorMessage(dsMessages, ex.Message, "Employee Name");
             }
             return dsMessages;
         }
