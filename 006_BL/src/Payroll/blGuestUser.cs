@@ -71,6 +71,7 @@ namespace BL.Payroll
             catch (Exception ex)
             {
                 SystemClass.GlobalError.ErrorHandling("Exception",ex, true, ex.Message, "FrmAreaMaster_ValidData()");
+                this.blSetErrorMessage(dsMessages, ex.Message, "Prefix Name");
             }
             return dsMessages;
         }
