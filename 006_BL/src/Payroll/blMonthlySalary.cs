@@ -84,8 +84,8 @@ namespace BL.Payroll
         /// <summary>
         /// Every failed check adds a message, and all messages are returned together. The value
         /// flag records whether any check has failed so far. The month, year and head checks run
-        /// only when the basic fields pass. An exception is handled, and the messages gathered up
-        /// to that point are still returned.
+        /// only when the basic fields pass. An exception is handled and added to the messages gathered up
+        /// to that point.
         /// </summary>
         public override dsMessage blValidData()
         {
@@ -237,6 +237,7 @@ namespace BL.Payroll
             catch (Exception Ex)
             {
                 SystemClass.GlobalError.ErrorHandling("NtValid", Ex, true, Ex.Message, "blMonthlySalary_ValidData");
+                blSetErrorMessage(dsMessages, Ex.Message, "Employee");
             }
             return dsMessages;
         }
