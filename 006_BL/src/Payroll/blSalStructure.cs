@@ -83,6 +83,7 @@ namespace BL.Payroll
             catch (Exception e)
             {
                 GlobalError.ErrorHandling("Exception", e, true, e.Message, "blSalaryStructure_ValidData()");
+                blSetErrorMessage(dsMessages, e.Message, "Employee Name");
             }
 
             return dsMessages;
