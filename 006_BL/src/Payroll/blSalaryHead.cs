@@ -79,9 +79,10 @@ namespace BL.Payroll
             }
             catch (Exception ex)
             {
-                // Any exception, including an empty SalaryHead table at index 0, is reported here,
-                // and the messages gathered so far are returned.
+                // Any exception, including an empty SalaryHead table at index 0, is reported here
+                // and added to the messages gathered so far.
                 SystemClass.GlobalError.ErrorHandling("Exception", ex, true, ex.Message, "blBankMaster_ValidData()");
+                this.blSetErrorMessage(this.dsMessages, ex.Message, "Salary Head");
             }
             return this.dsMessages;
         }
