@@ -87,6 +87,7 @@ namespace BL.Receivable
             catch (Exception ex)
             {
                 SystemClass.GlobalError.ErrorHandling("Exception", ex, true, ex.Message, "blPendingBills_ValidData()");                
+                blSetErrorMessage(dsMessages, ex.Message, "Pending Bills");
             }
             return dsMessages;
         }
