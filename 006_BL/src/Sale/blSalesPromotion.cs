@@ -222,6 +222,7 @@ namespace BL.Sale
             {
 
                 SystemClass.GlobalError.ErrorHandling("Exception", ex, true, ex.Message, "PromotionMaster_ValidData()");
+                blSetErrorMessage(dsMessages, ex.Message, "Transaction");
             }
             return dsMessages;
         }
