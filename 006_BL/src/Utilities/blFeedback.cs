@@ -50,6 +50,7 @@ namespace BL.Utilities
             catch (Exception er)
             {
                 GlobalError.ErrorHandling("Exception", er, true, er.Message, "blFeedback_ValidData()");
+                blSetErrorMessage(dsMessages, er.Message, "Empty Name");
             }
             return dsMessages;
         }
