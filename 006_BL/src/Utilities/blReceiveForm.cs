@@ -70,6 +70,7 @@ namespace BL.Utilities
             catch (Exception e)
             {
                 SystemClass.GlobalError.ErrorHandling("Exception", e, true, e.Message, "blColorMaster_ValidData()");
+                blSetErrorMessage(dsMessages, e.Message, "Form Type");
             }
             return dsMessages;
         }
