@@ -51,8 +51,8 @@ namespace BL.VAT_Forms
             try
             {
                 // Only the first detail row is checked. If the table has no rows, the indexing
-                // throws, control passes to the catch block, and only the messages gathered so far
-                // are returned.
+                // throws, control passes to the catch block, and the exception is added to the messages
+                // gathered so far.
                 if (dsVatPayment.VATPayment_Dtl[0].ChallanNo == string.Empty)
                 {
                     blSetErrorMessage(dsMessages, SystemClass.GlobalError.GetMessage("ChlnNo"), "Challan No");
@@ -99,6 +99,7 @@ namespace BL.VAT_Forms
             catch (Exception ex)
             {
                 SystemClass.GlobalError.ErrorHandling("Exception", ex, true, ex.Message, "blMktCompany_ValidData()");
+                blSetErrorMessage(dsMessages, ex.Message, "Challan No");
             }
             // The caller decides success from the messages collected. Ret itself is never
             // returned.
