@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using BL.Account;
 using BL.CommonUI;
+using BL.Inventory;
 using BL.Purchase;
 using VelveMex.DataSets;
 using wsTrekkerWinServices;
@@ -157,6 +158,24 @@ namespace Tests
 
             Assert.Equal(499.98m, ds.VoucherDtl[0].VoucherAmt);
             Assert.Equal(0m, ds.VoucherDtl.ComputeSum("VoucherAmt", ""));
+        }
+
+        [Fact]
+        public void ConversionInputWithoutRateFactorCostsAtAFactorOfOne()
+        {
+            // 12 at 120 with a rate factor of 12 cost 120; 10 at 10 with no factor cost 100.
+            blProductConversion bl = new blProductConversion();
+            foreach (var line in new[] { new { Color = "RateFactor:12", Qty = 12m, Rate = 120m }, new { Color = "", Qty = 10m, Rate = 10m } })
+            {
+                drDetail dr = bl.dsInvoice.Detail.GetNewRow();
+                dr.Color = line.Color; dr.Qty = line.Qty; dr.PurchaseRate = line.Rate; dr.PurchaseRateUnit = '3'; dr.QtyUnit = '1'; dr.ProdConv1 = 1;
+                bl.dsInvoice.Detail.AddRow(dr);
+            }
+            decimal sale = 0, cost = 0, mrp = 0;
+
+            bl.CalculateCostRate(bl.dsInvoice, false, ref sale, ref cost, ref mrp);
+
+            Assert.Equal(220m, cost);
         }
     }
 }
