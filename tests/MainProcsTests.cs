@@ -136,6 +136,30 @@ namespace Dravevo.Tests
             Assert.Contains("Sales Return Within State On VAT Rate 5%", shown.First());
         }
 
+        /// <summary>
+        /// An entry's tax lines (blCalculateAcTax): a line of 1000 whose 5% tax has no IC rate, after one whose tax has 2%,
+        /// takes no IC and a tax of 50.
+        /// </summary>
+        [Fact]
+        public void A_tax_line_without_an_IC_rate_takes_no_IC_from_the_line_before()
+        {
+            PayrollScreenTests.NewDatabaseAndLogin(sql, "TaxIC");
+            AccountBooksTests.Exec("INSERT INTO tblTax_Mas (Code, Rate, TaxRate, ICRate) VALUES (N'IC2', N'5', 5, 2)");
+            AccountBooksTests.Exec("INSERT INTO tblTax_Mas (Code, Rate, TaxRate, ICRate) VALUES (N'IC0', N'5', 5, 0)");
+            var taxes = new wsTrekkerWinServices.wsTaxMaster();
+            taxes.wsGetData();
+            var dt = new DataTable();
+            foreach (var c in new[] { "ModeForm", "FKTaxID", "TaxCalcMethod", "FKAccountID", "GrossAmt", "TaxAmt", "SCAmt", "AdSCAmt", "TaxableAmt", "ICAmt", "ICRate", "SCRate", "AdSCRate", "SCOnAmt", "AdSCOnAmt" })
+                dt.Columns.Add(c);
+            foreach (var code in new[] { "IC2", "IC0" })
+                dt.Rows.Add(0, taxes.dsTaxList.Tax_Mas.Rows.Cast<DataRow>().Single(r => (string)r["Code"] == code)["PKID"], "R", 1, 1000);
+
+            new BL.CommonUI.blTaxMas().blCalculateAcTax(dt);
+
+            Assert.Equal("20 51", Convert.ToDecimal(dt.Rows[0]["ICAmt"]).ToString("0") + " " + Convert.ToDecimal(dt.Rows[0]["TaxAmt"]).ToString("0"));
+            Assert.Equal("0 50", Convert.ToDecimal(dt.Rows[1]["ICAmt"]).ToString("0") + " " + Convert.ToDecimal(dt.Rows[1]["TaxAmt"]).ToString("0"));
+        }
+
         /// <summary>The tax master, opened as its tree node (208) opens it on the main page shown.</summary>
         static CommonUI.frmTaxMaster OpenTaxMaster(Dravevo.Base.frmMainPage main)
         {
