@@ -142,6 +142,34 @@ namespace Tests
         }
 
         [Fact]
+        public void ReceiptPostsEachSeriesOfAnotherLocationOnce()
+        {
+            // 300 in cash for three bills of 100: one at the receipt's location 1, two of one
+            // series at location 2. That series is credited at location 2 once, so it balances.
+            BL.Receivable.blReceipts bl = new BL.Receivable.blReceipts();
+            dsPurchase ds = bl.dsInvoice;
+            drTransaction t = ds.Transaction.GetNewRow();
+            t.FKLocationID = 1;
+            t.FKPostAccID = 5;
+            t.CashAmt = 300m;
+            t.EntryDate = t.RefDate = DateTime.Today;
+            ds.Transaction.AddRow(t);
+            foreach (long loc in new[] { 1L, 2L, 2L })
+            {
+                drDetail d = ds.Detail.GetNewRow();
+                d.FKLocationID = loc;
+                d.SeriesNo = ("SINV " + loc).PadRight(20);
+                d.PayRcptAmt = 100m;
+                ds.Detail.AddRow(d);
+            }
+
+            Assert.True(bl.blPostingAccount());
+
+            Assert.Equal(200m, ds.VoucherDtl.ComputeSum("VoucherAmt", "FKLocationID = 2 And ModeForm <> 2"));
+            Assert.Equal(0m, ds.VoucherDtl.ComputeSum("VoucherAmt", "ModeForm <> 2"));
+        }
+
+        [Fact]
         public void VoucherRoundingDifferenceGoesToTheFirstAccount()
         {
             blVouchers bl = new blVouchers();
