@@ -1105,7 +1105,7 @@ namespace Dravevo.Account
             if (SwilConvert.ToString(dg.Rows[dgCurrow]["GrpAccFlag"]) != "Acc" && SwilConvert.ToString(dg.Rows[dgCurrow]["GrpAccFlag"]) != "")
             {
                 dg.RemoveItem(dgCurrow);
-                while (SwilConvert.ToInt32(dg.Rows[dgCurrow]["GroupLevel"]) > dgrow || SwilConvert.ToInt32(dg.Rows[dgCurrow]["GroupLevel"]) == -1)
+                while (dgCurrow < dg.Rows.Count && (SwilConvert.ToInt32(dg.Rows[dgCurrow]["GroupLevel"]) > dgrow || SwilConvert.ToInt32(dg.Rows[dgCurrow]["GroupLevel"]) == -1))
                 {
                     dg.RemoveItem(dgCurrow);
                 }
