@@ -134,6 +134,15 @@ namespace Tests
         }
 
         [Fact]
+        public void DateBoxKeepsAFourDigitYear()
+        {
+            DateBoxProbe dt = new DateBoxProbe();
+            dt.Text = "17/08/1985";
+            dt.LeaveBox();
+            Assert.Equal("17/08/1985", dt.Text);
+        }
+
+        [Fact]
         public void DateBoxFormatedDateIsMonthFirst()
         {
             DateBoxProbe dt = new DateBoxProbe();
