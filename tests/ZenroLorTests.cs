@@ -95,6 +95,23 @@ namespace Tests
         }
 
         [Fact]
+        public void BindingADecimalColumnKeepsItsStoredAmount()
+        {
+            // As the purchase footer binds its bill amount to the entry's VendorInvAmt.
+            System.Data.DataTable dt = new System.Data.DataTable();
+            dt.Columns.Add("Amt", typeof(decimal));
+            dt.Rows.Add(125.50m);
+            using (Form f = new Form())
+            {
+                TextBoxProbe txt = new TextBoxProbe();
+                f.Controls.Add(txt);
+                f.Show();
+                txt.SetDataBinding(new BindingSource(dt, ""), "Amt");
+                Assert.Equal(125.50m, dt.Rows[0]["Amt"]);
+            }
+        }
+
+        [Fact]
         public void IntegerBoxTakesDigitsAndBackspaceOnly()
         {
             TextBoxProbe txt = new TextBoxProbe();
