@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using SystemClass;
 using Xunit;
@@ -57,6 +58,23 @@ namespace Dravevo.Tests
             {
                 General.gbldsRights = oldRights;
             }
+        }
+
+        /// <summary>Close All (the main page's menu) passes over a screen that stays open, as one asking to save does, and ends.</summary>
+        [Fact]
+        public void CloseAllPassesOverAScreenThatKeepsItselfOpen()
+        {
+            int asked = 0;
+            var pending = new Form { Name = "Pending", ShowInTaskbar = false };
+            // It stays open the first 49 times it is asked, so a loop that asks again and again still ends.
+            pending.FormClosing += (s, e) => e.Cancel = ++asked < 50;
+            using (var main = new Dravevo.Base.frmMainPage())
+            {
+                pending.Show();
+                typeof(Dravevo.Base.frmMainPage).GetMethod("mnuItemCloseAll_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { null, EventArgs.Empty });
+            }
+            pending.Dispose();
+            Assert.Equal(1, asked);
         }
     }
 }
