@@ -187,9 +187,9 @@ namespace Dravevo.CommonUI
         {
             try
             {
-                // The row is taken by grid position from the list table, which assumes grid order
-                // matches table order.
-                drAdvBooking row = this.dsAdvBookingList.AdvBooking[((C1TrueDBGrid)base.dgName).Row];
+                // The row is taken from the grid's current DataRowView, so a sorted or filtered
+                // grid still yields the matching list row.
+                drAdvBooking row = (drAdvBooking)((DataRowView)((C1TrueDBGrid)base.dgName)[((C1TrueDBGrid)base.dgName).Row]).Row;
                 if (e.Column.DataColumn.DataField == "Accommodation")
                 {
                     // The accommodation dropdown is shared by all rows, so it is re-filtered to
