@@ -174,7 +174,7 @@ namespace Dravevo.CommonUI
             // be the new-row line past the last data row.
             if (dsSchemeMasList.Discount_Mas.Rows.Count > dgName.Row)
             {
-                VelveMex.DataSets.drDiscountMas dr = (VelveMex.DataSets.drDiscountMas)dsSchemeMasList.Discount_Mas[dgName.Row];
+                VelveMex.DataSets.drDiscountMas dr = (VelveMex.DataSets.drDiscountMas)((DataRowView)dgName[dgName.Row]).Row;
 
                 if (e.Column.DataColumn.DataField.Equals("FKLotID"))
                 {
@@ -205,7 +205,7 @@ namespace Dravevo.CommonUI
 
         void dgName_BeforeColumnUpdate(object sender, C1.Win.C1TrueDBGrid.BeforeColUpdateEventArgs e)
         {
-            VelveMex.DataSets.drDiscountMas dr = dsSchemeMasList.Discount_Mas.Rows.Count > dgName.Row ? (VelveMex.DataSets.drDiscountMas)dsSchemeMasList.Discount_Mas[dgName.Row] : null;
+            VelveMex.DataSets.drDiscountMas dr = dsSchemeMasList.Discount_Mas.Rows.Count > dgName.Row ? (VelveMex.DataSets.drDiscountMas)((DataRowView)dgName[dgName.Row]).Row : null;
             // The product lookup table is cleared on every cell commit, so an old lookup result
             // never stays in place for a later product or quantity check.
             dsProduct.Clear();
@@ -223,9 +223,8 @@ namespace Dravevo.CommonUI
 
         void dgName_AfterColumnUpdate(C1.Win.C1TrueDBGrid.ColEventArgs e)
         {
-            // Here the row is read through the grid's DataRowView, while the before-update handler
-            // indexes the list table by row number; both assume the grid shows that table in its
-            // stored order.
+            // The row is read through the grid's DataRowView, as in the edit handlers, so a sorted
+            // or filtered grid still yields the matching list row.
             VelveMex.DataSets.drDiscountMas dr = (VelveMex.DataSets.drDiscountMas)((DataRowView)dgName[dgName.Row]).Row;
 
             if (e.Column.DataColumn.DataField == "FromTime")
