@@ -141,7 +141,7 @@ namespace Dravevo.CommonUI
 
         private void dgName_AfterColumnUpdate(C1.Win.C1TrueDBGrid.ColEventArgs e)
         {
-            VelveMex.DataSets.drDiscountMas DrCurrent = dsDiscountMasList.Discount_Mas[dgName.Row];
+            VelveMex.DataSets.drDiscountMas DrCurrent = (VelveMex.DataSets.drDiscountMas)((DataRowView)dgName[dgName.Row]).Row;
 
             if (e.Column.DataColumn.DataField == "FromTime")
             {
