@@ -234,9 +234,12 @@ namespace Dravevo.CommonUI
                     if (!tpFromTime.ValueIsDbNull)
                     {
                         // The picked time is stored as zero-padded "HH:mm", for example 9:05
-                        // becomes "09:05", and then merged into FromDate's date part.
+                        // becomes "09:05", and then merged into FromDate's date part once a date is set.
                         dr.FromTime = GeneralClass.SwilConvert.ToDateTime(tpFromTime.Value).TimeOfDay.Hours.ToString().PadLeft(2, '0') + ":" + GeneralClass.SwilConvert.ToDateTime(tpFromTime.Value).TimeOfDay.Minutes.ToString().PadLeft(2, '0');
-                        dr.FromDate = dr.FromDate.Date.Add(TimeSpan.Parse(dr.FromTime));
+                        if (dr.FromDate != DateTime.MinValue)
+                        {
+                            dr.FromDate = dr.FromDate.Date.Add(TimeSpan.Parse(dr.FromTime));
+                        }
                     }
                     else
                     {
