@@ -154,8 +154,9 @@ namespace Dravevo.CommonUI
                         DrCurrent.FromTime = SwilConvert.ToDateTime(tpFromTime.Value).TimeOfDay.Hours.ToString().PadLeft(2, '0') + ":" + SwilConvert.ToDateTime(tpFromTime.Value).TimeOfDay.Minutes.ToString().PadLeft(2, '0');                       
                         // Keeps the date part of FromDate and replaces its time of day with
                         // FromTime, e.g. a FromDate of the 3rd with FromTime "14:30" becomes the
-                        // 3rd at 14:30.
-                        DrCurrent.FromDate = DrCurrent.FromDate.Date.Add(TimeSpan.Parse(DrCurrent.FromTime));                       
+                        // 3rd at 14:30. An unset FromDate (DateTime.MinValue) is left empty.
+                        if (DrCurrent.FromDate != DateTime.MinValue)
+                            DrCurrent.FromDate = DrCurrent.FromDate.Date.Add(TimeSpan.Parse(DrCurrent.FromTime));                       
                     }
                     else
                         DrCurrent.FromTime = null;
@@ -172,7 +173,7 @@ namespace Dravevo.CommonUI
                         DrCurrent.ToTime = SwilConvert.ToDateTime(tpToTime.Value).TimeOfDay.Hours.ToString().PadLeft(2, '0') + ":" + SwilConvert.ToDateTime(tpToTime.Value).TimeOfDay.Minutes.ToString().PadLeft(2, '0');
 
                         // An unset ToDate holds DateTime.MinValue, so the time is only merged into
-                        // a real date; unlike FromDate, an empty ToDate stays empty.
+                        // a real date; as with FromDate, an empty ToDate stays empty.
                         if (DrCurrent.ToDate != DateTime.MinValue)
                             DrCurrent.ToDate = DrCurrent.ToDate.Date.Add(TimeSpan.Parse(DrCurrent.ToTime));                        
                     }
