@@ -432,6 +432,27 @@ namespace Dravevo.Tests
             Assert.Equal("Bharat", countries);
         }
 
+        /// <summary>Merge Masters (frmMergeMaster) with no master picked: Merge asks for one (SelMaster) rather than failing.</summary>
+        [Fact]
+        public void Merge_with_no_master_picked_asks_for_a_master()
+        {
+            var shown = new List<string>();
+            PayrollScreenTests.NewDatabaseAndLogin(sql, "Merge2");
+            string errors = Dialogs(shown, d => false, () =>
+            {
+                GlobalError.gbldsMsgDtl = null;
+                new wsTrekkerWinServices.wsGeneralService().wsGetMsgDtl();
+                using (var f = new CommonUI.frmMergeMaster())
+                {
+                    f.Show();
+                    Application.DoEvents();
+                    Ctl<Button>(f, "btnMerge").PerformClick();
+                }
+            });
+            Assert.True(errors == "", errors);
+            Assert.Equal(new[] { "Merge Master: Please Select Master" }, shown);
+        }
+
         /// <summary>
         /// The query screen (frmQueryCreate's Execute): its query runs on the database with the screen's values as its
         /// parameters (uspGetQueryResult), and its table list and a table's columns come from the database (uspGetAllUserTables,
