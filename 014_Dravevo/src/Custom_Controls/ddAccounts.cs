@@ -123,8 +123,9 @@ namespace Dravevo.Custom_Controls
             }
             else
             {
-                // NAFKAccGrpID is a field that is not cleared here, so group ids appended by
-                // earlier calls stay in the string.
+                // NAFKAccGrpID is cleared first, so only the groups excluded by the current flags
+                // are sent.
+                NAFKAccGrpID = "";
                 if (!AllowCash)
                 {
                     // Each excluded group id is padded to 12 characters and ends with a comma, so
