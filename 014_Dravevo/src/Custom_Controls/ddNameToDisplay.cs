@@ -71,10 +71,10 @@ namespace Dravevo.Custom_Controls
 		}
 		public override void OpenMasterForm()
 		{
-			string A=Columns[Col].CellValue(Row).ToString();
+			string A=Convert.ToString(Columns[Col].CellValue(Row));
 			long TID=0;
 			// A leading "~" is stripped before the value is read as a product ID.
-			if (A.Substring(0,1)=="~")
+			if (A.StartsWith("~"))
 			{
 				TID=SwilConvert.ToInt64(A.Substring(1));
 			}
@@ -156,7 +156,7 @@ namespace Dravevo.Custom_Controls
 			DataRow[] drTemp=null;
 			// A value marked with "~" is matched, without the mark, against the ValueMember
 			// column, and the selection moves to that row.
-			if(dtList.Rows.Count>0 && Columns[ValueMember].Value.ToString().Substring(0,1)=="~")
+			if(dtList.Rows.Count>0 && Columns[ValueMember].Value.ToString().StartsWith("~"))
 			{
 				strExpression=ValueMember + " = '" + Columns[ValueMember].Value.ToString().Substring(1).Replace("'", "''") + "'";
 				drTemp=dtList.Select(strExpression);
