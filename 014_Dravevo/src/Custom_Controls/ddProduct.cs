@@ -82,11 +82,11 @@ namespace Dravevo.Custom_Controls
         /// </summary>
         public override void OpenMasterForm()
         {
-            string stActiveCol = this.Columns[ this.Col ].CellValue( this.Row ).ToString();
+            string stActiveCol = Convert.ToString(this.Columns[ this.Col ].CellValue( this.Row ));
             long nUID = 0;
             // A value starting with "~" carries the id after that prefix, for example "~42" opens
             // product 42.
-            if (stActiveCol.Substring(0,1) == "~")
+            if (stActiveCol.StartsWith("~"))
             {
                 nUID = SwilConvert.ToInt64(stActiveCol.Substring(1));
             }
@@ -328,12 +328,12 @@ namespace Dravevo.Custom_Controls
         {
             System.Data.DataSet dsTemp12 = (DataSet)this.DataSource;
             DataTable dt = dsTemp12.Tables[0];
-            // Reselects the row whose ValueMember equals the text after "~". This expects at least
-            // one match.
+            // Reselects the row whose ValueMember equals the text after "~", when one matches.
             if (dt.Rows.Count > 0 && this.Columns[this.ValueMember].Value.ToString().StartsWith("~"))
             {
-                DataRow[] drN = dt.Select(this.ValueMember + " = '" + ((C1DataColumn)this.Columns[this.ValueMember]).Value.ToString().Substring(1) + "'");
-                this.Row = dt.Rows.IndexOf(drN[0]);
+                DataRow[] drN = dt.Select(this.ValueMember + " = '" + ((C1DataColumn)this.Columns[this.ValueMember]).Value.ToString().Substring(1).Replace("'", "''") + "'");
+                if (drN.Length > 0)
+                    this.Row = dt.Rows.IndexOf(drN[0]);
             }
         }
 
