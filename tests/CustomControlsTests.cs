@@ -43,5 +43,17 @@ namespace Tests
                 Assert.Equal("Sales Order", TrnType.SelectedItem);
             }
         }
+
+        [Fact]
+        public void UniqueIdComboOnARowWithoutProductKeepsTheEntrysUniqueIds()
+        {
+            var ds = new VelveMex.DataSets.dsPurchase();
+            ds.Transaction.AddRow(ds.Transaction.GetNewRow());
+            ds.Detail.AddRow(ds.Detail.GetNewRow());
+            ds.ProdUniqueMas.AddRow(ds.ProdUniqueMas.GetNewRow());
+            using (var cbo = new cboUniqueID())
+                cbo.SetDropDown(ds, 0, 0);
+            Assert.Equal(1, ds.ProdUniqueMas.Rows.Count);
+        }
     }
 }
