@@ -18,9 +18,10 @@ namespace Dravevo.Custom_Controls
         public cboJobWork()
         {
             InitializeComponent();
+            SetWS();
         }
         /// <summary>
-        /// Only this constructor calls SetWS, so SetDropDown needs a control built this way.
+        /// Both constructors call SetWS, which SetDropDown needs.
         /// </summary>
         public cboJobWork(int x, int y, int width, int height, string Name, int TabIndex, bool TabStop)
         {
