@@ -106,7 +106,7 @@ namespace Dravevo.Custom_Controls
             if (e.Column.DataColumn.DataField == "ValID")
             {
                 // Cancel the pick when that head is already on a row that is not marked deleted.
-                e.Cancel = IsInvExist();
+                e.Cancel = IsInvExist(SwilConvert.ToInt64(ddBillingHead.Columns["PKBillingHeadID"].Value));
             }
         }
         #endregion
@@ -178,7 +178,7 @@ namespace Dravevo.Custom_Controls
                 // row exists, is marked 2, and its head is not already in use on another live row.
                 if (ds != null && ds.Tables.Count > 0 && ds.Tables[DataMember].Rows.Count > this.Row && ds.Tables[DataMember].Rows[this.Row]["ModeForm"].ToString().Trim() == "2")
                 {
-                    if (IsInvExist() == false)
+                    if (IsInvExist(SwilConvert.ToInt64(ds.Tables[DataMember].Rows[this.Row]["FKBillingHeadID"])) == false)
                     {
                         ds.Tables[DataMember].Rows[this.Row]["ModeForm"] = SwilConvert.ToInt64(ds.Tables[DataMember].Rows[this.Row]["PrevModeForm"]);
                     }
@@ -190,15 +190,15 @@ namespace Dravevo.Custom_Controls
 
         #region IsInvExist
         /// <summary>
-        /// Looks for the head currently selected in the picker, not the head of the current row, on
-        /// rows not marked 2. It also shows the "Already Exist" message itself, with the title cut
+        /// Looks for the given head (the picker's choice, or the restored row's own head) on rows
+        /// not marked 2. It also shows the "Already Exist" message itself, with the title cut
         /// to 30 characters.
         /// </summary>
-        private bool IsInvExist()
+        private bool IsInvExist(long FKBillingHeadID)
         {
 
             DataSet ds = (DataSet)this.DataSource;
-            DataRow[] dr = ds.Tables[DataMember].Select("ModeForm <> 2 And  FKBillingHeadID = " + (SwilConvert.ToInt64(ddBillingHead.Columns["PKBillingHeadID"].Value)));
+            DataRow[] dr = ds.Tables[DataMember].Select("ModeForm <> 2 And  FKBillingHeadID = " + FKBillingHeadID);
 
             if (dr.Length > 0)
             {
