@@ -431,6 +431,7 @@ namespace Dravevo.Inventory
 
                     dsVendor.AcceptChanges();
 
+                    bool blnAllSaved = true;
                     // A fresh three-table DataSet (Transaction, LicDetail, ReferBy) is built and
                     // sent for each vendor. Earlier saves are not rolled back if a later one
                     // fails.
@@ -520,10 +521,10 @@ namespace Dravevo.Inventory
                             // AcceptChanges marks all rows Unchanged before the save call.
                             dsSave.AcceptChanges();
                             intSave = objVendor.wsSetAdUpVendorExl(dsSave);
-                            // blnSave holds only the last vendor's result, so the message below
-                            // reflects the final row, not the whole import. A skipped duplicate
-                            // counts as success.
+                            // A vendor that fails to save makes the whole import fail. A skipped
+                            // duplicate counts as success.
                             blnSave = (intSave > 0);
+                            if (!blnSave) { blnAllSaved = false; }
                         }
                         else
                         {
@@ -531,7 +532,7 @@ namespace Dravevo.Inventory
                         }
                     }
 
-                    if (blnSave)
+                    if (blnSave && blnAllSaved)
                     {
                         SystemClass.GlobalError.Show("ImpSucc");
                     }
