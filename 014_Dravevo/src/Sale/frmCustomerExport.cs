@@ -344,6 +344,7 @@ namespace Dravevo.Sale
                         // loop below would throw.
                         dsCustomer.AcceptChanges();
 
+                        bool blnAllSaved = true;
                         foreach (DataRow dr in dsCustomer.Tables[0].Rows)
                         {
                             // Each customer gets its own three-table set and its own save call, so
@@ -417,10 +418,11 @@ namespace Dravevo.Sale
                                 dsExportCustomer.AcceptChanges();
 
                                 lngNewCustomer = objCustomer.wsSetCustomerExlData(dsExportCustomer);
-                                // This is overwritten for every customer, so the closing message
-                                // reflects only the last row handled. If every row was dropped by
-                                // the filter above, it stays false and "Import Failed" is shown.
+                                // A customer that fails to save makes the whole import fail. If
+                                // every row was dropped by the filter above, it stays false and
+                                // "Import Failed" is shown.
                                 blnIsExported = lngNewCustomer > 0 ? true : false;
+                                if (!blnIsExported) { blnAllSaved = false; }
                             }
                             else
                             {
@@ -429,7 +431,7 @@ namespace Dravevo.Sale
                             }
                         }
 
-                        if (blnIsExported)
+                        if (blnIsExported && blnAllSaved)
                         {
                             GlobalError.Show("ImpSucc");
                         }
