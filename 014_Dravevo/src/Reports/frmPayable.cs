@@ -194,7 +194,10 @@ namespace Dravevo.Reports
         {
             if (((this.dsReport != null) && (this.dsReport.Tables.Count > 0)) && (this.dsReport.Tables[0].Rows.Count > 0))
             {
-                DataRow row = (this.fdgRpt.Rows[this.fdgRpt.Row].DataSource as DataRowView).Row;
+                DataRowView drv = this.fdgRpt.Rows[this.fdgRpt.Row].DataSource as DataRowView;
+                if (drv == null)
+                    return;
+                DataRow row = drv.Row;
                 if (((this.ReportType == 'L') && this.fdgRpt.Cols.Contains("PKID")) && (SwilConvert.ToInt64(row["PKID"]) > 0L))
                 {
                     UIFunctions.OpenFormFromMainPage(row["TranAlias"].ToString(), SwilConvert.ToInt64(row["FKSeriesID"]), SwilConvert.ToInt64(row["PKID"]), 0L, false);
