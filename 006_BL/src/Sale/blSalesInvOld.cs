@@ -742,6 +742,7 @@ namespace BL.Sale
             catch (Exception ex)
             {
                  SystemClass.GlobalError.ErrorHandling(110, ex, true, ex.Message, "blSalesInvoice__blSalesCreditCheck");
+                 throw;
             }
             return ErrorMessage;
         }
@@ -2611,6 +2612,7 @@ namespace BL.Sale
             catch (Exception ex)
             {
                 SystemClass.GlobalError.ErrorHandling(110, ex, true, ex.Message, "blSalesInvoice_blAdvanceAdjCheck");
+                throw;
             }
 
             return ErrorMessage;
