@@ -791,7 +791,7 @@ namespace SqlServerStandIn
                 decimal i0 = amt("Interest") - others.Sum(d => Num(Get(d, "Interest"))), r0 = amt("Rebate") - others.Sum(d => Num(Get(d, "Rebate")));
                 if (i0 > 0) v.Add(interest, side * i0, loc);
                 if (rcpt && r0 > 0) v.Add(rebate, -r0, loc);
-                foreach (var d in (rcpt ? others : others.GroupBy(d => TypeInfo.Text(Get(d, "SeriesNo"))).Select(g => g.First())).ToList())
+                foreach (var d in others.GroupBy(d => TypeInfo.Text(Get(d, "SeriesNo"))).Select(g => g.First()).ToList())
                 {
                     var same = rows("Detail").Where(x => TypeInfo.Text(Get(x, "SeriesNo")) == TypeInfo.Text(Get(d, "SeriesNo"))).ToList();
                     long at = ToLong(Get(d, "FKLocationID"));
@@ -827,7 +827,7 @@ namespace SqlServerStandIn
                     if (cur > 0) v.Add(party, -cur, at);
                     if (i0 > 0) v.Add(SysDefault("AccRcptInterest"), -i0, at);
                     if (r0 > 0) v.Add(SysDefault("AccRcptRebate"), r0, at);
-                    foreach (var x in others)
+                    foreach (var x in others.GroupBy(y => TypeInfo.Text(Get(y, "SeriesNo"))).Select(g => g.First()))
                     {
                         var same = lines.Where(y => TypeInfo.Text(Get(y, "SeriesNo")) == TypeInfo.Text(Get(x, "SeriesNo"))).ToList();
                         long at2 = ToLong(Get(x, "FKLocationID"));
@@ -842,7 +842,7 @@ namespace SqlServerStandIn
             }
             if (alias == "RCPH")
             {
-                // blReceiptEntry: each receipt line's party credited with what it took; the cards and the cash debited at the series'
+                // blReceiptEntry: each receipt line's party credited with what it took; the cards, the cash and the cheque's bank debited at the series'
                 // location, the rebates likewise.
                 long at = sr == null ? loc : ToLong(sr["FKLocationID"]);
                 var lines = rows("ReceiptEntry");
@@ -852,6 +852,7 @@ namespace SqlServerStandIn
                     v.Add(ToLong(Get(x, "FKPostAccID")), c + ch + cc + rb, ToLong(Get(x, "FKLocationID")));
                     if (cc > 0) v.Add(card(Get(x, "FKBankCreditCardID")), -cc, at);
                     if (c > 0) v.Add(cash, -c, at);
+                    if (ch > 0) v.Add(ToLong(Get(x, "FKBankPostID")), -ch, at);
                 }
                 if (lines.Sum(x => Num(Get(x, "Rebate"))) > 0) v.Add(SysDefault("AccRcptRebate"), -lines.Sum(x => Num(Get(x, "Rebate"))), at);
                 return v;
