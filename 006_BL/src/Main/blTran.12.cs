@@ -35,11 +35,11 @@ namespace BL.Main
                 // Qty stays 0 so the line carries only free quantity, unless FreeQtyValue below
                 // turns it into a charged line.
                 dr.Qty = 0;
-                // The decimal division keeps the fraction, and the cast to int then truncates the
-                // result. For example, PromotionQty 2, totalOrderQty 7 and totalPromoQty 3 give 2
-                // * 2.333 = 4.67, which becomes 4. If totalPromoQty is 0 the division throws, and
+                // Only whole multiples of the threshold count: the quotient is truncated, then
+                // scaled. For example, PromotionQty 2, totalOrderQty 8 and totalPromoQty 3 give 2
+                // * int(2.667) = 4. If totalPromoQty is 0 the division throws, and
                 // the catch below reports it.
-                dr.FreeQty = (int)(PromotionQty * (totalOrderQty / totalPromoQty));
+                dr.FreeQty = PromotionQty * (int)(totalOrderQty / totalPromoQty);
                 dr.FreeQtyUnit = PromotionUnit;
                 // Unit code '1' picks Unit1 and any other code picks Unit2. The same rule applies
                 // to every *UnitDesc below.
@@ -77,7 +77,7 @@ namespace BL.Main
                 if (FreeQtyValue > 0)
                 {
                     dr.Rate = FreeQtyValue;
-                    dr.Qty = (int)(PromotionQty * (totalOrderQty / totalPromoQty));
+                    dr.Qty = PromotionQty * (int)(totalOrderQty / totalPromoQty);
                     dr.QtyUnit = PromotionUnit;
                     dr.QtyUnitDesc = PromotionUnit == '1' ? dr.Unit1 : dr.Unit2;
                     dr.FreeQty = 0;
