@@ -553,11 +553,11 @@ namespace BL.Main
                                     int OtherQty = (int)dsInvoice.Detail.ComputeSum("Qty", "FKProdID = " + drInvPromotion.FKPromotionProdID
                                         + " and FKLinkedProdID = 999999999999999999 and ModeForm <> 2");
                                     OtherQty = (int)(OtherQty - drDetailsFooter[0].Qty);
-                                    // The free quantity grows in proportion to the bill,
-                                    // truncated. For example, 1 per 500 on a bill of 1250 gives 2.
+                                    // The free quantity grows with each whole threshold in
+                                    // the bill. For example, 1 per 500 on a bill of 1250 gives 2.
                                     // The quantity already on other marked lines is taken off this
                                     // line.
-                                    drDetailsFooter[0].Qty = (int)(drInvPromotion.PromotionQty * (salesPromotionBillAmount / drInvPromotion.PromotionApplyAmt));
+                                    drDetailsFooter[0].Qty = drInvPromotion.PromotionQty * (int)(salesPromotionBillAmount / drInvPromotion.PromotionApplyAmt);
                                     drDetailsFooter[0].Qty = (int)(drDetailsFooter[0].Qty - OtherQty);
                                 }
                                 else
@@ -565,7 +565,7 @@ namespace BL.Main
                                     int OtherFreeQty = (int)dsInvoice.Detail.ComputeSum("FreeQty", "FKProdID = " + drInvPromotion.FKPromotionProdID
                                         + " and FKLinkedProdID = 999999999999999999 and ModeForm <> 2");
                                     OtherFreeQty = (int)(OtherFreeQty - drDetailsFooter[0].FreeQty);
-                                    drDetailsFooter[0].FreeQty = (int)(drInvPromotion.PromotionQty * (salesPromotionBillAmount / drInvPromotion.PromotionApplyAmt));
+                                    drDetailsFooter[0].FreeQty = drInvPromotion.PromotionQty * (int)(salesPromotionBillAmount / drInvPromotion.PromotionApplyAmt);
                                     drDetailsFooter[0].FreeQty = (int)(drDetailsFooter[0].FreeQty - OtherFreeQty);
                                 }
 
@@ -670,9 +670,9 @@ namespace BL.Main
 
                                     }
                                     else if (drPromotion.FreeQtyValue > 0)
-                                        drDetailsFooter[0].Qty = (int)(drPromotion.PromotionQty * (salesPromotionGrpBillAmount / drPromotion.PromotionApplyAmt));
+                                        drDetailsFooter[0].Qty = drPromotion.PromotionQty * (int)(salesPromotionGrpBillAmount / drPromotion.PromotionApplyAmt);
                                     else
-                                        drDetailsFooter[0].FreeQty = (int)(drPromotion.PromotionQty * (salesPromotionGrpBillAmount / drPromotion.PromotionApplyAmt));
+                                        drDetailsFooter[0].FreeQty = drPromotion.PromotionQty * (int)(salesPromotionGrpBillAmount / drPromotion.PromotionApplyAmt);
                                     break;
 
                                 case "Trade Discount (%)":
