@@ -53,5 +53,23 @@ namespace Dravevo.Tests
                     Assert.Equal("Supplier visit", cmd.ExecuteScalar());
             }
         }
+
+        /// <summary>
+        /// A book with no appointment saves too: there is no last row to mark.
+        /// </summary>
+        [Fact]
+        public void AnEmptyBookSaves()
+        {
+            string db = "Appt" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            using (var c = new SqlConnection(sql.ConnectionString("master")))
+            {
+                c.Open();
+                using (var cmd = new SqlCommand("Create Database [" + db + "]", c)) cmd.ExecuteNonQuery();
+            }
+            DeployDatabaseTests.PointProgramAt(sql, db);
+
+            wsSchedular ws = new wsSchedular();
+            Assert.Null(Record.Exception(() => DeployDatabaseTests.ErrorsLogged(() => ws.wsAppointmentAddUpdate())));
+        }
     }
 }
