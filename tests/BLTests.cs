@@ -170,6 +170,32 @@ namespace Tests
         }
 
         [Fact]
+        public void MonthPromotionFreeProductCountsItsGroupsAmount()
+        {
+            // One free unit per 500 of group 1: group 1 holds 1000 of a 5000 bill, so 2.
+            blPurchaseInvoice bl = NewInvoice();
+            bl.dsInvoice.Transaction[0].NetAmt = 5000m;
+            AddLine(bl.dsInvoice, 1000m, 0m, 0m, 'N', 0).FKMktGroupID = 1;
+            AddLine(bl.dsInvoice, 4000m, 0m, 0m, 'N', 0).FKMktGroupID = 2;
+            drDetail free = AddLine(bl.dsInvoice, 0m, 0m, 0m, 'N', 0);
+            free.FKProdID = 9;
+            free.FKMktGroupID = 1;
+            free.FKLinkedProdID = 99999999999999 + 1;
+            drPromotions p = bl.dsInvoice.Promotions.GetNewRow();
+            p.Promotion = "Free Product";
+            p.PromotionApplyOn = 'M';
+            p.FKMktGroupID = 1;
+            p.PromotionApplyAmt = 500m;
+            p.PromotionQty = 1;
+            p.FKPromotionProdID = 9;
+            bl.dsInvoice.Promotions.AddRow(p);
+
+            bl.blCalcPromotions();
+
+            Assert.Equal(2m, free.FreeQty);
+        }
+
+        [Fact]
         public void VoucherRoundingDifferenceGoesToTheFirstAccount()
         {
             blVouchers bl = new blVouchers();
