@@ -479,5 +479,24 @@ namespace Dravevo.Tests
             Assert.True(listed);
             Assert.Equal("PKCountryID bigint, Country nvarchar", columns);
         }
+
+        /// <summary>
+        /// A query step's connection reads back as it was saved, so saving the step again keeps it.
+        /// </summary>
+        [Fact]
+        public void A_query_steps_connection_reads_back_as_saved()
+        {
+            string connection = null;
+            PayrollScreenTests.NewDatabaseAndLogin(sql, "QStep");
+            string errors = DeployDatabaseTests.ErrorsLogged(() =>
+            {
+                var q = new wsTrekkerWinServices.wsQueryDesigner();
+                long id = Save(q, q.dsQuery, "QueryStepName", "Stock", "QueryString", "Select 1", "Connection", "Shop");
+                q.wsGetUniqueData(id);
+                connection = q.dsQuery.QueryStep_Mas[0].Connection;
+            });
+            Assert.True(errors == "", errors);
+            Assert.Equal("Shop", connection);
+        }
     }
 }
