@@ -362,5 +362,33 @@ namespace Dravevo.Tests
             Assert.True(reposted);
             Assert.Equal(3m, due);
         }
+
+        /// <summary>
+        /// A free-product promotion of 2 for each whole 5 bought gives 4 for 13 bought: the part slab earns none.
+        /// </summary>
+        [Fact]
+        public void A_free_product_promotion_counts_whole_slabs_only()
+        {
+            PayrollScreenTests.NewDatabaseAndLogin(sql, "Promo");
+            var ws = new wsTrekkerWinServices.wsTran("SINV");
+            ws.wsGetData(0, 0);
+            var h = ws.dsInvoice.Transaction.GetNewRow();
+            h.EntryDate = DateTime.Now; h.FKLocationID = 1;
+            ws.dsInvoice.Transaction.AddRow(h);
+            var line = ws.dsInvoice.Detail.GetNewRow();
+            line.FKProdID = 1; line.FKLotID = 1; line.Qty = line.TotQty = 13;
+            ws.dsInvoice.Detail.AddRow(line);
+            var free = ws.dsInvoice.Detail.GetNewRow();
+            free.FKProdID = 2; free.FKLinkedProdID = 1;
+            ws.dsInvoice.Detail.AddRow(free);
+            var p = ws.dsInvoice.Promotions.GetNewRow();
+            p.Promotion = "Free Product"; p.PromotionApplyOn = 'P'; p.FKProdID = 1; p.FKLotID = 1; p.PromotionUnit = '1';
+            p.PromotionApplyQty = 5; p.PromotionQty = 2; p.FKPromotionProdID = 2;
+            ws.dsInvoice.Promotions.AddRow(p);
+
+            string errors = DeployDatabaseTests.ErrorsLogged(() => ws.objblTran.blApplyProductPromotion(line, true));
+            Assert.True(errors == "", errors);
+            Assert.Equal(4m, free.FreeQty);
+        }
     }
 }
