@@ -97,14 +97,13 @@ namespace BL.Main
                     {
                         // When there is no stock and the already-purchased option is set, every
                         // matching line is marked removed, ModeForm 2, and the method returns
-                        // false without allocating anything. In draft mode, when drSalesInv is not
-                        // new, a line's ModeForm still ends at 2 from line 79, and its quantities
-                        // and lot are reset to the saved values.
+                        // false without allocating anything; in draft mode, when drSalesInv is not
+                        // new, a line is kept instead and its quantities and lot are reset to the
+                        // saved values.
                         if ((prodStock == 0M) && SystemClass.General.gblboolShowMsgForAlreadyPurchased)
                         {
                             foreach (drDetail purchasedRow in selectedRows)
                             {
-                                purchasedRow.ModeForm = 2;
                                 purchasedRow.OrderBookQty = purchasedRow.TotalQty;
                                 if (drSalesInv.ModeForm == 0)
                                 {
