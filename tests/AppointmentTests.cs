@@ -19,12 +19,8 @@ namespace Dravevo.Tests
         readonly SqlServerFixture sql;
         public AppointmentTests(SqlServerFixture sql) { this.sql = sql; }
 
-        /// <summary>
-        /// A new appointment row (row mode Insert) is stored in the database and then marked
-        /// Update, so the next save of the book changes it instead of adding it again.
-        /// </summary>
-        [Fact]
-        public void ANewAppointmentIsMarkedForUpdateOnceSaved()
+        /// <summary>A new empty database, the program pointed at it; its name.</summary>
+        string NewDatabase()
         {
             string db = "Appt" + Guid.NewGuid().ToString("N").Substring(0, 6);
             using (var c = new SqlConnection(sql.ConnectionString("master")))
@@ -33,6 +29,17 @@ namespace Dravevo.Tests
                 using (var cmd = new SqlCommand("Create Database [" + db + "]", c)) cmd.ExecuteNonQuery();
             }
             DeployDatabaseTests.PointProgramAt(sql, db);
+            return db;
+        }
+
+        /// <summary>
+        /// A new appointment row (row mode Insert) is stored in the database and then marked
+        /// Update, so the next save of the book changes it instead of adding it again.
+        /// </summary>
+        [Fact]
+        public void ANewAppointmentIsMarkedForUpdateOnceSaved()
+        {
+            string db = NewDatabase();
 
             wsSchedular ws = new wsSchedular();
             drAppointments dr = ws.dsAppointment.Appointments_Mas.GetNewRow();
@@ -60,13 +67,7 @@ namespace Dravevo.Tests
         [Fact]
         public void AnEmptyBookSaves()
         {
-            string db = "Appt" + Guid.NewGuid().ToString("N").Substring(0, 6);
-            using (var c = new SqlConnection(sql.ConnectionString("master")))
-            {
-                c.Open();
-                using (var cmd = new SqlCommand("Create Database [" + db + "]", c)) cmd.ExecuteNonQuery();
-            }
-            DeployDatabaseTests.PointProgramAt(sql, db);
+            NewDatabase();
 
             wsSchedular ws = new wsSchedular();
             Assert.Null(Record.Exception(() => DeployDatabaseTests.ErrorsLogged(() => ws.wsAppointmentAddUpdate())));

@@ -174,8 +174,11 @@ namespace Tests
         readonly SqlServerFixture sql;
         public CoreDataTests(SqlServerFixture sql) { this.sql = sql; }
 
-        [Fact]
-        public void Save_then_read_back_through_the_stored_procedures()
+        /// <summary>
+        /// A new database holding tblCountry_Mas, the connection built from the settings pointing at it, and a data set of one
+        /// country, Bhutan, not saved yet.
+        /// </summary>
+        DataSet CountryDatabase()
         {
             string db = "C" + Guid.NewGuid().ToString("N").Substring(0, 8);
             using (var c = new SqlConnection(sql.ConnectionString("master")))
@@ -202,6 +205,13 @@ namespace Tests
             dt.Columns.Add("Country", typeof(string));
             dt.Columns.Add("Capital", typeof(string));
             dt.Rows.Add(0L, "Bhutan", "Thimphu");
+            return ds;
+        }
+
+        [Fact]
+        public void Save_then_read_back_through_the_stored_procedures()
+        {
+            DataSet ds = CountryDatabase();
 
             long id = GlobalConnection.SetAddDataXML("uspCountryAddUpd", ds, 0, "");
             DataSet all = GlobalConnection.GetDataSet("uspCountryGetAll");
@@ -216,31 +226,8 @@ namespace Tests
         [Fact]
         public void An_edit_whose_data_set_holds_an_empty_detail_table_is_saved()
         {
-            string db = "C" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            using (var c = new SqlConnection(sql.ConnectionString("master")))
-            {
-                c.Open();
-                new SqlCommand("Create Database [" + db + "]", c).ExecuteNonQuery();
-            }
-            using (var c = new SqlConnection(sql.ConnectionString(db)))
-            {
-                c.Open();
-                new SqlCommand("CREATE TABLE tblCountry_Mas (PKCountryID bigint IDENTITY(1,1) PRIMARY KEY, Country nvarchar(100) NULL, Capital nvarchar(100) NULL, DATE_MODIFIED datetime NULL)", c).ExecuteNonQuery();
-            }
-            General.gblboolFirstTime = false;
-            General.gblstrServerName = sql.Server;
-            General.gblstrDBName = db;
-            General.gblstrUID = SqlServerFixture.User;
-            General.gblstrPassword = SqlServerFixture.Password;
-            GlobalConnection.IsWebNeeded = false;
-            GlobalConnection.GetConnectionString();
-
-            DataSet ds = new DataSet("NewDataSet");
-            DataTable dt = ds.Tables.Add("Country_Mas");
-            dt.Columns.Add("PKID", typeof(long));
-            dt.Columns.Add("Country", typeof(string));
-            dt.Columns.Add("Capital", typeof(string));
-            dt.Rows.Add(0L, "Bhutan", "Thimphu");
+            DataSet ds = CountryDatabase();
+            DataTable dt = ds.Tables["Country_Mas"];
             long id = GlobalConnection.SetAddDataXML("uspCountryAddUpd", ds, 0, "tblCountry_Mas");
             // The edit carries a detail table with the key and DATE_MODIFIED but no rows.
             DataTable lines = ds.Tables.Add("Country_Dtl");

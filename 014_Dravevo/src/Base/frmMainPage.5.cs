@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
@@ -241,15 +240,9 @@ namespace Dravevo.Base
 
                     // The download is confirmed once all bills are processed, for every distinct
                     // BatchID found in the table.
-                    List<Guid> lstBatchIDs = new List<Guid>();
-                    foreach (DataRow drBatch in dt.Rows)
+                    foreach (DataRow drBatch in dt.DefaultView.ToTable(true, "BatchID").Rows)
                     {
-                        Guid gBatchID = (Guid)drBatch["BatchID"];
-                        if (!lstBatchIDs.Contains(gBatchID))
-                        {
-                            lstBatchIDs.Add(gBatchID);
-                            objInvoices.ConfirmDownload(gBatchID);
-                        }
+                        objInvoices.ConfirmDownload((Guid)drBatch["BatchID"]);
                     }
                 }
             }

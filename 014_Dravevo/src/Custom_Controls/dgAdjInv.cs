@@ -89,7 +89,7 @@ namespace Dravevo.Custom_Controls
             {
                 // A true result cancels the cell update, so the chosen credit note is not written
                 // into a second row.
-                e.Cancel = IsInvExist();
+                e.Cancel = IsInvExist(SwilConvert.ToInt64(ddInvNo.Columns["FKSalesInvID"].Value), SwilConvert.ToInt64(ddInvNo.Columns["FKSalesInvSrID"].Value));
             }
         }
 
@@ -181,7 +181,9 @@ namespace Dravevo.Custom_Controls
                     // Ctrl+Z restores the current row only if it is marked deleted (ModeForm 2)
                     // and no other live row already holds the credit note stored in this row;
                     // otherwise undoing would create a duplicate entry.
-                    if (ds != null && ds.Tables.Count > 0 && ds.Tables[DataMember].Rows.Count > Row && ds.Tables[DataMember].Rows[Row]["ModeForm"].ToString().Trim() == "2" && IsRowInvExist(ds.Tables[DataMember].Rows[Row]) == false)
+                    if (ds != null && ds.Tables.Count > 0 && ds.Tables[DataMember].Rows.Count > Row && ds.Tables[DataMember].Rows[Row]["ModeForm"].ToString().Trim() == "2" &&
+                        (SwilConvert.ToInt64(ds.Tables[DataMember].Rows[Row]["FKCreditSlipID"]) == 0 ||
+                         IsInvExist(SwilConvert.ToInt64(ds.Tables[DataMember].Rows[Row]["FKCreditSlipID"]), SwilConvert.ToInt64(ds.Tables[DataMember].Rows[Row]["FKCreditSlipSrID"])) == false))
                     {
                         // The row goes back to the mode stored in PrevModeForm rather than a fixed
                         // value, so a restored row keeps whatever mode it had before deletion.
@@ -196,31 +198,15 @@ namespace Dravevo.Custom_Controls
             }
         }
 
-        private bool IsRowInvExist(DataRow row)
-        {
-            long id = SwilConvert.ToInt64(row["FKCreditSlipID"]);
-            if (id == 0)
-            {
-                return false;
-            }
-            DataRow[] DR = row.Table.Select("FKCreditSlipID = " + id + " And FKCreditSlipSrID=" + SwilConvert.ToInt64(row["FKCreditSlipSrID"]) + " And ModeForm <> 2 ");
-            if (DR.Length > 0)
-            {
-                objMsgbox.show("Already Exist", "Adjustments ", SwilMessageBox.SwilMessageBoxButtons.OK);
-                return true;
-            }
-            return false;
-        }
-
-        private bool IsInvExist()
+        private bool IsInvExist(long FKCreditSlipID, long FKCreditSlipSrID)
         {
             try
             {
                 DataSet ds = (DataSet)DataSource;
                 // Rows marked deleted (ModeForm 2) are left out, so a deleted credit note can be
-                // chosen again; the drop-down's FKSalesInvID and FKSalesInvSrID pair is compared
-                // with the row's credit slip keys.
-                DataRow[] DR = ds.Tables[DataMember].Select("FKCreditSlipID = " + SwilConvert.ToInt64(ddInvNo.Columns["FKSalesInvID"].Value) + " And FKCreditSlipSrID=" + SwilConvert.ToInt64(ddInvNo.Columns["FKSalesInvSrID"].Value) + " And ModeForm <> 2 ");
+                // chosen again; the given pair (the drop-down's FKSalesInvID and FKSalesInvSrID, or
+                // a restored row's own keys) is compared with the rows' credit slip keys.
+                DataRow[] DR = ds.Tables[DataMember].Select("FKCreditSlipID = " + FKCreditSlipID + " And FKCreditSlipSrID=" + FKCreditSlipSrID + " And ModeForm <> 2 ");
                 if (DR.Length > 0)
                 {
                     objMsgbox.show("Already Exist", "Adjustments ", SwilMessageBox.SwilMessageBoxButtons.OK);
@@ -231,8 +217,8 @@ namespace Dravevo.Custom_Controls
             catch (Exception ex)
             {
                 GlobalError.ErrorHandling(100, ex, true, ex.Message, "dgAdjInv_IsInvExist");
-                // If the lookup throws, the entry is treated as not existing, so the update goes
-                // ahead.
+                // If the lookup throws, the entry is treated as not existing, so the update or
+                // restore goes ahead.
                 return false;
             }
         }
