@@ -516,11 +516,11 @@ namespace Dravevo.Custom_Controls
             if (this.ddLot.RowCount > 0)
             {
                 DataRow[] DataRows = dsReturn.Tables["Detail"].Select("FKProdID=" + SwilConvert.ToInt64(Columns["FKProdID"].Value));
-                // The lot dropdown is positioned at the index equal to the count of lines with
-                // this product, so each repeated line of a product takes the next lot. For
+                // The lot dropdown is positioned at the index one less than the count of lines
+                // with this product, so each repeated line of a product takes the next lot. For
                 // example, the third line of a product gets lot row 2 when counting includes this
                 // one.
-                this.ddLot.Row = DataRows.Length;// Find Next Row
+                this.ddLot.Row = Math.Max(DataRows.Length - 1, 0);// Find Next Row
                 drRtn["FKLotID"] = this.ddLot.Columns["PKLotID"].Value;
                 drRtn["ProdConv1"] = this.ddLot.Columns["ProdConv1"].Value;
                 drRtn["MRP"] = this.ddLot.Columns["MRP"].Value;
@@ -745,9 +745,9 @@ namespace Dravevo.Custom_Controls
                         drTemp1 = dsReturn.Tables["Detail"].Select("ModeForm <> 2 And ReturnTypeID = " + SwilConvert.ToInt64(Columns["ReturnTypeID"].Value) + " And FKProdID=" + SwilConvert.ToInt64(Columns["FKProdID"].Value) + " And FKLotID=" + SwilConvert.ToInt64(this.ddLot.Columns["PKLotID"].Value));
                     else
                         drTemp1 = dsReturn.Tables["Detail"].Select("ModeForm <> 2 And FKProdID=" + SwilConvert.ToInt64(Columns["FKProdID"].Value) + " And FKLotID=" + SwilConvert.ToInt64(this.ddLot.Columns["PKLotID"].Value));
-                    // The count includes this row itself, so more than one match means another
+                    // This row itself is not counted, so any remaining match means another
                     // active line already has the same return type, product and lot.
-                    if (drTemp1.Length > 1)
+                    if (drTemp1.Length - (Array.IndexOf(drTemp1, dsReturn.Tables["Detail"].Rows[Row]) >= 0 ? 1 : 0) > 0)
                     {
                         BrironexMsgBox.show("Already Exist", "Product Existence", SwilMessageBox.SwilMessageBoxButtons.OK);
                         e.Cancel = true;
