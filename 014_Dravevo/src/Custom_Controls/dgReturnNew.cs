@@ -572,9 +572,9 @@ namespace Dravevo.Custom_Controls
         }
 
         /// <summary>
-        /// Takes the lot values from the lot drop-down row whose position equals the number of
-        /// Detail rows with this product. For example, if two rows already have this product,
-        /// drop-down row 2 (the third lot) is used.
+        /// Takes the lot values from the lot drop-down row whose position is one less than the
+        /// number of Detail rows with this product, this row included. For example, if two other
+        /// rows already have this product, drop-down row 2 (the third lot) is used.
         /// </summary>
         private void SetLotSrNo(DataRow drRtn)
         {
@@ -584,7 +584,7 @@ namespace Dravevo.Custom_Controls
                 //Get DataRow Corresponding To Current Product ID
                 DataRow[] drRows = dsReturn.Tables["Detail"].Select("FKProdID=" + SwilConvert.ToInt64(Columns["FKProdID"].Value));
                 //Set The Current Row For Drop Down
-                ddLot.Row = drRows.Length;
+                ddLot.Row = Math.Max(drRows.Length - 1, 0);
                 drRtn["FKLotID"] = ddLot.Columns["PKLotID"].Value;
                 drRtn["ProdConv1"] = ddLot.Columns["ProdConv1"].Value;
                 drRtn["MRP"] = ddLot.Columns["MRP"].Value;
@@ -818,7 +818,7 @@ namespace Dravevo.Custom_Controls
                     // Tells RowColumnChange to move to the last row's product cell.
                     MoveToNext = true;
                     DataRow dr = dsReturn.Tables[1].NewRow();
-                    dr["ID"] = SwilConvert.ToInt64(dsReturn.Tables[DataMember].Rows[Row]);
+                    dr["ID"] = SwilConvert.ToInt64(dsReturn.Tables[DataMember].Rows[Row]["ID"]);
                     dr["SrNo"] = SwilConvert.ToInt32(dsReturn.Tables["Detail"].Compute("Max(SrNo)", "")) + 1;
                     if (Columns["InvoiceDate"].Value.ToString().Trim().Length != 0)
                         dr["InvoiceDate"] = SwilConvert.ToDateTime(Columns["InvoiceDate"].Value);
@@ -881,9 +881,13 @@ namespace Dravevo.Custom_Controls
                     else
                         drLot = dsReturn.Tables["Detail"].Select("ModeForm <> 2 And FKProdID=" + SwilConvert.ToInt64(Columns["FKProdID"].Value) + " And FKLotID=" + SwilConvert.ToInt64(ddLot.Columns["PKLotID"].Value));
 
-                    // The row being edited matches its own filter, so more than one match means
-                    // the same product, lot and return type already appear on another line.
-                    if (drLot.Length > 1)
+                    // Any match other than the row being edited means the same product, lot and
+                    // return type already appear on another line.
+                    int intOtherLots = 0;
+                    foreach (DataRow drMatch in drLot)
+                        if (dsReturn.Tables["Detail"].Rows.IndexOf(drMatch) != Row)
+                            intOtherLots++;
+                    if (intOtherLots > 0)
                     {
                         SwilMsgBox.show("Already Exist", "Product Existence", SwilMessageBox.SwilMessageBoxButtons.OK);
                         e.Cancel = true;
