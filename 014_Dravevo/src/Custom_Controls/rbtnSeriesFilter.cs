@@ -107,11 +107,24 @@ namespace Dravevo.Custom_Controls
                     TempstrFilterTransaction = TranAlias;
                 }
 
-                // For DayBook, strFilterSeries is read as comma-separated PKSeriesIDs. Empty
-                // entries are skipped, and an empty filter leaves every row unticked.
+                // For DayBook, strFilterSeries is read as comma-separated PKSeriesIDs or as the XML
+                // that GetXMLFromFilter writes. Empty entries are skipped, and an empty filter leaves
+                // every row unticked.
                 if (!string.IsNullOrEmpty(strFilterSeries))
                 {
                     string[] MyFilterSeries = strFilterSeries.Split(',');
+
+                    // A filter written by GetXMLFromFilter holds PKID rows as XML, so read the IDs from it.
+                    if (strFilterSeries.TrimStart().StartsWith("<"))
+                    {
+                        DataSet dsFilter = new DataSet();
+                        dsFilter.ReadXml(new System.IO.StringReader(strFilterSeries));
+                        MyFilterSeries = new string[dsFilter.Tables.Count > 0 ? dsFilter.Tables[0].Rows.Count : 0];
+                        for (int i = 0; i < MyFilterSeries.Length; i++)
+                        {
+                            MyFilterSeries[i] = Convert.ToString(dsFilter.Tables[0].Rows[i]["PKID"]);
+                        }
+                    }
 
                     foreach (DataRow DR in dsSeries.Tables[0].Rows)
                     {
