@@ -71,7 +71,7 @@ namespace Dravevo.Custom_Controls
         public override void SetDropDown(string Prefix, int RecordCount)
         {
             FilterColName = "";
-            if (IDValue.Trim() == "") IDValue = "0";
+            if (IDValue == null || IDValue.Trim() == "") IDValue = "0";
             string strData = DisplayField + "`" + ValueField + "`" + TableName + "`" + FilterExp.Replace("@ID", IDValue) + "`" + OrderByExp;
 
 
