@@ -306,8 +306,12 @@ namespace Dravevo.HMS
                 cboEntryNo.Enabled = cboSeries.Enabled = false;
                 SetPartyNameData();
                 // Vacant-only filtering is on for new entries, where the list is reloaded. Here
-                // the flag is only turned off, and the list is not reloaded.
+                // the flag is turned off and the list is reloaded with all beds.
+                // The stored bed is read before the reload, which can move the bound value.
+                object objCarrierID = dsInvoice.Transaction[0]["FKCarrierID"];
                 cboAccommodation.IsVacant = false;
+                this.cboAccommodation.SetDropDown();
+                this.cboAccommodation.SelectedValue = objCarrierID;
             }
         }
 
@@ -369,12 +373,15 @@ namespace Dravevo.HMS
                 this.dtpDOB.Value = this.objwsCustomer.dsParty.Transaction[0].DOB;
 
                 // Age is whole days divided by 365, truncated. For example, 7,300 days gives "20
-                // Year". Under one year the box is not written here, so it keeps whatever it last
-                // held.
+                // Year". Under one year the box is cleared.
                 if ((((TimeSpan)(System.DateTime.Now - SwilConvert.ToDateTime(this.objwsCustomer.dsParty.Transaction[0].DOB))).Days / 365) > 0)
                 {
                     this.txtAge.Text = SwilConvert.ToString(((TimeSpan)(System.DateTime.Now - SwilConvert.ToDateTime(this.objwsCustomer.dsParty.Transaction[0].DOB))).Days / 365) + " Year";
 
+                }
+                else
+                {
+                    this.txtAge.Text = "";
                 }
 
 
