@@ -216,9 +216,15 @@ namespace Dravevo.HMS
                 cboDesignation.SelectedValue = 0;
                 cboQualification.SelectedValue = 0;
             }
-            // Runs in every mode, so the date shows blank until GetRemarksColumn restores it from
-            // the remarks text.
+            // Runs in every mode, so the date shows blank unless GetRemarksColumn below restores it
+            // from the saved record's remarks text.
             dtpValidTill.Value = DBNull.Value;
+            if (nMode != SystemClass.General.FormMode.ClearEnvt)
+            {
+                // SetForm reads the remarks only after ReadData, so they are read here first.
+                ReadRemarks();
+                GetRemarksColumn();
+            }
         }
 
         #endregion Read Data
