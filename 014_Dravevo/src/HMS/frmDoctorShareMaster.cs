@@ -233,7 +233,7 @@ namespace Dravevo.HMS
             VelveMex.DataSets.drReferByDtl dTransRow = dsDrShareMas.Detail[dgServices.Row];
             if (e.Column.DataColumn.DataField == "NameToDisplay")
             {
-                if (GeneralClass.SwilConvert.ToString(e.Column.DataColumn.Value) != "")
+                if (GeneralClass.SwilConvert.ToString(e.Column.DataColumn.Value) != "" && dsService.Product.Rows.Count > 0)
                 {
                     // Takes the first matched product only; the values come from the lookup done
                     // in BeforeColumnUpdate.
@@ -347,8 +347,8 @@ namespace Dravevo.HMS
                 {
                     if (s.Contains("Department : ") == true)
                     {
-                        // The Substring start is one past the label length, so one more character
-                        // after "Department : " is dropped.
+                        // frmDoctorMaster writes each line with a leading space, so the start is one
+                        // past the label length: " Department : 12" gives "12".
                         cboDepartment.SelectedValue = s.Substring("Department : ".Length + 1);
                     }
                     if (s.Contains("Designation : ") == true)
