@@ -46,7 +46,6 @@ namespace Dravevo.HMS
             base.objwsBase = this.objwsSalesInvoice;
             this.bsBase.DataSource = this.dsInvoice.Transaction;
             base.SuspendLayout();
-            base.CreateControls();
             base.ucHeader = new ucOPDRegHeader(3, 10, this.TranType, this.TranAlias, base.Tag, this.dsInvoice, "IPD");
             // The header is shorter than on the services screen (130 against 210), which leaves
             // room for a taller detail grid.
