@@ -71,6 +71,12 @@ namespace Dravevo.HMS
                 else
                 {
                     FillDataInControls();
+                    chkIPD.Checked = false;
+                    chkOPD.Checked = false;
+                    chkNonOPD.Checked = false;
+                    // SetForm reads the remarks only after ReadData, so they are read here first.
+                    ReadRemarks();
+                    GetRemark();
                 }
 
             }
