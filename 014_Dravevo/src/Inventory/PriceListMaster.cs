@@ -320,7 +320,7 @@ namespace Dravevo.Inventory {
 				DataRow drProduct = dsProduct.Tables[0].Rows[0];
 				DataRow drPriceList = null;
 				if (FromGrid) {
-					drPriceList = dsPriceList.Tables[0].Rows[dgPriceList.Row];
+					drPriceList = ((DataRowView)dgPriceList.BindingContext[dsPriceList, dsPriceList.Tables[0].TableName].Current).Row;
 				}
 				else {
 					drPriceList = dsPriceList.Tables[0].NewRow();
@@ -440,6 +440,7 @@ namespace Dravevo.Inventory {
 				// schema are read into the same dataset.
 				SetFormLoad();
 				dsPriceList.ExtendedProperties.Clear();
+				dsPriceList.Clear();
 				XmlReaderSettings settings = new XmlReaderSettings();
 				// DTD processing is prohibited and no resolver is set, so the file cannot pull in
 				// external entities.
