@@ -155,13 +155,16 @@ namespace Dravevo.Inventory
             // value, which is 0 unless a caller set it.
             if (IsFromGenericSearch)
             {
-                drProduct dr = (drProduct)((DataRowView)dgName[dgName.Row]).Row;
-
-                int RowNo = dsProductList.Product.Rows.IndexOf(((DataRowView)dgName[dgName.Row]).Row);
-
-                if (dgName.RowCount > RowNo)
+                if (dgName.Row >= 0 && dgName.RowCount > dgName.Row)
                 {
-                    this.DescProdID = dr.PKID;
+                    drProduct dr = (drProduct)((DataRowView)dgName[dgName.Row]).Row;
+
+                    int RowNo = dsProductList.Product.Rows.IndexOf(((DataRowView)dgName[dgName.Row]).Row);
+
+                    if (dgName.RowCount > RowNo)
+                    {
+                        this.DescProdID = dr.PKID;
+                    }
                 }
                 
                 this.Close();
