@@ -579,17 +579,18 @@ namespace Dravevo.Inventory
         }
 
         /// <summary>
-        /// Rows are marked deleted with ModeForm 2 and hidden rather than removed. The loop indexes
-        /// ProductUnique by grid position, so the grid and table order must match.
+        /// Rows are marked deleted with ModeForm 2 and hidden rather than removed. The loop takes
+        /// each ProductUnique row from the grid row's view, so grid and table order may differ.
         /// </summary>
         private void DeleteUniqueGridRows(long nLocID, long nLotID)
         {
             //This method deletes grid rows when User changes lot Qty
             for (int i = 0; i < dgUniqueID.RowCount; i++)
             {
-                if (dsProduct.ProductUnique[i].FKLocationID == nLocID && dsProduct.ProductUnique[i].SrNo == nLotID)
+                VelveMex.DataSets.drProdUnique dr = (VelveMex.DataSets.drProdUnique)((DataRowView)dgUniqueID[i]).Row;
+                if (dr.FKLocationID == nLocID && dr.SrNo == nLotID)
                 {
-                    dsProduct.ProductUnique[i].ModeForm = 2;
+                    dr.ModeForm = 2;
                     dgUniqueID.Splits[0].Rows[i].Visible = false;
                 }
             }
