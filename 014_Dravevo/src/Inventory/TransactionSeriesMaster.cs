@@ -335,7 +335,7 @@ namespace Dravevo.Inventory
 
             // The description is filled from the chosen transaction name only while it is empty or
             // still equals the name. A description the user typed is kept.
-            if (((drTransactionSeries)drBase).Description == "" || ((drTransactionSeries)drBase).Description == ((drTransactionSeries)drBase).TransactionName)
+            if (e.Column.DataColumn.DataField == "TransactionName" && (((drTransactionSeries)drBase).Description == "" || ((drTransactionSeries)drBase).Description == ((drTransactionSeries)drBase).TransactionName))
             {
                 // The name is read from the dropdown's current row, not from the grid cell. The
                 // cell may hold only the value member at this point.
