@@ -37,8 +37,8 @@ namespace Dravevo.Inventory
         /// </summary>
         public bool CurStockDtlShow(DateTime FromDate, DateTime AsOnDate, long LocationID)
         {
-            // The two pickers keep only the date part; PostViewData later moves FrmDate back one
-            // day to caption the opening column.
+            // The two pickers keep only the date part; PostViewData captions the opening column
+            // with the day before FrmDate.
             this.SalesStkStmtFrmDate = this.FrmDate.Value = FromDate.Date;
             this.SalesStkStmtToDate = this.ToDate.Value = AsOnDate.Date;
             this.FKLocationID = LocationID;
@@ -55,11 +55,17 @@ namespace Dravevo.Inventory
             // The grid is bound to dsCloseStockAc, so Update pushes pending cell edits into that
             // DataSet before the service saves it.
             bool blnRes = objwsLedger.wsSetAccStockDetail(dsCloseStockAc);
-            if(blnRes)
+            // The form closes only when the save succeeded; otherwise it stays open with the
+            // edited values so they can be saved again.
+            if (blnRes)
+            {
                 Status = true;
-            // The form closes whether or not the save succeeded; Status is only set to true when
-            // the service returns true.
-            this.Close();
+                this.Close();
+            }
+            else
+            {
+                objMsgbox.Show("Stock details could not be saved.", "");
+            }
         }
         private void dgClStockAcDtl_AfterRowColChange(object sender, RangeEventArgs e)
         {
@@ -197,14 +203,13 @@ namespace Dravevo.Inventory
 
                 // The opening value is the closing stock of the day before the period. For a
                 // FromDate of 1 April, the caption shows 31 March.
-                this.FrmDate.Value = this.FrmDate.Value.Date.AddDays(-1);
                 // Index 6 of the culture's date formats sets the caption text, so changing
                 // SystemClass.General.objGl can change it.
-                this.frDateStr = this.FrmDate.Value.Date.GetDateTimeFormats(SystemClass.General.objGl)[6];
+                this.frDateStr = this.FrmDate.Value.Date.AddDays(-1).GetDateTimeFormats(SystemClass.General.objGl)[6];
                 this.toDateStr = this.ToDate.Value.Date.GetDateTimeFormats(SystemClass.General.objGl)[6];
 
-                // With no stock accounts the account grid stays hidden and a message appears, but
-                // the hide calls that follow still run on its columns.
+                // With no stock accounts the account grid stays hidden and unbound and a message
+                // appears; its column set-up below then runs only when it is bound.
                 if (dsCloseStockAc.Tables[0].Rows.Count > 0)
                 {
                     dgClStockAcDtl.Visible = true;
@@ -218,6 +223,8 @@ namespace Dravevo.Inventory
                 {
                     objMsgbox.Show(objMessage.GetMessage(542), "");
                 }
+                if (dgClStockAcDtl.DataSource != null)
+                {
                 this.dgClStockAcDtl.Cols["PKAccountID"].Visible = false;
                 this.dgClStockAcDtl.Cols["FKAccGrpID"].Visible = false;
                 this.dgClStockAcDtl.Cols["OPStockDate"].Visible = false;
@@ -228,6 +235,7 @@ namespace Dravevo.Inventory
                 this.dgClStockAcDtl.Cols["LastOpstockVal"].Visible = false;
                 this.dgClStockAcDtl.Cols["FKLocationID"].Visible = false;
                 dgClStockAcDtl.Cols["Account"].Caption = "Account Name";
+                }
                 this.ReportbaseSetColumn(this.dgCloseingStockdtl);
                 this.ReportbaseSetColumn(this.dgClStockAcDtl);
                 SetColumnsAlignment(dgCloseingStockdtl);
@@ -235,7 +243,8 @@ namespace Dravevo.Inventory
                 this.dgCloseingStockdtl.AutoSizeCols();
                 this.dgClStockAcDtl.AutoSizeCols();
                 GroupData(dgCloseingStockdtl, "Stock Value");
-                GroupData(dgClStockAcDtl, "OpStockVal","ClStockVal");
+                if (dgClStockAcDtl.DataSource != null)
+                    GroupData(dgClStockAcDtl, "OpStockVal","ClStockVal");
             }
             catch (Exception ex)
             {
