@@ -150,13 +150,14 @@ namespace Dravevo.Inventory
         }
 
         /// <summary>
-        /// Saves to products and their lots. Unlike Save, this does not call UpdateData first, so a
-        /// cell still being edited is not included.
+        /// Saves to products and their lots. Like Save, this calls UpdateData first, so a
+        /// cell still being edited is included.
         /// </summary>
         private void tsbUpdateLot_Click(object sender, EventArgs e)
         {
             try
             {
+                dgPriceList.UpdateData();
                 dsPriceList.AcceptChanges();
                 if (dsPriceList.Tables.Count > 0 && dsPriceList.Tables[0].Rows.Count > 0)
                 {
