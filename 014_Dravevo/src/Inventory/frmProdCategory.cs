@@ -22,12 +22,12 @@ namespace Dravevo.Inventory
         private IContainer components;
         private dsProdCategory dsProdCatg;
         /// <summary>
-        /// This is static, so it is shared by every open instance of this form. It holds
+        /// This belongs to each open instance of this form. It holds
         /// Color.ToArgb() as a decimal string, and "" means no colour has been chosen.
         /// FillDataTable writes it into the row, so it must be reset or reloaded whenever a record
         /// is opened.
         /// </summary>
-        private static string ProdCatgColor = "";
+        private string ProdCatgColor = "";
         private BrironexButton btnAutoGenerate;
         private BrironexButton btnProdCatgColor;
         private BrironexButton btnSKUDefinition;
@@ -278,7 +278,7 @@ namespace Dravevo.Inventory
                     this.dsProdCatg.ProdCatg_Mas[0].SaleRateCalcMethod = "V";
                 }
             }
-            // The colour is copied from the static field rather than bound, so the value saved is
+            // The colour is copied from the form's field rather than bound, so the value saved is
             // whatever the last ReadData or colour pick left in it.
             this.dsProdCatg.ProdCatg_Mas[0].ProdCatgColor = ProdCatgColor;
         }
@@ -1559,7 +1559,7 @@ namespace Dravevo.Inventory
                 // set above with the colour stored in the new row. Color.FromArgb expects the
                 // signed Int32 that ToArgb produced when the colour was picked.
                 this.btnProdCatgColor.BackColor = Color.FromArgb(SwilConvert.ToInt32(this.dsProdCatg.Tables[0].Rows[0]["ProdCatgColor"]));
-                // The static field is reloaded from the row here because FillDataTable copies it
+                // The field is reloaded from the row here because FillDataTable copies it
                 // back into the row on save. Without this, saving an edited record would write an
                 // empty colour or another record's colour.
                 ProdCatgColor = this.btnProdCatgColor.BackColor.ToArgb().ToString();
@@ -1706,7 +1706,7 @@ namespace Dravevo.Inventory
 
         private void SetDefault()
         {
-            // This clears the colour left over from the last record shown in any instance, so a
+            // This clears the colour left over from the last record shown in this form, so a
             // new category starts without one.
             ProdCatgColor = "";
             // The system default keys are spelled "Promt", and lookups must match them exactly. A
