@@ -384,7 +384,7 @@ namespace Dravevo.Inventory
 			}
 			// Only the lots whose FKProdID equals the picked product's PKID are shown, with the
 			// key quoted in the filter text.
-			this.dsProd.Tables[1].DefaultView.RowFilter = "FKProdID = '" + ((System.Data.DataTable)this.dgProduct.DataSource).Rows[index]["PKID"] + "'";
+			this.dsProd.Tables[1].DefaultView.RowFilter = "FKProdID = '" + this.dgProduct[index + 1, "PKID"] + "'";
 			this.dgProdLot.DataSource = this.dsProd.Tables[1].DefaultView;
 			this.DrawGridLines(dsProd.Tables[1], dsProd.Tables[1].TableName, dgProdLot);
 			this.dgProdLot.Cols["FKProdID"].Visible = false;
@@ -401,7 +401,7 @@ namespace Dravevo.Inventory
 			{
 				this.dgProdLot.Cols["FKProdID"].Visible = false;
 			}
-			this.dgProdLot.Cols["ExpiryDate"].Visible = false;
+			this.dgProdLot.Cols["ExpiryDate"].Visible = SystemClass.General.gblboolProdExpiryDt;
 			this.dgProdLot.Cols[""].Visible = false;
 			// Adds CurrStock over the lot rows that belong to the product, into TotQty.
 			for (int i = 0; i < this.dsProd.Tables[1].Rows.Count; i++)
