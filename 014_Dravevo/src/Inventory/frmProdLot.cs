@@ -463,7 +463,7 @@ namespace Dravevo.Inventory
         {
             if (SystemClass.General.gblboolRateInclusiveTax)
             {
-                dr["NetSalesRate"] = SwilConvert.ToDecimal(dr["SaleRate"]);
+                dr["NetSaleRate"] = SwilConvert.ToDecimal(dr["SaleRate"]);
             }
             else
             {
@@ -477,7 +477,7 @@ namespace Dravevo.Inventory
                  SwilConvert.ToDecimal(dr["SaleRate"]), SwilConvert.ToDecimal(dr["SaleRate"]), ref dblCalculatedRate, ref dblOrgTaxRate, ref dblOrgTaxAmt, ref dblOrgExcOrVatTaxAmt, ref dblOrgCstTaxAmt,
                 ref dblDisAmt, ref dblPurExciseRate, ref blnIsTaxIncludeInRate, ref blnVatOnExc, ref VATCST,
                  'S', ref dblOctValueExclCESS, ref dblOctValueInclCESS, ref OctCESS, ref dblNetCESSRate);
-                dr["NetSalesRate"] = SwilConvert.ToDecimal(dr["SaleRate"]) + pr;
+                dr["NetSaleRate"] = SwilConvert.ToDecimal(dr["SaleRate"]) + pr;
             }
         }
 
