@@ -361,12 +361,13 @@ namespace Dravevo.Inventory
             // visibility.
             DataRow[] SelectRows = dsReport.Tables[0].Select("IsVirtual = 1");
 
-            for (Int32 d = 0; d < SelectRows.Length; d++)
+            for (Int32 d = fdgRpt.Rows.Fixed; d < fdgRpt.Rows.Count; d++)
                         {
-                // DataTable row n is grid row n+1 because grid row 0 is the header, so this index
-                // holds only while the grid is bound to the table with no group or subtotal rows
-                // inserted ahead of it.
-                fdgRpt.Rows[dsReport.Tables[0].Rows.IndexOf(SelectRows[d]) + 1].Visible = chkShowVirtual.Checked;
+                // Each grid row is matched to its DataTable row through the row it is bound to, so
+                // group and subtotal rows inserted by grouping are left as they are.
+                DataRowView RowView = fdgRpt.Rows[d].DataSource as DataRowView;
+                if (RowView != null && Array.IndexOf(SelectRows, RowView.Row) >= 0)
+                    fdgRpt.Rows[d].Visible = chkShowVirtual.Checked;
                         }
             if (chkShowVirtual.Checked)
             {
