@@ -13,10 +13,10 @@ namespace Dravevo.Inventory
         /// </summary>
         public string strFilterProduct;
         /// <summary>
-        /// True only when the dialog was closed with Cancel; callers should check it before reading
-        /// strFilterProduct.
+        /// True unless the dialog was closed with OK or the product filter; callers should check it
+        /// before reading strFilterProduct.
         /// </summary>
-        public bool IsCancel;
+        public bool IsCancel = true;
         public frmStkTransferAll()
         {
             InitializeComponent();
