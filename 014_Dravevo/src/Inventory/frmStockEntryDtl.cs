@@ -888,6 +888,7 @@ namespace Dravevo.Inventory
 
                     if (dsNotify.Tables[0].Rows.Count > 0)
                     {
+                        SalesTaxID = SwilConvert.ToInt64(dsNotify.Tables[0].Rows[0]["STaxID"]);
                         NoOfPrompt = SwilConvert.ToInt32(dsNotify.Tables[0].Rows[0]["NoOfPrompt"]);
                         WidthPrompt1 = SwilConvert.ToInt32(dsNotify.Tables[0].Rows[0]["WidthPrompt1"]);
                         WidthPrompt2 = SwilConvert.ToInt32(dsNotify.Tables[0].Rows[0]["WidthPrompt2"]);
@@ -1287,6 +1288,7 @@ namespace Dravevo.Inventory
                     // tmpOpQty is what CountOpeningQty sums, so it must be set before the lot
                     // total is recomputed.
                     dgLoc.Columns["tmpOpQty"].Value = SwilConvert.ToDecimal(dgLoc.Columns["LocOpQty"].Value);    
+                    dgLoc.UpdateData();
                     // The lot total is recomputed as the sum of the lot's live location
                     // quantities, so the two grids stay consistent.
                     dgLot.Columns["LotOpQty"].Value = CountOpeningQty(nLotID);
@@ -1701,7 +1703,11 @@ namespace Dravevo.Inventory
             if (ValidData())
             {
                 IsFromPrintBarcode = true;
-                SaveData();
+                if (SaveData() == false)
+                {
+                    IsFromPrintBarcode = false;
+                    return;
+                }
                 SetStockEntrytForm(nUID);
                 try
                 {
