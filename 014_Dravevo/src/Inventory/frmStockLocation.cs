@@ -159,8 +159,7 @@ namespace Dravevo.Inventory
 
             }
 
-            // Unlike the other lookups, clearing the account cell leaves Account and FKAccountID
-            // unchanged.
+            // As with the other lookups, clearing the account cell clears Account and FKAccountID.
             if (e.Column.DataColumn.DataField == "Account")
             {
                 if (SwilConvert.ToString(dgName.Columns["Account"].Value) != "")
@@ -169,6 +168,11 @@ namespace Dravevo.Inventory
                     dr.Account = SwilConvert.ToString(((DataSet)ddAccount.DataSource).Tables[0].Rows[i]["Account"]);
                     Int64 FKAccountID = SwilConvert.ToInt64(((DataSet)ddAccount.DataSource).Tables[0].Rows[i]["PKAccountID"]);
                     dr.FKAccountID = FKAccountID;
+                }
+                else
+                {
+                    dr.Account = "";
+                    dr.FKAccountID = 0;
                 }
             }
             if (e.Column.DataColumn.DataField == "DefaultUserName")
