@@ -1056,7 +1056,7 @@ namespace Dravevo.Inventory
             for (int a = 0; a < dgUniqueID.Splits[0].Rows.Count; a++)
             {
                 // The lookup uses the invoice detail row with SrNo InvRowId. This runs for every
-                // grid row, and DrRows[0] is read before the length check.
+                // grid row; a saved invoice without that row is matched against InvRowId.
                 DataRow[] DrRows = dsDistInv.Tables[1].Select("SrNo = " + InvRowId);
 
                 // When the invoice is not saved yet (no rows or PKSalesInvID 0) or its detail row
@@ -1065,7 +1065,7 @@ namespace Dravevo.Inventory
                 // shown.
                 if (dsDistInv.Tables[0].Rows.Count == 0 ||
                     SwilConvert.ToInt64(dsDistInv.Tables[0].Rows[0]["PKSalesInvID"]) == 0 ||
-                    SwilConvert.ToInt32(DrRows[0]["ModeForm"]) == 0)
+                    (DrRows.Length > 0 && SwilConvert.ToInt32(DrRows[0]["ModeForm"]) == 0))
                 {
                     if (DrRows.Length > 0)
                     {
@@ -1448,9 +1448,12 @@ namespace Dravevo.Inventory
 
             ShowDialog();
          
-            // The edited copy is handed back whether the dialog was closed with Done or Exit.
-            idtUnique = dtUnique.Copy();
-            idtUnique.AcceptChanges();
+            // The edited copy is handed back only when the dialog was closed with Done.
+            if (closeReason == true)
+            {
+                idtUnique = dtUnique.Copy();
+                idtUnique.AcceptChanges();
+            }
         }
 
         #region Update DataGrid on Different Events
