@@ -85,9 +85,9 @@ namespace Dravevo.Payroll {
                         // keeps its earlier value.
                         if (sEmpName != "--New--") {
                             GlobalError.Show("NtValEmp", "Warning", MessageBoxButtons.OK);
-                            // After the warning the name is cleared, but FKEmpID keeps whatever it
-                            // held before.
+                            // After the warning the name is cleared and FKEmpID is reset to 0.
                             drcur.Employee = "";
+                            drcur.FKEmpID = 0;
                         }
                     }
                 } else {
