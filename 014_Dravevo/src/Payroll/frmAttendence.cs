@@ -340,7 +340,7 @@ namespace Dravevo.Payroll
             {
                 // Leave can fire while the form closes; recalculation is skipped then.
                 if (IsDisposing) return;
-                txtBalanceLeave.Text = txtLeaveBalance.Text;
+                CalBalLeave();
             }
             private void txtExtraLeave_Leave(object sender, System.EventArgs e)
             {
