@@ -151,15 +151,15 @@ namespace Dravevo.Payroll
         {
             try
             {
-                // A single fixed file on the C: root is reused for every mail. It is deleted first
-                // so the HTML export writes a fresh copy. Any failure here, including no write
-                // access to C:, shows only "Mail Failure".
-                if (System.IO.File.Exists("C:\\email.htm"))
+                // A single fixed file in the user's temp folder is reused for every mail. It is deleted first
+                // so the HTML export writes a fresh copy. Any failure here shows only "Mail Failure".
+                string strMailFile = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "email.htm");
+                if (System.IO.File.Exists(strMailFile))
                 {
-                    System.IO.File.Delete("C:\\email.htm");
+                    System.IO.File.Delete(strMailFile);
                 }
-                datagrid.ExportToHTML("C:\\email.htm");
-                frmMail objmail = new frmMail("C:\\email.htm");
+                datagrid.ExportToHTML(strMailFile);
+                frmMail objmail = new frmMail(strMailFile);
                 objmail.ShowDialog();
             }
             catch
