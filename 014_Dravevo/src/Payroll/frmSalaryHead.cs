@@ -163,6 +163,10 @@ namespace Dravevo.Payroll
         /// </summary>
         private void dgName_BeforeColumnEdit(object sender,C1.Win.C1TrueDBGrid.BeforeColEditEventArgs e)
 		{
+            if (dsSalaryHeadList.SalaryHead.Rows.Count <= dgName.Row)
+            {
+                return;
+            }
             VelveMex.DataSets.drSalaryHead drowSalary;
             drowSalary = (VelveMex.DataSets.drSalaryHead)(((System.Data.DataRowView)(dgName[dgName.Row])).Row);
 
