@@ -294,14 +294,14 @@ namespace Dravevo.Purchase
 
         void dgVendor_MouseDoubleClick(object sendor, MouseEventArgs e)
         {
-            // dgVendor.Row is used directly as an index into dtVendorsDetail, which assumes the
-            // grid is neither sorted nor filtered.
+            // The alias is read through the grid so that sorting or filtering is respected.
             int no = dgVendor.Row;
+            string alias = SwilConvert.ToString(dgVendor.Columns["Vendor Alias"].CellValue(no));
             int n = 0;
             long FK = 0;
             foreach (DataRow dr in dtVendorDetail.Rows)
             {
-                if (dtVendorsDetail.Rows[no]["Vendor Alias"].ToString() == dr["Alias"].ToString())
+                if (alias == dr["Alias"].ToString())
                 {
                     FK = SwilConvert.ToInt64(dr["PKVendorID"]);
                     n++;
