@@ -284,12 +284,17 @@ namespace Dravevo.Purchase
                 // dsPurInv always carrying at least two tables.
                 if (dsPurInv != null && dsPurInv.Tables.Count > 0 && dsPurInv.Tables[1].Rows.Count > 0)
                 {
-                    // The grid's current row index is used as a row index into the detail table,
-                    // so this holds only while grid and table rows stay in the same order with no
-                    // filter or sort.
-                    DataRow dr1 = dsPurInv.Tables[1].Rows[ucDetail.dgInvDtl.Row];
-                    frmSalesRateCalc ofrm = new frmSalesRateCalc(SwilConvert.ToInt64(dr1["FKSeriesID"]), SwilConvert.ToInt64(dr1["ID"]), SwilConvert.ToInt64(dr1["SrNo"]), dsPurInv);
-                    ofrm.ShowDialog();
+                    // The grid's current row index is used as an index into the list the grid is
+                    // bound to, so the row follows the order the grid shows; the blank new-entry
+                    // row has no list row and is skipped.
+                    int nGridRow = ucDetail.dgInvDtl.Row;
+                    CurrencyManager cmDetail = (CurrencyManager)ucDetail.dgInvDtl.BindingContext[ucDetail.dgInvDtl.DataSource, ucDetail.dgInvDtl.DataMember];
+                    if (nGridRow >= 0 && nGridRow < cmDetail.List.Count)
+                    {
+                        DataRow dr1 = ((DataRowView)cmDetail.List[nGridRow]).Row;
+                        frmSalesRateCalc ofrm = new frmSalesRateCalc(SwilConvert.ToInt64(dr1["FKSeriesID"]), SwilConvert.ToInt64(dr1["ID"]), SwilConvert.ToInt64(dr1["SrNo"]), dsPurInv);
+                        ofrm.ShowDialog();
+                    }
                 }
             }
         }
