@@ -310,6 +310,7 @@ namespace Dravevo.Purchase
                             drNew = dsPurchase.Detail.GetNewRow();
                             dsPurchase.Detail.AddRow(drNew);
                             drNew.FKProdID = ProductID;
+                            objwsBase.wsGetSetProductDtails(drNew, false, ProductType, false);
 
                             // Only rows taken from the non-saleable stock location get a damaged
                             // or expiry return type; rows from any other location are returned as
@@ -340,8 +341,8 @@ namespace Dravevo.Purchase
                             // so the header row must exist before this runs.
                             drNew.FKLocationID = (drNew.FKReturnTypeID == SwilConvert.ToInt64(General.gblstrExpiryID) || drNew.FKReturnTypeID == SwilConvert.ToInt64(General.gblstrDamagedID) ? SwilConvert.ToInt64(SystemClass.General.gblstrNonSalableStockLoc) : dsPurchase.Transaction[0].FKLocationID);
 
-                            // Product details are loaded after the return type and location are
-                            // set and before quantity, lot and batch are copied from the report,
+                            // Product details are loaded again after the return type and location
+                            // are set and before quantity, lot and batch are copied from the report,
                             // so the report values are the ones left on the line.
                             objwsBase.wsGetSetProductDtails(drNew, false, ProductType, false);
 
