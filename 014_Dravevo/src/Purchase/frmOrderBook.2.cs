@@ -26,7 +26,7 @@ namespace Dravevo.Purchase
         {
             ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["EntryDate"].Value = dtpOrderDate.Value;
             #region Barcode
-            if (e.Column.DataColumn.DataField.ToUpper() == "Barcode")
+            if (e.Column.DataColumn.DataField.ToUpper() == "BARCODE")
             {
                 long lngBarcode = GeneralClass.SwilConvert.ToInt64(((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["Barcode"].Value);
                 if (!BarcodeScan(lngBarcode, dgPOOrd))
