@@ -29,8 +29,8 @@ namespace Dravevo.Purchase
             string strOrdEmptyProds = "";
             for (int i = 0; i < dgPOOrd.RowCount; i++)
             {
-                // Grid row i is also read as dsPurOrd.Tables[1].Rows[i] further down, so the grid
-                // and Tables[1] must list rows in the same order.
+                // Grid row i is mapped to its bound data row further down, so the grid may list
+                // rows in a different order from Tables[1].
                 if (((C1TrueDBGrid)dgPOOrd).Columns["ModeForm"].CellText(i).Trim() != "2")
                 {
                     if (blStatus && ((C1TrueDBGrid)dgPOOrd).Columns["ModeForm"].CellText(i).Trim() != "2")
@@ -63,9 +63,10 @@ namespace Dravevo.Purchase
                     // column or row, is swallowed and the check is skipped.
                     try
                     {
-                        if (blStatus && dsPurOrd.Tables[1].Rows[i]["ModeForm"].ToString().Trim() != "2" && !SwilConvert.ToBoolean(dsPurOrd.Tables[1].Rows[i]["SellLoose"]))
+                        DataRow drOrd = ((DataRowView)((CurrencyManager)((C1TrueDBGrid)dgPOOrd).BindingContext[dgPOOrd.DataSource, dgPOOrd.DataMember]).List[((C1TrueDBGrid)dgPOOrd).RowBookmark(i)]).Row;
+                        if (blStatus && drOrd["ModeForm"].ToString().Trim() != "2" && !SwilConvert.ToBoolean(drOrd["SellLoose"]))
                         {
-                            if (SwilConvert.ToDecimal(dsPurOrd.Tables[1].Rows[i]["ProdConv1"]) <= 1)
+                            if (SwilConvert.ToDecimal(drOrd["ProdConv1"]) <= 1)
                             {
                                 Int64 nQty = SwilConvert.ToInt64(SwilConvert.ToDecimal(((C1TrueDBGrid)dgPOOrd).Columns["Qty"].CellText(i)));
                                 Int64 nFreeQty = SwilConvert.ToInt64(SwilConvert.ToDecimal(((C1TrueDBGrid)dgPOOrd).Columns["FreeQty"].CellText(i)));
