@@ -225,7 +225,6 @@ public partial class frmOrderBook : Dravevo.Custom_Controls.BrironexForm
                // globally.
                objReport.c1Report1.Sections.Detail.Fields["BatchCtl"].Visible = SystemClass.General.gblboolProdBatch;
                objReport.c1Report1.Sections.Detail.Fields["ColorCtl"].Visible = SystemClass.General.gblboolProdColor;
-               objReport.MethodPreview();
             }
             catch(Exception ex)
             {
