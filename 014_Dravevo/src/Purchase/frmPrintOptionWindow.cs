@@ -304,9 +304,9 @@ namespace Dravevo.Purchase
             dtColList.TableName = "RibbonLayout";
 
             
-            // An empty string means no saved layout, so the built-in tabs and buttons are used,
-            // all unticked.
-            if (RibbonLayoutXML == string.Empty)
+            // An empty or all-digit string means no saved layout, so the built-in tabs and buttons
+            // are used, all unticked.
+            if (RibbonLayoutXML == string.Empty || SystemClass.General.IsDigit(RibbonLayoutXML))
             {
                 string[] RibbonTab = { "History","Review","Reference","Options","Reports","Masters"};
                 // Each pair is a button caption and its Tag value, which is stored as the row's
