@@ -103,7 +103,7 @@ namespace Dravevo.Purchase
             base.OnDoubleClick();
             // Grid row 0 is the fixed header, so grid row n shows data row n-1. With 3 data rows,
             // grid rows 1 to 3 pass this check.
-            if (dsReport != null && dsReport.Tables.Count > 0 && dsReport.Tables[1].Rows.Count >= fdgRpt.Row)
+            if (dsReport != null && dsReport.Tables.Count > 0 && fdgRpt.Row >= fdgRpt.Rows.Fixed && dsReport.Tables[1].Rows.Count >= fdgRpt.Row)
             {
                 // The row is read through the bound DataRowView rather than by position, so it
                 // stays correct after the multi-column sort set at load.
