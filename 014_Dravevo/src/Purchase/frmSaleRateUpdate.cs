@@ -211,7 +211,7 @@ namespace Dravevo.Purchase
             base.OnDoubleClick();
             // Tables.Count > 0 does not guarantee a Tables[1]. fdgRpt.Row is a grid row index that
             // counts the fixed header row, so it runs one above the data row index.
-            if (dsReport != null && dsReport.Tables.Count > 0 && dsReport.Tables[1].Rows.Count >= fdgRpt.Row)
+            if (dsReport != null && dsReport.Tables.Count > 1 && fdgRpt.Row >= fdgRpt.Rows.Fixed && fdgRpt.Row < fdgRpt.Rows.Count && fdgRpt.Rows[fdgRpt.Row].DataSource is DataRowView)
             {
                 // The grid row is mapped back through its DataRowView, so the values stay right
                 // after the user sorts a column.
