@@ -267,9 +267,9 @@ namespace Dravevo
             try
             {
                 string tmpAttachment = CreateAttachment("", "");
-                FileStream fs = new FileStream(SystemClass.General.gblstrExecutableDir + "\\SWILTemp\\" + tmpAttachment, FileMode.OpenOrCreate, FileAccess.Read);
+                FileStream fs = new FileStream(tmpAttachment, FileMode.OpenOrCreate, FileAccess.Read);
                 fs.Close();
-                Dravevo.Utilities.frmMail frmMail = new Dravevo.Utilities.frmMail(SystemClass.General.gblstrExecutableDir + "\\SWILTemp\\" + tmpAttachment);
+                Dravevo.Utilities.frmMail frmMail = new Dravevo.Utilities.frmMail(tmpAttachment);
                 if (frmMail.PathExist == true)
                 {
                     frmMail.ShowDialog();
@@ -293,7 +293,7 @@ namespace Dravevo
         /// </summary>
         public string CreateAttachment(string AttachmentType, string ReportName)
         {
-            string tmpAttachmentPath = SystemClass.General.gblstrExecutableDir + "\\SWILTemp\\" + ReportName == "" ? "Report" : ReportName + System.DateTime.Today.Date.Day.ToString().PadLeft(2, '0') + System.DateTime.Today.Date.Month.ToString().PadLeft(2, '0') + System.DateTime.Today.Date.Year.ToString().Remove(0, 2).PadLeft(2, '0') + System.DateTime.Now.Hour.ToString() + System.DateTime.Now.Minute.ToString() + System.DateTime.Now.Second.ToString() + System.DateTime.Now.Millisecond.ToString();
+            string tmpAttachmentPath = SystemClass.General.gblstrExecutableDir + "\\SWILTemp\\" + (ReportName == "" ? "Report" : ReportName) + System.DateTime.Today.Date.Day.ToString().PadLeft(2, '0') + System.DateTime.Today.Date.Month.ToString().PadLeft(2, '0') + System.DateTime.Today.Date.Year.ToString().Remove(0, 2).PadLeft(2, '0') + System.DateTime.Now.Hour.ToString() + System.DateTime.Now.Minute.ToString() + System.DateTime.Now.Second.ToString() + System.DateTime.Now.Millisecond.ToString();
             if (!Directory.Exists(SystemClass.General.gblstrExecutableDir + "\\SWILTemp"))
             {
                 Directory.CreateDirectory(SystemClass.General.gblstrExecutableDir + "\\SWILTemp");
@@ -923,10 +923,10 @@ namespace Dravevo
                     ActualLines = GetLineCount(PrintString);
                     // For example, 130 body lines at 56 per page gives ceil(2.32) = 3 pages.
                     decimal PageCount = Math.Ceiling(GeneralClass.SwilConvert.ToDecimal(ActualLines) / GeneralClass.SwilConvert.ToDecimal(LinesPerPage));
-                    // The first page holds PageHeader extra body lines, so a body that exactly
-                    // fills that enlarged first page needs one page fewer. With 56 + 3 = 59 lines,
+                    // When a report header exists, the first page holds PageHeader extra body
+                    // lines, so those lines are left out of the count. With 56 + 3 = 59 lines,
                     // the count drops from 2 to 1.
-                    if ((LinesPerPage + PageHeader) == ActualLines) { PageCount -= 1; }
+                    if (Header > 0 && ActualLines > PageHeader) { PageCount = Math.Ceiling(GeneralClass.SwilConvert.ToDecimal(ActualLines - PageHeader) / GeneralClass.SwilConvert.ToDecimal(LinesPerPage)); }
                     int i = 1;
                     int m = LinesPerPage;
                     while (PrintString!="")
@@ -1204,7 +1204,7 @@ namespace Dravevo
                 StreamWriter swPrint = new StreamWriter(tmpExePath + "\\Print.Bat");
                 swPrint.WriteLine("Type \"" + destFile + "\" >" + (PrinterPort != "" ? PrinterPort : SystemClass.General.gblstrDotMatrixPort == "" ? "LPT1" : SystemClass.General.gblstrDotMatrixPort));
                 swPrint.Close();
-                swPrint = new StreamWriter(destFile);
+                swPrint = new StreamWriter(destFile, false, Encoding.GetEncoding("iso-8859-1"));
                 swPrint.Write(PrintString);
                 swPrint.Close();
                 if (FromPreview)
@@ -1236,7 +1236,7 @@ namespace Dravevo
                     swPrint = new StreamWriter(tmpExePath + "\\Print.Bat");
                     swPrint.WriteLine("Type \"" + destFileM + "\" >" + (PrinterPort != "" ? PrinterPort : SystemClass.General.gblstrDotMatrixPort == "" ? "LPT1" : SystemClass.General.gblstrDotMatrixPort));
                     swPrint.Close();
-                    swPrint = new StreamWriter(destFileM);
+                    swPrint = new StreamWriter(destFileM, false, Encoding.GetEncoding("iso-8859-1"));
                     swPrint.Write(PrintString);
                     swPrint.Close();
                     FirstTime = false;
@@ -1599,7 +1599,7 @@ namespace Dravevo
             sec.Visible = false;
             sec = c1Report1.Sections[SectionTypeEnum.Detail];
             // Each table advances HeightCount by 270 + 270 + 270 + 10 = 820 twips.
-            sec.Height = dsRpt.Tables.Count * 270;
+            sec.Height = dsRpt.Tables.Count * 820;
             sec.Visible = true;
             try
             {
