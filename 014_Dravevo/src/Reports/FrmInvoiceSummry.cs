@@ -566,6 +566,11 @@ namespace Dravevo.Reports
 
                     fdgBillWiseRpt.AutoSizeCols();
                 }
+                else
+                {
+                    fdgBillWiseRpt.DataSource = null;
+                    btnLoadVoucher.Enabled = false;
+                }
             }
             else
             {
@@ -950,7 +955,7 @@ namespace Dravevo.Reports
 
         /// <summary>
         /// Runs before the double-click handler and records whether a header was hit. On the Select
-        /// column header, every data row is set to the opposite of the first data row's value.
+        /// column header, every invoice row is set to the opposite of the first data row's value.
         /// </summary>
         private void fdgBillWiseRpt_BeforeDoubleClick(object sender, C1.Win.C1FlexGrid.BeforeMouseDownEventArgs e)
         {
@@ -965,7 +970,10 @@ namespace Dravevo.Reports
                     // Row 0 is the fixed header row, so data starts at row 1.
                     for (int i = 1; i < fdgBillWiseRpt.Rows.Count; i++)
                     {
-                        fdgBillWiseRpt.Rows[i]["Select"] = !Val;
+                        if (SwilConvert.ToInt64(fdgBillWiseRpt.Rows[i]["PKSalesInvID"]) > 0)
+                        {
+                            fdgBillWiseRpt.Rows[i]["Select"] = !Val;
+                        }
                     }
                     fdgBillWiseRpt.Update();
                 }
