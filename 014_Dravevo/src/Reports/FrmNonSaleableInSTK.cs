@@ -213,7 +213,7 @@ namespace Dravevo.Reports
             // current column, not the column under the mouse.
             if ((hi.Type == C1.Win.C1FlexGrid.HitTestTypeEnum.ColumnHeader) | (hi.Type == C1.Win.C1FlexGrid.HitTestTypeEnum.RowHeader))
             {
-                if (fdgRpt.Cols[fdgRpt.Col].Name == "Select")
+                if (fdgRpt.Cols[fdgRpt.Col].Name == "Select" && fdgRpt.Rows.Count > 1)
                 {
                     // Every row takes the opposite of row 1's value. For example, if row 1 is
                     // ticked, all rows are cleared.
