@@ -373,7 +373,7 @@ namespace Dravevo.Reports
 
                 Dravevo.Inventory.frmUniqueMaster frm = new Dravevo.Inventory.frmUniqueMaster();
                 // The dataset is passed by reference, so the unique master form may replace it.
-                frm.ReadForProdQry(this.ProductName, lngFKProd, FKLotID, SwilConvert.ToDecimal(fdgRpt.Rows[fdgRpt.Row]["Qty"]), ref dsUnique);
+                frm.ReadForProdQry(this.ProdName, lngFKProd, FKLotID, SwilConvert.ToDecimal(fdgRpt.Rows[fdgRpt.Row]["Qty"]), ref dsUnique);
             }
         }
 
