@@ -454,7 +454,7 @@ namespace Dravevo.Reports
             str = str.Replace("-", ",");
             // A trailing comma is ensured so that every slab, including the last, is followed by
             // the separator the loop cuts on.
-            if (str.Substring(str.Length - 1, 1) == ",")
+            if (str.Length > 0 && str.Substring(str.Length - 1, 1) == ",")
             {
 
             }
