@@ -816,7 +816,12 @@ namespace Dravevo.Reports
 		{
 			if (this.dsReport != null && this.dsReport.Tables.Count > 0 && this.dsReport.Tables[0].Rows.Count > 0)
 			{
-				DataRow row = ((DataRowView)this.fdgRpt.Rows[this.fdgRpt.Row].DataSource).Row;
+				DataRowView dataRowView = this.fdgRpt.Rows[this.fdgRpt.Row].DataSource as DataRowView;
+				if (dataRowView == null)
+				{
+					return;
+				}
+				DataRow row = dataRowView.Row;
 				if (this.ReportType == 'L' && this.fdgRpt.Cols.Contains("PKID") && GeneralClass.SwilConvert.ToInt64(row["PKID"]) > 0L)
 				{
 					UIGeneral.OpenFormFromMainPage(row["TranAlias"].ToString(), GeneralClass.SwilConvert.ToInt64(row["FKSeriesID"]), GeneralClass.SwilConvert.ToInt64(row["PKID"]), 0L, false);
