@@ -376,7 +376,7 @@ namespace Dravevo.Reports
                 rbnBase.Tabs[idx].Groups.Remove(rgbDateRange);
                 rbnBase.Tabs[idx].Groups.Remove(rgbQuery);
                 rbnBase.Tabs[idx].Groups.Remove(rgbButtons);
-                rbnBase.SelectedTab.Groups.Remove(rgbView);
+                rbnBase.Tabs[idx].Groups.Remove(rgbView);
             }
             switch (CurTabName)
             {
