@@ -69,15 +69,15 @@ namespace Dravevo.Reports
             rbnBase.SelectedTab.Groups["rgb3"].Items.Insert(0, new ZenroLor.BrironexRibbonLabel("Debit"));
             rbnBase.SelectedTab.Groups["rgb3"].Items.Insert(3, new ZenroLor.BrironexRibbonLabel("Credit"));
 
-            FrmOpDebitAmt = GeneralClass.SwilConvert.ToDecimal(rbnBase.SelectedTab.Groups["rgb2"].Items["FromOpDebitAmt"]);
-            ToOpDebitAmt = GeneralClass.SwilConvert.ToDecimal(rbnBase.SelectedTab.Groups["rgb2"].Items["ToOpDebitAmt"]);
-            FrmOpCreditAmt = GeneralClass.SwilConvert.ToDecimal(rbnBase.SelectedTab.Groups["rgb2"].Items["FromOpCreditAmt"]);
-            ToOpCreditAmt = GeneralClass.SwilConvert.ToDecimal(rbnBase.SelectedTab.Groups["rgb2"].Items["ToOpCreditAmt"]);
+            txtOpDebitAmt1 = (BrironexTextBoxHost)rbnBase.SelectedTab.Groups["rgb2"].Items["FromOpDebitAmt"];
+            txtOpDebitAmt2 = (BrironexTextBoxHost)rbnBase.SelectedTab.Groups["rgb2"].Items["ToOpDebitAmt"];
+            txtOpCreditAmt1 = (BrironexTextBoxHost)rbnBase.SelectedTab.Groups["rgb2"].Items["FromOpCreditAmt"];
+            txtOpCreditAmt2 = (BrironexTextBoxHost)rbnBase.SelectedTab.Groups["rgb2"].Items["ToOpCreditAmt"];
 
-            FrmCurDebitAmt = GeneralClass.SwilConvert.ToDecimal(rbnBase.SelectedTab.Groups["rgb3"].Items["FromCurDebitAmt"]);
-            ToCurDebitAmt = GeneralClass.SwilConvert.ToDecimal(rbnBase.SelectedTab.Groups["rgb3"].Items["ToCurDebitAmt"]);
-            FrmCurCreditAmt = GeneralClass.SwilConvert.ToDecimal(rbnBase.SelectedTab.Groups["rgb3"].Items["FromCurCreditAmt"]);
-            ToCurCreditAmt = GeneralClass.SwilConvert.ToDecimal(rbnBase.SelectedTab.Groups["rgb3"].Items["ToCurCreditAmt"]);
+            txtCurDebitAmt1 = (BrironexTextBoxHost)rbnBase.SelectedTab.Groups["rgb3"].Items["FromCurDebitAmt"];
+            txtCurDebitAmt2 = (BrironexTextBoxHost)rbnBase.SelectedTab.Groups["rgb3"].Items["ToCurDebitAmt"];
+            txtCurCreditAmt1 = (BrironexTextBoxHost)rbnBase.SelectedTab.Groups["rgb3"].Items["FromCurCreditAmt"];
+            txtCurCreditAmt2 = (BrironexTextBoxHost)rbnBase.SelectedTab.Groups["rgb3"].Items["ToCurCreditAmt"];
 
             CompareFr = (BrironexComboBoxHost)rbnBase.SelectedTab.Groups["rgb1"].Items["CompareFrom"];
             CompareTo = (BrironexComboBoxHost)rbnBase.SelectedTab.Groups["rgb1"].Items["CompareTo"];
@@ -141,6 +141,15 @@ namespace Dravevo.Reports
             // The string is rebuilt from empty on every call, so repeated calls do not stack
             // earlier text.
             FilterString = "";
+
+            FrmOpDebitAmt = GeneralClass.SwilConvert.ToDecimal(txtOpDebitAmt1.Text);
+            ToOpDebitAmt = GeneralClass.SwilConvert.ToDecimal(txtOpDebitAmt2.Text);
+            FrmOpCreditAmt = GeneralClass.SwilConvert.ToDecimal(txtOpCreditAmt1.Text);
+            ToOpCreditAmt = GeneralClass.SwilConvert.ToDecimal(txtOpCreditAmt2.Text);
+            FrmCurDebitAmt = GeneralClass.SwilConvert.ToDecimal(txtCurDebitAmt1.Text);
+            ToCurDebitAmt = GeneralClass.SwilConvert.ToDecimal(txtCurDebitAmt2.Text);
+            FrmCurCreditAmt = GeneralClass.SwilConvert.ToDecimal(txtCurCreditAmt1.Text);
+            ToCurCreditAmt = GeneralClass.SwilConvert.ToDecimal(txtCurCreditAmt2.Text);
 
             // A location filter applies only when the selected value converts to a number above
             // zero. Anything else adds no location text, and the string starts with the amount
