@@ -112,6 +112,11 @@ namespace Dravevo.Reports
                 }
             }
 
+            if (FKLocationID > 0)
+            {
+                cboLocation.SelectedValue = FKLocationID;
+            }
+
             // With more than one registered location, a user assigned to one location is fixed to
             // their default location and cannot change it.
             if (SystemClass.General.gblintRegLocations > 1)
