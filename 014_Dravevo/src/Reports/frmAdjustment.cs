@@ -85,9 +85,12 @@ namespace Dravevo.Reports
 
         public override void OnDoubleClick()
         {
-            // There is no header-row guard here, unlike the other reports; rows without a product
-            // ID are skipped.
-            DataRow dr = ((DataRowView)(this.fdgRpt.Rows[this.fdgRpt.Row].DataSource)).Row;
+            // Rows without bound data (header or subtotal rows) are skipped, as are rows without
+            // a product ID.
+            DataRowView drv = this.fdgRpt.Rows[this.fdgRpt.Row].DataSource as DataRowView;
+            if (drv == null)
+                return;
+            DataRow dr = drv.Row;
 
             if (dr["FKProdID"] != null && dr["FKProdID"] != DBNull.Value)
             {
