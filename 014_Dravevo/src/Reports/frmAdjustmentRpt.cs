@@ -232,7 +232,7 @@ namespace Dravevo.Reports
             HeaderText = SetReportHeader(this.dtpFromDate, this.dtpToDate);
             if (rgbProCategory.Text != "")
             {
-                this.Text = rgbProCategory.Text + " Wise " + this.Text;
+                this.Text = rgbProCategory.Text + " Wise " + "Adjustment Report(" + this.cboReportType.SelectedItem.ToString() + ")" + HeaderText;
             }
             else
             {
