@@ -284,7 +284,7 @@ namespace Dravevo.Reports
                     }
                     if (dt.Columns.Contains("DraftMode") && dt.Columns["DraftMode"].DataType.Name == "Boolean")
                     {
-                        strFilter += " IsNull(DraftMode,0)=False";
+                        strFilter += (strFilter != "" ? " AND" : "") + " IsNull(DraftMode,0)=False";
                     }
                     if (strFilter != "")
                     {
