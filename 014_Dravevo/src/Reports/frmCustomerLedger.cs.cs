@@ -85,6 +85,8 @@ namespace Dravevo.Reports
              
             this.strFormName = ReportName;
             OnlyAdjustInAccount = IsOnlyAdjustInAccount;
+            this.FromDate1 = FromDate;
+            this.ToDate1 = ToDate;
         }
         public frmCustomerLedger(object Tag,long FKPartyID)
         {
