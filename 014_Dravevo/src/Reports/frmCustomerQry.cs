@@ -406,11 +406,9 @@ namespace Dravevo.Reports
                         {
                             if (objReport.c1Report1.Sections.Header.Fields.Contains(dtColList.Rows[cntCol]["FieldName"].ToString() + "Lbl") && objReport.c1Report1.Sections.Detail.Fields.Contains(dtColList.Rows[cntCol]["FieldName"].ToString() + "Ctl"))
                             {
-                                // The new header label position is worked out from the
-                                // GroupHeader1 field with the same name, not from the Header field
-                                // itself. That field must exist in GroupHeader1 or this line
-                                // throws.
-                                objReport.c1Report1.Sections.Header.Fields[dtColList.Rows[cntCol]["FieldName"].ToString() + "Lbl"].Left = objReport.c1Report1.Sections[SectionTypeEnum.GroupHeader1].Fields[dtColList.Rows[cntCol]["FieldName"].ToString() + "Lbl"].Left - lblWidth;
+                                // The new header label position is worked out from the Header
+                                // field itself.
+                                objReport.c1Report1.Sections.Header.Fields[dtColList.Rows[cntCol]["FieldName"].ToString() + "Lbl"].Left = objReport.c1Report1.Sections.Header.Fields[dtColList.Rows[cntCol]["FieldName"].ToString() + "Lbl"].Left - lblWidth;
                                 objReport.c1Report1.Sections.Detail.Fields[dtColList.Rows[cntCol]["FieldName"].ToString() + "Ctl"].Left = objReport.c1Report1.Sections.Detail.Fields[dtColList.Rows[cntCol]["FieldName"].ToString() + "Ctl"].Left - ctlWidth;
                             }
                         }
