@@ -489,7 +489,7 @@ namespace Dravevo.Reports
                     // A column is shifted only when its header label and its detail control both
                     // exist; the hidden column must have both a "Lbl" and a "Ctl" field for its
                     // widths to be read.
-                    if (objReport.c1Report1.Sections.PageHeader.Fields.Contains(dtColList.Rows[i]["FieldName"].ToString() + "Lbl") == true)
+                    if (objReport.c1Report1.Sections.PageHeader.Fields.Contains(dtColList.Rows[i]["FieldName"].ToString() + "Lbl") == true && objReport.c1Report1.Sections.Detail.Fields.Contains(dtColList.Rows[i]["FieldName"].ToString() + "Ctl"))
                     {
                         double HdrWidth=0;
                         double DetWidth = 0;
