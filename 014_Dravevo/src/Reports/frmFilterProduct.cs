@@ -206,10 +206,9 @@ namespace Dravevo.Reports
             {
                 if (tvLocation.Nodes[i].Checked && tvLocation.Nodes[i].Nodes.Count > 0)
                 {
-                    // The inner bound counts children of tvParty.Nodes[i], not
-                    // tvLocation.Nodes[i], so it only matches when both roots have the same child
-                    // count.
-                    for (int j = 0; j < tvParty.Nodes[i].Nodes.Count; j++)
+                    // The inner bound counts children of tvLocation.Nodes[i], so every loaded
+                    // location child follows the root's state.
+                    for (int j = 0; j < tvLocation.Nodes[i].Nodes.Count; j++)
                     {
                         tvLocation.Nodes[i].Nodes[j].Checked = tvLocation.Nodes[i].Checked;
                     }
