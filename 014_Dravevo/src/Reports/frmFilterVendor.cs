@@ -104,7 +104,7 @@ namespace Dravevo.Reports
                     SetNodes(SystemClass.General.gbldsFilterVendorAttribute.Tables["Area"], "ndArea");
                     SetNodes(SystemClass.General.gbldsFilterVendorAttribute.Tables["Station"], "ndStation");
                     SetNodes(SystemClass.General.gbldsFilterVendorAttribute.Tables["Locality"], "ndLocality");
-                    SetNodes(SystemClass.General.gbldsFilterVendorAttribute.Tables["AccGroup"], "ndAccGroup");
+                    SetNodes(SystemClass.General.gbldsFilterVendorAttribute.Tables["Account"], "ndAccount");
                     SetNodes(SystemClass.General.gbldsFilterVendorAttribute.Tables["ReferBy"], "ndReferBy");
 
                     // These table names, brackets included, must match exactly the names given in
