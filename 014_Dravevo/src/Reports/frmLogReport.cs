@@ -253,6 +253,7 @@ namespace Dravevo.Reports
                         this.rtabPrintLog.Groups.Insert(3, this.rgbButtons);
                         this.cboLastUser.Visible = false;
                         this.rgbButtons.Visible = false;
+                        this.cboMasterName.Visible = false;
                         break;
                     }
                 case "rtabPrintBarCodeLog":
