@@ -139,6 +139,11 @@ namespace Dravevo.Reports
                     this.IsValidDate = false;
                 }
             }
+            else
+            {
+                this.cboLastUser = (cboUserHost)this.rbnBase.Tabs[ReportFlag].Groups["rgb1"].Items["LastUser"];
+                this.cboUser = (cboUserHost)this.rbnBase.Tabs[ReportFlag].Groups["rgb1"].Items["User"];
+            }
 
             if (this.IsValidDate)
             {
