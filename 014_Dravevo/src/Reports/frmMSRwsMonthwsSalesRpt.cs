@@ -628,9 +628,9 @@ namespace Dravevo.Reports
             if (ReportType == 'L')
             {
 
-                // Contains matches substrings, so "ID" is already found inside names such as
-                // FKSeriesID. Once either is present, ID may not be added on its own.
-                if (!ColumnString.Contains("ID"))
+                // ID is matched as a whole name between commas, so names such as FKSeriesID
+                // or ShelfID do not stop ID from being added on its own.
+                if (!("," + ColumnString + ",").Contains(",ID,"))
                 {
                     ColumnString += "ID,";
                 }
