@@ -136,7 +136,7 @@ namespace Dravevo.Reports
                 rbnBase.Tabs[intTabIndex].Groups.Remove(rgbDateRange);
                 rbnBase.Tabs[intTabIndex].Groups.Remove(rgbQuery);
                 rbnBase.Tabs[intTabIndex].Groups.Remove(rgbButtons);
-                rbnBase.SelectedTab.Groups.Remove(rgbView);
+                rbnBase.Tabs[intTabIndex].Groups.Remove(rgbView);
             }
             switch (strTag)
             {
@@ -396,10 +396,13 @@ namespace Dravevo.Reports
             fdgRpt.Cols["SaleValue"].Caption = "Sale Value";
             fdgRpt.Cols["PerMargin"].Caption = "% Margin";
             fdgRpt.Cols["RsMargin"].Caption = "Margin";
-            // This self-assignment has no effect on its own; the caption and ReportName are set by
-            // SetReportHeader.
+            // This self-assignment has no effect on its own; for product-wise reports the caption
+            // and ReportName are set by SetReportHeader.
             this.ReportName = this.ReportName;
-            SetReportHeader();
+            if (RptName.Contains("Product Wise Profit"))
+            {
+                SetReportHeader();
+            }
             SetPartyInfoVisibility(fdgRpt);
         }
 
