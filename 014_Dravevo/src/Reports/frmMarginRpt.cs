@@ -358,11 +358,11 @@ namespace Dravevo.Reports
         {
 
             // Rows with FKLinkedProdID of -1 are treated as virtual products; their grid index
-            // equals their table index here, which assumes the grid rows line up one to one with
-            // the table rows.
+            // is their table index offset by the fixed header rows, which assumes the grid rows
+            // line up one to one with the table rows.
             DataRow[] rowHide = this.dsReport.Tables[0].Select("FKLinkedProdID = -1");
             for (int i = 0; i < rowHide.Length; i++)
-                this.fdgRpt.Rows[dsReport.Tables[0].Rows.IndexOf(rowHide[i])].Visible = chkShowVirtual.Checked;
+                this.fdgRpt.Rows[dsReport.Tables[0].Rows.IndexOf(rowHide[i]) + this.fdgRpt.Rows.Fixed].Visible = chkShowVirtual.Checked;
         }
 
         #region User-Defined Function
