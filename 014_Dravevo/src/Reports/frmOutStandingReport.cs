@@ -91,6 +91,7 @@ namespace Dravevo.Reports
             this.flagSalepurchase = SalePurchase;
             this.IsAgeing = IsAgeingRep;
             this.Analysis = IsAnalysis;
+            this.IsAnalysis = IsAnalysis;
         }
 
         public frmOutStandingReport(object Tag, string SalePurchase, bool IsAgeingRep, long TabIndex, string args)
