@@ -545,10 +545,8 @@ namespace Dravevo.Reports
                     int TC = 0;
                     for (int t = 0; t < dsReport.Tables[0].Columns.Count; t++)
                     {
-                        // This list includes "Vendor", but the selection loop below does not
-                        // exclude it. If a Vendor column is present, the count leaves no room for
-                        // the last numeric column, and the j < TC check keeps the copy inside the
-                        // array.
+                        // This list matches the columns that the selection loop below excludes.
+                        // The j < TC check keeps the copy inside the array.
                         if (dsReport.Tables[0].Columns[t].Caption.ToString() == "Region"
                             || dsReport.Tables[0].Columns[t].Caption == "Area"
                             || dsReport.Tables[0].Columns[t].Caption == "Station"
@@ -575,7 +573,7 @@ namespace Dravevo.Reports
                         if (dsReport.Tables[0].Columns[i].Caption.ToString() != "Region" && dsReport.Tables[0].Columns[i].Caption != "Area" && dsReport.Tables[0].Columns[i].Caption != "Station"
                             && dsReport.Tables[0].Columns[i].Caption != "InvDate" && dsReport.Tables[0].Columns[i].Caption != "DueDate"
                             && dsReport.Tables[0].Columns[i].Caption != "Account" && dsReport.Tables[0].Columns[i].Caption != "Customer" && dsReport.Tables[0].Columns[i].Caption != "Invoice"
-                            && dsReport.Tables[0].Columns[i].Caption != "VendorInvNo" && dsReport.Tables[0].Columns[i].Caption != "VendorInvDate"
+                            && dsReport.Tables[0].Columns[i].Caption != "Vendor" && dsReport.Tables[0].Columns[i].Caption != "VendorInvNo" && dsReport.Tables[0].Columns[i].Caption != "VendorInvDate"
                             && dsReport.Tables[0].Columns[i].Caption != "Locality" && dsReport.Tables[0].Columns[i].Caption != "ReferBy")
                         {
                             if (j < TC)
@@ -1217,9 +1215,8 @@ namespace Dravevo.Reports
         {
             DateTime ToDate;
             ToDate = new DateTime();
-            // The header uses dtpToDate, while the query uses dtpOutstandingToDate, so the header
-            // date can differ from the date that was queried.
-            ToDate = SwilConvert.ToDateTime(dtpToDate.Value);
+            // The header uses dtpOutstandingToDate, the same date that the query uses.
+            ToDate = SwilConvert.ToDateTime(dtpOutstandingToDate.Value);
             string strToDate = "";
             // For dd/MM/yyyy the date is built by hand, without zero padding. For example, 5 March
             // 2024 shows as "5/3/2024".
