@@ -628,17 +628,19 @@ namespace Dravevo.Reports
             {
                 DataSet dsPrint = new DataSet();
                 dsPrint = this.dsReport.Clone();
+                ArrayList printedPairs = new ArrayList();
                 // Prints one reminder per account and party pair. dsPrint is emptied and refilled
-                // with that pair's rows, and the Select check skips rows whose pair is the batch
-                // already loaded.
+                // with that pair's rows, and rows whose pair has already been printed are
+                // skipped.
                 foreach (DataRow row in this.dsReport.Tables[0].Rows)
                 {
                     // The filter has no space before "And"; DataTable expressions still accept it
                     // after the number.
                     string filterExpression = "AccID= " + SwilConvert.ToInt64(row["AccID"]) + "And FKPartyID=" + SwilConvert.ToInt64(row["FKPartyID"]);
                     DataRow[] dr2 = dsPrint.Tables[0].Select(filterExpression);
-                    if (dr2.Length == 0)
+                    if (!printedPairs.Contains(filterExpression))
                     {
+                        printedPairs.Add(filterExpression);
                         dsPrint.Tables[0].Rows.Clear();
                         dr2 = this.dsReport.Tables[0].Select(filterExpression);
                         foreach (DataRow dr in dr2)
