@@ -879,6 +879,7 @@ namespace Dravevo.Reports
             {
                 DataSet dsRalbetoReport = new DataSet();
                 dsRalbetoReport = dsReport.Clone();
+                ArrayList HandledPairs = new ArrayList();
                 foreach (DataRow dr in dsReport.Tables[0].Rows)
                 {
                     // There is no space before "And". The filter still parses because the number
@@ -886,10 +887,11 @@ namespace Dravevo.Reports
                     string Exp = "AccID= " + SwilConvert.ToInt64(dr["AccID"]) + "And FKPartyID=" + SwilConvert.ToInt64(dr["FKPartyID"]);
                     DataRow[] IT;
                     IT = dsRalbetoReport.Tables[0].Select(Exp);
-                    // A pair already in dsRalbetoReport has been handled. Since the table is cleared
-                    // for each new pair, this only skips rows that follow the last pair handled.
-                    if (IT.Length == 0)
+                    // A pair already listed in HandledPairs has been handled, wherever its rows
+                    // appear in the report.
+                    if (!HandledPairs.Contains(Exp))
                     {
+                        HandledPairs.Add(Exp);
                         dsRalbetoReport.Tables[0].Rows.Clear();
                         IT = dsReport.Tables[0].Select(Exp);
                         foreach (DataRow dritem in IT)
