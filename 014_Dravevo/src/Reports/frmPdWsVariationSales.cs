@@ -47,9 +47,8 @@ namespace Dravevo.Reports
         BrironexButtonHost btnReportGrouping;
 
         /// <summary>
-        /// Holds the chosen grouping columns packed from index 0 in level order. Unused slots keep
-        /// whatever the previous view left in them, because SetGroupOnString only writes and never
-        /// clears.
+        /// Holds the chosen grouping columns packed from index 0 in level order. SetGroupOnString
+        /// clears it on each view, so unused slots are null.
         /// </summary>
         string[] GroupOn = new string[4];
 
@@ -136,17 +135,17 @@ namespace Dravevo.Reports
                 // Sorts columns 1 through 4, where SetGroupOnString has just placed the group
                 // columns, so rows of the same group sit together before subtotalling.
                 fdgRpt.Sort(SortFlags.Ascending, 1, 4);
-                // Grouping is on if any level is set. The block still looks up GrpProdByLevel1 by
-                // name, so it assumes level 1 is set whenever a lower level is.
+                // Grouping is on if any level is set. The block looks up the first chosen group
+                // column, GroupOn[0], by name.
                 if (GrpProdByLevel1 != "" || GrpProdByLevel2 != "" || GrpProdByLevel3 != "" || GrpProdByLevel4 != "")
                 {
-                    GroupData(this.fdgRpt, GroupOn, fdgRpt.Cols[fdgRpt.Cols[GrpProdByLevel1].SafeIndex].Name, strNumericCols, strNumericCols, true);
+                    GroupData(this.fdgRpt, GroupOn, fdgRpt.Cols[fdgRpt.Cols[GroupOn[0]].SafeIndex].Name, strNumericCols, strNumericCols, true);
                     // Opens the outline tree down to level 6, which covers all four possible group
                     // levels.
                     fdgRpt.Tree.Show(6);
                     // Freezes the columns up to the first group column so the group keys stay
                     // visible while scrolling.
-                    fdgRpt.Cols.Frozen = fdgRpt.Cols[GrpProdByLevel1].SafeIndex;
+                    fdgRpt.Cols.Frozen = fdgRpt.Cols[GroupOn[0]].SafeIndex;
                 }
                 else
                 {
@@ -300,6 +299,7 @@ namespace Dravevo.Reports
         private void SetGroupOnString()
         {
             GroupName = "";
+            GroupOn = new string[4];
             int cnt = 0;
             if (GrpProdByLevel1 != "")
             {
