@@ -132,7 +132,7 @@ namespace Dravevo.Reports
 
         private void SetReportHeader()
         {
-            rgbProduct = (ZenroLor.BrironexRibbonGroup)rbnBase.SelectedTab.Groups["rgbProduct"];
+            rgbProduct = (ZenroLor.BrironexRibbonGroup)rbnBase.Tabs["rtabHome"].Groups["rgbProduct"];
             // The product group caption names the grouping, e.g. "Brand" gives "Brand Wise Price
             // List"; an empty caption falls back to "Price List".
             if (rgbProduct.Text != "")
