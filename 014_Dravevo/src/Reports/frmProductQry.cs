@@ -729,7 +729,7 @@ namespace Dravevo.Reports
 						{
 							// When the report holds locations, a location filter is built from the
 							// report rows. It replaces the location button's filter for the inward
-							// call.
+							// and outward calls.
 							UIGeneral.GetXMLFromFilter(dsReport, "Int", "FKLocationID", ref dataTable);
 						}
 						// The summed Opening of the ticked rows is passed to the detail form next
@@ -746,7 +746,7 @@ namespace Dravevo.Reports
 					//Inward
 					dataSet2 = objwsProductQry.wsProductQryInStock(num, text, null, dateTime2, dataTable ?? btnLocation.dtFilter);
 					//Outward
-					dataSet3 = objwsProductQry.wsProductQryOutStock(num, text, null, dateTime2, btnLocation.dtFilter);
+					dataSet3 = objwsProductQry.wsProductQryOutStock(num, text, null, dateTime2, dataTable ?? btnLocation.dtFilter);
 					dataSet2.Tables[0].NewRow();
 					// Outward rows are merged into the inward table, so the opening detail shows
 					// both directions in one list.
