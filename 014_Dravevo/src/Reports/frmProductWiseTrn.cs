@@ -292,7 +292,10 @@ namespace Dravevo.Reports
             base.OnDoubleClick();
             // Each detail row is bound to a DataRowView, and its underlying row supplies the keys
             // that open the source transaction.
-            DataRow dr = ((DataRowView)fdgRpt.Rows[fdgRpt.Row].DataSource).Row;
+            DataRowView drv = fdgRpt.Rows[fdgRpt.Row].DataSource as DataRowView;
+            if (drv == null)
+                return;
+            DataRow dr = drv.Row;
             // The ID, FKSeriesID and TranAlias columns are present only in line-wise reports,
             // because SetColumnString adds them there.
             if (ReportType == 'L' && fdgRpt.Cols.Contains("ID"))
