@@ -377,11 +377,11 @@ namespace Dravevo.Reports
         public override void OnDoubleClick()
         {
             base.OnDoubleClick();
-            // Only detail rows map to a single document; rows with an ID of zero or less, such as
-            // totals, are skipped.
+            // Only detail rows map to a single document; total rows, which have no bound data
+            // row, and rows with an ID of zero or less are skipped.
             if ((RptType.SelectedValue).ToString() == "L")
             {
-                if (this.fdgRpt.Cols.Contains("ID"))
+                if (this.fdgRpt.Cols.Contains("ID") && this.fdgRpt.Rows[this.fdgRpt.Row].DataSource is DataRowView)
                 {
                     DataRow dr = ((DataRowView)(this.fdgRpt.Rows[this.fdgRpt.Row].DataSource)).Row;
                     if (GeneralClass.SwilConvert.ToInt64(dr["ID"]) > 0)
@@ -464,7 +464,7 @@ namespace Dravevo.Reports
             // ",EntryDateYearID,EntryDateMonthID", and the leading comma is then trimmed.
             if (cboReportType.SelectedValue.ToString() == "M")
             {
-                Result = Result.Replace("Month", "");
+                Result = Result.Replace("Month", "").Replace(",,", ",").TrimEnd(',');
                 Result += ",EntryDateYearID,EntryDateMonthID";
             }
             if (cboReportType.SelectedValue.ToString() == "D")
