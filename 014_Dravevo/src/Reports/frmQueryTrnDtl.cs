@@ -147,7 +147,7 @@ namespace Dravevo.Reports
         {
             // Financial wins once the two non-financial cases are ruled out. With IsFinancial set,
             // either IsProd value gives Fin or Fin1.
-            if (IsProd == false && IsFinancial == false) ReportFlag1 = "Trn"; else if (IsProd == true && IsFinancial == false) ReportFlag1 = "Prd"; else if (ReportFlag1 == "R" || ReportFlag1 == "P") ReportFlag1 = "Fin1"; else ReportFlag1 = "Fin";
+            if (IsProd == false && IsFinancial == false) ReportFlag1 = "Trn"; else if (IsProd == true && IsFinancial == false) ReportFlag1 = "Prd"; else if (FType == "R" || FType == "P") ReportFlag1 = "Fin1"; else ReportFlag1 = "Fin";
             // A bool concatenates as True or False. A vendor product-wise screen gives
             // True:RptType:Prd, and a customer transaction screen gives False:RptType:Trn.
             ReportFlag = isVend + ":RptType:" + ReportFlag1 + "";
