@@ -404,7 +404,12 @@ namespace Dravevo.Reports
 
             if (dsReport != null && dsReport.Tables.Count > 0 && dsReport.Tables[0].Rows.Count > 0 && dsReport.Tables[0].Columns.Contains("ID") && dsReport.Tables[0].Columns.Contains("TransactionName"))
             {
-                DataRow dr = ((DataRowView)fdgRpt.Rows[fdgRpt.Row].DataSource).Row;
+                DataRowView drv = fdgRpt.Rows[fdgRpt.Row].DataSource as DataRowView;
+                if (drv == null)
+                {
+                    return;
+                }
+                DataRow dr = drv.Row;
 
                 try
                 {
