@@ -367,7 +367,7 @@ namespace Dravevo.Reports
                 this.rbnBase.Tabs[i].Groups.Remove(this.rgbDateRange);
                 this.rbnBase.Tabs[i].Groups.Remove(this.rgbQuery);
                 this.rbnBase.Tabs[i].Groups.Remove(this.rgbButtons);
-                this.rbnBase.SelectedTab.Groups.Remove(this.rgbView);
+                this.rbnBase.Tabs[i].Groups.Remove(this.rgbView);
             }
 
             switch (currentTab)
