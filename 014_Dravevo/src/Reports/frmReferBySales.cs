@@ -369,7 +369,7 @@ namespace Dravevo.Reports
                 // opens the source document for the clicked row.
                 if (SwilConvert.ToChar(RptType.SelectedValue) != 'L')
                 {
-                    frmReferBySales frmReferBySales = new frmReferBySales(this.ReportName, true, dtpFromDate.Value, dtpToDate.Value, SwilConvert.ToChar(RptType.SelectedValue), SwilConvert.ToChar(RfrBy.SelectedValue));
+                    frmReferBySales frmReferBySales = new frmReferBySales((rbnBase.SelectedTab == this.rtabProduct ? "Product Refer By Wise Sales" : "Refer By Wise Sales"), true, dtpFromDate.Value, dtpToDate.Value, SwilConvert.ToChar(RptType.SelectedValue), SwilConvert.ToChar(RfrBy.SelectedValue));
                     if (dsReport.Tables[0].Columns.Contains("EntryDate"))
                     {
                         // If the conversion fails, the exception is swallowed and the range passed
@@ -399,19 +399,15 @@ namespace Dravevo.Reports
                     {
                         try
                         {
-                            // The filter takes FKReferByID from every row of the result, not only
-                            // the clicked one, and a repeated ID is added once per row. It also
+                            // The filter takes FKReferByID from the clicked row only. It also
                             // replaces this form's own dtFilterReferBy.
                             if (SwilConvert.ToString(dr["FKReferByID"]) != "")
                             {
                                 dtFilterReferBy = new DataTable();
                                 dtFilterReferBy.Columns.Add("PKID", typeof(Int64));
-                                for (int i = 0; i < dsReport.Tables[0].Rows.Count; i++)
-                                {
-                                    DataRow dr2 = dtFilterReferBy.NewRow();
-                                    dr2["PKID"] = dsReport.Tables[0].Rows[i]["FKReferByID"];
-                                    dtFilterReferBy.Rows.Add(dr2);
-                                }
+                                DataRow dr2 = dtFilterReferBy.NewRow();
+                                dr2["PKID"] = dr["FKReferByID"];
+                                dtFilterReferBy.Rows.Add(dr2);
 
                                 frmReferBySales.dtFilterReferBy = dtFilterReferBy;
                             }
