@@ -967,10 +967,10 @@ namespace Dravevo.Reports
         {
             string SPFlag="";
             #region vendor
-            // Here the vendor filter is tested against strFilterProduct rather than
-            // dtFilterProduct. When it is not applied, the string filter is returned instead, and
-            // the caller ignores the return value.
-            if (SwilConvert.ToInt64(cboVendor.SelectedValue) > 0 && strFilterProduct == null)
+            // As in ReorderRpt, the vendor's products replace the filter only when no product was
+            // chosen. When it is not applied, the string filter is returned instead, and the
+            // caller ignores the return value.
+            if (SwilConvert.ToInt64(cboVendor.SelectedValue) > 0 && strFilterProduct == null && ((object[])btnProduct.GetSelectedValues())[0] == null)
             {
                 dsListProduct Products = new dsListProduct();
                 objProduct.wsGetProdVendorWise(Products, SwilConvert.ToInt64(cboVendor.SelectedValue));
