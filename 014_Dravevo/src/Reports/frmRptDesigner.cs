@@ -270,7 +270,7 @@ namespace Dravevo.Reports
         }
         private void fdgSections_RowColumnChange(object sender, RowColChangeEventArgs e)
         {
-            if (fdgSections.ContainsColumn("Type") && fdgSections.Row > 0)
+            if (fdgSections.ContainsColumn("Type") && fdgSections.Row >= 0)
             {
                 // Fields are keyed by Fields_id = the selected report id, and Section = the
                 // section's Type number, not its name.
@@ -569,6 +569,8 @@ namespace Dravevo.Reports
             if (!ds.Tables["Section"].Columns.Contains("NoOfRows"))
             {
                 ds.Tables["Section"].Columns.Add("NoOfRows", typeof(short));
+                foreach (DataRow sdr in ds.Tables["Section"].Rows)
+                    sdr["NoofRows"] = SwilConvert.ToInt64(Math.Ceiling(SwilConvert.ToDecimal(sdr["Height"]) / RowHeight));
             }
             if (!ds.Tables["Field"].Columns.Contains("Row No."))
             {
