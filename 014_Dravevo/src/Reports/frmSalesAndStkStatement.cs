@@ -268,7 +268,7 @@ namespace Dravevo.Reports
             }
             if (colName == "ProdConvOutQty" || colName == "ProdConvOutValue")
             {
-                OpenForm("Product Conversion");
+                openFormForOutStockDetail("Product Conversion");
             }
             if (colName == "ProdConvInQty" || colName == "ProdConvInValue")
             {
