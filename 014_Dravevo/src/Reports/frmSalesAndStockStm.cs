@@ -410,7 +410,7 @@ namespace Dravevo.Reports
                     {
                         this.fdgRpt.Cols["ProdMRP"].Caption = "MRP";
                     }
-                    if (this.ReportName == "Closing Stock As On Date")
+                    if (this.RptName == "Closing Stock As On Date")
                     {
                         for (int i = 1; i < this.fdgRpt.Cols.Count; i++)
                         {
