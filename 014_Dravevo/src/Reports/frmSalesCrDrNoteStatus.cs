@@ -154,9 +154,14 @@ namespace Dravevo.Reports
             /// </summary>
             public override void OnDoubleClick()
             {
-                // Assumes the current grid row is bound to a DataRowView; a fixed or unbound row
-                // would fail this cast.
-                DataRow dtRow = ((DataRowView)fdgRpt.Rows[fdgRpt.Row].DataSource).Row;
+                // Only a grid row bound to a DataRowView opens a document; a fixed or unbound row
+                // is ignored.
+                DataRowView drvRow = fdgRpt.Rows[fdgRpt.Row].DataSource as DataRowView;
+                if (drvRow == null)
+                {
+                    return;
+                }
+                DataRow dtRow = drvRow.Row;
                 if (this.RptType.SelectedValue.ToChar() == 'S')
                 {
                     
