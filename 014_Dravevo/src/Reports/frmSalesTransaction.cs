@@ -321,7 +321,11 @@ namespace Dravevo.Reports {
             // Only detail (L) rows map to a single document. The row must have an ID column to be
             // opened.
             if (RptType.SelectedValue.ToString() == "L" && fdgRpt.Cols.Contains("ID")) {
-                DataRow Row = ((DataRowView)fdgRpt.Rows[fdgRpt.Row].DataSource).Row;
+                DataRowView rowView = fdgRpt.Rows[fdgRpt.Row].DataSource as DataRowView;
+                if (rowView == null) {
+                    return;
+                }
+                DataRow Row = rowView.Row;
 
                 // A row with ID 0 or below has no source document, such as a subtotal row, so
                 // nothing is opened.
@@ -404,7 +408,7 @@ namespace Dravevo.Reports {
             // Monthly ordering uses year and month IDs instead of the "Month" text, so months sort
             // by date rather than by name.
             if (cboReportType.SelectedValue.ToString() == "M") {
-                reportingwise = reportingwise.Replace("Month", "");
+                reportingwise = reportingwise.Replace("Month", "").Replace(",,", ",").Trim(',');
                 reportingwise += ",EntryDateYearID,EntryDateMonthID";
             }
 
