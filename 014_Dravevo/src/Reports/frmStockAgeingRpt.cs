@@ -155,7 +155,7 @@ namespace Dravevo.Reports
         public override bool RemoveRow()
         {
             bool isRowRemoved = base.RemoveRow();
-            if (isRowRemoved)
+            if (isRowRemoved && !this.IsAnalysis)
             {
                 // After a row is removed, grouping and the merged band headers are rebuilt from
                 // the remaining rows.
