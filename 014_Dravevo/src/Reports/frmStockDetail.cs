@@ -180,9 +180,9 @@ namespace Dravevo.Reports
             if (ShowVirtual == true && dsReport.Tables[0].Rows.Count > 0)
             {
 
-                // MinStockUnit1 is declared outside the bundle loop and is never reset, so each
-                // bundle after the first starts from the previous bundle's result.
+                // MinStockUnit1 is declared outside the bundle loop and is reset for each bundle.
                 decimal MinStockUnit1, StockUnit1;
+                bool bMinSet;
 
                 MinStockUnit1 = 0;
                 StockUnit1 = 0;
@@ -190,6 +190,8 @@ namespace Dravevo.Reports
                 DataSet dic=new DataSet();
                 for (int i = 0; i < drFilter.Length; i++)
                 {
+                    MinStockUnit1 = 0;
+                    bMinSet = false;
                     // One service call is made per virtual product; each returned row names a
                     // component (AFKProdID), its quantity per bundle (Qty) and the unit of that
                     // quantity (Qtyunit).
@@ -208,13 +210,13 @@ namespace Dravevo.Reports
                             if (dic.Tables[0].Rows[j]["Qtyunit"].ToString() == "2")
                             {
                                 StockUnit1 = (Math.Round(SwilConvert.ToDecimal(drCal[0]["StockUnit1"]) * SwilConvert.ToDecimal(drCal[0]["ProdProdConv1"]), 4));
-                                // Zero is used as "no value yet", so a component with no stock
-                                // does not cap the minimum; the next component replaces it instead
-                                // of giving zero.
-                                if (MinStockUnit1 == 0)
+                                // bMinSet marks whether a component has set the minimum yet, so a
+                                // component with no stock caps the minimum at zero.
+                                if (!bMinSet)
                                 {
                                     // A Qty of zero here throws DivideByZeroException.
                                     MinStockUnit1 = StockUnit1 / SwilConvert.ToDecimal(dic.Tables[0].Rows[j]["Qty"]);
+                                    bMinSet = true;
                                 }
                                 else
                                 {
@@ -224,9 +226,10 @@ namespace Dravevo.Reports
                             else
                             {
                                 StockUnit1 = (Math.Round(SwilConvert.ToDecimal(drCal[0]["StockUnit1"]), 4));
-                                if (MinStockUnit1 == 0)
+                                if (!bMinSet)
                                 {
                                     MinStockUnit1 = StockUnit1 / SwilConvert.ToDecimal(dic.Tables[0].Rows[j]["Qty"]);
+                                    bMinSet = true;
                                 }
                                 else
                                 {
