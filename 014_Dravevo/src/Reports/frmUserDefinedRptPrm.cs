@@ -51,7 +51,8 @@ namespace Dravevo.Reports
             Ds = Dravevo.VATForms.frmMultiSelectionBase.dsList;
 
             // Each checked row adds a comma and then its column 1 value, so two picks give ",A,B"
-            // with a leading comma. Earlier picks are kept, so clicking again adds more.
+            // with a leading comma. Earlier picks are cleared first, so each click starts afresh.
+            this.strFilterSalesPerson = "";
             for (int i = 0; i < Ds.Tables[0].Rows.Count; i++)
             {
                 if (SwilConvert.ToBoolean(Ds.Tables[0].Rows[i]["CheckIt"]))
@@ -89,12 +90,13 @@ namespace Dravevo.Reports
             frmMsb.ShowDialog();
             Ds = Dravevo.VATForms.frmMultiSelectionBase.dsList;
 
+            this.strFilterReferBy = "";
             for (int i = 0; i < Ds.Tables[0].Rows.Count; i++)
             {
                 if (SwilConvert.ToBoolean(Ds.Tables[0].Rows[i]["CheckIt"]))
                 {
                     // Each checked row adds a comma and then its column 0 value, so the result has
-                    // a leading comma. Earlier picks are kept, so clicking again adds more.
+                    // a leading comma. Earlier picks are cleared first, so each click starts afresh.
                     this.strFilterReferBy = this.strFilterReferBy + "," + Ds.Tables[0].Rows[i][0].ToString();
                 }
             }
