@@ -235,9 +235,10 @@ namespace Dravevo.Reports
                 {
                     cboParty.SetDropDown();
                     cboParty.SelectedValue = FKPartyID;
+                    PartyID = FKPartyID;
                     // Cleared once the combo holds the party. After this, SetForm's FKPartyID > 0
-                    // check fails, so it does not set PartyID or call SetViewData again for the
-                    // same preset party.
+                    // check fails, so it does not call SetViewData again for the same preset
+                    // party.
                     FKPartyID = 0;
                 }
                 // FKAccountID is only set by a parent form during drill-down. It is zero on a
@@ -246,6 +247,7 @@ namespace Dravevo.Reports
                 {
                     cboAccount.SetDropDown();
                     cboAccount.SelectedValue = FKAccountID;
+                    AccountID = FKAccountID;
                 }
                 // On drill-down the data loads at once, without waiting for the user. The column
                 // setup below needs the loaded grid.
