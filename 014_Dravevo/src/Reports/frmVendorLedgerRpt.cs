@@ -64,6 +64,8 @@ namespace Dravevo.Reports
             InitializeComponent();
             objRpt = objwsVendorLedger = new wsVendorLedger();
             this.RptName = ReportName;
+            this.ReportType = ReportType;
+            this.OnlyAdjustInAccount = IsOnlyAdjustInAccount;
             
             this.IsOnDoubleClick = IsOnDoubleClick;
             this.dtpFromDate.Value = FromDate;
@@ -291,6 +293,7 @@ namespace Dravevo.Reports
                     frmVendorLedgerRpt objfrmVendorLedger = new frmVendorLedgerRpt(this.Tag);
                     objfrmVendorLedger.IsOnDoubleClick = true;
                     objfrmVendorLedger.ReportType = cboReportType.SelectedValue.ToChar();
+                    objfrmVendorLedger.OnlyAdjustInAccount = OnlyAdjustInAccount;
                     
                     // These captions are the invoice-side columns. A click on any other column is
                     // treated as a click on the payment side and uses PayDate instead.
