@@ -209,10 +209,9 @@ namespace Dravevo.Reports
             ReportbaseSetColumn(dgProd);
             ReportbaseSetColumn(dgTransaction);
             ReportbaseSetColumn(dgFinancialData);
-            // This is the second call for these grids. It now uses ReportName, which follows the
-            // current tab, instead of the fixed keys used at load.
-            setGridColProperties(dgProd, ReportName);
-            setGridColProperties(dgTransaction, ReportName);
+            // This is the second call for these grids, with the same fixed keys used at load.
+            setGridColProperties(dgProd, "Vendor QueryProduct Detail");
+            setGridColProperties(dgTransaction, "Vendor QueryTransaction Detail");
             SetColumnsAlignment(dgTransaction);
             SetColumnsAlignment(dgProd);
             SetColumnsAlignment(dgFinancialData);
@@ -403,9 +402,9 @@ namespace Dravevo.Reports
                         {
                             if (objReport.c1Report1.Sections.Header.Fields.Contains(dtColList.Rows[l]["FieldName"].ToString() + "Lbl") == true && objReport.c1Report1.Sections.Detail.Fields.Contains(dtColList.Rows[l]["FieldName"].ToString() + "Ctl") == true)
                             {
-                                // The new header left is read from the GroupHeader1 section, while
-                                // the detail left comes from the Detail section itself.
-                                objReport.c1Report1.Sections.Header.Fields[dtColList.Rows[l]["FieldName"].ToString() + "Lbl"].Left = objReport.c1Report1.Sections[SectionTypeEnum.GroupHeader1].Fields[dtColList.Rows[l]["FieldName"].ToString() + "Lbl"].Left - HWidth;
+                                // The new header left is read from the Header section, and the
+                                // detail left comes from the Detail section itself.
+                                objReport.c1Report1.Sections.Header.Fields[dtColList.Rows[l]["FieldName"].ToString() + "Lbl"].Left = objReport.c1Report1.Sections.Header.Fields[dtColList.Rows[l]["FieldName"].ToString() + "Lbl"].Left - HWidth;
                                 objReport.c1Report1.Sections.Detail.Fields[dtColList.Rows[l]["FieldName"].ToString() + "Ctl"].Left = objReport.c1Report1.Sections.Detail.Fields[dtColList.Rows[l]["FieldName"].ToString() + "Ctl"].Left - HDWidth;
 
                             }
@@ -715,12 +714,12 @@ namespace Dravevo.Reports
             {
 
                 // Virtual products are shown or hidden from the checkbox. Each row is found by its
-                // index in table 1, which must line up with the grid row index, so the grid must
-                // not be re-sorted or filtered between binding and this call.
+                // index in table 1 plus the fixed header rows, which must line up with the grid row
+                // index, so the grid must not be re-sorted or filtered between binding and this call.
                 DataRow[] dRow = dsVendor.Tables[1].Select("IsVirtual = 1");
                 for (int i = 0; i < dRow.Length; i++)
                 {
-                    dgProd.Rows[dsVendor.Tables[1].Rows.IndexOf(dRow[i])].Visible = chkShowVirtual.Checked;
+                    dgProd.Rows[dgProd.Rows.Fixed + dsVendor.Tables[1].Rows.IndexOf(dRow[i])].Visible = chkShowVirtual.Checked;
                 }
             }
         }
