@@ -326,9 +326,9 @@ namespace Dravevo.Reports
                         if (objReport.c1Report1.Sections.Header.Fields.Contains(dtColList.Rows[j]["FieldName"].ToString() + "Lbl") == true
                                 && objReport.c1Report1.Sections.Detail.Fields.Contains(dtColList.Rows[j]["FieldName"].ToString() + "Ctl") == true)
                         {
-                            // The new header position is taken from the GroupHeader1 section's
-                            // label of the same name, minus the width of the hidden label.
-                            objReport.c1Report1.Sections.Header.Fields[dtColList.Rows[j]["FieldName"].ToString() + "Lbl"].Left = objReport.c1Report1.Sections[C1.C1Report.SectionTypeEnum.GroupHeader1].Fields[dtColList.Rows[j]["FieldName"].ToString() + "Lbl"].Left - tmpWidth;
+                            // The header label of the same name moves left by the width of
+                            // the hidden label.
+                            objReport.c1Report1.Sections.Header.Fields[dtColList.Rows[j]["FieldName"].ToString() + "Lbl"].Left = objReport.c1Report1.Sections.Header.Fields[dtColList.Rows[j]["FieldName"].ToString() + "Lbl"].Left - tmpWidth;
                             objReport.c1Report1.Sections.Detail.Fields[dtColList.Rows[j]["FieldName"].ToString() + "Ctl"].Left = objReport.c1Report1.Sections.Detail.Fields[dtColList.Rows[j]["FieldName"].ToString() + "Ctl"].Left - tmpWidth2;
                         }
 
