@@ -144,12 +144,12 @@ namespace Dravevo.Reports
             fdgRpt.AllowDelete = false;
             fdgRpt.AllowEditing = true;
             // DraftMode is skipped here, so it keeps whatever editing state the grid-wide
-            // AllowEditing gives it. Every other column is set editable explicitly.
+            // AllowEditing gives it. Every other column is set read-only explicitly.
             for (int i = 0; i < fdgRpt.Cols.Count; i++)
             {
                 if (fdgRpt.Cols[i].Name != "DraftMode")
                 {
-                    fdgRpt.Cols[i].AllowEditing = true;
+                    fdgRpt.Cols[i].AllowEditing = false;
                 }
             }
             fdgRpt.AutoSizeCols();
@@ -222,7 +222,7 @@ namespace Dravevo.Reports
             {
                 this.EditVoucher();
             }
-            else if ((!e.Shift) && (e.Control) && (e.Alt) && (e.KeyCode == Keys.S))
+            else if ((!e.Shift) && (e.Control) && (e.Alt) && (e.KeyCode == Keys.S) && this.btnFilterTransaction != null)
             {
                 this.btnFilterTransaction.SetFilter();
             }
@@ -314,11 +314,11 @@ namespace Dravevo.Reports
             if (this.fdgRpt.Row > this.fdgRpt.Rows.Fixed - 1 && dsVoucherList != null && dsVoucherList.Tables.Count > 0 &&
                 dsVoucherList.Tables[0].Rows.Count > 0)
             {
-                // Row - 1 maps a grid row to a table row and assumes exactly one fixed header row.
-                // With more fixed rows it would read the wrong record.
-                UIFunctions.OpenFormFromMainPage(SwilConvert.ToString(dsVoucherList.Tables[0].Rows[fdgRpt.Row - 1]["TranAlias"]),
-                        SwilConvert.ToInt64(dsVoucherList.Tables[0].Rows[fdgRpt.Row - 1]["FKSeriesID"]),
-                        SwilConvert.ToInt64(dsVoucherList.Tables[0].Rows[fdgRpt.Row - 1]["PKVoucherID"]), 0, false);
+                // The values are read from the grid row, so sorting the grid does not change
+                // which record is opened.
+                UIFunctions.OpenFormFromMainPage(SwilConvert.ToString(fdgRpt.Cols["TranAlias"][fdgRpt.Row]),
+                        SwilConvert.ToInt64(fdgRpt.Cols["FKSeriesID"][fdgRpt.Row]),
+                        SwilConvert.ToInt64(fdgRpt.Cols["PKVoucherID"][fdgRpt.Row]), 0, false);
             }
             this.btnOpenTransaction.Enabled = true;
         }
