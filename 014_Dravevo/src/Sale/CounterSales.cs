@@ -328,10 +328,9 @@ namespace Dravevo.Sale
         private void chkCreditCard_CheckedChanged(object sender, System.EventArgs e)
         {
             // The balance left to collect is NetAmt minus everything already assigned (received,
-            // credit, cheque and card). Because the card amount is still inside that sum,
-            // re-ticking without clearing it first offers less than the true balance; e.g. NetAmt
-            // 1000, ReceivedAmt 600, CardAmt 0 gives 400.
-            BalAmt = SwilConvert.ToDecimal(dsInvoice.Transaction[0].NetAmt - (dsInvoice.Transaction[0].ReceivedAmt + dsInvoice.Transaction[0].CreditAmt + dsInvoice.Transaction[0].ChequeAmt + dsInvoice.Transaction[0].CreditCardAmt));
+            // credit and cheque). The card amount itself is left out of that sum, so re-ticking
+            // offers the full remainder; e.g. NetAmt 1000, ReceivedAmt 600 gives 400.
+            BalAmt = SwilConvert.ToDecimal(dsInvoice.Transaction[0].NetAmt - (dsInvoice.Transaction[0].ReceivedAmt + dsInvoice.Transaction[0].CreditAmt + dsInvoice.Transaction[0].ChequeAmt));
             txtCreditCardAmt.Text = chkCreditCard.Checked ? SwilConvert.ToString(BalAmt) : "0.00";
             // One assignment chain keeps the amount, number, expiry date and type inputs enabled
             // exactly while the card box is ticked.
@@ -347,9 +346,9 @@ namespace Dravevo.Sale
         private void chkCheque_CheckedChanged(object sender, System.EventArgs e)
         {
             // Same balance rule as the card handler: NetAmt 1000 with 300 received and 200 on card
-            // leaves 500 offered as the cheque amount. The cheque amount already stored is part of
-            // the subtraction, so it must be zero for the full remainder to show.
-            BalAmt = SwilConvert.ToDecimal(dsInvoice.Transaction[0].NetAmt - (dsInvoice.Transaction[0].ReceivedAmt + dsInvoice.Transaction[0].CreditAmt + dsInvoice.Transaction[0].ChequeAmt + dsInvoice.Transaction[0].CreditCardAmt));
+            // leaves 500 offered as the cheque amount. The cheque amount already stored is left
+            // out of the subtraction, so the full remainder always shows.
+            BalAmt = SwilConvert.ToDecimal(dsInvoice.Transaction[0].NetAmt - (dsInvoice.Transaction[0].ReceivedAmt + dsInvoice.Transaction[0].CreditAmt + dsInvoice.Transaction[0].CreditCardAmt));
             txtChequeAmt.Text = chkCheque.Checked ? SwilConvert.ToString(BalAmt) : "0.00";
             // The amount, number, date and bank inputs follow the cheque tick in one chained
             // assignment so they can never be enabled independently.
