@@ -123,6 +123,9 @@ namespace Dravevo.Sale
 
         private int Cols;
 
+        [System.Runtime.InteropServices.DllImport("gdi32.dll")]
+        private static extern bool DeleteObject(IntPtr hObject);
+
         private void CreateControls()
         {
             // The controls are built on Load rather than in the constructor. The layout reads the
@@ -429,7 +432,17 @@ namespace Dravevo.Sale
                             this.imgEdit = new System.Windows.Controls.Image();
                             System.Drawing.Bitmap bmp;
                             bmp = new System.Drawing.Bitmap(Dravevo.Properties.Resources.down_image, 25, 25);
-                            BitmapSource imageSource = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(bmp.GetHbitmap(), IntPtr.Zero, System.Windows.Int32Rect.Empty, System.Windows.Media.Imaging.BitmapSizeOptions.FromWidthAndHeight(bmp.Width, bmp.Height));
+                            IntPtr hBmp = bmp.GetHbitmap();
+                            BitmapSource imageSource;
+                            try
+                            {
+                                imageSource = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(hBmp, IntPtr.Zero, System.Windows.Int32Rect.Empty, System.Windows.Media.Imaging.BitmapSizeOptions.FromWidthAndHeight(bmp.Width, bmp.Height));
+                            }
+                            finally
+                            {
+                                DeleteObject(hBmp);
+                                bmp.Dispose();
+                            }
                             imgEdit.Source = imageSource;
                             this.imgEdit.Stretch = System.Windows.Media.Stretch.None;
                             this.imgEdit.VerticalAlignment = System.Windows.VerticalAlignment.Bottom;
