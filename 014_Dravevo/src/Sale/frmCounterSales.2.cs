@@ -503,11 +503,11 @@ namespace Dravevo.Sale
                     {
                         UIGeneral.IsRateGreaterThanMRP(dsAboveMRP, drInvDetail);
 
-                        if (SwilConvert.ToBoolean(drInvDetail["SellLoose"]) == true)
+                        if (SwilConvert.ToBoolean(drInvDetail["SellLoose"]) == false)
                         {
                             decimal billQty = SwilConvert.ToDecimal(drInvDetail["Qty"]) + SwilConvert.ToDecimal(drInvDetail["FreeQty"]);
-                            // Loose items may be sold in fractions, but the billed quantity (Qty
-                            // plus FreeQty) must still be whole. For example, 2.5 + 0 leaves 0.5
+                            // Only loose items may be sold in fractions, so for other items the billed
+                            // quantity (Qty plus FreeQty) must be whole. For example, 2.5 + 0 leaves 0.5
                             // after the integer cast, so the product is listed; 2 + 1 leaves 0 and
                             // passes.
                             if (billQty - (Int64)billQty > 0)
