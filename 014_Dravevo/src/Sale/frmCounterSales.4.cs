@@ -53,7 +53,7 @@ namespace Dravevo.Sale
             {
                 // Commits the cell being edited first, so promotions are worked out on current
                 // values.
-                this.dgInvDetail.Update();
+                this.dgInvDetail.UpdateData();
                 ApplyPromotions();
             }
 
