@@ -144,7 +144,8 @@ namespace Dravevo.Sale
                     // clicked line.
                     for (int i = intClickItemChk; i < dsInvoice.Tables["Detail"].Rows.Count; i++)
                     {
-                        dsInvoice.Tables["Detail"].Rows[i]["Select"] = true;
+                        if (dsInvoice.Tables["Detail"].Rows[i]["ModeForm"].ToString().Trim() != "2")
+                            dsInvoice.Tables["Detail"].Rows[i]["Select"] = true;
                     }
                 }
             }
