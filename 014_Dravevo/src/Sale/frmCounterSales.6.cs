@@ -321,7 +321,7 @@ namespace Dravevo.Sale
             dsInvoice.Tables["Detail"].Rows[dgInvDetail.Row]["AddLT"] = ddBatch.Columns["AddLT"].Value;
             if (AssignLots)
             {
-                dsInvoice.Tables["Detail"].Rows[dgInvDetail.Row]["AddLT"] = ddBatch.Columns["PKLotID"].Value;
+                dsInvoice.Tables["Detail"].Rows[dgInvDetail.Row]["FKLotID"] = ddBatch.Columns["PKLotID"].Value;
             }
             // Batch and BatchToPrint get the same value in one chained assignment, so the printed
             // batch follows the one chosen in the dropdown.
