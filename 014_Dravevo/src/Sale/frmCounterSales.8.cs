@@ -154,7 +154,7 @@ namespace Dravevo.Sale
             drInv["BatchToPrint"] = drInv["Batch"] = drOrder["Batch"];
             drInv["ColorToPrint"] = drInv["Color"] = drOrder["Color"];
             // A zero trade discount on the order falls back to prevTradeDisc.
-            if (SwilConvert.ToInt64(drOrder["TradeDisc"]) == 0)
+            if (SwilConvert.ToDecimal(drOrder["TradeDisc"]) == 0)
             {
                 drInv["Tradedisc"] = prevTradeDisc;
             }
@@ -247,8 +247,8 @@ namespace Dravevo.Sale
                         Rectangle objRec = dgInvDetail.Splits[0].GetCellBounds(dgInvDetail.Row, dgInvDetail.Col);
 
                         // Places the editor at the current cell, raised by 60 pixels.
-                        f.Location = new Point(base.PointToScreen(dgInvDetail.Location).X + base.PointToScreen(objRec.Location).X,
-                            base.PointToScreen(dgInvDetail.Location).Y - 60 + base.PointToScreen(objRec.Location).Y);
+                        f.Location = new Point(base.PointToScreen(dgInvDetail.Location).X + objRec.Location.X,
+                            base.PointToScreen(dgInvDetail.Location).Y - 60 + objRec.Location.Y);
 
                         // If the editor would pass the form's right edge, it is shifted left to
                         // fit.
@@ -333,10 +333,11 @@ namespace Dravevo.Sale
             SaveMsg();
 
             dsCounterSales = objwsSalesInvoice.wsCounterSalesNavigation(nUID, FKSeriesID, SwilConvert.ToDateTime(dtpDate.Value), Ntype);
-            nUID = SwilConvert.ToInt64(dsCounterSales.Tables[0].Rows[0]["PKSalesInvID"]);
+            long NewID = (dsCounterSales != null && dsCounterSales.Tables.Count > 0 && dsCounterSales.Tables[0].Rows.Count > 0) ? SwilConvert.ToInt64(dsCounterSales.Tables[0].Rows[0]["PKSalesInvID"]) : 0;
 
-            if (nUID != 0)
+            if (NewID != 0)
             {
+                nUID = NewID;
                 ReadData(SystemClass.General.FormMode.View, ref Flag);
             }
         }
