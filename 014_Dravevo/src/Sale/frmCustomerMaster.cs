@@ -238,7 +238,7 @@ namespace Dravevo.Sale
 
         public override void BaseOptions1Click()
         {
-            ExportToExcel(ucPriceList.dgPriceList);
+            ExportToExcel();
         }
 
         /// <summary>
