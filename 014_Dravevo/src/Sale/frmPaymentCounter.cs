@@ -341,6 +341,7 @@ namespace Dravevo.Sale
         String BillNo = "";
         public dsPurchase dsBase;
         public Report objReport;
+        private string PrintReportKey = "";
         bool MultipleBills = false;
         bool IsDotMatrix = SystemClass.General.gblboolDotMatrixPrinter;
         bool IsThermal = SystemClass.General.gblboolThermalPrinter;
@@ -962,8 +963,12 @@ namespace Dravevo.Sale
 
         private void ReceiveAndPrint()
         {
-            ReceivedBillAmount(true);
-            txtCreditAmt.Text = "";
+            // Ignored while payment-mode entry is open, as with F3.
+            if (btnPaymentMode.Text != "O&K")
+            {
+                ReceivedBillAmount(true);
+                txtCreditAmt.Text = "";
+            }
         }
 
         private void BrowseMethod()
@@ -1427,12 +1432,18 @@ namespace Dravevo.Sale
         {
             try
             {
-                if (objReport == null || objReport.IsDisposed)
+                String PrintKey = TranAlias + "|" + GeneralClass.SwilConvert.ToString(dsBase.Tables[0].Rows[0]["FKSeriesID"]);
+                if (objReport == null || objReport.IsDisposed || PrintReportKey != PrintKey)
                 {
-                    // The report is built once and reused while open. Its file, copies, page
-                    // length and printer type are taken from the first series it sees.
+                    if (objReport != null && !objReport.IsDisposed)
+                    {
+                        objReport.Close();
+                    }
+                    // The report is built per transaction type and series and reused while they
+                    // stay the same. Its file, copies, page length and printer type come from that series.
                     String FileName = objGenService.SetPrintFormatFileName(TranAlias, GeneralClass.SwilConvert.ToInt64(dsBase.Tables[0].Rows[0]["FKSeriesID"]), ref IsDotMatrix, ref NoOfCopies, ref PageLength, ref IsThermal);
                     objReport = new Report(TranAlias, FileName, IsPrintPreview, IsDotMatrix, PageLength,IsThermal);
+                    PrintReportKey = PrintKey;
                     // The connection string is cleared so the report draws from the data handed to
                     // it rather than its own query.
                     objReport.c1Report1.DataSource.ConnectionString = null;
@@ -1452,7 +1463,10 @@ namespace Dravevo.Sale
             catch (Exception Ex)
             {
                 GlobalError.ErrorHandling("NtConReqField", Ex, true, "Format not Contain Required Fields", "SetPrint");
-                objReport.Close();
+                if (objReport != null)
+                {
+                    objReport.Close();
+                }
             }
         }
 
@@ -1496,7 +1510,10 @@ namespace Dravevo.Sale
             catch (Exception Ex)
             {
                 GlobalError.ErrorHandling("NtConReqField", Ex, true, "Format not Contain Required Fields", "SetShelfWisePrint");
-                objShelfReport.Close();
+                if (objShelfReport != null)
+                {
+                    objShelfReport.Close();
+                }
             }
         }
         #endregion
