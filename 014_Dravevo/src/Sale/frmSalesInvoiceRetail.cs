@@ -435,7 +435,7 @@ namespace Dravevo.Sale
                                 // picture. With Translate on, the button draws the image above the
                                 // text. If the image cannot be read, the product is still shown as
                                 // text only.
-                                C1.Win.C1TrueDBGrid.ValueItem vi = new C1.Win.C1TrueDBGrid.ValueItem(dgRtlSalesInvCatg.Columns[col1.DataColumn.DataField.ToString().Replace("FKProdID", "") + "Product"].Value.ToString(), System.Drawing.Image.FromStream(ms));
+                                C1.Win.C1TrueDBGrid.ValueItem vi = new C1.Win.C1TrueDBGrid.ValueItem(dgRtlSalesInvCatg.Columns[col1.DataColumn.DataField.ToString().Replace("FKProdID", "") + "Product"].Value.ToString(), new System.Drawing.Bitmap(System.Drawing.Image.FromStream(ms)));
 
                                 this.dgRtlSalesInvCatg.Columns[col1.DataColumn.DataField.ToString().Replace("FKProdID", "") + "Product"].ValueItems.Values.Add(vi);
                                 this.dgRtlSalesInvCatg.Columns[col1.DataColumn.DataField.ToString().Replace("FKProdID", "") + "Product"].ValueItems.Translate = true;
@@ -568,17 +568,20 @@ namespace Dravevo.Sale
                     else
                     {
                         DataRow dr = drSelected[0] as DataRow;
+                        // The product details reset the row's Qty to 0, so the Qty held before
+                        // them is the one raised below.
+                        int nPrevQty = GCL.SwilConvert.ToInt32(dr["Qty"]);
                         objWsProduct.wsSetProductDetails(dr, 'S', 0, "", 0, 0, false, ' ', ref isMinimumQtyReached);
                         // The existing row's Qty goes back into the grid when the minimum is
-                        // reached. Otherwise the grid count goes up by one and is copied into the
-                        // row.
+                        // reached. Otherwise the row's earlier Qty goes up by one and is copied
+                        // into the grid and the row.
                         if (isMinimumQtyReached == true)
                         {
                             dgRtlSalesInvCatg.Columns[e.ColIndex + 1].Value = dr["Qty"];
                         }
                         else
                         {
-                            dgRtlSalesInvCatg.Columns[e.ColIndex + 1].Value = GCL.SwilConvert.ToInt32(dgRtlSalesInvCatg.Columns[e.ColIndex + 1].Value) + 1;
+                            dgRtlSalesInvCatg.Columns[e.ColIndex + 1].Value = nPrevQty + 1;
                             drSelected[0]["Qty"] = GCL.SwilConvert.ToInt32(dgRtlSalesInvCatg.Columns[e.ColIndex + 1].Value);
                         }
 
