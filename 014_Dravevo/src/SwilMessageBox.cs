@@ -443,6 +443,7 @@ namespace Dravevo
 
             drCheck = dr;
             dsDataSet = ds;
+            this.dataGrid = dg;
             // Captions are cleared so that buttons left over from the previous button set are not
             // shown again by Shown's caption check.
             this.btnButton1.Text = "";
