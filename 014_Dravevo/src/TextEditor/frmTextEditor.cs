@@ -12,7 +12,9 @@ namespace Dravevo.TextEditor
 		public frmTextEditor ()
 		{
 			InitializeComponent ();
+			strXhtml = "";
 			this.Text = "Text Editor";
+			CreateControls ();
 			dsParameter = new VelveMex.DataSets.dsParameter ();
 			textEditor1.KeyDown += new KeyEventHandler (textEditor1_KeyDown);
 		}
