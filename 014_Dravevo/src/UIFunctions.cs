@@ -153,15 +153,15 @@ namespace Dravevo
                         if (SwilConvert.ToBoolean(drTemp["No"]))
                         {
                             DataRow dr = dsInvoice.Tables[TableName].Rows[SwilConvert.ToInt32(drTemp["RowIndex"])];
-                            if (DsTemp.Tables[0].Columns.Contains("Prev SaleRate"))
+                            if (DsTemp.Tables[0].Columns.Contains("Prev SaleRate") && drTemp["Prev SaleRate"] != DBNull.Value)
                             {
                                 dr["SaleRate"] = drTemp["Prev SaleRate"];
                             }
-                            if (DsTemp.Tables[0].Columns.Contains("Prev TradeRate"))
+                            if (DsTemp.Tables[0].Columns.Contains("Prev TradeRate") && drTemp["Prev TradeRate"] != DBNull.Value)
                             {
                                 dr["TradeRate"] = drTemp["Prev TradeRate"];
                             }
-                            if (DsTemp.Tables[0].Columns.Contains("Prev DistributionRate"))
+                            if (DsTemp.Tables[0].Columns.Contains("Prev DistributionRate") && drTemp["Prev DistributionRate"] != DBNull.Value)
                             {
                                 dr["DistributionRate"] = drTemp["Prev DistributionRate"];
                             }
