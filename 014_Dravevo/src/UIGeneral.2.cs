@@ -331,7 +331,7 @@ namespace Dravevo
                                     // Each earlier entry that failed shifts the target index down
                                     // by one. For example, after two failures, a saved position of
                                     // 5 is inserted at 4 - 2... rather, at 5 - 2 = 3.
-                                    dgDtl.Splits[0].DisplayColumns.Insert(ipos - iCnt, dc);
+                                    dgDtl.Splits[0].DisplayColumns.Insert(Math.Max(0, Math.Min(ipos - iCnt, dgDtl.Splits[0].DisplayColumns.Count)), dc);
                                 }
                                 if (vis != null)
                                 {
