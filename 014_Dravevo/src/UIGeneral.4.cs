@@ -405,10 +405,11 @@ namespace Dravevo
             foreach (DataRow dr in detail.Rows)
             {
                 DataRow[] DrResult = new DataRow[0];
+                IsAllSelect = false;
 
                 // Each row is matched to its product by PKProdID, or else by PKID. If a row has no
-                // product ID, or neither key column exists, every row from then on takes the first
-                // row of FromTable, because IsAllSelect stays set.
+                // product ID, or neither key column exists, that row takes the first row of
+                // FromTable.
                 if (!IsAllSelect && FromTable.Columns.Contains("PKProdID") && detail.Columns.Contains("FKProdID") && SwilConvert.ToInt64(dr["FKProdID"]) != 0)
                     DrResult = FromTable.Select("PKProdID=" + SwilConvert.ToInt64(dr["FKProdID"]));
                 else if (!IsAllSelect && FromTable.Columns.Contains("PKID") && detail.Columns.Contains("FKProdID") && SwilConvert.ToInt64(dr["FKProdID"]) != 0)
@@ -876,15 +877,15 @@ namespace Dravevo
                 foreach (DataRow dr in ds.Tables[0].Rows)
                 {
                     // A "No" restores the previous value for each rate column still in the grid.
-                    // For a row where only some rates changed, the other restored cells are null.
+                    // For a row where only some rates changed, the null cells of the others are skipped.
                     if (SwilConvert.ToBoolean(dr["No"]))
                     {
                         DataRow drT = dsInvoice.Tables[TableName].Rows[SwilConvert.ToInt32(dr["RowIndex"])];
-                        if (ds.Tables[0].Columns.Contains("Prev SaleRate"))
+                        if (ds.Tables[0].Columns.Contains("Prev SaleRate") && dr["Prev SaleRate"] != DBNull.Value)
                             drT["SaleRate"] = dr["Prev SaleRate"];
-                        if (ds.Tables[0].Columns.Contains("Prev TradeRate"))
+                        if (ds.Tables[0].Columns.Contains("Prev TradeRate") && dr["Prev TradeRate"] != DBNull.Value)
                             drT["TradeRate"] = dr["Prev TradeRate"];
-                        if (ds.Tables[0].Columns.Contains("Prev DistributionRate"))
+                        if (ds.Tables[0].Columns.Contains("Prev DistributionRate") && dr["Prev DistributionRate"] != DBNull.Value)
                             drT["DistributionRate"] = dr["Prev DistributionRate"];
                     }
                 }
