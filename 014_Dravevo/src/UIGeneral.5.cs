@@ -105,8 +105,8 @@ namespace Dravevo
                     drNew = dsCommon.Tables[0].NewRow();
                     // TranAlias must be at least one character long, or Substring throws. Its
                     // first letter is passed on as the transaction kind. An exception here is
-                    // caught below and stops the header loop, so any header rows added before it
-                    // stay in dsCommon.
+                    // logged below and passed on to the caller, so no posting data is returned
+                    // without it.
                     SetTranDetail(drNew, dr, IdentityFieldName, FKPostingID, BranchNo, SwilConvert.ToChar(TranAlias.Substring(0, 1)));
                     dsCommon.Tables[0].Rows.Add(drNew);
 
@@ -121,9 +121,10 @@ namespace Dravevo
             }
             catch ( Exception ex)
             {
-                // Errors are logged with false passed as the display flag, and processing goes on
-                // with the remaining sections.
+                // Errors are logged with false passed as the display flag, and then passed on to
+                // the caller.
                 GlobalError.ErrorHandling("Exception", ex ,false, ex.Message ,"AddDataTrn" );
+                throw;
             }
             // for Price Difference
 
@@ -169,6 +170,7 @@ namespace Dravevo
             catch (Exception ex)
             {
                 GlobalError.ErrorHandling("Exception", ex, false, ex.Message, "AddDataDtl");
+                throw;
             }
             ////-BillingHead tempbillingheads
             if (dsMain.Tables.Contains("BillingHead_Dtl"))
