@@ -231,7 +231,7 @@ namespace Dravevo
             // DocumentNo is the series text followed directly by the entry number with no
             // separator. For example, Series "SA" and EntryNo 105 give "SA105". A null Series adds
             // nothing to the front.
-            drCommon["DocumentNo"] = GeneralClass.SwilConvert.ToString(drMain["Series"]) + GeneralClass.SwilConvert.ToString(drMain["EntryNo"]);
+            drCommon["DocumentNo"] = (drMain.Table.Columns.Contains("Series") ? GeneralClass.SwilConvert.ToString(drMain["Series"]) : "") + GeneralClass.SwilConvert.ToString(drMain["EntryNo"]);
             if (drMain.Table.Columns.Contains("Remarks"))
                 drCommon["Remarks"] = drMain["Remarks"];
 
