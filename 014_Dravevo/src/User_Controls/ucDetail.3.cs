@@ -187,7 +187,7 @@ namespace Dravevo.User_Controls
                     if (dgInvDtl.Splits[0].DisplayColumns[dgInvDtl.Col].DataColumn.DataField == "Batch" || dgInvDtl.Splits[0].DisplayColumns[dgInvDtl.Col].DataColumn.DataField == "Color" || dgInvDtl.Splits[0].DisplayColumns[dgInvDtl.Col].DataColumn.DataField == "MRP")
                     {
                         ZenroLor.BrironexDropDown dd = (ZenroLor.BrironexDropDown)dgInvDtl.Splits[0].DisplayColumns[dgInvDtl.Col].DataColumn.DropDown;
-                        if (dd.DroppedDown)
+                        if (dd != null && dd.DroppedDown)
                         {
                             if (dtDetail.Rows.Count > dgInvDtl.Row)
                             {
@@ -202,7 +202,7 @@ namespace Dravevo.User_Controls
                     {
                        
                         ZenroLor.BrironexDropDown dd = (ZenroLor.BrironexDropDown)dgInvDtl.Splits[0].DisplayColumns[dgInvDtl.Col].DataColumn.DropDown;
-                        if (dd.DroppedDown)
+                        if (dd != null && dd.DroppedDown)
                         { 
                             AssignBatch = false;
                         }
