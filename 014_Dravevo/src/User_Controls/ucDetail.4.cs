@@ -598,7 +598,7 @@ namespace Dravevo.User_Controls
                 string DeleteReference = "";
                 if (!(IsReturn && (TranAlias == "PGRN" || TranAlias == "SGRN")))
                 {
-                    ParentTran.objwsBase.wsGeDetailRefrences(drInvoice.FKSeriesID, drInvoice.ID, drInvoice.SrNo);
+                    DeleteReference = GeneralClass.SwilConvert.ToString(ParentTran.objwsBase.wsGeDetailRefrences(drInvoice.FKSeriesID, drInvoice.ID, drInvoice.SrNo));
                     if (DeleteReference == string.Empty)
                     {
                         if (drInvoice.StockFlag == 'I')
