@@ -500,7 +500,10 @@ namespace Dravevo.User_Controls
                                 frmQty.ShowDialog();
 
                                 //Set the datarow
-                                dtDetail[dgInvDtl.Row]["Remarks"] = frmQty.Remarks;
+                                if (ColumnName != "Qty")
+                                {
+                                    dtDetail[dgInvDtl.Row]["Remarks"] = frmQty.Remarks;
+                                }
                                 // The editor's total, converted through Constant1 and Constant2,
                                 // becomes the column value. The raw inputs are kept next to it.
                                 dtDetail[dgInvDtl.Row][ColumnName] = frmQty.TotalQty;
