@@ -250,6 +250,7 @@ namespace Dravevo.User_Controls
             {
                 dgInvDtl.UpdateData();
                 int Counter = 0;
+                int CurrentRow = dgInvDtl.Row;
                 foreach (drDetail dr in dtDetail.Rows)
                 {
 
@@ -259,7 +260,7 @@ namespace Dravevo.User_Controls
                     }
                     Counter = Counter + 1;
                 }
-                dgInvDtl.Row = dgInvDtl.Row - Counter;
+                dgInvDtl.Row = CurrentRow;
             }
 
         }
