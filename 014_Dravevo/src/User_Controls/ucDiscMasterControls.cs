@@ -347,6 +347,9 @@ namespace Dravevo.User_Controls
 
         private void cboProduct_ValueChange(object sender, EventArgs e)
         {
+            // Reload dsProduct for the row's new product before the quantity is checked.
+            dsProduct.Clear();
+            FillUnitCombo();
             SetQty();
             if (DiscScheme == 'S')
             {
