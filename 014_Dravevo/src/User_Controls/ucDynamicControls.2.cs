@@ -575,6 +575,7 @@ namespace Dravevo.User_Controls
                     // The final enabled state is the inverse of AttrChkDisable. The earlier true
                     // is overwritten.
                     timer.Enabled = !CheckDisable;
+                    this.Disposed += delegate { timer.Dispose(); };
                     TimerValueSeq = timer + SeqVal;
                     break;
                 case "PictureDialog":
