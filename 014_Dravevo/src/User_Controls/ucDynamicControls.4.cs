@@ -191,7 +191,7 @@ namespace Dravevo.User_Controls
                 {
                     controlValue = "0";
                 }
-                Expersion = Expersion.Replace("&" + fld_Name + "&", controlValue);
+                Expersion = Expersion.Replace(Expersion.Substring(Index1 - 1, Valuelength + 2), controlValue);
 
             }
             double getResult;
