@@ -214,6 +214,7 @@ namespace Dravevo.User_Controls
                         C1.Win.C1TrueDBGrid.C1DataColumn gridCol = new C1.Win.C1TrueDBGrid.C1DataColumn();
                         c1grid.Columns.Add(gridCol);
                         gridCol.DataField = dc.ColumnName;
+                        ColLocked = true;
 
                         if (dc.ColumnName.Contains("*"))
                         {
@@ -442,7 +443,7 @@ namespace Dravevo.User_Controls
 
                 case "bigint":
 
-                    return GeneralClass.SwilConvert.ToInt32(Value);
+                    return GeneralClass.SwilConvert.ToInt64(Value);
 
                 case "decimal":
 
