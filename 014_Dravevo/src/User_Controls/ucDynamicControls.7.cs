@@ -137,18 +137,18 @@ namespace Dravevo.User_Controls
                         if (strMessage.Contains("Trn.<") == true)
                         {
                             start = strMessage.IndexOf("Trn.<") + 5;
-                            ending = strMessage.IndexOf(">");
+                            ending = strMessage.IndexOf(">", start);
                             ModeToReplace = strMessage.Substring(start, ending - start);
                         }
                         else
                             ModeToReplace = "";
 
-                        while (ModeToReplace != "")
+                        if (ModeToReplace != "")
                         {
                             if (strMessage.Contains("Trn.<") == true)
                             {
                                 start = strMessage.IndexOf("Trn.<") + 5;
-                                ending = strMessage.IndexOf(">");
+                                ending = strMessage.IndexOf(">", start);
                                 ModeToReplace = strMessage.Substring(start, ending - start);
                             }
                             else
