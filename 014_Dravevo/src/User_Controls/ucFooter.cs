@@ -239,7 +239,7 @@ namespace Dravevo.User_Controls
                     // txtCashDisc
                     //
                     txtCashDisc = new BrironexTextBox(234, 2, 65, 22, "txtCashDisc", 246, true, true, General.gblintAmountRoundOfFactor, true);
-                    txtCashDisc.Text = "1250.00";
+                    txtCashDisc.Text = "";
                     txtCashDisc.Leave += new System.EventHandler(this.txtCashDisc_Leave);
 
                     cboCashDiscType = new cboCahsDiscType();
