@@ -169,7 +169,7 @@ namespace Dravevo.User_Controls
                     // so i is 0 and the whole caption is replaced.
                     int i = CurrCtrl.Text.IndexOf("\n") + 1;
                     string str = CurrCtrl.Text.Substring(i, CurrCtrl.Text.Length - i);
-                    CurrCtrl.Text = CurrCtrl.Text.Replace(str, SwilConvert.ToString(SwilConvert.Round(SwilConvert.ToDecimal(txtVal.Text))));
+                    CurrCtrl.Text = CurrCtrl.Text.Substring(0, i) + SwilConvert.ToString(SwilConvert.Round(SwilConvert.ToDecimal(txtVal.Text)));
                     CurrCtrl.BackColor = Color.Transparent;
                     
                 }
