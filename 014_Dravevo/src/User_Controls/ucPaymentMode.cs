@@ -563,6 +563,13 @@ namespace Dravevo.User_Controls
                     // A post-dated cheque implies cheque payment, so the other two options are
                     // cleared and then disabled below.
                     this.optCheque.Checked = true;
+                    this.dsInvoice.Transaction[0].Cheque = true;
+                    this.dsInvoice.Transaction[0].CreditCardAmt = 0.00m;
+                    this.txtCrCardAmt.Text = "";
+                    this.txtCrCardNo.Text = "";
+                    this.cboCrCardType.SelectedValue = 0;
+                    this.dtpCrCardExpDt.Value = System.DateTime.Now;
+                    this.txtCashAmt.Text = "";
                 }
                 else
                 {
