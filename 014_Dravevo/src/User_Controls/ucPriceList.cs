@@ -453,8 +453,8 @@ namespace Dravevo.User_Controls
                     // and quotes in Batch and Color are doubled so they cannot break the filter.
                     // The edited row always matches itself, so a count above one means another
                     // live row has the same product, batch, colour and MRP.
-                    DataRow[] arrRow = dsParty.PriceList.GetSelectedRows("Modeform <> 2 And FKProdID = " + dr.FKProdID + " And Batch= '" 
-                        + dr.Batch.Replace("'", "''") + "'" + "And Color='" + dr.Color.Replace("'", "''") +"'" + "And MRP=" + dr.MRP);
+                    DataRow[] arrRow = dsParty.PriceList.GetSelectedRows("Modeform <> 2 And FKProdID = " + dr.FKProdID + " And IsNull(Batch,'')= '" 
+                        + Convert.ToString(dr["Batch"]).Replace("'", "''") + "'" + " And IsNull(Color,'')='" + Convert.ToString(dr["Color"]).Replace("'", "''") +"'" + " And MRP=" + dr.MRP);
                     if (arrRow.Length > 1)
                     {
                         SystemClass.GlobalError.Show("AlreadyExist", "Product Combination", "");
@@ -608,6 +608,14 @@ namespace Dravevo.User_Controls
 
         void optReferBy_CheckedChanged(object sender, EventArgs e)
         {
+            if (!optReferBy.Checked)
+            {
+                lblParty.Text = "Customer";
+                cboParty.Visible = true;
+                cboReferBy.Visible = false;
+                dsParty.Transaction[0].Status = "S";
+                return;
+            }
             lblParty.Text = "Refer By";
             cboParty.Visible = false;
             cboReferBy.Enabled = true;
