@@ -269,16 +269,17 @@ namespace Dravevo.User_Controls
         {
             if (e.Cancel == false)
             {
-                if (e.Column.DataColumn.DataField == "PayRcptAmt" && SwilConvert.ToDecimal(this.dgInvDtl.Columns["PartyName"].FooterText) > SwilConvert.ToDecimal(0) && SwilConvert.ToDecimal(this.dgInvDtl.Columns["PartyName"].FooterText) + SwilConvert.ToDecimal(e.OldValue) < SwilConvert.ToDecimal(this.dsInvoice.Detail[this.dgInvDtl.Row].PayRcptAmt))
+                decimal FooterBalance = SwilConvert.ToDecimal(SwilConvert.ToString(this.dgInvDtl.Columns["PartyName"].FooterText).Replace("Balance Amount = ", ""));
+                if (e.Column.DataColumn.DataField == "PayRcptAmt" && FooterBalance > SwilConvert.ToDecimal(0) && FooterBalance + SwilConvert.ToDecimal(e.OldValue) < SwilConvert.ToDecimal(e.Column.DataColumn.Value))
                 {
                     GlobalError.Show("MoreThanBalAmt", "Payment", System.Windows.Forms.MessageBoxButtons.OK);
-                    this.dsInvoice.Detail[this.dgInvDtl.Row].PayRcptAmt = SwilConvert.ToDecimal(this.dgInvDtl.Columns["PartyName"].FooterText);
+                    this.dsInvoice.Detail[this.dgInvDtl.Row].PayRcptAmt = FooterBalance;
                     e.Cancel = true;
                 }
-                if (e.Column.DataColumn.DataField == "Interest" && SwilConvert.ToDecimal(this.dgInvDtl.Columns["PartyName"].FooterText) > SwilConvert.ToDecimal(0) && SwilConvert.ToDecimal(this.dgInvDtl.Columns["PartyName"].FooterText) + SwilConvert.ToDecimal(e.OldValue) < SwilConvert.ToDecimal(this.dsInvoice.Detail[this.dgInvDtl.Row].Interest))
+                if (e.Column.DataColumn.DataField == "Interest" && FooterBalance > SwilConvert.ToDecimal(0) && FooterBalance + SwilConvert.ToDecimal(e.OldValue) < SwilConvert.ToDecimal(e.Column.DataColumn.Value))
                 {
                     GlobalError.Show("MoreThanBalAmt", "Payment", System.Windows.Forms.MessageBoxButtons.OK);
-                    this.dsInvoice.Detail[this.dgInvDtl.Row].Interest = SwilConvert.ToDecimal(this.dgInvDtl.Columns["PartyName"].FooterText);
+                    this.dsInvoice.Detail[this.dgInvDtl.Row].Interest = FooterBalance;
                     e.Cancel = true;
                 }
                 if (e.Column.DataColumn.DataField == "SeriesNo")
