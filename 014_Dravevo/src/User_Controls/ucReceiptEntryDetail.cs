@@ -227,7 +227,7 @@ namespace Dravevo.User_Controls
         {
             // Rows marked deleted are skipped, and a missing customer counts as 0, so two rows
             // with no customer and the same posting account also count as duplicates.
-            DataRow[] drReceiptEntry = dsInvoice.Tables["ReceiptEntry"].Select("Points <> 2 And ISNULL(FKCustomerID,0) = " + SwilConvert.ToInt64(dgInvDtl.Columns["FKCustomerID"].Value) + " And FKPostAccID = " + SwilConvert.ToInt64(dgInvDtl.Columns["FKPostAccID"].Value) + "");
+            DataRow[] drReceiptEntry = dsInvoice.Tables["ReceiptEntry"].Select("ISNULL(Points,0) <> 2 And ISNULL(FKCustomerID,0) = " + SwilConvert.ToInt64(dgInvDtl.Columns["FKCustomerID"].Value) + " And FKPostAccID = " + SwilConvert.ToInt64(dgInvDtl.Columns["FKPostAccID"].Value) + "");
             if (drReceiptEntry.Length > 0)
             {
                 GlobalError.Show("Exist");
