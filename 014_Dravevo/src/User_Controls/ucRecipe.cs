@@ -393,8 +393,9 @@ namespace Dravevo.User_Controls
             // leaves them as they are.
             if (e.LastRow != dgRecipe.Row)
             {
-                if (SwilConvert.ToInt64(dsRecipe.Tables[TableName].Rows[dgRecipe.Row]["FKProdID"]) > 0)
+                if (dsRecipe.Tables[TableName].Rows.Count > dgRecipe.Row && SwilConvert.ToInt64(dsRecipe.Tables[TableName].Rows[dgRecipe.Row]["FKProdID"]) > 0)
                 {
+                    objProduct.wsSetProductByBarcode(dsProduct, "", SwilConvert.ToInt64(dsRecipe.Tables[TableName].Rows[dgRecipe.Row]["FKProdID"]), true, 0, 0, DBNull.Value);
                     if (dsProduct.Product.Rows.Count > 0)
                     {
                         SetEditControls(dsProduct.Product[0]);
