@@ -110,7 +110,7 @@ namespace Dravevo.User_Controls
         {
             // The unit drop-down is filled for the product of the current detail row each time it
             // opens, because units differ per product.
-            ddUnit.SetDropDown(this.dtDetail[this.dgInvDtl.Row].FKProdID, this.dgInvDtl);
+            ddUnit.SetDropDown(GeneralClass.SwilConvert.ToInt64(this.dgInvDtl.Columns["FKProdID"].CellValue(this.dgInvDtl.Row).ToString().Trim()), this.dgInvDtl);
 
         }
 
