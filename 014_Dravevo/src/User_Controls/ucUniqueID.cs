@@ -248,11 +248,11 @@ namespace Dravevo.User_Controls
                 // On returns against an invoice the serial text is locked, so staff can only tick
                 // or untick rows.
                 dgUniqueID.Splits[0].DisplayColumns["UniqueID"].Locked = true;
-                if (dtUnique.Columns.Contains(Prompt1))
+                if (dtUnique.Columns.Contains("PromptVal1"))
                     dgUniqueID.Splits[0].DisplayColumns["PromptVal1"].Locked = true;
-                if (dtUnique.Columns.Contains(Prompt2))
+                if (dtUnique.Columns.Contains("PromptVal2"))
                     dgUniqueID.Splits[0].DisplayColumns["PromptVal2"].Locked = true;
-                if (dtUnique.Columns.Contains(Prompt3))
+                if (dtUnique.Columns.Contains("PromptVal3"))
                     dgUniqueID.Splits[0].DisplayColumns["PromptVal3"].Locked = true;
             }
             else
