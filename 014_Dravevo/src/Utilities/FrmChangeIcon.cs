@@ -28,6 +28,9 @@ namespace Dravevo.Utilities
         internal static extern int ExtractIconEx([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPTStr)]
                 string lpszFile, int nIconIndex,nint[] phIconLarge, nint[] phIconSmall, int nIcons);
 
+        [System.Runtime.InteropServices.DllImport("User32")]
+        private static extern bool DestroyIcon(nint hIcon);
+
         public enum IconSize : uint
         {
             Large = 0, Small = 1
@@ -193,6 +196,8 @@ namespace Dravevo.Utilities
                 {
                     Icon = System.Drawing.Icon.FromHandle(IconPtr[i]);
                     Icons[i] = frmChangeIcon.GetManagedIcon(ref Icon);
+                    Icon.Dispose();
+                    DestroyIcon(IconPtr[i]);
                 }
             return Icons;
         }
