@@ -206,15 +206,14 @@ namespace Dravevo.Utilities
                 {
                     foreach (DataRow drTemp in drProdLoc)
                     {
-                        // An exact match only stamps the receipt link. The loop goes on, so a
-                        // later exact match overwrites it, and a later smaller receipt can still
-                        // split the line.
+                        // An exact match only stamps the receipt link, and the loop stops there.
                         if (Tqty == SwilConvert.ToDecimal(drTemp["TotalQty"]))
                         {
                             dr["FKChallanID"] = drTemp["ID"];
                             dr["FKChallanSrID"] = drTemp["FKSeriesID"];
                             dr["ChallanSrNo"] = drTemp["SrNo"];
                             dr["FKLotID"] = drTemp["FKLotID"];
+                            break;
                         }
                         else if (Tqty > SwilConvert.ToDecimal(drTemp["TotalQty"]))
                         {
