@@ -125,9 +125,9 @@ namespace Dravevo.Utilities
                         dr["LotDisc"] = dr1["LotDiscAmt"];
                         dr["AdjAmt"] = dr1["AdjAmt"];
 
-                        if (dsInvoice.Tables[0].Columns.Contains("CashDisc"))
+                        if (dr1.Table.Columns.Contains("CashDisc"))
                         {
-                            // When the target has a CashDisc column, the source CashDisc value
+                            // When the source has a CashDisc column, the source CashDisc value
                             // replaces the CashDiscAmt value set above.
                             dr["CashDisc"] = SwilConvert.ToDecimal(dr1["CashDisc"]);
                         }
