@@ -29,8 +29,10 @@ namespace Dravevo.Utilities
                     // IsRefreshList is true on first use or after a cancel: the dialog then gets
                     // the fresh service list and the shared dsList rows are cleared. When it is
                     // false, the dialog reopens on the shared dsList so earlier picks stay
-                    // checked.
-                    if (IsRefreshList)
+                    // checked. A shared dsList left by another list (no PKRoleID) is reloaded too.
+                    if (IsRefreshList || VATForms.frmMultiSelectionBase.dsList == null ||
+                        VATForms.frmMultiSelectionBase.dsList.Tables.Count == 0 ||
+                        !VATForms.frmMultiSelectionBase.dsList.Tables[0].Columns.Contains("PKRoleID"))
                     {
                         if (VATForms.frmMultiSelectionBase.dsList != null && VATForms.frmMultiSelectionBase.dsList.Tables.Count > 0 && 
                             VATForms.frmMultiSelectionBase.dsList.Tables.Count > 0)
@@ -77,8 +79,10 @@ namespace Dravevo.Utilities
                                 { "Branch", "Branch", "200" } 
                             };
                     // Same refresh rule as SetRoleFilter; both methods share the static dsList and
-                    // IsRefreshList, so picks from one can reappear in the other.
-                    if (IsRefreshList)
+                    // IsRefreshList, so a dsList holding the other method's rows is reloaded.
+                    if (IsRefreshList || VATForms.frmMultiSelectionBase.dsList == null ||
+                        VATForms.frmMultiSelectionBase.dsList.Tables.Count == 0 ||
+                        !VATForms.frmMultiSelectionBase.dsList.Tables[0].Columns.Contains("PKBranchID"))
                     {
                         if (VATForms.frmMultiSelectionBase.dsList != null && VATForms.frmMultiSelectionBase.dsList.Tables.Count > 0 &&
                             VATForms.frmMultiSelectionBase.dsList.Tables.Count > 0)
