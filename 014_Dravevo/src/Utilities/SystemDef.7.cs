@@ -82,9 +82,9 @@ namespace Dravevo.Utilities
             // did not fail.
             if (IsValidRow && e.LastRow != dgCaptionMaster.Row && e.LastRow <= dsCaptionMasterList.Caption_Mas.Rows.Count - 1)
             {
-                drCaption CurrentRow = (drCaption)((DataRowView)dgCaptionMaster[dgCaptionMaster.Row]).Row;
+                drCaption CurrentRow = (drCaption)((DataRowView)dgCaptionMaster[e.LastRow]).Row;
                 nUID = CurrentRow.PKID;
-                // The AlternateName test reads the row now selected, not e.LastRow.
+                // The AlternateName test reads the row being left, e.LastRow.
                 if (IsRowAddOrModified(e.LastRow) && CurrentRow.AlternateName != "" && !BaseSave(e.LastRow))
                 {
                     // Moving back raises this event again; the flag makes that call reset itself
@@ -139,7 +139,7 @@ namespace Dravevo.Utilities
                         {
                             ((DataRowView)dgCaptionMaster[RowNo]).Row.ItemArray = dsCaptionMaster.Caption_Mas[0].ItemArray;
                             ((drCaption)((DataRowView)dgCaptionMaster[RowNo]).Row).PKID = nUID;
-                            dsCaptionMasterList.AcceptChanges();
+                            ((DataRowView)dgCaptionMaster[RowNo]).Row.AcceptChanges();
                             BaseSaveRes = true;
                         }
                         catch (Exception Ex)
