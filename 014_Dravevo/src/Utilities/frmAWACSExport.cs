@@ -221,7 +221,15 @@ namespace Dravevo.Utilities
 
                 {
 
+                    sw.Close();
+
                     SystemClass.GlobalError.Show(e.Error.Message, "");
+
+                    EnableControls(true);
+
+                    lblStatus.Visible = false;
+
+                    lblStatus.Text = "";
 
                 }
 
@@ -264,7 +272,7 @@ namespace Dravevo.Utilities
         {
 
             // Inputs are disabled during the export so that another run cannot start. They are
-            // re-enabled after a successful write.
+            // re-enabled when the export ends, also on an error.
             EnableControls(false);
 
 
@@ -397,9 +405,9 @@ namespace Dravevo.Utilities
 
                 // A value such as "Name (CODE)" is split into MfgAlias "Name " padded to 50 and
                 // GStnEntryNo "CODE" padded to 25. A ")" must follow the "(" for the Substring
-                // length to be non-negative. Without a "(", the whole value goes into MfgAlias and
-                // the code field is blank.
-                if (dr["MarketingCo"].ToString().IndexOf("(") != -1)
+                // length to be non-negative. Without a "(" followed by a ")", the whole value goes
+                // into MfgAlias and the code field is blank.
+                if (dr["MarketingCo"].ToString().IndexOf("(") != -1 && dr["MarketingCo"].ToString().IndexOf(")") > dr["MarketingCo"].ToString().IndexOf("("))
 
                 {
 
@@ -540,7 +548,7 @@ namespace Dravevo.Utilities
             {
                 // The party name is split the same way as MarketingCo. For example, "Supplier
                 // (S01)" gives Vendor "Supplier " and VendorAlias "S01".
-                if (dr["Party"].ToString().IndexOf("(") != -1)
+                if (dr["Party"].ToString().IndexOf("(") != -1 && dr["Party"].ToString().IndexOf(")") > dr["Party"].ToString().IndexOf("("))
 
                 {
 
@@ -704,7 +712,18 @@ namespace Dravevo.Utilities
 
                         // The writer is opened here and overwrites any existing file of the same
                         // name. PostViewData closes it.
-                        sw = new System.IO.StreamWriter(FullFileName, false);
+                        try
+                        {
+                            sw = new System.IO.StreamWriter(FullFileName, false);
+                        }
+                        catch (Exception ex)
+                        {
+                            EnableControls(true);
+                            lblStatus.Visible = false;
+                            lblStatus.Text = "";
+                            SystemClass.GlobalError.Show(ex.Message, "");
+                            return;
+                        }
 
 
 
