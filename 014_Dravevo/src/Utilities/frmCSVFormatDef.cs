@@ -147,8 +147,8 @@ namespace Dravevo.Utilities
             txtDetailID.Text = GeneralClass.SwilConvert.ToString(dr["DetailLineID"]);
 
             // Rebuilds the column-heading list from the stored file path. This reads the file from
-            // disk, so the file must still exist at that path.
-            if (GeneralClass.SwilConvert.ToString(dr["ImportFilePath"]).Length > 0)
+            // disk and is skipped when the file no longer exists at that path.
+            if (GeneralClass.SwilConvert.ToString(dr["ImportFilePath"]).Length > 0 && System.IO.File.Exists(GeneralClass.SwilConvert.ToString(dr["ImportFilePath"])))
                 GetDataFieldDataset(GeneralClass.SwilConvert.ToString(dr["ImportFilePath"]));
         }
 
@@ -209,26 +209,26 @@ namespace Dravevo.Utilities
 
         /// <summary>
         /// Re-reads the file whenever a column marker changes, because the H/F/T tagging depends on
-        /// those markers.
+        /// those markers. A path whose file no longer exists is skipped.
         /// </summary>
         private void GetDataToMapField()
         {
             string strFilePath = txtImportFilePath.Text;
 
-            if (strFilePath.Length > 0)
+            if (strFilePath.Length > 0 && System.IO.File.Exists(strFilePath))
                 GetDataFieldDataset(strFilePath);
 
         }
         /// <summary>
-        /// Runs after a grid cell is committed. Each branch reads the bound table row at the grid's
-        /// current index, so the grid rows must stay in the same order as Tables[1].
+        /// Runs after a grid cell is committed. Each branch reads the row of Tables[1]'s default view
+        /// at the grid's current index, so the grid rows must stay in the same order as that view.
         /// </summary>
         private void dgFormatDef_AfterColumnUpdate(ColEventArgs e)
         {
             // Pushes the edited cell into the DataTable first, so the row read below holds the new
             // value.
             dgFormatDef.UpdateData();
-            DataRow dr = dsFormDef.Tables[1].Rows[dgFormatDef.Row];
+            DataRow dr = dsFormDef.Tables[1].DefaultView[dgFormatDef.Row].Row;
 
             if (e.Column.Name == "LineID")
             {
@@ -277,12 +277,12 @@ namespace Dravevo.Utilities
         {
             if (e.Column.Name == "SwilField")
             {
-                ddSwilField.RowType = GeneralClass.SwilConvert.ToChar(dsFormDef.Tables[1].Rows[dgFormatDef.Row]["LineID"]);
+                ddSwilField.RowType = GeneralClass.SwilConvert.ToChar(dsFormDef.Tables[1].DefaultView[dgFormatDef.Row]["LineID"]);
                 ddSwilField.SetDropDown();
             }
             if (e.Column.Name == "MapField")
             {
-                ddMapField.RowType = GeneralClass.SwilConvert.ToChar(dsFormDef.Tables[1].Rows[dgFormatDef.Row]["LineID"]);
+                ddMapField.RowType = GeneralClass.SwilConvert.ToChar(dsFormDef.Tables[1].DefaultView[dgFormatDef.Row]["LineID"]);
                 ddMapField.IsColumnHeading = chkIsColHeading.Checked;
                 ddMapField.IsFooterHeading = chkIsFooterHeading.Checked;
                 ddMapField.IsDetailHeading = chkIsDetailHeading.Checked;
@@ -290,7 +290,7 @@ namespace Dravevo.Utilities
             }
             if (e.Column.Name == "ColFormat")
             {
-                string ColHeaderText = GeneralClass.SwilConvert.ToString(dsFormDef.Tables[1].Rows[dgFormatDef.Row]["SwilField"]);
+                string ColHeaderText = GeneralClass.SwilConvert.ToString(dsFormDef.Tables[1].DefaultView[dgFormatDef.Row]["SwilField"]);
 
                 if (ColHeaderText.ToUpper().Contains("DATE"))
                 {
