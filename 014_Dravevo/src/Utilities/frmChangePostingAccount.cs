@@ -88,13 +88,14 @@ namespace Dravevo.Utilities
         {
             this.Cursor = Cursors.WaitCursor;
 
-            // Each failed check shows a message but does not return. Execution goes on, and the
-            // update later in the method is skipped only by the null guards around it.
+            // Each failed check shows a message and returns, so the update later in the method
+            // does not run.
             if ((formName == "Customer") && (cboCustomer.SelectedValue == null))
             {
                 SwilMsgBox.show("Please Select Value For Customer", this.Text, SwilMessageBox.SwilMessageBoxButtons.OK);
                 cboCustomer.Focus();
                 this.Cursor = Cursors.Default;
+                return;
             }
 
             if ((formName == "Vendor") && (cboVendor.SelectedValue == null))
@@ -102,6 +103,7 @@ namespace Dravevo.Utilities
                 SwilMsgBox.show("Please Select Value For Vendor", this.Text, SwilMessageBox.SwilMessageBoxButtons.OK);
                 cboVendor.Focus();
                 this.Cursor = Cursors.Default;
+                return;
             }
 
             if (cboNewAccount.SelectedValue == null)
@@ -109,6 +111,7 @@ namespace Dravevo.Utilities
                 SwilMsgBox.show("Please Select Value For New Account", this.Text, SwilMessageBox.SwilMessageBoxButtons.OK);
                 cboNewAccount.Focus();
                 this.Cursor = Cursors.Default;
+                return;
             }
 
             if (chkChangePostingAccount.Checked)
