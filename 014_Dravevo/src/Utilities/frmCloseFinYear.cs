@@ -105,10 +105,9 @@ namespace Dravevo.Utilities
                                 {
                                     strText = strText + " - " + GeneralClass.SwilConvert.ToString(SystemClass.General.gblstrUserName);
                                 }
-                                // The years are recomputed from gbldtTODate, which now holds the
-                                // new end date, so this shows the year after the new range rather
-                                // than the new range itself.
-                                strText = strText + "  " + SystemClass.General.gbldtTODate.AddDays(1).Year + " - " + SystemClass.General.gbldtTODate.AddYears(1).Year;
+                                // The years are taken from gbldtFRDate and gbldtTODate, which now
+                                // hold the new start and end dates, so this shows the new range.
+                                strText = strText + "  " + SystemClass.General.gbldtFRDate.Year + " - " + SystemClass.General.gbldtTODate.Year;
 
                                 if (SystemClass.General.gblstrUserLocation != "")
                                 {
