@@ -27,7 +27,7 @@ namespace Dravevo.Utilities
 			txtUploadOnline.Text = SystemClass.General.gblstrUploadOnlineConn;
 
 			chkUploadOffline.Checked = SystemClass.General.gblboolUploadOffline;
-			txtUploadOffline.Text = SystemClass.General.gblstrUploadOnlineConn;
+			txtUploadOffline.Text = SystemClass.General.gblstrUploadOfflineConn;
 
 			chkUploadAllVouchers.Checked = SystemClass.General.gblboolUploadAllVouchers;
 			txtUploadAllVouchers.Text = SystemClass.General.gblstrUploadAllVouchersConn;
