@@ -161,6 +161,10 @@ namespace Dravevo.Utilities
                 {
                     // The upload path always writes XML with schema, whatever format option is
                     // chosen. The temp copy is deleted once UploadOnWeb returns.
+                    if (!System.IO.Directory.Exists(General.gblstrExecutableDir + "\\BRIRONEXTemp\\"))
+                    {
+                        System.IO.Directory.CreateDirectory(General.gblstrExecutableDir + "\\BRIRONEXTemp\\");
+                    }
                     dsExport.WriteXml(General.gblstrExecutableDir + "\\BRIRONEXTemp\\" + FileName, XmlWriteMode.WriteSchema);
                     UIGeneral.UploadOnWeb(SwilConvert.ToString(dsEdiLoc.Tables[0].Rows[0]["EDILoc1"]) + "\\" + FileName, General.gblstrExecutableDir + "\\BRIRONEXTemp\\" + FileName, true);
                     System.IO.File.Delete(General.gblstrExecutableDir + "\\BRIRONEXTemp\\" + FileName);
