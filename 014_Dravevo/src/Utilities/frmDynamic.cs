@@ -466,9 +466,9 @@ namespace Dravevo.Utilities
             //******NEW*********************
             if (!e.Control && !e.Shift && e.Alt && e.KeyCode == Keys.N && rbtnNew.Visible && rbtnNew.Enabled)  //rbtnNew_Click
                 {
-                // Alt+N only clears the controls; unlike BaseNew it does not reset the ids or the
-                // grid, and it leaves e.Handled false, so the key also reaches base.OnKeyDown.
-                control.clearcontrols(Controls);
+                // Alt+N starts a new entry as the New button does; it leaves e.Handled false,
+                // so the key also reaches base.OnKeyDown.
+                rbtnNew_Click(null, null);
 
                 }//END N
 
@@ -868,12 +868,11 @@ namespace Dravevo.Utilities
                     {
                     bool draftmode = SwilConvert.ToBoolean(dtrdata["DraftMode"]);
                    // Draft stays on only for entries still in draft mode; a drafted entry can
-                   // still be deleted even when earlier checks blocked deleting it.
+                   // be deleted only when the user's rights and earlier checks allow it.
                    IsSaveAsDraft = IsSaveAsDraft && draftmode;
                     if (draftmode)
                         {
                         Text = control.FormHeading +" (Drafted)";
-                        IsDelete = true;
                         IsSaveAsDraft=IsCancel = false;
                         }
                     }
