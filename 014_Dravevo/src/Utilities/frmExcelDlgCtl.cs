@@ -513,6 +513,7 @@ namespace Dravevo.Utilities
             if (dsProduct.Tables[0].Columns.Contains("Color(Y/N)")) { dsProduct.Tables[0].Columns["Color(Y/N)"].ColumnName = "Prod.IsColorApplied"; }
             if (dsProduct.Tables[0].Columns.Contains("Unique ID(Y/N)")) { dsProduct.Tables[0].Columns["Unique ID(Y/N)"].ColumnName = "Prod.IsUniqueIDApplied"; }
             if (dsProduct.Tables[0].Columns.Contains("Lot No")) { dsProduct.Tables[0].Columns["Lot No"].ColumnName = "Lot.PKLotID"; }
+            if (dsProduct.Tables[0].Columns.Contains("Lot.Manufacturer")) { dsProduct.Tables[0].Columns["Lot.Manufacturer"].ColumnName = "Mfg1.Vendor"; }
             // On import, opening stock is renamed to Loc.LocOpQty, not to the Loc.OpStock name
             // that export uses.
             if (dsProduct.Tables[0].Columns.Contains("Loc.OpStock")) { dsProduct.Tables[0].Columns["Loc.OpStock"].ColumnName = "Loc.LocOpQty"; }
