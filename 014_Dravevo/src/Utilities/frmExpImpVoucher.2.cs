@@ -38,7 +38,7 @@ namespace Dravevo.Utilities
             // The ampersand is escaped before the apostrophe so that the "&" inside the inserted "
             // &apos; " is not escaped a second time. The apostrophe must be escaped because the
             // attributes below are written in single quotes.
-            string Narration = GeneralClass.SwilConvert.ToString(drTrn["VoucherNarration"]).Replace("&", "&amp;").Replace("'", " &apos; ");
+            string Narration = GeneralClass.SwilConvert.ToString(drTrn["VoucherNarration"]).Replace("&", "&amp;").Replace("'", " &apos; ").Replace("<", "&lt;");
             string InvNo = GeneralClass.SwilConvert.ToString(drTrn["Series"]) + GeneralClass.SwilConvert.ToString(drTrn["EntryNo"]);
             string GUID = "0c679fc5-e70b-473f-aa64-11af60dcdea2-";
             // A "CHDP" alias gets a different GUID prefix and a "C" before the number. Its
@@ -151,7 +151,7 @@ namespace Dravevo.Utilities
                         // summed, and only the last row of the run is written. For example, rows A
                         // 500, A 300, B 200 give one A line of 800 and one B line of 200. A row
                         // with a location is always written on its own.
-                        if (strLocation == "" && (dr.Length > a && GeneralClass.SwilConvert.ToString(dr[a]["Account"]) == GeneralClass.SwilConvert.ToString(drA["Account"])))
+                        if (strLocation == "" && (dr.Length > a && GeneralClass.SwilConvert.ToString(dr[a]["Account"]) == GeneralClass.SwilConvert.ToString(drA["Account"]) && GetLocation(dr[a], AccountType) == ""))
                         {
                             OnaccOnlyRcpt = true;
                             OnAccAmt += GeneralClass.SwilConvert.ToDecimal(drA["VoucherAmt"]);
