@@ -28,7 +28,7 @@ namespace Dravevo.Utilities
             // Ampersands and apostrophes are replaced with entities because the XML is built by
             // string concatenation. An apostrophe becomes " &apos; ", with spaces around it, so
             // the text that arrives is not identical to the source text.
-            string Narration = SwilConvert.ToString(drTrn["VoucherNarration"]).Replace("&", "&amp;").Replace("'", " &apos; ");
+            string Narration = SwilConvert.ToString(drTrn["VoucherNarration"]).Replace("&", "&amp;").Replace("'", " &apos; ").Replace("<", "&lt;");
             string invoiceno = SwilConvert.ToString(drTrn["Series"]) + SwilConvert.ToString(drTrn["EntryNo"]);
             // The raw, unescaped GR number is passed separately to PAddAdjBillDetail.
             string RegRefNo = SwilConvert.ToString(drTrn["GRNo"]);
@@ -292,7 +292,7 @@ namespace Dravevo.Utilities
             Int64 FKSeriesID = SwilConvert.ToInt64(drTrn["FKSeriesID"]);
             Int64 PKInvID = SwilConvert.ToInt64(drTrn["PKInvID"]);
             string Vouchertype = "Debit Note";
-            string Narration = SwilConvert.ToString(drTrn["VoucherNarration"]).Replace("&", "&amp;").Replace("'", " &apos; ");
+            string Narration = SwilConvert.ToString(drTrn["VoucherNarration"]).Replace("&", "&amp;").Replace("'", " &apos; ").Replace("<", "&lt;");
             string invoiceno = SwilConvert.ToString(drTrn["Series"]) + SwilConvert.ToString(drTrn["EntryNo"]);
             string RegRefNo = SwilConvert.ToString(drTrn["GRNo"]);
             string reference = invoiceno + "(" + SwilConvert.ToString(drTrn["GrNo"]).Replace("&", "&amp;").Replace("'", " &apos; ") + ")";
