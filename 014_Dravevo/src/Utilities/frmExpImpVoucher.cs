@@ -18,7 +18,7 @@ namespace Dravevo.Utilities
             // The ampersand is escaped before the apostrophe, so the & inside &apos; is not
             // escaped a second time. Each apostrophe is replaced by &apos; with a space on each
             // side.
-            string Narration = GeneralClass.SwilConvert.ToString(drTrn["VoucherNarration"]).Replace("&", "&amp;").Replace("'", " &apos; ");
+            string Narration = GeneralClass.SwilConvert.ToString(drTrn["VoucherNarration"]).Replace("&", "&amp;").Replace("'", " &apos; ").Replace("<", "&lt;");
             string BillNo = GeneralClass.SwilConvert.ToString(drTrn["Series"]) + GeneralClass.SwilConvert.ToString(drTrn["EntryNo"]);
             string GRNo = GeneralClass.SwilConvert.ToString(drTrn["GRNo"]);
             string TranAlpha = "";
