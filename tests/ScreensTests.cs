@@ -96,5 +96,39 @@ namespace Dravevo.Tests
             Assert.Equal(0, DeployDatabaseTests.DialogsClosed);
             Assert.Equal("Birthday", shown);
         }
+
+        /// <summary>
+        /// The AWACS export writes a marketing company with a "(" and no ")" whole into its name
+        /// field (the code between the brackets, cut with a negative length, threw).
+        /// </summary>
+        [Fact]
+        public void TheAwacsExportWritesACompanyWithAnUnclosedBracket()
+        {
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "Awacs" + Guid.NewGuid().ToString("N").Substring(0, 6) + ".TXT");
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            var t = new System.Data.DataTable();
+            foreach (var c in ("MarketingCo ShortageStock SurplusStock PurchaseQty PurchaseFreeQty PurchaseReturnQty PurchaseReturnFreeQty PurchaseReturnQtyExp "
+                + "PurchaseReturnFreeQtyExp NameToDisplay ClStock SalesQty opStock SalesFreeQty SalesReturnQty SalesReturnFreeQty SalesReturnQtyExp "
+                + "SalesReturnFreeQtyExp ProdConv1 Unit2 ProdSaleRate ProdMRP ProdTradeRate ProdAlias").Split(' ')) t.Columns.Add(c);
+            t.Rows.Add("Acme (A1");
+            using (var f = new Dravevo.Utilities.frmAWACSExport())
+            {
+                Action<string, object> set = (n, v) => typeof(Dravevo.Utilities.frmAWACSExport).GetField(n, flags).SetValue(f, v);
+                var product = new System.Data.DataSet(); product.Tables.Add(t); set("dsProductWise", product);
+                foreach (var n in new[] { "dsBatchWise", "dsPurchaseDetail" }) { var ds = new System.Data.DataSet(); ds.Tables.Add(); set(n, ds); }
+                set("FullFileName", file);
+                set("sw", new System.IO.StreamWriter(file, false));
+                // The closing "ExpSucc" message is looked up in the message table, as a login fills it.
+                var oldMsgDtl = SystemClass.GlobalError.gbldsMsgDtl;
+                SystemClass.GlobalError.gbldsMsgDtl = new System.Data.DataSet();
+                SystemClass.GlobalError.AddDefaultData();
+                SystemClass.GlobalError.gbldsMsgDtl.Tables[0].Rows.Add("ExpSucc", "Exported successfully");
+                try { DeployDatabaseTests.ErrorsLogged(() => typeof(Dravevo.Utilities.frmAWACSExport).GetMethod("PostViewData", flags).Invoke(f, null)); }
+                finally { SystemClass.GlobalError.gbldsMsgDtl = oldMsgDtl; }
+            }
+            string text = System.IO.File.ReadAllText(file);
+            System.IO.File.Delete(file); System.IO.File.Delete(System.IO.Path.ChangeExtension(file, "Zip"));
+            Assert.Contains("Acme (A1", text);
+        }
     }
 }
