@@ -165,7 +165,7 @@ namespace Dravevo.Tests
         [Fact]
         public void The_closing_stock_values_the_stock_and_its_account_keeps_the_value_written_back()
         {
-            string stock = null, before = null, after = null;
+            string stock = null, before = null, after = null, opening = null, again = null;
             bool updated = false;
             Shop(main =>
             {
@@ -183,6 +183,13 @@ namespace Dravevo.Tests
                 f.CurStockDtlShow(Today.AddDays(-30), Today, 0);
                 Application.DoEvents();
                 stock = Rows(PayrollScreenTests.Field<DataSet>(f, "dsCloseingStock").Tables[0], r => r["NameToDisplay"].ToString().Trim() + " " + N(r["Stock As On"]) + " = " + N(r["Stock Value"]));
+                // View again: the opening column keeps the day before the period.
+                Func<string> caption = () => PayrollScreenTests.Field<ZenroLor.BrironexFlexGrid>(f, "dgClStockAcDtl").Cols["OpStockVal"].Caption;
+                opening = caption();
+                f.BaseViewData();
+                var worker = PayrollScreenTests.Field<System.ComponentModel.BackgroundWorker>(f, "bgWorker");
+                for (int i = 0; i < 500 && (worker.IsBusy || i < 5); i++) { System.Threading.Thread.Sleep(20); Application.DoEvents(); }
+                again = caption();
                 var acc = PayrollScreenTests.Field<DataSet>(f, "dsCloseStockAc");
                 before = Rows(acc.Tables[0], r => r["Account"] + " (" + r["StockLocation"] + ") " + N(r["OpStockVal"]) + " to " + N(r["ClStockVal"]));
                 acc.Tables[0].Rows[0]["ClStockVal"] = 350m;
@@ -192,6 +199,8 @@ namespace Dravevo.Tests
             });
             Assert.Equal("Coffee 10 = 200; Sugar 3 = 45; Tea 6 = 120", stock);
             Assert.Equal("Stock In Hand (Main Location) 0 to 365", before);
+            Assert.Equal("Closing Stock As " + Today.AddDays(-31).GetDateTimeFormats(General.objGl)[6], opening);
+            Assert.Equal(opening, again);
             Assert.True(updated);
             Assert.Equal("Stock In Hand 350", after);
         }
