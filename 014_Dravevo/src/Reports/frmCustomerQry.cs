@@ -395,7 +395,7 @@ namespace Dravevo.Reports
             {
                 if (SwilConvert.ToBoolean(dtColList.Rows[cnt]["Visible"]) == false)
                 {
-                    if (objReport.c1Report1.Sections.Header.Fields.Contains(dtColList.Rows[cnt]["FieldName"].ToString() + "Lbl"))
+                    if (objReport.c1Report1.Sections.Header.Fields.Contains(dtColList.Rows[cnt]["FieldName"].ToString() + "Lbl") && objReport.c1Report1.Sections.Detail.Fields.Contains(dtColList.Rows[cnt]["FieldName"].ToString() + "Ctl"))
                     {
                         double lblWidth = 0, lblLeft = 0, ctlWidth = 0, ctlLeft = 0;
                         lblWidth = objReport.c1Report1.Sections.Header.Fields[dtColList.Rows[cnt]["FieldName"].ToString() + "Lbl"].Width;
