@@ -457,14 +457,11 @@ namespace Dravevo.Reports
                 if (!String.Equals(SwilConvert.ToBoolean(dtColList.Rows[i]["Visible"]), true))
                 {
 
-                    if (objReport.c1Report1.Sections.Header.Fields.Contains(dtColList.Rows[i]["FieldName"].ToString() + "Lbl") == true)
+                    if (objReport.c1Report1.Sections.Header.Fields.Contains(dtColList.Rows[i]["FieldName"].ToString() + "Lbl") == true && objReport.c1Report1.Sections.Detail.Fields.Contains(dtColList.Rows[i]["FieldName"].ToString() + "Ctl") == true)
                     {
                         double wt = 0;
                         double wt1 = 0;
                         wt = objReport.c1Report1.Sections.Header.Fields[dtColList.Rows[i]["FieldName"].ToString() + "Lbl"].Width;
-                        // The detail section must hold a matching "Ctl" field whenever the header
-                        // holds the "Lbl" field, because only the header name is checked before
-                        // both are read.
                         wt1 = objReport.c1Report1.Sections.Detail.Fields[dtColList.Rows[i]["FieldName"].ToString() + "Ctl"].Width;
                         objReport.c1Report1.Sections.Header.Fields[dtColList.Rows[i]["FieldName"].ToString() + "Lbl"].Visible = false;
                         objReport.c1Report1.Sections.Detail.Fields[dtColList.Rows[i]["FieldName"].ToString() + "Ctl"].Visible = false;
