@@ -122,7 +122,10 @@ namespace Dravevo.Reports
         }
         public override void OnDoubleClick()
         {
-            DataRow dr = ((DataRowView)this.fdgRpt.Rows[fdgRpt.Row].DataSource).Row;
+            DataRowView drv = this.fdgRpt.Rows[fdgRpt.Row].DataSource as DataRowView;
+            if (drv == null)
+                return;
+            DataRow dr = drv.Row;
             if (dr["FKProdID"] != null)
             {
                 // In summary mode ('S') the lot is passed as 0 and "Lot No." is not read; any
