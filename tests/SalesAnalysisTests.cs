@@ -298,6 +298,29 @@ namespace Dravevo.Tests
         }
 
         [Fact]
+        public void The_invoice_summarys_select_all_ticks_the_invoices_but_not_the_totals_and_footer_rows()
+        {
+            Dialogs.Clear();
+            var f = Screen<Dravevo.Reports.FrmInvoiceSummry>("229");
+            PayrollScreenTests.Field<ZenroLor.BrironexCheckBoxHost>(f, "chkBillWise").Checked = true;
+            View(f);
+            PayrollScreenTests.Field<TabControl>(f, "tabInvoiceSummary").SelectedIndex = 1;
+            Application.DoEvents();
+            var g = PayrollScreenTests.Field<ZenroLor.BrironexFlexGrid>(f, "fdgBillWiseRpt");
+            g.Col = g.Cols["Select"].SafeIndex;
+            var header = g.GetColumnDisplayRectangle(g.Cols["Select"].SafeIndex - g.Cols.Fixed, false);
+            typeof(Dravevo.Reports.FrmInvoiceSummry).GetMethod("fdgBillWiseRpt_BeforeDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(f, new object[] { g, new C1.Win.C1FlexGrid.BeforeMouseDownEventArgs(MouseButtons.Left, 2, header.X + 2, header.Y + 2) });
+            // Each grid row as "customer invoice? ticked?": an invoice row is ticked, a separator, Totals or footer row is not.
+            var rows = Enumerable.Range(g.Rows.Fixed, g.Rows.Count - g.Rows.Fixed)
+                .Select(i => g.Rows[i]["Customer"] + " " + (GeneralClass.SwilConvert.ToInt64(g.Rows[i]["PKSalesInvID"]) > 0) + " " + GeneralClass.SwilConvert.ToBoolean(g.Rows[i]["Select"])).ToList();
+            f.Close();
+            Assert.Empty(Dialogs);
+            Assert.Contains("Shyam Stores True True", rows);
+            Assert.Equal(rows.Where(r => r.EndsWith(" True True") || r.EndsWith(" False False")), rows);
+        }
+
+        [Fact]
         public void The_line_and_bill_reports_sum_the_products_sold_and_each_customers_bills()
         {
             // The product-wise sales (node 437) as its daily View asks: the lines of the day's invoices summed by date (its
