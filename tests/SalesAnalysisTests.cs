@@ -321,6 +321,26 @@ namespace Dravevo.Tests
         }
 
         [Fact]
+        public void The_invoice_summary_viewed_again_without_bill_wise_shows_no_bills_of_the_earlier_view()
+        {
+            Dialogs.Clear();
+            var f = Screen<Dravevo.Reports.FrmInvoiceSummry>("229");
+            var billWise = PayrollScreenTests.Field<ZenroLor.BrironexCheckBoxHost>(f, "chkBillWise");
+            var g = PayrollScreenTests.Field<ZenroLor.BrironexFlexGrid>(f, "fdgBillWiseRpt");
+            billWise.Checked = true;
+            View(f);
+            int first = g.Rows.Count - g.Rows.Fixed;
+            billWise.Checked = false;
+            PayrollScreenTests.Field<ZenroLor.BrironexCheckBoxHost>(f, "chkPrintSummaryBillWise").Checked = true;
+            View(f);
+            int second = g.Rows.Count - g.Rows.Fixed;
+            f.Close();
+            Assert.Empty(Dialogs);
+            Assert.True(first > 0);
+            Assert.Equal(0, second);
+        }
+
+        [Fact]
         public void The_line_and_bill_reports_sum_the_products_sold_and_each_customers_bills()
         {
             // The product-wise sales (node 437) as its daily View asks: the lines of the day's invoices summed by date (its
