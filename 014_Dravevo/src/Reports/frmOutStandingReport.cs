@@ -518,7 +518,12 @@ namespace Dravevo.Reports
             // PKID open the source bill; summary rows have no document to open.
             if (dsReport != null && dsReport.Tables.Count > 0 && dsReport.Tables[0].Rows.Count > 0)
             {
-                DataRow DrCurRow = ((DataRowView)fdgRpt.Rows[fdgRpt.Row].DataSource).Row;
+                DataRowView drv = fdgRpt.Rows[fdgRpt.Row].DataSource as DataRowView;
+                if (drv == null)
+                {
+                    return;
+                }
+                DataRow DrCurRow = drv.Row;
                 if (ReportType == 'L' && fdgRpt.Cols.Contains("PKID") && SwilConvert.ToInt64(DrCurRow["PKID"]) > 0)
                 {
                     UIFunctions.OpenFormFromMainPage(DrCurRow["TranAlias"].ToString(), SwilConvert.ToInt64(DrCurRow["FKSeriesID"]), SwilConvert.ToInt64(DrCurRow["PKID"]), 0, false);
