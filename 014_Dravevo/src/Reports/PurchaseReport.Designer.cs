@@ -1086,7 +1086,7 @@ namespace Dravevo.Reports
 
             if(this.ReportType =='L')
             {
-                if (!ColumnString.Contains("ID"))
+                if (!("," + ColumnString + ",").Contains(",ID,"))
                     ColumnString = ColumnString + "ID,";
                 if (!ColumnString.Contains("FKSeriesID"))
                     ColumnString = ColumnString + "FKSeriesID,";
