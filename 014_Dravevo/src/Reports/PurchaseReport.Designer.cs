@@ -501,7 +501,7 @@ namespace Dravevo.Reports
                 this.rbnBase.Tabs[intTabIndex].Groups.Remove(this.rgbDateRange);
                 this.rbnBase.Tabs[intTabIndex].Groups.Remove(this.rgbQuery);
                 this.rbnBase.Tabs[intTabIndex].Groups.Remove(this.rgbButtons);
-                this.rbnBase.SelectedTab.Groups.Remove(this.rgbView);
+                this.rbnBase.Tabs[intTabIndex].Groups.Remove(this.rgbView);
             }
             switch (CTab)
             {
