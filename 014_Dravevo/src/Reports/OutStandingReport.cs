@@ -915,7 +915,7 @@ namespace Dravevo.Reports
 				this.rbnBase.Tabs[index].Groups.Remove(this.rgbQuery);
 				this.rbnBase.Tabs[index].Groups.Remove(this.rgbButtons);
 				this.rbnBase.Tabs[index].Groups.Remove(this.rgb4);
-				this.rbnBase.SelectedTab.Groups.Remove(this.rgbView);
+				this.rbnBase.Tabs[index].Groups.Remove(this.rgbView);
 			}
 			string name3 = name2;
 			string name4 = name3;
