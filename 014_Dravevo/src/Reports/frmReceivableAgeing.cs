@@ -729,15 +729,17 @@ namespace Dravevo.Reports
             {
                 DataSet dsPrintPreview = new DataSet();
                 dsPrintPreview = dsReport.Clone();
+                List<string> PrintedPairs = new List<string>();
                 foreach (DataRow dr in dsReport.Tables[0].Rows)
                 {
                     // The filter key is the account plus the party together. A party booked under
                     // two accounts gets two letters.
                     string SelFilter = "AccID= " + SwilConvert.ToInt64(dr["AccID"]) + "And FKPartyID=" + SwilConvert.ToInt64(dr["FKPartyID"]);
                     DataRow[] Rows = dsPrintPreview.Tables[0].Select(SelFilter);
-                    // The pair is not in the current working set, so this row starts a new party.
-                    if (Rows.Length == 0)
+                    // The pair has not been printed yet, so this row starts a new party.
+                    if (!PrintedPairs.Contains(SelFilter))
                     {
+                        PrintedPairs.Add(SelFilter);
                         dsPrintPreview.Tables[0].Rows.Clear();
                         Rows = dsReport.Tables[0].Select(SelFilter);
                         foreach (DataRow dr1 in Rows)
