@@ -825,6 +825,7 @@ namespace Dravevo.Reports
             {
                 DataSet dsPrint = new DataSet();
                 dsPrint = dsReport.Clone();
+                ArrayList PrintedPairs = new ArrayList();
                 foreach (DataRow Dr in dsReport.Tables[0].Rows)
                 {
                     // There is no space before "And", but the DataTable filter parser still reads
@@ -834,8 +835,9 @@ namespace Dravevo.Reports
                     // Acts only the first time an account and party pair is met: the copy is
                     // refilled with that pair's rows. In preview mode it returns after the first
                     // party, so only one reminder is shown.
-                    if (AccDr.Length == 0)
+                    if (!PrintedPairs.Contains(CondStr))
                     {
+                        PrintedPairs.Add(CondStr);
                         dsPrint.Tables[0].Rows.Clear();
                         AccDr = dsReport.Tables[0].Select(CondStr);
                         foreach (DataRow Drr in AccDr)
