@@ -665,17 +665,19 @@ namespace Dravevo.Reports
             {
                  DataSet dsTemp = new DataSet();
                 dsTemp=  dsReport.Clone();
+                ArrayList PrintedPairs = new ArrayList();
                 DataRow[] Rows;
                 string Filter;
                 foreach(DataRow dr in  dsReport.Tables[0].Rows)
                 {
-                    // A pair whose rows are already held in dsTemp is skipped. Otherwise dsTemp is
+                    // A pair that has already been printed is skipped. Otherwise dsTemp is
                     // refilled with all rows of that pair.
                     Filter =   "AccID= " + GeneralClass.SwilConvert.ToInt64(dr["AccID"]) + "And FKPartyID=" + GeneralClass.SwilConvert.ToInt64(dr["FKPartyID"]);
                     
                     Rows = dsTemp.Tables[0].Select(Filter);
-                    if (Rows.Length == 0)
+                    if (!PrintedPairs.Contains(Filter))
                     {
+                       PrintedPairs.Add(Filter);
                        dsTemp.Tables[0].Rows.Clear();
                         Rows = dsReport.Tables[0].Select(Filter);
                         foreach (DataRow dr1 in Rows)
