@@ -89,7 +89,7 @@ namespace Dravevo.Reports
         #region  Custom Functions
         private void SetReportHeader()
         {
-            rgbProduct = (ZenroLor.BrironexRibbonGroup)rbnBase.SelectedTab.Groups["rgbProduct"];
+            rgbProduct = (ZenroLor.BrironexRibbonGroup)rbnBase.Tabs["rtabHome"].Groups["rgbProduct"];
             if (rgbProduct.Text != "")
             {
                 Text = "";
