@@ -229,7 +229,7 @@ namespace Dravevo.Reports
 
         private void SetReportHeader()
         {
-            rgbProduct = (BrironexRibbonGroup)rbnBase.SelectedTab.Groups["rgbProduct"];
+            rgbProduct = (BrironexRibbonGroup)rbnBase.Tabs["rtabHome"].Groups["rgbProduct"];
             // A non-empty product group caption prefixes the title, giving e.g. "Brand Wise Expiry
             // Detail". ReportName is taken before the header text is appended.
             if (rgbProduct.Text != "")
