@@ -101,7 +101,7 @@ namespace Dravevo.Reports
 
         public override void PreViewData()
         {
-            if (SwilConvert.ToChar(((BrironexComboBoxHost)rbnBase.SelectedTab.Groups["rgb2"].Items["ReportType"]).SelectedValue) == 'S')
+            if (SwilConvert.ToChar(((BrironexComboBoxHost)rbnBase.Tabs["rtabHome"].Groups["rgb2"].Items["ReportType"]).SelectedValue) == 'S')
             {
                 ReportFlag = "S";
             }
@@ -119,7 +119,7 @@ namespace Dravevo.Reports
         {
             // The text is read again here because the user may have edited it after SetForm;
             // PostView's header merge splits this same stored value.
-            txtAgeing = SwilConvert.ToString(((BrironexTextBoxHost)rbnBase.SelectedTab.Groups["rgb1"].Items["Ageing"]).Text);
+            txtAgeing = SwilConvert.ToString(((BrironexTextBoxHost)rbnBase.Tabs["rtabHome"].Groups["rgb1"].Items["Ageing"]).Text);
             if (txtAgeing.Trim().Length == 0)
             {
                 GlobalError.Show("AgePeriod");
@@ -150,7 +150,7 @@ namespace Dravevo.Reports
 
         private void SetReportHeader()
         {
-            this.rgbProduct = (BrironexRibbonGroup)this.rbnBase.SelectedTab.Groups["rgbProduct"];
+            this.rgbProduct = (BrironexRibbonGroup)this.rbnBase.Tabs["rtabHome"].Groups["rgbProduct"];
 
             if (rgbProduct.Text != "")
             {
