@@ -116,7 +116,7 @@ namespace Dravevo.Reports
         public override void ViewData()
         {
             string strCols = SwilConvert.ToString(((object[])this.ValueArray)[this.ColumnStrPos]);
-            ShowVirtual = ((ZenroLor.BrironexCheckBoxHost)this.rbnBase.SelectedTab.Groups["rgb2"].Items["VirtualProduct"]).Checked;
+            ShowVirtual = ((ZenroLor.BrironexCheckBoxHost)this.rbnBase.Tabs["rtabHome"].Groups["rgb2"].Items["VirtualProduct"]).Checked;
             Dt1 = (ZenroLor.BrironexRibbonDatePicker)this.rbnBase.SelectedTab.Groups["rgb1"].Items["Date"];
             if (ShowVirtual == true)
             {
@@ -309,7 +309,7 @@ namespace Dravevo.Reports
 
         private void SetReportHeader()
         {
-            rgbProduct = (ZenroLor.BrironexRibbonGroup)this.rbnBase.SelectedTab.Groups["rgbProduct"];
+            rgbProduct = (ZenroLor.BrironexRibbonGroup)this.rbnBase.Tabs["rtabHome"].Groups["rgbProduct"];
 
             // With a product grouping chosen the title begins with that group's text; the chosen
             // report type is always shown in brackets.
