@@ -52,7 +52,7 @@ namespace Dravevo.Reports
         #region PreViewView
         public override void PreViewData()
         {
-            if (SwilConvert.ToChar(((BrironexComboBoxHost)rbnBase.SelectedTab.Groups["rgb1"].Items["ReportType"]).SelectedValue) == 'S')
+            if (SwilConvert.ToChar(((BrironexComboBoxHost)rbnBase.Tabs["rtabHome"].Groups["rgb1"].Items["ReportType"]).SelectedValue) == 'S')
             {
                 ReportFlag = "S";
             }
@@ -107,7 +107,7 @@ namespace Dravevo.Reports
         public BrironexRibbonGroup rgbProduct;
         private void SetReportHeader()
         {
-            rgbProduct = ((BrironexRibbonGroup)rbnBase.SelectedTab.Groups["rgbProduct"]);
+            rgbProduct = ((BrironexRibbonGroup)rbnBase.Tabs["rtabHome"].Groups["rgbProduct"]);
             // When a product grouping is selected, its caption goes in front of the title.
             // ReportName does not include the date header; the window title does.
             if (rgbProduct.Text != "")
