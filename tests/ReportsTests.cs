@@ -187,6 +187,21 @@ namespace Tests
                 Assert.Equal("", screen.dtpFromDate.Text);
             });
         }
+
+        /// <summary>
+        /// The price list run from the View tab (Alt+W there) still finds its product group on the
+        /// Home tab and names the report, instead of failing on the selected tab's missing group.
+        /// </summary>
+        [Fact]
+        public void PriceListRunFromTheViewTabFindsItsProductGroup()
+        {
+            Open("Dravevo.Reports.frmPriceList", screen =>
+            {
+                ((C1.Win.C1Ribbon.C1Ribbon)screen.rbnBase).SelectedTab = screen.rtabView;
+                screen.PreViewData();
+                Assert.Equal("Price List", screen.ReportName);
+            });
+        }
     }
 
     /// <summary>
