@@ -202,6 +202,32 @@ namespace Tests
                 Assert.Equal("Price List", screen.ReportName);
             });
         }
+
+        /// <summary>
+        /// The margin report hides a virtual product's row (FKLinkedProdID -1), counted below the
+        /// header row, not the real product row above it.
+        /// </summary>
+        [Fact]
+        public void MarginReportHidesTheVirtualProductRow()
+        {
+            Open("Dravevo.Reports.frmMarginRpt", screen =>
+            {
+                DataSet ds = new DataSet();
+                DataTable t = ds.Tables.Add("Margin");
+                t.Columns.Add("FKLinkedProdID", typeof(long));
+                t.Columns.Add("NameToDisplay", typeof(string));
+                t.Rows.Add(1L, "Soap");
+                t.Rows.Add(2L, "Oil");
+                t.Rows.Add(-1L, "Soap Box");
+                screen.dsReport = ds;
+                screen.fdgRpt.BindData(ds, "Margin");
+                screen.chkShowVirtual.Checked = false;
+                ((Dravevo.Reports.frmMarginRpt)screen).SetVisibleRows();
+                int f = screen.fdgRpt.Rows.Fixed;
+                Assert.True(screen.fdgRpt.Rows[f + 1].Visible);
+                Assert.False(screen.fdgRpt.Rows[f + 2].Visible);
+            });
+        }
     }
 
     /// <summary>
