@@ -168,7 +168,7 @@ namespace Dravevo.Reports
             }
             if (fdgRpt.Cols[fdgRpt.Col].Name.ToString() == "ProdConvOutQty" || fdgRpt.Cols[fdgRpt.Col].Name.ToString() == "ProdConvOutValue")
             {
-                OpenForm("Product Conversion");
+                openFormForOutStockDetail("Product Conversion");
             }
             if (fdgRpt.Cols[fdgRpt.Col].Name.ToString() == "ProdConvInQty" || fdgRpt.Cols[fdgRpt.Col].Name.ToString() == "ProdConvInValue")
             {
