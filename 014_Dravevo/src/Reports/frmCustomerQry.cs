@@ -228,10 +228,10 @@ namespace Dravevo.Reports
             this.ReportbaseSetColumn(dgTransaction);
             this.ReportbaseSetColumn(dgWalkCust);
             this.ReportbaseSetColumn(dgFinancialData);
-            setGridColProperties(dgProd, ReportName);
-            setGridColProperties(dgTransaction, ReportName);
-            setGridColProperties(dgWalkCust, ReportName);
-            setGridColProperties(dgFinancialData, ReportName);
+            setGridColProperties(dgProd, "Customer QueryProduct Detail");
+            setGridColProperties(dgTransaction, "Customer QueryTransaction Detail");
+            setGridColProperties(dgWalkCust, "Customer QueryCustomer Detail");
+            setGridColProperties(dgFinancialData, "Customer QueryLedger Detail");
             SetColumnsAlignment(dgProd);
             SetColumnsAlignment(dgTransaction);
             SetColumnsAlignment(dgFinancialData);
