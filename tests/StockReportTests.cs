@@ -126,6 +126,33 @@ namespace Dravevo.Tests
         }
 
         [Fact]
+        public void The_stock_detail_counts_each_bundle_from_its_own_components()
+        {
+            string bundles = null;
+            Shop(main =>
+            {
+                // Bundle 901 is one Sugar (3 in stock), bundle 902 one Coffee (10): the second is built 10 times, not 3.
+                GlobalConnection.ExecuteSQLQuery("INSERT INTO tblVirtualItem_Mas (VFKProdID, AFKProdID, Qty, QtyUnit) VALUES (901, 3, 1, N'1')");
+                GlobalConnection.ExecuteSQLQuery("INSERT INTO tblVirtualItem_Mas (VFKProdID, AFKProdID, Qty, QtyUnit) VALUES (902, 2, 1, N'1')");
+                var t = new DataTable("Table");
+                foreach (var c in "PKProdID StockUnit1 Stock ProdProdConv1 SellLoose ProdIsVirtual".Split(' '))
+                    t.Columns.Add(c, c == "PKProdID" ? typeof(long) : c.StartsWith("S") && c != "SellLoose" ? typeof(decimal) : c == "ProdProdConv1" ? typeof(decimal) : typeof(bool));
+                t.Rows.Add(3L, 3m, 3m, 1m, false, false); t.Rows.Add(2L, 10m, 10m, 1m, false, false);
+                t.Rows.Add(901L, 0m, 0m, 1m, false, true); t.Rows.Add(902L, 0m, 0m, 1m, false, true);
+                using (var f = new Reports.frmStockDetail())
+                {
+                    f.Show();
+                    f.dsReport = new DataSet(); f.dsReport.Tables.Add(t);
+                    f.fdgRpt.DataSource = t;
+                    typeof(Reports.frmStockDetail).GetField("ShowVirtual", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(f, true);
+                    f.SetVisibleRows();
+                }
+                bundles = Rows(t, r => r["PKProdID"] + " " + N(r["Stock"]));
+            });
+            Assert.Equal("3 0; 2 0; 901 3; 902 10", bundles);
+        }
+
+        [Fact]
         public void The_reorder_reports_order_up_to_the_maximum_what_is_at_or_below_its_minimum_and_keep_each_run()
         {
             string reorder = null, red = null, run = null, kept = null;
