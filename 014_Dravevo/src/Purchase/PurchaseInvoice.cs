@@ -204,13 +204,14 @@ namespace Dravevo.Purchase
             DataRow[] drRights = SystemClass.General.gbldsRights.Tables[0].Select("FKFormID=" +
                 GeneralClass.SwilConvert.ToInt32(SystemClass.General.Transactions.Sales_Rate_Calc_Rep));
             // The dialog opens only when that form is not set to no access and the grid row index
-            // falls within the detail table's rows.
+            // falls within the rows of the list the grid is bound to.
             if (!GeneralClass.SwilConvert.ToBoolean(drRights[0]["RightNoAccess"]) && dsPurInv != null
-                && dsPurInv.Tables.Count > 0 && dsPurInv.Tables[1].Rows.Count > ucDetail.dgInvDtl.Row
-                && dsPurInv.Tables[1].Rows.Count > 0)
+                && dsPurInv.Tables.Count > 0 && dsPurInv.Tables[1].Rows.Count > 0
+                && ((CurrencyManager)ucDetail.dgInvDtl.BindingContext[ucDetail.dgInvDtl.DataSource, ucDetail.dgInvDtl.DataMember]).List.Count > ucDetail.dgInvDtl.Row)
             {
-                // The grid row index is used directly as the row index in Tables[1].
-                DataRow dr = dsPurInv.Tables[1].Rows[ucDetail.dgInvDtl.Row];
+                // The grid row index is used as the index into that list, so the row follows the
+                // order the grid shows.
+                DataRow dr = ((DataRowView)((CurrencyManager)ucDetail.dgInvDtl.BindingContext[ucDetail.dgInvDtl.DataSource, ucDetail.dgInvDtl.DataMember]).List[ucDetail.dgInvDtl.Row]).Row;
                 
                 frmSalesRateCalc objPrice = new frmSalesRateCalc(GeneralClass.SwilConvert.ToInt64(dr["FKSeriesID"]),
                     GeneralClass.SwilConvert.ToInt64(dr["ID"]), GeneralClass.SwilConvert.ToInt64(dr["SrNo"]), dsPurInv);
