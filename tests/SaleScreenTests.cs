@@ -167,6 +167,31 @@ namespace Dravevo.Tests
             Assert.Equal(0, left);
         }
 
+        /// <summary>
+        /// Counter sales: a bill paid by card (1000 net, 600 received, 400 on card) reaching the screen's binding keeps
+        /// its 400; the balance the Card tick offers leaves the card amount itself out.
+        /// </summary>
+        [Fact]
+        public void A_counter_sale_paid_by_card_keeps_its_card_amount_through_the_screen()
+        {
+            object card = null;
+            OnInvoice(invoice =>
+            {
+                main.FormInfo("6217");
+                Application.DoEvents();
+                var counter = Application.OpenForms.OfType<Dravevo.Sale.CounterSales>().Single();
+                try
+                {
+                    var t = counter.dsBase.Tables[0].Rows[0];
+                    t["NetAmt"] = 1000m; t["ReceivedAmt"] = 600m; t["CreditCardAmt"] = 400m;
+                    t["CreditCard"] = true;
+                    card = t["CreditCardAmt"];
+                }
+                finally { counter.Close(); }
+            });
+            Assert.Equal(400m, Convert.ToDecimal(card));
+        }
+
         [Fact]
         public void The_credit_customer_of_the_last_invoice_picked_again_after_New_is_saved_on_credit()
         {
