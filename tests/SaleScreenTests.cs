@@ -192,6 +192,32 @@ namespace Dravevo.Tests
             Assert.Equal(400m, Convert.ToDecimal(card));
         }
 
+        /// <summary>
+        /// The retail invoice: a tap on the product of a line that already holds 5 (a saved invoice read, its tap counts
+        /// cleared) makes it 6.
+        /// </summary>
+        [Fact]
+        public void A_retail_tap_on_a_product_whose_line_holds_five_makes_it_six()
+        {
+            object qty = null;
+            OnInvoice(invoice =>
+            {
+                using (var retail = new Dravevo.Sale.frmSalesInvoiceRetail(383))
+                {
+                    retail.Show(); Application.DoEvents();
+                    var line = ((VelveMex.DataSets.dsPurchase)retail.dsBase).Detail.GetNewRow();
+                    line.SrNo = 1; line.FKProdID = 1; line.Qty = 5;
+                    ((VelveMex.DataSets.dsPurchase)retail.dsBase).Detail.AddRow(line);
+                    var grid = PayrollScreenTests.Field<C1.Win.C1TrueDBGrid.C1TrueDBGrid>(retail, "dgRtlSalesInvCatg");
+                    int col = Enumerable.Range(0, grid.Columns.Count).First(i => grid.Columns[i].DataField.EndsWith("Product") && Convert.ToInt64(grid.Columns[i + 2].CellValue(0)) == 1);
+                    typeof(Dravevo.Sale.frmSalesInvoiceRetail).GetMethod("dgRtlSalesInvCatg_ButtonClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(retail, new object[] { grid, new C1.Win.C1TrueDBGrid.ColEventArgs(col, grid.Splits[0].DisplayColumns[col]) });
+                    qty = line["Qty"];
+                }
+            });
+            Assert.Equal(6m, Convert.ToDecimal(qty));
+        }
+
         [Fact]
         public void The_credit_customer_of_the_last_invoice_picked_again_after_New_is_saved_on_credit()
         {
