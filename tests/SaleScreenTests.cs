@@ -326,6 +326,22 @@ namespace Dravevo.Tests
             Assert.Null(moved);
         }
 
+        /// <summary>Escape in a line's Color cell, whose drop-down comes only with its button (ucDetail), is no fault.</summary>
+        [Fact]
+        public void Escape_in_the_color_cell_before_its_drop_down_is_no_fault()
+        {
+            Exception thrown = null;
+            OnInvoice(invoice =>
+            {
+                var grid = (DataGridView)invoice.ucDetail.dgInvDtl;
+                grid.Focus();
+                grid.CurrentCell = grid[grid.Columns.Cast<DataGridViewColumn>().First(x => x.DataPropertyName == "Color").Index, 0];
+                try { typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new KeyEventArgs(Keys.Escape) }); }
+                catch (TargetInvocationException ex) { thrown = ex.InnerException; }
+            });
+            Assert.Null(thrown);
+        }
+
         [Fact]
         public void A_save_with_no_customer_is_refused_with_its_messages_whole()
         {
