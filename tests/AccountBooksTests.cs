@@ -379,6 +379,51 @@ namespace Dravevo.Tests
             Assert.Equal(before, cash());
         }
 
+        /// <summary>
+        /// A receipt's line (node 328) typed over what the receipt has left: 1000 in cash, the invoice picked in the line takes its
+        /// due, and 2000 typed over that is refused with its message. Nothing saved; Uma's credit sale deleted after.
+        /// </summary>
+        [Fact]
+        public void A_receipt_line_typed_over_the_receipts_balance_is_refused()
+        {
+            Open();
+            string shown = "";
+            object typed = null;
+            string errors = DeployDatabaseTests.ErrorsLogged(() =>
+            {
+                var customers = new wsTrekkerWinServices.wsCustomerService();
+                long uma = Save(customers, customers.dsParty, "Customer", "Uma Stores", "Party", "Uma Stores", "Status", 'A');
+                customers.wsGetUniqueData(uma); customers.wsValidData(); customers.wsSaveData();
+                customers.wsGetUniqueData(uma);
+                long sale = Sale(shop.SaleSeries, 2, false, uma, customers.dsParty.Transaction[0].FKPostingID);
+                var f = OpenNode<Dravevo.Base.frmBaseTransaction>("328");
+                f.ucHeader.cboParty.Focus();
+                f.ucHeader.cboParty.SelectedValue = uma;
+                var box = ((Dravevo.User_Controls.ucReceipt)f.ucHeader).ucPaymentMode.txtCashAmt;
+                box.Focus();
+                box.Text = "1000";
+                var grid = ((Dravevo.User_Controls.ucReceiptDetail)f.ucDetail).dgInvDtl;
+                grid.Focus();
+                grid.CurrentCell = grid.Rows[0].Cells[grid.Columns.IndexOf("SeriesNo")];
+                grid.BeginEdit(true);
+                Application.DoEvents();
+                KeyDown.Invoke(typeof(Dravevo.User_Controls.ucReceiptDetail).GetField("ddInvoiceNo", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f.ucDetail), new object[] { new KeyEventArgs(Keys.Enter) });
+                Application.DoEvents();
+                grid.CurrentCell = grid.Rows[0].Cells[grid.Columns.IndexOf("PayRcptAmt")];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "2000";
+                grid.NotifyCurrentCellDirty(true);
+                grid.EndEdit();
+                typed = f.dsBase.Tables["Detail"].Rows[0]["PayRcptAmt"];
+                grid.CancelEdit();
+                f.Close();
+                new wsTrekkerWinServices.wsSalesInvoice().wsDeleteData(shop.SaleSeries, sale, "SINV");
+            }, d => shown += d.Text + ":" + d.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(d) + "; ");
+            Assert.True(errors == "", errors);
+            Assert.Contains("Payment: Amount Cannot Be More Than The Balance Amount", shown);
+            Assert.NotEqual(2000m, Convert.ToDecimal(typed));
+        }
+
         /// <summary>The deployed Cash, picked in the ledger accounts' list (node 143), opens in its entry form (Form View) with no message.</summary>
         [Fact]
         public void The_deployed_Cash_opens_in_the_ledger_account_form_from_its_list()
