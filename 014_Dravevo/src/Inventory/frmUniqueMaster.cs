@@ -356,15 +356,15 @@ namespace Dravevo.Inventory
                     _dr["Sold"] = true;
                 }
                 dgUniqueID.Splits[0].DisplayColumns["Sold"].Locked = true;
-                if (dtUnique.Columns.Contains(Prompt1))
+                if (dtUnique.Columns.Contains("PromptVal1"))
                 {
                     dgUniqueID.Splits[0].DisplayColumns["PromptVal1"].Locked = true;
                 }
-                if (dtUnique.Columns.Contains(Prompt2))
+                if (dtUnique.Columns.Contains("PromptVal2"))
                 {
                     dgUniqueID.Splits[0].DisplayColumns["PromptVal2"].Locked = true;
                 }
-                if (dtUnique.Columns.Contains(Prompt3))
+                if (dtUnique.Columns.Contains("PromptVal3"))
                 {
                     dgUniqueID.Splits[0].DisplayColumns["PromptVal3"].Locked = true;
                 }
@@ -489,15 +489,15 @@ namespace Dravevo.Inventory
                 // On other returns the IDs and prompt values are locked. Only the Sold tick can
                 // change, and every row stays visible.
                 dgUniqueID.Splits[0].DisplayColumns["UniqueID"].Locked = true;
-                if (dtUnique.Columns.Contains(Prompt1))
+                if (dtUnique.Columns.Contains("PromptVal1"))
                 {
                     dgUniqueID.Splits[0].DisplayColumns["PromptVal1"].Locked = true;
                 }
-                if (dtUnique.Columns.Contains(Prompt2))
+                if (dtUnique.Columns.Contains("PromptVal2"))
                 {
                     dgUniqueID.Splits[0].DisplayColumns["PromptVal2"].Locked = true;
                 }
-                if (dtUnique.Columns.Contains(Prompt3))
+                if (dtUnique.Columns.Contains("PromptVal3"))
                 {
                     dgUniqueID.Splits[0].DisplayColumns["PromptVal3"].Locked = true;
                 }
