@@ -341,9 +341,9 @@ namespace Dravevo.User_Controls
         {
             if (e.LastRow != dgPriceList.Row)
             {
-                // This assumes Row points at an existing row; with a product chosen, the batch and
-                // colour columns follow the product's IsBatchApplied and IsColorApplied flags.
-                if (dsParty.PriceList[dgPriceList.Row].FKProdID > 0)
+                // On an existing row with a product chosen, the batch and colour columns follow the
+                // product's IsBatchApplied and IsColorApplied flags; the add-new row has none.
+                if (dsParty.PriceList.Count > dgPriceList.Row && dsParty.PriceList[dgPriceList.Row].FKProdID > 0)
                 {
                     SetEditControls();
                 }
