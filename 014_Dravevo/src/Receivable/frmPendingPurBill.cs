@@ -68,7 +68,9 @@ namespace Dravevo.Receivable
         private bool dgBills_DeleteCheck(object sender, C1.Win.C1TrueDBGrid.CancelEventArgs e)
         {
             string strCheckResult = "";
-            strCheckResult = ((wsPendingPurBill)objwsBase).wsCheckDtlReferences(dsPendingBills.PendingBills[dgBills.Row].FKInvSrID, dsPendingBills.PendingBills[dgBills.Row].PKID);
+            System.Data.DataRow drBill = ((System.Data.DataRowView)((CurrencyManager)dgBills.BindingContext[dgBills.DataSource, dgBills.DataMember]).List[dgBills.Row]).Row;
+            int nIndex = dsPendingBills.PendingBills.Rows.IndexOf(drBill);
+            strCheckResult = ((wsPendingPurBill)objwsBase).wsCheckDtlReferences(dsPendingBills.PendingBills[nIndex].FKInvSrID, dsPendingBills.PendingBills[nIndex].PKID);
             if (strCheckResult != "")
             {
                 SystemClass.GlobalError.Show("Reference", strCheckResult, "Delete Check", MessageBoxButtons.OK);
