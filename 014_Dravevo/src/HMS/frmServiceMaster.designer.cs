@@ -248,6 +248,20 @@ namespace Dravevo.HMS
                 this.chkAllowRateHike.Checked = false;
                 this.chkNonOPDChargeHike.Checked = false;
               }
+            else
+            {
+                // The boxes are refilled from this record's remarks, which SetForm reads only
+                // after ReadData.
+                this.chkOPD.Checked = false;
+                this.chkIPD.Checked = false;
+                this.chkNonOPD.Checked = false;
+                this.chkDiscontinue.Checked = false;
+                this.chkAllowDrShare.Checked = false;
+                this.chkAllowRateHike.Checked = false;
+                this.chkNonOPDChargeHike.Checked = false;
+                ReadRemarks();
+                GetRemarksColumn();
+            }
         }
 
         public override void FillDataTable()
