@@ -179,5 +179,28 @@ namespace Tests
             Assert.Equal(1, list.Tables[0].Rows.Count);
             Assert.Equal("Soap", list.Tables[0].Rows[0]["Product"]);
         }
+
+        [Fact]
+        public void BarcodeLabels_ALineAfterOneWithoutAProductStillGetsItsOwnProduct()
+        {
+            DataTable prods = new DataTable("Product");
+            foreach (string c in new[] { "Product", "Brand", "Strength", "NameToDisplay", "NameToPrint", "Alias", "Category", "ShelfID", "GroupName" })
+                prods.Columns.Add(c, typeof(string));
+            prods.Columns.Add("PKProdID", typeof(long));
+            prods.Columns.Add("SellLoose", typeof(bool));
+            prods.Columns.Add("IsBarCodeApplied", typeof(bool));
+            prods.Rows.Add("Soap", "", "", "Soap", "Soap", "SP", "", "", "", 11L, false, true);
+            prods.Rows.Add("Oil", "", "", "Oil", "Oil", "OL", "", "", "", 12L, false, true);
+            DataTable labels = new DataTable("Detail");
+            labels.Columns.Add("FKProdID", typeof(long));
+            labels.Columns.Add("LotCurQty", typeof(int));
+            labels.Rows.Add(0L, 1);
+            labels.Rows.Add(12L, 4);
+
+            UIGeneral.SetBarCodeTable(labels, prods);
+
+            Assert.Equal("Oil", labels.Rows[1]["NameToDisplay"]);
+            Assert.Equal(12L, labels.Rows[1]["FKProdID"]);
+        }
     }
 }
