@@ -61,9 +61,9 @@ namespace Dravevo.Payroll
                     else if (str != "--New--")
                     {
                         SystemClass.GlobalError.Show("NtValEmp", "Warning", MessageBoxButtons.OK);
-                        // Only the name is cleared here; FKEmpID keeps whatever value it had
-                        // before.
+                        // The name is cleared and FKEmpID is reset to 0.
                         row.Employee = "";
+                        row.FKEmpID = 0L;
                     }
                 }
                 else
