@@ -184,6 +184,7 @@ namespace Dravevo.CommonUI
                         {
                             GlobalError.Show("NtValEmp", "Warning", MessageBoxButtons.OK);
                             drUser.Employee = "";
+                            drUser.FKEmpID = 0;
                             
                             
                         }
