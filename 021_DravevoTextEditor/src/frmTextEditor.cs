@@ -25,6 +25,7 @@ namespace Dravevo.TextEditor
         {
             InitializeComponent();
             this.Text = "Text Editor";
+            CreateControls();
             dsParameter = new DataSet();
             textEditor1.KeyDown += new KeyEventHandler(this.textEditor1_KeyDown);
         }
