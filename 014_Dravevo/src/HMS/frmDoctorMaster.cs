@@ -203,19 +203,17 @@ namespace Dravevo.HMS
         {
             base.ReadData(nMode);
 
-            // On clear, the default is In Service with no availability flags and no department,
-            // designation or qualification; 0 means nothing is selected.
-            if (nMode == SystemClass.General.FormMode.ClearEnvt)
-            {
-                optInService.Checked = true;
-                chkVisitingDr.Checked = false;
-                chkAllowShare.Checked = false;
-                chkIPD.Checked = false;
-                chkOPD.Checked = false;
-                cboDept.SelectedValue = 0;
-                cboDesignation.SelectedValue = 0;
-                cboQualification.SelectedValue = 0;
-            }
+            // The default is In Service with no availability flags and no department,
+            // designation or qualification; 0 means nothing is selected. A saved record's
+            // remarks are applied over it below.
+            optInService.Checked = true;
+            chkVisitingDr.Checked = false;
+            chkAllowShare.Checked = false;
+            chkIPD.Checked = false;
+            chkOPD.Checked = false;
+            cboDept.SelectedValue = 0;
+            cboDesignation.SelectedValue = 0;
+            cboQualification.SelectedValue = 0;
             // Runs in every mode, so the date shows blank unless GetRemarksColumn below restores it
             // from the saved record's remarks text.
             dtpValidTill.Value = DBNull.Value;
