@@ -238,27 +238,17 @@ namespace Dravevo.HMS
             SetServiceCatgTaxValues();
             FillUnit();
 
-            if (nMode == General.FormMode.Add)
+            // The boxes are cleared in every mode; an opened record's are refilled from its
+            // remarks, which SetForm reads only after ReadData.
+            this.chkOPD.Checked = false;
+            this.chkIPD.Checked = false;
+            this.chkNonOPD.Checked = false;
+            this.chkDiscontinue.Checked = false;
+            this.chkAllowDrShare.Checked = false;
+            this.chkAllowRateHike.Checked = false;
+            this.chkNonOPDChargeHike.Checked = false;
+            if (nMode != General.FormMode.Add)
             {
-                this.chkOPD.Checked = false;
-                this.chkIPD.Checked = false;
-                this.chkNonOPD.Checked = false;
-                this.chkDiscontinue.Checked = false;
-                this.chkAllowDrShare.Checked = false;
-                this.chkAllowRateHike.Checked = false;
-                this.chkNonOPDChargeHike.Checked = false;
-              }
-            else
-            {
-                // The boxes are refilled from this record's remarks, which SetForm reads only
-                // after ReadData.
-                this.chkOPD.Checked = false;
-                this.chkIPD.Checked = false;
-                this.chkNonOPD.Checked = false;
-                this.chkDiscontinue.Checked = false;
-                this.chkAllowDrShare.Checked = false;
-                this.chkAllowRateHike.Checked = false;
-                this.chkNonOPDChargeHike.Checked = false;
                 ReadRemarks();
                 GetRemarksColumn();
             }
