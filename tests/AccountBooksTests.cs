@@ -28,6 +28,19 @@ namespace Dravevo.Tests
         public sealed class Closer : IDisposable { public void Dispose() { if (shop != null) shop.Main.Dispose(); shop = null; } }
 
         static readonly MethodInfo KeyDown = typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic);
+        // A receipt line's first row picks the party's invoice from its drop-down (Enter), as the user does.
+        static ZenroLor.BrironexTrueDbGridNew PickInvoice(Dravevo.Base.frmBaseTransaction f)
+        {
+            var grid = ((Dravevo.User_Controls.ucReceiptDetail)f.ucDetail).dgInvDtl;
+            grid.Focus();
+            grid.CurrentCell = grid.Rows[0].Cells[grid.Columns.IndexOf("SeriesNo")];
+            grid.BeginEdit(true);
+            Application.DoEvents();
+            KeyDown.Invoke(typeof(Dravevo.User_Controls.ucReceiptDetail).GetField("ddInvoiceNo", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f.ucDetail), new object[] { new KeyEventArgs(Keys.Enter) });
+            Application.DoEvents();
+            return grid;
+        }
+
         // A key the grid's editing box passes up to the grid, as Tab.
         static readonly MethodInfo DialogKey = typeof(DataGridView).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic);
 
@@ -402,13 +415,7 @@ namespace Dravevo.Tests
                 var box = ((Dravevo.User_Controls.ucReceipt)f.ucHeader).ucPaymentMode.txtCashAmt;
                 box.Focus();
                 box.Text = "1000";
-                var grid = ((Dravevo.User_Controls.ucReceiptDetail)f.ucDetail).dgInvDtl;
-                grid.Focus();
-                grid.CurrentCell = grid.Rows[0].Cells[grid.Columns.IndexOf("SeriesNo")];
-                grid.BeginEdit(true);
-                Application.DoEvents();
-                KeyDown.Invoke(typeof(Dravevo.User_Controls.ucReceiptDetail).GetField("ddInvoiceNo", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f.ucDetail), new object[] { new KeyEventArgs(Keys.Enter) });
-                Application.DoEvents();
+                var grid = PickInvoice(f);
                 grid.CurrentCell = grid.Rows[0].Cells[grid.Columns.IndexOf("PayRcptAmt")];
                 grid.BeginEdit(true);
                 grid.EditingControl.Text = "2000";
@@ -474,13 +481,7 @@ namespace Dravevo.Tests
                 box.Text = cash.ToString();
                 if (line)
                 {
-                    var grid = ((Dravevo.User_Controls.ucReceiptDetail)f.ucDetail).dgInvDtl;
-                    grid.Focus();
-                    grid.CurrentCell = grid.Rows[0].Cells[grid.Columns.IndexOf("SeriesNo")];
-                    grid.BeginEdit(true);
-                    Application.DoEvents();
-                    KeyDown.Invoke(typeof(Dravevo.User_Controls.ucReceiptDetail).GetField("ddInvoiceNo", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f.ucDetail), new object[] { new KeyEventArgs(Keys.Enter) });
-                    Application.DoEvents();
+                    PickInvoice(f);
                 }
                 f.SetKeyDown(Keys.Alt | Keys.S);
                 f.Close();
