@@ -145,6 +145,7 @@ namespace Dravevo.Utilities
                     }
                     else
                     {
+                        IsAddNew = false;
                         SystemClass.GlobalError.Show("FrmtImpNtPoss");
                     }
                 }
