@@ -66,9 +66,9 @@ namespace Dravevo.Utilities
                             {
                                 for(int iRow=0;iRow<dsExport.Tables[0].Rows.Count;iRow++)
                                 {
-                                    // The whole dataset is written and its status updated on each
-                                    // unexported row, so a branch with several unexported rows
-                                    // gets several files holding the same rows.
+                                    // The whole dataset is written and its status updated on the
+                                    // first unexported row, after which the loop ends, so a branch
+                                    // gets one file holding its rows.
                                     if (SwilConvert.ToBoolean(dsExport.Tables[0].Rows[iRow]["Status"]) == false)
                                     {
                                         dlgSave.Filter = "XML Files (*.xml)|*.xml";
@@ -133,14 +133,13 @@ namespace Dravevo.Utilities
                                                 }
                                             }
                                         }
+                                        break;
                                     }
                                     else
                                     {                                                                               
                                         strMessage = strMessage + "Already Exported File Check It At \n " + dsBranch.Tables[0].Rows[iLoopCount]["EDILoc1"].ToString() +" Or\n "+  dsBranch.Tables[0].Rows[iLoopCount]["EDILoc2"].ToString() + "\n";  
-                                        // Skips the row after the one with Status true as well as
-                                        // this one, so a row right after an exported row is not
-                                        // checked or written by its own iteration.
-                                        iRow++;
+                                        // Skips only this row; the next row is still checked by
+                                        // its own iteration.
                                         continue;
                                     }
                                 }
