@@ -101,12 +101,18 @@ namespace Dravevo.Utilities
             this.dgFeedBackList.Splits[0].DisplayColumns["UserFeedbck"].Width = 200;
             this.dgFeedBackList.Splits[0].DisplayColumns["UserFeedbck"].DataColumn.Caption = "User Feedback";
             this.dgFeedBackList.Splits[0].DisplayColumns["UserFeedbck"].Locked = true;
-            this.dgFeedBackList.Splits[0].DisplayColumns["UserName"].Width = 100;
-            this.dgFeedBackList.Splits[0].DisplayColumns["UserName"].DataColumn.Caption = "User Name";
-            this.dgFeedBackList.Splits[0].DisplayColumns["UserName"].Locked = true;
-            this.dgFeedBackList.Splits[0].DisplayColumns["UserModDate"].Width = 100;
-            this.dgFeedBackList.Splits[0].DisplayColumns["UserModDate"].DataColumn.Caption = "Modified Date";
-            this.dgFeedBackList.Splits[0].DisplayColumns["UserModDate"].Locked = true;
+            if (dsFeedBackListTemp.Tables[0].Columns.Contains("UserName"))
+            {
+                this.dgFeedBackList.Splits[0].DisplayColumns["UserName"].Width = 100;
+                this.dgFeedBackList.Splits[0].DisplayColumns["UserName"].DataColumn.Caption = "User Name";
+                this.dgFeedBackList.Splits[0].DisplayColumns["UserName"].Locked = true;
+            }
+            if (dsFeedBackListTemp.Tables[0].Columns.Contains("UserModDate"))
+            {
+                this.dgFeedBackList.Splits[0].DisplayColumns["UserModDate"].Width = 100;
+                this.dgFeedBackList.Splits[0].DisplayColumns["UserModDate"].DataColumn.Caption = "Modified Date";
+                this.dgFeedBackList.Splits[0].DisplayColumns["UserModDate"].Locked = true;
+            }
         }
 
         private void dgFeedBackList_DoubleClick(object sender, EventArgs e)
