@@ -39,9 +39,9 @@ namespace Dravevo.Utilities
             this.UserID = GeneralClass.SwilConvert.ToInt64(dgLocationList.Columns["FKDefaultUserID"].Value);
 
             // Leaves the active connection unchanged when the row has no database name; the form
-            // still closes. Row indexes the bound table directly, so this relies on the grid
-            // showing rows in table order.
-            if (dsLocation.Tables[0].Rows[dgLocationList.Row]["DataBaseName"].ToString() != "")
+            // still closes. The value is read from the grid's current row, so any sort or
+            // grouping is respected.
+            if (strDataBaseName != "")
             {
                 SystemClass.General.gblstrServerName = strServerName;
                 // An empty server or database name falls back to the local default rather than
@@ -68,16 +68,16 @@ namespace Dravevo.Utilities
         {
             // No database name means the default database is restored (false); otherwise the
             // globals are switched first so the restore targets this location.
-            if (dsLocation.Tables[0].Rows[dgLocationList.Row]["DataBaseName"].ToString() == "")
+            if (dgLocationList.Columns["DataBaseName"].Value.ToString() == "")
             {
                 objwsGeneral.wsRestoreDb(false);
             }
             else
             {
-                SystemClass.General.gblstrDBName = dsLocation.Tables[0].Rows[dgLocationList.Row]["DataBaseName"].ToString();
-                SystemClass.General.gblstrServerName = dsLocation.Tables[0].Rows[dgLocationList.Row]["ServerName"].ToString();
-                SystemClass.General.gblstrUID = dsLocation.Tables[0].Rows[dgLocationList.Row]["ServerUser"].ToString();
-                SystemClass.General.gblstrPassword = dsLocation.Tables[0].Rows[dgLocationList.Row]["Password"].ToString();
+                SystemClass.General.gblstrDBName = dgLocationList.Columns["DataBaseName"].Value.ToString();
+                SystemClass.General.gblstrServerName = dgLocationList.Columns["ServerName"].Value.ToString();
+                SystemClass.General.gblstrUID = dgLocationList.Columns["ServerUser"].Value.ToString();
+                SystemClass.General.gblstrPassword = dgLocationList.Columns["Password"].Value.ToString();
                 objwsGeneral.wsRestoreDb(true);
             }
         }
