@@ -2226,7 +2226,10 @@ namespace Dravevo.Utilities
             string[] strScheduleType5 = new String[] { "R;Reminder" };
             string[] strScheduleFor = new String[] { "A;Anniversary", "B;Birthday", "M;Message", "R;Report", "T;Transaction", "F;UserDefine Form" };
 
-            this.cboScheduleFor.AddItemArray(strScheduleFor);
+            // The Schedule For list is the same every time, so it is filled only once. Clearing it
+            // would lose the selection and, through the binding, the row's TranFlag.
+            if (this.cboScheduleFor.ListCount == 0)
+                this.cboScheduleFor.AddItemArray(strScheduleFor);
             this.cboScheduleFor.ValueMember = this.cboScheduleFor.Splits[0].DisplayColumns[0].Name;
             this.cboScheduleFor.DisplayMember = this.cboScheduleFor.Splits[0].DisplayColumns[1].Name;
             this.cboScheduleFor.Splits[0].DisplayColumns[0].Visible = false;
