@@ -489,14 +489,14 @@ namespace Dravevo.Utilities
             if (body.Contains("<html"))
             {
                 strOptions = body.Substring(body.IndexOf("<html"), body.IndexOf("</html") - body.IndexOf("<html") + 7);
-                strOptions = strOptions.Replace("=", "").Replace("\n", "").Replace("\r", "");
+                strOptions = strOptions.Replace("\n", "").Replace("\r", "");
             }
             else if (body.ToLower().Contains("content-type: text/html;"))
             {
-                strOptions = body.Substring(body.IndexOf("Content-Type: text/html;"));
+                strOptions = body.Substring(body.IndexOf("Content-Type: text/html;", StringComparison.OrdinalIgnoreCase)).Replace("\r\n", "\n");
                 strOptions = strOptions.Substring(strOptions.IndexOf("\n\n"), strOptions.IndexOf("\n\n--") - strOptions.IndexOf("\n\n") + 2);
                 strOptions = "<html><body>" + strOptions + "</body></html>";
-                strOptions = strOptions.Replace("=", "").Replace("\n", "").Replace("\r", "");
+                strOptions = strOptions.Replace("\n", "").Replace("\r", "");
             }
             
             if (!(System.IO.Directory.Exists(SystemClass.General.gblstrExecutableDir + "\\SWILTemp")))
@@ -671,7 +671,10 @@ namespace Dravevo.Utilities
                         if (Convert.ToString(dgMails.Rows[dgMails.Row]["AttachmentName"]) == "Download All")
                         {
                             FolderBrowserDialogSave = new FolderBrowserDialog();
-                            FolderBrowserDialogSave.ShowDialog();
+                            if (FolderBrowserDialogSave.ShowDialog() != DialogResult.OK)
+                            {
+                                return;
+                            }
                         }
                         rbtnDownload.Enabled = false;
                         bgwDownload.RunWorkerAsync();
@@ -836,13 +839,10 @@ namespace Dravevo.Utilities
             }
             catch
             {
-                MailClient = new TcpClient(CopyHostname, 110);
-                MailClient.ReceiveTimeout = TimeOut;
-                MailClient.SendTimeout = TimeOut;
-
-                NetworkStream = MailClient.GetStream();
-                StreamReader = new StreamReader(NetworkStream);
-                StreamWriter = new StreamWriter(NetworkStream);
+                MailClient.Close();
+                SystemClass.GlobalError.Show("HostNameInCorr", "Invalid", MessageBoxButtons.OK);
+                this.Recog = "Error";
+                return;
             }
             Response = StreamReader.ReadLine();
             StreamWriter.WriteLine("User " + CopyUsername);
@@ -963,6 +963,7 @@ namespace Dravevo.Utilities
 
         private string ExtractFrom(string From)
         {
+            From = From.Substring(5);
             if (From.Contains("?") && From.Contains("=?") && From.Contains("?="))
             {
                 string[] s = From.Split('?');
@@ -988,7 +989,6 @@ namespace Dravevo.Utilities
                 }
                 From = From.Replace("=\"", "");
             }
-            From = From.Substring(5);
             return From;
         }
 
@@ -1297,32 +1297,37 @@ namespace Dravevo.Utilities
                         while (System.IO.File.Exists(Filepath))
                         {
                             string[] s1 = (AttachmentFile).Split('.');
-                            Filepath = SystemClass.General.gblstrExecutableDir + "\\SWILTemp\\" + s1[0] + i + "." + s1[1];
+                            Filepath = SystemClass.General.gblstrExecutableDir + "\\SWILTemp\\" + Path.GetFileNameWithoutExtension(AttachmentFile) + i + Path.GetExtension(AttachmentFile);
                             i++;
                         }
                         OutStream = File.OpenWrite(Filepath);
                         MemoryStream.WriteTo(OutStream);
+                        MemoryStream.Close();
+                        OutStream.Flush();
+                        OutStream.Close();
+                        System.Diagnostics.Process pr = new System.Diagnostics.Process();
+                        pr.StartInfo.FileName = Filepath;
+                        pr.Start();
                     }
-                    catch { }
-                    MemoryStream.Close();
-                    OutStream.Flush();
-                    OutStream.Close();
-                    System.Diagnostics.Process pr = new System.Diagnostics.Process();
-                    pr.StartInfo.FileName = Filepath;
-                    pr.Start();
+                    catch (Exception Ex)
+                    {
+                        SystemClass.GlobalError.Show(Ex.Message, "Exception");
+                    }
                 }
                 else if (frmselect.select == "Save")
                 {
                     SaveFileDialogSave.FileName = SwilConvert.ToString(dgMails.Rows[dgMails.Row]["AttachmentName"]);
                     AttachmentName = SwilConvert.ToString(dgMails.Rows[dgMails.Row]["AttachmentName"]).Substring(SwilConvert.ToString(dgMails.Rows[dgMails.Row]["AttachmentName"]).IndexOf("."));
                     SaveFileDialogSave.Filter = String.Format("(*{0})|*{0}|All files (*.*)|*.*", AttachmentName);
-                    SaveFileDialogSave.ShowDialog();
                     SaveFileDialogSave.OverwritePrompt = true;
-                    OutStream = File.OpenWrite(SaveFileDialogSave.FileName);
-                    MemoryStream.WriteTo(OutStream);
-                    MemoryStream.Close();
-                    OutStream.Flush();
-                    OutStream.Close();
+                    if (SaveFileDialogSave.ShowDialog() == DialogResult.OK)
+                    {
+                        OutStream = File.Create(SaveFileDialogSave.FileName);
+                        MemoryStream.WriteTo(OutStream);
+                        MemoryStream.Close();
+                        OutStream.Flush();
+                        OutStream.Close();
+                    }
                 }
             }
             rbtnDownload.Enabled = true;
