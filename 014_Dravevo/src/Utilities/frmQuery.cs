@@ -94,6 +94,7 @@ namespace Dravevo.Utilities
             strFilterAcc = AccFilter;
 
             VelveMex.DataSets.dsDynamicFrm dsForm;
+            this.Tag = FormID;
             wsTrekkerWinServices.wsDynamic wdy = new wsTrekkerWinServices.wsDynamic();
             dsForm = wdy.dsFrmDef;
             wdy.wsDynamicFrmGet(GeneralClass.SwilConvert.ToInt64(this.Tag));
@@ -201,13 +202,16 @@ namespace Dravevo.Utilities
 
                 UIGeneral.SetLangCaptions(this);
                 string strColName = "";
+                // The sums go in a total row below the data, so grid rows past the fixed ones
+                // still line up with the table's rows for the drill-down.
+                fdgRpt.SubtotalPosition = SubtotalPositionEnum.BelowData;
                 for (int i = 0; i < fdgRpt.Cols.Count; i++)
                 {
                     strColName = fdgRpt.Cols[i].Name;
                     if (strColName != "")
                     {
                         fdgRpt.AutoSizeCol(fdgRpt.Cols[i].SafeIndex);
-                        if (dsReport.Tables[0].Columns[strColName].GetType() == typeof(System.Decimal))
+                        if (dsReport.Tables[0].Columns[strColName].DataType == typeof(System.Decimal))
                             fdgRpt.Subtotal(AggregateEnum.Sum, 0, -1, fdgRpt.Cols[i].SafeIndex);
                     }
                 }
@@ -333,11 +337,12 @@ namespace Dravevo.Utilities
                 UIGeneral.SetLangCaptions(this);
                 string strColName = "";
                 fdgRpt.AutoSizeCols();
+                fdgRpt.SubtotalPosition = SubtotalPositionEnum.BelowData;
                 // Starts at 1, so column 0 is never checked for a subtotal.
                 for (int i = 1; i < fdgRpt.Cols.Count; i++)
                 {
                     strColName = fdgRpt.Cols[i].Name;
-                    if (dsReport.Tables[0].Columns[strColName].GetType() == typeof(System.Decimal))
+                    if (dsReport.Tables[0].Columns[strColName].DataType == typeof(System.Decimal))
                         fdgRpt.Subtotal(AggregateEnum.Sum, 0, -1, fdgRpt.Cols[i].SafeIndex);
                 }
 
@@ -355,8 +360,8 @@ namespace Dravevo.Utilities
         public override void OnDoubleClick()
         {
             // Acts only when the grid is bound, has at least one data row, and the cursor is below
-            // the fixed header rows.
-            if (fdgRpt.DataSource != null && fdgRpt.Rows.Count - fdgRpt.Rows.Fixed > 0 && fdgRpt.Row > fdgRpt.Rows.Fixed - 1)
+            // the fixed header rows on a data row (not the total row).
+            if (fdgRpt.DataSource != null && fdgRpt.Rows.Count - fdgRpt.Rows.Fixed > 0 && fdgRpt.Row > fdgRpt.Rows.Fixed - 1 && !fdgRpt.Rows[fdgRpt.Row].IsNode)
             {
                 // The clicked row's Step names the level it came from, and the next level is Step
                 // + 1. A row with Step 2 looks up StepID 3 of this query.
