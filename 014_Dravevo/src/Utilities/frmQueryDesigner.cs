@@ -819,7 +819,7 @@ namespace Dravevo.Utilities
                 obj.ShowDialog();
                 // The id from the dialog is written into the cell before the lists are reloaded
                 // and rebound.
-                ddSelectQueryName.Columns["QueryStepID"].Value = obj.nUID;
+                dgQueryDesigner.Columns["QueryStepID"].Value = obj.nUID;
                 SetQueryDropDown();
                 SetGridDropDown();
             }
