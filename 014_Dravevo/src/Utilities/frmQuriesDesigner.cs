@@ -94,8 +94,9 @@ namespace Dravevo.Utilities
             {
                 // Looks up the chosen column by name in the list bound on drop-down to show its
                 // type.
-                DataRow[] dr = ((DataTable)cboColumns.DataSource).Select("ColumnsName ='" + cboColumns.Text + "'");
-                txtType.Text = dr[0]["ColumnType"].ToString();
+                DataTable dtColumns = cboColumns.DataSource as DataTable;
+                DataRow[] dr = dtColumns == null ? new DataRow[0] : dtColumns.Select("ColumnsName ='" + cboColumns.Text.Replace("'", "''") + "'");
+                txtType.Text = dr.Length > 0 ? dr[0]["ColumnType"].ToString() : "";
             }
             else
             {
@@ -276,8 +277,9 @@ namespace Dravevo.Utilities
             {
                 // Looks up the chosen parameter by name in the list bound on drop-down to show its
                 // data type.
-                DataRow[] dr = ((DataTable)cboSp.DataSource).Select("PARAMETER_NAME ='" + cboSp.Text + "'");
-                txtSprocedure.Text = dr[0]["DATA_TYPE"].ToString();
+                DataTable dtParams = cboSp.DataSource as DataTable;
+                DataRow[] dr = dtParams == null ? new DataRow[0] : dtParams.Select("PARAMETER_NAME ='" + cboSp.Text.Replace("'", "''") + "'");
+                txtSprocedure.Text = dr.Length > 0 ? dr[0]["DATA_TYPE"].ToString() : "";
             }
             else
             {
