@@ -71,6 +71,9 @@ namespace Dravevo.Utilities
             {
                 txtFind.Visible = false;
                 txtDate.Visible = true;
+                gbSelectValue.Visible = true;
+                optTrue.Visible = false;
+                optFalse.Visible = false;
                 gbSearchNum.Visible = true;
             }
             if ("Int32" == typ.Name || "Int64" == strType)
@@ -383,14 +386,22 @@ namespace Dravevo.Utilities
                 }
             }
 
-            // Boolean searches set no condition here, so SearchIn keeps whatever it held before.
+            // Boolean searches compare against the chosen True or False value.
+            if ("Boolean" == strType)
+            {
+                SearchIn = optTrue.Checked ? " = 'True'" : " = 'False'";
+            }
             if ("DateTime" == strType)
             {
                 DateTime dt = new DateTime();
-                // Convert.ToDateTime throws on text the current culture cannot parse, such as an
-                // incomplete mask. The date is then written back through the current culture's
+                // Text the current culture cannot parse, such as an incomplete mask, keeps the
+                // dialog open. The date is then written back through the current culture's
                 // format.
-                dt = Convert.ToDateTime(txtDate.Text);
+                if (!DateTime.TryParse(txtDate.Text, out dt))
+                {
+                    txtDate.Focus();
+                    return;
+                }
                 if (optLessThan.Checked)
                 {
                     SearchIn = " < '" + dt + "'";
