@@ -778,6 +778,7 @@ namespace Dravevo.VATForms.Assam
             // The period prints as dd/MM/yyyy, with day and month padded to two digits. For
             // example, 1 April 2007 becomes 01/04/2007.
             this.rtTaxPeriod.Cells[1, 0].Text = string.Concat(new object[] { SwilConvert.ToDateTime(this.dtpFromDate.Value).Date.Day.ToString().PadLeft(2, '0'), "/", SwilConvert.ToDateTime(this.dtpFromDate.Value).Date.Month.ToString().PadLeft(2, '0'), "/", SwilConvert.ToDateTime(this.dtpFromDate.Value).Date.Year, "   To   ", SwilConvert.ToDateTime(this.dtpToDate.Value).Date.Day.ToString().PadLeft(2, '0'), "/", SwilConvert.ToDateTime(this.dtpToDate.Value).Date.Month.ToString().PadLeft(2, '0'), "/", SwilConvert.ToDateTime(this.dtpToDate.Value).Date.Year });
+            this.rtxtDeclaration.Text = "I,..........................................................................do solemnly declare that the best of my knowledge and belief the  information furnished in the above statement is true and complete and that it relates to to the period from " + SwilConvert.ToDateTime(this.dtpFromDate.Value).Date.ToString("dd'/'MM'/'yyyy") + " to " + SwilConvert.ToDateTime(this.dtpToDate.Value).Date.ToString("dd'/'MM'/'yyyy");
             this.rtTinTaxPeriod.Cols[1].Width = 0.3;
             this.rtTinTaxPeriod.Cells[0, 0].RenderObject = this.rtTin;
             this.rtTinTaxPeriod.Cells[0, 1].Text = " ";
@@ -855,9 +856,9 @@ namespace Dravevo.VATForms.Assam
             this.rtPartB.Cols[2].Style.TextAlignHorz = C1.C1Preview.AlignHorzEnum.Right;
             this.rtPartB.Cols[3].Style.TextAlignHorz = C1.C1Preview.AlignHorzEnum.Right;
             this.rtPartB.Cols[4].Style.TextAlignHorz = C1.C1Preview.AlignHorzEnum.Right;
-            GenerateRow(this.rtPartB, 0, new string[] { "11", "(a)" + SystemClass.General.gbldecimalTaxRateFor4.ToString("0.00") + "% Rate Sales", "Rs. " + this.MRPFourPerSales, "Rs. " + this.MRPFourPerSalesTax });
+            GenerateRow(this.rtPartB, 0, new string[] { "11", "(a)" + SystemClass.General.gbldecimalTaxRateFor4.ToString("0.00") + "% Rate Sales", "Rs. " + this.MRPFourPerSales, "", "Rs. " + this.MRPFourPerSalesTax });
             GenerateRow(this.rtPartB, 1, new string[] { "", "(b)6% Rate Sales", "", "" });
-            GenerateRow(this.rtPartB, 2, new string[] { "", "(c)" + SystemClass.General.gbldecimalTaxRateFor12.ToString("0.00") + "% Rate Sales", "Rs. " + this.MRPTwelvePerSales, "Rs. " + this.MRPTwelvePerSalesTax });
+            GenerateRow(this.rtPartB, 2, new string[] { "", "(c)" + SystemClass.General.gbldecimalTaxRateFor12.ToString("0.00") + "% Rate Sales", "Rs. " + this.MRPTwelvePerSales, "", "Rs. " + this.MRPTwelvePerSalesTax });
             // Line 12 is printed with no figure; the MRP taxes shown above are not added up
             // anywhere.
             GenerateRow(this.rtPartB, 3, new string[] { "12", "Output Tax", "", "" });
