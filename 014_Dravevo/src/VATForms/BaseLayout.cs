@@ -247,7 +247,7 @@ namespace Dravevo.VATForms
             this.TreeViewLayout.Size = new System.Drawing.Size(286, 233);
             this.TreeViewLayout.TabIndex = 0;
             this.TreeViewLayout.AfterCheck += new System.Windows.Forms.TreeViewEventHandler(this.TreeViewLayout_AfterCheck);
-            this.TreeViewLayout.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.TreeViewLayout_AfterCheck);
+            this.TreeViewLayout.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.TreeViewLayout_AfterSelect);
             this.TreeViewLayout.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TreeViewLayout_KeyDown);
             this.TreeViewLayout.MouseDown += new System.Windows.Forms.MouseEventHandler(this.TreeViewLayout_MouseDown);
             // 
@@ -436,8 +436,8 @@ namespace Dravevo.VATForms
         }
 
         /// <summary>
-        /// This handler is also wired to AfterSelect, so selecting a group node reapplies its
-        /// current Checked state to its items. Every Checked assignment made inside runs this
+        /// This handler runs for check changes only; selecting a node leaves its items as they
+        /// are. Every Checked assignment made inside runs this
         /// handler again, nested.
         /// </summary>
         private void TreeViewLayout_AfterCheck(object sender, TreeViewEventArgs e)
@@ -447,6 +447,13 @@ namespace Dravevo.VATForms
                 SetChecks(e);
                 SetFileCheck(e);
             }
+        }
+
+        /// <summary>
+        /// Selecting a node changes no check state.
+        /// </summary>
+        private void TreeViewLayout_AfterSelect(object sender, TreeViewEventArgs e)
+        {
         }
 
         /// <summary>
