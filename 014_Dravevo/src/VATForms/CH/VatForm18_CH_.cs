@@ -343,6 +343,7 @@ namespace Dravevo.VATForms.CH
                 // The running document amount restarts before returns so sales amounts are not
                 // carried into the first credit note.
                 TaxableAmount = 0;
+                FirstTime = true;
                 foreach (DataRow dr in dtReturnData.Rows)
                 {
                     InvNo = dr["Series"].ToString() + dr["InvNo"].ToString();
