@@ -148,8 +148,8 @@ namespace Dravevo.VATForms.CH
             rtForm.Cells[RowNo, 8].Style.TextAlignHorz = AlignHorzEnum.Right;
             rtForm.Cells[RowNo, 0].SpanCols = 2;
             rtForm.Cells[RowNo, 2].SpanCols = 6;
-            // rtIm and rtIm1 are the bordered boxes placed in the form's fill-in cells. The same
-            // two objects are placed in several rows.
+            // rtIm and rtIm1 are the bordered boxes placed in the form's fill-in cells. Each
+            // further fill-in cell gets its own box of the same style.
             rtForm.Cells[RowNo, 2].RenderObject = rtIm;
             rtForm.Cells[RowNo, 8].SpanCols = 3;
             rtForm.Cells[RowNo, 12].SpanCols = 6;
@@ -160,10 +160,10 @@ namespace Dravevo.VATForms.CH
             GenerateRow(rtForm, RowNo++, new string[] { " ", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "" });
             //For Row No : 7
             rtForm.Cells[RowNo, 0].SpanCols = 3;
-            rtForm.Cells[RowNo, 0].RenderObject = rtIm;
+            rtForm.Cells[RowNo, 0].RenderObject = NewBox();
             rtForm.Cells[RowNo, 3].SpanCols = 2;
             rtForm.Cells[RowNo, 5].SpanCols = 12;
-            rtForm.Cells[RowNo, 5].RenderObject = rtIm1;
+            rtForm.Cells[RowNo, 5].RenderObject = NewBox();
             rtForm.Cells[RowNo, 8].SpanCols = 10;
             // The spans in this row overlap: column 8 spans 10 columns but sits inside the
             // 12-column span set at column 5. The company name is written into column 5.
@@ -174,7 +174,7 @@ namespace Dravevo.VATForms.CH
             //For Row No : 9
             rtForm.Cells[RowNo, 0].SpanCols = 5;
             rtForm.Cells[RowNo, 5].SpanCols = 12;
-            rtForm.Cells[RowNo, 5].RenderObject = rtIm;
+            rtForm.Cells[RowNo, 5].RenderObject = NewBox();
             GenerateRow(rtForm, RowNo++, new string[] { " Holder of  VAT Registration Number", "", "", "", "", SystemClass.General.gblstrLIC1, "", "", "", "", "", "", "", "", "", "", "" });
             //For Row No : 10
             rtForm.Cells[RowNo, 0].SpanCols = 17;
@@ -191,8 +191,8 @@ namespace Dravevo.VATForms.CH
             GenerateRow(rtForm, RowNo++, new string[] { "", "", "", "", "", "", "", "", "", "", "", "dd/mm/yyyy", "", "dd/mm/yyyy", "", "", "" });
             // These run after RowNo++, so they apply to row 13, where the dates sit, not to the
             // label row above it.
-            rtForm.Cells[RowNo, 11].RenderObject = rtIm;
-            rtForm.Cells[RowNo, 13].RenderObject = rtIm1;
+            rtForm.Cells[RowNo, 11].RenderObject = NewBox();
+            rtForm.Cells[RowNo, 13].RenderObject = NewBox();
             //For Row No : 13
             rtForm.Cells[RowNo, 0].SpanCols = 11;
             GenerateRow(rtForm, RowNo++, new string[] { "State trade or commerce and/or in the course of import into the territory of India, during the return period from ", "", "", "", "", "", "", "", "", "", "", FromDateString, "", ToDateString, "", "", "" });
@@ -238,6 +238,14 @@ namespace Dravevo.VATForms.CH
             RenderObject[] Body = { rtForm, LSpace1, rtBody, LineSpace, rtArn };
             RenderObject[] Pre = { RTECHtaxTypUsed, rtTxType };
             ShowPreview(Body, Pre);
+        }
+
+        private RenderTable NewBox()
+        {
+            RenderTable rt = new RenderTable();
+            rt.Style.Borders.All = new LineDef("0.1pt", Color.Black);
+            rt.Style.GridLines.All = new LineDef(Color.Black);
+            return rt;
         }
 
         private void AdddataTotable(ref int k, RenderTable rtForm)
@@ -326,6 +334,7 @@ namespace Dravevo.VATForms.CH
             // Clears the purchase amount so debit notes start a fresh sum. TotRow and TotAmt carry
             // over.
             Amt = 0.00M;
+            FirstTime = true;
             foreach (DataRow dr in dtReturnData.Rows)
             {
                 VoucherNo = SwilConvert.ToString(dr["RefNo"]);
