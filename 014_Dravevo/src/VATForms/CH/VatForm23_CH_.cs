@@ -226,8 +226,8 @@ namespace Dravevo.VATForms.CH
             if (dtExempted.DefaultView.Count > 0)
             {
                 
-                // Seeding with the first row's name stops the first TIN row from flushing an empty
-                // group before any amounts are summed.
+                // The first TIN row flushes nothing, since PartyTinNo is still empty before it; every
+                // TIN row then records its party name for the next row to compare.
                 OldPartyNameWithoutAlias = dtExempted.DefaultView[0]["PartyWithoutAlias"].ToString();
                 foreach (DataRowView dr in dtExempted.DefaultView)
                 {
@@ -238,9 +238,8 @@ namespace Dravevo.VATForms.CH
                         // On a change of party, the previous party's figures are flushed first.
                         // PartyTinNo, PartyNameWithoutAlias and PartyAddress still hold that
                         // party's values, because they are overwritten only after this block.
-                        if (OldPartyNameWithoutAlias != dr["PartyWithoutAlias"].ToString())
+                        if (OldPartyNameWithoutAlias != dr["PartyWithoutAlias"].ToString() && PartyTinNo != "")
                         {
-                            OldPartyNameWithoutAlias = dr["PartyWithoutAlias"].ToString();
                             // Column 4 (Tax Free) is always left blank. Zero-tax amounts go under
                             // Exempted (column 5), taxable value goes under column 6 and tax under
                             // column 7.
@@ -255,6 +254,7 @@ namespace Dravevo.VATForms.CH
                             decInvoiceTaxableAmt = 0.00m;
                             decInvoiceTaxAmt = 0.00m;
                         }
+                        OldPartyNameWithoutAlias = dr["PartyWithoutAlias"].ToString();
                         PartyNameWithoutAlias = GeneralClass.SwilConvert.ToString(dr["PartyWithoutAlias"]);
                         // The address joins Address, Station and PinCode with commas and skips
                         // blank parts. For example, Station "X" and PinCode "Y" on a blank Address
@@ -336,14 +336,14 @@ namespace Dravevo.VATForms.CH
                 decChallanAmt = 0.00m;
                 decChallanTaxableAmt = 0.00m;
                 decChallanTaxAmt = 0.00m;
+                PartyTinNo = "";
                 OldPartyNameWithoutAlias = dtReturn.DefaultView[0]["PartyWithoutAlias"].ToString();
                 foreach (DataRowView dr in dtReturn.DefaultView)
                 {
                     if (dr["Tin"].ToString() != "")
                     {
-                        if (OldPartyNameWithoutAlias != dr["PartyWithoutAlias"].ToString())
+                        if (OldPartyNameWithoutAlias != dr["PartyWithoutAlias"].ToString() && PartyTinNo != "")
                         {
-                            OldPartyNameWithoutAlias = dr["PartyWithoutAlias"].ToString();
                             // Return sums are accumulated as positive values and negated only when
                             // printed. For example, a credit note of 500 shows as -500.
                             GenerateRow(rtForm, k++, new String[] { GeneralClass.SwilConvert.ToString(++iSno) + ".",
@@ -357,6 +357,7 @@ namespace Dravevo.VATForms.CH
                             decInvoiceTaxableAmt = 0.00m;
                             decInvoiceTaxAmt = 0.00m;
                         }
+                        OldPartyNameWithoutAlias = dr["PartyWithoutAlias"].ToString();
                         PartyNameWithoutAlias = GeneralClass.SwilConvert.ToString(dr["PartyWithoutAlias"]);
                         PartyAddress = GeneralClass.SwilConvert.ToString(dr["Address"]).Trim() != "" ? dr["Address"].ToString() : "";
                         PartyAddress = GeneralClass.SwilConvert.ToString(dr["Station"]).Trim() != "" ? PartyAddress + "," + dr["Station"].ToString() : PartyAddress;
