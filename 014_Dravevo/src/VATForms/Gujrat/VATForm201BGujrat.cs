@@ -169,13 +169,13 @@ namespace Dravevo.VATForms.Gujrat
                                 {
                                     // Rows 0 to 2 of the table are headers, so data starts at
                                     // table row 3.
-                                    GenerateRow(rtListA, myRow.Table.Rows.IndexOf(myRow) + 3, new string[] { SwilConvert.ToString(Sno = Sno + 1) + ".", BillNo, BillDate, PartyName, PartyTin, "", TotEntryAmt.ToString(), TotTaxAmt.ToString(), TotAddTaxAmt.ToString(), TotGrossAmt.ToString() });
+                                    GenerateRow(rtListA, Sno + 3, new string[] { SwilConvert.ToString(Sno = Sno + 1) + ".", BillNo, BillDate, PartyName, PartyTin, "", TotEntryAmt.ToString(), TotTaxAmt.ToString(), TotAddTaxAmt.ToString(), TotGrossAmt.ToString() });
                                     TotEntryAmt = 0.00M; TotTaxAmt = 0.00M; TotAddTaxAmt = 0.00M; TotGrossAmt = 0.00M;
                                 }
                             }
                             else
                             {
-                                GenerateRow(rtListA, myRow.Table.Rows.IndexOf(myRow) + 3, new string[] { SwilConvert.ToString(Sno = Sno + 1) + ".", BillNo, BillDate, PartyName, PartyTin, "", TotEntryAmt.ToString(), TotTaxAmt.ToString(), TotAddTaxAmt.ToString(), TotGrossAmt.ToString() });
+                                GenerateRow(rtListA, Sno + 3, new string[] { SwilConvert.ToString(Sno = Sno + 1) + ".", BillNo, BillDate, PartyName, PartyTin, "", TotEntryAmt.ToString(), TotTaxAmt.ToString(), TotAddTaxAmt.ToString(), TotGrossAmt.ToString() });
                                 TotEntryAmt = 0.00M; TotTaxAmt = 0.00M; TotAddTaxAmt = 0.00M; TotGrossAmt = 0.00M;
                             }
                         }
