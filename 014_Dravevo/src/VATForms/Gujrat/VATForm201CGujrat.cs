@@ -114,9 +114,10 @@ namespace Dravevo.VATForms.Gujrat
                 FrmDate = GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value.ToString()).Date;
                 ToDate = GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value.ToString()).Date;
                 // Slots 0 to 8 are kept for the heading block set in PostViewData; starting i at 1
-                // puts the first godown at slot 9. The array holds 100 entries and with k printed
-                // godowns the footer ends at slot 22 + 6k, so k may be at most 12.
-                ValueArr = new C1.C1Preview.RenderObject[100];
+                // puts the first godown at slot 9. With k printed godowns the footer ends at slot
+                // 22 + 6k, so the array holds at least 100 entries
+                // and enough for every selected godown.
+                ValueArr = new C1.C1Preview.RenderObject[Math.Max(100, 23 + 6 * LocationCount)];
                 int j;
                 int k = 0;
                 string str_Add = "";
