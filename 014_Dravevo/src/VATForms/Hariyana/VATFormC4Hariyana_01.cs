@@ -17,8 +17,8 @@ namespace Dravevo.VATForms.Hariyana
         RenderText rtxtTaxHead = new RenderText("Tax Types Used\r\r", new Font("Times New Roman", 14, FontStyle.Bold), AlignHorzEnum.Center);
 
         /// <summary>
-        /// Slots are filled eight per printed customer, so this array holds about 1250 customers
-        /// before SetValue throws.
+        /// Slots are filled eight per printed customer; the array is enlarged when more slots
+        /// are needed.
         /// </summary>
         RenderObject[] ValueArr = new RenderObject[10000];
 
@@ -131,6 +131,10 @@ namespace Dravevo.VATForms.Hariyana
                     }
                         
                     // Assign objects into an object's array
+                    if (cnt + 8 > ValueArr.Length)
+                    {
+                        Array.Resize(ref ValueArr, ValueArr.Length * 2);
+                    }
                     ValueArr.SetValue(rtxtHeading, cnt);
                     ValueArr.SetValue(rtxt2ndHeading, cnt + 1);
                     ValueArr.SetValue(rt3rdHeading, cnt + 2);
