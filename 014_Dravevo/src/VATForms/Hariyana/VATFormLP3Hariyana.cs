@@ -76,10 +76,20 @@ namespace Dravevo.VATForms.Hariyana
         public override void ViewData()
         {
             // This clears both tables completely, including header rows, before the new bill rows
-            // are written. The counters j, k, l and m and the FirstTime flags are reset only in
-            // PrintForm.
+            // are written. The counters j, k, l and m, the amounts and the flags are reset here
+            // and again in PrintForm.
             rtListA.Rows.Delete(0, rtListA.Rows.Count);
             rtListB.Rows.Delete(0, rtListB.Rows.Count);
+            j = 1; k = 0;
+            l = 1; m = 0;
+            FirstTimeA = true;
+            FirstTimeB = true;
+            ListAAmt = 0.00M;
+            TotListAAmt = 0.00M;
+            ListBAmt = 0.00M;
+            TotListBAmt = 0.00M;
+            lPrintNilA = true;
+            lPrintNilB = true;
 
             //Purchase CrNote
             dtListA = objwsVatForms.wsGetBillDetails("PurchaseInvoice/PurchaseCrNote", GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, SystemClass.General.gblstrDateFormat, SystemClass.General._PIB_IS + SystemClass.General._PI1_IS + SystemClass.General._PI2_IS + SystemClass.General._PI3_IS + SystemClass.General._PI4_IS + SystemClass.General._PIE_IS + SystemClass.General._PIF_IS + SystemClass.General._PIA_IS + SystemClass.General._PIT_IS).Tables[0];
@@ -266,15 +276,15 @@ namespace Dravevo.VATForms.Hariyana
             rtTin.Cells[0, Math.Max(ComTin.Length / 2 + 1, 7)].Text = SystemClass.General.gblstrCompanyName;
             rtTin.Cells[1, 0].Text = "TIN";
             int i;
-            // Column 0 holds the "TIN" label. Columns 1 to Length-1 get one character each of
-            // ComTin, starting from index 1.
-            for (i = 1; i < ComTin.Length; i++)
+            // Column 0 holds the "TIN" label. Columns 1 to Length get one character each of
+            // ComTin, starting from index 0.
+            for (i = 1; i <= ComTin.Length; i++)
             {
                 rtTin.Cells[1, i].Style.TextAlignHorz = AlignHorzEnum.Center;
-                rtTin.Cells[1, i].Text = ComTin.Substring(i, 1);
+                rtTin.Cells[1, i].Text = ComTin.Substring(i - 1, 1);
             }
-            // After the loop, i equals ComTin.Length (12 for a padded TIN). The activity code
-            // label goes in that column, and the eight blank cells after it fill columns 13 to 20.
+            // After the loop, i equals ComTin.Length + 1 (13 for a padded TIN). The activity code
+            // label goes in that column, and the eight blank cells after it fill columns 14 to 21.
             rtTin.Cols[i].Width = 1.5;
             rtTin.Cells[1, i].Text = "Economic Activity Code";
             rtTin.Cells[1, ++i].Text = " ";
