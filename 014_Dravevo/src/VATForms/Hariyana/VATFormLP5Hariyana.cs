@@ -134,6 +134,9 @@ namespace Dravevo.VATForms.Hariyana
             // Rows from a previous run are removed first, because the table object lives for the
             // life of the form.
             rtDetail.Rows.Delete(0, rtDetail.Rows.Count);
+            j = 1; k = 0;
+            OnePerAmt = FourPerAmt = TwelvePerAmt = OtherAmt = TotOnePerAmt = TotFourPerAmt = TotTwelvePerAmt = TotOtherAmt = GrossTotal = 0.00M;
+            lPrintNil = true;
 
             // The upper date is the day after the To date, at midnight, so rows from any time on
             // the To date are included.
@@ -277,9 +280,11 @@ namespace Dravevo.VATForms.Hariyana
         public override void PostViewData()
         {
             // PrintForm resets counters and totals and rebuilds the headers. It runs after
-            // ViewData, so the totals ViewData gathered are cleared before they are printed and
-            // the gross total cell shows zero.
+            // ViewData, so the gross total ViewData gathered is kept and written back afterwards.
+            decimal ViewedGrossTotal = GrossTotal;
             PrintForm();
+            GrossTotal = ViewedGrossTotal;
+            rtGrossTotalAmt.Cells[0, 0].Text = GrossTotal.ToString();
             RenderObject[] Page1 = { rtxtVat, rtxtHead,
                                      rtxtNameTin,rtTin, rtxtBlankLine, rtDetail,
                                      rtxtBlankLine1,rtGrossTotal,rtNote1,rtxtDecHead,rtxtDeclaration,rtDecFooter,rtNote2};
@@ -323,14 +328,14 @@ namespace Dravevo.VATForms.Hariyana
 
             rtTin.Cells[1,0].Text = "TIN";
             int i;
-            // Each TIN character from index 1 gets its own cell, since column 0 holds the "TIN"
-            // label; character 0 of ComTin is never shown.
-            for (i = 1; i<ComTin.Length; i++)
+            // Each TIN character gets its own cell from column 1, since column 0 holds the "TIN"
+            // label.
+            for (i = 1; i<=ComTin.Length; i++)
             {
                 rtTin.Cells[1, i].Style.TextAlignHorz = AlignHorzEnum.Center;
-                rtTin.Cells[1, i].Text = ComTin.Substring(i, 1);
+                rtTin.Cells[1, i].Text = ComTin.Substring(i - 1, 1);
             }
-            // After the loop, i equals ComTin.Length, which is at least 12 because of PadRight, so
+            // After the loop, i equals ComTin.Length + 1, with ComTin at least 12 because of PadRight, so
             // the activity code label sits just past the last TIN digit, followed by eight blank
             // boxes.
             rtTin.Cols[i].Width = 1.5;
