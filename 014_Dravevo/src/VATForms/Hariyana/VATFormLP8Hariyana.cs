@@ -318,7 +318,7 @@ namespace Dravevo.VATForms.Hariyana
                             // A row is written when the key of the next row differs, meaning this
                             // is the last row of a note. A running total of zero writes nothing,
                             // so notes whose taxable amounts sum to zero are left out of the list.
-                            if (drA.Table.Rows.IndexOf(drA) != dtListAListC.Rows.Count - 1 && TotTaxableAmtA != 0)
+                            if (drA.Table.Rows.IndexOf(drA) != dtListAListC.Rows.Count - 1)
                             {
                                 if ((drA["FKSeriesID"].ToString() + drA["ID"].ToString() + drA["TranName"].ToString()).ToString()
                                                    != (dtListAListC.Rows[drA.Table.Rows.IndexOf(drA) + 1]["FKSeriesID"].ToString() +
@@ -330,6 +330,7 @@ namespace Dravevo.VATForms.Hariyana
                                     // and 1 hold the two header rows. SnoA is incremented inside
                                     // the argument, so the serial number counts only the rows
                                     // actually written.
+                                    if (TotTaxableAmtA != 0)
                                     BaseVATFormNew.GenerateRow(rtListA,
                                                     drA.Table.Rows.IndexOf(drA) + 2,
                                                     SwilConvert.ToString(SnoA = SnoA + 1),
@@ -347,9 +348,10 @@ namespace Dravevo.VATForms.Hariyana
                                     // The running total is reset and FirstTime is set back, so the
                                     // next note starts a new sum and captures its own reference
                                     // fields.
+                                    if (TotTaxableAmtA != 0)
+                                        lPrintNilA = false;
                                     TotTaxableAmtA = 0.00m;
                                     FirstTime = true;
-                                    lPrintNilA = false;
                                 }
                             }
                             else if (drA.Table.Rows.IndexOf(drA) == dtListAListC.Rows.Count - 1 && TotTaxableAmtA != 0)
@@ -372,7 +374,7 @@ namespace Dravevo.VATForms.Hariyana
                         }
                         else
                         {
-                            if (drA.Table.Rows.IndexOf(drA) != dtListAListC.Rows.Count - 1 && TotTaxableAmtC != 0)
+                            if (drA.Table.Rows.IndexOf(drA) != dtListAListC.Rows.Count - 1)
                             {
                                 if ((drA["FKSeriesID"].ToString() + drA["ID"].ToString() + drA["TranName"].ToString()).ToString()
                                                    != (dtListAListC.Rows[drA.Table.Rows.IndexOf(drA) + 1]["FKSeriesID"].ToString() +
@@ -384,6 +386,7 @@ namespace Dravevo.VATForms.Hariyana
                                     // index, because A and C rows are interleaved in the same
                                     // source table. Its rows follow the two header rows with no
                                     // gaps.
+                                    if (TotTaxableAmtC != 0)
                                     BaseVATFormNew.GenerateRow(rtListC,
                                                  RowNo + 2,
                                                  SwilConvert.ToString(SnoC = SnoC + 1),
@@ -398,10 +401,13 @@ namespace Dravevo.VATForms.Hariyana
                                                  RefAmt,
                                                  RefCommodity);
 
-                                    RowNo++;
+                                    if (TotTaxableAmtC != 0)
+                                    {
+                                        RowNo++;
+                                        lPrintNilC = false;
+                                    }
                                     TotTaxableAmtC = 0.00m;
                                     FirstTime = true;
-                                    lPrintNilC = false;
                                 }
                             }
                             else if (drA.Table.Rows.IndexOf(drA) == dtListAListC.Rows.Count - 1 && TotTaxableAmtC != 0)
@@ -690,10 +696,10 @@ namespace Dravevo.VATForms.Hariyana
             int i = 1;
             // Puts one TIN character per cell in row 1. After the loop, i points to the first
             // column past the TIN cells.
-            for (; i < ComTin.Length; i++)
+            for (; i <= ComTin.Length; i++)
             {
                 rtTin.Cells[1, i].Style.TextAlignHorz = AlignHorzEnum.Center;
-                rtTin.Cells[1, i].Text = ComTin.Substring(i, 1);
+                rtTin.Cells[1, i].Text = ComTin.Substring(i - 1, 1);
             }
 
             // The wider column after the TIN holds the label. It is followed by eight single blank
