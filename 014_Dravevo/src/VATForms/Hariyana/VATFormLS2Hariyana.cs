@@ -113,7 +113,7 @@ namespace Dravevo.VATForms.Hariyana
             {
                 for (int i = 0; i <= dtDetail.Rows.Count - 1; i++)
                 {
-                    GrossAmt = 0.00M; FormCAmt = 0.00M; FourPerAmt = 0.00M; FivePerAmt = 0.00M; TwelvePerAmt = 0.00M;
+                    if (FirstTime) { GrossAmt = 0.00M; FormCAmt = 0.00M; FourPerAmt = 0.00M; FivePerAmt = 0.00M; TwelvePerAmt = 0.00M; }
                     BillNo = dtDetail.Rows[i]["Series"].ToString() + dtDetail.Rows[i]["InvNo"].ToString();
                     TaxCode = dtDetail.Rows[i]["TaxCode"].ToString();
                     BillDate = dtDetail.Rows[i]["EntryDate"].ToString();
@@ -138,10 +138,9 @@ namespace Dravevo.VATForms.Hariyana
                     // nothing, and a bill with only such rows prints no line.
                     if (TaxRate == 2.00M)
                     {
-                        // FormCAmt is assigned, not added, so if one bill has two rows at 2% only
-                        // the last row's amount shows on the line, while the totals still get
-                        // both.
-                        FormCAmt = GeneralClass.SwilConvert.ToDecimal(EntryAmt);
+                        // FormCAmt is added, so if one bill has two rows at 2% the line shows
+                        // both amounts, as the totals do.
+                        FormCAmt += GeneralClass.SwilConvert.ToDecimal(EntryAmt);
                         GrossAmt += GeneralClass.SwilConvert.ToDecimal(EntryAmt);
                         TotFormCAmt += GeneralClass.SwilConvert.ToDecimal(EntryAmt);
                         TotGrossAmt += GeneralClass.SwilConvert.ToDecimal(EntryAmt);
@@ -150,7 +149,7 @@ namespace Dravevo.VATForms.Hariyana
                     }
                     else if (TaxRate == 4.00M)
                     {
-                        FourPerAmt = GeneralClass.SwilConvert.ToDecimal(EntryAmt);
+                        FourPerAmt += GeneralClass.SwilConvert.ToDecimal(EntryAmt);
                         GrossAmt += GeneralClass.SwilConvert.ToDecimal(EntryAmt);
                         TotFourPerAmt += GeneralClass.SwilConvert.ToDecimal(EntryAmt);
                         TotGrossAmt += GeneralClass.SwilConvert.ToDecimal(EntryAmt);
@@ -159,7 +158,7 @@ namespace Dravevo.VATForms.Hariyana
                     }
                     else if (TaxRate == 5.00M)
                     {
-                        FivePerAmt = GeneralClass.SwilConvert.ToDecimal(EntryAmt);
+                        FivePerAmt += GeneralClass.SwilConvert.ToDecimal(EntryAmt);
                         GrossAmt += GeneralClass.SwilConvert.ToDecimal(EntryAmt);
                         TotFivePerAmt += GeneralClass.SwilConvert.ToDecimal(EntryAmt);
                         TotGrossAmt += GeneralClass.SwilConvert.ToDecimal(EntryAmt);
@@ -168,7 +167,7 @@ namespace Dravevo.VATForms.Hariyana
                     }
                     else if (TaxRate == 12.5M )
                     {
-                        TwelvePerAmt = GeneralClass.SwilConvert.ToDecimal(EntryAmt);
+                        TwelvePerAmt += GeneralClass.SwilConvert.ToDecimal(EntryAmt);
                         GrossAmt += GeneralClass.SwilConvert.ToDecimal(EntryAmt);
                         TotTwelvePerAmt += GeneralClass.SwilConvert.ToDecimal(EntryAmt);
                         TotGrossAmt += GeneralClass.SwilConvert.ToDecimal(EntryAmt);
@@ -246,12 +245,11 @@ namespace Dravevo.VATForms.Hariyana
             rtTin.Cells[0, Math.Max((ComTin.Length / 2) + 1, 7)].Text = SystemClass.General.gblstrCompanyName;
             rtTin.Cells[1, 0].Text = "TIN";
             int j;
-            // Starting at 1 skips the TIN's first character and leaves column 0 for the "TIN"
-            // caption, one character per cell.
-            for (j = 1; j < ComTin.Length; j++)
+            // Starting at 1 leaves column 0 for the "TIN" caption, one character per cell.
+            for (j = 1; j <= ComTin.Length; j++)
             {
                 rtTin.Cells[1, j].Style.TextAlignHorz = AlignHorzEnum.Center;
-                rtTin.Cells[1, j].Text = ComTin.Substring(j, 1);
+                rtTin.Cells[1, j].Text = ComTin.Substring(j - 1, 1);
             }
             // After the loop j is the first free column, which carries the activity code caption
             // followed by eight blank boxes.
