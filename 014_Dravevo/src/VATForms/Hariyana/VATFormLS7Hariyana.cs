@@ -127,14 +127,13 @@ namespace Dravevo.VATForms.Hariyana
                     {
                         if (i != dtBillDetail.Rows.Count - 1)
                         {
-                            // Rows are grouped by the current row's FKSeriesID and ID against the
-                            // next row's ID, with the next row's TranName on both sides, so
-                            // TranName never changes the result. A row is written only when the
-                            // next row's ID differs. Consecutive rows of one document are summed
+                            // Rows are grouped by the current row's FKSeriesID, ID and TranName
+                            // against the next row's. A row is written only when the next row
+                            // belongs to another document. Consecutive rows of one document are summed
                             // into one line, which is why the query must return each document's
                             // rows next to each other.
-                            if (dtBillDetail.Rows[i]["FKSeriesID"].ToString() + dtBillDetail.Rows[i]["ID"].ToString() + dtBillDetail.Rows[i + 1]["TranName"].ToString() !=
-                                dtBillDetail.Rows[i]["FKSeriesID"].ToString() + dtBillDetail.Rows[i +1]["ID"].ToString() + dtBillDetail.Rows[i + 1]["TranName"].ToString())
+                            if (dtBillDetail.Rows[i]["FKSeriesID"].ToString() + "|" + dtBillDetail.Rows[i]["ID"].ToString() + "|" + dtBillDetail.Rows[i]["TranName"].ToString() !=
+                                dtBillDetail.Rows[i + 1]["FKSeriesID"].ToString() + "|" + dtBillDetail.Rows[i + 1]["ID"].ToString() + "|" + dtBillDetail.Rows[i + 1]["TranName"].ToString())
                             {
                                 // Detail rows start at table row 2, after the heading row and the
                                 // column-number row, so k counts the rows already written. j is
@@ -189,12 +188,12 @@ namespace Dravevo.VATForms.Hariyana
             rtTin.Cells[0, Math.Max(((ComTin.Length / 2) + 1), 7)].Text = General.gblstrCompanyName;
             rtTin.Cells[1, 0].Text = "TIN";
             int i;
-            // One character goes into each cell, starting at index 1, so the TIN's first character
-            // is not drawn. Column 0 holds the "TIN" label.
-            for (i = 1; i < ComTin.Length; i++)
+            // One character goes into each cell, starting at column 1 with the TIN's first
+            // character. Column 0 holds the "TIN" label.
+            for (i = 1; i <= ComTin.Length; i++)
             {
                 rtTin.Cells[1, i].Style.TextAlignHorz = C1.C1Preview.AlignHorzEnum.Center;
-                rtTin.Cells[1, i].Text = ComTin.Substring(i, 1);
+                rtTin.Cells[1, i].Text = ComTin.Substring(i - 1, 1);
             }
             // After the loop, i is the first column past the TIN characters. The activity code
             // label sits there, and eight blank boxes follow it.
