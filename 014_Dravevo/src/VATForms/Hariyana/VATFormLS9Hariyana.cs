@@ -282,14 +282,14 @@ namespace Dravevo.VATForms.Hariyana
       this.rtTin.Cells[1, 0].Text = "TIN";
       int index = 1;
       // Column 0 of this row holds the "TIN" label. Each later column shows the character at the
-      // same index.
-      for (; index < this.ComTin.Length; ++index)
+      // index one below it.
+      for (; index <= this.ComTin.Length; ++index)
       {
         this.rtTin.Cells[1, index].Style.TextAlignHorz = AlignHorzEnum.Center;
-        this.rtTin.Cells[1, index].Text = this.ComTin.Substring(index, 1);
+        this.rtTin.Cells[1, index].Text = this.ComTin.Substring(index - 1, 1);
       }
-      // After the loop the index equals the TIN length, so the activity-code label takes the next
-      // column. The eight blank boxes follow it.
+      // After the loop the index is one past the TIN length, so the activity-code label takes the
+      // next column. The eight blank boxes follow it.
       this.rtTin.Cols[index].Width = 1.5;
       this.rtTin.Cells[1, index].Text = "Economic Activity Code";
       this.rtTin.Cells[1, ++index].Text = " ";
