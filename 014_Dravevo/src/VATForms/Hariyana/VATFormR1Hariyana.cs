@@ -434,13 +434,13 @@ namespace Dravevo.VATForms.Hariyana
             rt1.Cells[0, Math.Max((ComTin.Length / 2) + 1, 7)].Text = SystemClass.General.gblstrCompanyName;
             rt1.Cells[2, 0].Text = "TIN";
             // Column 0 of row 2 holds the "TIN" label, so the character cells start at column 1.
-            // After the loop, i equals ComTin.Length (12 for a padded TIN), and the later columns
-            // are placed from there.
+            // After the loop, i equals ComTin.Length + 1 (13 for a 12-character TIN), and the later
+            // columns are placed from there.
             int i = 1;
-            for (; i < ComTin.Length; i++)
+            for (; i <= ComTin.Length; i++)
             {
                 rt1.Cells[2, i].Style.TextAlignHorz = AlignHorzEnum.Center;
-                rt1.Cells[2, i].Text = ComTin.Substring(i, 1);
+                rt1.Cells[2, i].Text = ComTin.Substring(i - 1, 1);
             }
 
             rt1.Cells[1, 0].Text = "Address";
@@ -496,8 +496,8 @@ namespace Dravevo.VATForms.Hariyana
             GenerateRow(rt2, (7), "(5) Sale of Exempted Goods in the State", ExemptedTurnover, "");
             GenerateRow(rt2, (8), "(6) Sale of Goods to UNICEF, UNTEB,WHO other Prescribed Un Bodies\r      Foreign Missions", "", "LS-5");
             GenerateRow(rt2, (9), "(7) Value of Goods sent for sale to local/Agents(VAT Dealers)", "", "LS-6");
-            GenerateRow(rt2, (10), "(8) Value of Goods Exported out of State(Consignment Transfers)", STTurnover, "LS-7");
-            GenerateRow(rt2, (11), "(9) Value of Goods Disposed of Otherwise than by sale", ITTurnover, "LS-8");
+            GenerateRow(rt2, (10), "(8) Value of Goods Exported out of State(Consignment Transfers)", ITTurnover, "LS-7");
+            GenerateRow(rt2, (11), "(9) Value of Goods Disposed of Otherwise than by sale", STTurnover, "LS-8");
             // The total of the deductions uses only the rows that have data. The rows left blank
             // add nothing.
             GenerateRow(rt2, (12), "(10) Total of (1) to (9)", GeneralClass.SwilConvert.ToString(
