@@ -103,9 +103,9 @@ namespace Dravevo.VATForms
                     }
                 }
             }
-            // Changing Type may also set Months, but this block only runs when TotalAmt or Months
-            // itself was the edited column.
-            if (e.Column.DataColumn.DataField == "TotalAmt" || e.Column.DataColumn.DataField == "Months")
+            // Changing Type may also set Months, so this block runs when Type, TotalAmt or Months
+            // was the edited column.
+            if (e.Column.DataColumn.DataField == "Type" || e.Column.DataColumn.DataField == "TotalAmt" || e.Column.DataColumn.DataField == "Months")
             {
                 if (GeneralClass.SwilConvert.ToDecimal(dgName.Columns["TotalAmt"].Value) != 0 && GeneralClass.SwilConvert.ToInt64(dgName.Columns["Months"].Value) != 0)
                 {
