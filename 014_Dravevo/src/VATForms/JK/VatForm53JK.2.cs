@@ -164,14 +164,16 @@ namespace Dravevo.VATForms.JK
 
             #region qRTER 1
 
-            // Quarter 1 starts on 1 April of the current calendar year. DateTime.MinValue is 1
-            // January of year 1, so adding Today.Year - 1 years gives 1 January of this year, and
-            // three months more gives 1 April. If today is in 2024, this is 1 Apr 2024. The
-            // quarters follow today's date, never the dates picked on the form.
-            DateFrom = DateTime.MinValue.AddYears(DateTime.Today.Year - 1).AddMonths(3); ;
+            // Quarter 1 starts on 1 April of the financial year that holds the chosen "from" date.
+            // DateTime.MinValue is 1 January of year 1, so adding intFyYear - 1 years gives 1
+            // January of that year, and three months more gives 1 April. A "from" date in
+            // February 2025 or in May 2024 both give 1 Apr 2024.
+            DateTime dtFyDate = SwilConvert.ToDateTime(dtpFromDate.Value).Date;
+            int intFyYear = dtFyDate.Month >= 4 ? dtFyDate.Year : dtFyDate.Year - 1;
+            DateFrom = DateTime.MinValue.AddYears(intFyYear - 1).AddMonths(3); ;
             // 1 June plus 29 days is 30 June. The calls below add one more day, so the bound sent
             // is 1 July at midnight.
-            Dateupto = DateTime.MinValue.AddYears(DateTime.Today.Year - 1).AddMonths(5).AddDays(29);
+            Dateupto = DateTime.MinValue.AddYears(intFyYear - 1).AddMonths(5).AddDays(29);
 
             // The bound is Dateupto plus one day, so 30 June is sent as 1 July at midnight, the
             // same way the period end is sent.
@@ -258,10 +260,10 @@ namespace Dravevo.VATForms.JK
 
             #region qRTER 2
 
-            // Quarter 2 starts six months after 1 January of this year, on 1 July.
-            DateFrom = DateTime.MinValue.AddYears(DateTime.Today.Year - 1).AddMonths(6); ;
+            // Quarter 2 starts six months after 1 January of the financial year's first year, on 1 July.
+            DateFrom = DateTime.MinValue.AddYears(intFyYear - 1).AddMonths(6); ;
             // 1 September plus 29 days is 30 September, so the bound sent is 1 October.
-            Dateupto = DateTime.MinValue.AddYears(DateTime.Today.Year - 1).AddMonths(8).AddDays(29);
+            Dateupto = DateTime.MinValue.AddYears(intFyYear - 1).AddMonths(8).AddDays(29);
 
             dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._EXSALES_VAT, DateFrom.Date, Dateupto.AddDays(1).Date).Tables[0];
             Qtr2S0Turnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
@@ -343,11 +345,11 @@ namespace Dravevo.VATForms.JK
 
             #region qRTER 3
 
-            // Quarter 3 starts nine months after 1 January of this year, on 1 October.
-            DateFrom = DateTime.MinValue.AddYears(DateTime.Today.Year - 1).AddMonths(9); ;
+            // Quarter 3 starts nine months after 1 January of the financial year's first year, on 1 October.
+            DateFrom = DateTime.MinValue.AddYears(intFyYear - 1).AddMonths(9); ;
             // December has 31 days, so 30 are added here. 1 December plus 30 is 31 December, and
             // the bound sent is 1 January of the next year.
-            Dateupto = DateTime.MinValue.AddYears(DateTime.Today.Year - 1).AddMonths(11).AddDays(30);
+            Dateupto = DateTime.MinValue.AddYears(intFyYear - 1).AddMonths(11).AddDays(30);
 
             dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._EXSALES_VAT, DateFrom.Date, Dateupto.AddDays(1).Date).Tables[0];
             Qtr3S0Turnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
@@ -429,13 +431,13 @@ namespace Dravevo.VATForms.JK
             #endregion
             #region qRTER 4
 
-            // Adding Today.Year + 1 - 1 years to 1 January of year 1 gives 1 January of the next
-            // year. Quarter 4 therefore covers January to March after the other three. If today is
-            // in 2024, it starts on 1 Jan 2025.
-            DateFrom = DateTime.MinValue.AddYears(DateTime.Today.Year + 1 - 1); ;
+            // Adding intFyYear + 1 - 1 years to 1 January of year 1 gives 1 January of the next
+            // year. Quarter 4 therefore covers January to March after the other three. If the
+            // financial year starts in 2024, it starts on 1 Jan 2025.
+            DateFrom = DateTime.MinValue.AddYears(intFyYear + 1 - 1); ;
             // 1 March plus 30 days is 31 March, so the bound sent is 1 April. Each quarter starts
             // on the bound of the one before, so the four quarters join with no gap or overlap.
-            Dateupto = DateTime.MinValue.AddYears(DateTime.Today.Year + 1 - 1).AddMonths(2).AddDays(30);
+            Dateupto = DateTime.MinValue.AddYears(intFyYear + 1 - 1).AddMonths(2).AddDays(30);
 
             dtTurnover = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._EXSALES_VAT, DateFrom.Date, Dateupto.AddDays(1).Date).Tables[0];
             Qtr4S0Turnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dtTurnover.Rows[0]["VoucherAmt"].ToString()), 2));
