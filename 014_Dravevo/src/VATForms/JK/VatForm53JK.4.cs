@@ -228,7 +228,7 @@ namespace Dravevo.VATForms.JK
             GenerateRow(rt17, 1, "less: Turnover from dealer registered U/s 25 of the Act", "", "", "");
             // Only this row of the purchase-tax table carries a computed figure; the rest is left
             // for the auditor.
-            GenerateRow(rt17, 2, "Turnover from other registered dealers ", TotPVatTurnover, "", "");
+            GenerateRow(rt17, 2, "Turnover from other registered dealers ", "", "", TotPVatTurnover);
             GenerateRow(rt17, 3, "Balance Turnover liable to tax(A)", "", "", "");
             GenerateRow(rt17, 4, "RATE OF TAX", "TURNOVER", "TAX", "");
             // These rate labels are fixed text, unlike tables 16 and 18B, which print the
