@@ -304,10 +304,9 @@ namespace Dravevo.VATForms.Jharkhand
 
 			rt5.Cols[0].Style.TextAlignHorz = C1.C1Preview.AlignHorzEnum.Center;
 			string month;
-			// The month comes from UIGeneral.cMonth(3), and the year comes from the system clock,
-			// not from the chosen date range.
-			month = UIGeneral.cMonth(3);
-			rt5.Cells[0, 0].Text = month + "," + SwilConvert.ToString(System.DateTime.Now.Year);
+			// The month and the year come from the start of the chosen date range.
+			month = UIGeneral.cMonth(SwilConvert.ToDateTime(dtpFromDate.Value).Month);
+			rt5.Cells[0, 0].Text = month + "," + SwilConvert.ToString(SwilConvert.ToDateTime(dtpFromDate.Value).Year);
 			#endregion
 
 
