@@ -183,13 +183,12 @@ namespace Dravevo.VATForms.Jharkhand
                         lPrintNilR = true;
                         k = 0;
                         temp = 0;
-                        // The per-bill sale amounts are not among the values reset here. They are
-                        // cleared only after a bill row is written and after the sales section
-                        // ends.
-                        FourPerAmt = FourPerTax = FourPerFreeAmt = FourPerFreeTax = new decimal(0.00);
-                        TwelvePerAmt = TwelvePerTax = TwelvePerFreeAmt = TwelvePerFreeTax = new decimal(0.00);
-                        FourPerAmtRmb = FourPerTaxRmb = FourPerFreeAmtRmb = FourPerFreeTaxRmb = new decimal(0.00);
-                        TwelvePerAmtRmb = TwelvePerTaxRmb = TwelvePerFreeAmtRmb = TwelvePerFreeTaxRmb = new decimal(0.00);
+                        // The per-bill sale amounts are reset here too. They are also cleared
+                        // after a bill row is written and after the sales section ends.
+                        FourPerSaleAmt = FourPerAmt = FourPerTax = FourPerFreeAmt = FourPerFreeTax = new decimal(0.00);
+                        TwelvePerSaleAmt = TwelvePerAmt = TwelvePerTax = TwelvePerFreeAmt = TwelvePerFreeTax = new decimal(0.00);
+                        FourPerSaleAmtRmb = FourPerAmtRmb = FourPerTaxRmb = FourPerFreeAmtRmb = FourPerFreeTaxRmb = new decimal(0.00);
+                        TwelvePerSaleAmtRmb = TwelvePerAmtRmb = TwelvePerTaxRmb = TwelvePerFreeAmtRmb = TwelvePerFreeTaxRmb = new decimal(0.00);
 
                         GFourPerSaleAmt = GFourPerAmt = GFourPerTax = GFourPerFreeAmt = GFourPerFreeTax = new decimal(0.00);
                         GTwelvePerSaleAmt = GTwelvePerAmt = GTwelvePerTax = GTwelvePerFreeAmt = GTwelvePerFreeTax = new decimal(0.00);
