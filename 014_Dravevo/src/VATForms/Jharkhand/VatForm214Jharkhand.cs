@@ -345,12 +345,11 @@ namespace Dravevo.VATForms.Jharkhand
 
             // The rate text comes from the global rate setting, not a fixed 4, so the label
             // follows whatever rate is configured. There is no space before the number.
-            GenerateRow(rt6, 1, "(a)", "Sales turnover of Medicines" + General.gbldecimalTaxRateFor4.ToString("0.00") + "%", S4Turnover, S4MRPTurnover, "", "", "");
-            GenerateRow(rt6, 2, "(b)", "Sales turnover of other goods taxable" + General.gbldecimalTaxRateFor4.ToString("0.00") + "%", " ", " ", " ", " ", "");
+            GenerateRow(rt6, 1, "(a)", "Sales turnover of Medicines" + General.gbldecimalTaxRateFor4.ToString("0.00") + "%", S4MRPTurnover, S4MRPTurnover, "", "", S4MRPTax);
+            GenerateRow(rt6, 2, "(b)", "Sales turnover of other goods taxable" + General.gbldecimalTaxRateFor4.ToString("0.00") + "%", S4Turnover, " ", " ", " ", S4Tax);
             GenerateRow(rt6, 3, "(c)", "Sales turnover of other goods taxable" + General.gbldecimalTaxRateFor12.ToString("0.00") + "%", S125Turnover, " ", " ", " ", S125Tax);
-            // The tax payable in (d) shows the 12.5% sales tax only; no input-tax deduction is
-            // made here.
-            GenerateRow(rt6, 4, "(d)", "Tax Payable[(b)+(c)-13(B)****]", " ", " ", " ", " ", S125Tax);
+            // The tax payable in (d) is the tax of (b) and (c) less the Box 13(B) input tax.
+            GenerateRow(rt6, 4, "(d)", "Tax Payable[(b)+(c)-13(B)****]", " ", " ", " ", " ", SwilConvert.ToString(SwilConvert.ToDecimal(S4Tax) + SwilConvert.ToDecimal(S125Tax) - (SwilConvert.ToDecimal(InputTaxBF) + SwilConvert.ToDecimal(P125Tax))));
 
             rt7.Style.Borders.All = new LineDef(".3pt", Color.Black);
             rt7.Style.GridLines.Vert = new LineDef(Color.Black);
