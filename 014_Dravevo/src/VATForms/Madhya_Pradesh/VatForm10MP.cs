@@ -278,6 +278,8 @@ namespace Dravevo.VATForms.Madhya_Pradesh
             // Only dealers whose quarter total is strictly above 25,000 are listed. A dealer at
             // exactly 25,000.00 is left out, and the cutoff is compared as a decimal parsed from
             // the text "25000".
+            Sno = 1;
+            lPrintNil = true;
             if (dt.Rows.Count > 0)
             {
                 for (int i = 0; i < dt.Rows.Count; i++)
@@ -288,9 +290,8 @@ namespace Dravevo.VATForms.Madhya_Pradesh
                     Tin = dt.Rows[i]["Tin"].ToString();
                     Amount = dt.Rows[i]["VoucherAmt"].ToString();
 
-                        // Sno is a field that starts at 1 and is never reset, so a second ViewData
-                        // on the same form begins numbering rows after the last row of the
-                        // previous run. GenerateRow receives Sno as the row index, so it also
+                        // Sno is a field that is reset to 1 at the start of each ViewData run.
+                        // GenerateRow receives Sno as the row index, so it also
                         // decides where each dealer row lands in rtPartJ.
                         GenerateRow(rtPartJ, Sno, Name1, Tin, Amount);
                         Sno = Sno + 1;
@@ -299,8 +300,8 @@ namespace Dravevo.VATForms.Madhya_Pradesh
                 }                
             }
             // Non-short-circuit | is used, so both sides are evaluated. lPrintNil is a field that
-            // starts true and only ever becomes false, never back to true, so once any dealer has
-            // exceeded 25,000 the NIL row stays off in every later run on this form instance.
+            // is set true at the start of each run and becomes false once any dealer has
+            // exceeded 25,000 in that run.
             if (dt.Rows.Count == 0|lPrintNil)
             {
                 // The NIL row goes at the current Sno. The centring below hits row 1, so it lines
