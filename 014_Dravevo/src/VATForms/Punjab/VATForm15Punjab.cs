@@ -375,8 +375,8 @@ namespace Dravevo.VATForms.Punjab
             GenerateRow(rt1to6, 48, "    (b) Less : Goods return and cash/trade discount", "");
             GenerateRow(rt1to6, 49, "    (c) Less : Goods used in the manufacture of tax free goods", "");
             GenerateRow(rt1to6, 50, "    (d) Less : Goods exported out of India", "");
-            // The stock transfer sales total is placed against 5(e), consignment/branch transfer.
-            GenerateRow(rt1to6, 51, "    (e) Less : Goods used in consignment/branch transfer",STTurnOver);
+            // 5(e) is left blank; the stock transfer sales total is placed against 9(a), branch/consignment transfer.
+            GenerateRow(rt1to6, 51, "    (e) Less : Goods used in consignment/branch transfer","");
             GenerateRow(rt1to6, 52, "    (f) Less : Capital goods", "");
             GenerateRow(rt1to6, 53, "    (g) Less : Sales made to persons other than taxable persons", "");
             GenerateRow(rt1to6, 54, "    (h) Less : Goods not eligible for Input tax Credit under section 13(5)", "");
@@ -453,7 +453,7 @@ namespace Dravevo.VATForms.Punjab
             GenerateRow(rt8and9, 7, "    (d) Admissible amount of refund on tax paid purchases", "");
             GenerateRow(rt8and9, 8, "    (e) Goods sent on consignment/stock transfer basis", "");
             GenerateRow(rt8and9, 9, "9.                MISCELLANEOUS INFORMATION (WHEREVER APPLICABLE)", "");
-            GenerateRow(rt8and9, 10, "   (a) Value of Branch Transfer/Consignment Transfer made during the return period", "");
+            GenerateRow(rt8and9, 10, "   (a) Value of Branch Transfer/Consignment Transfer made during the return period", STTurnOver);
             GenerateRow(rt8and9, 11, "   (b) Value of Commission Sales made by Kacha Arthiya during return period", "");
             GenerateRow(rt8and9, 12, "   (c) Payments made to contrator(s) sub-contractor(s)", "");
             GenerateRow(rt8and9, 13, "   (d) Proof of payment of TDS", "");
