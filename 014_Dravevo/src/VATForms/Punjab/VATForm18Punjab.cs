@@ -179,8 +179,8 @@ namespace Dravevo.VATForms.Punjab
                     this.TotAmt += GeneralClass.SwilConvert.ToDecimal(this.EntryAmt);
                     FirstTime = false;
                     // A bill whose running taxable total is zero or negative at this point prints
-                    // no row. Its amount stays in TotAmt and carries into the next bill, because
-                    // the reset happens only after a row is printed.
+                    // no row. When such a bill ends, TotAmt is reset so its amount does not carry
+                    // into the next bill.
                     if (this.TotAmt > 0)
                     {
                         // On the last data row there is no next row to compare with, so the final
@@ -217,6 +217,15 @@ namespace Dravevo.VATForms.Punjab
 
                             k++;
                         }
+                    }
+                    else if (j != this.dtTurnover.Rows.Count - 1
+                        && this.dtTurnover.Rows[j]["FKSeriesID"].ToString()
+                            + this.dtTurnover.Rows[j]["ID"].ToString() + this.dtTurnover.Rows[j]["TranName"].ToString()
+                        != this.dtTurnover.Rows[j + 1]["FKSeriesID"].ToString()
+                            + this.dtTurnover.Rows[j + 1]["ID"].ToString() + this.dtTurnover.Rows[j + 1]["TranName"].ToString())
+                    {
+                        this.TotAmt = 000.00M;
+                        FirstTime = true;
                     }
                 }
             }
