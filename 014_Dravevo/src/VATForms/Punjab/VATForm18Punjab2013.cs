@@ -167,6 +167,11 @@ namespace Dravevo.VATForms.Punjab
                             k++;
                         }
                     }
+                    else if (i != (dtTurnover.DefaultView.Count - 1) && ((dtTurnover.DefaultView[i]["FKSeriesID"].ToString() + dtTurnover.DefaultView[i]["ID"].ToString() + (dtTurnover.DefaultView[i]["TranName"].ToString()) != (dtTurnover.DefaultView[i + 1]["FKSeriesID"].ToString() + dtTurnover.DefaultView[i + 1]["ID"].ToString()) + (dtTurnover.DefaultView[i + 1]["TranName"].ToString()))))
+                    {
+                        TotAmt = 0.00M;
+                        FirstTime = true;
+                    }
                 }
                 // The total row is added only when the view has rows. The label goes in column 8
                 // and the amount in column 9, under "Value of Goods".
