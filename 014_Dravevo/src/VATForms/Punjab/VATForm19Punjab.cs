@@ -151,7 +151,7 @@ namespace Dravevo.VATForms.Punjab
                     if (i != dtTurnover.Rows.Count - 1)
                     {
                         // A bill whose matching rows sum to zero or less is never printed, and its
-                        // total carries into the next bill.
+                        // total is cleared when the next bill starts.
                         if (TotAmt > 0)
                         {
                             // Rows of one bill are taken to be adjacent: FKSeriesID + ID +
@@ -170,6 +170,12 @@ namespace Dravevo.VATForms.Punjab
                                 // its own first row.
                                 FirstTime = true;
                             }
+                        }
+                        else if (dtTurnover.Rows[i]["FKSeriesID"].ToString() + dtTurnover.Rows[i]["ID"].ToString() + dtTurnover.Rows[i]["TranName"].ToString() !=
+                                dtTurnover.Rows[i + 1]["FKSeriesID"].ToString() + dtTurnover.Rows[i + 1]["ID"].ToString() + dtTurnover.Rows[i + 1]["TranName"].ToString())
+                        {
+                            TotAmt = 0.00M;
+                            FirstTime = true;
                         }
                     }
                     else
