@@ -264,9 +264,9 @@ namespace Dravevo.VATForms.Punjab
                         FirstTime = false;
                     }
 
-                    // Nothing is printed while TotAmt is zero or less, and TotAmt is then not
-                    // reset, so it is added to the following document's total.
-                    if (i != dtTurnover.DefaultView.Count - 1 && TotAmt > 0)
+                    // Nothing is printed for a document whose total is zero or less; its total is
+                    // still reset when the next row starts another document.
+                    if (i != dtTurnover.DefaultView.Count - 1)
                     {
                         
                         // The key is FKSeriesID, ID and TranName joined as text; the running total
@@ -274,6 +274,8 @@ namespace Dravevo.VATForms.Punjab
                         if (dtTurnover.DefaultView[i]["FKSeriesID"].ToString() + dtTurnover.DefaultView[i]["ID"].ToString() + dtTurnover.DefaultView[i]["TranName"].ToString() !=
                            dtTurnover.DefaultView[i + 1]["FKSeriesID"].ToString() + dtTurnover.DefaultView[i + 1]["ID"].ToString() + dtTurnover.DefaultView[i + 1]["TranName"].ToString())
                         {
+                            if (TotAmt > 0)
+                            {
                             // Sno is incremented before formatting, so the first row shows "1.".
                             GenerateRow(rtBillDetail, k, new string[]{SwilConvert.ToString(Sno = Sno + 1) + ".",
                                                                   TranDesc,
@@ -296,6 +298,7 @@ namespace Dravevo.VATForms.Punjab
                             // note of 300 give a Total of 2750.
                             GrandTot += TranName =="PurchaseDrNote"?TotAmt * -1:TotAmt;
                             k++;
+                            }
                             TotAmt = 0.00M;
                             FirstTime = true;
                         }
