@@ -278,10 +278,19 @@ namespace Dravevo.VATForms.Punjab
             dtPartyData.DefaultView.Sort = dtPartyData.Columns["PartyWithoutAlias"].ColumnName + "," + dtPartyData.Columns["TaxRate"].ColumnName;
             if (dtPartyData.DefaultView.Count > 0)
             {
-                // Seeds the current group key and the group's descriptive fields from the first
-                // row of the sorted view, whatever its TIN.
-                PartyNameTaxAmt = dtPartyData.DefaultView[0]["PartyWithoutAlias"].ToString();
-                TaxRateTaxAmt = SwilConvert.ToDecimal(dtPartyData.DefaultView[0]["TaxRate"]);
+                // Seeds the current group key from the first registered row of the sorted view,
+                // and the group's descriptive fields from the first row, whatever its TIN.
+                DataRowView drFirstRegistered = dtPartyData.DefaultView[0];
+                foreach (DataRowView drv in dtPartyData.DefaultView)
+                {
+                    if (drv["Tin"].ToString() != "")
+                    {
+                        drFirstRegistered = drv;
+                        break;
+                    }
+                }
+                PartyNameTaxAmt = drFirstRegistered["PartyWithoutAlias"].ToString();
+                TaxRateTaxAmt = SwilConvert.ToDecimal(drFirstRegistered["TaxRate"]);
 
                 PartyName = dtPartyData.DefaultView[0]["PartyWithoutAlias"].ToString();
                 DistrictDesc = dtPartyData.DefaultView[0]["District"].ToString();
