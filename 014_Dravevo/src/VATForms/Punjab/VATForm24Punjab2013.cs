@@ -169,6 +169,7 @@ namespace Dravevo.VATForms.Punjab
         {
             string OldPartyName = "";
             decimal OldTaxRate = 0;
+            bool GroupStarted = false;
             string TranName;
             string CatgDesc = "";
             string TranDesc = "", Location = "";
@@ -181,8 +182,8 @@ namespace Dravevo.VATForms.Punjab
 
             if (dtPartyData.DefaultView.Count > 0)
             {
-                // Group keys are seeded from the first sorted row, which may be a row without a
-                // TIN.
+                // Group keys are seeded from the first sorted row, and seeded again from the first
+                // row with a TIN in the second loop.
                 OldPartyName = dtPartyData.DefaultView[0]["PartyWithoutAlias"].ToString();
                 OldTaxRate = SwilConvert.ToDecimal(dtPartyData.DefaultView[0]["TaxRate"]);
                 foreach (DataRowView dr in dtPartyData.DefaultView)
@@ -222,6 +223,12 @@ namespace Dravevo.VATForms.Punjab
                 {
                     if (dr["Tin"].ToString() != "")
                     {
+                        if (!GroupStarted)
+                        {
+                            OldPartyName = dr["PartyWithoutAlias"].ToString();
+                            OldTaxRate = SwilConvert.ToDecimal(dr["TaxRate"]);
+                            GroupStarted = true;
+                        }
                         // Starts a new summary row whenever the supplier or the rate changes. This
                         // depends on the sort set earlier in this method, so each supplier and
                         // rate pair is one contiguous run.
