@@ -170,7 +170,7 @@ namespace Dravevo.VATForms.Punjab
             _with1.Cells[i, 1].SpanCols = 6;
             GenerateRow(rt6, i++, "", "(ii) Sales of Goods Outside the State(as defined in Sec.5 of the Act)", "", "", "", "", "", "");
             _with1.Cells[i, 1].SpanCols = 6;
-            GenerateRow(rt6, i++, "", "(iii) Turnover of Goods transferred outside State[as referred in Section 6-A(2)]", "", "", "", "", "", SIETurnover);
+            GenerateRow(rt6, i++, "", "(iii) Turnover of Goods transferred outside State[as referred in Section 6-A(2)]", "", "", "", "", "", SITTurnover);
             _with1.Cells[i, 1].SpanCols = 6;
 
             _with1.Cells[i, 0].SpanRows = 3;
