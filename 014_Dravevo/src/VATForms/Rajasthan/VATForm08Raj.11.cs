@@ -181,7 +181,7 @@ namespace Dravevo.VATForms.Rajasthan
                                 // next row has the same key, it belongs to the same bill. With
                                 // lHdr true, this is the bill's first line, so it prints the
                                 // serial j and the bill, date, party and TIN columns.
-                                if (ro["FKSeriesID"].ToString() + ro["ID"].ToString() + ro["TranName"].ToString() == (dtPartIReturn.Rows[Array.IndexOf(drSelect, ro) + 1]["FKSeriesID"].ToString()) + dtPartIReturn.Rows[Array.IndexOf(drSelect, ro) + 1]["ID"].ToString() + dtPartIReturn.Rows[Array.IndexOf(drSelect, ro) + 1]["TranName"].ToString() && lHdr == true)
+                                if (ro["FKSeriesID"].ToString() + ro["ID"].ToString() + ro["TranName"].ToString() == (drSelect[Array.IndexOf(drSelect, ro) + 1]["FKSeriesID"].ToString()) + drSelect[Array.IndexOf(drSelect, ro) + 1]["ID"].ToString() + drSelect[Array.IndexOf(drSelect, ro) + 1]["TranName"].ToString() && lHdr == true)
                                 {
                                     // Rows are written at index k + 3, and k advances once per
                                     // printed row. j advances only when a row starts a new bill,
@@ -215,7 +215,7 @@ namespace Dravevo.VATForms.Rajasthan
                                     TotSIWTax = new decimal(0, 0, 0, false, 2);
                                     TotTax = new decimal(0, 0, 0, false, 2);
                                 }
-                                else if (ro["FKSeriesID"].ToString() + ro["ID"].ToString() + ro["TranName"].ToString() == (dtPartIReturn.Rows[Array.IndexOf(drSelect, ro) + 1]["FKSeriesID"].ToString()) + dtPartIReturn.Rows[Array.IndexOf(drSelect, ro) + 1]["ID"].ToString() + dtPartIReturn.Rows[Array.IndexOf(drSelect, ro) + 1]["TranName"].ToString() && lHdr == false)
+                                else if (ro["FKSeriesID"].ToString() + ro["ID"].ToString() + ro["TranName"].ToString() == (drSelect[Array.IndexOf(drSelect, ro) + 1]["FKSeriesID"].ToString()) + drSelect[Array.IndexOf(drSelect, ro) + 1]["ID"].ToString() + drSelect[Array.IndexOf(drSelect, ro) + 1]["TranName"].ToString() && lHdr == false)
                                 {
                                     // A middle line of a multi-line bill gets only the commodity,
                                     // schedule and amount columns.
@@ -239,7 +239,7 @@ namespace Dravevo.VATForms.Rajasthan
                                     TotSIWTax = new decimal(0, 0, 0, false, 2);
                                     TotTax = new decimal(0, 0, 0, false, 2);
                                 }
-                                else if (ro["FKSeriesID"].ToString() + ro["ID"].ToString() + ro["TranName"].ToString() != (dtPartIReturn.Rows[Array.IndexOf(drSelect, ro) + 1]["FKSeriesID"].ToString()) + dtPartIReturn.Rows[Array.IndexOf(drSelect, ro) + 1]["ID"].ToString() + dtPartIReturn.Rows[Array.IndexOf(drSelect, ro) + 1]["TranName"].ToString() && lHdr == false)
+                                else if (ro["FKSeriesID"].ToString() + ro["ID"].ToString() + ro["TranName"].ToString() != (drSelect[Array.IndexOf(drSelect, ro) + 1]["FKSeriesID"].ToString()) + drSelect[Array.IndexOf(drSelect, ro) + 1]["ID"].ToString() + drSelect[Array.IndexOf(drSelect, ro) + 1]["TranName"].ToString() && lHdr == false)
                                 {
                                     // This is the last line of a multi-line bill, because the next
                                     // row has a different key. Setting lHdr back to true makes the
@@ -265,7 +265,7 @@ namespace Dravevo.VATForms.Rajasthan
                                     TotTax = new decimal(0, 0, 0, false, 2);
                                     lHdr = true;
                                 }
-                                else if (ro["FKSeriesID"].ToString() + ro["ID"].ToString() + ro["TranName"].ToString() != (dtPartIReturn.Rows[Array.IndexOf(drSelect, ro) + 1]["FKSeriesID"].ToString()) + dtPartIReturn.Rows[Array.IndexOf(drSelect, ro) + 1]["ID"].ToString() + dtPartIReturn.Rows[Array.IndexOf(drSelect, ro) + 1]["TranName"].ToString() && lHdr == true)
+                                else if (ro["FKSeriesID"].ToString() + ro["ID"].ToString() + ro["TranName"].ToString() != (drSelect[Array.IndexOf(drSelect, ro) + 1]["FKSeriesID"].ToString()) + drSelect[Array.IndexOf(drSelect, ro) + 1]["ID"].ToString() + drSelect[Array.IndexOf(drSelect, ro) + 1]["TranName"].ToString() && lHdr == true)
                                 {
                                     // This is a bill with a single line. It gets the serial and
                                     // header columns, and lHdr stays true for the next bill.
@@ -318,7 +318,7 @@ namespace Dravevo.VATForms.Rajasthan
                                     TotSIWTax = new decimal(0, 0, 0, false, 2);
                                     TotTax = new decimal(0, 0, 0, false, 2);
                                 }
-                                else if (ro["FKSeriesID"].ToString() + ro["ID"].ToString() + ro["TranName"].ToString() == (dtPartIReturn.Rows[Array.IndexOf(drSelect, ro) - 1]["FKSeriesID"].ToString()) + dtPartIReturn.Rows[Array.IndexOf(drSelect, ro) - 1]["ID"].ToString() + dtPartIReturn.Rows[Array.IndexOf(drSelect, ro) - 1]["TranName"].ToString())
+                                else if (ro["FKSeriesID"].ToString() + ro["ID"].ToString() + ro["TranName"].ToString() == (drSelect[Array.IndexOf(drSelect, ro) - 1]["FKSeriesID"].ToString()) + drSelect[Array.IndexOf(drSelect, ro) - 1]["ID"].ToString() + drSelect[Array.IndexOf(drSelect, ro) - 1]["TranName"].ToString())
                                 {
                                     // The final row shares its key with the previous row, so it
                                     // continues that bill and gets no serial.
@@ -342,7 +342,7 @@ namespace Dravevo.VATForms.Rajasthan
                                     TotSIWTax = new decimal(0, 0, 0, false, 2);
                                     TotTax = new decimal(0, 0, 0, false, 2);
                                 }
-                                else if (ro["FKSeriesID"].ToString() + ro["ID"].ToString() + ro["TranName"].ToString() != (dtPartIReturn.Rows[Array.IndexOf(drSelect, ro) - 1]["FKSeriesID"].ToString()) + dtPartIReturn.Rows[Array.IndexOf(drSelect, ro) - 1]["ID"].ToString() + dtPartIReturn.Rows[Array.IndexOf(drSelect, ro) - 1]["TranName"].ToString())
+                                else if (ro["FKSeriesID"].ToString() + ro["ID"].ToString() + ro["TranName"].ToString() != (drSelect[Array.IndexOf(drSelect, ro) - 1]["FKSeriesID"].ToString()) + drSelect[Array.IndexOf(drSelect, ro) - 1]["ID"].ToString() + drSelect[Array.IndexOf(drSelect, ro) - 1]["TranName"].ToString())
                                 {
                                     // The final row differs from the previous row, so it is a
                                     // single-line bill and takes the next serial.
