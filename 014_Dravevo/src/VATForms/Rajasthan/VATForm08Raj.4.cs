@@ -273,6 +273,10 @@ namespace Dravevo.VATForms.Rajasthan
                                     TotalAmountR = 0.00M;
                                 }
                             }
+                            else if (Array.IndexOf(drSelect, dr) != drSelect.Length - 1 && (dr["FKSeriesID"].ToString() + dr["ID"].ToString() + dr["TranName"].ToString()) !=
+                                (drSelect[Array.IndexOf(drSelect, dr) + 1]["FKSeriesID"].ToString() + drSelect[Array.IndexOf(drSelect, dr) + 1]["ID"].ToString()
+                                + drSelect[Array.IndexOf(drSelect, dr) + 1]["TranName"].ToString()))
+                                lHdrR = true;
                         }
                         else
                         {
