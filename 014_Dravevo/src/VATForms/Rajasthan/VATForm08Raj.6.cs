@@ -27,6 +27,11 @@ namespace Dravevo.VATForms.Rajasthan
                 drSelect = dtPartIReturn.Select("TaxCode Like 'SV%' or TaxCode Like 'ST%' or TaxCode Like 'SF'");
                 foreach (DataRow dr1 in drSelect)
                 {
+                    if (Array.IndexOf(drSelect, dr1) > 0 && dr1["FKSeriesID"].ToString() + dr1["ID"].ToString() + dr1["TranName"].ToString() != drSelect[Array.IndexOf(drSelect, dr1) - 1]["FKSeriesID"].ToString() + drSelect[Array.IndexOf(drSelect, dr1) - 1]["ID"].ToString() + drSelect[Array.IndexOf(drSelect, dr1) - 1]["TranName"].ToString())
+                    {
+                        lHdrR = true;
+                        lHdrU = true;
+                    }
                     // The bill number is the series followed by the invoice number, for example
                     // series "A" and invoice 15 give "A15".
                     BillNo = dr1["Series"].ToString() + dr1["InvNo"].ToString();
