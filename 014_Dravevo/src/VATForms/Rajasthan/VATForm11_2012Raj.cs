@@ -516,8 +516,8 @@ namespace Dravevo.VATForms.Rajasthan
 
             OpeningStock = SwilConvert.ToString(Math.Abs(Math.Round(SwilConvert.ToDecimal(StmDataSet.Tables[0].Compute("Sum(AccGrpBalance)", "PKAccGrpID = " + SystemClass.General.gblintOpeningStock)), 2)));
             // The opening stock may sit on either side of the trading account. When the table 0
-            // sum prints as "0.0", table 1 is tried instead.
-            if (OpeningStock == "0.0")
+            // sum is zero, table 1 is tried instead.
+            if (SwilConvert.ToDecimal(OpeningStock) == 0)
             {
                 OpeningStock = SwilConvert.ToString(Math.Abs(Math.Round(SwilConvert.ToDecimal(StmDataSet.Tables[1].Compute("Sum(AccGrpBalance)", "PKAccGrpID = " + SystemClass.General.gblintOpeningStock)), 2)));
             }
@@ -525,7 +525,7 @@ namespace Dravevo.VATForms.Rajasthan
             // Closing stock is looked up by account group id 15, with the same fallback from table
             // 0 to table 1.
             ClosingStock = SwilConvert.ToString(Math.Abs(Math.Round(SwilConvert.ToDecimal(StmDataSet.Tables[0].Compute("Sum(AccGrpBalance)", "PKAccGrpID = " + 15)), 2)));
-            if (ClosingStock == "0.0")
+            if (SwilConvert.ToDecimal(ClosingStock) == 0)
             {
                 ClosingStock = SwilConvert.ToString(Math.Abs(Math.Round(SwilConvert.ToDecimal(StmDataSet.Tables[1].Compute("Sum(AccGrpBalance)", "PKAccGrpID = " + 15)), 2)));
             }
@@ -534,13 +534,13 @@ namespace Dravevo.VATForms.Rajasthan
             // The gross profit line is matched by its group caption text. A zero is shown as blank
             // so only one of profit or loss appears.
             Tradinggrossprofit = SwilConvert.ToString(Math.Abs(Math.Round(SwilConvert.ToDecimal(StmDataSet.Tables[0].Compute("Sum(AccGrpBalance)", "AccountGroup = 'Gross Profit:'")), 2)));
-            if (Tradinggrossprofit == "0.0")
+            if (SwilConvert.ToDecimal(Tradinggrossprofit) == 0)
             {
                 Tradinggrossprofit = "";
             }
 
             Tradinggrosslos = SwilConvert.ToString(Math.Abs(Math.Round(SwilConvert.ToDecimal(StmDataSet.Tables[1].Compute("Sum(AccGrpBalance)", "AccountGroup = 'Gross Loss:'")), 2)));
-            if (Tradinggrosslos == "0.0")
+            if (SwilConvert.ToDecimal(Tradinggrosslos) == 0)
             {
                 Tradinggrosslos = "";
             }
