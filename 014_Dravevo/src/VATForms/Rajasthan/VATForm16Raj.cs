@@ -55,7 +55,7 @@ namespace Dravevo.VATForms.Rajasthan
         private RenderText rtxtChlnDtl3 = new RenderText("    requisite fee.");
         private RenderText rtxtSp2 = new RenderText(" ");
         private RenderText rtxtDeclaration = new RenderText("Declaration", new Font("Times New Roman", 10, FontStyle.Bold), AlignHorzEnum.Center);
-        private RenderText rtxtDec1 = new RenderText("I/We declare that my/our Registration Certificate mentioned above is in force and has been cancelled by this date.");
+        private RenderText rtxtDec1 = new RenderText("I/We declare that my/our Registration Certificate mentioned above is in force and has not been cancelled by this date.");
         private RenderText rtxtDec2 = new RenderText("I/We further declare that-");
         private RenderText rtxtDec3 = new RenderText("(a) I/We have property used the declaration forms issued to me/us in the past(List be exclosed)");
         private RenderText rtxtDec4 = new RenderText("(b) I/We have no demand outstanding to be payable by me/us;");
