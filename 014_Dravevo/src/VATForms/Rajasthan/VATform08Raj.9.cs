@@ -27,6 +27,10 @@ namespace Dravevo.VATForms.Rajasthan
                 drSelect = dtPartI.Select("TaxCode Like 'I%'");
                 foreach (DataRow dr in drSelect)
                 {
+                    if (Array.IndexOf(drSelect, dr) > 0 && dr["FKSeriesID"].ToString() + dr["ID"].ToString() + dr["TranName"].ToString() != drSelect[Array.IndexOf(drSelect, dr) - 1]["FKSeriesID"].ToString() + drSelect[Array.IndexOf(drSelect, dr) - 1]["ID"].ToString() + drSelect[Array.IndexOf(drSelect, dr) - 1]["TranName"].ToString())
+                    {
+                        lHdr = true;
+                    }
                     BillNo = dr["Series"].ToString() + dr["InvNo"].ToString();
                     // A TrnStatus of "C" marks the bill as cancelled. The marker text added here
                     // is what every later cancelled check searches for.
