@@ -382,6 +382,10 @@ namespace Dravevo.VATForms.UP
                     // An invoice whose summed taxable value is zero is never printed and adds
                     // nothing to GTotInvAmt. This covers a dealer without a TIN while unregistered
                     // dealers are excluded, because its lines were never added to TotAmt.
+                    if (TotAmt == 0 && i != (dt.Rows.Count - 1) && dt.Rows[i]["FKSeriesID"].ToString() + dt.Rows[i]["ID"].ToString() + dt.Rows[i]["TranName"].ToString() != dt.Rows[i + 1]["FKSeriesID"].ToString() + dt.Rows[i + 1]["ID"].ToString() + dt.Rows[i + 1]["TranName"].ToString())
+                    {
+                        lCommodity = true;
+                    }
                     if (TotAmt != 0)
                     {
                         if (i != (dt.Rows.Count - 1))
@@ -550,6 +554,10 @@ namespace Dravevo.VATForms.UP
                     }
                     // Unlike Annexure A, the zero-total check sits in both branch conditions. A
                     // last row with a zero total falls through both branches and prints nothing.
+                    if (TotAmt == 0 && i != (dt.Rows.Count - 1) && dt.Rows[i]["FKSeriesID"].ToString() + dt.Rows[i]["ID"].ToString() + dt.Rows[i]["TranName"].ToString() != dt.Rows[i + 1]["FKSeriesID"].ToString() + dt.Rows[i + 1]["ID"].ToString() + dt.Rows[i + 1]["TranName"].ToString())
+                    {
+                        lCommodity = true;
+                    }
                     if (i != (dt.Rows.Count - 1) && TotAmt != 0)
                     {
                         if (dt.Rows[i]["FKSeriesID"].ToString() + dt.Rows[i]["ID"].ToString() + dt.Rows[i]["TranName"].ToString() != dt.Rows[i + 1]["FKSeriesID"].ToString() + dt.Rows[i + 1]["ID"].ToString() + dt.Rows[i + 1]["TranName"].ToString())
