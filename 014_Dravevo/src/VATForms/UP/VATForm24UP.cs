@@ -528,10 +528,10 @@ namespace Dravevo.VATForms.UP
             rt14.Cols[3].Style.TextAlignHorz = AlignHorzEnum.Right;
             // The empty-string prefix turns the decimal into text with its default format.
             GenerateRow(rt14, 0, "i.", "ITC brought forward from previous tax period", "─", "" + InputTaxBF, "");
-            GenerateRow(rt14, 1, "ii.", "ITC claimed during the tax period", "─", "" + NetPayableTax, "");
+            GenerateRow(rt14, 1, "ii.", "ITC claimed during the tax period", "─", "" + (InputTaxTot - InputTaxBF), "");
             GenerateRow(rt14, 2, "iii.", "Adjustment against tax payable", "─", "", "");
-            GenerateRow(rt14, 3, "iv.", "ITC carried forward to the next tax period, if any", "─", "" + NetPayableTax, "");
-            GenerateRow(rt14, 4, "", "Total", "─", SwilConvert.ToString(InputTaxBF + NetPayableTax + NetPayableTax), "");
+            GenerateRow(rt14, 3, "iv.", "ITC carried forward to the next tax period, if any", "─", "" + InputTaxCF, "");
+            GenerateRow(rt14, 4, "", "Total", "─", SwilConvert.ToString(InputTaxTot), "");
 
             rt15.Style.Borders.All = new LineDef(".1pt", Color.Black);
             rt15.Style.GridLines.All = new LineDef(Color.Black);
