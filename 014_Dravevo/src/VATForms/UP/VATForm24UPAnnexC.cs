@@ -95,12 +95,12 @@ namespace Dravevo.VATForms.UP
             int qtr1 = UIGeneral.GetQuarters(dtpToDate.Value);
             string strqtr = " ";
             // If the to-date falls in an earlier quarter number than the from-date, the loop adds
-            // nothing and Substring(2) on the single space throws.
+            // nothing and the quarter value is left blank.
             for (int i = qtr; i <= qtr1; i++)
             {
                 strqtr = strqtr + "," + GeneralClass.SwilConvert.ToString(i);
             }
-            strqtr = strqtr.Substring(2);
+            strqtr = strqtr.Length > 2 ? strqtr.Substring(2) : "";
 
             GenerateRow(rt1, 0, new string[] {"Dealer's Tin", "Assessment Year", "Tax Period", 
                  "Month", "Quarter","Seller Tin", "Seller Name",
