@@ -123,13 +123,12 @@ namespace Dravevo.VATForms.UP
             string qrts = " ";
             iFQ = UIGeneral.GetQuarters(dtpFromDate.Value);
             iTQ = UIGeneral.GetQuarters(dtpToDate.Value);
-            for (int i = iFQ; i <= iTQ; i++)
+            for (int i = iFQ; i <= (iTQ < iFQ ? iTQ + 4 : iTQ); i++)
             {
-                qrts = qrts + "," + SwilConvert.ToString(i);
+                qrts = qrts + "," + SwilConvert.ToString((i - 1) % 4 + 1);
             }
-            // If the from-date falls in a later quarter than the to-date, the loop never runs and
-            // qrts stays " ". Substring(2) on that one-character string throws
-            // ArgumentOutOfRangeException.
+            // If the from-date falls in a later quarter than the to-date, the range crosses the
+            // year end and the quarter numbers wrap round from 4 back to 1.
             qrts = qrts.Substring(2);
 
             // Row 0 is the header. Its 22 captions set the column order that the data rows below
