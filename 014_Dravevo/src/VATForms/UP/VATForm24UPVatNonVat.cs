@@ -374,7 +374,7 @@ namespace Dravevo.VATForms.UP
                                                   dtpFromDate.Text + "-" + dtpToDate.Text,
                                                   UIGeneral.GetMonths(dtpFromDate.Value, dtpToDate.Value),
                                                   sQuat, "", "V", "S", "Consignment sale",
-                                                  STTurnover, "NIL");
+                                                  STTurnover);
             GenerateRow(rt2, 12, SystemClass.General.gblstrLIC1,
                                                   Convert.ToDateTime(SystemClass.General.gbldtCurrFRDate, SystemClass.General.objGl).Year.ToString() + "-" +
                                                   Convert.ToDateTime(SystemClass.General.gbldtCurrTODate, SystemClass.General.objGl).Year.ToString(),
