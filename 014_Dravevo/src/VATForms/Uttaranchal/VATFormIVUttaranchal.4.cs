@@ -554,8 +554,8 @@ namespace Dravevo.VATForms.Uttaranchal
             // TOTAL(A) is shown from a figure held in the class, not summed from the rows above.
             GenerateRow(rtPartIII1, 13, new string[] { "     TOTAL(A)(serial No. 1 to 4)","",Convert.ToString(TotalAAmt),"","" });
             GenerateRow(rtPartIII1, 14, new string[] { "(5) Sales in Uttaranchal-\r      (a)   Sales of Exempted goods(Schedule I)","","","","" });
-            GenerateRow(rtPartIII1, 15, new string[] { "      (b)   Sale of goods on which tax has been paid on M.R.P. value earlier","",ExemptedTurnover,"","" });
-            GenerateRow(rtPartIII1, 16, new string[] { "      (c)   Other Exempted sales(if any)","",MRPTurnover,"","" });
+            GenerateRow(rtPartIII1, 15, new string[] { "      (b)   Sale of goods on which tax has been paid on M.R.P. value earlier","",MRPTurnover,"","" });
+            GenerateRow(rtPartIII1, 16, new string[] { "      (c)   Other Exempted sales(if any)","",ExemptedTurnover,"","" });
             GenerateRow(rtPartIII1, 17, new string[] { "      (d)   Taxable sales of-","","","","" });
             GenerateRow(rtPartIII1, 18, new string[] { "             (i) goods purchased within the State","",InTheStatePurchase,"","" });
             GenerateRow(rtPartIII1, 19, new string[] { "             (ii) goods purchased or received from outside the State","",OutsidePurchase,"","" });
