@@ -103,7 +103,7 @@ namespace Dravevo.VATForms.West_Bengal
 
             rtxtTotTax.Style.TextAlignHorz = AlignHorzEnum.Right;
             // Each tax term is added even when its row was skipped above.
-            rtxtTotTax.Text = "Total Tax Payable/Paid " + Convert.ToString((Convert.ToDecimal(SM1Tax) + Convert.ToDecimal(SM4Tax) + Convert.ToDecimal(SM125Tax)));
+            rtxtTotTax.Text = "Total Tax Payable/Paid " + Convert.ToString((Convert.ToDecimal(SM1Tax) + Convert.ToDecimal(SM4Tax) + Convert.ToDecimal(SM125Tax) + Convert.ToDecimal(SMOtherTax)));
 
             #endregion
         }
