@@ -117,6 +117,7 @@ namespace Dravevo.VATForms
 			string exists="";
 			string notexists="";
 			string exportsuccess="";
+			string exportfailed="";
 			string msg="";
 				
 			// A fresh dialog is created on each click, so the folder field is not used here and no
@@ -142,10 +143,19 @@ namespace Dravevo.VATForms
 						}
 						else {
 							// Overwrite is true, so an older copy in the chosen folder is replaced
-							// without asking. An IO or access error here is not caught; it ends
-							// the whole loop, and no summary is shown for the files already
-							// copied.
-							File.Copy(Application.StartupPath + @"\" + fname, folderBrowserDialog1.SelectedPath + @"\" + fname, true);
+							// without asking. A file that cannot be written because of an IO or
+							// access error is listed, and the export goes on with the rest.
+							try {
+								File.Copy(Application.StartupPath + @"\" + fname, folderBrowserDialog1.SelectedPath + @"\" + fname, true);
+							}
+							catch (IOException) {
+								exportfailed += (exportfailed.Length != 0 ? ", " : "") + fname;
+								continue;
+							}
+							catch (UnauthorizedAccessException) {
+								exportfailed += (exportfailed.Length != 0 ? ", " : "") + fname;
+								continue;
+							}
 							if (exportsuccess.Length != 0)
 								exportsuccess += ", "+fname;
 							else
@@ -160,12 +170,16 @@ namespace Dravevo.VATForms
 					}
 				}
 				// The summary shows missing files first, then files already in place, then
-				// exported ones; each section appears only if it is non-empty.
+				// files that could not be copied, then exported ones; each section appears
+				// only if it is non-empty.
 				if(notexists.Length>0){
 					msg+="File(s) "+notexists+" not generated\r";
 				}
 				if(exists.Length>0){
 					msg+="File(s) "+exists+" Already Exists in specified path\r";
+				}
+				if(exportfailed.Length>0){
+					msg+="File(s) "+exportfailed+" could not be exported\r";
 				}
 				if(exportsuccess.Length>0){
 					msg+="File(s) "+exportsuccess+" exported successfully";
