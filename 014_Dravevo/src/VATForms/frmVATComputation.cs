@@ -84,10 +84,10 @@ namespace Dravevo.VATForms
 					// rows with an empty TaxCode leave gaps. The second character of TaxCode picks
 					// the label: "V" gives " (VAT)", anything else " (MRP)". Codes of one
 					// character would throw on Substring(1, 1).
-					GenerateRow(rtOutTax, dr.Table.Rows.IndexOf(dr) + 2, new string[] { Math.Round(GeneralClass.SwilConvert.ToDecimal(dr["TaxRate"]), 2).ToString() + "%" + strTaxCode, Math.Round(GeneralClass.SwilConvert.ToDecimal(cboValueType.ToString() == "S" ? dr["VoucherAmt"] : dr["TaxableAmt"]), 2).ToString(), "0.00", Math.Round(GeneralClass.SwilConvert.ToDecimal(dr["TaxAmount"]),2).ToString() });
+					GenerateRow(rtOutTax, dr.Table.Rows.IndexOf(dr) + 2, new string[] { Math.Round(GeneralClass.SwilConvert.ToDecimal(dr["TaxRate"]), 2).ToString() + "%" + strTaxCode, Math.Round(GeneralClass.SwilConvert.ToDecimal(GeneralClass.SwilConvert.ToString(cboValueType.SelectedValue) == "S" ? dr["VoucherAmt"] : dr["TaxableAmt"]), 2).ToString(), "0.00", Math.Round(GeneralClass.SwilConvert.ToDecimal(dr["TaxAmount"]),2).ToString() });
 					// Totals add the already rounded values, so the footer equals the sum of the
 					// printed rows.
-					dblTotalAmt += Math.Round(GeneralClass.SwilConvert.ToDecimal(cboValueType.ToString() == "S" ? dr["VoucherAmt"] : dr["TaxableAmt"]),2);
+					dblTotalAmt += Math.Round(GeneralClass.SwilConvert.ToDecimal(GeneralClass.SwilConvert.ToString(cboValueType.SelectedValue) == "S" ? dr["VoucherAmt"] : dr["TaxableAmt"]),2);
 					dblTotalTax += Math.Round(GeneralClass.SwilConvert.ToDecimal(dr["TaxAmount"]),2);
 				}
 			}
@@ -112,8 +112,8 @@ namespace Dravevo.VATForms
 				{
 					strTaxCode = (dr["TaxCode"].ToString().Substring(1, 1) == "V") ? " (VAT)" : " (MRP)";
 
-					GenerateRow(rtInTax, dr.Table.Rows.IndexOf(dr) + 2, new string[] { Math.Round(GeneralClass.SwilConvert.ToDecimal(dr["TaxRate"]), 2).ToString() + "%" + strTaxCode, Math.Round(GeneralClass.SwilConvert.ToDecimal(cboValueType.ToString() == "S" ? dr["VoucherAmt"] : dr["TaxableAmt"]), 2).ToString(), "0.00", Math.Round(GeneralClass.SwilConvert.ToDecimal(dr["TaxAmount"]), 2).ToString() });
-					dblTotalAmt += Math.Round(GeneralClass.SwilConvert.ToDecimal(cboValueType.ToString() == "S" ? dr["VoucherAmt"] : dr["TaxableAmt"]), 2);
+					GenerateRow(rtInTax, dr.Table.Rows.IndexOf(dr) + 2, new string[] { Math.Round(GeneralClass.SwilConvert.ToDecimal(dr["TaxRate"]), 2).ToString() + "%" + strTaxCode, Math.Round(GeneralClass.SwilConvert.ToDecimal(GeneralClass.SwilConvert.ToString(cboValueType.SelectedValue) == "S" ? dr["VoucherAmt"] : dr["TaxableAmt"]), 2).ToString(), "0.00", Math.Round(GeneralClass.SwilConvert.ToDecimal(dr["TaxAmount"]), 2).ToString() });
+					dblTotalAmt += Math.Round(GeneralClass.SwilConvert.ToDecimal(GeneralClass.SwilConvert.ToString(cboValueType.SelectedValue) == "S" ? dr["VoucherAmt"] : dr["TaxableAmt"]), 2);
 					dblTotalTax += Math.Round(GeneralClass.SwilConvert.ToDecimal(dr["TaxAmount"]), 2);
 				}
 			}
