@@ -140,9 +140,9 @@ namespace Dravevo
            string xmlData = objwsGeneral.wsGetRibbonLayout(this.Name, SwilConvert.ToString(elementHost.Tag), true);
             if (xmlData != String.Empty)
             {
-                // The XML is turned into ASCII bytes, so characters outside ASCII in captions or
-                // paths do not survive the round trip.
-                MemoryStream memilist = new MemoryStream(System.Text.Encoding.ASCII.GetBytes(xmlData));
+                // The XML is turned into UTF-8 bytes, so characters outside ASCII in captions or
+                // paths survive the round trip.
+                MemoryStream memilist = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(xmlData));
                 memilist.Position = 0;
                 dsData.ReadXml(memilist);
                 if (dsData.Tables.Count != 0)
@@ -217,7 +217,8 @@ namespace Dravevo
             if (System.IO.File.Exists(strpicturepath))
             {
                 FileStream fileStream = new FileStream(strpicturepath, FileMode.Open, FileAccess.Read);
-                this.BackgroundImage = System.Drawing.Image.FromStream(fileStream);
+                using (System.Drawing.Image img = System.Drawing.Image.FromStream(fileStream))
+                    this.BackgroundImage = new Bitmap(img);
                 fileStream.Close();
                 fileStream = null;
             }
@@ -341,7 +342,7 @@ namespace Dravevo
                     FileStream fileStream = new FileStream(opnFileDialog.FileName, FileMode.Open, FileAccess.Read);
                     byte[] bytArray = new byte[fileStream.Length];
                     fileStream.Read(bytArray, 0, (int)fileStream.Length);
-                    this.BackgroundImage = System.Drawing.Image.FromStream(fileStream);
+                    this.BackgroundImage = System.Drawing.Image.FromStream(new MemoryStream(bytArray));
 
                     if (!Directory.Exists(General.gblstrExecutableDir + "\\SWILTemp"))
                     {
