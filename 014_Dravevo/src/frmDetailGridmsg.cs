@@ -111,7 +111,7 @@ namespace Dravevo
         {
             if (TableName == "")
             {
-                dtMessage = dsGrid.Tables[0];
+                dtMessage = dsGrid.Tables.Count > 0 ? dsGrid.Tables[0] : null;
             }
             else
             {
@@ -121,7 +121,7 @@ namespace Dravevo
             {
                 lblMessege.Text = DisplayMess;
             }
-            if (dsGrid.Tables.Count > 0)
+            if (dsGrid.Tables.Count > 0 && dtMessage != null)
             {
                 // With no rows, nothing is bound or configured; only the label text and row sizing
                 // apply.
@@ -634,7 +634,8 @@ namespace Dravevo
                 }
                 // AcceptChanges leaves every row Unchanged. After it, RowState and GetChanges no
                 // longer show any edit made so far, including edits from single-cell clicks.
-                dtMessage.AcceptChanges();
+                if (dtMessage != null)
+                    dtMessage.AcceptChanges();
             }
         }
 
@@ -689,7 +690,7 @@ namespace Dravevo
         /// </summary>
         private bool ValidData()
         {
-            if (dtMessage.Columns.Contains("AlreadyPurchased"))
+            if (dtMessage != null && dtMessage.Columns.Contains("AlreadyPurchased"))
             {
                 foreach (DataRow dr in dtMessage.Rows)
                 {
