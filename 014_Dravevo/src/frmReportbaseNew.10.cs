@@ -200,14 +200,19 @@ namespace Dravevo{
 
                                             for (int k = cr.LeftCol; k <= cr.RightCol; k++)
                                             {
+                                                int intSubWidth = k == cr.LeftCol ? intColWidthUsed : decimal.ToInt32(dg.Cols[k].WidthDisplay / dblColWidth) - 1;
+                                                if (intSubWidth <= 0)
+                                                {
+                                                    continue;
+                                                }
                                                 if (dg.Cols[k].TextAlign == C1.Win.C1FlexGrid.TextAlignEnum.LeftTop || dg.Cols[k].TextAlign == C1.Win.C1FlexGrid.TextAlignEnum.LeftCenter || dg.Cols[k].TextAlign == C1.Win.C1FlexGrid.TextAlignEnum.LeftBottom)
                                                 {
-                                                    strTmp1 = strTmp1 + dg.GetDataDisplay(i + 1, k).ToString().PadRight(intColWidthUsed).Substring(0, intColWidthUsed) + strPadChar;
+                                                    strTmp1 = strTmp1 + dg.GetDataDisplay(i + 1, k).ToString().PadRight(intSubWidth).Substring(0, intSubWidth) + strPadChar;
                                                 }
                                                 else
                                                 {
 
-                                                    strTmp1 = strTmp1 + dg.GetDataDisplay(i + 1, k).ToString().PadLeft(intColWidthUsed).Substring(0, intColWidthUsed) + strPadChar;
+                                                    strTmp1 = strTmp1 + dg.GetDataDisplay(i + 1, k).ToString().PadLeft(intSubWidth).Substring(0, intSubWidth) + strPadChar;
 
                                                 }
                                             }
@@ -498,7 +503,7 @@ namespace Dravevo{
                         cntPage++;
                         // The "Continued On" line and the repeated column headers are written only
                         // when more rows follow. The count used includes hidden rows.
-                        if ((i + 1) < dg.Rows.Count - 1)
+                        if ((i + 1) <= dg.Rows.Count - 1)
                         {
                             if (PrintPageNo)
                             {
@@ -513,7 +518,7 @@ namespace Dravevo{
                         sb2.AppendLine("");
                         sb2.AppendLine("");
                         sb2.AppendLine("");
-                        if ((i + 1) < dg.Rows.Count - 1)
+                        if ((i + 1) <= dg.Rows.Count - 1)
                         {
                             sb2.Append(sb);
                             // After a page break, the repeated header block counts as the first
