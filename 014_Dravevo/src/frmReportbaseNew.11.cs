@@ -280,9 +280,10 @@ namespace Dravevo
         protected void SetParameterRow(string rgbItemName, string rgbItemValue)
         {
             DataRow drParameter = dsParameter.Tables[0].NewRow();
-            // Saved rows are keyed by RptName, with "Schedule" added only when ToScheduleReport is
-            // set. For example, RptName "Sales" gives "Sales" or "SalesSchedule".
-            drParameter["ReptName"] = RptName + (ToScheduleReport ? "Schedule" : "");
+            // Saved rows are keyed by RptName, with "Analysis" added when IsAnalysis is set and
+            // "Schedule" added only when ToScheduleReport is set. For example, RptName "Sales"
+            // gives "Sales", "SalesAnalysis", "SalesSchedule" or "SalesAnalysisSchedule".
+            drParameter["ReptName"] = RptName + (IsAnalysis ? "Analysis" : "") + (ToScheduleReport ? "Schedule" : "");
             drParameter["ParameterName"] = rgbItemName;
             drParameter["ParameterValue"] = rgbItemValue;
             drParameter["FKUserID"] = SystemClass.General.gblstrUserID;
