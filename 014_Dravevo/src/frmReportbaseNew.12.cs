@@ -86,9 +86,11 @@ namespace Dravevo
                             */
                             UploadFormat = "Excel";
                             GetFileNameAndPath(out UploadFileName, out UploadPath, UploadFormat);
+                            bool saved = false;
                             try
                             {   // to save the file in the temp path to upload on the web server
                                 ActiveGrid.SaveExcel(UploadPath, FileFlags.IncludeFixedCells | FileFlags.VisibleOnly);
+                                saved = true;
                             }
                             catch (System.IO.IOException excep)
                             {   // to open a file dialog if theirs a problem in saving the file in the default path
@@ -100,6 +102,7 @@ namespace Dravevo
                                         // delete below act on the file that was actually written.
                                         UploadPath = Path;
                                         ActiveGrid.SaveExcel(UploadPath, FileFlags.IncludeFixedCells | FileFlags.VisibleOnly);
+                                        saved = true;
                                     }
                                 }
                                 catch (Exception exp)
@@ -115,11 +118,14 @@ namespace Dravevo
                             // The upload, the delete and the confirmation run after the try
                             // blocks, not inside them. Errors from these three calls are not
                             // caught by the handlers above.
-                            UIGeneral.UploadOnWeb(UploadFileName, UploadPath);
-                            // The file is only a carrier for the upload, so it is removed from
-                            // disk once it has been sent.
-                            File.Delete(UploadPath);
-                            SystemClass.GlobalError.Show("Uploaded", "Reports", MessageBoxButtons.OK);
+                            if (saved)
+                            {
+                                UIGeneral.UploadOnWeb(UploadFileName, UploadPath);
+                                // The file is only a carrier for the upload, so it is removed from
+                                // disk once it has been sent.
+                                File.Delete(UploadPath);
+                                SystemClass.GlobalError.Show("Uploaded", "Reports", MessageBoxButtons.OK);
+                            }
 
                         }// End Of Else For IsFromUpload
 
@@ -318,6 +324,7 @@ namespace Dravevo
                         else if (((ZenroLor.BrironexFlexGrid)ActiveControl).DataSource.GetType() == typeof(DataTable) || ((ZenroLor.BrironexFlexGrid)ActiveControl).DataSource.GetType() == typeof(BrironexDataTable))
                         {
                             dtReportData = (DataTable)((ZenroLor.BrironexFlexGrid)ActiveControl).DataSource;
+                            if (dtReportData.DataSet != dsReportData) dsReportData = null;
                         }
 
                         XMLReportData();
@@ -340,6 +347,7 @@ namespace Dravevo
                     else if (((ZenroLor.BrironexOLAPPage)ActiveControl).RawDataGrid.DataSource.GetType() == typeof(DataTable) || ((ZenroLor.BrironexOLAPPage)ActiveControl).RawDataGrid.DataSource.GetType().IsSubclassOf(typeof(DataTable)))
                     {
                         dtReportData = (DataTable)((ZenroLor.BrironexOLAPPage)ActiveControl).RawDataGrid.DataSource;
+                        if (dtReportData.DataSet != dsReportData) dsReportData = null;
                     }
 
                     XMLReportData();
@@ -402,10 +410,12 @@ namespace Dravevo
                 UploadFormat = "XML";
                 GetFileNameAndPath(out UploadFileName, out UploadPath, UploadFormat);
 
+                bool saved = false;
                 try
                 {   // to save the file in the temp path to upload on the web server
                     if (dsReportData != null) { dsReportData.WriteXml(UploadPath, XmlWriteMode.WriteSchema); }
                     else if (dtReportData != null) { dtReportData.WriteXml(UploadPath, XmlWriteMode.WriteSchema); }
+                    saved = true;
                 }
                 catch (System.IO.IOException excep)
                 {   // to open a file dialog if theirs a problem in saving the file in the default path
@@ -418,6 +428,7 @@ namespace Dravevo
                             UploadPath = Path;
                             if (dsReportData != null) { dsReportData.WriteXml(UploadPath, XmlWriteMode.WriteSchema); }
                             else if (dtReportData != null) { dtReportData.WriteXml(UploadPath, XmlWriteMode.WriteSchema); }    
+                            saved = true;
                         }
                     }
                     catch (Exception exp)
@@ -430,10 +441,13 @@ namespace Dravevo
                     SystemClass.GlobalError.ErrorHandling(100, exx, true, exx.Message, "Export");
                 }
 
-                UIGeneral.UploadOnWeb(UploadFileName, UploadPath);
-                // The temporary file is removed once it has been uploaded.
-                File.Delete(UploadPath);
-                SystemClass.GlobalError.Show("Uploaded", "Reports", MessageBoxButtons.OK);
+                if (saved)
+                {
+                    UIGeneral.UploadOnWeb(UploadFileName, UploadPath);
+                    // The temporary file is removed once it has been uploaded.
+                    File.Delete(UploadPath);
+                    SystemClass.GlobalError.Show("Uploaded", "Reports", MessageBoxButtons.OK);
+                }
             }
         }
     }
