@@ -73,8 +73,8 @@ namespace Dravevo
                         }
 
                         // The Y axis is the first visible decimal column at or to the right of the
-                        // current column. If none is found, YAxisColumn keeps its value from the
-                        // previous call.
+                        // current column. If none is found, YAxisColumn is left empty.
+                        YAxisColumn = "";
                         for (int i = fdgRpt.Col; i < fdgRpt.Cols.Count; i++)
                         {
                             if (fdgRpt.Cols[i].DataType == typeof(decimal) && fdgRpt.Cols[i].Visible)
@@ -84,9 +84,8 @@ namespace Dravevo
                             }
                         }
 
-                        // YAxisColumn is compared only with the empty string, so a null value
-                        // passes this check.
-                        if (XAxisColumn != null && XAxisColumn != "" && YAxisColumn != "")
+                        // Both axis columns must be non-null and non-empty.
+                        if (XAxisColumn != null && XAxisColumn != "" && !string.IsNullOrEmpty(YAxisColumn))
                         {
                             dtGraph.Columns.Add(XAxisColumn);
                             dtGraph.Columns.Add(YAxisColumn, typeof(decimal));
@@ -112,9 +111,13 @@ namespace Dravevo
                             }
 
                             chtBase.DataSource = dtGraph;
-                            // The chart type and axes are set only on the first show after a
-                            // successful chart; GraphPressed set by CloseGraph or a failed attempt
-                            // allows a reconfiguration next time.
+                            // The chart type and axes are set for the columns just chosen on every
+                            // successful chart; GraphPressed, set by CloseGraph or a failed attempt,
+                            // is cleared now that the chart is shown.
+                            if (GraphPressed)
+                            {
+                                GraphPressed = false;
+                            }
                             if (!GraphPressed)
                             {
                                 BarGraph(dtGraph, XAxisColumn, YAxisColumn, fdgRpt);
@@ -183,6 +186,7 @@ namespace Dravevo
                         }
                     }
 
+                    YAxisColumn = "";
                     for (int i = fdgRpt.Col; i < fdgRpt.Cols.Count; i++)
                     {
                         if (fdgRpt.Cols[i].DataType == typeof(decimal) && fdgRpt.Cols[i].Visible)
@@ -191,7 +195,7 @@ namespace Dravevo
                             break;
                         }
                     }
-                    if (XAxisColumn != null && XAxisColumn != "" && YAxisColumn != "")
+                    if (XAxisColumn != null && XAxisColumn != "" && !string.IsNullOrEmpty(YAxisColumn))
                     {
                         dtGraph.Columns.Add(XAxisColumn);
                         dtGraph.Columns.Add(YAxisColumn, typeof(decimal));
@@ -211,6 +215,10 @@ namespace Dravevo
                         }
 
                         chtBase.DataSource = dtGraph;
+                        if (GraphPressed)
+                        {
+                            GraphPressed = false;
+                        }
                         if (!GraphPressed)
                         {
                             BarGraph(dtGraph, XAxisColumn, YAxisColumn, fdgRpt);
@@ -729,9 +737,8 @@ namespace Dravevo
         public virtual bool RemoveRow()
         {
             bool IsRemoved = false;
-            // The first data row, at index Rows.Fixed, is never removed, because the condition
-            // requires Row to be greater than Rows.Fixed.
-            if (fdgRpt.Visible && fdgRpt.Row > fdgRpt.Rows.Fixed && fdgRpt.Rows.Count >= fdgRpt.Row)
+            // Any data row, from index Rows.Fixed onward, can be removed; header rows are kept.
+            if (fdgRpt.Visible && fdgRpt.Row >= fdgRpt.Rows.Fixed && fdgRpt.Rows.Count >= fdgRpt.Row)
             {
                 IsRemoved = true;
                 fdgRpt.RemoveItem(fdgRpt.Row);
