@@ -33,6 +33,9 @@ namespace Dravevo
                 if (e.Error != null)
                 {
                     SystemClass.GlobalError.Show(e.Error.Message, "");
+                    EnableControls(true);
+                    this.gbGenerate.Visible = false;
+                    this.gbGenerate.SendToBack();
                 }
                 else
                 {
