@@ -237,7 +237,8 @@ namespace Dravevo
             // can spread over empty cells.
             if (IsGrouped)
                 fdg.AllowMerging = AllowMergingEnum.Nodes;
-            fdg.Cols[ShowGroupColumnAt].Visible = ShowGroupColumnAt == "" ? false : true;
+            if (ShowGroupColumnAt != "")
+                fdg.Cols[ShowGroupColumnAt].Visible = true;
             fdgRpt.Visible = true;
         }
         /// <summary>
@@ -315,10 +316,9 @@ namespace Dravevo
                         dcmStockUnit2 = Math.Round(SwilConvert.ToDecimal(dateActualStock[0]["Stock(Unit1)"])
                             * SwilConvert.ToDecimal(dateActualStock[0]["ProdConv1"]), 4);
                         // The buildable count is the minimum over all links, since the scarcest
-                        // linked item limits how many virtual units exist. A running value of 0 is
-                        // taken as "not yet set", so a link giving 0 is replaced by the next
-                        // link's value rather than kept as the minimum.
-                        if (dcmStockUnit1 == 0)
+                        // linked item limits how many virtual units exist. The first link sets the
+                        // running value, and each later link can only lower it.
+                        if (j == 0)
                             dcmStockUnit1 = dcmStockUnit2 / SwilConvert.ToDecimal(dstLinkItemDetail.Tables[0].Rows[j]["Qty"]);
                         else dcmStockUnit1 = Math.Min(dcmStockUnit1, dcmStockUnit2
                             / SwilConvert.ToDecimal(dstLinkItemDetail.Tables[0].Rows[j]["Qty"]));                            
@@ -329,7 +329,7 @@ namespace Dravevo
                         // A link in unit 1 uses the linked item's Unit1 stock as it stands,
                         // rounded to 4 places.
                         dcmStockUnit2 = Math.Round(SwilConvert.ToDecimal(dateActualStock[0]["Stock(Unit1)"]),4);
-                        if (dcmStockUnit1 == 0)
+                        if (j == 0)
                             dcmStockUnit1 = dcmStockUnit2 / SwilConvert.ToDecimal(dstLinkItemDetail.Tables[0].Rows[j]["Qty"]);
                         else dcmStockUnit1 = Math.Min(dcmStockUnit1, dcmStockUnit2
                             / SwilConvert.ToDecimal(dstLinkItemDetail.Tables[0].Rows[j]["Qty"])); ;
@@ -348,6 +348,8 @@ namespace Dravevo
                     else VirtualItem[i]["Stock"] = dcmStockUnit1 / SwilConvert.ToDecimal(VirtualItem[i]["ProdConv1"]);
                 }
 
+                if (dcmStockUnit1 < 0)
+                    dcmStockUnit1 = 0;
                 // Deduce from Link Item Stock
                 decimal dcmUnit1 = 0;
                 // The stock now shown on the virtual item is taken out of each linked item's row
