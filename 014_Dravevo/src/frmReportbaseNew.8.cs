@@ -52,8 +52,9 @@ namespace Dravevo
                 strList[0, 2] = "200";
                 frmMultiSelectionBase fromObj;
                 // The static dsList still holds the previous dialog's rows and ticks, so it is
-                // reused unless a refresh was asked for. This keeps the user's earlier selection.
-                if (IsRefreshList == false && Dravevo.VATForms.frmMultiSelectionBase.dsList.Tables.Count > 0 && Dravevo.VATForms.frmMultiSelectionBase.dsList.Tables[0].Rows.Count > 0)
+                // reused, when those are location rows, unless a refresh was asked for. This keeps
+                // the user's earlier selection.
+                if (IsRefreshList == false && Dravevo.VATForms.frmMultiSelectionBase.dsList.Tables.Count > 0 && Dravevo.VATForms.frmMultiSelectionBase.dsList.Tables[0].Rows.Count > 0 && Dravevo.VATForms.frmMultiSelectionBase.dsList.Tables[0].Columns.Contains("PKLocationID"))
                 {
                     fromObj = new frmMultiSelectionBase(Dravevo.VATForms.frmMultiSelectionBase.dsList, strList, "Location", 270, 300, new Point(115, 130));
                     fromObj.ShowDialog();
@@ -319,7 +320,7 @@ namespace Dravevo
         {
             // Non-admins are always limited to their assigned locations, with no dialog. Each
             // comma-separated ID becomes one PKID row.
-            if (SystemClass.General.gblboolIsAdmin == false && SystemClass.General.gblstrUserLocationID != null)
+            if (SystemClass.General.gblboolIsAdmin == false && !string.IsNullOrEmpty(SystemClass.General.gblstrUserLocationID))
             {
                 dsFilterXml = new DataSet();
                 dsFilterXml.Tables.Add();
