@@ -40,10 +40,10 @@ namespace Dravevo
 				int mvnofline=SwilConvert.ToInt32(General.gblstrNoOfLinesToMoveForward);
 				int remainder=0;
 				// ESC j n feeds the paper backward n/216 inch, and 36/216 inch is one line at 6
-				// lines per inch. For 3 lines, 36*3=108 gives remainder 108, so the second ESC j
-				// moves back 108/216 inch after the fixed 216/216 step.
+				// lines per inch. For 3 lines, 36*3=108 gives remainder 108, so the last ESC j
+				// moves back 108/216 inch after one 216/216 step per whole inch.
 				int unit=Math.DivRem(36*mvnofline,216,out remainder);
-				colstr = '\x001B' +"j"+'\x00d8'+ '\x001B' +"j" + (char)remainder+"\r\n" + colstr ;
+				colstr = new StringBuilder().Insert(0, "\x001B" + "j" + '\x00d8', unit).ToString() + '\x001B' +"j" + (char)remainder+"\r\n" + colstr ;
 				minus++;
 			}
 			
@@ -187,13 +187,15 @@ namespace Dravevo
 											//for rown cell
 											for (int j2=rg.LeftCol; j2<=rg.RightCol; j2++)
 											{
+												int w2 = (j2==j) ? colwidth : Math.Max(0,(int)((decimal)dg.Cols[j2].WidthDisplay / cellwidth )-1);
+												if(w2<=0) continue;
 												if(dg.Cols[j2].TextAlign== TextAlignEnum.LeftCenter || dg.Cols[j2].TextAlign==TextAlignEnum.LeftTop  || dg.Cols[j2].TextAlign==TextAlignEnum.LeftBottom)
 												{
-													nxt=nxt +dg.GetDataDisplay(i1+1,j2).ToString().PadRight(colwidth).Substring(0,colwidth)+right;
+													nxt=nxt +dg.GetDataDisplay(i1+1,j2).ToString().PadRight(w2).Substring(0,w2)+right;
 												}
 												else
 												{
-													nxt=nxt +dg.GetDataDisplay(i1+1,j2).ToString().PadLeft(colwidth).Substring(0,colwidth)+right;
+													nxt=nxt +dg.GetDataDisplay(i1+1,j2).ToString().PadLeft(w2).Substring(0,w2)+right;
 												}
 											}
 											string str_left  =dg.GetDataDisplay(i1,j).ToString().PadLeft(colwidth).Substring(0,colwidth)+right;
@@ -443,28 +445,29 @@ namespace Dravevo
 					PrintText_n.Append (rowstr.Substring(0, rowstr.Length) + "\r\n");
 
 					minus++;
-					// At 65 lines the page is closed with a rule, the date/page line and blank
-					// lines. The heading block is appended again only when rows remain.
-					if((IsDotMatrix==true) && (minus==65))
+					// At 65 lines, with rows still to follow, the page is closed with a rule, the
+					// date/page line and blank lines, and the heading block is appended again. The
+					// last page's footer is written after the loop.
+					if((IsDotMatrix==true) && (minus==65) && (i+1< dg.Rows.Count))
 					{
 						PrintText_n.AppendLine("_".PadRight(NoOfCols1-2,'_')); 
 						if(PrintDate == true && PrintPageNo== true && PrintTime == true)
 						{
-							// These indexes pick from the current culture's format list, so the
+							// These standard formats come from the current culture, so the
 							// printed date and time follow the regional settings.
-							PrintText_n.AppendLine("Date: "+DateTime.Now.GetDateTimeFormats()[10] + ", " + DateTime.Now.GetDateTimeFormats()[107] + "\tPage No:"+ PageNo.ToString());
+							PrintText_n.AppendLine("Date: "+DateTime.Now.ToString("d") + ", " + DateTime.Now.ToString("t") + "\tPage No:"+ PageNo.ToString());
 						}
 						else if(PrintDate == true && PrintPageNo== true)
 						{
-							PrintText_n.AppendLine("Date: "+DateTime.Now.GetDateTimeFormats()[10] + "\tPage No:"+ PageNo.ToString());
+							PrintText_n.AppendLine("Date: "+DateTime.Now.ToString("d") + "\tPage No:"+ PageNo.ToString());
 						} 
 						else if(PrintDate == true && PrintTime == true)
 						{
-							PrintText_n.AppendLine("Date: "+DateTime.Now.GetDateTimeFormats()[10] + ", " + DateTime.Now.GetDateTimeFormats()[107]);
+							PrintText_n.AppendLine("Date: "+DateTime.Now.ToString("d") + ", " + DateTime.Now.ToString("t"));
 						}
 						else if(PrintDate == true)
 						{
-							PrintText_n.AppendLine("Date: "+DateTime.Now.GetDateTimeFormats()[10]);
+							PrintText_n.AppendLine("Date: "+DateTime.Now.ToString("d"));
 						}
 						else if(PrintPageNo== true)
 						{
@@ -477,7 +480,7 @@ namespace Dravevo
 						}
 						PrintText_n.AppendLine("");
 						PageNo = PageNo + 1;
-						if(i+1< dg.Rows.Count-1) //To print next page no otherwise leave blank
+						if(i+1< dg.Rows.Count) //To print next page no otherwise leave blank
 						{
 							// The continuation line is printed only when page numbers are on. With
 							// page numbers off and rows remaining, no line takes its place.
@@ -493,7 +496,7 @@ namespace Dravevo
 						PrintText_n.AppendLine("");
 						PrintText_n.AppendLine("");
 						PrintText_n.AppendLine("");
-						if(i+1< dg.Rows.Count-1) //To print next page no otherwise leave blank
+						if(i+1< dg.Rows.Count) //To print next page no otherwise leave blank
 						{
 							PrintText_n.Append(display);
 							// Later pages start at minusadd, because the company header is printed
@@ -513,20 +516,20 @@ namespace Dravevo
 				PrintText_n.AppendLine("_".PadRight(NoOfCols1-2,'_')); 
 				if(PrintDate == true && PrintPageNo== true && PrintTime == true)
 				{
-					PrintText_n.AppendLine("Date: "+DateTime.Now.GetDateTimeFormats()[10] + ", " + DateTime.Now.GetDateTimeFormats()[107] + "\tPage No:"+ PageNo.ToString());
+					PrintText_n.AppendLine("Date: "+DateTime.Now.ToString("d") + ", " + DateTime.Now.ToString("t") + "\tPage No:"+ PageNo.ToString());
 				}
 					
 				else if(PrintDate == true && PrintTime == true)
 				{
-					PrintText_n.AppendLine("Date: "+DateTime.Now.GetDateTimeFormats()[10] + ", " + DateTime.Now.GetDateTimeFormats()[107]);
+					PrintText_n.AppendLine("Date: "+DateTime.Now.ToString("d") + ", " + DateTime.Now.ToString("t"));
 				}
 				else if(PrintDate == true && PrintPageNo== true)
 				{
-					PrintText_n.AppendLine("Date: "+DateTime.Now.GetDateTimeFormats()[10] + "\tPage No:"+ PageNo.ToString());
+					PrintText_n.AppendLine("Date: "+DateTime.Now.ToString("d") + "\tPage No:"+ PageNo.ToString());
 				}
 				else if(PrintDate == true)
 				{
-					PrintText_n.AppendLine("Date: "+DateTime.Now.GetDateTimeFormats()[10]);
+					PrintText_n.AppendLine("Date: "+DateTime.Now.ToString("d"));
 				}
 				else if(PrintPageNo== true)
 				{
