@@ -33,7 +33,7 @@ namespace TellaRio
 		string version = "V2";
 		/// <summary>
 		/// One response object serves every call on this instance. Each call overwrites only the
-		/// keys it receives, so values from an earlier call remain on it.
+		/// keys it receives, so most values from an earlier call remain on it.
 		/// </summary>
 		TransactionResponse objResponse =new TransactionResponse();
 		string actCode;
@@ -248,6 +248,7 @@ namespace TellaRio
 			requestData = "requestType=" + requestType + "&mid=" + mid + "&tid=" + tid + "&fromDate=" + fromdate + "&toDate=" + todate + "&pageOffset=" + pageoffset + "&rrno=" + txnrefnum + "&transType=" + transType + "&cardNumber=" + cardNumber + "&transStatus=" + transStatus;
 			requestData = requestData + "&version=" + version + "&originatedTransactionId=" + origtxnid;
 			utility.LogTrace("Transaction History", "1003", "Request : " + requestData);
+			objResponse.transactionList.Clear();
 			
 			encryptedData = utility.EnCrypt(requestData, activationCode);
 			responseData = Transaction(encryptedData, mid, tid, "0.00", requestType, port);
@@ -698,12 +699,13 @@ namespace TellaRio
 		{
 			int time = 0;
 				JioMoneyWinSDK.PlugNPlay plugNplay = new JioMoneyWinSDK.PlugNPlay();
+				responseData = "";
 				plugNplay.getDongleId();
 				JioMoneyWinSDK.PlugNPlay plugNplaytest = JioMoneyWinSDK.PlugNPlay.getInstance();
 				plugNplaytest.onResponse(this);
 				// Polls once a second for up to 301 checks (about 5 minutes). The loop runs only
-				// while responseData is empty, so it depends on that field's value when the method
-				// starts.
+				// while responseData is empty, which is cleared before the dongle request is
+				// sent.
 				while (responseData == "")
 				{
 					System.Threading.Thread.Sleep(1000); time++; if (time > 300)
