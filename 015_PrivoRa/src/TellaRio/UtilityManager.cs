@@ -171,7 +171,7 @@ namespace TellaRio
             Dictionary<string, object> child = null;
             List<object> childArray = null;
 
-            Regex regex_c = new Regex(@"\\u([0-9a-z]{4})", RegexOptions.IgnoreCase);
+            Regex regex_c = new Regex(@"\\u([0-9a-f]{4})", RegexOptions.IgnoreCase);
             int arrayName = 0;
             for (int i = start; i < json.Length; i++)
             {
@@ -320,8 +320,8 @@ namespace TellaRio
                 System.IO.File.Delete("AutoUpgrade.bat");
             MID = Regex.Replace(MID ?? "", "[^A-Za-z0-9_-]", "");
             TID = Regex.Replace(TID ?? "", "[^A-Za-z0-9_-]", "");
-            filename = "\"" + System.IO.Directory.GetDirectoryRoot(@"\TellaRioUpdate.exe") +"\"" +  "MID" + MID + "TID" + TID;
-            filename += "&& \"" + System.IO.Directory.GetDirectoryRoot(@"\") + myapp ;
+            filename = "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TellaRioUpdate.exe") + "\" " + "MID" + MID + "TID" + TID;
+            filename += " && \"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, myapp) + "\"";
             System.IO.File.WriteAllText("AutoUpgrade.bat", filename);
             System.Diagnostics.Process.Start("AutoUpgrade.bat");
         }
