@@ -562,7 +562,7 @@ namespace MasterBase
             if (ValidData())          //Check Validations
             {
                 // Warnings do not block the save; they are shown and the save goes on.
-                if (dsMessages.Warnings.Count > 0)
+                if (dsMessages != null && dsMessages.Warnings.Count > 0)
                 {
                     frmMsg = new frmDetailGridmsg();
                     if (dsMessages.Warnings.Rows.Count > 0)
