@@ -39,7 +39,7 @@ namespace EMail
 
         public void Dispose()
         {
-
+            objMail.Dispose();
         }
         public void SetMailSettings()
         {
@@ -100,6 +100,9 @@ namespace EMail
                     {
                         objMail.Bcc.Add(MailBCC);
                     }
+                    objMail.Subject = "";
+                    objMail.Body = "";
+                    objMail.IsBodyHtml = false;
                     if (Subject.Trim().Length != 0)
                     {
                         objMail.Subject = Subject;
@@ -133,14 +136,14 @@ namespace EMail
                         {
                             try
                             {
-                                smtp.EnableSsl = false;
+                                smtp.EnableSsl = true;
                                 smtp.Send(objMail);
                             }
                             catch
                             {
                                 try
                                 {
-                                    smtp.EnableSsl = false;
+                                    smtp.EnableSsl = true;
                                     smtp.Port = 587;
                                     smtp.Send(objMail);
                                 }
@@ -227,6 +230,7 @@ namespace EMail
                     objMail.To.Clear();
                     objMail.CC.Clear();
                     objMail.Bcc.Clear();
+                    foreach (System.Net.Mail.Attachment OldAtt in objMail.Attachments) OldAtt.Dispose();
                     objMail.Attachments.Clear();
 
 
@@ -234,6 +238,9 @@ namespace EMail
                     objMail.To.Add(MailTo);
                     if (MailCC.Trim().Length != 0) objMail.CC.Add(MailCC);
                     if (MailBCC.Trim().Length != 0) objMail.Bcc.Add(MailBCC);
+                    objMail.Subject = "";
+                    objMail.Body = "";
+                    objMail.IsBodyHtml = false;
                     if (Subject.Trim().Length != 0) objMail.Subject = Subject;
                     if (Message.Trim().Length != 0)
                     {
@@ -266,7 +273,7 @@ namespace EMail
                         try
                         {
 
-                            smtp.EnableSsl = false;
+                            smtp.EnableSsl = true;
                             smtp.Send(objMail);
                         }
                         catch (Exception ex)
@@ -319,6 +326,7 @@ namespace EMail
         }
         public void ClearAttachment()
         {
+            foreach (System.Net.Mail.Attachment OldAtt in objMail.Attachments) OldAtt.Dispose();
             objMail.Attachments.Clear();
         }
         public bool CheckInternetConnection()
