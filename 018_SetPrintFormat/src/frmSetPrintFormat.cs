@@ -126,6 +126,7 @@ namespace SetPrintFormat
 
                 Section dtl = ReportFormat.Sections[SectionTypeEnum.Detail];
                 FieldCollection fields = dtl.Fields;
+                List<Field> matched = new List<Field>();
 
                 foreach (Field fld in fields)
                 {
@@ -140,17 +141,17 @@ namespace SetPrintFormat
                         // reads back as 25 characters (2375), not 25.26.
                         dr["Width"] = fld.Width / CharFactor;
                         dtSelectedList.Rows.Add(dr.ItemArray);
-                        // The matched field is removed from the detail section while the loop is
-                        // still walking that same collection.
-                        fields.Remove(fld);
+                        // The matched field is kept aside and removed from the detail section once
+                        // the available columns have been listed.
+                        matched.Add(fld);
                         
                     }
-                    else
+                    else if (SwilConvert.ToString(fld.Text) != "")
                     {
                         DataRow dr = dtList.NewRow();
-                        Section title = ReportFormat.Sections[SectionTypeEnum.Header];
+                        Section title = ReportFormat.Sections[SectionTypeEnum.PageHeader];
                         FieldCollection fldTitle = title.Fields;
-                        // Detail fields without a grid column take their caption from the header
+                        // Detail fields without a grid column take their caption from the page header
                         // field at the same index; when the header has fewer fields, the row is
                         // dropped.
                         if (fldTitle.Count > fld.Index)
@@ -173,7 +174,7 @@ namespace SetPrintFormat
                 {
                     // Only captioned grid columns whose names are not left in the detail fields
                     // are offered as available.
-                    if (col.Caption.Trim().Length > 0 && !fields.Contains(col.Name))
+                    if (col.Caption.Trim().Length > 0 && !fields.Contains("Fld" + col.Name))
                     {
                         DataRow dr = dtList.NewRow();
                         dr["Caption"] = col.Caption;
@@ -185,6 +186,10 @@ namespace SetPrintFormat
                         dr["Width"] = Width;
                         dtList.Rows.Add(dr);
                     } 
+                }
+                foreach (Field fld in matched)
+                {
+                    fields.Remove(fld);
                 }
             }
             dgList.SetDataBinding(dtList, dtList.TableName);
@@ -479,12 +484,15 @@ namespace SetPrintFormat
                         }
                     }
                 }
-                // Existing column captions are removed so they can be rebuilt from the current
-                // selection; the collection is changed while it is being enumerated.
-                Section dtl = ReportFormat.Sections[SectionTypeEnum.PageHeader];
-                foreach (Field fld in dtl.Fields)
+                // Existing column captions, detail fields and footer totals are removed so they
+                // can be rebuilt from the current selection.
+                foreach (SectionTypeEnum st in new SectionTypeEnum[] { SectionTypeEnum.PageHeader, SectionTypeEnum.Detail, SectionTypeEnum.PageFooter })
                 {
-                    dtl.Fields.Remove(fld);
+                    Section dtl = ReportFormat.Sections[st];
+                    while (dtl.Fields.Count > 0)
+                    {
+                        dtl.Fields.Remove(dtl.Fields[0]);
+                    }
                 }
                 r = ReportFormat;
             }
