@@ -187,7 +187,7 @@ namespace BralaDor
         /// </summary>
         private void BrironexComboBox_SelectionCommitted(object sender, C1.WPF.PropertyChangedEventArgs<object> e)
         {
-            if (Parent == null || (Parent != null && ((System.Windows.Forms.Form)Parent).Disposing))
+            if (Parent == null || (Parent is System.Windows.Forms.Form && ((System.Windows.Forms.Form)Parent).Disposing))
                 return;
             IsCalled = false;
             if (ValueChange != null)
@@ -257,8 +257,7 @@ namespace BralaDor
 
         /// <summary>
         /// Order on leave: SelectionChangeCommit, then ValueChange if the value changed, then
-        /// AfterLeave. Unlike the other handlers, the parent is cast only when its type is exactly
-        /// Form.
+        /// AfterLeave. The parent is cast only when its type is exactly Form.
         /// </summary>
         private void BrironexComboBox_Leave(object sender, RoutedEventArgs e)
         {
@@ -331,7 +330,7 @@ namespace BralaDor
         /// </summary>
         private void BrironexComboBox_Close(object sender, EventArgs e)
         {
-            if (Parent == null || (Parent != null && ((System.Windows.Forms.Form)Parent).Disposing))
+            if (Parent == null || (Parent is System.Windows.Forms.Form && ((System.Windows.Forms.Form)Parent).Disposing))
                 return;
 
             if (SelectionChangeCommit != null)
@@ -436,7 +435,7 @@ namespace BralaDor
 
                 if (SelectedValueIsInt)
                 {
-                    if (this.SelectedValue != "")
+                    if (SwilConvert.ToString(this.SelectedValue) != "")
                     {
                         // Numeric filter reads like "Id=42"; the string filter doubles quotes, so
                         // O'Neil becomes Code='O''Neil'.
@@ -494,7 +493,7 @@ namespace BralaDor
                 System.Data.DataRow[] dr = null;
                 if (SelectedValueIsInt)
                 {
-                    if (this.SelectedValue != "")
+                    if (SwilConvert.ToString(this.SelectedValue) != "")
                     {
                         dr = dtTmp.Select(strValusePath + "=" + this.SelectedValue);
                     }
