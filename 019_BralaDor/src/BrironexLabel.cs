@@ -24,7 +24,7 @@ namespace BralaDor
 
 
             this.FontSize = 15;
-            this.Margin = new Thickness(left, right, top, bottom);
+            this.Margin = new Thickness(left, top, right, bottom);
             this.Name = Name;
             this.Content = Text;
 
