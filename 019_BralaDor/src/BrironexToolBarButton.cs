@@ -52,6 +52,7 @@ namespace BralaDor
             Bitmap btn = new Bitmap(ButtonImage);
             MemoryStream ms = new MemoryStream();
             btn.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
+            ms.Position = 0;
             BitmapFrame Frame = BitmapFrame.Create(ms);
             System.Windows.Controls.Image img = new System.Windows.Controls.Image();
             img.Source = Frame;
