@@ -70,7 +70,7 @@ public class dtProdLot_Lnk : VelveMex.BrironexDataTable {
 	// of the table.
 	// This MUST match up with the schema defined in the designer.
 	public dtProdLot_Lnk() {
-		this.TableName = "Area_Mas";
+		this.TableName = "ProdLot_Lnk";
 		System.Data.DataColumn[] PKColumns = new System.Data.DataColumn[1];
 PKColumns[0] = FKProdIDColumn;
 		this.PrimaryKey = PKColumns;
