@@ -808,7 +808,7 @@ namespace VelveMex.DataSets {
             get {
                 try
                 {
-                    return ((long)(this[this.tableEmployee.SecurityIDColumn]));
+                    return Convert.ToInt64(this[this.tableEmployee.SecurityIDColumn]);
                 }
                 catch
                 {
