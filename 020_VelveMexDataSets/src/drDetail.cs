@@ -477,10 +477,9 @@ namespace VelveMex.DataSets
         public string PartyName { get { try { return (string)this["PartyName"]; } catch { try { return (string)this["PartyName"]; } catch { return ""; } } } set { this["PartyName"] = value; } }
 
         /// <summary>
-        /// Falls back to MRP when MRPToPrint is empty. Unlike the other getters, that fallback read
-        /// has no default of its own, so an empty or missing MRP throws from here.
+        /// Falls back to MRP when MRPToPrint is empty, and then to 0 if that read also fails.
         /// </summary>
-        public decimal MRPToPrint { get { try { return (decimal)this["MRPToPrint"]; } catch { return (decimal)this["MRP"]; } } set { this["MRPToPrint"] = (decimal)value; } }
+        public decimal MRPToPrint { get { try { return (decimal)this["MRPToPrint"]; } catch { try { return (decimal)this["MRP"]; } catch { return 0; } } } set { this["MRPToPrint"] = (decimal)value; } }
 
         /// <summary>
         /// Falls back to Batch, and then to "" if that read also fails. The printed batch therefore
