@@ -281,7 +281,7 @@ namespace VelveMex.DataSets
 			{
 				try
 				{
-					return (long)base[tableTaxMaster.ICRateColumn];
+					return Convert.ToDecimal(base[tableTaxMaster.ICRateColumn]);
 				}
 				catch
 				{
@@ -357,7 +357,7 @@ namespace VelveMex.DataSets
 			{
 				try
 				{
-					return (long)base[tableTaxMaster.ICDRateColumn];
+					return Convert.ToDecimal(base[tableTaxMaster.ICDRateColumn]);
 				}
 				catch
 				{
@@ -553,7 +553,7 @@ namespace VelveMex.DataSets
 			{
 				try
 				{
-					return (long)base[tableTaxMaster.AdSCRateColumn];
+					return Convert.ToDecimal(base[tableTaxMaster.AdSCRateColumn]);
 				}
 				catch
 				{
@@ -669,7 +669,7 @@ namespace VelveMex.DataSets
 			{
 				try
 				{
-					return (long)base[tableTaxMaster.TaxDRateColumn];
+					return Convert.ToDecimal(base[tableTaxMaster.TaxDRateColumn]);
 				}
 				catch
 				{
