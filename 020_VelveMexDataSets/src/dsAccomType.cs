@@ -48,15 +48,15 @@ namespace VelveMex.DataSets {
                 this.dtAccomType.InitVars();
                 this.dtAccomType.InitExpressions();
             }
-            // This looks up "dtAccomCharge_Dtl", while the Accommodation table names itself
-            // "Accommodation_Mas" and is looked up here as "Accommodation"; each string must equal
-            // the name the table actually gets.
-            this.dtAccomChargeDtl = ((dtAccomChargeDtl)(base.Tables["dtAccomCharge_Dtl"]));
+            // The charge table names itself "AccomChargeDtl" and the Accommodation table
+            // "Accommodation_Mas"; each is looked up here under that name, since each string must
+            // equal the name the table actually gets.
+            this.dtAccomChargeDtl = ((dtAccomChargeDtl)(base.Tables["AccomChargeDtl"]));
             if ((initTable && (this.dtAccomChargeDtl != null))) {
                 this.dtAccomChargeDtl.InitVars();
                 this.dtAccomChargeDtl.InitExpressions();
             }
-            this.dtAccommodation = ((dtAccommodation)(base.Tables["Accommodation"]));
+            this.dtAccommodation = ((dtAccommodation)(base.Tables["Accommodation_Mas"]));
             if ((initTable && (this.dtAccommodation != null))) {
                 this.dtAccommodation.InitVars();
                 this.dtAccommodation.InitExpressions();
