@@ -97,19 +97,19 @@ namespace VelveMex.DataSets
             if (initTable && dtPriceList != null) 
             {
                 dtPriceList.InitVars();
-                dtPriceList.InitVars();
+                dtPriceList.InitExpressions();
             }
             dtCustomerLOCDtl = (dtCustomerLOCDtl) this.Tables["CustomerLoc_Lnk"];
             if (initTable && dtCustomerLOCDtl != null) 
             {
                 dtCustomerLOCDtl.InitVars();
-                dtCustomerLOCDtl.InitVars();
+                dtCustomerLOCDtl.InitExpressions();
             }
             dtVendorProd = (dtVendorProd) this.Tables["ProdDtl"];
             if (initTable && dtVendorProd != null) 
             {
                 dtVendorProd.InitVars();
-                dtVendorProd.InitVars();
+                dtVendorProd.InitExpressions();
             }
 		}
 
