@@ -45,6 +45,12 @@ namespace VelveMex.DataSets
                 dtFormAttrUser_Rights.InitVars();
                 dtFormAttrUser_Rights.InitExpressions();
             }
+            dtFormDtl = ((dtFormDtl)(this.Tables["FormDtl"]));
+            if ((initTable && (dtFormDtl != null)))
+            {
+                dtFormDtl.InitVars();
+                dtFormDtl.InitExpressions();
+            }
         }
 
         /// <summary>
