@@ -101,6 +101,13 @@ namespace VelveMex.DataSets
                 this.dtFormAttrUser_Rights.InitExpressions();
             }
 
+            this.dtFormDtl = (dtFormDtl)Tables["FormDtl"];
+            if (initTable && (this.dtFormDtl != null))
+            {
+                this.dtFormDtl.InitVars();
+                this.dtFormDtl.InitExpressions();
+            }
+
             this.dtQueryMas = (dtQueryMas)Tables["Query_Mas"];
             if (initTable && (this.dtQueryMas != null))
             {
