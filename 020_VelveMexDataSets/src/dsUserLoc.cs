@@ -57,7 +57,7 @@ namespace VelveMex.DataSets
         [System.Diagnostics.DebuggerNonUserCode()]
         public drUserLoc Find(object Key)
         {
-            return ((drUserLoc)(this.Rows.Find(Key)));
+            return ((drUserLoc)(Key is object[] ? this.Rows.Find((object[])Key) : this.Rows.Find(Key)));
         }
 
         /// <summary>
