@@ -1447,7 +1447,7 @@ namespace VelveMex.DataSets
 
             this.ColorToPrintColumn = (BrironexDataColumn)this.Columns["ColorToPrint"];
 
-            this.FKReturnTypeIDColumn = (BrironexDataColumn)this.Columns["FKReturnTypeID"];
+            this.FKReturnTypeIDColumn = (BrironexDataColumn)this.Columns["ReturnTypeID"];
 
             this.ReturnTypeColumn = (BrironexDataColumn)this.Columns["ReturnType"];
 
@@ -1648,7 +1648,7 @@ namespace VelveMex.DataSets
             // Because the key has three columns, Key must be an object[] holding FKSeriesID, ID
             // and SrNo in that order. A single value throws ArgumentException. When no row
             // matches, the result is null.
-            return (drDetail)this.Rows.Find(Key);
+            return (drDetail)((Key is object[]) ? this.Rows.Find((object[])Key) : this.Rows.Find(Key));
         }
 
         /// <summary>
