@@ -29,7 +29,7 @@ namespace VelveMex.DataSets {
             this.DistrictColumn = AddDataColumn("District", typeof(System.String), 100, "District");
             this.UserNameColumn = AddDataColumn("UserName", typeof(System.String), 100, "UserName/L");
             this.StateColumn = AddDataColumn("State", typeof(System.String), 100, "State");
-            this.FKStateIDColumn = AddDataColumn("FKStateID", typeof(long), "FKAreaID/N");
+            this.FKStateIDColumn = AddDataColumn("FKStateID", typeof(long), "FKStateID/N");
             this.FKUserIDColumn = AddDataColumn("FKUserID", typeof(long), "FKUserID/N");
             this.DATE_MODIFIEDColumn = AddDataColumn("DATE_MODIFIED", typeof(System.DateTime), "DATE_MODIFIED/L");
         }
