@@ -69,8 +69,10 @@ namespace VelveMex.DataSets
 		[System.Diagnostics.DebuggerNonUserCode()]
 		public drEmpAdvanceDtl Find(object Key)
 		{
-			// Returns null when no row has the key.
-			return (drEmpAdvanceDtl)this.Rows.Find(Key);
+			// Returns null when no row has the key. Pass both key values as an object[],
+			// FKAttnID first and then FKAdvanceID.
+			object[] keys = Key as object[];
+			return (drEmpAdvanceDtl)(keys != null ? this.Rows.Find(keys) : this.Rows.Find(Key));
 		}
 
 		[System.Diagnostics.DebuggerNonUserCode()]
