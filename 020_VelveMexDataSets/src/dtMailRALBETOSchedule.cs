@@ -101,6 +101,7 @@ namespace VelveMex.DataSets {
             this.MonthColumn = AddDataColumn("Month", typeof(long));
             this.MonthDayColumn = AddDataColumn("MonthDay", typeof(long));
             this.FKFormIDColumn = AddDataColumn("FKFormID", typeof(long));
+            this.TranNameColumn = AddDataColumn("TranName", typeof(string));
             this.SendToListColumn = AddDataColumn("SendToList", typeof(bool));
             this.MessageColumn = AddDataColumn("Message", typeof(string));
             this.EMailIDColumn = AddDataColumn("EMailID", typeof(string));
@@ -140,6 +141,7 @@ namespace VelveMex.DataSets {
             this.MonthColumn = ((BrironexDataColumn)(this.Columns["Month"]));
             this.MonthDayColumn = ((BrironexDataColumn)(this.Columns["MonthDay"]));
             this.FKFormIDColumn = ((BrironexDataColumn)(this.Columns["FKFormID"]));
+            this.TranNameColumn = ((BrironexDataColumn)(this.Columns["TranName"]));
             this.SendToListColumn = ((BrironexDataColumn)(this.Columns["SendToList"]));
             this.MessageColumn = ((BrironexDataColumn)(this.Columns["Message"]));
             this.EMailIDColumn = ((BrironexDataColumn)(this.Columns["EMailID"]));
