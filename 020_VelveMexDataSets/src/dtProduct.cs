@@ -164,7 +164,7 @@ namespace VelveMex.DataSets
             this.CaseLotColumn = AddDataColumn("CaseLot", typeof(string));
             this.IsExpiryAppliedColumn = AddDataColumn("IsExpiryApplied", typeof(bool),"IsExpiryApplied",0L);
             this.IsMfgDateAppliedColumn = AddDataColumn("IsMfgDateApplied", typeof(bool),"IsMfgDateApplied",0L);
-            this.IsUniqueIDAppliedColumn = AddDataColumn("IsUniqueIDApplied", typeof(bool), "IsMfgDateApplied", 0L);
+            this.IsUniqueIDAppliedColumn = AddDataColumn("IsUniqueIDApplied", typeof(bool), "IsUniqueIDApplied", 0L);
             this.IsColorAppliedColumn = AddDataColumn("IsColorApplied", typeof(bool),"IsColorApplied",0L);
             this.IsBatchAppliedColumn = AddDataColumn("IsBatchApplied", typeof(bool), "IsBatchApplied", 0L);
             this.DescriptionColumn = AddDataColumn("Description", typeof(string));
