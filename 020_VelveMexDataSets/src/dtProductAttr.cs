@@ -36,7 +36,7 @@ namespace VelveMex.DataSets
 		{
 			// The key is the FKProdID and FKProdAttrID pair, passed as an object array in that
 			// order. No match returns null.
-			return (drProductAttr) Rows.Find(Key);
+			return (drProductAttr) (Key is object[] ? Rows.Find((object[]) Key) : Rows.Find(Key));
 		}
 
         [System.Diagnostics.DebuggerNonUserCode()]
