@@ -56,7 +56,7 @@ namespace VelveMex.DataSets {
 		{
 			base.InitClass();
 			FKQueryIDColumn = AddDataColumn("FKQueryID", typeof(long), "FKQueryID/N", 0L);
-			SrNoColumn = AddDataColumn("SrNo", typeof(long), "SrNo");
+			SrNoColumn = AddDataColumn("SrNo", typeof(long), "SrNo", 0L);
 			StepIDColumn = AddDataColumn("StepID", typeof(long), "StepID");
 			QueryStepIDColumn = AddDataColumn("QueryStepID", typeof(long), "QueryStepID/N");
 			FKFormIDColumn = AddDataColumn("FKFormID", typeof(long), "FKFormID/N");
@@ -130,7 +130,6 @@ namespace VelveMex.DataSets {
 		{
 			drQueryDtl dr = (drQueryDtl)NewRow();
 			dr.FKQueryID = 0;
-			dr.StepID = 0;
 			return dr;
 		}
 
