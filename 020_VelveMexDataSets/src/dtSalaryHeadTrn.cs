@@ -130,7 +130,8 @@ namespace VelveMex.DataSets
         [System.Diagnostics.DebuggerNonUserCode()]
         public drSalaryHeadTrn Find(object Key)
         {
-            return (drSalaryHeadTrn)this.Rows.Find(Key);
+            object[] keys = Key as object[];
+            return (drSalaryHeadTrn)(keys != null ? this.Rows.Find(keys) : this.Rows.Find(Key));
         }
 
         [System.Diagnostics.DebuggerNonUserCode()]
