@@ -67,6 +67,9 @@ namespace VelveMex.DataSets
 			this.TotalAftDiscColumn = ((BrironexDataColumn)(this.Columns["TotalAftDisc"]));
 			this.GrossAmtColumn = ((BrironexDataColumn)(this.Columns["GrossAmt"]));
 			this.TaxAmtColumn = ((BrironexDataColumn)(this.Columns["TaxAmt"]));
+			this.ServTaxAmtColumn = ((BrironexDataColumn)(this.Columns["ServTaxAmt"]));
+			this.EduTaxAmtColumn = ((BrironexDataColumn)(this.Columns["EduTaxAmt"]));
+			this.HighEduTaxAmtColumn = ((BrironexDataColumn)(this.Columns["HighEduTaxAmt"]));
 			this.ModeFormColumn = ((BrironexDataColumn)(this.Columns["ModeForm"]));
 			this.PrevModeFormColumn = ((BrironexDataColumn)(this.Columns["PrevModeForm"]));
 			this.RemarksColumn = ((BrironexDataColumn)(this.Columns["Remarks"]));
