@@ -237,8 +237,6 @@ namespace VelveMex.DataSets {
         [System.Diagnostics.DebuggerNonUserCode()]
         public drTargetDtl GetNewRow() {
             drTargetDtl row = ((drTargetDtl)(this.NewRow()));
-            row.FKReferID = 0;
-            row.SrNo = 0;
             return row;
         }
 
