@@ -779,7 +779,8 @@ namespace VelveMex.DataSets
         [global::System.Diagnostics.DebuggerNonUserCode()]
         public drTransaction Find(object Key)
         {
-            return (drTransaction)(this.Rows.Find(Key));
+            object[] keys = Key as object[];
+            return (drTransaction)(keys != null ? this.Rows.Find(keys) : this.Rows.Find(Key));
         }
 
         /// <summary>
