@@ -296,6 +296,8 @@ namespace VelveMex.DataSets {
 
             this.ResetNoForColumn = (BrironexDataColumn)this.Columns["ResetNoFor"];
 
+            this.SummarizedPostingColumn = (BrironexDataColumn)this.Columns["SummarizedPosting"];
+
 			this.DATE_MODIFIEDColumn = (BrironexDataColumn)this.Columns["DATE_MODIFIED"];
 			
 			this.FromDateColumn = (BrironexDataColumn)this.Columns["FromDate"];
