@@ -73,7 +73,9 @@ namespace VelveMex.DataSets
         {
 			// Initialize var references to each column for faster access in row accessors defined in the row class of this table
             this.PKRoleRightIDColumn			= (BrironexDataColumn) this.Columns["PKRoleRightID"];
+            this.PKUserRightIDColumn			= (BrironexDataColumn) this.Columns["PKUserRightID"];
             this.FKRoleIDColumn                 = (BrironexDataColumn) this.Columns["FKRoleID"];
+            this.FKUserIDColumn                 = (BrironexDataColumn) this.Columns["FKUserID"];
             this.FKFormIDColumn                 = (BrironexDataColumn) this.Columns["FKFormID"];
             this.RightDescColumn                = (BrironexDataColumn) this.Columns["RightDesc"];
             this.RightNoAccessColumn            = (BrironexDataColumn) this.Columns["RightNoAccess"];
