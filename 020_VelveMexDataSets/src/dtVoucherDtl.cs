@@ -50,6 +50,7 @@ namespace VelveMex.DataSets
             // The handler gives every row that NewRow creates its SrNo, so callers never set it
             // themselves.
             this.TableNewRow += new DataTableNewRowEventHandler(dtVoucherDtl_TableNewRow);
+            this.RowChanged += new DataRowChangeEventHandler(dtVoucherDtl_RowChanged);
         }
 
         /// <summary>
@@ -155,13 +156,19 @@ namespace VelveMex.DataSets
         }
         /// <summary>
         /// Returns a detached row whose SrNo is already set by the TableNewRow handler. The row
-        /// joins the table only through AddRow.
+        /// joins the table only through AddRow. While a row returned here is not yet added, the
+        /// next one follows its SrNo, so two rows taken before adding either do not share it.
         /// </summary>
         [System.Diagnostics.DebuggerNonUserCode()]
         public drVoucherDtl GetNewRow()
         {
-            return ((drVoucherDtl)(this.NewRow()));
+            drVoucherDtl row = (drVoucherDtl)(this.NewRow());
+            if (pendingNewRow != null && pendingNewRow.RowState == DataRowState.Detached && row.SrNo <= pendingNewRow.SrNo)
+                row.SrNo = pendingNewRow.SrNo + 1;
+            pendingNewRow = row;
+            return row;
         }
+        private drVoucherDtl pendingNewRow;
 
         [System.Diagnostics.DebuggerNonUserCode()]
         protected override global::System.Data.DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder)
@@ -194,6 +201,11 @@ namespace VelveMex.DataSets
         {
             drVoucherDtl row = (drVoucherDtl)e.Row;
             row.SrNo = Convert.ToInt64(this.ComputeMax("SrNo")) + 1;
+        }
+        private void dtVoucherDtl_RowChanged(object sender, DataRowChangeEventArgs e)
+        {
+            if (e.Action == DataRowAction.Add && e.Row == pendingNewRow)
+                pendingNewRow = null;
         }
     }
 }
