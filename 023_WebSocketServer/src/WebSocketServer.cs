@@ -33,8 +33,6 @@ namespace WebSocketServer
 
         public WebSocketServer(string Host, int Port)
         {
-            string MethodName;
-            string xmlData = "";
             List<IWebSocketConnection> allsockets;
             if (Port == 0)
             {
@@ -48,21 +46,26 @@ namespace WebSocketServer
             objfrmwebsocket.Show();
             server.Start(socket =>
             {
+                int conCounter = 0;
+                string conLastProductCode = null;
+                string conLastCustomerCode = null;
                 socket.OnOpen = () =>
                 {
                     objfrmwebsocket.txtWebsocketMsgLog.BeginInvoke(new InvokeDelegate(InvokeOpenMethod));
-                    Counter = 0;
-                    allsockets.Add(socket);
+                    conCounter = 0;
+                    lock (allsockets) { allsockets.Add(socket); }
                 };
 
                 socket.OnClose = () =>
                 {
                     objfrmwebsocket.txtWebsocketMsgLog.BeginInvoke(new InvokeDelegate(InvokeCloseMethod));
-                    allsockets.Remove(socket);
+                    lock (allsockets) { allsockets.Remove(socket); }
                 };
 
                 socket.OnMessage = message =>
                 {
+                    string MethodName;
+                    string xmlData = "";
                     if (message.Contains(':'))
                     {
                         MethodName = message.Substring(0, message.IndexOf(':'));
@@ -81,10 +84,20 @@ namespace WebSocketServer
                         switch (MethodName.ToUpper())
                         {
                             case "PRODUCT":
-                                xmlData = GetProductXML(message);
+                                lock (this)
+                                {
+                                    Counter = conCounter; LastProductCode = conLastProductCode; LastCustomerCode = conLastCustomerCode;
+                                    xmlData = GetProductXML(message);
+                                    conCounter = Counter; conLastProductCode = LastProductCode; conLastCustomerCode = LastCustomerCode;
+                                }
                                 break;
                             case "CUSTOMER":
-                                xmlData = GetCustomerXML(message);
+                                lock (this)
+                                {
+                                    Counter = conCounter; LastProductCode = conLastProductCode; LastCustomerCode = conLastCustomerCode;
+                                    xmlData = GetCustomerXML(message);
+                                    conCounter = Counter; conLastProductCode = LastProductCode; conLastCustomerCode = LastCustomerCode;
+                                }
                                 break;
                             case "USER":
                                 xmlData = Login(message);
@@ -137,7 +150,9 @@ namespace WebSocketServer
 
                         }
                     }
-                    allsockets.ToList().ForEach(s => s.Send(xmlData));
+                    List<IWebSocketConnection> targets;
+                    lock (allsockets) { targets = allsockets.ToList(); }
+                    targets.ForEach(s => s.Send(xmlData));
                 };
             });
         }
@@ -799,7 +814,7 @@ namespace WebSocketServer
 
             strColParam = ","+ "EntryNo,EntryDate,DueDate,NetAmt,NoofDays,OverdueDays,DueAmt,PDCAmt,Station,Party"+ ",";
                 Decimal CurPDCAmt = new Decimal(0);
-            String strAsOnDate = "06/24/2015 12:00:00 AM";
+            String strAsOnDate = DateTime.Today.ToString();
             DataSet dsOS = objOutStandingDtl.wsGetOutStandingDtlNew(Convert.ToDateTime(strAsOnDate), null, false, false, "S", "L", strColParam,  "Station,Party,EntryDate,FKSeriesID,PKID","0", false, true, false, ref CurPDCAmt, 0, false, 'A', 0, null, true, null, null, 0, 0);
             DataTable dtabledata;
             dtabledata = dsOS.Tables[0];
