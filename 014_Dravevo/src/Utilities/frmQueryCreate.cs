@@ -311,7 +311,8 @@ namespace Dravevo.Utilities
             {
                 // Single quotes are doubled so a name such as O'Brien does not break the
                 // DataTable.Select filter. If no row matches, the type box is cleared.
-                DataRow[] bobo = ((DataTable)cboColumns.DataSource).Select("ColumnsName ='" + cboColumns.Text.Replace("'", "''") + "'");
+                DataTable dtList = cboColumns.DataSource as DataTable;
+                DataRow[] bobo = dtList == null ? new DataRow[0] : dtList.Select("ColumnsName ='" + cboColumns.Text.Replace("'", "''") + "'");
                 txtType.Text = bobo.Length > 0 ? bobo[0]["ColumnType"].ToString() : "";
             }
             else
@@ -324,7 +325,8 @@ namespace Dravevo.Utilities
             {
                 // Same lookup as for columns: the parameter name is quoted for Select, and an
                 // empty type is shown when nothing matches.
-                DataRow[] bobo = ((DataTable)cboSp.DataSource).Select("PARAMETER_NAME ='" + cboSp.Text.Replace("'", "''") + "'");
+                DataTable dtList = cboSp.DataSource as DataTable;
+                DataRow[] bobo = dtList == null ? new DataRow[0] : dtList.Select("PARAMETER_NAME ='" + cboSp.Text.Replace("'", "''") + "'");
                 txtSprocedure.Text = bobo.Length > 0 ? bobo[0]["DATA_TYPE"].ToString() : "";
             }
             else
