@@ -98,6 +98,24 @@ namespace Dravevo.Tests
         }
 
         /// <summary>
+        /// The mail schedule's Schedule For list offers each choice once, however often the form
+        /// sets its lists up again (on opening, and on each change of Schedule For or Schedule).
+        /// </summary>
+        [Fact]
+        public void TheMailSchedulesScheduleForListOffersEachChoiceOnce()
+        {
+            DeployDatabaseTests.PointProgramAt(sql, "Mail" + Guid.NewGuid().ToString("N").Substring(0, 6));
+            DeployDatabase.DeployDb.RunUpdateVersion("");
+            int listed = 0;
+            DeployDatabaseTests.ErrorsLogged(() =>
+            {
+                using (var frm = new Dravevo.Utilities.frmMailRALBETOSchedule(6197)) { frm.Show(); Application.DoEvents(); listed = ((C1.Win.C1List.C1Combo)frm.Controls.Find("cboScheduleFor", true)[0]).ListCount; }
+            });
+            Assert.Equal(0, DeployDatabaseTests.DialogsClosed);
+            Assert.Equal(6, listed);
+        }
+
+        /// <summary>
         /// The AWACS export writes a marketing company with a "(" and no ")" whole into its name
         /// field (the code between the brackets, cut with a negative length, threw).
         /// </summary>
