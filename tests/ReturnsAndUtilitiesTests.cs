@@ -320,5 +320,33 @@ namespace Dravevo.Tests
             Assert.Equal(1, rights.Rows.Count);
             Assert.Equal("Phone", GlobalConnection.ExecuteQuery("SELECT AttrLabel FROM tblDynamicFrm_Dtl WHERE PKDynamicFrmDtlID = " + Convert.ToInt64(rights.Rows[0]["FKAttrID"])).Tables[0].Rows[0][0]);
         }
+
+        /// <summary>
+        /// The grid's Find on a yes/no column gives the condition for the value chosen (True, as the dialog starts), and on a
+        /// date column shows the box the date is typed in.
+        /// </summary>
+        [Fact]
+        public void The_find_dialog_gives_a_yes_no_columns_condition_and_shows_a_date_columns_box()
+        {
+            Dravevo.Utilities.frmSearch.SearchIn = "";
+            bool dateShown = false;
+            var dialogs = Closing(() =>
+            {
+                using (var f = new Dravevo.Utilities.frmSearch("Active", typeof(bool)))
+                {
+                    f.Show();
+                    f.GetType().GetMethod("btnFind_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, EventArgs.Empty });
+                }
+                using (var f = new Dravevo.Utilities.frmSearch("Bill Date", typeof(DateTime)))
+                {
+                    f.Show();
+                    dateShown = Field<Control>(f, "txtDate").Visible;
+                    f.Close();
+                }
+            });
+            Assert.Equal(" = 'True'", Dravevo.Utilities.frmSearch.SearchIn);
+            Assert.True(dateShown);
+            Assert.Empty(dialogs);
+        }
     }
 }
