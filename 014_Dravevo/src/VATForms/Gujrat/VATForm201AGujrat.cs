@@ -196,10 +196,10 @@ namespace Dravevo.VATForms.Gujrat
                             // relies on the rows of a bill being adjacent in the returned table.
                             if ((dr["FKSeriesID"].ToString() + dr["ID"].ToString() + dr["TranName"].ToString()) != (dtListA.Rows[dr.Table.Rows.IndexOf(dr) + 1]["FKSeriesID"].ToString()) + (dtListA.Rows[dr.Table.Rows.IndexOf(dr) + 1]["ID"].ToString()) + (dtListA.Rows[dr.Table.Rows.IndexOf(dr) + 1]["TranName"].ToString()))
                             {
-                                // The table row index is the data row index plus 3, because rows 0
-                                // to 2 hold the column headings. Sno counts printed bills, not
-                                // data rows.
-                                GenerateRow(rtListA, dr.Table.Rows.IndexOf(dr) + 3, (Sno = Sno + 1) + ".", BillStr, BillDate, PartyName, PartyTin, "", TotEntryAmt.ToString(), TotTaxAmt.ToString(), TotAddTaxAmt.ToString(), TotGrossAmt.ToString());
+                                // The table row index is the count of printed bills plus 3, because
+                                // rows 0 to 2 hold the column headings, so bills follow one another
+                                // with no blank rows.
+                                GenerateRow(rtListA, Sno + 3, (Sno = Sno + 1) + ".", BillStr, BillDate, PartyName, PartyTin, "", TotEntryAmt.ToString(), TotTaxAmt.ToString(), TotAddTaxAmt.ToString(), TotGrossAmt.ToString());
                                 // Per-bill accumulators restart once the bill has been written.
                                 TotEntryAmt = 0;
                                 TotTaxAmt = 0;
@@ -210,7 +210,7 @@ namespace Dravevo.VATForms.Gujrat
                         }
                         else
                         {
-                            GenerateRow(rtListA, dr.Table.Rows.IndexOf(dr) + 3, (Sno = Sno + 1) + ".", BillStr, BillDate, PartyName, PartyTin, "", TotEntryAmt.ToString(), TotTaxAmt.ToString(), TotAddTaxAmt.ToString(), TotGrossAmt.ToString());
+                            GenerateRow(rtListA, Sno + 3, (Sno = Sno + 1) + ".", BillStr, BillDate, PartyName, PartyTin, "", TotEntryAmt.ToString(), TotTaxAmt.ToString(), TotAddTaxAmt.ToString(), TotGrossAmt.ToString());
                             TotEntryAmt = 0;
                             TotTaxAmt = 0;
                             TotAddTaxAmt = 0;
