@@ -119,6 +119,9 @@ namespace Dravevo.VATForms.Hariyana
             rtListB.Rows.Delete(0, rtListB.Rows.Count);
             rtListC.Rows.Delete(0, rtListC.Rows.Count);
             rtListD.Rows.Delete(0, rtListD.Rows.Count);
+            // The NIL flags, the next data row index and the serial counters start afresh for each
+            // view, also the first one, before PrintForm has ever run.
+            PrintNilA = true; PrintNilC = true; j = 2; SNoA = 1; SNoC = 1;
 
             foreach (DataRow dr in dsVendor.Tables[0].Rows)
             {
@@ -391,12 +394,12 @@ namespace Dravevo.VATForms.Hariyana
             int i;
             // One boxed cell per character of the licence string, starting at column 1 because
             // column 0 holds the "TIN" label.
-            for (i = 1; i < ComTin.Length; i++)
+            for (i = 1; i <= ComTin.Length; i++)
             {
                 rtTin.Cells[1, i].Style.TextAlignHorz = AlignHorzEnum.Center;
-                rtTin.Cells[1, i].Text = ComTin.Substring(i, 1);
+                rtTin.Cells[1, i].Text = ComTin.Substring(i - 1, 1);
             }
-            // After the loop, i is the first free column: 12 when the string is 12 characters. The
+            // After the loop, i is the first free column: 13 when the string is 12 characters. The
             // activity code label goes there, followed by eight empty boxes.
             rtTin.Cols[i].Width = 1.5f;
             rtTin.Cells[1, i].Text = "Economic Activity Code";
