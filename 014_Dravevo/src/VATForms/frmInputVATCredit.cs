@@ -227,6 +227,9 @@ namespace Dravevo.VATForms
 			{
 				txtMonths.Text = "6";
 			}
+			// The months just set change the monthly share and the end date, as leaving the
+			// months field does.
+			SetMonthlyAmt();
 		}
 
 		/// <summary>
