@@ -172,6 +172,49 @@ namespace Dravevo.Tests
             Assert.Empty(dialogs);
         }
 
+        /// <summary>
+        /// The Haryana lists and return (LP3 7049, LP5 7050, LP7 7051, LP8 7052, LS2 7053, LS7 7054, LS9 7055, R1 7056), viewed: the
+        /// name-and-TIN grid shows the licence's TIN (TIN-1) whole, one character a box from the box after the "TIN" label.
+        /// </summary>
+        [Fact]
+        public void The_Haryana_forms_print_the_whole_TIN_one_character_a_box()
+        {
+            var tins = new List<string>();
+            var dialogs = Closing(() =>
+            {
+                foreach (var form in new[] { "7049 rtTin 1", "7050 rtTin 1", "7051 rtTin 1", "7052 rtTin 1", "7053 rtTin 1", "7054 rtTin 1", "7055 rtTin 1", "7056 rt1 2" })
+                {
+                    var p = form.Split(' ');
+                    var f = Open<Dravevo.VATForms.BaseVATFormNew>(p[0]);
+                    var rt = Field<C1.C1Preview.RenderTable>(f, p[1]);
+                    View(f, () => rt.GetText().Contains("Economic Activity Code"));
+                    tins.Add(p[0] + ": " + rt.GetText().Split('\n')[int.Parse(p[2])].Trim());
+                    f.Close();
+                }
+            });
+            Assert.All(tins, t => Assert.Contains(": TIN | T | I | N | - | 1 | ", t));
+            Assert.Empty(dialogs);
+        }
+
+        /// <summary>The Assam VAT 13 (7028), viewed: its declaration names the period the form prints as its tax period.</summary>
+        [Fact]
+        public void The_Assam_VAT_13_declaration_names_the_tax_period_viewed()
+        {
+            string period = null, declaration = null;
+            var dialogs = Closing(() =>
+            {
+                var f = Open<Dravevo.VATForms.Assam.VATForm13Assam>("7028");
+                var rt = Field<C1.C1Preview.RenderTable>(f, "rtTaxPeriod");
+                View(f, () => rt.GetText().Contains(" To "));
+                period = rt.Cells[1, 0].Text;
+                declaration = Field<C1.C1Preview.RenderText>(f, "rtxtDeclaration").Text;
+                f.Close();
+            });
+            var dates = period.Split(new[] { " To " }, StringSplitOptions.None).Select(d => d.Trim()).ToArray();
+            Assert.EndsWith("the period from " + dates[0] + " to " + dates[1], declaration);
+            Assert.Empty(dialogs);
+        }
+
         [Fact]
         public void The_salary_and_ESI_registers_give_the_monthly_salarys_heads_gross_and_net()
         {
