@@ -382,9 +382,9 @@ namespace Dravevo.VATForms.Punjab
             rt3.Cells[i, 0].Style.TextAlignHorz = AlignHorzEnum.Right;
             rt3.Cells[i, 1].SpanCols = 6;
             rt3.Cells[i, 7].Style.TextAlignHorz = AlignHorzEnum.Right;
-            // STTurnOver is the sales-voucher stock-transfer total fetched in ViewData. It is
-            // printed here in the purchase section.
-            GenerateRow(rt3, i++, new string[] { "(e)", "Less: Branch Transfer/Consignment receipts (As per VAT 19)", "", "", "", "", "", STTurnOver });
+            // STTurnOver is the sales-voucher stock-transfer total fetched in ViewData, so it goes
+            // to 3(a), transfers made, not to these receipts.
+            GenerateRow(rt3, i++, new string[] { "(e)", "Less: Branch Transfer/Consignment receipts (As per VAT 19)", "", "", "", "", "", "" });
 
             rt3.Cells[i, 0].Style.TextAlignHorz = AlignHorzEnum.Right;
             rt3.Cells[i, 1].SpanCols = 6;
@@ -441,7 +441,8 @@ namespace Dravevo.VATForms.Punjab
 
             rt4.Cells[i, 0].Style.TextAlignHorz = AlignHorzEnum.Right;
             rt4.Cells[i, 1].SpanCols = 6;
-            GenerateRow(rt4, i++, new string[] { "(a)", "Value of Branch Transfers/Consignment Transfers made during the return period (As per VAT 18)", "", "", "", "", "", "" });
+            rt4.Cells[i, 7].Style.TextAlignHorz = AlignHorzEnum.Right;
+            GenerateRow(rt4, i++, new string[] { "(a)", "Value of Branch Transfers/Consignment Transfers made during the return period (As per VAT 18)", "", "", "", "", "", STTurnOver });
 
             rt4.Cells[i, 0].Style.TextAlignHorz = AlignHorzEnum.Right;
             rt4.Cells[i, 1].SpanCols = 6;
