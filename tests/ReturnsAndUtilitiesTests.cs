@@ -216,6 +216,42 @@ namespace Dravevo.Tests
         }
 
         [Fact]
+        public void The_Jharkhand_214_return_gives_the_first_rate_sales_their_row_and_their_tax_in_the_tax_payable()
+        {
+            string table = null;
+            var dialogs = Closing(() =>
+            {
+                var f = Open<Dravevo.VATForms.Jharkhand.VatForm214Jharkhand>("7058");
+                var rt6 = Field<C1.C1Preview.RenderTable>(f, "rt6");
+                View(f, () => rt6.GetText().Contains("Tax Payable"));
+                table = rt6.GetText();
+                f.Close();
+            });
+            // The month's SV1 sales (the first rate's code): 315 and their 15.75 tax on row (b); no input tax, so 15.75 payable in (d).
+            Assert.Equal(new[] { 315m, 15.75m }, Amounts(table.Split('\n').First(l => l.TrimStart().StartsWith("(b)")), "(b)"));
+            Assert.Equal(new[] { 15.75m }, Amounts(table, "Tax Payable"));
+            Assert.Empty(dialogs);
+        }
+
+        [Fact]
+        public void The_Jharkhand_213_return_is_headed_with_the_month_and_year_chosen()
+        {
+            string head = null;
+            var december = new DateTime(DateTime.Today.Year - 1, 12, 1);
+            var dialogs = Closing(() =>
+            {
+                var f = Open<Dravevo.VATForms.Jharkhand.VATForm213Jharkhand>("7057");
+                f.dtpFromDate.Value = december; f.dtpToDate.Value = december.AddMonths(1).AddDays(-1);
+                var rt5 = Field<C1.C1Preview.RenderTable>(f, "rt5");
+                View(f, () => rt5.GetText().Contains(","));
+                head = rt5.GetText();
+                f.Close();
+            });
+            Assert.Equal("December," + december.Year, head.Trim());
+            Assert.Empty(dialogs);
+        }
+
+        [Fact]
         public void The_salary_and_ESI_registers_give_the_monthly_salarys_heads_gross_and_net()
         {
             DataTable register = null, esi = null, totals = null;
