@@ -386,9 +386,8 @@ namespace Dravevo.VATForms.Rajasthan
 			SalesRate = GeneralClass.SwilConvert.ToString(Math.Abs(System.Math.Round(GeneralClass.SwilConvert.ToDecimal(dsTax.Tables[1].Compute("Sum(AccGrpBalance)", "PKAccGrpID = " + SystemClass.General.gblintSalesAccount)), 2)));
 			OpeAmt = GeneralClass.SwilConvert.ToString(Math.Abs(System.Math.Round(GeneralClass.SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(AccGrpBalance)", "PKAccGrpID = " + SystemClass.General.gblintOpeningStock)), 2)));
 			// When the opening stock group has no balance on the first side of the trading
-			// account, it is looked up on the second side. The test matches the exact text "0.0",
-			// so it only works if SwilConvert.ToString formats a rounded zero that way.
-			if (OpeAmt == "0.0")
+			// account (its sum is zero), it is looked up on the second side.
+			if (GeneralClass.SwilConvert.ToDecimal(OpeAmt) == 0)
 			{
 				OpeAmt = GeneralClass.SwilConvert.ToString(Math.Abs(System.Math.Round(GeneralClass.SwilConvert.ToDecimal(dsTax.Tables[1].Compute("Sum(AccGrpBalance)", "PKAccGrpID = " + SystemClass.General.gblintOpeningStock)), 2)));
 			}
@@ -396,7 +395,7 @@ namespace Dravevo.VATForms.Rajasthan
 			// opening stock. The value goes into 6.2 Closing Stock, and the same variable is later
 			// overwritten with the summary balance when payment data exists.
 			BalAmt = GeneralClass.SwilConvert.ToString(Math.Abs(System.Math.Round(GeneralClass.SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(AccGrpBalance)", "PKAccGrpID = 15")), 2)));
-			if (BalAmt == "0.0")
+			if (GeneralClass.SwilConvert.ToDecimal(BalAmt) == 0)
 			{
 				BalAmt = GeneralClass.SwilConvert.ToString(Math.Abs(System.Math.Round(GeneralClass.SwilConvert.ToDecimal(dsTax.Tables[1].Compute("Sum(AccGrpBalance)", "PKAccGrpID = 15")), 2)));
 			}
@@ -404,12 +403,12 @@ namespace Dravevo.VATForms.Rajasthan
 			// A zero gross profit or gross loss is blanked rather than printed as zero. Only one
 			// of the two is expected to carry a value.
 			GrossProfit = GeneralClass.SwilConvert.ToString(Math.Abs(System.Math.Round(GeneralClass.SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(AccGrpBalance)", "AccountGroup = 'Gross Profit:'")), 2)));
-			if (GrossProfit == "0.0")
+			if (GeneralClass.SwilConvert.ToDecimal(GrossProfit) == 0)
 			{
 				GrossProfit = "";
 			}
 			GrossLoss = GeneralClass.SwilConvert.ToString(Math.Abs(System.Math.Round(GeneralClass.SwilConvert.ToDecimal(dsTax.Tables[1].Compute("Sum(AccGrpBalance)", "AccountGroup = 'Gross Loss:'")), 2)));
-			if (GrossLoss == "0.0")
+			if (GeneralClass.SwilConvert.ToDecimal(GrossLoss) == 0)
 			{
 				GrossLoss = "";
 			}
