@@ -662,9 +662,8 @@ namespace Dravevo.VATForms.West_Bengal
             }
             
             rtxtTotTax.Style.TextAlignHorz = AlignHorzEnum.Right;
-            // This total adds only the 1%, 4% and 12.5% MRP tax. The "Other" tax row is shown in
-            // the table but is not part of this sum.
-            rtxtTotTax.Text = "Total Tax Payable/Paid "+ System.Convert.ToString(System.Convert.ToDecimal(SM1Tax) + System.Convert.ToDecimal(SM4Tax) + System.Convert.ToDecimal(SM125Tax));
+            // This total adds the 1%, 4%, 12.5% and "Other" MRP tax.
+            rtxtTotTax.Text = "Total Tax Payable/Paid "+ System.Convert.ToString(System.Convert.ToDecimal(SM1Tax) + System.Convert.ToDecimal(SM4Tax) + System.Convert.ToDecimal(SM125Tax) + System.Convert.ToDecimal(SMOtherTax));
         }
         /// <summary>
         /// Fills the Annexure A rows with the tax-type codes instead of amounts. Nothing shown in
