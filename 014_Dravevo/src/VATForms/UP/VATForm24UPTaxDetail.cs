@@ -171,8 +171,8 @@ namespace Dravevo.VATForms.UP
             // StrQNo starts as a single space and every pass prepends a comma, so Substring(2)
             // drops the leading " ," and leaves the quarter list. For quarters 2 to 3 the string "
             // ,2,3" becomes "2,3". If the to-date falls in an earlier quarter than the from-date,
-            // the loop never runs, StrQNo stays one character long and Substring(2) throws.
-            StrQNo = StrQNo.Substring(2);
+            // the loop never runs and the quarter list is left blank.
+            StrQNo = StrQNo.Length > 2 ? StrQNo.Substring(2) : "";
             // There are eleven headings, matching the eleven column widths set above. Adding a
             // column means changing both places.
             GenerateRow(rt1, 0, "Tin No.",  "Financial Year", "Tax Period", "Month", "Quarter", "VAT/NONVAT", "Commodity Code", "Tax Rate","Sale Amt","Sale Tax Amt","Sale/Purchase");
