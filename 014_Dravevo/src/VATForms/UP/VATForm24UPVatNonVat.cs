@@ -165,8 +165,7 @@ namespace Dravevo.VATForms.UP
             // The quarter numbers come from UIGeneral for the From and To dates, and every number
             // between them is listed. For example, quarters 1 to 3 build " ,1,2,3", and
             // Substring(2) removes the leading " ," to give "1,2,3". If the To quarter is lower
-            // than the From quarter, the loop adds nothing, sQuat stays " ", and Substring(2)
-            // throws. A range therefore has to give ToQuat >= FinalQuat.
+            // than the From quarter, the loop adds nothing and the quarter is left blank.
             int FinalQuat = UIGeneral.GetQuarters(dtpFromDate.Value);
             int ToQuat = UIGeneral.GetQuarters(dtpToDate.Value);
             string sQuat = " ";
@@ -174,7 +173,7 @@ namespace Dravevo.VATForms.UP
             {
                 sQuat = sQuat + "," + SwilConvert.ToString(j);
             }
-            sQuat = sQuat.Substring(2);
+            sQuat = sQuat.Length > 2 ? sQuat.Substring(2) : "";
 
             // Row 0 is the header, and its ten captions match the ten column widths set above.
             GenerateRow(rt1, 0, "Tin No", "Financial Year", "Tax Period", "Month", "Quarter", "Code", "VAT/NONVAT", "Sale/Purchase", "Description", "Amount(Rs.)");
