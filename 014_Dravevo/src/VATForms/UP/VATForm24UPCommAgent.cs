@@ -95,9 +95,9 @@ namespace Dravevo.VATForms.UP
 
             // qtr starts as a single space and each quarter adds ",n", so for quarters 2 to 3 the
             // string is " ,2,3" and dropping the first two characters leaves "2,3". If the from
-            // date falls in a later quarter than the to date, nothing is added and Substring(2)
-            // throws on the one-character string.
-            qtr = qtr.Substring(2);
+            // date falls in a later quarter than the to date, nothing is added and the quarter is
+            // left blank.
+            qtr = qtr.Length > 2 ? qtr.Substring(2) : "";
 
             // Ten identical certificate rows are pre-filled with the dealer's TIN, the years, the
             // period, its months and its quarters; certificate number, date, value, amount and
