@@ -143,8 +143,8 @@ namespace Dravevo.VATForms.UP
             }
             // The loop builds " ,1,2,3" for quarters 1 to 3; cutting the first two characters
             // drops the leading space and comma to leave "1,2,3". If ToQtr is below FromQtr the
-            // loop never runs and the string is one character long, so Substring(2) throws.
-            Qtr = Qtr.Substring(2);
+            // loop never runs and the quarter is left blank.
+            Qtr = Qtr.Length > 2 ? Qtr.Substring(2) : "";
 
             GenerateRow(rt1, 0, new string[] { "DESCRIPTION", "ENTRIES" }); 
             GenerateRow(rt1, 1, new string[] { "Dealer's Tin", SystemClass.General.gblstrLIC1 });
