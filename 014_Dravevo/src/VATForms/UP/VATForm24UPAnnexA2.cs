@@ -127,8 +127,8 @@ namespace Dravevo.VATForms.UP
                 qtr = qtr + "," + GeneralClass.SwilConvert.ToString(i);
             }
             // Removes the leading space and comma, so quarters 2 to 4 print as "2,3,4"; a reversed
-            // range leaves one character and this throws.
-            qtr = qtr.Substring(2);
+            // range leaves the quarter blank.
+            qtr = qtr.Length > 2 ? qtr.Substring(2) : "";
 
             GenerateRow(rt1, 0, new string[] {"Dealer's Tin","Financial Year","Tax Period","Month","Qtr","Invoice No.","Invoice Date","Commodity Code","Commodity Qty",
             "Taxable goods","VAT charged","SAT Charged","Total Invoice value","Vendor/Customer Tin","Unit","Type Reg/UnReg"});
