@@ -180,9 +180,9 @@ namespace Dravevo.VATForms.UP
 
                 qtr = qtr + "," + GeneralClass.SwilConvert.ToString(i);
             }
-            // If the from-quarter is higher than the to-quarter the loop never runs, and this
-            // Substring on a one-character string throws.
-            qtr = qtr.Substring(2);
+            // If the from-quarter is higher than the to-quarter the loop never runs, and the
+            // quarter is left blank.
+            qtr = qtr.Length > 2 ? qtr.Substring(2) : "";
 
 
             GenerateRow(rt1, 0, new string[] {"Dealer's Tin","Financial Year","Tax Period","Month","Quarter",
