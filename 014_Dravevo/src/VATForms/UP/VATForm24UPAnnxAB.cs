@@ -295,8 +295,8 @@ namespace Dravevo.VATForms.UP
 			}
 			// The string starts as a space and each quarter adds a comma and a number. For
 			// quarters 2 to 3 it becomes " ,2,3", and Substring(2) gives "2,3". If the loop never
-			// runs, Substring(2) is called on a one-character string and throws.
-			Qtr = Qtr.Substring(2);
+			// runs, the quarter is left blank.
+			Qtr = Qtr.Length > 2 ? Qtr.Substring(2) : "";
 
 			// Both tables use the same 17 header labels, matching the 17 cells per data row. The
 			// headers differ only in letter case.
