@@ -251,6 +251,42 @@ namespace Dravevo.Tests
             Assert.Empty(dialogs);
         }
 
+        /// <summary>UP VAT 24 (7109) of the period: item 14, the input tax credit, from the purchase's 40 input tax and the sales' 15.75 output tax.</summary>
+        [Fact]
+        public void The_UP_VAT_24_return_gives_the_input_tax_credit_claimed_and_carried_forward()
+        {
+            C1.C1Preview.RenderTable rt14 = null;
+            var dialogs = Closing(() =>
+            {
+                var f = Open<Dravevo.VATForms.UP.VATForm24UP>("7109");
+                rt14 = Field<C1.C1Preview.RenderTable>(f, "rt14");
+                View(f, () => rt14.Rows.Count > 4);
+                f.Close();
+            });
+            // Nothing brought forward, 40 claimed, 40 - 15.75 = 24.25 carried forward, 40 in all.
+            Assert.Equal(new[] { 0m, 40m, 24.25m, 40m }, new[] { 0, 1, 3, 4 }.Select(r => decimal.Parse(rt14.Cells[r, 3].Text, System.Globalization.CultureInfo.InvariantCulture)));
+            Assert.Empty(dialogs);
+        }
+
+        /// <summary>UP VAT 24 Annexure A1/B1 (7112) of a period from the financial year's last month into the next year's first: its quarters, 4 then 1.</summary>
+        [Fact]
+        public void The_UP_VAT_24_annexure_A1_B1_of_a_period_over_the_year_end_lists_its_quarters()
+        {
+            C1.C1Preview.RenderTable rt1 = null;
+            var dialogs = Closing(() =>
+            {
+                var f = Open<Dravevo.VATForms.UP.VATForm24UPAnnxA1B1>("7112");
+                DateTime next = General.gbldtCurrFRDate.Date.AddYears(1);
+                f.dtpFromDate.Value = next.AddMonths(-1);
+                f.dtpToDate.Value = next.AddDays(14);
+                View(f, () => Field<C1.C1Preview.RenderTable>(f, "rt1").Rows.Count > 1);
+                rt1 = Field<C1.C1Preview.RenderTable>(f, "rt1");
+                f.Close();
+            });
+            Assert.Empty(dialogs);
+            Assert.Equal("4,1", rt1.Cells[1, 4].Text);
+        }
+
         [Fact]
         public void The_salary_and_ESI_registers_give_the_monthly_salarys_heads_gross_and_net()
         {
