@@ -51,14 +51,14 @@ namespace Dravevo{
             {
                 int intLines = GeneralClass.SwilConvert.ToInt32(SystemClass.General.gblstrNoOfLinesToMoveForward);
                 int intMoveFwd = 0;
-                // Math.DivRem gives the remainder of 36 * lines divided by 216, not the quotient.
-                // For 2 lines that is 72, and for 6 lines it is 0. That remainder is sent as a
-                // single character after the second control sequence.
-                Math.DivRem(36 * intLines, 216, out intMoveFwd);
+                // Math.DivRem gives the whole inches of 36 * lines over 216, each sent as one
+                // ESC j 216, and the remainder, sent as a single character after the last control
+                // sequence. For 2 lines that is 0 inches and 72, and for 6 lines 1 inch and 0.
+                int intMoveUnit = Math.DivRem(36 * intLines, 216, out intMoveFwd);
                 // These control bytes go in front of the company header and take one extra header
                 // line, which is why cnt is incremented. They are added only for real printing,
                 // never for preview.
-                strHeader = (char)27 + "j" + 'Ø' + (char)27 + "j" + (char)intMoveFwd + "\r\n" + strHeader;
+                strHeader = new System.Text.StringBuilder().Insert(0, (char)27 + "j" + 'Ø', intMoveUnit).ToString() + (char)27 + "j" + (char)intMoveFwd + "\r\n" + strHeader;
                 cnt++;
             }
 
@@ -465,30 +465,30 @@ namespace Dravevo{
                     sb2.Append(strTmp.Substring(0, strTmp.Length) + "\r\n");
                     cnt++;
                     // Page breaks happen only on dot-matrix printers, and only when line 65 of the
-                    // page is reached. The test is for equality, so cnt must grow by exactly one
+                    // page is reached with rows still to follow; the last page's footer is written
+                    // after the loop. The test is for equality, so cnt must grow by exactly one
                     // per data row.
-                    if (IsDotMatrix && cnt == 65)
+                    if (IsDotMatrix && cnt == 65 && (i + 1) <= dg.Rows.Count - 1)
                     {
                         sb2.AppendLine("_".PadRight(intColWidth - 2, '_'));
                         if (PrintDate && PrintPageNo && PrintTime)
                         {
 
-                            // The date and time are taken by position, entries 10 and 107, from
-                            // the list GetDateTimeFormats returns for the current culture. Their
-                            // format therefore follows that culture.
-                            sb2.AppendLine("Date: " + System.DateTime.Now.GetDateTimeFormats()[10] + ", " + DateTime.Now.GetDateTimeFormats()[107] + "\tPage No:" + cntPage.ToString());
+                            // These standard formats come from the current culture, so the
+                            // printed date and time follow the regional settings.
+                            sb2.AppendLine("Date: " + System.DateTime.Now.ToString("d") + ", " + DateTime.Now.ToString("t") + "\tPage No:" + cntPage.ToString());
                         }
                         else if (PrintDate && PrintTime)
                         {
-                            sb2.AppendLine("Date: " + System.DateTime.Now.GetDateTimeFormats()[10] + ", " + DateTime.Now.GetDateTimeFormats()[107] + "");
+                            sb2.AppendLine("Date: " + System.DateTime.Now.ToString("d") + ", " + DateTime.Now.ToString("t") + "");
                         }
                         else if (PrintDate && PrintPageNo)
                         {
-                            sb2.AppendLine("Date: " + System.DateTime.Now.GetDateTimeFormats()[10] + "\tPage No:" + cntPage.ToString());
+                            sb2.AppendLine("Date: " + System.DateTime.Now.ToString("d") + "\tPage No:" + cntPage.ToString());
                         }
                         else if (PrintDate)
                         {
-                            sb2.AppendLine("Date: " + System.DateTime.Now.GetDateTimeFormats()[10]);
+                            sb2.AppendLine("Date: " + System.DateTime.Now.ToString("d"));
                         }
                         else if (PrintPageNo)
                         {
@@ -540,19 +540,19 @@ namespace Dravevo{
                 sb2.AppendLine("_".PadRight(intColWidth - 2, '_'));
                 if (PrintDate && PrintPageNo && PrintTime)
                 {
-                    sb2.AppendLine("Date: " + System.DateTime.Now.GetDateTimeFormats()[10] + ", " + DateTime.Now.GetDateTimeFormats()[107] + "\tPage No:" + cntPage.ToString());
+                    sb2.AppendLine("Date: " + System.DateTime.Now.ToString("d") + ", " + DateTime.Now.ToString("t") + "\tPage No:" + cntPage.ToString());
                 }
                 else if (PrintDate && PrintTime)
                 {
-                    sb2.AppendLine("Date: " + System.DateTime.Now.GetDateTimeFormats()[10] + ", " + DateTime.Now.GetDateTimeFormats()[107] + "");
+                    sb2.AppendLine("Date: " + System.DateTime.Now.ToString("d") + ", " + DateTime.Now.ToString("t") + "");
                 }
                 else if (PrintDate && PrintPageNo)
                 {
-                    sb2.AppendLine("Date: " + System.DateTime.Now.GetDateTimeFormats()[10] + "\tPage No:" + cntPage.ToString());
+                    sb2.AppendLine("Date: " + System.DateTime.Now.ToString("d") + "\tPage No:" + cntPage.ToString());
                 }
                 else if (PrintDate)
                 {
-                    sb2.AppendLine("Date: " + System.DateTime.Now.GetDateTimeFormats()[10]);
+                    sb2.AppendLine("Date: " + System.DateTime.Now.ToString("d"));
                 }
                 else if (PrintPageNo)
                 {
