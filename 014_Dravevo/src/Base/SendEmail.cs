@@ -53,6 +53,8 @@ namespace Dravevo.Base
                 {
                     objMail.Bcc.Add(MailBCC);
                 }
+                objMail.Subject = "";
+                objMail.Body = "";
                 if (Subject.Trim().Length != 0)
                 {
                     objMail.Subject = Subject;
@@ -76,7 +78,7 @@ namespace Dravevo.Base
                     {
                         try
                         {
-                            SmtpMail.EnableSsl = false;
+                            SmtpMail.EnableSsl = true;
                             SmtpMail.Send(objMail);
                         }
                         catch (Exception ex)
