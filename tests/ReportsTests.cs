@@ -228,6 +228,85 @@ namespace Tests
                 Assert.False(screen.fdgRpt.Rows[f + 2].Visible);
             });
         }
+
+        /// <summary>
+        /// Remove Row (the report's context menu) takes out the selected row when it is the first
+        /// data row too.
+        /// </summary>
+        [Fact]
+        public void RemoveRowTakesOutTheFirstDataRow()
+        {
+            Open("Dravevo.Reports.frmMarginRpt", screen =>
+            {
+                BrironexFlexGrid fdg = screen.fdgRpt;
+                fdg.DataSource = null;
+                fdg.Cols.Count = 2;
+                int f = fdg.Rows.Fixed;
+                fdg.Rows.Count = f + 2;
+                fdg[f, 1] = "Soap";
+                fdg[f + 1, 1] = "Oil";
+                fdg.Visible = true;
+                fdg.Row = f;
+                Assert.True(screen.RemoveRow());
+                Assert.Equal(f + 1, fdg.Rows.Count);
+                Assert.Equal("Oil", fdg.GetDataDisplay(f, 1));
+            });
+        }
+
+        /// <summary>
+        /// The dot-matrix preview (Pd_DosPrinter, which the report's print preview runs for a
+        /// dot-matrix printer) on a machine set to English (India), whose list of date formats is
+        /// shorter than the en-US one, writes its text with the date and time in the footer.
+        /// </summary>
+        [Fact]
+        public void DotMatrixPreviewPrintsTheDateAndTimeUnderEnglishIndia()
+        {
+            Open("Dravevo.Reports.frmMarginRpt", screen =>
+            {
+                DataSet ds = new DataSet();
+                DataTable t = ds.Tables.Add("Margin");
+                t.Columns.Add("NameToDisplay", typeof(string));
+                t.Rows.Add("Soap");
+                t.Rows.Add("Oil");
+                screen.dsReport = ds;
+                screen.fdgRpt.BindData(ds, "Margin");
+                screen.IsDotMatrix = true;
+                screen.IsThermal = false;
+                screen.PrintDate = screen.PrintTime = screen.PrintPageNo = true;
+                // The path as the printing code writes it.
+                string file = SystemClass.General.gblstrExecutableDir + "\\tmpPrint.PRN";
+                System.IO.File.Delete(file);
+                var culture = Thread.CurrentThread.CurrentCulture;
+                screen.NoOfCols = 80;
+                string name = SystemClass.General.gblstrCompanyName, address = SystemClass.General.gblstrCompanyAdd,
+                    pin = SystemClass.General.gblstrPincode, contact1 = SystemClass.General.gblstrContact1, contact2 = SystemClass.General.gblstrContact2,
+                    tin = SystemClass.General.gblstrLIC1;
+                try
+                {
+                    Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-IN");
+                    SystemClass.General.gblstrCompanyName = name ?? "Shop";
+                    SystemClass.General.gblstrCompanyAdd = address ?? "";
+                    SystemClass.General.gblstrPincode = pin ?? "";
+                    SystemClass.General.gblstrContact1 = contact1 ?? "";
+                    SystemClass.General.gblstrContact2 = contact2 ?? "";
+                    SystemClass.General.gblstrLIC1 = tin ?? "";
+                    System.Reflection.MethodInfo print = typeof(Dravevo.frmReportbaseNew).GetMethod("Pd_DosPrinter", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                    print.Invoke(screen, new object[] { screen.fdgRpt, true });
+                }
+                finally
+                {
+                    Thread.CurrentThread.CurrentCulture = culture;
+                    SystemClass.General.gblstrCompanyName = name;
+                    SystemClass.General.gblstrCompanyAdd = address;
+                    SystemClass.General.gblstrPincode = pin;
+                    SystemClass.General.gblstrContact1 = contact1;
+                    SystemClass.General.gblstrContact2 = contact2;
+                    SystemClass.General.gblstrLIC1 = tin;
+                }
+                Assert.True(System.IO.File.Exists(file));
+                Assert.Contains("Date: ", System.IO.File.ReadAllText(file));
+            });
+        }
     }
 
     /// <summary>
