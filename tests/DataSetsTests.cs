@@ -144,5 +144,31 @@ namespace Tests
 
             Assert.Equal("12 Main Rd 400001\r\nPhoneNo- 22334455\r\nL-77", ds.Party.Address(ds));
         }
+
+        [Fact]
+        public void TaxMasterRatesReadBackTheDecimalsStored()
+        {
+            dsTaxMaster ds = new dsTaxMaster();
+            drTaxMaster tax = ds.Tax_Mas.GetNewRow();
+            tax.ICRate = 1.5m;
+            tax.ICDRate = 2m;
+            tax.AdSCRate = 0.25m;
+            tax.TaxDRate = 12.5m;
+            ds.Tax_Mas.Rows.Add(tax);
+
+            Assert.Equal(1.5m, tax.ICRate);
+            Assert.Equal(2m, tax.ICDRate);
+            Assert.Equal(0.25m, tax.AdSCRate);
+            Assert.Equal(12.5m, tax.TaxDRate);
+        }
+
+        [Fact]
+        public void AccomTypeCloneBindsItsAccommodationAndChargeTables()
+        {
+            dsAccomType cln = (dsAccomType)new dsAccomType().Clone();
+
+            Assert.Same(cln.Tables["Accommodation_Mas"], cln.Accommodation);
+            Assert.Same(cln.Tables["AccomChargeDtl"], cln.AccomCharge_Dtl);
+        }
     }
 }
