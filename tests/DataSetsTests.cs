@@ -170,5 +170,44 @@ namespace Tests
             Assert.Same(cln.Tables["Accommodation_Mas"], cln.Accommodation);
             Assert.Same(cln.Tables["AccomChargeDtl"], cln.AccomCharge_Dtl);
         }
+
+        [Fact]
+        public void CopiedInvoiceFindsItsLineByItsThreeKeysAndKeepsTheReturnTypeColumn()
+        {
+            dsPurchase ds = new dsPurchase();
+            drDetail line = ds.Detail.GetNewRow();
+            line.FKSeriesID = 3;
+            line.ID = 12;
+            line.FKReturnTypeID = 4;
+            ds.Detail.AddRow(line);
+
+            Assert.Same(line, ds.Detail.Find(new object[] { 3L, 12L, line.SrNo }));
+
+            dsPurchase copy = (dsPurchase)ds.Copy();
+            Assert.Same(copy.Detail.Columns["ReturnTypeID"], copy.Detail.FKReturnTypeIDColumn);
+            Assert.Equal(4L, copy.Detail.Find(new object[] { 3L, 12L, line.SrNo }).FKReturnTypeID);
+        }
+
+        [Fact]
+        public void ClonedFormExportKeepsItsMenuTable()
+        {
+            dsDynamicFrmExport cln = (dsDynamicFrmExport)new dsDynamicFrmExport().Clone();
+
+            Assert.NotNull(cln.FormDtl);
+            Assert.Same(cln.Tables["FormDtl"], cln.FormDtl);
+        }
+
+        [Fact]
+        public void UserLocationLinkIsFoundByUserAndLocation()
+        {
+            dtUserLoc links = new dsStockLocation().UserLoc;
+            drUserLoc link = links.GetNewRow();
+            link.FKUserID = 2;
+            link.FKLocationID = 7;
+            links.AddRow(link);
+
+            Assert.Same(link, links.Find(new object[] { 2L, 7L }));
+            Assert.Null(links.Find(new object[] { 2L, 8L }));
+        }
     }
 }
