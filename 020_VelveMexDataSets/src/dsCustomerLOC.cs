@@ -67,7 +67,7 @@ namespace VelveMex.DataSets
         [System.Diagnostics.DebuggerNonUserCode()]
         public drCustomerLOCDtl Find(object Key)
         {
-            return ((drCustomerLOCDtl)(this.Rows.Find(Key)));
+            return ((drCustomerLOCDtl)(Key is object[] ? this.Rows.Find((object[])Key) : this.Rows.Find(Key)));
         }
 
         /// <summary>
