@@ -84,7 +84,7 @@ namespace VelveMex.DataSets
         [System.Diagnostics.DebuggerNonUserCode()]
         public drAccomChargeDtl Find(object Key)
         {
-            return ((drAccomChargeDtl)(this.Rows.Find(Key)));
+            return ((drAccomChargeDtl)(Key is object[] ? this.Rows.Find((object[])Key) : this.Rows.Find(Key)));
         }
 
 		[System.Diagnostics.DebuggerNonUserCode()]
