@@ -76,7 +76,7 @@ namespace VelveMex.DataSets
         {
             // The key has three parts, so Key must be an object array in key order: FKDecFormID,
             // FKSeriesID, FKID.
-            return ((drDeclareDtl)(this.Rows.Find(Key)));
+            return ((drDeclareDtl)(Key is object[] ? this.Rows.Find((object[])Key) : this.Rows.Find(Key)));
         }
 
         /// <summary>
