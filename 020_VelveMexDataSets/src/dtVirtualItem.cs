@@ -84,7 +84,7 @@ namespace VelveMex.DataSets
         public drVirtualItem Find(object Key)
         {
             // Key must fit the primary key. Returns null when no row matches.
-            return ((drVirtualItem)(this.Rows.Find(Key)));
+            return ((drVirtualItem)(Key is object[] ? this.Rows.Find((object[])Key) : this.Rows.Find(Key)));
         }
 
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
