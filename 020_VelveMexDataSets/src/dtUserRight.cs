@@ -99,7 +99,7 @@ namespace VelveMex.DataSets
         public drUserRight Find(Object Key)
 		{
 			// calls ADO.NET's Find method for the table's primary key and "casts" the value to our typed row definition
-            return (drUserRight)this.Rows.Find(Key);
+            return (drUserRight)(Key is object[] ? this.Rows.Find((object[])Key) : this.Rows.Find(Key));
 		}
 
         /// <summary>
