@@ -209,5 +209,34 @@ namespace Tests
             Assert.Same(link, links.Find(new object[] { 2L, 7L }));
             Assert.Null(links.Find(new object[] { 2L, 8L }));
         }
+
+        [Fact]
+        public void VoucherLinesTakenBeforeAddingGetTheirOwnSrNoAndANewVoucherStartsAtOne()
+        {
+            dsPurchase ds = new dsPurchase();
+            drVoucherDtl first = ds.VoucherDtl.GetNewRow();
+            drVoucherDtl second = ds.VoucherDtl.GetNewRow();
+            ds.VoucherDtl.AddRow(first);
+            ds.VoucherDtl.AddRow(second);
+
+            Assert.Equal(1L, first.SrNo);
+            Assert.Equal(2L, second.SrNo);
+
+            ds.VoucherDtl.Clear();
+            Assert.Equal(1L, ds.VoucherDtl.GetNewRow().SrNo);
+        }
+
+        [Fact]
+        public void QueryStepsTakenOneAfterAnotherGetTheNextStepID()
+        {
+            dtQueryDtl dt = new dtQueryDtl();
+            drQueryDtl first = dt.GetNewRow();
+            dt.AddRow(first);
+            drQueryDtl second = dt.GetNewRow();
+            dt.AddRow(second);
+
+            Assert.Equal(1L, first.StepID);
+            Assert.Equal(2L, second.StepID);
+        }
     }
 }
