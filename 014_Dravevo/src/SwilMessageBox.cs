@@ -969,7 +969,7 @@ namespace Dravevo
                     }
 	                catch (Exception ex)
 	                {
-		                SystemClass.GlobalError.ErrorHandling("Exception", ex, true, ex.Message, (string)("SwilMessageBox_ButtonClick"));
+		                SystemClass.GlobalError.ErrorHandling("Exception", ex, true, ex.Message, "SwilMessageBox_ButtonClick");
 	                }                                        
                     break;
                 case "ALREADYPURCHASED":
@@ -1054,7 +1054,7 @@ namespace Dravevo
             }
             catch (Exception ex)
             {
-                SystemClass.GlobalError.ErrorHandling("Exception", ex, true, ex.Message, (string)("SwilMessageBox_ButtonClick"));
+                SystemClass.GlobalError.ErrorHandling("Exception", ex, true, ex.Message, "SwilMessageBox_ButtonClick");
             }
         }
      

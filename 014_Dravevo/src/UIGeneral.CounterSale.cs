@@ -101,7 +101,7 @@ namespace Dravevo
             {
                 wsProdCategoryServices objProdCatg = new wsProdCategoryServices();
                 objProdCatg.wsGetData();
-                DataRow drCatg = ((DataSet)objProdCatg.dsProdCategoryList).Tables[0].Rows.Find(SwilConvert.ToInt64(drDetail["FKProdCatgID"]));
+                DataRow drCatg = objProdCatg.dsProdCategoryList.Tables[0].Rows.Find(SwilConvert.ToInt64(drDetail["FKProdCatgID"]));
                 long FKTaxID = drCatg == null ? 0 : SwilConvert.ToInt64(drCatg["FKPurchaseTaxID"]);
                 wsTaxMaster objTax = new wsTaxMaster();
                 objTax.wsGetAllTaxForList();

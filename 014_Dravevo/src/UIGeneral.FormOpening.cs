@@ -565,13 +565,13 @@ foreach (C1.Win.C1TrueDBGrid.C1DisplayColumn c in dgDtl.Splits[0].DisplayColumns
           break;
         case "Pending Bills(Purchase)":
           {
-            Dravevo.Purchase.PendingPurBill modPurchase = new Dravevo.Purchase.PendingPurBill((object)(int)MainPageMenu.Pending_Pur_Order);
+            Dravevo.Purchase.PendingPurBill modPurchase = new Dravevo.Purchase.PendingPurBill((int)MainPageMenu.Pending_Pur_Order);
             modPurchase.ShowDialog();
           }
           break;
         case "Pending Bills(Sales)":
           {
-            Dravevo.Sale.PendingBills objSale = new Dravevo.Sale.PendingBills((object)(int)MainPageMenu.PendingOrder);
+            Dravevo.Sale.PendingBills objSale = new Dravevo.Sale.PendingBills((int)MainPageMenu.PendingOrder);
             objSale.ShowDialog();
           }
           break;

@@ -50,20 +50,20 @@ namespace Dravevo
                                 }
                                 else if (SystemClass.General.gblintAmountRoundOfFactor == 2)
                                 {
-                                    oCol.Format = (string)"0.00";
+                                    oCol.Format = "0.00";
                                 }
                                 else if (SystemClass.General.gblintAmountRoundOfFactor == 3)
                                 {
-                                    oCol.Format = (string)"0.000";
+                                    oCol.Format = "0.000";
                                 }
                                 else if (SystemClass.General.gblintAmountRoundOfFactor == 4)
                                 {
-                                    oCol.Format = (string)"0.0000";
+                                    oCol.Format = "0.0000";
                                    
                                 }
                                 else
                                 {
-                                    oCol.Format = (string)"0.00";
+                                    oCol.Format = "0.00";
                                 }
                                 break; 
                         }
