@@ -27,7 +27,7 @@ namespace Dravevo
                 // Free quantity counts toward stock, and the bound is inclusive. For example,
                 // CurrQty 90 plus Qty 8 plus FreeQty 2 gives 100, which warns when MaxStock is
                 // 100.
-                if ((SwilConvert.ToDecimal(dr["MaxStock"]) != 0) && (SwilConvert.ToInt64(dr["ModeForm"]) == 0)
+                if ((SwilConvert.ToDecimal(dr["MaxStock"]) != 0) && (SwilConvert.ToInt64(dr["ModeForm"]) == (int)ModeForm.Insert)
                     && ((SwilConvert.ToDecimal(dr["CurrQty"]) + SwilConvert.ToDecimal(dr["Qty"]) + SwilConvert.ToDecimal(dr["FreeQty"])) >= SwilConvert.ToDecimal(dr["MaxStock"])))
                 {
                     // Names longer than 62 characters are cut to 62 and followed by "..." to keep
@@ -47,7 +47,7 @@ namespace Dravevo
             {
                 // Outward stock subtracts both Qty and FreeQty. For example, 12 minus 5 minus 2
                 // gives 5, which warns when MinStock is 5.
-                if ((SwilConvert.ToDecimal(dr["MinStock"]) != 0) && (SwilConvert.ToInt64(dr["ModeForm"]) == 0)
+                if ((SwilConvert.ToDecimal(dr["MinStock"]) != 0) && (SwilConvert.ToInt64(dr["ModeForm"]) == (int)ModeForm.Insert)
                     && ((SwilConvert.ToDecimal(dr["CurrQty"]) - SwilConvert.ToDecimal(dr["Qty"]) - SwilConvert.ToDecimal(dr["FreeQty"])) <= SwilConvert.ToDecimal(dr["MinStock"])))
                 {
                     if (SwilConvert.ToString(dr["NameToDisplay"]).Length > 62)
@@ -242,7 +242,7 @@ namespace Dravevo
                         drNew["OutTrnID"] = dr["OutTrnID"];
                         drNew["OutTrnSrNo"] = dr["OutTrnSrNo"];
                         drNew["Sold"] = dr["Sold"];
-                        drNew["ModeForm"] = 0;
+                        drNew["ModeForm"] = (int)ModeForm.Insert;
 
                         dsCommon.Tables["ProdUnique_Mas"].Rows.Add(drNew);
                     }
@@ -303,7 +303,7 @@ namespace Dravevo
                         drNew["CreditAmt"] = dr["CreditAmt"];
                         drNew["AdjAmt"] = dr["AdjAmt"];
                         drNew["EntryRemark"] = dr["Remark"];
-                        drNew["ModeForm"] = 0;
+                        drNew["ModeForm"] = (int)ModeForm.Insert;
                         // pSalesAdjAmt exists only in some sources. Without it EntryAdjAmt keeps
                         // its default.
                         if (dr.Table.Columns.Contains("pSalesAdjAmt"))
@@ -361,7 +361,7 @@ namespace Dravevo
                         drNew["CreditAmt"] = dr["CreditAmt"];
                         drNew["AdjAmt"] = dr["AdjAmt"];
                         drNew["EntryRemark"] = dr["Remark"];
-                        drNew["ModeForm"] = 0;
+                        drNew["ModeForm"] = (int)ModeForm.Insert;
 
                         if ((AdjTran != "") && ((dr.Table.Columns.Contains(Fields))))
                         {
@@ -400,7 +400,7 @@ namespace Dravevo
                         drNew["HighEduTax"] = dr["HighEduTax"];
                         drNew["HighEduTaxAmt"] = dr["HighEduTaxAmt"];
                         drNew["TotalAftDisc"] = dr["TotalAftDisc"];
-                        drNew["ModeForm"] = 0;
+                        drNew["ModeForm"] = (int)ModeForm.Insert;
                         drNew["Remarks"] = dr["Remarks"];
                         drNew["ServType"] = dr["ServType"];
                         drNew["ServFrDate"] = dr["ServFrDate"];
@@ -440,7 +440,7 @@ namespace Dravevo
                         drNew["HighEduTax"] = dr["HighEduTax"];
                         drNew["HighEduTaxAmt"] = dr["HighEduTaxAmt"];
                         drNew["TotalAftDisc"] = dr["TotalAftDisc"];
-                        drNew["ModeForm"] = 0;
+                        drNew["ModeForm"] = (int)ModeForm.Insert;
                         drNew["Remarks"] = dr["Remarks"];
                         if (dr.Table.Columns.Contains("ServType"))
                         {
