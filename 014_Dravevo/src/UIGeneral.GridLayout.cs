@@ -225,101 +225,101 @@ namespace Dravevo
                         {
                             try
                             {
-                                int iPRI = 0;
-                                int iPal = 0;
+                                int iEntryLength = 0;
+                                int iFieldEnd = 0;
                                 int ipos = 0;
                                 string GridColumnName = "";
                                 string part = "";
                                 object vis = null;
                                 object isfocus = null;
-                                int iwwh = 0;
-                                int head = 0;
-                                // iPRI is the length of the entry including its comma. 0 means
+                                int iWidth = 0;
+                                int lastField = 0;
+                                // iEntryLength is the length of the entry including its comma. 0 means
                                 // there is no comma left.
-                                iPRI = strGridProperties.IndexOf(",") + 1;
-                                if (iPRI > 0)
+                                iEntryLength = strGridProperties.IndexOf(",") + 1;
+                                if (iEntryLength > 0)
                                 {
-                                    part = strGridProperties.Substring(0, iPRI);
-                                    iPal = part.IndexOf(":");
-                                    if (iPal > 0)
+                                    part = strGridProperties.Substring(0, iEntryLength);
+                                    iFieldEnd = part.IndexOf(":");
+                                    if (iFieldEnd > 0)
                                     {
-                                        GridColumnName = part.Substring(0, iPal);
-                                        part = part.Remove(0, iPal + 1);
+                                        GridColumnName = part.Substring(0, iFieldEnd);
+                                        part = part.Remove(0, iFieldEnd + 1);
 
                                     }
                                     // When no colon is left, the current field is the last of the
-                                    // entry. head = 1 then stops further fields being read, so vis
-                                    // and isfocus stay null and iwwh stays 0. Those properties are
+                                    // entry. lastField = 1 then stops further fields being read, so vis
+                                    // and isfocus stay null and iWidth stays 0. Those properties are
                                     // then left as they are.
                                     if (part.IndexOf(":") < 0)
                                     {
-                                        iPal = part.IndexOf(",") - 1;
-                                        head = 1;
+                                        iFieldEnd = part.IndexOf(",") - 1;
+                                        lastField = 1;
                                     }
                                     else
                                     {
-                                        iPal = part.IndexOf(":");
+                                        iFieldEnd = part.IndexOf(":");
 
                                     }
-                                    if (iPal > 0 || iPal == 0)
+                                    if (iFieldEnd > 0 || iFieldEnd == 0)
                                     {
-                                        ipos = SwilConvert.ToInt16(part.Substring(0, iPal));
-                                        part = part.Remove(0, iPal + 1);
+                                        ipos = SwilConvert.ToInt16(part.Substring(0, iFieldEnd));
+                                        part = part.Remove(0, iFieldEnd + 1);
                                     }
-                                    if (head == 0)
+                                    if (lastField == 0)
                                     {
                                         if (part.IndexOf(":") < 0)
                                         {
-                                            iPal = part.IndexOf(",") - 1;
-                                            head = 1;
+                                            iFieldEnd = part.IndexOf(",") - 1;
+                                            lastField = 1;
                                         }
                                         else
                                         {
-                                            iPal = part.IndexOf(":");
+                                            iFieldEnd = part.IndexOf(":");
                                         }
-                                        if (iPal > 0)
+                                        if (iFieldEnd > 0)
                                         {
-                                            vis = SwilConvert.ToBoolean(part.Substring(0, iPal));
-                                            part = part.Remove(0, iPal + 1);
+                                            vis = SwilConvert.ToBoolean(part.Substring(0, iFieldEnd));
+                                            part = part.Remove(0, iFieldEnd + 1);
                                         }
                                     }
-                                    if (head == 0)
+                                    if (lastField == 0)
                                     {
                                         if (part.IndexOf(":") < 0)
                                         {
-                                            iPal = part.IndexOf(",") - 1;
-                                            head = 1;
+                                            iFieldEnd = part.IndexOf(",") - 1;
+                                            lastField = 1;
                                         }
                                         else
                                         {
-                                            iPal = part.IndexOf(":");
+                                            iFieldEnd = part.IndexOf(":");
 
                                         }
-                                        if (iPal > 0)
+                                        if (iFieldEnd > 0)
                                         {
-                                            isfocus = SwilConvert.ToBoolean(part.Substring(0, iPal));
-                                            part = part.Remove(0, iPal + 1);
+                                            isfocus = SwilConvert.ToBoolean(part.Substring(0, iFieldEnd));
+                                            part = part.Remove(0, iFieldEnd + 1);
                                         }
                                     }
-                                    if (head == 0)
+                                    if (lastField == 0)
                                     {
                                         if (part.IndexOf(":") < 0)
                                         {
-                                            iPal = part.IndexOf(",") - 1;
-                                            head = 1;
+                                            iFieldEnd = part.IndexOf(",") - 1;
+                                            lastField = 1;
                                         }
                                         else
                                         {
-                                            iPal = part.IndexOf(":");
+                                            iFieldEnd = part.IndexOf(":");
                                         }
-                                        if (iPal > 0)
+                                        if (iFieldEnd > 0)
                                         {
                                             // Width is the last field.
-                                            iwwh = SwilConvert.ToInt16(part.Substring(0, iPal + 1));
-                                            part = part.Remove(0, iPal + 1);
+                                            iWidth = SwilConvert.ToInt16(part.Substring(0, iFieldEnd + 1));
+                                            part = part.Remove(0, iFieldEnd + 1);
                                         }
                                     }
-                                    strGridProperties = strGridProperties.Remove(0, iPRI);
+                                    strGridProperties = strGridProperties.Remove(0, iEntryLength);
                                 }
 
                                 // A name not found in the grid throws. The catch counts it in
@@ -330,7 +330,7 @@ namespace Dravevo
                                     dgDtl.Splits[0].DisplayColumns.RemoveAt(dgDtl.Splits[0].DisplayColumns.IndexOf(dc));
                                     // Each earlier entry that failed shifts the target index down
                                     // by one. For example, after two failures, a saved position of
-                                    // 5 is inserted at 4 - 2... rather, at 5 - 2 = 3.
+                                    // 5 is inserted at 5 - 2 = 3.
                                     dgDtl.Splits[0].DisplayColumns.Insert(Math.Max(0, Math.Min(ipos - iCnt, dgDtl.Splits[0].DisplayColumns.Count)), dc);
                                 }
                                 if (vis != null)
@@ -348,12 +348,12 @@ namespace Dravevo
                                         dgDtl.Splits[0].DisplayColumns[dgDtl.Columns[dc.Name].Caption].AllowFocus = SwilConvert.ToBoolean(isfocus);
                                 }
                                 // A width of 0 means none was saved, so the current width is kept.
-                                if (iwwh != 0)
+                                if (iWidth != 0)
                                 {
                                     if (dgDtl.Columns[dc.Name].DataField.ToString() != "")
-                                        dgDtl.Splits[0].DisplayColumns[dgDtl.Columns[dc.Name].DataField].Width = (int)SwilConvert.ToInt16(iwwh);
+                                        dgDtl.Splits[0].DisplayColumns[dgDtl.Columns[dc.Name].DataField].Width = (int)SwilConvert.ToInt16(iWidth);
                                     else
-                                        dgDtl.Splits[0].DisplayColumns[dgDtl.Columns[dc.Name].Caption].Width = (int)SwilConvert.ToInt16(iwwh);
+                                        dgDtl.Splits[0].DisplayColumns[dgDtl.Columns[dc.Name].Caption].Width = (int)SwilConvert.ToInt16(iWidth);
                                 }
                             }
                             catch
@@ -430,21 +430,21 @@ namespace Dravevo
                     {
                         try
                         {
-                            int iPRI = 0;
-                            int iPal = 0;
+                            int iEntryLength = 0;
+                            int iFieldEnd = 0;
                             string strProductDropDownGridColumn = "";
                             string strProductDropDownPosition = "";
                             int iSeq = 0;
                             int iProductDropWidth = 0;
-                            iPRI = strSeqName.IndexOf(",") + 1;
-                            if (iPRI > 0)
+                            iEntryLength = strSeqName.IndexOf(",") + 1;
+                            if (iEntryLength > 0)
                             {
-                                strProductDropDownPosition = strSeqName.Substring(0, iPRI);
-                                iPal = strProductDropDownPosition.IndexOf(":");
-                                if (iPal > 0)
+                                strProductDropDownPosition = strSeqName.Substring(0, iEntryLength);
+                                iFieldEnd = strProductDropDownPosition.IndexOf(":");
+                                if (iFieldEnd > 0)
                                 {
-                                    strProductDropDownGridColumn = strProductDropDownPosition.Substring(0, iPal);
-                                    strProductDropDownPosition = strProductDropDownPosition.Remove(0, iPal + 1);
+                                    strProductDropDownGridColumn = strProductDropDownPosition.Substring(0, iFieldEnd);
+                                    strProductDropDownPosition = strProductDropDownPosition.Remove(0, iFieldEnd + 1);
                                     if (strProductDropDownPosition.Contains(":"))
                                     {
                                         iSeq = SwilConvert.ToInt16(strProductDropDownPosition.Substring(0, strProductDropDownPosition.IndexOf(":")));
@@ -458,7 +458,7 @@ namespace Dravevo
                                         iSeq = SwilConvert.ToInt16(strProductDropDownPosition.Substring(0, strProductDropDownPosition.IndexOf(",")));
                                     }
                                 }
-                                strSeqName = strSeqName.Remove(0, iPRI);
+                                strSeqName = strSeqName.Remove(0, iEntryLength);
                                 C1.Win.C1TrueDBGrid.C1DisplayColumn dc = ddDtl.DisplayColumns[strProductDropDownGridColumn];
                                 if (ddDtl.DisplayColumns.IndexOf(dc) != iSeq)
                                 {
