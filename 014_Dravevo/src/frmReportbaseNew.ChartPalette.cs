@@ -21,26 +21,26 @@ namespace Dravevo
         private void SetPieChart()
         {
 
-            C1.Win.C1Chart.ChartDataSeriesCollection dscOHData = chtBase.ChartGroups[0].ChartData.SeriesList;
-            dscOHData.Clear();
+            C1.Win.C1Chart.ChartDataSeriesCollection seriesList = chtBase.ChartGroups[0].ChartData.SeriesList;
+            seriesList.Clear();
 
             int rowCount;
 
             //Series for pie chart..
-            ChartDataSeries chskill;
+            ChartDataSeries slice;
             for (rowCount = 0; rowCount < dtGraph.Rows.Count; rowCount++)
             {
 
-                chskill = dscOHData.AddNewSeries();
+                slice = seriesList.AddNewSeries();
 
-                chskill.PointData.Length = 1;
+                slice.PointData.Length = 1;
 
                 // The cell value is assigned as an object, so the column named by YAxisColumn must
                 // hold values the chart can read as numbers.
-                chskill.Y[0] = dtGraph.Rows[rowCount][YAxisColumn];
+                slice.Y[0] = dtGraph.Rows[rowCount][YAxisColumn];
 
-                chskill.Label = "(" + dtGraph.Rows[rowCount][XAxisColumn] + "," + dtGraph.Rows[rowCount][YAxisColumn] + ")";
-                chskill.TooltipText = "(" + dtGraph.Rows[rowCount][XAxisColumn] + ")";
+                slice.Label = "(" + dtGraph.Rows[rowCount][XAxisColumn] + "," + dtGraph.Rows[rowCount][YAxisColumn] + ")";
+                slice.TooltipText = "(" + dtGraph.Rows[rowCount][XAxisColumn] + ")";
 
             }
 
@@ -55,19 +55,19 @@ namespace Dravevo
             // same order and over the same row count.
             for (int index1 = 0; index1 < dtGraph.Rows.Count; index1++)
             {
-                C1.Win.C1Chart.Label CrnLabel = chtBase.ChartLabels.LabelsCollection.AddNewLabel();
-                CrnLabel.Text = "(" + dtGraph.Rows[index1][XAxisColumn] + "," + dtGraph.Rows[index1][YAxisColumn] + ")";
-                CrnLabel.Compass = LabelCompassEnum.East;
-                CrnLabel.Offset = 40;
-                CrnLabel.Connected = true;
-                CrnLabel.Visible = true;
-                CrnLabel.TooltipText = "(" + dtGraph.Rows[index1][XAxisColumn] + ")";
+                C1.Win.C1Chart.Label sliceLabel = chtBase.ChartLabels.LabelsCollection.AddNewLabel();
+                sliceLabel.Text = "(" + dtGraph.Rows[index1][XAxisColumn] + "," + dtGraph.Rows[index1][YAxisColumn] + ")";
+                sliceLabel.Compass = LabelCompassEnum.East;
+                sliceLabel.Offset = 40;
+                sliceLabel.Connected = true;
+                sliceLabel.Visible = true;
+                sliceLabel.TooltipText = "(" + dtGraph.Rows[index1][XAxisColumn] + ")";
                 // With DataIndex attachment the label follows its slice's point, for example row 2
                 // goes to series 2, point 0, rather than sitting at a fixed screen position.
-                CrnLabel.AttachMethod = AttachMethodEnum.DataIndex;
-                CrnLabel.Style.Rotation = RotationEnum.Rotate270;
-                AttachMethodData amd = CrnLabel.AttachMethodData;
-                CrnLabel.Style.Autowrap = false;
+                sliceLabel.AttachMethod = AttachMethodEnum.DataIndex;
+                sliceLabel.Style.Rotation = RotationEnum.Rotate270;
+                AttachMethodData amd = sliceLabel.AttachMethodData;
+                sliceLabel.Style.Autowrap = false;
                 amd.GroupIndex = 0;
                 // The series index equals the row index because exactly one series was added per
                 // row, starting from an empty list.
