@@ -1915,9 +1915,9 @@ namespace Dravevo
                     {
                         if (!str.Contains(dgBaseList.Columns[Cols].DataField))
                         {
-                            C1.Win.C1TrueDBGrid.C1DisplayColumn SelthedCol = dgBaseList.Splits[0].DisplayColumns[Cols];
+                            C1.Win.C1TrueDBGrid.C1DisplayColumn DisplayCol = dgBaseList.Splits[0].DisplayColumns[Cols];
                             str = str + dgBaseList.Splits[0].DisplayColumns[Cols].DataColumn.DataField.ToString() + ":" +
-                                 dgBaseList.Splits[0].DisplayColumns.IndexOf(SelthedCol).ToString() + ",";
+                                 dgBaseList.Splits[0].DisplayColumns.IndexOf(DisplayCol).ToString() + ",";
                         }
                     }
 
@@ -1934,11 +1934,11 @@ namespace Dravevo
                             // number is read between the first ':' and the first ','.
                             int ColPos = SwilConvert.ToInt16(str.Substring(str.IndexOf(":") + 1, str.IndexOf(",") - (str.IndexOf(":") + 1)));
                             str = str.Remove(0, str.IndexOf(",") + 1);
-                            C1.Win.C1TrueDBGrid.C1DisplayColumn SelthedCol = dgBaseList.Splits[0].DisplayColumns[ColName];
-                            if (dgBaseList.Splits[0].DisplayColumns.IndexOf(SelthedCol) != ColPos)
+                            C1.Win.C1TrueDBGrid.C1DisplayColumn DisplayCol = dgBaseList.Splits[0].DisplayColumns[ColName];
+                            if (dgBaseList.Splits[0].DisplayColumns.IndexOf(DisplayCol) != ColPos)
                             {
-                                dgBaseList.Splits[0].DisplayColumns.RemoveAt(dgBaseList.Splits[0].DisplayColumns.IndexOf(SelthedCol));
-                                dgBaseList.Splits[0].DisplayColumns.Insert(ColPos - size, SelthedCol);
+                                dgBaseList.Splits[0].DisplayColumns.RemoveAt(dgBaseList.Splits[0].DisplayColumns.IndexOf(DisplayCol));
+                                dgBaseList.Splits[0].DisplayColumns.Insert(ColPos - size, DisplayCol);
                             }
                         }
                         catch
@@ -1960,9 +1960,9 @@ namespace Dravevo
 
                 for (int Cols = 0; Cols < dgBaseList.Columns.Count; Cols++)
                 {
-                    C1.Win.C1TrueDBGrid.C1DisplayColumn SelthedCol = dgBaseList.Splits[0].DisplayColumns[Cols];
+                    C1.Win.C1TrueDBGrid.C1DisplayColumn DisplayCol = dgBaseList.Splits[0].DisplayColumns[Cols];
                     str = str + dgBaseList.Splits[0].DisplayColumns[Cols].DataColumn.DataField.ToString() + ":" +
-                             dgBaseList.Splits[0].DisplayColumns.IndexOf(SelthedCol).ToString() + ",";
+                             dgBaseList.Splits[0].DisplayColumns.IndexOf(DisplayCol).ToString() + ",";
                 }
 
                 StringReader sr = new StringReader(str);
@@ -2691,9 +2691,9 @@ namespace Dravevo
                 // For invoice lookup, Description is moved to the first column. The '%' signs from
                 // the caller become spaces, which the filter-change handler then splits into OR
                 // terms.
-                C1.Win.C1TrueDBGrid.C1DisplayColumn SelthedCol = dgBaseList.Splits[0].DisplayColumns["Description"];
-                dgBaseList.Splits[0].DisplayColumns.RemoveAt(dgBaseList.Splits[0].DisplayColumns.IndexOf(SelthedCol));
-                dgBaseList.Splits[0].DisplayColumns.Insert(0, SelthedCol);
+                C1.Win.C1TrueDBGrid.C1DisplayColumn DisplayCol = dgBaseList.Splits[0].DisplayColumns["Description"];
+                dgBaseList.Splits[0].DisplayColumns.RemoveAt(dgBaseList.Splits[0].DisplayColumns.IndexOf(DisplayCol));
+                dgBaseList.Splits[0].DisplayColumns.Insert(0, DisplayCol);
                 Description = Description.Replace("%", " ");
                 dgBaseList.Columns["Description"].FilterText = Description;
                 dgBaseList.Columns["Curr.Qty"].FilterText = "> 0.00";
