@@ -3,7 +3,7 @@ namespace Dravevo
     /// <summary>
     /// Form IDs of the main page's menu (the FKFormID of the rights table) by which
     /// UIGeneral.GetFormNameByTransaction opens the sales, stock and payment screens; the same
-    /// IDs UIFunctions.GetFormNameByTransaction gives as numbers.
+    /// IDs UIFunctions.GetFormNameByTransaction gives.
     /// </summary>
     public enum MainPageMenu
     {

@@ -308,118 +308,118 @@ namespace Dravevo
                 case "SalesInvoice":
                 case "Sales Invoice":
                 case "SINV":
-                    FormID = 383;
+                    FormID = (int)MainPageMenu.Sales_CMD;
                     break;
                 case "SalesOrder":
                 case "Sales Order":
                 case "SORD":
-                    FormID = 382;
+                    FormID = (int)MainPageMenu.SaleOrder;
                     break;
                 case "SalesReturn":
                 case "Sales Return":
                 case "SRTN":
-                    FormID = 386;
+                    FormID = (int)MainPageMenu.Return_Cmd;
                     break;
                 case "SalesChallan":
                 case "Sales Challan":
                 case "SPSL":
-                    FormID = 385;
+                    FormID = (int)MainPageMenu.SaleChallan;
                     break;
                 case "Receipt":
                 case "reciept":
                 case "PaymentReciept":
                 case "RCPT":
-                    FormID = 328;
+                    FormID = (int)MasterList.PaymentReciept;
                     break;
                 case "Receipt Entry":
                 case "RCPH":
-                    FormID = 330;
+                    FormID = (int)MasterList.ReceiptHeader;
                     break;
                 case "SalesReplacement":
                 case "Sales Replacement":
                 case "SGRN":
-                    FormID = 387;
+                    FormID = (int)MainPageMenu.SaleReplacement;
                     break;
                 case "SalesDebitNote":
                 case "Sales Debit Note":
                 case "SDRN":
-                    FormID = 389;
+                    FormID = (int)MainPageMenu.SalesDebitNote;
                     break;
                 case "CreditNote":
                 case "SalesCreditNote":
                 case "Sales Credit Note":
                 case "SCRN":
-                    FormID = 388;
+                    FormID = (int)MainPageMenu.SalesCreditNote;
                     break;
                 case "PurchaseOrder":
                 case "Purchase Order":
                 case "PORD":
-                    FormID = 302;
+                    FormID = (int)MasterList.PORD;
                     break;
                 case "PurchaseInvoice":
                 case "Purchase Invoice":
                 case "PINV":
-                    FormID = 304;
+                    FormID = (int)MasterList.PINV;
                     break;
                 case "PurchaseReturn":
                 case "Purchase Return":
                 case "PRTN":
-                    FormID = 306;
+                    FormID = (int)MasterList.PurReturn;
                     break;
                 case "PurchaseChallan":
                 case "Purchase Challan":
                 case "PPSL":
-                    FormID = 311;
+                    FormID = (int)MasterList.PurChallan;
                     break;
                 case "PurchaseReplacement":
                 case "Purchase Replacement":
                 case "Purchase Replacement Note":
                 case "PGRN":
-                    FormID = 308;
+                    FormID = (int)MasterList.PurReplacement;
                     break;
                 case "Purchase Debit Note":
                 case "DebitNote":
                 case "PDRN":
-                    FormID = 309;
+                    FormID = (int)MasterList.PurDebitNote;
                     break;
                 case "PurchaseCreditNote":
                 case "Purchase Credit Note":
                 case "PCRN":
-                    FormID = 314;
+                    FormID = (int)MasterList.PurCreditNote;
                     break;
                 case "ProductConversion":
                 case "Product Conversion":
                 case "CONV":
-                    FormID = 343;
+                    FormID = (int)MasterList.ProductConversion;
                     break;
                 case "Shortage/Surplus":
                 case "Short Surplus":
                 case "Shortage Surplus":
                 case "Reconcile Current Stock":
                 case "ADJS":
-                    FormID = 342;
+                    FormID = (int)MainPageMenu.AdjustShortageSurplus;
                     break;
                 case "Reconcile Stock":
                 case "Reconcile Opening Stock":
-                    FormID = 346;
+                    FormID = (int)MainPageMenu.Opening_Stock_Book;
                     break;
                 case "Shortage Surplus(Adjustment)":
-                    FormID = 342;
+                    FormID = (int)MainPageMenu.AdjustShortageSurplus;
                     break;
                 case "Varify Voucher":
-                    FormID = 362;
+                    FormID = (int)MainPageMenu.Verification_Cmd;
                     break;
                 case "Payment Voucher":
                 case "V_PY":
-                    FormID = 365;
+                    FormID = (int)MasterList.PaymentVoucher;
                     break;
                 case "Receipt Voucher":
                 case "V_RC":
-                    FormID = 366;
+                    FormID = (int)MasterList.ReceiptVoucher;
                     break;
                 case "Journal Voucher":
                 case "V_JR":
-                    FormID = 367;
+                    FormID = (int)MasterList.JournalVoucher;
                     break;
                 case "Contra Voucher":
                 case "V_CT":
@@ -429,13 +429,13 @@ namespace Dravevo
                 case "Stock Transfer":
                 case "Issue Location Transfer":
                 case "LTRN":
-                    FormID = 344;
+                    FormID = (int)MasterList.StockTranfer;
                     break;
                 case "Make Payment":
                 case "Payment":
                 case "Purchase Payment":
                 case "PYMT":
-                    FormID = 310;
+                    FormID = (int)MainPageMenu.LiabilityPayment;
                     break;
                 case "Product":
                     Inventory.ProductMaster Product = new Inventory.ProductMaster(SystemClass.General.Master.ProductDetail, TransactionID);
@@ -443,7 +443,7 @@ namespace Dravevo
                     Product.Dispose();
                     break;
                 case "Order Book":
-                    FormID = 313;
+                    FormID = (int)MainPageMenu.OrderBook;
                     break;
                 case "Update Selling Rate":
                     frmSaleRateUpd SaleRate = new frmSaleRateUpd();
@@ -454,17 +454,17 @@ namespace Dravevo
                 case "Cheque Deposit":
                 case "ChequeDeposit":
                 case "CHDP":
-                    FormID = 372;
+                    FormID = (int)MasterList.ChequeDeposit;
                     break;
                 case "ChequeDishonour":
                 case "Cheques Dishonour":
                 case "CHDH":
-                    FormID = 375;
+                    FormID = (int)MasterList.ChequeDishonour;
                     break;
                 case "ChequeReturn":
                 case "Cheque Return":
                 case "CHRT":
-                    FormID = 376;
+                    FormID = (int)MasterList.ChequeReturn;
                     break;
                 case "Cheque Issued":
                     frmChequesCleared ChequeIssued = new frmChequesCleared();
@@ -616,7 +616,7 @@ namespace Dravevo
                 case "Indent Issue":
                 case "Issue Location Transfer Indent":
                 case "LTRI":
-                    FormID = 350;
+                    FormID = (int)MasterList.LocationTransferIndent;
                     break;
                 case "Stock Valuation":
                 case "CSTK":
@@ -628,17 +628,17 @@ namespace Dravevo
                 case "Job Work Issued":
                 case "Job Work Issue":
                 case "PJ_I":
-                    FormID = 353;
+                    FormID = (int)MasterList.JobOrderMaterialIssue;
                     break;
                 case "Receive Material From Job Work":
                 case "Job Work Received":
                 case "Job Work Receive":
                 case "PJ_R":
-                    FormID = 354;
+                    FormID = (int)MasterList.JobOrderMaterialReceive;
                     break;
                 case "Job Order":
                 case "PJ_O":
-                    FormID = 355;
+                    FormID = (int)MasterList.JobOrder;
                     break;
             }
 
