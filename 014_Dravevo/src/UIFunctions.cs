@@ -603,12 +603,12 @@ namespace Dravevo
                     UniqueIDQueryRpt.Dispose();
                     break;
                 case "Pending Bills(Purchase)":
-                    PendingPurBill frmPendingBillsPur = new PendingPurBill(394);
+                    PendingPurBill frmPendingBillsPur = new PendingPurBill((int)MainPageMenu.Pending_Pur_Order);
                     frmPendingBillsPur.ShowDialog();
                     frmPendingBillsPur.Dispose();
                     break;
                 case "Pending Bills(Sales)":
-                    PendingBills frmPendBillsSales = new PendingBills(392);
+                    PendingBills frmPendBillsSales = new PendingBills((int)MainPageMenu.PendingOrder);
                     frmPendBillsSales.ShowDialog();
                     frmPendBillsSales.Dispose();
                     break;
