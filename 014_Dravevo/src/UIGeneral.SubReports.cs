@@ -624,7 +624,7 @@ namespace Dravevo
             if (!IsArithmeticExpression(Expression))
                 return -1;
 
-            CSharpCodeProvider foo = new CSharpCodeProvider();
+            CSharpCodeProvider codeProvider = new CSharpCodeProvider();
             CompilerParameters parms = new CompilerParameters();
 
 
@@ -641,7 +641,7 @@ namespace Dravevo
             // integer division by zero such as "1/0" does not compile and yields -1, whereas
             // "1.0/0" yields positive infinity.
             string SourceCode = "namespace ns{using System;class class1{public static double Evaluate(){return " + Expression + " ; }}}";
-            CompilerResults results = foo.CompileAssemblyFromSource(parms, SourceCode);
+            CompilerResults results = codeProvider.CompileAssemblyFromSource(parms, SourceCode);
             if (results.Errors.Count > 0)
                 return -1;
 
