@@ -142,9 +142,9 @@ namespace Dravevo
             {
                 // The XML is turned into UTF-8 bytes, so characters outside ASCII in captions or
                 // paths survive the round trip.
-                MemoryStream memilist = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(xmlData));
-                memilist.Position = 0;
-                dsData.ReadXml(memilist);
+                MemoryStream xmlStream = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(xmlData));
+                xmlStream.Position = 0;
+                dsData.ReadXml(xmlStream);
                 if (dsData.Tables.Count != 0)
                 {
                     // A single column means the page was saved with no buttons.
@@ -201,7 +201,7 @@ namespace Dravevo
                     lblRecog.Text = "";
                 }
 
-                memilist = null;
+                xmlStream = null;
                 dsData = null;
             }
 
