@@ -403,8 +403,7 @@ namespace Dravevo
             // until HeaderText is cleared.
             if (HeaderText == "" && rgbDateRange.Visible)
                 HeaderText = SetReportHeader(dtpFromDate, dtpToDate);
-            string ReportHeader = ReportName + NewLineAdd(1) + HeaderText;
-            return ReportHeader;
+            return ReportName + NewLineAdd(1) + HeaderText;
         }
 
         public virtual void PrintTemplate()
