@@ -305,7 +305,7 @@ namespace Dravevo
 
                 for (int j = 0; j < dstLinkItemDetail.Tables[0].Rows.Count; j++)
                 {
-                    DataRow[] dateActualStock = dsRetailDisplay.Tables[0].Select("FKProdID = " + SwilConvert.ToInt64(dstLinkItemDetail.Tables[0].Rows[j]["AFKProdID"]));
+                    DataRow[] drActualStock = dsRetailDisplay.Tables[0].Select("FKProdID = " + SwilConvert.ToInt64(dstLinkItemDetail.Tables[0].Rows[j]["AFKProdID"]));
 
                     if (dstLinkItemDetail.Tables[0].Rows[j]["Qtyunit"].ToString() == "2")
                     {
@@ -313,8 +313,8 @@ namespace Dravevo
                         // stock is scaled up by its ProdConv1 before dividing by the quantity one
                         // virtual item needs. Example: 10 packs with ProdConv1 12 and Qty 6 gives
                         // 120 / 6 = 20 virtual units.
-                        dcmStockUnit2 = Math.Round(SwilConvert.ToDecimal(dateActualStock[0]["Stock(Unit1)"])
-                            * SwilConvert.ToDecimal(dateActualStock[0]["ProdConv1"]), 4);
+                        dcmStockUnit2 = Math.Round(SwilConvert.ToDecimal(drActualStock[0]["Stock(Unit1)"])
+                            * SwilConvert.ToDecimal(drActualStock[0]["ProdConv1"]), 4);
                         // The buildable count is the minimum over all links, since the scarcest
                         // linked item limits how many virtual units exist. The first link sets the
                         // running value, and each later link can only lower it.
@@ -328,7 +328,7 @@ namespace Dravevo
                     {
                         // A link in unit 1 uses the linked item's Unit1 stock as it stands,
                         // rounded to 4 places.
-                        dcmStockUnit2 = Math.Round(SwilConvert.ToDecimal(dateActualStock[0]["Stock(Unit1)"]),4);
+                        dcmStockUnit2 = Math.Round(SwilConvert.ToDecimal(drActualStock[0]["Stock(Unit1)"]),4);
                         if (j == 0)
                             dcmStockUnit1 = dcmStockUnit2 / SwilConvert.ToDecimal(dstLinkItemDetail.Tables[0].Rows[j]["Qty"]);
                         else dcmStockUnit1 = Math.Min(dcmStockUnit1, dcmStockUnit2
@@ -357,25 +357,25 @@ namespace Dravevo
                 // totals.
                 for (int j = 0; j < dstLinkItemDetail.Tables[0].Rows.Count; j++)
                 {
-                    DataRow[] dateActualStock = dsRetailDisplay.Tables[0].Select("FKProdID = " + SwilConvert.ToInt64(dstLinkItemDetail.Tables[0].Rows[j]["AFKProdID"]));
+                    DataRow[] drActualStock = dsRetailDisplay.Tables[0].Select("FKProdID = " + SwilConvert.ToInt64(dstLinkItemDetail.Tables[0].Rows[j]["AFKProdID"]));
                     if (dstLinkItemDetail.Tables[0].Rows[j]["Qtyunit"].ToString() == "2")
                     {
                         // For a unit-2 link the loose quantity used, Qty times the virtual count,
                         // is turned back into the linked item's main unit. Example: Qty 6 times 20
                         // is 120 loose, and 120 / 12 gives 10 main units.
-                        dcmUnit1 =Math.Round(SwilConvert.ToDecimal(dstLinkItemDetail.Tables[0].Rows[j]["Qty"])*dcmStockUnit1 /SwilConvert.ToDecimal(dateActualStock[0]["ProdConv1"]),4);
-                        dateActualStock[0]["Stock(Unit1)"] =SwilConvert.ToDecimal(dateActualStock[0]["Stock(Unit1)"])- dcmUnit1;
-                        if(SwilConvert.ToBoolean(dateActualStock[0]["SellLoose"])==true)
-                          dateActualStock[0]["Stock"] = SwilConvert.ToDecimal(dateActualStock[0]["Stock"]) - dcmUnit1 * SwilConvert.ToDecimal(dateActualStock[0]["ProdConv1"]);
-                        else  dateActualStock[0]["Stock"] = SwilConvert.ToDecimal(dateActualStock[0]["Stock"]) - dcmUnit1;
+                        dcmUnit1 =Math.Round(SwilConvert.ToDecimal(dstLinkItemDetail.Tables[0].Rows[j]["Qty"])*dcmStockUnit1 /SwilConvert.ToDecimal(drActualStock[0]["ProdConv1"]),4);
+                        drActualStock[0]["Stock(Unit1)"] =SwilConvert.ToDecimal(drActualStock[0]["Stock(Unit1)"])- dcmUnit1;
+                        if(SwilConvert.ToBoolean(drActualStock[0]["SellLoose"])==true)
+                          drActualStock[0]["Stock"] = SwilConvert.ToDecimal(drActualStock[0]["Stock"]) - dcmUnit1 * SwilConvert.ToDecimal(drActualStock[0]["ProdConv1"]);
+                        else  drActualStock[0]["Stock"] = SwilConvert.ToDecimal(drActualStock[0]["Stock"]) - dcmUnit1;
                     }
                     else
                     {
                         dcmUnit1 = Math.Round(SwilConvert.ToDecimal(dstLinkItemDetail.Tables[0].Rows[j]["Qty"]) * dcmStockUnit1, 4);
-                        dateActualStock[0]["Stock(Unit1)"] = SwilConvert.ToDecimal(dateActualStock[0]["Stock(Unit1)"]) - dcmUnit1;
-                        if (SwilConvert.ToBoolean(dateActualStock[0]["SellLoose"]) == true)
-                            dateActualStock[0]["Stock"] = SwilConvert.ToDecimal(dateActualStock[0]["Stock"]) - dcmUnit1 * SwilConvert.ToDecimal(dateActualStock[0]["ProdConv1"]);
-                        else dateActualStock[0]["Stock"] = SwilConvert.ToDecimal(dateActualStock[0]["Stock"]) - dcmUnit1;
+                        drActualStock[0]["Stock(Unit1)"] = SwilConvert.ToDecimal(drActualStock[0]["Stock(Unit1)"]) - dcmUnit1;
+                        if (SwilConvert.ToBoolean(drActualStock[0]["SellLoose"]) == true)
+                            drActualStock[0]["Stock"] = SwilConvert.ToDecimal(drActualStock[0]["Stock"]) - dcmUnit1 * SwilConvert.ToDecimal(drActualStock[0]["ProdConv1"]);
+                        else drActualStock[0]["Stock"] = SwilConvert.ToDecimal(drActualStock[0]["Stock"]) - dcmUnit1;
                     }
                     
                 }
