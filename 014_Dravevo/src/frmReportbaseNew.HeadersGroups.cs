@@ -291,7 +291,7 @@ namespace Dravevo
         public void GetVirtualItemStock(DataSet dsRetailDisplay)
         {
             // dcmStockUnit1 is reset for every virtual item, but the deduction loop below still
-            // reads it after the test at 294, so a count of 0 deducts nothing.
+            // reads it after the tests below, so a count of 0 deducts nothing.
             decimal dcmStockUnit1 = 0, dcmStockUnit2 = 0;
             DataSet dstLinkItemDetail = new DataSet();
             // Each virtual row is rebuilt from its linked items, looked up through the web service
