@@ -140,105 +140,102 @@ namespace Dravevo.VATForms.Punjab
         {
             /**************** Part II ********************/
             C1.C1Preview.RenderTable rt6 = new C1.C1Preview.RenderTable();
-            var _with1 = rt6;
             int i = 0;
-            ((C1.C1Preview.RenderObject)_with1).Style.Borders.All = new LineDef(".1pt", System.Drawing.Color.Black);
-            ((C1.C1Preview.RenderObject)_with1).Style.GridLines.All = new LineDef(System.Drawing.Color.Black);
-            _with1.CellStyle.Font = new System.Drawing.Font("Times New Roman", 9, System.Drawing.FontStyle.Bold);
+            rt6.Style.Borders.All = new LineDef(".1pt", System.Drawing.Color.Black);
+            rt6.Style.GridLines.All = new LineDef(System.Drawing.Color.Black);
+            rt6.CellStyle.Font = new System.Drawing.Font("Times New Roman", 9, System.Drawing.FontStyle.Bold);
             // Column 0 holds the serial numbers. Column 7 holds the amounts, which is why it is
             // right aligned.
-            _with1.Cols[0].Width = 0.7;
-            _with1.Cols[7].Style.TextAlignHorz = AlignHorzEnum.Right;
+            rt6.Cols[0].Width = 0.7;
+            rt6.Cols[7].Style.TextAlignHorz = AlignHorzEnum.Right;
 
             RenderText rtxt1 = new RenderText("\r\n\r\n", new System.Drawing.Font("Times New Roman", 11, System.Drawing.FontStyle.Regular), AlignHorzEnum.Center);
 
             // Spans are set on row i before GenerateRow fills that row. SpanCols 6 merges columns
             // 1 to 6 into the description and leaves column 7 for the amount.
-            _with1.Cells[i, 1].SpanCols = 6;
+            rt6.Cells[i, 1].SpanCols = 6;
             GenerateRow(rt6, i++, "SNo.", "SALES DETAILS", "", "", "", "", "", "AMOUNT(Rs.)");
             // SpanRows 5 makes serial "1." cover its own row and the four deduction rows under it.
             // Items 2 and 3 span 3 rows each, and item 4 spans 5.
-            _with1.Cells[i, 0].SpanRows = 5;
-            _with1.Cells[i, 1].SpanCols = 6;
+            rt6.Cells[i, 0].SpanRows = 5;
+            rt6.Cells[i, 1].SpanCols = 6;
             GenerateRow(rt6, i++, "1.", "Gross Amount Receivable by Dealer", "", "", "", "", "", TotTurnover);
             // SpanCols 7 runs the "Deduct:" label over the amount column too, because that row
             // carries no amount.
-            _with1.Cells[i, 1].SpanCols = 7;
+            rt6.Cells[i, 1].SpanCols = 7;
             GenerateRow(rt6, i++, "", "Deduct:", "", "", "", "", "", "");
-            _with1.Cells[i, 1].SpanCols = 6;
+            rt6.Cells[i, 1].SpanCols = 6;
             GenerateRow(rt6, i++, "", "(i) Sales of Goods Outside the State(as defined in Sec.4 of the Act)", "", "", "", "", "", "");
-            _with1.Cells[i, 1].SpanCols = 6;
+            rt6.Cells[i, 1].SpanCols = 6;
             GenerateRow(rt6, i++, "", "(ii) Sales of Goods Outside the State(as defined in Sec.5 of the Act)", "", "", "", "", "", "");
-            _with1.Cells[i, 1].SpanCols = 6;
+            rt6.Cells[i, 1].SpanCols = 6;
             GenerateRow(rt6, i++, "", "(iii) Turnover of Goods transferred outside State[as referred in Section 6-A(2)]", "", "", "", "", "", SITTurnover);
-            _with1.Cells[i, 1].SpanCols = 6;
+            rt6.Cells[i, 1].SpanCols = 6;
 
-            _with1.Cells[i, 0].SpanRows = 3;
+            rt6.Cells[i, 0].SpanRows = 3;
             GenerateRow(rt6, i++, "2", "Balance Turnover on Interstate Sale within the State", "", "", "", "", "", "");
-            _with1.Cells[i, 1].SpanCols = 7;
+            rt6.Cells[i, 1].SpanCols = 7;
             GenerateRow(rt6, i++, "", "Deduct:", "", "", "", "", "", "");
-            _with1.Cells[i, 1].SpanCols = 6;
+            rt6.Cells[i, 1].SpanCols = 6;
             GenerateRow(rt6, i++, "", "Turnover of Sales within the State", "", "", "", "", "", STurnover);
 
-            _with1.Cells[i, 0].SpanRows = 3;
-            _with1.Cells[i, 1].SpanCols = 6;
+            rt6.Cells[i, 0].SpanRows = 3;
+            rt6.Cells[i, 1].SpanCols = 6;
             GenerateRow(rt6, i++, "3", "Balance Turnover on Interstate Sales", "", "", "", "", "", "");
-            _with1.Cells[i, 1].SpanCols = 7;
+            rt6.Cells[i, 1].SpanCols = 7;
             GenerateRow(rt6, i++, "", "Deduct:", "", "", "", "", "", "");
-            _with1.Cells[i, 1].SpanCols = 6;
+            rt6.Cells[i, 1].SpanCols = 6;
             GenerateRow(rt6, i++, "", "Cost or Freight Delivery or Installation when such cost is separately charged", "", "", "", "", "", "");
 
-            _with1.Cells[i, 0].SpanRows = 5;
-            _with1.Cells[i, 1].SpanCols = 6;
+            rt6.Cells[i, 0].SpanRows = 5;
+            rt6.Cells[i, 1].SpanCols = 6;
             GenerateRow(rt6, i++, "4", "Balance: Total Turnover on Interstate Sales", "", "", "", "", "", "");
-            _with1.Cells[i, 1].SpanCols = 6;
+            rt6.Cells[i, 1].SpanCols = 6;
             GenerateRow(rt6, i++, "", "Deduct:", "", "", "", "", "", "");
-            _with1.Cells[i, 1].SpanCols = 6;
+            rt6.Cells[i, 1].SpanCols = 6;
             GenerateRow(rt6, i++, "", "(i) Turnover of Interstate Sale of Goods unconditionally exempt from Tax under the Punjab general Sale Tax Act 1948", "", "", "", "", "", "");
-            _with1.Cells[i, 1].SpanCols = 6;
+            rt6.Cells[i, 1].SpanCols = 6;
             GenerateRow(rt6, i++, "", "(ii) Turnover of Sale of Goods returned by the purchaser within a period of three months under rule 11(2)(b)of the Central Sales Tax(Registration & Turnover)Rule 1957", "", "", "", "", "", "");
-            _with1.Cells[i, 1].SpanCols = 6;
+            rt6.Cells[i, 1].SpanCols = 6;
             GenerateRow(rt6, i++, "", "(iii) Turnover in respect of subsequent sales falling under clause(a) and (b)of section 6(2)A of the Act", "", "", "", "", "", "");
-            _with1.Cells[i, 1].SpanCols = 6;
+            rt6.Cells[i, 1].SpanCols = 6;
 
             GenerateRow(rt6, i++, "5", "Balance Taxable Turnover in respect of InterState Sales", "", "", "", "", "", "");
-            _with1.Cells[i, 1].SpanCols = 6;
+            rt6.Cells[i, 1].SpanCols = 6;
 
             RenderText rtxt2 = new RenderText("\r\n\r\n", new System.Drawing.Font("Times New Roman", 11, System.Drawing.FontStyle.Regular), AlignHorzEnum.Center);
 
             C1.C1Preview.RenderTable rt7 = new C1.C1Preview.RenderTable();
             i = 0;
-            var _with2 = rt7;
-            _with2.Style.Borders.All = new LineDef(".1pt", System.Drawing.Color.Black);
-            _with2.Style.GridLines.All = new LineDef(System.Drawing.Color.Black);
-            _with2.CellStyle.Font = new System.Drawing.Font("Times New Roman", 9, System.Drawing.FontStyle.Bold);
-            _with2.Cells[i, 1].SpanCols = 6;
+            rt7.Style.Borders.All = new LineDef(".1pt", System.Drawing.Color.Black);
+            rt7.Style.GridLines.All = new LineDef(System.Drawing.Color.Black);
+            rt7.CellStyle.Font = new System.Drawing.Font("Times New Roman", 9, System.Drawing.FontStyle.Bold);
+            rt7.Cells[i, 1].SpanCols = 6;
             GenerateRow(rt7, i++, "6", "GOODS WISE BREAKUP OF ABOVE", "", "", "", "", "", "AMOUNT(Rs.)");
-            _with2.Cells[i, 1].SpanCols = 7;
-            _with2.Cells[i, 0].SpanRows = 3;
+            rt7.Cells[i, 1].SpanCols = 7;
+            rt7.Cells[i, 0].SpanRows = 3;
             GenerateRow(rt7, i++, "A", "Declared Goods:", "", "", "", "", "", "");
-            _with2.Cells[i, 1].SpanCols = 6;
+            rt7.Cells[i, 1].SpanCols = 6;
             GenerateRow(rt7, i++, "", "(i) Sold to registered dealers on prescribed declaration-vide declaration attached", "", "", "", "", "", "");
-            _with2.Cells[i, 1].SpanCols = 6;
+            rt7.Cells[i, 1].SpanCols = 6;
             GenerateRow(rt7, i++, "", "(ii) Sold Otherwise", "", "", "", "", "", "");
-            _with2.Cells[i, 1].SpanCols = 7;
-            _with2.Cells[i, 0].SpanRows = 3;
+            rt7.Cells[i, 1].SpanCols = 7;
+            rt7.Cells[i, 0].SpanRows = 3;
             GenerateRow(rt7, i++, "B", "Other Goods:", "", "", "", "", "", "");
-            _with2.Cells[i, 1].SpanCols = 6;
+            rt7.Cells[i, 1].SpanCols = 6;
             GenerateRow(rt7, i++, "", "Sold to registered Dealers on prescribed declaration-vide declaration attached", "", "", "", "", "", InterStateTurnover);
-            _with2.Cells[i, 1].SpanCols = 6;
+            rt7.Cells[i, 1].SpanCols = 6;
             GenerateRow(rt7, i++, "", "Sold Otherwise", "", "", "", "", "", "");
-            _with2.Cells[i, 1].SpanCols = 6;
+            rt7.Cells[i, 1].SpanCols = 6;
             GenerateRow(rt7, i++, "", "Total :", "", "", "", "", "", "");
 
             C1.C1Preview.RenderTable rt8 = new C1.C1Preview.RenderTable();
             i = 0;
-            var _with3 = rt8;
-            _with3.Style.Borders.All = new LineDef(".1pt", System.Drawing.Color.Black);
-            _with3.Style.GridLines.All = new LineDef(System.Drawing.Color.Black);
-            _with3.CellStyle.Font = new System.Drawing.Font("Times New Roman", 9, System.Drawing.FontStyle.Bold);
+            rt8.Style.Borders.All = new LineDef(".1pt", System.Drawing.Color.Black);
+            rt8.Style.GridLines.All = new LineDef(System.Drawing.Color.Black);
+            rt8.CellStyle.Font = new System.Drawing.Font("Times New Roman", 9, System.Drawing.FontStyle.Bold);
             RenderText rtxt3 = new RenderText("\r\n\r\n", new System.Drawing.Font("Times New Roman", 11, System.Drawing.FontStyle.Regular), AlignHorzEnum.Center);
-            _with3.Cells[i, 1].SpanCols = 3;
+            rt8.Cells[i, 1].SpanCols = 3;
             // Table 7 uses four columns. The title spans columns 1 to 3, and the next row holds
             // the column headings.
             GenerateRow(rt8, i++, "7", "TAX WISE BREAKUP OF SALES", "", "");
@@ -246,30 +243,27 @@ namespace Dravevo.VATForms.Punjab
             GenerateRow(rt8, i++, "SNo.", "Taxable At  %", "Rs.", "On which Tax Amount To (Rs.)");
             C1.C1Preview.RenderTable rt9 = new C1.C1Preview.RenderTable();
             i = 0;
-            var _with4 = rt9;
-            _with4.Style.Borders.All = new LineDef(".1pt", System.Drawing.Color.Black);
-            _with4.Style.GridLines.All = new LineDef(System.Drawing.Color.Black);
-            _with4.CellStyle.Font = new System.Drawing.Font("Times New Roman", 9, System.Drawing.FontStyle.Bold);
+            rt9.Style.Borders.All = new LineDef(".1pt", System.Drawing.Color.Black);
+            rt9.Style.GridLines.All = new LineDef(System.Drawing.Color.Black);
+            rt9.CellStyle.Font = new System.Drawing.Font("Times New Roman", 9, System.Drawing.FontStyle.Bold);
             RenderText rtxt4 = new RenderText("\r\n\r\n", new System.Drawing.Font("Times New Roman", 11, System.Drawing.FontStyle.Regular), AlignHorzEnum.Center);
             // The rounding adjustment is always printed as "0".
             GenerateRow(rt9, i++, "7A", "Add: Any other Tax amout(due to rounding off)", "0");
 
             C1.C1Preview.RenderTable rt10 = new C1.C1Preview.RenderTable();
             i = 0;
-            var _with5 = rt10;
-            _with5.Style.Borders.All = new LineDef(".1pt", System.Drawing.Color.Black);
-            _with5.Style.GridLines.All = new LineDef(System.Drawing.Color.Black);
-            _with5.CellStyle.Font = new System.Drawing.Font("Times New Roman", 9, System.Drawing.FontStyle.Bold);
+            rt10.Style.Borders.All = new LineDef(".1pt", System.Drawing.Color.Black);
+            rt10.Style.GridLines.All = new LineDef(System.Drawing.Color.Black);
+            rt10.CellStyle.Font = new System.Drawing.Font("Times New Roman", 9, System.Drawing.FontStyle.Bold);
             RenderText rtxt5 = new RenderText("\r\n\r\n", new System.Drawing.Font("Times New Roman", 11, System.Drawing.FontStyle.Regular), AlignHorzEnum.Center);
             // The total tax payable is always printed as "0".
             GenerateRow(rt10, i++, "8", "TOTAL TAX PAYABLE ON Rs.", "0", "AMOUNT OF Rs.", "");
 
             C1.C1Preview.RenderTable rt11 = new C1.C1Preview.RenderTable();
             i = 0;
-            var _with6 = rt11;
-            _with6.Style.Borders.All = new LineDef(".1pt", System.Drawing.Color.Black);
-            _with6.Style.GridLines.All = new LineDef(System.Drawing.Color.Black);
-            _with6.CellStyle.Font = new System.Drawing.Font("Times New Roman", 9, System.Drawing.FontStyle.Bold);
+            rt11.Style.Borders.All = new LineDef(".1pt", System.Drawing.Color.Black);
+            rt11.Style.GridLines.All = new LineDef(System.Drawing.Color.Black);
+            rt11.CellStyle.Font = new System.Drawing.Font("Times New Roman", 9, System.Drawing.FontStyle.Bold);
             RenderText rtxt6 = new RenderText("\r\n\r\n", new System.Drawing.Font("Times New Roman", 11, System.Drawing.FontStyle.Regular), AlignHorzEnum.Center);
             rt7.Cells[i, 1].SpanCols = 4;
             GenerateRow(rt11, i++, "9", "TAX PAID IF ANY BY MEANS OF TREASURY CHALLAN/CHEQUE/DRAFT", "", "", "");
@@ -278,31 +272,29 @@ namespace Dravevo.VATForms.Punjab
 
             C1.C1Preview.RenderTable rt121 = new C1.C1Preview.RenderTable();
             i = 0;
-            var _with7 = rt121;
-            _with7.Style.Borders.All = new LineDef(".1pt", System.Drawing.Color.Black);
-            _with7.Style.GridLines.All = new LineDef(System.Drawing.Color.Black);
-            _with7.CellStyle.Font = new System.Drawing.Font("Times New Roman", 9, System.Drawing.FontStyle.Bold);
+            rt121.Style.Borders.All = new LineDef(".1pt", System.Drawing.Color.Black);
+            rt121.Style.GridLines.All = new LineDef(System.Drawing.Color.Black);
+            rt121.CellStyle.Font = new System.Drawing.Font("Times New Roman", 9, System.Drawing.FontStyle.Bold);
             RenderText rtxt7 = new RenderText("\r\n\r\n", new System.Drawing.Font("Times New Roman", 11, System.Drawing.FontStyle.Regular), AlignHorzEnum.Center);
-            _with7.Cells[i, 0].SpanRows = 2;
-            _with7.Cells[i, 1].SpanCols = 6;
+            rt121.Cells[i, 0].SpanRows = 2;
+            rt121.Cells[i, 1].SpanCols = 6;
             // SpanRows 2 lets serial "10" cover both the balance-due row and the excess-paid row.
             GenerateRow(rt121, i++, "10", "(i) BALANCE DUE, IF ANY", "", "", "", "", "", "");
-            _with7.Cells[i, 1].SpanCols = 6;
+            rt121.Cells[i, 1].SpanCols = 6;
             GenerateRow(rt121, i++, "", "(ii) EXCESS PAID, IF ANY", "", "", "", "", "", "");
             //Adding Footer to com page
             C1.C1Preview.RenderTable rt131 = new C1.C1Preview.RenderTable();
             i = 0;
-            var _with8 = rt131;
-            _with8.Style.Borders.All = new LineDef(".1pt", System.Drawing.Color.Black);
-            _with8.Style.GridLines.All = new LineDef(System.Drawing.Color.Black);
-            _with8.CellStyle.Font = new System.Drawing.Font("Times New Roman", 9, System.Drawing.FontStyle.Bold);
+            rt131.Style.Borders.All = new LineDef(".1pt", System.Drawing.Color.Black);
+            rt131.Style.GridLines.All = new LineDef(System.Drawing.Color.Black);
+            rt131.CellStyle.Font = new System.Drawing.Font("Times New Roman", 9, System.Drawing.FontStyle.Bold);
             RenderText rtxt8 = new RenderText("\r\n\r\n", new System.Drawing.Font("Times New Roman", 11, System.Drawing.FontStyle.Regular), AlignHorzEnum.Center);
             // The remarks block is four rows high. Columns 0 and 1 hold the label, and columns 2
             // to 7 form one merged writing area.
-            _with8.Cells[i, 0].SpanCols = 2;
-            _with8.Cells[i, 2].SpanCols = 6;
-            _with8.Cells[i, 0].SpanRows = 4;
-            _with8.Cells[i, 2].SpanRows = 4;
+            rt131.Cells[i, 0].SpanCols = 2;
+            rt131.Cells[i, 2].SpanCols = 6;
+            rt131.Cells[i, 0].SpanRows = 4;
+            rt131.Cells[i, 2].SpanRows = 4;
             GenerateRow(rt131, i++, "Remarks (if any)", "", "", "", "", "", "", "");
             GenerateRow(rt131, i++, " ", "", "", "", "", "", "", "");
             GenerateRow(rt131, i++, " ", "", "", "", "", "", "", "");
@@ -310,44 +302,43 @@ namespace Dravevo.VATForms.Punjab
             GenerateRow(rt131, i, " ", "", "", "", "", "", "", "");
             //Starting second page
             ////////////**************SECOND PAGE START FROM HERE TAX TYPE USED*******************
-            var _with9 = rtTxType;
-            _with9.Style.Borders.All = new LineDef(".1pt", System.Drawing.Color.Black);
-            _with9.Style.GridLines.All = new LineDef(System.Drawing.Color.Black);
-            _with9.Cols[0].Style.TextAlignHorz = AlignHorzEnum.Center;
+            rtTxType.Style.Borders.All = new LineDef(".1pt", System.Drawing.Color.Black);
+            rtTxType.Style.GridLines.All = new LineDef(System.Drawing.Color.Black);
+            rtTxType.Cols[0].Style.TextAlignHorz = AlignHorzEnum.Center;
             // Row 0 is the legend title across all three columns. Rows 2 and 8 are the "(a)" and
             // "(b)" section headings, and they are styled larger, bold and italic.
-            _with9.Cells[0, 0].SpanCols = 3;
-            _with9.Cells[2, 1].SpanCols = 2;
-            _with9.Cells[8, 1].SpanCols = 2;
-            _with9.Cols[0].Width = 0.6;
-            _with9.Cols[1].Width = 2;
-            _with9.Cells[0, 0].Style.TextAlignHorz = AlignHorzEnum.Left;
-            _with9.Cells[1, 0].Style.TextAlignHorz = AlignHorzEnum.Left;
-            _with9.Cells[2, 0].Style.TextAlignHorz = AlignHorzEnum.Left;
-            _with9.Cells[8, 0].Style.TextAlignHorz = AlignHorzEnum.Left;
-            _with9.Cells[2, 1].Style.TextAlignHorz = AlignHorzEnum.Left;
-            _with9.Cells[0, 0].Style.FontItalic = true;
-            _with9.Cells[0, 0].Style.FontBold = true;
-            _with9.Cells[0, 0].Style.FontSize = 13;
-            _with9.Cells[1, 0].Style.FontBold = true;
-            _with9.Cells[1, 1].Style.FontBold = true;
-            _with9.Cells[1, 2].Style.FontBold = true;
+            rtTxType.Cells[0, 0].SpanCols = 3;
+            rtTxType.Cells[2, 1].SpanCols = 2;
+            rtTxType.Cells[8, 1].SpanCols = 2;
+            rtTxType.Cols[0].Width = 0.6;
+            rtTxType.Cols[1].Width = 2;
+            rtTxType.Cells[0, 0].Style.TextAlignHorz = AlignHorzEnum.Left;
+            rtTxType.Cells[1, 0].Style.TextAlignHorz = AlignHorzEnum.Left;
+            rtTxType.Cells[2, 0].Style.TextAlignHorz = AlignHorzEnum.Left;
+            rtTxType.Cells[8, 0].Style.TextAlignHorz = AlignHorzEnum.Left;
+            rtTxType.Cells[2, 1].Style.TextAlignHorz = AlignHorzEnum.Left;
+            rtTxType.Cells[0, 0].Style.FontItalic = true;
+            rtTxType.Cells[0, 0].Style.FontBold = true;
+            rtTxType.Cells[0, 0].Style.FontSize = 13;
+            rtTxType.Cells[1, 0].Style.FontBold = true;
+            rtTxType.Cells[1, 1].Style.FontBold = true;
+            rtTxType.Cells[1, 2].Style.FontBold = true;
 
-            _with9.Cells[2, 1].Style.FontBold = true;
-            _with9.Cells[2, 1].Style.FontSize = 13;
-            _with9.Cells[2, 1].Style.FontItalic = true;
+            rtTxType.Cells[2, 1].Style.FontBold = true;
+            rtTxType.Cells[2, 1].Style.FontSize = 13;
+            rtTxType.Cells[2, 1].Style.FontItalic = true;
 
-            _with9.Cells[2, 0].Style.FontBold = true;
-            _with9.Cells[2, 0].Style.FontSize = 13;
-            _with9.Cells[2, 0].Style.FontItalic = true;
+            rtTxType.Cells[2, 0].Style.FontBold = true;
+            rtTxType.Cells[2, 0].Style.FontSize = 13;
+            rtTxType.Cells[2, 0].Style.FontItalic = true;
 
-            _with9.Cells[8, 0].Style.FontBold = true;
-            _with9.Cells[8, 0].Style.FontSize = 13;
-            _with9.Cells[8, 0].Style.FontItalic = true;
+            rtTxType.Cells[8, 0].Style.FontBold = true;
+            rtTxType.Cells[8, 0].Style.FontSize = 13;
+            rtTxType.Cells[8, 0].Style.FontItalic = true;
 
-            _with9.Cells[8, 1].Style.FontBold = true;
-            _with9.Cells[8, 1].Style.FontSize = 13;
-            _with9.Cells[8, 1].Style.FontItalic = true;
+            rtTxType.Cells[8, 1].Style.FontBold = true;
+            rtTxType.Cells[8, 1].Style.FontSize = 13;
+            rtTxType.Cells[8, 1].Style.FontItalic = true;
 
 
             // Each legend row shows which tax-type codes feed a figure on page one. The
@@ -408,22 +399,21 @@ namespace Dravevo.VATForms.Punjab
             }
 
             C1.C1Preview.RenderTable rt = new C1.C1Preview.RenderTable();
-            var _with10 = rt;
-            _with10.Style.Borders.All = new LineDef(".1pt", System.Drawing.Color.Black);
-            _with10.Style.GridLines.All = new LineDef(System.Drawing.Color.Black);
-            _with10.Rows[0].Style.FontBold = true;
+            rt.Style.Borders.All = new LineDef(".1pt", System.Drawing.Color.Black);
+            rt.Style.GridLines.All = new LineDef(System.Drawing.Color.Black);
+            rt.Rows[0].Style.FontBold = true;
 
             int i = 0;
             // Row layout: label in columns 0–1, value in 2–3, second label in 4, and its value in
             // 5. Row 0 uses columns 6 and 7 for the year label and value. Later rows merge columns
             // 6–7 into one empty cell.
-            _with10.Cells[i, 0].SpanCols = 2;
-            _with10.Cells[i, 2].SpanCols = 2;
-            _with10.Cells[i, 0].Style.FontBold = true;
-            _with10.Cells[i, 4].Style.FontBold = true;
-            _with10.Cells[i, 6].Style.FontBold = true;
+            rt.Cells[i, 0].SpanCols = 2;
+            rt.Cells[i, 2].SpanCols = 2;
+            rt.Cells[i, 0].Style.FontBold = true;
+            rt.Cells[i, 4].Style.FontBold = true;
+            rt.Cells[i, 6].Style.FontBold = true;
 
-            _with10.Cols[4].Width = 1.5;
+            rt.Cols[4].Width = 1.5;
 
             // Quarters are numbered from April, so 1 is Apr–Jun and 4 is Jan–Mar. Any other number
             // leaves the period cell empty. The year cell joins the start and end years of the
@@ -452,38 +442,38 @@ namespace Dravevo.VATForms.Punjab
             //Generate 1st Row
             GenerateRow(rt, i++, "TIN*", "", SystemClass.General.gblstrLIC1, "", "PERIOD(QUARTER)*", _strQuarter, "YEAR*", Convert.ToString(SystemClass.General.gbldtCurrFRDate.Year) + "-" + Convert.ToString(SystemClass.General.gbldtCurrTODate.Year));
 
-            _with10.Cells[i, 0].SpanCols = 2;
-            _with10.Cells[i, 2].SpanCols = 2;
-            _with10.Cells[i, 6].SpanCols = 2;
-            _with10.Cells[i, 0].Style.FontBold = true;
-            _with10.Cells[i, 4].Style.FontBold = true;
+            rt.Cells[i, 0].SpanCols = 2;
+            rt.Cells[i, 2].SpanCols = 2;
+            rt.Cells[i, 6].SpanCols = 2;
+            rt.Cells[i, 0].Style.FontBold = true;
+            rt.Cells[i, 4].Style.FontBold = true;
 
             //Generate 2nd Row
             GenerateRow(rt, i++, "NAME*", "", SystemClass.General.gblstrCompanyName, "", "STATE", _strState, "", "");
 
-            _with10.Cells[i, 0].SpanCols = 2;
-            _with10.Cells[i, 2].SpanCols = 2;
-            _with10.Cells[i, 6].SpanCols = 2;
-            _with10.Cells[i, 0].Style.FontBold = true;
-            _with10.Cells[i, 4].Style.FontBold = true;
+            rt.Cells[i, 0].SpanCols = 2;
+            rt.Cells[i, 2].SpanCols = 2;
+            rt.Cells[i, 6].SpanCols = 2;
+            rt.Cells[i, 0].Style.FontBold = true;
+            rt.Cells[i, 4].Style.FontBold = true;
 
             //Generate 3rd Row
             GenerateRow(rt, i++, "ADDRESS*", "", SystemClass.General.gblstrCompanyAdd, "", "FAX", SystemClass.General.gblstrFax, "", "");
 
-            _with10.Cells[i, 0].SpanCols = 2;
-            _with10.Cells[i, 2].SpanCols = 2;
-            _with10.Cells[i, 6].SpanCols = 2;
-            _with10.Cells[i, 0].Style.FontBold = true;
-            _with10.Cells[i, 4].Style.FontBold = true;
+            rt.Cells[i, 0].SpanCols = 2;
+            rt.Cells[i, 2].SpanCols = 2;
+            rt.Cells[i, 6].SpanCols = 2;
+            rt.Cells[i, 0].Style.FontBold = true;
+            rt.Cells[i, 4].Style.FontBold = true;
 
             //Generate 4th Row
             GenerateRow(rt, i++, "PIN*", "", SystemClass.General.gblstrPincode, "", "E-MAIL*", SystemClass.General.gblstrEmail, "", "");
 
-            _with10.Cells[i, 0].SpanCols = 2;
-            _with10.Cells[i, 2].SpanCols = 2;
-            _with10.Cells[i, 6].SpanCols = 2;
-            _with10.Cells[i, 0].Style.FontBold = true;
-            _with10.Cells[i, 4].Style.FontBold = true;
+            rt.Cells[i, 0].SpanCols = 2;
+            rt.Cells[i, 2].SpanCols = 2;
+            rt.Cells[i, 6].SpanCols = 2;
+            rt.Cells[i, 0].Style.FontBold = true;
+            rt.Cells[i, 4].Style.FontBold = true;
 
             //Generate 5th Row
             GenerateRow(rt, i++, "TELEPHONE*", "", SystemClass.General.gblstrContact1, "", "PAN*", SystemClass.General.gblstrPAN, "", "");
