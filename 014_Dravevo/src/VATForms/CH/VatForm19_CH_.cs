@@ -117,7 +117,7 @@ namespace Dravevo.VATForms.CH
             rtIm1.Style.GridLines.All = new LineDef(Color.Black);
             rtBody.Style.Borders.All = new LineDef("0.1pt", Color.Black);
             rtBody.Style.GridLines.All = new LineDef(Color.Black);
-            ((TableVector)rtBody.Rows[0]).Style.FontBold = true;
+            rtBody.Rows[0].Style.FontBold = true;
             //SetColumnsAndMerge
             rtForm.Cols[3].Width = 1.0F;
             rtForm.Cols[11].Width = 0.6;
@@ -401,7 +401,7 @@ namespace Dravevo.VATForms.CH
         {
             rtTxType.Style.Borders.All = new LineDef("0.1pt", Color.Black);
             rtTxType.Style.GridLines.All = new LineDef(Color.Black);
-            ((TableVector)rtTxType.Cols[0]).Style.TextAlignHorz = AlignHorzEnum.Center;
+            rtTxType.Cols[0].Style.TextAlignHorz = AlignHorzEnum.Center;
             // Row 0 is the title across all three columns. Row 2 is the "(a) Inter State" group
             // heading, with its description spanning two columns.
             rtTxType.Cells[0, 0].SpanCols = 3;

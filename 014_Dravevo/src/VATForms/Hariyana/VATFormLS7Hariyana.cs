@@ -82,7 +82,7 @@ namespace Dravevo.VATForms.Hariyana
             bool IsCommodityFound = true;
             j = 1; k = 0;
             TotStkTrnAmt = 0.00m; GTotStkTrnAmt = 0.00m;
-            ((TableVectorCollection)this.rtBillDetail.Rows).Delete(0, ((TableVectorCollection)this.rtBillDetail.Rows).Count);
+            this.rtBillDetail.Rows.Delete(0, this.rtBillDetail.Rows.Count);
             // The upper bound is the day after the To date, at midnight, so rows on any time of
             // the last day are included.
             dtBillDetail = objwsVatForms.wsGetBillDetails("SalesInvoice/SalesDrNote", SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date,

@@ -287,8 +287,8 @@ namespace Dravevo.VATForms.JK
         /// </summary>
         public void PrintForm()
         {
-            ((C1.C1Preview.RenderObject)rtDetail).Style.Borders.All = new C1.C1Preview.LineDef((C1.C1Preview.Unit)".1pt", System.Drawing.Color.Black);
-            ((C1.C1Preview.RenderObject)rtDetail).Style.GridLines.All = new C1.C1Preview.LineDef(System.Drawing.Color.Black);
+            rtDetail.Style.Borders.All = new C1.C1Preview.LineDef((C1.C1Preview.Unit)".1pt", System.Drawing.Color.Black);
+            rtDetail.Style.GridLines.All = new C1.C1Preview.LineDef(System.Drawing.Color.Black);
 
             rtDetail.Cols[0].Width = (C1.C1Preview.Unit)0.3;
             rtDetail.Cols[2].Width = (C1.C1Preview.Unit)0.85;
@@ -342,8 +342,8 @@ namespace Dravevo.VATForms.JK
         
 
             //TAX TYPE USED..
-            ((C1.C1Preview.RenderObject)rtTxType).Style.Borders.All = new C1.C1Preview.LineDef((C1.C1Preview.Unit)".1pt", System.Drawing.Color.Black);
-            ((C1.C1Preview.RenderObject)rtTxType).Style.GridLines.All = new C1.C1Preview.LineDef(System.Drawing.Color.Black);
+            rtTxType.Style.Borders.All = new C1.C1Preview.LineDef((C1.C1Preview.Unit)".1pt", System.Drawing.Color.Black);
+            rtTxType.Style.GridLines.All = new C1.C1Preview.LineDef(System.Drawing.Color.Black);
             rtTxType.Cols[0].Style.TextAlignHorz = AlignHorzEnum.Center;
             rtTxType.Cells[0, 0].SpanCols = 3;
             rtTxType.Cells[2, 1].SpanCols = 2;

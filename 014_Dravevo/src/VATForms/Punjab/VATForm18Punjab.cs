@@ -131,7 +131,7 @@ namespace Dravevo.VATForms.Punjab
             k = 0;
             this.TotAmt = 000.00M;
 
-            ((TableVectorCollection)this.rtBillDetail.Rows).Delete(0, ((TableVectorCollection)this.rtBillDetail.Rows).Count - 1);
+            this.rtBillDetail.Rows.Delete(0, this.rtBillDetail.Rows.Count - 1);
 
             // The upper bound is the day after the chosen end date at midnight, so sales made at
             // any time on the end date are included.
@@ -283,7 +283,7 @@ namespace Dravevo.VATForms.Punjab
             rtBillDetail.Cols[4].Width = 1;
             rtBillDetail.Cols[5].Width = 0.45;
             rtBillDetail.Cols[6].Width = 0.75;
-            ((TableVector)rtBillDetail.Cols[6]).Style.TextAlignHorz = AlignHorzEnum.Right;
+            rtBillDetail.Cols[6].Style.TextAlignHorz = AlignHorzEnum.Right;
             rtBillDetail.Cols[7].Width = 0.75;
             rtBillDetail.Cols[8].Width = 0.65;
             rtBillDetail.Cols[9].Width = 0.55;
@@ -305,7 +305,7 @@ namespace Dravevo.VATForms.Punjab
             #endregion
             #region Sign
 
-            ((TableVector)rtSign.Cols[1]).Style.TextAlignHorz = AlignHorzEnum.Right;
+            rtSign.Cols[1].Style.TextAlignHorz = AlignHorzEnum.Right;
             rtSign.Cells[0, 0].Text = "\r" + "Place:";
             rtSign.Cells[1, 0].Text = "Date:";
             rtSign.Cells[1, 1].Text = "SIGNATURE & SEAL OF AUTHORISED PERSON";
@@ -326,7 +326,7 @@ namespace Dravevo.VATForms.Punjab
 
             rtTxType.Style.Borders.All = new LineDef(".1pt", Color.Black);
             rtTxType.Style.GridLines.All = new LineDef(Color.Black);
-            ((TableVector)rtTxType.Cols[0]).Style.TextAlignHorz = AlignHorzEnum.Center;
+            rtTxType.Cols[0].Style.TextAlignHorz = AlignHorzEnum.Center;
 
             rtTxType.Cols[0].Width = 0.60;
             rtTxType.Cols[1].Width = 2;

@@ -161,7 +161,7 @@ namespace Dravevo.VATForms.Punjab
 
             #region Column's Width
             rtBillDetail.Cols[0].Width = 0.3;
-            ((TableVector)rtBillDetail.Cols[9]).Style.TextAlignHorz = AlignHorzEnum.Right;
+            rtBillDetail.Cols[9].Style.TextAlignHorz = AlignHorzEnum.Right;
             // GR/RR Details spans columns 13 and 14, which the second header row splits into
             // Number and Date; the empty string at index 14 of the first header row fills the
             // covered cell.
@@ -184,7 +184,7 @@ namespace Dravevo.VATForms.Punjab
             
             // Column 15 is the last column, so it spans both header rows like columns 0 to 12.
             rtBillDetail.Cells[0, 15].SpanRows = 2;
-            ((TableVector)rtBillDetail.Cols[13]).Style.TextAlignHorz = AlignHorzEnum.Center;
+            rtBillDetail.Cols[13].Style.TextAlignHorz = AlignHorzEnum.Center;
             // Sets the width of the invoice/challan number column.
             rtBillDetail.Cols[5].Width = 0.65;
             #endregion
@@ -365,7 +365,7 @@ namespace Dravevo.VATForms.Punjab
             // GR/RR Details covers columns 11 and 12, split into Number and Date in the second
             // header row.
             rtBillDetailPartB.Cells[0, 11].SpanCols = 2;
-            ((TableVector)rtBillDetailPartB.Cols[11]).Style.TextAlignHorz = AlignHorzEnum.Center;
+            rtBillDetailPartB.Cols[11].Style.TextAlignHorz = AlignHorzEnum.Center;
 
             #region Title
             GenerateRow(rtBillDetailPartB, 0, new string[]{"SNo.","Nature of Transaction","TIN/CST No.","Name of the Seller*",
@@ -383,7 +383,7 @@ namespace Dravevo.VATForms.Punjab
             #region Alignment
             rtTxType.Style.Borders.All = new LineDef(".1pt", Color.Black);
             rtTxType.Style.GridLines.All = new LineDef(Color.Black);
-            ((TableVector)rtTxType.Cols[0]).Style.TextAlignHorz = AlignHorzEnum.Center;
+            rtTxType.Cols[0].Style.TextAlignHorz = AlignHorzEnum.Center;
             // The title row spans all three legend columns.
             rtTxType.Cells[0, 0].SpanCols = 3;
             // The "(a) Inter State" group heading spans the description and tax-type columns.

@@ -143,8 +143,8 @@ namespace Dravevo.VATForms.Rajasthan
             // Old rows are cleared so that repeated previews do not stack results from earlier
             // runs.
             rtPartI.Rows.Delete(0, rtPartI.Rows.Count);
-            ((RenderObject)rtPartI).Style.Borders.All = new LineDef(".1pt", System.Drawing.Color.Black);
-            ((RenderObject)rtPartI).Style.GridLines.All = new LineDef(System.Drawing.Color.Black);
+            rtPartI.Style.Borders.All = new LineDef(".1pt", System.Drawing.Color.Black);
+            rtPartI.Style.GridLines.All = new LineDef(System.Drawing.Color.Black);
             rtPartI.Cols[0].Style.TextAlignHorz = AlignHorzEnum.Center;
             rtPartI.Cols[0].Width = 0.50;
             rtPartI.Cols[2].Width = 1.0;
@@ -207,8 +207,8 @@ namespace Dravevo.VATForms.Rajasthan
             // Part II always includes the exempted MRP tax types, whatever the checkbox says.
             dt = objwsVatForms.wsGetSuppWiseDetail("SalesInvoice/SalesDrNote", (General._EXSALES_MRP + General._SALES_MRP), SwilConvert.ToDateTime(dtpFromDate.Value), SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1)).Tables[0];
             rtPartII.Rows.Delete(0, rtPartII.Rows.Count);
-            ((RenderObject)rtPartII).Style.Borders.All = new LineDef(".1pt", System.Drawing.Color.Black);
-            ((RenderObject)rtPartII).Style.GridLines.All = new LineDef(System.Drawing.Color.Black);
+            rtPartII.Style.Borders.All = new LineDef(".1pt", System.Drawing.Color.Black);
+            rtPartII.Style.GridLines.All = new LineDef(System.Drawing.Color.Black);
             rtPartII.Cols[0].Style.TextAlignHorz = AlignHorzEnum.Center;
             rtPartII.Cols[0].Width = 0.50;
             rtPartII.Cols[2].Width = 1.0;
