@@ -4,7 +4,7 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using SampleClass = C1.C1Preview;
+using C1.C1Preview;
 
 namespace Dravevo.VATForms.Maharashtra
 {
@@ -25,69 +25,69 @@ namespace Dravevo.VATForms.Maharashtra
         /// </summary>
         wsTrekkerWinServices.wsVatForms objwsVatForms = new wsTrekkerWinServices.wsVatForms();
         //For Header Part
-        SampleClass.RenderText rtxtVat1 = new SampleClass.RenderText("FORM 221", new Font("Times New Roman", 14, FontStyle.Bold), SampleClass.AlignHorzEnum.Center);
+        RenderText rtxtVat1 = new RenderText("FORM 221", new Font("Times New Roman", 14, FontStyle.Bold), AlignHorzEnum.Center);
         /// <summary>
         /// Header texts are built once with the form and reused on every preview. Their order on
         /// the page is set by the array in PostViewData, not by the order they are declared here.
         /// </summary>
-        SampleClass.RenderText rtxtRule = new SampleClass.RenderText("(See Rule 17,18 and Rule 45)", new Font("Times New Roman", 9, FontStyle.Regular), SampleClass.AlignHorzEnum.Center);
-        SampleClass.RenderText rtxtVat2 = new SampleClass.RenderText("Return-cum-chalan of tax payable by a dealer under M.V.A.T. Act, 2002", new Font("Times New Roman", 11, FontStyle.Bold), SampleClass.AlignHorzEnum.Center);
+        RenderText rtxtRule = new RenderText("(See Rule 17,18 and Rule 45)", new Font("Times New Roman", 9, FontStyle.Regular), AlignHorzEnum.Center);
+        RenderText rtxtVat2 = new RenderText("Return-cum-chalan of tax payable by a dealer under M.V.A.T. Act, 2002", new Font("Times New Roman", 11, FontStyle.Bold), AlignHorzEnum.Center);
         /// <summary>
         /// The trailing carriage returns give vertical space before the tick-box table that
         /// follows.
         /// </summary>
-        SampleClass.RenderText rtxtVat3 = new SampleClass.RenderText("(For Tax payment through Treasury / Bank)\r\r", new Font("Times New Roman", 9, FontStyle.Regular), SampleClass.AlignHorzEnum.Center);
+        RenderText rtxtVat3 = new RenderText("(For Tax payment through Treasury / Bank)\r\r", new Font("Times New Roman", 9, FontStyle.Regular), AlignHorzEnum.Center);
         
         //For 1 to 4 Part
-        SampleClass.RenderTable rtHead = new SampleClass.RenderTable();
+        RenderTable rtHead = new RenderTable();
         /// <summary>
         /// The single-space texts here and below act as vertical gaps between the tables in the
         /// render array.
         /// </summary>
-        SampleClass.RenderText rtxtSp1 = new SampleClass.RenderText(" ");
-        SampleClass.RenderTable rt1to4 = new SampleClass.RenderTable();
-        SampleClass.RenderText rtxtSp2 = new SampleClass.RenderText(" ");
+        RenderText rtxtSp1 = new RenderText(" ");
+        RenderTable rt1to4 = new RenderTable();
+        RenderText rtxtSp2 = new RenderText(" ");
         
         //For 5 Part
-        SampleClass.RenderTable rt5 = new SampleClass.RenderTable();
-        SampleClass.RenderText rtxtSp3 = new SampleClass.RenderText(" ");
+        RenderTable rt5 = new RenderTable();
+        RenderText rtxtSp3 = new RenderText(" ");
 
         //For 6 Part
-        SampleClass.RenderTable rt6 = new SampleClass.RenderTable();
-        SampleClass.RenderText rtxtSp4 = new SampleClass.RenderText(" ");
+        RenderTable rt6 = new RenderTable();
+        RenderText rtxtSp4 = new RenderText(" ");
 
         //For 6A Part
-        SampleClass.RenderTable rt6A = new SampleClass.RenderTable();
+        RenderTable rt6A = new RenderTable();
         /// <summary>
         /// Three carriage returns give a larger gap after Box 6A than the single-space spacers
         /// leave after the other boxes.
         /// </summary>
-        SampleClass.RenderText rtxtBreak = new SampleClass.RenderText("\r\r\r");
+        RenderText rtxtBreak = new RenderText("\r\r\r");
 
         //For 7 Part
-        SampleClass.RenderTable rt7 = new SampleClass.RenderTable();
-        SampleClass.RenderText rtxtSp5 = new SampleClass.RenderText(" ");
+        RenderTable rt7 = new RenderTable();
+        RenderText rtxtSp5 = new RenderText(" ");
 
         //For 8 Part
-        SampleClass.RenderTable rt8 = new SampleClass.RenderTable();
-        SampleClass.RenderText rtxtSp6 = new SampleClass.RenderText(" ");
+        RenderTable rt8 = new RenderTable();
+        RenderText rtxtSp6 = new RenderText(" ");
 
         //For 9 Part
-        SampleClass.RenderTable rt9 = new SampleClass.RenderTable();
-        SampleClass.RenderText rtxtSp7 = new SampleClass.RenderText(" ");
+        RenderTable rt9 = new RenderTable();
+        RenderText rtxtSp7 = new RenderText(" ");
 
         //For 10 Part
-        SampleClass.RenderTable rt10 = new SampleClass.RenderTable();
-        SampleClass.RenderText rtxtSp8 = new SampleClass.RenderText(" ");
+        RenderTable rt10 = new RenderTable();
+        RenderText rtxtSp8 = new RenderText(" ");
 
         //For PartI Treasury (separate page)
-        SampleClass.RenderTable rtTreasury = new SampleClass.RenderTable();
+        RenderTable rtTreasury = new RenderTable();
 
         //For PartII (separate page)
-        SampleClass.RenderTable rtPartII = new SampleClass.RenderTable();
+        RenderTable rtPartII = new RenderTable();
 
         //For PartIII (separate page)
-        SampleClass.RenderTable rtPartIII = new SampleClass.RenderTable();
+        RenderTable rtPartIII = new RenderTable();
 
         /// <summary>
         /// Reused for each web service result. After ViewData it holds only the last query, the
@@ -118,11 +118,11 @@ namespace Dravevo.VATForms.Maharashtra
         string PStateTranTurnover;
 
         //For Tax Types Used
-        SampleClass.RenderText rtxtTxHead1 = new SampleClass.RenderText("Tax Types Used\r\r", new Font("Times New Roman", 14, FontStyle.Bold), SampleClass.AlignHorzEnum.Center);
+        RenderText rtxtTxHead1 = new RenderText("Tax Types Used\r\r", new Font("Times New Roman", 14, FontStyle.Bold), AlignHorzEnum.Center);
         /// <summary>
         /// Printed as a separate list after the form, passed to ShowPreview as the second array.
         /// </summary>
-        SampleClass.RenderTable rtTxType = new SampleClass.RenderTable();
+        RenderTable rtTxType = new RenderTable();
 
         
 
@@ -291,7 +291,7 @@ namespace Dravevo.VATForms.Maharashtra
             PrintForm();   //Creates tables with description
             // Array order is the print order of the form. The treasury and Part II page breaks are
             // set in PrintForm.
-            SampleClass.RenderObject[] o = 
+            RenderObject[] o = 
             {   
                 //Header
                 rtxtVat1, 
@@ -344,7 +344,7 @@ namespace Dravevo.VATForms.Maharashtra
             };
 
             // Second group for ShowPreview: the tax types list, kept apart from the form body.
-            SampleClass.RenderObject[] oP = 
+            RenderObject[] oP = 
             {
                 rtxtTxHead1,
                 rtTxType
@@ -361,9 +361,9 @@ namespace Dravevo.VATForms.Maharashtra
         public void PrintForm()
         {
             //For Treasury and Part II Page Break
-            rtTreasury.BreakAfter = SampleClass.BreakEnum.Page;
+            rtTreasury.BreakAfter = BreakEnum.Page;
             // Part III follows Part II on a new page. No break is set after Part III.
-            rtPartII.BreakAfter = SampleClass.BreakEnum.Page;
+            rtPartII.BreakAfter = BreakEnum.Page;
 
             String day = "", mon = "", yr = "", day1 = "", mon1 = "", yr1 = "", Address = "";
             // Dates are split into two-digit parts so that each digit gets its own box in row 5.
@@ -396,26 +396,26 @@ namespace Dravevo.VATForms.Maharashtra
             }
 
             //For Header
-            rtHead.Style.Borders.All = new SampleClass.LineDef((SampleClass.Unit)".1pt", Color.Black);
-            rtHead.Style.GridLines.All = new SampleClass.LineDef(Color.Black);
+            rtHead.Style.Borders.All = new LineDef((Unit)".1pt", Color.Black);
+            rtHead.Style.GridLines.All = new LineDef(Color.Black);
             // Row 0 spans the three tick columns to head them.
             rtHead.Cells[0, 1].SpanCols = 3;
-            rtHead.Cols[0].Width = (SampleClass.Unit)2.50;
+            rtHead.Cols[0].Width = (Unit)2.50;
             rtHead.Cells[0, 1].Style.BackColor = Color.Gray;
             rtHead.Cells[0, 1].Style.TextColor = Color.White;
             rtHead.Cells[1, 0].Style.BackColor = Color.Gray;
             rtHead.Cells[1, 0].Style.TextColor = Color.White;
             rtHead.Cells[3, 0].Style.BackColor = Color.Gray;
             rtHead.Cells[3, 0].Style.TextColor = Color.White;
-            rtHead.Cells[0, 1].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
-            rtHead.Cells[1, 0].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
-            rtHead.Cells[1, 1].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
-            rtHead.Cells[1, 2].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
-            rtHead.Cells[1, 3].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
-            rtHead.Cells[3, 0].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
-            rtHead.Cells[3, 1].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
-            rtHead.Cells[3, 2].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
-            rtHead.Cells[3, 3].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
+            rtHead.Cells[0, 1].Style.TextAlignHorz = AlignHorzEnum.Center;
+            rtHead.Cells[1, 0].Style.TextAlignHorz = AlignHorzEnum.Center;
+            rtHead.Cells[1, 1].Style.TextAlignHorz = AlignHorzEnum.Center;
+            rtHead.Cells[1, 2].Style.TextAlignHorz = AlignHorzEnum.Center;
+            rtHead.Cells[1, 3].Style.TextAlignHorz = AlignHorzEnum.Center;
+            rtHead.Cells[3, 0].Style.TextAlignHorz = AlignHorzEnum.Center;
+            rtHead.Cells[3, 1].Style.TextAlignHorz = AlignHorzEnum.Center;
+            rtHead.Cells[3, 2].Style.TextAlignHorz = AlignHorzEnum.Center;
+            rtHead.Cells[3, 3].Style.TextAlignHorz = AlignHorzEnum.Center;
 
             GenerateRow(rtHead, 0, new String[] { "", "Please tick whichever is applicable", "", "" });
             GenerateRow(rtHead, 1, new String[] { "Periodicity of return", "Monthly", "Quarterly", "Six-Monthly" });
@@ -424,10 +424,10 @@ namespace Dravevo.VATForms.Maharashtra
             GenerateRow(rtHead, 4, new String[] { " ", "", "", "" });  
 
             //For 1 to 4 Part
-            rt1to4.Style.Borders.All = new SampleClass.LineDef((SampleClass.Unit)".1pt", Color.Black);
-            rt1to4.Style.GridLines.All = new SampleClass.LineDef(Color.Black);
+            rt1to4.Style.Borders.All = new LineDef((Unit)".1pt", Color.Black);
+            rt1to4.Style.GridLines.All = new LineDef(Color.Black);
             // The narrow first column holds only the box number labels.
-            rt1to4.Cols[0].Width = (SampleClass.Unit).2;
+            rt1to4.Cols[0].Width = (Unit).2;
             rt1to4.Cells[9, 1].Style.BackColor = Color.Gray;
             rt1to4.Cells[9, 1].Style.TextColor = Color.White;
             rt1to4.Cells[0, 1].SpanCols = 2;   //For Merging cells
@@ -454,34 +454,34 @@ namespace Dravevo.VATForms.Maharashtra
             // The PIN label spans six columns so the six digits fall in columns 7 to 12, aligned
             // under the "To" date boxes.
             rt1to4.Cells[9, 1].SpanCols = 6;
-            rt1to4.Cells[3, 1].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
-            rt1to4.Cells[3, 7].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
-            rt1to4.Cells[4, 1].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
-            rt1to4.Cells[4, 3].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
-            rt1to4.Cells[4, 5].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
-            rt1to4.Cells[4, 7].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
-            rt1to4.Cells[4, 9].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
-            rt1to4.Cells[4, 11].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
-            rt1to4.Cells[5, 1].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
-            rt1to4.Cells[5, 1].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
-            rt1to4.Cells[5, 2].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
-            rt1to4.Cells[5, 3].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
-            rt1to4.Cells[5, 4].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
-            rt1to4.Cells[5, 5].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
-            rt1to4.Cells[5, 6].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
-            rt1to4.Cells[5, 7].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
-            rt1to4.Cells[5, 8].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
-            rt1to4.Cells[5, 9].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
-            rt1to4.Cells[5, 10].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
-            rt1to4.Cells[5, 11].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
-            rt1to4.Cells[5, 12].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
-            rt1to4.Cells[9, 1].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Right;
-            rt1to4.Cells[9, 7].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;  
-            rt1to4.Cells[9, 8].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
-            rt1to4.Cells[9, 9].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
-            rt1to4.Cells[9, 10].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
-            rt1to4.Cells[9, 11].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
-            rt1to4.Cells[9, 12].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
+            rt1to4.Cells[3, 1].Style.TextAlignHorz = AlignHorzEnum.Center;
+            rt1to4.Cells[3, 7].Style.TextAlignHorz = AlignHorzEnum.Center;
+            rt1to4.Cells[4, 1].Style.TextAlignHorz = AlignHorzEnum.Center;
+            rt1to4.Cells[4, 3].Style.TextAlignHorz = AlignHorzEnum.Center;
+            rt1to4.Cells[4, 5].Style.TextAlignHorz = AlignHorzEnum.Center;
+            rt1to4.Cells[4, 7].Style.TextAlignHorz = AlignHorzEnum.Center;
+            rt1to4.Cells[4, 9].Style.TextAlignHorz = AlignHorzEnum.Center;
+            rt1to4.Cells[4, 11].Style.TextAlignHorz = AlignHorzEnum.Center;
+            rt1to4.Cells[5, 1].Style.TextAlignHorz = AlignHorzEnum.Center;
+            rt1to4.Cells[5, 1].Style.TextAlignHorz = AlignHorzEnum.Center;
+            rt1to4.Cells[5, 2].Style.TextAlignHorz = AlignHorzEnum.Center;
+            rt1to4.Cells[5, 3].Style.TextAlignHorz = AlignHorzEnum.Center;
+            rt1to4.Cells[5, 4].Style.TextAlignHorz = AlignHorzEnum.Center;
+            rt1to4.Cells[5, 5].Style.TextAlignHorz = AlignHorzEnum.Center;
+            rt1to4.Cells[5, 6].Style.TextAlignHorz = AlignHorzEnum.Center;
+            rt1to4.Cells[5, 7].Style.TextAlignHorz = AlignHorzEnum.Center;
+            rt1to4.Cells[5, 8].Style.TextAlignHorz = AlignHorzEnum.Center;
+            rt1to4.Cells[5, 9].Style.TextAlignHorz = AlignHorzEnum.Center;
+            rt1to4.Cells[5, 10].Style.TextAlignHorz = AlignHorzEnum.Center;
+            rt1to4.Cells[5, 11].Style.TextAlignHorz = AlignHorzEnum.Center;
+            rt1to4.Cells[5, 12].Style.TextAlignHorz = AlignHorzEnum.Center;
+            rt1to4.Cells[9, 1].Style.TextAlignHorz = AlignHorzEnum.Right;
+            rt1to4.Cells[9, 7].Style.TextAlignHorz = AlignHorzEnum.Center;  
+            rt1to4.Cells[9, 8].Style.TextAlignHorz = AlignHorzEnum.Center;
+            rt1to4.Cells[9, 9].Style.TextAlignHorz = AlignHorzEnum.Center;
+            rt1to4.Cells[9, 10].Style.TextAlignHorz = AlignHorzEnum.Center;
+            rt1to4.Cells[9, 11].Style.TextAlignHorz = AlignHorzEnum.Center;
+            rt1to4.Cells[9, 12].Style.TextAlignHorz = AlignHorzEnum.Center;
 
             GenerateRow(rt1to4, 0, new String[] { "1)", "M.V.A.T.R.C.No.", "", SystemClass.General.gblstrLIC1, "", "", "", "", "", "", "", "", "" });
             GenerateRow(rt1to4, 1, new String[] { "2)", "C.S.T.R.C.No.", "", "", "", "", "", "", "", "", "", "", "" });
@@ -512,13 +512,13 @@ namespace Dravevo.VATForms.Maharashtra
             
             ////Computation part 5
             //For 5 Part
-            rt5.Style.Borders.All = new SampleClass.LineDef((SampleClass.Unit)".1pt", Color.Black);
-            rt5.Style.GridLines.All = new SampleClass.LineDef(Color.Black);
-            rt5.Cols[0].Width = (SampleClass.Unit).2;
-            rt5.Cols[2].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Right;
-            rt5.Cols[3].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Right;
-            rt5.Cols[2].Width = (SampleClass.Unit)1;
-            rt5.Cols[3].Width = (SampleClass.Unit)1;
+            rt5.Style.Borders.All = new LineDef((Unit)".1pt", Color.Black);
+            rt5.Style.GridLines.All = new LineDef(Color.Black);
+            rt5.Cols[0].Width = (Unit).2;
+            rt5.Cols[2].Style.TextAlignHorz = AlignHorzEnum.Right;
+            rt5.Cols[3].Style.TextAlignHorz = AlignHorzEnum.Right;
+            rt5.Cols[2].Width = (Unit)1;
+            rt5.Cols[3].Width = (Unit)1;
             // This span of 3 is overwritten by the span of 2 on the next line.
             rt5.Cells[0, 1].SpanCols = 3;   //For Merging cells
             rt5.Cells[0, 1].SpanCols = 2;
@@ -565,11 +565,11 @@ namespace Dravevo.VATForms.Maharashtra
 
             ////Computation part 6
             //For 6 Part
-            rt6.Style.Borders.All = new SampleClass.LineDef((SampleClass.Unit)".1pt", Color.Black);
-            rt6.Style.GridLines.All = new SampleClass.LineDef(Color.Black);
-            rt6.Cols[0].Width = (SampleClass.Unit).2;
-            rt6.Cols[2].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Right;
-            rt6.Cols[3].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Right;
+            rt6.Style.Borders.All = new LineDef((Unit)".1pt", Color.Black);
+            rt6.Style.GridLines.All = new LineDef(Color.Black);
+            rt6.Cols[0].Width = (Unit).2;
+            rt6.Cols[2].Style.TextAlignHorz = AlignHorzEnum.Right;
+            rt6.Cols[3].Style.TextAlignHorz = AlignHorzEnum.Right;
             rt6.Cells[0, 0].Style.FontSize = 11;
             rt6.Cells[0, 1].Style.FontSize = 11;
             rt6.Rows[0].Style.BackColor = Color.Gray;
@@ -591,22 +591,22 @@ namespace Dravevo.VATForms.Maharashtra
             
             ////Computation part 6A
             //For 6A Part
-            rt6A.Style.Borders.All = new SampleClass.LineDef((SampleClass.Unit)".1pt", Color.Black);
-            rt6A.Style.GridLines.All = new SampleClass.LineDef(Color.Black);
-            rt6A.Cols[0].Width = (SampleClass.Unit).3;
-            rt6A.Cols[3].Width = (SampleClass.Unit)1;
-            rt6A.Cols[3].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Right;
+            rt6A.Style.Borders.All = new LineDef((Unit)".1pt", Color.Black);
+            rt6A.Style.GridLines.All = new LineDef(Color.Black);
+            rt6A.Cols[0].Width = (Unit).3;
+            rt6A.Cols[3].Width = (Unit)1;
+            rt6A.Cols[3].Style.TextAlignHorz = AlignHorzEnum.Right;
             // Hides the middle column so the label runs straight up to the amount column.
             rt6A.Cols[2].Visible = false;
             GenerateRow(rt6A, 0, new String[] { "6A)", "Sales tax collected in excess of the amount tax payable", "", "" });
 
             ////Computation part 7
             //For 7 Part
-            rt7.Style.Borders.All = new SampleClass.LineDef((SampleClass.Unit)".1pt", Color.Black);
-            rt7.Style.GridLines.All = new SampleClass.LineDef(Color.Black);
-            rt7.Cols[0].Width = (SampleClass.Unit).2;
-            rt7.Cols[3].Width = (SampleClass.Unit)1;
-            rt7.Cols[3].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Right;
+            rt7.Style.Borders.All = new LineDef((Unit)".1pt", Color.Black);
+            rt7.Style.GridLines.All = new LineDef(Color.Black);
+            rt7.Cols[0].Width = (Unit).2;
+            rt7.Cols[3].Width = (Unit)1;
+            rt7.Cols[3].Style.TextAlignHorz = AlignHorzEnum.Right;
             rt7.Cols[2].Visible = false;
             rt7.Cells[0, 0].Style.FontSize = 11;
             rt7.Cells[0, 1].Style.FontSize = 11;
@@ -631,11 +631,11 @@ namespace Dravevo.VATForms.Maharashtra
 
             ////Computation part 8
             //For 8 Part
-            rt8.Style.Borders.All = new SampleClass.LineDef((SampleClass.Unit)".1pt", Color.Black);
-            rt8.Style.GridLines.All = new SampleClass.LineDef(Color.Black);
-            rt8.Cols[0].Width = (SampleClass.Unit).2;
-            rt8.Cols[2].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Right;
-            rt8.Cols[3].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Right;
+            rt8.Style.Borders.All = new LineDef((Unit)".1pt", Color.Black);
+            rt8.Style.GridLines.All = new LineDef(Color.Black);
+            rt8.Cols[0].Width = (Unit).2;
+            rt8.Cols[2].Style.TextAlignHorz = AlignHorzEnum.Right;
+            rt8.Cols[3].Style.TextAlignHorz = AlignHorzEnum.Right;
             rt8.Cells[0, 0].Style.FontSize = 11;
             rt8.Cells[0, 1].Style.FontSize = 11;
             rt8.Rows[0].Style.BackColor = Color.Gray;
@@ -654,18 +654,18 @@ namespace Dravevo.VATForms.Maharashtra
       
             ////Computation part 9
             //For 9 Part
-            rt9.Style.Borders.All = new SampleClass.LineDef((SampleClass.Unit)".1pt", Color.Black);
-            rt9.Style.GridLines.All = new SampleClass.LineDef(Color.Black);
-            rt9.Cols[0].Width = (SampleClass.Unit).2;
-            rt9.Cols[2].Width = (SampleClass.Unit)1;
-            rt9.Cols[3].Width = (SampleClass.Unit)1;
+            rt9.Style.Borders.All = new LineDef((Unit)".1pt", Color.Black);
+            rt9.Style.GridLines.All = new LineDef(Color.Black);
+            rt9.Cols[0].Width = (Unit).2;
+            rt9.Cols[2].Width = (Unit)1;
+            rt9.Cols[3].Width = (Unit)1;
             rt9.Cells[0, 0].Style.FontSize = 11;
             rt9.Cells[0, 1].Style.FontSize = 11;
             rt9.Rows[0].Style.BackColor = Color.Gray;
             rt9.Rows[0].Style.TextColor = Color.White;
             rt9.Cells[0, 1].SpanCols = 3;   //For Merging cells
-            rt9.Cols[2].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Right;
-            rt9.Cols[3].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Right;
+            rt9.Cols[2].Style.TextAlignHorz = AlignHorzEnum.Right;
+            rt9.Cols[3].Style.TextAlignHorz = AlignHorzEnum.Right;
             GenerateRow(rt9, 0, new String[] { "9)", "Computation of set-off claimed in this return", "", "" });
             GenerateRow(rt9, 1, new String[] { "", "Particulars", "Purchase Value(Rs.)", "Tax Amount (Rs.)" });
             GenerateRow(rt9, 2, new String[] { "a)", "Within the State purchases of taxable goods from registered dealers eligible for set-off as per Box 8 above", "", "" });
@@ -682,11 +682,11 @@ namespace Dravevo.VATForms.Maharashtra
 
             ////Computation part 10
             //For 10 Part
-            rt10.Style.Borders.All = new SampleClass.LineDef((SampleClass.Unit)".1pt", Color.Black);
-            rt10.Style.GridLines.All = new SampleClass.LineDef(Color.Black);
-            rt10.Cols[0].Width = (SampleClass.Unit).4;
-            rt10.Cols[2].Width = (SampleClass.Unit)2.5;
-            rt10.Cols[3].Width = (SampleClass.Unit)1;
+            rt10.Style.Borders.All = new LineDef((Unit)".1pt", Color.Black);
+            rt10.Style.GridLines.All = new LineDef(Color.Black);
+            rt10.Cols[0].Width = (Unit).4;
+            rt10.Cols[2].Width = (Unit)2.5;
+            rt10.Cols[3].Width = (Unit)1;
             // Rows 0 to 22 merge the label with the middle column. The section heads below widen
             // theirs to three columns.
             for (int z = 0; z < 23; z++)
@@ -701,9 +701,9 @@ namespace Dravevo.VATForms.Maharashtra
             rt10.Cells[26, 1].SpanCols = 2;
             // The declaration in the last row spans all four columns.
             rt10.Cells[27, 0].SpanCols = 4;
-            rt10.Cells[23, 2].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Left;
-            rt10.Cells[24, 2].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Left;
-            rt10.Cells[25, 2].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Left;
+            rt10.Cells[23, 2].Style.TextAlignHorz = AlignHorzEnum.Left;
+            rt10.Cells[24, 2].Style.TextAlignHorz = AlignHorzEnum.Left;
+            rt10.Cells[25, 2].Style.TextAlignHorz = AlignHorzEnum.Left;
             rt10.Cells[0, 0].Style.FontSize = 11;
             rt10.Cells[0, 1].Style.FontSize = 11;
             rt10.Rows[0].Style.BackColor = Color.Gray;
@@ -721,8 +721,8 @@ namespace Dravevo.VATForms.Maharashtra
             rt10.Cells[18, 1].Style.BackColor = Color.Gray;
             rt10.Cells[18, 1].Style.TextColor = Color.White;
             rt10.Cells[18, 1].SpanCols = 3;   //For Merging cells
-            rt10.Cols[2].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Right;
-            rt10.Cols[3].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Right;
+            rt10.Cols[2].Style.TextAlignHorz = AlignHorzEnum.Right;
+            rt10.Cols[3].Style.TextAlignHorz = AlignHorzEnum.Right;
             GenerateRow(rt10, 0, new String[] { "10)", "Computation of Tax Payable along with return", "", "" });
             GenerateRow(rt10, 1, new String[] { "", "Particulars", "", "Amount (Rs.)" });
             GenerateRow(rt10, 2, new String[] { "10A)", "Aggregate of credit available for the tax period ", "", "" });
@@ -756,9 +756,9 @@ namespace Dravevo.VATForms.Maharashtra
 
 
             //PartI Treasury
-            rtTreasury.Style.Borders.All = new SampleClass.LineDef((SampleClass.Unit)".1pt", Color.Black);
-            rtTreasury.Style.GridLines.All = new SampleClass.LineDef(Color.Black);
-            rtTreasury.Cols[1].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;  
+            rtTreasury.Style.Borders.All = new LineDef((Unit)".1pt", Color.Black);
+            rtTreasury.Style.GridLines.All = new LineDef(Color.Black);
+            rtTreasury.Cols[1].Style.TextAlignHorz = AlignHorzEnum.Center;  
             // Each label in rows 0 to 4 spans both columns. Only row 5 uses two cells, for the
             // signature and the stamp.
             rtTreasury.Cells[0, 0].SpanCols = 2;    //Merge cell
@@ -766,8 +766,8 @@ namespace Dravevo.VATForms.Maharashtra
             rtTreasury.Cells[2, 0].SpanCols = 2;    //Merge cell
             rtTreasury.Cells[3, 0].SpanCols = 2;    //Merge cell
             rtTreasury.Cells[4, 0].SpanCols = 2;    //Merge cell
-            rtTreasury.Cells[0, 0].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
-            rtTreasury.Cells[5, 0].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
+            rtTreasury.Cells[0, 0].Style.TextAlignHorz = AlignHorzEnum.Center;
+            rtTreasury.Cells[5, 0].Style.TextAlignHorz = AlignHorzEnum.Center;
             GenerateRow(rtTreasury, 0, new String[] { "For Treasury use only", "" });
 	        GenerateRow(rtTreasury, 1, new String[] { "Amount received (in figures) : Rs.", "" });
 	        GenerateRow(rtTreasury, 2, new String[] { "Amount received (in words)  : Rupees", "" });
@@ -777,10 +777,10 @@ namespace Dravevo.VATForms.Maharashtra
 
 
             //PartII 
-            rtPartII.Style.Borders.All = new SampleClass.LineDef((SampleClass.Unit)".1pt", Color.Black);
-            rtPartII.Style.GridLines.All = new SampleClass.LineDef(Color.Black);
+            rtPartII.Style.Borders.All = new LineDef((Unit)".1pt", Color.Black);
+            rtPartII.Style.GridLines.All = new LineDef(Color.Black);
             // Fixed width for the challan parts so that Part II and Part III print the same size.
-            rtPartII.Width = (SampleClass.Unit)5;
+            rtPartII.Width = (Unit)5;
             // Column 12 is hidden. Row arrays still carry thirteen values so that index 12 exists.
             rtPartII.Cols[12].Visible = false;
             rtPartII.Cells[0, 0].SpanCols = 12;  //For Merging cells
@@ -816,26 +816,26 @@ namespace Dravevo.VATForms.Maharashtra
             rtPartII.Cells[28, 0].SpanCols = 4; rtPartII.Cells[28, 4].SpanCols = 8;
             rtPartII.Cells[29, 0].SpanCols = 4; rtPartII.Cells[29, 4].SpanCols = 8;
             rtPartII.Cells[30, 0].SpanCols = 4; rtPartII.Cells[30, 4].SpanCols = 8;
-            rtPartII.Cells[5, 6].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
-            rtPartII.Cells[5, 8].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
-            rtPartII.Cells[5, 10].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
-            rtPartII.Cells[12, 6].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
-            rtPartII.Cells[12, 8].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
-            rtPartII.Cells[12, 10].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
-            rtPartII.Cells[25, 0].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
-            rtPartII.Cells[30, 0].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
-            rtPartII.Cells[30, 4].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
-            rtPartII.Cells[1, 0].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
-            rtPartII.Cells[2, 0].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
+            rtPartII.Cells[5, 6].Style.TextAlignHorz = AlignHorzEnum.Center;
+            rtPartII.Cells[5, 8].Style.TextAlignHorz = AlignHorzEnum.Center;
+            rtPartII.Cells[5, 10].Style.TextAlignHorz = AlignHorzEnum.Center;
+            rtPartII.Cells[12, 6].Style.TextAlignHorz = AlignHorzEnum.Center;
+            rtPartII.Cells[12, 8].Style.TextAlignHorz = AlignHorzEnum.Center;
+            rtPartII.Cells[12, 10].Style.TextAlignHorz = AlignHorzEnum.Center;
+            rtPartII.Cells[25, 0].Style.TextAlignHorz = AlignHorzEnum.Center;
+            rtPartII.Cells[30, 0].Style.TextAlignHorz = AlignHorzEnum.Center;
+            rtPartII.Cells[30, 4].Style.TextAlignHorz = AlignHorzEnum.Center;
+            rtPartII.Cells[1, 0].Style.TextAlignHorz = AlignHorzEnum.Center;
+            rtPartII.Cells[2, 0].Style.TextAlignHorz = AlignHorzEnum.Center;
 
-            rtPartII.Cells[17, 0].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Right;
-            rtPartII.Cells[17, 6].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
-            rtPartII.Cells[17, 7].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
-            rtPartII.Cells[17, 8].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
-            rtPartII.Cells[17, 9].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
-            rtPartII.Cells[17, 10].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
-            rtPartII.Cells[17, 11].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
-            rtPartII.Cells[23, 4].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
+            rtPartII.Cells[17, 0].Style.TextAlignHorz = AlignHorzEnum.Right;
+            rtPartII.Cells[17, 6].Style.TextAlignHorz = AlignHorzEnum.Center;
+            rtPartII.Cells[17, 7].Style.TextAlignHorz = AlignHorzEnum.Center;
+            rtPartII.Cells[17, 8].Style.TextAlignHorz = AlignHorzEnum.Center;
+            rtPartII.Cells[17, 9].Style.TextAlignHorz = AlignHorzEnum.Center;
+            rtPartII.Cells[17, 10].Style.TextAlignHorz = AlignHorzEnum.Center;
+            rtPartII.Cells[17, 11].Style.TextAlignHorz = AlignHorzEnum.Center;
+            rtPartII.Cells[23, 4].Style.TextAlignHorz = AlignHorzEnum.Center;
             rtPartII.Cells[2, 0].Style.BackColor = Color.Gray;
             rtPartII.Cells[2, 0].Style.TextColor = Color.White;
             rtPartII.Cells[4, 6].Style.BackColor = Color.Gray;
@@ -890,9 +890,9 @@ namespace Dravevo.VATForms.Maharashtra
 
 
             //PartIII 
-            rtPartIII.Style.Borders.All = new SampleClass.LineDef((SampleClass.Unit)".1pt", Color.Black);
-            rtPartIII.Style.GridLines.All = new SampleClass.LineDef(Color.Black);
-            rtPartIII.Width = (SampleClass.Unit)5;
+            rtPartIII.Style.Borders.All = new LineDef((Unit)".1pt", Color.Black);
+            rtPartIII.Style.GridLines.All = new LineDef(Color.Black);
+            rtPartIII.Width = (Unit)5;
             rtPartIII.Cols[12].Visible = false;
             rtPartIII.Cells[0, 0].SpanCols = 12;  //For Merging cells
             rtPartIII.Cells[1, 0].SpanCols = 12;  //For Merging cells
@@ -926,26 +926,26 @@ namespace Dravevo.VATForms.Maharashtra
             rtPartIII.Cells[28, 0].SpanCols = 4; rtPartIII.Cells[28, 4].SpanCols = 8;
             rtPartIII.Cells[29, 0].SpanCols = 4; rtPartIII.Cells[29, 4].SpanCols = 8;
             rtPartIII.Cells[30, 0].SpanCols = 4; rtPartIII.Cells[30, 4].SpanCols = 8;
-            rtPartIII.Cells[5, 6].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
-            rtPartIII.Cells[5, 8].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
-            rtPartIII.Cells[5, 10].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
-            rtPartIII.Cells[12, 6].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
-            rtPartIII.Cells[12, 8].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
-            rtPartIII.Cells[12, 10].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
-            rtPartIII.Cells[25, 0].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
-            rtPartIII.Cells[30, 0].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
-            rtPartIII.Cells[30, 4].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
-            rtPartIII.Cells[1, 0].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
-            rtPartIII.Cells[2, 0].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
+            rtPartIII.Cells[5, 6].Style.TextAlignHorz = AlignHorzEnum.Center;
+            rtPartIII.Cells[5, 8].Style.TextAlignHorz = AlignHorzEnum.Center;
+            rtPartIII.Cells[5, 10].Style.TextAlignHorz = AlignHorzEnum.Center;
+            rtPartIII.Cells[12, 6].Style.TextAlignHorz = AlignHorzEnum.Center;
+            rtPartIII.Cells[12, 8].Style.TextAlignHorz = AlignHorzEnum.Center;
+            rtPartIII.Cells[12, 10].Style.TextAlignHorz = AlignHorzEnum.Center;
+            rtPartIII.Cells[25, 0].Style.TextAlignHorz = AlignHorzEnum.Center;
+            rtPartIII.Cells[30, 0].Style.TextAlignHorz = AlignHorzEnum.Center;
+            rtPartIII.Cells[30, 4].Style.TextAlignHorz = AlignHorzEnum.Center;
+            rtPartIII.Cells[1, 0].Style.TextAlignHorz = AlignHorzEnum.Center;
+            rtPartIII.Cells[2, 0].Style.TextAlignHorz = AlignHorzEnum.Center;
 
-            rtPartIII.Cells[17, 0].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Right;
-            rtPartIII.Cells[17, 6].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
-            rtPartIII.Cells[17, 7].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
-            rtPartIII.Cells[17, 8].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
-            rtPartIII.Cells[17, 9].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
-            rtPartIII.Cells[17, 10].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
-            rtPartIII.Cells[17, 11].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
-            rtPartIII.Cells[23, 4].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
+            rtPartIII.Cells[17, 0].Style.TextAlignHorz = AlignHorzEnum.Right;
+            rtPartIII.Cells[17, 6].Style.TextAlignHorz = AlignHorzEnum.Center;
+            rtPartIII.Cells[17, 7].Style.TextAlignHorz = AlignHorzEnum.Center;
+            rtPartIII.Cells[17, 8].Style.TextAlignHorz = AlignHorzEnum.Center;
+            rtPartIII.Cells[17, 9].Style.TextAlignHorz = AlignHorzEnum.Center;
+            rtPartIII.Cells[17, 10].Style.TextAlignHorz = AlignHorzEnum.Center;
+            rtPartIII.Cells[17, 11].Style.TextAlignHorz = AlignHorzEnum.Center;
+            rtPartIII.Cells[23, 4].Style.TextAlignHorz = AlignHorzEnum.Center;
             rtPartIII.Cells[2, 0].Style.BackColor = Color.Gray;
             rtPartIII.Cells[2, 0].Style.TextColor = Color.White;
             rtPartIII.Cells[4, 6].Style.BackColor = Color.Gray;
@@ -998,9 +998,9 @@ namespace Dravevo.VATForms.Maharashtra
 
 
             //Tax Types Used
-            rtTxType.Style.Borders.All = new SampleClass.LineDef((SampleClass.Unit)".1pt", Color.Black);
-            rtTxType.Style.GridLines.All = new SampleClass.LineDef(Color.Black);
-            rtTxType.Cols[0].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Center;
+            rtTxType.Style.Borders.All = new LineDef((Unit)".1pt", Color.Black);
+            rtTxType.Style.GridLines.All = new LineDef(Color.Black);
+            rtTxType.Cols[0].Style.TextAlignHorz = AlignHorzEnum.Center;
             // Rows 0 and 15 head the sales and purchase lists across all columns. Rows 11 to 14
             // are left empty as a gap.
             rtTxType.Cells[0, 0].SpanCols = 3;   //For Merging cells
@@ -1009,16 +1009,16 @@ namespace Dravevo.VATForms.Maharashtra
             rtTxType.Cells[16, 1].SpanCols = 2;
             rtTxType.Cells[19, 1].SpanCols = 2;
             rtTxType.Cells[15, 0].SpanCols = 3;
-            rtTxType.Cols[0].Width = (SampleClass.Unit).6;
-            rtTxType.Cols[1].Width = (SampleClass.Unit)2;
-            rtTxType.Cells[0, 0].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Left;
-            rtTxType.Cells[1, 0].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Left;
-            rtTxType.Cells[19, 0].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Left;
-            rtTxType.Cells[2, 0].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Left;
-            rtTxType.Cells[8, 0].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Left;
-            rtTxType.Cells[2, 1].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Left;
-            rtTxType.Cells[16, 0].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Left;
-            rtTxType.Cells[19, 0].Style.TextAlignHorz = SampleClass.AlignHorzEnum.Left;
+            rtTxType.Cols[0].Width = (Unit).6;
+            rtTxType.Cols[1].Width = (Unit)2;
+            rtTxType.Cells[0, 0].Style.TextAlignHorz = AlignHorzEnum.Left;
+            rtTxType.Cells[1, 0].Style.TextAlignHorz = AlignHorzEnum.Left;
+            rtTxType.Cells[19, 0].Style.TextAlignHorz = AlignHorzEnum.Left;
+            rtTxType.Cells[2, 0].Style.TextAlignHorz = AlignHorzEnum.Left;
+            rtTxType.Cells[8, 0].Style.TextAlignHorz = AlignHorzEnum.Left;
+            rtTxType.Cells[2, 1].Style.TextAlignHorz = AlignHorzEnum.Left;
+            rtTxType.Cells[16, 0].Style.TextAlignHorz = AlignHorzEnum.Left;
+            rtTxType.Cells[19, 0].Style.TextAlignHorz = AlignHorzEnum.Left;
             rtTxType.Cells[0, 0].Style.FontItalic = true;
             rtTxType.Cells[0, 0].Style.FontBold = true;
             rtTxType.Cells[0, 0].Style.FontSize = 13;
