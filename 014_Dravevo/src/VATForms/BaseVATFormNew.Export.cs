@@ -93,10 +93,10 @@ namespace Dravevo.VATForms
         /// </summary>
         public void SendData(C1PrintDocument doc, string Caption)
         {
-            string ft = ExportDocument(doc, ".pdf", false);
-            if (ft != "")
+            string pdfPath = ExportDocument(doc, ".pdf", false);
+            if (pdfPath != "")
             {
-                Dravevo.Utilities.frmMail Mail = new Dravevo.Utilities.frmMail(ft);
+                Dravevo.Utilities.frmMail Mail = new Dravevo.Utilities.frmMail(pdfPath);
                 if (Mail.PathExist == true)
                 {
                     Mail.ShowDialog();
