@@ -305,10 +305,10 @@ namespace Dravevo.VATForms
                 string[] delimiter = { "," };
                 this.Location = new Point(227, 100);
 
-                string A = reader.ReadToEnd();
+                string savedText = reader.ReadToEnd();
                 // RemoveEmptyEntries drops blank fields, so every later value moves down one index
                 // rather than leaving a gap.
-                string[] a = A.Split(delimiter, StringSplitOptions.RemoveEmptyEntries);
+                string[] a = savedText.Split(delimiter, StringSplitOptions.RemoveEmptyEntries);
                 reader.Close();
                 // Indexes follow a depth-first walk of the tree: Toolbar 0, File 1 to 6, PageView
                 // 7 to 11, Navigation 12 to 19, Text 20 to 23, Zoom 24 to 28, Navigation Panel 29,
