@@ -513,7 +513,7 @@ namespace Dravevo.VATForms.West_Bengal
             // Row 2 is the first data row; rows 0 and 1 are headers. The variable row tracks the
             // sales columns 0–2, and r tracks the purchase columns 3–5.
             int row = 2; int tmpRow = 0; int r, m, p, todate;
-            bool bl;
+            bool hasInvoice;
             for (int year = SwilConvert.ToDateTime(dtpFromDate.Value).Year; year <= SwilConvert.ToDateTime(dtpToDate.Value).Year; year++)
             {
                 // Month range within each calendar year, so a period that crosses a year boundary
@@ -522,7 +522,7 @@ namespace Dravevo.VATForms.West_Bengal
                 if (year != SwilConvert.ToDateTime(dtpToDate.Value).Year) { todate = 12; } else { todate = SwilConvert.ToDateTime(dtpToDate.Value).Month; }
                 for (m = fromdate; m <= todate; m++)
                 {
-                    bl = false;
+                    hasInvoice = false;
                     string tranName = "SalesInvoice";
                     dtMonthWiseDetail.DefaultView.RowFilter = "Year = " + year + " and Month = " + m + " and TranName ='" + tranName + "'";
                     // Remembers where this month starts so the purchase columns begin on the same
@@ -530,7 +530,7 @@ namespace Dravevo.VATForms.West_Bengal
                     tmpRow = row;
                     for (r = 0; r < dtMonthWiseDetail.DefaultView.Count; r++)
                     {
-                        bl = true;
+                        hasInvoice = true;
                         // The month label is printed only on the month's first line and is padded
                         // to keep the type labels aligned.
                         if (r == 0) { rt47.Cells[row, 0].Text = (UIGeneral.cMonth(SwilConvert.ToInt16(dtMonthWiseDetail.DefaultView[r]["Month"])) + "'" + dtMonthWiseDetail.DefaultView[r]["Year"].ToString()).PadRight(16) + " -Invoices"; }
@@ -541,17 +541,17 @@ namespace Dravevo.VATForms.West_Bengal
                     }
                     tranName = "SalesDrNote";
                     dtMonthWiseDetail.DefaultView.RowFilter = "Year = " + year + " and Month = " + m + " and TranName ='" + tranName + "'";
-                    string tmp = "";
+                    string noteLabel = "";
                     for (r = 0; r < dtMonthWiseDetail.DefaultView.Count; r++)
                     {
                         // The label depends on whether invoice lines were already printed for this
-                        // month (bl). The month name is printed only when no invoice line came
+                        // month (hasInvoice). The month name is printed only when no invoice line came
                         // before.
-                        if (dtMonthWiseDetail.DefaultView.Count == 1 && !bl) { tmp = (UIGeneral.cMonth(SwilConvert.ToInt16(dtMonthWiseDetail.DefaultView[r]["Month"])) + "'" + dtMonthWiseDetail.DefaultView[r]["Year"].ToString()).PadRight(16) + " Credit Notes"; }
-                        else if (dtMonthWiseDetail.DefaultView.Count == 1 && bl != false) { tmp = "".PadRight(24) + " Dedit Notes"; }
-                        else if (dtMonthWiseDetail.DefaultView.Count > 1 && bl != false) { if (r == 0) { tmp = "".PadRight(24) + " Dedit Notes"; } else { tmp = ""; } }
-                        else if (dtMonthWiseDetail.DefaultView.Count > 1 && !bl) { if (r == 0) { tmp = (UIGeneral.cMonth(SwilConvert.ToInt16(dtMonthWiseDetail.DefaultView[r]["Month"])) + "'" + dtMonthWiseDetail.DefaultView[r]["Year"].ToString()).PadRight(16) + " Credit Notes"; } else { tmp = ""; } }
-                        rt47.Cells[row, 0].Text = tmp;
+                        if (dtMonthWiseDetail.DefaultView.Count == 1 && !hasInvoice) { noteLabel = (UIGeneral.cMonth(SwilConvert.ToInt16(dtMonthWiseDetail.DefaultView[r]["Month"])) + "'" + dtMonthWiseDetail.DefaultView[r]["Year"].ToString()).PadRight(16) + " Credit Notes"; }
+                        else if (dtMonthWiseDetail.DefaultView.Count == 1 && hasInvoice != false) { noteLabel = "".PadRight(24) + " Dedit Notes"; }
+                        else if (dtMonthWiseDetail.DefaultView.Count > 1 && hasInvoice != false) { if (r == 0) { noteLabel = "".PadRight(24) + " Dedit Notes"; } else { noteLabel = ""; } }
+                        else if (dtMonthWiseDetail.DefaultView.Count > 1 && !hasInvoice) { if (r == 0) { noteLabel = (UIGeneral.cMonth(SwilConvert.ToInt16(dtMonthWiseDetail.DefaultView[r]["Month"])) + "'" + dtMonthWiseDetail.DefaultView[r]["Year"].ToString()).PadRight(16) + " Credit Notes"; } else { noteLabel = ""; } }
+                        rt47.Cells[row, 0].Text = noteLabel;
                         rt47.Cells[row, 1].Text = dtMonthWiseDetail.DefaultView[r]["FromBillNo"].ToString();
                         rt47.Cells[row, 2].Text = dtMonthWiseDetail.DefaultView[r]["ToBillNo"].ToString();
                         row += 1;
