@@ -101,20 +101,20 @@ namespace Dravevo.VATForms.Jharkhand
                 C1.C1Preview.RenderText rtxtMain = new C1.C1Preview.RenderText("GOVERMENT OF JHARKHAND" + "\r" + "COMMERICAL TAXES DEPARTMENT" + "\r" + "FORM JVAT 404", new System.Drawing.Font("Times New Roman", 14, System.Drawing.FontStyle.Bold), AlignHorzEnum.Center);
                 C1.C1Preview.RenderText rtxt2 = new C1.C1Preview.RenderText("Form of Declaration under the Jharkhand Value Added Tax Rules 2006" + "\r" + "(for goods in Part A, B, C & D of Schedule-II of the Act)", new System.Drawing.Font("Times New Roman", 12, System.Drawing.FontStyle.Regular), AlignHorzEnum.Center);
                 C1.C1Preview.RenderText rtxt3 = new C1.C1Preview.RenderText("[See Rule 35(2),35(3),35(4)]", new System.Drawing.Font("Times New Roman", 9, System.Drawing.FontStyle.Regular), AlignHorzEnum.Center);
-                string hd;
+                string copyHeading;
                 // Index 0 is the counterfoil, 1 is the original, and any other index is the
                 // duplicate.
                 switch (i)
                 {
-                    case 0: hd ="COUNTERFOIL" + "\r" + "\r";
+                    case 0: copyHeading ="COUNTERFOIL" + "\r" + "\r";
                     break;
-                    case 1: hd ="ORIGINAL" + "\r" + "\r";
+                    case 1: copyHeading ="ORIGINAL" + "\r" + "\r";
                     break;
-                    default: hd ="DUPLICATE" + "\r" + "\r";
+                    default: copyHeading ="DUPLICATE" + "\r" + "\r";
                     break;
                 }
                 
-                C1.C1Preview.RenderText rtxt1 = new C1.C1Preview.RenderText(hd, new System.Drawing.Font("Times New Roman", 14, System.Drawing.FontStyle.Bold), AlignHorzEnum.Center);
+                C1.C1Preview.RenderText rtxt1 = new C1.C1Preview.RenderText(copyHeading, new System.Drawing.Font("Times New Roman", 14, System.Drawing.FontStyle.Bold), AlignHorzEnum.Center);
                 C1.C1Preview.RenderText rtx1 = new C1.C1Preview.RenderText();
                 C1.C1Preview.RenderTable rt = new C1.C1Preview.RenderTable();
                 C1.C1Preview.RenderText rt1 = new C1.C1Preview.RenderText("" + "\r" + "\r" + "+    Give here Registration no. under the Jharkhand VAT Act 05." + "\r" + ".     Strike out which is not applicable." + "\r" + "++  The declaration shall be signed by the proprietor of the business, if an indidual;by the Karta if an undivided Hindu family; by an authorized partner in the case of a firm: by a Managing Director, Managing Agent or Principal Executive Officer in the case of a Company or Corporation, by the Principal Executive Officer or Officer-in-charge in the case of a siocial, Club, association, department of Government or local authority, or by the Manager if any, declared by any one of these under section 61 of the Jharkhand VAT Act 05. " + "\r" + "\r");
