@@ -449,41 +449,41 @@ namespace Dravevo.VATForms.Rajasthan
         /// </summary>
         public void PrintForm()
         {
-            string stationaddpintxx;
+            string companyAddress;
             // The first branch whose conditions match wins. All eight combinations of empty and
             // non-empty address and station are covered. Example: address "A", station "B",
             // pincode "123" gives "A, B-123".
             if (SystemClass.General.gblstrCompanyAdd == "" & SystemClass.General.gblstrStation != "" & (SystemClass.General.gblstrPincode == "" || SystemClass.General.gblstrPincode == ""))
             {
-                stationaddpintxx = SystemClass.General.gblstrStation;
+                companyAddress = SystemClass.General.gblstrStation;
             }
             else if (SystemClass.General.gblstrCompanyAdd == "" & SystemClass.General.gblstrStation != "" & (SystemClass.General.gblstrPincode != "" || SystemClass.General.gblstrPincode != "0"))
             {
-                stationaddpintxx = SystemClass.General.gblstrStation + "-" + SystemClass.General.gblstrPincode;
+                companyAddress = SystemClass.General.gblstrStation + "-" + SystemClass.General.gblstrPincode;
             }
             else if (SystemClass.General.gblstrCompanyAdd != "" & SystemClass.General.gblstrStation == "" & (SystemClass.General.gblstrPincode == "" || SystemClass.General.gblstrPincode == "0"))
             {
-                stationaddpintxx = SystemClass.General.gblstrCompanyAdd;
+                companyAddress = SystemClass.General.gblstrCompanyAdd;
             }
             else if (SystemClass.General.gblstrCompanyAdd != "" & SystemClass.General.gblstrStation == "" & (SystemClass.General.gblstrPincode != "" || SystemClass.General.gblstrPincode != "0"))
             {
-                stationaddpintxx = SystemClass.General.gblstrCompanyAdd + "-" + SystemClass.General.gblstrPincode;
+                companyAddress = SystemClass.General.gblstrCompanyAdd + "-" + SystemClass.General.gblstrPincode;
             }
             else if (SystemClass.General.gblstrCompanyAdd == "" & SystemClass.General.gblstrStation == "" & (SystemClass.General.gblstrPincode == "" || SystemClass.General.gblstrPincode == "0"))
             {
-                stationaddpintxx = "";
+                companyAddress = "";
             }
             else if (SystemClass.General.gblstrCompanyAdd == "" & SystemClass.General.gblstrStation == "" & (SystemClass.General.gblstrPincode != "" || SystemClass.General.gblstrPincode != "0"))
             {
-                stationaddpintxx = SystemClass.General.gblstrPincode;
+                companyAddress = SystemClass.General.gblstrPincode;
             }
             else if (SystemClass.General.gblstrCompanyAdd != "" & SystemClass.General.gblstrStation != "" & (SystemClass.General.gblstrPincode == "" || SystemClass.General.gblstrPincode == "0"))
             {
-                stationaddpintxx = SystemClass.General.gblstrCompanyAdd + ", " + SystemClass.General.gblstrStation;
+                companyAddress = SystemClass.General.gblstrCompanyAdd + ", " + SystemClass.General.gblstrStation;
             }
             else if (SystemClass.General.gblstrCompanyAdd != "" & SystemClass.General.gblstrStation != "" & (SystemClass.General.gblstrPincode != "" || SystemClass.General.gblstrPincode != "0"))
             {
-                stationaddpintxx = SystemClass.General.gblstrCompanyAdd + ", " + SystemClass.General.gblstrStation + "-" + SystemClass.General.gblstrPincode;
+                companyAddress = SystemClass.General.gblstrCompanyAdd + ", " + SystemClass.General.gblstrStation + "-" + SystemClass.General.gblstrPincode;
             }
 
 
