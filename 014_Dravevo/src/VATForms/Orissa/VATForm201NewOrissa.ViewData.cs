@@ -21,9 +21,9 @@ namespace Dravevo.VATForms.Orissa
             DataTable dt3 = new DataTable();
             int _caseRowIndex, _fromMonth, _toMonth, _fromYear, _m;
             bool _isInvoice;
-            string _tName;
+            string _tranName;
             int _i;
-            string _cStr;
+            string _noteLabel;
             int _k, _srno;
             string _strVatNo, _strInvoiceNo, _strInvoiceDate, _strPartyName, _decInvoiceAmt, _decVatAmt, _decInvoiceTotAmt;
 
@@ -240,10 +240,10 @@ namespace Dravevo.VATForms.Orissa
                         // rows below use it to decide whether they still need to print the month
                         // label.
                         _isInvoice = false;
-                        _tName = "SalesInvoice";
+                        _tranName = "SalesInvoice";
                         // The filter is rebuilt per month and per transaction name. It reuses the
                         // table's DefaultView, so each new filter replaces the previous one.
-                        dt1.DefaultView.RowFilter = " Year = " + _fromYear + " and Month = " + _m + " and TranName ='" + _tName + "'";
+                        dt1.DefaultView.RowFilter = " Year = " + _fromYear + " and Month = " + _m + " and TranName ='" + _tranName + "'";
                         for (_i = 0; _i < dt1.DefaultView.Count; _i++)
                         {
                             _isInvoice = true;
@@ -264,9 +264,9 @@ namespace Dravevo.VATForms.Orissa
                             _caseRowIndex++;
                         }
 
-                        _tName = "SalesDrNote";
-                        dt1.DefaultView.RowFilter = " Year = " + _fromYear + " and Month = " + _m + " and TranName ='" + _tName + "'";
-                        _cStr = "";
+                        _tranName = "SalesDrNote";
+                        dt1.DefaultView.RowFilter = " Year = " + _fromYear + " and Month = " + _m + " and TranName ='" + _tranName + "'";
+                        _noteLabel = "";
                         for (_k = 0; _k < dt1.DefaultView.Count; _k++)
                         {
                             // There are four label cases. If the month had no invoices, the first
@@ -275,35 +275,35 @@ namespace Dravevo.VATForms.Orissa
                             // an empty first column.
                             if (dt1.DefaultView.Count == 1 && _isInvoice == false)
                             {
-                                _cStr = (UIGeneral.cMonth((SwilConvert.ToInt16(dt1.DefaultView[_k]["Month"]))) + "'" + (dt1.DefaultView[_k]["Year"]).ToString()).PadRight(16) + "Credit Notes";
+                                _noteLabel = (UIGeneral.cMonth((SwilConvert.ToInt16(dt1.DefaultView[_k]["Month"]))) + "'" + (dt1.DefaultView[_k]["Year"]).ToString()).PadRight(16) + "Credit Notes";
                             }
                             else if (dt1.DefaultView.Count == 1 && _isInvoice != false)
                             {
-                                _cStr = ("").PadRight(16) + " Dedit Notes";
+                                _noteLabel = ("").PadRight(16) + " Dedit Notes";
                             }
                             else if (dt1.DefaultView.Count > 1 && _isInvoice != false)
                             {
                                 if (_k == 0)
                                 {
-                                    _cStr = ("").PadRight(16) + " Dedit Notes";
+                                    _noteLabel = ("").PadRight(16) + " Dedit Notes";
                                 }
                                 else
                                 {
-                                    _cStr = "";
+                                    _noteLabel = "";
                                 }
                             }
                             else if (dt1.DefaultView.Count > 1 && _isInvoice == false)
                             {
                                 if (_k == 0)
                                 {
-                                    _cStr = (UIGeneral.cMonth((SwilConvert.ToInt16(dt1.DefaultView[_k]["Month"]))) + "'" + (dt1.DefaultView[_k]["Year"]).ToString()).PadRight(16) + " Credit Notes";
+                                    _noteLabel = (UIGeneral.cMonth((SwilConvert.ToInt16(dt1.DefaultView[_k]["Month"]))) + "'" + (dt1.DefaultView[_k]["Year"]).ToString()).PadRight(16) + " Credit Notes";
                                 }
                                 else
                                 {
-                                    _cStr = "";
+                                    _noteLabel = "";
                                 }
                             }
-                            rt57.Cells[_caseRowIndex, 0].Text = _cStr;
+                            rt57.Cells[_caseRowIndex, 0].Text = _noteLabel;
                             rt57.Cells[_caseRowIndex, 1].Text = (dt1.DefaultView[_k]["FromBillNo"]).ToString();
                             rt57.Cells[_caseRowIndex, 2].Text = (dt1.DefaultView[_k]["ToBillNo"]).ToString();
                             rt57.Cells[_caseRowIndex, 3].Text = (dt1.DefaultView[_k]["VoucherAmt"]).ToString();
