@@ -477,8 +477,7 @@ namespace Dravevo.Account
             long lngId = GeneralClass.SwilConvert.ToInt64(drCurrentRow["Account ID"]);
             string strName = GeneralClass.SwilConvert.ToString(drCurrentRow["Account Name"]).Replace("'", "''");
             string strAliasName = drCurrentRow["Account Alias"].ToString().Replace("'", "''");
-            DataRow[] validateRowPass = dsLedger.Tables[0].Select("[Account ID] = " + lngId + " And ([Account Name] = '" + strName + "') And ([Account Alias] IS NULL OR [Account Alias] ='' OR [Account Alias] = '" + strAliasName + "' )");
-            return validateRowPass;
+            return dsLedger.Tables[0].Select("[Account ID] = " + lngId + " And ([Account Name] = '" + strName + "') And ([Account Alias] IS NULL OR [Account Alias] ='' OR [Account Alias] = '" + strAliasName + "' )");
         }
 
         private void btnAccountFilter_Click(object sender, EventArgs e)

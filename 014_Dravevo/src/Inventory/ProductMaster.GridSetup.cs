@@ -604,8 +604,7 @@ namespace Dravevo.Inventory
         {
             try
             {
-                decimal sum = GeneralClass.SwilConvert.ToDecimal(((VelveMex.BrironexDataTable)dsProduct.ProductStock).ComputeSum("tmpOpQty", " ModeForm <> 2 And SrNo = " + intLotSrNo));
-                return sum;
+                return GeneralClass.SwilConvert.ToDecimal(((VelveMex.BrironexDataTable)dsProduct.ProductStock).ComputeSum("tmpOpQty", " ModeForm <> 2 And SrNo = " + intLotSrNo));
             }
             catch
             {

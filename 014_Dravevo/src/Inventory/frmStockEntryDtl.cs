@@ -1449,8 +1449,7 @@ namespace Dravevo.Inventory
             {
                 // Deleted location rows (ModeForm 2) are excluded. Any Compute failure, including
                 // a lot with no rows, counts as 0.
-                decimal value = SwilConvert.ToDecimal(dsProduct.Tables[3].Compute("Sum(tmpOpQty)", " ModeForm <> 2 And FKLotID = " + intLotSrNo.ToString()));
-                return value;
+                return SwilConvert.ToDecimal(dsProduct.Tables[3].Compute("Sum(tmpOpQty)", " ModeForm <> 2 And FKLotID = " + intLotSrNo.ToString()));
             }
             catch
             {

@@ -553,9 +553,7 @@ namespace Dravevo.Inventory
             long intVendorID = GeneralClass.SwilConvert.ToInt64(drCurrentRow["Vendor ID"]);
             string strVendor = drCurrentRow["Vendor"].ToString();
             string strAlias = drCurrentRow["Alias"].ToString();
-            DataRow[] drResult = dsVendor.Tables[0].Select("[Vendor ID] = " + intVendorID + " And ([Vendor] IS NULL OR [Vendor] = '' OR [Vendor] = '" + strVendor.Replace("'", "''") + "') And ([Alias] IS NULL OR [Alias] ='' OR [Alias] = '" + strAlias.Replace("'", "''") + "') ");
-
-            return drResult;
+            return dsVendor.Tables[0].Select("[Vendor ID] = " + intVendorID + " And ([Vendor] IS NULL OR [Vendor] = '' OR [Vendor] = '" + strVendor.Replace("'", "''") + "') And ([Alias] IS NULL OR [Alias] ='' OR [Alias] = '" + strAlias.Replace("'", "''") + "') ");
         }
 
         public ZenroLor.BrironexButton btnVendorFilter;

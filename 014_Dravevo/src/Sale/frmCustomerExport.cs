@@ -504,9 +504,7 @@ namespace Dravevo.Sale
 
             dsLedgerAcc.AcceptChanges();
 
-            long lngRetLedgerID = objWsLedger.wsSetLedgerAcc();
-
-            return lngRetLedgerID;
+            return objWsLedger.wsSetLedgerAcc();
         }
         private DataRow[] GetSameRecord(DataRow drCurrentRow)
         {
