@@ -181,7 +181,7 @@ namespace Dravevo.Inventory
         {
             // The sale-rate increase fields show only when the strength text contains '/' and the
             // multi-column quantity editor setting is on.
-            if (txtProdStrength.Text.Contains("/") && (bool)SystemClass.General.gblboolMultiColumnQtyEditor)
+            if (txtProdStrength.Text.Contains("/") && SystemClass.General.gblboolMultiColumnQtyEditor)
             {
                 lblIncreaseSalRate.Visible = true;
                 txtIncreaseSaleRt.Visible = true;

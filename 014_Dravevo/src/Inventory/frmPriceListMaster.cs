@@ -51,7 +51,7 @@ namespace Dravevo.Inventory
                 if (e.Column.DataColumn.DataField.ToString() == "PKID")
                 {
                     long lPKID = GeneralClass.SwilConvert.ToInt64(dgPriceList.Columns["PKID"].Value);
-                    dsProduct = (DataSet)objwsProduct.wsGetProduct(lPKID, 0L);
+                    dsProduct = objwsProduct.wsGetProduct(lPKID, 0L);
                     if (dsProduct.Tables.Count > 0 && dsProduct.Tables[0].Rows.Count > 0)
                     {
                         DataRow dr = dsProduct.Tables[0].Rows[0];
@@ -127,7 +127,7 @@ namespace Dravevo.Inventory
                 ddProduct.SetDefaultSettings();
                 ddProduct.SetDropDown();
 
-                dsPriceList = (DataSet)objwsProduct.wsGetProductMain(0L);
+                dsPriceList = objwsProduct.wsGetProductMain(0L);
                 // The table is renamed to "Transaction" so the binding below and any saved XML use
                 // that name.
                 dsPriceList.Tables[0].TableName = "Transaction";

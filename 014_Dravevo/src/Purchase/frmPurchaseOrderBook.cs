@@ -928,7 +928,7 @@ namespace Dravevo.Purchase
             string strAliasName = "";
             // Clone copies only the schema, so NewDs starts empty. It receives just the rows that
             // pass the filter below, and the full book is left untouched.
-            DataSet NewDs = ((DataSet)dsPurchaseOrderBook).Clone();
+            DataSet NewDs = dsPurchaseOrderBook.Clone();
             foreach (Section section in objReport.c1Report1.Sections)
             {
                 // The page break after each vendor group is set on every print. The section is

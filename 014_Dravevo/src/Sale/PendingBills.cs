@@ -259,7 +259,7 @@ namespace Dravevo.Sale
             VelveMex.DataSets.drPendingBills dr = (VelveMex.DataSets.drPendingBills)((DataRowView)this.dgName[this.dgName.Row]).Row;
             // Position of the new row in the list table; it is used to copy details from the row
             // just above, so the very first row gets none.
-            int index = ((DataTable)this.dsPendingBillsList.PendingBills).Rows.IndexOf(((DataRowView)this.dgName[this.dgName.Row]).Row);
+            int index = this.dsPendingBillsList.PendingBills.Rows.IndexOf(((DataRowView)this.dgName[this.dgName.Row]).Row);
             // Opening-balance bills are dated the day before the financial-year start date, for
             // example a start of 1 April gives an invoice date of 31 March.
             dr.InvDate = (object)Convert.ToDateTime(SystemClass.General.gbldtFRDate).AddDays(-1);
