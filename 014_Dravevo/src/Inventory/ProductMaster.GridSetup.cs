@@ -73,7 +73,7 @@ namespace Dravevo.Inventory
             try
             {
                 VelveMex.DataSets.drProductStock dr = (VelveMex.DataSets.drProductStock)((DataRowView)dgLoc[dgLoc.Row]).Row;
-                int i = ((DataTable)dsProduct.ProductStock).Rows.IndexOf(dr);
+                int i = dsProduct.ProductStock.Rows.IndexOf(dr);
                 if (i >= 0)
                 {
                     if (dr.SrNo == 0)
@@ -575,7 +575,7 @@ namespace Dravevo.Inventory
 
         private void SetUniqueGrid(long nLocID, long nLotID)
         {
-            ((DataTable)dsProduct.ProductUnique).DefaultView.RowFilter = "SrNo=" + nLotID + " And FKLocationID=" + nLocID;
+            dsProduct.ProductUnique.DefaultView.RowFilter = "SrNo=" + nLotID + " And FKLocationID=" + nLocID;
         }
 
         /// <summary>
