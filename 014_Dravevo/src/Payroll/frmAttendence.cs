@@ -319,7 +319,7 @@ namespace Dravevo.Payroll
                     // Canceling keeps the row in the table. It is set to ModeForm 2 instead, and
                     // hidden only when gblboolDelRowVisible is false.
                     if (e != null) e.Cancel = true;
-                    dgAddSalHead.Columns["ModeForm"].Value = 2;
+                    dgAddSalHead.Columns["ModeForm"].Value = (int)ModeForm.Deleted;
                     if (!SystemClass.General.gblboolDelRowVisible)
                         dgAddSalHead.Splits[0].Rows[dgAddSalHead.Row].Visible = false;
                     dgAddSalHead.UpdateData();
@@ -824,7 +824,7 @@ namespace Dravevo.Payroll
                                         // state a grid delete gives it. Later checks then skip it,
                                         // and Ctrl+Z can restore it.
                                         dgAddSalHead.Splits[0].Rows[j].Visible = false;
-                                        dgAddSalHead[j, "ModeForm"] = 2;
+                                        dgAddSalHead[j, "ModeForm"] = (int)ModeForm.Deleted;
                                         dgAddSalHead.Splits[0].DisplayColumns["ModeForm"].Visible = false;
                                         dgAddSalHead.UpdateData();
                                         swilmsggBox.Show("Invalid Head  According To Criteria Gross Salary <: '" + dsF.Tables[0].Rows[i]["CriteriaValue"] + "'", "", dgAddSalHead, j);
@@ -833,7 +833,7 @@ namespace Dravevo.Payroll
                                     else if (SwilConvert.ToInt16(dsF.Tables[0].Rows[i]["Criteria"]) == 1 && !(SwilConvert.ToDecimal(ObjwsAttendence.wsGetGrossSalByEmp(EmpId, Month, SalYear, LeaveDeduc)) > SwilConvert.ToDecimal(dsF.Tables[0].Rows[i]["CriteriaValue"].ToString())))
                                     {
                                         dgAddSalHead.Splits[0].Rows[j].Visible = false;
-                                        dgAddSalHead[j, "ModeForm"] = 2;
+                                        dgAddSalHead[j, "ModeForm"] = (int)ModeForm.Deleted;
                                         dgAddSalHead.Splits[0].DisplayColumns["ModeForm"].Visible = false;
                                         dgAddSalHead.UpdateData();
                                         swilmsggBox.Show("Invalid Head  According To Criteria Gross Salary >: '" + dsF.Tables[0].Rows[i]["CriteriaValue"] + "'", "", dgAddSalHead, i);
@@ -842,7 +842,7 @@ namespace Dravevo.Payroll
                                     else if (SwilConvert.ToInt16(dsF.Tables[0].Rows[i]["Criteria"]) == 2 && !(SwilConvert.ToDecimal(ObjwsAttendence.wsGetGrossSalByEmp(EmpId, Month, SalYear, LeaveDeduc)) <= SwilConvert.ToDecimal(dsF.Tables[0].Rows[i]["CriteriaValue"].ToString())))
                                     {
                                         dgAddSalHead.Splits[0].Rows[j].Visible = false;
-                                        dgAddSalHead[j, "ModeForm"] = 2;
+                                        dgAddSalHead[j, "ModeForm"] = (int)ModeForm.Deleted;
                                         dgAddSalHead.Splits[0].DisplayColumns["ModeForm"].Visible = false;
                                         dgAddSalHead.UpdateData();
                                         swilmsggBox.Show("Invalid Head '" + dgAddSalHead.Columns["FKSalHeadID"].CellText(j) + "' According To Criteria Gross Salary <=: '" + dsF.Tables[0].Rows[i]["CriteriaValue"] + "'", "", dgAddSalHead, j);
@@ -856,7 +856,7 @@ namespace Dravevo.Payroll
                                         {
                                             dgAddSalHead.Splits[0].Rows[j].Visible = false;
                                             dgAddSalHead.Splits[0].DisplayColumns["ModeForm"].Visible = false;
-                                            dgAddSalHead[j, "ModeForm"] = 2;
+                                            dgAddSalHead[j, "ModeForm"] = (int)ModeForm.Deleted;
                                             dgAddSalHead.UpdateData();
                                             swilmsggBox.Show("Invalid Head '" + dgAddSalHead.Columns["FKSalHeadID"].CellText(j) + "' According To Criteria Gross Salary >=: '" + dsF.Tables[0].Rows[i]["CriteriaValue"] + "'", "", dgAddSalHead, i);
                                             return false;
@@ -865,7 +865,7 @@ namespace Dravevo.Payroll
                                     else if (SwilConvert.ToInt16(dsF.Tables[0].Rows[i]["Criteria"]) == 4 && !(SwilConvert.ToDecimal(ObjwsAttendence.wsGetGrossSalByEmp(EmpId, Month, SalYear, LeaveDeduc)) == SwilConvert.ToDecimal(dsF.Tables[0].Rows[i]["CriteriaValue"].ToString())))
                                     {
                                         dgAddSalHead.Splits[0].Rows[j].Visible = false;
-                                        dgAddSalHead[j, "ModeForm"] = 2;
+                                        dgAddSalHead[j, "ModeForm"] = (int)ModeForm.Deleted;
                                         dgAddSalHead.Splits[0].DisplayColumns["ModeForm"].Visible = false;
                                         dgAddSalHead.UpdateData();
                                         swilmsggBox.Show("Invalid Head  According To Criteria Gross Salary ==: '" + dsF.Tables[0].Rows[i]["CriteriaValue"] + "'", "", dgAddSalHead, i);
@@ -874,7 +874,7 @@ namespace Dravevo.Payroll
                                     else if (SwilConvert.ToInt16(dsF.Tables[0].Rows[i]["Criteria"]) == 5 && !(SwilConvert.ToDecimal(ObjwsAttendence.wsGetGrossSalByEmp(EmpId, Month, SalYear, LeaveDeduc)) != SwilConvert.ToDecimal(dsF.Tables[0].Rows[i]["CriteriaValue"].ToString())))
                                     {
                                         dgAddSalHead.Splits[0].Rows[j].Visible = false;
-                                        dgAddSalHead[j, "ModeForm"] = 2;
+                                        dgAddSalHead[j, "ModeForm"] = (int)ModeForm.Deleted;
                                         dgAddSalHead.Splits[0].DisplayColumns["ModeForm"].Visible = false;
                                         dgAddSalHead.UpdateData();
                                         swilmsggBox.Show("Invalid Head  According To Criteria Gross Salary !=: '" + dsF.Tables[0].Rows[i]["CriteriaValue"] + "'", "", dgAddSalHead, i);
