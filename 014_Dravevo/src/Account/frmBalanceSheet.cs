@@ -425,8 +425,8 @@ namespace Dravevo.Account
             DataRow dr;
             if (bsType == 'L')
             {
-                int t1 = dgLiabilities.Rows[dgLiabilities.Row].DataIndex;
-                if (t1.ToString() != "-1")
+                int dataIndex = dgLiabilities.Rows[dgLiabilities.Row].DataIndex;
+                if (dataIndex.ToString() != "-1")
                 {
                     dr = ((DataRowView)dgLiabilities.Rows[dgLiabilities.Row].DataSource).Row;
                     // Profit and loss rows are recognised by their trimmed display name and open
@@ -491,8 +491,8 @@ namespace Dravevo.Account
             }
             else
             {
-                int t1 = dgAssets.Rows[dgAssets.Row].DataIndex;
-                if (t1.ToString() != "-1")
+                int dataIndex = dgAssets.Rows[dgAssets.Row].DataIndex;
+                if (dataIndex.ToString() != "-1")
                 {
                     dr = ((DataRowView)dgAssets.Rows[dgAssets.Row].DataSource).Row;
                     if (dr["GrpAccName"].ToString().Trim() == "P&L Profit:" ||
