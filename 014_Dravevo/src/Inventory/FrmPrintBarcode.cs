@@ -388,14 +388,14 @@ namespace Dravevo.Inventory
                     DataTable dtnew = new DataTable();
                     NoOfLable = SwilConvert.ToInt32(txtNoOfLable.Text);
                     int blank = SwilConvert.ToInt16(txtNoOfBlankLabel.Text);
-                    DataSet ds1 = new DataSet();
+                    DataSet dsFormat = new DataSet();
                     FormatFileName = cboFormatName.Text.Trim() != "" ? cboFormatName.Text : "Print Barcode";
-                    ds1 = objwsGeneral.wsGetFormatFileByTranAlias("PRBC", FormatFileName);
+                    dsFormat = objwsGeneral.wsGetFormatFileByTranAlias("PRBC", FormatFileName);
                     XmlDocument doc = new XmlDocument();
                     // Clearing the resolver stops the stored format XML from pulling in external
                     // entities or DTDs while it loads.
                     doc.XmlResolver = null;
-                    string txtcontent = ds1.Tables[0].Rows[0]["Format"].ToString();
+                    string txtcontent = dsFormat.Tables[0].Rows[0]["Format"].ToString();
                     doc.LoadXml(txtcontent);
                     // The report is loaded under a "DOS " or "WIN " prefixed name. The format file
                     // must contain a report with that name for the current printer mode.
