@@ -198,11 +198,11 @@ namespace Dravevo.Inventory
                     if (dsUd.Tables.Count > 0 && dsUd.Tables[0].Rows.Count > 0)
                     {
                         DataRow dr1 = dsUd.Tables[0].Rows[0];
-                        DataSet ds1 = objWsProdCatg.wsProdCatgGetTaxType(SwilConvert.ToInt64(dr1["FKProdCatgID"]), 0);
-                        if (ds1.Tables[0].Rows.Count > 0)
+                        DataSet dsTax = objWsProdCatg.wsProdCatgGetTaxType(SwilConvert.ToInt64(dr1["FKProdCatgID"]), 0);
+                        if (dsTax.Tables[0].Rows.Count > 0)
                         {
-                            sActCode1 = SwilConvert.ToString(ds1.Tables[0].Rows[0]["Sales Tax"]);
-                            sPurActCode1 = SwilConvert.ToString(ds1.Tables[0].Rows[0]["Purchase Tax"]);
+                            sActCode1 = SwilConvert.ToString(dsTax.Tables[0].Rows[0]["Sales Tax"]);
+                            sPurActCode1 = SwilConvert.ToString(dsTax.Tables[0].Rows[0]["Purchase Tax"]);
                         }
                     }
                     
