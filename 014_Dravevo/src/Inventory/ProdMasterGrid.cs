@@ -334,11 +334,11 @@ namespace Dravevo.Inventory
                         // leaves the row untouched.
                         if (dgName.RowCount - 1 >= RowNo && dr.Alias == "")
                         {
-                            string temp = objwsBase.wsGetNewAlias();
+                            string newAlias = objwsBase.wsGetNewAlias();
 
-                            if (temp != null)
+                            if (newAlias != null)
                             {
-                                dr.Alias = temp;
+                                dr.Alias = newAlias;
                                 // Pushes the new alias from the grid into the bound row.
                                 dgName.UpdateData();
                             }
