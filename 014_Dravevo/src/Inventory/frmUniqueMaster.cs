@@ -2417,7 +2417,7 @@ namespace Dravevo.Inventory
                             // rows themselves are read by the service using the file path and that
                             // sheet name.
                             Excel.Worksheet xlWorkSheet = (Excel.Worksheet)xlWorkBook.Worksheets[1];
-                            DataSet dt = objwsGeneral.wsExecuteExcelQuery(file, xlWorkSheet.Name.ToString());
+                            DataSet dsSheet = objwsGeneral.wsExecuteExcelQuery(file, xlWorkSheet.Name.ToString());
 
                             // Every Excel object is closed and the application is quit, so no
                             // Excel process is left open after the sheet name is read.
@@ -2427,17 +2427,17 @@ namespace Dravevo.Inventory
                             xlApp.Quit();
                         
 
-                        if ((dt != null) && (dt.Tables.Count > 0))
+                        if ((dsSheet != null) && (dsSheet.Tables.Count > 0))
                         {
                             int ID1 = 0, ID2 = 0, ID3 = 0;
-                            foreach (DataRow dr in dt.Tables[0].Rows)
+                            foreach (DataRow dr in dsSheet.Tables[0].Rows)
                             {
                                 bool blnHas = false;
                                 DataRow drNew = dtUnique.NewRow();
                                 // Without prompts, the first cell of each row becomes the
                                 // UniqueID, cut to at most 255 characters. Rows whose cells are
                                 // all blank are skipped.
-                                if ((dt.Tables[0].Columns.Count > 0) && (NoOfPrompt == 0) && (dr[0].ToString().Trim().Length != 0))
+                                if ((dsSheet.Tables[0].Columns.Count > 0) && (NoOfPrompt == 0) && (dr[0].ToString().Trim().Length != 0))
                                 {
                                     drNew["UniqueID"] = dr[0].ToString().Substring(0, Math.Min(dr[0].ToString().Length, 255));
                                     blnHas = true;
@@ -2449,7 +2449,7 @@ namespace Dravevo.Inventory
                                     // PromptVal3, each cut to its prompt width. For example, a
                                     // 12-character value with width 10 keeps only its first 10
                                     // characters.
-                                    if ((dt.Tables[0].Columns.Count > 0) && (NoOfPrompt >= 1) && (dr[0].ToString().Trim().Length != 0))
+                                    if ((dsSheet.Tables[0].Columns.Count > 0) && (NoOfPrompt >= 1) && (dr[0].ToString().Trim().Length != 0))
                                     {
                                         // ID1, ID2 and ID3 keep the full length from the last
                                         // imported row that had a value, so the width warning
@@ -2458,13 +2458,13 @@ namespace Dravevo.Inventory
                                         drNew["PromptVal1"] = dr[0].ToString().Substring(0, Math.Min(ID1, WidthPrompt1));
                                         blnHas = true;
                                     }
-                                    if ((dt.Tables[0].Columns.Count > 1) && (NoOfPrompt >= 2) && (dr[1].ToString().Trim().Length != 0))
+                                    if ((dsSheet.Tables[0].Columns.Count > 1) && (NoOfPrompt >= 2) && (dr[1].ToString().Trim().Length != 0))
                                     {
                                         ID2 = dr[1].ToString().Length;
                                         drNew["PromptVal2"] = dr[1].ToString().Substring(0, Math.Min(ID2, WidthPrompt2));
                                         blnHas = true;
                                     }
-                                    if ((dt.Tables[0].Columns.Count > 2) && (NoOfPrompt == 3) && (dr[2].ToString().Trim().Length != 0))
+                                    if ((dsSheet.Tables[0].Columns.Count > 2) && (NoOfPrompt == 3) && (dr[2].ToString().Trim().Length != 0))
                                     {
                                         ID3 = dr[2].ToString().Length;
                                         drNew["PromptVal3"] = dr[2].ToString().Substring(0, Math.Min(ID3, WidthPrompt3));
@@ -2502,7 +2502,7 @@ namespace Dravevo.Inventory
                             dtUnique.AcceptChanges();
                             // UniqueID is rebuilt from the imported prompt values only when
                             // prompts are in use.
-                            if ((dt.Tables[0].Columns.Count > 0) && (NoOfPrompt > 0))
+                            if ((dsSheet.Tables[0].Columns.Count > 0) && (NoOfPrompt > 0))
                             {
                                 SetUniqueIDColumn();
                             }
