@@ -202,12 +202,12 @@ namespace Dravevo.Payroll
         public override bool RemoveRow()
         {
             // After a row is removed, PostView regroups so the subtotals match the remaining rows.
-            bool b = base.RemoveRow();
+            bool removed = base.RemoveRow();
 
-            if (b)
+            if (removed)
                 this.PostView();
 
-            return b;
+            return removed;
         }
 
         /// <summary>
