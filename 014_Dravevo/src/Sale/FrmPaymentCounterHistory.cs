@@ -188,8 +188,8 @@ namespace Dravevo.Sale
                          if (e.Row != 0 && SwilConvert.ToDouble(fdgRpt[e.Row, e.Col].ToString()) < 1)
                          {
                              string abc = (fdgRpt.GetData(e.Row, e.Col)).ToString();
-                             double strQty = SwilConvert.ToDouble(fdgRpt.GetData(e.Row, e.Col)) * -1;
-                             e.Text = strQty.ToString();
+                             double shownQty = SwilConvert.ToDouble(fdgRpt.GetData(e.Row, e.Col)) * -1;
+                             e.Text = shownQty.ToString();
                          }
                      }
                      
