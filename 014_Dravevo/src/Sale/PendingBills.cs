@@ -355,14 +355,14 @@ namespace Dravevo.Sale
             {
                 try
                 {
-                    object temp;
+                    object instance;
                     // The second constructor argument is the FKPartyID of the current row, or 0
                     // when opening for a new record or when the cursor sits past the last row (the
                     // add-new row), so the opened form starts blank in those cases.
                     object[] args = new object[] { this.Tag, IsFromNew ? 0L : (this.dgName.RowCount > this.dgName.Row ? ((VelveMex.DataSets.drPendingBills)((DataRowView)this.dgName[this.dgName.Row]).Row).FKPartyID : 0L) };
-                    temp = Assembly.GetExecutingAssembly().CreateInstance(Form, true, BindingFlags.Default, null, args, null, null);
+                    instance = Assembly.GetExecutingAssembly().CreateInstance(Form, true, BindingFlags.Default, null, args, null, null);
 
-                    Dravevo.Base.frmBaseFormView frmView = (Dravevo.Base.frmBaseFormView)temp;
+                    Dravevo.Base.frmBaseFormView frmView = (Dravevo.Base.frmBaseFormView)instance;
 
                     frmView.UserDefinedFormID = this.UserDefinedFormID;
                     frmView.ShowDialog();
