@@ -599,7 +599,7 @@ namespace Dravevo.Account
             if (dsBankstmt.Tables[0].Rows.Count > 0)
             {
                 dgReconciliation.UpdateData();
-                bool vstrSave = false;
+                bool saved = false;
                 if (ValidData())
                 {
                     System.Data.DataRow[] rr = dsBankstmt.Tables[0].Select("ModeForm = 9");
@@ -609,11 +609,11 @@ namespace Dravevo.Account
                     }
                     // The bank and the date range are sent along with the lines, so the save
                     // applies to that bank and period.
-                    vstrSave = objwsBankReconciliation.wsSetBankStmt(dsBankstmt, SwilConvert.ToDateTime(dtpFromDate.Value), SwilConvert.ToDateTime(dtpToDate.Value), SwilConvert.ToInt64(cboBank.SelectedValue));
+                    saved = objwsBankReconciliation.wsSetBankStmt(dsBankstmt, SwilConvert.ToDateTime(dtpFromDate.Value), SwilConvert.ToDateTime(dtpToDate.Value), SwilConvert.ToInt64(cboBank.SelectedValue));
                 }
                 // After a successful save, the grid and the totals are cleared. If the save fails,
                 // the entered lines stay on screen.
-                if (vstrSave)
+                if (saved)
                 {
                     dsBankstmt.Tables[0].Clear();
                     txtDifference.Clear();
