@@ -548,9 +548,9 @@ namespace Dravevo.Inventory
                             c1Report1.RenderToFile(SystemClass.General.gblstrExecutableDir + "\\tmpPrint.PRN", C1.C1Report.FileFormatEnum.TextPaged);
                             StreamReader sr = new StreamReader(SystemClass.General.gblstrExecutableDir + "\\tmpPrint.PRN");
                                                       
-                            string mystring = sr.ReadToEnd();
+                            string renderedText = sr.ReadToEnd();
                             sr.Close();
-                            hFile.Write(mystring);
+                            hFile.Write(renderedText);
                           
                             dsnew.AcceptChanges();
                         }
