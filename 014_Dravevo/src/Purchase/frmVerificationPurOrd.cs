@@ -246,9 +246,9 @@ namespace Dravevo.Purchase
                         // For an over-received row AddLess is negative, so the visible "Add/Less"
                         // column gets its absolute value. For example, AddLess -3.5 is shown as
                         // 3.5, and the red colour alone marks it as excess.
-                        Decimal tempDecimal = GeneralClass.SwilConvert.ToDecimal(this.fdgRpt[e.Row, "AddLess"]);
-                        tempDecimal = -1 * tempDecimal;
-                        this.fdgRpt[e.Row, "Add/Less"] = tempDecimal;
+                        Decimal addLess = GeneralClass.SwilConvert.ToDecimal(this.fdgRpt[e.Row, "AddLess"]);
+                        addLess = -1 * addLess;
+                        this.fdgRpt[e.Row, "Add/Less"] = addLess;
                     }
                 }
             }
@@ -314,13 +314,13 @@ namespace Dravevo.Purchase
                 {
                     // The whole report table is sent to the service, not only the selected rows.
                     // It relies on the "Select" column to mark which orders are cleared.
-                    DataRow[] tempRows = dsReport.Tables[0].Select("Select = True");
-                    if (tempRows.Length > 0)
+                    DataRow[] selectedRows = dsReport.Tables[0].Select("Select = True");
+                    if (selectedRows.Length > 0)
                     {
-                        DialogResult tempResult = SystemClass.GlobalError.Show("ClrOrdGrRecOrd", "Alert", MessageBoxButtons.YesNo);
+                        DialogResult answer = SystemClass.GlobalError.Show("ClrOrdGrRecOrd", "Alert", MessageBoxButtons.YesNo);
                         // The dialog result is compared by its enum name. Anything other than
                         // "Yes" leaves the orders untouched.
-                        if (tempResult.ToString() == "Yes")
+                        if (answer.ToString() == "Yes")
                         {
                             // Mode 'H' is used for partially pending orders, while the fully
                             // pending button passes 'P'. The grid is refreshed only when the
@@ -349,11 +349,11 @@ namespace Dravevo.Purchase
             {
                 if (dsReport != null && dsReport.Tables.Count > 0)
                 {
-                    DataRow[] tempRows = dsReport.Tables[0].Select("Select = True");
-                    if (tempRows.Length > 0)
+                    DataRow[] selectedRows = dsReport.Tables[0].Select("Select = True");
+                    if (selectedRows.Length > 0)
                     {
-                        DialogResult tempResult = SystemClass.GlobalError.Show("ClrPendingOrd", "Alert", MessageBoxButtons.YesNo);
-                        if (tempResult.ToString() == "Yes")
+                        DialogResult answer = SystemClass.GlobalError.Show("ClrPendingOrd", "Alert", MessageBoxButtons.YesNo);
+                        if (answer.ToString() == "Yes")
                         {
                             if (objRpt.wsClearOrder(dsReport, SalePurchase, 'P'))
                             {
