@@ -312,7 +312,7 @@ namespace Dravevo.Sale
 
 
 
-            int i1 = 0;
+            int categoryRow = 0;
             foreach (DataRow drCatg in drSelect)
             {
                 // Each category adds three columns in the fixed order Product, Cancel, FKProdID.
@@ -320,29 +320,29 @@ namespace Dravevo.Sale
                 // change.
                 if (!dtRtlSalesInvCatg.Columns.Contains(GCL.SwilConvert.ToString(drCatg["Category"]) + "Product"))
                 {
-                    //adding columns when category is different and resets i1 for new category
+                    //adding columns when category is different and resets categoryRow for new category
                     dtRtlSalesInvCatg.Columns.Add(GCL.SwilConvert.ToString(drCatg["Category"]) + "Product", typeof(string));
                     dtRtlSalesInvCatg.Columns.Add(GCL.SwilConvert.ToString(drCatg["Category"]) + "Cancel", typeof(string));
                     dtRtlSalesInvCatg.Columns.Add(GCL.SwilConvert.ToString(drCatg["Category"]) + "FKProdID", typeof(Int64));
-                    i1 = 0;
+                    categoryRow = 0;
                 }
 
                 // The table ends up with as many rows as the largest category has products. For
                 // example, with 5 drinks and 3 snacks there are 5 rows, and the snack columns stay
                 // empty in rows 4 and 5.
-                if (dtRtlSalesInvCatg.Rows.Count <= i1)
-                {  //i1 used to see no. of rows per category
+                if (dtRtlSalesInvCatg.Rows.Count <= categoryRow)
+                {  //categoryRow used to see no. of rows per category
                     DataRow dr = dtRtlSalesInvCatg.NewRow();
                     dtRtlSalesInvCatg.Rows.Add(dr);
                     //added new rows depending on no.of products per category
 
                 }
 
-                dtRtlSalesInvCatg.Rows[i1][GCL.SwilConvert.ToString(drCatg["Category"]) + "Product"] = drCatg["NameToDisplay"];
-                dtRtlSalesInvCatg.Rows[i1][GCL.SwilConvert.ToString(drCatg["Category"]) + "FKProdID"] = drCatg["PKID"];
+                dtRtlSalesInvCatg.Rows[categoryRow][GCL.SwilConvert.ToString(drCatg["Category"]) + "Product"] = drCatg["NameToDisplay"];
+                dtRtlSalesInvCatg.Rows[categoryRow][GCL.SwilConvert.ToString(drCatg["Category"]) + "FKProdID"] = drCatg["PKID"];
                 //above steps are for assigning value to category name and product each
 
-                i1++;   //to add rows for next product
+                categoryRow++;   //to add rows for next product
             }
                           
             dsRtlSalesInvCatg.Tables.Add(dtRtlSalesInvCatg);              
