@@ -24,11 +24,11 @@ namespace Dravevo.Purchase
         {
         try
         {
-            ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["EntryDate"].Value = dtpOrderDate.Value;
+            dgPOOrd.Columns["EntryDate"].Value = dtpOrderDate.Value;
             #region Barcode
             if (e.Column.DataColumn.DataField.ToUpper() == "BARCODE")
             {
-                long lngBarcode = GeneralClass.SwilConvert.ToInt64(((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["Barcode"].Value);
+                long lngBarcode = GeneralClass.SwilConvert.ToInt64(dgPOOrd.Columns["Barcode"].Value);
                 if (!BarcodeScan(lngBarcode, dgPOOrd))
                 {
                     if (IsSetBarcode)
@@ -42,26 +42,26 @@ namespace Dravevo.Purchase
                 // With no barcode, the picked product fills the row directly. With a barcode, the
                 // barcode lookup runs instead so the barcode's batch and colour details take
                 // priority.
-                if (GeneralClass.SwilConvert.ToInt64(((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["Barcode"].Value) == (0))
+                if (GeneralClass.SwilConvert.ToInt64(dgPOOrd.Columns["Barcode"].Value) == (0))
                 {
-                    ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).UpdateData();
+                    dgPOOrd.UpdateData();
                     // UpdateData commits the edit first, so the DataRow at the grid's current Row
                     // already holds the new FKProdID.
-                    SetProductDetails(dsPurOrd.Tables[((C1.Win.C1TrueDBGrid.BaseGrid.Frame)dgPOOrd).DataMember].Rows[((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Row]);
+                    SetProductDetails(dsPurOrd.Tables[((C1.Win.C1TrueDBGrid.BaseGrid.Frame)dgPOOrd).DataMember].Rows[dgPOOrd.Row]);
                 }
                 else
                 {
-                    if (!BarcodeScan(GeneralClass.SwilConvert.ToInt64(((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["Barcode"].Value), dgPOOrd))
+                    if (!BarcodeScan(GeneralClass.SwilConvert.ToInt64(dgPOOrd.Columns["Barcode"].Value), dgPOOrd))
                      {
                          if (IsSetBarcode)
-                             SetProductFromBarcode(GeneralClass.SwilConvert.ToInt64(((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["Barcode"].Value));
+                             SetProductFromBarcode(GeneralClass.SwilConvert.ToInt64(dgPOOrd.Columns["Barcode"].Value));
                      }
                 }
                 // The last purchase details panel is filled only when earlier invoice data was
                 // loaded. A product with no earlier invoice clears the panel.
                 if (dsLastPurInvDtl != null&&dsLastPurInvDtl.Tables.Count>0 && dsLastPurInvDtl.Tables[0].Rows.Count > 0)
                 {
-                    DataRow[] drProd = dsLastPurInvDtl.Tables[0].Select("FKProdID = " + GeneralClass.SwilConvert.ToInt64(((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["FKProdID"].Value));
+                    DataRow[] drProd = dsLastPurInvDtl.Tables[0].Select("FKProdID = " + GeneralClass.SwilConvert.ToInt64(dgPOOrd.Columns["FKProdID"].Value));
                     if (drProd.Length > 0)
                     {
                         DataRow dr = drProd[0];
@@ -77,9 +77,9 @@ namespace Dravevo.Purchase
             if (e.Column.DataColumn.DataField.ToUpper() == "QTY" || e.Column.DataColumn.DataField.ToUpper() == "RATE" || e.Column.DataColumn.DataField.ToUpper() == "SCHEMEDISC" || e.Column.DataColumn.DataField.ToUpper() == "TRADEDISC" || e.Column.DataColumn.DataField.ToUpper() == "LOTDISC")
             {
                 // UpdateData is skipped while Qty is still 0.
-                if (!(((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["QTY"].Value).Equals(0))
+                if (!(dgPOOrd.Columns["QTY"].Value).Equals(0))
                 {
-                    ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).UpdateData();
+                    dgPOOrd.UpdateData();
                 }
             }
             #endregion
@@ -89,38 +89,38 @@ namespace Dravevo.Purchase
             // description is chosen, so the code and the description stay matched.
             if (e.Column.DataColumn.DataField == "QtyUnitDesc")
             {
-                ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["QtyUnit"].Value = GeneralClass.SwilConvert.ToChar(((C1.Win.C1TrueDBGrid.C1TrueDBDropdown)cmbUnit).Columns[0].Value);
+                dgPOOrd.Columns["QtyUnit"].Value = GeneralClass.SwilConvert.ToChar(((C1.Win.C1TrueDBGrid.C1TrueDBDropdown)cmbUnit).Columns[0].Value);
             }
             #endregion
             #region FreeQtyUnit
             if (e.Column.DataColumn.DataField == "FreeQtyUnitDesc")
             {
-                ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["FreeQtyUnit"].Value = GeneralClass.SwilConvert.ToChar(((C1.Win.C1TrueDBGrid.C1TrueDBDropdown)cmbUnit).Columns[0].Value);
+                dgPOOrd.Columns["FreeQtyUnit"].Value = GeneralClass.SwilConvert.ToChar(((C1.Win.C1TrueDBGrid.C1TrueDBDropdown)cmbUnit).Columns[0].Value);
             }
             #endregion
             #region Select
             if (e.Column.DataColumn.DataField.ToUpper() == "SELECT")
             {
-                if (GeneralClass.SwilConvert.ToBoolean(((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["Select"].Value))
+                if (GeneralClass.SwilConvert.ToBoolean(dgPOOrd.Columns["Select"].Value))
                 {
-                    ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["Status"].Value = 'O';
+                    dgPOOrd.Columns["Status"].Value = 'O';
                     // A selected row takes the vendor picked in the combo only when one is chosen
                     // (value greater than 0). Otherwise it keeps its current FKVendorID.
                     if (GeneralClass.SwilConvert.ToInt64(cboPOVendorName.SelectedValue) > 0)
                     {
-                        ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["FKVendorID"].Value = GeneralClass.SwilConvert.ToInt64(cboPOVendorName.SelectedValue);
+                        dgPOOrd.Columns["FKVendorID"].Value = GeneralClass.SwilConvert.ToInt64(cboPOVendorName.SelectedValue);
                     }
                 }
                 else
                 {
-                    ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["Status"].Value = 'P';
+                    dgPOOrd.Columns["Status"].Value = 'P';
                 }
             }
             #endregion
             #region  Prod Move to ordder to Vendor
             if (e.Column.DataColumn.DataField == "Qty" || e.Column.DataColumn.DataField == "FreeQty")
             {
-                if (((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["FKProdID"].Value.ToString() != "")
+                if (dgPOOrd.Columns["FKProdID"].Value.ToString() != "")
                 {
                     #region Copy To Detail
 
@@ -130,7 +130,7 @@ namespace Dravevo.Purchase
                     // and batch but a different SrNo, so the row being edited never matches
                     // itself. Single quotes in Color and Batch are doubled so the filter string
                     // stays valid.
-                    drProdCopy = dtProdCopy.Select("FKProdID =  " + GeneralClass.SwilConvert.ToInt64(((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["FKProdID"].Value) + " And Color = '" + ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["Color"].Value.ToString().Replace("'", "''") + "' And Batch = '" + ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["Batch"].Value.ToString().Replace("'", "''") + "' And ModeForm <> 2 And SrNo <> " + GeneralClass.SwilConvert.ToInt32(((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["SrNo"].Value) + "");
+                    drProdCopy = dtProdCopy.Select("FKProdID =  " + GeneralClass.SwilConvert.ToInt64(dgPOOrd.Columns["FKProdID"].Value) + " And Color = '" + dgPOOrd.Columns["Color"].Value.ToString().Replace("'", "''") + "' And Batch = '" + dgPOOrd.Columns["Batch"].Value.ToString().Replace("'", "''") + "' And ModeForm <> 2 And SrNo <> " + GeneralClass.SwilConvert.ToInt32(dgPOOrd.Columns["SrNo"].Value) + "");
                     if (drProdCopy.Length > 0)
                     {
                         // On Yes the quantities are merged into the existing row and the edited
@@ -138,23 +138,23 @@ namespace Dravevo.Purchase
                         // leaves one row per product, colour and batch.
                         if (SwilMessageBox.SwilDialogResult.Yes == objMsgbox.show(objMessage.GetMessage(705, ""), "Order Book", SwilMessageBox.SwilMessageBoxButtons.YesNo))
                         {
-                            ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).UpdateData();
-                            drProdCopy[0]["Qty"] = GeneralClass.SwilConvert.ToDecimal(((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["Qty"].Value);
-                            drProdCopy[0]["FreeQty"] = GeneralClass.SwilConvert.ToDecimal(((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["FreeQty"].Value);
+                            dgPOOrd.UpdateData();
+                            drProdCopy[0]["Qty"] = GeneralClass.SwilConvert.ToDecimal(dgPOOrd.Columns["Qty"].Value);
+                            drProdCopy[0]["FreeQty"] = GeneralClass.SwilConvert.ToDecimal(dgPOOrd.Columns["FreeQty"].Value);
                             // AcceptChanges is called between the copy and the delete so the
                             // copied quantities stay as current values once the edited row is
                             // gone.
                             dsPurOrd.Tables[1].AcceptChanges();
-                            ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).UpdateData();
-                            ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Delete();
+                            dgPOOrd.UpdateData();
+                            dgPOOrd.Delete();
                             dsPurOrd.Tables[1].AcceptChanges();
-                            ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).UpdateData();
+                            dgPOOrd.UpdateData();
                         }
                         else
                         {
-                            ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Delete();
+                            dgPOOrd.Delete();
                             dsPurOrd.Tables[1].AcceptChanges();
-                            ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).UpdateData();
+                            dgPOOrd.UpdateData();
                         }
                     }
 
@@ -166,17 +166,17 @@ namespace Dravevo.Purchase
                     DataRow[] drProdCopy1;
                     // Same match against Tables[2] without the SrNo check, since rows there are
                     // separate from the row being edited.
-                    drProdCopy1 = dtProdCopy1.Select("FKProdID =  " + GeneralClass.SwilConvert.ToInt64(((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["FKProdID"].Value) + " And Color = '" + ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["Color"].Value.ToString().Replace("'", "''") + "' And Batch = '" + ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["Batch"].Value.ToString().Replace("'", "''") + "' And ModeForm <> 2");
+                    drProdCopy1 = dtProdCopy1.Select("FKProdID =  " + GeneralClass.SwilConvert.ToInt64(dgPOOrd.Columns["FKProdID"].Value) + " And Color = '" + dgPOOrd.Columns["Color"].Value.ToString().Replace("'", "''") + "' And Batch = '" + dgPOOrd.Columns["Batch"].Value.ToString().Replace("'", "''") + "' And ModeForm <> 2");
                     if (drProdCopy1.Length > 0)
                     {
                         if (SwilMessageBox.SwilDialogResult.Yes == objMsgbox.show(objMessage.GetMessage(706, ""), "Order Book", SwilMessageBox.SwilMessageBoxButtons.YesNo))
                         {
-                            ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).UpdateData();
-                            drProdCopy1[0]["Qty"] = GeneralClass.SwilConvert.ToDecimal(((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["Qty"].Value);
-                            drProdCopy1[0]["FreeQty"] = GeneralClass.SwilConvert.ToDecimal(((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["FreeQty"].Value);
+                            dgPOOrd.UpdateData();
+                            drProdCopy1[0]["Qty"] = GeneralClass.SwilConvert.ToDecimal(dgPOOrd.Columns["Qty"].Value);
+                            drProdCopy1[0]["FreeQty"] = GeneralClass.SwilConvert.ToDecimal(dgPOOrd.Columns["FreeQty"].Value);
                             #region Remove From Order Details
 
-                            ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Delete();
+                            dgPOOrd.Delete();
                             drProdCopy1[0]["Status"] = "P";
                             // The matched vendor-order row is re-added to Tables[1] as a fresh row
                             // built from its ItemArray, with Status already set to "P", so the
@@ -187,21 +187,21 @@ namespace Dravevo.Purchase
                             // touched.
                             dsPurOrd.AcceptChanges();
                             #endregion
-                            ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).UpdateData();
+                            dgPOOrd.UpdateData();
                             // Finds the matched row's position in Tables[2] so the vendor grid's
                             // current row can be pointed at it before Delete; this relies on
                             // dgOrderToVendor's row index following the table's row order.
                             int i = dsPurOrd.Tables[2].Rows.IndexOf(drProdCopy1[0]);
-                            ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgOrderToVendor).Row = i;
-                            ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgOrderToVendor).Delete();
+                            dgOrderToVendor.Row = i;
+                            dgOrderToVendor.Delete();
                             dsPurOrd.Tables[2].AcceptChanges();
-                            ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgOrderToVendor).UpdateData();
+                            dgOrderToVendor.UpdateData();
                         }
                         else
                         {
-                            ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Delete();
+                            dgPOOrd.Delete();
                             dsPurOrd.Tables[1].AcceptChanges();
-                            ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).UpdateData();
+                            dgPOOrd.UpdateData();
                         }
                     }
                     #endregion
@@ -209,10 +209,10 @@ namespace Dravevo.Purchase
             }
             #endregion
 
-            ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).UpdateData();
+            dgPOOrd.UpdateData();
             // Runs after every column edit so the row's computed amounts follow the latest Qty,
             // Rate and discount values.
-            UIGeneral.CalculateExpression(dsPurOrd, ((C1.Win.C1TrueDBGrid.BaseGrid.Frame)dgPOOrd).DataMember, ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Row, 'P');
+            UIGeneral.CalculateExpression(dsPurOrd, ((C1.Win.C1TrueDBGrid.BaseGrid.Frame)dgPOOrd).DataMember, dgPOOrd.Row, 'P');
         }
         catch (Exception ex)
             {
@@ -227,12 +227,12 @@ namespace Dravevo.Purchase
             // set to 2, so later filters and the save can skip it instead of losing it.
             if (e != null) { e.Cancel = true; }
             #region Delete
-            ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["ModeForm"].Value = 2;
-            UIGeneral.SetVProdDelete(dsPurOrd, ((C1.Win.C1TrueDBGrid.BaseGrid.Frame)dgPOOrd).DataMember, ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Row, 'P');
+            dgPOOrd.Columns["ModeForm"].Value = 2;
+            UIGeneral.SetVProdDelete(dsPurOrd, ((C1.Win.C1TrueDBGrid.BaseGrid.Frame)dgPOOrd).DataMember, dgPOOrd.Row, 'P');
             // Deleted rows are hidden unless the global setting asks for them to be shown.
             if (!General.gblboolDelRowVisible)
             {
-                ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Splits[0].Rows[((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Row].Visible = false;
+                dgPOOrd.Splits[0].Rows[dgPOOrd.Row].Visible = false;
             }
             #endregion
         }
@@ -243,7 +243,7 @@ namespace Dravevo.Purchase
             e.Handled = true;
             // The message names the caption of the current column so the user can see which cell
             // holds bad data. e.Handled stops the grid's own error dialog.
-            objMsgbox.Show(objMessage.GetMessage(256, ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Splits[0].DisplayColumns[((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Col].DataColumn.Caption.ToString()), "");
+            objMsgbox.Show(objMessage.GetMessage(256, dgPOOrd.Splits[0].DisplayColumns[dgPOOrd.Col].DataColumn.Caption.ToString()), "");
 
         }
 
@@ -258,7 +258,7 @@ namespace Dravevo.Purchase
                 {
                     // Changing the product on an existing row goes through SetBarcodeProduct with
                     // the old product id. A false result cancels the edit and keeps the old value.
-                    if (e.Column.DataColumn.DataField == "FKProdID" && ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["FKProdID"].Value.ToString() != "")
+                    if (e.Column.DataColumn.DataField == "FKProdID" && dgPOOrd.Columns["FKProdID"].Value.ToString() != "")
                     {
                         bool ISrToDo = UIGeneral.SetBarcodeProduct((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd, dsPurOrd, SwilConvert.ToInt64(e.OldValue), intSerLocID, ref ProductID, ref  IsSetBarcode, ref  RemainSameCol, 'P');
                         e.Cancel = !ISrToDo;
@@ -339,7 +339,7 @@ namespace Dravevo.Purchase
             {
                 // The batch list is loaded only for products with batches. Other products keep
                 // whatever list was loaded before.
-                if (GeneralClass.SwilConvert.ToBoolean(((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["IsBatchApplied"].Value))
+                if (GeneralClass.SwilConvert.ToBoolean(dgPOOrd.Columns["IsBatchApplied"].Value))
                 {
                     DataSet dsBatch = new DataSet();
                     //Get Batch From Database
@@ -373,30 +373,30 @@ namespace Dravevo.Purchase
                     // AddLT override what SetProductDetails filled.
                     if (dsProduct.Tables[0].Columns.Count.Equals(1))
                     {
-                        ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["FKProdID"].Value = dsProduct.Tables[0].Rows[0]["PKProdID"];
-                        ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).UpdateData();
-                        SetProductDetails(dsPurOrd.Tables[((C1.Win.C1TrueDBGrid.BaseGrid.Frame)dgPOOrd).DataMember].Rows[((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Row]);
+                        dgPOOrd.Columns["FKProdID"].Value = dsProduct.Tables[0].Rows[0]["PKProdID"];
+                        dgPOOrd.UpdateData();
+                        SetProductDetails(dsPurOrd.Tables[((C1.Win.C1TrueDBGrid.BaseGrid.Frame)dgPOOrd).DataMember].Rows[dgPOOrd.Row]);
                     }
                     else
                     {
-                        ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["FKProdID"].Value = dsProduct.Tables[0].Rows[0]["FKProdID"];
-                        ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).UpdateData();
+                        dgPOOrd.Columns["FKProdID"].Value = dsProduct.Tables[0].Rows[0]["FKProdID"];
+                        dgPOOrd.UpdateData();
                         // SetProductDetails runs before the batch values are written so those
                         // values are not overwritten by the product defaults.
-                        SetProductDetails(dsPurOrd.Tables[((C1.Win.C1TrueDBGrid.BaseGrid.Frame)dgPOOrd).DataMember].Rows[((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Row]);
-                        ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["Barcode"].Value = dsProduct.Tables[0].Rows[0]["Barcode"];
-                        ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["Batch"].Value = dsProduct.Tables[0].Rows[0]["Batch"];
-                        ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["Color"].Value = dsProduct.Tables[0].Rows[0]["Color"];
-                        ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["MRP"].Value = dsProduct.Tables[0].Rows[0]["MRP"];
-                        ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["Rate"].Value = dsProduct.Tables[0].Rows[0]["PurchaseRate"];
-                        ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["AddLT"].Value = dsProduct.Tables[0].Rows[0]["AddLT"];
+                        SetProductDetails(dsPurOrd.Tables[((C1.Win.C1TrueDBGrid.BaseGrid.Frame)dgPOOrd).DataMember].Rows[dgPOOrd.Row]);
+                        dgPOOrd.Columns["Barcode"].Value = dsProduct.Tables[0].Rows[0]["Barcode"];
+                        dgPOOrd.Columns["Batch"].Value = dsProduct.Tables[0].Rows[0]["Batch"];
+                        dgPOOrd.Columns["Color"].Value = dsProduct.Tables[0].Rows[0]["Color"];
+                        dgPOOrd.Columns["MRP"].Value = dsProduct.Tables[0].Rows[0]["MRP"];
+                        dgPOOrd.Columns["Rate"].Value = dsProduct.Tables[0].Rows[0]["PurchaseRate"];
+                        dgPOOrd.Columns["AddLT"].Value = dsProduct.Tables[0].Rows[0]["AddLT"];
                     }
                     // Cleared so later product edits are no longer treated as barcode-driven.
                     IsSetBarcode = false;
                     // For products without unique IDs a blank row is appended straight away so
                     // scanning can go on. Its SrNo is one above the current maximum, for example 7
                     // after rows 1 to 7.
-                    if (!GeneralClass.SwilConvert.ToBoolean(((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["IsUniqueIDApplied"].Value))
+                    if (!GeneralClass.SwilConvert.ToBoolean(dgPOOrd.Columns["IsUniqueIDApplied"].Value))
                     {
                         MoveToNext = true;
                         DataRow drPO = dsPurOrd.Tables[1].NewRow();
@@ -407,8 +407,8 @@ namespace Dravevo.Purchase
                 }
                 else
                 {
-                    ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["Barcode"].Value = 0;
-                    ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["FKProdID"].Value = "";
+                    dgPOOrd.Columns["Barcode"].Value = 0;
+                    dgPOOrd.Columns["FKProdID"].Value = "";
                 }
             }
             catch (Exception ex)
@@ -438,7 +438,7 @@ namespace Dravevo.Purchase
                     }
                     else if (ISChangeVendor == false)
                     {
-                        ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).AllowAddNew = false;
+                        dgPOOrd.AllowAddNew = false;
 
                         long l = 0;
                         if (cboPOVendorName.SelectedIndex != -1)
@@ -456,32 +456,32 @@ namespace Dravevo.Purchase
 
                             // CellText and CellValue read by display row, so the index follows the
                             // grid rather than the DataTable.
-                            if (GeneralClass.SwilConvert.ToInt64(((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["ModeForm"].CellText(i)) != 2)
+                            if (GeneralClass.SwilConvert.ToInt64(dgPOOrd.Columns["ModeForm"].CellText(i)) != 2)
                             {
 
-                                lgntProdId = GeneralClass.SwilConvert.ToInt64(((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["FKProdID"].CellValue(i));
+                                lgntProdId = GeneralClass.SwilConvert.ToInt64(dgPOOrd.Columns["FKProdID"].CellValue(i));
                                 DataRow[] dr = dsProdVendorWise.Tables[0].Select("FKProdID=" + lgntProdId);
-                                if (dr.Length > 0 || GeneralClass.SwilConvert.ToInt64(((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["FKVendorID"].CellValue(i)) == l)
+                                if (dr.Length > 0 || GeneralClass.SwilConvert.ToInt64(dgPOOrd.Columns["FKVendorID"].CellValue(i)) == l)
                                 {
-                                    ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Splits[0].Rows[i].Visible = true;
+                                    dgPOOrd.Splits[0].Rows[i].Visible = true;
                                 }
                                 else 
-                                    if (((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).VisibleRows <= 1)
+                                    if (dgPOOrd.VisibleRows <= 1)
                                     {
                                         IsEdit = false;
-                                        ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).AllowAddNew = true;
-                                        ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Splits[0].Rows[i].Visible = false;
+                                        dgPOOrd.AllowAddNew = true;
+                                        dgPOOrd.Splits[0].Rows[i].Visible = false;
                                     }
                                     else 
                                     { 
                                         IsEdit = true;
-                                        ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).AllowAddNew = false;
+                                        dgPOOrd.AllowAddNew = false;
 
-                                        ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Splits[0].Rows[i].Visible = false;
+                                        dgPOOrd.Splits[0].Rows[i].Visible = false;
                                     }
                             }
                         }
-                        ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Splits[0].DisplayColumns["Select"].Visible = true;
+                        dgPOOrd.Splits[0].DisplayColumns["Select"].Visible = true;
                         chkProdSelectAll.Visible = true;
                         chkProdSelectAll.Checked = false;
                     }
@@ -525,16 +525,16 @@ namespace Dravevo.Purchase
                     DataTable dt = new DataTable();
                     // The tooltip row is turned into a bookmark first so CellValue reads the right
                     // data row. Negative means no data row, and the tip is then left empty.
-                    int Row = ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).RowBookmark(e.Row);
+                    int Row = dgPOOrd.RowBookmark(e.Row);
                     string DataField = e.Column.DataColumn.DataField.ToString();
                     string str = "", result = "";
                     if (Row > -1)
                     {
                         // Only the product column gets the best-vendor tip. The lookup runs on
                         // every tip request.
-                        if (((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).FocusedSplit.DisplayColumns[DataField].DataColumn.DataField.ToString() == "FKProdID")
+                        if (dgPOOrd.FocusedSplit.DisplayColumns[DataField].DataColumn.DataField.ToString() == "FKProdID")
                         {
-                            dt = objWsPurOrd.wsGetBestVendors(GeneralClass.SwilConvert.ToInt64(((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).Columns["FKProdID"].CellValue(Row))).Tables[0];
+                            dt = objWsPurOrd.wsGetBestVendors(GeneralClass.SwilConvert.ToInt64(dgPOOrd.Columns["FKProdID"].CellValue(Row))).Tables[0];
                             if (dt != null)
                             {
                                 // The currency label falls back to "RUPEES" when no home currency
@@ -601,7 +601,7 @@ namespace Dravevo.Purchase
         {
             try
             {
-                ((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd).UpdateData();
+                dgPOOrd.UpdateData();
                 // Numbering starts after the highest SrNo already stored for this series and ID.
                 // New rows (ModeForm "0") get the following numbers in table order. For example,
                 // with a stored maximum of 12, two new rows become 13 and 14.

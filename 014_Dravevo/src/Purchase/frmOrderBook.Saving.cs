@@ -31,29 +31,29 @@ namespace Dravevo.Purchase
             {
                 // Grid row i is mapped to its bound data row further down, so the grid may list
                 // rows in a different order from Tables[1].
-                if (((C1TrueDBGrid)dgPOOrd).Columns["ModeForm"].CellText(i).Trim() != "2")
+                if (dgPOOrd.Columns["ModeForm"].CellText(i).Trim() != "2")
                 {
-                    if (blStatus && ((C1TrueDBGrid)dgPOOrd).Columns["ModeForm"].CellText(i).Trim() != "2")
+                    if (blStatus && dgPOOrd.Columns["ModeForm"].CellText(i).Trim() != "2")
                     {
-                        if (((C1TrueDBGrid)dgPOOrd).Columns["FKProdID"].CellText(i).Trim() == "")
+                        if (dgPOOrd.Columns["FKProdID"].CellText(i).Trim() == "")
                         {
                             // The message box's answer decides whether checking continues.
                             // Continue keeps blStatus true, and Discard ends validation with
                             // false.
-                            blStatus = objMsgbox.Show(dgPOOrd, i, "Not a Product for " + ((C1TrueDBGrid)dgPOOrd).Columns["FKProdID"].CellText(i), "", SwilMessageBox.SwilMessageBoxButtons.ContinueDiscard);
+                            blStatus = objMsgbox.Show(dgPOOrd, i, "Not a Product for " + dgPOOrd.Columns["FKProdID"].CellText(i), "", SwilMessageBox.SwilMessageBoxButtons.ContinueDiscard);
                         }
                     }
 
-                    if (blStatus && ((C1TrueDBGrid)dgPOOrd).Columns["ModeForm"].CellText(i).Trim() != "2")
+                    if (blStatus && dgPOOrd.Columns["ModeForm"].CellText(i).Trim() != "2")
                     {
                         // A line passes this check if either Qty or FreeQty is above zero. For
                         // example, Qty 0 with FreeQty 5 is accepted, but both blank or both 0 is
                         // rejected.
-                        if (((C1TrueDBGrid)dgPOOrd).Columns["Qty"].CellText(i).Trim() == "" || SwilConvert.ToDecimal(((C1TrueDBGrid)dgPOOrd).Columns["Qty"].CellText(i)) <= 0.0m)
+                        if (dgPOOrd.Columns["Qty"].CellText(i).Trim() == "" || SwilConvert.ToDecimal(dgPOOrd.Columns["Qty"].CellText(i)) <= 0.0m)
                         {
-                            if (((C1TrueDBGrid)dgPOOrd).Columns["FreeQty"].CellText(i).Trim() == "" || SwilConvert.ToDecimal(((C1TrueDBGrid)dgPOOrd).Columns["FreeQty"].CellText(i)) <= 0.0m)
+                            if (dgPOOrd.Columns["FreeQty"].CellText(i).Trim() == "" || SwilConvert.ToDecimal(dgPOOrd.Columns["FreeQty"].CellText(i)) <= 0.0m)
                             {
-                                blStatus = objMsgbox.Show(dgPOOrd, i, "Qty's Not Valid For " + ((C1TrueDBGrid)dgPOOrd).Columns["FKProdID"].CellText(i), "", SwilMessageBox.SwilMessageBoxButtons.ContinueDiscard);
+                                blStatus = objMsgbox.Show(dgPOOrd, i, "Qty's Not Valid For " + dgPOOrd.Columns["FKProdID"].CellText(i), "", SwilMessageBox.SwilMessageBoxButtons.ContinueDiscard);
                             }
                         }
                     }
@@ -63,23 +63,23 @@ namespace Dravevo.Purchase
                     // column or row, is swallowed and the check is skipped.
                     try
                     {
-                        DataRow drOrd = ((DataRowView)((CurrencyManager)((C1TrueDBGrid)dgPOOrd).BindingContext[dgPOOrd.DataSource, dgPOOrd.DataMember]).List[((C1TrueDBGrid)dgPOOrd).RowBookmark(i)]).Row;
+                        DataRow drOrd = ((DataRowView)((CurrencyManager)dgPOOrd.BindingContext[dgPOOrd.DataSource, dgPOOrd.DataMember]).List[dgPOOrd.RowBookmark(i)]).Row;
                         if (blStatus && drOrd["ModeForm"].ToString().Trim() != "2" && !SwilConvert.ToBoolean(drOrd["SellLoose"]))
                         {
                             if (SwilConvert.ToDecimal(drOrd["ProdConv1"]) <= 1)
                             {
-                                Int64 nQty = SwilConvert.ToInt64(SwilConvert.ToDecimal(((C1TrueDBGrid)dgPOOrd).Columns["Qty"].CellText(i)));
-                                Int64 nFreeQty = SwilConvert.ToInt64(SwilConvert.ToDecimal(((C1TrueDBGrid)dgPOOrd).Columns["FreeQty"].CellText(i)));
+                                Int64 nQty = SwilConvert.ToInt64(SwilConvert.ToDecimal(dgPOOrd.Columns["Qty"].CellText(i)));
+                                Int64 nFreeQty = SwilConvert.ToInt64(SwilConvert.ToDecimal(dgPOOrd.Columns["FreeQty"].CellText(i)));
 
-                                decimal nQtydb = SwilConvert.ToDecimal(((C1TrueDBGrid)dgPOOrd).Columns["Qty"].CellText(i));
-                                decimal nFreeQtydb = SwilConvert.ToDecimal(((C1TrueDBGrid)dgPOOrd).Columns["FreeQty"].CellText(i));
+                                decimal nQtydb = SwilConvert.ToDecimal(dgPOOrd.Columns["Qty"].CellText(i));
+                                decimal nFreeQtydb = SwilConvert.ToDecimal(dgPOOrd.Columns["FreeQty"].CellText(i));
 
                                 // A quantity with a fractional part differs from its whole-number
                                 // conversion, so its name is collected. For example, Qty 2.5 does
                                 // not equal its converted value, while Qty 3.0 does.
                                 if ((nQty != nQtydb) || (nFreeQty != nFreeQtydb))
                                 {
-                                    strOrdEmptyProds = strOrdEmptyProds + ((C1TrueDBGrid)dgPOOrd).Columns["NameToDisplay"].CellText(i).ToString();
+                                    strOrdEmptyProds = strOrdEmptyProds + dgPOOrd.Columns["NameToDisplay"].CellText(i).ToString();
                                 }
                             }
                         }
@@ -94,41 +94,41 @@ namespace Dravevo.Purchase
                         return false;
                     }
 
-                    if (blStatus && ((C1TrueDBGrid)dgPOOrd).Columns["ModeForm"].CellText(i).Trim() != "2")
+                    if (blStatus && dgPOOrd.Columns["ModeForm"].CellText(i).Trim() != "2")
                     {
                         // When both units are '2', only the sum has to be whole. For example, Qty
                         // 1.25 plus FreeQty 0.75 gives 2.00 and passes, while a sum of 3.5 leaves
                         // 0.5 after the cast and is flagged.
-                        if (SwilConvert.ToChar(((C1TrueDBGrid)dgPOOrd).Columns["QtyUnit"].CellValue(i)) == '2' && SwilConvert.ToChar(((C1TrueDBGrid)dgPOOrd).Columns["FreeQtyUnit"].CellValue(i)) == '2')
+                        if (SwilConvert.ToChar(dgPOOrd.Columns["QtyUnit"].CellValue(i)) == '2' && SwilConvert.ToChar(dgPOOrd.Columns["FreeQtyUnit"].CellValue(i)) == '2')
                         {
-                            decimal nTotQty = SwilConvert.ToDecimal(((C1TrueDBGrid)dgPOOrd).Columns["Qty"].CellValue(i)) + SwilConvert.ToDecimal(((C1TrueDBGrid)dgPOOrd).Columns["FreeQty"].CellValue(i)); ;
+                            decimal nTotQty = SwilConvert.ToDecimal(dgPOOrd.Columns["Qty"].CellValue(i)) + SwilConvert.ToDecimal(dgPOOrd.Columns["FreeQty"].CellValue(i)); ;
                             if ((nTotQty - (int)nTotQty) > .0m)
                             {
-                                blStatus = objMsgbox.Show(dgPOOrd, i, "Qty's Not Valid For " + ((C1TrueDBGrid)dgPOOrd).Columns["FKProdID"].CellText(i), "", SwilMessageBox.SwilMessageBoxButtons.ContinueDiscard);
+                                blStatus = objMsgbox.Show(dgPOOrd, i, "Qty's Not Valid For " + dgPOOrd.Columns["FKProdID"].CellText(i), "", SwilMessageBox.SwilMessageBoxButtons.ContinueDiscard);
                             }
                         }
                     }
 
-                    if (blStatus && ((C1TrueDBGrid)dgPOOrd).Columns["ModeForm"].CellText(i).Trim() != "2")
+                    if (blStatus && dgPOOrd.Columns["ModeForm"].CellText(i).Trim() != "2")
                     {
                         // When the units differ, each quantity is checked for a fraction on its
                         // own, and only when its unit is '2'.
-                        if (SwilConvert.ToChar(((C1TrueDBGrid)dgPOOrd).Columns["QtyUnit"].CellValue(i)) != SwilConvert.ToChar(((C1TrueDBGrid)dgPOOrd).Columns["FreeQtyUnit"].CellValue(i)))
+                        if (SwilConvert.ToChar(dgPOOrd.Columns["QtyUnit"].CellValue(i)) != SwilConvert.ToChar(dgPOOrd.Columns["FreeQtyUnit"].CellValue(i)))
                         {
-                            if (SwilConvert.ToChar(((C1TrueDBGrid)dgPOOrd).Columns["QtyUnit"].CellValue(i)) == '2')
+                            if (SwilConvert.ToChar(dgPOOrd.Columns["QtyUnit"].CellValue(i)) == '2')
                             {
-                                decimal nQty = SwilConvert.ToDecimal(((C1TrueDBGrid)dgPOOrd).Columns["Qty"].CellValue(i));
+                                decimal nQty = SwilConvert.ToDecimal(dgPOOrd.Columns["Qty"].CellValue(i));
                                 if ((nQty - (int)nQty) > .0m)
                                 {
-                                    blStatus = objMsgbox.Show(dgPOOrd, i, "Qty Not Valid For " + ((C1TrueDBGrid)dgPOOrd).Columns["FKProdID"].CellText(i), "", SwilMessageBox.SwilMessageBoxButtons.ContinueDiscard);
+                                    blStatus = objMsgbox.Show(dgPOOrd, i, "Qty Not Valid For " + dgPOOrd.Columns["FKProdID"].CellText(i), "", SwilMessageBox.SwilMessageBoxButtons.ContinueDiscard);
                                 }
                             }
-                            if (SwilConvert.ToChar(((C1TrueDBGrid)dgPOOrd).Columns["FreeQtyUnit"].CellValue(i)) == '2')
+                            if (SwilConvert.ToChar(dgPOOrd.Columns["FreeQtyUnit"].CellValue(i)) == '2')
                             {
-                                decimal nFreeQty = SwilConvert.ToDecimal(((C1TrueDBGrid)dgPOOrd).Columns["FreeQty"].CellValue(i));
+                                decimal nFreeQty = SwilConvert.ToDecimal(dgPOOrd.Columns["FreeQty"].CellValue(i));
                                 if ((nFreeQty - (int)nFreeQty) > .0m)
                                 {
-                                    blStatus = objMsgbox.Show(dgPOOrd, i, "Free Qty Not Valid For " + ((C1TrueDBGrid)dgPOOrd).Columns["FKProdID"].CellText(i), "", SwilMessageBox.SwilMessageBoxButtons.ContinueDiscard);
+                                    blStatus = objMsgbox.Show(dgPOOrd, i, "Free Qty Not Valid For " + dgPOOrd.Columns["FKProdID"].CellText(i), "", SwilMessageBox.SwilMessageBoxButtons.ContinueDiscard);
                                 }
                             }
                         }
@@ -215,7 +215,7 @@ namespace Dravevo.Purchase
                 drHeader["Flag"] = 'O';
 
                 dsPurOrd.Tables[0].Rows.Add(drHeader);
-                ((C1TrueDBGrid)dgPOOrd).UpdateData();
+                dgPOOrd.UpdateData();
             }
             catch (Exception ex)
             {
@@ -364,9 +364,9 @@ namespace Dravevo.Purchase
                                 // because the grid deletes whatever row is current.
                                 int curPoint = dsPurOrd.Tables[2].Rows.IndexOf(drFindRows1[0]);
                                 dgOrderToVendor.Row = curPoint;
-                                ((C1TrueDBGrid)dgOrderToVendor).Delete();
+                                dgOrderToVendor.Delete();
                                 dsPurOrd.Tables[2].AcceptChanges();
-                                ((C1TrueDBGrid)dgOrderToVendor).UpdateData();
+                                dgOrderToVendor.UpdateData();
                             }
                         }
                         else
@@ -475,7 +475,7 @@ namespace Dravevo.Purchase
             Int64 nPKPirchaseOrdId = nUID;
             int nSrNo = SwilConvert.ToInt32(dgOrderToVendor.Columns["SrNo"].CellText(dgOrderToVendor.Row));
           
-            Int64 nPKProdID = SwilConvert.ToInt64(((C1TrueDBGrid)dgOrderToVendor).Columns["FKProdID"].CellValue(dgOrderToVendor.Row));
+            Int64 nPKProdID = SwilConvert.ToInt64(dgOrderToVendor.Columns["FKProdID"].CellValue(dgOrderToVendor.Row));
             // An unsaved order (nUID of 0 or less) cannot have dependent entries, so the service
             // is not asked.
             if (nPKPirchaseOrdId > 0)
