@@ -359,8 +359,8 @@ namespace Dravevo.Payroll
                 string strHeader = "";
                 strHeader = HeaderSetting(Header);
                 pagesetting(dg, strHeader, Caption);
-                ((C1TrueDBGrid)dg).HeadingStyle.WrapText = true;
-                ((C1TrueDBGrid)dg).PrintInfo.PrintPreview();
+                dg.HeadingStyle.WrapText = true;
+                dg.PrintInfo.PrintPreview();
             }
             catch (Exception err)
             {
@@ -374,10 +374,10 @@ namespace Dravevo.Payroll
                 string strHeader = "";
                 strHeader = HeaderSetting(Header);
                 pagesetting(dg, strHeader, Caption);
-                ((C1TrueDBGrid)dg).HeadingStyle.WrapText = true;
-                ((C1TrueDBGrid)dg).Splits[0].Caption = Text;
-                ((C1TrueDBGrid)dg).Splits[0].CaptionHeight = 31;
-                ((C1TrueDBGrid)dg).PrintInfo.PrintPreview();
+                dg.HeadingStyle.WrapText = true;
+                dg.Splits[0].Caption = Text;
+                dg.Splits[0].CaptionHeight = 31;
+                dg.PrintInfo.PrintPreview();
             }
             catch (Exception err)
             {
@@ -417,7 +417,7 @@ namespace Dravevo.Payroll
                 string strHeader = "";
                 strHeader = HeaderSetting(Header);
                 pagesetting(dg, strHeader, Caption);
-                ((C1TrueDBGrid)dg).PrintInfo.Print();
+                dg.PrintInfo.Print();
             }
             catch (Exception err)
             {
@@ -512,39 +512,39 @@ namespace Dravevo.Payroll
         /// </summary>
         public void pagesetting(BrironexTrueDbGrid dg, string strHeader, string Caption)
         {
-            ((C1TrueDBGrid)dg).PrintInfo.PageHeader = strHeader;
-            ((C1TrueDBGrid)dg).PrintInfo.PageHeaderStyle.HorizontalAlignment = C1.Win.C1TrueDBGrid.AlignHorzEnum.Center;
-            ((C1TrueDBGrid)dg).PrintInfo.PageHeaderHeight = 80;
-            ((C1TrueDBGrid)dg).PrintInfo.UseGridColors = false;
-            ((C1TrueDBGrid)dg).PrintInfo.PrintEmptyGrid = false;
+            dg.PrintInfo.PageHeader = strHeader;
+            dg.PrintInfo.PageHeaderStyle.HorizontalAlignment = C1.Win.C1TrueDBGrid.AlignHorzEnum.Center;
+            dg.PrintInfo.PageHeaderHeight = 80;
+            dg.PrintInfo.UseGridColors = false;
+            dg.PrintInfo.PrintEmptyGrid = false;
             // The empty-grid message is only informational; the caller still goes on to print or
             // preview. PrintEmptyGrid is false, so no grid body is printed.
             if (dg.RowCount < 1)
             {
                 MessageBox.Show("Grid Is Empty", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
-            ((C1TrueDBGrid)dg).PrintInfo.PageFooterStyle.Font = new Font("Times New Roman", 12.0f, FontStyle.Bold);
-            ((C1TrueDBGrid)dg).PrintInfo.PageSettings.Margins.Left = 50;
-            ((C1TrueDBGrid)dg).PrintInfo.PageSettings.Margins.Right = 50;
-            ((C1TrueDBGrid)dg).PrintInfo.PageSettings.Margins.Top = 50;
+            dg.PrintInfo.PageFooterStyle.Font = new Font("Times New Roman", 12.0f, FontStyle.Bold);
+            dg.PrintInfo.PageSettings.Margins.Left = 50;
+            dg.PrintInfo.PageSettings.Margins.Right = 50;
+            dg.PrintInfo.PageSettings.Margins.Top = 50;
             // Bottom margin is the paper height minus the header height, the grid's on-screen
             // height, its caption height and a fixed 500, so a short grid gets a deep bottom
             // margin. For example, a paper height of 1100 with header 80, grid 300 and caption 20
             // gives 1100 - 900 = 200 as the margin. When the result is 50 or less, a fixed 40 is
             // used instead.
-            int Length = ((C1TrueDBGrid)dg).PrintInfo.PageSettings.PaperSize.Height - (((C1TrueDBGrid)dg).PrintInfo.PageHeaderHeight + dg.Height + dg.CaptionHeight + 500);
+            int Length = dg.PrintInfo.PageSettings.PaperSize.Height - (dg.PrintInfo.PageHeaderHeight + dg.Height + dg.CaptionHeight + 500);
             if (Length > 50)
             {
-                ((C1TrueDBGrid)dg).PrintInfo.PageSettings.Margins.Bottom = Length;
+                dg.PrintInfo.PageSettings.Margins.Bottom = Length;
             }
             else
             {
-                ((C1TrueDBGrid)dg).PrintInfo.PageSettings.Margins.Bottom = 40;
+                dg.PrintInfo.PageSettings.Margins.Bottom = 40;
             }
-            ((C1TrueDBGrid)dg).PreviewInfo.Caption = Caption;
-            ((C1TrueDBGrid)dg).PreviewInfo.ZoomFactor = 100;
-            ((C1TrueDBGrid)dg).PreviewInfo.Size = new Size(785, 514);
-            ((C1TrueDBGrid)dg).HeadingStyle.Font = new Font("Times New Roman", 8.0F, FontStyle.Bold);
+            dg.PreviewInfo.Caption = Caption;
+            dg.PreviewInfo.ZoomFactor = 100;
+            dg.PreviewInfo.Size = new Size(785, 514);
+            dg.HeadingStyle.Font = new Font("Times New Roman", 8.0F, FontStyle.Bold);
 
         }
         /// <summary>
