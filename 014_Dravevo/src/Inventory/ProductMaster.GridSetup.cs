@@ -20,7 +20,7 @@ namespace Dravevo.Inventory
             // dropdown entry. Renaming a handler that ends in _KeyUp changes which branch runs.
             if (System.Environment.StackTrace.Contains("_KeyUp"))
             {
-                nLocId = dsProduct.ProductLoc[((C1TrueDBGrid)dgLocation).Row].FKLocationID;
+                nLocId = dsProduct.ProductLoc[dgLocation.Row].FKLocationID;
             }
             else
             {
