@@ -409,26 +409,26 @@ namespace Dravevo.Job_Work
                     drDtl  = (VelveMex.DataSets.drRecipeDtl[])dsRecipe.RecipeReturn.Select("", "SrNo");
                     if (drDtl.Length > 0)
                     {
-                        VelveMex.DataSets.drDetail[] drReceivedRow = (VelveMex.DataSets.drDetail[])dsPurchase.Detail.GetSelectedRows("FKProdID = '" + (System.Int64)drDtl[0].FKProdID + "'");
+                        VelveMex.DataSets.drDetail[] drReceivedRow = dsPurchase.Detail.GetSelectedRows("FKProdID = '" + drDtl[0].FKProdID + "'");
                         QtyForCal = drReceivedRow[0].Qty;
                         char bQty = drDtl[0].QtyUnit;
                         RecipeQty = drDtl[0].Qty;
                         // Both sides are brought to the base unit before the ratio is taken. A
                         // quantity not in unit '1' is divided by ProdConv1, then rounded to 4
                         // places away from zero. Example: 24 with ProdConv1 12 gives 2.
-                        QtyForCal = System.Math.Round( drReceivedRow[0].QtyUnit == '1' ? QtyForCal : QtyForCal / (System.Decimal)drReceivedRow[0].ProdConv1, 4, System.MidpointRounding.AwayFromZero);
-                        RecipeQty = System.Math.Round( bQty == '1' ? RecipeQty : RecipeQty / (System.Decimal)drReceivedRow[0].ProdConv1, 4, System.MidpointRounding.AwayFromZero);
+                        QtyForCal = System.Math.Round( drReceivedRow[0].QtyUnit == '1' ? QtyForCal : QtyForCal / drReceivedRow[0].ProdConv1, 4, System.MidpointRounding.AwayFromZero);
+                        RecipeQty = System.Math.Round( bQty == '1' ? RecipeQty : RecipeQty / drReceivedRow[0].ProdConv1, 4, System.MidpointRounding.AwayFromZero);
                         // A zero recipe quantity would divide by zero, so the issued rows are left
                         // unchanged in that case.
                         if (RecipeQty != 0)
                         foreach (VelveMex.DataSets.drDetail dr in dsPurchase.Return.Rows)
                         {
-                            VelveMex.DataSets.drRecipeDtl[] arr1 = dsRecipe.RecipeDtl.GetSelectedRows("FKProdID= '" + (System.Int64)dr.FKProdID + "'");
+                            VelveMex.DataSets.drRecipeDtl[] arr1 = dsRecipe.RecipeDtl.GetSelectedRows("FKProdID= '" + dr.FKProdID + "'");
                             if (arr1.Length > 0)
                             {
                                 // Only issued products that appear in the recipe are rescaled;
                                 // rows the user added outside the recipe keep their quantity.
-                                dr.Qty = QtyForCal * (System.Decimal)arr1[0].Qty / (decimal)RecipeQty;
+                                dr.Qty = QtyForCal * arr1[0].Qty / RecipeQty;
                             }
                         }
                     }
