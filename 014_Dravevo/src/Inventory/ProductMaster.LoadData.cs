@@ -305,12 +305,12 @@ namespace Dravevo.Inventory
                     // is empty.
                     if (SystemClass.General.gblboolVirtualItem)
                     {
-                        isProdDeletable = CheckReference();
+                        prodReferences = CheckReference();
                         if (dsProduct.Product[0].IsVirtual)
                         {
-                            rbtnLock.Enabled = isProdDeletable != string.Empty;
-                            rbtnLock.ToolTip = isProdDeletable;
-                            IsDeleteButton = (isProdDeletable == string.Empty);
+                            rbtnLock.Enabled = prodReferences != string.Empty;
+                            rbtnLock.ToolTip = prodReferences;
+                            IsDeleteButton = (prodReferences == string.Empty);
                         }
                     }
                     try

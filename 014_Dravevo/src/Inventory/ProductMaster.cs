@@ -359,9 +359,9 @@ namespace Dravevo.Inventory {
         private decimal OpQty = 0.0m;
 
         /// <summary>
-        /// Held as a string rather than a bool. It starts empty, meaning nothing has been set yet.
+        /// The references CheckReference reports for the product; empty means none, so it can be deleted.
         /// </summary>
-        private string isProdDeletable = "";
+        private string prodReferences = "";
 
         public ProductMaster() {
             this.InitializeComponent();
