@@ -260,8 +260,7 @@ namespace Dravevo.Purchase
                     // the old product id. A false result cancels the edit and keeps the old value.
                     if (e.Column.DataColumn.DataField == "FKProdID" && dgPOOrd.Columns["FKProdID"].Value.ToString() != "")
                     {
-                        bool ISrToDo = UIGeneral.SetBarcodeProduct((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd, dsPurOrd, SwilConvert.ToInt64(e.OldValue), intSerLocID, ref ProductID, ref  IsSetBarcode, ref  RemainSameCol, 'P');
-                        e.Cancel = !ISrToDo;
+                        e.Cancel = !UIGeneral.SetBarcodeProduct((C1.Win.C1TrueDBGrid.C1TrueDBGrid)dgPOOrd, dsPurOrd, SwilConvert.ToInt64(e.OldValue), intSerLocID, ref ProductID, ref  IsSetBarcode, ref  RemainSameCol, 'P');
                         return;
                     }
                 }
