@@ -131,7 +131,7 @@ namespace SystemClass
                     
                     string fileDest = destination + "/" + fileuploadname;
                  
-                    strFile = (StreamWriter)(File.CreateText(fileDest + ".txt"));
+                    strFile = File.CreateText(fileDest + ".txt");
               
                     string  updateCommand = "";
 
@@ -725,7 +725,7 @@ namespace SystemClass
                 {
                     objConn.Open();
                     GlobalError.ErrorHandling("Exception", null, false, "Connection established", "Connection");
-                    objTrans = (OleDbTransaction)(objCommand.Connection.BeginTransaction());
+                    objTrans = objCommand.Connection.BeginTransaction();
                     objCommand.Transaction = objTrans;
 
                     objCommand.ExecuteNonQuery();

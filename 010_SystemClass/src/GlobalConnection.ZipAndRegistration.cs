@@ -110,7 +110,7 @@ namespace SystemClass
             SqlCommand command = new SqlCommand(Query, selectConnection);
             AddParameter(paramArray, valueArray, command);
             SqlDataAdapter adapter = new SqlDataAdapter(command);
-            command.CommandTimeout = 0x4b0;
+            command.CommandTimeout = 1200;
             SqlTransaction transaction = null;
             try
             {
