@@ -225,7 +225,7 @@ namespace ZenroLor
             this.ValueTranslate = true;
             this.DropDownOpen += new System.EventHandler(this.BrironexDropDown_DropDownOpen);
             this.DropDownClose += new System.EventHandler(this.BrironexDropDown_DropDownClose);
-            this.PropBag = ((System.ComponentModel.ComponentResourceManager)resources).GetString("$this.PropBag");
+            this.PropBag = resources.GetString("$this.PropBag");
             ((System.ComponentModel.ISupportInitialize)(this)).EndInit();
             this.ResumeLayout(false);
         }

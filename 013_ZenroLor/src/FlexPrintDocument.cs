@@ -144,8 +144,8 @@ namespace ZenroLor
                     Size maxSize = Size.Empty;
                     foreach (Image image in _images)
                     {
-                        maxSize.Height = Math.Max((int)maxSize.Height, image.Height);
-                        maxSize.Width = Math.Max((int)maxSize.Width, image.Width);
+                        maxSize.Height = Math.Max(maxSize.Height, image.Height);
+                        maxSize.Width = Math.Max(maxSize.Width, image.Width);
                     }
                     SizeF size = e.MarginBounds.Size;
                     _zoom = 1;
