@@ -115,7 +115,7 @@ namespace SystemClass
                 System.Net.NetworkCredential SMTPUserInfo = new System.Net.NetworkCredential("support@errorreports.example", "SMTP_PASSWORD_PLACEHOLDER");
                 smtp.UseDefaultCredentials = false;
                 smtp.EnableSsl = true;
-                smtp.Credentials = (System.Net.ICredentialsByHost)SMTPUserInfo;
+                smtp.Credentials = SMTPUserInfo;
                 smtp.Send(mail);
                 MessageBox.Show("Your Error Report Has Been Sent Successfully");
                 this.Cursor = Cursors.Default;

@@ -793,7 +793,7 @@ namespace ReportDesigner
         /// </summary>
         private void Splitbtn_DropDown(object sender, EventArgs e)
         {
-            string str = ((RibbonItem)((RibbonSplitButton)sender)).Name;
+            string str = ((RibbonSplitButton)sender).Name;
             DataSet set = this.objGenralService.wsGetFormatFileByTranAlias(str, "");
             ((RibbonSplitButton)sender).Items.Clear();
             for (int i = 0; i < set.Tables[0].Rows.Count; i++)
