@@ -14,21 +14,21 @@ namespace SystemClass
     {
         public static void Compress(string strPath)
         {
-            string str = "";
-            FileStream stream = null;
-            FileStream stream2 = null;
-            GZipStream stream3 = null;
+            string zipPath = "";
+            FileStream textFile = null;
+            FileStream zipFile = null;
+            GZipStream zipStream = null;
             try
             {
-                str = strPath + ".Zip";
-                stream2 = new FileStream(str, FileMode.Create, FileAccess.Write, FileShare.None);
-                stream3 = new GZipStream(stream2, CompressionMode.Compress, true);
-                stream = new FileStream(strPath + ".txt", FileMode.Open, FileAccess.Read, FileShare.Read);
-                byte[] buffer = new byte[stream.Length];
-                stream.Read(buffer, 0, buffer.Length);
-                stream.Close();
-                stream = null;
-                stream3.Write(buffer, 0, buffer.Length);
+                zipPath = strPath + ".Zip";
+                zipFile = new FileStream(zipPath, FileMode.Create, FileAccess.Write, FileShare.None);
+                zipStream = new GZipStream(zipFile, CompressionMode.Compress, true);
+                textFile = new FileStream(strPath + ".txt", FileMode.Open, FileAccess.Read, FileShare.Read);
+                byte[] buffer = new byte[textFile.Length];
+                textFile.Read(buffer, 0, buffer.Length);
+                textFile.Close();
+                textFile = null;
+                zipStream.Write(buffer, 0, buffer.Length);
             }
             catch (Exception e)
             {
@@ -36,47 +36,47 @@ namespace SystemClass
             }
             finally
             {
-                if (stream3 != null)
+                if (zipStream != null)
                 {
-                    stream3.Close();
-                    stream3 = null;
+                    zipStream.Close();
+                    zipStream = null;
                 }
-                if (stream2 != null)
+                if (zipFile != null)
                 {
-                    stream2.Close();
-                    stream2 = null;
+                    zipFile.Close();
+                    zipFile = null;
                 }
-                if (stream != null)
+                if (textFile != null)
                 {
-                    stream.Close();
-                    stream = null;
+                    textFile.Close();
+                    textFile = null;
                 }
             }
         }
 
         public static void Decompress(string strPath)
         {
-            FileStream stream = null;
-            FileStream stream2 = null;
-            GZipStream stream3 = null;
-            int num = 0;
+            FileStream textFile = null;
+            FileStream zipFile = null;
+            GZipStream zipStream = null;
+            int bytesRead = 0;
             try
             {
-                stream2 = new FileStream(strPath, FileMode.Open);
-                stream3 = new GZipStream(stream2, CompressionMode.Decompress, true);
-                stream = new FileStream(strPath.Replace(".Zip", ".Txt"), FileMode.Create, FileAccess.Write, FileShare.None);
+                zipFile = new FileStream(strPath, FileMode.Open);
+                zipStream = new GZipStream(zipFile, CompressionMode.Decompress, true);
+                textFile = new FileStream(strPath.Replace(".Zip", ".Txt"), FileMode.Create, FileAccess.Write, FileShare.None);
                 byte[] buffer = new byte[0x1000];
                 while (true)
                 {
-                    num = stream3.Read(buffer, 0, buffer.Length);
-                    if (num == 0)
+                    bytesRead = zipStream.Read(buffer, 0, buffer.Length);
+                    if (bytesRead == 0)
                     {
                         break;
                     }
-                    stream.Write(buffer, 0, num);
+                    textFile.Write(buffer, 0, bytesRead);
                 }
-                stream.Close();
-                stream = null;
+                textFile.Close();
+                textFile = null;
             }
             catch (Exception e)
             {
@@ -84,20 +84,20 @@ namespace SystemClass
             }
             finally
             {
-                if (stream3 != null)
+                if (zipStream != null)
                 {
-                    stream3.Close();
-                    stream3 = null;
+                    zipStream.Close();
+                    zipStream = null;
                 }
-                if (stream2 != null)
+                if (zipFile != null)
                 {
-                    stream2.Close();
-                    stream2 = null;
+                    zipFile.Close();
+                    zipFile = null;
                 }
-                if (stream != null)
+                if (textFile != null)
                 {
-                    stream.Close();
-                    stream = null;
+                    textFile.Close();
+                    textFile = null;
                 }
             }
         }
@@ -153,7 +153,7 @@ namespace SystemClass
 
         public static object ExecuteClientQueryReturnObject(string Query, string[] paramArray, object[] valueArray)
         {
-            object obj2 = new object();
+            object noResult = new object();
             SetConnectionString();
             SqlConnection connection = new SqlConnection(GlobalConnectionString);
             connection.Open();
@@ -174,7 +174,7 @@ namespace SystemClass
                     connection.Close();
                 }
             }
-            return obj2;
+            return noResult;
         }
 
         public static bool ExecuteClientQueryRtBool(string Query)
@@ -603,7 +603,7 @@ namespace SystemClass
         public static StringBuilder CreateCSVFromDataSet(DataSet dsCSV)
         {
             StringBuilder builder = new StringBuilder();
-            string str = "";
+            string cell = "";
             if (dsCSV != null)
             {
                 foreach (DataTable table in dsCSV.Tables)
@@ -613,9 +613,9 @@ namespace SystemClass
                         builder = builder.Append(table.TableName.ToString() + ",");
                         for (int i = 0; i < row.ItemArray.Length; i++)
                         {
-                            str = row[i].ToString();
-                            str = str.Replace(',', ' ').Replace('\r', ' ').Replace('\n', ' ');
-                            builder = builder.Append(str + ",");
+                            cell = row[i].ToString();
+                            cell = cell.Replace(',', ' ').Replace('\r', ' ').Replace('\n', ' ');
+                            builder = builder.Append(cell + ",");
                         }
                         builder = builder.Append("\r\n");
                     }
@@ -630,29 +630,29 @@ namespace SystemClass
             try
             {
                 StreamReader reader = File.OpenText(Path);
-                string str = "";
+                string cell = "";
                 int index = 0;
                 string val = "";
                 val = reader.ReadLine();
                 while (val != null)
                 {
                     index = val.IndexOf(',');
-                    string str3 = val.Substring(0, index);
+                    string tableName = val.Substring(0, index);
                     val = val.Substring(index + 1);
-                    int num2 = 0;
-                    if (dsCSV.Tables.Contains(str3))
+                    int columnIndex = 0;
+                    if (dsCSV.Tables.Contains(tableName))
                     {
-                        DataRow row = dsCSV.Tables[str3].NewRow();
-                        dsCSV.Tables[str3].Rows.Add(row);
+                        DataRow row = dsCSV.Tables[tableName].NewRow();
+                        dsCSV.Tables[tableName].Rows.Add(row);
                         while (val != "")
                         {
                             index = val.IndexOf(',');
                             if (index >= 0)
                             {
-                                str = val.Substring(0, index);
-                                if (str != "")
+                                cell = val.Substring(0, index);
+                                if (cell != "")
                                 {
-                                    row[num2] = str;
+                                    row[columnIndex] = cell;
                                 }
                                 val = val.Substring(index + 1);
                             }
@@ -660,7 +660,7 @@ namespace SystemClass
                             {
                                 val = "";
                             }
-                            num2++;
+                            columnIndex++;
                         }
                     }
                     val = reader.ReadLine();
