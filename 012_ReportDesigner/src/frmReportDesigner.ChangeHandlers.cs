@@ -75,10 +75,10 @@ namespace ReportDesigner
                     string s = this.cboFormat.Text;
                     // Barcode layouts are always fetched under the fixed alias "PRBC"; other
                     // layouts use the Alias column of the selected row.
-                    DataSet set2 = this.objGenralService.wsGetFormatFileByTranAlias("PRBC", s);
+                    DataSet barcodeFormat = this.objGenralService.wsGetFormatFileByTranAlias("PRBC", s);
                     // Only the first returned row is read, and an empty result table makes this
                     // line throw.
-                    str = set2.Tables[0].Rows[0]["Format"].ToString();
+                    str = barcodeFormat.Tables[0].Rows[0]["Format"].ToString();
                     // Barcode layouts are always opened as WIN type.
                     this.type = "WIN";
                     this.rchkWIN.Checked = true;
@@ -86,8 +86,8 @@ namespace ReportDesigner
                 else
                 {
                     string reportFormat = this.cboFormat.Text;
-                    DataSet set3 = this.objGenralService.wsGetFormatFileByTranAlias(GeneralClass.SwilConvert.ToString(this.cboFormat.Columns["Alias"].Value), reportFormat);
-                    str = set3.Tables[0].Rows[0]["Format"].ToString();
+                    DataSet format = this.objGenralService.wsGetFormatFileByTranAlias(GeneralClass.SwilConvert.ToString(this.cboFormat.Columns["Alias"].Value), reportFormat);
+                    str = format.Tables[0].Rows[0]["Format"].ToString();
                 }
                 // TranName and FormatID are stored only after a successful fetch; the else branch
                 // restores them when a later change is refused.
@@ -592,30 +592,30 @@ namespace ReportDesigner
 
         private void rbnmnuBarcode_DropDown(object sender, EventArgs e)
         {
-            // The shared flag records which kind of field the table buttons will create when
+            // The shared newFieldKind records which kind of field the table buttons will create when
             // clicked.
-            flag = "barcode";
+            newFieldKind = "barcode";
             this.rbnmnuBarcode.Items.Clear();
             this.CreateMenuButton(this.rbnmnuBarcode);
         }
 
         private void rbnmnuCheckbox_DropDown(object sender, EventArgs e)
         {
-            flag = "checkbox";
+            newFieldKind = "checkbox";
             this.rbnmnuCheckbox.Items.Clear();
             this.CreateMenuButton(this.rbnmnuCheckbox);
         }
 
         private void rbnmnuDatafield_DropDown(object sender, EventArgs e)
         {
-            flag = "datafield";
+            newFieldKind = "datafield";
             this.rbnmnuDatafield.Items.Clear();
             this.CreateMenuButton(this.rbnmnuDatafield);
         }
 
         private void rbnmnuRtf_DropDown(object sender, EventArgs e)
         {
-            flag = "rtf";
+            newFieldKind = "rtf";
             this.rbnmnuRtf.Items.Clear();
             this.CreateMenuButton(this.rbnmnuRtf);
         }
@@ -662,14 +662,14 @@ namespace ReportDesigner
         {
             this.rbnmnuSubreport.Items.Clear();
             int index = 0;
-            int num2 = 0;
+            int menuIndex = 0;
             while (index < this.lstReports.Items.Count)
             {
                 if (this.ReportDesigner.Report.ReportName != this.lstReports.Items[index].ToString())
                 {
                     this.rbnsubreportmnubtn = new RibbonButton(this.lstReports.Items[index].ToString());
-                    this.rbnmnuSubreport.Items.Insert(num2, this.rbnsubreportmnubtn);
-                    num2++;
+                    this.rbnmnuSubreport.Items.Insert(menuIndex, this.rbnsubreportmnubtn);
+                    menuIndex++;
                     this.rbnsubreportmnubtn.Click += new EventHandler(this.rbnsubreportmnubtn_Click);
                 }
                 index++;
@@ -756,16 +756,16 @@ namespace ReportDesigner
             }
             if (field != null)
             {
-                bool flag = false;
-                foreach (Field field2 in this.ReportDesigner.SelectedFields)
+                bool isSelected = false;
+                foreach (Field selected in this.ReportDesigner.SelectedFields)
                 {
-                    if (field2 == field)
+                    if (selected == field)
                     {
-                        flag = true;
+                        isSelected = true;
                         break;
                     }
                 }
-                if (!flag)
+                if (!isSelected)
                 {
                     this.ReportDesigner.SelectedFields = new Field[] { field };
                 }

@@ -81,7 +81,7 @@ namespace ReportDesigner
 
         /// <summary>
         /// Handles a field drawn on a section. The content of the new field depends on the
-        /// IsBarcode, fName, filds and flag values that are set before the drawing starts.
+        /// IsBarcode, fName, filds and newFieldKind values that are set before the drawing starts.
         /// </summary>
         private void ReportDesigner_CreateField(object sender, C1.Win.C1ReportDesigner.CreateFieldEventArgs e)
         {
@@ -162,7 +162,7 @@ namespace ReportDesigner
 
                 if (filds != null)
                     if (filds.Length > 0)
-                        if (flag == "datafield" || flag == "checkbox" || flag == "barcode" || flag == "rtf")
+                        if (newFieldKind == "datafield" || newFieldKind == "checkbox" || newFieldKind == "barcode" || newFieldKind == "rtf")
                         {
                             // Creates one field for each non-null name in filds, all from a single
                             // drawn rectangle.
@@ -203,21 +203,21 @@ namespace ReportDesigner
                                     Field field1 = e.Section.Fields.Add(name, text, x, y, w, h);
                                     Rectangle rect = new Rectangle(0, 0, 1000, (int)field1.Height);
 
-                                    if (flag == "datafield")
+                                    if (newFieldKind == "datafield")
                                     {
                                         field1.Text = btnName;
                                         field1.Calculated = true;
                                     }
-                                    else if (flag == "checkbox")
+                                    else if (newFieldKind == "checkbox")
                                     {
                                         field1.CheckBox = CheckBoxEnum.CheckBox;
                                         field1.Text = btnName;
                                     }
-                                    else if (flag == "barcode")
+                                    else if (newFieldKind == "barcode")
                                     {
                                         field1.BarCode = BarCodeEnum.Code128;
                                     }
-                                    else if (flag == "rtf")
+                                    else if (newFieldKind == "rtf")
                                     {
                                         field1.RTF = true;
                                     }
@@ -239,7 +239,7 @@ namespace ReportDesigner
                 #region--- Creating Other Fields ------
 
                 // Runs when no bound data field was created: a single field is added with the
-                // drawn bounds, and its kind is chosen by flag.
+                // drawn bounds, and its kind is chosen by newFieldKind.
                 ReportDesigner.UndoStack.SaveState();
                 FieldCollection fieldsColl = ReportDesigner.Report.Fields;
                 int count2 = 0;
@@ -253,13 +253,13 @@ namespace ReportDesigner
 
                 Field field2 = e.Section.Fields.Add(name2, text2, e.FieldBounds);
                 Rectangle rect2 = new Rectangle(0, 0, 1000, (int)field2.Height);
-                if (flag == "Unbound")
+                if (newFieldKind == "Unbound")
                 {
                     //for image
                     field2.Picture = pictureFileName;
                     field2.Calculated = false;
                 }
-                else if (flag == "subreport")
+                else if (newFieldKind == "subreport")
                 {
                     // The subreport is loaded from fileName under the name held in btnName before
                     // it is attached to the field.
@@ -267,13 +267,13 @@ namespace ReportDesigner
                     field2.Calculated = false;
                     field2.Subreport = report;
                 }
-                else if (flag == "Date Printed")
+                else if (newFieldKind == "Date Printed")
                 {
                     field2.Calculated = true;
                     // This is an expression, so the date is taken when the report is printed.
                     field2.Text = "Format(Now,\"Medium Date\")";
                 }
-                else if (flag == "Date Created")
+                else if (newFieldKind == "Date Created")
                 {
                     field2.Calculated = false;
                     // The creation date is stored as literal text at design time, so it does not
@@ -281,46 +281,46 @@ namespace ReportDesigner
                     field2.Text = DateTime.Now.ToShortDateString();
                     field2.Format = "Date";
                 }
-                else if (flag == "Time Printed")
+                else if (newFieldKind == "Time Printed")
                 {
                     field2.Calculated = true;
                     field2.Text = "Format(Now,\"Medium Time\")";
                 }
-                else if (flag == "Time Created")
+                else if (newFieldKind == "Time Created")
                 {
                     field2.Calculated = false;
                     // As with Date Created, the time is fixed at design time and not evaluated
                     // when the report prints.
                     field2.Text = DateTime.Now.ToShortTimeString();
                 }
-                else if (flag == "Report Name")
+                else if (newFieldKind == "Report Name")
                 {
                     field2.Calculated = true;
                     field2.Text = "Report.ReportName";
                 }
-                else if (flag == "Page No")
+                else if (newFieldKind == "Page No")
                 {
                     field2.Calculated = true;
                     field2.Text = "Page";
                 }
-                else if (flag == "Page Count")
+                else if (newFieldKind == "Page Count")
                 {
                     field2.Calculated = true;
                     field2.Text = "Pages";
                 }
-                else if (flag == "Page n of m")
+                else if (newFieldKind == "Page n of m")
                 {
                     field2.Calculated = true;
                     // This expression joins the text with the Page and Pages values, giving for
                     // example "Page 2 of 5".
                     field2.Text = "\"Page \" & [Page] & \" of \" & [Pages]";
                 }
-                else if (flag == "vbscrpteditor")
+                else if (newFieldKind == "vbscrpteditor")
                 {
                     field2.Calculated = true;
                     field2.Text = scriptTxt;
                 }
-                else if (flag == "pagebreak")
+                else if (newFieldKind == "pagebreak")
                 {
                     field2.Calculated = false;
                     // A break after this field starts a new page. The blank text keeps the field
@@ -328,7 +328,7 @@ namespace ReportDesigner
                     field2.ForcePageBreak = ForcePageBreakEnum.After;
                     field2.Text = " ";//bind empty text
                 }
-                else if (flag == "Line")
+                else if (newFieldKind == "Line")
                 {
                     field2.Calculated = true;
                     field2.Text = " ";//bind empty text
@@ -337,13 +337,13 @@ namespace ReportDesigner
                     // across its bounds.
                     field2.LineSlant = LineSlantEnum.Backward;
                 }
-                else if (flag == "rect")
+                else if (newFieldKind == "rect")
                 {
                     field2.Calculated = true;
                     field2.Text = " ";//bind empty text
                     field2.BorderStyle = BorderStyleEnum.Solid;
                 }
-                else if (flag == "lable")
+                else if (newFieldKind == "lable")
                 {
                     field2.Text = name2;
                 }

@@ -58,7 +58,7 @@ namespace ReportDesigner
         /// "lable", "Line", ...); filds are the data fields chosen for it (frmDataFields), fName the
         /// variable dropped from listBox1 in barcode mode, btnName the chosen table or subreport.
         /// </summary>
-        internal string flag;
+        internal string newFieldKind;
         internal string[] filds;
         private string fName;
         internal string btnName;
@@ -553,7 +553,7 @@ namespace ReportDesigner
 
         /// <summary>
         /// The next placement on the design surface creates one data field per name
-        /// (frmDataFields), of the kind flag names.
+        /// (frmDataFields), of the kind newFieldKind names.
         /// </summary>
         internal void CreateFields(string[] names)
         {
@@ -569,7 +569,7 @@ namespace ReportDesigner
         {
             filds = null;
             scriptTxt = script;
-            flag = "vbscrpteditor";
+            newFieldKind = "vbscrpteditor";
             this.ReportDesigner.CreateFieldInfo = "FieldInfo";
         }
 

@@ -86,10 +86,10 @@ namespace ReportDesigner
 
         private void rbnbtnLine_Click(object sender, EventArgs e)
         {
-            // Field-creating buttons share one pattern. They set flag to the kind of field to add
-            // and arm CreateFieldInfo, and the next placement on the design surface reads flag to
+            // Field-creating buttons share one pattern. They set newFieldKind to the kind of field to add
+            // and arm CreateFieldInfo, and the next placement on the design surface reads newFieldKind to
             // decide what to build.
-            flag = "Line";
+            newFieldKind = "Line";
             this.ReportDesigner.CreateFieldInfo = "FieldInfo";
         }
 
@@ -117,7 +117,7 @@ namespace ReportDesigner
             pictureFileName = opendlg.FileName;
             // The picture field is created on the next placement using pictureFileName captured
             // above, so the two must stay in this order.
-            flag = "Unbound";
+            newFieldKind = "Unbound";
             this.ReportDesigner.CreateFieldInfo = "FieldInfo";
             saveUpdate = true;
         }
@@ -129,7 +129,7 @@ namespace ReportDesigner
 
         private void rbnbtnTimeprinted_Click(object sender, EventArgs e)
         {
-            flag = "Time Printed";
+            newFieldKind = "Time Printed";
             this.ReportDesigner.CreateFieldInfo = "FieldInfo";
             saveUpdate = true;
         }
@@ -137,43 +137,43 @@ namespace ReportDesigner
         private void rbnbtnDateprinted_Click(object sender, EventArgs e)
         {
             this.ReportDesigner.CreateFieldInfo = "FieldInfo";
-            flag = "Date Printed";
+            newFieldKind = "Date Printed";
         }
 
         private void rbnbtnReportname_Click(object sender, EventArgs e)
         {
             this.ReportDesigner.CreateFieldInfo = "FieldInfo";
-            flag = "Report Name";
+            newFieldKind = "Report Name";
         }
 
         private void rbnbtnPagenofm_Click(object sender, EventArgs e)
         {
             this.ReportDesigner.CreateFieldInfo = "FieldInfo";
-            flag = "Page n of m";
+            newFieldKind = "Page n of m";
         }
 
         private void rbnbtnPagecount_Click(object sender, EventArgs e)
         {
             this.ReportDesigner.CreateFieldInfo = "FieldInfo";
-            flag = "Page Count";
+            newFieldKind = "Page Count";
         }
 
         private void rbnbtnPagenumber_Click(object sender, EventArgs e)
         {
             this.ReportDesigner.CreateFieldInfo = "FieldInfo";
-            flag = "Page No";
+            newFieldKind = "Page No";
         }
 
         private void rbnbtnTimecreated_Click(object sender, EventArgs e)
         {
             this.ReportDesigner.CreateFieldInfo = "FieldInfo";
-            flag = "Time Created";
+            newFieldKind = "Time Created";
         }
 
         private void rbnbtnDatecreated_Click(object sender, EventArgs e)
         {
             this.ReportDesigner.CreateFieldInfo = "FieldInfo";
-            flag = "Date Created";
+            newFieldKind = "Date Created";
         }
 
         private void rbnbtnCalculated_Click(object sender, EventArgs e)
@@ -186,7 +186,7 @@ namespace ReportDesigner
         private void rbnbtnRectangle_Click(object sender, EventArgs e)
         {
             this.ReportDesigner.CreateFieldInfo = "FieldInfo";
-            flag = "rect";
+            newFieldKind = "rect";
         }
 
         private void rbnbtnLabel_Click(object sender, EventArgs e)
@@ -194,7 +194,7 @@ namespace ReportDesigner
             this.ReportDesigner.CreateFieldInfo = "FieldInfo";
             // The spelling "lable" is the value the placement code compares against, so it must
             // match that comparison exactly.
-            flag = "lable";
+            newFieldKind = "lable";
         }
 
         private void rbndatafieldMainmnubtn_Click(object sender, EventArgs e)
@@ -254,14 +254,14 @@ namespace ReportDesigner
         private void rbnsubreportmnubtn_Click(object sender, EventArgs e)
         {
             this.ReportDesigner.CreateFieldInfo = "FieldInfo";
-            flag = "subreport";
+            newFieldKind = "subreport";
             // The button Name records which subreport to insert when the field is later placed.
             btnName = ((RibbonButton)sender).Name;
         }
 
         private void rbnbtnPagebreak_Click(object sender, EventArgs e)
         {
-            flag = "pagebreak";
+            newFieldKind = "pagebreak";
             this.ReportDesigner.CreateFieldInfo = "FieldInfo";
         }
 
