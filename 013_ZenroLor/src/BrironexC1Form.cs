@@ -311,30 +311,30 @@ namespace ZenroLor
         /// <summary>
         /// Up arrow moves focus to the previous control unless the focused control uses Up itself.
         /// Examples are a multiline text box, an open combo list, a grid, a tree, a radio button or
-        /// a rich text box. flag stays true only when none of the checks below clears it.
+        /// a rich text box. moveToPrevious stays true only when none of the checks below clears it.
         /// </summary>
         private void BrironexC1Form_KeyUp(object sender, KeyEventArgs e)
         {
-            bool flag;
-            BrironexTextBox box;
-            BrironexComboBox box2;
+            bool moveToPrevious;
+            BrironexTextBox textBox;
+            BrironexComboBox comboBox;
             if (e.KeyCode == Keys.Up)
             {
-                flag = true;
+                moveToPrevious = true;
                 Control activeControl = base.ActiveControl;
                 // These checks compare type names as strings, so renaming or moving one of these
                 // types silently turns off its exception.
                 if (activeControl.GetType().ToString() == "Dravevo.User_Controls.ucDetail")
                 {
-                    flag = false;
+                    moveToPrevious = false;
                 }
                 else if (activeControl.GetType().BaseType.ToString() == "Dravevo.User_Controls.ucDetail")
                 {
-                    flag = false;
+                    moveToPrevious = false;
                 }
                 else if (activeControl.GetType().ToString() == "Dravevo.User_Controls.ucReceiptDetail")
                 {
-                    flag = false;
+                    moveToPrevious = false;
                 }
                 else if (activeControl.GetType().IsSubclassOf(typeof(UserControl)))
                 {
@@ -346,21 +346,21 @@ namespace ZenroLor
                             // fall through to the else branch.
                             if (control.GetType() == typeof(BrironexLinkLabel))
                             {
-                                flag = false;
+                                moveToPrevious = false;
                                 activeControl = control;
                             }
                             else if (control.GetType() == typeof(BrironexTextBox))
                             {
-                                box = (BrironexTextBox)control;
-                                if (box.Multiline)
+                                textBox = (BrironexTextBox)control;
+                                if (textBox.Multiline)
                                 {
-                                    flag = false;
+                                    moveToPrevious = false;
                                 }
                                 activeControl = control;
                             }
                             else if (control.GetType() == typeof(BrironexRadioButton))
                             {
-                                flag = false;
+                                moveToPrevious = false;
                             }
                             else
                             {
@@ -372,7 +372,7 @@ namespace ZenroLor
                         // keeps Up for the panel's own use.
                         if (control.GetType().ToString() == "ZenroLor.BrironexTableLayoutPanel")
                         {
-                            flag = false;
+                            moveToPrevious = false;
                             activeControl = control;
                             break;
                         }
@@ -386,31 +386,31 @@ namespace ZenroLor
                                 {
                                     if (activeControl.GetType() == typeof(BrironexRadioButton))
                                     {
-                                        flag = false;
+                                        moveToPrevious = false;
                                         break;
                                     }
                                     if (control2.GetType() == typeof(BrironexComboBox))
                                     {
-                                        box2 = (BrironexComboBox)control2;
+                                        comboBox = (BrironexComboBox)control2;
                                         // Up is left to an open combo box, so the user can move
                                         // within its list.
-                                        flag = !box2.DroppedDown;
+                                        moveToPrevious = !comboBox.DroppedDown;
                                         activeControl = control2;
                                         break;
                                     }
                                     if (activeControl.GetType() == typeof(BrironexTextBox))
                                     {
-                                        box = (BrironexTextBox)activeControl;
-                                        if (box.Multiline)
+                                        textBox = (BrironexTextBox)activeControl;
+                                        if (textBox.Multiline)
                                         {
-                                            flag = false;
+                                            moveToPrevious = false;
                                         }
                                         activeControl = control2;
                                         break;
                                     }
                                     if (activeControl.GetType().ToString() == "ZenroLor.BrironexRichTextBox")
                                     {
-                                        flag = false;
+                                        moveToPrevious = false;
                                         activeControl = control2;
                                         break;
                                     }
@@ -427,21 +427,21 @@ namespace ZenroLor
                                 {
                                     if (control3.GetType() == typeof(BrironexLinkLabel))
                                     {
-                                        flag = false;
+                                        moveToPrevious = false;
                                         activeControl = control3;
                                     }
                                     else if (control3.GetType() == typeof(BrironexTextBox))
                                     {
-                                        box = (BrironexTextBox)control3;
-                                        if (box.Multiline)
+                                        textBox = (BrironexTextBox)control3;
+                                        if (textBox.Multiline)
                                         {
-                                            flag = false;
+                                            moveToPrevious = false;
                                         }
                                         activeControl = control3;
                                     }
                                     else if (control3.GetType() == typeof(BrironexRadioButton))
                                     {
-                                        flag = false;
+                                        moveToPrevious = false;
                                     }
                                     else
                                     {
@@ -451,7 +451,7 @@ namespace ZenroLor
                                 }
                                 if (control3.GetType().ToString() == "ZenroLor.BrironexTableLayoutPanel")
                                 {
-                                    flag = false;
+                                    moveToPrevious = false;
                                     activeControl = control;
                                     break;
                                 }
@@ -463,12 +463,12 @@ namespace ZenroLor
                                         {
                                             if (control4.GetType() == typeof(BrironexRadioButton))
                                             {
-                                                flag = false;
+                                                moveToPrevious = false;
                                             }
                                             else if (control4.GetType() == typeof(BrironexComboBox))
                                             {
-                                                box2 = (BrironexComboBox)control4;
-                                                flag = !box2.DroppedDown;
+                                                comboBox = (BrironexComboBox)control4;
+                                                moveToPrevious = !comboBox.DroppedDown;
                                                 activeControl = control4;
                                             }
                                             else
@@ -482,7 +482,7 @@ namespace ZenroLor
                                         // control.
                                         if (control4.ContainsFocus)
                                         {
-                                            flag = false;
+                                            moveToPrevious = false;
                                             break;
                                         }
                                     }
@@ -496,55 +496,55 @@ namespace ZenroLor
                 // Focus then moves relative to the combo, not the editor.
                 if (activeControl.GetType().ToString() == "C1.Win.C1List.EditorCtrl")
                 {
-                    box2 = (BrironexComboBox)activeControl.Parent;
-                    flag = !box2.DroppedDown;
+                    comboBox = (BrironexComboBox)activeControl.Parent;
+                    moveToPrevious = !comboBox.DroppedDown;
                     activeControl = activeControl.Parent;
                 }
                 else if (activeControl.GetType().IsSubclassOf(typeof(BrironexComboBox)))
                 {
-                    box2 = (BrironexComboBox)activeControl;
-                    flag = !box2.DroppedDown;
+                    comboBox = (BrironexComboBox)activeControl;
+                    moveToPrevious = !comboBox.DroppedDown;
                 }
                 else if (activeControl.GetType().ToString() == "C1.Win.C1TrueDBGrid.GridEditor")
                 {
-                    flag = false;
+                    moveToPrevious = false;
                 }
                 else if (activeControl.GetType().ToString() == "ZenroLor.BrironexTreeView")
                 {
-                    flag = false;
+                    moveToPrevious = false;
                 }
                 else if (activeControl.GetType().ToString() == "ZenroLor.BrironexRadioButton")
                 {
-                    flag = false;
+                    moveToPrevious = false;
                 }
                 else if (activeControl.GetType().ToString() == "ZenroLor.BrironexTrueDbGrid")
                 {
-                    flag = false;
+                    moveToPrevious = false;
                 }
                 else if (activeControl.GetType().ToString() == "ZenroLor.BrironexTrueDbGridNew")
                 {
-                    flag = false;
+                    moveToPrevious = false;
                 }
                 else if (activeControl.GetType().ToString() == "ZenroLor.BrironexFlexGrid")
                 {
-                    flag = false;
+                    moveToPrevious = false;
                 }
                 else if (activeControl.GetType().ToString() == "ZenroLor.BrironexTextBox")
                 {
-                    box = (BrironexTextBox)activeControl;
-                    if (box.Multiline)
+                    textBox = (BrironexTextBox)activeControl;
+                    if (textBox.Multiline)
                     {
-                        flag = false;
+                        moveToPrevious = false;
                     }
                 }
                 else if (activeControl.GetType().ToString() == "ZenroLor.BrironexRichTextBox")
                 {
-                    flag = false;
+                    moveToPrevious = false;
                 }
                 // The previous control is found by searching backwards through all controls, not
                 // only tab stops. Nested children are included, and the search wraps from the
                 // first control to the last.
-                if (flag)
+                if (moveToPrevious)
                 {
                     e.Handled = true;
                     base.SelectNextControl(activeControl, false, false, true, true);
