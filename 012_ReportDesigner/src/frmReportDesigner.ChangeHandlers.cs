@@ -58,7 +58,7 @@ namespace ReportDesigner
             // branch.
             if (this.DiscardChangesOK())
             {
-                string str = null;
+                string layoutXml = null;
                 if (this.IsBarcode)
                 {
                     // Barcode size boxes are cleared here and filled again from the layout when a
@@ -78,7 +78,7 @@ namespace ReportDesigner
                     DataSet barcodeFormat = this.objGenralService.wsGetFormatFileByTranAlias("PRBC", s);
                     // Only the first returned row is read, and an empty result table makes this
                     // line throw.
-                    str = barcodeFormat.Tables[0].Rows[0]["Format"].ToString();
+                    layoutXml = barcodeFormat.Tables[0].Rows[0]["Format"].ToString();
                     // Barcode layouts are always opened as WIN type.
                     this.type = "WIN";
                     this.rchkWIN.Checked = true;
@@ -87,7 +87,7 @@ namespace ReportDesigner
                 {
                     string reportFormat = this.cboFormat.Text;
                     DataSet format = this.objGenralService.wsGetFormatFileByTranAlias(GeneralClass.SwilConvert.ToString(this.cboFormat.Columns["Alias"].Value), reportFormat);
-                    str = format.Tables[0].Rows[0]["Format"].ToString();
+                    layoutXml = format.Tables[0].Rows[0]["Format"].ToString();
                 }
                 // TranName and FormatID are stored only after a successful fetch; the else branch
                 // restores them when a later change is refused.
@@ -100,7 +100,7 @@ namespace ReportDesigner
                 string path = SystemClass.General.gblstrExecutableDir + @"\SWILTemp\" + this.cboFormat.SelectedItem + ".xml";
                 // Written as UTF-8, so every character of the layout is kept in the temporary
                 // file.
-                File.WriteAllText(path, str, Encoding.UTF8);
+                File.WriteAllText(path, layoutXml, Encoding.UTF8);
                 this.OpenFile(path);
                 this.IsDBFormat = true;
                 // A freshly loaded layout starts with no unsaved changes.
@@ -793,12 +793,12 @@ namespace ReportDesigner
         /// </summary>
         private void Splitbtn_DropDown(object sender, EventArgs e)
         {
-            string str = ((RibbonSplitButton)sender).Name;
-            DataSet set = this.objGenralService.wsGetFormatFileByTranAlias(str, "");
+            string tranAlias = ((RibbonSplitButton)sender).Name;
+            DataSet formats = this.objGenralService.wsGetFormatFileByTranAlias(tranAlias, "");
             ((RibbonSplitButton)sender).Items.Clear();
-            for (int i = 0; i < set.Tables[0].Rows.Count; i++)
+            for (int i = 0; i < formats.Tables[0].Rows.Count; i++)
             {
-                this.CreateButton((RibbonSplitButton)sender, GeneralClass.SwilConvert.ToString(set.Tables[0].Rows[i]["Format"]), GeneralClass.SwilConvert.ToString(set.Tables[0].Rows[i]["FormatName"]), set.Tables[0].Rows[i]["PKFormatID"]);
+                this.CreateButton((RibbonSplitButton)sender, GeneralClass.SwilConvert.ToString(formats.Tables[0].Rows[i]["Format"]), GeneralClass.SwilConvert.ToString(formats.Tables[0].Rows[i]["FormatName"]), formats.Tables[0].Rows[i]["PKFormatID"]);
             }
         }
 
