@@ -273,16 +273,16 @@ namespace SetPrintFormat
             // The move is done only when the target index Row + Move stays inside 0 .. Count-1.
             if (dtSelectedList.Rows.Count > 0 && (dgSelectedList.Row + Move) > -1 && (dgSelectedList.Row) + Move < dtSelectedList.Rows.Count)
             {
-                int intTmp = dgSelectedList.Row;
+                int fromRow = dgSelectedList.Row;
                 DataRow dr = dtSelectedList.Rows[dgSelectedList.Row];
                 // A DataRow cannot be re-inserted once removed, so a copy of its values is
                 // inserted at the new position instead.
-                DataRow dr1 = dtSelectedList.NewRow();
-                dr1.ItemArray = dr.ItemArray;
+                DataRow movedRow = dtSelectedList.NewRow();
+                movedRow.ItemArray = dr.ItemArray;
                 dtSelectedList.Rows.Remove(dr);
-                dtSelectedList.Rows.InsertAt(dr1, intTmp + Move);
+                dtSelectedList.Rows.InsertAt(movedRow, fromRow + Move);
                 // Keeps the moved row selected so repeated clicks keep moving the same field.
-                dgSelectedList.Row = intTmp + Move;
+                dgSelectedList.Row = fromRow + Move;
             }
         }
         private void btnAddToList_Click(object sender, EventArgs e)
