@@ -122,7 +122,7 @@ namespace SystemClass
 
                 if (dsDetail.Tables[0].Rows.Count > 0)
                 {
-                    StreamWriter strFile;
+                    StreamWriter logFile;
                     string strFileName = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff");
                     strFileName = strFileName.Replace(':', '.');
                     strFileName = strFileName.Replace('/', '-');
@@ -131,20 +131,20 @@ namespace SystemClass
                     
                     string fileDest = destination + "/" + fileuploadname;
                  
-                    strFile = File.CreateText(fileDest + ".txt");
+                    logFile = File.CreateText(fileDest + ".txt");
               
                     string  updateCommand = "";
 
                     string filecontant;
-                    foreach (DataRow dr1 in dsDetail.Tables[0].Rows)
+                    foreach (DataRow logRow in dsDetail.Tables[0].Rows)
                     {
-                        filecontant = dr1["Logexec"].ToString().Replace("+Char(38)+", "&").Replace("+Char(39)+", "'");//char(38) replaced with &char(39) replaced with '
-                        strFile.WriteLine(filecontant);
-                        updateCommand = updateCommand + "UPDATE TOP (1) tblWebLog SET LogStatus=1 where PKLogID=" + dr1["PKLogID"] + " ";
+                        filecontant = logRow["Logexec"].ToString().Replace("+Char(38)+", "&").Replace("+Char(39)+", "'");//char(38) replaced with &char(39) replaced with '
+                        logFile.WriteLine(filecontant);
+                        updateCommand = updateCommand + "UPDATE TOP (1) tblWebLog SET LogStatus=1 where PKLogID=" + logRow["PKLogID"] + " ";
                     
                     }
                     
-                    strFile.Close();
+                    logFile.Close();
 
                     Compress(fileDest);
                  
