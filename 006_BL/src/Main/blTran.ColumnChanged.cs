@@ -665,7 +665,7 @@ namespace BL.Main
                 // The scanned serial is added to the invoice's sold or returned serial table only
                 // once, matched by PKProdUniqueID. dsProduct is then cleared so the serial is not
                 // reused by the next scan.
-                if (((dtProdUnique)dsProduct.ProdUniqueMas).Count > 0 && !dsInvoice.Transaction[0].SingleUniqueID)
+                if (dsProduct.ProdUniqueMas.Count > 0 && !dsInvoice.Transaction[0].SingleUniqueID)
                 {
                     DataRow[] drSerials = detailTable.GetSelectedRows("ModeForm <>2 And IsUniqueIDApplied=1 And FKProdID = " + dsProduct.ProdUniqueMas[0].FKProdID + " And FKLotID=" + dsProduct.ProdUniqueMas[0].FKLotID);
                     if (drSerials.Length > 0)

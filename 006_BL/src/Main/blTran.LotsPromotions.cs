@@ -84,7 +84,7 @@ namespace BL.Main
                     dtProdUnique = dsInvoice.ProdUniqueMasReturn;
                 }
 
-                int FirstNewRowIndex = (int)drMessage.RowIndex;
+                int FirstNewRowIndex = drMessage.RowIndex;
                 VelveMex.DataSets.drDetail dr = dtSalesInvoice[FirstNewRowIndex];
 
                 // Discarding a warning records the part of the quantity that stock could not

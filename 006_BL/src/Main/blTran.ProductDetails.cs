@@ -118,7 +118,7 @@ namespace BL.Main
                     // been found.
                     if (!drInvoice.IsUniqueIDApplied || ((drInvoice.StockFlag == 'O' || drInvoice.StockFlag == 'A') && dsProduct.ProdUniqueMas.Count > 0))
                     {
-                        drDetail drTemp = (drDetail)drInvoice.dtDetail.GetNewRow();
+                        drDetail drTemp = drInvoice.dtDetail.GetNewRow();
                         drInvoice.Table.Rows.Add(drTemp);
                     }
                 }
@@ -486,7 +486,7 @@ namespace BL.Main
                             }
                             else
                             {
-                                drCrNote = (drDetail)drInvoice.dtDetail.GetNewRow();
+                                drCrNote = drInvoice.dtDetail.GetNewRow();
                                 drCrNote.InvoiceNo = ddrInvList.InvoiceNo;
                                 drInvoice.dtDetail.AddRow(drCrNote);
                             }
@@ -507,7 +507,7 @@ namespace BL.Main
                                 drDetail[] vNoteRows = dsInvoiceList.InvList.GetSelectedRows("ID = " + drCrNote.FKInvoiceID + " And FKSeriesID = " + drCrNote.FKInvoiceSrID + " And FKLinkedProdID = " + drCrNote.FKProdID);
                                 foreach (drDetail vdrCrNote in vNoteRows)
                                 {
-                                    drCrNote = (drDetail)drInvoice.dtDetail.GetNewRow();
+                                    drCrNote = drInvoice.dtDetail.GetNewRow();
                                     drCrNote.InvoiceNo = vdrCrNote.InvoiceNo;
                                     drInvoice.dtDetail.AddRow(drCrNote);
 
@@ -678,7 +678,7 @@ namespace BL.Main
                             }
                             else
                             {
-                                drCrNote = (drDetail)drInvoice.dtDetail.GetNewRow();
+                                drCrNote = drInvoice.dtDetail.GetNewRow();
                                 drCrNote.ReturnNo = ddrInvList.ReturnNo;
                                 drInvoice.dtDetail.AddRow(drCrNote);
                             }
@@ -695,7 +695,7 @@ namespace BL.Main
                                 drDetail[] vNoteRows = dsReturnList.InvList.GetSelectedRows("ID = " + drCrNote.ID + " And FKSeriesID= " + drCrNote.FKSeriesID + " And FKLinkedProdID = " + drCrNote.FKProdID);
                                 foreach (drDetail vdrCrNote in vNoteRows)
                                 {
-                                    drCrNote = (drDetail)drInvoice.dtDetail.GetNewRow();
+                                    drCrNote = drInvoice.dtDetail.GetNewRow();
                                     drCrNote.ReturnNo = vdrCrNote.ReturnNo;
                                     drInvoice.dtDetail.AddRow(drCrNote);
 

@@ -476,10 +476,10 @@ namespace BL.Main
                                         drBatch[] drBatchArr = dsProduct.Batch.GetSelectedRows("PKLotID=" + drrPurch[0].FKLotID);
                                         if (drBatchArr.Length > 0)
                                         {
-                                            blSetLotInfo((drDetail)dr, drBatchArr[0], false, "FKLotID",false);
+                                            blSetLotInfo(dr, drBatchArr[0], false, "FKLotID",false);
                                         }
                                     }
-                                    blGetLot((drDetail)dr, true, dsInvoice.Detail, dsInvoice.ProdUniqueMas);
+                                    blGetLot(dr, true, dsInvoice.Detail, dsInvoice.ProdUniqueMas);
 
                                 }
                             }
@@ -517,10 +517,10 @@ namespace BL.Main
                                         drBatch[] drBatchArr = dsProduct.Batch.GetSelectedRows("PKLotID=" + drrPurch[0].FKLotID);
                                         if (drBatchArr.Length > 0)
                                         {
-                                            blSetLotInfo((drDetail)dr, drBatchArr[0], false, "FKLotID",false);
+                                            blSetLotInfo(dr, drBatchArr[0], false, "FKLotID",false);
                                         }
                                     }
-                                    blGetLot((drDetail)dr, true, dsInvoice.Return, dsInvoice.ProdUniqueMasReturn);
+                                    blGetLot(dr, true, dsInvoice.Return, dsInvoice.ProdUniqueMasReturn);
 
                                 }
                             }

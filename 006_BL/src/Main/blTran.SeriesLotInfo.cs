@@ -238,7 +238,7 @@ namespace BL.Main
                         drInvoice.IsAlreadyPurchased = true;
                     }
                     drInvoice.FKLotID = drBatch.PKLotID;
-                    drInvoice.Stock = (decimal)drBatch.Stock;
+                    drInvoice.Stock = drBatch.Stock;
                     drInvoice.CurrQty = drBatch.CurrQty;
                     if (drInvoice.Qty > 0)
                     {
