@@ -491,26 +491,26 @@ namespace BL.CommonUI
                 {
                     case 'N':
 
-                        FKProdID = (Int64)drTargetDtl.FKProdID;
+                        FKProdID = drTargetDtl.FKProdID;
                         break;
 
                     case 'M':
 
-                        FKMktGroupID = (Int64)drTargetDtl.FKMktGroupID;
+                        FKMktGroupID = drTargetDtl.FKMktGroupID;
                         break;
 
                     case 'C':
 
-                        FKProdCatgID = (Int64)drTargetDtl.FKProdCatgID;
+                        FKProdCatgID = drTargetDtl.FKProdCatgID;
                         break;
 
                     case 'B':
 
-                        Brand = (string)drTargetDtl.Brand;
+                        Brand = drTargetDtl.Brand;
                         break;
                     case 'P':
 
-                        Product = (string)drTargetDtl.Product;
+                        Product = drTargetDtl.Product;
                         break;
 
                     default:
