@@ -23,7 +23,7 @@ namespace wsTrekkerWinServices
 
         public DataSet wsNarrationGetID(Int64 NarrationID)
         {
-            return objNarration.blGetUniqueNarration((Int64)NarrationID);
+            return objNarration.blGetUniqueNarration(NarrationID);
         }
     }
 }
