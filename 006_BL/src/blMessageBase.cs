@@ -785,8 +785,7 @@ namespace BL
             // throws ArgumentOutOfRangeException. Callers may only pass numbers that are added in
             // the constructor.
             int intIndex = slMessage.IndexOfKey(MessageNo);
-            string strMsgstr = GeneralClass.SwilConvert.ToString(slMessage.GetByIndex(intIndex));
-            return strMsgstr;
+            return GeneralClass.SwilConvert.ToString(slMessage.GetByIndex(intIndex));
         }
         /// <summary>
         /// Fills only "&amp;&amp;strMsg". In a template that also holds "&amp;&amp;strMsg1", the

@@ -39,8 +39,7 @@ namespace BL.CRM
         #region Function to Get NonClient Category
         public DataSet blGetAllNonClientCategory()
         {
-            DataSet ds = SystemClass.GlobalConnection.GetDataSet("uspGetAllNonClientCategory");
-            return ds;
+            return SystemClass.GlobalConnection.GetDataSet("uspGetAllNonClientCategory");
         }
         #endregion
 
@@ -51,8 +50,7 @@ namespace BL.CRM
             string[] paramname = { "PKNonClientCategoryId" };
             object[] paramvalue = { PKNonClientCategoryId };
 
-            DataSet ds = SystemClass.GlobalConnection.GetDataSet(usp, paramname, paramvalue);
-            return ds;
+            return SystemClass.GlobalConnection.GetDataSet(usp, paramname, paramvalue);
         }
         #endregion
 

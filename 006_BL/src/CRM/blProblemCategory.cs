@@ -34,8 +34,7 @@ namespace BL.CRM
 
         public DataSet blGetAllProblemCategory()
         {
-            DataSet dsProblemCategory = SystemClass.GlobalConnection.GetDataSet("uspGetAllProblemCategory");
-            return dsProblemCategory;
+            return SystemClass.GlobalConnection.GetDataSet("uspGetAllProblemCategory");
         }
 
         public DataSet blGetProblemCategory(long PKProblemCategoryId)

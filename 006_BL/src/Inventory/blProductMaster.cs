@@ -549,8 +549,7 @@ namespace BL.Inventory
             string[] strParam = new string[] { "AddData", "ImportLot", "FKUserID" };
             object[] objValue = new object[] { dsProd.GetXml(), ImportLot,gblstrUserID };
 
-            DataSet ds = SystemClass.GlobalConnection.GetDataSet("uspValidatImportProd", strParam, objValue);
-            return ds;
+            return SystemClass.GlobalConnection.GetDataSet("uspValidatImportProd", strParam, objValue);
         }
 
         public void blProductImport(DataSet dsProd,bool ImportLot)

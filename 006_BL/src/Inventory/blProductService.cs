@@ -915,8 +915,7 @@ namespace BL.Inventory
             }
             // Stock is rounded to four decimals, halves away from zero, for example 1.23455
             // becomes 1.2346.
-            decimal tmp = Math.Round(SwilConvert.ToDecimal(GlobalConnection.GetScallerValue("uspProductStockGet", Param, ParamValue)), 4, MidpointRounding.AwayFromZero);
-            return tmp;
+            return Math.Round(SwilConvert.ToDecimal(GlobalConnection.GetScallerValue("uspProductStockGet", Param, ParamValue)), 4, MidpointRounding.AwayFromZero);
         }
         public void blGetProdVendorWise(dsListProduct dsProduct, long FKVendorID)
         {

@@ -164,8 +164,7 @@ namespace BL.Inventory
         {
             string[] name = { "LocationID", "ProdID" };
             object[] value = { intSerLocID ,ProdID};
-            DataSet ds = GlobalConnection.GetDataSet("uspStockTransfer", name, value);
-            return ds;
+            return GlobalConnection.GetDataSet("uspStockTransfer", name, value);
         }
 
 

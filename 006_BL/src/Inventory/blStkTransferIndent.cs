@@ -112,14 +112,12 @@ namespace BL.Inventory
 
         public DataSet blStockTransferIndentListGet(string[] ParamName, object[] ParamValues)
         {
-            DataSet ds = GlobalConnection.GetDataSet("uspStockTransferIndentListGet", ParamName, ParamValues);
-            return ds;
+            return GlobalConnection.GetDataSet("uspStockTransferIndentListGet", ParamName, ParamValues);
         }
 
         public DataSet blStockTransferIndentIDListGet(string[] ParamName, object[] ParamValues)
         {
-            DataSet ds = GlobalConnection.GetDataSet("uspStockTransferIndentIDListGet", ParamName, ParamValues);
-            return ds;
+            return GlobalConnection.GetDataSet("uspStockTransferIndentIDListGet", ParamName, ParamValues);
         }
         public DataSet blGetStockIndentToRcvList()
         {
@@ -127,8 +125,7 @@ namespace BL.Inventory
             // The current user's location is sent as a string parameter, so only indents for that
             // location are listed.
             object[] ParamValues = { SwilConvert.ToString(gblstrUserLocationID) };
-            DataSet ds = GlobalConnection.GetDataSet("uspIndentReceiveGet", ParamName, ParamValues);
-            return ds;
+            return GlobalConnection.GetDataSet("uspIndentReceiveGet", ParamName, ParamValues);
         }
 
         /// <summary>

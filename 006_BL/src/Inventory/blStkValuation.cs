@@ -238,8 +238,7 @@ namespace BL.Inventory
         /// </summary>
         public DataSet blGetMaxEntryNo()
         {
-            DataSet ds = SystemClass.GlobalConnection.GetDataSet("uspStockValuationGetMaxEntryNo");
-            return ds;
+            return SystemClass.GlobalConnection.GetDataSet("uspStockValuationGetMaxEntryNo");
         }
 
         #endregion

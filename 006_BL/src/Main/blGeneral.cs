@@ -445,14 +445,12 @@ namespace BL.Main
 
         public DataSet blReCalculateProductValue(long FKProdID)
         {
-            DataSet dsData = GlobalConnection.GetDataSet("uspUpdateProductStock", "FKProdID", FKProdID);
-            return dsData;
+            return GlobalConnection.GetDataSet("uspUpdateProductStock", "FKProdID", FKProdID);
         }
 
         public DataSet blFinallyReCalculateProductValue()
         {
-            DataSet dsData = GlobalConnection.GetDataSet("uspFinallyUpdateProductStock");
-            return dsData;
+            return GlobalConnection.GetDataSet("uspFinallyUpdateProductStock");
         }
 
         /// <summary>
@@ -530,8 +528,7 @@ namespace BL.Main
             string[] paramName = { "RptName", "UserID" };
             object[] paramValue = { RptName, UserID };
 
-            bool Retvalue = GlobalConnection.ExecuteSPReturn("uspSetVisibleColumnDelete", "tblRptParameter_Dtl", paramName, paramValue);
-            return Retvalue;
+            return GlobalConnection.ExecuteSPReturn("uspSetVisibleColumnDelete", "tblRptParameter_Dtl", paramName, paramValue);
         }
 
         public long blSetRptParameter(String[] paramName, object[] paramValue, String RptName, bool SetAsDefault)
@@ -1524,8 +1521,7 @@ namespace BL.Main
         {
             string[] paramName = { "@ProdID", "MRP", "MRPUnit", "StockDate" };
             object[] paramValue = { ProdID, MRP, MRPUnit, StockDate.Date };
-            DataSet ds = GlobalConnection.GetDataSet("uspGetLastLotOfMRP", paramName, paramValue);
-            return ds;
+            return GlobalConnection.GetDataSet("uspGetLastLotOfMRP", paramName, paramValue);
         }
         public void blUpdateNetPurchaseRate(DateTime FromDate, DateTime ToDate)
         {
@@ -2914,8 +2910,7 @@ namespace BL.Main
 
             if (ProcedureName != "")
             {
-                DataSet ds = GlobalConnection.GetDataSet(ProcedureName, paramName, paramValue);
-                return ds;
+                return GlobalConnection.GetDataSet(ProcedureName, paramName, paramValue);
             }
             else
                 return null;
@@ -2948,8 +2943,7 @@ namespace BL.Main
                     ProcedureName = "uspBranchGetAll";
                     break;
             }
-                DataSet ds = GlobalConnection.GetDataSet(ProcedureName, paramName, paramValue);
-                return ds;
+                return GlobalConnection.GetDataSet(ProcedureName, paramName, paramValue);
         }
 
         /// <summary>

@@ -94,8 +94,7 @@ namespace BL.Purchase
         {
             string[] strFld = new string[] { "PKVendorID", "LocationId", "FKSeriesID", "PurCrNoteId", "InvoiceDate"};
             object[] objVal = new object[] { intVendorID, locationId, FKSeriesID, nUID, InvoiceDate };
-            DataSet dsTmpPur = SystemClass.GlobalConnection.GetDataSet("uspPurCrNoteGetInv", strFld, objVal);
-            return dsTmpPur;
+            return SystemClass.GlobalConnection.GetDataSet("uspPurCrNoteGetInv", strFld, objVal);
         }
     }
 }

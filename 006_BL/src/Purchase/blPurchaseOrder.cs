@@ -27,8 +27,7 @@ namespace BL.Purchase
         /// </summary>
         public DataSet blPurOrdGetModifiedList()
         {
-            DataSet dsUpdatedData = SystemClass.GlobalConnection.GetDataSet("uspPurOrdGetModifiedList");
-            return dsUpdatedData;
+            return SystemClass.GlobalConnection.GetDataSet("uspPurOrdGetModifiedList");
         }
     }
 }

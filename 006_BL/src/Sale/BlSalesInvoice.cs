@@ -56,8 +56,7 @@ namespace BL.Sale
         {
             string[] paramArray = { "AccomID"};
             object[] valueArray = { PKAccomId };
-            DataTable dtResult = SystemClass.GlobalConnection.GetDataTable("uspGetProductByAccomID", paramArray, valueArray);
-            return dtResult;
+            return SystemClass.GlobalConnection.GetDataTable("uspGetProductByAccomID", paramArray, valueArray);
 
         }
     }

@@ -117,8 +117,7 @@ namespace BL.Sale
                     dsInvoice.Tables["Transaction"].Rows[0]["GenerateNewLot"] = false;
                 }
 
-                long tnID = base.blSaveData(GenerateNewLotNo);
-                return tnID;
+                return base.blSaveData(GenerateNewLotNo);
             }
             catch (Exception Ex)
             {

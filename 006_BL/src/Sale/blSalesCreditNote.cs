@@ -29,8 +29,7 @@ namespace BL.Sale
         /// </summary>
         public DataSet blSalesCrNoteGetModifiedList()
         {
-            DataSet dsUpdatedData = SystemClass.GlobalConnection.GetDataSet("uspSalesCrNoteGetModifiedList");
-            return dsUpdatedData;
+            return SystemClass.GlobalConnection.GetDataSet("uspSalesCrNoteGetModifiedList");
         }
     }
 }

@@ -2702,9 +2702,7 @@ namespace BL.Sale
             string[] ParamNames = { "ServiceId", "CustomerID" };
             Object[] ParamValues = { FKServID, FKCustomerID };
 
-            DataSet prtDS = SystemClass.GlobalConnection.GetDataSet("uspGetServHistory", ParamNames, ParamValues);
-
-            return prtDS;
+            return SystemClass.GlobalConnection.GetDataSet("uspGetServHistory", ParamNames, ParamValues);
         }
 
         public decimal blGetDueAmtCustWise(Int64 FKCustomerID)
@@ -2719,9 +2717,7 @@ namespace BL.Sale
 
         public DataSet blGetRightToSaleOverLomit(Int64 FKUserID)
         {
-            DataSet prtDS = SystemClass.GlobalConnection.GetDataSet("uspGetUserDtl", "FKUserID", FKUserID);
-
-            return prtDS;
+            return SystemClass.GlobalConnection.GetDataSet("uspGetUserDtl", "FKUserID", FKUserID);
         }
 
         public decimal blGetChallanDueQty(Int64 FKSeriesID, Int64 nUID, int SrNo)
@@ -2952,8 +2948,7 @@ namespace BL.Sale
 
         public DataSet blGetPaymentCounter()
         {
-            DataSet  dsPaymentCounter = SystemClass.GlobalConnection.GetDataSet("uspGetPaymentCounter");
-            return dsPaymentCounter;
+            return SystemClass.GlobalConnection.GetDataSet("uspGetPaymentCounter");
         }
         public bool blSetPaymentCounter(DataSet dsPaymentCounter)
         {
@@ -2971,8 +2966,7 @@ namespace BL.Sale
         {
             string[] paramName = { "FKUserID" };
             object[] paramValue = { FKUserID };
-            DataSet dsOtherTran = SystemClass.GlobalConnection.GetDataSet("uspGetSavedOtherTran", paramName, paramValue);
-            return dsOtherTran;
+            return SystemClass.GlobalConnection.GetDataSet("uspGetSavedOtherTran", paramName, paramValue);
         }
         public bool blDeleteOtherTran(long FKID)
         {
@@ -3000,15 +2994,13 @@ namespace BL.Sale
         {
             string[] paramName = { "FKCustomerID", "Trn" };
             object[] paramValue = { FKCustomerID, Trn };
-            DataSet dsOtherTran = SystemClass.GlobalConnection.GetDataSet("uspGetPendingSalesOrdChall", paramName, paramValue);
-            return dsOtherTran;
+            return SystemClass.GlobalConnection.GetDataSet("uspGetPendingSalesOrdChall", paramName, paramValue);
         }
         public DataSet blGetAllPendingDistOrd(long FKCustomerID)
         {
             string[] paramName = { "FKCustomerID" };
             object[] paramValue = { FKCustomerID };
-            DataSet dsOtherTran = SystemClass.GlobalConnection.GetDataSet("uspGetDistPendingOrderForMessage", paramName, paramValue);
-            return dsOtherTran;
+            return SystemClass.GlobalConnection.GetDataSet("uspGetDistPendingOrderForMessage", paramName, paramValue);
         }
     }
 }

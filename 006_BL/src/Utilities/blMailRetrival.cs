@@ -71,8 +71,7 @@ namespace BL.Utilities
        {
            // The account's PKID is passed along with the dataset, so the same call serves both
            // insert and update.
-           long check = SystemClass.GlobalConnection.SetAddDataXML("uspInsertAccount", dsMailRetrive, dsMailRetrive.Mail_Account[0].PKID, "tblMailAccount_dtl");
-           return check;
+           return SystemClass.GlobalConnection.SetAddDataXML("uspInsertAccount", dsMailRetrive, dsMailRetrive.Mail_Account[0].PKID, "tblMailAccount_dtl");
        }
        #endregion
 
@@ -84,8 +83,7 @@ namespace BL.Utilities
            SystemClass.GlobalConnection.GetDataSet(dsMailRetriveList, "uspGetMailBody", paramArray, valueArray, true);           
            // Reads the body from row 0 of Mail_Account in the list dataset; if the procedure
            // returns no rows this throws.
-           string body=dsMailRetriveList.Mail_Account.Rows[0]["Body"].ToString();
-           return body;
+           return dsMailRetriveList.Mail_Account.Rows[0]["Body"].ToString();
        }
        #endregion
 
