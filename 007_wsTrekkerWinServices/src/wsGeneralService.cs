@@ -382,8 +382,7 @@ namespace wsTrekkerWinServices
         /// </summary>
         public DataSet wsGetTrnNotInDtl(long FKProdID)
         {
-            DataSet ds = objBlGeneral.blGetTrnNotInDtl(FKProdID);
-            return ds;
+            return objBlGeneral.blGetTrnNotInDtl(FKProdID);
         }
 
         public DataSet wsGetLotIDZeroRecord(long FKProdID)
@@ -880,8 +879,7 @@ namespace wsTrekkerWinServices
         public System.Collections.ArrayList wsGetNetworkComputer()
         {
             BL.Main.blListNetworkComputers.NetworkBrowser browser = new BL.Main.blListNetworkComputers.NetworkBrowser();
-            System.Collections.ArrayList cmn = browser.getNetworkComputers();
-            return cmn;
+            return browser.getNetworkComputers();
         }
 
         public DataTable wsGetFormatName()

@@ -32,12 +32,11 @@ namespace wsTrekkerWinServices
             return  objRole.blFormByMasterFormID(FormID);
         }
         /// <summary>
-        /// The DataSet from blGetRights is returned as is. The local variable makes no copy.
+        /// The DataSet from blGetRights is returned as is.
         /// </summary>
         public DataSet wsGetRights()
         {
-            DataSet dsTemp = objRole.blGetRights();
-            return  dsTemp;
+            return objRole.blGetRights();
         }
         /// <summary>
         /// Returns a long, not a bool, taken from blISRoleExist.

@@ -106,8 +106,7 @@ namespace wsTrekkerWinServices
 		{
 			// There is no try here, so exceptions from the list query reach the caller, unlike in
 			// the save and delete methods.
-			DataSet ds = objSalesInv.blSalesInvGetList(ParamName, ParamValues);
-			return ds;
+			return objSalesInv.blSalesInvGetList(ParamName, ParamValues);
 		}
 		#region "Distribution Invoice Lots"
 		//*********************************************************************************************************

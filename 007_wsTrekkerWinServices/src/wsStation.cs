@@ -38,8 +38,7 @@ namespace wsTrekkerWinServices
         /// </summary>
         public override long wsSaveData()
         {
-            long c = base.wsSaveData();
-            return c;
+            return base.wsSaveData();
         }
 
 		#endregion

@@ -21,14 +21,12 @@ namespace wsTrekkerWinServices
 
         public DataSet wsGetStocktransListGet(string[] ParamName, object[] ParamValues)
         {
-            DataSet ds = objTran.blStockTransferIndentListGet(ParamName,ParamValues);
-            return ds;
+            return objTran.blStockTransferIndentListGet(ParamName,ParamValues);
         }
 
         public DataSet wsGetStocktransIDListGet(string[] ParamName, object[] ParamValues)
         {
-            DataSet ds = objTran.blStockTransferIndentIDListGet(ParamName, ParamValues);
-            return ds;
+            return objTran.blStockTransferIndentIDListGet(ParamName, ParamValues);
         }
 
         public DataSet wsGetStockIndentToRcvList()

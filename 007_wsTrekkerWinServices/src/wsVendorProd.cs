@@ -30,8 +30,7 @@ namespace wsTrekkerWinServices
 			// A new business object per call, with no exception handling, so errors reach the
 			// caller.
 			blVendorProd objVendorProd = new blVendorProd();
-			DataSet ds = objVendorProd.blGetVendorProd(dsVendor);
-			return ds;
+			return objVendorProd.blGetVendorProd(dsVendor);
 		}
 		#region Component Designer generated code
 		protected override void Dispose( bool disposing )

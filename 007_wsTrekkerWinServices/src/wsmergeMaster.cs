@@ -20,8 +20,7 @@ namespace wsTrekkerWinServices
 
         public DataSet wsGetAllMaster()
         {
-            DataSet dsMaster = objBlMergeMaster.blGetAllMaster();
-            return dsMaster;
+            return objBlMergeMaster.blGetAllMaster();
         }
 
 
