@@ -27,7 +27,7 @@ namespace BL.Main
             {
                 // Lines with ModeForm 2 are left out of every total, both here and in the return
                 // loop.
-                if (detail.ModeForm != 2)
+                if (detail.ModeForm != (int)SystemClass.General.DetailMode.Delete)
                 {
                     // Category and tax together form the group key, and at most one row per key is
                     // ever added, so drs[0] is the only match. The IDs are concatenated into the
@@ -81,7 +81,7 @@ namespace BL.Main
             // than open a new one.
             foreach (VelveMex.DataSets.drDetail detail in dsInvoice.Return)
             {
-                if (detail.ModeForm != 2)
+                if (detail.ModeForm != (int)SystemClass.General.DetailMode.Delete)
                 {
                     // The sign is chosen per return line: a replacement adds (+1), the listed
                     // return types subtract (-1), and any other type contributes zero to every

@@ -47,7 +47,7 @@ namespace BL.Main
 
                 dr.TotalAftDisc = 0;
                 dr.Remarks = "";
-                dr.ModeForm = 0;
+                dr.ModeForm = (int)SystemClass.General.DetailMode.Add;
                 dr.RateUnit = PromotionUnit;
                 dr.RateUnitDesc = PromotionUnit == '1' ? dr.Unit1 : dr.Unit2;
 
@@ -197,7 +197,7 @@ namespace BL.Main
                         // Only rows marked already purchased are posted, and rows with ModeForm 2
                         // are skipped. The serial number advances only for posted rows, so the
                         // numbers stay contiguous.
-                        if (dr.IsAlreadyPurchased && dr.ModeForm != 2)
+                        if (dr.IsAlreadyPurchased && dr.ModeForm != (int)SystemClass.General.DetailMode.Delete)
                         {
                             alrSerNo = alrSerNo + 1;
                             SetPurChallan(dr, alrSerNo);
@@ -585,7 +585,7 @@ namespace BL.Main
                     // The copied row takes its ID, mode and lot from the sale line. They are reset
                     // so it is saved as a new, unlotted order line.
                     drNew.ID = 0;
-                    drNew.ModeForm = 0;
+                    drNew.ModeForm = (int)SystemClass.General.DetailMode.Add;
                     drNew.FKLotID = 0;
                     drNew.Select = true;
                     drNew.Qty = dr.OrderBookQty;

@@ -379,7 +379,7 @@ namespace BL.Main
                 // On inward lines in ModeForm 1 with a barcode, the SKU is rechecked only when the
                 // SKU definition names the edited column. Spaces are ignored, and MfgGroupName is
                 // matched as "Manufacturer".
-                if (drInvoice.StockFlag == 'I' && drInvoice.ModeForm == 1 && drInvoice.Barcode>0)
+                if (drInvoice.StockFlag == 'I' && drInvoice.ModeForm == (int)SystemClass.General.DetailMode.Edit && drInvoice.Barcode>0)
                 {
                     string pColumn = ColumnName;
                     if (ColumnName == "MfgGroupName")
@@ -526,7 +526,7 @@ namespace BL.Main
 
                     // A replacement line entered by hand on an inward return cannot stay tied to a
                     // lot, so FKLotID is cleared.
-                    if (drInvoice.FKLotID > 0 && drInvoice.ModeForm == 0)
+                    if (drInvoice.FKLotID > 0 && drInvoice.ModeForm == (int)SystemClass.General.DetailMode.Add)
                     {
                         drInvoice.FKLotID = 0;
                     }
@@ -634,7 +634,7 @@ namespace BL.Main
                 {
                     // Lines linked to the previous virtual item are marked ModeForm 2, so the
                     // filters below that exclude ModeForm 2 no longer count them.
-                    dr1.ModeForm = 2;
+                    dr1.ModeForm = (int)SystemClass.General.DetailMode.Delete;
                 }
             }
 

@@ -49,11 +49,11 @@ namespace BL.Main
             {
                 // A line without a product is marked deleted (ModeForm 2), so CheckDetail and the
                 // count checks ignore it.
-                if (mydr.FKProdID == 0) mydr.ModeForm = 2;
+                if (mydr.FKProdID == 0) mydr.ModeForm = (int)SystemClass.General.DetailMode.Delete;
                 // A null ModeForm is treated as a new row (0) so the later ModeForm comparisons in
                 // the filters behave predictably.
                 if (mydr["ModeForm"] == null || mydr["ModeForm"] == DBNull.Value)
-                    mydr.ModeForm = 0;
+                    mydr.ModeForm = (int)SystemClass.General.DetailMode.Add;
 
                 if (mydr.IsUniqueIDApplied && dsInvoice.Transaction[0].SingleUniqueID)
                 {
@@ -79,9 +79,9 @@ namespace BL.Main
             dr = dsInvoice.Return.GetSelectedRows("","SrNo");
             foreach (drDetail mydr in dr)
             {
-                if (mydr.FKProdID == 0) mydr.ModeForm = 2;
+                if (mydr.FKProdID == 0) mydr.ModeForm = (int)SystemClass.General.DetailMode.Delete;
                 if (mydr["ModeForm"] == null || mydr["ModeForm"] == DBNull.Value)
-                    mydr.ModeForm = 0;
+                    mydr.ModeForm = (int)SystemClass.General.DetailMode.Add;
 
                 if (mydr.IsUniqueIDApplied && dsInvoice.Transaction[0].SingleUniqueID)
                     SetSingleUniqueID(mydr, dsInvoice.ProdUniqueMasReturn, true);
@@ -302,7 +302,7 @@ namespace BL.Main
         public bool CheckDetail(drDetail dr, bool CalledFromRowChange, bool IsReturn)
         {
             bool retValue = true;
-            if (dr.ModeForm != 2)
+            if (dr.ModeForm != (int)SystemClass.General.DetailMode.Delete)
             {
                 string errMess = "";
 
@@ -362,7 +362,7 @@ namespace BL.Main
                 {
                     // A modified line whose quantity crosses zero switches between inward and
                     // outward serial handling. That change is rejected rather than reconciled.
-                    if (CheckActualQty && dr.ModeForm == 1 && ((dr.pQty > 0 && dr.Qty <= 0) || (dr.pQty <= 0 && dr.Qty > 0)))
+                    if (CheckActualQty && dr.ModeForm == (int)SystemClass.General.DetailMode.Edit && ((dr.pQty > 0 && dr.Qty <= 0) || (dr.pQty <= 0 && dr.Qty > 0)))
                     {
                         errMess = errMess + "," + SystemClass.GlobalError.GetMessage("NoUniq");
                         retValue = false;
@@ -462,16 +462,16 @@ namespace BL.Main
                     // On inward returns, lots are assigned only when they are not linked to a
                     // challan and the return type is not a replacement or a price difference.
                     // Those types keep their existing lot.
-                    if (IsReturn && StockFlag == 'I' && SetLotsForReturn && !CalledFromRowChange && dr.ModeForm != 2  && dr.FKLinkedProdID != -1 && dr.FKChallanID == 0 && dr.FKReturnTypeID != gblstrReplID && dr.FKReturnTypeID != gblstrMRPReplID && dr.FKReturnTypeID != gblstrPriceDiffID)
+                    if (IsReturn && StockFlag == 'I' && SetLotsForReturn && !CalledFromRowChange && dr.ModeForm != (int)SystemClass.General.DetailMode.Delete  && dr.FKLinkedProdID != -1 && dr.FKChallanID == 0 && dr.FKReturnTypeID != gblstrReplID && dr.FKReturnTypeID != gblstrMRPReplID && dr.FKReturnTypeID != gblstrPriceDiffID)
                     {
                         blGetLot(dr, false,dsInvoice.Return, dsInvoice.ProdUniqueMasReturn);
                     }
-                    else if (IsReturn && StockFlag == 'O' && !CalledFromRowChange && dr.ModeForm != 2 && dr.FKLinkedProdID != -1 && dr.FKChallanID == 0 )
+                    else if (IsReturn && StockFlag == 'O' && !CalledFromRowChange && dr.ModeForm != (int)SystemClass.General.DetailMode.Delete && dr.FKLinkedProdID != -1 && dr.FKChallanID == 0 )
                     {
                         if (dr.FKReturnTypeID == gblstrReplID || dr.FKReturnTypeID == gblstrMRPReplID)
                            blGetLot(dr, false,dsInvoice.Return, dsInvoice.ProdUniqueMasReturn);
                     }
-                    else if (!IsReturn && StockFlag == 'I' && CalledFromRowChange != false && dr.ModeForm != 2  && dr.FKChallanID == 0)
+                    else if (!IsReturn && StockFlag == 'I' && CalledFromRowChange != false && dr.ModeForm != (int)SystemClass.General.DetailMode.Delete  && dr.FKChallanID == 0)
                     {
                         string tmpstr = "";
                         tmpstr = objblProduct.blIsProdLotDeletableByQty(dr,true);
@@ -483,7 +483,7 @@ namespace BL.Main
                             errMess= errMess + SystemClass.GlobalError.GetMessage("StkGoNeg");
                         }
                     }
-                    else if (!IsReturn && StockFlag == 'O' && !CalledFromRowChange && dr.ModeForm != 2  && dr.FKLinkedProdID != -1 && dr.FKChallanID == 0)
+                    else if (!IsReturn && StockFlag == 'O' && !CalledFromRowChange && dr.ModeForm != (int)SystemClass.General.DetailMode.Delete  && dr.FKLinkedProdID != -1 && dr.FKChallanID == 0)
                     {
                         blGetLot(dr, false,dsInvoice.Detail, dsInvoice.ProdUniqueMas);
                     }
@@ -543,7 +543,7 @@ namespace BL.Main
 
         public bool blCheckDetail(drDetail dr, bool CalledFromRowChange, string errMess, string wrnMess, bool retValue)
         {
-            if (dr.ModeForm != 2)
+            if (dr.ModeForm != (int)SystemClass.General.DetailMode.Delete)
             {
                 drStockMessage[] rows = null;
                 if (dsMessages!=null && dr.StockFlag == 'O')
@@ -559,7 +559,7 @@ namespace BL.Main
                         {
                             // A blank batch is allowed only on new lines in the multi-quantity
                             // editor whose strength contains "/".
-                            if (dr.ModeForm != 0 || !dsInvoice.Transaction[0].MultiQtyEditor || !dr.ProdStrength.Contains("/"))
+                            if (dr.ModeForm != (int)SystemClass.General.DetailMode.Add || !dsInvoice.Transaction[0].MultiQtyEditor || !dr.ProdStrength.Contains("/"))
                             {
                                 errMess = errMess + "," + SystemClass.GlobalError.GetMessage("Batch");
                                 retValue = false;

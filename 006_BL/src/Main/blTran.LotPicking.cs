@@ -105,9 +105,9 @@ namespace BL.Main
                             foreach (drDetail purchasedRow in selectedRows)
                             {
                                 purchasedRow.OrderBookQty = purchasedRow.TotalQty;
-                                if (drSalesInv.ModeForm == 0)
+                                if (drSalesInv.ModeForm == (int)SystemClass.General.DetailMode.Add)
                                 {
-                                    purchasedRow.ModeForm = 2;
+                                    purchasedRow.ModeForm = (int)SystemClass.General.DetailMode.Delete;
                                 }
                                 else if (dsInvoice.Transaction[0].DraftMode)
                                 {
@@ -119,7 +119,7 @@ namespace BL.Main
                                 }
                                 else
                                 {
-                                    purchasedRow.ModeForm = 2;
+                                    purchasedRow.ModeForm = (int)SystemClass.General.DetailMode.Delete;
                                 }
                             }
                             return false;
@@ -254,7 +254,7 @@ namespace BL.Main
                                                 }
                                                 else if (this.MergeLots || !detail.IsUniqueIDApplied)
                                                 {
-                                                    detail.ModeForm = 2;
+                                                    detail.ModeForm = (int)SystemClass.General.DetailMode.Delete;
                                                 }
                                             }
                                         }
@@ -272,7 +272,7 @@ namespace BL.Main
                                             long srNo = lotDetail.SrNo;
                                             SystemClass.General.CopyItemArray(detail, lotDetail);
                                             lotDetail.SrNo = srNo;
-                                            lotDetail.ModeForm = 0;
+                                            lotDetail.ModeForm = (int)SystemClass.General.DetailMode.Add;
                                             lotDetail.OrderBookQty = 0M;
                                             lotDetail.LotDisc = 0M;
                                             lotDetail.Qty = 0M;
@@ -281,7 +281,7 @@ namespace BL.Main
                                             lotDetail.pQty = 0M;
                                             lotDetail.pFreeQty = 0M;
                                             lotDetail.pFKLotID = 0L;
-                                            lotDetail.PrevModeForm = 0;
+                                            lotDetail.PrevModeForm = (int)SystemClass.General.DetailMode.Add;
                                             dtDetail.AddRow(lotDetail);
                                             isNewRow = true;
                                         }
@@ -546,7 +546,7 @@ namespace BL.Main
                         {
                             // In edit mode the line goes back to its saved quantities, and the
                             // unmet extra is booked as an order quantity.
-                            if (drSalesInv.ModeForm == 1)
+                            if (drSalesInv.ModeForm == (int)SystemClass.General.DetailMode.Edit)
                             {
                                 drSalesInv.OrderBookQty = (requiredQty - prevTotalQty);
                                 drSalesInv.Qty = drSalesInv.pQty;

@@ -94,7 +94,7 @@ namespace BL.Main
                     dr.OrderBookQty = dr.TotalQty - drMessage.ProductStock;
                     // A line whose form mode is 0 is always dropped. In draft mode it is dropped
                     // too. Otherwise the previous quantities, units and lot are restored.
-                    if (dr.ModeForm == 0)
+                    if (dr.ModeForm == (int)SystemClass.General.DetailMode.Add)
                         dr.ModeForm = (int)SystemClass.General.DetailMode.Delete;
                     else
                     {

@@ -295,7 +295,7 @@ namespace BL.Main
                 {
                     if (!SwilConvert.ToBoolean(drOrder["Status"]))
                     {
-                        drRows[0].ModeForm = 2;
+                        drRows[0].ModeForm = (int)SystemClass.General.DetailMode.Delete;
                     }
                 }
                 else

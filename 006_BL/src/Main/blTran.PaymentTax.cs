@@ -249,7 +249,7 @@ namespace BL.Main
                         long TempRow = drCurrent.SrNo;
                         General.CopyItemArray(drBillingHeadRow, drCurrent);
                         drCurrent.SrNo = TempRow;
-                        drCurrent.ModeForm = 0;
+                        drCurrent.ModeForm = (int)SystemClass.General.DetailMode.Add;
                         dsInvoice.BillingHeadDtl.AddRow(drCurrent);
                     }
                     else
@@ -429,7 +429,7 @@ namespace BL.Main
                 //Tax details for Detail
                 foreach (drDetail dr in dsInvoice.Detail.Rows)
                 {
-                    if (dr.ModeForm != 2 && !dr.CauseOfVirtual)
+                    if (dr.ModeForm != (int)SystemClass.General.DetailMode.Delete && !dr.CauseOfVirtual)
                     {
                         SetTaxDetails(dsInvoice, dr, 1, false, false);
                     }
@@ -438,7 +438,7 @@ namespace BL.Main
                 //Tax details for Return
                 foreach (drDetail dr in dsInvoice.Return.Rows)
                 {
-                    if (dr.ModeForm != 2)
+                    if (dr.ModeForm != (int)SystemClass.General.DetailMode.Delete)
                     {
                         // A replacement return adds to the totals. The listed return types
                         // subtract from them, and any other type is left out of the tax summary.
@@ -471,7 +471,7 @@ namespace BL.Main
                 {
                     foreach (drBillingHead dr in dsInvoice.BillingHeadDtl.Rows)
                     {
-                        if (dr.ModeForm != 2 && dr.FKTaxID > 0)
+                        if (dr.ModeForm != (int)SystemClass.General.DetailMode.Delete && dr.FKTaxID > 0)
                         {
                             SetTaxDetails(dsInvoice, dr, 1, false, true);
                         }

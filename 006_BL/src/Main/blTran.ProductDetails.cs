@@ -187,7 +187,7 @@ namespace BL.Main
                 drDetail[] dr = dtActualRows.GetSelectedRows("FKLinkedProdID = " + drInvoice.FKProdID);
                 foreach (drDetail ddr in dr)
                 {
-                    ddr.ModeForm = 2;
+                    ddr.ModeForm = (int)SystemClass.General.DetailMode.Delete;
                 }
             }
 

@@ -114,7 +114,7 @@ namespace BL.Main
                                         // When an existing row is edited in the same lot, its
                                         // previous quantity is added back to the available stock,
                                         // so the row is not counted against itself.
-                                        if (drDetail.ModeForm == 1 && drDetail.FKLotID == drDetail.pFKLotID)// It means Edit Row
+                                        if (drDetail.ModeForm == (int)SystemClass.General.DetailMode.Edit && drDetail.FKLotID == drDetail.pFKLotID)// It means Edit Row
                                         {
                                             if (drCurrent.PromotionUnit == '1')
                                             {
@@ -131,7 +131,7 @@ namespace BL.Main
                                         TotProdStockQty = objblProduct.blGetProdStock(drDetail.FKProdID, drDetail.FKLocationID.ToString().PadRight(12, ' '), dsInvoice.Transaction[0].EntryDate, TranType, TranAlias, 0, drCurrent.PromotionUnit);
                                         // The lot-independent branch adds back the previous
                                         // quantity for any edited row, whatever its lot.
-                                        if (drDetail.ModeForm == 1)// It means Edit Row
+                                        if (drDetail.ModeForm == (int)SystemClass.General.DetailMode.Edit)// It means Edit Row
                                         {
                                             if (drCurrent.PromotionUnit == '1')
                                             {

@@ -566,7 +566,7 @@ namespace BL.Main
                             drAdjustments drA = (drAdjustments)(DataRow)dr;
 
 
-                            if (drA.ModeForm != 2)
+                            if (drA.ModeForm != (int)SystemClass.General.DetailMode.Delete)
                                 Narration1 = Narration1 + " Cr/Dr Note: " + drA.EntryNo.Substring(0, drA.EntryNo.IndexOf("  ")) + " Amount: " + drA.AdjAmt + " ,";
                         }
                         SystemClass.General.RemoveLastComma(ref Narration1);
@@ -576,7 +576,7 @@ namespace BL.Main
                             drAdvanceAdj drA = (drAdvanceAdj)(DataRow)dr;
 
 
-                            if (drA.ModeForm != 2)
+                            if (drA.ModeForm != (int)SystemClass.General.DetailMode.Delete)
                                 Narration2 = Narration2 + " " + ((TranType == 'P') ? " Payment " : " Receipt") + ":" + drA.EntryNo + " Amount: " + drA.Amount + " ,";
                         }
 

@@ -371,7 +371,7 @@ namespace BL.Main
                         {
                             drProdUniqueNew = dtProdUnique.GetNewRow();
                             SystemClass.General.CopyItemArray(dr, drProdUniqueNew);
-                            drProdUniqueNew.ModeForm = 0;
+                            drProdUniqueNew.ModeForm = (int)SystemClass.General.DetailMode.Add;
                             if (blnInward == true)
                             {
                                 drProdUniqueNew.RefInTrnID = drInvoice.ID;
@@ -428,8 +428,8 @@ namespace BL.Main
                                 drProdUniqueNew.RefOutTrnSrNo = dr.RefOutTrnSrNo;
                                 drProdUniqueNew.Remarks = dr.Remarks;
                                 drProdUniqueNew.Sold = true;
-                                drProdUniqueNew.ModeForm = 0;
-                                drProdUniqueNew.PrevModeForm = 0;
+                                drProdUniqueNew.ModeForm = (int)SystemClass.General.DetailMode.Add;
+                                drProdUniqueNew.PrevModeForm = (int)SystemClass.General.DetailMode.Add;
                                 drProdUniqueNew.FKUserID = SystemClass.General.gblstrUserID;
                                 dtProdUnique.Rows.Add(drProdUniqueNew);
                             }
@@ -437,7 +437,7 @@ namespace BL.Main
                             {
                                 // Mode 2 marks a row for removal; reselecting a serial brings back
                                 // its previous mode.
-                                if (drSelProdUniqueID[0].ModeForm == 2)
+                                if (drSelProdUniqueID[0].ModeForm == (int)SystemClass.General.DetailMode.Delete)
                                 {
                                     drSelProdUniqueID[0].ModeForm = drSelProdUniqueID[0].PrevModeForm;
                                 }
@@ -451,7 +451,7 @@ namespace BL.Main
                             // removing it from the table.
                             if (drSelProdUniqueID.Length > 0)
                             {
-                                drSelProdUniqueID[0].ModeForm = 2;
+                                drSelProdUniqueID[0].ModeForm = (int)SystemClass.General.DetailMode.Delete;
                                 drSelProdUniqueID[0].Sold = false;
                             }
                         }

@@ -165,13 +165,13 @@ namespace BL.Main
                     // Advance rows with no linked bill are marked ModeForm 2 and so are left out
                     // of the sums below.
                     if (dr.FKID == 0)
-                        dr.ModeForm = 2;
+                        dr.ModeForm = (int)SystemClass.General.DetailMode.Delete;
                 }
                 //delete the unused rows in Adjustments
                 foreach (drAdjustments dr in ((DataTable)dsInvoice.AdjustmentsHdr).Rows)
                 {
                     if (dr.FKLinkedID == 0)
-                        dr.ModeForm = 2;
+                        dr.ModeForm = (int)SystemClass.General.DetailMode.Delete;
                 }
 
                 if (dsInvoice.Transaction[0].FreightAmt > 0 && dsInvoice.Transaction[0].FreightType == string.Empty)
@@ -309,8 +309,8 @@ namespace BL.Main
                     // Rows with no billing head, and default heads with no positive amount, are
                     // marked ModeForm 2 and are not checked.
                     if (dr.FKBillingHeadID == 0 || (dr.IsDefault == true && dr.Amount <= 0.0m))
-                        dr.ModeForm = 2;
-                    if (dr.ModeForm != 2 && dr.Amount <= 0.0m)
+                        dr.ModeForm = (int)SystemClass.General.DetailMode.Delete;
+                    if (dr.ModeForm != (int)SystemClass.General.DetailMode.Delete && dr.Amount <= 0.0m)
                     {
                         strMsg = strMsg + "," + SystemClass.GlobalError.GetMessage("AmtInValFor",dr.Remarks);
                         retVal = true;

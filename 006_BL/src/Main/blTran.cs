@@ -350,7 +350,7 @@ namespace BL.Main
                                     drInsert.InTrnSrNo = drDetail.SrNo;
                                     drInsert.Sold = true;
                                     drInsert.FKUserID = SystemClass.General.gblstrUserID;
-                                    drInsert.ModeForm = 0;
+                                    drInsert.ModeForm = (int)SystemClass.General.DetailMode.Add;
                                     dtUnique.Rows.Add(drInsert);
                                     strUniqueID = strUniqueID.Remove(0, strUniqueID.IndexOf(",") + 1);
                                 }
@@ -389,7 +389,7 @@ namespace BL.Main
                                     drInsert.OutTrnFKSeriesID = drDetail.FKSeriesID;
                                     drInsert.Sold = true;
                                     drInsert.FKUserID = SystemClass.General.gblstrUserID;
-                                    drInsert.ModeForm = 0;
+                                    drInsert.ModeForm = (int)SystemClass.General.DetailMode.Add;
                                     dtUnique.Rows.Add(drInsert);
                                 }
                             }
