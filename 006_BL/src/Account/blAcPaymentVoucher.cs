@@ -10,7 +10,7 @@ namespace BL.Account
         {
 
             dsInvoice.ExtendedProperties["TranAlias"] = "V_PY";
-            dsInvoice.ExtendedProperties["Tag"] = 365;
+            dsInvoice.ExtendedProperties["Tag"] = (int)SystemClass.General.Transactions.AccPaymentVoucher;
             dsInvoice.ExtendedProperties["TranType"] = 'A';
             dsInvoice.ExtendedProperties["StockFlag"] = 'N';
             dsInvoice.ExtendedProperties["PostInAc"] = false;

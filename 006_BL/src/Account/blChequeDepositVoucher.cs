@@ -5,7 +5,7 @@ namespace BL.Account
         public blChequeDepositVoucher()
         {
             dsInvoice.ExtendedProperties["TranAlias"] = "CHDP";
-            dsInvoice.ExtendedProperties["Tag"] = 746;
+            dsInvoice.ExtendedProperties["Tag"] = (int)SystemClass.General.Transactions.AccChequeDepVoucher;
             dsInvoice.ExtendedProperties["TranType"] = 'A';
             dsInvoice.ExtendedProperties["StockFlag"] = 'N';
             // Cheque deposits are not posted to the accounts.

@@ -9,7 +9,7 @@ namespace BL.Account
         public blJournalVoucher()
         {
             this.dsInvoice.ExtendedProperties["TranAlias"] = "V_JR";
-            this.dsInvoice.ExtendedProperties["Tag"] = 367;
+            this.dsInvoice.ExtendedProperties["Tag"] = (int)SystemClass.General.Transactions.AccJournalVoucher;
             this.dsInvoice.ExtendedProperties["TranType"] = 'A';
             this.dsInvoice.ExtendedProperties["StockFlag"] = 'N';
             this.dsInvoice.ExtendedProperties["PostInAc"] = false;

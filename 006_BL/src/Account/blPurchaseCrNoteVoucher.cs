@@ -13,7 +13,7 @@ namespace BL.Account
         public blPurchaseCrNoteVoucher()
         {
             this.dsInvoice.ExtendedProperties["TranAlias"] = "PCRN";
-            this.dsInvoice.ExtendedProperties["Tag"] = 744;
+            this.dsInvoice.ExtendedProperties["Tag"] = (int)SystemClass.General.Transactions.AccPurCreditNoteVoucher;
             this.dsInvoice.ExtendedProperties["TranType"] = 'A';
             this.dsInvoice.ExtendedProperties["StockFlag"] = 'N';
             this.dsInvoice.ExtendedProperties["PostInAc"] = false;

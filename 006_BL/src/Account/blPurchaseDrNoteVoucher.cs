@@ -10,7 +10,7 @@ namespace BL.Account
             // Marks vouchers of this type as purchase debit notes, with no stock movement and no
             // account posting.
             dsInvoice.ExtendedProperties["TranAlias"] = "PDRN"; // Debit Note
-            dsInvoice.ExtendedProperties["Tag"] = 745;
+            dsInvoice.ExtendedProperties["Tag"] = (int)SystemClass.General.Transactions.AccPurDebitNoteVoucher;
             dsInvoice.ExtendedProperties["TranType"] = 'A';
             dsInvoice.ExtendedProperties["StockFlag"] = 'N';
             dsInvoice.ExtendedProperties["PostInAc"] = false;

@@ -10,7 +10,7 @@ namespace BL.Account
         public blPurchaseInvoiceVoucher()
         {
             dsInvoice.ExtendedProperties["TranAlias"] = SystemClass.EnumVouchers.PINV;
-            dsInvoice.ExtendedProperties["Tag"] = 370;
+            dsInvoice.ExtendedProperties["Tag"] = (int)SystemClass.General.Transactions.AccPurchaseVoucher;
             dsInvoice.ExtendedProperties["TranType"] = 'A';
             dsInvoice.ExtendedProperties["StockFlag"] = 'N';
             dsInvoice.ExtendedProperties["PostInAc"] = false;

@@ -16,7 +16,7 @@ namespace BL.Account
 	     {
              //Default Settings
             this.dsInvoice.ExtendedProperties["TranAlias"] = "RCPT";
-            this.dsInvoice.ExtendedProperties["Tag"] = 748;
+            this.dsInvoice.ExtendedProperties["Tag"] = (int)SystemClass.General.Transactions.AccReceipt;
             this.dsInvoice.ExtendedProperties["TranType"] = 'A';
             this.dsInvoice.ExtendedProperties["StockFlag"] = 'N';
             this.dsInvoice.ExtendedProperties["PostInAc"] = false;
@@ -36,7 +36,7 @@ namespace BL.Account
         {
             // Default Settings
             this.dsInvoice.ExtendedProperties["TranAlias"] = "PYMT";
-            this.dsInvoice.ExtendedProperties["Tag"] = 749;
+            this.dsInvoice.ExtendedProperties["Tag"] = (int)SystemClass.General.Transactions.AccPayment;
             this.dsInvoice.ExtendedProperties["TranType"] = 'A';
             this.dsInvoice.ExtendedProperties["StockFlag"] = 'N';
             this.dsInvoice.ExtendedProperties["PostInAc"] = false;

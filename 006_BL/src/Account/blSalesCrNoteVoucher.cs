@@ -12,7 +12,7 @@ namespace BL.Account
         public blSalesCrNoteVoucher()
         {
             dsInvoice.ExtendedProperties["TranAlias"] = SystemClass.EnumVouchers.SCRN;
-            dsInvoice.ExtendedProperties["Tag"] = 369;
+            dsInvoice.ExtendedProperties["Tag"] = (int)SystemClass.General.Transactions.AccCreditNoteVoucher;
             dsInvoice.ExtendedProperties["TranType"] = 'A';
             dsInvoice.ExtendedProperties["StockFlag"] = 'N';
             dsInvoice.ExtendedProperties["PostInAc"] = false;

@@ -10,7 +10,7 @@ namespace BL.Account
             // Same setup as the sales invoice voucher except for the alias and tag, and it must
             // also come before blSetProperties.
             dsInvoice.ExtendedProperties["TranAlias"] = "SDRN";
-            dsInvoice.ExtendedProperties["Tag"] = 371;
+            dsInvoice.ExtendedProperties["Tag"] = (int)SystemClass.General.Transactions.AccDebitNoteVoucher;
             dsInvoice.ExtendedProperties["TranType"] = 'A';
             dsInvoice.ExtendedProperties["StockFlag"] = 'N';
             dsInvoice.ExtendedProperties["PostInAc"] = false;

@@ -13,7 +13,7 @@ namespace BL.Account
             // These properties set the voucher's behaviour in the base class. They are set before
             // blSetProperties, which reads them.
             dsInvoice.ExtendedProperties["TranAlias"] = "LTRN";
-            dsInvoice.ExtendedProperties["Tag"] = 721;
+            dsInvoice.ExtendedProperties["Tag"] = (int)SystemClass.General.Transactions.AccStockTransferVoucher;
             dsInvoice.ExtendedProperties["TranType"] = 'A';
             dsInvoice.ExtendedProperties["StockFlag"] = 'N';
             dsInvoice.ExtendedProperties["PostInAc"] = false;

@@ -11,7 +11,7 @@ namespace BL.Account
         {
 
             dsInvoice.ExtendedProperties["TranAlias"] = "V_RC";
-            dsInvoice.ExtendedProperties["Tag"] = 366;
+            dsInvoice.ExtendedProperties["Tag"] = (int)SystemClass.General.Transactions.AccReceiptVoucher;
           dsInvoice.ExtendedProperties["TranType"] = 
             'A';
           dsInvoice.ExtendedProperties["StockFlag"] = 'N';
@@ -27,7 +27,7 @@ namespace BL.Account
         {
 
             dsInvoice.ExtendedProperties["TranAlias"] = "CHDH";
-            dsInvoice.ExtendedProperties["Tag"] = 747;
+            dsInvoice.ExtendedProperties["Tag"] = (int)SystemClass.General.Transactions.AccChequeDisVoucher;
             dsInvoice.ExtendedProperties["TranType"] = 'A';
             dsInvoice.ExtendedProperties["StockFlag"] = 'N';
             dsInvoice.ExtendedProperties["PostInAc"] = false;

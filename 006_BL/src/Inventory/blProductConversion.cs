@@ -23,7 +23,7 @@ namespace BL.Inventory
             // These ExtendedProperties tag the dataset for the shared transaction base; PostInAc
             // false keeps the conversion out of accounts posting.
             dsInvoice.ExtendedProperties["TranAlias"] = "CONV";
-            dsInvoice.ExtendedProperties["Tag"] = 343;
+            dsInvoice.ExtendedProperties["Tag"] = (int)SystemClass.General.Transactions.InvProdConversion;
             dsInvoice.ExtendedProperties["TranType"] = 'S';
             dsInvoice.ExtendedProperties["StockFlag"] = 'O';
             dsInvoice.ExtendedProperties["PostInAc"] = false;

@@ -17,7 +17,7 @@ namespace BL.Inventory
         {
             // Default Settings
             this.dsInvoice.ExtendedProperties["TranAlias"] = "ADJS";
-            this.dsInvoice.ExtendedProperties["Tag"] = 342;
+            this.dsInvoice.ExtendedProperties["Tag"] = (int)SystemClass.General.Transactions.InvShortSurplus;
             this.dsInvoice.ExtendedProperties["TranType"] = 'I';
             this.dsInvoice.ExtendedProperties["StockFlag"] = 'A';
             this.dsInvoice.ExtendedProperties["PostInAc"] = false;

@@ -19,7 +19,7 @@ namespace BL.Inventory
         public blReconcileOpStock()
         {
             dsInvoice.ExtendedProperties["TranAlias"] = "ROPS";
-            dsInvoice.ExtendedProperties["Tag"] = 346;
+            dsInvoice.ExtendedProperties["Tag"] = (int)SystemClass.General.Transactions.InvReconcileStock;
             dsInvoice.ExtendedProperties["TranType"] = 'I';
             dsInvoice.ExtendedProperties["StockFlag"] = 'A';
             // Opening stock reconciliation only adjusts stock and is not posted to the accounts.

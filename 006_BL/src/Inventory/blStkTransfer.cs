@@ -18,7 +18,7 @@ namespace BL.Inventory
         {
             
             dsInvoice.ExtendedProperties["TranAlias"] = "LTRN";
-            dsInvoice.ExtendedProperties["Tag"] = 344;
+            dsInvoice.ExtendedProperties["Tag"] = (int)SystemClass.General.Transactions.InvStockTransfer;
             dsInvoice.ExtendedProperties["TranType"] = 'S';
             dsInvoice.ExtendedProperties["StockFlag"] = 'O';
             dsInvoice.ExtendedProperties["PostInAc"] = true;

@@ -17,7 +17,7 @@ namespace BL.Inventory
         public blStkTransferIndent()
         {
             dsInvoice.ExtendedProperties["TranAlias"] = "LTRI";
-            dsInvoice.ExtendedProperties["Tag"] = 350;
+            dsInvoice.ExtendedProperties["Tag"] = (int)SystemClass.General.Transactions.InvStockTransferIndent;
             dsInvoice.ExtendedProperties["TranType"] = 'S';
             dsInvoice.ExtendedProperties["StockFlag"] = 'N';
             dsInvoice.ExtendedProperties["PostInAc"] = false;           

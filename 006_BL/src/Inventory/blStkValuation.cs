@@ -17,7 +17,7 @@ namespace BL.Inventory
             // Tag 6208 is passed to the save call and used as the remarks key, so both must stay
             // on the same value.
             dsInvoice.ExtendedProperties["TranAlias"] = "CSTK";
-            dsInvoice.ExtendedProperties["Tag"] = 6208;
+            dsInvoice.ExtendedProperties["Tag"] = (int)SystemClass.General.Transactions.StockValuation;
             dsInvoice.ExtendedProperties["TranType"] = 'I';
             dsInvoice.ExtendedProperties["StockFlag"] = 'N';
             dsInvoice.ExtendedProperties["PostInAc"] = false;

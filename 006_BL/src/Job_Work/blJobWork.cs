@@ -21,7 +21,7 @@ namespace BL.Job_Work
             // reads this transaction's alias, tag, type and stock flag; moving them after that
             // call would set up the base with its defaults.
             dsInvoice.ExtendedProperties["TranAlias"] = "PJ_O";
-            dsInvoice.ExtendedProperties["Tag"] = 355;
+            dsInvoice.ExtendedProperties["Tag"] = (int)SystemClass.General.Transactions.JobWork;
             dsInvoice.ExtendedProperties["TranType"] = 'P';
             dsInvoice.ExtendedProperties["StockFlag"] = 'N';
             // Job work does not post to accounts.

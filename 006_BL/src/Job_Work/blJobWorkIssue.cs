@@ -17,7 +17,7 @@ namespace BL.Job_Work
         {
 
             dsInvoice.ExtendedProperties["TranAlias"] = "PJ_I";
-            dsInvoice.ExtendedProperties["Tag"] = 353;
+            dsInvoice.ExtendedProperties["Tag"] = (int)SystemClass.General.Transactions.IssueJobWork;
             dsInvoice.ExtendedProperties["TranType"] = 'P';
             dsInvoice.ExtendedProperties["StockFlag"] = 'I'; // do not change this otherwise Issue of Job Work will not generate in Issue Journal 
             dsInvoice.ExtendedProperties["PostInAc"] = false;

@@ -14,7 +14,7 @@ namespace BL.Job_Work
         {
             //Transaction Properties
             dsInvoice.ExtendedProperties["TranAlias"] = "PJ_R";
-            dsInvoice.ExtendedProperties["Tag"] = 354;                          //Job Work Receive
+            dsInvoice.ExtendedProperties["Tag"] = (int)SystemClass.General.Transactions.ReceiveJobWork;                          //Job Work Receive
             dsInvoice.ExtendedProperties["TranType"] = 'P';                     //IN for Purchase
             dsInvoice.ExtendedProperties["StockFlag"] = 'I';                    //Stock Increase in Inventory
             dsInvoice.ExtendedProperties["PostInAc"] = true;                    //Post In A/C...

@@ -18,7 +18,7 @@ namespace BL.Purchase
         {
             // Default Settings
             this.dsInvoice.ExtendedProperties["TranAlias"] = "PPSL";
-            this.dsInvoice.ExtendedProperties["Tag"] = 311;
+            this.dsInvoice.ExtendedProperties["Tag"] = (int)SystemClass.General.Transactions.PurchChallan;
             this.dsInvoice.ExtendedProperties["TranType"] = 'P';
             this.dsInvoice.ExtendedProperties["StockFlag"] = 'I';
             this.dsInvoice.ExtendedProperties["PostInAc"] = false;

@@ -7,7 +7,7 @@ namespace BL.Purchase
         public blPurchaseCreditNote()
         {
             dsInvoice.ExtendedProperties["TranAlias"] = "PCRN";
-            dsInvoice.ExtendedProperties["Tag"] = 314;
+            dsInvoice.ExtendedProperties["Tag"] = (int)SystemClass.General.Transactions.PurchCreditNote;
             dsInvoice.ExtendedProperties["TranType"] = 'P';
             dsInvoice.ExtendedProperties["StockFlag"] = 'N';
             dsInvoice.ExtendedProperties["PostInAc"] = true;

@@ -17,7 +17,7 @@ namespace BL.Purchase
             public blPurchaseDebitNote()
             {
                 dsInvoice.ExtendedProperties["TranAlias"] = "PDRN";
-                dsInvoice.ExtendedProperties["Tag"] = 309;
+                dsInvoice.ExtendedProperties["Tag"] = (int)SystemClass.General.Transactions.PurchDebitNote;
                 dsInvoice.ExtendedProperties["TranType"] = 'P';
                 // Stock flag 'O' where the receipt uses 'N'.
                 dsInvoice.ExtendedProperties["StockFlag"] = 'O';

@@ -16,7 +16,7 @@ namespace BL.Purchase
         {
             // Default Settings
             this.dsInvoice.ExtendedProperties["TranAlias"] = "PINV";
-            this.dsInvoice.ExtendedProperties["Tag"] = 304;
+            this.dsInvoice.ExtendedProperties["Tag"] = (int)SystemClass.General.Transactions.PurchInvoice;
             this.dsInvoice.ExtendedProperties["TranType"] = 'P';
             this.dsInvoice.ExtendedProperties["StockFlag"] = 'I';
             this.dsInvoice.ExtendedProperties["PostInAc"] = true;

@@ -450,7 +450,7 @@ namespace BL.Purchase
                 dsInvoice.Transaction[0].Remarks      = "Reorder Report";
                 dsInvoice.Transaction[0].DraftMode    = true;
                 dsInvoice.Transaction[0].FKUserID     = gblstrUserID;
-                dsInvoice.ExtendedProperties["Tag"]   = 302;                  
+                dsInvoice.ExtendedProperties["Tag"]   = (int)SystemClass.General.Transactions.PurchOrder;                  
             }
         }
 

@@ -16,7 +16,7 @@ namespace BL.Purchase
         public blPurchaseOrder()
         {
             dsInvoice.ExtendedProperties["TranAlias"] = "PORD";
-            dsInvoice.ExtendedProperties["Tag"] = 302;
+            dsInvoice.ExtendedProperties["Tag"] = (int)SystemClass.General.Transactions.PurchOrder;
             dsInvoice.ExtendedProperties["TranType"] = 'P';
             dsInvoice.ExtendedProperties["StockFlag"] = 'N';
             dsInvoice.ExtendedProperties["PostInAc"] = false;

@@ -24,7 +24,7 @@ namespace BL.Purchase
             // These extended properties set the transaction's alias, form tag, type and posting
             // behaviour; the tag is passed again later when remarks are read.
             dsInvoice.ExtendedProperties["TranAlias"] = "POBK";
-            dsInvoice.ExtendedProperties["Tag"] = 313;
+            dsInvoice.ExtendedProperties["Tag"] = (int)SystemClass.General.Transactions.OrderBook;
             dsInvoice.ExtendedProperties["TranType"] = 'P';
             dsInvoice.ExtendedProperties["StockFlag"] = 'N';
             dsInvoice.ExtendedProperties["PostInAc"] = false;

@@ -16,7 +16,7 @@ namespace BL.Purchase
             // Header - hard coded
             // TranAlias These alias names are referenced in some place
             dsInvoice.ExtendedProperties["TranAlias"] = "PGRN";
-            dsInvoice.ExtendedProperties["Tag"] = 308;
+            dsInvoice.ExtendedProperties["Tag"] = (int)SystemClass.General.Transactions.PurchReplacement;
             dsInvoice.ExtendedProperties["TranType"] = 'P';
             dsInvoice.ExtendedProperties["StockFlag"] = 'I';
             // Amount towards party account need not be posted

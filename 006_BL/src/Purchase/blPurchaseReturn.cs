@@ -15,7 +15,7 @@ namespace BL.Purchase
         public blPurchaseReturn()
         {
             dsInvoice.ExtendedProperties["TranAlias"] = "PRTN";
-            dsInvoice.ExtendedProperties["Tag"] = 306;
+            dsInvoice.ExtendedProperties["Tag"] = (int)SystemClass.General.Transactions.PurchReturn;
             dsInvoice.ExtendedProperties["TranType"] = 'P';
             dsInvoice.ExtendedProperties["StockFlag"] = 'O';
             dsInvoice.ExtendedProperties["PostInAc"] = false;

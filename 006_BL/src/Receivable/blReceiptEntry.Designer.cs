@@ -11,7 +11,7 @@ namespace  BL.Receivable
         {
             dsInvoice = new dsReceiptEntry();
             dsInvoice.ExtendedProperties["TranAlias"] = "RCPH";
-            dsInvoice.ExtendedProperties["Tag"] = 330;
+            dsInvoice.ExtendedProperties["Tag"] = (int)SystemClass.General.Transactions.ReceiptEntry;
             dsInvoice.ExtendedProperties["TranType"] = 'R';
             dsInvoice.ExtendedProperties["StockFlag"] = 'N';
 			dsInvoice.ExtendedProperties["PostInAc"] = true;

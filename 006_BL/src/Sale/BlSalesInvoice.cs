@@ -14,7 +14,7 @@ namespace BL.Sale
         public blSalesInvoice()
         {
             dsInvoice.ExtendedProperties["TranAlias"] = "SINV";
-            dsInvoice.ExtendedProperties["Tag"] = 383;
+            dsInvoice.ExtendedProperties["Tag"] = (int)SystemClass.General.Transactions.SalesInvoice;
             dsInvoice.ExtendedProperties["TranType"] = 'S';
             dsInvoice.ExtendedProperties["StockFlag"] = 'O';
             // Invoices post to accounts; challans set this to false.

@@ -22,7 +22,7 @@ namespace BL.Sale
             // These extended properties identify the transaction type for the base class, so they
             // are set before blSetProperties reads them.
             this.dsInvoice.ExtendedProperties["TranAlias"] = "CHDP";
-            this.dsInvoice.ExtendedProperties["Tag"] = 372;
+            this.dsInvoice.ExtendedProperties["Tag"] = (int)SystemClass.General.Transactions.AccChequeDeposit;
             this.dsInvoice.ExtendedProperties["TranType"] = 'R';
             this.dsInvoice.ExtendedProperties["StockFlag"] = 'N';
             this.dsInvoice.ExtendedProperties["PostInAc"] = true;

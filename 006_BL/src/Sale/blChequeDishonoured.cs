@@ -13,7 +13,7 @@ namespace BL.Sale
         public blChequeDishonoured()
         {
             ((DataSet)dsInvoice).ExtendedProperties["TranAlias"] = "CHDH";
-            ((DataSet)dsInvoice).ExtendedProperties["Tag"] = 375;
+            ((DataSet)dsInvoice).ExtendedProperties["Tag"] = (int)SystemClass.General.Transactions.AccChequeDishonoured;
             ((DataSet)dsInvoice).ExtendedProperties["TranType"] = 'R';
             ((DataSet)dsInvoice).ExtendedProperties["StockFlag"] = 'N';
             ((DataSet)dsInvoice).ExtendedProperties["PostInAc"] = true;

@@ -18,7 +18,7 @@ namespace BL.Sale
             // The extended properties are set before blSetProperties runs, so the base setup can
             // read the alias, tag, type and flags.
             dsInvoice.ExtendedProperties["TranAlias"] = "CHRT";
-            dsInvoice.ExtendedProperties["Tag"] = 376;
+            dsInvoice.ExtendedProperties["Tag"] = (int)SystemClass.General.Transactions.AccChequeReturn;
             dsInvoice.ExtendedProperties["TranType"] = 'R';
             // StockFlag 'N' and PostInAc false mark this entry as one that neither moves stock nor
             // posts to accounts.

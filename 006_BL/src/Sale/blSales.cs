@@ -566,7 +566,7 @@ namespace BL.Sale
             // These properties must be set before blSetProperties, so the setup reads the SGRN
             // alias and takes the replacement branch.
             dsInvoice.ExtendedProperties["TranAlias"] = "SGRN";
-            dsInvoice.ExtendedProperties["Tag"] = 387;
+            dsInvoice.ExtendedProperties["Tag"] = (int)SystemClass.General.Transactions.SalesReplacement;
             dsInvoice.ExtendedProperties["TranType"] = 'S';
             dsInvoice.ExtendedProperties["StockFlag"] = 'O';
             dsInvoice.ExtendedProperties["PostInAc"] = false;

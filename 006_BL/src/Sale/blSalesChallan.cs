@@ -14,7 +14,7 @@ namespace BL.Sale
         public blSalesChallan()
         {
             dsInvoice.ExtendedProperties["TranAlias"] = "SPSL";
-            dsInvoice.ExtendedProperties["Tag"] = 385;
+            dsInvoice.ExtendedProperties["Tag"] = (int)SystemClass.General.Transactions.SalesChallan;
             dsInvoice.ExtendedProperties["TranType"] = 'S';
             dsInvoice.ExtendedProperties["StockFlag"] = 'O';
             dsInvoice.ExtendedProperties["PostInAc"] = false;

@@ -16,7 +16,7 @@ namespace BL.Sale
         public blSalesCreditNote()
         {
             dsInvoice.ExtendedProperties["TranAlias"] = "SCRN";
-            dsInvoice.ExtendedProperties["Tag"] = 388;   
+            dsInvoice.ExtendedProperties["Tag"] = (int)SystemClass.General.Transactions.SalesCreditNote;   
             dsInvoice.ExtendedProperties["TranType"] = 'S';
             dsInvoice.ExtendedProperties["StockFlag"] = 'I';
             dsInvoice.ExtendedProperties["PostInAc"] = true;

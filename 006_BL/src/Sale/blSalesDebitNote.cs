@@ -15,7 +15,7 @@ namespace BL.Sale
         public blSalesDebitNote()
         {
             dsInvoice.ExtendedProperties["TranAlias"] = "SDRN";
-            dsInvoice.ExtendedProperties["Tag"] = 389;   
+            dsInvoice.ExtendedProperties["Tag"] = (int)SystemClass.General.Transactions.SalesDebitNote;   
             dsInvoice.ExtendedProperties["TranType"] = 'S';
             dsInvoice.ExtendedProperties["StockFlag"] = 'N';
             dsInvoice.ExtendedProperties["PostInAc"] = true;
