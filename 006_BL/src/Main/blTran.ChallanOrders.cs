@@ -144,7 +144,7 @@ namespace BL.Main
             // 7 becomes "7" followed by 11 spaces.
             DataSet ds = objblGeneral.blGetSeriesList(TranAlias, SwilConvert.ToString(dsAlreadyPurchased.Transaction[0].FKLocationID).PadRight(12, ' '), DBNull.Value);
 
-            dtDetail cdtalr = (dtDetail)dsAlreadyPurchased.Tables[TableName];
+            dtDetail dtAlreadyPurchased = (dtDetail)dsAlreadyPurchased.Tables[TableName];
 
             // With no purchase series for the location, nothing is changed and false is returned.
             if (ds.Tables[0].Rows.Count > 0)
@@ -190,7 +190,7 @@ namespace BL.Main
                 drSwilInvRow.DraftMode = false;
                 drSwilInvRow.FKUserID = gblstrUserID;
                 blSetSeriesInfo(ds.Tables[0].Rows[0]);
-                foreach (drDetail dr in cdtalr.Rows)
+                foreach (drDetail dr in dtAlreadyPurchased.Rows)
                 {
                     if (flag)
                     {
@@ -341,7 +341,7 @@ namespace BL.Main
         {
             dsInvoice.Clear();
 
-            VelveMex.DataSets.dtDetail cdtalr = (dtDetail)dsSales.Tables[TableName];
+            VelveMex.DataSets.dtDetail dtSalesDetail = (dtDetail)dsSales.Tables[TableName];
             // The same ID is used as the detail IDColumn default, the header PKInvID and the
             // order-book lookup, so all of them match.
             long PKInvID = 99999999999999999;
@@ -351,7 +351,7 @@ namespace BL.Main
             }
             // Only sale lines with OrderBookQty above 0 are carried over. With none, dsInvoice
             // stays cleared.
-            VelveMex.DataSets.drDetail[] dr = cdtalr.GetSelectedRows("OrderBookQty > 0");
+            VelveMex.DataSets.drDetail[] dr = dtSalesDetail.GetSelectedRows("OrderBookQty > 0");
             if (dr.Length > 0)
             {
                 dsInvoice.Detail.IDColumn.DefaultValue = PKInvID;
@@ -361,14 +361,14 @@ namespace BL.Main
                 // one per selected sale line.
                 long srno = SwilConvert.ToInt64(blGetOrderBookMaxSrNo(0, PKInvID)) + 1;
 
-                Purchase.blPurchaseOrderBook obj = new Purchase.blPurchaseOrderBook();
-                dsOrderBook = obj.dsInvoice;
+                Purchase.blPurchaseOrderBook objOrderBook = new Purchase.blPurchaseOrderBook();
+                dsOrderBook = objOrderBook.dsInvoice;
 
                 // Rows[0] assumes at least one POBK series exists for the party. With none, this
                 // line throws.
                 DataSet ds = objblGeneral.blGetSeriesList("POBK", "", null, dsSales.Transaction[0].FKPartyID);
 
-                obj.blGetData(SwilConvert.ToInt64(ds.Tables[0].Rows[0]["PKSeriesID"]), PKInvID);
+                objOrderBook.blGetData(SwilConvert.ToInt64(ds.Tables[0].Rows[0]["PKSeriesID"]), PKInvID);
 
                 if (dsInvoice.Transaction.Count == 0)
                 {
@@ -447,7 +447,7 @@ namespace BL.Main
                             // Product[0] assumes the product lookup found a row. Otherwise this
                             // throws and false is returned.
                             VelveMex.DataSets.drProduct drproduct = objdsProduct.Product[0];
-                            long BC = drproduct.Barcode;
+                            long prodBarcode = drproduct.Barcode;
                             drDetail drInvoice = dsOrderBook.Detail.GetNewRow();
                             drInvoice.FKProdID = dr.FKProdID;
                             drInvoice.NameToDisplay = dr.NameToDisplay;
@@ -457,7 +457,7 @@ namespace BL.Main
                             drInvoice.IsColorApplied = dr.IsColorApplied;
                             drInvoice.Batch = dr.Batch;
                             drInvoice.Color = dr.Color;
-                            drInvoice.Barcode = BC;
+                            drInvoice.Barcode = prodBarcode;
                             drInvoice.MRP = dr.ProdMRP;
                             drInvoice.Rate = dr.ProdPurchaseRate;
                             drInvoice.RateUnit = dr.RateUnit;
