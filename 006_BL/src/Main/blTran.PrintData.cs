@@ -360,7 +360,7 @@ namespace BL.Main
                     DataTable dtDiscount = blGetDiscounts(drDetail);
                     if (dtDiscount.Rows.Count > 0)
                     {
-                        string DD = "";
+                        string discMarkers = "";
                         drDetail.TradeDisc = SwilConvert.ToDecimal(dtDiscount.Rows[0]["TradeDisc"]);
                         // An amount-based scheme discount (type "R") wins over a percentage (type
                         // "P"). When neither is positive, the discount is set to 0.
@@ -371,42 +371,42 @@ namespace BL.Main
                             // Each discount is written as a marker, then its value padded to 9
                             // characters, then "~" and the marker again, so that the fields sit at
                             // fixed places in DiscDtl.
-                            DD = DD + "SD" + SwilConvert.ToString(dtDiscount.Rows[0]["SchemeDiscRs"]).PadRight(9, ' ') + "~SD";
+                            discMarkers = discMarkers + "SD" + SwilConvert.ToString(dtDiscount.Rows[0]["SchemeDiscRs"]).PadRight(9, ' ') + "~SD";
                         }
                         else
                             if (SwilConvert.ToDecimal(dtDiscount.Rows[0]["SchemeDisc"]) > 0)
                             {
                                 drDetail.SchemeDisc = SwilConvert.ToDecimal(dtDiscount.Rows[0]["SchemeDisc"]);
                                 drDetail.SchemeDiscType = "P";
-                                DD = DD + "SD" + SwilConvert.ToString(dtDiscount.Rows[0]["SchemeDisc"]).PadRight(9, ' ') + "~SD";
+                                discMarkers = discMarkers + "SD" + SwilConvert.ToString(dtDiscount.Rows[0]["SchemeDisc"]).PadRight(9, ' ') + "~SD";
                             }
                             else
                             {
                                 drDetail.SchemeDisc = 0;
-                                DD = DD + "SD" + "0".PadRight(9, ' ') + "~SD";
+                                discMarkers = discMarkers + "SD" + "0".PadRight(9, ' ') + "~SD";
                             }
                         // Lot discount follows the same rule, an amount first, then a percentage,
                         // else 0, but no type is recorded for it.
                         if (SwilConvert.ToDecimal(dtDiscount.Rows[0]["LotDiscRs"]) > 0)
                         {
                             drDetail.LotDisc = SwilConvert.ToDecimal(dtDiscount.Rows[0]["LotDiscRs"]);
-                            DD = DD + "LD" + SwilConvert.ToString(dtDiscount.Rows[0]["LotDiscRs"]).PadRight(9, ' ') + "~LD";
+                            discMarkers = discMarkers + "LD" + SwilConvert.ToString(dtDiscount.Rows[0]["LotDiscRs"]).PadRight(9, ' ') + "~LD";
                         }
                         else
                             if (SwilConvert.ToDecimal(dtDiscount.Rows[0]["LotDisc"]) > 0)
                             {
                                 drDetail.LotDisc = SwilConvert.ToDecimal(dtDiscount.Rows[0]["LotDisc"]);
-                                DD = DD + "LD" + SwilConvert.ToString(dtDiscount.Rows[0]["LotDisc"]).PadRight(9, ' ') + "~LD";
+                                discMarkers = discMarkers + "LD" + SwilConvert.ToString(dtDiscount.Rows[0]["LotDisc"]).PadRight(9, ' ') + "~LD";
                             }
 
                             else
                             {
                                 drDetail.LotDisc = 0;
-                                DD = DD + "LD" + "0".PadRight(9, ' ') + "~LD";
+                                discMarkers = discMarkers + "LD" + "0".PadRight(9, ' ') + "~LD";
                             }
                         // ID and ApplyAmt are padded to 20 characters, and the discount values to
                         // 9.
-                        drDetail.DiscDtl = "ID" + SwilConvert.ToString(dtDiscount.Rows[0]["ID"]).PadRight(20, ' ') + "~IDQA" + SwilConvert.ToString(dtDiscount.Rows[0]["ApplyAmt"]).PadRight(20, ' ') + "~QATD" + SwilConvert.ToString(dtDiscount.Rows[0]["TradeDisc"]).PadRight(9, ' ') + "~TD" + DD;
+                        drDetail.DiscDtl = "ID" + SwilConvert.ToString(dtDiscount.Rows[0]["ID"]).PadRight(20, ' ') + "~IDQA" + SwilConvert.ToString(dtDiscount.Rows[0]["ApplyAmt"]).PadRight(20, ' ') + "~QATD" + SwilConvert.ToString(dtDiscount.Rows[0]["TradeDisc"]).PadRight(9, ' ') + "~TD" + discMarkers;
                     }
                 }
             }
