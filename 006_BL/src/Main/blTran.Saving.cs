@@ -184,9 +184,9 @@ namespace BL.Main
                 {
                     // Split lines are numbered after the current highest SrNo, in table order. For
                     // example, with max SrNo 7, three split lines become 8, 9 and 10.
-                    DataRow[] hasdrr = dtDetail.Select("SrNo=Max(SrNo)");
-                    if (hasdrr.Length > 0)
-                        iSrNo = GeneralClass.SwilConvert.ToInt32(hasdrr[0]["SrNo"]) + 1;
+                    DataRow[] maxSrNoRows = dtDetail.Select("SrNo=Max(SrNo)");
+                    if (maxSrNoRows.Length > 0)
+                        iSrNo = GeneralClass.SwilConvert.ToInt32(maxSrNoRows[0]["SrNo"]) + 1;
                     foreach (DataRow tdr in dtDetail.Rows)
                     {
                         if (tdr["ModeForm"].ToString() == "0" && SwilConvert.ToString(tdr["ProdStrength"]).Contains("/"))
@@ -206,7 +206,7 @@ namespace BL.Main
         /// </summary>
         public virtual long blSaveData(bool GenerateNewLotNo)
         {
-            bool clear = true; ;
+            bool purchaseSaved = true; ;
             try
             {
 
@@ -214,9 +214,9 @@ namespace BL.Main
                 // sale itself is not saved.
                 if (objPurchase != null)
                 {
-                    clear = blSaveAlreadyPurchase(GenerateNewLotNo);
+                    purchaseSaved = blSaveAlreadyPurchase(GenerateNewLotNo);
                 }
-                if (clear==true)
+                if (purchaseSaved==true)
                 {
                     bool DraftMode = false;
                     long EntryID = 0;
@@ -441,7 +441,7 @@ namespace BL.Main
         /// </summary>
         private bool blSaveAlreadyPurchase(bool GenerateNewLotNo)
         {
-            bool clear = true;
+            bool purchaseSaved = true;
             try
             {
                     drDetail[] drrDetail = dsInvoice.Detail.GetSelectedRows("IsAlreadyPurchased = 1 And ModeForm <> 2", "SrNo");
@@ -532,9 +532,9 @@ namespace BL.Main
             catch (Exception exc)
             {
                 GlobalError.ErrorHandling("NtSaveProper", exc, true, exc.Message, "blSalesInvoice__blSetPurchaseChallan");
-                clear = false;
+                purchaseSaved = false;
             }
-            return clear;
+            return purchaseSaved;
         }
         /// <summary>
         /// Builds the narration and posts a voucher when the net amount is positive. When the net
