@@ -108,12 +108,12 @@ namespace BL.Main
         /// </summary>
         public void blGetSetSeriesInfo(long PKSeriesID)
         {
-            DataSet Rdr = objblGeneral.blGetSeriesDtl(PKSeriesID);
-            if (Rdr.Tables.Count > 0)
+            DataSet dsSeries = objblGeneral.blGetSeriesDtl(PKSeriesID);
+            if (dsSeries.Tables.Count > 0)
             {
-                if (Rdr.Tables[0].Rows.Count > 0)
+                if (dsSeries.Tables[0].Rows.Count > 0)
                 {
-                    blSetSeriesInfo(Rdr.Tables[0].Rows[0]);
+                    blSetSeriesInfo(dsSeries.Tables[0].Rows[0]);
                 }
             }
         }
