@@ -165,20 +165,20 @@ namespace BL.Main
             // rows excluded.
             if (DisplayExpression != "")
             {
-                string strptr = "";
+                string displayText = "";
                 drDetail[] dr = dsInvoice.Detail.GetSelectedRows("ModeForm<>2 And IsNull(FKLinkedProdID,0)<=0", "SrNo Desc");
                 if (dr.Length > 0)
                 {
-                    strptr = dr[0].NameToDisplay;
+                    displayText = dr[0].NameToDisplay;
                 }
                 // Both fields are cut or padded to a fixed width, so the display always receives
                 // exactly DisplayLengthArr[0] plus DisplayLengthArr[1] characters. If no line
                 // exists, the name part is all spaces.
-                if (strptr.Length > SwilConvert.ToInt32(DisplayLengthArr[0]))
+                if (displayText.Length > SwilConvert.ToInt32(DisplayLengthArr[0]))
                 {
-                    strptr = strptr.Substring(0, SwilConvert.ToInt32(DisplayLengthArr[0]));
+                    displayText = displayText.Substring(0, SwilConvert.ToInt32(DisplayLengthArr[0]));
                 }
-                strptr = strptr.PadRight(SwilConvert.ToInt32(DisplayLengthArr[0]), ' ');
+                displayText = displayText.PadRight(SwilConvert.ToInt32(DisplayLengthArr[0]), ' ');
                 // The amount text comes from evaluating DisplayExpression against the transaction
                 // row, so the value shown depends on that expression.
                 string amt = SystemClass.General.EvaluateExpression(DisplayExpression, dsInvoice.Transaction[0]);
@@ -187,7 +187,7 @@ namespace BL.Main
                     amt = amt.Substring(0, SwilConvert.ToInt32(DisplayLengthArr[1]));
                 }
                 amt = amt.PadRight(SwilConvert.ToInt32(DisplayLengthArr[1]), ' ');
-                strptr = strptr + amt;
+                displayText = displayText + amt;
                 SerialPort COMPort = GetSerialPort();
                 // A failure writing the log or opening the port is swallowed, so the totals above
                 // still stand. The port is closed in finally whenever it was opened.
@@ -201,12 +201,12 @@ namespace BL.Main
                         fs.Close();
                     }
                     StreamWriter sw1 = File.AppendText(SystemClass.General.gblstrExecutableDir + "\\OutputString.txt");
-                    sw1.Write(strptr);
+                    sw1.Write(displayText);
                     sw1.Close();
 
                     COMPort.PortName = DisplayPort;
                     COMPort.Open();
-                    COMPort.Write(strptr);
+                    COMPort.Write(displayText);
                 }
                 catch
                 {
