@@ -208,16 +208,16 @@ namespace BL.Main
                 }
                 // Rows marked ModeForm 2 above are left out of both sums, so unlinked rows do not
                 // count toward the adjustment.
-                decimal Aa = SwilConvert.ToDecimal(((DataTable)dsInvoice.AdvanceAdj).Compute("Sum(Amount)+ Sum(Interest)", " ModeForm <> 2"));
-                decimal Adj = SwilConvert.ToDecimal(((DataTable)dsInvoice.AdjustmentsHdr).Compute("Sum(AmountCrDr)", "ModeForm <> 2"));
+                decimal advanceAdjAmt = SwilConvert.ToDecimal(((DataTable)dsInvoice.AdvanceAdj).Compute("Sum(Amount)+ Sum(Interest)", " ModeForm <> 2"));
+                decimal billAdjAmt = SwilConvert.ToDecimal(((DataTable)dsInvoice.AdjustmentsHdr).Compute("Sum(AmountCrDr)", "ModeForm <> 2"));
                 // Credit is switched on and raised to at least the total of advance and bill
                 // adjustments, so the adjusted amount is always covered by credit.
-                if (dsInvoice.Transaction[0].CreditAmt < Aa + Adj)
+                if (dsInvoice.Transaction[0].CreditAmt < advanceAdjAmt + billAdjAmt)
                 {
                     dsInvoice.Transaction[0].Credit = true;
-                    dsInvoice.Transaction[0].CreditAmt = Aa + Adj;
+                    dsInvoice.Transaction[0].CreditAmt = advanceAdjAmt + billAdjAmt;
                 }
-                if (Adj + Aa > dsInvoice.Transaction[0].NetAmt)
+                if (billAdjAmt + advanceAdjAmt > dsInvoice.Transaction[0].NetAmt)
                 {
                     errMessage = errMessage + "," + GlobalError.GetMessage("AdjNetAmt");//"Adjustment amount and Advance Adjust amount exceeds Net Amount in 'Footer Adjustment <F6> or Advance Adjustment <Ctrl+A>'");
                     Flag = 0;
@@ -236,7 +236,7 @@ namespace BL.Main
                     // the balance are skipped.
                     return;
                 }
-                if (dsInvoice.Transaction[0].NetAmt - (Aa + Adj) < 0.0m)
+                if (dsInvoice.Transaction[0].NetAmt - (advanceAdjAmt + billAdjAmt) < 0.0m)
                 {
                     errMessage = errMessage + "," + GlobalError.GetMessage("PaidNetAmt");  //"You are paid more than invoice amount. So make the changes in 'Footer Adjustment <F6> & Payment <F6>'");
                     Flag = 0;
