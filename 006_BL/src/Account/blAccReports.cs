@@ -1544,7 +1544,7 @@ namespace BL.Account
 
             decimal op1 = new decimal(0.0);
             decimal cl1 = new decimal(0.0);
-            decimal opcl = new decimal(0.0);
+            decimal openingStockAmt = new decimal(0.0);
             decimal dclcl1 = new decimal(0.0);
 
             // A DBNull FromDate falls back to the financial year start for the stock query.
@@ -1552,7 +1552,7 @@ namespace BL.Account
 
             if (dtStock.Compute("Sum(OpStockVal)", "FKAccGrpID=" + gblintOpeningStock).ToString() != "")
             {
-                opcl = SwilConvert.Round(SwilConvert.ToDecimal(dtStock.Compute("Sum(OpStockVal)", "FKAccGrpID=" + gblintOpeningStock)));
+                openingStockAmt = SwilConvert.Round(SwilConvert.ToDecimal(dtStock.Compute("Sum(OpStockVal)", "FKAccGrpID=" + gblintOpeningStock)));
             }
             // The header row appears when the stock total over all groups is nonzero, but it shows
             // only the total for the opening stock group.
@@ -1575,7 +1575,7 @@ namespace BL.Account
                     drMain["GroupLevel"] = 0;
                     drMain["PKAccGrpID"] = gblintOpeningStock;
                     drMain["AccountGroup"] = "Opening Stock Value";
-                    drMain["AccGrpBalance"] = opcl;
+                    drMain["AccGrpBalance"] = openingStockAmt;
                     drMain["LastAccGrpBalance"] = dclcl1;
                     dsTradingDt.Tables[intTableCtr].Rows.InsertAt(drMain, 0);
                     intStockRowPos = 1;
@@ -1659,16 +1659,16 @@ namespace BL.Account
             // Example: debit side 800 and credit side 1,000 give a gross profit of 200; the
             // reverse gives -200, a gross loss. The opening and closing stock headers count
             // because they are level 0 rows.
-            decimal dectraidx = Math.Abs(SwilConvert.ToDecimal(dsTradingDt.Tables[0].Compute("Sum(AccGrpBalance)", "GroupLevel = 0")));
-            decimal dectraidy = Math.Abs(SwilConvert.ToDecimal(dsTradingDt.Tables[1].Compute("Sum(AccGrpBalance)", "GroupLevel = 0")));
-            decimal dectraidz = dectraidy - dectraidx;
+            decimal debitTotal = Math.Abs(SwilConvert.ToDecimal(dsTradingDt.Tables[0].Compute("Sum(AccGrpBalance)", "GroupLevel = 0")));
+            decimal creditTotal = Math.Abs(SwilConvert.ToDecimal(dsTradingDt.Tables[1].Compute("Sum(AccGrpBalance)", "GroupLevel = 0")));
+            decimal grossAmt = creditTotal - debitTotal;
 
-            decimal declastdtraidx = Math.Abs(SwilConvert.ToDecimal(dsTradingDt.Tables[0].Compute("Sum(LastAccGrpBalance)", "GroupLevel = 0")));
-            decimal declastdtraidy = Math.Abs(SwilConvert.ToDecimal(dsTradingDt.Tables[1].Compute("Sum(LastAccGrpBalance)", "GroupLevel = 0")));
-            decimal decdtraidz = declastdtraidy - declastdtraidx;
+            decimal lastDebitTotal = Math.Abs(SwilConvert.ToDecimal(dsTradingDt.Tables[0].Compute("Sum(LastAccGrpBalance)", "GroupLevel = 0")));
+            decimal lastCreditTotal = Math.Abs(SwilConvert.ToDecimal(dsTradingDt.Tables[1].Compute("Sum(LastAccGrpBalance)", "GroupLevel = 0")));
+            decimal lastGrossAmt = lastCreditTotal - lastDebitTotal;
 
-            GlobalGrossAmt = dectraidz;
-            LastGlobalGrossAmt = decdtraidz;
+            GlobalGrossAmt = grossAmt;
+            LastGlobalGrossAmt = lastGrossAmt;
 
             // Both rows can appear when the current and last year differ in sign. Each row shows
             // the amount only for the year that matches its condition and 0 for the other.
@@ -1746,15 +1746,15 @@ namespace BL.Account
 
             // Net result = |credit-side top total| - |debit-side top total|, including the gross
             // rows just inserted. Example: credit 1,200 and debit 900 give a net profit of 300.
-            decimal pl1 = Math.Abs(SwilConvert.ToDecimal(dsProfitAndLossDt.Tables[0].Compute("Sum(AccGrpBalance)", "GroupLevel=0")));
-            decimal pl2 = Math.Abs(SwilConvert.ToDecimal(dsProfitAndLossDt.Tables[1].Compute("Sum(AccGrpBalance)", "GroupLevel=0")));
-            decimal pl3 = pl2 - pl1;
-            GlobalPLAmt = pl3;
+            decimal debitTotal = Math.Abs(SwilConvert.ToDecimal(dsProfitAndLossDt.Tables[0].Compute("Sum(AccGrpBalance)", "GroupLevel=0")));
+            decimal creditTotal = Math.Abs(SwilConvert.ToDecimal(dsProfitAndLossDt.Tables[1].Compute("Sum(AccGrpBalance)", "GroupLevel=0")));
+            decimal netAmt = creditTotal - debitTotal;
+            GlobalPLAmt = netAmt;
 
-            decimal decplidx = Math.Abs(SwilConvert.ToDecimal(dsProfitAndLossDt.Tables[0].Compute("Sum(LastAccGrpBalance)", "GroupLevel=0")));
-            decimal decplidy = Math.Abs(SwilConvert.ToDecimal(dsProfitAndLossDt.Tables[1].Compute("Sum(LastAccGrpBalance)", "GroupLevel=0")));
-            decimal decplidz = decplidy - decplidx;
-            LastGlobalPLAmt = decplidz;
+            decimal lastDebitTotal = Math.Abs(SwilConvert.ToDecimal(dsProfitAndLossDt.Tables[0].Compute("Sum(LastAccGrpBalance)", "GroupLevel=0")));
+            decimal lastCreditTotal = Math.Abs(SwilConvert.ToDecimal(dsProfitAndLossDt.Tables[1].Compute("Sum(LastAccGrpBalance)", "GroupLevel=0")));
+            decimal lastNetAmt = lastCreditTotal - lastDebitTotal;
+            LastGlobalPLAmt = lastNetAmt;
 
             // Both net rows can appear when the current and last year differ in sign. Each row
             // shows 0 for the year that does not match its condition.
