@@ -384,14 +384,14 @@ namespace BL.Main
             SystemClass.GlobalConnection.GetDataSet(dsPurChallan, this.GetChallanListSP, Params, Values, true);
             objblGeneral.blSetCauseOfVirtual(dsPurChallan, "Detail");
         }
-        public void blGetReturn(dsInvoiceList dsReturnList, long FKPartyID, bool ForReplacement)
+        public void blGetReturn(dsInvoiceList dsReturns, long FKPartyID, bool ForReplacement)
         {
             string[] Params = { "FKPartyID", "ForReplacement","TranAlias","FKLocationID" };
             Object[] Values = { FKPartyID, ForReplacement,TranAlias,gblstrUserLocationID };
-            SystemClass.GlobalConnection.GetDataSet(dsReturnList, this.GetReturnListSP, Params, Values, true);
+            SystemClass.GlobalConnection.GetDataSet(dsReturns, this.GetReturnListSP, Params, Values, true);
             // Unlike the order and challan loaders, this one applies blSetCauseOfVirtual to the
             // InvList table rather than Detail.
-            objblGeneral.blSetCauseOfVirtual(dsReturnList, dsReturnList.InvList.TableName);
+            objblGeneral.blSetCauseOfVirtual(dsReturns, dsReturns.InvList.TableName);
         }    
         /// <summary>
         /// Party and location come from the current transaction row, so dsInvoice.Transaction must
