@@ -579,7 +579,7 @@ namespace BL.Main
                 if (drdtl.Length == 0)
                 {
                     ((VelveMex.BrironexDataTable)dsInvoice.Detail).AddNewRowByItemArray(dr);
-                    drDetail drNew = dsInvoice.Detail[((DataTable)dsInvoice.Detail).Rows.Count - 1];
+                    drDetail drNew = dsInvoice.Detail[dsInvoice.Detail.Rows.Count - 1];
                     drNew.FKSeriesID = SeriesID;
                     drNew.StockFlag = 'N';
                     // The copied row takes its ID, mode and lot from the sale line. They are reset

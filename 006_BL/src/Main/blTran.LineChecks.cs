@@ -41,7 +41,7 @@ namespace BL.Main
                 blApplyPackingMas();
                 // Packing rules change quantities, so the expressions are recalculated before any
                 // line is validated.
-                objblGeneral.blCalculateExpression((System.Data.DataSet)dsInvoice, TranType);
+                objblGeneral.blCalculateExpression(dsInvoice, TranType);
             }
             drDetail[] dr;
             dr = dsInvoice.Detail.GetSelectedRows("","SrNo");
@@ -182,7 +182,7 @@ namespace BL.Main
                             boolreset = true;
                         }
                         if (boolset)
-                            objblGeneral.blCalculateExpression((System.Data.DataRow)mydr, TranType);
+                            objblGeneral.blCalculateExpression(mydr, TranType);
                     }
 
                 }
@@ -217,7 +217,7 @@ namespace BL.Main
                             boolreset = true;
                         }
                         if (boolset)
-                            objblGeneral.blCalculateExpression((System.Data.DataRow)mydr,TranType);
+                            objblGeneral.blCalculateExpression(mydr,TranType);
                     }
 
                 }

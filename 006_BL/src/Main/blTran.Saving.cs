@@ -316,7 +316,7 @@ namespace BL.Main
 
                     // A new entry keeps the chosen date but takes the current time of day. This
                     // orders entries saved on the same date.
-                    if (EntryID == 0 && ((DataTable)dsInvoice.Transaction).Columns.Contains("EntryDate"))
+                    if (EntryID == 0 && dsInvoice.Transaction.Columns.Contains("EntryDate"))
                     {
                         dsInvoice.Transaction[0].EntryDate = dsInvoice.Transaction[0].EntryDate.Date + DateTime.Now.TimeOfDay;
                     }
@@ -387,7 +387,7 @@ namespace BL.Main
                         {
                             string strChallanQty="";
                             decimal DueQty;
-                            foreach (drDetail dr in ((DataTable)dsInvoice.Detail).Rows)
+                            foreach (drDetail dr in dsInvoice.Detail.Rows)
                             {
                                 if (dr.FKChallanID > 0 && dr.ChallanSrNo > 0)
                                 {
@@ -402,7 +402,7 @@ namespace BL.Main
                                     }
                                 }
                             }
-                            foreach (drDetail dr in ((DataTable)dsInvoice.Return).Rows)
+                            foreach (drDetail dr in dsInvoice.Return.Rows)
                             {
                                 if (dr.FKChallanID > 0 && dr.ChallanSrNo > 0)
                                 {
@@ -601,8 +601,8 @@ namespace BL.Main
                     else if (((BrironexDataTable)dsInvoice.VoucherTrn).Count > 0 && dsInvoice.Transaction[0].PKInvID > 0)
                     {
                         objBlVoucher.blVoucherMasDelete(dsInvoice.Transaction[0].FKSeriesID, dsInvoice.Transaction[0].PKInvID);
-                        ((DataTable)dsInvoice.VoucherTrn).Clear();
-                        ((DataTable)dsInvoice.VoucherDtl).Clear();
+                        dsInvoice.VoucherTrn.Clear();
+                        dsInvoice.VoucherDtl.Clear();
                     }
                 }
                 return true;

@@ -160,7 +160,7 @@ namespace BL.Main
             if (ValidateFooter)
             {
                 //delete the unused rows in Advance Adjustment
-                foreach (drAdvanceAdj dr in ((DataTable)dsInvoice.AdvanceAdj).Rows)
+                foreach (drAdvanceAdj dr in dsInvoice.AdvanceAdj.Rows)
                 {
                     // Advance rows with no linked bill are marked ModeForm 2 and so are left out
                     // of the sums below.
@@ -168,7 +168,7 @@ namespace BL.Main
                         dr.ModeForm = (int)SystemClass.General.DetailMode.Delete;
                 }
                 //delete the unused rows in Adjustments
-                foreach (drAdjustments dr in ((DataTable)dsInvoice.AdjustmentsHdr).Rows)
+                foreach (drAdjustments dr in dsInvoice.AdjustmentsHdr.Rows)
                 {
                     if (dr.FKLinkedID == 0)
                         dr.ModeForm = (int)SystemClass.General.DetailMode.Delete;
@@ -208,8 +208,8 @@ namespace BL.Main
                 }
                 // Rows marked ModeForm 2 above are left out of both sums, so unlinked rows do not
                 // count toward the adjustment.
-                decimal advanceAdjAmt = SwilConvert.ToDecimal(((DataTable)dsInvoice.AdvanceAdj).Compute("Sum(Amount)+ Sum(Interest)", " ModeForm <> 2"));
-                decimal billAdjAmt = SwilConvert.ToDecimal(((DataTable)dsInvoice.AdjustmentsHdr).Compute("Sum(AmountCrDr)", "ModeForm <> 2"));
+                decimal advanceAdjAmt = SwilConvert.ToDecimal(dsInvoice.AdvanceAdj.Compute("Sum(Amount)+ Sum(Interest)", " ModeForm <> 2"));
+                decimal billAdjAmt = SwilConvert.ToDecimal(dsInvoice.AdjustmentsHdr.Compute("Sum(AmountCrDr)", "ModeForm <> 2"));
                 // Credit is switched on and raised to at least the total of advance and bill
                 // adjustments, so the adjusted amount is always covered by credit.
                 if (dsInvoice.Transaction[0].CreditAmt < advanceAdjAmt + billAdjAmt)
@@ -304,7 +304,7 @@ namespace BL.Main
             bool retVal = false;
             string strMsg = "";
             {
-                foreach (drBillingHead dr in ((DataTable)dsInvoice.BillingHeadDtl).Rows)
+                foreach (drBillingHead dr in dsInvoice.BillingHeadDtl.Rows)
                 {
                     // Rows with no billing head, and default heads with no positive amount, are
                     // marked ModeForm 2 and are not checked.
@@ -376,7 +376,7 @@ namespace BL.Main
                 }
                 // The raw column is read as a string so that an empty date is skipped instead of
                 // being compared.
-                if (SwilConvert.ToString(((DataTable)dsInvoice.Transaction).Rows[0]["CreditCardDate"]) != string.Empty)
+                if (SwilConvert.ToString(dsInvoice.Transaction.Rows[0]["CreditCardDate"]) != string.Empty)
                 {
                     DateTime dtDate = dsInvoice.Transaction[0].CreditCardDate;
                     if (dtDate.Date < dsInvoice.Transaction[0].EntryDate.Date)
@@ -415,7 +415,7 @@ namespace BL.Main
                         strErrMsg = strErrMsg + "," + SystemClass.GlobalError.GetMessage("ChqName");
                 }
 
-                if (SwilConvert.ToString(((DataTable)dsInvoice.Transaction).Rows[0]["ChequeDate"]) == string.Empty)
+                if (SwilConvert.ToString(dsInvoice.Transaction.Rows[0]["ChequeDate"]) == string.Empty)
                     strErrMsg = strErrMsg + "," + SystemClass.GlobalError.GetMessage("ChqDt");//"Filling Cheque Date"
             }
             if (strErrMsg != string.Empty)
@@ -450,7 +450,7 @@ namespace BL.Main
                 {
                     errMsg = errMsg + "," + SystemClass.GlobalError.GetMessage("CardAmt");
                 }
-                if (SwilConvert.ToString(((DataTable)dsInvoice.Transaction).Rows[0]["CreditCardDate"]) != string.Empty)
+                if (SwilConvert.ToString(dsInvoice.Transaction.Rows[0]["CreditCardDate"]) != string.Empty)
                 {
                     DateTime dtDate = dsInvoice.Transaction[0].CreditCardDate;
                     if (dtDate.Date < dsInvoice.Transaction[0].EntryDate.Date)
@@ -486,7 +486,7 @@ namespace BL.Main
                     if (dsInvoice.Transaction[0].FKBankChequeID <= 0)
                         errMsg = errMsg + "," + SystemClass.GlobalError.GetMessage("ChqName");
                 }
-                if (SwilConvert.ToString(((DataTable)dsInvoice.Transaction).Rows[0]["ChequeDate"]) == string.Empty)
+                if (SwilConvert.ToString(dsInvoice.Transaction.Rows[0]["ChequeDate"]) == string.Empty)
                     errMsg = errMsg + "," + GlobalError.GetMessage("ChqDt");//"Filling Cheque Date"
             }
             return errMsg;
@@ -594,7 +594,7 @@ namespace BL.Main
                 dsProduct tmpdsProduct = new dsProduct(); dsPacking tmpdsPacking = new dsPacking();
                 // The whole invoice dataset is sent as XML so the procedure can work out which
                 // packing products apply to the current lines.
-                SystemClass.GlobalConnection.GetDataSet(tmpdsPacking, "uspPackingDtlGet", new string[] { "AddData" }, new object[] { ((DataSet)dsInvoice).GetXml() }, true);
+                SystemClass.GlobalConnection.GetDataSet(tmpdsPacking, "uspPackingDtlGet", new string[] { "AddData" }, new object[] { dsInvoice.GetXml() }, true);
                 if (tmpdsPacking.Packing_Mas.Count > 0)
                 {
                     while (k != tmpdsPacking.Packing_Mas.Count)
