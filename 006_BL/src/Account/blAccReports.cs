@@ -1255,21 +1255,19 @@ namespace BL.Account
         /// <param name="dtAccGroupInfo"></param>
         private DataTable DeleteTrialBalUnWantedCol(DataTable dtAccGroupInfo, DataTable dtTemp)
         {
-            DataTable aa = dtAccGroupInfo;
-
             try
             {
                 string striChildChk = "";
                 Int64 intMasterGroupID = 0;
                 decimal dec1, dec2;
 
-                DataRow[] drLeveldelete = aa.Select(" GroupLevel = max(GroupLevel)");
+                DataRow[] drLeveldelete = dtAccGroupInfo.Select(" GroupLevel = max(GroupLevel)");
                 if (drLeveldelete.Length > 0)
                 {
                     int i = SwilConvert.ToInt32(drLeveldelete[0]["GroupLevel"]);
                     do
                     {
-                        DataRow[] drMaxLvlGrp = aa.Select(" GroupLevel = " + i);
+                        DataRow[] drMaxLvlGrp = dtAccGroupInfo.Select(" GroupLevel = " + i);
                         for (int j = 0; j < drMaxLvlGrp.Length; j++)
                         {
                             dec1 = SwilConvert.ToDecimal(drMaxLvlGrp[j]["AccGrpBalance"]);
@@ -1283,14 +1281,14 @@ namespace BL.Account
                                 // has accounts and is kept.
                                 if (j < drMaxLvlGrp.Length)
                                 {
-                                    drCurMasterGrp = aa.Select("PKAccGrpID = " + intMasterGroupID + " And MasterGrpID = " + SwilConvert.ToInt64(drMaxLvlGrp[j]["MasterGrpID"]));
+                                    drCurMasterGrp = dtAccGroupInfo.Select("PKAccGrpID = " + intMasterGroupID + " And MasterGrpID = " + SwilConvert.ToInt64(drMaxLvlGrp[j]["MasterGrpID"]));
 
                                     if (drCurMasterGrp.Length > 0)
                                     {
-                                        int intCurrGrpRowPos = aa.Rows.IndexOf(drCurMasterGrp[0]);
-                                        if (intCurrGrpRowPos + 1 != aa.Rows.Count)
+                                        int intCurrGrpRowPos = dtAccGroupInfo.Rows.IndexOf(drCurMasterGrp[0]);
+                                        if (intCurrGrpRowPos + 1 != dtAccGroupInfo.Rows.Count)
                                         {
-                                            striChildChk = aa.Rows[intCurrGrpRowPos + 1]["AccountID"].ToString();
+                                            striChildChk = dtAccGroupInfo.Rows[intCurrGrpRowPos + 1]["AccountID"].ToString();
                                         }
                                         else
                                         {
@@ -1311,16 +1309,16 @@ namespace BL.Account
                                 }
 
 
-                                DataRow[] drChildRow = aa.Select("MasterGrpID = " + intMasterGroupID);
+                                DataRow[] drChildRow = dtAccGroupInfo.Select("MasterGrpID = " + intMasterGroupID);
 
                                 if (dec1 == 0 && dec2 == 0 && striChildChk == DBNull.Value.ToString() && drChildRow.Length == 0)
                                 {
 
                                     // The row is found again by PKAccGrpID through column index 2.
                                     // This is the first match in table order.
-                                    int intRowPos = GetGroupPos(aa, 2, intMasterGroupID.ToString());
-                                    aa.Rows[intRowPos].Delete();
-                                    aa.AcceptChanges();
+                                    int intRowPos = GetGroupPos(dtAccGroupInfo, 2, intMasterGroupID.ToString());
+                                    dtAccGroupInfo.Rows[intRowPos].Delete();
+                                    dtAccGroupInfo.AcceptChanges();
                                     drMaxLvlGrp[j].Delete();
                                 }
                             }
@@ -1336,7 +1334,7 @@ namespace BL.Account
                 SystemClass.GlobalError.ErrorHandling("UnableToExecu", ex, true, ex.Message, "blAccReports_DeleteTrialBalUnWantedCol");
             }
 
-            return aa;
+            return dtAccGroupInfo;
         }
 
         /// <summary>
