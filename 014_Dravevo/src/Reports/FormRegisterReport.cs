@@ -124,8 +124,7 @@ namespace Dravevo.Reports
 
         public override bool RemoveRow()
         {
-            bool blnResult = base.RemoveRow();
-            return blnResult;
+            return base.RemoveRow();
         }
         #endregion
 

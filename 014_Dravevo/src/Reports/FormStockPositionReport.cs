@@ -52,8 +52,7 @@ namespace Dravevo.Reports
 
         public override bool RemoveRow() 
         {
-            bool HelpFlag = base.RemoveRow();
-            return HelpFlag;
+            return base.RemoveRow();
         }  
     }
 }

@@ -2317,8 +2317,7 @@ namespace Dravevo.Utilities
             }
 
             objDsLedgerAccount.AcceptChanges();
-            long Result = objWsLedger.wsSaveData();
-            return Result;
+            return objWsLedger.wsSaveData();
         }
 
         /// <summary>

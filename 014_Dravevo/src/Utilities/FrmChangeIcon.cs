@@ -172,8 +172,7 @@ namespace Dravevo.Utilities
 
         public static System.Drawing.Icon GetManagedIcon(ref System.Drawing.Icon UnmanagedIcon)
         {
-            System.Drawing.Icon I = (System.Drawing.Icon)UnmanagedIcon.Clone();
-            return I;
+            return (System.Drawing.Icon)UnmanagedIcon.Clone();
         }
 
         public static System.Drawing.Icon[] IconsFromFile(string Filename, IconSize Size)
