@@ -235,32 +235,32 @@ namespace Dravevo.Utilities
         /// </summary>
         private void btnCustomer_Click(object sender, EventArgs e)
         {
-            Dravevo.Reports.frmFilterCustomer oprepM = new Dravevo.Reports.frmFilterCustomer();
-            oprepM.ShowDialog();
-            strFilterCustomer = oprepM.strFilterParty;
+            Dravevo.Reports.frmFilterCustomer frmFilter = new Dravevo.Reports.frmFilterCustomer();
+            frmFilter.ShowDialog();
+            strFilterCustomer = frmFilter.strFilterParty;
         }
 
         private void btnVendor_Click(object sender, EventArgs e)
         {
-            Dravevo.Reports.frmFilterVendor oprepM = new Dravevo.Reports.frmFilterVendor();
-            oprepM.ShowDialog();
-            strFilterVendor = oprepM.strFilterParty;
+            Dravevo.Reports.frmFilterVendor frmFilter = new Dravevo.Reports.frmFilterVendor();
+            frmFilter.ShowDialog();
+            strFilterVendor = frmFilter.strFilterParty;
         }
 
         private void btnProduct_Click(object sender, EventArgs e)
         {
-            Dravevo.Reports.frmFilterProduct oprepM = new Dravevo.Reports.frmFilterProduct();
-            oprepM.ShowDialog();
-            strFilterProduct = oprepM.strFilterProduct;
+            Dravevo.Reports.frmFilterProduct frmFilter = new Dravevo.Reports.frmFilterProduct();
+            frmFilter.ShowDialog();
+            strFilterProduct = frmFilter.strFilterProduct;
             // One product dialog sets both the product and the location filters.
-            strFilterLocation = oprepM.strFilterLocationIDs;
+            strFilterLocation = frmFilter.strFilterLocationIDs;
         }
 
         private void btnAccount_Click(object sender, EventArgs e)
         {
-            Dravevo.Reports.frmFilterAccount oprepM = new Dravevo.Reports.frmFilterAccount();
-            oprepM.ShowDialog();
-            AccountFilter = oprepM.strFilterParty;
+            Dravevo.Reports.frmFilterAccount frmFilter = new Dravevo.Reports.frmFilterAccount();
+            frmFilter.ShowDialog();
+            AccountFilter = frmFilter.strFilterParty;
         }
 
         /// <summary>
@@ -312,8 +312,8 @@ namespace Dravevo.Utilities
                 // Single quotes are doubled so a name such as O'Brien does not break the
                 // DataTable.Select filter. If no row matches, the type box is cleared.
                 DataTable dtList = cboColumns.DataSource as DataTable;
-                DataRow[] bobo = dtList == null ? new DataRow[0] : dtList.Select("ColumnsName ='" + cboColumns.Text.Replace("'", "''") + "'");
-                txtType.Text = bobo.Length > 0 ? bobo[0]["ColumnType"].ToString() : "";
+                DataRow[] drMatch = dtList == null ? new DataRow[0] : dtList.Select("ColumnsName ='" + cboColumns.Text.Replace("'", "''") + "'");
+                txtType.Text = drMatch.Length > 0 ? drMatch[0]["ColumnType"].ToString() : "";
             }
             else
                 txtType.Text = "";
@@ -326,8 +326,8 @@ namespace Dravevo.Utilities
                 // Same lookup as for columns: the parameter name is quoted for Select, and an
                 // empty type is shown when nothing matches.
                 DataTable dtList = cboSp.DataSource as DataTable;
-                DataRow[] bobo = dtList == null ? new DataRow[0] : dtList.Select("PARAMETER_NAME ='" + cboSp.Text.Replace("'", "''") + "'");
-                txtSprocedure.Text = bobo.Length > 0 ? bobo[0]["DATA_TYPE"].ToString() : "";
+                DataRow[] drMatch = dtList == null ? new DataRow[0] : dtList.Select("PARAMETER_NAME ='" + cboSp.Text.Replace("'", "''") + "'");
+                txtSprocedure.Text = drMatch.Length > 0 ? drMatch[0]["DATA_TYPE"].ToString() : "";
             }
             else
                 txtSprocedure.Text = "";
