@@ -429,11 +429,11 @@ namespace Dravevo.Utilities
 
                 // This field holds shortage plus surplus stock as whole numbers. For example, -3
                 // and 5 give "2".
-                long sportage = (GeneralClass.SwilConvert.ToInt64(dr["ShortageStock"]) + GeneralClass.SwilConvert.ToInt64(dr["SurplusStock"]));
+                long shortageSurplus = (GeneralClass.SwilConvert.ToInt64(dr["ShortageStock"]) + GeneralClass.SwilConvert.ToInt64(dr["SurplusStock"]));
 
                 // PadRight only adds spaces and never cuts. A field keeps its fixed width only
                 // when the value already fits.
-                Ss = sportage.ToString().PadRight(18, ' ');
+                Ss = shortageSurplus.ToString().PadRight(18, ' ');
 
                 // Paid and free quantities are reported together. For example, 10 purchased plus 2
                 // free gives "12".
