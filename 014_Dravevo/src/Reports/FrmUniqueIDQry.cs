@@ -150,13 +150,13 @@ namespace Dravevo.Reports
             {
                 // The prompt count is read from the first row only, so every unique ID of one
                 // product is taken to share the same number of prompts.
-                long npr = GeneralClass.SwilConvert.ToInt32(dsAlluniqueID.Tables[0].Rows[0]["NoOfPrompt"]);
+                long noOfPrompts = GeneralClass.SwilConvert.ToInt32(dsAlluniqueID.Tables[0].Rows[0]["NoOfPrompt"]);
                 // With NoOfPrompt 2, PromptVal1 and PromptVal2 show and UniqueID hides; with 3,
                 // all three PromptVal columns show; with 0 or 1, only UniqueID shows.
-                cboUniqueID.Splits[0].DisplayColumns["UniqueID"].Visible = (npr <= 1) ? true : false;
-                cboUniqueID.Splits[0].DisplayColumns["PromptVal1"].Visible = (npr > 1) ? true : false;
-                cboUniqueID.Splits[0].DisplayColumns["PromptVal2"].Visible = (npr >= 2) ? true : false;
-                cboUniqueID.Splits[0].DisplayColumns["PromptVal3"].Visible = (npr == 3) ? true : false;
+                cboUniqueID.Splits[0].DisplayColumns["UniqueID"].Visible = (noOfPrompts <= 1) ? true : false;
+                cboUniqueID.Splits[0].DisplayColumns["PromptVal1"].Visible = (noOfPrompts > 1) ? true : false;
+                cboUniqueID.Splits[0].DisplayColumns["PromptVal2"].Visible = (noOfPrompts >= 2) ? true : false;
+                cboUniqueID.Splits[0].DisplayColumns["PromptVal3"].Visible = (noOfPrompts == 3) ? true : false;
                 cboUniqueID.Splits[0].DisplayColumns["NoOfPrompt"].Visible = false;
             }
             else
