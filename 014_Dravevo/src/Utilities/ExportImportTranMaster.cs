@@ -2186,15 +2186,15 @@ namespace Dravevo.Utilities
         }
         public long SetNewQualification(string QualificationName)
         {
-            wsQualificationMaster obmsQualification = new wsQualificationMaster();
-            dsQualification objDsQualification = obmsQualification.dsQualification;
+            wsQualificationMaster objWsQualification = new wsQualificationMaster();
+            dsQualification objDsQualification = objWsQualification.dsQualification;
 
             drQualification dr = objDsQualification.Qualification_Mas.GetNewRow();
             dr.PKID = 0;
             dr.Qualification = QualificationName;
             dr.FKUserID = SystemClass.General.gblstrUserID;
             objDsQualification.Qualification_Mas.AddRow(dr);
-            return obmsQualification.wsSaveData();
+            return objWsQualification.wsSaveData();
         }
         public long SetNewDepartment(string DepartmentName)
         {
