@@ -260,19 +260,19 @@ namespace Dravevo.Utilities
                                 InnerXmlVoucher = InnerXmlVoucher.Append("<AMOUNT> " + OnAccAmt + "</AMOUNT>");
                                 if (Acc)
                                 {
-                                    DataRow[] dnr;
+                                    DataRow[] drAdj;
                                     if (strLocation == "")
                                     {
-                                        dnr = dtAdjInvInRcptGet.Select("FKSeriesID=" + lngSeriesID + " And PKVoucherID=" + lngPkVoucherID);
+                                        drAdj = dtAdjInvInRcptGet.Select("FKSeriesID=" + lngSeriesID + " And PKVoucherID=" + lngPkVoucherID);
                                     }
                                     else
                                     {
-                                        dnr = dtAdjInvInRcptGet.Select("FKSeriesID=" + lngSeriesID + " And PKVoucherID=" + lngPkVoucherID + " And FKLocationID=" + GeneralClass.SwilConvert.ToInt64(drA["FKLocationID"]));
+                                        drAdj = dtAdjInvInRcptGet.Select("FKSeriesID=" + lngSeriesID + " And PKVoucherID=" + lngPkVoucherID + " And FKLocationID=" + GeneralClass.SwilConvert.ToInt64(drA["FKLocationID"]));
                                     }
                                     decimal AdjAmt = OnAccAmt;
-                                    if (dnr.Length > 0)
+                                    if (drAdj.Length > 0)
                                     {
-                                        foreach (DataRow R1 in dnr)
+                                        foreach (DataRow R1 in drAdj)
                                         {
                                             InnerXmlVoucher = InnerXmlVoucher.Append("<BILLALLOCATIONS.LIST>");
                                             InnerXmlVoucher = InnerXmlVoucher.Append("<NAME> " + GeneralClass.SwilConvert.ToString(R1["EntryNo"]).Trim().Replace("&", "&amp;").Replace("'", " &apos; ") + "</NAME>");
