@@ -347,8 +347,8 @@ namespace Dravevo.Utilities
         /// </summary>
         private void SalesInvoiceImport()
         {
-            wsTrekkerWinServices.wsSalesInvoice LOObjWsObjSalesInvoice = new wsTrekkerWinServices.wsSalesInvoice();
-            this.SalesInvImport(LOObjWsObjSalesInvoice);
+            wsTrekkerWinServices.wsSalesInvoice objWsSalesInvoice = new wsTrekkerWinServices.wsSalesInvoice();
+            this.SalesInvImport(objWsSalesInvoice);
         }
 
         private void SalesChallanImport()
