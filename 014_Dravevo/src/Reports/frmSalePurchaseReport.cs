@@ -124,16 +124,16 @@ namespace Dravevo.Reports
 
             // A new layout copies orientation and margins from the current one and forces A4
             // paper.
-            PageLayout usePlIndia = new PageLayout();
+            PageLayout a4Layout = new PageLayout();
             C1PrintDocument doc = new C1PrintDocument();
-            doc.PageLayout = usePlIndia;
-            usePlIndia.PageSettings.Landscape = c1PrintDocument1.PageLayout.PageSettings.Landscape;
-            usePlIndia.PageSettings.TopMargin = c1PrintDocument1.PageLayout.PageSettings.TopMargin;
-            usePlIndia.PageSettings.BottomMargin = c1PrintDocument1.PageLayout.PageSettings.BottomMargin;
-            usePlIndia.PageSettings.LeftMargin = c1PrintDocument1.PageLayout.PageSettings.LeftMargin;
-            usePlIndia.PageSettings.RightMargin = c1PrintDocument1.PageLayout.PageSettings.RightMargin;
-            usePlIndia.PageSettings.PaperKind = System.Drawing.Printing.PaperKind.A4;
-            c1PrintDocument1.PageLayout = usePlIndia;
+            doc.PageLayout = a4Layout;
+            a4Layout.PageSettings.Landscape = c1PrintDocument1.PageLayout.PageSettings.Landscape;
+            a4Layout.PageSettings.TopMargin = c1PrintDocument1.PageLayout.PageSettings.TopMargin;
+            a4Layout.PageSettings.BottomMargin = c1PrintDocument1.PageLayout.PageSettings.BottomMargin;
+            a4Layout.PageSettings.LeftMargin = c1PrintDocument1.PageLayout.PageSettings.LeftMargin;
+            a4Layout.PageSettings.RightMargin = c1PrintDocument1.PageLayout.PageSettings.RightMargin;
+            a4Layout.PageSettings.PaperKind = System.Drawing.Printing.PaperKind.A4;
+            c1PrintDocument1.PageLayout = a4Layout;
 
             RenderText rtHeader = new RenderText("Daily Summary Report", new Font("Calibri", 14, FontStyle.Regular), C1.C1Preview.AlignHorzEnum.Center);
             c1PrintDocument1.Body.Children.Add(rtHeader);
