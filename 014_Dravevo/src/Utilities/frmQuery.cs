@@ -62,9 +62,9 @@ namespace Dravevo.Utilities
             this.Tag = Tag;
             
             VelveMex.DataSets.dsDynamicFrm dsForm;
-            wsTrekkerWinServices.wsDynamic wdy=new wsTrekkerWinServices.wsDynamic();
-            dsForm = wdy.dsFrmDef;
-            wdy.wsDynamicFrmGet(GeneralClass.SwilConvert.ToInt64(this.Tag));
+            wsTrekkerWinServices.wsDynamic objWsDynamic=new wsTrekkerWinServices.wsDynamic();
+            dsForm = objWsDynamic.dsFrmDef;
+            objWsDynamic.wsDynamicFrmGet(GeneralClass.SwilConvert.ToInt64(this.Tag));
 
             // GridQuery in the form's first definition row is the query to run.
             QueryID = GeneralClass.SwilConvert.ToInt64(dsForm.DynamicFrmTrn[0].GridQuery);
@@ -95,9 +95,9 @@ namespace Dravevo.Utilities
 
             VelveMex.DataSets.dsDynamicFrm dsForm;
             this.Tag = FormID;
-            wsTrekkerWinServices.wsDynamic wdy = new wsTrekkerWinServices.wsDynamic();
-            dsForm = wdy.dsFrmDef;
-            wdy.wsDynamicFrmGet(GeneralClass.SwilConvert.ToInt64(this.Tag));
+            wsTrekkerWinServices.wsDynamic objWsDynamic = new wsTrekkerWinServices.wsDynamic();
+            dsForm = objWsDynamic.dsFrmDef;
+            objWsDynamic.wsDynamicFrmGet(GeneralClass.SwilConvert.ToInt64(this.Tag));
             SetRefreshTime(dsForm.DynamicFrmTrn[0].RefreshTime);
         }
 
@@ -147,8 +147,8 @@ namespace Dravevo.Utilities
         /// </summary>
         private string FilterClick(string DynamicFilter)
         {
-            wsTrekkerWinServices.wsDynamic wdc = new wsTrekkerWinServices.wsDynamic();
-            DataSet dsFilter = wdc.wsQueryGetFilterNodes("0", DynamicFilter);
+            wsTrekkerWinServices.wsDynamic objWsDynamic = new wsTrekkerWinServices.wsDynamic();
+            DataSet dsFilter = objWsDynamic.wsQueryGetFilterNodes("0", DynamicFilter);
             if (Ucontrol == null)
                 Ucontrol = new ucDynamicControls();
             frmDynamicFilter FrmFilter = Ucontrol.SetDynamicFilter(dsFilter);
