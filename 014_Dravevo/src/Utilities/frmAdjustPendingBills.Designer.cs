@@ -113,7 +113,7 @@ namespace Dravevo.Utilities
         }
         public override void BaseNew()
         {
-            NewMethod();
+            ClearScreen();
         }
 
         private void frmClearSales_Load(object sender, System.EventArgs e)
@@ -146,7 +146,7 @@ namespace Dravevo.Utilities
             }
             else if (e.Alt && !e.Shift && !e.Control && e.KeyCode == Keys.N)
             {
-                NewMethod();
+                ClearScreen();
             }
             else if (e.Alt && !e.Shift && !e.Control && e.KeyCode == Keys.L)
             {
@@ -264,7 +264,7 @@ namespace Dravevo.Utilities
             dsPendingBills = objwsClearSales.wsGetPendingBills(GeneralClass.SwilConvert.ToInt64(cboParty.SelectedValue), GeneralClass.SwilConvert.ToDateTime(dtpDateupto.Value), PartyFlag, GeneralClass.SwilConvert.ToInt64(cboLocation.SelectedValue));
             dgClearSales.SetBinding(dsPendingBills, dsPendingBills.PendingBills.TableName, true);
         }
-        private void NewMethod()
+        private void ClearScreen()
         {
             cboParty.SelectedValue = string.Empty;
             cboLocation.SelectedValue = string.Empty;
