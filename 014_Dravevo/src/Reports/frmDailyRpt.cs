@@ -167,8 +167,8 @@ namespace Dravevo.Reports
         {
             // After a row is removed, the subtotal rows are built again so the month and series
             // totals leave out the removed row.
-            bool Retdata = base.RemoveRow();
-            if (Retdata)
+            bool removed = base.RemoveRow();
+            if (removed)
             {
                 if (TrnType == 'P')
                 {
@@ -179,7 +179,7 @@ namespace Dravevo.Reports
                     GroupSalesData();
                 }
             }
-            return Retdata;
+            return removed;
         }
         private void frmDailyRpt_KeyDown(object sender, KeyEventArgs e)
         {
