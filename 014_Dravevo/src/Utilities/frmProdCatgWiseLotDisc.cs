@@ -344,10 +344,10 @@ namespace Dravevo.Utilities
             {
                 if (dsInvoice.Tables[1].Rows.Count > 0)
                 {
-                    foreach (DataRow drCatgsetter in dsCategory.Tables[0].Rows)
+                    foreach (DataRow drCatg in dsCategory.Tables[0].Rows)
                     {
-                        long CatgID = SwilConvert.ToInt64(drCatgsetter["FKProdCatgID"]);
-                        long TaxAC = SwilConvert.ToInt64(drCatgsetter["TaxID"]);
+                        long CatgID = SwilConvert.ToInt64(drCatg["FKProdCatgID"]);
+                        long TaxAC = SwilConvert.ToInt64(drCatg["TaxID"]);
                         // Selects the invoice items belonging to this grid row's category and tax
                         // pair, keeping the same ModeForm exclusion the constructor used.
                         DataRow[] dRows = dsInvoice.Tables[1].Select("FKProdCatgID= " + CatgID + " And FKTaxID= " + TaxAC + " And ModeForm <> 2");
@@ -364,7 +364,7 @@ namespace Dravevo.Utilities
                                     // discount of 30 on items of 100 and 200 gives 10 and 20. If
                                     // the cell is left empty it reads as 0, so the discount is
                                     // cleared to 0.
-                                    dRows[i]["LotDisc"] = Math.Round(SwilConvert.ToDecimal(dRows[i]["TotalAftDisc"]) / InvAmt * SwilConvert.ToDecimal(drCatgsetter["LotDisc"]), 2);
+                                    dRows[i]["LotDisc"] = Math.Round(SwilConvert.ToDecimal(dRows[i]["TotalAftDisc"]) / InvAmt * SwilConvert.ToDecimal(drCatg["LotDisc"]), 2);
                                 }
                                 else
                                 {
@@ -377,7 +377,7 @@ namespace Dravevo.Utilities
                                 {
                                     // Each item in the pair gets the grid value for the pair. An
                                     // empty cell sets 0.
-                                    dRows[i]["TradeDisc"] = Math.Round(SwilConvert.ToDecimal(drCatgsetter["TradeDisc"]), 2);
+                                    dRows[i]["TradeDisc"] = Math.Round(SwilConvert.ToDecimal(drCatg["TradeDisc"]), 2);
                                 }
                                 else
                                 {
@@ -394,7 +394,7 @@ namespace Dravevo.Utilities
                                     decimal BillingRate = UIGeneral.GetBillingRate(dRows[i], BillingRateFlag);
                                     // The same base as full invoice mode. An empty RateHike cell
                                     // reads as 0, so Rate is reset to the billing rate.
-                                    dRows[i]["Rate"] = BillingRate + BillingRate * SwilConvert.ToDecimal(drCatgsetter["RateHike"]) / 100;
+                                    dRows[i]["Rate"] = BillingRate + BillingRate * SwilConvert.ToDecimal(drCatg["RateHike"]) / 100;
                                 }                               
                             }
                         }
