@@ -85,7 +85,7 @@ namespace Dravevo.Utilities
         private VelveMex.DataSets.dsMailRetrive dsMailRetriveList;
         private StringBuilder From;
         private StringBuilder Subject;
-        private string Recog;
+        private string MailState;
         private string CopyHostname, CopyUsername, CopyPassword;
         private const int TimeOut = 3600000;
         private int TotalImapMails, NewPopMails, IllegalCharPos;
@@ -389,7 +389,7 @@ namespace Dravevo.Utilities
                 DataSet ds = objwsMailRetrival.wsGetAccount(Password);
                 if (ds.Tables[0].Rows.Count == 0)
                 {
-                    this.Recog = "Login";
+                    this.MailState = "Login";
                     lblStatusText.Text = "Checking for mails...";
                     btnLogin.Enabled = false;
                     if (!bgwMain.IsBusy)
@@ -401,7 +401,7 @@ namespace Dravevo.Utilities
                 {
                     if (ds.Tables[0].Rows[0]["AccountStatus"].ToString() == "1")
                     {
-                        this.Recog = "Refresh";
+                        this.MailState = "Refresh";
                         btnLogin.Enabled = false;
                         SetGridFormat();
                         if (txtHostName.Text != string.Empty)
@@ -595,7 +595,7 @@ namespace Dravevo.Utilities
 
         private void Logout()
         {
-            this.Recog = "Logout";
+            this.MailState = "Logout";
             btnLogin.Enabled = true;
             bgwMain.CancelAsync();
             bgwRefresh.CancelAsync();
@@ -661,7 +661,7 @@ namespace Dravevo.Utilities
 
         private void DownloadMethod()
         {
-            Recog = "Download";
+            MailState = "Download";
             if (!bgwDownload.IsBusy)
             {
                 if (dgMails.Cols.Contains("AttachmentName"))
@@ -769,7 +769,7 @@ namespace Dravevo.Utilities
             catch (SocketException)
             {
                 SystemClass.GlobalError.Show("InetHostName", "Invalid", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                this.Recog = "Error";
+                this.MailState = "Error";
                 return;
             }
             sslStream = new SslStream(MailClient.GetStream());
@@ -783,7 +783,7 @@ namespace Dravevo.Utilities
             if ((Response.Contains("& NO")) || (Response.Contains("Invalid credentials")) || (Response.Contains("& BAD")))
             {
                 SystemClass.GlobalError.Show("UserPass", "Invalid", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                this.Recog = "Error";
+                this.MailState = "Error";
                 return;
             }
             StreamWriter.WriteLine("$ SELECT INBOX");
@@ -804,7 +804,7 @@ namespace Dravevo.Utilities
         public void LoginPop()
         {
             RefreshPop();
-            if (this.Recog != "Error")
+            if (this.MailState != "Error")
             {
                 StreamWriter.WriteLine("stat");
                 StreamWriter.Flush();
@@ -827,7 +827,7 @@ namespace Dravevo.Utilities
             catch (SocketException)
             {
                 SystemClass.GlobalError.Show("HostNameInCorr", "Invalid", MessageBoxButtons.OK);
-                this.Recog = "Error";
+                this.MailState = "Error";
                 return;
             }
             try
@@ -841,7 +841,7 @@ namespace Dravevo.Utilities
             {
                 MailClient.Close();
                 SystemClass.GlobalError.Show("HostNameInCorr", "Invalid", MessageBoxButtons.OK);
-                this.Recog = "Error";
+                this.MailState = "Error";
                 return;
             }
             Response = StreamReader.ReadLine();
@@ -851,7 +851,7 @@ namespace Dravevo.Utilities
             if (Response.Substring(0, 2) == "-E")
             {
                 SystemClass.GlobalError.Show("UserPass", "Invalid", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                this.Recog = "Error";
+                this.MailState = "Error";
                 return;
             }
             StreamWriter.WriteLine("Pass " + CopyPassword);
@@ -860,7 +860,7 @@ namespace Dravevo.Utilities
             if (Response.Substring(0, 2) == "-E")
             {
                 SystemClass.GlobalError.Show("UserPass", "Invalid", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                this.Recog = "Error";
+                this.MailState = "Error";
             }
         }
 
@@ -1238,7 +1238,7 @@ namespace Dravevo.Utilities
                 {
                     try
                     {
-                        if (this.Recog == "Logout")
+                        if (this.MailState == "Logout")
                         {
                             break;
                         }
@@ -1431,7 +1431,7 @@ namespace Dravevo.Utilities
 
         private void bgwMain_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
-            if (this.Recog == "Login")
+            if (this.MailState == "Login")
             {
                 this.dsMailRetrive.Mail_Account[0].Password = SystemClass.General.Encrypt(this.dsMailRetrive.Mail_Account[0].Password);
                 objwsMailRetrival.wsSaveData();
@@ -1448,7 +1448,7 @@ namespace Dravevo.Utilities
                     lblStatusText.Text = "You have no Mails";
                 }
             }
-            else if (Recog.Contains("Error"))
+            else if (MailState.Contains("Error"))
             {
                 btnLogin.Enabled = true;
                 txtPassword.Text = "";
@@ -1457,7 +1457,7 @@ namespace Dravevo.Utilities
                 dgMails.DataMember = null;
                 lblStatusText.Text = "Not Connected";
                 tiRefresh.Enabled = false;
-                if (this.Recog == "HostNameError")
+                if (this.MailState == "HostNameError")
                 {
                     SystemClass.GlobalError.Show("InValHost", "Message", MessageBoxButtons.OK);
                 }
@@ -1467,12 +1467,12 @@ namespace Dravevo.Utilities
 
         private void bgwMain_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            if (this.Recog == "Login")
+            if (this.MailState == "Login")
             {
                 if (this.CopyHostname.Trim().Contains("imap"))
                 {
                     this.LoginImap();
-                    if (this.Recog != "Error")
+                    if (this.MailState != "Error")
                     {
                         this.FetchMails(TempImapMails, 1);
                     }
@@ -1480,14 +1480,14 @@ namespace Dravevo.Utilities
                 else if (this.CopyHostname.Trim().Contains("pop"))
                 {
                     this.LoginPop();
-                    if (this.Recog != "Error")
+                    if (this.MailState != "Error")
                     {
                         this.FetchMails(TempImapMails, 1);
                     }
                 }
                 else
                 {
-                    Recog = "HostNameError";
+                    MailState = "HostNameError";
                 }
             }
         }
@@ -1513,7 +1513,7 @@ namespace Dravevo.Utilities
                 dsMailRetrive.Mail_Detail.Clear();
                 tiRefresh.Enabled = true;
             }
-            else if (Recog == "Error")
+            else if (MailState == "Error")
             {
                 btnLogin.Enabled = true;
                 txtHostName.Focus();
@@ -1530,10 +1530,10 @@ namespace Dravevo.Utilities
             if (CopyHostname.Contains("imap"))
             {
                 Response = "";
-                if (this.Recog == "Refresh")
+                if (this.MailState == "Refresh")
                 {
                     this.LoginImap();
-                    if (this.Recog == "Error")
+                    if (this.MailState == "Error")
                     {
                         return;
                     }
@@ -1604,7 +1604,7 @@ namespace Dravevo.Utilities
                     }
                     else
                     {
-                        if (this.Recog == "Logout")
+                        if (this.MailState == "Logout")
                         {
                             break;
                         }
@@ -1616,7 +1616,7 @@ namespace Dravevo.Utilities
             {
                 string Date = "";
                 this.RefreshPop();
-                if (this.Recog == "Error")
+                if (this.MailState == "Error")
                 {
                     return;
                 }
