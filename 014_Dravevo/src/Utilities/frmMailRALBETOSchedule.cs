@@ -843,7 +843,7 @@ namespace Dravevo.Utilities
                     this.optAll.Enabled = true;
                     // Report 6803 keeps its fixed message and the text box is locked, as in
                     // SetComboControl.
-                    if (dsMailRALBETOSchedule.MailRALBETOSchedule_Mas[0].FKFormID == 6803)
+                    if (dsMailRALBETOSchedule.MailRALBETOSchedule_Mas[0].FKFormID == (long)SystemClass.General.Reports.Receivables)
                     {
                         this.rtxtMessage.Enabled = false;
                     }
@@ -852,7 +852,7 @@ namespace Dravevo.Utilities
                         this.rtxtMessage.Enabled = true;
                     }
 
-                    if (dsMailRALBETOSchedule.MailRALBETOSchedule_Mas[0].FKFormID == 6803)
+                    if (dsMailRALBETOSchedule.MailRALBETOSchedule_Mas[0].FKFormID == (long)SystemClass.General.Reports.Receivables)
                     {
                         dsMailRALBETOSchedule.MailRALBETOSchedule_Mas[0].Message = "You have Trn.<No Of Bills> Pending Bill With Net Amount of Trn.<NetAmt>. Due Amount Trn.<DueAmt> Trn.<EntryNo>";
                     }
@@ -1523,7 +1523,7 @@ namespace Dravevo.Utilities
                     this.gbAttachment.Enabled = false;
                     // Form 6803 gets a fixed message and the text box is locked, so the stored
                     // Message for that report always keeps this placeholder text.
-                    if (dsMailRALBETOSchedule.MailRALBETOSchedule_Mas[0].FKFormID == 6803)
+                    if (dsMailRALBETOSchedule.MailRALBETOSchedule_Mas[0].FKFormID == (long)SystemClass.General.Reports.Receivables)
                     {
                         this.rtxtMessage.Text = "You have Trn.<No Of Bills> Pending Bill With Net Amount of Trn.<NetAmt>. Due Amount Trn.<DueAmt> Trn.<EntryNo>";
                         this.rtxtMessage.Enabled = false;
