@@ -49,9 +49,9 @@ namespace Dravevo.Reports
             // Element 1 of ValueArray arrives as a DataTable of filter rows and is replaced by an
             // XML string or null before base.ViewData runs. A copy is added to the new DataSet,
             // because a table that belongs to another DataSet cannot be added.
-            if (((object[])ValueArray)[1] != null)
+            if (ValueArray[1] != null)
             {
-                DataTable dtFilter = ((DataTable)((object[])ValueArray)[1]);
+                DataTable dtFilter = ((DataTable)ValueArray[1]);
                 DataTable dt1 = dtFilter.Copy();
 
                 DataSet ds = new DataSet();
@@ -64,13 +64,13 @@ namespace Dravevo.Reports
 
                 // The XML filter is passed only when element 0 is 0. For any other value, the
                 // filter is cleared to null.
-                if ((long)((object[])ValueArray)[0] == 0)
+                if ((long)ValueArray[0] == 0)
                 {
-                    ((object[])ValueArray)[1] = strRetXml;
+                    ValueArray[1] = strRetXml;
                 }
                 else
                 {
-                 ((object[])ValueArray)[1] = null;    
+                 ValueArray[1] = null;    
                 }
             }
 

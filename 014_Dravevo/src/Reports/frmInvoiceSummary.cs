@@ -158,7 +158,7 @@ namespace Dravevo.Reports
 
         public override void ViewData()
         {
-            ((object[])ValueArray)[7] = (SwilConvert.ToString(cboLRNo.SelectedValue) == "All") ? null : SwilConvert.ToString(cboLRNo.SelectedValue).PadRight(30, ' ');
+            ValueArray[7] = (SwilConvert.ToString(cboLRNo.SelectedValue) == "All") ? null : SwilConvert.ToString(cboLRNo.SelectedValue).PadRight(30, ' ');
             base.ViewData();
         }
         public override void PostViewData()

@@ -175,7 +175,7 @@ namespace Dravevo.Reports
 
             // ValueArray positions are fixed: 0 run number, 2 product, 3 location, 4 party, 5
             // manufacturer; a null slot means no filter.
-            object[] filterValues = (object[])ValueArray;
+            object[] filterValues = ValueArray;
             if (filterValues[0] != null)
             {
                 // The unboxing cast needs a boxed long in slot 0; any other numeric type throws.

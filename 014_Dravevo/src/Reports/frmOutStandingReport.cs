@@ -447,60 +447,60 @@ namespace Dravevo.Reports
 
             }
 
-            if (((object[])ValueArray)[1] != null)
+            if (ValueArray[1] != null)
             {
-                dtFilterAcc = (DataTable)(((object[])ValueArray)[1]);
+                dtFilterAcc = (DataTable)(ValueArray[1]);
             }
             else
             {
                 dtFilterAcc = null;
             }
-            if (((object[])ValueArray)[12] != null)
+            if (ValueArray[12] != null)
             {
-                dtFilterReferBy = (DataTable)(((object[])ValueArray)[12]);
+                dtFilterReferBy = (DataTable)(ValueArray[12]);
             }
             else
             {
                 dtFilterReferBy = null;
             }
 
-            if (((object[])ValueArray)[3] != null)
+            if (ValueArray[3] != null)
             {
-                ReportType = SwilConvert.ToChar(((object[])ValueArray)[3]);
+                ReportType = SwilConvert.ToChar(ValueArray[3]);
             }
             // This compares object references, not values: a string "0" stored in the array may
             // still differ from the literal, so zero can reach the else-less assignment.
             // SwilConvert then yields 0 for the all-locations case.
-            if (((object[])ValueArray)[8] != "0")
+            if (ValueArray[8] != "0")
             {
-                LocationID = SwilConvert.ToInt64(((object[])ValueArray)[8]);
+                LocationID = SwilConvert.ToInt64(ValueArray[8]);
             }
 
-            if (((object[])ValueArray)[10] != null)
+            if (ValueArray[10] != null)
             {
-                Basisof = SwilConvert.ToChar(((object[])ValueArray)[10]);
+                Basisof = SwilConvert.ToChar(ValueArray[10]);
             }
 
-            if (((object[])ValueArray)[14] != null)
+            if (ValueArray[14] != null)
             {
-                dtFilterParty = (DataTable)(((object[])ValueArray)[14]);
+                dtFilterParty = (DataTable)(ValueArray[14]);
             }
             else
             {
                 dtFilterParty = null;
             }
 
-            if (((object[])ValueArray)[4] != null)
+            if (ValueArray[4] != null)
             {
-                ColumnString = SwilConvert.ToString(((object[])ValueArray)[4]);
+                ColumnString = SwilConvert.ToString(ValueArray[4]);
             }
             // OrderString is set to "" in OrderingReport, never null there, so the stored sort
             // from slot 5 is applied only if some other path left it null.
             if (OrderString == null)
             {
-                if (((object[])ValueArray)[5] != null)
+                if (ValueArray[5] != null)
                 {
-                    OrderString = SwilConvert.ToString(((object[])ValueArray)[5]);
+                    OrderString = SwilConvert.ToString(ValueArray[5]);
                 }
             }
 

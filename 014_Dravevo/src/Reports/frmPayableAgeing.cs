@@ -470,8 +470,8 @@ namespace Dravevo.Reports
             OrderingReport();
             // A saved view that carries a date replaces the picker value. When the stored value is
             // DBNull, today's date set at load is kept.
-            if (((object[])ValueArray)[0] != DBNull.Value)
-                dtpOutstandingToDate.Value = SwilConvert.ToDateTime(((object[])ValueArray)[0]);
+            if (ValueArray[0] != DBNull.Value)
+                dtpOutstandingToDate.Value = SwilConvert.ToDateTime(ValueArray[0]);
 
         }
 
@@ -479,7 +479,7 @@ namespace Dravevo.Reports
         {
             // Item 0 of ValueArray holds the outstanding-to date, and PreViewData copies it into
             // the date picker.
-            DateTime BillDate = SwilConvert.ToDateTime(((object[])ValueArray)[0]);
+            DateTime BillDate = SwilConvert.ToDateTime(ValueArray[0]);
 
                 // An ageing report needs bracket text. Clearing IsValidDate and returning stops
                 // the fetch, so dsReport keeps its previous contents.
@@ -499,44 +499,44 @@ namespace Dravevo.Reports
 
                 #region Analysis Tab Changes
 
-                if (((object[])ValueArray)[1] != null)
+                if (ValueArray[1] != null)
                 {
-                    dtFilterAcc = (DataTable)((object[])ValueArray)[1];
+                    dtFilterAcc = (DataTable)ValueArray[1];
                 }
                 else
                 {
                     dtFilterAcc = null;
                 }
 
-                if (((object[])ValueArray)[14] != null)
+                if (ValueArray[14] != null)
                 {
-                    dtFilterReferBy = (DataTable)((object[])ValueArray)[14];
+                    dtFilterReferBy = (DataTable)ValueArray[14];
                 }
                 else
                 {
                     dtFilterReferBy = null;
                 }
 
-                if (((object[])ValueArray)[5] != null)
+                if (ValueArray[5] != null)
                 {
-                    ReportType = SwilConvert.ToChar(((object[])ValueArray)[5]);
+                    ReportType = SwilConvert.ToChar(ValueArray[5]);
                 }
 
                 // The "0" test compares references, not text. A "0" that was built at runtime
                 // instead of taken from a literal still passes and sets LocationID to 0.
-                if (((object[])ValueArray)[11] != (object)"0")
+                if (ValueArray[11] != (object)"0")
                 {
-                    LocationID = SwilConvert.ToInt64(((object[])ValueArray)[11]);
+                    LocationID = SwilConvert.ToInt64(ValueArray[11]);
                 }
 
-                if (((object[])ValueArray)[13] != null)
+                if (ValueArray[13] != null)
                 {
-                    Basisof = SwilConvert.ToChar(((object[])ValueArray)[13]);
+                    Basisof = SwilConvert.ToChar(ValueArray[13]);
                 }
 
-                if (((object[])ValueArray)[16] != null)
+                if (ValueArray[16] != null)
                 {
-                    dtFilterParty = (DataTable)((object[])ValueArray)[16];
+                    dtFilterParty = (DataTable)ValueArray[16];
                 }
                 else
                 {
@@ -546,15 +546,15 @@ namespace Dravevo.Reports
 
                 // Values saved with the view are used only when this form has no column or order
                 // string of its own, that is, when the field is null.
-                if (ColumnString == null && ((object[])ValueArray)[6] != null)
+                if (ColumnString == null && ValueArray[6] != null)
                 {
-                    ColumnString = SwilConvert.ToString(((object[])ValueArray)[6]);
+                    ColumnString = SwilConvert.ToString(ValueArray[6]);
                     
                 }
 
-                if (OrderString == null && ((object[])ValueArray)[7] != null)
+                if (OrderString == null && ValueArray[7] != null)
                 {
-                    OrderString = SwilConvert.ToString(((object[])ValueArray)[7]);
+                    OrderString = SwilConvert.ToString(ValueArray[7]);
                 }
 
                 #endregion

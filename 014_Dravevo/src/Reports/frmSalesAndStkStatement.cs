@@ -148,7 +148,7 @@ namespace Dravevo.Reports
         {
             // ValueArray is read by fixed position: 2 is the product filter, 3 the location
             // filter, 28 the vendor filter, 37 the sort order and 38 the column list.
-            object[] values = (object[])ValueArray;
+            object[] values = ValueArray;
 
             // The Analysis tab always sorts by NameToDisplay and runs location-wise. Other tabs
             // take their grouping from ProdCatList through CoppyArrayList.

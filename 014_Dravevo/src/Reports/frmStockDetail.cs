@@ -115,7 +115,7 @@ namespace Dravevo.Reports
         //View Data
         public override void ViewData()
         {
-            string strCols = SwilConvert.ToString(((object[])this.ValueArray)[this.ColumnStrPos]);
+            string strCols = SwilConvert.ToString(this.ValueArray[this.ColumnStrPos]);
             ShowVirtual = ((ZenroLor.BrironexCheckBoxHost)this.rbnBase.Tabs["rtabHome"].Groups["rgb2"].Items["VirtualProduct"]).Checked;
             Dt1 = (ZenroLor.BrironexRibbonDatePicker)this.rbnBase.SelectedTab.Groups["rgb1"].Items["Date"];
             if (ShowVirtual == true)
@@ -138,7 +138,7 @@ namespace Dravevo.Reports
             {
                 strCols = "NameToDisplay," + strCols;
             }
-            ((object[])this.ValueArray)[this.ColumnStrPos] = strCols;
+            this.ValueArray[this.ColumnStrPos] = strCols;
             base.ViewData();
         }
         //View Data Ends
