@@ -733,9 +733,9 @@ namespace Dravevo.Reports
                 FormName = "ROCN";
                 ReportName = "Reminders For Credit Note To Vendor";
                 wsVendorServices objVendor = new wsVendorServices();
-                dsCustVen = (DataSet)objVendor.wsGetAllVendor();
+                dsCustVen = objVendor.wsGetAllVendor();
             }
-            dsTemp = (DataTable)dsCustVen.Tables[0].Clone();
+            dsTemp = dsCustVen.Tables[0].Clone();
 
             // The party master row is found by posting account and party ID from the first row of
             // the group. If none matches, the report runs with an empty master table.

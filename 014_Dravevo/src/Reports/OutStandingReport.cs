@@ -616,7 +616,7 @@ namespace Dravevo.Reports
 			{
 				this.strFilterAcc = null;
 			}
-			this.LocationID = (long)GeneralClass.SwilConvert.ToInt64(this.cboLocation.SelectedValue);
+			this.LocationID = GeneralClass.SwilConvert.ToInt64(this.cboLocation.SelectedValue);
 			this.AdvanceAmt = 0;
 			this.SetReportHeader();
 			this.ColumnString = this.SetColumnString();

@@ -426,7 +426,7 @@ namespace Dravevo.Reports
             if (tabDetail.TabPages.Count > 0)
             {
                 // Only the grids on the selected tab are sent.
-                Control.ControlCollection pnlControls = (Control.ControlCollection)tabDetail.TabPages[tabDetail.SelectedIndex].Controls;
+                Control.ControlCollection pnlControls = tabDetail.TabPages[tabDetail.SelectedIndex].Controls;
                 foreach (Control c in pnlControls)
                 {
                     if (c is BrironexFlexGrid)
@@ -487,7 +487,7 @@ namespace Dravevo.Reports
         {
             // The grid row's DataSource is the underlying DataRowView, so the selected row's
             // values are read from the bound table, not from the displayed cells.
-            DataRow drSelRow = (DataRow)((DataRowView)dgTransaction.Rows[dgTransaction.Row].DataSource).Row;
+            DataRow drSelRow = ((DataRowView)dgTransaction.Rows[dgTransaction.Row].DataSource).Row;
             string HeadMsg = SetReportHeader(FromDate, ToDate);
             CustID = SwilConvert.ToInt64(cboCustomer.SelectedValue);
             Transaction = SwilConvert.ToString(drSelRow["Transaction"]);
@@ -633,7 +633,7 @@ namespace Dravevo.Reports
         }
         private void dgFinancialData_CallDoubleClick(object sender, EventArgs e)
         {
-            DataRow drSelRow = (DataRow)((DataRowView)dgFinancialData.Rows[dgFinancialData.Row].DataSource).Row;
+            DataRow drSelRow = ((DataRowView)dgFinancialData.Rows[dgFinancialData.Row].DataSource).Row;
             string HeadMsg = "";
             HeadMsg = drSelRow["Tran"].ToString() + " For Customer: " + cboCustomer.SelectedItem + " (Detail)";
             if (drSelRow["Tran"].ToString().Trim().Length != 0)

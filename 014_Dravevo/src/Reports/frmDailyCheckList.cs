@@ -524,7 +524,7 @@ namespace Dravevo.Reports
 			this.fdgCancelDetail.Cols["TranNameID"].Visible =false;
 			this.fdgCancelDetail.Cols["FKSeriesID"].Visible =false;
 			this.fdgCancelDetail.Cols["ID"].Visible =false;
-			if((bool)chkPayment.Checked == true)
+			if(chkPayment.Checked == true)
 			{
 				// The receipt/payment tab is added or removed here to follow chkPayment after each
 				// run, since SetFormLoad only builds it when the box starts checked. The Contains
@@ -576,7 +576,7 @@ namespace Dravevo.Reports
 			this.fdgReturnDetail.Cols["ID"].Visible=false;
 			// The series total tab follows chkSeriesWise the same way the receipt tab follows
 			// chkPayment.
-			if((bool)chkSeriesWise.Checked == true)
+			if(chkSeriesWise.Checked == true)
 			{
 				if(this.tabCheckList.Contains(this.tabCheckList.TabPages["tcpSeriesWiseTotal"])==false)
 				{
@@ -629,7 +629,7 @@ namespace Dravevo.Reports
 			this.ReportbaseSetColumn(this.fdgReturnDetail);
 			this.setGridColProperties(this.fdgReturnDetail, this.ReportName);
 
-			if((bool)chkPayment.Checked == true)
+			if(chkPayment.Checked == true)
 			{
 				this.ReportName  = SwilConvert.ToString(this.TrnType)+this.fdgRcptDetail.Parent+"0";
 				this.SetColumnsAlignment(this.fdgRcptDetail);
@@ -637,7 +637,7 @@ namespace Dravevo.Reports
 				this.setGridColProperties(this.fdgRcptDetail, this.ReportName);
 			}
 
-			if((bool)chkSeriesWise.Checked == true)
+			if(chkSeriesWise.Checked == true)
 			{
 				this.ReportName  = SwilConvert.ToString(this.TrnType)+this.fdgSeriesWiseTotal.Parent+"0";
 				this.SetColumnsAlignment(this.fdgSeriesWiseTotal);

@@ -38,7 +38,7 @@ namespace Dravevo.Utilities
             string strFRDate, strTODate;
             strFRDate = SystemClass.General.gbldtCurrFRDate.Month.ToString().PadLeft(2, '0') + "/" + SystemClass.General.gbldtCurrFRDate.Day.ToString().PadLeft(2, '0') + "/" + SystemClass.General.gbldtCurrFRDate.Year.ToString().PadLeft(4, '0');
             strTODate = SystemClass.General.gbldtCurrTODate.Month.ToString().PadLeft(2, '0') + "/" + SystemClass.General.gbldtCurrTODate.Day.ToString().PadLeft(2, '0') + "/" + SystemClass.General.gbldtCurrTODate.Year.ToString().PadLeft(4, '0');
-            DataSet dsSetting = (DataSet)SystemClass.General.dsSysDefault.Clone();
+            DataSet dsSetting = SystemClass.General.dsSysDefault.Clone();
             DataRow[] rowFind;
             rowFind = SystemClass.General.dsSysDefault.Tables[0].Select("SysDefKey = 'FRDate'");
             if (rowFind.Length > 0) { rowFind[0][2] = strFRDate; dsSetting.Tables[0].Rows.Add(rowFind[0].ItemArray); }
@@ -57,7 +57,7 @@ namespace Dravevo.Utilities
             System.Windows.Forms.FormCollection fc = System.Windows.Forms.Application.OpenForms;
             for (int i = 0; i < fc.Count; i++)
             {
-                Form fm = (Form)fc[i];
+                Form fm = fc[i];
                 if (fm.Name != "frmMainPage" && fm.Name != "frmDesktopForm")
                 {
                     fm.Close();
