@@ -417,7 +417,7 @@ namespace Dravevo.Tests
 
         /// <summary>
         /// On a maximized invoice (for which Mono's main page shows a menu bar), after Alt+S one click in the customer box, sent
-        /// to its text box through the X server as a mouse's is, gives the box the keyboard (issue 66).
+        /// to its text box through the X server as a mouse's is, gives the box the keyboard.
         /// </summary>
         [Fact]
         public void After_Alt_S_on_a_maximized_invoice_one_click_in_the_customer_box_takes_the_keyboard()
