@@ -613,9 +613,7 @@ namespace EDE2
                 Common.SetProxy(Invoice, ProxyAddress, ProxyUsername, ProxyPassword);
                 Common.SetUrl(Invoice, UseProductionServer);
 
-                DataTable dtPayment = Invoice.InvoicesPaymentDetailsforBuyer(DeveloperID, UserID, Password);
-
-                return dtPayment;
+                return Invoice.InvoicesPaymentDetailsforBuyer(DeveloperID, UserID, Password);
             }
 
         }
@@ -659,9 +657,7 @@ namespace EDE2
                 Common.SetProxy(Invoice, ProxyAddress, ProxyUsername, ProxyPassword);
                 Common.SetUrl(Invoice, UseProductionServer);
 
-                DataTable dtPayment = Invoice.InvoicesPaymentDetailsforSupplier(DeveloperID, UserID, Password);
-
-                return dtPayment;
+                return Invoice.InvoicesPaymentDetailsforSupplier(DeveloperID, UserID, Password);
             }
 
         }
