@@ -206,7 +206,7 @@ namespace EDE2
             DataTable dt = new DataTable("Invoices");
             // Starts at 1 and advances only after a line is added, so "Row n" in an error is the
             // 1-based number of the failing line.
-            long I = 1;
+            long RowCounter = 1;
             try
             {
                 // Create columns in data table
@@ -271,9 +271,9 @@ namespace EDE2
                         {
                             // The original exception is kept as the inner exception; only the
                             // message gains the row prefix.
-                            throw new Exception(String.Format("Row {0}: {1}", I, ex.Message), ex);
+                            throw new Exception(String.Format("Row {0}: {1}", RowCounter, ex.Message), ex);
                         }
-                        I++;
+                        RowCounter++;
                     }
                     tr.Close();
                 }
@@ -743,7 +743,7 @@ namespace EDE2
             // Counts every array element, including skipped nulls, so "Row n" in an error is the
             // 1-based array position. For example, a null at index 0 and a malformed entry at
             // index 2 report "Row 3".
-            long I = 1;
+            long RowCounter = 1;
             try
             {
                 // Create columns in data table
@@ -802,9 +802,9 @@ namespace EDE2
                     }
                     catch (Exception ex)
                     {
-                        throw new Exception(String.Format("Row {0}: {1}", I, ex.Message), ex);
+                        throw new Exception(String.Format("Row {0}: {1}", RowCounter, ex.Message), ex);
                     }
-                    I++;
+                    RowCounter++;
                 }
 
                 //send data table to web service
