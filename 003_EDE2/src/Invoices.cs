@@ -299,10 +299,10 @@ namespace EDE2
             {
 
                 //Apply filter on parameters
-                string ArgsPipeSeprated1 = Common.FilterText(ArgsPipeSeprated);
+                string ArgsPipeSepratedFiltered = Common.FilterText(ArgsPipeSeprated);
 
                 // Seprate values by pipe
-                string[] ArgsArr = ArgsPipeSeprated1.Split('|');
+                string[] ArgsArr = ArgsPipeSepratedFiltered.Split('|');
 
                 if (ArgsArr.Length < 40 || ArgsArr.Length > 42)
                     throw new Exception("Number of Parameters seprated by '|' are Invalid! (Required Min:40, Max:42)");
