@@ -41,7 +41,7 @@ namespace EDE2.wsCrDrNote {
 
         protected override System.Net.WebRequest GetWebRequest(System.Uri uri)
         {
-            System.Net.HttpWebRequest request = (System.Net.HttpWebRequest)((object)(base.GetWebRequest(uri)));
+            System.Net.HttpWebRequest request = (System.Net.HttpWebRequest)base.GetWebRequest(uri);
             request.Headers.Add("Accept-Encoding", "gzip");
             return request;
         }
