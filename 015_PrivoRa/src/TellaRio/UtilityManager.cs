@@ -276,11 +276,11 @@ namespace TellaRio
 
         public string gettoken(string newToken, string activationCode)
         {
-            string checksecurityTockenServiceResponseData = "";
+            string newActivationCode = "";
             if (!string.IsNullOrWhiteSpace(newToken))
-                checksecurityTockenServiceResponseData = Decrypt(newToken, activationCode);
-            checksecurityTockenServiceResponseData = checksecurityTockenServiceResponseData.Replace("\0", "");
-            return checksecurityTockenServiceResponseData;
+                newActivationCode = Decrypt(newToken, activationCode);
+            newActivationCode = newActivationCode.Replace("\0", "");
+            return newActivationCode;
         }
 
         public void updateCheck(string MID, string TID)
