@@ -288,23 +288,20 @@ namespace TellaRio
             string name = AppDomain.CurrentDomain.FriendlyName;
             try
             {
-                string mid = MID;
-                string tid = TID;
                 string filename = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location)+"\\TaltalixMoney\\Download\\AutoUpgradestatus.exe";
                 if (File.Exists(filename))
                 {
                     string createdtime = File.ReadAllText(filename);
                     string[] exfilename = createdtime.Split('|');
-                    DateTime gt = DateTime.Now;
-                    TimeSpan tt = gt - Convert.ToDateTime(exfilename[2].ToString());
+                    TimeSpan tt = DateTime.Now - Convert.ToDateTime(exfilename[2].ToString());
                     if (tt.TotalHours > 10)
                     {
-                        runautoupgrade(name, mid, tid);
+                        runautoupgrade(name, MID, TID);
                     }
                 }
                 else
                 {
-                    runautoupgrade(name, mid, tid);
+                    runautoupgrade(name, MID, TID);
                 }
             }
             catch(Exception ex)
