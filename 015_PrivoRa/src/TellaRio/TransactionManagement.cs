@@ -63,9 +63,9 @@ namespace TellaRio
 				// callback.
 				if (Requesttype == "1001")
 				{  int time = 0;
-				JioMoneyWinSDK.PlugNPlay plugNplaytest = JioMoneyWinSDK.PlugNPlay.getInstance();
+				JioMoneyWinSDK.PlugNPlay plugNplayInstance = JioMoneyWinSDK.PlugNPlay.getInstance();
 				// Registers this instance so the SDK can deliver the reply to onResponse.
-				plugNplaytest.onResponse(this);
+				plugNplayInstance.onResponse(this);
 					// The wait runs only if doTransaction returned "". It polls once a second and
 					// stops after 66 checks (about 66 s), then returns whatever the callback set,
 					// possibly "".
@@ -701,8 +701,8 @@ namespace TellaRio
 				JioMoneyWinSDK.PlugNPlay plugNplay = new JioMoneyWinSDK.PlugNPlay();
 				responseData = "";
 				plugNplay.getDongleId();
-				JioMoneyWinSDK.PlugNPlay plugNplaytest = JioMoneyWinSDK.PlugNPlay.getInstance();
-				plugNplaytest.onResponse(this);
+				JioMoneyWinSDK.PlugNPlay plugNplayInstance = JioMoneyWinSDK.PlugNPlay.getInstance();
+				plugNplayInstance.onResponse(this);
 				// Polls once a second for up to 301 checks (about 5 minutes). The loop runs only
 				// while responseData is empty, which is cleared before the dongle request is
 				// sent.
