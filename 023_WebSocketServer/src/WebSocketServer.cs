@@ -231,8 +231,7 @@ namespace WebSocketServer
 
         public static string GetIP4address()
         {
-            string IP4Address = GeneralClass.SwilConvert.ToString(Dns.GetHostEntry(Dns.GetHostName()).AddressList.FirstOrDefault(ip => ip.AddressFamily == AddressFamily.InterNetwork));
-            return IP4Address;
+            return GeneralClass.SwilConvert.ToString(Dns.GetHostEntry(Dns.GetHostName()).AddressList.FirstOrDefault(ip => ip.AddressFamily == AddressFamily.InterNetwork));
         }
 
         public string Login(string message)
@@ -1035,8 +1034,7 @@ namespace WebSocketServer
             DS.Tables[0].Rows[intImgCnt]["ModeForm"] = 1;
             
             IsSave = objTran.wsSalesInvHomeDelivery(Convert.ToInt64(strFkSeries), intUserid, intTransTypeForImage,  strRemarks,'E', DS.Tables[0],Convert.ToInt16(strPkInv),strSeries,strInvNum,strCustomerName);
-            string xmlData = "PkInvID:"+strPkInv +",IsSave:"+ IsSave;
-            return xmlData;
+            return "PkInvID:"+strPkInv +",IsSave:"+ IsSave;
         }
 
         public string GetOrderDetail(string message)
@@ -1239,8 +1237,7 @@ namespace WebSocketServer
                     dtdetail.Rows.Add(drdetail);
                 }
             }
-            var xmlData = dsResult.GetXml();
-            return xmlData;  
+            return dsResult.GetXml();  
         }
         public void Dispose()
         {
