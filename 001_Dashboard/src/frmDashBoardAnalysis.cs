@@ -39,7 +39,7 @@ namespace Dashboard
 		private void frmDashBoardAnalysis_Load(System.Object sender, System.EventArgs e)
 		{
 			SetPostViewdata();
-			((C1.Win.Olap.C1OlapPage)olapRpt).DataSource = dsReportData.Tables[0];
+			olapRpt.DataSource = dsReportData.Tables[0];
 		}
 
 		#region "View Data"
@@ -73,7 +73,7 @@ namespace Dashboard
 		}
 		public override void PostViewData()
 		{
-			((C1.Win.Olap.C1OlapPage)olapRpt).DataSource = dsReportData.Tables[0];
+			olapRpt.DataSource = dsReportData.Tables[0];
 			SetPostViewdata();
 		}
 		private void SetPostViewdata()
