@@ -32,7 +32,7 @@ namespace ZallaTro
             try
             {
                 string strPath = @"UploadProductForUPC.csv";
-                string @strSourceFileName = SystemClass.General.gblstrExecutableDir + "\\BrironexTemp\\" + strPath;
+                string strSourceFileName = SystemClass.General.gblstrExecutableDir + "\\BrironexTemp\\" + strPath;
                 //BrironexTemp Folder Must Be There in Exe Dir
                 DataTable dtProd = new DataTable("UPCProductDetail");
                 SystemClass.GlobalConnection.GetDataTable(dtProd, "uspUploadsForUPCMapping");
@@ -87,8 +87,8 @@ namespace ZallaTro
                     if ((Guid)dtProds.Rows[0]["BatchID"] != Guid.Empty)
                     {
                         //Confirm Download
-                        string @strBatchID = GeneralClass.SwilConvert.ToString(dtProds.Rows[0]["BatchID"]);
-                        objUPC.ConfirmDownload(@strBatchID);
+                        string strBatchID = GeneralClass.SwilConvert.ToString(dtProds.Rows[0]["BatchID"]);
+                        objUPC.ConfirmDownload(strBatchID);
                         DataTable dtToSave = dtProds.Clone();
                         foreach (DataRow dr in dtProds.Rows)
                         {
