@@ -711,15 +711,15 @@ namespace TellaRio
 					System.Threading.Thread.Sleep(1000); time++; if (time > 300)
 						break;
 				}
-			TransactionResponse temp = new TransactionResponse();
+			TransactionResponse dongleResponse = new TransactionResponse();
 			// A reply without '{' and at least 15 characters is taken as the id, and only its
 			// first 15 characters are kept: "ABCDEFGHIJKLMNOPQ" gives "ABCDEFGHIJKLMNO". Any other
 			// reply, including "", is returned in Response.
 			if (!responseData.Contains("{") && responseData.Length >= 15)
-				temp.DongleId = responseData.Substring(0, 15);
+				dongleResponse.DongleId = responseData.Substring(0, 15);
 			else 
-				temp.Response = responseData;
-			return temp;
+				dongleResponse.Response = responseData;
+			return dongleResponse;
 		}
 	}
 }
