@@ -577,7 +577,7 @@ namespace EDE2
 
                 // The deadline is only compared inside the error handler; successful responses do
                 // not check it.
-                DateTime stopWatch = DateTime.Now.AddSeconds(waitSeconds);
+                DateTime deadline = DateTime.Now.AddSeconds(waitSeconds);
                 using (wsOrders.Orders ws = new wsOrders.Orders())
                 {
                     Common.SetProxy(ws, this.ProxyAddress, this.ProxyUsername, this.ProxyPassword);
@@ -617,7 +617,7 @@ namespace EDE2
                             // An error that means the result was already collected ends polling
                             // and keeps whatever pages were merged so far.
                             if (strError.Contains(requestProcessed)) break;
-                            else if (DateTime.Now > stopWatch) break;
+                            else if (DateTime.Now > deadline) break;
                             else if (strError.Contains(requestNotProcessed))
                             {
                                 // Only the "not yet processed" error is retried. Any other error
