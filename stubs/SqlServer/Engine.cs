@@ -375,7 +375,7 @@ namespace SqlServerStandIn
             foreach (DataColumn c in tb.Columns)
             {
                 var d = c.ExtendedProperties["Default"] as string;
-                if (d != null) row[c] = d == "(now)" ? (object)DateTime.Now : Cast(d, c.DataType);
+                if (d != null) row[c] = d == "(now)" ? DateTime.Now : Cast(d, c.DataType);
                 if ((string)c.ExtendedProperties["Identity"] == "1") row[c] = NextId(tb, c);
             }
             return row;

@@ -162,7 +162,7 @@ namespace SqlServerStandIn
                         {
                             foreach (var c in "Product Category Brand StockQty StockValue LastSold".Split(' ')) r.Columns.Add(c, c.StartsWith("Stock") ? typeof(decimal) : c == "LastSold" ? typeof(DateTime) : typeof(string));
                             foreach (var x in rows.Where(x => !(bool)x[5]).OrderBy(x => TypeInfo.Text(prod(x)["NameToDisplay"])))
-                                r.Rows.Add(prod(x)["NameToDisplay"], AnText(prod(x)["Category"], AnName("ProdCatg", prod(x)["FKProdCatgID"], "Category")), prod(x)["Brand"], x[3], x[4], (DateTime)x[6] == DateTime.MinValue ? (object)DBNull.Value : x[6]);
+                                r.Rows.Add(prod(x)["NameToDisplay"], AnText(prod(x)["Category"], AnName("ProdCatg", prod(x)["FKProdCatgID"], "Category")), prod(x)["Brand"], x[3], x[4], (DateTime)x[6] == DateTime.MinValue ? DBNull.Value : x[6]);
                         }
                         AnSend(r, null);
                         return true;
@@ -359,7 +359,7 @@ namespace SqlServerStandIn
                                 {
                                     var own = years[y].Rows.Cast<DataRow>().ToList();
                                     Func<string, object> cell = m => total == "ZTotalQty" ? own.Where(x => month(x) == m).Sum(x => Num(x["Qty(Unit1)"]))
-                                        : total == "ZTotalValue" ? own.Where(x => month(x) == m).Sum(x => Num(x["Amount"])) : (decimal)own.Where(x => month(x) == m).Select(x => TypeInfo.Text(x["ReferBy(Locality)"])).Distinct().Count();
+                                        : total == "ZTotalValue" ? own.Where(x => month(x) == m).Sum(x => Num(x["Amount"])) : own.Where(x => month(x) == m).Select(x => TypeInfo.Text(x["ReferBy(Locality)"])).Distinct().Count();
                                     r0.Rows.Add(new object[] { total, y == 0 ? "C.Y" : "L.Y" }.Concat(months.Select(cell)).Concat(months.Select(m => (object)own.Where(x => month(x) == m).Sum(x => Num(x["Amount"])))).ToArray());
                                 }
                             AnSend(r0, null);

@@ -256,7 +256,7 @@ namespace SqlServerStandIn
                             if (new[] { "2", "9", "10" }.Contains(TypeInfo.Text(xr.Table.Columns.Contains("ModeForm") ? xr["ModeForm"] : "").Trim())) continue;
                             var row = NewRow(tb);
                             foreach (DataColumn c in xr.Table.Columns)
-                                if (tb.Columns.Contains(c.ColumnName) && c.ColumnName != Pk(tb) && TypeInfo.Text(xr[c]) != "") Set(row, tb.Columns[c.ColumnName], tb.Columns[c.ColumnName].DataType == typeof(DateTime) ? (object)DateOf(xr[c]) : xr[c]);
+                                if (tb.Columns.Contains(c.ColumnName) && c.ColumnName != Pk(tb) && TypeInfo.Text(xr[c]) != "") Set(row, tb.Columns[c.ColumnName], tb.Columns[c.ColumnName].DataType == typeof(DateTime) ? DateOf(xr[c]) : xr[c]);
                             if (ToLong(row["FKAccountID"]) == 0) row["FKAccountID"] = bank;
                             row["ModeForm"] = 0; row["DATE_MODIFIED"] = DateTime.Now;
                             tb.Rows.Add(row); k++;

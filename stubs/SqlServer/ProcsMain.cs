@@ -112,7 +112,7 @@ namespace SqlServerStandIn
                         var tb = Table("tblProdLot_Dtl");
                         Func<object, string> norm = v => v is DateTime ? ((DateTime)v).Date.ToString("yyyyMMdd") : v is decimal || v is double ? Convert.ToDecimal(v).ToString("0.####", Inv) : TypeInfo.Text(v).Trim();
                         bool same = tb.Rows.Cast<DataRow>().Any(r => TypeInfo.Text(r["FKProdID"]) == TypeInfo.Text(val("FKProdID")) && TypeInfo.Text(r["Barcode"]).Trim() == TypeInfo.Text(val("Barcode")).Trim()
-                            && new[] { "Batch", "Color", "MRP", "ExpiryDate", "MfgDate", "FKMfgGroupID", "SaleRate" }.All(c => !tb.Columns.Contains(c) || norm(r[c] is DBNull ? (object)"" : r[c]) == norm(val(c) == null || val(c) is DBNull ? (object)"" : val(c))));
+                            && new[] { "Batch", "Color", "MRP", "ExpiryDate", "MfgDate", "FKMfgGroupID", "SaleRate" }.All(c => !tb.Columns.Contains(c) || norm(r[c] is DBNull ? "" : r[c]) == norm(val(c) == null || val(c) is DBNull ? "" : val(c))));
                         Scalar("Changed", same ? 0 : 1);
                         return true;
                     }

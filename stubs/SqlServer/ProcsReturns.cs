@@ -278,7 +278,7 @@ namespace SqlServerStandIn
         /// <summary>Column c of a VAT row, from the first line f of its group g (the month-wise bill numbers from all of them).</summary>
         object VatColumn(VatLine f, IGrouping<object, VatLine> g, string c, string format)
         {
-            Func<object, object> date = d => d == null || d is DBNull || format == "" ? d : (object)DateOf(d).ToString(format.Replace("mm", "MM"), Inv);
+            Func<object, object> date = d => d == null || d is DBNull || format == "" ? d : DateOf(d).ToString(format.Replace("mm", "MM"), Inv);
             DataRow e = f.Entry, p = f.Party;
             bool sales = f.Kind.StartsWith("Sales");
             switch (c)

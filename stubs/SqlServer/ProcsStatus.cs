@@ -537,7 +537,7 @@ namespace SqlServerStandIn
                 Func<DataRow, bool> credit = e => Num(Get(e, "CreditAmt")) > 0;
                 if (part == "invoice")
                 {
-                    var returns = entries("return", mode(purchase ? (object)'A' : val("RtnPymtMode"))).ToList();
+                    var returns = entries("return", mode(purchase ? 'A' : val("RtnPymtMode"))).ToList();
                     total(1, listed.Where(e => !credit(e)), "Cash"); total(2, listed.Where(credit), "Credit"); total(3, listed, "Total");
                     total(5, returns.Where(e => !credit(e)), "Cash Returns"); total(6, returns.Where(credit), "Credit Returns"); total(7, returns, "Total Returns");
                     var net = r.NewRow(); net["SeqID"] = 8; net["EntryNo"] = "Net";

@@ -584,8 +584,8 @@ namespace SqlServerStandIn
                         {
                             var l = kept == null ? null : kept.Rows.Cast<DataRow>().FirstOrDefault(x => TypeInfo.Text(x["Description"]) == "License " + i
                                 && (kept.Columns.Contains("FKPartyID") && ToLong(x["FKPartyID"]) == party || kept.Columns.Contains(vendor ? "FKVendorID" : "FKCustomerID") && ToLong(x[vendor ? "FKVendorID" : "FKCustomerID"]) == party));
-                            lic.Rows.Add(party, "License " + i, l == null ? "" : TypeInfo.Text(l["No"]), l == null || !(l["IssueDate"] is DateTime) ? (object)DBNull.Value : l["IssueDate"],
-                                l == null || !(l["ValidTill"] is DateTime) ? (object)DBNull.Value : l["ValidTill"], 1);
+                            lic.Rows.Add(party, "License " + i, l == null ? "" : TypeInfo.Text(l["No"]), l == null || !(l["IssueDate"] is DateTime) ? DBNull.Value : l["IssueDate"],
+                                l == null || !(l["ValidTill"] is DateTime) ? DBNull.Value : l["ValidTill"], 1);
                         }
                         t.Table(lic); t.Done(done, 0x11, lic.Rows.Count);
                         foreach (var element in new[] { "PendingOrd", "Points", "PendingTran" })
@@ -753,8 +753,8 @@ namespace SqlServerStandIn
                         Func<DataRow, string, long> num = (x, c) => tb.Columns.Contains(c) ? ToLong(x[c]) : 0;
                         var rows = tb == null ? new List<DataRow>() : tb.Rows.Cast<DataRow>().Where(x => num(x, "FKSalesPerID") == emp).OrderBy(x => num(x, "SalYear")).ThenBy(x => num(x, "FKMonthID")).ThenBy(x => ToLong(x[tr.Key])).ToList();
                         string op = n.ToLowerInvariant();
-                        object v = op == "uspprgetmonthyear" ? (object)rows.Select(x => num(x, "SalYear")).DefaultIfEmpty(0).Max()
-                            : op == "uspprattendencegetmaxmonth" ? (object)rows.Where(x => num(x, "SalYear") == year).Select(x => num(x, "FKMonthID")).DefaultIfEmpty(0).Max()
+                        object v = op == "uspprgetmonthyear" ? rows.Select(x => num(x, "SalYear")).DefaultIfEmpty(0).Max()
+                            : op == "uspprattendencegetmaxmonth" ? rows.Where(x => num(x, "SalYear") == year).Select(x => num(x, "FKMonthID")).DefaultIfEmpty(0).Max()
                             : rows.Count == 0 || !tb.Columns.Contains("EmpLeaveBal") || rows.Last()["EmpLeaveBal"] is DBNull ? 0m : Cast(rows.Last()["EmpLeaveBal"], typeof(decimal));
                         SetOut(arg, "OutParam", v);
                         return true;
