@@ -352,7 +352,7 @@ namespace Dravevo.Base
         {
             //for immediately changing the focus to header control on form --
             rbnBase.Focus();
-            ((BrironexRibbonButton)rbtnSave).Enabled = false;
+            rbtnSave.Enabled = false;
             // yDraft stays set after this call and is read later by BaseDelete to decide whether a
             // tran log entry is written.
             yDraft = FromDraft;
@@ -371,7 +371,7 @@ namespace Dravevo.Base
                 //cancel form if user press cancel button
                 if (objShippingDetail.IsCancel)
                 {
-                    ((BrironexRibbonButton)rbtnSave).Enabled = this.IsSaveButton;
+                    rbtnSave.Enabled = this.IsSaveButton;
                     return false;
                 }
             }
@@ -440,7 +440,7 @@ namespace Dravevo.Base
                 if (!YesSave)
                 {
                     bsBase.ResumeBinding();
-                    ((BrironexRibbonButton)rbtnSave).Enabled = this.IsSaveButton;
+                    rbtnSave.Enabled = this.IsSaveButton;
                     return false;
                 }
 
@@ -487,7 +487,7 @@ namespace Dravevo.Base
                 if (!YesSave)
                 {
                     bsBase.ResumeBinding();
-                    ((BrironexRibbonButton)rbtnSave).Enabled = this.IsSaveButton;
+                    rbtnSave.Enabled = this.IsSaveButton;
                     return false;
                 }
 
@@ -503,7 +503,7 @@ namespace Dravevo.Base
                     if (objPaymentDetails.IsCancel)
                     {
                         bsBase.ResumeBinding();
-                        ((BrironexRibbonButton)rbtnSave).Enabled = this.IsSaveButton;
+                        rbtnSave.Enabled = this.IsSaveButton;
                         return false;
                     }
                     else
@@ -525,7 +525,7 @@ namespace Dravevo.Base
                 if (!YesSave)
                 {
                     bsBase.ResumeBinding();
-                    ((BrironexRibbonButton)rbtnSave).Enabled = this.IsSaveButton;
+                    rbtnSave.Enabled = this.IsSaveButton;
                     return false;
                 }
                 //--------End-----------
@@ -643,11 +643,11 @@ namespace Dravevo.Base
             else
             {
                 bsBase.ResumeBinding();
-                ((BrironexRibbonButton)rbtnSave).Enabled = this.IsSaveButton;
+                rbtnSave.Enabled = this.IsSaveButton;
                 return false;
             }
             //--------End-----------
-            ((BrironexRibbonButton)rbtnSave).Enabled = this.IsSaveButton;
+            rbtnSave.Enabled = this.IsSaveButton;
             return YesSave;
         }
 
@@ -681,13 +681,13 @@ namespace Dravevo.Base
 
         public override void BasePrint()
         {
-            ((BrironexRibbonButton)rbtnPrint).Enabled = false;
+            rbtnPrint.Enabled = false;
             bool fRunPrint = true;
             // Unless unsaved printing is enabled, the document is saved first when allowed,
             // otherwise the screen is reverted to the stored copy so the print matches saved data.
             if (!IsUnSavePrint)
             {
-                if (SaveBeforePrint && IsSaveButton && ((BrironexRibbonButton)rbtnSave).Enabled)
+                if (SaveBeforePrint && IsSaveButton && rbtnSave.Enabled)
                 {
                     // SetNewForm is false so the saved document stays loaded for printing; the
                     // form is reset after printing instead.
@@ -723,16 +723,16 @@ namespace Dravevo.Base
                     SetNewAfterSave();
                 }
             }
-            ((BrironexRibbonButton)rbtnPrint).Enabled = true;
+            rbtnPrint.Enabled = true;
         }
 
         public override void BasePreview()
         {
-            ((BrironexRibbonButton)rbtnPreview).Enabled = false;
+            rbtnPreview.Enabled = false;
             bool fRunPrint = true;
             // Unlike BasePrint, preview always saves or undoes first, even when IsUnSavePrint is
             // set.
-            if (SaveBeforePrint && IsSaveButton && ((BrironexRibbonButton)rbtnSave).Enabled)
+            if (SaveBeforePrint && IsSaveButton && rbtnSave.Enabled)
             {
                 fRunPrint = BaseSave(false, false, false);
             }
@@ -759,7 +759,7 @@ namespace Dravevo.Base
                     SetNewAfterSave();
                 }
             }
-            ((BrironexRibbonButton)rbtnPreview).Enabled = true;
+            rbtnPreview.Enabled = true;
         }
 
         public override void BaseDelete()
