@@ -548,19 +548,19 @@ namespace Dravevo.Base
                 {
                     // Option buttons start at number 5, after the default options. Index 0 gives
                     // image Options5 and Ctrl+5.
-                    ImageName = RibbonTab + ((int)(imgNo + 5)).ToString();
+                    ImageName = RibbonTab + (imgNo + 5).ToString();
                     rgbOptions.Items.Add(SwilRibbonButton1);
-                    SwilRibbonButton1.ShortcutKeyDisplayString = GeneralClass.SwilConvert.ToString("Ctrl+" + ((int)(imgNo + 5)).ToString());
-                    SwilRibbonButton1.ToolTip = GeneralClass.SwilConvert.ToString("Ctrl+" + ((int)(imgNo + 5)).ToString());
+                    SwilRibbonButton1.ShortcutKeyDisplayString = GeneralClass.SwilConvert.ToString("Ctrl+" + (imgNo + 5).ToString());
+                    SwilRibbonButton1.ToolTip = GeneralClass.SwilConvert.ToString("Ctrl+" + (imgNo + 5).ToString());
                 }
                 else if (RibbonTab == "Reports")
                 {
                     // Report buttons use the index directly. Index 0 gives image Reports0 and
                     // Ctrl+Alt+0.
-                    ImageName = RibbonTab + ((int)imgNo).ToString();
+                    ImageName = RibbonTab + imgNo.ToString();
                     rgbReports.Items.Add(SwilRibbonButton1);
-                    SwilRibbonButton1.ShortcutKeyDisplayString = GeneralClass.SwilConvert.ToString("Ctrl+Alt+" + ((int)imgNo).ToString());
-                    SwilRibbonButton1.ToolTip = GeneralClass.SwilConvert.ToString("Ctrl+Alt+" + ((int)imgNo).ToString());
+                    SwilRibbonButton1.ShortcutKeyDisplayString = GeneralClass.SwilConvert.ToString("Ctrl+Alt+" + imgNo.ToString());
+                    SwilRibbonButton1.ToolTip = GeneralClass.SwilConvert.ToString("Ctrl+Alt+" + imgNo.ToString());
                 }
                 else if (RibbonTab == "Masters")
                 {
