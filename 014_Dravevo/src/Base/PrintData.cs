@@ -497,8 +497,8 @@ namespace Dravevo.Base
                 }
                 // PadRight only pads and never trims, so text longer than its width makes the line
                 // longer than the display.
-                TString2 = TString2.PadRight((int)SwilConvert.ToInt32(FSplit[0]), ' ');
-                TString1 = (SystemClass.General.EvaluateExpression(TString1, dsPrintData.Tables[ReportTableName].Rows[0])).PadRight((int)SwilConvert.ToInt32(FSplit[1]), ' ');
+                TString2 = TString2.PadRight(SwilConvert.ToInt32(FSplit[0]), ' ');
+                TString1 = (SystemClass.General.EvaluateExpression(TString1, dsPrintData.Tables[ReportTableName].Rows[0])).PadRight(SwilConvert.ToInt32(FSplit[1]), ' ');
 
                 TString2 = TString2 + TString1;
 
