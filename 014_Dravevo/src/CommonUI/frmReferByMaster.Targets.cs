@@ -92,12 +92,12 @@ namespace Dravevo.CommonUI
                                     }
                                     else
                                     {
-                                        dsRefferBy.Tables["Target_Dtl"].Rows[dgTarget.Row]["ModeForm"] = (long)GeneralClass.SwilConvert.ToInt64(dsRefferBy.Tables["Target_Dtl"].Rows[dgTarget.Row]["PrevModeForm"]);
+                                        dsRefferBy.Tables["Target_Dtl"].Rows[dgTarget.Row]["ModeForm"] = GeneralClass.SwilConvert.ToInt64(dsRefferBy.Tables["Target_Dtl"].Rows[dgTarget.Row]["PrevModeForm"]);
                                     }
                                 }
                                 else
                                 {
-                                    dsRefferBy.Tables["Target_Dtl"].Rows[dgTarget.Row]["ModeForm"] = (long)GeneralClass.SwilConvert.ToInt64(dsRefferBy.Tables["Target_Dtl"].Rows[dgTarget.Row]["PrevModeForm"]);
+                                    dsRefferBy.Tables["Target_Dtl"].Rows[dgTarget.Row]["ModeForm"] = GeneralClass.SwilConvert.ToInt64(dsRefferBy.Tables["Target_Dtl"].Rows[dgTarget.Row]["PrevModeForm"]);
                                 }
                             }
                         }
