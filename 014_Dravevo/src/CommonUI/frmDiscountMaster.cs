@@ -63,7 +63,7 @@ namespace Dravevo.CommonUI
         public override void CreateControls()
         {
             // Tag must be a boxed int; a null or differently typed Tag makes this unboxing throw.
-            During = (int)Tag == 224 ? 'S' : 'P';
+            During = (int)Tag == (int)SystemClass.General.Master.SalesDiscount ? 'S' : 'P';
 
             #region Create Network Object Instance
             // The service is built for the chosen side, and the form shares the service's data set
