@@ -49,7 +49,7 @@ namespace Dravevo.CommonUI
             InitializeComponent();
             // Tag 226 selects sales mode and any other Tag selects purchase mode. This must run
             // before CreateControls, which passes During to the service and the refer-by list.
-            During = (int)Tag == 226 ? 'S' : 'P';
+            During = (int)Tag == (int)SystemClass.General.Master.SalesScheme ? 'S' : 'P';
             CreateControls();
 
             this.Tag = Tag;
