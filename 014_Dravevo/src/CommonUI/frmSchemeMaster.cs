@@ -46,7 +46,7 @@ namespace Dravevo.CommonUI
         {
             // Tag 226 opens the screen for sales schemes ('S'); any other tag opens purchase
             // schemes ('P'), as does a null Tag. A non-null Tag must be a boxed int, or the unboxing cast throws.
-            During = this.Tag != null && (int)this.Tag == 226 ? 'S' : 'P';
+            During = this.Tag != null && (int)this.Tag == (int)SystemClass.General.Master.SalesScheme ? 'S' : 'P';
             // The service is built first because the dataset and the unique column both come from
             // it.
             objwsBase = new wsSchemetMaster(During);
