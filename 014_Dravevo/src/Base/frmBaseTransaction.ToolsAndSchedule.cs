@@ -371,7 +371,7 @@ namespace Dravevo.Base
 
                 // For these form Tag values the local-tax unit comes from MRPUnit. For all other
                 // forms it comes from RateUnit.
-                if (GeneralClass.SwilConvert.ToInt64(Tag) == 302 || GeneralClass.SwilConvert.ToInt64(Tag) == 304 || GeneralClass.SwilConvert.ToInt64(Tag) == 306 || GeneralClass.SwilConvert.ToInt64(Tag) == 308 || GeneralClass.SwilConvert.ToInt64(Tag) == 311)
+                if (GeneralClass.SwilConvert.ToInt64(Tag) == (int)SystemClass.General.Transactions.PurchOrder || GeneralClass.SwilConvert.ToInt64(Tag) == (int)SystemClass.General.Transactions.PurchInvoice || GeneralClass.SwilConvert.ToInt64(Tag) == (int)SystemClass.General.Transactions.PurchReturn || GeneralClass.SwilConvert.ToInt64(Tag) == (int)SystemClass.General.Transactions.PurchReplacement || GeneralClass.SwilConvert.ToInt64(Tag) == (int)SystemClass.General.Transactions.PurchChallan)
                 {
                     wLtAppOn = GeneralClass.SwilConvert.ToChar(dr["MRPUnit"]);
                 }
@@ -493,31 +493,31 @@ namespace Dravevo.Base
             // Each option tag opens the master form or report only when the party or referrer
             // combo is of the expected type and has a positive selected ID. Otherwise the tag
             // falls through to the base handler.
-            if (GeneralClass.SwilConvert.ToInt32(Tag) == 205 && ucHeader != null && ucHeader.cboParty != null && ucHeader.cboParty.GetType() == typeof(cboCustomer) && GeneralClass.SwilConvert.ToInt64(ucHeader.cboParty.SelectedValue) > 0)
+            if (GeneralClass.SwilConvert.ToInt32(Tag) == (int)SystemClass.General.Master.Customer && ucHeader != null && ucHeader.cboParty != null && ucHeader.cboParty.GetType() == typeof(cboCustomer) && GeneralClass.SwilConvert.ToInt64(ucHeader.cboParty.SelectedValue) > 0)
             {
                 ucHeader.cboParty.OpenMasterForm();
             }
-            else if (GeneralClass.SwilConvert.ToInt32(Tag) == 204 && ucHeader != null && ucHeader.cboParty != null && ucHeader.cboParty.GetType() == typeof(cboVendor) && GeneralClass.SwilConvert.ToInt64(ucHeader.cboParty.SelectedValue) > 0)
+            else if (GeneralClass.SwilConvert.ToInt32(Tag) == (int)SystemClass.General.Master.Vendor && ucHeader != null && ucHeader.cboParty != null && ucHeader.cboParty.GetType() == typeof(cboVendor) && GeneralClass.SwilConvert.ToInt64(ucHeader.cboParty.SelectedValue) > 0)
             {
                 ucHeader.cboParty.OpenMasterForm();
             }
-            else if (GeneralClass.SwilConvert.ToInt32(Tag) == 214 && ucHeader != null && ucHeader.cboReferBy != null && ucHeader.cboReferBy.Visible && GeneralClass.SwilConvert.ToInt64(ucHeader.cboReferBy.SelectedValue) > 0)
+            else if (GeneralClass.SwilConvert.ToInt32(Tag) == (int)SystemClass.General.Master.Reference && ucHeader != null && ucHeader.cboReferBy != null && ucHeader.cboReferBy.Visible && GeneralClass.SwilConvert.ToInt64(ucHeader.cboReferBy.SelectedValue) > 0)
             {
                 ucHeader.cboReferBy.OpenMasterForm();
             }
-            else if (GeneralClass.SwilConvert.ToInt32(Tag) == 432 && ucHeader != null && ucHeader.cboParty != null && ucHeader.cboParty.GetType() == typeof(cboCustomer) && GeneralClass.SwilConvert.ToInt64(ucHeader.cboParty.SelectedValue) > 0)
+            else if (GeneralClass.SwilConvert.ToInt32(Tag) == (int)SystemClass.General.Reports.CustomerQuery && ucHeader != null && ucHeader.cboParty != null && ucHeader.cboParty.GetType() == typeof(cboCustomer) && GeneralClass.SwilConvert.ToInt64(ucHeader.cboParty.SelectedValue) > 0)
             {
                 ShowReportByNode(GeneralClass.SwilConvert.ToInt32(Tag));
             }
-            else if (GeneralClass.SwilConvert.ToInt32(Tag) == 6228 && ucHeader != null && ucHeader.cboParty != null && ucHeader.cboParty.GetType() == typeof(cboCustomer) && GeneralClass.SwilConvert.ToInt64(ucHeader.cboParty.SelectedValue) > 0)
+            else if (GeneralClass.SwilConvert.ToInt32(Tag) == (int)SystemClass.General.Reports.CustomerLedger && ucHeader != null && ucHeader.cboParty != null && ucHeader.cboParty.GetType() == typeof(cboCustomer) && GeneralClass.SwilConvert.ToInt64(ucHeader.cboParty.SelectedValue) > 0)
             {
                 ShowReportByNode(GeneralClass.SwilConvert.ToInt32(Tag));
             }
-            else if (GeneralClass.SwilConvert.ToInt32(Tag) == 433 && ucHeader != null && ucHeader.cboParty != null && ucHeader.cboParty.GetType() == typeof(cboVendor) && GeneralClass.SwilConvert.ToInt64(ucHeader.cboParty.SelectedValue) > 0)
+            else if (GeneralClass.SwilConvert.ToInt32(Tag) == (int)SystemClass.General.Reports.VendorQuery && ucHeader != null && ucHeader.cboParty != null && ucHeader.cboParty.GetType() == typeof(cboVendor) && GeneralClass.SwilConvert.ToInt64(ucHeader.cboParty.SelectedValue) > 0)
             {
                 ShowReportByNode(GeneralClass.SwilConvert.ToInt32(Tag));
             }
-            else if (GeneralClass.SwilConvert.ToInt32(Tag) == 739 && ucHeader != null && ucHeader.cboParty != null && ucHeader.cboParty.GetType() == typeof(cboVendor) && GeneralClass.SwilConvert.ToInt64(ucHeader.cboParty.SelectedValue) > 0)
+            else if (GeneralClass.SwilConvert.ToInt32(Tag) == (int)SystemClass.General.Reports.VendorLedger && ucHeader != null && ucHeader.cboParty != null && ucHeader.cboParty.GetType() == typeof(cboVendor) && GeneralClass.SwilConvert.ToInt64(ucHeader.cboParty.SelectedValue) > 0)
             {
                 ShowReportByNode(GeneralClass.SwilConvert.ToInt32(Tag));
             }
