@@ -651,8 +651,8 @@ namespace Dravevo.Base
             String messageDetail;
             string wCompanyMobileNo = "", wCompanyAdd = "", wCompanyName = "";
             char partyType = ' ';
-            int returnvalue;
-            string pickshown = "";
+            int nameStart;
+            string columnName = "";
             string mailID = "";
             if (TranType == 'P')
             {
@@ -684,30 +684,30 @@ namespace Dravevo.Base
                         // 15.
                         if (messageDetail.Contains("Trn.<"))
                         {
-                            returnvalue = messageDetail.IndexOf("Trn.<") + 5;
-                            int lenRet = messageDetail.IndexOf(">", returnvalue);
-                            pickshown = messageDetail.Substring(returnvalue, lenRet - returnvalue);
+                            nameStart = messageDetail.IndexOf("Trn.<") + 5;
+                            int lenRet = messageDetail.IndexOf(">", nameStart);
+                            columnName = messageDetail.Substring(nameStart, lenRet - nameStart);
                         }
                         else
                         {
-                            pickshown = "";
+                            columnName = "";
                         }
                         // Replace removes every occurrence of the current token. The loop moves to
                         // the next token and stops when no "Trn.<" is left.
-                        while (pickshown != "")
+                        while (columnName != "")
                         {
                             // The placeholder name must be a column of the header table, or the
                             // lookup throws.
-                            messageDetail = messageDetail.Replace("Trn.<" + pickshown + ">", GeneralClass.SwilConvert.ToString(dsBase.Tables[0].Rows[0][pickshown]));
+                            messageDetail = messageDetail.Replace("Trn.<" + columnName + ">", GeneralClass.SwilConvert.ToString(dsBase.Tables[0].Rows[0][columnName]));
                             if (messageDetail.Contains("Trn.<"))
                             {
-                                returnvalue = messageDetail.IndexOf("Trn.<") + 5;
-                                int lenRet = messageDetail.IndexOf(">", returnvalue);
-                                pickshown = messageDetail.Substring(returnvalue, lenRet - returnvalue);
+                                nameStart = messageDetail.IndexOf("Trn.<") + 5;
+                                int lenRet = messageDetail.IndexOf(">", nameStart);
+                                columnName = messageDetail.Substring(nameStart, lenRet - nameStart);
                             }
                             else
                             {
-                                pickshown = "";
+                                columnName = "";
                             }
                         }
                         // The company placeholders are filled in after the transaction
