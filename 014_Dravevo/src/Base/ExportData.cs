@@ -422,15 +422,15 @@ namespace Dravevo.Base
             worksheet.Rows[1].Interior.Color = Color.LightGray;
             // This is dynamic because Cells returns an object. Setting the width on this cell sets
             // the width of all of column A, so the title has room before AutoFit runs later.
-            dynamic tcelladd = worksheet.Cells[1, 1];
-            tcelladd.Font.Bold = true;
-            tcelladd.ColumnWidth = 100;
+            dynamic titleCell = worksheet.Cells[1, 1];
+            titleCell.Font.Bold = true;
+            titleCell.ColumnWidth = 100;
 
             worksheet.Cells[1, 1] = strHeader;
 
             // Offset[2,1] moves two rows down from A1, which is A3. Freezing there keeps the title
             // in row 1 and the captions in row 2 on screen while scrolling.
-            dynamic lastRow = tcelladd.Offset[2, 1]; //<---- This loc is Row 3
+            dynamic lastRow = titleCell.Offset[2, 1]; //<---- This loc is Row 3
             // FreezePanes works on the active window's selection, so row 3 has to be selected
             // first.
             lastRow.EntireRow.Select();
