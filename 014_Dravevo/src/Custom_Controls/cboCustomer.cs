@@ -207,7 +207,7 @@ namespace Dravevo.Custom_Controls
             // Returns "" when nothing is selected or the key is not positive. Otherwise, for
             // example: "12 Main Rd Town 400001\r\nPhoneNo- 5551\r\nMobileNo- 9988" followed by one
             // line per licence number.
-            string cnrtnAdd = "";
+            string strAddress = "";
             if (SelectedIndex != -1)
             {
                 if (SwilConvert.ToInt64(SelectedValue) > 0)
@@ -215,20 +215,20 @@ namespace Dravevo.Custom_Controls
                     // Every call makes one web request for licence details.
                     DataTable objLDt = objWsCustomer.wsGetLicDtl(SwilConvert.ToInt64(SelectedValue)).Tables["LicDetail"];
 
-                    cnrtnAdd = Columns["Address"].Value + " " + Columns["Station"].Value;
+                    strAddress = Columns["Address"].Value + " " + Columns["Station"].Value;
                     // Pincode is added only when it converts to an integer above zero.
                     if (SwilConvert.ToInt32(Columns["Pincode"].Value) > 0)
                     {
-                        cnrtnAdd = cnrtnAdd + " " + Columns["Pincode"].Value;
+                        strAddress = strAddress + " " + Columns["Pincode"].Value;
                     }
 
                     if (Columns["Phone1"].Value.ToString().Trim().Length > 0)
                     {
-                        cnrtnAdd = cnrtnAdd + "\r\nPhoneNo- " + Columns["Phone1"].Value;
+                        strAddress = strAddress + "\r\nPhoneNo- " + Columns["Phone1"].Value;
                     }
                     if (Columns["Phone2"].Value.ToString().Trim().Length > 0)
                     {
-                        cnrtnAdd = cnrtnAdd + "\r\nMobileNo- " + Columns["Phone2"].Value;
+                        strAddress = strAddress + "\r\nMobileNo- " + Columns["Phone2"].Value;
                     }
                     if (objLDt != null && objLDt.Rows.Count > 0)
                     {
@@ -236,13 +236,13 @@ namespace Dravevo.Custom_Controls
                         {
                             if (rtnRow["No"].ToString().Trim().Length > 0)
                             {
-                                cnrtnAdd = cnrtnAdd + "\r\n" + rtnRow["No"].ToString();
+                                strAddress = strAddress + "\r\n" + rtnRow["No"].ToString();
                             }
                         }
                     }
                 }
             }
-            return cnrtnAdd;
+            return strAddress;
         }
         // get current balance of selected customer
         public override string currbal()
