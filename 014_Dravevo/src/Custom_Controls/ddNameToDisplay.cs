@@ -122,15 +122,15 @@ namespace Dravevo.Custom_Controls
             {
                 ProductCount = ProductCount + SystemClass.General.gblintProductCount;
             }
-            DataSet dtList=null;
-            dtList=objwsProductList.wsGetProductList(this.Prefix,this.FKProdCatgID ,this.FKLocationID ,this.TrnDate ,this.ExcludeVirtualProd ,this.FKVendorID,ProductCount);
+            DataSet dsList=null;
+            dsList=objwsProductList.wsGetProductList(this.Prefix,this.FKProdCatgID ,this.FKLocationID ,this.TrnDate ,this.ExcludeVirtualProd ,this.FKVendorID,ProductCount);
 			// Binding with holdFields false rebuilds the columns from the result, so widths and
 			// hidden columns have to be set again afterwards.
-			SetDataBinding(dtList,dtList.Tables[0].TableName.ToString(),false);
+			SetDataBinding(dsList,dsList.Tables[0].TableName.ToString(),false);
 			SetDropDownSetting();
 			// Height is 40 per row, so 3 rows give 120. The limits set next keep it between 50 and
 			// 200.
-			Size=new Size(Size.Width,dtList.Tables[0].Rows.Count*40);
+			Size=new Size(Size.Width,dsList.Tables[0].Rows.Count*40);
 			MinimumSize=new Size(0,50);
 			MaximumSize=new Size(Size.Width,200);
 			Cursor = Cursors.Default;
