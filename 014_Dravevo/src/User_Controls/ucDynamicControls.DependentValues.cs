@@ -365,14 +365,12 @@ namespace Dravevo.User_Controls
         private DataSet GetDataByQuery(DataRow drDetail, DataSet dsCombo)
         {
             string strSql = AddExtraParams(drDetail["FillCmbQuery"].ToString(), true, this.getIDValue, this.getIDText);
-            dsCombo = wsObjfrm.GetDataSetByQuery(strSql);
-            return dsCombo;
+            return wsObjfrm.GetDataSetByQuery(strSql);
         }
         private DataSet GetDataByQuery(DataRow drDetail, DataSet dsCombo, string[] ParranArray, object[] ValueArray)
         {
             string strSql = AddExtraParams(drDetail["FillCmbQuery"].ToString(), true, this.getIDValue, this.getIDText);
-            dsCombo = wsObjfrm.GetDataSetByQuery(strSql, ParranArray, ValueArray);
-            return dsCombo;
+            return wsObjfrm.GetDataSetByQuery(strSql, ParranArray, ValueArray);
         }
 
         /// <summary>

@@ -97,11 +97,9 @@ namespace Dravevo.User_Controls
             // Names stored with the "WebServices." prefix are mapped to the
             // "wsTrekkerWinServices." namespace.
             ServiceName = ServiceName.Replace("WebServices.", "wsTrekkerWinServices.");
-            dynamic obj = null;
             // The type is looked up case-insensitively in wsBase's assembly. An unknown name gives
             // null.
-            obj = System.Reflection.Assembly.GetAssembly(typeof(wsBase)).CreateInstance(ServiceName, true, BindingFlags.Default, null, null, null, null);
-            return obj;
+            return System.Reflection.Assembly.GetAssembly(typeof(wsBase)).CreateInstance(ServiceName, true, BindingFlags.Default, null, null, null, null);
         }
 
         #region Method FindControl
