@@ -144,7 +144,7 @@ namespace Dravevo.Base
                                 }
                                 else
                                 {
-                                    PurchaseChallan objPC = new PurchaseChallan(311, true, dsInv);
+                                    PurchaseChallan objPC = new PurchaseChallan((int)SystemClass.General.Transactions.PurchChallan, true, dsInv);
                                     objPC.ShowDialog();
                                     // Cancelling the challan dialog cancels the whole save.
                                     // Nothing is passed back to the web service.
@@ -165,7 +165,7 @@ namespace Dravevo.Base
                                 }
                                 else
                                 {
-                                    PurchaseChallan objPC = new PurchaseChallan(311, true, dsInv, dsInv.Return.TableName);
+                                    PurchaseChallan objPC = new PurchaseChallan((int)SystemClass.General.Transactions.PurchChallan, true, dsInv, dsInv.Return.TableName);
                                     objPC.ShowDialog();
                                     if (objPC.IsCancel == true)
                                         return false;
@@ -182,7 +182,7 @@ namespace Dravevo.Base
                             {
                                 if (DialogResult.Yes == SystemClass.GlobalError.Show("OrdBookNote", "Transfer To Order Book", MessageBoxButtons.YesNo))
                                 {
-                                    frmPurchaseOrderBook frmOrderBook = new frmPurchaseOrderBook(313, dsInv, true);
+                                    frmPurchaseOrderBook frmOrderBook = new frmPurchaseOrderBook((int)SystemClass.General.Transactions.OrderBook, dsInv, true);
                                     frmOrderBook.ShowDialog(this);
                                     if (frmOrderBook.IsCancel == true)
                                         return false;
@@ -198,7 +198,7 @@ namespace Dravevo.Base
                                 {
                                     if (DialogResult.Yes == SystemClass.GlobalError.Show("MakeSaleOrd", "Transfer To Sales Order", MessageBoxButtons.YesNo))
                                     {
-                                        Sale.SalesOrder frmSalesOrder = new Sale.SalesOrder(382, true, dsInv);
+                                        Sale.SalesOrder frmSalesOrder = new Sale.SalesOrder((int)SystemClass.General.Transactions.SalesOrder, true, dsInv);
                                         frmSalesOrder.ShowDialog(this);
                                         if (frmSalesOrder.IsCancel == true)
                                             return false;
