@@ -874,7 +874,7 @@ namespace Dravevo.User_Controls
                                             GlobalError.Show("UnIdentifyVend");
                                             return false;
                                         }
-                                        var ofrmPurchChallan = new PurchaseChallan(311, true, dsPurch);
+                                        var ofrmPurchChallan = new PurchaseChallan((int)SystemClass.General.Transactions.PurchChallan, true, dsPurch);
                                         ofrmPurchChallan.ShowDialog();
 
                                         if (ofrmPurchChallan.IsCancel)
@@ -894,7 +894,7 @@ namespace Dravevo.User_Controls
                                         {
                                             if (GlobalError.Show("OrdBookNote", "Transfer To Order Book", System.Windows.Forms.MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
                                             {
-                                                var ofrmOrdBook = new frmPurchaseOrderBook(313, dsPurch, true);
+                                                var ofrmOrdBook = new frmPurchaseOrderBook((int)SystemClass.General.Transactions.OrderBook, dsPurch, true);
                                                 ofrmOrdBook.Show();
                                             }
                                         }
@@ -905,7 +905,7 @@ namespace Dravevo.User_Controls
                                             {
                                                 if (GlobalError.Show("MakeSaleOrd", "Transfer To Sales Order", System.Windows.Forms.MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
                                                 {
-                                                    var ofrmOrdBook = new SalesOrder(382, true, dsPurch);
+                                                    var ofrmOrdBook = new SalesOrder((int)SystemClass.General.Transactions.SalesOrder, true, dsPurch);
                                                     ofrmOrdBook.ShowDialog();
                                                     if (ofrmOrdBook.IsCancel)
                                                     {
