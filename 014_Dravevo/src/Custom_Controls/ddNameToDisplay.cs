@@ -86,7 +86,7 @@ namespace Dravevo.Custom_Controls
 			// or any other negative value does nothing.
 			if(TID>0)
 			{
-                ProductMaster objFrmMaster = new ProductMaster(127, TID);
+                ProductMaster objFrmMaster = new ProductMaster((int)SystemClass.General.Master.Product, TID);
                 objFrmMaster.ShowDialog();
 			}
 			else if(TID==-1)

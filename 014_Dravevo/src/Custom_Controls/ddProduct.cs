@@ -98,7 +98,7 @@ namespace Dravevo.Custom_Controls
             // master, then reselects the saved product. Zero or other values do nothing.
             if (nUID > 0)
             {
-                Inventory.ProductMaster frmMast = new Dravevo.Inventory.ProductMaster(127, nUID);
+                Inventory.ProductMaster frmMast = new Dravevo.Inventory.ProductMaster((int)SystemClass.General.Master.Product, nUID);
                 frmMast.ShowDialog();
             }
             else if (nUID == -1)
