@@ -132,7 +132,7 @@ namespace Dravevo.Custom_Controls
             {
                 nUID = SwilConvert.ToInt64(strCellValue);
             }
-            Account.frmLedgerAccount f = new Dravevo.Account.frmLedgerAccount(143, 0);
+            Account.frmLedgerAccount f = new Dravevo.Account.frmLedgerAccount((int)SystemClass.General.Master.LedgerAccount, 0);
             // The "--New--" row gives -1 and an empty value gives 0, so both open the form with no
             // account loaded.
             if (nUID > 0)
