@@ -890,7 +890,7 @@ namespace Dravevo.Base
             rbtnOption4.SmallImage = Dravevo.Properties.Resources.TransactionLogs;
             this.rbtnOption4.Click += new EventHandler(this.rbtnOption4_Click);
             //Send RALBETO
-            this.rbtnOption4.Tag = 803;
+            this.rbtnOption4.Tag = (int)SystemClass.General.Options.SendRALBETO;
 
             rbtnOption5 = new ZenroLor.BrironexRibbonButton("rbtnOption5", "Export/Import Data", "Ctrl+4", "Export/Import Data (Ctrl+4)", C1.Win.C1Ribbon.TextImageRelation.ImageBeforeText);
             rbtnOption5.LargeImage = Dravevo.Properties.Resources.SendRALBETO;
@@ -947,41 +947,41 @@ namespace Dravevo.Base
             rbtnProdCustomerSales.SmallImage = Dravevo.Properties.Resources.ProdCustWiseSales;
             this.rbtnProdCustomerSales.Click += new EventHandler(this.rbtnProdCustomerSales_Click);
             //Product Customer wise Sales
-            this.rbtnProdCustomerSales.Tag = 437;
+            this.rbtnProdCustomerSales.Tag = (int)SystemClass.General.Reports.PreodicSalesRpt;
 
             rbtnCustomerProdSales = new ZenroLor.BrironexRibbonButton("rbtnCustomerProdSales", "Sales Transactions", "Ctrl+Shift+1", "Ctrl+Shift+1", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
             rbtnCustomerProdSales.LargeImage = Dravevo.Properties.Resources.CustomerProdWiseSales;
             rbtnCustomerProdSales.SmallImage = Dravevo.Properties.Resources.CustomerProdWiseSales;
             this.rbtnCustomerProdSales.Click += new EventHandler(this.rbtnCustomerProdSales_Click);
             //Customer Product Sales
-            this.rbtnCustomerProdSales.Tag = 6711;
+            this.rbtnCustomerProdSales.Tag = (int)SystemClass.General.Reports.PreodicSales;
 
             rbtnCheckList = new ZenroLor.BrironexRibbonButton("rbtnCheckList", "Check List", "Ctrl+Shift+2", "Ctrl+Shift+2", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
             rbtnCheckList.LargeImage = Dravevo.Properties.Resources.CheckList;
             rbtnCheckList.SmallImage = Dravevo.Properties.Resources.CheckList;
             this.rbtnCheckList.Click += new EventHandler(this.rbtnCheckList_Click);
             //CheckList
-            this.rbtnCheckList.Tag = 6180;
+            this.rbtnCheckList.Tag = (int)SystemClass.General.Reports.CheckListRpt;
 
             rbtnVendorProdPur = new ZenroLor.BrironexRibbonButton("rbtnVendorProdPur", "Product wise Purchase", "Ctrl+Shift+3", "Ctrl+Shift+3", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
             rbtnVendorProdPur.LargeImage = Dravevo.Properties.Resources.VendorProductWisePurchase;
             rbtnVendorProdPur.SmallImage = Dravevo.Properties.Resources.VendorProductWisePurchase;
             this.rbtnVendorProdPur.Click += new EventHandler(this.rbtnVendorProdPur_Click);
-            this.rbtnVendorProdPur.Tag = 438;
+            this.rbtnVendorProdPur.Tag = (int)SystemClass.General.Reports.PreodicPurchaseRpt;
 
             rbtnProdVendorPur = new ZenroLor.BrironexRibbonButton("rbtnProdVendorPur", "Purchase Transactions", "Ctrl+Shift+4", "Ctrl+Shift+4", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
             rbtnProdVendorPur.LargeImage = Dravevo.Properties.Resources.ProductVendorWisePurchase;
             rbtnProdVendorPur.SmallImage = Dravevo.Properties.Resources.ProductVendorWisePurchase;
             this.rbtnProdVendorPur.Click += new EventHandler(this.rbtnProdVendorPur_Click);
             //Vendor Product Purchase
-            this.rbtnProdVendorPur.Tag = 6746;
+            this.rbtnProdVendorPur.Tag = (int)SystemClass.General.Reports.PreodicPurchase;
 
             rbtnUserCheckList = new ZenroLor.BrironexRibbonButton("rbtnUserCheckList", "User Check List", "Ctrl+Shift+5", "Ctrl+Shift+5", C1.Win.C1Ribbon.TextImageRelation.ImageAboveText);
             rbtnUserCheckList.LargeImage = Dravevo.Properties.Resources.UserCheckList;
             rbtnUserCheckList.SmallImage = Dravevo.Properties.Resources.UserCheckList;
             this.rbtnUserCheckList.Click += new EventHandler(this.rbtnUserCheckList_Click);
             //User CheckList
-            this.rbtnUserCheckList.Tag = 6773;
+            this.rbtnUserCheckList.Tag = (int)SystemClass.General.Reports.UserCheckListRpt;
 
             this.rgbReportsDef.Items.Add(this.rbtnProdCustomerSales);
             this.rgbReportsDef.Items.Add(this.rbtnCustomerProdSales);
