@@ -133,7 +133,7 @@ namespace Dravevo.CommonUI
             this.ddStation.Style = style8;
             this.ddStation.TabIndex = 2;
             this.ddStation.TabStop = false;
-            this.ddStation.Tag = 107;
+            this.ddStation.Tag = (int)SystemClass.General.Master.Station;
             this.ddStation.Text = "swilDropDown1";
             this.ddStation.ValueMember = "PKID";
             this.ddStation.ValueTranslate = true;
@@ -175,7 +175,7 @@ namespace Dravevo.CommonUI
             this.ddLocality.Style = style16;
             this.ddLocality.TabIndex = 3;
             this.ddLocality.TabStop = false;
-            this.ddLocality.Tag = 108;
+            this.ddLocality.Tag = (int)SystemClass.General.Master.Locality;
             this.ddLocality.Text = "swilDropDown1";
             this.ddLocality.ValueMember = "PKID";
             this.ddLocality.ValueTranslate = true;
