@@ -128,7 +128,7 @@ namespace Dravevo.CommonUI
             this.ddStation.Style = style24;
             this.ddStation.TabIndex = 1;
             this.ddStation.TabStop = false;
-            this.ddStation.Tag = 107;
+            this.ddStation.Tag = (int)SystemClass.General.Master.Station;
             this.ddStation.Text = "ddStation1";
             this.ddStation.ValueMember = "Station";
             this.ddStation.ValueTranslate = true;
@@ -178,7 +178,7 @@ namespace Dravevo.CommonUI
             this.ddLocality.Style = style32;
             this.ddLocality.TabIndex = 2;
             this.ddLocality.TabStop = false;
-            this.ddLocality.Tag = 108;
+            this.ddLocality.Tag = (int)SystemClass.General.Master.Locality;
             this.ddLocality.Text = "ddLocality1";
             this.ddLocality.ValueMember = "Locality";
             this.ddLocality.ValueTranslate = true;
