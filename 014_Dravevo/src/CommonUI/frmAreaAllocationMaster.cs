@@ -469,7 +469,7 @@ namespace Dravevo.CommonUI
             this.ddLocality.Style = style8;
             this.ddLocality.TabIndex = 10;
             this.ddLocality.TabStop = false;
-            this.ddLocality.Tag = 108;
+            this.ddLocality.Tag = (int)SystemClass.General.Master.Locality;
             this.ddLocality.Text = "swilDropDown1";
             this.ddLocality.ValueMember = "PKID";
             this.ddLocality.ValueTranslate = true;
@@ -524,7 +524,7 @@ namespace Dravevo.CommonUI
             this.ddStation.Style = style16;
             this.ddStation.TabIndex = 9;
             this.ddStation.TabStop = false;
-            this.ddStation.Tag = 107;
+            this.ddStation.Tag = (int)SystemClass.General.Master.Station;
             this.ddStation.Text = "swilDropDown4";
             this.ddStation.ValueMember = "PKID";
             this.ddStation.ValueTranslate = true;
@@ -577,7 +577,7 @@ namespace Dravevo.CommonUI
             this.ddArea.Style = style24;
             this.ddArea.TabIndex = 8;
             this.ddArea.TabStop = false;
-            this.ddArea.Tag = 106;
+            this.ddArea.Tag = (int)SystemClass.General.Master.Area;
             this.ddArea.Text = "swilDropDown3";
             this.ddArea.ValueMember = "Area";
             this.ddArea.ValueTranslate = true;
