@@ -390,7 +390,7 @@ namespace Dravevo.CommonUI
             this.ddRole.Size = new System.Drawing.Size(131, 150);
             this.ddRole.Style = style8;
             this.ddRole.TabIndex = 5;
-            this.ddRole.Tag = 168;
+            this.ddRole.Tag = (int)SystemClass.General.Master.Role;
             this.ddRole.Text = "brironexDropDown1";
             this.ddRole.ValueMember = "RoleName";
             this.ddRole.ValueTranslate = true;
@@ -479,7 +479,7 @@ namespace Dravevo.CommonUI
             this.ddGuestUser.Size = new System.Drawing.Size(120, 150);
             this.ddGuestUser.Style = style16;
             this.ddGuestUser.TabIndex = 8;
-            this.ddGuestUser.Tag = 166;
+            this.ddGuestUser.Tag = (int)SystemClass.General.Master.GuestUser;
             this.ddGuestUser.Text = "brironexDropDown1";
             this.ddGuestUser.ValueMember = "GuestUser";
             this.ddGuestUser.ValueTranslate = true;
