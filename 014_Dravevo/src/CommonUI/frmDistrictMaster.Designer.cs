@@ -90,7 +90,7 @@ namespace Dravevo.CommonUI
             this.ddState.Style = style8;
             this.ddState.TabIndex = 3;
             this.ddState.TabStop = false;
-            this.ddState.Tag = 104;
+            this.ddState.Tag = (int)SystemClass.General.Master.State;
             this.ddState.Text = "brironexDropDown1";
             this.ddState.ValueMember = "State";
             this.ddState.ValueTranslate = true;
