@@ -77,7 +77,7 @@ namespace Dravevo.Base
                                 // Clone copies only the schema. Only the LicenseAgreement row is
                                 // placed in the copy, so just that one setting is sent to
                                 // wsSetOnlySystemDefault.
-                                DataSet TemdsSysDefault = (DataSet)General.dsSysDefault.Clone();
+                                DataSet TemdsSysDefault = General.dsSysDefault.Clone();
                                 DataRow[] TmpRow = ((BrironexDataSet)General.dsSysDefault).Tables[0].Select("SysDefKey = 'LicenseAgreement'");
                                 if (TmpRow.Length > 0)
                                 {
