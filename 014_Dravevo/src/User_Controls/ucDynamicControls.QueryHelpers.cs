@@ -522,7 +522,7 @@ namespace Dravevo.User_Controls
                 {
                     if (objwsBase.dsMain.Tables.Contains(this.CurrTableName))
                     {
-                        DataTable dt = (DataTable)objwsBase.dsMain.Tables[this.CurrTableName];
+                        DataTable dt = objwsBase.dsMain.Tables[this.CurrTableName];
                         if (dt.Columns.Contains("SrNo"))
                         {
                             SetDatatoGrid((BrironexTrueDbGridNew)FindControl(this.tblControls, ((BrironexButton)sender).SeqVal), objwsBase.dsMain, dt.TableName);
