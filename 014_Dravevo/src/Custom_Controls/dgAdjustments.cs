@@ -46,7 +46,7 @@ namespace Dravevo.Custom_Controls
             try
             {
                 //Get the data into DataRow
-                DataRow drAdj = (DataRow)dtGrid.Rows[this.Row];
+                DataRow drAdj = dtGrid.Rows[this.Row];
                 if (e.Column.DataColumn.DataField == "EntryNo")
                 {
                     drAdj["EntryNo"] = ddInvNoPur.Columns["EntryNo"].Value;
