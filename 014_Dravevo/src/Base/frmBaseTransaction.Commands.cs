@@ -492,7 +492,7 @@ namespace Dravevo.Base
                 }
 
                 //auto open voucher/payment add
-                if ((dsBase.Tables[0].Columns.Contains("AutoOpenPay")) && ((VelveMex.DataSets.dsPurchase)dsBase).Transaction[0].AutoOpenPay && ((BrironexRibbonButton)this.rbtnPaymentDetails).Visible && ((BrironexRibbonButton)this.rbtnPaymentDetails).Enabled)
+                if ((dsBase.Tables[0].Columns.Contains("AutoOpenPay")) && ((VelveMex.DataSets.dsPurchase)dsBase).Transaction[0].AutoOpenPay && this.rbtnPaymentDetails.Visible && this.rbtnPaymentDetails.Enabled)
                 {
                     // Binding is resumed while the payment popup is open so its edits reach the
                     // bound controls, then suspended again.

@@ -111,7 +111,7 @@ namespace Dravevo.Base
             }
             // Grid edits are committed first by the UpdateData calls above. Without them, a cell
             // still being edited would be left out of the server-side validation.
-            dsMessages = objwsBase.wsValidData((SystemClass.General.FormMode)DevMode);
+            dsMessages = objwsBase.wsValidData(DevMode);
             // Stock problems are shown first. The user then gets the chance to route
             // already-purchased items or order-book quantities before the footer is checked again.
             if (dsMessages.StockMessage.Rows.Count > 0)
@@ -210,7 +210,7 @@ namespace Dravevo.Base
                     }
                     // The footer is validated again after the dialogs above may have changed the
                     // data. IsErrReceived set to 0 together with a message becomes a header error.
-                    objwsBase.wsValidateFooter((SystemClass.General.FormMode)DevMode, ref strMsg, ref IsErrReceived);
+                    objwsBase.wsValidateFooter(DevMode, ref strMsg, ref IsErrReceived);
                     if (IsErrReceived == 0 && strMsg.Length > 0)
                         objwsBase.wsSetErrorMessage(dsMessages, strMsg.Substring(2), "Header");
                 }
