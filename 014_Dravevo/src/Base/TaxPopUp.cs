@@ -211,7 +211,7 @@ namespace Dravevo.Base
         private void CreateControls()
         {
             this.ucLocTax = new Dravevo.User_Controls.ucLocTax(5,5,this.dsStockLocationList,this.ParentTran,this.wsobjStLoc,this.PKID);
-            ((ucLocTax)ucLocTax).Dock = DockStyle.Fill;
+            ucLocTax.Dock = DockStyle.Fill;
 
             this.gbBase.Controls.Add(ucLocTax);
         }
