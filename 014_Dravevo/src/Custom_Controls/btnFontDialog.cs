@@ -29,7 +29,7 @@ namespace Dravevo.Custom_Controls
             // means use the dialog default.
             if (SetFont != string.Empty)
             { 
-                dlgFntDialog.Font = (Font)fc.ConvertFromString((string)SetFont);
+                dlgFntDialog.Font = (Font)fc.ConvertFromString(SetFont);
             }
 
             // The dialog result is not checked, so after a cancel the dialog's current font is
