@@ -11,7 +11,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The rules 006_BL computes itself (a master's required fields, a transaction's totals and
+    /// The rules src/BL computes itself (a master's required fields, a transaction's totals and
     /// the tax they carry, a voucher's balance) and one master service (007) run through its BL
     /// class. None of them reaches the database: the settings a BL object copies are the
     /// program's defaults, the rights table is given so no rights are read, and the message

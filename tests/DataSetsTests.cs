@@ -7,7 +7,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The typed DataSets of 020_VelveMexDataSets: what they work out themselves (typed tables
+    /// The typed DataSets of src/VelveMex/DataSets: what they work out themselves (typed tables
     /// built and re-bound by BrironexDataSet, the computations of BrironexDataTable, column
     /// expressions and the party address the invoice header shows).
     /// </summary>

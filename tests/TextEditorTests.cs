@@ -7,7 +7,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The text editor's ribbon (014_Dravevo/src/TextEditor) as the editor form builds it: its
+    /// The text editor's ribbon (src/Dravevo/TextEditor) as the editor form builds it: its
     /// Templates tab drives the document commands, and the names it opens make the recent list
     /// the form stores at closing.
     /// </summary>

@@ -1,5 +1,5 @@
 // Stand-in for the Fleck WebSocket server library (not served by the package registry): a small
-// working RFC 6455 server with the members 023_WebSocketServer calls (text frames, ping, close).
+// working RFC 6455 server with the members src/WebSocketServer calls (text frames, ping, close).
 using System;
 using System.Collections.Generic;
 using System.IO;

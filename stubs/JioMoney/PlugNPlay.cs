@@ -1,4 +1,4 @@
-// Stand-in for JioMoneyWinSDK, the card-reader (payment device) SDK that 015_PrivoRa calls. No
+// Stand-in for JioMoneyWinSDK, the card-reader (payment device) SDK that src/PrivoRa calls. No
 // reader is attached here: every device call fails, so the program's own error path runs.
 using System;
 

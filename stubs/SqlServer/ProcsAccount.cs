@@ -1,4 +1,4 @@
-// Stands in for Microsoft SQL Server: the procedures that the accounts, payroll, VAT forms and utilities code (006_BL Account, Payroll, VatForms, VAT_Forms, Utilities; 014_Dravevo Utilities) calls,
+// Stands in for Microsoft SQL Server: the procedures that the accounts, payroll, VAT forms and utilities code (src/BL Account, Payroll, VatForms, VAT_Forms, Utilities; src/Dravevo Utilities) calls,
 // with the behaviour their callers imply:
 //   usp<X>ImportRowNew         a branch's master row saved under its own key (frmSetProdIDByAlias), the accounts' (Acc) the
 //                              ledger's (the import's usp<X>GetID, the other imports: ProcsMain.cs); uspGetExportProdCatg   the categories as their

@@ -1,4 +1,4 @@
-// Stands in for Microsoft SQL Server: the procedures of the account books that the accounts code (006_BL Account, Main; 014_Dravevo
+// Stands in for Microsoft SQL Server: the procedures of the account books that the accounts code (src/BL Account, Main; src/Dravevo
 // Account, Reports, CommonUI's System Maintenance) calls, with the behaviour their callers imply. Every figure comes from one read of
 // the voucher lines (BookLines: each family's Voucher_Dtl as its save posted it, the voucher entries' own, and the lines
 // uspVoucherAddUpd keeps in tblVoucher_Dtl; drafts and cancelled entries left out), credit positive, and the accounts' opening

@@ -1,4 +1,4 @@
-// Stands in for Microsoft SQL Server: the procedures that the inventory, purchase, job work and HMS code (006_BL Inventory, Purchase, Job_Work, HMS) calls,
+// Stands in for Microsoft SQL Server: the procedures that the inventory, purchase, job work and HMS code (src/BL Inventory, Purchase, Job_Work, HMS) calls,
 // with the behaviour their callers imply.
 //   Lines still due: an entry's lines that other entries' lines have not yet taken in full (uspPurInvGetOrd, uspPurInvGetChallan,
 //   uspPurCrNoteGetInv: the party's orders, challans, invoices, DueQty what is left), the due quantity of one line

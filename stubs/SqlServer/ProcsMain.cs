@@ -1,4 +1,4 @@
-// Stands in for Microsoft SQL Server: the procedures that the main, common-master and system code (006_BL Main, CommonUI, the BL root; 010_SystemClass; 014_Dravevo; 004; 023) calls,
+// Stands in for Microsoft SQL Server: the procedures that the main, common-master and system code (src/BL Main, CommonUI, the BL root; src/SystemClass; src/Dravevo; src/ZallaTro; src/WebSocketServer) calls,
 // with the behaviour their callers imply (each case says what it gives):
 //   families: usp<X>GetID, uspGet<X>IDByName   the key of master X's row whose column the parameter names holds its value
 //                              (its name column when none), case-insensitive, 0 for none: in @OutParam and as a scalar;

@@ -1,4 +1,4 @@
-// Stands in for Microsoft SQL Server: the procedures that the report services (006_BL Reports) call for the report screens'
+// Stands in for Microsoft SQL Server: the procedures that the report services (src/BL Reports) call for the report screens'
 // pickers and filters and for the screens that are no report, with the behaviour their callers imply:
 //   filters: uspFilterProduct, uspFilterCustomer, uspFilterVendor, uspFilterAccount   the rows of the master that the filter
 //                              screens' trees tick (frmFilterProduct, frmFilterCustomer, frmFilterVendor, frmFilterAccount);

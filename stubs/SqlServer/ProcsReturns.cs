@@ -1,5 +1,5 @@
 // Stands in for Microsoft SQL Server: the procedures of the VAT returns, the payroll registers and the utilities (mail, dynamic forms, display), with the behaviour their callers imply:
-//   VAT returns (006_BL VatForms, VAT_Forms; the VAT forms 7021-7125): one rule, VatLines: the lines of the sales and purchase
+//   VAT returns (src/BL VatForms, VAT_Forms; the VAT forms 7021-7125): one rule, VatLines: the lines of the sales and purchase
 //                              entries (and their returns and notes) of a period, by the tax of each line (tblTax_Mas, the line's
 //                              FKTaxID, TaxCode, TaxRate, TaxableAmt, TaxAmt), of the kinds @TrnType names ("SalesInvoice/SalesDrNote")
 //                              and the tax codes @TaxTypeStr lists ("SV1/SV2/"), grouped as each name says: uspGetTaxTypeWiseTurnover,

@@ -1,4 +1,4 @@
-// Stands in for Microsoft SQL Server: the procedures that the sale, receivable, service and CRM code (006_BL Sale, Receivable, Serv, CRM) calls,
+// Stands in for Microsoft SQL Server: the procedures that the sale, receivable, service and CRM code (src/BL Sale, Receivable, Serv, CRM) calls,
 // with the behaviour their callers imply.
 //   What an entry takes from earlier ones (BL.Main.blTran's GetOrderListSP, GetChallanListSP, GetInvoiceListSP and the due
 //   quantities): a line of an order, challan or invoice is due what it holds (TotalQty: quantity and free quantity in the
