@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using VelveMex.DataSets;
 using ClassDataSets =  VelveMex.DataSets;
-using TFSClassCustomControls = Dravevo.Custom_Controls;
 using GeneralClass;
 using ZenroLor;
 using VelveMex;

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using ZenroLor;
 
 using wsTrekkerWinServices;
-using SDataGridView = ZenroLor.BrironexTrueDbGridNew;
 using System.Drawing;
 
 namespace Dravevo.CommonUI

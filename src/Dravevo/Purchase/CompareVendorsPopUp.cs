@@ -11,7 +11,6 @@ using GeneralClass;
 using ZenroLor;
 using VelveMex.DataSets;
 using VelveMex;
-using collect = System.Collections;
 namespace Dravevo.Purchase
 {
     /// <summary>

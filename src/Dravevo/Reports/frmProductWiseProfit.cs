@@ -6,7 +6,6 @@ using MasterBase;
 using C1.Win.C1FlexGrid;
 using VelveMex.DataSets;
 using ZenroLor;
-using Ribbons = Dravevo;
 using Dravevo;
 using GeneralClass;
 using System.Data;

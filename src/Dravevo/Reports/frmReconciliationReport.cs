@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using GeneralClassDll = GeneralClass;
-using SysErrorMessageClass = SystemClass;
 using Dravevo.Custom_Controls;
 using C1.Win.C1Ribbon;
 using C1.Win.C1FlexGrid;
