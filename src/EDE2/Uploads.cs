@@ -137,7 +137,7 @@ namespace EDE2
         /// </summary>
         private int MaxLength = 1000000;
         /// <summary>
-        /// Sends the array as newline-separated ASCII text in chunks of MaxLength items, one Prices
+        /// Sends the array as newline-separated UTF-8 text in chunks of MaxLength items, one Prices
         /// call per chunk. Example: 2,500,000 items give three calls of 1,000,000, 1,000,000 and
         /// 500,000 lines. If a later call fails, the earlier chunks have already been sent.
         /// </summary>
@@ -159,9 +159,9 @@ namespace EDE2
                     }
                     else
                     {
-                        // Encoding.ASCII turns any character outside 7-bit ASCII into '?'. The
-                        // file-based uploads, by contrast, send the file's bytes unchanged.
-                        byte[] AData = System.Text.Encoding.ASCII.GetBytes(sbArray.ToString());
+                        // UTF-8 keeps every character, as the files the file-based uploads send
+                        // (written as UTF-8, Common.WriteCSV) do.
+                        byte[] AData = System.Text.Encoding.UTF8.GetBytes(sbArray.ToString());
                         w.Prices(DeveloperID, UserID, Password, AData);
                         CurrentLength = 0;
                         string lastEntry = sbArray.ToString();
@@ -176,7 +176,7 @@ namespace EDE2
                 // after the proxy has been created.
                 if (sbArray.Length > 0)
                 {
-                    byte[] AData = System.Text.Encoding.ASCII.GetBytes(sbArray.ToString());
+                    byte[] AData = System.Text.Encoding.UTF8.GetBytes(sbArray.ToString());
                     w.Prices(DeveloperID, UserID, Password, AData);
                 }
             }
@@ -202,7 +202,7 @@ namespace EDE2
                     }
                     else
                     {
-                        byte[] AData = System.Text.Encoding.ASCII.GetBytes(sbArray.ToString());
+                        byte[] AData = System.Text.Encoding.UTF8.GetBytes(sbArray.ToString());
                         w.SchemeOffers(DeveloperID, UserID, Password, AData);
                         sbArray.Length = 0;
                         // The counter restarts at 1 because the new chunk already holds this item.
@@ -212,7 +212,7 @@ namespace EDE2
                 }
                 if (sbArray.Length > 0)
                 {
-                    byte[] AData = System.Text.Encoding.ASCII.GetBytes(sbArray.ToString());
+                    byte[] AData = System.Text.Encoding.UTF8.GetBytes(sbArray.ToString());
                     w.SchemeOffers(DeveloperID, UserID, Password, AData);
                 }
             }
@@ -238,7 +238,7 @@ namespace EDE2
                     }
                     else
                     {
-                        byte[] AData = System.Text.Encoding.ASCII.GetBytes(sbArray.ToString());
+                        byte[] AData = System.Text.Encoding.UTF8.GetBytes(sbArray.ToString());
                         w.Stocks(DeveloperID, UserID, Password, AData);
                         sbArray.Length = 0;
                         sbArray.AppendLine(item);
@@ -247,7 +247,7 @@ namespace EDE2
                 }
                 if (sbArray.Length > 0)
                 {
-                    byte[] AData = System.Text.Encoding.ASCII.GetBytes(sbArray.ToString());
+                    byte[] AData = System.Text.Encoding.UTF8.GetBytes(sbArray.ToString());
                     w.Stocks(DeveloperID, UserID, Password, AData);
                 }
             }
@@ -273,7 +273,7 @@ namespace EDE2
                     }
                     else
                     {
-                        byte[] AData = System.Text.Encoding.ASCII.GetBytes(sbArray.ToString());
+                        byte[] AData = System.Text.Encoding.UTF8.GetBytes(sbArray.ToString());
                         w.UserCategoryMapping(DeveloperID, UserID, Password, AData);
                         sbArray.Length = 0;
                         sbArray.AppendLine(item);
@@ -282,7 +282,7 @@ namespace EDE2
                 }
                 if (sbArray.Length > 0)
                 {
-                    byte[] AData = System.Text.Encoding.ASCII.GetBytes(sbArray.ToString());
+                    byte[] AData = System.Text.Encoding.UTF8.GetBytes(sbArray.ToString());
                     w.UserCategoryMapping(DeveloperID, UserID, Password, AData);
                 }
             }
