@@ -705,10 +705,10 @@ namespace SystemClass
         {
             bool returnResult = false;
             string pvtStrData = "";
+            ds = GlobalTableMap.ReverseMapping(ds, mapName);
             pvtStrData = ds.GetXml();
             string[] paramList = { "AddData" };
             object[] valueList = { pvtStrData };
-            ds = GlobalTableMap.ReverseMapping(ds, mapName);
             SqlCommand cmd = GetCommand(uspName, paramList, valueList);
             try
             {
@@ -737,8 +737,8 @@ namespace SystemClass
         public static long SetMappedDataSet(string uspName, DataSet ds, string mapName, long OutParam)
         {
             string XMLstr = "";
-            XMLstr = ds.GetXml();
             ds = GlobalTableMap.ReverseMapping(ds, mapName);
+            XMLstr = ds.GetXml();
             string[] paramList = { "AddData", "OutParam" };
             Object[] valueList = { XMLstr, OutParam };
             SqlCommand cmd = GetCommand(uspName, paramList, valueList);
