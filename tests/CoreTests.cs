@@ -68,6 +68,23 @@ namespace Tests
         }
 
         [Fact]
+        public void CheckConnection_IsFalseWhenTheServerCannotBeReached()
+        {
+            General.gblstrExecutableDir = NewDir();
+            General.gblboolFirstTime = false;
+            General.gblstrServerName = "127.0.0.1,1;Pooling=false;Connect Timeout=2";
+            General.gblstrDBName = "Shop";
+            General.gblstrUID = "sa";
+            General.gblstrPassword = "pw";
+            GlobalConnection.IsWebNeeded = false;
+            GlobalConnection.GetConnectionString();
+            bool valid = true;
+            // The failed server test shows its message; it is taken down.
+            DeployDatabaseTests.ErrorsLogged(() => valid = GlobalConnection.CheckConnection(false));
+            Assert.False(valid);
+        }
+
+        [Fact]
         public void SwilConvert_NullBlankAndBadInputGiveTheDefaults()
         {
             Assert.False(SwilConvert.ToBoolean(null));

@@ -338,7 +338,9 @@ namespace SystemClass
             {
                 // The open failed. TestConnection connects to master, so a true result here means
                 // the server is reachable but the configured database could not be opened. That
-                // case is what leads to the offer to create the database.
+                // case is what leads to the offer to create the database. A server that cannot be
+                // reached gives false.
+                lBlnDesicion = false;
                 if (TestConnection() == true)
                 {
                     // When creation is not allowed, the method returns false at once, before the
