@@ -82,6 +82,19 @@ namespace Tests
         }
 
         [Fact]
+        public void DesignArrangeAndPageSetupEachHaveAnEditGroupOfTheirOwn()
+        {
+            using (ReportDesigner.frmReportDesigner frm = new ReportDesigner.frmReportDesigner())
+            {
+                C1.Win.C1Ribbon.RibbonGroup[] edit = new[] { "rbntabDesign", "rbntabArrange", "rbntabPagesetup" }
+                    .Select(tab => Get<C1.Win.C1Ribbon.RibbonTab>(frm, tab).Groups.Cast<C1.Win.C1Ribbon.RibbonGroup>().Single(g => g.Text == "Edit")).ToArray();
+                Assert.Equal(3, edit.Distinct().Count());
+                // Preview, Paste, Cut, Copy, Delete, Undo, Redo and two separators, once each.
+                Assert.All(edit, g => Assert.Equal(9, g.Items.Count));
+            }
+        }
+
+        [Fact]
         public void DosRowInsertedAboveTheFirstTakesItsPlaceInTheReportAndPushesTheOthersDown()
         {
             InTempFolder(dir =>

@@ -123,6 +123,8 @@ namespace ReportDesigner
         private C1.Win.C1Ribbon.RibbonGroup rbngrpControlalignment;
         private C1.Win.C1Ribbon.RibbonGroup rbngrpData;
         private C1.Win.C1Ribbon.RibbonGroup rbngrpEdit;
+        private C1.Win.C1Ribbon.RibbonGroup rbngrpEditArrange;
+        private C1.Win.C1Ribbon.RibbonGroup rbngrpEditPagesetup;
         private C1.Win.C1Ribbon.RibbonGroup rbngrpFields;
         private C1.Win.C1Ribbon.RibbonGroup rbngrpFont;
         private C1.Win.C1Ribbon.RibbonGroup rbngrpGrid;

@@ -664,6 +664,8 @@ namespace ReportDesigner
         private void Update(bool IsEnable)
         {
             this.rbngrpEdit.Enabled = IsEnable;
+            this.rbngrpEditArrange.Enabled = IsEnable;
+            this.rbngrpEditPagesetup.Enabled = IsEnable;
             this.rbngrpFont.Enabled = IsEnable;
             this.rbngrpData.Enabled = IsEnable;
             this.rbngrpFields.Enabled = IsEnable;

@@ -116,7 +116,7 @@ namespace ReportDesigner
             this.rbntbtnZoom200 = new C1.Win.C1Ribbon.RibbonToggleButton();
             this.rbntbtnZoom500 = new C1.Win.C1Ribbon.RibbonToggleButton();
             this.rbntabArrange = new C1.Win.C1Ribbon.RibbonTab();
-            this.rbngrpEdit = new C1.Win.C1Ribbon.RibbonGroup();
+            this.rbngrpEditArrange = new C1.Win.C1Ribbon.RibbonGroup();
             this.rbngrpAutoFormat = new C1.Win.C1Ribbon.RibbonGroup();
             this.rbnbtnStyles = new C1.Win.C1Ribbon.RibbonButton();
             this.ribbonSeparator8 = new C1.Win.C1Ribbon.RibbonSeparator();
@@ -150,7 +150,7 @@ namespace ReportDesigner
             this.rbnbtnWidthtowidest = new C1.Win.C1Ribbon.RibbonButton();
             this.rbnbtnWidthtoNarrowest = new C1.Win.C1Ribbon.RibbonButton();
             this.rbntabPagesetup = new C1.Win.C1Ribbon.RibbonTab();
-            this.rbngrpEdit = new C1.Win.C1Ribbon.RibbonGroup();
+            this.rbngrpEditPagesetup = new C1.Win.C1Ribbon.RibbonGroup();
             this.rbngrpPagelayout = new C1.Win.C1Ribbon.RibbonGroup();
             this.rbntbtnPortrait = new C1.Win.C1Ribbon.RibbonToggleButton();
             this.rbntbtnLandscape = new C1.Win.C1Ribbon.RibbonToggleButton();
@@ -915,7 +915,7 @@ namespace ReportDesigner
             // 
             // rbntabArrange
             // 
-            this.rbntabArrange.Groups.Add(this.rbngrpEdit);
+            this.rbntabArrange.Groups.Add(this.rbngrpEditArrange);
             this.rbntabArrange.Groups.Add(this.rbngrpAutoFormat);
             this.rbntabArrange.Groups.Add(this.rbngrpGrid);
             this.rbntabArrange.Groups.Add(this.rbngrpControlalignment);
@@ -925,19 +925,19 @@ namespace ReportDesigner
             this.rbntabArrange.Text = "Arrange";
             this.rbntabArrange.Visible = false;
             // 
-            // rbngrpEdit
+            // rbngrpEditArrange
             // 
-            this.rbngrpEdit.Items.Add(this.rbnbtnPreview);
-            this.rbngrpEdit.Items.Add(this.ribbonSeparator1);
-            this.rbngrpEdit.Items.Add(this.rbnbtnPaste);
-            this.rbngrpEdit.Items.Add(this.rbnbtnCut);
-            this.rbngrpEdit.Items.Add(this.rbnbtnCopy);
-            this.rbngrpEdit.Items.Add(this.rbnbtnDel);
-            this.rbngrpEdit.Items.Add(this.ribbonSeparator2);
-            this.rbngrpEdit.Items.Add(this.rbnbtnUndo);
-            this.rbngrpEdit.Items.Add(this.rbnbtnRedo);
-            this.rbngrpEdit.Name = "rbngrpEdit";
-            this.rbngrpEdit.Text = "Edit";
+            this.rbngrpEditArrange.Items.Add(this.rbnbtnPreview);
+            this.rbngrpEditArrange.Items.Add(this.ribbonSeparator1);
+            this.rbngrpEditArrange.Items.Add(this.rbnbtnPaste);
+            this.rbngrpEditArrange.Items.Add(this.rbnbtnCut);
+            this.rbngrpEditArrange.Items.Add(this.rbnbtnCopy);
+            this.rbngrpEditArrange.Items.Add(this.rbnbtnDel);
+            this.rbngrpEditArrange.Items.Add(this.ribbonSeparator2);
+            this.rbngrpEditArrange.Items.Add(this.rbnbtnUndo);
+            this.rbngrpEditArrange.Items.Add(this.rbnbtnRedo);
+            this.rbngrpEditArrange.Name = "rbngrpEditArrange";
+            this.rbngrpEditArrange.Text = "Edit";
             // 
             // rbngrpAutoFormat
             // 
@@ -1190,23 +1190,23 @@ namespace ReportDesigner
             this.rbnbtnWidthtoNarrowest.ToolTip = "Width to Narrowest";
             this.rbnbtnWidthtoNarrowest.Click += new System.EventHandler(this.rbnbtnWidthtoNarrowest_Click);
             // 
-            // rbngrpEdit
+            // rbngrpEditPagesetup
             // 
-            this.rbngrpEdit.Items.Add(this.rbnbtnPreview);
-            this.rbngrpEdit.Items.Add(this.ribbonSeparator1);
-            this.rbngrpEdit.Items.Add(this.rbnbtnPaste);
-            this.rbngrpEdit.Items.Add(this.rbnbtnCut);
-            this.rbngrpEdit.Items.Add(this.rbnbtnCopy);
-            this.rbngrpEdit.Items.Add(this.rbnbtnDel);
-            this.rbngrpEdit.Items.Add(this.ribbonSeparator2);
-            this.rbngrpEdit.Items.Add(this.rbnbtnUndo);
-            this.rbngrpEdit.Items.Add(this.rbnbtnRedo);
-            this.rbngrpEdit.Name = "rbngrpEdit";
-            this.rbngrpEdit.Text = "Edit";
+            this.rbngrpEditPagesetup.Items.Add(this.rbnbtnPreview);
+            this.rbngrpEditPagesetup.Items.Add(this.ribbonSeparator1);
+            this.rbngrpEditPagesetup.Items.Add(this.rbnbtnPaste);
+            this.rbngrpEditPagesetup.Items.Add(this.rbnbtnCut);
+            this.rbngrpEditPagesetup.Items.Add(this.rbnbtnCopy);
+            this.rbngrpEditPagesetup.Items.Add(this.rbnbtnDel);
+            this.rbngrpEditPagesetup.Items.Add(this.ribbonSeparator2);
+            this.rbngrpEditPagesetup.Items.Add(this.rbnbtnUndo);
+            this.rbngrpEditPagesetup.Items.Add(this.rbnbtnRedo);
+            this.rbngrpEditPagesetup.Name = "rbngrpEditPagesetup";
+            this.rbngrpEditPagesetup.Text = "Edit";
             // 
             // rbntabPagesetup
             // 
-            this.rbntabPagesetup.Groups.Add(this.rbngrpEdit);
+            this.rbntabPagesetup.Groups.Add(this.rbngrpEditPagesetup);
             this.rbntabPagesetup.Groups.Add(this.rbngrpPagelayout);
             this.rbntabPagesetup.Name = "rbntabPagesetup";
             this.rbntabPagesetup.Text = "Page Setup";
