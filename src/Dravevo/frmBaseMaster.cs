@@ -282,9 +282,9 @@ namespace Dravevo
         /// </summary>
         private void SetSave()
         {
-            // This path is shared by the button and Alt+S, so the Visible check is the only gate
-            // on the shortcut. ValidData runs before anything is saved.
-            if (this.tsbSave.Visible && ValidData())
+            // This path is shared by the button and Alt+S, so the Visible and Enabled checks (the
+            // rights) are the only gate on the shortcut. ValidData runs before anything is saved.
+            if (this.tsbSave.Visible && this.tsbSave.Enabled && ValidData())
             {
                 yDraft = false;
                 SaveData();
@@ -329,11 +329,12 @@ namespace Dravevo
         }
 
         /// <summary>
-        /// Only an existing record in Edit mode can be deleted, and only after the user confirms.
+        /// Only an existing record in Edit mode can be deleted, only with the delete right (the
+        /// button's Enabled), and only after the user confirms.
         /// </summary>
         private void Delete(object sender, EventArgs e)
         {
-            if (this.tsbDelete.Visible && DevMode == SystemClass.General.FormMode.Edit)
+            if (this.tsbDelete.Visible && this.tsbDelete.Enabled && DevMode == SystemClass.General.FormMode.Edit)
             {
                 if (DialogResult.Yes == SystemClass.GlobalError.Show("WntToDel", "Confirm Delete", MessageBoxButtons.YesNo))
                 {
