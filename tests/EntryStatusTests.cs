@@ -257,6 +257,35 @@ namespace Dravevo.Tests
         }
 
         [Fact]
+        public void A_receipt_lists_entry_wise_view_offers_print_transaction_only_with_right_625_to_a_form_of_its_list()
+        {
+            string shown = null;
+            string problems = OnMainPage(main =>
+            {
+                UIGeneral.RptParameterSet(new[] { "ReportType" }, new[] { "EntryWise" }, "RCPTListBase");
+                UIGeneral.RptParameterSet(new[] { "ReportType" }, new[] { "EntryWise" }, "RCPHListBase");
+                DataRow print = General.gbldsRights.Tables[0].Rows.Find(625);
+                Func<string, object, bool, bool> offered = (alias, tag, noAccess) =>
+                {
+                    print["RightNoAccess"] = noAccess;
+                    using (var list = new FrmListBase((string[,])null, new FrmBase { Tag = tag }, false, alias, 0, 0, DateTime.Today))
+                    {
+                        list.Show();
+                        Application.DoEvents();
+                        bool available = PayrollScreenTests.Field<ToolStripItem>(list, "tsbPrintTransaction").Available;
+                        list.Close();
+                        return available;
+                    }
+                };
+                // The payment receipt's list (its form 328) with the right and without it; the receipt entry's (330), which prints none.
+                shown = offered("RCPT", 328, false) + " " + offered("RCPT", 328, true) + " " + offered("RCPH", 330, false);
+                print["RightNoAccess"] = false;
+            });
+            Assert.Equal("True False False", shown);
+            Assert.True(problems == "", problems);
+        }
+
+        [Fact]
         public void A_sales_invoices_print_reads_its_customers_points_and_a_refer_bys_target_counts_the_invoices_naming_it()
         {
             DataTable points = null; decimal actualQty = -1, actualValue = -1;

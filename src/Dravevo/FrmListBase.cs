@@ -2028,7 +2028,8 @@ namespace Dravevo
 
         public void ViewData()
         {
-            tssPrintTransaction.Visible = tsbPrintTransaction.Visible = EntryWise || LastMonthEntry;
+            // Shown in the entry-level views, and only where Load's rights check left its menu item available.
+            tssPrintTransaction.Visible = tsbPrintTransaction.Visible = (EntryWise || LastMonthEntry) && CTMSPrintTransaction.Available;
             tsbOpenVoucher.Visible = tssOpenVoucher.Visible = false;
             tsbPrevoius.Visible = tsbNext.Visible = IsPrevNextButton && EntryWise;
 
@@ -2866,10 +2867,10 @@ namespace Dravevo
             {
                 tsbOpenVoucher.Visible = tssOpenVoucher.Visible = false;
                 // Print Transaction stays visible only when the drill-down leaves the user in an
-                // entry-level view. Daily leads to entry-wise, and customer-wise leads to
-                // last-month entries.
-                tsbPrintTransaction.Visible = Daily || CustomerWise;
-                tssPrintTransaction.Visible = Daily || CustomerWise;
+                // entry-level view and Load's rights check left its menu item available. Daily
+                // leads to entry-wise, and customer-wise leads to last-month entries.
+                tsbPrintTransaction.Visible = (Daily || CustomerWise) && CTMSPrintTransaction.Available;
+                tssPrintTransaction.Visible = (Daily || CustomerWise) && CTMSPrintTransaction.Available;
                 if (Monthly == true)
                 {
                     Month = dgBaseList.Columns["MonthID"].Value.ToString();
