@@ -380,6 +380,32 @@ namespace Dravevo.Tests
             Assert.Equal(new[] { "Account Information: Please Activate The Account To See Mails" }, dialogs);
         }
 
+        /// <summary>
+        /// The mail account saved on its screen (email.sys beside the program) keeps its password through General.Encrypt, as
+        /// db.sys keeps its own; the screen and the mail sender read it back.
+        /// </summary>
+        [Fact]
+        public void The_mail_account_saved_keeps_its_password_encrypted_and_is_read_back()
+        {
+            string file = General.gblstrExecutableDir + @"\email.sys", shown = null;
+            var dialogs = Closing(() =>
+            {
+                var f = new Dravevo.Utilities.frmMailOption();
+                Field<TextBox>(f, "txtemail").Text = "ravi@shop.test"; Field<TextBox>(f, "txtPass").Text = "Secret1"; Field<TextBox>(f, "txtmailSer").Text = "smtp.shop.test";
+                f.Show();
+                f.GetType().GetMethod("btnSave_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, EventArgs.Empty });
+                using (var again = new Dravevo.Utilities.frmMailOption()) shown = Field<TextBox>(again, "txtPass").Text;
+            });
+            var mail = new EMail.SendEmail();
+            mail.SetMailSettings();
+            string[] lines = System.IO.File.ReadAllLines(file);
+            System.IO.File.Delete(file);
+            Assert.Equal(new[] { "ravi@shop.test", General.Encrypt("Secret1"), "smtp.shop.test" }, lines);
+            Assert.Equal("Secret1", shown);
+            Assert.Equal("Secret1", mail.strPass);
+            Assert.Single(dialogs);
+        }
+
         [Fact]
         public void The_display_board_shows_the_days_sales_invoices_those_made_since_marked_new()
         {

@@ -48,7 +48,7 @@ namespace EMail
                 TextReader tr = new StreamReader(strPath);
 
                 MailFrom = tr.ReadLine().ToString();
-                strPass = tr.ReadLine().ToString();
+                strPass = SystemClass.General.Encrypt(tr.ReadLine().ToString());
                 strMailSer = tr.ReadLine().ToString();
 
                 tr.Close();

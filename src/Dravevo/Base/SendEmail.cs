@@ -20,7 +20,7 @@ namespace Dravevo.Base
             {
                 TextReader tr = new StreamReader(strPath);
                 MailFrom = tr.ReadLine().ToString();
-                strPass = tr.ReadLine().ToString();
+                strPass = SystemClass.General.Encrypt(tr.ReadLine().ToString());
                 strMailSer = tr.ReadLine().ToString();
                 tr.Close();
             }

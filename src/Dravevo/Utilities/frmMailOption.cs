@@ -24,7 +24,7 @@ namespace Dravevo.Utilities
             {
                 System.IO.TextReader tr = new System.IO.StreamReader(SystemClass.General.gblstrExecutableDir + @"\email.sys");
                 this.txtemail.Text = tr.ReadLine().ToString();
-                this.txtPass.Text = tr.ReadLine().ToString();
+                this.txtPass.Text = SystemClass.General.Encrypt(tr.ReadLine().ToString());
                 this.txtmailSer.Text = tr.ReadLine().ToString();
                 tr.Close();
             }
@@ -61,7 +61,7 @@ namespace Dravevo.Utilities
             }
             System.IO.StreamWriter objSW = System.IO.File.CreateText(SystemClass.General.gblstrExecutableDir + @"\email.sys");
             objSW.WriteLine(txtemail.Text);
-            objSW.WriteLine(txtPass.Text);
+            objSW.WriteLine(SystemClass.General.Encrypt(txtPass.Text));
             objSW.WriteLine(txtmailSer.Text);
             objSW.Close();
             SystemClass.GlobalError.Show("Saved", "Mail Account", MessageBoxButtons.OK);
