@@ -963,8 +963,8 @@ namespace BL.Main
                 message.Body = sendMsg;
                 System.Net.Mail.SmtpClient mailClient = new System.Net.Mail.SmtpClient("mail.vendor.example");
                 mailClient.UseDefaultCredentials = false;
-                // The SMTP connection is made without SSL.
-                mailClient.EnableSsl = false;
+                // The SMTP connection is made over SSL, so the account's credentials are not sent in clear.
+                mailClient.EnableSsl = true;
                 mailClient.Credentials = mailAuthentication;
                 mailClient.Send(message);
                 return true;
