@@ -129,5 +129,24 @@ namespace Dravevo.Tests
             Assert.Equal("R1 Success 50", success);
             Assert.Empty(dialogs);
         }
+
+        /// <summary>
+        /// A payment code scanned beside that screen, one holding the request's field separators as a UPI code does, goes into the card reader's
+        /// request as its one scanData field (the reader is a stand-in, so the payment itself fails and says so).
+        /// </summary>
+        [Fact]
+        public void A_scanned_payment_code_stays_one_field_of_the_card_readers_request()
+        {
+            const string scan = "upi://pay?pa=shop@bank&pn=Shop&am=250";
+            var payment = new TellaRio.TransactionManagement();
+            string request = null;
+            OnScreen("7633", screen =>
+            {
+                payment.PaymentTransaction("M1", "T1", "0123456789abcdef", scan, "250.00", "INV1", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "");
+                request = PayrollScreenTests.Field<string>(payment, "requestData");
+            });
+            var scanData = request.Split('&').Where(f => f.StartsWith("scanData=")).Select(f => Uri.UnescapeDataString(f.Substring(9)));
+            Assert.Equal(new[] { scan }, scanData);
+        }
     }
 }

@@ -115,10 +115,10 @@ namespace TellaRio
 
 
 
-			// Values are joined as-is with '&' and '='. A value containing either character would
-			// change how the string splits into fields.
+			// Values are joined with '&' and '='. The scanned data, which may hold either character,
+			// is escaped so that it stays one field; the other values are joined as-is.
 			requestData = "requestType=" + requestType + "&mid=" + mid + "&tid=" + tid 
-                + "&imei=" + imei + "&scanData=" + scanData + "&longitude=" + longitude + "&latitude=" + latitude 
+                + "&imei=" + imei + "&scanData=" + Uri.EscapeDataString(scanData ?? "") + "&longitude=" + longitude + "&latitude=" + latitude 
                 + "&transactionType=" + transactionType + "&amount=" + amount + "&mobileId=" + mobileid
 				+ "&merchantName=" + Merchantname + "&merchantMobileNumber=" + merchantmobilenumber + "&tipPerrmission=" + tipperrmission + "&merchantBusinessName=" + merchantbusinessname
 				+ "&tipPercent=" + tipPercent;
