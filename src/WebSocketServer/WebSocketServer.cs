@@ -49,6 +49,7 @@ namespace WebSocketServer
                 int conCounter = 0;
                 string conLastProductCode = null;
                 string conLastCustomerCode = null;
+                bool conLoggedIn = false;
                 socket.OnOpen = () =>
                 {
                     objfrmwebsocket.txtWebsocketMsgLog.BeginInvoke(new InvokeDelegate(InvokeOpenMethod));
@@ -75,7 +76,13 @@ namespace WebSocketServer
                         MethodName = message;
                     }
 
-                    if (message.Contains("Action"))
+                    if (!conLoggedIn && MethodName.ToUpper() != "USER" && MethodName.ToUpper() != "LOGOUT" && MethodName.ToUpper() != "COMPANY")
+                    {
+                        // Until this connection has logged in, it is served only its login, its logout and the company
+                        // list; any other request is answered with "", as an unknown one is.
+                        xmlData = "";
+                    }
+                    else if (message.Contains("Action"))
                     {
                         xmlData = GetReport(message);
                     }
@@ -101,6 +108,7 @@ namespace WebSocketServer
                                 break;
                             case "USER":
                                 xmlData = Login(message);
+                                conLoggedIn = xmlData.Contains("UserLimit");
                                 break;
                             case "CUSTCOUNT":
                                 xmlData = GetCustomerCount(message);
