@@ -151,8 +151,8 @@ namespace Dravevo.Account
         {
             // For a saved group (PKID above zero), a parent whose Type differs from the stored
             // Type is refused. The combo goes back to pValue, the parent recorded when the record
-            // was read.
-            if (dsAccountGrp.AccGrp_Mas[0].PKID > 0 && dsAccountGrp.AccGrp_Mas[0].Type != SwilConvert.ToChar(cboMasterGrp.Columns["Type"].Value))
+            // was read. A read that returned no rows has no saved group to compare.
+            if (dsAccountGrp.AccGrp_Mas.Count > 0 && dsAccountGrp.AccGrp_Mas[0].PKID > 0 && dsAccountGrp.AccGrp_Mas[0].Type != SwilConvert.ToChar(cboMasterGrp.Columns["Type"].Value))
             {
                 cboMasterGrp.SetDropDownByID(cboMasterGrp.pValue);
                 cboMasterGrp.SelectedValue = cboMasterGrp.pValue;
