@@ -160,5 +160,46 @@ namespace Dravevo.Tests
             Assert.Equal("0 lines 0", afterDelete);
             Assert.True(errors == "", errors);
         }
+
+        /// <summary>
+        /// The ledger groups screen's tree holds the groups under each of two sibling groups, the second's too; and the
+        /// ledger group master takes a master group while its table holds no group (a read that found none), its group
+        /// type left open as for no master.
+        /// </summary>
+        [Fact]
+        public void TheLedgerGroupTreeHoldsEverySiblingsGroupsAndTheMasterTakesAGroupWithNoneRead()
+        {
+            DeployDatabaseTests.PointProgramAt(sql, "Grp" + Guid.NewGuid().ToString("N").Substring(0, 6));
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            string tree = null;
+            bool typeOpen = false;
+            string errors = DeployDatabaseTests.ErrorsLogged(() =>
+            {
+                DeployDatabase.DeployDb.RunUpdateVersion("");
+                var general = new wsTrekkerWinServices.wsGeneralService();
+                Func<string, long, long> add = (name, master) =>
+                {
+                    AccountBooksTests.Exec("INSERT INTO tblAccGrp_Mas (AccountGroup, AccountGroupMaster, [Type], PrintDtl, FKUserID) VALUES (@p0, @p1, N'B', 1, 1)", name, master);
+                    return general.wsGetFKID("uspAccGrpGetID", "AccountGroup", name);
+                };
+                long top = add("Top", 0);
+                add("Left 1", add("Left", top));
+                add("Right 1", add("Right", top));
+                using (var f = new Dravevo.Account.frmLedgerGroups(142L))
+                {
+                    typeof(Dravevo.Account.frmLedgerGroups).GetMethod("DrawTree", flags).Invoke(f, null);
+                    var tv = (TreeView)typeof(Dravevo.Account.frmLedgerGroups).GetField("tvLedgerGroup", flags).GetValue(f);
+                    tree = string.Join(", ", tv.Nodes["B"].Nodes[top.ToString()].Nodes.Cast<TreeNode>().Select(n => n.Text + " (" + string.Join(", ", n.Nodes.Cast<TreeNode>().Select(c => c.Text)) + ")"));
+                }
+                using (var g = new Dravevo.Account.LedgerGroupMaster(142L, 0))
+                {
+                    typeof(Dravevo.Account.LedgerGroupMaster).GetMethod("cboMasterGrp_ValueChange", flags).Invoke(g, new object[] { g, EventArgs.Empty });
+                    typeOpen = g.Controls.Find("cboAccGrpType", true)[0].Enabled;
+                }
+            });
+            Assert.Equal("Left (Left 1), Right (Right 1)", tree);
+            Assert.True(typeOpen);
+            Assert.True(errors == "", errors);
+        }
     }
 }

@@ -192,10 +192,9 @@ namespace Dravevo.Account
             try
             {
                 // Makes one service call per group, recursively, so the cost of a full redraw
-                // grows with the number of groups. Both loops read the field dsAccChild. Each
-                // recursive call replaces it, so the row count is read again after the inner calls
-                // return.
-                dsAccChild = objwsAccount.wsAccGrpByGrpMaster(SwilConvert.ToInt64(pkid));
+                // grows with the number of groups. Both loops read this call's own dsAccChild, so
+                // the recursive calls for the children leave it as it was.
+                DataSet dsAccChild = objwsAccount.wsAccGrpByGrpMaster(SwilConvert.ToInt64(pkid));
                 for (int j = 0; j < dsAccChild.Tables[0].Rows.Count; j++)
                 {
                     if (dsAccChild.Tables[0].Rows.Count != 0)
