@@ -275,14 +275,18 @@ namespace Dravevo.Base
                     {
                         if (strBillNo != GeneralClass.SwilConvert.ToString(dr["BillNumber"]))
                         {
-                            // Sales returns are totalled and then cleared. The shown code holds no
-                            // save step for them.
+                            // Each sales return is totalled and saved, unless its reference number
+                            // is already taken, before the dataset is cleared.
                             if (objSales.dsInvoice.Detail.Count > 0)
                             {
                                 objGeneralService.wsCalculateExpression(objSales.dsInvoice, objSales.dsInvoice.Detail.TableName, 'P');
 
                                 objSales.wsSetTotalForGrid();
 
+                                if (!objSales.wsCheckDuplicateRefNo())
+                                {
+                                    objSales.wsSaveData(true);
+                                }
                                 objSales.dsInvoice.Clear();
                             }
 
@@ -410,6 +414,10 @@ namespace Dravevo.Base
 
                         objSales.wsSetTotalForGrid();
 
+                        if (!objSales.wsCheckDuplicateRefNo())
+                        {
+                            objSales.wsSaveData(true);
+                        }
                         objSales.dsInvoice.Clear();
                     }
                 }
