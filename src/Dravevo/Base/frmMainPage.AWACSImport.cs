@@ -63,10 +63,10 @@ namespace Dravevo.Base
                                 objPurInv.wsCalculateRates();
                                 objPurInv.wsSetTotalForGrid();
 
-                                // A bill is saved only when this check passes. Either way the
-                                // dataset is cleared, so a bill that fails the check is dropped
-                                // and not retried in this run.
-                                if (objPurInv.wsCheckDuplicateRefNo())
+                                // A bill is saved only when no bill of the party has its reference
+                                // number yet. Either way the dataset is cleared, so a duplicate
+                                // bill is dropped and not retried in this run.
+                                if (!objPurInv.wsCheckDuplicateRefNo())
                                 {
                                     objPurInv.wsSaveData(true);
                                 }
@@ -231,7 +231,7 @@ namespace Dravevo.Base
                         objPurInv.wsSetTotalForGrid();
                         objPurInv.wsCalculateRates();
 
-                        if (objPurInv.wsCheckDuplicateRefNo())
+                        if (!objPurInv.wsCheckDuplicateRefNo())
                         {
                             objPurInv.wsSaveData(true);
                         }
@@ -458,7 +458,7 @@ namespace Dravevo.Base
 
                                 objPurInv.wsSetTotalForGrid();
 
-                                if (objPurInv.wsCheckDuplicateRefNo())
+                                if (!objPurInv.wsCheckDuplicateRefNo())
                                 {
                                     objPurInv.wsSaveData(true);
                                 }
@@ -549,7 +549,7 @@ namespace Dravevo.Base
 
                         objPurInv.wsSetTotalForGrid();
 
-                        if (objPurInv.wsCheckDuplicateRefNo())
+                        if (!objPurInv.wsCheckDuplicateRefNo())
                         {
                             objPurInv.wsSaveData(true);
                         }
