@@ -277,5 +277,40 @@ namespace Dravevo.Tests
             entry.Dispose();
             return list;
         }
+
+        /// <summary>
+        /// An area allocation's area stays when its region box reports the region the area list is already filtered by
+        /// (ReadData sets that filter for a record read back; leaving the region box reports its region).
+        /// </summary>
+        [Fact]
+        public void An_area_allocations_area_stays_when_its_region_is_reported_unchanged()
+        {
+            DeployDatabaseTests.PointProgramAt(sql, "Area" + Guid.NewGuid().ToString("N").Substring(0, 6));
+            var flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            long area = 0;
+            string errors = DeployDatabaseTests.ErrorsLogged(() =>
+            {
+                DeployDatabase.DeployDb.RunUpdateVersion("");
+                using (var f = new Dravevo.CommonUI.AreaAllocationMaster(0L, 0L))
+                {
+                    Func<string, ZenroLor.BrironexComboBox> cbo = n => (ZenroLor.BrironexComboBox)typeof(Dravevo.CommonUI.AreaAllocationMaster).GetField(n, flags).GetValue(f);
+                    var regions = new DataTable();
+                    regions.Columns.Add("PKID", typeof(long)); regions.Columns.Add("Region"); regions.Columns.Add("FKZoneID", typeof(long)); regions.Columns.Add("Zone");
+                    regions.Rows.Add(5L, "North", 2L, "Hills");
+                    var areas = new DataTable();
+                    areas.Columns.Add("PKID", typeof(long)); areas.Columns.Add("Area");
+                    areas.Rows.Add(7L, "Lake Side");
+                    cbo("cboRegion").dtList = regions; cbo("cboRegion").SetData(regions, "PKID", "Region");
+                    cbo("cboArea").dtList = areas; cbo("cboArea").SetData(areas, "PKID", "Area");
+                    ((Dravevo.Custom_Controls.cboArea)cbo("cboArea")).FKRegionID = 5;
+                    cbo("cboRegion").SelectedValue = 5L;
+                    cbo("cboArea").SelectedValue = 7L;
+                    typeof(Dravevo.CommonUI.AreaAllocationMaster).GetMethod("cboRegion_ValueChange", flags).Invoke(f, new object[] { f, EventArgs.Empty });
+                    area = GeneralClass.SwilConvert.ToInt64(cbo("cboArea").SelectedValue);
+                }
+            });
+            Assert.Equal(7L, area);
+            Assert.True(errors == "", errors);
+        }
     }
 }

@@ -213,11 +213,6 @@ namespace Dravevo.CommonUI
                 }
                 cboZone.SelectedValue = cboRegion.Columns["FKZoneID"].Value;
                 cboZone.SelectedItem = SwilConvert.ToString(cboRegion.Columns["Zone"].Value);
-                // These clears also run when the region is unchanged, so re-picking the same
-                // region still empties area and locality.
-                cboArea.SelectedValue = 0;
-                cboLocality.FKAreaID = 0;
-                cboLocality.SelectedValue = 0;
             }
         }
 
