@@ -202,7 +202,7 @@ namespace Dravevo.CommonUI
                 drAC.ChargeType = GeneralClass.SwilConvert.ToChar(((DataTable)this.ddChargeType.DataSource).Rows[this.ddChargeType.Row]["ChargeType"]);
                 drAC.ChargeTypeDesc = GeneralClass.SwilConvert.ToString(((DataTable)this.ddChargeType.DataSource).Rows[this.ddChargeType.Row]["ChargeTypeDesc"]);
             }
-            else
+            else if (e.Column.DataColumn.DataField == "ChargeBasisDesc")
             {
                 // The charge basis code and its description come from the same drop-down row.
                 drAC.ChargeBasis = GeneralClass.SwilConvert.ToChar(((DataTable)this.ddChargeBasis.DataSource).Rows[this.ddChargeBasis.Row]["ChargeBasis"]);
