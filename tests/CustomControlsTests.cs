@@ -55,5 +55,25 @@ namespace Tests
                 cbo.SetDropDown(ds, 0, 0);
             Assert.Equal(1, ds.ProdUniqueMas.Rows.Count);
         }
+
+        [Fact]
+        public void TransactionFilterKeepsItsNamesWhenSetAgainWithNoSharedSet()
+        {
+            var old = SystemClass.General.gbldsFilterTransaction;
+            try
+            {
+                var ds = new System.Data.DataSet();
+                var t = ds.Tables.Add();
+                t.Columns.Add("CheckIt", typeof(bool)); t.Columns.Add("TranAlias"); t.Columns.Add("TranName");
+                t.Rows.Add(true, "SINV", "Sales Invoice"); t.Rows.Add(true, "PINV", "Purchase Invoice");
+                SystemClass.General.gbldsFilterTransaction = ds;
+                var btn = new btnTransactionFilterNew();
+                SystemClass.General.gbldsFilterTransaction = null;
+                btn.SetTransactionFilter();
+                Assert.Equal("SINV,PINV", btn.strFilterTranAlias);
+                Assert.Equal("Sales Invoice".PadRight(50) + "," + "Purchase Invoice".PadRight(50), btn.strFilterTransaction);
+            }
+            finally { SystemClass.General.gbldsFilterTransaction = old; }
+        }
     }
 }

@@ -100,12 +100,12 @@ namespace Dravevo.Custom_Controls
                         strFilterTranAlias = strFilterTranAlias + "," + SystemClass.General.gbldsFilterTransaction.Tables[0].Rows[i]["TranAlias"].ToString();
                     }
                 }
-            }
-            if (strFilterTransaction != "")
-            {
-                // Drops the leading comma left by the loop.
-                strFilterTransaction = strFilterTransaction.Substring(1, strFilterTransaction.Length - 1);
-                strFilterTranAlias = strFilterTranAlias.Substring(1, strFilterTranAlias.Length - 1);
+                if (strFilterTransaction != "")
+                {
+                    // Drops the leading comma left by the loop.
+                    strFilterTransaction = strFilterTransaction.Substring(1, strFilterTransaction.Length - 1);
+                    strFilterTranAlias = strFilterTranAlias.Substring(1, strFilterTranAlias.Length - 1);
+                }
             }
         }
     }
