@@ -148,5 +148,23 @@ namespace Dravevo.Tests
             System.IO.File.Delete(file); System.IO.File.Delete(System.IO.Path.ChangeExtension(file, "Zip"));
             Assert.Contains("Acme (A1", text);
         }
+
+        /// <summary>
+        /// The stock location list is made with its list read: "--New--" (PKID -1) on top.
+        /// </summary>
+        [Fact]
+        public void TheLocationListIsMadeWithItsNewEntryOnTop()
+        {
+            DeployDatabaseTests.PointProgramAt(sql, "Loc" + Guid.NewGuid().ToString("N").Substring(0, 6));
+            DeployDatabase.DeployDb.RunUpdateVersion("");
+            string first = null;
+            string errors = DeployDatabaseTests.ErrorsLogged(() =>
+            {
+                using (var dd = new Dravevo.Custom_Controls.ddLocation())
+                    first = dd.dtList.Rows[0]["StockLocation"] + " " + dd.dtList.Rows[0]["PKID"];
+            });
+            Assert.Equal("--New-- -1", first);
+            Assert.True(errors == "", errors);
+        }
     }
 }

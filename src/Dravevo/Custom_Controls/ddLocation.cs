@@ -104,12 +104,13 @@ namespace Dravevo.Custom_Controls
             this.Name = "ddLocation";
             Size = new System.Drawing.Size(124, 118);
             Visible = false;
-			SetDropDown();
 			Tag=SystemClass.General.Master.Locations;
            
             objwsLocation = new wsTrekkerWinServices.wsStockLocation();
             objwsBase = objwsLocation;
             dtList = objwsLocation.dsStockLocationList.Loc_Mas;
+            UniqueColumn = objwsLocation.UniqueColumn;
+			SetDropDown();
             DisplayMember = "StockLocation";
             ValueMember = "PKID";
 		}
