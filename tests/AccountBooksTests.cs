@@ -431,6 +431,25 @@ namespace Dravevo.Tests
             Assert.NotEqual(2000m, Convert.ToDecimal(typed));
         }
 
+        /// <summary>
+        /// Cash (1000 Dr) read in the ledger master and validated twice, as a save that failed and then Save again validate it: the
+        /// second validation leaves its opening balance and current balance as the first made them.
+        /// </summary>
+        [Fact]
+        public void A_ledger_account_validated_twice_keeps_the_balances_the_first_validation_made()
+        {
+            Open();
+            var ledger = new wsTrekkerWinServices.wsLedgerAccount();
+            ledger.wsGetUniqueData(Cash);
+            ledger.wsValidData();
+            var dtl = ledger.dsLedgerAccount.AccountDtl[0];
+            decimal op = dtl.OpBal, cur = dtl.CurrBal;
+            ledger.wsValidData();
+            Assert.Equal(-1000m, op);
+            Assert.Equal(op, dtl.OpBal);
+            Assert.Equal(cur, dtl.CurrBal);
+        }
+
         /// <summary>The deployed Cash, picked in the ledger accounts' list (node 143), opens in its entry form (Form View) with no message.</summary>
         [Fact]
         public void The_deployed_Cash_opens_in_the_ledger_account_form_from_its_list()

@@ -11,6 +11,9 @@ namespace BL.Account
     class blLedgerAccount : BL.Main.blMaster
     {
         public long nUID;
+        // Set once CalculatecurrBalance has turned the loaded balances into the saved form;
+        // cleared when an account is read again.
+        bool blnCurrBalCalculated;
         DataSet dsLedger = new DataSet();
         DataSet dsLedgerList = new DataSet();
         public VelveMex.DataSets.dsLedgerAccount dsLedgerAccountList;
@@ -44,6 +47,7 @@ namespace BL.Account
         public override void blGetUniqueData(long nUID)
         {
             base.blGetUniqueData(nUID);
+            blnCurrBalCalculated = false;
             // Id 0 means a new account. A blank licence row keyed on FKAccountID is created so the
             // licence grid has a row to edit.
             if (nUID == 0)
@@ -150,6 +154,11 @@ namespace BL.Account
             decimal op = 0;
             decimal pop = 0;
             decimal cbal = 0;
+            // A second validation of the same rows (a save that failed, then Save again) finds
+            // the balances already worked out and leaves them as they are.
+            if (blnCurrBalCalculated)
+                return;
+            blnCurrBalCalculated = true;
             foreach (VelveMex.DataSets.drAccountDtl dr in dsLedgerAccount.AccountDtl)
             {
                 // Rows in Add mode are skipped. Their opening balance is not netted into CurrBal
@@ -161,8 +170,8 @@ namespace BL.Account
                     //Dr/Bal variable is to save as Minus
                     if (dr.OpCrDr == "Dr")
                     {
-                        // OpBal is written back negated, so running this method twice on the same
-                        // rows flips a Dr opening balance back to positive. Call it once per save.
+                        // OpBal is written back negated, so this runs only once for the rows read
+                        // (blnCurrBalCalculated).
                         op = -1 * op;
                         dr.OpBal = op;
                     }
