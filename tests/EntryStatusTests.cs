@@ -288,7 +288,7 @@ namespace Dravevo.Tests
         [Fact]
         public void A_sales_invoices_print_reads_its_customers_points_and_a_refer_bys_target_counts_the_invoices_naming_it()
         {
-            DataTable points = null; decimal actualQty = -1, actualValue = -1;
+            DataTable points = null; decimal actualQty = -1, actualValue = -1, valueIncentive = -1;
             DateTime day = DateTime.Today.AddDays(-15);
             string problems = OnMainPage(main =>
             {
@@ -313,13 +313,21 @@ namespace Dravevo.Tests
                 target["SrNo"] = 1; target["Basis"] = "N"; target["FKProdID"] = 1L; target["ID"] = "Tea"; target["NameToDisplay"] = "Tea"; target["Description"] = "Tea";
                 target["TargetFromDate"] = day; target["TargetToDate"] = day; target["TargetQty"] = 10m; target["TargetQtyUnit"] = "1"; target["ModeForm"] = 0;
                 refer.dsRefferBy.Target_Dtl.Rows.Add(target);
+                // A second target, of a value alone (1000, a flat incentive of 50), which the invoices' 90 falls short of.
+                var valueOnly = refer.dsRefferBy.Target_Dtl.NewRow();
+                valueOnly["SrNo"] = 2; valueOnly["Basis"] = "N"; valueOnly["FKProdID"] = 1L; valueOnly["ID"] = "Tea"; valueOnly["NameToDisplay"] = "Tea"; valueOnly["Description"] = "Tea";
+                valueOnly["TargetFromDate"] = day; valueOnly["TargetToDate"] = day.AddDays(1); valueOnly["TargetQty"] = 0m; valueOnly["TargetValue"] = 1000m;
+                valueOnly["IncentiveValue"] = 50m; valueOnly["IncentiveValueType"] = 'R'; valueOnly["ModeForm"] = 0;
+                refer.dsRefferBy.Target_Dtl.Rows.Add(valueOnly);
                 refer.dsRefferBy.ExtendedProperties["TranType"] = "S"; refer.dsRefferBy.ExtendedProperties["StockFlag"] = "S"; refer.dsRefferBy.ExtendedProperties["PostInAc"] = true;
                 refer.wsValidData();
                 actualQty = Convert.ToDecimal(target["ActualQty"]); actualValue = Convert.ToDecimal(target["ActualValue"]);
+                valueIncentive = Convert.ToDecimal(valueOnly["QualIncentiveAmount"]);
             });
             Assert.Equal("Opening 0 0 10; This Invoice 5 4 11; Closing 5 4 11", Rows(points, "Particulars", "Earned", "Redeemed", "Balance"));
             Assert.Equal(2, actualQty);
             Assert.Equal(90, actualValue);
+            Assert.Equal(0, valueIncentive);
             Assert.True(problems == "", problems);
         }
     }

@@ -595,7 +595,7 @@ namespace BL.CommonUI
                         drTargetDtl.ActualQtyUnitDesc = gblstrUnit1.Trim().Length > 0 ? gblstrUnit1 : "Unit1";
                     }
                     //incentive calulate or not
-                    if (drTargetDtl.ActualQty >= drTargetDtl.TargetQty ||
+                    if ((drTargetDtl.TargetQty > 0.00m && drTargetDtl.ActualQty >= drTargetDtl.TargetQty) ||
                         (drTargetDtl.TargetValue > 0.00m && drTargetDtl.ActualValue >= drTargetDtl.TargetValue) ||
                         ((drTargetDtl.QualQty > 0.00m && drTargetDtl.ActualQty >= drTargetDtl.QualQty) || (drTargetDtl.QualValue > 0.00m && drTargetDtl.ActualValue >= drTargetDtl.QualValue))
                         )
