@@ -407,6 +407,28 @@ namespace Dravevo.Tests
             Assert.Equal(9m, rows.Rows[0]["TotalUnit"]);
         }
 
+        /// <summary>
+        /// The area allocation master refuses Dr Mehta allocated again to the region it already has (the pair of region and refer-by
+        /// the master keys on); the first allocation deleted after, so the shop stays as the other tests read it.
+        /// </summary>
+        [Fact]
+        public void A_refer_by_allocated_again_to_its_region_is_refused()
+        {
+            var region = new wsTrekkerWinServices.wsRegion();
+            long north = AccountBooksTests.Save(region, region.dsRegion, "Region", "North");
+            var ws = new wsTrekkerWinServices.wsAreaAllocationMaster();
+            long first = AccountBooksTests.Save(ws, ws.dsAreaAllocation, "FKReferID", 1L, "FKRegionID", north);
+            ws.wsGetUniqueData(0);
+            var again = ws.dsAreaAllocation.AreaAllocation_Mas.NewRow();
+            again["FKReferID"] = 1L; again["FKRegionID"] = north;
+            ws.dsAreaAllocation.AreaAllocation_Mas.Rows.Add(again);
+            int messages = ws.wsValidData().Tables[0].Rows.Count;
+            ws.wsGetUniqueData(first);
+            ws.wsDeleteData();
+            Assert.True(first > 0);
+            Assert.Equal(1, messages);
+        }
+
         [Fact]
         public void The_form_register_the_schedules_and_the_daily_summarys_checks_read_what_the_shop_keeps()
         {

@@ -50,6 +50,11 @@ namespace BL.CommonUI
                 // all zeros is rejected.
                 if (dsAreaAllocation.AreaAllocation_Mas[0].FKRegionID == 0 && dsAreaAllocation.AreaAllocation_Mas[0].FKZoneID == 0 && dsAreaAllocation.AreaAllocation_Mas[0].FKLocalityID == 0 && dsAreaAllocation.AreaAllocation_Mas[0].FKAreaID == 0 && dsAreaAllocation.AreaAllocation_Mas[0].FKMktCompanyID == 0)
                     blSetErrorMessage(dsMessages, SystemClass.GlobalError.GetMessage("SelectOne"), "");
+
+                // A referrer already allocated to the same region (the pair UniqueColumn and
+                // UniqueColumn1 name) is refused; the check runs only when both are set.
+                if (dsAreaAllocation.AreaAllocation_Mas[0].FKReferID > 0 && dsAreaAllocation.AreaAllocation_Mas[0].FKRegionID > 0 && CheckDuplicate().Length != 0)
+                    blSetErrorMessage(dsMessages, SystemClass.GlobalError.GetMessage("AlreadyExist", "This Combination"), dsAreaAllocation.AreaAllocation_Mas[0].Region + "-" + dsAreaAllocation.AreaAllocation_Mas[0].ReferBy);
             }
             catch (Exception ex)
             {
