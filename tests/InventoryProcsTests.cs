@@ -126,6 +126,17 @@ namespace Dravevo.Tests
             });
         }
 
+        /// <summary>The products' export asked for the Attribute table gives the attributes' list as its third table (the lots,
+        /// locations and attributes' procedure, which the stand-in does not serve, as an empty second).</summary>
+        [Fact]
+        public void The_product_export_of_the_attribute_table_holds_the_attributes_list()
+        {
+            OnDeployedDatabase(() => { });
+            DataSet export = null;
+            DeployDatabaseTests.ErrorsLogged(() => export = new BL.Inventory.blProductList().blGetProductForExport("", "", "Attribute"));
+            Assert.Equal(3, export.Tables.Count);
+        }
+
         [Fact]
         public void A_product_is_found_by_its_own_barcode_or_by_its_lots()
         {

@@ -102,7 +102,7 @@ namespace BL.Inventory
                     new string[] { "myStr", "table" }, new object[] { colList, tableName }));
                 if (tableName == "Attribute")
                 {
-                    dsGet.Tables.Add(GlobalConnection.GetList(TempTables.tblProdAttr_Mas, "PKProdAttrID", "Attribute").Tables[0]);
+                    dsGet.Tables.Add(GlobalConnection.GetList(TempTables.tblProdAttr_Mas, "PKProdAttrID", "Attribute").Tables[0].Copy());
                 }
             }
             catch (Exception exp)
