@@ -137,6 +137,31 @@ namespace Dravevo.Tests
             Assert.Equal(3, export.Tables.Count);
         }
 
+        /// <summary>A purchase's parent product of 10 units picked again (its first virtual child, gross 500, dropped: ModeForm 2), then
+        /// its new child edited at 300: the parent's rate is rebuilt from the new child alone, 30.</summary>
+        [Fact]
+        public void An_edited_virtual_child_reprices_its_parent_without_the_children_dropped_on_reselection()
+        {
+            OnDeployedDatabase(() =>
+            {
+                var ws = new wsTrekkerWinServices.wsTran("PINV");
+                ws.wsGetData(0, 0);
+                ws.dsInvoice.Transaction.AddRow(ws.dsInvoice.Transaction.GetNewRow());
+                Func<long, long, decimal, int, drDetail> line = (prod, linked, gross, mode) =>
+                {
+                    var d = ws.dsInvoice.Detail.GetNewRow();
+                    d.FKProdID = prod; d.FKLinkedProdID = linked; d.CauseOfVirtual = linked > 0; d.GrossAmt = gross; d.ModeForm = mode; d.FKReturnTypeID = 0;
+                    ws.dsInvoice.Detail.AddRow(d);
+                    return d;
+                };
+                drDetail parent = line(1, -1, 0m, 0);
+                parent.TotQty = 10m;
+                line(2, 1, 500m, 2);
+                ws.objblTran.blSetVirtualProduct(line(2, 1, 300m, 0), "Qty", false);
+                Assert.Equal(30m, parent.Rate);
+            });
+        }
+
         [Fact]
         public void A_product_is_found_by_its_own_barcode_or_by_its_lots()
         {

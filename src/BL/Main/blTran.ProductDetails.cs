@@ -427,14 +427,14 @@ namespace BL.Main
             {
                 //This section of the code is executed when the virtual item is selected by the user
 
-                ActRate = GeneralClass.SwilConvert.ToDecimal(dtActual.Compute("Sum(GrossAmt)", "FKLinkedProdID = " + LinkedProdID + strReturnDesc));
+                ActRate = GeneralClass.SwilConvert.ToDecimal(dtActual.Compute("Sum(GrossAmt)", "ModeForm<>2 And FKLinkedProdID = " + LinkedProdID + strReturnDesc));
                 // Only an active parent row (FKLinkedProdID -1) with the same return, order and
                 // challan keys as the edited child is repriced.
                 drDetail[] actRows = dtActual.GetSelectedRows("FKLinkedProdID = -1 And ModeForm<>2 And FKProdID=" + LinkedProdID + strReturnDesc);
                 if (actRows.Length > 0 && actRows[0].TotQty > 0)
                 {
                     drDetail drRow = actRows[0];
-                    // The parent's rate is rebuilt from all linked children's gross, so editing
+                    // The parent's rate is rebuilt from all active linked children's gross, so editing
                     // one child changes the parent. For example, 300 over TotQty 10 gives 30 per
                     // Unit1.
                     drRow.Rate = ActRate / drRow.TotQty;//Rate for specified Qty Unit
