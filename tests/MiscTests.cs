@@ -55,7 +55,6 @@ namespace Dravevo.Tests
                 Assert.Equal(5, cboWard.dtList.DefaultView.Count); // the four rooms and the list's "--New--"
             }
         }
-    
 
         /// <summary>
         /// An array upload (EDE2.Uploads.PricesArray) sends its lines as the file uploads send a file
