@@ -355,8 +355,10 @@ namespace SqlServerStandIn
                         if (op == "uspprintbarcodeproductget") { Emit(tb, tb.Rows.Cast<DataRow>().Where(x => prods.Count == 0 || prods.Contains(ToLong(x[Pk(tb)])))); return true; }
                         var lots = Lots();
                         var r = Copy(lots, lots.Rows.Cast<DataRow>().Where(x => prods.Count == 0 || prods.Contains(ToLong(x["FKProdID"]))));
-                        if (!r.Columns.Contains("FKLotID")) r.Columns.Add("FKLotID", typeof(long));
-                        foreach (DataRow x in r.Rows) { x["FKLotID"] = x[Pk(lots)]; x["LotCurQty"] = (locs.Count == 0 ? new List<long> { 0 } : locs).Sum(l => LotStock(ToLong(x[Pk(lots)]), l, "TotalQty")); }
+                        // The lot's key under the name the printing screen reads (FKLotID), and not twice: the report designer renames
+                        // a PKLotID to FKLotID.
+                        r.Columns[Pk(lots)].ColumnName = "FKLotID";
+                        foreach (DataRow x in r.Rows) x["LotCurQty"] = (locs.Count == 0 ? new List<long> { 0 } : locs).Sum(l => LotStock(ToLong(x["FKLotID"]), l, "TotalQty"));
                         t.Table(r); t.Done(done, 0x11, r.Rows.Count);
                         return true;
                     }
