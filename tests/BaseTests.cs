@@ -1,5 +1,6 @@
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -57,6 +58,22 @@ namespace Dravevo.Tests
                 Assert.Equal(2, dg.Rows.Count);
                 Assert.Equal("second", dg.Rows[1].Cells["Subject"].Value);
                 Assert.Equal("Feedback", frm.Text);
+            }
+        }
+
+        [Fact]
+        public void EscapeInTheMessageBoxAnswersNoToAYesNoQuestion()
+        {
+            using (SwilMessageBox box = new SwilMessageBox())
+            {
+                MethodInfo key = typeof(Form).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic);
+                bool sent = false;
+                Timer timer = new Timer { Interval = 50 };
+                timer.Tick += (s, e) => { if (!box.Visible) return; if (sent) box.Close(); else { sent = true; key.Invoke(box, new object[] { Keys.Escape }); } };
+                timer.Start();
+                SwilMessageBox.SwilDialogResult answer = box.show("Do You Want To Quit", "Quit", SwilMessageBox.SwilMessageBoxButtons.YesNo);
+                timer.Dispose();
+                Assert.Equal(SwilMessageBox.SwilDialogResult.No, answer);
             }
         }
     }

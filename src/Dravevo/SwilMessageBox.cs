@@ -1068,6 +1068,9 @@ namespace Dravevo
             this.btnButton1.Visible = IsbtnButton1;
             this.btnButton2.Visible = IsbtnButton2;
             this.btnButton3.Visible = IsbtnButton3;
+            // Escape presses the No or Cancel button where the dialog shows one, else the first.
+            this.CancelButton = IsbtnButton2 && (this.btnButton2.Text == SwilDialogResult.No.ToString() || this.btnButton2.Text == SwilDialogResult.Cancel.ToString()) ? this.btnButton2
+                : IsbtnButton3 && this.btnButton3.Text == SwilDialogResult.No.ToString() ? this.btnButton3 : this.btnButton1;
             this.txtMsgBoxText.ForeColor = Color.Black;
             this.txtMsgBoxText.WordWrap = false;
             int MaxWidth = 0;
