@@ -26,11 +26,11 @@ namespace Dravevo.Custom_Controls
 		}
 		public override void SetBinding(object DataSource, string DataMember, bool HoldFields)
 		{
-			// Restores the saved layout before the base binding runs, so the grid binds with the
-			// stored column settings already applied.
-			UIGeneral.LoadLayout(this, "");
-
 			base.SetBinding(DataSource, DataMember, HoldFields);
+
+			// Restores the saved layout after the base binding, which without HoldFields makes the
+			// columns afresh from the data.
+			UIGeneral.LoadLayout(this, "");
 		}
         #endregion
 
