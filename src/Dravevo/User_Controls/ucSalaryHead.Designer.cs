@@ -61,6 +61,8 @@ namespace Dravevo.User_Controls
             {
                 if (this.Parent.Parent != null && this.Parent.Parent.Parent != null)
                 {
+                    // The head going is marked deleted first, so the calculation leaves it out.
+                    dsSalSturList.Tables[TableName].Rows[dgSaleHead.Row]["ModeForm"] = (int)SystemClass.General.DetailMode.Delete;
                     ((Dravevo.Payroll.frmMonthlySalary)this.Parent.Parent.Parent).SalaryCalculation();
                 }
             }
