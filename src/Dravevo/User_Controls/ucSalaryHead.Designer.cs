@@ -61,8 +61,11 @@ namespace Dravevo.User_Controls
             {
                 if (this.Parent.Parent != null && this.Parent.Parent.Parent != null)
                 {
-                    // The head going is marked deleted first, so the calculation leaves it out.
+                    // The grid's own delete is cancelled: the head stays, marked deleted first, so the calculation
+                    // leaves it out and the save removes it, and is hidden unless deleted rows are shown.
+                    e.Cancel = true;
                     dsSalSturList.Tables[TableName].Rows[dgSaleHead.Row]["ModeForm"] = (int)SystemClass.General.DetailMode.Delete;
+                    if (!SystemClass.General.gblboolDelRowVisible) dgSaleHead.Splits[0].Rows[dgSaleHead.Row].Visible = false;
                     ((Dravevo.Payroll.frmMonthlySalary)this.Parent.Parent.Parent).SalaryCalculation();
                 }
             }
