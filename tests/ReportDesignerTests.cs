@@ -143,5 +143,12 @@ namespace Tests
                 }
             });
         }
+
+        [Fact]
+        public void ResourceListLayoutLoadsWithItsPageFooterExpression()
+        {
+            System.Xml.XmlDocument layout = new Dravevo.GMS.clsReportStructure().ResourceMaster();
+            Assert.Equal("\"Page \" & [Page] & \" of \" & [Pages]", layout.SelectSingleNode("//Field[Name='ftrRight']/Text").InnerText);
+        }
     }
 }
