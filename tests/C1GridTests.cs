@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using ZenroLor;
@@ -41,6 +42,38 @@ namespace Tests
             dt.Rows.Add(1L, "Soap");
             dt.Rows.Add(2L, "Rice");
             return dt;
+        }
+
+        // A dynamic form whose header has no colour expression and whose grid (field 3) has exp.
+        static Dravevo.User_Controls.ucDynamicControls DynamicForm(string exp)
+        {
+            var uc = new Dravevo.User_Controls.ucDynamicControls { dsFormDetails = new VelveMex.DataSets.dsDynamicFrm() };
+            uc.dsFormDetails.DynamicFrmTrn.Rows.Add(uc.dsFormDetails.DynamicFrmTrn.NewRow());
+            var dtl = (VelveMex.DataSets.drDynamicFrmDtl)uc.dsFormDetails.DynamicFrmDtl.NewRow();
+            dtl.AttrSeqNumber = 3;
+            dtl.GridColorExp = exp;
+            uc.dsFormDetails.DynamicFrmDtl.Rows.Add(dtl);
+            return uc;
+        }
+
+        // That form's grid (TabIndex 3, as the form sets it from the field), listing names.
+        static BrironexTrueDbGridNew NameGrid(Form frm, params string[] names)
+        {
+            DataSet ds = new DataSet();
+            DataTable dt = ds.Tables.Add("Detail");
+            dt.Columns.Add("Name");
+            foreach (string name in names) dt.Rows.Add(name);
+            BrironexTrueDbGridNew dg = new BrironexTrueDbGridNew { TabIndex = 3 };
+            frm.Controls.Add(dg);
+            dg.SetBinding(ds, "Detail", true);
+            frm.Show();
+            Application.DoEvents();
+            return dg;
+        }
+
+        static void Raise(object uc, string handler, object sender, EventArgs e)
+        {
+            uc.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(uc, new[] { sender, e });
         }
 
         [Fact]
@@ -123,6 +156,19 @@ namespace Tests
                     Assert.Equal(15, r.Height);
                     Assert.True(ink > 0);
                 }
+            }
+        }
+
+        [Fact]
+        public void DynamicFormGridColoursACellByItsOwnExpressionNotTheHeaders()
+        {
+            var uc = DynamicForm("Cell!Red!:&Name&@=@Tea$Name$:");
+            using (Form frm = new Form())
+            {
+                BrironexTrueDbGridNew dg = NameGrid(frm, "Tea");
+                var e = new C1.Win.C1TrueDBGrid.FetchCellStyleEventArgs(0, 0, dg.Splits[0].DisplayColumns[0], new C1.Win.C1TrueDBGrid.Style());
+                Raise(uc, "dgCtrl_FetchCellStyle", dg, e);
+                Assert.Equal(Color.Red, e.CellStyle.BackColor);
             }
         }
     }

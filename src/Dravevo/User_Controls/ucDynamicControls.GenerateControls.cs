@@ -642,7 +642,7 @@ namespace Dravevo.User_Controls
         }
 
         /// <summary>
-        /// Same as dgCtrl_FetchCellStyle, for the parent grid.
+        /// Same as dgCtrl_FetchCellStyle, for the parent grid, with the form's own GridColorExp.
         /// </summary>
         private void gvParentgrid_FetchCellStyle(object sender, FetchCellStyleEventArgs e)
         {
@@ -654,14 +654,15 @@ namespace Dravevo.User_Controls
         }
 
         /// <summary>
-        /// Every cell-style fetch re-parses the form's GridColorExp. The colouring therefore
-        /// follows the current definition rather than a cached copy.
+        /// Every cell-style fetch re-parses the grid's own GridColorExp, from the settings row its
+        /// TabIndex names (as c1grid_FetchRowStyle finds it). The colouring therefore follows the
+        /// current definition rather than a cached copy.
         /// </summary>
         private void dgCtrl_FetchCellStyle(object sender, FetchCellStyleEventArgs e)
         {
             DataSet ds = new DataSet();
             ds = (DataSet)((BrironexTrueDbGridNew)sender).DataSource;
-            string ColorEXp = dsFormDetails.DynamicFrmTrn[0].GridColorExp;
+            string ColorEXp = dsFormDetails.DynamicFrmDtl.GetSelectedRows("AttrSeqNumber=" + ((BrironexTrueDbGridNew)sender).TabIndex)[0].GridColorExp;
             SetColorOfCell(ColorEXp, (BrironexTrueDbGridNew)sender, ds, e);
         }
 
