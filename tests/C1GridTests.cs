@@ -171,5 +171,23 @@ namespace Tests
                 Assert.Equal(Color.Red, e.CellStyle.BackColor);
             }
         }
+
+        [Fact]
+        public void DynamicFormRowLikeWithALeadingWildcardColoursTheNamesEndingInIt()
+        {
+            var uc = DynamicForm("Row!Red!:&Name&@Like@%tea:");
+            using (Form frm = new Form())
+            {
+                BrironexTrueDbGridNew dg = NameGrid(frm, "Green Tea", "Tea Dust");
+                Color[] colors = new Color[2];
+                for (int row = 0; row < 2; row++)
+                {
+                    var e = new C1.Win.C1TrueDBGrid.FetchRowStyleEventArgs(row, new C1.Win.C1TrueDBGrid.Style());
+                    Raise(uc, "c1grid_FetchRowStyle", dg, e);
+                    colors[row] = e.CellStyle.BackColor;
+                }
+                Assert.Equal(new[] { Color.Red, Color.Empty }, colors);
+            }
+        }
     }
 }

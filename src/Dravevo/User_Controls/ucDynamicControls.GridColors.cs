@@ -139,8 +139,9 @@ namespace Dravevo.User_Controls
                             // The pattern loses every '%' and is upper-cased, so matching ignores
                             // case. For example "%ab%" becomes "AB".
                             string strIn = ColorExp[n, p + 2].Replace("%", "").ToUpper().Trim();
-                            // Both ends marked means a contains test; one end marked picks a
-                            // prefix or suffix test as written below; no '%' means equality.
+                            // Both ends marked means a contains test; a leading '%' alone means
+                            // a suffix test and a trailing one a prefix test, as in SQL's Like;
+                            // no '%' means equality.
                             if (ColorExp[n, p + 2].StartsWith("%") && ColorExp[n, p + 2].EndsWith("%"))
                             {
                                 if (SwilConvert.ToString(((DataRowView)dgGrid[e.Row]).Row[ColorExp[n, p]]).ToUpper().Contains(strIn))
@@ -150,14 +151,14 @@ namespace Dravevo.User_Controls
                             }
                             else if (ColorExp[n, p + 2].StartsWith("%"))
                             {
-                                if (SwilConvert.ToString(((DataRowView)dgGrid[e.Row]).Row[ColorExp[n, p]]).ToUpper().StartsWith(strIn))
+                                if (SwilConvert.ToString(((DataRowView)dgGrid[e.Row]).Row[ColorExp[n, p]]).ToUpper().EndsWith(strIn))
                                 {
                                     SetColor(dgGrid, dsgrid, e, ColorExp, n, p);
                                 }
                             }
                             else if (ColorExp[n, p + 2].EndsWith("%"))
                             {
-                                if (SwilConvert.ToString(((DataRowView)dgGrid[e.Row]).Row[ColorExp[n, p]]).ToUpper().EndsWith(strIn))
+                                if (SwilConvert.ToString(((DataRowView)dgGrid[e.Row]).Row[ColorExp[n, p]]).ToUpper().StartsWith(strIn))
                                 {
                                     SetColor(dgGrid, dsgrid, e, ColorExp, n, p);
                                 }
@@ -443,14 +444,14 @@ namespace Dravevo.User_Controls
                         }
                         else if (ColorExp[n, p + 2].StartsWith("%"))
                         {
-                            if (SwilConvert.ToString(((DataRowView)dgGrid[e.Row]).Row[ColorExp[n, p]]).ToUpper().StartsWith(strIn))
+                            if (SwilConvert.ToString(((DataRowView)dgGrid[e.Row]).Row[ColorExp[n, p]]).ToUpper().EndsWith(strIn))
                             {
                                 SetColor(dgGrid, dsgrid, e, ColorExp, n, p);
                             }
                         }
                         else if (ColorExp[n, p + 2].EndsWith("%"))
                         {
-                            if (SwilConvert.ToString(((DataRowView)dgGrid[e.Row]).Row[ColorExp[n, p]]).ToUpper().EndsWith(strIn))
+                            if (SwilConvert.ToString(((DataRowView)dgGrid[e.Row]).Row[ColorExp[n, p]]).ToUpper().StartsWith(strIn))
                             {
                                 SetColor(dgGrid, dsgrid, e, ColorExp, n, p);
                             }
