@@ -75,5 +75,22 @@ namespace Tests
             }
             finally { SystemClass.General.gbldsFilterTransaction = old; }
         }
+
+        [Fact]
+        public void DynamicFormEncryptedBoxRecomputedKeepsItsValueEncryptedOnce()
+        {
+            var uc = new Dravevo.User_Controls.ucDynamicControls { dsFormDetails = new VelveMex.DataSets.dsDynamicFrm(), tblControls = new ZenroLor.BrironexTableLayoutPanel() };
+            var box = (VelveMex.DataSets.drDynamicFrmDtl)uc.dsFormDetails.DynamicFrmDtl.NewRow();
+            box.AttrSeqNumber = 4; box.AttrControlType = "EncryptedTextBox"; box.AttrColumn = "Secret";
+            uc.dsFormDetails.DynamicFrmDtl.Rows.Add(box);
+            uc.tblControls.Controls.Add(new ZenroLor.BrironexTextBox { Name = "BrironexTextBox4", Expression = "&Code&" });
+            uc.dsGetData = new System.Data.DataSet();
+            var t = uc.dsGetData.Tables.Add("Record");
+            t.Columns.Add("Code"); t.Columns.Add("Secret");
+            t.Rows.Add("Tea", "");
+            uc.GetType().GetMethod("GetValueOfExpressionControl", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(uc, new object[] { "4", box, null, null });
+            Assert.Equal(SystemClass.General.Encrypt("Tea"), t.Rows[0]["Secret"]);
+        }
     }
 }

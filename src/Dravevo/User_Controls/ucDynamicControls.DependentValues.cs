@@ -244,9 +244,9 @@ namespace Dravevo.User_Controls
                         value = GetEvaluatedValue(txtExpressionFields1);
                         txtExpressionFields1.Text = value == "" ? General.Encrypt(txtExpressionFields1.Text) : General.Encrypt(value).ToString();
                     }
-                    // Text that is already encrypted is encrypted a second time before it is
-                    // stored. The sibling method stores the text box value as it is.
-                    SetDataTods(drSeq["AttrColumn"].ToString(), General.Encrypt(txtExpressionFields1.Text), SwilConvert.ToString(drSeq["TableName"]));
+                    // The text box already holds the encrypted text, so it is stored as it is,
+                    // as GetValueOfDependentControl stores it and the save writes it.
+                    SetDataTods(drSeq["AttrColumn"].ToString(), txtExpressionFields1.Text, SwilConvert.ToString(drSeq["TableName"]));
                     if (SwilConvert.ToString(drSeq["ValueSeq"]) != "")
                     {
                         drDynamicFrmDtl[] rowsdrDynamicFrmDtl = dsFormDetails.DynamicFrmDtl.GetSelectedRows("AttrSeqNumber='" + drSeq["ValueSeq"] + "'");
