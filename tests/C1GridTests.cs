@@ -189,5 +189,18 @@ namespace Tests
                 Assert.Equal(new[] { Color.Red, Color.Empty }, colors);
             }
         }
+
+        [Fact]
+        public void DynamicFormListWithoutAColourExpressionPaintsItsRowsPlain()
+        {
+            var uc = DynamicForm("Row!Red!:&Name&@=@Tea:");
+            using (Form frm = new Form())
+            {
+                BrironexTrueDbGridNew dg = NameGrid(frm, "Tea");
+                var e = new C1.Win.C1TrueDBGrid.FetchRowStyleEventArgs(0, new C1.Win.C1TrueDBGrid.Style());
+                Raise(uc, "gvParentgrid_FetchRowStyle", dg, e);
+                Assert.Equal(Color.Empty, e.CellStyle.BackColor);
+            }
+        }
     }
 }

@@ -192,7 +192,12 @@ namespace Dravevo.User_Controls
         {
             BrironexTrueDbGridNew dgGrid = (BrironexTrueDbGridNew)sender;
             System.Data.DataSet dsgrid = (DataSet)dgGrid.DataSource;
-            SetColorOfRow(dsFormDetails.DynamicFrmTrn[0].GridColorExp, dgGrid, dsgrid, e);
+            // As for a detail grid, rows are coloured only by an expression with a Row part; with
+            // none (an empty one too) SetColorOfRow would throw on every row painted.
+            if (dsFormDetails.DynamicFrmTrn[0].GridColorExp.ToUpper().Contains("ROW"))
+            {
+                SetColorOfRow(dsFormDetails.DynamicFrmTrn[0].GridColorExp, dgGrid, dsgrid, e);
+            }
         }
 
         private void c1grid_FetchRowStyle(object sender, C1.Win.C1TrueDBGrid.FetchRowStyleEventArgs e)
