@@ -254,6 +254,32 @@ namespace Tests
         }
 
         /// <summary>
+        /// The unique ID query opened from a unique ID grid (the product and the unique ID's key)
+        /// selects that unique ID, not the one whose text reads as the key.
+        /// </summary>
+        [Fact]
+        public void UniqueIDQueryOpenedWithAUniqueIDsKeySelectsThatUniqueID()
+        {
+            string picked = null;
+            Dravevo.Tests.DeployDatabaseTests.PointProgramAt(sql, "Uid" + Guid.NewGuid().ToString("N").Substring(0, 6));
+            Dravevo.Tests.DeployDatabaseTests.ErrorsLogged(() =>
+            {
+                DeployDatabase.DeployDb.RunUpdateVersion("");
+                Dravevo.Tests.FirstRunTests.Login();
+                SystemClass.GlobalConnection.ExecuteSQLQuery("INSERT INTO tblProd_Mas (NameToDisplay, Alias) VALUES (N'Phone X1', N'PX1')");
+                SystemClass.GlobalConnection.ExecuteSQLQuery("INSERT INTO tblProdUnique_Mas (FKProdID, UniqueID) VALUES (1, N'2')");
+                SystemClass.GlobalConnection.ExecuteSQLQuery("INSERT INTO tblProdUnique_Mas (FKProdID, UniqueID) VALUES (1, N'IMEI-002')");
+                using (var screen = new Dravevo.Reports.FrmUniqueIDQry(1, 2))
+                {
+                    screen.Show();
+                    Application.DoEvents();
+                    picked = screen.cboUniqueID.SelectedItem;
+                }
+            });
+            Assert.Equal("IMEI-002", picked);
+        }
+
+        /// <summary>
         /// The dot-matrix preview (Pd_DosPrinter, which the report's print preview runs for a
         /// dot-matrix printer) on a machine set to English (India), whose list of date formats is
         /// shorter than the en-US one, writes its text with the date and time in the footer.

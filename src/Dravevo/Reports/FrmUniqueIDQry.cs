@@ -58,11 +58,13 @@ namespace Dravevo.Reports
                 cboProduct.SelectedValue = ProdID;
             }
             // The unique ID list must be loaded for ProdID before SelectedValue is set, or the
-            // value has no row to match.
+            // value has no row to match. SelectedID is the list's PKProdUniqueID, while the
+            // combo's value is the UniqueID text, so the row's text is selected.
             if (SelectedID > 0)
             {
                 SetUniqueIDCombo();
-                cboUniqueID.SelectedValue = SelectedID;
+                DataRow[] drUnique = dsAlluniqueID.Tables[0].Select("PKProdUniqueID = " + SelectedID);
+                if (drUnique.Length > 0) cboUniqueID.SelectedValue = drUnique[0]["UniqueID"];
             } 
             if (ProdID > 0 || SelectedID > 0)
             {

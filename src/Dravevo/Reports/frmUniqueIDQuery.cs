@@ -77,12 +77,14 @@ namespace Dravevo.Reports
             }
 
             // The unique ID list is loaded before SelectedID is applied, so the preset id exists
-            // in the list.
+            // in the list. SelectedID is the list's PKProdUniqueID, while the combo's value is the
+            // UniqueID text, so the row's text is selected.
             SetUniqueIDCombo();
 
             if (SelectedID > 0)
             {
-                this.cboUniqueID.SelectedValue = SelectedID;
+                DataRow[] drUnique = dsAlluniqueID.Tables[0].Select("PKProdUniqueID = " + SelectedID);
+                if (drUnique.Length > 0) this.cboUniqueID.SelectedValue = drUnique[0]["UniqueID"];
             }
             // The report runs on load only when the form was opened with a product or unique ID.
             if (ProdID > 0 || SelectedID > 0)
