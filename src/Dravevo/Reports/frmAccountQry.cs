@@ -334,6 +334,8 @@ namespace Dravevo.Reports
         if (cboGroupOn.SelectedItem == "Voucher Wise")
         {
           fdgRpt.Tree.Style = TreeStyleFlags.None;
+          // The grid is not rebound here, so the totals of an earlier call are cleared first.
+          fdgRpt.Subtotal(AggregateEnum.Clear);
           fdgRpt.SubtotalPosition = SubtotalPositionEnum.AboveData;
           fdgRpt.Subtotal(AggregateEnum.Sum, 0, -1, fdgRpt.Cols["Amount Cr"].SafeIndex);
           fdgRpt.Subtotal(AggregateEnum.Sum, 0, -1, fdgRpt.Cols["Amount Dr"].SafeIndex);
