@@ -355,9 +355,8 @@ namespace Dravevo.Reports
                     {
                         AccountName = Dr["Account"].ToString();
                     }
-                    // The account group id of the row is passed in the branch parameter position,
-                    // so the child form sends PKAccGrpID to the service as its FKBranchID.
-                    frmLedgerDisplayRpt Acc = new frmLedgerDisplayRpt(GeneralClass.SwilConvert.ToInt64(Dr["PKAccountID"]), AccountName, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Date, BetweenDate, true, GeneralClass.SwilConvert.ToInt64(cboLocation.SelectedValue), dtFilterAcc, GeneralClass.SwilConvert.ToInt64(Dr["PKAccGrpID"]), IsConsolidated);
+                    // The child form keeps this form's branch, as the month and day drill-downs do.
+                    frmLedgerDisplayRpt Acc = new frmLedgerDisplayRpt(GeneralClass.SwilConvert.ToInt64(Dr["PKAccountID"]), AccountName, GeneralClass.SwilConvert.ToDateTime(dtpFromDate.Value).Date, GeneralClass.SwilConvert.ToDateTime(dtpToDate.Value).Date, BetweenDate, true, GeneralClass.SwilConvert.ToInt64(cboLocation.SelectedValue), dtFilterAcc, FKBranchID, IsConsolidated);
                     Acc.MdiParent = this.MdiParent;
                     Acc.Show();
                 }
