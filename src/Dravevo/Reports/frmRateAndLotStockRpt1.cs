@@ -345,12 +345,12 @@ namespace Dravevo.Reports
                             DataRow[] dr = dsReport.Tables[1].Select("FKLotID = '" + dgLotWsStock.Rows[dgLotWsStock.Row]["FKLotID"] + "'");
                             if (dr.Length > 0)
                             {
-                                dss.Tables[0].Rows.Add(dr[0].ItemArray);
+                                dss.Tables[1].Rows.Add(dr[0].ItemArray);
                                 // Marks the added row unchanged before it goes to the barcode
                                 // table.
                                 dss.AcceptChanges();
-                                Dravevo.UIGeneral.SetBarCodeTable(dss.Tables[0], dsReport.Tables[4]);
-                                Dravevo.Inventory.FrmPrintBarcode objFrm = new Dravevo.Inventory.FrmPrintBarcode(dss.Tables[0], false, true);
+                                Dravevo.UIGeneral.SetBarCodeTable(dss.Tables[1], dsReport.Tables[4]);
+                                Dravevo.Inventory.FrmPrintBarcode objFrm = new Dravevo.Inventory.FrmPrintBarcode(dss.Tables[1], false, true);
                                 objFrm.ShowDialog(this);
                             }
                         }
