@@ -282,6 +282,28 @@ namespace Dravevo.Tests
         }
 
         [Fact]
+        public void The_receivable_ageing_viewed_on_its_analysis_tab_gives_the_customers_dues()
+        {
+            string dues = null;
+            var dialogs = InShop(() =>
+            {
+                // The Receivable Ageing (node 7516), its ageing periods typed, viewed with its Analysis tab selected.
+                main.FormInfo("7516");
+                Application.DoEvents();
+                var f = Application.OpenForms.OfType<Dravevo.Reports.frmReceivableAgeing>().Last();
+                PayrollScreenTests.Field<ZenroLor.BrironexTextBoxHost>(f, "txtAgeing").Text = "0,30,60,90,120";
+                f.rbnBase.SelectedTab = f.rtabAnalysis;
+                f.BaseViewData();
+                var worker = PayrollScreenTests.Field<System.ComponentModel.BackgroundWorker>(f, "bgWorker");
+                for (int i = 0; i < 500 && (worker.IsBusy || i < 5); i++) { System.Threading.Thread.Sleep(20); Application.DoEvents(); }
+                dues = Rows(f.dsReport.Tables[0], "NetAmt", "DueAmt");
+                f.Close();
+            });
+            Assert.Equal("320 220", dues);
+            Assert.Empty(dialogs);
+        }
+
+        [Fact]
         public void The_parties_balances_recalculated_are_what_their_entries_give()
         {
             decimal customer = -1, vendor = -1;

@@ -333,7 +333,7 @@ namespace Dravevo.Reports
         
         public override void PreViewData()
         {
-            chkAutoAdjust.Checked = ((ZenroLor.BrironexCheckBoxHost)(this.rbnBase.SelectedTab.Groups["rgb3"].Items["AutoAdjustment"])).Checked;
+            chkAutoAdjust.Checked = ((ZenroLor.BrironexCheckBoxHost)(this.rtabHome.Groups["rgb3"].Items["AutoAdjustment"])).Checked;
             
             if (GeneralClass.SwilConvert.ToString(cboReportType.SelectedValue) == "S")                
                 ReportFlag = "S";            

@@ -163,7 +163,7 @@ namespace Dravevo.Reports
 
         public override void PreViewData()
         {
-            this.chkAutoAdjust.Checked = (this.rbnBase.SelectedTab.Groups["rgb3"].Items["AutoAdjustment"] as ZenroLor.BrironexCheckBoxHost).Checked;
+            this.chkAutoAdjust.Checked = (this.rtabHome.Groups["rgb3"].Items["AutoAdjustment"] as ZenroLor.BrironexCheckBoxHost).Checked;
             if (SwilConvert.ToString(this.cboReportType.SelectedValue) == "S")
             {
                 base.ReportFlag = "S";

@@ -436,21 +436,21 @@ namespace Dravevo.Reports
 
             chkPrintPreviewReminder.Enabled = SwilConvert.ToString(cboReportType.SelectedValue) == "L";
             
-            // When the ageing box on the current tab is left blank, it is filled with the global
+            // When the ageing box on the Home tab is left blank, it is filled with the global
             // ageing period.
-            string AgeingPeriod = SwilConvert.ToString((((ZenroLor.BrironexTextBoxHost)rbnBase.SelectedTab.Groups["rgb2"].Items["Ageing"])).Text);
+            string AgeingPeriod = SwilConvert.ToString((((ZenroLor.BrironexTextBoxHost)rtabHome.Groups["rgb2"].Items["Ageing"])).Text);
 
 
             if (AgeingPeriod.Trim().Length == 0)
             {
-                (((ZenroLor.BrironexTextBoxHost)rbnBase.SelectedTab.Groups["rgb2"].Items["Ageing"])).Text = SystemClass.General.gblstrAgeingPeriod.ToString();
+                (((ZenroLor.BrironexTextBoxHost)rtabHome.Groups["rgb2"].Items["Ageing"])).Text = SystemClass.General.gblstrAgeingPeriod.ToString();
             }
 
         }
 
         public override void PreViewData()
         {
-            chkAutoAdjust.Checked = ((BrironexCheckBoxHost)rbnBase.SelectedTab.Groups["rgb2"].Items["AutoAdjustment"]).Checked;
+            chkAutoAdjust.Checked = ((BrironexCheckBoxHost)rtabHome.Groups["rgb2"].Items["AutoAdjustment"]).Checked;
                
             if (SwilConvert.ToString(cboReportType.SelectedValue) == "S")
                 ReportFlag = "S";

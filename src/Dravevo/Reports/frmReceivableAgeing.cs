@@ -334,18 +334,18 @@ namespace Dravevo.Reports
         {
             base.SetForm();
             chkPrintPreviewReminder.Enabled = SwilConvert.ToString(cboReportType.SelectedValue) == "L";
-            string AgeingVal = SwilConvert.ToString(((BrironexTextBoxHost)rbnBase.SelectedTab.Groups["rgb2"].Items["Ageing"]).Text);
+            string AgeingVal = SwilConvert.ToString(((BrironexTextBoxHost)rtabHome.Groups["rgb2"].Items["Ageing"]).Text);
             // An empty ageing box is filled with the default ageing period, so the validation in
             // ViewData does not stop a first run.
             if (AgeingVal.Trim().Length == 0)
             {
-                ((BrironexTextBoxHost)rbnBase.SelectedTab.Groups["rgb2"].Items["Ageing"]).Text = General.gblstrAgeingPeriod.ToString();
+                ((BrironexTextBoxHost)rtabHome.Groups["rgb2"].Items["Ageing"]).Text = General.gblstrAgeingPeriod.ToString();
             }            
         }
 
         public override void PreViewData()
         {
-            chkAutoAdjust.Checked = ((BrironexCheckBoxHost)rbnBase.SelectedTab.Groups["rgb2"].Items["AutoAdjustment"]).Checked;
+            chkAutoAdjust.Checked = ((BrironexCheckBoxHost)rtabHome.Groups["rgb2"].Items["AutoAdjustment"]).Checked;
             if (SwilConvert.ToString(cboReportType.SelectedValue) == "S")
                 ReportFlag = "S";
             if (SwilConvert.ToString(cboReportType.SelectedValue) == "L")
