@@ -318,6 +318,25 @@ namespace Dravevo.Tests
         }
 
         [Fact]
+        public void The_reconciliation_report_opened_from_the_statement_heads_its_first_view_with_the_statements_bank_and_dates()
+        {
+            Open();
+            string header = null, expected = null;
+            string errors = DeployDatabaseTests.ErrorsLogged(() =>
+            {
+                // As the statement's Reconciliation Report opens it: State Bank over the last week.
+                var f = new Dravevo.Reports.frmReconciliationReport(Bank, DateTime.Today.AddDays(-7), DateTime.Today, true);
+                f.Show();
+                View(f);
+                header = f.HeaderText;
+                expected = "Bank: State Bank    " + f.SetReportHeader(DateTime.Today.AddDays(-7), DateTime.Today);
+                f.Close();
+            });
+            Assert.True(errors == "", errors);
+            Assert.Equal(expected, header);
+        }
+
+        [Fact]
         public void Re_posting_the_sales_invoices_of_a_period_makes_the_invoices_voucher_again_from_the_invoice()
         {
             Open();

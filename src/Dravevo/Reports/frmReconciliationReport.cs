@@ -9,6 +9,7 @@ namespace Dravevo.Reports
     public partial class frmReconciliationReport : Dravevo.frmReportbaseNew
     {
         long AccountID;
+        DateTime StmtFromDate, StmtToDate;
         private bool IsFromStmt;
 
         wsTrekkerWinServices.wsBankReconciliation objwsBankReconciliation = new wsTrekkerWinServices.wsBankReconciliation();
@@ -36,8 +37,8 @@ namespace Dravevo.Reports
         {
             InitializeComponent();
             AccountID = AccID;
-            FromDate = FrDt;
-            ToDate = ToDt;
+            StmtFromDate = FrDt;
+            StmtToDate = ToDt;
             IsFromStmt = FromStmt;
 
         }
@@ -68,8 +69,6 @@ namespace Dravevo.Reports
         {
             base.PreViewData();
                      
-                HeaderText = "Bank: " + cboBank.Text + "    ";
-                HeaderText = HeaderText + SetReportHeader(dtpFromDate, dtpToDate);
                 // When opened from a bank statement, the account and dates given to the
                 // constructor overwrite the user's choices on every preview.
                 if (IsFromStmt)
@@ -77,9 +76,11 @@ namespace Dravevo.Reports
 
                     cboBank.SelectedValue = AccountID;
 
-                    dtpFromDate.Value = FromDate;
-                    dtpToDate.Value = ToDate;
+                    dtpFromDate.Value = StmtFromDate;
+                    dtpToDate.Value = StmtToDate;
                 }
+                HeaderText = "Bank: " + cboBank.SelectedItem + "    ";
+                HeaderText = HeaderText + SetReportHeader(dtpFromDate, dtpToDate);
 
                 this.Text = "Reconciliation Report As on :" + SetDate(DateTime.Today.Date)+"";   
 
