@@ -86,6 +86,45 @@ namespace Dravevo.Tests
         }
 
         [Fact]
+        public void ADraftPaymentVoucherPostedFromVerifyVoucherIsFinalAndLeavesItsList()
+        {
+            int drafts = -1, left = -1;
+            PayrollScreenTests.NewDatabaseAndLogin(sql, "Vfy");
+            string errors = DeployDatabaseTests.ErrorsLogged(() =>
+            {
+                var ledger = new wsTrekkerWinServices.wsLedgerAccount();
+                AccountBooksTests.Save(ledger, ledger.dsLedgerAccount, "Account", "Rent", "FKAccGrpID", new wsTrekkerWinServices.wsGeneralService().wsGetFKID("uspAccGrpGetID", "AccountGroup", "Indirect Expenses"));
+                using (var main = new Dravevo.Base.frmMainPage())
+                {
+                    main.Show();
+                    new wsTrekkerWinServices.wsGeneralService().wsGetMsgDtl();
+                    // Rent paid 500 in cash, saved as a draft (Alt+R) in the payment voucher (node 365).
+                    main.FormInfo("365");
+                    Application.DoEvents();
+                    var v = Application.OpenForms.OfType<Dravevo.Account.frmVouchers>().Single();
+                    AccountsScreenTests.Cell(v.ucDetail.dgVoucherDtl, 0, "Account", "Rent");
+                    AccountsScreenTests.Cell(v.ucDetail.dgVoucherDtl, 0, "Debit", "500");
+                    AccountsScreenTests.Cell(v.ucDetail.dgVoucherDtl, 1, "Account", "Cash");
+                    v.SetKeyDown(Keys.Alt | Keys.R);
+                    v.Close();
+                    // Verify Voucher (node 364): View, Post (Alt+S), View again.
+                    main.FormInfo("364");
+                    Application.DoEvents();
+                    var list = Application.OpenForms.OfType<Dravevo.Reports.frmVerifyVchr>().Single();
+                    View(list);
+                    drafts = list.dsReport.Tables[0].Rows.Count;
+                    KeyDown.Invoke(list, new object[] { new KeyEventArgs(Keys.Alt | Keys.S) });
+                    View(list);
+                    left = list.dsReport.Tables[0].Rows.Count;
+                    list.Close();
+                }
+            });
+            Assert.Equal(1, drafts);
+            Assert.Equal(0, left);
+            Assert.True(errors == "", errors);
+        }
+
+        [Fact]
         public void AnEmployeesAdvanceIsReadByTheMonthlySalaryAndWhatOneEntryDeductsIsLeftOutOfTheNext()
         {
             decimal read = -1, readLine = -1, before = -1, next = -1, attendance = -1;

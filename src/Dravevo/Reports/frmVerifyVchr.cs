@@ -290,6 +290,7 @@ namespace Dravevo.Reports
                 else
                 {
                     this.FillDataTable();
+                    new wsTrekkerWinServices.wsJournalVoucher().wsVoucherMasFinalSave(dsVoucherList);
                     // Clear empties the list after FillDataTable, so the grid shows no rows until
                     // the next ViewData.
                     dsVoucherList.Clear();
