@@ -463,6 +463,26 @@ namespace Dravevo.Tests
         }
 
         /// <summary>
+        /// The database health screen's Kill Session with lock rows of sessions 152, 52 and 52 again ticked calls the kill procedure
+        /// (uspDBKillSession; the stand-in has none, so each call logs its error) once for each session.
+        /// </summary>
+        [Fact]
+        public void The_database_health_screens_kill_session_ends_each_ticked_session_once()
+        {
+            var locks = new DataSet();
+            locks.Tables.Add().Columns.Add("Select", typeof(bool)); locks.Tables[0].Columns.Add("SessionId", typeof(int));
+            foreach (var id in new[] { 152, 52, 52 }) locks.Tables[0].Rows.Add(true, id);
+            string log;
+            using (var f = new Dravevo.Utilities.frmDBHealth())
+            {
+                typeof(Dravevo.Utilities.frmDBHealth).GetField("objwsDBHealth", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, new wsTrekkerWinServices.wsDBHealth());
+                typeof(Dravevo.Utilities.frmDBHealth).GetField("dsDBLocks", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, locks);
+                log = DeployDatabaseTests.ErrorsLogged(() => typeof(Dravevo.Utilities.frmDBHealth).GetMethod("btnKillSession_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, EventArgs.Empty }));
+            }
+            Assert.Equal(2, log.Split(new[] { "Date Time" }, StringSplitOptions.None).Count(b => b.Contains("'uspDBKillSession'")));
+        }
+
+        /// <summary>
         /// The grid's Find on a yes/no column gives the condition for the value chosen (True, as the dialog starts), and on a
         /// date column shows the box the date is typed in.
         /// </summary>

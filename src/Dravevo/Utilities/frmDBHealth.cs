@@ -373,9 +373,9 @@ namespace Dravevo.Utilities
             string sSessionId = "";
             foreach (DataRow dr in _Dt.Rows)
             {
-                // Builds a comma-separated list of the ticked session ids. The trailing comma is
-                // included in the search so an id already in the list is not added twice.
-                if (dr["Select"].ToString() == "True" && sSessionId.ToString().IndexOf(dr["SessionId"].ToString() + ",") == -1)
+                // Builds a comma-separated list of the ticked session ids. The commas on both sides
+                // are included in the search so an id already in the list is not added twice.
+                if (dr["Select"].ToString() == "True" && ("," + sSessionId).IndexOf("," + dr["SessionId"].ToString() + ",") == -1)
                 {
                     sSessionId = sSessionId + dr["SessionId"].ToString() + ",";
                 }
@@ -384,7 +384,8 @@ namespace Dravevo.Utilities
             {
                 // Drops the trailing comma left by the loop.
                 sSessionId = sSessionId.Substring(0, sSessionId.Length - 1);
-                objwsDBHealth.DBKillSession(GeneralClass.SwilConvert.ToInt32(sSessionId.ToString()));
+                foreach (string sId in sSessionId.Split(','))
+                    objwsDBHealth.DBKillSession(GeneralClass.SwilConvert.ToInt32(sId));
             }
         }
         private void dtpFromDate_TextChanged(object sender, EventArgs e)
