@@ -483,6 +483,31 @@ namespace Dravevo.Tests
         }
 
         /// <summary>
+        /// The print input screen, its Sales Invoice chosen, shows the copies and dot-matrix setting saved for it (under its alias, as
+        /// the screen's own print saves them).
+        /// </summary>
+        [Fact]
+        public void The_print_input_screen_restores_the_settings_saved_for_the_transaction_chosen()
+        {
+            new wsTrekkerWinServices.wsGeneralService().wsSetRptParameter(new[] { "UseDotMatrix", "PrintFormatFileName", "NoOfCopies", "PageLength", "IsThermal" }, new object[] { "True", "", "3", "0", "False" }, "SINV", false);
+            string shown = null;
+            var dialogs = Closing(() =>
+            {
+                using (var f = new Dravevo.Utilities.FrmPrintInput())
+                {
+                    f.Show();
+                    var cbo = Field<ZenroLor.BrironexComboBox>(f, "cboTransaction");
+                    cbo.Focus(); cbo.SelectedValue = ((DataTable)cbo.DataSource).Select("TranAlias = 'SINV'")[0]["PKTranId"];
+                    typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(cbo, new object[] { EventArgs.Empty });
+                    shown = Field<Control>(f, "txtCopyNo").Text + " " + Field<bool>(f, "IsDotMatrix");
+                    f.Close();
+                }
+            });
+            Assert.Equal("3 True", shown);
+            Assert.Empty(dialogs);
+        }
+
+        /// <summary>
         /// The grid's Find on a yes/no column gives the condition for the value chosen (True, as the dialog starts), and on a
         /// date column shows the box the date is typed in.
         /// </summary>

@@ -438,9 +438,9 @@ namespace Dravevo.Utilities
                 lblAccount.Location = new System.Drawing.Point(3, 88);
                 cboAccount.Location = new System.Drawing.Point(83, 86);
             }
-            // Saved print settings are looked up by the transaction name. Any parameter not
-            // present keeps its current value.
-            dsRptParam = objwsGeneral.GetRptParameter(Transaction);
+            // Saved print settings are looked up by the transaction alias, under which
+            // SetVariables saves them. Any parameter not present keeps its current value.
+            dsRptParam = objwsGeneral.GetRptParameter(TranAlias);
             if (dsRptParam.Tables.Count > 0)
             {
                 if (dsRptParam.Tables[0].Rows.Count > 0)
@@ -449,6 +449,7 @@ namespace Dravevo.Utilities
                     {
                         switch (dr["ParameterName"].ToString())
                         {
+                            case "UseDotMatrix":
                             case "IsDotMatrix":
                                 IsDotMatrix = SwilConvert.ToBoolean(dr["ParameterValue"]);
                                 break;
