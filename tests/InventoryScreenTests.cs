@@ -190,5 +190,63 @@ namespace Dravevo.Tests
             Assert.Equal("lot 1 12", edited);
             Assert.Equal("", left);
         }
+
+        /// <summary>The product master (New from its list), its lot's row at the user's location holding an opening quantity of 10 (as
+        /// the lot grid gives it): the row's quantity typed 0 and then 5 moves its current quantity to 0, then 5.</summary>
+        [Fact]
+        public void A_location_rows_current_quantity_follows_its_opening_quantity_typed_again_from_zero_in_the_product_master()
+        {
+            DeployDatabaseTests.PointProgramAt(sql, "ProdLoc" + Guid.NewGuid().ToString("N").Substring(0, 6));
+            var current = new System.Collections.Generic.List<string>();
+            bool typed = false;
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !(f is Inventory.ProductMaster)).ToList())
+                {
+                    var yes = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes");
+                    if (yes != null) yes.PerformClick(); else f.Close();
+                }
+                var pm = Application.OpenForms.OfType<Inventory.ProductMaster>().FirstOrDefault(x => x.Modal);
+                if (pm == null || typed) return;
+                typed = true;
+                pm.BeginInvoke(new Action(() =>
+                {
+                    var d = PayrollScreenTests.Field<VelveMex.DataSets.dsProductMaster>(pm, "dsProduct");
+                    var lot = d.ProductLot.GetNewRow(); d.ProductLot.AddRow(lot); lot.SrNo = 1;
+                    var stock = d.ProductStock.GetNewRow(); d.ProductStock.AddRow(stock);
+                    stock.SrNo = 1; stock.FKLocationID = 1; stock.LocOpQty = stock.tmpOpQty = stock.LocCurQty = 10;
+                    pm.tabProduct.SelectedTab = PayrollScreenTests.Field<TabPage>(pm, "tcpLotWiseDetail");
+                    var locs = PayrollScreenTests.Field<DataGridView>(pm, "dgLoc");
+                    foreach (var text in new[] { "0", "5" })
+                    {
+                        locs.Focus();
+                        locs.CurrentCell = locs[locs.Columns.Cast<DataGridViewColumn>().First(x => x.DataPropertyName == "LocOpQty").Index, 0];
+                        Application.DoEvents();
+                        locs.BeginEdit(true);
+                        locs.EditingControl.Text = text; locs.NotifyCurrentCellDirty(true); locs.EndEdit();
+                        current.Add(stock.LocCurQty.ToString("0"));
+                    }
+                    pm.Close();
+                }));
+            };
+            timer.Start();
+            try
+            {
+                using (var main = new Dravevo.Base.frmMainPage())
+                {
+                    main.Show();
+                    DeployDatabase.DeployDb.RunUpdateVersion("");
+                    FirstRunTests.Login();
+                    main.FormInfo("127");
+                    Application.DoEvents();
+                    var list = Application.OpenForms.OfType<Inventory.ProdMasterGrid>().Single();
+                    typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(list, new object[] { new KeyEventArgs(Keys.Alt | Keys.N) });
+                    list.Close();
+                }
+            }
+            finally { timer.Stop(); timer.Dispose(); }
+            Assert.Equal(new[] { "0", "5" }, current);
+        }
     }
 }

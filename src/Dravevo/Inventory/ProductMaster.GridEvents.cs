@@ -256,12 +256,12 @@ namespace Dravevo.Inventory
 
             if (e.Column.DataColumn.DataField == "LocOpQty" || e.Column.DataColumn.DataField == "Unit")
             {
-                // An existing positive opening quantity is saved to OpQty for the after-update
-                // delta. The early return also skips the lot checks below, so such a quantity
-                // stays editable.
+                // The opening quantity before the edit is saved to OpQty for the after-update
+                // delta. For an existing positive one, the early return also skips the lot checks
+                // below, so such a quantity stays editable.
+                OpQty = drStock.LocOpQty;
                 if (drStock.LocOpQty > 0)
                 {
-                    OpQty = drStock.LocOpQty;
                     return;
                 }
             }
