@@ -534,9 +534,10 @@ namespace Dravevo.Inventory
                     this.objwsTax.wsCalculateTaxAmt2(sTaxRegID, SwilConvert.ToInt64(drInv["FKProdID"]), SwilConvert.ToBoolean(drInv["AddLT"]), 0, 'N', SwilConvert.ToDecimal(drInv["SaleRate"]), 'S', 1, 'P', 0, SwilConvert.ToChar(drInv["MRPUnit"]), drInv["ProdConv1"], 0, 0, out dblCalculatedRate, out dblOrgTaxRate, out dblOrgTaxAmt, out dblOrgExcOrVatTaxAmt, out dblOrgCstTaxAmt, out dblDisAmt, out dblPurExciseRate, out blnIsTaxIncludeInRate, out isOutput, out vatORcst, 'S',
                         out dblOctValueExclCESS, out dblOctValueInclCESS, out dblOctCESS, out dblExc1CESS, out dblExc2CESS,out dblCstCESS);
 
-                    // MRP is backed out of the sale rate using the tax rate just returned. For
-                    // example, a SaleRate of 112 at 12% gives 100.
-                    drInv["MRP"] = SwilConvert.ToDecimal(drInv["SaleRate"]) / (1 + (dblOrgTaxRate / 100));
+                    // MRP is the inverse of AssignSaleRate: the sale rate itself when rates include
+                    // tax, else the sale rate with the tax rate just returned added. For example, a
+                    // SaleRate of 100 at 12% gives 112.
+                    drInv["MRP"] = SystemClass.General.gblboolRateInclusiveTax ? SwilConvert.ToDecimal(drInv["SaleRate"]) : SwilConvert.ToDecimal(drInv["SaleRate"]) * (1 + (dblOrgTaxRate / 100));
 
                     // The net rate must be computed after MRP is set, because the tax calculation
                     // takes MRP as an input.
