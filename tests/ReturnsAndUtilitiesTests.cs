@@ -463,6 +463,41 @@ namespace Dravevo.Tests
         }
 
         /// <summary>
+        /// The voucher export's receipt for Tally: a receipt from Ram Traders of 500 and 200 with 400 of interest between them
+        /// (largest first), adjusted against bills SINV1 (400) and SINV2 (300), gives Ram Traders one entry of 700 with each bill
+        /// allocated once.
+        /// </summary>
+        [Fact]
+        public void The_voucher_exports_receipt_allocates_each_adjusted_bill_once_for_a_partys_rows_apart()
+        {
+            var ds = new DataSet();
+            var trn = ds.Tables.Add("Voucher_Trn");
+            foreach (var c in new[] { "FKSeriesID", "PKInvID", "VoucherNarration", "Series", "EntryNo", "EntryDate", "GrNo", "TrnStatus" }) trn.Columns.Add(c);
+            trn.Rows.Add(5, 9, "", "R", "1", DateTime.Today, "", "A");
+            var dtl = ds.Tables.Add("Voucher_Dtl");
+            dtl.Columns.Add("FKSeriesID", typeof(long)); dtl.Columns.Add("FKVoucherID", typeof(long)); dtl.Columns.Add("FKAccountID", typeof(long));
+            dtl.Columns.Add("Account"); dtl.Columns.Add("FKLocationID", typeof(long)); dtl.Columns.Add("VoucherAmt", typeof(decimal));
+            dtl.Rows.Add(5, 9, 11, "Ram Traders", 1, 500m); dtl.Rows.Add(5, 9, 12, "Interest", 1, 400m); dtl.Rows.Add(5, 9, 11, "Ram Traders", 1, 200m);
+            var parties = new DataSet();
+            parties.Tables.Add().Columns.Add("FKPostingID", typeof(long)); parties.Tables[0].Columns.Add("Type"); parties.Tables[0].Rows.Add(11, "C");
+            var adj = new DataTable();
+            adj.Columns.Add("FKSeriesID", typeof(long)); adj.Columns.Add("PKVoucherID", typeof(long)); adj.Columns.Add("FKLocationID", typeof(long));
+            adj.Columns.Add("EntryNo"); adj.Columns.Add("RcptAmt", typeof(decimal));
+            adj.Rows.Add(5, 9, 1, "SINV1", 400m); adj.Rows.Add(5, 9, 1, "SINV2", 300m);
+            string xml;
+            using (var f = new Dravevo.Utilities.frmExpImpVoucher("V"))
+            {
+                var t = typeof(Dravevo.Utilities.frmExpImpVoucher);
+                t.GetField("dsAcccustVendor", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, parties);
+                t.GetField("dtAdjInvInRcptGet", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, adj);
+                xml = t.GetMethod("GetReceiptXML", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { trn.Rows[0], "RCPT", ds }).ToString();
+            }
+            var entries = xml.Split(new[] { "<ALLLEDGERENTRIES.LIST>" }, StringSplitOptions.RemoveEmptyEntries).Skip(1)
+                .Select(e => string.Join(" ", System.Text.RegularExpressions.Regex.Matches(e, "<(LEDGERNAME|NAME|AMOUNT)>([^<]*)<").Cast<System.Text.RegularExpressions.Match>().Select(m => m.Groups[2].Value.Trim())));
+            Assert.Equal(new[] { "Interest 400", "Ram Traders 700 SINV1 400 SINV2 300" }, entries);
+        }
+
+        /// <summary>
         /// The database health screen's Kill Session with lock rows of sessions 152, 52 and 52 again ticked calls the kill procedure
         /// (uspDBKillSession; the stand-in has none, so each call logs its error) once for each session.
         /// </summary>

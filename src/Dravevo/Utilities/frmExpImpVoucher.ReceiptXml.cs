@@ -50,8 +50,7 @@ namespace Dravevo.Utilities
                 strBank = "C";
             }
             // The detail rows are sorted by amount, largest first. The on-account loop below
-            // merges only adjacent rows, so this order decides which rows of the same account get
-            // combined.
+            // merges only adjacent rows, so it takes them again sorted by account.
             DataRow[] dr = dsExportTable.Tables["Voucher_Dtl"].Select("FKSeriesID=" + lngSeriesID + " And FKVoucherID=" + lngPkVoucherID, "VoucherAmt Desc");
             // With no detail rows nothing is appended. The shared builder is returned unchanged,
             // so a voucher without lines is skipped.
@@ -130,6 +129,9 @@ namespace Dravevo.Utilities
                 {
                     decimal OnAccAmt = 0;
                     bool OnaccOnlyRcpt = false;
+                    // Sorted by account, the rows of one account lie together, so those without a
+                    // location make one entry and the voucher's adjusted invoices are written once.
+                    dr = dsExportTable.Tables["Voucher_Dtl"].Select("FKSeriesID=" + lngSeriesID + " And FKVoucherID=" + lngPkVoucherID, "Account, VoucherAmt Desc");
                     // "a" always points to the row after drA. It is used to look ahead for the
                     // same account.
                     int a = 1;
