@@ -196,6 +196,27 @@ namespace Dravevo.Tests
             Assert.Empty(dialogs);
         }
 
+        /// <summary>Rajasthan VAT 11 of 2012 (no node; shown as the tree shows a form), viewed at 2%: the composition amount payable (3.2) and its total (3.3) are 2% of the month's 315 gross turnover (3.1).</summary>
+        [Fact]
+        public void The_Rajasthan_VAT_11_2012_gives_the_composition_amount_payable_at_the_rate_on_the_gross_turnover()
+        {
+            string table = null;
+            var dialogs = Closing(() =>
+            {
+                var f = new Dravevo.VATForms.Rajasthan.VATForm11_2012Raj();
+                main.ShowForm(f, 0, 0, false, "", "", 0, 0);
+                f.txtTaxPer.Text = "2";
+                var rt3 = Field<C1.C1Preview.RenderTable>(f, "rt3");
+                View(f, () => rt3.GetText().Contains("Total composition amount"));
+                table = rt3.GetText();
+                f.Close();
+            });
+            Assert.Equal(new[] { 3.1m, 315m }, Amounts(table, "Gross Turnover for the return period"));
+            Assert.Equal(new[] { 3.2m, 6.3m }, Amounts(table, "Composition amount payable for the return period"));
+            Assert.Equal(new[] { 3.3m, 6.3m }, Amounts(table, "Total composition amount"));
+            Assert.Empty(dialogs);
+        }
+
         /// <summary>The Assam VAT 13 (7028), viewed: its declaration names the period the form prints as its tax period.</summary>
         [Fact]
         public void The_Assam_VAT_13_declaration_names_the_tax_period_viewed()

@@ -637,8 +637,8 @@ namespace Dravevo.VATForms.Rajasthan
 
             rt3.Cells[2, 0].Text = "3.2";
             rt3.Cells[2, 1].Text = "Composition amount payable for the return period";
-            // Item 3.2 shows gross turnover, the same figure as 3.1.
-            rt3.Cells[2, 2].Text = GrossTurnOver;
+            // Item 3.2 shows the composition amount at the rate on gross turnover, the figure of (i).
+            rt3.Cells[2, 2].Text = STaxamt;
 
             rt3.Cells[3, 0].Text = " ";
             rt3.Cells[3, 1].Text = "(i)....%of composition amount as per column 3.2 ";
@@ -654,9 +654,9 @@ namespace Dravevo.VATForms.Rajasthan
 
             rt3.Cells[6, 0].Text = "3.3";
             rt3.Cells[6, 1].Text = "Total composition amount";
-            // Item 3.3 adds gross turnover and the percentage amount. Example: 10000 + 500.00 =
-            // 10500.00.
-            rt3.Cells[6, 2].Text = SwilConvert.ToString(SwilConvert.ToDecimal(GrossTurnOver) + SwilConvert.ToDecimal(STaxamt));
+            // Item 3.3 totals (i) to (iii), of which only (i) is filled. Example: 10000 at 5% gives
+            // 500.00.
+            rt3.Cells[6, 2].Text = STaxamt;
 
             rt4.Style.Borders.All = new LineDef(".3pt", Color.Black);
             rt4.Style.GridLines.Vert = new LineDef(Color.Black);
