@@ -217,6 +217,30 @@ namespace Dravevo.Tests
             Assert.Empty(dialogs);
         }
 
+        /// <summary>Rajasthan VAT 11 (7102), viewed with Shyam Stores' sale (135) dated the second quarter's last day, 30 September: that quarter's turnover (8.2) takes it.</summary>
+        [Fact]
+        public void The_Rajasthan_VAT_11_counts_a_sale_of_a_quarters_last_day_in_that_quarter()
+        {
+            string table = null;
+            var september = new DateTime(Convert.ToDateTime(General.gbldtFRDate, General.objGl).Year, 9, 30);
+            GlobalConnection.ExecuteSQLQuery("UPDATE tblSalesInv_Trn SET EntryDate = '" + september.ToString("yyyy-MM-dd") + "' WHERE EntryNo = 2");
+            List<string> dialogs;
+            try
+            {
+                dialogs = Closing(() =>
+                {
+                    var f = Open<Dravevo.VATForms.Rajasthan.VATForm11Raj>("7102");
+                    var rt8 = Field<C1.C1Preview.RenderTable>(f, "rt8");
+                    View(f, () => rt8.GetText().Contains("Total:"));
+                    table = rt8.GetText();
+                    f.Close();
+                });
+            }
+            finally { GlobalConnection.ExecuteSQLQuery("UPDATE tblSalesInv_Trn SET EntryDate = '" + DateTime.Today.ToString("yyyy-MM-dd") + "' WHERE EntryNo = 2"); }
+            Assert.Equal(new[] { 8.2m, 135m, 0m }, Amounts(table, "Second"));
+            Assert.Empty(dialogs);
+        }
+
         /// <summary>The Assam VAT 13 (7028), viewed: its declaration names the period the form prints as its tax period.</summary>
         [Fact]
         public void The_Assam_VAT_13_declaration_names_the_tax_period_viewed()

@@ -280,7 +280,7 @@ namespace Dravevo.VATForms.Rajasthan
             // literals are month/day/year, so they parse correctly only if General.objGl reads the
             // month first.
             DateFrom = Convert.ToDateTime("04/01/" + Convert.ToDateTime(General.gbldtFRDate, General.objGl).Year.ToString(), General.objGl);
-            DateUpTo = Convert.ToDateTime("06/30/" + Convert.ToDateTime(General.gbldtFRDate, General.objGl).Year.ToString(), General.objGl);
+            DateUpTo = Convert.ToDateTime("06/30/" + Convert.ToDateTime(General.gbldtFRDate, General.objGl).Year.ToString(), General.objGl).AddDays(1);
             // The quarter figures cover only the taxable local and inter-state VAT, MRP and
             // composition types. Exempt and Form F types are left out, so the quarter total can
             // differ from item 6.5.
@@ -298,7 +298,7 @@ namespace Dravevo.VATForms.Rajasthan
             Qtr1Tax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(Qtr1Turnover) * mTaxPer / 100, 2));
             
             DateFrom = Convert.ToDateTime("07/01/" + Convert.ToDateTime(General.gbldtFRDate, General.objGl).Year.ToString(), General.objGl);
-            DateUpTo = Convert.ToDateTime("09/30/" + Convert.ToDateTime(General.gbldtFRDate, General.objGl).Year.ToString(), General.objGl);
+            DateUpTo = Convert.ToDateTime("09/30/" + Convert.ToDateTime(General.gbldtFRDate, General.objGl).Year.ToString(), General.objGl).AddDays(1);
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", General._SALES_VAT + General._SALES_MRP + General._SALES_COM + General._SALES_IS_VAT, DateFrom, DateUpTo).Tables[0];
             Qtr2Turnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
             
@@ -309,7 +309,7 @@ namespace Dravevo.VATForms.Rajasthan
             Qtr2Tax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(Qtr2Turnover) * mTaxPer / 100, 2));
             
             DateFrom = Convert.ToDateTime("10/01/" + Convert.ToDateTime(General.gbldtFRDate, General.objGl).Year.ToString(), General.objGl);
-            DateUpTo = Convert.ToDateTime("12/31/" + Convert.ToDateTime(General.gbldtFRDate, General.objGl).Year.ToString(), General.objGl);
+            DateUpTo = Convert.ToDateTime("12/31/" + Convert.ToDateTime(General.gbldtFRDate, General.objGl).Year.ToString(), General.objGl).AddDays(1);
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", General._SALES_VAT + General._SALES_MRP + General._SALES_COM + General._SALES_IS_VAT, DateFrom, DateUpTo).Tables[0];
             Qtr3Turnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
             
@@ -322,7 +322,7 @@ namespace Dravevo.VATForms.Rajasthan
             // Quarter 4 falls in the calendar year after the financial-year start, hence
             // gbldtTODate.
             DateFrom = Convert.ToDateTime("01/01/" + Convert.ToDateTime(General.gbldtTODate, General.objGl).Year.ToString(), General.objGl);
-            DateUpTo = Convert.ToDateTime("03/31/" + Convert.ToDateTime(General.gbldtTODate, General.objGl).Year.ToString(), General.objGl);
+            DateUpTo = Convert.ToDateTime("03/31/" + Convert.ToDateTime(General.gbldtTODate, General.objGl).Year.ToString(), General.objGl).AddDays(1);
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", General._SALES_VAT + General._SALES_MRP + General._SALES_COM + General._SALES_IS_VAT, DateFrom, DateUpTo).Tables[0];
             Qtr4Turnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
             
