@@ -241,6 +241,24 @@ namespace Dravevo.Tests
             Assert.Empty(dialogs);
         }
 
+        /// <summary>Rajasthan VAT 09 (7094), viewed: Ram Traders' bill (180 at 5%, 9 tax) shows its gross amount excluding VAT, 180, as its band's amount.</summary>
+        [Fact]
+        public void The_Rajasthan_VAT_09_gives_the_gross_amount_of_a_bill_excluding_VAT()
+        {
+            string table = null;
+            var dialogs = Closing(() =>
+            {
+                var f = Open<Dravevo.VATForms.Rajasthan.VATForm09Raj>("7094");
+                var rt = Field<C1.C1Preview.RenderTable>(f, "rt");
+                View(f, () => rt.GetText().Contains("Grand Total"));
+                table = rt.GetText();
+                f.Close();
+            });
+            Assert.Equal(new[] { 180m, 0m, 0m, 180m, 9m, 0m, 0m, 0m, 0m, 9m }, Amounts(table, "Ram Traders"));
+            Assert.Equal(new[] { 315m, 0m, 0m, 315m, 15.75m, 0m, 0m, 0m, 0m, 15.75m }, Amounts(table, "Grand Total"));
+            Assert.Empty(dialogs);
+        }
+
         /// <summary>The Assam VAT 13 (7028), viewed: its declaration names the period the form prints as its tax period.</summary>
         [Fact]
         public void The_Assam_VAT_13_declaration_names_the_tax_period_viewed()

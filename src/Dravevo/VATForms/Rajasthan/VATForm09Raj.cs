@@ -210,53 +210,53 @@ namespace Dravevo.VATForms.Rajasthan
                     {
                         TotOnePerAmt = TotOnePerAmt + SwilConvert.ToDecimal(EntryAmt);
                         TotOnePerTax = TotOnePerTax + SwilConvert.ToDecimal(TaxAmt);
-                        // Gross adds amount and tax, so an amount of 100 with tax of 5 gives a
-                        // gross of 105 and a total tax of 5.
-                        TotGrossAmt = TotGrossAmt + SwilConvert.ToDecimal(EntryAmt) + SwilConvert.ToDecimal(TaxAmt);
+                        // Gross is the amount without tax, so an amount of 100 with tax of 5
+                        // gives a gross of 100 and a total tax of 5.
+                        TotGrossAmt = TotGrossAmt + SwilConvert.ToDecimal(EntryAmt);
                         TotTax = TotTax + SwilConvert.ToDecimal(TaxAmt);
 
                         // Grand totals accumulate on every matched row. Unlike the per-invoice
                         // totals, they are never reset inside the loop.
                         GTotOnePerAmt = GTotOnePerAmt + SwilConvert.ToDecimal(EntryAmt);
                         GTotOnePerTax = GTotOnePerTax + SwilConvert.ToDecimal(TaxAmt);
-                        GTotGrossAmt = GTotGrossAmt + SwilConvert.ToDecimal(EntryAmt) + SwilConvert.ToDecimal(TaxAmt);
+                        GTotGrossAmt = GTotGrossAmt + SwilConvert.ToDecimal(EntryAmt);
                         GTotTax = GTotTax + SwilConvert.ToDecimal(TaxAmt);
                     }
                     else if (SystemClass.General._SALES_V4.ToString().Contains(TaxCode.Substring(0, 3)))
                     {
                         TotFourPerAmt = TotFourPerAmt + SwilConvert.ToDecimal(EntryAmt);
                         TotFourPerTax = TotFourPerTax + SwilConvert.ToDecimal(TaxAmt);
-                        TotGrossAmt = TotGrossAmt + SwilConvert.ToDecimal(EntryAmt) + SwilConvert.ToDecimal(TaxAmt);
+                        TotGrossAmt = TotGrossAmt + SwilConvert.ToDecimal(EntryAmt);
                         TotTax = TotTax + SwilConvert.ToDecimal(TaxAmt);
 
                         GTotFourPerAmt = GTotFourPerAmt + SwilConvert.ToDecimal(EntryAmt);
                         GTotFourPerTax = GTotFourPerTax + SwilConvert.ToDecimal(TaxAmt);
-                        GTotGrossAmt = GTotGrossAmt + SwilConvert.ToDecimal(EntryAmt) + SwilConvert.ToDecimal(TaxAmt);
+                        GTotGrossAmt = GTotGrossAmt + SwilConvert.ToDecimal(EntryAmt);
                         GTotTax = GTotTax + SwilConvert.ToDecimal(TaxAmt);
                     }
                     else if (SystemClass.General._SALES_V125.ToString().Contains(TaxCode.Substring(0, 3)))
                     {
                         TotTwelvePerAmt = TotTwelvePerAmt + SwilConvert.ToDecimal(EntryAmt);
                         TotTwelvePerTax = TotTwelvePerTax + SwilConvert.ToDecimal(TaxAmt);
-                        TotGrossAmt = TotGrossAmt + SwilConvert.ToDecimal(EntryAmt) + SwilConvert.ToDecimal(TaxAmt);
+                        TotGrossAmt = TotGrossAmt + SwilConvert.ToDecimal(EntryAmt);
                         TotTax = TotTax + SwilConvert.ToDecimal(TaxAmt);
 
                         GTotTwelvePerAmt = GTotTwelvePerAmt + SwilConvert.ToDecimal(EntryAmt);
                         GTotTwelvePerTax = GTotTwelvePerTax + SwilConvert.ToDecimal(TaxAmt);
-                        GTotGrossAmt = GTotGrossAmt + SwilConvert.ToDecimal(EntryAmt) + SwilConvert.ToDecimal(TaxAmt);
+                        GTotGrossAmt = GTotGrossAmt + SwilConvert.ToDecimal(EntryAmt);
                         GTotTax = GTotTax + SwilConvert.ToDecimal(TaxAmt);
                     }
                     else if (SystemClass.General._SALES_VOTH.ToString().Contains(TaxCode.Substring(0, 3)))
                     {
                         TotOtherAmt = TotOtherAmt + SwilConvert.ToDecimal(EntryAmt);
                         TotOtherTax = TotOtherTax + SwilConvert.ToDecimal(TaxAmt);
-                        TotGrossAmt = TotGrossAmt + SwilConvert.ToDecimal(EntryAmt) + SwilConvert.ToDecimal(TaxAmt);
+                        TotGrossAmt = TotGrossAmt + SwilConvert.ToDecimal(EntryAmt);
                         TotTax = TotTax + SwilConvert.ToDecimal(TaxAmt);
 
 
                         GTotOtherAmt = GTotOtherAmt + SwilConvert.ToDecimal(EntryAmt);
                         GTotOtherTax = GTotOtherTax + SwilConvert.ToDecimal(TaxAmt);
-                        GTotGrossAmt = GTotGrossAmt + SwilConvert.ToDecimal(EntryAmt) + SwilConvert.ToDecimal(TaxAmt);
+                        GTotGrossAmt = GTotGrossAmt + SwilConvert.ToDecimal(EntryAmt);
                         GTotTax = GTotTax + SwilConvert.ToDecimal(TaxAmt);
                     }
                     // A group whose gross total is zero prints no line and is not given a serial
