@@ -259,6 +259,24 @@ namespace Dravevo.Tests
             Assert.Empty(dialogs);
         }
 
+        /// <summary>Rajasthan VAT 12 (7103), viewed for a period with no sales returns: its upload file (VForm12.CSV) opens with its five heading rows, numbered 1 to 5.</summary>
+        [Fact]
+        public void The_Rajasthan_VAT_12_upload_file_starts_with_its_heading_rows()
+        {
+            string[] lines = null;
+            var dialogs = Closing(() =>
+            {
+                var f = Open<Dravevo.VATForms.Rajasthan.VATForm12Raj>("7103");
+                var rt = Field<C1.C1Preview.RenderTable>(f, "rt");
+                View(f, () => rt.GetText().Contains("Detail of sale return"));
+                f.Close();
+                lines = System.IO.File.ReadAllLines(General.gblstrExecutableDir + "\\VForm12.CSV");
+            });
+            Assert.StartsWith("1,Sales Return Register", lines[0]);
+            Assert.Equal(new[] { "1", "2", "3", "4", "5" }, lines.Take(5).Select(l => l.Split(',')[0]));
+            Assert.Empty(dialogs);
+        }
+
         /// <summary>The Assam VAT 13 (7028), viewed: its declaration names the period the form prints as its tax period.</summary>
         [Fact]
         public void The_Assam_VAT_13_declaration_names_the_tax_period_viewed()

@@ -76,8 +76,14 @@ namespace Dravevo.VATForms.Rajasthan
         {
             base.PreViewData();
             // The file is overwritten on every run (append is false) and stays open until
-            // PostViewData closes it.
+            // PostViewData closes it. Its five header lines come first, before ViewData writes
+            // the bills.
             VForm12 = new StreamWriter(SystemClass.General.gblstrExecutableDir + "\\VForm12.CSV", false);
+            VForm12.WriteLine("1,Sales Return Register,,,,,,,,,");
+            VForm12.WriteLine("2,1.  Name of the Dealer    : " + SystemClass.General.gblstrCompanyName + ",,,,,,,,");
+            VForm12.WriteLine("3,2.  Registration No (TIN) : " + SystemClass.General.gblstrLIC1 + ",,,,,,,,");
+            VForm12.WriteLine("4,1. Details of sales out of which sales return is made,,,,,,2. Details of sales Return,,,, , ");
+            VForm12.WriteLine("5,1.1  VAT Invoice No.*,1.2 Date(dd/mm/yyyy or dd-mon-yyyy)*,1.3 To whom issued*,1.4 Name of Goods*,1.5 Amount*,1.6 Tax*,2.1 Goods returned by Document/Challan No.*,2.2 Date(dd/mm/yyyy or dd-mon-yyyy)*,2.3 Amount*,2.4 Tax*,  ,    ");
         }
 
         public override void ViewData()
@@ -174,8 +180,8 @@ namespace Dravevo.VATForms.Rajasthan
                                 // printed serial number is Sno after the increment.
                                 GenerateRow(rt, i + 2, SwilConvert.ToString(Sno = Sno + 1) + ".", RefNo, RefDate, PartyName, "", RefAmt, RefTaxAmt, BillNo, BillDate, TotEntryAmt.ToString(), TotTaxAmt.ToString());
                                 // CSV line numbers start at 6, because lines 1 to 5 are the header
-                                // lines written in PrintForm. For example, the third bill gets Sno
-                                // 3 and CSV line number 8.
+                                // lines written in PreViewData. For example, the third bill gets
+                                // Sno 3 and CSV line number 8.
                                 VForm12.WriteLine(SwilConvert.ToString(Sno + 5) + "," + RefNo + "," + RefDate + "," + PartyNameCSV + ",," + RefAmt + "," + RefTaxAmt + "," + BillNo + "," + BillDate + "," + TotEntryAmt.ToString() + "," + TotTaxAmt.ToString());
                                 TotEntryAmt = 0.00m;
                                 TotTaxAmt = 0.00m;
@@ -208,8 +214,8 @@ namespace Dravevo.VATForms.Rajasthan
         }
 
         /// <summary>
-        /// PrintForm writes the CSV header lines, so it must run before ShowPreview, and the writer
-        /// opened in PreViewData is closed only after the preview returns.
+        /// PrintForm lays out the table, so it must run before ShowPreview, and the writer opened in
+        /// PreViewData is closed only after the preview returns.
         /// </summary>
         public override void PostViewData()
         {
@@ -221,9 +227,8 @@ namespace Dravevo.VATForms.Rajasthan
         }
 
         /// <summary>
-        /// Sets the column layout of the register, writes the five CSV header lines, and builds the
-        /// tax-type table. Column indexes 0 to 10 here match the eleven values passed to
-        /// GenerateRow.
+        /// Sets the column layout of the register and builds the tax-type table. Column indexes 0
+        /// to 10 here match the eleven values passed to GenerateRow.
         /// </summary>
         public void PrintForm()
         {
@@ -255,12 +260,6 @@ namespace Dravevo.VATForms.Rajasthan
             rt.Cells[0, 7].SpanCols = 4;
             rt.Cells[0, 1].Style.TextAlignHorz = AlignHorzEnum.Center;
             rt.Cells[0, 7].Style.TextAlignHorz = AlignHorzEnum.Center;
-
-            VForm12.WriteLine("1,Sales Return Register,,,,,,,,,");
-            VForm12.WriteLine("2,1.  Name of the Dealer    : " + SystemClass.General.gblstrCompanyName + ",,,,,,,,");
-            VForm12.WriteLine("3,2.  Registration No (TIN) : " + SystemClass.General.gblstrLIC1 + ",,,,,,,,");
-            VForm12.WriteLine("4,1. Details of sales out of which sales return is made,,,,,,2. Details of sales Return,,,, , ");
-            VForm12.WriteLine("5,1.1  VAT Invoice No.*,1.2 Date(dd/mm/yyyy or dd-mon-yyyy)*,1.3 To whom issued*,1.4 Name of Goods*,1.5 Amount*,1.6 Tax*,2.1 Goods returned by Document/Challan No.*,2.2 Date(dd/mm/yyyy or dd-mon-yyyy)*,2.3 Amount*,2.4 Tax*,  ,    ");
 
             GenerateRow(rt, 0, "Sr. No", "Detail of sale out of which sale return is made", "", "", "", "", "", "Detail of sale return", "", "", "");
             GenerateRow(rt, 1, "", "VAT Invoice No.", "Date", "To Whome Issued", "Name of Goods", "Amount", "Tax", "Goods Returned By Document/Challan No.", "Date", "Amount", "Tax");
