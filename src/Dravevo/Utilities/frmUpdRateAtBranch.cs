@@ -223,9 +223,9 @@ namespace Dravevo.Utilities
             {
                 for (Int32 i = 0; i < dsBranch.Tables[0].Rows.Count; i++)
                 {
-                    // Every branch row is checked, whatever its Select value, and one blank
-                    // UserName or Pwd stops the whole save.
-                    if (dsBranch.Tables[0].Rows[i]["UserName"].ToString() == "" || dsBranch.Tables[0].Rows[i]["Pwd"].ToString() == "")
+                    // Only selected branch rows are checked, and one blank UserName or Pwd among
+                    // them stops the whole save.
+                    if (SwilConvert.ToBoolean(dsBranch.Tables[0].Rows[i]["Select"]) && (dsBranch.Tables[0].Rows[i]["UserName"].ToString() == "" || dsBranch.Tables[0].Rows[i]["Pwd"].ToString() == ""))
                     {
                         //Proceed only if both colums are not blank
                         ans = false;
