@@ -368,6 +368,28 @@ namespace Dravevo.Tests
             Assert.Equal("4,1", rt1.Cells[1, 4].Text);
         }
 
+        /// <summary>
+        /// Rajasthan VAT 08A (7092), viewed: its upload file (VForm08A1.CSV) opens with its three heading rows and numbers its rows
+        /// 1 to 500 in order, the period's dealers from row 4.
+        /// </summary>
+        [Fact]
+        public void The_Rajasthan_VAT_08A_upload_file_starts_with_its_heading_rows()
+        {
+            string[] lines = null;
+            var dialogs = Closing(() =>
+            {
+                var f = Open<Dravevo.VATForms.Rajasthan.VATForm08ARaj>("7092");
+                var rtHead = Field<C1.C1Preview.RenderTable>(f, "rtHead");
+                View(f, () => rtHead.GetText().Contains("Registration"));
+                f.Close();
+                lines = System.IO.File.ReadAllLines(General.gblstrExecutableDir + @"\VForm08A1.CSV");
+            });
+            Assert.StartsWith("1,FORM VAT-8A", lines[0]);
+            Assert.Equal("4,Ram Traders,,180,9.00", lines[3]);
+            Assert.Equal(Enumerable.Range(1, 500).Select(i => i.ToString()), lines.Select(l => l.Split(',')[0]));
+            Assert.Empty(dialogs);
+        }
+
         [Fact]
         public void The_salary_and_ESI_registers_give_the_monthly_salarys_heads_gross_and_net()
         {

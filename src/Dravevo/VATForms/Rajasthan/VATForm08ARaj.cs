@@ -153,6 +153,10 @@ namespace Dravevo.VATForms.Rajasthan
             rtPartI.Cols[3].Style.TextAlignHorz = AlignHorzEnum.Right;
             rtPartI.Cols[4].Style.TextAlignHorz = AlignHorzEnum.Right;
             GenerateRow(rtPartI, 0, new string[] { "S.No.", "Name of the Selling dealer", "TIN", "Amount of sales made during the period", "Amount of Tax paid or payable on such sales" });
+            // These are the three heading lines that the k + 3 row numbering below allows for.
+            VForm08A1.WriteLine(@"1,FORM VAT-8A [[Summary statement of sales against VAT invoice]],,,,");
+            VForm08A1.WriteLine("2,(Particulars of sales made within the State against VAT invoice),,,, ");
+            VForm08A1.WriteLine("3,Name of Selling dealer*,TIN,Amount of sales made during the period*,Amount of Tax paid or payable on such sales*");
 
             int k = 1;
             foreach (DataRow dr in dt.Rows) {
@@ -179,7 +183,7 @@ namespace Dravevo.VATForms.Rajasthan
                         PartyWithoutSpecialCharacters = RemoveSpecialCharacters(Party);
                         GenerateRow(rtPartI, k, new string[] { SwilConvert.ToString(k), Party, dr["Tin"].ToString(), dr["VoucherAmt"].ToString(), dr["TaxAmt"].ToString() });
                         // Rows in the upload file are numbered k + 3 because rows 1 to 3 are taken
-                        // by the heading lines that PrintForm writes. For example, the first
+                        // by the heading lines written above. For example, the first
                         // dealer is row 4.
                         VForm08A1.WriteLine(SwilConvert.ToString((k + 3)) + "," + PartyWithoutSpecialCharacters + "," + dr["Tin"].ToString() + "," + dr["VoucherAmt"].ToString() + "," + dr["TaxAmt"].ToString());
                         TotTaxableAmt += SwilConvert.ToDecimal(dr["VoucherAmt"]);
@@ -298,12 +302,6 @@ namespace Dravevo.VATForms.Rajasthan
                     + "Phone No.  :  " + General.gblstrContact1 + "," + General.gblstrContact2 + "," + General.gblstrContact3
                     + " E-Mail address  :  " + General.gblstrEmail.Trim();
 
-
-            // These are the three heading lines that the k + 3 row numbering in ViewData allows
-            // for.
-            VForm08A1.WriteLine(@"1,FORM VAT-8A [[Summary statement of sales against VAT invoice]],,,,");
-            VForm08A1.WriteLine("2,(Particulars of sales made within the State against VAT invoice),,,, ");
-            VForm08A1.WriteLine("3,Name of Selling dealer*,TIN,Amount of sales made during the period*,Amount of Tax paid or payable on such sales*");
 
             rtTxType.Style.Borders.All = new LineDef(".1pt", Color.Black);
             rtTxType.Style.GridLines.All = new LineDef(Color.Black);
