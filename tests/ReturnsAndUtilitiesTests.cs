@@ -390,6 +390,32 @@ namespace Dravevo.Tests
             Assert.Empty(dialogs);
         }
 
+        /// <summary>
+        /// Rajasthan VAT 08 (7093) of a month with one sales credit note, 2 Tea at 45 that Ram Traders (no TIN) returned of a sale
+        /// against Form VAT-15 (code SF1): Part I's returns of buyers without a TIN list it, 90 in the Form VAT-15 column.
+        /// </summary>
+        [Fact]
+        public void The_Rajasthan_VAT_08_lists_the_returns_of_sales_against_form_VAT_15()
+        {
+            var day = new DateTime(DateTime.Today.Year - 3, 6, 1);
+            Entry(new wsTrekkerWinServices.wsTran("SCRN"), "SCRN", 1, "Ram Traders", 2, 45, 0, "SF1");
+            long note = GlobalConnection.ExecuteQuery("SELECT PKSalesCrNoteID FROM tblSalesCrNote_Trn").Tables[0].Rows.Cast<DataRow>().Max(r => Convert.ToInt64(r[0]));
+            AccountBooksTests.Exec("UPDATE tblSalesCrNote_Trn SET EntryDate = @p0 WHERE PKSalesCrNoteID = @p1", day, note);
+            string table = null;
+            var dialogs = Closing(() =>
+            {
+                var f = Open<Dravevo.VATForms.Rajasthan.VATForm08Raj>("7093");
+                f.dtpFromDate.Value = day; f.dtpToDate.Value = day.AddMonths(1).AddDays(-1);
+                var rtTxType = Field<C1.C1Preview.RenderTable>(f, "rtTxType");
+                View(f, () => rtTxType.GetText().Contains("Inter State"));
+                table = Field<C1.C1Preview.RenderTable>(f, "rtPartIUReturn").GetText();
+                f.Close();
+            });
+            Assert.Contains("Ram Traders", table);
+            Assert.Equal(new[] { 0m, 0m, 90m, 0m, 0m }, Amounts(table, "Ram Traders"));
+            Assert.Empty(dialogs);
+        }
+
         [Fact]
         public void The_salary_and_ESI_registers_give_the_monthly_salarys_heads_gross_and_net()
         {

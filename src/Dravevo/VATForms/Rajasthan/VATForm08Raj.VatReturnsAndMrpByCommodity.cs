@@ -15,9 +15,9 @@ namespace Dravevo.VATForms.Rajasthan
             
             if (dtPartIReturn.Rows.Count > 0)
             {
-                // Only sales-return tax codes are taken: prefixes SV and ST, and the exact code
-                // SF.
-                drSelect = dtPartIReturn.Select("TaxCode Like 'SV%' or TaxCode Like 'ST%' or TaxCode Like 'SF'");
+                // Only sales-return tax codes are taken: prefixes SV, ST and SF, as on the sales
+                // side.
+                drSelect = dtPartIReturn.Select("TaxCode Like 'SV%' or TaxCode Like 'ST%' or TaxCode Like 'SF%'");
                 foreach (DataRow dr in drSelect)
                 {
                     BillNo = dr["Series"].ToString() + dr["InvNo"].ToString();

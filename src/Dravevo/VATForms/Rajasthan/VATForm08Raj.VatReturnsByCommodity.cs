@@ -20,11 +20,10 @@ namespace Dravevo.VATForms.Rajasthan
             // sales against returns.
             if (dtPartIReturn.Rows.Count > 0)
             {
-                // Like without a wildcard is an exact match, so 'SF' selects only the code SF
-                // itself, while SV% and ST% select any code with those prefixes. The order of
-                // drSelect is the table's order, and the bill grouping below relies on all lines
-                // of one bill lying next to each other.
-                drSelect = dtPartIReturn.Select("TaxCode Like 'SV%' or TaxCode Like 'ST%' or TaxCode Like 'SF'");
+                // SV%, ST% and SF% select any code with those prefixes, as on the sales side. The
+                // order of drSelect is the table's order, and the bill grouping below relies on
+                // all lines of one bill lying next to each other.
+                drSelect = dtPartIReturn.Select("TaxCode Like 'SV%' or TaxCode Like 'ST%' or TaxCode Like 'SF%'");
                 foreach (DataRow dr1 in drSelect)
                 {
                     if (Array.IndexOf(drSelect, dr1) > 0 && dr1["FKSeriesID"].ToString() + dr1["ID"].ToString() + dr1["TranName"].ToString() != drSelect[Array.IndexOf(drSelect, dr1) - 1]["FKSeriesID"].ToString() + drSelect[Array.IndexOf(drSelect, dr1) - 1]["ID"].ToString() + drSelect[Array.IndexOf(drSelect, dr1) - 1]["TranName"].ToString())
