@@ -416,6 +416,32 @@ namespace Dravevo.Tests
             Assert.Empty(dialogs);
         }
 
+        /// <summary>
+        /// Rajasthan VAT 08 (7093) of a month with no sales and one sales credit note, 2 Tea at 45 that Ram Traders returned of an
+        /// inter-state sale under CST Act 3(a) (code IA1): Part III's return table shows it in its first row, not NIL.
+        /// </summary>
+        [Fact]
+        public void The_Rajasthan_VAT_08_shows_the_inter_state_returns_of_a_month_without_sales()
+        {
+            var day = new DateTime(DateTime.Today.Year - 3, 7, 1);
+            Entry(new wsTrekkerWinServices.wsTran("SCRN"), "SCRN", 1, "Ram Traders", 2, 45, 0, "IA1");
+            long note = GlobalConnection.ExecuteQuery("SELECT PKSalesCrNoteID FROM tblSalesCrNote_Trn").Tables[0].Rows.Cast<DataRow>().Max(r => Convert.ToInt64(r[0]));
+            AccountBooksTests.Exec("UPDATE tblSalesCrNote_Trn SET EntryDate = @p0 WHERE PKSalesCrNoteID = @p1", day, note);
+            string[] table = null;
+            var dialogs = Closing(() =>
+            {
+                var f = Open<Dravevo.VATForms.Rajasthan.VATForm08Raj>("7093");
+                f.dtpFromDate.Value = day; f.dtpToDate.Value = day.AddMonths(1).AddDays(-1);
+                var rtTxType = Field<C1.C1Preview.RenderTable>(f, "rtTxType");
+                View(f, () => rtTxType.GetText().Contains("Inter State"));
+                table = Field<C1.C1Preview.RenderTable>(f, "rtPartIIReturn").GetText().Split('\n');
+                f.Close();
+            });
+            Assert.Contains("Ram Traders", table[3]);
+            Assert.Equal(new[] { 90m, 90m, 0m, 0m, 0m, 0m, 0m, 0m, 0m, 0m, 0m }, Amounts(table[3], "Ram Traders"));
+            Assert.Empty(dialogs);
+        }
+
         [Fact]
         public void The_salary_and_ESI_registers_give_the_monthly_salarys_heads_gross_and_net()
         {

@@ -508,7 +508,7 @@ namespace Dravevo.VATForms.Rajasthan
                 rtPartII.Cells[3, 12].Style.TextAlignHorz = AlignHorzEnum.Center;
             }
 
-            if (dtPartI.Rows.Count == 0 || lPrintNilReturn)
+            if (dtPartIReturn.Rows.Count == 0 || lPrintNilReturn)
             {
                 GenerateRow(rtPartIIReturn, 3, new[] { "", "N", "", "", "", "", "I", "", "", "", "", "", "L" });
                 rtPartIIReturn.Cells[3, 1].Style.TextAlignHorz = AlignHorzEnum.Center;
