@@ -442,6 +442,42 @@ namespace Dravevo.Tests
             Assert.Empty(dialogs);
         }
 
+        /// <summary>
+        /// Rajasthan VAT 08 (7093) of a month with two sales debit notes to Ram Traders (no TIN) and no returns, 2 Tea at 45 each: one
+        /// inter-state under CST Act 3(a) (code IA1), one at 5% VAT (SV1). The return tables of Part III and of Part I's buyers
+        /// without a TIN show NIL, then the grand total of sales net of returns: 90 3(a) sales; 90 and its 4.50 tax.
+        /// </summary>
+        [Fact]
+        public void The_Rajasthan_VAT_08_gives_the_grand_totals_of_a_month_without_returns()
+        {
+            var day = new DateTime(DateTime.Today.Year - 3, 8, 1);
+            foreach (var code in new[] { "IA1", "SV1" })
+            {
+                Entry(new wsTrekkerWinServices.wsTran("SDRN"), "SDRN", 1, "Ram Traders", 2, 45, 0, code);
+                long note = GlobalConnection.ExecuteQuery("SELECT PKSalesCrNoteID FROM tblSalesCrNote_Trn").Tables[0].Rows.Cast<DataRow>().Max(r => Convert.ToInt64(r[0]));
+                AccountBooksTests.Exec("UPDATE tblSalesCrNote_Trn SET EntryDate = @p0 WHERE PKSalesCrNoteID = @p1", day, note);
+            }
+            string[] interState = null, vat = null;
+            var dialogs = Closing(() =>
+            {
+                var f = Open<Dravevo.VATForms.Rajasthan.VATForm08Raj>("7093");
+                f.dtpFromDate.Value = day; f.dtpToDate.Value = day.AddMonths(1).AddDays(-1);
+                var rtTxType = Field<C1.C1Preview.RenderTable>(f, "rtTxType");
+                View(f, () => rtTxType.GetText().Contains("Inter State"));
+                interState = Field<C1.C1Preview.RenderTable>(f, "rtPartIIReturn").GetText().Split('\n');
+                vat = Field<C1.C1Preview.RenderTable>(f, "rtPartIUReturn").GetText().Split('\n');
+                f.Close();
+            });
+            // The headings (rows 0 to 2), NIL (3), the grand total (4; its label is in the commodity column, not printed here).
+            Assert.Equal(5, interState.Length);
+            Assert.Contains("| N |", interState[3]);
+            Assert.Equal(new[] { 90m, 90m, 0m, 0m, 0m, 0m, 0m, 0m, 0m, 0m, 0m }, Amounts(interState[4], "|"));
+            Assert.Equal(5, vat.Length);
+            Assert.Contains("| N |", vat[3]);
+            Assert.Equal(new[] { 0m, 0m, 0m, 90m, 4.5m }, Amounts(vat[4], "|"));
+            Assert.Empty(dialogs);
+        }
+
         [Fact]
         public void The_salary_and_ESI_registers_give_the_monthly_salarys_heads_gross_and_net()
         {

@@ -273,32 +273,33 @@ namespace Dravevo.VATForms.Rajasthan
                     GTotSIWTaxReturn.ToString(),
                     GTotTaxReturn.ToString()});
                 }
-                // The net grand total is sales minus returns in each column. For example, gross
-                // sales of 10000 with returns of 1500 print as 8500. This row is skipped only when
-                // both the sales part and the return part are nil.
-                if (!(lPrintNil == true && lPrintNilReturn == true))
-                {
-                    GenerateRow(rtPartIIReturn, rtPartIIReturn.Rows.Count, new string[] { 
-                    "",
-                    "",
-                    "",
-                    "",
-                    "",
-                    "Grand Total : ",
-                    "",
-                    (GTotGrossAmt - GTotGrossAmtReturn).ToString(),
-                    (GTotSIAAmt - GTotSIAAmtReturn).ToString(),
-                    (GTotSIBAmt - GTotSIBAmtReturn).ToString(),
-                    (GTotSIEAmt - GTotSIEAmtReturn).ToString(),
-                    "",
-                    (GTotSITAmt - GTotSITAmtReturn).ToString(),
-                    (GTotExemptedAmt - GTotExemptedAmtReturn).ToString(),
-                    (GTotSICAmt - GTotSICAmtReturn).ToString(),
-                    (GTotSICTax - GTotSICTaxReturn).ToString(),
-                    (GTotSIWAmt - GTotSIWAmtReturn).ToString(),
-                    (GTotSIWTax - GTotSIWTaxReturn).ToString(),
-                    (GTotTax - GTotTaxReturn).ToString()});
-                }
+            }
+            // The net grand total is sales minus returns in each column. For example, gross
+            // sales of 10000 with returns of 1500 print as 8500. This row is skipped only when
+            // both the sales part and the return part are nil. A return table without rows gets
+            // its heading and NIL rows (0 to 3) from PrintForm, so the row goes below them.
+            if (!(lPrintNil == true && lPrintNilReturn == true))
+            {
+                GenerateRow(rtPartIIReturn, Math.Max(rtPartIIReturn.Rows.Count, 4), new string[] { 
+                "",
+                "",
+                "",
+                "",
+                "",
+                "Grand Total : ",
+                "",
+                (GTotGrossAmt - GTotGrossAmtReturn).ToString(),
+                (GTotSIAAmt - GTotSIAAmtReturn).ToString(),
+                (GTotSIBAmt - GTotSIBAmtReturn).ToString(),
+                (GTotSIEAmt - GTotSIEAmtReturn).ToString(),
+                "",
+                (GTotSITAmt - GTotSITAmtReturn).ToString(),
+                (GTotExemptedAmt - GTotExemptedAmtReturn).ToString(),
+                (GTotSICAmt - GTotSICAmtReturn).ToString(),
+                (GTotSICTax - GTotSICTaxReturn).ToString(),
+                (GTotSIWAmt - GTotSIWAmtReturn).ToString(),
+                (GTotSIWTax - GTotSIWTaxReturn).ToString(),
+                (GTotTax - GTotTaxReturn).ToString()});
             }
 
         }

@@ -264,25 +264,27 @@ namespace Dravevo.VATForms.Rajasthan
                     "",GTotExemptedAmtUReturn.ToString(),GTotSITAmtUReturn.ToString(),GTotSIFAmtUReturn.ToString(), GTotTotalAmountUReturn.ToString(),GTotTaxUReturn.ToString()});
 
                 }
-                // The net grand total is the sales grand total minus the sales-return grand total.
-                // For example, 10000 of taxable sales less 1500 of returns prints 8500. It is
-                // written when either the sales table or the return table has data.
-                if ((!lPrintNilR ) || (!lPrintNilRReturn))
-                {
+            }
+            // The net grand total is the sales grand total minus the sales-return grand total.
+            // For example, 10000 of taxable sales less 1500 of returns prints 8500. It is
+            // written when either the sales table or the return table has data. A return table
+            // without rows gets its heading and NIL rows (0 to 3) from PrintForm, so the row
+            // goes below them.
+            if ((!lPrintNilR ) || (!lPrintNilRReturn))
+            {
 
-                    // These values are the GTot...R sums, built before this method is called, less
-                    // the return sums added up in the loop above.
-                    GenerateRow(this.rtPartIRReturn, this.rtPartIRReturn.Rows.Count, new string[] { "", "", "", "", "", "Grand Total : ","",
-                    "",(GTotExemptedAmtR-GTotExemptedAmtRReturn).ToString(),(GTotSITAmtR-GTotSITAmtRReturn).ToString(),(GTotSIFAmtR-GTotSIFAmtRReturn).ToString(),
-                    (GTotTotalAmountR-GTotTotalAmountRReturn).ToString(),(GTotTaxR-GTotTaxRReturn).ToString()});
-                }
-                if ((!lPrintNilU  ) || (!lPrintNilUReturn))
-                {
+                // These values are the GTot...R sums, built before this method is called, less
+                // the return sums added up in the loop above.
+                GenerateRow(this.rtPartIRReturn, Math.Max(this.rtPartIRReturn.Rows.Count, 4), new string[] { "", "", "", "", "", "Grand Total : ","",
+                "",(GTotExemptedAmtR-GTotExemptedAmtRReturn).ToString(),(GTotSITAmtR-GTotSITAmtRReturn).ToString(),(GTotSIFAmtR-GTotSIFAmtRReturn).ToString(),
+                (GTotTotalAmountR-GTotTotalAmountRReturn).ToString(),(GTotTaxR-GTotTaxRReturn).ToString()});
+            }
+            if ((!lPrintNilU  ) || (!lPrintNilUReturn))
+            {
 
-                    GenerateRow(this.rtPartIUReturn, this.rtPartIUReturn.Rows.Count, new string[] { "", "", "", "", "", "Grand Total : ","",
-                    "",(GTotExemptedAmtU-GTotExemptedAmtUReturn).ToString(),(GTotSITAmtU-GTotSITAmtUReturn).ToString(),(GTotSIFAmtU-GTotSIFAmtUReturn).ToString(), 
-                    (GTotTotalAmountU-GTotTotalAmountUReturn).ToString(),(GTotTaxU-GTotTaxUReturn).ToString()});
-                }
+                GenerateRow(this.rtPartIUReturn, Math.Max(this.rtPartIUReturn.Rows.Count, 4), new string[] { "", "", "", "", "", "Grand Total : ","",
+                "",(GTotExemptedAmtU-GTotExemptedAmtUReturn).ToString(),(GTotSITAmtU-GTotSITAmtUReturn).ToString(),(GTotSIFAmtU-GTotSIFAmtUReturn).ToString(), 
+                (GTotTotalAmountU-GTotTotalAmountUReturn).ToString(),(GTotTaxU-GTotTaxUReturn).ToString()});
             }
         }
         /// <summary>

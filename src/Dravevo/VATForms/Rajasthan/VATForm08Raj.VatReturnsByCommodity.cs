@@ -16,8 +16,8 @@ namespace Dravevo.VATForms.Rajasthan
         #region Part I Sales Return
         public void PrintDetailLineVReturnWithCategory()
         {
-            // With no return rows nothing is written here, not even the grand total that nets
-            // sales against returns.
+            // With no return rows only the grand total that nets sales against returns is
+            // written.
             if (dtPartIReturn.Rows.Count > 0)
             {
                 // SV%, ST% and SF% select any code with those prefixes, as on the sales side. The
@@ -496,22 +496,24 @@ namespace Dravevo.VATForms.Rajasthan
                     GenerateRow(rtPartIUReturn, rtPartIUReturn.Rows.Count, new string[]{"", "" , "" , "" , "" , "Total : ", "", "",
                     GTotExemptedAmtUReturn.ToString(),    GTotSITAmtUReturn.ToString(), GTotSIFAmtUReturn.ToString(), GTotTotalAmountUReturn.ToString(), GTotTaxUReturn.ToString()});
                 }
-                // The grand total nets sales against returns for each column. It is printed if
-                // either sales or returns exist, so a period with only returns shows negative
-                // values. For example, exempt sales of 1000 and exempt returns of 200 give 800.
-                if (lPrintNilR == false || lPrintNilRReturn == false)
-                {
-                    GenerateRow(rtPartIRReturn, rtPartIRReturn.Rows.Count, new string[]{"", "" , "" , "" , "" , "Grand Total : ", "", "",
-                    (GTotExemptedAmtR-GTotExemptedAmtRReturn).ToString(),    (GTotSITAmtR-GTotSITAmtRReturn).ToString(), (GTotSIFAmtR-GTotSIFAmtRReturn).ToString(), (GTotTotalAmountR-GTotTotalAmountRReturn).ToString(), (GTotTaxR-GTotTaxRReturn).ToString()});
-                }
+            }
+            // The grand total nets sales against returns for each column. It is printed if
+            // either sales or returns exist, so a period with only returns shows negative
+            // values. For example, exempt sales of 1000 and exempt returns of 200 give 800. A
+            // return table without rows gets its heading and NIL rows (0 to 3) from PrintForm,
+            // so the row goes below them.
+            if (lPrintNilR == false || lPrintNilRReturn == false)
+            {
+                GenerateRow(rtPartIRReturn, Math.Max(rtPartIRReturn.Rows.Count, 4), new string[]{"", "" , "" , "" , "" , "Grand Total : ", "", "",
+                (GTotExemptedAmtR-GTotExemptedAmtRReturn).ToString(),    (GTotSITAmtR-GTotSITAmtRReturn).ToString(), (GTotSIFAmtR-GTotSIFAmtRReturn).ToString(), (GTotTotalAmountR-GTotTotalAmountRReturn).ToString(), (GTotTaxR-GTotTaxRReturn).ToString()});
+            }
 
-                // The same netting applies to unregistered buyers, using the U sales totals and
-                // the U return totals.
-                if (lPrintNilU == false || lPrintNilUReturn == false)
-                {
-                    GenerateRow(rtPartIUReturn, rtPartIUReturn.Rows.Count, new string[]{"", "" , "" , "" , "" , "Grand Total : ", "", "",
-                    (GTotExemptedAmtU-GTotExemptedAmtUReturn).ToString(),    (GTotSITAmtU-GTotSITAmtUReturn).ToString(), (GTotSIFAmtU-GTotSIFAmtUReturn).ToString(), (GTotTotalAmountU-GTotTotalAmountUReturn).ToString(), (GTotTaxU-GTotTaxUReturn).ToString()});
-                }
+            // The same netting applies to unregistered buyers, using the U sales totals and
+            // the U return totals.
+            if (lPrintNilU == false || lPrintNilUReturn == false)
+            {
+                GenerateRow(rtPartIUReturn, Math.Max(rtPartIUReturn.Rows.Count, 4), new string[]{"", "" , "" , "" , "" , "Grand Total : ", "", "",
+                (GTotExemptedAmtU-GTotExemptedAmtUReturn).ToString(),    (GTotSITAmtU-GTotSITAmtUReturn).ToString(), (GTotSIFAmtU-GTotSIFAmtUReturn).ToString(), (GTotTotalAmountU-GTotTotalAmountUReturn).ToString(), (GTotTaxU-GTotTaxUReturn).ToString()});
             }
         }
         #endregion
