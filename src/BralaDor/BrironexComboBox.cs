@@ -115,10 +115,11 @@ namespace BralaDor
 
             SetBaseProperties();
         }
+        private object varParent;
         public object Parent
         {
-            get { return base.Parent; }
-            set { Parent = value; }
+            get { return varParent ?? base.Parent; }
+            set { varParent = value; }
         }
 
         /// <summary>
