@@ -478,6 +478,45 @@ namespace Dravevo.Tests
             Assert.Empty(dialogs);
         }
 
+        /// <summary>
+        /// The West Bengal annexures, Annexure B of a month (last year's August) with a sales debit note each over 50000 to a buyer with
+        /// a TIN (1200 Tea at 45 to Hari Agencies, 2700 tax) and one without (1300 to Gopal Stores, 2925 tax): Part II's total gives
+        /// Hari's bill and tax, Part III's Gopal's.
+        /// </summary>
+        [Fact]
+        public void The_West_Bengal_annexure_B_totals_parts_II_and_III_each_of_its_own_buyers()
+        {
+            var august = new DateTime(DateTime.Today.Year - 1, 8, 1);
+            GlobalConnection.ExecuteSQLQuery("INSERT INTO tblCustomer_Mas (Customer, Party) VALUES (N'Hari Agencies', N'Hari Agencies')");
+            GlobalConnection.ExecuteSQLQuery("INSERT INTO tblCustomer_Mas (Customer, Party) VALUES (N'Gopal Stores', N'Gopal Stores')");
+            Func<string, long> id = name => Convert.ToInt64(GlobalConnection.ExecuteQuery("SELECT PKCustomerID FROM tblCustomer_Mas WHERE Customer = N'" + name + "'").Tables[0].Rows[0][0]);
+            long hari = id("Hari Agencies"), gopal = id("Gopal Stores");
+            GlobalConnection.ExecuteSQLQuery("INSERT INTO tblCustomerLic_Mas (FKPartyID, FKCustomerID, Description, No) VALUES (" + hari + ", " + hari + ", N'License 1', N'TIN-77')");
+            foreach (var buyer in new[] { new object[] { hari, "Hari Agencies", 1200m }, new object[] { gopal, "Gopal Stores", 1300m } })
+            {
+                var before = GlobalConnection.ExecuteQuery("SELECT PKSalesCrNoteID FROM tblSalesCrNote_Trn").Tables[0].Rows.Cast<DataRow>().Select(r => r[0]).ToList();
+                Closing(() => Entry(new wsTrekkerWinServices.wsTran("SDRN"), "SDRN", (long)buyer[0], (string)buyer[1], (decimal)buyer[2], 45, 1, "SV1"));
+                // Dated in the month viewed, away from this month's returns; the note's customer is its buyer.
+                foreach (var note in GlobalConnection.ExecuteQuery("SELECT PKSalesCrNoteID FROM tblSalesCrNote_Trn").Tables[0].Rows.Cast<DataRow>().Select(r => r[0]).Where(x => !before.Contains(x)))
+                    GlobalConnection.ExecuteSQLQuery("UPDATE tblSalesCrNote_Trn SET EntryDate = '" + august.AddDays(9).ToString("yyyy-MM-dd") + "', FKCustomerID = " + buyer[0] + " WHERE PKSalesCrNoteID = " + note);
+            }
+            string partII = null, partIII = null;
+            var dialogs = Closing(() =>
+            {
+                var f = new Dravevo.VATForms.West_Bengal.AnnexuresWB { MdiParent = main };
+                f.Show();
+                Field<RadioButton>(f, "optAnnB").Checked = true;
+                f.DtpFromDate.Value = august; f.DtpToDate.Value = august.AddMonths(1).AddDays(-1);
+                var rt = Field<C1.C1Preview.RenderTable>(f, "rtPartIII");
+                View(f, () => rt.GetText().Contains("Total"));
+                partII = Field<C1.C1Preview.RenderTable>(f, "rtPartII").GetText(); partIII = rt.GetText();
+                f.Close();
+            });
+            Assert.Equal(new[] { 1m, 2700m }, Amounts(partII, "Total"));
+            Assert.Equal(new[] { 1m, 2925m }, Amounts(partIII, "Total"));
+            Assert.Empty(dialogs);
+        }
+
         [Fact]
         public void The_salary_and_ESI_registers_give_the_monthly_salarys_heads_gross_and_net()
         {

@@ -155,12 +155,13 @@ namespace Dravevo.VATForms.West_Bengal
             //==============PARTII, PART-III
             TotRegAmt = TotUnRegAmt = 0.00m;
             // Part II lists buyers with a TIN and Part III lists buyers without one, so each part
-            // keeps its own serial and its own flag for printing the total.
+            // keeps its own serial, its own flag for printing the total and its own totals.
             SnoII = 1; SnoIII = 1;
             lPrintNilII = true; lPrintNilIII = true;
             PrevPartyID = 0;
             // The invoice count and tax totals restart here before the sales loop.
             TotInvCount = 0;TotTax = 0.00m;
+            int TotInvCountIII = 0; decimal TotTaxIII = 0.00m;
             if (dtPartIIDetail.Rows.Count > 0)
             {
                 foreach (DataRow dr in dtPartIIDetail.Rows)
@@ -204,8 +205,8 @@ namespace Dravevo.VATForms.West_Bengal
                             {
                                 InvCount = SwilConvert.ToString(dtPartIIDetailTemp.DefaultView.Table.Compute("Sum(TotBills)", "PartyID= '" + PartyID + "'"));
                                 GenerateRow(rtPartIII, SnoIII, new string[] { PartyName, PartyAdd, SwilConvert.ToString(SwilConvert.ToDecimal(Amount) + SwilConvert.ToDecimal(Tax)), Commodity, InvCount, Tax });
-                                TotInvCount += SwilConvert.ToInt32(InvCount);
-                                TotTax += SwilConvert.ToDecimal(Tax);
+                                TotInvCountIII += SwilConvert.ToInt32(InvCount);
+                                TotTaxIII += SwilConvert.ToDecimal(Tax);
                             }
                             else
                             {
@@ -244,7 +245,7 @@ namespace Dravevo.VATForms.West_Bengal
                     // 5 and the row has six values.
                     rtPartIII.Cells[rtPartIII.Rows.Count, 0].SpanCols = 4;
                     rtPartIII.Cells[rtPartIII.Rows.Count - 1, 0].Style.TextAlignHorz = AlignHorzEnum.Right;
-                    GenerateRow(rtPartIII, rtPartIII.Rows.Count - 1, new string[] { "Total", "", "", "", TotInvCount.ToString(), TotTax.ToString() });
+                    GenerateRow(rtPartIII, rtPartIII.Rows.Count - 1, new string[] { "Total", "", "", "", TotInvCountIII.ToString(), TotTaxIII.ToString() });
                 }
             }
 

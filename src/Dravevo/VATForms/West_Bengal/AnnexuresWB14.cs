@@ -1063,10 +1063,10 @@ namespace Dravevo.VATForms.West_Bengal
 
             SnoIII = 1;
             lPrintNilIII = true;
-            // TotInvCount and TotTax are shared by Parts II and III, so each part's total row
-            // shows the combined figures of both parts.
+            // Part II totals in TotInvCount and TotTax, Part III in its own two.
             TotInvCount = 0;
             TotTax = 0.00M;
+            int TotInvCountIII = 0; decimal TotTaxIII = 0.00M;
 
             if (dtPartIIDetail.Rows.Count > 0)
             {
@@ -1109,13 +1109,13 @@ namespace Dravevo.VATForms.West_Bengal
                             {
                                 InvCount = GeneralClass.SwilConvert.ToString(dtPartIIDetailTemp.DefaultView.Table.Compute("Sum(TotBills)", "PartyID= '" + PartyID + "'"));
                                 GenerateRow(rtPartIII, SnoIII, new string[] { PartyName, PartyAdd, NetAmt.ToString(),Commodity, InvCount, Tax });
-                                TotInvCount += GeneralClass.SwilConvert.ToInt32(InvCount);
-                                TotTax += GeneralClass.SwilConvert.ToDecimal(Tax);
+                                TotInvCountIII += GeneralClass.SwilConvert.ToInt32(InvCount);
+                                TotTaxIII += GeneralClass.SwilConvert.ToDecimal(Tax);
                             }
                             else
                             {
                                 GenerateRow(rtPartIII, SnoIII, new string[] { "", "", NetAmt.ToString(),Commodity, "", Tax });
-                                TotTax += GeneralClass.SwilConvert.ToDecimal(Tax);
+                                TotTaxIII += GeneralClass.SwilConvert.ToDecimal(Tax);
                             }
                             SnoIII += 1;
                             PrevPartyID = PartyID;
@@ -1146,7 +1146,7 @@ namespace Dravevo.VATForms.West_Bengal
                     // five.
                     rtPartIII.Cells[rtPartIII.Rows.Count, 0].SpanCols = 4;
                     rtPartIII.Cells[rtPartIII.Rows.Count - 1, 0].Style.TextAlignHorz = AlignHorzEnum.Right;
-                    GenerateRow(rtPartIII, rtPartIII.Rows.Count - 1, new string[] { "Total", "", "", "", TotInvCount.ToString(), TotTax.ToString() });
+                    GenerateRow(rtPartIII, rtPartIII.Rows.Count - 1, new string[] { "Total", "", "", "", TotInvCountIII.ToString(), TotTaxIII.ToString() });
                 }
             }
             GenerateRow(rtSec2PartII, 2, new string[] { "Turnover of sale during the period not exceeding rupee fifty thousand to registered dealers within West Bengal", TotRegAmt.ToString() });
