@@ -479,6 +479,33 @@ namespace Dravevo.Tests
         }
 
         /// <summary>
+        /// West Bengal VAT 14 (7123) of a month (last year's June) with a sales debit note of 2 Tea at 45 at the exempt code (SV0):
+        /// item 20, the sales exempted from tax, gives its 90.
+        /// </summary>
+        [Fact]
+        public void The_West_Bengal_VAT_14_counts_an_exempt_sales_debit_note_in_the_exempted_sales()
+        {
+            var june = new DateTime(DateTime.Today.Year - 1, 6, 1);
+            var before = GlobalConnection.ExecuteQuery("SELECT PKSalesCrNoteID FROM tblSalesCrNote_Trn").Tables[0].Rows.Cast<DataRow>().Select(r => r[0]).ToList();
+            Closing(() => Entry(new wsTrekkerWinServices.wsTran("SDRN"), "SDRN", 1, "Ram Traders", 2, 45, 0, "SV0"));
+            // Dated in the month viewed, away from this month's returns.
+            foreach (var note in GlobalConnection.ExecuteQuery("SELECT PKSalesCrNoteID FROM tblSalesCrNote_Trn").Tables[0].Rows.Cast<DataRow>().Select(r => r[0]).Where(x => !before.Contains(x)))
+                GlobalConnection.ExecuteSQLQuery("UPDATE tblSalesCrNote_Trn SET EntryDate = '" + june.AddDays(14).ToString("yyyy-MM-dd") + "' WHERE PKSalesCrNoteID = " + note);
+            string exempted = null;
+            var dialogs = Closing(() =>
+            {
+                var f = Open<Dravevo.VATForms.West_Bengal.VatForm14WB>("7123");
+                f.dtpFromDate.Value = june; f.dtpToDate.Value = june.AddMonths(1).AddDays(-1);
+                var rt = Field<C1.C1Preview.RenderTable>(f, "rtPartB20To31");
+                View(f, () => rt.GetText().Contains("exempted"));
+                exempted = rt.Cells[2, 2].Text;
+                f.Close();
+            });
+            Assert.Equal(90m, decimal.Parse(exempted, System.Globalization.CultureInfo.InvariantCulture));
+            Assert.Empty(dialogs);
+        }
+
+        /// <summary>
         /// The West Bengal annexures, Annexure B of a month (last year's August) with a sales debit note each over 50000 to a buyer with
         /// a TIN (1200 Tea at 45 to Hari Agencies, 2700 tax) and one without (1300 to Gopal Stores, 2925 tax): Part II's total gives
         /// Hari's bill and tax, Part III's Gopal's.

@@ -398,7 +398,7 @@ namespace Dravevo.VATForms.West_Bengal
             dt = objwsVatForms.wsGetNetTaxTypeWiseTurnover("SalesInvoice/SalesCrNote/SalesDrNote", SystemClass.General._EXSALES_MRP + SystemClass.General._SALES_M1 + SystemClass.General._SALES_M4 + SystemClass.General._SALES_M125 + SystemClass.General._SALES_MOTH, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             SMNetTurnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
             SMTax = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["TaxAmount"].ToString()), 2));
-            dt = objwsVatForms.wsGetNetTaxTypeWiseTurnover("SalesInvoice/SalesCrNote/SalesDrNotee", SystemClass.General._EXSALES_VAT, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetNetTaxTypeWiseTurnover("SalesInvoice/SalesCrNote/SalesDrNote", SystemClass.General._EXSALES_VAT, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             ExemptedTurnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
             dt = objwsVatForms.wsGetNetTaxTypeWiseTurnover("SalesInvoice/SalesCrNote/SalesDrNote", SystemClass.General._SALES_IS, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             InterStateTurnover = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dt.Rows[0]["VoucherAmt"].ToString()), 2));
