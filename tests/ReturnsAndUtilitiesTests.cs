@@ -800,6 +800,34 @@ namespace Dravevo.Tests
         }
 
         /// <summary>
+        /// A report's print options (Stock Summary) saved with dot matrix and a page length of 66, opened again for that report: the
+        /// page length shows 66.
+        /// </summary>
+        [Fact]
+        public void The_report_print_options_show_the_page_length_saved_for_the_report()
+        {
+            string shown = null;
+            var dialogs = Closing(() =>
+            {
+                using (var f = new Dravevo.frmPrintoptions(true, "Stock Summary", false, false))
+                {
+                    f.Show();
+                    Field<RadioButton>(f, "rbDotMatrix").Checked = true;
+                    Field<Control>(f, "txtPageLength").Text = "66";
+                    f.GetType().GetMethod("btnOk_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, EventArgs.Empty });
+                }
+                using (var f = new Dravevo.frmPrintoptions(true, "Stock Summary", false, false))
+                {
+                    f.Show();
+                    shown = Field<Control>(f, "txtPageLength").Text;
+                    f.Close();
+                }
+            });
+            Assert.Equal("66", shown);
+            Assert.Empty(dialogs);
+        }
+
+        /// <summary>
         /// The grid's Find on a yes/no column gives the condition for the value chosen (True, as the dialog starts), and on a
         /// date column shows the box the date is typed in.
         /// </summary>

@@ -103,6 +103,8 @@ namespace Dravevo {
 							}
 						} else if (dt.Tables[0].Rows[i]["ParameterName"].ToString() == "PrintHeader") {
 							chkIsPrintHeader.Checked = SwilConvert.ToBoolean(dt.Tables[0].Rows[i]["ParameterValue"].ToString());
+						} else if (dt.Tables[0].Rows[i]["ParameterName"].ToString() == "PageLength") {
+							txtPageLength.Text = dt.Tables[0].Rows[i]["ParameterValue"].ToString();
 						} else if (dt.Tables[0].Rows[i]["ParameterName"].ToString() == "IsPrintGroupWs") {
 							chkPrintGroupWise.Checked = SwilConvert.ToBoolean(dt.Tables[0].Rows[i]["ParameterValue"].ToString());
 						} else if (dt.Tables[0].Rows[i]["ParameterName"].ToString() == "PrintCompress") {
