@@ -544,6 +544,48 @@ namespace Dravevo.Tests
             Assert.Empty(dialogs);
         }
 
+        /// <summary>
+        /// The West Bengal annexures, Annexure B of last year's September viewed twice, with a purchase over 50000 (1300 Tea at 40 from
+        /// Sita Suppliers, 2600 tax) and a sales debit note over 50000 to a buyer with a TIN (1200 at 45 to Mohan Traders, 2700 tax):
+        /// Part I's total gives Sita's bill and tax at each view.
+        /// </summary>
+        [Fact]
+        public void The_West_Bengal_annexure_B_gives_part_I_the_same_total_at_a_second_view()
+        {
+            var september = new DateTime(DateTime.Today.Year - 1, 9, 1);
+            Func<string, List<object>> ids = sql => GlobalConnection.ExecuteQuery(sql).Tables[0].Rows.Cast<DataRow>().Select(r => r[0]).ToList();
+            GlobalConnection.ExecuteSQLQuery("INSERT INTO tblCustomer_Mas (Customer, Party) VALUES (N'Mohan Traders', N'Mohan Traders')");
+            long mohan = Convert.ToInt64(ids("SELECT PKCustomerID FROM tblCustomer_Mas WHERE Customer = N'Mohan Traders'")[0]);
+            GlobalConnection.ExecuteSQLQuery("INSERT INTO tblCustomerLic_Mas (FKPartyID, FKCustomerID, Description, No) VALUES (" + mohan + ", " + mohan + ", N'License 1', N'TIN-78')");
+            var purchases = ids("SELECT PKPurchaseInvID FROM tblPurchaseInv_Trn"); var notes = ids("SELECT PKSalesCrNoteID FROM tblSalesCrNote_Trn");
+            Closing(() => Entry(new wsTrekkerWinServices.wsTran("PINV"), "PINV", 7, "Sita Suppliers", 1300, 40, 2, "PV1"));
+            Closing(() => Entry(new wsTrekkerWinServices.wsTran("SDRN"), "SDRN", mohan, "Mohan Traders", 1200, 45, 1, "SV1"));
+            // Both dated in the month viewed, away from this month's entries; the note's customer is its buyer.
+            string day = september.AddDays(9).ToString("yyyy-MM-dd");
+            foreach (var p in ids("SELECT PKPurchaseInvID FROM tblPurchaseInv_Trn").Except(purchases))
+                GlobalConnection.ExecuteSQLQuery("UPDATE tblPurchaseInv_Trn SET EntryDate = '" + day + "' WHERE PKPurchaseInvID = " + p);
+            foreach (var n in ids("SELECT PKSalesCrNoteID FROM tblSalesCrNote_Trn").Except(notes))
+                GlobalConnection.ExecuteSQLQuery("UPDATE tblSalesCrNote_Trn SET EntryDate = '" + day + "', FKCustomerID = " + mohan + " WHERE PKSalesCrNoteID = " + n);
+            string first = null, second = null;
+            var dialogs = Closing(() =>
+            {
+                var f = new Dravevo.VATForms.West_Bengal.AnnexuresWB { MdiParent = main };
+                f.Show();
+                Field<RadioButton>(f, "optAnnB").Checked = true;
+                f.DtpFromDate.Value = september; f.DtpToDate.Value = september.AddMonths(1).AddDays(-1);
+                var rt = Field<C1.C1Preview.RenderTable>(f, "rtPartI");
+                var worker = Field<System.ComponentModel.BackgroundWorker>(f, "bgWorker");
+                View(f, () => !worker.IsBusy && rt.GetText().Contains("Total"));
+                first = rt.GetText();
+                View(f, () => !worker.IsBusy && rt.GetText().Contains("Total"));
+                second = rt.GetText();
+                f.Close();
+            });
+            Assert.Equal(new[] { 1m, 2600m }, Amounts(first, "Total"));
+            Assert.Equal(new[] { 1m, 2600m }, Amounts(second, "Total"));
+            Assert.Empty(dialogs);
+        }
+
         [Fact]
         public void The_salary_and_ESI_registers_give_the_monthly_salarys_heads_gross_and_net()
         {

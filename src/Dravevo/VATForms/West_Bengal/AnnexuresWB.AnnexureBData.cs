@@ -72,6 +72,7 @@ namespace Dravevo.VATForms.West_Bengal
             // it has turned false.
             lPrintNil = true;
             PrevPartyID = 0;
+            TotInvCount = 0;TotTax = 0.00m;
             if (dtPartIDetail.Rows.Count > 0)
             {
                 foreach (DataRow dr in dtPartIDetail.Rows)
