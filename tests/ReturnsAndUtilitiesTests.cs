@@ -545,6 +545,49 @@ namespace Dravevo.Tests
         }
 
         /// <summary>
+        /// The West Bengal annexures, Annexure B of last year's October with two sales debit notes over 50000 to one buyer with a TIN
+        /// (1200 Tea at 45 each to Kiran Agencies, 2700 tax each), the second's line of another product category (Spices): Part II lists
+        /// a row for each category, and its total gives Kiran's two bills and the tax of both rows.
+        /// </summary>
+        [Fact]
+        public void The_West_Bengal_annexure_B_totals_the_tax_of_each_category_a_buyer_bought()
+        {
+            var october = new DateTime(DateTime.Today.Year - 1, 10, 1);
+            Func<string, List<object>> ids = sql => GlobalConnection.ExecuteQuery(sql).Tables[0].Rows.Cast<DataRow>().Select(r => r[0]).ToList();
+            GlobalConnection.ExecuteSQLQuery("INSERT INTO tblCustomer_Mas (Customer, Party) VALUES (N'Kiran Agencies', N'Kiran Agencies')");
+            GlobalConnection.ExecuteSQLQuery("INSERT INTO tblProdCatg_Mas (Category) VALUES (N'Spices')");
+            long kiran = Convert.ToInt64(ids("SELECT PKCustomerID FROM tblCustomer_Mas WHERE Customer = N'Kiran Agencies'")[0]);
+            long spices = Convert.ToInt64(ids("SELECT PKProdCatgID FROM tblProdCatg_Mas WHERE Category = N'Spices'")[0]);
+            GlobalConnection.ExecuteSQLQuery("INSERT INTO tblCustomerLic_Mas (FKPartyID, FKCustomerID, Description, No) VALUES (" + kiran + ", " + kiran + ", N'License 1', N'TIN-79')");
+            for (int i = 0; i < 2; i++)
+            {
+                var before = ids("SELECT PKSalesCrNoteID FROM tblSalesCrNote_Trn");
+                Closing(() => Entry(new wsTrekkerWinServices.wsTran("SDRN"), "SDRN", kiran, "Kiran Agencies", 1200, 45, 1, "SV1"));
+                // Dated in the month viewed, away from this month's returns; the note's customer is its buyer.
+                foreach (var note in ids("SELECT PKSalesCrNoteID FROM tblSalesCrNote_Trn").Except(before))
+                {
+                    GlobalConnection.ExecuteSQLQuery("UPDATE tblSalesCrNote_Trn SET EntryDate = '" + october.AddDays(9).ToString("yyyy-MM-dd") + "', FKCustomerID = " + kiran + " WHERE PKSalesCrNoteID = " + note);
+                    if (i == 1) GlobalConnection.ExecuteSQLQuery("UPDATE tblSalesCrNote_Dtl SET FKProdCatgID = " + spices + " WHERE FKSalesCrNoteID = " + note);
+                }
+            }
+            string partII = null;
+            var dialogs = Closing(() =>
+            {
+                var f = new Dravevo.VATForms.West_Bengal.AnnexuresWB { MdiParent = main };
+                f.Show();
+                Field<RadioButton>(f, "optAnnB").Checked = true;
+                f.DtpFromDate.Value = october; f.DtpToDate.Value = october.AddMonths(1).AddDays(-1);
+                var rt = Field<C1.C1Preview.RenderTable>(f, "rtPartII");
+                View(f, () => rt.GetText().Contains("Total"));
+                partII = rt.GetText();
+                f.Close();
+            });
+            Assert.Equal(2, partII.Split('\n').Count(l => l.Contains("56700")));
+            Assert.Equal(new[] { 2m, 5400m }, Amounts(partII, "Total"));
+            Assert.Empty(dialogs);
+        }
+
+        /// <summary>
         /// The West Bengal annexures, Annexure B of last year's September viewed twice, with a purchase over 50000 (1300 Tea at 40 from
         /// Sita Suppliers, 2600 tax) and a sales debit note over 50000 to a buyer with a TIN (1200 at 45 to Mohan Traders, 2700 tax):
         /// Part I's total gives Sita's bill and tax at each view.

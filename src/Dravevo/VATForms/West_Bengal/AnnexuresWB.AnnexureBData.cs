@@ -109,6 +109,7 @@ namespace Dravevo.VATForms.West_Bengal
                         else
                         {
                             GenerateRow(rtPartI, Sno, new string[] { "", "", "", SwilConvert.ToString(SwilConvert.ToDecimal(Amount) + SwilConvert.ToDecimal(Tax)), Commodity, "", Tax });
+                            TotTax += SwilConvert.ToDecimal(Tax);
                         }
                         Sno++;
                         PrevPartyID = PartyID;
@@ -195,6 +196,7 @@ namespace Dravevo.VATForms.West_Bengal
                             else
                             {
                                 GenerateRow(rtPartII, SnoII, new string[] { "", "", "", SwilConvert.ToString(SwilConvert.ToDecimal(Amount) + SwilConvert.ToDecimal(Tax)), Commodity, "", Tax });
+                                TotTax += SwilConvert.ToDecimal(Tax);
                             }
                             SnoII++;
                             PrevPartyID = PartyID;
@@ -212,6 +214,7 @@ namespace Dravevo.VATForms.West_Bengal
                             else
                             {
                                 GenerateRow(rtPartIII, SnoIII, new string[] { "", "", SwilConvert.ToString(SwilConvert.ToDecimal(Amount) + SwilConvert.ToDecimal(Tax)), Commodity, "", Tax });
+                                TotTaxIII += SwilConvert.ToDecimal(Tax);
                             }
                             SnoIII++;
                             PrevPartyID = PartyID;
