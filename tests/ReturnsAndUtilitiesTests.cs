@@ -296,6 +296,35 @@ namespace Dravevo.Tests
             Assert.Empty(dialogs);
         }
 
+        /// <summary>
+        /// The Assam VAT 14 (7029) of a month whose one sale is a stock transfer (ST1, 100; a sales debit note, which the returns count
+        /// with the invoices and which leaves the invoices' numbers to the other facts): item 05 gives it on its transfer line (b)
+        /// alone, the export (c) and exempt (e) lines nothing, and the taxable turnover (06) the 100 less it.
+        /// </summary>
+        [Fact]
+        public void The_Assam_VAT_14_return_deducts_a_stock_transfer_on_its_own_line_only()
+        {
+            string table = null;
+            var day = new DateTime(2016, 5, 10);
+            var dialogs = Closing(() =>
+            {
+                Entry(new wsTrekkerWinServices.wsTran("SDRN"), "SDRN", 5501, "Assam Depot", 1, 100, 0, "ST1");
+                GlobalConnection.ExecuteSQLQuery("UPDATE tblSalesCrNote_Trn SET EntryDate = '2016-05-10' WHERE FKPartyID = 5501");
+                var f = Open<Dravevo.VATForms.Assam.VATForm14Assam>("7029");
+                f.dtpFromDate.Value = day.AddDays(-9); f.dtpToDate.Value = day.AddDays(21);
+                var rt = Field<C1.C1Preview.RenderTable>(f, "rt4to6");
+                View(f, () => rt.GetText().Contains("06."));
+                table = rt.GetText();
+                f.Close();
+            });
+            Assert.Equal(new[] { 100m }, Amounts(table, "04."));
+            Assert.Equal(new[] { 100m }, Amounts(table, "(b)"));
+            Assert.Equal(new[] { 0m }, Amounts(table, "(c)"));
+            Assert.Equal(new[] { 0m }, Amounts(table, "(e)"));
+            Assert.Equal(new[] { 0m }, Amounts(table, "06."));
+            Assert.Empty(dialogs);
+        }
+
         [Fact]
         public void The_Jharkhand_214_return_gives_the_first_rate_sales_their_row_and_their_tax_in_the_tax_payable()
         {

@@ -187,13 +187,13 @@ namespace Dravevo.VATForms.Assam
             // its own further down as returns.
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", General._GROSS_SALES, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             GrossTurnover = dt.Rows[0]["VoucherAmt"].ToString();
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", General._SALES_IS, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", General._SI0_IS + General._SIC_IS + General._SIW_IS + General._SIF_IS + General._SIA_IS + General._SIB_IS + General._SIT_IS, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             InterStateTurnover = dt.Rows[0]["VoucherAmt"].ToString();
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", General._SALES_TR, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             StkTranTurnover = dt.Rows[0]["VoucherAmt"].ToString();
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", General._SALES_TR, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", General._SIE_IS, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             ExportTurnover = dt.Rows[0]["VoucherAmt"].ToString();
-            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", General._SALES_TR, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
+            dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", General._EXSALES_VAT + General._EXSALES_MRP + General._EXSALES_REM + General._EXSALES_COM, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             ExemptedTurnover = dt.Rows[0]["VoucherAmt"].ToString();
             // The deductions for item 05 are the sum of its four filled lines. For example, 100
             // inter-state + 50 transfer + 30 export + 20 exempt gives 200.
@@ -822,10 +822,10 @@ namespace Dravevo.VATForms.Assam
 
             // The sales fields mirror the code groups passed in ViewData, line for line.
             GrossTurnover = General._GROSS_SALES;
-            InterStateTurnover = General._SALES_IS;
+            InterStateTurnover = General._SI0_IS + General._SIC_IS + General._SIW_IS + General._SIF_IS + General._SIA_IS + General._SIB_IS + General._SIT_IS;
             StkTranTurnover = General._SALES_TR;
-            ExportTurnover = General._SALES_TR;
-            ExemptedTurnover = General._SALES_TR;
+            ExportTurnover = General._SIE_IS;
+            ExemptedTurnover = General._EXSALES_VAT + General._EXSALES_MRP + General._EXSALES_REM + General._EXSALES_COM;
             OnePerTurnover = General._SALES_V1 + General._SALES_R1 + General._SALES_C1;
             OnePerTax = General._SALES_V1 + General._SALES_R1 + General._SALES_C1;
             FourPerTurnover = General._SALES_V4 + General._SALES_R4 + General._SALES_C4;
