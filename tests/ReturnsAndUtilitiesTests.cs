@@ -325,6 +325,33 @@ namespace Dravevo.Tests
             Assert.Empty(dialogs);
         }
 
+        /// <summary>
+        /// The Bihar CST I (7030) of a month whose one sale (a sales debit note, as for the Assam VAT 14 above) is an inter-state sale
+        /// against Form C (I21, 100) to a dealer with a TIN:
+        /// line 5(B)(i), sold to registered dealers on declaration, gives it, and so does the line 5 total.
+        /// </summary>
+        [Fact]
+        public void The_Bihar_CST_I_return_gives_the_sales_to_registered_dealers_on_line_5_B_i()
+        {
+            string table = null;
+            var day = new DateTime(2016, 6, 10);
+            var dialogs = Closing(() =>
+            {
+                GlobalConnection.ExecuteSQLQuery("INSERT INTO tblCustomerLic_Mas (FKPartyID, Description, No) VALUES (5601, N'License 1', N'TIN-5601')");
+                Entry(new wsTrekkerWinServices.wsTran("SDRN"), "SDRN", 5601, "Patna Traders", 1, 100, 0, "I21");
+                GlobalConnection.ExecuteSQLQuery("UPDATE tblSalesCrNote_Trn SET EntryDate = '2016-06-10' WHERE FKPartyID = 5601");
+                var f = Open<Dravevo.VATForms.Bihar.VATFormCSTIBihar>("7030");
+                f.dtpFromDate.Value = day.AddDays(-9); f.dtpToDate.Value = day.AddDays(20);
+                var rt = Field<C1.C1Preview.RenderTable>(f, "rt1to5");
+                View(f, () => rt.GetText().Contains("Total"));
+                table = rt.GetText();
+                f.Close();
+            });
+            Assert.Equal(new[] { 100m }, Amounts(table, "Sold to registered Dealers"));
+            Assert.Equal(new[] { 100m }, Amounts(table, "Total"));
+            Assert.Empty(dialogs);
+        }
+
         [Fact]
         public void The_Jharkhand_214_return_gives_the_first_rate_sales_their_row_and_their_tax_in_the_tax_payable()
         {

@@ -158,6 +158,7 @@ namespace Dravevo.VATForms.Bihar
             dt = objwsVatForms.wsGetTaxTypeWiseTurnover("SalesInvoice/SalesDrNote", SystemClass.General._EXSALES_VAT + SystemClass.General._SALES_VAT + SystemClass.General._EXSALES_MRP + SystemClass.General._SALES_MRP + SystemClass.General._EXSALES_REM + SystemClass.General._SALES_REM + SystemClass.General._EXSALES_COM + SystemClass.General._SALES_COM + SystemClass.General._SALES_TR, SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date).Tables[0];
             STurnover = dt.Rows[0]["VoucherAmt"].ToString();
 
+            InterStateTurnoverR = "0.00";
             // Returns one row per bill for the inter-state sale tax types listed, rather than a
             // single total, so that each bill's party TIN can be tested.
             dt = objwsVatForms.wsGetBillDetails("SalesInvoice/SalesDrNote", SwilConvert.ToDateTime(dtpFromDate.Value).Date, SwilConvert.ToDateTime(dtpToDate.Value).AddDays(1).Date, SystemClass.General.gblstrDateFormat, SystemClass.General._SALES_IS_V1 + SystemClass.General._SALES_IS_V4 + SystemClass.General._SALES_IS_V125 + SystemClass.General._SALES_IS_VOTH).Tables[0];
@@ -201,8 +202,6 @@ namespace Dravevo.VATForms.Bihar
         /// </summary>
         public void PrintForm()
         {
-            InterStateTurnoverR = "0.00";
-
             // The header uses only a label column and a value column, so the third column is
             // hidden.
             rtHead.Cols[2].Visible = false;
