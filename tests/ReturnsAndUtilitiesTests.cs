@@ -352,6 +352,47 @@ namespace Dravevo.Tests
             Assert.Empty(dialogs);
         }
 
+        /// <summary>
+        /// The Bihar D-IX sales declarations (7032) of a month in which the customer chosen has a credit note (SV1, 100 and its 5 tax)
+        /// but no sales invoice: the customer's form is printed, with the credit note in its detail and in the declaration.
+        /// </summary>
+        [Fact]
+        public void The_Bihar_D_IX_sales_declaration_is_printed_for_a_customer_with_only_a_credit_note()
+        {
+            string text = null;
+            var day = new DateTime(2016, 7, 10);
+            var dialogs = Closing(() =>
+            {
+                Entry(new wsTrekkerWinServices.wsTran("SCRN"), "SCRN", 5701, "Gaya Stores", 1, 100, 1, "SV1");
+                GlobalConnection.ExecuteSQLQuery("UPDATE tblSalesCrNote_Trn SET EntryDate = '2016-07-10' WHERE FKPartyID = 5701");
+                var f = Open<Dravevo.VATForms.Bihar.VATFormDIXSalesBihar>("7032");
+                f.dtpFromDate.Value = day.AddDays(-9); f.dtpToDate.Value = day.AddDays(21);
+                // The parameters dialog's choices: the customer, the tax code SV1, every customer, one detail copy, the original.
+                var party = new DataTable();
+                party.Columns.Add("PKID", typeof(long)); party.Columns.Add("Customer"); party.Columns.Add("CheckIt", typeof(bool));
+                party.Rows.Add(5701L, "Gaya Stores", true);
+                var taxes = new DataTable();
+                taxes.Columns.Add("Code"); taxes.Columns.Add("CheckIt", typeof(bool));
+                taxes.Rows.Add("SV1", true);
+                Dravevo.VATForms.Bihar.VATFormDIXParamsBihar.dtParty = party;
+                Dravevo.VATForms.Bihar.VATFormDIXParamsBihar.dtTaxTypes = taxes;
+                Dravevo.VATForms.Bihar.VATFormDIXParamsBihar.PartyStatus = "ALL";
+                Dravevo.VATForms.Bihar.VATFormDIXParamsBihar.DetailCopies = 1;
+                Dravevo.VATForms.Bihar.VATFormDIXParamsBihar.StartSlNo = "1";
+                Dravevo.VATForms.Bihar.VATFormDIXParamsBihar.lOriginal = true;
+                Dravevo.VATForms.Bihar.VATFormDIXParamsBihar.lPrintNetAmt = true;
+                var legend = Field<C1.C1Preview.RenderTable>(f, "rtTxType");
+                View(f, () => legend.GetText().Contains("Tax Type for Sales"));
+                text = f.c1PrintDocument1.GetText();
+                f.Close();
+            });
+            // (The preview's text gives the nested tables' cells on one line.)
+            Assert.Contains("Customer :Gaya Stores", text);
+            Assert.Contains("| Total : | 105.00 Debit Note :", text);
+            Assert.Matches(@"\* Credit Notes Issued +\| +Rs \| 105 ", text);
+            Assert.Empty(dialogs);
+        }
+
         [Fact]
         public void The_Jharkhand_214_return_gives_the_first_rate_sales_their_row_and_their_tax_in_the_tax_payable()
         {

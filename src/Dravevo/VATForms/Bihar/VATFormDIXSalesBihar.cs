@@ -352,6 +352,7 @@ namespace Dravevo.VATForms.Bihar
                             }
                         }
                     }
+                }
                 // The section total goes into the first free row (Rows.Count), after all data
                 // lines.
                 PrintTotalRow(rt2.Rows.Count,rt2,rt3,rt4);
@@ -878,7 +879,6 @@ namespace Dravevo.VATForms.Bihar
                             iSerialNo++;
                         }
                     }
-                }
                 }
             }
         }
