@@ -393,6 +393,35 @@ namespace Dravevo.Tests
             Assert.Empty(dialogs);
         }
 
+        /// <summary>
+        /// The Chattisgarh VAT 18 (7042) of a month with a tax-free sale (SV0, 100) and a sale against Form F (IF1, 50), sales debit
+        /// notes as for the Assam VAT 14 above: item 2's
+        /// deductions give them on (i) and on the export row (c), and their total the 150 of both.
+        /// </summary>
+        [Fact]
+        public void The_Chattisgarh_VAT_18_deductions_total_holds_the_tax_free_and_Form_F_sales()
+        {
+            string table = null;
+            var day = new DateTime(2016, 8, 10);
+            var dialogs = Closing(() =>
+            {
+                Entry(new wsTrekkerWinServices.wsTran("SDRN"), "SDRN", 5801, "Raipur Traders", 1, 100, 0, "SV0");
+                Entry(new wsTrekkerWinServices.wsTran("SDRN"), "SDRN", 5801, "Raipur Traders", 1, 50, 0, "IF1");
+                GlobalConnection.ExecuteSQLQuery("UPDATE tblSalesCrNote_Trn SET EntryDate = '2016-08-10' WHERE FKPartyID = 5801");
+                var f = Open<Dravevo.VATForms.Chattisgarh.VATForm18Chattisgarh>("7042");
+                f.dtpFromDate.Value = day.AddDays(-9); f.dtpToDate.Value = day.AddDays(21);
+                // (Its View writes the export row of rt1to3 on the worker, so the wait reads the tax-type list that PrintForm fills.)
+                var legend = Field<C1.C1Preview.RenderTable>(f, "rtTxType");
+                View(f, () => legend.GetText().Contains("Tax Type for Sales"));
+                table = Field<C1.C1Preview.RenderTable>(f, "rt1to3").GetText();
+                f.Close();
+            });
+            Assert.Equal(new[] { 100m }, Amounts(table, "(i) turnover of goods declared tax free"));
+            Assert.Equal(new[] { 50m }, Amounts(table, "(c) in the course of export"));
+            Assert.Equal(new[] { 150m }, Amounts(table, "Total"));
+            Assert.Empty(dialogs);
+        }
+
         [Fact]
         public void The_Jharkhand_214_return_gives_the_first_rate_sales_their_row_and_their_tax_in_the_tax_payable()
         {

@@ -372,9 +372,9 @@ namespace Dravevo.VATForms.Chattisgarh
             GenerateRow(rt1to3, 5, new string[] { "", "(ii) turnover of good sold,-", "", "" });
             GenerateRow(rt1to3, 6, new string[] { "", "      (a) outside the state", OutTurnover, "" });
             GenerateRow(rt1to3, 7, new string[] { "", "      (b) in the course of interstate trade or commerce", InterTurnover, "" });
-            // Row 8, export, is filled by ViewData. The total adds out-of-state, inter-state and
-            // Form E amounts but not the Form F amount that row 8 includes.
-            GenerateRow(rt1to3, 9, new string[] { "", "       Total", GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(OutTurnover) + GeneralClass.SwilConvert.ToDecimal(InterTurnover) + GeneralClass.SwilConvert.ToDecimal(SETurnover)), "" });
+            // Row 8, export, is filled by ViewData. The total adds the tax-free, out-of-state,
+            // inter-state and export (Form E and Form F) amounts of the rows above.
+            GenerateRow(rt1to3, 9, new string[] { "", "       Total", GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S0Turnover) + GeneralClass.SwilConvert.ToDecimal(OutTurnover) + GeneralClass.SwilConvert.ToDecimal(InterTurnover) + GeneralClass.SwilConvert.ToDecimal(SETurnover) + GeneralClass.SwilConvert.ToDecimal(SFTurnover)), "" });
             // The balance turnover is built from the rate-wise taxable and MRP sales, not by
             // subtracting the deductions from 1(c).
             GenerateRow(rt1to3, 10, new string[] { "3.", "Balance turnover{1(c)-2}", GeneralClass.SwilConvert.ToString(GeneralClass.SwilConvert.ToDecimal(S1Turnover) + GeneralClass.SwilConvert.ToDecimal(S2Turnover) + GeneralClass.SwilConvert.ToDecimal(S3Turnover) + GeneralClass.SwilConvert.ToDecimal(S1MTurnover) + GeneralClass.SwilConvert.ToDecimal(S2MTurnover) + GeneralClass.SwilConvert.ToDecimal(S3MTurnover)), "" });
