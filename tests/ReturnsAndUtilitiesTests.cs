@@ -422,6 +422,34 @@ namespace Dravevo.Tests
             Assert.Empty(dialogs);
         }
 
+        /// <summary>
+        /// The J&amp;K VAT 11 of 2012 (7065) of a month with a stock transfer (ST1, 100) and a tax-free sale (SV0, 50), sales debit
+        /// notes as for the Assam VAT 14 above: items 3 and 4
+        /// give them, and Total (B), of items 1 to 5, the 150 of both.
+        /// </summary>
+        [Fact]
+        public void The_JK_VAT_11_2012_total_B_holds_the_stock_transfers_and_tax_free_sales()
+        {
+            string table = null;
+            var day = new DateTime(2016, 9, 10);
+            var dialogs = Closing(() =>
+            {
+                Entry(new wsTrekkerWinServices.wsTran("SDRN"), "SDRN", 5901, "Jammu Depot", 1, 100, 0, "ST1");
+                Entry(new wsTrekkerWinServices.wsTran("SDRN"), "SDRN", 5901, "Jammu Depot", 1, 50, 0, "SV0");
+                GlobalConnection.ExecuteSQLQuery("UPDATE tblSalesCrNote_Trn SET EntryDate = '2016-09-10' WHERE FKPartyID = 5901");
+                var f = Open<Dravevo.VATForms.JK.VatForm11JK_2012>("7065");
+                f.dtpFromDate.Value = day.AddDays(-9); f.dtpToDate.Value = day.AddDays(20);
+                var rt = Field<C1.C1Preview.RenderTable>(f, "rt3");
+                View(f, () => rt.GetText().Contains("Total(B)"));
+                table = rt.GetText();
+                f.Close();
+            });
+            Assert.Equal(new[] { 100m }, Amounts(table, "(+)Indicates payable amount"));
+            Assert.Equal(new[] { 50m }, Amounts(table, "Turnover of Tax fee Sales"));
+            Assert.Equal(new[] { 150m }, Amounts(table, "Total(B)"));
+            Assert.Empty(dialogs);
+        }
+
         [Fact]
         public void The_Jharkhand_214_return_gives_the_first_rate_sales_their_row_and_their_tax_in_the_tax_payable()
         {

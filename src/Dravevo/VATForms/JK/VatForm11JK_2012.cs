@@ -208,9 +208,9 @@ namespace Dravevo.VATForms.JK
             filter = SetFilterString("SalesCrNote", General._GROSS_SALES);
             GrossSalesRet = SwilConvert.ToString(Math.Round(SwilConvert.ToDecimal(dsTax.Tables[0].Compute("Sum(VoucherAmt)", filter)), 2));
 
-            // Total B adds the net within-state, interstate and export turnover. Stock-transfer
-            // turnover and tax-free turnover are calculated above but are not part of this sum.
-            TotalBTurnOver = SwilConvert.ToString(SwilConvert.ToDecimal(S1TurnOver) + SwilConvert.ToDecimal(S4TurnOver) + SwilConvert.ToDecimal(S125TurnOver) + SwilConvert.ToDecimal(InterStateV1TurnOver) + SwilConvert.ToDecimal(InterStateV4TurnOver) + SwilConvert.ToDecimal(InterStateV125TurnOver) + SwilConvert.ToDecimal(SIETurnOver));
+            // Total B adds the net within-state, interstate, stock-transfer, tax-free and export
+            // turnover, items 1 to 5 of the form.
+            TotalBTurnOver = SwilConvert.ToString(SwilConvert.ToDecimal(S1TurnOver) + SwilConvert.ToDecimal(S4TurnOver) + SwilConvert.ToDecimal(S125TurnOver) + SwilConvert.ToDecimal(InterStateV1TurnOver) + SwilConvert.ToDecimal(InterStateV4TurnOver) + SwilConvert.ToDecimal(InterStateV125TurnOver) + SwilConvert.ToDecimal(SITTurnOver) + SwilConvert.ToDecimal(S0TurnOver) + SwilConvert.ToDecimal(SIETurnOver));
             // Total D is the sum of the net output tax per rate. It is the base that credits are
             // subtracted from in line 306.
             TotalDTax = SwilConvert.ToString(SwilConvert.ToDecimal(S1Tax) + SwilConvert.ToDecimal(S4Tax) + SwilConvert.ToDecimal(S125Tax) + SwilConvert.ToDecimal(SOtherTax));
