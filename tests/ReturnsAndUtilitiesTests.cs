@@ -450,6 +450,33 @@ namespace Dravevo.Tests
             Assert.Empty(dialogs);
         }
 
+        /// <summary>
+        /// The Karnataka VAT 100 (7068) of a month whose one sale (a sales debit note, as for the Assam VAT 14 above) is inter-state
+        /// against Form C (I21, 100 and its 5 CST): box 3 (beside box 2, nil) gives the 100, box 3.8 the 5 CST collected, and box 3.9,
+        /// box 3 less boxes 3.1 to 3.8, the 95 left.
+        /// </summary>
+        [Fact]
+        public void The_Karnataka_VAT_100_interstate_taxable_turnover_takes_off_the_CST_collected()
+        {
+            string table = null;
+            var day = new DateTime(2016, 10, 10);
+            var dialogs = Closing(() =>
+            {
+                Entry(new wsTrekkerWinServices.wsTran("SDRN"), "SDRN", 6001, "Mysore Traders", 1, 100, 0, "I21");
+                GlobalConnection.ExecuteSQLQuery("UPDATE tblSalesCrNote_Trn SET EntryDate = '2016-10-10' WHERE FKPartyID = 6001");
+                var f = Open<Dravevo.VATForms.Karnataka.VATForm100Karnataka>("7068");
+                f.dtpFromDate.Value = day.AddDays(-9); f.dtpToDate.Value = day.AddDays(21);
+                var rt = Field<C1.C1Preview.RenderTable>(f, "rt2to3");
+                View(f, () => rt.GetText().Contains("(3.9)"));
+                table = rt.GetText();
+                f.Close();
+            });
+            Assert.Equal(new[] { 2m, 0m, 3m, 100m }, Amounts(table, "Total turnover(Local)"));
+            Assert.Equal(new[] { 5m }, Amounts(table, "(3.8)"));
+            Assert.Equal(new[] { 95m }, Amounts(table, "(3.9)"));
+            Assert.Empty(dialogs);
+        }
+
         [Fact]
         public void The_Jharkhand_214_return_gives_the_first_rate_sales_their_row_and_their_tax_in_the_tax_payable()
         {
