@@ -99,6 +99,21 @@ namespace Tests
         }
 
         [Fact]
+        public void ChequeBookSelectsItsChequesAsTypedRows()
+        {
+            dtChequeBook book = new dsChequeBook().ChequeBook;
+            foreach (long id in new long[] { 1, 2 })
+            {
+                drChequeBook chq = book.GetNewRow();
+                chq.PKID = id;
+                chq.ChequeNo = "10" + id;
+                book.AddRow(chq);
+            }
+
+            Assert.Same(book[1], Assert.Single(book.GetSelectedRows("ChequeNo = '102'")));
+        }
+
+        [Fact]
         public void GeneratedTableRaisesItsTypedRowEvents()
         {
             dsPurInv ds = new dsPurInv();

@@ -177,8 +177,8 @@ namespace VelveMex.DataSets {
             this.Rows.Remove(row);
         }
 
-        public drDynamicFrmTrn[] GetSelectedRows(string Expr) {
-            return (drDynamicFrmTrn[])this.Select(Expr);
+        public drChequeBook[] GetSelectedRows(string Expr) {
+            return (drChequeBook[])this.Select(Expr);
         }
         #endregion
     }
