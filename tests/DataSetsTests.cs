@@ -114,6 +114,21 @@ namespace Tests
         }
 
         [Fact]
+        public void PaymentCounterFindsASavedOtherPaymentByItsID()
+        {
+            dtPaymentSavedTran saved = new dsPaymentCounter().SavedTran;
+            foreach (long id in new long[] { 3, 4 })
+            {
+                drSavedTransaction row = saved.GetNewRow();
+                row[saved.FKIDColumn] = id;
+                saved.AddRow(row);
+            }
+
+            Assert.Same(saved[1], saved.Find(4L));
+            Assert.Null(saved.Find(5L));
+        }
+
+        [Fact]
         public void GeneratedTableRaisesItsTypedRowEvents()
         {
             dsPurInv ds = new dsPurInv();

@@ -11,7 +11,7 @@ using VelveMex;
 namespace VelveMex.DataSets
 {
     /// <summary>
-    /// Typed table SavedTran. It sets no primary key, so rows can repeat freely.
+    /// Typed table SavedTran, keyed by FKID, the id of the other payment each row lists.
     /// </summary>
     public class dtPaymentSavedTran : BrironexDataTable
     {
@@ -29,6 +29,7 @@ namespace VelveMex.DataSets
         public dtPaymentSavedTran()
         {
             this.TableName = "SavedTran";
+            this.PrimaryKey = new BrironexDataColumn[] { FKIDColumn };
         }
 
         internal override void InitClass()
@@ -54,8 +55,7 @@ namespace VelveMex.DataSets
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public drSavedTransaction Find(object Key)
         {
-            // With no primary key on this table, Rows.Find throws MissingPrimaryKeyException
-            // instead of returning null.
+            // Returns null when no row has this FKID.
             return (drSavedTransaction)this.Rows.Find(Key);
         }
 
