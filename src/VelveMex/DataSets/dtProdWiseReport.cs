@@ -209,7 +209,7 @@ namespace VelveMex.DataSets
         SuggestedRate = AddDataColumn("SuggestedRate",typeof(decimal),"SuggestedRate","LD.SuggestedRate As SuggestedRate",true);
         MRPSaleRateUnitDesc = AddDataColumn("MRPSaleRateUnitDesc",typeof(string),"MRPSaleRateUnitDesc","Case When LD.MRPSaleRateUnit = '2' Then Prod.Unit2 Else Prod.Unit1 End As MRPSaleRateUnitDesc",true);
         PurchaseRate = AddDataColumn("PurchaseRate",typeof(decimal),"PurchaseRate","LD.PurchaseRate As PurchaseRate",true);
-        CostRate = AddDataColumn("CostRate",typeof(long),"CostRate","LD.CostRate As CostRate",true);
+        CostRate = AddDataColumn("CostRate",typeof(decimal),"CostRate","LD.CostRate As CostRate",true);
         PurchaseRateUnitDesc = AddDataColumn("PurchaseRateUnitDesc",typeof(string),"PurchaseRateUnitDesc","Case When LD.PurchaseRateUnit = '2' Then Prod.Unit2 Else Prod.Unit1 End As PurchaseRateUnitDesc",true);
         FKSeriesID = AddDataColumn("FKSeriesID",typeof(long),"FKSeriesID","Dtl.FKSeriesID As FKSeriesID",true);
         ID = AddDataColumn("ID",typeof(long),"ID","Dtl.FKID As ID",true);
