@@ -220,7 +220,7 @@ namespace VelveMex.DataSets {
 
             this.DefaultQtyColumn = AddDataColumn("DefaultQty", typeof(bool), "DefaultQty/N", false);
 
-            this.ReferByMandatoryColumn = AddDataColumn("ReferByMandatory", typeof(bool), "ReferyByMandatory/N", false);
+            this.ReferByMandatoryColumn = AddDataColumn("ReferByMandatory", typeof(bool), "ReferByMandatory/N", false);
 
             this.AutoOpenBatchListColumn = AddDataColumn("AutoOpenBatchList", typeof(bool), "AutoOpenBatchList/N", false);
 
