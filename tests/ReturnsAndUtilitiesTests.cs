@@ -1120,5 +1120,31 @@ namespace Dravevo.Tests
             Assert.True(dateShown);
             Assert.Empty(dialogs);
         }
+
+        /// <summary>
+        /// Tea's barcodes printed on a dot-matrix printer while the shop has no barcode format saved: the print fails (and so does
+        /// the preview it falls back on, for want of the format), and the label file it had opened is left free for the next print.
+        /// </summary>
+        [Fact]
+        public void A_dot_matrix_barcode_print_without_a_format_leaves_the_label_file_free()
+        {
+            string file = General.gblstrExecutableDir + "\\BarFormat.PRN";
+            bool dotMatrix = General.gblboolDotMatrixPrinter;
+            var ds = new wsTrekkerWinServices.wsProductMaster().wsGetProduct("1", "1");
+            Dravevo.UIGeneral.SetBarCodeTable(ds.Tables[1], ds.Tables[0]);
+            General.gblboolDotMatrixPrinter = true;
+            Closing(() =>
+            {
+                using (var f = new Dravevo.Inventory.FrmPrintBarcode(ds.Tables[1], false))
+                {
+                    f.Show();
+                    try { f.GetType().GetMethod("btnPrint_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, EventArgs.Empty }); }
+                    catch (TargetInvocationException) { }
+                }
+            });
+            General.gblboolDotMatrixPrinter = dotMatrix;
+            using (new System.IO.FileStream(file, System.IO.FileMode.Create, System.IO.FileAccess.Write)) { }
+            System.IO.File.Delete(file);
+        }
     }
 }

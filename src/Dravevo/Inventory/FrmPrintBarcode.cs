@@ -382,6 +382,7 @@ namespace Dravevo.Inventory
                 hFile.WriteLine("Type " + SystemClass.General.gblstrExecutableDir + "\\BarFormat.PRN >" + (SystemClass.General.gblstrBarcodePort == "" ? "LPT1" : SystemClass.General.gblstrBarcodePort));
                 hFile.Close();
                 hFile = new StreamWriter(SystemClass.General.gblstrExecutableDir + "\\BarFormat.PRN");
+                try
                 {
                     Decimal PackConv;
                     int cnt;
@@ -567,6 +568,12 @@ namespace Dravevo.Inventory
                         Process.Start(SystemClass.General.gblstrExecutableDir + "\\Print.Bat");
                         objwsLog.wsSetPrintBarcodeLog(dsnew);
                     }
+                }
+                finally
+                {
+                    // A format that is not found, or a report that fails to load or render, leaves
+                    // the file closed for the fallback and the next print.
+                    hFile.Close();
                 }
             }
         }
