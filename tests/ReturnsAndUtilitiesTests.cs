@@ -1146,5 +1146,36 @@ namespace Dravevo.Tests
             using (new System.IO.FileStream(file, System.IO.FileMode.Create, System.IO.FileAccess.Write)) { }
             System.IO.File.Delete(file);
         }
+
+        /// <summary>
+        /// The margin report uploaded as RTF while its upload file is held open elsewhere, and the save dialog then offered is
+        /// cancelled: nothing is uploaded, and no upload is reported.
+        /// </summary>
+        [Fact]
+        public void A_report_upload_whose_file_cannot_be_written_uploads_nothing()
+        {
+            string dir = General.gblstrExecutableDir + "\\SWILTemp";
+            System.IO.Directory.CreateDirectory(dir);
+            Exception thrown = null;
+            List<string> dialogs;
+            using (new System.IO.FileStream(dir + "\\Margin Report.RTF", System.IO.FileMode.Create, System.IO.FileAccess.Write, System.IO.FileShare.None))
+            {
+                dialogs = Closing(() =>
+                {
+                    var f = Open<Dravevo.Reports.frmMarginRpt>("7525");
+                    var ds = new DataSet();
+                    ds.Tables.Add("Margin").Columns.Add("NameToDisplay");
+                    ds.Tables[0].Rows.Add("Tea");
+                    f.dsReport = ds;
+                    f.fdgRpt.BindData(ds, "Margin");
+                    f.ActiveControl = f.fdgRpt;
+                    try { f.UploadRTF(); } catch (Exception e) { thrown = e; }
+                    f.Close();
+                }, true);
+            }
+            System.IO.File.Delete(dir + "\\Margin Report.RTF");
+            Assert.Null(thrown);
+            Assert.DoesNotContain(dialogs, d => d.Contains("Upload"));
+        }
     }
 }

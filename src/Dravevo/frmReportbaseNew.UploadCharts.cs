@@ -86,10 +86,12 @@ namespace Dravevo
                         // the upload name and the local path written below.
                         UploadFormat = "RTF";
                         GetFileNameAndPath(out UploadFileName, out UploadPath, UploadFormat);
+                        bool saved = false;
                      
                         try
                         {
                             ((BrironexFlexGrid)ActiveControl).ExportToRtf(UploadPath);
+                            saved = true;
                         }
                         catch (System.IO.IOException ex1)
                         {
@@ -101,6 +103,7 @@ namespace Dravevo
                                     // upload and the delete below act on the retried file.
                                     UploadPath = Path;
                                     ((BrironexFlexGrid)ActiveControl).ExportToRtf(UploadPath);
+                                    saved = true;
                                 }
                             }
                             catch (System.Exception ex3)
@@ -112,11 +115,14 @@ namespace Dravevo
                         {
                             SystemClass.GlobalError.ErrorHandling(100, ex2, true, ex2.Message, "Export");
                         }
-                        // Runs after the export attempt whatever its outcome, and always followed
-                        // by deleting the local copy, so nothing is left on disk after an upload.
-                        UIGeneral.UploadOnWeb(UploadFileName, UploadPath);
-                        File.Delete(UploadPath);
-                        SystemClass.GlobalError.Show("Uploaded", "Reports",MessageBoxButtons.OK);
+                        // Runs only when the export wrote the file, and is always followed by
+                        // deleting the local copy, so nothing is left on disk after an upload.
+                        if (saved)
+                        {
+                            UIGeneral.UploadOnWeb(UploadFileName, UploadPath);
+                            File.Delete(UploadPath);
+                            SystemClass.GlobalError.Show("Uploaded", "Reports",MessageBoxButtons.OK);
+                        }
                     }
                   
                     // Undoes SetGridForExportToExcel, so the grid is restored whether the file was
@@ -170,10 +176,12 @@ namespace Dravevo
                         // tab-delimited text.
                         UploadFormat = "Excel";
                         GetFileNameAndPath(out UploadFileName, out UploadPath, UploadFormat);
+                        bool saved = false;
                         
                         try
                         {
                             ((C1OlapPage)ActiveControl).OlapGrid.SaveGrid(UploadPath, FileFormatEnum.TextTab, FileFlags.IncludeFixedCells);
+                            saved = true;
                         }
                         catch (System.IO.IOException ex1)
                         {
@@ -183,6 +191,7 @@ namespace Dravevo
                                 {
                                     UploadPath = Path;
                                     ((C1OlapPage)ActiveControl).OlapGrid.SaveGrid(UploadPath, FileFormatEnum.TextTab, FileFlags.IncludeFixedCells);
+                                    saved = true;
                                 }
                             }
                             catch (System.Exception ex3)
@@ -194,9 +203,12 @@ namespace Dravevo
                         {
                             SystemClass.GlobalError.ErrorHandling(100, ex2, true, ex2.Message, "Export");
                         }
-                        UIGeneral.UploadOnWeb(UploadFileName, UploadPath);
-                        File.Delete(UploadPath);
-                        SystemClass.GlobalError.Show("Uploaded", "Reports",MessageBoxButtons.OK);
+                        if (saved)
+                        {
+                            UIGeneral.UploadOnWeb(UploadFileName, UploadPath);
+                            File.Delete(UploadPath);
+                            SystemClass.GlobalError.Show("Uploaded", "Reports",MessageBoxButtons.OK);
+                        }
                     }
                 }
                 else if (((C1OlapPage)ActiveControl).RawDataGrid.Focused && ((C1OlapPage)ActiveControl).RawDataGrid.DataSource != null)
@@ -234,10 +246,12 @@ namespace Dravevo
                         // written as tab-delimited text with fixed cells.
                         UploadFormat = "Excel";
                         GetFileNameAndPath(out UploadFileName, out UploadPath, UploadFormat);
+                        bool saved = false;
                          
                         try
                         {
                             ((C1OlapPage)ActiveControl).RawDataGrid.SaveGrid(UploadPath, FileFormatEnum.TextTab, FileFlags.IncludeFixedCells);
+                            saved = true;
                         }
                         catch (System.IO.IOException ex1)
                         {
@@ -247,6 +261,7 @@ namespace Dravevo
                                 {
                                     UploadPath = Path;
                                     ((C1OlapPage)ActiveControl).RawDataGrid.SaveGrid(UploadPath, FileFormatEnum.TextTab, FileFlags.IncludeFixedCells);
+                                    saved = true;
                                 }
                             }
                             catch (System.Exception ex3)
@@ -258,9 +273,12 @@ namespace Dravevo
                         {
                             SystemClass.GlobalError.ErrorHandling(100, ex2, true, ex2.Message, "Export");
                         }
-                        UIGeneral.UploadOnWeb(UploadFileName, UploadPath);
-                        File.Delete(UploadPath);
-                        SystemClass.GlobalError.Show("Uploaded", "Reports", MessageBoxButtons.OK);
+                        if (saved)
+                        {
+                            UIGeneral.UploadOnWeb(UploadFileName, UploadPath);
+                            File.Delete(UploadPath);
+                            SystemClass.GlobalError.Show("Uploaded", "Reports", MessageBoxButtons.OK);
+                        }
                     }
                 }
                 else
@@ -328,10 +346,12 @@ namespace Dravevo
                     {
                         UploadFormat = uploadchoice;
                         GetFileNameAndPath(out UploadFileName, out UploadPath, UploadFormat);
+                        bool saved = false;
                         #region PDF
                         try
                         {
                             ((BrironexFlexGrid)ActiveControl).ExportToPdf(UploadPath);
+                            saved = true;
                         }
                         catch (System.IO.IOException ex1)
                         {
@@ -341,6 +361,7 @@ namespace Dravevo
                                 {
                                     UploadPath = Path;
                                     ((BrironexFlexGrid)ActiveControl).ExportToPdf(UploadPath);
+                                    saved = true;
                                 }
                             }
                             catch (System.Exception ex3)
@@ -353,9 +374,12 @@ namespace Dravevo
                             SystemClass.GlobalError.ErrorHandling(100, ex2, true, ex2.Message, "Export");
                         }
                         #endregion
-                        UIGeneral.UploadOnWeb(UploadFileName, UploadPath);
-                        File.Delete(UploadPath);
-                        SystemClass.GlobalError.Show("Uploaded", "Reports",MessageBoxButtons.OK);
+                        if (saved)
+                        {
+                            UIGeneral.UploadOnWeb(UploadFileName, UploadPath);
+                            File.Delete(UploadPath);
+                            SystemClass.GlobalError.Show("Uploaded", "Reports",MessageBoxButtons.OK);
+                        }
                     }
 
                     DesetGrid((BrironexFlexGrid)ActiveControl);
@@ -419,10 +443,12 @@ namespace Dravevo
                     {
                         UploadFormat = uploadchoice;
                         GetFileNameAndPath(out UploadFileName, out UploadPath, UploadFormat);
+                        bool saved = false;
                         #region HTML
                         try
                         {
                             ((BrironexFlexGrid)ActiveControl).ExportToHtml(UploadPath);
+                            saved = true;
                         }
                         catch (System.IO.IOException ex1)
                         {
@@ -432,6 +458,7 @@ namespace Dravevo
                                 {
                                     UploadPath = Path;
                                     ((BrironexFlexGrid)ActiveControl).ExportToHtml(UploadPath);
+                                    saved = true;
                                 }
                             }
                             catch (System.Exception ex3)
@@ -444,9 +471,12 @@ namespace Dravevo
                             SystemClass.GlobalError.ErrorHandling(100, ex2, true, ex2.Message, "Export");
                         }
                         #endregion
-                        UIGeneral.UploadOnWeb(UploadFileName, UploadPath);
-                        File.Delete(UploadPath);
-                        SystemClass.GlobalError.Show("Uploaded", "Reports",MessageBoxButtons.OK);
+                        if (saved)
+                        {
+                            UIGeneral.UploadOnWeb(UploadFileName, UploadPath);
+                            File.Delete(UploadPath);
+                            SystemClass.GlobalError.Show("Uploaded", "Reports",MessageBoxButtons.OK);
+                        }
                     }
 
                     DesetGrid((BrironexFlexGrid)ActiveControl);
