@@ -1122,6 +1122,18 @@ namespace Dravevo.Tests
         }
 
         /// <summary>
+        /// The display board closed: its polling timer stops with it.
+        /// </summary>
+        [Fact]
+        public void The_display_board_closed_stops_polling()
+        {
+            var f = new Dravevo.Utilities.frmDisplay(7711);
+            Closing(() => { f.Show(); Application.DoEvents(); f.Close(); }, true);
+            Assert.True(f.IsDisposed);
+            Assert.False(Field<System.Timers.Timer>(f, "LocalTimer").Enabled);
+        }
+
+        /// <summary>
         /// Tea's barcodes printed on a dot-matrix printer while the shop has no barcode format saved: the print fails (and so does
         /// the preview it falls back on, for want of the format), and the label file it had opened is left free for the next print.
         /// </summary>

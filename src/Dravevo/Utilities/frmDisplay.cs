@@ -241,6 +241,11 @@ namespace Dravevo.Utilities
                 {
                     components.Dispose();
                 }
+                // The polling timer stops with the board, so no tick reaches the closed form.
+                if (LocalTimer != null)
+                {
+                    LocalTimer.Dispose();
+                }
             }
             base.Dispose(disposing);
         }
