@@ -53,7 +53,7 @@ namespace BL.Utilities
        }
        public bool blFormatUpdate(string Format,long FormatID)
        {
-           bool bSave = true;
+           bool bSave = false;
            try
            {
                string[] sParams = { "Format","FormatID" };
@@ -74,7 +74,7 @@ namespace BL.Utilities
        /// </summary>
        public bool blFormatUpdate(string Format,string TranName,long FormatID,bool IsDefault)
        {
-           bool bSave = true;
+           bool bSave = false;
            try
            {
                string[] sParams = { "TranName","Format","FormatID","IsDefault" };
@@ -89,7 +89,7 @@ namespace BL.Utilities
        }
        public bool blFormatAdd(string Format,string TranName,string Alias, string FormatName, bool IsDefault)
        {
-           bool bSave = true;
+           bool bSave = false;
            try
            {
                // The current user's ID is always sent with a new format.
@@ -105,7 +105,7 @@ namespace BL.Utilities
        }
        public bool blFormatAdd(string Format, string Alias, string FormatName)
        {
-           bool bSave = true;
+           bool bSave = false;
            try
            {
                string[] sParams = { "Format", "FormatName", "UserID","Alias" };
