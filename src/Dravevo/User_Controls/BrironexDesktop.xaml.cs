@@ -23,6 +23,10 @@ namespace Dravevo.User_Controls
         /// shortcut.
         /// </summary>
         Button btnOriginal;
+
+        [System.Runtime.InteropServices.DllImport("gdi32.dll")]
+        private static extern bool DeleteObject(IntPtr hObject);
+
         public BrironexDesktop()
         {
             this.InitializeComponent();
@@ -82,9 +86,11 @@ namespace Dravevo.User_Controls
 
             // The bitmap keeps its own pixel width and height when converted to a WPF image
             // source.
-            bSrc = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(Image.GetHbitmap(
-                                   ), IntPtr.Zero, Int32Rect.Empty,
+            IntPtr hBitmap = Image.GetHbitmap();
+            bSrc = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(hBitmap, IntPtr.Zero, Int32Rect.Empty,
                                     System.Windows.Media.Imaging.BitmapSizeOptions.FromWidthAndHeight(Image.Width, Image.Height));
+            // The image source holds its own copy of the pixels, so the GDI bitmap goes at once.
+            DeleteObject(hBitmap);
             imgDeck.Source = bSrc;
             imgDeck.VerticalAlignment = VerticalAlignment.Top;
             Grid.SetRow(imgDeck, 1);
