@@ -184,9 +184,11 @@ namespace Dravevo
                         // The name and temporary path come from GetFileNameAndPath, not from the
                         // local export name.
                         GetFileNameAndPath(out UploadFileName, out UploadPath, UploadFormat);
+                        bool saved = false;
                         try
                         {   // to save the file in the temp path to upload on the web server
                             ((BrironexOLAPPage)ActiveControl).OlapGrid.SaveExcel(UploadPath, FileFlags.IncludeFixedCells | FileFlags.VisibleOnly);
+                            saved = true;
                         }
                         catch (System.IO.IOException excep)
                         {   // to open a file dialog if theirs a problem in saving the file in the default path
@@ -196,6 +198,7 @@ namespace Dravevo
                                 {   // to save the file in the selected path to upload it on the web server
                                     UploadPath = Path;
                                     ((BrironexOLAPPage)ActiveControl).OlapGrid.SaveExcel(UploadPath, FileFlags.IncludeFixedCells | FileFlags.VisibleOnly);
+                                    saved = true;
                                 }
                             }
                             catch (Exception exp)
@@ -208,9 +211,12 @@ namespace Dravevo
                             SystemClass.GlobalError.ErrorHandling(100, exx, true, exx.Message, "Export");
                         }
 
-                        UIGeneral.UploadOnWeb(UploadFileName, UploadPath);
-                        File.Delete(UploadPath);
-                        SystemClass.GlobalError.Show("Uploaded", "Reports", MessageBoxButtons.OK);
+                        if (saved)
+                        {
+                            UIGeneral.UploadOnWeb(UploadFileName, UploadPath);
+                            File.Delete(UploadPath);
+                            SystemClass.GlobalError.Show("Uploaded", "Reports", MessageBoxButtons.OK);
+                        }
 
                         // Returning here skips the final no-data message at the end of the OLAP
                         // branch.
@@ -252,9 +258,11 @@ namespace Dravevo
                         */
                         UploadFormat = "Excel";
                         GetFileNameAndPath(out UploadFileName, out UploadPath, UploadFormat);
+                        bool saved = false;
                         try
                         {   // to save the file in the temp path to upload on the web server
                             ((BrironexOLAPPage)ActiveControl).RawDataGrid.SaveExcel(UploadPath, FileFlags.IncludeFixedCells | FileFlags.VisibleOnly);
+                            saved = true;
                         }
                         catch (System.IO.IOException excep)
                         {   // to open a file dialog if theirs a problem in saving the file in the default path
@@ -264,6 +272,7 @@ namespace Dravevo
                                 {   // to save the file in the selected path to upload it on the web server
                                     UploadPath = Path;
                                     ((BrironexOLAPPage)ActiveControl).RawDataGrid.SaveExcel(UploadPath, FileFlags.IncludeFixedCells | FileFlags.VisibleOnly);
+                                    saved = true;
                                 }
                             }
                             catch (Exception exp)
@@ -276,9 +285,12 @@ namespace Dravevo
                             SystemClass.GlobalError.ErrorHandling(100, exx, true, exx.Message, "Export");
                         }
 
-                        UIGeneral.UploadOnWeb(UploadFileName, UploadPath);
-                        File.Delete(UploadPath);
-                        SystemClass.GlobalError.Show("Uploaded", "Reports", MessageBoxButtons.OK);
+                        if (saved)
+                        {
+                            UIGeneral.UploadOnWeb(UploadFileName, UploadPath);
+                            File.Delete(UploadPath);
+                            SystemClass.GlobalError.Show("Uploaded", "Reports", MessageBoxButtons.OK);
+                        }
                         return;
                     }
                 }// End Of If(((BrironexOLAPPage)ActiveControl).RawDataGrid.Focused && ((BrironexOLAPPage)ActiveControl).RawDataGrid.DataSource != null)
