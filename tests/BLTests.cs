@@ -125,6 +125,22 @@ namespace Tests
         }
 
         [Fact]
+        public void GoodsReceiptTotalLeavesOutDeletedAndVirtualLines()
+        {
+            // A purchase goods-received note (PGRN): 1000 kept, 500 deleted, 300 virtual.
+            blPurchaseReplacement bl = new blPurchaseReplacement();
+            bl.dsInvoice.Transaction.AddRow(bl.dsInvoice.Transaction.GetNewRow());
+            AddLine(bl.dsInvoice, 1000m, 0m, 0m, 'N', 0);
+            AddLine(bl.dsInvoice, 500m, 0m, 0m, 'N', (int)SystemClass.General.DetailMode.Delete);
+            AddLine(bl.dsInvoice, 300m, 0m, 0m, 'N', 0).CauseOfVirtual = true;
+
+            bl.blSetTotalForGrid(bl.dsInvoice);
+
+            Assert.Equal(1000m, bl.dsInvoice.Transaction[0].TotalAmt);
+            Assert.Equal(1000m, bl.dsInvoice.Transaction[0].NetAmt);
+        }
+
+        [Fact]
         public void TransactionTotalCountsEachLinesTaxOnce()
         {
             // Tax added to the line ('R') is in the line total; tax kept apart ('T') is added

@@ -107,13 +107,12 @@ namespace BL.Main
             dsInvoice.Transaction[0].InvTotalAmt = dsInvoice.Detail.ComputeSum("FinalAmt", " ModeForm <> 2 And  Isnull(CauseOfVirtual,0) =0");
             dsInvoice.Transaction[0].TotalAmt = decTotal + decReplTaxAmt;
             // For these two transaction aliases, TotalAmt and ReturnAmt are rebuilt from
-            // TotalAftDisc. This replaces the tax-inclusive total set just above. The Detail sum
-            // here has an empty filter, so it also counts rows that the other sums exclude.
+            // TotalAftDisc. This replaces the tax-inclusive total set just above.
             if (TranAlias == "SGRN" || TranAlias == "PGRN")
             {
                 dsInvoice.Transaction[0].ReturnAmt = SwilConvert.Round(dsInvoice.Return.ComputeSum("TotalAftDisc", " ModeForm <> 2 And  Isnull(CauseOfVirtual,0) =0 And ReturnTypeID in("
                                                         + gblstrExpiryID + "," + gblstrShelfExpiryID + "," + gblstrDamagedID + "," + gblstrSaleableID + "," + gblstrRecdShortID + "," + gblstrPriceDiffID + ")"));
-                dsInvoice.Transaction[0].TotalAmt = SwilConvert.Round(dsInvoice.Detail.ComputeSum("TotalAftDisc", ""));
+                dsInvoice.Transaction[0].TotalAmt = SwilConvert.Round(dsInvoice.Detail.ComputeSum("TotalAftDisc", " ModeForm <> 2 And  Isnull(CauseOfVirtual,0) =0"));
             }
             else
             {
