@@ -145,6 +145,22 @@ namespace Tests
         }
 
         [Fact]
+        public void CancellingThePicturesFileDialogArmsNoPictureField()
+        {
+            using (ReportDesigner.frmReportDesigner frm = new ReportDesigner.frmReportDesigner())
+            using (Timer cancel = new Timer { Interval = 200 })
+            {
+                frm.CreateControl();
+                cancel.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) f.Close(); };
+                cancel.Start();
+                Call(frm, "rbnbtnUnbound_Click", frm, EventArgs.Empty);
+                cancel.Stop();
+                Assert.Null(Get<C1.Win.C1ReportDesigner.C1ReportDesigner>(frm, "ReportDesigner").CreateFieldInfo);
+                Assert.Null(Get<string>(frm, "pictureFileName"));
+            }
+        }
+
+        [Fact]
         public void ResourceListLayoutLoadsWithItsPageFooterExpression()
         {
             System.Xml.XmlDocument layout = new Dravevo.GMS.clsReportStructure().ResourceMaster();

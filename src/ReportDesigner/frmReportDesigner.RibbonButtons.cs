@@ -111,9 +111,8 @@ namespace ReportDesigner
             // types. The Filter only lists two of them.
             opendlg.FileName = "*.bmp;*.dib;*.ico;*.cur;*.gif;*.jpg;*.wmf;*.emf;*.png";
             opendlg.Filter = "All Images Files|*.bmp;*.dib";
-            // The dialog result is not checked. If it is cancelled, FileName keeps the wildcard
-            // string from above, and that string becomes pictureFileName.
-            opendlg.ShowDialog();
+            // A cancelled dialog arms no picture field.
+            if (opendlg.ShowDialog() != DialogResult.OK) return;
             pictureFileName = opendlg.FileName;
             // The picture field is created on the next placement using pictureFileName captured
             // above, so the two must stay in this order.
