@@ -289,6 +289,7 @@ namespace Dravevo.Tests
         public void A_sales_invoices_print_reads_its_customers_points_and_a_refer_bys_target_counts_the_invoices_naming_it()
         {
             DataTable points = null; decimal actualQty = -1, actualValue = -1, valueIncentive = -1;
+            string belowIncentives = null;
             DateTime day = DateTime.Today.AddDays(-15);
             string problems = OnMainPage(main =>
             {
@@ -319,15 +320,24 @@ namespace Dravevo.Tests
                 valueOnly["TargetFromDate"] = day; valueOnly["TargetToDate"] = day.AddDays(1); valueOnly["TargetQty"] = 0m; valueOnly["TargetValue"] = 1000m;
                 valueOnly["IncentiveValue"] = 50m; valueOnly["IncentiveValueType"] = 'R'; valueOnly["ModeForm"] = 0;
                 refer.dsRefferBy.Target_Dtl.Rows.Add(valueOnly);
+                // A third, of 10 Tea (2 to qualify, 5 a unit, a flat 100 above the target), which the invoices' 2 fall short of.
+                var below = refer.dsRefferBy.Target_Dtl.NewRow();
+                below["SrNo"] = 3; below["Basis"] = "N"; below["FKProdID"] = 1L; below["ID"] = "Tea"; below["NameToDisplay"] = "Tea"; below["Description"] = "Tea";
+                below["TargetFromDate"] = day; below["TargetToDate"] = day.AddDays(2); below["TargetQty"] = 10m; below["TargetQtyUnit"] = "1"; below["QualQty"] = 2m; below["QualQtyUnit"] = "1";
+                below["IncentiveQty"] = 5m; below["IncentiveQtyUnit"] = "1"; below["IsCalcIncentive"] = true; below["ATValueType"] = 'R'; below["ATValue"] = 100m; below["ModeForm"] = 0;
+                refer.dsRefferBy.Target_Dtl.Rows.Add(below);
                 refer.dsRefferBy.ExtendedProperties["TranType"] = "S"; refer.dsRefferBy.ExtendedProperties["StockFlag"] = "S"; refer.dsRefferBy.ExtendedProperties["PostInAc"] = true;
                 refer.wsValidData();
                 actualQty = Convert.ToDecimal(target["ActualQty"]); actualValue = Convert.ToDecimal(target["ActualValue"]);
                 valueIncentive = Convert.ToDecimal(valueOnly["QualIncentiveAmount"]);
+                belowIncentives = below["QualIncentiveAmount"] + " " + below["ATIncentiveAmount"];
             });
             Assert.Equal("Opening 0 0 10; This Invoice 5 4 11; Closing 5 4 11", Rows(points, "Particulars", "Earned", "Redeemed", "Balance"));
             Assert.Equal(2, actualQty);
             Assert.Equal(90, actualValue);
             Assert.Equal(0, valueIncentive);
+            // Below the target: 2 at 5 qualify, and no flat amount above it.
+            Assert.Equal("10 0", belowIncentives);
             Assert.True(problems == "", problems);
         }
     }

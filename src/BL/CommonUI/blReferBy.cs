@@ -636,7 +636,7 @@ namespace BL.CommonUI
                                 // Example: Actual 120, Target 100, ATQty 2 gives 40.
                                 ATIncentiveAmount = (ActualQty - TargetQty) * ATQty;
                             }
-                            else if (ATValueType == 'R')
+                            else if (ATValueType == 'R' && (ActualQty - TargetQty) > 0)
                             {
                                 ATIncentiveAmount = ATValue;
                             }
@@ -696,14 +696,14 @@ namespace BL.CommonUI
                         }
                         else if (TargetQty > 0.00m && IncentiveValue > 0.00m && IncetiveValueType == 'P')
                         {
-                            // Unlike the flat case, here the above-target amount is computed even
-                            // below target. A negative result then drops into the else branch and
-                            // is finally clamped to zero.
+                            // Unlike the flat case, here the per-unit and percentage above-target
+                            // amounts are computed even below target. A negative result then drops
+                            // into the else branch and is finally clamped to zero.
                             if (ATQty > 0.00m)
                             {
                                 ATIncentiveAmount = (ActualQty - TargetQty) * ATQty;
                             }
-                            else if (ATValueType == 'R')
+                            else if (ATValueType == 'R' && (ActualQty - TargetQty) > 0)
                             {
                                 ATIncentiveAmount = ATValue;
                             }
@@ -754,7 +754,7 @@ namespace BL.CommonUI
                         }
                         else if (TargetValue > 0.00m && IncentiveValue > 0.00m && IncetiveValueType == 'P')
                         {
-                            if (ATValueType == 'R')
+                            if (ATValueType == 'R' && (ActualValue - TargetValue) > 0)
                             {
                                 ATIncentiveAmount = ATValue;
                             }
