@@ -284,8 +284,11 @@ namespace Dravevo.Account
                 if (objwsAccount.dsAccountGrpList.AccGrp_Mas.Count > 0)
                 {
                     // Uses only the first match. Nodes are keyed by PKAccGrpID, so Find searches
-                    // all levels for that key. If no node has that key, the [0] index throws.
-                    this.tvLedgerGroup.SelectedNode = this.tvLedgerGroup.Nodes.Find(SwilConvert.ToString(objwsAccount.dsAccountGrpList.AccGrp_Mas[0].PKID), true)[0];
+                    // all levels for that key. If no node has that key (a group saved since the
+                    // tree was drawn, or one of no drawn Type), the selection stays as it was.
+                    TreeNode[] found = this.tvLedgerGroup.Nodes.Find(SwilConvert.ToString(objwsAccount.dsAccountGrpList.AccGrp_Mas[0].PKID), true);
+                    if (found.Length > 0)
+                        this.tvLedgerGroup.SelectedNode = found[0];
                 }
             }
         }
