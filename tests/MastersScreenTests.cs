@@ -312,5 +312,40 @@ namespace Dravevo.Tests
             Assert.Equal(7L, area);
             Assert.True(errors == "", errors);
         }
+
+        /// <summary>
+        /// A locality picked on a new area allocation (no area chosen, so the list holds every locality) fills its area, and
+        /// stays when the area box then reports that area.
+        /// </summary>
+        [Fact]
+        public void An_area_allocations_picked_locality_stays_when_its_area_is_reported()
+        {
+            DeployDatabaseTests.PointProgramAt(sql, "Loc" + Guid.NewGuid().ToString("N").Substring(0, 6));
+            var flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            long locality = 0;
+            string errors = DeployDatabaseTests.ErrorsLogged(() =>
+            {
+                DeployDatabase.DeployDb.RunUpdateVersion("");
+                using (var f = new Dravevo.CommonUI.AreaAllocationMaster(0L, 0L))
+                {
+                    Func<string, ZenroLor.BrironexComboBox> cbo = n => (ZenroLor.BrironexComboBox)typeof(Dravevo.CommonUI.AreaAllocationMaster).GetField(n, flags).GetValue(f);
+                    var areas = new DataTable();
+                    areas.Columns.Add("PKID", typeof(long)); areas.Columns.Add("Area"); areas.Columns.Add("FKRegionID", typeof(long)); areas.Columns.Add("Region");
+                    areas.Rows.Add(7L, "Lake Side", 5L, "North");
+                    var localities = new DataTable();
+                    localities.Columns.Add("PKID", typeof(long)); localities.Columns.Add("Locality"); localities.Columns.Add("FKAreaID", typeof(long));
+                    localities.Columns.Add("Area"); localities.Columns.Add("FKRegionID", typeof(long)); localities.Columns.Add("Region");
+                    localities.Rows.Add(9L, "Jetty", 7L, "Lake Side", 5L, "North");
+                    cbo("cboArea").dtList = areas; cbo("cboArea").SetData(areas, "PKID", "Area");
+                    cbo("cboLocality").dtList = localities; cbo("cboLocality").SetData(localities, "PKID", "Locality");
+                    cbo("cboLocality").SelectedValue = 9L;
+                    typeof(Dravevo.CommonUI.AreaAllocationMaster).GetMethod("cboLocality_ValueChange", flags).Invoke(f, new object[] { f, EventArgs.Empty });
+                    typeof(Dravevo.CommonUI.AreaAllocationMaster).GetMethod("cboArea_ValueChange", flags).Invoke(f, new object[] { f, EventArgs.Empty });
+                    locality = GeneralClass.SwilConvert.ToInt64(cbo("cboLocality").SelectedValue);
+                }
+            });
+            Assert.Equal(9L, locality);
+            Assert.True(errors == "", errors);
+        }
     }
 }

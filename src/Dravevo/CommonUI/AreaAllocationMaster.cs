@@ -166,8 +166,6 @@ namespace Dravevo.CommonUI
                 {
                     cboZone.SelectedValue = SwilConvert.ToInt64(dr[0]["FKZoneID"]);
                 }
-                // After an area change the locality is always left empty.
-                cboLocality.SelectedValue = 0;
             }
         }
 
@@ -180,6 +178,9 @@ namespace Dravevo.CommonUI
         {
             if (SwilConvert.ToInt64(cboLocality.SelectedValue) > 0)
             {
+                // The locality filter follows the locality's own area, so the area handler keeps
+                // the locality when that area is reported.
+                cboLocality.FKAreaID = SwilConvert.ToInt64(cboLocality.Columns["FKAreaID"].Value);
                 cboArea.SelectedValue = cboLocality.Columns["FKAreaID"].Value;
                 cboArea.SelectedItem = SwilConvert.ToString(cboLocality.Columns["Area"].Value);
                 cboRegion.FKZoneID = 0;
