@@ -245,6 +245,33 @@ namespace Dravevo.Tests
             Assert.True(General.gblboolEditPurRateForPur);
         }
 
+        // The user list (from the program tree): InActive picked in a user's Status column gives the row the status and its
+        // description.
+        [Fact]
+        public void A_status_picked_in_the_user_lists_status_column_gives_the_row_its_description_too()
+        {
+            DeployDatabaseTests.PointProgramAt(sql, "Stat" + Guid.NewGuid().ToString("N").Substring(0, 6));
+            Assert.Equal("", DeployDatabaseTests.ErrorsLogged(() => DeployDatabase.DeployDb.RunUpdateVersion("")));
+            var timer = OnUserMaster(new List<string>(), () => null);
+            string status;
+            try
+            {
+                using (var main = new Dravevo.Base.frmMainPage())
+                {
+                    main.Show();
+                    FirstRunTests.Login();
+                    main.FormInfo("165"); Application.DoEvents();
+                    var list = Application.OpenForms.OfType<CommonUI.UserMaster>().Single();
+                    AccountsScreenTests.Cell(list.dgName, 0, "Status", "InActive");
+                    var r = list.dsBaseList.Tables[0].Rows[0];
+                    status = r["Status"] + " " + r["StatusDesc"];
+                    list.Close();
+                }
+            }
+            finally { timer.Stop(); timer.Dispose(); }
+            Assert.Equal("I InActive", status);
+        }
+
         /// <summary>The product Tea (MRP 50) entered through the product master's list and entry form (Alt+N, Alt+S), with its
         /// category and marketing group made through their services and picked from their lists (row 1, past "--New--"); gives back
         /// the list, still open.</summary>

@@ -222,9 +222,9 @@ namespace Dravevo.CommonUI
                 }
             }
 
-            else if (e.Column.DataColumn.DataField == "StatusDesc")
+            else if (e.Column.DataColumn.DataField == "Status")
             {
-                if (SwilConvert.ToString(dgName.Columns["StatusDesc"].Value) != "")
+                if (SwilConvert.ToString(dgName.Columns["Status"].Value) != "")
                 {
                     drUser.Status = SwilConvert.ToChar(((DataTable)ddUserStatus.DataSource).Rows[ddUserStatus.Row]["UserStatus"]);
                     drUser.StatusDesc = SwilConvert.ToString(((DataTable)ddUserStatus.DataSource).Rows[ddUserStatus.Row]["UserStatusDef"]);
