@@ -168,7 +168,7 @@ namespace Dravevo.CommonUI
         /// </summary>
         private void dgAccommodation_BeforeColumnUpdate(object sender, BeforeColUpdateEventArgs e)
         {
-            drAccomChargeDtl drAC = this.dsAccomType.AccomCharge_Dtl[dgAccommodation.Row];
+            drAccomChargeDtl drAC = (drAccomChargeDtl)((DataRowView)this.dgAccommodation[this.dgAccommodation.Row]).Row;
             this.dsProduct.Clear();
             if (e.Column.DataColumn.DataField == "Product" && GeneralClass.SwilConvert.ToString(e.Column.DataColumn.Value) != "")
             {
