@@ -277,9 +277,14 @@ namespace Dravevo.CommonUI
                         dr.FKZoneID = SwilConvert.ToInt64(((DataSet)ddZone.DataSource).Tables[0].Rows[ddZone.Row]["PKID"]);
                         ddRegion.FKZoneID = SwilConvert.ToInt64(((DataSet)ddZone.DataSource).Tables[0].Rows[ddZone.Row]["PKID"]);
                         ddRegion.SetDropDown();
-                        // Picking a zone blanks the Region cell but not FKRegionID, so the region
-                        // id stays until the Region column is edited again.
+                        // Picking a zone blanks the Region cell and clears the region, area and
+                        // locality beneath it, as the Region branch does for a blanked region.
                         dgName.Columns["Region"].Value = "";
+                        dr.FKRegionID = 0;
+                        dr.FKAreaID = 0;
+                        dr.FKLocalityID = 0;
+                        dr.Area = "";
+                        dr.Locality = "";
                     }
                     else
                     {
