@@ -2,11 +2,13 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
+using System.Reflection;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
+using System.Windows.Forms;
 using Dravevo.Custom_Controls;
 using Xunit;
 
@@ -90,6 +92,68 @@ namespace Dravevo.Tests
                 Assert.Equal("Crème brûlée|12.50" + Environment.NewLine, Encoding.UTF8.GetString(Convert.FromBase64String(sent)));
             }
             finally { listener.Stop(); }
+        }
+
+        /// <summary>
+        /// The shop the facts below share: a database the program deploys, logged into as admin once. The ward fact points
+        /// the program at a database of its own, so each fact points it back.
+        /// </summary>
+        static string shop;
+
+        void Shop()
+        {
+            if (shop != null) { DeployDatabaseTests.PointProgramAt(sql, shop); return; }
+            shop = "Misc" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            DeployDatabaseTests.PointProgramAt(sql, shop);
+            DeployDatabase.DeployDb.RunUpdateVersion("");
+            FirstRunTests.Login();
+        }
+
+        /// <summary>A sales tax of that code and rate, saved through the tax master's service.</summary>
+        static long SalesTax(string code, decimal rate)
+        {
+            var taxes = new wsTrekkerWinServices.wsTaxMaster();
+            taxes.wsGetUniqueData(0);
+            DataRow r = taxes.dsTax.Tax_Mas.NewRow();
+            r["Code"] = code; r["Rate"] = rate + "%"; r["TaxRate"] = rate; r["AppliedOn"] = 'S'; r["InterState"] = 'S'; r["TaxType"] = "VAT"; r["FKTPostAccID"] = 1L;
+            taxes.dsTax.Tax_Mas.Rows.Add(r);
+            return taxes.wsSaveData();
+        }
+
+        /// <summary>
+        /// Modify Tax: the category's new tax code picked from its list and Update give the category's invoice lines the
+        /// new tax's id, code and rate (12), not the old tax's rate (5).
+        /// </summary>
+        [Fact]
+        public void ATaxChangedForACategoryGivesItsLinesTheNewTaxsRate()
+        {
+            Shop();
+            long vat5 = SalesTax("SV5", 5), vat12 = SalesTax("SV12", 12);
+            var invoice = new DataSet();
+            DataTable lines = invoice.Tables.Add("Detail");
+            lines.Columns.Add("FKProdCatgID", typeof(long)); lines.Columns.Add("FKTaxID", typeof(long)); lines.Columns.Add("Code"); lines.Columns.Add("TaxRate", typeof(decimal));
+            lines.Rows.Add(1L, vat5, "SV5", 5m);
+            var categories = new DataSet();
+            DataTable catg = categories.Tables.Add("CategoryTax");
+            foreach (var c in new[] { "FKProdCatgID:l", "CatgName:s", "InvoiceAmt:d", "TaxableAmt:d", "TaxID:l", "Code:s", "TaxPer:d", "TaxAmt:d" }.Select(x => x.Split(':')))
+                catg.Columns.Add(c[0], c[1] == "l" ? typeof(long) : c[1] == "d" ? typeof(decimal) : typeof(string));
+            catg.Rows.Add(1L, "General", 105m, 100m, vat5, "SV5", 5m, 5m);
+            using (var f = new CommonUI.frmChangeTaxType(invoice, categories, "S"))
+            {
+                // The grid's columns, which its saved layout (PropBag, empty here) holds before Load sets them up.
+                PayrollScreenTests.Field<C1.Win.C1TrueDBGrid.C1TrueDBGrid>(f, "dgTaxDetail").SetDataBinding(categories.Copy(), "CategoryTax", true);
+                f.Show();
+                Application.DoEvents();
+                var grid = (DataGridView)PayrollScreenTests.Field<C1.Win.C1TrueDBGrid.C1TrueDBGrid>(f, "dgTaxDetail");
+                grid.Focus();
+                grid.CurrentCell = grid[grid.Columns.Cast<DataGridViewColumn>().First(x => x.DataPropertyName == "NewTaxCode").Index, 0];
+                grid.BeginEdit(true);
+                var list = PayrollScreenTests.Field<ddTaxCode>(f, "ddTax");
+                ((DataGridView)list).CurrentCell = list.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(((DataRowView)r.DataBoundItem)["TaxCode"]) == "SV12").Cells.Cast<DataGridViewCell>().First(x => x.Visible);
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { new KeyEventArgs(Keys.Enter) });
+                PayrollScreenTests.Field<Button>(f, "btnUpdate").PerformClick();
+            }
+            Assert.Equal(vat12 + " SV12 12", lines.Rows[0]["FKTaxID"] + " " + lines.Rows[0]["Code"] + " " + ((decimal)lines.Rows[0]["TaxRate"]).ToString("0"));
         }
     }
 }

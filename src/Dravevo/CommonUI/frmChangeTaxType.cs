@@ -135,7 +135,9 @@ namespace Dravevo.CommonUI
                 {
                     dsInvoice.Tables["Detail"].Rows[i]["FKTaxID"] = rows[0]["NewTaxID"];
                     dsInvoice.Tables["Detail"].Rows[i]["Code"] = rows[0]["NewTaxCode"];
-                    dsInvoice.Tables["Detail"].Rows[i]["TaxRate"] = rows[0]["TaxPer"];
+                    // The rate is the new tax's, from the drop-down's list the code was picked from.
+                    DataRow drTax = ((DataSet)ddTax.DataSource).Tables[0].Rows.Find(rows[0]["NewTaxID"]);
+                    dsInvoice.Tables["Detail"].Rows[i]["TaxRate"] = drTax != null ? drTax["TaxRate"] : rows[0]["TaxPer"];
                      
                 }
             }
