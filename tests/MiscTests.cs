@@ -155,5 +155,45 @@ namespace Dravevo.Tests
             }
             Assert.Equal(vat12 + " SV12 12", lines.Rows[0]["FKTaxID"] + " " + lines.Rows[0]["Code"] + " " + ((decimal)lines.Rows[0]["TaxRate"]).ToString("0"));
         }
+
+        /// <summary>
+        /// The product name drop-down (a return grid's NameToDisplay list) fills itself with the products as it opens
+        /// from its grid cell, as the product drop-down does.
+        /// </summary>
+        [Fact]
+        public void TheProductNameListOpensWithTheProducts()
+        {
+            Shop();
+            string listed = null;
+            var products = new wsTrekkerWinServices.wsProductMaster();
+            products.wsGetUniqueData(0);
+            DataRow p = products.dsProduct.Tables[0].NewRow();
+            p["Product"] = p["NameToDisplay"] = "Tea"; p["Unit1"] = "Pkt"; p["ProdConv1"] = 1; p["Status"] = "C";
+            products.dsProduct.Tables[0].Rows.Add(p);
+            products.wsSaveData();
+            string errors = DeployDatabaseTests.ErrorsLogged(() =>
+            {
+                var lines = new DataTable("Detail");
+                lines.Columns.Add("NameToDisplay");
+                lines.Rows.Add("");
+                using (var f = new Form())
+                using (var list = new ddNameToDisplay { TrnDate = DateTime.Today })
+                {
+                    var grid = new C1.Win.C1TrueDBGrid.C1TrueDBGrid { Dock = DockStyle.Fill };
+                    f.Controls.Add(grid);
+                    f.Controls.Add(list);
+                    grid.SetDataBinding(lines, "", true);
+                    grid.Columns["NameToDisplay"].DropDown = list;
+                    f.Show();
+                    grid.Focus();
+                    ((DataGridView)grid).CurrentCell = ((DataGridView)grid)[0, 0];
+                    ((DataGridView)grid).BeginEdit(true);
+                    Application.DoEvents();
+                    listed = list.DataSource == null ? "nothing" : string.Join("; ", ((DataSet)list.DataSource).Tables[0].Rows.Cast<DataRow>().Select(r => r["Product"]));
+                }
+            });
+            Assert.True(errors == "", errors);
+            Assert.Equal("Tea", listed);
+        }
     }
 }

@@ -4,7 +4,7 @@
 //   pickers: uspGetCustomerList, uspGetVendorList, uspGetAccountList, uspGetProductList, uspGetAllReferBy,
 //                              uspGetStockLocationConditionally   the master's row of @PKID, else those whose name starts
 //                              with @Prefix (Pick); uspGetUserLocation, uspStockLocGetAllWithDataBase   the stock locations
-//                              of a user; uspProductGetAll, uspGetAllTaxForList, uspAccGroupGetAll, uspPRSalSturGetEmpName,
+//                              of a user; uspProductGetAll (and uspGetProductList's rows), uspGetAllTaxForList, uspAccGroupGetAll, uspPRSalSturGetEmpName,
 //                              uspEmployeeGetAll   a master's list with the columns its pickers read besides its own; uspBranchGetAll, uspHSNGetAll
 //                              a master's list with the names of the rows it refers to, under the columns its screen names;
 //                              uspGetLastProdOfMkt   a marketing group's last product; uspGetAllBrand,
@@ -176,7 +176,6 @@ namespace SqlServerStandIn
                 case "uspgetcustomerlist": Pick(Master("Customer"), arg); return true;
                 case "uspgetvendorlist": Pick(Master("Vendor"), arg); return true;
                 case "uspgetaccountlist": Pick(Master("Ledger"), arg); return true;
-                case "uspgetproductlist": Pick(Master("Product"), arg); return true;
                 case "uspgetallreferby": Pick(Master("ReferBy"), arg); return true;
                 case "uspgetstocklocationconditionally": Pick(Master("StockLoc"), arg); return true;
                 case "uspgetlistofcheques":
@@ -286,8 +285,10 @@ namespace SqlServerStandIn
                         }
                         return true;
                     }
+                case "uspgetproductlist":
                 case "uspproductgetall":
-                    // The products as the master's list and the product pickers (ddProduct: General.gbldsProduct) read them:
+                    // The products as the master's list and the product pickers (ddProduct: General.gbldsProduct; ddNameToDisplay:
+                    // uspGetProductList, as Pick gives them) read them:
                     // also under ProdID and "M.R.P.", with the tax types of their sale and purchase taxes and the list of the
                     // stock locations each is linked to (tblProdLoc_Lnk), each id padded to 12 characters as the pickers match it;
                     // the product list's (blProductList: @StrFilterProduct, the ticked products' PKID elements, none for all) the
@@ -311,7 +312,8 @@ namespace SqlServerStandIn
                                 row["FKLocationID"] = string.Join(",", links.Rows.Cast<DataRow>().Where(l => TypeInfo.Text(l["FKProdID"]) == TypeInfo.Text(row["PKProdID"])).Select(l => TypeInfo.Text(l["FKLocationID"]).PadRight(12, ' ')));
                         }
                     };
-                    if (arg.ContainsKey("StrFilterProduct") && FamilyTables("Product").Count > 0)
+                    if (n.ToLowerInvariant() == "uspgetproductlist") Pick(Master("Product"), arg, more);
+                    else if (arg.ContainsKey("StrFilterProduct") && FamilyTables("Product").Count > 0)
                     {
                         var tb = FamilyTables("Product")[0]; var ids = XmlIds(val("StrFilterProduct"));
                         Emit(tb, tb.Rows.Cast<DataRow>().Where(x => ids.Count == 0 || ids.Contains(ToLong(x[Pk(tb)]))), more);
@@ -566,7 +568,7 @@ namespace SqlServerStandIn
         /// be a list "1,2"; 0 or '' leaves its column free; @Exclude<X> true leaves out the rows marked X), by name, the
         /// first @RecordCount or @ProductCount of them.
         /// </summary>
-        void Pick(DataTable tb, Dictionary<string, Param> arg)
+        void Pick(DataTable tb, Dictionary<string, Param> arg, Action<DataTable> more = null)
         {
             string name = NameColumn(tb), key = Pk(tb);
             Func<string, string> text = k => arg.ContainsKey(k) ? TypeInfo.Text(arg[k].Value).Trim() : "";
@@ -593,7 +595,7 @@ namespace SqlServerStandIn
                 int top = Convert.ToInt32(arg.ContainsKey("RecordCount") ? arg["RecordCount"].Value : arg.ContainsKey("ProductCount") ? arg["ProductCount"].Value : 0);
                 if (top > 0) rows = rows.Take(top);
             }
-            Emit(tb, rows);
+            Emit(tb, rows, more);
         }
 
         /// <summary>Adds to r the columns named in `to` (comma-separated), with the values of the columns `from` of the row of refd that r's column fk refers to.</summary>

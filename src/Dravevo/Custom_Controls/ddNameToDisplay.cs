@@ -43,6 +43,9 @@ namespace Dravevo.Custom_Controls
 		private void InitializeComponent()
 		{
             this.components = new System.ComponentModel.Container();
+            this.SelChange += new C1.Win.C1TrueDBGrid.CancelEventHandler(this.ddProduct_SelChange);
+            this.DropDownClose += new System.EventHandler(this.ddProduct_DropDownClose);
+            this.DropDownOpen += new System.EventHandler(this.ddNameToDisplay_DropDownOpen);
         }
 		#endregion
 
