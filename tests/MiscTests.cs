@@ -195,5 +195,53 @@ namespace Dravevo.Tests
             Assert.True(errors == "", errors);
             Assert.Equal("Tea", listed);
         }
+
+        /// <summary>
+        /// Customer Wise Price List, for a customer picked, a line of Tea added as the grid adds one (no id until saved), then
+        /// Export To Excel (Ctrl+0): what the program logged and the dialogs it showed till then (not the question as the
+        /// screen closes); key, the list's key after the export.
+        /// </summary>
+        string ExportPriceList(out string key)
+        {
+            Shop();
+            var customers = new wsTrekkerWinServices.wsCustomerService();
+            customers.wsGetUniqueData(0);
+            DataRow c = customers.dsParty.Transaction.NewRow();
+            c["Customer"] = c["Party"] = "Asha Traders"; c["Status"] = 'A';
+            customers.dsParty.Transaction.Rows.Add(c);
+            long asha = customers.wsSaveData();
+            string keyAfter = null, shown = "", exporting = null;
+            string errors = DeployDatabaseTests.ErrorsLogged(() =>
+            {
+                using (var main = new Dravevo.Base.frmMainPage())
+                {
+                    main.Show();
+                    new wsTrekkerWinServices.wsGeneralService().wsGetMsgDtl();
+                    main.FormInfo("9020");
+                    Application.DoEvents();
+                    var f = Application.OpenForms.OfType<CommonUI.frmCustomerWisePriceList>().Single();
+                    PayrollScreenTests.Field<cboParty>(f, "cboParty").SelectedValue = asha;
+                    var prices = PayrollScreenTests.Field<VelveMex.DataSets.dsCustVend>(f, "dsParty").PriceList;
+                    DataRow tea = prices.NewRow();
+                    tea["FKPartyID"] = asha; tea["FKProdID"] = 1L; tea["NameToDisplay"] = "Tea"; tea["Rate"] = 40m;
+                    prices.Rows.Add(tea);
+                    Application.DoEvents();
+                    PayrollScreenTests.Field<ToolStripItem>(f, "rbtnOption1").PerformClick();
+                    keyAfter = string.Join(",", prices.PrimaryKey.Select(k => k.ColumnName));
+                    exporting = shown;
+                    f.Close();
+                }
+            }, d => shown += d.Text + ": " + string.Join(" ", d.Controls.Cast<Control>().Select(x => x.Text)) + "; ");
+            key = keyAfter;
+            return errors + exporting;
+        }
+
+        /// <summary>A price list with a line not saved yet goes to the sheet like any other.</summary>
+        [Fact]
+        public void APriceListWithANewLineExportsToExcel()
+        {
+            string key;
+            Assert.Equal("", ExportPriceList(out key));
+        }
     }
 }

@@ -300,6 +300,9 @@ namespace Dravevo.CommonUI
                 // every PKPriceListID to 0 below would break uniqueness. The source table keeps no
                 // primary key after this, and EnforceConstraints stays false.
                 dsParty.PriceList.PrimaryKey = null;
+                // A line added in the grid has no id yet, and the key left its column refusing
+                // nulls, which the copy checks.
+                dsParty.PriceList.PKPriceListIDColumn.AllowDBNull = true;
                 dtDelete.PrimaryKey = null;
                 dtDelete = dsParty.PriceList.Copy();
                 // Remove throws if a column is absent, so PriceList must contain each of these
