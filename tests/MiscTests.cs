@@ -243,5 +243,14 @@ namespace Dravevo.Tests
             string key;
             Assert.Equal("", ExportPriceList(out key));
         }
+
+        /// <summary>The price list keeps its key (PKPriceListID) after Export To Excel took it off to copy the list for the sheet.</summary>
+        [Fact]
+        public void APriceListKeepsItsKeyAfterItsExport()
+        {
+            string key;
+            ExportPriceList(out key);
+            Assert.Equal("PKPriceListID", key);
+        }
     }
 }

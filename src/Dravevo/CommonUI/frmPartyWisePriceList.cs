@@ -297,14 +297,16 @@ namespace Dravevo.CommonUI
                 //Copy table to delete columns for export
                 dsParty.EnforceConstraints = false;
                 // The copy carries over the primary key, so without clearing it here, setting
-                // every PKPriceListID to 0 below would break uniqueness. The source table keeps no
-                // primary key after this, and EnforceConstraints stays false.
+                // every PKPriceListID to 0 below would break uniqueness. The source table gets its
+                // primary key back once copied; EnforceConstraints stays false, as dsCustVend sets it.
+                DataColumn[] PriceListKey = dsParty.PriceList.PrimaryKey;
                 dsParty.PriceList.PrimaryKey = null;
                 // A line added in the grid has no id yet, and the key left its column refusing
                 // nulls, which the copy checks.
                 dsParty.PriceList.PKPriceListIDColumn.AllowDBNull = true;
                 dtDelete.PrimaryKey = null;
                 dtDelete = dsParty.PriceList.Copy();
+                dsParty.PriceList.PrimaryKey = PriceListKey;
                 // Remove throws if a column is absent, so PriceList must contain each of these
                 // columns.
                 dtDelete.Columns.Remove("FKUserID");
