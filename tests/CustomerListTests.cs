@@ -73,5 +73,62 @@ namespace Dravevo.Tests
             Assert.Null(keyboard);
             Assert.Empty(dialogs);
         }
+
+        /// <summary>
+        /// The payment receipts' list (entry-wise, of today) sorted by its entry number, highest first, as a click on the
+        /// column's heading sorts it: Print Transaction on its first row opens the print dialog for that receipt, the second,
+        /// not for the first row of the list as it was read.
+        /// </summary>
+        [Fact]
+        public void Print_Transaction_prints_the_entry_selected_in_the_sorted_list()
+        {
+            int printed = -1;
+            long first = 0, second = 0;
+            PayrollScreenTests.NewDatabaseAndLogin(sql, "PrintList");
+            string errors = DeployDatabaseTests.ErrorsLogged(() =>
+            {
+                var customers = new wsTrekkerWinServices.wsCustomerService();
+                customers.wsGetUniqueData(0);
+                var c = customers.dsParty.Transaction.NewRow();
+                c["Customer"] = c["Party"] = "Asha Traders"; c["Status"] = 'A';
+                customers.dsParty.Transaction.Rows.Add(c);
+                long asha = customers.wsSaveData();
+                foreach (decimal amount in new[] { 100m, 200m })
+                {
+                    var receipts = new wsTrekkerWinServices.wsReceipts();
+                    receipts.wsGetData(0, 0);
+                    var h = receipts.dsInvoice.Transaction.GetNewRow();
+                    h.FKSeriesID = SaleProcsTests.Series("RCPT"); h.EntryDate = DateTime.Now; h.FKPartyID = asha; h.Party = "Asha Traders";
+                    h.FKLocationID = 1; h.FKUserID = SystemClass.General.gblstrUserID; h.PostInAc = false; h.CashAmt = h.TotalAmt = amount;
+                    h["TranName"] = "RCPT"; // which the list asks for (uspRcptGetAll's @TranName)
+                    receipts.dsInvoice.Transaction.AddRow(h);
+                    receipts.wsSaveData(true);
+                }
+                UIGeneral.RptParameterSet(new[] { "ReportType" }, new[] { "EntryWise" }, "RCPTListBase");
+                using (var main = new Dravevo.Base.frmMainPage())
+                using (var list = new FrmListBase((string[,])null, new FrmBase { Tag = 328 }, false, "RCPT", 0, 0, DateTime.Today))
+                {
+                    main.Show();
+                    new wsTrekkerWinServices.wsGeneralService().wsGetMsgDtl();
+                    list.Show();
+                    Application.DoEvents();
+                    var grid = (DataGridView)PayrollScreenTests.Field<C1.Win.C1TrueDBGrid.C1TrueDBGrid>(list, "dgBaseList");
+                    var entries = grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToInt64(((System.Data.DataRowView)r.DataBoundItem)["EntryNo"])).ToList();
+                    first = entries.Min(); second = entries.Max();
+                    grid.Sort(grid.Columns.Cast<DataGridViewColumn>().First(x => x.DataPropertyName == "EntryNo"), System.ComponentModel.ListSortDirection.Descending);
+                    grid.Focus();
+                    grid.CurrentCell = grid.Rows[0].Cells.Cast<DataGridViewCell>().First(x => x.Visible);
+                    Application.DoEvents();
+                    PayrollScreenTests.Field<ToolStripItem>(list, "tsbPrintTransaction").PerformClick();
+                    var print = Application.OpenForms.OfType<Utilities.FrmPrintInput>().Single();
+                    printed = PayrollScreenTests.Field<int>(print, "SeriesNo");
+                    print.Close();
+                    list.Close();
+                }
+            });
+            Assert.True(errors == "", errors);
+            Assert.True(first < second);
+            Assert.Equal(second, printed);
+        }
     }
 }

@@ -2815,20 +2815,20 @@ namespace Dravevo
             {
                 if (dsgrid != null && dsgrid.Tables.Count > 0 && dsgrid.Tables[0].Rows.Count > 0 && dgBaseList.Focused)
                 {
-                    if (!dsgrid.Tables[0].Columns.Contains("DraftMode") || SwilConvert.ToBoolean(dsgrid.Tables[0].Rows[dgBaseList.Row]["DraftMode"]) == false)
+                    if (!dsgrid.Tables[0].Columns.Contains("DraftMode") || SwilConvert.ToBoolean(dgBaseList.Columns["DraftMode"].CellValue(dgBaseList.Row)) == false)
                     {
                         IsListBase = true;
-                        SeriesID = SwilConvert.ToInt64(dsgrid.Tables[0].Rows[dgBaseList.Row]["FKSeriesID"]);
+                        SeriesID = SwilConvert.ToInt64(dgBaseList.Columns["FKSeriesID"].CellValue(dgBaseList.Row));
                         // Credit and debit notes are identified by CreditNoteNo and other
                         // transactions by EntryNo. The alias with its 'V_' prefix is compared, so
                         // voucher lists never take the credit-note branch.
                         if (TranAliasGetParameter == "SCRN" || TranAliasGetParameter == "SDRN" || TranAliasGetParameter == "PCRN" || TranAliasGetParameter == "PDRN")
                         {
-                            frmNo = SwilConvert.ToInt32(dsgrid.Tables[0].Rows[dgBaseList.Row]["CreditNoteNo"].ToString());
+                            frmNo = SwilConvert.ToInt32(dgBaseList.Columns["CreditNoteNo"].CellValue(dgBaseList.Row).ToString());
                         }
                         else
                         {
-                            frmNo = SwilConvert.ToInt32(dsgrid.Tables[0].Rows[dgBaseList.Row]["EntryNo"].ToString());
+                            frmNo = SwilConvert.ToInt32(dgBaseList.Columns["EntryNo"].CellValue(dgBaseList.Row).ToString());
                         }
                         Dravevo.Utilities.FrmPrintInput objFrmIP = new Dravevo.Utilities.FrmPrintInput(Transaction, SeriesID, frmNo, IsListBase);
                         objFrmIP.Show();

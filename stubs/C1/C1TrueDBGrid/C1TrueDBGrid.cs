@@ -121,10 +121,14 @@ namespace C1.Win.C1TrueDBGrid
                 object shown = dc == null ? null : dc.DropDown != null && dc.DropDown.ValueTranslate ? dc.DropDown.Translate(e.Value) : dc.ValueItems.Translate ? dc.ValueItems.TranslateValue(e.Value) : null;
                 if (shown != null) { e.Value = shown; e.FormattingApplied = true; }
                 if (DroppedDown?.Typed != null && dc != null && DroppedDown.Owner == dc.col && e.RowIndex == CurrentCellAddress.Y) { e.Value = DroppedDown.Typed; e.FormattingApplied = true; }
-                if (FetchRowStyles && FetchRowStyle != null)
+                // A handler reading a cell's text (CellText) formats that cell again: as C1's, which raises no FetchRowStyle for it,
+                // that formatting fetches no row style (Mono's grid recursed until the stack overflowed: a list's row colours).
+                if (FetchRowStyles && FetchRowStyle != null && !fetchingRowStyle)
                 {
                     var a = new FetchRowStyleEventArgs(e.RowIndex, new Style());
-                    FetchRowStyle(this, a);
+                    fetchingRowStyle = true;
+                    try { FetchRowStyle(this, a); }
+                    finally { fetchingRowStyle = false; }
                     a.CellStyle.Apply(e.CellStyle);
                 }
                 var d = DisplayOf(e.ColumnIndex);
@@ -248,6 +252,7 @@ namespace C1.Win.C1TrueDBGrid
         // and focus that goes to a drop-down list the grid opened stays in the grid, as it does in C1's.
         bool entered;
         internal C1TrueDBDropdown DroppedDown;
+        bool fetchingRowStyle;
         protected override void OnEnter(EventArgs e) { if (entered) return; entered = true; base.OnEnter(e); }
         protected override void OnLeave(EventArgs e) { if (DroppedDown == null) LeaveGrid(); }
         internal void LeaveGrid() { if (!entered || ContainsFocus) return; entered = false; base.OnLeave(EventArgs.Empty); }
