@@ -15,7 +15,8 @@ using Xunit;
 namespace Dravevo.Tests
 {
     /// <summary>
-    /// The hospital screens' accommodation picker, on the SQL Server stand-in; the EDE2 uploads' text.
+    /// The hospital screens' accommodation picker, on the SQL Server stand-in; the EDE2 uploads' text; on a shop the program
+    /// deploys, Modify Tax, the product name drop-down and the price list's Export To Excel.
     /// </summary>
     [Collection("SqlServer")]
     public class MiscTests
@@ -120,24 +121,29 @@ namespace Dravevo.Tests
             return taxes.wsSaveData();
         }
 
+        static long vat5, vat12;
+
         /// <summary>
-        /// Modify Tax: the category's new tax code picked from its list and Update give the category's invoice lines the
-        /// new tax's id, code and rate (12), not the old tax's rate (5).
+        /// Modify Tax on an invoice of a line at SV5 (5%) for each category named: its grid arranged as arrange does, SV12 (12%)
+        /// picked from the New Tax Code list of its first row, then Update; the lines' taxes (SV5 or SV12 by the id) with code
+        /// and rate.
         /// </summary>
-        [Fact]
-        public void ATaxChangedForACategoryGivesItsLinesTheNewTaxsRate()
+        string ChangeTheFirstRowsTax(Action<DataGridView> arrange, params string[] names)
         {
             Shop();
-            long vat5 = SalesTax("SV5", 5), vat12 = SalesTax("SV12", 12);
+            if (vat5 == 0) { vat5 = SalesTax("SV5", 5); vat12 = SalesTax("SV12", 12); }
             var invoice = new DataSet();
             DataTable lines = invoice.Tables.Add("Detail");
             lines.Columns.Add("FKProdCatgID", typeof(long)); lines.Columns.Add("FKTaxID", typeof(long)); lines.Columns.Add("Code"); lines.Columns.Add("TaxRate", typeof(decimal));
-            lines.Rows.Add(1L, vat5, "SV5", 5m);
             var categories = new DataSet();
             DataTable catg = categories.Tables.Add("CategoryTax");
             foreach (var c in new[] { "FKProdCatgID:l", "CatgName:s", "InvoiceAmt:d", "TaxableAmt:d", "TaxID:l", "Code:s", "TaxPer:d", "TaxAmt:d" }.Select(x => x.Split(':')))
                 catg.Columns.Add(c[0], c[1] == "l" ? typeof(long) : c[1] == "d" ? typeof(decimal) : typeof(string));
-            catg.Rows.Add(1L, "General", 105m, 100m, vat5, "SV5", 5m, 5m);
+            for (int i = 0; i < names.Length; i++)
+            {
+                lines.Rows.Add(i + 1L, vat5, "SV5", 5m);
+                catg.Rows.Add(i + 1L, names[i], 105m, 100m, vat5, "SV5", 5m, 5m);
+            }
             using (var f = new CommonUI.frmChangeTaxType(invoice, categories, "S"))
             {
                 // The grid's columns, which its saved layout (PropBag, empty here) holds before Load sets them up.
@@ -145,6 +151,7 @@ namespace Dravevo.Tests
                 f.Show();
                 Application.DoEvents();
                 var grid = (DataGridView)PayrollScreenTests.Field<C1.Win.C1TrueDBGrid.C1TrueDBGrid>(f, "dgTaxDetail");
+                arrange(grid);
                 grid.Focus();
                 grid.CurrentCell = grid[grid.Columns.Cast<DataGridViewColumn>().First(x => x.DataPropertyName == "NewTaxCode").Index, 0];
                 grid.BeginEdit(true);
@@ -153,7 +160,25 @@ namespace Dravevo.Tests
                 typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { new KeyEventArgs(Keys.Enter) });
                 PayrollScreenTests.Field<Button>(f, "btnUpdate").PerformClick();
             }
-            Assert.Equal(vat12 + " SV12 12", lines.Rows[0]["FKTaxID"] + " " + lines.Rows[0]["Code"] + " " + ((decimal)lines.Rows[0]["TaxRate"]).ToString("0"));
+            return string.Join("; ", lines.Rows.Cast<DataRow>().Select(r => ((long)r["FKTaxID"] == vat12 ? "SV12 " : (long)r["FKTaxID"] == vat5 ? "SV5 " : "? ") + r["Code"] + " " + ((decimal)r["TaxRate"]).ToString("0")));
+        }
+
+        /// <summary>Modify Tax: a category's new tax gives its lines the new tax's id, code and rate (12), not the old rate (5).</summary>
+        [Fact]
+        public void ATaxChangedForACategoryGivesItsLinesTheNewTaxsRate()
+        {
+            Assert.Equal("SV12 SV12 12", ChangeTheFirstRowsTax(grid => { }, "General"));
+        }
+
+        /// <summary>
+        /// Modify Tax with its grid sorted by category, Z to A, as a click on the heading sorts it: the new tax picked on the
+        /// first row (Spices) goes to Spices' lines, its id with its code, and General's keep theirs.
+        /// </summary>
+        [Fact]
+        public void ATaxChangedInTheSortedGridGoesToTheCategoryOfItsRow()
+        {
+            Assert.Equal("SV5 SV5 5; SV12 SV12 12", ChangeTheFirstRowsTax(grid =>
+                grid.Sort(grid.Columns.Cast<DataGridViewColumn>().First(x => x.DataPropertyName == "CatgName"), System.ComponentModel.ListSortDirection.Descending), "General", "Spices"));
         }
 
         /// <summary>

@@ -167,11 +167,10 @@ namespace Dravevo.CommonUI
         {
             if (e.Column.DataColumn.DataField == "NewTaxCode")
             {
-                // The grid's row number is used directly as a table row index. This holds only
-                // while the grid shows the table rows in their stored order, unsorted and
-                // unfiltered. The id is read from the drop-down's current PKTaxID, so it matches
-                // the code the user just picked.
-                dsCategoryTax.Tables[0].Rows[dgTaxDetail.Row]["NewTaxID"] = GeneralClass.SwilConvert.ToInt64(ddTax.Columns["PKTaxID"].Value);
+                // The id goes to the grid's current row, whose code was just picked, however the
+                // grid is sorted or filtered. It is read from the drop-down's current PKTaxID, so
+                // it matches the code the user just picked.
+                dgTaxDetail.Columns["NewTaxID"].Value = GeneralClass.SwilConvert.ToInt64(ddTax.Columns["PKTaxID"].Value);
             }
         }
     }
