@@ -223,10 +223,11 @@ namespace Dravevo.Tests
 
         /// <summary>
         /// Customer Wise Price List, for a customer picked, a line of Tea added as the grid adds one (no id until saved), then
-        /// Export To Excel (Ctrl+0): what the program logged and the dialogs it showed till then (not the question as the
-        /// screen closes); key, the list's key after the export.
+        /// Export To Excel (Ctrl+0): the line goes to the sheet like any other (nothing logged, no dialog till then, not the
+        /// question as the screen closes), and the list keeps its key (PKPriceListID), which the export took off to copy it.
         /// </summary>
-        string ExportPriceList(out string key)
+        [Fact]
+        public void APriceListWithANewLineExportsToExcelAndKeepsItsKey()
         {
             Shop();
             var customers = new wsTrekkerWinServices.wsCustomerService();
@@ -257,25 +258,8 @@ namespace Dravevo.Tests
                     f.Close();
                 }
             }, d => shown += d.Text + ": " + string.Join(" ", d.Controls.Cast<Control>().Select(x => x.Text)) + "; ");
-            key = keyAfter;
-            return errors + exporting;
-        }
-
-        /// <summary>A price list with a line not saved yet goes to the sheet like any other.</summary>
-        [Fact]
-        public void APriceListWithANewLineExportsToExcel()
-        {
-            string key;
-            Assert.Equal("", ExportPriceList(out key));
-        }
-
-        /// <summary>The price list keeps its key (PKPriceListID) after Export To Excel took it off to copy the list for the sheet.</summary>
-        [Fact]
-        public void APriceListKeepsItsKeyAfterItsExport()
-        {
-            string key;
-            ExportPriceList(out key);
-            Assert.Equal("PKPriceListID", key);
+            Assert.Equal("", errors + exporting);
+            Assert.Equal("PKPriceListID", keyAfter);
         }
     }
 }
